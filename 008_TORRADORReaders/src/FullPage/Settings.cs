@@ -1,0 +1,5 @@
+using TORRADOR.Readers.Modules.Camera;
+
+namespace TORRADOR.Readers.FullPage
+{
+}

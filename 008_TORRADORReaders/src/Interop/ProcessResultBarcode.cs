@@ -1,0 +1,24 @@
+using System.Runtime.InteropServices;
+
+using TORRADOR.Readers.Modules.Barcode;
+
+namespace TORRADOR.Readers.Interop
+{
+    /// <summary>
+    /// The base header comes first and is followed by four data objects in the order the native
+    /// struct declares them.
+    /// </summary>
+    [StructLayout(LayoutKind.Sequential, Pack = 1)]
+    internal struct ProcessResultBarcode
+    {
+        public BaseProcessResult puBaseResults;
+
+        public DCADataObject puBarcodeData;
+
+        public DCADataObject puBarcodeInformation;
+
+        public DCADataObject puBarcodeImage;
+
+        public DCADataObject puBarcodeContent;
+    };
+}

@@ -1,0 +1,14 @@
+using TORRADOR.Readers.Modules.Passport;
+
+namespace TORRADOR.Readers.Interop
+{
+    /// <summary>
+    /// This struct has no StructLayout attribute, unlike most of its siblings.
+    /// </summary>
+    internal struct ProcessResultIcaoMrzQA
+    {
+        public BaseProcessResult puBaseResults;
+        public DCADataObject puQaCompareMeasurements;
+        public DCADataObject puQaZoneImage;
+    };
+}

@@ -1,0 +1,19 @@
+using System.Runtime.InteropServices;
+
+using TORRADOR.Readers.Modules.MagData;
+
+namespace TORRADOR.Readers.Interop
+{
+    /// <summary>
+    /// The base header is followed by the raw magnetic data and the parsed magnetic content.
+    /// </summary>
+    [StructLayout(LayoutKind.Sequential, Pack = 1)]
+    internal struct ProcessResultMagData
+    {
+        public BaseProcessResult puBaseResults;
+        
+        public DCADataObject puMagData;
+        
+        public DCADataObject puMagContent;
+    };
+}

@@ -1,0 +1,35 @@
+using System.Text;
+
+namespace Renrerex
+{
+    public class IncrementValueBlock : Frame
+    {
+        /// <summary>
+        /// The value block string is sent verbatim as its character codes.
+        /// </summary>
+        public IncrementValueBlock(string valueBlockString)
+            : base()
+        {
+            FunctionCode = 244;
+            Data = cConvertFrame.GetBytes(valueBlockString);
+        }
+
+        public IncrementValueBlock(string valueBlockString, byte deviceId)
+            : this(valueBlockString)
+        {
+            ID = deviceId;
+        }
+
+        /// <summary>
+        /// True only for an "OK" reply; other replies throw.
+        /// </summary>
+        public bool CheckAnswer(byte[] recvFrame)
+        {
+            if (CheckFrame(recvFrame, FrameType_t.e_FrameOK))
+                if (type == FrameType_t.e_FrameOK)
+                    return true;
+
+            return false;
+        }
+    }
+}

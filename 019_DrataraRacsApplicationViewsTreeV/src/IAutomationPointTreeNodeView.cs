@@ -1,0 +1,16 @@
+namespace Dratara.Racs.Application.Views.TreeView.Common
+{
+    using Dratara.Application.Commands;
+    using Dratara.Application.Views.TreeView.Core.TreeNode;
+
+    /// <summary>
+    /// View for one automation point node that also serves as a command source for its menu.
+    /// </summary>
+    public interface IAutomationPointTreeNodeView : ITreeNodeView, ICommandSource
+    {
+        /// <summary>
+        /// Receiver of this node's menu actions; settable so a handler can be attached later.
+        /// </summary>
+        IAutomationPointTreeNodeViewEvents EventsHandler { get; set; }
+    }
+}

@@ -1,0 +1,20 @@
+namespace Dratara.Racs.Application.Views.TreeView.Common
+{
+  using Dratara.Application.Views.TreeView.Core;
+  using Dratara.Application.Views.TreeView.Core.TreeNode;
+
+  /// <summary>
+  /// Top-level group node for automation points. It adds no actions beyond the root base.
+  /// </summary>
+  public class RootAutomationPointsTreeNodeView : RootTreeNodeView, IRootAutomationPointsTreeNodeView, IRootAutomationPointsTreeNodeViewEvents
+  {
+    public RootAutomationPointsTreeNodeView(ITreeView treeView) : base(treeView)
+    {
+    }
+
+    /// <summary>
+    /// Typed view of the root handler. The getter cast fails for a mismatched handler.
+    /// </summary>
+    public new IRootAutomationPointsTreeNodeViewEvents EventsHandler { get => (IRootAutomationPointsTreeNodeViewEvents) base.EventsHandler; set => base.EventsHandler = (IRootTreeNodeViewEvents) value; }
+  }
+}

@@ -1,0 +1,16 @@
+namespace Dratara.Racs.Application.Views.StandardView
+{
+  /// <summary>
+  /// Grid captions and the heading label. The label only has a setter.
+  /// </summary>
+  public interface IAccessRightsAccessCredentialAssignViewLocalizableElements
+  {
+    string GridColumnStatusCaption { get; set; }
+
+    string GridColumnAccessUserCaption { get; set; }
+
+    string GridColumnCheckedCaption { get; set; }
+
+    string LabelAccessRights { set; }
+  }
+}

@@ -1,0 +1,15 @@
+using Dratara.Application.Views.Core;
+using Dratara.Application.Views.StandardView.Core;
+
+using Dratara.Application.Commands;
+
+namespace Dratara.Racs.Application.Views.StandardView
+{
+    /// <summary>
+    /// Events of the asset type master-details view.
+    /// </summary>
+    public interface IAccessUserAssetTypeMasterDetailsViewEvents : IMasterDetailsViewEvents
+    {
+        void OnTestCommand();
+    }
+}

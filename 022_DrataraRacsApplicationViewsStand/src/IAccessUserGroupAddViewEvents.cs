@@ -1,0 +1,15 @@
+using Dratara.Application.Views.StandardView.Core;
+
+namespace Dratara.Racs.Application.Views.StandardView
+{
+	/// <summary>
+	/// Defines the events exposed by the Access User Group Add View
+	/// </summary>
+	public interface IAccessUserGroupAddViewEvents : IAddViewEvents
+	{
+		/// <summary>
+		/// Called when the test command is executed
+		/// </summary>
+		void OnTestCommand();
+	}
+}

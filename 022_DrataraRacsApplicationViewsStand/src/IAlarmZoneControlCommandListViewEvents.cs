@@ -1,0 +1,16 @@
+using Dratara.Application.Views.Core;
+using Dratara.Application.Views.StandardView.Core;
+
+namespace Dratara.Racs.Application.Views.StandardView
+{
+    /// <summary>
+    /// IAlarmZoneControlCommandListViewEvents interface.
+    /// </summary>
+    public interface IAlarmZoneControlCommandListViewEvents : IListViewEvents, IViewEvents, IBaseViewEvents
+    {
+        /// <summary>
+        /// Raised by the test command of this screen.
+        /// </summary>
+        void OnTestCommand();
+    }
+}

@@ -1,0 +1,22 @@
+using Dratara.Application.Views.StandardView.Core;
+using Dratara.Application.Views.Core;
+
+namespace Dratara.Racs.Application.Views.StandardView
+{
+    /// <summary>
+    /// Events of the access point assign dialog.
+    /// </summary>
+    public interface IAssetReturnControlZoneAccessPointAssignViewEvents : IAssignViewEvents, IDialogEvents, IBaseViewEvents
+    {
+        #region Commands
+
+        /// <summary>
+        /// Raised for the test command in this dialog.
+        /// </summary>
+        void OnTestCommand();
+
+
+
+        #endregion
+    }
+}

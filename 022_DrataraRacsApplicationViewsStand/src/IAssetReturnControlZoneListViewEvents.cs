@@ -1,0 +1,25 @@
+using Dratara.Application.Views.StandardView.Core;
+using Dratara.Application.Views.Core;
+
+namespace Dratara.Racs.Application.Views.StandardView
+{
+    /// <summary>
+    /// Events of the zone list.
+    /// </summary>
+    public interface IAssetReturnControlZoneListViewEvents : IListViewEvents, IViewEvents, IBaseViewEvents
+    {
+        #region Commands
+
+        /// <summary>
+        /// Raised for the test command on this list.
+        /// </summary>
+        void OnTestCommand();
+
+
+
+        #endregion
+
+
+        
+    }
+}

@@ -1,0 +1,11 @@
+namespace Dratara.Racs.Application.Views.StandardView
+{
+    public interface IDisplayMasterDetailsViewLocalizableElements
+    {
+        string ListGroupHeaderText { set; }
+        string DetailsGroupHeaderText { set; }
+        string TabDetailsText { set; }
+        string TabLinesText { set; }
+
+    }
+}

@@ -1,0 +1,9 @@
+using Dratara.Application.Views.StandardView.Core;
+
+namespace Dratara.Racs.Application.Views.StandardView
+{
+    public interface IDisplayOptimisticConcurrencyViewEvents : IOptimisticConcurrencyViewEvents
+    {
+        void OnTestCommand();
+    }
+}

@@ -1,0 +1,15 @@
+namespace Dratara.Racs.Application.Views.StandardView
+{
+    public interface IElevatorSystemFactorTypeMappingAddViewLocalizableElements
+    {
+        string LabelDescription { set; }
+        string GroupGeneralCaption { set; }
+        string LabelFactorValueCompleteOrder { set; }
+        string LabelFixedFactorValueLength { set; }
+        string LabelFactorValueLength { set; }
+        string LabelElevatorSystemFactorTypeID { set; }
+        string LabelAuthenticationFactorTypeID { set; }
+        string LabelVirtualControllerID { set; }
+        string LabelId { set; }
+    }
+}

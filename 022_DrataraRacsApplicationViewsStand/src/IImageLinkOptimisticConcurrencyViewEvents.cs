@@ -1,0 +1,14 @@
+using Dratara.Application.Views.Core;
+using Dratara.Application.Views.StandardView.Core;
+using Dratara.Domain.Communication.Entities;
+
+namespace Dratara.Racs.Application.Views.StandardView
+{
+    /// <summary>
+    /// Events raised by the image link concurrency view.
+    /// </summary>
+    public interface IImageLinkOptimisticConcurrencyViewEvents : IOptimisticConcurrencyViewEvents
+    {
+        void OnTestCommand();
+    }
+}

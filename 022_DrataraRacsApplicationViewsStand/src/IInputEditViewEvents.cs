@@ -1,0 +1,18 @@
+using Dratara.Application.Views.Core;
+using Dratara.Application.Views.StandardView.Core;
+using Dratara.Domain.Communication.Entities;
+
+namespace Dratara.Racs.Application.Views.StandardView
+{
+    /// <summary>
+    /// Events from the input edit view.
+    /// </summary>
+    public interface IInputEditViewEvents : IEditViewEvents
+    {        
+        void OnTestCommand();
+        /// <summary>
+        /// Raised when the device object changes, so the presenter can refresh the object details.
+        /// </summary>
+        void OnDeviceObjectChanged();
+    }
+}

@@ -1,0 +1,10 @@
+namespace Dratara.Racs.Application.Views.StandardView
+{
+	public interface IMainBoardControlCommandListViewEvents : Dratara.Application.Views.StandardView.Core.IListViewEvents
+	{
+		/// <summary>
+		/// Test command raised from the list.
+		/// </summary>
+		void OnTestCommand();
+	}
+}

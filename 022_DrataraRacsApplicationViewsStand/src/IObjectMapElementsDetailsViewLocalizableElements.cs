@@ -1,0 +1,10 @@
+namespace Dratara.Racs.Application.Views.StandardView
+{
+    /// <summary>
+    /// Title of the map preview group.
+    /// </summary>
+    public interface IObjectMapElementsDetailsViewLocalizableElements 
+    {
+        string GroupPreviewText { set; }
+    }
+}

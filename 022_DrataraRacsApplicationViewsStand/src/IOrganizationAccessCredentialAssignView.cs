@@ -1,0 +1,29 @@
+namespace Dratara.Racs.Application.Views.StandardView
+{
+    using System.Collections.Generic;
+    using Dratara.Application.Views.StandardView.Core;
+    using Dratara.Domain.Core.Entities;
+
+    /// <summary>
+    /// Assign view that lists access credentials for picking and grants them to an organization at
+    /// the access level chosen.
+    /// </summary>
+    public interface IOrganizationAccessCredentialAssignView:IAssignView, IOrganizationAccessCredentialAssignViewLocalizableElements
+    {
+        IOrganizationAccessCredentialAssignViewEvents EventsHandler { get; set; }
+
+        void FillControls(Dratara.Racs.Domain.MainModule.Entities.AccessCredential[] accessCredentialLists);
+
+        void FillAccessLevels(IList<ListItem> accessLevels);
+
+        /// <summary>
+        /// Selected value from the list given to FillAccessLevels; the view alone sets it.
+        /// </summary>
+        int AccessLevel { get; }
+    }
+
+    public interface IOrganizationAccessCredentialAssignViewLocalizableElements
+    {
+        string LabelAccessLevel { set; }
+    }
+}

@@ -1,0 +1,14 @@
+using Dratara.Application.Views.Core; 
+using Dratara.Application.Views.StandardView.Core;
+
+namespace Dratara.Racs.Application.Views.StandardView 
+{
+    /// <summary>
+    /// Event sink for the organization door assign screen.
+    /// </summary>
+    public interface IOrganizationAccessDoorAssignViewEvents : 
+        IAssignViewEvents
+    {
+        void OnTestCommand();
+    }
+}

@@ -1,0 +1,19 @@
+using Dratara.Application.Views.StandardView.Core;
+
+namespace Dratara.Racs.Application.Views.StandardView
+{
+    /// <summary>
+    /// Doors already assigned to an organization, each with its access level.
+    /// </summary>
+    public interface IOrganizationAccessDoorAssignedListView:
+        IAssignedListView,
+        IOrganizationAccessDoorAssignedListViewLocalizableElements
+    {
+        IOrganizationAccessDoorAssignedListViewEvents EventsHandler { get; set; }
+        void FillControls(Domain.MainModule.Entities.OrganizationAccessDoor[] AccessDoorLists);
+        /// <summary>
+        /// Needed so the access level column can show level names.
+        /// </summary>
+        void FillAccessLevels(System.Collections.Generic.IList<Dratara.Domain.Core.Entities.ListItem> accessLevels);
+    }
+}

@@ -1,0 +1,13 @@
+namespace Dratara.Racs.Application.Views.StandardView
+{
+    using Dratara.Application.Views.Core;
+    using Dratara.Application.Views.StandardView.Core;
+
+    /// <summary>
+    /// Callbacks the person assign view raises for its presenter.
+    /// </summary>
+    public interface IOrganizationAccessUserPersonAssignViewEvents : IAssignViewEvents
+    {
+        void OnTestCommand();
+    }
+}

@@ -1,0 +1,10 @@
+namespace Dratara.Racs.Application.Views.StandardView
+{
+    /// <summary>
+    /// Label text for the access level picker.
+    /// </summary>
+    public interface IOrganizationAutomationPointAssignViewLocalizableElements 
+    {
+        string LabelAccessLevel { set; }
+    }
+}

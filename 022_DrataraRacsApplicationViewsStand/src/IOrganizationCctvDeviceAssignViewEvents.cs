@@ -1,0 +1,13 @@
+using Dratara.Application.Views.Core;
+using Dratara.Application.Views.StandardView.Core;
+
+namespace Dratara.Racs.Application.Views.StandardView
+{
+    /// <summary>
+    /// Callbacks the CCTV device assign view raises for its presenter.
+    /// </summary>
+    public interface IOrganizationCctvDeviceAssignViewEvents : IAssignViewEvents
+    {
+        void OnTestCommand();
+    }
+}

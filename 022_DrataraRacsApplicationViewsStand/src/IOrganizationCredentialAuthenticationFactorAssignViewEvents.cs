@@ -1,0 +1,17 @@
+using Dratara.Application.Views.StandardView.Core;
+using Dratara.Application.Views.Core;
+using Dratara.Domain.Core.Entities;
+
+namespace Dratara.Racs.Application.Views.StandardView
+{
+    /// <summary>
+    /// Определяет обработчик событий для представления подключения объекта брони к правилам аутентификации.
+    /// </summary>
+    public interface IOrganizationCredentialAuthenticationFactorAssignViewEvents : IAssignViewEvents
+    {
+        /// <summary>
+        /// Обрабатывает запрос пользователя на тестирование команд.
+        /// </summary>
+        void OnTestCommand();
+    }
+}

@@ -1,0 +1,20 @@
+using Dratara.Application.Views.StandardView.Core;
+using Dratara.Application.Views.Core;
+using Dratara.Racs.Domain.MainModule.Entities;
+using Dratara.Domain.Security.Entities;
+using Dratara.Domain.Common.Entities;
+using Dratara.Infrastructure.Data.Validation;
+
+namespace Dratara.Racs.Application.Views.StandardView
+{
+    /// <summary>
+    /// Определяет обработчик событий для представления для редактирования информации об организации.
+    /// </summary>
+    public interface IOrganizationEditViewEvents : IEditViewEvents
+    {
+        /// <summary>
+        /// Обрабатывает запрос пользователя на тестирование команд.
+        /// </summary>
+        void OnTestCommand();
+    }
+}

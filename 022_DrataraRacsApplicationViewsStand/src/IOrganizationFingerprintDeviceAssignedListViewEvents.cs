@@ -1,0 +1,16 @@
+using Dratara.Application.Views.StandardView.Core;
+using Dratara.Racs.Domain.MainModule.Entities;
+
+namespace Dratara.Racs.Application.Views.StandardView
+{
+    /// <summary>
+    /// Определяет обработчик событий для представления со списком идентификаторов по отпечаткам пальца.
+    /// </summary>
+    public interface IOrganizationFingerprintDeviceAssignedListViewEvents : IAssignedListViewEvents
+    {
+        /// <summary>
+        /// Обрабатывает запрос пользователя на тестирование команд.
+        /// </summary>
+        void OnTestCommand();
+    }
+}

@@ -1,0 +1,14 @@
+namespace Dratara.Racs.Application.Views.StandardView
+{
+    /// <summary>
+    /// Определяет нелокализованные элементы представления для списка объектов брони привязанных к терминалам ключниц.
+    /// </summary>
+    public interface IOrganizationKeyDepositorVirtualTerminalAssignedListViewLocalizableElements
+    {
+        /// <summary>
+        /// Устанавливает нелокализованный текст заголовка колонки, предназначенной для отображения информации об 
+        /// уровнях доступа в элементе управления, отображающем список доступных объектов.
+        /// </summary>
+        string GridColumnAccessLevelText { get; set; }
+    }
+}

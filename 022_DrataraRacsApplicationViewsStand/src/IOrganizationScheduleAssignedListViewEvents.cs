@@ -1,0 +1,15 @@
+using Dratara.Application.Views.StandardView.Core;
+
+namespace Dratara.Racs.Application.Views.StandardView
+{
+    /// <summary>
+    /// Определяет обработчик событий для представления со списком назначенных графиков.
+    /// </summary>
+    public interface IOrganizationScheduleAssignedListViewEvents : IAssignedListViewEvents
+    {
+        /// <summary>
+        /// Обрабатывает запрос пользователя на тестирование команд.
+        /// </summary>
+        void OnTestCommand();
+    }
+}

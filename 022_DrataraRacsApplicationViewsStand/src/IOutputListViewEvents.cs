@@ -1,0 +1,16 @@
+using Dratara.Application.Views.StandardView.Core;
+
+namespace Dratara.Racs.Application.Views.StandardView
+{
+
+    /// <summary>
+    /// An interface containing methods for event handling of the <see cref="IOutputListView"/>.
+    /// </summary>
+    public interface IOutputListViewEvents : IListViewEvents
+    {
+        /// <summary>
+        /// Raised by the view's test command.
+        /// </summary>
+        void OnTestCommand();
+    }
+}

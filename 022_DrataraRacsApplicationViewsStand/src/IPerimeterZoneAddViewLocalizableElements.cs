@@ -1,0 +1,21 @@
+namespace Dratara.Racs.Application.Views.StandardView
+{
+    /// <summary>
+    /// A common interface for views used to create a new PerimeterZone. Includes all localized strings.
+    /// </summary>
+    public interface IPerimeterZoneAddViewLocalizableElements
+    {
+        /// <summary>
+        /// Write-only label texts pushed in by the controller.
+        /// </summary>
+        string LabelName { set; }
+
+        string LabelLcdMessage { set; }
+
+        string LabelKeypadShortcut { set; }
+
+        string LabelDescription { set; }
+
+        string GroupGeneralText { set; }
+    }
+}

@@ -1,0 +1,18 @@
+namespace Dratara.Racs.Application.Views.StandardView
+{
+    /// <summary>
+    /// A common interface for views used to edit an existing PerimeterZone. Includes all localized strings.
+    /// </summary>
+    public interface IPerimeterZoneEditViewLocalizableElements
+    {
+        /// <summary>
+        /// Write-only label texts pushed in by the controller.
+        /// </summary>
+        string LabelName { set; }
+        string LabelLcdMessage { set; }
+        string LabelKeypadShortcut { set; }
+        string LabelDescription { set; }
+        string GroupGeneralText { set; }
+
+    }
+}

@@ -1,0 +1,17 @@
+using Dratara.Application.Views.StandardView.Core;
+
+namespace Dratara.Racs.Application.Views.StandardView
+{
+
+    /// <summary>
+    /// An interface containing methods for event handling of the <see cref="IPerimeterZoneExitAccessPointAssignView"/>.
+    /// </summary>
+    public interface IPerimeterZoneExitAccessPointAssignViewEvents : IAssignViewEvents
+    {
+        /// <summary>
+        /// Raised by the view's test command.
+        /// </summary>
+        void OnTestCommand();
+
+    }
+}

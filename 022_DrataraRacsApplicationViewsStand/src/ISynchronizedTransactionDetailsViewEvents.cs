@@ -1,0 +1,16 @@
+using Dratara.Application.Views.Core;
+using Dratara.Application.Views.StandardView.Core;
+
+namespace Dratara.Racs.Application.Views.StandardView
+{
+    /// <summary>
+    /// Events raised by the transaction details screen, in addition to the inherited ones.
+    /// </summary>
+    public interface ISynchronizedTransactionDetailsViewEvents : IDetailsViewEvents
+    {
+        /// <summary>
+        /// Executes test operation
+        /// </summary>
+        void OnTestCommand();
+    }
+}

@@ -1,0 +1,8 @@
+namespace Dratara.Infrastructure.Communication.VCX.Frame.Command.Enumerations
+{
+    public enum VCXCommandDirection
+    {
+        RETRIEVE,
+        STORE
+    }
+}

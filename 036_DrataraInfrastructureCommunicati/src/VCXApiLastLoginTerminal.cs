@@ -1,0 +1,9 @@
+namespace Dratara.Infrastructure.Communication.VCX
+{
+    public enum VCXApiLastLoginTerminal
+    {
+        UNDEFINED,
+        IN,
+        OUT
+    }
+}

@@ -1,0 +1,37 @@
+using System;
+using DevExpress.XtraMap;
+using Dratara.Infrastructure.GraphicsMap.Persistance;
+
+namespace Dratara.Presentation.Components.Map
+{
+    /// <summary>
+    /// Фабрика для создания подложки
+    /// </summary>
+    public class BackingLayerFactory : IBackingLayerFactory
+    {
+        /// <summary>
+        /// Raster sources render as one image only in SingleImage mode, otherwise as tiles. An
+        /// unlisted source type throws.
+        /// </summary>
+        public IBackingLayer Create(MapBackingLayerData data, DrataraMapControl owner)
+        {
+            switch (data.SourceType) {
+                case MapBackgroundType.Raster:
+                    if (data.RenderMode == MapBackgroundRenderMode.SingleImage)
+                        return new RasterSingleImageLayer(data.Source, owner);
+
+                    return new RasterTilesBackingLayer(data.Source, owner);
+
+                case MapBackgroundType.Vector:
+                    return new VectorBackingLayer(data.Source, owner);
+
+                case MapBackgroundType.ReducedVector:
+                    return new ReducedVectorBackingLayer(data.Source, owner);
+
+                default:
+                    // Fails loudly instead of leaving the map without a background.
+                    throw new ArgumentOutOfRangeException();
+            }
+        }
+    }
+}

@@ -1,0 +1,48 @@
+using Dratara.Application.Presenters.Core;
+using Dratara.Application.Presenters.TreeView.Core;
+using Dratara.Application.Resources;
+using Dratara.Application.Services.Core;
+using Dratara.Application.Services.Core.ServerProxy;
+using Dratara.Application.Services.ImageService;
+using Dratara.Application.Views.TreeView.Core.TreeNode;
+using Dratara.Application.Views.TreeView.Core;
+using Dratara.Domain.Core;
+using Dratara.Domain.Security;
+using Dratara.Domain.Security.Localization;
+using Dratara.Infrastructure.Logging;
+using Dratara.Infrastructure.Utils.Extensions;
+using Dratara.Racs.Application.Presenters.Common;
+using Dratara.Racs.Application.Presenters.StandardView;
+using Dratara.Racs.Application.Presenters.StandardView.Core;
+using Dratara.Racs.Application.Services.Data;
+using Dratara.Racs.Application.Views.TreeView;
+using Dratara.Racs.Application.Views.TreeView.Common;
+using Dratara.Racs.Domain.MainModule;
+using Dratara.Racs.Domain.MainModule.Entities;
+using Dratara.Racs.Domain.MainModule.Localization;
+
+namespace Dratara.Racs.Application.Presenters.TreeView 
+{
+  /// <summary>
+  /// Presenter for the credentials folder under an access user group.
+  /// </summary>
+  public interface IAccessUserGroupCredentialsTreeNodeViewPresenter : IRootTreeNodeViewPresenter
+  {
+    IAccessUserGroupCredentialsTreeNodeView View { get; set; }
+
+    /// <summary>
+    /// Returns the data the tree uses to build the folder node.
+    /// </summary>
+    TreeNodeData GetNodeData();
+  }
+  /// <summary>
+  /// Adds the assigning state to the root FSM. The assign command moves the node into it.
+  /// </summary>
+  public interface IAccessUserGroupCredentialsTreeNodeViewPresenterFSM : IRootTreeNodeViewPresenterFSM
+  {
+    /// <summary>
+    /// The state the node enters while the credential assign dialog is shown.
+    /// </summary>
+    IRootTreeNodeViewState StateAssigningAccessUserGroupCredentials { get; }
+  }
+}

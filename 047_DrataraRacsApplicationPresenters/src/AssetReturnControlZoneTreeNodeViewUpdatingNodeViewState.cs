@@ -1,0 +1,13 @@
+using Dratara.Application.Presenters.TreeView.Core;
+using Dratara.Racs.Application.Views.TreeView;
+using Dratara.Application.Presenters.TreeView;
+namespace Dratara.Racs.Application.Presenters.TreeView{public class
+AssetReturnControlZoneTreeNodeViewUpdatingNodeViewState:TreeNodeViewUpdatingNodeViewState,
+IAssetReturnControlZoneTreeNodeViewState{private readonly
+IAssetReturnControlZoneTreeNodeViewPresenterActions _actions;private readonly
+IAssetReturnControlZoneTreeNodeViewPresenterCommandStates _commandStates;public
+AssetReturnControlZoneTreeNodeViewUpdatingNodeViewState(IAssetReturnControlZoneTreeNodeViewPresenterFSM
+presenterFSM,IAssetReturnControlZoneTreeNodeViewPresenterActions actions,
+IAssetReturnControlZoneTreeNodeViewPresenterCommandStates
+commandStates):base(presenterFSM,actions,commandStates){_actions=actions;_commandStates=
+commandStates;}public override void Success(){base.Success();}}}

@@ -1,0 +1,17 @@
+using Dratara.Application.Presenters.TreeView.Core;
+
+namespace Dratara.Cytabex.Application.Presenters.TreeView;
+
+public class GlobalAccessZoneEntryPointsTreeNodeViewIdleState : RootTreeNodeViewIdleState, IGlobalAccessZoneEntryPointsTreeNodeViewState
+{
+    public GlobalAccessZoneEntryPointsTreeNodeViewIdleState(IGlobalAccessZoneEntryPointsTreeNodeViewPresenterFSM presenterFSM, IGlobalAccessZoneEntryPointsTreeNodeViewPresenterActions actions, IGlobalAccessZoneEntryPointsTreeNodeViewPresenterCommandStates commandStates) : base(presenterFSM, actions, commandStates)
+    {
+    }
+
+    public void OnAssignEntryAccessPointCommand()
+    {
+        // The cast reaches StateAssigningEntryAccessPoints, which the base-typed PresenterFSM
+        // lacks; the constructor accepts only the entry-points FSM.
+        PresenterFSM.CurrentState = (PresenterFSM as IGlobalAccessZoneEntryPointsTreeNodeViewPresenterFSM).StateAssigningEntryAccessPoints;
+    }
+}

@@ -1,0 +1,19 @@
+using Dratara.Application.Presenters.TreeView.Core;
+
+namespace Dratara.Cytabex.Application.Presenters.TreeView;
+
+public class GlobalAccessZoneEntryPointsTreeNodeViewState : RootTreeNodeViewState, IGlobalAccessZoneEntryPointsTreeNodeViewState
+{
+    public GlobalAccessZoneEntryPointsTreeNodeViewState(IGlobalAccessZoneEntryPointsTreeNodeViewPresenterFSM presenterFSM, IGlobalAccessZoneEntryPointsTreeNodeViewPresenterActions actions, IGlobalAccessZoneEntryPointsTreeNodeViewPresenterCommandStates commandStates) : base(presenterFSM, actions, commandStates)
+    {
+    }
+
+    /// <summary>
+    /// Entry points may be assigned only from the idle state; every other state refuses this
+    /// command with an exception.
+    /// </summary>
+    public void OnAssignEntryAccessPointCommand()
+    {
+        ThrowInvalidOperationException();
+    }
+}

@@ -1,0 +1,16 @@
+namespace Dratara.Racs.Application.Presenters.TreeView
+{
+    /// <summary>
+    /// Root-type presenter that holds an access point's control commands.
+    /// </summary>
+    public interface IAccessPointControlCommandsTreeNodeViewPresenter : 
+                                Dratara.Application.Presenters.TreeView.Core.IRootTreeNodeViewPresenter
+    {
+       Dratara.Racs.Application.Views.TreeView.IAccessPointControlCommandsTreeNodeView View { get; set; }
+
+       /// <summary>
+       /// Supplies the data the tree needs to draw this node.
+       /// </summary>
+       Dratara.Application.Views.TreeView.Core.TreeNodeData GetNodeData();
+    }
+}

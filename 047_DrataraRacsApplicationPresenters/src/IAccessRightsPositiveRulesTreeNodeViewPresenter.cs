@@ -1,0 +1,16 @@
+namespace Dratara.Racs.Application.Presenters.TreeView
+{
+    /// <summary>
+    /// Root-type presenter that holds the positive rules of an access right.
+    /// </summary>
+    public interface IAccessRightsPositiveRulesTreeNodeViewPresenter : 
+                                Dratara.Application.Presenters.TreeView.Core.IRootTreeNodeViewPresenter
+    {
+        Dratara.Racs.Application.Views.TreeView.IAccessRightsPositiveRulesTreeNodeView View { get; set; }
+
+        /// <summary>
+        /// Supplies the data the tree needs to draw this node.
+        /// </summary>
+        Dratara.Application.Views.TreeView.Core.TreeNodeData GetNodeData();
+    }
+}

@@ -1,0 +1,34 @@
+namespace Dratara.Racs.Application.Presenters.TreeView
+{
+    using System;
+    using Dratara.Application.Commands;
+    using Dratara.Application.Commands.System;
+    using Dratara.Application.Presenters.TreeView.Core;
+    using Dratara.Application.Views.TreeView.Core;
+    using Dratara.Racs.Application.Views.TreeView;
+    /// <summary>
+    /// Interface IAssetReturnControlZoneAccessPointTreeNodeAssignViewPresenter
+    /// </summary>
+    public interface IAssetReturnControlZoneAccessPointTreeNodeAssignViewPresenter : ITreeNodeAssignViewPresenter, ICommandTarget, ISystemObject, IDisposable
+    {
+        #region Properties
+        /// <summary>
+        /// Gets or sets the view.
+        /// </summary>
+        /// <value>The view.</value>
+        IAssetReturnControlZoneAccessPointTreeNodeAssignView View
+        {
+            // Typed to the asset return access point assign view, so this presenter drives an
+            // assign view rather than a plain tree node view.
+            get;
+            set;
+        }
+
+        /// <summary>
+        /// Gets the node data.
+        /// </summary>
+        /// <returns>TreeNodeData.</returns>
+        TreeNodeData GetNodeData();
+        #endregion
+    }
+}

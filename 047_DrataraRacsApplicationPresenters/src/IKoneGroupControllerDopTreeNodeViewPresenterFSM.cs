@@ -1,0 +1,17 @@
+using Dratara.Application.Commands;
+using Dratara.Application.Presenters.TreeView.Core;
+
+namespace Dratara.Racs.Application.Presenters.TreeView
+{
+    /// <summary>
+    /// State machine for DOP nodes.
+    /// </summary>
+    public interface IKoneGroupControllerDopTreeNodeViewPresenterFSM
+        : ITreeNodeViewPresenterFSM
+    {
+        /// <summary>
+        /// State held while the node is being updated.
+        /// </summary>
+        ITreeNodeViewState StateUpdating { get; }
+    }
+}

@@ -1,0 +1,23 @@
+using Dratara.Application.Commands;
+using Dratara.Application.Commands.System;
+using Dratara.Application.Presenters.TreeView.Core;
+using Dratara.Application.Views.TreeView.Core;
+using Dratara.Racs.Application.Views.TreeView;
+
+namespace Dratara.Racs.Application.Presenters.TreeView
+{
+    /// <summary>
+    /// Presenter contract for a single input node under a main board.
+    /// </summary>
+    public interface IMainBoardInputTreeNodeViewPresenter : ITreeNodeViewPresenter
+    {
+        /// <summary>
+        /// Hides the base View with the typed input view.
+        /// </summary>
+        new IMainBoardInputTreeNodeView View { get; set; }
+        /// <summary>
+        /// Redeclared with new, so the base member stays separate and may be implemented apart.
+        /// </summary>
+        new TreeNodeData GetNodeData();
+    }
+}

@@ -1,0 +1,21 @@
+using Dratara.Application.Presenters.TreeView.Core;
+using Dratara.Application.Views.TreeView.Core;
+using Dratara.Racs.Application.Views.TreeView;
+
+namespace Dratara.Racs.Application.Presenters.TreeView
+{
+    /// <summary>
+    /// Assign view presenter contract for a fingerprint device node within an organization.
+    /// </summary>
+    public interface IOrganizationFingerprintDeviceTreeNodeAssignViewPresenter : ITreeNodeAssignViewPresenter
+    {
+        /// <summary>
+        /// Hides the base View with the typed assign view.
+        /// </summary>
+        new IOrganizationFingerprintDeviceTreeNodeAssignView View { get; set; }
+        /// <summary>
+        /// Redeclared with new, so the base member stays separate and may be implemented apart.
+        /// </summary>
+        new TreeNodeData GetNodeData();
+    }
+}

@@ -1,0 +1,17 @@
+using Dratara.Application.Commands;
+using Dratara.Application.Presenters.TreeView.Core;
+using Dratara.Racs.Application.Views.TreeView;
+using Dratara.Application.Views.TreeView.Core;
+using System;
+
+namespace Dratara.Racs.Application.Presenters.TreeView
+{
+    /// <summary>
+    /// Presenter for a port master group node; the owner must dispose it.
+    /// </summary>
+    public interface IPortMasterGroupTreeNodeViewPresenter : ITreeNodeViewPresenter, IDisposable
+    {
+        IPortMasterGroupTreeNodeView View { get; set; }
+        TreeNodeData GetNodeData();
+    }
+}

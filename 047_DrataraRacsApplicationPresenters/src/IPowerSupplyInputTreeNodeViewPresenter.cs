@@ -1,0 +1,17 @@
+using Dratara.Application.Commands;
+using Dratara.Application.Presenters.TreeView.Core;
+using Dratara.Racs.Application.Views.TreeView;
+using Dratara.Application.Views.TreeView.Core;
+using System;
+
+namespace Dratara.Racs.Application.Presenters.TreeView
+{
+    /// <summary>
+    /// Presenter for a single power supply input node.
+    /// </summary>
+    public interface IPowerSupplyInputTreeNodeViewPresenter : ITreeNodeViewPresenter, IDisposable
+    {
+        IPowerSupplyInputTreeNodeView View { get; set; }
+        TreeNodeData GetNodeData();
+    }
+}

@@ -1,0 +1,17 @@
+using Dratara.Application.Commands;
+using Dratara.Application.Presenters.TreeView.Core;
+using Dratara.Racs.Application.Views.TreeView;
+using Dratara.Application.Views.TreeView.Core;
+using System;
+
+namespace Dratara.Racs.Application.Presenters.TreeView
+{
+    /// <summary>
+    /// Root presenter for a controller's readers node.
+    /// </summary>
+    public interface IRootAccessControllerReadersTreeNodeViewPresenter : IRootTreeNodeViewPresenter, IDisposable
+    {
+        IRootAccessControllerReadersTreeNodeView View { get; set; }
+        TreeNodeData GetNodeData();
+    }
+}

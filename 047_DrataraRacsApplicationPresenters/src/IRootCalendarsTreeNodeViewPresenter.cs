@@ -1,0 +1,18 @@
+namespace Dratara.Racs.Application.Presenters.TreeView
+{
+	using Dratara.Application.Presenters.TreeView.Core;
+	using Dratara.Application.Views.TreeView.Core;
+	using Dratara.Racs.Application.Views.TreeView;
+
+	/// <summary>
+	/// Presenter contract for the calendars root node. It offers both node-data entry points.
+	/// </summary>
+	public interface IRootCalendarsTreeNodeViewPresenter : IRootTreeNodeViewPresenter
+	{
+		new IRootCalendarsTreeNodeView View { get; set; }
+
+		TreeNodeData GetNodeData();
+
+		TreeNodeData GetNodeDataWithoutViewUpdate();
+	}
+}

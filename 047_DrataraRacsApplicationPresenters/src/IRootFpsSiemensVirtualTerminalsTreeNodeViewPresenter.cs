@@ -1,0 +1,14 @@
+using Dratara.Application.Commands.System;
+using Dratara.Application.Presenters.TreeView.Core;
+using System;
+
+namespace Dratara.Racs.Application.Presenters.TreeView
+{
+    /// <summary>
+    /// Root node presenter for Siemens fire-panel virtual terminals; it is disposable.
+    /// </summary>
+    public interface IRootFpsSiemensVirtualTerminalsTreeNodeViewPresenter : IRootTreeNodeViewPresenter, ISystemObject, IDisposable
+    {
+        Racs.Application.Views.TreeView.IRootFpsSiemensVirtualTerminalsTreeNodeView View { get; set; }
+    }
+}

@@ -1,0 +1,18 @@
+namespace Dratara.Racs.Application.Presenters.TreeView
+{
+	using Dratara.Application.Presenters.TreeView.Core;
+	using Dratara.Application.Views.TreeView.Core;
+	using Dratara.Racs.Application.Views.TreeView;
+
+	/// <summary>
+	/// Presenter contract for the call types root node. The "new" View narrows the base view type.
+	/// </summary>
+	public interface IRootKoneCallTypeTreeNodeViewPresenter : IRootTreeNodeViewPresenter
+	{
+		new IRootKoneCallTypeTreeNodeView View { get; set; }
+
+		TreeNodeData GetNodeData();
+
+		TreeNodeData GetNodeDataWithoutViewUpdate();
+	}
+}

@@ -1,0 +1,19 @@
+namespace Dratara.Racs.Application.Presenters.TreeView
+{
+	using Dratara.Application.Presenters.TreeView.Core;
+	using Dratara.Application.Views.TreeView.Core;
+	using Dratara.Racs.Application.Views.TreeView;
+
+	/// <summary>
+	/// Presenter contract for the group-controller Dop root node. The "new" View hides the base
+	/// property's type.
+	/// </summary>
+	public interface IRootKoneGroupControllerDopTreeNodeViewPresenter : IRootTreeNodeViewPresenter
+	{
+		new IRootKoneGroupControllerDopTreeNodeView View { get; set; }
+
+		TreeNodeData GetNodeData();
+
+		TreeNodeData GetNodeDataWithoutViewUpdate();
+	}
+}

@@ -1,0 +1,41 @@
+using Dratara.Application.Commands;
+using Dratara.Application.Presenters.Common;
+using Dratara.Application.Presenters.Core;
+using Dratara.Application.Presenters.TreeView.Core;
+using Dratara.Application.Resources;
+using Dratara.Application.Services.Core;
+using Dratara.Application.Services.Core.ServerProxy;
+using Dratara.Application.Services.ImageService;
+using Dratara.Application.Views.TreeView.Core;
+using Dratara.Application.Views.TreeView.Core.TreeNode;
+using Dratara.Domain.Security;
+using Dratara.Domain.Security.Localization;
+using Dratara.Infrastructure.Logging;
+using Dratara.Racs.Application.Presenters.Common;
+using Dratara.Racs.Application.Presenters.StandardView;
+using Dratara.Racs.Application.Presenters.StandardView.Core;
+using Dratara.Racs.Application.Services.Data;
+using Dratara.Racs.Application.Views.TreeView;
+using Dratara.Racs.Application.Views.TreeView.Common;
+using Dratara.Racs.Domain.MainModule;
+using Dratara.Racs.Domain.MainModule.Entities;
+using Dratara.Racs.Domain.MainModule.Localization;
+
+namespace Dratara.Racs.Application.Presenters.TreeView 
+{
+    /// <summary>
+    /// Actions that the automation points assigning state calls.
+    /// </summary>
+    public interface IRootOrganizationAutomationPointsTreeNodeViewPresenterActions : IRootTreeNodeViewPresenterActions
+    {
+        /// <summary>
+        /// Opens the dialog modally and returns Ok, Cancel or Error.
+        /// </summary>
+        AssignViewDialogResult ShowModalAssigningAccessAutomationPointsView();
+
+        /// <summary>
+        /// Shows the assigning failure to the user.
+        /// </summary>
+        void ShowAssigningError();
+    }
+}

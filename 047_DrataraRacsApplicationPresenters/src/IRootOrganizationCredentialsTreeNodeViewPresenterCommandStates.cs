@@ -1,0 +1,15 @@
+using Dratara.Application.Presenters.TreeView.Core;
+using Dratara.Application.Views.TreeView.Core;
+using Dratara.Application.Commands;
+using Dratara.Application.Commands.System;
+
+namespace Dratara.Racs.Application.Presenters.TreeView
+{
+    /// <summary>
+    /// Enabled or disabled state of the credential assignment command.
+    /// </summary>
+    public interface IRootOrganizationCredentialsTreeNodeViewPresenterCommandStates : IRootTreeNodeViewPresenterCommandStates
+    {
+        CommandState AssignAccessCredentialsCommandState { get; set; }
+    }
+}

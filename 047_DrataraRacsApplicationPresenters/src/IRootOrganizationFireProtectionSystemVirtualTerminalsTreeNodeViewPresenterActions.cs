@@ -1,0 +1,27 @@
+using Dratara.Application.Presenters.TreeView.Core;
+using Dratara.Application.Views.TreeView.Core;
+using Dratara.Application.Commands;
+using Dratara.Application.Commands.System;
+using Dratara.Racs.Domain.MainModule.BusinessObjectModel;
+using CustomizedEntities=Dratara.Racs.Application.Services.Data.Presenters.CustomizedEntities;
+
+namespace Dratara.Racs.Application.Presenters.TreeView
+{
+    /// <summary>
+    /// Dialogs the fire protection system virtual terminals node opens when the user assigns
+    /// terminals.
+    /// </summary>
+    public interface IRootOrganizationFireProtectionSystemVirtualTerminalsTreeNodeViewPresenterActions : IRootTreeNodeViewPresenterActions
+    {
+        /// <summary>
+        /// Shows the modal assignment dialog; the result says whether the user confirmed any
+        /// assignment.
+        /// </summary>
+        Dratara.Application.Presenters.Core.AssignViewDialogResult ShowModalAssigningFireProtectionSystemVirtualTerminalsView();
+
+        /// <summary>
+        /// Reports to the user that the assignment could not be completed.
+        /// </summary>
+        void ShowAssigningError();
+    }
+}

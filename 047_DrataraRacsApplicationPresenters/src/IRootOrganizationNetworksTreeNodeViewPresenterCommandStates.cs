@@ -1,0 +1,15 @@
+using Dratara.Application.Presenters.TreeView.Core;
+using Dratara.Application.Views.TreeView.Core;
+using Dratara.Application.Commands;
+using Dratara.Application.Commands.System;
+
+namespace Dratara.Racs.Application.Presenters.TreeView
+{
+    /// <summary>
+    /// Enabled or disabled state of the network assignment command.
+    /// </summary>
+    public interface IRootOrganizationNetworksTreeNodeViewPresenterCommandStates : IRootTreeNodeViewPresenterCommandStates
+    {
+        CommandState AssignAccessNetworksCommandState { get; set; }
+    }
+}

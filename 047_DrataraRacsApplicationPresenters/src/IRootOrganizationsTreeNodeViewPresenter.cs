@@ -1,0 +1,20 @@
+using Dratara.Application.Commands;
+using Dratara.Application.Presenters.TreeView.Core;
+using Dratara.Application.Views.TreeView.Core;
+using System;
+
+namespace Dratara.Racs.Application.Presenters.TreeView
+{
+    /// <summary>
+    /// Root node presenter for organizations; it is disposable and the owner must dispose it.
+    /// </summary>
+    public interface IRootOrganizationsTreeNodeViewPresenter : IRootTreeNodeViewPresenter, IBaseTreeNodeViewPresenter, ICommandTarget, Dratara.Application.Commands.System.ISystemObject, IDisposable
+    {
+        Dratara.Racs.Application.Views.TreeView.IRootOrganizationsTreeNodeView View { get; set; }
+        TreeNodeData GetNodeData();
+        /// <summary>
+        /// Use this variant when the data is needed without the view being touched.
+        /// </summary>
+        TreeNodeData GetNodeDataWithoutViewUpdate();
+    }
+}

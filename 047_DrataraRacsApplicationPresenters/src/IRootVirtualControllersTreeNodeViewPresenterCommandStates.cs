@@ -1,0 +1,13 @@
+using Dratara.Application.Commands;
+using Dratara.Application.Presenters.TreeView.Core;
+
+namespace Dratara.Racs.Application.Presenters.TreeView
+{
+    /// <summary>
+    /// Command state for the configuration dump on the virtual controllers root node.
+    /// </summary>
+    public interface IRootVirtualControllersTreeNodeViewPresenterCommandStates : IRootTreeNodeViewPresenterCommandStates
+    {
+        CommandState DumpConfigurationDumpCommandState { get; set; }
+    }
+}

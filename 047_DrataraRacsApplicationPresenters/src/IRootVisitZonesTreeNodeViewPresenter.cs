@@ -1,0 +1,22 @@
+using Dratara.Racs.Application.Views.TreeView;
+
+using Dratara.Application.Commands;
+using Dratara.Application.Presenters.TreeView.Core;
+using Dratara.Application.Views.TreeView.Core;
+using System;
+
+namespace Dratara.Racs.Application.Presenters.TreeView
+{
+    /// <summary>
+    /// Root node presenter for visit zones; it is disposable and the owner must dispose it.
+    /// </summary>
+    public interface IRootVisitZonesTreeNodeViewPresenter : IRootTreeNodeViewPresenter, IBaseTreeNodeViewPresenter, ICommandTarget, Dratara.Application.Commands.System.ISystemObject, IDisposable
+    {
+        IRootVisitZonesTreeNodeView View { set; get; }
+        TreeNodeData GetNodeData();
+        /// <summary>
+        /// Use this variant when the data is needed without the view being touched.
+        /// </summary>
+        TreeNodeData GetNodeDataWithoutViewUpdate();
+    }
+}

@@ -1,0 +1,30 @@
+using Dratara.Application.Commands;
+using Dratara.Application.Presenters.TreeView.Core;
+
+namespace Dratara.Racs.Application.Presenters.TreeView
+{
+    #region class OrganizationViewGalaxyVirtualTerminalsTreeNodeViewUpdatingState
+    /// <summary>
+    /// Update state for the Galaxy terminals node. Add and delete are hidden.
+    /// </summary>
+    internal class OrganizationViewGalaxyVirtualTerminalsTreeNodeViewUpdatingState : TreeNodeViewUpdatingNodeViewState
+    {
+        public OrganizationViewGalaxyVirtualTerminalsTreeNodeViewUpdatingState(
+           ITreeNodeViewPresenterFSM presenterFSM, ITreeNodeViewPresenterActions actions, ITreeNodeViewPresenterCommandStates commandStates)
+           : base(presenterFSM, actions, commandStates)
+        {
+        }
+
+        public override void StateEntry()
+        {
+            base.StateEntry();
+
+            // Set after the base entry so the base cannot re-enable add or delete; applied below.
+            CommandStates.AddCommandState = CommandState.Hidden;
+            CommandStates.DeleteCommandState = CommandState.Hidden;
+
+            Actions.ApplyCommandStatesToCommandSource();
+        }
+    }
+    #endregion
+}

@@ -1,0 +1,48 @@
+using Dratara.Application.Commands;
+using Dratara.Application.Presenters.Core;
+using Dratara.Application.Presenters.TreeView.Core;
+using Dratara.Application.Views.Core;
+using Dratara.Racs.Application.Views.TreeView;
+using Dratara.Application.Views.TreeView.Core;
+using System;
+
+namespace Dratara.Racs.Application.Presenters.TreeView
+{
+    /// <summary>
+    /// Root presenter for advanced access rights.
+    /// </summary>
+    public interface IRootAccessRightsAdvancedTreeNodeViewPresenter : IRootTreeNodeViewPresenter, IDisposable
+    {
+        IRootAccessRightsAdvancedTreeNodeView View { get; set; }
+        TreeNodeData GetNodeData();
+        /// <summary>
+        /// Returns node data without refreshing the view.
+        /// </summary>
+        TreeNodeData GetNodeDataWithoutViewUpdate();
+    }
+    public interface IRootAccessRightsAdvancedTreeNodeViewPresenterActions : IRootTreeNodeViewPresenterActions
+    {
+        /// <summary>
+        /// Opens a modal dialog for picking the access rights to copy; its result decides whether
+        /// copying proceeds.
+        /// </summary>
+        AssignViewDialogResult ShowModalSelectAccessRightsView();
+        /// <summary>
+        /// Copies the selected rights and reports success or failure through its result.
+        /// </summary>
+        OperationResult CopyAccessRights();
+        /// <summary>
+        /// Tells whether the current operator has system administrator scope.
+        /// </summary>
+        bool HasOperatorSystemAdministratorScope();
+    }
+    public interface IRootAccessRightsAdvancedTreeNodeViewPresenterFSM : IRootTreeNodeViewPresenterFSM
+    {
+        /// <summary>
+        /// Selecting and copying are separate states, so a canceled selection can end without
+        /// entering the copy state.
+        /// </summary>
+        IRootAccessRightsAdvancedTreeNodeViewState StateSelectingAccessRights { get; set; }
+        IRootAccessRightsAdvancedTreeNodeViewState StateCopyingAccessRights { get; set; }
+    }
+}

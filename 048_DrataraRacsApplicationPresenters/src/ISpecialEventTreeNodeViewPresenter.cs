@@ -1,0 +1,21 @@
+namespace Dratara.Racs.Application.Presenters.TreeView.Common
+{
+    using Dratara.Application.Commands.System;
+    using Dratara.Application.Presenters.TreeView.Core;
+    using Dratara.Application.Views.TreeView.Core;
+    using Dratara.Racs.Application.Views.TreeView.Common;
+
+    /// <summary>
+    /// Presenter for one special event node; it is also a system object.
+    /// </summary>
+    public interface ISpecialEventTreeNodeViewPresenter :
+        ITreeNodeViewPresenter, ISystemObject
+    {
+        ISpecialEventTreeNodeView View { get; set; }
+
+        /// <summary>
+        /// Builds the tree data for this special event node.
+        /// </summary>
+        TreeNodeData GetNodeData();
+    }
+}

@@ -1,0 +1,21 @@
+namespace Dratara.Racs.Application.Presenters.TreeView.Common
+{
+    using Dratara.Application.Commands.System;
+    using Dratara.Application.Presenters.TreeView.Core;
+    using Dratara.Application.Views.TreeView.Core;
+    using Dratara.Racs.Application.Views.TreeView.Common;
+
+    /// <summary>
+    /// Presenter for one user event log filter node; it is also a system object.
+    /// </summary>
+    public interface IUserEventLogFilterTreeNodeViewPresenter :
+        ITreeNodeViewPresenter, ISystemObject
+    {
+        IUserEventLogFilterTreeNodeView View { get; set; }
+
+        /// <summary>
+        /// Builds the tree data for this user filter node.
+        /// </summary>
+        TreeNodeData GetNodeData();
+    }
+}

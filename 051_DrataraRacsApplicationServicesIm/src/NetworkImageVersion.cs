@@ -1,0 +1,10 @@
+namespace Dratara.Racs.Application.Services.Images
+{
+    /// <summary>
+    /// Inactive is the only member, so an uninitialized value also means Inactive.
+    /// </summary>
+    public enum NetworkImageVersion
+    {
+        Inactive,
+    }
+}

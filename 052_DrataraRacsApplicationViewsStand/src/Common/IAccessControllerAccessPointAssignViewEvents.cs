@@ -1,0 +1,15 @@
+using Dratara.Application.Views.StandardView.Core;
+
+namespace Dratara.Racs.Application.Views.StandardView.Common
+{
+    /// <summary>
+    /// Events raised by the access point assign view.
+    /// </summary>
+    public interface IAccessControllerAccessPointAssignViewEvents : IAssignViewEvents
+    {
+        /// <summary>
+        /// Command hook that the view invokes for its test action.
+        /// </summary>
+        void OnTestCommand();
+    }
+}

@@ -1,0 +1,15 @@
+using Dratara.Application.Views.StandardView.Core;
+
+namespace Dratara.Racs.Application.Views.StandardView.Common
+{
+    /// <summary>
+    /// Events raised by the credential data input assign view.
+    /// </summary>
+    public interface IAccessControllerCredentialDataInputAssignViewEvents : IAssignViewEvents
+    {
+        /// <summary>
+        /// Command hook that the view invokes for its test action.
+        /// </summary>
+        void OnTestCommand();
+    }
+}

@@ -1,0 +1,9 @@
+namespace Dratara.Racs.Application.Views.StandardView.Common
+{
+    /// <summary>
+    /// Has no members, so the assigned list needs no extra captions.
+    /// </summary>
+    public interface IAccessControllerCredentialDataInputAssignedListViewLocalizableElements
+    {
+    }
+}

@@ -1,0 +1,13 @@
+using Dratara.Application.Views.StandardView.Core;
+using Dratara.Application.Views.Core;
+
+namespace Dratara.Racs.Application.Views.StandardView.Common
+{
+	/// <summary>
+	/// Adds a test command to the shared conflict-dialog events.
+	/// </summary>
+	public interface IAccessCredentialOptimisticConcurrencyViewEvents : IOptimisticConcurrencyViewEvents
+	{
+		void OnTestCommand();
+	}
+}

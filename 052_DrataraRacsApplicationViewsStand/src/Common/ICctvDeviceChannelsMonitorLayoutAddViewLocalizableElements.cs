@@ -1,0 +1,10 @@
+namespace Dratara.Racs.Application.Views.StandardView.Common
+{
+    public interface ICctvDeviceChannelsMonitorLayoutAddViewLocalizableElements
+    {
+        /// <summary>
+        /// Caption of the layout name field.
+        /// </summary>
+        string LabelName { set; }
+    }
+}

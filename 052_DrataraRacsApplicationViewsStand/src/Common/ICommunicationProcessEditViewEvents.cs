@@ -1,0 +1,13 @@
+using Dratara.Application.Views.Core;
+using Dratara.Application.Views.StandardView.Core;
+
+namespace Dratara.Racs.Application.Views.StandardView.Common
+{
+    /// <summary>
+    /// Adds a test command to the standard edit actions.
+    /// </summary>
+    public interface ICommunicationProcessEditViewEvents : IEditViewEvents
+    {
+        void OnTestCommand();
+    }
+}

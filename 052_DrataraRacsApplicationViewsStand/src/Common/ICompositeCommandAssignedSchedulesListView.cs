@@ -1,0 +1,18 @@
+using Dratara.Application.Views.StandardView.Core;
+using Dratara.Domain.Common.Entities;
+using System.Collections.Generic;
+
+namespace Dratara.Racs.Application.Views.StandardView.Common
+{
+    /// <summary>
+    /// Lists the schedules assigned to one composite command.
+    /// </summary>
+    public interface ICompositeCommandAssignedSchedulesListView : IAssignedListView, ICompositeCommandAssignedSchedulesListViewLocalizableElements
+    {
+        ICompositeCommandAssignedSchedulesListViewEvents EventsHandler { get; set; }
+        /// <summary>
+        /// Replaces the grid contents with the given schedules.
+        /// </summary>
+        void FillControls(IList<Schedule> schedules);
+    }
+}

@@ -1,0 +1,67 @@
+using Dratara.Racs.Domain.MainModule.Entities;
+
+namespace Dratara.Racs.Application.Views.StandardView.Common
+{
+    /// <summary>
+    /// Defines door monitors view's localizable elements.
+    /// </summary>
+    public interface IDoorsMonitorViewLocalizableElements
+    {
+        /// <summary>
+        /// Gets and sets search text.
+        /// </summary>
+        string SearchText { get; set; }
+        /// <summary>
+        /// Gets and sets caption of the group control located in the center of the view.
+        /// </summary>
+        string GroupMainText { set; }
+        /// <summary>
+        /// Gets and sets caption of the command button.
+        /// </summary>
+        string ButtonRemoteCommandText { set; }
+        /// <summary>
+        /// Gets and sets caption of the command button.
+        /// </summary>
+        string ButtonShowAlarmsText { set; }
+        /// <summary>
+        /// Gets and sets caption of the command button.
+        /// </summary>
+        string ButtonConfirmAlarmText { set; }
+        /// <summary>
+        /// Gets and sets caption of the command button.
+        /// </summary>
+        string ButtonCursorOnLatestChangeText { set; }
+        /// <summary>
+        /// Gets and sets caption of the command button.
+        /// </summary>
+        string ButtonReportText { set; }
+        /// <summary>
+        /// Gets and sets caption of the command button.
+        /// </summary>
+        string ButtonHelpText { set; }
+        /// <summary>
+        /// Gets and sets the bar filter label.
+        /// </summary>
+        string BarFilterLabel { set; }
+        /// <summary>
+        /// Gets and sets caption of the corresponding column.
+        /// </summary>
+        string ColumnNameCaption { set; }
+        /// <summary>
+        /// Gets and sets caption of the corresponding column.
+        /// </summary>
+        string ColumnOpenStateCaption { set; }
+        /// <summary>
+        /// Gets and sets caption of the corresponding column.
+        /// </summary>
+        string ColumnLockModeCaption { set; }
+        /// <summary>
+        /// Gets and sets caption of the corresponding column.
+        /// </summary>
+        string ColumnPreviewCaption { set; }
+        /// <summary>
+        /// Gets and sets caption of the corresponding column.
+        /// </summary>
+        string ColumnAlarmCaption { set; }
+    }
+}

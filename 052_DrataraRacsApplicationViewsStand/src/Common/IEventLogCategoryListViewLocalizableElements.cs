@@ -1,0 +1,10 @@
+namespace Dratara.Racs.Application.Views.StandardView.Common
+{
+    /// <summary>
+    /// Caption for the colour column of the category grid.
+    /// </summary>
+    public interface IEventLogCategoryListViewLocalizableElements
+    {
+        string GridColumnColorCaption { get; set; }
+    }
+}

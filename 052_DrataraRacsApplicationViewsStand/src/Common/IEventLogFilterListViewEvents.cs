@@ -1,0 +1,13 @@
+using Dratara.Application.Views.Core;
+using Dratara.Application.Views.StandardView.Core;
+
+namespace Dratara.Racs.Application.Views.StandardView.Common
+{
+    /// <summary>
+    /// Commands of the filter list view.
+    /// </summary>
+    public interface IEventLogFilterListViewEvents : IListViewEvents 
+    {
+        void OnTestCommand();
+    }
+}

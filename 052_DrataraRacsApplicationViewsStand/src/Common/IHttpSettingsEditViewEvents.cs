@@ -1,0 +1,15 @@
+using Dratara.Application.Views.StandardView.Core;
+using Dratara.Application.Views.Core;
+
+namespace Dratara.Racs.Application.Views.StandardView.Common
+{
+	/// <summary>
+	/// Events from the HTTP settings edit screen; the frame test is a command of its own.
+	/// </summary>
+	public interface IHttpSettingsEditViewEvents : IEditViewEvents
+	{
+		void OnTestCommand();
+        void OnSendFrameTestCommand();
+
+	}
+}

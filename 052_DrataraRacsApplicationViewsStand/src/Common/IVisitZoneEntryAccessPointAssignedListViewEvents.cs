@@ -1,0 +1,13 @@
+using Dratara.Application.Views.Core;
+using Dratara.Application.Views.StandardView.Core;
+
+namespace Dratara.Racs.Application.Views.StandardView.Common
+{
+    /// <summary>
+    /// Events of the assigned entry point list, plus a test command.
+    /// </summary>
+    public interface IVisitZoneEntryAccessPointAssignedListViewEvents : IAssignedListViewEvents, IViewEvents
+    {
+        void OnTestCommand();
+    }
+}

@@ -1,0 +1,46 @@
+namespace Dratara.Racs.Application.Views.StandardView
+{
+    /// <summary>
+    /// Set-only captions, including one null text for each optional combo box.
+    /// </summary>
+    public interface IFeederAddViewLocalizableElements
+    {
+        string LabelName { set; }
+
+        string LabelProduct { set; }
+
+        string LabelOrderInput { set; }
+
+        string LabelOrderFunctionKey { set; }
+
+        string LabelReleaseOutput { set; }
+
+        string LabelFailureInput { set; }
+
+        string LabelReadyInput { set; }
+
+        string LabelDescription { set; }
+
+        string GroupGeneralText { set; }
+
+        string GroupOrderText { set; }
+
+        string GroupEventInputsText { set; }
+
+        string ComboBoxProductNullText { set; }
+
+        string ComboBoxFailureInputNullText { set; }
+
+        string ComboBoxOrderInputNullText { set; }
+
+        string ComboBoxOrderFunctionKeyNullText { set; }
+
+        string ComboBoxReleaseOutputNullText { set; }
+
+        string ComboBoxReadyInputNullText { set; }
+
+        string GridColumnObjectCaption { set; }
+
+        string GridColumnObjectTypeCaption { set; }
+    }
+}

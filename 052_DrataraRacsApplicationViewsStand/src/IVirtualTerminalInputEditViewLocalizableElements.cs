@@ -1,0 +1,19 @@
+namespace Dratara.Racs.Application.Views.StandardView
+{
+   /// <summary>
+   /// Captions for the input edit screen.
+   /// </summary>
+   public interface IVirtualTerminalInputEditViewLocalizableElements
+    {
+         string LabelInput { set; }
+        string LabelFunction { set; }
+        string LabelDescription { set; }
+
+        string GroupGeneralText { set; }
+        /// <summary>
+        /// Placeholder texts shown while no input or no function is chosen.
+        /// </summary>
+        string ComboBoxDeviceObjectNullText { set; }
+        string ComboBoxFunctionNullText { set; }
+    }
+}

@@ -1,0 +1,17 @@
+#region Using Directives
+
+using Dratara.Application.Commands;
+using Dratara.Application.Views.TreeView.Core.TreeNode;
+
+#endregion
+
+namespace Dratara.Racs.Application.Views.TreeView
+{
+    /// <summary>
+    /// Alarm system output node, derived from the alarm system object base.
+    /// </summary>
+    public interface IAlarmSystemOutputTreeNodeView : IAlarmSystemObjectTreeNodeView, ITreeNodeView, ICommandSource
+    {
+        IAlarmSystemOutputTreeNodeViewEvents EventsHandler { get; set; }
+    }
+}

@@ -1,0 +1,17 @@
+#region Using Directives
+
+using Dratara.Application.Commands;
+using Dratara.Application.Views.TreeView.Core.TreeNode;
+
+#endregion
+
+namespace Dratara.Racs.Application.Views.TreeView
+{
+    /// <summary>
+    /// Grouping root node that holds an alarm zone's function keys.
+    /// </summary>
+    public interface IAlarmZoneFunctionKeysTreeNodeView : IRootTreeNodeView, ICommandSource
+    {
+        IAlarmZoneFunctionKeysTreeNodeViewEvents EventsHandler { get; set; }
+    }
+}

@@ -1,0 +1,16 @@
+namespace Dratara.Racs.Application.Views.TreeView
+{
+    using Dratara.Application.Commands;
+    using Dratara.Application.Views.TreeView.Core.TreeNode;
+
+    /// <summary>
+    /// Определение интерфейса пользовательского интерфейса для отображения корневого узла, который содержит список дочерних узлов, которые представляют входы, существующие в системе пожарной сигнализации.
+    /// </summary>
+    public interface IRootFireProtectionSystemInputsTreeNodeView : IRootFireProtectionSystemObjectsTreeNodeView, IRootTreeNodeView, ICommandSource, IRootFireProtectionSystemObjectsTreeNodeViewEvents
+    {
+        /// <summary>
+        /// Получение или установка пустого обработчика событий для всех дочерних узлов.
+        /// </summary>
+        IRootFireProtectionSystemInputsTreeNodeViewEvents EventsHandler { get; set; }
+    }
+}

@@ -1,0 +1,19 @@
+using Dratara.Application.Views.TreeView.Core;
+using Dratara.Application.Views.TreeView.Core.TreeNode;
+
+namespace Dratara.Racs.Application.Views.TreeView;
+
+public class OrganizationAccessDoorTreeNodeAssignView : TreeNodeAssignView, IOrganizationAccessDoorTreeNodeAssignView, IOrganizationAccessDoorTreeNodeAssignViewEvents
+{
+    public OrganizationAccessDoorTreeNodeAssignView(ITreeView treeView) : base(treeView) { }
+    /// <summary>
+    /// Hides the base property with a typed one; both share the base storage, so there is one
+    /// handler.
+    /// </summary>
+    public new IOrganizationAccessDoorTreeNodeAssignViewEvents EventsHandler
+    {
+        // Throws InvalidCastException if the base holds an unrelated handler type.
+        get => (IOrganizationAccessDoorTreeNodeAssignViewEvents)base.EventsHandler;
+        set => base.EventsHandler = value;
+    }
+}

@@ -1,0 +1,19 @@
+using Dratara.Application.Views.TreeView.Core;
+using Dratara.Application.Views.TreeView.Core.TreeNode;
+
+namespace Dratara.Racs.Application.Views.TreeView;
+
+public class OrganizationAccessUserAssetTreeNodeAssignView : TreeNodeAssignView, IOrganizationAccessUserAssetTreeNodeAssignView, IOrganizationAccessUserAssetTreeNodeAssignViewEvents
+{
+    public OrganizationAccessUserAssetTreeNodeAssignView(ITreeView treeView) : base(treeView) { }
+    /// <summary>
+    /// Hides the base property with a typed one; both share the base storage, so there is one
+    /// handler.
+    /// </summary>
+    public new IOrganizationAccessUserAssetTreeNodeAssignViewEvents EventsHandler
+    {
+        // Throws InvalidCastException if the base holds a handler of an unrelated type.
+        get => (IOrganizationAccessUserAssetTreeNodeAssignViewEvents)base.EventsHandler;
+        set => base.EventsHandler = value;
+    }
+}

@@ -1,0 +1,28 @@
+using Dratara.Application.Views.TreeView.Core;
+using Dratara.Application.Views.TreeView.Core.TreeNode;
+
+namespace Dratara.Racs.Application.Views.TreeView
+{
+    public class OrganizationAdminTreeNodeView : TreeNodeView, IOrganizationAdminTreeNodeView
+    {
+        public OrganizationAdminTreeNodeView(ITreeView treeView) : base(treeView)
+        {
+        }
+
+        /// <summary>
+        /// Typed view of the base handler. Setting a handler of another type through the base
+        /// property makes this getter throw InvalidCastException; null passes through.
+        /// </summary>
+        public new IOrganizationAdminTreeNodeViewEvents EventsHandler
+        {
+            get
+            {
+                return (IOrganizationAdminTreeNodeViewEvents)base.EventsHandler;
+            }
+            set
+            {
+                base.EventsHandler = value;
+            }
+        }
+    }
+}

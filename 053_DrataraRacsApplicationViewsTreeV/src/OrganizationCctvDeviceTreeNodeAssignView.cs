@@ -1,0 +1,17 @@
+using Dratara.Application.Views.TreeView.Core;
+using Dratara.Application.Views.TreeView.Core.TreeNode;
+namespace Dratara.Racs.Application.Views.TreeView;
+public class OrganizationCctvDeviceTreeNodeAssignView : TreeNodeAssignView, IOrganizationCctvDeviceTreeNodeAssignView, IOrganizationCctvDeviceTreeNodeAssignViewEvents
+{
+    public OrganizationCctvDeviceTreeNodeAssignView(ITreeView treeView) : base(treeView) { }
+    /// <summary>
+    /// Hides the base property with a typed one; both share the base storage, so there is one
+    /// handler.
+    /// </summary>
+    public new IOrganizationCctvDeviceTreeNodeAssignViewEvents EventsHandler
+    {
+        // Throws InvalidCastException if the base holds an unrelated handler type.
+        get => (IOrganizationCctvDeviceTreeNodeAssignViewEvents)base.EventsHandler;
+        set => base.EventsHandler = value;
+    }
+}

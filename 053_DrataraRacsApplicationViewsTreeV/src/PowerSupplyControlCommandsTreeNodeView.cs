@@ -1,0 +1,28 @@
+using Dratara.Application.Views.TreeView.Core;
+using Dratara.Application.Views.TreeView.Core.TreeNode;
+
+namespace Dratara.Racs.Application.Views.TreeView
+{
+    public class PowerSupplyControlCommandsTreeNodeView : RootTreeNodeView, IPowerSupplyControlCommandsTreeNodeView
+    {
+        public PowerSupplyControlCommandsTreeNodeView(ITreeView treeView) : base(treeView)
+        {
+        }
+
+        /// <summary>
+        /// Typed view of the base handler. Setting a handler of another type through the base
+        /// property makes this getter throw InvalidCastException.
+        /// </summary>
+        public new IPowerSupplyControlCommandsTreeNodeViewEvents EventsHandler
+        {
+            get
+            {
+                return (IPowerSupplyControlCommandsTreeNodeViewEvents)base.EventsHandler;
+            }
+            set
+            {
+                base.EventsHandler = value;
+            }
+        }
+    }
+}

@@ -1,0 +1,26 @@
+using Dratara.Application.Commands;
+using Dratara.Application.Views.TreeView.Core;
+using Dratara.Application.Views.TreeView.Core.TreeNode;
+
+namespace Dratara.Racs.Application.Views.TreeView
+{
+    /// <summary>
+    /// Root node listing access controller inputs. It adds no commands of its own.
+    /// </summary>
+    public class RootAccessControllerInputsTreeNodeView : RootTreeNodeView, IRootAccessControllerInputsTreeNodeView, IRootAccessControllerInputsTreeNodeViewEvents
+    {
+        public RootAccessControllerInputsTreeNodeView(ITreeView treeView) : base(treeView)
+        {
+        }
+
+        /// <summary>
+        /// The getter casts the base handler. Setting a handler of another type through the base
+        /// property makes this read throw InvalidCastException.
+        /// </summary>
+        public new IRootAccessControllerInputsTreeNodeViewEvents EventsHandler
+        {
+            get { return (IRootAccessControllerInputsTreeNodeViewEvents)base.EventsHandler; }
+            set { base.EventsHandler = value; }
+        }
+    }
+}

@@ -1,0 +1,36 @@
+using Dratara.Application.Commands;
+using Dratara.Application.Views.TreeView.Core;
+using Dratara.Application.Views.TreeView.Core.TreeNode;
+using Dratara.Presentation.WindowsForms.Common.Menu;
+using Dratara.Racs.Application.Views.TreeView.Common.Events;
+
+
+namespace Dratara.Racs.Application.Views.TreeView {
+	/// <inheritdoc cref="IRootIntegraVirtualTerminalsTreeNodeView" />
+	public class RootIntegraVirtualTerminalsTreeNodeView : RootTreeNodeView, IRootIntegraVirtualTerminalsTreeNodeView {
+
+		/// <inheritdoc />
+		public RootIntegraVirtualTerminalsTreeNodeView(ITreeView treeView)
+			: base(treeView) {
+		}
+
+
+		#region Implementation of IRootIntegraVirtualTerminalsTreeNodeView
+
+		/// <inheritdoc />
+		public new IRootIntegraVirtualTerminalsTreeNodeViewEvents EventsHandler {
+			// Null stays null; a handler of another type assigned via the base property makes this
+			// cast throw.
+			get {
+				return (IRootIntegraVirtualTerminalsTreeNodeViewEvents)base.EventsHandler;
+			}
+			set {
+				// Stored in the base class; this node adds no commands beyond the root node's.
+				base.EventsHandler = (IRootTreeNodeViewEvents)value;
+			}
+		}
+
+		#endregion
+
+	}
+}

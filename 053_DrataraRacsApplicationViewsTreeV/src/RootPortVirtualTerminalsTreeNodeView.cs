@@ -1,0 +1,21 @@
+using Dratara.Application.Views.TreeView.Core;
+using Dratara.Application.Views.TreeView.Core.TreeNode;
+
+namespace Dratara.Racs.Application.Views.TreeView
+{
+    /// <summary>
+    /// Root node grouping Port virtual terminals; it adds only a narrower handler type.
+    /// </summary>
+    public class RootPortVirtualTerminalsTreeNodeView : RootTreeNodeView, IRootPortVirtualTerminalsTreeNodeView
+    {
+        public RootPortVirtualTerminalsTreeNodeView(ITreeView treeView) : base(treeView)
+        {
+
+        }
+
+        /// <summary>
+        /// Hides the base property. The cast throws if the stored handler is of another type.
+        /// </summary>
+        public new IRootPortVirtualTerminalsTreeNodeViewEvents EventsHandler { get => (IRootPortVirtualTerminalsTreeNodeViewEvents)base.EventsHandler; set => base.EventsHandler = value; }
+    }
+}

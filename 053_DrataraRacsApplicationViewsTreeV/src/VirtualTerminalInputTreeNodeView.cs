@@ -1,0 +1,21 @@
+using Dratara.Application.Views.TreeView.Core;
+using Dratara.Application.Views.TreeView.Core.TreeNode;
+
+namespace Dratara.Racs.Application.Views.TreeView
+{
+    /// <summary>
+    /// Tree node for one virtual terminal input; it only narrows the handler type.
+    /// </summary>
+    public class VirtualTerminalInputTreeNodeView : TreeNodeView, IVirtualTerminalInputTreeNodeView
+    {
+        public VirtualTerminalInputTreeNodeView(ITreeView treeView) : base(treeView)
+        {
+
+        }
+
+        /// <summary>
+        /// Hides the base property. The cast throws if the stored handler is of another type.
+        /// </summary>
+        public new IVirtualTerminalInputTreeNodeViewEvents EventsHandler { get => (IVirtualTerminalInputTreeNodeViewEvents)base.EventsHandler; set => base.EventsHandler = value; }
+    }
+}

@@ -1,0 +1,34 @@
+using Dratara.Infrastructure.Data.Import;
+using Dratara.Racs.Domain.MainModule.Localization;
+
+namespace Dratara.Racs.Infrastructure.Data.Import {
+	/// <summary>
+	/// Holds the three importable object kinds as shared single instances, so callers can compare
+	/// them by reference and never build their own copies.
+	/// </summary>
+	public static class ImportObjectTypes {
+		/// <summary>
+		/// Groups offer only the multiple-hot-identities type besides the default user group type,
+		/// unlike persons and credentials, which list every allowed type.
+		/// </summary>
+		private static readonly ImportObjectType GROUP = new ImportObjectType(1026, SystemObjectNames.AccessUserGroupPlural, AccessUserGroupTypes.UserGroup, AccessUserGroupTypes.MultipleHotIdentities, true, 30);
+		private static readonly ImportObjectType PERSON = new ImportObjectType(1027, SystemObjectNames.AccessUserPersonPlural, AccessUserGroupTypes.Person, new [] { AccessUserGroupTypes.Visitor, AccessUserGroupTypes.Contractor, AccessUserGroupTypes.Person, AccessUserGroupTypes.Vendor }, true, 31);
+		/// <summary>
+		/// The default credential type also appears in its own allowed list, so a plain credential
+		/// stays selectable.
+		/// </summary>
+		private static readonly ImportObjectType CREDENTIAL = new ImportObjectType(1025, SystemObjectNames.AccessCredentialPlural, CredentialTemplateTypes.Credential, new [] { CredentialTemplateTypes.Credential, CredentialTemplateTypes.PCCredential, CredentialTemplateTypes.HID13MhzCredential, CredentialTemplateTypes.HID125KhzCredential, CredentialTemplateTypes.MifareFormatACredential, CredentialTemplateTypes.MifareFormatBCredential }, true, 33);
+
+		public static ImportObjectType Group {
+			get { return GROUP; }
+		}
+
+		public static ImportObjectType Person {
+			get { return PERSON; }
+		}
+
+		public static ImportObjectType Credential {
+			get { return CREDENTIAL; }
+		}
+	}
+}

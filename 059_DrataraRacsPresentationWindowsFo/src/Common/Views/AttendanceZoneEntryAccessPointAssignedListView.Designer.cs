@@ -1,0 +1,40 @@
+namespace Dratara.Racs.Presentation.WindowsForms.Common.Views
+{
+	/// <summary>
+	/// Summary description for AttendanceZoneEntryAccessPointAssignedListView.
+	/// </summary>
+	partial class AttendanceZoneEntryAccessPointAssignedListView
+	{
+		/// <summary>
+		/// Required designer variable.
+		/// </summary>
+		private System.ComponentModel.IContainer components = null;
+
+		/// <summary>
+		/// Clean up any resources being used.
+		/// </summary>
+		protected override void Dispose(bool disposing)
+		{
+			if (disposing)
+			{
+				if(components != null)
+				{
+					components.Dispose();
+				}
+			}
+			base.Dispose( disposing );
+		}
+
+		#region Component Designer generated code
+		/// <summary>
+		/// Required method for Designer support - do not modify
+		/// the contents of this method with the code editor.
+		/// </summary>
+		private void InitializeComponent()
+		{
+			this.components = new System.ComponentModel.Container();
+			this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
+		}
+		#endregion
+	}
+}

@@ -1,0 +1,162 @@
+using Dratara.Application.Views.Core;
+using Dratara.Application.Views.StandardView.Core;
+using Dratara.Domain.Core;
+using Dratara.Infrastructure.Data.Concurrency.OptimisticConcurrency;
+using Dratara.Infrastructure.Utils;
+using Dratara.Presentation.Utils.Extensions;
+using Dratara.Presentation.Utils.Helpers;
+using Dratara.Presentation.WindowsForms.StandardView.Core;
+using Dratara.Racs.Application.Views.StandardView.Common;
+using Dratara.Racs.Domain.MainModule.Entities;
+using System.Collections.Generic;
+
+namespace Dratara.Racs.Presentation.WindowsForms.Views
+{
+	/// <summary>
+	/// Optimistic concurrency view for composite command remote commands.
+	/// </summary>
+	public class CompositeCommandRemoteCommandOptimisticConcurrencyView : OptimisticConcurrencyView, ICompositeCommandRemoteCommandOptimisticConcurrencyView
+	{
+		private System.ComponentModel.IContainer components;
+
+		/// <summary>
+		/// Default constructor of CompositeCommandRemoteCommandOptimisticConcurrencyView
+		/// </summary>
+		public CompositeCommandRemoteCommandOptimisticConcurrencyView()
+		{
+			this.InitializeComponent();
+		}
+
+		#region Override methods
+
+		/// <summary>
+		/// Adds the grid columns.
+		/// </summary>
+		protected override void InitGridColumns()
+		{
+            // A single wide column with no caption.
+            base.AddColumnToGrid(
+                GridControlHelper.CreateColumn("undefined").Width(800).ShowCaption(false));
+        }
+        
+        /// <summary>
+        /// Sets the state of the command.
+        /// </summary>
+        /// <param name="command">The command.</param>
+        /// <param name="commandState">State of the command.</param>
+        public override void SetCommandState(Dratara.Application.Commands.ICommand command, Dratara.Application.Commands.CommandState commandState)
+        {
+            // Commands with code 1 never reach the base view, so their state stays as it is; every
+            // other code is forwarded unchanged.
+            if (command.CommandCode != 1)
+            {
+                base.SetCommandState(command, commandState);
+            }
+        }
+
+        /// <summary>
+        /// Releases the resources used by the view.
+        /// </summary>
+        /// <param name="disposing">True to release managed resources.</param>
+        protected override void Dispose(bool disposing)
+        {
+            // Nothing in this class assigns components, so the null check is what keeps disposal
+            // from throwing.
+            if (disposing && components != null)
+            {
+                components.Dispose();
+            }
+            base.Dispose(disposing);
+        }
+        #endregion
+
+
+        #region ICompositeCommandRemoteCommandOptimisticConcurrencyView
+
+        /// <summary>
+        /// Gets and sets the ICompositeCommandRemoteCommandOptimisticConcurrencyViewEvents event handler.
+        /// </summary>
+		public new ICompositeCommandRemoteCommandOptimisticConcurrencyViewEvents EventsHandler
+        {
+            get
+            {
+                // A null handler passes through the cast. A handler of any other type throws
+                // InvalidCastException here.
+                return (ICompositeCommandRemoteCommandOptimisticConcurrencyViewEvents)base.EventsHandler;
+            }
+
+            set
+            {
+                base.EventsHandler = value;
+            }
+        }
+
+        /// <summary>
+        /// Fills the controls.
+        /// </summary>
+        /// <param name="orginal">The orginal.</param>
+        /// <param name="current">The current.</param>
+        /// <param name="stored">The stored.</param>
+        public void FillControls(CompositeCommandRemoteCommand orginal, CompositeCommandRemoteCommand current, CompositeCommandRemoteCommand stored)
+        {
+            base.Orginal = orginal;
+            base.Current = current;
+            base.Stored = stored;
+
+            // Tagging goes through the base properties, so they must be assigned above first.
+            base.Orginal.ConcurrencyState = ConcurrencyState.Orginal;
+            base.Current.ConcurrencyState = ConcurrencyState.Current;
+            base.Stored.ConcurrencyState = ConcurrencyState.Stored;
+
+            // Rows appear as original, current, stored. They are the same instances tagged above,
+            // so each row carries its concurrency state.
+            base.DataSource = new List<CompositeCommandRemoteCommand> { orginal, current, stored };
+
+            // Set only after the data source is in place.
+            ControlsAreFiled = true;
+		}
+
+		#endregion ICompositeCommandRemoteCommandOptimisticConcurrencyView
+
+		#region Controls events
+
+		/// <summary>
+		/// Calls the OnTestCommand handler
+		/// </summary>
+		public void OnTestCommand()
+		{
+			// With no handler attached, the test request is silently dropped.
+			if ( EventsHandler != null )
+			{
+				EventsHandler.OnTestCommand();
+			}
+		}
+
+		#endregion Controls events
+
+        # region Code generated by Designer
+
+        private void InitializeComponent()
+        {
+            System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(CompositeCommandRemoteCommandOptimisticConcurrencyView));
+            ((System.ComponentModel.ISupportInitialize)(this.popupMenu)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.errorProvider)).BeginInit();
+            this.SuspendLayout();
+            // CompositeCommandRemoteCommandOptimisticConcurrencyView
+            this.lblError.Appearance.BackColor = System.Drawing.SystemColors.Info;
+            this.lblError.Appearance.ForeColor = System.Drawing.Color.Red;
+            this.lblError.Appearance.ImageAlign = System.Drawing.ContentAlignment.MiddleLeft;
+            this.lblError.Size = new System.Drawing.Size(1096, 20);
+            this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
+            this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
+            this.controlIdExtender.SetControlId(this, null);
+            this.Name = "CompositeCommandRemoteCommandOptimisticConcurrencyView";
+            this.Size = new System.Drawing.Size(1100, 338);
+            ((System.ComponentModel.ISupportInitialize)(this.popupMenu)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.errorProvider)).EndInit();
+            this.ResumeLayout(false);
+        }
+
+        #endregion Code generated by Designer
+    }
+}

@@ -1,0 +1,214 @@
+namespace Dratara.Racs.Presentation.WindowsForms.Views
+{
+    partial class CalendarDetailsView
+    {
+        private System.ComponentModel.IContainer components;
+
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing && (components != null))
+            {
+                components.Dispose();
+            }
+            base.Dispose(disposing);
+        }
+
+        #region Component Designer generated code
+
+        private void InitializeComponent()
+        {
+            this.components = new System.ComponentModel.Container();
+            System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(CalendarDetailsView));
+            this.txtDescription = new DevExpress.XtraEditors.MemoEdit();
+            this.itemDescription = new DevExpress.XtraLayout.LayoutControlItem();
+            this.txtName = new DevExpress.XtraEditors.TextEdit();
+            this.itemName = new DevExpress.XtraLayout.LayoutControlItem();
+            this.txtID = new DevExpress.XtraEditors.TextEdit();
+            this.itemID = new DevExpress.XtraLayout.LayoutControlItem();
+            this.emptySpaceItem2 = new DevExpress.XtraLayout.EmptySpaceItem();
+            this.groupGeneral = new DevExpress.XtraLayout.LayoutControlGroup();
+            ((System.ComponentModel.ISupportInitialize)(this.layoutControl1)).BeginInit();
+            this.layoutControl1.SuspendLayout();
+            ((System.ComponentModel.ISupportInitialize)(this.layoutControlGroup1)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.emptySpaceItem1)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.layoutControlItemToolbar)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.txtDescription.Properties)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.itemDescription)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.txtName.Properties)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.itemName)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.txtID.Properties)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.itemID)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.emptySpaceItem2)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.groupGeneral)).BeginInit();
+            this.SuspendLayout();
+            // 
+            // layoutControl1
+            // 
+            this.layoutControl1.AllowCustomization = false;
+            this.controlIdExtender.SetControlId(this.layoutControl1, null);
+            this.layoutControl1.Controls.Add(this.txtID);
+            this.layoutControl1.Controls.Add(this.txtName);
+            this.layoutControl1.Controls.Add(this.txtDescription);
+            this.layoutControl1.OptionsView.UseDefaultDragAndDropRendering = false;
+            this.layoutControl1.Controls.SetChildIndex(this.txtDescription, 0);
+            this.layoutControl1.Controls.SetChildIndex(this.txtName, 0);
+            this.layoutControl1.Controls.SetChildIndex(this.txtID, 0);
+            this.layoutControl1.Controls.SetChildIndex(this.DetailControlToolbar, 0);
+            // 
+            // layoutControlGroup1
+            // 
+            this.layoutControlGroup1.Items.AddRange(new DevExpress.XtraLayout.BaseLayoutItem[] {
+            this.emptySpaceItem2,
+            this.groupGeneral});
+            // 
+            // emptySpaceItem1
+            // 
+            this.emptySpaceItem1.Location = new System.Drawing.Point(0, 180);
+            this.emptySpaceItem1.Size = new System.Drawing.Size(407, 88);
+            // 
+            // DetailControlToolbar
+            // 
+            this.controlIdExtender.SetControlId(this.DetailControlToolbar, null);
+            // 
+            // lblError
+            // 
+            this.lblError.Appearance.BackColor = System.Drawing.SystemColors.Info;
+            this.lblError.Appearance.ForeColor = System.Drawing.Color.Red;
+            this.lblError.Appearance.ImageAlign = System.Drawing.ContentAlignment.MiddleLeft;
+            this.lblError.Appearance.ImageIndex = 0;
+            this.lblError.Appearance.Options.UseBackColor = true;
+            this.lblError.Appearance.Options.UseForeColor = true;
+            this.lblError.Appearance.Options.UseImageAlign = true;
+            this.lblError.Appearance.Options.UseImageIndex = true;
+            this.lblError.Appearance.Options.UseImageList = true;
+            this.lblError.ImageOptions.SvgImage = ((DevExpress.Utils.Svg.SvgImage)(resources.GetObject("lblError.ImageOptions.SvgImage")));
+            this.lblError.ImageOptions.SvgImageSize = new System.Drawing.Size(16, 16);
+            // 
+            // txtDescription
+            // 
+            this.controlIdExtender.SetControlId(this.txtDescription, null);
+            this.txtDescription.Location = new System.Drawing.Point(76, 111);
+            this.txtDescription.Name = "txtDescription";
+            this.txtDescription.Size = new System.Drawing.Size(324, 62);
+            this.txtDescription.StyleController = this.layoutControl1;
+            this.txtDescription.TabIndex = 4;
+            // 
+            // itemDescription
+            // 
+            this.itemDescription.AppearanceItemCaption.Font = new System.Drawing.Font("Tahoma", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(238)));
+            this.itemDescription.AppearanceItemCaption.Options.UseFont = true;
+            this.itemDescription.AppearanceItemCaption.Options.UseTextOptions = true;
+            this.itemDescription.AppearanceItemCaption.TextOptions.VAlignment = DevExpress.Utils.VertAlignment.Top;
+            this.itemDescription.Control = this.txtDescription;
+            this.itemDescription.CustomizationFormText = "Description:";
+            this.itemDescription.Location = new System.Drawing.Point(0, 52);
+            this.itemDescription.MaxSize = new System.Drawing.Size(401, 70);
+            this.itemDescription.MinSize = new System.Drawing.Size(401, 70);
+            this.itemDescription.Name = "itemDescription";
+            this.itemDescription.Padding = new DevExpress.XtraLayout.Utils.Padding(4, 4, 4, 4);
+            this.itemDescription.Size = new System.Drawing.Size(401, 70);
+            this.itemDescription.SizeConstraintsType = DevExpress.XtraLayout.SizeConstraintsType.Custom;
+            this.itemDescription.Text = "Description:";
+            this.itemDescription.TextSize = new System.Drawing.Size(57, 13);
+            // 
+            // txtName
+            // 
+            this.controlIdExtender.SetControlId(this.txtName, null);
+            this.txtName.Location = new System.Drawing.Point(76, 83);
+            this.txtName.Name = "txtName";
+            this.txtName.Size = new System.Drawing.Size(324, 20);
+            this.txtName.StyleController = this.layoutControl1;
+            this.txtName.TabIndex = 5;
+            // 
+            // itemName
+            // 
+            this.itemName.AppearanceItemCaption.Options.UseFont = true;
+            this.itemName.Control = this.txtName;
+            this.itemName.CustomizationFormText = "Object name:";
+            this.itemName.Location = new System.Drawing.Point(0, 24);
+            this.itemName.Name = "itemName";
+            this.itemName.Padding = new DevExpress.XtraLayout.Utils.Padding(4, 4, 4, 4);
+            this.itemName.Size = new System.Drawing.Size(401, 28);
+            this.itemName.Text = "Name:";
+            this.itemName.TextSize = new System.Drawing.Size(57, 13);
+            // 
+            // txtID
+            // 
+            this.controlIdExtender.SetControlId(this.txtID, null);
+            this.txtID.Location = new System.Drawing.Point(76, 59);
+            this.txtID.Name = "txtID";
+            this.txtID.Size = new System.Drawing.Size(324, 20);
+            this.txtID.StyleController = this.layoutControl1;
+            this.txtID.TabIndex = 6;
+            // 
+            // itemID
+            // 
+            this.itemID.AppearanceItemCaption.Options.UseFont = true;
+            this.itemID.Control = this.txtID;
+            this.itemID.CustomizationFormText = "ID:";
+            this.itemID.Location = new System.Drawing.Point(0, 0);
+            this.itemID.MaxSize = new System.Drawing.Size(401, 24);
+            this.itemID.MinSize = new System.Drawing.Size(401, 24);
+            this.itemID.Name = "itemID";
+            this.itemID.Padding = new DevExpress.XtraLayout.Utils.Padding(4, 4, 4, 4);
+            this.itemID.Size = new System.Drawing.Size(401, 24);
+            this.itemID.SizeConstraintsType = DevExpress.XtraLayout.SizeConstraintsType.Custom;
+            this.itemID.Text = "ID:";
+            this.itemID.TextSize = new System.Drawing.Size(57, 13);
+            // 
+            // emptySpaceItem2
+            // 
+            this.emptySpaceItem2.AllowHotTrack = false;
+            this.emptySpaceItem2.CustomizationFormText = "emptySpaceItem2";
+            this.emptySpaceItem2.Location = new System.Drawing.Point(407, 31);
+            this.emptySpaceItem2.Name = "emptySpaceItem2";
+            this.emptySpaceItem2.Size = new System.Drawing.Size(187, 237);
+            this.emptySpaceItem2.TextSize = new System.Drawing.Size(0, 0);
+            // 
+            // groupGeneral
+            // 
+            this.groupGeneral.Items.AddRange(new DevExpress.XtraLayout.BaseLayoutItem[] {
+            this.itemID,
+            this.itemName,
+            this.itemDescription});
+            this.groupGeneral.Location = new System.Drawing.Point(0, 31);
+            this.groupGeneral.Name = "groupGeneral";
+            this.groupGeneral.Padding = new DevExpress.XtraLayout.Utils.Padding(0, 0, 0, 0);
+            this.groupGeneral.Size = new System.Drawing.Size(407, 149);
+            // 
+            // CalendarDetailsView
+            // 
+            this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
+            this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
+            this.controlIdExtender.SetControlId(this, null);
+            this.Name = "CalendarDetailsView";
+            this.Load += new System.EventHandler(this.CalendarDetailControlLoad);
+            ((System.ComponentModel.ISupportInitialize)(this.layoutControl1)).EndInit();
+            this.layoutControl1.ResumeLayout(false);
+            ((System.ComponentModel.ISupportInitialize)(this.layoutControlGroup1)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.emptySpaceItem1)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.layoutControlItemToolbar)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.txtDescription.Properties)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.itemDescription)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.txtName.Properties)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.itemName)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.txtID.Properties)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.itemID)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.emptySpaceItem2)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.groupGeneral)).EndInit();
+            this.ResumeLayout(false);
+
+        }
+
+        #endregion
+
+        private DevExpress.XtraEditors.MemoEdit txtDescription;
+        private DevExpress.XtraLayout.LayoutControlItem itemDescription;
+        private DevExpress.XtraEditors.TextEdit txtName;
+        private DevExpress.XtraLayout.LayoutControlItem itemName;
+        private DevExpress.XtraEditors.TextEdit txtID;
+        private DevExpress.XtraLayout.LayoutControlItem itemID;
+        private DevExpress.XtraLayout.EmptySpaceItem emptySpaceItem2;
+        private DevExpress.XtraLayout.LayoutControlGroup groupGeneral;
+    }
+}

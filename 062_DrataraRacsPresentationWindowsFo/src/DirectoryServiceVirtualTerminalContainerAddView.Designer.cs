@@ -1,0 +1,161 @@
+using DevExpress.XtraLayout;
+using DevExpress.XtraLayout.Utils;
+
+namespace Dratara.Racs.Presentation.WindowsForms.Views
+{
+    partial class DirectoryServiceVirtualTerminalContainerAddView 
+    {
+        private System.ComponentModel.IContainer components;
+        private LayoutControl layoutControl2;
+        private LayoutControlGroup layoutControlGroup1;
+        private DirectoryServiceVirtualTerminalContainerDetailsControl directoryServiceVirtualTerminalContainerDetailsControl;
+        private LayoutControlItem layoutControlItem1;
+
+        /// <summary> 
+        /// Clean up any resources being used.
+        /// </summary>
+        /// <param name="disposing">true if managed resources should be disposed; otherwise, false.</param>
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing && (components != null))
+            {
+                components.Dispose();
+            }
+            base.Dispose(disposing);
+        }
+
+        #region Designer generated code
+
+        /// <summary> 
+        /// Required method for Designer support - do not modify 
+        /// the contents of this method with the code editor.
+        /// </summary>
+        private void InitializeComponent()
+        {
+            this.components = new System.ComponentModel.Container();
+            System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(DirectoryServiceVirtualTerminalContainerAddView));
+            this.layoutControl2 = new DevExpress.XtraLayout.LayoutControl();
+            this.directoryServiceVirtualTerminalContainerDetailsControl = new DirectoryServiceVirtualTerminalContainerDetailsControl();
+            this.layoutControlGroup1 = new DevExpress.XtraLayout.LayoutControlGroup();
+            this.layoutControlItem1 = new DevExpress.XtraLayout.LayoutControlItem();
+            ((System.ComponentModel.ISupportInitialize)(this.layoutControlBase)).BeginInit();
+            this.layoutControlBase.SuspendLayout();
+            ((System.ComponentModel.ISupportInitialize)(this.editBottomEmptySpaceItem)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.errorProvider)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.layoutControl2)).BeginInit();
+            this.layoutControl2.SuspendLayout();
+            ((System.ComponentModel.ISupportInitialize)(this.layoutControlGroup1)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.layoutControlItem1)).BeginInit();
+            this.SuspendLayout();
+            // 
+            // btnOK
+            // 
+            this.btnOK.Appearance.BackColor = DevExpress.LookAndFeel.DXSkinColors.FillColors.Success;
+            this.btnOK.Appearance.Options.UseBackColor = true;
+            this.controlIdExtender.SetControlId(this.btnOK, null);
+            this.btnOK.Location = new System.Drawing.Point(277, 2);
+            // 
+            // btnCancel
+            // 
+            this.controlIdExtender.SetControlId(this.btnCancel, null);
+            this.btnCancel.Location = new System.Drawing.Point(367, 2);
+            // 
+            // layoutControlBase
+            // 
+            this.layoutControlBase.AllowCustomization = false;
+            this.controlIdExtender.SetControlId(this.layoutControlBase, null);
+            this.layoutControlBase.Location = new System.Drawing.Point(0, 255);
+            this.layoutControlBase.Size = new System.Drawing.Size(455, 28);
+            this.layoutControlBase.Controls.SetChildIndex(this.btnCancel, 0);
+            this.layoutControlBase.Controls.SetChildIndex(this.btnOK, 0);
+            // 
+            // editBottomEmptySpaceItem
+            // 
+            this.editBottomEmptySpaceItem.Size = new System.Drawing.Size(275, 28);
+            // 
+            // lblError
+            // 
+            this.lblError.Appearance.BackColor = System.Drawing.SystemColors.Info;
+            this.lblError.Appearance.ForeColor = System.Drawing.Color.Red;
+            this.lblError.Appearance.ImageAlign = System.Drawing.ContentAlignment.MiddleLeft;
+            this.lblError.Appearance.ImageIndex = 0;
+            this.lblError.Appearance.Options.UseBackColor = true;
+            this.lblError.Appearance.Options.UseForeColor = true;
+            this.lblError.Appearance.Options.UseImageAlign = true;
+            this.lblError.Appearance.Options.UseImageIndex = true;
+            this.lblError.Appearance.Options.UseImageList = true;
+            this.lblError.ImageOptions.SvgImage = ((DevExpress.Utils.Svg.SvgImage)(resources.GetObject("lblError.ImageOptions.SvgImage")));
+            this.lblError.ImageOptions.SvgImageSize = new System.Drawing.Size(16, 16);
+            this.lblError.Size = new System.Drawing.Size(455, 20);
+            // 
+            // layoutControl2
+            // 
+            this.controlIdExtender.SetControlId(this.layoutControl2, null);
+            this.layoutControl2.Controls.Add(this.directoryServiceVirtualTerminalContainerDetailsControl);
+            this.layoutControl2.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.layoutControl2.Location = new System.Drawing.Point(0, 20);
+            this.layoutControl2.Name = "layoutControl2";
+            this.layoutControl2.OptionsCustomizationForm.DesignTimeCustomizationFormPositionAndSize = new System.Drawing.Rectangle(667, 13, 250, 350);
+            this.layoutControl2.Root = this.layoutControlGroup1;
+            this.layoutControl2.Size = new System.Drawing.Size(455, 235);
+            this.layoutControl2.TabIndex = 1;
+            this.layoutControl2.Text = "layoutControl2";
+            // 
+            // directoryServiceVirtualTerminalContainerDetailsControl
+            // 
+            this.controlIdExtender.SetControlId(this.directoryServiceVirtualTerminalContainerDetailsControl, null);
+            this.directoryServiceVirtualTerminalContainerDetailsControl.Location = new System.Drawing.Point(2, 2);
+            this.directoryServiceVirtualTerminalContainerDetailsControl.Name = "directoryServiceVirtualTerminalContainerDetailsControl";
+            this.directoryServiceVirtualTerminalContainerDetailsControl.Size = new System.Drawing.Size(451, 231);
+            this.directoryServiceVirtualTerminalContainerDetailsControl.TabIndex = 4;
+
+            // 
+            // layoutControlGroup1
+            // 
+            this.layoutControlGroup1.CustomizationFormText = "layoutControlGroup1";
+            this.layoutControlGroup1.EnableIndentsWithoutBorders = DevExpress.Utils.DefaultBoolean.True;
+            this.layoutControlGroup1.GroupBordersVisible = false;
+            this.layoutControlGroup1.Items.AddRange(new DevExpress.XtraLayout.BaseLayoutItem[] {
+            this.layoutControlItem1});
+            this.layoutControlGroup1.Name = "layoutControlGroup1";
+            this.layoutControlGroup1.Padding = new DevExpress.XtraLayout.Utils.Padding(0, 0, 0, 0);
+            this.layoutControlGroup1.Size = new System.Drawing.Size(455, 235);
+            this.layoutControlGroup1.TextVisible = false;
+            // 
+            // layoutControlItem1
+            // 
+            this.layoutControlItem1.Control = this.directoryServiceVirtualTerminalContainerDetailsControl;
+            this.layoutControlItem1.Location = new System.Drawing.Point(0, 0);
+            this.layoutControlItem1.Name = "layoutControlItem1";
+            this.layoutControlItem1.Size = new System.Drawing.Size(455, 235);
+            this.layoutControlItem1.TextSize = new System.Drawing.Size(0, 0);
+            this.layoutControlItem1.TextVisible = false;
+            // 
+            // DirectoryServiceVirtualTerminalContainerAddView
+            // 
+            this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
+            this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
+            this.controlIdExtender.SetControlId(this, null);
+            this.Controls.Add(this.layoutControl2);
+            this.Name = "DirectoryServiceVirtualTerminalContainerAddView";
+            this.ParentHeight = 283;
+            this.ParentWidth = 455;
+            this.Size = new System.Drawing.Size(455, 283);
+            this.Controls.SetChildIndex(this.layoutControlBase, 0);
+            this.Controls.SetChildIndex(this.lblError, 0);
+            this.Controls.SetChildIndex(this.layoutControl2, 0);
+            ((System.ComponentModel.ISupportInitialize)(this.layoutControlBase)).EndInit();
+            this.layoutControlBase.ResumeLayout(false);
+            ((System.ComponentModel.ISupportInitialize)(this.editBottomEmptySpaceItem)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.errorProvider)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.layoutControl2)).EndInit();
+            this.layoutControl2.ResumeLayout(false);
+            ((System.ComponentModel.ISupportInitialize)(this.layoutControlGroup1)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.layoutControlItem1)).EndInit();
+            this.ResumeLayout(false);
+
+        }
+
+        #endregion
+    }
+}

@@ -1,0 +1,91 @@
+namespace Dratara.Racs.Presentation.WindowsForms.Views
+{
+    partial class DirectoryServiceVirtualTerminalEditView
+    {
+        private DirectoryServiceVirtualTerminalDetailsControl directoryServiceVirtualTerminalDetailsControl;
+
+        #region Component Designer generated code
+
+        /// <summary> 
+        /// Required method for Designer support - do not modify 
+        /// the contents of this method with the code editor.
+        /// </summary>
+        private void InitializeComponent()
+        {
+            this.components = new System.ComponentModel.Container();
+            System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(DirectoryServiceVirtualTerminalEditView));
+            this.directoryServiceVirtualTerminalDetailsControl = new Dratara.Racs.Presentation.WindowsForms.Views.DirectoryServiceVirtualTerminalDetailsControl();
+            ((System.ComponentModel.ISupportInitialize)(this.layoutControlBase)).BeginInit();
+            this.layoutControlBase.SuspendLayout();
+            ((System.ComponentModel.ISupportInitialize)(this.errorProvider)).BeginInit();
+            this.SuspendLayout();
+            // 
+            // btnOK
+            // 
+            this.btnOK.Appearance.BackColor = DevExpress.LookAndFeel.DXSkinColors.FillColors.Success;
+            this.btnOK.Appearance.Options.UseBackColor = true;
+            this.controlIdExtender.SetControlId(this.btnOK, null);
+            this.btnOK.Location = new System.Drawing.Point(190, 2);
+            // 
+            // btnCancel
+            // 
+            this.controlIdExtender.SetControlId(this.btnCancel, null);
+            this.btnCancel.Location = new System.Drawing.Point(280, 2);
+            // 
+            // layoutControlBase
+            // 
+            this.layoutControlBase.AllowCustomization = false;
+            this.controlIdExtender.SetControlId(this.layoutControlBase, null);
+            this.layoutControlBase.Location = new System.Drawing.Point(0, 411);
+            this.layoutControlBase.Size = new System.Drawing.Size(368, 28);
+            this.layoutControlBase.Controls.SetChildIndex(this.btnCancel, 0);
+            this.layoutControlBase.Controls.SetChildIndex(this.btnOK, 0);
+            // 
+            // lblError
+            // 
+            this.lblError.Appearance.BackColor = System.Drawing.SystemColors.Info;
+            this.lblError.Appearance.ForeColor = System.Drawing.Color.Red;
+            this.lblError.Appearance.ImageAlign = System.Drawing.ContentAlignment.MiddleLeft;
+            this.lblError.Appearance.ImageIndex = 0;
+            this.lblError.Appearance.Options.UseBackColor = true;
+            this.lblError.Appearance.Options.UseForeColor = true;
+            this.lblError.Appearance.Options.UseImageAlign = true;
+            this.lblError.Appearance.Options.UseImageIndex = true;
+            this.lblError.Appearance.Options.UseImageList = true;
+            this.lblError.ImageOptions.SvgImage = ((DevExpress.Utils.Svg.SvgImage)(resources.GetObject("lblError.ImageOptions.SvgImage")));
+            this.lblError.ImageOptions.SvgImageSize = new System.Drawing.Size(16, 16);
+            this.lblError.Size = new System.Drawing.Size(368, 20);
+            // 
+            // directoryServiceVirtualTerminalDetailsControl
+            // 
+            this.directoryServiceVirtualTerminalDetailsControl.AbbreviationHourText = null;
+            this.directoryServiceVirtualTerminalDetailsControl.AbbreviationMinuteText = null;
+            this.controlIdExtender.SetControlId(this.directoryServiceVirtualTerminalDetailsControl, null);
+            this.directoryServiceVirtualTerminalDetailsControl.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.directoryServiceVirtualTerminalDetailsControl.Location = new System.Drawing.Point(0, 20);
+            this.directoryServiceVirtualTerminalDetailsControl.Name = "directoryServiceVirtualTerminalDetailsControl";
+            this.directoryServiceVirtualTerminalDetailsControl.Size = new System.Drawing.Size(368, 391);
+            this.directoryServiceVirtualTerminalDetailsControl.TabIndex = 1;
+            // 
+            // DirectoryServiceVirtualTerminalEditView
+            // 
+            this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
+            this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
+            this.controlIdExtender.SetControlId(this, null);
+            this.Controls.Add(this.directoryServiceVirtualTerminalDetailsControl);
+            this.Name = "DirectoryServiceVirtualTerminalEditView";
+            this.ParentHeight = 439;
+            this.ParentWidth = 368;
+            this.Size = new System.Drawing.Size(368, 439);
+            this.Controls.SetChildIndex(this.layoutControlBase, 0);
+            this.Controls.SetChildIndex(this.lblError, 0);
+            this.Controls.SetChildIndex(this.directoryServiceVirtualTerminalDetailsControl, 0);
+            ((System.ComponentModel.ISupportInitialize)(this.layoutControlBase)).EndInit();
+            this.layoutControlBase.ResumeLayout(false);
+            ((System.ComponentModel.ISupportInitialize)(this.errorProvider)).EndInit();
+            this.ResumeLayout(false);
+        }
+
+        #endregion
+    }
+}

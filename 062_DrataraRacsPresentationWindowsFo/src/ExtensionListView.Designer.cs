@@ -1,0 +1,59 @@
+namespace Dratara.Racs.Presentation.WindowsForms.Views
+{
+    partial class ExtensionListView
+    {
+        /// <summary> 
+        /// Required designer variable.
+        /// </summary>
+        private System.ComponentModel.IContainer components = null;
+
+        /// <summary> 
+        /// Clean up any resources being used.
+        /// </summary>
+        /// <param name="disposing">true if managed resources should be disposed; otherwise, false.</param>
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing && (components != null))
+            {
+                components.Dispose();
+            }
+            base.Dispose(disposing);
+        }
+
+        #region Component Designer generated code
+
+        /// <summary> 
+        /// Required method for Designer support - do not modify 
+        /// the contents of this method with the code editor.
+        /// </summary>
+        private void InitializeComponent()
+        {
+            System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(ExtensionListView));
+            ((System.ComponentModel.ISupportInitialize)(this.popupMenu)).BeginInit();
+            this.SuspendLayout();
+            // 
+            // controlIdExtender
+            // 
+            this.controlIdExtender.SetControlId(this.ListControlToolbar, null);
+            // 
+            // lblError
+            // 
+            this.lblError.Appearance.BackColor = System.Drawing.SystemColors.Info;
+            this.lblError.Appearance.ForeColor = System.Drawing.Color.Red;
+            this.lblError.Appearance.ImageAlign = System.Drawing.ContentAlignment.MiddleLeft;
+            // 
+            // ExtensionListView
+            // 
+            this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
+            this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
+            this.controlIdExtender.SetControlId(this, null);
+            this.EditButtonVisibility = DevExpress.XtraBars.BarItemVisibility.Never;
+            this.Name = "ExtensionListView";
+            this.ReportButtonVisibility = DevExpress.XtraBars.BarItemVisibility.Never;
+            ((System.ComponentModel.ISupportInitialize)(this.popupMenu)).EndInit();
+            this.ResumeLayout(false);
+        }
+
+        #endregion
+    }
+}

@@ -1,0 +1,52 @@
+namespace Dratara.Racs.Presentation.WindowsForms.Views
+{
+    partial class PowerSupplyOptimisticConcurrencyView
+    {
+        /// <summary>
+        /// Required designer variable.
+        /// </summary>
+        private System.ComponentModel.IContainer components = null;
+
+        /// <summary>
+        /// Clean up any resources being used.
+        /// </summary>
+        /// <param name="disposing">true if managed resources should be disposed; otherwise, false.</param>
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing && (components != null))
+            {
+                components.Dispose();
+            }
+            base.Dispose(disposing);
+        }
+
+        private void InitializeComponent()
+        {
+            System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(PowerSupplyOptimisticConcurrencyView));
+            ((System.ComponentModel.ISupportInitialize)(this.popupMenu)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.errorProvider)).BeginInit();
+            this.SuspendLayout();
+            // 
+            // lblError
+            // 
+            this.lblError.Appearance.BackColor = System.Drawing.SystemColors.Info;
+            this.lblError.Appearance.ForeColor = System.Drawing.Color.Red;
+            this.lblError.Appearance.ImageAlign = System.Drawing.ContentAlignment.MiddleLeft;
+            this.lblError.Size = new System.Drawing.Size(1197, 20);
+            // 
+            // controlIdExtender
+            // 
+            this.controlIdExtender.SetControlId(this, null);
+            // 
+            // PowerSupplyOptimisticConcurrencyView
+            // 
+            this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
+            this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
+            this.Name = "PowerSupplyOptimisticConcurrencyView";
+            this.Size = new System.Drawing.Size(1201, 338);
+            ((System.ComponentModel.ISupportInitialize)(this.popupMenu)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.errorProvider)).EndInit();
+            this.ResumeLayout(false);
+        }
+    }
+}

@@ -1,0 +1,24 @@
+using System.ComponentModel;
+
+namespace Dratara.Racs.Presentation.WindowsForms.Views
+{
+    public partial class TimeAttendanceModeListView
+    {
+        private IContainer components;
+
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing && (components != null))
+            {
+                components.Dispose();
+            }
+            base.Dispose(disposing);
+        }
+
+        private void InitializeComponent()
+        {
+            this.components = new System.ComponentModel.Container();
+            this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
+        }
+    }
+}
