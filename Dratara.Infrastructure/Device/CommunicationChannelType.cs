@@ -1,0 +1,9 @@
+namespace Dratara.Infrastructure.Device
+{
+    public enum CommunicationChannelType
+    {
+        Demo,
+        Lan,
+        Rs485
+    }
+}

@@ -1,0 +1,22 @@
+#!/usr/bin/env bash
+# Builds everything (Dratara.sln, Release) and runs every test project under tests/ with
+# xunit.runner.console's net48 xunit.console.exe under Mono, inside a virtual X display.
+# Prints one closing line "N passed, N failed" and exits non-zero on any failure.
+set -uo pipefail
+cd "$(dirname "$0")"
+export MONO_IOMAP=all
+dotnet build Dratara.sln -c Release -nologo -v q -clp:NoSummary || { echo "0 passed, 1 failed"; exit 1; }
+runner=$(ls ~/.nuget/packages/xunit.runner.console/2.9.3/tools/net48/xunit.console.exe)
+passed=0; failed=0
+for dll in $(ls tests/*/bin/Release/net48/*.Tests.dll 2>/dev/null | sort); do
+  out=$(xvfb-run -a mono "$runner" "$dll" -noshadow -parallel none 2>&1); rc=$?
+  echo "$out" | grep -vE '^\s*$' | tail -40
+  line=$(echo "$out" | grep -E 'Total: [0-9]+, Errors: [0-9]+, Failed: [0-9]+, Skipped: [0-9]+' | tail -1)
+  if [ -z "$line" ]; then failed=$((failed + 1)); echo "NO RESULT: $dll (exit $rc)"; continue; fi
+  t=$(echo "$line" | sed -E 's/.*Total: ([0-9]+).*/\1/'); e=$(echo "$line" | sed -E 's/.*Errors: ([0-9]+).*/\1/')
+  f=$(echo "$line" | sed -E 's/.*Failed: ([0-9]+).*/\1/'); s=$(echo "$line" | sed -E 's/.*Skipped: ([0-9]+).*/\1/')
+  passed=$((passed + t - f - s)); failed=$((failed + f + e))
+  [ $rc -ne 0 ] && [ $((f + e)) -eq 0 ] && failed=$((failed + 1))
+done
+echo "$passed passed, $failed failed"
+[ $failed -eq 0 ]
