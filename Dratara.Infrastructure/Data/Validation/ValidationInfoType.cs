@@ -1,0 +1,9 @@
+namespace Dratara.Infrastructure.Data.Validation
+{
+    public enum ValidationInfoType
+    {
+        Error,
+        Warning,
+        Information
+    }
+}
