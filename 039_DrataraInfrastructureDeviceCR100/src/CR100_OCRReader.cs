@@ -1,8 +1,9 @@
 using Dratara.Infrastructure.Device.OCRReader;
 using TORRADOR.Readers;
-using TORRADOR.Readers.Modules.Reader;
+using Reader = TORRADOR.Readers.Modules.Reader;
 using TORRADOR.Readers.FullPage;
-using TORRADOR.Readers.Modules.Swipe;
+using TORRADOR.Readers.Modules;
+using static TORRADOR.Readers.Modules.Swipe;
 using System;
 
 namespace Dratara.Infrastructure.Device.CR100
@@ -31,7 +32,7 @@ namespace Dratara.Infrastructure.Device.CR100
         private readonly LogLevel _logLevel = LogLevel.Errors;
 
         // events
-        public event EventHandler<OCRPersonData> PersonReaded;        
+        public event EventHandler<OcrPersonData> PersonReaded;        
         public event EventHandler<string> DeviceConnected;
         public event EventHandler<string> ErrorOccured;
         public event EventHandler<string> EventOccured;
@@ -66,7 +67,7 @@ namespace Dratara.Infrastructure.Device.CR100
         /// </summary>
         private void ProcessDeviceConnectedEvent(EventCode aeventtype)
         {
-            if(aeventtype == EventCode.DeviceConnected)
+            if(aeventtype == EventCode.DEVICE_CONNECTED)
             {
                 DeviceConnected?.Invoke(this, aeventtype.ToString());
             }
@@ -95,7 +96,7 @@ namespace Dratara.Infrastructure.Device.CR100
             {
                 case CodelineData codelineData:
 
-                    OCRPersonData personData = ProcessOCRCodeline(codelineData);
+                    OcrPersonData personData = ProcessOCRCodeline(codelineData);
                     PersonReaded?.Invoke(this, personData);
                     break;
                 default:
@@ -103,11 +104,11 @@ namespace Dratara.Infrastructure.Device.CR100
             }
         }
         /// <summary>
-        /// Copies only the holder fields; no other codeline field reaches OCRPersonData.
+        /// Copies only the holder fields; no other codeline field reaches OcrPersonData.
         /// </summary>
-        private OCRPersonData ProcessOCRCodeline(CodelineData codelineData)
+        private OcrPersonData ProcessOCRCodeline(CodelineData codelineData)
         {
-            return new OCRPersonData()
+            return new OcrPersonData()
             {
                 DocumentNumber = codelineData.DocNumber,
                 LastName = codelineData.Surname,

@@ -333,48 +333,6 @@ namespace TORRADOR.Readers.FullPage
 	};
 
     /// <summary>
-    /// The base type is long because UC_PLUGIN is 0x100000000 (2^32), which does not fit in an int.
-    /// The other members are sequential from 0, so inserting one renumbers all later members.
-    /// </summary>
-    public enum ProcessCategory : long
-    {
-        // NOTE: First 10 are considered job control (ie: return status are not processup or processdown)
-        UC_JOB, UC_OPERATION, UC_SCALE, UC_CAPTURECONTROL, UC_SEQUENCE, UC_STORAGE, UC_SPLIT, UC_AMERGE, UC_ALL, UC_REPLAY,
-
-        UC_DOCLOCATE, UC_DOCSIZE, UC_ORIENTATION, UC_SKEW, UC_SPLITCHECK, UC_FEEDDETECT, UC_PHOTOCHECKS,
-        UC_TAPECHECK, UC_FLAPCHECK, UC_FLIPCHECK, UC_DOCDIRTYCHECK, UC_CHEQUECHECK, UC_LAMPCHECK, UC_UVMARKCHECK,
-        UC_EDGEPATCHCHECK, UC_FOLDCHECK, UC_REWORKCHECK, UC_WATERMARKCHECK, UC_TAPECHECK_NEW, UC_HOLOGRAMCHECK, UC_DOCUMENT_LAYOUT_VERIFY,
-
-        UC_VALIDMRZ, UC_VALIDBARCODE, UC_MRZDATACHECK, UC_BARCODEDATACHECK, UC_DOCUMENTNUMBERCHECK,
-        UC_DATAOMISSIONCHECK, UC_MRZMATCH, UC_PERSONALNUMBERCHECK, UC_NAMECHECK, UC_MRZBARCODEMATCH, UC_NUMERICJUNKCHECK,
-        UC_ALLCHECK, UC_ALLMRZBARCODEMATCH, UC_MAGMATCH, UC_VALIDMAG,UC_DICTIONARYMATCH,
-
-        UC_LIFECYCLECHECK, UC_BAC, UC_AIRBAUD, UC_PA, UC_AA, UC_POSTALCHECK, UC_PPEFFECTIVEDATE,
-        UC_PPEXPIRYDATE, UC_DATABASECHECK, UC_ANTIPHOTOWASH, UC_CHECKCOLOUR,
-        UC_SECURITYCHECK, UC_IMAGECAPTURED, UC_DATACAPTURED, UC_SIGDATACAPTURED, UC_MISSINGDATAGROUPS,
-        UC_INVALIDHASH, UC_INVALIDSIGNEDDATA, UC_ANTIGLAREIMAGECAPTURED,
-        UC_CERTNOTFOUND, UC_TERMINAL_AUTHENTICATION, UC_CHIP_AUTHENTICATION, UC_INVALIDCERTIFICATE, UC_INVALIDCVCERTIFICATE,
-        UC_REVOKEDCERT, UC_EXPIREDCERT, UC_CONFORMANCE,
-        UC_UHF_EXPIRED, UC_UHF_OTHER_READER_ENG, UC_UHF_EXPECTED, UC_UHF_ARRIVALMISSING, UC_UHF_DEPARTURE_MISSING,UC_UHF_HOURS_MISSING,
-
-        /// <summary>
-        /// Plugin categories start at 2^32, above every sequential value, so they cannot collide
-        /// with them.
-        /// </summary>
-        UC_PLUGIN = 0x0000000100000000, // allows users to create custom operations that will not be seen in ICAO documentation
-
-
-    };
-
-    /// <summary>
-    /// Values are 0 to 3 in declaration order.
-    /// </summary>
-    public enum ProcessType
-    {
-        NONFATAL, FATAL, MANDATORY, M2ROUTING
-    };
-
-    /// <summary>
     /// Pack=1 gives 4 Int32 plus 1 float, 20 bytes with no padding.
     /// </summary>
     [StructLayout(LayoutKind.Sequential, Pack=1)]

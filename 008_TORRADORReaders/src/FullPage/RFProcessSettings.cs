@@ -1,7 +1,7 @@
 using System.Linq;
 using System.Runtime.InteropServices;
 
-using TORRADOR.Readers.Modules.RF;
+using static TORRADOR.Readers.Modules.RF;
 
 namespace TORRADOR.Readers.FullPage
 {

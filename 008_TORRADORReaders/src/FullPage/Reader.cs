@@ -1,7 +1,7 @@
 using System;
 using System.Runtime.InteropServices;
 using TORRADOR.Readers.Interop;
-using TORRADOR.Readers.Modules.RF;
+using static TORRADOR.Readers.Modules.RF;
 using System.Text;
 using System.Drawing.Imaging;
 using System.Drawing;
@@ -82,7 +82,7 @@ namespace TORRADOR.Readers.FullPage
         static Interop.MrzCorrectionDelegate internalMrzCorrectionCallback = new Interop.MrzCorrectionDelegate(MarshalledMrzCorrectionCallback);
         static Interop.SignRequestDelegate internalSignRequestCallback = new Interop.SignRequestDelegate(MarshalledSignRequestCallback);
         static Interop.RFPasswordDelegate internalRFPasswordCallback = new Interop.RFPasswordDelegate(MarshalledRFPasswordCallback);
-        static Interop.SkipPluginDelegate internalSkipPluginCallback = new Interop.SkipPluginDelegate(MarshalledSkipPluginCallback);
+        static LowLevel.SkipPluginDelegate internalSkipPluginCallback = new LowLevel.SkipPluginDelegate(MarshalledSkipPluginCallback);
 
         /// <summary>
         /// These callback delegate objects are passed to to this class by the consumer 

@@ -1,4 +1,4 @@
-using TORRADOR.Readers.Modules.RF;
+using static TORRADOR.Readers.Modules.RF;
 
 namespace TORRADOR.Readers.FullPage
 {

@@ -1,4 +1,4 @@
-using TORRADOR.Readers.Modules.Camera;
+using static TORRADOR.Readers.Modules.Camera;
 
 namespace TORRADOR.Readers.FullPage
 {

@@ -1,7 +1,7 @@
 using System;
 using System.Runtime.InteropServices;
 
-using TORRADOR.Readers.Modules.UHF;
+using static TORRADOR.Readers.Modules.UHF;
 
 namespace TORRADOR.Readers.FullPage
 {

@@ -1,7 +1,7 @@
 using System;
 using System.Runtime.InteropServices;
 
-using TORRADOR.Readers.Modules.RF;
+using static TORRADOR.Readers.Modules.RF;
 
 namespace TORRADOR.Readers.Interop
 {

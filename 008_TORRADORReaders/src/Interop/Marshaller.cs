@@ -6,15 +6,10 @@ using System.Runtime.InteropServices;
 using System.Text;
 using TORRADOR.Readers;
 using TORRADOR.Readers.FullPage;
-using TORRADOR.Readers.Modules.RF;
-using TORRADOR.Readers.Modules.Camera;
-using TORRADOR.Readers.Modules.Document;
-using TORRADOR.Readers.Modules.Img;
-using TORRADOR.Readers.Modules.LED;
-using TORRADOR.Readers.Modules.OCR;
-using TORRADOR.Readers.Modules.Printer;
-using TORRADOR.Readers.Modules.RFID;
-using TORRADOR.Readers.Modules.Swipe;
+using static TORRADOR.Readers.Modules.RF;
+using static TORRADOR.Readers.Modules.Camera;
+using static TORRADOR.Readers.Modules.Swipe;
+using MsrData = TORRADOR.Readers.Modules.Swipe.MsrData;
 
 namespace TORRADOR.Readers.Interop
 {

@@ -1,4 +1,3 @@
-using TORRADOR.Readers.Modules.Passport;
 
 namespace TORRADOR.Readers.Interop
 {

@@ -1,6 +1,5 @@
 using System.Runtime.InteropServices;
 
-using TORRADOR.Readers.Modules.MagData;
 
 namespace TORRADOR.Readers.Interop
 {

@@ -1,6 +1,6 @@
 using System.Runtime.InteropServices;
 
-using TORRADOR.Readers.Modules.RF;
+using static TORRADOR.Readers.Modules.RF;
 
 namespace TORRADOR.Readers.Interop
 {

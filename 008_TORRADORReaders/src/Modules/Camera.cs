@@ -5,6 +5,7 @@ using System.Runtime.InteropServices;
 
 using TORRADOR.Readers.Interop;
 using TORRADOR.Readers.FullPage;
+using LowLevel = TORRADOR.Readers.FullPage.LowLevel;
 
 namespace TORRADOR.Readers.Modules
 {

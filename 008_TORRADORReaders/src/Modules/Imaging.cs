@@ -6,6 +6,7 @@ using Microsoft.Interop.GdiPlus;
 
 using TORRADOR.Readers.FullPage;
 using TORRADOR.Readers.Interop;
+using LowLevel = TORRADOR.Readers.FullPage.LowLevel;
 
 namespace TORRADOR.Readers.Modules
 {

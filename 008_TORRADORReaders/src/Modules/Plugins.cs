@@ -7,6 +7,9 @@ using TORRADOR.Readers.Interop;
 
 using TORRADOR.Readers.FullPage;
 using TORRADOR.Readers.FullPage.LowLevel;
+using DataDelegate = TORRADOR.Readers.FullPage.LowLevel.DataDelegate;
+using SkipPluginDelegate = TORRADOR.Readers.FullPage.LowLevel.SkipPluginDelegate;
+using PluginData = TORRADOR.Readers.FullPage.PluginData;
 
 namespace TORRADOR.Readers.Modules {
 	/// <summary>

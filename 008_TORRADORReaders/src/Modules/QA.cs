@@ -3,6 +3,7 @@ using System;
 using TORRADOR.Readers.Interop;
 using TORRADOR.Readers.FullPage;
 using TORRADOR.Readers.FullPage.LowLevel;
+using DataDelegate = TORRADOR.Readers.FullPage.LowLevel.DataDelegate;
 
 namespace TORRADOR.Readers.Modules {
 	/// <summary>

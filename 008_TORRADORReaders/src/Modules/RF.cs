@@ -5,6 +5,10 @@ using System.Threading;
 using TORRADOR.Readers.FullPage;
 using TORRADOR.Readers.FullPage.LowLevel;
 using TORRADOR.Readers.Interop;
+using DataDelegate = TORRADOR.Readers.FullPage.LowLevel.DataDelegate;
+using EventDelegate = TORRADOR.Readers.FullPage.LowLevel.EventDelegate;
+using RFPasswordDelegate = TORRADOR.Readers.FullPage.RFPasswordDelegate;
+using CertificateDelegate = TORRADOR.Readers.FullPage.CertificateDelegate;
 
 namespace TORRADOR.Readers.Modules
 {

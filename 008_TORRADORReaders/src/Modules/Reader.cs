@@ -6,6 +6,7 @@ using System.Runtime.InteropServices;
 using TORRADOR.Readers.Interop;
 using TORRADOR.Readers.FullPage;
 using TORRADOR.Readers.FullPage.LowLevel;
+using ReaderSettings = TORRADOR.Readers.FullPage.ReaderSettings;
 
 namespace TORRADOR.Readers.Modules {
 	/// <summary>

@@ -281,7 +281,7 @@ namespace TORRADOR.Readers.Modules
 		/// Stores the client callbacks first, then registers the internal handlers only for those
 		/// supplied. A null callback means native code gets no pointer for it.
 		/// </summary>
-		public static TORRADOR.ErrorCode Initialise(SwipeSettings aSwipeSettings, DataDelegate aDataCallback, TORRADOR.Readers.FullPage.EventDelegate aEventCallback)
+		public static ErrorCode Initialise(SwipeSettings aSwipeSettings, DataDelegate aDataCallback, TORRADOR.Readers.FullPage.EventDelegate aEventCallback)
 		{
 			realDataCallback = aDataCallback;
 			realEventCallback = aEventCallback;
@@ -301,7 +301,7 @@ namespace TORRADOR.Readers.Modules
 			// aSwipeSettings is a by-value copy, so anything native code writes back through ref
 			// is not seen by the caller.
 			ErrorCode result = LowLevelAPI.SwipeInitialise(ref aSwipeSettings, dataDelegate, eventDelegate, IntPtr.Zero);
-			if (result == ErrorCode.ERROR_NONE)
+			if (result == ErrorCode.NO_ERROR_OCCURRED)
 			{
 				// Runs only after a successful init. Native error codes are counted against the
 				// literal 199 and events against the managed EventCode enum's length. Either
@@ -317,7 +317,7 @@ namespace TORRADOR.Readers.Modules
 			return result;
 		}
 
-		public static TORRADOR.ErrorCode Shutdown()
+		public static ErrorCode Shutdown()
 		{
 			// Cleared before the native shutdown so any data or event arriving meanwhile is
 			// dropped by the null checks in the handlers.
@@ -331,39 +331,39 @@ namespace TORRADOR.Readers.Modules
 			return LowLevelAPI.IsSwipeInitialised();
 		}
 
-		public static TORRADOR.ErrorCode UpdateSettings(SwipeSettings aNewSettings)
+		public static ErrorCode UpdateSettings(SwipeSettings aNewSettings)
 		{
 			// Same by-value copy as in Initialise: native changes to the settings do not reach the
 			// caller.
 			return LowLevelAPI.SwipeUpdateSettings(ref aNewSettings);
 		}
 
-		public static TORRADOR.ErrorCode RTE_EnableDevice(RTEProtocolDevice aDevice)
+		public static ErrorCode RTE_EnableDevice(RTEProtocolDevice aDevice)
 		{
 			return LowLevelAPI.SwipeRTE_EnableDevice(aDevice);
 		}
 
-		public static TORRADOR.ErrorCode RTE_DisableDevice(RTEProtocolDevice aDevice)
+		public static ErrorCode RTE_DisableDevice(RTEProtocolDevice aDevice)
 		{
 			return LowLevelAPI.SwipeRTE_DisableDevice(aDevice);
 		}
 
-		public static TORRADOR.ErrorCode RTE_Inquire(RTEProtocolDevice aDevice, RTEProtocolTrackValue aTracks)
+		public static ErrorCode RTE_Inquire(RTEProtocolDevice aDevice, RTEProtocolTrackValue aTracks)
 		{
 			return LowLevelAPI.SwipeRTE_Inquire(aDevice, aTracks);
 		}
 
-		public static TORRADOR.ErrorCode RTE_OperateLED(RTEProtocolDevice aDevice, RTEProtocolLEDStatus aStatus, RTEProtocolLEDOperation aOperation)
+		public static ErrorCode RTE_OperateLED(RTEProtocolDevice aDevice, RTEProtocolLEDStatus aStatus, RTEProtocolLEDOperation aOperation)
 		{
 			return LowLevelAPI.SwipeRTE_OperateLED(aDevice, aStatus, aOperation);
 		}
 
-		public static TORRADOR.ErrorCode RTE_OperateBuzzer(RTEProtocolBuzzerTone aTone, UInt32 aTime)
+		public static ErrorCode RTE_OperateBuzzer(RTEProtocolBuzzerTone aTone, UInt32 aTime)
 		{
 			return LowLevelAPI.SwipeRTE_OperateBuzzer(aTone, aTime);
 		}
 
-		public static TORRADOR.ErrorCode RTE_ResetDevice(RTEProtocolDevice aDevice)
+		public static ErrorCode RTE_ResetDevice(RTEProtocolDevice aDevice)
 		{
 			return LowLevelAPI.SwipeRTE_ResetDevice(aDevice);
 		}

@@ -24,12 +24,12 @@ namespace TORRADOR.Readers.Modules
 		/// <summary>
 		/// Passed by ref, so values the native side writes into the settings reach the caller.
 		/// </summary>
-		public static TORRADOR.ErrorCode Initialise(ref UHFSettings aUHFSettings)
+		public static ErrorCode Initialise(ref UHFSettings aUHFSettings)
 		{
 			return LowLevelAPI.UHFInitialise(ref aUHFSettings);
 		}
 
-		public static TORRADOR.ErrorCode Shutdown()
+		public static ErrorCode Shutdown()
 		{
 			return LowLevelAPI.UHFShutdown();
 		}
@@ -44,7 +44,7 @@ namespace TORRADOR.Readers.Modules
 		/// non-blocking call returns, the caller must keep them referenced and undisposed until
 		/// then.
 		/// </summary>
-		public static TORRADOR.ErrorCode GetEPC(bool aBlocking, LowLevel.DataDelegate aDataCallback, IntPtr aParam, Int32 aSequenceNumber, WaitHandle aEvent, LowLevel.EventDelegate aEventCallback)
+		public static ErrorCode GetEPC(bool aBlocking, LowLevel.DataDelegate aDataCallback, IntPtr aParam, Int32 aSequenceNumber, WaitHandle aEvent, LowLevel.EventDelegate aEventCallback)
 		{
 			MulticastDelegate dataDelegate = null;	// = null will be assigned to dataDelegate (by default), so set it
 			MulticastDelegate eventDelegate = null;	// = null will be assigned to eventDelegate (by default), so set it
@@ -74,7 +74,7 @@ namespace TORRADOR.Readers.Modules
 
 		// UID is optional (i.e. can be 'null'), if no UID is, supplied the communication will be on any UHF tag in the field
 		// If UID is supplied it must be EXACTLY the correct number of octets for the system being used
-		public static TORRADOR.ErrorCode GetTagID(bool aBlocking, LowLevel.DataDelegate aDataCallback, IntPtr aParam, Int32 aSequenceNumber, WaitHandle aEvent, LowLevel.EventDelegate aEventCallback, Byte[] aUID)
+		public static ErrorCode GetTagID(bool aBlocking, LowLevel.DataDelegate aDataCallback, IntPtr aParam, Int32 aSequenceNumber, WaitHandle aEvent, LowLevel.EventDelegate aEventCallback, Byte[] aUID)
 		{
 			MulticastDelegate dataDelegate = null;	// = null will be assigned to dataDelegate (by default), so set it
 			MulticastDelegate eventDelegate = null;	// = null will be assigned to eventDelegate (by default), so set it
@@ -128,7 +128,7 @@ namespace TORRADOR.Readers.Modules
 		
 		// UID is optional (i.e. can be 'null'), if no UID is, supplied the communication will be on any UHF tag in the field
 		// If UID is supplied it must be EXACTLY the correct number of octets for the system being used
-		public static TORRADOR.ErrorCode GetMemoryBankData(bool aBlocking, MemoryBank aMemoryBank, UInt32 aOffset, UInt32 aByteCount,
+		public static ErrorCode GetMemoryBankData(bool aBlocking, MemoryBank aMemoryBank, UInt32 aOffset, UInt32 aByteCount,
 																							LowLevel.DataDelegate aDataCallback, IntPtr aParam, Int32 aSequenceNumber, WaitHandle aEvent,
 																							LowLevel.EventDelegate aEventCallback, Byte[] aUID)
 		{
@@ -177,7 +177,7 @@ namespace TORRADOR.Readers.Modules
 			return result;
 		}
 
-		public static TORRADOR.ErrorCode GetTagsInField(bool aBlocking, LowLevel.DataDelegate aDataCallback, IntPtr aParam, Int32 aSequenceNumber, WaitHandle aEvent, LowLevel.EventDelegate aEventCallback)
+		public static ErrorCode GetTagsInField(bool aBlocking, LowLevel.DataDelegate aDataCallback, IntPtr aParam, Int32 aSequenceNumber, WaitHandle aEvent, LowLevel.EventDelegate aEventCallback)
 		{
 			MulticastDelegate dataDelegate = null;	// = null will be assigned to dataDelegate (by default), so set it
 			MulticastDelegate eventDelegate = null;	// = null will be assigned to eventDelegate (by default), so set it
@@ -207,7 +207,7 @@ namespace TORRADOR.Readers.Modules
 		/// aUID comes second here, unlike GetTagID and GetMemoryBankData where it is last. The same
 		/// null and empty handling applies.
 		/// </summary>
-		public static TORRADOR.ErrorCode GetTagMemoryFromMap(bool aBlocking, Byte[] aUID, LowLevel.DataDelegate aDataCallback, IntPtr aParam, Int32 aSequenceNumber, WaitHandle aEvent, LowLevel.EventDelegate aEventCallback)
+		public static ErrorCode GetTagMemoryFromMap(bool aBlocking, Byte[] aUID, LowLevel.DataDelegate aDataCallback, IntPtr aParam, Int32 aSequenceNumber, WaitHandle aEvent, LowLevel.EventDelegate aEventCallback)
 		{
 			MulticastDelegate dataDelegate = null;	// = null will be assigned to dataDelegate (by default), so set it
 			MulticastDelegate eventDelegate = null;	// = null will be assigned to eventDelegate (by default), so set it
