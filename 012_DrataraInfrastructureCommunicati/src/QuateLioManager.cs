@@ -10,33 +10,6 @@ using System.Text;
 #endregion
 
 namespace Dratara.Infrastructure.Communication.QuateLio {
-	public delegate void DataReceivedEvent(int handle, byte[] data);
-
-	public delegate void ControlReceivedEvent(int handle, byte[] data);
-
-	public delegate void DataSendingDoneEvent(int handle);
-
-	public delegate void DataSendingFailedEvent(int handle, int errorCode);
-
-	public delegate void SessionRequestedEvent(IPAddress gateIP, ushort gatePort, IPAddress remoteIP, ushort remotePort,
-	                                           string name);
-
-	public delegate void SessionAcceptedEvent(int handle);
-
-	public delegate void SessionRejectedEvent(int handle, int errorCode);
-
-	public delegate void SessionReleasedEvent(int handle);
-
-	public delegate void SessionTimeoutEvent(int handle);
-
-	public delegate void DeviceOnlineFoundEvent(IPAddress gateIP, ushort gatePort, IPAddress remoteIP, ushort remotePort,
-	                                            string remoteType, string remoteFirmware, List<string> param);
-
-	public delegate void ServerOnlineFoundEvent(IPAddress gateIP, ushort gatePort, IPAddress remoteIP, ushort remotePort,
-	                                            string remoteType, string remoteFirmware, List<string> param);
-
-	public delegate void PacketRoutingEvent(IPAddress remoteIP, ushort remotePort, byte[] data);
-
 	/// <summary>
 	/// Facade over the session and transport layers: it observes both, turns inbound frames into
 	/// session state changes and replies, and raises the public events. Handles come from the

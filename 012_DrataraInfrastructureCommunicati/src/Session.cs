@@ -13,7 +13,7 @@ namespace Dratara.Infrastructure.Communication.QuateLio
 	/// </summary>
 	class Session : ISession
 	{
-		private readonly Logger _logger = LogManager.GetCurrentClassLogger();
+		private readonly NLog.Logger _logger = LogManager.GetCurrentClassLogger();
 		private Guid _guid = Guid.NewGuid();
 
 		private int _errorCode;

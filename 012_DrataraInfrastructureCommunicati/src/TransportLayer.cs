@@ -8,7 +8,7 @@ using System.Net.Sockets;
 using System.Threading;
 using System.Globalization;
 
-using Dratara.Infrastructure.Cryptography;
+using Aes128Cbc = Dratara.Infrastructure.Cryptography.Aes128Cbc;
 
 namespace Dratara.Infrastructure.Communication.QuateLio
 {
