@@ -13,5 +13,7 @@ namespace Dratara.Infrastructure.Device
         public string IPAddress { get; set; }
 
         public ushort Port { get; set; }
+
+        public string CommunicationPassword { get; set; }
     }
 }

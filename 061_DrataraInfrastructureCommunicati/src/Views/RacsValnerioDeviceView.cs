@@ -361,7 +361,7 @@ namespace Dratara.Infrastructure.Communication.Valnerio3Net.Views
                 Valnerio3Frame returnFrame;
                 
                 if (RequestSession() && ValnerioReadTransaction(1, "NA", out returnFrame))
-                    connected = (returnFrame.Sender == SenderCode.Device) && (returnFrame.Parameter.Contains("DEV"));
+                    connected = (returnFrame.Sender == SenderCode.Slave) && (returnFrame.Parameter.Contains("DEV"));
             }
             catch (Exception)
             {
@@ -371,11 +371,17 @@ namespace Dratara.Infrastructure.Communication.Valnerio3Net.Views
 
         private bool RequestSession()
         {
+            // The manager is shared, so each transaction sets this device's key: its communication
+            // password (up to 16 ASCII characters) zero-padded to the 16 bytes of AES-128.
+            var key = new byte[16];
+            Encoding.ASCII.GetBytes(_currentConnectionParameters.CommunicationPassword ?? string.Empty).CopyTo(key, 0);
+            _racsManager.SetSecretKey(key);
+
             // The same IP and port are passed as both the gate and the remote endpoint.
             if (_sessionHandle == -1)
                 _sessionHandle = _racsManager.GetSessionHandle(IPAddress.Parse(_currentConnectionParameters.IPAddress), _currentConnectionParameters.Port,
                                                                IPAddress.Parse(_currentConnectionParameters.IPAddress), _currentConnectionParameters.Port);
-            else if (_racsManager.GetSessionState(_sessionHandle) == SessionState.SESSION_ESTABLISHED)
+            else if (_racsManager.GetSessionState(_sessionHandle) == SessionState.Normal)
                 return true;
 
             // The flags are cleared before the request, or a result left from an earlier session
@@ -601,13 +607,13 @@ namespace Dratara.Infrastructure.Communication.Valnerio3Net.Views
             if (Valnerio3Frame.TryParse(data, out frame))
             {
                 // E42 error acknowledgements are ignored, so the wait goes on for a real answer.
-                if (frame.Function == FunctionCode.Acknowledge && frame.Options.Error && frame.Parameter == "E42")
+                if (frame.Function == FunctionCode.ObjectPropertyChanged && frame.Options.Error && frame.Parameter == "E42")
                 {
                     _logger.Trace(".E42");
                     return;
                 }
 
-                if (frame.Function == FunctionCode.Report)
+                if (frame.Function == FunctionCode.ObjectPropertyChanged)
                 {
                     // A report looks like "hexIndex:PROP:value". For example "1A:SV:1" gives
                     // object 26, property SV, value "1".

@@ -85,7 +85,7 @@ namespace Dratara.Infrastructure.Communication.Valnerio3Net.Views
             if (!Send(aCValnerio3Frame.FrameBytes, out result))
                 return new byte[0];
 
-            if (!AnythingChangedValnerio3Frame.TryParse(result, ref aCValnerio3Frame))
+            if (!AnythingChangedValnerio3Frame.TryParse(result, out aCValnerio3Frame))
                 return new byte[0];
 
             return aCValnerio3Frame.ChangedObjects;
@@ -385,7 +385,7 @@ namespace Dratara.Infrastructure.Communication.Valnerio3Net.Views
                 return false;
             }
 
-            _connected = receivedFrame.Sender == SenderCode.Reader &&
+            _connected = receivedFrame.Sender == SenderCode.Slave &&
                          receivedFrame.Parameter.Contains("DEV");
             if (_connected)
                 return true;
