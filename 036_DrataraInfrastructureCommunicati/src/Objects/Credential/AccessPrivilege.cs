@@ -25,11 +25,10 @@ namespace Dratara.Infrastructure.Communication.VCX.Objects.Credential
 
         private void Deserialize(byte[] bytes)
         {
-            // A set bit 0 is read as area-number matching, while Serialize sets bit 0 for door-id
-            // matching, so a decode and encode round trip flips this flag.
-            AccessMatching = ((bytes[0] & 0x01) == 0x01) ? AccessMatchingPrivileges.ACCESS_ACCORDING_TO_AREA_NUMBER : AccessMatchingPrivileges.ACCESS_ACCORDING_TO_DOOR_ID;
-            ToggleFunction = ((bytes[0] & 0x02) == 0x02) ? ToggleFunctionPrivileges.TOGGLE_FUNCTION_ACTIVE : ToggleFunctionPrivileges.ONE_PULSE;
-            UnlockTime = ((bytes[0] & 0x04) == 0x04) ? UnlockTime.UNLOCK_TIME_EXTENDED : UnlockTime.UNLOCK_TIME_NORMAL;
+            // A set bit 0 is door-id matching, as Serialize writes it.
+            AccessMatching = ((bytes[0] & 0x01) == 0x01) ? AccessMatchingPrivileges.ACCESS_ACCORDING_TO_DOOR_ID : AccessMatchingPrivileges.ACCESS_ACCORDING_TO_DOOR_GROUP_ID;
+            ToggleFunction = ((bytes[0] & 0x02) == 0x02) ? ToggleFunctionPrivileges.TOGGLE_FUNCTION_ACTIVE : ToggleFunctionPrivileges.TOGGLE_FUNCTION_INACTIVE;
+            UnlockTime = ((bytes[0] & 0x04) == 0x04) ? UnlockTime.UNLOCK_TIME_EXTENDED : UnlockTime.UNLOCK_TIME_DEFAULT;
             OfficeCard = ((bytes[0] & 0x08) == 0x08) ? OfficeCardPrivileges.OFFICE_CARD_ENABLED : OfficeCardPrivileges.OFFICE_CARD_DISABLED;
             BlockingCard = ((bytes[0] & 0x10) == 0x10) ? BlockingCardPrivileges.BLOCKING_CARD_ENABLED : BlockingCardPrivileges.BLOCKING_CARD_DISABLED;
             FastBlocking = ((bytes[0] & 0x20) == 0x20) ? FastBlockingPrivileges.FAST_BLOCKING_ENABLED : FastBlockingPrivileges.FAST_BLOCKING_DISABLED;

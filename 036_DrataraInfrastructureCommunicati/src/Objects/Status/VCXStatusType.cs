@@ -7,6 +7,7 @@ namespace Dratara.Infrastructure.Communication.VCX.Objects.Status
     public enum VCXStatusType
     {
         SUCCESS,
+        OK = SUCCESS,
         FAILED,
         PROCESSING,
         BUSY,
