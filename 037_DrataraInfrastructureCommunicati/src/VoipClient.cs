@@ -190,17 +190,19 @@ namespace Dratara.Infrastructure.Communication.Voip
             {
                 return;
             }
-            // Either the awaited state or an error ends the wait in RegisterPhoneLine.
-            if (_releaseRegistrationState == e.State || e.State == RegState.Error)
-            {
-                _semaphore.Release();
-            }
             if (e.State == RegState.Error)
             {
                 _lastErrorMessage = ErrorMessage.GetDescriptionWithStatusCode(e.StatusCode);
             }
 
             _lastRegistrationState = e.State;
+
+            // Either the awaited state or an error ends the wait in RegisterPhoneLine. Released
+            // last, so that Register reads the state and message recorded above.
+            if (_releaseRegistrationState == e.State || e.State == RegState.Error)
+            {
+                _semaphore.Release();
+            }
         }
 
         private void RegisterPhoneLine()
