@@ -175,10 +175,19 @@ namespace Ozeki.VoIP
                     return;
                 }
 
-                SipMessage message = SipMessage.Parse(buffer, length);
-                if (message != null)
+                try
                 {
-                    Dispatch(message, (IPEndPoint)from);
+                    SipMessage message = SipMessage.Parse(buffer, length);
+                    if (message != null)
+                    {
+                        Dispatch(message, (IPEndPoint)from);
+                    }
+                }
+                catch (Exception e)
+                {
+                    // A message that does not fit (a bad CSeq, a broken header) is dropped; the
+                    // line goes on receiving.
+                    Trace.WriteLine("SIP message dropped: " + e.Message);
                 }
             }
         }
