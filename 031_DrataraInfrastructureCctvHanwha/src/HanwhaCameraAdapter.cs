@@ -13,6 +13,7 @@ using System.ComponentModel;
 using System.IO;
 using System.Linq;
 using System.Threading;
+using System.Threading.Tasks;
 using Dratara.Infrastructure.Cctv.Persistance;
 using Dratara.Infrastructure.IO;
 using Dratara.Infrastructure.Utils.Media;
@@ -119,6 +120,21 @@ namespace Dratara.Infrastructure.Cctv.Hanwha
         public VideoSource GetVideo(string channel, DateTime startDate, int duration)
         {
             return GetVideo(channel, startDate, startDate.AddSeconds(duration));
+        }
+
+        public Task<VideoSource> GetVideoAsync(string channel, DateTime startDate, DateTime endTime)
+        {
+            return Task.Run(() => GetVideo(channel, startDate, endTime));
+        }
+
+        public Task<ImageSource> GetPictureAsync(string channel, DateTime dateTime, ImageQuality? imageQuality)
+        {
+            return Task.Run(() => GetPicture(channel, dateTime, imageQuality));
+        }
+
+        public int Playback(string channel, DateTime startDate, DateTime endDate, IntPtr windowHandle)
+        {
+            throw new NotSupportedException(ExceptionMessagesLocalization.FunctionIsNotSupportedMessage);
         }
 
         public ImageSource CapturePicture(string channel, ImageQuality? imageQuality)
@@ -268,7 +284,7 @@ namespace Dratara.Infrastructure.Cctv.Hanwha
 
         public bool RequiredAsynchronousDownload => false;
 
-        public PictureSupportLevel PictureSupportLevel => PictureSupportLevel.Fully;
+        public PictureSupportLevel PictureSupportLevel => PictureSupportLevel.Full;
 
         public bool CheckAbility(string abilityName)
         {

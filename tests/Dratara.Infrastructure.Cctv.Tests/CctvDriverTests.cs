@@ -1,0 +1,84 @@
+using System;
+using System.Drawing;
+using System.IO;
+using System.Linq;
+using CameraStandIns;
+using Dratara.Infrastructure.Cctv.Common;
+using Dratara.Infrastructure.Cctv.Exceptions;
+using Dratara.Infrastructure.Cctv.Persistance;
+using Xunit;
+
+namespace Dratara.Infrastructure.Cctv.Tests
+{
+    public class CctvDriverTests
+    {
+        private static ICameraAdapter CreateAdapter(string providerName)
+        {
+            return CameraProviderFactories.Instance.GetFactory(providerName).CreateAdapter();
+        }
+
+        [Fact]
+        public void HanwhaDriverLogsInListsChannelsAndGrabsAPictureFromTheStream()
+        {
+            using (var stream = new RtspServerStandIn())
+            using (new HanwhaCameraStandIn("127.0.0.1", 80, "admin", "4321", ("Gate", true), ("Yard", false), ("Hall", true)))
+            using (var adapter = CreateAdapter("Hanwha Camera Provider"))
+            {
+                var loginData = new CctvLoginData
+                {
+                    Address = "127.0.0.1",
+                    User = "admin",
+                    Password = "4321",
+                    AdditionalParameters = new CctvDeviceAdditionalParameters { RtspPort = stream.Port }.Serialize()
+                };
+
+                Assert.True(adapter.Login(loginData));
+                Assert.Equal(new[] { "0 Gate", "2 Hall" }, adapter.GetChannels().Select(c => c.Id + " " + c.Description));
+
+                var picture = adapter.GetPicture("2", DateTime.Now, null);
+                Assert.Equal("jpeg", picture.Extension);
+                using (var bitmap = new Bitmap(new MemoryStream(picture.Stream)))
+                {
+                    Assert.Equal(new Size(320, 240), bitmap.Size);
+                }
+            }
+        }
+
+        [Fact]
+        public void HanwhaDriverRefusesAWrongPassword()
+        {
+            using (new HanwhaCameraStandIn("127.0.0.1", 80, "admin", "4321", ("Gate", true)))
+            using (var adapter = CreateAdapter("Hanwha Camera Provider"))
+            {
+                Assert.Throws<CameraProviderLoginException>(() =>
+                    adapter.Login(new CctvLoginData { Address = "127.0.0.1", User = "admin", Password = "1234" }));
+            }
+        }
+
+        [Fact]
+        public void RtspDriverLogsInToAStreamThroughItsFirstFrame()
+        {
+            using (var stream = new RtspServerStandIn())
+            using (var adapter = CreateAdapter("RTSP"))
+            {
+                Assert.True(adapter.Login(new CctvLoginData { Address = "127.0.0.1", Port = stream.Port, User = "admin", Password = "4321", AdditionalParameters = "/live" }));
+                Assert.Equal("1", adapter.GetChannels().Single().Id);
+            }
+        }
+
+        [Fact]
+        public void RtspDriverRefusesAnAddressWithoutAStream()
+        {
+            int port;
+            using (var stream = new RtspServerStandIn())
+            {
+                port = stream.Port;
+            }
+            using (var adapter = CreateAdapter("RTSP"))
+            {
+                Assert.Throws<CameraProviderLoginException>(() =>
+                    adapter.Login(new CctvLoginData { Address = "127.0.0.1", Port = port, AdditionalParameters = "/live" }));
+            }
+        }
+    }
+}
