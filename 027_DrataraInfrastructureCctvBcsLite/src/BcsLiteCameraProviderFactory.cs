@@ -5,17 +5,28 @@ using Dratara.Infrastructure.Cctv.Dahua;
 namespace Dratara.Infrastructure.Cctv.BcsLite
 {
 	/// <summary>
-	/// MEF matches metadata keys by exact string, so keep each key's spelling as it stands.
+	/// MEF matches metadata keys by exact string, and drops an export that lacks a key of
+	/// ICameraProviderInfo.
 	/// </summary>
 	[Export(typeof(ICameraProviderFactory))
     , ExportMetadata("Name", "BCS Lite Camera Provider")
     , ExportMetadata("Description", "BCS Lite camera provider")
     , ExportMetadata("DefaultPort", 37777)
     , ExportMetadata("Model", "BCS Lite")
-    , ExportMetadata("Producent", "BCS Lite")
-    , ExportMetadata("IsDiscoveryableDevice", false)
-    , ExportMetadata("ReqiuredUser", true)
-    , ExportMetadata("SDKVersion", "")]
+    , ExportMetadata("Vendor", "BCS Lite")
+    , ExportMetadata("IsDiscoverableDevice", false)
+    , ExportMetadata("RequiredUser", true)
+    , ExportMetadata("SDKVersion", "")
+    , ExportMetadata("IsUniqueProvider", false)
+    , ExportMetadata("DefaultPortSsl", 0)
+    , ExportMetadata("ValidateUser", true)
+    , ExportMetadata("IsSelectableAuthentication", false)
+    , ExportMetadata("AdditionalRtspLinkParameters", false)
+    , ExportMetadata("IsPortVisible", true)
+    , ExportMetadata("RtspDefaultPort", 0)
+    , ExportMetadata("IsSslAdditionalParameterSupport", false)
+    , ExportMetadata("IsRtspPortAdditionalParameterSupport", false)
+    , ExportMetadata("IsPathAdditionalParameterSupport", false)]
 	public class BcsLiteCameraProviderFactory
 		: DahuaCameraProviderFactory
 	{

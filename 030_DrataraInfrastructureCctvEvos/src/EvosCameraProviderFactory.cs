@@ -18,7 +18,7 @@ namespace Dratara.Infrastructure.Cctv.Evos
         /// </summary>
         public override ICameraAdapter CreateAdapter()
         {
-            return new TiandyCameraAdapter();
+            return new EvosCameraAdapter();
         }
     }
 }

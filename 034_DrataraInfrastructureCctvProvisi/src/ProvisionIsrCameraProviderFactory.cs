@@ -14,6 +14,7 @@ namespace Dratara.Infrastructure.Cctv.ProvisionIsr
     [ExportMetadata("Model", "Provision ISR")]
     [ExportMetadata("Description", "Provision ISR camera provider (HTTP API Protocol - www.ipc.com v.10)")]
     [ExportMetadata("SDKVersion", "1.8")]
+    [ExportMetadata("IsUniqueProvider", false)]
     [ExportMetadata("DefaultPort", 80)]
     [ExportMetadata("DefaultPortSsl", 0)]
     [ExportMetadata("IsDiscoverableDevice", false)]
