@@ -131,9 +131,9 @@ namespace Dratara.Infrastructure.Cctv.Ixdalin
                 // reuse the existing connection and credentials.
                 if (!_isLoggedOn && !_sdkStarted)
                 {
-                    StartupResult result = _sdk.Startup(cctvLoginData.Address, cctvLoginData.User, cctvLoginData.Password, StartupMode.Interactive);
+                    StartupResult result = _sdk.Startup(cctvLoginData.Address, cctvLoginData.User, cctvLoginData.Password, StartupMode.TryUpdateConfiguration);
 
-                    if (result != StartupResult.Success)
+                    if (result != StartupResult.Ok)
                     {
                         throw new CameraProviderLoginException(ExceptionMessages.CameraProviderLoginExceptionMessage.FormatWith(GetStartupErrorMessage(result)));
                     }
@@ -221,6 +221,14 @@ namespace Dratara.Infrastructure.Cctv.Ixdalin
         }
 
         /// <summary>
+        /// The archive is only exported asynchronously (<see cref="RequiredAsynchronousDownload"/>): use <see cref="GetVideoAsync"/>.
+        /// </summary>
+        public VideoSource GetVideo(string channel, DateTime startDate, DateTime endDate)
+        {
+            throw new NotSupportedException(ExceptionMessagesLocalization.FunctionIsNotSupportedMessage);
+        }
+
+        /// <summary>
         ///Get DVR's video archive from <paramref name="startDate" /> and <paramref name="duration" />
         /// </summary>
         public VideoSource GetVideo(string channel, DateTime startDate, int duration)
@@ -303,7 +311,7 @@ namespace Dratara.Infrastructure.Cctv.Ixdalin
                 {
                     // A failed or empty download is returned as an mp4 source with null data
                     // rather than as an exception.
-                    return new VideoSource("mp4", null);
+                    return new VideoSource("mp4", (byte[]) null);
                 }
                 byte[] binaryData;
                 using (FileStream stream = new(fileName, FileMode.Open, FileAccess.Read))
@@ -336,7 +344,7 @@ namespace Dratara.Infrastructure.Cctv.Ixdalin
                     .In(500, true);
             }
 
-            return new VideoSource("mp4", null);
+            return new VideoSource("mp4", (byte[]) null);
         }
 
         private void OnExporterExportComplete(object sender, ExportCompleteEventArgs e)
@@ -380,6 +388,19 @@ namespace Dratara.Infrastructure.Cctv.Ixdalin
                 // payload.
                 return new byte[0];
             }
+        }
+
+        /// <summary>
+        /// Archive frames come from an asynchronous export: use <see cref="GetPictureAsync"/>.
+        /// </summary>
+        public ImageSource GetPicture(string channel, DateTime dateTime, ImageQuality? imageQuality)
+        {
+            throw new NotSupportedException(ExceptionMessagesLocalization.FunctionIsNotSupportedMessage);
+        }
+
+        public int Playback(string channel, DateTime startDate, DateTime endDate, IntPtr windowHandle)
+        {
+            throw new NotSupportedException(ExceptionMessagesLocalization.FunctionIsNotSupportedMessage);
         }
 
         public ImageSource CapturePicture(string channel, ImageQuality? quality)
@@ -543,7 +564,7 @@ namespace Dratara.Infrastructure.Cctv.Ixdalin
 
         public bool RequiredAsynchronousDownload { get => true; }
 
-        public PictureSupportLevel PictureSupportLevel { get => PictureSupportLevel.ArchiveFrameOnly; }
+        public PictureSupportLevel PictureSupportLevel { get => PictureSupportLevel.Limited; }
 
         /// <summary>
         /// Check specific camera ability
@@ -698,39 +719,39 @@ namespace Dratara.Infrastructure.Cctv.Ixdalin
         {
             switch (result)
             {
-                case StartupResult.WrongCredentials:
+                case StartupResult.WrongUserOrPassword:
                     return "Wrong user or incorrect password"; 
-                case StartupResult.UserIsNotAllowedToConnect:
+                case StartupResult.WrongSchedule:
                     return "Specified user is not allowed to connect to the server at the moment."; 
-                case StartupResult.TooManyClients:
+                case StartupResult.MaxClientsReached:
                     return ExceptionMessages.MaxClientsReachedExceptionMessage; 
-                case StartupResult.ServerHasUnlicensedState:
+                case StartupResult.LicenseFeatureFailure:
                     return "Server is not configured with correct license."; 
-                case StartupResult.AuthenticationNotPossible:
+                case StartupResult.AuthenticationDisabled:
                     return "Authentication is disabled. It may happen when server is starting or shutting down."; 
-                case StartupResult.UnexpectedError:
+                case StartupResult.UnknownAuthenticationError:
                     return "Unexpected error occurred during authentication."; 
-                case StartupResult.IncompleteCredentials:
+                case StartupResult.FourEyesRequired:
                     return "User is configured to log on only in pair. 4-eyes log on is currently not supported by the SDK."; 
-                case StartupResult.NoConnectionAndCachedConfiguration:
+                case StartupResult.NoConfigAvailable:
                     return "Connection to the server and locally cached configuration are missing."; 
-                case StartupResult.MultiLogonDenied:
+                case StartupResult.MultipleLogonOfOperatorsDenied:
                     return "Multiple logon for the same user is denied."; 
-                case StartupResult.SshConnectionFailed:
+                case StartupResult.SshTunnelUnavailable:
                     return "SSH server could not be connected successfully (in case the server address specifies an SSH connection)."; 
-                case StartupResult.SshLogonFailed:
+                case StartupResult.SshClientAuthenticationFailed:
                     return "Authentication of the SSH client at the SSH server failed (in case the server address specifies an SSH connection)."; 
-                case StartupResult.NetworkManagerRemoteClientNotAllowed:
+                case StartupResult.RemoteAccessDenied:
                     return "When in PowerViewer mode, a remote client is not allowed to log on."; 
-                case StartupResult.LocalAuthenticationDisabled:
+                case StartupResult.OfflineLoginDisabled:
                     return "Local authorization is disabled for user group which user belongs to."; 
-                case StartupResult.TooManyFailedLogonAttempts:
+                case StartupResult.WrongPasswordTooManyTimes:
                     return "Authentication failed, because wrong credentials have been entered too many times. Therefore the user account has been disabled and further logon attempts will fail until the account has been enabled again."; 
-                case StartupResult.AccountIsDisabled:
+                case StartupResult.UserAccountIsDisabled:
                     return "Authentication failed, because the user account is currently disabled. Further logon attempts will fail until the account has been enabled again."; 
-                case StartupResult.PasswordChangeRequired:
+                case StartupResult.UserMustChangePassword:
                     return "Authentication failed, because system password policy settings require that the user must change the password."; 
-                case StartupResult.PasswordExpired:
+                case StartupResult.PasswordHasExpired:
                     return "User password is expired and should be changed."; 
                 default:
                     return "Unknown error";

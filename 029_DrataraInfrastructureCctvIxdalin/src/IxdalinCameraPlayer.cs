@@ -154,6 +154,6 @@ namespace Dratara.Infrastructure.Cctv.Ixdalin
         public IntPtr WindowHandle { get; }
         public string LastError { get; private set; }
 
-        public event EventHandler<VideoSource.SourcePlayErrorEventArgs> StreamError;
+        public event EventHandler<Dratara.Infrastructure.Utils.Media.FFmpeg.VideoSource.SourcePlayErrorEventArgs> StreamError;
     }
 }
