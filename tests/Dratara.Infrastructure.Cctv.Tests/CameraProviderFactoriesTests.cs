@@ -36,7 +36,7 @@ namespace Dratara.Infrastructure.Cctv.Tests
         public void AnUnknownProviderNameIsRefused()
         {
             var exception = Assert.Throws<UndefinedCameraProviderNameException>(() => CameraProviderFactories.Instance.GetFactory("Milestone"));
-            Assert.Contains("not supported", exception.Message);
+            Assert.Equal("MilestoneProviderNotSupported", exception.Message);
         }
     }
 }
