@@ -8,6 +8,7 @@ using System.Collections.Generic;
 using System.Linq;
 using System.ServiceModel;
 using PersonData = SeldeVia.ConfigurationQuery.PersonData;
+using RacsLicenseStatus = SeldeVia.LicenseManagementService.LicenseStates;
 
 namespace SeldeVia.Client
 {

@@ -154,8 +154,8 @@ namespace SeldeVia.Client
                     case RacsEventCode.AD_OPEN: //RacsDoorOpenState
                     {
                         // Searches the whole batch, before and after this entry. Any
-                        // AD_FORCED_OPEN in the same batch marks this open as ForceOpen.
-                        EventLogEntryData racsEventCodeAdForcedOpen = racsEvents.FirstOrDefault(w => w.EventCode == (int)RacsEventCode.AD_FORCED_OPEN);
+                        // ACCESS_DOOR_FORCED_ENTRY_ALARM in the same batch marks this open as ForceOpen.
+                        EventLogEntryData racsEventCodeAdForcedOpen = racsEvents.FirstOrDefault(w => w.EventCode == (int)RacsEventCode.ACCESS_DOOR_FORCED_ENTRY_ALARM);
                         SendToMilestoneDoorOpenState(@event, 
                                                      racsEventCodeAdForcedOpen != null ? RacsDoorOpenState.ForceOpen : RacsDoorOpenState.Open, 
                                                      false);

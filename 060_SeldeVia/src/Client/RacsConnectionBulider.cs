@@ -19,24 +19,28 @@ namespace SeldeVia.Client
         public static ConfigurationQueryServiceClient GetConfigurationQueryServiceClient(BasicHttpBinding binding, string address, int port) {
             var endpointAddress = GetRacsServiceEndpointAddress("ConfigurationQuery", address, port);
             var result = new ConfigurationQueryServiceClient(binding, endpointAddress);
+            result.Endpoint.Behaviors.Add(new TaskOperationEndpointBehavior());
             return result;
         }
 
         public static EventLogManagementServiceClient GetEventLogManagementServiceClient(BasicHttpBinding binding, string address, int port) {
             var endpointAddress = GetRacsServiceEndpointAddress("EventLogManagement", address, port);
             var result = new EventLogManagementServiceClient(binding, endpointAddress);
+            result.Endpoint.Behaviors.Add(new TaskOperationEndpointBehavior());
             return result;
         }
 
         public static SystemReportingServiceClient GetSystemReportingServiceClient(BasicHttpBinding binding, string address, int port) {
             var endpointAddress = GetRacsServiceEndpointAddress("SystemReporting", address, port);
             var result = new SystemReportingServiceClient(binding, endpointAddress);
+            result.Endpoint.Behaviors.Add(new TaskOperationEndpointBehavior());
             return result;
         }
 
         public static CommunicationServiceClient GetCommunicationServiceClient(BasicHttpBinding binding, string address, int port) {
             var endpointAddress = GetRacsServiceEndpointAddress("Communication", address, port);
             var result = new CommunicationServiceClient(binding, endpointAddress);
+            result.Endpoint.Behaviors.Add(new TaskOperationEndpointBehavior());
             return result;
         }
 

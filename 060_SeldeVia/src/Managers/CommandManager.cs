@@ -43,9 +43,9 @@ namespace SeldeVia.Managers
 		{
 			switch (commandCode)
 			{
-				case RacsFunctionCode.GO_NORMAL_DOOR:
-				case RacsFunctionCode.GO_OPEN_DOOR:
-				case RacsFunctionCode.GO_DOOR_BLOCK:
+				case RacsFunctionCode.AD_SET_DOOR_MODE_NORMAL:
+				case RacsFunctionCode.AD_SET_DOOR_MODE_UNLOCKED:
+				case RacsFunctionCode.AD_SET_DOOR_MODE_LOCKED:
 					return 1042;
 
 				case RacsFunctionCode.AP_ENTRY:
