@@ -120,6 +120,26 @@ namespace SeldeVia.Tests
         }
 
         [Fact]
+        public void NoConfigurationIsFetchedWhenTheLicenceServerCannotBeReached()
+        {
+            var definition = new RacsPluginDefinition();
+            definition.Init();
+            var plugin = definition.ACPlugins.Single();
+            plugin.Init();
+            var system = plugin.GenerateAccessControlSystem();
+            system.Init(null);
+            system.SetProperties(Settings(plugin, FreePort(), FreePort()));
+            var fetch = new ConcurrentQueue<ACFetchConfigurationStatusChangedEventArgs>();
+            system.ConfigurationManager.FetchConfigurationStatusChanged += (s, e) => fetch.Enqueue(e);
+
+            system.ConfigurationManager.StartFetchConfiguration();
+
+            WaitFor(() => fetch.Any(f => f.ErrorMessage != null));
+            Assert.NotEqual("OK", fetch.Last().ErrorMessage);
+            Assert.DoesNotContain(fetch, f => f.Configuration != null || f.Progress > 0.1);
+        }
+
+        [Fact]
         public void SettingsAreRefusedWhileAnAddressOrUserIsEmpty()
         {
             var definition = new RacsPluginDefinition();
