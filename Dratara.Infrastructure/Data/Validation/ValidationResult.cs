@@ -1,3 +1,4 @@
+using System.Collections;
 using System.Collections.Generic;
 using System.Linq;
 
@@ -6,7 +7,7 @@ namespace Dratara.Infrastructure.Data.Validation
     /// <summary>
     /// The messages gathered by a validation; it is valid while it holds no error.
     /// </summary>
-    public class ValidationResult
+    public class ValidationResult : IEnumerable<ValidationInfo>
     {
         private readonly List<ValidationInfo> _validationInformations = new List<ValidationInfo>();
 
@@ -17,7 +18,7 @@ namespace Dratara.Infrastructure.Data.Validation
 
         public bool IsValid
         {
-            get { return _validationInformations.All(i => i.ValidationInfoType != ValidationInfoType.Error); }
+            get { return !HasErrors(); }
         }
 
         public void Add(ValidationInfo validationInfo)
@@ -28,6 +29,61 @@ namespace Dratara.Infrastructure.Data.Validation
         public void Clear()
         {
             _validationInformations.Clear();
+        }
+
+        public bool HasErrors()
+        {
+            return Has(ValidationInfoType.Error);
+        }
+
+        public bool HasWarnings()
+        {
+            return Has(ValidationInfoType.Warning);
+        }
+
+        public bool HasInformations()
+        {
+            return Has(ValidationInfoType.Information);
+        }
+
+        public string GetPropertyValidationErrorMessage(string propertyName)
+        {
+            return GetPropertyMessage(propertyName, ValidationInfoType.Error);
+        }
+
+        public string GetPropertyValidationWarningMessage(string propertyName)
+        {
+            return GetPropertyMessage(propertyName, ValidationInfoType.Warning);
+        }
+
+        public string GetPropertyValidationInformationMessage(string propertyName)
+        {
+            return GetPropertyMessage(propertyName, ValidationInfoType.Information);
+        }
+
+        public IEnumerator<ValidationInfo> GetEnumerator()
+        {
+            return _validationInformations.GetEnumerator();
+        }
+
+        IEnumerator IEnumerable.GetEnumerator()
+        {
+            return GetEnumerator();
+        }
+
+        private bool Has(ValidationInfoType type)
+        {
+            return _validationInformations.Any(i => i.ValidationInfoType == type);
+        }
+
+        /// <summary>
+        /// The messages of the given kind about the property, one per line; empty when there is none.
+        /// </summary>
+        private string GetPropertyMessage(string propertyName, ValidationInfoType type)
+        {
+            return string.Join("\n", _validationInformations
+                .Where(i => i.ValidationInfoType == type && i.PropertyName == propertyName)
+                .Select(i => i.Message));
         }
     }
 }

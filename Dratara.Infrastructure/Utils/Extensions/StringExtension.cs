@@ -1,0 +1,97 @@
+using System;
+using System.Linq;
+using System.Net;
+using System.Text;
+using System.Text.RegularExpressions;
+
+namespace Dratara.Infrastructure.Utils.Extensions
+{
+    public static class StringExtension
+    {
+        private static readonly Regex EmailRegex =
+            new Regex(@"^[^@\s]+@[^@\s]+\.[^@\s]+$", RegexOptions.Compiled | RegexOptions.IgnoreCase);
+
+        public static string FormatWith(this string format, params object[] args)
+        {
+            return string.Format(format, args);
+        }
+
+        public static bool IsNullOrEmpty(this string value)
+        {
+            return string.IsNullOrEmpty(value);
+        }
+
+        /// <summary>
+        /// Cuts the text so that its encoded form takes at most <paramref name="maxBytes"/> bytes,
+        /// never splitting a character.
+        /// </summary>
+        public static string CutStringBytes(this string value, int maxBytes, Encoding encoding)
+        {
+            if (value == null || encoding.GetByteCount(value) <= maxBytes)
+                return value;
+            var length = value.Length;
+            while (length > 0 && encoding.GetByteCount(value.Substring(0, length)) > maxBytes)
+                length--;
+            if (length > 0 && char.IsHighSurrogate(value[length - 1]))
+                length--;
+            return value.Substring(0, length);
+        }
+
+        public static bool IsNumeric(this string value)
+        {
+            return !string.IsNullOrEmpty(value) && value.All(char.IsDigit);
+        }
+
+        public static bool IsValidIPAddress(this string value)
+        {
+            IPAddress address;
+            return !string.IsNullOrEmpty(value) && value.Count(c => c == '.') == 3 && IPAddress.TryParse(value, out address);
+        }
+
+        public static bool IsValidEmail(this string value)
+        {
+            return !string.IsNullOrEmpty(value) && EmailRegex.IsMatch(value);
+        }
+
+        public static string RemoveCharacters(this string value, string[] characters, string replacement)
+        {
+            if (value == null)
+                return null;
+            return characters.Aggregate(value, (result, character) => result.Replace(character, replacement));
+        }
+
+        public static string RemoveLastCharacter(this string value)
+        {
+            return string.IsNullOrEmpty(value) ? value : value.Substring(0, value.Length - 1);
+        }
+
+        /// <summary>
+        /// The domain of an LDAP distinguished name: "CN=x,OU=y,DC=corp,DC=local" gives "corp.local".
+        /// </summary>
+        public static string GetLdapDomainName(this string distinguishedName)
+        {
+            if (string.IsNullOrEmpty(distinguishedName))
+                return string.Empty;
+            return string.Join(".", distinguishedName.Split(',')
+                .Select(part => part.Trim())
+                .Where(part => part.StartsWith("DC=", StringComparison.OrdinalIgnoreCase))
+                .Select(part => part.Substring(3)));
+        }
+
+        public static string PrefixWith<T>(this string value, T prefix)
+        {
+            return "{0} - {1}".FormatWith(prefix, value);
+        }
+
+        /// <summary>
+        /// Turns plain text into the control suite's HTML-like markup: markup characters are
+        /// escaped and line breaks become &lt;br&gt;.
+        /// </summary>
+        public static string ConvertToHypertextRepresentation(string text)
+        {
+            if (text == null)
+                return null;
+            return WebUtility.HtmlEncode(text).Replace("\r\n", "<br>").Replace("\n", "<br>");
+        }
+    }
+}
