@@ -1,0 +1,5 @@
+// Stand-in for the old Microsoft.Practices.Unity.InterceptionExtension API: interface proxies by Castle DynamicProxy.
+namespace Microsoft.Practices.Unity.InterceptionExtension
+{
+    public delegate InvokeInterceptionBehaviorDelegate GetNextInterceptionBehaviorDelegate();
+}
