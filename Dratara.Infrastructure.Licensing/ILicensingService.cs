@@ -1,0 +1,10 @@
+namespace Dratara.Infrastructure.Licensing
+{
+    /// <summary>
+    /// Reads and checks the licence in force.
+    /// </summary>
+    public interface ILicensingService
+    {
+        LicenseState GetLicenseState();
+    }
+}
