@@ -1,4 +1,3 @@
-using Dratara.Infrastructure.Device.RSCP;
 
 namespace Dratara.Infrastructure.Device.MD70
 {

@@ -1,7 +1,6 @@
 using System.Xml.Serialization;
 using System.ComponentModel;
 using Dratara.Infrastructure.Data.Validation;
-using Dratara.Presentation.WindowsForms.PropertyGrid.Design;
 using Dratara.Infrastructure.Utils;
 
 

@@ -10,7 +10,6 @@ namespace Dratara.Infrastructure.Device.MD70
     using System.Windows.Forms;
     using Dratara.Infrastructure.Data.Validation;
     using System.ComponentModel;
-    using Dratara.Presentation.WindowsForms.PropertyGrid.Design;
 
     #endregion
 

@@ -1,6 +1,5 @@
 using Dratara.Infrastructure.Utils;
 using Dratara.Infrastructure.Data.Validation;
-using Dratara.Presentation.WindowsForms.PropertyGrid.Design;
 using System.Web;
 
 namespace Dratara.Infrastructure.Device.MD70

@@ -1,6 +1,5 @@
 using System.ComponentModel;
 using Dratara.Infrastructure.Data.Validation;
-using Dratara.Presentation.WindowsForms.PropertyGrid.Design;
 
 namespace Dratara.Infrastructure.Device.MD70
 {

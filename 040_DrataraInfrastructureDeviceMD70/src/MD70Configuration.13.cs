@@ -5,8 +5,6 @@ using System.Web;
 using Dratara.Infrastructure.Cryptography;
 using Dratara.Infrastructure.Data.Validation;
 using Dratara.Infrastructure.Device.RSCP.Mifare;
-using Dratara.Infrastructure.Utils.Collection;
-using Dratara.Presentation.WindowsForms.PropertyGrid.Design;
 
 namespace Dratara.Infrastructure.Device.MD70
 {

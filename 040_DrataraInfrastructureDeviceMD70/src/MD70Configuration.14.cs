@@ -1,7 +1,5 @@
 using Dratara.Infrastructure.Data.Validation;
-using Dratara.Infrastructure.Device.RSCP;
 using Dratara.Infrastructure.Device.RSCP.Mifare;
-using Dratara.Infrastructure.Device.RSCP.RVL;
 using Dratara.Infrastructure.Utils.Extensions;
 using Dratara.Infrastructure.Utils.Helpers;
 using System;

@@ -6,7 +6,6 @@ using Dratara.Infrastructure.Utils.Extensions;
 using Dratara.Infrastructure.Utils.Helpers;
 using System.ComponentModel.Design;
 using System.Text;
-using Dratara.Presentation.WindowsForms.PropertyGrid.Design;
 
 #endregion
 

@@ -1,12 +1,10 @@
 using System;
 using Dratara.Infrastructure.Data.Validation;
-using Dratara.Infrastructure.Device.RSCP;
 using Dratara.Infrastructure.Device.RSCP.Mifare;
 using Dratara.Infrastructure.Utils.Helpers;
 
 namespace Dratara.Infrastructure.Device.MD70
 {
-	[Serializable]
 	public partial class MD70Configuration : IConfiguration, IValidableObject
 	{
 		public void Validate()

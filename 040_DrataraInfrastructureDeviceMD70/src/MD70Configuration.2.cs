@@ -1,5 +1,4 @@
 using Dratara.Infrastructure.Device.RSCP.Mifare;
-using Dratara.Presentation.WindowsForms.PropertyGrid.Design;
 using System.ComponentModel;
 using System.ComponentModel.Design;
 using System.Diagnostics.CodeAnalysis;
@@ -9,7 +8,6 @@ using System.Windows.Forms;
 using System.Xml.Serialization;
 using Dratara.Infrastructure.Cryptography;
 using Dratara.Infrastructure.Data.Validation;
-using Dratara.Infrastructure.Device.RSCP;
 using Dratara.Infrastructure.Utils;
 
 namespace Dratara.Infrastructure.Device.MD70

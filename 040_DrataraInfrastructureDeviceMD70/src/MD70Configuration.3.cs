@@ -1,7 +1,6 @@
 using System;
 using System.ComponentModel;
 using Dratara.Infrastructure.Data.Validation;
-using Dratara.Presentation.WindowsForms.PropertyGrid.Design;
 
 namespace Dratara.Infrastructure.Device.MD70
 {

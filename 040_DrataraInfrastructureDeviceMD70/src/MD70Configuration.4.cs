@@ -1,7 +1,6 @@
 using System.ComponentModel;
 using Dratara.Infrastructure.Data.Validation;
 using Dratara.Infrastructure.Utils;
-using Dratara.Presentation.WindowsForms.PropertyGrid.Design;
 
 namespace Dratara.Infrastructure.Device.MD70
 {

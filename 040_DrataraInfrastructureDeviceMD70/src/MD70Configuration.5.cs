@@ -5,7 +5,6 @@ namespace Dratara.Infrastructure.Device.MD70
 
     using System.ComponentModel;
 
-    using Dratara.Presentation.WindowsForms.PropertyGrid.Design;
 
     /// <summary>
     ///  Represents an <see cref="MD70" /> configuration.

@@ -2,7 +2,6 @@ namespace Dratara.Infrastructure.Device.MD70
 {
     using System;
     using System.ComponentModel;
-    using Dratara.Presentation.WindowsForms.PropertyGrid.Design;
     using Dratara.Infrastructure.Data.Validation;
 
     public partial class MD70Configuration : IConfiguration, IValidableObject

@@ -2,7 +2,6 @@ namespace Dratara.Infrastructure.Device.MD70
 {
     using System.ComponentModel;
     using Dratara.Infrastructure.Data.Validation;
-    using Dratara.Presentation.WindowsForms.PropertyGrid.Design;
 
     /// <summary>
     /// Represents a configuration for the MD70 device.

@@ -4,7 +4,6 @@ namespace Dratara.Infrastructure.Device.MD70
 
     using Dratara.Infrastructure.Data.Validation;
     using Dratara.Infrastructure.Utils;
-    using Dratara.Presentation.WindowsForms.PropertyGrid.Design;
 
     public partial class MD70Configuration : IConfiguration, IValidableObject
     {

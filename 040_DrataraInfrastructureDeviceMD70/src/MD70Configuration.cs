@@ -3,7 +3,6 @@ using System.ComponentModel;
 
 using Dratara.Infrastructure.Data.Validation;
 using Dratara.Infrastructure.Device.RSCP.Mifare;
-using Dratara.Presentation.WindowsForms.PropertyGrid.Design;
 
 namespace Dratara.Infrastructure.Device.MD70
 {

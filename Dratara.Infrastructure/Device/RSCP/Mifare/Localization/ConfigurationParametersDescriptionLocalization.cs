@@ -1,0 +1,21 @@
+namespace Dratara.Infrastructure.Device.RSCP.Mifare.Localization
+{
+    /// <summary>
+    /// The localized texts of ConfigurationParametersDescriptionLocalization.resx, looked up by name in the current UI culture.
+    /// </summary>
+    public class ConfigurationParametersDescriptionLocalization
+    {
+        private static global::System.Resources.ResourceManager resourceMan;
+
+        public static global::System.Resources.ResourceManager ResourceManager
+        {
+            get
+            {
+                return resourceMan ?? (resourceMan = new global::System.Resources.ResourceManager(
+                    "Dratara.Infrastructure.Device.RSCP.Mifare.Localization.ConfigurationParametersDescriptionLocalization", typeof(ConfigurationParametersDescriptionLocalization).Assembly));
+            }
+        }
+
+        public static global::System.Globalization.CultureInfo Culture { get; set; }
+    }
+}
