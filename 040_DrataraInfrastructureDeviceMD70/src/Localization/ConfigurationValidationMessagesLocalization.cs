@@ -18,19 +18,7 @@ namespace Dratara.Infrastructure.Device.MD70.Localization
 
         public static global::System.Globalization.CultureInfo Culture { get; set; }
 
-        public static string ValidationRSAddressOutOfRangeMessage
-        {
-            get { return ResourceManager.GetString("ValidationRSAddressOutOfRangeMessage", Culture); }
-        }
-
-        public static string ValidationValnerio3PasswordEmptyMessage
-        {
-            get { return ResourceManager.GetString("ValidationValnerio3PasswordEmptyMessage", Culture); }
-        }
-
-        public static string ValidationValnerio3PasswordInvalidLengthMessage
-        {
-            get { return ResourceManager.GetString("ValidationValnerio3PasswordInvalidLengthMessage", Culture); }
-        }
-    }
+        public static string ValidationRSAddressOutOfRangeMessage => ResourceManager.GetString("ValidationRSAddressOutOfRangeMessage", Culture);
+        public static string ValidationValnerio3PasswordEmptyMessage => ResourceManager.GetString("ValidationValnerio3PasswordEmptyMessage", Culture);
+        public static string ValidationValnerio3PasswordInvalidLengthMessage => ResourceManager.GetString("ValidationValnerio3PasswordInvalidLengthMessage", Culture);    }
 }

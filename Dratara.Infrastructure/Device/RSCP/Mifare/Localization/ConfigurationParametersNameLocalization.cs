@@ -18,154 +18,34 @@ namespace Dratara.Infrastructure.Device.RSCP.Mifare.Localization
 
         public static global::System.Globalization.CultureInfo Culture { get; set; }
 
-        public static string MCAIDParameterName
-        {
-            get { return ResourceManager.GetString("MCAIDParameterName", Culture); }
-        }
-
-        public static string MCBlockIDParameterName
-        {
-            get { return ResourceManager.GetString("MCBlockIDParameterName", Culture); }
-        }
-
-        public static string MCCardTypeParameterName
-        {
-            get { return ResourceManager.GetString("MCCardTypeParameterName", Culture); }
-        }
-
-        public static string MCFormatParameterName
-        {
-            get { return ResourceManager.GetString("MCFormatParameterName", Culture); }
-        }
-
-        public static string MCKeyParameterName
-        {
-            get { return ResourceManager.GetString("MCKeyParameterName", Culture); }
-        }
-
-        public static string MCKeyTypeParameterName
-        {
-            get { return ResourceManager.GetString("MCKeyTypeParameterName", Culture); }
-        }
-
-        public static string MCLSBParameterName
-        {
-            get { return ResourceManager.GetString("MCLSBParameterName", Culture); }
-        }
-
-        public static string MCMSBParameterName
-        {
-            get { return ResourceManager.GetString("MCMSBParameterName", Culture); }
-        }
-
-        public static string MCSectorIDParameterName
-        {
-            get { return ResourceManager.GetString("MCSectorIDParameterName", Culture); }
-        }
-
-        public static string MDAIDParameterName
-        {
-            get { return ResourceManager.GetString("MDAIDParameterName", Culture); }
-        }
-
-        public static string MDCardTypeParameterName
-        {
-            get { return ResourceManager.GetString("MDCardTypeParameterName", Culture); }
-        }
-
-        public static string MDCommunicationProtectionLevelParameterName
-        {
-            get { return ResourceManager.GetString("MDCommunicationProtectionLevelParameterName", Culture); }
-        }
-
-        public static string MDFieldIDParameterName
-        {
-            get { return ResourceManager.GetString("MDFieldIDParameterName", Culture); }
-        }
-
-        public static string MDFormatParameterName
-        {
-            get { return ResourceManager.GetString("MDFormatParameterName", Culture); }
-        }
-
-        public static string MDKeyNumberParameterName
-        {
-            get { return ResourceManager.GetString("MDKeyNumberParameterName", Culture); }
-        }
-
-        public static string MDKeyParameterName
-        {
-            get { return ResourceManager.GetString("MDKeyParameterName", Culture); }
-        }
-
-        public static string MDKeyTypeParameterName
-        {
-            get { return ResourceManager.GetString("MDKeyTypeParameterName", Culture); }
-        }
-
-        public static string MDLSBParameterName
-        {
-            get { return ResourceManager.GetString("MDLSBParameterName", Culture); }
-        }
-
-        public static string MDMSBParameterName
-        {
-            get { return ResourceManager.GetString("MDMSBParameterName", Culture); }
-        }
-
-        public static string MPAIDParameterName
-        {
-            get { return ResourceManager.GetString("MPAIDParameterName", Culture); }
-        }
-
-        public static string MPBlockIDParameterName
-        {
-            get { return ResourceManager.GetString("MPBlockIDParameterName", Culture); }
-        }
-
-        public static string MPCardTypeParameterName
-        {
-            get { return ResourceManager.GetString("MPCardTypeParameterName", Culture); }
-        }
-
-        public static string MPFormatParameterName
-        {
-            get { return ResourceManager.GetString("MPFormatParameterName", Culture); }
-        }
-
-        public static string MPKeyParameterName
-        {
-            get { return ResourceManager.GetString("MPKeyParameterName", Culture); }
-        }
-
-        public static string MPKeyTypeParameterName
-        {
-            get { return ResourceManager.GetString("MPKeyTypeParameterName", Culture); }
-        }
-
-        public static string MPLSBParameterName
-        {
-            get { return ResourceManager.GetString("MPLSBParameterName", Culture); }
-        }
-
-        public static string MPMSBParameterName
-        {
-            get { return ResourceManager.GetString("MPMSBParameterName", Culture); }
-        }
-
-        public static string MPSectorIDParameterName
-        {
-            get { return ResourceManager.GetString("MPSectorIDParameterName", Culture); }
-        }
-
-        public static string MfulCodeTypeParameterName
-        {
-            get { return ResourceManager.GetString("MfulCodeTypeParameterName", Culture); }
-        }
-
-        public static string MfulSsnFirstPageNumberParameterName
-        {
-            get { return ResourceManager.GetString("MfulSsnFirstPageNumberParameterName", Culture); }
-        }
-    }
+        public static string MCAIDParameterName => ResourceManager.GetString("MCAIDParameterName", Culture);
+        public static string MCBlockIDParameterName => ResourceManager.GetString("MCBlockIDParameterName", Culture);
+        public static string MCCardTypeParameterName => ResourceManager.GetString("MCCardTypeParameterName", Culture);
+        public static string MCFormatParameterName => ResourceManager.GetString("MCFormatParameterName", Culture);
+        public static string MCKeyParameterName => ResourceManager.GetString("MCKeyParameterName", Culture);
+        public static string MCKeyTypeParameterName => ResourceManager.GetString("MCKeyTypeParameterName", Culture);
+        public static string MCLSBParameterName => ResourceManager.GetString("MCLSBParameterName", Culture);
+        public static string MCMSBParameterName => ResourceManager.GetString("MCMSBParameterName", Culture);
+        public static string MCSectorIDParameterName => ResourceManager.GetString("MCSectorIDParameterName", Culture);
+        public static string MDAIDParameterName => ResourceManager.GetString("MDAIDParameterName", Culture);
+        public static string MDCardTypeParameterName => ResourceManager.GetString("MDCardTypeParameterName", Culture);
+        public static string MDCommunicationProtectionLevelParameterName => ResourceManager.GetString("MDCommunicationProtectionLevelParameterName", Culture);
+        public static string MDFieldIDParameterName => ResourceManager.GetString("MDFieldIDParameterName", Culture);
+        public static string MDFormatParameterName => ResourceManager.GetString("MDFormatParameterName", Culture);
+        public static string MDKeyNumberParameterName => ResourceManager.GetString("MDKeyNumberParameterName", Culture);
+        public static string MDKeyParameterName => ResourceManager.GetString("MDKeyParameterName", Culture);
+        public static string MDKeyTypeParameterName => ResourceManager.GetString("MDKeyTypeParameterName", Culture);
+        public static string MDLSBParameterName => ResourceManager.GetString("MDLSBParameterName", Culture);
+        public static string MDMSBParameterName => ResourceManager.GetString("MDMSBParameterName", Culture);
+        public static string MPAIDParameterName => ResourceManager.GetString("MPAIDParameterName", Culture);
+        public static string MPBlockIDParameterName => ResourceManager.GetString("MPBlockIDParameterName", Culture);
+        public static string MPCardTypeParameterName => ResourceManager.GetString("MPCardTypeParameterName", Culture);
+        public static string MPFormatParameterName => ResourceManager.GetString("MPFormatParameterName", Culture);
+        public static string MPKeyParameterName => ResourceManager.GetString("MPKeyParameterName", Culture);
+        public static string MPKeyTypeParameterName => ResourceManager.GetString("MPKeyTypeParameterName", Culture);
+        public static string MPLSBParameterName => ResourceManager.GetString("MPLSBParameterName", Culture);
+        public static string MPMSBParameterName => ResourceManager.GetString("MPMSBParameterName", Culture);
+        public static string MPSectorIDParameterName => ResourceManager.GetString("MPSectorIDParameterName", Culture);
+        public static string MfulCodeTypeParameterName => ResourceManager.GetString("MfulCodeTypeParameterName", Culture);
+        public static string MfulSsnFirstPageNumberParameterName => ResourceManager.GetString("MfulSsnFirstPageNumberParameterName", Culture);    }
 }

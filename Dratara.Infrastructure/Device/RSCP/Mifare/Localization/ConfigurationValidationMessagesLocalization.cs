@@ -18,44 +18,12 @@ namespace Dratara.Infrastructure.Device.RSCP.Mifare.Localization
 
         public static global::System.Globalization.CultureInfo Culture { get; set; }
 
-        public static string ValidationLSBOutOfRangeMessage
-        {
-            get { return ResourceManager.GetString("ValidationLSBOutOfRangeMessage", Culture); }
-        }
-
-        public static string ValidationMCBlockOutOfRangeForSector1To31Message
-        {
-            get { return ResourceManager.GetString("ValidationMCBlockOutOfRangeForSector1To31Message", Culture); }
-        }
-
-        public static string ValidationMCBlockOutOfRangeForSector32To39Message
-        {
-            get { return ResourceManager.GetString("ValidationMCBlockOutOfRangeForSector32To39Message", Culture); }
-        }
-
-        public static string ValidationMCSectorOutOfRangeMessage
-        {
-            get { return ResourceManager.GetString("ValidationMCSectorOutOfRangeMessage", Culture); }
-        }
-
-        public static string ValidationMPBlockOutOfRangeForSector1To31Message
-        {
-            get { return ResourceManager.GetString("ValidationMPBlockOutOfRangeForSector1To31Message", Culture); }
-        }
-
-        public static string ValidationMPBlockOutOfRangeForSector32To39Message
-        {
-            get { return ResourceManager.GetString("ValidationMPBlockOutOfRangeForSector32To39Message", Culture); }
-        }
-
-        public static string ValidationMPSectorOutOfRangeMessage
-        {
-            get { return ResourceManager.GetString("ValidationMPSectorOutOfRangeMessage", Culture); }
-        }
-
-        public static string ValidationMSBOutOfRangeMessage
-        {
-            get { return ResourceManager.GetString("ValidationMSBOutOfRangeMessage", Culture); }
-        }
-    }
+        public static string ValidationLSBOutOfRangeMessage => ResourceManager.GetString("ValidationLSBOutOfRangeMessage", Culture);
+        public static string ValidationMCBlockOutOfRangeForSector1To31Message => ResourceManager.GetString("ValidationMCBlockOutOfRangeForSector1To31Message", Culture);
+        public static string ValidationMCBlockOutOfRangeForSector32To39Message => ResourceManager.GetString("ValidationMCBlockOutOfRangeForSector32To39Message", Culture);
+        public static string ValidationMCSectorOutOfRangeMessage => ResourceManager.GetString("ValidationMCSectorOutOfRangeMessage", Culture);
+        public static string ValidationMPBlockOutOfRangeForSector1To31Message => ResourceManager.GetString("ValidationMPBlockOutOfRangeForSector1To31Message", Culture);
+        public static string ValidationMPBlockOutOfRangeForSector32To39Message => ResourceManager.GetString("ValidationMPBlockOutOfRangeForSector32To39Message", Culture);
+        public static string ValidationMPSectorOutOfRangeMessage => ResourceManager.GetString("ValidationMPSectorOutOfRangeMessage", Culture);
+        public static string ValidationMSBOutOfRangeMessage => ResourceManager.GetString("ValidationMSBOutOfRangeMessage", Culture);    }
 }
