@@ -3,7 +3,6 @@ namespace Dratara.Infrastructure.Device.VCX
     using System;
     using System.ComponentModel;
 
-    using Dratara.Presentation.WindowsForms.PropertyGrid.Design;
 
     using Dratara.Infrastructure.Cryptography;
     using Dratara.Infrastructure.Utils.Helpers;

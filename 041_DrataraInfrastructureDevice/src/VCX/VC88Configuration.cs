@@ -1,10 +1,8 @@
 using System;
 using System.ComponentModel;
 
-using Dratara.Infrastructure.Device.RVOS;
 using Dratara.Infrastructure.Utils.Extensions;
 using Dratara.Infrastructure.Utils.Helpers;
-using Dratara.Presentation.WindowsForms.PropertyGrid.Design;
 
 namespace Dratara.Infrastructure.Device.VCX
 {

@@ -1,4 +1,3 @@
-using Dratara.Infrastructure.Device.EC;
 
 namespace Dratara.Infrastructure.Device.VCX
 {

@@ -2,17 +2,11 @@ using System;
 using System.ComponentModel;
 using System.Linq;
 using System.Text;
-using Dratara.Infrastructure.Device.VC.Communication;
-using Dratara.Infrastructure.Device.VC.Communication.CommandsGroup;
 using Dratara.Infrastructure.Utils;
-using Dratara.Infrastructure.Device.VC.EventsTemplate;
 using Dratara.Infrastructure.Device.VC.Localization;
 using Dratara.Infrastructure.Utils.Extensions;
 using Dratara.Infrastructure.Data.Validation;
 using Dratara.Infrastructure.Utils.Helpers;
-using Dratara.Presentation.WindowsForms.PropertyGrid.Design;
-using Dratara.Infrastructure.Device.VCX.EventsTemplate;
-using Dratara.Infrastructure.Device.VCX.Verification;
 using Dratara.Infrastructure.Cryptography;
 
 

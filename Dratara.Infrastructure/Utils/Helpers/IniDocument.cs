@@ -7,7 +7,8 @@ namespace Dratara.Infrastructure.Utils.Helpers
 {
     /// <summary>
     /// An INI text: keys (name=value) in the unnamed section at the top, then named sections
-    /// under [name] headers. Blank lines, comments (; or #) and lines without '=' are skipped.
+    /// under [name] headers. Blank lines, comments (; or #) and lines without '=' are skipped; a
+    /// value in double quotes is read without them.
     /// Sections and keys asked for by name are created when missing, with an empty value, and
     /// written out in the order they were first read or created.
     /// </summary>
@@ -31,9 +32,19 @@ namespace Dratara.Infrastructure.Utils.Helpers
                 }
                 var separator = line.IndexOf('=');
                 if (separator > 0)
-                    section.Key(line.Substring(0, separator).Trim()).Value = line.Substring(separator + 1);
+                    section.Key(line.Substring(0, separator).Trim()).Value = Unquote(line.Substring(separator + 1));
             }
             return document;
+        }
+
+        /// <summary>
+        /// A value written in double quotes is read without them.
+        /// </summary>
+        private static string Unquote(string value)
+        {
+            return value.Length >= 2 && value[0] == '"' && value[value.Length - 1] == '"'
+                ? value.Substring(1, value.Length - 2)
+                : value;
         }
 
         public IniSection Section(string name)

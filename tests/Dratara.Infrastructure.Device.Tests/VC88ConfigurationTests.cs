@@ -1,0 +1,29 @@
+using System.Security.Cryptography;
+using Dratara.Infrastructure.Device;
+using Dratara.Infrastructure.Device.VCX;
+using Xunit;
+
+namespace Dratara.Infrastructure.Device.Tests
+{
+    public class VC88ConfigurationTests
+    {
+        [Fact]
+        public void EncryptedConfigurationReadsBackWithItsKeyOnly()
+        {
+            var written = (VC88Configuration)new VC88Configuration().Default;
+            written.LoudnessLevel = 3;
+            written.BacklightDim = OnOff.Off;
+            written.IPAddress = "127.0.0.1";
+            written.FtpPassword = "secret";
+            var encrypted = written.ToEncryptedString("communication key");
+
+            var read = new VC88Configuration();
+            read.FromEncryptedString(encrypted, "communication key");
+
+            Assert.Equal(written.ToString(), read.ToString());
+            Assert.Equal(3u, read.LoudnessLevel);
+            Assert.Equal("127.0.0.1", read.IPAddress);
+            Assert.ThrowsAny<CryptographicException>(() => new VC88Configuration().FromEncryptedString(encrypted, "another key"));
+        }
+    }
+}
