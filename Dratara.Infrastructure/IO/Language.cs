@@ -14,10 +14,5 @@ namespace Dratara.Infrastructure.IO
         public string CultureName { get; private set; }
 
         public string Description { get; private set; }
-
-        public override string ToString()
-        {
-            return Description;
-        }
     }
 }
