@@ -4,7 +4,7 @@ using System.Reflection;
 namespace Dratara.Infrastructure.Utils.Helpers
 {
     /// <summary>
-    /// Facts about an assembly and where it was loaded from.
+    /// Reads where an assembly lies and what its attributes say.
     /// </summary>
     public class AssemblyInfoHelper
     {
@@ -15,9 +15,6 @@ namespace Dratara.Infrastructure.Utils.Helpers
             _assembly = assembly;
         }
 
-        /// <summary>
-        /// Gets the folder that holds the assembly.
-        /// </summary>
         public string ExecutingAssemblyDirectoryPath
         {
             get { return Path.GetDirectoryName(_assembly.Location); }
