@@ -1,0 +1,89 @@
+using System;
+using System.Collections.Generic;
+
+namespace Dratara.Application.Commands.CommandTargetBindings
+{
+    /// <summary>
+    /// The commands a target handles, each with its execute and state query handlers.
+    /// </summary>
+    public class CommandTargetBindingList
+    {
+        private readonly object _target;
+        private readonly List<Binding> _bindings = new List<Binding>();
+
+        public CommandTargetBindingList(object target)
+        {
+            _target = target;
+        }
+
+        public void AddBinding(ICommand command,
+                               EventHandler<CommandExecuteEventArgs> executeHandler,
+                               EventHandler<CommandStateEventArgs> stateQueryHandler)
+        {
+            if (command == null)
+            {
+                throw new ArgumentNullException(nameof(command));
+            }
+            _bindings.Add(new Binding { Command = command, ExecuteHandler = executeHandler, StateQueryHandler = stateQueryHandler });
+        }
+
+        public bool Contains(ICommand command)
+        {
+            return _bindings.Exists(b => b.Command.CommandCode == command.CommandCode);
+        }
+
+        /// <summary>
+        /// Calls the execute handlers bound to the command until one marks it handled.
+        /// </summary>
+        public bool Execute(ICommand command)
+        {
+            foreach (var binding in _bindings.ToArray())
+            {
+                if (binding.Command.CommandCode != command.CommandCode || binding.ExecuteHandler == null)
+                {
+                    continue;
+                }
+                var args = new CommandExecuteEventArgs(command);
+                binding.ExecuteHandler(_target, args);
+                if (args.Handled)
+                {
+                    return true;
+                }
+            }
+            return false;
+        }
+
+        /// <summary>
+        /// Asks the state query handlers bound to the command; null when none handles the query.
+        /// </summary>
+        public CommandState? QueryState(ICommand command)
+        {
+            foreach (var binding in _bindings.ToArray())
+            {
+                if (binding.Command.CommandCode != command.CommandCode || binding.StateQueryHandler == null)
+                {
+                    continue;
+                }
+                var args = new CommandStateEventArgs(command);
+                binding.StateQueryHandler(_target, args);
+                if (args.Handled)
+                {
+                    return args.CommandState;
+                }
+            }
+            return null;
+        }
+
+        public void Clear()
+        {
+            _bindings.Clear();
+        }
+
+        private class Binding
+        {
+            public ICommand Command;
+            public EventHandler<CommandExecuteEventArgs> ExecuteHandler;
+            public EventHandler<CommandStateEventArgs> StateQueryHandler;
+        }
+    }
+}

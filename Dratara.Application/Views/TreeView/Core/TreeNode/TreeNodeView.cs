@@ -1,0 +1,24 @@
+namespace Dratara.Application.Views.TreeView.Core.TreeNode
+{
+    /// <summary>
+    /// A node view with add, edit and delete commands.
+    /// </summary>
+    public class TreeNodeView : BaseTreeNodeView, ITreeNodeView, ITreeNodeViewEvents
+    {
+        public TreeNodeView(ITreeView treeView) : base(treeView)
+        {
+        }
+
+        public new ITreeNodeViewEvents EventsHandler
+        {
+            get => (ITreeNodeViewEvents)base.EventsHandler;
+            set => base.EventsHandler = value;
+        }
+
+        public void OnAddCommand() => EventsHandler?.OnAddCommand();
+
+        public void OnEditCommand() => EventsHandler?.OnEditCommand();
+
+        public void OnDeleteCommand() => EventsHandler?.OnDeleteCommand();
+    }
+}

@@ -1,0 +1,45 @@
+using System;
+using Dratara.Application.Views.TreeView.Core.TreeNode;
+
+namespace Dratara.Application.Views.TreeView.Core
+{
+    /// <summary>
+    /// The node views of one tree, one per node type. The tree finds the view behind a node by the
+    /// node's ViewType.
+    /// </summary>
+    public abstract class TreeNodes
+    {
+        protected abstract IBaseTreeNodeView[] Nodes { get; }
+
+        public IBaseTreeNodeView[] GetNodes()
+        {
+            return Nodes ?? new IBaseTreeNodeView[0];
+        }
+
+        /// <summary>
+        /// The node view of this type (its class or one of its interfaces), or null.
+        /// </summary>
+        public IBaseTreeNodeView GetNode(Type viewType)
+        {
+            if (viewType == null)
+            {
+                return null;
+            }
+            foreach (var node in GetNodes())
+            {
+                if (node != null && node.GetType() == viewType)
+                {
+                    return node;
+                }
+            }
+            foreach (var node in GetNodes())
+            {
+                if (node != null && viewType.IsInstanceOfType(node))
+                {
+                    return node;
+                }
+            }
+            return null;
+        }
+    }
+}
