@@ -1,0 +1,6 @@
+namespace Dratara.Domain.Common.Entities
+{
+    public class SpecialEventTimeValue
+    {
+    }
+}

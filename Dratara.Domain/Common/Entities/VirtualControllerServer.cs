@@ -1,0 +1,17 @@
+using Dratara.Domain.Core;
+
+namespace Dratara.Domain.Common.Entities
+{
+    public class VirtualControllerServer : NamedEntityBase
+    {
+        public string Address { get; set; }
+
+        public int Port { get; set; }
+
+        public object SecurityMode { get; set; }
+
+        public byte ServerState { get; set; }
+
+        public string UID { get; set; }
+    }
+}

@@ -1,0 +1,8 @@
+using Dratara.Domain.Core;
+
+namespace Dratara.Domain.Communication.Entities
+{
+    public class CommunicationProcessLog : EntityBase
+    {
+    }
+}

@@ -1,0 +1,25 @@
+using Dratara.Domain.Core;
+
+namespace Dratara.Domain.Communication.Entities
+{
+    public class CommunicationServer : NamedEntityBase
+    {
+        public int AutomaticDevicesSynchronizationScheduleID { get; set; }
+
+        public byte ConnectionState { get; set; }
+
+        public string LastConnectionErrorDescription { get; set; }
+
+        public object SecurityMode { get; set; }
+
+        public byte ServerState { get; set; }
+
+        public string ServiceAddress { get; set; }
+
+        public int ServicePort { get; set; }
+
+        public byte State { get; set; }
+
+        public string UID { get; set; }
+    }
+}

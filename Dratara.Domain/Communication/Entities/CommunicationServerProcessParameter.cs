@@ -1,0 +1,6 @@
+namespace Dratara.Domain.Communication.Entities
+{
+    public class CommunicationServerProcessParameter
+    {
+    }
+}

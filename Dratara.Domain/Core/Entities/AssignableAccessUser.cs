@@ -1,0 +1,9 @@
+using Dratara.Domain.Core;
+
+namespace Dratara.Domain.Core.Entities
+{
+    public class AssignableAccessUser : EntityBase
+    {
+        public int State { get; set; }
+    }
+}

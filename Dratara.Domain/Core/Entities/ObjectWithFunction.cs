@@ -1,0 +1,15 @@
+namespace Dratara.Domain.Core.Entities
+{
+    public class ObjectWithFunction
+    {
+        public int AssignedObjectID { get; set; }
+
+        public int ObjectId { get; set; }
+
+        public string ObjectName { get; set; }
+
+        public short ObjectType { get; set; }
+
+        public int State { get; set; }
+    }
+}

@@ -1,0 +1,9 @@
+namespace Dratara.Domain.Core.Entities
+{
+    public enum OperationType
+    {
+        Add,
+        Remove,
+        Update,
+    }
+}

@@ -1,0 +1,8 @@
+namespace Dratara.Domain.Core.Enumerations
+{
+    public enum AlarmSystemOutputState
+    {
+        Active,
+        Inactive,
+    }
+}

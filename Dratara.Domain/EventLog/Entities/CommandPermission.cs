@@ -1,0 +1,7 @@
+namespace Dratara.Domain.EventLog.Entities
+{
+    public enum CommandPermission
+    {
+        ManageCommand,
+    }
+}

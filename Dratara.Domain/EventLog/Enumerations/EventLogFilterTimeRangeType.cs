@@ -1,0 +1,8 @@
+namespace Dratara.Domain.EventLog.Enumerations
+{
+    public enum EventLogFilterTimeRangeType
+    {
+        Last1Hour,
+        LastMonth,
+    }
+}

@@ -1,0 +1,6 @@
+namespace Dratara.Domain.EventLog.Enumerations
+{
+    public class EventNotifyLevel
+    {
+    }
+}

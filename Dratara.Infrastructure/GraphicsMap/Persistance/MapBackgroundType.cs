@@ -1,0 +1,10 @@
+namespace Dratara.Infrastructure.GraphicsMap.Persistance
+{
+    public enum MapBackgroundType
+    {
+        Image,
+        Raster,
+        ReducedVector,
+        Vector,
+    }
+}

@@ -1,0 +1,11 @@
+namespace Dratara.Infrastructure.GraphicsMap.Persistance
+{
+    public class MapBackingLayerData
+    {
+        public object RenderMode { get; set; }
+
+        public byte[] Source { get; set; }
+
+        public object SourceType { get; set; }
+    }
+}

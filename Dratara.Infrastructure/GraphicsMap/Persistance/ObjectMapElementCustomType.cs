@@ -1,0 +1,15 @@
+using System.Collections.Generic;
+
+namespace Dratara.Infrastructure.GraphicsMap.Persistance
+{
+    public class ObjectMapElementCustomType
+    {
+        public int ID { get; set; }
+
+        public bool IsInBuild { get; set; }
+
+        public short ObjectType { get; set; }
+
+        public ICollection<object> StateAppearances { get; set; }
+    }
+}

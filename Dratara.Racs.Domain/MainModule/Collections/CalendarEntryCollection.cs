@@ -1,0 +1,6 @@
+namespace Dratara.Racs.Domain.MainModule.Collections
+{
+    public class CalendarEntryCollection
+    {
+    }
+}

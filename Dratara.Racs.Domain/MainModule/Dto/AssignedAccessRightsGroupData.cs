@@ -1,0 +1,9 @@
+namespace Dratara.Racs.Domain.MainModule.Dto
+{
+    public class AssignedAccessRightsGroupData
+    {
+        public object[] AccessRightsGroupName { get; set; }
+
+        public bool Enable { get; set; }
+    }
+}

@@ -1,0 +1,21 @@
+namespace Dratara.Racs.Domain.MainModule.Dto
+{
+    public class FactorData
+    {
+        public int Disable { get; set; }
+
+        public int FactorType { get; set; }
+
+        public int FactorTypeID { get; set; }
+
+        public string FactorTypeName { get; set; }
+
+        public bool IsCorrect { get; set; }
+
+        public string Name { get; set; }
+
+        public object[] ValidMessage { get; set; }
+
+        public string Value { get; set; }
+    }
+}

@@ -1,0 +1,17 @@
+using System.Collections.Generic;
+
+namespace Dratara.Racs.Domain.MainModule.Dto
+{
+    public class GroupData
+    {
+        public ICollection<object> AssignedRights { get; set; }
+
+        public string DirectoryServiceGuid { get; set; }
+
+        public string Name { get; set; }
+
+        public string ParentDirectoryServiceGuid { get; set; }
+
+        public object[] ParentName { get; set; }
+    }
+}

@@ -1,0 +1,20 @@
+using System.Collections.Generic;
+using Dratara.Racs.Domain.MainModule.Entities;
+
+namespace Dratara.Racs.Domain.MainModule.Dto
+{
+    public class MainBoardData
+    {
+        public object[] AccessControllerName { get; set; }
+
+        public ICollection<object> ControlCommands { get; set; }
+
+        public ICollection<FunctionKey> FunctionKeys { get; set; }
+
+        public ICollection<Input> Inputs { get; set; }
+
+        public string Name { get; set; }
+
+        public ICollection<Output> Outputs { get; set; }
+    }
+}

@@ -1,0 +1,17 @@
+using Dratara.Domain.Core;
+
+namespace Dratara.Racs.Domain.MainModule.Entities
+{
+    public class AccessCredentialKoneDestinationCall : EntityBase
+    {
+        public int CallType { get; set; }
+
+        public object FloorSide { get; set; }
+
+        public int HomeFloorID { get; set; }
+
+        public int KoneGroupID { get; set; }
+
+        public object LiftsMask { get; set; }
+    }
+}

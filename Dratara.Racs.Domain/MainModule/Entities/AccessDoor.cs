@@ -1,0 +1,48 @@
+using System;
+using Dratara.Domain.Core;
+
+namespace Dratara.Racs.Domain.MainModule.Entities
+{
+    public class AccessDoor : NamedEntityBase
+    {
+        public AccessController AccessController { get; set; }
+
+        public int? AccessControllerID { get; set; }
+
+        public object AutoRelock { get; set; }
+
+        public bool CancelAlarmSignalizationUponDoorClosure { get; set; }
+
+        public int? DefaultDoorMode { get; set; }
+
+        public bool DisableEventForcedDoorAlarm { get; set; }
+
+        public DateTime DoorExtendedPulseTime { get; set; }
+
+        public Schedule DoorModeSchedule { get; set; }
+
+        public int? DoorModeScheduleId { get; set; }
+
+        public bool DoorOpenTooLongInPrealarmStates { get; set; }
+
+        public DateTime DoorOpenTooLongPrealarmTime { get; set; }
+
+        public DateTime DoorOpenTooLongTime { get; set; }
+
+        public DateTime DoorPulseTime { get; set; }
+
+        public DateTime DoorUnlockDelayTime { get; set; }
+
+        public object ElevatorSide { get; set; }
+
+        public Floor Floor { get; set; }
+
+        public int? GroupID { get; set; }
+
+        public string GroupName { get; set; }
+
+        public object KeypadShortcut { get; set; }
+
+        public string LcdMessage { get; set; }
+    }
+}

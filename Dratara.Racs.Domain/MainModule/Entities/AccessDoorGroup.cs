@@ -1,0 +1,16 @@
+using System.Collections.Generic;
+using Dratara.Domain.Core;
+
+namespace Dratara.Racs.Domain.MainModule.Entities
+{
+    public class AccessDoorGroup : NamedEntityBase
+    {
+        public int? AccessControllerID { get; set; }
+
+        public ICollection<object> Doors { get; set; }
+
+        public ICollection<object> Groups { get; set; }
+
+        public int? ParentID { get; set; }
+    }
+}

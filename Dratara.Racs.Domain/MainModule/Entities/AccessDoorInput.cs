@@ -1,0 +1,13 @@
+using Dratara.Domain.Core;
+
+namespace Dratara.Racs.Domain.MainModule.Entities
+{
+    public class AccessDoorInput : EntityBase
+    {
+        public int FunctionCode { get; set; }
+
+        public Input Input { get; set; }
+
+        public int InputID { get; set; }
+    }
+}

@@ -1,0 +1,15 @@
+using Dratara.Domain.Core;
+
+namespace Dratara.Racs.Domain.MainModule.Entities
+{
+    public class AccessDoorOutput : EntityBase
+    {
+        public int AccessDoorID { get; set; }
+
+        public int FunctionCode { get; set; }
+
+        public Output Output { get; set; }
+
+        public int OutputID { get; set; }
+    }
+}

@@ -1,0 +1,142 @@
+using System;
+using Dratara.Domain.Core;
+
+namespace Dratara.Racs.Domain.MainModule.Entities
+{
+    public class AccessPoint : NamedEntityBase
+    {
+        public bool AcceptTrueAPBWhenDoorRemainOpen { get; set; }
+
+        public AccessController AccessController { get; set; }
+
+        public int AccessControllerID { get; set; }
+
+        public object AccessDirection { get; set; }
+
+        public bool AccessGrantedRequiresDoorOpening { get; set; }
+
+        public DateTime AccompanimentTime { get; set; }
+
+        public AlarmZone AlarmZone { get; set; }
+
+        public int? AlarmZoneID { get; set; }
+
+        public Schedule AuthenticationPolicySchedule { get; set; }
+
+        public int? AuthenticationPolicyScheduleId { get; set; }
+
+        public object AuthorizationMode { get; set; }
+
+        public string AuthorizationModeDisplayName { get; set; }
+
+        public bool AutomaticallyRegisterTimeAttendanceLoginUponPhysicalAccess { get; set; }
+
+        public int BuzzerSignalizationPriority { get; set; }
+
+        public bool CancelDoorOpenTooLongSignalisationAfterAccessGranted { get; set; }
+
+        public bool CancelForcedEntrySignalisationAfterAccessGranted { get; set; }
+
+        public int CardInserted { get; set; }
+
+        public object CardInsertedCommandType { get; set; }
+
+        public object CardInsertedLoggingOptions { get; set; }
+
+        public int CardRemoved { get; set; }
+
+        public object CardRemovedCommandType { get; set; }
+
+        public object CardRemovedLoggingOptions { get; set; }
+
+        public object ConcurrencyState { get; set; }
+
+        public int? CredentialDataInputWithCardHolderID { get; set; }
+
+        public string CredentialDataInputWithCardHolderName { get; set; }
+
+        public static object Default { get; set; }
+
+        public AuthenticationPolicy DefaultAuthenticationPolicy { get; set; }
+
+        public int? DefaultAuthenticationPolicyId { get; set; }
+
+        public TimeAttendanceMode DefaultTimeAttendanceMode { get; set; }
+
+        public int? DefaultTimeAttendanceModeId { get; set; }
+
+        public bool DenyOnRandomCheck { get; set; }
+
+        public int DoubleUseOfCredential { get; set; }
+
+        public object DoubleUseOfCredentialLoggingOptions { get; set; }
+
+        public object DoubleUserOfCredentialCommandType { get; set; }
+
+        public static object Empty { get; set; }
+
+        public object EntryTo { get; set; }
+
+        public int? EntryToID { get; set; }
+
+        public object ExitFrom { get; set; }
+
+        public int? ExitFromID { get; set; }
+
+        public object ExtendedCardReadCommandType { get; set; }
+
+        public object ExtendedCardReadLoggingOptions { get; set; }
+
+        public int ExtendendCardRead { get; set; }
+
+        public int? FailedAttemptsTime { get; set; }
+
+        public object InternalFor { get; set; }
+
+        public int? InternalForID { get; set; }
+
+        public object KeypadShortcut { get; set; }
+
+        public string LcdMessage { get; set; }
+
+        public DateTime LockoutRelinquishTime { get; set; }
+
+        public object MaxFailedAttempts { get; set; }
+
+        public object OccupancyCountAdjust { get; set; }
+
+        public object OccupancyLowerLimitEnforced { get; set; }
+
+        public object OccupancyUpperLimitEnforced { get; set; }
+
+        public static object PropertyNames { get; set; }
+
+        public object PublicZone { get; set; }
+
+        public int ShortCardRead { get; set; }
+
+        public object ShortCardReadCommandType { get; set; }
+
+        public object ShortCardReadLoggingOptions { get; set; }
+
+        public byte State { get; set; }
+
+        public static object StateEnum { get; set; }
+
+        public int ThreadLevel { get; set; }
+
+        public Schedule TimeAttendanceSchedule { get; set; }
+
+        public int? TimeAttendanceScheduleId { get; set; }
+
+        public object TimeForApproval { get; set; }
+
+        public object TimeForRefusal { get; set; }
+
+        public bool TwoUsers { get; set; }
+
+        public string UserFriendlyName { get; set; }
+
+        public DateTime VerificationTime { get; set; }
+    }
+}

@@ -1,0 +1,36 @@
+using System;
+using Dratara.Domain.Core;
+
+namespace Dratara.Racs.Domain.MainModule.Entities
+{
+    public class AccessRights : NamedEntityBase
+    {
+        public object Accompaniment { get; set; }
+
+        public DateTime? ActivationTime { get; set; }
+
+        public bool Enable { get; set; }
+
+        public DateTime? ExpiryTime { get; set; }
+
+        public int? FunctionCode { get; set; }
+
+        public FunctionGroup FunctionGroup { get; set; }
+
+        public int? FunctionGroupID { get; set; }
+
+        public bool IncludeAllAuthorizations { get; set; }
+
+        public bool IncludeAuthorizationForAllAccessPoints { get; set; }
+
+        public bool IncludeAuthorizationForAllFunctionParameters { get; set; }
+
+        public bool IsBasic { get; set; }
+
+        public object State { get; set; }
+
+        public object Target { get; set; }
+
+        public object Type { get; set; }
+    }
+}

@@ -1,0 +1,9 @@
+namespace Dratara.Racs.Domain.MainModule.Entities
+{
+    public class AccessRightsCredentialViewData
+    {
+        public int CredentialId { get; set; }
+
+        public int State { get; set; }
+    }
+}

@@ -1,0 +1,14 @@
+using System.Collections.Generic;
+using Dratara.Domain.Core;
+
+namespace Dratara.Racs.Domain.MainModule.Entities
+{
+    public class AccessRightsGroup : NamedEntityBase
+    {
+        public static object DELETED_BY_OTHER_USER { get; set; }
+
+        public ICollection<object> Rightses { get; set; }
+
+        public int State { get; set; }
+    }
+}

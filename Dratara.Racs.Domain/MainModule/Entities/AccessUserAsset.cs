@@ -1,0 +1,36 @@
+using System;
+using Dratara.Domain.Core;
+
+namespace Dratara.Racs.Domain.MainModule.Entities
+{
+    public class AccessUserAsset : NamedEntityBase
+    {
+        public int AuthenticationPolicyID { get; set; }
+
+        public static object Empty { get; set; }
+
+        public object FixedPosition { get; set; }
+
+        public object Group { get; set; }
+
+        public int GroupID { get; set; }
+
+        public DateTime? HireTimeout { get; set; }
+
+        public int HireTimeoutMode { get; set; }
+
+        public object Photo { get; set; }
+
+        public string SerialNumber { get; set; }
+
+        public object State { get; set; }
+
+        public static int SystemObjectCode { get; set; }
+
+        public int TwoUserCollectionScheduleID { get; set; }
+
+        public object Type { get; set; }
+
+        public int? TypeID { get; set; }
+    }
+}

@@ -1,0 +1,33 @@
+using System.Collections.Generic;
+using System;
+using Dratara.Domain.Core;
+
+namespace Dratara.Racs.Domain.MainModule.Entities
+{
+    public class AccessUserGroup : NamedEntityBase
+    {
+        public ICollection<object> Assets { get; set; }
+
+        public bool AvailableForOrganization { get; set; }
+
+        public string DirectoryServiceGuid { get; set; }
+
+        public ICollection<object> Groups { get; set; }
+
+        public object Parent { get; set; }
+
+        public int? ParentID { get; set; }
+
+        public ICollection<object> Persons { get; set; }
+
+        public int PortMasterGroupID { get; set; }
+
+        public int PortTemplateID { get; set; }
+
+        public byte State { get; set; }
+
+        public static int SystemObjectCode { get; set; }
+
+        public string ZsrkCourtCode { get; set; }
+    }
+}

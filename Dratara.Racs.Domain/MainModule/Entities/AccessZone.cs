@@ -1,0 +1,53 @@
+using Dratara.Domain.Core;
+
+namespace Dratara.Racs.Domain.MainModule.Entities
+{
+    public class AccessZone : NamedEntityBase
+    {
+        public AccessController AccessController { get; set; }
+
+        public int AccessControllerID { get; set; }
+
+        public int ChildrenCount { get; set; }
+
+        public int CredentialAbsenteeTimeResetScheduleID { get; set; }
+
+        public int CredentialDaysRemainingResetScheduleID { get; set; }
+
+        public int CredentialUseRemainingResetScheduleID { get; set; }
+
+        public bool IsGroupLimitedZone { get; set; }
+
+        public object KeypadShortcut { get; set; }
+
+        public string LcdMessage { get; set; }
+
+        public bool NeighbourhoodEntryCheck { get; set; }
+
+        public bool NeighbourhoodExitCheck { get; set; }
+
+        public int OccupancyLowerLimit { get; set; }
+
+        public object OccupancyLowerLimitInPrealarm { get; set; }
+
+        public Schedule OccupancyResetSchedule { get; set; }
+
+        public int OccupancyResetScheduleID { get; set; }
+
+        public int OccupancyUpperLimit { get; set; }
+
+        public object OccupancyUpperLimitInPrealarm { get; set; }
+
+        public Schedule PassbackActivitySchedule { get; set; }
+
+        public int PassbackActivityScheduleID { get; set; }
+
+        public int? PassbackMode { get; set; }
+
+        public Schedule PassbackResetSchedule { get; set; }
+
+        public int PassbackResetScheduleID { get; set; }
+
+        public int PassbackTimeout { get; set; }
+    }
+}

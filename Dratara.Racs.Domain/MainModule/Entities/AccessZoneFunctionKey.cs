@@ -1,0 +1,13 @@
+using Dratara.Domain.Core;
+
+namespace Dratara.Racs.Domain.MainModule.Entities
+{
+    public class AccessZoneFunctionKey : EntityBase
+    {
+        public int FunctionCode { get; set; }
+
+        public string FunctionKey { get; set; }
+
+        public int FunctionKeyID { get; set; }
+    }
+}

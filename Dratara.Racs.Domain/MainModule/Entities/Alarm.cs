@@ -1,0 +1,52 @@
+using System;
+using Dratara.Domain.Core;
+
+namespace Dratara.Racs.Domain.MainModule.Entities
+{
+    public class Alarm : EntityBase
+    {
+        public DateTime AddedDateLocalTime { get; set; }
+
+        public bool Confirmed { get; set; }
+
+        public object ConfirmedBy { get; set; }
+
+        public string ConfirmedByName { get; set; }
+
+        public DateTime ConfirmedDate { get; set; }
+
+        public string ConfirmedDateLocalTimeDisplayDate { get; set; }
+
+        public string ConfirmedDateLocalTimeDisplayTime { get; set; }
+
+        public string Description { get; set; }
+
+        public int EventCode { get; set; }
+
+        public string EventDisplayName { get; set; }
+
+        public int EventLevel { get; set; }
+
+        public int EventLogEntryID { get; set; }
+
+        public string EventNotifyLevelName { get; set; }
+
+        public object LoggedOn { get; set; }
+
+        public DateTime LoggedOnLocalTime { get; set; }
+
+        public string LoggedOnLocalTimeDisplayDate { get; set; }
+
+        public string LoggedOnLocalTimeDisplayTime { get; set; }
+
+        public int ObjectID { get; set; }
+
+        public short ObjectType { get; set; }
+
+        public string SourceDeviceName { get; set; }
+
+        public string SourceObjectName { get; set; }
+
+        public string UserFriendlyDescription { get; set; }
+    }
+}

@@ -1,0 +1,11 @@
+namespace Dratara.Racs.Domain.MainModule.Entities
+{
+    public enum AlarmSource
+    {
+        AccessControl,
+        AlarmSystem,
+        Fault,
+        Faults,
+        FireProtectionSystem,
+    }
+}

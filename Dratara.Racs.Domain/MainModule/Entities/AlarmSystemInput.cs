@@ -1,0 +1,37 @@
+using Dratara.Domain.Core;
+
+namespace Dratara.Racs.Domain.MainModule.Entities
+{
+    public class AlarmSystemInput : EntityBase
+    {
+        public bool Alarm { get; set; }
+
+        public bool AlarmMemory { get; set; }
+
+        public string AlarmSystemUserFriendlyName { get; set; }
+
+        public bool Block { get; set; }
+
+        public bool Fault { get; set; }
+
+        public bool Masked { get; set; }
+
+        public bool MaskedMemory { get; set; }
+
+        public int State { get; set; }
+
+        public object SynchronizationState { get; set; }
+
+        public static short SystemObjectCode { get; set; }
+
+        public bool Tamper { get; set; }
+
+        public bool TamperAlarm { get; set; }
+
+        public bool TamperMemory { get; set; }
+
+        public bool UnknownAlarmSystemStates { get; set; }
+
+        public bool Violation { get; set; }
+    }
+}

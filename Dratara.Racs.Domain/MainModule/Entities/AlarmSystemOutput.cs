@@ -1,0 +1,19 @@
+using Dratara.Domain.Core;
+
+namespace Dratara.Racs.Domain.MainModule.Entities
+{
+    public class AlarmSystemOutput : EntityBase
+    {
+        public bool Active { get; set; }
+
+        public string AlarmSystemUserFriendlyName { get; set; }
+
+        public int State { get; set; }
+
+        public object SynchronizationState { get; set; }
+
+        public static short SystemObjectCode { get; set; }
+
+        public bool UnknownAlarmSystemStates { get; set; }
+    }
+}

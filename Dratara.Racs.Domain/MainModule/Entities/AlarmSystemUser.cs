@@ -1,0 +1,17 @@
+using Dratara.Domain.Core;
+
+namespace Dratara.Racs.Domain.MainModule.Entities
+{
+    public class AlarmSystemUser : NamedEntityBase
+    {
+        public int AlarmSystemID { get; set; }
+
+        public string AlarmSystemName { get; set; }
+
+        public string AlarmSystemUserFriendlyName { get; set; }
+
+        public object State { get; set; }
+
+        public int SynchronizationState { get; set; }
+    }
+}

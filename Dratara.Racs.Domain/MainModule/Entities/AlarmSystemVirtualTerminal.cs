@@ -1,0 +1,27 @@
+using Dratara.Domain.Core;
+
+namespace Dratara.Racs.Domain.MainModule.Entities
+{
+    public class AlarmSystemVirtualTerminal : NamedEntityBase
+    {
+        public string Address { get; set; }
+
+        public object AutoTimeSync { get; set; }
+
+        public int AutoTimeSyncTimerInterval { get; set; }
+
+        public object FunctionKeys { get; set; }
+
+        public int? IsOnline { get; set; }
+
+        public string OnlineStateDisplayText { get; set; }
+
+        public int Port { get; set; }
+
+        public object ReceiveEvents { get; set; }
+
+        public string UserCode { get; set; }
+
+        public string UserFriendlyName { get; set; }
+    }
+}

@@ -1,0 +1,31 @@
+using Dratara.Domain.Core;
+
+namespace Dratara.Racs.Domain.MainModule.Entities
+{
+    public class AlarmSystemZone : NamedEntityBase
+    {
+        public bool Alarm { get; set; }
+
+        public bool AlarmMemory { get; set; }
+
+        public int AlarmSystemID { get; set; }
+
+        public string AlarmSystemName { get; set; }
+
+        public string AlarmSystemUserFriendlyName { get; set; }
+
+        public int AlarmZoneID { get; set; }
+
+        public bool Armed { get; set; }
+
+        public bool ExitTime { get; set; }
+
+        public int State { get; set; }
+
+        public byte SynchronizationState { get; set; }
+
+        public bool UnknownAlarmSystemStates { get; set; }
+
+        public int VirtualTerminalID { get; set; }
+    }
+}

@@ -1,0 +1,40 @@
+using System;
+using Dratara.Domain.Core;
+
+namespace Dratara.Racs.Domain.MainModule.Entities
+{
+    public class AlarmZone : NamedEntityBase
+    {
+        public AccessController AccessController { get; set; }
+
+        public int? AccessControllerID { get; set; }
+
+        public Schedule ArmingSchedule { get; set; }
+
+        public int? ArmingScheduleID { get; set; }
+
+        public bool AvailableForOrganization { get; set; }
+
+        public object DelayOnRequest { get; set; }
+
+        public object DelayWhenNotReady { get; set; }
+
+        public bool DisableAccess { get; set; }
+
+        public string DisplayName { get; set; }
+
+        public DateTime IncomingArmingTime { get; set; }
+
+        public object KeypadShortcut { get; set; }
+
+        public string LcdMessage { get; set; }
+
+        public string ParentDisplay { get; set; }
+
+        public int? ParentID { get; set; }
+
+        public bool PostponeAutoArming { get; set; }
+
+        public bool QuickDisarming { get; set; }
+    }
+}

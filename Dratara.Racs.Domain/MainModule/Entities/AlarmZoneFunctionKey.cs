@@ -1,0 +1,15 @@
+using Dratara.Domain.Core;
+
+namespace Dratara.Racs.Domain.MainModule.Entities
+{
+    public class AlarmZoneFunctionKey : EntityBase
+    {
+        public int AlarmZoneID { get; set; }
+
+        public object ConcurrencyState { get; set; }
+
+        public string FunctionKey { get; set; }
+
+        public int FunctionKeyID { get; set; }
+    }
+}

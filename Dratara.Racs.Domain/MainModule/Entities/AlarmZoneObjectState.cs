@@ -1,0 +1,9 @@
+namespace Dratara.Racs.Domain.MainModule.Entities
+{
+    public class AlarmZoneObjectState
+    {
+        public int AlarmZoneID { get; set; }
+
+        public object ArmingState { get; set; }
+    }
+}

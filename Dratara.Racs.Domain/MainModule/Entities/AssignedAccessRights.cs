@@ -1,0 +1,15 @@
+namespace Dratara.Racs.Domain.MainModule.Entities
+{
+    public class AssignedAccessRights
+    {
+        public int AccessRightsID { get; set; }
+
+        public bool Enable { get; set; }
+
+        public bool InheritedFromGroup { get; set; }
+
+        public bool InheritedFromUser { get; set; }
+
+        public byte State { get; set; }
+    }
+}

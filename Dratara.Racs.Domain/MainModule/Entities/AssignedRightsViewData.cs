@@ -1,0 +1,13 @@
+namespace Dratara.Racs.Domain.MainModule.Entities
+{
+    public class AssignedRightsViewData
+    {
+        public int AccessRightId { get; set; }
+
+        public bool Inherited { get; set; }
+
+        public string InheritedFromObjectName { get; set; }
+
+        public int InheritedFromObjectType { get; set; }
+    }
+}

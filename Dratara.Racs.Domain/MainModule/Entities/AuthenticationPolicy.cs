@@ -1,0 +1,33 @@
+using Dratara.Domain.Core;
+
+namespace Dratara.Racs.Domain.MainModule.Entities
+{
+    public class AuthenticationPolicy : NamedEntityBase
+    {
+        public AuthenticationPolicy AlternativeAuthenticationPolicy { get; set; }
+
+        public string AlternativeAuthenticationPolicyDisplayText { get; set; }
+
+        public int? AlternativeAuthenticationPolicyId { get; set; }
+
+        public string Color { get; set; }
+
+        public string DisplayName { get; set; }
+
+        public bool Enabled { get; set; }
+
+        public bool IsInBuild { get; set; }
+
+        public object KeypadShortcut { get; set; }
+
+        public string LcdMessage { get; set; }
+
+        public bool OrderEnforced { get; set; }
+
+        public static object TemplateType { get; set; }
+
+        public int Timeout { get; set; }
+
+        public object Type { get; set; }
+    }
+}

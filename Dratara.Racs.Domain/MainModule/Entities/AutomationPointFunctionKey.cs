@@ -1,0 +1,31 @@
+using Dratara.Domain.Core;
+
+namespace Dratara.Racs.Domain.MainModule.Entities
+{
+    public class AutomationPointFunctionKey : EntityBase
+    {
+        public bool AuthenticationRequired { get; set; }
+
+        public int AutomationPointID { get; set; }
+
+        public bool CheckAuthorizationForAccessPoint { get; set; }
+
+        public bool CheckAuthorizationForFunctionParameter { get; set; }
+
+        public bool CheckAuthorizationForObject { get; set; }
+
+        public object ConcurrencyState { get; set; }
+
+        public int FunctionCode { get; set; }
+
+        public string FunctionKey { get; set; }
+
+        public int FunctionKeyID { get; set; }
+
+        public Function LogicFunction { get; set; }
+
+        public int? ParameterValue { get; set; }
+
+        public bool RaiseEvents { get; set; }
+    }
+}

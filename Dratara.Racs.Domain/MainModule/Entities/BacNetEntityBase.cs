@@ -1,0 +1,9 @@
+using Dratara.Domain.Core;
+
+namespace Dratara.Racs.Domain.MainModule.Entities
+{
+    public class BacNetEntityBase : NamedEntityBase
+    {
+        public object ConcurrencyState { get; set; }
+    }
+}

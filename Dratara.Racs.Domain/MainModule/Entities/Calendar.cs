@@ -1,0 +1,8 @@
+using Dratara.Domain.Core;
+
+namespace Dratara.Racs.Domain.MainModule.Entities
+{
+    public class Calendar : NamedEntityBase
+    {
+    }
+}

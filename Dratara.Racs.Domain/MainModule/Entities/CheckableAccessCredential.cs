@@ -1,0 +1,11 @@
+using Dratara.Domain.Core;
+
+namespace Dratara.Racs.Domain.MainModule.Entities
+{
+    public class CheckableAccessCredential : EntityBase
+    {
+        public bool Enable { get; set; }
+
+        public bool Selected { get; set; }
+    }
+}

@@ -1,0 +1,21 @@
+using Dratara.Domain.Core;
+
+namespace Dratara.Racs.Domain.MainModule.Entities
+{
+    public class CredentialAuthenticationFactor : NamedEntityBase
+    {
+        public AccessCredential AccessCredential { get; set; }
+
+        public int AccessCredentialID { get; set; }
+
+        public object FactorType { get; set; }
+
+        public int FactorTypeID { get; set; }
+
+        public string FactorTypeName { get; set; }
+
+        public bool IsFacilityCodeFactor { get; set; }
+
+        public string Value { get; set; }
+    }
+}

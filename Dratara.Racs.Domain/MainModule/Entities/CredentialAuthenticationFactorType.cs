@@ -1,0 +1,21 @@
+using Dratara.Domain.Core;
+
+namespace Dratara.Racs.Domain.MainModule.Entities
+{
+    public class CredentialAuthenticationFactorType : NamedEntityBase
+    {
+        public object Classes { get; set; }
+
+        public string DisplayName { get; set; }
+
+        public static object FactorClassesProperty { get; set; }
+
+        public int FormatCode { get; set; }
+
+        public string FormatName { get; set; }
+
+        public bool IsInBuild { get; set; }
+
+        public short Type { get; set; }
+    }
+}

@@ -1,0 +1,7 @@
+namespace Dratara.Racs.Domain.MainModule.Entities
+{
+    public class CustomFieldDefinitionValue
+    {
+        public string Value { get; set; }
+    }
+}

@@ -1,0 +1,26 @@
+using System;
+using Dratara.Domain.Core;
+
+namespace Dratara.Racs.Domain.MainModule.Entities
+{
+    public class DirectoryServiceVirtualTerminal : NamedEntityBase
+    {
+        public bool Disable { get; set; }
+
+        public string DomainName { get; set; }
+
+        public string Hostname { get; set; }
+
+        public DateTime IntervalTime { get; set; }
+
+        public string Login { get; set; }
+
+        public string Password { get; set; }
+
+        public int Port { get; set; }
+
+        public bool Ssl { get; set; }
+
+        public int State { get; set; }
+    }
+}

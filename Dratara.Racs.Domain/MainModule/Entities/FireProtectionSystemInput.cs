@@ -1,0 +1,19 @@
+using Dratara.Domain.Core;
+
+namespace Dratara.Racs.Domain.MainModule.Entities
+{
+    public class FireProtectionSystemInput : NamedEntityBase
+    {
+        public string FpsObjectID { get; set; }
+
+        public string FpsObjectName { get; set; }
+
+        public int? RacsFpsZoneID { get; set; }
+
+        public int SynchronizationState { get; set; }
+
+        public string UserFriendlyName { get; set; }
+
+        public string VendorMessage { get; set; }
+    }
+}

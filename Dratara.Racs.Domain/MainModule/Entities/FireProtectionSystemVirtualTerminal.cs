@@ -1,0 +1,13 @@
+using Dratara.Domain.Core;
+
+namespace Dratara.Racs.Domain.MainModule.Entities
+{
+    public class FireProtectionSystemVirtualTerminal : NamedEntityBase
+    {
+        public object FireProtectionSystemState { get; set; }
+
+        public object FunctionKeys { get; set; }
+
+        public int? IsOnline { get; set; }
+    }
+}

@@ -1,0 +1,15 @@
+using Dratara.Domain.Core;
+
+namespace Dratara.Racs.Domain.MainModule.Entities
+{
+    public class FireProtectionSystemZone : NamedEntityBase
+    {
+        public string FpsObjectID { get; set; }
+
+        public string FpsObjectName { get; set; }
+
+        public object SynchronizationState { get; set; }
+
+        public string UserFriendlyName { get; set; }
+    }
+}

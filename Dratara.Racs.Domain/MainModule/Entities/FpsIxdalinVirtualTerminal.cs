@@ -1,0 +1,15 @@
+using Dratara.Domain.Core;
+
+namespace Dratara.Racs.Domain.MainModule.Entities
+{
+    public class FpsIxdalinVirtualTerminal : NamedEntityBase
+    {
+        public string Address { get; set; }
+
+        public string FirePanel { get; set; }
+
+        public string ServerClass { get; set; }
+
+        public VirtualController VirtualController { get; set; }
+    }
+}

@@ -1,0 +1,17 @@
+using Dratara.Domain.Core;
+
+namespace Dratara.Racs.Domain.MainModule.Entities
+{
+    public class FpsSiemensVirtualTerminal : NamedEntityBase
+    {
+        public string Address { get; set; }
+
+        public string LocalEndpointAddress { get; set; }
+
+        public int MyId { get; set; }
+
+        public int Port { get; set; }
+
+        public VirtualController VirtualController { get; set; }
+    }
+}

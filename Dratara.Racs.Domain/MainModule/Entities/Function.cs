@@ -1,0 +1,11 @@
+namespace Dratara.Racs.Domain.MainModule.Entities
+{
+    public class Function
+    {
+        public int Code { get; set; }
+
+        public string CodeAndName { get; set; }
+
+        public object ParameterType { get; set; }
+    }
+}

@@ -1,0 +1,38 @@
+using Dratara.Domain.Common.Entities;
+using Dratara.Domain.Core;
+
+namespace Dratara.Racs.Domain.MainModule.Entities
+{
+    public class FunctionKey : NamedEntityBase
+    {
+        public int AccessControllerID { get; set; }
+
+        public int? ActivityScheduleID { get; set; }
+
+        public string ActivityScheduleName { get; set; }
+
+        public int BelongsToID { get; set; }
+
+        public string BelongsToName { get; set; }
+
+        public DeviceObject DeviceObject { get; set; }
+
+        public int? DeviceObjectID { get; set; }
+
+        public string DisplayKeyCode { get; set; }
+
+        public int FunctionLimit { get; set; }
+
+        public bool IsMultifunction { get; set; }
+
+        public int KeyCode { get; set; }
+
+        public object PressType { get; set; }
+
+        public bool RegisterEventOnUsed { get; set; }
+
+        public object UsedEvent { get; set; }
+
+        public int UsedEventCode { get; set; }
+    }
+}

@@ -1,0 +1,21 @@
+using Dratara.Domain.Core;
+
+namespace Dratara.Racs.Domain.MainModule.Entities
+{
+    public class HireVirtualTerminal : NamedEntityBase
+    {
+        public int AssetReadTimeout { get; set; }
+
+        public bool AutoHireOnUserIdentified { get; set; }
+
+        public bool AutoReturnOnAssetIdentified { get; set; }
+
+        public int? DeviceID { get; set; }
+
+        public string DeviceName { get; set; }
+
+        public object FunctionKeys { get; set; }
+
+        public int UserAuthorizationTimeout { get; set; }
+    }
+}

@@ -1,0 +1,42 @@
+using Dratara.Domain.Common.Entities;
+using Dratara.Domain.Core;
+
+namespace Dratara.Racs.Domain.MainModule.Entities
+{
+    public class Input : NamedEntityBase
+    {
+        public int AccessControllerID { get; set; }
+
+        public int? ActivityScheduleID { get; set; }
+
+        public string ActivityScheduleName { get; set; }
+
+        public int BelongsToID { get; set; }
+
+        public string BelongsToName { get; set; }
+
+        public DeviceObject DeviceObject { get; set; }
+
+        public int? DeviceObjectID { get; set; }
+
+        public int FunctionLimit { get; set; }
+
+        public bool IsMultifunction { get; set; }
+
+        public object KeypadShortcut { get; set; }
+
+        public string LcdMessage { get; set; }
+
+        public bool RegisterEventOnSwitchedOff { get; set; }
+
+        public bool RegisterEventOnSwitchedOn { get; set; }
+
+        public object SwitchedOffEvent { get; set; }
+
+        public int SwitchedOffEventCode { get; set; }
+
+        public object SwitchedOnEvent { get; set; }
+
+        public int SwitchedOnEventCode { get; set; }
+    }
+}

@@ -1,0 +1,11 @@
+using Dratara.Domain.Core;
+
+namespace Dratara.Racs.Domain.MainModule.Entities
+{
+    public class IntegraVirtualTerminal : NamedEntityBase
+    {
+        public int State { get; set; }
+
+        public VirtualController VirtualController { get; set; }
+    }
+}

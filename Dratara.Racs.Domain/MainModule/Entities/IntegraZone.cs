@@ -1,0 +1,11 @@
+using Dratara.Domain.Core;
+
+namespace Dratara.Racs.Domain.MainModule.Entities
+{
+    public class IntegraZone : EntityBase
+    {
+        public int AlarmZoneID { get; set; }
+
+        public int State { get; set; }
+    }
+}

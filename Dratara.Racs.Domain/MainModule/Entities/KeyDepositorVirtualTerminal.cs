@@ -1,0 +1,15 @@
+using Dratara.Domain.Core;
+
+namespace Dratara.Racs.Domain.MainModule.Entities
+{
+    public class KeyDepositorVirtualTerminal : NamedEntityBase
+    {
+        public int? IsOnline { get; set; }
+
+        public string MacAddress { get; set; }
+
+        public string OnlineStateDisplayText { get; set; }
+
+        public VirtualController VirtualController { get; set; }
+    }
+}

@@ -1,0 +1,29 @@
+using Dratara.Domain.Core;
+
+namespace Dratara.Racs.Domain.MainModule.Entities
+{
+    public class KoneAccessRights : NamedEntityBase
+    {
+        public int AccessDomainID { get; set; }
+
+        public string AccessDomainName { get; set; }
+
+        public int InheritedFromGroupID { get; set; }
+
+        public string KoneComment { get; set; }
+
+        public string KoneID { get; set; }
+
+        public string KoneName { get; set; }
+
+        public object KoneType { get; set; }
+
+        public int? KoneValidFrom { get; set; }
+
+        public int? KoneValidTo { get; set; }
+
+        public bool Missed { get; set; }
+
+        public byte State { get; set; }
+    }
+}

@@ -1,0 +1,13 @@
+using Dratara.Domain.Core;
+
+namespace Dratara.Racs.Domain.MainModule.Entities
+{
+    public class KoneCallType : NamedEntityBase
+    {
+        public int KoneID { get; set; }
+
+        public string KoneName { get; set; }
+
+        public bool Missed { get; set; }
+    }
+}

@@ -1,0 +1,25 @@
+using Dratara.Domain.Core;
+
+namespace Dratara.Racs.Domain.MainModule.Entities
+{
+    public class KoneGroupControllerDop : NamedEntityBase
+    {
+        public int AccessPointID { get; set; }
+
+        public string AccessPointName { get; set; }
+
+        public bool AuditRecord { get; set; }
+
+        public object ConcurrencyState { get; set; }
+
+        public bool EnableDefaultAccessMask { get; set; }
+
+        public int FloorID { get; set; }
+
+        public string FloorName { get; set; }
+
+        public int KoneDopID { get; set; }
+
+        public int OperationTimeout { get; set; }
+    }
+}

@@ -1,0 +1,18 @@
+using System.Collections.Generic;
+using Dratara.Domain.Core;
+
+namespace Dratara.Racs.Domain.MainModule.Entities
+{
+    public class KoneGroupControllerGroup : NamedEntityBase
+    {
+        public ICollection<object> Controllers { get; set; }
+
+        public bool EnableGroupControllerInterface { get; set; }
+
+        public bool EnableRemoteCallGivingInterface { get; set; }
+
+        public int GroupControllerCommunicationPort { get; set; }
+
+        public int RemoteCallGivingCommunicationPort { get; set; }
+    }
+}

@@ -1,0 +1,17 @@
+using Dratara.Domain.Core;
+
+namespace Dratara.Racs.Domain.MainModule.Entities
+{
+    public class KoneTimeZone : NamedEntityBase
+    {
+        public int AccessDomainID { get; set; }
+
+        public string AccessDomainName { get; set; }
+
+        public string KoneID { get; set; }
+
+        public string KoneName { get; set; }
+
+        public bool Missed { get; set; }
+    }
+}

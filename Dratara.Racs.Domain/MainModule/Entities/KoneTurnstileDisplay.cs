@@ -1,0 +1,25 @@
+using Dratara.Domain.Core;
+
+namespace Dratara.Racs.Domain.MainModule.Entities
+{
+    public class KoneTurnstileDisplay : NamedEntityBase
+    {
+        public int AccessPointID { get; set; }
+
+        public string AccessPointName { get; set; }
+
+        public bool AuditRecord { get; set; }
+
+        public string KoneSourceFloorName { get; set; }
+
+        public object KoneSourceFloorSide { get; set; }
+
+        public string KoneSourceSideName { get; set; }
+
+        public int KoneTerminalID { get; set; }
+
+        public int SourceFloorID { get; set; }
+
+        public string SourceFloorName { get; set; }
+    }
+}

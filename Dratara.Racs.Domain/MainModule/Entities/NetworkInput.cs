@@ -1,0 +1,21 @@
+using Dratara.Domain.Core;
+
+namespace Dratara.Racs.Domain.MainModule.Entities
+{
+    public class NetworkInput : EntityBase
+    {
+        public bool AuthenticationRequired { get; set; }
+
+        public bool CheckAuthorizationForAccessPoint { get; set; }
+
+        public bool CheckAuthorizationForFunctionParameter { get; set; }
+
+        public bool CheckAuthorizationForObject { get; set; }
+
+        public int FunctionCode { get; set; }
+
+        public int InputID { get; set; }
+
+        public byte State { get; set; }
+    }
+}

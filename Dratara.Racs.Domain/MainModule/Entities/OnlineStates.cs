@@ -1,0 +1,13 @@
+namespace Dratara.Racs.Domain.MainModule.Entities
+{
+    public enum OnlineStates
+    {
+        Connected,
+        Disconnected,
+        NotOnline,
+        Offline,
+        OffLine,
+        Online,
+        OnLine,
+    }
+}

@@ -1,0 +1,12 @@
+using Dratara.Domain.Core;
+using Dratara.Domain.Security.Enumerations;
+
+namespace Dratara.Racs.Domain.MainModule.Entities
+{
+    public class OrganizationFingerprintDevice : EntityBase
+    {
+        public FingerprintDevice FingerprintDevice { get; set; }
+
+        public int FingerprintDeviceID { get; set; }
+    }
+}

@@ -1,0 +1,13 @@
+using Dratara.Domain.Core;
+
+namespace Dratara.Racs.Domain.MainModule.Entities
+{
+    public class OrganizationFireProtectionSystemVirtualTerminal : EntityBase
+    {
+        public FireProtectionSystemVirtualTerminal FireProtectionSystemVirtualTerminal { get; set; }
+
+        public int FireProtectionSystemVirtualTerminalID { get; set; }
+
+        public int OrganizationID { get; set; }
+    }
+}

@@ -1,0 +1,15 @@
+using Dratara.Domain.Core;
+
+namespace Dratara.Racs.Domain.MainModule.Entities
+{
+    public class OrganizationKeyDepositorVirtualTerminal : EntityBase
+    {
+        public KeyDepositorVirtualTerminal KeyDepositorVirtualTerminal { get; set; }
+
+        public int KeyDepositorVirtualTerminalID { get; set; }
+
+        public int OrganizationID { get; set; }
+
+        public int State { get; set; }
+    }
+}

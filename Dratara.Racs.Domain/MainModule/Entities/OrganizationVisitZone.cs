@@ -1,0 +1,13 @@
+using Dratara.Domain.Core;
+
+namespace Dratara.Racs.Domain.MainModule.Entities
+{
+    public class OrganizationVisitZone : EntityBase
+    {
+        public int OrganizationID { get; set; }
+
+        public VisitZone VisitZone { get; set; }
+
+        public int VisitZoneID { get; set; }
+    }
+}

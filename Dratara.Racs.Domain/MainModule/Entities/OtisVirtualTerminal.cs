@@ -1,0 +1,24 @@
+using System.Collections.Generic;
+using Dratara.Domain.Core;
+
+namespace Dratara.Racs.Domain.MainModule.Entities
+{
+    public class OtisVirtualTerminal : NamedEntityBase
+    {
+        public int AccessPointID { get; set; }
+
+        public string Address { get; set; }
+
+        public bool AuditRecord { get; set; }
+
+        public ICollection<FunctionKey> FunctionKeys { get; set; }
+
+        public bool IsOnline { get; set; }
+
+        public string OnlineStateDisplayText { get; set; }
+
+        public object OperationMode { get; set; }
+
+        public bool PinCodeEntry { get; set; }
+    }
+}

@@ -1,0 +1,26 @@
+using Dratara.Domain.Common.Entities;
+using Dratara.Domain.Core;
+
+namespace Dratara.Racs.Domain.MainModule.Entities
+{
+    public class Output : NamedEntityBase
+    {
+        public int AccessControllerID { get; set; }
+
+        public int? ActivityScheduleID { get; set; }
+
+        public string ActivityScheduleName { get; set; }
+
+        public DeviceObject DeviceObject { get; set; }
+
+        public int? DeviceObjectID { get; set; }
+
+        public int FunctionLimit { get; set; }
+
+        public bool IsMultifunction { get; set; }
+
+        public int? ResetScheduleID { get; set; }
+
+        public string ResetScheduleName { get; set; }
+    }
+}

@@ -1,0 +1,9 @@
+namespace Dratara.Racs.Domain.MainModule.Entities
+{
+    public class ParameterValue
+    {
+        public string Name { get; set; }
+
+        public string Value { get; set; }
+    }
+}

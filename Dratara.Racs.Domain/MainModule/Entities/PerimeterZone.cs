@@ -1,0 +1,13 @@
+using Dratara.Domain.Core;
+
+namespace Dratara.Racs.Domain.MainModule.Entities
+{
+    public class PerimeterZone : NamedEntityBase
+    {
+        public object KeypadShortcut { get; set; }
+
+        public string LcdMessage { get; set; }
+
+        public int State { get; set; }
+    }
+}

@@ -1,0 +1,17 @@
+using Dratara.Domain.Core;
+
+namespace Dratara.Racs.Domain.MainModule.Entities
+{
+    public class PosTerminal : NamedEntityBase
+    {
+        public int AuthenticationTimeout { get; set; }
+
+        public int AuthorizationTimeout { get; set; }
+
+        public int? DeviceID { get; set; }
+
+        public string DeviceName { get; set; }
+
+        public object Feeders { get; set; }
+    }
+}

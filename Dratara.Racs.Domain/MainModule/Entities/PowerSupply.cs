@@ -1,0 +1,14 @@
+using Dratara.Domain.Common.Entities;
+using Dratara.Domain.Core;
+
+namespace Dratara.Racs.Domain.MainModule.Entities
+{
+    public class PowerSupply : NamedEntityBase
+    {
+        public int AccessControllerID { get; set; }
+
+        public DeviceObject DeviceObject { get; set; }
+
+        public int? DeviceObjectID { get; set; }
+    }
+}

@@ -1,0 +1,17 @@
+using Dratara.Domain.Core;
+
+namespace Dratara.Racs.Domain.MainModule.Entities
+{
+    public class PowerSupplyOutput : EntityBase
+    {
+        public int FunctionCode { get; set; }
+
+        public Output Output { get; set; }
+
+        public int OutputID { get; set; }
+
+        public int? ParameterValue { get; set; }
+
+        public int PowerSupplyID { get; set; }
+    }
+}

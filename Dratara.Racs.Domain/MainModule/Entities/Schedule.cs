@@ -1,0 +1,20 @@
+using System.Collections.Generic;
+using System;
+using Dratara.Domain.Common.Entities;
+using Dratara.Domain.Core;
+
+namespace Dratara.Racs.Domain.MainModule.Entities
+{
+    public class Schedule : NamedEntityBase
+    {
+        public bool AvailableForOrganization { get; set; }
+
+        public string DisplayName { get; set; }
+
+        public ICollection<SpecialEvent> Exceptions { get; set; }
+
+        public int ScheduleDefault { get; set; }
+
+        public byte Type { get; set; }
+    }
+}

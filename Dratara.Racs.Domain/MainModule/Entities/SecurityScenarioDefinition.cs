@@ -1,0 +1,13 @@
+using Dratara.Domain.Core;
+
+namespace Dratara.Racs.Domain.MainModule.Entities
+{
+    public class SecurityScenarioDefinition : NamedEntityBase
+    {
+        public object AlarmType { get; set; }
+
+        public bool AutoShow { get; set; }
+
+        public bool Enabled { get; set; }
+    }
+}

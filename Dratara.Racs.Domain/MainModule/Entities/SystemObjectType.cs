@@ -1,0 +1,36 @@
+namespace Dratara.Racs.Domain.MainModule.Entities
+{
+    public enum SystemObjectType
+    {
+        ACCESS_DOORS_FOLDER,
+        ACCESS_POINTS_FOLDER,
+        ACCESS_ZONES_FOLDER,
+        AccessRight,
+        AccessRights,
+        ALARM_ZONES_FOLDER,
+        AUTOMATION_POINTS_FOLDER,
+        Calendar,
+        CONTROL_COMMANDS_FOLDER,
+        CREDENTIAL_DATA_INPUTS_FOLDER,
+        DEVICES_FOLDER,
+        DISPLAYS_FOLDER,
+        FUNCTION_KEYS_FOLDER,
+        Input,
+        INPUTS_FOLDER,
+        KeyDepositorVirtualTerminal,
+        KoneRights,
+        KoneTimeZone,
+        MAIN_BOARD_FOLDER,
+        MainBoardControlCommandSO,
+        MainBoardFunctionKeySO,
+        MainBoardInputSO,
+        MainBoardOutputSO,
+        MainBoardSO,
+        OUTPUTS_FOLDER,
+        POWER_SUPPLIES_FOLDER,
+        PowerSupply,
+        PowerSupplyFunctionKey,
+        PowerSupplyInput,
+        Reader,
+    }
+}

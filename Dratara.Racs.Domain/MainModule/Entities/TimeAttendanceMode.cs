@@ -1,0 +1,25 @@
+using Dratara.Domain.Core;
+
+namespace Dratara.Racs.Domain.MainModule.Entities
+{
+    public class TimeAttendanceMode : NamedEntityBase
+    {
+        public string Code { get; set; }
+
+        public int? Color { get; set; }
+
+        public string DisplayLcdMessage { get; set; }
+
+        public string DisplayName { get; set; }
+
+        public static object InBuildNone { get; set; }
+
+        public bool IsInBuild { get; set; }
+
+        public object KeypadShortcut { get; set; }
+
+        public object Status { get; set; }
+
+        public int Type { get; set; }
+    }
+}

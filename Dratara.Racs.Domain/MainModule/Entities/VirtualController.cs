@@ -1,0 +1,35 @@
+using Dratara.Domain.Core;
+
+namespace Dratara.Racs.Domain.MainModule.Entities
+{
+    public class VirtualController : NamedEntityBase
+    {
+        public string Address { get; set; }
+
+        public string DisplayType { get; set; }
+
+        public bool HasTerminals { get; set; }
+
+        public bool IsAlarmSystem { get; set; }
+
+        public bool IsFireProtectionSystem { get; set; }
+
+        public bool IsInitialized { get; set; }
+
+        public bool IsSupportConfigurationDump { get; set; }
+
+        public bool LackOfLicense { get; set; }
+
+        public string LicenseModuleName { get; set; }
+
+        public int Port { get; set; }
+
+        public object SecurityMode { get; set; }
+
+        public byte ServerState { get; set; }
+
+        public bool SupportInitialization { get; set; }
+
+        public int Type { get; set; }
+    }
+}

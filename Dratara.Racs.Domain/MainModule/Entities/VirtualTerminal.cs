@@ -1,0 +1,7 @@
+namespace Dratara.Racs.Domain.MainModule.Entities
+{
+    public class VirtualTerminal
+    {
+        public string OnlineStateDisplayText { get; set; }
+    }
+}

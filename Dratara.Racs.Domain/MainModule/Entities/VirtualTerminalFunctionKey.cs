@@ -1,0 +1,21 @@
+using Dratara.Domain.Core;
+
+namespace Dratara.Racs.Domain.MainModule.Entities
+{
+    public class VirtualTerminalFunctionKey : EntityBase
+    {
+        public string Description { get; set; }
+
+        public Function Function { get; set; }
+
+        public int FunctionCode { get; set; }
+
+        public string FunctionDisplayName { get; set; }
+
+        public int KeyCode { get; set; }
+
+        public object[] KeyCodeDisplayName { get; set; }
+
+        public int VirtualTerminalID { get; set; }
+    }
+}

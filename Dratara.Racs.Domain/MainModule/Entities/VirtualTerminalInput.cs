@@ -1,0 +1,11 @@
+using Dratara.Domain.Core;
+
+namespace Dratara.Racs.Domain.MainModule.Entities
+{
+    public class VirtualTerminalInput : EntityBase
+    {
+        public object[] DeviceObjectDisplayDescription { get; set; }
+
+        public Function Function { get; set; }
+    }
+}

@@ -1,0 +1,14 @@
+namespace Dratara.Racs.Domain.MainModule.Enumerations
+{
+    public enum AlarmZoneArmingState
+    {
+        AllArmed,
+        Armed,
+        Disarmed,
+        Off,
+        On,
+        PartialArmed,
+        Undefined,
+        Unknown,
+    }
+}

@@ -1,0 +1,14 @@
+namespace Dratara.Racs.Domain.MainModule.Enumerations.Helper
+{
+    public enum DoorLockMode
+    {
+        Blocked,
+        ConditionalUnlocked,
+        EmergencyLocked,
+        EmergencyUnlocked,
+        Locked,
+        Normal,
+        Unknown,
+        Unlocked,
+    }
+}

@@ -1,0 +1,12 @@
+namespace Dratara.Racs.Domain.MainModule.Enumerations.Helper
+{
+    public enum DoorOpenState
+    {
+        Closed,
+        ForcedOpen,
+        HeldDown,
+        Open,
+        Opened,
+        Unknown,
+    }
+}

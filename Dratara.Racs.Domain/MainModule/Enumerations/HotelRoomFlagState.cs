@@ -1,0 +1,9 @@
+namespace Dratara.Racs.Domain.MainModule.Enumerations
+{
+    public enum HotelRoomFlagState
+    {
+        Off,
+        Requested,
+        Unknown,
+    }
+}
