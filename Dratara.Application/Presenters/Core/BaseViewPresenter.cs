@@ -1,0 +1,144 @@
+using System;
+using Dratara.Application.Commands;
+using Dratara.Application.Views.Core;
+using IServiceProvider = Dratara.Application.Services.Core.IServiceProvider;
+
+namespace Dratara.Application.Presenters.Core
+{
+    /// <summary>
+    /// Base of the presenters whose view the view loader creates and puts on screen. ShowView and
+    /// ShowDialog hand the presenter to the loader, which sets View; a dialog's presenter ends it
+    /// with CloseDialog(result), which calls the dialog's callback.
+    /// </summary>
+    public abstract class BaseViewPresenter<TView> : BasePresenter, IViewPresenter where TView : class
+    {
+        private IBaseView _view;
+        private DialogResultCallback _dialogResultCallback;
+
+        protected BaseViewPresenter(IServiceProvider services, string viewRunParameters)
+            : base(services, viewRunParameters)
+        {
+        }
+
+        public virtual Type ViewType
+        {
+            get { return typeof(TView); }
+        }
+
+        public IBaseView View
+        {
+            get { return _view; }
+            set
+            {
+                _view = value;
+                if (_view != null)
+                {
+                    OnViewAttached();
+                }
+            }
+        }
+
+        public object ViewParameters { get; protected set; }
+
+        public ShowMode ShowMode { get; protected set; }
+
+        public IBaseView ParentView { get; protected set; }
+
+        public virtual string Caption { get; protected set; }
+
+        protected override ICommandSource CommandSource
+        {
+            get { return _view as ICommandSource; }
+        }
+
+        protected IViewLoader ViewLoader
+        {
+            get { return Services.GetService<IViewLoader>(); }
+        }
+
+        /// <summary>
+        /// Called when the loader attached the view: the presenter becomes the view's events
+        /// handler, the command target, and localizes the view.
+        /// </summary>
+        protected virtual void OnViewAttached()
+        {
+            Activate();
+            LocalizeView();
+        }
+
+        public virtual void LocalizeView()
+        {
+        }
+
+        public virtual void ShowView(ShowMode showMode, object viewParameters = null, IBaseView parentView = null)
+        {
+            ViewParameters = viewParameters;
+            ParentView = parentView;
+            ShowMode = showMode;
+            if (_view != null)
+            {
+                ViewLoader.BringViewToFront(this);
+                Activate();
+                return;
+            }
+            switch (showMode)
+            {
+                case ShowMode.Modal:
+                    ViewLoader.LoadDialog(this);
+                    break;
+                case ShowMode.Float:
+                    ViewLoader.LoadFloatView(this);
+                    break;
+                case ShowMode.Tool:
+                    ViewLoader.LoadToolView(this);
+                    break;
+                default:
+                    ViewLoader.LoadDocument(this);
+                    break;
+            }
+        }
+
+        public virtual void ShowDialog(DialogResultCallback dialogResultCallback, object viewParameters = null, IBaseView parentView = null)
+        {
+            _dialogResultCallback = dialogResultCallback;
+            ViewParameters = viewParameters;
+            ParentView = parentView;
+            ShowMode = ShowMode.Modal;
+            ViewLoader.LoadDialog(this);
+        }
+
+        /// <summary>
+        /// Ends a dialog: the callback gets the result, then the view closes.
+        /// </summary>
+        protected virtual void CloseDialog(object result)
+        {
+            var callback = _dialogResultCallback;
+            _dialogResultCallback = null;
+            callback?.Invoke(result);
+            Close();
+        }
+
+        public virtual void Close()
+        {
+            if (_view != null)
+            {
+                ViewLoader?.CloseView(this);
+            }
+        }
+
+        /// <summary>
+        /// Called by the loader when the view was closed: the presenter lets go of it and leaves.
+        /// </summary>
+        public virtual void OnViewClosed()
+        {
+            _view = null;
+            Dispose();
+        }
+
+        public override void Dispose()
+        {
+            base.Dispose();
+            Services?.GetService<IViewPresenterManager>()?.RemovePresenterInstance(this);
+        }
+    }
+}

@@ -1,0 +1,39 @@
+using Dratara.Application.Views.Core;
+
+namespace Dratara.Application.Presenters.Core
+{
+    /// <summary>
+    /// Puts presenters' views on screen (creating each view for its presenter's ViewType) and shows
+    /// messages, questions and wait dialogs.
+    /// </summary>
+    public interface IViewLoader
+    {
+        void LoadDocument(IBaseViewPresenter viewPresenter);
+
+        void LoadDialog(IBaseViewPresenter viewPresenter);
+
+        void LoadFloatView(IBaseViewPresenter viewPresenter);
+
+        void LoadToolView(IBaseViewPresenter viewPresenter);
+
+        void CloseView(IBaseViewPresenter viewPresenter);
+
+        void BringViewToFront(IBaseViewPresenter viewPresenter);
+
+        void LockLastLoadedView();
+
+        void UnlockLastLoadedView();
+
+        bool QueryConfirmation(string message, string caption);
+
+        void ShowError(string message, string caption = null);
+
+        void ShowWarning(string message, string caption = null);
+
+        void ShowInfo(string message, string caption = null);
+
+        void ShowWaitDialog(IBaseView ownerView, string message, string caption);
+
+        void CloseWaitDialog();
+    }
+}

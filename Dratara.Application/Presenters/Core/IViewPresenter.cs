@@ -1,0 +1,10 @@
+namespace Dratara.Application.Presenters.Core
+{
+    /// <summary>
+    /// A presenter whose view stands on its own (a panel or a document of the main window).
+    /// </summary>
+    public interface IViewPresenter : IBaseViewPresenter
+    {
+        void LocalizeView();
+    }
+}

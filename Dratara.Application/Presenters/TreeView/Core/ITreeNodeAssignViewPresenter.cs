@@ -1,0 +1,11 @@
+using Dratara.Application.Views.TreeView.Core.TreeNode;
+
+namespace Dratara.Application.Presenters.TreeView.Core
+{
+    /// <summary>
+    /// The presenter of a node showing an assignment: open and remove the assignment.
+    /// </summary>
+    public interface ITreeNodeAssignViewPresenter : IBaseTreeNodeViewPresenter, ITreeNodeAssignViewEvents
+    {
+    }
+}

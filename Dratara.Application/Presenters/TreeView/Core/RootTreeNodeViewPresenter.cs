@@ -1,0 +1,98 @@
+using Dratara.Application.Commands;
+using Dratara.Application.Presenters.Core;
+using IServiceProvider = Dratara.Application.Services.Core.IServiceProvider;
+
+namespace Dratara.Application.Presenters.TreeView.Core
+{
+    /// <summary>
+    /// Base of the presenters of a folder node. The dialogs answer "nothing done" until a subclass shows
+    /// its own.
+    /// </summary>
+    public abstract class RootTreeNodeViewPresenter<TView> : BaseTreeNodeViewPresenter<TView, IRootTreeNodeViewState>,
+        IRootTreeNodeViewPresenter, IRootTreeNodeViewPresenterFSM, IRootTreeNodeViewPresenterActions, IRootTreeNodeViewPresenterCommandStates
+        where TView : class
+    {
+        protected RootTreeNodeViewPresenter(IServiceProvider services, string viewRunParameters)
+            : base(services, viewRunParameters)
+        {
+        }
+
+        protected override IRootTreeNodeViewState CreateIdleState() => CreateRootTreeNodeViewIdleState();
+
+        protected virtual IRootTreeNodeViewState CreateRootTreeNodeViewIdleState()
+        {
+            return new RootTreeNodeViewIdleState(this, this, this);
+        }
+
+        protected override IRootTreeNodeViewState CreateUpdatingNodeViewState() => CreateRootTreeNodeViewUpdatingNodeViewState();
+
+        protected virtual IRootTreeNodeViewState CreateRootTreeNodeViewUpdatingNodeViewState()
+        {
+            return new RootTreeNodeViewUpdatingNodeViewState(this, this, this);
+        }
+
+        protected override IRootTreeNodeViewState CreateFillingChildNodesState() => CreateRootTreeNodeViewFillingChildNodesState();
+
+        protected virtual IRootTreeNodeViewState CreateRootTreeNodeViewFillingChildNodesState()
+        {
+            return new RootTreeNodeViewFillingChildNodesState(this, this, this);
+        }
+
+        protected override IRootTreeNodeViewState CreateAddingChildNodeState() => CreateRootTreeNodeViewAddingChildNodeState();
+
+        protected virtual IRootTreeNodeViewState CreateRootTreeNodeViewAddingChildNodeState()
+        {
+            return new RootTreeNodeViewAddingChildNodeState(this, this, this);
+        }
+
+        protected override IRootTreeNodeViewState CreateEditingState() => CreateRootTreeNodeViewEditingState();
+
+        protected virtual IRootTreeNodeViewState CreateRootTreeNodeViewEditingState()
+        {
+            return new RootTreeNodeViewEditingState(this, this, this);
+        }
+
+        protected override IRootTreeNodeViewState CreateDeletingState() => CreateRootTreeNodeViewDeletingState();
+
+        protected virtual IRootTreeNodeViewState CreateRootTreeNodeViewDeletingState()
+        {
+            return new RootTreeNodeViewDeletingState(this, this, this);
+        }
+
+        public virtual AddViewDialogResult ShowModalAddingView()
+        {
+            return AddViewDialogResult.Canceled;
+        }
+
+        public virtual EditViewDialogResult ShowModalEditingView()
+        {
+            return EditViewDialogResult.Canceled;
+        }
+
+        public virtual AcceptQueryMessageDialogResult ShowModalAcceptDeletingMessage()
+        {
+            return AcceptQueryMessageDialogResult.No;
+        }
+
+        public virtual OptimisticConcurrencyViewDialogResult ShowModalOptimisticConcurrencyView()
+        {
+            return OptimisticConcurrencyViewDialogResult.Cancel;
+        }
+
+        public virtual DeleteSelectedRowDataFromDatasourceResult DeleteNodeDataFromDatasource()
+        {
+            return DeleteSelectedRowDataFromDatasourceResult.Error;
+        }
+
+        public virtual DeleteSelectedRowDataFromDatasourceWithoutHandlingConcurrencyResult DeleteNodeDataFromDatasourceWithoutHandlingConcurrency()
+        {
+            return DeleteSelectedRowDataFromDatasourceWithoutHandlingConcurrencyResult.Error;
+        }
+
+        public void OnAddCommand() => CurrentState.OnAddCommand();
+
+        public void OnEditCommand() => CurrentState.OnEditCommand();
+
+        public void OnDeleteCommand() => CurrentState.OnDeleteCommand();
+    }
+}

@@ -1,0 +1,53 @@
+using System;
+using Dratara.Application.Presenters.Core;
+
+namespace Dratara.Application.Presenters.TreeView.Core
+{
+    /// <summary>
+    /// Shows the add dialog of an assignment node; an added object becomes a selected child node.
+    /// </summary>
+    public class TreeNodeAssignViewAddingChildNodeState : TreeNodeAssignViewState
+    {
+        public TreeNodeAssignViewAddingChildNodeState(ITreeNodeAssignViewPresenterFSM presenterFSM, ITreeNodeAssignViewPresenterActions actions, ITreeNodeAssignViewPresenterCommandStates commandStates)
+            : base(presenterFSM, actions, commandStates)
+        {
+        }
+
+        public override void StateEntry()
+        {
+            switch (Actions.ShowModalAddingView())
+            {
+                case AddViewDialogResult.Success:
+                    Success();
+                    break;
+                case AddViewDialogResult.Canceled:
+                    Canceled();
+                    break;
+                case AddViewDialogResult.Error:
+                    Error();
+                    break;
+                default:
+                    throw new NotImplementedException();
+            }
+        }
+
+        public override void UpdateViewFromDatasource()
+        {
+        }
+
+        public override void Success()
+        {
+            Actions.SetNodeHasChildren();
+            Actions.AddChildNodeAndSelectIt();
+            Actions.NotifyEventNewChildNodeAdded();
+            PresenterFSM.CurrentState = PresenterFSM.StateIdle;
+        }
+
+        public override void Error()
+        {
+            Actions.ShowAddingError();
+            Actions.LogAddingError();
+            PresenterFSM.CurrentState = PresenterFSM.StateIdle;
+        }
+    }
+}

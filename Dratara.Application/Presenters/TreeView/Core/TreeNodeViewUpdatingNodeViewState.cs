@@ -1,0 +1,60 @@
+using Dratara.Application.Commands;
+
+namespace Dratara.Application.Presenters.TreeView.Core
+{
+    /// <summary>
+    /// Reads a node from the data source, shows it and sets the add, edit and delete command
+    /// states from what the operator may do on it; then idle.
+    /// </summary>
+    public class TreeNodeViewUpdatingNodeViewState : TreeNodeViewState
+    {
+        public TreeNodeViewUpdatingNodeViewState(ITreeNodeViewPresenterFSM presenterFSM, ITreeNodeViewPresenterActions actions, ITreeNodeViewPresenterCommandStates commandStates)
+            : base(presenterFSM, actions, commandStates)
+        {
+        }
+
+        public override void StateEntry()
+        {
+            UpdatingNodeViewEntry();
+        }
+
+        public override void UpdateViewFromDatasource()
+        {
+        }
+
+        public override void Error()
+        {
+            GettingDataError();
+        }
+
+        public override void SelectedEditableNode()
+        {
+            CommandStates.EditCommandState = CommandState.Enabled;
+        }
+
+        public override void SelectedNotEditableNode()
+        {
+            CommandStates.EditCommandState = CommandState.Disabled;
+        }
+
+        public override void SelectedDeletableNode()
+        {
+            CommandStates.DeleteCommandState = CommandState.Enabled;
+        }
+
+        public override void SelectedNotDeletableNode()
+        {
+            CommandStates.DeleteCommandState = CommandState.Disabled;
+        }
+
+        public override void SelectedAddAbleNode()
+        {
+            CommandStates.AddCommandState = CommandState.Enabled;
+        }
+
+        public override void SelectedNotAddAbleNode()
+        {
+            CommandStates.AddCommandState = CommandState.Disabled;
+        }
+    }
+}

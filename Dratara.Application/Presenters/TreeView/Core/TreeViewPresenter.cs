@@ -1,0 +1,137 @@
+using System.Collections.Generic;
+using System.Linq;
+using Dratara.Application.Presenters.Core;
+using Dratara.Application.Views.TreeView.Core;
+using IServiceProvider = Dratara.Application.Services.Core.IServiceProvider;
+
+namespace Dratara.Application.Presenters.TreeView.Core
+{
+    /// <summary>
+    /// Base of the tree presenters. When the view is attached, each node presenter gets the node
+    /// view of its ViewType and the tree gets their images; when the view is loaded, the subclass
+    /// reads the top nodes (GetDataFromDatasource) and shows them (FillView).
+    /// </summary>
+    public abstract class TreeViewPresenter<TView> : BaseViewPresenter<TView>, ITreeViewPresenter,
+        ITreeViewPresenterFSM, ITreeViewPresenterActions, ITreeViewPresenterCommandStates
+        where TView : class, ITreeView
+    {
+        private readonly IBaseTreeNodeViewPresenter[] _nodePresenters;
+        private ITreeViewState _currentState;
+        private ITreeViewState _stateUnloaded;
+        private ITreeViewState _stateFillingView;
+        private ITreeViewState _stateIdle;
+
+        protected TreeViewPresenter(IServiceProvider services, IBaseTreeNodeViewPresenter[] nodePresenters, string viewRunParameters)
+            : base(services, viewRunParameters)
+        {
+            _nodePresenters = nodePresenters ?? new IBaseTreeNodeViewPresenter[0];
+        }
+
+        public IEnumerable<IBaseTreeNodeViewPresenter> NodePresenters
+        {
+            get { return _nodePresenters; }
+        }
+
+        public T GetTreeNodeViewPresenter<T>() where T : class
+        {
+            return _nodePresenters.OfType<T>().FirstOrDefault();
+        }
+
+        protected override void OnViewAttached()
+        {
+            var treeView = (ITreeView)View;
+            treeView.EventsHandler = this;
+            var nodeViews = treeView.GetNodeViews();
+            var images = new List<TreeNodeImage>();
+            foreach (var presenter in _nodePresenters)
+            {
+                var nodeView = nodeViews.FirstOrDefault(v => v != null && v.GetType() == presenter.ViewType)
+                               ?? nodeViews.FirstOrDefault(v => v != null && presenter.ViewType.IsInstanceOfType(v));
+                if (nodeView != null)
+                {
+                    presenter.View = nodeView;
+                }
+                var used = presenter.GetUsedNodeImages();
+                if (used != null)
+                {
+                    images.AddRange(used);
+                }
+            }
+            treeView.SetNodeImages(images.ToArray());
+            base.OnViewAttached();
+        }
+
+        #region States
+
+        public ITreeViewState CurrentState
+        {
+            get { return _currentState ?? (_currentState = StateUnloaded); }
+            set
+            {
+                _currentState?.StateExit();
+                _currentState = value;
+                _currentState?.StateEntry();
+            }
+        }
+
+        public ITreeViewState StateUnloaded => _stateUnloaded ?? (_stateUnloaded = CreateTreeViewUnloadedState());
+
+        public ITreeViewState StateFillingView => _stateFillingView ?? (_stateFillingView = CreateTreeViewFillingViewState());
+
+        public ITreeViewState StateIdle => _stateIdle ?? (_stateIdle = CreateTreeViewIdleState());
+
+        /// <summary>Sets the state the presenter starts in, without entering it.</summary>
+        protected void SetStartingState(ITreeViewState state)
+        {
+            _currentState = state;
+        }
+
+        protected virtual ITreeViewState CreateTreeViewUnloadedState()
+        {
+            return new TreeViewUnloadedState(this, this, this);
+        }
+
+        protected virtual ITreeViewState CreateTreeViewFillingViewState()
+        {
+            return new TreeViewFillingViewState(this, this, this);
+        }
+
+        protected virtual ITreeViewState CreateTreeViewIdleState()
+        {
+            return new TreeViewIdleState(this, this, this);
+        }
+
+        #endregion
+
+        #region Actions
+
+        public abstract GetDataFromDatasourceResult GetDataFromDatasource();
+
+        public abstract void FillView();
+
+        public virtual void ShowGettingDataError()
+        {
+            var text = StandardErrorMessages.GettingDataErrorText;
+            ((ITreeView)View)?.ShowError(LastException == null ? text : text + System.Environment.NewLine + LastException.Message);
+        }
+
+        #endregion
+
+        #region Tree view events
+
+        public void OnViewLoaded() => CurrentState.OnViewLoaded();
+
+        public void OnRefreshCommand() => CurrentState.OnRefreshCommand();
+
+        #endregion
+
+        public override void Dispose()
+        {
+            foreach (var presenter in _nodePresenters)
+            {
+                presenter.Dispose();
+            }
+            base.Dispose();
+        }
+    }
+}
