@@ -1,6 +1,5 @@
 using Dratara.Application.Views.TreeView.Core;
 using Dratara.Application.Views.TreeView.Core.TreeNode;
-using Dratara.Presentation.WindowsForms.Common;
 
 namespace Dratara.Racs.Application.Views.TreeView;
 

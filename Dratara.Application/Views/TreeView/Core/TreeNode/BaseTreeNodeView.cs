@@ -64,14 +64,14 @@ namespace Dratara.Application.Views.TreeView.Core.TreeNode
 
         public void SetHasChildren(bool hasChildren) => ParentTreeView.SetCurrentNodeHasChildren(hasChildren);
 
-        public void OnExpand() => EventsHandler?.OnExpand();
+        public virtual void OnExpand() => EventsHandler?.OnExpand();
 
-        public void OnCollapse() => EventsHandler?.OnCollapse();
+        public virtual void OnCollapse() => EventsHandler?.OnCollapse();
 
-        public void OnSelect() => EventsHandler?.OnSelect();
+        public virtual void OnSelect() => EventsHandler?.OnSelect();
 
-        public void OnContextMenu() => EventsHandler?.OnContextMenu();
+        public virtual void OnContextMenu() => EventsHandler?.OnContextMenu();
 
-        public void OnOpenDocumentCommand() => EventsHandler?.OnOpenDocumentCommand();
+        public virtual void OnOpenDocumentCommand() => EventsHandler?.OnOpenDocumentCommand();
     }
 }

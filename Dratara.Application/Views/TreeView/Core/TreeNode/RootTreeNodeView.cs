@@ -15,10 +15,10 @@ namespace Dratara.Application.Views.TreeView.Core.TreeNode
             set => base.EventsHandler = value;
         }
 
-        public void OnAddCommand() => EventsHandler?.OnAddCommand();
+        public virtual void OnAddCommand() => EventsHandler?.OnAddCommand();
 
-        public void OnEditCommand() => EventsHandler?.OnEditCommand();
+        public virtual void OnEditCommand() => EventsHandler?.OnEditCommand();
 
-        public void OnDeleteCommand() => EventsHandler?.OnDeleteCommand();
+        public virtual void OnDeleteCommand() => EventsHandler?.OnDeleteCommand();
     }
 }

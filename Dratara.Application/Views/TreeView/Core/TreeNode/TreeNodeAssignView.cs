@@ -15,6 +15,6 @@ namespace Dratara.Application.Views.TreeView.Core.TreeNode
             set => base.EventsHandler = value;
         }
 
-        public void OnRemoveAssignCommand() => EventsHandler?.OnRemoveAssignCommand();
+        public virtual void OnRemoveAssignCommand() => EventsHandler?.OnRemoveAssignCommand();
     }
 }

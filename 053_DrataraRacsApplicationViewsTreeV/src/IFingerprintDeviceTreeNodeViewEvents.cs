@@ -1,0 +1,15 @@
+using Dratara.Application.Views.TreeView.Core.TreeNode;
+using Dratara.Racs.Application.Views.TreeView.Common;
+
+namespace Dratara.Racs.Application.Views.TreeView
+{
+    /// <summary>
+    /// Events of the node view FingerprintDeviceTreeNodeView: the common node events and the commands it forwards.
+    /// </summary>
+    public interface IFingerprintDeviceTreeNodeViewEvents : ITreeNodeViewEvents
+    {
+        void OnSendConfigurationDumpCommand();
+
+        void OnShowDeviceConfigurationViewCommand();
+    }
+}

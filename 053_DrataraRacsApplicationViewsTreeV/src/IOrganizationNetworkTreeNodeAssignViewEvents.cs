@@ -1,0 +1,13 @@
+using Dratara.Application.Views.TreeView.Core.TreeNode;
+using Dratara.Racs.Application.Views.TreeView.Common;
+
+namespace Dratara.Racs.Application.Views.TreeView
+{
+    /// <summary>
+    /// Events of the node view OrganizationNetworkTreeNodeAssignView: the common node events.
+    /// </summary>
+    public interface IOrganizationNetworkTreeNodeAssignViewEvents : ITreeNodeAssignViewEvents
+    {
+
+    }
+}

@@ -1,0 +1,13 @@
+using Dratara.Application.Views.TreeView.Core.TreeNode;
+using Dratara.Racs.Application.Views.TreeView.Common;
+
+namespace Dratara.Racs.Application.Views.TreeView
+{
+    /// <summary>
+    /// Events of the node view RootFireProtectionSystemOutputsTreeNodeView: the common node events.
+    /// </summary>
+    public interface IRootFireProtectionSystemOutputsTreeNodeViewEvents : IRootFireProtectionSystemObjectsTreeNodeViewEvents
+    {
+
+    }
+}

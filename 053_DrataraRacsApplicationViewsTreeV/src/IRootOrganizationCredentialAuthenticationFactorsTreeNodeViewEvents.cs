@@ -1,0 +1,13 @@
+using Dratara.Application.Views.TreeView.Core.TreeNode;
+using Dratara.Racs.Application.Views.TreeView.Common;
+
+namespace Dratara.Racs.Application.Views.TreeView
+{
+    /// <summary>
+    /// Events of the node view RootOrganizationCredentialAuthenticationFactorsTreeNodeView: the common node events and the commands it forwards.
+    /// </summary>
+    public interface IRootOrganizationCredentialAuthenticationFactorsTreeNodeViewEvents : IRootTreeNodeViewEvents
+    {
+        void OnAssignAccessCredentialAuthenticationFactorsCommand();
+    }
+}

@@ -1,0 +1,11 @@
+using Dratara.Application.Views.TreeView.Core.TreeNode;
+
+namespace Dratara.Application.Views.TreeView.Common
+{
+    /// <summary>
+    /// Events of the node view of a role.
+    /// </summary>
+    public interface IRoleTreeNodeViewEvents : ITreeNodeViewEvents
+    {
+    }
+}
