@@ -190,11 +190,12 @@ namespace Dratara.Application.Presenters.TreeView.Core
         protected virtual void BindCommonCommands()
         {
             Bind(GetOpenCommand(), () => OpenCommandState, () => CurrentState.OnOpenDocumentCommand());
-            BindCommand(GetAddCommand(), () => AddCommandState, OnAddCommandExecuted);
-            BindCommand(GetEditCommand(), () => EditCommandState, OnEditCommandExecuted);
-            BindCommand(GetDeleteCommand(), () => DeleteCommandState, OnDeleteCommandExecuted);
+            Bind(GetAddCommand(), () => AddCommandState, OnAddCommandExecuted);
+            Bind(GetEditCommand(), () => EditCommandState, OnEditCommandExecuted);
+            Bind(GetDeleteCommand(), () => DeleteCommandState, OnDeleteCommandExecuted);
         }
 
+        /// <summary>Runs the add command in the current state; a node kind without it does nothing.</summary>
         protected virtual void OnAddCommandExecuted()
         {
         }
@@ -205,11 +206,6 @@ namespace Dratara.Application.Presenters.TreeView.Core
 
         protected virtual void OnDeleteCommandExecuted()
         {
-        }
-
-        private void BindCommand(ICommand command, Func<CommandState> state, Action execute)
-        {
-            Bind(command, state, execute);
         }
 
         protected void Bind(ICommand command, Func<CommandState> state, Action execute)

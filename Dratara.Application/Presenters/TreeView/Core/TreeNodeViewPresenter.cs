@@ -94,5 +94,11 @@ namespace Dratara.Application.Presenters.TreeView.Core
         public void OnEditCommand() => CurrentState.OnEditCommand();
 
         public void OnDeleteCommand() => CurrentState.OnDeleteCommand();
+
+        protected override void OnAddCommandExecuted() => CurrentState.OnAddCommand();
+
+        protected override void OnEditCommandExecuted() => CurrentState.OnEditCommand();
+
+        protected override void OnDeleteCommandExecuted() => CurrentState.OnDeleteCommand();
     }
 }
