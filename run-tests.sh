@@ -9,7 +9,8 @@ dotnet build Dratara.sln -c Release -nologo -v q -clp:NoSummary || { echo "0 pas
 runner=$(ls ~/.nuget/packages/xunit.runner.console/2.9.3/tools/net48/xunit.console.exe)
 passed=0; failed=0
 for dll in $(ls tests/*/bin/Release/net48/*.Tests.dll 2>/dev/null | sort); do
-  out=$(xvfb-run -a mono "$runner" "$dll" -noshadow -parallel none 2>&1); rc=$?
+  out=$(timeout -k 10 900 xvfb-run -a mono "$runner" "$dll" -noshadow -parallel none 2>&1); rc=$?
+  [ $rc -eq 124 ] && echo "TIMED OUT: $dll"
   echo "$out" | grep -vE '^\s*$' | tail -40
   line=$(echo "$out" | grep -E 'Total: [0-9]+, Errors: [0-9]+, Failed: [0-9]+, Skipped: [0-9]+' | tail -1)
   if [ -z "$line" ]; then failed=$((failed + 1)); echo "NO RESULT: $dll (exit $rc)"; continue; fi
