@@ -112,7 +112,7 @@ namespace Dratara.Infrastructure.Cctv.Milestone
 
             var formCtrl = Control.FromHandle(windowHandle);
 
-            player.OnImageReceivedLive += (object data) =>
+            player.OnImageReceivedPlayback += (object data) =>
             {
                 using var gr = Graphics.FromHwnd(windowHandle);
                 using var image = BitmapConverters.ToImage(((ImageInfo)data).Data);

@@ -4,6 +4,7 @@ namespace Dratara.Infrastructure.Utils.Media
     using System.ComponentModel;
     using System.Windows;
     using System.Windows.Controls;
+    using System.Windows.Media;
 
     public partial class ImageWpfControl : UserControl, INotifyPropertyChanged
     {
@@ -14,6 +15,7 @@ namespace Dratara.Infrastructure.Utils.Media
         /// hidden.
         /// </summary>
         private Visibility _visibleNoVideoImage;
+        private Stretch _pictureStretch = Stretch.Uniform;
 
         public ImageWpfControl()
         {
@@ -56,6 +58,18 @@ namespace Dratara.Infrastructure.Utils.Media
             }
         }
 
+        /// <summary>
+        /// How the video image fills the control.
+        /// </summary>
+        public Stretch PictureStretch
+        {
+            get { return _pictureStretch; }
+            set
+            {
+                _pictureStretch = value;
+                this.OnPropertyChanged("PictureStretch");
+            }
+        }
 
         protected void OnPropertyChanged(String name)
         {
