@@ -228,6 +228,17 @@ namespace MilestoneManagementServer
             }
         }
 
+        /// <summary>
+        /// Whether the token was handed out and has not expired (the recording servers ask this).
+        /// </summary>
+        public bool IsTokenValid(string token)
+        {
+            lock (_tokenExpiries)
+            {
+                return token != null && _tokenExpiries.TryGetValue(token, out var expiry) && expiry >= DateTime.UtcNow;
+            }
+        }
+
         private void CheckToken(string token)
         {
             if (token == null || !_tokenExpiries.TryGetValue(token, out var expiry) || expiry < DateTime.UtcNow)

@@ -1,4 +1,7 @@
 using System;
+using System.Drawing;
+using System.Drawing.Imaging;
+using System.IO;
 using System.Linq;
 using System.Net;
 using System.Threading;
@@ -83,6 +86,55 @@ namespace Dratara.Infrastructure.Cctv.Milestone.Tests
 
                 Assert.Equal(new[] { gate + " Gate 7563", yard + " Yard 7563", hall + " Hall 7564" },
                     service.MilestoneCameras.Select(camera => camera.Id + " " + camera.Description + " " + camera.RecorderUri.Port));
+                service.MilestoneLogout();
+            }
+        }
+
+        /// <summary>
+        /// A camera-like picture: noise, as ffmpeg's image pipe does not tell tiny plain pictures apart from no input.
+        /// </summary>
+        private static byte[] Picture(int seed)
+        {
+            var random = new Random(seed);
+            using (var bitmap = new Bitmap(160, 120))
+            using (var stream = new MemoryStream())
+            {
+                for (var x = 0; x < bitmap.Width; x++)
+                {
+                    for (var y = 0; y < bitmap.Height; y++)
+                    {
+                        bitmap.SetPixel(x, y, Color.FromArgb(random.Next(256), random.Next(256), random.Next(256)));
+                    }
+                }
+                bitmap.Save(stream, ImageFormat.Jpeg);
+                return stream.ToArray();
+            }
+        }
+
+        [Fact]
+        public void StillsAndClipsComeFromTheRecorder()
+        {
+            var start = new DateTime(2026, 3, 2, 10, 0, 0, DateTimeKind.Local);
+            var red = Picture(1);
+            var green = Picture(2);
+            var blue = Picture(3);
+            using (var server = StartServer(TimeSpan.FromHours(4)))
+            using (var recorder = new RecorderStandIn(server, (start, red), (start.AddSeconds(1), green), (start.AddSeconds(2), blue)))
+            using (var service = new MilestoneService())
+            {
+                var camera = Guid.NewGuid().ToString();
+                server.AddRecorder(recorder.WebServerUri, (Guid.Parse(camera), "Gate"));
+                service.MilestoneLogin(LoginData("4321"), false);
+
+                Assert.Equal(green, service.GetMilestonePicture(camera, start.AddMilliseconds(500), null));
+                Assert.Equal(blue, service.GetMilestonePictureLive(camera, null));
+
+                var progress = 0;
+                service.DownloadProgress += (sender, e) => progress = e.Progress;
+                var clip = service.GetMilestoneVideo(camera, start, start.AddSeconds(2));
+                Assert.Equal(2, progress);
+                Assert.True(new FileInfo(clip).Length > 0);
+                File.Delete(clip);
                 service.MilestoneLogout();
             }
         }
