@@ -16,5 +16,24 @@ namespace Dratara.Domain.Core
         public int? GlobalID { get; set; }
 
         public ModificationInfo ModificationInfo { get; set; }
+
+        /// <summary>
+        /// A member-wise copy that has its own modification info, so stamping the copy leaves the
+        /// original as it was.
+        /// </summary>
+        protected T CloneEntity<T>() where T : EntityBase
+        {
+            var copy = (T)MemberwiseClone();
+            if (ModificationInfo != null)
+            {
+                copy.ModificationInfo = new ModificationInfo
+                {
+                    UpdatedBy = ModificationInfo.UpdatedBy,
+                    UpdatedDate = ModificationInfo.UpdatedDate,
+                    Deleted = ModificationInfo.Deleted
+                };
+            }
+            return copy;
+        }
     }
 }

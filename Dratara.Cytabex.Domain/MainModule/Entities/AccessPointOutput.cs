@@ -1,11 +1,13 @@
-using Dratara.Domain.Core;
-using Dratara.Racs.Domain.MainModule.Entities;
-
 namespace Dratara.Cytabex.Domain.MainModule.Entities
 {
-    public class AccessPointOutput : EntityBase
+    /// <summary>
+    /// The Cytabex edition's AccessPointOutput: the access-control object of the same name.
+    /// </summary>
+    public class AccessPointOutput : Dratara.Racs.Domain.MainModule.Entities.AccessPointOutput
     {
         public int FunctionCode { get; set; }
+
+        public int ID { get; set; }
 
         public string NumberOfCyclesDisplay { get; set; }
 

@@ -1,6 +1,9 @@
 namespace Dratara.Cytabex.Domain.MainModule.Entities
 {
-    public class SmsGateParameter
+    /// <summary>
+    /// The Cytabex edition's SmsGateParameter: the access-control object of the same name.
+    /// </summary>
+    public class SmsGateParameter : Dratara.Racs.Domain.MainModule.Entities.SmsGateParameter
     {
         public string Name { get; set; }
 

@@ -1,5 +1,4 @@
 using Dratara.Domain.Core;
-
 namespace Dratara.Domain.Common.Entities
 {
     public class DeviceObject : EntityBase
@@ -33,5 +32,9 @@ namespace Dratara.Domain.Common.Entities
         public static object States { get; set; }
 
         public bool UsedInFunction { get; set; }
+
+        public int DeviceID { get; set; }
+
+        public string UniqueName { get; set; }
     }
 }

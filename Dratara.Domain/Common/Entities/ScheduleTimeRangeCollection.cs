@@ -1,6 +1,11 @@
+using System.ComponentModel;
+
 namespace Dratara.Domain.Common.Entities
 {
-    public class ScheduleTimeRangeCollection
+    /// <summary>
+    /// A bindable list of ScheduleTimeRange objects.
+    /// </summary>
+    public class ScheduleTimeRangeCollection : BindingList<ScheduleTimeRange>
     {
     }
 }

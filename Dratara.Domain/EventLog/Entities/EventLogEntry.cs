@@ -1,5 +1,4 @@
 using Dratara.Domain.Core;
-
 namespace Dratara.Domain.EventLog.Entities
 {
     public class EventLogEntry : EntityBase
@@ -31,5 +30,7 @@ namespace Dratara.Domain.EventLog.Entities
         public object Severity { get; set; }
 
         public byte State { get; set; }
+
+        public object UserExternalIdentifier { get; set; }
     }
 }

@@ -1,5 +1,5 @@
+using System;
 using Dratara.Domain.Core;
-
 namespace Dratara.Domain.EventLog.Entities
 {
     public class EventLogEntryCategory : NamedEntityBase
@@ -9,5 +9,13 @@ namespace Dratara.Domain.EventLog.Entities
         public string DisplayDescription { get; set; }
 
         public string DisplayName { get; set; }
+
+        /// <summary>
+        /// A copy of this object whose own values can change without touching the original.
+        /// </summary>
+        public EventLogEntryCategory Clone()
+        {
+            return CloneEntity<EventLogEntryCategory>();
+        }
     }
 }

@@ -1,5 +1,4 @@
 using Dratara.Domain.Core;
-
 namespace Dratara.Domain.Security.Entities
 {
     public class Organization : NamedEntityBase

@@ -1,3 +1,5 @@
+using System;
+
 namespace Dratara.Infrastructure.GraphicsMap.Persistance
 {
     public class ObjectMap
@@ -23,5 +25,13 @@ namespace Dratara.Infrastructure.GraphicsMap.Persistance
         public string Name { get; set; }
 
         public int ParentID { get; set; }
+
+        /// <summary>
+        /// A copy of this object whose own values can change without touching the original.
+        /// </summary>
+        public ObjectMap Clone()
+        {
+            return (ObjectMap)MemberwiseClone();
+        }
     }
 }

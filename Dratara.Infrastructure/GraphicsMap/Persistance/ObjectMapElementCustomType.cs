@@ -11,5 +11,7 @@ namespace Dratara.Infrastructure.GraphicsMap.Persistance
         public short ObjectType { get; set; }
 
         public ICollection<object> StateAppearances { get; set; }
+
+        public string DisplayName { get; set; }
     }
 }

@@ -17,5 +17,7 @@ namespace Dratara.Infrastructure.GraphicsMap.Persistance
         public short ObjectType { get; set; }
 
         public string Tag { get; set; }
+
+        public int ID { get; set; }
     }
 }

@@ -1,6 +1,24 @@
+using System.ComponentModel;
+using System.Linq;
+using Dratara.Domain.Common.Entities;
+
 namespace Dratara.Racs.Domain.MainModule.Collections
 {
-    public class CalendarEntryCollection
+    /// <summary>
+    /// A bindable list of CalendarEntry objects.
+    /// </summary>
+    public class CalendarEntryCollection : BindingList<CalendarEntry>
     {
+        /// <summary>
+        /// Removes the item with the given identifier; nothing happens when none has it.
+        /// </summary>
+        public void RemoveById(int id)
+        {
+            var item = this.FirstOrDefault(x => x.ID == id);
+            if (item != null)
+            {
+                Remove(item);
+            }
+        }
     }
 }

@@ -1,5 +1,6 @@
+using System;
+using Dratara.Domain.Common.Entities;
 using Dratara.Domain.Core;
-
 namespace Dratara.Racs.Domain.MainModule.Entities
 {
     public class AccessController : NamedEntityBase
@@ -13,5 +14,19 @@ namespace Dratara.Racs.Domain.MainModule.Entities
         public bool IsInitialized { get; set; }
 
         public bool LastConfigurationEndedWithSuccess { get; set; }
+
+        public int CapabilitiesID { get; set; }
+
+        /// <summary>
+        /// A copy of this object whose own values can change without touching the original.
+        /// </summary>
+        public AccessController Clone()
+        {
+            return CloneEntity<AccessController>();
+        }
+
+        public Network Network { get; set; }
+
+        public string UserFriendlyName { get; set; }
     }
 }

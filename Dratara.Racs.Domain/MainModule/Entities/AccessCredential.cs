@@ -47,5 +47,13 @@ namespace Dratara.Racs.Domain.MainModule.Entities
         public static int SystemObjectCode { get; set; }
 
         public object ThreadAuthority { get; set; }
+
+        /// <summary>
+        /// A copy of this object whose own values can change without touching the original.
+        /// </summary>
+        public AccessCredential Clone()
+        {
+            return CloneEntity<AccessCredential>();
+        }
     }
 }

@@ -44,5 +44,13 @@ namespace Dratara.Racs.Domain.MainModule.Entities
         public object KeypadShortcut { get; set; }
 
         public string LcdMessage { get; set; }
+
+        /// <summary>
+        /// A copy of this object whose own values can change without touching the original.
+        /// </summary>
+        public AccessDoor Clone()
+        {
+            return CloneEntity<AccessDoor>();
+        }
     }
 }

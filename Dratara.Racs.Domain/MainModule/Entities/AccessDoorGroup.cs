@@ -1,6 +1,5 @@
 using System.Collections.Generic;
 using Dratara.Domain.Core;
-
 namespace Dratara.Racs.Domain.MainModule.Entities
 {
     public class AccessDoorGroup : NamedEntityBase
@@ -12,5 +11,13 @@ namespace Dratara.Racs.Domain.MainModule.Entities
         public ICollection<object> Groups { get; set; }
 
         public int? ParentID { get; set; }
+
+        /// <summary>
+        /// A copy of this object whose own values can change without touching the original.
+        /// </summary>
+        public AccessDoorGroup Clone()
+        {
+            return CloneEntity<AccessDoorGroup>();
+        }
     }
 }

@@ -138,5 +138,13 @@ namespace Dratara.Racs.Domain.MainModule.Entities
         public string UserFriendlyName { get; set; }
 
         public DateTime VerificationTime { get; set; }
+
+        /// <summary>
+        /// A copy of this object whose own values can change without touching the original.
+        /// </summary>
+        public AccessPoint Clone()
+        {
+            return CloneEntity<AccessPoint>();
+        }
     }
 }

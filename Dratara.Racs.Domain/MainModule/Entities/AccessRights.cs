@@ -1,6 +1,6 @@
 using System;
+using System.Collections.Generic;
 using Dratara.Domain.Core;
-
 namespace Dratara.Racs.Domain.MainModule.Entities
 {
     public class AccessRights : NamedEntityBase
@@ -32,5 +32,15 @@ namespace Dratara.Racs.Domain.MainModule.Entities
         public object Target { get; set; }
 
         public object Type { get; set; }
+
+        /// <summary>
+        /// A copy of this object whose own values can change without touching the original.
+        /// </summary>
+        public AccessRights Clone()
+        {
+            return CloneEntity<AccessRights>();
+        }
+
+        public ICollection<object> RuleDefinitions { get; set; }
     }
 }

@@ -1,6 +1,6 @@
+using System;
 using System.Collections.Generic;
 using Dratara.Domain.Core;
-
 namespace Dratara.Racs.Domain.MainModule.Entities
 {
     public class AccessRightsGroup : NamedEntityBase
@@ -10,5 +10,13 @@ namespace Dratara.Racs.Domain.MainModule.Entities
         public ICollection<object> Rightses { get; set; }
 
         public int State { get; set; }
+
+        /// <summary>
+        /// A copy of this object whose own values can change without touching the original.
+        /// </summary>
+        public AccessRightsGroup Clone()
+        {
+            return CloneEntity<AccessRightsGroup>();
+        }
     }
 }

@@ -32,5 +32,13 @@ namespace Dratara.Racs.Domain.MainModule.Entities
         public object Type { get; set; }
 
         public int? TypeID { get; set; }
+
+        /// <summary>
+        /// A copy of this object whose own values can change without touching the original.
+        /// </summary>
+        public AccessUserAsset Clone()
+        {
+            return CloneEntity<AccessUserAsset>();
+        }
     }
 }

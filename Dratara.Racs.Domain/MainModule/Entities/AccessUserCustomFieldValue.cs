@@ -1,3 +1,5 @@
+using System;
+
 namespace Dratara.Racs.Domain.MainModule.Entities
 {
     public class AccessUserCustomFieldValue
@@ -5,5 +7,19 @@ namespace Dratara.Racs.Domain.MainModule.Entities
         public int DefinitionID { get; set; }
 
         public int PersonID { get; set; }
+
+        /// <summary>
+        /// A copy of this object whose own values can change without touching the original.
+        /// </summary>
+        public AccessUserCustomFieldValue Clone()
+        {
+            return (AccessUserCustomFieldValue)MemberwiseClone();
+        }
+
+        public object Person { get; set; }
+
+        public object UpdateBy { get; set; }
+
+        public string Value { get; set; }
     }
 }

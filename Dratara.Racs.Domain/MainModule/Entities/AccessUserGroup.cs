@@ -29,5 +29,13 @@ namespace Dratara.Racs.Domain.MainModule.Entities
         public static int SystemObjectCode { get; set; }
 
         public string ZsrkCourtCode { get; set; }
+
+        /// <summary>
+        /// A copy of this object whose own values can change without touching the original.
+        /// </summary>
+        public AccessUserGroup Clone()
+        {
+            return CloneEntity<AccessUserGroup>();
+        }
     }
 }

@@ -39,5 +39,13 @@ namespace Dratara.Racs.Domain.MainModule.Entities
         public bool UserExternalIdentifier { get; set; }
 
         public bool UserInformationReference { get; set; }
+
+        /// <summary>
+        /// A copy of this object whose own values can change without touching the original.
+        /// </summary>
+        public AccessUserPerson Clone()
+        {
+            return CloneEntity<AccessUserPerson>();
+        }
     }
 }

@@ -1,5 +1,5 @@
+using System;
 using Dratara.Domain.Core;
-
 namespace Dratara.Racs.Domain.MainModule.Entities
 {
     public class AccessZone : NamedEntityBase
@@ -49,5 +49,13 @@ namespace Dratara.Racs.Domain.MainModule.Entities
         public int PassbackResetScheduleID { get; set; }
 
         public int PassbackTimeout { get; set; }
+
+        /// <summary>
+        /// A copy of this object whose own values can change without touching the original.
+        /// </summary>
+        public AccessZone Clone()
+        {
+            return CloneEntity<AccessZone>();
+        }
     }
 }

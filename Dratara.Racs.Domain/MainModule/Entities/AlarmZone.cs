@@ -36,5 +36,13 @@ namespace Dratara.Racs.Domain.MainModule.Entities
         public bool PostponeAutoArming { get; set; }
 
         public bool QuickDisarming { get; set; }
+
+        /// <summary>
+        /// A copy of this object whose own values can change without touching the original.
+        /// </summary>
+        public AlarmZone Clone()
+        {
+            return CloneEntity<AlarmZone>();
+        }
     }
 }

@@ -9,5 +9,7 @@ namespace Dratara.Racs.Domain.MainModule.Entities
         public string InheritedFromObjectName { get; set; }
 
         public int InheritedFromObjectType { get; set; }
+
+        public bool AssignedRightEnabled { get; set; }
     }
 }

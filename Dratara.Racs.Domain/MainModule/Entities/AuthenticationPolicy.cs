@@ -1,5 +1,6 @@
+using System;
+using System.Collections.Generic;
 using Dratara.Domain.Core;
-
 namespace Dratara.Racs.Domain.MainModule.Entities
 {
     public class AuthenticationPolicy : NamedEntityBase
@@ -29,5 +30,15 @@ namespace Dratara.Racs.Domain.MainModule.Entities
         public int Timeout { get; set; }
 
         public object Type { get; set; }
+
+        /// <summary>
+        /// A copy of this object whose own values can change without touching the original.
+        /// </summary>
+        public AuthenticationPolicy Clone()
+        {
+            return CloneEntity<AuthenticationPolicy>();
+        }
+
+        public ICollection<Policy> Policies { get; set; }
     }
 }

@@ -46,5 +46,13 @@ namespace Dratara.Racs.Domain.MainModule.Entities
         public DateTime SwitchingTime { get; set; }
 
         public object SwitchingTimeUnit { get; set; }
+
+        /// <summary>
+        /// A copy of this object whose own values can change without touching the original.
+        /// </summary>
+        public AutomationPoint Clone()
+        {
+            return CloneEntity<AutomationPoint>();
+        }
     }
 }

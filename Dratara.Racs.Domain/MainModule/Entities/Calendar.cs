@@ -1,8 +1,14 @@
 using Dratara.Domain.Core;
-
 namespace Dratara.Racs.Domain.MainModule.Entities
 {
     public class Calendar : NamedEntityBase
     {
+        /// <summary>
+        /// A copy of this object whose own values can change without touching the original.
+        /// </summary>
+        public Calendar Clone()
+        {
+            return CloneEntity<Calendar>();
+        }
     }
 }

@@ -1,6 +1,8 @@
+using Dratara.Domain.Core;
+
 namespace Dratara.Racs.Domain.MainModule.Entities
 {
-    public class CheckableAccessFloor
+    public class CheckableAccessFloor : EntityBase
     {
         public Floor Floor { get; set; }
 

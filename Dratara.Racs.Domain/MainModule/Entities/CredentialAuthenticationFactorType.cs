@@ -1,5 +1,5 @@
+using System;
 using Dratara.Domain.Core;
-
 namespace Dratara.Racs.Domain.MainModule.Entities
 {
     public class CredentialAuthenticationFactorType : NamedEntityBase
@@ -17,5 +17,13 @@ namespace Dratara.Racs.Domain.MainModule.Entities
         public bool IsInBuild { get; set; }
 
         public short Type { get; set; }
+
+        /// <summary>
+        /// A copy of this object whose own values can change without touching the original.
+        /// </summary>
+        public CredentialAuthenticationFactorType Clone()
+        {
+            return CloneEntity<CredentialAuthenticationFactorType>();
+        }
     }
 }

@@ -1,6 +1,6 @@
+using System;
 using Dratara.Domain.Common.Entities;
 using Dratara.Domain.Core;
-
 namespace Dratara.Racs.Domain.MainModule.Entities
 {
     public class CredentialDataInput : NamedEntityBase
@@ -10,5 +10,13 @@ namespace Dratara.Racs.Domain.MainModule.Entities
         public DeviceObject DeviceObject { get; set; }
 
         public int? DeviceObjectID { get; set; }
+
+        /// <summary>
+        /// A copy of this object whose own values can change without touching the original.
+        /// </summary>
+        public CredentialDataInput Clone()
+        {
+            return CloneEntity<CredentialDataInput>();
+        }
     }
 }

@@ -1,6 +1,6 @@
+using System;
 using System.Collections.Generic;
 using Dratara.Domain.Core;
-
 namespace Dratara.Racs.Domain.MainModule.Entities
 {
     public class CustomFieldDefinition : NamedEntityBase
@@ -14,5 +14,13 @@ namespace Dratara.Racs.Domain.MainModule.Entities
         public int TargetObjectCode { get; set; }
 
         public ICollection<object> Values { get; set; }
+
+        /// <summary>
+        /// A copy of this object whose own values can change without touching the original.
+        /// </summary>
+        public CustomFieldDefinition Clone()
+        {
+            return CloneEntity<CustomFieldDefinition>();
+        }
     }
 }

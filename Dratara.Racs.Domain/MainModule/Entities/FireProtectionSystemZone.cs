@@ -1,5 +1,5 @@
+using System.Collections.Generic;
 using Dratara.Domain.Core;
-
 namespace Dratara.Racs.Domain.MainModule.Entities
 {
     public class FireProtectionSystemZone : NamedEntityBase
@@ -11,5 +11,7 @@ namespace Dratara.Racs.Domain.MainModule.Entities
         public object SynchronizationState { get; set; }
 
         public string UserFriendlyName { get; set; }
+
+        public ICollection<AttendanceZone> AttendanceZones { get; set; }
     }
 }

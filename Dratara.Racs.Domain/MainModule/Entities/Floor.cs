@@ -4,5 +4,6 @@ namespace Dratara.Racs.Domain.MainModule.Entities
 {
     public class Floor : EntityBase
     {
+        public int FloorNumber { get; set; }
     }
 }

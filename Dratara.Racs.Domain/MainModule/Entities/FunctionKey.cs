@@ -1,6 +1,6 @@
+using System;
 using Dratara.Domain.Common.Entities;
 using Dratara.Domain.Core;
-
 namespace Dratara.Racs.Domain.MainModule.Entities
 {
     public class FunctionKey : NamedEntityBase
@@ -34,5 +34,13 @@ namespace Dratara.Racs.Domain.MainModule.Entities
         public object UsedEvent { get; set; }
 
         public int UsedEventCode { get; set; }
+
+        /// <summary>
+        /// A copy of this object whose own values can change without touching the original.
+        /// </summary>
+        public FunctionKey Clone()
+        {
+            return CloneEntity<FunctionKey>();
+        }
     }
 }

@@ -1,6 +1,6 @@
+using System;
 using Dratara.Domain.Common.Entities;
 using Dratara.Domain.Core;
-
 namespace Dratara.Racs.Domain.MainModule.Entities
 {
     public class Input : NamedEntityBase
@@ -38,5 +38,13 @@ namespace Dratara.Racs.Domain.MainModule.Entities
         public object SwitchedOnEvent { get; set; }
 
         public int SwitchedOnEventCode { get; set; }
+
+        /// <summary>
+        /// A copy of this object whose own values can change without touching the original.
+        /// </summary>
+        public Input Clone()
+        {
+            return CloneEntity<Input>();
+        }
     }
 }

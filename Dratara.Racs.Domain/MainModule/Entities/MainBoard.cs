@@ -1,5 +1,5 @@
+using System;
 using Dratara.Domain.Core;
-
 namespace Dratara.Racs.Domain.MainModule.Entities
 {
     public class MainBoard : NamedEntityBase
@@ -7,5 +7,13 @@ namespace Dratara.Racs.Domain.MainModule.Entities
         public AccessController AccessController { get; set; }
 
         public int AccessControllerID { get; set; }
+
+        /// <summary>
+        /// A copy of this object whose own values can change without touching the original.
+        /// </summary>
+        public MainBoard Clone()
+        {
+            return CloneEntity<MainBoard>();
+        }
     }
 }

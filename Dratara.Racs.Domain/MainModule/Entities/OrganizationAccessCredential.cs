@@ -1,5 +1,4 @@
 using Dratara.Domain.Core;
-
 namespace Dratara.Racs.Domain.MainModule.Entities
 {
     public class OrganizationAccessCredential : EntityBase
@@ -15,5 +14,13 @@ namespace Dratara.Racs.Domain.MainModule.Entities
         public int GrantedBy { get; set; }
 
         public int OrganizationID { get; set; }
+
+        /// <summary>
+        /// A copy of this object whose own values can change without touching the original.
+        /// </summary>
+        public OrganizationAccessCredential Clone()
+        {
+            return CloneEntity<OrganizationAccessCredential>();
+        }
     }
 }

@@ -1,5 +1,4 @@
 using Dratara.Domain.Core;
-
 namespace Dratara.Racs.Domain.MainModule.Entities
 {
     public class OrganizationAccessUserPerson : EntityBase
@@ -17,5 +16,13 @@ namespace Dratara.Racs.Domain.MainModule.Entities
         public int State { get; set; }
 
         public static object States { get; set; }
+
+        /// <summary>
+        /// A copy of this object whose own values can change without touching the original.
+        /// </summary>
+        public OrganizationAccessUserPerson Clone()
+        {
+            return CloneEntity<OrganizationAccessUserPerson>();
+        }
     }
 }

@@ -1,5 +1,4 @@
 using Dratara.Domain.Core;
-
 namespace Dratara.Racs.Domain.MainModule.Entities
 {
     public class OrganizationAlarmZone : EntityBase
@@ -17,5 +16,13 @@ namespace Dratara.Racs.Domain.MainModule.Entities
         public int OrganizationID { get; set; }
 
         public object State { get; set; }
+
+        /// <summary>
+        /// A copy of this object whose own values can change without touching the original.
+        /// </summary>
+        public OrganizationAlarmZone Clone()
+        {
+            return CloneEntity<OrganizationAlarmZone>();
+        }
     }
 }

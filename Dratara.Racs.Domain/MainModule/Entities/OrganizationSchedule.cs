@@ -1,5 +1,4 @@
 using Dratara.Domain.Core;
-
 namespace Dratara.Racs.Domain.MainModule.Entities
 {
     public class OrganizationSchedule : EntityBase
@@ -13,5 +12,13 @@ namespace Dratara.Racs.Domain.MainModule.Entities
         public int ScheduleID { get; set; }
 
         public string ScheduleName { get; set; }
+
+        /// <summary>
+        /// A copy of this object whose own values can change without touching the original.
+        /// </summary>
+        public OrganizationSchedule Clone()
+        {
+            return CloneEntity<OrganizationSchedule>();
+        }
     }
 }

@@ -1,6 +1,6 @@
+using System;
 using Dratara.Domain.Common.Entities;
 using Dratara.Domain.Core;
-
 namespace Dratara.Racs.Domain.MainModule.Entities
 {
     public class Output : NamedEntityBase
@@ -22,5 +22,13 @@ namespace Dratara.Racs.Domain.MainModule.Entities
         public int? ResetScheduleID { get; set; }
 
         public string ResetScheduleName { get; set; }
+
+        /// <summary>
+        /// A copy of this object whose own values can change without touching the original.
+        /// </summary>
+        public Output Clone()
+        {
+            return CloneEntity<Output>();
+        }
     }
 }

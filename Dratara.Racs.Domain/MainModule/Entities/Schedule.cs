@@ -1,5 +1,4 @@
 using System.Collections.Generic;
-using System;
 using Dratara.Domain.Common.Entities;
 using Dratara.Domain.Core;
 
@@ -16,5 +15,13 @@ namespace Dratara.Racs.Domain.MainModule.Entities
         public int ScheduleDefault { get; set; }
 
         public byte Type { get; set; }
+
+        /// <summary>
+        /// A copy of this object whose own values can change without touching the original.
+        /// </summary>
+        public Schedule Clone()
+        {
+            return CloneEntity<Schedule>();
+        }
     }
 }

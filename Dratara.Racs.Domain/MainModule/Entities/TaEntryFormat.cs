@@ -1,5 +1,4 @@
 using System.Collections.Generic;
-using System;
 using Dratara.Domain.Core;
 
 namespace Dratara.Racs.Domain.MainModule.Entities

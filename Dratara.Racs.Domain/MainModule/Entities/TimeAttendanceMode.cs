@@ -1,5 +1,5 @@
+using System;
 using Dratara.Domain.Core;
-
 namespace Dratara.Racs.Domain.MainModule.Entities
 {
     public class TimeAttendanceMode : NamedEntityBase
@@ -21,5 +21,13 @@ namespace Dratara.Racs.Domain.MainModule.Entities
         public object Status { get; set; }
 
         public int Type { get; set; }
+
+        /// <summary>
+        /// A copy of this object whose own values can change without touching the original.
+        /// </summary>
+        public TimeAttendanceMode Clone()
+        {
+            return CloneEntity<TimeAttendanceMode>();
+        }
     }
 }

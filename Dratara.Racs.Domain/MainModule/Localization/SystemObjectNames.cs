@@ -1,209 +1,223 @@
-using Dratara.Racs.Domain.MainModule.Entities;
-
 namespace Dratara.Racs.Domain.MainModule.Localization
 {
     public static class SystemObjectNames
     {
-        public static object[] AccessController { get; set; }
+        private static global::System.Resources.ResourceManager resourceMan;
 
-        public static string AccessControllerPlural { get; set; }
+        /// <summary>
+        /// The texts of SystemObjectNames.resx, looked up by name in the current UI culture.
+        /// </summary>
+        public static global::System.Resources.ResourceManager ResourceManager
+        {
+            get
+            {
+                return resourceMan ?? (resourceMan = new global::System.Resources.ResourceManager(
+                    "Dratara.Racs.Domain.MainModule.Localization.SystemObjectNames", typeof(SystemObjectNames).Assembly));
+            }
+        }
 
-        public static string AccessCredentialPlural { get; set; }
+        public static global::System.Globalization.CultureInfo Culture { get; set; }
 
-        public static object[] AccessDoorGroup { get; set; }
+        public static string AccessController => ResourceManager.GetString("AccessController", Culture);
 
-        public static object[] AccessPoint { get; set; }
+        public static string AccessControllerPlural => ResourceManager.GetString("AccessControllerPlural", Culture);
 
-        public static string AccessPointPlural { get; set; }
+        public static string AccessCredentialPlural => ResourceManager.GetString("AccessCredentialPlural", Culture);
 
-        public static string AccessRightsAdvancedPlural { get; set; }
+        public static string AccessDoorGroup => ResourceManager.GetString("AccessDoorGroup", Culture);
 
-        public static string AccessRightsBasicPlural { get; set; }
+        public static string AccessPoint => ResourceManager.GetString("AccessPoint", Culture);
 
-        public static string AccessRightsGroupPlural { get; set; }
+        public static string AccessPointPlural => ResourceManager.GetString("AccessPointPlural", Culture);
 
-        public static string AccessRightsPlural { get; set; }
+        public static string AccessRightsAdvancedPlural => ResourceManager.GetString("AccessRightsAdvancedPlural", Culture);
 
-        public static string AccessRule { get; set; }
+        public static string AccessRightsBasicPlural => ResourceManager.GetString("AccessRightsBasicPlural", Culture);
 
-        public static string AccessUserAssetPlural { get; set; }
+        public static string AccessRightsGroupPlural => ResourceManager.GetString("AccessRightsGroupPlural", Culture);
 
-        public static string AccessUserGroupPlural { get; set; }
+        public static string AccessRightsPlural => ResourceManager.GetString("AccessRightsPlural", Culture);
 
-        public static string AccessUserPersonPlural { get; set; }
+        public static string AccessRule => ResourceManager.GetString("AccessRule", Culture);
 
-        public static string AccessUserVisitorPlural { get; set; }
+        public static string AccessUserAssetPlural => ResourceManager.GetString("AccessUserAssetPlural", Culture);
 
-        public static object[] AccessZone { get; set; }
+        public static string AccessUserGroupPlural => ResourceManager.GetString("AccessUserGroupPlural", Culture);
 
-        public static string AccessZonePlural { get; set; }
+        public static string AccessUserPersonPlural => ResourceManager.GetString("AccessUserPersonPlural", Culture);
 
-        public static string AlarmSystemInputPlural { get; set; }
+        public static string AccessUserVisitorPlural => ResourceManager.GetString("AccessUserVisitorPlural", Culture);
 
-        public static string AlarmSystemOutputPlural { get; set; }
+        public static string AccessZone => ResourceManager.GetString("AccessZone", Culture);
 
-        public static string AlarmSystemUserPlural { get; set; }
+        public static string AccessZonePlural => ResourceManager.GetString("AccessZonePlural", Culture);
 
-        public static string AlarmSystemVirtualTerminalPlural { get; set; }
+        public static string AlarmSystemInputPlural => ResourceManager.GetString("AlarmSystemInputPlural", Culture);
 
-        public static string AlarmSystemZonePlural { get; set; }
+        public static string AlarmSystemOutputPlural => ResourceManager.GetString("AlarmSystemOutputPlural", Culture);
 
-        public static object[] AlarmZone { get; set; }
+        public static string AlarmSystemUserPlural => ResourceManager.GetString("AlarmSystemUserPlural", Culture);
 
-        public static string AlarmZonePlural { get; set; }
+        public static string AlarmSystemVirtualTerminalPlural => ResourceManager.GetString("AlarmSystemVirtualTerminalPlural", Culture);
 
-        public static string AssetReturnControlZonePlural { get; set; }
+        public static string AlarmSystemZonePlural => ResourceManager.GetString("AlarmSystemZonePlural", Culture);
 
-        public static string AttendanceZonePlural { get; set; }
+        public static string AlarmZone => ResourceManager.GetString("AlarmZone", Culture);
 
-        public static string AuthenticationPolicyPlural { get; set; }
+        public static string AlarmZonePlural => ResourceManager.GetString("AlarmZonePlural", Culture);
 
-        public static object[] AutomationPoint { get; set; }
+        public static string AssetReturnControlZonePlural => ResourceManager.GetString("AssetReturnControlZonePlural", Culture);
 
-        public static object[] AutomationPointGroup { get; set; }
+        public static string AttendanceZonePlural => ResourceManager.GetString("AttendanceZonePlural", Culture);
 
-        public static string AutomationPointPlural { get; set; }
+        public static string AuthenticationPolicyPlural => ResourceManager.GetString("AuthenticationPolicyPlural", Culture);
 
-        public static string CardBox { get; set; }
+        public static string AutomationPoint => ResourceManager.GetString("AutomationPoint", Culture);
 
-        public static string CardTemplatePlural { get; set; }
+        public static string AutomationPointGroup => ResourceManager.GetString("AutomationPointGroup", Culture);
 
-        public static object[] CctvDevice { get; set; }
+        public static string AutomationPointPlural => ResourceManager.GetString("AutomationPointPlural", Culture);
 
-        public static string CctvDevicePlural { get; set; }
+        public static string CardBox => ResourceManager.GetString("CardBox", Culture);
 
-        public static string CommunicationServerPlural { get; set; }
+        public static string CardTemplatePlural => ResourceManager.GetString("CardTemplatePlural", Culture);
 
-        public static string CompositeCommandPlural { get; set; }
+        public static string CctvDevice => ResourceManager.GetString("CctvDevice", Culture);
 
-        public static string ControlCommandPlural { get; set; }
+        public static string CctvDevicePlural => ResourceManager.GetString("CctvDevicePlural", Culture);
 
-        public static string CredentialAuthenticationFactorTypePlural { get; set; }
+        public static string CommunicationServerPlural => ResourceManager.GetString("CommunicationServerPlural", Culture);
 
-        public static string CredentialDataInputPlural { get; set; }
+        public static string CompositeCommandPlural => ResourceManager.GetString("CompositeCommandPlural", Culture);
 
-        public static string CustomFieldDefinitionPlural { get; set; }
+        public static string ControlCommandPlural => ResourceManager.GetString("ControlCommandPlural", Culture);
 
-        public static object[] DevicePlural { get; set; }
+        public static string CredentialAuthenticationFactorTypePlural => ResourceManager.GetString("CredentialAuthenticationFactorTypePlural", Culture);
 
-        public static string DirectoryServiceVirtualTerminalPlural { get; set; }
+        public static string CredentialDataInputPlural => ResourceManager.GetString("CredentialDataInputPlural", Culture);
 
-        public static string DisplayLine { get; set; }
+        public static string CustomFieldDefinitionPlural => ResourceManager.GetString("CustomFieldDefinitionPlural", Culture);
 
-        public static string DisplayLinePlural { get; set; }
+        public static string DevicePlural => ResourceManager.GetString("DevicePlural", Culture);
 
-        public static object DisplayLineShort { get; set; }
+        public static string DirectoryServiceVirtualTerminalPlural => ResourceManager.GetString("DirectoryServiceVirtualTerminalPlural", Culture);
 
-        public static string DisplayPlural { get; set; }
+        public static string DisplayLine => ResourceManager.GetString("DisplayLine", Culture);
 
-        public static string ElevatorFloorPlural { get; set; }
+        public static string DisplayLinePlural => ResourceManager.GetString("DisplayLinePlural", Culture);
 
-        public static string ElevatorLiftPlural { get; set; }
+        public static string DisplayLineShort => ResourceManager.GetString("DisplayLineShort", Culture);
 
-        public static string ElevatorSystemFactorTypeMappingPlural { get; set; }
+        public static string DisplayPlural => ResourceManager.GetString("DisplayPlural", Culture);
 
-        public static Feeder Feeder { get; set; }
+        public static string ElevatorFloorPlural => ResourceManager.GetString("ElevatorFloorPlural", Culture);
 
-        public static string FingerprintDevicePlural { get; set; }
+        public static string ElevatorLiftPlural => ResourceManager.GetString("ElevatorLiftPlural", Culture);
 
-        public static string FireProtectionSystemInputPlural { get; set; }
+        public static string ElevatorSystemFactorTypeMappingPlural => ResourceManager.GetString("ElevatorSystemFactorTypeMappingPlural", Culture);
 
-        public static string FireProtectionSystemOutputPlural { get; set; }
+        public static string Feeder => ResourceManager.GetString("Feeder", Culture);
 
-        public static string FireProtectionSystemVirtualTerminalPlural { get; set; }
+        public static string FingerprintDevicePlural => ResourceManager.GetString("FingerprintDevicePlural", Culture);
 
-        public static string FireProtectionSystemZonePlural { get; set; }
+        public static string FireProtectionSystemInputPlural => ResourceManager.GetString("FireProtectionSystemInputPlural", Culture);
 
-        public static string FpsEsserVirtualTerminalPlural { get; set; }
+        public static string FireProtectionSystemOutputPlural => ResourceManager.GetString("FireProtectionSystemOutputPlural", Culture);
 
-        public static string FpsIxdalinVirtualTerminalPlural { get; set; }
+        public static string FireProtectionSystemVirtualTerminalPlural => ResourceManager.GetString("FireProtectionSystemVirtualTerminalPlural", Culture);
 
-        public static string FpsPolon4000VirtualTerminalPlural { get; set; }
+        public static string FireProtectionSystemZonePlural => ResourceManager.GetString("FireProtectionSystemZonePlural", Culture);
 
-        public static string FpsPolon6000VirtualTerminalPlural { get; set; }
+        public static string FpsEsserVirtualTerminalPlural => ResourceManager.GetString("FpsEsserVirtualTerminalPlural", Culture);
 
-        public static string FpsSchrackVirtualTerminalPlural { get; set; }
+        public static string FpsIxdalinVirtualTerminalPlural => ResourceManager.GetString("FpsIxdalinVirtualTerminalPlural", Culture);
 
-        public static string FpsSiemensVirtualTerminalPlural { get; set; }
+        public static string FpsPolon4000VirtualTerminalPlural => ResourceManager.GetString("FpsPolon4000VirtualTerminalPlural", Culture);
 
-        public static string FunctionKeyPlural { get; set; }
+        public static string FpsPolon6000VirtualTerminalPlural => ResourceManager.GetString("FpsPolon6000VirtualTerminalPlural", Culture);
 
-        public static string GalaxyVirtualTerminalPlural { get; set; }
+        public static string FpsSchrackVirtualTerminalPlural => ResourceManager.GetString("FpsSchrackVirtualTerminalPlural", Culture);
 
-        public static string GlobalAccessZonePlural { get; set; }
+        public static string FpsSiemensVirtualTerminalPlural => ResourceManager.GetString("FpsSiemensVirtualTerminalPlural", Culture);
 
-        public static string HireVirtualController { get; set; }
+        public static string FunctionKeyPlural => ResourceManager.GetString("FunctionKeyPlural", Culture);
 
-        public static string HireVirtualTerminalPlural { get; set; }
+        public static string GalaxyVirtualTerminalPlural => ResourceManager.GetString("GalaxyVirtualTerminalPlural", Culture);
 
-        public static string InputPlural { get; set; }
+        public static string GlobalAccessZonePlural => ResourceManager.GetString("GlobalAccessZonePlural", Culture);
 
-        public static string IntegraVirtualTerminalPlural { get; set; }
+        public static string HireVirtualController => ResourceManager.GetString("HireVirtualController", Culture);
 
-        public static string KeyDepositorVirtualTerminalPlural { get; set; }
+        public static string HireVirtualTerminalPlural => ResourceManager.GetString("HireVirtualTerminalPlural", Culture);
 
-        public static string KoneAccessRightsPlural { get; set; }
+        public static string InputPlural => ResourceManager.GetString("InputPlural", Culture);
 
-        public static string KoneAccessVirtualControllerTree { get; set; }
+        public static string IntegraVirtualTerminalPlural => ResourceManager.GetString("IntegraVirtualTerminalPlural", Culture);
 
-        public static string KoneACIVirtualController { get; set; }
+        public static string KeyDepositorVirtualTerminalPlural => ResourceManager.GetString("KeyDepositorVirtualTerminalPlural", Culture);
 
-        public static string KoneCallTypePlural { get; set; }
+        public static string KoneAccessRightsPlural => ResourceManager.GetString("KoneAccessRightsPlural", Culture);
 
-        public static string KoneGroupControllerDopPlural { get; set; }
+        public static string KoneAccessVirtualControllerTree => ResourceManager.GetString("KoneAccessVirtualControllerTree", Culture);
 
-        public static string KoneGroupControllerGroupPlural { get; set; }
+        public static string KoneACIVirtualController => ResourceManager.GetString("KoneACIVirtualController", Culture);
 
-        public static string KoneHomeFloorPlural { get; set; }
+        public static string KoneCallTypePlural => ResourceManager.GetString("KoneCallTypePlural", Culture);
 
-        public static string KonePersonCategoryPlural { get; set; }
+        public static string KoneGroupControllerDopPlural => ResourceManager.GetString("KoneGroupControllerDopPlural", Culture);
 
-        public static string KoneTimeZonePlural { get; set; }
+        public static string KoneGroupControllerGroupPlural => ResourceManager.GetString("KoneGroupControllerGroupPlural", Culture);
 
-        public static string KoneTurnstileDisplayPlural { get; set; }
+        public static string KoneHomeFloorPlural => ResourceManager.GetString("KoneHomeFloorPlural", Culture);
 
-        public static string MainBoard { get; set; }
+        public static string KonePersonCategoryPlural => ResourceManager.GetString("KonePersonCategoryPlural", Culture);
 
-        public static string NetworkPlural { get; set; }
+        public static string KoneTimeZonePlural => ResourceManager.GetString("KoneTimeZonePlural", Culture);
 
-        public static string ObjectMapPlural { get; set; }
+        public static string KoneTurnstileDisplayPlural => ResourceManager.GetString("KoneTurnstileDisplayPlural", Culture);
 
-        public static string OtisVirtualController { get; set; }
+        public static string MainBoard => ResourceManager.GetString("MainBoard", Culture);
 
-        public static string OtisVirtualTerminalPlural { get; set; }
+        public static string NetworkPlural => ResourceManager.GetString("NetworkPlural", Culture);
 
-        public static string OutputPlural { get; set; }
+        public static string ObjectMapPlural => ResourceManager.GetString("ObjectMapPlural", Culture);
 
-        public static PerimeterZone PerimeterZone { get; set; }
+        public static string OtisVirtualController => ResourceManager.GetString("OtisVirtualController", Culture);
 
-        public static string PerimeterZonePlural { get; set; }
+        public static string OtisVirtualTerminalPlural => ResourceManager.GetString("OtisVirtualTerminalPlural", Culture);
 
-        public static string PortMasterGroupPlural { get; set; }
+        public static string OutputPlural => ResourceManager.GetString("OutputPlural", Culture);
 
-        public static string PortProfilePlural { get; set; }
+        public static string PerimeterZone => ResourceManager.GetString("PerimeterZone", Culture);
 
-        public static string PortTemplatePlural { get; set; }
+        public static string PerimeterZonePlural => ResourceManager.GetString("PerimeterZonePlural", Culture);
 
-        public static string PortVirtualControllerPlural { get; set; }
+        public static string PortMasterGroupPlural => ResourceManager.GetString("PortMasterGroupPlural", Culture);
 
-        public static string PosTerminalPlural { get; set; }
+        public static string PortProfilePlural => ResourceManager.GetString("PortProfilePlural", Culture);
 
-        public static string PosVirtualController { get; set; }
+        public static string PortTemplatePlural => ResourceManager.GetString("PortTemplatePlural", Culture);
 
-        public static string PowerSupplyPlural { get; set; }
+        public static string PortVirtualControllerPlural => ResourceManager.GetString("PortVirtualControllerPlural", Culture);
 
-        public static string RemoteCommandPlural { get; set; }
+        public static string PosTerminalPlural => ResourceManager.GetString("PosTerminalPlural", Culture);
 
-        public static string SchedulePlural { get; set; }
+        public static string PosVirtualController => ResourceManager.GetString("PosVirtualController", Culture);
 
-        public static string VirtualControllerPlural { get; set; }
+        public static string PowerSupplyPlural => ResourceManager.GetString("PowerSupplyPlural", Culture);
 
-        public static string VirtualControllerServerPlural { get; set; }
+        public static string RemoteCommandPlural => ResourceManager.GetString("RemoteCommandPlural", Culture);
 
-        public static VisitZone VisitZone { get; set; }
+        public static string SchedulePlural => ResourceManager.GetString("SchedulePlural", Culture);
 
-        public static string VisitZonePlural { get; set; }
+        public static string VirtualControllerPlural => ResourceManager.GetString("VirtualControllerPlural", Culture);
 
-        public static string ZsrkVirtualController { get; set; }
+        public static string VirtualControllerServerPlural => ResourceManager.GetString("VirtualControllerServerPlural", Culture);
+
+        public static string VisitZone => ResourceManager.GetString("VisitZone", Culture);
+
+        public static string VisitZonePlural => ResourceManager.GetString("VisitZonePlural", Culture);
+
+        public static string ZsrkVirtualController => ResourceManager.GetString("ZsrkVirtualController", Culture);
     }
 }

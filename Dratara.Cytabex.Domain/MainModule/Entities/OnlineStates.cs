@@ -1,0 +1,8 @@
+namespace Dratara.Cytabex.Domain.MainModule.Entities
+{
+    public enum OnlineStates
+    {
+        Offline,
+        Online,
+    }
+}

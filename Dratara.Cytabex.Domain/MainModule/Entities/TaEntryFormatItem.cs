@@ -1,0 +1,12 @@
+namespace Dratara.Cytabex.Domain.MainModule.Entities
+{
+    /// <summary>
+    /// The Cytabex edition's TaEntryFormatItem: the access-control object of the same name.
+    /// </summary>
+    public class TaEntryFormatItem : Dratara.Racs.Domain.MainModule.Entities.TaEntryFormatItem
+    {
+        public int OrderIndex { get; set; }
+
+        public short Type { get; set; }
+    }
+}

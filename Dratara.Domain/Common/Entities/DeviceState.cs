@@ -1,0 +1,8 @@
+namespace Dratara.Domain.Common.Entities
+{
+    public enum DeviceState
+    {
+        Deleted,
+        DeviceObjectNotExistOnPhysicalSide,
+    }
+}

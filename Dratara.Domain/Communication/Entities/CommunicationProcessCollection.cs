@@ -1,0 +1,11 @@
+using System.ComponentModel;
+
+namespace Dratara.Domain.Communication.Entities
+{
+    /// <summary>
+    /// A bindable list of CommunicationProcess objects.
+    /// </summary>
+    public class CommunicationProcessCollection : BindingList<CommunicationProcess>
+    {
+    }
+}

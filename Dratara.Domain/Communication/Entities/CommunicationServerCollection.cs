@@ -1,0 +1,19 @@
+using System.Collections.Generic;
+using System.ComponentModel;
+
+namespace Dratara.Domain.Communication.Entities
+{
+    /// <summary>
+    /// A bindable list of CommunicationServer objects.
+    /// </summary>
+    public class CommunicationServerCollection : BindingList<CommunicationServer>
+    {
+        public void AddRange(IEnumerable<CommunicationServer> items)
+        {
+            foreach (var item in items)
+            {
+                Add(item);
+            }
+        }
+    }
+}

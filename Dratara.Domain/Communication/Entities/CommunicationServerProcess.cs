@@ -1,0 +1,17 @@
+using System.Collections.Generic;
+
+namespace Dratara.Domain.Communication.Entities
+{
+    public class CommunicationServerProcess
+    {
+        public string DisplayDescription { get; set; }
+
+        public string DisplayName { get; set; }
+
+        public bool Enable { get; set; }
+
+        public ICollection<object> Parameters { get; set; }
+
+        public int ProcessCode { get; set; }
+    }
+}

@@ -1,0 +1,8 @@
+namespace Dratara.Domain.Core
+{
+    public enum CommandsConst
+    {
+        DeleteCctvDeviceChannelCommand,
+        EditCctvDeviceChannelCommand,
+    }
+}

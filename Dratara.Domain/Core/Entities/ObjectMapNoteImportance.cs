@@ -1,0 +1,6 @@
+namespace Dratara.Domain.Core.Entities
+{
+    public class ObjectMapNoteImportance
+    {
+    }
+}

@@ -1,0 +1,9 @@
+namespace Dratara.Domain.Core.Entities
+{
+    public enum OptimisticConcurrencyObjectState
+    {
+        Current,
+        Orginal,
+        Stored,
+    }
+}

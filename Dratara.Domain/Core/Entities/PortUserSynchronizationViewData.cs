@@ -1,0 +1,25 @@
+namespace Dratara.Domain.Core.Entities
+{
+    public class PortUserSynchronizationViewData
+    {
+        public string BadgeNumber { get; set; }
+
+        public int CredentialID { get; set; }
+
+        public int ErrorCode { get; set; }
+
+        public string ErrorMessage { get; set; }
+
+        public bool FirstNameFromCredential { get; set; }
+
+        public bool LastNameFromCredential { get; set; }
+
+        public object PendingOperation { get; set; }
+
+        public bool Selected { get; set; }
+
+        public object SynchronizationStatus { get; set; }
+
+        public bool WasDeleted { get; set; }
+    }
+}

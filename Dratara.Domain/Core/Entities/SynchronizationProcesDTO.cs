@@ -1,0 +1,27 @@
+namespace Dratara.Domain.Core.Entities
+{
+    public class SynchronizationProcesDTO
+    {
+        public string Address { get; set; }
+
+        public string CurrentOperationDescription { get; set; }
+
+        public string DeviceName { get; set; }
+
+        public object DeviceType { get; set; }
+
+        public bool Enable { get; set; }
+
+        public string Guid { get; set; }
+
+        public object Image { get; set; }
+
+        public bool IsDeviceEnable { get; set; }
+
+        public int Port { get; set; }
+
+        public object Progress { get; set; }
+
+        public object Status { get; set; }
+    }
+}

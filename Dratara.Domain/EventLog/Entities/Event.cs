@@ -1,0 +1,23 @@
+namespace Dratara.Domain.EventLog.Entities
+{
+    public class Event
+    {
+        public int Code { get; set; }
+
+        public string CodeAndName { get; set; }
+
+        public int? DefaultCategoryID { get; set; }
+
+        public string Description { get; set; }
+
+        public bool IsUserEvent { get; set; }
+
+        public object LocationType { get; set; }
+
+        public string Name { get; set; }
+
+        public object SourceType { get; set; }
+
+        public int State { get; set; }
+    }
+}

@@ -1,0 +1,8 @@
+using Dratara.Domain.Core;
+
+namespace Dratara.Domain.EventLog.Entities
+{
+    public class EventAction : EntityBase
+    {
+    }
+}

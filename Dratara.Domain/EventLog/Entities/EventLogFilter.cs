@@ -1,0 +1,72 @@
+using System;
+using Dratara.Domain.Core;
+
+namespace Dratara.Domain.EventLog.Entities
+{
+    public class EventLogFilter : NamedEntityBase
+    {
+        public string AccessZones { get; set; }
+
+        public string AlarmSystemInputs { get; set; }
+
+        public string AlarmZones { get; set; }
+
+        public string Assets { get; set; }
+
+        public string AutomationPoints { get; set; }
+
+        public string Categories { get; set; }
+
+        /// <summary>
+        /// A copy of this object whose own values can change without touching the original.
+        /// </summary>
+        public EventLogFilter Clone()
+        {
+            return CloneEntity<EventLogFilter>();
+        }
+
+        public object ConcurrencyState { get; set; }
+
+        public string Controllers { get; set; }
+
+        public object Details { get; set; }
+
+        public string DisplayName { get; set; }
+
+        public string Doors { get; set; }
+
+        public string Events { get; set; }
+
+        public string FireProtectionSystemInputs { get; set; }
+
+        public string FunctionKeys { get; set; }
+
+        public string Groups { get; set; }
+
+        public string Inputs { get; set; }
+
+        public object LimitResult { get; set; }
+
+        public string Locations { get; set; }
+
+        public string Networks { get; set; }
+
+        public string Persons { get; set; }
+
+        public string Points { get; set; }
+
+        public string PointSources { get; set; }
+
+        public string Severities { get; set; }
+
+        public string Sources { get; set; }
+
+        public DateTime? TimeRangeEnd { get; set; }
+
+        public DateTime? TimeRangeStart { get; set; }
+
+        public byte TimeRangeType { get; set; }
+
+        public string Users { get; set; }
+    }
+}

@@ -1,0 +1,11 @@
+using System.ComponentModel;
+using Dratara.Infrastructure.GraphicsMap.Persistance;
+namespace Dratara.Infrastructure.GraphicsMap.Persistance.Collections
+{
+    /// <summary>
+    /// A bindable list of ObjectMap objects.
+    /// </summary>
+    public class ObjectMapCollection : BindingList<ObjectMap>
+    {
+    }
+}

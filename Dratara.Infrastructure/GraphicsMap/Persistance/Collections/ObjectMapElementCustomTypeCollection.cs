@@ -1,0 +1,12 @@
+using System.ComponentModel;
+using Dratara.Infrastructure.GraphicsMap.Persistance;
+
+namespace Dratara.Infrastructure.GraphicsMap.Persistance.Collections
+{
+    /// <summary>
+    /// A bindable list of ObjectMapElementCustomType objects.
+    /// </summary>
+    public class ObjectMapElementCustomTypeCollection : BindingList<ObjectMapElementCustomType>
+    {
+    }
+}

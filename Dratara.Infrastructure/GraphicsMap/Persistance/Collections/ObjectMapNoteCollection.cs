@@ -1,0 +1,12 @@
+using System.ComponentModel;
+using Dratara.Infrastructure.GraphicsMap.Persistance;
+
+namespace Dratara.Infrastructure.GraphicsMap.Persistance.Collections
+{
+    /// <summary>
+    /// A bindable list of ObjectMapNote objects.
+    /// </summary>
+    public class ObjectMapNoteCollection : BindingList<ObjectMapNote>
+    {
+    }
+}

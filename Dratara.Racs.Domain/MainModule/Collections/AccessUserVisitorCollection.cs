@@ -1,0 +1,20 @@
+using System.Collections.Generic;
+using System.ComponentModel;
+using Dratara.Racs.Domain.MainModule.Entities;
+
+namespace Dratara.Racs.Domain.MainModule.Collections
+{
+    /// <summary>
+    /// A bindable list of AccessUserVisitor objects.
+    /// </summary>
+    public class AccessUserVisitorCollection : BindingList<AccessUserVisitor>
+    {
+        public void AddRange(IEnumerable<AccessUserVisitor> items)
+        {
+            foreach (var item in items)
+            {
+                Add(item);
+            }
+        }
+    }
+}

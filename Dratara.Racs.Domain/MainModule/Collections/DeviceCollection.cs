@@ -1,0 +1,12 @@
+using System.ComponentModel;
+using Dratara.Racs.Domain.MainModule.Entities;
+
+namespace Dratara.Racs.Domain.MainModule.Collections
+{
+    /// <summary>
+    /// A bindable list of Device objects.
+    /// </summary>
+    public class DeviceCollection : BindingList<Device>
+    {
+    }
+}

@@ -1,0 +1,9 @@
+namespace Dratara.Racs.Domain.MainModule.Collections
+{
+    public enum DomainObjectState
+    {
+        Deleted,
+        Detached,
+        Removed,
+    }
+}

@@ -1,0 +1,12 @@
+using System.ComponentModel;
+using Dratara.Racs.Domain.MainModule.Entities;
+
+namespace Dratara.Racs.Domain.MainModule.Collections
+{
+    /// <summary>
+    /// A bindable list of KoneTimeZone objects.
+    /// </summary>
+    public class KoneTimeZoneCollection : BindingList<KoneTimeZone>
+    {
+    }
+}

@@ -1,0 +1,24 @@
+using System.ComponentModel;
+using System.Linq;
+using Dratara.Racs.Domain.MainModule.Entities;
+
+namespace Dratara.Racs.Domain.MainModule.Collections
+{
+    /// <summary>
+    /// A bindable list of OrganizationAlarmZone objects.
+    /// </summary>
+    public class OrganizationAlarmZoneCollection : BindingList<OrganizationAlarmZone>
+    {
+        /// <summary>
+        /// Removes the item with the given identifier; nothing happens when none has it.
+        /// </summary>
+        public void RemoveById(int id)
+        {
+            var item = this.FirstOrDefault(x => x.ID == id);
+            if (item != null)
+            {
+                Remove(item);
+            }
+        }
+    }
+}

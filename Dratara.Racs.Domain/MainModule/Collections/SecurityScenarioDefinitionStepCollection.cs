@@ -1,0 +1,12 @@
+using System.ComponentModel;
+using Dratara.Domain.Core.Entities;
+
+namespace Dratara.Racs.Domain.MainModule.Collections
+{
+    /// <summary>
+    /// A bindable list of SecurityScenarioDefinitionStep objects.
+    /// </summary>
+    public class SecurityScenarioDefinitionStepCollection : BindingList<SecurityScenarioDefinitionStep>
+    {
+    }
+}

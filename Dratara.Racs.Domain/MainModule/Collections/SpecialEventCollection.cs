@@ -1,0 +1,12 @@
+using System.ComponentModel;
+using Dratara.Domain.Common.Entities;
+
+namespace Dratara.Racs.Domain.MainModule.Collections
+{
+    /// <summary>
+    /// A bindable list of SpecialEvent objects.
+    /// </summary>
+    public class SpecialEventCollection : BindingList<SpecialEvent>
+    {
+    }
+}

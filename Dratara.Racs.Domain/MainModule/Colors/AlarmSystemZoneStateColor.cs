@@ -1,0 +1,8 @@
+namespace Dratara.Racs.Domain.MainModule.Colors
+{
+    public enum AlarmSystemZoneStateColor
+    {
+        Alarm,
+        AlarmMemory,
+    }
+}

@@ -1,0 +1,15 @@
+using System.Collections.Generic;
+
+namespace Dratara.Racs.Domain.MainModule.Dto
+{
+    public class AccessRightsData
+    {
+        public IList<object> AccessRuleDataList { get; set; }
+
+        public string FunctionGroupName { get; set; }
+
+        public bool IsFunction { get; set; }
+
+        public string Name { get; set; }
+    }
+}

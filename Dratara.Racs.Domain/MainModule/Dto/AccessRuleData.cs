@@ -1,0 +1,15 @@
+namespace Dratara.Racs.Domain.MainModule.Dto
+{
+    public class AccessRuleData
+    {
+        public string ParameterObjectName { get; set; }
+
+        public object ParameterSpecifier { get; set; }
+
+        public short ParameterType { get; set; }
+
+        public int? ParameterValue { get; set; }
+
+        public string ScheduleName { get; set; }
+    }
+}

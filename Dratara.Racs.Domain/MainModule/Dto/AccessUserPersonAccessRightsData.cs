@@ -1,0 +1,13 @@
+using System;
+
+namespace Dratara.Racs.Domain.MainModule.Dto
+{
+    public class AccessUserPersonAccessRightsData
+    {
+        public DateTime ActivationTime { get; set; }
+
+        public bool Enable { get; set; }
+
+        public DateTime ExpiryTime { get; set; }
+    }
+}

@@ -1,0 +1,9 @@
+namespace Dratara.Racs.Domain.MainModule.Dto
+{
+    public class AssignedFunctionKeyData
+    {
+        public int FunctionCode { get; set; }
+
+        public object[] FunctionKeyName { get; set; }
+    }
+}

@@ -1,0 +1,15 @@
+using Dratara.Racs.Domain.MainModule.Entities;
+
+namespace Dratara.Racs.Domain.MainModule.Dto
+{
+    public class AssignedFunctionKeyWithParameterData
+    {
+        public int FunctionCode { get; set; }
+
+        public object[] FunctionKeyName { get; set; }
+
+        public ParameterType ParameterType { get; set; }
+
+        public string ParameterValue { get; set; }
+    }
+}

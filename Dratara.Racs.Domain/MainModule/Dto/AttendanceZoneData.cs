@@ -1,0 +1,11 @@
+using System.Collections.Generic;
+
+namespace Dratara.Racs.Domain.MainModule.Dto
+{
+    public class AttendanceZoneData
+    {
+        public string Name { get; set; }
+
+        public ICollection<object> Points { get; set; }
+    }
+}

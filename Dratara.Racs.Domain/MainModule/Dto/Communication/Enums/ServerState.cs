@@ -1,0 +1,9 @@
+namespace Dratara.Racs.Domain.MainModule.Dto.Communication.Enums
+{
+    public enum ServerState
+    {
+        Active,
+        Inactive,
+        Unknown,
+    }
+}

@@ -1,0 +1,33 @@
+namespace Dratara.Racs.Domain.MainModule.Dto
+{
+    public enum CredentialDataProperty
+    {
+        AccountExpires,
+        ActivationDate,
+        All,
+        AssignedRights,
+        AssignedRightsGroups,
+        Blocked,
+        CallType,
+        CapCode,
+        Code,
+        CredentialCode,
+        DeactivationDate,
+        Deleted,
+        Description,
+        DirectoryServiceGuid,
+        Disabled,
+        EmployeeId,
+        ExpiryDate,
+        FacilityCode,
+        Factors,
+        IsDisabled,
+        KeyboardCode,
+        Name,
+        None,
+        PersonAlternativeId,
+        PersonPIN,
+        ThreadAuthority,
+        UserName,
+    }
+}

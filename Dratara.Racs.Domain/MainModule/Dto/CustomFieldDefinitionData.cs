@@ -1,0 +1,11 @@
+using System.Collections.Generic;
+
+namespace Dratara.Racs.Domain.MainModule.Dto
+{
+    public class CustomFieldDefinitionData
+    {
+        public string Name { get; set; }
+
+        public ICollection<object> Values { get; set; }
+    }
+}

@@ -1,0 +1,10 @@
+namespace Dratara.Racs.Domain.MainModule.Dto
+{
+    public enum EntityTypes
+    {
+        AccessDoor,
+        AttendanceZone,
+        DoorAccessPoint,
+        FingerPrintDevice,
+    }
+}

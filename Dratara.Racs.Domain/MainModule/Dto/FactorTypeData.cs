@@ -1,0 +1,17 @@
+using System.Collections.Generic;
+
+namespace Dratara.Racs.Domain.MainModule.Dto
+{
+    public class FactorTypeData
+    {
+        public ICollection<object> Classes { get; set; }
+
+        public string Description { get; set; }
+
+        public int FormatCode { get; set; }
+
+        public string Name { get; set; }
+
+        public object Type { get; set; }
+    }
+}

@@ -1,0 +1,13 @@
+namespace Dratara.Racs.Domain.MainModule.Dto
+{
+    public enum GroupDataProperty
+    {
+        All,
+        AssignedRights,
+        Description,
+        DirectoryServiceGuid,
+        Name,
+        None,
+        ParentName,
+    }
+}

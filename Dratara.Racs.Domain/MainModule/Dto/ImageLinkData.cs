@@ -1,0 +1,17 @@
+using System.Collections.Generic;
+
+namespace Dratara.Racs.Domain.MainModule.Dto
+{
+    public class ImageLinkData
+    {
+        public object[] DeviceName { get; set; }
+
+        public ICollection<object> EventsCodes { get; set; }
+
+        public object[] Name { get; set; }
+
+        public object[] ObjectName { get; set; }
+
+        public object ObjectType { get; set; }
+    }
+}

@@ -1,0 +1,9 @@
+namespace Dratara.Racs.Domain.MainModule.Dto
+{
+    public enum OperatorActivityActions
+    {
+        ImportAutomationPointGroups,
+        ImportEvents,
+        ImportTimeAttendanceModes,
+    }
+}

@@ -1,0 +1,38 @@
+namespace Dratara.Racs.Domain.MainModule.Dto
+{
+    public enum PersonDataProperty
+    {
+        AlternativeId,
+        Assets,
+        AssignedRights,
+        BinaryPhoto,
+        Code,
+        CustomFieldValues,
+        CustomLabel1,
+        CustomLabel4,
+        CustomValue1,
+        CustomValue4,
+        Deleted,
+        DepartmentName,
+        DirectoryServiceGuid,
+        FirstName,
+        Group,
+        GroupId,
+        GroupName,
+        ImagePath,
+        LastName,
+        MiddleName,
+        Name,
+        None,
+        OperatorName,
+        Photo,
+        PhotoAsFile,
+        PhotoAsFileAsBinaryData,
+        PhotoId,
+        PhotoPath,
+        PIN,
+        PositionName,
+        UDField,
+        UserExternalIdentifier,
+    }
+}

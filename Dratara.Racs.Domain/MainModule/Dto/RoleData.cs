@@ -1,0 +1,11 @@
+using System.Collections.Generic;
+
+namespace Dratara.Racs.Domain.MainModule.Dto
+{
+    public class RoleData
+    {
+        public IList<object> CommandPermissions { get; set; }
+
+        public string Name { get; set; }
+    }
+}

@@ -1,0 +1,18 @@
+using System.Collections.Generic;
+using Dratara.Racs.Domain.MainModule.Entities;
+
+namespace Dratara.Racs.Domain.MainModule.Dto
+{
+    public class ScheduleData
+    {
+        public ICollection<DailySchedule> DailySchedules { get; set; }
+
+        public ICollection<object> Exceptions { get; set; }
+
+        public string Name { get; set; }
+
+        public object ScheduleDefault { get; set; }
+
+        public byte Type { get; set; }
+    }
+}

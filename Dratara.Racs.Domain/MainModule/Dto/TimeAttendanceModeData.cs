@@ -1,0 +1,11 @@
+namespace Dratara.Racs.Domain.MainModule.Dto
+{
+    public class TimeAttendanceModeData
+    {
+        public string Code { get; set; }
+
+        public object[] KeypadShortcut { get; set; }
+
+        public object[] Name { get; set; }
+    }
+}

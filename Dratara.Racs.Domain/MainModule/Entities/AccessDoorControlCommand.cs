@@ -1,0 +1,29 @@
+using Dratara.Domain.Core;
+
+namespace Dratara.Racs.Domain.MainModule.Entities
+{
+    public class AccessDoorControlCommand : EntityBase
+    {
+        public int AccessDoorID { get; set; }
+
+        public bool AuthenticationRequired { get; set; }
+
+        public AccessPoint CheckAuthorizationForAccessPoint { get; set; }
+
+        public object CheckAuthorizationForFunctionParameter { get; set; }
+
+        public object CheckAuthorizationForObject { get; set; }
+
+        public ControlCommand ControlCommand { get; set; }
+
+        public string ControlCommandDescription { get; set; }
+
+        public int ControlCommandID { get; set; }
+
+        public int FunctionCode { get; set; }
+
+        public string LogicFunctionDisplayName { get; set; }
+
+        public object RaiseEvents { get; set; }
+    }
+}

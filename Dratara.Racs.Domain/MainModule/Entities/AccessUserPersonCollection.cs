@@ -1,0 +1,32 @@
+using System.Collections.Generic;
+using System.ComponentModel;
+using System.Linq;
+
+namespace Dratara.Racs.Domain.MainModule.Entities
+{
+    /// <summary>
+    /// A bindable list of AccessUserPerson objects.
+    /// </summary>
+    public class AccessUserPersonCollection : BindingList<AccessUserPerson>
+    {
+        /// <summary>
+        /// Removes the item with the given identifier; nothing happens when none has it.
+        /// </summary>
+        public void RemoveById(int id)
+        {
+            var item = this.FirstOrDefault(x => x.ID == id);
+            if (item != null)
+            {
+                Remove(item);
+            }
+        }
+
+        public void AddRange(IEnumerable<AccessUserPerson> items)
+        {
+            foreach (var item in items)
+            {
+                Add(item);
+            }
+        }
+    }
+}

@@ -1,0 +1,9 @@
+namespace Dratara.Racs.Domain.MainModule.Entities
+{
+    public enum AlarmSystemObjectCodes
+    {
+        AccessPoint,
+        AlarmSystemUser,
+        AlarmZoneArmingPoint,
+    }
+}

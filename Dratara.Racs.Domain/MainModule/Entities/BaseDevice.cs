@@ -1,0 +1,12 @@
+namespace Dratara.Racs.Domain.MainModule.Entities
+{
+    public enum BaseDevice
+    {
+        State,
+        States,
+        InReader,
+        OutOfReader,
+        Physical,
+        Virtual,
+    }
+}

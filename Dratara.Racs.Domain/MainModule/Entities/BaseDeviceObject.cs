@@ -1,0 +1,8 @@
+namespace Dratara.Racs.Domain.MainModule.Entities
+{
+    public enum BaseDeviceObject
+    {
+        States,
+        Virtual,
+    }
+}

@@ -1,0 +1,19 @@
+using Dratara.Domain.Core;
+
+namespace Dratara.Racs.Domain.MainModule.Entities
+{
+    public class CompositeCommandControlCommand : EntityBase
+    {
+        public static int CommandCode { get; set; }
+
+        public int CompositeCommandID { get; set; }
+
+        public static object ConcurrencyStateTypes { get; set; }
+
+        public string ControlCommandName { get; set; }
+
+        public int ControllCommandID { get; set; }
+
+        public byte State { get; set; }
+    }
+}

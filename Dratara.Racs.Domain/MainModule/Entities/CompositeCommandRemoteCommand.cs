@@ -1,0 +1,23 @@
+using Dratara.Domain.Core;
+
+namespace Dratara.Racs.Domain.MainModule.Entities
+{
+    public class CompositeCommandRemoteCommand : EntityBase
+    {
+        public bool CheckAuthorizationForFunctionParameter { get; set; }
+
+        public bool CheckAuthorizationForObject { get; set; }
+
+        public int CompositeCommandID { get; set; }
+
+        public int FunctionCode { get; set; }
+
+        public string FunctionParameter { get; set; }
+
+        public int ObjectID { get; set; }
+
+        public object ObjectType { get; set; }
+
+        public bool RaiseEvents { get; set; }
+    }
+}

@@ -1,0 +1,26 @@
+using Dratara.Domain.Core;
+using Dratara.Domain.EventLog.Entities;
+
+namespace Dratara.Racs.Domain.MainModule.Entities
+{
+    public class ControlCommand : NamedEntityBase
+    {
+        public AccessController AccessController { get; set; }
+
+        public int AccessControllerID { get; set; }
+
+        public int ActivityScheduleID { get; set; }
+
+        public string ActivityScheduleName { get; set; }
+
+        public int FunctionLimit { get; set; }
+
+        public bool IsMultifunction { get; set; }
+
+        public bool RegisterEventOnUsed { get; set; }
+
+        public Event UsedEvent { get; set; }
+
+        public int UsedEventCode { get; set; }
+    }
+}

@@ -1,0 +1,30 @@
+using System.Collections.Generic;
+using Dratara.Domain.Core;
+
+namespace Dratara.Racs.Domain.MainModule.Entities
+{
+    public class Device : EntityBase
+    {
+        public AccessController AccessController { get; set; }
+
+        public int AccessControllerID { get; set; }
+
+        public string Description { get; set; }
+
+        public ICollection<Device> Devices { get; set; }
+
+        public object[] DisplayName { get; set; }
+
+        public string ExternalAddress { get; set; }
+
+        public string InternalAddress { get; set; }
+
+        public ICollection<object> Objects { get; set; }
+
+        public object[] Signature { get; set; }
+
+        public int State { get; set; }
+
+        public int? VirtualControllerID { get; set; }
+    }
+}

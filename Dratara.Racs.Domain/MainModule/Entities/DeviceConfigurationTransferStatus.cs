@@ -1,0 +1,11 @@
+namespace Dratara.Racs.Domain.MainModule.Entities
+{
+    public enum DeviceConfigurationTransferStatus
+    {
+        Configuration,
+        Confirmed,
+        NotConfirmed,
+        NotSent,
+        Sent,
+    }
+}

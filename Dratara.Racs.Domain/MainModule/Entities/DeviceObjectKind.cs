@@ -1,0 +1,12 @@
+namespace Dratara.Racs.Domain.MainModule.Entities
+{
+    public enum DeviceObjectKind
+    {
+        Credential,
+        Display,
+        In,
+        Out,
+        PinPad,
+        PowerSupply,
+    }
+}

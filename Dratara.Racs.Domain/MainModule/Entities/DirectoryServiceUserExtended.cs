@@ -1,0 +1,39 @@
+using System.Collections.Generic;
+
+namespace Dratara.Racs.Domain.MainModule.Entities
+{
+    public class DirectoryServiceUserExtended
+    {
+        public object AccountExpires { get; set; }
+
+        public object City { get; set; }
+
+        public object Department { get; set; }
+
+        public ICollection<object> DirectoryServiceUserCustomFields { get; set; }
+
+        public bool DisableAccount { get; set; }
+
+        public string Email { get; set; }
+
+        public string GivenName { get; set; }
+
+        public string GroupDirectoryServiceGuid { get; set; }
+
+        public string GroupName { get; set; }
+
+        public string Guid { get; set; }
+
+        public string Manager { get; set; }
+
+        public int PostalCode { get; set; }
+
+        public string StreetAddress { get; set; }
+
+        public object Surname { get; set; }
+
+        public string TelephoneNumber { get; set; }
+
+        public string Title { get; set; }
+    }
+}

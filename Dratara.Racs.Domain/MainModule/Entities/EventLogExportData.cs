@@ -1,0 +1,7 @@
+namespace Dratara.Racs.Domain.MainModule.Entities
+{
+    public class EventLogExportData
+    {
+        public int TaModeCode { get; set; }
+    }
+}

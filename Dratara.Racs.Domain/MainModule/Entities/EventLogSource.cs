@@ -1,0 +1,12 @@
+namespace Dratara.Racs.Domain.MainModule.Entities
+{
+    public enum EventLogSource
+    {
+        AccessDoor,
+        AccessPoint,
+        AccessZone,
+        AlarmZone,
+        AutomationPoint,
+        CctvDevice,
+    }
+}

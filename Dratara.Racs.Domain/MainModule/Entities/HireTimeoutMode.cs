@@ -1,0 +1,9 @@
+namespace Dratara.Racs.Domain.MainModule.Entities
+{
+    public enum HireTimeoutMode
+    {
+        Limited,
+        Scheduled,
+        Unlimited,
+    }
+}

@@ -1,0 +1,23 @@
+using System.ComponentModel;
+using System.Linq;
+
+namespace Dratara.Racs.Domain.MainModule.Entities
+{
+    /// <summary>
+    /// A bindable list of KoneTurnstileDisplay objects.
+    /// </summary>
+    public class KoneTurnstileDisplayCollection : BindingList<KoneTurnstileDisplay>
+    {
+        /// <summary>
+        /// Removes the item with the given identifier; nothing happens when none has it.
+        /// </summary>
+        public void RemoveById(int id)
+        {
+            var item = this.FirstOrDefault(x => x.ID == id);
+            if (item != null)
+            {
+                Remove(item);
+            }
+        }
+    }
+}

@@ -1,0 +1,9 @@
+namespace Dratara.Racs.Domain.MainModule.Entities
+{
+    public enum ObjectInstance
+    {
+        Current,
+        Original,
+        Stored,
+    }
+}

@@ -1,0 +1,15 @@
+using Dratara.Domain.Core;
+
+namespace Dratara.Racs.Domain.MainModule.Entities
+{
+    public class OrganizationAccessDoor : EntityBase
+    {
+        public AccessDoor AccessDoor { get; set; }
+
+        public int AccessDoorID { get; set; }
+
+        public int OrganizationID { get; set; }
+
+        public byte State { get; set; }
+    }
+}

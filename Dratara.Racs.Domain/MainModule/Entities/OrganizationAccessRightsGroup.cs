@@ -1,0 +1,11 @@
+using Dratara.Domain.Core;
+
+namespace Dratara.Racs.Domain.MainModule.Entities
+{
+    public class OrganizationAccessRightsGroup : EntityBase
+    {
+        public string AccessRightsGroupUserFriendlyName { get; set; }
+
+        public int OrganizationID { get; set; }
+    }
+}

@@ -1,0 +1,13 @@
+namespace Dratara.Racs.Domain.MainModule.Entities
+{
+    public class OrganizationAccessUserGroup
+    {
+        public int AccessLevel { get; set; }
+
+        public int AccessUserGroupID { get; set; }
+
+        public string AccessUserGroupName { get; set; }
+
+        public int OrganizationID { get; set; }
+    }
+}

@@ -1,0 +1,27 @@
+using Dratara.Domain.Core;
+
+namespace Dratara.Racs.Domain.MainModule.Entities
+{
+    public class OrganizationAccessZone : EntityBase
+    {
+        public AccessLevel AccessLevel { get; set; }
+
+        public AccessZone AccessZone { get; set; }
+
+        public int AccessZoneID { get; set; }
+
+        public string AccessZoneName { get; set; }
+
+        /// <summary>
+        /// A copy of this object whose own values can change without touching the original.
+        /// </summary>
+        public OrganizationAccessZone Clone()
+        {
+            return CloneEntity<OrganizationAccessZone>();
+        }
+
+        public int GrantedBy { get; set; }
+
+        public int OrganizationID { get; set; }
+    }
+}

@@ -1,0 +1,13 @@
+using Dratara.Domain.Core;
+
+namespace Dratara.Racs.Domain.MainModule.Entities
+{
+    public class OrganizationAlarmSystemVirtualTerminal : EntityBase
+    {
+        public AlarmSystemVirtualTerminal AlarmSystemVirtualTerminal { get; set; }
+
+        public int AlarmSystemVirtualTerminalID { get; set; }
+
+        public int OrganizationID { get; set; }
+    }
+}

@@ -1,0 +1,13 @@
+using Dratara.Domain.Core;
+
+namespace Dratara.Racs.Domain.MainModule.Entities
+{
+    public class OrganizationAutomationPoint : EntityBase
+    {
+        public AutomationPoint AutomationPoint { get; set; }
+
+        public int OrganizationID { get; set; }
+
+        public byte State { get; set; }
+    }
+}

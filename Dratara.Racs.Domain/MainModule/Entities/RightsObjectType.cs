@@ -1,0 +1,11 @@
+namespace Dratara.Racs.Domain.MainModule.Entities
+{
+    public enum RightsObjectType
+    {
+        AccessCredential,
+        AccessGroup,
+        AccessUser,
+        Asset,
+        Visitor,
+    }
+}

@@ -1,0 +1,13 @@
+using Dratara.Domain.Core;
+
+namespace Dratara.Racs.Domain.MainModule.Entities
+{
+    public class VirtualTerminalOutput : EntityBase
+    {
+        public object[] DeviceObjectDisplayDescription { get; set; }
+
+        public Function Function { get; set; }
+
+        public int VirtualTerminalID { get; set; }
+    }
+}

@@ -1,0 +1,15 @@
+namespace Dratara.Racs.Domain.MainModule.Entities
+{
+    public class Visit
+    {
+        public int? End { get; set; }
+
+        public int? PlannedEnd { get; set; }
+
+        public int? PlannedStart { get; set; }
+
+        public int? Start { get; set; }
+
+        public object Status { get; set; }
+    }
+}

@@ -1,0 +1,10 @@
+namespace Dratara.Racs.Domain.MainModule.Enumerations
+{
+    public enum ApplicationObjectType
+    {
+        AlarmSystemZone,
+        AlarmZone,
+        AttendanceZone,
+        FireProtectionSystemZone,
+    }
+}

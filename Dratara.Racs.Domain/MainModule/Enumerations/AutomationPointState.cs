@@ -1,0 +1,9 @@
+namespace Dratara.Racs.Domain.MainModule.Enumerations
+{
+    public class AutomationPointState
+    {
+        public int AutomationPointID { get; set; }
+
+        public object SwitchingState { get; set; }
+    }
+}

@@ -1,0 +1,8 @@
+namespace Dratara.Racs.Domain.MainModule.Enumerations
+{
+    public enum CustomFieldType
+    {
+        Boolean,
+        Values,
+    }
+}

@@ -1,0 +1,14 @@
+namespace Dratara.Racs.Domain.MainModule.Enumerations
+{
+    public enum GlobalCommunicationServerStatus
+    {
+        Connected,
+        DeletingData,
+        RecievingEvents,
+        SynchronizationOnly,
+        Synchronizing,
+        UpdatingTimeAndDate,
+        UploadingData,
+        WaitToReconnect,
+    }
+}

@@ -1,0 +1,7 @@
+namespace Dratara.Racs.Domain.MainModule.Enumerations
+{
+    public enum RacsSystemObjectState
+    {
+        Full,
+    }
+}

@@ -1,0 +1,14 @@
+namespace Dratara.Racs.Domain.MainModule.Enums
+{
+    public enum EventLogAlarmTransactionType
+    {
+        AccessDeniedCardNotFound,
+        AccessGrantedForcedOpen,
+        AccessGrantedForcedOpenClosedAgain,
+        AccessGrantedOpenedTimeout,
+        AlarmCreated,
+        AlarmHandled,
+        FireProtection,
+        UndefinedFireProtectionAlarm,
+    }
+}

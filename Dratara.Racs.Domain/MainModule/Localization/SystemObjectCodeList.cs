@@ -1,0 +1,8 @@
+namespace Dratara.Racs.Domain.MainModule.Localization
+{
+    public enum SystemObjectCodeList
+    {
+        AccessController,
+        AccessCredential,
+    }
+}

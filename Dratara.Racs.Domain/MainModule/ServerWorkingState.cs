@@ -1,0 +1,9 @@
+namespace Dratara.Racs.Domain.MainModule
+{
+    public enum ServerWorkingState
+    {
+        Active,
+        InActive,
+        THCommunicationLost,
+    }
+}
