@@ -1,4 +1,5 @@
 using Dratara.Domain.Core;
+
 namespace Dratara.Domain.Common.Entities
 {
     public class Network : NamedEntityBase

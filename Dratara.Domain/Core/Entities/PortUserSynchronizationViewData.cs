@@ -14,11 +14,11 @@ namespace Dratara.Domain.Core.Entities
 
         public bool LastNameFromCredential { get; set; }
 
-        public object PendingOperation { get; set; }
+        public OperationType PendingOperation { get; set; }
 
         public bool Selected { get; set; }
 
-        public object SynchronizationStatus { get; set; }
+        public byte SynchronizationStatus { get; set; }
 
         public bool WasDeleted { get; set; }
     }

@@ -1,4 +1,5 @@
 using Dratara.Domain.Core;
+
 namespace Dratara.Domain.EventLog.Entities
 {
     public class EventLogEntry : EntityBase

@@ -1,4 +1,5 @@
 using Dratara.Domain.Core;
+
 namespace Dratara.Domain.Security.Entities
 {
     public class Organization : NamedEntityBase

@@ -6,6 +6,6 @@ namespace Dratara.Infrastructure.GraphicsMap.Persistance
 
         public byte[] Source { get; set; }
 
-        public object SourceType { get; set; }
+        public MapBackgroundType SourceType { get; set; }
     }
 }

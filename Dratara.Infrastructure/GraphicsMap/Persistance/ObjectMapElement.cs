@@ -8,7 +8,7 @@ namespace Dratara.Infrastructure.GraphicsMap.Persistance
 
         public string CustomText { get; set; }
 
-        public object ElementCustomType { get; set; }
+        public ObjectMapElementCustomType ElementCustomType { get; set; }
 
         public int? ElementCustomTypeID { get; set; }
 

@@ -13,5 +13,7 @@ namespace Dratara.Infrastructure.GraphicsMap.Persistance
         public ICollection<object> StateAppearances { get; set; }
 
         public string DisplayName { get; set; }
+
+        public byte AlarmAnimationEffect { get; set; }
     }
 }

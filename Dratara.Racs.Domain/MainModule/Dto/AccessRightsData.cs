@@ -4,7 +4,7 @@ namespace Dratara.Racs.Domain.MainModule.Dto
 {
     public class AccessRightsData
     {
-        public IList<object> AccessRuleDataList { get; set; }
+        public IList<AccessRuleData> AccessRuleDataList { get; set; }
 
         public string FunctionGroupName { get; set; }
 

@@ -1,5 +1,4 @@
 using Dratara.Racs.Domain.MainModule.Entities;
-
 namespace Dratara.Racs.Domain.MainModule.Dto
 {
     public class AssignedFunctionKeyWithParameterData
@@ -8,7 +7,7 @@ namespace Dratara.Racs.Domain.MainModule.Dto
 
         public object[] FunctionKeyName { get; set; }
 
-        public ParameterType ParameterType { get; set; }
+        public short? ParameterType { get; set; }
 
         public string ParameterValue { get; set; }
     }

@@ -4,30 +4,30 @@ namespace Dratara.Racs.Domain.MainModule.Dto
 {
     public class DefaultValuesData
     {
-        public AccessCredential AccessCredential { get; set; }
+        public CredentialData AccessCredential { get; set; }
 
-        public AccessDoor AccessDoor { get; set; }
+        public AccessDoorData AccessDoor { get; set; }
 
-        public AccessPoint AccessPoint { get; set; }
+        public AccessPointData AccessPoint { get; set; }
 
-        public AccessRights AccessRights { get; set; }
+        public AccessRightsData AccessRights { get; set; }
 
-        public AccessUserAsset AccessUserAsset { get; set; }
+        public AssetData AccessUserAsset { get; set; }
 
-        public object AccessUserGroup { get; set; }
+        public GroupData AccessUserGroup { get; set; }
 
-        public AccessUserPerson AccessUserPerson { get; set; }
+        public PersonData AccessUserPerson { get; set; }
 
-        public AccessUserVisitor AccessUserVisitor { get; set; }
+        public VisitorData AccessUserVisitor { get; set; }
 
-        public AccessZone AccessZone { get; set; }
+        public AccessZoneData AccessZone { get; set; }
 
-        public AlarmZone AlarmZone { get; set; }
+        public AlarmZoneData AlarmZone { get; set; }
 
-        public AutomationPoint AutomationPoint { get; set; }
+        public AutomationPointData AutomationPoint { get; set; }
 
-        public object CredentialAuthenticationFactor { get; set; }
+        public FactorData CredentialAuthenticationFactor { get; set; }
 
-        public Schedule Schedule { get; set; }
+        public ScheduleData Schedule { get; set; }
     }
 }

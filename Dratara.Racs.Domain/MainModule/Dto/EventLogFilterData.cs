@@ -30,7 +30,7 @@ namespace Dratara.Racs.Domain.MainModule.Dto
 
         public IList<short> Locations { get; set; }
 
-        public object[] Name { get; set; }
+        public string Name { get; set; }
 
         public IList<string> Networks { get; set; }
 

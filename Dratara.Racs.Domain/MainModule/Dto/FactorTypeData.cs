@@ -12,6 +12,6 @@ namespace Dratara.Racs.Domain.MainModule.Dto
 
         public string Name { get; set; }
 
-        public object Type { get; set; }
+        public short Type { get; set; }
     }
 }

@@ -12,6 +12,6 @@ namespace Dratara.Racs.Domain.MainModule.Dto
 
         public string ParentDirectoryServiceGuid { get; set; }
 
-        public object[] ParentName { get; set; }
+        public string ParentName { get; set; }
     }
 }

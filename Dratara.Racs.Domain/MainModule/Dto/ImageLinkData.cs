@@ -8,10 +8,10 @@ namespace Dratara.Racs.Domain.MainModule.Dto
 
         public ICollection<object> EventsCodes { get; set; }
 
-        public object[] Name { get; set; }
+        public string Name { get; set; }
 
         public object[] ObjectName { get; set; }
 
-        public object ObjectType { get; set; }
+        public EntityTypes ObjectType { get; set; }
     }
 }

@@ -1,9 +1,11 @@
+using Dratara.Racs.Domain.MainModule.Entities;
+
 namespace Dratara.Racs.Domain.MainModule.Dto
 {
     public class OrganizationObjectData
     {
         public int AccessLevel { get; set; }
 
-        public object[] Name { get; set; }
+        public string Name { get; set; }
     }
 }

@@ -4,7 +4,7 @@ namespace Dratara.Racs.Domain.MainModule.Dto
 {
     public class RoleData
     {
-        public IList<object> CommandPermissions { get; set; }
+        public IList<CommandPermissionData> CommandPermissions { get; set; }
 
         public string Name { get; set; }
     }

@@ -4,7 +4,7 @@ namespace Dratara.Racs.Domain.MainModule.Dto
     {
         public string Code { get; set; }
 
-        public object[] KeypadShortcut { get; set; }
+        public int KeypadShortcut { get; set; }
 
         public object[] Name { get; set; }
     }

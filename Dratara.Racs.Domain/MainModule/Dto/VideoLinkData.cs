@@ -8,7 +8,7 @@ namespace Dratara.Racs.Domain.MainModule.Dto
 
         public ICollection<object> EventsCodes { get; set; }
 
-        public object[] Name { get; set; }
+        public string Name { get; set; }
 
         public object[] ObjectName { get; set; }
 

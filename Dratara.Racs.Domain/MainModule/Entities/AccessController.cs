@@ -7,7 +7,7 @@ namespace Dratara.Racs.Domain.MainModule.Entities
     {
         public string Address { get; set; }
 
-        public object ControllerType { get; set; }
+        public IAccessControllerType ControllerType { get; set; }
 
         public bool Disable { get; set; }
 
@@ -28,5 +28,11 @@ namespace Dratara.Racs.Domain.MainModule.Entities
         public Network Network { get; set; }
 
         public string UserFriendlyName { get; set; }
+
+        public int AddressWithPort { get; set; }
+
+        public string CommunicationKey { get; set; }
+
+        public int NetworkID { get; set; }
     }
 }

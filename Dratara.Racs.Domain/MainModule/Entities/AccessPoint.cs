@@ -41,13 +41,13 @@ namespace Dratara.Racs.Domain.MainModule.Entities
 
         public object CardInsertedCommandType { get; set; }
 
-        public object CardInsertedLoggingOptions { get; set; }
+        public AccessPointLoggingOptions CardInsertedLoggingOptions { get; set; }
 
         public int CardRemoved { get; set; }
 
         public object CardRemovedCommandType { get; set; }
 
-        public object CardRemovedLoggingOptions { get; set; }
+        public AccessPointLoggingOptions CardRemovedLoggingOptions { get; set; }
 
         public object ConcurrencyState { get; set; }
 
@@ -69,11 +69,11 @@ namespace Dratara.Racs.Domain.MainModule.Entities
 
         public int DoubleUseOfCredential { get; set; }
 
-        public object DoubleUseOfCredentialLoggingOptions { get; set; }
+        public AccessPointLoggingOptions DoubleUseOfCredentialLoggingOptions { get; set; }
 
         public object DoubleUserOfCredentialCommandType { get; set; }
 
-        public static object Empty { get; set; }
+        public static AccessPoint Empty { get; set; }
 
         public object EntryTo { get; set; }
 
@@ -85,7 +85,7 @@ namespace Dratara.Racs.Domain.MainModule.Entities
 
         public object ExtendedCardReadCommandType { get; set; }
 
-        public object ExtendedCardReadLoggingOptions { get; set; }
+        public AccessPointLoggingOptions ExtendedCardReadLoggingOptions { get; set; }
 
         public int ExtendendCardRead { get; set; }
 
@@ -117,7 +117,7 @@ namespace Dratara.Racs.Domain.MainModule.Entities
 
         public object ShortCardReadCommandType { get; set; }
 
-        public object ShortCardReadLoggingOptions { get; set; }
+        public AccessPointLoggingOptions ShortCardReadLoggingOptions { get; set; }
 
         public byte State { get; set; }
 

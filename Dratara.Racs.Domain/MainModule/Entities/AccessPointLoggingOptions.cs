@@ -21,5 +21,7 @@ namespace Dratara.Racs.Domain.MainModule.Entities
         public int? ObjectID { get; set; }
 
         public bool RaiseEvents { get; set; }
+
+        public int ObjectType { get; set; }
     }
 }

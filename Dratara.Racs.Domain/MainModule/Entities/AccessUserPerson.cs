@@ -8,7 +8,7 @@ namespace Dratara.Racs.Domain.MainModule.Entities
     {
         public ICollection<object> Assets { get; set; }
 
-        public IList<object> CustomFieldValues { get; set; }
+        public IList<AccessUserCustomFieldValue> CustomFieldValues { get; set; }
 
         public int DefaultCredentialID { get; set; }
 
@@ -36,7 +36,7 @@ namespace Dratara.Racs.Domain.MainModule.Entities
 
         public short SystemObjectCode { get; set; }
 
-        public bool UserExternalIdentifier { get; set; }
+        public string UserExternalIdentifier { get; set; }
 
         public bool UserInformationReference { get; set; }
 

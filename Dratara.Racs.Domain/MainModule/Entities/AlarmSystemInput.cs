@@ -20,7 +20,7 @@ namespace Dratara.Racs.Domain.MainModule.Entities
 
         public int State { get; set; }
 
-        public object SynchronizationState { get; set; }
+        public AlarmSystemObjectSynchronizationState SynchronizationState { get; set; }
 
         public static short SystemObjectCode { get; set; }
 

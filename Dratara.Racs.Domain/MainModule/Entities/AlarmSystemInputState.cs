@@ -4,15 +4,15 @@ namespace Dratara.Racs.Domain.MainModule.Entities
     {
         public static object Activity { get; set; }
 
-        public static object Alarm { get; set; }
+        public static AlarmSystemInputState Alarm { get; set; }
 
         public static Input AlarmInput { get; set; }
 
-        public static object AlarmMemory { get; set; }
+        public static AlarmSystemInputState AlarmMemory { get; set; }
 
         public static bool AutomaticControlDisabled { get; set; }
 
-        public static object Block { get; set; }
+        public static AlarmSystemInputState Block { get; set; }
 
         public static object Cutoff { get; set; }
 
@@ -20,7 +20,7 @@ namespace Dratara.Racs.Domain.MainModule.Entities
 
         public static object Failure { get; set; }
 
-        public static object Fault { get; set; }
+        public static AlarmSystemInputState Fault { get; set; }
 
         public static object I { get; set; }
 
@@ -30,13 +30,13 @@ namespace Dratara.Racs.Domain.MainModule.Entities
 
         public static object Protection { get; set; }
 
-        public static object Tamper { get; set; }
+        public static AlarmSystemInputState Tamper { get; set; }
 
-        public static object TamperAlarm { get; set; }
+        public static AlarmSystemInputState TamperAlarm { get; set; }
 
-        public static object TamperMemory { get; set; }
+        public static AlarmSystemInputState TamperMemory { get; set; }
 
-        public static object Violation { get; set; }
+        public static AlarmSystemInputState Violation { get; set; }
 
         public static object Warning { get; set; }
     }

@@ -12,6 +12,6 @@ namespace Dratara.Racs.Domain.MainModule.Entities
 
         public object State { get; set; }
 
-        public int SynchronizationState { get; set; }
+        public SynchronizationState SynchronizationState { get; set; }
     }
 }

@@ -12,7 +12,7 @@ namespace Dratara.Racs.Domain.MainModule.Entities
 
         public object FunctionKeys { get; set; }
 
-        public int? IsOnline { get; set; }
+        public bool IsOnline { get; set; }
 
         public string OnlineStateDisplayText { get; set; }
 

@@ -1,6 +1,5 @@
 using Dratara.Domain.Core;
 using Dratara.Domain.EventLog.Entities;
-
 namespace Dratara.Racs.Domain.MainModule.Entities
 {
     public class ControlCommand : NamedEntityBase
@@ -22,5 +21,7 @@ namespace Dratara.Racs.Domain.MainModule.Entities
         public Event UsedEvent { get; set; }
 
         public int UsedEventCode { get; set; }
+
+        public string UserFriendlyName { get; set; }
     }
 }

@@ -1,6 +1,5 @@
 using System.Collections.Generic;
 using Dratara.Domain.Core;
-
 namespace Dratara.Racs.Domain.MainModule.Entities
 {
     public class Device : EntityBase
@@ -23,7 +22,7 @@ namespace Dratara.Racs.Domain.MainModule.Entities
 
         public object[] Signature { get; set; }
 
-        public int State { get; set; }
+        public RacsItemState State { get; set; }
 
         public int? VirtualControllerID { get; set; }
     }

@@ -8,7 +8,7 @@ namespace Dratara.Racs.Domain.MainModule.Entities
 
         public object City { get; set; }
 
-        public object Department { get; set; }
+        public string Department { get; set; }
 
         public ICollection<object> DirectoryServiceUserCustomFields { get; set; }
 
@@ -30,7 +30,7 @@ namespace Dratara.Racs.Domain.MainModule.Entities
 
         public string StreetAddress { get; set; }
 
-        public object Surname { get; set; }
+        public string Surname { get; set; }
 
         public string TelephoneNumber { get; set; }
 

@@ -10,7 +10,7 @@ namespace Dratara.Racs.Domain.MainModule.Entities
 
         public int? RacsFpsZoneID { get; set; }
 
-        public int SynchronizationState { get; set; }
+        public SynchronizationState SynchronizationState { get; set; }
 
         public string UserFriendlyName { get; set; }
 

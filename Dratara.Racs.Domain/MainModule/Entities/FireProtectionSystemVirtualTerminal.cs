@@ -8,6 +8,6 @@ namespace Dratara.Racs.Domain.MainModule.Entities
 
         public object FunctionKeys { get; set; }
 
-        public int? IsOnline { get; set; }
+        public bool IsOnline { get; set; }
     }
 }

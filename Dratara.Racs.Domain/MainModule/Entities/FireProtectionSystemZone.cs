@@ -8,7 +8,7 @@ namespace Dratara.Racs.Domain.MainModule.Entities
 
         public string FpsObjectName { get; set; }
 
-        public object SynchronizationState { get; set; }
+        public SynchronizationState SynchronizationState { get; set; }
 
         public string UserFriendlyName { get; set; }
 

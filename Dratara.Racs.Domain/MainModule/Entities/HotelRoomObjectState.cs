@@ -1,4 +1,5 @@
 using Dratara.Domain.Core;
+using Dratara.Racs.Domain.MainModule.Enumerations;
 
 namespace Dratara.Racs.Domain.MainModule.Entities
 {
@@ -6,18 +7,18 @@ namespace Dratara.Racs.Domain.MainModule.Entities
     {
         public int AccessPointID { get; set; }
 
-        public object Cafeteria { get; set; }
+        public HotelRoomFlagState Cafeteria { get; set; }
 
-        public object CallAssistance { get; set; }
+        public HotelRoomFlagState CallAssistance { get; set; }
 
-        public object CallService { get; set; }
+        public HotelRoomFlagState CallService { get; set; }
 
-        public object CheckedIn { get; set; }
+        public HotelRoomFlagState CheckedIn { get; set; }
 
-        public object DoNotDisturb { get; set; }
+        public HotelRoomFlagState DoNotDisturb { get; set; }
 
-        public object Luggage { get; set; }
+        public HotelRoomFlagState Luggage { get; set; }
 
-        public object MakeUpRoom { get; set; }
+        public HotelRoomFlagState MakeUpRoom { get; set; }
     }
 }

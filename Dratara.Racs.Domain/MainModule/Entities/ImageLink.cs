@@ -6,7 +6,7 @@ namespace Dratara.Racs.Domain.MainModule.Entities
     {
         public int DeviceID { get; set; }
 
-        public object[] Name { get; set; }
+        public string Name { get; set; }
 
         public int ObjectID { get; set; }
     }

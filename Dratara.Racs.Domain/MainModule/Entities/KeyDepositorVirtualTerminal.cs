@@ -4,7 +4,7 @@ namespace Dratara.Racs.Domain.MainModule.Entities
 {
     public class KeyDepositorVirtualTerminal : NamedEntityBase
     {
-        public int? IsOnline { get; set; }
+        public bool IsOnline { get; set; }
 
         public string MacAddress { get; set; }
 

@@ -1,4 +1,5 @@
 using Dratara.Domain.Core;
+
 namespace Dratara.Racs.Domain.MainModule.Entities
 {
     public class OrganizationAccessCredential : EntityBase
@@ -9,7 +10,7 @@ namespace Dratara.Racs.Domain.MainModule.Entities
 
         public string AccessCredentialUserFriendlyName { get; set; }
 
-        public int AccessLevel { get; set; }
+        public AccessLevel AccessLevel { get; set; }
 
         public int GrantedBy { get; set; }
 

@@ -2,7 +2,7 @@ namespace Dratara.Racs.Domain.MainModule.Entities
 {
     public class OrganizationAccessUserGroup
     {
-        public int AccessLevel { get; set; }
+        public AccessLevel AccessLevel { get; set; }
 
         public int AccessUserGroupID { get; set; }
 

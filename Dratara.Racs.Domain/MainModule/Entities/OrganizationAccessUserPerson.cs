@@ -1,9 +1,10 @@
 using Dratara.Domain.Core;
+
 namespace Dratara.Racs.Domain.MainModule.Entities
 {
     public class OrganizationAccessUserPerson : EntityBase
     {
-        public int AccessLevel { get; set; }
+        public AccessLevel AccessLevel { get; set; }
 
         public int AccessUserPersonID { get; set; }
 

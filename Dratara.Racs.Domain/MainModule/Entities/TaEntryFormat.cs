@@ -1,6 +1,5 @@
 using System.Collections.Generic;
 using Dratara.Domain.Core;
-
 namespace Dratara.Racs.Domain.MainModule.Entities
 {
     public class TaEntryFormat : NamedEntityBase
@@ -15,7 +14,7 @@ namespace Dratara.Racs.Domain.MainModule.Entities
 
         public string DelimiterValue { get; set; }
 
-        public ICollection<object> EntryFormatItems { get; set; }
+        public ICollection<TaEntryFormatItem> EntryFormatItems { get; set; }
 
         public int ExternalIdentifierLength { get; set; }
 

@@ -3,5 +3,7 @@ namespace Dratara.Racs.Domain.MainModule.Entities
     public class TaEntryFormatItem
     {
         public object TaEntryFormat { get; set; }
+
+        public int OrderIndex { get; set; }
     }
 }

@@ -16,7 +16,7 @@ namespace Dratara.Racs.Domain.MainModule.Entities
 
         public bool IsInBuild { get; set; }
 
-        public object KeypadShortcut { get; set; }
+        public int KeypadShortcut { get; set; }
 
         public object Status { get; set; }
 

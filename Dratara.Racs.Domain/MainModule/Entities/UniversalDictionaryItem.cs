@@ -1,11 +1,11 @@
+using Dratara.Domain.Core;
+
 namespace Dratara.Racs.Domain.MainModule.Entities
 {
-    public class UniversalDictionaryItem
+    public class UniversalDictionaryItem : NamedEntityBase
     {
-        public string Description { get; set; }
-
         public bool HasValidationError { get; set; }
 
-        public string Name { get; set; }
+        public int HashCode { get; set; }
     }
 }

@@ -1,4 +1,5 @@
 using Dratara.Domain.Core;
+
 namespace Dratara.Racs.Domain.MainModule.Entities
 {
     public class VirtualController : NamedEntityBase

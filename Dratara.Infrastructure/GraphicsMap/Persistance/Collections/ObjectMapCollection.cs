@@ -1,5 +1,6 @@
 using System.ComponentModel;
 using Dratara.Infrastructure.GraphicsMap.Persistance;
+
 namespace Dratara.Infrastructure.GraphicsMap.Persistance.Collections
 {
     /// <summary>

@@ -1,0 +1,24 @@
+using System.Collections.Generic;
+using Dratara.Racs.Domain.MainModule.Entities;
+
+namespace Dratara.Racs.Domain.MainModule.Dto
+{
+    public class AccessDoorData
+    {
+        public string AccessControllerName { get; set; }
+
+        public ICollection<ControlCommand> ControlCommands { get; set; }
+
+        public string DoorModeScheduleName { get; set; }
+
+        public ICollection<object> FunctionKeys { get; set; }
+
+        public string GroupName { get; set; }
+
+        public ICollection<object> Inputs { get; set; }
+
+        public string Name { get; set; }
+
+        public ICollection<object> Outputs { get; set; }
+    }
+}

@@ -1,0 +1,24 @@
+using System.Collections.Generic;
+using Dratara.Racs.Domain.MainModule.Entities;
+
+namespace Dratara.Racs.Domain.MainModule.Dto
+{
+    public class AlarmZoneData
+    {
+        public string AccessControllerName { get; set; }
+
+        public string ArmingScheduleName { get; set; }
+
+        public ICollection<ControlCommand> ControlCommands { get; set; }
+
+        public ICollection<FunctionKey> FunctionKeys { get; set; }
+
+        public ICollection<Input> Inputs { get; set; }
+
+        public string Name { get; set; }
+
+        public ICollection<Output> Outputs { get; set; }
+
+        public string ParentName { get; set; }
+    }
+}

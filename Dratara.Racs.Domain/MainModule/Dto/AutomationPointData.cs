@@ -1,0 +1,32 @@
+using System.Collections.Generic;
+using Dratara.Racs.Domain.MainModule.Entities;
+
+namespace Dratara.Racs.Domain.MainModule.Dto
+{
+    public class AutomationPointData
+    {
+        public string AccessControllerName { get; set; }
+
+        public ICollection<ControlCommand> ControlCommands { get; set; }
+
+        public ICollection<object> FunctionKeys { get; set; }
+
+        public object[] GroupName { get; set; }
+
+        public ICollection<object> Inputs { get; set; }
+
+        public object[] Name { get; set; }
+
+        public ICollection<object> Outputs { get; set; }
+
+        public bool RegisterEventOnSwitchedOff { get; set; }
+
+        public bool RegisterEventOnSwitchedOn { get; set; }
+
+        public string ScheduleName { get; set; }
+
+        public object[] SwitchedOffEventCode { get; set; }
+
+        public object[] SwitchedOnEventCode { get; set; }
+    }
+}

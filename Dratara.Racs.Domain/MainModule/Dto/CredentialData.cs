@@ -1,0 +1,62 @@
+using System;
+using System.Collections.Generic;
+
+namespace Dratara.Racs.Domain.MainModule.Dto
+{
+    public class CredentialData
+    {
+        public int AbsenteeLimit { get; set; }
+
+        public ICollection<object> AccessRightsGroupList { get; set; }
+
+        public ICollection<object> AccessRightsList { get; set; }
+
+        public DateTime? ActivationTime { get; set; }
+
+        public IList<AssignedAccessRightsData> AssignedRights { get; set; }
+
+        public List<AssignedAccessRightsGroupData> AssignedRightsGroups { get; set; }
+
+        public int CallType { get; set; }
+
+        public object DaysRemaining { get; set; }
+
+        public string Description { get; set; }
+
+        public int Disable { get; set; }
+
+        public DateTime? ExpiryTime { get; set; }
+
+        public List<FactorData> Factors { get; set; }
+
+        public int ID { get; set; }
+
+        public bool IsAsset { get; set; }
+
+        public bool IsGroup { get; set; }
+
+        public bool IsPerson { get; set; }
+
+        public bool IsTemplate { get; set; }
+
+        public bool MasterExemption { get; set; }
+
+        public string Name { get; set; }
+
+        public bool OccupancyExemption { get; set; }
+
+        public bool OccupancyLimitExemption { get; set; }
+
+        public byte OwnerType { get; set; }
+
+        public bool PassbackExemption { get; set; }
+
+        public bool PerimeterZoneException { get; set; }
+
+        public byte ThreadAuthority { get; set; }
+
+        public string UserName { get; set; }
+
+        public object UsesRemaining { get; set; }
+    }
+}

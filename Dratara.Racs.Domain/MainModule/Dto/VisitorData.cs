@@ -1,0 +1,21 @@
+using System.Collections.Generic;
+
+namespace Dratara.Racs.Domain.MainModule.Dto
+{
+    public class VisitorData
+    {
+        public ICollection<object> Assets { get; set; }
+
+        public ICollection<object> AssignedRights { get; set; }
+
+        public string AttendantName { get; set; }
+
+        public string GroupName { get; set; }
+
+        public object[] Name { get; set; }
+
+        public byte[] Photo { get; set; }
+
+        public string PhotoPath { get; set; }
+    }
+}
