@@ -1,7 +1,11 @@
+using System;
 using Dratara.Domain.Core;
 
 namespace Dratara.Domain.EventLog.Entities
 {
+    /// <summary>
+    /// One logged event: when it happened, where (network, controller) and who caused it.
+    /// </summary>
     public class EventLogEntry : EntityBase
     {
         public bool Alarm { get; set; }
@@ -20,9 +24,9 @@ namespace Dratara.Domain.EventLog.Entities
 
         public int? Function { get; set; }
 
-        public object LoggedOn { get; set; }
+        public DateTime LoggedOn { get; set; }
 
-        public int NetworkID { get; set; }
+        public int? NetworkID { get; set; }
 
         public int? PersonID { get; set; }
 
@@ -32,6 +36,6 @@ namespace Dratara.Domain.EventLog.Entities
 
         public byte State { get; set; }
 
-        public object UserExternalIdentifier { get; set; }
+        public string UserExternalIdentifier { get; set; }
     }
 }
