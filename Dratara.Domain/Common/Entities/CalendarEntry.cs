@@ -12,5 +12,13 @@ namespace Dratara.Domain.Common.Entities
         public DateTime StartDate { get; set; }
 
         public object Type { get; set; }
+
+        /// <summary>
+        /// An entry for one whole day.
+        /// </summary>
+        public static CalendarEntry CreateNew(DateTime date)
+        {
+            return new CalendarEntry { Date = date.Date, StartDate = date.Date, EndDate = date.Date };
+        }
     }
 }

@@ -7,9 +7,9 @@ namespace Dratara.Racs.Domain.MainModule.Entities
     {
         public int? AccessControllerID { get; set; }
 
-        public ICollection<object> Doors { get; set; }
+        public ICollection<AccessDoor> Doors { get; set; }
 
-        public ICollection<object> Groups { get; set; }
+        public ICollection<AccessDoorGroup> Groups { get; set; }
 
         public int? ParentID { get; set; }
 
@@ -19,6 +19,14 @@ namespace Dratara.Racs.Domain.MainModule.Entities
         public AccessDoorGroup Clone()
         {
             return CloneEntity<AccessDoorGroup>();
+        }
+
+        /// <summary>
+        /// True when the group holds doors or other groups.
+        /// </summary>
+        public bool HasChildren()
+        {
+            return (Doors != null && Doors.Count > 0) || (Groups != null && Groups.Count > 0);
         }
     }
 }

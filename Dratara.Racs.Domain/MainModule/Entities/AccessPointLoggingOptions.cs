@@ -23,5 +23,27 @@ namespace Dratara.Racs.Domain.MainModule.Entities
         public bool RaiseEvents { get; set; }
 
         public int ObjectType { get; set; }
+
+        /// <summary>
+        /// Options in the order the access point's logging controls show them.
+        /// </summary>
+        public static AccessPointLoggingOptions Create(bool raiseEvents, bool authenticationRequired, bool checkAuthorizationForObject,
+            bool checkAuthorizationForAccessPoint, bool checkAuthorizationForFunctionParameter, bool allowEnterFunctionCode,
+            bool allowEnterObjectID, bool allowEnterParameterValue, int? functionParameterValue, int? objectID)
+        {
+            return new AccessPointLoggingOptions
+            {
+                RaiseEvents = raiseEvents,
+                AuthenticationRequired = authenticationRequired,
+                CheckAuthorizationForObject = checkAuthorizationForObject,
+                CheckAuthorizationForAccessPoint = checkAuthorizationForAccessPoint,
+                CheckAuthorizationForFunctionParameter = checkAuthorizationForFunctionParameter,
+                AllowEnterFunctionCode = allowEnterFunctionCode,
+                AllowEnterObjectID = allowEnterObjectID,
+                AllowEnterParameterValue = allowEnterParameterValue,
+                FunctionParameterValue = functionParameterValue,
+                ObjectID = objectID
+            };
+        }
     }
 }

@@ -10,20 +10,28 @@ namespace Dratara.Racs.Domain.MainModule.Entities
 
         public bool Enable { get; set; }
 
-        public object Parameter { get; set; }
+        public AccessRuleParameter Parameter { get; set; }
 
-        public object ParameterSpecifier { get; set; }
+        public byte ParameterSpecifier { get; set; }
 
-        public object ParameterType { get; set; }
+        public byte ParameterType { get; set; }
 
         public int? ParameterValue { get; set; }
 
         public int? ScheduleID { get; set; }
 
-        public object Target { get; set; }
+        public byte Target { get; set; }
 
-        public object TimeRangeSpecifier { get; set; }
+        public byte TimeRangeSpecifier { get; set; }
 
-        public object Type { get; set; }
+        public byte Type { get; set; }
+
+        /// <summary>
+        /// True when the rule names a parameter; specifier 0 means the rule applies to any.
+        /// </summary>
+        public bool IsParameterSpecified()
+        {
+            return ParameterSpecifier != 0;
+        }
     }
 }

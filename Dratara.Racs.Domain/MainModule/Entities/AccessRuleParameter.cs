@@ -2,9 +2,9 @@ namespace Dratara.Racs.Domain.MainModule.Entities
 {
     public class AccessRuleParameter
     {
-        public object ParameterSpecifier { get; set; }
+        public byte ParameterSpecifier { get; set; }
 
-        public object ParameterType { get; set; }
+        public byte ParameterType { get; set; }
 
         public int? ParameterValue { get; set; }
     }

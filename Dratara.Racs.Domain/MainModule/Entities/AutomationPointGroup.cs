@@ -7,11 +7,11 @@ namespace Dratara.Racs.Domain.MainModule.Entities
     {
         public int? AccessControllerID { get; set; }
 
-        public ICollection<object> Groups { get; set; }
+        public ICollection<AutomationPointGroup> Groups { get; set; }
 
         public int? ParentID { get; set; }
 
-        public ICollection<object> Points { get; set; }
+        public ICollection<AutomationPoint> Points { get; set; }
 
         /// <summary>
         /// A copy of this object whose own values can change without touching the original.
@@ -19,6 +19,14 @@ namespace Dratara.Racs.Domain.MainModule.Entities
         public AutomationPointGroup Clone()
         {
             return CloneEntity<AutomationPointGroup>();
+        }
+
+        /// <summary>
+        /// True when the group holds automation points or other groups.
+        /// </summary>
+        public bool HasChildren()
+        {
+            return (Points != null && Points.Count > 0) || (Groups != null && Groups.Count > 0);
         }
     }
 }

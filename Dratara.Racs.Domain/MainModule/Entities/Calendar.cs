@@ -11,5 +11,10 @@ namespace Dratara.Racs.Domain.MainModule.Entities
         {
             return CloneEntity<Calendar>();
         }
+
+        public static Calendar CreateNew(string name)
+        {
+            return new Calendar { Name = name };
+        }
     }
 }

@@ -23,5 +23,20 @@ namespace Dratara.Racs.Domain.MainModule.Entities
         {
             return CloneEntity<OrganizationAccessCredential>();
         }
+
+        /// <summary>
+        /// The link that gives an organization the given access level to a AccessCredential, granted by an
+        /// operator.
+        /// </summary>
+        public static OrganizationAccessCredential CreateNew(int organizationId, int accessCredentialId, AccessLevel accessLevel, int grantedBy)
+        {
+            return new OrganizationAccessCredential
+            {
+                OrganizationID = organizationId,
+                AccessCredentialID = accessCredentialId,
+                AccessLevel = accessLevel,
+                GrantedBy = grantedBy
+            };
+        }
     }
 }

@@ -4,7 +4,7 @@ namespace Dratara.Racs.Domain.MainModule.Entities
 {
     public class OrganizationAccessPoint : EntityBase
     {
-        public int AccessLevel { get; set; }
+        public AccessLevel AccessLevel { get; set; }
 
         public AccessPoint AccessPoint { get; set; }
 
@@ -24,6 +24,21 @@ namespace Dratara.Racs.Domain.MainModule.Entities
         public OrganizationAccessPoint Clone()
         {
             return CloneEntity<OrganizationAccessPoint>();
+        }
+
+        /// <summary>
+        /// The link that gives an organization the given access level to a AccessPoint, granted by an
+        /// operator.
+        /// </summary>
+        public static OrganizationAccessPoint CreateNew(int organizationId, int accessPointId, AccessLevel accessLevel, int grantedBy)
+        {
+            return new OrganizationAccessPoint
+            {
+                OrganizationID = organizationId,
+                AccessPointID = accessPointId,
+                AccessLevel = accessLevel,
+                GrantedBy = grantedBy
+            };
         }
     }
 }

@@ -18,5 +18,22 @@ namespace Dratara.Racs.Domain.MainModule.Entities
         public int GrantedBy { get; set; }
 
         public int OrganizationID { get; set; }
+
+        public int AccessRightsID { get; set; }
+
+        /// <summary>
+        /// The link that gives an organization the given access level to a AccessRights, granted by an
+        /// operator.
+        /// </summary>
+        public static OrganizationAccessRights CreateNew(int organizationId, int accessRightsId, AccessLevel accessLevel, int grantedBy)
+        {
+            return new OrganizationAccessRights
+            {
+                OrganizationID = organizationId,
+                AccessRightsID = accessRightsId,
+                AccessLevel = accessLevel,
+                GrantedBy = grantedBy
+            };
+        }
     }
 }

@@ -25,5 +25,20 @@ namespace Dratara.Racs.Domain.MainModule.Entities
         {
             return CloneEntity<OrganizationAccessUserPerson>();
         }
+
+        /// <summary>
+        /// The link that gives an organization the given access level to a AccessUserPerson, granted by an
+        /// operator.
+        /// </summary>
+        public static OrganizationAccessUserPerson CreateNew(int organizationId, int accessUserPersonId, AccessLevel accessLevel, int grantedBy)
+        {
+            return new OrganizationAccessUserPerson
+            {
+                OrganizationID = organizationId,
+                AccessUserPersonID = accessUserPersonId,
+                AccessLevel = accessLevel,
+                GrantedBy = grantedBy
+            };
+        }
     }
 }

@@ -22,5 +22,20 @@ namespace Dratara.Racs.Domain.MainModule.Entities
         public int GrantedBy { get; set; }
 
         public int OrganizationID { get; set; }
+
+        /// <summary>
+        /// The link that gives an organization the given access level to a AccessZone, granted by an
+        /// operator.
+        /// </summary>
+        public static OrganizationAccessZone CreateNew(int organizationId, int accessZoneId, AccessLevel accessLevel, int grantedBy)
+        {
+            return new OrganizationAccessZone
+            {
+                OrganizationID = organizationId,
+                AccessZoneID = accessZoneId,
+                AccessLevel = accessLevel,
+                GrantedBy = grantedBy
+            };
+        }
     }
 }

@@ -4,7 +4,7 @@ namespace Dratara.Racs.Domain.MainModule.Entities
 {
     public class OrganizationAlarmZone : EntityBase
     {
-        public int AccessLevel { get; set; }
+        public AccessLevel AccessLevel { get; set; }
 
         public AlarmZone AlarmZone { get; set; }
 
@@ -24,6 +24,21 @@ namespace Dratara.Racs.Domain.MainModule.Entities
         public OrganizationAlarmZone Clone()
         {
             return CloneEntity<OrganizationAlarmZone>();
+        }
+
+        /// <summary>
+        /// The link that gives an organization the given access level to a AlarmZone, granted by an
+        /// operator.
+        /// </summary>
+        public static OrganizationAlarmZone CreateNew(int organizationId, int alarmZoneId, AccessLevel accessLevel, int grantedBy)
+        {
+            return new OrganizationAlarmZone
+            {
+                OrganizationID = organizationId,
+                AlarmZoneID = alarmZoneId,
+                AccessLevel = accessLevel,
+                GrantedBy = grantedBy
+            };
         }
     }
 }

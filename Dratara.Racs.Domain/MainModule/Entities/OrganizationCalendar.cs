@@ -18,5 +18,22 @@ namespace Dratara.Racs.Domain.MainModule.Entities
         public int GrantedBy { get; set; }
 
         public int OrganizationID { get; set; }
+
+        public int CalendarID { get; set; }
+
+        /// <summary>
+        /// The link that gives an organization the given access level to a Calendar, granted by an
+        /// operator.
+        /// </summary>
+        public static OrganizationCalendar CreateNew(int organizationId, int calendarId, AccessLevel accessLevel, int grantedBy)
+        {
+            return new OrganizationCalendar
+            {
+                OrganizationID = organizationId,
+                CalendarID = calendarId,
+                AccessLevel = accessLevel,
+                GrantedBy = grantedBy
+            };
+        }
     }
 }

@@ -2,7 +2,7 @@ namespace Dratara.Racs.Domain.MainModule.Entities
 {
     public class OrganizationObjectMap
     {
-        public int AccessLevel { get; set; }
+        public AccessLevel AccessLevel { get; set; }
 
         public int GrantedBy { get; set; }
 
@@ -12,6 +12,25 @@ namespace Dratara.Racs.Domain.MainModule.Entities
         public OrganizationObjectMap Clone()
         {
             return (OrganizationObjectMap)MemberwiseClone();
+        }
+
+        public int OrganizationID { get; set; }
+
+        public int ObjectMapID { get; set; }
+
+        /// <summary>
+        /// The link that gives an organization the given access level to a ObjectMap, granted by an
+        /// operator.
+        /// </summary>
+        public static OrganizationObjectMap CreateNew(int organizationId, int objectMapId, AccessLevel accessLevel, int grantedBy)
+        {
+            return new OrganizationObjectMap
+            {
+                OrganizationID = organizationId,
+                ObjectMapID = objectMapId,
+                AccessLevel = accessLevel,
+                GrantedBy = grantedBy
+            };
         }
     }
 }

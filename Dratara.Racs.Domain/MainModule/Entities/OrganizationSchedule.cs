@@ -4,7 +4,7 @@ namespace Dratara.Racs.Domain.MainModule.Entities
 {
     public class OrganizationSchedule : EntityBase
     {
-        public int AccessLevel { get; set; }
+        public AccessLevel AccessLevel { get; set; }
 
         public int GrantedBy { get; set; }
 
@@ -20,6 +20,21 @@ namespace Dratara.Racs.Domain.MainModule.Entities
         public OrganizationSchedule Clone()
         {
             return CloneEntity<OrganizationSchedule>();
+        }
+
+        /// <summary>
+        /// The link that gives an organization the given access level to a Schedule, granted by an
+        /// operator.
+        /// </summary>
+        public static OrganizationSchedule CreateNew(int organizationId, int scheduleId, AccessLevel accessLevel, int grantedBy)
+        {
+            return new OrganizationSchedule
+            {
+                OrganizationID = organizationId,
+                ScheduleID = scheduleId,
+                AccessLevel = accessLevel,
+                GrantedBy = grantedBy
+            };
         }
     }
 }
