@@ -18,7 +18,7 @@ namespace Dratara.Domain.EventLog.Entities
 
         public string Details { get; set; }
 
-        public object Event { get; set; }
+        public Event Event { get; set; }
 
         public string EventName { get; set; }
 
@@ -37,5 +37,19 @@ namespace Dratara.Domain.EventLog.Entities
         public byte State { get; set; }
 
         public string UserExternalIdentifier { get; set; }
+
+        /// <summary>
+        /// The codes of the events a controller logs when it is ready again (service mode, normal
+        /// mode without and with access control).
+        /// </summary>
+        public static readonly int[] SystemReadyEventCodes = { 803, 804, 805 };
+
+        /// <summary>
+        /// True when the entry tells that its controller is ready again.
+        /// </summary>
+        public bool IsSystemReadyEvent()
+        {
+            return Event != null && Array.IndexOf(SystemReadyEventCodes, Event.Code) >= 0;
+        }
     }
 }

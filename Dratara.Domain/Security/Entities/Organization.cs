@@ -5,5 +5,10 @@ namespace Dratara.Domain.Security.Entities
     public class Organization : NamedEntityBase
     {
         public int State { get; set; }
+
+        public static Organization CreateNew(string name, string description)
+        {
+            return new Organization { Name = name, Description = description };
+        }
     }
 }

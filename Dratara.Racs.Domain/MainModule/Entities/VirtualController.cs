@@ -31,5 +31,14 @@ namespace Dratara.Racs.Domain.MainModule.Entities
         public bool SupportInitialization { get; set; }
 
         public int Type { get; set; }
+
+        /// <summary>
+        /// True for a controller type that needs a licence module; only such a controller can lack
+        /// a licence.
+        /// </summary>
+        public bool IsLicensed()
+        {
+            return !string.IsNullOrEmpty(LicenseModuleName);
+        }
     }
 }
