@@ -1,5 +1,4 @@
 using Dratara.Domain.Core;
-
 namespace Dratara.Domain.Common.Entities
 {
     public class DeviceObject : EntityBase

@@ -19,5 +19,11 @@ namespace Dratara.Domain.EventLog.Entities
         public object SourceType { get; set; }
 
         public int State { get; set; }
+
+        public int? BackColor { get; set; }
+
+        public object DisplayFont { get; set; }
+
+        public int? FontColor { get; set; }
     }
 }

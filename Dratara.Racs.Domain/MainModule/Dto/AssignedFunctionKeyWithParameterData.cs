@@ -1,4 +1,5 @@
 using Dratara.Racs.Domain.MainModule.Entities;
+
 namespace Dratara.Racs.Domain.MainModule.Dto
 {
     public class AssignedFunctionKeyWithParameterData

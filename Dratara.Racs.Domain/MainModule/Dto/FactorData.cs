@@ -17,5 +17,7 @@ namespace Dratara.Racs.Domain.MainModule.Dto
         public object[] ValidMessage { get; set; }
 
         public string Value { get; set; }
+
+        public bool IsPin { get; set; }
     }
 }

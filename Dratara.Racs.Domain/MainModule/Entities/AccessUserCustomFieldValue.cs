@@ -21,5 +21,7 @@ namespace Dratara.Racs.Domain.MainModule.Entities
         public object UpdateBy { get; set; }
 
         public string Value { get; set; }
+
+        public CustomFieldDefinition CustomFieldDefinition { get; set; }
     }
 }

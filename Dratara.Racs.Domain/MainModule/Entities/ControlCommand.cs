@@ -1,5 +1,6 @@
 using Dratara.Domain.Core;
 using Dratara.Domain.EventLog.Entities;
+
 namespace Dratara.Racs.Domain.MainModule.Entities
 {
     public class ControlCommand : NamedEntityBase

@@ -1,5 +1,4 @@
 using Dratara.Domain.Core;
-
 namespace Dratara.Racs.Domain.MainModule.Entities
 {
     public class ImageLink : EntityBase

@@ -11,5 +11,7 @@ namespace Dratara.Racs.Domain.MainModule.Entities
         public int Index { get; set; }
 
         public string Message { get; set; }
+
+        public bool Confirmed { get; set; }
     }
 }

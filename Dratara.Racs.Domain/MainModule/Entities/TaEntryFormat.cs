@@ -1,5 +1,6 @@
 using System.Collections.Generic;
 using Dratara.Domain.Core;
+
 namespace Dratara.Racs.Domain.MainModule.Entities
 {
     public class TaEntryFormat : NamedEntityBase

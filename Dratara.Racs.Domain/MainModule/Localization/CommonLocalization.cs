@@ -31,5 +31,7 @@ namespace Dratara.Racs.Domain.MainModule.Localization
         public static string TextBooleanTrue => ResourceManager.GetString("TextBooleanTrue", Culture);
 
         public static string WarningText => ResourceManager.GetString("WarningText", Culture);
+
+        public static string NoLimitText => ResourceManager.GetString("NoLimitText", Culture);
     }
 }
