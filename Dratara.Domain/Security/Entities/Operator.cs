@@ -12,7 +12,7 @@ namespace Dratara.Domain.Security.Entities
 
         public string Login { get; set; }
 
-        public object ActiveAuthenticationMode { get; set; }
+        public byte ActiveAuthenticationMode { get; set; }
 
         /// <summary>
         /// A copy of this object whose own values can change without touching the original.
@@ -24,7 +24,7 @@ namespace Dratara.Domain.Security.Entities
 
         public string Password { get; set; }
 
-        public object Salt { get; set; }
+        public string Salt { get; set; }
 
         public string UserFriendlyName { get; set; }
     }
