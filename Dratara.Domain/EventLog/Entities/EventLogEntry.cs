@@ -1,7 +1,11 @@
+using System;
 using Dratara.Domain.Core;
 
 namespace Dratara.Domain.EventLog.Entities
 {
+    /// <summary>
+    /// One logged event: when it happened, where (network, controller) and who caused it.
+    /// </summary>
     public class EventLogEntry : EntityBase
     {
         public bool Alarm { get; set; }
@@ -14,15 +18,15 @@ namespace Dratara.Domain.EventLog.Entities
 
         public string Details { get; set; }
 
-        public object Event { get; set; }
+        public Event Event { get; set; }
 
         public string EventName { get; set; }
 
         public int? Function { get; set; }
 
-        public object LoggedOn { get; set; }
+        public DateTime LoggedOn { get; set; }
 
-        public int NetworkID { get; set; }
+        public int? NetworkID { get; set; }
 
         public int? PersonID { get; set; }
 
@@ -31,5 +35,21 @@ namespace Dratara.Domain.EventLog.Entities
         public object Severity { get; set; }
 
         public byte State { get; set; }
+
+        public string UserExternalIdentifier { get; set; }
+
+        /// <summary>
+        /// The codes of the events a controller logs when it is ready again (service mode, normal
+        /// mode without and with access control).
+        /// </summary>
+        public static readonly int[] SystemReadyEventCodes = { 803, 804, 805 };
+
+        /// <summary>
+        /// True when the entry tells that its controller is ready again.
+        /// </summary>
+        public bool IsSystemReadyEvent()
+        {
+            return Event != null && Array.IndexOf(SystemReadyEventCodes, Event.Code) >= 0;
+        }
     }
 }

@@ -1,17 +1,38 @@
+using System;
+using Dratara.Domain.Common.Entities;
 using Dratara.Domain.Core;
-
 namespace Dratara.Racs.Domain.MainModule.Entities
 {
     public class AccessController : NamedEntityBase
     {
         public string Address { get; set; }
 
-        public object ControllerType { get; set; }
+        public IAccessControllerType ControllerType { get; set; }
 
         public bool Disable { get; set; }
 
         public bool IsInitialized { get; set; }
 
         public bool LastConfigurationEndedWithSuccess { get; set; }
+
+        public int CapabilitiesID { get; set; }
+
+        /// <summary>
+        /// A copy of this object whose own values can change without touching the original.
+        /// </summary>
+        public AccessController Clone()
+        {
+            return CloneEntity<AccessController>();
+        }
+
+        public Network Network { get; set; }
+
+        public string UserFriendlyName { get; set; }
+
+        public int AddressWithPort { get; set; }
+
+        public string CommunicationKey { get; set; }
+
+        public int NetworkID { get; set; }
     }
 }

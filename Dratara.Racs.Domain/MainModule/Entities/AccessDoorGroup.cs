@@ -7,10 +7,26 @@ namespace Dratara.Racs.Domain.MainModule.Entities
     {
         public int? AccessControllerID { get; set; }
 
-        public ICollection<object> Doors { get; set; }
+        public ICollection<AccessDoor> Doors { get; set; }
 
-        public ICollection<object> Groups { get; set; }
+        public ICollection<AccessDoorGroup> Groups { get; set; }
 
         public int? ParentID { get; set; }
+
+        /// <summary>
+        /// A copy of this object whose own values can change without touching the original.
+        /// </summary>
+        public AccessDoorGroup Clone()
+        {
+            return CloneEntity<AccessDoorGroup>();
+        }
+
+        /// <summary>
+        /// True when the group holds doors or other groups.
+        /// </summary>
+        public bool HasChildren()
+        {
+            return (Doors != null && Doors.Count > 0) || (Groups != null && Groups.Count > 0);
+        }
     }
 }

@@ -4,5 +4,17 @@ namespace Dratara.Racs.Domain.MainModule.Entities
 {
     public class Calendar : NamedEntityBase
     {
+        /// <summary>
+        /// A copy of this object whose own values can change without touching the original.
+        /// </summary>
+        public Calendar Clone()
+        {
+            return CloneEntity<Calendar>();
+        }
+
+        public static Calendar CreateNew(string name)
+        {
+            return new Calendar { Name = name };
+        }
     }
 }

@@ -1,5 +1,4 @@
 using System.Collections.Generic;
-using System;
 using Dratara.Domain.Core;
 
 namespace Dratara.Racs.Domain.MainModule.Entities
@@ -16,7 +15,7 @@ namespace Dratara.Racs.Domain.MainModule.Entities
 
         public string DelimiterValue { get; set; }
 
-        public ICollection<object> EntryFormatItems { get; set; }
+        public ICollection<TaEntryFormatItem> EntryFormatItems { get; set; }
 
         public int ExternalIdentifierLength { get; set; }
 

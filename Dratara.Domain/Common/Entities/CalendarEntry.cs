@@ -1,0 +1,24 @@
+using System;
+using Dratara.Domain.Core;
+
+namespace Dratara.Domain.Common.Entities
+{
+    public class CalendarEntry : EntityBase
+    {
+        public DateTime? Date { get; set; }
+
+        public DateTime EndDate { get; set; }
+
+        public DateTime StartDate { get; set; }
+
+        public object Type { get; set; }
+
+        /// <summary>
+        /// An entry for one whole day.
+        /// </summary>
+        public static CalendarEntry CreateNew(DateTime date)
+        {
+            return new CalendarEntry { Date = date.Date, StartDate = date.Date, EndDate = date.Date };
+        }
+    }
+}
