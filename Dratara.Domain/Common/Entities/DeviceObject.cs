@@ -33,5 +33,9 @@ namespace Dratara.Domain.Common.Entities
         public static object States { get; set; }
 
         public bool UsedInFunction { get; set; }
+
+        public int DeviceID { get; set; }
+
+        public string UniqueName { get; set; }
     }
 }

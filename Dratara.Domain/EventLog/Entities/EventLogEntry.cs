@@ -31,5 +31,7 @@ namespace Dratara.Domain.EventLog.Entities
         public object Severity { get; set; }
 
         public byte State { get; set; }
+
+        public object UserExternalIdentifier { get; set; }
     }
 }

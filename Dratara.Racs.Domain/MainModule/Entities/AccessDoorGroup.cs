@@ -12,5 +12,13 @@ namespace Dratara.Racs.Domain.MainModule.Entities
         public ICollection<object> Groups { get; set; }
 
         public int? ParentID { get; set; }
+
+        /// <summary>
+        /// A copy of this object whose own values can change without touching the original.
+        /// </summary>
+        public AccessDoorGroup Clone()
+        {
+            return CloneEntity<AccessDoorGroup>();
+        }
     }
 }

@@ -12,5 +12,13 @@ namespace Dratara.Racs.Domain.MainModule.Entities
         public int? ParentID { get; set; }
 
         public ICollection<object> Points { get; set; }
+
+        /// <summary>
+        /// A copy of this object whose own values can change without touching the original.
+        /// </summary>
+        public AutomationPointGroup Clone()
+        {
+            return CloneEntity<AutomationPointGroup>();
+        }
     }
 }

@@ -1,5 +1,5 @@
+using System.Collections.Generic;
 using Dratara.Domain.Core;
-
 namespace Dratara.Racs.Domain.MainModule.Entities
 {
     public class FireProtectionSystemZone : NamedEntityBase
@@ -8,8 +8,10 @@ namespace Dratara.Racs.Domain.MainModule.Entities
 
         public string FpsObjectName { get; set; }
 
-        public object SynchronizationState { get; set; }
+        public SynchronizationState SynchronizationState { get; set; }
 
         public string UserFriendlyName { get; set; }
+
+        public ICollection<AttendanceZone> AttendanceZones { get; set; }
     }
 }

@@ -6,6 +6,8 @@ namespace Dratara.Racs.Domain.MainModule.Entities
 
         public string CodeAndName { get; set; }
 
-        public object ParameterType { get; set; }
+        public ParameterType ParameterType { get; set; }
+
+        public object[] DisplayName { get; set; }
     }
 }

@@ -17,5 +17,13 @@ namespace Dratara.Racs.Domain.MainModule.Entities
         public int OrganizationID { get; set; }
 
         public object State { get; set; }
+
+        /// <summary>
+        /// A copy of this object whose own values can change without touching the original.
+        /// </summary>
+        public OrganizationAccessPoint Clone()
+        {
+            return CloneEntity<OrganizationAccessPoint>();
+        }
     }
 }

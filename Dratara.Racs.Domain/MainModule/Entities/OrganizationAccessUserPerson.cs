@@ -4,7 +4,7 @@ namespace Dratara.Racs.Domain.MainModule.Entities
 {
     public class OrganizationAccessUserPerson : EntityBase
     {
-        public int AccessLevel { get; set; }
+        public AccessLevel AccessLevel { get; set; }
 
         public int AccessUserPersonID { get; set; }
 
@@ -17,5 +17,13 @@ namespace Dratara.Racs.Domain.MainModule.Entities
         public int State { get; set; }
 
         public static object States { get; set; }
+
+        /// <summary>
+        /// A copy of this object whose own values can change without touching the original.
+        /// </summary>
+        public OrganizationAccessUserPerson Clone()
+        {
+            return CloneEntity<OrganizationAccessUserPerson>();
+        }
     }
 }

@@ -1,5 +1,5 @@
+using System;
 using Dratara.Domain.Core;
-
 namespace Dratara.Racs.Domain.MainModule.Entities
 {
     public class TimeAttendanceMode : NamedEntityBase
@@ -16,10 +16,18 @@ namespace Dratara.Racs.Domain.MainModule.Entities
 
         public bool IsInBuild { get; set; }
 
-        public object KeypadShortcut { get; set; }
+        public int KeypadShortcut { get; set; }
 
         public object Status { get; set; }
 
         public int Type { get; set; }
+
+        /// <summary>
+        /// A copy of this object whose own values can change without touching the original.
+        /// </summary>
+        public TimeAttendanceMode Clone()
+        {
+            return CloneEntity<TimeAttendanceMode>();
+        }
     }
 }
