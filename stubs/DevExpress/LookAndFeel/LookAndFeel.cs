@@ -50,6 +50,8 @@ namespace DevExpress.LookAndFeel
         public void SetSkinStyle(string name) { skinName = name; style = LookAndFeelStyle.Skin; if (this != Default) UseDefaultLookAndFeel = false; OnStyleChanged(); }
         public void SetSkinStyle(string name, string paletteName) => SetSkinStyle(name);
         public void SetSkinStyle(SkinSvgPalette palette) => OnStyleChanged();
+        public void SetSkinStyle(SkinStyle skin) => SetSkinStyle(skin.Name);
+        public void SetSkinStyle(SkinStyle skin, SkinSvgPalette palette) => SetSkinStyle(skin.Name);
         public void SetDefaultStyle() { UseDefaultLookAndFeel = true; OnStyleChanged(); }
         public void SetFlatStyle() => Style = LookAndFeelStyle.Flat;
         public void SetUltraFlatStyle() => Style = LookAndFeelStyle.UltraFlat;
@@ -69,7 +71,32 @@ namespace DevExpress.LookAndFeel
 
     public class ControlUserLookAndFeel : UserLookAndFeel { public ControlUserLookAndFeel(object owner) : base(owner) { } }
 
-    public class SkinSvgPalette { public static SkinSvgPalette Bezier => new SkinSvgPalette(); }
+    /// <summary>The names of the bundled skins (any name is accepted as a skin name).</summary>
+    public class SkinStyle
+    {
+        SkinStyle(string name) { Name = name; }
+        public string Name { get; }
+        public static SkinStyle WXICompact { get; } = new SkinStyle("WXI Compact");
+        public static SkinStyle WXI { get; } = new SkinStyle("WXI");
+        public static SkinStyle Basic { get; } = new SkinStyle("Basic");
+        public static SkinStyle Bezier { get; } = new SkinStyle("The Bezier");
+        public static implicit operator string(SkinStyle style) => style?.Name;
+        public override string ToString() => Name;
+    }
+
+    public class SkinSvgPalette
+    {
+        SkinSvgPalette(string name) { Name = name; }
+        public string Name { get; }
+        public static class WXICompact
+        {
+            public static SkinSvgPalette Darkness { get; } = new SkinSvgPalette("Darkness");
+            public static SkinSvgPalette Calmness { get; } = new SkinSvgPalette("Calmness");
+            public static SkinSvgPalette Clearness { get; } = new SkinSvgPalette("Clearness");
+            public static SkinSvgPalette Freshness { get; } = new SkinSvgPalette("Freshness");
+            public static SkinSvgPalette Sharpness { get; } = new SkinSvgPalette("Sharpness");
+        }
+    }
 
     /// <summary>The application-wide default look and feel component of a form.</summary>
     public class DefaultLookAndFeel : Component

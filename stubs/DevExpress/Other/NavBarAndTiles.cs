@@ -352,11 +352,15 @@ namespace DevExpress.XtraEditors
         public Image Image { get => ImageOptions.Image; set => ImageOptions.Image = value; }
         public AppearanceObject Appearance { get; } = new AppearanceObject();
         public Point TextLocation { get; set; }
+        public TileItemContentAlignment ImageAlignment { get => ImageOptions.ImageAlignment; set => ImageOptions.ImageAlignment = value; }
     }
     public class TileItemElementImageOptions : ImageOptions { public TileItemContentAlignment ImageAlignment { get; set; } public Size ImageSize { get; set; } }
-    public class TileControlHitInfo { public TileItem Item { get; set; } public TileGroup Group { get; set; } public bool InItem => Item != null; }
+    public class TileControlHitInfo { public TileItem Item { get; set; } public TileGroup Group { get; set; } public bool InItem => Item != null; public TileItemViewInfo ItemInfo => Item == null ? null : new TileItemViewInfo(Item); public TileGroupViewInfo GroupInfo => Group == null ? null : new TileGroupViewInfo(Group); }
+    public class TileItemViewInfo { public TileItemViewInfo(TileItem item) { Item = item; } public TileItem Item { get; } }
+    public class TileGroupViewInfo { public TileGroupViewInfo(TileGroup group) { Group = group; } public TileGroup Group { get; } }
+    public class TileControlOptionsAdaptiveLayout { public Size ItemMinSize { get; set; } public bool AllowAdaptiveLayout { get; set; } }
     public class TileItemElementCollection : List<TileItemElement> { public new void Add(TileItemElement element) => base.Add(element); }
-    public class TileItemAppearances { public AppearanceObject Normal { get; } = new AppearanceObject(); public AppearanceObject Hovered { get; } = new AppearanceObject(); public AppearanceObject Pressed { get; } = new AppearanceObject(); public AppearanceObject Selected { get; } = new AppearanceObject(); }
+    public class TileItemAppearances { public AppearanceObject Normal { get; } = new AppearanceObject(); public AppearanceObject Hovered { get; } = new AppearanceObject(); public AppearanceObject Pressed { get; } = new AppearanceObject(); public AppearanceObject Selected { get; } = new AppearanceObject(); public AppearanceObject Disabled { get; } = new AppearanceObject(); }
 
     /// <summary>A tile: its elements' texts and image; a click raises ItemClick.</summary>
     public class TileItem : Component
@@ -373,7 +377,16 @@ namespace DevExpress.XtraEditors
         public bool Checked { get; set; }
         public object Tag { get; set; }
         public TileItemAppearances AppearanceItem { get; } = new TileItemAppearances();
+        public AppearanceObject Appearance => AppearanceItem.Normal;
         public TileItemContentAnimationType ContentAnimation { get; set; }
+        public bool AllowAnimation { get; set; }
+        public DefaultBoolean AllowGlyphSkinning { get; set; }
+        public Image BackgroundImage { get; set; }
+        public TileItemContentAlignment BackgroundImageAlignment { get; set; }
+        public TileItemImageScaleMode BackgroundImageScaleMode { get; set; }
+        public Padding Padding { get; set; }
+        public TileItemContentAlignment TextAlignment { get; set; }
+        public TileItemContentShowMode TextShowMode { get; set; }
         public ImageOptions ImageOptions { get; } = new ImageOptions();
         public SuperToolTip SuperTip { get; set; }
         public TileGroup Group { get; internal set; }
@@ -437,6 +450,9 @@ namespace DevExpress.XtraEditors
         public AppearanceObject AppearanceText { get; } = new AppearanceObject();
         public AppearanceObject AppearanceGroupText { get; } = new AppearanceObject();
         public object Images { get; set; }
+        public bool AllowSmoothScrolling { get; set; }
+        public TileControlOptionsAdaptiveLayout OptionsAdaptiveLayout { get; } = new TileControlOptionsAdaptiveLayout();
+        public int Position { get; set; }
         public TileControlHitInfo CalcHitInfo(Point point) { var button = flow.GetChildAtPoint(flow.PointToClient(PointToScreen(point))) as Button; return new TileControlHitInfo { Item = button?.Tag as TileItem, Group = (button?.Tag as TileItem)?.Group }; }
         public void BeginUpdate() => updateLock++;
         public void EndUpdate() { if (updateLock > 0) updateLock--; Rebuild(); }
@@ -458,7 +474,7 @@ namespace DevExpress.XtraEditors
                     var wide = item.ItemSize == TileItemSize.Wide || item.ItemSize == TileItemSize.Large;
                     var size = item.ItemSize == TileItemSize.Small ? ItemSize / 2 : ItemSize;
                     var button = new Button { Tag = item, Text = string.Join(Environment.NewLine, item.Elements.Select(e => e.Text).Where(t => !string.IsNullOrEmpty(t))), Size = new Size(wide ? size * 2 : size, size), Enabled = item.Enabled,
-                        Image = item.Elements.Select(e => e.ImageOptions.GetImage()).FirstOrDefault(i => i != null) ?? item.ImageOptions.GetImage(), TextImageRelation = TextImageRelation.ImageAboveText, FlatStyle = FlatStyle.Flat };
+                        Image = item.Elements.Select(e => e.ImageOptions.GetImage()).FirstOrDefault(i => i != null) ?? item.ImageOptions.GetImage(), BackgroundImage = item.BackgroundImage, BackgroundImageLayout = ImageLayout.Center, TextImageRelation = TextImageRelation.ImageAboveText, FlatStyle = FlatStyle.Flat };
                     if (!item.AppearanceItem.Normal.BackColor.IsEmpty) button.BackColor = item.AppearanceItem.Normal.BackColor;
                     button.Click += (s, e) => tile.RaiseItemClick();
                     button.MouseUp += (s, e) => { if (e.Button == MouseButtons.Right) RightItemClick?.Invoke(this, new TileItemEventArgs(tile)); };

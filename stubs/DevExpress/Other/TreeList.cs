@@ -16,7 +16,7 @@ namespace DevExpress.XtraTreeList
 {
     public enum DrawFocusRectStyle { None, CellFocus, RowFocus, RowFullFocus }
     public enum ShowFilterPanelMode { Default, ShowAlways, Never }
-    public enum TreeListAnimationType { Default, NeverAnimate, AnimateAllContent, AnimateFocusedNode }
+    public enum TreeListAnimationType { Default, NeverAnimate, AnimateAllContent, AnimateFocusedNode, AllAnimations }
     public enum NodeCheckBoxStyle { Default, Check, Radio }
     public enum HitInfoType { None, Cell, Row, Column, Button, StateImage, SelectImage, Empty, CheckBox }
 
@@ -32,7 +32,7 @@ namespace DevExpress.XtraTreeList
     public delegate void GetStateImageEventHandler(object sender, GetStateImageEventArgs e);
     public class GetCustomNodeCellStyleEventArgs : NodeEventArgs { public GetCustomNodeCellStyleEventArgs(TreeListNode node, TreeListColumn column, AppearanceObject appearance) : base(node) { Column = column; Appearance = appearance; } public TreeListColumn Column { get; } public AppearanceObject Appearance { get; } }
     public delegate void GetCustomNodeCellStyleEventHandler(object sender, GetCustomNodeCellStyleEventArgs e);
-    public class CustomDrawNodeCheckBoxEventArgs : EventArgs { public TreeListNode Node { get; set; } public bool Handled { get; set; } public Rectangle Bounds { get; set; } public DevExpress.Utils.Drawing.GraphicsCache Cache { get; set; } public Graphics Graphics => Cache?.Graphics; }
+    public class CustomDrawNodeCheckBoxEventArgs : EventArgs { public DevExpress.Utils.Drawing.ObjectInfoArgs ObjectArgs { get; set; } = new DevExpress.Utils.Drawing.ObjectInfoArgs(); public TreeListNode Node { get; set; } public bool Handled { get; set; } public Rectangle Bounds { get; set; } public DevExpress.Utils.Drawing.GraphicsCache Cache { get; set; } public Graphics Graphics => Cache?.Graphics; }
     public delegate void CustomDrawNodeCheckBoxEventHandler(object sender, CustomDrawNodeCheckBoxEventArgs e);
     public class TreeListCustomColumnDataEventArgs : EventArgs { public TreeListCustomColumnDataEventArgs(TreeListColumn column, TreeListNode node, object row, bool isGetData) { Column = column; Node = node; Row = row; IsGetData = isGetData; } public TreeListColumn Column { get; } public TreeListNode Node { get; } public object Row { get; } public bool IsGetData { get; } public bool IsSetData => !IsGetData; public object Value { get; set; } }
     public delegate void CustomColumnDataEventHandler(object sender, TreeListCustomColumnDataEventArgs e);
@@ -57,6 +57,7 @@ namespace DevExpress.XtraTreeList
     public class TreeListOptionsFind { public bool ExpandNodesOnIncrementalSearch { get; set; } public bool AlwaysVisible { get; set; } public bool AllowFindPanel { get; set; } = true; }
     public class TreeListOptionsPrint { public bool PrintVertLines { get; set; } = true; public bool PrintHorzLines { get; set; } = true; }
     public class TreeListOptionsBehavior { public bool SmartMouseHover { get; set; } public bool ResizeNodes { get; set; } = true; public bool CloseEditorOnLostFocus { get; set; } = true; public bool AutoSelectAllInEditor { get; set; } = true; public bool AutoNodeHeight { get; set; } = true; public bool AutoChangeParent { get; set; } = true; public bool AllowExpandOnDblClick { get; set; } = true; public bool Editable { get; set; } = true; public bool ReadOnly { get; set; } public bool PopulateServiceColumns { get; set; } public bool AllowRecursiveNodeChecking { get; set; } }
+    public class TreeListOptionsCustomization { public bool AllowColumnMoving { get; set; } = true; public bool AllowColumnResizing { get; set; } = true; public bool AllowSort { get; set; } = true; public bool AllowFilter { get; set; } = true; public bool AllowQuickHideColumns { get; set; } = true; }
     public class TreeListOptionsFilter { public bool ExpandNodesOnFiltering { get; set; } public bool AllowFilterEditor { get; set; } = true; }
     public class TreeListAppearanceCollection { public AppearanceObject FocusedCell { get; } = new AppearanceObject(); public AppearanceObject FocusedRow { get; } = new AppearanceObject(); public AppearanceObject SelectedRow { get; } = new AppearanceObject(); public AppearanceObject Row { get; } = new AppearanceObject(); public AppearanceObject HideSelectionRow { get; } = new AppearanceObject(); public AppearanceObject HeaderPanel { get; } = new AppearanceObject(); public AppearanceObject Empty { get; } = new AppearanceObject(); public AppearanceObject EvenRow { get; } = new AppearanceObject(); public AppearanceObject OddRow { get; } = new AppearanceObject(); }
 
@@ -135,6 +136,11 @@ namespace DevExpress.XtraTreeList
         public DevExpress.XtraEditors.Repository.RepositoryItemCollection RepositoryItems { get; } = new DevExpress.XtraEditors.Repository.RepositoryItemCollection();
         public TreeListColumn FocusedColumn { get; set; }
         public int AllNodesCount => NodesIterator.All.Count();
+        public DevExpress.XtraTreeList.StyleFormatConditions.StyleFormatConditionCollection FormatConditions { get; } = new DevExpress.XtraTreeList.StyleFormatConditions.StyleFormatConditionCollection();
+        public TreeListOptionsCustomization OptionsCustomization { get; } = new TreeListOptionsCustomization();
+        public DevExpress.XtraTreeList.ViewInfo.TreeListViewInfo ViewInfo => new DevExpress.XtraTreeList.ViewInfo.TreeListViewInfo(this);
+        public object GetFocusedRow() => focused?.Row;
+        public object GetRow(int nodeId) => FindNodeByID(nodeId)?.Row;
         public IList<TreeListNode> Selection => FocusedNode == null ? new List<TreeListNode>() : new List<TreeListNode> { FocusedNode };
 
         public object DataSource { get => dataSource; set { dataSource = value; LoadFromDataSource(); } }
@@ -407,6 +413,7 @@ namespace DevExpress.XtraTreeList.Columns
         public int VisibleIndex { get; set; } = -1;
         public int Width { get; set; } = 75;
         public int MinWidth { get; set; }
+        public int MaxWidth { get; set; }
         public DevExpress.XtraEditors.Repository.RepositoryItem ColumnEdit { get; set; }
         public TreeListOptionsColumn OptionsColumn { get; } = new TreeListOptionsColumn();
         public AppearanceObject AppearanceCell { get; } = new AppearanceObject();
@@ -448,5 +455,9 @@ namespace DevExpress.XtraTreeList.Menu
     }
 }
 
-namespace DevExpress.XtraTreeList.ViewInfo { public class TreeListViewInfo { } }
-namespace DevExpress.XtraTreeList.StyleFormatConditions { public class StyleFormatCondition { } }
+namespace DevExpress.XtraTreeList.ViewInfo { public class TreeListViewInfo { public TreeListViewInfo(TreeList tree) { PaintAppearance = tree.Appearance; } public TreeListAppearanceCollection PaintAppearance { get; } } }
+namespace DevExpress.XtraTreeList.StyleFormatConditions
+{
+    /// <summary>The format conditions of a tree list (the grid's condition type, its column being a tree list column).</summary>
+    public class StyleFormatConditionCollection : List<DevExpress.XtraGrid.StyleFormatCondition> { }
+}

@@ -44,26 +44,22 @@ namespace DevExpress.XtraWizard
     }
     public delegate void WizardCommandButtonClickEventHandler(object sender, WizardCommandButtonClickEventArgs e);
 
-    /// <summary>A command button of the wizard: the button and where it is placed.</summary>
-    public class WizardButton
+    /// <summary>A command button of a wizard (also a custom one a screen adds to the wizard).</summary>
+    public class WizardButton : SimpleButton
     {
-        internal WizardButton(SimpleButton button) { Button = button; }
-        public SimpleButton Button { get; }
-        public Point Location { get => Button.Location; set => Button.Location = value; }
-        public Size Size { get => Button.Size; set => Button.Size = value; }
-        public bool Visible { get => Button.Visible; set => Button.Visible = value; }
-        public Image Image { get => Button.ImageOptions.Image; set => Button.ImageOptions.Image = value; }
-        public string Text { get => Button.Text; set => Button.Text = value; }
+        public WizardButton() { }
+        public WizardButton(WizardControl owner) { owner?.Controls.Add(this); }
+        public void SetText(string text) => Text = text;
     }
     public class CustomizeCommandButtonsEventArgs : EventArgs
     {
-        internal CustomizeCommandButtonsEventArgs(WizardButton prev, WizardButton next, WizardButton cancel, WizardButton finish, WizardButton help, BaseWizardPage page)
+        internal CustomizeCommandButtonsEventArgs(ButtonInfo prev, ButtonInfo next, ButtonInfo cancel, ButtonInfo finish, ButtonInfo help, BaseWizardPage page)
         { PrevButton = prev; NextButton = next; CancelButton = cancel; FinishButton = finish; HelpButton = help; Page = page; }
-        public WizardButton PrevButton { get; }
-        public WizardButton NextButton { get; }
-        public WizardButton CancelButton { get; }
-        public WizardButton FinishButton { get; }
-        public WizardButton HelpButton { get; }
+        public ButtonInfo PrevButton { get; }
+        public ButtonInfo NextButton { get; }
+        public ButtonInfo CancelButton { get; }
+        public ButtonInfo FinishButton { get; }
+        public ButtonInfo HelpButton { get; }
         public BaseWizardPage Page { get; }
     }
     public delegate void WizardCustomizeCommandButtonsEventHandler(object sender, CustomizeCommandButtonsEventArgs e);
@@ -138,13 +134,15 @@ namespace DevExpress.XtraWizard
         public AppearanceObject AeroWizardTitle { get; } = new AppearanceObject();
     }
 
-    /// <summary>A command button's place, as the wizard's view info lays it out.</summary>
+    /// <summary>A command button and its place, as the wizard's view info lays it out.</summary>
     public class ButtonInfo
     {
-        internal ButtonInfo(SimpleButton button) { Button = button; }
-        internal SimpleButton Button { get; }
-        public Point Location { get; set; }
-        public Size Size { get; set; } = new Size(75, 23);
+        internal ButtonInfo(WizardButton button) { Button = button; }
+        public WizardButton Button { get; }
+        public Point Location { get => Button.Location; set => Button.Location = value; }
+        public Size Size { get => Button.Size; set => Button.Size = value; }
+        public bool Visible { get => Button.Visible; set => Button.Visible = value; }
+        public Image Image { get => Button.ImageOptions.Image; set => Button.ImageOptions.Image = value; }
         public Rectangle Bounds => new Rectangle(Location, Size);
     }
 
@@ -158,7 +156,7 @@ namespace DevExpress.XtraWizard
         public WizardModelBase WizardModel { get; protected set; }
         public object GetOwner() => Wizard;
 
-        internal void AttachButtons(SimpleButton prev, SimpleButton next, SimpleButton cancel, SimpleButton finish)
+        internal void AttachButtons(WizardButton prev, WizardButton next, WizardButton cancel, WizardButton finish)
         {
             prevButtonInfo = new ButtonInfo(prev); nextButtonInfo = new ButtonInfo(next); cancelButtonInfo = new ButtonInfo(cancel); finishButtonInfo = new ButtonInfo(finish);
         }
@@ -242,10 +240,10 @@ namespace DevExpress.XtraWizard
     /// <summary>A wizard: one page at a time, with Back / Next / Finish / Cancel.</summary>
     public class WizardControl : BaseControl
     {
-        readonly SimpleButton prevButton = new SimpleButton { Text = "< Back" };
-        readonly SimpleButton nextButton = new SimpleButton { Text = "Next >" };
-        readonly SimpleButton cancelButton = new SimpleButton { Text = "Cancel" };
-        readonly SimpleButton finishButton = new SimpleButton { Text = "Finish" };
+        readonly WizardButton prevButton = new WizardButton { Text = "< Back" };
+        readonly WizardButton nextButton = new WizardButton { Text = "Next >" };
+        readonly WizardButton cancelButton = new WizardButton { Text = "Cancel" };
+        readonly WizardButton finishButton = new WizardButton { Text = "Finish" };
         BaseWizardPage selected;
         WizardViewInfo viewInfo;
         WizardPainter painter;
@@ -359,6 +357,10 @@ namespace DevExpress.XtraWizard
 
         /// <summary>Presses a command button as the user would.</summary>
         public void PerformNext() => OnNextClick();
+        /// <summary>Moves to the next / previous page as Next / Back do once their handlers let them.</summary>
+        public void SetNextPage() { var i = SelectedPageIndex; if (i + 1 < Pages.Count) GoTo(Pages[i + 1], Direction.Forward); }
+        public void SetPreviousPage() { var i = SelectedPageIndex; if (i > 0) GoTo(Pages[i - 1], Direction.Backward); }
+        public ImageLayout ImageLayout { get; set; }
         public void PerformPrev() => OnPrevClick();
         public void PerformFinish() => OnFinishClick();
         public void PerformCancel() => OnCancelClick();
@@ -401,9 +403,9 @@ namespace DevExpress.XtraWizard
             var content = model.GetContentBounds();
             foreach (var page in Pages) page.Bounds = content;
             model.UpdateButtonsLocation();
-            foreach (var info in ViewInfo.Buttons) info.Button.Bounds = info.Bounds;
             UpdateButtons();
-            CustomizeCommandButtons?.Invoke(this, new CustomizeCommandButtonsEventArgs(new WizardButton(prevButton), new WizardButton(nextButton), new WizardButton(cancelButton), new WizardButton(finishButton), null, selected));
+            var infos = ViewInfo.Buttons.ToArray();
+            CustomizeCommandButtons?.Invoke(this, new CustomizeCommandButtonsEventArgs(infos[0], infos[1], infos[2], infos[3], null, selected));
             Invalidate();
         }
 

@@ -143,6 +143,7 @@ namespace DevExpress.Utils
         }
         public void DrawString(DevExpress.Utils.Drawing.GraphicsCache cache, string text, Rectangle bounds, Brush brush) =>
             cache.Graphics.DrawString(text ?? string.Empty, GetFont(), brush, bounds, TextOptions.GetStringFormat());
+        public void FillRectangle(DevExpress.Utils.Drawing.GraphicsCache cache, Rectangle bounds) => DrawBackground(cache, bounds);
         public void DrawBackground(DevExpress.Utils.Drawing.GraphicsCache cache, Rectangle bounds)
         {
             using (var brush = new SolidBrush(GetBackColor())) cache.Graphics.FillRectangle(brush, bounds);

@@ -74,6 +74,25 @@ namespace DevExpress.Utils.Svg
         public Bitmap ToBitmap() => (Bitmap)Render(Size.Empty);
         public Bitmap ToBitmap(Size size) => (Bitmap)Render(size);
 
+        /// <summary>The picture's XML as a stream.</summary>
+        public MemoryStream SerializeToStream() { var stream = new MemoryStream(); Save(stream); stream.Position = 0; return stream; }
+
+        /// <summary>The element names of the picture that are not SVG drawing elements this renderer knows.</summary>
+        public IEnumerable<string> UnknownTags
+        {
+            get
+            {
+                if (string.IsNullOrEmpty(xml)) return Enumerable.Empty<string>();
+                try
+                {
+                    var document = System.Xml.Linq.XDocument.Parse(xml);
+                    return document.Descendants().Select(e => e.Name.LocalName).Where(n => !KnownTags.Contains(n)).Distinct().ToList();
+                }
+                catch (System.Xml.XmlException) { return Enumerable.Empty<string>(); }
+            }
+        }
+        static readonly HashSet<string> KnownTags = new HashSet<string>(new[] { "svg", "g", "path", "rect", "circle", "ellipse", "line", "polyline", "polygon", "text", "tspan", "defs", "style", "title", "desc", "linearGradient", "radialGradient", "stop", "use", "symbol", "clipPath", "mask", "image", "metadata", "pattern", "marker" });
+
         public void Save(Stream stream) { var bytes = System.Text.Encoding.UTF8.GetBytes(xml ?? string.Empty); stream.Write(bytes, 0, bytes.Length); }
     }
 
@@ -133,6 +152,7 @@ namespace DevExpress.Utils
         public bool IsDpiAware { get; set; }
 
         public void AddImage(Image image) => Images.Add(image);
+        public void Clear() => Images.Clear();
         public void AddImage(Image image, string name) => Images.Add(image, name);
         public void InsertImage(Image image, string name, Type resourceType, string resourceName, int index)
         {

@@ -327,3 +327,41 @@ namespace DevExpress.Utils.Menu
         void ShowPopupMenu(DXPopupMenu menu, Control control, Point position);
     }
 }
+
+namespace DevExpress.Utils
+{
+    public enum ContextItemPanel { Center, Top, Bottom, Left, Right }
+    public enum ContextItemPosition { Default, Near, Center, Far }
+    public enum ContextItemVisibility { Auto, Visible, Hidden, OnHover, OnHoverPressed }
+
+    public class ContextItemAlignmentOptions { public ContextItemPanel Panel { get; set; } public ContextItemPosition Position { get; set; } }
+
+    /// <summary>A button shown on an item of a list (at the near or far end of the item).</summary>
+    public class ContextItem
+    {
+        public string Name { get; set; }
+        public Guid Id { get; set; } = Guid.NewGuid();
+        public ContextItemAlignmentOptions AlignmentOptions { get; } = new ContextItemAlignmentOptions();
+        public ContextItemVisibility Visibility { get; set; }
+        public ImageOptions ImageOptions { get; } = new ImageOptions();
+        public string Caption { get; set; }
+        public string ToolTip { get; set; }
+        public bool Enabled { get; set; } = true;
+        public object Tag { get; set; }
+    }
+    public class SimpleContextButton : ContextItem { }
+    public class ContextItemCollection : List<ContextItem> { public void AddRange(ContextItem[] items) => base.AddRange(items); }
+    public class ContextItemCollectionOptions { public bool AllowGlyphSkinning { get; set; } public ContextAnimationType AnimationType { get; set; } public Size? CenterPanelPadding { get; set; } }
+    public enum ContextAnimationType { Default, None, OpacityAnimation }
+
+    public class ContextItemHitInfo { public Point HitPoint { get; set; } }
+    public class ContextItemViewInfo { public ContextItemHitInfo HitInfo { get; set; } = new ContextItemHitInfo(); }
+    public class ContextItemClickEventArgs : EventArgs
+    {
+        public ContextItemClickEventArgs(ContextItem item, ContextItemViewInfo itemInfo, object dataItem) { Item = item; ItemInfo = itemInfo; DataItem = dataItem; }
+        public ContextItem Item { get; }
+        public ContextItemViewInfo ItemInfo { get; }
+        public object DataItem { get; }
+    }
+    public delegate void ContextItemClickEventHandler(object sender, ContextItemClickEventArgs e);
+}

@@ -16,6 +16,7 @@ namespace DevExpress.Utils
     public enum ToolTipStyle { Default, Windows7, WindowsXP }
     public enum ToolTipIconType { None, Application, Asterisk, Error, Exclamation, Hand, Information, Question, Warning, WindowsLogo }
     public enum ToolTipIconSize { Small, Large }
+    public enum ToolTipImageAlignment { Default, Left, Right }
 
     public abstract class BaseToolTipItem
     {
@@ -26,6 +27,8 @@ namespace DevExpress.Utils
         public bool AllowHtmlText { get; set; }
         public DefaultBoolean AllowHtmlTextDefault { get; set; }
         public int LeftIndent { get; set; }
+        public ToolTipImageAlignment ImageAlign { get; set; }
+        public int MaxWidth { get; set; }
         public object Icon { get; set; }
     }
     public class ToolTipItemImageOptions : ImageOptions { }
@@ -126,6 +129,7 @@ namespace DevExpress.Utils
         public ToolTipIconType IconType { get; set; }
         public bool ShowBeak { get; set; }
         public bool AutoHide { get; set; } = true;
+        public bool Show { get; set; } = true;
         public bool Rounded { get; set; }
         public object ImageOptions { get; set; }
         public bool AllowHtmlText { get; set; }
@@ -215,6 +219,7 @@ namespace DevExpress.Utils
         {
             var args = new ToolTipControllerShowEventArgs(currentControl, info.Object, info.SuperTip?.ToString() ?? info.Text) { Title = info.Title, SuperTip = info.SuperTip };
             BeforeShow?.Invoke(this, args);
+            if (!args.Show) return;
             var owner = currentControl ?? Form.ActiveForm;
             if (owner == null || string.IsNullOrEmpty(args.ToolTip)) return;
             toolTip.ToolTipTitle = args.Title ?? string.Empty;

@@ -103,7 +103,16 @@ namespace DevExpress.XtraBars
         public int SmallWithoutTextWidth { get; set; }
         public bool AllowRightClickInMenu { get; set; } = true;
         public string AccessibleName { get; set; }
+        public string AccessibleDescription { get; set; }
         public string KeyTip { get; set; }
+        public AppearanceObject AppearanceDisabled => ItemAppearance.Disabled;
+        public Font Font => ItemAppearance.Normal.Options.UseFont ? ItemAppearance.Normal.Font : SystemFonts.MenuFont;
+        public int LargeWidth { get; set; }
+        public DefaultBoolean ShowItemShortcut { get; set; }
+        public DefaultBoolean AllowCollapseInSimplifiedRibbon { get; set; }
+        int updateLock;
+        public void BeginUpdate() => updateLock++;
+        public void EndUpdate() { if (updateLock > 0) updateLock--; if (updateLock == 0) UpdateShown(); }
         public BarItemLinkCollection Links => new BarItemLinkCollection(shown.Select(s => s.Value).Distinct());
         public BarItemLink FirstLink => shown.Select(s => s.Value).FirstOrDefault();
         public bool IsLoading => false;
@@ -174,6 +183,7 @@ namespace DevExpress.XtraBars
 
         protected void UpdateShown()
         {
+            if (updateLock > 0) return;
             foreach (var pair in shown.ToList()) UpdateToolStripItem(pair.Key, pair.Value);
             foreach (var separator in shown.Select(p => p.Key.Owner).Distinct().Where(o => o != null)) BarItemLinkCollection.UpdateSeparators(separator);
         }
@@ -318,6 +328,7 @@ namespace DevExpress.XtraBars
         public LinksInfo LinksPersistInfo { get; }
         public MenuDrawMode MenuDrawMode { get; set; }
         public DefaultBoolean ShowNavigationHeader { get; set; }
+        public BarSubItemMenuAppearance MenuAppearance { get; } = new BarSubItemMenuAppearance();
         public BarItemLink AddItem(BarItem item) => ItemLinks.Add(item);
         public void AddItems(BarItem[] items) { foreach (var i in items) ItemLinks.Add(i); }
         public void ClearLinks() => ItemLinks.Clear();
@@ -339,6 +350,7 @@ namespace DevExpress.XtraBars
         internal void OnLinksChanged() { foreach (var shownItem in ShownItems.OfType<ToolStripDropDownItem>().ToList()) FillDropDown(shownItem); }
     }
 
+    public class BarSubItemMenuAppearance { public BarItemAppearances AppearanceMenu { get; } = new BarItemAppearances(); public AppearanceObject HeaderItemAppearance { get; } = new AppearanceObject(); public AppearanceObject MenuBar { get; } = new AppearanceObject(); public AppearanceObject SideStrip { get; } = new AppearanceObject(); }
     public class BarLinkContainerItem : BarSubItem { }
     public class BarLinkContainerExItem : BarLinkContainerItem { }
 
@@ -377,6 +389,7 @@ namespace DevExpress.XtraBars
         public RepositoryItem Edit { get; set; }
         public int EditWidth { get; set; } = 100;
         public int EditHeight { get; set; }
+        public Padding EditorPadding { get; set; }
         public bool AutoFillWidth { get; set; }
         public HorzAlignment CaptionAlignment { get; set; }
         public bool CanOpenEdit { get; set; } = true;
@@ -458,6 +471,7 @@ namespace DevExpress.XtraBars
         public string Caption => UserCaption ?? Item.Caption;
         public bool Enabled => Item.Enabled;
         public object Data { get; set; }
+        public int ItemId => Item.Id;
         public Rectangle ScreenBounds => Rectangle.Empty;
         public BarItemLinkCollection OwnerCollection => Links;
         public void Focus() { }
@@ -494,6 +508,7 @@ namespace DevExpress.XtraBars
         public bool Contains(BarItem item) => links.Any(l => l.Item == item);
         public int IndexOf(BarItemLink link) => links.IndexOf(link);
         public BarItemLink GetLink(BarItem item) => links.FirstOrDefault(l => l.Item == item);
+        public void ForEach(Action<BarItemLink> action) { foreach (var l in links.ToList()) action(l); }
 
         void Changed()
         {
@@ -558,6 +573,7 @@ namespace DevExpress.XtraBars
         readonly BarItemLinkCollection links;
         readonly List<LinkPersistInfo> infos = new List<LinkPersistInfo>();
         internal LinksInfo(BarItemLinkCollection links) { this.links = links; }
+        public void Insert(int index, LinkPersistInfo info) { infos.Insert(Math.Min(index, infos.Count), info); var link = links.Insert(index, info.Item); link.BeginGroup = info.BeginGroup; link.UserCaption = info.UserCaption; link.Visible = info.Visible; }
         public void Add(LinkPersistInfo info) { infos.Add(info); var link = links.Add(info.Item, info.BeginGroup); link.UserCaption = info.UserCaption; link.Visible = info.Visible; if ((info.UserDefine & BarLinkUserDefines.PaintStyle) != 0) link.PaintStyle = info.PaintStyle; }
         public void AddRange(LinkPersistInfo[] items) { foreach (var i in items) Add(i); }
         public void Clear() { infos.Clear(); links.Clear(); }
@@ -580,6 +596,8 @@ namespace DevExpress.XtraBars
         public bool AllowCollapse { get; set; }
         public bool RotateWhenVertical { get; set; } = true;
         public bool Hidden { get; set; }
+        public bool AllowDelete { get; set; } = true;
+        public BarAutoPopupMode AutoPopupMode { get; set; }
     }
 
     /// <summary>A toolbar, main menu or status bar; shown as a ToolStrip in its dock control.</summary>
@@ -668,6 +686,7 @@ namespace DevExpress.XtraBars
             return List.Add(item);
         }
         public void AddRange(BarItem[] items) { foreach (var i in items) Add(i); }
+        public void Insert(int index, BarItem item) { if (List.Contains(item)) return; item.Manager = manager; if (item.Id < 0) item.Id = manager.GetNewItemId(); List.Insert(Math.Min(index, List.Count), item); }
         public void Remove(BarItem item) { if (!List.Contains(item)) return; List.Remove(item); foreach (var shown in item.ShownItems.ToList()) shown.Owner?.Items.Remove(shown); }
         public bool Contains(BarItem item) => List.Contains(item);
         public int IndexOf(BarItem item) => List.IndexOf(item);
@@ -714,6 +733,8 @@ namespace DevExpress.XtraBars
         public bool TransparentEditors { get; set; }
         public bool UseAltKeyForMenu { get; set; } = true;
         public bool UseF10KeyForMenu { get; set; } = true;
+        public BarMdiMenuMergeStyle MdiMenuMergeStyle { get; set; }
+        public BarManagerOptionsLayout OptionsLayout { get; } = new BarManagerOptionsLayout();
         public Bar MainMenu { get; set; }
         public Bar StatusBar { get; set; }
         public ToolTipController ToolTipController { get; set; }
@@ -756,6 +777,10 @@ namespace DevExpress.XtraBars
         }
         public PopupMenu GetPopupContextMenu(Control control) => control != null && contextMenus.TryGetValue(control, out var m) ? m : null;
     }
+
+    public enum BarMdiMenuMergeStyle { Always, WhenChildActivated, OnlyWhenChildMaximized, Never }
+    public class BarManagerOptionsLayout { public bool AllowAddNewItems { get; set; } = true; public bool AllowRemoveOldItems { get; set; } = true; }
+    public enum BarAutoPopupMode { Default, All, OnlyMenu, None }
 
     public class BarManagerCategoryCollection : List<BarManagerCategory>
     {
@@ -909,6 +934,8 @@ namespace DevExpress.XtraBars
         public bool ShowCloseButton { get; set; }
         public bool ShowSizeGrip { get; set; }
         public bool CloseOnOuterMouseClick { get; set; } = true;
+        public AppearanceObject Appearance { get; } = new AppearanceObject();
+        public DevExpress.XtraEditors.Controls.BorderStyles BorderStyle { get; set; }
         public event EventHandler Popup;
         public event EventHandler CloseUp;
         public void ShowPopup(Point screenPoint)

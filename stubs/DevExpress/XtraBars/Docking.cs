@@ -111,6 +111,7 @@ namespace DevExpress.XtraBars.Docking
         public DockingStyle SavedTabbedDock { get; set; }
         public bool Tabbed { get; set; }
         public string TabText { get; set; }
+        public DockPanel ActiveChild { get; set; }
         public string Hint { get; set; }
         public object Header { get; set; }
         public DockPanel ParentPanel => Parent as DockPanel;
@@ -224,6 +225,8 @@ namespace DevExpress.XtraBars.Docking
         public event ActivePanelChangedEventHandler ActivePanelChanged;
         public event DockPanelEventHandler RegisterDockPanel;
         public event DockPanelEventHandler StartDocking;
+        public event DockPanelEventHandler Collapsed;
+        public event DockPanelEventHandler Collapsing;
         public event DockPanelEventHandler EndDocking;
 
         public ContainerControl Form { get => form; set { form = value; AttachPanels(); } }

@@ -17,7 +17,7 @@ namespace DevExpress.XtraBars.Ribbon
 {
     [Flags] public enum RibbonItemStyles { Default = 0, Large = 1, SmallWithText = 2, SmallWithoutText = 4, All = 7 }
     public enum RibbonPageGroupState { Auto, Expanded, Collapsed }
-    public enum RibbonPageGroupItemsLayout { Default, OneRow, TwoRows, ThreeRows }
+    public enum RibbonPageGroupItemsLayout { Default, OneRow, TwoRows, ThreeRows, Flow }
     public enum RibbonControlStyle { Default, Office2007, Office2010, Office2013, MacOffice, Office2019, TabletOffice, OfficeUniversal }
     public enum RibbonControlColorScheme { Default }
     public enum ReduceOperationType { Gallery, LargeButtons, SmallButtonsWithText, ButtonGroups, CollapseGroup }
@@ -38,6 +38,7 @@ namespace DevExpress.XtraBars.Ribbon
         public ReduceOperationBehavior Behavior { get; set; }
         public int ItemLinkIndex { get; set; }
         public int ItemLinksCount { get; set; }
+        public string GroupName { get; set; }
     }
     public class ReduceOperationCollection : List<ReduceOperation> { }
 
@@ -204,8 +205,9 @@ namespace DevExpress.XtraBars.Ribbon
         public bool InItem => Item != null;
         public RibbonHitTest HitTest { get; set; }
     }
-    public enum RibbonHitTest { None, PageHeader, PageGroup, Item }
-    public class CommandLayoutChangedEventArgs : EventArgs { }
+    public enum RibbonHitTest { None, PageHeader, PageGroup, Item, QATItem, QATDropDownButton }
+    public enum CommandLayout { Classic, Simplified }
+    public class CommandLayoutChangedEventArgs : EventArgs { public CommandLayoutChangedEventArgs(CommandLayout layout) { CommandLayout = layout; } public CommandLayout CommandLayout { get; } }
 
     /// <summary>The ribbon: a tab per visible page; each page shows its groups' items.</summary>
     public class RibbonControl : Control, ISupportInitialize
@@ -282,6 +284,7 @@ namespace DevExpress.XtraBars.Ribbon
         public ItemsVertAlignment ItemsVertAlign { get; set; }
         public ButtonGroupsLayout ButtonGroupsLayout { get; set; }
         public bool FullScreen { get; set; }
+        public HorzAlignment ImageAlignment { get; set; }
         public RibbonControl MergeOwner => null;
         public object ViewInfo => null;
         public bool Minimized
@@ -317,7 +320,8 @@ namespace DevExpress.XtraBars.Ribbon
         public void ForceInitialize() => Rebuild();
         public void MergeRibbon(RibbonControl ribbon) { }
         public void UnMergeRibbon() { }
-        internal void RaiseCommandLayoutChanged() => CommandLayoutChanged?.Invoke(this, new CommandLayoutChangedEventArgs());
+        public CommandLayout CommandLayout { get; set; }
+        internal void RaiseCommandLayoutChanged() => CommandLayoutChanged?.Invoke(this, new CommandLayoutChangedEventArgs(CommandLayout));
 
         internal void RequestRebuild() { if (initLock > 0) { rebuildPending = true; return; } Rebuild(); }
 
@@ -384,6 +388,7 @@ namespace DevExpress.XtraBars.Ribbon
         public RibbonControl Ribbon { get => ribbon; set { ribbon = value; if (value != null) value.StatusBar = this; } }
         public bool AutoHeight { get; set; }
         public bool ShowSizeGrip { get; set; }
+        public ToolTipController ToolTipController { get; set; }
         public void OnLinksChanged()
         {
             foreach (ToolStripItem old in strip.Items.Cast<ToolStripItem>().ToList()) { strip.Items.Remove(old); old.Dispose(); }
@@ -410,6 +415,7 @@ namespace DevExpress.XtraBars.Ribbon
         public int RightPaneWidth { get; set; }
         public Control RightPaneControlContainer { get; set; }
         public PopupControlContainer BottomPaneControlContainer { get; set; }
+        public bool AllowRibbonQATMenu { get; set; } = true;
     }
 
     public class BackstageViewControl : Control { public RibbonControl Ribbon { get; set; } }

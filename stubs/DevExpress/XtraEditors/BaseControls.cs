@@ -67,6 +67,9 @@ namespace DevExpress.XtraEditors
         public SuperToolTip SuperTip { get => superTip; set { superTip = value; UpdateToolTip(); } }
         public ToolTipController ToolTipController { get => toolTipController; set { toolTipController = value; UpdateToolTip(); } }
         public bool IsLoading { get; private set; }
+        public bool AutoSizeInLayoutControl { get; set; }
+        public DevExpress.Utils.Menu.IDXMenuManager MenuManager { get; set; }
+        public DefaultBoolean UseDirectXPaint { get; set; }
 
         protected virtual void OnStyleControllerChanged()
         {

@@ -35,6 +35,7 @@ namespace DevExpress.XtraEditors
         public LabelLineStyle LineStyle { get; set; }
         public LabelLineOrientation LineOrientation { get; set; }
         public LineLocation LineLocation { get; set; }
+        public Color LineColor { get; set; }
         public bool LineVisible { get; set; }
         public bool ShowLineShadow { get; set; }
         public int IndentBetweenImageAndText { get; set; }
@@ -105,15 +106,14 @@ namespace DevExpress.XtraEditors
         public int ImageIndex { get => ImageOptions.ImageIndex; set => ImageOptions.ImageIndex = value; }
         public object ImageList { get => ImageOptions.ImageList; set => ImageOptions.ImageList = value; }
         public ImageLocation ImageLocation { get => ImageOptions.Location; set => ImageOptions.Location = value; }
-        public BaseButtonPaintStyle PaintStyle { get; set; }
-        public DevExpress.XtraEditors.Controls.PaintStyles ButtonStyle { get; set; }
+        public DevExpress.XtraEditors.Controls.PaintStyles PaintStyle { get; set; }
+        public DevExpress.XtraEditors.Controls.BorderStyles ButtonStyle { get; set; }
         public bool AllowFocus { get; set; } = true;
         public bool AllowHtmlDraw { get; set; }
         public DefaultBoolean AllowGlyphSkinning { get; set; }
         public bool ShowFocusRectangle { get; set; }
         public DefaultBoolean ShowFocusRectangleDefault { get; set; }
         public bool AutoWidthInLayoutControl { get; set; }
-        public AutoSizeMode AutoSizeInLayoutControl { get; set; }
         public bool IsDefault { get; private set; }
 
         public void NotifyDefault(bool value) { IsDefault = value; Invalidate(); }
@@ -147,7 +147,7 @@ namespace DevExpress.XtraEditors
             var rect = ClientRectangle;
             var back = Appearance.Options.UseBackColor && !Appearance.BackColor.IsEmpty ? Appearance.BackColor : hot ? ControlPaint.Light(SystemColors.Control) : SystemColors.Control;
             using (var brush = new SolidBrush(back)) e.Graphics.FillRectangle(brush, rect);
-            if (PaintStyle != BaseButtonPaintStyle.Light || hot)
+            if (PaintStyle != DevExpress.XtraEditors.Controls.PaintStyles.Light || hot)
                 ControlPaint.DrawBorder(e.Graphics, rect, pressed ? SystemColors.ControlDarkDark : IsDefault || Focused ? SystemColors.Highlight : SystemColors.ControlDark, ButtonBorderStyle.Solid);
             var image = ImageOptions.GetImage();
             var textSize = TextRenderer.MeasureText(Text ?? string.Empty, Font);
@@ -250,6 +250,7 @@ namespace DevExpress.XtraEditors
         public DefaultBoolean AllowTouchScroll { get; set; }
         public bool FireScrollEventOnMouseWheel { get; set; }
         public bool UseDisabledStatePainter { get; set; }
+        public bool AlwaysScrollActiveControlIntoView { get; set; }
         public IStyleController StyleController { get; set; }
         public string ToolTip { get; set; }
         void ApplyAppearance()
@@ -280,7 +281,7 @@ namespace DevExpress.XtraEditors
         public bool ShowCaption { get => showCaption; set { showCaption = value; UpdatePadding(); Invalidate(); } }
         public Locations CaptionLocation { get; set; }
         public GroupStyle GroupStyle { get; set; }
-        public ImageOptions CaptionImageOptions { get; } = new ImageOptions();
+        public GroupCaptionImageOptions CaptionImageOptions { get; } = new GroupCaptionImageOptions();
         public Image CaptionImage { get => CaptionImageOptions.Image; set => CaptionImageOptions.Image = value; }
         public bool AllowBorderColorBlending { get; set; }
         public bool AllowHtmlText { get; set; }
@@ -308,6 +309,8 @@ namespace DevExpress.XtraEditors
         }
         internal void RaiseCustomButtonClick(DevExpress.XtraBars.Docking2010.BaseButtonEventArgs e) => CustomButtonClick?.Invoke(this, e);
     }
+
+    public class GroupCaptionImageOptions : ImageOptions { public bool Visible { get; set; } = true; public GroupElementLocation Location { get; set; } }
 
     public class SidePanel : PanelControl { public bool AllowResize { get; set; } }
 
@@ -344,7 +347,7 @@ namespace DevExpress.XtraEditors
         public bool IgnoreChildren => false;
         public AppearanceObject Appearance { get; } = new AppearanceObject();
         public DefaultBoolean AllowFormSkin { get; set; }
-        public ImageOptions IconOptions { get; } = new FormIconOptions();
+        public FormIconOptions IconOptions { get; } = new FormIconOptions();
         public bool ShowMdiChildCaptionInParentTitle { get; set; }
         public string MdiChildCaptionFormatString { get; set; }
         public DefaultBoolean AllowMdiBar { get; set; }
@@ -451,6 +454,8 @@ namespace DevExpress.XtraEditors
             box.MouseUp += (s, e) => OnMouseUp(e);
             box.KeyDown += (s, e) => OnKeyDown(e);
             box.Format += (s, e) => e.Value = GetItemText(e.ListItem);
+            box.DrawItem += (s, e) => DrawItem(e);
+            box.MouseClick += (s, e) => ClickContextButton(e.Location);
             Controls.Add(box);
         }
         protected virtual ListBox CreateListBox() => new ListBox();
@@ -474,6 +479,48 @@ namespace DevExpress.XtraEditors
         public int TopIndex { get => box.TopIndex; set => box.TopIndex = value; }
         public HighlightStyle HighlightedItemStyle { get; set; }
         public DefaultBoolean HotTrackSelectMode { get; set; }
+        public event ContextItemClickEventHandler ContextButtonClick;
+        public ContextItemCollection ContextButtons { get; } = new ContextItemCollection();
+        public ContextItemCollectionOptions ContextButtonOptions { get; } = new ContextItemCollectionOptions();
+        internal void RaiseContextButtonClick(ContextItemClickEventArgs e) => ContextButtonClick?.Invoke(this, e);
+
+        const int ContextButtonWidth = 20;
+
+        /// <summary>With context buttons the items are drawn by the control: text and the buttons' images.</summary>
+        void DrawItem(DrawItemEventArgs e)
+        {
+            e.DrawBackground();
+            if (e.Index < 0) return;
+            var rect = e.Bounds;
+            foreach (var button in ContextButtons.Where(b => b.Visibility != ContextItemVisibility.Hidden))
+            {
+                var bounds = ContextButtonBounds(button, e.Bounds);
+                var image = button.ImageOptions.GetImage();
+                if (image != null) e.Graphics.DrawImage(image, new Rectangle(bounds.X + 2, bounds.Y + (bounds.Height - 16) / 2, 16, 16));
+                else TextRenderer.DrawText(e.Graphics, button.Caption ?? "…", e.Font, bounds, e.ForeColor);
+                if (button.AlignmentOptions.Position == ContextItemPosition.Far) rect.Width -= ContextButtonWidth; else { rect.X += ContextButtonWidth; rect.Width -= ContextButtonWidth; }
+            }
+            TextRenderer.DrawText(e.Graphics, GetItemText(box.Items[e.Index]), e.Font, rect, e.ForeColor, TextFormatFlags.VerticalCenter | TextFormatFlags.Left | TextFormatFlags.EndEllipsis);
+            e.DrawFocusRectangle();
+        }
+        Rectangle ContextButtonBounds(ContextItem button, Rectangle item)
+        {
+            var far = ContextButtons.Where(b => b.AlignmentOptions.Position == ContextItemPosition.Far).ToList();
+            var near = ContextButtons.Where(b => b.AlignmentOptions.Position != ContextItemPosition.Far).ToList();
+            return button.AlignmentOptions.Position == ContextItemPosition.Far
+                ? new Rectangle(item.Right - (far.IndexOf(button) + 1) * ContextButtonWidth, item.Y, ContextButtonWidth, item.Height)
+                : new Rectangle(item.X + near.IndexOf(button) * ContextButtonWidth, item.Y, ContextButtonWidth, item.Height);
+        }
+        void ClickContextButton(Point location)
+        {
+            var index = box.IndexFromPoint(location);
+            if (index < 0 || ContextButtons.Count == 0) return;
+            var item = box.GetItemRectangle(index);
+            var button = ContextButtons.FirstOrDefault(b => b.Enabled && b.Visibility != ContextItemVisibility.Hidden && ContextButtonBounds(b, item).Contains(location));
+            if (button != null) RaiseContextButtonClick(new ContextItemClickEventArgs(button, new ContextItemViewInfo { HitInfo = new ContextItemHitInfo { HitPoint = location } }, box.Items[index]));
+        }
+        internal void UpdateDrawMode() => box.DrawMode = ContextButtons.Count > 0 ? DrawMode.OwnerDrawFixed : DrawMode.Normal;
+        protected override void OnHandleCreated(EventArgs e) { base.OnHandleCreated(e); UpdateDrawMode(); }
 
         protected void Reload()
         {
@@ -708,6 +755,7 @@ namespace DevExpress.XtraEditors
         public NavigatorButtonsTextLocation TextLocation { get; set; }
         public string TextStringFormat { get; set; }
         public NavigatorControl NavigatableControl { get; set; }
+        public IStyleController StyleController { get; set; }
         public bool ShowToolTips { get; set; }
     }
     public interface NavigatorControl { }

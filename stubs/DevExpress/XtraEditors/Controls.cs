@@ -51,6 +51,9 @@ namespace DevExpress.XtraEditors.Controls
         public EditorButton(ButtonPredefines kind, Image image) : this(kind) { ImageOptions.Image = image; }
 
         public event EventHandler Changed;
+        /// <summary>Raised when the button is pressed (before the editor's ButtonClick).</summary>
+        public event EventHandler Click;
+        internal void RaiseClick(object sender) => Click?.Invoke(this, EventArgs.Empty);
 
         public ButtonPredefines Kind { get; set; }
         public string Caption { get => caption; set { caption = value ?? string.Empty; OnChanged(); } }
@@ -117,6 +120,8 @@ namespace DevExpress.XtraEditors.Controls
         public int IndexOf(EditorButton button) => List.IndexOf(button);
         public bool Contains(EditorButton button) => List.Contains(button);
         public EditorButton[] ToArray() => InnerList.Cast<EditorButton>().ToArray();
+        public int VisibleCount => InnerList.Cast<EditorButton>().Count(b => b.Visible);
+        public void ForEach(Action<EditorButton> action) { foreach (var b in ToArray()) action(b); }
         public void Assign(EditorButtonCollection other) { Clear(); foreach (EditorButton b in other) Add(b); }
         protected override void OnInsertComplete(int index, object value) => CollectionChanged?.Invoke(this, new CollectionChangeEventArgs(CollectionChangeAction.Add, value));
         protected override void OnRemoveComplete(int index, object value) => CollectionChanged?.Invoke(this, new CollectionChangeEventArgs(CollectionChangeAction.Remove, value));
@@ -375,6 +380,7 @@ namespace DevExpress.XtraEditors.Controls
         public RadioGroupItem this[int index] => (RadioGroupItem)List[index];
         public int Add(RadioGroupItem item) => List.Add(item);
         public void AddRange(RadioGroupItem[] items) { foreach (var i in items) Add(i); }
+        public int IndexOf(RadioGroupItem item) => List.IndexOf(item);
         public int GetItemIndexByValue(object value) { for (int i = 0; i < Count; i++) if (Equals(this[i].Value, value)) return i; return -1; }
         protected override void OnInsertComplete(int index, object value) => CollectionChanged?.Invoke(this, new CollectionChangeEventArgs(CollectionChangeAction.Add, value));
         protected override void OnClearComplete() => CollectionChanged?.Invoke(this, new CollectionChangeEventArgs(CollectionChangeAction.Refresh, null));

@@ -185,6 +185,7 @@ namespace DevExpress.XtraEditors
         protected override RepositoryItem CreateRepositoryItem() => new RepositoryItemLookUpEdit();
         public new int ItemIndex { get => SelectedIndex; set => SelectedIndex = value; }
         public event EventHandler ListChanged { add => Properties.DataChanged += value; remove => Properties.DataChanged -= value; }
+        public event LookUpCustomDrawCellEventHandler CustomDrawCell { add => Properties.CustomDrawCellInternal += value; remove => Properties.CustomDrawCellInternal -= value; }
     }
 
     public class GridLookUpEditBase : LookUpEditBase
@@ -383,6 +384,9 @@ namespace DevExpress.XtraEditors.Repository
         public event CancelEventHandler ListChanged;
         public event LookUpCustomDrawCellEventHandler CustomDrawCell;
         public object SortColumnIndex { get; set; }
+        public int BestFitRowCount { get; set; }
+        internal void RaiseCustomDrawCell(object sender, LookUpCustomDrawCellArgs e) => CustomDrawCell?.Invoke(sender, e);
+        internal event LookUpCustomDrawCellEventHandler CustomDrawCellInternal { add => CustomDrawCell += value; remove => CustomDrawCell -= value; }
         public bool HighlightedItemStyle { get; set; }
         public AppearanceObject AppearanceDropDownHeader { get; } = new AppearanceObject();
         public void PopulateColumns() { Columns.Clear(); foreach (PropertyDescriptor p in ListBindingHelper.GetListItemProperties(DataSource)) Columns.Add(new LookUpColumnInfo(p.Name, p.DisplayName)); }

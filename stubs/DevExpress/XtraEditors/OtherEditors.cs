@@ -127,11 +127,17 @@ namespace DevExpress.XtraEditors
             using (var dialog = new OpenFileDialog { Filter = Properties.OpenFileDialogFilter ?? "Images|*.bmp;*.jpg;*.jpeg;*.png;*.gif" })
                 if (dialog.ShowDialog(FindForm()) == DialogResult.OK) LoadImage(dialog.FileName);
         }
-        public void LoadImage(string path) => EditValue = Image.FromStream(new MemoryStream(File.ReadAllBytes(path)));
+        public void LoadImage(string path) { EditValue = Image.FromStream(new MemoryStream(File.ReadAllBytes(path))); loadedPath = path; }
         public void ClearImage() => EditValue = null;
         public void CopyImage() { if (Image != null) Clipboard.SetImage(Image); }
         public void PasteImage() { if (Clipboard.ContainsImage()) EditValue = Clipboard.GetImage(); }
         public Image GetImage() => Image;
+        string loadedPath;
+        /// <summary>The file the shown picture was loaded from (empty when it was not loaded from a file).</summary>
+        public string GetLoadedImageLocation() => loadedPath ?? string.Empty;
+        public bool ShowToolTips { get; set; } = true;
+        public DevExpress.Utils.Svg.SvgImage SvgImage { get => Properties.SvgImage; set { Properties.SvgImage = value; EditValue = value?.Render(Properties.SvgImageSize.IsEmpty ? new Size(Math.Max(1, (int)value.Width), Math.Max(1, (int)value.Height)) : Properties.SvgImageSize); } }
+        public Size SvgImageSize { get => Properties.SvgImageSize; set => Properties.SvgImageSize = value; }
         public override Size GetPreferredSize(Size proposedSize) => Size;
     }
 
@@ -230,11 +236,14 @@ namespace DevExpress.XtraEditors
         public new RepositoryItemTrackBar Properties => (RepositoryItemTrackBar)base.Properties;
         protected override RepositoryItem CreateRepositoryItem() => new RepositoryItemTrackBar();
         public event EventHandler ValueChanged;
+        public event EventHandler Scroll;
+        public DevExpress.XtraEditors.ViewInfo.TrackBarViewInfo GetViewInfo() => new DevExpress.XtraEditors.ViewInfo.TrackBarViewInfo(this);
         TrackBar Bar => (TrackBar)InnerControl;
         protected override Control CreateInnerControl()
         {
             var bar = new TrackBar { AutoSize = false };
             bar.ValueChanged += (s, e) => OnUserValue(bar.Value);
+            bar.Scroll += (s, e) => Scroll?.Invoke(this, e);
             return bar;
         }
         protected override object NormalizeEditValue(object value) => value == null || value is DBNull ? 0 : Convert.ToInt32(value, CultureInfo.InvariantCulture);
@@ -284,6 +293,8 @@ namespace DevExpress.XtraEditors
 
 namespace DevExpress.XtraEditors.Events
 {
+    public class PopupMenuShowingEventArgs : System.ComponentModel.CancelEventArgs { public PopupMenuShowingEventArgs(DevExpress.Utils.Menu.DXPopupMenu menu, System.Drawing.Point point) { Menu = menu; Point = point; } public DevExpress.Utils.Menu.DXPopupMenu Menu { get; } public System.Drawing.Point Point { get; } public bool RestoreMenu { get; set; } }
+    public delegate void PopupMenuShowingEventHandler(object sender, PopupMenuShowingEventArgs e);
     public class ImageLoadingEventArgs : EventArgs { public string FileName { get; set; } public bool Handled { get; set; } public System.Drawing.Image Image { get; set; } }
     public delegate void ImageLoadingEventHandler(object sender, ImageLoadingEventArgs e);
 }
@@ -310,7 +321,7 @@ namespace DevExpress.XtraEditors.Repository
         public bool FullFocusRect { get; set; }
         public int CheckBoxSize { get; set; }
         public CheckBoxOptions CheckBoxOptions { get; } = new CheckBoxOptions();
-        public ImageOptions ImageOptions { get; } = new ImageOptions();
+        public CheckEditImageOptions ImageOptions { get; } = new CheckEditImageOptions();
         public object Images { get; set; }
         public int ImageIndexChecked { get; set; } = -1;
         public int ImageIndexUnchecked { get; set; } = -1;
@@ -339,6 +350,7 @@ namespace DevExpress.XtraEditors.Repository
             if (item is RepositoryItemCheckEdit c) { Caption = c.Caption; ValueChecked = c.ValueChecked; ValueUnchecked = c.ValueUnchecked; ValueGrayed = c.ValueGrayed; AllowGrayed = c.AllowGrayed; CheckedChanged = c.CheckedChanged; CheckStyle = c.CheckStyle; }
         }
     }
+    public class CheckEditImageOptions : ImageOptions { public DevExpress.Utils.Svg.SvgImage SvgImageChecked { get; set; } public DevExpress.Utils.Svg.SvgImage SvgImageUnchecked { get; set; } public DevExpress.Utils.Svg.SvgImage SvgImageGrayed { get; set; } public Image ImageChecked { get; set; } public Image ImageUnchecked { get; set; } }
     public class CheckBoxOptions { public CheckStyles Style { get; set; } public Color SvgColorChecked { get; set; } public Color SvgColorUnchecked { get; set; } public Color SvgColorGrayed { get; set; } public DevExpress.Utils.Svg.SvgImage SvgImageChecked { get; set; } }
 
     public class RepositoryItemToggleSwitch : RepositoryItemCheckEdit
@@ -378,6 +390,7 @@ namespace DevExpress.XtraEditors.Repository
         public Size SvgImageSize { get; set; }
         public SvgImageColorizationMode SvgImageColorizationMode { get; set; }
         internal Image NullImage() => InitialImage;
+        public event DevExpress.XtraEditors.Events.PopupMenuShowingEventHandler PopupMenuShowing;
         protected override BaseEdit CreateEditorInstance() => new PictureEdit();
         protected override string FormatValue(FormatInfo format, object value) => value == null ? (NullText ?? string.Empty) : string.Empty;
     }
@@ -445,6 +458,8 @@ namespace DevExpress.XtraEditors.Repository
         public bool HighlightSelectedRange { get; set; }
         public List<TrackBarLabel> Labels { get; } = new List<TrackBarLabel>();
         public AppearanceObject LabelAppearance { get; } = new AppearanceObject();
+        public VertAlignment Alignment { get; set; }
+        public bool AutoSize { get; set; } = true;
         protected override BaseEdit CreateEditorInstance() => new TrackBarControl();
     }
     public class TrackBarLabel
@@ -455,7 +470,13 @@ namespace DevExpress.XtraEditors.Repository
         public int Value { get; set; }
         public bool Visible { get; set; } = true;
     }
-    public class RepositoryItemZoomTrackBar : RepositoryItemTrackBar { }
+    public class RepositoryItemZoomTrackBar : RepositoryItemTrackBar
+    {
+        public event DevExpress.XtraEditors.Controls.ButtonPressedEventHandler ButtonClick;
+        public SmallChangeUseMode SmallChangeUseMode { get; set; }
+        internal void RaiseButtonClick(object sender, DevExpress.XtraEditors.Controls.ButtonPressedEventArgs e) => ButtonClick?.Invoke(sender, e);
+    }
+    public enum SmallChangeUseMode { ArrowKeys, ArrowKeysAndMouse }
 
     public class RepositoryItemProgressBar : RepositoryItem
     {
@@ -497,4 +518,33 @@ namespace DevExpress.XtraEditors.Repository
         protected override BaseEdit CreateEditorInstance() => new TextEdit();
         protected override string FormatValue(FormatInfo format, object value) => System.Text.RegularExpressions.Regex.Replace(Convert.ToString(value) ?? string.Empty, "<[^>]*>", string.Empty);
     }
+}
+
+namespace DevExpress.XtraEditors.ViewInfo
+{
+    /// <summary>The geometry of an editor as drawn.</summary>
+    public class BaseEditViewInfo
+    {
+        public BaseEditViewInfo(DevExpress.XtraEditors.BaseEdit editor) { Editor = editor; }
+        public DevExpress.XtraEditors.BaseEdit Editor { get; }
+        public System.Drawing.Rectangle Bounds => Editor?.ClientRectangle ?? System.Drawing.Rectangle.Empty;
+        public object EditValue => Editor?.EditValue;
+    }
+    /// <summary>Where a track bar's thumb is drawn.</summary>
+    public class TrackBarViewInfo : BaseEditViewInfo
+    {
+        public TrackBarViewInfo(DevExpress.XtraEditors.TrackBarControl editor) : base(editor) { }
+        public System.Drawing.Rectangle ThumbBounds
+        {
+            get
+            {
+                var bar = (DevExpress.XtraEditors.TrackBarControl)Editor;
+                var p = bar.Properties;
+                var range = Math.Max(1, p.Maximum - p.Minimum);
+                var x = (int)((bar.Value - p.Minimum) * (double)(bar.Width - 20) / range);
+                return new System.Drawing.Rectangle(x, 0, 20, bar.Height);
+            }
+        }
+    }
+    public class DateEditViewInfo : BaseEditViewInfo { public DateEditViewInfo(DevExpress.XtraEditors.BaseEdit editor) : base(editor) { } }
 }

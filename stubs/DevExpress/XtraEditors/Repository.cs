@@ -66,6 +66,14 @@ namespace DevExpress.XtraEditors.Repository
         public DevExpress.LookAndFeel.UserLookAndFeel LookAndFeel { get; } = new DevExpress.LookAndFeel.UserLookAndFeel(null);
         public ExportMode ExportMode { get; set; }
         public string NullValuePrompt { get; set; }
+        public string NullText { get; set; } = string.Empty;
+        public ToolTipController ToolTipController { get; set; }
+        public bool UseSystemPasswordChar { get; set; }
+        public EditValueChangedFiringMode EditValueChangedFiringMode { get; set; }
+        public DefaultBoolean AllowGlyphSkinning { get; set; }
+        public bool BeepOnError { get; set; }
+        public bool UseMaskAsDisplayFormat { get; set; }
+        public Padding Padding { get; set; }
         public bool NullValuePromptShowForEmptyValue { get; set; }
         public bool ShowNullValuePrompt { get; set; }
         public bool ShowNullValuePromptWhenFocused { get; set; }
@@ -188,14 +196,12 @@ namespace DevExpress.XtraEditors.Repository
         public DevExpress.Data.Mask.Internal.MaskSettings MaskSettings { get; } = new DevExpress.Data.Mask.Internal.MaskSettings();
         public int MaxLength { get; set; }
         public char PasswordChar { get; set; }
-        public bool UseSystemPasswordChar { get; set; }
         public CharacterCasing CharacterCasing { get; set; }
-        public string NullText { get; set; } = string.Empty;
+        public AdvancedModeOptions AdvancedModeOptions { get; } = new AdvancedModeOptions();
         public bool HideSelection { get; set; } = true;
         public bool ValidateOnEnterKey { get; set; }
         public bool AllowNullInput { get; set; } = true;
         public DefaultBoolean AllowNullInputDefault { get; set; }
-        public EditValueChangedFiringMode EditValueChangedFiringMode { get; set; }
         public int EditValueChangedDelay { get; set; }
         public bool AutoComplete { get; set; }
         public bool UseAdvancedMode { get; set; }
@@ -215,6 +221,7 @@ namespace DevExpress.XtraEditors.Repository
     }
 
     public class ContextImageOptions : ImageOptions { }
+    public class AdvancedModeOptions { public DefaultBoolean AllowSelectionAnimation { get; set; } public DefaultBoolean AllowCaretAnimation { get; set; } public string Label { get; set; } }
     public class ContextButtonOptions { public bool AllowHtmlText { get; set; } }
     public class ContextButtonCollection : List<object> { public new void Add(object button) => base.Add(button); }
 
@@ -273,6 +280,7 @@ namespace DevExpress.XtraEditors.Repository
         public PopupBorderStyles PopupBorderStyle { get; set; }
         public AppearanceObject AppearanceDropDown { get; } = new AppearanceObject();
         public int ActionButtonIndex { get; set; }
+        public KeyShortcut CloseUpKey { get; set; } = KeyShortcut.Empty;
         internal bool RaiseQueryPopUp(object sender) { var args = new CancelEventArgs(); QueryPopUp?.Invoke(sender, args); return !args.Cancel; }
         internal void RaisePopup(object sender) => Popup?.Invoke(sender, EventArgs.Empty);
         internal void RaiseCloseUp(object sender, CloseUpEventArgs e) => CloseUp?.Invoke(sender, e);
@@ -295,11 +303,12 @@ namespace DevExpress.XtraEditors.Repository
         public ComboBoxItemCollection Items { get; } = new ComboBoxItemCollection();
         public int DropDownRows { get; set; } = 7;
         public int DropDownItemHeight { get; set; }
+        public object HtmlImages { get; set; }
         public bool Sorted { get; set; }
         public bool CycleOnDblClick { get; set; } = true;
         public bool UseCtrlScroll { get; set; }
-        public bool HighlightedItemStyle { get; set; }
-        public HighlightStyle HighlightedItemStyleEx { get; set; }
+        public HighlightStyle HighlightedItemStyle { get; set; }
+        public bool HotTrackItems { get; set; }
         public AppearanceObject AppearanceItemSelected { get; } = new AppearanceObject();
         public AppearanceObject AppearanceItemHighlight { get; } = new AppearanceObject();
         public AppearanceObject AppearanceItemDisabled { get; } = new AppearanceObject();
@@ -384,6 +393,7 @@ namespace DevExpress.XtraEditors.Mask
         public bool IgnoreMaskBlank { get; set; } = true;
         public char PlaceHolder { get; set; } = '_';
         public System.Globalization.CultureInfo Culture { get; set; }
+        public DevExpress.Data.Mask.MaskManager CreateDefaultMaskManager() => MaskType == MaskType.RegEx ? new DevExpress.Data.Mask.RegExpMaskManager() : new DevExpress.Data.Mask.MaskManager();
         public void Assign(MaskProperties other) { MaskType = other.MaskType; EditMask = other.EditMask; UseMaskAsDisplayFormat = other.UseMaskAsDisplayFormat; }
 
         /// <summary>Whether the text is allowed by a regular-expression mask (any text without one).</summary>

@@ -154,6 +154,7 @@ namespace DevExpress.XtraEditors
         public virtual void PerformClick(EditorButton button)
         {
             if (button == null || !button.Enabled) return;
+            button.RaiseClick(this);
             var args = new ButtonPressedEventArgs(button);
             Properties.RaiseButtonPressed(this, args);
             Properties.RaiseButtonClick(this, args);
@@ -230,6 +231,7 @@ namespace DevExpress.XtraEditors
             MaskBox.ScrollBars = Properties.ScrollBars;
             MaskBox.AcceptsTab = Properties.AcceptsTab;
         }
+        public bool UseOptimizedRendering { get; set; }
         public string[] Lines { get => MaskBox.Lines; set => EditValue = string.Join(Environment.NewLine, value ?? new string[0]); }
         public override Size GetPreferredSize(Size proposedSize) => Size;
     }
@@ -263,6 +265,8 @@ namespace DevExpress.XtraEditors
             catch (FormatException) { return EditValue; }
         }
 
+        public event EventHandler ValueChanged;
+        protected override void OnEditValueChanged() { base.OnEditValueChanged(); ValueChanged?.Invoke(this, EventArgs.Empty); }
         public decimal Value { get => EditValue == null || EditValue is DBNull ? 0m : Convert.ToDecimal(EditValue); set => EditValue = value; }
 
         protected override void UpdateInnerControlCore()
@@ -468,7 +472,7 @@ namespace DevExpress.XtraEditors.Repository
             }
         }
     }
-    public enum CalendarView { Default, Classic, Vista, TouchUI }
+    public enum CalendarView { Default, Classic, Vista, TouchUI, ClassicNew }
     public enum VistaCalendarViewStyle { Default, MonthView, YearView, YearsGroupView, CenturyView, All }
     public enum VistaCalendarInitialViewStyle { MonthView, YearView, YearsGroupView, CenturyView }
     public enum DateOnlyEdit { Default }

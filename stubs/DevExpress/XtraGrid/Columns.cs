@@ -108,6 +108,8 @@ namespace DevExpress.XtraGrid.Columns
         public string UnboundExpression { get; set; }
         public Type UnboundDataType { get; set; }
         public ColumnFilterMode FilterMode { get; set; }
+        public string ColumnEditName { get; set; }
+        public FormatInfo GroupFormat { get; } = new FormatInfo();
         public FixedStyle Fixed { get; set; }
         public object Tag { get; set; }
         public string ToolTip { get; set; }
@@ -168,6 +170,7 @@ namespace DevExpress.XtraGrid.Columns
         public GridColumn ColumnByFieldName(string fieldName) => InnerList.Cast<GridColumn>().FirstOrDefault(c => c.FieldName == fieldName);
         public GridColumn ColumnByName(string name) => InnerList.Cast<GridColumn>().FirstOrDefault(c => c.Name == name);
         public int VisibleCount => InnerList.Cast<GridColumn>().Count(c => c.Visible);
+        public void ForEach(Action<GridColumn> action) { foreach (var c in InnerList.Cast<GridColumn>().ToList()) action(c); }
 
         protected override void OnInsertComplete(int index, object value) { ((GridColumn)value).View = view; view?.OnColumnsChanged(); }
         protected override void OnRemoveComplete(int index, object value) { ((GridColumn)value).View = null; view?.OnColumnsChanged(); }

@@ -25,6 +25,7 @@ namespace DevExpress.XtraGrid.Views.Base
     {
         public FocusedRowObjectChangedEventArgs(int focusedRowHandle, object row) { FocusedRowHandle = focusedRowHandle; Row = row; }
         public int FocusedRowHandle { get; }
+        public int RowHandle => FocusedRowHandle;
         public object Row { get; }
     }
     public delegate void FocusedRowObjectChangedEventHandler(object sender, FocusedRowObjectChangedEventArgs e);

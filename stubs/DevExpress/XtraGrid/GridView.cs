@@ -230,6 +230,10 @@ namespace DevExpress.XtraGrid.Views.Grid
         public void HideCustomization() => DestroyCustomization();
         public void ShowFilterEditor(GridColumn column) { }
         public int GetChildRowCount(int rowHandle) => 0;
+        public int GetDataRowHandleByGroupRowHandle(int groupRowHandle) => IsDataRow(groupRowHandle) ? groupRowHandle : GridControl.InvalidRowHandle;
+        public void ClearGrouping() { GroupCount = 0; RefreshData(); }
+        public object Images { get; set; }
+        public GridOptionsScrollAnnotations OptionsScrollAnnotations { get; } = new GridOptionsScrollAnnotations();
         public int GetChildRowHandle(int rowHandle, int childIndex) => GridControl.InvalidRowHandle;
         public int GetParentRowHandle(int rowHandle) => GridControl.InvalidRowHandle;
         public int GetRowLevel(int rowHandle) => 0;
@@ -273,6 +277,7 @@ namespace DevExpress.XtraGrid.Views.Grid
     }
 
     public enum ScrollVisibility { Auto, Always, Never }
+    public class GridOptionsScrollAnnotations { public DefaultBoolean ShowSelectedRows { get; set; } public DefaultBoolean ShowFocusedRow { get; set; } public DefaultBoolean ShowErrors { get; set; } }
     [Flags] public enum ScrollStyleFlags { None = 0, LiveVertScroll = 1, LiveHorzScroll = 2 }
 
     public class ColumnHeaderCustomDrawEventArgs : CustomDrawEventArgs
@@ -323,16 +328,20 @@ namespace DevExpress.XtraGrid.Views.Grid.ViewInfo
         public GridColumn Column { get; }
         public Rectangle Bounds { get; }
         public Rectangle CellValueRect => Bounds;
-        public DevExpress.XtraGrid.Views.Grid.ViewInfo.GridRowInfo RowInfo => new GridRowInfo { RowHandle = RowHandle, Bounds = Bounds };
+        public DevExpress.XtraGrid.Views.Grid.ViewInfo.GridRowInfo RowInfo { get; set; }
         public object CellValue { get; set; }
         public AppearanceObject Appearance { get; } = new AppearanceObject();
+        public DevExpress.XtraEditors.Repository.RepositoryItem Editor => Column?.ColumnEdit ?? new DevExpress.XtraEditors.Repository.RepositoryItemTextEdit();
+        public DevExpress.XtraEditors.ViewInfo.BaseEditViewInfo ViewInfo => null;
     }
+    public class GridCellInfoCollection : List<GridCellInfo> { public GridCellInfo this[GridColumn column] => this.FirstOrDefault(c => c.Column == column); }
 
-    public class GridRowInfo
+    public class GridRowInfo : DevExpress.Utils.Drawing.StyleObjectInfoArgs
     {
         public int RowHandle { get; set; }
-        public Rectangle Bounds { get; set; }
         public Rectangle TotalBounds => Bounds;
+        public Rectangle DataBounds { get; set; }
+        public GridCellInfoCollection Cells { get; } = new GridCellInfoCollection();
         public bool IsGroupRow => false;
         public int VisibleIndex => RowHandle;
     }
@@ -344,7 +353,7 @@ namespace DevExpress.XtraGrid.Views.Grid.ViewInfo
         public int Level { get; set; }
         public bool GroupExpanded { get; set; }
         public Rectangle ButtonBounds { get; set; }
-        public Rectangle DataBounds { get; set; }
+        public AppearanceObject AppearanceGroupButton { get; } = new AppearanceObject();
     }
     public class GridDataRowInfo : GridRowInfo { }
 
@@ -353,8 +362,23 @@ namespace DevExpress.XtraGrid.Views.Grid.ViewInfo
     {
         readonly GridView view;
         public GridViewInfo(GridView view) : base(view) { this.view = view; }
-        public GridRowInfoCollection RowsInfo => new GridRowInfoCollection(view.GridControl?.Table.ShownRows(view) ?? new List<GridRowInfo>());
-        public GridCellInfo GetGridCellInfo(int rowHandle, GridColumn column) => new GridCellInfo(rowHandle, column, view.GridControl?.Table.CellBounds(view, rowHandle, column) ?? Rectangle.Empty) { CellValue = view.GetRowCellValue(rowHandle, column) };
+        /// <summary>The shown rows, each with its cells.</summary>
+        public GridRowInfoCollection RowsInfo
+        {
+            get
+            {
+                var rows = view.GridControl?.Table.ShownRows(view) ?? new List<GridRowInfo>();
+                foreach (var row in rows)
+                {
+                    row.DataBounds = row.Bounds;
+                    foreach (var column in view.VisibleColumns) row.Cells.Add(GetGridCellInfo(row.RowHandle, column, row));
+                }
+                return new GridRowInfoCollection(rows);
+            }
+        }
+        GridCellInfo GetGridCellInfo(int rowHandle, GridColumn column, GridRowInfo row) =>
+            new GridCellInfo(rowHandle, column, view.GridControl?.Table.CellBounds(view, rowHandle, column) ?? Rectangle.Empty) { CellValue = view.GetRowCellValue(rowHandle, column), RowInfo = row };
+        public GridCellInfo GetGridCellInfo(int rowHandle, GridColumn column) => GetGridCellInfo(rowHandle, column, new GridRowInfo { RowHandle = rowHandle, Bounds = view.GridControl?.Table.RowBounds(view, rowHandle) ?? Rectangle.Empty });
         public GridCellInfo GetGridCellInfo(GridHitInfo hit) => GetGridCellInfo(hit.RowHandle, hit.Column);
         public GridRowInfo GetGridRowInfo(int rowHandle) => RowsInfo.FirstOrDefault(r => r.RowHandle == rowHandle);
         public GridViewRects ViewRects => new GridViewRects(Bounds, view.GridControl?.Table.ColumnHeadersHeight ?? 0);

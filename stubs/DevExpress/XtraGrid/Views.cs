@@ -542,6 +542,10 @@ namespace DevExpress.XtraGrid.Views.Base
         }
         public void SelectRows(int startRowHandle, int endRowHandle) => SelectRange(startRowHandle, endRowHandle);
         public virtual void SelectAll() { EnsureData(); if (!OptionsSelection.MultiSelect) return; selected.UnionWith(rows); GridControl?.Table.ShowSelection(this); SelectionChanged?.Invoke(this, new SelectionChangedEventArgs(CollectionChangeAction.Refresh, int.MinValue)); }
+        int selectionLock;
+        /// <summary>Holds back SelectionChanged until EndSelection (then raises it once).</summary>
+        public void BeginSelection() => selectionLock++;
+        public void EndSelection() { if (selectionLock > 0 && --selectionLock == 0) SelectionChanged?.Invoke(this, new SelectionChangedEventArgs(CollectionChangeAction.Refresh, int.MinValue)); }
         public void ClearSelection() { if (selected.Count == 0) return; selected.Clear(); GridControl?.Table.ShowSelection(this); SelectionChanged?.Invoke(this, new SelectionChangedEventArgs(CollectionChangeAction.Refresh, int.MinValue)); }
 
         public void MoveFirst() => FocusedRowHandle = rows.Count > 0 ? 0 : GridControl.InvalidRowHandle;
@@ -676,6 +680,7 @@ namespace DevExpress.XtraGrid.Views.Base
         public bool UseIndicatorForSelection { get; set; } = true;
         public DefaultBoolean ShowCheckBoxSelectorInColumnHeader { get; set; }
         public DevExpress.XtraGrid.Views.Grid.GridMultiSelectMode MultiSelectMode { get; set; }
+        public DefaultBoolean ShowCheckBoxSelectorInGroupRow { get; set; }
         public int CheckBoxSelectorColumnWidth { get; set; }
         public bool ResetSelectionClickOutsideCheckboxSelector { get; set; }
         public bool AllowFixedGroups { get; set; }
@@ -684,6 +689,7 @@ namespace DevExpress.XtraGrid.Views.Base
     public class ColumnViewOptionsFilter
     {
         public bool AllowFilterEditor { get; set; } = true;
+        public bool ShowAllTableValuesInCheckedFilterPopup { get; set; }
         public bool AllowMRUFilterList { get; set; } = true;
         public bool AllowColumnMRUFilterList { get; set; } = true;
         public bool AllowFilterIncrementalSearch { get; set; } = true;
@@ -738,6 +744,9 @@ namespace DevExpress.XtraGrid
     {
         public StyleFormatCondition() { }
         public StyleFormatCondition(FormatConditionEnum condition, GridColumn column, object tag, object value1) { Condition = condition; Column = column; Tag = tag; Value1 = value1; }
+        public StyleFormatCondition(FormatConditionEnum condition, object column, object tag, object value1) { Condition = condition; Column = column as GridColumn; ColumnObject = column; Tag = tag; Value1 = value1; }
+        /// <summary>The column the condition is for (a grid column, or another control's column).</summary>
+        public object ColumnObject { get; set; }
         public StyleFormatCondition(FormatConditionEnum condition, GridColumn column, object tag, object value1, object value2, bool applyToRow) : this(condition, column, tag, value1) { Value2 = value2; ApplyToRow = applyToRow; }
         public FormatConditionEnum Condition { get; set; }
         public GridColumn Column { get; set; }

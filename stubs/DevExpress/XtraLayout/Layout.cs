@@ -115,7 +115,7 @@ namespace DevExpress.XtraLayout
         public Rectangle Bounds => new Rectangle(location, size);
         public Utils.Padding Padding { get; set; } = new Utils.Padding(2);
         public Utils.Padding Spacing { get; set; }
-        public LayoutVisibility Visibility { get => visibility; set { visibility = value; Owner?.RequestLayout(); } }
+        public LayoutVisibility Visibility { get => visibility; set { if (visibility == value) return; visibility = value; Owner?.RequestLayout(); RaiseVisibilityChanged(); } }
         public bool Visible => visibility == LayoutVisibility.Always || visibility == LayoutVisibility.OnlyInRuntime;
         public bool IsHidden => !Visible;
         public bool TextVisible { get; set; } = true;
@@ -140,6 +140,11 @@ namespace DevExpress.XtraLayout
         public bool IsGroup => this is LayoutGroup;
         public virtual bool IsDisposing => false;
         public bool Selected { get; set; }
+        public event EventHandler DoubleClick;
+        public event EventHandler Hidden;
+        public event EventHandler Shown;
+        internal void RaiseDoubleClick() => DoubleClick?.Invoke(this, EventArgs.Empty);
+        internal void RaiseVisibilityChanged() => (Visible ? Shown : Hidden)?.Invoke(this, EventArgs.Empty);
 
         public void HideToCustomization() => Visibility = LayoutVisibility.Never;
         public void RestoreFromCustomization() => Visibility = LayoutVisibility.Always;
@@ -344,6 +349,10 @@ namespace DevExpress.XtraLayout
         public Image BackgroundImage { get; set; }
         public bool BackgroundImageVisible { get; set; }
         public int ItemCount => Items.Count;
+        public bool Enabled { get; set; } = true;
+        public Size MinSize { get; set; }
+        public Size MaxSize { get; set; }
+        public void Add(BaseLayoutItem item) => Items.Add(item);
 
         public LayoutControlItem AddItem(string text, Control control) { var item = new LayoutControlItem { Text = text, Control = control, Name = control?.Name }; Items.Add(item); return item; }
         public LayoutControlItem AddItem(string text) { var item = new LayoutControlItem { Text = text }; Items.Add(item); return item; }
@@ -746,6 +755,12 @@ namespace DevExpress.XtraLayout
         protected override void OnFontChanged(EventArgs e) { base.OnFontChanged(e); RequestLayout(); }
         protected override void OnControlAdded(ControlEventArgs e) { base.OnControlAdded(e); if (updateLock == 0 && root != null && GetItemByControl(e.Control) != null) RequestLayout(); }
         protected override void OnPaint(PaintEventArgs e) { base.OnPaint(e); root?.Paint(e.Graphics); }
+        protected override void OnMouseDoubleClick(MouseEventArgs e)
+        {
+            base.OnMouseDoubleClick(e);
+            var item = root == null ? null : AllItems(root).Skip(1).LastOrDefault(i => i.Visible && i.ShownBounds.Contains(e.Location) && !(i is LayoutGroup));
+            item?.RaiseDoubleClick();
+        }
         protected override void OnMouseClick(MouseEventArgs e)
         {
             base.OnMouseClick(e);
