@@ -80,6 +80,9 @@ namespace DevExpress.LookAndFeel
         public static SkinStyle WXI { get; } = new SkinStyle("WXI");
         public static SkinStyle Basic { get; } = new SkinStyle("Basic");
         public static SkinStyle Bezier { get; } = new SkinStyle("The Bezier");
+        public static SkinStyle Office2019Black { get; } = new SkinStyle("Office 2019 Black");
+        public static SkinStyle Office2019DarkGray { get; } = new SkinStyle("Office 2019 Dark Gray");
+        public static SkinStyle Office2019White { get; } = new SkinStyle("Office 2019 White");
         public static implicit operator string(SkinStyle style) => style?.Name;
         public override string ToString() => Name;
     }
@@ -90,6 +93,8 @@ namespace DevExpress.LookAndFeel
         public string Name { get; }
         public static class WXICompact
         {
+            public static SkinSvgPalette Default { get; } = new SkinSvgPalette("Default");
+            public static SkinSvgPalette OfficeDarkGray { get; } = new SkinSvgPalette("Office Dark Gray");
             public static SkinSvgPalette Darkness { get; } = new SkinSvgPalette("Darkness");
             public static SkinSvgPalette Calmness { get; } = new SkinSvgPalette("Calmness");
             public static SkinSvgPalette Clearness { get; } = new SkinSvgPalette("Clearness");

@@ -71,6 +71,7 @@ namespace DevExpress.XtraNavBar
         public void AddRange(NavBarItemLink[] links) { foreach (var l in links) { l.Group = group; Add(l); } }
     }
 
+    public class NavBarImageOptions : ImageOptions { public Size SmallImageSize { get; set; } public Size LargeImageSize { get; set; } public Image SmallImage { get; set; } public Image LargeImage { get; set; } }
     public class NavBarGroupControlContainer : Panel { public NavBarControl NavBar => Parent as NavBarControl; }
 
     /// <summary>A group: a caption and either links or a control container.</summary>
@@ -91,7 +92,7 @@ namespace DevExpress.XtraNavBar
         public NavBarItemLinkCollection ItemLinks { get; }
         public Image LargeImage { get; set; }
         public Image SmallImage { get; set; }
-        public ImageOptions ImageOptions { get; } = new ImageOptions();
+        public NavBarImageOptions ImageOptions { get; } = new NavBarImageOptions();
         public object Tag { get; set; }
         public int GroupClientHeight { get; set; }
         public AppearanceObject Appearance { get; } = new AppearanceObject();

@@ -26,7 +26,7 @@ namespace DevExpress.XtraSplashScreen
         public virtual void SetDescription(string description) { }
     }
 
-    public class FluentSplashScreen : SplashScreen { }
+    public class FluentSplashScreen : SplashScreen { public FluentSplashScreenOptions Options { get; } = new FluentSplashScreenOptions(); }
 
     public interface IOverlaySplashScreenHandle : IDisposable { void Close(); }
     sealed class OverlayHandle : IOverlaySplashScreenHandle { public void Close() { } public void Dispose() { } }

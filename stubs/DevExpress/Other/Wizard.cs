@@ -291,6 +291,7 @@ namespace DevExpress.XtraWizard
         public bool AllowPagePadding { get; set; } = true;
         public DefaultBoolean AllowAutoScaling { get; set; }
         public NavigationMode NavigationMode { get; set; }
+        public DisabledItemsVisibility DisabledItemsVisibility { get; set; }
 
         public BaseWizardPage SelectedPage
         {

@@ -42,6 +42,16 @@ namespace DevExpress.XtraScheduler
         public bool AllDay { get; set; }
         public bool SameDay => Start.Date == End.Date || End == Start.Date.AddDays(1);
         public bool Contains(DateTime date) => date >= Start && date < End;
+        public bool IntersectsWithExcludingBounds(TimeInterval other) => other != null && Start < other.End && other.Start < End;
+        /// <summary>The parts of this interval outside another one.</summary>
+        public TimeIntervalCollection Subtract(TimeInterval other)
+        {
+            var result = new TimeIntervalCollection();
+            if (other == null || !IntersectsWithExcludingBounds(other)) { result.Add(new TimeInterval(Start, End)); return result; }
+            if (other.Start > Start) result.Add(new TimeInterval(Start, other.Start));
+            if (other.End < End) result.Add(new TimeInterval(other.End, End));
+            return result;
+        }
     }
     public class TimeIntervalCollection : List<TimeInterval> { public TimeInterval Interval => Count == 0 ? null : new TimeInterval(this.Min(i => i.Start), this.Max(i => i.End)); public DateTime Start => Interval?.Start ?? DateTime.MinValue; public DateTime End => Interval?.End ?? DateTime.MinValue; }
     public class WorkTimeInterval { public WorkTimeInterval() { } public WorkTimeInterval(TimeSpan start, TimeSpan end) { Start = start; End = end; } public TimeSpan Start { get; set; } public TimeSpan End { get; set; } }
@@ -75,6 +85,8 @@ namespace DevExpress.XtraScheduler
         public AppointmentType Type { get; set; }
         public bool SameDay => Start.Date == End.Date;
         public AppointmentCustomFieldCollection CustomFields => new AppointmentCustomFieldCollection(customFields);
+        internal IEnumerable<string> CustomFieldNames => customFields.Keys.ToList();
+        public object GetCustomFieldValue(string fieldName) => customFields.TryGetValue(fieldName, out var v) ? v : null;
         public object GetValue(SchedulerStorage storage, string fieldName) => customFields.TryGetValue(fieldName, out var v) ? v : null;
         public void SetValue(SchedulerStorage storage, string fieldName, object value) => customFields[fieldName] = value;
         public void BeginUpdate() { }
@@ -160,9 +172,22 @@ namespace DevExpress.XtraScheduler
        
         public SchedulerViewStatusDisplayType StatusDisplayType { get; set; }
         public bool DateTimeScrollbarVisible { get; set; }
+        public CellsAutoHeightOptions CellsAutoHeightOptions { get; } = new CellsAutoHeightOptions();
+        public bool EnableInfiniteScrolling { get; set; }
+        public NavigationButtonVisibility NavigationButtonVisibility { get; set; }
+        public SelectionBehaviorOptions OptionsSelectionBehavior { get; } = new SelectionBehaviorOptions();
+        public SelectionBarOptions SelectionBar { get; } = new SelectionBarOptions();
+        public bool ShowMoreButtons { get; set; } = true;
+        public bool ShowNumbersInMoreButtons { get; set; }
+        public TimeIndicatorDisplayOptions TimeIndicatorDisplayOptions { get; } = new TimeIndicatorDisplayOptions();
+        public bool UseOptimizedScrolling { get; set; }
        
     }
-    public class AppointmentDisplayOptions { public AppointmentTimeVisibility StartTimeVisibility { get; set; } public AppointmentTimeVisibility EndTimeVisibility { get; set; } public AppointmentContinueArrowDisplayType ContinueArrowDisplayType { get; set; } public AppointmentSnapToCellsMode SnapToCellsMode { get; set; } public bool ShowRecurrence { get; set; } public bool ShowReminder { get; set; } public int AppointmentHeight { get; set; } public SchedulerViewStatusDisplayType StatusDisplayType { get; set; } public bool AllowHtmlText { get; set; } }
+    public class CellsAutoHeightOptions { public bool Enabled { get; set; } public SchedulerCellAutoHeightMode AutoHeightMode { get; set; } public int MinHeight { get; set; } public int MaxHeight { get; set; } }
+    public class SelectionBehaviorOptions { public UpdateSelectionDurationAction UpdateSelectionDurationAction { get; set; } }
+    public class SelectionBarOptions { public bool Visible { get; set; } = true; public int Height { get; set; } }
+    public class TimeIndicatorDisplayOptions { public bool ShowOverAppointment { get; set; } public TimeIndicatorVisibility Visibility { get; set; } }
+    public class AppointmentDisplayOptions { public AppointmentTimeVisibility StartTimeVisibility { get; set; } public AppointmentTimeVisibility EndTimeVisibility { get; set; } public AppointmentContinueArrowDisplayType ContinueArrowDisplayType { get; set; } public AppointmentSnapToCellsMode SnapToCellsMode { get; set; } public bool ShowRecurrence { get; set; } public bool ShowReminder { get; set; } public int AppointmentHeight { get; set; } public SchedulerViewStatusDisplayType StatusDisplayType { get; set; } public bool AllowHtmlText { get; set; } public bool AppointmentAutoHeight { get; set; } public int AppointmentInterspacing { get; set; } }
     public class ResourceHeadersOptions { public int Height { get; set; } public bool RotateCaption { get; set; } }
     public class SchedulerAppearance { public AppearanceObject HeaderCaption { get; } = new AppearanceObject(); public AppearanceObject ResourceHeaderCaption { get; } = new AppearanceObject(); public AppearanceObject Appointment { get; } = new AppearanceObject(); public AppearanceObject SelectionBar { get; } = new AppearanceObject(); public AppearanceObject HeaderCaptionLine { get; } = new AppearanceObject(); }
     public class DayView : SchedulerViewBase { }
@@ -234,11 +259,14 @@ namespace DevExpress.XtraScheduler
         public SchedulerResourceHeaderOptions ResourceHeaders { get; } = new SchedulerResourceHeaderOptions();
         public bool HideSelection { get; set; }
         public FirstDayOfWeek FirstDayOfWeek { get; set; }
+        public bool ColorizeResources { get; set; }
+        public bool ColorizeUnlabeledAppointments { get; set; }
+        public DefaultBoolean HighlightTodayDate { get; set; }
        
        
     }
     public class SchedulerNavigationButtonOptions { public NavigationButtonVisibility Visibility { get; set; } }
-    public class SchedulerResourceHeaderOptions { public int Height { get; set; } }
+    public class SchedulerResourceHeaderOptions { public int Height { get; set; } public bool RotateCaption { get; set; } }
     public class SchedulerOptionsRangeControl { public DateTime RangeMinimum { get; set; } public DateTime RangeMaximum { get; set; } public int MinIntervalWidth { get; set; } public RangeControlDataDisplayType DataDisplayType { get; set; } public bool AllowChangeActiveView { get; set; } }
     public class ResourceNavigator { public ResourceNavigatorVisibility Visibility { get; set; } public bool ShowToolTips { get; set; } }
     public class DateNavigationBarOptions { public bool Visible { get; set; } = true; }
@@ -250,6 +278,9 @@ namespace DevExpress.XtraScheduler
         public event CustomDrawObjectEventHandler CustomDrawAppointmentBackground;
         public event CustomDrawObjectEventHandler CustomDrawDayHeader;
         public event CustomDrawObjectEventHandler CustomDrawTimeCell;
+        public event CustomDrawObjectEventHandler CustomDrawAppointment;
+        public SchedulerAppearance Appearance { get; } = new SchedulerAppearance();
+        public TimelineView TimelineView => Views.TimelineView;
         public event PopupMenuShowingEventHandler PopupMenuShowing;
         public event AppointmentFormEventHandler EditAppointmentFormShowing;
         public event EventHandler ActiveViewChanged;

@@ -14,7 +14,8 @@ using DevExpress.XtraVerticalGrid.Rows;
 namespace DevExpress.XtraVerticalGrid.Rows
 {
     public class RowProperties { public RowProperties() { } public RowProperties(string fieldName) { FieldName = fieldName; } public string FieldName { get; set; } public string Caption { get; set; } public RepositoryItem RowEdit { get; set; } public bool ReadOnly { get; set; } public object Value { get; set; } public FormatInfo Format { get; } = new FormatInfo(); }
-    public class BaseRow { public string Name { get; set; } public bool Visible { get; set; } = true; public bool Expanded { get; set; } = true; public int Height { get; set; } public object Tag { get; set; } public RowProperties Properties { get; protected set; } = new RowProperties(); public VGridRows ChildRows { get; } = new VGridRows(); }
+    public class RowOptions { public bool AllowSize { get; set; } = true; public bool AllowFocus { get; set; } = true; public bool AllowMove { get; set; } = true; public bool ShowInCustomizationForm { get; set; } = true; }
+    public class BaseRow { public RowOptions OptionsRow { get; } = new RowOptions(); public string Name { get; set; } public bool Visible { get; set; } = true; public bool Expanded { get; set; } = true; public int Height { get; set; } public object Tag { get; set; } public RowProperties Properties { get; protected set; } = new RowProperties(); public VGridRows ChildRows { get; } = new VGridRows(); }
     public class EditorRow : BaseRow { public EditorRow() { } public EditorRow(string fieldName) { Properties = new RowProperties(fieldName) { Caption = fieldName }; Name = fieldName; } }
     public class CategoryRow : BaseRow { public CategoryRow() { } public CategoryRow(string caption) { Properties = new RowProperties { Caption = caption }; } }
     public class VGridRows : List<BaseRow> { public void AddRange(BaseRow[] rows) => base.AddRange(rows); public BaseRow GetRowByFieldName(string fieldName) => this.FirstOrDefault(r => r.Properties.FieldName == fieldName); }
@@ -37,8 +38,9 @@ namespace DevExpress.XtraVerticalGrid
 {
     using DevExpress.XtraVerticalGrid.Events;
 
-    public class VGridOptionsView { public DefaultBoolean ShowRowBrick { get; set; } public bool ShowRootCategories { get; set; } = true; public bool ShowButtons { get; set; } = true; public bool ShowHorzLines { get; set; } = true; public bool ShowVertLines { get; set; } = true; public int FixedLineWidth { get; set; } }
-    public class VGridOptionsBehavior { public bool ShowOnlyBrowsableProperties { get; set; } public bool ResizeRowValues { get; set; } = true; public bool ResizeRowHeaders { get; set; } = true; public bool Editable { get; set; } = true; public bool AllowCollapseRows { get; set; } = true; public bool UseEnterAsTab { get; set; } }
+    public class VGridOptionsMenu { public bool EnableContextMenu { get; set; } = true; }
+    public class VGridOptionsView { public DefaultBoolean AllowReadOnlyRowAppearance { get; set; } public DefaultBoolean ShowRowBrick { get; set; } public bool ShowRootCategories { get; set; } = true; public bool ShowButtons { get; set; } = true; public bool ShowHorzLines { get; set; } = true; public bool ShowVertLines { get; set; } = true; public int FixedLineWidth { get; set; } }
+    public class VGridOptionsBehavior { public bool ShowOnlyBrowsableProperties { get; set; } public bool ResizeRowValues { get; set; } = true; public bool ResizeRowHeaders { get; set; } = true; public bool Editable { get; set; } = true; public bool AllowCollapseRows { get; set; } = true; public bool UseEnterAsTab { get; set; } public bool AutoSelectAllInEditor { get; set; } = true; }
     public class VGridAppearanceCollection { public AppearanceObject RowHeaderPanel { get; } = new AppearanceObject(); public AppearanceObject RecordValue { get; } = new AppearanceObject(); public AppearanceObject Category { get; } = new AppearanceObject(); }
 
     /// <summary>A grid of a selected object's properties (on System.Windows.Forms.PropertyGrid).</summary>
@@ -60,6 +62,8 @@ namespace DevExpress.XtraVerticalGrid
         public RepositoryItemCollection RepositoryItems { get; } = new RepositoryItemCollection();
         public VGridOptionsView OptionsView { get; } = new VGridOptionsView();
         public VGridOptionsBehavior OptionsBehavior { get; } = new VGridOptionsBehavior();
+        public VGridOptionsMenu OptionsMenu { get; } = new VGridOptionsMenu();
+        public void BestFit() { }
         public VGridAppearanceCollection Appearance { get; } = new VGridAppearanceCollection();
         public bool FindPanelVisible { get; set; }
         public int RecordWidth { get; set; }

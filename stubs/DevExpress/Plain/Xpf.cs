@@ -18,7 +18,11 @@ using System.Windows.Media;
 namespace DevExpress.Xpf.Core
 {
     /// <summary>A content control with the suite's theming (plain: a ContentControl).</summary>
-    public class ContentControlBase : ContentControl { }
+    public class ContentControlBase : ContentControl
+    {
+        public ContentControlBase() { SizeChanged += (s, e) => OnSizeChanged(e); }
+        protected virtual void OnSizeChanged(SizeChangedEventArgs e) { }
+    }
 }
 
 namespace DevExpress.Xpf.Editors.Helpers
@@ -38,15 +42,15 @@ namespace DevExpress.Xpf.LayoutControl
     /// <summary>A panel that flows its children (plain: a WrapPanel with the control's events).</summary>
     public class FlowLayoutControl : WrapPanel
     {
-        public event EventHandler ItemsSizeChanged;
-        public event EventHandler MaximizedElementChanged;
-        public UIElement MaximizedElement { get => maximized; set { maximized = value; MaximizedElementChanged?.Invoke(this, EventArgs.Empty); } }
-        UIElement maximized;
-        public Size ItemsSize { get; set; }
+        public event EventHandler<DevExpress.Xpf.Core.ValueChangedEventArgs<Size>> ItemsSizeChanged;
+        public event EventHandler<DevExpress.Xpf.Core.ValueChangedEventArgs<FrameworkElement>> MaximizedElementChanged;
+        public FrameworkElement MaximizedElement { get => maximized; set { var old = maximized; maximized = value; MaximizedElementChanged?.Invoke(this, new DevExpress.Xpf.Core.ValueChangedEventArgs<FrameworkElement>(old, value)); } }
+        FrameworkElement maximized;
+        Size itemsSize;
+        public Size ItemsSize { get => itemsSize; set { var old = itemsSize; itemsSize = value; ItemsSizeChanged?.Invoke(this, new DevExpress.Xpf.Core.ValueChangedEventArgs<Size>(old, value)); } }
         public bool AllowItemMoving { get; set; }
         public bool AllowLayerSizing { get; set; }
         public bool IsLayerSeparatorVisible { get; set; }
-        protected override void OnRenderSizeChanged(SizeChangedInfo sizeInfo) { base.OnRenderSizeChanged(sizeInfo); ItemsSizeChanged?.Invoke(this, EventArgs.Empty); }
     }
 }
 
@@ -92,7 +96,7 @@ namespace DevExpress.Xpf.Map
     }
     public class LayerCollection : ObservableCollection<VectorLayer> { }
 
-    public class MapHitInfo { public object[] HitObjects { get; set; } = new object[0]; public bool InMapItem => HitObjects.Length > 0; }
+    public class MapHitInfo { public object[] HitObjects { get; set; } = new object[0]; public bool InMapItem => HitObjects.Length > 0; public MapCustomElement CustomElement => HitObjects.OfType<MapCustomElement>().FirstOrDefault(); public bool InCustomElement => CustomElement != null; }
 
     /// <summary>The WPF map control: holds its layers; draws nothing but its background.</summary>
     [ContentProperty("Layers")]

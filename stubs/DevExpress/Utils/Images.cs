@@ -221,6 +221,7 @@ namespace DevExpress.Utils
         public void Insert(int index, string name, SvgImage image) => list.Insert(Math.Min(index, list.Count), new KeyValuePair<string, SvgImage>(name, image));
         public bool ContainsKey(string name) => list.Any(i => i.Key == name);
         public int IndexOf(string name) => list.FindIndex(i => i.Key == name);
+        public int IndexOf(SvgImage image) => list.FindIndex(i => i.Value == image);
         public void Remove(string name) => list.RemoveAll(i => i.Key == name);
         public void Clear() => list.Clear();
 
@@ -249,8 +250,7 @@ namespace DevExpress.Utils
         public SvgImage SvgImage { get; set; }
         public Size SvgImageSize { get; set; }
         public SvgImageColorizationMode SvgImageColorizationMode { get; set; }
-        public bool AllowGlyphSkinning { get; set; }
-        public DefaultBoolean AllowGlyphSkinningDefault { get; set; }
+        public DefaultBoolean AllowGlyphSkinning { get; set; }
         public object ImageToTextAlignment { get; set; }
         public int ImageToTextIndent { get; set; }
         public ContentAlignment Alignment { get; set; }

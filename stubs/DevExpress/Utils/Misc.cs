@@ -152,6 +152,7 @@ namespace DevExpress.Utils.Drawing
         public virtual Rectangle CalcObjectMinBounds(ObjectInfoArgs e) => Rectangle.Empty;
         public virtual Rectangle GetObjectClientRectangle(ObjectInfoArgs e) => e.Bounds;
         public static Rectangle CalcObjectMinBounds(Graphics graphics, ObjectPainter painter, ObjectInfoArgs e) => painter.CalcObjectMinBounds(e);
+        public static Rectangle CalcObjectMinBounds(GraphicsCache cache, ObjectPainter painter, ObjectInfoArgs e) { e.Cache = cache; return painter.CalcObjectMinBounds(e); }
         public static void DrawObject(GraphicsCache cache, ObjectPainter painter, ObjectInfoArgs e) { e.Cache = cache; painter.DrawObject(e); }
     }
 

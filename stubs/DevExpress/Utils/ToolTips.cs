@@ -178,7 +178,7 @@ namespace DevExpress.Utils
         public bool ShowShadow { get; set; }
         public bool AllowHtmlText { get; set; }
         public bool KeepWhileHovered { get; set; }
-        public bool CloseOnClick { get; set; }
+        public DefaultBoolean CloseOnClick { get; set; }
         public bool Active { get => toolTip.Active; set => toolTip.Active = value; }
         public int InitialDelay { get => toolTip.InitialDelay; set => toolTip.InitialDelay = value; }
         public int ReshowDelay { get => toolTip.ReshowDelay; set => toolTip.ReshowDelay = value; }

@@ -290,7 +290,7 @@ namespace DevExpress.XtraBars
         public event ItemClickEventHandler CheckedChanged;
         public int GroupIndex { get; set; }
         public CheckBoxVisibility CheckBoxVisibility { get; set; }
-        public CheckStyles CheckStyle { get; set; }
+        public BarCheckStyles CheckStyle { get; set; }
         public bool BindableChecked { get => Checked; set => Checked = value; }
         public bool Checked
         {
@@ -312,7 +312,7 @@ namespace DevExpress.XtraBars
             else if (item is ToolStripMenuItem m) m.Checked = isChecked;
         }
     }
-    public enum CheckStyles { Standard, Radio }
+    public enum BarCheckStyles { Standard, Radio }
 
     public class BarToggleSwitchItem : BarCheckItem { }
 
@@ -359,7 +359,7 @@ namespace DevExpress.XtraBars
     {
         public BarStaticItemSize AutoSize { get; set; } = BarStaticItemSize.Content;
         public StringAlignment TextAlignment { get; set; }
-        public BarItemBorderStyle Border { get; set; }
+        public DevExpress.XtraEditors.Controls.BorderStyles Border { get; set; }
         public bool ShowImageInToolbar { get; set; } = true;
         public int LeftIndent { get; set; }
         public int RightIndent { get; set; }
@@ -472,6 +472,7 @@ namespace DevExpress.XtraBars
         public bool Enabled => Item.Enabled;
         public object Data { get; set; }
         public int ItemId => Item.Id;
+        public bool AllowCollapseInSimplifiedRibbon { get; set; } = true;
         public Rectangle ScreenBounds => Rectangle.Empty;
         public BarItemLinkCollection OwnerCollection => Links;
         public void Focus() { }
@@ -695,7 +696,7 @@ namespace DevExpress.XtraBars
     }
 
     /// <summary>Holds a form's bars and items and the dock controls the bars are shown in.</summary>
-    public class BarManager : Component, ISupportInitialize
+    public class BarManager : Component, ISupportInitialize, DevExpress.Utils.Menu.IDXMenuManager
     {
         int initLock, maxItemId;
         Control form;
@@ -775,6 +776,7 @@ namespace DevExpress.XtraBars
             if (!contextMenus.ContainsKey(control)) control.MouseUp += (s, e) => { if (e.Button == MouseButtons.Right && contextMenus.TryGetValue(control, out var m) && m != null) m.ShowPopup(control.PointToScreen(e.Location)); };
             contextMenus[control] = menu;
         }
+        void DevExpress.Utils.Menu.IDXMenuManager.ShowPopupMenu(DevExpress.Utils.Menu.DXPopupMenu menu, Control control, Point position) => menu.ShowPopup(control, position);
         public PopupMenu GetPopupContextMenu(Control control) => control != null && contextMenus.TryGetValue(control, out var m) ? m : null;
     }
 
@@ -854,7 +856,7 @@ namespace DevExpress.XtraBars
     }
     public class BarPropertiesBar
     {
-        public DefaultBoolean AllowLinkLighting { get; set; }
+        public bool AllowLinkLighting { get; set; } = true;
         public Size DefaultGlyphSize { get; set; }
         public Size DefaultLargeGlyphSize { get; set; }
         public bool ScaleIcons { get; set; }

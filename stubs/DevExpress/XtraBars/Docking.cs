@@ -207,7 +207,19 @@ namespace DevExpress.XtraBars.Docking
 
     public class AutoHideContainer : Panel { public DockingStyle Position { get; set; } public new System.Windows.Forms.DockStyle Dock { get => base.Dock; set => base.Dock = value; } }
     public class AutoHideContainerCollection : List<AutoHideContainer> { public new void AddRange(IEnumerable<AutoHideContainer> items) => base.AddRange(items); }
-    public class AutoHideButtonHeaderInfo { }
+    /// <summary>The header of an auto-hidden panel's button, as drawn.</summary>
+    public class AutoHideButtonHeaderInfo : DevExpress.Utils.Drawing.ObjectInfoArgs
+    {
+        public AutoHideButtonHeaderInfo(DockPanel panel) { Header = new AutoHideHeader(panel); Text = panel?.Text; }
+        public AutoHideHeader Header { get; }
+        public string Text { get; set; }
+        public Rectangle TextBounds { get; set; }
+        public bool IsHorizontal { get; set; } = true;
+        public DevExpress.Utils.AppearanceObject PaintAppearance { get; } = new DevExpress.Utils.AppearanceObject();
+        public Rectangle GetRelativeRect(Rectangle rect) => new Rectangle(Bounds.X + rect.X, Bounds.Y + rect.Y, rect.Width, rect.Height);
+        public void DrawImage(DevExpress.Utils.Drawing.GraphicsCache cache) { var image = Header.Panel?.ImageOptions.GetImage(); if (image != null) cache.DrawImage(image, new Rectangle(Bounds.X + 2, Bounds.Y + 2, 16, 16)); }
+    }
+    public class AutoHideHeader { public AutoHideHeader(DockPanel panel) { Panel = panel; } public DockPanel Panel { get; } }
 
     /// <summary>Holds a form's dock panels and docks them to its sides.</summary>
     public class DockManager : Component, ISupportInitialize
@@ -316,11 +328,6 @@ namespace DevExpress.XtraBars.Docking.Helpers
     public enum HidePanelsImmediatelyMode { Never, FloatingWindows, Always }
 }
 
-namespace DevExpress.XtraBars.Docking.Paint
-{
-    public class DockElementsSkinPainter { }
-}
-
 namespace DevExpress.Utils.Controls
 {
     public enum SnapMode { None, OwnerControl, SnapForms, All }
@@ -330,6 +337,7 @@ namespace DevExpress.Utils.Controls
 namespace DevExpress.XtraBars.Docking2010
 {
     using DevExpress.XtraBars.Docking;
+    using DevExpress.XtraBars.Docking2010.Views;
     using DevExpress.XtraBars.Docking2010.Views;
 
     public enum ButtonStyle { PushButton, CheckButton }
@@ -395,7 +403,8 @@ namespace DevExpress.XtraBars.Docking2010
             var children = mdiParent.MdiChildren;
             foreach (var child in children.Where(c => view.Documents.All(d => d.Form != c)))
             {
-                var document = new Document(child) { Caption = child.Text };
+                var document = view.CreateDocument(child);
+                document.Caption = child.Text;
                 view.AddDocumentCore(document);
                 child.FormClosed += (s, e) => view.RemoveDocumentCore(document);
                 child.TextChanged += (s, e) => { document.Caption = child.Text; view.OnDocumentsChanged(); };
@@ -415,6 +424,12 @@ namespace DevExpress.XtraBars.Docking2010
         public new IEnumerator<BaseView> GetEnumerator() => InnerList.Cast<BaseView>().GetEnumerator();
     }
 
+}
+
+namespace DevExpress.XtraBars.Docking2010.Views
+{
+    using DevExpress.XtraBars.Docking2010;
+
     public class DocumentEventArgs : EventArgs
     {
         public DocumentEventArgs(BaseDocument document) { Document = document; }
@@ -427,11 +442,6 @@ namespace DevExpress.XtraBars.Docking2010
         public bool Cancel { get; set; }
     }
     public delegate void DocumentCancelEventHandler(object sender, DocumentCancelEventArgs e);
-}
-
-namespace DevExpress.XtraBars.Docking2010.Views
-{
-    using DevExpress.XtraBars.Docking2010;
 
     /// <summary>A document: a form (or control) shown by a document manager's view.</summary>
     public class BaseDocument : Component
@@ -497,7 +507,9 @@ namespace DevExpress.XtraBars.Docking2010.Views
 
         public BaseDocument AddDocument(Control control)
         {
-            var document = new Document { Control = control, Caption = control.Text, Form = control as Form };
+            var document = CreateDocument(control as Form);
+            document.Control = control;
+            document.Caption = control.Text;
             AddDocumentCore(document);
             return document;
         }
@@ -506,6 +518,9 @@ namespace DevExpress.XtraBars.Docking2010.Views
         public void EndUpdate() => Manager?.EndUpdate();
         public void BeginInit() { }
         public void EndInit() { }
+
+        /// <summary>Makes the document object of this kind of view for a form.</summary>
+        protected internal virtual BaseDocument CreateDocument(Form form) => new BaseDocument(form);
 
         internal void AddDocumentCore(BaseDocument document)
         {
@@ -537,11 +552,6 @@ namespace DevExpress.XtraBars.Docking2010.Views
     public class QueryControlEventArgs : DocumentEventArgs { public QueryControlEventArgs(BaseDocument document) : base(document) { } public Control Control { get; set; } }
     public delegate void QueryControlEventHandler(object sender, QueryControlEventArgs e);
 
-    public class Document : BaseDocument
-    {
-        public Document() { }
-        public Document(Form form) : base(form) { }
-    }
 
     /// <summary>Operations on a view's documents (activate, close).</summary>
     public class ViewController
@@ -572,6 +582,7 @@ namespace DevExpress.XtraBars.Docking2010.Views.Tabbed
         public TabbedView() { }
         public TabbedView(IContainer container) : base(container) { }
         public DocumentGroupCollection DocumentGroups { get; } = new DocumentGroupCollection();
+        protected internal override BaseDocument CreateDocument(Form form) => new Document(form);
 
         internal override void OnDocumentsChanged()
         {
@@ -597,8 +608,8 @@ namespace DevExpress.XtraBars.Docking2010.Views.Tabbed
         }
     }
     public class DocumentGroup { public DocumentCollection Items { get; } = new DocumentCollection(); }
+    public class Document : BaseDocument { public Document() { } public Document(Form form) : base(form) { } }
     public class DocumentGroupCollection : List<DocumentGroup> { }
-    public class Document : DevExpress.XtraBars.Docking2010.Views.Document { }
 }
 
 namespace DevExpress.XtraBars.Docking2010.Views.Widget
@@ -614,8 +625,35 @@ namespace DevExpress.XtraBars.Docking2010.Views.Widget
     }
     public enum LayoutMode { StackLayout, TableLayout, FlowLayout, FreeLayout }
     public class RowDefinition { public Length Length { get; set; } }
-    public class Document : DevExpress.XtraBars.Docking2010.Views.Document { public int RowIndex { get; set; } public int ColumnIndex { get; set; } public int RowSpan { get; set; } = 1; public int ColumnSpan { get; set; } = 1; public int Height { get; set; } public int Width { get; set; } }
+    public class Document : DevExpress.XtraBars.Docking2010.Views.BaseDocument { public int RowIndex { get; set; } public int ColumnIndex { get; set; } public int RowSpan { get; set; } = 1; public int ColumnSpan { get; set; } = 1; public int Height { get; set; } public int Width { get; set; } }
     public class ColumnDefinition { public DevExpress.XtraBars.Docking2010.Views.Widget.Length Length { get; set; } }
     public struct Length { public double Value { get; set; } public LengthUnitType UnitType { get; set; } }
     public enum LengthUnitType { Star, Pixel }
+}
+
+namespace DevExpress.XtraBars.Styles
+{
+    /// <summary>A paint style of a bar manager: appearance only; the named painters are kept.</summary>
+    public abstract class BarManagerPaintStyle
+    {
+        protected BarManagerPaintStyle(BarManagerPaintStyleCollection collection) { Collection = collection; }
+        public BarManagerPaintStyleCollection Collection { get; }
+        public virtual string Name => GetType().Name;
+        protected DevExpress.XtraBars.Docking.Paint.DockElementsSkinPainter fElementsPainter;
+        protected virtual void CreatePainters() { }
+        public void Init() => CreatePainters();
+    }
+    public class SkinBarManagerPaintStyle : BarManagerPaintStyle { public SkinBarManagerPaintStyle(BarManagerPaintStyleCollection collection) : base(collection) { } }
+    public class BarManagerPaintStyleCollection : List<BarManagerPaintStyle> { public static BarManagerPaintStyleCollection DefaultPaintStyles { get; } = new BarManagerPaintStyleCollection(); }
+}
+
+namespace DevExpress.XtraBars.Docking.Paint
+{
+    public class DockElementsSkinPainter { public DockElementsSkinPainter(DevExpress.XtraBars.Styles.BarManagerPaintStyle paintStyle) { PaintStyle = paintStyle; } public DevExpress.XtraBars.Styles.BarManagerPaintStyle PaintStyle { get; } }
+    public class HideBarSkinPainter
+    {
+        public HideBarSkinPainter(DockElementsSkinPainter painter) { Painter = painter; }
+        public DockElementsSkinPainter Painter { get; }
+        protected virtual void DrawButtonHeaderContent(DevExpress.Utils.Drawing.GraphicsCache cache, DevExpress.XtraBars.Docking.AutoHideButtonHeaderInfo headerInfo) { }
+    }
 }

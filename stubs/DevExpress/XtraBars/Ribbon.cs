@@ -210,7 +210,7 @@ namespace DevExpress.XtraBars.Ribbon
     public class CommandLayoutChangedEventArgs : EventArgs { public CommandLayoutChangedEventArgs(CommandLayout layout) { CommandLayout = layout; } public CommandLayout CommandLayout { get; } }
 
     /// <summary>The ribbon: a tab per visible page; each page shows its groups' items.</summary>
-    public class RibbonControl : Control, ISupportInitialize
+    public class RibbonControl : Control, ISupportInitialize, DevExpress.Utils.Menu.IDXMenuManager
     {
         readonly TabControl tabs;
         readonly ToolStrip quickToolbar;
@@ -281,7 +281,7 @@ namespace DevExpress.XtraBars.Ribbon
         public BarButtonItem ExpandCollapseItem { get; } = new BarButtonItem();
         public BarEditItem SearchEditItem { get; } = new BarEditItem();
         public RibbonVisibility RibbonVisibility { get; set; }
-        public ItemsVertAlignment ItemsVertAlign { get; set; }
+        public VertAlignment ItemsVertAlign { get; set; }
         public ButtonGroupsLayout ButtonGroupsLayout { get; set; }
         public bool FullScreen { get; set; }
         public HorzAlignment ImageAlignment { get; set; }
@@ -318,6 +318,7 @@ namespace DevExpress.XtraBars.Ribbon
         public void BeginUpdate() => initLock++;
         public void EndUpdate() => EndInit();
         public void ForceInitialize() => Rebuild();
+        void DevExpress.Utils.Menu.IDXMenuManager.ShowPopupMenu(DevExpress.Utils.Menu.DXPopupMenu menu, Control control, Point position) => menu.ShowPopup(control, position);
         public void MergeRibbon(RibbonControl ribbon) { }
         public void UnMergeRibbon() { }
         public CommandLayout CommandLayout { get; set; }

@@ -758,6 +758,7 @@ namespace DevExpress.XtraEditors
         public IStyleController StyleController { get; set; }
         public bool ShowToolTips { get; set; }
     }
+    /// <summary>A control a navigator can move through (a grid).</summary>
     public interface NavigatorControl { }
     public class NavigatorButtons
     {

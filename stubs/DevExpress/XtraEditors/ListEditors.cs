@@ -13,6 +13,7 @@ using System.Windows.Forms;
 using DevExpress.Utils;
 using DevExpress.XtraEditors.Controls;
 using DevExpress.XtraEditors.Repository;
+using DevExpress.XtraEditors.Popup;
 using ItemCheckEventArgs = DevExpress.XtraEditors.Controls.ItemCheckEventArgs;
 using ItemCheckEventHandler = DevExpress.XtraEditors.Controls.ItemCheckEventHandler;
 
@@ -273,6 +274,7 @@ namespace DevExpress.XtraEditors
 namespace DevExpress.XtraEditors.Repository
 {
     using DevExpress.XtraEditors;
+    using DevExpress.XtraEditors.Popup;
     using ItemCheckEventArgs = DevExpress.XtraEditors.Controls.ItemCheckEventArgs;
     using ItemCheckEventHandler = DevExpress.XtraEditors.Controls.ItemCheckEventHandler;
 
@@ -398,20 +400,6 @@ namespace DevExpress.XtraEditors.Repository
         protected override BaseEdit CreateEditorInstance() => new LookUpEdit();
     }
 
-    public class LookUpCustomDrawCellArgs : EventArgs
-    {
-        public LookUpCustomDrawCellArgs(DevExpress.Utils.Drawing.GraphicsCache cache, Rectangle bounds, object row, LookUpColumnInfo column, string displayText)
-        { Cache = cache; Bounds = bounds; Row = row; Column = column; DisplayText = displayText; Appearance = new AppearanceObject(); }
-        public DevExpress.Utils.Drawing.GraphicsCache Cache { get; }
-        public Graphics Graphics => Cache.Graphics;
-        public Rectangle Bounds { get; }
-        public object Row { get; }
-        public LookUpColumnInfo Column { get; }
-        public string DisplayText { get; set; }
-        public AppearanceObject Appearance { get; }
-        public bool Handled { get; set; }
-    }
-    public delegate void LookUpCustomDrawCellEventHandler(object sender, LookUpCustomDrawCellArgs e);
 
     public class RepositoryItemGridLookUpEditBase : RepositoryItemLookUpEditBase
     {
@@ -527,4 +515,22 @@ namespace DevExpress.XtraEditors.Repository
             if (item is RepositoryItemCheckedComboBoxEdit c) { Items.Clear(); foreach (CheckedListBoxItem i in c.Items) Items.Add(new CheckedListBoxItem(i.Value, i.Description, i.CheckState, i.Enabled)); SeparatorChar = c.SeparatorChar; FlagsType = c.FlagsType; }
         }
     }
+}
+
+namespace DevExpress.XtraEditors.Popup
+{
+    public class LookUpCustomDrawCellArgs : EventArgs
+    {
+        public LookUpCustomDrawCellArgs(DevExpress.Utils.Drawing.GraphicsCache cache, Rectangle bounds, object row, DevExpress.XtraEditors.Controls.LookUpColumnInfo column, string displayText)
+        { Cache = cache; Bounds = bounds; Row = row; Column = column; DisplayText = displayText; Appearance = new AppearanceObject(); }
+        public DevExpress.Utils.Drawing.GraphicsCache Cache { get; }
+        public Graphics Graphics => Cache.Graphics;
+        public Rectangle Bounds { get; }
+        public object Row { get; }
+        public DevExpress.XtraEditors.Controls.LookUpColumnInfo Column { get; }
+        public string DisplayText { get; set; }
+        public AppearanceObject Appearance { get; }
+        public bool Handled { get; set; }
+    }
+    public delegate void LookUpCustomDrawCellEventHandler(object sender, LookUpCustomDrawCellArgs e);
 }

@@ -293,7 +293,7 @@ namespace DevExpress.XtraEditors
 
 namespace DevExpress.XtraEditors.Events
 {
-    public class PopupMenuShowingEventArgs : System.ComponentModel.CancelEventArgs { public PopupMenuShowingEventArgs(DevExpress.Utils.Menu.DXPopupMenu menu, System.Drawing.Point point) { Menu = menu; Point = point; } public DevExpress.Utils.Menu.DXPopupMenu Menu { get; } public System.Drawing.Point Point { get; } public bool RestoreMenu { get; set; } }
+    public class PopupMenuShowingEventArgs : System.ComponentModel.CancelEventArgs { public PopupMenuShowingEventArgs(DevExpress.Utils.Menu.DXPopupMenu menu, System.Drawing.Point point) { Menu = menu; Point = point; } public DevExpress.Utils.Menu.DXPopupMenu Menu { get; } public DevExpress.Utils.Menu.DXPopupMenu PopupMenu => Menu; public System.Drawing.Point Point { get; } public bool RestoreMenu { get; set; } }
     public delegate void PopupMenuShowingEventHandler(object sender, PopupMenuShowingEventArgs e);
     public class ImageLoadingEventArgs : EventArgs { public string FileName { get; set; } public bool Handled { get; set; } public System.Drawing.Image Image { get; set; } }
     public delegate void ImageLoadingEventHandler(object sender, ImageLoadingEventArgs e);
@@ -545,6 +545,7 @@ namespace DevExpress.XtraEditors.ViewInfo
                 return new System.Drawing.Rectangle(x, 0, 20, bar.Height);
             }
         }
+        public System.Drawing.Rectangle TrackLineContentRect => new System.Drawing.Rectangle(10, 0, Math.Max(0, Editor.Width - 20), Editor.Height);
     }
-    public class DateEditViewInfo : BaseEditViewInfo { public DateEditViewInfo(DevExpress.XtraEditors.BaseEdit editor) : base(editor) { } }
+    public class DateEditViewInfo : BaseEditViewInfo { public DateEditViewInfo(DevExpress.XtraEditors.BaseEdit editor) : base(editor) { } public System.Drawing.Rectangle ContextImageBounds => System.Drawing.Rectangle.Empty; }
 }

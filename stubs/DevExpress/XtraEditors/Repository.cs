@@ -115,7 +115,8 @@ namespace DevExpress.XtraEditors.Repository
         /// <summary>Makes an editor that uses this item (the grid's cell editor, a stand-alone editor).</summary>
         public virtual BaseEdit CreateEditor()
         {
-            var editor = CreateEditorInstance();
+            var registered = DevExpress.XtraEditors.Registrator.EditorRegistrationInfo.Default.Editors[EditorTypeName];
+            var editor = registered != null && typeof(BaseEdit).IsAssignableFrom(registered.EditorType) ? (BaseEdit)Activator.CreateInstance(registered.EditorType) : CreateEditorInstance();
             editor.AssignProperties(this);
             return editor;
         }
@@ -220,8 +221,8 @@ namespace DevExpress.XtraEditors.Repository
         }
     }
 
-    public class ContextImageOptions : ImageOptions { }
-    public class AdvancedModeOptions { public DefaultBoolean AllowSelectionAnimation { get; set; } public DefaultBoolean AllowCaretAnimation { get; set; } public string Label { get; set; } }
+    public class ContextImageOptions : ImageOptions { public new ContextImageAlignment Alignment { get; set; } }
+    public class AdvancedModeOptions { public Color SelectionColor { get; set; } public DefaultBoolean AllowSelectionAnimation { get; set; } public DefaultBoolean AllowCaretAnimation { get; set; } public string Label { get; set; } }
     public class ContextButtonOptions { public bool AllowHtmlText { get; set; } }
     public class ContextButtonCollection : List<object> { public new void Add(object button) => base.Add(button); }
 
@@ -243,7 +244,7 @@ namespace DevExpress.XtraEditors.Repository
         public EditorButtonCollection Buttons { get; } = new EditorButtonCollection();
         public TextEditStyles TextEditStyle { get; set; }
         public BorderStyles ButtonsBorderStyle { get; set; }
-        public ButtonsStyle ButtonsStyle { get; set; }
+        public BorderStyles ButtonsStyle { get; set; }
         protected override BaseEdit CreateEditorInstance() => new ButtonEdit();
         internal void RaiseButtonClick(object sender, ButtonPressedEventArgs e) => ButtonClick?.Invoke(sender, e);
         internal void RaiseButtonPressed(object sender, ButtonPressedEventArgs e) => ButtonPressed?.Invoke(sender, e);

@@ -171,8 +171,9 @@ namespace DevExpress.XtraEditors
     }
 
     /// <summary>An editor with a drop-down: ShowPopup asks QueryPopUp, then raises Popup; ClosePopup raises CloseUp and Closed.</summary>
-    public class PopupBaseEdit : ButtonEdit
+    public class PopupBaseEdit : ButtonEdit, DevExpress.Utils.Win.IPopupControl
     {
+        Control DevExpress.Utils.Win.IPopupControl.PopupWindow => null;
         public new RepositoryItemPopupBase Properties => (RepositoryItemPopupBase)base.Properties;
         protected override RepositoryItem CreateRepositoryItem() => new RepositoryItemPopupBase();
 

@@ -96,13 +96,6 @@ namespace DevExpress.XtraGrid.Views.Base
         public GridColumn Column { get; }
     }
 
-    public class CustomRowCellEditEventArgs : CustomRowCellEventArgs
-    {
-        public CustomRowCellEditEventArgs(int rowHandle, GridColumn column, RepositoryItem item, object cellValue) : base(rowHandle, column) { RepositoryItem = item; CellValue = cellValue; }
-        public RepositoryItem RepositoryItem { get; set; }
-        public object CellValue { get; }
-    }
-    public delegate void CustomRowCellEditEventHandler(object sender, CustomRowCellEditEventArgs e);
 
     public class RowCellCustomDrawEventArgs : CustomDrawEventArgs
     {
@@ -196,6 +189,16 @@ namespace DevExpress.XtraGrid.Views.Base
     public delegate void RowAllowEventHandler(object sender, RowAllowEventArgs e);
 
     public class ShowingEditorEventArgs : CancelEventArgs { }
+    /// <summary>Identifies a cell as the object of a tool tip.</summary>
+    public class CellToolTipInfo
+    {
+        public CellToolTipInfo(int rowHandle, GridColumn column, object cellObject) { RowHandle = rowHandle; Column = column; CellObject = cellObject; }
+        public int RowHandle { get; }
+        public GridColumn Column { get; }
+        public object CellObject { get; }
+        public override bool Equals(object obj) => obj is CellToolTipInfo o && o.RowHandle == RowHandle && o.Column == Column && Equals(o.CellObject, CellObject);
+        public override int GetHashCode() => RowHandle ^ (Column?.GetHashCode() ?? 0);
+    }
     public enum ShowButtonModeEnum { Default, ShowAlways, ShowForFocusedRow, ShowForFocusedCell, ShowOnlyInEditor }
     public enum GridAnimationType { Default, NeverAnimate, AnimateAllContent, AnimateFocusedItem }
     public enum EditorShowMode { Default, MouseDown, MouseUp, Click, MouseDownFocused }
@@ -205,6 +208,14 @@ namespace DevExpress.XtraGrid.Views.Base
 namespace DevExpress.XtraGrid.Views.Grid
 {
     using DevExpress.XtraGrid.Views.Base;
+
+    public class CustomRowCellEditEventArgs : CustomRowCellEventArgs
+    {
+        public CustomRowCellEditEventArgs(int rowHandle, GridColumn column, RepositoryItem item, object cellValue) : base(rowHandle, column) { RepositoryItem = item; CellValue = cellValue; }
+        public RepositoryItem RepositoryItem { get; set; }
+        public object CellValue { get; }
+    }
+    public delegate void CustomRowCellEditEventHandler(object sender, CustomRowCellEditEventArgs e);
 
     public class RowClickEventArgs : DXMouseEventArgs
     {

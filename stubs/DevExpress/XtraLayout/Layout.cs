@@ -62,9 +62,14 @@ namespace DevExpress.XtraLayout
     public enum TextAlignMode { UseParentOptions, AlignInLayoutControl, AlignInGroups, AlignInGroupsRecursive, CustomSize, AutoSize }
     public enum TextAlignModeGroup { UseParentOptions, AlignLocal, AlignWithChildren, CustomSize, AutoSize }
     public enum TextAlignModeItem { UseParentOptions, AutoSize, CustomSize }
-    public enum ExpandButtonMode { Normal, Inverted }
 
     public class OptionsItemText
+    {
+        public TextAlignMode TextAlignMode { get; set; }
+        public int TextToControlDistance { get; set; } = 5;
+        public bool AllowHtmlString { get; set; }
+    }
+    public class OptionsItemTextGroup
     {
         public TextAlignModeGroup TextAlignMode { get; set; }
         public int TextToControlDistance { get; set; } = 5;
@@ -92,8 +97,8 @@ namespace DevExpress.XtraLayout
         public ColumnDefinitions ColumnDefinitions { get; } = new ColumnDefinitions();
         public RowDefinitions RowDefinitions { get; } = new RowDefinitions();
         public bool ShrinkEmptyAutoSizeDefinition { get; set; }
-        public void AddRow() => RowDefinitions.Add(new RowDefinition(1, SizeType.AutoSize));
-        public void AddColumn() => ColumnDefinitions.Add(new ColumnDefinition(1, SizeType.AutoSize));
+        public RowDefinition AddRow() { var row = new RowDefinition(1, SizeType.AutoSize); RowDefinitions.Add(row); return row; }
+        public ColumnDefinition AddColumn() { var column = new ColumnDefinition(1, SizeType.AutoSize); ColumnDefinitions.Add(column); return column; }
     }
 
     /// <summary>An element of a layout: its place in its group, its caption and visibility.</summary>
@@ -329,11 +334,11 @@ namespace DevExpress.XtraLayout
         public LayoutItemCollection Items { get; }
         public bool GroupBordersVisible { get; set; } = true;
         public DefaultBoolean EnableIndentsWithoutBorders { get; set; }
-        public OptionsItemText OptionsItemText { get; } = new OptionsItemText();
+        public OptionsItemTextGroup OptionsItemText { get; } = new OptionsItemTextGroup();
         public OptionsTableLayoutGroup OptionsTableLayoutGroup { get; } = new OptionsTableLayoutGroup();
         public AppearanceObject AppearanceGroup { get; } = new AppearanceObject();
         public bool ExpandButtonVisible { get; set; }
-        public ExpandButtonMode ExpandButtonMode { get; set; }
+        public DevExpress.Utils.Controls.ExpandButtonMode ExpandButtonMode { get; set; }
         public GroupElementLocation ExpandButtonLocation { get; set; }
         public GroupElementLocation HeaderButtonsLocation { get; set; }
         public bool ExpandOnDoubleClick { get; set; }
@@ -342,7 +347,7 @@ namespace DevExpress.XtraLayout
         public LayoutMode LayoutMode { get; set; }
         public bool AllowCustomizeChildren { get; set; } = true;
         public DevExpress.XtraEditors.ButtonsPanelControl.ButtonCollection CustomHeaderButtons { get; } = new DevExpress.XtraEditors.ButtonsPanelControl.ButtonCollection();
-        public ImageOptions CaptionImageOptions { get; } = new ImageOptions();
+        public DevExpress.XtraEditors.GroupCaptionImageOptions CaptionImageOptions { get; } = new DevExpress.XtraEditors.GroupCaptionImageOptions();
         public Image CaptionImage { get => CaptionImageOptions.Image; set => CaptionImageOptions.Image = value; }
         public GroupStyle GroupStyle { get; set; }
         public bool AllowDrawBackground { get; set; } = true;
