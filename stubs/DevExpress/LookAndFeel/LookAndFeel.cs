@@ -31,7 +31,7 @@ namespace DevExpress.LookAndFeel
         public bool UseWindowsXPTheme { get; set; }
         public TouchUIMode TouchUIMode { get; set; }
         public float TouchScaleFactor { get; set; } = 1;
-        public bool CompactUIMode { get; set; }
+        public DevExpress.Utils.DefaultBoolean CompactUIMode { get; set; }
 
         public string SkinName
         {

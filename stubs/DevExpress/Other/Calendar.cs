@@ -103,9 +103,9 @@ namespace DevExpress.XtraEditors.Controls
 {
     public class CustomWeekDayAbbreviationEventArgs : EventArgs
     {
-        public CustomWeekDayAbbreviationEventArgs(DayOfWeek dayOfWeek, string abbreviation) { DayOfWeek = dayOfWeek; Abbreviation = abbreviation; }
+        public CustomWeekDayAbbreviationEventArgs(DayOfWeek dayOfWeek, string abbreviation) { DayOfWeek = dayOfWeek; Value = abbreviation; }
         public DayOfWeek DayOfWeek { get; }
-        public string Abbreviation { get; set; }
+        public string Value { get; set; }
     }
     public delegate void CustomWeekDayAbbreviationEventHandler(object sender, CustomWeekDayAbbreviationEventArgs e);
 
@@ -204,7 +204,7 @@ namespace DevExpress.XtraEditors.Controls
                         var day = (DayOfWeek)(((int)FirstDayOfWeek + d) % 7);
                         var args = new CustomWeekDayAbbreviationEventArgs(day, Case(CultureInfo.CurrentCulture.DateTimeFormat.GetShortestDayName(day), CaseWeekDayAbbreviations));
                         CustomWeekDayAbbreviation?.Invoke(this, args);
-                        info.Headers.Add(new KeyValuePair<Rectangle, string>(new Rectangle(origin.X + d * CellSize, origin.Y + HeaderHeight, CellSize, DayNamesHeight), args.Abbreviation));
+                        info.Headers.Add(new KeyValuePair<Rectangle, string>(new Rectangle(origin.X + d * CellSize, origin.Y + HeaderHeight, CellSize, DayNamesHeight), args.Value));
                     }
                     var offset = ((int)month.DayOfWeek - (int)FirstDayOfWeek + 7) % 7;
                     var start = month.AddDays(-offset);

@@ -125,6 +125,8 @@ namespace DevExpress.Drawing
         public float Right { get; set; }
         public float Top { get; set; }
         public float Bottom { get; set; }
+        public static implicit operator DXMargins(System.Drawing.Printing.Margins margins) => margins == null ? null : new DXMargins(margins.Left, margins.Right, margins.Top, margins.Bottom);
+        public static implicit operator System.Drawing.Printing.Margins(DXMargins margins) => margins == null ? null : new System.Drawing.Printing.Margins((int)margins.Left, (int)margins.Right, (int)margins.Top, (int)margins.Bottom);
     }
 }
 
@@ -204,7 +206,7 @@ namespace DevExpress.XtraScheduler.Internal.Implementations
 namespace DevExpress.XtraReports.UI
 {
     /// <summary>A report's watermark.</summary>
-    public class XRWatermark : DevExpress.XtraPrinting.Drawing.PageWatermark { }
+    public class XRWatermark : DevExpress.XtraPrinting.Drawing.PageWatermark { public ContentAlignment ImageAlign { get; set; } public bool ImageTiling { get; set; } public string PageRange { get; set; } }
     /// <summary>Shows a report's preview or prints it (plain: the report engine is not rebuilt).</summary>
     public class ReportPrintTool : IDisposable
     {
@@ -234,8 +236,8 @@ namespace DevExpress.XtraReports.UserDesigner
         public void SetDockPanelsVisibility(DesignDockPanelType types, DevExpress.XtraBars.Docking.DockVisibility visibility) { }
     }
     public class DesignDockPanel : DevExpress.XtraBars.Docking.DockPanel { }
-    public class FieldListDockPanel : DesignDockPanel { }
-    public class PropertyGridDockPanel : DesignDockPanel { }
+    public class FieldListDockPanel : DesignDockPanel { public void UpdateDataSource(System.ComponentModel.Design.IDesignerHost host) { } }
+    public class PropertyGridDockPanel : DesignDockPanel { public bool ShowDescription { get; set; } = true; public bool UseOfficeInspiredView { get; set; } public bool UseTabbedView { get; set; } }
     public class DesignControlContainer : DevExpress.XtraBars.Docking.ControlContainer { }
     public class XRDesignPropertyGrid : DevExpress.XtraVerticalGrid.PropertyGridControl { }
     public class ComponentsComboBoxEdit : DevExpress.XtraEditors.ComboBoxEdit { }
@@ -262,6 +264,7 @@ namespace DevExpress.Xpf.Core
     }
     public class ObservableCollectionCore<T> : System.Collections.ObjectModel.ObservableCollection<T>
     {
+        public void ForEach(Action<T> action) { foreach (var item in this.ToList()) action(item); }
         public void BeginUpdate() { }
         public void EndUpdate() { }
     }

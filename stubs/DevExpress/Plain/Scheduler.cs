@@ -252,7 +252,7 @@ namespace DevExpress.XtraScheduler
     }
     public class SchedulerOptionsView
     {
-        public bool UseInplaceEditor2016 { get; set; }
+        public DefaultBoolean UseInplaceEditor2016 { get; set; }
         public ToolTipVisibility ToolTipVisibility { get; set; }
        
         public SchedulerNavigationButtonOptions NavigationButtons { get; } = new SchedulerNavigationButtonOptions();

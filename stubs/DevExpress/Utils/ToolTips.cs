@@ -24,8 +24,7 @@ namespace DevExpress.Utils
         public AppearanceObject Appearance { get; } = new AppearanceObject();
         public Image Image { get; set; }
         public ToolTipItemImageOptions ImageOptions { get; } = new ToolTipItemImageOptions();
-        public bool AllowHtmlText { get; set; }
-        public DefaultBoolean AllowHtmlTextDefault { get; set; }
+        public DefaultBoolean AllowHtmlText { get; set; }
         public int LeftIndent { get; set; }
         public ToolTipImageAlignment ImageAlign { get; set; }
         public int MaxWidth { get; set; }
@@ -47,8 +46,7 @@ namespace DevExpress.Utils
     public class SuperToolTip
     {
         public ToolTipItemCollection Items { get; } = new ToolTipItemCollection();
-        public bool AllowHtmlText { get; set; }
-        public DefaultBoolean AllowHtmlTextDefault { get; set; }
+        public DefaultBoolean AllowHtmlText { get; set; }
         public int MaxWidth { get; set; }
         public bool FixedTooltipWidth { get; set; }
         public Padding Padding { get; set; }
@@ -75,7 +73,7 @@ namespace DevExpress.Utils
         public ToolTipItem Contents { get; } = new ToolTipItem();
         public ToolTipTitleItem Footer { get; } = new ToolTipTitleItem();
         public bool ShowFooterSeparator { get; set; }
-        public bool AllowHtmlText { get; set; }
+        public DefaultBoolean AllowHtmlText { get; set; }
     }
 
     /// <summary>What a tool tip shows for an object under the mouse.</summary>
@@ -98,8 +96,7 @@ namespace DevExpress.Utils
         public Point ToolTipPosition { get; set; }
         public Control FlyoutControl { get; set; }
         public object ToolTipImage { get; set; }
-        public bool AllowHtmlText { get; set; }
-        public DefaultBoolean AllowHtmlTextDefault { get; set; }
+        public DefaultBoolean AllowHtmlText { get; set; }
         public int Interval { get; set; }
         public bool HideHintOnMouseMove { get; set; }
     }
@@ -132,8 +129,7 @@ namespace DevExpress.Utils
         public bool Show { get; set; } = true;
         public bool Rounded { get; set; }
         public object ImageOptions { get; set; }
-        public bool AllowHtmlText { get; set; }
-        public DefaultBoolean AllowHtmlTextDefault { get; set; }
+        public DefaultBoolean AllowHtmlText { get; set; }
         public AppearanceObject Appearance { get; } = new AppearanceObject();
         public Control FlyoutControl { get; set; }
     }

@@ -132,7 +132,6 @@ namespace DevExpress.XtraBars
         protected virtual void OnClick(BarItemLink link) { }
         public void Refresh() => UpdateShown();
         public void ResetSuperTip() => SuperTip = null;
-        public void SetSvgImage(SvgImage image) => ImageOptions.SvgImage = image;
 
         /// <summary>The bitmap shown for the item (its image, its manager's image by index, or its SVG).</summary>
         internal Image DisplayImage(bool large)

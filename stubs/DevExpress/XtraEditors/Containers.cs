@@ -109,10 +109,9 @@ namespace DevExpress.XtraEditors
         public DevExpress.XtraEditors.Controls.PaintStyles PaintStyle { get; set; }
         public DevExpress.XtraEditors.Controls.BorderStyles ButtonStyle { get; set; }
         public bool AllowFocus { get; set; } = true;
-        public bool AllowHtmlDraw { get; set; }
+        public DefaultBoolean AllowHtmlDraw { get; set; }
         public DefaultBoolean AllowGlyphSkinning { get; set; }
-        public bool ShowFocusRectangle { get; set; }
-        public DefaultBoolean ShowFocusRectangleDefault { get; set; }
+        public DefaultBoolean ShowFocusRectangle { get; set; }
         public bool AutoWidthInLayoutControl { get; set; }
         public bool IsDefault { get; private set; }
 

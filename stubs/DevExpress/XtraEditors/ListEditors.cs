@@ -73,7 +73,7 @@ namespace DevExpress.XtraEditors
             var combo = Combo;
             var p = Properties;
             combo.DropDownStyle = AllowsTyping && p.TextEditStyle == TextEditStyles.Standard ? ComboBoxStyle.DropDown : ComboBoxStyle.DropDownList;
-            combo.Enabled = Enabled && !(p.ReadOnly && !p.AllowDropDownWhenReadOnly);
+            combo.Enabled = Enabled && !(p.ReadOnly && p.AllowDropDownWhenReadOnly != DefaultBoolean.True);
             var index = IndexOfValue(EditValue);
             if (combo.SelectedIndex != index) combo.SelectedIndex = index < combo.Items.Count ? index : -1;
             if (index < 0 && combo.DropDownStyle == ComboBoxStyle.DropDown) combo.Text = EditValue == null ? string.Empty : DisplayText;

@@ -365,15 +365,13 @@ namespace DevExpress.XtraEditors.Repository
         public PictureSizeMode SizeMode { get; set; }
         public ContentAlignment PictureAlignment { get; set; } = ContentAlignment.MiddleCenter;
         public bool ShowMenu { get; set; } = true;
-        public bool ShowEditMenuItem { get; set; }
-        public bool ShowZoomSubMenu { get; set; }
-        public DefaultBoolean ShowZoomSubMenuDefault { get; set; }
-        public bool AllowZoom { get; set; }
+        public DefaultBoolean ShowEditMenuItem { get; set; }
+        public DefaultBoolean ShowZoomSubMenu { get; set; }
+        public DefaultBoolean AllowZoom { get; set; }
         public DefaultBoolean AllowZoomOnMouseWheel { get; set; }
-        public bool AllowScrollOnMouseWheel { get; set; }
+        public DefaultBoolean AllowScrollOnMouseWheel { get; set; }
         public DefaultBoolean AllowScrollViaMouseDrag { get; set; }
-        public bool AllowAnimationOnValueChanged { get; set; }
-        public DefaultBoolean AllowAnimationOnValueChangedDefault { get; set; }
+        public DefaultBoolean AllowAnimationOnValueChanged { get; set; }
         public CameraMenuItemVisibility ShowCameraMenuItem { get; set; }
         public string OpenFileDialogFilter { get; set; }
         public Image InitialImage { get; set; }

@@ -49,8 +49,7 @@ namespace DevExpress.XtraEditors.Repository
         public bool Enabled { get; set; } = true;
         public bool AutoHeight { get; set; } = true;
         public bool AllowFocused { get; set; } = true;
-        public bool AllowHtmlDraw { get; set; }
-        public DefaultBoolean AllowHtmlDrawDefault { get; set; }
+        public DefaultBoolean AllowHtmlDraw { get; set; }
         public bool AllowMouseWheel { get; set; } = true;
         public bool UseReadOnlyAppearance { get; set; } = true;
         public bool UseDisabledStatePainter { get; set; } = true;
@@ -75,7 +74,7 @@ namespace DevExpress.XtraEditors.Repository
         public bool UseMaskAsDisplayFormat { get; set; }
         public Padding Padding { get; set; }
         public bool NullValuePromptShowForEmptyValue { get; set; }
-        public bool ShowNullValuePrompt { get; set; }
+        public ShowNullValuePromptOptions ShowNullValuePrompt { get; set; }
         public bool ShowNullValuePromptWhenFocused { get; set; }
         public int ImeMode { get; set; }
         public virtual object NullValue => null;
@@ -201,11 +200,10 @@ namespace DevExpress.XtraEditors.Repository
         public AdvancedModeOptions AdvancedModeOptions { get; } = new AdvancedModeOptions();
         public bool HideSelection { get; set; } = true;
         public bool ValidateOnEnterKey { get; set; }
-        public bool AllowNullInput { get; set; } = true;
-        public DefaultBoolean AllowNullInputDefault { get; set; }
+        public DefaultBoolean AllowNullInput { get; set; }
         public int EditValueChangedDelay { get; set; }
         public bool AutoComplete { get; set; }
-        public bool UseAdvancedMode { get; set; }
+        public DefaultBoolean UseAdvancedMode { get; set; }
         public HorzAlignment TextAlignment { get; set; }
         public ContextImageAlignment ContextImageAlignment { get; set; }
         public ContextImageOptions ContextImageOptions { get; } = new ContextImageOptions();
@@ -276,8 +274,7 @@ namespace DevExpress.XtraEditors.Repository
         public ShowDropDown ShowDropDown { get; set; }
         public bool CloseOnOuterMouseClick { get; set; } = true;
         public bool ImmediatePopup { get; set; }
-        public bool AllowDropDownWhenReadOnly { get; set; }
-        public DefaultBoolean AllowDropDownWhenReadOnlyDefault { get; set; }
+        public DefaultBoolean AllowDropDownWhenReadOnly { get; set; }
         public PopupBorderStyles PopupBorderStyle { get; set; }
         public AppearanceObject AppearanceDropDown { get; } = new AppearanceObject();
         public int ActionButtonIndex { get; set; }

@@ -186,7 +186,7 @@ namespace DevExpress.XtraEditors
 
         public virtual void ShowPopup()
         {
-            if (IsPopupOpen || (Properties.ReadOnly && !Properties.AllowDropDownWhenReadOnly)) return;
+            if (IsPopupOpen || (Properties.ReadOnly && Properties.AllowDropDownWhenReadOnly != DefaultBoolean.True)) return;
             if (!Properties.RaiseQueryPopUp(this)) return;
             IsPopupOpen = true;
             ShowPopupCore();

@@ -96,7 +96,7 @@ namespace DevExpress.XtraLayout
     {
         public ColumnDefinitions ColumnDefinitions { get; } = new ColumnDefinitions();
         public RowDefinitions RowDefinitions { get; } = new RowDefinitions();
-        public bool ShrinkEmptyAutoSizeDefinition { get; set; }
+        public DefaultBoolean ShrinkEmptyAutoSizeDefinition { get; set; }
         public RowDefinition AddRow() { var row = new RowDefinition(1, SizeType.AutoSize); RowDefinitions.Add(row); return row; }
         public ColumnDefinition AddColumn() { var column = new ColumnDefinition(1, SizeType.AutoSize); ColumnDefinitions.Add(column); return column; }
     }
