@@ -1,0 +1,12 @@
+namespace Dratara.Infrastructure.Data.Core
+{
+    /// <summary>
+    /// Tells which database server and database the program works on.
+    /// </summary>
+    public interface IContextService
+    {
+        string GetCurrentServerName();
+
+        string GetCurrentDatabaseName();
+    }
+}

@@ -1,0 +1,13 @@
+using Microsoft.EntityFrameworkCore;
+
+namespace Dratara.Infrastructure.Data.EF.CodeFirst
+{
+    /// <summary>
+    /// Creates the data contexts through which the program reads and writes its database. Each
+    /// context is a unit of work: the caller disposes it.
+    /// </summary>
+    public interface IDataContextFactory
+    {
+        DbContext CreateDataContext();
+    }
+}

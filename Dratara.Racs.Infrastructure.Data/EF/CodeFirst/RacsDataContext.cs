@@ -1,0 +1,27 @@
+using System.Linq;
+using Microsoft.EntityFrameworkCore;
+using Dratara.Domain.Core;
+using Dratara.Infrastructure.Data.EF.CodeFirst;
+using Dratara.Racs.Domain.MainModule.Entities;
+
+namespace Dratara.Racs.Infrastructure.Data.EF.CodeFirst
+{
+    /// <summary>
+    /// The access-control database: every entity of the common and the access-control domain
+    /// model, mapped by their shape (see <see cref="EntityModelBuilder"/>).
+    /// </summary>
+    public class RacsDataContext : EntityDataContext
+    {
+        private static readonly EntityModelBuilder Mapping = new EntityModelBuilder(
+            EntityModelBuilder.FindEntityTypes(new[] { typeof(EntityBase).Assembly, typeof(AccessController).Assembly }));
+
+        public RacsDataContext(DbContextOptions<RacsDataContext> options) : base(options)
+        {
+        }
+
+        public override EntityModelBuilder ModelMapping
+        {
+            get { return Mapping; }
+        }
+    }
+}
