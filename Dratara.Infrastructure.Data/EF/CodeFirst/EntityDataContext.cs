@@ -6,6 +6,8 @@ using Microsoft.EntityFrameworkCore;
 
 namespace Dratara.Infrastructure.Data.EF.CodeFirst
 {
+    using EF = Microsoft.EntityFrameworkCore.EF;
+
     /// <summary>
     /// A data context over domain classes mapped by an <see cref="EntityModelBuilder"/>, with the
     /// reading and writing of the many-to-many relations it keeps in <see cref="EntityLink"/>.
@@ -44,7 +46,7 @@ namespace Dratara.Infrastructure.Data.EF.CodeFirst
         public IQueryable<T> Linked<T>(Type ownerType, string property, int ownerId) where T : class
         {
             var ids = LinkedIds(ownerType, property, ownerId);
-            return Set<T>().Where(e => ids.Contains(Microsoft.EntityFrameworkCore.EF.Property<int>(e, "ID")));
+            return Set<T>().Where(e => ids.Contains(EF.Property<int>(e, "ID")));
         }
 
         /// <summary>
@@ -159,7 +161,7 @@ namespace Dratara.Infrastructure.Data.EF.CodeFirst
 
         public List<T> ItemsByIds<T>(List<int> ids) where T : class
         {
-            return Set<T>().AsNoTracking().Where(e => ids.Contains(Microsoft.EntityFrameworkCore.EF.Property<int>(e, "ID"))).ToList();
+            return Set<T>().AsNoTracking().Where(e => ids.Contains(EF.Property<int>(e, "ID"))).ToList();
         }
 
         private ManyToManyRelation Relation(Type ownerType, string property)
