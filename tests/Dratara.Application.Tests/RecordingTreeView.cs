@@ -16,6 +16,7 @@ namespace Dratara.Application.Tests
         public string Error;
 
         public ITreeViewEvents EventsHandler { get; set; }
+        Views.Core.IBaseViewEvents Views.Core.IBaseView.EventsHandler { get => EventsHandler; set => EventsHandler = (ITreeViewEvents)value; }
         public IBaseTreeNodeView[] GetNodeViews() => new IBaseTreeNodeView[0];
         public void SetNodeImages(TreeNodeImage[] images) { }
         public void AddRootNodes(TreeNodeData[] nodesData) { }

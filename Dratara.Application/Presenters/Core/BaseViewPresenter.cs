@@ -10,7 +10,7 @@ namespace Dratara.Application.Presenters.Core
     /// ShowDialog hand the presenter to the loader, which sets View; a dialog's presenter ends it
     /// with CloseDialog(result), which calls the dialog's callback.
     /// </summary>
-    public abstract class BaseViewPresenter<TView> : BasePresenter, IViewPresenter where TView : class
+    public abstract class BaseViewPresenter<TView> : BasePresenter, IViewPresenter, IPaneViewPresenter, IBaseViewEvents where TView : class
     {
         private IBaseView _view;
         private DialogResultCallback _dialogResultCallback;
@@ -62,6 +62,7 @@ namespace Dratara.Application.Presenters.Core
         /// </summary>
         protected virtual void OnViewAttached()
         {
+            _view.EventsHandler = this;
             Activate();
             LocalizeView();
         }
@@ -96,6 +97,18 @@ namespace Dratara.Application.Presenters.Core
                     ViewLoader.LoadDocument(this);
                     break;
             }
+        }
+
+        /// <summary>
+        /// Drives a pane of another presenter's view (the list or details of a master-details
+        /// view), which that view loaded.
+        /// </summary>
+        public virtual void AttachView(IBaseView view, object viewParameters, IBaseView parentView)
+        {
+            ViewParameters = viewParameters;
+            ParentView = parentView;
+            ShowMode = ShowMode.Document;
+            View = view;
         }
 
         public virtual void ShowDialog(DialogResultCallback dialogResultCallback, object viewParameters = null, IBaseView parentView = null)
@@ -134,6 +147,55 @@ namespace Dratara.Application.Presenters.Core
             _view = null;
             Dispose();
         }
+
+        #region IBaseViewEvents
+
+        public virtual void OnLoading()
+        {
+        }
+
+        /// <summary>The view is on screen: the presenter fills it.</summary>
+        public virtual void OnLoaded()
+        {
+        }
+
+        public virtual void OnActivated()
+        {
+            Activate();
+        }
+
+        public virtual void OnDeactive()
+        {
+        }
+
+        public virtual bool OnClosing()
+        {
+            return true;
+        }
+
+        /// <summary>
+        /// The view closed. A dialog closed by its window (not by its presenter) ends with the
+        /// canceled result.
+        /// </summary>
+        public virtual void OnClosed()
+        {
+            var callback = _dialogResultCallback;
+            _dialogResultCallback = null;
+            callback?.Invoke(CanceledDialogResult);
+            OnViewClosed();
+        }
+
+        /// <summary>The result a dialog ends with when it is closed without OK.</summary>
+        protected virtual object CanceledDialogResult
+        {
+            get { return null; }
+        }
+
+        public virtual void OnHelpCommand()
+        {
+        }
+
+        #endregion
 
         public override void Dispose()
         {

@@ -6,10 +6,10 @@ namespace Dratara.Application.Presenters.Core
     /// </summary>
     public interface IViewPresenterManager
     {
-        T CreatePresenterInstance<T>(string viewRunParameters) where T : class, IBaseViewPresenter;
+        T CreatePresenterInstance<T>(string viewRunParameters = null) where T : class, IBaseViewPresenter;
 
         /// <summary>The living presenter of this interface and parameters, or null.</summary>
-        T GetPresenterInstance<T>(string viewRunParameters) where T : class, IBaseViewPresenter;
+        T GetPresenterInstance<T>(string viewRunParameters = null) where T : class, IBaseViewPresenter;
 
         void RemovePresenterInstance(IBaseViewPresenter presenter);
     }

@@ -33,6 +33,24 @@ namespace Dratara.Application.Presenters.TreeView.Core
         {
         }
 
+        #region IBaseViewEvents: the presenter itself handles the view's life on screen
+
+        public virtual void OnLoading() { }
+
+        public virtual void OnLoaded() { }
+
+        public virtual void OnActivated() { }
+
+        public virtual void OnDeactive() { }
+
+        public virtual bool OnClosing() => true;
+
+        public virtual void OnClosed() { }
+
+        public virtual void OnHelpCommand() { }
+
+        #endregion
+
         public virtual void OnViewLoaded()
         {
             ThrowInvalidOperationException();

@@ -8,9 +8,9 @@ namespace Dratara.Application.Views.TreeView.Core
     /// A tree of nodes, each shown by the node view its TreeNodeData names. Node operations act on
     /// the current node: the node an event was raised for (expanded, focused, clicked).
     /// </summary>
-    public interface ITreeView : IBaseView
+    public interface ITreeView : IView
     {
-        ITreeViewEvents EventsHandler { get; set; }
+        new ITreeViewEvents EventsHandler { get; set; }
 
         IBaseTreeNodeView[] GetNodeViews();
 

@@ -1,9 +1,11 @@
+using Dratara.Application.Views.Core;
+
 namespace Dratara.Application.Views.TreeView.Core
 {
     /// <summary>
     /// What a tree view tells its presenter.
     /// </summary>
-    public interface ITreeViewEvents
+    public interface ITreeViewEvents : IViewEvents
     {
         /// <summary>
         /// The view is on screen and wants its nodes.

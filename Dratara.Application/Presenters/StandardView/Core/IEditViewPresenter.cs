@@ -1,0 +1,9 @@
+namespace Dratara.Application.Presenters.StandardView.Core
+{
+    /// <summary>
+    /// The presenter of a dialog that edits an object.
+    /// </summary>
+    public interface IEditViewPresenter : IDialogPresenter
+    {
+    }
+}
