@@ -16,7 +16,7 @@ namespace DevExpress.Utils
     public enum FlyoutPanelAnchorType { Default, Left, Top, Right, Bottom }
 
     public class FlyoutPanelOptions { public bool CloseOnOuterClick { get; set; } public FlyoutPanelAnchorType AnchorType { get; set; } public BeakPanelBeakLocation BeakLocation { get; set; } public Point Location { get; set; } public bool CloseOnHidingOwner { get; set; } }
-    public class FlyoutPanelButtonOptions { public List<object> Buttons { get; } = new List<object>(); public bool ShowButtonPanel { get; set; } public int ButtonPanelHeight { get; set; } public HorzAlignment ButtonPanelContentAlignment { get; set; } public void AddButtons(object[] buttons) => Buttons.AddRange(buttons); }
+    public class FlyoutPanelButtonOptions { public List<DevExpress.XtraEditors.ButtonPanel.IBaseButton> Buttons { get; } = new List<DevExpress.XtraEditors.ButtonPanel.IBaseButton>(); public bool ShowButtonPanel { get; set; } public int ButtonPanelHeight { get; set; } public HorzAlignment ButtonPanelContentAlignment { get; set; } public void AddButtons(DevExpress.XtraEditors.ButtonPanel.IBaseButton[] buttons) => Buttons.AddRange(buttons); }
     public class FlyoutPanelState { public bool IsActive { get; internal set; } }
 
     public class FlyoutPanelEventArgs : EventArgs { }
@@ -71,10 +71,10 @@ namespace DevExpress.Utils
     public class FlyoutPanelBeakFormOptions { public BeakPanelBeakLocation BeakLocation { get; set; } public bool CloseOnOuterClick { get; set; } }
     public class FlyoutPanelControl : PanelControl { public FlyoutPanel FlyoutPanel { get; set; } }
 
-    public class PeekFormButton
+    public class PeekFormButton : DevExpress.XtraEditors.ButtonPanel.IBaseButton
     {
         public PeekFormButton() { }
-        public PeekFormButton(string caption, bool isChecked, object imageOptions, DevExpress.XtraBars.Docking2010.ButtonStyle style, string toolTip, int groupIndex, bool enabled, object superTip, bool useCaption, bool visible, bool isLeft, object tag, int visibleIndex)
+        public PeekFormButton(string caption, bool isChecked, object imageOptions, DevExpress.XtraBars.Docking2010.ButtonStyle style, string toolTip, int groupIndex, bool enabled, object superTip, bool useCaption, bool visible, bool isLeft, object tag, int visibleIndex, bool isSeparator)
         { Caption = caption; Checked = isChecked; Style = style; ToolTip = toolTip; Enabled = enabled; Visible = visible; Tag = tag; }
         public string Caption { get; set; }
         public bool Checked { get; set; }
@@ -187,4 +187,25 @@ namespace DevExpress.XtraSplashScreen
 namespace DevExpress.XtraWizard
 {
     public enum DisabledItemsVisibility { Default, Disabled, Hidden }
+}
+
+namespace DevExpress.XtraEditors.ButtonPanel
+{
+    /// <summary>A button of a button panel (a flyout panel's header buttons).</summary>
+    public interface IBaseButton
+    {
+        string Caption { get; set; }
+        bool Enabled { get; set; }
+        bool Visible { get; set; }
+        object Tag { get; set; }
+    }
+}
+
+namespace DevExpress.Utils.Frames
+{
+    /// <summary>A text part of an info label.</summary>
+    public class LabelInfoText { public LabelInfoText(string text) { Text = text; } public string Text { get; } }
+    /// <summary>Data of a click on a text part of an info label.</summary>
+    public class LabelInfoItemClickEventArgs : EventArgs { public LabelInfoItemClickEventArgs(LabelInfoText infoText) { InfoText = infoText; } public LabelInfoText InfoText { get; } }
+    public delegate void LabelInfoItemClickEventHandler(object sender, LabelInfoItemClickEventArgs e);
 }

@@ -239,7 +239,12 @@ namespace DevExpress.XtraReports.UserDesigner
     public class FieldListDockPanel : DesignDockPanel { public void UpdateDataSource(System.ComponentModel.Design.IDesignerHost host) { } }
     public class PropertyGridDockPanel : DesignDockPanel { public bool ShowDescription { get; set; } = true; public bool UseOfficeInspiredView { get; set; } public bool UseTabbedView { get; set; } }
     public class DesignControlContainer : DevExpress.XtraBars.Docking.ControlContainer { }
-    public class XRDesignPropertyGrid : DevExpress.XtraVerticalGrid.PropertyGridControl { }
+    /// <summary>The report designer's property panel content: a property grid user control.</summary>
+    public class XRDesignPropertyGrid : UserControl
+    {
+        public XRDesignPropertyGrid() { PropertyGrid = new DevExpress.XtraReports.Design.PropertyGridUserControl { Dock = DockStyle.Fill }; Controls.Add(PropertyGrid); }
+        public DevExpress.XtraReports.Design.PropertyGridUserControl PropertyGrid { get; }
+    }
     public class ComponentsComboBoxEdit : DevExpress.XtraEditors.ComboBoxEdit { }
 }
 

@@ -418,7 +418,7 @@ namespace DevExpress.XtraTreeList.Columns
         public TreeListOptionsColumn OptionsColumn { get; } = new TreeListOptionsColumn();
         public AppearanceObject AppearanceCell { get; } = new AppearanceObject();
         public AppearanceObject AppearanceHeader { get; } = new AppearanceObject();
-        public DevExpress.Data.UnboundColumnType UnboundType { get; set; }
+        public DevExpress.XtraTreeList.Data.UnboundColumnType UnboundType { get; set; }
         public FormatInfo Format { get; } = new FormatInfo();
         public DevExpress.Data.ColumnSortOrder SortOrder { get; set; }
         public object Tag { get; set; }

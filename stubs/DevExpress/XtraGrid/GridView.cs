@@ -439,3 +439,31 @@ namespace DevExpress.XtraGrid.Menu
     }
     public enum GridStringId { MenuColumnSortAscending, MenuColumnSortDescending, MenuColumnClearSorting, MenuColumnGroup, MenuColumnUnGroup, MenuColumnColumnCustomization, MenuColumnBestFit, MenuColumnFilterEditor, MenuColumnAutoFilterRowShow, MenuColumnAutoFilterRowHide, MenuColumnFindFilterShow, MenuColumnFindFilterHide, MenuGroupPanelShow, MenuGroupPanelHide, MenuColumnRemoveColumn, MenuColumnBestFitAllColumns, MenuColumnShowColumn, MenuColumnGroupBox, MenuColumnFilter, MenuColumnClearFilter, MenuGroupPanelFullExpand, MenuGroupPanelFullCollapse, MenuGroupPanelClearGrouping }
 }
+
+namespace DevExpress.XtraGrid.Drawing
+{
+    using DevExpress.Utils.Drawing;
+    using DevExpress.XtraGrid.Views.Grid.ViewInfo;
+
+    /// <summary>Draws a group row: its background, its indent and its text.</summary>
+    public class GridGroupRowPainter : ObjectPainter
+    {
+        public virtual void DrawGroupRowBackground(GridGroupRowInfo info)
+        {
+            if (info?.Cache == null) return;
+            using (var brush = info.Appearance.GetBackBrush(info.Cache)) info.Cache.Graphics.FillRectangle(brush, info.Bounds);
+        }
+        public virtual void DrawGroupRowIndent(GridGroupRowInfo info, GraphicsCache cache, AppearanceObject appearance, Rectangle bounds)
+        {
+            if (cache == null || info == null || info.Level <= 0) return;
+            var indent = new Rectangle(bounds.X, bounds.Y, Math.Min(bounds.Width, info.Level * 16), bounds.Height);
+            using (var brush = appearance.GetBackBrush(cache)) cache.Graphics.FillRectangle(brush, indent);
+        }
+        public override void DrawObject(ObjectInfoArgs e)
+        {
+            if (!(e is GridGroupRowInfo info) || info.Cache == null) return;
+            var textBounds = Rectangle.FromLTRB(Math.Max(info.Bounds.Left, info.ButtonBounds.Right) + 4, info.Bounds.Top, info.Bounds.Right, info.Bounds.Bottom);
+            info.Appearance.DrawString(info.Cache, info.GroupText, textBounds);
+        }
+    }
+}
