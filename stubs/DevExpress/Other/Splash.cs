@@ -30,7 +30,21 @@ namespace DevExpress.XtraSplashScreen
 
     public interface IOverlaySplashScreenHandle : IDisposable { void Close(); }
     sealed class OverlayHandle : IOverlaySplashScreenHandle { public void Close() { } public void Dispose() { } }
-    public class OverlayWindowOptions { public OverlayWindowOptions() { } public OverlayWindowOptions(bool fadeIn = false, bool fadeOut = false, Color? backColor = null, Color? foreColor = null, double? opacity = null, Image image = null) { } }
+    /// <summary>How an overlay form looks; the stand-in overlay keeps the options and draws nothing.</summary>
+    public class OverlayWindowOptions
+    {
+        public OverlayWindowOptions() { }
+        public OverlayWindowOptions(bool fadeIn = false, bool fadeOut = false, Color? backColor = null, Color? foreColor = null, double? opacity = null, Image image = null, object customPainter = null, object waitAnimationType = null, object animationLayout = null, int? startupDelay = null, Size? imageSize = null)
+        { FadeIn = fadeIn; FadeOut = fadeOut; BackColor = backColor; ForeColor = foreColor; Opacity = opacity; Image = image; StartupDelay = startupDelay; ImageSize = imageSize; }
+        public bool FadeIn { get; set; }
+        public bool FadeOut { get; set; }
+        public Color? BackColor { get; set; }
+        public Color? ForeColor { get; set; }
+        public double? Opacity { get; set; }
+        public Image Image { get; set; }
+        public int? StartupDelay { get; set; }
+        public Size? ImageSize { get; set; }
+    }
 
     /// <summary>Shows and closes splash and wait forms; Default is the manager of the form that is shown.</summary>
     public class SplashScreenManager : Component

@@ -184,16 +184,18 @@ namespace DevExpress.XtraScheduler.UI
         public string Description { get => EditedAppointmentCopy.Description; set => EditedAppointmentCopy.Description = value; }
         public bool AllDay { get => EditedAppointmentCopy.AllDay; set => EditedAppointmentCopy.AllDay = value; }
         public bool IsNewAppointment => Control?.Storage?.Appointments.Items.Contains(SourceAppointment) != true;
-        public bool IsAppointmentChanged() => SourceAppointment.Start != Start || SourceAppointment.End != End || SourceAppointment.Subject != Subject || SourceAppointment.Description != Description;
+        public virtual bool IsAppointmentChanged() => SourceAppointment.Start != Start || SourceAppointment.End != End || SourceAppointment.Subject != Subject || SourceAppointment.Description != Description;
 
         /// <summary>Writes the edited copy back into the appointment (and adds a new one to the storage).</summary>
         public virtual void ApplyChanges()
         {
             SourceAppointment.Start = Start; SourceAppointment.End = End; SourceAppointment.Subject = Subject; SourceAppointment.Description = Description; SourceAppointment.AllDay = AllDay;
             SourceAppointment.LabelKey = EditedAppointmentCopy.LabelKey; SourceAppointment.StatusKey = EditedAppointmentCopy.StatusKey; SourceAppointment.ResourceId = EditedAppointmentCopy.ResourceId;
-            foreach (var name in EditedAppointmentCopy.CustomFieldNames) SourceAppointment.CustomFields[name] = EditedAppointmentCopy.CustomFields[name];
+            ApplyCustomFieldsValues();
             if (IsNewAppointment) Control?.Storage?.Appointments.Add(SourceAppointment);
         }
+        /// <summary>Writes the custom fields back (a derived controller writes its own fields).</summary>
+        protected virtual void ApplyCustomFieldsValues() { }
         public void DeleteAppointment() => Control?.Storage?.Appointments.Remove(SourceAppointment);
     }
 }

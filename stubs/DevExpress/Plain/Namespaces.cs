@@ -69,8 +69,6 @@ namespace DevExpress.XtraScheduler.Backup { /// <summary>Marks the namespace.</s
     public static class NamespaceMarker { } }
 namespace DevExpress.XtraScheduler.Commands { /// <summary>Marks the namespace.</summary>
     public static class NamespaceMarker { } }
-namespace DevExpress.XtraScheduler.Native { /// <summary>Marks the namespace.</summary>
-    public static class NamespaceMarker { } }
 namespace DevExpress.XtraScheduler.Tools { /// <summary>Marks the namespace.</summary>
     public static class NamespaceMarker { } }
 

@@ -38,7 +38,7 @@ namespace DevExpress.XtraScheduler
         public TimeInterval(DateTime start, TimeSpan duration) : this(start, start + duration) { }
         public DateTime Start { get; set; }
         public DateTime End { get; set; }
-        public TimeSpan Duration => End - Start;
+        public TimeSpan Duration { get => End - Start; set => End = Start + value; }
         public bool AllDay { get; set; }
         public bool SameDay => Start.Date == End.Date || End == Start.Date.AddDays(1);
         public bool Contains(DateTime date) => date >= Start && date < End;
@@ -309,9 +309,21 @@ namespace DevExpress.XtraScheduler
         public void BeginInit() { }
         public void EndInit() { }
         public void GoToToday() => Start = DateTime.Today;
+        /// <summary>The colour of a label (a derived control colours its labels).</summary>
+        protected virtual System.Drawing.Color GetLabelColor(object labelId) => System.Drawing.Color.Empty;
         public void GoToDate(DateTime date) => Start = date;
     }
 }
 
 namespace DevExpress.XtraScheduler.Menu { public class SchedulerPopupMenu : DevExpress.Utils.Menu.DXPopupMenu { public SchedulerMenuItemId Id { get; set; } public DevExpress.Utils.Menu.DXMenuItem GetMenuItemById(SchedulerMenuItemId id) => Items.FirstOrDefault(i => Equals(i.Tag, id)); public void RemoveMenuItem(SchedulerMenuItemId id) { var i = GetMenuItemById(id); if (i != null) Items.Remove(i); } } public enum SchedulerMenuItemId { Custom } }
 namespace DevExpress.XtraScheduler.Drawing { public class SchedulerViewInfoBase { } }
+
+namespace DevExpress.XtraScheduler.Native
+{
+    /// <summary>Compares two custom field values by value.</summary>
+    public class ObjectEqualityComparer : IEqualityComparer<object>
+    {
+        public new bool Equals(object x, object y) => object.Equals(x, y);
+        public int GetHashCode(object obj) => obj?.GetHashCode() ?? 0;
+    }
+}

@@ -29,10 +29,11 @@ namespace DevExpress.Xpf.Editors.Helpers
 {
     public static class ObjectToDateTimeConverter
     {
-        public static bool TryConvertToDateTime(object value, out DateTime result)
+        /// <summary>The value as a date: a date itself, a parsed text, otherwise the minimal date.</summary>
+        public static DateTime TryConvertToDateTime(object value)
         {
-            if (value is DateTime d) { result = d; return true; }
-            return DateTime.TryParse(Convert.ToString(value), out result);
+            if (value is DateTime d) return d;
+            return value is string s && DateTime.TryParse(s, out var parsed) ? parsed : DateTime.MinValue;
         }
     }
 }

@@ -93,6 +93,7 @@ namespace DevExpress.Utils.Svg
         }
         static readonly HashSet<string> KnownTags = new HashSet<string>(new[] { "svg", "g", "path", "rect", "circle", "ellipse", "line", "polyline", "polygon", "text", "tspan", "defs", "style", "title", "desc", "linearGradient", "radialGradient", "stop", "use", "symbol", "clipPath", "mask", "image", "metadata", "pattern", "marker" });
 
+        public void Save(string fileName) { using (var stream = File.Create(fileName)) Save(stream); }
         public void Save(Stream stream) { var bytes = System.Text.Encoding.UTF8.GetBytes(xml ?? string.Empty); stream.Write(bytes, 0, bytes.Length); }
     }
 

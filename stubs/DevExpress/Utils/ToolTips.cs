@@ -71,7 +71,7 @@ namespace DevExpress.Utils
         public SuperToolTipSetupArgs(SuperToolTip tip) { }
         public ToolTipTitleItem Title { get; } = new ToolTipTitleItem();
         public ToolTipItem Contents { get; } = new ToolTipItem();
-        public ToolTipTitleItem Footer { get; } = new ToolTipTitleItem();
+        public ToolTipTitleItem Footer { get; set; } = new ToolTipTitleItem();
         public bool ShowFooterSeparator { get; set; }
         public DefaultBoolean AllowHtmlText { get; set; }
     }
@@ -80,6 +80,7 @@ namespace DevExpress.Utils
     public class ToolTipControlInfo
     {
         public ToolTipControlInfo() { }
+        public DefaultBoolean ForcedShow { get; set; }
         public ToolTipControlInfo(object obj, string text) { Object = obj; Text = text; }
         public ToolTipControlInfo(object obj, string text, string title) : this(obj, text) { Title = title; }
         public ToolTipControlInfo(object obj, string text, ToolTipIconType iconType) : this(obj, text) { IconType = iconType; }
@@ -105,7 +106,7 @@ namespace DevExpress.Utils
     {
         public ToolTipControllerGetActiveObjectInfoEventArgs(Control control, object selectedObject, ToolTipControlInfo info, Point controlMousePosition)
         { SelectedControl = control; SelectedObject = selectedObject; Info = info; ControlMousePosition = controlMousePosition; }
-        public Control SelectedControl { get; }
+        public Control SelectedControl { get; set; }
         public object SelectedObject { get; set; }
         public ToolTipControlInfo Info { get; set; }
         public Point ControlMousePosition { get; }

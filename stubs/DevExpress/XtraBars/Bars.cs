@@ -329,7 +329,7 @@ namespace DevExpress.XtraBars
         public DefaultBoolean ShowNavigationHeader { get; set; }
         public BarSubItemMenuAppearance MenuAppearance { get; } = new BarSubItemMenuAppearance();
         public BarItemLink AddItem(BarItem item) => ItemLinks.Add(item);
-        public void AddItems(BarItem[] items) { foreach (var i in items) ItemLinks.Add(i); }
+        public void AddItems(params BarItem[] items) { foreach (var i in items) ItemLinks.Add(i); }
         public void ClearLinks() => ItemLinks.Clear();
         internal override ToolStripItem CreateToolStripItemCore(BarItemLink link, bool inMenu)
         {
@@ -491,6 +491,8 @@ namespace DevExpress.XtraBars
         public BarItemLink Add(BarItem item) => Insert(links.Count, item, false);
         public BarItemLink Add(BarItem item, bool beginGroup) => Insert(links.Count, item, beginGroup);
         public BarItemLink Add(BarItem item, string keyTip) => Add(item);
+        /// <summary>Adds a link as the ribbon designer writes it (key tips and two designer flags are kept out).</summary>
+        public BarItemLink Add(BarItem item, bool beginGroup, string keyTip, string dropDownKeyTip, bool designerFlag1, bool designerFlag2) => Add(item, beginGroup);
         public void AddRange(BarItem[] items) { foreach (var i in items) Add(i); }
         public BarItemLink Insert(int index, BarItem item) => Insert(index, item, false);
         public BarItemLink Insert(BarItemLink before, BarItem item) => Insert(Math.Max(0, links.IndexOf(before)), item, false);
@@ -559,9 +561,9 @@ namespace DevExpress.XtraBars
         public LinkPersistInfo(BarItem item, bool beginGroup) { Item = item; BeginGroup = beginGroup; }
         public LinkPersistInfo(BarLinkUserDefines userDefines, BarItem item, string userCaption, bool beginGroup, bool visible, bool userGlyph, int userWidth, Image glyph, BarItemPaintStyle paintStyle)
             : this(item, beginGroup) { UserDefine = userDefines; UserCaption = string.IsNullOrEmpty(userCaption) ? null : userCaption; Visible = visible; PaintStyle = paintStyle; }
-        public LinkPersistInfo(BarLinkUserDefines userDefines, BarItem item, bool beginGroup, BarItemPaintStyle paintStyle) : this(item, beginGroup) { UserDefine = userDefines; PaintStyle = paintStyle; }
+        public LinkPersistInfo(BarLinkUserDefines userDefines, BarItem item, BarItemPaintStyle paintStyle) : this(item, false) { UserDefine = userDefines; PaintStyle = paintStyle; }
         public BarItem Item { get; }
-        public bool BeginGroup { get; }
+        public bool BeginGroup { get; set; }
         public BarLinkUserDefines UserDefine { get; }
         public string UserCaption { get; }
         public bool Visible { get; } = true;
@@ -578,6 +580,7 @@ namespace DevExpress.XtraBars
         public void AddRange(LinkPersistInfo[] items) { foreach (var i in items) Add(i); }
         public void Clear() { infos.Clear(); links.Clear(); }
         public int Count => infos.Count;
+        public LinkPersistInfo this[int index] => infos[index];
         public IEnumerator<LinkPersistInfo> GetEnumerator() => infos.GetEnumerator();
         IEnumerator IEnumerable.GetEnumerator() => GetEnumerator();
     }
@@ -633,7 +636,7 @@ namespace DevExpress.XtraBars
         public Point Offset { get; set; }
 
         public BarItemLink AddItem(BarItem item) => ItemLinks.Add(item);
-        public void AddItems(BarItem[] items) { foreach (var i in items) ItemLinks.Add(i); }
+        public void AddItems(params BarItem[] items) { foreach (var i in items) ItemLinks.Add(i); }
         public void ClearLinks() => ItemLinks.Clear();
         public void ApplyDockRowCol() { }
 
@@ -899,7 +902,7 @@ namespace DevExpress.XtraBars
         public object Tag { get; set; }
 
         public BarItemLink AddItem(BarItem item) => ItemLinks.Add(item);
-        public void AddItems(BarItem[] items) { foreach (var i in items) ItemLinks.Add(i); }
+        public void AddItems(params BarItem[] items) { foreach (var i in items) ItemLinks.Add(i); }
         public void ClearLinks() => ItemLinks.Clear();
 
         internal ContextMenuStrip CreateStrip()
@@ -930,6 +933,8 @@ namespace DevExpress.XtraBars
     public class PopupControlContainer : Control, DevExpress.XtraEditors.IDXDropDownControl
     {
         ToolStripDropDown dropDown;
+        public PopupControlContainer() { }
+        public PopupControlContainer(IContainer container) : this() { container?.Add(this); }
         public BarManager Manager { get; set; }
         public DevExpress.XtraBars.Ribbon.RibbonControl Ribbon { get; set; }
         public bool ShowCloseButton { get; set; }

@@ -17,6 +17,7 @@ namespace DevExpress.XtraBars.Ribbon
 {
     [Flags] public enum RibbonItemStyles { Default = 0, Large = 1, SmallWithText = 2, SmallWithoutText = 4, All = 7 }
     public enum RibbonPageGroupState { Auto, Expanded, Collapsed }
+    public enum RibbonPageGroupAlignment { Default, Near, Far }
     public enum RibbonPageGroupItemsLayout { Default, OneRow, TwoRows, ThreeRows, Flow }
     public enum RibbonControlStyle { Default, Office2007, Office2010, Office2013, MacOffice, Office2019, TabletOffice, OfficeUniversal }
     public enum RibbonControlColorScheme { Default }
@@ -58,6 +59,7 @@ namespace DevExpress.XtraBars.Ribbon
         public bool AllowTextClipping { get; set; } = true;
         public bool ShowCaptionButton { get; set; } = true;
         public DefaultBoolean CaptionButtonVisible { get; set; }
+        public RibbonPageGroupAlignment Alignment { get; set; }
         public RibbonPageGroupState State { get; set; }
         public RibbonPageGroupItemsLayout ItemsLayout { get; set; }
         public ImageOptions ImageOptions { get; } = new ImageOptions();

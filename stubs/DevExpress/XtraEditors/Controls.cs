@@ -29,7 +29,8 @@ namespace DevExpress.XtraEditors.Controls
     public enum ProgressViewStyle { Solid, Broken }
     public enum ShowImageInMenu { }
     public enum ImageLayoutMode { Default }
-    public enum ColorDialogOptions { Default, AllowTransparency, ShowTabs, ShowArrows, ShowMakeWebSafeButton, ShowPreview }
+    /// <summary>Options of a colour editor's colour dialog.</summary>
+    public class ColorDialogOptions { public bool AllowTransparency { get; set; } = true; }
 
     /// <summary>A button at the edge of a button editor; its click raises the editor's ButtonClick.</summary>
     public class EditorButton
@@ -205,10 +206,9 @@ namespace DevExpress.XtraEditors.Controls
         public LookUpColumnInfo() { }
         public LookUpColumnInfo(string fieldName) { FieldName = fieldName; }
         public LookUpColumnInfo(string fieldName, string caption) : this(fieldName) { Caption = caption; }
-        public LookUpColumnInfo(string fieldName, int width) : this(fieldName) { Width = width; }
-        public LookUpColumnInfo(string fieldName, string caption, int width) : this(fieldName, caption) { Width = width; }
+        public LookUpColumnInfo(string fieldName, int width, string caption) : this(fieldName, caption) { Width = width; }
         public LookUpColumnInfo(string fieldName, string caption, int width, FormatType formatType, string formatString, bool visible, HorzAlignment alignment)
-            : this(fieldName, caption, width) { FormatType = formatType; FormatString = formatString; Visible = visible; Alignment = alignment; }
+            : this(fieldName, width, caption) { FormatType = formatType; FormatString = formatString; Visible = visible; Alignment = alignment; }
         public LookUpColumnInfo(string fieldName, string caption, int width, FormatType formatType, string formatString, bool visible, HorzAlignment alignment, DevExpress.Data.ColumnSortOrder sortOrder)
             : this(fieldName, caption, width, formatType, formatString, visible, alignment) { SortOrder = sortOrder; }
         public LookUpColumnInfo(string fieldName, string caption, int width, FormatType formatType, string formatString, bool visible, HorzAlignment alignment, DevExpress.Data.ColumnSortOrder sortOrder, DefaultBoolean allowSort)

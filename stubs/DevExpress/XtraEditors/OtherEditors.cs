@@ -381,7 +381,7 @@ namespace DevExpress.XtraEditors.Repository
         public string NullText { get; set; }
         public int ZoomPercent { get; set; } = 100;
         public bool Stretch { get; set; }
-        public bool CustomHeight { get; set; }
+        public int CustomHeight { get; set; }
         public PictureStoreMode PictureStoreMode { get; set; }
         public bool ShowScrollBars { get; set; }
         public DevExpress.Utils.Svg.SvgImage SvgImage { get; set; }
@@ -408,7 +408,7 @@ namespace DevExpress.XtraEditors.Repository
         public bool ShowSystemColors { get; set; } = true;
         public bool ShowCustomColors { get; set; } = true;
         public bool ShowColorDialog { get; set; } = true;
-        public ColorDialogOptions ColorDialogOptions { get; set; }
+        public ColorDialogOptions ColorDialogOptions { get; } = new ColorDialogOptions();
         public HorzAlignment ColorAlignment { get; set; }
         public Color AutomaticColor { get; set; }
         public ColorText ColorText { get; set; }

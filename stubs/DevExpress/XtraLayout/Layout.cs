@@ -332,6 +332,7 @@ namespace DevExpress.XtraLayout
         const int CaptionHeight = 22;
         public LayoutGroup() { Items = new LayoutItemCollection(this); Padding = new Utils.Padding(5); }
         public LayoutItemCollection Items { get; }
+        public BaseLayoutItem this[int index] => Items[index];
         public bool GroupBordersVisible { get; set; } = true;
         public DefaultBoolean EnableIndentsWithoutBorders { get; set; }
         public OptionsItemTextGroup OptionsItemText { get; } = new OptionsItemTextGroup();
@@ -631,7 +632,7 @@ namespace DevExpress.XtraLayout
     }
     public class OptionsCustomizationForm
     {
-        public Rectangle DesignTimeCustomizationFormPositionAndSize { get; set; }
+        public Rectangle? DesignTimeCustomizationFormPositionAndSize { get; set; }
         public bool ShowLoadButton { get; set; } = true;
         public bool ShowSaveButton { get; set; } = true;
         public bool ShowPropertyGrid { get; set; }
