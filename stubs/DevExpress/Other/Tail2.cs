@@ -184,16 +184,18 @@ namespace DevExpress.XtraScheduler.UI
         public string Description { get => EditedAppointmentCopy.Description; set => EditedAppointmentCopy.Description = value; }
         public bool AllDay { get => EditedAppointmentCopy.AllDay; set => EditedAppointmentCopy.AllDay = value; }
         public bool IsNewAppointment => Control?.Storage?.Appointments.Items.Contains(SourceAppointment) != true;
-        public bool IsAppointmentChanged() => SourceAppointment.Start != Start || SourceAppointment.End != End || SourceAppointment.Subject != Subject || SourceAppointment.Description != Description;
+        public virtual bool IsAppointmentChanged() => SourceAppointment.Start != Start || SourceAppointment.End != End || SourceAppointment.Subject != Subject || SourceAppointment.Description != Description;
 
         /// <summary>Writes the edited copy back into the appointment (and adds a new one to the storage).</summary>
         public virtual void ApplyChanges()
         {
             SourceAppointment.Start = Start; SourceAppointment.End = End; SourceAppointment.Subject = Subject; SourceAppointment.Description = Description; SourceAppointment.AllDay = AllDay;
             SourceAppointment.LabelKey = EditedAppointmentCopy.LabelKey; SourceAppointment.StatusKey = EditedAppointmentCopy.StatusKey; SourceAppointment.ResourceId = EditedAppointmentCopy.ResourceId;
-            foreach (var name in EditedAppointmentCopy.CustomFieldNames) SourceAppointment.CustomFields[name] = EditedAppointmentCopy.CustomFields[name];
+            ApplyCustomFieldsValues();
             if (IsNewAppointment) Control?.Storage?.Appointments.Add(SourceAppointment);
         }
+        /// <summary>Writes the custom fields back (a derived controller writes its own fields).</summary>
+        protected virtual void ApplyCustomFieldsValues() { }
         public void DeleteAppointment() => Control?.Storage?.Appointments.Remove(SourceAppointment);
     }
 }
@@ -239,7 +241,12 @@ namespace DevExpress.XtraReports.UserDesigner
     public class FieldListDockPanel : DesignDockPanel { public void UpdateDataSource(System.ComponentModel.Design.IDesignerHost host) { } }
     public class PropertyGridDockPanel : DesignDockPanel { public bool ShowDescription { get; set; } = true; public bool UseOfficeInspiredView { get; set; } public bool UseTabbedView { get; set; } }
     public class DesignControlContainer : DevExpress.XtraBars.Docking.ControlContainer { }
-    public class XRDesignPropertyGrid : DevExpress.XtraVerticalGrid.PropertyGridControl { }
+    /// <summary>The report designer's property panel content: a property grid user control.</summary>
+    public class XRDesignPropertyGrid : UserControl
+    {
+        public XRDesignPropertyGrid() { PropertyGrid = new DevExpress.XtraReports.Design.PropertyGridUserControl { Dock = DockStyle.Fill }; Controls.Add(PropertyGrid); }
+        public DevExpress.XtraReports.Design.PropertyGridUserControl PropertyGrid { get; }
+    }
     public class ComponentsComboBoxEdit : DevExpress.XtraEditors.ComboBoxEdit { }
 }
 
