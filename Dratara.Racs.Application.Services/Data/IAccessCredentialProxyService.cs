@@ -1,0 +1,95 @@
+using System;
+using System.Collections.Generic;
+using Dratara.Racs.Domain.MainModule.Entities;
+
+namespace Dratara.Racs.Application.Services.Data
+{
+    /// <summary>
+    /// The access credentials (what a person or asset identifies itself with), their
+    /// authentication factors (cards, PINs, plates...) and the access rights assigned to them.
+    /// </summary>
+    public interface IAccessCredentialProxyService
+    {
+        IList<AccessCredential> GetAll();
+
+        IList<AccessCredential> GetAllListItems();
+
+        IList<AccessCredential> GetAllTreeListItems();
+
+        IList<AccessCredential> GetAllIncludeFactors(bool includeFactors);
+
+        /// <summary>
+        /// The credentials of the access users (persons, visitors, assets) with these global IDs.
+        /// </summary>
+        IList<AccessCredential> GetAllListItemsByAccessUserGlobalIds(IList<int> accessUserGlobalIds);
+
+        AccessCredential GetById(int id);
+
+        AccessCredential GetListItemById(int id);
+
+        AccessCredential GetByGlobalId(int globalId);
+
+        AccessCredential GetTemplate();
+
+        int Count();
+
+        /// <summary>
+        /// The number of credentials in use (not disabled).
+        /// </summary>
+        int CountOfActive();
+
+        int Insert(AccessCredential entity);
+
+        void Update(AccessCredential orginal, AccessCredential modified, bool clientWins);
+
+        void Delete(AccessCredential entity, bool autoUnlinkRelatedObjects, bool clientWins, bool moveFactorsToCardBox,
+            bool markControllersContainingDeletingCredentialsAsNotSynchronized);
+
+        bool HasOrganizationSufficeintAccessLevel(int organizationId, int accessCredentialId);
+
+        #region Authentication factors
+
+        CredentialAuthenticationFactor GetCredentialAuthenticationFactorById(int credentialAuthenticationFactorId);
+
+        IList<CredentialAuthenticationFactor> GetAuthenticationFactors(int accessCredentialId);
+
+        IList<CredentialAuthenticationFactor> GetAuthenticationFactorsWithoutPermissionCheckingWithFilterForAuthenticationLevel(int accessCredentialId);
+
+        IList<CredentialAuthenticationFactor> GetAllAuthenticationFactors();
+
+        /// <summary>
+        /// The factors kept in the card box: those of no credential.
+        /// </summary>
+        IList<CredentialAuthenticationFactor> GetAuthenticationFactorsFromCardBox();
+
+        CredentialAuthenticationFactor GetFactorTemplate();
+
+        int GetMaxAuthenticationFactorIdentity();
+
+        int InsertAuthenticationFactor(int accessCredentialId, CredentialAuthenticationFactor factor, bool markControllersAsNotSynchronized);
+
+        void UpdateAuthenticationFactor(CredentialAuthenticationFactor orginal, CredentialAuthenticationFactor modified, bool clientWins);
+
+        void DeleteAuthenticationFactor(int credentialAuthenticationFactorId, bool autoUnlinkRelatedObjects);
+
+        void MoveAuthenticationFactorToCardBox(int credentialAuthenticationFactorId);
+
+        #endregion
+
+        #region Access rights
+
+        void AssignAccessRights(AccessCredential accessCredential, int[] accessRightsIds, bool markControllersAsNotSynchronized, Guid sessionToken);
+
+        void EnableAssignedAccessRights(int accessCredentialId, int accessRightsId);
+
+        void DisableAssignedAccessRights(int accessCredentialId, int accessRightsId);
+
+        void AssignAccessRightsGroups(AccessCredential accessCredential, int[] accessRightsGroupIds, bool markControllersAsNotSynchronized);
+
+        void EnableAssignedAccessRightsGroup(int accessCredentialId, int accessRightsGroupId);
+
+        void DisableAssignedAccessRightsGroup(int accessCredentialId, int accessRightsGroupId);
+
+        #endregion
+    }
+}

@@ -1,0 +1,26 @@
+using System;
+using System.Collections.Generic;
+using Dratara.Domain.Common.Entities;
+using Dratara.Domain.Communication.Entities;
+using Dratara.Domain.Core;
+using Dratara.Domain.EventLog.Entities;
+using Dratara.Domain.Security.Entities;
+using Dratara.Racs.Domain.MainModule.Dto;
+using Dratara.Racs.Domain.MainModule.Entities;
+using Dratara.Racs.Domain.MainModule.Snapshots;
+
+namespace Dratara.Racs.Application.Services.Data
+{
+    /// <summary>
+    /// The access user asset types of the access-control database, as the presenters, importers and the automation
+    /// API reach them through the server proxy.
+    /// </summary>
+    public interface IAccessUserAssetTypeProxyService
+    {
+        IList<AccessUserAssetType> GetAllListItems();
+
+        int Insert(AccessUserAssetType entity);
+
+        void Update(AccessUserAssetType orginal, AccessUserAssetType modified, bool clientWins);
+    }
+}

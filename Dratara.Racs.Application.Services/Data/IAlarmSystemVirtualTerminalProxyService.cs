@@ -1,0 +1,53 @@
+using System.Collections.Generic;
+using Dratara.Racs.Domain.MainModule.Entities;
+
+namespace Dratara.Racs.Application.Services.Data
+{
+    /// <summary>
+    /// The virtual terminals of the intrusion alarm systems (Integra, Galaxy), kind by kind, with
+    /// their zones, inputs, outputs and users.
+    /// </summary>
+    public interface IAlarmSystemVirtualTerminalProxyService
+    {
+        IList<T> GetAllListItems<T>() where T : class;
+
+        IList<T> GetByControllerId<T>(int virtualControllerId) where T : class;
+
+        /// <summary>
+        /// The number of terminals of the kind; on the virtual controller when one is given.
+        /// </summary>
+        int Count<T>(int? virtualControllerId = null) where T : class;
+
+        AlarmSystemVirtualTerminal GetById(int id);
+
+        AlarmSystemVirtualTerminal GetListItemById(int id);
+
+        void Delete(AlarmSystemVirtualTerminal entity, bool autoUnlinkRelatedObjects, bool clientWins);
+
+        bool HasOrganizationSufficientAccessLevel(int organizationId, int alarmSystemVirtualTerminalId);
+
+        AlarmSystemZone GetZoneById(int id);
+
+        IList<AlarmSystemZone> GetZonesByTerminalId(int alarmSystemVirtualTerminalId);
+
+        void DeleteAlarmSystemZone(AlarmSystemZone entity, bool autoUnlinkRelatedObjects, bool clientWins);
+
+        AlarmSystemInput GetInputById(int id);
+
+        IList<AlarmSystemInput> GetInputsByTerminalId(int alarmSystemVirtualTerminalId);
+
+        void DeleteAlarmSystemInput(AlarmSystemInput entity, bool autoUnlinkRelatedObjects, bool clientWins);
+
+        AlarmSystemOutput GetOutputById(int id);
+
+        IList<AlarmSystemOutput> GetOutputsByTerminalId(int alarmSystemVirtualTerminalId);
+
+        void DeleteAlarmSystemOutput(AlarmSystemOutput entity, bool autoUnlinkRelatedObjects, bool clientWins);
+
+        AlarmSystemUser GetUserById(int id);
+
+        IList<AlarmSystemUser> GetUsersByTerminalId(int alarmSystemVirtualTerminalId);
+
+        void DeleteAlarmSystemUser(AlarmSystemUser entity, bool autoUnlinkRelatedObjects);
+    }
+}

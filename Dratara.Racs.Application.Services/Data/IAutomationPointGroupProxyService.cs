@@ -1,0 +1,36 @@
+using System;
+using System.Collections.Generic;
+using Dratara.Domain.Common.Entities;
+using Dratara.Domain.Communication.Entities;
+using Dratara.Domain.Core;
+using Dratara.Domain.EventLog.Entities;
+using Dratara.Domain.Security.Entities;
+using Dratara.Racs.Domain.MainModule.Dto;
+using Dratara.Racs.Domain.MainModule.Entities;
+using Dratara.Racs.Domain.MainModule.Snapshots;
+
+namespace Dratara.Racs.Application.Services.Data
+{
+    /// <summary>
+    /// The automation point groups of the access-control database, as the presenters, importers and the automation
+    /// API reach them through the server proxy.
+    /// </summary>
+    public interface IAutomationPointGroupProxyService
+    {
+        int Count(int id);
+
+        void Delete(AutomationPointGroup entity, bool autoUnlinkRelatedObjects, bool clientWins);
+
+        IList<AutomationPointGroup> GetAllListItems();
+
+        IList<AutomationPointGroup> GetAllRootItems(int id);
+
+        IList<AutomationPointGroup> GetByGroup(int id);
+
+        AutomationPointGroup GetById(int groupId);
+
+        int Insert(AutomationPointGroup entity);
+
+        void Update(AutomationPointGroup orginal, AutomationPointGroup modified, bool clientWins);
+    }
+}

@@ -1,0 +1,34 @@
+using System;
+using System.Collections.Generic;
+using Dratara.Domain.Common.Entities;
+using Dratara.Domain.Communication.Entities;
+using Dratara.Domain.Core;
+using Dratara.Domain.EventLog.Entities;
+using Dratara.Domain.Security.Entities;
+using Dratara.Racs.Domain.MainModule.Dto;
+using Dratara.Racs.Domain.MainModule.Entities;
+using Dratara.Racs.Domain.MainModule.Snapshots;
+
+namespace Dratara.Racs.Application.Services.Data
+{
+    /// <summary>
+    /// The credential authentication factor types of the access-control database, as the presenters, importers and the automation
+    /// API reach them through the server proxy.
+    /// </summary>
+    public interface ICredentialAuthenticationFactorTypeProxyService
+    {
+        int Count();
+
+        void Delete(CredentialAuthenticationFactorType entity, bool autoUnlinkRelatedObjects);
+
+        IList<CredentialAuthenticationFactorType> GetAllListItems();
+
+        CredentialAuthenticationFactorType GetById(int id);
+
+        IList<CredentialAuthenticationFactorType> GetFactorClasses();
+
+        int Insert(CredentialAuthenticationFactorType entity);
+
+        void Update(CredentialAuthenticationFactorType orginal, CredentialAuthenticationFactorType modified, bool clientWins);
+    }
+}

@@ -1,0 +1,52 @@
+using System.Collections.Generic;
+using Dratara.Racs.Domain.MainModule.Entities;
+
+namespace Dratara.Racs.Application.Services.Data
+{
+    /// <summary>
+    /// The virtual terminals of the fire protection systems, kind by kind, with their zones,
+    /// inputs and outputs.
+    /// </summary>
+    public interface IFireProtectionSystemVirtualTerminalProxyService
+    {
+        IList<T> GetAllListItems<T>() where T : class;
+
+        IList<T> GetByControllerId<T>(int virtualControllerId) where T : class;
+
+        /// <summary>
+        /// The number of terminals of the kind; on the virtual controller when one is given.
+        /// </summary>
+        int Count<T>(int? virtualControllerId = null) where T : class;
+
+        FireProtectionSystemVirtualTerminal GetById(int id);
+
+        FireProtectionSystemVirtualTerminal GetListItemById(int id);
+
+        void Delete(FireProtectionSystemVirtualTerminal entity, bool autoUnlinkRelatedObjects, bool clientWins);
+
+        bool HasOrganizationSufficientAccessLevel(int organizationId, int fireProtectionSystemVirtualTerminalId);
+
+        FireProtectionSystemZone GetZoneById(int id);
+
+        IList<FireProtectionSystemZone> GetZonesByTerminalId(int fireProtectionSystemVirtualTerminalId);
+
+        void DeleteFireProtectionSystemZone(FireProtectionSystemZone entity, bool autoUnlinkRelatedObjects, bool clientWins);
+
+        FireProtectionSystemInput GetInputById(int id);
+
+        IList<FireProtectionSystemInput> GetInputsByZoneId(int fireProtectionSystemZoneId);
+
+        /// <summary>
+        /// The inputs of the terminal in no zone.
+        /// </summary>
+        IList<FireProtectionSystemInput> GetUnassignedInputsByTerminalId(int fireProtectionSystemVirtualTerminalId);
+
+        void DeleteFireProtectionSystemInput(FireProtectionSystemInput entity, bool autoUnlinkRelatedObjects);
+
+        FireProtectionSystemOutput GetOutputById(int id);
+
+        IList<FireProtectionSystemOutput> GetOutputsByTerminalId(int fireProtectionSystemVirtualTerminalId);
+
+        void DeleteFireProtectionSystemOutput(FireProtectionSystemOutput entity, bool autoUnlinkRelatedObjects, bool clientWins);
+    }
+}

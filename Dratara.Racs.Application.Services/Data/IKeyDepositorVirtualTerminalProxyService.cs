@@ -1,0 +1,34 @@
+using System;
+using System.Collections.Generic;
+using Dratara.Domain.Common.Entities;
+using Dratara.Domain.Communication.Entities;
+using Dratara.Domain.Core;
+using Dratara.Domain.EventLog.Entities;
+using Dratara.Domain.Security.Entities;
+using Dratara.Racs.Domain.MainModule.Dto;
+using Dratara.Racs.Domain.MainModule.Entities;
+using Dratara.Racs.Domain.MainModule.Snapshots;
+
+namespace Dratara.Racs.Application.Services.Data
+{
+    /// <summary>
+    /// The key depositor virtual terminals of the access-control database, as the presenters, importers and the automation
+    /// API reach them through the server proxy.
+    /// </summary>
+    public interface IKeyDepositorVirtualTerminalProxyService
+    {
+        int Count(int controllerId = 0);
+
+        void Delete(KeyDepositorVirtualTerminal entity, bool autoUnlinkRelatedObjects, bool clientWins);
+
+        IList<KeyDepositorVirtualTerminal> GetAllListItems();
+
+        IList<KeyDepositorVirtualTerminal> GetByControllerId(int virtualControllerId);
+
+        KeyDepositorVirtualTerminal GetById(int entityId);
+
+        KeyDepositorVirtualTerminal GetListItemById(int id);
+
+        bool HasOrganizationSufficientAccessLevel(int organizationId, int id);
+    }
+}

@@ -1,0 +1,38 @@
+using System;
+using System.Collections.Generic;
+using Dratara.Domain.Common.Entities;
+using Dratara.Domain.Communication.Entities;
+using Dratara.Domain.Core;
+using Dratara.Domain.EventLog.Entities;
+using Dratara.Domain.Security.Entities;
+using Dratara.Racs.Domain.MainModule.Dto;
+using Dratara.Racs.Domain.MainModule.Entities;
+using Dratara.Racs.Domain.MainModule.Snapshots;
+
+namespace Dratara.Racs.Application.Services.Data
+{
+    /// <summary>
+    /// The networks of the access-control database, as the presenters, importers and the automation
+    /// API reach them through the server proxy.
+    /// </summary>
+    public interface INetworkProxyService
+    {
+        void Delete(Network entity, bool autoUnlinkRelatedObjects, bool ignoreExceptions = false);
+
+        IList<Network> GetAllListItems();
+
+        IList<Network> GetByCommunicationServerId(int id);
+
+        Network GetById(int id);
+
+        Network GetLiteDefaultNetwork();
+
+        Network GetTreeListItemById(int id);
+
+        IList<Network> GetTreeListItemsByCommunicationServerId(int id);
+
+        int Insert(Network entity);
+
+        void Update(Network orginal, Network modified, bool clientWins);
+    }
+}

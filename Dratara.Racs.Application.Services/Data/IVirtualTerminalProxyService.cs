@@ -1,0 +1,44 @@
+using System;
+using System.Collections.Generic;
+using Dratara.Domain.Common.Entities;
+using Dratara.Domain.Communication.Entities;
+using Dratara.Domain.Core;
+using Dratara.Domain.EventLog.Entities;
+using Dratara.Domain.Security.Entities;
+using Dratara.Racs.Domain.MainModule.Dto;
+using Dratara.Racs.Domain.MainModule.Entities;
+using Dratara.Racs.Domain.MainModule.Snapshots;
+
+namespace Dratara.Racs.Application.Services.Data
+{
+    /// <summary>
+    /// The virtual terminals of the access-control database, as the presenters, importers and the automation
+    /// API reach them through the server proxy.
+    /// </summary>
+    public interface IVirtualTerminalProxyService
+    {
+        void DeleteFunctionKey(int id);
+
+        void DeleteInput(int virtualTerminalInputId);
+
+        void DeleteOutput(int virtualTerminalOutputTreeNodeViewId);
+
+        VirtualTerminalFunctionKey GetFunctionKeyById(int id);
+
+        IList<VirtualTerminalFunctionKey> GetFunctionKeys(int virtualTerminalId);
+
+        int GetFunctionKeysCount(int id);
+
+        Input GetInputById(int virtualTerminalInputId);
+
+        IList<VirtualTerminalInput> GetInputs(int virtualTerminalId);
+
+        int GetInputsCount(int id);
+
+        VirtualTerminalOutput GetOutputById(int virtualTerminalOutputTreeNodeViewId);
+
+        IList<VirtualTerminalOutput> GetOutputs(int virtualTerminalId);
+
+        int GetOutputsCount(int id);
+    }
+}
