@@ -8,6 +8,7 @@ using Microsoft.EntityFrameworkCore;
 using Microsoft.EntityFrameworkCore.ChangeTracking;
 using Microsoft.EntityFrameworkCore.Metadata;
 using Dratara.Infrastructure.Data.Concurrency;
+using Dratara.Infrastructure.Data.Core;
 using Dratara.Infrastructure.Data.Transaction;
 
 namespace Dratara.Infrastructure.Data.EF.CodeFirst
@@ -22,7 +23,7 @@ namespace Dratara.Infrastructure.Data.EF.CodeFirst
     /// the object, unless they are to be unlinked. Kinds that keep their history are marked
     /// deleted instead of being removed (see <see cref="MarksDeleted"/>).
     /// </summary>
-    public abstract class EntityRepository<TEntity> where TEntity : class
+    public abstract class EntityRepository<TEntity> : IRepository<TEntity> where TEntity : class
     {
         private readonly IDataContextFactory _contextFactory;
 
@@ -111,28 +112,38 @@ namespace Dratara.Infrastructure.Data.EF.CodeFirst
             return Read((context, query) => query.Count());
         }
 
-        /// <summary>
-        /// The objects linked to the owner through its many-to-many collection property.
-        /// </summary>
-        protected IList<T> GetLinked<T>(Type ownerType, string property, int ownerId) where T : class
+        public virtual IList<TEntity> Find(Expression<Func<TEntity, bool>> filter)
+        {
+            return Read((context, query) => query.Where(filter).OrderBy(e => EF.Property<int>(e, "ID")).ToList());
+        }
+
+        public virtual int Count(Expression<Func<TEntity, bool>> filter)
+        {
+            return Read((context, query) => query.Count(filter));
+        }
+
+        public IList<TItem> GetLinked<TItem>(int id, string property) where TItem : class
         {
             using (var context = CreateContext())
             {
-                return context.Linked<T>(ownerType, property, ownerId).AsNoTracking().ToList();
+                return context.Linked<TItem>(typeof(TEntity), property, id).AsNoTracking().ToList();
             }
         }
 
-        /// <summary>
-        /// Adds (and with remove, removes) links between the owner and the objects.
-        /// </summary>
-        protected void SetLinks(Type ownerType, string property, int ownerId, IEnumerable<int> ids, bool remove = false)
+        public void Link(int id, string property, IEnumerable<int> itemIds)
         {
             using (var context = CreateContext())
             {
-                if (remove)
-                    context.Unlink(ownerType, property, ownerId, ids);
-                else
-                    context.Link(ownerType, property, ownerId, ids);
+                context.Link(typeof(TEntity), property, id, itemIds);
+                context.SaveChanges();
+            }
+        }
+
+        public void Unlink(int id, string property, IEnumerable<int> itemIds)
+        {
+            using (var context = CreateContext())
+            {
+                context.Unlink(typeof(TEntity), property, id, itemIds);
                 context.SaveChanges();
             }
         }
