@@ -19,7 +19,7 @@ namespace Dratara.Racs.Application.Views.StandardView
         /// <summary>
         /// Fill the object types and commands first, so the entry's codes can be shown by name.
         /// </summary>
-        void FillControls(OperatorActivityLog operatorActivityLog);
+        void FillControls(Dratara.Domain.Security.Entities.OperatorActivityLog operatorActivityLog);
 		void FillObjectTypes(IList<SystemObject> objectTypes);
 		void FillCommands(IList<Command> operationTypes);
 	}

@@ -19,7 +19,7 @@ namespace Dratara.Racs.Application.Views.StandardView
 			set;
 		}
 
-		void FillControls(OperatorActivityLog[] operatorActivityLogs);
+		void FillControls(Dratara.Domain.Security.Entities.OperatorActivityLog[] operatorActivityLogs);
         void FillOperators(Operator[] operators);
         void FillSystemObjects(IList<SystemObject> systemObjects);
         void FillCommands(IList<Dratara.Domain.Security.Entities.Command> commands);

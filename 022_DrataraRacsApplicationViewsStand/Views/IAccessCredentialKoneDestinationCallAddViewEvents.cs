@@ -1,0 +1,11 @@
+using Dratara.Application.Views.StandardView.Core;
+
+namespace Dratara.Racs.Application.Views.StandardView.Common
+{
+    /// <summary>
+    /// What the access credential kone destination call add view tells its presenter.
+    /// </summary>
+    public interface IAccessCredentialKoneDestinationCallAddViewEvents : IAddViewEvents
+    {
+    }
+}

@@ -1,0 +1,11 @@
+using Dratara.Application.Views.StandardView.Core;
+
+namespace Dratara.Racs.Application.Views.StandardView.Common
+{
+    /// <summary>
+    /// What the elevator lift add view tells its presenter.
+    /// </summary>
+    public interface IElevatorLiftAddViewEvents : IAddViewEvents
+    {
+    }
+}

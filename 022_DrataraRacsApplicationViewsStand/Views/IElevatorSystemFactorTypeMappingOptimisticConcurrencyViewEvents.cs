@@ -1,0 +1,11 @@
+using Dratara.Application.Views.StandardView.Core;
+
+namespace Dratara.Racs.Application.Views.StandardView
+{
+    /// <summary>
+    /// What the elevator system factor type mapping optimistic concurrency view tells its presenter.
+    /// </summary>
+    public interface IElevatorSystemFactorTypeMappingOptimisticConcurrencyViewEvents : IOptimisticConcurrencyViewEvents
+    {
+    }
+}

@@ -1,0 +1,11 @@
+using Dratara.Application.Views.StandardView.Core;
+
+namespace Dratara.Racs.Application.Views.StandardView
+{
+    /// <summary>
+    /// What the kone group controller group master details view tells its presenter.
+    /// </summary>
+    public interface IKoneGroupControllerGroupMasterDetailsViewEvents : IMasterDetailsViewEvents
+    {
+    }
+}

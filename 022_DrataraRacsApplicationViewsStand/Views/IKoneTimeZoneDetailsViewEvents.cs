@@ -1,0 +1,11 @@
+using Dratara.Application.Views.StandardView.Core;
+
+namespace Dratara.Racs.Application.Views.StandardView
+{
+    /// <summary>
+    /// What the kone time zone details view tells its presenter.
+    /// </summary>
+    public interface IKoneTimeZoneDetailsViewEvents : IDetailsViewEvents
+    {
+    }
+}

@@ -1,0 +1,11 @@
+using Dratara.Application.Views.StandardView.Core;
+
+namespace Dratara.Racs.Application.Views.StandardView
+{
+    /// <summary>
+    /// What the organization fire protection system virtual terminal assigned list view tells its presenter.
+    /// </summary>
+    public interface IOrganizationFireProtectionSystemVirtualTerminalAssignedListViewEvents : IAssignedListViewEvents
+    {
+    }
+}

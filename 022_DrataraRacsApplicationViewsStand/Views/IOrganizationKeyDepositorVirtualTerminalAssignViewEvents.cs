@@ -1,0 +1,11 @@
+using Dratara.Application.Views.StandardView.Core;
+
+namespace Dratara.Racs.Application.Views.StandardView
+{
+    /// <summary>
+    /// What the organization key depositor virtual terminal assign view tells its presenter.
+    /// </summary>
+    public interface IOrganizationKeyDepositorVirtualTerminalAssignViewEvents : IAssignViewEvents
+    {
+    }
+}
