@@ -1,4 +1,5 @@
 using Dratara.Application.Views.Core;
+using Dratara.Infrastructure.Licensing;
 
 namespace Dratara.Application.Presenters.Core
 {
@@ -31,6 +32,11 @@ namespace Dratara.Application.Presenters.Core
         void ShowWarning(string message, string caption = null);
 
         void ShowInfo(string message, string caption = null);
+
+        /// <summary>Shows the splash screen of the licence's edition (the standard one without a licence).</summary>
+        void ShowSplashScreen(LicenseInfo licenseInfo);
+
+        void CloseSplashScreen();
 
         void ShowWaitDialog(IBaseView ownerView, string message, string caption);
 
