@@ -26,7 +26,24 @@ namespace DevExpress.XtraSplashScreen
         public virtual void SetDescription(string description) { }
     }
 
-    public class FluentSplashScreen : SplashScreen { public FluentSplashScreenOptions Options { get; } = new FluentSplashScreenOptions(); }
+    public enum FluentSplashScreenCommand { SetOptions }
+    public class FluentSplashScreen : SplashScreen
+    {
+        public FluentSplashScreenOptions Options { get; } = new FluentSplashScreenOptions();
+        /// <summary>SetOptions takes the texts an options object gives and shows them.</summary>
+        public override void ProcessCommand(Enum cmd, object arg)
+        {
+            if (cmd is FluentSplashScreenCommand c && c == FluentSplashScreenCommand.SetOptions && arg is FluentSplashScreenOptions o)
+            {
+                if (!string.IsNullOrEmpty(o.Title)) Options.Title = o.Title;
+                if (!string.IsNullOrEmpty(o.Subtitle)) Options.Subtitle = o.Subtitle;
+                if (!string.IsNullOrEmpty(o.LeftFooter)) Options.LeftFooter = o.LeftFooter;
+                if (!string.IsNullOrEmpty(o.RightFooter)) Options.RightFooter = o.RightFooter;
+                Invalidate();
+            }
+            base.ProcessCommand(cmd, arg);
+        }
+    }
 
     public interface IOverlaySplashScreenHandle : IDisposable { void Close(); }
     sealed class OverlayHandle : IOverlaySplashScreenHandle { public void Close() { } public void Dispose() { } }

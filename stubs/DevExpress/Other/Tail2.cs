@@ -235,7 +235,12 @@ namespace DevExpress.XtraReports.UserDesigner
     {
         readonly Dictionary<DesignDockPanelType, DevExpress.XtraBars.Docking.DockPanel> panels = new Dictionary<DesignDockPanelType, DevExpress.XtraBars.Docking.DockPanel>();
         public DevExpress.XtraBars.Docking.DockPanel this[DesignDockPanelType type] => panels.TryGetValue(type, out var p) ? p : null;
-        public void SetDockPanelsVisibility(DesignDockPanelType types, DevExpress.XtraBars.Docking.DockVisibility visibility) { }
+        /// <summary>Registers the designer's panel of a kind (the stand-in designer creates none by itself).</summary>
+        internal void RegisterPanel(DesignDockPanelType type, DevExpress.XtraBars.Docking.DockPanel panel) => panels[type] = panel;
+        public void SetDockPanelsVisibility(DesignDockPanelType types, DevExpress.XtraBars.Docking.DockVisibility visibility)
+        {
+            foreach (var pair in panels) if ((pair.Key & types) != 0) pair.Value.Visibility = visibility;
+        }
     }
     public class DesignDockPanel : DevExpress.XtraBars.Docking.DockPanel { }
     public class FieldListDockPanel : DesignDockPanel { public void UpdateDataSource(System.ComponentModel.Design.IDesignerHost host) { } }

@@ -455,7 +455,20 @@ namespace DevExpress.XtraTreeList.Menu
     }
 }
 
-namespace DevExpress.XtraTreeList.ViewInfo { public class TreeListViewInfo { public TreeListViewInfo(TreeList tree) { PaintAppearance = tree.Appearance; } public TreeListAppearanceCollection PaintAppearance { get; } } }
+namespace DevExpress.XtraTreeList.ViewInfo
+{
+    public class TreeListViewInfo { public TreeListViewInfo(TreeList tree) { PaintAppearance = tree.Appearance; } public TreeListAppearanceCollection PaintAppearance { get; } }
+    /// <summary>Names a cell of a tree list as the object a tool tip is shown for.</summary>
+    public class TreeListCellToolTipInfo
+    {
+        public TreeListCellToolTipInfo(DevExpress.XtraTreeList.Nodes.TreeListNode node, DevExpress.XtraTreeList.Columns.TreeListColumn column, object cell) { Node = node; Column = column; Cell = cell; }
+        public DevExpress.XtraTreeList.Nodes.TreeListNode Node { get; }
+        public DevExpress.XtraTreeList.Columns.TreeListColumn Column { get; }
+        public object Cell { get; }
+        public override bool Equals(object obj) => obj is TreeListCellToolTipInfo o && o.Node == Node && o.Column == Column && Equals(o.Cell, Cell);
+        public override int GetHashCode() => (Node?.GetHashCode() ?? 0) ^ (Column?.GetHashCode() ?? 0);
+    }
+}
 namespace DevExpress.XtraTreeList.StyleFormatConditions
 {
     /// <summary>The format conditions of a tree list (the grid's condition type, its column being a tree list column).</summary>

@@ -34,6 +34,9 @@ namespace DevExpress.XtraRichEdit
     public class RichEditControl : Control
     {
         readonly RichTextBox box = new RichTextBox { Dock = DockStyle.Fill, BorderStyle = BorderStyle.None };
+        /// <summary>Whether Escape and Enter go to the text (Enter off keeps the text on one line).</summary>
+        public bool AcceptsEscape { get; set; } = true;
+        public bool AcceptsReturn { get => box.Multiline; set => box.Multiline = value; }
         public RichEditControl()
         {
             Controls.Add(box);

@@ -156,7 +156,7 @@ namespace DevExpress.XtraScheduler
     {
         public bool Enabled { get; set; } = true;
         public string DisplayName { get; set; }
-        public object ViewInfo => null;
+        public DevExpress.XtraScheduler.Drawing.SchedulerViewInfoBase ViewInfo { get; } = new DevExpress.XtraScheduler.Drawing.SchedulerViewInfoBase();
         public AppointmentDisplayOptions AppointmentDisplayOptions { get; } = new AppointmentDisplayOptions();
         public SchedulerAppearance Appearance { get; } = new SchedulerAppearance();
         public ResourceHeadersOptions ResourceHeadersOptions { get; } = new ResourceHeadersOptions();
@@ -315,8 +315,46 @@ namespace DevExpress.XtraScheduler
     }
 }
 
-namespace DevExpress.XtraScheduler.Menu { public class SchedulerPopupMenu : DevExpress.Utils.Menu.DXPopupMenu { public SchedulerMenuItemId Id { get; set; } public DevExpress.Utils.Menu.DXMenuItem GetMenuItemById(SchedulerMenuItemId id) => Items.FirstOrDefault(i => Equals(i.Tag, id)); public void RemoveMenuItem(SchedulerMenuItemId id) { var i = GetMenuItemById(id); if (i != null) Items.Remove(i); } } public enum SchedulerMenuItemId { Custom } }
-namespace DevExpress.XtraScheduler.Drawing { public class SchedulerViewInfoBase { } }
+namespace DevExpress.XtraScheduler
+{
+    /// <summary>The kinds of the scheduler's menu items.</summary>
+    public enum SchedulerMenuItemId { Custom, NewAppointment, DefaultOpenAppointment, DeleteAppointment, CopySelectedAppointment, SwitchToResourceView }
+    /// <summary>An item of the scheduler's popup menu, known by its id.</summary>
+    public class SchedulerMenuItem : DevExpress.Utils.Menu.DXMenuItem
+    {
+        public SchedulerMenuItem(string caption, SchedulerMenuItemId id) : base(caption) { Id = id; }
+        public SchedulerMenuItemId Id { get; }
+    }
+}
+
+namespace DevExpress.XtraScheduler.Menu
+{
+    /// <summary>The scheduler's popup menu; its items are found and removed by their ids.</summary>
+    public class SchedulerPopupMenu : DevExpress.Utils.Menu.DXPopupMenu
+    {
+        public SchedulerMenuItemId Id { get; set; }
+        public SchedulerMenuItem GetMenuItemById(SchedulerMenuItemId id) => Items.OfType<SchedulerMenuItem>().FirstOrDefault(i => i.Id == id);
+        public void RemoveMenuItem(SchedulerMenuItemId id) { var i = GetMenuItemById(id); if (i != null) Items.Remove(i); }
+    }
+}
+namespace DevExpress.XtraScheduler.Drawing
+{
+    /// <summary>What a scheduler view shows: its resource headers.</summary>
+    public class SchedulerViewInfoBase
+    {
+        public List<SchedulerHeader> ResourceHeaders { get; } = new List<SchedulerHeader>();
+        /// <summary>The timelines of a timeline view (the stand-in has one, with no cells drawn).</summary>
+        public List<SchedulerTimeline> Timelines { get; } = new List<SchedulerTimeline> { new SchedulerTimeline() };
+    }
+    public class SchedulerTimeline { public List<SchedulerHeader> Cells { get; } = new List<SchedulerHeader>(); }
+    /// <summary>A header cell of a scheduler view (a resource, a day or an hour).</summary>
+    public class SchedulerHeader : DevExpress.Utils.Drawing.ObjectInfoArgs
+    {
+        public TimeInterval Interval { get; set; } = new TimeInterval();
+        public string Caption { get; set; }
+        public Rectangle AnchorBounds { get; set; }
+    }
+}
 
 namespace DevExpress.XtraScheduler.Native
 {

@@ -15,10 +15,20 @@ namespace DevExpress.XtraVerticalGrid.Rows
 {
     public class RowProperties { public RowProperties() { } public RowProperties(string fieldName) { FieldName = fieldName; } public string FieldName { get; set; } public string Caption { get; set; } public RepositoryItem RowEdit { get; set; } public bool ReadOnly { get; set; } public object Value { get; set; } public FormatInfo Format { get; } = new FormatInfo(); }
     public class RowOptions { public bool AllowSize { get; set; } = true; public bool AllowFocus { get; set; } = true; public bool AllowMove { get; set; } = true; public bool ShowInCustomizationForm { get; set; } = true; }
-    public class BaseRow { public RowOptions OptionsRow { get; } = new RowOptions(); public string Name { get; set; } public bool Visible { get; set; } = true; public bool Expanded { get; set; } = true; public int Height { get; set; } public object Tag { get; set; } public RowProperties Properties { get; protected set; } = new RowProperties(); public VGridRows ChildRows { get; } = new VGridRows(); }
+    public class BaseRow { public RowOptions OptionsRow { get; } = new RowOptions(); public string Name { get; set; } public bool Visible { get; set; } = true; public bool Expanded { get; set; } = true; public int Height { get; set; } public object Tag { get; set; } public RowProperties Properties { get; protected set; } = new RowProperties(); public VGridRows ChildRows { get; } public BaseRow ParentRow { get; internal set; } public BaseRow() { ChildRows = new VGridRows(this); } }
     public class EditorRow : BaseRow { public EditorRow() { } public EditorRow(string fieldName) { Properties = new RowProperties(fieldName) { Caption = fieldName }; Name = fieldName; } }
     public class CategoryRow : BaseRow { public CategoryRow() { } public CategoryRow(string caption) { Properties = new RowProperties { Caption = caption }; } }
-    public class VGridRows : List<BaseRow> { public void AddRange(BaseRow[] rows) => base.AddRange(rows); public BaseRow GetRowByFieldName(string fieldName) => this.FirstOrDefault(r => r.Properties.FieldName == fieldName); }
+    /// <summary>Does something with each row a rows iterator visits.</summary>
+    public abstract class RowOperation { public abstract void Execute(BaseRow row); public virtual bool NeedsVisitChildren(BaseRow row) => true; }
+    public class VGridRows : List<BaseRow>
+    {
+        readonly BaseRow owner;
+        public VGridRows() { }
+        public VGridRows(BaseRow owner) { this.owner = owner; }
+        public new void Add(BaseRow row) { row.ParentRow = owner; base.Add(row); }
+        public void AddRange(BaseRow[] rows) { foreach (var r in rows) Add(r); }
+        public int VisibleRowsCount => this.Count(r => r.Visible);         public BaseRow GetRowByFieldName(string fieldName) => this.FirstOrDefault(r => r.Properties.FieldName == fieldName);
+    }
     /// <summary>The editor used for the values of one type.</summary>
     public class DefaultEditor { public DefaultEditor() { } public DefaultEditor(Type editingType, RepositoryItem edit) { EditingType = editingType; Edit = edit; } public Type EditingType { get; set; } public RepositoryItem Edit { get; set; } }
     public class DefaultEditorCollection : List<DefaultEditor> { public void AddRange(DefaultEditor[] editors) => base.AddRange(editors); }
@@ -58,6 +68,7 @@ namespace DevExpress.XtraVerticalGrid
         public object SelectedObject { get => grid.SelectedObject; set => grid.SelectedObject = value; }
         public object[] SelectedObjects { get => grid.SelectedObjects; set => grid.SelectedObjects = value; }
         public VGridRows Rows { get; } = new VGridRows();
+        public VGridRowsIterator RowsIterator => new VGridRowsIterator(Rows);
         public DefaultEditorCollection DefaultEditors { get; } = new DefaultEditorCollection();
         public RepositoryItemCollection RepositoryItems { get; } = new RepositoryItemCollection();
         public VGridOptionsView OptionsView { get; } = new VGridOptionsView();
@@ -78,4 +89,19 @@ namespace DevExpress.XtraVerticalGrid
         public new void Refresh() => grid.Refresh();
     }
     public class VGridControl : PropertyGridControl { public object DataSource { get; set; } }
+    /// <summary>Visits the rows of a grid (parents before their children) with an operation.</summary>
+    public class VGridRowsIterator
+    {
+        readonly VGridRows rows;
+        public VGridRowsIterator(VGridRows rows) { this.rows = rows; }
+        public void DoOperation(RowOperation operation) => Visit(rows, operation);
+        static void Visit(VGridRows rows, RowOperation operation)
+        {
+            foreach (var row in rows.ToList())
+            {
+                operation.Execute(row);
+                if (operation.NeedsVisitChildren(row)) Visit(row.ChildRows, operation);
+            }
+        }
+    }
 }

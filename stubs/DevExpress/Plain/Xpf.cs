@@ -20,9 +20,22 @@ namespace DevExpress.Xpf.Core
     /// <summary>A content control with the suite's theming (plain: a ContentControl).</summary>
     public class ContentControlBase : ContentControl
     {
-        public ContentControlBase() { SizeChanged += (s, e) => OnSizeChanged(e); }
+        public ContentControlBase()
+        {
+            Controller = new ControlControllerBase();
+            SizeChanged += (s, e) => OnSizeChanged(e);
+            MouseEnter += (s, e) => Controller.IsMouseEntered = true;
+            MouseLeave += (s, e) => { Controller.IsMouseEntered = false; Controller.IsMouseLeftButtonDown = false; };
+            PreviewMouseLeftButtonDown += (s, e) => Controller.IsMouseLeftButtonDown = true;
+            // Instance handlers run after the class's OnMouseLeftButtonUp, which still sees the press.
+            AddHandler(MouseLeftButtonUpEvent, new System.Windows.Input.MouseButtonEventHandler((s, e) => Controller.IsMouseLeftButtonDown = false), true);
+        }
+        /// <summary>The mouse state of the control.</summary>
+        public ControlControllerBase Controller { get; }
         protected virtual void OnSizeChanged(SizeChangedEventArgs e) { }
     }
+    /// <summary>Whether the mouse is over a control and its left button was pressed on it.</summary>
+    public class ControlControllerBase { public bool IsMouseEntered { get; set; } public bool IsMouseLeftButtonDown { get; set; } }
 }
 
 namespace DevExpress.Xpf.Editors.Helpers

@@ -368,8 +368,8 @@ namespace DevExpress.XtraLayout
         public LayoutControlGroup AddGroup(string text) { var group = new LayoutControlGroup { Text = text }; PlaceNear(group, LastItem(), InsertType.Bottom); Items.Add(group); return group; }
         public LayoutControlGroup AddGroup() => AddGroup(string.Empty);
         public LayoutControlGroup AddGroup(LayoutControlGroup group) { Items.Add(group); return group; }
-        public TabbedControlGroup AddTabbedGroup() { var group = new TabbedControlGroup(); Items.Add(group); return group; }
-        public TabbedControlGroup AddTabbedGroup(TabbedControlGroup group) { Items.Add(group); return group; }
+        public TabbedGroup AddTabbedGroup() { var group = new TabbedGroup(); Items.Add(group); return group; }
+        public TabbedGroup AddTabbedGroup(TabbedGroup group) { Items.Add(group); return group; }
         public void Remove(BaseLayoutItem item) => Items.Remove(item);
         public void Clear() => Items.Clear();
         public void BestFit() { }
@@ -466,7 +466,7 @@ namespace DevExpress.XtraLayout
         {
             if (item is LayoutControlItem ci && ci.Control != null) ci.Control.Visible = false;
             if (item is LayoutGroup g) foreach (var child in g.Items) child.HideContent();
-            if (item is TabbedControlGroup t) foreach (var page in t.TabPages) page.HideContent();
+            if (item is TabbedGroup t) foreach (var page in t.TabPages) page.HideContent();
         }
     }
 
@@ -481,8 +481,8 @@ namespace DevExpress.XtraLayout
 
     public class LayoutGroupCollection : CollectionBase, IEnumerable<LayoutGroup>
     {
-        readonly TabbedControlGroup owner;
-        internal LayoutGroupCollection(TabbedControlGroup owner) { this.owner = owner; }
+        readonly TabbedGroup owner;
+        internal LayoutGroupCollection(TabbedGroup owner) { this.owner = owner; }
         public LayoutGroup this[int index] => (LayoutGroup)List[index];
         public int Add(LayoutGroup group) => List.Contains(group) ? List.IndexOf(group) : List.Add(group);
         public LayoutControlGroup Add() { var g = new LayoutControlGroup(); Add(g); return g; }
@@ -512,14 +512,20 @@ namespace DevExpress.XtraLayout
     public delegate void LayoutTabPageChangingEventHandler(object sender, LayoutTabPageChangingEventArgs e);
 
     /// <summary>Groups shown as tab pages: a row of headers, and the selected page's items below.</summary>
-    public class TabbedControlGroup : LayoutGroup
+    public class TabbedControlGroup : TabbedGroup
+    {
+        public TabbedControlGroup() { }
+        public TabbedControlGroup(LayoutControlGroup parent) : base(parent) { }
+    }
+
+    public class TabbedGroup : LayoutGroup
     {
         const int HeaderHeight = 24;
         LayoutGroup selected;
         readonly List<KeyValuePair<Rectangle, LayoutGroup>> headers = new List<KeyValuePair<Rectangle, LayoutGroup>>();
 
-        public TabbedControlGroup() { TabPages = new LayoutGroupCollection(this); }
-        public TabbedControlGroup(LayoutControlGroup parent) : this() { parent?.Items.Add(this); }
+        public TabbedGroup() { TabPages = new LayoutGroupCollection(this); }
+        public TabbedGroup(LayoutControlGroup parent) : this() { parent?.Items.Add(this); }
 
         public event LayoutTabPageChangedEventHandler SelectedPageChanged;
         public event LayoutTabPageChangingEventHandler SelectedPageChanging;
@@ -655,19 +661,25 @@ namespace DevExpress.XtraLayout
     public class OptionsSerialization { public bool RestoreAppearanceItemCaption { get; set; } public bool RestoreLayoutItemText { get; set; } }
 
     /// <summary>Lays out controls with captions in groups and tabs; also the style controller of its editors.</summary>
-    public class LayoutControl : Control, IStyleController, ISupportInitialize, ISupportLookAndFeel
+    public class LayoutControl : BaseLayoutControl
+    {
+        public LayoutControl() { }
+        public LayoutControl(bool createDefaultRoot) : base(createDefaultRoot) { }
+    }
+
+    public class BaseLayoutControl : Control, IStyleController, ISupportInitialize, ISupportLookAndFeel
     {
         LayoutControlGroup root;
         int updateLock;
         bool layoutPending;
 
-        public LayoutControl()
+        public BaseLayoutControl()
         {
             SetStyle(ControlStyles.ResizeRedraw | ControlStyles.OptimizedDoubleBuffer | ControlStyles.AllPaintingInWmPaint | ControlStyles.UserPaint, true);
             Root = new LayoutControlGroup { Name = "Root", GroupBordersVisible = false, TextVisible = false };
             LookAndFeel = new UserLookAndFeel(this);
         }
-        public LayoutControl(bool createDefaultRoot) : this() { }
+        public BaseLayoutControl(bool createDefaultRoot) : this() { }
 
         public event LayoutGroupEventHandler GroupExpandChanged;
         public event LayoutGroupCancelEventHandler GroupExpandChanging;
@@ -679,7 +691,7 @@ namespace DevExpress.XtraLayout
         public LayoutControlGroup Root
         {
             get => root;
-            set { root = value; root?.SetOwner(this); if (root != null) foreach (var item in AllItems(root)) OnItemAdded(item); RequestLayout(); }
+            set { root = value; root?.SetOwner(this as LayoutControl); if (root != null) foreach (var item in AllItems(root)) OnItemAdded(item); RequestLayout(); }
         }
         public UserLookAndFeel LookAndFeel { get; }
         public bool IgnoreChildren => false;
@@ -705,7 +717,7 @@ namespace DevExpress.XtraLayout
         static IEnumerable<BaseLayoutItem> AllItems(BaseLayoutItem item)
         {
             yield return item;
-            if (item is TabbedControlGroup t) foreach (var page in t.TabPages) foreach (var i in AllItems(page)) yield return i;
+            if (item is TabbedGroup t) foreach (var page in t.TabPages) foreach (var i in AllItems(page)) yield return i;
             else if (item is LayoutGroup g) foreach (var child in g.Items) foreach (var i in AllItems(child)) yield return i;
         }
 
@@ -722,7 +734,7 @@ namespace DevExpress.XtraLayout
         public LayoutControlItem AddItem(string text, Control control) => root.AddItem(text, control);
         public LayoutControlItem AddItem() => root.AddItem();
         public LayoutControlGroup AddGroup(string text) => root.AddGroup(text);
-        public TabbedControlGroup AddTabbedGroup() => root.AddTabbedGroup();
+        public TabbedGroup AddTabbedGroup() => root.AddTabbedGroup();
         public void Remove(BaseLayoutItem item) => item.Parent?.Items.Remove(item);
         public void Clear() { root?.Items.Clear(); RequestLayout(); }
         public void Clear(bool clearHiddenItems, bool disposeControls) => Clear();
