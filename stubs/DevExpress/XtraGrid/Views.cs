@@ -227,7 +227,14 @@ namespace DevExpress.XtraGrid.Views.Base
             Rebuild(false);
         }
         bool pendingRebuild;
-        protected override void OnEndUpdate() { if (dataDirty) LoadData(); else if (pendingRebuild || true) Rebuild(false); pendingRebuild = false; }
+        protected override void OnEndUpdate()
+        {
+            if (dataDirty) LoadData(); else Rebuild(false);
+            pendingRebuild = false;
+            // Column changes made while updates were locked are shown now.
+            if (layoutDirty) { layoutDirty = false; GridControl?.Table.OnViewLayoutChanged(this); }
+        }
+        bool layoutDirty;
 
         void Rebuild(bool newSource)
         {
@@ -587,8 +594,8 @@ namespace DevExpress.XtraGrid.Views.Base
 
         // ---- columns, sorting, filtering ----
 
-        internal void OnColumnsChanged() { if (!IsUpdateLocked) GridControl?.Table.OnViewLayoutChanged(this); ColumnChanged?.Invoke(this, EventArgs.Empty); }
-        internal void OnLayoutChanged() { if (!IsUpdateLocked) GridControl?.Table.OnViewLayoutChanged(this); ColumnPositionChanged?.Invoke(this, EventArgs.Empty); }
+        internal void OnColumnsChanged() { if (!IsUpdateLocked) GridControl?.Table.OnViewLayoutChanged(this); else layoutDirty = true; ColumnChanged?.Invoke(this, EventArgs.Empty); }
+        internal void OnLayoutChanged() { if (!IsUpdateLocked) GridControl?.Table.OnViewLayoutChanged(this); else layoutDirty = true; ColumnPositionChanged?.Invoke(this, EventArgs.Empty); }
         internal void OnSortChanged(GridColumn column)
         {
             StartSorting?.Invoke(this, EventArgs.Empty);

@@ -1,0 +1,35 @@
+using System.Windows.Forms;
+using DevExpress.XtraEditors;
+using DevExpress.XtraLayout;
+using DevExpress.XtraLayout.Utils;
+using Xunit;
+
+namespace DevExpress.Tests
+{
+    public class LayoutTests
+    {
+        [Fact]
+        public void LayoutControlPlacesItsEditorsBesideTheirCaptionsAndHidesHiddenItems()
+        {
+            // As the designer writes it: the editors are children of the layout control, the items name them.
+            var layout = new LayoutControl { Dock = DockStyle.Fill };
+            var name = new TextEdit();
+            var note = new MemoEdit();
+            layout.Controls.Add(name);
+            layout.Controls.Add(note);
+            var nameItem = new LayoutControlItem { Control = name, Text = "Name", Location = new System.Drawing.Point(0, 0), Size = new System.Drawing.Size(300, 24) };
+            var noteItem = new LayoutControlItem { Control = note, Text = "Note", Location = new System.Drawing.Point(0, 24), Size = new System.Drawing.Size(300, 100) };
+            layout.Root.Items.AddRange(new BaseLayoutItem[] { nameItem, noteItem });
+            using (new FormHost(layout))
+            {
+                Assert.True(name.Visible);
+                Assert.True(name.Left > 0, "the caption is left of the editor");
+                Assert.True(note.Top >= name.Bottom, "the second item is below the first");
+
+                noteItem.Visibility = LayoutVisibility.Never;
+                FormHost.Pump();
+                Assert.False(note.Visible);
+            }
+        }
+    }
+}
