@@ -1,0 +1,36 @@
+using DevExpress.Data;
+using DevExpress.XtraGrid.Columns;
+
+namespace Dratara.Presentation.Utils.Helpers
+{
+    /// <summary>
+    /// Creates the columns of the views' grids; the column extensions set the rest fluently.
+    /// </summary>
+    public static class GridControlHelper
+    {
+        /// <summary>
+        /// A visible column of the field at its place (order), or at visibleIndex when that is set;
+        /// a sort column sorts ascending; a positive maxWidth caps its width.
+        /// </summary>
+        public static GridColumn CreateColumn(string fieldName, int order = 0, bool isSortColumn = false, int maxWidth = 0, string caption = "", int visibleIndex = -1)
+        {
+            var column = new GridColumn
+            {
+                Name = "column" + fieldName,
+                FieldName = fieldName,
+                Caption = caption,
+                VisibleIndex = visibleIndex >= 0 ? visibleIndex : order
+            };
+            if (isSortColumn)
+            {
+                column.SortOrder = ColumnSortOrder.Ascending;
+            }
+            if (maxWidth > 0)
+            {
+                column.MaxWidth = maxWidth;
+                column.Width = maxWidth;
+            }
+            return column;
+        }
+    }
+}

@@ -1,0 +1,67 @@
+using DevExpress.Utils;
+using DevExpress.XtraEditors.Controls;
+using DevExpress.XtraEditors.Repository;
+
+namespace Dratara.Presentation.Utils.Helpers
+{
+    /// <summary>
+    /// Creates the in-place editors of the grids' columns.
+    /// </summary>
+    public static class RepositoryItemHelper
+    {
+        /// <summary>
+        /// A look-up showing displayMember for the valueMember in the cell; the list, filled
+        /// later through DataSource, is sorted by the column at order when order is not negative.
+        /// </summary>
+        public static RepositoryItemLookUpEdit CreateItemLookUpEdit(string displayMember, string valueMember, int order = -1)
+        {
+            var item = new RepositoryItemLookUpEdit
+            {
+                DisplayMember = displayMember,
+                ValueMember = valueMember,
+                NullText = string.Empty
+            };
+            if (order >= 0)
+            {
+                item.SortColumnIndex = order;
+            }
+            return item;
+        }
+
+        /// <summary>An image combo box whose items show the given images (their Items are added by the caller).</summary>
+        public static RepositoryItemImageComboBox CreateItemImageComboBox(object images = null)
+        {
+            return new RepositoryItemImageComboBox
+            {
+                SmallImages = images,
+                TextEditStyle = TextEditStyles.DisableTextEditor
+            };
+        }
+
+        public static RepositoryItemCheckedComboBoxEdit CreateItemCheckedComboBoxEdit()
+        {
+            return new RepositoryItemCheckedComboBoxEdit();
+        }
+
+        /// <summary>A date editor showing nullText for an empty date.</summary>
+        public static RepositoryItemDateEdit CreateDateEdit(string nullText = "")
+        {
+            return new RepositoryItemDateEdit { NullText = nullText };
+        }
+
+        public static RepositoryItemTextEdit CreateTextEdit(bool readOnly = false)
+        {
+            return new RepositoryItemTextEdit { ReadOnly = readOnly };
+        }
+
+        public static RepositoryItemPictureEdit CreatePictureEdit(PictureSizeMode sizeMode = PictureSizeMode.Squeeze)
+        {
+            return new RepositoryItemPictureEdit { SizeMode = sizeMode };
+        }
+
+        public static RepositoryItemColorEdit CreateColorEdit()
+        {
+            return new RepositoryItemColorEdit();
+        }
+    }
+}

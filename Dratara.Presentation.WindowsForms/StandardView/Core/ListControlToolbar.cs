@@ -1,0 +1,38 @@
+using DevExpress.XtraBars;
+
+namespace Dratara.Presentation.WindowsForms.StandardView.Core
+{
+    /// <summary>
+    /// The toolbar of a list view: add, edit, delete, delete all, select all and report, then the
+    /// view's own items.
+    /// </summary>
+    public class ListControlToolbar : BaseToolbar
+    {
+        public BarButtonItem btnAdd;
+        public BarButtonItem btnEdit;
+        public BarButtonItem btnDelete;
+        public BarButtonItem btnDeleteAll;
+        public BarButtonItem btnSelectAll;
+        public BarButtonItem btnReport;
+
+        public ListControlToolbar()
+        {
+            Name = "ListControlToolbar";
+            btnAdd = CreateButton("btnAdd", "Add", 1);
+            btnEdit = CreateButton("btnEdit", "Edit", 2);
+            btnDelete = CreateButton("btnDelete", "Delete", 3);
+            btnDeleteAll = CreateButton("btnDeleteAll", "Delete all", 3);
+            btnDeleteAll.Visibility = BarItemVisibility.Never;
+            btnSelectAll = CreateButton("btnSelectAll", "Select all", 3);
+            btnSelectAll.Visibility = BarItemVisibility.Never;
+            btnReport = AddBarButton("btnReport", "Report", int.MaxValue, null, true, BarItemLinkAlignment.Right);
+            btnReport.Visibility = BarItemVisibility.Never;
+        }
+
+        public string ReportButtonCaption
+        {
+            get { return btnReport.Caption; }
+            set { btnReport.Caption = value; }
+        }
+    }
+}

@@ -1,0 +1,647 @@
+using System;
+using System.Collections.Generic;
+using System.Drawing;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using DevExpress.Utils;
+using DevExpress.Utils.Svg;
+using DevExpress.XtraBars;
+using DevExpress.XtraEditors;
+using DevExpress.XtraEditors.Controls;
+using DevExpress.XtraEditors.Repository;
+using DevExpress.XtraGrid;
+using DevExpress.XtraGrid.Columns;
+using DevExpress.XtraGrid.Views.Base;
+using DevExpress.XtraGrid.Views.Grid;
+using Dratara.Application.Commands;
+using Dratara.Application.Views.StandardView.Core;
+using Dratara.Presentation.Utils.Helpers;
+using Dratara.Presentation.WindowsForms.Core;
+
+namespace Dratara.Presentation.WindowsForms.StandardView.Core
+{
+    /// <summary>
+    /// Base form of the list views: a toolbar (add, edit, delete ...), a grid of the rows with a
+    /// notification column and a popup menu of the same commands. The buttons raise the list events
+    /// of the events handler, which also learns when the focused row changes; the command states the
+    /// presenter sends set the buttons and popup items alike. A derived view builds its columns in
+    /// InitGridColumns and fills the grid through DataSource.
+    /// </summary>
+    public class ListView : Dratara.Presentation.WindowsForms.Core.View, IListView
+    {
+        protected ListControlToolbar ListControlToolbar;
+        protected SplitContainerControl splitContainerControl1;
+        protected GridControl gridControl;
+        protected GridView gridView;
+        protected GridColumn notificationColumn;
+        protected RepositoryItemImageComboBox repositoryItemNotificationColumn;
+        protected ToolTipController toolTipController;
+        protected ImageList imageList;
+        protected BarManager barManager;
+        protected PopupMenu popupMenu;
+        protected BarButtonItem barAdd;
+        protected BarButtonItem barEdit;
+        protected BarButtonItem barDelete;
+        protected BarButtonItem barDeleteAll;
+        protected BarButtonItem barSelectAll;
+        protected BarButtonItem barRefresh;
+        protected BarButtonItem barReport;
+
+        private BarItemVisibility _addButtonVisibility = BarItemVisibility.Always;
+        private BarItemVisibility _editButtonVisibility = BarItemVisibility.Always;
+        private BarItemVisibility _deleteButtonVisibility = BarItemVisibility.Always;
+        private BarItemVisibility _deleteAllButtonVisibility = BarItemVisibility.Never;
+        private BarItemVisibility _selectAllButtonVisibility = BarItemVisibility.Never;
+        private bool _columnsInitialized;
+
+        public ListView()
+        {
+            imageList = new ImageList();
+            toolTipController = new ToolTipController();
+
+            ListControlToolbar = new ListControlToolbar { Dock = DockStyle.Top };
+            ListControlToolbar.btnAdd.ItemClick += (s, e) => OnAddCommand();
+            ListControlToolbar.btnEdit.ItemClick += (s, e) => OnEditCommand();
+            ListControlToolbar.btnDelete.ItemClick += (s, e) => OnDeleteCommand();
+            ListControlToolbar.btnDeleteAll.ItemClick += (s, e) => OnDeleteAllCommand();
+            ListControlToolbar.btnSelectAll.ItemClick += (s, e) => SelectAllRows();
+            ListControlToolbar.btnReport.ItemClick += (s, e) => OnReportCommand();
+
+            gridControl = new GridControl { Name = "gridControl", Dock = DockStyle.Fill, ToolTipController = toolTipController };
+            gridView = new GridView(gridControl) { Name = "gridView" };
+            gridControl.MainView = gridView;
+            gridView.OptionsBehavior.Editable = false;
+            gridView.OptionsView.ShowGroupPanel = false;
+            gridView.OptionsSelection.MultiSelect = true;
+            repositoryItemNotificationColumn = RepositoryItemHelper.CreateItemImageComboBox(imageList);
+            gridControl.RepositoryItems.Add(repositoryItemNotificationColumn);
+            notificationColumn = new GridColumn
+            {
+                Name = "notificationColumn",
+                FieldName = "State",
+                Width = 24,
+                ColumnEdit = repositoryItemNotificationColumn,
+                VisibleIndex = 0
+            };
+            notificationColumn.OptionsColumn.ShowCaption = false;
+            notificationColumn.OptionsColumn.AllowEdit = false;
+            notificationColumn.OptionsColumn.FixedWidth = true;
+            gridView.FocusedRowChanged += (s, e) => OnSelectedRowChanged();
+            gridView.SelectionChanged += (s, e) => OnGridSelectionChanged();
+            gridView.DoubleClick += GridViewDoubleClick;
+            gridView.RowCellClick += (s, e) => OnGridViewRowCellClick(s, e);
+            gridView.CustomDrawCell += (s, e) => OnGridViewCustomDrawCell(s, e);
+            gridView.CustomUnboundColumnData += (s, e) => OnGridViewCustomUnboundColumnData(s, e);
+            gridView.CustomColumnDisplayText += (s, e) => OnGridViewCustomColumnDisplayText(s, e);
+            gridControl.MouseUp += GridControlMouseUp;
+            toolTipController.GetActiveObjectInfo += (s, e) => OnToolTipControllerGetActiveObjectInfo(s, e);
+
+            splitContainerControl1 = new SplitContainerControl
+            {
+                Name = "splitContainerControl1",
+                Dock = DockStyle.Fill,
+                PanelVisibility = SplitPanelVisibility.Panel1
+            };
+            splitContainerControl1.Panel1.Controls.Add(gridControl);
+
+            barManager = new BarManager { Form = this };
+            popupMenu = new PopupMenu(barManager) { Name = "popupMenu" };
+            barAdd = AddBarItemToPopUpMenu("barAdd", "Add", 1);
+            barEdit = AddBarItemToPopUpMenu("barEdit", "Edit", 2);
+            barDelete = AddBarItemToPopUpMenu("barDelete", "Delete", 3);
+            barDeleteAll = AddBarItemToPopUpMenu("barDeleteAll", "Delete all", 3);
+            barSelectAll = AddBarItemToPopUpMenu("barSelectAll", "Select all", 3);
+            barRefresh = AddBarItemToPopUpMenu("barRefresh", "Refresh", 100, null, true);
+            barReport = AddBarItemToPopUpMenu("barReport", "Report", 101);
+            barDeleteAll.Visibility = BarItemVisibility.Never;
+            barSelectAll.Visibility = BarItemVisibility.Never;
+            barReport.Visibility = BarItemVisibility.Never;
+            barAdd.ItemClick += (s, e) => OnAddCommand();
+            barEdit.ItemClick += (s, e) => OnEditCommand();
+            barDelete.ItemClick += (s, e) => OnDeleteCommand();
+            barDeleteAll.ItemClick += (s, e) => OnDeleteAllCommand();
+            barSelectAll.ItemClick += (s, e) => SelectAllRows();
+            barRefresh.ItemClick += (s, e) => OnRefreshCommand();
+            barReport.ItemClick += (s, e) => OnReportCommand();
+
+            Controls.Add(splitContainerControl1);
+            Controls.Add(ListControlToolbar);
+            Controls.SetChildIndex(splitContainerControl1, 0);
+            LinkableColumnNames = new List<string>();
+        }
+
+        protected IListViewEvents ListEventsHandler
+        {
+            get { return EventsHandler as IListViewEvents; }
+        }
+
+        #region Grid
+
+        /// <summary>The rows the grid shows.</summary>
+        public object DataSource
+        {
+            get { return gridControl.DataSource; }
+            set
+            {
+                EnsureColumns();
+                gridControl.DataSource = value;
+                OnSelectedRowChanged();
+            }
+        }
+
+        /// <summary>The row object of the focused row, or null.</summary>
+        public object FocusedRow
+        {
+            get { return gridView.GetFocusedRow(); }
+        }
+
+        public object GetRow(int rowHandle)
+        {
+            return gridView.GetRow(rowHandle);
+        }
+
+        public int[] GetSelectedRowsHandles()
+        {
+            return gridView.GetSelectedRows();
+        }
+
+        public GridColumn GetColumnByFieldName(string fieldName)
+        {
+            return gridView.Columns.ColumnByFieldName(fieldName);
+        }
+
+        /// <summary>Builds the grid's columns (the notification column stands first).</summary>
+        protected virtual void InitGridColumns()
+        {
+        }
+
+        protected void AddColumnToGrid(GridColumn column)
+        {
+            gridView.Columns.Add(column);
+        }
+
+        protected void ClearGridColumns()
+        {
+            gridView.Columns.Clear();
+        }
+
+        /// <summary>Builds the columns again (after their captions changed).</summary>
+        public virtual void ReInitColumns()
+        {
+            gridView.BeginUpdate();
+            ClearGridColumns();
+            gridView.Columns.Add(notificationColumn);
+            InitGridColumns();
+            ApplyStyleFormatConditions();
+            gridView.EndUpdate();
+            _columnsInitialized = true;
+        }
+
+        private void EnsureColumns()
+        {
+            if (!_columnsInitialized)
+            {
+                ReInitColumns();
+            }
+        }
+
+        /// <summary>Adds the view's conditional styles to the grid; called after the columns are built.</summary>
+        protected virtual void ApplyStyleFormatConditions()
+        {
+        }
+
+        protected void AddStyleFormatCondition(StyleFormatCondition condition)
+        {
+            gridView.FormatConditions.Add(condition);
+        }
+
+        protected void SetColumnPanelRowHeight(int rowHeight)
+        {
+            gridView.ColumnPanelRowHeight = rowHeight;
+        }
+
+        protected void SetRowAutoHeight(bool autoHeight)
+        {
+            gridView.OptionsView.RowAutoHeight = autoHeight;
+        }
+
+        protected void ShowHorizontalLines(bool show)
+        {
+            gridView.OptionsView.ShowHorizontalLines = show ? DefaultBoolean.True : DefaultBoolean.False;
+        }
+
+        protected void ShowFindPanel()
+        {
+            gridView.ShowFindPanel();
+        }
+
+        protected void HideAutoFilterRow()
+        {
+            gridView.OptionsView.ShowAutoFilterRow = false;
+        }
+
+        protected void SetColumnImageList(object images)
+        {
+            gridView.Images = images;
+        }
+
+        /// <summary>Rows whose notification field holds the value show the image, with the tooltip.</summary>
+        protected void SetNotificationImageForValue(object value, string toolTip, SvgImage image)
+        {
+            var images = repositoryItemNotificationColumn.SmallImages as SvgImageCollection;
+            if (images == null)
+            {
+                images = new SvgImageCollection();
+                repositoryItemNotificationColumn.SmallImages = images;
+            }
+            images.Add(image);
+            repositoryItemNotificationColumn.Items.Add(new ImageComboBoxItem(toolTip, value, images.Count - 1));
+        }
+
+        protected void HideNotificationColumn()
+        {
+            notificationColumn.Visible = false;
+        }
+
+        protected virtual void MoveLast()
+        {
+            gridView.MoveLast();
+        }
+
+        protected virtual void MoveFirst()
+        {
+            gridView.MoveFirst();
+        }
+
+        /// <summary>Focuses and selects the last row alone.</summary>
+        protected void SelectLastRow()
+        {
+            MoveLast();
+            gridView.ClearSelection();
+            gridView.SelectRow(gridView.FocusedRowHandle);
+        }
+
+        public void SelectAllRows()
+        {
+            gridView.SelectAll();
+        }
+
+        #endregion
+
+        #region Grid events
+
+        protected virtual void OnGridViewRowCellClick(object sender, RowCellClickEventArgs e)
+        {
+            if (e.Button != MouseButtons.Left || !(e.Column?.Tag is CLinkObject linkObject))
+            {
+                return;
+            }
+            var row = gridView.GetRow(e.RowHandle);
+            var id = row == null ? null : GetPropertyValue(row, linkObject.PropertyId);
+            if (id == null)
+            {
+                return;
+            }
+            SelectedLinkObjectCode = GetLinkObjectType(row, linkObject);
+            SelectedLinkObjectId = Convert.ToInt32(id);
+            SelectedLinkObjectName = Convert.ToString(GetPropertyValue(row, linkObject.PropertyName));
+            OnExecuteLinkCommand();
+        }
+
+        protected virtual void OnGridViewCustomDrawCell(object sender, RowCellCustomDrawEventArgs e)
+        {
+        }
+
+        protected virtual void OnGridViewCustomUnboundColumnData(object sender, CustomColumnDataEventArgs e)
+        {
+        }
+
+        protected virtual void OnGridViewCustomColumnDisplayText(object sender, CustomColumnDisplayTextEventArgs e)
+        {
+        }
+
+        protected virtual void OnToolTipControllerGetActiveObjectInfo(object sender, ToolTipControllerGetActiveObjectInfoEventArgs e)
+        {
+        }
+
+        protected virtual void OnGridSelectionChanged()
+        {
+        }
+
+        private void GridViewDoubleClick(object sender, EventArgs e)
+        {
+            if (gridView.IsValidRowHandle(gridView.FocusedRowHandle))
+            {
+                OnMouseDoubleClick();
+            }
+        }
+
+        /// <summary>A double click on a row edits it.</summary>
+        public virtual void OnMouseDoubleClick()
+        {
+            if (barEdit.Enabled && barEdit.Visibility == BarItemVisibility.Always)
+            {
+                OnEditCommand();
+            }
+        }
+
+        /// <summary>A right click shows the popup menu (focusing the row under the mouse first).</summary>
+        private void GridControlMouseUp(object sender, MouseEventArgs e)
+        {
+            if (e.Button != MouseButtons.Right)
+            {
+                return;
+            }
+            var hitInfo = gridView.CalcHitInfo(e.Location);
+            barEdit.Visibility = EditButtonVisibility == BarItemVisibility.Always ? ListControlToolbar.btnEdit.Visibility : BarItemVisibility.Never;
+            barDelete.Visibility = DeleteButtonVisibility == BarItemVisibility.Always ? ListControlToolbar.btnDelete.Visibility : BarItemVisibility.Never;
+            if (hitInfo.InRow && gridView.IsValidRowHandle(hitInfo.RowHandle))
+            {
+                if (!gridView.IsRowSelected(hitInfo.RowHandle))
+                {
+                    gridView.ClearSelection();
+                    gridView.FocusedRowHandle = hitInfo.RowHandle;
+                    gridView.SelectRow(hitInfo.RowHandle);
+                }
+            }
+            else
+            {
+                OnEmptyRowSelected();
+            }
+            HidePopupMenuItems();
+            popupMenu.ShowPopup(gridControl.PointToScreen(e.Location));
+        }
+
+        /// <summary>The popup menu opens on no row: the row commands are not offered.</summary>
+        protected virtual void OnEmptyRowSelected()
+        {
+            barEdit.Visibility = BarItemVisibility.Never;
+            barDelete.Visibility = BarItemVisibility.Never;
+        }
+
+        /// <summary>Hides the popup items that the view never offers; called before the menu opens.</summary>
+        protected virtual void HidePopupMenuItems()
+        {
+        }
+
+        #endregion
+
+        #region Links
+
+        /// <summary>The names of the columns whose cells link to another object.</summary>
+        protected List<string> LinkableColumnNames { get; }
+
+        public int SelectedLinkObjectId { get; protected set; }
+
+        public short SelectedLinkObjectCode { get; protected set; }
+
+        public string SelectedLinkObjectName { get; protected set; }
+
+        public Type SelectedLinkObjectChildViewType { get; protected set; }
+
+        protected bool IsLinkableColumn(RowCellClickEventArgs e)
+        {
+            return e.Column != null && (e.Column.Tag is CLinkObject || LinkableColumnNames.Contains(e.Column.FieldName));
+        }
+
+        /// <summary>The value of a property (a dotted path) of a row, or null.</summary>
+        public virtual object GetPropertyValue(object row, string propertyName)
+        {
+            object value = row;
+            foreach (var name in (propertyName ?? string.Empty).Split('.'))
+            {
+                if (value == null)
+                {
+                    return null;
+                }
+                var property = value.GetType().GetProperty(name, BindingFlags.Public | BindingFlags.Instance);
+                value = property?.GetValue(value, null);
+            }
+            return value;
+        }
+
+        /// <summary>The kind of the object a link of a row leads to (the link's kind by default).</summary>
+        protected virtual short GetLinkObjectType(object row, CLinkObject linkObject)
+        {
+            return linkObject.ObjectCode;
+        }
+
+        /// <summary>A link was followed: the selected link values name its object.</summary>
+        protected virtual void OnExecuteLinkCommand()
+        {
+        }
+
+        #endregion
+
+        #region Popup menu
+
+        public BarButtonItem AddBarItemToPopUpMenu(string name, string caption, int groupIndex, Image image = null, bool beginGroup = false)
+        {
+            var item = new BarButtonItem(barManager, caption) { Name = name };
+            item.ImageOptions.Image = image;
+            AddPopupLink(item, groupIndex, beginGroup);
+            return item;
+        }
+
+        public BarButtonItem AddBarItemWithSvgImageToPopUpMenu(string name, string caption, int groupIndex, SvgImage svgImage, bool beginGroup = false)
+        {
+            var item = AddBarItemToPopUpMenu(name, caption, groupIndex, null, beginGroup);
+            item.ImageOptions.SvgImage = svgImage;
+            return item;
+        }
+
+        public BarSubItem AddBarSubItemToPopUpMenu(string name, string caption, int groupIndex, Image image = null, bool beginGroup = false)
+        {
+            var item = new BarSubItem(barManager, caption) { Name = name };
+            item.ImageOptions.Image = image;
+            AddPopupLink(item, groupIndex, beginGroup);
+            return item;
+        }
+
+        private void AddPopupLink(BarItem item, int groupIndex, bool beginGroup)
+        {
+            var position = popupMenu.ItemLinks.Count(l => l.Data is int index && index <= groupIndex);
+            var link = popupMenu.ItemLinks.Insert(position, item);
+            link.Data = groupIndex;
+            link.BeginGroup = beginGroup;
+        }
+
+        #endregion
+
+        #region Toolbar visibility
+
+        /// <summary>Whether the view offers adding at all; the command state shows or hides it within that.</summary>
+        public BarItemVisibility AddButtonVisibility
+        {
+            get { return _addButtonVisibility; }
+            set { _addButtonVisibility = value; SetItemsVisibility(value, ListControlToolbar.btnAdd, barAdd); }
+        }
+
+        public BarItemVisibility EditButtonVisibility
+        {
+            get { return _editButtonVisibility; }
+            set { _editButtonVisibility = value; SetItemsVisibility(value, ListControlToolbar.btnEdit, barEdit); }
+        }
+
+        public BarItemVisibility DeleteButtonVisibility
+        {
+            get { return _deleteButtonVisibility; }
+            set { _deleteButtonVisibility = value; SetItemsVisibility(value, ListControlToolbar.btnDelete, barDelete); }
+        }
+
+        public BarItemVisibility DeleteAllButtonVisibility
+        {
+            get { return _deleteAllButtonVisibility; }
+            set { _deleteAllButtonVisibility = value; SetItemsVisibility(value, ListControlToolbar.btnDeleteAll, barDeleteAll); }
+        }
+
+        public BarItemVisibility SelectAllButtonVisibility
+        {
+            get { return _selectAllButtonVisibility; }
+            set { _selectAllButtonVisibility = value; SetItemsVisibility(value, ListControlToolbar.btnSelectAll, barSelectAll); }
+        }
+
+        public virtual string ReportButtonCaption
+        {
+            get { return ListControlToolbar.ReportButtonCaption; }
+            set { ListControlToolbar.ReportButtonCaption = value; barReport.Caption = value; }
+        }
+
+        public string ToolTipObjectDeletedText { get; set; }
+
+        private static void SetItemsVisibility(BarItemVisibility visibility, params BarItem[] items)
+        {
+            foreach (var item in items)
+            {
+                item.Visibility = visibility;
+            }
+        }
+
+        #endregion
+
+        #region Commands
+
+        /// <summary>
+        /// Shows the add, edit and delete commands' states (within what the view offers) on their
+        /// buttons and popup items.
+        /// </summary>
+        public override void SetCommandState(ICommand command, CommandState commandState)
+        {
+            switch (command.CommandCode)
+            {
+                case CommandCodes.Add:
+                    ApplyState(commandState, AddButtonVisibility, ListControlToolbar.btnAdd, barAdd);
+                    break;
+                case CommandCodes.Edit:
+                    ApplyState(commandState, EditButtonVisibility, ListControlToolbar.btnEdit, barEdit);
+                    break;
+                case CommandCodes.Delete:
+                    ApplyState(commandState, DeleteButtonVisibility, ListControlToolbar.btnDelete, barDelete);
+                    ApplyState(commandState, DeleteAllButtonVisibility, ListControlToolbar.btnDeleteAll, barDeleteAll);
+                    break;
+            }
+        }
+
+        private void ApplyState(CommandState commandState, BarItemVisibility offered, BarButtonItem toolbarItem, BarButtonItem popupItem)
+        {
+            if (offered != BarItemVisibility.Always)
+            {
+                return;
+            }
+            foreach (var item in new[] { toolbarItem, popupItem })
+            {
+                item.Enabled = IsEnabled(commandState);
+                item.Visibility = IsVisible(commandState);
+                item.Tag = commandState != CommandState.Disabled;
+            }
+        }
+
+        public virtual void OnAddCommand()
+        {
+            ListEventsHandler?.OnAddCommand();
+        }
+
+        public virtual void OnEditCommand()
+        {
+            ListEventsHandler?.OnEditCommand();
+        }
+
+        public virtual void OnDeleteCommand()
+        {
+            ListEventsHandler?.OnDeleteCommand();
+        }
+
+        /// <summary>Deletes every row: all are selected, then deleted as the selection.</summary>
+        public virtual void OnDeleteAllCommand()
+        {
+            SelectAllRows();
+            OnDeleteCommand();
+        }
+
+        public virtual void OnRefreshCommand()
+        {
+            ListEventsHandler?.OnRefreshCommand();
+        }
+
+        /// <summary>The report button was pressed; a view that offers a report handles it.</summary>
+        public virtual void OnReportCommand()
+        {
+        }
+
+        public virtual void OnSelectedRowChanged()
+        {
+            ListEventsHandler?.OnSelectedRowChanged();
+        }
+
+        #endregion
+
+        protected override void OnViewLoad()
+        {
+            base.OnViewLoad();
+            EnsureColumns();
+            OnViewLoaded();
+        }
+
+        /// <summary>The view was loaded and its columns built: a derived view hooks up its own items.</summary>
+        protected virtual void OnViewLoaded()
+        {
+        }
+
+        #region IListView
+
+        /// <summary>The identifier of the focused row; a derived view knows its rows.</summary>
+        public virtual object GetSelectedRowId()
+        {
+            ThrowImplementationRequiredInView();
+            return null;
+        }
+
+        public virtual void UpdateSelectedRow(object data)
+        {
+            ThrowImplementationRequiredInView();
+        }
+
+        public virtual void AddRowAndSelectIt(object data)
+        {
+            ThrowImplementationRequiredInView();
+        }
+
+        public virtual void RemoveSelectedRow()
+        {
+            ThrowImplementationRequiredInView();
+        }
+
+        public virtual void ShowSelectedRowInfoDeletedByAnotherUser()
+        {
+            ThrowImplementationRequiredInView();
+        }
+
+        public int SelectedRowsCount()
+        {
+            return gridView.SelectedRowsCount;
+        }
+
+        #endregion
+    }
+}
