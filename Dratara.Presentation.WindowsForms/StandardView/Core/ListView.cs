@@ -510,6 +510,10 @@ namespace Dratara.Presentation.WindowsForms.StandardView.Core
 
         public string ToolTipObjectDeletedText { get; set; }
 
+        public string GridColumnNameCaption { get; set; }
+
+        public string GridColumnDescriptionCaption { get; set; }
+
         private static void SetItemsVisibility(BarItemVisibility visibility, params BarItem[] items)
         {
             foreach (var item in items)
