@@ -1,0 +1,450 @@
+using System;
+using System.Collections.Generic;
+using System.Drawing;
+using System.Linq;
+using System.Windows.Forms;
+using DevExpress.Utils;
+using DevExpress.XtraBars;
+using DevExpress.XtraTreeList;
+using DevExpress.XtraTreeList.Columns;
+using DevExpress.XtraTreeList.Nodes;
+using Dratara.Application.Views.TreeView.Core;
+using Dratara.Application.Views.TreeView.Core.TreeNode;
+
+namespace Dratara.Presentation.WindowsForms.TreeView.Core
+{
+    /// <summary>
+    /// Base form of the tree views (the navigation trees): a tree of nodes, each showing the data
+    /// of one object and belonging to the node view of its kind. What happens to a node (expanded,
+    /// collapsed, selected, right-clicked, double-clicked) goes to the events of its node view, with
+    /// that node made the current node, on which the presenters then act (its children, its data).
+    /// A node whose children are not read yet shows an expand button.
+    /// </summary>
+    public class TreeView : Dratara.Presentation.WindowsForms.Core.View, ITreeView
+    {
+        private static readonly object NotReadChildren = new object();
+
+        protected TreeList treeList;
+        protected TreeListColumn treeListColumnCaption;
+        protected BarManager barManager;
+        protected ImageList imageList;
+
+        private TreeListNode _currentNode;
+
+        public TreeView()
+        {
+            imageList = new ImageList { ColorDepth = ColorDepth.Depth32Bit, ImageSize = new Size(16, 16) };
+            treeList = new TreeList { Name = "treeList", Dock = DockStyle.Fill, StateImageList = imageList };
+            treeList.OptionsView.ShowColumns = false;
+            treeList.OptionsBehavior.Editable = false;
+            treeListColumnCaption = treeList.Columns.AddField(nameof(TreeNodeData.Caption));
+            treeListColumnCaption.Visible = true;
+            treeList.BeforeExpand += (s, e) => OnNodeEvent(e.Node, v => v.OnExpand());
+            treeList.AfterCollapse += (s, e) => OnNodeEvent(e.Node, v => v.OnCollapse());
+            treeList.FocusedNodeChanged += (s, e) => OnNodeEvent(e.Node, v => v.OnSelect());
+            treeList.MouseUp += TreeListMouseUp;
+            treeList.DoubleClick += TreeListDoubleClick;
+            treeList.GetStateImage += (s, e) => e.NodeImageIndex = ImageIndexOf(DataOf(e.Node));
+            treeList.NodeCellStyle += (s, e) => OnTreeListNodeCellStyle(s, e);
+            barManager = new BarManager { Form = this };
+            Controls.Add(treeList);
+        }
+
+        public new ITreeViewEvents EventsHandler
+        {
+            get { return (ITreeViewEvents)base.EventsHandler; }
+            set { base.EventsHandler = value; }
+        }
+
+        #region Node views
+
+        /// <summary>The node views of the tree's kinds of nodes.</summary>
+        protected virtual TreeNodes GetTreeNodes()
+        {
+            return null;
+        }
+
+        /// <summary>Whether the nodes' images are the SVG images of the tree's image list.</summary>
+        protected virtual bool UseSVGImages()
+        {
+            return false;
+        }
+
+        public IBaseTreeNodeView[] GetNodeViews()
+        {
+            return GetTreeNodes()?.GetNodes() ?? new IBaseTreeNodeView[0];
+        }
+
+        private BaseTreeNodeView NodeViewOf(TreeListNode node)
+        {
+            var viewType = DataOf(node)?.ViewType;
+            return viewType == null ? null : GetTreeNodes()?.GetNode(viewType) as BaseTreeNodeView;
+        }
+
+        /// <summary>Makes the node the current one and raises the event on its node view.</summary>
+        private void OnNodeEvent(TreeListNode node, Action<BaseTreeNodeView> raise)
+        {
+            if (DataOf(node) == null)
+            {
+                return;
+            }
+            _currentNode = node;
+            var nodeView = NodeViewOf(node);
+            if (nodeView != null)
+            {
+                raise(nodeView);
+            }
+        }
+
+        private void TreeListMouseUp(object sender, MouseEventArgs e)
+        {
+            if (e.Button != MouseButtons.Right)
+            {
+                return;
+            }
+            var node = treeList.CalcHitInfo(e.Location).Node;
+            if (node == null)
+            {
+                return;
+            }
+            treeList.FocusedNode = node;
+            OnNodeEvent(node, v => v.OnContextMenu());
+        }
+
+        private void TreeListDoubleClick(object sender, EventArgs e)
+        {
+            var node = treeList.FocusedNode;
+            if (node != null)
+            {
+                OnNodeEvent(node, v => v.OnOpenDocumentCommand());
+            }
+        }
+
+        protected virtual void OnTreeListNodeCellStyle(object sender, GetCustomNodeCellStyleEventArgs e)
+        {
+            var data = DataOf(e.Node);
+            if (data == null)
+            {
+                return;
+            }
+            if (data.UseFontStyle)
+            {
+                e.Appearance.Font = new Font(e.Appearance.Font ?? treeList.Font, data.FontStyle);
+            }
+            if (data.UseForeColor)
+            {
+                e.Appearance.ForeColor = e.Node.Focused && data.UseFocusedForeColor ? data.FocusedForeColor : data.ForeColor;
+            }
+            if (data.UseBackColor)
+            {
+                e.Appearance.BackColor = data.BackColor;
+            }
+        }
+
+        #endregion
+
+        #region Nodes
+
+        private static TreeNodeData DataOf(TreeListNode node)
+        {
+            return node?.Tag as TreeNodeData;
+        }
+
+        private TreeListNode AddNode(TreeNodeData data, TreeListNode parent)
+        {
+            var node = treeList.AppendNode(data, parent, data);
+            SetHasChildren(node, data.ChildNodesCount > 0);
+            return node;
+        }
+
+        /// <summary>A node with children not read yet holds one marker child, which gives it its expand button.</summary>
+        private void SetHasChildren(TreeListNode node, bool hasChildren)
+        {
+            if (node == null)
+            {
+                return;
+            }
+            if (hasChildren && node.Nodes.Count == 0)
+            {
+                treeList.AppendNode(null, node, NotReadChildren);
+            }
+            else if (!hasChildren)
+            {
+                foreach (var marker in node.Nodes.Where(n => n.Tag == NotReadChildren).ToList())
+                {
+                    treeList.DeleteNode(marker);
+                }
+            }
+        }
+
+        private IEnumerable<TreeListNode> AllNodes()
+        {
+            return treeList.NodesIterator.All.Where(n => DataOf(n) != null);
+        }
+
+        private static bool IdEquals(object a, object b)
+        {
+            if (Equals(a, b))
+            {
+                return true;
+            }
+            return a is IConvertible && b is IConvertible && !(a is string) && !(b is string)
+                   && Convert.ToDecimal(a) == Convert.ToDecimal(b);
+        }
+
+        private TreeListNode FindNode(Type entityType, object id)
+        {
+            return AllNodes().FirstOrDefault(n => entityType.IsInstanceOfType(DataOf(n).Entity) && IdEquals(DataOf(n).Id, id));
+        }
+
+        /// <summary>The first node (searching the nodes and their children) shown by the node view of that type.</summary>
+        protected TreeListNode FindTreeListNodeByViewType(Type viewType, TreeListNodes nodes)
+        {
+            foreach (TreeListNode node in nodes)
+            {
+                if (DataOf(node)?.ViewType == viewType)
+                {
+                    return node;
+                }
+                var found = FindTreeListNodeByViewType(viewType, node.Nodes);
+                if (found != null)
+                {
+                    return found;
+                }
+            }
+            return null;
+        }
+
+        /// <summary>The node of that node view type and identifier.</summary>
+        protected TreeListNode FindTreeListNodeByViewTypeAndKey(Type viewType, object key)
+        {
+            return AllNodes().FirstOrDefault(n => DataOf(n).ViewType == viewType && IdEquals(DataOf(n).Id, key));
+        }
+
+        public void SetNodeImages(TreeNodeImage[] images)
+        {
+            foreach (var image in images ?? new TreeNodeImage[0])
+            {
+                if (image?.Key != null && image.Image != null && !imageList.Images.ContainsKey(image.Key))
+                {
+                    imageList.Images.Add(image.Key, image.Image);
+                }
+            }
+        }
+
+        private int ImageIndexOf(TreeNodeData data)
+        {
+            if (data?.ImageKey == null)
+            {
+                return -1;
+            }
+            if (UseSVGImages() && treeList.SelectImageList is SvgImageCollection svgImages)
+            {
+                return svgImages.IndexOf(data.ImageKey);
+            }
+            return imageList.Images.IndexOfKey(data.ImageKey);
+        }
+
+        public void AddRootNodes(TreeNodeData[] nodesData)
+        {
+            treeList.BeginUpdate();
+            foreach (var data in nodesData ?? new TreeNodeData[0])
+            {
+                AddNode(data, null);
+            }
+            treeList.EndUpdate();
+        }
+
+        public void RemoveAllNodes()
+        {
+            _currentNode = null;
+            treeList.ClearNodes();
+        }
+
+        public object GetCurrentNodeId()
+        {
+            return DataOf(_currentNode)?.Id;
+        }
+
+        public object GetCurrentNodeParentId()
+        {
+            return DataOf(_currentNode)?.ParentIdentity ?? DataOf(_currentNode?.ParentNode)?.Id;
+        }
+
+        public short GetCurrentNodeParentType()
+        {
+            return DataOf(_currentNode)?.ParentType ?? 0;
+        }
+
+        public Type GetCurrentNodeParentViewType()
+        {
+            return DataOf(_currentNode?.ParentNode)?.ViewType;
+        }
+
+        /// <summary>Adds the nodes under the current node (in place of its marker).</summary>
+        public void AddChildNodes(TreeNodeData[] nodesData)
+        {
+            if (_currentNode == null)
+            {
+                AddRootNodes(nodesData);
+                return;
+            }
+            treeList.BeginUpdate();
+            SetHasChildren(_currentNode, false);
+            foreach (var data in nodesData ?? new TreeNodeData[0])
+            {
+                AddNode(data, _currentNode);
+            }
+            treeList.EndUpdate();
+        }
+
+        public void AddChildNodeAndSelectIt(TreeNodeData nodeData)
+        {
+            var parent = _currentNode;
+            SetHasChildren(parent, false);
+            var node = AddNode(nodeData, parent);
+            if (parent != null)
+            {
+                parent.Expanded = true;
+            }
+            treeList.FocusedNode = node;
+        }
+
+        public void UpdateCurrentNode(TreeNodeData nodeData)
+        {
+            ReplaceData(_currentNode, nodeData);
+        }
+
+        public void UpdateNodeData(Type entityType, object id, TreeNodeData nodeData)
+        {
+            ReplaceData(FindNode(entityType, id), nodeData);
+        }
+
+        /// <summary>The node shows the new data in place (its children stay).</summary>
+        private void ReplaceData(TreeListNode node, TreeNodeData nodeData)
+        {
+            if (node == null || nodeData == null)
+            {
+                return;
+            }
+            node.Tag = nodeData;
+            node.SetValue(treeListColumnCaption, nodeData.Caption);
+            node.StateImageIndex = ImageIndexOf(nodeData);
+            if (!node.Nodes.Any(n => DataOf(n) != null))
+            {
+                SetHasChildren(node, nodeData.ChildNodesCount > 0);
+            }
+        }
+
+        public void RemoveCurrentNode()
+        {
+            var node = _currentNode;
+            _currentNode = node?.ParentNode;
+            treeList.DeleteNode(node);
+        }
+
+        public void RemoveCurrentNodeChildren()
+        {
+            if (_currentNode == null)
+            {
+                return;
+            }
+            foreach (var child in _currentNode.Nodes.ToList())
+            {
+                treeList.DeleteNode(child);
+            }
+        }
+
+        public void ExpandCurrentNode()
+        {
+            if (_currentNode != null)
+            {
+                _currentNode.Expanded = true;
+            }
+        }
+
+        public void CollapseCurrentNode()
+        {
+            if (_currentNode != null)
+            {
+                _currentNode.Expanded = false;
+            }
+        }
+
+        public void CollapseCurrentNodeParent()
+        {
+            if (_currentNode?.ParentNode != null)
+            {
+                _currentNode.ParentNode.Expanded = false;
+            }
+        }
+
+        public bool IsCurrentNodeExpanded()
+        {
+            return _currentNode?.Expanded ?? false;
+        }
+
+        public void SetCurrentNodeHasChildren(bool hasChildren)
+        {
+            SetHasChildren(_currentNode, hasChildren);
+        }
+
+        public void SetFocusedNodeHasChildren(bool hasChildren)
+        {
+            SetHasChildren(treeList.FocusedNode, hasChildren);
+        }
+
+        public void ChangeFocusedNodeToSpecified(Type entityType, object id)
+        {
+            var node = FindNode(entityType, id);
+            if (node != null)
+            {
+                treeList.FocusedNode = node;
+            }
+        }
+
+        public void ChangeFocusedNodeToSpecifiedView(Type viewType, object id)
+        {
+            var node = FindTreeListNodeByViewTypeAndKey(viewType, id);
+            if (node != null)
+            {
+                treeList.FocusedNode = node;
+            }
+        }
+
+        public bool IsNodeExist(Type entityType, int entityId)
+        {
+            return FindNode(entityType, entityId) != null;
+        }
+
+        public void ExpandFocusedNode()
+        {
+            if (treeList.FocusedNode != null)
+            {
+                treeList.FocusedNode.Expanded = true;
+            }
+        }
+
+        public void CollapseFocusedNode()
+        {
+            if (treeList.FocusedNode != null)
+            {
+                treeList.FocusedNode.Expanded = false;
+            }
+        }
+
+        #endregion
+
+        protected override void OnViewLoad()
+        {
+            base.OnViewLoad();
+            EventsHandler?.OnViewLoaded();
+        }
+
+        /// <summary>The tree is read again.</summary>
+        public virtual void OnRefreshCommand()
+        {
+            EventsHandler?.OnRefreshCommand();
+        }
+    }
+}

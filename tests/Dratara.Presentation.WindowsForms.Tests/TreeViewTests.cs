@@ -1,0 +1,103 @@
+using System.Collections.Generic;
+using System.Linq;
+using DevExpress.XtraTreeList.Nodes;
+using Dratara.Application.Views.TreeView.Core;
+using Dratara.Application.Views.TreeView.Core.TreeNode;
+using Dratara.Presentation.WindowsForms.Core;
+using Xunit;
+
+
+namespace Dratara.Presentation.WindowsForms.Tests
+{
+    public class TreeViewTests
+    {
+        private class ZoneTreeNodeView : TreeNodeView
+        {
+            public ZoneTreeNodeView(ITreeView treeView) : base(treeView)
+            {
+            }
+        }
+
+        private class ZoneTreeNodes : TreeNodes
+        {
+            public ZoneTreeNodes(ITreeView treeView)
+            {
+                Zone = new ZoneTreeNodeView(treeView);
+            }
+
+            public ZoneTreeNodeView Zone { get; }
+
+            protected override IBaseTreeNodeView[] Nodes => new IBaseTreeNodeView[] { Zone };
+        }
+
+        /// <summary>A tree view as the screens write them: the node views of its kinds of nodes.</summary>
+        private class ZoneTreeView : Dratara.Presentation.WindowsForms.TreeView.Core.TreeView
+        {
+            public readonly ZoneTreeNodes TreeNodes;
+
+            public ZoneTreeView()
+            {
+                TreeNodes = new ZoneTreeNodes(this);
+            }
+
+            protected override TreeNodes GetTreeNodes() => TreeNodes;
+
+            public TreeListNodes RootNodes => treeList.Nodes;
+        }
+
+        /// <summary>What a zone node's presenter does: on expand, reads the current node's children.</summary>
+        private class ZoneNodeEvents : ITreeNodeViewEvents
+        {
+            public ZoneTreeNodeView NodeView;
+            public readonly List<string> Calls = new List<string>();
+            public void OnExpand()
+            {
+                var id = (int)NodeView.GetNodeId();
+                Calls.Add("Expand " + id);
+                NodeView.RemoveChildNodes();
+                NodeView.AddChildNodes(new[] { Zone(id * 10 + 1, 0), Zone(id * 10 + 2, 0) });
+            }
+            public void OnCollapse() => Calls.Add("Collapse " + NodeView.GetNodeId());
+            public void OnSelect() => Calls.Add("Select " + NodeView.GetNodeId());
+            public void OnContextMenu() => Calls.Add("Menu");
+            public void OnOpenDocumentCommand() => Calls.Add("Open " + NodeView.GetNodeId());
+            public void OnAddCommand() => Calls.Add("Add");
+            public void OnEditCommand() => Calls.Add("Edit");
+            public void OnDeleteCommand() => Calls.Add("Delete");
+        }
+
+        private static TreeNodeData Zone(int id, int children)
+        {
+            return new TreeNodeData { Id = id, Caption = "Zone " + id, ChildNodesCount = children, ViewType = typeof(ZoneTreeNodeView), Entity = id };
+        }
+
+        [Fact]
+        public void ANodeExpandedInTheTreeBecomesTheCurrentNodeOfItsNodeViewWhoseChildrenGoUnderIt()
+        {
+            var view = new ZoneTreeView();
+            var events = new ZoneNodeEvents { NodeView = view.TreeNodes.Zone };
+            view.TreeNodes.Zone.EventsHandler = events;
+            using (var form = new BaseControlContainer(view))
+            {
+                form.Show();
+                ListViewTests.Pump();
+                view.AddRootNodes(new[] { Zone(1, 2), Zone(2, 0) });
+
+                var first = view.RootNodes[0];
+                var second = view.RootNodes[1];
+                Assert.True(first.HasChildren);
+                Assert.False(second.HasChildren);
+
+                first.Expanded = true;
+                ListViewTests.Pump();
+                Assert.Equal(new[] { "Zone 11", "Zone 12" }, first.Nodes.Select(n => ((TreeNodeData)n.Tag).Caption));
+                Assert.Contains("Expand 1", events.Calls);
+
+                second.TreeList.FocusedNode = second;
+                Assert.Equal("Select 2", events.Calls.Last());
+                Assert.True(view.IsNodeExist(typeof(int), 12));
+                form.Close();
+            }
+        }
+    }
+}
