@@ -51,6 +51,19 @@ namespace Dratara.Presentation.Utils.Extensions
             return column;
         }
 
+        public static GridColumn CellVertAlignment(this GridColumn column, VertAlignment alignment)
+        {
+            column.AppearanceCell.TextOptions.VAlignment = alignment;
+            column.AppearanceCell.Options.UseTextOptions = true;
+            return column;
+        }
+
+        public static GridColumn Tag(this GridColumn column, object tag)
+        {
+            column.Tag = tag;
+            return column;
+        }
+
         /// <summary>The cells are shown and edited by the repository item.</summary>
         public static GridColumn RepositoryItem(this GridColumn column, RepositoryItem repositoryItem)
         {

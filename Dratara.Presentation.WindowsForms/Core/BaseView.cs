@@ -150,6 +150,16 @@ namespace Dratara.Presentation.WindowsForms.Core
             }
         }
 
+        /// <summary>Shows or hides the control known by the identifier.</summary>
+        public virtual void SetControlVisible(string controlId, bool visible)
+        {
+            var control = controlIdExtender.FindControl(this, controlId);
+            if (control != null)
+            {
+                control.Visible = visible;
+            }
+        }
+
         #endregion
 
         #region Errors
@@ -248,6 +258,27 @@ namespace Dratara.Presentation.WindowsForms.Core
         /// <summary>The control is created and about to be shown: the view finishes setting itself up.</summary>
         protected virtual void OnViewLoad()
         {
+            SetActiveControl();
+        }
+
+        /// <summary>Chooses the control that has the focus when the view opens.</summary>
+        protected virtual void SetActiveControl()
+        {
+        }
+
+        /// <summary>Empties the view's editors; a derived view knows them.</summary>
+        public virtual void ClearControls()
+        {
+        }
+
+        /// <summary>The opacity of the window that hosts the view, in percent.</summary>
+        public void SetOpacity(int opacity)
+        {
+            var form = FindForm();
+            if (form != null)
+            {
+                form.Opacity = opacity / 100.0;
+            }
         }
 
         /// <summary>Lets go of what the view holds; the host calls it when the view was closed.</summary>

@@ -57,6 +57,7 @@ namespace Dratara.Presentation.WindowsForms.StandardView.Core
             notificationColumn = new GridColumn { Name = "notificationColumn", FieldName = "State", Width = 24, ColumnEdit = repositoryNotificationColumn, VisibleIndex = 0 };
             notificationColumn.OptionsColumn.ShowCaption = false;
             gridView.SelectionChanged += (s, e) => SetOkButtonEnablement();
+            toolTipController.GetActiveObjectInfo += (s, e) => OnToolTipControllerGetActiveObjectInfo(s, e);
             gridView.DoubleClick += (s, e) =>
             {
                 if (gridView.IsValidRowHandle(gridView.FocusedRowHandle))
@@ -218,9 +219,15 @@ namespace Dratara.Presentation.WindowsForms.StandardView.Core
             (EventsHandler as IAssignViewEvents)?.OnAssignCommand();
         }
 
-        public virtual void ClearControls()
+        public override void ClearControls()
         {
             gridView.ClearSelection();
+        }
+
+        public string ToolTipObjectDeletedText { get; set; }
+
+        protected virtual void OnToolTipControllerGetActiveObjectInfo(object sender, ToolTipControllerGetActiveObjectInfoEventArgs e)
+        {
         }
 
         #region IAssignView

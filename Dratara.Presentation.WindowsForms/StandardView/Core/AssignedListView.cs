@@ -8,6 +8,7 @@ using DevExpress.XtraBars;
 using DevExpress.XtraEditors.Repository;
 using DevExpress.XtraGrid;
 using DevExpress.XtraGrid.Columns;
+using DevExpress.XtraGrid.Views.Base;
 using DevExpress.XtraGrid.Views.Grid;
 using Dratara.Application.Views.StandardView.Core;
 using Dratara.Presentation.Utils.Helpers;
@@ -69,6 +70,8 @@ namespace Dratara.Presentation.WindowsForms.StandardView.Core
                 }
             };
             gridControl.MouseUp += GridControlMouseUp;
+            gridView.CustomDrawCell += (s, e) => OnCustomDrawCell(e);
+            gridControl.MouseMove += (s, e) => HoverRowHandle = gridView.CalcHitInfo(e.Location).RowHandle;
             toolTipController.GetActiveObjectInfo += (s, e) => ToolTipControllerGetActiveObjectInfo(s, e);
 
             barManager = new BarManager { Form = this };
@@ -148,6 +151,30 @@ namespace Dratara.Presentation.WindowsForms.StandardView.Core
         {
             get { return AssignedListControlToolbar.btnSelectAllAssign.Visibility; }
             set { AssignedListControlToolbar.btnSelectAllAssign.Visibility = barSelectAllAssign.Visibility = value; }
+        }
+
+        public string AssignButtonCaption
+        {
+            get { return AssignedListControlToolbar.btnAssign.Caption; }
+            set { AssignedListControlToolbar.btnAssign.Caption = barAssign.Caption = value; }
+        }
+
+        public Image AssignButtonGlyph
+        {
+            get { return AssignedListControlToolbar.btnAssign.Glyph; }
+            set { AssignedListControlToolbar.btnAssign.Glyph = barAssign.Glyph = value; }
+        }
+
+        public string RemoveAssignButtonCaption
+        {
+            get { return AssignedListControlToolbar.btnRemoveAssign.Caption; }
+            set { AssignedListControlToolbar.btnRemoveAssign.Caption = barRemoveAssign.Caption = value; }
+        }
+
+        public Image RemoveAssignButtonGlyph
+        {
+            get { return AssignedListControlToolbar.btnRemoveAssign.Glyph; }
+            set { AssignedListControlToolbar.btnRemoveAssign.Glyph = barRemoveAssign.Glyph = value; }
         }
 
         public BarItemVisibility RemoveAllAssignButtonVisibility
@@ -240,6 +267,13 @@ namespace Dratara.Presentation.WindowsForms.StandardView.Core
         protected virtual void MoveLast()
         {
             gridView.MoveLast();
+        }
+
+        /// <summary>The row under the mouse.</summary>
+        protected int HoverRowHandle { get; private set; } = GridControl.InvalidRowHandle;
+
+        protected virtual void OnCustomDrawCell(RowCellCustomDrawEventArgs e)
+        {
         }
 
         /// <summary>Loads the images the view's columns show; called when the view is loaded.</summary>

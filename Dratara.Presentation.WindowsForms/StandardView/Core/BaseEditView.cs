@@ -46,6 +46,11 @@ namespace Dratara.Presentation.WindowsForms.StandardView.Core
             Controls.Add(layoutControlBase);
         }
 
+        protected LayoutControlItem LayoutControlItemOk
+        {
+            get { return layoutControlItemOk; }
+        }
+
         public bool ButtonOkVisible
         {
             get { return layoutControlItemOk.Visibility == LayoutVisibility.Always; }
@@ -72,11 +77,6 @@ namespace Dratara.Presentation.WindowsForms.StandardView.Core
 
         #region IEditView, IAddView
 
-        /// <summary>Empties the editors; a derived view knows them.</summary>
-        public virtual void ClearControls()
-        {
-        }
-
         public virtual void ShowValidatingErrors(ValidationResult validationResult)
         {
             ShowErrors(validationResult);
@@ -88,17 +88,6 @@ namespace Dratara.Presentation.WindowsForms.StandardView.Core
         }
 
         #endregion
-
-        protected override void OnViewLoad()
-        {
-            base.OnViewLoad();
-            SetActiveControl();
-        }
-
-        /// <summary>Chooses the control that has the focus when the dialog opens.</summary>
-        protected virtual void SetActiveControl()
-        {
-        }
 
         /// <summary>Whether Enter presses OK.</summary>
         protected virtual bool CommitOnEnterKeyDown()

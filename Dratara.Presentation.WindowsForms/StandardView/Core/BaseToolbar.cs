@@ -4,6 +4,8 @@ using System.Windows.Forms;
 using DevExpress.Utils.Svg;
 using DevExpress.XtraBars;
 using DevExpress.XtraEditors;
+using DevExpress.XtraEditors.Repository;
+using Dratara.Presentation.WindowsForms.Core;
 
 namespace Dratara.Presentation.WindowsForms.StandardView.Core
 {
@@ -57,6 +59,48 @@ namespace Dratara.Presentation.WindowsForms.StandardView.Core
         public BarButtonItem AddBarItemWithSvgImage(string name, string caption, int groupIndex, SvgImage svgImage, bool beginGroup = false)
         {
             return AddBarButtonWithSvgImage(name, caption, groupIndex, svgImage, beginGroup);
+        }
+
+        /// <summary>An editor of the toolbar (shown with its caption) at its group index.</summary>
+        protected BarEditItem AddBarEditItem(RepositoryItem edit, string name, string caption, int groupIndex, Image image, bool beginGroup, BarItemLinkAlignment alignment, int width)
+        {
+            var item = new BarEditItem(BarManager, edit) { Name = name, Caption = caption, Alignment = alignment };
+            item.ImageOptions.Image = image;
+            if (width > 0)
+            {
+                item.EditWidth = width;
+            }
+            AddLink(item, groupIndex, beginGroup);
+            return item;
+        }
+
+        public BarEditItem AddBarLookUpEdit(string name, string caption, int groupIndex, Image image = null, bool beginGroup = false, BarItemLinkAlignment alignment = BarItemLinkAlignment.Default, int width = 0)
+        {
+            return AddBarEditItem(new RepositoryItemLookUpEdit(), name, caption, groupIndex, image, beginGroup, alignment, width);
+        }
+
+        public BarEditItem AddBarCheckEdit(string name, string caption, int groupIndex, Image image = null, bool beginGroup = false, BarItemLinkAlignment alignment = BarItemLinkAlignment.Default, int width = 0)
+        {
+            return AddBarEditItem(new RepositoryItemCheckEdit(), name, caption, groupIndex, image, beginGroup, alignment, width);
+        }
+
+        public BarEditItem AddBarZoomTrackBar(string name, string caption, int groupIndex, Image image = null, bool beginGroup = false, BarItemLinkAlignment alignment = BarItemLinkAlignment.Default, int width = 0)
+        {
+            return AddBarEditItem(new RepositoryItemZoomTrackBar(), name, caption, groupIndex, image, beginGroup, alignment, width);
+        }
+
+        /// <summary>A drop-down editor of the toolbar whose popup closes with an OK button.</summary>
+        public BarEditItem AddBarEditOKPopupContaierControlEdit(RepositoryItemPopupContainerEditOKButton edit, string name, string caption, int groupIndex, Image image = null, bool beginGroup = false, BarItemLinkAlignment alignment = BarItemLinkAlignment.Default, int width = 0)
+        {
+            return AddBarEditItem(edit, name, caption, groupIndex, image, beginGroup, alignment, width);
+        }
+
+        /// <summary>A text item at the end of the toolbar.</summary>
+        public BarStaticItem AddStaticItem(string name, string caption = "", int groupIndex = int.MaxValue)
+        {
+            var item = new BarStaticItem { Name = name, Caption = caption };
+            AddLink(item, groupIndex);
+            return item;
         }
 
         /// <summary>Puts an item (of this toolbar's manager) into the bar at its group index.</summary>

@@ -102,9 +102,5 @@ namespace Dratara.Presentation.WindowsForms.StandardView.Core
             }
         }
 
-        /// <summary>Empties the fields; a derived view knows them.</summary>
-        public virtual void ClearControls()
-        {
-        }
     }
 }

@@ -3,7 +3,7 @@ using DevExpress.XtraBars;
 namespace Dratara.Presentation.WindowsForms.StandardView.Core
 {
     /// <summary>
-    /// The toolbar of a list view: add, edit, delete, delete all, select all and report, then the
+    /// The toolbar of a list view: add, edit, delete, delete all, select all, refresh and report, then the
     /// view's own items.
     /// </summary>
     public class ListControlToolbar : BaseToolbar
@@ -14,6 +14,7 @@ namespace Dratara.Presentation.WindowsForms.StandardView.Core
         public BarButtonItem btnDeleteAll;
         public BarButtonItem btnSelectAll;
         public BarButtonItem btnReport;
+        public BarButtonItem btnRefresh;
 
         public ListControlToolbar()
         {
@@ -25,6 +26,7 @@ namespace Dratara.Presentation.WindowsForms.StandardView.Core
             btnDeleteAll.Visibility = BarItemVisibility.Never;
             btnSelectAll = CreateButton("btnSelectAll", "Select all", 3);
             btnSelectAll.Visibility = BarItemVisibility.Never;
+            btnRefresh = CreateButton("btnRefresh", "Refresh", 4);
             btnReport = AddBarButton("btnReport", "Report", int.MaxValue, null, true, BarItemLinkAlignment.Right);
             btnReport.Visibility = BarItemVisibility.Never;
         }

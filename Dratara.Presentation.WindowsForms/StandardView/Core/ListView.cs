@@ -67,6 +67,7 @@ namespace Dratara.Presentation.WindowsForms.StandardView.Core
             ListControlToolbar.btnDeleteAll.ItemClick += (s, e) => OnDeleteAllCommand();
             ListControlToolbar.btnSelectAll.ItemClick += (s, e) => SelectAllRows();
             ListControlToolbar.btnReport.ItemClick += (s, e) => OnReportCommand();
+            ListControlToolbar.btnRefresh.ItemClick += (s, e) => OnRefreshCommand();
 
             gridControl = new GridControl { Name = "gridControl", Dock = DockStyle.Fill, ToolTipController = toolTipController };
             gridView = new GridView(gridControl) { Name = "gridView" };
@@ -92,6 +93,7 @@ namespace Dratara.Presentation.WindowsForms.StandardView.Core
             gridView.DoubleClick += GridViewDoubleClick;
             gridView.RowCellClick += (s, e) => OnGridViewRowCellClick(s, e);
             gridView.CustomDrawCell += (s, e) => OnGridViewCustomDrawCell(s, e);
+            gridView.RowCellStyle += (s, e) => OnGridViewRowCellStyle(s, e);
             gridView.CustomUnboundColumnData += (s, e) => OnGridViewCustomUnboundColumnData(s, e);
             gridView.CustomColumnDisplayText += (s, e) => OnGridViewCustomColumnDisplayText(s, e);
             gridControl.MouseUp += GridControlMouseUp;
@@ -311,6 +313,16 @@ namespace Dratara.Presentation.WindowsForms.StandardView.Core
 
         protected virtual void OnGridViewCustomDrawCell(object sender, RowCellCustomDrawEventArgs e)
         {
+        }
+
+        protected virtual void OnGridViewRowCellStyle(object sender, RowCellStyleEventArgs e)
+        {
+        }
+
+        /// <summary>Whether the focus is in the grid's filter row (not on a data row).</summary>
+        protected bool IsFilterRowFocused()
+        {
+            return gridView.FocusedRowHandle == GridControl.AutoFilterRowHandle;
         }
 
         protected virtual void OnGridViewCustomUnboundColumnData(object sender, CustomColumnDataEventArgs e)
