@@ -153,6 +153,11 @@ namespace DevExpress.XtraEditors.Controls
         public DateRangeCollection SelectedRanges { get; } = new DateRangeCollection();
         public DateTime DateTime { get => dateTime; set { dateTime = value; DateTimeChanged?.Invoke(this, EventArgs.Empty); Invalidate(); } }
         public object EditValue { get => Selection.Count > 0 ? (object)Selection.First() : dateTime; set { if (value is DateTime d) { DateTime = d; EditValueChanged?.Invoke(this, EventArgs.Empty); } } }
+        /// <summary>The first day shown (the first cell of the first month, which may be in the month before).</summary>
+        public DateTime StartDate
+        {
+            get { var first = new DateTime(dateTime.Year, dateTime.Month, 1); return first.AddDays(-(((int)first.DayOfWeek - (int)FirstDayOfWeek + 7) % 7)); }
+        }
         public DateTime MinValue { get; set; } = DateTime.MinValue;
         public DateTime MaxValue { get; set; } = DateTime.MaxValue;
         public DayOfWeek FirstDayOfWeek { get; set; } = CultureInfo.CurrentCulture.DateTimeFormat.FirstDayOfWeek;

@@ -16,6 +16,16 @@ namespace DevExpress.XtraSplashScreen
     public class SplashScreen : XtraForm
     {
         public SplashScreen() { FormBorderStyle = FormBorderStyle.None; StartPosition = FormStartPosition.CenterScreen; ShowInTaskbar = false; }
+        public ShowMode ShowMode { get; set; }
+        public bool AllowControlsInImageMode { get; set; }
+        public DevExpress.Utils.ImageOptions SplashImageOptions { get; } = new DevExpress.Utils.ImageOptions();
+        /// <summary>In image mode the splash image is the form's background (and its size).</summary>
+        protected override void OnLoad(EventArgs e)
+        {
+            base.OnLoad(e);
+            var image = SplashImageOptions.Image;
+            if (ShowMode == ShowMode.Image && image != null) { BackgroundImage = image; ClientSize = image.Size; if (!AllowControlsInImageMode) foreach (Control c in Controls) c.Visible = false; }
+        }
         public virtual void ProcessCommand(Enum cmd, object arg) { }
     }
 

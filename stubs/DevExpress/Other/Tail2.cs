@@ -179,6 +179,11 @@ namespace DevExpress.XtraScheduler.UI
         public Appointment SourceAppointment { get; }
         public Appointment EditedAppointmentCopy { get; }
         public DateTime Start { get => EditedAppointmentCopy.Start; set => EditedAppointmentCopy.Start = value; }
+        /// <summary>The start and end as shown in the form (the same as Start and End here: no time zones).</summary>
+        public DateTime DisplayStart { get => Start; set => Start = value; }
+        public DateTime DisplayEnd { get => End; set => End = value; }
+        /// <summary>Whether the edited appointment overlaps no other appointment of the same resource.</summary>
+        public bool IsConflictResolved() => Control?.Storage == null || !Control.Storage.Appointments.Items.Any(a => a != SourceAppointment && Equals(a.ResourceId, EditedAppointmentCopy.ResourceId) && a.Start < End && Start < a.End);
         public DateTime End { get => EditedAppointmentCopy.End; set => EditedAppointmentCopy.End = value; }
         public string Subject { get => EditedAppointmentCopy.Subject; set => EditedAppointmentCopy.Subject = value; }
         public string Description { get => EditedAppointmentCopy.Description; set => EditedAppointmentCopy.Description = value; }
