@@ -193,10 +193,7 @@ namespace Dratara.Presentation.WindowsForms.StandardView.Core
         {
             var item = new BarButtonItem(barManager, caption) { Name = name };
             item.ImageOptions.Image = image;
-            var position = popupMenu.ItemLinks.Count(l => l.Data is int index && index <= groupIndex);
-            var link = popupMenu.ItemLinks.Insert(position, item);
-            link.Data = groupIndex;
-            link.BeginGroup = beginGroup;
+            BarManagerHelper.InsertLink(popupMenu.ItemLinks, item, groupIndex, beginGroup);
             return item;
         }
 

@@ -98,9 +98,7 @@ namespace Dratara.Presentation.WindowsForms.StandardView.Core
         /// <summary>A text item at the end of the toolbar.</summary>
         public BarStaticItem AddStaticItem(string name, string caption = "", int groupIndex = int.MaxValue)
         {
-            var item = new BarStaticItem { Name = name, Caption = caption };
-            AddLink(item, groupIndex);
-            return item;
+            return BarManagerHelper.AddStaticItem(BarManager, name, caption, groupIndex);
         }
 
         /// <summary>Puts an item (of this toolbar's manager) into the bar at its group index.</summary>
@@ -110,13 +108,9 @@ namespace Dratara.Presentation.WindowsForms.StandardView.Core
             {
                 BarManager.Items.Add(item);
             }
-            var links = Bar.ItemLinks;
-            var position = links.Count(l => l.Data is int index && index <= groupIndex);
-            var link = links.Insert(position, item);
-            link.Data = groupIndex;
+            var link = BarManagerHelper.InsertLink(Bar.ItemLinks, item, groupIndex, beginGroup);
             if (beginGroup)
             {
-                link.BeginGroup = true;
                 BarManager.ForceInitialize();
             }
             return link;

@@ -473,10 +473,7 @@ namespace Dratara.Presentation.WindowsForms.StandardView.Core
 
         private void AddPopupLink(BarItem item, int groupIndex, bool beginGroup)
         {
-            var position = popupMenu.ItemLinks.Count(l => l.Data is int index && index <= groupIndex);
-            var link = popupMenu.ItemLinks.Insert(position, item);
-            link.Data = groupIndex;
-            link.BeginGroup = beginGroup;
+            BarManagerHelper.InsertLink(popupMenu.ItemLinks, item, groupIndex, beginGroup);
         }
 
         #endregion
