@@ -13,7 +13,7 @@ using Image = System.Drawing.Image;
 
 namespace Dratara.Presentation.WindowsForms.NavigationView.Core
 {
-    public partial class NavigationView : View, INavigationView
+    public partial class NavigationView : Dratara.Presentation.WindowsForms.Core.View, INavigationView
     {
         /// <summary>
         /// Stays false until MarkViewAsFilled; nothing here resets it, so ClearGroups followed by a
