@@ -16,6 +16,16 @@ namespace DevExpress.XtraSplashScreen
     public class SplashScreen : XtraForm
     {
         public SplashScreen() { FormBorderStyle = FormBorderStyle.None; StartPosition = FormStartPosition.CenterScreen; ShowInTaskbar = false; }
+        public ShowMode ShowMode { get; set; }
+        public bool AllowControlsInImageMode { get; set; }
+        public DevExpress.Utils.ImageOptions SplashImageOptions { get; } = new DevExpress.Utils.ImageOptions();
+        /// <summary>In image mode the splash image is the form's background (and its size).</summary>
+        protected override void OnLoad(EventArgs e)
+        {
+            base.OnLoad(e);
+            var image = SplashImageOptions.Image;
+            if (ShowMode == ShowMode.Image && image != null) { BackgroundImage = image; ClientSize = image.Size; if (!AllowControlsInImageMode) foreach (Control c in Controls) c.Visible = false; }
+        }
         public virtual void ProcessCommand(Enum cmd, object arg) { }
     }
 
@@ -26,7 +36,24 @@ namespace DevExpress.XtraSplashScreen
         public virtual void SetDescription(string description) { }
     }
 
-    public class FluentSplashScreen : SplashScreen { public FluentSplashScreenOptions Options { get; } = new FluentSplashScreenOptions(); }
+    public enum FluentSplashScreenCommand { SetOptions }
+    public class FluentSplashScreen : SplashScreen
+    {
+        public FluentSplashScreenOptions Options { get; } = new FluentSplashScreenOptions();
+        /// <summary>SetOptions takes the texts an options object gives and shows them.</summary>
+        public override void ProcessCommand(Enum cmd, object arg)
+        {
+            if (cmd is FluentSplashScreenCommand c && c == FluentSplashScreenCommand.SetOptions && arg is FluentSplashScreenOptions o)
+            {
+                if (!string.IsNullOrEmpty(o.Title)) Options.Title = o.Title;
+                if (!string.IsNullOrEmpty(o.Subtitle)) Options.Subtitle = o.Subtitle;
+                if (!string.IsNullOrEmpty(o.LeftFooter)) Options.LeftFooter = o.LeftFooter;
+                if (!string.IsNullOrEmpty(o.RightFooter)) Options.RightFooter = o.RightFooter;
+                Invalidate();
+            }
+            base.ProcessCommand(cmd, arg);
+        }
+    }
 
     public interface IOverlaySplashScreenHandle : IDisposable { void Close(); }
     sealed class OverlayHandle : IOverlaySplashScreenHandle { public void Close() { } public void Dispose() { } }
