@@ -17,5 +17,11 @@ namespace Dratara.Infrastructure.Data.Core.OperatorActivityLogger
         /// <param name="additionalDetails">Further details, added after <paramref name="details"/>.</param>
         void Log(Guid sessionToken, short commandCode, short systemObjectCode, int? objectId = null,
             string objectDescription = "", string details = "", string additionalDetails = "");
+
+        /// <summary>
+        /// Records what the operator with the ID did (as the changed object's modification info
+        /// names it).
+        /// </summary>
+        void Log(int operatorId, short commandCode, short systemObjectCode, int? objectId, string objectDescription, string details);
     }
 }

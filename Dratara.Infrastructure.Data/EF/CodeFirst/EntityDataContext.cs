@@ -150,6 +150,8 @@ namespace Dratara.Infrastructure.Data.EF.CodeFirst
         /// </summary>
         public void UnlinkAll(Type type, int id)
         {
+            var owned = type.Name + ".";
+            Set<EntityLink>().RemoveRange(Set<EntityLink>().Where(l => l.Relation.StartsWith(owned) && l.LeftID == id).ToList());
             foreach (var relation in ModelMapping.ManyToManyRelations)
             {
                 if (relation.LeftType.IsAssignableFrom(type))
@@ -164,12 +166,15 @@ namespace Dratara.Infrastructure.Data.EF.CodeFirst
             return Set<T>().AsNoTracking().Where(e => ids.Contains(EF.Property<int>(e, "ID"))).ToList();
         }
 
+        /// <summary>
+        /// The many-to-many relation of the collection property; for a name the type has no
+        /// collection under, a relation of that name owned by the type (the services keep
+        /// assignments the domain classes do not hold this way).
+        /// </summary>
         private ManyToManyRelation Relation(Type ownerType, string property)
         {
-            var relation = ModelMapping.FindManyToMany(ownerType, property);
-            if (relation == null)
-                throw new ArgumentException(string.Format("{0}.{1} is no many-to-many relation.", ownerType.Name, property), "property");
-            return relation;
+            return ModelMapping.FindManyToMany(ownerType, property) ??
+                   new ManyToManyRelation(ownerType.Name + "." + property, ownerType, property, typeof(object), null);
         }
     }
 }

@@ -224,11 +224,12 @@ namespace Dratara.Infrastructure.Data.EF.CodeFirst
                     throw new OptimisticConcurrencyException("The object was changed by another user.");
 
                 var referring = FindReferringRows(context, context.Entry(stored).Metadata, id);
-                var linkList = new List<EntityLink>();
+                var owned = typeof(TEntity).Name + ".";
+                var linkList = context.Set<EntityLink>().Where(l => l.Relation.StartsWith(owned) && l.LeftID == id).ToList();
                 foreach (var relation in context.ModelMapping.ManyToManyRelations)
                 {
                     var name = relation.Name;
-                    if (relation.LeftType.IsAssignableFrom(type))
+                    if (relation.LeftType.IsAssignableFrom(type) && !name.StartsWith(owned))
                         linkList.AddRange(context.Set<EntityLink>().Where(l => l.Relation == name && l.LeftID == id));
                     if (relation.RightType.IsAssignableFrom(type))
                         linkList.AddRange(context.Set<EntityLink>().Where(l => l.Relation == name && l.RightID == id));

@@ -1,6 +1,7 @@
 using System.Linq;
 using Microsoft.EntityFrameworkCore;
 using Dratara.Domain.Core;
+using Dratara.Infrastructure.Data.Core;
 using Dratara.Infrastructure.Data.EF.CodeFirst;
 using Dratara.Racs.Domain.MainModule.Entities;
 
@@ -8,12 +9,18 @@ namespace Dratara.Racs.Infrastructure.Data.EF.CodeFirst
 {
     /// <summary>
     /// The access-control database: every entity of the common and the access-control domain
-    /// model, mapped by their shape (see <see cref="EntityModelBuilder"/>).
+    /// model, and every kind a repository stores, mapped by their shape (see
+    /// <see cref="EntityModelBuilder"/>).
     /// </summary>
     public class RacsDataContext : EntityDataContext
     {
         private static readonly EntityModelBuilder Mapping = new EntityModelBuilder(
-            EntityModelBuilder.FindEntityTypes(new[] { typeof(EntityBase).Assembly, typeof(AccessController).Assembly }));
+            EntityModelBuilder.FindEntityTypes(new[] { typeof(EntityBase).Assembly, typeof(AccessController).Assembly, typeof(RacsDataContext).Assembly })
+                .Concat(typeof(RacsDataContext).Assembly.GetTypes()
+                    .SelectMany(t => t.GetInterfaces())
+                    .Where(i => i.IsGenericType && i.GetGenericTypeDefinition() == typeof(IRepository<>))
+                    .Select(i => i.GetGenericArguments()[0]))
+                .Distinct());
 
         public RacsDataContext(DbContextOptions<RacsDataContext> options) : base(options)
         {

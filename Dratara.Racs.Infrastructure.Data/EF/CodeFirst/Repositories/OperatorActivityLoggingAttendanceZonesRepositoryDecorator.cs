@@ -1,0 +1,18 @@
+using Dratara.Domain.Core;
+using Dratara.Infrastructure.Data.Core.OperatorActivityLogger;
+using Dratara.Racs.Domain.MainModule.Entities;
+using Dratara.Racs.Domain.MainModule.Repositories;
+
+namespace Dratara.Racs.Infrastructure.Data.EF.CodeFirst.Repositories
+{
+    /// <summary>
+    /// Records the writes of the attendance zone objects in the operator activity log.
+    /// </summary>
+    public class OperatorActivityLoggingAttendanceZonesRepositoryDecorator : OperatorActivityLoggingRepositoryDecorator<AttendanceZone>, IAttendanceZonesRepository
+    {
+        public OperatorActivityLoggingAttendanceZonesRepositoryDecorator(IAttendanceZonesRepository repository, IOperatorActivityLogger logger, IRacsDataContextFactory contextFactory)
+            : base(repository, logger, (short)RacsSystemObjectCodes.AttendanceZone, contextFactory)
+        {
+        }
+    }
+}

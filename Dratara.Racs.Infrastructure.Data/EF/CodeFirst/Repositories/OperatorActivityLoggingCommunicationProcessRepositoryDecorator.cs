@@ -1,0 +1,18 @@
+using Dratara.Domain.Core;
+using Dratara.Infrastructure.Data.Core.OperatorActivityLogger;
+using Dratara.Domain.Communication.Entities;
+using Dratara.Domain.Communication.Repositories;
+
+namespace Dratara.Racs.Infrastructure.Data.EF.CodeFirst.Repositories
+{
+    /// <summary>
+    /// Records the writes of the communication process objects in the operator activity log.
+    /// </summary>
+    public class OperatorActivityLoggingCommunicationProcessRepositoryDecorator : OperatorActivityLoggingRepositoryDecorator<CommunicationProcess>, ICommunicationProcessRepository
+    {
+        public OperatorActivityLoggingCommunicationProcessRepositoryDecorator(ICommunicationProcessRepository repository, IOperatorActivityLogger logger)
+            : base(repository, logger, (short)RacsSystemObjectCodes.CommunicationServer)
+        {
+        }
+    }
+}

@@ -1,0 +1,18 @@
+using Dratara.Domain.Core;
+using Dratara.Infrastructure.Data.Core.OperatorActivityLogger;
+using Dratara.Racs.Domain.MainModule.Entities;
+using Dratara.Racs.Domain.MainModule.Repositories;
+
+namespace Dratara.Racs.Infrastructure.Data.EF.CodeFirst.Repositories
+{
+    /// <summary>
+    /// Records the writes of the elevator lift objects in the operator activity log.
+    /// </summary>
+    public class OperatorActivityLoggingElevatorLiftsRepositoryDecorator : OperatorActivityLoggingRepositoryDecorator<ElevatorLift>, IElevatorLiftRepository
+    {
+        public OperatorActivityLoggingElevatorLiftsRepositoryDecorator(IElevatorLiftRepository repository, IOperatorActivityLogger logger)
+            : base(repository, logger, (short)RacsSystemObjectCodes.ElevatorDeck)
+        {
+        }
+    }
+}

@@ -1,0 +1,18 @@
+using Dratara.Domain.Core;
+using Dratara.Infrastructure.Data.Core.OperatorActivityLogger;
+using Dratara.Domain.Common.Entities;
+using Dratara.Domain.Common.Repositories;
+
+namespace Dratara.Racs.Infrastructure.Data.EF.CodeFirst.Repositories
+{
+    /// <summary>
+    /// Records the writes of the network objects in the operator activity log.
+    /// </summary>
+    public class OperatorActivityLoggingNetworksRepositoryDecorator : OperatorActivityLoggingRepositoryDecorator<Network>, INetworksRepository
+    {
+        public OperatorActivityLoggingNetworksRepositoryDecorator(INetworksRepository repository, IOperatorActivityLogger logger, IRacsDataContextFactory contextFactory)
+            : base(repository, logger, (short)RacsSystemObjectCodes.Network, contextFactory)
+        {
+        }
+    }
+}
