@@ -30,5 +30,10 @@ namespace Dratara.Application.Services.Data
         void Grant(int roleId, short systemObjectCode, short commandCode);
 
         void Revoke(int roleId, short systemObjectCode, short commandCode);
+
+        /// <summary>
+        /// What the role is granted: each key a system object code, each value a command code.
+        /// </summary>
+        IList<KeyValuePair<short, short>> GetGrants(int roleId);
     }
 }

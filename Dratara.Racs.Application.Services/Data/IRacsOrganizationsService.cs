@@ -14,11 +14,6 @@ namespace Dratara.Racs.Application.Services.Data
     {
         void Update(Organization orginal, Organization modified, bool clientWins);
 
-        /// <summary>
-        /// The ID of the assignment of the user group to the organization; null when it is not
-        /// assigned.
-        /// </summary>
-        int? GetOrganizationAccessUserGroupIdByAccessUserGroupIdAndOrganizationId(int accessUserGroupId, int organizationId);
 
         IList<OrganizationAccessUserGroup> GetUserGroupsInOrganizationAssignedToGroup(int accessUserGroupId, int organizationId);
 

@@ -1,6 +1,9 @@
+using System.Collections.Generic;
+using System.Linq;
 using Dratara.Domain.Security.Entities;
 using Dratara.Domain.Security.Repositories;
 using Dratara.Infrastructure.Data.EF.CodeFirst;
+using Dratara.Racs.Infrastructure.Data.EF.CodeFirst.Entities;
 
 namespace Dratara.Racs.Infrastructure.Data.EF.CodeFirst.Repositories
 {
@@ -9,6 +12,50 @@ namespace Dratara.Racs.Infrastructure.Data.EF.CodeFirst.Repositories
         public RoleRepository(IRacsDataContextFactory contextFactory)
             : base(contextFactory)
         {
+        }
+
+        public void Grant(int roleId, short systemObjectCode, short commandCode)
+        {
+            using (var context = CreateContext())
+            {
+                if (context.Set<RoleCommandPermission>().Any(p => p.RoleID == roleId && p.SystemObjectCode == systemObjectCode && p.CommandCode == commandCode))
+                    return;
+                context.Add(new RoleCommandPermission { RoleID = roleId, SystemObjectCode = systemObjectCode, CommandCode = commandCode });
+                context.SaveChanges();
+            }
+        }
+
+        public void Revoke(int roleId, short systemObjectCode, short commandCode)
+        {
+            using (var context = CreateContext())
+            {
+                var set = context.Set<RoleCommandPermission>();
+                set.RemoveRange(set.Where(p => p.RoleID == roleId && p.SystemObjectCode == systemObjectCode && p.CommandCode == commandCode).ToList());
+                context.SaveChanges();
+            }
+        }
+
+        public IList<KeyValuePair<short, short>> GetGrants(int roleId)
+        {
+            using (var context = CreateContext())
+            {
+                return context.Set<RoleCommandPermission>().Where(p => p.RoleID == roleId).ToList()
+                    .Select(p => new KeyValuePair<short, short>(p.SystemObjectCode, p.CommandCode)).ToList();
+            }
+        }
+
+        /// <summary>
+        /// A deleted role takes its grants with it.
+        /// </summary>
+        public override void Delete(Role entity, bool autoUnlinkRelatedObjects, bool clientWins)
+        {
+            base.Delete(entity, autoUnlinkRelatedObjects, clientWins);
+            using (var context = CreateContext())
+            {
+                var set = context.Set<RoleCommandPermission>();
+                set.RemoveRange(set.Where(p => p.RoleID == entity.ID).ToList());
+                context.SaveChanges();
+            }
         }
     }
 }
