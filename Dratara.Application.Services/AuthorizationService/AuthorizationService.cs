@@ -42,7 +42,7 @@ namespace Dratara.Application.Services.AuthorizationService
             }
             if (@operator == null)
                 return null;
-            var validator = _credentialsValidatorFactory.Create(@operator.ActiveAuthenticationMode);
+            var validator = _credentialsValidatorFactory.Create(Convert.ToInt32(@operator.ActiveAuthenticationMode));
             return validator.Validate(@operator, password) ? @operator : null;
         }
 
