@@ -15,7 +15,7 @@ namespace Dratara.Racs.Application.Services.Data
     /// The smtp settings of the access-control database, as the presenters, importers and the automation
     /// API reach them through the server proxy.
     /// </summary>
-    public interface IRacsSmtpSettingProxyService
+    public interface IRacsSmtpSettingProxyService : Dratara.Application.Services.Data.ISmtpSettingProxyService
     {
 
     }

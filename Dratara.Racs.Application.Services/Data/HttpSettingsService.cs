@@ -1,0 +1,21 @@
+using Dratara.Application.Services.Data;
+using Dratara.Infrastructure.Data.Core.DataPermission;
+using Dratara.Racs.Domain.MainModule.Entities;
+using Dratara.Racs.Domain.MainModule.Repositories;
+using System.Collections.Generic;
+using System.Linq;
+
+namespace Dratara.Racs.Application.Services.Data
+{
+    /// <summary>
+    /// The http settings objects.
+    /// </summary>
+    public class HttpSettingsService : DataService<HttpSettings>, IHttpSettingsProxyService
+    {
+        public HttpSettingsService(IHttpSettingsRepository repository, IDataPermissionManager dataPermissionManager,
+            IDataPermissionValidatorFactory dataPermissionValidatorFactory)
+            : base(repository, dataPermissionManager, dataPermissionValidatorFactory)
+        {
+        }
+    }
+}
