@@ -1,11 +1,13 @@
 #!/usr/bin/env bash
 # Builds everything (Dratara.sln, Release) and runs every test project under tests/ with
-# xunit.runner.console's net48 xunit.console.exe under Mono, inside a virtual X display.
+# xunit.runner.console's net48 xunit.console.exe under Mono, inside a virtual X display, with the
+# local PostgreSQL server started (.ci/start-postgres.sh).
 # Prints one closing line "N passed, N failed" and exits non-zero on any failure.
 set -uo pipefail
 cd "$(dirname "$0")"
 export MONO_IOMAP=all
 dotnet build Dratara.sln -c Release -nologo -v q -clp:NoSummary || { echo "0 passed, 1 failed"; exit 1; }
+bash .ci/start-postgres.sh || { echo "0 passed, 1 failed"; exit 1; }
 runner=$(ls ~/.nuget/packages/xunit.runner.console/2.9.3/tools/net48/xunit.console.exe)
 passed=0; failed=0
 for dll in $(ls tests/*/bin/Release/net48/*.Tests.dll 2>/dev/null | sort); do

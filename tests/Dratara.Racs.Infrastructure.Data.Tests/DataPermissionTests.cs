@@ -27,9 +27,9 @@ namespace Dratara.Racs.Infrastructure.Data.Tests
                 context.AddRange(entrance, exit, yard);
                 context.SaveChanges();
                 context.AddRange(
-                    new OrganizationAccessPoint { OrganizationID = 7, AccessPointID = entrance.ID, AccessLevel = (int)AccessLevel.ReadAndWriteObjectsAssignedToOrganization },
-                    new OrganizationAccessPoint { OrganizationID = 7, AccessPointID = exit.ID, AccessLevel = (int)AccessLevel.AccessAllowed },
-                    new OrganizationAccessPoint { OrganizationID = 8, AccessPointID = yard.ID, AccessLevel = (int)AccessLevel.ReadAndWriteObjectsAssignedToOrganization });
+                    new OrganizationAccessPoint { OrganizationID = 7, AccessPointID = entrance.ID, AccessLevel = AccessLevel.ReadAndWriteObjectsAssignedToOrganization },
+                    new OrganizationAccessPoint { OrganizationID = 7, AccessPointID = exit.ID, AccessLevel = AccessLevel.AccessAllowed },
+                    new OrganizationAccessPoint { OrganizationID = 8, AccessPointID = yard.ID, AccessLevel = AccessLevel.ReadAndWriteObjectsAssignedToOrganization });
                 context.SaveChanges();
             }
             var validator = new RacsDataPermissionValidatorFactory(_database.ContextFactory).Create(typeof(AccessPoint));
