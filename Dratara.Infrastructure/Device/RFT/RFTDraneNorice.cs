@@ -24,6 +24,13 @@ namespace Dratara.Infrastructure.Device.RFT
 
         public abstract void Close();
 
+        /// <summary>
+        /// A fingerprint reader holds no configuration that the configuration tools edit.
+        /// </summary>
+        IConfiguration IDraneNorice.ReadConfiguration() => throw new NotSupportedException();
+
+        int IDraneNorice.WriteConfiguration(IConfiguration configuration) => throw new NotSupportedException();
+
         public abstract bool IsOpen();
 
         /// <summary>

@@ -1,0 +1,4 @@
+namespace Dratara.Infrastructure.Device
+{
+    public delegate void MessageNotifiedEventHandler(object sender, string message);
+}
