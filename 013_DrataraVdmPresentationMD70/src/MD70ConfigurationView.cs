@@ -66,6 +66,25 @@ namespace Dratara.Vdm.Presentation.MD70
             UpdateViewFromConfiguration();
         }
 
+        /// <summary>
+        /// Shows the shared configuration in the grid, with its rows folded, hidden, captioned and
+        /// enabled as the configuration's values want.
+        /// </summary>
+        protected override void UpdateViewFromConfiguration()
+        {
+            propertyGridControl.SelectedObject = CurrentConfiguration;
+            FoldCategory();
+            HideEmptyCategories();
+            LocalizeKeyFieldsNullText();
+            AdjustViewToSelectedValnerio3EncryptedValue();
+            AdjustViewToSelectedMCCardType();
+            AdjustMCBlockID();
+            AdjustViewToSelectedMPCardType();
+            AdjustMPBlockID();
+            AdjustViewToSelectedMDCardType();
+            AdjustMDKeyFormat();
+        }
+
         private void Prt82MConfigurationViewLoad(object sender, EventArgs e)
         {
             // The designer starts the grid hidden. Loading shows it and enables all five actions.
@@ -316,9 +335,9 @@ namespace Dratara.Vdm.Presentation.MD70
 
         private void AdjustViewToSelectedMCCardType()
         {
-            // MifareClassicCard1 uses a sector ID and MifarePlusCard2 uses an AID, never both. Any
+            // Ssn uses a sector ID and Msn uses an AID, never both. Any
             // other type disables all five rows.
-            if (CurrentConfiguration.MCCardType == MifareClassicCardType.MifareClassicCard1)
+            if (CurrentConfiguration.MCCardType == MifareClassicCardType.Ssn)
             {
                 EnableMCSectorId(true);
                 EnableMCAID(false);
@@ -326,7 +345,7 @@ namespace Dratara.Vdm.Presentation.MD70
                 EnableMCKeyType(true);
                 EnableMCKey(true);
             }
-            else if (CurrentConfiguration.MCCardType == MifareClassicCardType.MifarePlusCard2)
+            else if (CurrentConfiguration.MCCardType == MifareClassicCardType.Msn)
             {
                 EnableMCSectorId(false);
                 EnableMCAID(true);
@@ -342,9 +361,9 @@ namespace Dratara.Vdm.Presentation.MD70
                 EnableMCKeyType(false);
                 EnableMCKey(false);
             }
-            // Only None clears the key. Any other unmatched type keeps its key value even though
+            // Only Non clears the key. Any other unmatched type keeps its key value even though
             // the row is disabled.
-            if (CurrentConfiguration.MCCardType == MifareClassicCardType.None)
+            if (CurrentConfiguration.MCCardType == MifareClassicCardType.Non)
             {
                 CurrentConfiguration.MCKey = null;
             }
@@ -446,7 +465,7 @@ namespace Dratara.Vdm.Presentation.MD70
         private void AdjustViewToSelectedMPCardType()
         {
             // Same enabling rule as AdjustViewToSelectedMCCardType, applied to the MP rows.
-            if (CurrentConfiguration.MPCardType == MifareClassicCardType.MifareClassicCard1)
+            if (CurrentConfiguration.MPCardType == MifareClassicCardType.Ssn)
             {
                 EnableMPSectorId(true);
                 EnableMPAID(false);
@@ -454,7 +473,7 @@ namespace Dratara.Vdm.Presentation.MD70
                 EnableMPKeyType(true);
                 EnableMPKey(true);
             }
-            else if (CurrentConfiguration.MPCardType == MifareClassicCardType.MifarePlusCard2)
+            else if (CurrentConfiguration.MPCardType == MifareClassicCardType.Msn)
             {
                 EnableMPSectorId(false);
                 EnableMPAID(true);
@@ -470,9 +489,9 @@ namespace Dratara.Vdm.Presentation.MD70
                 EnableMPKeyType(false);
                 EnableMPKey(false);
             }
-            // Only None clears the MP key. Other unmatched types keep it while the row is
+            // Only Non clears the MP key. Other unmatched types keep it while the row is
             // disabled.
-            if (CurrentConfiguration.MPCardType == MifareClassicCardType.None)
+            if (CurrentConfiguration.MPCardType == MifareClassicCardType.Non)
             {
                 CurrentConfiguration.MPKey = null;
             }
@@ -525,8 +544,8 @@ namespace Dratara.Vdm.Presentation.MD70
 
         private void AdjustViewToSelectedMDCardType()
         {
-            // MifareDesfireCard1 enables all nine MD rows, and every other type disables them.
-            if (CurrentConfiguration.MDCardType == MifareDesfireCardType.MifareDesfireCard1)
+            // Ssn enables all nine MD rows, and every other type disables them.
+            if (CurrentConfiguration.MDCardType == MifareDesfireCardType.Ssn)
             {
                 EnableMDFormat(true);
                 EnableMDAID(true);
@@ -550,8 +569,8 @@ namespace Dratara.Vdm.Presentation.MD70
                 EnableMDCommunicationProtectionLevel(false);
                 EnableMDKeyNumber(false);
             }
-            // Only None clears the MD key.
-            if (CurrentConfiguration.MDCardType == MifareDesfireCardType.None)
+            // Only Non clears the MD key.
+            if (CurrentConfiguration.MDCardType == MifareDesfireCardType.Non)
             {
                 CurrentConfiguration.MDKey = null;
             }
@@ -641,7 +660,7 @@ namespace Dratara.Vdm.Presentation.MD70
         private void AdjustMDKeyFormat()
         {
             // With no card type there is nothing to validate, and the key row is disabled anyway.
-            if (CurrentConfiguration.MDCardType == MifareDesfireCardType.None)
+            if (CurrentConfiguration.MDCardType == MifareDesfireCardType.Non)
             {
                 return;
             }

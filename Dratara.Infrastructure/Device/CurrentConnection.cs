@@ -12,5 +12,13 @@ namespace Dratara.Infrastructure.Device
         }
 
         public IDraneNorice CurrentDevice { get; set; }
+
+        /// <summary>
+        /// True when the device is played on a demo connection, not reached.
+        /// </summary>
+        public bool IsDemoConnection()
+        {
+            return CurrentDevice is DemoDevice;
+        }
     }
 }
