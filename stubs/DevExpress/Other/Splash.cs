@@ -26,11 +26,42 @@ namespace DevExpress.XtraSplashScreen
         public virtual void SetDescription(string description) { }
     }
 
-    public class FluentSplashScreen : SplashScreen { public FluentSplashScreenOptions Options { get; } = new FluentSplashScreenOptions(); }
+    public enum FluentSplashScreenCommand { SetOptions }
+    public class FluentSplashScreen : SplashScreen
+    {
+        public FluentSplashScreenOptions Options { get; } = new FluentSplashScreenOptions();
+        /// <summary>SetOptions takes the texts an options object gives and shows them.</summary>
+        public override void ProcessCommand(Enum cmd, object arg)
+        {
+            if (cmd is FluentSplashScreenCommand c && c == FluentSplashScreenCommand.SetOptions && arg is FluentSplashScreenOptions o)
+            {
+                if (!string.IsNullOrEmpty(o.Title)) Options.Title = o.Title;
+                if (!string.IsNullOrEmpty(o.Subtitle)) Options.Subtitle = o.Subtitle;
+                if (!string.IsNullOrEmpty(o.LeftFooter)) Options.LeftFooter = o.LeftFooter;
+                if (!string.IsNullOrEmpty(o.RightFooter)) Options.RightFooter = o.RightFooter;
+                Invalidate();
+            }
+            base.ProcessCommand(cmd, arg);
+        }
+    }
 
     public interface IOverlaySplashScreenHandle : IDisposable { void Close(); }
     sealed class OverlayHandle : IOverlaySplashScreenHandle { public void Close() { } public void Dispose() { } }
-    public class OverlayWindowOptions { public OverlayWindowOptions() { } public OverlayWindowOptions(bool fadeIn = false, bool fadeOut = false, Color? backColor = null, Color? foreColor = null, double? opacity = null, Image image = null) { } }
+    /// <summary>How an overlay form looks; the stand-in overlay keeps the options and draws nothing.</summary>
+    public class OverlayWindowOptions
+    {
+        public OverlayWindowOptions() { }
+        public OverlayWindowOptions(bool fadeIn = false, bool fadeOut = false, Color? backColor = null, Color? foreColor = null, double? opacity = null, Image image = null, object customPainter = null, object waitAnimationType = null, object animationLayout = null, int? startupDelay = null, Size? imageSize = null)
+        { FadeIn = fadeIn; FadeOut = fadeOut; BackColor = backColor; ForeColor = foreColor; Opacity = opacity; Image = image; StartupDelay = startupDelay; ImageSize = imageSize; }
+        public bool FadeIn { get; set; }
+        public bool FadeOut { get; set; }
+        public Color? BackColor { get; set; }
+        public Color? ForeColor { get; set; }
+        public double? Opacity { get; set; }
+        public Image Image { get; set; }
+        public int? StartupDelay { get; set; }
+        public Size? ImageSize { get; set; }
+    }
 
     /// <summary>Shows and closes splash and wait forms; Default is the manager of the form that is shown.</summary>
     public class SplashScreenManager : Component

@@ -38,7 +38,7 @@ namespace DevExpress.XtraScheduler
         public TimeInterval(DateTime start, TimeSpan duration) : this(start, start + duration) { }
         public DateTime Start { get; set; }
         public DateTime End { get; set; }
-        public TimeSpan Duration => End - Start;
+        public TimeSpan Duration { get => End - Start; set => End = Start + value; }
         public bool AllDay { get; set; }
         public bool SameDay => Start.Date == End.Date || End == Start.Date.AddDays(1);
         public bool Contains(DateTime date) => date >= Start && date < End;
@@ -156,7 +156,7 @@ namespace DevExpress.XtraScheduler
     {
         public bool Enabled { get; set; } = true;
         public string DisplayName { get; set; }
-        public object ViewInfo => null;
+        public DevExpress.XtraScheduler.Drawing.SchedulerViewInfoBase ViewInfo { get; } = new DevExpress.XtraScheduler.Drawing.SchedulerViewInfoBase();
         public AppointmentDisplayOptions AppointmentDisplayOptions { get; } = new AppointmentDisplayOptions();
         public SchedulerAppearance Appearance { get; } = new SchedulerAppearance();
         public ResourceHeadersOptions ResourceHeadersOptions { get; } = new ResourceHeadersOptions();
@@ -309,9 +309,59 @@ namespace DevExpress.XtraScheduler
         public void BeginInit() { }
         public void EndInit() { }
         public void GoToToday() => Start = DateTime.Today;
+        /// <summary>The colour of a label (a derived control colours its labels).</summary>
+        protected virtual System.Drawing.Color GetLabelColor(object labelId) => System.Drawing.Color.Empty;
         public void GoToDate(DateTime date) => Start = date;
     }
 }
 
-namespace DevExpress.XtraScheduler.Menu { public class SchedulerPopupMenu : DevExpress.Utils.Menu.DXPopupMenu { public SchedulerMenuItemId Id { get; set; } public DevExpress.Utils.Menu.DXMenuItem GetMenuItemById(SchedulerMenuItemId id) => Items.FirstOrDefault(i => Equals(i.Tag, id)); public void RemoveMenuItem(SchedulerMenuItemId id) { var i = GetMenuItemById(id); if (i != null) Items.Remove(i); } } public enum SchedulerMenuItemId { Custom } }
-namespace DevExpress.XtraScheduler.Drawing { public class SchedulerViewInfoBase { } }
+namespace DevExpress.XtraScheduler
+{
+    /// <summary>The kinds of the scheduler's menu items.</summary>
+    public enum SchedulerMenuItemId { Custom, NewAppointment, DefaultOpenAppointment, DeleteAppointment, CopySelectedAppointment, SwitchToResourceView }
+    /// <summary>An item of the scheduler's popup menu, known by its id.</summary>
+    public class SchedulerMenuItem : DevExpress.Utils.Menu.DXMenuItem
+    {
+        public SchedulerMenuItem(string caption, SchedulerMenuItemId id) : base(caption) { Id = id; }
+        public SchedulerMenuItemId Id { get; }
+    }
+}
+
+namespace DevExpress.XtraScheduler.Menu
+{
+    /// <summary>The scheduler's popup menu; its items are found and removed by their ids.</summary>
+    public class SchedulerPopupMenu : DevExpress.Utils.Menu.DXPopupMenu
+    {
+        public SchedulerMenuItemId Id { get; set; }
+        public SchedulerMenuItem GetMenuItemById(SchedulerMenuItemId id) => Items.OfType<SchedulerMenuItem>().FirstOrDefault(i => i.Id == id);
+        public void RemoveMenuItem(SchedulerMenuItemId id) { var i = GetMenuItemById(id); if (i != null) Items.Remove(i); }
+    }
+}
+namespace DevExpress.XtraScheduler.Drawing
+{
+    /// <summary>What a scheduler view shows: its resource headers.</summary>
+    public class SchedulerViewInfoBase
+    {
+        public List<SchedulerHeader> ResourceHeaders { get; } = new List<SchedulerHeader>();
+        /// <summary>The timelines of a timeline view (the stand-in has one, with no cells drawn).</summary>
+        public List<SchedulerTimeline> Timelines { get; } = new List<SchedulerTimeline> { new SchedulerTimeline() };
+    }
+    public class SchedulerTimeline { public List<SchedulerHeader> Cells { get; } = new List<SchedulerHeader>(); }
+    /// <summary>A header cell of a scheduler view (a resource, a day or an hour).</summary>
+    public class SchedulerHeader : DevExpress.Utils.Drawing.ObjectInfoArgs
+    {
+        public TimeInterval Interval { get; set; } = new TimeInterval();
+        public string Caption { get; set; }
+        public Rectangle AnchorBounds { get; set; }
+    }
+}
+
+namespace DevExpress.XtraScheduler.Native
+{
+    /// <summary>Compares two custom field values by value.</summary>
+    public class ObjectEqualityComparer : IEqualityComparer<object>
+    {
+        public new bool Equals(object x, object y) => object.Equals(x, y);
+        public int GetHashCode(object obj) => obj?.GetHashCode() ?? 0;
+    }
+}
