@@ -1,0 +1,38 @@
+namespace Dratara.Cytabex.Domain.MainModule.Entities
+{
+    /// <summary>
+    /// The Cytabex edition's AccessPointOutput: the access-control object of the same name.
+    /// </summary>
+    public class AccessPointOutput : Dratara.Racs.Domain.MainModule.Entities.AccessPointOutput
+    {
+        public int FunctionCode { get; set; }
+
+        public int ID { get; set; }
+
+        public string NumberOfCyclesDisplay { get; set; }
+
+        public Output Output { get; set; }
+
+        public object OutputDescripton { get; set; }
+
+        public int OutputID { get; set; }
+
+        public string OutputName { get; set; }
+
+        public string OutputTimerDisplay { get; set; }
+
+        public string OutputTimerTimeUnitDisplay { get; set; }
+
+        public string ParameterTypeDisplayText { get; set; }
+
+        public string ParameterValueDisplayText { get; set; }
+
+        public string PatternDisplay { get; set; }
+
+        public string PriorityDisplay { get; set; }
+
+        public string SwitchingFrequencyDisplay { get; set; }
+
+        public string TriggeringModeDisplay { get; set; }
+    }
+}

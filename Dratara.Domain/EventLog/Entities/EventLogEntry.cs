@@ -1,0 +1,55 @@
+using System;
+using Dratara.Domain.Core;
+
+namespace Dratara.Domain.EventLog.Entities
+{
+    /// <summary>
+    /// One logged event: when it happened, where (network, controller) and who caused it.
+    /// </summary>
+    public class EventLogEntry : EntityBase
+    {
+        public bool Alarm { get; set; }
+
+        public int CategoryID { get; set; }
+
+        public string Comment { get; set; }
+
+        public int? ControllerID { get; set; }
+
+        public string Details { get; set; }
+
+        public Event Event { get; set; }
+
+        public string EventName { get; set; }
+
+        public int? Function { get; set; }
+
+        public DateTime LoggedOn { get; set; }
+
+        public int? NetworkID { get; set; }
+
+        public int? PersonID { get; set; }
+
+        public int? PersonType { get; set; }
+
+        public object Severity { get; set; }
+
+        public byte State { get; set; }
+
+        public string UserExternalIdentifier { get; set; }
+
+        /// <summary>
+        /// The codes of the events a controller logs when it is ready again (service mode, normal
+        /// mode without and with access control).
+        /// </summary>
+        public static readonly int[] SystemReadyEventCodes = { 803, 804, 805 };
+
+        /// <summary>
+        /// True when the entry tells that its controller is ready again.
+        /// </summary>
+        public bool IsSystemReadyEvent()
+        {
+            return Event != null && Array.IndexOf(SystemReadyEventCodes, Event.Code) >= 0;
+        }
+    }
+}

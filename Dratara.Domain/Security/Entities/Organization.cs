@@ -1,0 +1,14 @@
+using Dratara.Domain.Core;
+
+namespace Dratara.Domain.Security.Entities
+{
+    public class Organization : NamedEntityBase
+    {
+        public int State { get; set; }
+
+        public static Organization CreateNew(string name, string description)
+        {
+            return new Organization { Name = name, Description = description };
+        }
+    }
+}

@@ -1,0 +1,37 @@
+using Dratara.Domain.Core;
+
+namespace Dratara.Racs.Domain.MainModule.Entities
+{
+    public class AccessRule : EntityBase
+    {
+        public AccessRights AccessRights { get; set; }
+
+        public int? AccessRightsID { get; set; }
+
+        public bool Enable { get; set; }
+
+        public AccessRuleParameter Parameter { get; set; }
+
+        public byte ParameterSpecifier { get; set; }
+
+        public byte ParameterType { get; set; }
+
+        public int? ParameterValue { get; set; }
+
+        public int? ScheduleID { get; set; }
+
+        public byte Target { get; set; }
+
+        public byte TimeRangeSpecifier { get; set; }
+
+        public byte Type { get; set; }
+
+        /// <summary>
+        /// True when the rule names a parameter; specifier 0 means the rule applies to any.
+        /// </summary>
+        public bool IsParameterSpecified()
+        {
+            return ParameterSpecifier != 0;
+        }
+    }
+}

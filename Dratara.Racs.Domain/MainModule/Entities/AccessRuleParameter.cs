@@ -1,0 +1,11 @@
+namespace Dratara.Racs.Domain.MainModule.Entities
+{
+    public class AccessRuleParameter
+    {
+        public byte ParameterSpecifier { get; set; }
+
+        public byte ParameterType { get; set; }
+
+        public int? ParameterValue { get; set; }
+    }
+}

@@ -1,0 +1,17 @@
+using System.Collections.Generic;
+using Dratara.Domain.Core;
+namespace Dratara.Racs.Domain.MainModule.Entities
+{
+    public class FireProtectionSystemZone : NamedEntityBase
+    {
+        public string FpsObjectID { get; set; }
+
+        public string FpsObjectName { get; set; }
+
+        public SynchronizationState SynchronizationState { get; set; }
+
+        public string UserFriendlyName { get; set; }
+
+        public ICollection<AttendanceZone> AttendanceZones { get; set; }
+    }
+}

@@ -1,0 +1,24 @@
+using Dratara.Domain.Core;
+using Dratara.Racs.Domain.MainModule.Enumerations;
+
+namespace Dratara.Racs.Domain.MainModule.Entities
+{
+    public class HotelRoomObjectState : EntityBase
+    {
+        public int AccessPointID { get; set; }
+
+        public HotelRoomFlagState Cafeteria { get; set; }
+
+        public HotelRoomFlagState CallAssistance { get; set; }
+
+        public HotelRoomFlagState CallService { get; set; }
+
+        public HotelRoomFlagState CheckedIn { get; set; }
+
+        public HotelRoomFlagState DoNotDisturb { get; set; }
+
+        public HotelRoomFlagState Luggage { get; set; }
+
+        public HotelRoomFlagState MakeUpRoom { get; set; }
+    }
+}

@@ -1,0 +1,44 @@
+using Dratara.Domain.Core;
+
+namespace Dratara.Racs.Domain.MainModule.Entities
+{
+    public class OrganizationAccessUserPerson : EntityBase
+    {
+        public AccessLevel AccessLevel { get; set; }
+
+        public int AccessUserPersonID { get; set; }
+
+        public string AccessUserPersonUserFriendlyName { get; set; }
+
+        public int GrantedBy { get; set; }
+
+        public int OrganizationID { get; set; }
+
+        public int State { get; set; }
+
+        public static object States { get; set; }
+
+        /// <summary>
+        /// A copy of this object whose own values can change without touching the original.
+        /// </summary>
+        public OrganizationAccessUserPerson Clone()
+        {
+            return CloneEntity<OrganizationAccessUserPerson>();
+        }
+
+        /// <summary>
+        /// The link that gives an organization the given access level to a AccessUserPerson, granted by an
+        /// operator.
+        /// </summary>
+        public static OrganizationAccessUserPerson CreateNew(int organizationId, int accessUserPersonId, AccessLevel accessLevel, int grantedBy)
+        {
+            return new OrganizationAccessUserPerson
+            {
+                OrganizationID = organizationId,
+                AccessUserPersonID = accessUserPersonId,
+                AccessLevel = accessLevel,
+                GrantedBy = grantedBy
+            };
+        }
+    }
+}
