@@ -1,0 +1,8 @@
+namespace Dratara.Infrastructure.DirectoryServices
+{
+    public enum DirectoryServiceProvider
+    {
+        MicrosoftActiveDirectory,
+        ActiveDirectory = MicrosoftActiveDirectory
+    }
+}
