@@ -12,7 +12,7 @@ namespace Dratara.Presentation.Utils.Helpers
         /// A visible column of the field at its place (order), or at visibleIndex when that is set;
         /// a sort column sorts ascending; a positive maxWidth caps its width.
         /// </summary>
-        public static GridColumn CreateColumn(string fieldName, int order = 0, bool isSortColumn = false, int maxWidth = 0, string caption = "", int visibleIndex = -1)
+        public static GridColumn CreateColumn(this string fieldName, int order = 0, bool isSortColumn = false, int maxWidth = 0, string caption = "", int visibleIndex = -1)
         {
             var column = new GridColumn
             {
