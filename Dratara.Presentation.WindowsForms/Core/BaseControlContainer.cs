@@ -21,6 +21,8 @@ namespace Dratara.Presentation.WindowsForms.Core
             HostedControl = control;
             _viewEvents = control as IBaseViewEvents;
             var view = control as BaseView;
+            var parentWidth = view?.ParentWidth ?? 0;
+            var parentHeight = view?.ParentHeight ?? 0;
 
             SuspendLayout();
             Text = view?.Caption ?? control?.Text;
@@ -40,16 +42,16 @@ namespace Dratara.Presentation.WindowsForms.Core
                     Controls.Add(control);
                 }
             }
+            if (parentWidth > 0)
+            {
+                Width = parentWidth;
+            }
+            if (parentHeight > 0)
+            {
+                Height = parentHeight;
+            }
             if (view != null)
             {
-                if (view.ParentWidth > 0)
-                {
-                    Width = view.ParentWidth;
-                }
-                if (view.ParentHeight > 0)
-                {
-                    Height = view.ParentHeight;
-                }
                 if (view.Image is Bitmap bitmap)
                 {
                     Icon = Icon.FromHandle(bitmap.GetHicon());
