@@ -96,6 +96,7 @@ namespace Dratara.Presentation.WindowsForms.StandardView.Core
             ButtonItem(btnOK, 420);
             ButtonItem(btnCancel, 510);
             Controls.Add(layoutControl1);
+            Size = new Size(600, 320);
         }
 
         private LayoutControlItem ButtonItem(SimpleButton button, int x)

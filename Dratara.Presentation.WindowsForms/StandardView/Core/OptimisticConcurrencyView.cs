@@ -60,6 +60,7 @@ namespace Dratara.Presentation.WindowsForms.StandardView.Core
                 new LayoutControlItem { Name = "layoutControlItemCancel", Control = btnCancel, TextVisible = false, Location = new Point(510, 172), Size = new Size(90, 28) }
             });
             Controls.Add(layoutControl1);
+            Size = new Size(600, 220);
         }
 
         /// <summary>The copy as it was read.</summary>
