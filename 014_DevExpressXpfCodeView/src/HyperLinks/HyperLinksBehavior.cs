@@ -1,5 +1,6 @@
 using DevExpress.Mvvm.UI.Interactivity;
 using DevExpress.Xpf.CodeView.View;
+using DevExpress.Xpf.CodeView.ViewModel;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;

@@ -4,7 +4,7 @@ namespace DevExpress.Xpf.CodeView.View {
     /// <summary>
     /// Wraps another painter and forwards every call and all render state to it.
     /// </summary>
-    public abstract class DocumentPainterDecorator : DocumentPainter {
+    public abstract class DocumentPainterDecorator : DocumentPainter, IDocumentPainterDecorator {
 
         public IDocumentPainter DecoratedPainter { get; private set; }
 

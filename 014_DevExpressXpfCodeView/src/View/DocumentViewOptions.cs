@@ -65,7 +65,7 @@ namespace DevExpress.Xpf.CodeView.View {
 		}
 
 		public DocumentViewOptions()
-			: this(null) {
+			: this((Control)null) {
 		}
 		public DocumentViewOptions(Control control) { 
 			Control = control;

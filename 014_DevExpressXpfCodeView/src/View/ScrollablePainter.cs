@@ -26,10 +26,10 @@ namespace DevExpress.Xpf.CodeView.View {
 			// plus the viewport height. The second search starts at start, and a negative index on
 			// either side means nothing is visible.
 			int start = lines.GetIndexAt(scroll.VerticalOffset);
-			int end = lines.GetIndexAt(scroll.VerticalOffset + scroll.ViewPortHeight, startIndex: start, endIndex: lines.Count - 1);
+			int end = lines.GetIndexAt(scroll.VerticalOffset + scroll.ViewPortHeight, start, lines.Count - 1);
 			if(start < 0 || end < 0) return;
 			double top = lines.GetValidDescriptor(start).Top;
-			foreach(ILineDescriptor line in lines.ValidDescriptors(startIndex: start, endIndex: end))
+			foreach(ILineDescriptor line in lines.ValidDescriptors(start, end))
 				Decorator.RenderLine(line, ref top);
 		}
 
@@ -42,7 +42,7 @@ namespace DevExpress.Xpf.CodeView.View {
 			int end = spans.GetIndexAt(scroll.HorizontalOffset + scroll.ViewPortWidth, start, spans.Count - 1);
 			if(start < 0 || end < 0) return;
 			double x = spans.GetValidDescriptor(start).Left;
-			foreach(ISpanDescriptor span in line.FormattedSpans.ValidDescriptors(startIndex: start, endIndex: end))
+			foreach(ISpanDescriptor span in line.FormattedSpans.ValidDescriptors(start, end))
 				Decorator.RenderFormattedSpan(span, line, ref x, y);
 			y += line.Height;
 		}

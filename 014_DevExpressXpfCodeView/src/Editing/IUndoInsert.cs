@@ -1,0 +1,7 @@
+namespace DevExpress.CodeView {
+    /// <summary>
+    /// An undo step of inserted text.
+    /// </summary>
+    public interface IUndoInsert : IUndoEdit {
+    }
+}

@@ -1,0 +1,10 @@
+namespace DevExpress.Xpf.CodeView.Highlighting {
+    /// <summary>
+    /// How a highlighted span is drawn.
+    /// </summary>
+    public enum HighlightingKind {
+        Background,
+        UnderLine,
+        SquigglyLine
+    }
+}
