@@ -12,9 +12,6 @@ using DevExpress.XtraEditors;
 using DevExpress.XtraRichEdit.API.Native;
 using DevExpress.XtraRichEdit.SyntaxEdit;
 namespace DevExpress.DataAccess.UI.Native {
-    public class CustomSqlResetEventArgs : EventArgs {
-        public bool Cancel { get; set; }
-    }
     public class DataQueryDesignControl : XtraUserControl {
         public event EventHandler<CustomSqlResetEventArgs> CustomSqlReset;
         DataProviderBase dataProvider;

@@ -13,7 +13,7 @@ namespace DevExpress.LookAndFeel
     public enum TouchUIMode { Default, True, False }
 
     /// <summary>The skin and style settings of a control, or the application's defaults.</summary>
-    public class UserLookAndFeel : IDisposable
+    public class UserLookAndFeel : IDisposable, DevExpress.Skins.ISkinProvider
     {
         static UserLookAndFeel defaultLookAndFeel;
         string skinName;
@@ -242,6 +242,7 @@ namespace DevExpress.Skins
         public const string SkinTextBorder = "TextBorder";
         public const string SkinButton = "Button";
         public const string SkinHighlight = "Highlight";
+        public const string SkinBackButton = "BackButton";
         public static Skin GetSkin(UserLookAndFeel lookAndFeel) => new Skin { Name = lookAndFeel?.ActiveSkinName };
         public static Skin GetSkin(ISkinProvider provider) => new Skin();
     }

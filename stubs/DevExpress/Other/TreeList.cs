@@ -41,6 +41,13 @@ namespace DevExpress.XtraTreeList
     public class CellValueChangedEventArgs : NodeEventArgs { public CellValueChangedEventArgs(TreeListNode node, TreeListColumn column, object value) : base(node) { Column = column; Value = value; } public TreeListColumn Column { get; } public object Value { get; } }
     public delegate void CellValueChangedEventHandler(object sender, CellValueChangedEventArgs e);
 
+    public enum NodeChangeTypeEnum { Add, Remove, CheckedState, Expanded, Tag, User1 }
+    public class NodeChangedEventArgs : NodeEventArgs { public NodeChangedEventArgs(TreeListNode node, NodeChangeTypeEnum changeType) : base(node) { ChangeType = changeType; } public NodeChangeTypeEnum ChangeType { get; } }
+    public delegate void NodeChangedEventHandler(object sender, NodeChangedEventArgs e);
+    public class GetCustomNodeCellEditEventArgs : NodeEventArgs { public GetCustomNodeCellEditEventArgs(TreeListNode node, TreeListColumn column) : base(node) { Column = column; } public TreeListColumn Column { get; } public DevExpress.XtraEditors.Repository.RepositoryItem RepositoryItem { get; set; } }
+    public delegate void GetCustomNodeCellEditEventHandler(object sender, GetCustomNodeCellEditEventArgs e);
+    public class CompareNodeValuesEventArgs : EventArgs { public CompareNodeValuesEventArgs(TreeListNode node1, TreeListNode node2, TreeListColumn column) { Node1 = node1; Node2 = node2; Column = column; } public TreeListNode Node1 { get; } public TreeListNode Node2 { get; } public TreeListColumn Column { get; } public int Result { get; set; } }
+    public delegate void CompareNodeValuesEventHandler(object sender, CompareNodeValuesEventArgs e);
     public class TreeListHitInfo
     {
         public TreeListNode Node { get; set; }
@@ -87,7 +94,8 @@ namespace DevExpress.XtraTreeList
             view.AfterExpand += (s, e) => { if (e.Node.Tag is TreeListNode n) { n.ExpandedSilently(true); AfterExpand?.Invoke(this, new NodeEventArgs(n)); } };
             view.AfterCollapse += (s, e) => { if (e.Node.Tag is TreeListNode n) { n.ExpandedSilently(false); AfterCollapse?.Invoke(this, new NodeEventArgs(n)); } };
             view.BeforeCheck += (s, e) => { if (!syncing && e.Node.Tag is TreeListNode n) { var args = new CheckNodeEventArgs(n, n.CheckState, e.Node.Checked ? CheckState.Unchecked : CheckState.Checked); BeforeCheckNode?.Invoke(this, args); e.Cancel = !args.CanCheck; } };
-            view.AfterCheck += (s, e) => { if (!syncing && e.Node.Tag is TreeListNode n) { n.CheckStateSilently(e.Node.Checked ? CheckState.Checked : CheckState.Unchecked); AfterCheckNode?.Invoke(this, new NodeEventArgs(n)); } };
+            view.AfterCheck += (s, e) => { if (!syncing && e.Node.Tag is TreeListNode n) { n.CheckStateSilently(e.Node.Checked ? CheckState.Checked : CheckState.Unchecked); AfterCheckNode?.Invoke(this, new NodeEventArgs(n)); RaiseNodeChanged(n, NodeChangeTypeEnum.CheckedState); if (OptionsBehavior.AllowRecursiveNodeChecking) CheckRecursively(n); } };
+            view.AfterLabelEdit += (s, e) => { view.LabelEdit = false; if (e.Label != null && e.Node.Tag is TreeListNode n) { var args = new DevExpress.XtraGrid.Views.Base.BaseContainerValidateEditorEventArgs(e.Label); ValidatingEditor?.Invoke(this, args); if (args.Valid && FocusedColumn != null) n.SetValue(FocusedColumn, args.Value); e.CancelEdit = true; e.Node.Text = NodeText(n); } };
             view.MouseDown += (s, e) => OnMouseDown(e);
             view.MouseUp += (s, e) => { OnMouseUp(e); if (e.Button == MouseButtons.Right) ShowMenu(e.Location); };
             view.MouseMove += (s, e) => OnMouseMove(e);
@@ -115,6 +123,29 @@ namespace DevExpress.XtraTreeList
         public event PopupMenuShowingEventHandler PopupMenuShowing;
         public event CellValueChangedEventHandler CellValueChanged;
         public event EventHandler SelectionChanged;
+        public event NodeChangedEventHandler NodeChanged;
+        public event GetCustomNodeCellEditEventHandler CustomNodeCellEdit;
+        public event CompareNodeValuesEventHandler CompareNodeValues;
+        public event CancelEventHandler ShowingEditor;
+        public event DevExpress.XtraEditors.Controls.BaseContainerValidateEditorEventHandler ValidatingEditor;
+        /// <summary>A node checked by the user checks its child nodes alike; its parents become checked, unchecked or indeterminate from their children.</summary>
+        void CheckRecursively(TreeListNode node)
+        {
+            foreach (var child in node.Nodes) { child.CheckState = node.CheckState; CheckRecursively(child); }
+            for (var parent = node.ParentNode; parent != null; parent = parent.ParentNode)
+                parent.CheckState = parent.Nodes.All(c => c.CheckState == CheckState.Checked) ? CheckState.Checked : parent.Nodes.All(c => c.CheckState == CheckState.Unchecked) ? CheckState.Unchecked : CheckState.Indeterminate;
+        }
+        internal void RaiseNodeChanged(TreeListNode node, NodeChangeTypeEnum changeType) => NodeChanged?.Invoke(this, new NodeChangedEventArgs(node, changeType));
+        /// <summary>Edits the focused node's text in place, unless a ShowingEditor handler cancels; the edited text is validated and stored in the focused column.</summary>
+        public void ShowEditor()
+        {
+            if (FocusedNode?.ViewNode == null) return;
+            var args = new CancelEventArgs();
+            ShowingEditor?.Invoke(this, args);
+            if (args.Cancel) return;
+            view.LabelEdit = true;
+            FocusedNode.ViewNode.BeginEdit();
+        }
 
         public TreeListNodes Nodes { get; }
         public TreeListColumnCollection Columns { get; }
@@ -316,7 +347,7 @@ namespace DevExpress.XtraTreeList.Nodes
         public TreeListNode PrevNode => Index > 0 ? ParentCollection[Index - 1] : null;
         public TreeListNode RootNode => ParentNode == null ? this : ParentNode.RootNode;
         public bool Expanded { get => expanded; set { expanded = value; if (ViewNode != null) { if (value) ViewNode.Expand(); else ViewNode.Collapse(); } } }
-        public CheckState CheckState { get => checkState; set { checkState = value; if (ViewNode != null) ViewNode.Checked = value == CheckState.Checked; } }
+        public CheckState CheckState { get => checkState; set { if (checkState == value) return; checkState = value; if (ViewNode != null) ViewNode.Checked = value == CheckState.Checked; TreeList.RaiseNodeChanged(this, NodeChangeTypeEnum.CheckedState); } }
         public bool Checked { get => checkState == CheckState.Checked; set => CheckState = value ? CheckState.Checked : CheckState.Unchecked; }
         public int StateImageIndex { get => stateImageIndex; set { stateImageIndex = value; if (ViewNode != null) { TreeList.UpdateImages(); ViewNode.ImageIndex = ViewNode.SelectedImageIndex = TreeList.StateImageIndexOf(this); } } }
         public int ImageIndex { get => stateImageIndex; set => StateImageIndex = value; }
@@ -391,6 +422,7 @@ namespace DevExpress.XtraTreeList.Nodes
             if (tree.FocusedNode == node) tree.FocusedNode = null;
         }
         public void Clear() { foreach (var n in list.ToList()) Remove(n); }
+        public void RemoveAt(int index) => Remove(list[index]);
         public IEnumerator<TreeListNode> GetEnumerator() => list.ToList().GetEnumerator();
         IEnumerator IEnumerable.GetEnumerator() => GetEnumerator();
     }
@@ -403,7 +435,8 @@ namespace DevExpress.XtraTreeList.Nodes.Operations
 
 namespace DevExpress.XtraTreeList.Columns
 {
-    public class TreeListOptionsColumn { public bool AllowEdit { get; set; } = true; public bool AllowMove { get; set; } = true; public bool ShowInCustomizationForm { get; set; } = true; public bool ShowInExpressionEditor { get; set; } = true; public bool AllowSort { get; set; } = true; public bool ReadOnly { get; set; } public bool AllowFocus { get; set; } = true; public bool FixedWidth { get; set; } }
+    public class TreeListOptionsColumn { public bool AllowEdit { get; set; } = true; public bool AllowMove { get; set; } = true; public bool ShowInCustomizationForm { get; set; } = true; public bool ShowInExpressionEditor { get; set; } = true; public bool AllowSort { get; set; } = true; public bool ReadOnly { get; set; } public bool AllowFocus { get; set; } = true; public bool FixedWidth { get; set; } public bool AllowMoveToCustomizationForm { get; set; } = true; }
+    public class TreeListOptionsColumnFilter { public bool AllowAutoFilter { get; set; } = true; public bool AllowFilter { get; set; } = true; }
     public class TreeListColumn
     {
         public string Name { get; set; }
@@ -416,6 +449,7 @@ namespace DevExpress.XtraTreeList.Columns
         public int MaxWidth { get; set; }
         public DevExpress.XtraEditors.Repository.RepositoryItem ColumnEdit { get; set; }
         public TreeListOptionsColumn OptionsColumn { get; } = new TreeListOptionsColumn();
+        public TreeListOptionsColumnFilter OptionsFilter { get; } = new TreeListOptionsColumnFilter();
         public AppearanceObject AppearanceCell { get; } = new AppearanceObject();
         public AppearanceObject AppearanceHeader { get; } = new AppearanceObject();
         public DevExpress.XtraTreeList.Data.UnboundColumnType UnboundType { get; set; }

@@ -72,6 +72,7 @@ namespace DevExpress.XtraGrid.Views.Grid
         public DefaultBoolean ShowAddNewSummaryItem { get; set; }
         public bool ShowConditionalFormattingItem { get; set; }
         public bool ShowSplitItem { get; set; }
+        public bool ShowDateTimeGroupIntervalItems { get; set; } = true;
     }
     public class GridOptionsNavigation
     {
