@@ -47,7 +47,7 @@ namespace DevExpress.DataAccess.UI.Tests
             orders.ForeignKeys.Add(new DBForeignKey(new[] { "CustomerId" }, "Customers", new[] { "Id" }));
             var products = new DBTable("Products");
             products.Columns.Add(new DBColumn("Id", true, "int", 0, DBColumnType.Int32));
-            var totals = new DBTable("Totals") { IsView = true };
+            var totals = new DBTable("Totals");
             totals.Columns.Add(new DBColumn("Sum", false, "money", 0, DBColumnType.Decimal));
             return new DBSchema(new[] { products, orders, customers }, new[] { totals });
         }

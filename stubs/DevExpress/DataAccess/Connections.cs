@@ -41,9 +41,6 @@ namespace DevExpress.DataAccess
     /// <summary>An expression a parameter's value is computed from, e.g. "[Parameters.p1]".</summary>
     public class Expression
     {
-        public Expression(string expressionString) { ExpressionString = expressionString; }
-        public string ExpressionString { get; set; }
-        public override string ToString() => ExpressionString;
     }
 }
 
@@ -99,13 +96,13 @@ namespace DevExpress.DataAccess.ConnectionParameters
 namespace DevExpress.DataAccess.Native
 {
     public interface INamedItem { string Name { get; } }
-    public interface IDataProvider : IDisposable { }
+    public interface IDataProvider { }
     /// <summary>The host's connections: those it keeps in the application's configuration file.</summary>
     public interface IConnectionProviderService { }
     public interface IStoredProcProvider { }
-    public interface IDataComponent { string Name { get; } }
+    public interface IDataComponent { }
     /// <summary>Supplies the connection parameters of a connection that was saved by name only.</summary>
-    public interface IDataConnectionParametersProvider { DataConnectionParametersBase GetConnectionParameters(string connectionName); }
+    public interface IDataConnectionParametersProvider { }
     public interface IWaitFormActivator
     {
         void ShowWaitForm(bool fadeIn, bool fadeOut);
@@ -169,7 +166,6 @@ namespace DevExpress.DataAccess.Sql
         public bool UseAppConfig { get; set; }
         public string ConnectionString { get; set; }
         public bool HasConnectionString => !string.IsNullOrEmpty(ConnectionString) || ConnectionParameters is CustomStringConnectionParameters;
-        public DataConnectionParametersBase CreateDataConnectionParameters() => ConnectionParameters;
     }
 
     public class QueryParameter : DataSourceParameterBase, IParameter
@@ -226,11 +222,6 @@ namespace DevExpress.DataAccess.EntityFramework
 {
     public class EFConnectionParameters : DataConnectionParametersBase
     {
-        public EFConnectionParameters() { }
-        public EFConnectionParameters(Type source, string connectionStringName, string connectionString) { Source = source; ConnectionStringName = connectionStringName; ConnectionString = connectionString; }
-        public Type Source { get; set; }
-        public string ConnectionStringName { get; set; }
-        public string ConnectionString { get; set; }
     }
     public class EFDataConnection : DataConnectionBase
     {
@@ -252,11 +243,6 @@ namespace DevExpress.DataAccess.EntityFramework.Native
 {
     public class EFDataProvider : IDataProvider
     {
-        public EFDataProvider(DevExpress.DataAccess.EntityFramework.EFDataConnection connection) { Connection = connection; }
-        public DataConnectionBase Connection { get; }
-        public string DataMember { get; set; }
-        public List<IParameter> Parameters { get; } = new List<IParameter>();
-        public void Dispose() { }
     }
 }
 

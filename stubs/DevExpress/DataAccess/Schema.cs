@@ -73,10 +73,8 @@ namespace DevExpress.Xpo.DB
         public DBTable() { }
         public DBTable(string name) { Name = name; }
         public string Name { get; set; }
-        public bool IsView { get; set; }
         public List<DBColumn> Columns { get; } = new List<DBColumn>();
         public List<DBForeignKey> ForeignKeys { get; } = new List<DBForeignKey>();
-        public DBColumn GetColumn(string name) => Columns.FirstOrDefault(c => c.Name == name);
         public override string ToString() => Name;
     }
 
@@ -118,7 +116,6 @@ namespace DevExpress.DataAccess.Native.DB
         public DBTableWithAlias(DBTable table, string alias) : base(table.Name)
         {
             Alias = alias;
-            IsView = table.IsView;
             Columns.AddRange(table.Columns);
             ForeignKeys.AddRange(table.ForeignKeys);
         }

@@ -84,7 +84,6 @@ namespace DevExpress.DataAccess.Native.DB
         public DataReferences References { get; set; }
         public IEnumerable<DataColumn> Columns => columns;
         public int Count => columns.Count;
-        public DataColumn this[string columnName] => columns.FirstOrDefault(c => c.Column.Name == columnName);
         public void SetAllColumnsSelection(bool selected) { foreach (var column in columns) column.Selected = selected; }
         public override string ToString() => Alias;
     }
@@ -190,15 +189,13 @@ namespace DevExpress.DataAccess
     /// <summary>A data provider over a database schema whose query is built from a selection of tables and columns.</summary>
     public class DataProviderBase : IDataProvider
     {
-        DataSelection dataSelection;
-        public DataProviderBase() { dataSelection = new DataSelection(this); }
+        public DataProviderBase() { DataSelection = new DataSelection(this); }
         public DBSchema DBSchema { get; set; } = new DBSchema();
         public DBTable[] Tables => DBSchema.Tables;
         public DBTable[] Views => DBSchema.Views;
-        public DataSelection DataSelection => dataSelection;
+        public DataSelection DataSelection { get; }
         public List<IParameter> Parameters { get; } = new List<IParameter>();
         public string SqlQuery { get; private set; }
-        public bool IsCustomSql { get; set; }
         /// <summary>Whether a table whose join the user left undefined is still added.</summary>
         public virtual bool ShouldAddTableWithoutReferences => false;
         public Type ActionType => typeof(ActionType);
@@ -206,12 +203,6 @@ namespace DevExpress.DataAccess
         public event EventHandler DataSelectionChanged;
         public event EventHandler<TablesRemovingEventArgs> TablesRemoving;
 
-        public void SetSqlQuery(string sql) { SqlQuery = sql; }
-        public void SetSelection(DataSelection selection, bool raiseChanged)
-        {
-            dataSelection = selection;
-            if (raiseChanged) OnDataSelectionChanged();
-        }
         public void OnDataSelectionChanged() => DataSelectionChanged?.Invoke(this, EventArgs.Empty);
         public DataTable AddTableToSelection(DBTable table) => AddTableToSelection(table, null);
         public DataTable AddTableToSelection(DBTable table, DataReferences references)
@@ -259,7 +250,6 @@ namespace DevExpress.DataAccess
             var table = DataSelection.FirstOrDefault();
             return new DevExpress.DataAccess.Sql.TableQuery { TableName = table?.Table.Name, FilterString = table == null ? string.Empty : GetFilterString(table.Alias) };
         }
-        public void Dispose() { }
     }
 }
 

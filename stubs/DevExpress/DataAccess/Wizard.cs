@@ -43,20 +43,15 @@ namespace DevExpress.Data.WizardFramework
 
 namespace DevExpress.Utils.IoC
 {
-    /// <summary>A small container: registered instances, type mappings, and types built through their widest constructor.</summary>
+    /// <summary>A small container: registered instances, and other types built through their widest constructor from what it resolves.</summary>
     public class IntegrityContainer
     {
         readonly Dictionary<Type, object> instances = new Dictionary<Type, object>();
-        readonly Dictionary<Type, Type> mappings = new Dictionary<Type, Type>();
         public void RegisterInstance<T>(T instance) => instances[typeof(T)] = instance;
-        public void RegisterType<T>() => mappings[typeof(T)] = typeof(T);
-        public void RegisterType<TFrom, TTo>() where TTo : TFrom => mappings[typeof(TFrom)] = typeof(TTo);
         public object Resolve(Type type)
         {
             if (instances.TryGetValue(type, out var instance)) return instance;
-            if (!mappings.TryGetValue(type, out var concrete))
-                throw new InvalidOperationException("The type " + type + " is not registered.");
-            var constructor = concrete.GetConstructors().OrderByDescending(c => c.GetParameters().Length).First();
+            var constructor = type.GetConstructors().OrderByDescending(c => c.GetParameters().Length).First();
             return constructor.Invoke(constructor.GetParameters().Select(p => Resolve(p.ParameterType)).ToArray());
         }
     }
@@ -96,19 +91,18 @@ namespace DevExpress.Utils.UI
 
 namespace DevExpress.Data.Entity
 {
-    public interface IConnectionStringsProvider { IEnumerable<string> GetConnectionStringNames(); }
-    public interface IConnectionStringProvider { string GetConnectionString(string connectionStringName); }
+    public interface IConnectionStringsProvider { }
+    public interface IConnectionStringProvider { }
 }
 
 namespace DevExpress.Entity.ProjectModel
 {
-    public interface ISolutionTypesProvider { IEnumerable<Type> GetTypes(); }
+    public interface ISolutionTypesProvider { }
 }
 
 namespace DevExpress.LookAndFeel.DesignService
 {
     public interface ILookAndFeelService { UserLookAndFeel LookAndFeel { get; } }
-    public class LookAndFeelService : ILookAndFeelService { public UserLookAndFeel LookAndFeel { get; } = new UserLookAndFeel(null); }
     public static class LookAndFeelProviderHelper
     {
         /// <summary>Gives the form the look and feel of the designer's service, where there is one.</summary>
@@ -147,6 +141,5 @@ namespace DevExpress.XtraReports.Design
     public class DataMemberListEditor : UITypeEditor
     {
         protected virtual object GetDataSource(object instance, IServiceProvider provider) => null;
-        public override UITypeEditorEditStyle GetEditStyle(ITypeDescriptorContext context) => UITypeEditorEditStyle.DropDown;
     }
 }

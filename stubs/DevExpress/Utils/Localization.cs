@@ -15,10 +15,6 @@ namespace DevExpress.Utils
         {
             if (value == null) throw new ArgumentNullException(name);
         }
-        public static void ArgumentIsNotNullOrEmpty(string value, string name)
-        {
-            if (string.IsNullOrEmpty(value)) throw new ArgumentException("The value is empty.", name);
-        }
     }
 }
 

@@ -29,7 +29,6 @@ namespace DevExpress.Xpf.Core
             new FrameworkPropertyMetadata(null, FrameworkPropertyMetadataOptions.Inherits, (d, e) => (d as UIElement)?.RaiseEvent(new ThemeChangedRoutedEventArgs(ThemeChangedEvent, (string)e.NewValue))));
 
         public static string GetThemeName(DependencyObject d) => d == null ? null : (string)d.GetValue(ThemeNameProperty);
-        public static void SetThemeName(DependencyObject d, string value) => d.SetValue(ThemeNameProperty, value);
         /// <summary>The theme of the element's tree, or null where no theme is set.</summary>
         public static ThemeTreeWalker GetTreeWalker(DependencyObject d)
         {

@@ -78,17 +78,6 @@ namespace DevExpress.XtraEditors.Filtering
         public void Add(FilterColumn column) => List.Add(column);
         /// <summary>Finds the parent of a full column name; the name is cut to the child's own part.</summary>
         protected virtual string GetParentFieldName(ref string name) => null;
-        /// <summary>The column of a full name, e.g. "Orders.Id".</summary>
-        public FilterColumn this[string fullName]
-        {
-            get
-            {
-                var name = fullName;
-                var parent = GetParentFieldName(ref name);
-                var column = List.Cast<FilterColumn>().FirstOrDefault(c => c.FieldName == (parent ?? name));
-                return parent == null ? column : column?.Children?.OfType<FilterColumn>().FirstOrDefault(c => c.FieldName == name);
-            }
-        }
     }
 
     public class ShowValueEditorEventArgs : EventArgs { }
