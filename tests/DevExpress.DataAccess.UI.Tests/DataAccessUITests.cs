@@ -60,6 +60,8 @@ namespace DevExpress.DataAccess.UI.Tests
             try
             {
                 Assert.True(panel.IsServerbased);
+                Assert.True(Find<TextEdit>(panel, "serverName").Visible);
+                Assert.False(Find<ButtonEdit>(panel, "fileName").Visible);
                 panel.ServerName = "db"; panel.DatabaseName = "Sales"; panel.UserName = "sa"; panel.Password = "pw";
                 var server = (FireBirdConnectionParameters)panel.Parameters;
                 Assert.Equal(FireBirdConnectionType.Server, server.ConnectionType);
@@ -70,6 +72,8 @@ namespace DevExpress.DataAccess.UI.Tests
                 panel.Parameters = new FireBirdConnectionParameters("/data/sales.fdb", "sa", "pw");
                 Pump();
                 Assert.False(panel.IsServerbased);
+                Assert.False(Find<TextEdit>(panel, "serverName").Visible);
+                Assert.True(Find<ButtonEdit>(panel, "fileName").Visible);
                 Assert.True(renamed > 0);
                 var local = (FireBirdConnectionParameters)panel.Parameters;
                 Assert.Equal(FireBirdConnectionType.Local, local.ConnectionType);

@@ -312,6 +312,7 @@ namespace DevExpress.XtraTreeList
             if (args.Allow && menu.Items.Count > 0) menu.ShowPopup(this, location);
         }
         protected virtual void OnItemDrag(ItemDragEventArgs e) { }
+        protected override void OnCreateControl() { base.OnCreateControl(); view.CheckBoxes = OptionsView.ShowCheckBoxes; }
     }
 }
 

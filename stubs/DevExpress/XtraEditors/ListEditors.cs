@@ -121,8 +121,9 @@ namespace DevExpress.XtraEditors
         protected override IList<string> ItemTexts() => Properties.Items.Cast<object>().Select(i => Properties.GetDisplayText(i)).ToList();
         protected override object ItemValue(int index) => Properties.Items[index];
         protected override int IndexOfValue(object value) => value == null ? -1 : Properties.Items.IndexOf(value) is int i && i >= 0 ? i : Properties.Items.Cast<object>().ToList().FindIndex(x => Equals(Convert.ToString(x), Convert.ToString(value)));
-        protected override void OnSelectedIndexChangedCore() => Properties.RaiseSelectedIndexChanged(this);
-        protected override void OnEditValueChanged() { base.OnEditValueChanged(); }
+        int lastIndex = -1;
+        // The chosen item changes with the edit value, whether the user picks it or code sets it.
+        protected override void OnEditValueChanged() { base.OnEditValueChanged(); if (SelectedIndex != lastIndex) { lastIndex = SelectedIndex; Properties.RaiseSelectedIndexChanged(this); } }
 
         protected override void OnUserTypedText(string text)
         {
