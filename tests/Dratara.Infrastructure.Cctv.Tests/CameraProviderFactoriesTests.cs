@@ -15,7 +15,7 @@ namespace Dratara.Infrastructure.Cctv.Tests
             Assert.Equal(new[]
             {
                 "BCS Line Camera Provider", "BCS Lite Camera Provider", "BCS Point Camera Provider", "EVOS Camera Provider",
-                "Hanwha Camera Provider", "Ipox Camera Provider", "Provision ISR Camera Provider", "RTSP"
+                "Hanwha Camera Provider", "Ipox Camera Provider", "Ixdalin VMS Camera Provider", "Provision ISR Camera Provider", "RTSP"
             }, names);
             Assert.Equal(37777, CameraProviderFactories.Instance.GetProviderInfo("BCS Lite Camera Provider").DefaultPort);
         }
