@@ -1,3 +1,5 @@
+using System.Collections.Generic;
+
 namespace Dratara.Cytabex.Domain.MainModule.Entities
 {
     /// <summary>
@@ -5,5 +7,16 @@ namespace Dratara.Cytabex.Domain.MainModule.Entities
     /// </summary>
     public class AccessPointCollection : Dratara.Racs.Domain.MainModule.Entities.AccessPointCollection
     {
+        public AccessPointCollection()
+        {
+        }
+
+        /// <summary>
+        /// A bindable list over the given items.
+        /// </summary>
+        public AccessPointCollection(IList<Dratara.Racs.Domain.MainModule.Entities.AccessPoint> list)
+            : base(list)
+        {
+        }
     }
 }

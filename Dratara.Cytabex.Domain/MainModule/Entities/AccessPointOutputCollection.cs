@@ -1,3 +1,5 @@
+using System.Collections.Generic;
+
 namespace Dratara.Cytabex.Domain.MainModule.Entities
 {
     /// <summary>
@@ -5,5 +7,16 @@ namespace Dratara.Cytabex.Domain.MainModule.Entities
     /// </summary>
     public class AccessPointOutputCollection : Dratara.Racs.Domain.MainModule.Collections.AccessPointOutputCollection
     {
+        public AccessPointOutputCollection()
+        {
+        }
+
+        /// <summary>
+        /// A bindable list over the given items.
+        /// </summary>
+        public AccessPointOutputCollection(IList<Dratara.Racs.Domain.MainModule.Entities.AccessPointOutput> list)
+            : base(list)
+        {
+        }
     }
 }

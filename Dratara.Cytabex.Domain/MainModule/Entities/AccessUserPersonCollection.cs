@@ -1,3 +1,5 @@
+using System.Collections.Generic;
+
 namespace Dratara.Cytabex.Domain.MainModule.Entities
 {
     /// <summary>
@@ -5,5 +7,16 @@ namespace Dratara.Cytabex.Domain.MainModule.Entities
     /// </summary>
     public class AccessUserPersonCollection : Dratara.Racs.Domain.MainModule.Entities.AccessUserPersonCollection
     {
+        public AccessUserPersonCollection()
+        {
+        }
+
+        /// <summary>
+        /// A bindable list over the given items.
+        /// </summary>
+        public AccessUserPersonCollection(IList<Dratara.Racs.Domain.MainModule.Entities.AccessUserPerson> list)
+            : base(list)
+        {
+        }
     }
 }

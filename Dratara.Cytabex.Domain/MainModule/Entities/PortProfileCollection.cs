@@ -1,3 +1,5 @@
+using System.Collections.Generic;
+
 namespace Dratara.Cytabex.Domain.MainModule.Entities
 {
     /// <summary>
@@ -5,5 +7,16 @@ namespace Dratara.Cytabex.Domain.MainModule.Entities
     /// </summary>
     public class PortProfileCollection : Dratara.Racs.Domain.MainModule.Entities.PortProfileCollection
     {
+        public PortProfileCollection()
+        {
+        }
+
+        /// <summary>
+        /// A bindable list over the given items.
+        /// </summary>
+        public PortProfileCollection(IList<Dratara.Racs.Domain.MainModule.Entities.PortProfile> list)
+            : base(list)
+        {
+        }
     }
 }

@@ -1,3 +1,5 @@
+using System.Collections.Generic;
+
 namespace Dratara.Cytabex.Domain.MainModule.Entities
 {
     /// <summary>
@@ -5,5 +7,16 @@ namespace Dratara.Cytabex.Domain.MainModule.Entities
     /// </summary>
     public class PowerSupplyCollection : Dratara.Racs.Domain.MainModule.Collections.PowerSupplyCollection
     {
+        public PowerSupplyCollection()
+        {
+        }
+
+        /// <summary>
+        /// A bindable list over the given items.
+        /// </summary>
+        public PowerSupplyCollection(IList<Dratara.Racs.Domain.MainModule.Entities.PowerSupply> list)
+            : base(list)
+        {
+        }
     }
 }

@@ -1,3 +1,4 @@
+using System.Collections.Generic;
 using System.ComponentModel;
 
 namespace Dratara.Domain.Communication.Entities
@@ -7,5 +8,16 @@ namespace Dratara.Domain.Communication.Entities
     /// </summary>
     public class CommunicationProcessCollection : BindingList<CommunicationProcess>
     {
+        public CommunicationProcessCollection()
+        {
+        }
+
+        /// <summary>
+        /// A bindable list over the given items.
+        /// </summary>
+        public CommunicationProcessCollection(IList<CommunicationProcess> list)
+            : base(list)
+        {
+        }
     }
 }

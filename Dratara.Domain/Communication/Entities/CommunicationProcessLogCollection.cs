@@ -1,3 +1,4 @@
+using System.Collections.Generic;
 using System.ComponentModel;
 
 namespace Dratara.Domain.Communication.Entities
@@ -7,5 +8,16 @@ namespace Dratara.Domain.Communication.Entities
     /// </summary>
     public class CommunicationProcessLogCollection : BindingList<CommunicationProcessLog>
     {
+        public CommunicationProcessLogCollection()
+        {
+        }
+
+        /// <summary>
+        /// A bindable list over the given items.
+        /// </summary>
+        public CommunicationProcessLogCollection(IList<CommunicationProcessLog> list)
+            : base(list)
+        {
+        }
     }
 }

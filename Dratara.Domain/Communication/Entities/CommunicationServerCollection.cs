@@ -8,6 +8,18 @@ namespace Dratara.Domain.Communication.Entities
     /// </summary>
     public class CommunicationServerCollection : BindingList<CommunicationServer>
     {
+        public CommunicationServerCollection()
+        {
+        }
+
+        /// <summary>
+        /// A bindable list over the given items.
+        /// </summary>
+        public CommunicationServerCollection(IList<CommunicationServer> list)
+            : base(list)
+        {
+        }
+
         public void AddRange(IEnumerable<CommunicationServer> items)
         {
             foreach (var item in items)

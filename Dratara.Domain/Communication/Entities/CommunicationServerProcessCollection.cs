@@ -1,3 +1,4 @@
+using System.Collections.Generic;
 using System.ComponentModel;
 
 namespace Dratara.Domain.Communication.Entities
@@ -7,5 +8,16 @@ namespace Dratara.Domain.Communication.Entities
     /// </summary>
     public class CommunicationServerProcessCollection : BindingList<CommunicationServerProcess>
     {
+        public CommunicationServerProcessCollection()
+        {
+        }
+
+        /// <summary>
+        /// A bindable list over the given items.
+        /// </summary>
+        public CommunicationServerProcessCollection(IList<CommunicationServerProcess> list)
+            : base(list)
+        {
+        }
     }
 }

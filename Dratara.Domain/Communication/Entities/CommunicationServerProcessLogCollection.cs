@@ -1,3 +1,4 @@
+using System.Collections.Generic;
 using System.ComponentModel;
 
 namespace Dratara.Domain.Communication.Entities
@@ -7,5 +8,16 @@ namespace Dratara.Domain.Communication.Entities
     /// </summary>
     public class CommunicationServerProcessLogCollection : BindingList<CommunicationServerProcessLog>
     {
+        public CommunicationServerProcessLogCollection()
+        {
+        }
+
+        /// <summary>
+        /// A bindable list over the given items.
+        /// </summary>
+        public CommunicationServerProcessLogCollection(IList<CommunicationServerProcessLog> list)
+            : base(list)
+        {
+        }
     }
 }

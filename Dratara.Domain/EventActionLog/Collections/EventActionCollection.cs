@@ -1,3 +1,4 @@
+using System.Collections.Generic;
 using System.ComponentModel;
 using Dratara.Domain.EventLog.Entities;
 
@@ -8,5 +9,16 @@ namespace Dratara.Domain.EventActionLog.Collections
     /// </summary>
     public class EventActionCollection : BindingList<EventAction>
     {
+        public EventActionCollection()
+        {
+        }
+
+        /// <summary>
+        /// A bindable list over the given items.
+        /// </summary>
+        public EventActionCollection(IList<EventAction> list)
+            : base(list)
+        {
+        }
     }
 }

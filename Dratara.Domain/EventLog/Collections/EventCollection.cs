@@ -1,3 +1,4 @@
+using System.Collections.Generic;
 using System.ComponentModel;
 using Dratara.Domain.EventLog.Entities;
 
@@ -8,5 +9,16 @@ namespace Dratara.Domain.EventLog.Collections
     /// </summary>
     public class EventCollection : BindingList<Event>
     {
+        public EventCollection()
+        {
+        }
+
+        /// <summary>
+        /// A bindable list over the given items.
+        /// </summary>
+        public EventCollection(IList<Event> list)
+            : base(list)
+        {
+        }
     }
 }

@@ -1,3 +1,4 @@
+using System.Collections.Generic;
 using System.ComponentModel;
 using Dratara.Domain.Extensibility.Entities;
 
@@ -8,5 +9,16 @@ namespace Dratara.Domain.Extensibility.Collections
     /// </summary>
     public class ExtensionCollection : BindingList<Extension>
     {
+        public ExtensionCollection()
+        {
+        }
+
+        /// <summary>
+        /// A bindable list over the given items.
+        /// </summary>
+        public ExtensionCollection(IList<Extension> list)
+            : base(list)
+        {
+        }
     }
 }

@@ -1,3 +1,4 @@
+using System.Collections.Generic;
 using System.ComponentModel;
 using Dratara.Domain.Security.Entities;
 
@@ -8,5 +9,16 @@ namespace Dratara.Domain.Security.Collections
     /// </summary>
     public class OperatorActivityLogCollection : BindingList<OperatorActivityLog>
     {
+        public OperatorActivityLogCollection()
+        {
+        }
+
+        /// <summary>
+        /// A bindable list over the given items.
+        /// </summary>
+        public OperatorActivityLogCollection(IList<OperatorActivityLog> list)
+            : base(list)
+        {
+        }
     }
 }

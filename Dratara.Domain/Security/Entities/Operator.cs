@@ -15,6 +15,22 @@ namespace Dratara.Domain.Security.Entities
         public byte ActiveAuthenticationMode { get; set; }
 
         /// <summary>
+        /// 0: the operator works on the whole system; 1: only on what is assigned to the
+        /// organization in <see cref="ScopeIdentity"/>.
+        /// </summary>
+        public byte Scope { get; set; }
+
+        /// <summary>
+        /// The organization an operator of organization scope works for.
+        /// </summary>
+        public int? ScopeIdentity { get; set; }
+
+        public bool HasSystemAdministratorScope
+        {
+            get { return Scope == 0; }
+        }
+
+        /// <summary>
         /// A copy of this object whose own values can change without touching the original.
         /// </summary>
         public Operator Clone()

@@ -1,3 +1,4 @@
+using System.Collections.Generic;
 using System.ComponentModel;
 using Dratara.Domain.Core.Entities;
 
@@ -8,5 +9,16 @@ namespace Dratara.Domain.Synchronization.Collections
     /// </summary>
     public class SynchronizedTransactionCollection : BindingList<SynchronizedTransaction>
     {
+        public SynchronizedTransactionCollection()
+        {
+        }
+
+        /// <summary>
+        /// A bindable list over the given items.
+        /// </summary>
+        public SynchronizedTransactionCollection(IList<SynchronizedTransaction> list)
+            : base(list)
+        {
+        }
     }
 }

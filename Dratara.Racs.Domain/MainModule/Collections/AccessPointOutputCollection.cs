@@ -1,3 +1,4 @@
+using System.Collections.Generic;
 using System.ComponentModel;
 using Dratara.Racs.Domain.MainModule.Entities;
 
@@ -8,5 +9,16 @@ namespace Dratara.Racs.Domain.MainModule.Collections
     /// </summary>
     public class AccessPointOutputCollection : BindingList<AccessPointOutput>
     {
+        public AccessPointOutputCollection()
+        {
+        }
+
+        /// <summary>
+        /// A bindable list over the given items.
+        /// </summary>
+        public AccessPointOutputCollection(IList<AccessPointOutput> list)
+            : base(list)
+        {
+        }
     }
 }

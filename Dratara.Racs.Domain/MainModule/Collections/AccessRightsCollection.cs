@@ -1,3 +1,4 @@
+using System.Collections.Generic;
 using System.ComponentModel;
 using System.Linq;
 using Dratara.Racs.Domain.MainModule.Entities;
@@ -9,6 +10,18 @@ namespace Dratara.Racs.Domain.MainModule.Collections
     /// </summary>
     public class AccessRightsCollection : BindingList<AccessRights>
     {
+        public AccessRightsCollection()
+        {
+        }
+
+        /// <summary>
+        /// A bindable list over the given items.
+        /// </summary>
+        public AccessRightsCollection(IList<AccessRights> list)
+            : base(list)
+        {
+        }
+
         /// <summary>
         /// Removes the item with the given identifier; nothing happens when none has it.
         /// </summary>

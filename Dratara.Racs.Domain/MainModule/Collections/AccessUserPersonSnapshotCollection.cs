@@ -1,3 +1,4 @@
+using System.Collections.Generic;
 using System.ComponentModel;
 using Dratara.Racs.Domain.MainModule.Snapshots;
 
@@ -8,5 +9,16 @@ namespace Dratara.Racs.Domain.MainModule.Collections
     /// </summary>
     public class AccessUserPersonSnapshotCollection : BindingList<AccessUserPersonSnapshot>
     {
+        public AccessUserPersonSnapshotCollection()
+        {
+        }
+
+        /// <summary>
+        /// A bindable list over the given items.
+        /// </summary>
+        public AccessUserPersonSnapshotCollection(IList<AccessUserPersonSnapshot> list)
+            : base(list)
+        {
+        }
     }
 }

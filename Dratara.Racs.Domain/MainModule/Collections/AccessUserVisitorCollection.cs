@@ -9,6 +9,18 @@ namespace Dratara.Racs.Domain.MainModule.Collections
     /// </summary>
     public class AccessUserVisitorCollection : BindingList<AccessUserVisitor>
     {
+        public AccessUserVisitorCollection()
+        {
+        }
+
+        /// <summary>
+        /// A bindable list over the given items.
+        /// </summary>
+        public AccessUserVisitorCollection(IList<AccessUserVisitor> list)
+            : base(list)
+        {
+        }
+
         public void AddRange(IEnumerable<AccessUserVisitor> items)
         {
             foreach (var item in items)

@@ -1,3 +1,4 @@
+using System.Collections.Generic;
 using System.ComponentModel;
 using Dratara.Racs.Domain.MainModule.Entities;
 
@@ -8,5 +9,16 @@ namespace Dratara.Racs.Domain.MainModule.Collections
     /// </summary>
     public class AlarmSystemUserCollection : BindingList<AlarmSystemUser>
     {
+        public AlarmSystemUserCollection()
+        {
+        }
+
+        /// <summary>
+        /// A bindable list over the given items.
+        /// </summary>
+        public AlarmSystemUserCollection(IList<AlarmSystemUser> list)
+            : base(list)
+        {
+        }
     }
 }

@@ -1,3 +1,4 @@
+using System.Collections.Generic;
 using System.ComponentModel;
 using Dratara.Racs.Domain.MainModule.Entities;
 
@@ -8,5 +9,16 @@ namespace Dratara.Racs.Domain.MainModule.Collections
     /// </summary>
     public class AttendanceZoneCollection : BindingList<AttendanceZone>
     {
+        public AttendanceZoneCollection()
+        {
+        }
+
+        /// <summary>
+        /// A bindable list over the given items.
+        /// </summary>
+        public AttendanceZoneCollection(IList<AttendanceZone> list)
+            : base(list)
+        {
+        }
     }
 }

@@ -1,3 +1,4 @@
+using System.Collections.Generic;
 using System.ComponentModel;
 using System.Linq;
 using Dratara.Domain.Common.Entities;
@@ -9,6 +10,18 @@ namespace Dratara.Racs.Domain.MainModule.Collections
     /// </summary>
     public class CalendarEntryCollection : BindingList<CalendarEntry>
     {
+        public CalendarEntryCollection()
+        {
+        }
+
+        /// <summary>
+        /// A bindable list over the given items.
+        /// </summary>
+        public CalendarEntryCollection(IList<CalendarEntry> list)
+            : base(list)
+        {
+        }
+
         /// <summary>
         /// Removes the item with the given identifier; nothing happens when none has it.
         /// </summary>

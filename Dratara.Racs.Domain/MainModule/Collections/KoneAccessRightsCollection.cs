@@ -1,3 +1,4 @@
+using System.Collections.Generic;
 using System.ComponentModel;
 using Dratara.Racs.Domain.MainModule.Entities;
 
@@ -8,5 +9,16 @@ namespace Dratara.Racs.Domain.MainModule.Collections
     /// </summary>
     public class KoneAccessRightsCollection : BindingList<KoneAccessRights>
     {
+        public KoneAccessRightsCollection()
+        {
+        }
+
+        /// <summary>
+        /// A bindable list over the given items.
+        /// </summary>
+        public KoneAccessRightsCollection(IList<KoneAccessRights> list)
+            : base(list)
+        {
+        }
     }
 }

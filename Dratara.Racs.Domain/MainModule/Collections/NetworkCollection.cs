@@ -1,3 +1,4 @@
+using System.Collections.Generic;
 using System.ComponentModel;
 using Dratara.Domain.Common.Entities;
 
@@ -8,5 +9,16 @@ namespace Dratara.Racs.Domain.MainModule.Collections
     /// </summary>
     public class NetworkCollection : BindingList<Network>
     {
+        public NetworkCollection()
+        {
+        }
+
+        /// <summary>
+        /// A bindable list over the given items.
+        /// </summary>
+        public NetworkCollection(IList<Network> list)
+            : base(list)
+        {
+        }
     }
 }

@@ -1,3 +1,4 @@
+using System.Collections.Generic;
 using System.ComponentModel;
 using Dratara.Racs.Domain.MainModule.Entities;
 
@@ -8,5 +9,16 @@ namespace Dratara.Racs.Domain.MainModule.Collections
     /// </summary>
     public class NetworkOutputCollection : BindingList<NetworkOutput>
     {
+        public NetworkOutputCollection()
+        {
+        }
+
+        /// <summary>
+        /// A bindable list over the given items.
+        /// </summary>
+        public NetworkOutputCollection(IList<NetworkOutput> list)
+            : base(list)
+        {
+        }
     }
 }

@@ -1,3 +1,4 @@
+using System.Collections.Generic;
 using System.ComponentModel;
 using Dratara.Racs.Domain.MainModule.Entities;
 
@@ -8,5 +9,16 @@ namespace Dratara.Racs.Domain.MainModule.Collections
     /// </summary>
     public class OrganizationAutomationPointCollection : BindingList<OrganizationAutomationPoint>
     {
+        public OrganizationAutomationPointCollection()
+        {
+        }
+
+        /// <summary>
+        /// A bindable list over the given items.
+        /// </summary>
+        public OrganizationAutomationPointCollection(IList<OrganizationAutomationPoint> list)
+            : base(list)
+        {
+        }
     }
 }

@@ -1,3 +1,4 @@
+using System.Collections.Generic;
 using System.ComponentModel;
 using Dratara.Domain.Security.Entities;
 
@@ -8,5 +9,16 @@ namespace Dratara.Racs.Domain.MainModule.Collections
     /// </summary>
     public class OrganizationCollection : BindingList<Organization>
     {
+        public OrganizationCollection()
+        {
+        }
+
+        /// <summary>
+        /// A bindable list over the given items.
+        /// </summary>
+        public OrganizationCollection(IList<Organization> list)
+            : base(list)
+        {
+        }
     }
 }

@@ -1,3 +1,4 @@
+using System.Collections.Generic;
 using System.ComponentModel;
 using Dratara.Racs.Domain.MainModule.Entities;
 
@@ -8,5 +9,16 @@ namespace Dratara.Racs.Domain.MainModule.Collections
     /// </summary>
     public class PosTerminalCollection : BindingList<PosTerminal>
     {
+        public PosTerminalCollection()
+        {
+        }
+
+        /// <summary>
+        /// A bindable list over the given items.
+        /// </summary>
+        public PosTerminalCollection(IList<PosTerminal> list)
+            : base(list)
+        {
+        }
     }
 }

@@ -1,3 +1,4 @@
+using System.Collections.Generic;
 using System.ComponentModel;
 using Dratara.Domain.Core.Entities;
 
@@ -8,5 +9,16 @@ namespace Dratara.Racs.Domain.MainModule.Collections
     /// </summary>
     public class PrinterSettingsCollection : BindingList<PrinterSettings>
     {
+        public PrinterSettingsCollection()
+        {
+        }
+
+        /// <summary>
+        /// A bindable list over the given items.
+        /// </summary>
+        public PrinterSettingsCollection(IList<PrinterSettings> list)
+            : base(list)
+        {
+        }
     }
 }

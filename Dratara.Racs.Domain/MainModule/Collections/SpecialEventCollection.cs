@@ -1,3 +1,4 @@
+using System.Collections.Generic;
 using System.ComponentModel;
 using Dratara.Domain.Common.Entities;
 
@@ -8,5 +9,16 @@ namespace Dratara.Racs.Domain.MainModule.Collections
     /// </summary>
     public class SpecialEventCollection : BindingList<SpecialEvent>
     {
+        public SpecialEventCollection()
+        {
+        }
+
+        /// <summary>
+        /// A bindable list over the given items.
+        /// </summary>
+        public SpecialEventCollection(IList<SpecialEvent> list)
+            : base(list)
+        {
+        }
     }
 }

@@ -1,8 +1,12 @@
 namespace Dratara.Racs.Domain.MainModule.Entities
 {
-    public enum AccessLevel
+    /// <summary>
+    /// An organization's access level on an object assigned to it (stored as a number): 1 lets its operators change the object.
+    /// </summary>
+    public static class AccessLevel
     {
-        AccessAllowed,
-        ReadAndWriteObjectsAssignedToOrganization,
+        public const int AccessAllowed = 0;
+
+        public const int ReadAndWriteObjectsAssignedToOrganization = 1;
     }
 }

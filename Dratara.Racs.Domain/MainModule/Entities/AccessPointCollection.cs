@@ -1,3 +1,4 @@
+using System.Collections.Generic;
 using System.ComponentModel;
 using System.Linq;
 
@@ -8,6 +9,18 @@ namespace Dratara.Racs.Domain.MainModule.Entities
     /// </summary>
     public class AccessPointCollection : BindingList<AccessPoint>
     {
+        public AccessPointCollection()
+        {
+        }
+
+        /// <summary>
+        /// A bindable list over the given items.
+        /// </summary>
+        public AccessPointCollection(IList<AccessPoint> list)
+            : base(list)
+        {
+        }
+
         /// <summary>
         /// Removes the item with the given identifier; nothing happens when none has it.
         /// </summary>

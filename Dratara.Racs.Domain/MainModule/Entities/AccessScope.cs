@@ -1,8 +1,12 @@
 namespace Dratara.Racs.Domain.MainModule.Entities
 {
-    public enum AccessScope
+    /// <summary>
+    /// Names under which presenters compare an operator's scope (Operator.Scope) with the system-wide scope, 0.
+    /// </summary>
+    public static class AccessScope
     {
-        Everywhere,
-        Total,
+        public const byte Everywhere = 0;
+
+        public const byte Total = 0;
     }
 }

@@ -9,6 +9,18 @@ namespace Dratara.Racs.Domain.MainModule.Entities
     /// </summary>
     public class AccessUserPersonCollection : BindingList<AccessUserPerson>
     {
+        public AccessUserPersonCollection()
+        {
+        }
+
+        /// <summary>
+        /// A bindable list over the given items.
+        /// </summary>
+        public AccessUserPersonCollection(IList<AccessUserPerson> list)
+            : base(list)
+        {
+        }
+
         /// <summary>
         /// Removes the item with the given identifier; nothing happens when none has it.
         /// </summary>

@@ -1,3 +1,4 @@
+using System.Collections.Generic;
 using System.ComponentModel;
 
 namespace Dratara.Racs.Domain.MainModule.Entities
@@ -7,5 +8,16 @@ namespace Dratara.Racs.Domain.MainModule.Entities
     /// </summary>
     public class DirectoryServiceVirtualTerminalCollection : BindingList<DirectoryServiceVirtualTerminal>
     {
+        public DirectoryServiceVirtualTerminalCollection()
+        {
+        }
+
+        /// <summary>
+        /// A bindable list over the given items.
+        /// </summary>
+        public DirectoryServiceVirtualTerminalCollection(IList<DirectoryServiceVirtualTerminal> list)
+            : base(list)
+        {
+        }
     }
 }

@@ -1,3 +1,4 @@
+using System.Collections.Generic;
 using System.ComponentModel;
 using System.Linq;
 
@@ -8,6 +9,18 @@ namespace Dratara.Racs.Domain.MainModule.Entities
     /// </summary>
     public class KoneTurnstileDisplayCollection : BindingList<KoneTurnstileDisplay>
     {
+        public KoneTurnstileDisplayCollection()
+        {
+        }
+
+        /// <summary>
+        /// A bindable list over the given items.
+        /// </summary>
+        public KoneTurnstileDisplayCollection(IList<KoneTurnstileDisplay> list)
+            : base(list)
+        {
+        }
+
         /// <summary>
         /// Removes the item with the given identifier; nothing happens when none has it.
         /// </summary>

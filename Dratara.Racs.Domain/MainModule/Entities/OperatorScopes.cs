@@ -1,9 +1,14 @@
 namespace Dratara.Racs.Domain.MainModule.Entities
 {
-    public enum OperatorScopes
+    /// <summary>
+    /// Names under which presenters compare an operator's scope (Operator.Scope) with the system-wide scope, 0.
+    /// </summary>
+    public static class OperatorScopes
     {
-        Global,
-        System,
-        SystemAdministrator,
+        public const byte Global = 0;
+
+        public const byte System = 0;
+
+        public const byte SystemAdministrator = 0;
     }
 }

@@ -10,7 +10,7 @@ namespace Dratara.Racs.Domain.MainModule.Entities
 
         public string AccessCredentialUserFriendlyName { get; set; }
 
-        public AccessLevel AccessLevel { get; set; }
+        public int AccessLevel { get; set; }
 
         public int GrantedBy { get; set; }
 
@@ -28,7 +28,7 @@ namespace Dratara.Racs.Domain.MainModule.Entities
         /// The link that gives an organization the given access level to a AccessCredential, granted by an
         /// operator.
         /// </summary>
-        public static OrganizationAccessCredential CreateNew(int organizationId, int accessCredentialId, AccessLevel accessLevel, int grantedBy)
+        public static OrganizationAccessCredential CreateNew(int organizationId, int accessCredentialId, int accessLevel, int grantedBy)
         {
             return new OrganizationAccessCredential
             {

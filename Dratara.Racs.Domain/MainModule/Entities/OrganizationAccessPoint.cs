@@ -4,7 +4,7 @@ namespace Dratara.Racs.Domain.MainModule.Entities
 {
     public class OrganizationAccessPoint : EntityBase
     {
-        public AccessLevel AccessLevel { get; set; }
+        public int AccessLevel { get; set; }
 
         public AccessPoint AccessPoint { get; set; }
 
@@ -30,7 +30,7 @@ namespace Dratara.Racs.Domain.MainModule.Entities
         /// The link that gives an organization the given access level to a AccessPoint, granted by an
         /// operator.
         /// </summary>
-        public static OrganizationAccessPoint CreateNew(int organizationId, int accessPointId, AccessLevel accessLevel, int grantedBy)
+        public static OrganizationAccessPoint CreateNew(int organizationId, int accessPointId, int accessLevel, int grantedBy)
         {
             return new OrganizationAccessPoint
             {

@@ -3,7 +3,7 @@ namespace Dratara.Racs.Domain.MainModule.Entities
 {
     public class OrganizationAccessRights : EntityBase
     {
-        public AccessLevel AccessLevel { get; set; }
+        public int AccessLevel { get; set; }
 
         public string AccessRightsUserFriendlyName { get; set; }
 
@@ -25,7 +25,7 @@ namespace Dratara.Racs.Domain.MainModule.Entities
         /// The link that gives an organization the given access level to a AccessRights, granted by an
         /// operator.
         /// </summary>
-        public static OrganizationAccessRights CreateNew(int organizationId, int accessRightsId, AccessLevel accessLevel, int grantedBy)
+        public static OrganizationAccessRights CreateNew(int organizationId, int accessRightsId, int accessLevel, int grantedBy)
         {
             return new OrganizationAccessRights
             {

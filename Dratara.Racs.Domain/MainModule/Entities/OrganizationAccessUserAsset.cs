@@ -4,7 +4,7 @@ namespace Dratara.Racs.Domain.MainModule.Entities
 {
     public class OrganizationAccessUserAsset : EntityBase
     {
-        public AccessLevel AccessLevel { get; set; }
+        public int AccessLevel { get; set; }
 
         public int AccessUserAssetID { get; set; }
 

@@ -2,7 +2,7 @@ namespace Dratara.Racs.Domain.MainModule.Entities
 {
     public class OrganizationAccessUserGroup
     {
-        public AccessLevel AccessLevel { get; set; }
+        public int AccessLevel { get; set; }
 
         public int AccessUserGroupID { get; set; }
 

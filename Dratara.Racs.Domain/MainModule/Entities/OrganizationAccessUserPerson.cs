@@ -4,7 +4,7 @@ namespace Dratara.Racs.Domain.MainModule.Entities
 {
     public class OrganizationAccessUserPerson : EntityBase
     {
-        public AccessLevel AccessLevel { get; set; }
+        public int AccessLevel { get; set; }
 
         public int AccessUserPersonID { get; set; }
 
@@ -30,7 +30,7 @@ namespace Dratara.Racs.Domain.MainModule.Entities
         /// The link that gives an organization the given access level to a AccessUserPerson, granted by an
         /// operator.
         /// </summary>
-        public static OrganizationAccessUserPerson CreateNew(int organizationId, int accessUserPersonId, AccessLevel accessLevel, int grantedBy)
+        public static OrganizationAccessUserPerson CreateNew(int organizationId, int accessUserPersonId, int accessLevel, int grantedBy)
         {
             return new OrganizationAccessUserPerson
             {

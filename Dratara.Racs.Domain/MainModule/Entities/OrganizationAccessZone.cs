@@ -3,7 +3,7 @@ namespace Dratara.Racs.Domain.MainModule.Entities
 {
     public class OrganizationAccessZone : EntityBase
     {
-        public AccessLevel AccessLevel { get; set; }
+        public int AccessLevel { get; set; }
 
         public AccessZone AccessZone { get; set; }
 
@@ -27,7 +27,7 @@ namespace Dratara.Racs.Domain.MainModule.Entities
         /// The link that gives an organization the given access level to a AccessZone, granted by an
         /// operator.
         /// </summary>
-        public static OrganizationAccessZone CreateNew(int organizationId, int accessZoneId, AccessLevel accessLevel, int grantedBy)
+        public static OrganizationAccessZone CreateNew(int organizationId, int accessZoneId, int accessLevel, int grantedBy)
         {
             return new OrganizationAccessZone
             {

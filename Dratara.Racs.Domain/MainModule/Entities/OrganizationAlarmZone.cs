@@ -4,7 +4,7 @@ namespace Dratara.Racs.Domain.MainModule.Entities
 {
     public class OrganizationAlarmZone : EntityBase
     {
-        public AccessLevel AccessLevel { get; set; }
+        public int AccessLevel { get; set; }
 
         public AlarmZone AlarmZone { get; set; }
 
@@ -30,7 +30,7 @@ namespace Dratara.Racs.Domain.MainModule.Entities
         /// The link that gives an organization the given access level to a AlarmZone, granted by an
         /// operator.
         /// </summary>
-        public static OrganizationAlarmZone CreateNew(int organizationId, int alarmZoneId, AccessLevel accessLevel, int grantedBy)
+        public static OrganizationAlarmZone CreateNew(int organizationId, int alarmZoneId, int accessLevel, int grantedBy)
         {
             return new OrganizationAlarmZone
             {

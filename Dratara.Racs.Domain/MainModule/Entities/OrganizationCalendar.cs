@@ -3,7 +3,7 @@ namespace Dratara.Racs.Domain.MainModule.Entities
 {
     public class OrganizationCalendar : EntityBase
     {
-        public AccessLevel AccessLevel { get; set; }
+        public int AccessLevel { get; set; }
 
         public string CalendarUserFriendlyName { get; set; }
 
@@ -25,7 +25,7 @@ namespace Dratara.Racs.Domain.MainModule.Entities
         /// The link that gives an organization the given access level to a Calendar, granted by an
         /// operator.
         /// </summary>
-        public static OrganizationCalendar CreateNew(int organizationId, int calendarId, AccessLevel accessLevel, int grantedBy)
+        public static OrganizationCalendar CreateNew(int organizationId, int calendarId, int accessLevel, int grantedBy)
         {
             return new OrganizationCalendar
             {

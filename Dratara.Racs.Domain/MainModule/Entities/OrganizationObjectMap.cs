@@ -2,7 +2,7 @@ namespace Dratara.Racs.Domain.MainModule.Entities
 {
     public class OrganizationObjectMap
     {
-        public AccessLevel AccessLevel { get; set; }
+        public int AccessLevel { get; set; }
 
         public int GrantedBy { get; set; }
 
@@ -22,7 +22,7 @@ namespace Dratara.Racs.Domain.MainModule.Entities
         /// The link that gives an organization the given access level to a ObjectMap, granted by an
         /// operator.
         /// </summary>
-        public static OrganizationObjectMap CreateNew(int organizationId, int objectMapId, AccessLevel accessLevel, int grantedBy)
+        public static OrganizationObjectMap CreateNew(int organizationId, int objectMapId, int accessLevel, int grantedBy)
         {
             return new OrganizationObjectMap
             {

@@ -4,7 +4,7 @@ namespace Dratara.Racs.Domain.MainModule.Entities
 {
     public class OrganizationSchedule : EntityBase
     {
-        public AccessLevel AccessLevel { get; set; }
+        public int AccessLevel { get; set; }
 
         public int GrantedBy { get; set; }
 
@@ -26,7 +26,7 @@ namespace Dratara.Racs.Domain.MainModule.Entities
         /// The link that gives an organization the given access level to a Schedule, granted by an
         /// operator.
         /// </summary>
-        public static OrganizationSchedule CreateNew(int organizationId, int scheduleId, AccessLevel accessLevel, int grantedBy)
+        public static OrganizationSchedule CreateNew(int organizationId, int scheduleId, int accessLevel, int grantedBy)
         {
             return new OrganizationSchedule
             {

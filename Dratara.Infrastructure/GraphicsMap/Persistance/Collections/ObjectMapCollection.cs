@@ -1,3 +1,4 @@
+using System.Collections.Generic;
 using System.ComponentModel;
 using Dratara.Infrastructure.GraphicsMap.Persistance;
 
@@ -8,5 +9,16 @@ namespace Dratara.Infrastructure.GraphicsMap.Persistance.Collections
     /// </summary>
     public class ObjectMapCollection : BindingList<ObjectMap>
     {
+        public ObjectMapCollection()
+        {
+        }
+
+        /// <summary>
+        /// A bindable list over the given items.
+        /// </summary>
+        public ObjectMapCollection(IList<ObjectMap> list)
+            : base(list)
+        {
+        }
     }
 }

@@ -1,3 +1,4 @@
+using System.Collections.Generic;
 using System.ComponentModel;
 using Dratara.Infrastructure.GraphicsMap.Persistance;
 
@@ -8,5 +9,16 @@ namespace Dratara.Infrastructure.GraphicsMap.Persistance.Collections
     /// </summary>
     public class ObjectMapElementCustomTypeCollection : BindingList<ObjectMapElementCustomType>
     {
+        public ObjectMapElementCustomTypeCollection()
+        {
+        }
+
+        /// <summary>
+        /// A bindable list over the given items.
+        /// </summary>
+        public ObjectMapElementCustomTypeCollection(IList<ObjectMapElementCustomType> list)
+            : base(list)
+        {
+        }
     }
 }
