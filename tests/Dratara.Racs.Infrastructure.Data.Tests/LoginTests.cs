@@ -39,10 +39,17 @@ namespace Dratara.Racs.Infrastructure.Data.Tests
         public void An_operator_working_on_another_workstation_is_not_logged_in_again()
         {
             var admin = _authorization.GetOperator(RacsDatabaseInitialData.AdminLogin, RacsDatabaseInitialData.AdminInitialPassword);
-            new SessionManager(_database.ContextFactory).Open(admin, "another-workstation");
-
-            var refusal = Assert.Throws<OperatorAlreadyLoggedException>(() => _authorization.Login(admin));
-            Assert.Equal("another-workstation", refusal.Hostname);
+            var sessions = new SessionManager(_database.ContextFactory);
+            var elsewhere = sessions.Open(admin, "another-workstation");
+            try
+            {
+                var refusal = Assert.Throws<OperatorAlreadyLoggedException>(() => _authorization.Login(admin));
+                Assert.Equal("another-workstation", refusal.Hostname);
+            }
+            finally
+            {
+                sessions.Close(elsewhere.Token);
+            }
         }
     }
 }
