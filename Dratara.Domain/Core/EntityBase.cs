@@ -1,3 +1,5 @@
+using Dratara.Infrastructure.Data.Concurrency.OptimisticConcurrency;
+
 namespace Dratara.Domain.Core
 {
     /// <summary>
@@ -16,6 +18,12 @@ namespace Dratara.Domain.Core
         public int? GlobalID { get; set; }
 
         public ModificationInfo ModificationInfo { get; set; }
+
+        /// <summary>
+        /// Which copy a concurrency view shows in this row: the original, the user's or the stored
+        /// one. Not stored.
+        /// </summary>
+        public ConcurrencyState ConcurrencyState { get; set; }
 
         /// <summary>
         /// A member-wise copy that has its own modification info, so stamping the copy leaves the

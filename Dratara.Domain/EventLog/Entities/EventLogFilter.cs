@@ -25,8 +25,6 @@ namespace Dratara.Domain.EventLog.Entities
             return CloneEntity<EventLogFilter>();
         }
 
-        public object ConcurrencyState { get; set; }
-
         public string Controllers { get; set; }
 
         public object Details { get; set; }

@@ -1,6 +1,6 @@
 using System.Collections.Generic;
 using System.ComponentModel;
-using Dratara.Racs.Domain.MainModule.Entities;
+using Dratara.Infrastructure.Cctv.Persistance;
 
 namespace Dratara.Racs.Domain.MainModule.Collections
 {

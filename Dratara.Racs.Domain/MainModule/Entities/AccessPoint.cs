@@ -49,8 +49,6 @@ namespace Dratara.Racs.Domain.MainModule.Entities
 
         public AccessPointLoggingOptions CardRemovedLoggingOptions { get; set; }
 
-        public object ConcurrencyState { get; set; }
-
         public int? CredentialDataInputWithCardHolderID { get; set; }
 
         public string CredentialDataInputWithCardHolderName { get; set; }

@@ -6,8 +6,6 @@ namespace Dratara.Racs.Domain.MainModule.Entities
     {
         public int AlarmZoneID { get; set; }
 
-        public object ConcurrencyState { get; set; }
-
         public string FunctionKey { get; set; }
 
         public int FunctionKeyID { get; set; }

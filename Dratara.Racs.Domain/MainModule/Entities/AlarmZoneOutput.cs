@@ -4,8 +4,6 @@ namespace Dratara.Racs.Domain.MainModule.Entities
 {
     public class AlarmZoneOutput : EntityBase
     {
-        public object ConcurrencyState { get; set; }
-
         public Output Output { get; set; }
 
         public int OutputID { get; set; }

@@ -14,8 +14,6 @@ namespace Dratara.Racs.Domain.MainModule.Entities
 
         public bool CheckAuthorizationForObject { get; set; }
 
-        public object ConcurrencyState { get; set; }
-
         public int FunctionCode { get; set; }
 
         public string FunctionKey { get; set; }

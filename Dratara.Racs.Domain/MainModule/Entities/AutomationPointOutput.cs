@@ -6,8 +6,6 @@ namespace Dratara.Racs.Domain.MainModule.Entities
     {
         public int AutomationPointID { get; set; }
 
-        public object ConcurrencyState { get; set; }
-
         public int FunctionCode { get; set; }
 
         public Output Output { get; set; }

@@ -4,6 +4,5 @@ namespace Dratara.Racs.Domain.MainModule.Entities
 {
     public class BacNetEntityBase : NamedEntityBase
     {
-        public object ConcurrencyState { get; set; }
     }
 }

@@ -10,8 +10,6 @@ namespace Dratara.Racs.Domain.MainModule.Entities
 
         public bool AuditRecord { get; set; }
 
-        public object ConcurrencyState { get; set; }
-
         public bool EnableDefaultAccessMask { get; set; }
 
         public int FloorID { get; set; }
