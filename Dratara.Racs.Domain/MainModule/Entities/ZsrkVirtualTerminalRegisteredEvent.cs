@@ -1,17 +1,28 @@
+using System;
 using Dratara.Domain.EventLog.Entities;
 
 namespace Dratara.Racs.Domain.MainModule.Entities
 {
+    /// <summary>
+    /// An event a ZSRK terminal registered for a court: the logged event, the court and event
+    /// codes it is exported under, and whether it still waits to be exported.
+    /// </summary>
     public class ZsrkVirtualTerminalRegisteredEvent
     {
+        /// <summary>
+        /// The export states of a registered event (stored as a byte).
+        /// </summary>
+        public static class Status
+        {
+            public const byte Waiting = 0;
+        }
+
         public string CourtCode { get; set; }
 
         public string EventCode { get; set; }
 
         public EventLogEntry EventLogEntry { get; set; }
 
-        public static object Status { get; set; }
-
-        public object ZsrkUid { get; set; }
+        public Guid ZsrkUid { get; set; }
     }
 }
