@@ -5,17 +5,9 @@ namespace Dratara.Cytabex.Domain.MainModule.Entities
     /// </summary>
     public class AccessPointOutput : Dratara.Racs.Domain.MainModule.Entities.AccessPointOutput
     {
-        public int FunctionCode { get; set; }
-
-        public int ID { get; set; }
-
         public string NumberOfCyclesDisplay { get; set; }
 
-        public Output Output { get; set; }
-
         public object OutputDescripton { get; set; }
-
-        public int OutputID { get; set; }
 
         public string OutputName { get; set; }
 

@@ -5,8 +5,6 @@ namespace Dratara.Cytabex.Domain.MainModule.Entities
     /// </summary>
     public class TaEntryFormatItem : Dratara.Racs.Domain.MainModule.Entities.TaEntryFormatItem
     {
-        public int OrderIndex { get; set; }
-
         public short Type { get; set; }
     }
 }

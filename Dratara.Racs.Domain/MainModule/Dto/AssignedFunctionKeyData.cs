@@ -2,8 +2,8 @@ namespace Dratara.Racs.Domain.MainModule.Dto
 {
     public class AssignedFunctionKeyData
     {
-        public int FunctionCode { get; set; }
+        public short FunctionCode { get; set; }
 
-        public object[] FunctionKeyName { get; set; }
+        public string FunctionKeyName { get; set; }
     }
 }

@@ -4,12 +4,48 @@ namespace Dratara.Racs.Domain.MainModule.Dto
 {
     public class AssignedFunctionKeyWithParameterData
     {
-        public int FunctionCode { get; set; }
+        public short FunctionCode { get; set; }
 
-        public object[] FunctionKeyName { get; set; }
+        public string FunctionKeyName { get; set; }
 
         public short? ParameterType { get; set; }
 
         public string ParameterValue { get; set; }
+
+        /// <summary>
+        /// A new link of a main board to the imported function key.
+        /// </summary>
+        public MainBoardFunctionKey MapToMainBoardFunctionKey()
+        {
+            return new MainBoardFunctionKey { FunctionCode = FunctionCode };
+        }
+
+        /// <summary>
+        /// A copy of the stored link with the imported values; the stored one stays as it was.
+        /// </summary>
+        public MainBoardFunctionKey MapToMainBoardFunctionKey(MainBoardFunctionKey mainBoardFunctionKey)
+        {
+            var mapped = mainBoardFunctionKey.Clone();
+            mapped.FunctionCode = FunctionCode;
+            return mapped;
+        }
+
+        /// <summary>
+        /// A new link of a power supply to the imported function key.
+        /// </summary>
+        public PowerSupplyFunctionKey MapToPowerSupplyFunctionKey()
+        {
+            return new PowerSupplyFunctionKey { FunctionCode = FunctionCode };
+        }
+
+        /// <summary>
+        /// A copy of the stored link with the imported values; the stored one stays as it was.
+        /// </summary>
+        public PowerSupplyFunctionKey MapToPowerSupplyFunctionKey(PowerSupplyFunctionKey powerSupplyFunctionKey)
+        {
+            var mapped = powerSupplyFunctionKey.Clone();
+            mapped.FunctionCode = FunctionCode;
+            return mapped;
+        }
     }
 }

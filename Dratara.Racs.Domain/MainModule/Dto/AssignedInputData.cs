@@ -2,8 +2,8 @@ namespace Dratara.Racs.Domain.MainModule.Dto
 {
     public class AssignedInputData
     {
-        public int FunctionCode { get; set; }
+        public short FunctionCode { get; set; }
 
-        public object[] InputName { get; set; }
+        public string InputName { get; set; }
     }
 }

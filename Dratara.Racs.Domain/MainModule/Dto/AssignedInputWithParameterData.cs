@@ -4,12 +4,48 @@ namespace Dratara.Racs.Domain.MainModule.Dto
 {
     public class AssignedInputWithParameterData
     {
-        public int FunctionCode { get; set; }
+        public short FunctionCode { get; set; }
 
-        public object[] InputName { get; set; }
+        public string InputName { get; set; }
 
         public short? ParameterType { get; set; }
 
         public string ParameterValue { get; set; }
+
+        /// <summary>
+        /// A new link of a main board to the imported input.
+        /// </summary>
+        public MainBoardInput MapToMainBoardInput()
+        {
+            return new MainBoardInput { FunctionCode = FunctionCode };
+        }
+
+        /// <summary>
+        /// A copy of the stored link with the imported values; the stored one stays as it was.
+        /// </summary>
+        public MainBoardInput MapToMainBoardInput(MainBoardInput mainBoardInput)
+        {
+            var mapped = mainBoardInput.Clone();
+            mapped.FunctionCode = FunctionCode;
+            return mapped;
+        }
+
+        /// <summary>
+        /// A new link of a power supply to the imported input.
+        /// </summary>
+        public PowerSupplyInput MapToPowerSupplyInput()
+        {
+            return new PowerSupplyInput { FunctionCode = FunctionCode };
+        }
+
+        /// <summary>
+        /// A copy of the stored link with the imported values; the stored one stays as it was.
+        /// </summary>
+        public PowerSupplyInput MapToPowerSupplyInput(PowerSupplyInput powerSupplyInput)
+        {
+            var mapped = powerSupplyInput.Clone();
+            mapped.FunctionCode = FunctionCode;
+            return mapped;
+        }
     }
 }

@@ -2,8 +2,8 @@ namespace Dratara.Racs.Domain.MainModule.Dto
 {
     public class AssignedOutputData
     {
-        public int FunctionCode { get; set; }
+        public short FunctionCode { get; set; }
 
-        public object[] OutputName { get; set; }
+        public string OutputName { get; set; }
     }
 }

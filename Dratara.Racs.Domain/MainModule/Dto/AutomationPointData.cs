@@ -11,11 +11,11 @@ namespace Dratara.Racs.Domain.MainModule.Dto
 
         public ICollection<object> FunctionKeys { get; set; }
 
-        public object[] GroupName { get; set; }
+        public string GroupName { get; set; }
 
         public ICollection<object> Inputs { get; set; }
 
-        public object[] Name { get; set; }
+        public string Name { get; set; }
 
         public ICollection<object> Outputs { get; set; }
 
@@ -25,8 +25,8 @@ namespace Dratara.Racs.Domain.MainModule.Dto
 
         public string ScheduleName { get; set; }
 
-        public object[] SwitchedOffEventCode { get; set; }
+        public int SwitchedOffEventCode { get; set; }
 
-        public object[] SwitchedOnEventCode { get; set; }
+        public int SwitchedOnEventCode { get; set; }
     }
 }

@@ -6,12 +6,12 @@ namespace Dratara.Racs.Domain.MainModule.Dto
     {
         public string AccessControllerName { get; set; }
 
-        public object[] DeviceObjectUniqueName { get; set; }
+        public string DeviceObjectUniqueName { get; set; }
 
-        public object[] DeviceSignature { get; set; }
+        public string DeviceSignature { get; set; }
 
         public ICollection<object> Lines { get; set; }
 
-        public object[] Name { get; set; }
+        public string Name { get; set; }
     }
 }

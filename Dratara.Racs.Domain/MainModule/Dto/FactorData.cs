@@ -14,7 +14,7 @@ namespace Dratara.Racs.Domain.MainModule.Dto
 
         public string Name { get; set; }
 
-        public object[] ValidMessage { get; set; }
+        public string ValidMessage { get; set; }
 
         public string Value { get; set; }
 

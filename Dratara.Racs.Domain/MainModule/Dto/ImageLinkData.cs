@@ -4,13 +4,13 @@ namespace Dratara.Racs.Domain.MainModule.Dto
 {
     public class ImageLinkData
     {
-        public object[] DeviceName { get; set; }
+        public string DeviceName { get; set; }
 
         public ICollection<object> EventsCodes { get; set; }
 
         public string Name { get; set; }
 
-        public object[] ObjectName { get; set; }
+        public string ObjectName { get; set; }
 
         public EntityTypes ObjectType { get; set; }
     }

@@ -5,7 +5,7 @@ namespace Dratara.Racs.Domain.MainModule.Dto
 {
     public class MainBoardData
     {
-        public object[] AccessControllerName { get; set; }
+        public string AccessControllerName { get; set; }
 
         public ICollection<object> ControlCommands { get; set; }
 

@@ -20,7 +20,7 @@ namespace Dratara.Racs.Domain.MainModule.Dto
 
         public ICollection<object> Calendars { get; set; }
 
-        public object[] Name { get; set; }
+        public string Name { get; set; }
 
         public ICollection<object> ObjectMaps { get; set; }
 

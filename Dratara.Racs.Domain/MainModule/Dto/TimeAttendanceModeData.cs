@@ -6,6 +6,6 @@ namespace Dratara.Racs.Domain.MainModule.Dto
 
         public int KeypadShortcut { get; set; }
 
-        public object[] Name { get; set; }
+        public string Name { get; set; }
     }
 }

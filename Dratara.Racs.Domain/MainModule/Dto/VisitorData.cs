@@ -12,7 +12,7 @@ namespace Dratara.Racs.Domain.MainModule.Dto
 
         public string GroupName { get; set; }
 
-        public object[] Name { get; set; }
+        public string Name { get; set; }
 
         public byte[] Photo { get; set; }
 

@@ -8,11 +8,11 @@ namespace Dratara.Racs.Domain.MainModule.Entities
 
         public bool AuthenticationRequired { get; set; }
 
-        public AccessPoint CheckAuthorizationForAccessPoint { get; set; }
+        public bool CheckAuthorizationForAccessPoint { get; set; }
 
-        public object CheckAuthorizationForFunctionParameter { get; set; }
+        public bool CheckAuthorizationForFunctionParameter { get; set; }
 
-        public object CheckAuthorizationForObject { get; set; }
+        public bool CheckAuthorizationForObject { get; set; }
 
         public ControlCommand ControlCommand { get; set; }
 
@@ -24,6 +24,18 @@ namespace Dratara.Racs.Domain.MainModule.Entities
 
         public string LogicFunctionDisplayName { get; set; }
 
-        public object RaiseEvents { get; set; }
+        public bool RaiseEvents { get; set; }
+
+        public int? ParameterValue { get; set; }
+
+        public byte State { get; set; }
+
+        /// <summary>
+        /// A copy of this object whose own values can change without touching the original.
+        /// </summary>
+        public AccessDoorControlCommand Clone()
+        {
+            return CloneEntity<AccessDoorControlCommand>();
+        }
     }
 }

@@ -9,5 +9,19 @@ namespace Dratara.Racs.Domain.MainModule.Entities
         public ControlCommand ControlCommand { get; set; }
 
         public int ControlCommandID { get; set; }
+
+        public int FunctionCode { get; set; }
+
+        public int? ParameterValue { get; set; }
+
+        public byte State { get; set; }
+
+        /// <summary>
+        /// A copy of this object whose own values can change without touching the original.
+        /// </summary>
+        public AccessPointControlCommand Clone()
+        {
+            return CloneEntity<AccessPointControlCommand>();
+        }
     }
 }

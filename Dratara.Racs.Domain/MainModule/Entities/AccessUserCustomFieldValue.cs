@@ -16,9 +16,9 @@ namespace Dratara.Racs.Domain.MainModule.Entities
             return (AccessUserCustomFieldValue)MemberwiseClone();
         }
 
-        public object Person { get; set; }
+        public AccessUserPerson Person { get; set; }
 
-        public object UpdateBy { get; set; }
+        public int UpdateBy { get; set; }
 
         public string Value { get; set; }
 

@@ -6,8 +6,22 @@ namespace Dratara.Racs.Domain.MainModule.Entities
     {
         public int FunctionCode { get; set; }
 
-        public string FunctionKey { get; set; }
+        public FunctionKey FunctionKey { get; set; }
 
         public int FunctionKeyID { get; set; }
+
+        public int AccessZoneID { get; set; }
+
+        public int? ParameterValue { get; set; }
+
+        public byte State { get; set; }
+
+        /// <summary>
+        /// A copy of this object whose own values can change without touching the original.
+        /// </summary>
+        public AccessZoneFunctionKey Clone()
+        {
+            return CloneEntity<AccessZoneFunctionKey>();
+        }
     }
 }

@@ -16,7 +16,7 @@ namespace Dratara.Racs.Domain.MainModule.Entities
 
         public int FunctionCode { get; set; }
 
-        public string FunctionKey { get; set; }
+        public FunctionKey FunctionKey { get; set; }
 
         public int FunctionKeyID { get; set; }
 
@@ -25,5 +25,15 @@ namespace Dratara.Racs.Domain.MainModule.Entities
         public int? ParameterValue { get; set; }
 
         public bool RaiseEvents { get; set; }
+
+        public byte State { get; set; }
+
+        /// <summary>
+        /// A copy of this object whose own values can change without touching the original.
+        /// </summary>
+        public AutomationPointFunctionKey Clone()
+        {
+            return CloneEntity<AutomationPointFunctionKey>();
+        }
     }
 }

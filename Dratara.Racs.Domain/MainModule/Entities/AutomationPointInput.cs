@@ -25,5 +25,15 @@ namespace Dratara.Racs.Domain.MainModule.Entities
         public int? ParameterValue { get; set; }
 
         public bool RaiseEvents { get; set; }
+
+        public byte State { get; set; }
+
+        /// <summary>
+        /// A copy of this object whose own values can change without touching the original.
+        /// </summary>
+        public AutomationPointInput Clone()
+        {
+            return CloneEntity<AutomationPointInput>();
+        }
     }
 }

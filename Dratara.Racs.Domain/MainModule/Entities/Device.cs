@@ -13,7 +13,7 @@ namespace Dratara.Racs.Domain.MainModule.Entities
 
         public ICollection<Device> Devices { get; set; }
 
-        public object[] DisplayName { get; set; }
+        public string DisplayName { get; set; }
 
         public string ExternalAddress { get; set; }
 
@@ -21,7 +21,7 @@ namespace Dratara.Racs.Domain.MainModule.Entities
 
         public ICollection<object> Objects { get; set; }
 
-        public object[] Signature { get; set; }
+        public string Signature { get; set; }
 
         public RacsItemState State { get; set; }
 

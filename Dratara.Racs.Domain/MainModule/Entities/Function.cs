@@ -8,6 +8,6 @@ namespace Dratara.Racs.Domain.MainModule.Entities
 
         public ParameterType ParameterType { get; set; }
 
-        public object[] DisplayName { get; set; }
+        public string DisplayName { get; set; }
     }
 }

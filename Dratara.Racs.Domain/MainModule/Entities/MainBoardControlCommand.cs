@@ -11,5 +11,17 @@ namespace Dratara.Racs.Domain.MainModule.Entities
         public int FunctionCode { get; set; }
 
         public byte State { get; set; }
+
+        public int MainBoardID { get; set; }
+
+        public int? ParameterValue { get; set; }
+
+        /// <summary>
+        /// A copy of this object whose own values can change without touching the original.
+        /// </summary>
+        public MainBoardControlCommand Clone()
+        {
+            return CloneEntity<MainBoardControlCommand>();
+        }
     }
 }

@@ -13,5 +13,15 @@ namespace Dratara.Racs.Domain.MainModule.Entities
         public int MainBoardID { get; set; }
 
         public byte State { get; set; }
+
+        public int? ParameterValue { get; set; }
+
+        /// <summary>
+        /// A copy of this object whose own values can change without touching the original.
+        /// </summary>
+        public MainBoardInput Clone()
+        {
+            return CloneEntity<MainBoardInput>();
+        }
     }
 }

@@ -15,5 +15,15 @@ namespace Dratara.Racs.Domain.MainModule.Entities
         public int OutputID { get; set; }
 
         public int? ParameterValue { get; set; }
+
+        public byte State { get; set; }
+
+        /// <summary>
+        /// A copy of this object whose own values can change without touching the original.
+        /// </summary>
+        public MainBoardOutput Clone()
+        {
+            return CloneEntity<MainBoardOutput>();
+        }
     }
 }

@@ -16,6 +16,20 @@ namespace Dratara.Racs.Domain.MainModule.Entities
 
         public int FunctionCode { get; set; }
 
-        public int State { get; set; }
+        public byte State { get; set; }
+
+        public int NetworkID { get; set; }
+
+        public ControlCommand ControlCommand { get; set; }
+
+        public int? ParameterValue { get; set; }
+
+        /// <summary>
+        /// A copy of this object whose own values can change without touching the original.
+        /// </summary>
+        public NetworkControlCommand Clone()
+        {
+            return CloneEntity<NetworkControlCommand>();
+        }
     }
 }

@@ -16,6 +16,20 @@ namespace Dratara.Racs.Domain.MainModule.Entities
 
         public int FunctionKeyID { get; set; }
 
-        public int State { get; set; }
+        public byte State { get; set; }
+
+        public int NetworkID { get; set; }
+
+        public FunctionKey FunctionKey { get; set; }
+
+        public int? ParameterValue { get; set; }
+
+        /// <summary>
+        /// A copy of this object whose own values can change without touching the original.
+        /// </summary>
+        public NetworkFunctionKey Clone()
+        {
+            return CloneEntity<NetworkFunctionKey>();
+        }
     }
 }

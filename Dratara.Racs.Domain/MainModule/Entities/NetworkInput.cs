@@ -17,5 +17,19 @@ namespace Dratara.Racs.Domain.MainModule.Entities
         public int InputID { get; set; }
 
         public byte State { get; set; }
+
+        public int NetworkID { get; set; }
+
+        public Input Input { get; set; }
+
+        public int? ParameterValue { get; set; }
+
+        /// <summary>
+        /// A copy of this object whose own values can change without touching the original.
+        /// </summary>
+        public NetworkInput Clone()
+        {
+            return CloneEntity<NetworkInput>();
+        }
     }
 }

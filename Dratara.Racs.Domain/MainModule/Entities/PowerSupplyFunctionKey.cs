@@ -6,7 +6,7 @@ namespace Dratara.Racs.Domain.MainModule.Entities
     {
         public int FunctionCode { get; set; }
 
-        public string FunctionKey { get; set; }
+        public FunctionKey FunctionKey { get; set; }
 
         public int FunctionKeyID { get; set; }
 
@@ -14,6 +14,14 @@ namespace Dratara.Racs.Domain.MainModule.Entities
 
         public int PowerSupplyID { get; set; }
 
-        public int State { get; set; }
+        public byte State { get; set; }
+
+        /// <summary>
+        /// A copy of this object whose own values can change without touching the original.
+        /// </summary>
+        public PowerSupplyFunctionKey Clone()
+        {
+            return CloneEntity<PowerSupplyFunctionKey>();
+        }
     }
 }

@@ -12,6 +12,16 @@ namespace Dratara.Racs.Domain.MainModule.Entities
 
         public int? ParameterValue { get; set; }
 
-        public int State { get; set; }
+        public byte State { get; set; }
+
+        public int PowerSupplyID { get; set; }
+
+        /// <summary>
+        /// A copy of this object whose own values can change without touching the original.
+        /// </summary>
+        public PowerSupplyInput Clone()
+        {
+            return CloneEntity<PowerSupplyInput>();
+        }
     }
 }

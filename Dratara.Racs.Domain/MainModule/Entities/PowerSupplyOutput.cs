@@ -13,5 +13,15 @@ namespace Dratara.Racs.Domain.MainModule.Entities
         public int? ParameterValue { get; set; }
 
         public int PowerSupplyID { get; set; }
+
+        public byte State { get; set; }
+
+        /// <summary>
+        /// A copy of this object whose own values can change without touching the original.
+        /// </summary>
+        public PowerSupplyOutput Clone()
+        {
+            return CloneEntity<PowerSupplyOutput>();
+        }
     }
 }

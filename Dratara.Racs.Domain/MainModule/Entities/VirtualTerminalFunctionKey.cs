@@ -14,7 +14,7 @@ namespace Dratara.Racs.Domain.MainModule.Entities
 
         public int KeyCode { get; set; }
 
-        public object[] KeyCodeDisplayName { get; set; }
+        public string KeyCodeDisplayName { get; set; }
 
         public int VirtualTerminalID { get; set; }
     }

@@ -4,7 +4,7 @@ namespace Dratara.Racs.Domain.MainModule.Entities
 {
     public class VirtualTerminalInput : EntityBase
     {
-        public object[] DeviceObjectDisplayDescription { get; set; }
+        public string DeviceObjectDisplayDescription { get; set; }
 
         public Function Function { get; set; }
     }

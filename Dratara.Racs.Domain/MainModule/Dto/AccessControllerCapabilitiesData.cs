@@ -1,0 +1,6 @@
+namespace Dratara.Racs.Domain.MainModule.Dto
+{
+    public class AccessControllerCapabilitiesData
+    {
+    }
+}

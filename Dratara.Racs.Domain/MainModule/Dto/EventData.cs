@@ -1,0 +1,11 @@
+namespace Dratara.Racs.Domain.MainModule.Dto
+{
+    public class EventData
+    {
+        public int Code { get; set; }
+
+        public string DefaultCategoryName { get; set; }
+
+        public string Name { get; set; }
+    }
+}

@@ -1,0 +1,17 @@
+namespace Dratara.Racs.Domain.MainModule.Dto
+{
+    public class InputData
+    {
+        public string AccessControllerName { get; set; }
+
+        public string ActivityScheduleName { get; set; }
+
+        public string BelongsToName { get; set; }
+
+        public string DeviceObjectUniqueName { get; set; }
+
+        public string DeviceSignature { get; set; }
+
+        public string Name { get; set; }
+    }
+}
