@@ -5,6 +5,7 @@ using System.Linq.Expressions;
 using Dratara.Domain.Core;
 using Dratara.Infrastructure.Data.Core;
 using Dratara.Infrastructure.Data.Core.DataPermission;
+using Dratara.Infrastructure.Data.EF.CodeFirst;
 
 namespace Dratara.Application.Services.Data
 {
@@ -28,7 +29,19 @@ namespace Dratara.Application.Services.Data
             _dataPermissionValidatorFactory = dataPermissionValidatorFactory;
         }
 
+        /// <summary>
+        /// A service that also reads and writes the parts its objects hold (see <see cref="Store{TPart}"/>).
+        /// </summary>
+        protected DataService(IRepository<TEntity> repository, IDataPermissionManager dataPermissionManager,
+            IDataPermissionValidatorFactory dataPermissionValidatorFactory, IDataContextFactory contextFactory)
+            : this(repository, dataPermissionManager, dataPermissionValidatorFactory)
+        {
+            ContextFactory = contextFactory;
+        }
+
         protected IRepository<TEntity> Repository { get; private set; }
+
+        protected IDataContextFactory ContextFactory { get; private set; }
 
         #region Reads
 
@@ -142,6 +155,69 @@ namespace Dratara.Application.Services.Data
         public virtual void Delete(TEntity entity, bool autoUnlinkRelatedObjects, bool clientWins)
         {
             Repository.Delete(entity, autoUnlinkRelatedObjects, clientWins);
+        }
+
+        #endregion
+
+        #region Parts
+
+        /// <summary>
+        /// The store of a kind the objects hold or refer to.
+        /// </summary>
+        protected EntityStore<TPart> Store<TPart>() where TPart : class
+        {
+            return new EntityStore<TPart>(ContextFactory);
+        }
+
+        /// <summary>
+        /// The parts whose owner key (e.g. AccessDoorID) is the owner's ID.
+        /// </summary>
+        protected IList<TPart> PartsOf<TPart>(string ownerKey, int ownerId) where TPart : class
+        {
+            return Store<TPart>().FindBy(ownerKey, ownerId);
+        }
+
+        protected TPart Part<TPart>(int id) where TPart : class
+        {
+            return Store<TPart>().GetById(id);
+        }
+
+        /// <summary>
+        /// Stores a new part of the owner and returns its ID.
+        /// </summary>
+        protected int AddPart<TPart>(string ownerKey, int ownerId, TPart part) where TPart : class
+        {
+            var key = typeof(TPart).GetProperty(ownerKey);
+            if (key != null)
+                key.SetValue(part, Convert.ChangeType(ownerId, Nullable.GetUnderlyingType(key.PropertyType) ?? key.PropertyType));
+            return Store<TPart>().Insert(part);
+        }
+
+        protected void UpdatePart<TPart>(TPart orginal, TPart modified, bool clientWins) where TPart : class
+        {
+            Store<TPart>().Update(orginal, modified, clientWins);
+        }
+
+        /// <summary>
+        /// Deletes the part (unlinking what refers to it); nothing when it is gone already.
+        /// </summary>
+        protected void RemovePart<TPart>(int id) where TPart : class
+        {
+            var store = Store<TPart>();
+            var part = store.GetListItemById(id);
+            if (part != null)
+                store.Delete(part, true, true);
+        }
+
+        /// <summary>
+        /// Removes the part when it is the owner's.
+        /// </summary>
+        protected void RemovePart<TPart>(string ownerKey, int ownerId, int id) where TPart : class
+        {
+            var store = Store<TPart>();
+            var part = store.FindBy(ownerKey, ownerId).FirstOrDefault(p => IdOf(p) == id);
+            if (part != null)
+                store.Delete(part, true, true);
         }
 
         #endregion

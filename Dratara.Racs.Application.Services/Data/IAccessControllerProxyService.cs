@@ -170,6 +170,8 @@ namespace Dratara.Racs.Application.Services.Data
 
         int InsertDisplay(int accessControllerId, Display display);
 
+        void DeleteDisplay(AccessController accessController, bool autoUnlinkRelatedObjects, int displayId);
+
         DisplayLine GetDisplayLineById(int displayLineId);
 
         IList<DisplayLine> GetDisplayLines(int displayId);
