@@ -199,6 +199,19 @@ namespace Dratara.Application.Services.Data
         }
 
         /// <summary>
+        /// Changes stored values of an object of any kind (the last writer wins).
+        /// </summary>
+        protected void Change<TPart>(int id, Action<TPart> change) where TPart : class
+        {
+            var store = Store<TPart>();
+            var entity = store.GetListItemById(id);
+            if (entity == null)
+                return;
+            change(entity);
+            store.Update(null, entity, true);
+        }
+
+        /// <summary>
         /// Deletes the part (unlinking what refers to it); nothing when it is gone already.
         /// </summary>
         protected void RemovePart<TPart>(int id) where TPart : class
@@ -235,6 +248,15 @@ namespace Dratara.Application.Services.Data
         protected IList<T> Permitted<T>(IList<T> items, Guid sessionToken) where T : TEntity
         {
             var permitted = PermittedIds(sessionToken);
+            return permitted == null ? items : items.Where(e => permitted.Contains(IdOf(e))).ToList();
+        }
+
+        /// <summary>
+        /// The objects of another kind (e.g. the access points of a zone) that the session may see.
+        /// </summary>
+        protected IList<T> PermittedOfKind<T>(IList<T> items, Guid sessionToken)
+        {
+            var permitted = _dataPermissionManager == null ? null : _dataPermissionManager.GetPermittedIds(sessionToken, typeof(T));
             return permitted == null ? items : items.Where(e => permitted.Contains(IdOf(e))).ToList();
         }
 

@@ -17,7 +17,7 @@ namespace Dratara.Racs.Application.Services.Data
     /// </summary>
     public interface IAccessPointProxyService
     {
-        void AssignAccessDoors(int id, int accessDoorsId);
+        void AssignAccessDoors(int id, int[] accessDoorsId);
 
         void AssignAccessPointControlCommand(AccessPoint accessPoint, AccessPointControlCommand accessPointControlCommand);
 
@@ -31,6 +31,8 @@ namespace Dratara.Racs.Application.Services.Data
 
         int Count(int accessControllerId = 0);
 
+        int Count(Guid sessionToken);
+
         void Delete(AccessPoint entity, bool autoUnlinkRelatedObjects, bool clientWins);
 
         AccessPointControlCommand GetAccessPointControlCommandById(int id);
@@ -43,7 +45,7 @@ namespace Dratara.Racs.Application.Services.Data
 
         AccessPointInput GetAccessPointInputById(int inputId);
 
-        IList<AccessPoint> GetAccessPointInputs(int accessPointId);
+        IList<AccessPointInput> GetAccessPointInputs(int accessPointId);
 
         AccessPointOutput GetAccessPointOutputById(int accessPointOutputId);
 

@@ -19,7 +19,7 @@ namespace Dratara.Racs.Application.Services.Data
     {
         void AssignAccessRights(int groupId, int[] ids);
 
-        void AssignToCredentials(int accessUserGroupId, int credentialsId);
+        void AssignToCredentials(int accessUserGroupId, int[] credentialsId);
 
         int Count();
 
@@ -69,6 +69,6 @@ namespace Dratara.Racs.Application.Services.Data
 
         void RemoveAssignToCredential(int accessUserGroupId, int accessCredentialID);
 
-        void Update(AccessUserGroup orginal, AccessUserGroup modified, bool clientWins);
+        void Update(AccessUserGroup orginal, AccessUserGroup modified, bool clientWins = false, bool avoidAuthorization = false);
     }
 }

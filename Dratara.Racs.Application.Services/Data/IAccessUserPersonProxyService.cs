@@ -17,7 +17,7 @@ namespace Dratara.Racs.Application.Services.Data
     /// </summary>
     public interface IAccessUserPersonProxyService
     {
-        void AssignAccessRights(int accessUserPersonId, AssignedRightesData[] assignedRights);
+        void AssignAccessRights(int accessUserPersonId, IList<AssignedRightesData> assignedRights);
 
         void AssignAssets(int accessUserPersonId, int[] accessUserAssetIds);
 

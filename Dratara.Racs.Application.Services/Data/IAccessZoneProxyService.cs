@@ -31,6 +31,8 @@ namespace Dratara.Racs.Application.Services.Data
 
         int Count(Guid sessionToken);
 
+        int Count(int accessControllerId);
+
         void Delete(AccessZone entity, bool autoUnlinkRelatedObjects, bool clientWins);
 
         AccessZoneControlCommand GetAccessZoneControlCommandById(int id);

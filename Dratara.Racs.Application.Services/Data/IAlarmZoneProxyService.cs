@@ -39,7 +39,7 @@ namespace Dratara.Racs.Application.Services.Data
 
         AlarmZoneInput GetAlarmZoneInputById(int alarmZoneInputId);
 
-        IList<AlarmZone> GetAlarmZoneInputs(int alarmZoneId);
+        IList<AlarmZoneInput> GetAlarmZoneInputs(int alarmZoneId);
 
         AlarmZoneOutput GetAlarmZoneOutputById(int rowId);
 
@@ -73,9 +73,11 @@ namespace Dratara.Racs.Application.Services.Data
 
         void RemoveAssignedAlarmZoneOutput(AlarmZone alarmZone, int alarmZoneOutputId);
 
-        void RemoveAssignedArmingPoint(AccessZone zone, int armingPointId);
+        void RemoveAssignedAlarmZoneControlCommand(AlarmZone alarmZone, int alarmZoneControlCommandId);
 
-        void Update(AlarmZone orginal, AlarmZone modified, bool clientWins);
+        void RemoveAssignedArmingPoint(AlarmZone zone, int armingPointId);
+
+        void Update(AlarmZone orginal, AlarmZone modified, bool clientWins = false, bool importMode = false);
 
         void UpdateAlarmZoneControlCommand(AlarmZoneControlCommand orginal, AlarmZoneControlCommand modified, bool clientWins);
 

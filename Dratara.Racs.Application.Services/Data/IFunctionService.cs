@@ -35,7 +35,7 @@ namespace Dratara.Racs.Application.Services.Data
 
         IList<Function> GetAccessPointOutputFunctions(int accessPointId);
 
-        Function GetByCode(short functionCode);
+        Function GetByCode(int functionCode);
 
         IList<Function> GetMainBoardFunctionKeyFunctionsByController(int accessControllerId);
 

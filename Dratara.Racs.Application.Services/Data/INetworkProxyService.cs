@@ -17,7 +17,7 @@ namespace Dratara.Racs.Application.Services.Data
     /// </summary>
     public interface INetworkProxyService
     {
-        void Delete(Network entity, bool autoUnlinkRelatedObjects, bool ignoreExceptions = false);
+        void Delete(Network entity, bool deepDelete, bool ignoreExceptions = false);
 
         IList<Network> GetAllListItems();
 

@@ -49,7 +49,7 @@ namespace Dratara.Racs.Application.Services.Data
 
         PowerSupplyInput GetPowerSupplyInputById(int powerSupplyInputId);
 
-        IList<PowerSupply> GetPowerSupplyInputs(int powerSupplyId);
+        IList<PowerSupplyInput> GetPowerSupplyInputs(int powerSupplyId);
 
         PowerSupplyOutput GetPowerSupplyOutputById(int outputId);
 

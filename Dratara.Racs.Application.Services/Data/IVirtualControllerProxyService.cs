@@ -19,7 +19,7 @@ namespace Dratara.Racs.Application.Services.Data
     {
         int Count(int communicationServerId);
 
-        void Delete(VirtualController entity, bool autoUnlinkRelatedObjects, bool withoutOptimisticConcurrancyConflimControl = false);
+        void Delete(VirtualController entity, bool autoUnlinkRelatedObjects, bool deleteWithoutHandlingConcurrency = false);
 
         IList<VirtualController> GetAll();
 
