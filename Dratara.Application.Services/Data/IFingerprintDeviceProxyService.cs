@@ -6,7 +6,7 @@ namespace Dratara.Application.Services.Data
     /// <summary>
     /// The fingerprint readers attached to the communication servers.
     /// </summary>
-    public interface IFingerprintDeviceProxyService
+    public interface IFingerprintDeviceProxyService : IFingerprintDeviceService
     {
         IList<FingerprintDevice> GetAll();
 

@@ -8,7 +8,7 @@ namespace Dratara.Racs.Application.Services.Data
     /// The access credentials (what a person or asset identifies itself with), their
     /// authentication factors (cards, PINs, plates...) and the access rights assigned to them.
     /// </summary>
-    public interface IAccessCredentialProxyService
+    public interface IAccessCredentialProxyService : IAccessCredentialsService
     {
         IList<AccessCredential> GetAll();
 
@@ -29,7 +29,6 @@ namespace Dratara.Racs.Application.Services.Data
 
         AccessCredential GetByGlobalId(int globalId);
 
-        AccessCredential GetTemplate();
 
         int Count();
 
@@ -46,6 +45,8 @@ namespace Dratara.Racs.Application.Services.Data
             bool markControllersContainingDeletingCredentialsAsNotSynchronized);
 
         bool HasOrganizationSufficeintAccessLevel(int organizationId, int accessCredentialId);
+
+        bool AuthenticationFactorHasOrganizationSufficientAccessLevel(int organizationId, int credentialAuthenticationFactorId);
 
         #region Authentication factors
 

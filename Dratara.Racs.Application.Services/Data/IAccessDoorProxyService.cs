@@ -15,7 +15,7 @@ namespace Dratara.Racs.Application.Services.Data
     /// The access doors of the access-control database, as the presenters, importers and the automation
     /// API reach them through the server proxy.
     /// </summary>
-    public interface IAccessDoorProxyService
+    public interface IAccessDoorProxyService : IAccessDoorsService
     {
         void AssignAccessDoorControlCommand(AccessDoor accessDoor, AccessDoorControlCommand accessDoorControlCommand);
 
@@ -47,11 +47,9 @@ namespace Dratara.Racs.Application.Services.Data
 
         IList<AccessDoor> GetAll();
 
-        IList<AccessDoor> GetAllListItems();
 
         IList<AccessDoor> GetAllNotAssignedToGroupByControllerId(int id);
 
-        IList<AccessDoor> GetByAccessPointId(int accessPointId, Guid sessionToken = default(Guid));
 
         IList<AccessDoor> GetByControllerId(int accessControllerId);
 

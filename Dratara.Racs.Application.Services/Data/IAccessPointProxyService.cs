@@ -15,7 +15,7 @@ namespace Dratara.Racs.Application.Services.Data
     /// The access points of the access-control database, as the presenters, importers and the automation
     /// API reach them through the server proxy.
     /// </summary>
-    public interface IAccessPointProxyService
+    public interface IAccessPointProxyService : IAccessPointsService
     {
         void AssignAccessDoors(int id, int[] accessDoorsId);
 
@@ -37,19 +37,15 @@ namespace Dratara.Racs.Application.Services.Data
 
         AccessPointControlCommand GetAccessPointControlCommandById(int id);
 
-        IList<AccessPointControlCommand> GetAccessPointControlCommands(int id);
 
         AccessPointFunctionKey GetAccessPointFunctionKeyById(int focusedAccessPointFunctionKeyId);
 
-        IList<AccessPointFunctionKey> GetAccessPointFunctionKeys(int accessPointId);
 
         AccessPointInput GetAccessPointInputById(int inputId);
 
-        IList<AccessPointInput> GetAccessPointInputs(int accessPointId);
 
         AccessPointOutput GetAccessPointOutputById(int accessPointOutputId);
 
-        IList<AccessPointOutput> GetAccessPointOutputs(int accessPointId);
 
         IList<AccessPoint> GetAll(Guid sessionToken = default(Guid));
 

@@ -15,7 +15,7 @@ namespace Dratara.Racs.Application.Services.Data
     /// The access rights of the access-control database, as the presenters, importers and the automation
     /// API reach them through the server proxy.
     /// </summary>
-    public interface IAccessRightsProxyService
+    public interface IAccessRightsProxyService : IAccessRightsesService
     {
         int Count(Guid sessionToken);
 
@@ -45,13 +45,11 @@ namespace Dratara.Racs.Application.Services.Data
 
         AccessRights GetListItemById(int rightsId);
 
-        IList<AccessRule> GetNegativeAccessRules(int rightsId);
 
         IList<AccessRule> GetPositiveAccessRules(int accessRightsId);
 
         AccessRights GetTemplate();
 
-        bool HasOrganizationSufficeintAccessLevel(int organizationId, int id);
 
         int Insert(AccessRights entity);
 

@@ -7,7 +7,7 @@ namespace Dratara.Racs.Application.Services.Data
     /// The virtual terminals of the intrusion alarm systems (Integra, Galaxy), kind by kind, with
     /// their zones, inputs, outputs and users.
     /// </summary>
-    public interface IAlarmSystemVirtualTerminalProxyService
+    public interface IAlarmSystemVirtualTerminalProxyService : IAlarmSystemVirtualTerminalService
     {
         IList<T> GetAllListItems<T>() where T : class;
 
@@ -28,25 +28,21 @@ namespace Dratara.Racs.Application.Services.Data
 
         AlarmSystemZone GetZoneById(int id);
 
-        IList<AlarmSystemZone> GetZonesByTerminalId(int alarmSystemVirtualTerminalId);
 
         void DeleteAlarmSystemZone(AlarmSystemZone entity, bool autoUnlinkRelatedObjects, bool clientWins);
 
         AlarmSystemInput GetInputById(int id);
 
-        IList<AlarmSystemInput> GetInputsByTerminalId(int alarmSystemVirtualTerminalId);
 
         void DeleteAlarmSystemInput(AlarmSystemInput entity, bool autoUnlinkRelatedObjects, bool clientWins);
 
         AlarmSystemOutput GetOutputById(int id);
 
-        IList<AlarmSystemOutput> GetOutputsByTerminalId(int alarmSystemVirtualTerminalId);
 
         void DeleteAlarmSystemOutput(AlarmSystemOutput entity, bool autoUnlinkRelatedObjects, bool clientWins);
 
         AlarmSystemUser GetUserById(int id);
 
-        IList<AlarmSystemUser> GetUsersByTerminalId(int alarmSystemVirtualTerminalId);
 
         void DeleteAlarmSystemUser(AlarmSystemUser entity, bool autoUnlinkRelatedObjects);
     }

@@ -15,7 +15,7 @@ namespace Dratara.Racs.Application.Services.Data
     /// The automation points of the access-control database, as the presenters, importers and the automation
     /// API reach them through the server proxy.
     /// </summary>
-    public interface IAutomationPointProxyService
+    public interface IAutomationPointProxyService : IAutomationPointsService
     {
         void AssignAutomationPointControlCommand(AutomationPoint automationPoint, AutomationPointControlCommand automationPointControlCommand);
 

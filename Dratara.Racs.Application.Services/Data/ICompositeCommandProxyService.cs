@@ -15,7 +15,7 @@ namespace Dratara.Racs.Application.Services.Data
     /// The composite commands of the access-control database, as the presenters, importers and the automation
     /// API reach them through the server proxy.
     /// </summary>
-    public interface ICompositeCommandProxyService
+    public interface ICompositeCommandProxyService : ICompositeCommandsService
     {
         void Delete(CompositeCommand entity, bool autoUnlinkRelatedObjects, bool clientWins);
 
@@ -25,7 +25,6 @@ namespace Dratara.Racs.Application.Services.Data
 
         CompositeCommandControlCommand GetControlCommandById(int id);
 
-        IList<CompositeCommandControlCommand> GetControlCommands(int compositeCommandId);
 
         RemoteCommand GetRemoteCommandById(int id);
 

@@ -15,15 +15,13 @@ namespace Dratara.Racs.Application.Services.Data
     /// The credential data inputs of the access-control database, as the presenters, importers and the automation
     /// API reach them through the server proxy.
     /// </summary>
-    public interface ICredentialDataInputProxyService
+    public interface ICredentialDataInputProxyService : ICredentialDataInputsService
     {
         int Count(int? accessControllerId = null);
 
         void Delete(CredentialDataInput entity, bool autoUnlinkRelatedObjects, bool clientWins);
 
-        IList<CredentialDataInput> GetAllListItems();
 
-        IList<CredentialDataInput> GetByAccessPointId(int accessPointId);
 
         IList<CredentialDataInput> GetByControllerId(int accessControllerId);
 
@@ -31,7 +29,6 @@ namespace Dratara.Racs.Application.Services.Data
 
         IList<CredentialDataInput> GetCredentialDataInputsAvailableForAccessPointId(int accessPointId, bool includeAssigned);
 
-        CredentialDataInput GetListItemById(int id);
 
         int GetMaxIdentity();
 

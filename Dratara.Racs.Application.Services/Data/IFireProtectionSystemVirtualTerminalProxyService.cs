@@ -7,7 +7,7 @@ namespace Dratara.Racs.Application.Services.Data
     /// The virtual terminals of the fire protection systems, kind by kind, with their zones,
     /// inputs and outputs.
     /// </summary>
-    public interface IFireProtectionSystemVirtualTerminalProxyService
+    public interface IFireProtectionSystemVirtualTerminalProxyService : IFireProtectionSystemVirtualTerminalService
     {
         IList<T> GetAllListItems<T>() where T : class;
 
@@ -28,7 +28,6 @@ namespace Dratara.Racs.Application.Services.Data
 
         FireProtectionSystemZone GetZoneById(int id);
 
-        IList<FireProtectionSystemZone> GetZonesByTerminalId(int fireProtectionSystemVirtualTerminalId);
 
         void DeleteFireProtectionSystemZone(FireProtectionSystemZone entity, bool autoUnlinkRelatedObjects, bool clientWins);
 
@@ -39,13 +38,11 @@ namespace Dratara.Racs.Application.Services.Data
         /// <summary>
         /// The inputs of the terminal in no zone.
         /// </summary>
-        IList<FireProtectionSystemInput> GetUnassignedInputsByTerminalId(int fireProtectionSystemVirtualTerminalId);
 
         void DeleteFireProtectionSystemInput(FireProtectionSystemInput entity, bool autoUnlinkRelatedObjects);
 
         FireProtectionSystemOutput GetOutputById(int id);
 
-        IList<FireProtectionSystemOutput> GetOutputsByTerminalId(int fireProtectionSystemVirtualTerminalId);
 
         void DeleteFireProtectionSystemOutput(FireProtectionSystemOutput entity, bool autoUnlinkRelatedObjects, bool clientWins);
     }

@@ -15,9 +15,8 @@ namespace Dratara.Racs.Application.Services.Data
     /// The key depositor virtual terminals of the access-control database, as the presenters, importers and the automation
     /// API reach them through the server proxy.
     /// </summary>
-    public interface IKeyDepositorVirtualTerminalProxyService
+    public interface IKeyDepositorVirtualTerminalProxyService : IKeyDepositorVirtualTerminalsService
     {
-        int Count(int controllerId = 0);
 
         void Delete(KeyDepositorVirtualTerminal entity, bool autoUnlinkRelatedObjects, bool clientWins);
 
@@ -27,7 +26,6 @@ namespace Dratara.Racs.Application.Services.Data
 
         KeyDepositorVirtualTerminal GetById(int entityId);
 
-        KeyDepositorVirtualTerminal GetListItemById(int id);
 
         bool HasOrganizationSufficientAccessLevel(int organizationId, int id);
     }

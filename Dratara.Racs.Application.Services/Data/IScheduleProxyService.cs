@@ -15,7 +15,7 @@ namespace Dratara.Racs.Application.Services.Data
     /// The schedules of the access-control database, as the presenters, importers and the automation
     /// API reach them through the server proxy.
     /// </summary>
-    public interface IScheduleProxyService
+    public interface IScheduleProxyService : ISchedulesService
     {
         int AssignSpecialEvent(int scheduleId, SpecialEvent specialEvent);
 
@@ -35,7 +35,6 @@ namespace Dratara.Racs.Application.Services.Data
 
         IList<SpecialEvent> GetExceptionSchedule(int scheduleId);
 
-        Schedule GetListItemById(int id);
 
         SpecialEvent GetSpecialEventById(int scheduleExceptionId);
 

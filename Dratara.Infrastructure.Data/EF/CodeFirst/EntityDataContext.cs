@@ -41,6 +41,18 @@ namespace Dratara.Infrastructure.Data.EF.CodeFirst
         }
 
         /// <summary>
+        /// The IDs of the owners linked to the object through their collection property.
+        /// </summary>
+        public IQueryable<int> LinkingIds(Type ownerType, string property, int itemId)
+        {
+            var relation = Relation(ownerType, property);
+            var links = Set<EntityLink>().Where(l => l.Relation == relation.Name);
+            return relation.IsRightSide(ownerType, property)
+                ? links.Where(l => l.LeftID == itemId).Select(l => l.RightID)
+                : links.Where(l => l.RightID == itemId).Select(l => l.LeftID);
+        }
+
+        /// <summary>
         /// The objects linked to the owner through its collection property.
         /// </summary>
         public IQueryable<T> Linked<T>(Type ownerType, string property, int ownerId) where T : class

@@ -22,7 +22,10 @@ namespace Dratara.Infrastructure.Data.EF.CodeFirst
     /// many side of the entity's foreign key when the other class has one, and else a
     /// many-to-many relation kept in the <see cref="EntityLink"/> table; a small class of plain
     /// values (e.g. the modification info) is stored in columns of its owner; any other value
-    /// (lists of values, settings objects) is stored as JSON text; pictures as PNG bytes.
+    /// (lists of values, settings objects) is stored as JSON text; pictures as PNG bytes. A new
+    /// object without a <c>GlobalID</c> gets the next number of one sequence shared by all kinds,
+    /// so that objects of different kinds (e.g. a credential's person, group or asset) are told
+    /// apart by it.
     /// </summary>
     public class EntityModelBuilder
     {
@@ -31,6 +34,11 @@ namespace Dratara.Infrastructure.Data.EF.CodeFirst
             TypeNameHandling = TypeNameHandling.Auto,
             ReferenceLoopHandling = ReferenceLoopHandling.Ignore
         };
+
+        /// <summary>
+        /// The database sequence the global IDs are drawn from.
+        /// </summary>
+        public const string GlobalIdSequence = "GlobalIDs";
 
         private readonly HashSet<Type> _entityTypes;
         private readonly Dictionary<string, ManyToManyRelation> _manyToMany = new Dictionary<string, ManyToManyRelation>();
@@ -105,6 +113,8 @@ namespace Dratara.Infrastructure.Data.EF.CodeFirst
                 link.HasIndex(l => new { l.Relation, l.RightID });
             });
 
+            modelBuilder.HasSequence<int>(GlobalIdSequence);
+
             var tableNames = _entityTypes.Where(t => !_entityTypes.Contains(t.BaseType))
                 .GroupBy(t => t.Name).ToDictionary(g => g.Key, g => g.Count());
 
@@ -123,6 +133,11 @@ namespace Dratara.Infrastructure.Data.EF.CodeFirst
                 foreach (var property in MappedProperties(type))
                 {
                     MapProperty(modelBuilder, entity, type, property);
+                }
+                var globalId = type.GetProperty("GlobalID");
+                if (!_entityTypes.Contains(type.BaseType) && globalId != null && globalId.PropertyType == typeof(int?))
+                {
+                    entity.Property("GlobalID").HasDefaultValueSql("nextval('\"" + GlobalIdSequence + "\"')");
                 }
             }
         }

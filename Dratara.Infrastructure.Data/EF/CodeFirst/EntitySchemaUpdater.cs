@@ -13,7 +13,7 @@ namespace Dratara.Infrastructure.Data.EF.CodeFirst
     /// <summary>
     /// Compares a data context's model with the tables and columns of its database and adds what
     /// the database lacks: the tables (with their keys and indexes) and, in the tables it has, the
-    /// columns. Nothing is ever dropped.
+    /// columns, and the sequences. Nothing is ever dropped.
     /// </summary>
     public static class EntitySchemaUpdater
     {
@@ -23,11 +23,15 @@ namespace Dratara.Infrastructure.Data.EF.CodeFirst
         public static IList<MigrationCommand> GetMissingSchemaCommands(DbContext context)
         {
             var existing = ReadColumns(context);
+            var sequences = ReadNames(context, "SELECT sequence_name FROM information_schema.sequences WHERE sequence_schema = current_schema()");
             var operations = context.GetService<IMigrationsModelDiffer>().GetDifferences(null, context.Model);
             var newTables = new HashSet<string>();
             var result = new List<MigrationOperation>();
             foreach (var operation in operations)
             {
+                var sequence = operation as CreateSequenceOperation;
+                if (sequence != null && !sequences.Contains(sequence.Name))
+                    result.Add(sequence);
                 var createTable = operation as CreateTableOperation;
                 if (createTable != null)
                 {
@@ -69,7 +73,13 @@ namespace Dratara.Infrastructure.Data.EF.CodeFirst
             context.GetService<IMigrationCommandExecutor>().ExecuteNonQuery(commands, context.GetService<IRelationalConnection>());
         }
 
-        private static Dictionary<string, HashSet<string>> ReadColumns(DbContext context)
+        private static HashSet<string> ReadNames(DbContext context, string query)
+        {
+            return new HashSet<string>(ReadColumns(context, query).Keys);
+        }
+
+        private static Dictionary<string, HashSet<string>> ReadColumns(DbContext context,
+            string query = "SELECT table_name, column_name FROM information_schema.columns WHERE table_schema = current_schema()")
         {
             var result = new Dictionary<string, HashSet<string>>();
             var connection = context.Database.GetDbConnection();
@@ -80,7 +90,7 @@ namespace Dratara.Infrastructure.Data.EF.CodeFirst
             {
                 using (var command = connection.CreateCommand())
                 {
-                    command.CommandText = "SELECT table_name, column_name FROM information_schema.columns WHERE table_schema = current_schema()";
+                    command.CommandText = query;
                     using (var reader = command.ExecuteReader())
                     {
                         while (reader.Read())
@@ -88,7 +98,8 @@ namespace Dratara.Infrastructure.Data.EF.CodeFirst
                             HashSet<string> columns;
                             if (!result.TryGetValue(reader.GetString(0), out columns))
                                 result[reader.GetString(0)] = columns = new HashSet<string>();
-                            columns.Add(reader.GetString(1));
+                            if (reader.FieldCount > 1)
+                                columns.Add(reader.GetString(1));
                         }
                     }
                 }

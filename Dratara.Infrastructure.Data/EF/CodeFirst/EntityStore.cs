@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Linq;
 using System.Linq.Expressions;
 using System.Reflection;
 
@@ -26,6 +27,18 @@ namespace Dratara.Infrastructure.Data.EF.CodeFirst
         public IList<TEntity> FindBy(string property, object value)
         {
             return Find(Equal(property, value));
+        }
+
+        /// <summary>
+        /// The objects of the kind whose collection property links them to the item.
+        /// </summary>
+        public IList<TEntity> FindLinkedTo(string property, int itemId)
+        {
+            return Read((context, query) =>
+            {
+                var ids = context.LinkingIds(typeof(TEntity), property, itemId);
+                return query.Where(e => ids.Contains(EF.Property<int>(e, "ID"))).ToList();
+            });
         }
 
         public int CountBy(string property, object value)

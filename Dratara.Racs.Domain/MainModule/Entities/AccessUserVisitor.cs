@@ -1,18 +1,9 @@
-using System.Collections.Generic;
-using Dratara.Domain.Core;
-
 namespace Dratara.Racs.Domain.MainModule.Entities
 {
-    public class AccessUserVisitor : NamedEntityBase
+    /// <summary>
+    /// A person who visits: kept with the persons, told apart by its kind.
+    /// </summary>
+    public class AccessUserVisitor : AccessUserPerson
     {
-        public ICollection<object> Assets { get; set; }
-
-        public static object Empty { get; set; }
-
-        public object Group { get; set; }
-
-        public int? GroupID { get; set; }
-
-        public byte[] Photo { get; set; }
     }
 }

@@ -5,7 +5,10 @@ namespace Dratara.Racs.Domain.MainModule.Entities
     {
         public AccessCredential AccessCredential { get; set; }
 
-        public int AccessCredentialID { get; set; }
+        /// <summary>
+        /// The credential holding the factor; null while the factor lies in the card box.
+        /// </summary>
+        public int? AccessCredentialID { get; set; }
 
         public object FactorType { get; set; }
 

@@ -1,6 +1,8 @@
+using Dratara.Domain.Core;
+
 namespace Dratara.Racs.Domain.MainModule.Entities
 {
-    public class OrganizationAccessUserGroup
+    public class OrganizationAccessUserGroup : EntityBase
     {
         public int AccessLevel { get; set; }
 

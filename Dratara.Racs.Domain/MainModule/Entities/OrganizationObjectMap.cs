@@ -1,6 +1,8 @@
+using Dratara.Domain.Core;
+
 namespace Dratara.Racs.Domain.MainModule.Entities
 {
-    public class OrganizationObjectMap
+    public class OrganizationObjectMap : EntityBase
     {
         public int AccessLevel { get; set; }
 

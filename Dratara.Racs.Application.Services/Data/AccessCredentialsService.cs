@@ -1,0 +1,186 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using Dratara.Application.Services.Data;
+using Dratara.Infrastructure.Data.Core.DataPermission;
+using Dratara.Racs.Domain.MainModule.Entities;
+using Dratara.Racs.Domain.MainModule.Repositories;
+using Dratara.Racs.Infrastructure.Data.EF.CodeFirst;
+
+namespace Dratara.Racs.Application.Services.Data
+{
+    /// <summary>
+    /// The credentials (cards, codes, tags...) with their authentication factors (a factor taken
+    /// off its credential lies in the card box until it is given to another), and the access
+    /// rights and groups of access rights assigned to them.
+    /// </summary>
+    public class AccessCredentialsService : DataService<AccessCredential>, IAccessCredentialProxyService
+    {
+        private const string CredentialKey = "AccessCredentialID";
+
+        private readonly AccessRightsAssignments _rights;
+
+        public AccessCredentialsService(IAccessCredentialsRepository repository, IDataPermissionManager dataPermissionManager,
+            IDataPermissionValidatorFactory dataPermissionValidatorFactory, IRacsDataContextFactory contextFactory)
+            : base(repository, dataPermissionManager, dataPermissionValidatorFactory, contextFactory)
+        {
+            _rights = new AccessRightsAssignments(contextFactory, typeof(AccessCredential));
+        }
+
+        /// <summary>
+        /// The credentials, each with its factors when asked.
+        /// </summary>
+        public IList<AccessCredential> GetAllIncludeFactors(bool includeFactors)
+        {
+            var credentials = GetAll();
+            if (includeFactors)
+            {
+                var factors = Store<CredentialAuthenticationFactor>().Find(f => f.AccessCredentialID != null).ToLookup(f => f.AccessCredentialID.Value);
+                foreach (var credential in credentials)
+                    credential.Factors = factors[credential.ID].Cast<object>().ToList();
+            }
+            return credentials;
+        }
+
+        public IList<AccessCredential> GetAllListItemsByAccessUserGlobalIds(IList<int> accessUserGlobalIds)
+        {
+            var ids = accessUserGlobalIds.ToList();
+            return Repository.Find(c => c.AccessUserGlobalID != null && ids.Contains(c.AccessUserGlobalID.Value) && !c.IsTemplate);
+        }
+
+        /// <summary>
+        /// The number of credentials in use (not disabled).
+        /// </summary>
+        public int CountOfActive()
+        {
+            return Repository.Count(c => c.Disable == 0 && !c.IsTemplate);
+        }
+
+        /// <summary>
+        /// Deletes (marks deleted) the credential; its factors go to the card box when asked, else
+        /// they are deleted.
+        /// </summary>
+        public void Delete(AccessCredential entity, bool autoUnlinkRelatedObjects, bool clientWins, bool moveFactorsToCardBox,
+            bool markControllersContainingDeletingCredentialsAsNotSynchronized)
+        {
+            foreach (var factor in GetAuthenticationFactors(entity.ID))
+            {
+                if (moveFactorsToCardBox)
+                    MoveAuthenticationFactorToCardBox(factor.ID);
+                else
+                    RemovePart<CredentialAuthenticationFactor>(factor.ID);
+            }
+            _rights.RemoveAll(entity.ID);
+            Delete(entity, autoUnlinkRelatedObjects, clientWins);
+        }
+
+        #region Authentication factors
+
+        public CredentialAuthenticationFactor GetCredentialAuthenticationFactorById(int credentialAuthenticationFactorId)
+        {
+            return Part<CredentialAuthenticationFactor>(credentialAuthenticationFactorId);
+        }
+
+        public IList<CredentialAuthenticationFactor> GetAuthenticationFactors(int accessCredentialId)
+        {
+            return PartsOf<CredentialAuthenticationFactor>(CredentialKey, accessCredentialId);
+        }
+
+        public IList<CredentialAuthenticationFactor> GetAuthenticationFactorsWithoutPermissionCheckingWithFilterForAuthenticationLevel(int accessCredentialId)
+        {
+            return GetAuthenticationFactors(accessCredentialId);
+        }
+
+        public IList<CredentialAuthenticationFactor> GetAllAuthenticationFactors()
+        {
+            return Store<CredentialAuthenticationFactor>().Find(f => !f.IsTemplate);
+        }
+
+        public IList<CredentialAuthenticationFactor> GetAuthenticationFactorsFromCardBox()
+        {
+            return Store<CredentialAuthenticationFactor>().Find(f => f.AccessCredentialID == null && !f.IsTemplate);
+        }
+
+        public CredentialAuthenticationFactor GetFactorTemplate()
+        {
+            return Store<CredentialAuthenticationFactor>().Find(f => f.IsTemplate).FirstOrDefault();
+        }
+
+        public int GetMaxAuthenticationFactorIdentity()
+        {
+            var factors = Store<CredentialAuthenticationFactor>().GetAll();
+            return factors.Count == 0 ? 0 : factors.Max(f => f.ID);
+        }
+
+        public int InsertAuthenticationFactor(int accessCredentialId, CredentialAuthenticationFactor factor, bool markControllersAsNotSynchronized)
+        {
+            return AddPart(CredentialKey, accessCredentialId, factor);
+        }
+
+        public void UpdateAuthenticationFactor(CredentialAuthenticationFactor orginal, CredentialAuthenticationFactor modified, bool clientWins)
+        {
+            UpdatePart(orginal, modified, clientWins);
+        }
+
+        public void DeleteAuthenticationFactor(int credentialAuthenticationFactorId, bool autoUnlinkRelatedObjects)
+        {
+            var store = Store<CredentialAuthenticationFactor>();
+            var factor = store.GetListItemById(credentialAuthenticationFactorId);
+            if (factor != null)
+                store.Delete(factor, autoUnlinkRelatedObjects, true);
+        }
+
+        /// <summary>
+        /// Takes the factor off its credential into the card box.
+        /// </summary>
+        public void MoveAuthenticationFactorToCardBox(int credentialAuthenticationFactorId)
+        {
+            Change<CredentialAuthenticationFactor>(credentialAuthenticationFactorId, f => f.AccessCredentialID = null);
+        }
+
+        /// <summary>
+        /// True when the organization may change the factor (it is assigned to it).
+        /// </summary>
+        public bool AuthenticationFactorHasOrganizationSufficientAccessLevel(int organizationId, int credentialAuthenticationFactorId)
+        {
+            return Store<OrganizationCredentialAuthenticationFactor>().Count(a => a.OrganizationID == organizationId &&
+                                                                                  a.CredentialAuthenticationFactorID == credentialAuthenticationFactorId) > 0;
+        }
+
+        #endregion
+
+        #region Access rights
+
+        public void AssignAccessRights(AccessCredential accessCredential, int[] accessRightsIds, bool markControllersAsNotSynchronized, Guid sessionToken)
+        {
+            _rights.Assign(accessCredential.ID, accessRightsIds);
+        }
+
+        public void EnableAssignedAccessRights(int accessCredentialId, int accessRightsId)
+        {
+            _rights.SetEnabled(accessCredentialId, accessRightsId, true);
+        }
+
+        public void DisableAssignedAccessRights(int accessCredentialId, int accessRightsId)
+        {
+            _rights.SetEnabled(accessCredentialId, accessRightsId, false);
+        }
+
+        public void AssignAccessRightsGroups(AccessCredential accessCredential, int[] accessRightsGroupIds, bool markControllersAsNotSynchronized)
+        {
+            _rights.Assign(accessCredential.ID, accessRightsGroupIds, true);
+        }
+
+        public void EnableAssignedAccessRightsGroup(int accessCredentialId, int accessRightsGroupId)
+        {
+            _rights.SetEnabled(accessCredentialId, accessRightsGroupId, true, true);
+        }
+
+        public void DisableAssignedAccessRightsGroup(int accessCredentialId, int accessRightsGroupId)
+        {
+            _rights.SetEnabled(accessCredentialId, accessRightsGroupId, false, true);
+        }
+
+        #endregion
+    }
+}

@@ -1,0 +1,18 @@
+using System;
+using System.Collections.Generic;
+using Dratara.Racs.Domain.MainModule.Entities;
+using Dratara.Racs.Domain.MainModule.Snapshots;
+
+namespace Dratara.Racs.Application.Services.Data
+{
+    /// <summary>
+    /// The members of the service of the access rights that callers reach by casting its proxy service
+    /// (which derives from this interface).
+    /// </summary>
+    public interface IAccessRightsesService
+    {
+        IList<AccessRule> GetNegativeAccessRules(int rightsId);
+
+        bool HasOrganizationSufficeintAccessLevel(int organizationId, int id);
+    }
+}

@@ -1,0 +1,22 @@
+using System;
+using System.Collections.Generic;
+using Dratara.Racs.Domain.MainModule.Entities;
+using Dratara.Racs.Domain.MainModule.Snapshots;
+
+namespace Dratara.Racs.Application.Services.Data
+{
+    /// <summary>
+    /// The members of the service of the alarm system terminals that callers reach by casting its proxy service
+    /// (which derives from this interface).
+    /// </summary>
+    public interface IAlarmSystemVirtualTerminalService
+    {
+        IList<AlarmSystemZone> GetZonesByTerminalId(int alarmSystemVirtualTerminalId);
+
+        IList<AlarmSystemInput> GetInputsByTerminalId(int alarmSystemVirtualTerminalId);
+
+        IList<AlarmSystemOutput> GetOutputsByTerminalId(int alarmSystemVirtualTerminalId);
+
+        IList<AlarmSystemUser> GetUsersByTerminalId(int alarmSystemVirtualTerminalId);
+    }
+}
