@@ -233,6 +233,24 @@ namespace Dratara.Application.Services.Data
                 store.Delete(part, true, true);
         }
 
+        /// <summary>
+        /// A new, not yet stored copy of a stored object (of any kind): its own values, no ID, no
+        /// global ID.
+        /// </summary>
+        protected static T NewCopy<T>(T entity) where T : class
+        {
+            var copy = (T)typeof(object).GetMethod("MemberwiseClone", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance)
+                .Invoke(entity, null);
+            var stored = copy as EntityBase;
+            if (stored != null)
+            {
+                stored.ID = 0;
+                stored.GlobalID = null;
+                stored.ModificationInfo = new ModificationInfo();
+            }
+            return copy;
+        }
+
         #endregion
 
         #region Helpers

@@ -23,7 +23,7 @@ namespace Dratara.Racs.Application.Services.Data
 
         int CountOfBasic();
 
-        AccessRights CreateCopy(int lastSelectedAccessRightsId);
+        int CreateCopy(int lastSelectedAccessRightsId);
 
         void Delete(AccessRights entity, bool autoUnlinkRelatedObjects, bool clientWins);
 

@@ -21,7 +21,7 @@ namespace Dratara.Racs.Application.Services.Data
 
         int Count(Guid sessionToken = default(Guid));
 
-        Calendar CreateCopy(int lastSelectedCalendarId);
+        int CreateCopy(int lastSelectedCalendarId);
 
         void Delete(Calendar entity, bool autoUnlinkRelatedObjects, bool clientWins);
 

@@ -26,10 +26,7 @@ namespace Dratara.Racs.Application.Services.Data
         CompositeCommandControlCommand GetControlCommandById(int id);
 
 
-        RemoteCommand GetRemoteCommandById(int id);
-
-        IList<RemoteCommand> GetRemoteCommands(int compositeCommandId);
-
+        CompositeCommandRemoteCommand GetRemoteCommandById(int id);
         void RemoveControlCommand(int id);
 
         void RemoveRemoteCommand(int id);

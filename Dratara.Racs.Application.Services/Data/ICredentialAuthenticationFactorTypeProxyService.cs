@@ -25,7 +25,7 @@ namespace Dratara.Racs.Application.Services.Data
 
         CredentialAuthenticationFactorType GetById(int id);
 
-        IList<CredentialAuthenticationFactorType> GetFactorClasses();
+        IList<CredentialAuthenticationFactorClass> GetFactorClasses();
 
         int Insert(CredentialAuthenticationFactorType entity);
 

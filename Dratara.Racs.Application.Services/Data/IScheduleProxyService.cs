@@ -23,7 +23,7 @@ namespace Dratara.Racs.Application.Services.Data
 
         int Count();
 
-        Schedule CreateCopy(int lastSelectedScheduleId);
+        int CreateCopy(int lastSelectedScheduleId);
 
         void Delete(Schedule entity, bool autoUnlinkRelatedObjects, bool clientWins);
 

@@ -14,6 +14,11 @@ namespace Dratara.Domain.Common.Entities
         public object Type { get; set; }
 
         /// <summary>
+        /// The calendar the entry belongs to.
+        /// </summary>
+        public int CalendarID { get; set; }
+
+        /// <summary>
         /// An entry for one whole day.
         /// </summary>
         public static CalendarEntry CreateNew(DateTime date)

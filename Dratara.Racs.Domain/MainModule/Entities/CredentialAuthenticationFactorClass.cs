@@ -1,6 +1,8 @@
+using Dratara.Domain.Core;
+
 namespace Dratara.Racs.Domain.MainModule.Entities
 {
-    public class CredentialAuthenticationFactorClass
+    public class CredentialAuthenticationFactorClass : EntityBase
     {
         public int Code { get; set; }
 

@@ -1,8 +1,9 @@
 using System.Collections.Generic;
+using Dratara.Domain.Core;
 
 namespace Dratara.Racs.Domain.MainModule.Entities
 {
-    public class DailySchedule
+    public class DailySchedule : EntityBase
     {
         public object DayOfWeek { get; set; }
 

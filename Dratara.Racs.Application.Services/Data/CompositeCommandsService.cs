@@ -1,0 +1,73 @@
+using System.Collections.Generic;
+using Dratara.Application.Services.Data;
+using Dratara.Infrastructure.Data.Core.DataPermission;
+using Dratara.Racs.Domain.MainModule.Entities;
+using Dratara.Racs.Domain.MainModule.Repositories;
+using Dratara.Racs.Infrastructure.Data.EF.CodeFirst;
+
+namespace Dratara.Racs.Application.Services.Data
+{
+    /// <summary>
+    /// The composite commands of the communication servers: the control commands and remote
+    /// commands each runs.
+    /// </summary>
+    public class CompositeCommandsService : DataService<CompositeCommand>, ICompositeCommandProxyService
+    {
+        private const string CommandKey = "CompositeCommandID";
+
+        public CompositeCommandsService(ICompositeCommandRepository repository, IDataPermissionManager dataPermissionManager,
+            IDataPermissionValidatorFactory dataPermissionValidatorFactory, IRacsDataContextFactory contextFactory)
+            : base(repository, dataPermissionManager, dataPermissionValidatorFactory, contextFactory)
+        {
+        }
+
+        public IList<CompositeCommand> GetByCommunicationServerId(int id)
+        {
+            return Repository.Find(c => c.CommunicationServerID == id);
+        }
+
+        public override void Delete(CompositeCommand entity, bool autoUnlinkRelatedObjects, bool clientWins)
+        {
+            foreach (var command in GetControlCommands(entity.ID))
+                RemoveControlCommand(command.ID);
+            foreach (var command in GetRemoteCommands(entity.ID))
+                RemoveRemoteCommand(command.ID);
+            base.Delete(entity, autoUnlinkRelatedObjects, clientWins);
+        }
+
+        public int GetCommandsCount(int compositeCommandId)
+        {
+            return GetControlCommands(compositeCommandId).Count + GetRemoteCommands(compositeCommandId).Count;
+        }
+
+        public CompositeCommandControlCommand GetControlCommandById(int id)
+        {
+            return Part<CompositeCommandControlCommand>(id);
+        }
+
+        public IList<CompositeCommandControlCommand> GetControlCommands(int compositeCommandId)
+        {
+            return PartsOf<CompositeCommandControlCommand>(CommandKey, compositeCommandId);
+        }
+
+        public void RemoveControlCommand(int id)
+        {
+            RemovePart<CompositeCommandControlCommand>(id);
+        }
+
+        public CompositeCommandRemoteCommand GetRemoteCommandById(int id)
+        {
+            return Part<CompositeCommandRemoteCommand>(id);
+        }
+
+        public IList<CompositeCommandRemoteCommand> GetRemoteCommands(int compositeCommandId)
+        {
+            return PartsOf<CompositeCommandRemoteCommand>(CommandKey, compositeCommandId);
+        }
+
+        public void RemoveRemoteCommand(int id)
+        {
+            RemovePart<CompositeCommandRemoteCommand>(id);
+        }
+    }
+}

@@ -1,0 +1,117 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using Dratara.Application.Services.Data;
+using Dratara.Domain.Common.Entities;
+using Dratara.Infrastructure.Data.Core.DataPermission;
+using Dratara.Racs.Domain.MainModule.Entities;
+using Dratara.Racs.Domain.MainModule.Repositories;
+using Dratara.Racs.Domain.MainModule.Snapshots;
+using Dratara.Racs.Infrastructure.Data.EF.CodeFirst;
+
+namespace Dratara.Racs.Application.Services.Data
+{
+    /// <summary>
+    /// The schedules: the time ranges of each day of the week and the special events that
+    /// override them.
+    /// </summary>
+    public class SchedulesService : DataService<Schedule>, IScheduleProxyService
+    {
+        private const string ScheduleKey = "ScheduleID";
+
+        public SchedulesService(ISchedulesRepository repository, IDataPermissionManager dataPermissionManager,
+            IDataPermissionValidatorFactory dataPermissionValidatorFactory, IRacsDataContextFactory contextFactory)
+            : base(repository, dataPermissionManager, dataPermissionValidatorFactory, contextFactory)
+        {
+        }
+
+        /// <summary>
+        /// Stores a copy of the schedule with its week and special events and returns its ID.
+        /// </summary>
+        public int CreateCopy(int lastSelectedScheduleId)
+        {
+            var id = Insert(NewCopy(GetListItemById(lastSelectedScheduleId)));
+            foreach (var day in GetWeeklySchedule(lastSelectedScheduleId))
+                AddPart(ScheduleKey, id, NewCopy(day));
+            foreach (var specialEvent in GetExceptionSchedule(lastSelectedScheduleId))
+                AddPart(ScheduleKey, id, NewCopy(specialEvent));
+            return id;
+        }
+
+        public override void Delete(Schedule entity, bool autoUnlinkRelatedObjects, bool clientWins)
+        {
+            foreach (var day in GetWeeklySchedule(entity.ID))
+                RemovePart<DailySchedule>(day.ID);
+            foreach (var specialEvent in GetExceptionSchedule(entity.ID))
+                RemovePart<SpecialEvent>(specialEvent.ID);
+            base.Delete(entity, autoUnlinkRelatedObjects, clientWins);
+        }
+
+        public Schedule GetWithWeeklyScheduleById(int id)
+        {
+            return GetById(id);
+        }
+
+        public IList<ScheduleSnapshot> GetEntitySnapshots(int entityId)
+        {
+            return new List<ScheduleSnapshot>();
+        }
+
+        #region Week
+
+        public IList<DailySchedule> GetWeeklySchedule(int scheduleId)
+        {
+            return PartsOf<DailySchedule>(ScheduleKey, scheduleId);
+        }
+
+        /// <summary>
+        /// Replaces the days of the schedule's week with the given ones.
+        /// </summary>
+        public void UpdateWeeklySchedule(Schedule schedule, IList<DailySchedule> modifiedDailySchedules, bool clientWins)
+        {
+            ClearWeeklySchedule(schedule, clientWins);
+            foreach (var day in modifiedDailySchedules)
+            {
+                day.ID = 0;
+                AddPart(ScheduleKey, schedule.ID, day);
+            }
+        }
+
+        public void ClearWeeklySchedule(Schedule schedule, bool clientWins)
+        {
+            foreach (var day in GetWeeklySchedule(schedule.ID))
+                RemovePart<DailySchedule>(day.ID);
+        }
+
+        #endregion
+
+        #region Special events
+
+        public IList<SpecialEvent> GetExceptionSchedule(int scheduleId)
+        {
+            return PartsOf<SpecialEvent>(ScheduleKey, scheduleId);
+        }
+
+        public SpecialEvent GetSpecialEventById(int scheduleExceptionId)
+        {
+            return Part<SpecialEvent>(scheduleExceptionId);
+        }
+
+        public int AssignSpecialEvent(int scheduleId, SpecialEvent specialEvent)
+        {
+            return AddPart(ScheduleKey, scheduleId, specialEvent);
+        }
+
+        public void UpdateAssignedSpecialEvent(SpecialEvent orginal, SpecialEvent modified, bool clientWins)
+        {
+            UpdatePart(orginal, modified, clientWins);
+        }
+
+        public void RemoveAssignedSpecialEvent(int scheduleExceptionId)
+        {
+            RemovePart<SpecialEvent>(scheduleExceptionId);
+        }
+
+        #endregion
+    }
+}
