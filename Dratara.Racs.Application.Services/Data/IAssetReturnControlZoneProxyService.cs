@@ -19,7 +19,7 @@ namespace Dratara.Racs.Application.Services.Data
     {
         void Delete(AssetReturnControlZone entity, bool autoUnlinkRelatedObjects, bool clientWins);
 
-        IList<AssetReturnControlZone> GetAssets(int id);
+        IList<AccessUserAsset> GetAssets(int id);
 
         IList<AssetReturnControlZone> GetByCommunicationServerId(int id);
 
@@ -27,7 +27,7 @@ namespace Dratara.Racs.Application.Services.Data
 
         IList<AccessUserPerson> GetPersons(int assetReturnControlZoneId);
 
-        IList<AssetReturnControlZone> GetPoints(int assetReturnControlZoneId);
+        IList<AccessPoint> GetPoints(int assetReturnControlZoneId);
 
         void RemoveAssignToAssets(int id, int[] ids);
 

@@ -17,6 +17,6 @@ namespace Dratara.Racs.Application.Services.Data
     /// </summary>
     public interface IFloorProxyService
     {
-        int GetAllByVirtualControllerId(int virtualControllerId);
+        IList<Floor> GetAllByVirtualControllerId(int virtualControllerId);
     }
 }

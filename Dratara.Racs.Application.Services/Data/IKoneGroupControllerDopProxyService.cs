@@ -21,7 +21,7 @@ namespace Dratara.Racs.Application.Services.Data
 
         IList<KoneGroupControllerDop> GetAll();
 
-        int GetByControllerId(int virtualControllerId);
+        IList<KoneGroupControllerDop> GetByControllerId(int virtualControllerId);
 
         KoneGroupControllerDop GetListItemById(int id);
     }

@@ -21,7 +21,7 @@ namespace Dratara.Racs.Application.Services.Data
 
         void Delete(KoneGroupControllerGroup entity, bool autoUnlinkRelatedObjects, bool clientWins);
 
-        int GetByControllerId(int virtualControllerId);
+        IList<KoneGroupControllerGroup> GetByControllerId(int virtualControllerId);
 
         KoneGroupControllerGroup GetById(Int32 id);
 

@@ -23,7 +23,7 @@ namespace Dratara.Racs.Application.Services.Data
 
         IList<KoneTurnstileDisplay> GetAll();
 
-        int GetByControllerId(int currentId);
+        IList<KoneTurnstileDisplay> GetByControllerId(int currentId);
 
         KoneTurnstileDisplay GetById(int id);
 

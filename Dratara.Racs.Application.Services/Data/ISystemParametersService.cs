@@ -18,6 +18,14 @@ namespace Dratara.Racs.Application.Services.Data
     public interface ISystemParametersService
     {
 
+        /// <summary>
+        /// The parameter of the name; null when it is not set.
+        /// </summary>
+        SystemParameter GetByName(string name);
+
+        /// <summary>
+        /// The field the navigation tree sorts its nodes by (the name unless set otherwise).
+        /// </summary>
         SortByField GetNavigationTreeSortByField();
     }
 }

@@ -1,21 +1,35 @@
-using Dratara.Application.Services.Data;
-using Dratara.Infrastructure.Data.Core.DataPermission;
-using Dratara.Racs.Domain.MainModule.Entities;
-using Dratara.Racs.Domain.MainModule.Repositories;
+using System;
 using System.Collections.Generic;
 using System.Linq;
+using Dratara.Application.Services.Data;
+using Dratara.Domain.Common.Entities;
+using Dratara.Infrastructure.Data.Core.DataPermission;
+using Dratara.Racs.Domain.MainModule.Entities;
+using Dratara.Racs.Domain.MainModule.Enumerations;
+using Dratara.Racs.Domain.MainModule.Repositories;
+using Dratara.Racs.Infrastructure.Data.EF.CodeFirst;
 
 namespace Dratara.Racs.Application.Services.Data
 {
     /// <summary>
-    /// The port virtual terminal objects.
+    /// The port terminals of the virtual controllers.
     /// </summary>
     public class PortVirtualTerminalsService : DataService<PortVirtualTerminal>, IPortVirtualTerminalProxyService
     {
         public PortVirtualTerminalsService(IPortVirtualTerminalRepository repository, IDataPermissionManager dataPermissionManager,
-            IDataPermissionValidatorFactory dataPermissionValidatorFactory)
-            : base(repository, dataPermissionManager, dataPermissionValidatorFactory)
+            IDataPermissionValidatorFactory dataPermissionValidatorFactory, IRacsDataContextFactory contextFactory)
+            : base(repository, dataPermissionManager, dataPermissionValidatorFactory, contextFactory)
         {
+        }
+
+        public IList<PortVirtualTerminal> GetByControllerId(int virtualControllerId)
+        {
+            return Repository.Find(o => o.VirtualControllerID == virtualControllerId);
+        }
+
+        public int Count(int id)
+        {
+            return Repository.Count(o => o.VirtualControllerID == id);
         }
     }
 }

@@ -13,5 +13,10 @@ namespace Dratara.Domain.Common.Entities
         public byte ServerState { get; set; }
 
         public string UID { get; set; }
+
+        /// <summary>
+        /// The communication server the controller server runs under.
+        /// </summary>
+        public int CommunicationServerID { get; set; }
     }
 }

@@ -6,6 +6,8 @@ namespace Dratara.Domain.Core.Entities
     /// </summary>
     public class ListItem
     {
+        public int ID { get; set; }
+
         public int ListID { get; set; }
 
         public string Name { get; set; }

@@ -2,6 +2,11 @@ namespace Dratara.Domain.EventLog.Entities
 {
     public class Event
     {
+        /// <summary>
+        /// The stored row (the catalogue is read by its code).
+        /// </summary>
+        public int ID { get; set; }
+
         public int Code { get; set; }
 
         public string CodeAndName { get; set; }

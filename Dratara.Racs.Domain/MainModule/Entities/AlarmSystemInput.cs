@@ -4,6 +4,12 @@ namespace Dratara.Racs.Domain.MainModule.Entities
 {
     public class AlarmSystemInput : EntityBase
     {
+        /// <summary>
+        /// The terminal the object belongs to.
+        /// </summary>
+        public int VirtualTerminalID { get; set; }
+
+
         public bool Alarm { get; set; }
 
         public bool AlarmMemory { get; set; }

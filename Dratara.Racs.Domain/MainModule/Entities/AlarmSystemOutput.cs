@@ -4,6 +4,12 @@ namespace Dratara.Racs.Domain.MainModule.Entities
 {
     public class AlarmSystemOutput : EntityBase
     {
+        /// <summary>
+        /// The terminal the object belongs to.
+        /// </summary>
+        public int VirtualTerminalID { get; set; }
+
+
         public bool Active { get; set; }
 
         public string AlarmSystemUserFriendlyName { get; set; }

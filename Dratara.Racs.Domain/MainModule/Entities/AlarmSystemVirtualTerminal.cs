@@ -2,7 +2,7 @@ using Dratara.Domain.Core;
 
 namespace Dratara.Racs.Domain.MainModule.Entities
 {
-    public class AlarmSystemVirtualTerminal : NamedEntityBase
+    public class AlarmSystemVirtualTerminal : VirtualTerminal
     {
         public string Address { get; set; }
 
@@ -12,16 +12,11 @@ namespace Dratara.Racs.Domain.MainModule.Entities
 
         public object FunctionKeys { get; set; }
 
-        public bool IsOnline { get; set; }
-
-        public string OnlineStateDisplayText { get; set; }
-
         public int Port { get; set; }
 
         public object ReceiveEvents { get; set; }
 
         public string UserCode { get; set; }
 
-        public string UserFriendlyName { get; set; }
     }
 }

@@ -4,6 +4,12 @@ namespace Dratara.Racs.Domain.MainModule.Entities
 {
     public class AssetReturnControlZone : NamedEntityBase
     {
+        /// <summary>
+        /// The communication server the zone belongs to.
+        /// </summary>
+        public int CommunicationServerID { get; set; }
+
+
         public int ScheduleID { get; set; }
     }
 }

@@ -3,7 +3,7 @@ using Dratara.Domain.Core;
 
 namespace Dratara.Racs.Domain.MainModule.Entities
 {
-    public class DirectoryServiceVirtualTerminal : NamedEntityBase
+    public class DirectoryServiceVirtualTerminal : VirtualTerminal
     {
         public bool Disable { get; set; }
 
@@ -21,6 +21,5 @@ namespace Dratara.Racs.Domain.MainModule.Entities
 
         public bool Ssl { get; set; }
 
-        public int State { get; set; }
     }
 }

@@ -4,6 +4,18 @@ namespace Dratara.Racs.Domain.MainModule.Entities
 {
     public class FireProtectionSystemInput : NamedEntityBase
     {
+        /// <summary>
+        /// The zone of the fire protection system the input is in; none while unassigned.
+        /// </summary>
+        public int? FireProtectionSystemZoneID { get; set; }
+
+
+        /// <summary>
+        /// The terminal the object belongs to.
+        /// </summary>
+        public int VirtualTerminalID { get; set; }
+
+
         public string FpsObjectID { get; set; }
 
         public string FpsObjectName { get; set; }

@@ -4,6 +4,12 @@ namespace Dratara.Racs.Domain.MainModule.Entities
 {
     public class FireProtectionSystemOutput : NamedEntityBase
     {
+        /// <summary>
+        /// The terminal the object belongs to.
+        /// </summary>
+        public int VirtualTerminalID { get; set; }
+
+
         public string FpsObjectID { get; set; }
 
         public string FpsObjectName { get; set; }

@@ -4,6 +4,11 @@ namespace Dratara.Racs.Domain.MainModule.Entities
 {
     public class Floor : EntityBase
     {
+        /// <summary>
+        /// The virtual controller (of the lifts) the floor belongs to.
+        /// </summary>
+        public int VirtualControllerID { get; set; }
+
         public int FloorNumber { get; set; }
     }
 }

@@ -2,7 +2,7 @@ using Dratara.Domain.Core;
 
 namespace Dratara.Racs.Domain.MainModule.Entities
 {
-    public class FpsIxdalinVirtualTerminal : NamedEntityBase
+    public class FpsIxdalinVirtualTerminal : FireProtectionSystemVirtualTerminal
     {
         public string Address { get; set; }
 
@@ -10,6 +10,5 @@ namespace Dratara.Racs.Domain.MainModule.Entities
 
         public string ServerClass { get; set; }
 
-        public VirtualController VirtualController { get; set; }
     }
 }

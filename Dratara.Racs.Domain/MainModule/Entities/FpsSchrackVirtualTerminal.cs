@@ -2,8 +2,7 @@ using Dratara.Domain.Core;
 
 namespace Dratara.Racs.Domain.MainModule.Entities
 {
-    public class FpsSchrackVirtualTerminal : NamedEntityBase
+    public class FpsSchrackVirtualTerminal : FireProtectionSystemVirtualTerminal
     {
-        public VirtualController VirtualController { get; set; }
     }
 }

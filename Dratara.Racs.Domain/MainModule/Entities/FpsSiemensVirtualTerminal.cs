@@ -2,7 +2,7 @@ using Dratara.Domain.Core;
 
 namespace Dratara.Racs.Domain.MainModule.Entities
 {
-    public class FpsSiemensVirtualTerminal : NamedEntityBase
+    public class FpsSiemensVirtualTerminal : FireProtectionSystemVirtualTerminal
     {
         public string Address { get; set; }
 
@@ -12,6 +12,5 @@ namespace Dratara.Racs.Domain.MainModule.Entities
 
         public int Port { get; set; }
 
-        public VirtualController VirtualController { get; set; }
     }
 }

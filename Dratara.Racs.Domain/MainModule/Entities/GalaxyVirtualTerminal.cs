@@ -2,8 +2,7 @@ using Dratara.Domain.Core;
 
 namespace Dratara.Racs.Domain.MainModule.Entities
 {
-    public class GalaxyVirtualTerminal : NamedEntityBase
+    public class GalaxyVirtualTerminal : AlarmSystemVirtualTerminal
     {
-        public VirtualController VirtualController { get; set; }
     }
 }

@@ -4,6 +4,12 @@ namespace Dratara.Racs.Domain.MainModule.Entities
 {
     public class GlobalAccessZone : NamedEntityBase
     {
+        /// <summary>
+        /// The communication server the zone belongs to.
+        /// </summary>
+        public int CommunicationServerID { get; set; }
+
+
         public int PassbackActivityScheduleID { get; set; }
 
         public object PassbackMode { get; set; }

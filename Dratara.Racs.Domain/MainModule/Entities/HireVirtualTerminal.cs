@@ -2,7 +2,7 @@ using Dratara.Domain.Core;
 
 namespace Dratara.Racs.Domain.MainModule.Entities
 {
-    public class HireVirtualTerminal : NamedEntityBase
+    public class HireVirtualTerminal : VirtualTerminal
     {
         public int AssetReadTimeout { get; set; }
 

@@ -2,10 +2,8 @@ using Dratara.Domain.Core;
 
 namespace Dratara.Racs.Domain.MainModule.Entities
 {
-    public class IntegraVirtualTerminal : NamedEntityBase
+    public class IntegraVirtualTerminal : AlarmSystemVirtualTerminal
     {
-        public int State { get; set; }
 
-        public VirtualController VirtualController { get; set; }
     }
 }

@@ -4,6 +4,12 @@ namespace Dratara.Racs.Domain.MainModule.Entities
 {
     public class KoneCallType : NamedEntityBase
     {
+        /// <summary>
+        /// The virtual controller the object belongs to.
+        /// </summary>
+        public int VirtualControllerID { get; set; }
+
+
         public int KoneID { get; set; }
 
         public string KoneName { get; set; }

@@ -5,6 +5,12 @@ namespace Dratara.Racs.Domain.MainModule.Entities
 {
     public class KoneGroupControllerGroup : NamedEntityBase
     {
+        /// <summary>
+        /// The virtual controller the object belongs to.
+        /// </summary>
+        public int VirtualControllerID { get; set; }
+
+
         public ICollection<object> Controllers { get; set; }
 
         public bool EnableGroupControllerInterface { get; set; }

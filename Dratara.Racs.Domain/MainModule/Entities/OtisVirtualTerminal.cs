@@ -3,7 +3,7 @@ using Dratara.Domain.Core;
 
 namespace Dratara.Racs.Domain.MainModule.Entities
 {
-    public class OtisVirtualTerminal : NamedEntityBase
+    public class OtisVirtualTerminal : VirtualTerminal
     {
         public int AccessPointID { get; set; }
 
@@ -12,10 +12,6 @@ namespace Dratara.Racs.Domain.MainModule.Entities
         public bool AuditRecord { get; set; }
 
         public ICollection<FunctionKey> FunctionKeys { get; set; }
-
-        public bool IsOnline { get; set; }
-
-        public string OnlineStateDisplayText { get; set; }
 
         public object OperationMode { get; set; }
 

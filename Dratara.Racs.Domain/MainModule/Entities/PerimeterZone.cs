@@ -4,6 +4,12 @@ namespace Dratara.Racs.Domain.MainModule.Entities
 {
     public class PerimeterZone : NamedEntityBase
     {
+        /// <summary>
+        /// The communication server the zone belongs to.
+        /// </summary>
+        public int CommunicationServerID { get; set; }
+
+
         public object KeypadShortcut { get; set; }
 
         public string LcdMessage { get; set; }

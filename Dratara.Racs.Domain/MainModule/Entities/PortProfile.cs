@@ -4,6 +4,12 @@ namespace Dratara.Racs.Domain.MainModule.Entities
 {
     public class PortProfile : NamedEntityBase
     {
+        /// <summary>
+        /// The virtual controller the object belongs to.
+        /// </summary>
+        public int VirtualControllerID { get; set; }
+
+
         public bool Inherited { get; set; }
 
         public object InheritedFrom { get; set; }

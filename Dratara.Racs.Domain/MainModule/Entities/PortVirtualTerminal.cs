@@ -2,7 +2,7 @@ using Dratara.Domain.Core;
 
 namespace Dratara.Racs.Domain.MainModule.Entities
 {
-    public class PortVirtualTerminal : NamedEntityBase
+    public class PortVirtualTerminal : VirtualTerminal
     {
         public int? DeviceID { get; set; }
 

@@ -2,7 +2,7 @@ using Dratara.Domain.Core;
 
 namespace Dratara.Racs.Domain.MainModule.Entities
 {
-    public class PosTerminal : NamedEntityBase
+    public class PosTerminal : VirtualTerminal
     {
         public int AuthenticationTimeout { get; set; }
 

@@ -5,6 +5,11 @@ namespace Dratara.Racs.Domain.MainModule.Entities
 {
     public class SystemObject
     {
+        /// <summary>
+        /// The stored row (the catalogue is read by its code).
+        /// </summary>
+        public int ID { get; set; }
+
         public static AccessController AccessController { get; set; }
 
         public static object AccessControllerGroup { get; set; }

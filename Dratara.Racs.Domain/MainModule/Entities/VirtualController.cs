@@ -32,6 +32,15 @@ namespace Dratara.Racs.Domain.MainModule.Entities
 
         public int Type { get; set; }
 
+        public int VirtualControllerServerID { get; set; }
+
+        public Dratara.Domain.Common.Entities.VirtualControllerServer VirtualControllerServer { get; set; }
+
+        /// <summary>
+        /// The communication server the controller's server runs under.
+        /// </summary>
+        public int CommunicationServerID { get; set; }
+
         /// <summary>
         /// True for a controller type that needs a licence module; only such a controller can lack
         /// a licence.

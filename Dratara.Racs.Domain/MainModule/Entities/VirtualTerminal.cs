@@ -1,7 +1,24 @@
+using Dratara.Domain.Core;
+
 namespace Dratara.Racs.Domain.MainModule.Entities
 {
-    public class VirtualTerminal
+    /// <summary>
+    /// A terminal a virtual controller serves (alarm and fire systems, key depositors, lifts, POS
+    /// and port terminals, directory services...): the kinds of terminals derive from it and
+    /// are kept together.
+    /// </summary>
+    public class VirtualTerminal : NamedEntityBase
     {
+        public int VirtualControllerID { get; set; }
+
+        public VirtualController VirtualController { get; set; }
+
+        public byte State { get; set; }
+
+        public string UserFriendlyName { get; set; }
+
+        public bool IsOnline { get; set; }
+
         public string OnlineStateDisplayText { get; set; }
     }
 }

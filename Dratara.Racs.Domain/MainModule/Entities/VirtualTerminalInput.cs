@@ -4,6 +4,12 @@ namespace Dratara.Racs.Domain.MainModule.Entities
 {
     public class VirtualTerminalInput : EntityBase
     {
+        /// <summary>
+        /// The terminal the object belongs to.
+        /// </summary>
+        public int VirtualTerminalID { get; set; }
+
+
         public string DeviceObjectDisplayDescription { get; set; }
 
         public Function Function { get; set; }

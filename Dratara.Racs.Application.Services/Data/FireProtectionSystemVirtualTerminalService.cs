@@ -1,0 +1,100 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using Dratara.Application.Services.Data;
+using Dratara.Domain.Common.Entities;
+using Dratara.Infrastructure.Data.Core.DataPermission;
+using Dratara.Racs.Domain.MainModule.Entities;
+using Dratara.Racs.Domain.MainModule.Enumerations;
+using Dratara.Racs.Domain.MainModule.Repositories;
+using Dratara.Racs.Infrastructure.Data.EF.CodeFirst;
+
+namespace Dratara.Racs.Application.Services.Data
+{
+    /// <summary>
+    /// The fire protection system terminals of the virtual controllers, with the zones, inputs (in a zone or not) and outputs read from each system.
+    /// </summary>
+    public class FireProtectionSystemVirtualTerminalService : DataService<FireProtectionSystemVirtualTerminal>, IFireProtectionSystemVirtualTerminalProxyService
+    {
+        public FireProtectionSystemVirtualTerminalService(IFireProtectionSystemVirtualTerminalRepository repository, IDataPermissionManager dataPermissionManager,
+            IDataPermissionValidatorFactory dataPermissionValidatorFactory, IRacsDataContextFactory contextFactory)
+            : base(repository, dataPermissionManager, dataPermissionValidatorFactory, contextFactory)
+        {
+        }
+
+        #region Terminals of a kind
+
+        public IList<T> GetAllListItems<T>() where T : class
+        {
+            return Store<T>().GetAll();
+        }
+
+        public IList<T> GetByControllerId<T>(int virtualControllerId) where T : class
+        {
+            return Store<T>().FindBy("VirtualControllerID", virtualControllerId);
+        }
+
+        /// <summary>
+        /// The terminals of the kind; of a controller only when one is given.
+        /// </summary>
+        public int Count<T>(int? virtualControllerId = null) where T : class
+        {
+            return virtualControllerId == null ? Store<T>().Count() : Store<T>().CountBy("VirtualControllerID", virtualControllerId.Value);
+        }
+
+        #endregion
+
+        public FireProtectionSystemZone GetZoneById(int id)
+        {
+            return Part<FireProtectionSystemZone>(id);
+        }
+
+        public IList<FireProtectionSystemZone> GetZonesByTerminalId(int id)
+        {
+            return PartsOf<FireProtectionSystemZone>("VirtualTerminalID", id);
+        }
+
+        public void DeleteFireProtectionSystemZone(FireProtectionSystemZone entity, bool autoUnlinkRelatedObjects, bool clientWins)
+        {
+            Store<FireProtectionSystemZone>().Delete(entity, autoUnlinkRelatedObjects, clientWins);
+        }
+
+        public FireProtectionSystemOutput GetOutputById(int id)
+        {
+            return Part<FireProtectionSystemOutput>(id);
+        }
+
+        public IList<FireProtectionSystemOutput> GetOutputsByTerminalId(int id)
+        {
+            return PartsOf<FireProtectionSystemOutput>("VirtualTerminalID", id);
+        }
+
+        public void DeleteFireProtectionSystemOutput(FireProtectionSystemOutput entity, bool autoUnlinkRelatedObjects, bool clientWins)
+        {
+            Store<FireProtectionSystemOutput>().Delete(entity, autoUnlinkRelatedObjects, clientWins);
+        }
+
+        public FireProtectionSystemInput GetInputById(int id)
+        {
+            return Part<FireProtectionSystemInput>(id);
+        }
+
+        public IList<FireProtectionSystemInput> GetInputsByZoneId(int fireProtectionSystemZoneId)
+        {
+            return Store<FireProtectionSystemInput>().Find(i => i.FireProtectionSystemZoneID == fireProtectionSystemZoneId);
+        }
+
+        /// <summary>
+        /// The terminal's inputs that are in no zone.
+        /// </summary>
+        public IList<FireProtectionSystemInput> GetUnassignedInputsByTerminalId(int fireProtectionSystemVirtualTerminalId)
+        {
+            return Store<FireProtectionSystemInput>().Find(i => i.VirtualTerminalID == fireProtectionSystemVirtualTerminalId && i.FireProtectionSystemZoneID == null);
+        }
+
+        public void DeleteFireProtectionSystemInput(FireProtectionSystemInput entity, bool autoUnlinkRelatedObjects)
+        {
+            Store<FireProtectionSystemInput>().Delete(entity, autoUnlinkRelatedObjects, true);
+        }
+    }
+}

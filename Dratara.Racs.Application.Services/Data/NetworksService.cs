@@ -1,0 +1,67 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using Dratara.Application.Services.Data;
+using Dratara.Domain.Common.Entities;
+using Dratara.Domain.Common.Repositories;
+using Dratara.Infrastructure.Data.Core.DataPermission;
+using Dratara.Racs.Domain.MainModule.Entities;
+using Dratara.Racs.Domain.MainModule.Enumerations;
+using Dratara.Racs.Domain.MainModule.Repositories;
+using Dratara.Racs.Infrastructure.Data.EF.CodeFirst;
+
+namespace Dratara.Racs.Application.Services.Data
+{
+    /// <summary>
+    /// The networks of the communication servers (the controllers are connected to).
+    /// </summary>
+    public class NetworksService : DataService<Network>, INetworkProxyService
+    {
+        public NetworksService(INetworksRepository repository, IDataPermissionManager dataPermissionManager,
+            IDataPermissionValidatorFactory dataPermissionValidatorFactory, IRacsDataContextFactory contextFactory)
+            : base(repository, dataPermissionManager, dataPermissionValidatorFactory, contextFactory)
+        {
+        }
+
+        public IList<Network> GetByCommunicationServerId(int id)
+        {
+            return Repository.Find(n => n.CommunicationServerID == id);
+        }
+
+        public IList<Network> GetTreeListItemsByCommunicationServerId(int id)
+        {
+            return GetByCommunicationServerId(id);
+        }
+
+        /// <summary>
+        /// The network of a single-server installation: the first one stored.
+        /// </summary>
+        public Network GetLiteDefaultNetwork()
+        {
+            return GetAll().FirstOrDefault();
+        }
+
+        /// <summary>
+        /// Deletes the network; a deep delete takes its controllers with it. Refusals are
+        /// swallowed when the caller ignores them.
+        /// </summary>
+        public void Delete(Network entity, bool deepDelete, bool ignoreExceptions = false)
+        {
+            try
+            {
+                if (deepDelete)
+                {
+                    var controllers = Store<AccessController>();
+                    foreach (var controller in controllers.Find(c => c.NetworkID == entity.ID))
+                        controllers.Delete(controller, true, true);
+                }
+                base.Delete(entity, deepDelete, true);
+            }
+            catch (Exception)
+            {
+                if (!ignoreExceptions)
+                    throw;
+            }
+        }
+    }
+}
