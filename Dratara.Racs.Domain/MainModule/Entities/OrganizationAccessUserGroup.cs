@@ -1,8 +1,10 @@
+using Dratara.Domain.Core;
+
 namespace Dratara.Racs.Domain.MainModule.Entities
 {
-    public class OrganizationAccessUserGroup
+    public class OrganizationAccessUserGroup : EntityBase
     {
-        public AccessLevel AccessLevel { get; set; }
+        public int AccessLevel { get; set; }
 
         public int AccessUserGroupID { get; set; }
 

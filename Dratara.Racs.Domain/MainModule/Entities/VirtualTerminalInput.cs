@@ -4,7 +4,13 @@ namespace Dratara.Racs.Domain.MainModule.Entities
 {
     public class VirtualTerminalInput : EntityBase
     {
-        public object[] DeviceObjectDisplayDescription { get; set; }
+        /// <summary>
+        /// The terminal the object belongs to.
+        /// </summary>
+        public int VirtualTerminalID { get; set; }
+
+
+        public string DeviceObjectDisplayDescription { get; set; }
 
         public Function Function { get; set; }
     }
