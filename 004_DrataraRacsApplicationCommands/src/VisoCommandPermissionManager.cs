@@ -19,6 +19,10 @@ namespace Dratara.Racs.Application.Commands
     /// </summary>
     public class VisoCommandPermissionManager : CommandPermissionManager
     {
+        private readonly List<short> _disabledCommands;
+        private readonly ILicenseValidator _licenseValidator;
+        private readonly IAuthorizationService _authorizationService;
+
         #region Constructor
         /// <summary>
         /// Initializes a new instance of the <see cref="VisoCommandPermissionManager"/> class.
