@@ -7,6 +7,7 @@ using Dratara.Application.Commands.System;
 using Dratara.Application.Presenters.Core;
 using Dratara.Application.Presenters.TreeView.Core;
 using Dratara.Application.Services.Core;
+using IServiceProvider = Dratara.Application.Services.Core.IServiceProvider;
 using Dratara.Application.Services.Data;
 using Dratara.Application.Views.TreeView.Common;
 using Dratara.Application.Views.TreeView.Common.AdministrationTreeView;

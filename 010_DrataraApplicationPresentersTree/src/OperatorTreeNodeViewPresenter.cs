@@ -28,7 +28,7 @@ namespace Dratara.Application.Presenters.TreeView.Common
 	/// operator, shown as role shortcuts with no children of their own.
 	/// </summary>
 	public class OperatorTreeNodeViewPresenter : TreeNodeViewPresenter<IOperatorTreeNodeView>,
-		IOperatorTreeNodeViewPresenter
+		IOperatorTreeNodeViewPresenter, IOperatorTreeNodeViewPresenterFSM, IOperatorTreeNodeViewPresenterActions, IOperatorTreeNodeViewPresenterCommandStates, IOperatorTreeNodeViewEvents
 	{
 		protected const string OPERATOR_IMAGE_KEY = "Operator";
 		protected const string ROLE_SHORTCUT_IMAGE_KEY = "AccessRightsShortcut";

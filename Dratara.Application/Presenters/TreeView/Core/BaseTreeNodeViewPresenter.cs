@@ -228,6 +228,14 @@ namespace Dratara.Application.Presenters.TreeView.Core
             OpenCommandState = AddCommandState = EditCommandState = DeleteCommandState = CommandState.Enabled;
         }
 
+        /// <summary>
+        /// No common command can run (used while the node reloads).
+        /// </summary>
+        public virtual void SetAllCommandsStateCannotExecute()
+        {
+            OpenCommandState = AddCommandState = EditCommandState = DeleteCommandState = CommandState.Disabled;
+        }
+
         #endregion
 
         #region Actions on the view

@@ -40,6 +40,8 @@ namespace Dratara.Application.Presenters.TreeView.Core
 
         void SetAllCommandsStateCanExecute();
 
+        void SetAllCommandsStateCannotExecute();
+
         void ShowContextMenu();
 
         void ShowDocumentView();
