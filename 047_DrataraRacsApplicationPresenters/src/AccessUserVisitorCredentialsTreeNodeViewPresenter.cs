@@ -19,6 +19,7 @@ namespace Dratara.Racs.Application.Presenters.TreeView
     using Dratara.Racs.Application.Views.TreeView;
     using Dratara.Racs.Domain.MainModule.Entities;
     using Dratara.Racs.Domain.MainModule.Localization;
+using Dratara.Racs.Application.Presenters.StandardView.Common;
 
     /// <summary>
     /// Tree node listing the credentials held by one visitor; the node id is the visitor id, and

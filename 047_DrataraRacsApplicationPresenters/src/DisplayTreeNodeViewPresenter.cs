@@ -23,6 +23,7 @@ namespace Dratara.Racs.Application.Presenters.TreeView
     using Domain.MainModule.Localization;
     using System.Collections.Generic;
     using System.Linq;
+using Dratara.Racs.Application.Presenters.StandardView;
     using IServiceProvider = Dratara.Application.Services.Core.IServiceProvider;
 
     #endregion

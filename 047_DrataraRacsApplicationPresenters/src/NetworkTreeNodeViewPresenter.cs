@@ -22,6 +22,7 @@ using Dratara.Application.Commands.CommandManager;
 using Dratara.Racs.Application.Views.TreeView.Common;
 using Dratara.Racs.Domain.MainModule.Entities;
 using Dratara.Racs.Application.Presenters.StandardView;
+using Dratara.Racs.Application.Presenters.StandardView.Common;
 
 namespace Dratara.Racs.Application.Presenters.TreeView
 {

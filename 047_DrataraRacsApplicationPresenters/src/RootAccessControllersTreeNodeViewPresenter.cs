@@ -23,6 +23,7 @@ using Dratara.Domain.Core;
 using Dratara.Infrastructure.Utils.Extensions;
 using Dratara.Application.Presenters.TreeView.Common;
 using Dratara.Application.Commands.System;
+using Dratara.Racs.Application.Presenters.StandardView;
 using IServiceProvider = Dratara.Application.Services.Core.IServiceProvider;
 
 namespace Dratara.Racs.Application.Presenters.TreeView

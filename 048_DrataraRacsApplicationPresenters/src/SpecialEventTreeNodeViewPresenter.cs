@@ -27,6 +27,7 @@ using Dratara.Infrastructure.Utils.Extensions;
 using System;
 using System.Linq;
 using System.Resources;
+using Dratara.Racs.Application.Presenters.StandardView.Common;
 using IServiceProvider = Dratara.Application.Services.Core.IServiceProvider;
 
 namespace Dratara.Racs.Application.Presenters.TreeView.Common

@@ -1,0 +1,11 @@
+using Dratara.Application.Presenters.StandardView.Core;
+
+namespace Dratara.Racs.Application.Presenters.StandardView.Common
+{
+    /// <summary>
+    /// The presenter of the access right group access credential assign dialog.
+    /// </summary>
+    public interface IAccessRightGroupAccessCredentialAssignViewPresenter : IAssignViewPresenter
+    {
+    }
+}

@@ -1,0 +1,11 @@
+using Dratara.Application.Presenters.StandardView.Core;
+
+namespace Dratara.Racs.Application.Presenters.StandardView.Common
+{
+    /// <summary>
+    /// The presenter of the access user visitor master-details view.
+    /// </summary>
+    public interface IAccessUserVisitorMasterDetailsViewPresenter : IMasterDetailsViewPresenter
+    {
+    }
+}

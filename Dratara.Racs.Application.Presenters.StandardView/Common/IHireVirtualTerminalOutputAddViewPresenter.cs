@@ -1,0 +1,11 @@
+using Dratara.Application.Presenters.StandardView.Core;
+
+namespace Dratara.Racs.Application.Presenters.StandardView.Common
+{
+    /// <summary>
+    /// The presenter of the hire virtual terminal output add dialog.
+    /// </summary>
+    public interface IHireVirtualTerminalOutputAddViewPresenter : IAddViewPresenter
+    {
+    }
+}

@@ -1,0 +1,11 @@
+using Dratara.Application.Presenters.Core;
+
+namespace Dratara.Racs.Application.Presenters.StandardView
+{
+    /// <summary>
+    /// The presenter of the alarm system terminal initialization.
+    /// </summary>
+    public interface IAlarmSystemTerminalInitializationViewPresenter : IViewPresenter
+    {
+    }
+}

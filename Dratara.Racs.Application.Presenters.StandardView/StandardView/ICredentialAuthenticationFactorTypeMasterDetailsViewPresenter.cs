@@ -1,0 +1,11 @@
+using Dratara.Application.Presenters.StandardView.Core;
+
+namespace Dratara.Racs.Application.Presenters.StandardView
+{
+    /// <summary>
+    /// The presenter of the credential authentication factor type master-details view.
+    /// </summary>
+    public interface ICredentialAuthenticationFactorTypeMasterDetailsViewPresenter : IMasterDetailsViewPresenter
+    {
+    }
+}

@@ -1,0 +1,11 @@
+using Dratara.Application.Presenters.StandardView.Core;
+
+namespace Dratara.Racs.Application.Presenters.StandardView
+{
+    /// <summary>
+    /// The presenter of the elevator system factor type mapping add dialog.
+    /// </summary>
+    public interface IElevatorSystemFactorTypeMappingAddViewPresenter : IAddViewPresenter
+    {
+    }
+}

@@ -1,0 +1,11 @@
+using Dratara.Application.Presenters.StandardView.Core;
+
+namespace Dratara.Racs.Application.Presenters.StandardView
+{
+    /// <summary>
+    /// The presenter of the fps polon6000 virtual terminal edit dialog.
+    /// </summary>
+    public interface IFpsPolon6000VirtualTerminalEditViewPresenter : IEditViewPresenter
+    {
+    }
+}

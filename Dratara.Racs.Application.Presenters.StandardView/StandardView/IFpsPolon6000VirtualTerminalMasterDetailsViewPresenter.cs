@@ -1,0 +1,11 @@
+using Dratara.Application.Presenters.StandardView.Core;
+
+namespace Dratara.Racs.Application.Presenters.StandardView
+{
+    /// <summary>
+    /// The presenter of the fps polon6000 virtual terminal master-details view.
+    /// </summary>
+    public interface IFpsPolon6000VirtualTerminalMasterDetailsViewPresenter : IMasterDetailsViewPresenter
+    {
+    }
+}
