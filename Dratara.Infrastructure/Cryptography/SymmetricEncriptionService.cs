@@ -1,6 +1,7 @@
 using System;
 using System.Linq;
 using System.Security.Cryptography;
+using System.Text;
 
 namespace Dratara.Infrastructure.Cryptography
 {
@@ -40,6 +41,14 @@ namespace Dratara.Infrastructure.Cryptography
                 using (var decryptor = aes.CreateDecryptor())
                     return decryptor.TransformFinalBlock(data, 2 * SaltSize, data.Length - 2 * SaltSize);
             }
+        }
+
+        /// <summary>
+        /// Decrypts text kept as the base64 form of encrypted UTF-8 bytes.
+        /// </summary>
+        public static string Decrypt(string data, string password)
+        {
+            return Encoding.UTF8.GetString(Decrypt(Convert.FromBase64String(data), password));
         }
 
         private static Aes CreateAes(string password, byte[] salt)

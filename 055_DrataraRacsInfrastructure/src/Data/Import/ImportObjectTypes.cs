@@ -1,3 +1,5 @@
+using System;
+using System.Collections.Generic;
 using Dratara.Infrastructure.Data.Import;
 using Dratara.Racs.Domain.MainModule.Localization;
 
@@ -17,6 +19,9 @@ namespace Dratara.Racs.Infrastructure.Data.Import {
 		/// The default credential type also appears in its own allowed list, so a plain credential
 		/// stays selectable.
 		/// </summary>
+		private static readonly ImportObjectType VISITOR = new ImportObjectType(1029, SystemObjectNames.AccessUserVisitorPlural, AccessUserGroupTypes.Visitor, AccessUserGroupTypes.Visitor, true, 32);
+		private static readonly ImportObjectType ASSET = new ImportObjectType(1028, SystemObjectNames.AccessUserAssetPlural, null, new Enum[0], true, 29);
+		private static readonly ImportObjectType FACTOR_TYPE = new ImportObjectType(1073, SystemObjectNames.CredentialAuthenticationFactorTypePlural, null, new Enum[0], true, 27);
 		private static readonly ImportObjectType CREDENTIAL = new ImportObjectType(1025, SystemObjectNames.AccessCredentialPlural, CredentialTemplateTypes.Credential, new [] { CredentialTemplateTypes.Credential, CredentialTemplateTypes.PCCredential, CredentialTemplateTypes.HID13MhzCredential, CredentialTemplateTypes.HID125KhzCredential, CredentialTemplateTypes.MifareFormatACredential, CredentialTemplateTypes.MifareFormatBCredential }, true, 33);
 
 		public static ImportObjectType Group {
@@ -29,6 +34,25 @@ namespace Dratara.Racs.Infrastructure.Data.Import {
 
 		public static ImportObjectType Credential {
 			get { return CREDENTIAL; }
+		}
+
+		public static ImportObjectType Visitor {
+			get { return VISITOR; }
+		}
+
+		public static ImportObjectType Asset {
+			get { return ASSET; }
+		}
+
+		public static ImportObjectType FactorType {
+			get { return FACTOR_TYPE; }
+		}
+
+		/// <summary>
+		/// Every importable type, in a new list on each call.
+		/// </summary>
+		public static IList<ImportObjectType> All {
+			get { return new List<ImportObjectType> { FACTOR_TYPE, ASSET, GROUP, PERSON, VISITOR, CREDENTIAL }; }
 		}
 	}
 }

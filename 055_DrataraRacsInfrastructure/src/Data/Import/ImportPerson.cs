@@ -18,6 +18,7 @@ using Dratara.Racs.Infrastructure.Import.Source;
 using NLog;
 using System.Linq;
 using Dratara.Infrastructure.Utils;
+using Dratara.Infrastructure.Utils.Extensions;
 using Dratara.Infrastructure.DirectoryServices;
 using Dratara.Racs.Infrastructure.Import;
 

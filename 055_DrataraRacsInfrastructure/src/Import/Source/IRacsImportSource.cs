@@ -44,5 +44,91 @@ namespace Dratara.Racs.Infrastructure.Import.Source {
 		bool UseCredentialTemplateValuesForUnsupportedProperties();
 
 		ParsingErrors GetCredentialsParsingErrors();
+
+		ParsingErrors GetVisitorsParsingErrors();
+
+		IList<VisitorData> GetVisitors();
+
+		IList<AssetData> GetAssets();
+
+		IList<AssetTypeData> GetAssetTypes();
+
+		IList<FactorTypeData> GetFactorTypes();
+
+		IList<CalendarData> GetCalendars();
+
+		IList<ScheduleData> GetSchedules();
+
+		IList<TimeAttendanceModeData> GetTimeAttendanceModes();
+
+		IList<AuthenticationPolicyData> GetAuthenticationPolicies();
+
+		IList<AccessZoneData> GetAccessZones();
+
+		IList<AlarmZoneData> GetAlarmZones();
+
+		IList<AccessPointData> GetAccessPoints();
+
+		IList<AccessDoorData> GetAccessDoors();
+
+		IList<AutomationPointData> GetAutomationPoints();
+
+		IList<AutomationPointGroupData> GetAutomationPointGroups();
+
+		IList<AccessDoorGroupData> GetAccessDoorGroups();
+
+		IList<AccessControllerData> GetAccessControllers();
+
+		IList<NetworkData> GetNetworks();
+
+		IList<AccessRightsData> GetAccessRights();
+
+		IList<AccessRightsGroupData> GetAccessRightsGroups();
+
+		IList<CredentialDataInputData> GetCredentialDataInputs();
+
+		IList<FunctionKeyData> GetFunctionKeys();
+
+		IList<InputData> GetInputs();
+
+		IList<OutputData> GetOutputs();
+
+		IList<ControlCommandData> GetControlCommands();
+
+		IList<DeviceData> GetDevices();
+
+		IList<MainBoardData> GetMainBoards();
+
+		IList<PowerSupplyData> GetPowerSupplies();
+
+		IList<CustomFieldDefinitionData> GetCustomFieldDefinitions();
+
+		IList<AttendanceZoneData> GetAttendanceZones();
+
+		IList<FingerprintDeviceData> GetFingerprintDevices();
+
+		IList<ObjectMapData> GetObjectMaps();
+
+		IList<CctvDeviceData> GetCctvDevices();
+
+		IList<VideoLinkData> GetVideoLinks();
+
+		IList<ImageLinkData> GetImageLinks();
+
+		IList<OrganizationData> GetOrganizations();
+
+		IList<OperatorData> GetOperators();
+
+		IList<RoleData> GetRoles();
+
+		IList<DisplayData> GetDisplays();
+
+		IList<EventLogFilterData> GetEventLogFilters();
+
+		IList<EventLogEntryCategoryData> GetEventLogEntryCategories();
+
+		IList<EventData> GetEvents();
+
+		DefaultValuesData GetDefaultValues();
 	}
 }
