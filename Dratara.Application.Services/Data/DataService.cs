@@ -290,7 +290,7 @@ namespace Dratara.Application.Services.Data
 
         protected static int IdOf(object entity)
         {
-            return ((EntityBase)entity).ID;
+            return Convert.ToInt32(entity.GetType().GetProperty("ID").GetValue(entity));
         }
 
         /// <summary>

@@ -5,6 +5,7 @@ using Dratara.Domain.Communication.Entities;
 using Dratara.Domain.Core;
 using Dratara.Domain.EventLog.Entities;
 using Dratara.Domain.Security.Entities;
+using Dratara.Infrastructure.Cctv.Persistance;
 using Dratara.Racs.Domain.MainModule.Dto;
 using Dratara.Racs.Domain.MainModule.Entities;
 using Dratara.Racs.Domain.MainModule.Snapshots;
@@ -39,9 +40,9 @@ namespace Dratara.Racs.Application.Services.Data
 
         CctvDevice GetById(int id);
 
-        CctvDeviceChannel GetDeviceChannel(int deviceId, int strId);
+        CctvDeviceChannel GetDeviceChannel(int deviceId, string channelId);
 
-        IList<DeviceChannel> GetDeviceChannelsIncludingMissed(int cctvDeviceId);
+        IList<CctvDeviceChannel> GetDeviceChannelsIncludingMissed(int cctvDeviceId);
 
         bool HasOrganizationSufficeintAccessLevel(int scopeIdentity, int id);
 

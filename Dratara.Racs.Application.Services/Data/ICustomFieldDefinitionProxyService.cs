@@ -21,7 +21,7 @@ namespace Dratara.Racs.Application.Services.Data
 
         IList<CustomFieldDefinition> GetAllListItems();
 
-        IList<CustomFieldDefinition> GetValues(int id);
+        IList<CustomFieldDefinitionValue> GetValues(int id);
 
         int Insert(CustomFieldDefinition entity);
 

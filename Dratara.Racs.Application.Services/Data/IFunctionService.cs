@@ -35,6 +35,8 @@ namespace Dratara.Racs.Application.Services.Data
 
         IList<Function> GetAccessPointOutputFunctions(int accessPointId);
 
+        IList<Function> GetAll();
+
         Function GetByCode(int functionCode);
 
         IList<Function> GetMainBoardFunctionKeyFunctionsByController(int accessControllerId);

@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using Dratara.Domain.Common.Entities;
 using Dratara.Domain.Communication.Entities;
 using Dratara.Domain.Core;
+using Dratara.Domain.Core.Entities;
 using Dratara.Domain.EventLog.Entities;
 using Dratara.Domain.Security.Entities;
 using Dratara.Racs.Domain.MainModule.Dto;
@@ -17,6 +18,9 @@ namespace Dratara.Racs.Application.Services.Data
     /// </summary>
     public interface ISystemObjectsService
     {
-
+        /// <summary>
+        /// The kinds of system objects.
+        /// </summary>
+        IList<SystemObject> GetAll();
     }
 }

@@ -7,5 +7,10 @@ namespace Dratara.Domain.Security.Enumerations
         public object ModificationInfo { get; set; }
 
         public string Name { get; set; }
+
+        /// <summary>
+        /// The communication server the device is connected to.
+        /// </summary>
+        public int CommunicationServerID { get; set; }
     }
 }

@@ -4,6 +4,8 @@ namespace Dratara.Racs.Domain.MainModule.Entities
 {
     public class AccessUserCustomFieldValue
     {
+        public int ID { get; set; }
+
         public int DefinitionID { get; set; }
 
         public int PersonID { get; set; }

@@ -1,0 +1,134 @@
+using System.Collections.Generic;
+using System.Linq;
+using Dratara.Application.Services.Data;
+using Dratara.Domain.Common.Entities;
+using Dratara.Infrastructure.Data.Core.DataPermission;
+using Dratara.Racs.Domain.MainModule.Entities;
+using Dratara.Racs.Domain.MainModule.Repositories;
+using Dratara.Racs.Infrastructure.Data.EF.CodeFirst;
+
+namespace Dratara.Racs.Application.Services.Data
+{
+    /// <summary>
+    /// The devices (modules, readers, expanders) of the controllers and virtual controllers, each
+    /// with its subdevices and its objects (the inputs, outputs and other resources it offers).
+    /// </summary>
+    public class DeviceService : DataService<Device>, IDeviceService
+    {
+        /// <summary>
+        /// The relation, kept by a device, to its subdevices.
+        /// </summary>
+        public const string Subdevices = "Devices";
+
+        private const string DeviceKey = "DeviceID";
+
+        public DeviceService(IDeviceRepository repository, IDataPermissionManager dataPermissionManager,
+            IDataPermissionValidatorFactory dataPermissionValidatorFactory, IRacsDataContextFactory contextFactory)
+            : base(repository, dataPermissionManager, dataPermissionValidatorFactory, contextFactory)
+        {
+        }
+
+        public IList<Device> GetByAccessControllerId(int accessControllerId)
+        {
+            return Repository.Find(d => d.AccessControllerID == accessControllerId);
+        }
+
+        public IList<Device> GetByVirtualControllerId(int virtualControllerId)
+        {
+            return Repository.Find(d => d.VirtualControllerID == virtualControllerId);
+        }
+
+        public IList<Device> GetSubdevices(int deviceId)
+        {
+            return Repository.GetLinked<Device>(deviceId, Subdevices);
+        }
+
+        /// <summary>
+        /// The controller's devices that are no other device's subdevice, each with its
+        /// subdevices, down the tree.
+        /// </summary>
+        public IList<Device> GetByAccessControllerIdHierarchical(int accessControllerId)
+        {
+            var devices = GetByAccessControllerId(accessControllerId);
+            var subdevices = new HashSet<int>(devices.SelectMany(d => GetSubdevices(d.ID)).Select(d => d.ID));
+            var roots = devices.Where(d => !subdevices.Contains(d.ID)).ToList();
+            foreach (var device in roots)
+                FillSubdevices(device, new HashSet<int>());
+            return roots;
+        }
+
+        public Device GetByIdHierarchical(int srcDeviceId)
+        {
+            var device = GetById(srcDeviceId);
+            if (device != null)
+                FillSubdevices(device, new HashSet<int>());
+            return device;
+        }
+
+        /// <summary>
+        /// True when every device of the controller is there physically.
+        /// </summary>
+        public bool ArePhysicalResourcesSynchronized(int accessControllerId)
+        {
+            return GetByAccessControllerId(accessControllerId).All(d => d.State == RacsItemState.Existing);
+        }
+
+        public bool AreVirtualControllerPhysicalResourcesSynchronized(int virtualControllerId)
+        {
+            return GetByVirtualControllerId(virtualControllerId).All(d => d.State == RacsItemState.Existing);
+        }
+
+        /// <summary>
+        /// Deletes the device with its objects; its subdevices are no more its.
+        /// </summary>
+        public override void Delete(Device entity, bool autoUnlinkRelatedObjects, bool clientWins = false)
+        {
+            foreach (var deviceObject in GetDeviceObjectsByDeviceId(entity.ID))
+                RemovePart<DeviceObject>(deviceObject.ID);
+            Repository.Unlink(entity.ID, Subdevices, GetSubdevices(entity.ID).Select(d => d.ID));
+            base.Delete(entity, autoUnlinkRelatedObjects, clientWins);
+        }
+
+        #region Device objects
+
+        public DeviceObject GetDeviceObjectById(int deviceObjectId)
+        {
+            return Part<DeviceObject>(deviceObjectId);
+        }
+
+        /// <summary>
+        /// The objects of the device; with a kind given, of that kind only.
+        /// </summary>
+        public IList<DeviceObject> GetDeviceObjectsByDeviceId(int deviceId, byte powerSupply = default(byte))
+        {
+            var objects = PartsOf<DeviceObject>(DeviceKey, deviceId);
+            return powerSupply == default(byte) ? objects : objects.Where(o => o.ObjectKind == powerSupply).ToList();
+        }
+
+        public int InsertDeviceObject(DeviceObject tmp)
+        {
+            return Store<DeviceObject>().Insert(tmp);
+        }
+
+        public void UpdateDeviceObject(DeviceObject orginal, DeviceObject modified, bool clientWins)
+        {
+            UpdatePart(orginal, modified, clientWins);
+        }
+
+        public void DeleteDeviceObject(DeviceObject entity, bool autoUnlinkRelatedObjects, bool clientWins)
+        {
+            Store<DeviceObject>().Delete(entity, autoUnlinkRelatedObjects, clientWins);
+        }
+
+        #endregion
+
+        private void FillSubdevices(Device device, HashSet<int> seen)
+        {
+            if (!seen.Add(device.ID))
+                return;
+            device.Devices = GetSubdevices(device.ID);
+            foreach (var subdevice in device.Devices)
+                FillSubdevices(subdevice, seen);
+        }
+    }
+}

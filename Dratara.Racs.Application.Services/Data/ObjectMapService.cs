@@ -1,0 +1,61 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using Dratara.Application.Services.Data;
+using Dratara.Domain.Core;
+using Dratara.Infrastructure.Data.Core.DataPermission;
+using Dratara.Infrastructure.GraphicsMap.Persistance;
+using Dratara.Infrastructure.GraphicsMap.Persistance.Repositories;
+using Dratara.Racs.Domain.MainModule.Entities;
+using Dratara.Racs.Infrastructure.Data.EF.CodeFirst;
+
+namespace Dratara.Racs.Application.Services.Data
+{
+    /// <summary>
+    /// The maps and the elements placed on them (each standing for an object of the system).
+    /// </summary>
+    public class ObjectMapService : DataService<ObjectMap>, IObjectMapProxyService
+    {
+        private const string MapKey = "MapID";
+
+        private readonly IDataPermissionValidatorFactory _validatorFactory;
+
+        public ObjectMapService(IObjectMapRepository repository, IDataPermissionManager dataPermissionManager,
+            IDataPermissionValidatorFactory dataPermissionValidatorFactory, IRacsDataContextFactory contextFactory)
+            : base(repository, dataPermissionManager, dataPermissionValidatorFactory, contextFactory)
+        {
+            _validatorFactory = dataPermissionValidatorFactory;
+        }
+
+        /// <summary>
+        /// Replaces the elements of the map with the given ones.
+        /// </summary>
+        public void UpdateElements(int objectMapId, IList<ObjectMapElement> elements, bool clientWins)
+        {
+            foreach (var element in PartsOf<ObjectMapElement>(MapKey, objectMapId))
+                Store<ObjectMapElement>().Delete(element, true, true);
+            foreach (var element in elements)
+                AddPart(MapKey, objectMapId, element);
+        }
+
+        /// <summary>
+        /// True when the map shows an object that an organization the map is assigned to may not
+        /// see.
+        /// </summary>
+        public bool MapContainsOrganizationNotPermittedElements(int objectMapId)
+        {
+            var organizations = Store<OrganizationObjectMap>().Find(a => a.ObjectMapID == objectMapId).Select(a => a.OrganizationID).ToList();
+            if (organizations.Count == 0 || _validatorFactory == null)
+                return false;
+            foreach (var element in PartsOf<ObjectMapElement>(MapKey, objectMapId))
+            {
+                var kind = Enum.GetName(typeof(RacsSystemObjectCodes), (int)element.ObjectType);
+                var type = kind == null ? null : typeof(AccessController).Assembly.GetType(typeof(AccessController).Namespace + "." + kind);
+                var validator = type == null ? null : _validatorFactory.Create(type);
+                if (validator != null && organizations.Any(o => !validator.GetAssignedIds(o).Contains(element.ObjectID)))
+                    return true;
+            }
+            return false;
+        }
+    }
+}

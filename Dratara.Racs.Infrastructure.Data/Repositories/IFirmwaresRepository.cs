@@ -1,0 +1,10 @@
+namespace Dratara.Racs.Domain.MainModule.Repositories
+{
+    /// <summary>
+    /// The firmware of the controllers: the files and their versions are kept by the communication
+    /// server that updates the controllers, not in the database.
+    /// </summary>
+    public interface IFirmwaresRepository
+    {
+    }
+}
