@@ -48,7 +48,7 @@ namespace Dratara.Racs.Application.Services.Data
         public int Count(AccessControllerType? accessControllerType = null)
         {
             if (accessControllerType == null)
-                return Count();
+                return base.Count();
             return GetAll().Count(c => c.ControllerType != null && Equals(c.ControllerType.Type, accessControllerType.Value));
         }
 

@@ -27,7 +27,7 @@ namespace Dratara.Racs.Application.Services.Data
         /// </summary>
         public int Count(int accessControllerId = 0)
         {
-            return accessControllerId == 0 ? Count() : GetByControllerId(accessControllerId).Count;
+            return accessControllerId == 0 ? base.Count() : GetByControllerId(accessControllerId).Count;
         }
 
         public bool HasOrganizationSufficeintAccessLevel(int organizationId, int id, bool flag2)

@@ -31,7 +31,7 @@ namespace Dratara.Racs.Application.Services.Data
 
         public int Count(int accessControllerId = 0)
         {
-            return accessControllerId == 0 ? Count() : GetByControllerId(accessControllerId).Count;
+            return accessControllerId == 0 ? base.Count() : GetByControllerId(accessControllerId).Count;
         }
 
         public IList<AccessPoint> GetByControllerId(int accessControllerId)

@@ -26,7 +26,7 @@ namespace Dratara.Racs.Application.Services.Data
         /// </summary>
         public int Count(int? accessControllerId = null)
         {
-            return accessControllerId == null ? Count() : GetByControllerId(accessControllerId.Value).Count;
+            return accessControllerId == null ? base.Count() : GetByControllerId(accessControllerId.Value).Count;
         }
 
         public IList<CredentialDataInput> GetByControllerId(int accessControllerId)

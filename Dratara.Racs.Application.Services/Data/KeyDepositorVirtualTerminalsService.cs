@@ -32,7 +32,7 @@ namespace Dratara.Racs.Application.Services.Data
         /// </summary>
         public int Count(int controllerId = 0)
         {
-            return controllerId == 0 ? Count() : Repository.Count(o => o.VirtualControllerID == controllerId);
+            return controllerId == 0 ? base.Count() : Repository.Count(o => o.VirtualControllerID == controllerId);
         }
     }
 }
