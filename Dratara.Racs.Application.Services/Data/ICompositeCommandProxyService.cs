@@ -21,6 +21,8 @@ namespace Dratara.Racs.Application.Services.Data
 
         IList<CompositeCommand> GetByCommunicationServerId(int id);
 
+        IList<CompositeCommand> GetAll();
+
         CompositeCommand GetById(int compositeCommandID);
 
         CompositeCommandControlCommand GetControlCommandById(int id);

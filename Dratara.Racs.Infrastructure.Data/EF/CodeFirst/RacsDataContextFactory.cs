@@ -21,7 +21,14 @@ namespace Dratara.Racs.Infrastructure.Data.EF.CodeFirst
         public RacsDataContextFactory(Func<IConfigurationManager> configurationManager)
         {
             _configurationManager = configurationManager;
+            Default = this;
         }
+
+        /// <summary>
+        /// The factory the program created last: what the monitors of the system's state, which
+        /// run on their own, read the database through.
+        /// </summary>
+        public static IRacsDataContextFactory Default { get; set; }
 
         public RacsDataContext Create()
         {

@@ -1,0 +1,70 @@
+using System.Collections.Generic;
+using System.Linq;
+using Dratara.Application.Services.Colors;
+using Dratara.Domain.Core.Entities;
+using Dratara.Racs.Application.Services.Data;
+using Dratara.Racs.Domain.MainModule.Enumerations;
+
+namespace Dratara.Racs.Infrastructure.Data.Cache
+{
+    /// <summary>
+    /// The value lists of the database, read once at login and kept in memory for the combo boxes.
+    /// </summary>
+    public class ListCache
+    {
+        private static ListCache _instance = new ListCache(null, null);
+
+        private readonly IListsService _listsService;
+        private readonly ISystemColorService _colorService;
+        private ILookup<int, ListItem> _items = new ListItem[0].ToLookup(i => i.ListID);
+
+        private ListCache(IListsService listsService, ISystemColorService colorService)
+        {
+            _listsService = listsService;
+            _colorService = colorService;
+        }
+
+        public static ListCache Instance
+        {
+            get { return _instance; }
+        }
+
+        public static void Init(IListsService listsService)
+        {
+            Init(listsService, null);
+        }
+
+        /// <summary>
+        /// Reads the lists through the service (the colour service is kept for the lists that show
+        /// colours).
+        /// </summary>
+        public static void Init(IListsService listsService, ISystemColorService colorService)
+        {
+            var cache = new ListCache(listsService, colorService);
+            cache.Load();
+            _instance = cache;
+        }
+
+        /// <summary>
+        /// Reads the lists again.
+        /// </summary>
+        public static void Reload()
+        {
+            _instance.Load();
+        }
+
+        /// <summary>
+        /// The items of the list, in their stored order.
+        /// </summary>
+        public IList<ListItem> List(ListType listType)
+        {
+            return _items[(int)listType].ToList();
+        }
+
+        private void Load()
+        {
+            if (_listsService != null)
+                _items = _listsService.GetAllListItems().ToLookup(i => i.ListID);
+        }
+    }
+}

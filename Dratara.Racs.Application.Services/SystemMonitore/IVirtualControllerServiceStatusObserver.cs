@@ -1,0 +1,10 @@
+namespace Dratara.Racs.Application.Services.SystemMonitore
+{
+    /// <summary>
+    /// Told each change of the state of a virtual controller.
+    /// </summary>
+    public interface IVirtualControllerServiceStatusObserver
+    {
+        void Update(VirtualControllerServiceStatus virtualControllerServiceStatus);
+    }
+}

@@ -1,0 +1,19 @@
+namespace Dratara.Racs.Domain.MainModule.Enumerations
+{
+    /// <summary>
+    /// The value lists kept in the database; a list item names its list by this value.
+    /// </summary>
+    public enum ListType
+    {
+        AlarmSources,
+        AlarmTypeListSvg,
+        SecurityScenarioDefinitionStep,
+        SecurityScenarioDefinitionStepAction,
+        SecurityScenarioDefinitionStepActionTypes,
+        SecurityScenarioDefinitionStepType,
+        StateBackColorMode,
+        StateTextColorMode,
+        VirtualControllerSystem,
+        VirtualControllers
+    }
+}
