@@ -1,12 +1,18 @@
+using System;
+using System.Linq;
+using Dratara.Domain.Core;
 using Dratara.Domain.Security.Entities;
 using Dratara.Infrastructure.Data.Core;
+using Dratara.Infrastructure.Data.Core.OperatorActivityLogger;
+using Dratara.Racs.Domain.MainModule.Entities;
 
 namespace Dratara.Racs.Infrastructure.Data.EF.CodeFirst.Migrations
 {
     /// <summary>
     /// What a new database holds for the first start: the built-in operator "Admin" (password
     /// "Admin", to be changed after the first login), who holds the built-in role of the
-    /// administrators, which may run every command.
+    /// administrators, which may run every command; the kinds of system objects (by their codes)
+    /// and the common commands that roles grant on them.
     /// </summary>
     public static class RacsDatabaseInitialData
     {
@@ -17,6 +23,18 @@ namespace Dratara.Racs.Infrastructure.Data.EF.CodeFirst.Migrations
         /// The authentication mode of a password kept by the program.
         /// </summary>
         private const int PasswordAuthenticationMode = 1;
+
+        /// <summary>
+        /// The common commands of the program, by code.
+        /// </summary>
+        private static readonly Tuple<int, string>[] CommonCommands =
+        {
+            Tuple.Create(2, "View"),
+            Tuple.Create((int)OperatorActivityLoggingRepositoryDecorator<object>.AddCommandCode, "Add"),
+            Tuple.Create((int)OperatorActivityLoggingRepositoryDecorator<object>.EditCommandCode, "Edit"),
+            Tuple.Create((int)OperatorActivityLoggingRepositoryDecorator<object>.DeleteCommandCode, "Delete"),
+            Tuple.Create(12, "Open")
+        };
 
         public static void AddTo(RacsDataContext context)
         {
@@ -34,6 +52,9 @@ namespace Dratara.Racs.Infrastructure.Data.EF.CodeFirst.Migrations
             context.AddRange(admin, administrators);
             context.SaveChanges();
             context.Link(typeof(Operator), RacsCommandPermissionValidator.OperatorRoles, admin.ID, new[] { administrators.ID });
+            context.AddRange(Enum.GetValues(typeof(RacsSystemObjectCodes)).Cast<RacsSystemObjectCodes>()
+                .Select(code => new SystemObject { Code = (int)code, Name = code.ToString() }));
+            context.AddRange(CommonCommands.Select(command => new SystemCommand { Code = command.Item1, Name = command.Item2 }));
         }
     }
 }
