@@ -5,6 +5,9 @@ namespace Dratara.Cytabex.Domain.MainModule.Entities
     /// </summary>
     public class TaEntryFormatItem : Dratara.Racs.Domain.MainModule.Entities.TaEntryFormatItem
     {
-        public short Type { get; set; }
+        public static new TaEntryFormatItem CreateNew(short type, int orderIndex)
+        {
+            return new TaEntryFormatItem { Type = type, OrderIndex = orderIndex };
+        }
     }
 }

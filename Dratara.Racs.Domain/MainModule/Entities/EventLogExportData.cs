@@ -1,7 +1,0 @@
-namespace Dratara.Racs.Domain.MainModule.Entities
-{
-    public class EventLogExportData
-    {
-        public int TaModeCode { get; set; }
-    }
-}

@@ -1,0 +1,12 @@
+namespace Dratara.Racs.Domain.MainModule.Enumerations
+{
+    /// <summary>
+    /// The direction of a time-attendance event.
+    /// </summary>
+    public enum TaModeType
+    {
+        Entry,
+        Exit,
+        None,
+    }
+}
