@@ -1,5 +1,6 @@
 using Dratara.Domain.Core.Localization;
 using Dratara.Infrastructure.Data.Validation;
+using Dratara.Infrastructure.Utils.Extensions;
 
 namespace Dratara.Domain.Core
 {
@@ -42,6 +43,14 @@ namespace Dratara.Domain.Core
             {
                 throw new ValidationException(EntityValidationLocalization.ObjectIsNotValid, result);
             }
+        }
+
+        /// <summary>
+        /// The name after the identifier, as trees and lists caption objects ("5 - Gate").
+        /// </summary>
+        public string IdAndName
+        {
+            get { return Name.PrefixWith(ID); }
         }
 
         public override string ToString()

@@ -21,5 +21,10 @@ namespace Dratara.Domain.Communication.Entities
         public byte State { get; set; }
 
         public string UID { get; set; }
+
+        /// <summary>
+        /// The server is the one that runs the communication now.
+        /// </summary>
+        public bool IsActive { get; set; }
     }
 }

@@ -4,6 +4,6 @@ namespace Dratara.Domain.Core.Entities
 {
     public class AssignableAccessUser : EntityBase
     {
-        public int State { get; set; }
+        public byte State { get; set; }
     }
 }

@@ -10,6 +10,6 @@ namespace Dratara.Domain.Core.Entities
 
         public short ObjectType { get; set; }
 
-        public int State { get; set; }
+        public byte State { get; set; }
     }
 }

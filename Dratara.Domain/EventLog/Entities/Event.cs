@@ -18,12 +18,22 @@ namespace Dratara.Domain.EventLog.Entities
 
         public object SourceType { get; set; }
 
-        public int State { get; set; }
+        public byte State { get; set; }
 
         public int? BackColor { get; set; }
 
         public object DisplayFont { get; set; }
 
         public int? FontColor { get; set; }
+
+        /// <summary>
+        /// The event can be notified to operators (its notify level applies).
+        /// </summary>
+        public bool Notifiable { get; set; }
+
+        public bool IsNotifiable()
+        {
+            return Notifiable;
+        }
     }
 }

@@ -1,4 +1,6 @@
 using System;
+using System.Collections.Generic;
+using System.Linq;
 using Dratara.Domain.Core;
 
 namespace Dratara.Domain.EventLog.Entities
@@ -50,6 +52,16 @@ namespace Dratara.Domain.EventLog.Entities
         public bool IsSystemReadyEvent()
         {
             return Event != null && Array.IndexOf(SystemReadyEventCodes, Event.Code) >= 0;
+        }
+
+        public ICollection<EventLogEntryFlag> Flags { get; set; }
+
+        /// <summary>
+        /// True when the operator has flagged this entry.
+        /// </summary>
+        public bool HasFlagFor(int operatorId)
+        {
+            return Flags != null && Flags.Any(flag => flag.OperatorID == operatorId);
         }
     }
 }

@@ -4,7 +4,7 @@ namespace Dratara.Domain.Security.Entities
 {
     public class Organization : NamedEntityBase
     {
-        public int State { get; set; }
+        public byte State { get; set; }
 
         public static Organization CreateNew(string name, string description)
         {

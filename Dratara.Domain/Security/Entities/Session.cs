@@ -22,5 +22,15 @@ namespace Dratara.Domain.Security.Entities
         public DateTime LastActivity { get; set; }
 
         public bool IsClosed { get; set; }
+
+        /// <summary>
+        /// When the operator logged off (none while the session is open or when it died).
+        /// </summary>
+        public DateTime? LogOffTime { get; set; }
+
+        /// <summary>
+        /// Whether the session is disabled (a disable state code).
+        /// </summary>
+        public byte Status { get; set; }
     }
 }

@@ -1,26 +1,20 @@
-using System;
-
 namespace Dratara.Infrastructure.GraphicsMap.Persistance
 {
-    public class ObjectMap
+    public class ObjectMap : MapEntityBase
     {
-        public object AlarmAnimationEffect { get; set; }
+        public byte AlarmAnimationEffect { get; set; }
 
-        public object BackgroundRenderMode { get; set; }
+        public byte BackgroundRenderMode { get; set; }
 
         public string Description { get; set; }
 
-        public int HtmlFormattedNameWithAlarmsCount { get; set; }
-
-        public int? ID { get; set; }
+        public string HtmlFormattedNameWithAlarmsCount { get; set; }
 
         public MapBackgroundType MapBackgroundType { get; set; }
 
         public byte[] MapSource { get; set; }
 
         public byte[] MapSourceThumbnail { get; set; }
-
-        public object ModificationInfo { get; set; }
 
         public string Name { get; set; }
 
@@ -31,7 +25,7 @@ namespace Dratara.Infrastructure.GraphicsMap.Persistance
         /// </summary>
         public ObjectMap Clone()
         {
-            return (ObjectMap)MemberwiseClone();
+            return CloneEntity<ObjectMap>();
         }
     }
 }

@@ -1,10 +1,10 @@
 namespace Dratara.Infrastructure.GraphicsMap.Persistance
 {
-    public class ObjectMapElement
+    public class ObjectMapElement : MapEntityBase
     {
         public byte AlarmAnimationEffect { get; set; }
 
-        public int? Angle { get; set; }
+        public short? Angle { get; set; }
 
         public string CustomText { get; set; }
 
@@ -12,13 +12,13 @@ namespace Dratara.Infrastructure.GraphicsMap.Persistance
 
         public int? ElementCustomTypeID { get; set; }
 
-        public object ElementGeometry { get; set; }
+        public string ElementGeometry { get; set; }
 
-        public short ElementSize { get; set; }
+        public short? ElementSize { get; set; }
 
-        public int ElementType { get; set; }
+        public short ElementType { get; set; }
 
-        public object Map { get; set; }
+        public ObjectMap Map { get; set; }
 
         public bool MarkedAsDeleted { get; set; }
 
@@ -28,9 +28,9 @@ namespace Dratara.Infrastructure.GraphicsMap.Persistance
 
         public short ObjectType { get; set; }
 
-        public double PositionX { get; set; }
+        public double? PositionX { get; set; }
 
-        public double PositionY { get; set; }
+        public double? PositionY { get; set; }
 
         public object State { get; set; }
 
@@ -39,5 +39,32 @@ namespace Dratara.Infrastructure.GraphicsMap.Persistance
         public bool TextVisible { get; set; }
 
         public bool UseCartesianSystemCoordinates { get; set; }
+
+        /// <summary>
+        /// A new element of a map: a pointer at a position (turned by an angle, of a size) or an
+        /// area of the given geometry, for an object of the system.
+        /// </summary>
+        public static ObjectMapElement CreateNew(short elementType, short objectType, int objectId, double? positionX, double? positionY,
+            short? angle, string elementGeometry, string customText, bool textVisible, short? elementSize, string objectName,
+            string tag, int? elementCustomTypeId, byte alarmAnimationEffect)
+        {
+            return new ObjectMapElement
+            {
+                ElementType = elementType,
+                ObjectType = objectType,
+                ObjectID = objectId,
+                PositionX = positionX,
+                PositionY = positionY,
+                Angle = angle,
+                ElementGeometry = elementGeometry,
+                CustomText = customText,
+                TextVisible = textVisible,
+                ElementSize = elementSize,
+                ObjectName = objectName,
+                Tag = tag,
+                ElementCustomTypeID = elementCustomTypeId,
+                AlarmAnimationEffect = alarmAnimationEffect
+            };
+        }
     }
 }

@@ -2,10 +2,8 @@ using System.Collections.Generic;
 
 namespace Dratara.Infrastructure.GraphicsMap.Persistance
 {
-    public class ObjectMapElementCustomType
+    public class ObjectMapElementCustomType : MapEntityBase
     {
-        public int ID { get; set; }
-
         public bool IsInBuild { get; set; }
 
         public short ObjectType { get; set; }

@@ -1,6 +1,6 @@
 namespace Dratara.Infrastructure.GraphicsMap.Persistance
 {
-    public class ObjectMapNote
+    public class ObjectMapNote : MapEntityBase
     {
         public bool AlwaysVisible { get; set; }
 
@@ -17,7 +17,5 @@ namespace Dratara.Infrastructure.GraphicsMap.Persistance
         public short ObjectType { get; set; }
 
         public string Tag { get; set; }
-
-        public int ID { get; set; }
     }
 }

@@ -1,10 +1,17 @@
 namespace Dratara.Racs.Domain.MainModule.Collections
 {
-    public enum RecordState
+    /// <summary>
+    /// Names under which list views mark a row whose object another user deleted (its State,
+    /// shown as 4).
+    /// </summary>
+    public static class RecordState
     {
-        Deleted,
-        DELETED_BY_ANOTHER_USER,
-        Deleted2,
-        DeletedByAnotherUser,
+        public const byte Deleted = 4;
+
+        public const byte DELETED_BY_ANOTHER_USER = 4;
+
+        public const byte Deleted2 = 4;
+
+        public const byte DeletedByAnotherUser = 4;
     }
 }

@@ -19,7 +19,7 @@ namespace Dratara.Racs.Domain.MainModule.Dto
 
         public int CallType { get; set; }
 
-        public object DaysRemaining { get; set; }
+        public int? DaysRemaining { get; set; }
 
         public string Description { get; set; }
 
@@ -57,6 +57,6 @@ namespace Dratara.Racs.Domain.MainModule.Dto
 
         public string UserName { get; set; }
 
-        public object UsesRemaining { get; set; }
+        public int? UsesRemaining { get; set; }
     }
 }

@@ -10,19 +10,40 @@ namespace Dratara.Racs.Domain.MainModule.Entities
 
         public DateTime? ActivationTime { get; set; }
 
-        public ICollection<object> AssignedRights { get; set; }
+        public ICollection<AssignedAccessRights> AssignedRights { get; set; }
 
-        public ICollection<object> AssignedRightsGroups { get; set; }
+        public ICollection<AssignedAccessRightsGroup> AssignedRightsGroups { get; set; }
 
-        public object CallType { get; set; }
+        public int CallType { get; set; }
 
         public int Disable { get; set; }
 
         public DateTime? ExpiryTime { get; set; }
 
-        public ICollection<object> Factors { get; set; }
+        public ICollection<CredentialAuthenticationFactor> Factors { get; set; }
 
         public bool IsOutdated { get; set; }
+
+        /// <summary>
+        /// Days the credential stays valid once used (none: no limit).
+        /// </summary>
+        public int? DaysRemaining { get; set; }
+
+        /// <summary>
+        /// Uses left (none: no limit).
+        /// </summary>
+        public int? UsesRemaining { get; set; }
+
+        /// <summary>
+        /// Days of absence after which the credential stops working.
+        /// </summary>
+        public int AbsenteeLimit { get; set; }
+
+        /// <summary>
+        /// The credential belongs to a visitor and takes its activation and expiry times from the
+        /// visit.
+        /// </summary>
+        public bool TimesTakenFromVisitor { get; set; }
 
         public int KoneCallTypeID { get; set; }
 
@@ -38,15 +59,15 @@ namespace Dratara.Racs.Domain.MainModule.Entities
 
         public bool OccupancyLimitExemption { get; set; }
 
-        public object OwnerType { get; set; }
+        public byte OwnerType { get; set; }
 
         public bool PassbackExemption { get; set; }
 
-        public int State { get; set; }
+        public byte State { get; set; }
 
-        public static int SystemObjectCode { get; set; }
+        public const short SystemObjectCode = (short)RacsSystemObjectCodes.AccessCredential;
 
-        public object ThreadAuthority { get; set; }
+        public byte ThreadAuthority { get; set; }
 
         /// <summary>
         /// A copy of this object whose own values can change without touching the original.
@@ -54,6 +75,43 @@ namespace Dratara.Racs.Domain.MainModule.Entities
         public AccessCredential Clone()
         {
             return CloneEntity<AccessCredential>();
+        }
+
+        /// <summary>
+        /// The card box is the credential kept as template: it holds the factors not given to
+        /// anyone.
+        /// </summary>
+        public bool IsCardBox()
+        {
+            return IsTemplate;
+        }
+
+        public bool ThisIsAVisitorCredentialWithActivationAndExpiryTimesTakenFromVisitor()
+        {
+            return TimesTakenFromVisitor;
+        }
+
+        public static AccessCredential CreateNew(string name, byte ownerType, DateTime? activationTime, DateTime? expiryTime,
+            int? daysRemaining, int? usesRemaining, int absenteeLimit, byte threadAuthority, bool masterExemption,
+            bool passbackExemption, bool occupancyExemption)
+        {
+            return new AccessCredential
+            {
+                Name = name,
+                OwnerType = ownerType,
+                ActivationTime = activationTime,
+                ExpiryTime = expiryTime,
+                DaysRemaining = daysRemaining,
+                UsesRemaining = usesRemaining,
+                AbsenteeLimit = absenteeLimit,
+                ThreadAuthority = threadAuthority,
+                MasterExemption = masterExemption,
+                PassbackExemption = passbackExemption,
+                OccupancyExemption = occupancyExemption,
+                Factors = new List<CredentialAuthenticationFactor>(),
+                AssignedRights = new List<AssignedAccessRights>(),
+                AssignedRightsGroups = new List<AssignedAccessRightsGroup>()
+            };
         }
     }
 }

@@ -6,6 +6,6 @@ namespace Dratara.Racs.Domain.MainModule.Entities
 
         public int KoneAccessRightsID { get; set; }
 
-        public int State { get; set; }
+        public byte State { get; set; }
     }
 }

@@ -1,4 +1,6 @@
 using System;
+using System.Linq;
+using Dratara.Domain.Common.Entities;
 using Dratara.Domain.Core;
 
 namespace Dratara.Racs.Domain.MainModule.Entities
@@ -143,6 +145,35 @@ namespace Dratara.Racs.Domain.MainModule.Entities
         public AccessPoint Clone()
         {
             return CloneEntity<AccessPoint>();
+        }
+
+        /// <summary>
+        /// The perimeter zone the point lets people into.
+        /// </summary>
+        public int? EntryToPerimeterZoneID { get; set; }
+
+        /// <summary>
+        /// The perimeter zone the point lets people out of.
+        /// </summary>
+        public int? ExitFromPerimeterZoneID { get; set; }
+
+        /// <summary>
+        /// The perimeter zone the point lies inside.
+        /// </summary>
+        public int? InternalForPerimeterZoneID { get; set; }
+
+        /// <summary>
+        /// The function codes that arm or disarm the point's alarm zone (toggle, arm, disarm and
+        /// the auto-arming delay request).
+        /// </summary>
+        public static readonly int[] AlarmZoneArmingFunctionCodes = { 102, 103, 104, 106 };
+
+        /// <summary>
+        /// True when a card read with this function arms or disarms an alarm zone.
+        /// </summary>
+        public bool IsAlarmZoneArmingFunction(int functionCode)
+        {
+            return AlarmZoneArmingFunctionCodes.Contains(functionCode);
         }
     }
 }

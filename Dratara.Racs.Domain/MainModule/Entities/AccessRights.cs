@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using Dratara.Domain.Core;
+
 namespace Dratara.Racs.Domain.MainModule.Entities
 {
     public class AccessRights : NamedEntityBase
@@ -27,7 +28,7 @@ namespace Dratara.Racs.Domain.MainModule.Entities
 
         public bool IsBasic { get; set; }
 
-        public object State { get; set; }
+        public byte State { get; set; }
 
         public object Target { get; set; }
 

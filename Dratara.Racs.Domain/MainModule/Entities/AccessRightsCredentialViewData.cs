@@ -4,6 +4,6 @@ namespace Dratara.Racs.Domain.MainModule.Entities
     {
         public int CredentialId { get; set; }
 
-        public int State { get; set; }
+        public byte State { get; set; }
     }
 }

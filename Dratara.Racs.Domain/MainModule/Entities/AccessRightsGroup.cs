@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using Dratara.Domain.Core;
+
 namespace Dratara.Racs.Domain.MainModule.Entities
 {
     public class AccessRightsGroup : NamedEntityBase
@@ -9,7 +10,7 @@ namespace Dratara.Racs.Domain.MainModule.Entities
 
         public ICollection<object> Rightses { get; set; }
 
-        public int State { get; set; }
+        public byte State { get; set; }
 
         /// <summary>
         /// A copy of this object whose own values can change without touching the original.

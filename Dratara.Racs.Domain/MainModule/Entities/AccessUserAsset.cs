@@ -23,7 +23,7 @@ namespace Dratara.Racs.Domain.MainModule.Entities
 
         public string SerialNumber { get; set; }
 
-        public object State { get; set; }
+        public byte State { get; set; }
 
         public static int SystemObjectCode { get; set; }
 

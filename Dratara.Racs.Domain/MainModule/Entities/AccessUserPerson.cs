@@ -1,5 +1,5 @@
-using System.Collections.Generic;
 using System;
+using System.Collections.Generic;
 using Dratara.Domain.Core;
 
 namespace Dratara.Racs.Domain.MainModule.Entities
@@ -22,8 +22,6 @@ namespace Dratara.Racs.Domain.MainModule.Entities
 
         public int? GroupID { get; set; }
 
-        public string IdAndName { get; set; }
-
         public int? ManagerID { get; set; }
 
         public int? OperatorID { get; set; }
@@ -32,7 +30,7 @@ namespace Dratara.Racs.Domain.MainModule.Entities
 
         public int? PositionID { get; set; }
 
-        public int State { get; set; }
+        public byte State { get; set; }
 
         public short SystemObjectCode { get; set; }
 
@@ -43,6 +41,14 @@ namespace Dratara.Racs.Domain.MainModule.Entities
         /// <summary>
         /// A copy of this object whose own values can change without touching the original.
         /// </summary>
+        /// <summary>
+        /// How trees show the person.
+        /// </summary>
+        public string StringValue()
+        {
+            return Name;
+        }
+
         public AccessUserPerson Clone()
         {
             return CloneEntity<AccessUserPerson>();

@@ -18,7 +18,7 @@ namespace Dratara.Racs.Domain.MainModule.Entities
 
         public bool MaskedMemory { get; set; }
 
-        public int State { get; set; }
+        public byte State { get; set; }
 
         public AlarmSystemObjectSynchronizationState SynchronizationState { get; set; }
 

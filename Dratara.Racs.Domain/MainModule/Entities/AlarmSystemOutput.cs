@@ -8,7 +8,7 @@ namespace Dratara.Racs.Domain.MainModule.Entities
 
         public string AlarmSystemUserFriendlyName { get; set; }
 
-        public int State { get; set; }
+        public byte State { get; set; }
 
         public AlarmSystemObjectSynchronizationState SynchronizationState { get; set; }
 

@@ -10,7 +10,7 @@ namespace Dratara.Racs.Domain.MainModule.Entities
 
         public string AlarmSystemUserFriendlyName { get; set; }
 
-        public object State { get; set; }
+        public byte State { get; set; }
 
         public SynchronizationState SynchronizationState { get; set; }
     }

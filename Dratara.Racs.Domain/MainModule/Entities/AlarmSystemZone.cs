@@ -20,7 +20,7 @@ namespace Dratara.Racs.Domain.MainModule.Entities
 
         public bool ExitTime { get; set; }
 
-        public int State { get; set; }
+        public byte State { get; set; }
 
         public AlarmSystemObjectSynchronizationState SynchronizationState { get; set; }
 

@@ -1,4 +1,5 @@
 using System;
+using Dratara.Domain.Common.Entities;
 using Dratara.Domain.Core;
 
 namespace Dratara.Racs.Domain.MainModule.Entities
@@ -33,7 +34,7 @@ namespace Dratara.Racs.Domain.MainModule.Entities
 
         public int ScheduleID { get; set; }
 
-        public object State { get; set; }
+        public byte State { get; set; }
 
         public object SwitchedOffEvent { get; set; }
 

@@ -1,4 +1,5 @@
 using Dratara.Domain.Core;
+
 namespace Dratara.Racs.Domain.MainModule.Entities
 {
     public class CredentialAuthenticationFactor : NamedEntityBase
@@ -7,7 +8,7 @@ namespace Dratara.Racs.Domain.MainModule.Entities
 
         public int AccessCredentialID { get; set; }
 
-        public object FactorType { get; set; }
+        public CredentialAuthenticationFactorType FactorType { get; set; }
 
         public int FactorTypeID { get; set; }
 
@@ -16,5 +17,13 @@ namespace Dratara.Racs.Domain.MainModule.Entities
         public bool IsFacilityCodeFactor { get; set; }
 
         public string Value { get; set; }
+
+        /// <summary>
+        /// True for a factor whose type holds card numbers.
+        /// </summary>
+        public bool IsCardNumber()
+        {
+            return FactorType != null && FactorType.Type == (short)FactorFormatTypes.CardNumber;
+        }
     }
 }

@@ -1,8 +1,13 @@
 namespace Dratara.Racs.Domain.MainModule.Entities
 {
-    public enum DataState
+    /// <summary>
+    /// Names under which list views mark a row whose object another user deleted (its State,
+    /// shown as 4).
+    /// </summary>
+    public static class DataState
     {
-        Deleted,
-        DeletedByAnotherUser,
+        public const byte Deleted = 4;
+
+        public const byte DeletedByAnotherUser = 4;
     }
 }

@@ -1,7 +1,11 @@
 namespace Dratara.Racs.Domain.MainModule.Entities
 {
-    public enum DictionaryState
+    /// <summary>
+    /// Names under which list views mark a row whose object another user deleted (its State,
+    /// shown as 4).
+    /// </summary>
+    public static class DictionaryState
     {
-        DeleteByAnotherUser,
+        public const byte DeleteByAnotherUser = 4;
     }
 }

@@ -21,6 +21,6 @@ namespace Dratara.Racs.Domain.MainModule.Entities
 
         public bool Ssl { get; set; }
 
-        public int State { get; set; }
+        public byte State { get; set; }
     }
 }

@@ -11,6 +11,6 @@ namespace Dratara.Racs.Domain.MainModule.Entities
 
         public int? DeviceObjectID { get; set; }
 
-        public object State { get; set; }
+        public byte State { get; set; }
     }
 }

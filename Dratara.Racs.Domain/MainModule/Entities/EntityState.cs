@@ -1,10 +1,17 @@
 namespace Dratara.Racs.Domain.MainModule.Entities
 {
-    public enum EntityState
+    /// <summary>
+    /// Names under which list views mark a row whose object another user deleted (its State,
+    /// shown as 4).
+    /// </summary>
+    public static class EntityState
     {
-        Deleted,
-        DeletedByAnotherUser,
-        Removed,
-        RemovedFromOthers,
+        public const byte Deleted = 4;
+
+        public const byte DeletedByAnotherUser = 4;
+
+        public const byte Removed = 4;
+
+        public const byte RemovedFromOthers = 4;
     }
 }

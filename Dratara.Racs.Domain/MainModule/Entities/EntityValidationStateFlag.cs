@@ -1,7 +1,11 @@
 namespace Dratara.Racs.Domain.MainModule.Entities
 {
-    public enum EntityValidationStateFlag
+    /// <summary>
+    /// Names under which list views mark a row whose object another user deleted (its State,
+    /// shown as 4).
+    /// </summary>
+    public static class EntityValidationStateFlag
     {
-        DeletedByAnotherUser,
+        public const byte DeletedByAnotherUser = 4;
     }
 }

@@ -9,5 +9,16 @@ namespace Dratara.Racs.Domain.MainModule.Entities
         public ParameterType ParameterType { get; set; }
 
         public string DisplayName { get; set; }
+
+        /// <summary>
+        /// The function follows the state of what triggers it (so it takes a logic function),
+        /// rather than acting once.
+        /// </summary>
+        public bool IsStatus { get; set; }
+
+        public bool IsStatusFunction()
+        {
+            return IsStatus;
+        }
     }
 }

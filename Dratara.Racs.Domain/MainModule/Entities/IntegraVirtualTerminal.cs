@@ -4,7 +4,7 @@ namespace Dratara.Racs.Domain.MainModule.Entities
 {
     public class IntegraVirtualTerminal : NamedEntityBase
     {
-        public int State { get; set; }
+        public byte State { get; set; }
 
         public VirtualController VirtualController { get; set; }
     }

@@ -6,6 +6,6 @@ namespace Dratara.Racs.Domain.MainModule.Entities
     {
         public int AlarmZoneID { get; set; }
 
-        public int State { get; set; }
+        public byte State { get; set; }
     }
 }

@@ -14,7 +14,7 @@ namespace Dratara.Racs.Domain.MainModule.Entities
 
         public int OrganizationID { get; set; }
 
-        public int State { get; set; }
+        public byte State { get; set; }
 
         public static object States { get; set; }
 

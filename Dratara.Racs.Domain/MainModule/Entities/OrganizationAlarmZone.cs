@@ -16,7 +16,7 @@ namespace Dratara.Racs.Domain.MainModule.Entities
 
         public int OrganizationID { get; set; }
 
-        public object State { get; set; }
+        public byte State { get; set; }
 
         /// <summary>
         /// A copy of this object whose own values can change without touching the original.

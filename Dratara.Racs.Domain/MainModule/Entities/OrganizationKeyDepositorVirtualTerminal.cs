@@ -10,6 +10,6 @@ namespace Dratara.Racs.Domain.MainModule.Entities
 
         public int OrganizationID { get; set; }
 
-        public int State { get; set; }
+        public byte State { get; set; }
     }
 }

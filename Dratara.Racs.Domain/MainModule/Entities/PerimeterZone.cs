@@ -8,6 +8,6 @@ namespace Dratara.Racs.Domain.MainModule.Entities
 
         public string LcdMessage { get; set; }
 
-        public int State { get; set; }
+        public byte State { get; set; }
     }
 }

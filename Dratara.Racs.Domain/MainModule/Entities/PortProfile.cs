@@ -12,6 +12,6 @@ namespace Dratara.Racs.Domain.MainModule.Entities
 
         public string PortName { get; set; }
 
-        public int State { get; set; }
+        public byte State { get; set; }
     }
 }

@@ -15,7 +15,7 @@ namespace Dratara.Racs.Domain.MainModule.Entities
 
         public int? RespondedBy { get; set; }
 
-        public int State { get; set; }
+        public byte State { get; set; }
 
         public int Status { get; set; }
 

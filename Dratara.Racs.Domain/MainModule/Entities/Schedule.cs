@@ -23,5 +23,15 @@ namespace Dratara.Racs.Domain.MainModule.Entities
         {
             return CloneEntity<Schedule>();
         }
+
+        /// <summary>
+        /// A schedule the program ships with; it can be neither changed nor deleted.
+        /// </summary>
+        public bool InBuild { get; set; }
+
+        public bool IsInBuild()
+        {
+            return InBuild;
+        }
     }
 }

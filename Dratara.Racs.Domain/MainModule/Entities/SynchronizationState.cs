@@ -6,5 +6,6 @@ namespace Dratara.Racs.Domain.MainModule.Entities
         Missing,
         NotExistOnPhysicalSide,
         Yes,
+        ResyncRequired,
     }
 }

@@ -1,4 +1,4 @@
-namespace Dratara.Racs.Domain.MainModule.Entities
+namespace Dratara.Domain.Core.Entities
 {
     public class ParameterValue
     {
