@@ -15,7 +15,7 @@ namespace Dratara.Racs.Application.Services.Data
     /// The composite commands of the access-control database, as the presenters, importers and the automation
     /// API reach them through the server proxy.
     /// </summary>
-    public interface ICompositeCommandProxyService
+    public interface ICompositeCommandProxyService : ICompositeCommandsService
     {
         void Delete(CompositeCommand entity, bool autoUnlinkRelatedObjects, bool clientWins);
 
@@ -25,12 +25,8 @@ namespace Dratara.Racs.Application.Services.Data
 
         CompositeCommandControlCommand GetControlCommandById(int id);
 
-        IList<CompositeCommandControlCommand> GetControlCommands(int compositeCommandId);
 
-        RemoteCommand GetRemoteCommandById(int id);
-
-        IList<RemoteCommand> GetRemoteCommands(int compositeCommandId);
-
+        CompositeCommandRemoteCommand GetRemoteCommandById(int id);
         void RemoveControlCommand(int id);
 
         void RemoveRemoteCommand(int id);
