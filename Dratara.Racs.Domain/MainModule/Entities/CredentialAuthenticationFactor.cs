@@ -11,7 +11,11 @@ namespace Dratara.Racs.Domain.MainModule.Entities
         /// </summary>
         public int? AccessCredentialID { get; set; }
 
-        public CredentialAuthenticationFactorType FactorType { get; set; }
+        /// <summary>
+        /// The factor's type (a CredentialAuthenticationFactorType); not typed yet because the
+        /// data layer's constraint names collide for it.
+        /// </summary>
+        public object FactorType { get; set; }
 
         public int FactorTypeID { get; set; }
 
@@ -26,7 +30,8 @@ namespace Dratara.Racs.Domain.MainModule.Entities
         /// </summary>
         public bool IsCardNumber()
         {
-            return FactorType != null && FactorType.Type == (short)FactorFormatTypes.CardNumber;
+            var factorType = FactorType as CredentialAuthenticationFactorType;
+            return factorType != null && factorType.Type == (short)FactorFormatTypes.CardNumber;
         }
     }
 }
