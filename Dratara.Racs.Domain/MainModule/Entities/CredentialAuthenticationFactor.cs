@@ -1,4 +1,5 @@
 using Dratara.Domain.Core;
+
 namespace Dratara.Racs.Domain.MainModule.Entities
 {
     public class CredentialAuthenticationFactor : NamedEntityBase
@@ -10,6 +11,10 @@ namespace Dratara.Racs.Domain.MainModule.Entities
         /// </summary>
         public int? AccessCredentialID { get; set; }
 
+        /// <summary>
+        /// The factor's type (a CredentialAuthenticationFactorType); not typed yet because the
+        /// data layer's constraint names collide for it.
+        /// </summary>
         public object FactorType { get; set; }
 
         public int FactorTypeID { get; set; }
@@ -19,5 +24,14 @@ namespace Dratara.Racs.Domain.MainModule.Entities
         public bool IsFacilityCodeFactor { get; set; }
 
         public string Value { get; set; }
+
+        /// <summary>
+        /// True for a factor whose type holds card numbers.
+        /// </summary>
+        public bool IsCardNumber()
+        {
+            var factorType = FactorType as CredentialAuthenticationFactorType;
+            return factorType != null && factorType.Type == (short)FactorFormatTypes.CardNumber;
+        }
     }
 }
