@@ -11,6 +11,16 @@ namespace Dratara.Infrastructure.Data.Import
     {
         private Form _waitDialog;
 
+        /// <summary>
+        /// Shows what is wrong beside the fields of the page.
+        /// </summary>
+        protected readonly ErrorProvider errorProvider;
+
+        protected ImportSourceParametersEdit()
+        {
+            errorProvider = new ErrorProvider { ContainerControl = this };
+        }
+
         public IImportSourceParameters ImportSourceParameters => GetImportSourceParametersFromView();
 
         protected abstract IImportSourceParameters GetImportSourceParametersFromView();

@@ -1,5 +1,7 @@
 using Dratara.Infrastructure.Data.Import;
 using Dratara.Infrastructure.DirectoryServices;
+using DirectoryServiceUser = Dratara.Infrastructure.DirectoryServices.DirectoryServiceUser;
+using DirectoryServiceUserExtended = Dratara.Infrastructure.DirectoryServices.DirectoryServiceUserExtended;
 using Dratara.Infrastructure.Utils.Extensions;
 using Dratara.Racs.Domain.MainModule.Dto;
 using Dratara.Racs.Domain.MainModule.Entities;

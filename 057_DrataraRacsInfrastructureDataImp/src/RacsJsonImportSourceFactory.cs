@@ -47,5 +47,10 @@ namespace Dratara.Racs.Infrastructure.Data.Import.Racs
         {
             get { return false; }
         }
+
+        public bool ShowLoadingDataImportSourceParameters
+        {
+            get { return false; }
+        }
     }
 }

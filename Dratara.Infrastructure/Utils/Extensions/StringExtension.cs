@@ -60,6 +60,15 @@ namespace Dratara.Infrastructure.Utils.Extensions
             return characters.Aggregate(value, (result, character) => result.Replace(character, replacement));
         }
 
+        /// <summary>
+        /// The text without the characters an object's name cannot hold: control characters (line
+        /// breaks, tabs and the like).
+        /// </summary>
+        public static string RemoveIllegalCharacters(this string value)
+        {
+            return value == null ? null : new string(value.Where(character => !char.IsControl(character)).ToArray());
+        }
+
         public static string RemoveLastCharacter(this string value)
         {
             return string.IsNullOrEmpty(value) ? value : value.Substring(0, value.Length - 1);

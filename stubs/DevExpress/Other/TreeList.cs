@@ -18,6 +18,7 @@ namespace DevExpress.XtraTreeList
     public enum ShowFilterPanelMode { Default, ShowAlways, Never }
     public enum TreeListAnimationType { Default, NeverAnimate, AnimateAllContent, AnimateFocusedNode, AllAnimations }
     public enum NodeCheckBoxStyle { Default, Check, Radio }
+    public enum DefaultNodeCheckBoxStyle { Default, Check, Radio }
     public enum HitInfoType { None, Cell, Row, Column, Button, StateImage, SelectImage, Empty, CheckBox }
 
     public class NodeEventArgs : EventArgs { public NodeEventArgs(TreeListNode node) { Node = node; } public TreeListNode Node { get; } }
@@ -58,7 +59,7 @@ namespace DevExpress.XtraTreeList
         public bool InRowCell => Node != null && Column != null;
     }
 
-    public class TreeListOptionsView { public bool ShowVertLines { get; set; } = true; public bool ShowHorzLines { get; set; } = true; public bool ShowColumns { get; set; } = true; public bool ShowIndicator { get; set; } = true; public DrawFocusRectStyle FocusRectStyle { get; set; } public ShowFilterPanelMode ShowFilterPanelMode { get; set; } public DefaultBoolean ShowTreeLines { get; set; } public bool ShowAutoFilterRow { get; set; } public NodeCheckBoxStyle RootCheckBoxStyle { get; set; } public TreeListAnimationType AnimationType { get; set; } public bool ShowCheckBoxes { get; set; } public bool ShowRoot { get; set; } = true; public bool AutoWidth { get; set; } = true; public NodeCheckBoxStyle CheckBoxStyle { get; set; } }
+    public class TreeListOptionsView { public bool ShowVertLines { get; set; } = true; public bool ShowHorzLines { get; set; } = true; public bool ShowColumns { get; set; } = true; public bool ShowIndicator { get; set; } = true; public DrawFocusRectStyle FocusRectStyle { get; set; } public ShowFilterPanelMode ShowFilterPanelMode { get; set; } public DefaultBoolean ShowTreeLines { get; set; } public bool ShowAutoFilterRow { get; set; } public NodeCheckBoxStyle RootCheckBoxStyle { get; set; } public TreeListAnimationType AnimationType { get; set; } public bool ShowCheckBoxes { get; set; } public bool ShowRoot { get; set; } = true; public bool AutoWidth { get; set; } = true; public DefaultNodeCheckBoxStyle CheckBoxStyle { get; set; } }
     public class TreeListOptionsSelection { public DefaultBoolean EnableAppearanceHotTrackedRow { get; set; } public bool EnableAppearanceFocusedCell { get; set; } = true; public bool EnableAppearanceFocusedRow { get; set; } = true; public bool MultiSelect { get; set; } }
     public class TreeListOptionsMenu { public bool EnableFooterMenu { get; set; } = true; public bool ShowExpandCollapseItems { get; set; } = true; public bool ShowAutoFilterRowItem { get; set; } = true; public bool EnableColumnMenu { get; set; } = true; public bool EnableNodeMenu { get; set; } = true; }
     public class TreeListOptionsFind { public bool ExpandNodesOnIncrementalSearch { get; set; } public bool AlwaysVisible { get; set; } public bool AllowFindPanel { get; set; } = true; }
@@ -149,6 +150,8 @@ namespace DevExpress.XtraTreeList
 
         public TreeListNodes Nodes { get; }
         public TreeListColumnCollection Columns { get; }
+        public Rectangle CustomizationFormBounds { get; set; }
+        public List<TreeListNode> GetAllCheckedNodes() => NodesIterator.All.Where(n => n.Checked).ToList();
         public TreeListNodesIterator NodesIterator { get; }
         public string KeyFieldName { get; set; } = "ID";
         public string ParentFieldName { get; set; } = "ParentID";
@@ -312,7 +315,7 @@ namespace DevExpress.XtraTreeList
             if (args.Allow && menu.Items.Count > 0) menu.ShowPopup(this, location);
         }
         protected virtual void OnItemDrag(ItemDragEventArgs e) { }
-        protected override void OnCreateControl() { base.OnCreateControl(); view.CheckBoxes = OptionsView.ShowCheckBoxes; }
+        protected override void OnCreateControl() { base.OnCreateControl(); view.CheckBoxes = OptionsView.ShowCheckBoxes || OptionsView.CheckBoxStyle == DefaultNodeCheckBoxStyle.Check; }
     }
 }
 

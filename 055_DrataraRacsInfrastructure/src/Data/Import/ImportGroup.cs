@@ -207,7 +207,7 @@ namespace Dratara.Racs.Infrastructure.Data.Import
 
             // Only groups linked to the operator's organization with full access may be updated. A
             // missing link counts as no permission.
-            return organizationAccessUserGroup != null && organizationAccessUserGroup.AccessLevel == ObjectAccessLevel.Full;
+            return organizationAccessUserGroup != null && organizationAccessUserGroup.AccessLevel == AccessLevel.ReadAndWriteObjectsAssignedToOrganization;
         }
 
         private void LogAndNotifyParsingErrorsIfExist()

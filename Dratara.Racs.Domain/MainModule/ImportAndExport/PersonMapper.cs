@@ -1,0 +1,54 @@
+using System.Collections.Generic;
+using System.Linq;
+using Dratara.Racs.Domain.MainModule.Dto;
+using Dratara.Racs.Domain.MainModule.Entities;
+
+namespace Dratara.Racs.Domain.MainModule.ImportAndExport
+{
+    /// <summary>
+    /// Copies an imported person's own values onto a person: name, description, directory GUID,
+    /// external identifier and photo; when updating, the name and description only where the source
+    /// supplies them (PersonDataProperty.None: every property). The links to group, operator,
+    /// department, position and custom fields are resolved by the importer.
+    /// </summary>
+    public class PersonMapper : IPersonMapper
+    {
+        public AccessUserPerson Map(PersonData personData)
+        {
+            return new AccessUserPerson
+            {
+                Name = personData.Name,
+                Description = personData.Description,
+                DirectoryServiceGuid = personData.DirectoryServiceGuid,
+                UserExternalIdentifier = personData.UserExternalIdentifier,
+                Photo = personData.Photo,
+                CustomFieldValues = new List<AccessUserCustomFieldValue>()
+            };
+        }
+
+        public AccessUserPerson MapSupportedProperties(AccessUserPerson person, PersonData personData, IList<PersonDataProperty> supportedProperties)
+        {
+            var mapped = person.Clone();
+            if (supportedProperties.Any(p => p == PersonDataProperty.None || p == PersonDataProperty.Name))
+            {
+                mapped.Name = personData.Name;
+                mapped.Description = personData.Description;
+            }
+            return mapped;
+        }
+
+        /// <summary>
+        /// The name comes from the directory's attribute mapped to it; the other mapped attributes
+        /// link the person to other objects, which the importer resolves.
+        /// </summary>
+        public AccessUserPerson MapSupportedDirectoryServiceAttributes(AccessUserPerson person, PersonData personData, IList<DirectoryServiceAttribute> directoryServiceAttributes)
+        {
+            var mapped = person.Clone();
+            if (directoryServiceAttributes.Any(a => a.RacsAttributeCode == (byte)RacsAttributeName.Name))
+            {
+                mapped.Name = personData.Name;
+            }
+            return mapped;
+        }
+    }
+}
