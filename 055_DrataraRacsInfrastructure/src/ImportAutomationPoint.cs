@@ -6,7 +6,6 @@ using Dratara.Infrastructure.Data.Core.Enums;
 using Dratara.Infrastructure.Data.Core.OperatorActivityLogger;
 using Dratara.Infrastructure.Data.Import;
 using Dratara.Infrastructure.Data.Import.Import;
-using Dratara.Infrastructure.Data.Import.Import.HelperImporters;
 using Dratara.Infrastructure.Data.Import.Import.Localization;
 using Dratara.Infrastructure.Data.Validation;
 using Dratara.Racs.Application.Services.Data;
@@ -23,7 +22,6 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using Dratara.Domain.EventLog.Entities;
-using Dratara.Infrastructure.Data.Import.EventArgs;
 
 namespace Dratara.Racs.Infrastructure
 {

@@ -13,6 +13,7 @@ using Dratara.Infrastructure.Data.Import.Import.Localization;
 using Dratara.Infrastructure.Fingerprint;
 using Dratara.Infrastructure.Utils.Extensions;
 using Dratara.Racs.Domain.MainModule.Dto;
+using FingerprintDevice = Dratara.Domain.Security.Enumerations.FingerprintDevice;
 using Dratara.Racs.Infrastructure.Data.Import;
 using Dratara.Racs.Infrastructure.Import.Source;
 

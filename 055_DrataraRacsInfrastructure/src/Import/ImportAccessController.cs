@@ -12,6 +12,7 @@ using Dratara.Infrastructure.Utils.Extensions;
 using Dratara.Racs.Application.Services.Data;
 using Dratara.Racs.Domain.MainModule.Dto;
 using Dratara.Racs.Domain.MainModule.Entities;
+using Network = Dratara.Domain.Common.Entities.Network;
 using Dratara.Racs.Infrastructure.Data.Import;
 using Dratara.Racs.Infrastructure.Import.Source;
 

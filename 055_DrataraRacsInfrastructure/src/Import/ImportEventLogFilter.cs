@@ -17,6 +17,7 @@ using Dratara.Racs.Application.Services.Data;
 using Dratara.Racs.Application.Services.Data.ServicesValidation;
 using Dratara.Racs.Domain.MainModule.Dto;
 using Dratara.Racs.Domain.MainModule.Entities;
+using Network = Dratara.Domain.Common.Entities.Network;
 using Dratara.Racs.Infrastructure.Data.Import;
 using Dratara.Racs.Infrastructure.Import.Localization;
 using Dratara.Racs.Infrastructure.Import.Source;

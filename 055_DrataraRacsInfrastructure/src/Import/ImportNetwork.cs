@@ -12,6 +12,7 @@ using Dratara.Infrastructure.Utils.Extensions;
 using Dratara.Racs.Application.Services.Data;
 using Dratara.Racs.Domain.MainModule.Dto;
 using Dratara.Racs.Domain.MainModule.Entities;
+using Network = Dratara.Domain.Common.Entities.Network;
 using Dratara.Racs.Infrastructure.Data.Import;
 using Dratara.Racs.Infrastructure.Import.Source;
 
@@ -26,7 +27,7 @@ public class ImportNetwork:IImportCommand
     private readonly IRacsImportSource _importSource;
 
     private int _dataToImportCount ;
-    private IList<Dratara.Racs.Domain.MainModule.Entities.Network> _objectsInDatasource;
+    private IList<Network> _objectsInDatasource;
     private readonly INetworkProxyService _objectService;
     private readonly INetworkMapper _objectMapper;
     private readonly IOperatorActivityLogger _operatorActivityLogger;

@@ -16,6 +16,7 @@ using Dratara.Presentation.Utils;
 using Dratara.Racs.Application.Services.Data;
 using Dratara.Racs.Domain.MainModule.Dto;
 using Dratara.Racs.Domain.MainModule.Entities;
+using SpecialEvent = Dratara.Domain.Common.Entities.SpecialEvent;
 using Dratara.Racs.Infrastructure.Data.Import;
 using Dratara.Racs.Infrastructure.Import.Localization;
 
