@@ -3,8 +3,8 @@ using System;
 namespace Dratara.Infrastructure.Device
 {
     /// <summary>
-    /// The configuration the configuration tools work on at the moment, and the one it started
-    /// from. Every view showing it listens to <see cref="ConfigurationChanged"/>.
+    /// The configuration the configuration tools work on: the one last read (Original) and the one
+    /// being edited (Current). Setting Current tells every view through ConfigurationChanged.
     /// </summary>
     public class CurrentConfiguration
     {
@@ -16,14 +16,10 @@ namespace Dratara.Infrastructure.Device
         {
         }
 
-        /// <summary>
-        /// The configuration as it was read or loaded, before any edit.
-        /// </summary>
+        public event EventHandler ConfigurationChanged;
+
         public IConfiguration Original { get; set; }
 
-        /// <summary>
-        /// Setting it (from a file, the device, the defaults or a view) tells every listener.
-        /// </summary>
         public IConfiguration Current
         {
             get { return _current; }
@@ -33,7 +29,5 @@ namespace Dratara.Infrastructure.Device
                 ConfigurationChanged?.Invoke(this, EventArgs.Empty);
             }
         }
-
-        public event EventHandler ConfigurationChanged;
     }
 }
