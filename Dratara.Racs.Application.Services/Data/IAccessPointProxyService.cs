@@ -71,6 +71,8 @@ namespace Dratara.Racs.Application.Services.Data
 
         int Insert(AccessPoint entity);
 
+        void RemoveAssignedCredentialDataInput(AccessPoint accessPoint, int id);
+
         void RemoveAssignedAccessDoor(AccessPoint accessPoint, int accessDoorId);
 
         void RemoveAssignedAccessPointControlCommand(AccessPoint parentEntity, int accessPointControlCommandId);

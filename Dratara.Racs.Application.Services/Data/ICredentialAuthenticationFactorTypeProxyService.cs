@@ -19,6 +19,8 @@ namespace Dratara.Racs.Application.Services.Data
     {
         int Count();
 
+        IList<CredentialAuthenticationFactorType> GetAll();
+
         void Delete(CredentialAuthenticationFactorType entity, bool autoUnlinkRelatedObjects);
 
         IList<CredentialAuthenticationFactorType> GetAllListItems();

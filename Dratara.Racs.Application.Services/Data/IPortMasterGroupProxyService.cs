@@ -22,5 +22,9 @@ namespace Dratara.Racs.Application.Services.Data
         IList<PortMasterGroup> GetByControllerId(int virtualControllerId);
 
         PortMasterGroup GetById(int id);
+
+        PortMasterGroup GetListItemById(int id);
+
+        int Count(int id);
     }
 }

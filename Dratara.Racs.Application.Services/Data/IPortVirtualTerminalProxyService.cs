@@ -20,5 +20,11 @@ namespace Dratara.Racs.Application.Services.Data
         void Delete(PortVirtualTerminal entity, bool autoUnlinkRelatedObjects, bool clientWins);
 
         PortVirtualTerminal GetById(int id);
+
+        PortVirtualTerminal GetListItemById(int id);
+
+        IList<PortVirtualTerminal> GetByControllerId(int virtualControllerId);
+
+        int Count(int id);
     }
 }

@@ -211,6 +211,11 @@ namespace Dratara.Racs.Application.Services.Data
 
         IList<OrganizationAccessUserGroup> GetUserGroups(int organizationId);
         OrganizationAccessUserGroup GetOrganizationUserGroupById(int organizationAccessUserGroupId);
+
+        /// <summary>
+        /// The ID of the organization's assignment of the user group.
+        /// </summary>
+        int GetOrganizationAccessUserGroupIdByAccessUserGroupIdAndOrganizationId(int accessUserGroupId, int organizationId);
         void RemoveAssignedUserGroup(int organizationId, int userGroupId);
 
         #endregion
@@ -238,6 +243,22 @@ namespace Dratara.Racs.Application.Services.Data
         void AssignZone(int organizationId, OrganizationAccessZone organizationAccessZone);
         void UpdateAssignedZone(OrganizationAccessZone orginal, OrganizationAccessZone modified);
         void RemoveAssignedZone(int organizationId, int zoneId);
+
+        #endregion
+
+        #region Controllers and attendance zones
+
+        IList<OrganizationAccessController> GetControllers(int organizationId);
+
+        OrganizationAccessController GetOrganizationControllerById(int organizationAccessControllerId);
+
+        void RemoveAssignedController(int organizationId, int organizationAccessControllerId);
+
+        IList<OrganizationAttendanceZone> GetAttendanceZones(int organizationId);
+
+        OrganizationAttendanceZone GetOrganizationAttendanceZoneById(int organizationAttendanceZoneId);
+
+        void RemoveAssignedAttendanceZone(int organizationId, int organizationAttendanceZoneId);
 
         #endregion
     }

@@ -17,9 +17,13 @@ namespace Dratara.Racs.Application.Services.Data
     /// </summary>
     public interface ISystemInformationProxyService
     {
+        AccessUserObjectsCountInformation GetAccessUserObjectsCountInformation();
 
+        ControllerObjectsCountInformation GetControllerObjectsCountInformation(int accessControllerId);
 
+        CommunicationServerObjectsCountInformation GetCommunicationServerObjectsCountInformation(int communicationServerId);
 
+        ObjectsCountInformation GetObjectsCountInformation();
 
         OrganizationObjectsCountInformation GetOrganizationObjectsCountInformation(int organizationId, bool includeAssigned);
     }

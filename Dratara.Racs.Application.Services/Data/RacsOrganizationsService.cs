@@ -435,6 +435,42 @@ namespace Dratara.Racs.Application.Services.Data
             return _repository.GetAssignments<OrganizationAccessUserGroup>(organizationId);
         }
 
+        public int GetOrganizationAccessUserGroupIdByAccessUserGroupIdAndOrganizationId(int accessUserGroupId, int organizationId)
+        {
+            var assignment = _repository.GetAssignments<OrganizationAccessUserGroup>(organizationId).FirstOrDefault(a => a.AccessUserGroupID == accessUserGroupId);
+            return assignment == null ? 0 : assignment.ID;
+        }
+
+        public IList<OrganizationAccessController> GetControllers(int organizationId)
+        {
+            return _repository.GetAssignments<OrganizationAccessController>(organizationId);
+        }
+
+        public OrganizationAccessController GetOrganizationControllerById(int organizationAccessControllerId)
+        {
+            return _repository.GetAssignment<OrganizationAccessController>(organizationAccessControllerId);
+        }
+
+        public void RemoveAssignedController(int organizationId, int organizationAccessControllerId)
+        {
+            _repository.RemoveAssignment<OrganizationAccessController>(organizationId, organizationAccessControllerId);
+        }
+
+        public IList<OrganizationAttendanceZone> GetAttendanceZones(int organizationId)
+        {
+            return _repository.GetAssignments<OrganizationAttendanceZone>(organizationId);
+        }
+
+        public OrganizationAttendanceZone GetOrganizationAttendanceZoneById(int organizationAttendanceZoneId)
+        {
+            return _repository.GetAssignment<OrganizationAttendanceZone>(organizationAttendanceZoneId);
+        }
+
+        public void RemoveAssignedAttendanceZone(int organizationId, int organizationAttendanceZoneId)
+        {
+            _repository.RemoveAssignment<OrganizationAttendanceZone>(organizationId, organizationAttendanceZoneId);
+        }
+
         public OrganizationAccessUserGroup GetOrganizationUserGroupById(int organizationAccessUserGroupId)
         {
             return _repository.GetAssignment<OrganizationAccessUserGroup>(organizationAccessUserGroupId);

@@ -1,4 +1,7 @@
 using System.Linq;
+using Dratara.Domain.Common.Entities;
+using Dratara.Domain.Communication.Entities;
+using Dratara.Domain.Security.Enumerations;
 using Dratara.Domain.Security.Entities;
 using Dratara.Infrastructure.Data.EF.CodeFirst;
 using Dratara.Racs.Domain.MainModule.Entities;
@@ -7,7 +10,8 @@ using Dratara.Racs.Infrastructure.Data.EF.CodeFirst;
 namespace Dratara.Racs.Application.Services.Data
 {
     /// <summary>
-    /// Figures about the system: how many objects of each kind an organization holds.
+    /// Figures about the system: how many objects of each kind it holds, and how many an
+    /// organization, a controller or a communication server holds.
     /// </summary>
     public class SystemInformationService : ISystemInformationProxyService
     {
@@ -59,6 +63,86 @@ namespace Dratara.Racs.Application.Services.Data
                 SchedulesCount = Count<OrganizationSchedule>(organizationId),
                 VisitZonesCount = Count<OrganizationVisitZone>(organizationId)
             };
+        }
+
+        public AccessUserObjectsCountInformation GetAccessUserObjectsCountInformation()
+        {
+            return new AccessUserObjectsCountInformation
+            {
+                AccessUserPersonsCount = Stored<AccessUserPerson>().Count(p => !p.IsTemplate && !p.ModificationInfo.Deleted && !(p is AccessUserVisitor)),
+                AccessUserVisitorsCount = Stored<AccessUserVisitor>().Count(p => !p.IsTemplate && !p.ModificationInfo.Deleted),
+                AccessUserGroupsCount = Stored<AccessUserGroup>().Count(g => !g.IsTemplate && !g.ModificationInfo.Deleted),
+                AccessUserAssetsCount = Stored<AccessUserAsset>().Count(a => !a.IsTemplate && !a.ModificationInfo.Deleted)
+            };
+        }
+
+        /// <summary>
+        /// The numbers of the objects of each kind the controller holds.
+        /// </summary>
+        public ControllerObjectsCountInformation GetControllerObjectsCountInformation(int accessControllerId)
+        {
+            return new ControllerObjectsCountInformation
+            {
+                AccessDoorsCount = Of<AccessDoor>(ControllerKey, accessControllerId),
+                AccessDoorGroupsCount = Of<AccessDoorGroup>(ControllerKey, accessControllerId),
+                AccessPointsCount = Of<AccessPoint>(ControllerKey, accessControllerId),
+                AccessZonesCount = Of<AccessZone>(ControllerKey, accessControllerId),
+                AlarmZonesCount = Of<AlarmZone>(ControllerKey, accessControllerId),
+                AutomationPointsCount = Of<AutomationPoint>(ControllerKey, accessControllerId),
+                AutomationPointGroupsCount = Of<AutomationPointGroup>(ControllerKey, accessControllerId),
+                ControlCommandsCount = Of<ControlCommand>(ControllerKey, accessControllerId),
+                CredentialDataInputsCount = Of<CredentialDataInput>(ControllerKey, accessControllerId),
+                DevicesCount = Of<Device>(ControllerKey, accessControllerId),
+                DisplaysCount = Of<Display>(ControllerKey, accessControllerId),
+                FunctionKeysCount = Of<FunctionKey>(ControllerKey, accessControllerId),
+                InputsCount = Of<Input>(ControllerKey, accessControllerId),
+                OutputsCount = Of<Output>(ControllerKey, accessControllerId),
+                PowerSuppliesCount = Of<PowerSupply>(ControllerKey, accessControllerId)
+            };
+        }
+
+        /// <summary>
+        /// The numbers of the objects of each kind the communication server holds.
+        /// </summary>
+        public CommunicationServerObjectsCountInformation GetCommunicationServerObjectsCountInformation(int communicationServerId)
+        {
+            return new CommunicationServerObjectsCountInformation
+            {
+                AssetReturnControlZonesCount = Of<AssetReturnControlZone>(ServerKey, communicationServerId),
+                CompositeCommandsCount = Of<CompositeCommand>(ServerKey, communicationServerId),
+                FingerprintDevicesCount = Of<FingerprintDevice>(ServerKey, communicationServerId),
+                GlobalAccessZoneCount = Of<GlobalAccessZone>(ServerKey, communicationServerId),
+                NetworksCount = Of<Network>(ServerKey, communicationServerId),
+                PerimeterZonesCount = Of<PerimeterZone>(ServerKey, communicationServerId),
+                VirtualControllerServerCount = Of<VirtualControllerServer>(ServerKey, communicationServerId),
+                VisitZonesCount = Of<VisitZone>(ServerKey, communicationServerId)
+            };
+        }
+
+        public ObjectsCountInformation GetObjectsCountInformation()
+        {
+            return new ObjectsCountInformation
+            {
+                AccessCredentialsCount = Stored<AccessCredential>().Count(c => !c.IsTemplate && !c.ModificationInfo.Deleted),
+                AuthenticationPoliciesCount = Stored<AuthenticationPolicy>().Count(p => !p.IsTemplate),
+                CalendarsCount = Stored<Calendar>().Count(c => !c.IsTemplate),
+                CommunicationServersCount = Stored<CommunicationServer>().Count(),
+                CredentialAuthenticationFactorTypesCount = Stored<CredentialAuthenticationFactorType>().Count(),
+                SchedulesCount = Stored<Schedule>().Count(s => !s.IsTemplate)
+            };
+        }
+
+        private const string ControllerKey = "AccessControllerID";
+        private const string ServerKey = "CommunicationServerID";
+
+        private EntityStore<T> Stored<T>() where T : class
+        {
+            return new EntityStore<T>(_contextFactory);
+        }
+
+        private int Of<T>(string key, int id) where T : class
+        {
+            return Stored<T>().CountBy(key, id);
         }
 
         private int Count<TAssignment>(int organizationId) where TAssignment : class

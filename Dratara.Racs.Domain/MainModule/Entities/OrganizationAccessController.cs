@@ -1,0 +1,20 @@
+using Dratara.Domain.Core;
+
+namespace Dratara.Racs.Domain.MainModule.Entities
+{
+    /// <summary>
+    /// The link that gives an organization an access level to a AccessController, granted by an operator.
+    /// </summary>
+    public class OrganizationAccessController : EntityBase
+    {
+        public int AccessLevel { get; set; }
+
+        public AccessController AccessController { get; set; }
+
+        public int AccessControllerID { get; set; }
+
+        public int GrantedBy { get; set; }
+
+        public int OrganizationID { get; set; }
+    }
+}

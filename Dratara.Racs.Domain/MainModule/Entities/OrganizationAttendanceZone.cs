@@ -1,0 +1,20 @@
+using Dratara.Domain.Core;
+
+namespace Dratara.Racs.Domain.MainModule.Entities
+{
+    /// <summary>
+    /// The link that gives an organization an access level to a AttendanceZone, granted by an operator.
+    /// </summary>
+    public class OrganizationAttendanceZone : EntityBase
+    {
+        public int AccessLevel { get; set; }
+
+        public AttendanceZone AttendanceZone { get; set; }
+
+        public int AttendanceZoneID { get; set; }
+
+        public int GrantedBy { get; set; }
+
+        public int OrganizationID { get; set; }
+    }
+}
