@@ -1,0 +1,9 @@
+namespace Dratara.Racs.Application.Services.Synchronization
+{
+    /// <summary>
+    /// Sends a prepared part of the configuration to the controllers through the communication server.
+    /// </summary>
+    public class PartialConfigurationSender : IPartialConfigurationSender
+    {
+    }
+}

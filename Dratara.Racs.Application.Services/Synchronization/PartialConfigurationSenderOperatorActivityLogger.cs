@@ -1,0 +1,9 @@
+namespace Dratara.Racs.Application.Services.Synchronization
+{
+    /// <summary>
+    /// Records in the operator activity log what a partial synchronization sent.
+    /// </summary>
+    public class PartialConfigurationSenderOperatorActivityLogger : IPartialConfigurationSenderOperatorActivityLogger
+    {
+    }
+}
