@@ -17,6 +17,9 @@ namespace Dratara.Racs.Application.Services.Data
     /// </summary>
     public interface IZsrkVirtualTerminalProxyService
     {
-        IList<ZsrkVirtualTerminal> GetRegisteredEventsByStatus(byte waiting);
+        /// <summary>
+        /// The events the terminals registered that are in the export state.
+        /// </summary>
+        IList<ZsrkVirtualTerminalRegisteredEvent> GetRegisteredEventsByStatus(byte status);
     }
 }

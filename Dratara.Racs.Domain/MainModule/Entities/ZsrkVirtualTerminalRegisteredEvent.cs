@@ -17,6 +17,13 @@ namespace Dratara.Racs.Domain.MainModule.Entities
             public const byte Waiting = 0;
         }
 
+        public int ID { get; set; }
+
+        /// <summary>
+        /// The export state (one of <see cref="Status"/>).
+        /// </summary>
+        public byte State { get; set; }
+
         public string CourtCode { get; set; }
 
         public string EventCode { get; set; }
