@@ -20,7 +20,7 @@ namespace Dratara.Racs.Domain.MainModule.Entities
 
         public DateTime? ExpiryTime { get; set; }
 
-        public ICollection<object> Factors { get; set; }
+        public ICollection<CredentialAuthenticationFactor> Factors { get; set; }
 
         public bool IsOutdated { get; set; }
 
@@ -108,7 +108,7 @@ namespace Dratara.Racs.Domain.MainModule.Entities
                 MasterExemption = masterExemption,
                 PassbackExemption = passbackExemption,
                 OccupancyExemption = occupancyExemption,
-                Factors = new List<object>(),
+                Factors = new List<CredentialAuthenticationFactor>(),
                 AssignedRights = new List<AssignedAccessRights>(),
                 AssignedRightsGroups = new List<AssignedAccessRightsGroup>()
             };

@@ -11,11 +11,7 @@ namespace Dratara.Racs.Domain.MainModule.Entities
         /// </summary>
         public int? AccessCredentialID { get; set; }
 
-        /// <summary>
-        /// The factor's type (a CredentialAuthenticationFactorType); not typed yet because the
-        /// data layer's constraint names collide for it.
-        /// </summary>
-        public object FactorType { get; set; }
+        public CredentialAuthenticationFactorType FactorType { get; set; }
 
         public int FactorTypeID { get; set; }
 
@@ -30,8 +26,7 @@ namespace Dratara.Racs.Domain.MainModule.Entities
         /// </summary>
         public bool IsCardNumber()
         {
-            var factorType = FactorType as CredentialAuthenticationFactorType;
-            return factorType != null && factorType.Type == (short)FactorFormatTypes.CardNumber;
+            return FactorType != null && FactorType.Type == (short)FactorFormatTypes.CardNumber;
         }
     }
 }
