@@ -36,7 +36,8 @@ namespace Dratara.Racs.Infrastructure.Import.PRMaster.Common
         public IList<PRMasterFingerprintTemplate> FingerprintTemplates { get; set; }
 
         /// <summary>
-        /// The activity dates count only where the user's limits are on.
+        /// The activity dates count only where the user's limits are on; the configuration
+        /// assigns no access rights.
         /// </summary>
         public CredentialData AsCredentialData()
         {
@@ -47,7 +48,10 @@ namespace Dratara.Racs.Infrastructure.Import.PRMaster.Common
                 IsPerson = true,
                 Disable = Active ? 0 : 1,
                 ActivationTime = ActiveSinceLimit ? ActivitySince : null,
-                ExpiryTime = ActiveUntilLimit ? ActivityUntil : null
+                ExpiryTime = ActiveUntilLimit ? ActivityUntil : null,
+                Factors = new List<FactorData>(),
+                AssignedRights = new List<AssignedAccessRightsData>(),
+                AssignedRightsGroups = new List<AssignedAccessRightsGroupData>()
             };
             if (KeyboardCode != null)
             {
