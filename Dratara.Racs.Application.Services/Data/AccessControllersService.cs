@@ -7,6 +7,7 @@ using Dratara.Domain.Core;
 using Dratara.Infrastructure.Data.Core.DataPermission;
 using Dratara.Racs.Domain.MainModule.Entities;
 using Dratara.Racs.Domain.MainModule.Repositories;
+using Dratara.Racs.Domain.MainModule.Snapshots;
 using Dratara.Racs.Infrastructure.Data.EF.CodeFirst;
 
 namespace Dratara.Racs.Application.Services.Data
@@ -412,6 +413,14 @@ namespace Dratara.Racs.Application.Services.Data
         }
 
         #endregion
+
+        /// <summary>
+        /// The stored states of the controller; the program keeps none but the current one.
+        /// </summary>
+        public IList<AccessControllerSnapshot> GetEntitySnapshots(int entityId)
+        {
+            return new List<AccessControllerSnapshot>();
+        }
 
         #region Displays
 

@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using Dratara.Racs.Domain.MainModule.Entities;
+using Dratara.Racs.Domain.MainModule.Snapshots;
 
 namespace Dratara.Racs.Application.Services.Data
 {
@@ -39,6 +40,8 @@ namespace Dratara.Racs.Application.Services.Data
         void Delete(AccessController entity, bool autoUnlinkRelatedObjects, bool clientWins);
 
         bool HasOrganizationSufficientAccessLevel(int organizationId, int accessControllerId);
+
+        IList<AccessControllerSnapshot> GetEntitySnapshots(int entityId);
 
         #region Inputs
 
