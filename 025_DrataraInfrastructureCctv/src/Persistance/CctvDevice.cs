@@ -44,5 +44,10 @@ namespace Dratara.Infrastructure.Cctv.Persistance
         {
             return Name;
         }
+
+        /// <summary>
+        /// The row's state in a list (4: deleted by another user).
+        /// </summary>
+        public byte State { get; set; }
     }
 }

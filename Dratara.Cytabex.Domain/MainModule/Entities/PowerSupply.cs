@@ -6,5 +6,10 @@ namespace Dratara.Cytabex.Domain.MainModule.Entities
     public class PowerSupply : Dratara.Racs.Domain.MainModule.Entities.PowerSupply
     {
         public static int INVALID_ID { get; set; }
+
+        /// <summary>
+        /// The row's state in a list (4: deleted by another user).
+        /// </summary>
+        public byte State { get; set; }
     }
 }

@@ -25,5 +25,10 @@ namespace Dratara.Domain.Common.Entities
         {
             return new CalendarEntry { Date = date.Date, StartDate = date.Date, EndDate = date.Date };
         }
+
+        /// <summary>
+        /// The row's state in a list (4: deleted by another user).
+        /// </summary>
+        public byte State { get; set; }
     }
 }

@@ -1,4 +1,7 @@
+using System.Linq;
+using Dratara.Domain.Common.Enumeration;
 using Dratara.Domain.Core;
+
 namespace Dratara.Domain.Common.Entities
 {
     public class Network : NamedEntityBase
@@ -13,6 +16,21 @@ namespace Dratara.Domain.Common.Entities
 
         public bool Disable { get; set; }
 
-        public object TimeZone { get; set; }
+        public int TimeZone { get; set; }
+
+        /// <summary>
+        /// The row's state in a list (4: deleted by another user).
+        /// </summary>
+        public byte State { get; set; }
+
+        /// <summary>
+        /// True when the controllers can change to and from summer time on their own in the
+        /// network's time zone.
+        /// </summary>
+        public bool FormatTimeChangeAlgorithmIsAvailable()
+        {
+            var timeZone = TimeZoneExtensions.TimeZones().FirstOrDefault(zone => zone.TimeZone == TimeZone);
+            return timeZone != null && timeZone.AutomaticallyChangeSeasonalIsAvailable;
+        }
     }
 }

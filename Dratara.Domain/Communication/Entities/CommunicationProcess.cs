@@ -17,5 +17,10 @@ namespace Dratara.Domain.Communication.Entities
         public string Name { get; set; }
 
         public ICollection<object> Parameters { get; set; }
+
+        /// <summary>
+        /// The row's state in a list (4: deleted by another user).
+        /// </summary>
+        public byte State { get; set; }
     }
 }

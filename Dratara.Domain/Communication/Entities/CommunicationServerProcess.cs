@@ -13,5 +13,10 @@ namespace Dratara.Domain.Communication.Entities
         public ICollection<object> Parameters { get; set; }
 
         public int ProcessCode { get; set; }
+
+        /// <summary>
+        /// The row's state in a list (4: deleted by another user).
+        /// </summary>
+        public byte State { get; set; }
     }
 }

@@ -1,11 +1,15 @@
+using Dratara.Domain.Core;
+
 namespace Dratara.Domain.Security.Enumerations
 {
-    public class FingerprintDevice
+    /// <summary>
+    /// A fingerprint reader the program enrols fingerprints with.
+    /// </summary>
+    public class FingerprintDevice : NamedEntityBase
     {
-        public int ID { get; set; }
-
-        public object ModificationInfo { get; set; }
-
-        public string Name { get; set; }
+        public FingerprintDevice Clone()
+        {
+            return CloneEntity<FingerprintDevice>();
+        }
     }
 }

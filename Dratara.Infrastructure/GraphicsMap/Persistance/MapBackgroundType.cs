@@ -6,5 +6,6 @@ namespace Dratara.Infrastructure.GraphicsMap.Persistance
         Raster,
         ReducedVector,
         Vector,
+        Layer,
     }
 }

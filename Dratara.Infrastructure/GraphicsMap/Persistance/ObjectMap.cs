@@ -27,5 +27,10 @@ namespace Dratara.Infrastructure.GraphicsMap.Persistance
         {
             return CloneEntity<ObjectMap>();
         }
+
+        /// <summary>
+        /// The row's state in a list (4: deleted by another user).
+        /// </summary>
+        public byte State { get; set; }
     }
 }

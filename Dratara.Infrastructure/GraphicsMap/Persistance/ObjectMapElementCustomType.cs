@@ -13,5 +13,10 @@ namespace Dratara.Infrastructure.GraphicsMap.Persistance
         public string DisplayName { get; set; }
 
         public byte AlarmAnimationEffect { get; set; }
+
+        /// <summary>
+        /// The row's state in a list (4: deleted by another user).
+        /// </summary>
+        public byte State { get; set; }
     }
 }

@@ -52,5 +52,10 @@ namespace Dratara.Racs.Domain.MainModule.Entities
         {
             return CloneEntity<AccessDoor>();
         }
+
+        /// <summary>
+        /// The row's state in a list (4: deleted by another user).
+        /// </summary>
+        public byte State { get; set; }
     }
 }

@@ -28,5 +28,10 @@ namespace Dratara.Racs.Domain.MainModule.Entities
         {
             return (Doors != null && Doors.Count > 0) || (Groups != null && Groups.Count > 0);
         }
+
+        /// <summary>
+        /// The row's state in a list (4: deleted by another user).
+        /// </summary>
+        public byte State { get; set; }
     }
 }

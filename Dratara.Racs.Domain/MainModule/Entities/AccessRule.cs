@@ -33,5 +33,10 @@ namespace Dratara.Racs.Domain.MainModule.Entities
         {
             return ParameterSpecifier != 0;
         }
+
+        /// <summary>
+        /// The row's state in a list (4: deleted by another user).
+        /// </summary>
+        public byte State { get; set; }
     }
 }

@@ -7,5 +7,20 @@ namespace Dratara.Racs.Domain.MainModule.Entities
         public string DisplayName { get; set; }
 
         public object TargetHireController { get; set; }
+
+        /// <summary>
+        /// The row's state in a list (4: deleted by another user).
+        /// </summary>
+        public byte State { get; set; }
+
+        /// <summary>
+        /// An asset type the program ships with; it can be neither changed nor deleted.
+        /// </summary>
+        public bool InBuild { get; set; }
+
+        public bool IsInBuild()
+        {
+            return InBuild;
+        }
     }
 }

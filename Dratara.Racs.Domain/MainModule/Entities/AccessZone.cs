@@ -1,5 +1,6 @@
 using System;
 using Dratara.Domain.Core;
+
 namespace Dratara.Racs.Domain.MainModule.Entities
 {
     public class AccessZone : NamedEntityBase
@@ -57,5 +58,10 @@ namespace Dratara.Racs.Domain.MainModule.Entities
         {
             return CloneEntity<AccessZone>();
         }
+
+        /// <summary>
+        /// The row's state in a list (4: deleted by another user).
+        /// </summary>
+        public byte State { get; set; }
     }
 }

@@ -48,5 +48,9 @@ namespace Dratara.Racs.Domain.MainModule.Entities
         public string SourceObjectName { get; set; }
 
         public string UserFriendlyDescription { get; set; }
+
+        public bool CanBeCancelled { get; set; }
+
+        public bool Canceled { get; set; }
     }
 }

@@ -33,5 +33,7 @@ namespace Dratara.Racs.Domain.MainModule.Entities
         public bool UnknownAlarmSystemStates { get; set; }
 
         public bool Violation { get; set; }
+
+        public int VirtualTerminalID { get; set; }
     }
 }

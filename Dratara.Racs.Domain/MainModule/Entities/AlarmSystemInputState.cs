@@ -1,43 +1,32 @@
+using System;
+
 namespace Dratara.Racs.Domain.MainModule.Entities
 {
-    public class AlarmSystemInputState
+    /// <summary>
+    /// The states an input of an alarm system can be in at once (stored as a 16-bit number).
+    /// Some states have a second name that screens use.
+    /// </summary>
+    [Flags]
+    public enum AlarmSystemInputState : short
     {
-        public static object Activity { get; set; }
-
-        public static AlarmSystemInputState Alarm { get; set; }
-
-        public static Input AlarmInput { get; set; }
-
-        public static AlarmSystemInputState AlarmMemory { get; set; }
-
-        public static bool AutomaticControlDisabled { get; set; }
-
-        public static AlarmSystemInputState Block { get; set; }
-
-        public static object Cutoff { get; set; }
-
-        public static bool Disabled { get; set; }
-
-        public static object Failure { get; set; }
-
-        public static AlarmSystemInputState Fault { get; set; }
-
-        public static object I { get; set; }
-
-        public static object Masked { get; set; }
-
-        public static object MaskedMemory { get; set; }
-
-        public static object Protection { get; set; }
-
-        public static AlarmSystemInputState Tamper { get; set; }
-
-        public static AlarmSystemInputState TamperAlarm { get; set; }
-
-        public static AlarmSystemInputState TamperMemory { get; set; }
-
-        public static AlarmSystemInputState Violation { get; set; }
-
-        public static object Warning { get; set; }
+        Violation = 1,
+        Tamper = 2,
+        Alarm = 4,
+        TamperAlarm = 8,
+        AlarmMemory = 16,
+        TamperMemory = 32,
+        Block = 64,
+        Disabled = 128,
+        Masked = 256,
+        MaskedMemory = 512,
+        Fault = 1024,
+        Failure = 2048,
+        Protection = 4096,
+        AutomaticControlDisabled = 8192,
+        Warning = 16384,
+        AlarmInput = Alarm,
+        Activity = Violation,
+        I = Violation,
+        Cutoff = Disabled,
     }
 }

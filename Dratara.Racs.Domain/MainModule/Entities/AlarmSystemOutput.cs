@@ -15,5 +15,7 @@ namespace Dratara.Racs.Domain.MainModule.Entities
         public static short SystemObjectCode { get; set; }
 
         public bool UnknownAlarmSystemStates { get; set; }
+
+        public int VirtualTerminalID { get; set; }
     }
 }

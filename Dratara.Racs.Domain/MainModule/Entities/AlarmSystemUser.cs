@@ -13,5 +13,7 @@ namespace Dratara.Racs.Domain.MainModule.Entities
         public byte State { get; set; }
 
         public SynchronizationState SynchronizationState { get; set; }
+
+        public int VirtualTerminalID { get; set; }
     }
 }

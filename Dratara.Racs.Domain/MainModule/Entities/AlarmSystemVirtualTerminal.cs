@@ -1,3 +1,4 @@
+using System.Collections.Generic;
 using Dratara.Domain.Core;
 
 namespace Dratara.Racs.Domain.MainModule.Entities
@@ -10,7 +11,7 @@ namespace Dratara.Racs.Domain.MainModule.Entities
 
         public int AutoTimeSyncTimerInterval { get; set; }
 
-        public object FunctionKeys { get; set; }
+        public ICollection<VirtualTerminalFunctionKey> FunctionKeys { get; set; }
 
         public bool IsOnline { get; set; }
 
@@ -23,5 +24,10 @@ namespace Dratara.Racs.Domain.MainModule.Entities
         public string UserCode { get; set; }
 
         public string UserFriendlyName { get; set; }
+
+        /// <summary>
+        /// The row's state in a list (4: deleted by another user).
+        /// </summary>
+        public byte State { get; set; }
     }
 }

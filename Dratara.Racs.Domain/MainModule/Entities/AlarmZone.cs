@@ -44,5 +44,12 @@ namespace Dratara.Racs.Domain.MainModule.Entities
         {
             return CloneEntity<AlarmZone>();
         }
+
+        /// <summary>
+        /// The row's state in a list (4: deleted by another user).
+        /// </summary>
+        public byte State { get; set; }
+
+        public int ChildrenCount { get; set; }
     }
 }

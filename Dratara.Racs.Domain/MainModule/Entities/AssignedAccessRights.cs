@@ -11,5 +11,7 @@ namespace Dratara.Racs.Domain.MainModule.Entities
         public bool InheritedFromUser { get; set; }
 
         public byte State { get; set; }
+
+        public string AccessRightsName { get; set; }
     }
 }

@@ -7,5 +7,7 @@ namespace Dratara.Racs.Domain.MainModule.Entities
         public bool Enable { get; set; }
 
         public byte State { get; set; }
+
+        public string AccessRightsGroupName { get; set; }
     }
 }

@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using Dratara.Domain.Core;
+
 namespace Dratara.Racs.Domain.MainModule.Entities
 {
     public class AuthenticationPolicy : NamedEntityBase
@@ -40,5 +41,10 @@ namespace Dratara.Racs.Domain.MainModule.Entities
         }
 
         public ICollection<Policy> Policies { get; set; }
+
+        /// <summary>
+        /// The row's state in a list (4: deleted by another user).
+        /// </summary>
+        public byte State { get; set; }
     }
 }

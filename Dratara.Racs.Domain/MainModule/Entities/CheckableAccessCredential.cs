@@ -7,5 +7,7 @@ namespace Dratara.Racs.Domain.MainModule.Entities
         public bool Enable { get; set; }
 
         public bool Selected { get; set; }
+
+        public AccessCredential AccessCredential { get; set; }
     }
 }

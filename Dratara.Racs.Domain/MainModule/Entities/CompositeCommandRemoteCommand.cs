@@ -19,5 +19,10 @@ namespace Dratara.Racs.Domain.MainModule.Entities
         public object ObjectType { get; set; }
 
         public bool RaiseEvents { get; set; }
+
+        /// <summary>
+        /// The row's state in a list (4: deleted by another user).
+        /// </summary>
+        public byte State { get; set; }
     }
 }

@@ -24,5 +24,18 @@ namespace Dratara.Racs.Domain.MainModule.Entities
         public int UsedEventCode { get; set; }
 
         public string UserFriendlyName { get; set; }
+
+        /// <summary>
+        /// The row's state in a list (4: deleted by another user).
+        /// </summary>
+        public byte State { get; set; }
+
+        /// <summary>
+        /// A copy of this object whose own values can change without touching the original.
+        /// </summary>
+        public ControlCommand Clone()
+        {
+            return CloneEntity<ControlCommand>();
+        }
     }
 }

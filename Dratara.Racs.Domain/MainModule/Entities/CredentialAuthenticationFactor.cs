@@ -33,5 +33,10 @@ namespace Dratara.Racs.Domain.MainModule.Entities
             var factorType = FactorType as CredentialAuthenticationFactorType;
             return factorType != null && factorType.Type == (short)FactorFormatTypes.CardNumber;
         }
+
+        /// <summary>
+        /// The row's state in a list (4: deleted by another user).
+        /// </summary>
+        public byte State { get; set; }
     }
 }

@@ -1,6 +1,7 @@
 using System;
 using Dratara.Domain.Common.Entities;
 using Dratara.Domain.Core;
+
 namespace Dratara.Racs.Domain.MainModule.Entities
 {
     public class CredentialDataInput : NamedEntityBase
@@ -18,5 +19,12 @@ namespace Dratara.Racs.Domain.MainModule.Entities
         {
             return CloneEntity<CredentialDataInput>();
         }
+
+        /// <summary>
+        /// The row's state in a list (4: deleted by another user).
+        /// </summary>
+        public byte State { get; set; }
+
+        public int ChildrenCount { get; set; }
     }
 }

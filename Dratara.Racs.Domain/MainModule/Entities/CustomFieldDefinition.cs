@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using Dratara.Domain.Core;
+
 namespace Dratara.Racs.Domain.MainModule.Entities
 {
     public class CustomFieldDefinition : NamedEntityBase
@@ -22,5 +23,7 @@ namespace Dratara.Racs.Domain.MainModule.Entities
         {
             return CloneEntity<CustomFieldDefinition>();
         }
+
+        public string Value { get; set; }
     }
 }

@@ -26,5 +26,15 @@ namespace Dratara.Racs.Domain.MainModule.Entities
         public RacsItemState State { get; set; }
 
         public int? VirtualControllerID { get; set; }
+
+        public string Name { get; set; }
+
+        /// <summary>
+        /// A copy of this object whose own values can change without touching the original.
+        /// </summary>
+        public Device Clone()
+        {
+            return CloneEntity<Device>();
+        }
     }
 }

@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using Dratara.Domain.Core;
 
 namespace Dratara.Racs.Domain.MainModule.Entities
@@ -22,5 +23,7 @@ namespace Dratara.Racs.Domain.MainModule.Entities
         public bool Ssl { get; set; }
 
         public byte State { get; set; }
+
+        public ICollection<VirtualTerminalFunctionKey> FunctionKeys { get; set; }
     }
 }

@@ -29,5 +29,10 @@ namespace Dratara.Racs.Domain.MainModule.Entities
         public string ReleaseOutputDisplayName { get; set; }
 
         public int? ReleaseOutputID { get; set; }
+
+        /// <summary>
+        /// The row's state in a list (4: deleted by another user).
+        /// </summary>
+        public byte State { get; set; }
     }
 }

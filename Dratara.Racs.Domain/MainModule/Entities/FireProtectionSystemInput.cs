@@ -15,5 +15,7 @@ namespace Dratara.Racs.Domain.MainModule.Entities
         public string UserFriendlyName { get; set; }
 
         public string VendorMessage { get; set; }
+
+        public int VirtualTerminalID { get; set; }
     }
 }

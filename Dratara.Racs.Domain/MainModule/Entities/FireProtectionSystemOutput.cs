@@ -11,5 +11,7 @@ namespace Dratara.Racs.Domain.MainModule.Entities
         public SynchronizationState SynchronizationState { get; set; }
 
         public string UserFriendlyName { get; set; }
+
+        public int VirtualTerminalID { get; set; }
     }
 }

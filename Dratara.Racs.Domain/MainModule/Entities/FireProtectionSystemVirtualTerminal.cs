@@ -1,3 +1,4 @@
+using System.Collections.Generic;
 using Dratara.Domain.Core;
 
 namespace Dratara.Racs.Domain.MainModule.Entities
@@ -6,8 +7,13 @@ namespace Dratara.Racs.Domain.MainModule.Entities
     {
         public object FireProtectionSystemState { get; set; }
 
-        public object FunctionKeys { get; set; }
+        public ICollection<VirtualTerminalFunctionKey> FunctionKeys { get; set; }
 
         public bool IsOnline { get; set; }
+
+        /// <summary>
+        /// The row's state in a list (4: deleted by another user).
+        /// </summary>
+        public byte State { get; set; }
     }
 }

@@ -1,5 +1,6 @@
 using System.Collections.Generic;
 using Dratara.Domain.Core;
+
 namespace Dratara.Racs.Domain.MainModule.Entities
 {
     public class FireProtectionSystemZone : NamedEntityBase
@@ -13,5 +14,7 @@ namespace Dratara.Racs.Domain.MainModule.Entities
         public string UserFriendlyName { get; set; }
 
         public ICollection<AttendanceZone> AttendanceZones { get; set; }
+
+        public int VirtualTerminalID { get; set; }
     }
 }

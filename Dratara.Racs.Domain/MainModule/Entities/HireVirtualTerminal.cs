@@ -1,3 +1,4 @@
+using System.Collections.Generic;
 using Dratara.Domain.Core;
 
 namespace Dratara.Racs.Domain.MainModule.Entities
@@ -14,7 +15,7 @@ namespace Dratara.Racs.Domain.MainModule.Entities
 
         public string DeviceName { get; set; }
 
-        public object FunctionKeys { get; set; }
+        public ICollection<VirtualTerminalFunctionKey> FunctionKeys { get; set; }
 
         public int UserAuthorizationTimeout { get; set; }
     }

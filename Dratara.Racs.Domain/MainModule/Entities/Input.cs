@@ -1,6 +1,7 @@
 using System;
 using Dratara.Domain.Common.Entities;
 using Dratara.Domain.Core;
+
 namespace Dratara.Racs.Domain.MainModule.Entities
 {
     public class Input : NamedEntityBase
@@ -46,5 +47,16 @@ namespace Dratara.Racs.Domain.MainModule.Entities
         {
             return CloneEntity<Input>();
         }
+
+        /// <summary>
+        /// The row's state in a list (4: deleted by another user).
+        /// </summary>
+        public byte State { get; set; }
+
+        public object[] DeviceObjectDisplayDescription { get; set; }
+
+        public Function Function { get; set; }
+
+        public int VirtualTerminalID { get; set; }
     }
 }

@@ -19,5 +19,10 @@ namespace Dratara.Racs.Domain.MainModule.Entities
         public int KoneDopID { get; set; }
 
         public int OperationTimeout { get; set; }
+
+        /// <summary>
+        /// The row's state in a list (4: deleted by another user).
+        /// </summary>
+        public byte State { get; set; }
     }
 }

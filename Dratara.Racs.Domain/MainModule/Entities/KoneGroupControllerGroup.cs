@@ -14,5 +14,10 @@ namespace Dratara.Racs.Domain.MainModule.Entities
         public int GroupControllerCommunicationPort { get; set; }
 
         public int RemoteCallGivingCommunicationPort { get; set; }
+
+        /// <summary>
+        /// The row's state in a list (4: deleted by another user).
+        /// </summary>
+        public byte State { get; set; }
     }
 }

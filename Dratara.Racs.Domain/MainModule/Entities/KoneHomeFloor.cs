@@ -13,5 +13,10 @@ namespace Dratara.Racs.Domain.MainModule.Entities
         public string KoneSideDisplayName { get; set; }
 
         public bool Missed { get; set; }
+
+        /// <summary>
+        /// The row's state in a list (4: deleted by another user).
+        /// </summary>
+        public byte State { get; set; }
     }
 }

@@ -21,5 +21,10 @@ namespace Dratara.Racs.Domain.MainModule.Entities
         public int SourceFloorID { get; set; }
 
         public string SourceFloorName { get; set; }
+
+        /// <summary>
+        /// The row's state in a list (4: deleted by another user).
+        /// </summary>
+        public byte State { get; set; }
     }
 }

@@ -9,5 +9,7 @@ namespace Dratara.Racs.Domain.MainModule.Entities
         OffLine,
         Online,
         OnLine,
+        Connecting,
+        Successful,
     }
 }

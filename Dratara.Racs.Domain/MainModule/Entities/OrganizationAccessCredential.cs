@@ -38,5 +38,10 @@ namespace Dratara.Racs.Domain.MainModule.Entities
                 GrantedBy = grantedBy
             };
         }
+
+        /// <summary>
+        /// The row's state in a list (4: deleted by another user).
+        /// </summary>
+        public byte State { get; set; }
     }
 }

@@ -11,5 +11,7 @@ namespace Dratara.Racs.Domain.MainModule.Entities
         public int OrganizationID { get; set; }
 
         public byte State { get; set; }
+
+        public string AccessDoorName { get; set; }
     }
 }

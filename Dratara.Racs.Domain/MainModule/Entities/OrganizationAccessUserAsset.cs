@@ -11,5 +11,10 @@ namespace Dratara.Racs.Domain.MainModule.Entities
         public string AssetUserFriendlyName { get; set; }
 
         public int OrganizationID { get; set; }
+
+        /// <summary>
+        /// The row's state in a list (4: deleted by another user).
+        /// </summary>
+        public byte State { get; set; }
     }
 }

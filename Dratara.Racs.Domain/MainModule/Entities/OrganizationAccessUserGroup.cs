@@ -11,5 +11,9 @@ namespace Dratara.Racs.Domain.MainModule.Entities
         public string AccessUserGroupName { get; set; }
 
         public int OrganizationID { get; set; }
+
+        public AccessUserGroup AccessUserGroup { get; set; }
+
+        public string AccessUserGroupUserFriendlyName { get; set; }
     }
 }

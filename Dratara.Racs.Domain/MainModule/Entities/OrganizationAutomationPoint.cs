@@ -9,5 +9,9 @@ namespace Dratara.Racs.Domain.MainModule.Entities
         public int OrganizationID { get; set; }
 
         public byte State { get; set; }
+
+        public int AutomationPointID { get; set; }
+
+        public string AutomationPointName { get; set; }
     }
 }

@@ -9,5 +9,7 @@ namespace Dratara.Racs.Domain.MainModule.Entities
         public int CctvDeviceID { get; set; }
 
         public int OrganizationID { get; set; }
+
+        public string CctvDeviceUserFriendlyName { get; set; }
     }
 }

@@ -9,5 +9,12 @@ namespace Dratara.Racs.Domain.MainModule.Entities
         public int CredentialAuthenticationFactorID { get; set; }
 
         public int OrganizationID { get; set; }
+
+        /// <summary>
+        /// The row's state in a list (4: deleted by another user).
+        /// </summary>
+        public byte State { get; set; }
+
+        public string CredentialAuthenticationFactorUserFriendlyName { get; set; }
     }
 }

@@ -8,5 +8,9 @@ namespace Dratara.Racs.Domain.MainModule.Entities
         public FingerprintDevice FingerprintDevice { get; set; }
 
         public int FingerprintDeviceID { get; set; }
+
+        public string FingerprintDeviceUserFriendlyName { get; set; }
+
+        public int OrganizationID { get; set; }
     }
 }

@@ -34,5 +34,7 @@ namespace Dratara.Racs.Domain.MainModule.Entities
                 GrantedBy = grantedBy
             };
         }
+
+        public string ObjectMapName { get; set; }
     }
 }

@@ -9,5 +9,7 @@ namespace Dratara.Racs.Domain.MainModule.Entities
         public VisitZone VisitZone { get; set; }
 
         public int VisitZoneID { get; set; }
+
+        public string VisitZoneName { get; set; }
     }
 }

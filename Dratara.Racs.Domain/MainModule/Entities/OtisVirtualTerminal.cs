@@ -20,5 +20,10 @@ namespace Dratara.Racs.Domain.MainModule.Entities
         public object OperationMode { get; set; }
 
         public bool PinCodeEntry { get; set; }
+
+        /// <summary>
+        /// The row's state in a list (4: deleted by another user).
+        /// </summary>
+        public byte State { get; set; }
     }
 }

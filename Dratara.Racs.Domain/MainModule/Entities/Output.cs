@@ -1,6 +1,7 @@
 using System;
 using Dratara.Domain.Common.Entities;
 using Dratara.Domain.Core;
+
 namespace Dratara.Racs.Domain.MainModule.Entities
 {
     public class Output : NamedEntityBase
@@ -30,5 +31,12 @@ namespace Dratara.Racs.Domain.MainModule.Entities
         {
             return CloneEntity<Output>();
         }
+
+        /// <summary>
+        /// The row's state in a list (4: deleted by another user).
+        /// </summary>
+        public byte State { get; set; }
+
+        public string UserFriendlyName { get; set; }
     }
 }

@@ -9,5 +9,10 @@ namespace Dratara.Racs.Domain.MainModule.Entities
         public int? FactorTypeID { get; set; }
 
         public int Index { get; set; }
+
+        /// <summary>
+        /// The row's state in a list (4: deleted by another user).
+        /// </summary>
+        public byte State { get; set; }
     }
 }

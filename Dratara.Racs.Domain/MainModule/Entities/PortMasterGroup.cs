@@ -5,5 +5,10 @@ namespace Dratara.Racs.Domain.MainModule.Entities
     public class PortMasterGroup : NamedEntityBase
     {
         public string PortName { get; set; }
+
+        /// <summary>
+        /// The row's state in a list (4: deleted by another user).
+        /// </summary>
+        public byte State { get; set; }
     }
 }

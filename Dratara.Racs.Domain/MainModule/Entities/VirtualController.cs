@@ -1,3 +1,4 @@
+using Dratara.Domain.Common.Entities;
 using Dratara.Domain.Core;
 
 namespace Dratara.Racs.Domain.MainModule.Entities
@@ -40,5 +41,16 @@ namespace Dratara.Racs.Domain.MainModule.Entities
         {
             return !string.IsNullOrEmpty(LicenseModuleName);
         }
+
+        /// <summary>
+        /// The row's state in a list (4: deleted by another user).
+        /// </summary>
+        public byte State { get; set; }
+
+        public int? CommunicationServerID { get; set; }
+
+        public bool IsRacsNetVirtualController { get; set; }
+
+        public VirtualControllerServer VirtualControllerServer { get; set; }
     }
 }

@@ -17,5 +17,10 @@ namespace Dratara.Racs.Domain.MainModule.Entities
         public string KeyCodeDisplayName { get; set; }
 
         public int VirtualTerminalID { get; set; }
+
+        /// <summary>
+        /// The row's state in a list (4: deleted by another user).
+        /// </summary>
+        public byte State { get; set; }
     }
 }

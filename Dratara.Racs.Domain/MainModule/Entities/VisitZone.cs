@@ -4,5 +4,9 @@ namespace Dratara.Racs.Domain.MainModule.Entities
 {
     public class VisitZone : NamedEntityBase
     {
+        /// <summary>
+        /// The row's state in a list (4: deleted by another user).
+        /// </summary>
+        public byte State { get; set; }
     }
 }

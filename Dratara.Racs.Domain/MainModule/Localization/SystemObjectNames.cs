@@ -1,3 +1,8 @@
+using System;
+using Dratara.Domain.Core;
+using Dratara.Infrastructure.Utils.Extensions;
+using Dratara.Racs.Domain.MainModule.Entities;
+
 namespace Dratara.Racs.Domain.MainModule.Localization
 {
     public static class SystemObjectNames
@@ -219,5 +224,54 @@ namespace Dratara.Racs.Domain.MainModule.Localization
         public static string VisitZonePlural => ResourceManager.GetString("VisitZonePlural", Culture);
 
         public static string ZsrkVirtualController => ResourceManager.GetString("ZsrkVirtualController", Culture);
+
+        /// <summary>
+        /// What a door is called on controllers of the given type (the text under "AccessDoor"
+        /// followed by the type, else the general one).
+        /// </summary>
+        public static string AccessDoor(AccessControllerType controllerType)
+        {
+            return ForControllerType("AccessDoor", controllerType);
+        }
+
+        public static string AccessDoorPlural(AccessControllerType controllerType)
+        {
+            return ForControllerType("AccessDoorPlural", controllerType);
+        }
+
+        /// <summary>
+        /// The name of the kind of system object with the given code.
+        /// </summary>
+        public static string GetSystemObjectName(int systemObjectCode)
+        {
+            var key = Enum.GetName(typeof(RacsSystemObjectCodes), systemObjectCode);
+            if (key == null)
+                return systemObjectCode.ToString();
+            return ResourceManager.GetString(key, Culture) ?? key;
+        }
+
+        /// <summary>
+        /// The same, with doors named as the controller type calls them.
+        /// </summary>
+        public static string GetSystemObjectName(int systemObjectCode, AccessControllerType controllerType)
+        {
+            return systemObjectCode == (int)RacsSystemObjectCodes.AccessDoor
+                ? AccessDoor(controllerType)
+                : GetSystemObjectName(systemObjectCode);
+        }
+
+        /// <summary>
+        /// The name a new object gets when none is given: its kind's name and a number.
+        /// </summary>
+        public static string CreateDefaultName(ModuleObjectType objectType, int number, string suffix)
+        {
+            var key = objectType.ToString();
+            return "{0} {1}{2}".FormatWith(ResourceManager.GetString(key, Culture) ?? key, number, suffix);
+        }
+
+        private static string ForControllerType(string key, AccessControllerType controllerType)
+        {
+            return ResourceManager.GetString(key + controllerType, Culture) ?? ResourceManager.GetString(key, Culture);
+        }
     }
 }
