@@ -2,9 +2,9 @@ namespace Dratara.Racs.Domain.MainModule.Entities
 {
     public enum DomainObjectType
     {
-        AccessCredential,
-        AccessPoint,
-        AccessUserVisitor,
-        AlarmZone,
+        AccessCredential = 1035,
+        AccessPoint = 1031,
+        AccessUserVisitor = 1029,
+        AlarmZone = 1069,
     }
 }

@@ -2,8 +2,8 @@ namespace Dratara.Racs.Domain.MainModule.Entities
 {
     public enum SystemObjectAbbreviations
     {
-        FingerprintDevice,
-        Organization,
-        VisitZone,
+        FingerprintDevice = 2193,
+        Organization = 1025,
+        VisitZone = 2138,
     }
 }

@@ -2,9 +2,9 @@ namespace Dratara.Racs.Domain.MainModule.Enumerations
 {
     public enum ApplicationObjectType
     {
-        AlarmSystemZone,
-        AlarmZone,
-        AttendanceZone,
-        FireProtectionSystemZone,
+        AlarmSystemZone = 2116,
+        AlarmZone = 1069,
+        AttendanceZone = 1072,
+        FireProtectionSystemZone = 2159,
     }
 }

@@ -2,15 +2,15 @@ namespace Dratara.Racs.Domain.MainModule.Enums
 {
     public enum ObjectTypes
     {
-        EventLogLocationAccessDoor,
-        EventLogLocationAccessPoint,
-        EventLogLocationAccessZone,
-        EventLogLocationAlarmZone,
-        EventLogLocationAutomationPoint,
-        EventLogLocationFunctionKey,
-        EventLogLocationInput,
-        EventLogUserAsset,
-        EventLogUserGroup,
-        EventLogUserPerson,
+        EventLogLocationAccessDoor = 1042,
+        EventLogLocationAccessPoint = 1031,
+        EventLogLocationAccessZone = 1030,
+        EventLogLocationAlarmZone = 1069,
+        EventLogLocationAutomationPoint = 1077,
+        EventLogLocationFunctionKey = 1174,
+        EventLogLocationInput = 1049,
+        EventLogUserAsset = 1028,
+        EventLogUserGroup = 1026,
+        EventLogUserPerson = 1228,
     }
 }

@@ -1,0 +1,37 @@
+using System;
+using System.Linq;
+using System.Reflection;
+using Dratara.Domain.Core;
+using Dratara.Racs.Domain.MainModule.Entities;
+using Dratara.Racs.Domain.MainModule.Generated;
+using Dratara.Racs.Domain.MainModule.Localization;
+using Xunit;
+
+namespace Dratara.Racs.Domain.Tests
+{
+    public class SystemObjectCodesTests
+    {
+        [Fact]
+        public void AnObjectKindHasOneCodeUnderBothOfItsNames()
+        {
+            // Permissions are granted under RacsSystemObjectCodes and checked under
+            // RacsSystemObjects (and the icon switches need distinct codes).
+            var constants = typeof(RacsSystemObjects).GetFields(BindingFlags.Public | BindingFlags.Static);
+            Assert.Equal(constants.Length, constants.Select(c => (short)c.GetValue(null)).Distinct().Count());
+            foreach (var constant in constants.Where(c => Enum.IsDefined(typeof(RacsSystemObjectCodes), c.Name)))
+            {
+                Assert.Equal((short)(RacsSystemObjectCodes)Enum.Parse(typeof(RacsSystemObjectCodes), constant.Name), (short)constant.GetValue(null));
+            }
+            Assert.Equal(1031, (short)RacsSystemObjectCodes.AccessPoint);
+            Assert.Equal(1042, RacsSystemObjects.AccessDoor);
+        }
+
+        [Fact]
+        public void AKindIsNamedByItsCodeAndDoorsByTheControllerType()
+        {
+            Assert.Equal("AccessPoint", SystemObjectNames.GetSystemObjectName((short)RacsSystemObjectCodes.AccessPoint));
+            Assert.Equal("AccessDoor", SystemObjectNames.GetSystemObjectName((short)RacsSystemObjectCodes.AccessDoor, AccessControllerType.ASC));
+            Assert.Equal("RacsAuthenticationFactor 42", SystemObjectNames.CreateDefaultName(ModuleObjectType.RacsAuthenticationFactor, 42, string.Empty));
+        }
+    }
+}
