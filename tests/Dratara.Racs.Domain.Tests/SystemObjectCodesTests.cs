@@ -31,6 +31,7 @@ namespace Dratara.Racs.Domain.Tests
         {
             Assert.Equal("AccessPoint", SystemObjectNames.GetSystemObjectName((short)RacsSystemObjectCodes.AccessPoint));
             Assert.Equal("AccessDoor", SystemObjectNames.GetSystemObjectName((short)RacsSystemObjectCodes.AccessDoor, AccessControllerType.ASC));
+            Assert.Equal("ElevatorFloorPlural", SystemObjectNames.AccessDoorPlural(AccessControllerType.KoneLcp));
             Assert.Equal("RacsAuthenticationFactor 42", SystemObjectNames.CreateDefaultName(ModuleObjectType.RacsAuthenticationFactor, 42, string.Empty));
         }
     }

@@ -7,7 +7,15 @@ namespace Dratara.Racs.Domain.MainModule.Entities
     {
         public string Address { get; set; }
 
-        public IAccessControllerType ControllerType { get; set; }
+        /// <summary>
+        /// The controller's kind as stored.
+        /// </summary>
+        public AccessControllerType Type { get; set; }
+
+        public IAccessControllerType ControllerType
+        {
+            get { return new AccessControllerTypeInfo(Type); }
+        }
 
         public bool Disable { get; set; }
 

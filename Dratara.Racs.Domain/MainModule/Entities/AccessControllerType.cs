@@ -17,5 +17,9 @@ namespace Dratara.Racs.Domain.MainModule.Entities
         Racs32,
         Undefined,
         VirtualController,
+        JaBus,
+        R1000,
+        Kone,
+        AccessFloorController,
     }
 }

@@ -226,17 +226,17 @@ namespace Dratara.Racs.Domain.MainModule.Localization
         public static string ZsrkVirtualController => ResourceManager.GetString("ZsrkVirtualController", Culture);
 
         /// <summary>
-        /// What a door is called on controllers of the given type (the text under "AccessDoor"
-        /// followed by the type, else the general one).
+        /// What a door is called on controllers of the given type: a floor on elevator
+        /// controllers.
         /// </summary>
         public static string AccessDoor(AccessControllerType controllerType)
         {
-            return ForControllerType("AccessDoor", controllerType);
+            return ForControllerType("AccessDoor", "ElevatorFloor", controllerType);
         }
 
         public static string AccessDoorPlural(AccessControllerType controllerType)
         {
-            return ForControllerType("AccessDoorPlural", controllerType);
+            return ForControllerType("AccessDoorPlural", "ElevatorFloorPlural", controllerType);
         }
 
         /// <summary>
@@ -269,9 +269,10 @@ namespace Dratara.Racs.Domain.MainModule.Localization
             return "{0} {1}{2}".FormatWith(ResourceManager.GetString(key, Culture) ?? key, number, suffix);
         }
 
-        private static string ForControllerType(string key, AccessControllerType controllerType)
+        private static string ForControllerType(string doorKey, string floorKey, AccessControllerType controllerType)
         {
-            return ResourceManager.GetString(key + controllerType, Culture) ?? ResourceManager.GetString(key, Culture);
+            var key = new AccessControllerTypeInfo(controllerType).IsStandardController() ? doorKey : floorKey;
+            return ResourceManager.GetString(key, Culture);
         }
     }
 }
