@@ -4,11 +4,6 @@ namespace Dratara.Racs.Domain.MainModule.Entities
 {
     public class AlarmSystemOutput : EntityBase
     {
-        /// <summary>
-        /// The terminal the object belongs to.
-        /// </summary>
-        public int VirtualTerminalID { get; set; }
-
 
         public bool Active { get; set; }
 
@@ -21,5 +16,7 @@ namespace Dratara.Racs.Domain.MainModule.Entities
         public static short SystemObjectCode { get; set; }
 
         public bool UnknownAlarmSystemStates { get; set; }
+
+        public int VirtualTerminalID { get; set; }
     }
 }

@@ -10,11 +10,6 @@ namespace Dratara.Racs.Domain.MainModule.Entities
         public int? FireProtectionSystemZoneID { get; set; }
 
 
-        /// <summary>
-        /// The terminal the object belongs to.
-        /// </summary>
-        public int VirtualTerminalID { get; set; }
-
 
         public string FpsObjectID { get; set; }
 
@@ -27,5 +22,7 @@ namespace Dratara.Racs.Domain.MainModule.Entities
         public string UserFriendlyName { get; set; }
 
         public string VendorMessage { get; set; }
+
+        public int VirtualTerminalID { get; set; }
     }
 }

@@ -1,3 +1,4 @@
+using System.Collections.Generic;
 using Dratara.Domain.Core;
 
 namespace Dratara.Racs.Domain.MainModule.Entities
@@ -6,7 +7,7 @@ namespace Dratara.Racs.Domain.MainModule.Entities
     {
         public object FireProtectionSystemState { get; set; }
 
-        public object FunctionKeys { get; set; }
+        public ICollection<VirtualTerminalFunctionKey> FunctionKeys { get; set; }
 
     }
 }

@@ -1,14 +1,10 @@
 using System.Collections.Generic;
 using Dratara.Domain.Core;
+
 namespace Dratara.Racs.Domain.MainModule.Entities
 {
     public class FireProtectionSystemZone : NamedEntityBase
     {
-        /// <summary>
-        /// The terminal the object belongs to.
-        /// </summary>
-        public int VirtualTerminalID { get; set; }
-
 
         public string FpsObjectID { get; set; }
 
@@ -19,5 +15,7 @@ namespace Dratara.Racs.Domain.MainModule.Entities
         public string UserFriendlyName { get; set; }
 
         public ICollection<AttendanceZone> AttendanceZones { get; set; }
+
+        public int VirtualTerminalID { get; set; }
     }
 }

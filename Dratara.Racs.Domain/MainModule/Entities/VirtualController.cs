@@ -1,3 +1,4 @@
+using Dratara.Domain.Common.Entities;
 using Dratara.Domain.Core;
 
 namespace Dratara.Racs.Domain.MainModule.Entities
@@ -34,13 +35,6 @@ namespace Dratara.Racs.Domain.MainModule.Entities
 
         public int VirtualControllerServerID { get; set; }
 
-        public Dratara.Domain.Common.Entities.VirtualControllerServer VirtualControllerServer { get; set; }
-
-        /// <summary>
-        /// The communication server the controller's server runs under.
-        /// </summary>
-        public int CommunicationServerID { get; set; }
-
         /// <summary>
         /// True for a controller type that needs a licence module; only such a controller can lack
         /// a licence.
@@ -49,5 +43,16 @@ namespace Dratara.Racs.Domain.MainModule.Entities
         {
             return !string.IsNullOrEmpty(LicenseModuleName);
         }
+
+        /// <summary>
+        /// The row's state in a list (4: deleted by another user).
+        /// </summary>
+        public byte State { get; set; }
+
+        public int? CommunicationServerID { get; set; }
+
+        public bool IsRacsNetVirtualController { get; set; }
+
+        public VirtualControllerServer VirtualControllerServer { get; set; }
     }
 }
