@@ -1,5 +1,4 @@
 using Dratara.Infrastructure.Configuration.Core;
-using Dratara.Infrastructure.Data.Core;
 
 namespace Dratara.Application.Services.Data
 {

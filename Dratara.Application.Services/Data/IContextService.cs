@@ -1,4 +1,4 @@
-namespace Dratara.Infrastructure.Data.Core
+namespace Dratara.Application.Services.Data
 {
     /// <summary>
     /// Tells which database server and database the program works on.
