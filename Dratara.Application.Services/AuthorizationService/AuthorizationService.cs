@@ -1,3 +1,4 @@
+using Dratara.Infrastructure.Data.Core;
 using System;
 using System.Linq;
 using System.Threading;

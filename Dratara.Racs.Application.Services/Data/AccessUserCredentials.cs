@@ -1,3 +1,4 @@
+using Dratara.Infrastructure.Data.Core;
 using System.Collections.Generic;
 using Dratara.Domain.Core;
 using Dratara.Infrastructure.Data.EF.CodeFirst;

@@ -57,9 +57,9 @@ namespace Dratara.Racs.Application.Services.Data
             return Part<CalendarEntry>(calendarEntryId);
         }
 
-        public void AddCalendarEntry(Calendar calendar, CalendarEntry calendarEntry)
+        public int AddCalendarEntry(Calendar calendar, CalendarEntry calendarEntry)
         {
-            AddPart(CalendarKey, calendar.ID, calendarEntry);
+            return AddPart(CalendarKey, calendar.ID, calendarEntry);
         }
 
         public void RemoveCalendarEntry(Calendar calendar, int calendarEntryId)

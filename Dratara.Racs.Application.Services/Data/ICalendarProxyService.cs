@@ -17,7 +17,7 @@ namespace Dratara.Racs.Application.Services.Data
     /// </summary>
     public interface ICalendarProxyService
     {
-        void AddCalendarEntry(Calendar calendar, CalendarEntry calendarEntry);
+        int AddCalendarEntry(Calendar calendar, CalendarEntry calendarEntry);
 
         int Count(Guid sessionToken = default(Guid));
 

@@ -1,3 +1,4 @@
+using Dratara.Infrastructure.Data.Core;
 using Microsoft.Practices.Unity;
 using Microsoft.Practices.Unity.InterceptionExtension;
 using Dratara.Domain.Common.Entities;

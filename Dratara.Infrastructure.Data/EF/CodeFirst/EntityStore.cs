@@ -1,3 +1,4 @@
+using Dratara.Infrastructure.Data.Core;
 using System;
 using System.Collections.Generic;
 using System.Linq;

@@ -1,3 +1,4 @@
+using Dratara.Infrastructure.Data.Core;
 using Dratara.Infrastructure.Data.EF.CodeFirst;
 
 namespace Dratara.Racs.Infrastructure.Data.EF.CodeFirst

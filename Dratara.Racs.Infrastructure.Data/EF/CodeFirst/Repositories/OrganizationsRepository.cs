@@ -1,3 +1,4 @@
+using Dratara.Infrastructure.Data.Core;
 using System.Collections.Generic;
 using System.Linq;
 using Microsoft.EntityFrameworkCore;

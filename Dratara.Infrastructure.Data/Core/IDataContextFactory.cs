@@ -1,6 +1,6 @@
 using Microsoft.EntityFrameworkCore;
 
-namespace Dratara.Infrastructure.Data.EF.CodeFirst
+namespace Dratara.Infrastructure.Data.Core
 {
     /// <summary>
     /// Creates the data contexts through which the program reads and writes its database. Each
