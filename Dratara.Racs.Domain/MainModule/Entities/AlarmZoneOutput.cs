@@ -4,10 +4,24 @@ namespace Dratara.Racs.Domain.MainModule.Entities
 {
     public class AlarmZoneOutput : EntityBase
     {
-        public object ConcurrencyState { get; set; }
-
         public Output Output { get; set; }
 
         public int OutputID { get; set; }
+
+        public int AlarmZoneID { get; set; }
+
+        public int FunctionCode { get; set; }
+
+        public int? ParameterValue { get; set; }
+
+        public byte State { get; set; }
+
+        /// <summary>
+        /// A copy of this object whose own values can change without touching the original.
+        /// </summary>
+        public AlarmZoneOutput Clone()
+        {
+            return CloneEntity<AlarmZoneOutput>();
+        }
     }
 }

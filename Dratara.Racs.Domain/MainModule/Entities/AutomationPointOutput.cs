@@ -6,12 +6,22 @@ namespace Dratara.Racs.Domain.MainModule.Entities
     {
         public int AutomationPointID { get; set; }
 
-        public object ConcurrencyState { get; set; }
-
         public int FunctionCode { get; set; }
 
         public Output Output { get; set; }
 
         public int OutputID { get; set; }
+
+        public int? ParameterValue { get; set; }
+
+        public byte State { get; set; }
+
+        /// <summary>
+        /// A copy of this object whose own values can change without touching the original.
+        /// </summary>
+        public AutomationPointOutput Clone()
+        {
+            return CloneEntity<AutomationPointOutput>();
+        }
     }
 }

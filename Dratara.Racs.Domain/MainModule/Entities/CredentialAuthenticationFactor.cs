@@ -1,13 +1,17 @@
 using Dratara.Domain.Core;
+
 namespace Dratara.Racs.Domain.MainModule.Entities
 {
     public class CredentialAuthenticationFactor : NamedEntityBase
     {
         public AccessCredential AccessCredential { get; set; }
 
-        public int AccessCredentialID { get; set; }
+        /// <summary>
+        /// The credential holding the factor; null while the factor lies in the card box.
+        /// </summary>
+        public int? AccessCredentialID { get; set; }
 
-        public object FactorType { get; set; }
+        public CredentialAuthenticationFactorType FactorType { get; set; }
 
         public int FactorTypeID { get; set; }
 
@@ -16,5 +20,13 @@ namespace Dratara.Racs.Domain.MainModule.Entities
         public bool IsFacilityCodeFactor { get; set; }
 
         public string Value { get; set; }
+
+        /// <summary>
+        /// True for a factor whose type holds card numbers.
+        /// </summary>
+        public bool IsCardNumber()
+        {
+            return FactorType != null && FactorType.Type == (short)FactorFormatTypes.CardNumber;
+        }
     }
 }
