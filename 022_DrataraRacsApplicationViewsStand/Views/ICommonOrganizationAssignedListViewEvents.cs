@@ -1,6 +1,6 @@
 using Dratara.Application.Views.StandardView.Core;
 
-namespace Dratara.Racs.Application.Views.StandardView.Common
+namespace Dratara.Racs.Application.Views.StandardView
 {
     /// <summary>
     /// What the common organization assigned list view tells its presenter.

@@ -1,5 +1,6 @@
 using Dratara.Application.Views.Core;
 using Dratara.Racs.Domain.MainModule.Entities;
+using Dratara.Application.Views.StandardView.Core;
 
 namespace Dratara.Racs.Application.Views.StandardView
 {

@@ -1,5 +1,6 @@
 using Dratara.Domain.Core.Entities;
 using System.Collections.Generic;
+using Dratara.Cytabex.Application.Views.StandardView.Common;
 
 namespace Dratara.Racs.Application.Views.StandardView.Common
 {

@@ -4,7 +4,6 @@ using Dratara.Application.Views.Core;
 using Dratara.Application.Views.StandardView.Core;
 using Dratara.Domain.Core.Entities;
 using Dratara.Domain.EventLog.Entities;
-using DialogResult = Dratara.Application.Views.StandardView.Core.DialogResult;
 
 namespace Dratara.Racs.Application.Views.StandardView.Common
 {

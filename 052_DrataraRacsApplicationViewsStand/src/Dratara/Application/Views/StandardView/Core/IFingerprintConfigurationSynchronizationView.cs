@@ -1,5 +1,6 @@
 using Dratara.Application.Views.Core;
 using Dratara.Racs.Application.Views.StandardView.Common;
+using Dratara.Cytabex.Application.Views.StandardView.Common;
 
 namespace Dratara.Application.Views.StandardView.Core
 {

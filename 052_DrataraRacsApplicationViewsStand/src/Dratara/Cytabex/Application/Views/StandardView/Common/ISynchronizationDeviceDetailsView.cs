@@ -1,4 +1,5 @@
 using Dratara.Application.Views.Core;
+using Dratara.Racs.Application.Views.StandardView.Common;
 
 namespace Dratara.Cytabex.Application.Views.StandardView.Common
 {
