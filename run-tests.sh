@@ -9,9 +9,17 @@ export MONO_IOMAP=all
 dotnet build Dratara.sln -c Release -nologo -v q -clp:NoSummary || { echo "0 passed, 1 failed"; exit 1; }
 bash .ci/start-postgres.sh || { echo "0 passed, 1 failed"; exit 1; }
 runner=$(ls ~/.nuget/packages/xunit.runner.console/2.9.3/tools/net48/xunit.console.exe)
+# One virtual X display for the run; the server picks a free display number itself (-displayfd).
+dispfile=$(mktemp)
+Xvfb -displayfd 3 -screen 0 1280x1024x24 -nolisten tcp 3>"$dispfile" 2>/dev/null &
+xvfb_pid=$!
+trap 'kill $xvfb_pid 2>/dev/null; rm -f "$dispfile"' EXIT
+for _ in $(seq 300); do [ -s "$dispfile" ] && break; sleep 0.1; done
+export DISPLAY=":$(head -1 "$dispfile")"
+for _ in $(seq 300); do xdpyinfo >/dev/null 2>&1 && break; sleep 0.1; done
 passed=0; failed=0
 for dll in $(ls tests/*/bin/Release/net48/*.Tests.dll 2>/dev/null | sort); do
-  out=$(timeout -k 10 900 xvfb-run -a mono "$runner" "$dll" -noshadow -parallel none 2>&1); rc=$?
+  out=$(timeout -k 10 900 mono "$runner" "$dll" -noshadow -parallel none 2>&1); rc=$?
   [ $rc -eq 124 ] && echo "TIMED OUT: $dll"
   echo "$out" | grep -vE '^\s*$' | tail -40
   line=$(echo "$out" | grep -E 'Total: [0-9]+, Errors: [0-9]+, Failed: [0-9]+, Skipped: [0-9]+' | tail -1)

@@ -37,7 +37,7 @@ namespace Dratara.Racs.Application.Services.Data
             {
                 var factors = Store<CredentialAuthenticationFactor>().Find(f => f.AccessCredentialID != null).ToLookup(f => f.AccessCredentialID.Value);
                 foreach (var credential in credentials)
-                    credential.Factors = factors[credential.ID].Cast<object>().ToList();
+                    credential.Factors = factors[credential.ID].ToList();
             }
             return credentials;
         }

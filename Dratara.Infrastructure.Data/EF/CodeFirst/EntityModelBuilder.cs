@@ -140,6 +140,35 @@ namespace Dratara.Infrastructure.Data.EF.CodeFirst
                     entity.Property("GlobalID").HasDefaultValueSql("nextval('\"" + GlobalIdSequence + "\"')");
                 }
             }
+            ShortenLongConstraintNames(modelBuilder);
+        }
+
+        /// <summary>
+        /// PostgreSQL cuts names at 63 characters, so two long foreign-key names that begin alike
+        /// would become one; such a name keeps its start and ends with a hash of the whole name.
+        /// </summary>
+        private static void ShortenLongConstraintNames(ModelBuilder modelBuilder)
+        {
+            foreach (var foreignKey in modelBuilder.Model.GetEntityTypes().SelectMany(t => t.GetForeignKeys()))
+            {
+                var name = foreignKey.GetConstraintName();
+                if (name == null || name.Length < 63)
+                    continue;
+                var whole = foreignKey.DeclaringEntityType.Name + "|" + foreignKey.PrincipalEntityType.Name + "|" +
+                            string.Join("|", foreignKey.Properties.Select(p => p.Name));
+                foreignKey.SetConstraintName(name.Substring(0, 54) + "_" + ((uint)StableHash(whole)).ToString("x8"));
+            }
+        }
+
+        private static int StableHash(string text)
+        {
+            unchecked
+            {
+                var hash = (int)2166136261;
+                foreach (var c in text)
+                    hash = (hash ^ c) * 16777619;
+                return hash;
+            }
         }
 
         #region Properties
