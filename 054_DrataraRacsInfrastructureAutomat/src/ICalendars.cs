@@ -1,4 +1,5 @@
 using System.Collections.Generic;
+using Dratara.Domain.Common.Entities;
 using Dratara.Racs.Domain.MainModule.Entities;
 using Dratara.Racs.Domain.MainModule.Snapshots;
 

@@ -11,7 +11,7 @@ namespace Dratara.Racs.Infrastructure.Automation
         /// <summary>
         /// Returns IRacsSystem, so configuration and Connect can be chained.
         /// </summary>
-        IRacsSystem WithDatabase(string providerName, string connectionString);
+        IRacsSystem WithDatabase(string connectionString, string providerName);
 
         /// <summary>
         /// The operator name and password are taken as plain strings.

@@ -60,8 +60,7 @@ namespace Dratara.Racs.Infrastructure.Automation
 
             var racsOrganizationsService = container.Resolve<IRacsOrganizationsService>();
             container.RegisterInstance<IOrganizationProxyService>(racsOrganizationsService);
-            // Mapper.CreateMap is static, so these maps are process-wide and are added again on
-            // every Build call.
+            // The static mapper is process-wide, so these maps are set up again on every Build call.
             InitAutoMapper();
 
             // The default IConfigurationManager is a container singleton chain: the cached wrapper
@@ -78,8 +77,12 @@ namespace Dratara.Racs.Infrastructure.Automation
 
         private static void InitAutoMapper()
         {
-            Mapper.CreateMap<AccessCredential, CredentialData>();
-            Mapper.CreateMap<AccessUserVisitor, VisitorData>();
+            Mapper.Reset();
+            Mapper.Initialize(configuration =>
+            {
+                configuration.CreateMap<AccessCredential, CredentialData>();
+                configuration.CreateMap<AccessUserVisitor, VisitorData>();
+            });
         }
 
         /// <summary>

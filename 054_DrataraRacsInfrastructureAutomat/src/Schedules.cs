@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using Dratara.Racs.Application.Services.Data;
+using Dratara.Domain.Common.Entities;
 using Dratara.Racs.Domain.MainModule.Entities;
 using Dratara.Racs.Domain.MainModule.Snapshots;
 
