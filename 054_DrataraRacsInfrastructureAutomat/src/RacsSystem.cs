@@ -9,6 +9,7 @@ using Dratara.Application.Services.Data;
 using Dratara.Domain.Security.Entities;
 using Dratara.Infrastructure.Configuration.Core;
 using Dratara.Infrastructure.Data.Core;
+using Dratara.Infrastructure.Data.EF.CodeFirst;
 using Dratara.Infrastructure.Data.Migration;
 using Dratara.Infrastructure.Licensing;
 using Dratara.Infrastructure.Licensing.Validation;
