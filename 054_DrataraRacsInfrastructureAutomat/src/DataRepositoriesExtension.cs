@@ -1,5 +1,6 @@
 using Microsoft.Practices.Unity;
 
+using Dratara.Domain.Common.Repositories;
 using Dratara.Domain.Core;
 using Dratara.Domain.EventLog.Repositories;
 using Dratara.Domain.Extensibility;
@@ -9,6 +10,7 @@ using Dratara.Infrastructure.Cctv.Persistance.Repositories;
 using Dratara.Infrastructure.Fingerprint;
 using Dratara.Infrastructure.GraphicsMap.Persistance.Repositories;
 using Dratara.Racs.Domain.MainModule;
+using Dratara.Racs.Domain.MainModule.Repositories;
 using Dratara.Racs.Infrastructure.Data.EF.CodeFirst.Repositories;
 
 namespace Dratara.Racs.Infrastructure.Automation
