@@ -4,6 +4,8 @@ using System.Windows.Forms;
 using DevExpress.Utils.Svg;
 using DevExpress.XtraBars;
 using DevExpress.XtraEditors;
+using DevExpress.XtraEditors.Repository;
+using Dratara.Presentation.WindowsForms.Core;
 
 namespace Dratara.Presentation.WindowsForms.StandardView.Core
 {
@@ -59,6 +61,46 @@ namespace Dratara.Presentation.WindowsForms.StandardView.Core
             return AddBarButtonWithSvgImage(name, caption, groupIndex, svgImage, beginGroup);
         }
 
+        /// <summary>An editor of the toolbar (shown with its caption) at its group index.</summary>
+        protected BarEditItem AddBarEditItem(RepositoryItem edit, string name, string caption, int groupIndex, Image image, bool beginGroup, BarItemLinkAlignment alignment, int width)
+        {
+            var item = new BarEditItem(BarManager, edit) { Name = name, Caption = caption, Alignment = alignment };
+            item.ImageOptions.Image = image;
+            if (width > 0)
+            {
+                item.EditWidth = width;
+            }
+            AddLink(item, groupIndex, beginGroup);
+            return item;
+        }
+
+        public BarEditItem AddBarLookUpEdit(string name, string caption, int groupIndex, Image image = null, bool beginGroup = false, BarItemLinkAlignment alignment = BarItemLinkAlignment.Default, int width = 0)
+        {
+            return AddBarEditItem(new RepositoryItemLookUpEdit(), name, caption, groupIndex, image, beginGroup, alignment, width);
+        }
+
+        public BarEditItem AddBarCheckEdit(string name, string caption, int groupIndex, Image image = null, bool beginGroup = false, BarItemLinkAlignment alignment = BarItemLinkAlignment.Default, int width = 0)
+        {
+            return AddBarEditItem(new RepositoryItemCheckEdit(), name, caption, groupIndex, image, beginGroup, alignment, width);
+        }
+
+        public BarEditItem AddBarZoomTrackBar(string name, string caption, int groupIndex, Image image = null, bool beginGroup = false, BarItemLinkAlignment alignment = BarItemLinkAlignment.Default, int width = 0)
+        {
+            return AddBarEditItem(new RepositoryItemZoomTrackBar(), name, caption, groupIndex, image, beginGroup, alignment, width);
+        }
+
+        /// <summary>A drop-down editor of the toolbar whose popup closes with an OK button.</summary>
+        public BarEditItem AddBarEditOKPopupContaierControlEdit(RepositoryItemPopupContainerEditOKButton edit, string name, string caption, int groupIndex, Image image = null, bool beginGroup = false, BarItemLinkAlignment alignment = BarItemLinkAlignment.Default, int width = 0)
+        {
+            return AddBarEditItem(edit, name, caption, groupIndex, image, beginGroup, alignment, width);
+        }
+
+        /// <summary>A text item at the end of the toolbar.</summary>
+        public BarStaticItem AddStaticItem(string name, string caption = "", int groupIndex = int.MaxValue)
+        {
+            return BarManagerHelper.AddStaticItem(BarManager, name, caption, groupIndex);
+        }
+
         /// <summary>Puts an item (of this toolbar's manager) into the bar at its group index.</summary>
         protected BarItemLink AddLink(BarItem item, int groupIndex, bool beginGroup = false)
         {
@@ -66,13 +108,9 @@ namespace Dratara.Presentation.WindowsForms.StandardView.Core
             {
                 BarManager.Items.Add(item);
             }
-            var links = Bar.ItemLinks;
-            var position = links.Count(l => l.Data is int index && index <= groupIndex);
-            var link = links.Insert(position, item);
-            link.Data = groupIndex;
+            var link = BarManagerHelper.InsertLink(Bar.ItemLinks, item, groupIndex, beginGroup);
             if (beginGroup)
             {
-                link.BeginGroup = true;
                 BarManager.ForceInitialize();
             }
             return link;
