@@ -246,21 +246,6 @@ namespace Dratara.Infrastructure.Data.EF.CodeFirst
                 relation.HasForeignKey(property.Name + "ID");
             }
             relation.OnDelete(DeleteBehavior.ClientSetNull);
-            relation.HasConstraintName(ConstraintName("FK_" + type.Name + "_" + property.Name));
-        }
-
-        /// <summary>
-        /// A constraint name within PostgreSQL's 63 characters: a longer one is cut and told apart
-        /// by a hash of the whole.
-        /// </summary>
-        private static string ConstraintName(string name)
-        {
-            if (name.Length <= 63)
-                return name;
-            var hash = 0;
-            foreach (var c in name)
-                hash = unchecked(hash * 31 + c);
-            return name.Substring(0, 54) + "_" + hash.ToString("x8");
         }
 
         private void MapCollection(ModelBuilder modelBuilder, EntityTypeBuilder entity, Type type, PropertyInfo property, Type itemType)
