@@ -140,6 +140,35 @@ namespace Dratara.Infrastructure.Data.EF.CodeFirst
                     entity.Property("GlobalID").HasDefaultValueSql("nextval('\"" + GlobalIdSequence + "\"')");
                 }
             }
+            ShortenLongConstraintNames(modelBuilder);
+        }
+
+        /// <summary>
+        /// PostgreSQL cuts names at 63 characters, so two long foreign-key names that begin alike
+        /// would become one; such a name keeps its start and ends with a hash of the whole name.
+        /// </summary>
+        private static void ShortenLongConstraintNames(ModelBuilder modelBuilder)
+        {
+            foreach (var foreignKey in modelBuilder.Model.GetEntityTypes().SelectMany(t => t.GetForeignKeys()))
+            {
+                var name = foreignKey.GetConstraintName();
+                if (name == null || name.Length < 63)
+                    continue;
+                var whole = foreignKey.DeclaringEntityType.Name + "|" + foreignKey.PrincipalEntityType.Name + "|" +
+                            string.Join("|", foreignKey.Properties.Select(p => p.Name));
+                foreignKey.SetConstraintName(name.Substring(0, 54) + "_" + ((uint)StableHash(whole)).ToString("x8"));
+            }
+        }
+
+        private static int StableHash(string text)
+        {
+            unchecked
+            {
+                var hash = (int)2166136261;
+                foreach (var c in text)
+                    hash = (hash ^ c) * 16777619;
+                return hash;
+            }
         }
 
         #region Properties
@@ -217,21 +246,6 @@ namespace Dratara.Infrastructure.Data.EF.CodeFirst
                 relation.HasForeignKey(property.Name + "ID");
             }
             relation.OnDelete(DeleteBehavior.ClientSetNull);
-            relation.HasConstraintName(ConstraintName("FK_" + type.Name + "_" + property.Name));
-        }
-
-        /// <summary>
-        /// A constraint name within PostgreSQL's 63 characters: a longer one is cut and told apart
-        /// by a hash of the whole.
-        /// </summary>
-        private static string ConstraintName(string name)
-        {
-            if (name.Length <= 63)
-                return name;
-            var hash = 0;
-            foreach (var c in name)
-                hash = unchecked(hash * 31 + c);
-            return name.Substring(0, 54) + "_" + hash.ToString("x8");
         }
 
         private void MapCollection(ModelBuilder modelBuilder, EntityTypeBuilder entity, Type type, PropertyInfo property, Type itemType)

@@ -4,11 +4,6 @@ namespace Dratara.Racs.Domain.MainModule.Entities
 {
     public class AlarmSystemInput : EntityBase
     {
-        /// <summary>
-        /// The terminal the object belongs to.
-        /// </summary>
-        public int VirtualTerminalID { get; set; }
-
 
         public bool Alarm { get; set; }
 
@@ -39,5 +34,7 @@ namespace Dratara.Racs.Domain.MainModule.Entities
         public bool UnknownAlarmSystemStates { get; set; }
 
         public bool Violation { get; set; }
+
+        public int VirtualTerminalID { get; set; }
     }
 }

@@ -8,7 +8,9 @@ namespace Dratara.Racs.Domain.MainModule.Entities
         /// The communication server the zone belongs to.
         /// </summary>
         public int CommunicationServerID { get; set; }
-
-
+        /// <summary>
+        /// The row's state in a list (4: deleted by another user).
+        /// </summary>
+        public byte State { get; set; }
     }
 }
