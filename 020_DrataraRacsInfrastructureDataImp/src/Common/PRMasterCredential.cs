@@ -55,7 +55,7 @@ namespace Dratara.Racs.Infrastructure.Import.PRMaster.Common
             };
             if (KeyboardCode != null)
             {
-                credential.Factors.Add(new FactorData { FactorType = (int)FactorFormatTypes.Pin, IsPin = true, Value = KeyboardCode.Code, IsCorrect = true });
+                credential.Factors.Add(new FactorData { FactorType = (int)FactorFormatTypes.Pin, IsPin = true, Value = KeyboardCode.Code });
             }
             if (TransponderCode != null)
             {
@@ -63,13 +63,12 @@ namespace Dratara.Racs.Infrastructure.Import.PRMaster.Common
                 {
                     FactorType = (int)FactorFormatTypes.CardNumber,
                     FactorTypeID = TransponderCode.FactorTypeId ?? 0,
-                    Value = TransponderCode.Code,
-                    IsCorrect = true
+                    Value = TransponderCode.Code
                 });
             }
             foreach (var template in FingerprintTemplates ?? new List<PRMasterFingerprintTemplate>())
             {
-                credential.Factors.Add(new FactorData { FactorType = (int)FactorFormatTypes.Fingerprint, Value = template.FingerprintTemplate, IsCorrect = true });
+                credential.Factors.Add(new FactorData { FactorType = (int)FactorFormatTypes.Fingerprint, Value = template.FingerprintTemplate });
             }
             return credential;
         }
