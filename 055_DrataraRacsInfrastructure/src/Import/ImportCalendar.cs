@@ -12,7 +12,6 @@ using Dratara.Infrastructure.Utils.Extensions;
 using Dratara.Racs.Application.Services.Data;
 using Dratara.Infrastructure.Data.Validation;
 using Dratara.Application.Services.Core.ServerProxy;
-using Dratara.Infrastructure.Utils.Performance;
 using Dratara.Racs.Domain.MainModule.Dto;
 using Dratara.Racs.Domain.MainModule.Entities;
 using Dratara.Racs.Infrastructure.Data.Import;

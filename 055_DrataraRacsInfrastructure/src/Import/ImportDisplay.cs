@@ -14,7 +14,6 @@ namespace Dratara.Racs.Infrastructure.Import
     using Dratara.Racs.Domain.MainModule.Localization;
     using Dratara.Racs.Infrastructure.Import.Localization;
     using Dratara.Racs.Infrastructure.Import.Source;
-    using Dratara.Racs.Infrastructure.Logging;
     using System;
     using System.Collections.Generic;
     using System.Linq;

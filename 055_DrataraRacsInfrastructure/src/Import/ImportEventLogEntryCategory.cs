@@ -12,7 +12,6 @@ namespace Dratara.Racs.Infrastructure.Import
     using Dratara.Racs.Application.Services.Data;
     using Dratara.Racs.Domain.MainModule.Dto;
     using Dratara.Racs.Infrastructure.Import.Source;
-    using Dratara.Racs.Infrastructure.Logging;
     using System;
     using System.Collections.Generic;
     using System.Linq;

@@ -4,7 +4,6 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Threading;
-using Dratara.Application.Commands.AuthorizationServiceCommands.OperatorActions;
 using Dratara.Application.Services.AuthorizationService;
 using Dratara.Application.Services.Core.ServerProxy;
 using Dratara.Domain.EventLog.Entities;
@@ -14,7 +13,6 @@ using Dratara.Infrastructure.Data.Import;
 using Dratara.Infrastructure.Data.Validation;
 using Dratara.Infrastructure.Utils.Extensions;
 using Dratara.Racs.Application.Services.Data;
-using Dratara.Racs.Application.Services.Data.ServicesValidation;
 using Dratara.Racs.Domain.MainModule.Dto;
 using Dratara.Racs.Domain.MainModule.Entities;
 using Network = Dratara.Domain.Common.Entities.Network;
@@ -24,8 +22,6 @@ using Dratara.Racs.Infrastructure.Import.Source;
 using NLog;
 using Dratara.Domain.Core;
 using Dratara.Racs.Domain.MainModule.Enums;
-using Dratara.Racs.Domain.MainModule.LocalizationKeys;
-using Dratara.Racs.Domain.MainModule.Validation;
 
 #endregion
 

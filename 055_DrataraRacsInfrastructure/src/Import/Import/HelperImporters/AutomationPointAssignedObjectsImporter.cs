@@ -3,8 +3,6 @@ using System.Linq;
 using NLog;
 using Dratara.Infrastructure.Data.Import.Import.Localization;
 using Dratara.Infrastructure.Data.Validation;
-using Dratara.Infrastructure.Data.Contracts;
-using Dratara.Racs.Infrastructure.Import.Contracts;
 using Dratara.Racs.Infrastructure.Import.Localization;
 using Dratara.Racs.Application.Services.Data;
 using Dratara.Racs.Domain.MainModule.Dto;

@@ -11,6 +11,8 @@ using System.Linq;
 
 namespace Dratara.Racs.Infrastructure.Import.Import.HelperImporters
 {
+    using Data = Dratara.Infrastructure.Data;
+
   /// <summary>
   /// Assigns imported inputs, outputs, function keys and control commands to a power supply. Errors
   /// are reported per item through the base class's LogAndNotifyError, so a failed item does not
