@@ -2,6 +2,11 @@ namespace Dratara.Domain.EventLog.Entities
 {
     public class Event
     {
+        /// <summary>
+        /// The stored row (the catalogue is read by its code).
+        /// </summary>
+        public int ID { get; set; }
+
         public int Code { get; set; }
 
         public string CodeAndName { get; set; }
@@ -18,12 +23,22 @@ namespace Dratara.Domain.EventLog.Entities
 
         public object SourceType { get; set; }
 
-        public int State { get; set; }
+        public byte State { get; set; }
 
         public int? BackColor { get; set; }
 
         public object DisplayFont { get; set; }
 
         public int? FontColor { get; set; }
+
+        /// <summary>
+        /// The event can be notified to operators (its notify level applies).
+        /// </summary>
+        public bool Notifiable { get; set; }
+
+        public bool IsNotifiable()
+        {
+            return Notifiable;
+        }
     }
 }

@@ -4,6 +4,8 @@ namespace Dratara.Racs.Domain.MainModule.Entities
 {
     public class AccessUserCustomFieldValue
     {
+        public int ID { get; set; }
+
         public int DefinitionID { get; set; }
 
         public int PersonID { get; set; }
@@ -16,9 +18,9 @@ namespace Dratara.Racs.Domain.MainModule.Entities
             return (AccessUserCustomFieldValue)MemberwiseClone();
         }
 
-        public object Person { get; set; }
+        public AccessUserPerson Person { get; set; }
 
-        public object UpdateBy { get; set; }
+        public int UpdateBy { get; set; }
 
         public string Value { get; set; }
 

@@ -4,11 +4,17 @@ namespace Dratara.Racs.Domain.MainModule.Entities
 {
     public class AlarmSystemOutput : EntityBase
     {
+        /// <summary>
+        /// The terminal the object belongs to.
+        /// </summary>
+        public int VirtualTerminalID { get; set; }
+
+
         public bool Active { get; set; }
 
         public string AlarmSystemUserFriendlyName { get; set; }
 
-        public int State { get; set; }
+        public byte State { get; set; }
 
         public AlarmSystemObjectSynchronizationState SynchronizationState { get; set; }
 

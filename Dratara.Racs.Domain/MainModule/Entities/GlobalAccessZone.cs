@@ -4,6 +4,12 @@ namespace Dratara.Racs.Domain.MainModule.Entities
 {
     public class GlobalAccessZone : NamedEntityBase
     {
+        /// <summary>
+        /// The communication server the zone belongs to.
+        /// </summary>
+        public int CommunicationServerID { get; set; }
+
+
         public int PassbackActivityScheduleID { get; set; }
 
         public object PassbackMode { get; set; }
@@ -12,6 +18,6 @@ namespace Dratara.Racs.Domain.MainModule.Entities
 
         public int PassbackTimeout { get; set; }
 
-        public int State { get; set; }
+        public byte State { get; set; }
     }
 }

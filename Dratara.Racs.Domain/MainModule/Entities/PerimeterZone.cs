@@ -4,10 +4,16 @@ namespace Dratara.Racs.Domain.MainModule.Entities
 {
     public class PerimeterZone : NamedEntityBase
     {
+        /// <summary>
+        /// The communication server the zone belongs to.
+        /// </summary>
+        public int CommunicationServerID { get; set; }
+
+
         public object KeypadShortcut { get; set; }
 
         public string LcdMessage { get; set; }
 
-        public int State { get; set; }
+        public byte State { get; set; }
     }
 }

@@ -4,6 +4,12 @@ namespace Dratara.Racs.Domain.MainModule.Entities
 {
     public class PortProfile : NamedEntityBase
     {
+        /// <summary>
+        /// The virtual controller the object belongs to.
+        /// </summary>
+        public int VirtualControllerID { get; set; }
+
+
         public bool Inherited { get; set; }
 
         public object InheritedFrom { get; set; }
@@ -12,6 +18,6 @@ namespace Dratara.Racs.Domain.MainModule.Entities
 
         public string PortName { get; set; }
 
-        public int State { get; set; }
+        public byte State { get; set; }
     }
 }
