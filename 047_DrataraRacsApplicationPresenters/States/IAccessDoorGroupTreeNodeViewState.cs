@@ -1,0 +1,12 @@
+using Dratara.Application.Presenters.TreeView.Core;
+using Dratara.Racs.Application.Views.TreeView;
+
+namespace Dratara.Racs.Application.Presenters.TreeView
+{
+    /// <summary>
+    /// A state of the presenter of the access door group node.
+    /// </summary>
+    public interface IAccessDoorGroupTreeNodeViewState : ITreeNodeViewState, IAccessDoorGroupTreeNodeViewEvents
+    {
+    }
+}

@@ -1,0 +1,11 @@
+using Dratara.Application.Presenters.TreeView.Core;
+
+namespace Dratara.Racs.Application.Presenters.TreeView
+{
+    /// <summary>
+    /// The states of the presenter of the alarm system virtual terminal node.
+    /// </summary>
+    public interface IAlarmSystemVirtualTerminalTreeNodeViewPresenterFSM : ITreeNodeViewPresenterFSM
+    {
+    }
+}

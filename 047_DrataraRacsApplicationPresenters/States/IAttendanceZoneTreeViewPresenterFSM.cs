@@ -1,0 +1,11 @@
+using Dratara.Application.Presenters.TreeView.Core;
+
+namespace Dratara.Racs.Application.Presenters.TreeView
+{
+    /// <summary>
+    /// The states of the presenter of the attendance zone tree.
+    /// </summary>
+    public interface IAttendanceZoneTreeViewPresenterFSM : ITreeViewPresenterFSM
+    {
+    }
+}

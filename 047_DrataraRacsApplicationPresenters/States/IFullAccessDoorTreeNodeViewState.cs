@@ -1,0 +1,11 @@
+using Dratara.Application.Presenters.TreeView.Core;
+
+namespace Dratara.Racs.Application.Presenters.TreeView
+{
+    /// <summary>
+    /// A state of the presenter of the full access door node.
+    /// </summary>
+    public interface IFullAccessDoorTreeNodeViewState : ITreeNodeViewState
+    {
+    }
+}

@@ -1,0 +1,11 @@
+using Dratara.Application.Presenters.TreeView.Core;
+
+namespace Dratara.Racs.Application.Presenters.TreeView
+{
+    /// <summary>
+    /// What the states of the root access rightses node ask its presenter to do.
+    /// </summary>
+    public interface IRootAccessRightsesTreeNodeViewPresenterActions : IRootTreeNodeViewPresenterActions
+    {
+    }
+}

@@ -1,0 +1,12 @@
+using Dratara.Application.Presenters.TreeView.Core;
+using Dratara.Racs.Application.Views.TreeView.Common;
+
+namespace Dratara.Racs.Application.Presenters.TreeView.Common
+{
+    /// <summary>
+    /// A state of the presenter of the schedule node.
+    /// </summary>
+    public interface IScheduleTreeNodeViewState : ITreeNodeViewState, IScheduleTreeNodeViewEvents
+    {
+    }
+}

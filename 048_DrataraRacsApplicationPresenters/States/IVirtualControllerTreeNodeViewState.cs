@@ -1,0 +1,12 @@
+using Dratara.Application.Presenters.TreeView.Core;
+using Dratara.Racs.Application.Views.TreeView;
+
+namespace Dratara.Racs.Application.Presenters.TreeView.Common
+{
+    /// <summary>
+    /// A state of the presenter of the virtual controller node.
+    /// </summary>
+    public interface IVirtualControllerTreeNodeViewState : ITreeNodeViewState, IVirtualControllerTreeNodeViewEvents
+    {
+    }
+}
