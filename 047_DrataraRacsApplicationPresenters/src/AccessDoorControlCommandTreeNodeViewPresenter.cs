@@ -1,5 +1,6 @@
 using System;
 using Dratara.Application.Services.Core;
+using IServiceProvider = Dratara.Application.Services.Core.IServiceProvider;
 using Dratara.Application.Services.Core.ServerProxy;
 using Dratara.Infrastructure.Data.Concurrency;
 using Dratara.Infrastructure.Data.Transaction;

@@ -11,6 +11,7 @@ using Dratara.Application.Presenters.TreeView.Core;
 using Dratara.Application.Presenters.TreeView.Common;
 using Dratara.Application.Services.Colors;
 using Dratara.Application.Services.Core;
+using IServiceProvider = Dratara.Application.Services.Core.IServiceProvider;
 using Dratara.Application.Services.Core.ServerProxy;
 using Dratara.Application.Services.Data;
 using Dratara.Application.Views.TreeView.Core;

@@ -6,6 +6,7 @@ namespace Dratara.Racs.Application.Presenters.TreeView
     using Dratara.Application.Presenters.StandardView.Core;
     using Dratara.Application.Presenters.TreeView.Core;
     using Dratara.Application.Services.Core;
+    using IServiceProvider = Dratara.Application.Services.Core.IServiceProvider;
     using Dratara.Application.Services.Core.ServerProxy;
     using Dratara.Application.Services.ObservableManagerService;
     using Dratara.Application.Views.TreeView.Core;

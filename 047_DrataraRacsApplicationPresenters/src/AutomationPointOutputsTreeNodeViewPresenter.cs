@@ -7,6 +7,7 @@ using Dratara.Racs.Domain.MainModule.Entities;
 using Dratara.Racs.Domain.MainModule.Localization;
 using Dratara.Racs.Application.Presenters.StandardView;
 using Dratara.Application.Services.Core;
+using IServiceProvider = Dratara.Application.Services.Core.IServiceProvider;
 using Dratara.Racs.Application.Views.TreeView;
 using Dratara.Application.Services.Core.ServerProxy;
 using Dratara.Application.Presenters.StandardView.Core;

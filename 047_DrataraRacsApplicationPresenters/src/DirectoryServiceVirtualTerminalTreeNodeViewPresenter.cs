@@ -11,6 +11,7 @@ using Dratara.Application.Views.Core;
 using Dratara.Application.Views.TreeView.Core.TreeNode;
 using Dratara.Application.Views.TreeView.Core;
 using Dratara.Application.Services.Core;
+using IServiceProvider = Dratara.Application.Services.Core.IServiceProvider;
 using Dratara.Application.Services.Core.ServerProxy;
 using Dratara.Infrastructure.Data.Concurrency;
 using Dratara.Infrastructure.Data.Transaction;

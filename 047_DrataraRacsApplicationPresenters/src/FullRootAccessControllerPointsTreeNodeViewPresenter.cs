@@ -1,6 +1,7 @@
 using System;
 using System.Linq;
 using Dratara.Application.Services.Core;
+using IServiceProvider = Dratara.Application.Services.Core.IServiceProvider;
 using Dratara.Application.Presenters.Core;
 using Dratara.Application.Services.Core.ServerProxy;
 using Dratara.Application.Views.TreeView.Core.TreeNode;

@@ -21,6 +21,7 @@ using Dratara.Racs.Application.Views.TreeView;
 using Dratara.Racs.Application.Views.TreeView.Common;
 using Dratara.Racs.Domain.MainModule.Entities;
 using Dratara.Racs.Domain.MainModule.Enumerations;
+using Dratara.Cytabex.Application.Presenters.TreeView;
 
 namespace Dratara.Racs.Application.Presenters.TreeView
 {

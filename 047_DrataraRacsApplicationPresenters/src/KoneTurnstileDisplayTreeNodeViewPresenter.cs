@@ -12,6 +12,7 @@ namespace Dratara.Racs.Application.Presenters.TreeView
     using Dratara.Infrastructure.Data.Concurrency;
 
     using Dratara.Application.Services.Core;
+    using IServiceProvider = Dratara.Application.Services.Core.IServiceProvider;
     using Dratara.Application.Services.Core.ServerProxy;
 
     using Dratara.Application.Services.Images;

@@ -7,6 +7,7 @@ using Dratara.Application.Presenters.Core;
 using Dratara.Application.Presenters.StandardView.Core;
 using Dratara.Application.Presenters.TreeView.Core;
 using Dratara.Application.Services.Core;
+using IServiceProvider = Dratara.Application.Services.Core.IServiceProvider;
 using Dratara.Application.Services.Core.ServerProxy;
 using Dratara.Application.Services.Core.ServerProxy.Entities;
 using Dratara.Application.Services.Data;

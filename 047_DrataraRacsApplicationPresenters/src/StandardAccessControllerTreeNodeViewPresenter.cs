@@ -5,6 +5,7 @@ using System.Drawing;
 using Dratara.Application.Commands;
 using Dratara.Application.Presenters.Core;
 using Dratara.Application.Services.Core;
+using IServiceProvider = Dratara.Application.Services.Core.IServiceProvider;
 using Dratara.Application.Services.Core.ServerProxy;
 using Dratara.Application.Services.Data;
 using Dratara.Application.Views.TreeView.Core;

@@ -17,7 +17,6 @@ namespace Dratara.Application.Presenters.TreeView.Core
     /// shows its dialogs.
     /// </summary>
     public abstract class BaseTreeNodeViewPresenter<TView, TState> : BasePresenter, IBaseTreeNodeViewPresenter, IBaseTreeNodeViewPresenterActions
-        where TView : class
         where TState : class, IBaseTreeNodeViewState
     {
         private IBaseTreeNodeView _view;
@@ -407,15 +406,15 @@ namespace Dratara.Application.Presenters.TreeView.Core
 
         #region Node view events: passed to the current state
 
-        public void OnExpand() => CurrentState.OnExpand();
+        public virtual void OnExpand() => CurrentState.OnExpand();
 
-        public void OnCollapse() => CurrentState.OnCollapse();
+        public virtual void OnCollapse() => CurrentState.OnCollapse();
 
-        public void OnSelect() => CurrentState.OnSelect();
+        public virtual void OnSelect() => CurrentState.OnSelect();
 
-        public void OnContextMenu() => CurrentState.OnContextMenu();
+        public virtual void OnContextMenu() => CurrentState.OnContextMenu();
 
-        public void OnOpenDocumentCommand() => CurrentState.OnOpenDocumentCommand();
+        public virtual void OnOpenDocumentCommand() => CurrentState.OnOpenDocumentCommand();
 
         #endregion
 

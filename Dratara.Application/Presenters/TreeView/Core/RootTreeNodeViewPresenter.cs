@@ -10,7 +10,6 @@ namespace Dratara.Application.Presenters.TreeView.Core
     /// </summary>
     public abstract class RootTreeNodeViewPresenter<TView> : BaseTreeNodeViewPresenter<TView, IRootTreeNodeViewState>,
         IRootTreeNodeViewPresenter, IRootTreeNodeViewPresenterFSM, IRootTreeNodeViewPresenterActions, IRootTreeNodeViewPresenterCommandStates
-        where TView : class
     {
         protected RootTreeNodeViewPresenter(IServiceProvider services, string viewRunParameters)
             : base(services, viewRunParameters)

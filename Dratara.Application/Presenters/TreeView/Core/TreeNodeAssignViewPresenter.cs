@@ -10,7 +10,6 @@ namespace Dratara.Application.Presenters.TreeView.Core
     /// </summary>
     public abstract class TreeNodeAssignViewPresenter<TView> : BaseTreeNodeViewPresenter<TView, ITreeNodeAssignViewState>,
         ITreeNodeAssignViewPresenter, ITreeNodeAssignViewPresenterFSM, ITreeNodeAssignViewPresenterActions, ITreeNodeAssignViewPresenterCommandStates
-        where TView : class
     {
         protected TreeNodeAssignViewPresenter(IServiceProvider services, string viewRunParameters)
             : base(services, viewRunParameters)

@@ -10,7 +10,6 @@ namespace Dratara.Application.Presenters.TreeView.Core
     /// </summary>
     public abstract class TreeNodeViewPresenter<TView> : BaseTreeNodeViewPresenter<TView, ITreeNodeViewState>,
         ITreeNodeViewPresenter, ITreeNodeViewPresenterFSM, ITreeNodeViewPresenterActions, ITreeNodeViewPresenterCommandStates
-        where TView : class
     {
         protected TreeNodeViewPresenter(IServiceProvider services, string viewRunParameters)
             : base(services, viewRunParameters)

@@ -1,4 +1,5 @@
 using Dratara.Application.Presenters.TreeView.Core;
+using Dratara.Racs.Application.Presenters.TreeView;
 
 namespace Dratara.Cytabex.Application.Presenters.TreeView;
 
