@@ -211,3 +211,4 @@ namespace Dratara.Racs.Infrastructure.ExceptionManagement.Exceptions.BusinessExc
 namespace Dratara.Racs.RegEx.Core { }
 namespace Services.Colors { }
 namespace Views.TreeView { }
+namespace Dratara.Racs.Application.Services.Data.Presenters.CustomizedEntities { }
