@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using Dratara.Domain.Core;
 
 namespace Dratara.Racs.Domain.MainModule.Entities
@@ -21,5 +22,6 @@ namespace Dratara.Racs.Domain.MainModule.Entities
 
         public bool Ssl { get; set; }
 
+        public ICollection<VirtualTerminalFunctionKey> FunctionKeys { get; set; }
     }
 }

@@ -4,11 +4,6 @@ namespace Dratara.Racs.Domain.MainModule.Entities
 {
     public class FireProtectionSystemOutput : NamedEntityBase
     {
-        /// <summary>
-        /// The terminal the object belongs to.
-        /// </summary>
-        public int VirtualTerminalID { get; set; }
-
 
         public string FpsObjectID { get; set; }
 
@@ -17,5 +12,7 @@ namespace Dratara.Racs.Domain.MainModule.Entities
         public SynchronizationState SynchronizationState { get; set; }
 
         public string UserFriendlyName { get; set; }
+
+        public int VirtualTerminalID { get; set; }
     }
 }

@@ -10,5 +10,10 @@ namespace Dratara.Racs.Domain.MainModule.Entities
         public int VirtualControllerID { get; set; }
 
         public int FloorNumber { get; set; }
+
+        /// <summary>
+        /// The row's state in a list (4: deleted by another user).
+        /// </summary>
+        public byte State { get; set; }
     }
 }
