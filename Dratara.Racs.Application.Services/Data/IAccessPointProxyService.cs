@@ -15,9 +15,9 @@ namespace Dratara.Racs.Application.Services.Data
     /// The access points of the access-control database, as the presenters, importers and the automation
     /// API reach them through the server proxy.
     /// </summary>
-    public interface IAccessPointProxyService
+    public interface IAccessPointProxyService : IAccessPointsService
     {
-        void AssignAccessDoors(int id, int accessDoorsId);
+        void AssignAccessDoors(int id, int[] accessDoorsId);
 
         void AssignAccessPointControlCommand(AccessPoint accessPoint, AccessPointControlCommand accessPointControlCommand);
 
@@ -31,23 +31,21 @@ namespace Dratara.Racs.Application.Services.Data
 
         int Count(int accessControllerId = 0);
 
+        int Count(Guid sessionToken);
+
         void Delete(AccessPoint entity, bool autoUnlinkRelatedObjects, bool clientWins);
 
         AccessPointControlCommand GetAccessPointControlCommandById(int id);
 
-        IList<AccessPointControlCommand> GetAccessPointControlCommands(int id);
 
         AccessPointFunctionKey GetAccessPointFunctionKeyById(int focusedAccessPointFunctionKeyId);
 
-        IList<AccessPointFunctionKey> GetAccessPointFunctionKeys(int accessPointId);
 
         AccessPointInput GetAccessPointInputById(int inputId);
 
-        IList<AccessPoint> GetAccessPointInputs(int accessPointId);
 
         AccessPointOutput GetAccessPointOutputById(int accessPointOutputId);
 
-        IList<AccessPointOutput> GetAccessPointOutputs(int accessPointId);
 
         IList<AccessPoint> GetAll(Guid sessionToken = default(Guid));
 

@@ -35,7 +35,9 @@ namespace Dratara.Racs.Application.Services.Data
 
         IList<Function> GetAccessPointOutputFunctions(int accessPointId);
 
-        Function GetByCode(short functionCode);
+        IList<Function> GetAll();
+
+        Function GetByCode(int functionCode);
 
         IList<Function> GetMainBoardFunctionKeyFunctionsByController(int accessControllerId);
 

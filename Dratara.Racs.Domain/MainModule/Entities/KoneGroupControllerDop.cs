@@ -4,13 +4,17 @@ namespace Dratara.Racs.Domain.MainModule.Entities
 {
     public class KoneGroupControllerDop : NamedEntityBase
     {
+        /// <summary>
+        /// The virtual controller the object belongs to.
+        /// </summary>
+        public int VirtualControllerID { get; set; }
+
+
         public int AccessPointID { get; set; }
 
         public string AccessPointName { get; set; }
 
         public bool AuditRecord { get; set; }
-
-        public object ConcurrencyState { get; set; }
 
         public bool EnableDefaultAccessMask { get; set; }
 
