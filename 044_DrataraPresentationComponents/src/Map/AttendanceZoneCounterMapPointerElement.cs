@@ -32,6 +32,11 @@ namespace Dratara.Presentation.Components.Map
             TextPadding = 0;
         }
 
+        /// <summary>
+        /// The counter has no state enumeration: its colour is its own (GetCustomOrDefaultColorForState).
+        /// </summary>
+        protected override System.Type GetStateEnumType() => null;
+
         protected override void UpdateStateInternal(IObjectState objectState)
         {
             _state = objectState as AttendanceZoneObjectState;

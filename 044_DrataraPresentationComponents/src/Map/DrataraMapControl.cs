@@ -19,6 +19,15 @@ namespace Dratara.Presentation.Components.Map
 {
 	public class DrataraMapControl : MapControl
 	{
+		/// <summary>
+		/// The order of the map's layers: a layer with a greater value is drawn below the others.
+		/// </summary>
+		public enum ZIndexes
+		{
+			Sites = 2,
+			Background = 3
+		}
+
 		#region Fields
 
 		internal MapItemAnimator MapItemAnimator;

@@ -21,7 +21,7 @@ using Dratara.Presentation.Utils.Native;
 using Dratara.Application.Services.Images;
 using Dratara.Presentation.WindowsForms.Core.ServicesCache;
 using DevExpress.Map.Native;
-using MapElementEventArgs = Dratara.Racs.Application.Views.StandardView.MapElementEventArgs;
+using MapElementEventArgs = Dratara.Presentation.Components.MapElementEventArgs;
 using IMapElement = Dratara.Racs.Application.Views.StandardView.IMapElement;
 using Dratara.Application.Services.Colors;
 using DevExpress.Map;
