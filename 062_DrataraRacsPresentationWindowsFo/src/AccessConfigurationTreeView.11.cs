@@ -8,6 +8,7 @@ using DevExpress.XtraTreeList;
 using DevExpress.XtraTreeList.Nodes;
 using Dratara.Application.Commands.Core;
 using Dratara.Application.Views.TreeView.Core;
+using TreeNode = Dratara.Application.Views.TreeView.Core.TreeNode;
 using Dratara.Infrastructure.Data.Exception;
 using Dratara.Presentation.WindowsForms.Core;
 using Dratara.Presentation.WindowsForms.Core.Dialog;

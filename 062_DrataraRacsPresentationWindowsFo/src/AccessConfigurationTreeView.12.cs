@@ -9,16 +9,14 @@ using DevExpress.XtraEditors;
 using Dratara.Application.Commands;
 using Dratara.Application.Services.Images;
 using Dratara.Application.Views.TreeView.Core;
+using TreeNode = Dratara.Application.Views.TreeView.Core.TreeNode;
 
 using Dratara.Presentation.WindowsForms.Common;
 using Dratara.Presentation.WindowsForms.Common.ElementHost;
 
 using Dratara.Presentation.WindowsForms.TreeView.Core;
 using Dratara.Racs.Application.Commands;
-using Dratara.Racs.Application.Presenters.StandardView.TreeView;
 using Dratara.Racs.Application.Views.TreeView;
-using Dratara.Racs.Domain.Plugins.Cctv.Common.Dto;
-using Dratara.Racs.Domain.Plugins.Fingerprint.Common.Dto;
 
 #endregion
 

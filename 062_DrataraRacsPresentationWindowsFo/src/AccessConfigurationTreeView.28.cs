@@ -6,10 +6,8 @@ using DevExpress.Utils.Svg;
 using DevExpress.XtraBars;
 using DevExpress.XtraTreeList.Nodes;
 using Dratara.Application.Commands;
-using Dratara.Application.Events.Core;
 using Dratara.Application.Presenters.Core;
 using Dratara.Application.Services.Core.Images;
-using Dratara.Application.Services.LookAndFeel.Core;
 using Dratara.Application.Views.TreeView.Core;
 using Dratara.Domain.Common;
 using Dratara.Presentation.WindowsForms.TreeView.Core;
@@ -21,9 +19,6 @@ using Dratara.Racs.Domain.MainModule.Common;
 using Dratara.Racs.Domain.MainModule.Dto;
 using Dratara.Racs.Domain.MainModule.Dto.Dto;
 using Dratara.Racs.Domain.MainModule.Dto.QueryObject;
-using Dratara.Racs.Presentation.WindowsForms.Common.Forms;
-using Dratara.Racs.Presentation.WindowsForms.Events;
-using Dratara.Racs.Presentation.WindowsForms.Events.Utils;
 
 namespace Dratara.Racs.Presentation.WindowsForms.Views;
 

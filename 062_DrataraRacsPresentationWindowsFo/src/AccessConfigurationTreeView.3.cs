@@ -13,15 +13,12 @@ using Dratara.Presentation.Components.Services.Interfaces;
 using Dratara.Presentation.WindowsForms.Core;
 using Dratara.Presentation.WindowsForms.Core.ReadState.Model.PopUp;
 using Dratara.Presentation.WindowsForms.TreeView.Core;
-using Dratara.Presentation.WindowsForms.TreeView.Core.TreeNodes;
 using Dratara.Racs.Application.Views.TreeView;
 using Dratara.Racs.Domain.MainModule;
 using Dratara.Racs.Domain.MainModule.Dto;
 using Dratara.Racs.Presentation.WindowsForms.Helpers.Tree;
 using Dratara.Racs.Presentation.WindowsForms.Helpers.Tree.TreeNodes;
-using Dratara.Racs.Presentation.WindowsForms.Rules;
 using Dratara.Racs.Presentation.WindowsForms.TreeNodeChildEnums;
-using Dratara.Racs.Presentation.WindowsForms.Utils;
 
 namespace Dratara.Racs.Presentation.WindowsForms.Views
 {

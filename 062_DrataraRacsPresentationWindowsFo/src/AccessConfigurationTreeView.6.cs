@@ -26,7 +26,6 @@ using Dratara.Racs.Domain.MainModule;
 using Dratara.Racs.Domain.MainModule.Dto;
 using Dratara.Racs.Domain.MainModule.Enumerations;
 using Dratara.Racs.Domain.StandardView.Common;
-using Dratara.Racs.Presentation.WindowsForms.Common.Core;
 using Dratara.Racs.Presentation.WindowsForms.Properties;
 using Dratara.Application.Services.Images;
 using Dratara.Domain.Core;

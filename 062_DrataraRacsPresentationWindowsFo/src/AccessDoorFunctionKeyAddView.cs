@@ -13,7 +13,6 @@ using Dratara.Domain.Common.Entities;
 using Dratara.Domain.Core.Entities;
 using Dratara.Infrastructure.Data.Validation;
 using Dratara.Presentation.WindowsForms.Common.Controls;
-using Dratara.Presentation.WindowsForms.Core.Controls;
 using Dratara.Presentation.WindowsForms.StandardView.Core;
 using Dratara.Racs.Application.Views.StandardView;
 using Dratara.Racs.Domain.MainModule.Dto;
@@ -24,7 +23,6 @@ using System.ComponentModel;
 using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
-using Dratara.Application.Views.StandardView.Common.Extensions;
 using System.Windows.Forms.VisualStyles;
 
 namespace Dratara.Racs.Presentation.WindowsForms.Views

@@ -16,7 +16,6 @@ using Dratara.Infrastructure.Data.Concurrency.OptimisticConcurrency;
 using Dratara.Infrastructure.Data.Validation;
 using Dratara.Presentation.WindowsForms.Common.Controls;
 using Dratara.Presentation.WindowsForms.Core;
-using Dratara.Presentation.WindowsForms.Core.Controls;
 using Dratara.Presentation.WindowsForms.StandardView.Core;
 using Dratara.Presentation.Utils.Extensions;
 using Dratara.Presentation.Utils.Helpers;
@@ -24,12 +23,9 @@ using Dratara.Racs.Application.Views.StandardView;
 using Dratara.Racs.Application.Views.StandardView.Common;
 using Dratara.Racs.Domain.MainModule.Dto;
 using Dratara.Racs.Domain.MainModule.Entities;
-using Dratara.Racs.Presentation.WindowsForms.Common.Controls;
 using System.Collections.Generic;
 using System.ComponentModel;
 using System.Windows.Forms;
-using Dratara.Racs.Application.Views.StandardView.Common.Extensions;
-using Dratara.Racs.Presentation.WindowsForms.Common.Extensions;
 
 namespace Dratara.Racs.Presentation.WindowsForms.Views
 {

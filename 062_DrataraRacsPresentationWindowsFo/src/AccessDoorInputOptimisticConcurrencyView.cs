@@ -8,8 +8,6 @@ using DevExpress.Utils;
 
 using DevExpress.XtraEditors.Repository;
 
-using Dratara.Presentation.WindowsForms.Core.Extensions;
-using Dratara.Presentation.WindowsForms.Core.Helpers;
 using Dratara.Racs.Application.Views.StandardView;
 using Dratara.Racs.Domain.MainModule.Entities;
 using Dratara.Application.Commands;

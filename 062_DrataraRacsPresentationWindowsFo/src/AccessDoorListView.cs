@@ -19,7 +19,6 @@ using DevExpress.XtraEditors.Controls;
 using DevExpress.XtraEditors.Repository;
 using DevExpress.XtraGrid;
 using DevExpress.XtraGrid.Columns;
-using Dratara.Presentation.WindowsForms.Core.Helpers;
 
 namespace Dratara.Racs.Presentation.WindowsForms.Views
 {

@@ -21,7 +21,7 @@ using Dratara.Racs.Domain.MainModule.Entities;
 
 namespace Dratara.Racs.Presentation.WindowsForms.Views
 {
-    public class AccessDoorOutputListView : ListView, IAccessDoorOutputListView
+    public class AccessDoorOutputListView : Dratara.Presentation.WindowsForms.StandardView.Core.ListView, IAccessDoorOutputListView
     {
         private AccessDoorOutputCollection _accessDoorOutputCollection;
         protected RepositoryItemLookUpEdit OutputRepository;

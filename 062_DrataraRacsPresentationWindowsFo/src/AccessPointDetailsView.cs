@@ -9,7 +9,6 @@ namespace Dratara.Racs.Presentation.WindowsForms.Views
    using Dratara.Infrastructure.Utils.Extensions;
    using Dratara.Presentation.Utils.Extensions;
    using Dratara.Presentation.Utils.Helpers;
-   using Dratara.Presentation.WindowsForms.Core.Controls;
    using Dratara.Presentation.WindowsForms.StandardView.Core;
    using Dratara.Racs.Application.Views.StandardView;
    using Dratara.Racs.Application.Views.StandardView.Common;

@@ -11,7 +11,6 @@ using DevExpress.XtraLayout;
 using DevExpress.XtraLayout.Utils;
 using Dratara.Domain.Core.Entities;
 using Dratara.Infrastructure.Data.Validation;
-using Dratara.Presentation.Helpers;
 using Dratara.Presentation.WindowsForms.StandardView.Core;
 using Dratara.Racs.Application.Views.StandardView;
 using Dratara.Racs.Domain.MainModule.Entities;

@@ -4,7 +4,6 @@ namespace Dratara.Racs.Presentation.WindowsForms.Views
 
     using DevExpress.XtraEditors;
     using Dratara.Infrastructure.Utils.Helpers;
-    using Dratara.Presentation.WindowsForms.Common.Utils;
     using Dratara.Racs.Domain.MainModule.Entities.Enums;
     using System;
 

@@ -14,7 +14,6 @@ using Dratara.Infrastructure.Utils.Helpers;
 using Dratara.Presentation.Utils.Extensions;
 using Dratara.Application.Views.StandardView.Core;
 using Dratara.Racs.Application.Views.StandardView;
-using Dratara.Presentation.WindowsForms.Core.Extensions;
 using Dratara.Presentation.WindowsForms.StandardView.Core;
 
 namespace Dratara.Racs.Presentation.WindowsForms.Views {

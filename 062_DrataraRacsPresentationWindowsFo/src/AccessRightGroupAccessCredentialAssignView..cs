@@ -15,14 +15,11 @@ using Dratara.Infrastructure.Data.Validation;
 using Dratara.Presentation.Utils;
 using Dratara.Presentation.Utils.Extensions;
 using Dratara.Presentation.Utils.Helpers;
-using Dratara.Presentation.WindowsForms.Common.Localization.Captions;
 using Dratara.Presentation.WindowsForms.StandardView.Core;
 using Dratara.Racs.Application.Views.StandardView.Common;
 using Dratara.Racs.Domain.MainModule.Collections;
 using Dratara.Racs.Domain.MainModule.Entities;
-using Dratara.Racs.Domain.MainModule.Entities.Security;
 using Dratara.Racs.Domain.MainModule.Extensions;
-using Dratara.Racs.Presentation.WindowsForms.Common.Utils.Validation;
 using Dratara.Racs.Presentation.WindowsForms.Common.Views;
 using Dratara.Infrastructure.Utils.Collections;
 

@@ -13,7 +13,6 @@ using Dratara.Presentation.Utils.Extensions;
 using Dratara.Presentation.Utils.Helpers;
 using Dratara.Presentation.Utils.Services;
 using Dratara.Presentation.WindowsForms.StandardView.Core;
-using Dratara.Racs.Application.Resources;
 using Dratara.Racs.Application.Views.StandardView;
 using Dratara.Racs.Domain.MainModule.Collections;
 using Dratara.Racs.Domain.MainModule.Entities;

@@ -19,7 +19,6 @@ using Dratara.Presentation.WindowsForms.StandardView.Core;
 using Dratara.Racs.Application.Views.StandardView;
 using Dratara.Racs.Domain.MainModule.Collections;
 using Dratara.Racs.Domain.MainModule.Entities;
-using Dratara.Racs.Presentation.WindowsForms.Utils.Helpers;
 using Dratara.Infrastructure.Utils;
 using Command = Dratara.Application.Commands.Command;
 using DevExpress.XtraBars.Docking;
@@ -31,10 +30,8 @@ using Dratara.Racs.Domain.MainModule.Entities.AttendanceByCollection;
 using Dratara.Racs.Domain.MainModule.Entities.SchedulesByCollection;
 using Dratara.Racs.Domain.MainModule.Enums;
 using Dratara.Domain.Presentation.Entities;
-using Dratara.Racs.Application.Presenters.Commands;
 using Dratara.Racs.Application.Views.StandardView.MainModule;
 using Dratara.Racs.Presentation.WindowsForms.StandardView;
-using Dratara.Racs.Presentation.WindowsForms.Utils.Extensions;
 
 namespace Dratara.Racs.Presentation.WindowsForms.Views
 {

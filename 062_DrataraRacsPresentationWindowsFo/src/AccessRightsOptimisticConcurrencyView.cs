@@ -13,7 +13,6 @@ using Dratara.Presentation.WindowsForms.StandardView.Core;
 using DevExpress.XtraGrid.Columns;
 using DevExpress.XtraEditors.Repository;
 using DevExpress.Utils;
-using Dratara.Racs.Domain.MainModule.Dto.AccessRights;
 
 namespace Dratara.Racs.Presentation.WindowsForms.Views
 {

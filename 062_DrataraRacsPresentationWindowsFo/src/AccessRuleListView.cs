@@ -24,7 +24,6 @@ using Dratara.Racs.Application.Views.StandardView;
 using Dratara.Racs.Domain.MainModule.Collections;
 using Dratara.Racs.Domain.MainModule.Entities;
 using Dratara.Racs.Presentation.WindowsForms.Common;
-using Dratara.Racs.Presentation.WindowsForms.Common.Commands.AccessView;
 using Dratara.Racs.Presentation.WindowsForms.Common.Views;
 using Dratara.Application.Commands;
 using Dratara.Application.Views.Core;

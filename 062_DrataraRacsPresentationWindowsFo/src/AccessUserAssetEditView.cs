@@ -20,11 +20,9 @@ namespace Dratara.Racs.Presentation.WindowsForms.Views
   using Dratara.Infrastructure.Utils.Helpers;
   using Dratara.Presentation.Utils.Extensions;
   using Dratara.Presentation.Utils.Helpers;
-  using Dratara.Presentation.WindowsForms.Common.Utils.Extensions;
   using Dratara.Presentation.WindowsForms.Core;
   using Dratara.Presentation.WindowsForms.StandardView.Core;
   using Dratara.Racs.Application.Views.StandardView;
-  using Dratara.Racs.Domain.Core.Entities;
   using Dratara.Racs.Domain.MainModule.Entities;
 
   /// <summary>

@@ -7,7 +7,6 @@ using Dratara.Infrastructure.Data.Concurrency.OptimisticConcurrency;
 using Dratara.Presentation.Utils.Extensions;
 using Dratara.Presentation.Utils.Helpers;
 using Dratara.Presentation.WindowsForms.Core;
-using Dratara.Presentation.WindowsForms.Core.Common;
 using Dratara.Presentation.WindowsForms.StandardView.Core;
 using Dratara.Racs.Application.Views.StandardView;
 using Dratara.Racs.Domain.MainModule.Entities;

@@ -6,7 +6,6 @@ using Dratara.Application.Views.Core;
 using Dratara.Domain.Common.Entities;
 using Dratara.Infrastructure.Data.Validation;
 using Dratara.Infrastructure.Utils.Helpers;
-using Dratara.Presentation.WindowsForms.Core.Events;
 using Dratara.Presentation.WindowsForms.StandardView.Core;
 using Dratara.Racs.Application.Views.StandardView;
 using Dratara.Racs.Domain.MainModule.Entities;

@@ -20,7 +20,6 @@ using Dratara.Racs.Domain.MainModule.Entities;
 using Dratara.Application.Views.StandardView.Core;
 using Dratara.Presentation.WindowsForms.Core;
 using Dratara.Presentation.WindowsForms.Common;
-using Dratara.Application.Core;
 
 namespace Dratara.Racs.Presentation.WindowsForms.Views
 {

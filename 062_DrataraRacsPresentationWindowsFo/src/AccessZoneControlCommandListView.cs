@@ -20,7 +20,7 @@ namespace Dratara.Racs.Presentation.WindowsForms.Views
     /// <summary>
     /// Represents view containing a list of control commands assigned to an access zone.
     /// </summary>
-    public partial class AccessZoneControlCommandListView : ListView, IAccessZoneControlCommandListView
+    public partial class AccessZoneControlCommandListView : Dratara.Presentation.WindowsForms.StandardView.Core.ListView, IAccessZoneControlCommandListView
     {
 
         AccessZoneControlCommandCollection _accessZoneControlCommandCollection = null;

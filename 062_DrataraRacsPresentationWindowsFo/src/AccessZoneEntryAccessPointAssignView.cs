@@ -7,7 +7,6 @@ using Dratara.Presentation.Utils.Helpers;
 using Dratara.Presentation.WindowsForms.Core;
 using System.ComponentModel;
 using System.Linq;
-using Dratara.Racs.Application.Presenters.StandardView.Common.View.R_AccessZone;
 using Dratara.Racs.Application.Views.StandardView;
 using Dratara.Racs.Domain.MainModule.Collections;
 using Dratara.Racs.Domain.MainModule.Entities;

@@ -1,8 +1,5 @@
 using DevExpress.XtraBars;
 using Dratara.Application.Commands;
-using Dratara.Application.Localization;
-using Dratara.Application.Localization.Presenters.StandardView.Common;
-using Dratara.Application.Localization.Views.StandardView;
 using Dratara.Application.Views.Core.Validation;
 using Dratara.Application.Views.StandardView;
 using Dratara.Application.Views.StandardView.Core;
@@ -11,7 +8,6 @@ using Dratara.Racs.Application.Views.StandardView;
 using Dratara.Racs.Domain.MainModule.Collections;
 using Dratara.Racs.Domain.MainModule.Entities;
 using Dratara.Infrastructure.Utils.Extensions;
-using Dratara.Presentation.WindowsForms.Core.Extensions;
 using Dratara.Presentation.WindowsForms.Core.Filters;
 using Dratara.Presentation.Utils.Helpers;
 using Dratara.Presentation.WindowsForms.StandardView.Core;

@@ -15,12 +15,10 @@ using Dratara.Presentation.Components.Interfaces.Data;
 using Dratara.Presentation.WindowsForms.StandardView.Core;
 using System.ComponentModel;
 
-using Dratara.Racs.Application.Presenters.StandardView.Common.View.R_AccessZone;
 using Dratara.Racs.Application.Views.StandardView;
 using Dratara.Racs.Presentation.Actions.NavigationView.Common.AccessPoint.Commands;
 using Dratara.Racs.Domain.MainModule.Collections;
 using Dratara.Racs.Domain.MainModule.Entities;
-using Dratara.Application.Commands.Extensions;
 using Dratara.Infrastructure.Utils.Extensions;
 
 namespace Dratara.Racs.Presentation.WindowsForms.Views

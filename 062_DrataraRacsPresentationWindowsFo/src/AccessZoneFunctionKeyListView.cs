@@ -22,7 +22,7 @@ using Dratara.Racs.Presentation.WindowsForms.Common;
 
 namespace Dratara.Racs.Presentation.WindowsForms.Views
 {
-    public class AccessZoneFunctionKeyListView : ListView, IAccessZoneFunctionKeyListView
+    public class AccessZoneFunctionKeyListView : Dratara.Presentation.WindowsForms.StandardView.Core.ListView, IAccessZoneFunctionKeyListView
     {
         private AccessZoneFunctionKeyCollection _accessZoneFunctionKeyCollection;
         protected RepositoryItemLookUpEdit FunctionKeyRepositoryItem;

@@ -17,7 +17,7 @@ using Dratara.Presentation.Utils.Extensions;
 
 namespace Dratara.Racs.Presentation.WindowsForms.Views
 {
-    public partial class AccessZoneGroupLimitListView : ListView
+    public partial class AccessZoneGroupLimitListView : Dratara.Presentation.WindowsForms.StandardView.Core.ListView
                                    , IAccessZoneGroupLimitListView
     {
         /// <summary>

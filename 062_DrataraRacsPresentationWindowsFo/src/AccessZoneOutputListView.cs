@@ -14,7 +14,6 @@ using Dratara.Racs.Application.Views.StandardView;
 using Dratara.Domain.Security.Entities;
 using Dratara.Racs.Domain.MainModule.Collections;
 using Dratara.Racs.Domain.MainModule.Entities;
-using Dratara.Racs.Presentation.WindowsForms.Common.Controls;
 using Dratara.Domain.Common.Entities.ValueObjects;
 
 namespace Dratara.Racs.Presentation.WindowsForms.Views

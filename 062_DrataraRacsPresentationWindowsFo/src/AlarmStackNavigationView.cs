@@ -1,4 +1,3 @@
-using Dratara.Racs.Application.Views.NavigationView;
 using Dratara.Racs.Domain.MainModule;
 using Dratara.Racs.Domain.MainModule.Dto;
 using Dratara.Presentation.WindowsForms.NavigationView.Core;

@@ -42,7 +42,7 @@ namespace Dratara.Racs.Presentation.WindowsForms.Views
     /// from other threads is marshalled onto the UI thread through _invoker before either list is
     /// touched.
     /// </summary>
-    public class AlarmSystemInputsMonitorView : View, IAlarmSystemInputsMonitorView, IView, IBaseView, ICommandSource,
+    public class AlarmSystemInputsMonitorView : Dratara.Presentation.WindowsForms.Core.View, IAlarmSystemInputsMonitorView, IView, IBaseView, ICommandSource,
         IAlarmSystemInputsMonitorViewLocalizableElements, IAlarmSystemInputsMonitorViewEvents, IViewEvents, IBaseViewEvents
     {
         // View itself sorts inputs by current sort order on view. Filtering also is made by view.

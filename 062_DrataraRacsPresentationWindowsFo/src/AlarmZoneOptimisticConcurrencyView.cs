@@ -12,8 +12,6 @@ using Dratara.Infrastructure.Data.Concurrency.OptimisticConcurrency;
 using Dratara.Presentation.WindowsForms.Core;
 using Dratara.Racs.Application.Views.Shared;
 using Dratara.Racs.Domain.MainModule.Entities;
-using Dratara.Racs.Application.Services.LocalizationService;
-using Dratara.Application.Localization;
 using Dratara.Racs.Application.Views.StandardView;
 
 using DevExpress.Utils;

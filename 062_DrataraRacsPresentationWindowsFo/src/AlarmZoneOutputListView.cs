@@ -12,7 +12,6 @@ using Dratara.Domain.Core;
 using Dratara.Presentation.Utils.Extensions;
 using Dratara.Presentation.Utils.Helpers;
 using Dratara.Presentation.WindowsForms.StandardView.Core;
-using Dratara.Presentation.WindowsForms.Utils;
 using Dratara.Racs.Application.Services.Colors;
 using Dratara.Racs.Application.Views.StandardView.Common;
 using Dratara.Racs.Domain.MainModule.Collections;

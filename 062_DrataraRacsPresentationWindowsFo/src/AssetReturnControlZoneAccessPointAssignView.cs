@@ -6,7 +6,6 @@ using System.Drawing;
 using Dratara.Presentation.WindowsForms.Core;
 using Dratara.Application.Views.StandardView;
 using Dratara.Application.Commands;
-using Dratara.Presentation.WindowsForms.Core.Extensions;
 using Dratara.Presentation.Utils.Extensions;
 using System.ComponentModel;
 using Dratara.Domain.Core;

@@ -5,7 +5,6 @@ using System.Windows.Forms;
 using Dratara.Application.Commands;
 using Dratara.Application.Views.Core;
 using Dratara.Application.Views.StandardView.Core;
-using Dratara.Presentation.Utils.Constants;
 using Dratara.Presentation.Utils.Extensions;
 using Dratara.Presentation.Utils.Helpers;
 using Dratara.Racs.Application.Views.StandardView;

@@ -7,14 +7,12 @@ using DevExpress.XtraGrid.Columns;
 using DevExpress.XtraGrid.Menu;
 using Dratara.Application.Commands;
 using Dratara.Application.Views.Core;
-using Dratara.Presentation.Utils.Constants;
 using Dratara.Presentation.Utils.Extensions;
 using Dratara.Presentation.Utils.Helpers;
 using Dratara.Racs.Application.Views.StandardView;
 using Dratara.Racs.Domain.MainModule.Collections;
 using Dratara.Racs.Domain.MainModule.Dto;
 using Dratara.Racs.Domain.MainModule.Entities;
-using Dratara.Racs.Presentation.WindowsForms.Common.Extensions;
 using Dratara.Presentation.WindowsForms.StandardView.Core;
 
 namespace Dratara.Racs.Presentation.WindowsForms.Views

@@ -1,5 +1,4 @@
 using Dratara.Application.Commands;
-using Dratara.Application.Helpers;
 using Dratara.Domain.Core.Entities;
 using Dratara.Infrastructure.Data.Validation;
 using Dratara.Infrastructure.Utils.Helpers;

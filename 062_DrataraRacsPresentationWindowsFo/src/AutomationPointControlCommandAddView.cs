@@ -9,7 +9,6 @@ using Dratara.Domain.Core.Entities;
 using Dratara.Infrastructure.Data.Validation;
 using Dratara.Infrastructure.Utils.Helpers;
 using Dratara.Presentation.Utils.Extensions;
-using Dratara.Presentation.WindowsForms.Core.Extensions;
 using Dratara.Presentation.WindowsForms.Core.ServicesCache;
 using Dratara.Presentation.WindowsForms.StandardView.Core;
 using Dratara.Racs.Application.Views.StandardView;

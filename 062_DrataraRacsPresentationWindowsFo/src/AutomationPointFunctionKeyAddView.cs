@@ -8,7 +8,6 @@ using DevExpress.XtraEditors;
 using DevExpress.XtraEditors.Controls;
 using Dratara.Domain.Common.Entities;
 using Dratara.Domain.Core.Entities;
-using Dratara.Domain.Core.Extensions;
 using Dratara.Infrastructure.Data.Validation;
 using Dratara.Infrastructure.Utils.Helpers;
 using Dratara.Presentation.Utils.Extensions;

@@ -21,11 +21,9 @@ using Dratara.Infrastructure.Utils.Extensions;
 using Dratara.Infrastructure.Utils.Helpers;
 using Dratara.Presentation.Utils.Extensions;
 using Dratara.Presentation.WindowsForms.Core.ServicesCache;
-using Dratara.Presentation.WindowsForms.Extensions;
 using Dratara.Presentation.WindowsForms.StandardView.Core;
 using Dratara.Racs.Application.Views.StandardView;
 using Dratara.Racs.Domain.MainModule.Entities;
-using Dratara.Racs.Presentation.WindowsForms.Commands;
 
 using ImageComboBoxEditExtensions = Dratara.Presentation.Utils.Extensions.ImageComboBoxEditExtension;
 

@@ -8,7 +8,6 @@ using Dratara.Application.Services.LookAndFeel;
 using Dratara.Application.Views.Core;
 using Dratara.Domain.Core;
 using Dratara.Infrastructure.Utils.Helpers;
-using Dratara.Presentation.WindowsForms.Common.Resources;
 using System;
 using System.ComponentModel;
 using System.Windows.Forms;

@@ -29,7 +29,7 @@ namespace Dratara.Racs.Presentation.WindowsForms.Views
     /// with the Error state are struck through. Editing and deleting are always offered, and adding
     /// is not.
     /// </summary>
-    public class CctvDeviceChannelPresetTourListView : ListView, ICctvDeviceChannelPresetTourListView
+    public class CctvDeviceChannelPresetTourListView : Dratara.Presentation.WindowsForms.StandardView.Core.ListView, ICctvDeviceChannelPresetTourListView
 
     {
         private GridColumn _syncStateColumn;
@@ -218,7 +218,7 @@ namespace Dratara.Racs.Presentation.WindowsForms.Views
     /// Grid list of a channel's presets. Rows are sorted in natural order and rows flagged with the
     /// Error state are struck through. Editing and deleting are always offered, and adding is not.
     /// </summary>
-    public class CctvDeviceChannelPresetListView : ListView, ICctvDeviceChannelPresetListView
+    public class CctvDeviceChannelPresetListView : Dratara.Presentation.WindowsForms.StandardView.Core.ListView, ICctvDeviceChannelPresetListView
 
     {
         private GridColumn _syncStateColumn;

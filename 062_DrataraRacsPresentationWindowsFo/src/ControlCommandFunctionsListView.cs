@@ -19,10 +19,8 @@ using Dratara.Domain.Core.Security;
 using Dratara.Application.Commands;
 using Dratara.Presentation.WindowsForms.StandardView.Core;
 using Dratara.Presentation.Utils.Extensions;
-using Dratara.Application.LookAndFeelService;
 using Dratara.Application.ColorsService;
 using Dratara.Presentation.Utils.Helpers;
-using Dratara.Application.Common;
 using DevExpress.XtraGrid.Views.Grid.ViewInfo;
 
 namespace Dratara.Racs.Presentation.WindowsForms.Views

@@ -9,7 +9,6 @@ using Dratara.Application.Services.Colors;
 using Dratara.Presentation.WindowsForms.StandardView.Core;
 using Dratara.Racs.Application.Views.StandardView.Common;
 using Dratara.Racs.Domain.MainModule.Entities;
-using Dratara.Presentation.WindowsForms.Common.Resources;
 using Dratara.Infrastructure.Data.Validation;
 using System.Windows.Forms;
 

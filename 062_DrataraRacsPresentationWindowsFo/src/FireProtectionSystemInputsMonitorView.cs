@@ -36,7 +36,6 @@ using Dratara.Presentation.Components.Helpers;
 using Dratara.Presentation.Utils.Extensions;
 using Dratara.Presentation.WindowsForms.Core;
 using Dratara.Presentation.WindowsForms.StandardView.Core;
-using Dratara.Presentation.WindowsForms.StandardView.Core.Helpers;
 using Dratara.Racs.Application.Views.StandardView;
 using Dratara.Racs.Domain.MainModule.Entities;
 using Dratara.Racs.Domain.MainModule.Helpers;

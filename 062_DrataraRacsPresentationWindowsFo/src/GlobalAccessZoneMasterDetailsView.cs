@@ -3,7 +3,6 @@ using Dratara.Application.Views.StandardView.Core;
 using Dratara.Presentation.WindowsForms.StandardView.Core;
 using Dratara.Racs.Application.Views.StandardView;
 using Dratara.Racs.Domain.MainModule.Enumerations;
-using Dratara.Racs.Presentation.WindowsForms.Views.Core;
 using System;
 using System.Collections.Generic;
 

@@ -1,4 +1,3 @@
-using Dratara.Racs.Presentation.WindowsForms.Controls;
 
 namespace Dratara.Racs.Presentation.WindowsForms.Views
 {

@@ -5,7 +5,6 @@ using Dratara.Presentation.Utils.Helpers;
 using Dratara.Domain.Common.Entities;
 
 using Dratara.Racs.Application.Views.StandardView;
-using Dratara.Racs.Presentation.WindowsForms.Controls;
 using Dratara.Racs.Domain.MainModule.Entities;
 using DevExpress.XtraEditors.Controls;
 using DevExpress.XtraEditors.Repository;

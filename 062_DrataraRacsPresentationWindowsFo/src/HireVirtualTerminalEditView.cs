@@ -10,7 +10,6 @@ using Dratara.Infrastructure.Data.Validation;
 using Dratara.Application.Commands;
 
 using Dratara.Racs.Application.Views.StandardView;
-using Dratara.Racs.Presentation.WindowsForms.Controls;
 using Dratara.Racs.Domain.MainModule.Entities;
 
 namespace Dratara.Racs.Presentation.WindowsForms.Views

@@ -14,8 +14,6 @@ using Dratara.Presentation.Utils.Extensions;
 using Dratara.Presentation.Utils.Helpers;
 using Dratara.Racs.Application.Views.StandardView;
 using Dratara.Racs.Presentation.WindowsForms.Views.Validation;
-using Dratara.Racs.Resources.Localization;
-using Dratara.Racs.Resources.Localization.Constants;
 
 namespace Dratara.Racs.Presentation.WindowsForms.Views
 {

@@ -14,7 +14,6 @@ using Dratara.Domain.Core.Entities;
 using Dratara.Domain.EventLog.Entities;
 using Dratara.Domain.Security;
 using Dratara.Infrastructure.Utils.Helpers;
-using Dratara.Infrastructure.Utils.Logger;
 using Dratara.Presentation.WindowsForms.StandardView.Core;
 using Dratara.Racs.Application.Views.StandardView;
 using Dratara.Racs.Domain.MainModule.Entities;

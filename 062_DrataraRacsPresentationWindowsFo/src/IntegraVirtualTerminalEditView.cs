@@ -1,9 +1,7 @@
 using System.Windows.Forms;
 using Dratara.Application.Commands;
 using Dratara.Application.Views.StandardView.Core;
-using Dratara.Domain.Utils;
 using Dratara.Infrastructure.Data.Validation;
-using Dratara.Infrastructure.Extensibility.UI.Localization.Core;
 using Dratara.Presentation.WindowsForms.StandardView.Core;
 using Dratara.Racs.Application.Views.StandardView;
 using Dratara.Racs.Domain.MainModule.Entities;

@@ -2,7 +2,6 @@ using System.ComponentModel;
 using System.Drawing;
 using DevExpress.XtraBars;
 using DevExpress.XtraEditors;
-using Dratara.Infrastructure.Extensibility.UI.Core;
 using Dratara.Presentation.WindowsForms.StandardView.Core;
 using Dratara.Racs.Application.Views.StandardView;
 

@@ -20,7 +20,7 @@ using System.Windows.Forms;
 
 namespace Dratara.Racs.Presentation.WindowsForms.Views
 {
-    public class KoneAccessRightsListView : ListView, IKoneAccessRightsListView
+    public class KoneAccessRightsListView : Dratara.Presentation.WindowsForms.StandardView.Core.ListView, IKoneAccessRightsListView
     {
         private const string VIRTUAL_CONTROLLER_COLUMN_FIELD_NAME = "VirtualControllerName";
 

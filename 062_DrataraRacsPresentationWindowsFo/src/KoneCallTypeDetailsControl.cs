@@ -5,12 +5,10 @@ using System.Drawing;
 using System.Windows.Forms;
 using DevExpress.XtraEditors;
 using DevExpress.XtraEditors.Controls;
-using Dratara.Presentation.WindowsForms.Core.Helpers;
 using Dratara.Racs.Application.Views.ConfigurationData;
 using Dratara.Racs.Domain.MainModule.Entities;
 using Dratara.Domain.Common.Entities;
 using Dratara.Infrastructure.Data.Validation;
-using Dratara.Presentation.WindowsForms.Core.Extensions;
 
 
 namespace Dratara.Racs.Presentation.WindowsForms.Views

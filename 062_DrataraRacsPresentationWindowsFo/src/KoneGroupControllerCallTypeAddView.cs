@@ -5,7 +5,6 @@ using Dratara.Presentation.WindowsForms.StandardView.Core;
 using Dratara.Racs.Application.Views.StandardView;
 using Dratara.Racs.Domain.MainModule;
 using Dratara.Racs.Domain.MainModule.Entities;
-using Dratara.Racs.Presentation.Properties;
 
 namespace Dratara.Racs.Presentation.WindowsForms.Views
 {

@@ -15,9 +15,7 @@ using Dratara.Racs.Domain.MainModule.Entities;
 using System.Collections.Generic;
 using Dratara.Application.Views.StandardView;
 using Dratara.Racs.Domain.MainModule.Dto;
-using Dratara.Racs.Domain.MainModule.Entities.Common;
 using Dratara.Racs.Domain.MainModule.Filters;
-using Dratara.Racs.Presentation.WindowsForms.Models;
 
 namespace Dratara.Racs.Presentation.WindowsForms.Views
 {

@@ -1,10 +1,8 @@
 using System;
 using System.Linq;
 using Dratara.Application.Commands;
-using Dratara.Application.Services.Localization;
 using Dratara.Domain.Core;
 using Dratara.Presentation.Utils.Helpers;
-using Dratara.Presentation.WindowsForms.Core.Constants;
 using Dratara.Presentation.WindowsForms.StandardView.Core;
 using Dratara.Racs.Application.Views.StandardView;
 using Dratara.Racs.Domain.MainModule.Entities;

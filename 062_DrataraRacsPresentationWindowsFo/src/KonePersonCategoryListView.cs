@@ -15,12 +15,10 @@ using Dratara.Domain.Core;
 using Dratara.Domain.Core.EventLog;
 using Dratara.Presentation.Utils.Extensions;
 using Dratara.Presentation.Utils.Helpers;
-using Dratara.Presentation.WindowsForms.Commands;
 using Dratara.Racs.Application.Presenters.StandardView.Common.Core.Localizable.Components;
 using Dratara.Racs.Application.Views.StandardView;
 using Dratara.Racs.Domain.MainModule.Collections;
 using Dratara.Racs.Domain.MainModule.Entities;
-using Dratara.Racs.Presentation.WindowsForms.Common.Controls;
 using Dratara.Presentation.WindowsForms.StandardView.Core;
 
 

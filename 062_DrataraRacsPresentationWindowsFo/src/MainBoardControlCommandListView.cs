@@ -6,7 +6,6 @@ using Dratara.Application.Commands;
 using Dratara.Racs.Application.Views.StandardView;
 using Dratara.Racs.Domain.MainModule.Collections;
 using Dratara.Racs.Domain.MainModule.Entities;
-using Dratara.Presentation.Utils.Constants;
 using Dratara.Presentation.Utils.Extensions;
 using Dratara.Presentation.Utils.Helpers;
 using Dratara.Presentation.WindowsForms.StandardView.Core;

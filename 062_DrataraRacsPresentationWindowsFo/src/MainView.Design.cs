@@ -16,7 +16,6 @@ using Dratara.Application.Services;
 using DevExpress.XtraEditors.Controls;
 using Dratara.Presentation.Utils;
 using Dratara.Application.ResourceService;
-using Dratara.Reports.Core;
 using Dratara.Application.Services.Colors;
 using Dratara.Infrastructure.Utils;
 using Dratara.Infrastructure.Cctv;
@@ -28,17 +27,14 @@ using Dratara.Application.Services.Images;
 using Dratara.Racs.Domain.MainModule;
 using Dratara.Racs.Presentation.WindowsForms.Views.AssetTracking;
 using Dratara.Racs.Presentation.WindowsForms.Views.AccessManagement.Person;
-using Dratara.Racs.Presentation.WindowsForms.Views.System;
 using Dratara.Racs.Presentation.WindowsForms.Old;
 using Dratara.Racs.Presentation.WindowsForms.Views.ScheduleManagement;
-using Dratara.Presentation.WindowsForms.Core.Helpers;
 using DevExpress.XtraScheduler;
 using DevExpress.XtraRichEdit;
 using Dratara.Application.Services.Core;
 using Dratara.Infrastructure.Data.Validation;
 using Dratara.Domain.Core;
 using Dratara.Domain.Security;
-using Dratara.Domain.Security.Common;
 using Dratara.Domain.Security.Enumerations;
 
 namespace Dratara.Racs.Presentation.WindowsForms.Views

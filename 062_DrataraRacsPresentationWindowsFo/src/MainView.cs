@@ -34,8 +34,6 @@ using Dratara.Presentation.WindowsForms.Common.BaseViewControls;
 using Dratara.Presentation.WindowsForms.Common.Controls;
 using Dratara.Presentation.WindowsForms.Common.Data;
 using Dratara.Presentation.WindowsForms.Common.Layout;
-using Dratara.Presentation.WindowsForms.Core.Utils;
-using Dratara.Presentation.WindowsForms.NavigationView.Core.Controls;
 using Dratara.Racs.Application.Presenters.EventLogMonitorControls;
 using Dratara.Racs.Application.Presenters.MainView;
 using Dratara.Racs.Application.Views.GraphicsMaps.GraphicsMap;
@@ -49,8 +47,6 @@ using Dratara.Racs.Presentation.WindowsForms.Properties;
 using Dratara.Racs.Presentation.WindowsForms.CustomControls;
 using Dratara.Racs.Presentation.WindowsForms.GraphicsMaps.GraphicsMap;
 using Dratara.Racs.Presentation.WindowsForms.Views.StandardView;
-using Dratara.Racs.Presentation.WindowsForms.Watermark;
-using Dratara.Application.Views.Core.Extensions;
 
 namespace Dratara.Racs.Presentation.WindowsForms.Views
 {

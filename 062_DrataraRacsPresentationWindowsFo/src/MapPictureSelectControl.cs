@@ -16,7 +16,6 @@ using System.Collections.Generic;
 using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
-using Dratara.Application.Presenters.StandardView.Utils;
 using Dratara.Presentation.Components;
 using Dratara.Presentation.Components.Map;
 

@@ -7,11 +7,9 @@ using Dratara.Application.Views.Core;
 using Dratara.Application.Views.StandardView.Core;
 using Dratara.Infrastructure.Data.Validation;
 using Dratara.Infrastructure.Utils.Helpers;
-using Dratara.Presentation.WindowsForms.Core.Localization;
 using Dratara.Presentation.WindowsForms.StandardView.Core;
 using Dratara.Racs.Application.Views.StandardView;
 using Dratara.Racs.Domain.MainModule.Entities;
-using Dratara.Racs.Presentation.Utils.Localization;
 
 namespace Dratara.Racs.Presentation.WindowsForms.Views
 {

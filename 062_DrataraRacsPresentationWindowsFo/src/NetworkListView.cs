@@ -16,7 +16,6 @@ using Dratara.Racs.Application.Views.StandardView;
 using Dratara.Racs.Domain.MainModule.Collections;
 using Dratara.Presentation.WindowsForms.StandardView.Core;
 using Dratara.Presentation.Utils.Extensions;
-using Dratara.Presentation.Components.Controls;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;

@@ -19,7 +19,6 @@ using Dratara.Presentation.WindowsForms.StandardView.Core;
 using Dratara.Racs.Application.Views.StandardView;
 using Dratara.Racs.Domain.MainModule.Entities;
 using Dratara.Racs.Presentation.Utils.StandardView.Helpers;
-using Dratara.Presentation.WindowsForms.StandardView.Common;
 
 namespace Dratara.Racs.Presentation.WindowsForms.Views
 {

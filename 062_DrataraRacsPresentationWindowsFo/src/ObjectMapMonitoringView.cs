@@ -46,7 +46,6 @@ using Dratara.Racs.Domain.MainModule.Dto;
 using Dratara.Racs.Domain.MainModule.Entities;
 using Dratara.Racs.Domain.MainModule.Enumerations;
 using Dratara.Racs.Domain.MainModule.Helpers;
-using Dratara.Racs.Presentation.WindowsForms.Controls;
 using ListItem = Dratara.Domain.Core.Entities.ListItem;
 
 #endregion
@@ -56,7 +55,7 @@ namespace Dratara.Racs.Presentation.WindowsForms.Views;
 /// <summary>
 ///     Predstavlja GUI za prikaz PantMap objekata u monitoring modu.
 /// </summary>
-public class ObjectMapMonitoringView : View, IObjectMapMonitoringView, IObjectMapMonitoringViewEvents, ISelectTimeFormOwner
+public class ObjectMapMonitoringView : Dratara.Presentation.WindowsForms.Core.View, IObjectMapMonitoringView, IObjectMapMonitoringViewEvents, ISelectTimeFormOwner
 {
     private static readonly NLog.Logger _logger = LogManager.GetCurrentClassLogger();
 

@@ -24,7 +24,7 @@ namespace Dratara.Racs.Presentation.WindowsForms.Views
   /// Note list screen that also implements its own events interface, forwarding row clicks and test
   /// commands to EventsHandler.
   /// </summary>
-  public class ObjectMapNoteListView : ListView, IObjectMapNoteListView, IObjectMapNoteListViewEvents
+  public partial class ObjectMapNoteListView : ListView, IObjectMapNoteListView, IObjectMapNoteListViewEvents
     {
         private ObjectMapNoteCollection _objectMapNoteCollection;
         private readonly RepositoryItemImageComboBox _importanceRepository;

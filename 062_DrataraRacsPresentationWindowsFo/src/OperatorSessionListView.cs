@@ -19,8 +19,6 @@ using Dratara.Presentation.Utils.Helpers;
 using Dratara.Racs.Application.Commands;
 using Dratara.Racs.Application.Services.Colors;
 using Dratara.Racs.Application.Views.StandardView;
-using Dratara.Racs.Presentation.WindowsForms.Extensions;
-using Dratara.Presentation.WindowsForms.Common.Extensions;
 using Dratara.Presentation.Utils.Extensions;
 
 namespace Dratara.Racs.Presentation.WindowsForms.Views

@@ -14,7 +14,6 @@ using Dratara.Presentation.WindowsForms.StandardView.Core;
 using Dratara.Racs.Application.Presenters.Core;
 using Dratara.Racs.Application.Presenters.StandardView;
 using Dratara.Racs.Application.Views.StandardView;
-using Dratara.Racs.Application.Views.StandardView.Events;
 using Dratara.Racs.Domain.MainModule.Collections;
 using Dratara.Racs.Domain.MainModule.Entities;
 using Dratara.Racs.Domain.MainModule.Enums;

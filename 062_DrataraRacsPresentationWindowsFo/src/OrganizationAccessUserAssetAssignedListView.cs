@@ -4,7 +4,6 @@ using DevExpress.XtraGrid.Columns;
 using Dratara.Application.Commands;
 using Dratara.Application.Views.Core;
 using Dratara.Domain.Core.Entities;
-using Dratara.Presentation.Utils.Constants;
 using Dratara.Presentation.Utils.Extensions;
 using Dratara.Presentation.Utils.Helpers;
 using Dratara.Presentation.WindowsForms.StandardView.Core;

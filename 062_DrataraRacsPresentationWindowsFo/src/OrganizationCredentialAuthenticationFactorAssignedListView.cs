@@ -1,6 +1,5 @@
 using Dratara.Application.Commands;
 using Dratara.Application.Views.Core;
-using Dratara.Presentation.Utils.Controls;
 using Dratara.Presentation.Utils.Extensions;
 using Dratara.Presentation.Utils.Helpers;
 using DevExpress.XtraEditors;

@@ -13,7 +13,6 @@ using Dratara.Racs.Application.Views.StandardView;
 using Dratara.Racs.Domain.MainModule;
 using Dratara.Racs.Domain.MainModule.Collections;
 using Dratara.Racs.Domain.MainModule.Entities;
-using Dratara.Racs.Presentation.WindowsForms.Common.Controls;
 
 namespace Dratara.Racs.Presentation.WindowsForms.Views
 {

@@ -3,7 +3,6 @@ using Dratara.Application.Views.Core;
 using Dratara.Application.Views.StandardView.Core;
 using Dratara.Racs.Application.Views.StandardView;
 using Dratara.Racs.Domain.MainModule;
-using Dratara.Racs.Presentation.WindowsForms.Localization;
 using System;
 
 namespace Dratara.Racs.Presentation.WindowsForms.Views

@@ -4,7 +4,6 @@ using DevExpress.XtraEditors;
 using DevExpress.XtraEditors.Controls;
 using DevExpress.XtraLayout;
 using DevExpress.XtraLayout.Utils;
-using Dratara.Application.Services.LocalizationService;
 using Dratara.Domain.Core;
 using Dratara.Domain.Core.Entities;
 using Dratara.Infrastructure.Utils.Helpers;

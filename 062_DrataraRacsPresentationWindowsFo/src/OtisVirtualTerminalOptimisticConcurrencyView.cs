@@ -1,7 +1,6 @@
 using Dratara.Application.Commands;
 using Dratara.Application.Views.Core;
 using Dratara.Infrastructure.Data.Concurrency.OptimisticConcurrency;
-using Dratara.Presentation.Utils.Controls;
 using Dratara.Presentation.Utils.Extensions;
 using Dratara.Presentation.Utils.Helpers;
 using DevExpress.Data;
@@ -10,18 +9,15 @@ using System.Collections.Generic;
 using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
-using Dratara.Presentation.WindowsForms.Core.Commands;
 using Dratara.Application.Views.StandardView.Enums;
 using Dratara.Domain.Core.Enums;
 using Dratara.Domain.EventLog.Query;
-using Dratara.Racs.Application.Views.StandardView.Commands;
 using Dratara.Racs.Application.Views.StandardView;
 using Dratara.Racs.Domain.MainModule.Commands.StandardView;
 using Dratara.Racs.Domain.MainModule.Entities;
 using Dratara.Racs.Domain.MainModule.Queries;
 using Dratara.Racs.Domain.MainModule.Collections;
 using Dratara.Racs.Domain.MainModule.Commands.StandardView.Filtering;
-using Dratara.Racs.Presentation.WindowsForms.Commands;
 using Dratara.Racs.Presentation.WindowsForms.Views;
 using Dratara.Presentation.WindowsForms.StandardView.Core;
 

@@ -6,7 +6,6 @@ using Dratara.Application.Services.LookAndFeel.DevExpress.Extensions;
 using Dratara.Domain.Core.Entities;
 using Dratara.Infrastructure.Utils.Extensions;
 using Dratara.Presentation.Utils.Helpers;
-using Dratara.Presentation.WindowsForms.Core.Extensions;
 using Dratara.Racs.Application.Presenters.StandardView.Common.PerimeterZoneDetails;
 using Dratara.Racs.Application.Views.StandardView;
 using Dratara.Racs.Domain.MainModule.Entities;

@@ -15,7 +15,6 @@ using Dratara.Racs.Application.Views.StandardView;
 using Dratara.Racs.Domain.MainModule.Collections;
 using Dratara.Racs.Domain.MainModule.Entities;
 using Dratara.Racs.Domain.MainModule.Entities.Base;
-using Dratara.Racs.Presentation.WindowsForms.Views.Utils;
 
 namespace Dratara.Racs.Presentation.WindowsForms.Views
 {

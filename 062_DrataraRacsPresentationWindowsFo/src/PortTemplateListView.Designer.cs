@@ -12,7 +12,6 @@ using DevExpress.XtraGrid.Views.Grid;
 using Dratara.Application.Commands;
 using Dratara.Presentation.Utils.Extensions;
 using Dratara.Presentation.Utils.Helpers;
-using Dratara.Presentation.WindowsForms.Common.Commands;
 using Dratara.Presentation.WindowsForms.StandardView.Core;
 using Dratara.Racs.Domain.MainModule.Entities;
 

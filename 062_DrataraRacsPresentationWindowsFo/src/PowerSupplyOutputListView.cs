@@ -16,7 +16,6 @@ namespace Dratara.Racs.Presentation.WindowsForms.Views
 	using Dratara.Racs.Domain.MainModule.Collections;
 	using Dratara.Racs.Domain.MainModule.Dto;
 	using Dratara.Racs.Domain.MainModule.Entities;
-    using Utils;
 
 	public class PowerSupplyOutputListView : ListView, IPowerSupplyOutputListView
 	{

@@ -2,7 +2,6 @@ using System;
 using System.ComponentModel;
 using System.Drawing;
 using DevExpress.Data;
-using Dratara.Infrastructure.Utils.Utils;
 
 namespace Dratara.Racs.Presentation.WindowsForms.Views
 {

@@ -6,7 +6,6 @@ using Dratara.Presentation.Utils.Helpers;
 using Dratara.Presentation.WindowsForms.StandardView.Core;
 using Dratara.Racs.Application.Views.StandardView;
 using Dratara.Racs.Domain.MainModule.Entities;
-using Dratara.Racs.Presentation.WindowsForms.Common.Helpers;
 
 namespace Dratara.Racs.Presentation.WindowsForms.Views
 {

@@ -25,7 +25,6 @@ using Dratara.Presentation.WindowsForms.StandardView.Core;
 using Dratara.Racs.Application.Views.StandardView.Core;
 using Dratara.Racs.Domain.MainModule.Entities;
 using Dratara.Racs.Domain.MainModule.Localization;
-using Dratara.Racs.Presentation.WindowsForms.Core;
 using Button = DevExpress.XtraEditors.SimpleButton;
 using CheckEdit = DevExpress.XtraEditors.CheckEdit;
 using Control = System.Windows.Forms.Control;

@@ -19,7 +19,7 @@ using System.Windows.Forms;
 
 namespace Dratara.Racs.Presentation.WindowsForms.Views
 {
-    public partial class StartPageTileView : View, IStartPageView
+    public partial class StartPageTileView : Dratara.Presentation.WindowsForms.Core.View, IStartPageView
     {
         private OperatorFavouriteCommandExt _lastOperatorFavouriteCmdExt = null;
 

@@ -7,7 +7,6 @@ using Dratara.Presentation.Utils.Extensions;
 using Dratara.Presentation.Utils.Helpers;
 using Dratara.Racs.Domain.MainModule.Enumerations;
 using Dratara.Racs.Infrastructure.Data.Cache;
-using Dratara.Racs.Presentation.WindowsForms.Common.Extensions;
 using Dratara.Presentation.WindowsForms.Core.ServicesCache;
 using System;
 using System.Drawing;

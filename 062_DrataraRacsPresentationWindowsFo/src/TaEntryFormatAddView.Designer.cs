@@ -6,7 +6,6 @@ namespace Dratara.Racs.Presentation.WindowsForms.Views {
     using DevExpress.XtraLayout;
 
     using Dratara.Application.Views.StandardView.Core;
-    using Dratara.Racs.Presentation.WindowsForms.Views.Standard.TaEntryFormat;
     public class TaEntryFormatAddView : Dratara.Presentation.WindowsForms.StandardView.Core.AddView,
         Dratara.Racs.Application.Views.StandardView.Common.ITaEntryFormatAddView,
         Dratara.Racs.Application.Views.StandardView.Common.ITaEntryFormatAddViewLocalizableElements,

@@ -12,7 +12,6 @@ using Dratara.Racs.Application.Views.StandardView.Common;
 using Dratara.Racs.Domain.MainModule.Entities;
 using Dratara.Racs.Domain.MainModule.Export;
 using Dratara.Racs.Presentation.WindowsForms.Views;
-using Dratara.Racs.Presentation.WindowsForms.Views.Standard.TaEntryFormat;
 using DevExpress.XtraEditors;
 
 namespace Dratara.Racs.Presentation.WindowsForms.Views

@@ -15,7 +15,6 @@ using Dratara.Infrastructure.Cctv.Persistance;
 using Dratara.Infrastructure.Data.Validation;
 using Dratara.Infrastructure.Utils.Helpers;
 using Dratara.Presentation.Utils.Extensions;
-using Dratara.Presentation.WindowsForms.Commands;
 using Dratara.Presentation.WindowsForms.StandardView.Core;
 using Dratara.Racs.Application.Commands;
 using Dratara.Racs.Application.Views.StandardView;

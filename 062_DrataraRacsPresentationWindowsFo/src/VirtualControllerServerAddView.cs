@@ -8,7 +8,6 @@ using Dratara.Presentation.Utils.Extensions;
 using Dratara.Presentation.WindowsForms.StandardView.Core;
 using Dratara.Racs.Application.Presenters.Common.VirtualControllerServers;
 using Dratara.Racs.Application.Views.StandardView;
-using Dratara.Racs.Domain.MainModule.Common.Common.Entities;
 using Dratara.Domain.Core.Entities;
 using Dratara.Presentation.Utils.Helpers;
 using System;

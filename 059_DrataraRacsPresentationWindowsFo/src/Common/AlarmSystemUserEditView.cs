@@ -4,7 +4,6 @@ using Dratara.Domain.Security;
 using Dratara.Infrastructure.Data.Validation;
 using Dratara.Racs.Application.Views.StandardView.Common;
 using Dratara.Racs.Domain.MainModule.Entities;
-using Dratara.Racs.Domain.MainModule.Properties;
 using Dratara.Racs.Presentation.WindowsForms.Views.Common;
 
 namespace Dratara.Racs.Presentation.WindowsForms.Common

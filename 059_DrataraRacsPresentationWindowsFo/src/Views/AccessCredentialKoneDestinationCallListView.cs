@@ -16,8 +16,6 @@ using System.Linq;
 using System.Windows.Forms;
 using DevExpress.XtraEditors.Repository;
 using DevExpress.XtraGrid.Columns;
-using Dratara.Racs.Application.Views.StandardView.Core.View;
-using Dratara.Presentation.WindowsForms.StandardView.Core.Events;
 using Dratara.Domain.Core.Entities;
 using Dratara.Application.Commands;
 
@@ -27,7 +25,7 @@ namespace Dratara.Racs.Presentation.WindowsForms.Views
 	/// List screen for the destination calls of an access credential. Rows are edited in place in
 	/// the bound collection, and rows deleted by another user stay in the list, marked by state.
 	/// </summary>
-	public class AccessCredentialKoneDestinationCallListView : ListView, IAccessCredentialKoneDestinationCallListView
+	public class AccessCredentialKoneDestinationCallListView : Dratara.Presentation.WindowsForms.StandardView.Core.ListView, IAccessCredentialKoneDestinationCallListView
 	{
         private DevExpress.XtraEditors.Repository.RepositoryItemImageComboBox repositoryItemImageComboBox3;
 

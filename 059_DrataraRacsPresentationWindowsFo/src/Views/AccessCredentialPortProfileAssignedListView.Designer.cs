@@ -1,5 +1,4 @@
 using DevExpress.XtraEditors.DXErrorProvider;
-using Dratara.Presentation.WindowsForms.Core.Menu;
 using Dratara.Presentation.WindowsForms.Core.Toolbar;
 
 namespace Dratara.Racs.Presentation.WindowsForms.Views

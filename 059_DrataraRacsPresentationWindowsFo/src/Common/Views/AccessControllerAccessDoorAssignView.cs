@@ -11,7 +11,6 @@ using System;
 using System.Linq;
 using System.ComponentModel;
 using System.Windows.Forms;
-using Dratara.Presentation.WindowsForms.Core.Extensions;
 
 namespace Dratara.Racs.Presentation.WindowsForms.Common.Views
 {

@@ -5,7 +5,6 @@ namespace Dratara.Racs.Presentation.WindowsForms.Common.Views
   using System.ComponentModel;
   using System.Drawing;
   using System.Linq;
-  using Infrastructure.Utils.Extensions;
   using Dratara.Presentation.Utils.Extensions;
   using Dratara.Presentation.Utils.Helpers;
   using Dratara.Racs.Application.Views.StandardView.Common;

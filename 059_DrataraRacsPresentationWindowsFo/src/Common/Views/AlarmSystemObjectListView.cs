@@ -10,7 +10,6 @@ using Dratara.Racs.Application.Services.Synchronization;
 using Dratara.Racs.Application.Views.StandardView.Common;
 using Dratara.Racs.Domain.MainModule.Entities;
 using Dratara.Application.Commands;
-using Dratara.Presentation.WindowsForms.Core.Extensions;
 using DevExpress.XtraEditors.Repository;
 using DevExpress.XtraEditors.Controls;
 using System.Drawing;

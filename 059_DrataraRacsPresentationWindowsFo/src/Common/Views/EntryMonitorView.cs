@@ -19,7 +19,7 @@ using Dratara.Racs.Domain.MainModule.Localization;
 
 namespace Dratara.Racs.Presentation.WindowsForms.Common.Views
 {
-    public partial class EntryMonitorView : View, IEntryMonitorView
+    public partial class EntryMonitorView : Dratara.Presentation.WindowsForms.Core.View, IEntryMonitorView
     {
         private String _imageItemText;
         private String _cctvDeviceChannelText;

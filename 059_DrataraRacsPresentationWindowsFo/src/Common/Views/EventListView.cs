@@ -27,7 +27,7 @@ using ImageHelper = Dratara.Presentation.Utils.Helpers.ImageHelper;
 
 namespace Dratara.Racs.Presentation.WindowsForms.Common.Views
 {
-	public class EventListView : ListView, IEventListView, IEventListViewEvents
+	public class EventListView : Dratara.Presentation.WindowsForms.StandardView.Core.ListView, IEventListView, IEventListViewEvents
 	{
 		#region Private Members
 

@@ -15,7 +15,7 @@ using Dratara.Racs.Domain.MainModule.Collections;
 
 namespace Dratara.Racs.Presentation.WindowsForms.Common.Views
 {
-    public class EventLogEntryImageLinkAssignedListView : AssignedListView, IEventLogEntryImageLinkAssignedListView
+    public partial class EventLogEntryImageLinkAssignedListView : AssignedListView, IEventLogEntryImageLinkAssignedListView
     {
         #region Fields
 

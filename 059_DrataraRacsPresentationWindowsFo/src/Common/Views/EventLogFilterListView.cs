@@ -23,7 +23,7 @@ namespace Dratara.Racs.Presentation.WindowsForms.Common.Views
     /// <summary>
     /// Represents list view for event log filters
     /// </summary>
-    public class EventLogFilterListView : ListView, IEventLogFilterListView
+    public class EventLogFilterListView : Dratara.Presentation.WindowsForms.StandardView.Core.ListView, IEventLogFilterListView
     {
         private EventLogFilterCollection _eventLogFilterCollection;
         private IList<ListItem> _timeRangeTypes;

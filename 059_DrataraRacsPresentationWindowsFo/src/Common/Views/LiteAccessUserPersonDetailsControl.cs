@@ -5,7 +5,6 @@ using DevExpress.XtraEditors.Mask;
 using DevExpress.XtraLayout;
 using DevExpress.XtraLayout.Utils;
 using Dratara.Application.Views.Core;
-using Dratara.Application.Views.StandardView.Core.Controls;
 using Dratara.Application.Views.StandardView.Core.Filtering;
 using Dratara.Domain.Core.Entities;
 using Dratara.Domain.Security.Enumerations;

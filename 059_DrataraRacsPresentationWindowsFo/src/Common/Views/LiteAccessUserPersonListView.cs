@@ -15,7 +15,6 @@ using Dratara.Racs.Domain.MainModule.Collections;
 using Dratara.Racs.Domain.MainModule.Entities;
 using System;
 using System.Windows.Forms;
-using Dratara.Infrastructure.Actions.Extensions;
 using Dratara.Racs.Domain.MainModule.Enumerations;
 using Dratara.Presentation.Components.Helpers;
 using Dratara.Presentation.Utils.Extensions;
@@ -27,7 +26,7 @@ namespace Dratara.Racs.Presentation.WindowsForms.Common.Views
     /// synchronisation, factor data and finding users, each forwarded to
     /// ILiteAccessUserPersonListViewEvents.
     /// </summary>
-    public class LiteAccessUserPersonListView : ListView, ILiteAccessUserPersonListView
+    public class LiteAccessUserPersonListView : Dratara.Presentation.WindowsForms.StandardView.Core.ListView, ILiteAccessUserPersonListView
     {
         #region Fields
         private AccessUserPersonCollection _accessUserPersonCollection;

@@ -11,7 +11,6 @@ using Dratara.Domain.Common;
 using Dratara.Domain.Common.Cctv;
 using Dratara.Infrastructure.Cctv;
 using Dratara.Infrastructure.Data.Concurrency.OptimisticConcurrency;
-using Dratara.Infrastructure.IO.Common;
 using Dratara.Presentation.Utils.Extensions;
 using Dratara.Presentation.WindowsForms.Common;
 using Dratara.Presentation.WindowsForms.Common.Dialogs;

@@ -7,7 +7,6 @@ using Dratara.Infrastructure.Data.Validation;
 using Dratara.Domain.EventLog;
 using Dratara.Presentation.WindowsForms.Core;
 using Dratara.Presentation.WindowsForms.StandardView.Core;
-using Dratara.Racs.Presentation.WindowsForms.Common.Utils;
 using Dratara.Presentation.Utils.Helpers;
 using Dratara.Racs.Presentation.WindowsForms.Common.Properties;
 using DevExpress.XtraEditors;
@@ -19,7 +18,7 @@ namespace Dratara.Racs.Presentation.WindowsForms.Common.Views
     /// </summary>
     public partial class SynchronizationMasterDetailsView : EditView, ISynchronizationMasterDetailsView
     {
-        private View _currentDetailsView;
+        private Dratara.Presentation.WindowsForms.Core.View _currentDetailsView;
         private Invoker _invoker;
 
         /// <summary>
@@ -34,7 +33,7 @@ namespace Dratara.Racs.Presentation.WindowsForms.Common.Views
             _invoker = new Invoker(this);
         }
 
-        private View CurrentDetailsView
+        private Dratara.Presentation.WindowsForms.Core.View CurrentDetailsView
         {
             set
             {

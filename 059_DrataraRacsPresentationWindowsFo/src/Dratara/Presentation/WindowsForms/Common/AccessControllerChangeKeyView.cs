@@ -5,7 +5,6 @@ using Dratara.Application.Views.Core;
 using Dratara.Application.Views.StandardView.Common;
 using Dratara.Application.Views.StandardView.Core;
 using Dratara.Infrastructure.Data.Validation;
-using Dratara.Presentation.Utils.Extensions.Control;
 using Dratara.Presentation.WindowsForms.Core;
 using Dratara.Presentation.WindowsForms.StandardView.Core;
 using System;

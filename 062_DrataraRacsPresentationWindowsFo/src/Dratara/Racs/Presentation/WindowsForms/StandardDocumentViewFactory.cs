@@ -2,7 +2,6 @@ using DevExpress.Utils.Svg;
 using Dratara.Application.Presenters.Core;
 using Dratara.Application.Views.Core;
 using Dratara.Presentation.WindowsForms.Common;
-using Dratara.Presentation.WindowsForms.Views.Common;
 using Dratara.Racs.Presentation.WindowsForms.Common.Views;
 using Dratara.Racs.Presentation.WindowsForms.Properties;
 using Dratara.Racs.Presentation.WindowsForms.Views;

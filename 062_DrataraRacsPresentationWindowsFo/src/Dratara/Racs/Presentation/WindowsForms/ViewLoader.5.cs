@@ -7,7 +7,6 @@ using Dratara.Application.Views.Core;
 using Dratara.Presentation.WindowsForms.Core;
 using Dratara.Presentation.WindowsForms.StandardView.Core;
 using Dratara.Racs.Application.Views.MainView;
-using Dratara.Racs.Application.Views.NavigationView;
 using Dratara.Racs.Application.Views.StandardView.Common;
 using Dratara.Racs.Presentation.WindowsForms.Common;
 using Dratara.Racs.Presentation.WindowsForms.Common.Views;

@@ -4,7 +4,6 @@ using Dratara.Application.Views.StandardView.Common;
 using Dratara.Presentation.WindowsForms.Core;
 using Dratara.Presentation.WindowsForms.StandardView.Core;
 using Dratara.Racs.Application.Presenters.StandardView.Common;
-using Dratara.Racs.Application.Views.NavigationView;
 using Dratara.Racs.Application.Views.StandardView;
 using Dratara.Racs.Application.Views.StandardView.Common;
 using Dratara.Racs.Presentation.WindowsForms.Common;

@@ -10,18 +10,15 @@ using Dratara.Application.Services.LookAndFeel;
 using Dratara.Infrastructure.Licensing;
 using Dratara.Presentation.WindowsForms.ActiveDirectoryIntegrationView.Views;
 using Dratara.Presentation.WindowsForms.DatabaseConnectionView.Views;
-using Dratara.Presentation.WindowsForms.StandardView.Core.Views;
 using Dratara.Racs.Application.Presenters;
 using Dratara.Racs.Application.Presenters.NavigationView;
 using Dratara.Racs.Application.Presenters.StandardView;
 using Dratara.Racs.Application.Presenters.StandardView.Common;
 using Dratara.Racs.Application.Views;
-using Dratara.Racs.Application.Views.NavigationView;
 using Dratara.Racs.Application.Views.StandardView;
 using Dratara.Racs.Application.Views.StandardView.Common;
 using Dratara.Racs.Presentation.WindowsForms.Common;
 using Dratara.Racs.Presentation.WindowsForms.Common.Views;
-using Dratara.Racs.Presentation.WindowsForms.Forms;
 using Dratara.Racs.Presentation.WindowsForms.Views;
 using Actions = Dratara.Infrastructure.Actions;
 using Dratara.Application.Services.Images;
@@ -31,7 +28,7 @@ using Dratara.Presentation.Utils.Extensions;
 
 namespace Dratara.Racs.Presentation.WindowsForms
 {
-    public class ViewLoader : RacsBaseViewLoader
+    public partial class ViewLoader : RacsBaseViewLoader
     {
         #region Private members
 

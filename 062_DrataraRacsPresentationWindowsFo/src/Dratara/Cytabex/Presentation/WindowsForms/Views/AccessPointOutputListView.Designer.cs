@@ -17,7 +17,7 @@ namespace Dratara.Cytabex.Presentation.WindowsForms.Views
     using DevExpress.XtraGrid.Views.Base;
     using DevExpress.XtraGrid.Views.Grid;
 
-    public class AccessPointOutputListView : ListView, IAccessPointOutputListView
+    public class AccessPointOutputListView : Dratara.Presentation.WindowsForms.StandardView.Core.ListView, IAccessPointOutputListView
     {
         #region Fields
         private AccessPointOutputCollection _accessPointOutputCollection;

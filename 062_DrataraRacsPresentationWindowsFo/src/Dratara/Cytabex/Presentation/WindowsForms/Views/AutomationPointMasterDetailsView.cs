@@ -10,7 +10,6 @@ using Dratara.Presentation.WindowsForms.StandardView.Core;
 using Dratara.Cytabex.Application.Views.StandardView.Common;
 using DevExpress.XtraLayout.Customization;
 using Dratara.Cytabex.Presentation.WindowsForms.Res;
-using Dratara.Presentation.WindowsForms.Utils;
 
 namespace Dratara.Cytabex.Presentation.WindowsForms.Views
 {

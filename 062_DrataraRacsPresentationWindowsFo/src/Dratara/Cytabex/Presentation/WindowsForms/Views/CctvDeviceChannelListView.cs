@@ -24,7 +24,7 @@ using System.Windows.Forms;
 
 namespace Dratara.Cytabex.Presentation.WindowsForms.Views
 {
-    public class CctvDeviceChannelListView : ListView, ICctvDeviceChannelListView
+    public class CctvDeviceChannelListView : Dratara.Presentation.WindowsForms.StandardView.Core.ListView, ICctvDeviceChannelListView
     {
         #region Fields
 

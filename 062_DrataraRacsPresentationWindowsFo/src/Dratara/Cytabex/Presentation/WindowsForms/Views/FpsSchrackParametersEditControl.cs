@@ -1,5 +1,4 @@
 using DevExpress.XtraLayout;
-using Dratara.Presentation.Components.Controls;
 using Dratara.Cytabex.Domain.MainModule.Entities;
 using Dratara.Cytabex.Domain.MainModule.Enums;
 using System;

@@ -3,9 +3,7 @@ using System.Diagnostics;
 using System.Drawing;
 using Dratara.Application.Services.Images;
 using Dratara.Infrastructure.Utils.Extensions;
-using Dratara.Presentation.WindowsForms.Core.Extensions;
 using Dratara.Presentation.WindowsForms.Core.ServicesCache;
-using Dratara.Presentation.WindowsForms.Core.Views.ControlViews;
 using Dratara.Cytabex.Domain.MainModule.Entities;
 using Dratara.Cytabex.Presentation.WindowsForms.Properties;
 

@@ -29,17 +29,15 @@ using Dratara.Infrastructure.Utils.Extensions;
 using Dratara.Presentation.Components.Helpers;
 using Dratara.Presentation.Utils.Helpers;
 using Dratara.Presentation.WindowsForms.Core;
-using Dratara.Presentation.WindowsForms.Core.Extensions;
 using Dratara.Presentation.WindowsForms.StandardView.Core;
 using Dratara.Cytabex.Application.Services.Colors;
 using Dratara.Cytabex.Application.Views.StandardView.Common;
-using Dratara.Cytabex.Domain.Core;
 using Dratara.Cytabex.Domain.MainModule.Entities;
 using Dratara.Cytabex.Domain.MainModule.Enumerations.Helper;
 
 namespace Dratara.Cytabex.Presentation.WindowsForms.Common.Views
 {
-    public partial class DoorsMonitorView : View, IDoorsMonitorView
+    public partial class DoorsMonitorView : Dratara.Presentation.WindowsForms.Core.View, IDoorsMonitorView
     {
         #region Fields
         private IList<AccessDoorObjectState> _allDoorStates;

@@ -8,7 +8,6 @@ using Dratara.Domain.Core.Entities;
 using Dratara.Racs.Domain.MainModule.Entities;
 using System;
 using Dratara.Application.Commands;
-using Dratara.Domain.Common.Helpers;
 using Dratara.Infrastructure.Utils.Extensions;
 using Dratara.Presentation.Utils.Extensions;
 using Dratara.Presentation.Utils.Helpers;

@@ -1,0 +1,111 @@
+namespace Dratara.Racs.Presentation.WindowsForms
+{
+    /// <summary>
+    /// The keys the view loader knows the open documents by: the same key opens a view (LoadDocument), brings it to
+    /// the front and closes it, together with the presenter's run parameters.
+    /// </summary>
+    public static class ViewIdentifiers
+    {
+        public const string AccessController = "AccessController";
+        public const string AccessCredential = "AccessCredential";
+        public const string AccessCredentialTermOfValidity = "AccessCredentialTermOfValidity";
+        public const string AccessDoor = "AccessDoor";
+        public const string AccessDoorGroup = "AccessDoorGroup";
+        public const string AccessFloor = "AccessFloor";
+        public const string AccessPoint = "AccessPoint";
+        public const string AccessPreviewView = "AccessPreviewView";
+        public const string AccessRights = "AccessRights";
+        public const string AccessRightsGroup = "AccessRightsGroup";
+        public const string AccessUserAsset = "AccessUserAsset";
+        public const string AccessUserAssetType = "AccessUserAssetType";
+        public const string AccessUserGroup = "AccessUserGroup";
+        public const string AccessUserPerson = "AccessUserPerson";
+        public const string AccessUserVisitor = "AccessUserVisitor";
+        public const string AccessZone = "AccessZone";
+        public const string Alarm = "Alarm";
+        public const string AlarmZone = "AlarmZone";
+        public const string AllUsersAuthorizationZone = "AllUsersAuthorizationZone";
+        public const string AssetReturnControlZone = "AssetReturnControlZone";
+        public const string AttendanceMonitorView = "AttendanceMonitorView";
+        public const string AttendanceReportView = "AttendanceReportView";
+        public const string AuthenticationPolicy = "AuthenticationPolicy";
+        public const string AutomationPoint = "AutomationPoint";
+        public const string AutomationPointGroup = "AutomationPointGroup";
+        public const string BasicAccessRights = "BasicAccessRights";
+        public const string Calendar = "Calendar";
+        public const string CallType = "CallType";
+        public const string CardTemplate = "CardTemplate";
+        public const string CardTemplateSelectView = "CardTemplateSelectView";
+        public const string CctvDevice = "CctvDevice";
+        public const string CommunicationServer = "CommunicationServer";
+        public const string CompositeCommand = "CompositeCommand";
+        public const string ControlCommand = "ControlCommand";
+        public const string CredentialAuthenticationFactor = "CredentialAuthenticationFactor";
+        public const string CredentialAuthenticationFactorType = "CredentialAuthenticationFactorType";
+        public const string CredentialDataInput = "CredentialDataInput";
+        public const string CustomFieldDefinition = "CustomFieldDefinition";
+        public const string Device = "Device";
+        public const string DirectoryServiceAttribute = "DirectoryServiceAttributes";
+        public const string DirectoryServiceVirtualTerminal = "DirectoryServiceVirtualTerminal";
+        public const string Display = "Display";
+        public const string ElevatorAccessPoint = "ElevatorAccessPoint";
+        public const string ElevatorLift = "ElevatorLift";
+        public const string Event = "Event";
+        public const string EventLogEntry = "EventLogEntry";
+        public const string EventLogEntryCategory = "EventLogEntryCategory";
+        public const string EventLogEntryListView = "EventLogEntryListView";
+        public const string EventLogFilter = "EventLogFilter";
+        public const string FingerprintDevice = "FingerprintDevice";
+        public const string FireProtectionSystemVirtualTerminal = "FireProtectionSystemVirtualTerminal";
+        public const string Floor = "Floor";
+        public const string FunctionKey = "FunctionKey";
+        public const string HireVirtualTerminal = "HireVirtualTerminal";
+        public const string HttpSettings = "HttpSettings";
+        public const string ImageLink = "ImageLink";
+        public const string Input = "Input";
+        public const string IntegraVirtualTerminal = "IntegraVirtualTerminal";
+        public const string KeyDepositorVirtualTerminal = "KeyDepositorVirtualTerminal";
+        public const string KoneAccessRights = "KoneAccessRights";
+        public const string KoneCallType = "KoneCallType";
+        public const string KoneGroupControllerDop = "KoneGroupControllerDop";
+        public const string KoneGroupControllerGroup = "KoneGroupControllerGroup";
+        public const string KoneHomeFloor = "KoneHomeFloor";
+        public const string KonePersonCategory = "KonePersonCategory";
+        public const string KoneTimeZone = "KoneTimeZone";
+        public const string KoneTurnstileDisplay = "KoneTurnstileDisplay";
+        public const string MainBoard = "MainBoard";
+        public const string Network = "Network";
+        public const string Operator = "Operator";
+        public const string OperatorActivityLog = "OperatorActivityLog";
+        public const string OperatorSession = "OperatorSession";
+        public const string Organization = "Organization";
+        public const string OtisVirtualTerminal = "OtisVirtualTerminal";
+        public const string Output = "Output";
+        public const string PerimeterZone = "PerimeterZone";
+        public const string PortMasterGroup = "PortMasterGroup";
+        public const string PortProfile = "PortProfile";
+        public const string PortSystemFactorTypeMapping = "PortSystemFactorTypeMapping";
+        public const string PortTemplate = "PortTemplate";
+        public const string PortVirtualTerminal = "PortVirtualTerminal";
+        public const string PosTerminal = "PosTerminal";
+        public const string PowerSupply = "PowerSupply";
+        public const string PrinterSettings = "PrinterSettings";
+        public const string Product = "Product";
+        public const string RacsNetDevice = "RacsNetDevice";
+        public const string RemoteAuthorization = "RemoteAuthorization";
+        public const string Role = "Role";
+        public const string Schedule = "Schedule";
+        public const string SecurityScenarioDefinition = "SecurityScenarioDefinition";
+        public const string SmsGate = "SmsGate";
+        public const string SmtpSetting = "SmtpSetting";
+        public const string TAStatusMonitorView = "TAStatusMonitorView";
+        public const string TaEntryFormat = "TaEntryFormat";
+        public const string TcpSettings = "TcpSettings";
+        public const string TimeAttendanceMode = "TimeAttendanceMode";
+        public const string UniversalDictionaryItem = "UniversalDictionaryItem";
+        public const string VideoLink = "VideoLink";
+        public const string VirtualControllerServer = "VirtualControllerServer";
+        public const string VisitZone = "VisitZone";
+        public const string VoipAccountSettings = "VoipAccountSettings";
+    }
+}
