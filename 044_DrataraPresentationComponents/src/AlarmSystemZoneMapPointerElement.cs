@@ -6,8 +6,6 @@ using Dratara.Domain.Core.Enumerations;
 using Dratara.Infrastructure.GraphicsMap.Persistance;
 using Dratara.Presentation.Components.Map;
 using Dratara.Presentation.Utils.UIAssistance;
-using Dratara.Presentation.WindowsForms.Core.Components.CustomActions;
-using Dratara.Racs.Application.Services.Images.Enumerations;
 using Dratara.Racs.Domain.MainModule.Entities;
 using Dratara.Racs.Domain.MainModule.Enumerations;
 using SkiaSharp;

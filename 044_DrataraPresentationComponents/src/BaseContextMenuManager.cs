@@ -1,3 +1,4 @@
+using Dratara.Presentation.Components.Map;
 using System;
 using System.Linq;
 using DevExpress.XtraBars;

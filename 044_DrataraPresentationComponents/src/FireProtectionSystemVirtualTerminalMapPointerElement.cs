@@ -55,8 +55,7 @@ namespace Dratara.Presentation.Components
             // Other state types are ignored, and the last known values are kept.
             if (objectState is FireProtectionSystemVirtualTerminal state)
             {
-                // A missing IsOnline value counts as offline.
-                _isOnline = state.IsOnline.HasValue && state.IsOnline.Value;
+                _isOnline = state.IsOnline;
                 _terminalState = (FireProtectionSystemObjectState)state.FireProtectionSystemState;
             }
         }

@@ -1,3 +1,4 @@
+using Dratara.Presentation.Components.Map;
 using DevExpress.XtraBars;
 
 namespace Dratara.Presentation.Components

@@ -1,3 +1,5 @@
+using Dratara.Presentation.Components.Map;
+
 namespace Dratara.Presentation.Components
 {
     /// <summary>

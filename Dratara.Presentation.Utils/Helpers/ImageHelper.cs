@@ -2,6 +2,7 @@ using System.Drawing;
 using System.Drawing.Drawing2D;
 using System.Drawing.Imaging;
 using System.IO;
+using SkiaSharp;
 
 namespace Dratara.Presentation.Utils.Helpers
 {
@@ -41,6 +42,14 @@ namespace Dratara.Presentation.Utils.Helpers
                 image.Save(stream, ImageFormat.Png);
                 return stream.ToArray();
             }
+        }
+
+        /// <summary>
+        /// The SkiaSharp bitmap drawn at the given size with the given filter quality (a new bitmap).
+        /// </summary>
+        public static SKBitmap ResizeWithSkiaSharpAsSKBitmap(SKBitmap source, int width, int height, SKFilterQuality quality)
+        {
+            return source.Resize(new SKImageInfo(width, height), quality);
         }
 
         /// <summary>The image scaled to fit the size, keeping its proportions.</summary>

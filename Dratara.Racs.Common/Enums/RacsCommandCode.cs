@@ -2,12 +2,13 @@ namespace Dratara.Racs.Common.Enums
 {
     /// <summary>
     /// Codes of the system's objects as the map monitor compares them with the object code of a
-    /// map element (the values the map's pictures are kept under). ActiveAccessPoint has no code
-    /// of its own in the given code and follows AccessPoint.
+    /// map element (the values the map's pictures are kept under). A hotel room is an access point
+    /// (its code); ActiveAccessPoint has no code of its own in the given code and follows it.
     /// </summary>
     public enum RacsCommandCode : short
     {
         AccessPoint = 1031,
+        HotelRoom = AccessPoint,
         ActiveAccessPoint,
         AccessDoor = 1042,
         CctvChannel = 1064,
@@ -21,7 +22,6 @@ namespace Dratara.Racs.Common.Enums
         FireProtectionSystemVirtualTerminal = 2156,
         FireProtectionSystemZone = 2159,
         FireProtectionSystemInput = 2160,
-        FireProtectionSystemOutput = 2161,
-        HotelRoom = 2165
+        FireProtectionSystemOutput = 2161
     }
 }

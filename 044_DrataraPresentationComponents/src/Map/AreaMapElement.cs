@@ -3,7 +3,6 @@ namespace Dratara.Presentation.Components.Map;
 using DevExpress.Map;
 using DevExpress.XtraMap;
 using System.Drawing;
-using Backoffice.Domain.Core.Enumerations;
 using Dratara.Application.Services.Colors;
 using Dratara.Domain.Core.Entities;
 using Dratara.Domain.EventLog.Enumerations;

@@ -9,6 +9,7 @@ using Dratara.Infrastructure.Configuration.Core;
 using Dratara.Infrastructure.GraphicsMap.Persistance;
 using Dratara.Infrastructure.Utils.Extensions;
 using Dratara.Presentation.Utils.Helpers;
+using ServicesCache = Dratara.Presentation.WindowsForms.Core.ServicesCache;
 using Dratara.Presentation.WindowsForms.Core.ServicesCache;
 using System;
 using System.Linq;

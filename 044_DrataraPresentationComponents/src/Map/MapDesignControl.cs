@@ -12,6 +12,7 @@ using DevExpress.Utils.Helpers;
 using DevExpress.Utils.Menu;
 using DevExpress.Utils.Text;
 using DevExpress.XtraBars;
+using DevExpress.XtraBars.Docking;
 using DevExpress.XtraEditors;
 using DevExpress.XtraMap;
 using DevExpress.XtraMap.Native;

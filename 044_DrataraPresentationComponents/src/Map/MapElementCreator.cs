@@ -1,7 +1,7 @@
 using System;
 using System.Collections.Concurrent;
 using System.Collections.Generic;
-using ClientInfrastructure.Interfaces.MSSQL;
+using Dratara.Application.Services.Images;
 using DevExpress.Map;
 using DevExpress.XtraMap;
 using Dratara.Application.Services.Colors;

@@ -92,7 +92,7 @@ namespace Dratara.Presentation.Components.Map
         /// <summary>
         /// Получить картинку кастомного типа объекта по размеру
         /// </summary>
-        public SKBitmap GetImageForCustomType(ObjectMapElementCustomType customType, int stateValue, int size = 0)
+        public SKBitmap GetImageForCustomType(ObjectMapElementCustomType customType, int stateValue = 0, int size = 0)
         {
             try
             {
@@ -482,7 +482,7 @@ namespace Dratara.Presentation.Components.Map
 
                         customTypeLogs.ForEach(log =>
                         {
-                            int customTypeId = log.ObjectID ?? 0;
+                            int customTypeId = log.ObjectID;
                             // Logs without an ObjectID map to 0 and are skipped, so only a
                             // positive type ID clears anything.
                             if (customTypeId > 0)

@@ -1,6 +1,7 @@
 using DevExpress.Utils.Svg;
 using DevExpress.XtraMap;
 using Dratara.Domain.Core.Entities;
+using ServicesCache = Dratara.Presentation.WindowsForms.Core.ServicesCache;
 using Dratara.Presentation.WindowsForms.Core.ServicesCache;
 using Dratara.Infrastructure.GraphicsMap.Persistance;
 using System.Drawing;

@@ -17,7 +17,6 @@ using SMap = Dratara.Racs.Domain.MainModule.Enumerations.SMap;
 using Dratara.Application.Services.Colors;
 using Dratara.Domain.Core.Entities;
 using Dratara.Infrastructure.Utils.Extensions;
-using Dratara.Racs.Application.Services.Images;
 using Dratara.Domain.EventLog.Enumerations;
 using Dratara.Racs.Application.Views.StandardView;
 using Dratara.Infrastructure.Utils.Helpers;

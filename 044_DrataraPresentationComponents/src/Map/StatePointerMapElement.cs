@@ -2,6 +2,7 @@ using DevExpress.Map;
 using DevExpress.XtraMap;
 using Dratara.Domain.Core.Entities;
 using Dratara.Infrastructure.GraphicsMap.Persistance;
+using ServicesCache = Dratara.Presentation.WindowsForms.Core.ServicesCache;
 using Dratara.Presentation.WindowsForms.Core.ServicesCache;
 using SkiaSharp;
 using System;

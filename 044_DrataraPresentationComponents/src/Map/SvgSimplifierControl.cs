@@ -3,6 +3,7 @@ using DevExpress.XtraMap;
 using Dratara.Domain.Core.Entities;
 using Dratara.Presentation.Utils.Extensions;
 using Dratara.Presentation.WindowsForms.Core.WaitDialog;
+using Dratara.Presentation.Components.Map.SvgSimplifier.Localize;
 using System;
 using System.Collections.Generic;
 using System.Linq;

@@ -6,10 +6,8 @@ using DevExpress.XtraGrid.Columns;
 using Dratara.Infrastructure.Utils.Extensions;
 using Dratara.Presentation.Components.Map;
 using Dratara.Racs.Application.Services.Colors;
-using Dratara.Racs.Domain.MainModule.CommonConstants;
 using Dratara.Racs.Domain.MainModule.Enumerations;
 using Dratara.Racs.Domain.MainModule.Enumerations.Helper;
-using Dratara.Racs.Domain.MainModule.EventLogConditions;
 using System.Drawing;
 using System.Linq;
 

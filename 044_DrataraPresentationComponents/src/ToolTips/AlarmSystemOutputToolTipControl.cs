@@ -9,7 +9,6 @@ using DevExpress.XtraLayout;
 using DevExpress.XtraLayout.Utils;
 using Dratara.Infrastructure.Utils.Extensions;
 using Dratara.Presentation.Components.Map;
-using WindowsFormsUtils;
 
 #endregion
 

@@ -13,7 +13,6 @@ using Dratara.Infrastructure.Utils.Extensions;
 using Dratara.Presentation.Components.Map;
 using Dratara.Presentation.WindowsForms.Core.ServicesCache;
 using Dratara.Racs.Domain.MainModule.Entities;
-using Dratara.Racs.Domain.MainModule.Services.Data;
 
 namespace Dratara.Presentation.Components.ToolTips
 {

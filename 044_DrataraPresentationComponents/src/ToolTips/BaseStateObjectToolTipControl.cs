@@ -10,6 +10,7 @@ using Dratara.Domain.Core.Enumerations;
 using Dratara.Domain.EventLog.Enumerations;
 using Dratara.Presentation.Components.Map;
 using Dratara.Presentation.Utils.Helpers;
+using ServicesCache = Dratara.Presentation.WindowsForms.Core.ServicesCache;
 using Dratara.Presentation.WindowsForms.Core.ServicesCache;
 using Dratara.Racs.Domain.MainModule.Entities;
 using Dratara.Racs.Domain.MainModule.Enumerations;

@@ -2,10 +2,8 @@ using System;
 using System.Linq;
 using System.Windows.Forms;
 using DevExpress.XtraEditors;
-using Dratara.Domain.Core.Modules.GraphicsMaps;
 using Dratara.Infrastructure.Utils.Extensions;
 using Dratara.Presentation.Utils.Helpers;
-using Dratara.Presentation.WindowsForms.Core.MapPointerElements;
 
 namespace Dratara.Presentation.Components.ToolTips
 {

@@ -1,3 +1,6 @@
+using System;
+using System.Drawing;
+
 namespace Dratara.Application.Services.Colors
 {
     /// <summary>
@@ -6,5 +9,12 @@ namespace Dratara.Application.Services.Colors
     /// </summary>
     public interface ISystemColorService
     {
+        /// <summary>The colour of a value of an enumeration (a state, a level, a kind).</summary>
+        Color GetColorForEnum(Type enumType, int value);
+
+        Color GetCommonColor(CommonColors commonColor);
+
+        /// <summary>The colour of one of the other elements the views draw (a MiscColor or MapMiscColor code).</summary>
+        Color GetMiscColor(int miscColor);
     }
 }

@@ -1,6 +1,6 @@
 namespace Dratara.Domain.EventLog.Enumerations
 {
-    public class EventNotifyLevel
+    public enum EventNotifyLevel
     {
     }
 }

@@ -2,7 +2,7 @@ namespace Dratara.Infrastructure.GraphicsMap.Persistance
 {
     public class MapBackingLayerData
     {
-        public object RenderMode { get; set; }
+        public MapBackgroundRenderMode RenderMode { get; set; }
 
         public byte[] Source { get; set; }
 

@@ -32,7 +32,7 @@ namespace Dratara.Infrastructure.GraphicsMap.Persistance
 
         public double? PositionY { get; set; }
 
-        public object State { get; set; }
+        public Dratara.Domain.Core.Entities.IObjectState State { get; set; }
 
         public string Tag { get; set; }
 

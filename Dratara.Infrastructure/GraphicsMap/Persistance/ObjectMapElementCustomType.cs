@@ -1,4 +1,5 @@
 using System.Collections.Generic;
+using System.Linq;
 
 namespace Dratara.Infrastructure.GraphicsMap.Persistance
 {
@@ -8,7 +9,16 @@ namespace Dratara.Infrastructure.GraphicsMap.Persistance
 
         public short ObjectType { get; set; }
 
-        public ICollection<object> StateAppearances { get; set; }
+        public ICollection<ObjectMapElementCustomTypeStateAppearance> StateAppearances { get; set; }
+
+        /// <summary>
+        /// The appearance the type gives a state value (-1: the element without a state), or null
+        /// when it gives none.
+        /// </summary>
+        public ObjectMapElementCustomTypeStateAppearance this[int stateValue]
+        {
+            get { return StateAppearances?.FirstOrDefault(appearance => appearance.StateValue == stateValue); }
+        }
 
         public string DisplayName { get; set; }
 

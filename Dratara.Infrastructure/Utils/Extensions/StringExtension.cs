@@ -22,6 +22,20 @@ namespace Dratara.Infrastructure.Utils.Extensions
         }
 
         /// <summary>
+        /// The text between the first start mark and the next end mark after it, or an empty text
+        /// when either mark is missing.
+        /// </summary>
+        public static string GetBetween(this string value, string start, string end)
+        {
+            var from = value.IndexOf(start, StringComparison.Ordinal);
+            if (from < 0)
+                return string.Empty;
+            from += start.Length;
+            var to = value.IndexOf(end, from, StringComparison.Ordinal);
+            return to < 0 ? string.Empty : value.Substring(from, to - from);
+        }
+
+        /// <summary>
         /// Cuts the text so that its encoded form takes at most <paramref name="maxBytes"/> bytes,
         /// never splitting a character.
         /// </summary>

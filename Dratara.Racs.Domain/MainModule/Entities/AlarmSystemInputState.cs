@@ -1,43 +1,32 @@
+using System;
+
 namespace Dratara.Racs.Domain.MainModule.Entities
 {
-    public class AlarmSystemInputState
+    /// <summary>
+    /// The state flags of an intruder alarm system input; an input may carry several at once
+    /// (the monitors and the map show the one of the highest priority).
+    /// </summary>
+    [Flags]
+    public enum AlarmSystemInputState
     {
-        public static object Activity { get; set; }
-
-        public static AlarmSystemInputState Alarm { get; set; }
-
-        public static Input AlarmInput { get; set; }
-
-        public static AlarmSystemInputState AlarmMemory { get; set; }
-
-        public static bool AutomaticControlDisabled { get; set; }
-
-        public static AlarmSystemInputState Block { get; set; }
-
-        public static object Cutoff { get; set; }
-
-        public static bool Disabled { get; set; }
-
-        public static object Failure { get; set; }
-
-        public static AlarmSystemInputState Fault { get; set; }
-
-        public static object I { get; set; }
-
-        public static object Masked { get; set; }
-
-        public static object MaskedMemory { get; set; }
-
-        public static object Protection { get; set; }
-
-        public static AlarmSystemInputState Tamper { get; set; }
-
-        public static AlarmSystemInputState TamperAlarm { get; set; }
-
-        public static AlarmSystemInputState TamperMemory { get; set; }
-
-        public static AlarmSystemInputState Violation { get; set; }
-
-        public static object Warning { get; set; }
+        Activity = 1,
+        Alarm = 1 << 1,
+        AlarmInput = 1 << 2,
+        AlarmMemory = 1 << 3,
+        AutomaticControlDisabled = 1 << 4,
+        Block = 1 << 5,
+        Cutoff = 1 << 6,
+        Disabled = 1 << 7,
+        Failure = 1 << 8,
+        Fault = 1 << 9,
+        I = 1 << 10,
+        Masked = 1 << 11,
+        MaskedMemory = 1 << 12,
+        Protection = 1 << 13,
+        Tamper = 1 << 14,
+        TamperAlarm = 1 << 15,
+        TamperMemory = 1 << 16,
+        Violation = 1 << 17,
+        Warning = 1 << 18,
     }
 }

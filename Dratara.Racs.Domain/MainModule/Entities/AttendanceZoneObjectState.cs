@@ -1,6 +1,7 @@
+using Dratara.Domain.Core.Entities;
 namespace Dratara.Racs.Domain.MainModule.Entities
 {
-    public class AttendanceZoneObjectState
+    public class AttendanceZoneObjectState : IObjectState
     {
         public int AccessUsersInZoneCount { get; set; }
 

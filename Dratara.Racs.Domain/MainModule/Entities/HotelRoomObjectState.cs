@@ -1,9 +1,10 @@
+using Dratara.Domain.Core.Entities;
 using Dratara.Domain.Core;
 using Dratara.Racs.Domain.MainModule.Enumerations;
 
 namespace Dratara.Racs.Domain.MainModule.Entities
 {
-    public class HotelRoomObjectState : EntityBase
+    public class HotelRoomObjectState : EntityBase, IObjectState
     {
         public int AccessPointID { get; set; }
 

@@ -2,7 +2,7 @@ namespace Dratara.Racs.Domain.MainModule.Entities
 {
     public class ObjectCommandVisibleAndEnableState
     {
-        public int CommandCode { get; set; }
+        public RacsCommand CommandCode { get; set; }
 
         public bool Enabled { get; set; }
 

@@ -58,6 +58,8 @@ namespace DevExpress.Xpf.LayoutControl
     {
         public event EventHandler<DevExpress.Xpf.Core.ValueChangedEventArgs<Size>> ItemsSizeChanged;
         public event EventHandler<DevExpress.Xpf.Core.ValueChangedEventArgs<FrameworkElement>> MaximizedElementChanged;
+        /// <summary>The size the maximized element takes (a NaN side follows its content).</summary>
+        public Size MaximizedElementOriginalSize { get; set; }
         public FrameworkElement MaximizedElement { get => maximized; set { var old = maximized; maximized = value; MaximizedElementChanged?.Invoke(this, new DevExpress.Xpf.Core.ValueChangedEventArgs<FrameworkElement>(old, value)); } }
         FrameworkElement maximized;
         Size itemsSize;

@@ -73,6 +73,7 @@ namespace DevExpress.Utils.Svg
 
         public Bitmap ToBitmap() => (Bitmap)Render(Size.Empty);
         public Bitmap ToBitmap(Size size) => (Bitmap)Render(size);
+        public Bitmap ToBitmap(Size size, ISvgPaletteProvider palette) => (Bitmap)Render(size, palette);
 
         /// <summary>The picture's XML as a stream.</summary>
         public MemoryStream SerializeToStream() { var stream = new MemoryStream(); Save(stream); stream.Position = 0; return stream; }

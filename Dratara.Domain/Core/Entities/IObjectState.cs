@@ -1,6 +1,0 @@
-namespace Dratara.Domain.Core.Entities
-{
-    public interface IObjectState
-    {
-    }
-}
