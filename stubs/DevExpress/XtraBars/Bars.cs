@@ -63,6 +63,8 @@ namespace DevExpress.XtraBars
         bool enabled = true;
         BarItemVisibility visibility = BarItemVisibility.Always;
         internal readonly List<KeyValuePair<ToolStripItem, BarItemLink>> shown = new List<KeyValuePair<ToolStripItem, BarItemLink>>();
+        /// <summary>The links of the item in the bars and menus it was added to, in the order they were made.</summary>
+        internal readonly List<BarItemLink> linked = new List<BarItemLink>();
 
         public BarItem() { ImageOptions.Changed += (s, e) => UpdateShown(); }
 
@@ -113,7 +115,7 @@ namespace DevExpress.XtraBars
         int updateLock;
         public void BeginUpdate() => updateLock++;
         public void EndUpdate() { if (updateLock > 0) updateLock--; if (updateLock == 0) UpdateShown(); }
-        public BarItemLinkCollection Links => new BarItemLinkCollection(shown.Select(s => s.Value).Distinct());
+        public BarItemLinkCollection Links => new BarItemLinkCollection(linked.Concat(shown.Select(s => s.Value)).Distinct());
         public BarItemLink FirstLink => shown.Select(s => s.Value).FirstOrDefault();
         public bool IsLoading => false;
         public DevExpress.XtraBars.Ribbon.RibbonControl Ribbon => Manager as DevExpress.XtraBars.Ribbon.RibbonBarManager == null ? null : ((DevExpress.XtraBars.Ribbon.RibbonBarManager)Manager).Ribbon;
@@ -500,13 +502,14 @@ namespace DevExpress.XtraBars
         {
             var link = new BarItemLink(item, beginGroup) { Links = this };
             links.Insert(Math.Min(index, links.Count), link);
+            item?.linked.Add(link);
             Changed();
             return link;
         }
-        public void Remove(BarItemLink link) { if (links.Remove(link)) Changed(); }
-        public void Remove(BarItem item) { if (links.RemoveAll(l => l.Item == item) > 0) Changed(); }
-        public void RemoveAt(int index) { links.RemoveAt(index); Changed(); }
-        public void Clear() { links.Clear(); Changed(); }
+        public void Remove(BarItemLink link) { if (links.Remove(link)) { link.Item?.linked.Remove(link); Changed(); } }
+        public void Remove(BarItem item) { item?.linked.RemoveAll(l => links.Contains(l)); if (links.RemoveAll(l => l.Item == item) > 0) Changed(); }
+        public void RemoveAt(int index) { links[index].Item?.linked.Remove(links[index]); links.RemoveAt(index); Changed(); }
+        public void Clear() { foreach (var l in links) l.Item?.linked.Remove(l); links.Clear(); Changed(); }
         public bool Contains(BarItem item) => links.Any(l => l.Item == item);
         public int IndexOf(BarItemLink link) => links.IndexOf(link);
         public BarItemLink GetLink(BarItem item) => links.FirstOrDefault(l => l.Item == item);

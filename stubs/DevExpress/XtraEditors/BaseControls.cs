@@ -53,7 +53,7 @@ namespace DevExpress.XtraEditors
         ToolTipController toolTipController;
         SuperToolTip superTip;
 
-        public BaseControl() { LookAndFeel = new UserLookAndFeel(this); }
+        public BaseControl() { LookAndFeel = new UserLookAndFeel(this); SetStyle(ControlStyles.SupportsTransparentBackColor, true); }  // the suite's controls take a transparent back colour
 
         public UserLookAndFeel LookAndFeel { get; }
         public bool IgnoreChildren => false;

@@ -1,0 +1,36 @@
+using System;
+using System.Drawing;
+using Dratara.Application.Services.Colors;
+using Dratara.Application.Services.Images;
+using Dratara.Application.Services.LookAndFeel;
+using Dratara.Presentation.WindowsForms.Core.ServicesCache;
+
+namespace Dratara.Presentation.Components.Tests
+{
+    /// <summary>
+    /// The services the views read from their cache: the framework's image and look-and-feel
+    /// services, and a colour service (the program has none yet) that gives each enumeration value
+    /// its own colour.
+    /// </summary>
+    internal static class ViewServices
+    {
+        private class ImageService : BaseSystemImageService
+        {
+            public ImageService() : base(new LookAndFeelService()) { }
+        }
+
+        private class ColorService : ISystemColorService
+        {
+            public Color GetColorForEnum(Type enumType, int value) => Color.FromArgb(255, (value * 40) & 255, 100, 200);
+            public Color GetCommonColor(CommonColors commonColor) => Color.FromArgb(255, 10, (int)commonColor * 10, 10);
+            public Color GetMiscColor(int miscColor) => Color.FromArgb(255, 20, 20, miscColor & 255);
+        }
+
+        public static void Set()
+        {
+            ViewServicesCache.LookAndFeelService = new LookAndFeelService();
+            ViewServicesCache.SystemImageService = new ImageService();
+            ViewServicesCache.SystemColorService = new ColorService();
+        }
+    }
+}
