@@ -1,6 +1,7 @@
 // Stand-in for the tool-tip types of DevExpress.Utils (control suite 22.2): SuperToolTip and its items,
 // ToolTipController and its event arguments. The controller shows its texts through a
-// System.Windows.Forms.ToolTip; the rich layout of a super tip is shown as its title and contents.
+// System.Windows.Forms.ToolTip; the rich layout of a super tip is shown as its title and contents, a flyout
+// control in a popup.
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;
@@ -214,9 +215,10 @@ namespace DevExpress.Utils
         public void ShowHint(ToolTipControlInfo info) => ShowHint(info, Control.MousePosition);
         public void ShowHint(ToolTipControlInfo info, Point screenPosition)
         {
-            var args = new ToolTipControllerShowEventArgs(currentControl, info.Object, info.SuperTip?.ToString() ?? info.Text) { Title = info.Title, SuperTip = info.SuperTip };
+            var args = new ToolTipControllerShowEventArgs(currentControl, info.Object, info.SuperTip?.ToString() ?? info.Text) { Title = info.Title, SuperTip = info.SuperTip, FlyoutControl = info.FlyoutControl };
             BeforeShow?.Invoke(this, args);
             if (!args.Show) return;
+            if (args.FlyoutControl != null) { ShowFlyout(args.FlyoutControl, screenPosition); return; }
             var owner = currentControl ?? Form.ActiveForm;
             if (owner == null || string.IsNullOrEmpty(args.ToolTip)) return;
             toolTip.ToolTipTitle = args.Title ?? string.Empty;
@@ -230,8 +232,25 @@ namespace DevExpress.Utils
         public void ShowHint(ToolTipControllerShowEventArgs args, Point screenPosition) => ShowHint(new ToolTipControlInfo(args.SelectedObject, args.ToolTip, args.Title) { SuperTip = args.SuperTip }, screenPosition);
         public ToolTipControllerShowEventArgs CreateShowArgs() => new ToolTipControllerShowEventArgs();
 
+        ToolStripDropDown flyout;
+        /// <summary>Shows a control as the hint (a flyout) at a screen point.</summary>
+        void ShowFlyout(Control control, Point screenPosition)
+        {
+            HideFlyout();
+            flyout = new ToolStripDropDown { AutoSize = false, Size = control.Size, Padding = Padding.Empty, AutoClose = false };
+            flyout.Items.Add(new ToolStripControlHost(control) { AutoSize = false, Size = control.Size, Margin = Padding.Empty });
+            flyout.Show(screenPosition);
+        }
+        void HideFlyout()
+        {
+            if (flyout == null) return;
+            foreach (var host in flyout.Items.OfType<ToolStripControlHost>().ToList()) { flyout.Items.Remove(host); host.Control.Parent = null; }
+            flyout.Close(); flyout.Dispose(); flyout = null;
+        }
+
         public void HideHint()
         {
+            HideFlyout();
             if (currentControl != null && !currentControl.IsDisposed) toolTip.Hide(currentControl);
             currentControl = null; currentObject = null;
         }
