@@ -212,7 +212,7 @@ namespace Dratara.Racs.Presentation.WindowsForms.Views
         /// </summary>
         public override void ShowSelectedRowInfoDeletedByAnotherUser()
         {
-            (FocusedRow as AccessDoorControlCommand).State = (byte)ObjectState.RowDeletedExternally;
+            (FocusedRow as AccessDoorControlCommand).State = (byte)EntityState.DeletedByAnotherUser;
             _accessDoorControlCommandCollection.ResetBindings();
         }
         #endregion public methods

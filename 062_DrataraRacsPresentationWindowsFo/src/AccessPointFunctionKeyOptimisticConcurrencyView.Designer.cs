@@ -137,7 +137,7 @@ namespace Dratara.Racs.Presentation.WindowsForms.Views
 
          Orginal.ConcurrencyState = ConcurrencyState.Original;
          Current.ConcurrencyState = ConcurrencyState.Current;
-         Stored.ConcurrencyState = ConcurrencyState.Store;
+         Stored.ConcurrencyState = ConcurrencyState.Stored;
 
          DataSource = new List<AccessPointFunctionKey> { (AccessPointFunctionKey)Orginal, (AccessPointFunctionKey)Current, (AccessPointFunctionKey)Stored };
 

@@ -147,9 +147,9 @@ namespace Dratara.Racs.Presentation.WindowsForms.Views
             Stored = stored;
             // Tags each entity with its role, so rows can be told apart after they are placed in
             // one list.
-            Orginal.ConcurrencyState = ConcurrencyStates.Orginal;
-            Current.ConcurrencyState = ConcurrencyStates.Current;
-            Stored.ConcurrencyState = ConcurrencyStates.Stored;
+            Orginal.ConcurrencyState = ConcurrencyState.Orginal;
+            Current.ConcurrencyState = ConcurrencyState.Current;
+            Stored.ConcurrencyState = ConcurrencyState.Stored;
             DataSource = new List<AccessPointInput>() { (AccessPointInput)Orginal, (AccessPointInput)Current, (AccessPointInput)Stored };
             // Set last, after the grid rows are in place.
             ControlsAreFiled = true;

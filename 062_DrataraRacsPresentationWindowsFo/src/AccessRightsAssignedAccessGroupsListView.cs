@@ -119,7 +119,7 @@ namespace Dratara.Racs.Presentation.WindowsForms.Views
             {
                 // Only rows that are AccessUserGroup instances are marked. Any other focused row
                 // is left as it is.
-                fRow.State = (byte)Dratara.Domain.ObjectStates.eObjectState.Deleted;
+                fRow.State = (byte)EntityState.Deleted;
             }
         }
         #endregion

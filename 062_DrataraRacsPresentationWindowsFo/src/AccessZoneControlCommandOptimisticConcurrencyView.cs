@@ -113,8 +113,8 @@ namespace Dratara.Racs.Presentation.WindowsForms.Views
             base.Current = current;
             base.Stored = stored;
             base.Orginal.ConcurrencyState = 0;
-            base.Current.ConcurrencyState = 1;
-            base.Stored.ConcurrencyState = 2;
+            base.Current.ConcurrencyState = Dratara.Infrastructure.Data.Concurrency.OptimisticConcurrency.ConcurrencyState.Current;
+            base.Stored.ConcurrencyState = Dratara.Infrastructure.Data.Concurrency.OptimisticConcurrency.ConcurrencyState.Stored;
             base.DataSource = new List<AccessZoneControlCommand> { (AccessZoneControlCommand)base.Orginal, (AccessZoneControlCommand)base.Current, (AccessZoneControlCommand)base.Stored };
             ControlsAreFiled = true;
         }

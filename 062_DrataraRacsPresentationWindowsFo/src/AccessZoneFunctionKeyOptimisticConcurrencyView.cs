@@ -121,9 +121,9 @@ namespace Dratara.Racs.Presentation.WindowsForms.Views
             Current = current;
             Stored = stored;
 
-            Orginal.ConcurrencyState = ConcurrencyCollectionState.Original;
-            Current.ConcurrencyState = ConcurrencyCollectionState.Current;
-            Stored.ConcurrencyState = ConcurrencyCollectionState.Stored;
+            Orginal.ConcurrencyState = ConcurrencyState.Orginal;
+            Current.ConcurrencyState = ConcurrencyState.Current;
+            Stored.ConcurrencyState = ConcurrencyState.Stored;
 
             DataSource = new List<AccessZoneFunctionKey>() { (AccessZoneFunctionKey)Orginal, (AccessZoneFunctionKey)Current, (AccessZoneFunctionKey)Stored };
             // Raised only once DataSource is in place.

@@ -62,9 +62,9 @@ namespace Dratara.Racs.Presentation.WindowsForms.Views
             Current = current;
             Stored = stored;
 
-            Orginal.ConcurrencyState = ObjectState.Orginal;
-            Current.ConcurrencyState = ObjectState.Current;
-            Stored.ConcurrencyState = ObjectState.Stored;
+            Orginal.ConcurrencyState = ConcurrencyState.Orginal;
+            Current.ConcurrencyState = ConcurrencyState.Current;
+            Stored.ConcurrencyState = ConcurrencyState.Stored;
 
             // The list order fixes the row order: original, current, stored.
             DataSource = new List<AccessZoneGroupLimit>

@@ -127,9 +127,9 @@ namespace Dratara.Racs.Presentation.WindowsForms.Views
             Current = current;
             Stored = stored;
 
-            Orginal.ConcurrencyState = ConcurrencyCollectionState.Original;
-            Current.ConcurrencyState = ConcurrencyCollectionState.Current;
-            Stored.ConcurrencyState = ConcurrencyCollectionState.Stored;
+            Orginal.ConcurrencyState = ConcurrencyState.Orginal;
+            Current.ConcurrencyState = ConcurrencyState.Current;
+            Stored.ConcurrencyState = ConcurrencyState.Stored;
 
             DataSource = new List<AccessZoneInput>() { (AccessZoneInput)Orginal, (AccessZoneInput)Current, (AccessZoneInput)Stored };
             // Set only after DataSource holds all three rows.

@@ -124,8 +124,8 @@ namespace Dratara.Racs.Presentation.WindowsForms.Views
             base.Current = current;
             base.Stored = stored;
             base.Orginal.ConcurrencyState = 0;
-            base.Current.ConcurrencyState = 1;
-            base.Stored.ConcurrencyState = 2;
+            base.Current.ConcurrencyState = Dratara.Infrastructure.Data.Concurrency.OptimisticConcurrency.ConcurrencyState.Current;
+            base.Stored.ConcurrencyState = Dratara.Infrastructure.Data.Concurrency.OptimisticConcurrency.ConcurrencyState.Stored;
             base.DataSource = new List<AccessZoneOutput> { (AccessZoneOutput)base.Orginal, (AccessZoneOutput)base.Current, (AccessZoneOutput)base.Stored };
             ControlsAreFiled = true;
         }

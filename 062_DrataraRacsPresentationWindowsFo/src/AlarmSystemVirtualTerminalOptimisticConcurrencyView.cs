@@ -88,7 +88,7 @@ namespace Dratara.Racs.Presentation.WindowsForms.Views
             // objects end up. A null argument fails here.
             Orginal.ConcurrencyState = ConcurrencyState.Orginal;
             Current.ConcurrencyState = ConcurrencyState.Current;
-            Stored.ConcurrencyState = ConcurrencyState.DbStored;
+            Stored.ConcurrencyState = ConcurrencyState.Stored;
             // Row order is fixed: original, current, stored. Each terminal must be an
             // IntegraVirtualTerminal at runtime, or the cast throws.
             DataSource = new List<IntegraVirtualTerminal> { (IntegraVirtualTerminal)Orginal, (IntegraVirtualTerminal)Current, (IntegraVirtualTerminal)Stored };

@@ -135,9 +135,9 @@ namespace Dratara.Racs.Presentation.WindowsForms.Views
       // A null argument throws here after Orginal, Current and Stored are already set, which
       // leaves the grid unchanged. If the same instance is passed twice, it keeps the state
       // assigned last.
-      orginal.ConcurrencyState = ConcurrencyStates.CS_ORIGINAL_OBJECT;
-      current.ConcurrencyState = ConcurrencyStates.CS_CURRENT_OBJECT;
-      stored.ConcurrencyState = ConcurrencyStates.CS_STORED_OBJECT;
+      orginal.ConcurrencyState = ConcurrencyState.Orginal;
+      current.ConcurrencyState = ConcurrencyState.Current;
+      stored.ConcurrencyState = ConcurrencyState.Stored;
 
       // The rows appear as original, current, stored, each already tagged with its state.
       DataSource = new List<AlarmZoneFunctionKey> { (AlarmZoneFunctionKey)Orginal, (AlarmZoneFunctionKey)Current, (AlarmZoneFunctionKey)Stored };

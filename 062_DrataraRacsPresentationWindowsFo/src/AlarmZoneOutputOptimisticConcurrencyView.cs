@@ -148,9 +148,9 @@ namespace Dratara.Racs.Presentation.WindowsForms.Views
       // A null argument throws here after Orginal, Current and Stored are already set, which
       // leaves DataSource and ControlsAreFiled unchanged. If the same instance is passed twice, it
       // keeps the state assigned last.
-      orginal.ConcurrencyState = ConcurrencyStates.CS_ORIGINAL_OBJECT;
-      current.ConcurrencyState = ConcurrencyStates.CS_CURRENT_OBJECT;
-      stored.ConcurrencyState = ConcurrencyStates.CS_STORED_OBJECT;
+      orginal.ConcurrencyState = ConcurrencyState.Orginal;
+      current.ConcurrencyState = ConcurrencyState.Current;
+      stored.ConcurrencyState = ConcurrencyState.Stored;
 
       // The states are set before binding, so each row already carries its state when the grid
       // reads it. The rows are ordered original, current, stored.

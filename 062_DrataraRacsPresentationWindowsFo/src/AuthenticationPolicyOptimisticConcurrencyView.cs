@@ -93,9 +93,9 @@ namespace Dratara.Racs.Presentation.WindowsForms.Views
 
             // The stamp is written onto the passed-in objects themselves, so callers see their
             // ConcurrencyState changed. It is what tells the three otherwise alike rows apart.
-            Orginal.ConcurrencyState = (byte)ConcurrencyState.Orginal;
-            Current.ConcurrencyState = (byte)ConcurrencyState.Current;
-            Stored.ConcurrencyState = (byte)ConcurrencyState.Stored;
+            Orginal.ConcurrencyState = Dratara.Infrastructure.Data.Concurrency.OptimisticConcurrency.ConcurrencyState.Orginal;
+            Current.ConcurrencyState = Dratara.Infrastructure.Data.Concurrency.OptimisticConcurrency.ConcurrencyState.Current;
+            Stored.ConcurrencyState = Dratara.Infrastructure.Data.Concurrency.OptimisticConcurrency.ConcurrencyState.Stored;
 
             // Row order is fixed: original, then current, then stored.
             DataSource = new List<AuthenticationPolicy> { (AuthenticationPolicy)Orginal, (AuthenticationPolicy)Current, (AuthenticationPolicy)Stored };

@@ -187,9 +187,9 @@ namespace Dratara.Racs.Presentation.WindowsForms.Views
             // how the grid can tell the three otherwise alike rows apart.
             this.Orginal.ConcurrencyState = (int)ConcurrencyState.Orginal;
 
-            this.Current.ConcurrencyState = (int)ConcurrencyState.Current;
+            this.Current.ConcurrencyState = ConcurrencyState.Current;
 
-            this.Stored.ConcurrencyState = (int)ConcurrencyState.Stored;
+            this.Stored.ConcurrencyState = ConcurrencyState.Stored;
 
 
 

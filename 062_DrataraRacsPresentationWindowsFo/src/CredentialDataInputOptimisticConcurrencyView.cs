@@ -62,9 +62,9 @@ namespace Dratara.Racs.Presentation.WindowsForms.Views
 			Orginal = orginal;
 			Current = current;
 			Stored = stored;
-			Orginal.ConcurrencyState = ConcurrentState.First;
-			Current.ConcurrencyState = ConcurrentState.Second;
-			Stored.ConcurrencyState = ConcurrentState.Third;
+			Orginal.ConcurrencyState = ConcurrencyState.Orginal;
+			Current.ConcurrencyState = ConcurrencyState.Current;
+			Stored.ConcurrencyState = ConcurrencyState.Stored;
 			DataSource = new List<CredentialDataInput>
 			{
 				(CredentialDataInput) Orginal,

@@ -122,9 +122,9 @@ namespace Dratara.Racs.Presentation.WindowsForms.Views
             Stored = stored as IConcurrencyAffectedObject;
             // Each copy is tagged with its role: original is Old, current is New, stored is
             // Conflict. This is how the three rows are told apart.
-            Orginal.ConcurrencyState = ConcurrencyState.Old;
-            Current.ConcurrencyState = ConcurrencyState.New;
-            Stored.ConcurrencyState = ConcurrencyState.Conflict;
+            Orginal.ConcurrencyState = ConcurrencyState.Orginal;
+            Current.ConcurrencyState = ConcurrencyState.Current;
+            Stored.ConcurrencyState = ConcurrencyState.Stored;
            // The list order fixes the row order in the grid: original, then current, then stored.
            DataSource = new List<CustomFieldDefinition>() { Orginal as CustomFieldDefinition ,  Current as CustomFieldDefinition ,  Stored as CustomFieldDefinition  };
             // This flag is set last, only after every state and the data source are in place.

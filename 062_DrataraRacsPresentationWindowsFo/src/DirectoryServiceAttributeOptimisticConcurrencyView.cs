@@ -79,9 +79,9 @@ namespace Dratara.Racs.Presentation.WindowsForms.Views
             Orginal = orginal;
             Current = current;
             Stored = stored;
-            Orginal.ConcurrencyState = ConcurrencyState.Normal;
-            Current.ConcurrencyState = ConcurrencyState.Changed;
-            Stored.ConcurrencyState = ConcurrencyState.Conflict;
+            Orginal.ConcurrencyState = ConcurrencyState.Orginal;
+            Current.ConcurrencyState = ConcurrencyState.Current;
+            Stored.ConcurrencyState = ConcurrencyState.Stored;
             DataSource = new List<DirectoryServiceAttribute> { (DirectoryServiceAttribute)Orginal, (DirectoryServiceAttribute)Current, (DirectoryServiceAttribute)Stored };
             // This is set last, only after the grid has its data source.
             ControlsAreFiled = true;

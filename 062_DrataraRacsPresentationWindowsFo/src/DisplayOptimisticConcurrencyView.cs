@@ -155,9 +155,9 @@ namespace Dratara.Racs.Presentation.WindowsForms.Views
 
             // Tags each instance so its grid row can be told apart; the passed entities are
             // modified in place, and a null argument throws here.
-            Orginal.ConcurrencyState = ConcurrencyStateType.Original;
-            Current.ConcurrencyState = ConcurrencyStateType.Current;
-            Stored.ConcurrencyState = ConcurrencyStateType.Stored;
+            Orginal.ConcurrencyState = ConcurrencyState.Orginal;
+            Current.ConcurrencyState = ConcurrencyState.Current;
+            Stored.ConcurrencyState = ConcurrencyState.Stored;
 
             // Row order follows this list: original, current, stored.
             DataSource = new List<Display>() { (Display)Orginal, (Display)Current, (Display)Stored };

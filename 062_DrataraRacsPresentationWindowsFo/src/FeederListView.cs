@@ -144,7 +144,7 @@ namespace Dratara.Racs.Presentation.WindowsForms.Views
         /// </summary>
         public override void ShowSelectedRowInfoDeletedByAnotherUser()
         {
-            (FocusedRow as Feeder).State = ObjectState.Deleted;
+            (FocusedRow as Feeder).State = EntityState.Deleted;
             _feederCollection.ResetBindings();
         }
 

@@ -86,9 +86,9 @@ namespace Dratara.Racs.Presentation.WindowsForms.Views
             Current = current;
             Stored = stored;
             // Tagging each copy with its role tells the three rows apart in the shared grid.
-            Orginal.ConcurrencyState = ObjectInstance.Original;
-            Current.ConcurrencyState = ObjectInstance.Current;
-            Stored.ConcurrencyState = ObjectInstance.Stored;
+            Orginal.ConcurrencyState = ConcurrencyState.Orginal;
+            Current.ConcurrencyState = ConcurrencyState.Current;
+            Stored.ConcurrencyState = ConcurrencyState.Stored;
 
             // Current and stored must share original's concrete type or the casts throw; other
             // types leave DataSource unchanged.

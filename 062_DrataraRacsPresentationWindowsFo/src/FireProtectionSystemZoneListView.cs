@@ -112,7 +112,7 @@ namespace Dratara.Racs.Presentation.WindowsForms.Views
                         // A missing State value becomes -1, so it never matches Obsolete and no
                         // tooltip shows; a value outside the sbyte range throws and leaves the
                         // tooltip empty.
-                        if (sbyte.Parse((gridView.GetRowCellValue(hitInfo.RowHandle, "State") ?? -1).ToString()) == (int)ObjectState.Obsolete)
+                        if (sbyte.Parse((gridView.GetRowCellValue(hitInfo.RowHandle, "State") ?? -1).ToString()) == (int)EntityState.Deleted)
                         {
                             info = new ToolTipControlInfo(new CellToolTipInfo(hitInfo.RowHandle, hitInfo.Column, "cell"), ToolTipObjectDeletedText);
                             toolTipController.ImageIndex = 3;

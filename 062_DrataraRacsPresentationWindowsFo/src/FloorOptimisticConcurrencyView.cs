@@ -60,8 +60,8 @@ namespace Dratara.Racs.Presentation.WindowsForms.Views
       // Each version gets its own concurrency state, 0, 1 and 2, matching the order of the grid
       // rows built below.
       base.Orginal.ConcurrencyState = 0;
-      base.Current.ConcurrencyState = 1;
-      base.Stored.ConcurrencyState = 2;
+      base.Current.ConcurrencyState = ConcurrencyState.Current;
+      base.Stored.ConcurrencyState = ConcurrencyState.Stored;
       // Rows appear as original, edited, stored; each cast back to Floor holds because all three
       // were assigned from Floor arguments.
       base.DataSource = (object) new List<Floor>()

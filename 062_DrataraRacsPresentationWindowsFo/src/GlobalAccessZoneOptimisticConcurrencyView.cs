@@ -123,9 +123,9 @@ namespace Dratara.Racs.Presentation.WindowsForms.Views
             // The passed entities are modified in place. Each one gets its ConcurrencyState, which
             // marks it as the original, current or stored row.
             Orginal = original; Current = current; Stored = stored;
-            Orginal.ConcurrencyState = ConcurrencyStateType.Original;
-            Current.ConcurrencyState = ConcurrencyStateType.Current;
-            Stored.ConcurrencyState = ConcurrencyStateType.Stored;
+            Orginal.ConcurrencyState = ConcurrencyState.Orginal;
+            Current.ConcurrencyState = ConcurrencyState.Current;
+            Stored.ConcurrencyState = ConcurrencyState.Stored;
             // The row order is fixed: original, then current, then stored.
             DataSource = new List<GlobalAccessZone> { (GlobalAccessZone)Orginal, (GlobalAccessZone)Current, (GlobalAccessZone)Stored };
             ControlsAreFiled = true;

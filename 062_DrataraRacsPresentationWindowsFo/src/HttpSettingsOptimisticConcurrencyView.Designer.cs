@@ -53,9 +53,9 @@ namespace Dratara.Racs.Presentation.WindowsForms.Views
             Current = current;
             Stored = stored;
 
-            Orginal.ConcurrencyState = ConcurrencyTypes.Orginal;
-            Current.ConcurrencyState = ConcurrencyTypes.Current;
-            Stored.ConcurrencyState = ConcurrencyTypes.Stored;
+            Orginal.ConcurrencyState = ConcurrencyState.Orginal;
+            Current.ConcurrencyState = ConcurrencyState.Current;
+            Stored.ConcurrencyState = ConcurrencyState.Stored;
 
             DataSource = new List<HttpSettings> { (HttpSettings)Orginal, (HttpSettings)Current, (HttpSettings)Stored };
 

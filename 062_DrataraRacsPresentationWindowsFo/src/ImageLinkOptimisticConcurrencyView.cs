@@ -91,8 +91,8 @@ namespace Dratara.Racs.Presentation.WindowsForms.Views
             // A null argument throws here before the data source is assigned, so ControlsAreFiled
             // stays false.
             base.Orginal.ConcurrencyState = ConcurrencyState.Original;
-            base.Current.ConcurrencyState = ConcurrencyState.Client;
-            base.Stored.ConcurrencyState = ConcurrencyState.Storage;
+            base.Current.ConcurrencyState = ConcurrencyState.Current;
+            base.Stored.ConcurrencyState = ConcurrencyState.Stored;
 
             // The rows appear in a fixed order: original, local (client), then stored. Each row
             // matches the ConcurrencyState set above.

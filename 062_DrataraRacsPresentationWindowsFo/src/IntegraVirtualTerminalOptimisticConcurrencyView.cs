@@ -106,9 +106,9 @@ namespace Dratara.Racs.Presentation.WindowsForms.Views
       // Each row is tagged with its state so the grid can tell the three otherwise similar
       // terminals apart; the three arguments must be distinct instances or a later tag overwrites
       // an earlier one.
-      Orginal.ConcurrencyState = OptimisticConcurrencyStateEnum.Orginal;
-      Current.ConcurrencyState = OptimisticConcurrencyStateEnum.Current;
-      Stored.ConcurrencyState = OptimisticConcurrencyStateEnum.Stored;
+      Orginal.ConcurrencyState = ConcurrencyState.Orginal;
+      Current.ConcurrencyState = ConcurrencyState.Current;
+      Stored.ConcurrencyState = ConcurrencyState.Stored;
 
       // Row order is fixed as original, current, stored.
       DataSource = new List<IntegraVirtualTerminal> { (IntegraVirtualTerminal)Orginal, (IntegraVirtualTerminal)Current, (IntegraVirtualTerminal)Stored };

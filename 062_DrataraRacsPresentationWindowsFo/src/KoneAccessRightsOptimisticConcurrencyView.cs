@@ -78,9 +78,9 @@ namespace Dratara.Racs.Presentation.WindowsForms.Views
             Stored = stored;
 
             // Tags each row with its version before the rows are bound.
-            Orginal.ConcurrencyState = ConcurrencyStates.Orginal;
-            Current.ConcurrencyState = ConcurrencyStates.Current;
-            Stored.ConcurrencyState = ConcurrencyStates.Stored;
+            Orginal.ConcurrencyState = ConcurrencyState.Orginal;
+            Current.ConcurrencyState = ConcurrencyState.Current;
+            Stored.ConcurrencyState = ConcurrencyState.Stored;
 
             // Grid rows appear in this order: original, current, stored.
             DataSource = new System.Collections.Generic.List<KoneAccessRights>

@@ -126,9 +126,9 @@ namespace Dratara.Racs.Presentation.WindowsForms.Views
             // Each row is tagged with the version it represents. The tag is written onto the
             // objects passed in, so the caller's instances are changed. There is no null check: a
             // null argument throws here, after the earlier properties have already been replaced.
-            Orginal.ConcurrencyState = ConcurrencyState.OriginalState;
-            Current.ConcurrencyState = ConcurrencyState.CurrentState;
-            Stored.ConcurrencyState = ConcurrencyState.StoredState;
+            Orginal.ConcurrencyState = ConcurrencyState.Orginal;
+            Current.ConcurrencyState = ConcurrencyState.Current;
+            Stored.ConcurrencyState = ConcurrencyState.Stored;
 
             // The rows appear in a fixed order: original, current, then stored. The casts are
             // needed because the properties handed to the base view are not typed as

@@ -92,11 +92,11 @@ namespace Dratara.Racs.Presentation.WindowsForms.Views
             // objects are changed in place, and a null argument throws when its state is set. If
             // one instance is passed twice, the later tag wins on both rows.
             Orginal = orginal;
-            Orginal.ConcurrencyState = Dratara.Infrastructure.Data.Concurrency.OptimisticConcurrency.ObjectState.Original;
+            Orginal.ConcurrencyState = Dratara.Infrastructure.Data.Concurrency.OptimisticConcurrency.ConcurrencyState.Orginal;
             Current = current;
-            Current.ConcurrencyState = Dratara.Infrastructure.Data.Concurrency.OptimisticConcurrency.ObjectState.Current;
+            Current.ConcurrencyState = Dratara.Infrastructure.Data.Concurrency.OptimisticConcurrency.ConcurrencyState.Current;
             Stored = stored;
-            Stored.ConcurrencyState = Dratara.Infrastructure.Data.Concurrency.OptimisticConcurrency.ObjectState.Stored;
+            Stored.ConcurrencyState = Dratara.Infrastructure.Data.Concurrency.OptimisticConcurrency.ConcurrencyState.Stored;
 
             // Rows are shown in this order: original, edited, stored. The casts succeed because
             // the properties were just given KoneTimeZone values.

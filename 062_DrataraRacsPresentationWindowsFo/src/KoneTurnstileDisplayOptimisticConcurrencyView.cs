@@ -60,7 +60,7 @@ namespace Dratara.Racs.Presentation.WindowsForms.Views
             // change too.
             Orginal.ConcurrencyState = ConcurrencyState.Original;
             Current.ConcurrencyState = ConcurrencyState.Current;
-            Stored.ConcurrencyState = ConcurrencyState.Database;
+            Stored.ConcurrencyState = ConcurrencyState.Stored;
             // Rows appear in the fixed order original, current, database. The inherited properties
             // are cast back so the list is typed as KoneTurnstileDisplay.
             DataSource = new List<KoneTurnstileDisplay>()

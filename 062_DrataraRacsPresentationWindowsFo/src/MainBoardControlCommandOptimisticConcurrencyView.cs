@@ -90,8 +90,8 @@ namespace Dratara.Racs.Presentation.WindowsForms.Views
             // Each instance is stamped with its role before binding. The objects passed in are
             // changed themselves, not copies.
             Orginal.ConcurrencyState = 0;
-            Current.ConcurrencyState = 1;
-            Stored.ConcurrencyState = 2;
+            Current.ConcurrencyState = Dratara.Infrastructure.Data.Concurrency.OptimisticConcurrency.ConcurrencyState.Current;
+            Stored.ConcurrencyState = Dratara.Infrastructure.Data.Concurrency.OptimisticConcurrency.ConcurrencyState.Stored;
             // A new list is bound on every call, and the rows always appear in the order original,
             // current, stored.
             DataSource = new List<MainBoardControlCommand>

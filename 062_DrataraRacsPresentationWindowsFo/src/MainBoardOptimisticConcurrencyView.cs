@@ -118,9 +118,9 @@ public class MainBoardOptimisticConcurrencyView : OptimisticConcurrencyView, IMa
 
         // The caller's own instances are tagged here rather than copies. If one object is passed
         // in two roles, the later assignment decides its state.
-        Orginal.ConcurrencyState = ConcurrencyObjectState.Original;
-        Current.ConcurrencyState = ConcurrencyObjectState.Current;
-        Stored.ConcurrencyState = ConcurrencyObjectState.Stored;
+        Orginal.ConcurrencyState = ConcurrencyState.Orginal;
+        Current.ConcurrencyState = ConcurrencyState.Current;
+        Stored.ConcurrencyState = ConcurrencyState.Stored;
 
         // Rows appear in the grid in this fixed order: original, then current, then stored. Each
         // object is tagged above so its row can be told apart.

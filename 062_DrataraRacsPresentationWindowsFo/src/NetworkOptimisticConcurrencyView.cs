@@ -58,9 +58,9 @@ namespace Dratara.Racs.Presentation.WindowsForms.Views
 			Current = current;
 			Stored = stored;
 
-			Orginal.ConcurrencyState = Domain.Common.Enums.ConcurrencyState.Orginal;
-			Current.ConcurrencyState = Domain.Common.Enums.ConcurrencyState.Current;
-			Stored.ConcurrencyState = Domain.Common.Enums.ConcurrencyState.Stored;
+			Orginal.ConcurrencyState = Dratara.Infrastructure.Data.Concurrency.OptimisticConcurrency.ConcurrencyState.Orginal;
+			Current.ConcurrencyState = Dratara.Infrastructure.Data.Concurrency.OptimisticConcurrency.ConcurrencyState.Current;
+			Stored.ConcurrencyState = Dratara.Infrastructure.Data.Concurrency.OptimisticConcurrency.ConcurrencyState.Stored;
 
 			// The grid rows are always in this order: original, current, stored.
 			DataSource = new List<Network>() { (Network)Orginal, (Network)Current, (Network)Stored };

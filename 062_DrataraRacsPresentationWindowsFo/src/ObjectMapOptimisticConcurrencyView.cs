@@ -68,7 +68,7 @@ namespace Dratara.Racs.Presentation.WindowsForms.Views
             // here. A null throws NullReferenceException after the base properties are already
             // assigned.
             base.Orginal.ConcurrencyState = ConcurrencyState.Original;
-            base.Current.ConcurrencyState = ConcurrencyState.Modified;
+            base.Current.ConcurrencyState = ConcurrencyState.Current;
             base.Stored.ConcurrencyState = ConcurrencyState.Stored;
             // The grid rows follow this list order: original, edited, stored. The states are set
             // before binding, so each row already carries its state.

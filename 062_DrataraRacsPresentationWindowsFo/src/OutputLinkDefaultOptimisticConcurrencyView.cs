@@ -100,9 +100,9 @@ namespace Dratara.Racs.Presentation.WindowsForms.Views
 
             // The tags let each row be told apart from the others, since all three rows have the
             // same type.
-            Orginal.ConcurrencyState = (int)ConcurrencyModelAppliedStates.Orginal;
+            Orginal.ConcurrencyState = Dratara.Infrastructure.Data.Concurrency.OptimisticConcurrency.ConcurrencyState.Orginal;
             Current.ConcurrencyState = (int)ConcurrencyModelAppliedStates.Current;
-            Stored.ConcurrencyState = (int)ConcurrencyModelAppliedStates.Stored;
+            Stored.ConcurrencyState = Dratara.Infrastructure.Data.Concurrency.OptimisticConcurrency.ConcurrencyState.Stored;
 
             DataSource = new List<OutputLinkDefault>
                              {

@@ -78,9 +78,9 @@ namespace Dratara.Racs.Presentation.WindowsForms.Views
             Current = current;
             Stored = stored;
 
-            Orginal.ConcurrencyState = (byte)ConcurrencyState.Orginal;
-            Current.ConcurrencyState = (byte)ConcurrencyState.Current;
-            Stored.ConcurrencyState = (byte)ConcurrencyState.Stored;
+            Orginal.ConcurrencyState = Dratara.Infrastructure.Data.Concurrency.OptimisticConcurrency.ConcurrencyState.Orginal;
+            Current.ConcurrencyState = Dratara.Infrastructure.Data.Concurrency.OptimisticConcurrency.ConcurrencyState.Current;
+            Stored.ConcurrencyState = Dratara.Infrastructure.Data.Concurrency.OptimisticConcurrency.ConcurrencyState.Stored;
 
             DataSource = new List<Policy> { (Policy)Orginal, (Policy)Current, (Policy)Stored };
             ControlsAreFiled = true;

@@ -204,7 +204,7 @@ namespace Dratara.Racs.Presentation.WindowsForms.Views
 
         public override void ShowSelectedRowInfoDeletedByAnotherUser()
         {
-            (FocusedRow as PortMasterGroup).State = (byte)ObjectState.DeletedByAnotherUser;
+            (FocusedRow as PortMasterGroup).State = (byte)EntityState.DeletedByAnotherUser;
             // Changing State on an item does not by itself reach the grid; resetting bindings
             // makes it redraw the row.
             _portMasterGroupCollection.ResetBindings();

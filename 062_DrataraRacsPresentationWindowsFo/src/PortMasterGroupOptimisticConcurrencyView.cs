@@ -132,8 +132,8 @@ namespace Dratara.Racs.Presentation.WindowsForms.Views
             // Tags each version with its concurrency state so the three otherwise similar rows can
             // be told apart in the grid.
             Orginal.ConcurrencyState = (short)ConcurrencyStateUtility.OrginalState;
-            Current.ConcurrencyState = (short)ConcurrencyStateUtility.CurrentState;
-            Stored.ConcurrencyState = (short)ConcurrencyStateUtility.StoredState;
+            Current.ConcurrencyState = ConcurrencyState.Current;
+            Stored.ConcurrencyState = ConcurrencyState.Stored;
 
             // One row per version, always in the order original, current, stored.
             DataSource = new List<PortMasterGroup>

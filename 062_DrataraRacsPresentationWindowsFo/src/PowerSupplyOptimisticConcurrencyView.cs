@@ -139,9 +139,9 @@ namespace Dratara.Racs.Presentation.WindowsForms.Views
             // All three versions must be non-null, because each is tagged with its role here. The
             // tag lets the grid tell apart the original, the user's edited copy and the copy now
             // in the database.
-            Orginal.ConcurrencyState = ObjectConcurrencyState.Orginal;
-            Current.ConcurrencyState = ObjectConcurrencyState.Current;
-            Stored.ConcurrencyState = ObjectConcurrencyState.Stored;
+            Orginal.ConcurrencyState = ConcurrencyState.Orginal;
+            Current.ConcurrencyState = ConcurrencyState.Current;
+            Stored.ConcurrencyState = ConcurrencyState.Stored;
 
             // The row order is fixed: original, then current, then stored.
             DataSource = new List<PowerSupply>()

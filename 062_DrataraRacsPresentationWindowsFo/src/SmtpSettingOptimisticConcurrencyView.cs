@@ -99,9 +99,9 @@ namespace Dratara.Racs.Presentation.WindowsForms.Views {
             Stored = stored;
             // The state tags let the grid tell the rows apart, since the three copies can hold
             // identical values.
-            Orginal.ConcurrencyState = ConcurrencyConstants.ORGINAL;
-            Current.ConcurrencyState = ConcurrencyConstants.CURRENT;
-            Stored.ConcurrencyState = ConcurrencyConstants.STORED;
+            Orginal.ConcurrencyState = ConcurrencyState.Orginal;
+            Current.ConcurrencyState = ConcurrencyState.Current;
+            Stored.ConcurrencyState = ConcurrencyState.Stored;
             // Row order in the grid is original, current, stored.
             DataSource = new System.Collections.Generic.List<SmtpSetting>() { (SmtpSetting) Orginal, (SmtpSetting) Current, (SmtpSetting) Stored };
             // Set last, so the flag is only raised once the data source holds all three rows.

@@ -75,9 +75,9 @@ namespace Dratara.Racs.Presentation.WindowsForms.Views
             base.Stored = stored;
             // Tags are written onto the passed-in entities themselves, so each grid row can tell
             // which version it is. If two arguments are the same instance, the later tag wins.
-            Orginal.ConcurrencyState = OptimisticConcurrencyState.Orginal;
-            Current.ConcurrencyState = OptimisticConcurrencyState.Current;
-            Stored.ConcurrencyState = OptimisticConcurrencyState.Stored;
+            Orginal.ConcurrencyState = ConcurrencyState.Orginal;
+            Current.ConcurrencyState = ConcurrencyState.Current;
+            Stored.ConcurrencyState = ConcurrencyState.Stored;
             // Row order is fixed: original, then current, then stored. The casts assume the base
             // properties still hold the TaEntryFormat instances assigned above.
             this.DataSource = new List<TaEntryFormat>() { (TaEntryFormat)Orginal, (TaEntryFormat)Current, (TaEntryFormat)Stored };

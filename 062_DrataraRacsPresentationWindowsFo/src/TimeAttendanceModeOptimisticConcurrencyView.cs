@@ -76,9 +76,9 @@ namespace Dratara.Racs.Presentation.WindowsForms.Views
             Orginal = orginal;
             Current = current;
             Stored = stored;
-            Orginal.ConcurrencyState = ConcurrencyAffectedObjectState.Orginal;
-            Current.ConcurrencyState = ConcurrencyAffectedObjectState.Current;
-            Stored.ConcurrencyState = ConcurrencyAffectedObjectState.Stored;
+            Orginal.ConcurrencyState = ConcurrencyState.Orginal;
+            Current.ConcurrencyState = ConcurrencyState.Current;
+            Stored.ConcurrencyState = ConcurrencyState.Stored;
             DataSource = new List<TimeAttendanceMode>()
             {
                 (TimeAttendanceMode) Orginal,

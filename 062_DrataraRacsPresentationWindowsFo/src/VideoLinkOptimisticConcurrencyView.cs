@@ -101,8 +101,8 @@ namespace Dratara.Racs.Presentation.WindowsForms.Views
          // 0, 1 and 2 tag each row as original, current and stored. They match the row order of
          // the list below.
          Orginal.ConcurrencyState = 0;
-         Current.ConcurrencyState = 1;
-         Stored.ConcurrencyState = 2;
+         Current.ConcurrencyState = Dratara.Infrastructure.Data.Concurrency.OptimisticConcurrency.ConcurrencyState.Current;
+         Stored.ConcurrencyState = Dratara.Infrastructure.Data.Concurrency.OptimisticConcurrency.ConcurrencyState.Stored;
 
          DataSource = new List<VideoLink> { (VideoLink)Orginal, (VideoLink)Current, (VideoLink)Stored };
          // Set only after DataSource is assigned.

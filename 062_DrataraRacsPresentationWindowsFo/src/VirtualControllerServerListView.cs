@@ -153,7 +153,7 @@ namespace Dratara.Racs.Presentation.WindowsForms.Views
           {
             // A missing State value is parsed as -1. A value that cannot be parsed throws, and the
             // catch clears the tooltip.
-            if ((sbyte.Parse(gridView.GetRowCellValue(hi.RowHandle, "State")?.ToString() ?? "-1")) == (int)ObjectState.Deleted)
+            if ((sbyte.Parse(gridView.GetRowCellValue(hi.RowHandle, "State")?.ToString() ?? "-1")) == (int)Dratara.Racs.Domain.MainModule.Entities.EntityState.Deleted)
             {
               info = new ToolTipControlInfo(new CellToolTipInfo(hi.RowHandle, hi.Column, "cell"), ToolTipObjectDeletedText);
               // The tooltip controller is shared by all cells, so this icon stays set until

@@ -125,7 +125,7 @@ namespace Dratara.Racs.Presentation.WindowsForms.Views
 
         public override void ShowSelectedRowInfoDeletedByAnotherUser()
         {
-            (FocusedRow as AccessRights).State = ObjectState.DELETED_BY_ANOTHER_USER;
+            (FocusedRow as AccessRights).State = EntityState.DeletedByAnotherUser;
             // ResetBindings makes the grid re-read its rows so the changed State is shown.
             _accessRightsCollection.ResetBindings();
         }

@@ -198,7 +198,7 @@ namespace Dratara.Racs.Presentation.WindowsForms.Views
 
         public override void ShowSelectedRowInfoDeletedByAnotherUser()
         {
-            (FocusedRow as AssignedAccessRightsGroup).State = ObjectState.DELETED_BY_ANOTHER_USER;
+            (FocusedRow as AssignedAccessRightsGroup).State = EntityState.DeletedByAnotherUser;
             _assignedAccessRightsGroupCollection.ResetBindings();
         }
 

@@ -250,9 +250,9 @@ namespace Dratara.Racs.Presentation.WindowsForms.Views
             base.Current = current;
             base.Stored = stored;
 
-            Orginal.ConcurrencyState = ConcurrencyState.Server;
-            Current.ConcurrencyState = ConcurrencyState.WorkStation;
-            Stored.ConcurrencyState = ConcurrencyState.Client;
+            Orginal.ConcurrencyState = ConcurrencyState.Orginal;
+            Current.ConcurrencyState = ConcurrencyState.Current;
+            Stored.ConcurrencyState = ConcurrencyState.Stored;
 
             // Row order is original, local edit, stored copy, and each row carries its
             // ConcurrencyState so the rows can be told apart.

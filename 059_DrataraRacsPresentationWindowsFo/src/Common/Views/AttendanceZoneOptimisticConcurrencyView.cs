@@ -68,9 +68,9 @@ namespace Dratara.Racs.Presentation.WindowsForms.Common.Views
 
             // Each copy is tagged with its concurrency state so the grid rows can tell original,
             // current and stored apart, since their field values may match.
-            Orginal.ConcurrencyState = ConcurrencyState.Original;
-            Current.ConcurrencyState = ConcurrencyState.Current;
-            Stored.ConcurrencyState = ConcurrencyState.Stored;
+            Orginal.ConcurrencyState = Dratara.Infrastructure.Data.Concurrency.OptimisticConcurrency.ConcurrencyState.Orginal;
+            Current.ConcurrencyState = Dratara.Infrastructure.Data.Concurrency.OptimisticConcurrency.ConcurrencyState.Current;
+            Stored.ConcurrencyState = Dratara.Infrastructure.Data.Concurrency.OptimisticConcurrency.ConcurrencyState.Stored;
             // Row order in the grid is always original, then current, then stored.
             DataSource = new List<AttendanceZone> { (AttendanceZone)Orginal, (AttendanceZone)Current, (AttendanceZone)Stored };
 

@@ -77,9 +77,9 @@ namespace Dratara.Racs.Presentation.WindowsForms.Common.Views
 
             // Each copy is tagged with its role before binding, so the grid can tell the three
             // rows apart even when their values match.
-            Orginal.ConcurrencyState = OptimisticConcurrencyObjectState.Orginal;
-            Current.ConcurrencyState = OptimisticConcurrencyObjectState.Current;
-            Stored.ConcurrencyState = OptimisticConcurrencyObjectState.Stored;
+            Orginal.ConcurrencyState = ConcurrencyState.Orginal;
+            Current.ConcurrencyState = ConcurrencyState.Current;
+            Stored.ConcurrencyState = ConcurrencyState.Stored;
 
             // The list order fixes the row order shown in the grid: original first, then the
             // edited version, then the stored one.

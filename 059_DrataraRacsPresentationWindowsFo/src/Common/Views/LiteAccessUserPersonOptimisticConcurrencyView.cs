@@ -80,9 +80,9 @@ namespace Dratara.Racs.Presentation.WindowsForms.Common.Views
             // This sets the state on the caller's own objects rather than on copies. If any
             // argument is null, a NullReferenceException is thrown here after the properties above
             // were already assigned.
-            Orginal.ConcurrencyState = ModelItemConcurrencyState.Original;
-            Current.ConcurrencyState = ModelItemConcurrencyState.Current;
-            Stored.ConcurrencyState = ModelItemConcurrencyState.Stored;
+            Orginal.ConcurrencyState = ConcurrencyState.Orginal;
+            Current.ConcurrencyState = ConcurrencyState.Current;
+            Stored.ConcurrencyState = ConcurrencyState.Stored;
 
             // Rows appear in this order: original, current, stored. The ConcurrencyState set above
             // tags each row with its version.

@@ -62,9 +62,9 @@ namespace Dratara.Racs.Presentation.WindowsForms.Common.Views
 
             // The three arguments are tagged in place, so the caller's objects keep these states.
             // A null argument throws here, after the properties above are already set.
-            Orginal.ConcurrencyState = ConcurrencyState.OriginalObject;
-            Current.ConcurrencyState = ConcurrencyState.CurrentObject;
-            Stored.ConcurrencyState = ConcurrencyState.StoredObject;
+            Orginal.ConcurrencyState = ConcurrencyState.Orginal;
+            Current.ConcurrencyState = ConcurrencyState.Current;
+            Stored.ConcurrencyState = ConcurrencyState.Stored;
 
             // Grid rows appear in this order: original, current, stored.
             DataSource = new List<RemoteAuthorizationRequest>

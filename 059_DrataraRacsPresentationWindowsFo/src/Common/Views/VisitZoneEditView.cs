@@ -11,7 +11,7 @@ namespace Dratara.Racs.Presentation.WindowsForms.Common.Views
     /// <summary>
     /// Defines VisitZoneEditView class
     /// </summary>
-    public partial class VisitZoneEditView : EditView, IVisitZoneEditView
+    public partial class VisitZoneEditView : EditView, Dratara.Racs.Application.Views.StandardView.Common.IVisitZoneEditView
     {
       /// <summary>
       /// Command code 1 is swallowed here, so the base view never changes a control for it.
@@ -84,7 +84,7 @@ namespace Dratara.Racs.Presentation.WindowsForms.Common.Views
       /// Gets or sets the events handler.
       /// </summary>
       /// <value>The events handler.</value>
-      public new IVisitZoneEditViewEvents EventsHandler
+      public new Dratara.Racs.Application.Views.StandardView.Common.IVisitZoneEditViewEvents EventsHandler
       {
         get
         {

@@ -1,4 +1,5 @@
 using DevExpress.XtraLayout;
+using DevExpress.XtraLayout.Utils;
 using Dratara.Cytabex.Domain.MainModule.Entities;
 using Dratara.Cytabex.Domain.MainModule.Enums;
 using System;
