@@ -1,5 +1,6 @@
 #region Using directives
 
+using Dratara.Cytabex.Presentation.WindowsForms.Views;
 using DevExpress.XtraEditors;
 using DevExpress.XtraLayout;
 using Dratara.Racs.Presentation.WindowsForms.Common.Views;

@@ -7,19 +7,6 @@ namespace Dratara.Racs.Presentation.WindowsForms.Views
         /// Required designer variable.
         /// </summary>
         private System.ComponentModel.IContainer components = null;
-        private DevExpress.XtraLayout.LayoutControl layoutControl2;
-        private DevExpress.XtraEditors.TextEdit txtID;
-        private DevExpress.XtraEditors.MemoEdit txtDescription;
-        private DevExpress.XtraEditors.LookUpEdit lueTaSchedule;
-        private DevExpress.XtraEditors.LookUpEdit lueDefaultTaMode;
-        private DevExpress.XtraEditors.TextEdit txtName;
-        private DevExpress.XtraEditors.SpinEdit spinMaxFailedAttempts;
-        private DevExpress.XtraEditors.CheckEdit chkOccupancyCountAdjust;
-        private DevExpress.XtraEditors.CheckEdit chkOccupancyUpperLimitEnforced;
-        private DevExpress.XtraEditors.CheckEdit chkOccupancyLowerLimitEnforced;
-        private DevExpress.XtraEditors.CheckEdit checkEditDenyOnRandomCheck;
-        private DevExpress.XtraEditors.ImageComboBoxEdit cmbLockoutRelinquishTime;
-        private DevExpress.XtraEditors.CheckEdit checkAcceptTrueAPBWhenDoorRemainOpen;
         #region Component Designer generated code
         private void InitializeComponent()
         {

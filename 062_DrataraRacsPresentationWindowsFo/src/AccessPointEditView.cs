@@ -31,7 +31,6 @@ namespace Dratara.Racs.Presentation.WindowsForms.Views
         private bool _disableTAScheduleSelection, _disableAuthenticationModeScheduleSelection;
         private List<Schedule> _taSchedules, _authenticationSchedules;
 
-        private IContainer components;
         private LayoutControl layoutControl2;
         private LayoutControlGroup layoutControlGroup1;
         private SpinEdit spinMaxFailedAttempts;

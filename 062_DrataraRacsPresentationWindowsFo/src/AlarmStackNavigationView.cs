@@ -1,3 +1,4 @@
+using Dratara.Cytabex.Presentation.WindowsForms.Views;
 using Dratara.Racs.Domain.MainModule;
 using Dratara.Racs.Domain.MainModule.Dto;
 using Dratara.Presentation.WindowsForms.NavigationView.Core;

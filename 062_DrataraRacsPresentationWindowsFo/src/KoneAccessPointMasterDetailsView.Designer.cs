@@ -1,3 +1,5 @@
+using Dratara.Cytabex.Presentation.WindowsForms.Views;
+
 namespace Dratara.Racs.Presentation.WindowsForms.Views
 {
 	partial class KoneAccessPointMasterDetailsView

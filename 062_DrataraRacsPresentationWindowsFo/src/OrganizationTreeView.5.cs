@@ -202,57 +202,6 @@ namespace Dratara.Racs.Presentation.WindowsForms.Views
         #endregion //  Popup menu items texts
 
         #region Private components
-        /// <summary>
-        /// Container whose components are disposed together in Dispose above; it may be null.
-        /// </summary>
-        private System.ComponentModel.IContainer components;
-        /// <summary>
-        /// Each assign item below has its own setter, so assign captions can differ per object
-        /// kind. The remove items are labelled only through the shared remove setter.
-        /// </summary>
-        private DevExpress.XtraBars.BarButtonItem bRootAddOrganization;
-        private DevExpress.XtraBars.BarButtonItem bAssignOrganizationCredential;
-        private DevExpress.XtraBars.BarButtonItem bAssignOrganizationUserPerson;
-        private DevExpress.XtraBars.BarButtonItem bAssignOrganizationRights;
-        private DevExpress.XtraBars.BarButtonItem bAssignOrganizationCommunicationServers;
-        private DevExpress.XtraBars.BarButtonItem bAssignOrganizationNetworks;
-        private DevExpress.XtraBars.BarButtonItem bAssignOrganizationControllers;
-        private DevExpress.XtraBars.BarButtonItem bAssignOrganizationCalendars;
-        private DevExpress.XtraBars.BarButtonItem bAssignOrganizationSchedules;
-        private DevExpress.XtraBars.BarButtonItem bRemoveAssignedOrganizationCommunicationServers;
-        private DevExpress.XtraBars.BarButtonItem bRemoveAssignedOrganizationNetworks;
-        private DevExpress.XtraBars.BarButtonItem bRemoveAssignedOrganizationAccessControllers;
-        private DevExpress.XtraBars.BarButtonItem bRemoveAssignedOrganizationCredential;
-        private DevExpress.XtraBars.BarButtonItem bRemoveAssignedOrganizationUserPerson;
-        private DevExpress.XtraBars.BarButtonItem bRemoveAssignedOrganizationRights;
-        private DevExpress.XtraBars.BarButtonItem bRemoveAssignedOrganizationCalendar;
-        private DevExpress.XtraBars.BarButtonItem bRemoveAssignedOrganizationSchedule;
-        private DevExpress.XtraBars.BarButtonItem bAssignOrganizationObjectMap;
-        private DevExpress.XtraBars.BarButtonItem bRemoveAssignedOrganizationObjectMap;
-        private DevExpress.XtraBars.BarButtonItem bRemoveAssignedOrganizationUserVisitor;
-        private DevExpress.XtraBars.BarButtonItem bAssignOrganizationUserVisitor;
-        private DevExpress.XtraBars.BarButtonItem bAssignOrganizationAttendanceZones;
-        private DevExpress.XtraBars.BarButtonItem bRemoveAssignedOrganizationAttendanceZone;
-        private DevExpress.XtraBars.BarButtonItem bRemoveAssignedOrganizationCctvDevice;
-        private DevExpress.XtraBars.BarButtonItem bAssignOrganizationCctvDevices;
-        private DevExpress.XtraBars.BarButtonItem bRemoveAssignedOrganizationFingerprintDevice;
-        private DevExpress.XtraBars.BarButtonItem bAssignOrganizationFingerprintDevices;
-        private DevExpress.XtraBars.BarButtonItem bAssignOrganizationKeyDepositorVirtualTerminals;
-        private DevExpress.XtraBars.BarButtonItem bAssignOrganizationAlarmSystemVirtualTerminals;
-        private DevExpress.XtraBars.BarButtonItem bAssignOrganizationFireProtectionSystemVirtualTerminals;
-        private DevExpress.XtraBars.BarButtonItem bAssignOrganizationVisitZones;
-        private DevExpress.XtraBars.BarButtonItem bAssignOrganizationUserGroup;
-        private DevExpress.XtraBars.BarButtonItem bRemoveAssignedOrganizationUserGroup;
-        private DevExpress.XtraBars.BarButtonItem bAssignOrganizationCredentialAuthenticationFactors;
-        private DevExpress.XtraBars.BarButtonItem bRemoveAssignedOrganizationCredentialAuthenticationFactor;
-        private DevExpress.XtraBars.BarButtonItem bAssignOrganizationUserAsset;
-        private DevExpress.XtraBars.BarButtonItem bRemoveAssignedOrganizationUserAsset;
-        private DevExpress.XtraBars.BarButtonItem bRemoveAssignedOrganizationRightsGroup;
-        private DevExpress.XtraBars.BarButtonItem bRemoveAssignedOrganizationKeyDepositorVirtualTerminal;
-        private DevExpress.XtraBars.BarButtonItem bRemoveAssignedOrganizationAlarmSystemVirtualTerminal;
-        private DevExpress.XtraBars.BarButtonItem bRemoveAssignedOrganizationFireProtectionSystemVirtualTerminal;
-        private DevExpress.XtraBars.BarButtonItem bRemoveAssignedOrganizationVisitZone;
-        private DevExpress.XtraBars.BarButtonItem bAssignOrganizationRightsGroup;
         #endregion //  Private components
     }
 }

@@ -21,7 +21,6 @@ namespace Dratara.Racs.Presentation.WindowsForms.Views
         /// Holds the components that the designer code creates, so they can be released together
         /// with the view.
         /// </summary>
-        private IContainer components;
 
         #region BarItems
 

@@ -1,3 +1,4 @@
+using Dratara.Cytabex.Presentation.WindowsForms.Views;
 using System;
 using DevExpress.XtraLayout;
 using DevExpress.XtraLayout.Utils;

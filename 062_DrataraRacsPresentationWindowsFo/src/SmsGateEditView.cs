@@ -1,3 +1,4 @@
+using Dratara.Cytabex.Presentation.WindowsForms.Views;
 using DevExpress.XtraEditors;
 using Dratara.Application.Commands;
 using Dratara.Application.Views.Core;

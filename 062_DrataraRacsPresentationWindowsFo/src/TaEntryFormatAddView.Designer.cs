@@ -1,3 +1,5 @@
+using Dratara.Cytabex.Presentation.WindowsForms.Views.Standard.TaEntryFormat;
+
 namespace Dratara.Racs.Presentation.WindowsForms.Views {
     using System;
     using System.Drawing;

@@ -1,3 +1,4 @@
+using Dratara.Cytabex.Presentation.WindowsForms.Views.Standard.TaEntryFormat;
 using System.Collections;
 using System.Collections.Generic;
 using System.Collections.ObjectModel;

@@ -1,3 +1,5 @@
+using Dratara.Cytabex.Presentation.WindowsForms.Views;
+using Dratara.Cytabex.Presentation.WindowsForms.Common.Views;
 using DevExpress.Utils.Svg;
 using Dratara.Application.Presenters.Core;
 using Dratara.Application.Views.Core;

@@ -1,3 +1,5 @@
+using Dratara.Cytabex.Presentation.WindowsForms.Views;
+using Dratara.Cytabex.Presentation.WindowsForms.Common.Views;
 using System.Windows.Forms;
 using DevExpress.XtraBars;
 using Dratara.Application.Presenters.Core;

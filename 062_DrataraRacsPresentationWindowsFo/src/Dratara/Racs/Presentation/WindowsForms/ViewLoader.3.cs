@@ -1,3 +1,4 @@
+using Dratara.Cytabex.Presentation.WindowsForms.Common.Views;
 using DevExpress.XtraBars;
 using System.Drawing;
 using Dratara.Application.BusinessLogic.Core;

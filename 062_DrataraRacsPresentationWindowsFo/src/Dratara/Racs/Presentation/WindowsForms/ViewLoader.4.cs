@@ -1,3 +1,4 @@
+using Dratara.Cytabex.Presentation.WindowsForms.Common.Views;
 using DevExpress.Data.Filtering;
 using DevExpress.XtraEditors;
 using Dratara.Racs.Presentation.WindowsForms.Common;

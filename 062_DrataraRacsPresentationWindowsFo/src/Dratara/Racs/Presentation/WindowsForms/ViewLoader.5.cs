@@ -1,3 +1,4 @@
+using Dratara.Cytabex.Presentation.WindowsForms.Common.Views;
 using System;
 using System.Linq;
 using System.Windows.Forms;

@@ -1,3 +1,4 @@
+using Dratara.Cytabex.Presentation.WindowsForms.Common.Views;
 using DevExpress.XtraBars.Docking;
 using Dratara.Application.Presenters.Core;
 using Dratara.Application.Views.StandardView.Common;
