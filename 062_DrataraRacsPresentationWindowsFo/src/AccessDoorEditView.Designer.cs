@@ -162,7 +162,7 @@ namespace Dratara.Racs.Presentation.WindowsForms.Views
       checkDoorOpenTooLongInPrealarmStates.Checked = false;
     }
 
-    public override void ShowValidatingErrors(Infrastructure.Data.Validation.ValidationResult validationResult)
+    public override void ShowValidatingErrors(Dratara.Infrastructure.Data.Validation.ValidationResult validationResult)
     {
       ShowErrors(validationResult,
           txtName, txtDescription, lueDefaultDoorMode, spinDoorPulseTime, spinDoorUnlockDelayTime, 

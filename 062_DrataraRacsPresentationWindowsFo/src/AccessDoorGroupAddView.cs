@@ -168,7 +168,7 @@ namespace Dratara.Racs.Presentation.WindowsForms.Views
         /// Shows the validating errors.
         /// </summary>
         /// <param name="validationResult">The validation result.</param>
-        public override void ShowValidatingErrors(Infrastructure.Data.Validation.ValidationResult validationResult)
+        public override void ShowValidatingErrors(Dratara.Infrastructure.Data.Validation.ValidationResult validationResult)
         {
             // Only the name and description editors are passed, so the parent lookup gets no error
             // mark.

@@ -137,7 +137,7 @@ namespace Dratara.Racs.Presentation.WindowsForms.Views
             }
         }
 
-        public override void ShowValidatingErrors(Infrastructure.Data.Validation.ValidationResult validationResult)
+        public override void ShowValidatingErrors(Dratara.Infrastructure.Data.Validation.ValidationResult validationResult)
         {
             // Only these three editors are passed for error marking.
             ShowErrors(validationResult, new Control[] { txtAssetName, txtDescription, txtSerialNumber});

@@ -162,7 +162,7 @@ namespace Dratara.Racs.Presentation.WindowsForms.Views
 
     #endregion
 
-    public override void ShowValidatingErrors(Infrastructure.Data.Validation.ValidationResult validationResult)
+    public override void ShowValidatingErrors(Dratara.Infrastructure.Data.Validation.ValidationResult validationResult)
     {
       this.ShowErrors(validationResult,
                       txtAssetName,

@@ -154,7 +154,7 @@ namespace Dratara.Racs.Presentation.WindowsForms.Views
 		/// <summary>
 		/// Only the name and description editors receive validation errors.
 		/// </summary>
-		public override void ShowValidatingErrors(Infrastructure.Data.Validation.ValidationResult validationResult)
+		public override void ShowValidatingErrors(Dratara.Infrastructure.Data.Validation.ValidationResult validationResult)
 		{
 			this.ShowErrors(validationResult, this.txtName, this.txtDescription);
 		}

@@ -10,7 +10,7 @@ using System.Collections.Generic;
 namespace Dratara.Racs.Presentation.WindowsForms.Views
 {
     public partial class ElevatorLiftOptimisticConcurrencyView
-        : Presentation.WindowsForms.StandardView.Core.OptimisticConcurrencyView,
+        : Dratara.Presentation.WindowsForms.StandardView.Core.OptimisticConcurrencyView,
           IElevatorLiftOptimisticConcurrencyView
     {
         public ElevatorLiftOptimisticConcurrencyView()

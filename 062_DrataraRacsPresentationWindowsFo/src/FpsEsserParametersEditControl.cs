@@ -69,12 +69,12 @@ namespace Dratara.Racs.Presentation.WindowsForms.Views
             _fpsTerminal.FirePanel = txtFirePanel.Text;
             return _fpsTerminal;
         }
-        internal override void ShowValidatingErrors(Infrastructure.Data.Validation.ValidationResult validationResult)
+        internal override void ShowValidatingErrors(Dratara.Infrastructure.Data.Validation.ValidationResult validationResult)
         {
             ShowErrors(validationResult, new System.Windows.Forms.Control[] { txtIpAddress, txtServerClass, txtFirePanel });
         }
 
-        internal override void SetLocalizationParameterNames(System.Collections.Generic.IEnumerable<Infrastructure.Device.FireProtectionSystem.FireProtectionSystemParameter> fireProtectionSystemParameters)
+        internal override void SetLocalizationParameterNames(System.Collections.Generic.IEnumerable<Dratara.Infrastructure.Device.FireProtectionSystem.FireProtectionSystemParameter> fireProtectionSystemParameters)
         {
             foreach (var fireProtectionSystemParameter in fireProtectionSystemParameters)
             {

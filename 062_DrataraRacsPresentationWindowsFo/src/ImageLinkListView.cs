@@ -165,7 +165,7 @@ namespace Dratara.Racs.Presentation.WindowsForms.Views
             _supportedObjects = objects;
         }
 
-        public void FillDevices(IList<Infrastructure.Cctv.Persistance.CctvDevice> devices)
+        public void FillDevices(IList<Dratara.Infrastructure.Cctv.Persistance.CctvDevice> devices)
         {
             // Setting the data source replaces the devices offered in the DeviceID lookup.
             _deviceRepository.DataSource = devices;

@@ -20,7 +20,7 @@ using Dratara.Racs.Domain.MainModule.Entities;
 
 namespace Dratara.Racs.Presentation.WindowsForms.Views;
 
-public class KeyDepositorVirtualTerminalListView : Presentation.WindowsForms.StandardView.Core.ListView,
+public class KeyDepositorVirtualTerminalListView : Dratara.Presentation.WindowsForms.StandardView.Core.ListView,
                                                    IKeyDepositorVirtualTerminalListView {
     #region Keys, Variables
 

@@ -128,7 +128,7 @@ namespace Dratara.Racs.Presentation.WindowsForms.Views
 			txtDescription.Text = string.Empty;
 		}
 
-		public override void ShowValidatingErrors(Infrastructure.Data.Validation.ValidationResult validationResult)
+		public override void ShowValidatingErrors(Dratara.Infrastructure.Data.Validation.ValidationResult validationResult)
 		{
 			// Only these editors can show validation errors; the ID field is not among them.
 			ShowErrors(validationResult, txtName, txtDescription, spinThreadLevel, lueFailedAttemptsTime, spinMaxFailedAttempts, cmbLockoutRelinquishTime);

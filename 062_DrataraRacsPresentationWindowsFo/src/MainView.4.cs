@@ -232,7 +232,7 @@ namespace Dratara.Racs.Presentation.WindowsForms.Views
             }
         }
 
-        public void FillLanguages(IEnumerable<Infrastructure.IO.Language> languages)
+        public void FillLanguages(IEnumerable<Dratara.Infrastructure.IO.Language> languages)
         {
             // Clearing first makes the language list reflect only the latest call. Each item keeps
             // the culture name as its value, and image index -1 means no image.

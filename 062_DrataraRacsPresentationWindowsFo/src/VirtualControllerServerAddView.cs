@@ -76,7 +76,7 @@ namespace Dratara.Racs.Presentation.WindowsForms.Views {
 
 		/// <summary>	Shows the validating errors.</summary>
 		/// <param name="validationResult">	The validation result.</param>
-		public override void ShowValidatingErrors(Infrastructure.Data.Validation.ValidationResult validationResult)
+		public override void ShowValidatingErrors(Dratara.Infrastructure.Data.Validation.ValidationResult validationResult)
 		{
 			// Name, address and description are the only editors given a Tag in the designer, and
 			// these same three are passed here.
