@@ -4,6 +4,7 @@ using System.Linq;
 using System.Windows.Forms;
 using DevExpress.XtraBars;
 using DevExpress.XtraEditors.Repository;
+using DevExpress.Map;
 using DevExpress.XtraMap;
 using Dratara.Infrastructure.GraphicsMap.Persistance;
 using Dratara.Presentation.Components.Map;
@@ -54,6 +55,37 @@ namespace Dratara.Presentation.Components.Tests
                 Assert.Equal(AlarmZoneArmingState.Armed, zone.GetArmStateValue());
                 Assert.Equal((int)AlarmZoneArmingState.Armed, zone.CurrentStateValue);
                 Assert.Equal(AlarmZoneArmingState.Armed, ((AlarmZoneAreaMapElement)area).GetArmStateValue());
+            }
+        }
+
+        [Fact]
+        public void The_monitor_shows_a_stored_reduced_vector_plan_as_its_background()
+        {
+            ViewServices.Set();
+            var line = new MapLine { Point1 = new CartesianPoint(0, 0), Point2 = new CartesianPoint(50, 25) };
+            var room = new MapPolygon();
+            room.Points.AddRange(new CoordPoint[] { new CartesianPoint(0, 0), new CartesianPoint(0, 40), new CartesianPoint(30, 40) });
+            // The plan as the map editor stores it: the reduced drawing, serialized.
+            var stored = DrataraReducedSvgSerializer.Serialize(DrataraReducedSvg.FromMapItems(new MapItem[] { line, room }));
+
+            using (var form = new Form())
+            {
+                var monitor = new MapMonitorControl { Dock = DockStyle.Fill };
+                form.Controls.Add(monitor);
+                form.Show();
+                monitor.InitializeZoomTrackBar(new BarEditItem { Edit = new RepositoryItemZoomTrackBar() });
+                monitor.InitializeItemLayers();
+                var loaded = false;
+                monitor.MapDataLoaded += (sender, e) => loaded = true;
+
+                monitor.InitializeBackingLayer(new MapBackingLayerData { SourceType = MapBackgroundType.ReducedVector, Source = stored });
+                System.Windows.Forms.Application.DoEvents();
+
+                Assert.True(loaded);
+                var plan = monitor.mapControl.Layers.OfType<DisabledDrawEventVectorItemsLayer>().Single().Data.Items;
+                var shownLine = Assert.Single(plan.OfType<MapLine>());
+                Assert.Equal(50, shownLine.Point2.GetX());
+                Assert.Equal(new[] { 0d, 40, 40 }, Assert.Single(plan.OfType<MapPolygon>()).Points.Select(point => point.GetY()));
             }
         }
     }
