@@ -3,30 +3,30 @@ using System;
 namespace Dratara.Racs.Domain.MainModule.Entities
 {
     /// <summary>
-    /// The state flags of an intruder alarm system input; an input may carry several at once
-    /// (the monitors and the map show the one of the highest priority).
+    /// The states an input of an alarm system can be in at once (stored as a 16-bit number).
+    /// Some states have a second name that screens use.
     /// </summary>
     [Flags]
-    public enum AlarmSystemInputState
+    public enum AlarmSystemInputState : short
     {
-        Activity = 1,
-        Alarm = 1 << 1,
-        AlarmInput = 1 << 2,
-        AlarmMemory = 1 << 3,
-        AutomaticControlDisabled = 1 << 4,
-        Block = 1 << 5,
-        Cutoff = 1 << 6,
-        Disabled = 1 << 7,
-        Failure = 1 << 8,
-        Fault = 1 << 9,
-        I = 1 << 10,
-        Masked = 1 << 11,
-        MaskedMemory = 1 << 12,
-        Protection = 1 << 13,
-        Tamper = 1 << 14,
-        TamperAlarm = 1 << 15,
-        TamperMemory = 1 << 16,
-        Violation = 1 << 17,
-        Warning = 1 << 18,
+        Violation = 1,
+        Tamper = 2,
+        Alarm = 4,
+        TamperAlarm = 8,
+        AlarmMemory = 16,
+        TamperMemory = 32,
+        Block = 64,
+        Disabled = 128,
+        Masked = 256,
+        MaskedMemory = 512,
+        Fault = 1024,
+        Failure = 2048,
+        Protection = 4096,
+        AutomaticControlDisabled = 8192,
+        Warning = 16384,
+        AlarmInput = Alarm,
+        Activity = Violation,
+        I = Violation,
+        Cutoff = Disabled,
     }
 }
