@@ -13,5 +13,7 @@ namespace Dratara.Domain.Common.Entities
         public byte ServerState { get; set; }
 
         public string UID { get; set; }
+
+        public int? CommunicationServerID { get; set; }
     }
 }

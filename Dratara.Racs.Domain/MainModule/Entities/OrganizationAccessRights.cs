@@ -35,5 +35,7 @@ namespace Dratara.Racs.Domain.MainModule.Entities
                 GrantedBy = grantedBy
             };
         }
+
+        public AccessRights AccessRights { get; set; }
     }
 }

@@ -40,5 +40,7 @@ namespace Dratara.Racs.Domain.MainModule.Entities
                 GrantedBy = grantedBy
             };
         }
+
+        public AccessUserPerson AccessUserPerson { get; set; }
     }
 }

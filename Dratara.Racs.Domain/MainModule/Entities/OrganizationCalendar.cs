@@ -35,5 +35,7 @@ namespace Dratara.Racs.Domain.MainModule.Entities
                 GrantedBy = grantedBy
             };
         }
+
+        public Calendar Calendar { get; set; }
     }
 }

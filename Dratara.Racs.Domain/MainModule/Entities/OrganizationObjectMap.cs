@@ -1,4 +1,5 @@
 using Dratara.Domain.Core;
+using Dratara.Infrastructure.GraphicsMap.Persistance;
 
 namespace Dratara.Racs.Domain.MainModule.Entities
 {
@@ -36,5 +37,7 @@ namespace Dratara.Racs.Domain.MainModule.Entities
         }
 
         public string ObjectMapName { get; set; }
+
+        public ObjectMap ObjectMap { get; set; }
     }
 }

@@ -36,5 +36,7 @@ namespace Dratara.Racs.Domain.MainModule.Entities
                 GrantedBy = grantedBy
             };
         }
+
+        public Schedule Schedule { get; set; }
     }
 }

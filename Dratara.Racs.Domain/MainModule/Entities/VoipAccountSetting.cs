@@ -25,5 +25,7 @@ namespace Dratara.Racs.Domain.MainModule.Entities
         public string StunServerAddress { get; set; }
 
         public object TransportType { get; set; }
+
+        public string Domain { get; set; }
     }
 }

@@ -1,0 +1,11 @@
+namespace Dratara.Racs.Domain.MainModule.Entities
+{
+    public enum AccessUserPersonOnlineManagementWizardMode
+    {
+        AddingToDatabaseNotification,
+        Create,
+        Creation,
+        Delete,
+        Edit,
+    }
+}

@@ -1,0 +1,92 @@
+namespace Dratara.Racs.Domain.MainModule.Entities
+{
+    /// <summary>
+    /// System object codes under the names the tree presenters use (the same numbers as RacsSystemObjectCodes).
+    /// </summary>
+    public static class SystemObjects
+    {
+        public const short AccessDoorGroups = 1039;
+
+        public const short AccessDoors = 1042;
+
+        public const short AccessFloors = 1089;
+
+        public const short AccessPoints = 1031;
+
+        public const short AccessRightsGroup = 1086;
+
+        public const short ALARM_SYSTEM_VIRTUAL_TERMINAL = 2114;
+
+        public const short AlarmSystemInput = 2121;
+
+        public const short AlarmSystemOutput = 2122;
+
+        public const short AlarmSystemUser = 2162;
+
+        public const short AlarmSystemVirtualTerminal = 2114;
+
+        public const short AlarmSystemZone = 2116;
+
+        public const short DIRECTORY_SERVICE_VIRTUAL_TERMINAL = 2135;
+
+        public const short Display = 1091;
+
+        public const short ELEVATOR_FLOOR = 1155;
+
+        public const short ELEVATOR_LIFT = 2153;
+
+        public const short ELEVATOR_SYSTEM_FACTOR_TYPE_MAPPING = 2194;
+
+        public const short ElevatorAccessPoints = 1152;
+
+        public const short FPS_IXDALIN_VIRTUAL_TERMINAL = 2156;
+
+        public const short HARDWARE_RESOURCES_FOLDER = 2195;
+
+        public const short HIRE_VIRTUAL_TERMINAL = 1182;
+
+        public const short KEY_DEPOSITOR_VIRTUAL_TERMINAL = 2128;
+
+        public const short KONE_ACCESS_RIGHTS = 1189;
+
+        public const short KONE_CALL_TYPE = 1190;
+
+        public const short KONE_GROUP_CONTROLLER_DOP = 1191;
+
+        public const short KONE_GROUP_CONTROLLER_GROUP = 1192;
+
+        public const short KONE_GROUP_CONTROLLER_VIRTUAL_CONTROLLER = 2196;
+
+        public const short KONE_HOME_FLOOR = 2141;
+
+        public const short KONE_PERSON_CATEGORY = 2143;
+
+        public const short KONE_TIME_ZONE = 2146;
+
+        public const short KONE_VIRTUAL_CONTROLLER = 2197;
+
+        public const short KonePersonCategory = 2143;
+
+        public const short MainBoardAccessPoint = 2198;
+
+        public const short Organization = 1025;
+
+        public const short OrganizationFingerprintDevice = 2199;
+
+        public const short OTIS_VIRTUAL_TERMINAL = 2119;
+
+        public const short PORT_MASTER_GROUP = 2149;
+
+        public const short PORT_PROFILE = 2133;
+
+        public const short PORT_TEMPLATE = 2148;
+
+        public const short PORT_VIRTUAL_CONTROLLER = 1089;
+
+        public const short PORT_VIRTUAL_TERMINAL = 2132;
+
+        public const short POS_TERMINAL = 1249;
+
+        public const short VIRTUAL_CONTROLLER = 1302;
+    }
+}

@@ -1,0 +1,13 @@
+namespace Dratara.Racs.Domain.MainModule.Enumerations
+{
+    public enum MapCustomElementType
+    {
+        AlarmSystemInput,
+        AlarmSystemOutput,
+        AlarmSystemZone,
+        AlarmSystemZoneRpdm,
+        AutomationPoint,
+        Door,
+        VirtualRoom,
+    }
+}
