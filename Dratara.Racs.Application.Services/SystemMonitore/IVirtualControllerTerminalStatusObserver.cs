@@ -1,3 +1,5 @@
+using Dratara.Racs.Domain.MainModule.Entities;
+
 namespace Dratara.Racs.Application.Services.SystemMonitore
 {
     /// <summary>
