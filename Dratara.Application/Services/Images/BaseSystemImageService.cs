@@ -59,7 +59,10 @@ namespace Dratara.Application.Services.Images
             SvgImageCollection.Add("date_and_time", CommonSvgImages.date_and_time);
             SvgImageCollection.Add("default_values", CommonSvgImages.default_values);
             SvgImageCollection.Add("execute", CommonSvgImages.execute);
+            SvgImageCollection.Add("eye", CommonSvgImages.eye);
+            SvgImageCollection.Add("find", CommonSvgImages.find);
             SvgImageCollection.Add("locate", CommonSvgImages.locate);
+            SvgImageCollection.Add("synchronize", CommonSvgImages.synchronize);
             SvgImageCollection.Add("unknown", CommonSvgImages.unknown);
         }
 

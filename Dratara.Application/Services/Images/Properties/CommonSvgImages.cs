@@ -45,9 +45,24 @@ namespace Dratara.Application.Services.Images.Properties
             get { return (byte[])ResourceManager.GetObject("execute", Culture); }
         }
 
+        public static SvgImage eye
+        {
+            get { return (byte[])ResourceManager.GetObject("eye", Culture); }
+        }
+
+        public static SvgImage find
+        {
+            get { return (byte[])ResourceManager.GetObject("find", Culture); }
+        }
+
         public static SvgImage locate
         {
             get { return (byte[])ResourceManager.GetObject("locate", Culture); }
+        }
+
+        public static SvgImage synchronize
+        {
+            get { return (byte[])ResourceManager.GetObject("synchronize", Culture); }
         }
 
         public static SvgImage unknown
