@@ -14,9 +14,6 @@ namespace Dratara.Domain.Common.Entities
 
         public string UID { get; set; }
 
-        /// <summary>
-        /// The communication server the controller server runs under.
-        /// </summary>
-        public int CommunicationServerID { get; set; }
+        public int? CommunicationServerID { get; set; }
     }
 }
