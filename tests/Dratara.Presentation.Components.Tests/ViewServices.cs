@@ -1,24 +1,19 @@
 using System;
 using System.Drawing;
 using Dratara.Application.Services.Colors;
-using Dratara.Application.Services.Images;
+using Dratara.Racs.Application.Services.Images;
 using Dratara.Application.Services.LookAndFeel;
 using Dratara.Presentation.WindowsForms.Core.ServicesCache;
 
 namespace Dratara.Presentation.Components.Tests
 {
     /// <summary>
-    /// The services the views read from their cache: the framework's image and look-and-feel
-    /// services, and a colour service (the program has none yet) that gives each enumeration value
-    /// its own colour.
+    /// The services the views read from their cache: the program's image service (051), the
+    /// framework's look-and-feel service, and a colour service (the program has none yet) that gives
+    /// each enumeration value its own colour.
     /// </summary>
     internal static class ViewServices
     {
-        private class ImageService : BaseSystemImageService
-        {
-            public ImageService() : base(new LookAndFeelService()) { }
-        }
-
         private class ColorService : ISystemColorService
         {
             public Color GetColorForEnum(Type enumType, int value) => Color.FromArgb(255, (value * 40) & 255, 100, 200);
@@ -29,7 +24,7 @@ namespace Dratara.Presentation.Components.Tests
         public static void Set()
         {
             ViewServicesCache.LookAndFeelService = new LookAndFeelService();
-            ViewServicesCache.SystemImageService = new ImageService();
+            ViewServicesCache.SystemImageService = new VisoImageService(ViewServicesCache.LookAndFeelService);
             ViewServicesCache.SystemColorService = new ColorService();
         }
     }
