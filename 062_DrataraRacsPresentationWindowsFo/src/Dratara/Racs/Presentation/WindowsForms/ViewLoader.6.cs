@@ -1,10 +1,10 @@
+using Dratara.Cytabex.Presentation.WindowsForms.Common.Views;
 using DevExpress.XtraBars.Docking;
 using Dratara.Application.Presenters.Core;
 using Dratara.Application.Views.StandardView.Common;
 using Dratara.Presentation.WindowsForms.Core;
 using Dratara.Presentation.WindowsForms.StandardView.Core;
 using Dratara.Racs.Application.Presenters.StandardView.Common;
-using Dratara.Racs.Application.Views.NavigationView;
 using Dratara.Racs.Application.Views.StandardView;
 using Dratara.Racs.Application.Views.StandardView.Common;
 using Dratara.Racs.Presentation.WindowsForms.Common;
