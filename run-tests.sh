@@ -19,8 +19,15 @@ export DISPLAY=":$(head -1 "$dispfile")"
 for _ in $(seq 300); do xdpyinfo >/dev/null 2>&1 && break; sleep 0.1; done
 passed=0; failed=0
 for dll in $(ls tests/*/bin/Release/net48/*.Tests.dll 2>/dev/null | sort); do
-  out=$(timeout -k 10 900 mono "$runner" "$dll" -noshadow -parallel none 2>&1); rc=$?
-  [ $rc -eq 124 ] && echo "TIMED OUT: $dll"
+  # A runner that dies before its summary (Mono 6.8 aborts now and then when its LDAP client
+  # aborts its reader thread) is run again, at most twice.
+  for attempt in 1 2 3; do
+    out=$(timeout -k 10 900 mono "$runner" "$dll" -noshadow -parallel none 2>&1); rc=$?
+    [ $rc -eq 124 ] && echo "TIMED OUT: $dll"
+    echo "$out" | grep -qE 'Total: [0-9]+, Errors' && break
+    [ $rc -eq 124 ] && break
+    echo "RUNNER DIED (exit $rc): $dll, attempt $attempt"
+  done
   echo "$out" | grep -vE '^\s*$' | tail -40
   line=$(echo "$out" | grep -E 'Total: [0-9]+, Errors: [0-9]+, Failed: [0-9]+, Skipped: [0-9]+' | tail -1)
   if [ -z "$line" ]; then failed=$((failed + 1)); echo "NO RESULT: $dll (exit $rc)"; continue; fi
