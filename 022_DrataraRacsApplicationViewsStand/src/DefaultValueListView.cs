@@ -18,6 +18,6 @@ namespace Dratara.Racs.Application.Views.StandardView
 
         IDefaultValueListViewEvents EventsHandler { get; set; }
 
-        void FillControls(Dratara.Domain.Security.Entities.SystemObject[] systemObjects);
+        void FillControls(Dratara.Racs.Domain.MainModule.Entities.SystemObject[] systemObjects);
     }
 }

@@ -12,7 +12,7 @@ namespace Dratara.Racs.Application.Views.StandardView
     {
         IDeviceDetailsViewEvents EventsHandler { get; set; }
 
-        void FillControls(Dratara.Domain.Common.Entities.Device device);
+        void FillControls(Dratara.Racs.Domain.MainModule.Entities.Device device);
     }
 
     /// <summary>

@@ -13,7 +13,7 @@ namespace Dratara.Racs.Application.Views.StandardView
     {
         IDeviceEditViewEvents EventsHandler { get; set; }
 
-        void FillControls(Dratara.Domain.Common.Entities.Device device);
+        void FillControls(Dratara.Racs.Domain.MainModule.Entities.Device device);
         string DeviceName
         {
             get;

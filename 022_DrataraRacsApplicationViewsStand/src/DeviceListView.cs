@@ -22,7 +22,7 @@ namespace Dratara.Racs.Application.Views.StandardView
         /// </summary>
         bool IsSelectedFilterRow { get; }
 
-        void FillControls(Dratara.Domain.Common.Entities.Device[] devices);
+        void FillControls(Dratara.Racs.Domain.MainModule.Entities.Device[] devices);
     }
 
     /// <summary>

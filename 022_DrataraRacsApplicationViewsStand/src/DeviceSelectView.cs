@@ -2,6 +2,7 @@ namespace Dratara.Racs.Application.Views.StandardView
 {
     using Dratara.Domain.Common.Entities;
     using System.Collections.Generic;
+    using Dratara.Racs.Domain.MainModule.Entities;
 
     public interface IDeviceSelectViewEvents : Dratara.Application.Views.StandardView.Core.IAssignViewEvents, Dratara.Application.Views.Core.IDialogEvents
     {

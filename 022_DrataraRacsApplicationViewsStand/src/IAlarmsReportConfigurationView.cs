@@ -7,6 +7,7 @@ using Dratara.Domain.Security.Entities;
 using Dratara.Application.Views.StandardView;
 using Dratara.Application.Views.Core;
 using Dratara.Application.Views.StandardView.Core;
+using Dratara.Racs.Domain.MainModule.Entities;
 
 namespace Dratara.Racs.Application.Views.StandardView
 {

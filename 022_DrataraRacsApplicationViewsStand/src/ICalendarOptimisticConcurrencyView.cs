@@ -1,6 +1,7 @@
 namespace Dratara.Racs.Application.Views.StandardView {
     using Dratara.Application.Views.StandardView.Core;
     using Dratara.Domain.Common.Entities;
+    using Dratara.Racs.Domain.MainModule.Entities;
 
     public interface ICalendarOptimisticConcurrencyViewEvents : IOptimisticConcurrencyViewEvents {
         void OnTestCommand();

@@ -3,6 +3,7 @@ namespace Dratara.Racs.Application.Views.StandardView {
     using Dratara.Application.Views.StandardView.Core;
     using Dratara.Domain.Core.Entities;
     using Dratara.Infrastructure.Cctv.Persistance;
+    using Dratara.Infrastructure.Cctv.Common;
 
     /// <summary>
     /// Read-only version of the add and edit captions, with an SDK path label.

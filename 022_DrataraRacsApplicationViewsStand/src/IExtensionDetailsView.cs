@@ -15,6 +15,6 @@ namespace Dratara.Racs.Application.Views.StandardView
         /// <summary>
         /// Shows the given extension's data in the screen's controls.
         /// </summary>
-        void FillControls(Dratara.Domain.Extensibility.Extension extension);
+        void FillControls(Dratara.Domain.Extensibility.Entities.Extension extension);
     }
 }

@@ -17,6 +17,6 @@ namespace Dratara.Racs.Application.Views.StandardView
         /// <summary>
         /// Replaces the grid rows with the given extensions.
         /// </summary>
-        void FillControls(Dratara.Domain.Extensibility.Extension[] extensions);
+        void FillControls(Dratara.Domain.Extensibility.Entities.Extension[] extensions);
     }
 }

@@ -5,6 +5,7 @@ using Dratara.Domain.EventLog.Enumerations;
 using Dratara.Domain.Security.Entities;
 using System;
 using System.Collections.Generic;
+using Dratara.Racs.Domain.MainModule.Entities;
 
 namespace Dratara.Racs.Application.Views.StandardView
 {

@@ -12,7 +12,7 @@ namespace Dratara.Racs.Application.Views.StandardView
     {
         IOrganizationAccessControllerAssignViewEvents EventsHandler { get; set; }
 
-        void FillControls(Dratara.Domain.Common.Entities.AccessController[] AccessControllerLists);
+        void FillControls(Dratara.Racs.Domain.MainModule.Entities.AccessController[] AccessControllerLists);
 
         void FillAccessLevels(IList<ListItem> accessLevels);
 

@@ -12,7 +12,7 @@ namespace Dratara.Racs.Application.Views.StandardView
     {
         IOrganizationCalendarAssignViewEvents EventsHandler { get; set; }
 
-        void FillControls(Dratara.Domain.Common.Entities.Calendar[] calendarLists);
+        void FillControls(Dratara.Racs.Domain.MainModule.Entities.Calendar[] calendarLists);
 
         void FillAccessLevels(IList<ListItem> accessLevels);
 

@@ -1,6 +1,7 @@
 using System.Collections.Generic;
 using Dratara.Domain.Core.Entities;
 using Dratara.Infrastructure.Fingerprint;
+using Dratara.Domain.Security.Enumerations;
 using Dratara.Application.Views.Core;
 using Dratara.Racs.Domain.MainModule.Entities;
 using Dratara.Application.Views.StandardView.Core;

@@ -3,6 +3,7 @@ using Dratara.Application.Views.StandardView.Core;
 using Dratara.Domain.Core.Entities;
 using Dratara.Domain.Security.Entities;
 using Dratara.Domain.Synchronization.Entities;
+using Dratara.Racs.Domain.MainModule.Entities;
 
 namespace Dratara.Racs.Application.Views.StandardView
 {

@@ -4,6 +4,7 @@ using Dratara.Domain.Common.Entities;
 using Dratara.Domain.Core.Entities;
 using Dratara.Domain.Security.Entities;
 using Dratara.Domain.Synchronization.Entities;
+using Dratara.Racs.Domain.MainModule.Entities;
 
 namespace Dratara.Racs.Application.Views.StandardView
 {

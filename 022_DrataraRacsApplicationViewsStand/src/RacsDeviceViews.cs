@@ -59,7 +59,7 @@ namespace Dratara.Racs.Application.Views.StandardView
         /// <summary>
         /// Preloads the fields from a device object before the operator edits them.
         /// </summary>
-        void SetDefaultValues(Dratara.Domain.Common.Entities.Device device);
+        void SetDefaultValues(Dratara.Racs.Domain.MainModule.Entities.Device device);
         /// <summary>
         /// The setters let discovery results fill the form without typing.
         /// </summary>
@@ -204,7 +204,7 @@ namespace Dratara.Racs.Application.Views.StandardView
 
         #region Methods
 
-        void SetDefaultValues(Dratara.Domain.Common.Entities.Device device);
+        void SetDefaultValues(Dratara.Racs.Domain.MainModule.Entities.Device device);
 
         #endregion
     }
@@ -324,7 +324,7 @@ namespace Dratara.Racs.Application.Views.StandardView
 
         #region Methods
 
-        void FillDeviceInfo(Dratara.Domain.Common.Entities.Device device);
+        void FillDeviceInfo(Dratara.Racs.Domain.MainModule.Entities.Device device);
         /// <summary>
         /// The Append methods add one line each, with the level given by the method name. Bold
         /// highlights the line.

@@ -22,7 +22,7 @@ namespace Dratara.Racs.Application.Views.StandardView
         /// <summary>
         /// Supplies the device choices for the terminal's device selector.
         /// </summary>
-        void FillDevices(IList<Dratara.Domain.Common.Entities.Device> devices);
+        void FillDevices(IList<Dratara.Racs.Domain.MainModule.Entities.Device> devices);
 
         string PosTerminalName { get; }
         /// <summary>

@@ -91,10 +91,10 @@ namespace Dratara.Presentation.WindowsForms.Tests
                 Assert.Equal("Garage", table.Rows[1].Cells.Cast<DataGridViewCell>().Last().FormattedValue);
 
                 view.FocusRow(1);
-                view.SetCommandState(new Command(CommandCodes.Edit, null), CommandState.Disabled);
+                view.SetCommandState(new ManagedCommand(CommandCodes.Edit, null), CommandState.Disabled);
                 Assert.True(view.EditShown);
                 Assert.False(view.EditEnabled);
-                view.SetCommandState(new Command(CommandCodes.Edit, null), CommandState.Enabled);
+                view.SetCommandState(new ManagedCommand(CommandCodes.Edit, null), CommandState.Enabled);
                 view.ClickEdit();
                 view.ClickAdd();
 

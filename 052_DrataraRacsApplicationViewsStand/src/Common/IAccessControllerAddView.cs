@@ -15,7 +15,7 @@ namespace Dratara.Racs.Application.Views.StandardView.Common
         /// <summary>
         /// Prefills the controls from a controller object before the user edits them.
         /// </summary>
-        void SetDefaultValues(Dratara.Domain.Common.Entities.AccessController accessController);
+        void SetDefaultValues(Dratara.Racs.Domain.MainModule.Entities.AccessController accessController);
 
         /// <summary>
         /// When true, the controller is added in a disabled state.

@@ -1,5 +1,6 @@
 using Dratara.Application.Views.StandardView.Core;
 using Dratara.Domain.Common.Entities;
+using Dratara.Racs.Domain.MainModule.Entities;
 
 namespace Dratara.Racs.Application.Views.StandardView.Common
 {

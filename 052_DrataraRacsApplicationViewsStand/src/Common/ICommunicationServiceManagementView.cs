@@ -3,6 +3,7 @@ using Dratara.Application.Commands;
 using Dratara.Application.Views.Core;
 using Dratara.Domain.Common.Entities;
 using Dratara.Infrastructure.Utils.Helpers.WindowsService;
+using Dratara.Racs.Domain.MainModule.Entities;
 
 namespace Dratara.Racs.Application.Views.StandardView.Common
 {

@@ -3,6 +3,7 @@ using Dratara.Application.Views.Core;
 using Dratara.Infrastructure.Cctv.Persistance;
 using Dratara.Racs.Domain.MainModule.Entities;
 using Dratara.Racs.Domain.MainModule.Helpers;
+using Dratara.Domain.Core.Entities;
 using System.Collections.Generic;
 
 namespace Dratara.Racs.Application.Views.StandardView.Common

@@ -1,7 +1,7 @@
 using System.Collections.Generic;
 using Dratara.Application.Commands;
 using Dratara.Application.Views.Core;
-using Dratara.Racs.Infrastructure.Export.EventLog;
+using Dratara.Infrastructure.Data.Export.EventLog;
 
 namespace Dratara.Racs.Application.Views.StandardView.Common
 {

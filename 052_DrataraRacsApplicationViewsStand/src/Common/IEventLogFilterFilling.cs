@@ -38,8 +38,8 @@ namespace Dratara.Racs.Application.Views.StandardView.Common
         /// entity types.
         /// </summary>
         void FillNetworks(IList<Dratara.Domain.Common.Entities.Network> networks);
-        void FillControllers(IList<Dratara.Domain.Common.Entities.AccessController> controllers);
-        void FillVirtualControllers(IList<Dratara.Domain.Common.Entities.VirtualController> virtualControllers);
+        void FillControllers(IList<Dratara.Racs.Domain.MainModule.Entities.AccessController> controllers);
+        void FillVirtualControllers(IList<Dratara.Racs.Domain.MainModule.Entities.VirtualController> virtualControllers);
         void FillSeverities(IList<ListItem> severities);
         /// <summary>
         /// Result limits come as parameter values, not list items.

@@ -2,6 +2,7 @@ using System.Collections.Generic;
 using Dratara.Application.Views.Core;
 using Dratara.Application.Views.StandardView.Core;
 using Dratara.Domain.Common.Entities;
+using Dratara.Racs.Domain.MainModule.Entities;
 
 namespace Dratara.Racs.Application.Views.StandardView.Common
 {

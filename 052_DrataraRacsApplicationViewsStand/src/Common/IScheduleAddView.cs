@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using Dratara.Application.Views.StandardView.Core;
 using Dratara.Domain.Common.Entities;
 using Dratara.Domain.Common.Enumeration;
+using Dratara.Racs.Domain.MainModule.Entities;
 
 namespace Dratara.Racs.Application.Views.StandardView.Common
 {

@@ -5,6 +5,7 @@ using Dratara.Application.Views.StandardView.Core;
 using Dratara.Domain.Common.Entities;
 using Dratara.Domain.Core.Entities;
 using Dratara.Domain.EventLog.Entities;
+using Dratara.Racs.Domain.MainModule.Entities;
 
 namespace Dratara.Racs.Application.Views.StandardView.Common
 {

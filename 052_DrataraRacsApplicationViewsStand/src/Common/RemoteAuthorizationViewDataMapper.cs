@@ -9,7 +9,7 @@ namespace Dratara.Racs.Application.Views.StandardView.Common
     /// Turns a remote authorization request into a display row, resolving ids to names through the
     /// shared cache.
     /// </summary>
-    public class RemoteAuthorizationViewDataMapper
+    public class RemoteAuthorizationViewDataMapper : IRemoteAuthorizationViewDataMapper
     {
         private readonly IRemoteAuthorizationViewDataCache _dataCache;
         private readonly string _unknownObjectText;

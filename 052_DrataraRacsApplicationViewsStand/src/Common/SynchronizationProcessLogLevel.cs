@@ -8,6 +8,10 @@ namespace Dratara.Racs.Application.Views.StandardView.Common
         Trace = 0,
         Success = 1,
         Warn = 2,
-        Error = 3
+        Error = 3,
+        // The names the synchronization views read the same levels by.
+        Message = Trace,
+        Completed = Success,
+        Warning = Warn
     }
 }

@@ -1,6 +1,7 @@
 using Dratara.Application.Commands;
 using Dratara.Application.Views.Core;
 using Dratara.Domain.Common.Entities;
+using Dratara.Racs.Domain.MainModule.Entities;
 
 namespace Dratara.Racs.Application.Views.StandardView.Core
 {

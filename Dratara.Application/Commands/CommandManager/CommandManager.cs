@@ -27,7 +27,7 @@ namespace Dratara.Application.Commands.CommandManager
         {
             if (!_commands.ContainsKey(commandCode))
             {
-                _commands.Add(commandCode, new Command(commandCode, new LazyTargetManager(_services)));
+                _commands.Add(commandCode, new ManagedCommand(commandCode, new LazyTargetManager(_services)));
             }
         }
 

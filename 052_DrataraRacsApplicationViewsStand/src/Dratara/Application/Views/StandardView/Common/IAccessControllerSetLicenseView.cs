@@ -1,6 +1,7 @@
 using Dratara.Application.Views.Core;
 using Dratara.Application.Views.StandardView.Core;
 using Dratara.Domain.Common.Entities;
+using Dratara.Racs.Domain.MainModule.Entities;
 
 namespace Dratara.Application.Views.StandardView.Common
 {

@@ -3,6 +3,7 @@ using Dratara.Domain.Common.Entities;
 using Dratara.Domain.Common.Enumeration;
 using System;
 using System.Collections.Generic;
+using Dratara.Racs.Domain.MainModule.Entities;
 
 namespace Dratara.Cytabex.Application.Views.StandardView.Common
 {

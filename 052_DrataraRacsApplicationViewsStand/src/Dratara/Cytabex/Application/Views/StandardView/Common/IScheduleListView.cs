@@ -2,6 +2,7 @@ using Dratara.Application.Views.StandardView.Core;
 using Dratara.Domain.Common.Entities;
 using Dratara.Domain.Common.Enumeration;
 using System.Collections.Generic;
+using Dratara.Racs.Domain.MainModule.Entities;
 
 namespace Dratara.Cytabex.Application.Views.StandardView.Common
 {

@@ -1,6 +1,7 @@
 using System.Collections.Generic;
 using Dratara.Application.Commands;
 using Dratara.Application.Views.Core;
+using Dratara.Application.Views.StandardView.Common;
 using Dratara.Racs.Application.Services.Synchronization;
 using Dratara.Racs.Domain.MainModule.Helpers;
 

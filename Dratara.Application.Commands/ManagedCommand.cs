@@ -6,11 +6,11 @@ namespace Dratara.Application.Commands
     /// A command of the command manager. It routes execution and state queries through the command
     /// target manager it was created with.
     /// </summary>
-    public class Command : ICommand
+    public class ManagedCommand : ICommand
     {
         private readonly ICommandTargetManager _targetManager;
 
-        public Command(short commandCode, ICommandTargetManager targetManager)
+        public ManagedCommand(short commandCode, ICommandTargetManager targetManager)
         {
             CommandCode = commandCode;
             _targetManager = targetManager;

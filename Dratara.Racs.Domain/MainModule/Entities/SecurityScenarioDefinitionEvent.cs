@@ -1,0 +1,12 @@
+namespace Dratara.Racs.Domain.MainModule.Entities
+{
+    /// <summary>
+    /// An event that starts a security scenario definition.
+    /// </summary>
+    public class SecurityScenarioDefinitionEvent
+    {
+        public int ScenarioDefinitionID { get; set; }
+
+        public int EventCode { get; set; }
+    }
+}

@@ -1,0 +1,19 @@
+namespace Dratara.Racs.Domain.MainModule.Helpers
+{
+    /// <summary>
+    /// An event shown to the operator as an alert: its severity (0 low to 3 critical), whether it
+    /// must be confirmed and is, and whether a camera shows its place.
+    /// </summary>
+    public class Alert
+    {
+        public int ID { get; set; }
+
+        public byte Severity { get; set; }
+
+        public bool RequiresConfirmation { get; set; }
+
+        public bool Confirmed { get; set; }
+
+        public bool IsCctvPreviewAvailable { get; set; }
+    }
+}
