@@ -179,6 +179,7 @@ namespace Dratara.Racs.Domain.MainModule.Commands { }
 namespace Dratara.Racs.Domain.MainModule.Common.Query { }
 namespace Dratara.Racs.Domain.MainModule.Configurations.SystemObjects { }
 namespace Dratara.Racs.Domain.MainModule.Entities.AccessControllerWizard { }
+namespace Dratara.Racs.Domain.MainModule.Hierarchy { }
 namespace Dratara.Racs.Domain.MainModule.Entities.AccessRight { }
 namespace Dratara.Racs.Domain.MainModule.Entities.AccessRight.CrossFunctional { }
 namespace Dratara.Racs.Domain.MainModule.Entities.AccessUser.CrossFunctional { }

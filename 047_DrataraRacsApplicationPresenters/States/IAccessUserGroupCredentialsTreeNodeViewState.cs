@@ -1,4 +1,5 @@
 using Dratara.Application.Presenters.TreeView.Core;
+using Dratara.Racs.Application.Views.TreeView;
 
 namespace Dratara.Racs.Application.Presenters.TreeView
 {

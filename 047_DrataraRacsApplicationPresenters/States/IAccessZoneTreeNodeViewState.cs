@@ -1,12 +1,12 @@
 using Dratara.Application.Presenters.TreeView.Core;
-using Dratara.Racs.Application.Views.TreeView;
 
 namespace Dratara.Racs.Application.Presenters.TreeView
 {
     /// <summary>
     /// A state of the presenter of the access zone node.
     /// </summary>
-    public interface IAccessZoneTreeNodeViewState : ITreeNodeViewState, IAccessZoneTreeNodeViewEvents
+    public interface IAccessZoneTreeNodeViewState : ITreeNodeViewState
     {
+        void OnExecuteRemoteCommand();
     }
 }

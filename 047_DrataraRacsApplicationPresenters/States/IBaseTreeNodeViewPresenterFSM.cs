@@ -1,11 +1,9 @@
-using Dratara.Application.Presenters.TreeView.Core;
-
 namespace Dratara.Racs.Application.Presenters.TreeView
 {
     /// <summary>
-    /// The states of the presenter of the base node.
+    /// Marks the state machine of a node presenter (the node presenters' state machine interfaces name it).
     /// </summary>
-    public interface IBaseTreeNodeViewPresenterFSM : ITreeNodeViewPresenterFSM
+    public interface IBaseTreeNodeViewPresenterFSM
     {
     }
 }

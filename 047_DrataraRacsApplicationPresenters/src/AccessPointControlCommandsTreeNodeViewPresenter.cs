@@ -1,6 +1,5 @@
 namespace Dratara.Racs.Application.Presenters.TreeView
 {
-    extern alias TreeCommon;
 
     using System;
     using System.Collections.Generic;
@@ -25,7 +24,7 @@ namespace Dratara.Racs.Application.Presenters.TreeView
     using Dratara.Domain.Core;
     using Dratara.Racs.Domain.MainModule.Entities;
     using Dratara.Racs.Domain.MainModule.Localization;
-    using TreeCommon::Dratara.Racs.Application.Presenters.TreeView.Common;
+    using Dratara.Racs.Application.Presenters.TreeView.Common;
     using IServiceProvider = Dratara.Application.Services.Core.IServiceProvider;
 
     /// <summary>

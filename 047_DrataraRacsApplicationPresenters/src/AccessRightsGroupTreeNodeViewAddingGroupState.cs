@@ -1,6 +1,5 @@
 using Dratara.Application.Presenters.Core;
 using Dratara.Application.Presenters.TreeView.Core;
-using Dratara.Racs.Domain.MainModule.Entities.AccessRightsGroup.CrossFunctional;
 
 namespace Dratara.Racs.Application.Presenters.TreeView
 {

@@ -1,4 +1,3 @@
-using Dratara.Racs.Domain.MainModule.Entities.AccessRightsGroup.CrossFunctional;
 using System;
 using Dratara.Application.Presenters.Core;
 

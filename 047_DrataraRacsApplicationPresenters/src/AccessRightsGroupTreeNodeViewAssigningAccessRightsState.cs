@@ -1,5 +1,4 @@
 using Dratara.Application.Presenters.Core;
-using Dratara.Racs.Domain.MainModule.Entities.AccessRightsGroup.CrossFunctional;
 using System;
 
 namespace Dratara.Racs.Application.Presenters.TreeView

@@ -1,6 +1,5 @@
 using Dratara.Application.Presenters.TreeView.Core;
 using Dratara.Racs.Application.Views.TreeView;
-using Dratara.Racs.Domain.MainModule.Entities.AccessRightsGroup.CrossFunctional;
 using System;
 using System.Linq.Expressions;
 

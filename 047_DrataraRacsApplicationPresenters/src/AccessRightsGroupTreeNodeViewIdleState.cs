@@ -1,7 +1,6 @@
 using Dratara.Application.Commands;
 using Dratara.Application.Presenters.TreeView.Core;
 using Dratara.Racs.Application.Views.TreeView;
-using Dratara.Racs.Domain.MainModule.Entities.AccessRightsGroup.CrossFunctional;
 using System.Linq.Expressions;
 
 namespace Dratara.Racs.Application.Presenters.TreeView

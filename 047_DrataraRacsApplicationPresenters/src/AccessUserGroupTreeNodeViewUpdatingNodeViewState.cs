@@ -13,7 +13,6 @@ using Dratara.Racs.Application.Views.TreeView;
 using Dratara.Racs.CommandsIds;
 using Dratara.Racs.Domain.MainModule;
 using Dratara.Infrastructure.Cctv.Persistance;
-using CommandsConst=Dratara.Racs.CommandsIds.CommandsConst;
 using Dratara.Racs.Application.Meta;
 using Dratara.Application.Views.TreeView.Core.TreeNode;
 // ReSharper disable RedundantAttributeUsageProperty

@@ -2,6 +2,7 @@ using Dratara.Application.Views.TreeView.Core.TreeNode;
 using Dratara.Application.Presenters.TreeView.Core;
 using Dratara.Application.Presenters.Core;
 using Dratara.Application.Presenters.StandardView.Core;
+using Dratara.Racs.Application.Views.TreeView;
 
 
 namespace Dratara.Racs.Application.Presenters.TreeView

@@ -19,7 +19,7 @@ using Dratara.Racs.Domain.MainModule.Entities;
 
 namespace Dratara.Racs.Application.Presenters.TreeView
 {
-    public interface IAuthenticationPolicyTreeNodeViewPresenter : ITreeNodeViewPresenter, IAuthenticationPolicyTreeNodeViewEvents, IAuthenticationPolicyTreeNodeViewPresenterActions, IAuthenticationPolicyTreeNodeViewPresenterCommandStates
+    public partial interface IAuthenticationPolicyTreeNodeViewPresenter : ITreeNodeViewPresenter, IAuthenticationPolicyTreeNodeViewEvents, IAuthenticationPolicyTreeNodeViewPresenterActions, IAuthenticationPolicyTreeNodeViewPresenterCommandStates
     {
     }
 
@@ -43,7 +43,7 @@ namespace Dratara.Racs.Application.Presenters.TreeView
 
         private AuthenticationPolicy _authenticationPolicy;
 
-        public AuthenticationPolicyTreeNodeViewPresenter(Services.Core.IServiceProvider services, string viewRunParameters)
+        public AuthenticationPolicyTreeNodeViewPresenter(Dratara.Application.Services.Core.IServiceProvider services, string viewRunParameters)
         : base(services, viewRunParameters)
         {
             // The image is loaded once per presenter and reused by every GetUsedNodeImages call.

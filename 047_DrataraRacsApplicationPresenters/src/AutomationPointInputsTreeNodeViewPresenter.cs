@@ -28,7 +28,7 @@ namespace Dratara.Racs.Application.Presenters.TreeView
     /// and each child is one AutomationPointInput assignment whose node id is the assignment ID,
     /// not the InputID.
     /// </summary>
-    public class AutomationPointInputsTreeNodeViewPresenter : RootTreeNodeViewPresenter<Views.TreeView.IAutomationPointInputsTreeNodeView>, IAutomationPointInputsTreeNodeViewPresenter
+    public class AutomationPointInputsTreeNodeViewPresenter : RootTreeNodeViewPresenter<Racs.Application.Views.TreeView.IAutomationPointInputsTreeNodeView>, IAutomationPointInputsTreeNodeViewPresenter
     {
         #region Constants
 
@@ -120,7 +120,7 @@ namespace Dratara.Racs.Application.Presenters.TreeView
                     ,
                     ImageKey = AUTOMATION_POINT_INPUTS_IMAGE_KEY
                     ,
-                    ViewType = typeof(Views.TreeView.IAutomationPointInputsTreeNodeView)
+                    ViewType = typeof(Racs.Application.Views.TreeView.IAutomationPointInputsTreeNodeView)
                 };
                 return GetDataFromDatasourceResult.Success;
 
@@ -178,7 +178,7 @@ namespace Dratara.Racs.Application.Presenters.TreeView
                                Id = automationPointInput.ID
                                ,
                                ImageKey = AUTOMATION_POINT_INPUTS_IMAGE_KEY
-                               , ViewType = typeof(Views.TreeView.IAutomationPointInputTreeNodeView)
+                               , ViewType = typeof(Racs.Application.Views.TreeView.IAutomationPointInputTreeNodeView)
                                , Entity = automationPointInput.Input
                            };
                 // NodeData must be filled before the base call, which is expected to read it to
@@ -219,7 +219,7 @@ namespace Dratara.Racs.Application.Presenters.TreeView
                                                                          ,
                                                                          ImageKey = AUTOMATION_POINT_INPUTS_IMAGE_KEY
                                                                          ,
-                                                                         ViewType = typeof(Views.TreeView.IAutomationPointInputTreeNodeView)
+                                                                         ViewType = typeof(Racs.Application.Views.TreeView.IAutomationPointInputTreeNodeView)
                                                                          ,
                                                                          ParentIdentity = automationPointId, Entity = automationPointInput.Input
                                                                      }).ToArray();
@@ -251,9 +251,9 @@ namespace Dratara.Racs.Application.Presenters.TreeView
 
         #region IAutomationPointInputsTreeNodeViewPresenter Members
 
-        public new Views.TreeView.IAutomationPointInputsTreeNodeView View
+        public new Racs.Application.Views.TreeView.IAutomationPointInputsTreeNodeView View
         {
-            get { return (Views.TreeView.IAutomationPointInputsTreeNodeView)base.View; }
+            get { return (Racs.Application.Views.TreeView.IAutomationPointInputsTreeNodeView)base.View; }
             set { base.View = value; }
         }
 
@@ -309,7 +309,7 @@ namespace Dratara.Racs.Application.Presenters.TreeView
     /// This is the leaf node for one assignment of an input to an automation point. Its node id is
     /// the assignment ID, and its parent node id is the automation point's id.
     /// </summary>
-    public class AutomationPointInputTreeNodeViewPresenter : Dratara.Application.Presenters.TreeView.Core.TreeNodeViewPresenter<Views.TreeView.IAutomationPointInputTreeNodeView>, IAutomationPointInputTreeNodeViewPresenter
+    public class AutomationPointInputTreeNodeViewPresenter : Dratara.Application.Presenters.TreeView.Core.TreeNodeViewPresenter<Racs.Application.Views.TreeView.IAutomationPointInputTreeNodeView>, IAutomationPointInputTreeNodeViewPresenter
     {
         #region Constants
 
@@ -378,7 +378,7 @@ namespace Dratara.Racs.Application.Presenters.TreeView
                                    ,
                                    ImageKey = INPUT_IMAGE_KEY
                                    ,
-                                   ViewType = typeof(Views.TreeView.IAutomationPointInputTreeNodeView)
+                                   ViewType = typeof(Racs.Application.Views.TreeView.IAutomationPointInputTreeNodeView)
                                    ,
                                    ParentIdentity = automationPointInput.AutomationPointID, Entity = automationPointInput.Input
                                };
@@ -487,7 +487,7 @@ namespace Dratara.Racs.Application.Presenters.TreeView
                                Id = automationPointInput.ID
                                ,
                                ImageKey = INPUT_IMAGE_KEY
-                               , ViewType = typeof(Views.TreeView.IAutomationPointInputTreeNodeView)
+                               , ViewType = typeof(Racs.Application.Views.TreeView.IAutomationPointInputTreeNodeView)
                                , ParentIdentity = automationPointInput.AutomationPointID, Entity = automationPointInput.Input
                            };
                 base.AddChildNodeAndSelectIt();
@@ -556,9 +556,9 @@ namespace Dratara.Racs.Application.Presenters.TreeView
 
         #region IAutomationPointInputTreeNodeViewPresenter Members
 
-        public new Views.TreeView.IAutomationPointInputTreeNodeView View
+        public new Racs.Application.Views.TreeView.IAutomationPointInputTreeNodeView View
         {
-            get { return (Views.TreeView.IAutomationPointInputTreeNodeView)base.View; }
+            get { return (Racs.Application.Views.TreeView.IAutomationPointInputTreeNodeView)base.View; }
             set { base.View = value; }
         }
 

@@ -28,6 +28,7 @@ using Dratara.Racs.Infrastructure.Data.EF.CodeFirst;
 using Dratara.Application.Views.TreeView.Common;
 using Dratara.Infrastructure.Utils.Extensions;
 using System;
+using Dratara.Racs.Domain.MainModule.Entities;
 
 namespace Dratara.Racs.Application.Presenters.TreeView
 {

@@ -7,6 +7,7 @@ using Dratara.Application.Services.Core;
 using IServiceProvider = Dratara.Application.Services.Core.IServiceProvider;
 using Dratara.Application.Services.Core.ServerProxy;
 using Dratara.Application.Services.Data;
+using Dratara.Application.Views.TreeView.Core;
 using Dratara.Application.Views.TreeView.Core.TreeNode;
 using Dratara.Domain.Core;
 using Dratara.Infrastructure.Cctv.Persistance;

@@ -17,7 +17,7 @@ using Dratara.Racs.Application.Presenters.StandardView;
 using Dratara.Racs.Application.Presenters.StandardView.Common;
 using Dratara.Racs.Application.Services.Data;
 using Dratara.Racs.Application.Views.TreeView;
-using ICctvDeviceService = Dratara.Racs.Application.Services.Data.ICctvDeviceService;
+using ICctvDeviceService = Dratara.Racs.Application.Services.Data.ICctvDeviceProxyService;
 using IServiceProvider = Dratara.Application.Services.Core.IServiceProvider;
 
 namespace Dratara.Racs.Application.Presenters.TreeView
@@ -32,7 +32,7 @@ namespace Dratara.Racs.Application.Presenters.TreeView
         private readonly TreeNodeImage[] _usedNodeImages;
         private AddViewDialogResult _modalAddingViewResult;
         private EditViewDialogResult _modalEditingViewResult;
-        private Infrastructure.Cctv.Persistance.CctvDevice _cctvDevice;
+        private Dratara.Infrastructure.Cctv.Persistance.CctvDevice _cctvDevice;
         private ConfigurationSynchronizationViewDialogResult _modalConfigurationSynchronizationViewResult;
 
         #endregion
@@ -56,7 +56,7 @@ namespace Dratara.Racs.Application.Presenters.TreeView
             {
                 new TreeNodeImage
                 {
-                    Image = GetSystemImageService().GetRasterSystemObjectImage((short)Infrastructure.CommonSystemObjects.SystemObjectCodes.CctvDevice), 
+                    Image = GetSystemImageService().GetRasterSystemObjectImage((short)Dratara.Domain.Core.RacsSystemObjectCodes.CctvDevice), 
                     Key = CCTV_DEVICE_IMAGE_KEY,
                 }
             };
@@ -351,7 +351,7 @@ namespace Dratara.Racs.Application.Presenters.TreeView
                     new SynchronizationMasterDetailsViewParameters
                     {
                         ParametersType = ConfigSynchronizationViewParameterType.ByObjectCodeIdAndNodeId,
-                        ObjectType = (short) Infrastructure.CommonSystemObjects.SystemObjectCodes.CctvDevice, 
+                        ObjectType = (short)Dratara.Domain.Core.RacsSystemObjectCodes.CctvDevice, 
                         Id = nodeId
                     });
                 
@@ -450,7 +450,7 @@ namespace Dratara.Racs.Application.Presenters.TreeView
 
             try
             {
-                Infrastructure.Cctv.Persistance.CctvDevice cctvDevice = service.GetById(nodeId);
+                Dratara.Infrastructure.Cctv.Persistance.CctvDevice cctvDevice = service.GetById(nodeId);
                 viewPresenter.ShowView(
                     ShowMode.MasterDetail,
                     new MasterDetailsViewParameters
@@ -478,7 +478,7 @@ namespace Dratara.Racs.Application.Presenters.TreeView
             try
             {
                 var deviceId = (int) View.GetNodeId();
-                List<Infrastructure.Cctv.Persistance.CctvDeviceChannel> deviceChannels = 
+                List<Dratara.Infrastructure.Cctv.Persistance.CctvDeviceChannel> deviceChannels = 
                     service.GetDeviceChannelsIncludingMissed(deviceId).ToList();
 
                 // ForeColor is always Gray, but it only takes effect when UseForeColor is true,
@@ -541,7 +541,7 @@ namespace Dratara.Racs.Application.Presenters.TreeView
         {
             get
             {
-                return (short) Infrastructure.CommonSystemObjects.SystemObjectCodes.CctvDevice;
+                return (short)Dratara.Domain.Core.RacsSystemObjectCodes.CctvDevice;
             }
         }
 

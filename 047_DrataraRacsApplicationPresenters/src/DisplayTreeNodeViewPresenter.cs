@@ -13,7 +13,7 @@ namespace Dratara.Racs.Application.Presenters.TreeView
     using Domain.MainModule.Entities;
     using Dratara.Infrastructure.Utils.Extensions;
     using Services.Colors;
-    using Views.TreeView;
+    using Racs.Application.Views.TreeView;
     using Services.Data;
     using Presenters.StandardView;
     using Presenters.StandardView.Common;

@@ -19,6 +19,7 @@ using Dratara.Racs.Application.Services.SystemMonitore;
 using Dratara.Racs.Application.Views.TreeView;
 using Dratara.Racs.Domain.MainModule.Entities;
 using Dratara.Racs.Domain.MainModule.Localization;
+using Dratara.Application.Views.TreeView.Core;
 using Dratara.Application.Views.TreeView.Core.TreeNode;
 using Dratara.Application.Views.Core;
 using Dratara.Infrastructure.Data.Transaction;

@@ -9,6 +9,7 @@ using Dratara.Application.Services.Core;
 using IServiceProvider = Dratara.Application.Services.Core.IServiceProvider;
 using Dratara.Application.Services.Core.ServerProxy;
 using Dratara.Application.Views.Core;
+using Dratara.Application.Views.TreeView.Core;
 using Dratara.Application.Views.TreeView.Core.TreeNode;
 using Dratara.Domain.Common.Entities;
 using Dratara.Infrastructure.Utils.Extensions;

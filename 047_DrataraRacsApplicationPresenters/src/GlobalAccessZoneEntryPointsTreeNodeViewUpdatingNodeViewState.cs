@@ -3,6 +3,7 @@ using Dratara.Application.Presenters.Core;
 using Dratara.Application.Presenters.TreeView.Core;
 using Dratara.Application.Views.TreeView.Core.TreeNode;
 using Dratara.Racs.Application.Views.TreeView;
+using Dratara.Cytabex.Application.Presenters.TreeView;
 
 namespace Dratara.Racs.Application.Presenters.TreeView
 {

@@ -1,6 +1,7 @@
 using Dratara.Application.Presenters.Core;
 using Dratara.Application.Presenters.TreeView.Core;
 using Dratara.Domain.Common.Entities;
+using Dratara.Racs.Domain.MainModule.Entities;
 
 namespace Dratara.Racs.Application.Presenters.TreeView
 {

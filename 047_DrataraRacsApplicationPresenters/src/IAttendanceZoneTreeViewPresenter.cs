@@ -9,7 +9,7 @@ namespace Dratara.Racs.Application.Presenters.TreeView
     /// <summary>
     /// Interface IAttendanceZoneTreeViewPresenter
     /// </summary>
-    public interface IAttendanceZoneTreeViewPresenter : ITreeViewPresenter, ICommandTarget, ISystemObject, IDisposable
+    public partial interface IAttendanceZoneTreeViewPresenter : ITreeViewPresenter, ICommandTarget, ISystemObject, IDisposable
     {
         #region Properties
         /// <summary>

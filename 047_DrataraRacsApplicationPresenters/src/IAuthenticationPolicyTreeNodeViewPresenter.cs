@@ -5,7 +5,7 @@ namespace Dratara.Racs.Application.Presenters.TreeView
     /// Presenter for an authentication policy node: binds the typed view and supplies the node's
     /// data to the tree.
     /// </summary>
-    public interface IAuthenticationPolicyTreeNodeViewPresenter : Dratara.Application.Presenters.TreeView.Core.ITreeNodeViewPresenter
+    public partial interface IAuthenticationPolicyTreeNodeViewPresenter : Dratara.Application.Presenters.TreeView.Core.ITreeNodeViewPresenter
     {
         Dratara.Racs.Application.Views.TreeView.IAuthenticationPolicyTreeNodeView View { get; set; }
         /// <summary>

@@ -6,7 +6,7 @@ namespace Dratara.Racs.Application.Presenters.TreeView
     /// <summary>
     /// Actions for the key depositor terminals group node.
     /// </summary>
-    public interface IKeyDepositorVirtualTerminalsTreeNodeViewPresenterActions
+    public partial interface IKeyDepositorVirtualTerminalsTreeNodeViewPresenterActions
             : ITreeNodeViewPresenterActions
     {
         /// <summary>
@@ -16,6 +16,5 @@ namespace Dratara.Racs.Application.Presenters.TreeView
         /// <summary>
         /// Check this before sending a dump to the current controller.
         /// </summary>
-        bool IsCurrentControllerInitialized();
     }
 }

@@ -44,7 +44,7 @@ namespace Dratara.Racs.Application.Presenters.TreeView
         CommandState DumpConfigurationDumpCommandState { get; set; }
     }
 
-    public interface IKeyDepositorVirtualTerminalsTreeNodeViewPresenterActions : ITreeNodeViewPresenterActions
+    public partial interface IKeyDepositorVirtualTerminalsTreeNodeViewPresenterActions : ITreeNodeViewPresenterActions
     {
         bool IsCurrentControllerInitialized();
     }

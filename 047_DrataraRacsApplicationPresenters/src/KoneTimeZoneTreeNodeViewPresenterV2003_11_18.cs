@@ -35,7 +35,7 @@ namespace Dratara.Racs.Application.Presenters.TreeView
     {
         #region Constructor
 
-        public KoneTimeZoneTreeNodeViewPresenter(Core.IServiceProvider services, string viewRunParameters)
+        public KoneTimeZoneTreeNodeViewPresenter(Dratara.Application.Services.Core.IServiceProvider services, string viewRunParameters)
             : base(services, viewRunParameters)
         {
             // The image is built once per presenter. Its key must match the ImageKey given in the
@@ -359,7 +359,7 @@ namespace Dratara.Racs.Application.Presenters.TreeView
     {
         #region Constructor
 
-        public KonePersonCategoryTreeNodeViewPresenter(Core.IServiceProvider services, string viewRunParameters)
+        public KonePersonCategoryTreeNodeViewPresenter(Dratara.Application.Services.Core.IServiceProvider services, string viewRunParameters)
             : base(services, viewRunParameters)
         {
             // The image is built once per presenter. Its key must match the ImageKey given in the

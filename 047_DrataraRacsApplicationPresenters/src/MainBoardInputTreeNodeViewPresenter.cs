@@ -32,7 +32,6 @@ using Dratara.Racs.Domain.MainModule.Entities;
 using Dratara.Racs.Domain.MainModule.Localization;
 using Dratara.Racs.Domain.SystemMonitoreModule.Entities;
 using Dratara.Racs.Infrastructure.Data.EF.CodeFirst.MainModule;
-using SystemColors = Dratara.Application.Services.Colors.SystemColors;
 using IServiceProvider = Dratara.Application.Services.Core.IServiceProvider;
 
 namespace Dratara.Racs.Application.Presenters.TreeView 

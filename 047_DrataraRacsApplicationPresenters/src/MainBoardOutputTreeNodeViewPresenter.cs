@@ -1,5 +1,6 @@
 using System;
 using System.Drawing;
+using Dratara.Application.Commands;
 using Dratara.Application.Commands.CommandManager;
 using Dratara.Application.Presenters.Core;
 using Dratara.Application.Presenters.StandardView.Core;

@@ -9,6 +9,7 @@ using Dratara.Application.Presenters.TreeView.Core;
 using Dratara.Application.Presenters.StandardView.Core;
 using Dratara.Application.Presenters.StandardView.Common;
 using Dratara.Application.Views.Core;
+using Dratara.Application.Views.TreeView.Core;
 using Dratara.Application.Views.TreeView.Core.TreeNode;
 using Dratara.Application.Services.Core;
 using Dratara.Application.Services.Core.ServerProxy;

@@ -11,7 +11,7 @@ namespace Dratara.Racs.Application.Presenters.TreeView
     using Dratara.Application.Views.TreeView.Core;
     using Dratara.Application.Views.TreeView.Core.TreeNode;
     using Dratara.Infrastructure.Utils.Extensions;
-    using Views.TreeView;
+    using Racs.Application.Views.TreeView;
     using Dratara.Racs.Application.Services.Data;
     using Dratara.Racs.Domain.MainModule.Entities;
     using SystemObjectNames = Domain.MainModule.Localization.SystemObjectNames;

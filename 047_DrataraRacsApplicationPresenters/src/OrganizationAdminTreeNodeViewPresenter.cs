@@ -57,7 +57,7 @@ namespace Dratara.Racs.Application.Presenters.TreeView
         /// <summary>
         /// This is filled in the constructor and never reassigned.
         /// </summary>
-        private readonly Application.Views.TreeView.Core.TreeNodeImage[] _usedNodeImages;
+        private readonly Dratara.Application.Views.TreeView.Core.TreeNodeImage[] _usedNodeImages;
 
         /// <summary>
         /// The edit dialog writes this through EditDialogResultCallback, and ShowModalEditingView
@@ -72,94 +72,94 @@ namespace Dratara.Racs.Application.Presenters.TreeView
             // every call. Each Key is the string that node data puts in ImageKey.
             _usedNodeImages = new[]
              {
-                 new Application.Views.TreeView.Core.TreeNodeImage()
+                 new Dratara.Application.Views.TreeView.Core.TreeNodeImage()
                  {
                      // Most icons use the one-argument overload. The fingerprint entry passes an
                      // extra 0.
                      Image = GetSystemImageService().GetRasterSystemObjectImage(CommonSystemObjectCodes.Organization),
                      Key = ORGANIZATION_IMAGE_KEY
                  },
-                 new Application.Views.TreeView.Core.TreeNodeImage()
+                 new Dratara.Application.Views.TreeView.Core.TreeNodeImage()
                  {
                      Image = GetSystemImageService().GetRasterSystemObjectImage(SystemObjectCodes.AccessUser),
                      Key = ACCESS_USER_FOLDER_IMAGE_KEY
                  },
-                 new Application.Views.TreeView.Core.TreeNodeImage()
+                 new Dratara.Application.Views.TreeView.Core.TreeNodeImage()
                  {
                      Image = GetSystemImageService().GetRasterSystemObjectImage(SystemObjectCodes.AccessCredential),
                      Key =  ACCESS_CREDENTIAL_FOLDER_IMAGE_KEY
                  },
-                 new Application.Views.TreeView.Core.TreeNodeImage()
+                 new Dratara.Application.Views.TreeView.Core.TreeNodeImage()
                  {
                      Image = GetSystemImageService().GetRasterSystemObjectImage(SystemObjectCodes.CardBox),
                      Key = CARD_BOX_FOLDER_IMAGE_KEY
                  },
-                 new Application.Views.TreeView.Core.TreeNodeImage()
+                 new Dratara.Application.Views.TreeView.Core.TreeNodeImage()
                  {
                      Image = GetSystemImageService().GetRasterSystemObjectImage(SystemObjectCodes.AccessRights),
                      Key =  ACCESS_RIGHTS_FOLDER_IMAGE_KEY
                  },
-                 new Application.Views.TreeView.Core.TreeNodeImage()
+                 new Dratara.Application.Views.TreeView.Core.TreeNodeImage()
                  {
                      Image = GetSystemImageService().GetRasterSystemObjectImage(SystemObjectCodes.AccessController),
                      Key =  ACCESS_CONTROLLER_FOLDER_IMAGE_KEY
                  },
-                 new Application.Views.TreeView.Core.TreeNodeImage()
+                 new Dratara.Application.Views.TreeView.Core.TreeNodeImage()
                  {
                      Image = GetSystemImageService().GetRasterSystemObjectImage(SystemObjectCodes.Network),
                      Key = NETWORK_FOLDER_IMAGE_KEY
                  },
-                 new Application.Views.TreeView.Core.TreeNodeImage()
+                 new Dratara.Application.Views.TreeView.Core.TreeNodeImage()
                  {
                      Image = GetSystemImageService().GetRasterSystemObjectImage(SystemObjectCodes.CommunicationServer),
                      Key =  COMMUNICATION_SERVER_FOLDER_IMAGE_KEY
                  },
-                 new Application.Views.TreeView.Core.TreeNodeImage()
+                 new Dratara.Application.Views.TreeView.Core.TreeNodeImage()
                  {
                      Image = GetSystemImageService().GetRasterSystemObjectImage(SystemObjectCodes.Calendar),
                      Key = CALENDAR_FOLDER_IMAGE_KEY
                  },
-                 new Application.Views.TreeView.Core.TreeNodeImage()
+                 new Dratara.Application.Views.TreeView.Core.TreeNodeImage()
                  {
                      Image = GetSystemImageService().GetRasterSystemObjectImage(SystemObjectCodes.Schedule),
                      Key = SCHEDULE_FOLDER_IMAGE_KEY
                  },
-                 new Application.Views.TreeView.Core.TreeNodeImage()
+                 new Dratara.Application.Views.TreeView.Core.TreeNodeImage()
                  {
                      Image = GetSystemImageService().GetRasterSystemObjectImage(SystemObjectCodes.ObjectMap),
                      Key =  OBJECT_MAP_FOLDER_IMAGE_KEY
                  },
-                 new Application.Views.TreeView.Core.TreeNodeImage()
+                 new Dratara.Application.Views.TreeView.Core.TreeNodeImage()
                  {
                      Image = GetSystemImageService().GetRasterSystemObjectImage(SystemObjectCodes.AttendanceZone),
                      Key = ATTENDANCE_ZONE_FOLDER_IMAGE_KEY
                  },
-                 new Application.Views.TreeView.Core.TreeNodeImage()
+                 new Dratara.Application.Views.TreeView.Core.TreeNodeImage()
                  {
                      Image = GetSystemImageService().GetRasterSystemObjectImage(SystemObjectCodes.CctvDevice),
                      Key = CCTV_DEVICE_FOLDER_IMAGE_KEY
                  },
-                 new Application.Views.TreeView.Core.TreeNodeImage()
+                 new Dratara.Application.Views.TreeView.Core.TreeNodeImage()
                  {
                      Image = GetSystemImageService().GetRasterSystemObjectImage(SystemObjectCodes.FingerprintDevice, 0),
                      Key = FINGERPRINT_DEVICE_FOLDER_IMAGE_KEY
                  },
-                 new Application.Views.TreeView.Core.TreeNodeImage()
+                 new Dratara.Application.Views.TreeView.Core.TreeNodeImage()
                  {
                      Image = GetSystemImageService().GetRasterSystemObjectImage(SystemObjectCodes.KeyDepositorVirtualTerminal),
                      Key = ORGANIZATION_KEY_DEPOSITOR_VIRUTAL_TERMINAL_KEY
                  },
-                new Application.Views.TreeView.Core.TreeNodeImage()
+                new Dratara.Application.Views.TreeView.Core.TreeNodeImage()
                  {
                      Image = GetSystemImageService().GetRasterSystemObjectImage(SystemObjectCodes.AlarmSystemVirtualTerminal),
                      Key = ORGANIZATION_ALARM_SYSTEM_VIRTUAL_TERMINAL_KEY
                  },
-                new Application.Views.TreeView.Core.TreeNodeImage()
+                new Dratara.Application.Views.TreeView.Core.TreeNodeImage()
                  {
                      Image = GetSystemImageService().GetRasterSystemObjectImage(SystemObjectCodes.FireProtectionSystemVirtualTerminal),
                      Key = ORGANIZATION_FIRE_PROTECTION_SYSTEM_VIRTUAL_TERMINAL_KEY
                  },
-                 new Application.Views.TreeView.Core.TreeNodeImage()
+                 new Dratara.Application.Views.TreeView.Core.TreeNodeImage()
                  {
                      Image = GetSystemImageService().GetRasterSystemObjectImage(SystemObjectCodes.VisitZone),
                      Key = ORGANIZATION_VISIT_ZONE_KEY
@@ -212,7 +212,7 @@ namespace Dratara.Racs.Application.Presenters.TreeView
                 {
                     // ChildNodesCount here only decides whether the node can be expanded. The
                     // per-folder counts come from the server when the children are loaded.
-                    NodeData = new Application.Views.TreeView.Core.TreeNodeData()
+                    NodeData = new Dratara.Application.Views.TreeView.Core.TreeNodeData()
                     {
                         Caption = organization.Name.PrefixWith(organization.ID),
                         ChildNodesCount = allowChildren ? 16 : 0,
@@ -458,7 +458,7 @@ namespace Dratara.Racs.Application.Presenters.TreeView
                 // expanded.
                 ChildNodesData = new[]
                 {
-                    new Application.Views.TreeView.Core.TreeNodeData()
+                    new Dratara.Application.Views.TreeView.Core.TreeNodeData()
                     {
                         // The users folder has a fixed count of 1 instead of a server count, so it
                         // always shows an expander.
@@ -468,7 +468,7 @@ namespace Dratara.Racs.Application.Presenters.TreeView
                         ImageKey = ACCESS_USER_FOLDER_IMAGE_KEY,
                         ViewType = typeof(IRootOrganizationAccessUsersTreeNodeView)
                     },
-                    new Application.Views.TreeView.Core.TreeNodeData()
+                    new Dratara.Application.Views.TreeView.Core.TreeNodeData()
                      {
                          Caption = SystemObjectNames.AccessCredentialPlural,
                          ChildNodesCount = organization.AccessCredentialsCount,
@@ -477,7 +477,7 @@ namespace Dratara.Racs.Application.Presenters.TreeView
                          ViewType = typeof(IRootOrganizationCredentialsTreeNodeView),
                          ParentIdentity = nodeId
                      },
-                     new Application.Views.TreeView.Core.TreeNodeData()
+                     new Dratara.Application.Views.TreeView.Core.TreeNodeData()
                      {
                          Caption = SystemObjectNames.CardBox,
                          ChildNodesCount = organization.CredentialAuthenticationFactorsCount,
@@ -486,7 +486,7 @@ namespace Dratara.Racs.Application.Presenters.TreeView
                          ViewType = typeof(IRootOrganizationCredentialAuthenticationFactorsTreeNodeView),
                          ParentIdentity = nodeId
                      },
-                     new Application.Views.TreeView.Core.TreeNodeData()
+                     new Dratara.Application.Views.TreeView.Core.TreeNodeData()
                      {
                          Caption = SystemObjectNames.AccessRightsGroupPlural,
                          ChildNodesCount = organization.AccessRightsGroupsCount,
@@ -495,7 +495,7 @@ namespace Dratara.Racs.Application.Presenters.TreeView
                          ViewType = typeof(IRootOrganizationRightsGroupsTreeNodeView),
                          ParentIdentity = nodeId
                      },
-                     new Application.Views.TreeView.Core.TreeNodeData()
+                     new Dratara.Application.Views.TreeView.Core.TreeNodeData()
                      {
                          Caption = SystemObjectNames.AccessRightsPlural,
                          ChildNodesCount = organization.AccessRightsCount,
@@ -504,7 +504,7 @@ namespace Dratara.Racs.Application.Presenters.TreeView
                          ViewType = typeof(IRootOrganizationRightsTreeNodeView),
                          ParentIdentity = nodeId
                      },
-                     new Application.Views.TreeView.Core.TreeNodeData()
+                     new Dratara.Application.Views.TreeView.Core.TreeNodeData()
                      {
                          Caption = SystemObjectNames.CommunicationServerPlural,
                          ChildNodesCount = organization.CommunicationServersCount,
@@ -513,7 +513,7 @@ namespace Dratara.Racs.Application.Presenters.TreeView
                          ViewType = typeof(IRootOrganizationCommunicationServersTreeNodeView),
                          ParentIdentity = nodeId
                      },
-                     new Application.Views.TreeView.Core.TreeNodeData()
+                     new Dratara.Application.Views.TreeView.Core.TreeNodeData()
                      {
                          Caption = SystemObjectNames.NetworkPlural,
                          ChildNodesCount = organization.NetworksCount,
@@ -522,7 +522,7 @@ namespace Dratara.Racs.Application.Presenters.TreeView
                          ViewType = typeof(IRootOrganizationNetworksTreeNodeView),
                          ParentIdentity = nodeId
                      },
-                     new Application.Views.TreeView.Core.TreeNodeData()
+                     new Dratara.Application.Views.TreeView.Core.TreeNodeData()
                      {
                          Caption = SystemObjectNames.AccessControllerPlural,
                          ChildNodesCount = organization.AccessControllersCount,
@@ -531,7 +531,7 @@ namespace Dratara.Racs.Application.Presenters.TreeView
                          ViewType = typeof(IRootOrganizationControllersTreeNodeView),
                          ParentIdentity = nodeId
                      },
-                     new Application.Views.TreeView.Core.TreeNodeData()
+                     new Dratara.Application.Views.TreeView.Core.TreeNodeData()
                      {
                          Caption = CommonSystemObjectNames.CalendarPlural,
                          ChildNodesCount = organization.CalendarsCount,
@@ -540,7 +540,7 @@ namespace Dratara.Racs.Application.Presenters.TreeView
                          ViewType = typeof(IRootOrganizationCalendarsTreeNodeView),
                          ParentIdentity = nodeId
                      },
-                     new Application.Views.TreeView.Core.TreeNodeData()
+                     new Dratara.Application.Views.TreeView.Core.TreeNodeData()
                      {
                          Caption = SystemObjectNames.SchedulePlural,
                          ChildNodesCount = organization.SchedulesCount,
@@ -549,7 +549,7 @@ namespace Dratara.Racs.Application.Presenters.TreeView
                          ViewType = typeof(IRootOrganizationSchedulesTreeNodeView),
                          ParentIdentity = nodeId
                      },
-                     new Application.Views.TreeView.Core.TreeNodeData()
+                     new Dratara.Application.Views.TreeView.Core.TreeNodeData()
                      {
                          Caption = SystemObjectNames.ObjectMapPlural,
                          ChildNodesCount = organization.ObjectMapsCount,
@@ -558,7 +558,7 @@ namespace Dratara.Racs.Application.Presenters.TreeView
                          ViewType = typeof(IRootOrganizationObjectMapsTreeNodeView),
                          ParentIdentity = nodeId
                      },
-                     new Application.Views.TreeView.Core.TreeNodeData()
+                     new Dratara.Application.Views.TreeView.Core.TreeNodeData()
                      {
                          Caption = SystemObjectNames.AttendanceZonePlural,
                          ChildNodesCount = organization.AttendanceZonesCount,
@@ -567,7 +567,7 @@ namespace Dratara.Racs.Application.Presenters.TreeView
                          ViewType = typeof(IRootOrganizationAttendanceZonesTreeNodeView),
                          ParentIdentity = nodeId
                      },
-                     new Application.Views.TreeView.Core.TreeNodeData()
+                     new Dratara.Application.Views.TreeView.Core.TreeNodeData()
                      {
                          Caption = SystemObjectNames.CctvDevicePlural,
                          ChildNodesCount = organization.CctvDevicesCount,
@@ -576,7 +576,7 @@ namespace Dratara.Racs.Application.Presenters.TreeView
                          ViewType = typeof(IRootOrganizationCctvDevicesTreeNodeView),
                          ParentIdentity = nodeId
                      },
-                     new Application.Views.TreeView.Core.TreeNodeData()
+                     new Dratara.Application.Views.TreeView.Core.TreeNodeData()
                      {
                          Caption = SystemObjectNames.FingerprintDevicePlural,
                          ChildNodesCount = organization.FingerprintDevicesCount,
@@ -585,7 +585,7 @@ namespace Dratara.Racs.Application.Presenters.TreeView
                          ViewType = typeof(IRootOrganizationFingerprintDevicesTreeNodeView),
                          ParentIdentity = nodeId
                      },
-                     new Application.Views.TreeView.Core.TreeNodeData()
+                     new Dratara.Application.Views.TreeView.Core.TreeNodeData()
                      {
                          Caption = SystemObjectNames.KeyDepositorVirtualTerminalPlural,
                          ChildNodesCount = organization.KeyDepositoryVirtualTerminalCount,
@@ -594,7 +594,7 @@ namespace Dratara.Racs.Application.Presenters.TreeView
                          ViewType = typeof(IRootOrganizationKeyDepositorVirtualTerminalsTreeNodeView),
                          ParentIdentity = nodeId
                      },
-                     new Application.Views.TreeView.Core.TreeNodeData()
+                     new Dratara.Application.Views.TreeView.Core.TreeNodeData()
                      {
                          Caption = SystemObjectNames.AlarmSystemVirtualTerminalPlural,
                          ChildNodesCount = organization.AlarmSystemVirtualTerminalsCount,
@@ -603,7 +603,7 @@ namespace Dratara.Racs.Application.Presenters.TreeView
                          ViewType = typeof(IRootOrganizationAlarmSystemVirtualTerminalsTreeNodeView),
                          ParentIdentity = nodeId
                      },
-                     new Application.Views.TreeView.Core.TreeNodeData()
+                     new Dratara.Application.Views.TreeView.Core.TreeNodeData()
                      {
                          Caption = SystemObjectNames.FireProtectionSystemVirtualTerminalPlural,
                          ChildNodesCount = organization.FireProtectionSystemVirtualTerminalCount,
@@ -612,7 +612,7 @@ namespace Dratara.Racs.Application.Presenters.TreeView
                          ViewType = typeof(IRootOrganizationFireProtectionSystemVirtualTerminalsTreeNodeView),
                          ParentIdentity = nodeId
                      },
-                     new Application.Views.TreeView.Core.TreeNodeData()
+                     new Dratara.Application.Views.TreeView.Core.TreeNodeData()
                      {
                          Caption = SystemObjectNames.VisitZonePlural,
                          ChildNodesCount = organization.VisitZonesCount,
@@ -634,7 +634,7 @@ namespace Dratara.Racs.Application.Presenters.TreeView
             }
 
         }
-        public override Application.Views.TreeView.Core.TreeNodeImage[] GetUsedNodeImages()
+        public override Dratara.Application.Views.TreeView.Core.TreeNodeImage[] GetUsedNodeImages()
         {
             return _usedNodeImages;
         }
@@ -653,7 +653,7 @@ namespace Dratara.Racs.Application.Presenters.TreeView
         /// The state is refreshed from the datasource first, so the caller gets NodeData as
         /// reloaded now and not a cached copy.
         /// </summary>
-        public Application.Views.TreeView.Core.TreeNodeData GetNodeData()
+        public Dratara.Application.Views.TreeView.Core.TreeNodeData GetNodeData()
         {
             ((IBaseTreeNodeViewState)CurrentState).UpdateViewFromDatasource();
             return NodeData;

@@ -10,7 +10,7 @@ namespace Dratara.Racs.Application.Presenters.TreeView
     using Dratara.Application.Services.Core;
     using Dratara.Application.Views.TreeView.Core;
     using Dratara.Application.Views.TreeView.Core.TreeNode;
-    using Views.TreeView;
+    using Racs.Application.Views.TreeView;
     using Application.Services.Data;
     using Dratara.Racs.Domain.MainModule.Entities;
     using RemoveAssignedObjectConfirmMessages_Localization = Dratara.Racs.Application.Presenters.StandardView.Common.RemoveAssignedObjectConfirmMessagesLocalization;

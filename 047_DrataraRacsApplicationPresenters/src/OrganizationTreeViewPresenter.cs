@@ -179,7 +179,7 @@ namespace Dratara.Racs.Application.Presenters.TreeView
         #region Command states
         private void InitCommandStates()
         {
-            TestCommandState = Commands.CommandState.Disabled;
+            TestCommandState = Dratara.Application.Commands.CommandState.Disabled;
         }
         #endregion
 

@@ -60,7 +60,7 @@ namespace Dratara.Racs.Application.Presenters.TreeView
                     ChildNodesCount = listItemsCount,
                     Id = 0,
                     ImageKey = FPS_POLON6000_TERMINAL_FOLDER_IMAGE_KEY,
-                    ViewType = typeof(Views.TreeView.IFpsPolon6000VirtualTerminalsTreeNodeView)
+                    ViewType = typeof(Racs.Application.Views.TreeView.IFpsPolon6000VirtualTerminalsTreeNodeView)
                 };
                 return GetDataFromDatasourceResult.OK;
             }

@@ -545,7 +545,7 @@ namespace Dratara.Racs.Application.Presenters.TreeView
 
         #region Implementation of special commands
 
-        public Application.Commands.CommandState RemoteCommandState { get; set; }
+        public Dratara.Application.Commands.CommandState RemoteCommandState { get; set; }
 
         public void OnExecuteRemoteCommand()
         {
@@ -562,7 +562,7 @@ namespace Dratara.Racs.Application.Presenters.TreeView
             _modalRemoteCommandViewResult = (EditViewDialogResult)result;
         }
 
-        public Application.Commands.CommandState ShowBatteryVoltageCommandState { get; set; }
+        public Dratara.Application.Commands.CommandState ShowBatteryVoltageCommandState { get; set; }
 
         /// <summary>
         /// The dialog result is not used. The callback is empty and nothing is updated after the

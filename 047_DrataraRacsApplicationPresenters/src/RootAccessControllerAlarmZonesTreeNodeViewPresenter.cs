@@ -22,7 +22,7 @@ using Dratara.Infrastructure.Utils.Extensions;
 using System;
 using System.Linq;
 using System.Collections.Generic;
-using SystemParameter = Dratara.Racs.Domain.MainModule.Entities.SystemParameter;
+using SystemParameter = Dratara.Domain.Common.Entities.SystemParameter;
 using IServiceProvider = Dratara.Application.Services.Core.IServiceProvider;
 
 namespace Dratara.Racs.Application.Presenters.TreeView

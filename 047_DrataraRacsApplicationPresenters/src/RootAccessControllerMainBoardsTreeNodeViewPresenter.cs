@@ -16,7 +16,7 @@ namespace Dratara.Racs.Application.Presenters.TreeView
     using Dratara.Application.Views.TreeView.Core;
     using Dratara.Application.Views.TreeView.Core.TreeNode;
     using Dratara.Application.Presenters.TreeView.Core;
-    using Views.TreeView;
+    using Racs.Application.Views.TreeView;
 
     using StandardView;
     using Dratara.Application.Presenters.StandardView.Core;

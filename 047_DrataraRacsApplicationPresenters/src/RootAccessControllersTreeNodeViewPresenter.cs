@@ -24,6 +24,7 @@ using Dratara.Infrastructure.Utils.Extensions;
 using Dratara.Application.Presenters.TreeView.Common;
 using Dratara.Application.Commands.System;
 using Dratara.Racs.Application.Presenters.StandardView;
+using Dratara.Racs.Domain.MainModule.Entities;
 using IServiceProvider = Dratara.Application.Services.Core.IServiceProvider;
 
 namespace Dratara.Racs.Application.Presenters.TreeView

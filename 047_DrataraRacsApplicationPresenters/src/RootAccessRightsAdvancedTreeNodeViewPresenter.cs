@@ -13,6 +13,7 @@ using Dratara.Application.Services.Core.ServerProxy.Entities;
 using Dratara.Application.Services.Data;
 using Dratara.Application.Services.ObservableManagerService;
 using Dratara.Application.Views.Core;
+using Dratara.Application.Views.TreeView.Core;
 using Dratara.Application.Views.TreeView.Core.TreeNode;
 using Dratara.Domain.Core;
 using Dratara.Infrastructure.Licensing;

@@ -27,7 +27,7 @@ namespace Dratara.Racs.Application.Presenters.TreeView
     /// <summary>
     /// Presenter of the RootKoneGroupControllerGroup class display
     /// </summary>
-    public class RootKoneGroupControllerGroupTreeNodeViewPresenter : RootTreeNodeViewPresenter<Views.TreeView.IRootKoneGroupControllerGroupTreeNodeView>, IRootKoneGroupControllerGroupTreeNodeViewPresenter
+    public class RootKoneGroupControllerGroupTreeNodeViewPresenter : RootTreeNodeViewPresenter<Racs.Application.Views.TreeView.IRootKoneGroupControllerGroupTreeNodeView>, IRootKoneGroupControllerGroupTreeNodeViewPresenter
     {
         /// <summary>
         /// Key that ties the image registered in the constructor to every node this presenter
@@ -73,7 +73,7 @@ namespace Dratara.Racs.Application.Presenters.TreeView
                     ChildNodesCount = childrenCount,
                     Id = id,
                     ImageKey = KONE_GROUP_CONTROLLER_GROUPS_FOLDER_IMAGE_KEY,
-                    ViewType = typeof(Views.TreeView.IRootKoneGroupControllerGroupTreeNodeView)
+                    ViewType = typeof(Racs.Application.Views.TreeView.IRootKoneGroupControllerGroupTreeNodeView)
                 };
                 return GetDataFromDatasourceResult.Done;
             }
@@ -152,7 +152,7 @@ namespace Dratara.Racs.Application.Presenters.TreeView
                     ChildNodesCount = 0,
                     Id = koneGroupControllerGroup.ID,
                     ImageKey = KONE_GROUP_CONTROLLER_GROUPS_FOLDER_IMAGE_KEY,
-                    ViewType = typeof(Views.TreeView.IKoneGroupControllerGroupTreeNodeView)
+                    ViewType = typeof(Racs.Application.Views.TreeView.IKoneGroupControllerGroupTreeNodeView)
                 };
 
                 // Skipped when the lookup throws; the error stays in LastException and no node is
@@ -218,7 +218,7 @@ namespace Dratara.Racs.Application.Presenters.TreeView
                         Id = koneGroupControllerGroup.ID,
                         ImageKey = KONE_GROUP_CONTROLLER_GROUPS_FOLDER_IMAGE_KEY,
                         ForeColor = Color.Gray,
-                        ViewType = typeof(Views.TreeView.IKoneGroupControllerGroupTreeNodeView)
+                        ViewType = typeof(Racs.Application.Views.TreeView.IKoneGroupControllerGroupTreeNodeView)
                     })
                     .ToArray();
 

@@ -25,7 +25,7 @@ namespace Dratara.Racs.Application.Presenters.TreeView
     /// <summary>
     /// Presenter of the RootKoneTurnstileDisplay class display
     /// </summary>
-    public class RootKoneTurnstileDisplayTreeNodeViewPresenter : RootTreeNodeViewPresenter<Views.TreeView.IRootKoneTurnstileDisplayTreeNodeView>, IRootKoneTurnstileDisplayTreeNodeViewPresenter
+    public class RootKoneTurnstileDisplayTreeNodeViewPresenter : RootTreeNodeViewPresenter<Racs.Application.Views.TreeView.IRootKoneTurnstileDisplayTreeNodeView>, IRootKoneTurnstileDisplayTreeNodeViewPresenter
     {
         /// <summary>
         /// Key that ties the image registered in the constructor to every node this presenter
@@ -72,7 +72,7 @@ namespace Dratara.Racs.Application.Presenters.TreeView
                     ChildNodesCount = childrenCount,
                     Id = id,
                     ImageKey = KONE_TURNSTILE_DISPLAY_IMAGE_KEY,
-                    ViewType = typeof(Views.TreeView.IRootKoneTurnstileDisplayTreeNodeView)
+                    ViewType = typeof(Racs.Application.Views.TreeView.IRootKoneTurnstileDisplayTreeNodeView)
                 };
                 return GetDataFromDatasourceResult.Done;
             }
@@ -154,7 +154,7 @@ namespace Dratara.Racs.Application.Presenters.TreeView
                     ChildNodesCount = 0,
                     Id = koneTurnstileDisplay.ID,
                     ImageKey = KONE_TURNSTILE_DISPLAY_IMAGE_KEY,
-                    ViewType = typeof(Views.TreeView.IKoneTurnstileDisplayTreeNodeView)
+                    ViewType = typeof(Racs.Application.Views.TreeView.IKoneTurnstileDisplayTreeNodeView)
                 };
 
                 // Skipped if the lookup throws; the exception is kept in LastException and no node
@@ -217,7 +217,7 @@ namespace Dratara.Racs.Application.Presenters.TreeView
                         Id = koneTurnstileDisplay.ID,
                         ImageKey = KONE_TURNSTILE_DISPLAY_IMAGE_KEY,
                         ForeColor = Color.Gray,
-                        ViewType = typeof(Views.TreeView.IKoneTurnstileDisplayTreeNodeView)
+                        ViewType = typeof(Racs.Application.Views.TreeView.IKoneTurnstileDisplayTreeNodeView)
                     })
                     .ToArray();
 

@@ -33,9 +33,9 @@ namespace Dratara.Racs.Application.Presenters.TreeView
             Actions.NotifyEventChildNodesFilled();
 
             if(!_actions.AnyNetworkHasInitializedController())
-            _commandStates.SendConfigurationDumpCommandState = Application.Commands.CommandState.Disabled;            
+            _commandStates.SendConfigurationDumpCommandState = Dratara.Application.Commands.CommandState.Disabled;            
             else
-            _commandStates.SendConfigurationDumpCommandState = Application.Commands.CommandState.Enabled;            
+            _commandStates.SendConfigurationDumpCommandState = Dratara.Application.Commands.CommandState.Enabled;            
 
             PresenterFSM.CurrentState = PresenterFSM.StateIdle;
         }

@@ -7,6 +7,7 @@ using IServiceProvider = Dratara.Application.Services.Core.IServiceProvider;
 using Dratara.Application.Services.Core.ServerProxy;
 using Dratara.Application.Services.Data.Base;
 using Dratara.Application.Services.ObservableManagerService;
+using Dratara.Application.Views.TreeView.Core;
 using Dratara.Application.Views.TreeView.Core.TreeNode;
 using Dratara.Infrastructure.Utils.Extensions;
 using Dratara.Racs.Application.Presenters.StandardView;

@@ -33,13 +33,13 @@ namespace Dratara.Racs.Application.Presenters.TreeView
 
             if(!_actions.AnyNetworkHasInitializedController())
             {
-                _commandStates.UpdateFirmwareCommandState = Application.Commands.CommandState.Disabled;                            
-                _commandStates.SendConfigurationDumpCommandState = Application.Commands.CommandState.Disabled;            
+                _commandStates.UpdateFirmwareCommandState = Dratara.Application.Commands.CommandState.Disabled;                            
+                _commandStates.SendConfigurationDumpCommandState = Dratara.Application.Commands.CommandState.Disabled;            
             }
             else
             {
-               _commandStates.UpdateFirmwareCommandState = Application.Commands.CommandState.Enabled;                            
-               _commandStates.SendConfigurationDumpCommandState = Application.Commands.CommandState.Enabled;            
+               _commandStates.UpdateFirmwareCommandState = Dratara.Application.Commands.CommandState.Enabled;                            
+               _commandStates.SendConfigurationDumpCommandState = Dratara.Application.Commands.CommandState.Enabled;            
             }
 
             // The command states are only stored values until they are applied here; without this

@@ -27,7 +27,7 @@ namespace Dratara.Racs.Application.Presenters.TreeView
     /// controller id, which scopes the count, the child list, the add dialog and the list document.
     /// </summary>
     public class RootPortVirtualTerminalsTreeNodeViewPresenter : RootTreeNodeViewPresenter<TreeView.IRootPortVirtualTerminalsTreeNodeView>, 
-        TreeView.IRootPortVirtualTerminalsTreeNodeViewPresenter
+        IRootPortVirtualTerminalsTreeNodeViewPresenter
     {
         #region Fields
 

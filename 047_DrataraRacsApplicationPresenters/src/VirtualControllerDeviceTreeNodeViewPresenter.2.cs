@@ -13,6 +13,7 @@ using Dratara.Racs.Application.Presenters.StandardView.Common;
 using Dratara.Racs.Application.Services.Data;
 using Dratara.Racs.Application.Views.TreeView;
 using Dratara.Racs.Domain.MainModule.Entities;
+using Dratara.Domain.Common.Entities;
 
 namespace Dratara.Racs.Application.Presenters.TreeView
 {

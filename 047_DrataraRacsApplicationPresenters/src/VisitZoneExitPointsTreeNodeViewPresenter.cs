@@ -24,12 +24,13 @@ using Dratara.Application.Views.TreeView;
 using Dratara.Application.Views.TreeView.Core;
 using Dratara.Infrastructure.Utils.Extensions;
 using System.Drawing;
+using Dratara.Domain.Security.Entities;
 
 namespace Dratara.Racs.Application.Presenters.TreeView
 {
     [ViewPresenter]
     public class VisitZoneExitPointsTreeNodeViewPresenter : RootTreeNodeViewPresenter<IVisitZoneExitPointsTreeNodeView>, 
-        IVisitZoneExitPointsTreeNodeViewPresenter, Commands.ICommandTarget, ISystemObject
+        IVisitZoneExitPointsTreeNodeViewPresenter, Dratara.Application.Commands.ICommandTarget, ISystemObject
     {
         #region Constants
 
@@ -74,12 +75,12 @@ namespace Dratara.Racs.Application.Presenters.TreeView
 
         private void InitCommandStates()
         {
-            AssignExitPointCommandState = Commands.CommandState.Hidden;
+            AssignExitPointCommandState = Dratara.Application.Commands.CommandState.Hidden;
         }
 
         private void BindCommands()
         {
-            var commandManager = Services.GetService<Commands.CommandManager.ICommandManager>();
+            var commandManager = Services.GetService<Dratara.Application.Commands.CommandManager.ICommandManager>();
 
             var cmdAssignPointCommand = commandManager.GetCommand((short)SystemObjectCodeValue.AccessPoint);
             // The same command code drives both the execute handler and the state query. The
@@ -90,14 +91,14 @@ namespace Dratara.Racs.Application.Presenters.TreeView
         }
 
         
-        private void AssignCommandExecuteHandler(object sender, Commands.CommandExecuteEventArgs e)
+        private void AssignCommandExecuteHandler(object sender, Dratara.Application.Commands.CommandExecuteEventArgs e)
         {
             // Execution is only marked as handled here. The work itself goes through
             // OnAssignExitAccessPointCommand, which the Command attribute binds to the same code.
             e.Handled = true;
         }
 
-        private void AssignCommandStateQueryHandler(object sender, Commands.CommandStateEventArgs e)
+        private void AssignCommandStateQueryHandler(object sender, Dratara.Application.Commands.CommandStateEventArgs e)
         {
             e.CommandState = AssignExitPointCommandState;
             e.Handled = true;
@@ -368,7 +369,7 @@ namespace Dratara.Racs.Application.Presenters.TreeView
             (CurrentState as IVisitZoneExitPointsTreeNodeViewState).OnAssignExitAccessPointCommand();
         }
         #region AssignExitPointCommand
-        public Commands.CommandState AssignExitPointCommandState { get; set; }
+        public Dratara.Application.Commands.CommandState AssignExitPointCommandState { get; set; }
         #endregion
         #endregion
 
@@ -476,14 +477,14 @@ namespace Dratara.Racs.Application.Presenters.TreeView
 
             // An editable node makes the assign command visible. A non-editable one hides it again
             // below.
-            _commandStates.AssignExitPointCommandState = Commands.CommandState.Default;
+            _commandStates.AssignExitPointCommandState = Dratara.Application.Commands.CommandState.Default;
         }
 
         public override void SelectedNotEditableNode()
         {
             base.SelectedNotEditableNode();
 
-            _commandStates.AssignExitPointCommandState = Commands.CommandState.Hidden;
+            _commandStates.AssignExitPointCommandState = Dratara.Application.Commands.CommandState.Hidden;
         }
 
         public void OnAssignExitAccessPointCommand()

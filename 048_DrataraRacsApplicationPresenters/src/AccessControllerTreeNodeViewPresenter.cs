@@ -31,6 +31,7 @@ using Dratara.Domain.EventLog.Entities;
 using Dratara.Infrastructure.Data.Concurrency;
 using Dratara.Infrastructure.Data.Core.OperatorActivityLogger;
 using Dratara.Infrastructure.Data.Transaction;
+using Dratara.Racs.Domain.MainModule.Entities;
 using IServiceProvider = Dratara.Application.Services.Core.IServiceProvider;
 
 namespace Dratara.Racs.Application.Presenters.TreeView.Common

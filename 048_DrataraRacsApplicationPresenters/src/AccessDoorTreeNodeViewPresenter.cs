@@ -55,9 +55,9 @@ namespace Dratara.Racs.Application.Presenters.TreeView.Common
 
         private void InitCommandStates()
         {
-            RemoteCommandState = Commands.CommandState.Enabled;
-            ShowAllowedCredentialsCommandState = Commands.CommandState.Enabled;
-            ShowAllowedUsersCommandState = Commands.CommandState.Enabled;
+            RemoteCommandState = Dratara.Application.Commands.CommandState.Enabled;
+            ShowAllowedCredentialsCommandState = Dratara.Application.Commands.CommandState.Enabled;
+            ShowAllowedUsersCommandState = Dratara.Application.Commands.CommandState.Enabled;
         }
 
         #endregion
@@ -605,11 +605,11 @@ namespace Dratara.Racs.Application.Presenters.TreeView.Common
         #endregion
         #region Command states
 
-        public Commands.CommandState RemoteCommandState { get; set; }
+        public Dratara.Application.Commands.CommandState RemoteCommandState { get; set; }
 
-        public Commands.CommandState ShowAllowedUsersCommandState { get; set; }
+        public Dratara.Application.Commands.CommandState ShowAllowedUsersCommandState { get; set; }
 
-        public Commands.CommandState ShowAllowedCredentialsCommandState { get; set; }
+        public Dratara.Application.Commands.CommandState ShowAllowedCredentialsCommandState { get; set; }
 
         #endregion
         #region Commands binding
@@ -638,34 +638,34 @@ namespace Dratara.Racs.Application.Presenters.TreeView.Common
             CommandSourceAdapter.AddBinding(showAllowedUsersCommand);
         }
 
-        private void RemoteCommandExecuteHandler(object sender, Commands.CommandExecuteEventArgs e)
+        private void RemoteCommandExecuteHandler(object sender, Dratara.Application.Commands.CommandExecuteEventArgs e)
         {
             e.Handled = true;
         }
 
-        private void RemoteCommandStateQueryHandler(object sender, Commands.CommandStateEventArgs e)
+        private void RemoteCommandStateQueryHandler(object sender, Dratara.Application.Commands.CommandStateEventArgs e)
         {
             e.CommandState = RemoteCommandState;
             e.Handled = true;
         }
 
-        private void AllowedUsersExecuteHandler(object sender, Commands.CommandExecuteEventArgs e)
+        private void AllowedUsersExecuteHandler(object sender, Dratara.Application.Commands.CommandExecuteEventArgs e)
         {
             e.Handled = true;
         }
 
-        private void AllowedUsersStateQueryHandler(object sender, Commands.CommandStateEventArgs e)
+        private void AllowedUsersStateQueryHandler(object sender, Dratara.Application.Commands.CommandStateEventArgs e)
         {
             e.CommandState = ShowAllowedUsersCommandState;
             e.Handled = true;
         }
 
-        private void AllowedCredentialsExecuteHandler(object sender, Commands.CommandExecuteEventArgs e)
+        private void AllowedCredentialsExecuteHandler(object sender, Dratara.Application.Commands.CommandExecuteEventArgs e)
         {
             e.Handled = true;
         }
 
-        private void AllowedCredentialsStateQueryHandler(object sender, Commands.CommandStateEventArgs e)
+        private void AllowedCredentialsStateQueryHandler(object sender, Dratara.Application.Commands.CommandStateEventArgs e)
         {
             e.CommandState = ShowAllowedCredentialsCommandState;
             e.Handled = true;

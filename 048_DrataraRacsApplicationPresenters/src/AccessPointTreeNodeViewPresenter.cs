@@ -26,7 +26,7 @@ namespace Dratara.Racs.Application.Presenters.TreeView.Common
     /// <summary>
     /// Danh mục cửa.
     /// </summary>
-    public interface IAccessPointTreeNodeViewPresenter : ITreeNodeViewPresenter,
+    public partial interface IAccessPointTreeNodeViewPresenter : ITreeNodeViewPresenter,
                                                          IAccessPointTreeNodeViewPresenterActions,
                                                          IAccessPointTreeNodeViewPresenterCommandStates,
                                                          IAccessPointTreeNodeViewPresenterFSM,

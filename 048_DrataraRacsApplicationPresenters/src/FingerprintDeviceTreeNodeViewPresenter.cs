@@ -18,6 +18,7 @@ using Dratara.Infrastructure.Utils.Extensions;
 using Dratara.Racs.Application.Presenters.StandardView.Common;
 using System;
 using System.Drawing;
+using Dratara.Racs.Application.Views.TreeView;
 using IServiceProvider = Dratara.Application.Services.Core.IServiceProvider;
 
 namespace Dratara.Racs.Application.Presenters.TreeView.Common

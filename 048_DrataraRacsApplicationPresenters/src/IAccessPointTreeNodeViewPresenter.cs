@@ -6,7 +6,7 @@ namespace Dratara.Racs.Application.Presenters.TreeView.Common
     /// <summary>
     /// Contract for an access point node presenter, with a typed view and node data.
     /// </summary>
-    public interface IAccessPointTreeNodeViewPresenter : ITreeNodeViewPresenter
+    public partial interface IAccessPointTreeNodeViewPresenter : ITreeNodeViewPresenter
     {
         #region Public Properties
 

@@ -4,6 +4,7 @@ namespace Dratara.Racs.Application.Presenters.TreeView.Common
     using Dratara.Application.Presenters.TreeView.Core;
     using Dratara.Application.Views.TreeView.Core;
     using Dratara.Application.Views.TreeView.Common;
+    using Dratara.Racs.Application.Views.TreeView;
 
     /// <summary>
     /// Root presenter for fingerprint devices; it offers data retrieval both with and without

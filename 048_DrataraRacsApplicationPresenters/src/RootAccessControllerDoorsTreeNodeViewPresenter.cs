@@ -347,7 +347,7 @@ namespace Dratara.Racs.Application.Presenters.TreeView.Common
         {
             get
             {
-                return Services.GetService<Application.Services.Core.ServerProxy.IServerProxy>().GetService<ISystemParametersService>().GetNavigationTreeSortByField() == SortByField.Name;
+                return Services.GetService<Dratara.Application.Services.Core.ServerProxy.IServerProxy>().GetService<ISystemParametersService>().GetNavigationTreeSortByField() == SortByField.Name;
             }
         }
     }

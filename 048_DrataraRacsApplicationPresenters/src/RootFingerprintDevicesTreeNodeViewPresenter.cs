@@ -22,6 +22,7 @@ using Dratara.Racs.Application.Presenters.StandardView.Common;
 using Dratara.Racs.Application.Services.Data;
 using Dratara.Racs.Domain.MainModule.Entities;
 using Dratara.Racs.Domain.MainModule.Localization;
+using Dratara.Racs.Application.Views.TreeView;
 
 namespace Dratara.Racs.Application.Presenters.TreeView.Common
 {

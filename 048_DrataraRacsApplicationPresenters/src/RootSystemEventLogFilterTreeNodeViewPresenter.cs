@@ -64,7 +64,7 @@ namespace Dratara.Racs.Application.Presenters.TreeView.Common
                     ChildNodesCount = eventLogProxyService.GetSystemFiltersCount(),
                     Id = null,
                     ImageKey = SYSTEM_EVENT_LOG_FILTER_IMAGE_KEY,
-                    ViewType = typeof(Views.TreeView.Common.IRootSystemEventLogFilterTreeNodeView),
+                    ViewType = typeof(Racs.Application.Views.TreeView.Common.IRootSystemEventLogFilterTreeNodeView),
                 };
 
                 return GetDataFromDatasourceResult.Ok;
@@ -110,7 +110,7 @@ namespace Dratara.Racs.Application.Presenters.TreeView.Common
                     ChildNodesCount = 0,
                     Id = eventLogFilter.ID,
                     ImageKey = SYSTEM_EVENT_LOG_FILTER_IMAGE_KEY,
-                    ViewType = typeof(Views.TreeView.Common.ISystemEventLogFilterTreeNodeView),
+                    ViewType = typeof(Racs.Application.Views.TreeView.Common.ISystemEventLogFilterTreeNodeView),
                 }).ToArray();
                 return GetDataFromDatasourceResult.Ok;
             }

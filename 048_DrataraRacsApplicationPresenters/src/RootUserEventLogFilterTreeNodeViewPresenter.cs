@@ -63,7 +63,7 @@ namespace Dratara.Racs.Application.Presenters.TreeView.Common
                     ChildNodesCount = eventLogProxyService.GetUserFiltersCount(),
                     Id = null,
                     ImageKey = UserEventLogFilterFolderImageKey,
-                    ViewType = typeof(Views.TreeView.Common.IRootUserEventLogFilterTreeNodeView),
+                    ViewType = typeof(Racs.Application.Views.TreeView.Common.IRootUserEventLogFilterTreeNodeView),
                 };
 
                 return GetDataFromDatasourceResult.Ok;
@@ -122,7 +122,7 @@ namespace Dratara.Racs.Application.Presenters.TreeView.Common
                     ChildNodesCount = 0,
                     Id = eventLogFilter.ID,
                     ImageKey = UserEventLogFilterImageKey,
-                    ViewType = typeof(Views.TreeView.Common.IUserEventLogFilterTreeNodeView),
+                    ViewType = typeof(Racs.Application.Views.TreeView.Common.IUserEventLogFilterTreeNodeView),
                 };
 
                 // Called only after NodeData holds the new filter, since the base adds the node
@@ -154,7 +154,7 @@ namespace Dratara.Racs.Application.Presenters.TreeView.Common
                     ChildNodesCount = 0,
                     Id = eventLogFilter.ID,
                     ImageKey = UserEventLogFilterImageKey,
-                    ViewType = typeof(Views.TreeView.Common.IUserEventLogFilterTreeNodeView),
+                    ViewType = typeof(Racs.Application.Views.TreeView.Common.IUserEventLogFilterTreeNodeView),
                 }).ToArray();
 
                 return GetDataFromDatasourceResult.Ok;

@@ -206,6 +206,69 @@ namespace Dratara.Presentation.WindowsForms.Common
             return XtraMessageBox.Show(MessageOwner, message, caption, MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes;
         }
 
+        public virtual ConfirmationCheckableDialogResult QueryConfirmationCheckable(string message, string caption, string checkBoxText, bool isChecked = false)
+        {
+            var checkedBoxes = new bool[1];
+            switch (ShowCheckableQuestion(caption, message, checkedBoxes, new DoublyCheckableMessageBoxSettings.CheckBoxSettings(checkBoxText, isChecked, true)))
+            {
+                case DialogResult.Yes:
+                    return checkedBoxes[0] ? ConfirmationCheckableDialogResult.Interchange : ConfirmationCheckableDialogResult.No;
+                default:
+                    return ConfirmationCheckableDialogResult.Cancel;
+            }
+        }
+
+        public virtual ConfirmationCheckableDialogResult QueryConfirmationCheckable(string messageText, string caption, string checkBoxText, bool isCheckBoxChecked, bool isCheckBoxEnabled)
+        {
+            var checkedBoxes = new bool[1];
+            switch (ShowCheckableQuestion(caption, messageText, checkedBoxes, new DoublyCheckableMessageBoxSettings.CheckBoxSettings(checkBoxText, isCheckBoxChecked, isCheckBoxEnabled)))
+            {
+                case DialogResult.Yes:
+                    return checkedBoxes[0] ? ConfirmationCheckableDialogResult.Yes : ConfirmationCheckableDialogResult.No;
+                case DialogResult.Abort:
+                    return ConfirmationCheckableDialogResult.Cancel;
+                default:
+                    return ConfirmationCheckableDialogResult.Closed;
+            }
+        }
+
+        public virtual DoublyCheckableMessageBoxResultObject QueryConfirmationDoublyCheckable(DoublyCheckableMessageBoxSettings settings)
+        {
+            var checkedBoxes = new bool[2];
+            var answer = ShowCheckableQuestion(settings.Caption, settings.Message, checkedBoxes, settings.CheckBox1, settings.CheckBox2);
+            return new DoublyCheckableMessageBoxResultObject(answer == DialogResult.Yes ? YesNoDialogResult.Yes : YesNoDialogResult.No,
+                checkedBoxes[0], checkedBoxes[1]);
+        }
+
+        /// <summary>
+        /// A question with OK (answers Yes) and Cancel (answers Abort) buttons and a check box per
+        /// setting; the boxes' states when it closes go into checkedBoxes. Closing the window answers
+        /// Cancel.
+        /// </summary>
+        protected virtual DialogResult ShowCheckableQuestion(string caption, string message, bool[] checkedBoxes,
+            params DoublyCheckableMessageBoxSettings.CheckBoxSettings[] checkBoxes)
+        {
+            using (var form = new Form { Text = caption ?? string.Empty, FormBorderStyle = FormBorderStyle.FixedDialog, MinimizeBox = false,
+                       MaximizeBox = false, StartPosition = FormStartPosition.CenterParent, AutoSize = true, AutoSizeMode = AutoSizeMode.GrowAndShrink })
+            {
+                var panel = new FlowLayoutPanel { FlowDirection = FlowDirection.TopDown, AutoSize = true, Padding = new Padding(12) };
+                panel.Controls.Add(new Label { Text = message ?? string.Empty, AutoSize = true, MaximumSize = new System.Drawing.Size(400, 0) });
+                var boxes = checkBoxes.Select(b => new CheckBox { Text = b.Text, Checked = b.IsChecked, Enabled = b.IsEnabled, AutoSize = true }).ToArray();
+                panel.Controls.AddRange(boxes);
+                var buttons = new FlowLayoutPanel { AutoSize = true };
+                var yes = new Button { Text = "OK", DialogResult = DialogResult.Yes };
+                var cancel = new Button { Text = "Cancel", DialogResult = DialogResult.Abort };
+                buttons.Controls.AddRange(new Control[] { yes, cancel });
+                panel.Controls.Add(buttons);
+                form.Controls.Add(panel);
+                form.AcceptButton = yes;
+                var answer = form.ShowDialog(MessageOwner);
+                for (var i = 0; i < boxes.Length; i++)
+                    checkedBoxes[i] = boxes[i].Checked;
+                return answer;
+            }
+        }
+
         public virtual void ShowError(string message, string caption = null)
         {
             XtraMessageBox.Show(MessageOwner, message, caption ?? string.Empty, MessageBoxButtons.OK, MessageBoxIcon.Error);

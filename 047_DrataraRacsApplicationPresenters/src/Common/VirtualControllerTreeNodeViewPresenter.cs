@@ -78,7 +78,7 @@ namespace Dratara.Racs.Application.Presenters.TreeView.Common
         private VirtualController _virtualController;
         private string _lastErrorMessage;
 
-        public VirtualControllerTreeNodeViewPresenter(Application.Services.Core.IServiceProvider services,
+        public VirtualControllerTreeNodeViewPresenter(Dratara.Application.Services.Core.IServiceProvider services,
             string viewRunParameters)
             : base(services, viewRunParameters)
         {
@@ -436,7 +436,7 @@ namespace Dratara.Racs.Application.Presenters.TreeView.Common
         {
             var serverProxy = Services.GetService<IServerProxy>();
 
-            var licensePropertiesProviderService = serverProxy.GetService<Infrastructure.Licensing.Validation.ILicenseValidator>();
+            var licensePropertiesProviderService = serverProxy.GetService<Dratara.Infrastructure.Licensing.Validation.ILicenseValidator>();
 
             return licensePropertiesProviderService.LicenseForModuleExist(licenseModuleName);
         }

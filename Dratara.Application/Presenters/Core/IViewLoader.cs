@@ -27,6 +27,20 @@ namespace Dratara.Application.Presenters.Core
 
         bool QueryConfirmation(string message, string caption);
 
+        /// <summary>
+        /// Asks with a check box that offers another action: Interchange when confirmed with the box
+        /// checked, No when confirmed without it, Cancel otherwise.
+        /// </summary>
+        ConfirmationCheckableDialogResult QueryConfirmationCheckable(string message, string caption, string checkBoxText, bool isChecked = false);
+
+        /// <summary>
+        /// Asks with a check box: Yes when confirmed with the box checked, No when confirmed without
+        /// it, Cancel when cancelled, Closed when the window was closed.
+        /// </summary>
+        ConfirmationCheckableDialogResult QueryConfirmationCheckable(string messageText, string caption, string checkBoxText, bool isCheckBoxChecked, bool isCheckBoxEnabled);
+
+        DoublyCheckableMessageBoxResultObject QueryConfirmationDoublyCheckable(DoublyCheckableMessageBoxSettings settings);
+
         void ShowError(string message, string caption = null);
 
         void ShowWarning(string message, string caption = null);

@@ -92,6 +92,17 @@ namespace Dratara.Application.Presenters.TreeView.Core
         /// <summary>Whether a delete also unlinks the objects related to the deleted one.</summary>
         public bool DeleteWithAutoUnlink { get; set; }
 
+        public void SetDeleteWithAutoUnlinkFlag(bool deleteWithAutoUnlink)
+        {
+            DeleteWithAutoUnlink = deleteWithAutoUnlink;
+        }
+
+        /// <summary>Whether the node's object may be deleted with its related objects unlinked.</summary>
+        public virtual bool AllowUnlinkRelatedObjects
+        {
+            get { return true; }
+        }
+
         /// <summary>Child nodes are sorted by caption before they are added to the view.</summary>
         protected virtual bool SortChildsByCaption
         {

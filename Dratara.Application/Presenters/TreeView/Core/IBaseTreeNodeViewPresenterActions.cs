@@ -79,5 +79,7 @@ namespace Dratara.Application.Presenters.TreeView.Core
         void ShowDeletingError();
 
         void LogDeletingError();
+
+        void SetDeleteWithAutoUnlinkFlag(bool deleteWithAutoUnlink);
     }
 }

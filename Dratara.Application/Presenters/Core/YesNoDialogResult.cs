@@ -1,0 +1,11 @@
+namespace Dratara.Application.Presenters.Core
+{
+    /// <summary>
+    /// Answer to a yes/no question.
+    /// </summary>
+    public enum YesNoDialogResult
+    {
+        No,
+        Yes
+    }
+}
