@@ -16,6 +16,7 @@ using Dratara.Application.Views.TreeView.Core.TreeNode;
 using Dratara.Racs.Application.Presenters.StandardView.Common;
 using Dratara.Racs.Application.Presenters.TreeView.Common;
 using Dratara.Racs.Application.Views.TreeView;
+using Dratara.Racs.Application.Presenters.TreeView;
 
 namespace Dratara.Racs.Application.Presenters.TreeView
 {

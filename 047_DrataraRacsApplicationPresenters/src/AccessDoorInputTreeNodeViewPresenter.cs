@@ -21,6 +21,7 @@ using Dratara.Application.Commands.Interface;
 using Dratara.Application.Presenters.TreeView.Core;
 using Dratara.Application.Commands;
 using Dratara.Infrastructure.Logging;
+using Dratara.Racs.Domain.MainModule.Enumerations;
 using IServiceProvider = Dratara.Application.Services.Core.IServiceProvider;
 
 #endregion

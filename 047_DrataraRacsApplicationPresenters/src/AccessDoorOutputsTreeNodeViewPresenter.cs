@@ -20,6 +20,7 @@ using Dratara.Racs.Application.Services.Data;
 using Dratara.Racs.Application.Views.TreeView;
 using Dratara.Racs.Domain.MainModule.Entities;
 using Dratara.Racs.Domain.MainModule.Localization;
+using Dratara.Racs.Domain.MainModule.Enumerations;
 using IServiceProvider = Dratara.Application.Services.Core.IServiceProvider;
 
 #endregion

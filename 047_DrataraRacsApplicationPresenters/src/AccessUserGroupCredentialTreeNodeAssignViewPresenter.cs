@@ -14,6 +14,7 @@ using Dratara.Racs.Application.Services.Data;
 using Dratara.Racs.Application.Views.TreeView;
 using Dratara.Racs.Domain.MainModule;
 using System;
+using Dratara.Racs.Domain.MainModule.Enumerations;
 using IServiceProvider = Dratara.Application.Services.Core.IServiceProvider;
 using NamedEntityBase = Dratara.Domain.Core.NamedEntityBase;
 

@@ -26,7 +26,7 @@ namespace Dratara.Racs.Application.Presenters.TreeView
   /// <summary>
   /// Presenter for the credentials folder under an access user group.
   /// </summary>
-  public interface IAccessUserGroupCredentialsTreeNodeViewPresenter : IRootTreeNodeViewPresenter
+  public interface IAccessUserGroupCredentialsTreeNodeViewPresenter : IRootTreeNodeViewPresenter, IAccessUserGroupCredentialsTreeNodeViewPresenterActions, IAccessUserGroupCredentialsTreeNodeViewPresenterCommandStates, IAccessUserGroupCredentialsTreeNodeViewPresenterFSM
   {
     IAccessUserGroupCredentialsTreeNodeView View { get; set; }
 

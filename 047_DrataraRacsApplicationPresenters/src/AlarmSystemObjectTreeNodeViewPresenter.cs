@@ -8,6 +8,7 @@ using Dratara.Racs.Application.Views.TreeView;
 using Dratara.Racs.Domain.MainModule.Entities;
 using Dratara.Application.Services.Core;
 using Dratara.Application.Services.Core.ServerProxy;
+using Dratara.Domain.Security.Entities;
 
 namespace Dratara.Racs.Application.Presenters.TreeView
 {

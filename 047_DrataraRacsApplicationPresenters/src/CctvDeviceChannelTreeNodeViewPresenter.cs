@@ -21,6 +21,7 @@ using Dratara.Racs.CommandsIds;
 using System;
 using System.Drawing;
 using Dratara.Infrastructure.Utils.Extensions;
+using Dratara.Racs.Domain.MainModule.Generated;
 
 namespace Dratara.Racs.Application.Presenters.TreeView
 {

@@ -17,6 +17,7 @@ using Dratara.Racs.Application.Presenters.StandardView;
 using Dratara.Racs.Application.Presenters.StandardView.Common;
 using Dratara.Racs.Application.Services.Data;
 using Dratara.Racs.Application.Views.TreeView;
+using Dratara.Application.Presenters.StandardView.Core;
 using ICctvDeviceService = Dratara.Racs.Application.Services.Data.ICctvDeviceProxyService;
 using IServiceProvider = Dratara.Application.Services.Core.IServiceProvider;
 

@@ -26,7 +26,7 @@ namespace Dratara.Racs.Application.Presenters.TreeView
     /// <summary>
     /// Presenter for the internal points folder of a global access zone.
     /// </summary>
-    public interface IGlobalAccessZoneInternalPointsTreeNodeViewPresenter : IRootTreeNodeViewPresenter
+    public interface IGlobalAccessZoneInternalPointsTreeNodeViewPresenter : IRootTreeNodeViewPresenter, IGlobalAccessZoneInternalPointsTreeNodeViewPresenterActions, IGlobalAccessZoneInternalPointsTreeNodeViewPresenterCommandStates, IGlobalAccessZoneInternalPointsTreeNodeViewPresenterFSM
     {
         IGlobalAccessZoneInternalPointsTreeNodeView View { get; set; }
 

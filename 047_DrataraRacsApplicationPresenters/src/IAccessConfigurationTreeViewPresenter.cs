@@ -5,7 +5,7 @@ namespace Dratara.Racs.Application.Presenters.TreeView
     /// namespace.
     /// </summary>
     public interface IAccessConfigurationTreeViewPresenter : 
-                                         Dratara.Application.Presenters.TreeView.Core.ITreeViewPresenter      
+                                         Dratara.Application.Presenters.TreeView.Core.ITreeViewPresenter, IAccessConfigurationTreeViewPresenterActions, IAccessConfigurationTreeViewPresenterCommandStates, IAccessConfigurationTreeViewPresenterFSM      
     {
         Dratara.Racs.Application.Views.TreeView.IAccessConfigurationTreeView View { get; set; }
     }

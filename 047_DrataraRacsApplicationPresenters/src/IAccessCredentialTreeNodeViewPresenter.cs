@@ -4,7 +4,7 @@ namespace Dratara.Racs.Application.Presenters.TreeView
     /// Presenter for a single credential node; its view is typed to the credential node view.
     /// </summary>
     public interface IAccessCredentialTreeNodeViewPresenter : 
-                                Dratara.Application.Presenters.TreeView.Core.ITreeNodeViewPresenter
+                                Dratara.Application.Presenters.TreeView.Core.ITreeNodeViewPresenter, IAccessCredentialTreeNodeViewPresenterActions, IAccessCredentialTreeNodeViewPresenterCommandStates, IAccessCredentialTreeNodeViewPresenterFSM
     {
         Dratara.Racs.Application.Views.TreeView.IAccessCredentialTreeNodeView View { get; set; }
 

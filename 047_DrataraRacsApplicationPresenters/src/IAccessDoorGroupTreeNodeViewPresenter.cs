@@ -4,7 +4,7 @@ namespace Dratara.Racs.Application.Presenters.TreeView
     /// Presenter for a door group node, which holds doors and subgroups.
     /// </summary>
     public interface IAccessDoorGroupTreeNodeViewPresenter : 
-                                Dratara.Application.Presenters.TreeView.Core.ITreeNodeViewPresenter
+                                Dratara.Application.Presenters.TreeView.Core.ITreeNodeViewPresenter, IAccessDoorGroupTreeNodeViewPresenterActions, IAccessDoorGroupTreeNodeViewPresenterCommandStates, IAccessDoorGroupTreeNodeViewPresenterFSM
     {
         Dratara.Racs.Application.Views.TreeView.IAccessDoorGroupTreeNodeView View { get; set; }
 

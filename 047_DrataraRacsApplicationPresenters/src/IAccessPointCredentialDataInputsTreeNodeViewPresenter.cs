@@ -4,7 +4,7 @@ namespace Dratara.Racs.Application.Presenters.TreeView
     /// Root-type presenter that holds an access point's credential data inputs.
     /// </summary>
     public interface IAccessPointCredentialDataInputsTreeNodeViewPresenter : 
-                                Dratara.Application.Presenters.TreeView.Core.IRootTreeNodeViewPresenter
+                                Dratara.Application.Presenters.TreeView.Core.IRootTreeNodeViewPresenter, IAccessPointCredentialDataInputsTreeNodeViewPresenterActions, IAccessPointCredentialDataInputsTreeNodeViewPresenterCommandStates, IAccessPointCredentialDataInputsTreeNodeViewPresenterFSM
     {
         Dratara.Racs.Application.Views.TreeView.IAccessPointCredentialDataInputsTreeNodeView View { get; set; }
 

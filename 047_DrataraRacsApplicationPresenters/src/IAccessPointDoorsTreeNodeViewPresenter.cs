@@ -4,7 +4,7 @@ namespace Dratara.Racs.Application.Presenters.TreeView
     /// Root-type presenter that holds an access point's doors.
     /// </summary>
     public interface IAccessPointDoorsTreeNodeViewPresenter : 
-                                Dratara.Application.Presenters.TreeView.Core.IRootTreeNodeViewPresenter
+                                Dratara.Application.Presenters.TreeView.Core.IRootTreeNodeViewPresenter, IAccessPointDoorsTreeNodeViewPresenterActions, IAccessPointDoorsTreeNodeViewPresenterCommandStates, IAccessPointDoorsTreeNodeViewPresenterFSM
     {
         Dratara.Racs.Application.Views.TreeView.IAccessPointDoorsTreeNodeView View { get; set; }
 

@@ -4,7 +4,7 @@ namespace Dratara.Racs.Application.Presenters.TreeView
     /// Presenter for an access rights group node.
     /// </summary>
     public interface IAccessRightsGroupTreeNodeViewPresenter : 
-                                Dratara.Application.Presenters.TreeView.Core.ITreeNodeViewPresenter
+                                Dratara.Application.Presenters.TreeView.Core.ITreeNodeViewPresenter, IAccessRightsGroupTreeNodeViewPresenterActions, IAccessRightsGroupTreeNodeViewPresenterCommandStates, IAccessRightsGroupTreeNodeViewPresenterFSM
     {
         Dratara.Racs.Application.Views.TreeView.IAccessRightsGroupTreeNodeView View { get; set; }
 

@@ -4,7 +4,7 @@ namespace Dratara.Racs.Application.Presenters.TreeView
     /// Presenter for a single access rights node.
     /// </summary>
     public interface IAccessRightsTreeNodeViewPresenter : 
-                                Dratara.Application.Presenters.TreeView.Core.ITreeNodeViewPresenter
+                                Dratara.Application.Presenters.TreeView.Core.ITreeNodeViewPresenter, IAccessRightsTreeNodeViewPresenterActions, IAccessRightsTreeNodeViewPresenterCommandStates, IAccessRightsTreeNodeViewPresenterFSM
     {
         Dratara.Racs.Application.Views.TreeView.IAccessRightsTreeNodeView View { get; set; }
 

@@ -10,7 +10,7 @@ namespace Dratara.Racs.Application.Presenters.TreeView
     /// Presenter for one credential node assigned to an asset; it receives commands and exposes the
     /// node data the tree binds to.
     /// </summary>
-    public interface IAccessUserAssetCredentialTreeNodeAssignViewPresenter: ITreeNodeAssignViewPresenter, ICommandTarget, ISystemObject
+    public interface IAccessUserAssetCredentialTreeNodeAssignViewPresenter: ITreeNodeAssignViewPresenter, ICommandTarget, ISystemObject, IAccessUserAssetCredentialTreeNodeAssignViewPresenterActions
     {
         /// <summary>
         /// The view is settable so it can be attached after the presenter is built.

@@ -9,7 +9,7 @@ namespace Dratara.Racs.Application.Presenters.TreeView
     /// <summary>
     /// Presenter for a single asset node in the user tree.
     /// </summary>
-    public interface IAccessUserAssetTreeNodeViewPresenter : ITreeNodeViewPresenter, ICommandTarget, ISystemObject
+    public interface IAccessUserAssetTreeNodeViewPresenter : ITreeNodeViewPresenter, ICommandTarget, ISystemObject, IAccessUserAssetTreeNodeViewPresenterActions, IAccessUserAssetTreeNodeViewPresenterCommandStates, IAccessUserAssetTreeNodeViewPresenterFSM
     {
         /// <summary>
         /// The view is settable so it can be attached after the presenter is built.

@@ -9,7 +9,7 @@ namespace Dratara.Racs.Application.Presenters.TreeView
     /// <summary>
     /// Presenter for a user group node.
     /// </summary>
-    public interface IAccessUserGroupTreeNodeViewPresenter : ITreeNodeViewPresenter, ICommandTarget, ISystemObject
+    public interface IAccessUserGroupTreeNodeViewPresenter : ITreeNodeViewPresenter, ICommandTarget, ISystemObject, IAccessUserGroupTreeNodeViewPresenterActions, IAccessUserGroupTreeNodeViewPresenterCommandStates, IAccessUserGroupTreeNodeViewPresenterFSM
     {
         /// <summary>
         /// The view is settable so it can be attached after the presenter is built.

@@ -9,7 +9,7 @@ namespace Dratara.Racs.Application.Presenters.TreeView
     /// <summary>
     /// Presenter for one credential node assigned to a person.
     /// </summary>
-    public interface IAccessUserPersonCredentialTreeNodeAssignViewPresenter: ITreeNodeAssignViewPresenter, ICommandTarget, ISystemObject
+    public interface IAccessUserPersonCredentialTreeNodeAssignViewPresenter: ITreeNodeAssignViewPresenter, ICommandTarget, ISystemObject, IAccessUserPersonCredentialTreeNodeAssignViewPresenterActions
     {
         /// <summary>
         /// The view is settable so it can be attached after the presenter is built.

@@ -9,7 +9,7 @@ namespace Dratara.Racs.Application.Presenters.TreeView
     /// <summary>
     /// Root presenter for the list of credentials under a person.
     /// </summary>
-    public interface IAccessUserPersonCredentialsTreeNodeViewPresenter: IRootTreeNodeViewPresenter, ICommandTarget, ISystemObject
+    public interface IAccessUserPersonCredentialsTreeNodeViewPresenter: IRootTreeNodeViewPresenter, ICommandTarget, ISystemObject, IAccessUserPersonCredentialsTreeNodeViewPresenterActions, IAccessUserPersonCredentialsTreeNodeViewPresenterCommandStates, IAccessUserPersonCredentialsTreeNodeViewPresenterFSM
     {
         /// <summary>
         /// The view is settable so it can be attached after the presenter is built.

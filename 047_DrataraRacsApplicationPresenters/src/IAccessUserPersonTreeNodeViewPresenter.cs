@@ -9,7 +9,7 @@ namespace Dratara.Racs.Application.Presenters.TreeView
     /// <summary>
     /// Presenter for a single person node.
     /// </summary>
-    public interface IAccessUserPersonTreeNodeViewPresenter : ITreeNodeViewPresenter, ICommandTarget, ISystemObject
+    public interface IAccessUserPersonTreeNodeViewPresenter : ITreeNodeViewPresenter, ICommandTarget, ISystemObject, IAccessUserPersonTreeNodeViewPresenterActions, IAccessUserPersonTreeNodeViewPresenterCommandStates, IAccessUserPersonTreeNodeViewPresenterFSM
     {
         /// <summary>
         /// The view is settable so it can be attached after the presenter is built.

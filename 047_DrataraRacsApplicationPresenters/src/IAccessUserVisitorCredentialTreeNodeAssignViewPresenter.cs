@@ -9,7 +9,7 @@ namespace Dratara.Racs.Application.Presenters.TreeView
     /// <summary>
     /// Presenter for one credential node assigned to a visitor.
     /// </summary>
-    public interface IAccessUserVisitorCredentialTreeNodeAssignViewPresenter: ITreeNodeAssignViewPresenter, ICommandTarget, ISystemObject
+    public interface IAccessUserVisitorCredentialTreeNodeAssignViewPresenter: ITreeNodeAssignViewPresenter, ICommandTarget, ISystemObject, IAccessUserVisitorCredentialTreeNodeAssignViewPresenterActions
     {
         /// <summary>
         /// The view is settable so it can be attached after the presenter is built.

@@ -9,7 +9,7 @@ namespace Dratara.Racs.Application.Presenters.TreeView
     /// <summary>
     /// Root presenter for the list of credentials under a visitor.
     /// </summary>
-    public interface IAccessUserVisitorCredentialsTreeNodeViewPresenter: IRootTreeNodeViewPresenter, ICommandTarget, ISystemObject
+    public interface IAccessUserVisitorCredentialsTreeNodeViewPresenter: IRootTreeNodeViewPresenter, ICommandTarget, ISystemObject, IAccessUserVisitorCredentialsTreeNodeViewPresenterActions, IAccessUserVisitorCredentialsTreeNodeViewPresenterCommandStates, IAccessUserVisitorCredentialsTreeNodeViewPresenterFSM
     {
         /// <summary>
         /// The view is settable so it can be attached after the presenter is built.

@@ -9,7 +9,7 @@ namespace Dratara.Racs.Application.Presenters.TreeView
     /// <summary>
     /// Presenter for a single visitor node.
     /// </summary>
-    public interface IAccessUserVisitorTreeNodeViewPresenter : ITreeNodeViewPresenter, ICommandTarget, ISystemObject
+    public interface IAccessUserVisitorTreeNodeViewPresenter : ITreeNodeViewPresenter, ICommandTarget, ISystemObject, IAccessUserVisitorTreeNodeViewPresenterActions, IAccessUserVisitorTreeNodeViewPresenterCommandStates, IAccessUserVisitorTreeNodeViewPresenterFSM
     {
         /// <summary>
         /// The view is settable so it can be attached after the presenter is built.

@@ -9,7 +9,7 @@ namespace Dratara.Racs.Application.Presenters.TreeView
     /// <summary>
     /// Root presenter for the entry points of a zone.
     /// </summary>
-    public interface IAccessZoneEntryPointsTreeNodeViewPresenter: IRootTreeNodeViewPresenter, ICommandTarget, ISystemObject
+    public interface IAccessZoneEntryPointsTreeNodeViewPresenter: IRootTreeNodeViewPresenter, ICommandTarget, ISystemObject, IAccessZoneEntryPointsTreeNodeViewPresenterActions, IAccessZoneEntryPointsTreeNodeViewPresenterCommandStates, IAccessZoneEntryPointsTreeNodeViewPresenterFSM
     {
         /// <summary>
         /// The view is settable so it can be attached after the presenter is built.

@@ -9,7 +9,7 @@ namespace Dratara.Racs.Application.Presenters.TreeView
     /// <summary>
     /// Root presenter for the exit points of a zone.
     /// </summary>
-    public interface IAccessZoneExitPointsTreeNodeViewPresenter: IRootTreeNodeViewPresenter, ICommandTarget, ISystemObject
+    public interface IAccessZoneExitPointsTreeNodeViewPresenter: IRootTreeNodeViewPresenter, ICommandTarget, ISystemObject, IAccessZoneExitPointsTreeNodeViewPresenterActions, IAccessZoneExitPointsTreeNodeViewPresenterCommandStates, IAccessZoneExitPointsTreeNodeViewPresenterFSM
     {
         /// <summary>
         /// The view is settable so it can be attached after the presenter is built.

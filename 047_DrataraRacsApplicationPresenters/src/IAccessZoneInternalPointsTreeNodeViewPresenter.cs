@@ -9,7 +9,7 @@ namespace Dratara.Racs.Application.Presenters.TreeView
     /// <summary>
     /// Root presenter for the internal points of a zone.
     /// </summary>
-    public interface IAccessZoneInternalPointsTreeNodeViewPresenter: IRootTreeNodeViewPresenter, ICommandTarget, ISystemObject
+    public interface IAccessZoneInternalPointsTreeNodeViewPresenter: IRootTreeNodeViewPresenter, ICommandTarget, ISystemObject, IAccessZoneInternalPointsTreeNodeViewPresenterActions, IAccessZoneInternalPointsTreeNodeViewPresenterCommandStates, IAccessZoneInternalPointsTreeNodeViewPresenterFSM
     {
         /// <summary>
         /// The view is settable so it can be attached after the presenter is built.

@@ -10,7 +10,7 @@ namespace Dratara.Racs.Application.Presenters.TreeView
     /// <summary>
     /// Interface IAccessZoneTreeNodeViewPresenter
     /// </summary>
-    public interface IAccessZoneTreeNodeViewPresenter : ITreeNodeViewPresenter, ICommandTarget, ISystemObject, IDisposable
+    public interface IAccessZoneTreeNodeViewPresenter : ITreeNodeViewPresenter, ICommandTarget, ISystemObject, IDisposable, IAccessZoneTreeNodeViewPresenterActions, IAccessZoneTreeNodeViewPresenterCommandStates, IAccessZoneTreeNodeViewPresenterFSM
     {
         #region Properties
         /// <summary>

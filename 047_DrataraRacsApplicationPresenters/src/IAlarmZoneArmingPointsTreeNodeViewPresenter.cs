@@ -10,7 +10,7 @@ namespace Dratara.Racs.Application.Presenters.TreeView
     /// <summary>
     /// Interface IAlarmZoneArmingPointsTreeNodeViewPresenter
     /// </summary>
-    public interface IAlarmZoneArmingPointsTreeNodeViewPresenter : IRootTreeNodeViewPresenter, ICommandTarget, ISystemObject, IDisposable
+    public interface IAlarmZoneArmingPointsTreeNodeViewPresenter : IRootTreeNodeViewPresenter, ICommandTarget, ISystemObject, IDisposable, IAlarmZoneArmingPointsTreeNodeViewPresenterActions, IAlarmZoneArmingPointsTreeNodeViewPresenterCommandStates, IAlarmZoneArmingPointsTreeNodeViewPresenterFSM
     {
         #region Properties
         /// <summary>

@@ -10,7 +10,7 @@ namespace Dratara.Racs.Application.Presenters.TreeView
     /// <summary>
     /// Interface IAlarmZoneTreeNodeViewPresenter
     /// </summary>
-    public interface IAlarmZoneTreeNodeViewPresenter : ITreeNodeViewPresenter, ICommandTarget, ISystemObject, IDisposable
+    public interface IAlarmZoneTreeNodeViewPresenter : ITreeNodeViewPresenter, ICommandTarget, ISystemObject, IDisposable, IAlarmZoneTreeNodeViewPresenterActions, IAlarmZoneTreeNodeViewPresenterCommandStates, IAlarmZoneTreeNodeViewPresenterFSM
     {
         #region Properties
         /// <summary>

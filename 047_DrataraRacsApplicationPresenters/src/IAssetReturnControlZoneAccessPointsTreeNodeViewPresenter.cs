@@ -11,7 +11,7 @@ namespace Dratara.Racs.Application.Presenters.TreeView
     /// <summary>
     /// Interface IAssetReturnControlZoneAccessPointsTreeNodeViewPresenter
     /// </summary>
-    public interface IAssetReturnControlZoneAccessPointsTreeNodeViewPresenter : IRootTreeNodeViewPresenter, ICommandTarget, ISystemObject, IDisposable
+    public interface IAssetReturnControlZoneAccessPointsTreeNodeViewPresenter : IRootTreeNodeViewPresenter, ICommandTarget, ISystemObject, IDisposable, IAssetReturnControlZoneAccessPointsTreeNodeViewPresenterActions, IAssetReturnControlZoneAccessPointsTreeNodeViewPresenterCommandStates, IAssetReturnControlZoneAccessPointsTreeNodeViewPresenterFSM
     {
         #region Properties
         /// <summary>

@@ -10,7 +10,7 @@ namespace Dratara.Racs.Application.Presenters.TreeView
     /// <summary>
     /// Interface IAssetReturnControlZoneAssetsTreeNodeViewPresenter
     /// </summary>
-    public interface IAssetReturnControlZoneAssetsTreeNodeViewPresenter : IRootTreeNodeViewPresenter, ICommandTarget, ISystemObject, IDisposable
+    public interface IAssetReturnControlZoneAssetsTreeNodeViewPresenter : IRootTreeNodeViewPresenter, ICommandTarget, ISystemObject, IDisposable, IAssetReturnControlZoneAssetsTreeNodeViewPresenterActions, IAssetReturnControlZoneAssetsTreeNodeViewPresenterCommandStates, IAssetReturnControlZoneAssetsTreeNodeViewPresenterFSM
     {
         #region Properties
         /// <summary>

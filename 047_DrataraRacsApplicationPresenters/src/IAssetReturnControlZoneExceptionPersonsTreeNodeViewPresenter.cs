@@ -10,7 +10,7 @@ namespace Dratara.Racs.Application.Presenters.TreeView
     /// <summary>
     /// Interface IAssetReturnControlZoneExceptionPersonsTreeNodeViewPresenter
     /// </summary>
-    public interface IAssetReturnControlZoneExceptionPersonsTreeNodeViewPresenter : IRootTreeNodeViewPresenter, ICommandTarget, ISystemObject, IDisposable
+    public interface IAssetReturnControlZoneExceptionPersonsTreeNodeViewPresenter : IRootTreeNodeViewPresenter, ICommandTarget, ISystemObject, IDisposable, IAssetReturnControlZoneExceptionPersonsTreeNodeViewPresenterActions, IAssetReturnControlZoneExceptionPersonsTreeNodeViewPresenterCommandStates, IAssetReturnControlZoneExceptionPersonsTreeNodeViewPresenterFSM
     {
         #region Properties
         /// <summary>

@@ -10,7 +10,7 @@ namespace Dratara.Racs.Application.Presenters.TreeView
     /// <summary>
     /// Interface IAssetReturnControlZoneTreeNodeViewPresenter
     /// </summary>
-    public interface IAssetReturnControlZoneTreeNodeViewPresenter : ITreeNodeViewPresenter, ICommandTarget, ISystemObject, IDisposable
+    public interface IAssetReturnControlZoneTreeNodeViewPresenter : ITreeNodeViewPresenter, ICommandTarget, ISystemObject, IDisposable, IAssetReturnControlZoneTreeNodeViewPresenterActions, IAssetReturnControlZoneTreeNodeViewPresenterCommandStates, IAssetReturnControlZoneTreeNodeViewPresenterFSM
     {
         #region Properties
         /// <summary>

@@ -10,7 +10,7 @@ namespace Dratara.Racs.Application.Presenters.TreeView
     /// <summary>
     /// Interface IAttendanceZoneTreeNodeViewPresenter
     /// </summary>
-    public interface IAttendanceZoneTreeNodeViewPresenter : ITreeNodeViewPresenter, ICommandTarget, ISystemObject, IDisposable
+    public interface IAttendanceZoneTreeNodeViewPresenter : ITreeNodeViewPresenter, ICommandTarget, ISystemObject, IDisposable, IAttendanceZoneTreeNodeViewPresenterActions, IAttendanceZoneTreeNodeViewPresenterCommandStates, IAttendanceZoneTreeNodeViewPresenterFSM
     {
         #region Properties
         /// <summary>

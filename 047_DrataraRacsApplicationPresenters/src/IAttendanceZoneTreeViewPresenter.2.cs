@@ -5,7 +5,7 @@ namespace Dratara.Racs.Application.Presenters.TreeView
     /// Tree view presenter for attendance zones; it adds no members beyond the core tree view
     /// presenter contract.
     /// </summary>
-    public partial interface IAttendanceZoneTreeViewPresenter : Dratara.Application.Presenters.TreeView.Core.ITreeViewPresenter
+    public partial interface IAttendanceZoneTreeViewPresenter : Dratara.Application.Presenters.TreeView.Core.ITreeViewPresenter, IAttendanceZoneTreeViewPresenterActions, IAttendanceZoneTreeViewPresenterCommandStates, IAttendanceZoneTreeViewPresenterFSM
     {
     }
     public interface IAttendanceZoneTreeViewPresenterActions : Dratara.Application.Presenters.TreeView.Core.ITreeViewPresenterActions

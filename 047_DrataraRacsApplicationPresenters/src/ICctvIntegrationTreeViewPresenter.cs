@@ -5,7 +5,7 @@ namespace Dratara.Racs.Application.Presenters.TreeView
     /// <summary>
     /// Tree view presenter for CCTV integration, exposing its typed view.
     /// </summary>
-    public interface ICctvIntegrationTreeViewPresenter : Dratara.Application.Presenters.TreeView.Core.ITreeViewPresenter
+    public interface ICctvIntegrationTreeViewPresenter : Dratara.Application.Presenters.TreeView.Core.ITreeViewPresenter, ICctvIntegrationTreeViewPresenterActions, ICctvIntegrationTreeViewPresenterCommandStates, ICctvIntegrationTreeViewPresenterFSM
     {
         Dratara.Racs.Application.Views.TreeView.ICctvIntegrationTreeView View { get; set; }
     }

@@ -4,7 +4,7 @@ namespace Dratara.Racs.Application.Presenters.TreeView
     /// Presenter for a credential authentication factor node, exposing its typed view and node
     /// data.
     /// </summary>
-    public interface ICredentialAuthenticationFactorTreeNodeViewPresenter : Dratara.Application.Presenters.TreeView.Core.ITreeNodeViewPresenter
+    public interface ICredentialAuthenticationFactorTreeNodeViewPresenter : Dratara.Application.Presenters.TreeView.Core.ITreeNodeViewPresenter, ICredentialAuthenticationFactorTreeNodeViewPresenterActions
     {
         Dratara.Racs.Application.Views.TreeView.ICredentialAuthenticationFactorTreeNodeView View { get; set; }
         Dratara.Application.Views.TreeView.Core.TreeNodeData GetNodeData();

@@ -10,7 +10,7 @@ namespace Dratara.Racs.Application.Presenters.TreeView
     /// Root presenter listing the entry points of a global access zone.
     /// </summary>
     public interface IGlobalAccessZoneEntryPointsTreeNodeViewPresenter
-        : IRootTreeNodeViewPresenter
+        : IRootTreeNodeViewPresenter, IGlobalAccessZoneEntryPointsTreeNodeViewPresenterActions, IGlobalAccessZoneEntryPointsTreeNodeViewPresenterCommandStates, IGlobalAccessZoneEntryPointsTreeNodeViewPresenterFSM
     {
         /// <summary>
         /// Hides the base View with the entry points view type.

@@ -10,7 +10,7 @@ namespace Dratara.Racs.Application.Presenters.TreeView
     /// Root presenter listing the exit points of a global access zone.
     /// </summary>
     public interface IGlobalAccessZoneExitPointsTreeNodeViewPresenter
-        : IRootTreeNodeViewPresenter
+        : IRootTreeNodeViewPresenter, IGlobalAccessZoneExitPointsTreeNodeViewPresenterActions, IGlobalAccessZoneExitPointsTreeNodeViewPresenterCommandStates, IGlobalAccessZoneExitPointsTreeNodeViewPresenterFSM
     {
         /// <summary>
         /// Hides the base View with the exit points view type.

@@ -9,7 +9,7 @@ namespace Dratara.Racs.Application.Presenters.TreeView
     /// Presenter for a global access zone node.
     /// </summary>
     public interface IGlobalAccessZoneTreeNodeViewPresenter
-        : ITreeNodeViewPresenter
+        : ITreeNodeViewPresenter, IGlobalAccessZoneTreeNodeViewPresenterActions, IGlobalAccessZoneTreeNodeViewPresenterCommandStates, IGlobalAccessZoneTreeNodeViewPresenterFSM
     {
         /// <summary>
         /// Hides the base View with the zone view type.

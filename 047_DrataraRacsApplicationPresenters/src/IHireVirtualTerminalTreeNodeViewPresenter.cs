@@ -10,7 +10,7 @@ namespace Dratara.Racs.Application.Presenters.TreeView
     /// Presenter for a Hire virtual terminal node.
     /// </summary>
     public interface IHireVirtualTerminalTreeNodeViewPresenter
-        : ITreeNodeViewPresenter
+        : ITreeNodeViewPresenter, IHireVirtualTerminalTreeNodeViewPresenterActions, IHireVirtualTerminalTreeNodeViewPresenterCommandStates, IHireVirtualTerminalTreeNodeViewPresenterFSM
     {
         /// <summary>
         /// Hides the base View with the terminal view type.

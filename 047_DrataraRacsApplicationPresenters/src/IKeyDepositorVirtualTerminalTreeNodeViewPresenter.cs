@@ -10,7 +10,7 @@ namespace Dratara.Racs.Application.Presenters.TreeView
     /// Presenter for a single key depositor virtual terminal.
     /// </summary>
     public interface IKeyDepositorVirtualTerminalTreeNodeViewPresenter
-        : ITreeNodeViewPresenter
+        : ITreeNodeViewPresenter, IKeyDepositorVirtualTerminalTreeNodeViewPresenterActions, IKeyDepositorVirtualTerminalTreeNodeViewPresenterCommandStates, IKeyDepositorVirtualTerminalTreeNodeViewPresenterFSM
     {
         /// <summary>
         /// Hides the base View with the key depositor terminal view type.

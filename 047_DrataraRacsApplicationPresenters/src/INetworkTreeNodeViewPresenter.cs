@@ -11,7 +11,7 @@ namespace Dratara.Racs.Application.Presenters.TreeView
     /// <summary>
     /// Presenter contract for a network node, which holds controllers.
     /// </summary>
-    public interface INetworkTreeNodeViewPresenter : ITreeNodeViewPresenter
+    public interface INetworkTreeNodeViewPresenter : ITreeNodeViewPresenter, INetworkTreeNodeViewPresenterActions, INetworkTreeNodeViewPresenterCommandStates, INetworkTreeNodeViewPresenterFSM
     {
         /// <summary>
         /// Hides the base View with the typed network view.

@@ -10,7 +10,7 @@ namespace Dratara.Racs.Application.Presenters.TreeView
     /// <summary>
     /// Presenter contract for an object map node.
     /// </summary>
-    public interface IObjectMapTreeNodeViewPresenter : ITreeNodeViewPresenter
+    public interface IObjectMapTreeNodeViewPresenter : ITreeNodeViewPresenter, IObjectMapTreeNodeViewPresenterActions, IObjectMapTreeNodeViewPresenterCommandStates, IObjectMapTreeNodeViewPresenterFSM
     {
         /// <summary>
         /// Hides the base View with the typed map view.

@@ -9,7 +9,7 @@ namespace Dratara.Racs.Application.Presenters.TreeView
     /// <summary>
     /// Presenter contract for the map tree as a whole.
     /// </summary>
-    public interface IObjectMapTreeViewPresenter : ITreeViewPresenter
+    public interface IObjectMapTreeViewPresenter : ITreeViewPresenter, IObjectMapTreeViewPresenterActions, IObjectMapTreeViewPresenterCommandStates, IObjectMapTreeViewPresenterFSM
     {
         /// <summary>
         /// Hides the base View with the typed map tree view.

@@ -9,7 +9,7 @@ namespace Dratara.Racs.Application.Presenters.TreeView
     /// <summary>
     /// Presenter contract for the organization tree as a whole.
     /// </summary>
-    public interface IOrganizationTreeViewPresenter : ITreeViewPresenter
+    public interface IOrganizationTreeViewPresenter : ITreeViewPresenter, IOrganizationTreeViewPresenterActions, IOrganizationTreeViewPresenterCommandStates, IOrganizationTreeViewPresenterFSM
     {
         /// <summary>
         /// Hides the base View with the typed organization tree view.

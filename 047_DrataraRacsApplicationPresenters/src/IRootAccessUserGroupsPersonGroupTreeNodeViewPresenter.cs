@@ -8,7 +8,7 @@ namespace Dratara.Racs.Application.Presenters.TreeView
 	/// Presenter contract for the person-group node under access-user groups. It pairs with the
 	/// Actions, CommandStates and FSM interfaces in this folder.
 	/// </summary>
-	public interface IRootAccessUserGroupsPersonGroupTreeNodeViewPresenter : IRootTreeNodeViewPresenter
+	public interface IRootAccessUserGroupsPersonGroupTreeNodeViewPresenter : IRootTreeNodeViewPresenter, IRootAccessUserGroupsPersonGroupTreeNodeViewPresenterActions, IRootAccessUserGroupsPersonGroupTreeNodeViewPresenterCommandStates, IRootAccessUserGroupsPersonGroupTreeNodeViewPresenterFSM
 	{
 		new IRootAccessUserGroupsPersonGroupTreeNodeView View { get; set; }
 

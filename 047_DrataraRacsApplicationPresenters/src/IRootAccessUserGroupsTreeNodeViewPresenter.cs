@@ -8,7 +8,7 @@ namespace Dratara.Racs.Application.Presenters.TreeView
 	/// Presenter contract for the access-user groups root node. The "new" View hides the base
 	/// property with the groups view type.
 	/// </summary>
-	public interface IRootAccessUserGroupsTreeNodeViewPresenter : IRootTreeNodeViewPresenter
+	public interface IRootAccessUserGroupsTreeNodeViewPresenter : IRootTreeNodeViewPresenter, IRootAccessUserGroupsTreeNodeViewPresenterActions
 	{
 		new IRootAccessUserGroupsTreeNodeView View { get; set; }
 

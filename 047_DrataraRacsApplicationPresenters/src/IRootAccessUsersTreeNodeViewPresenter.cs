@@ -8,7 +8,7 @@ namespace Dratara.Racs.Application.Presenters.TreeView
 	/// Presenter contract for the access-users root node. It offers both GetNodeData and
 	/// GetNodeDataWithoutViewUpdate.
 	/// </summary>
-	public interface IRootAccessUsersTreeNodeViewPresenter : IRootTreeNodeViewPresenter
+	public interface IRootAccessUsersTreeNodeViewPresenter : IRootTreeNodeViewPresenter, IRootAccessUsersTreeNodeViewPresenterActions, IRootAccessUsersTreeNodeViewPresenterCommandStates, IRootAccessUsersTreeNodeViewPresenterFSM
 	{
 		new IRootAccessUsersTreeNodeView View { get; set; }
 

@@ -8,7 +8,7 @@ namespace Dratara.Racs.Application.Presenters.TreeView
 	/// Presenter contract for the global access zones root node. It offers both node-data entry
 	/// points.
 	/// </summary>
-	public interface IRootGlobalAccessZonesTreeNodeViewPresenter : IRootTreeNodeViewPresenter
+	public interface IRootGlobalAccessZonesTreeNodeViewPresenter : IRootTreeNodeViewPresenter, IRootGlobalAccessZonesTreeNodeViewPresenterActions, IRootGlobalAccessZonesTreeNodeViewPresenterCommandStates, IRootGlobalAccessZonesTreeNodeViewPresenterFSM
 	{
 		new IRootGlobalAccessZonesTreeNodeView View { get; set; }
 

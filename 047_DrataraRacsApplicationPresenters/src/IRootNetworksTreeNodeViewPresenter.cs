@@ -13,7 +13,7 @@ namespace Dratara.Racs.Application.Presenters.TreeView
     /// Presenter contract for the root node of controller networks; it drives its view, takes
     /// commands and is disposed with the tree.
     /// </summary>
-    public interface IRootNetworksTreeNodeViewPresenter : IRootTreeNodeViewPresenter, ICommandTarget, ISystemObject, IDisposable
+    public interface IRootNetworksTreeNodeViewPresenter : IRootTreeNodeViewPresenter, ICommandTarget, ISystemObject, IDisposable, IRootNetworksTreeNodeViewPresenterActions, IRootNetworksTreeNodeViewPresenterCommandStates, IRootNetworksTreeNodeViewPresenterFSM
     {
         /// <summary>
         /// View 

@@ -13,7 +13,7 @@ namespace Dratara.Racs.Application.Presenters.TreeView
     /// Presenter contract for the root node listing access users of an organisation; it drives its
     /// view and takes commands.
     /// </summary>
-    public interface IRootOrganizationAccessUsersTreeNodeViewPresenter : IRootTreeNodeViewPresenter, ICommandTarget, ISystemObject, IDisposable
+    public interface IRootOrganizationAccessUsersTreeNodeViewPresenter : IRootTreeNodeViewPresenter, ICommandTarget, ISystemObject, IDisposable, IRootOrganizationAccessUsersTreeNodeViewPresenterActions, IRootOrganizationAccessUsersTreeNodeViewPresenterCommandStates, IRootOrganizationAccessUsersTreeNodeViewPresenterFSM
     {
         /// <summary>
         /// View 

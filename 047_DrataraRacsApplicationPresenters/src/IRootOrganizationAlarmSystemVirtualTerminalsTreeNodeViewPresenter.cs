@@ -13,7 +13,7 @@ namespace Dratara.Racs.Application.Presenters.TreeView
     /// Presenter contract for the organisation node that groups alarm system virtual terminals; it
     /// drives its view and takes commands.
     /// </summary>
-    public interface IRootOrganizationAlarmSystemVirtualTerminalsTreeNodeViewPresenter : IRootTreeNodeViewPresenter, ICommandTarget, ISystemObject, IDisposable
+    public interface IRootOrganizationAlarmSystemVirtualTerminalsTreeNodeViewPresenter : IRootTreeNodeViewPresenter, ICommandTarget, ISystemObject, IDisposable, IRootOrganizationAlarmSystemVirtualTerminalsTreeNodeViewPresenterActions, IRootOrganizationAlarmSystemVirtualTerminalsTreeNodeViewPresenterCommandStates, IRootOrganizationAlarmSystemVirtualTerminalsTreeNodeViewPresenterFSM
     {
         /// <summary>
         /// View 

@@ -26,7 +26,7 @@ namespace Dratara.Racs.Application.Presenters.TreeView
     /// <summary>
     /// Presenter for the alarm zones folder of an organization.
     /// </summary>
-    public interface IRootOrganizationAlarmZonesTreeNodeViewPresenter : IRootTreeNodeViewPresenter
+    public interface IRootOrganizationAlarmZonesTreeNodeViewPresenter : IRootTreeNodeViewPresenter, IRootOrganizationAlarmZonesTreeNodeViewPresenterActions, IRootOrganizationAlarmZonesTreeNodeViewPresenterCommandStates, IRootOrganizationAlarmZonesTreeNodeViewPresenterFSM
     {
         IRootOrganizationAlarmZonesTreeNodeView View { get; set; }
 

@@ -13,7 +13,7 @@ namespace Dratara.Racs.Application.Presenters.TreeView
     /// Presenter contract for the organisation node that groups attendance zones; it drives its
     /// view and takes commands.
     /// </summary>
-    public interface IRootOrganizationAttendanceZonesTreeNodeViewPresenter : IRootTreeNodeViewPresenter, ICommandTarget, ISystemObject, IDisposable
+    public interface IRootOrganizationAttendanceZonesTreeNodeViewPresenter : IRootTreeNodeViewPresenter, ICommandTarget, ISystemObject, IDisposable, IRootOrganizationAttendanceZonesTreeNodeViewPresenterActions, IRootOrganizationAttendanceZonesTreeNodeViewPresenterCommandStates, IRootOrganizationAttendanceZonesTreeNodeViewPresenterFSM
     {
         /// <summary>
         /// View 

@@ -26,7 +26,7 @@ namespace Dratara.Racs.Application.Presenters.TreeView
     /// <summary>
     /// Presenter for the automation points folder of an organization.
     /// </summary>
-    public interface IRootOrganizationAutomationPointsTreeNodeViewPresenter : IRootTreeNodeViewPresenter
+    public interface IRootOrganizationAutomationPointsTreeNodeViewPresenter : IRootTreeNodeViewPresenter, IRootOrganizationAutomationPointsTreeNodeViewPresenterActions, IRootOrganizationAutomationPointsTreeNodeViewPresenterCommandStates, IRootOrganizationAutomationPointsTreeNodeViewPresenterFSM
     {
         IRootOrganizationAutomationPointsTreeNodeView View { get; set; }
 

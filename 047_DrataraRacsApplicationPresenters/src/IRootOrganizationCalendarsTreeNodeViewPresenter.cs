@@ -13,7 +13,7 @@ namespace Dratara.Racs.Application.Presenters.TreeView
     /// Presenter contract for the organisation node that groups calendars; it drives its view and
     /// takes commands.
     /// </summary>
-    public interface IRootOrganizationCalendarsTreeNodeViewPresenter : IRootTreeNodeViewPresenter, ICommandTarget, ISystemObject, IDisposable
+    public interface IRootOrganizationCalendarsTreeNodeViewPresenter : IRootTreeNodeViewPresenter, ICommandTarget, ISystemObject, IDisposable, IRootOrganizationCalendarsTreeNodeViewPresenterActions, IRootOrganizationCalendarsTreeNodeViewPresenterCommandStates, IRootOrganizationCalendarsTreeNodeViewPresenterFSM
     {
         /// <summary>
         /// View 

@@ -13,7 +13,7 @@ namespace Dratara.Racs.Application.Presenters.TreeView
     /// Presenter contract for the organisation node that groups CCTV devices; it drives its view
     /// and takes commands.
     /// </summary>
-    public interface IRootOrganizationCctvDevicesTreeNodeViewPresenter : IRootTreeNodeViewPresenter, ICommandTarget, ISystemObject, IDisposable
+    public interface IRootOrganizationCctvDevicesTreeNodeViewPresenter : IRootTreeNodeViewPresenter, ICommandTarget, ISystemObject, IDisposable, IRootOrganizationCctvDevicesTreeNodeViewPresenterActions, IRootOrganizationCctvDevicesTreeNodeViewPresenterCommandStates, IRootOrganizationCctvDevicesTreeNodeViewPresenterFSM
     {
         /// <summary>
         /// View 

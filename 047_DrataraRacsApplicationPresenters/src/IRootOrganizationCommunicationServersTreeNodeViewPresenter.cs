@@ -13,7 +13,7 @@ namespace Dratara.Racs.Application.Presenters.TreeView
     /// Presenter contract for the organisation node that groups communication servers; it drives
     /// its view and takes commands.
     /// </summary>
-    public interface IRootOrganizationCommunicationServersTreeNodeViewPresenter : IRootTreeNodeViewPresenter, ICommandTarget, ISystemObject, IDisposable
+    public interface IRootOrganizationCommunicationServersTreeNodeViewPresenter : IRootTreeNodeViewPresenter, ICommandTarget, ISystemObject, IDisposable, IRootOrganizationCommunicationServersTreeNodeViewPresenterActions, IRootOrganizationCommunicationServersTreeNodeViewPresenterCommandStates, IRootOrganizationCommunicationServersTreeNodeViewPresenterFSM
     {
         /// <summary>
         /// View 

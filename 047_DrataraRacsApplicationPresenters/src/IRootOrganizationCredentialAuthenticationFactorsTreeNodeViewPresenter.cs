@@ -13,7 +13,7 @@ namespace Dratara.Racs.Application.Presenters.TreeView
     /// Presenter contract for the organisation node that groups credential authentication factors;
     /// it drives its view and takes commands.
     /// </summary>
-    public interface IRootOrganizationCredentialAuthenticationFactorsTreeNodeViewPresenter : IRootTreeNodeViewPresenter, ICommandTarget, ISystemObject, IDisposable
+    public interface IRootOrganizationCredentialAuthenticationFactorsTreeNodeViewPresenter : IRootTreeNodeViewPresenter, ICommandTarget, ISystemObject, IDisposable, IRootOrganizationCredentialAuthenticationFactorsTreeNodeViewPresenterActions, IRootOrganizationCredentialAuthenticationFactorsTreeNodeViewPresenterCommandStates, IRootOrganizationCredentialAuthenticationFactorsTreeNodeViewPresenterFSM
     {
         /// <summary>
         /// View 

@@ -13,7 +13,7 @@ namespace Dratara.Racs.Application.Presenters.TreeView
     /// Presenter contract for the organisation node that groups credentials; it drives its view and
     /// takes commands.
     /// </summary>
-    public interface IRootOrganizationCredentialsTreeNodeViewPresenter : IRootTreeNodeViewPresenter, ICommandTarget, ISystemObject, IDisposable
+    public interface IRootOrganizationCredentialsTreeNodeViewPresenter : IRootTreeNodeViewPresenter, ICommandTarget, ISystemObject, IDisposable, IRootOrganizationCredentialsTreeNodeViewPresenterActions, IRootOrganizationCredentialsTreeNodeViewPresenterCommandStates, IRootOrganizationCredentialsTreeNodeViewPresenterFSM
     {
         /// <summary>
         /// View 

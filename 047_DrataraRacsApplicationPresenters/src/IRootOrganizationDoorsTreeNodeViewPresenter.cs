@@ -26,7 +26,7 @@ namespace Dratara.Racs.Application.Presenters.TreeView
     /// <summary>
     /// Presenter for the doors folder of an organization.
     /// </summary>
-    public interface IRootOrganizationDoorsTreeNodeViewPresenter : IRootTreeNodeViewPresenter
+    public interface IRootOrganizationDoorsTreeNodeViewPresenter : IRootTreeNodeViewPresenter, IRootOrganizationDoorsTreeNodeViewPresenterActions, IRootOrganizationDoorsTreeNodeViewPresenterCommandStates, IRootOrganizationDoorsTreeNodeViewPresenterFSM
     {
         IRootOrganizationDoorsTreeNodeView View { get; set; }
 

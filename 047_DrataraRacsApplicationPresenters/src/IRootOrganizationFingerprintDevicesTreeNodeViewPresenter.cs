@@ -13,7 +13,7 @@ namespace Dratara.Racs.Application.Presenters.TreeView
     /// Presenter contract for the organisation node that groups fingerprint devices; it drives its
     /// view and takes commands.
     /// </summary>
-    public interface IRootOrganizationFingerprintDevicesTreeNodeViewPresenter : IRootTreeNodeViewPresenter, ICommandTarget, ISystemObject, IDisposable
+    public interface IRootOrganizationFingerprintDevicesTreeNodeViewPresenter : IRootTreeNodeViewPresenter, ICommandTarget, ISystemObject, IDisposable, IRootOrganizationFingerprintDevicesTreeNodeViewPresenterActions, IRootOrganizationFingerprintDevicesTreeNodeViewPresenterCommandStates, IRootOrganizationFingerprintDevicesTreeNodeViewPresenterFSM
     {
         /// <summary>
         /// View 

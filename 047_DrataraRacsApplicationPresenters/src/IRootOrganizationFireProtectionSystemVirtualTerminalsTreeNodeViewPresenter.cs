@@ -13,7 +13,7 @@ namespace Dratara.Racs.Application.Presenters.TreeView
     /// Presenter contract for the organisation node that groups fire protection system virtual
     /// terminals; it drives its view and takes commands.
     /// </summary>
-    public interface IRootOrganizationFireProtectionSystemVirtualTerminalsTreeNodeViewPresenter : IRootTreeNodeViewPresenter, ICommandTarget, ISystemObject, IDisposable
+    public interface IRootOrganizationFireProtectionSystemVirtualTerminalsTreeNodeViewPresenter : IRootTreeNodeViewPresenter, ICommandTarget, ISystemObject, IDisposable, IRootOrganizationFireProtectionSystemVirtualTerminalsTreeNodeViewPresenterActions, IRootOrganizationFireProtectionSystemVirtualTerminalsTreeNodeViewPresenterFSM
     {
         /// <summary>
         /// View 

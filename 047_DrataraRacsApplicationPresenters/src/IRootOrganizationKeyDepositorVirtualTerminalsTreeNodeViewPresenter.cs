@@ -13,7 +13,7 @@ namespace Dratara.Racs.Application.Presenters.TreeView
     /// Presenter contract for the organisation node that groups key depositor virtual terminals; it
     /// drives its view and takes commands.
     /// </summary>
-    public interface IRootOrganizationKeyDepositorVirtualTerminalsTreeNodeViewPresenter : IRootTreeNodeViewPresenter, ICommandTarget, ISystemObject, IDisposable
+    public interface IRootOrganizationKeyDepositorVirtualTerminalsTreeNodeViewPresenter : IRootTreeNodeViewPresenter, ICommandTarget, ISystemObject, IDisposable, IRootOrganizationKeyDepositorVirtualTerminalsTreeNodeViewPresenterActions, IRootOrganizationKeyDepositorVirtualTerminalsTreeNodeViewPresenterCommandStates, IRootOrganizationKeyDepositorVirtualTerminalsTreeNodeViewPresenterFSM
     {
         /// <summary>
         /// View 

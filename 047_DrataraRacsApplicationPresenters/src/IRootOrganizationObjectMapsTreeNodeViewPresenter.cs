@@ -13,7 +13,7 @@ namespace Dratara.Racs.Application.Presenters.TreeView
     /// Presenter contract for the organisation node that groups object maps; it drives its view and
     /// takes commands.
     /// </summary>
-    public interface IRootOrganizationObjectMapsTreeNodeViewPresenter : IRootTreeNodeViewPresenter, ICommandTarget, ISystemObject, IDisposable
+    public interface IRootOrganizationObjectMapsTreeNodeViewPresenter : IRootTreeNodeViewPresenter, ICommandTarget, ISystemObject, IDisposable, IRootOrganizationObjectMapsTreeNodeViewPresenterActions, IRootOrganizationObjectMapsTreeNodeViewPresenterCommandStates, IRootOrganizationObjectMapsTreeNodeViewPresenterFSM
     {
         /// <summary>
         /// View 

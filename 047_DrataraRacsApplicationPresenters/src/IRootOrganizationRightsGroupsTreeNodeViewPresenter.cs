@@ -12,7 +12,7 @@ namespace Dratara.Racs.Application.Presenters.TreeView
     /// Presenter contract for the root node that groups an organization's access rights groups; it
     /// is disposable, so the owner must dispose it when the node leaves the tree.
     /// </summary>
-    public interface IRootOrganizationRightsGroupsTreeNodeViewPresenter : IRootTreeNodeViewPresenter, IBaseTreeNodeViewPresenter, ICommandTarget, Dratara.Application.Commands.System.ISystemObject, IDisposable
+    public interface IRootOrganizationRightsGroupsTreeNodeViewPresenter : IRootTreeNodeViewPresenter, IBaseTreeNodeViewPresenter, ICommandTarget, Dratara.Application.Commands.System.ISystemObject, IDisposable, IRootOrganizationRightsGroupsTreeNodeViewPresenterActions, IRootOrganizationRightsGroupsTreeNodeViewPresenterCommandStates, IRootOrganizationRightsGroupsTreeNodeViewPresenterFSM
     {
         /// <summary>
         /// Settable so the view can be attached after construction; members that touch the view

@@ -12,7 +12,7 @@ namespace Dratara.Racs.Application.Presenters.TreeView
     /// Presenter contract for the root node that lists an organization's access rights; it is
     /// disposable and the owner must dispose it.
     /// </summary>
-    public interface IRootOrganizationRightsTreeNodeViewPresenter : IRootTreeNodeViewPresenter, IBaseTreeNodeViewPresenter, ICommandTarget, Dratara.Application.Commands.System.ISystemObject, IDisposable
+    public interface IRootOrganizationRightsTreeNodeViewPresenter : IRootTreeNodeViewPresenter, IBaseTreeNodeViewPresenter, ICommandTarget, Dratara.Application.Commands.System.ISystemObject, IDisposable, IRootOrganizationRightsTreeNodeViewPresenterActions, IRootOrganizationRightsTreeNodeViewPresenterCommandStates, IRootOrganizationRightsTreeNodeViewPresenterFSM
     {
         /// <summary>
         /// Settable so the view can be attached after construction.

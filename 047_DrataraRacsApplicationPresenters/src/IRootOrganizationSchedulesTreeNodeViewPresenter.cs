@@ -12,7 +12,7 @@ namespace Dratara.Racs.Application.Presenters.TreeView
     /// Presenter contract for the root node that lists an organization's schedules; it is
     /// disposable and the owner must dispose it.
     /// </summary>
-    public interface IRootOrganizationSchedulesTreeNodeViewPresenter : IRootTreeNodeViewPresenter, IBaseTreeNodeViewPresenter, ICommandTarget, Dratara.Application.Commands.System.ISystemObject, IDisposable
+    public interface IRootOrganizationSchedulesTreeNodeViewPresenter : IRootTreeNodeViewPresenter, IBaseTreeNodeViewPresenter, ICommandTarget, Dratara.Application.Commands.System.ISystemObject, IDisposable, IRootOrganizationSchedulesTreeNodeViewPresenterActions, IRootOrganizationSchedulesTreeNodeViewPresenterCommandStates, IRootOrganizationSchedulesTreeNodeViewPresenterFSM
     {
         /// <summary>
         /// Settable so the view can be attached after construction.

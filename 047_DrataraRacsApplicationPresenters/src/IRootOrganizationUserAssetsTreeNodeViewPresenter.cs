@@ -12,7 +12,7 @@ namespace Dratara.Racs.Application.Presenters.TreeView
     /// Presenter contract for the root node that lists an organization's user assets; it is
     /// disposable and the owner must dispose it.
     /// </summary>
-    public interface IRootOrganizationUserAssetsTreeNodeViewPresenter : IRootTreeNodeViewPresenter, IBaseTreeNodeViewPresenter, ICommandTarget, Dratara.Application.Commands.System.ISystemObject, IDisposable
+    public interface IRootOrganizationUserAssetsTreeNodeViewPresenter : IRootTreeNodeViewPresenter, IBaseTreeNodeViewPresenter, ICommandTarget, Dratara.Application.Commands.System.ISystemObject, IDisposable, IRootOrganizationUserAssetsTreeNodeViewPresenterActions, IRootOrganizationUserAssetsTreeNodeViewPresenterCommandStates, IRootOrganizationUserAssetsTreeNodeViewPresenterFSM
     {
         /// <summary>
         /// Settable so the view can be attached after construction.

@@ -12,7 +12,7 @@ namespace Dratara.Racs.Application.Presenters.TreeView
     /// Presenter contract for the root node that lists an organization's persons; it is disposable
     /// and the owner must dispose it.
     /// </summary>
-    public interface IRootOrganizationUserPersonsTreeNodeViewPresenter : IRootTreeNodeViewPresenter, IBaseTreeNodeViewPresenter, ICommandTarget, Dratara.Application.Commands.System.ISystemObject, IDisposable
+    public interface IRootOrganizationUserPersonsTreeNodeViewPresenter : IRootTreeNodeViewPresenter, IBaseTreeNodeViewPresenter, ICommandTarget, Dratara.Application.Commands.System.ISystemObject, IDisposable, IRootOrganizationUserPersonsTreeNodeViewPresenterActions, IRootOrganizationUserPersonsTreeNodeViewPresenterCommandStates, IRootOrganizationUserPersonsTreeNodeViewPresenterFSM
     {
         /// <summary>
         /// Settable so the view can be attached after construction.

@@ -12,7 +12,7 @@ namespace Dratara.Racs.Application.Presenters.TreeView
     /// Presenter contract for the root node that lists an organization's visitors; it is disposable
     /// and the owner must dispose it.
     /// </summary>
-    public interface IRootOrganizationUserVisitorsTreeNodeViewPresenter : IRootTreeNodeViewPresenter, IBaseTreeNodeViewPresenter, ICommandTarget, Dratara.Application.Commands.System.ISystemObject, IDisposable
+    public interface IRootOrganizationUserVisitorsTreeNodeViewPresenter : IRootTreeNodeViewPresenter, IBaseTreeNodeViewPresenter, ICommandTarget, Dratara.Application.Commands.System.ISystemObject, IDisposable, IRootOrganizationUserVisitorsTreeNodeViewPresenterActions, IRootOrganizationUserVisitorsTreeNodeViewPresenterCommandStates, IRootOrganizationUserVisitorsTreeNodeViewPresenterFSM
     {
         /// <summary>
         /// Settable so the view can be attached after construction.

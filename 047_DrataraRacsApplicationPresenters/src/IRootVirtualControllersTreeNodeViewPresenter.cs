@@ -9,7 +9,7 @@ namespace Dratara.Racs.Application.Presenters.TreeView
     /// Root node presenter that groups virtual controllers; node data can be read with or without a
     /// view update.
     /// </summary>
-    public interface IRootVirtualControllersTreeNodeViewPresenter : IRootTreeNodeViewPresenter, ISystemObject, IDisposable
+    public interface IRootVirtualControllersTreeNodeViewPresenter : IRootTreeNodeViewPresenter, ISystemObject, IDisposable, IRootVirtualControllersTreeNodeViewPresenterActions, IRootVirtualControllersTreeNodeViewPresenterCommandStates, IRootVirtualControllersTreeNodeViewPresenterFSM
     {
         Racs.Application.Views.TreeView.IRootVirtualControllersTreeNodeView View { get; set; }
 

@@ -13,7 +13,7 @@ namespace Dratara.Racs.Application.Presenters.TreeView
     /// Root presenter for a visit zone's entry points; it is disposable and the owner must dispose
     /// it.
     /// </summary>
-    public interface IVisitZoneEntryPointsTreeNodeViewPresenter : IRootTreeNodeViewPresenter, IBaseTreeNodeViewPresenter, ICommandTarget, Dratara.Application.Commands.System.ISystemObject, IDisposable
+    public interface IVisitZoneEntryPointsTreeNodeViewPresenter : IRootTreeNodeViewPresenter, IBaseTreeNodeViewPresenter, ICommandTarget, Dratara.Application.Commands.System.ISystemObject, IDisposable, IVisitZoneEntryPointsTreeNodeViewPresenterActions, IVisitZoneEntryPointsTreeNodeViewPresenterCommandStates, IVisitZoneEntryPointsTreeNodeViewPresenterFSM
     {
         IVisitZoneEntryPointsTreeNodeView View { get; set; }
         TreeNodeData GetNodeData();

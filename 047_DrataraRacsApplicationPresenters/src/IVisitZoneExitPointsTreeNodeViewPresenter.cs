@@ -6,7 +6,7 @@ using Dratara.Racs.Application.Views.TreeView;
 
 namespace Dratara.Racs.Application.Presenters.TreeView
 {
-    public interface IVisitZoneExitPointsTreeNodeViewPresenter : IRootTreeNodeViewPresenter
+    public interface IVisitZoneExitPointsTreeNodeViewPresenter : IRootTreeNodeViewPresenter, IVisitZoneExitPointsTreeNodeViewPresenterActions, IVisitZoneExitPointsTreeNodeViewPresenterCommandStates, IVisitZoneExitPointsTreeNodeViewPresenterFSM
     {
         /// <summary>
         /// Redeclared with "new" so callers get the visit-zone exit-point view type; the base View

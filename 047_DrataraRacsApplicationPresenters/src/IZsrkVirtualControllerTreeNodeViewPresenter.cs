@@ -8,7 +8,7 @@ namespace Dratara.Racs.Application.Presenters.TreeView
     /// <summary>
     /// Presenter for this virtual controller node, with only a typed View added.
     /// </summary>
-    public interface IZsrkVirtualControllerTreeNodeViewPresenter : ITreeNodeViewPresenter
+    public interface IZsrkVirtualControllerTreeNodeViewPresenter : ITreeNodeViewPresenter, IZsrkVirtualControllerTreeNodeViewPresenterActions, IZsrkVirtualControllerTreeNodeViewPresenterCommandStates, IZsrkVirtualControllerTreeNodeViewPresenterFSM
     {
         new IZsrkVirtualControllerTreeNodeView View { get; set; }
     }

@@ -33,6 +33,7 @@ using Dratara.Application.Commands;
 using Dratara.Racs.Application.Views.TreeView.Common.UI;
 using Dratara.Racs.Domain.MainModule;
 using Dratara.Domain.Security.Authorization;
+using Dratara.Racs.Application.Presenters.TreeView.Common;
 using IServiceProvider = Dratara.Application.Services.Core.IServiceProvider;
 
 namespace Dratara.Racs.Application.Presenters.TreeView

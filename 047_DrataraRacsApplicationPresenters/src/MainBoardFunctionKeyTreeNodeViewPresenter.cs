@@ -23,6 +23,7 @@ namespace Dratara.Racs.Application.Presenters.TreeView
 	using Dratara.Racs.Application.Services.Data;
 	using Dratara.Racs.Application.Views.TreeView;
 	using Dratara.Racs.Domain.MainModule.Entities;
+	using Dratara.Racs.Domain.MainModule.Enumerations;
 	using IServiceProvider = Dratara.Application.Services.Core.IServiceProvider;
 	
 	/// <summary>

@@ -25,6 +25,7 @@ namespace Dratara.Racs.Application.Presenters.TreeView
 	using Dratara.Racs.Domain.MainModule;
 	using Dratara.Racs.Domain.MainModule.Entities;
 	using Dratara.Racs.Domain.MainModule.Localization;
+	using Dratara.Racs.Domain.MainModule.Enumerations;
 	using IServiceProvider = Dratara.Application.Services.Core.IServiceProvider;
 	
 	/// <summary>

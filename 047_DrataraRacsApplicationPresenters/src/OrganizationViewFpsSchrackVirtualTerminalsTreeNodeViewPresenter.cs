@@ -22,6 +22,7 @@ using Dratara.Racs.Application.Views.TreeView;
 using Dratara.Racs.Domain.MainModule.Entities;
 using Dratara.Racs.Domain.MainModule.Enums;
 using Dratara.Racs.Domain.MainModule.Localization;
+using Dratara.Application.Presenters.StandardView.Core;
 
 namespace Dratara.Racs.Application.Presenters.TreeView
 {

@@ -11,6 +11,7 @@ using Dratara.Racs.Domain.MainModule.Localization;
 using System.Collections.Generic;
 using System.Linq;
 using Dratara.Application.Presenters.Core;
+using Dratara.Cytabex.Application.Presenters.TreeView;
 
 namespace Dratara.Racs.Application.Presenters.TreeView
 {

@@ -13,6 +13,7 @@ using Dratara.Application.Views.TreeView.Core;
 using Dratara.Infrastructure.Utils.Extensions;
 using System;
 using System.Linq;
+using Dratara.Cytabex.Application.Presenters.TreeView;
 
 namespace Dratara.Racs.Application.Presenters.TreeView
 {

@@ -9,7 +9,7 @@ namespace Dratara.Racs.Application.Presenters.TreeView
     /// <summary>
     /// Presenter contract for a virtual terminal node of this kind.
     /// </summary>
-    public interface IOtisVirtualTerminalTreeNodeViewPresenter : ITreeNodeViewPresenter
+    public interface IOtisVirtualTerminalTreeNodeViewPresenter : ITreeNodeViewPresenter, IOtisVirtualTerminalTreeNodeViewPresenterActions, IOtisVirtualTerminalTreeNodeViewPresenterCommandStates, IOtisVirtualTerminalTreeNodeViewPresenterFSM
     {
         /// <summary>
         /// Hides the base View with the typed virtual terminal view.

@@ -12,7 +12,7 @@ namespace Dratara.Racs.Application.Presenters.TreeView
     /// Presenter for a perimeter zone's exit points node; it is a root node presenter and must be
     /// disposed by its owner.
     /// </summary>
-    public interface IPerimeterZoneExitPointsTreeNodeViewPresenter : IRootTreeNodeViewPresenter, IDisposable
+    public interface IPerimeterZoneExitPointsTreeNodeViewPresenter : IRootTreeNodeViewPresenter, IDisposable, IPerimeterZoneExitPointsTreeNodeViewPresenterActions, IPerimeterZoneExitPointsTreeNodeViewPresenterCommandStates, IPerimeterZoneExitPointsTreeNodeViewPresenterFSM
     {
         /// <summary>
         /// The view is set after construction, so it can be null until the owner assigns it.

@@ -12,7 +12,7 @@ namespace Dratara.Racs.Application.Presenters.TreeView
     /// Presenter for a perimeter zone's internal points node; it is a root node presenter and must
     /// be disposed by its owner.
     /// </summary>
-    public interface IPerimeterZoneInternalPointsTreeNodeViewPresenter : IRootTreeNodeViewPresenter, IDisposable
+    public interface IPerimeterZoneInternalPointsTreeNodeViewPresenter : IRootTreeNodeViewPresenter, IDisposable, IPerimeterZoneInternalPointsTreeNodeViewPresenterActions, IPerimeterZoneInternalPointsTreeNodeViewPresenterCommandStates, IPerimeterZoneInternalPointsTreeNodeViewPresenterFSM
     {
         /// <summary>
         /// The view is set after construction, so it can be null until the owner assigns it.

@@ -6,13 +6,14 @@ using Dratara.Racs.Application.Views.TreeView;
 using Dratara.Application.Views.TreeView.Core;
 using Dratara.Racs.Application.Presenters.StandardView.Common;
 using System;
+using Dratara.Racs.Application.Presenters.TreeView.Common;
 
 namespace Dratara.Racs.Application.Presenters.TreeView
 {
     /// <summary>
     /// Presenter for a port virtual controller node; unlike its siblings it exposes no GetNodeData.
     /// </summary>
-    public interface IPortVirtualControllerTreeNodeViewPresenter : ITreeNodeViewPresenter, IDisposable
+    public interface IPortVirtualControllerTreeNodeViewPresenter : ITreeNodeViewPresenter, IDisposable, IPortVirtualControllerTreeNodeViewPresenterActions, IPortVirtualControllerTreeNodeViewPresenterCommandStates, IPortVirtualControllerTreeNodeViewPresenterFSM
     {
         IPortVirtualControllerTreeNodeView View { get; set; }
     }

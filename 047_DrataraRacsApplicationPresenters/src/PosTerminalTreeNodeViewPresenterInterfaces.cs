@@ -11,7 +11,7 @@ namespace Dratara.Racs.Application.Presenters.TreeView
     /// <summary>
     /// Presenter for a point-of-sale terminal node; the owner must dispose it.
     /// </summary>
-    public interface IPosTerminalTreeNodeViewPresenter : ITreeNodeViewPresenter, IDisposable
+    public interface IPosTerminalTreeNodeViewPresenter : ITreeNodeViewPresenter, IDisposable, IPosTerminalTreeNodeViewPresenterActions, IPosTerminalTreeNodeViewPresenterCommandStates, IPosTerminalTreeNodeViewPresenterFSM
     {
         IPosTerminalTreeNodeView View { get; set; }
         TreeNodeData GetNodeData();

@@ -20,6 +20,7 @@ using Dratara.Racs.Domain.MainModule.Localization;
 using System;
 using System.Collections.Generic;
 using System.Linq;
+using Dratara.Racs.Domain.MainModule.Entities;
 
 namespace Dratara.Racs.Application.Presenters.TreeView
 {

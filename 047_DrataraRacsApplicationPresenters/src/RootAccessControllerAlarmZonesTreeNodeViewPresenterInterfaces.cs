@@ -11,7 +11,7 @@ namespace Dratara.Racs.Application.Presenters.TreeView
     /// <summary>
     /// Root presenter for a controller's alarm zones node.
     /// </summary>
-    public interface IRootAccessControllerAlarmZonesTreeNodeViewPresenter : IRootTreeNodeViewPresenter, IDisposable
+    public interface IRootAccessControllerAlarmZonesTreeNodeViewPresenter : IRootTreeNodeViewPresenter, IDisposable, IRootAccessControllerAlarmZonesTreeNodeViewPresenterActions, IRootAccessControllerAlarmZonesTreeNodeViewPresenterCommandStates, IRootAccessControllerAlarmZonesTreeNodeViewPresenterFSM
     {
         IRootAccessControllerAlarmZonesTreeNodeView View { get; set; }
         TreeNodeData GetNodeData();

@@ -3,6 +3,7 @@ using Dratara.Application.Commands;
 using Dratara.Domain.Common.Entities;
 using System;
 using Dratara.Racs.Domain.MainModule.Localization;
+using Dratara.Racs.Domain.MainModule.Entities;
 
 namespace Dratara.Racs.Application.Presenters.TreeView
 {

@@ -9,7 +9,7 @@ namespace Dratara.Racs.Application.Presenters.TreeView
     /// <summary>
     /// Root presenter for a controller's main boards node.
     /// </summary>
-    public interface IRootAccessControllerMainBoardsTreeNodeViewPresenter : IRootTreeNodeViewPresenter, IDisposable
+    public interface IRootAccessControllerMainBoardsTreeNodeViewPresenter : IRootTreeNodeViewPresenter, IDisposable, IRootAccessControllerMainBoardsTreeNodeViewPresenterActions, IRootAccessControllerMainBoardsTreeNodeViewPresenterCommandStates, IRootAccessControllerMainBoardsTreeNodeViewPresenterFSM
     {
         /// <summary>
         /// The view type is named in the singular although the presenter is named for main boards.

@@ -12,7 +12,7 @@ namespace Dratara.Racs.Application.Presenters.TreeView
     /// <summary>
     /// Root presenter for the access controllers node.
     /// </summary>
-    public interface IRootAccessControllersTreeNodeViewPresenter : IRootTreeNodeViewPresenter, IDisposable
+    public interface IRootAccessControllersTreeNodeViewPresenter : IRootTreeNodeViewPresenter, IDisposable, IRootAccessControllersTreeNodeViewPresenterActions, IRootAccessControllersTreeNodeViewPresenterCommandStates
     {
         IRootAccessControllersTreeNodeView View { get; set; }
         TreeNodeData GetNodeData();

@@ -11,7 +11,7 @@ namespace Dratara.Racs.Application.Presenters.TreeView
     /// <summary>
     /// Root presenter for advanced access rights.
     /// </summary>
-    public interface IRootAccessRightsAdvancedTreeNodeViewPresenter : IRootTreeNodeViewPresenter, IDisposable
+    public interface IRootAccessRightsAdvancedTreeNodeViewPresenter : IRootTreeNodeViewPresenter, IDisposable, IRootAccessRightsAdvancedTreeNodeViewPresenterActions, IRootAccessRightsAdvancedTreeNodeViewPresenterCommandStates, IRootAccessRightsAdvancedTreeNodeViewPresenterFSM
     {
         IRootAccessRightsAdvancedTreeNodeView View { get; set; }
         TreeNodeData GetNodeData();

@@ -11,7 +11,7 @@ namespace Dratara.Racs.Application.Presenters.TreeView
     /// <summary>
     /// Root presenter for basic access rights.
     /// </summary>
-    public interface IRootAccessRightsBasicTreeNodeViewPresenter : IRootTreeNodeViewPresenter, IDisposable
+    public interface IRootAccessRightsBasicTreeNodeViewPresenter : IRootTreeNodeViewPresenter, IDisposable, IRootAccessRightsBasicTreeNodeViewPresenterActions, IRootAccessRightsBasicTreeNodeViewPresenterCommandStates, IRootAccessRightsBasicTreeNodeViewPresenterFSM
     {
         IRootAccessRightsBasicTreeNodeView View { get; set; }
         TreeNodeData GetNodeData();

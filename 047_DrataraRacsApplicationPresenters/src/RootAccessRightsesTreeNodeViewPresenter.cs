@@ -23,6 +23,7 @@ using Dratara.Racs.Domain.Common.Model.Database;
 using Dratara.Racs.Domain.Communication;
 using Dratara.Racs.Domain.MainModule.Localization;
 using Dratara.Racs.Domain.MainModule.TreeView.Root;
+using Dratara.Domain.Core;
 namespace Dratara.Racs.Application.Presenters.TreeView
 {
     /// <summary>

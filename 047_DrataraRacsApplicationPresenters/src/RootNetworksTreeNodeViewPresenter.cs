@@ -23,6 +23,7 @@ using Dratara.Racs.Domain.MainModule.Localization;
 using System;
 using System.Drawing;
 using System.Linq;
+using Dratara.Application.Presenters.StandardView.Core;
 
 namespace Dratara.Racs.Application.Presenters.TreeView
 {

@@ -20,6 +20,7 @@ using Dratara.Application.Views.TreeView.Core.TreeNode;
 using Dratara.Racs.Domain.MainModule;
 using Dratara.Racs.Domain.MainModule.Entities;
 using Dratara.Racs.Domain.MainModule.Localization;
+using Dratara.Racs.Domain.MainModule.Enumerations;
 using ICommand = Dratara.Application.Commands.ICommand;
 using IServiceProvider = Dratara.Application.Services.Core.IServiceProvider;
 

@@ -33,6 +33,7 @@ using Dratara.Application.Presenters.StandardView.Core;
 
 using Dratara.Racs.Application.Presenters.TreeView.Common;
 using Dratara.Racs.Application.Presenters.StandardView;
+using Dratara.Application.Views.TreeView.Core.TreeNode;
 
 using IServiceProvider = Dratara.Application.Services.Core.IServiceProvider;
 

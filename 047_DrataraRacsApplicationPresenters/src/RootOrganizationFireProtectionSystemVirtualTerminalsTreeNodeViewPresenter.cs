@@ -14,6 +14,8 @@ using Dratara.Racs.Domain.MainModule.Localization;
 using System;
 using System.Drawing;
 using System.Linq;
+using Dratara.Racs.Domain.MainModule.Enumerations;
+using Dratara.Racs.Domain.MainModule.Generated;
 
 namespace Dratara.Racs.Application.Presenters.TreeView
 {

@@ -21,7 +21,7 @@ namespace Dratara.Racs.Application.Presenters.TreeView
     /// commands routed to this node.
     /// </summary>
     public interface IRootOrganizationZonesTreeNodeViewPresenter :
-        IRootTreeNodeViewPresenter, ICommandTarget
+        IRootTreeNodeViewPresenter, ICommandTarget, IRootOrganizationZonesTreeNodeViewPresenterActions, IRootOrganizationZonesTreeNodeViewPresenterCommandStates, IRootOrganizationZonesTreeNodeViewPresenterFSM
     {
         IRootOrganizationZonesTreeNodeView View { get; set; }
 

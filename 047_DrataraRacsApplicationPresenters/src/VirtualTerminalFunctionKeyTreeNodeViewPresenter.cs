@@ -19,6 +19,7 @@ using Dratara.Racs.Domain.MainModule.Entities;
 using Dratara.Racs.Infrastructure.Data.EF.CodeFirst.UnitOfWork.Core;
 using System;
 using System.Drawing;
+using Dratara.Application.Presenters.StandardView.Core;
 using IServiceProvider = Dratara.Application.Services.Core.IServiceProvider;
 
 namespace Dratara.Racs.Application.Presenters.TreeView

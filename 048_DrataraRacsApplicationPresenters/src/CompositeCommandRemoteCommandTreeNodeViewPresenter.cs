@@ -26,6 +26,7 @@ using Dratara.Racs.Domain.MainModule.Entities;
 using Dratara.Racs.Domain.MainModule.Localization;
 using System;
 using System.Linq;
+using Dratara.Application.Presenters.StandardView.Core;
 using IServiceProvider = Dratara.Application.Services.Core.IServiceProvider;
 
 namespace Dratara.Racs.Application.Presenters.TreeView.Common

@@ -19,6 +19,8 @@ using Dratara.Racs.Application.Presenters.StandardView.Common;
 using System;
 using System.Drawing;
 using Dratara.Racs.Application.Views.TreeView;
+using Dratara.Application.Presenters.StandardView.Core;
+using Dratara.Racs.Domain.MainModule.Entities;
 using IServiceProvider = Dratara.Application.Services.Core.IServiceProvider;
 
 namespace Dratara.Racs.Application.Presenters.TreeView.Common

@@ -10,7 +10,7 @@ namespace Dratara.Racs.Application.Presenters.TreeView.Common
     /// object.
     /// </summary>
     public interface ICompositeCommandTreeNodeViewPresenter :
-        ITreeNodeViewPresenter, ISystemObject
+        ITreeNodeViewPresenter, ISystemObject, ICompositeCommandTreeNodeViewPresenterActions, ICompositeCommandTreeNodeViewPresenterCommandStates, ICompositeCommandTreeNodeViewPresenterFSM
     {
         /// <summary>
         /// View for the command node; it can be replaced through the setter.

@@ -9,7 +9,7 @@ namespace Dratara.Racs.Application.Presenters.TreeView.Common
     /// Root node presenter for access controller points; it is also a system object.
     /// </summary>
     public interface IRootAccessControllerPointsTreeNodeViewPresenter :
-        IRootTreeNodeViewPresenter, ISystemObject
+        IRootTreeNodeViewPresenter, ISystemObject, IRootAccessControllerPointsTreeNodeViewPresenterActions, IRootAccessControllerPointsTreeNodeViewPresenterCommandStates, IRootAccessControllerPointsTreeNodeViewPresenterFSM
     {
         /// <summary>
         /// Points root view, which can be replaced through the setter.

@@ -10,7 +10,7 @@ namespace Dratara.Racs.Application.Presenters.TreeView.Common
     /// updating the view.
     /// </summary>
     public interface IRootCompositeCommandsTreeNodeViewPresenter :
-        IRootTreeNodeViewPresenter, ISystemObject
+        IRootTreeNodeViewPresenter, ISystemObject, IRootCompositeCommandsTreeNodeViewPresenterActions, IRootCompositeCommandsTreeNodeViewPresenterCommandStates, IRootCompositeCommandsTreeNodeViewPresenterFSM
     {
         IRootCompositeCommandsTreeNodeView View { get; set; }
 

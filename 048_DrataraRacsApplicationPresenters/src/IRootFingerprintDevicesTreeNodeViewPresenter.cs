@@ -11,7 +11,7 @@ namespace Dratara.Racs.Application.Presenters.TreeView.Common
     /// updating the view.
     /// </summary>
     public interface IRootFingerprintDevicesTreeNodeViewPresenter :
-        IRootTreeNodeViewPresenter, ISystemObject
+        IRootTreeNodeViewPresenter, ISystemObject, IRootFingerprintDevicesTreeNodeViewPresenterActions, IRootFingerprintDevicesTreeNodeViewPresenterCommandStates, IRootFingerprintDevicesTreeNodeViewPresenterFSM
     {
         IRootFingerprintDevicesTreeNodeView View { get; set; }
 

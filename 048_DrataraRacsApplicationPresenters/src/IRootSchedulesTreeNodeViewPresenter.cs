@@ -10,7 +10,7 @@ namespace Dratara.Racs.Application.Presenters.TreeView.Common
     /// view.
     /// </summary>
     public interface IRootSchedulesTreeNodeViewPresenter :
-        IRootTreeNodeViewPresenter, ISystemObject
+        IRootTreeNodeViewPresenter, ISystemObject, IRootSchedulesTreeNodeViewPresenterActions, IRootSchedulesTreeNodeViewPresenterCommandStates, IRootSchedulesTreeNodeViewPresenterFSM
     {
         IRootSchedulesTreeNodeView View { get; set; }
 

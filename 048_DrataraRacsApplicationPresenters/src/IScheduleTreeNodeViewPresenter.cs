@@ -8,7 +8,7 @@ namespace Dratara.Racs.Application.Presenters.TreeView.Common
     /// <summary>
     /// Presenter for one schedule node; it is also a system object.
     /// </summary>
-    public interface IScheduleTreeNodeViewPresenter : ITreeNodeViewPresenter, ISystemObject
+    public interface IScheduleTreeNodeViewPresenter : ITreeNodeViewPresenter, ISystemObject, IScheduleTreeNodeViewPresenterActions, IScheduleTreeNodeViewPresenterCommandStates, IScheduleTreeNodeViewPresenterFSM
     {
         IScheduleTreeNodeView View { get; set; }
 

@@ -11,7 +11,7 @@ namespace Dratara.Racs.Application.Presenters.TreeView.Common
     /// Presenter for a single virtual controller node; it is disposable and exposes its view and
     /// node data.
     /// </summary>
-    public interface IVirtualControllerTreeNodeViewPresenter : ITreeNodeViewPresenter, ISystemObject, IDisposable
+    public interface IVirtualControllerTreeNodeViewPresenter : ITreeNodeViewPresenter, ISystemObject, IDisposable, IVirtualControllerTreeNodeViewPresenterActions, IVirtualControllerTreeNodeViewPresenterCommandStates, IVirtualControllerTreeNodeViewPresenterFSM
     {
         Racs.Application.Views.TreeView.IVirtualControllerTreeNodeView View { get; set; }
 

@@ -30,6 +30,8 @@ using Dratara.Racs.Domain.MainModule.Localization;
 using System;
 using System.Collections.Generic;
 using System.Linq;
+using Dratara.Application.Presenters.StandardView.Core;
+using Dratara.Infrastructure.Cctv.Localization;
 
 namespace Dratara.Racs.Application.Presenters.TreeView.Common
 {

@@ -5,6 +5,8 @@ using Dratara.Application.Commands.CommandSourceManager;
 using Dratara.Application.Commands.CommandTargetBindings;
 using Dratara.Application.Commands.CommandTargetManager;
 using Dratara.Application.Commands.System;
+using Dratara.Application.Services.AuthorizationService;
+using Dratara.Application.Services.Core.ServerProxy;
 using Dratara.Application.Services.ObservableManagerService;
 using Dratara.Domain.Security.Entities;
 using NLog;
@@ -48,6 +50,16 @@ namespace Dratara.Application.Presenters.Core
         public Operator CurrentOperator
         {
             get { return Services?.GetService<IApp>()?.CurrentOperator; }
+        }
+
+        /// <summary>The token of the operator's session (empty when no one is logged in).</summary>
+        public Guid CurrentSessionToken
+        {
+            get
+            {
+                var authorizationService = Services?.GetService<IServerProxy>()?.GetService<IAuthorizationService>();
+                return authorizationService == null ? Guid.Empty : authorizationService.CurrentSessionToken;
+            }
         }
 
         public virtual short SystemObjectCode

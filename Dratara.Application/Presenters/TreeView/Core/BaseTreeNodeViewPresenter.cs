@@ -304,7 +304,17 @@ namespace Dratara.Application.Presenters.TreeView.Core
             View.Collapse();
         }
 
+        public void CollapseParent()
+        {
+            View.CollapseParent();
+        }
+
         public bool IsFocusedNodeExpanded
+        {
+            get { return View.IsExpanded(); }
+        }
+
+        public bool IsExpanded
         {
             get { return View.IsExpanded(); }
         }
@@ -349,6 +359,14 @@ namespace Dratara.Application.Presenters.TreeView.Core
         /// </summary>
         public virtual void ReadCurrentOperatorNodeAccessLevel()
         {
+        }
+
+        /// <summary>Whether the operator may change the node's object (set when the access level is read).</summary>
+        public bool HasCurrentOperatorNodeReadWriteAccessLevel { get; set; } = true;
+
+        public bool HasCurrentOperatorSystemAdministratorScope()
+        {
+            return CurrentOperator != null && CurrentOperator.HasSystemAdministratorScope;
         }
 
         #endregion

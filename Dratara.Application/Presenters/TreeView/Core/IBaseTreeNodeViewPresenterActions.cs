@@ -32,6 +32,8 @@ namespace Dratara.Application.Presenters.TreeView.Core
 
         void Collapse();
 
+        void CollapseParent();
+
         bool IsFocusedNodeExpanded { get; }
 
         void SetNodeHasChildren();
@@ -81,5 +83,7 @@ namespace Dratara.Application.Presenters.TreeView.Core
         void LogDeletingError();
 
         void SetDeleteWithAutoUnlinkFlag(bool deleteWithAutoUnlink);
+
+        bool HasCurrentOperatorSystemAdministratorScope();
     }
 }

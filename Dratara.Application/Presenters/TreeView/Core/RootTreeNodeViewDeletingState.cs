@@ -20,6 +20,12 @@ namespace Dratara.Application.Presenters.TreeView.Core
                 Canceled();
                 return;
             }
+            Continue();
+        }
+
+        /// <summary>Deletes the node's object once the deleting was confirmed.</summary>
+        protected void Continue()
+        {
             switch (Actions.DeleteNodeDataFromDatasource())
             {
                 case DeleteSelectedRowDataFromDatasourceResult.Success:

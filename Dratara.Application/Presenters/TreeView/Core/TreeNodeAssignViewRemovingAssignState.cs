@@ -19,6 +19,12 @@ namespace Dratara.Application.Presenters.TreeView.Core
                 Canceled();
                 return;
             }
+            Continue();
+        }
+
+        /// <summary>Removes the assignment once the removing was confirmed.</summary>
+        protected void Continue()
+        {
             if (Actions.RemoveSelectedRowAssignFromDatasource() == RemoveSelectedRowAssignFromDatasourceResult.Success)
             {
                 Success();

@@ -60,6 +60,8 @@ namespace Dratara.Application.Views.TreeView.Core.TreeNode
 
         public void Collapse() => ParentTreeView.CollapseCurrentNode();
 
+        public void CollapseParent() => ParentTreeView.CollapseCurrentNodeParent();
+
         public bool IsExpanded() => ParentTreeView.IsCurrentNodeExpanded();
 
         public void SetHasChildren(bool hasChildren) => ParentTreeView.SetCurrentNodeHasChildren(hasChildren);

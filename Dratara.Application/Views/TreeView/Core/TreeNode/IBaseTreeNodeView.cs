@@ -47,6 +47,8 @@ namespace Dratara.Application.Views.TreeView.Core.TreeNode
 
         void Collapse();
 
+        void CollapseParent();
+
         bool IsExpanded();
 
         void SetHasChildren(bool hasChildren);
