@@ -1,3 +1,5 @@
+using Dratara.Cytabex.Presentation.WindowsForms.Views;
+
 namespace Dratara.Racs.Presentation.WindowsForms.Views
 {
   using System;
@@ -20,11 +22,9 @@ namespace Dratara.Racs.Presentation.WindowsForms.Views
   using Dratara.Infrastructure.Utils.Helpers;
   using Dratara.Presentation.Utils.Extensions;
   using Dratara.Presentation.Utils.Helpers;
-  using Dratara.Presentation.WindowsForms.Common.Utils.Extensions;
   using Dratara.Presentation.WindowsForms.Core;
   using Dratara.Presentation.WindowsForms.StandardView.Core;
   using Dratara.Racs.Application.Views.StandardView;
-  using Dratara.Racs.Domain.Core.Entities;
   using Dratara.Racs.Domain.MainModule.Entities;
 
   /// <summary>
@@ -162,7 +162,7 @@ namespace Dratara.Racs.Presentation.WindowsForms.Views
 
     #endregion
 
-    public override void ShowValidatingErrors(Infrastructure.Data.Validation.ValidationResult validationResult)
+    public override void ShowValidatingErrors(Dratara.Infrastructure.Data.Validation.ValidationResult validationResult)
     {
       this.ShowErrors(validationResult,
                       txtAssetName,

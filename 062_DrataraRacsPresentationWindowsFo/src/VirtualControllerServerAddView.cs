@@ -8,7 +8,6 @@ using Dratara.Presentation.Utils.Extensions;
 using Dratara.Presentation.WindowsForms.StandardView.Core;
 using Dratara.Racs.Application.Presenters.Common.VirtualControllerServers;
 using Dratara.Racs.Application.Views.StandardView;
-using Dratara.Racs.Domain.MainModule.Common.Common.Entities;
 using Dratara.Domain.Core.Entities;
 using Dratara.Presentation.Utils.Helpers;
 using System;
@@ -77,7 +76,7 @@ namespace Dratara.Racs.Presentation.WindowsForms.Views {
 
 		/// <summary>	Shows the validating errors.</summary>
 		/// <param name="validationResult">	The validation result.</param>
-		public override void ShowValidatingErrors(Infrastructure.Data.Validation.ValidationResult validationResult)
+		public override void ShowValidatingErrors(Dratara.Infrastructure.Data.Validation.ValidationResult validationResult)
 		{
 			// Name, address and description are the only editors given a Tag in the designer, and
 			// these same three are passed here.
