@@ -8,7 +8,7 @@ namespace Dratara.Domain.Common.Entities
 
         public int Port { get; set; }
 
-        public object SecurityMode { get; set; }
+        public byte SecurityMode { get; set; }
 
         public byte ServerState { get; set; }
 

@@ -10,7 +10,7 @@ namespace Dratara.Domain.Communication.Entities
 
         public string LastConnectionErrorDescription { get; set; }
 
-        public object SecurityMode { get; set; }
+        public byte SecurityMode { get; set; }
 
         public byte ServerState { get; set; }
 

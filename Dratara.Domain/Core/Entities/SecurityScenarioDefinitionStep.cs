@@ -4,7 +4,7 @@ namespace Dratara.Domain.Core.Entities
 {
     public class SecurityScenarioDefinitionStep : EntityBase
     {
-        public object ActionType { get; set; }
+        public byte ActionType { get; set; }
 
         public bool Active { get; set; }
 

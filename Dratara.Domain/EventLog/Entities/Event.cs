@@ -22,7 +22,7 @@ namespace Dratara.Domain.EventLog.Entities
 
         public int? BackColor { get; set; }
 
-        public object DisplayFont { get; set; }
+        public System.Drawing.Font DisplayFont { get; set; }
 
         public int? FontColor { get; set; }
 

@@ -7,7 +7,7 @@ namespace Dratara.Domain.Security.Entities
     {
         public int CommandCode { get; set; }
 
-        public object Details { get; set; }
+        public string Details { get; set; }
 
         public string Hostname { get; set; }
 

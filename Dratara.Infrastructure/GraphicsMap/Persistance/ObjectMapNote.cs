@@ -8,7 +8,7 @@ namespace Dratara.Infrastructure.GraphicsMap.Persistance
 
         public string HtmlFormattedNote { get; set; }
 
-        public object Importance { get; set; }
+        public byte Importance { get; set; }
 
         public string Note { get; set; }
 

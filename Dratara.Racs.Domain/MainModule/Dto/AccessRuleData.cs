@@ -4,9 +4,9 @@ namespace Dratara.Racs.Domain.MainModule.Dto
     {
         public string ParameterObjectName { get; set; }
 
-        public object ParameterSpecifier { get; set; }
+        public byte ParameterSpecifier { get; set; }
 
-        public short ParameterType { get; set; }
+        public byte ParameterType { get; set; }
 
         public int? ParameterValue { get; set; }
 

@@ -9,7 +9,7 @@ namespace Dratara.Racs.Domain.MainModule.Entities
 
         public int? AccessControllerID { get; set; }
 
-        public object AutoRelock { get; set; }
+        public byte AutoRelock { get; set; }
 
         public bool CancelAlarmSignalizationUponDoorClosure { get; set; }
 
@@ -33,7 +33,7 @@ namespace Dratara.Racs.Domain.MainModule.Entities
 
         public DateTime DoorUnlockDelayTime { get; set; }
 
-        public object ElevatorSide { get; set; }
+        public byte ElevatorSide { get; set; }
 
         public Floor Floor { get; set; }
 
@@ -41,7 +41,7 @@ namespace Dratara.Racs.Domain.MainModule.Entities
 
         public string GroupName { get; set; }
 
-        public object KeypadShortcut { get; set; }
+        public int? KeypadShortcut { get; set; }
 
         public string LcdMessage { get; set; }
 

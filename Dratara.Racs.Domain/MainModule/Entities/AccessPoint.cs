@@ -13,7 +13,7 @@ namespace Dratara.Racs.Domain.MainModule.Entities
 
         public int AccessControllerID { get; set; }
 
-        public object AccessDirection { get; set; }
+        public byte AccessDirection { get; set; }
 
         public bool AccessGrantedRequiresDoorOpening { get; set; }
 
@@ -27,7 +27,7 @@ namespace Dratara.Racs.Domain.MainModule.Entities
 
         public int? AuthenticationPolicyScheduleId { get; set; }
 
-        public object AuthorizationMode { get; set; }
+        public byte AuthorizationMode { get; set; }
 
         public string AuthorizationModeDisplayName { get; set; }
 
@@ -95,19 +95,19 @@ namespace Dratara.Racs.Domain.MainModule.Entities
 
         public int? InternalForID { get; set; }
 
-        public object KeypadShortcut { get; set; }
+        public int? KeypadShortcut { get; set; }
 
         public string LcdMessage { get; set; }
 
         public DateTime LockoutRelinquishTime { get; set; }
 
-        public object MaxFailedAttempts { get; set; }
+        public int MaxFailedAttempts { get; set; }
 
-        public object OccupancyCountAdjust { get; set; }
+        public bool OccupancyCountAdjust { get; set; }
 
-        public object OccupancyLowerLimitEnforced { get; set; }
+        public bool OccupancyLowerLimitEnforced { get; set; }
 
-        public object OccupancyUpperLimitEnforced { get; set; }
+        public bool OccupancyUpperLimitEnforced { get; set; }
 
         public static object PropertyNames { get; set; }
 
@@ -129,9 +129,9 @@ namespace Dratara.Racs.Domain.MainModule.Entities
 
         public int? TimeAttendanceScheduleId { get; set; }
 
-        public object TimeForApproval { get; set; }
+        public int TimeForApproval { get; set; }
 
-        public object TimeForRefusal { get; set; }
+        public int TimeForRefusal { get; set; }
 
         public bool TwoUsers { get; set; }
 

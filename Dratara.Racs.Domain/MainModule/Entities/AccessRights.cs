@@ -30,9 +30,9 @@ namespace Dratara.Racs.Domain.MainModule.Entities
 
         public byte State { get; set; }
 
-        public object Target { get; set; }
+        public byte Target { get; set; }
 
-        public object Type { get; set; }
+        public byte Type { get; set; }
 
         /// <summary>
         /// A copy of this object whose own values can change without touching the original.

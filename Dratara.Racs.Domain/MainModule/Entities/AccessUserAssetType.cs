@@ -6,7 +6,7 @@ namespace Dratara.Racs.Domain.MainModule.Entities
     {
         public string DisplayName { get; set; }
 
-        public object TargetHireController { get; set; }
+        public byte TargetHireController { get; set; }
 
         /// <summary>
         /// The row's state in a list (4: deleted by another user).

@@ -19,7 +19,7 @@ namespace Dratara.Racs.Domain.MainModule.Entities
 
         public bool IsGroupLimitedZone { get; set; }
 
-        public object KeypadShortcut { get; set; }
+        public int? KeypadShortcut { get; set; }
 
         public string LcdMessage { get; set; }
 
@@ -29,7 +29,7 @@ namespace Dratara.Racs.Domain.MainModule.Entities
 
         public int OccupancyLowerLimit { get; set; }
 
-        public object OccupancyLowerLimitInPrealarm { get; set; }
+        public int? OccupancyLowerLimitInPrealarm { get; set; }
 
         public Schedule OccupancyResetSchedule { get; set; }
 
@@ -37,7 +37,7 @@ namespace Dratara.Racs.Domain.MainModule.Entities
 
         public int OccupancyUpperLimit { get; set; }
 
-        public object OccupancyUpperLimitInPrealarm { get; set; }
+        public int? OccupancyUpperLimitInPrealarm { get; set; }
 
         public Schedule PassbackActivitySchedule { get; set; }
 

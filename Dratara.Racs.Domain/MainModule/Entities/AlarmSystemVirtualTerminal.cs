@@ -7,7 +7,7 @@ namespace Dratara.Racs.Domain.MainModule.Entities
     {
         public string Address { get; set; }
 
-        public object AutoTimeSync { get; set; }
+        public bool AutoTimeSync { get; set; }
 
         public int AutoTimeSyncTimerInterval { get; set; }
 
@@ -19,7 +19,7 @@ namespace Dratara.Racs.Domain.MainModule.Entities
 
         public int Port { get; set; }
 
-        public object ReceiveEvents { get; set; }
+        public bool ReceiveEvents { get; set; }
 
         public string UserCode { get; set; }
 

@@ -15,9 +15,9 @@ namespace Dratara.Racs.Domain.MainModule.Entities
 
         public bool AvailableForOrganization { get; set; }
 
-        public object DelayOnRequest { get; set; }
+        public int DelayOnRequest { get; set; }
 
-        public object DelayWhenNotReady { get; set; }
+        public int DelayWhenNotReady { get; set; }
 
         public bool DisableAccess { get; set; }
 
@@ -25,7 +25,7 @@ namespace Dratara.Racs.Domain.MainModule.Entities
 
         public DateTime IncomingArmingTime { get; set; }
 
-        public object KeypadShortcut { get; set; }
+        public int? KeypadShortcut { get; set; }
 
         public string LcdMessage { get; set; }
 

@@ -20,7 +20,7 @@ namespace Dratara.Racs.Domain.MainModule.Entities
 
         public bool IsInBuild { get; set; }
 
-        public object KeypadShortcut { get; set; }
+        public int? KeypadShortcut { get; set; }
 
         public string LcdMessage { get; set; }
 

@@ -9,7 +9,7 @@ namespace Dratara.Racs.Domain.MainModule.Entities
 
         public string DisplayName { get; set; }
 
-        public static object FactorClassesProperty { get; set; }
+        public static string FactorClassesProperty { get; set; }
 
         public int FormatCode { get; set; }
 

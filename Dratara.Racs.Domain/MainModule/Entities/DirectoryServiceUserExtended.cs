@@ -1,10 +1,11 @@
+using System;
 using System.Collections.Generic;
 
 namespace Dratara.Racs.Domain.MainModule.Entities
 {
     public class DirectoryServiceUserExtended
     {
-        public object AccountExpires { get; set; }
+        public DateTime? AccountExpires { get; set; }
 
         public object City { get; set; }
 

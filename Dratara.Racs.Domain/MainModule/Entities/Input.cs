@@ -24,7 +24,7 @@ namespace Dratara.Racs.Domain.MainModule.Entities
 
         public bool IsMultifunction { get; set; }
 
-        public object KeypadShortcut { get; set; }
+        public int? KeypadShortcut { get; set; }
 
         public string LcdMessage { get; set; }
 

@@ -16,7 +16,7 @@ namespace Dratara.Racs.Domain.MainModule.Entities
 
         public string KoneName { get; set; }
 
-        public object KoneType { get; set; }
+        public byte KoneType { get; set; }
 
         public int? KoneValidFrom { get; set; }
 

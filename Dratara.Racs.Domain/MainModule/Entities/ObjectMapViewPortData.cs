@@ -4,10 +4,10 @@ namespace Dratara.Racs.Domain.MainModule.Entities
     {
         public int MapBackgroundType { get; set; }
 
-        public object MapCenterPointX { get; set; }
+        public double MapCenterPointX { get; set; }
 
-        public object MapCenterPointY { get; set; }
+        public double MapCenterPointY { get; set; }
 
-        public object ZoomFactor { get; set; }
+        public double ZoomFactor { get; set; }
     }
 }

@@ -17,7 +17,7 @@ namespace Dratara.Racs.Domain.MainModule.Entities
 
         public string OnlineStateDisplayText { get; set; }
 
-        public object OperationMode { get; set; }
+        public byte OperationMode { get; set; }
 
         public bool PinCodeEntry { get; set; }
 

@@ -4,7 +4,7 @@ namespace Dratara.Racs.Domain.MainModule.Entities
 {
     public class SecurityScenarioDefinition : NamedEntityBase
     {
-        public object AlarmType { get; set; }
+        public byte AlarmType { get; set; }
 
         public bool AutoShow { get; set; }
 

@@ -18,7 +18,7 @@ namespace Dratara.Racs.Domain.MainModule.Entities
 
         public int KeypadShortcut { get; set; }
 
-        public object Status { get; set; }
+        public byte Status { get; set; }
 
         public int Type { get; set; }
 

@@ -25,7 +25,7 @@ namespace Dratara.Racs.Domain.MainModule.Entities
 
         public int Port { get; set; }
 
-        public object SecurityMode { get; set; }
+        public byte SecurityMode { get; set; }
 
         public byte ServerState { get; set; }
 

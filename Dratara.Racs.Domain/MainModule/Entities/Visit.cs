@@ -10,6 +10,6 @@ namespace Dratara.Racs.Domain.MainModule.Entities
 
         public int? Start { get; set; }
 
-        public object Status { get; set; }
+        public byte Status { get; set; }
     }
 }
