@@ -11,7 +11,7 @@ namespace Dratara.Domain.Common.Entities
 
         public DateTime StartDate { get; set; }
 
-        public object Type { get; set; }
+        public byte Type { get; set; }
 
         /// <summary>
         /// The calendar the entry belongs to.

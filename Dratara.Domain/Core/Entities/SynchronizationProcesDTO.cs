@@ -20,8 +20,8 @@ namespace Dratara.Domain.Core.Entities
 
         public int Port { get; set; }
 
-        public object Progress { get; set; }
+        public int Progress { get; set; }
 
-        public object Status { get; set; }
+        public byte Status { get; set; }
     }
 }

@@ -8,8 +8,8 @@ namespace Dratara.Domain.Core.Entities
 
         public bool Enable { get; set; }
 
-        public object Progress { get; set; }
+        public int Progress { get; set; }
 
-        public object Status { get; set; }
+        public byte Status { get; set; }
     }
 }

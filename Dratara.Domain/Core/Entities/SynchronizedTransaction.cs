@@ -9,13 +9,13 @@ namespace Dratara.Domain.Core.Entities
 
         public int ObjectID { get; set; }
 
-        public object ObjectType { get; set; }
+        public short ObjectType { get; set; }
 
         public OperationType OperationType { get; set; }
 
         public DateTime SendingDate { get; set; }
 
-        public object Status { get; set; }
+        public byte Status { get; set; }
 
         public string SynchronizationProcessDetails { get; set; }
 

@@ -12,11 +12,11 @@ namespace Dratara.Domain.EventLog.Entities
 
         public bool IsUserEvent { get; set; }
 
-        public object LocationType { get; set; }
+        public short LocationType { get; set; }
 
         public string Name { get; set; }
 
-        public object SourceType { get; set; }
+        public short SourceType { get; set; }
 
         public byte State { get; set; }
 

@@ -34,7 +34,7 @@ namespace Dratara.Domain.EventLog.Entities
 
         public int? PersonType { get; set; }
 
-        public object Severity { get; set; }
+        public byte Severity { get; set; }
 
         public byte State { get; set; }
 

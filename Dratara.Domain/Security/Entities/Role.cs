@@ -17,6 +17,6 @@ namespace Dratara.Domain.Security.Entities
 
         public bool IsInBuild { get; set; }
 
-        public object Type { get; set; }
+        public byte Type { get; set; }
     }
 }

@@ -41,13 +41,13 @@ namespace Dratara.Racs.Domain.MainModule.Entities
 
         public int CardInserted { get; set; }
 
-        public object CardInsertedCommandType { get; set; }
+        public byte CardInsertedCommandType { get; set; }
 
         public AccessPointLoggingOptions CardInsertedLoggingOptions { get; set; }
 
         public int CardRemoved { get; set; }
 
-        public object CardRemovedCommandType { get; set; }
+        public byte CardRemovedCommandType { get; set; }
 
         public AccessPointLoggingOptions CardRemovedLoggingOptions { get; set; }
 
@@ -71,7 +71,7 @@ namespace Dratara.Racs.Domain.MainModule.Entities
 
         public AccessPointLoggingOptions DoubleUseOfCredentialLoggingOptions { get; set; }
 
-        public object DoubleUserOfCredentialCommandType { get; set; }
+        public byte DoubleUserOfCredentialCommandType { get; set; }
 
         public static AccessPoint Empty { get; set; }
 
@@ -83,7 +83,7 @@ namespace Dratara.Racs.Domain.MainModule.Entities
 
         public int? ExitFromID { get; set; }
 
-        public object ExtendedCardReadCommandType { get; set; }
+        public byte ExtendedCardReadCommandType { get; set; }
 
         public AccessPointLoggingOptions ExtendedCardReadLoggingOptions { get; set; }
 
@@ -115,7 +115,7 @@ namespace Dratara.Racs.Domain.MainModule.Entities
 
         public int ShortCardRead { get; set; }
 
-        public object ShortCardReadCommandType { get; set; }
+        public byte ShortCardReadCommandType { get; set; }
 
         public AccessPointLoggingOptions ShortCardReadLoggingOptions { get; set; }
 

@@ -6,7 +6,7 @@ namespace Dratara.Racs.Domain.MainModule.Entities
 {
     public class AccessUserPerson : NamedEntityBase
     {
-        public ICollection<object> Assets { get; set; }
+        public ICollection<AccessUserAsset> Assets { get; set; }
 
         public IList<AccessUserCustomFieldValue> CustomFieldValues { get; set; }
 
@@ -18,7 +18,7 @@ namespace Dratara.Racs.Domain.MainModule.Entities
 
         public static object Empty { get; set; }
 
-        public object Group { get; set; }
+        public AccessUserGroup Group { get; set; }
 
         public int? GroupID { get; set; }
 

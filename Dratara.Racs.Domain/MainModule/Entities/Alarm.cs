@@ -9,7 +9,7 @@ namespace Dratara.Racs.Domain.MainModule.Entities
 
         public bool Confirmed { get; set; }
 
-        public object ConfirmedBy { get; set; }
+        public int? ConfirmedBy { get; set; }
 
         public string ConfirmedByName { get; set; }
 
@@ -31,7 +31,7 @@ namespace Dratara.Racs.Domain.MainModule.Entities
 
         public string EventNotifyLevelName { get; set; }
 
-        public object LoggedOn { get; set; }
+        public DateTime LoggedOn { get; set; }
 
         public DateTime LoggedOnLocalTime { get; set; }
 

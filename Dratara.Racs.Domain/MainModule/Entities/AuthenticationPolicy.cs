@@ -30,7 +30,7 @@ namespace Dratara.Racs.Domain.MainModule.Entities
 
         public int Timeout { get; set; }
 
-        public object Type { get; set; }
+        public byte Type { get; set; }
 
         /// <summary>
         /// A copy of this object whose own values can change without touching the original.

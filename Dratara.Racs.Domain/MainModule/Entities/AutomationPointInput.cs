@@ -10,9 +10,9 @@ namespace Dratara.Racs.Domain.MainModule.Entities
 
         public AccessPoint CheckAuthorizationForAccessPoint { get; set; }
 
-        public object CheckAuthorizationForFunctionParameter { get; set; }
+        public bool CheckAuthorizationForFunctionParameter { get; set; }
 
-        public object CheckAuthorizationForObject { get; set; }
+        public bool CheckAuthorizationForObject { get; set; }
 
         public int FunctionCode { get; set; }
 

@@ -1,4 +1,5 @@
 using System.Collections.Generic;
+using Dratara.Domain.Common.Entities;
 using Dratara.Domain.Core;
 
 namespace Dratara.Racs.Domain.MainModule.Entities
@@ -19,7 +20,7 @@ namespace Dratara.Racs.Domain.MainModule.Entities
 
         public string InternalAddress { get; set; }
 
-        public ICollection<object> Objects { get; set; }
+        public ICollection<DeviceObject> Objects { get; set; }
 
         public string Signature { get; set; }
 

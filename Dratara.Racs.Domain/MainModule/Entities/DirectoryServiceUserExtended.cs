@@ -7,7 +7,7 @@ namespace Dratara.Racs.Domain.MainModule.Entities
     {
         public DateTime? AccountExpires { get; set; }
 
-        public object City { get; set; }
+        public string City { get; set; }
 
         public string Department { get; set; }
 

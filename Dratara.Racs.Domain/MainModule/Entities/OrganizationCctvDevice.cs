@@ -4,7 +4,7 @@ namespace Dratara.Racs.Domain.MainModule.Entities
 {
     public class OrganizationCctvDevice : EntityBase
     {
-        public object CctvDevice { get; set; }
+        public Dratara.Infrastructure.Cctv.Persistance.CctvDevice CctvDevice { get; set; }
 
         public int CctvDeviceID { get; set; }
 

@@ -1,3 +1,4 @@
+using System.Collections.Generic;
 using Dratara.Domain.Core;
 
 namespace Dratara.Racs.Domain.MainModule.Entities
@@ -12,7 +13,7 @@ namespace Dratara.Racs.Domain.MainModule.Entities
 
         public string DeviceName { get; set; }
 
-        public object Feeders { get; set; }
+        public ICollection<Feeder> Feeders { get; set; }
 
         /// <summary>
         /// The row's state in a list (4: deleted by another user).

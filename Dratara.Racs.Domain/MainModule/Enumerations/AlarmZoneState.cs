@@ -4,6 +4,6 @@ namespace Dratara.Racs.Domain.MainModule.Enumerations
     {
         public int AlarmZoneID { get; set; }
 
-        public object ArmingState { get; set; }
+        public AlarmZoneArmingState ArmingState { get; set; }
     }
 }

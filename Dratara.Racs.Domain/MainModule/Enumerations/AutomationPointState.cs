@@ -4,6 +4,6 @@ namespace Dratara.Racs.Domain.MainModule.Enumerations
     {
         public int AutomationPointID { get; set; }
 
-        public object SwitchingState { get; set; }
+        public AutomationPointSwitchingState SwitchingState { get; set; }
     }
 }

@@ -4,18 +4,18 @@ namespace Dratara.Racs.Domain.MainModule.Enumerations
     {
         public int AccessPointID { get; set; }
 
-        public object Cafeteria { get; set; }
+        public byte Cafeteria { get; set; }
 
-        public object CallAssistance { get; set; }
+        public byte CallAssistance { get; set; }
 
-        public object CallService { get; set; }
+        public byte CallService { get; set; }
 
-        public object CheckedIn { get; set; }
+        public byte CheckedIn { get; set; }
 
-        public object DoNotDisturb { get; set; }
+        public byte DoNotDisturb { get; set; }
 
-        public object Luggage { get; set; }
+        public byte Luggage { get; set; }
 
-        public object MakeUpRoom { get; set; }
+        public byte MakeUpRoom { get; set; }
     }
 }
