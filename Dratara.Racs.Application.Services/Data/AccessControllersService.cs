@@ -7,6 +7,7 @@ using Dratara.Domain.Core;
 using Dratara.Infrastructure.Data.Core.DataPermission;
 using Dratara.Racs.Domain.MainModule.Entities;
 using Dratara.Racs.Domain.MainModule.Repositories;
+using Dratara.Racs.Domain.MainModule.Snapshots;
 using Dratara.Racs.Infrastructure.Data.EF.CodeFirst;
 
 namespace Dratara.Racs.Application.Services.Data
@@ -48,7 +49,7 @@ namespace Dratara.Racs.Application.Services.Data
         public int Count(AccessControllerType? accessControllerType = null)
         {
             if (accessControllerType == null)
-                return Count();
+                return base.Count();
             return GetAll().Count(c => c.ControllerType != null && Equals(c.ControllerType.Type, accessControllerType.Value));
         }
 
@@ -412,6 +413,14 @@ namespace Dratara.Racs.Application.Services.Data
         }
 
         #endregion
+
+        /// <summary>
+        /// The stored states of the controller; the program keeps none but the current one.
+        /// </summary>
+        public IList<AccessControllerSnapshot> GetEntitySnapshots(int entityId)
+        {
+            return new List<AccessControllerSnapshot>();
+        }
 
         #region Displays
 

@@ -14,6 +14,9 @@ namespace Dratara.Domain.Common.Entities
 
         public string UID { get; set; }
 
-        public int? CommunicationServerID { get; set; }
+        /// <summary>
+        /// The communication server the controller server runs under.
+        /// </summary>
+        public int CommunicationServerID { get; set; }
     }
 }

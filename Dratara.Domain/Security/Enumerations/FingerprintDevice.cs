@@ -11,5 +11,10 @@ namespace Dratara.Domain.Security.Enumerations
         {
             return CloneEntity<FingerprintDevice>();
         }
+
+        /// <summary>
+        /// The communication server the device is connected to.
+        /// </summary>
+        public int CommunicationServerID { get; set; }
     }
 }

@@ -67,6 +67,7 @@ namespace Dratara.Presentation.WindowsForms.StandardView.Core
             ListControlToolbar.btnDeleteAll.ItemClick += (s, e) => OnDeleteAllCommand();
             ListControlToolbar.btnSelectAll.ItemClick += (s, e) => SelectAllRows();
             ListControlToolbar.btnReport.ItemClick += (s, e) => OnReportCommand();
+            ListControlToolbar.btnRefresh.ItemClick += (s, e) => OnRefreshCommand();
 
             gridControl = new GridControl { Name = "gridControl", Dock = DockStyle.Fill, ToolTipController = toolTipController };
             gridView = new GridView(gridControl) { Name = "gridView" };
@@ -92,6 +93,7 @@ namespace Dratara.Presentation.WindowsForms.StandardView.Core
             gridView.DoubleClick += GridViewDoubleClick;
             gridView.RowCellClick += (s, e) => OnGridViewRowCellClick(s, e);
             gridView.CustomDrawCell += (s, e) => OnGridViewCustomDrawCell(s, e);
+            gridView.RowCellStyle += (s, e) => OnGridViewRowCellStyle(s, e);
             gridView.CustomUnboundColumnData += (s, e) => OnGridViewCustomUnboundColumnData(s, e);
             gridView.CustomColumnDisplayText += (s, e) => OnGridViewCustomColumnDisplayText(s, e);
             gridControl.MouseUp += GridControlMouseUp;
@@ -313,6 +315,16 @@ namespace Dratara.Presentation.WindowsForms.StandardView.Core
         {
         }
 
+        protected virtual void OnGridViewRowCellStyle(object sender, RowCellStyleEventArgs e)
+        {
+        }
+
+        /// <summary>Whether the focus is in the grid's filter row (not on a data row).</summary>
+        protected bool IsFilterRowFocused()
+        {
+            return gridView.FocusedRowHandle == GridControl.AutoFilterRowHandle;
+        }
+
         protected virtual void OnGridViewCustomUnboundColumnData(object sender, CustomColumnDataEventArgs e)
         {
         }
@@ -461,10 +473,7 @@ namespace Dratara.Presentation.WindowsForms.StandardView.Core
 
         private void AddPopupLink(BarItem item, int groupIndex, bool beginGroup)
         {
-            var position = popupMenu.ItemLinks.Count(l => l.Data is int index && index <= groupIndex);
-            var link = popupMenu.ItemLinks.Insert(position, item);
-            link.Data = groupIndex;
-            link.BeginGroup = beginGroup;
+            BarManagerHelper.InsertLink(popupMenu.ItemLinks, item, groupIndex, beginGroup);
         }
 
         #endregion

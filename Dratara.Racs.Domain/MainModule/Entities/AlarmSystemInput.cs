@@ -4,6 +4,7 @@ namespace Dratara.Racs.Domain.MainModule.Entities
 {
     public class AlarmSystemInput : EntityBase
     {
+
         public bool Alarm { get; set; }
 
         public bool AlarmMemory { get; set; }

@@ -4,6 +4,7 @@ namespace Dratara.Racs.Domain.MainModule.Entities
 {
     public class AlarmSystemOutput : EntityBase
     {
+
         public bool Active { get; set; }
 
         public string AlarmSystemUserFriendlyName { get; set; }

@@ -4,7 +4,7 @@ using Dratara.Domain.Core;
 
 namespace Dratara.Racs.Domain.MainModule.Entities
 {
-    public class DirectoryServiceVirtualTerminal : NamedEntityBase
+    public class DirectoryServiceVirtualTerminal : VirtualTerminal
     {
         public bool Disable { get; set; }
 
@@ -21,8 +21,6 @@ namespace Dratara.Racs.Domain.MainModule.Entities
         public int Port { get; set; }
 
         public bool Ssl { get; set; }
-
-        public byte State { get; set; }
 
         public ICollection<VirtualTerminalFunctionKey> FunctionKeys { get; set; }
     }

@@ -4,6 +4,7 @@ namespace Dratara.Racs.Domain.MainModule.Entities
 {
     public class FireProtectionSystemOutput : NamedEntityBase
     {
+
         public string FpsObjectID { get; set; }
 
         public string FpsObjectName { get; set; }

@@ -5,6 +5,7 @@ namespace Dratara.Racs.Domain.MainModule.Entities
 {
     public class FireProtectionSystemZone : NamedEntityBase
     {
+
         public string FpsObjectID { get; set; }
 
         public string FpsObjectName { get; set; }

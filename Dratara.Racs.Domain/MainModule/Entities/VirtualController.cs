@@ -33,6 +33,8 @@ namespace Dratara.Racs.Domain.MainModule.Entities
 
         public int Type { get; set; }
 
+        public int VirtualControllerServerID { get; set; }
+
         /// <summary>
         /// True for a controller type that needs a licence module; only such a controller can lack
         /// a licence.

@@ -5,6 +5,10 @@ namespace Dratara.Racs.Domain.MainModule.Entities
     public class VisitZone : NamedEntityBase
     {
         /// <summary>
+        /// The communication server the zone belongs to.
+        /// </summary>
+        public int CommunicationServerID { get; set; }
+        /// <summary>
         /// The row's state in a list (4: deleted by another user).
         /// </summary>
         public byte State { get; set; }
