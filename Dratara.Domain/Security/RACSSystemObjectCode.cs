@@ -7,7 +7,7 @@ namespace Dratara.Domain.Security
     {
         public const short NULL = 0;
 
-        public const short RACSCredential = 1035;
+        public const short RACSCredential = 1025;
 
         public const short RACSRightsGroup = 1086;
 

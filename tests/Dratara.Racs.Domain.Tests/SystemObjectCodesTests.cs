@@ -26,6 +26,28 @@ namespace Dratara.Racs.Domain.Tests
             Assert.Equal(1042, RacsSystemObjects.AccessDoor);
         }
 
+        [Theory]
+        [InlineData(RacsSystemObjectCodes.AccessCredential, 1025)]
+        [InlineData(RacsSystemObjectCodes.AccessController, 1041)]
+        [InlineData(RacsSystemObjectCodes.Network, 1048)]
+        [InlineData(RacsSystemObjectCodes.CredentialAuthenticationFactor, 1044)]
+        [InlineData(RacsSystemObjectCodes.CompositeCommand, 2002)]
+        public void AKindHasTheCodeThePresentersWrite(RacsSystemObjectCodes kind, short code)
+        {
+            // The tree presenters write these numbers as the node's system object code.
+            Assert.Equal(code, (short)kind);
+        }
+
+        [Fact]
+        public void AKindTheCodeWritesNoNumberForTakesNoneOfTheProgramsNumbers()
+        {
+            // The program's own codes end below 3000; a kind named only in the domain is numbered
+            // from 3000 so it cannot take a code the program uses for another kind.
+            Assert.True(RacsSystemObjects.CustomMap >= 3000);
+            Assert.True((short)RacsSystemObjectCodes.AccessPointShortcut >= 3000);
+            Assert.Equal(SystemObject.Network, (short)RacsSystemObjectCodes.Network);
+        }
+
         [Fact]
         public void AKindIsNamedByItsCodeAndDoorsByTheControllerType()
         {

@@ -7,11 +7,11 @@ namespace Dratara.Cytabex.Domain.MainModule.Entities
     {
         public const short AccessPoint = 1031;
 
-        public const short Alarm = 1071;
+        public const short Alarm = 3002;
 
-        public const short CommandRemoteCommand = 2200;
+        public const short CommandRemoteCommand = 3226;
 
-        public const short Device = 1142;
+        public const short Device = 1054;
 
         public const short Door = 1042;
     }

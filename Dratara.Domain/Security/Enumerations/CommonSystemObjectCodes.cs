@@ -34,7 +34,7 @@ namespace Dratara.Domain.Security.Enumerations
         ParametrizationControllerObject = 20,
         ParametrizationControllerObjectViewOnly = 21,
         RacsAccessUserGroup = 1026,
-        RacsOrganization = 1025,
+        RacsOrganization = 2,
         RacsOrganizationAccessUserGroup = 22,
         RacsOrganizationAccessUserGroupAssetShortcut = 23,
         RacsOrganizationAccessUserGroupPersonShortcut = 24,

@@ -5,12 +5,12 @@ namespace Dratara.Racs.Domain.MainModule.Entities
     /// </summary>
     public static class ExtendedSystemObjects
     {
-        public const short OrganizationAccessRights = 2201;
+        public const short OrganizationAccessRights = 3222;
 
-        public const short OrganizationAccessUserPerson = 2202;
+        public const short OrganizationAccessUserPerson = 3223;
 
-        public const short OrganizationCalendar = 2203;
+        public const short OrganizationCalendar = 3224;
 
-        public const short OrganizationSchedule = 2204;
+        public const short OrganizationSchedule = 3225;
     }
 }

@@ -10,66 +10,66 @@ namespace Dratara.Racs.Domain.MainModule.Entities
         /// </summary>
         public int ID { get; set; }
 
-        public static AccessController AccessController { get; set; }
+        public const short AccessController = 1041;
 
-        public static object AccessControllerGroup { get; set; }
+        public const short AccessControllerGroup = 3000;
 
-        public static AccessDoor AccessDoor { get; set; }
+        public const short AccessDoor = 1042;
 
-        public static AccessPoint AccessPoint { get; set; }
+        public const short AccessPoint = 1031;
 
-        public static string AccessPointFunctionKey { get; set; }
+        public const short AccessPointFunctionKey = 3098;
 
-        public static AccessRightsGroup AccessRightsGroup { get; set; }
+        public const short AccessRightsGroup = 1086;
 
-        public static short AccessRule { get; set; }
+        public const short AccessRule = 1040;
 
-        public static AccessZone AccessZone { get; set; }
+        public const short AccessZone = 1030;
 
-        public static AccessPoint AssetReturnControlZoneAccessPoint { get; set; }
+        public const short AssetReturnControlZoneAccessPoint = 1031;
 
-        public static AutomationPoint AutomationPoint { get; set; }
+        public const short AutomationPoint = 1077;
 
-        public static object AutomationPointControlCommand { get; set; }
+        public const short AutomationPointControlCommand = 1082;
 
-        public static object Close { get; set; }
+        public const short Close = 3230;
 
         public int Code { get; set; }
 
-        public static object ControlCommand { get; set; }
+        public const short ControlCommand = 1082;
 
-        public static CredentialDataInput CredentialDataInput { get; set; }
+        public const short CredentialDataInput = 3021;
 
-        public static object CustomFolder { get; set; }
+        public const short CustomFolder = 3231;
 
-        public static ElevatorLift ElevatorLift { get; set; }
+        public const short ElevatorLift = 2153;
 
-        public static object FEEDER { get; set; }
+        public const short FEEDER = 3049;
 
-        public static object FireProtectionSystem { get; set; }
+        public const short FireProtectionSystem = 2156;
 
-        public static FpsSchrackVirtualTerminal FpsSchrackVirtualTerminal { get; set; }
+        public const short FpsSchrackVirtualTerminal = 2156;
 
-        public static Input Input { get; set; }
+        public const short Input = 1049;
 
-        public static KoneGroupControllerDop KoneGroupControllerDop { get; set; }
+        public const short KoneGroupControllerDop = 3055;
 
-        public static object Map { get; set; }
+        public const short Map = 1067;
 
         public string Name { get; set; }
 
-        public static Network Network { get; set; }
+        public const short Network = 1048;
 
-        public static Output Output { get; set; }
+        public const short Output = 1050;
 
-        public static object POS_TERMINAL { get; set; }
+        public const short POS_TERMINAL = 3073;
 
-        public static CredentialAuthenticationFactor tblCredentialAuthenticationFactor { get; set; }
+        public const short tblCredentialAuthenticationFactor = 1044;
 
-        public static Organization tblOrganization { get; set; }
+        public const short tblOrganization = 2;
 
-        public static OrganizationCredentialAuthenticationFactor tblOrganizationCredentialAuthenticationFactor { get; set; }
+        public const short tblOrganizationCredentialAuthenticationFactor = 1044;
 
-        public static AccessCredential tblOrganizationObjectAccessCredential { get; set; }
+        public const short tblOrganizationObjectAccessCredential = 1025;
     }
 }

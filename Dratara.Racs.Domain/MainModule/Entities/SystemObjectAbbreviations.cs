@@ -2,8 +2,8 @@ namespace Dratara.Racs.Domain.MainModule.Entities
 {
     public enum SystemObjectAbbreviations
     {
-        FingerprintDevice = 2193,
-        Organization = 1025,
+        FingerprintDevice = 3221,
+        Organization = 2,
         VisitZone = 2138,
     }
 }

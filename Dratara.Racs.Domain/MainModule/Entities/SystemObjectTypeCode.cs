@@ -7,6 +7,6 @@ namespace Dratara.Racs.Domain.MainModule.Entities
     {
         public const short AutomationPoint = 1077;
 
-        public const short AutomationPoint_Group = 1095;
+        public const short AutomationPoint_Group = 3012;
     }
 }

@@ -5,7 +5,7 @@ namespace Dratara.Racs.Domain.MainModule.Entities
     /// </summary>
     public static class SystemObjects
     {
-        public const short AccessDoorGroups = 1039;
+        public const short AccessDoorGroups = 3001;
 
         public const short AccessDoors = 1042;
 
@@ -31,31 +31,31 @@ namespace Dratara.Racs.Domain.MainModule.Entities
 
         public const short Display = 1091;
 
-        public const short ELEVATOR_FLOOR = 1155;
+        public const short ELEVATOR_FLOOR = 3040;
 
         public const short ELEVATOR_LIFT = 2153;
 
-        public const short ELEVATOR_SYSTEM_FACTOR_TYPE_MAPPING = 2194;
+        public const short ELEVATOR_SYSTEM_FACTOR_TYPE_MAPPING = 2176;
 
-        public const short ElevatorAccessPoints = 1152;
+        public const short ElevatorAccessPoints = 3038;
 
         public const short FPS_IXDALIN_VIRTUAL_TERMINAL = 2156;
 
-        public const short HARDWARE_RESOURCES_FOLDER = 2195;
+        public const short HARDWARE_RESOURCES_FOLDER = 3227;
 
-        public const short HIRE_VIRTUAL_TERMINAL = 1182;
+        public const short HIRE_VIRTUAL_TERMINAL = 2110;
 
         public const short KEY_DEPOSITOR_VIRTUAL_TERMINAL = 2128;
 
-        public const short KONE_ACCESS_RIGHTS = 1189;
+        public const short KONE_ACCESS_RIGHTS = 3144;
 
-        public const short KONE_CALL_TYPE = 1190;
+        public const short KONE_CALL_TYPE = 3054;
 
-        public const short KONE_GROUP_CONTROLLER_DOP = 1191;
+        public const short KONE_GROUP_CONTROLLER_DOP = 3055;
 
-        public const short KONE_GROUP_CONTROLLER_GROUP = 1192;
+        public const short KONE_GROUP_CONTROLLER_GROUP = 3056;
 
-        public const short KONE_GROUP_CONTROLLER_VIRTUAL_CONTROLLER = 2196;
+        public const short KONE_GROUP_CONTROLLER_VIRTUAL_CONTROLLER = 2100;
 
         public const short KONE_HOME_FLOOR = 2141;
 
@@ -63,15 +63,15 @@ namespace Dratara.Racs.Domain.MainModule.Entities
 
         public const short KONE_TIME_ZONE = 2146;
 
-        public const short KONE_VIRTUAL_CONTROLLER = 2197;
+        public const short KONE_VIRTUAL_CONTROLLER = 2100;
 
         public const short KonePersonCategory = 2143;
 
-        public const short MainBoardAccessPoint = 2198;
+        public const short MainBoardAccessPoint = 3228;
 
-        public const short Organization = 1025;
+        public const short Organization = 2;
 
-        public const short OrganizationFingerprintDevice = 2199;
+        public const short OrganizationFingerprintDevice = 3229;
 
         public const short OTIS_VIRTUAL_TERMINAL = 2119;
 
@@ -85,8 +85,8 @@ namespace Dratara.Racs.Domain.MainModule.Entities
 
         public const short PORT_VIRTUAL_TERMINAL = 2132;
 
-        public const short POS_TERMINAL = 1249;
+        public const short POS_TERMINAL = 3073;
 
-        public const short VIRTUAL_CONTROLLER = 1302;
+        public const short VIRTUAL_CONTROLLER = 2100;
     }
 }

@@ -7,10 +7,10 @@ namespace Dratara.Racs.Domain.MainModule.Enums
         EventLogLocationAccessZone = 1030,
         EventLogLocationAlarmZone = 1069,
         EventLogLocationAutomationPoint = 1077,
-        EventLogLocationFunctionKey = 1174,
+        EventLogLocationFunctionKey = 1076,
         EventLogLocationInput = 1049,
         EventLogUserAsset = 1028,
         EventLogUserGroup = 1026,
-        EventLogUserPerson = 1228,
+        EventLogUserPerson = 1027,
     }
 }
