@@ -8,12 +8,15 @@ namespace Dratara.Domain.Common.Entities
 
         public int Port { get; set; }
 
-        public object SecurityMode { get; set; }
+        public byte SecurityMode { get; set; }
 
         public byte ServerState { get; set; }
 
         public string UID { get; set; }
 
-        public int? CommunicationServerID { get; set; }
+        /// <summary>
+        /// The communication server the controller server runs under.
+        /// </summary>
+        public int CommunicationServerID { get; set; }
     }
 }

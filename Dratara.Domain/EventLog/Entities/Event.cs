@@ -17,17 +17,17 @@ namespace Dratara.Domain.EventLog.Entities
 
         public bool IsUserEvent { get; set; }
 
-        public object LocationType { get; set; }
+        public short LocationType { get; set; }
 
         public string Name { get; set; }
 
-        public object SourceType { get; set; }
+        public short SourceType { get; set; }
 
         public byte State { get; set; }
 
         public int? BackColor { get; set; }
 
-        public object DisplayFont { get; set; }
+        public System.Drawing.Font DisplayFont { get; set; }
 
         public int? FontColor { get; set; }
 

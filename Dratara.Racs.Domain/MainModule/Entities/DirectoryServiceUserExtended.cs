@@ -1,12 +1,13 @@
+using System;
 using System.Collections.Generic;
 
 namespace Dratara.Racs.Domain.MainModule.Entities
 {
     public class DirectoryServiceUserExtended
     {
-        public object AccountExpires { get; set; }
+        public DateTime? AccountExpires { get; set; }
 
-        public object City { get; set; }
+        public string City { get; set; }
 
         public string Department { get; set; }
 

@@ -9,8 +9,7 @@ namespace Dratara.Racs.Domain.MainModule.Entities
         /// </summary>
         public int CommunicationServerID { get; set; }
 
-
-        public object KeypadShortcut { get; set; }
+        public int? KeypadShortcut { get; set; }
 
         public string LcdMessage { get; set; }
 
