@@ -1,5 +1,3 @@
-using Dratara.Racs.Domain.MainModule.Entities;
-
 namespace Dratara.Racs.Application.Services.SystemMonitore
 {
     /// <summary>
