@@ -1,0 +1,68 @@
+using System;
+using Dratara.Domain.Communication.Entities;
+using Dratara.Infrastructure.Communication.MC16.Commands;
+
+namespace Dratara.Infrastructure.Communication.MC16.Adapter
+{
+    /// <summary>
+    /// Sends each command to one communication server's service in one operator session.
+    /// </summary>
+    public class CommunicationServiceAdapter : ICommunicationServiceAdapter
+    {
+        private readonly CommunicationServer _server;
+        private readonly Guid _sessionToken;
+        private readonly IMC16CommunicationService _communicationService;
+        private readonly ICommunicationCommandsFactory _commandsFactory;
+        private readonly ICommunicationCommandsResultFactory _resultFactory;
+
+        public CommunicationServiceAdapter(CommunicationServer server, Guid sessionToken, IMC16CommunicationService communicationService,
+            ICommunicationCommandsFactory commandsFactory, ICommunicationCommandsResultFactory resultFactory)
+        {
+            _server = server;
+            _sessionToken = sessionToken;
+            _communicationService = communicationService;
+            _commandsFactory = commandsFactory;
+            _resultFactory = resultFactory;
+        }
+
+        public GetDevicesResult GetDevices(string controllerAddress, string communicationKey, string options)
+        {
+            return Execute<GetDevicesResult>(_commandsFactory.CreateGetDevicesCommand(controllerAddress, communicationKey, options));
+        }
+
+        public GetDeviceStateResult GetDeviceStateCommand(string controllerAddress, string communicationKey, int internalAddress)
+        {
+            return Execute<GetDeviceStateResult>(_commandsFactory.CreateGetDeviceStateCommand(controllerAddress, communicationKey, internalAddress));
+        }
+
+        public SetOutputLinePatternResult SetOutputLinePatternCommand(string controllerAddress, string communicationKey, int internalAddress,
+            string objectName, string pattern, int priority, int operatorId)
+        {
+            return Execute<SetOutputLinePatternResult>(_commandsFactory.CreateSetOutputLinePatternCommand(controllerAddress, communicationKey,
+                internalAddress, objectName, pattern, priority, operatorId));
+        }
+
+        public RefreshOutputLineResult RefreshOutputLineCommand(string controllerAddress, string communicationKey, int internalAddress,
+            string objectName, int operatorId)
+        {
+            return Execute<RefreshOutputLineResult>(_commandsFactory.CreateRefreshOutputLineCommand(controllerAddress, communicationKey,
+                internalAddress, objectName, operatorId));
+        }
+
+        public CommunicationCommandResult Restart(string controllerAddress, string communicationKey, int operatorId, bool clearDynamicData)
+        {
+            return Execute<CommunicationCommandResult>(_commandsFactory.CreateRestartCommand(controllerAddress, communicationKey, operatorId,
+                clearDynamicData));
+        }
+
+        public CommunicationCommandResult GetMode(string controllerAddress, string communicationKey)
+        {
+            return Execute<CommunicationCommandResult>(_commandsFactory.CreateGetModeCommand(controllerAddress, communicationKey));
+        }
+
+        private T Execute<T>(CommunicationCommand command) where T : CommunicationCommandResult, new()
+        {
+            return _resultFactory.Create<T>(_communicationService.Execute(_server, _sessionToken, command));
+        }
+    }
+}

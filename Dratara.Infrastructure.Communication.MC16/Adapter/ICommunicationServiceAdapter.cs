@@ -1,0 +1,24 @@
+using Dratara.Infrastructure.Communication.MC16.Commands;
+
+namespace Dratara.Infrastructure.Communication.MC16.Adapter
+{
+    /// <summary>
+    /// Commands to controllers, each reached by its address with port and communication key.
+    /// </summary>
+    public interface ICommunicationServiceAdapter
+    {
+        GetDevicesResult GetDevices(string controllerAddress, string communicationKey, string options);
+
+        GetDeviceStateResult GetDeviceStateCommand(string controllerAddress, string communicationKey, int internalAddress);
+
+        SetOutputLinePatternResult SetOutputLinePatternCommand(string controllerAddress, string communicationKey, int internalAddress,
+            string objectName, string pattern, int priority, int operatorId);
+
+        RefreshOutputLineResult RefreshOutputLineCommand(string controllerAddress, string communicationKey, int internalAddress,
+            string objectName, int operatorId);
+
+        CommunicationCommandResult Restart(string controllerAddress, string communicationKey, int operatorId, bool clearDynamicData);
+
+        CommunicationCommandResult GetMode(string controllerAddress, string communicationKey);
+    }
+}

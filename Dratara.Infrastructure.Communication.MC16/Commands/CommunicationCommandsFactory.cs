@@ -1,0 +1,38 @@
+namespace Dratara.Infrastructure.Communication.MC16.Commands
+{
+    public class CommunicationCommandsFactory : ICommunicationCommandsFactory
+    {
+        public CommunicationCommand CreateGetDevicesCommand(string controllerAddress, string communicationKey, string options)
+        {
+            return new CommunicationCommand("GetDevices", controllerAddress, communicationKey, options);
+        }
+
+        public CommunicationCommand CreateGetDeviceStateCommand(string controllerAddress, string communicationKey, int internalAddress)
+        {
+            return new CommunicationCommand("GetDeviceState", controllerAddress, communicationKey, internalAddress);
+        }
+
+        public CommunicationCommand CreateSetOutputLinePatternCommand(string controllerAddress, string communicationKey, int internalAddress,
+            string objectName, string pattern, int priority, int operatorId)
+        {
+            return new CommunicationCommand("SetOutputLinePattern", controllerAddress, communicationKey, internalAddress, objectName, pattern,
+                priority, operatorId);
+        }
+
+        public CommunicationCommand CreateRefreshOutputLineCommand(string controllerAddress, string communicationKey, int internalAddress,
+            string objectName, int operatorId)
+        {
+            return new CommunicationCommand("RefreshOutputLine", controllerAddress, communicationKey, internalAddress, objectName, operatorId);
+        }
+
+        public CommunicationCommand CreateRestartCommand(string controllerAddress, string communicationKey, int operatorId, bool clearDynamicData)
+        {
+            return new CommunicationCommand("Restart", controllerAddress, communicationKey, operatorId, clearDynamicData);
+        }
+
+        public CommunicationCommand CreateGetModeCommand(string controllerAddress, string communicationKey)
+        {
+            return new CommunicationCommand("GetMode", controllerAddress, communicationKey);
+        }
+    }
+}

@@ -1,0 +1,22 @@
+namespace Dratara.Infrastructure.Communication.MC16.Commands
+{
+    /// <summary>
+    /// Builds the commands the adapter sends to the controllers.
+    /// </summary>
+    public interface ICommunicationCommandsFactory
+    {
+        CommunicationCommand CreateGetDevicesCommand(string controllerAddress, string communicationKey, string options);
+
+        CommunicationCommand CreateGetDeviceStateCommand(string controllerAddress, string communicationKey, int internalAddress);
+
+        CommunicationCommand CreateSetOutputLinePatternCommand(string controllerAddress, string communicationKey, int internalAddress,
+            string objectName, string pattern, int priority, int operatorId);
+
+        CommunicationCommand CreateRefreshOutputLineCommand(string controllerAddress, string communicationKey, int internalAddress,
+            string objectName, int operatorId);
+
+        CommunicationCommand CreateRestartCommand(string controllerAddress, string communicationKey, int operatorId, bool clearDynamicData);
+
+        CommunicationCommand CreateGetModeCommand(string controllerAddress, string communicationKey);
+    }
+}

@@ -1,0 +1,6 @@
+namespace Dratara.Racs.Application.Services.Data
+{
+    public class AccessMapLoaderService : IAccessMapLoaderService
+    {
+    }
+}
