@@ -1,4 +1,8 @@
 using Microsoft.Practices.Unity;
+using Dratara.Infrastructure.Communication.MC16;
+using Dratara.Infrastructure.Communication.MC16.Adapter;
+using Dratara.Infrastructure.Communication.MC16.Commands;
+using Dratara.Infrastructure.Communication.MC16.Common;
 
 namespace Dratara.Racs.Infrastructure.Automation
 {
@@ -11,6 +15,17 @@ namespace Dratara.Racs.Infrastructure.Automation
             Container.RegisterType<ICommunication, Communication>();
             Container.RegisterType<IDatabase, Database>();
             Container.RegisterType<IDatabaseConnection, DatabaseConnection>();
+
+            // The communication servers' client that Communication commands controllers through,
+            // registered as the program registers it.
+            Container.RegisterType<IMC16CommunicationChannel, MC16CommunicationChannel>(new ContainerControlledLifetimeManager(), new InjectionFactory(c =>
+                new MC16CommunicationChannel(CommunicationChannelConfiguration.Current.CommunicationServerLocalInterfaceAddress,
+                    CommunicationChannelConfiguration.Current.CommunicationPort)));
+            Container.RegisterType<IMC16CommunicationService, MC16CommunicationService>(new ContainerControlledLifetimeManager());
+            Container.RegisterType<ICommunicationCommandsFactory, CommunicationCommandsFactory>(new ContainerControlledLifetimeManager());
+            Container.RegisterType<ICommunicationCommandsResultFactory, CommunicationCommandsResultFactory>(new ContainerControlledLifetimeManager());
+            Container.RegisterType<ICommunicationServiceChannelManger, CommunicationServiceChannelManager>(new ContainerControlledLifetimeManager());
+            Container.RegisterType<ICommunicationServiceAdapterFactory, CommunicationServiceAdapterFactory>(new ContainerControlledLifetimeManager());
 
             // The API services below live once per container and are created on first resolve. Any
             // transient dependency they take, such as IDatabase, is captured at that moment and
