@@ -1,3 +1,4 @@
+using System.Collections.Generic;
 using Dratara.Domain.Core;
 
 namespace Dratara.Racs.Domain.MainModule.Entities
@@ -10,7 +11,7 @@ namespace Dratara.Racs.Domain.MainModule.Entities
 
         public int AutoTimeSyncTimerInterval { get; set; }
 
-        public object FunctionKeys { get; set; }
+        public ICollection<VirtualTerminalFunctionKey> FunctionKeys { get; set; }
 
         public int Port { get; set; }
 
