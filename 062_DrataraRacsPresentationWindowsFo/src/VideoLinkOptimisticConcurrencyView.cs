@@ -6,53 +6,33 @@ using DevExpress.XtraGrid.Columns;
 using NLog;
 using Dratara.Application.Commands;
 using Dratara.Application.Services.Core.Messaging;
-using Dratara.Application.Utils;
-using Dratara.Application.Utils.MVP.Adapters;
-using Dratara.Application.Utils.MVP.EventHandlers;
 using Dratara.Application.Views.Core;
 using Dratara.Domain.Security.Roles;
 using Dratara.Infrastructure.Utils;
 using Dratara.Presentation.Utils.Extensions;
 using Dratara.Presentation.Utils.Helpers;
 using Dratara.Presentation.WindowsForms.Core;
-using Dratara.Presentation.WindowsForms.Core.Extensions;
-using Dratara.Presentation.WindowsForms.Utils;
-using Dratara.Presentation.WindowsForms.Utils.Helpers;
-using Dratara.Presentation.WindowsForms.Utils.Layout;
-using Dratara.Presentation.WindowsForms.Utils.Layout.Extensions;
-using Dratara.Presentation.WindowsForms.Utils.MVP.Adapters;
-using Dratara.Presentation.WindowsForms.Utils.TreeList;
-using Dratara.Presentation.WindowsForms.Utils.TreeList.Extensions;
 using Dratara.Racs.Application.Views.StandardView;
 using Dratara.Racs.Domain.MainModule.Dto.Access.Statistics;
 using Dratara.Racs.Domain.MainModule.Dto.Reporting;
 using Dratara.Racs.Presentation.WindowsForms.Common.Properties;
-using Dratara.Racs.Presentation.WindowsForms.Common.TreeNodes;
-using Dratara.Racs.Presentation.WindowsForms.Common.TreeNodes.OrganizationUnit;
 using Dratara.Racs.Presentation.WindowsForms.Views.BindingProperties;
 using Dratara.Racs.Presentation.WindowsForms.Views.FilterValues;
 using Dratara.Infrastructure;
 using Dratara.Presentation.WindowsForms.StandardView.Core;
-using Dratara.Presentation.WindowsForms.StandardView.Core.Properties;
 using Dratara.Domain.Common;
 using DevExpress.XtraEditors;
-using Dratara.Presentation.WindowsForms.StandardView.Core.Helpers;
-using Dratara.Presentation.WindowsForms.StandardView.Core.Controls;
 using Dratara.Racs.Domain.MainModule.Dto.Access.Settings;
 using DevExpress.XtraGrid.Views.Layout;
 using DevExpress.XtraBars;
-using Dratara.Racs.Presentation.WindowsForms.Common.Extensions;
 using Dratara.Application.Commands.Factories;
 using Dratara.Application.Resources.LocalizedStrings;
-using Dratara.Presentation.WindowsForms.Utils.Views;
 using Dratara.Infrastructure.Cctv;
 using Dratara.Infrastructure.Cctv.Persistance;
 using Dratara.Infrastructure.Cctv.Model;
 using Dratara.Domain.EventLog.Wrappers;
-using Dratara.Presentation.WindowsForms.Utils.Icons;
 using Dratara.Domain.EventLog;
 using DevExpress.Utils.Helpers;
-using Dratara.Presentation.WindowsForms.Utils.Export;
 
 namespace Dratara.Racs.Presentation.WindowsForms.Views
 {
@@ -121,8 +101,8 @@ namespace Dratara.Racs.Presentation.WindowsForms.Views
          // 0, 1 and 2 tag each row as original, current and stored. They match the row order of
          // the list below.
          Orginal.ConcurrencyState = 0;
-         Current.ConcurrencyState = 1;
-         Stored.ConcurrencyState = 2;
+         Current.ConcurrencyState = Dratara.Infrastructure.Data.Concurrency.OptimisticConcurrency.ConcurrencyState.Current;
+         Stored.ConcurrencyState = Dratara.Infrastructure.Data.Concurrency.OptimisticConcurrency.ConcurrencyState.Stored;
 
          DataSource = new List<VideoLink> { (VideoLink)Orginal, (VideoLink)Current, (VideoLink)Stored };
          // Set only after DataSource is assigned.

@@ -1,3 +1,4 @@
+using Dratara.Cytabex.Presentation.WindowsForms.Common.Views;
 using System;
 using System.Linq;
 using System.Windows.Forms;
@@ -7,7 +8,6 @@ using Dratara.Application.Views.Core;
 using Dratara.Presentation.WindowsForms.Core;
 using Dratara.Presentation.WindowsForms.StandardView.Core;
 using Dratara.Racs.Application.Views.MainView;
-using Dratara.Racs.Application.Views.NavigationView;
 using Dratara.Racs.Application.Views.StandardView.Common;
 using Dratara.Racs.Presentation.WindowsForms.Common;
 using Dratara.Racs.Presentation.WindowsForms.Common.Views;
