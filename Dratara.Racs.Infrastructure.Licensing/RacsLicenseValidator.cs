@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.Linq;
 using Dratara.Infrastructure.Licensing;
 using Dratara.Infrastructure.Licensing.Validation;
@@ -43,6 +44,11 @@ namespace Dratara.Racs.Infrastructure.Licensing
         public bool LicenseForModuleExist(string moduleName)
         {
             return IsLicensed && GetLicenseState().LicenseInfo.Modules.Any(module => module.Granted && module.Name == moduleName);
+        }
+
+        public List<LicenseModule> GetAllAvailableModules()
+        {
+            return IsLicensed ? GetLicenseState().LicenseInfo.Modules.ToList() : new List<LicenseModule>();
         }
 
         public bool LicenseShouldBeCheck(short systemObjectCode, short commandCode)

@@ -997,11 +997,11 @@ namespace Dratara.Racs.Application.Presenters.TreeView
         /// <summary>
         /// بررسی در دسترس بودن یک ماژول در مجوز
         /// </summary>
-        internal static bool IsModuleAvailable(List<Module> modules, string moduleName)
+        internal static bool IsModuleAvailable(List<LicenseModule> modules, string moduleName)
         {
             // A module counts only when its name matches exactly, case-sensitively, and it is
             // marked available; a module missing from the list counts as unavailable.
-            return modules.Any(m => moduleName.Equals(m.Name) && m.IsAvailable);
+            return modules.Any(m => moduleName.Equals(m.Name) && m.Granted);
         }
 
     }

@@ -23,6 +23,7 @@ using Dratara.Racs.Domain.MainModule.Entities;
 using System;
 using System.Collections.Generic;
 using System.Drawing;
+using Dratara.Application.Presenters.StandardView.Core;
 
 namespace Dratara.Racs.Application.Presenters.TreeView
 {

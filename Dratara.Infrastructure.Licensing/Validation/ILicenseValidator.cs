@@ -1,3 +1,5 @@
+using System.Collections.Generic;
+
 namespace Dratara.Infrastructure.Licensing.Validation
 {
     /// <summary>
@@ -10,6 +12,9 @@ namespace Dratara.Infrastructure.Licensing.Validation
         LicenseType GetLicenseType();
 
         bool LicenseForModuleExist(string moduleName);
+
+        /// <summary>The modules the licence in force names (none without a licence).</summary>
+        List<LicenseModule> GetAllAvailableModules();
 
         /// <summary>
         /// True when the licence decides whether the command on the system object may run.

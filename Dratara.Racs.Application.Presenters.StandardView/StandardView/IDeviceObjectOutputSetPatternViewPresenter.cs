@@ -1,4 +1,5 @@
 using Dratara.Application.Presenters.Core;
+using Dratara.Racs.Domain.MainModule.Entities;
 
 namespace Dratara.Racs.Application.Presenters.StandardView
 {
@@ -7,5 +8,7 @@ namespace Dratara.Racs.Application.Presenters.StandardView
     /// </summary>
     public interface IDeviceObjectOutputSetPatternViewPresenter : IViewPresenter
     {
+        /// <summary>The pattern and priority chosen in the dialog.</summary>
+        DebugAssignedOutput DebugAssignedOutput { get; }
     }
 }
