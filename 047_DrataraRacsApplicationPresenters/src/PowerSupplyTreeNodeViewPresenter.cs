@@ -20,6 +20,7 @@ using Dratara.Racs.Domain.MainModule.Localization;
 using System;
 using System.Collections.Generic;
 using System.Linq;
+using Dratara.Racs.Domain.MainModule.Entities;
 
 namespace Dratara.Racs.Application.Presenters.TreeView
 {
@@ -545,7 +546,7 @@ namespace Dratara.Racs.Application.Presenters.TreeView
 
         #region Implementation of special commands
 
-        public Application.Commands.CommandState RemoteCommandState { get; set; }
+        public Dratara.Application.Commands.CommandState RemoteCommandState { get; set; }
 
         public void OnExecuteRemoteCommand()
         {
@@ -562,7 +563,7 @@ namespace Dratara.Racs.Application.Presenters.TreeView
             _modalRemoteCommandViewResult = (EditViewDialogResult)result;
         }
 
-        public Application.Commands.CommandState ShowBatteryVoltageCommandState { get; set; }
+        public Dratara.Application.Commands.CommandState ShowBatteryVoltageCommandState { get; set; }
 
         /// <summary>
         /// The dialog result is not used. The callback is empty and nothing is updated after the

@@ -30,6 +30,8 @@ using Dratara.Racs.Domain.MainModule.Localization;
 using System;
 using System.Collections.Generic;
 using System.Linq;
+using Dratara.Application.Presenters.StandardView.Core;
+using Dratara.Infrastructure.Cctv.Localization;
 
 namespace Dratara.Racs.Application.Presenters.TreeView.Common
 {
@@ -78,7 +80,7 @@ namespace Dratara.Racs.Application.Presenters.TreeView.Common
         private VirtualController _virtualController;
         private string _lastErrorMessage;
 
-        public VirtualControllerTreeNodeViewPresenter(Application.Services.Core.IServiceProvider services,
+        public VirtualControllerTreeNodeViewPresenter(Dratara.Application.Services.Core.IServiceProvider services,
             string viewRunParameters)
             : base(services, viewRunParameters)
         {
@@ -436,7 +438,7 @@ namespace Dratara.Racs.Application.Presenters.TreeView.Common
         {
             var serverProxy = Services.GetService<IServerProxy>();
 
-            var licensePropertiesProviderService = serverProxy.GetService<Infrastructure.Licensing.Validation.ILicenseValidator>();
+            var licensePropertiesProviderService = serverProxy.GetService<Dratara.Infrastructure.Licensing.Validation.ILicenseValidator>();
 
             return licensePropertiesProviderService.LicenseForModuleExist(licenseModuleName);
         }

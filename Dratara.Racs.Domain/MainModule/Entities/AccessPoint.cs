@@ -13,7 +13,7 @@ namespace Dratara.Racs.Domain.MainModule.Entities
 
         public int AccessControllerID { get; set; }
 
-        public object AccessDirection { get; set; }
+        public byte AccessDirection { get; set; }
 
         public bool AccessGrantedRequiresDoorOpening { get; set; }
 
@@ -27,7 +27,7 @@ namespace Dratara.Racs.Domain.MainModule.Entities
 
         public int? AuthenticationPolicyScheduleId { get; set; }
 
-        public object AuthorizationMode { get; set; }
+        public byte AuthorizationMode { get; set; }
 
         public string AuthorizationModeDisplayName { get; set; }
 
@@ -41,13 +41,13 @@ namespace Dratara.Racs.Domain.MainModule.Entities
 
         public int CardInserted { get; set; }
 
-        public object CardInsertedCommandType { get; set; }
+        public byte CardInsertedCommandType { get; set; }
 
         public AccessPointLoggingOptions CardInsertedLoggingOptions { get; set; }
 
         public int CardRemoved { get; set; }
 
-        public object CardRemovedCommandType { get; set; }
+        public byte CardRemovedCommandType { get; set; }
 
         public AccessPointLoggingOptions CardRemovedLoggingOptions { get; set; }
 
@@ -71,7 +71,7 @@ namespace Dratara.Racs.Domain.MainModule.Entities
 
         public AccessPointLoggingOptions DoubleUseOfCredentialLoggingOptions { get; set; }
 
-        public object DoubleUserOfCredentialCommandType { get; set; }
+        public byte DoubleUserOfCredentialCommandType { get; set; }
 
         public static AccessPoint Empty { get; set; }
 
@@ -83,7 +83,7 @@ namespace Dratara.Racs.Domain.MainModule.Entities
 
         public int? ExitFromID { get; set; }
 
-        public object ExtendedCardReadCommandType { get; set; }
+        public byte ExtendedCardReadCommandType { get; set; }
 
         public AccessPointLoggingOptions ExtendedCardReadLoggingOptions { get; set; }
 
@@ -95,19 +95,19 @@ namespace Dratara.Racs.Domain.MainModule.Entities
 
         public int? InternalForID { get; set; }
 
-        public object KeypadShortcut { get; set; }
+        public int? KeypadShortcut { get; set; }
 
         public string LcdMessage { get; set; }
 
         public DateTime LockoutRelinquishTime { get; set; }
 
-        public object MaxFailedAttempts { get; set; }
+        public int MaxFailedAttempts { get; set; }
 
-        public object OccupancyCountAdjust { get; set; }
+        public bool OccupancyCountAdjust { get; set; }
 
-        public object OccupancyLowerLimitEnforced { get; set; }
+        public bool OccupancyLowerLimitEnforced { get; set; }
 
-        public object OccupancyUpperLimitEnforced { get; set; }
+        public bool OccupancyUpperLimitEnforced { get; set; }
 
         public static object PropertyNames { get; set; }
 
@@ -115,7 +115,7 @@ namespace Dratara.Racs.Domain.MainModule.Entities
 
         public int ShortCardRead { get; set; }
 
-        public object ShortCardReadCommandType { get; set; }
+        public byte ShortCardReadCommandType { get; set; }
 
         public AccessPointLoggingOptions ShortCardReadLoggingOptions { get; set; }
 
@@ -129,9 +129,9 @@ namespace Dratara.Racs.Domain.MainModule.Entities
 
         public int? TimeAttendanceScheduleId { get; set; }
 
-        public object TimeForApproval { get; set; }
+        public int TimeForApproval { get; set; }
 
-        public object TimeForRefusal { get; set; }
+        public int TimeForRefusal { get; set; }
 
         public bool TwoUsers { get; set; }
 

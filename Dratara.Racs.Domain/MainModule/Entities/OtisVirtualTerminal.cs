@@ -13,7 +13,7 @@ namespace Dratara.Racs.Domain.MainModule.Entities
 
         public ICollection<FunctionKey> FunctionKeys { get; set; }
 
-        public object OperationMode { get; set; }
+        public byte OperationMode { get; set; }
 
         public bool PinCodeEntry { get; set; }
 
