@@ -8,13 +8,13 @@ namespace Dratara.Domain.Core.Entities
 
         public string DeviceName { get; set; }
 
-        public object DeviceType { get; set; }
+        public string DeviceType { get; set; }
 
         public bool Enable { get; set; }
 
         public string Guid { get; set; }
 
-        public object Image { get; set; }
+        public System.Drawing.Image Image { get; set; }
 
         public bool IsDeviceEnable { get; set; }
 

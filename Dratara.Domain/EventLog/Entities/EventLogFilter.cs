@@ -27,7 +27,7 @@ namespace Dratara.Domain.EventLog.Entities
 
         public string Controllers { get; set; }
 
-        public object Details { get; set; }
+        public string Details { get; set; }
 
         public string DisplayName { get; set; }
 
@@ -43,7 +43,7 @@ namespace Dratara.Domain.EventLog.Entities
 
         public string Inputs { get; set; }
 
-        public object LimitResult { get; set; }
+        public int LimitResult { get; set; }
 
         public string Locations { get; set; }
 

@@ -9,9 +9,9 @@ namespace Dratara.Racs.Domain.MainModule.Dto
 
         public string AlarmZoneName { get; set; }
 
-        public ICollection<object> AssignedAccessDoors { get; set; }
+        public ICollection<string> AssignedAccessDoors { get; set; }
 
-        public ICollection<object> AssignedCredentialDataInputs { get; set; }
+        public ICollection<string> AssignedCredentialDataInputs { get; set; }
 
         public string AuthenticationPolicyScheduleName { get; set; }
 

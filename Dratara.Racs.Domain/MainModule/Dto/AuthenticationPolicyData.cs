@@ -8,6 +8,6 @@ namespace Dratara.Racs.Domain.MainModule.Dto
 
         public string Name { get; set; }
 
-        public ICollection<object> PoliciesList { get; set; }
+        public ICollection<PolicyData> PoliciesList { get; set; }
     }
 }

@@ -26,7 +26,7 @@ namespace Dratara.Racs.Domain.MainModule.Dto
 
         public IList<string> Inputs { get; set; }
 
-        public object LimitResult { get; set; }
+        public int LimitResult { get; set; }
 
         public IList<short> Locations { get; set; }
 
@@ -40,7 +40,7 @@ namespace Dratara.Racs.Domain.MainModule.Dto
 
         public IList<string> PointSources { get; set; }
 
-        public object Severities { get; set; }
+        public IList<byte> Severities { get; set; }
 
         public IList<short> Sources { get; set; }
 

@@ -4,7 +4,7 @@ namespace Dratara.Racs.Domain.MainModule.Dto
 {
     public class FactorTypeData
     {
-        public ICollection<object> Classes { get; set; }
+        public ICollection<int> Classes { get; set; }
 
         public string Description { get; set; }
 

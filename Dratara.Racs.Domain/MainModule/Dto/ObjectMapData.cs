@@ -4,7 +4,7 @@ namespace Dratara.Racs.Domain.MainModule.Dto
 {
     public class ObjectMapData
     {
-        public ICollection<object> Elements { get; set; }
+        public ICollection<ObjectMapElementData> Elements { get; set; }
 
         public string Name { get; set; }
     }

@@ -6,12 +6,12 @@ namespace Dratara.Racs.Domain.MainModule.Entities
     {
         public int CallType { get; set; }
 
-        public object FloorSide { get; set; }
+        public byte FloorSide { get; set; }
 
         public int HomeFloorID { get; set; }
 
         public int KoneGroupID { get; set; }
 
-        public object LiftsMask { get; set; }
+        public int LiftsMask { get; set; }
     }
 }

@@ -75,11 +75,11 @@ namespace Dratara.Racs.Domain.MainModule.Entities
 
         public static AccessPoint Empty { get; set; }
 
-        public object EntryTo { get; set; }
+        public AccessZone EntryTo { get; set; }
 
         public int? EntryToID { get; set; }
 
-        public object ExitFrom { get; set; }
+        public AccessZone ExitFrom { get; set; }
 
         public int? ExitFromID { get; set; }
 
@@ -91,7 +91,7 @@ namespace Dratara.Racs.Domain.MainModule.Entities
 
         public int? FailedAttemptsTime { get; set; }
 
-        public object InternalFor { get; set; }
+        public AccessZone InternalFor { get; set; }
 
         public int? InternalForID { get; set; }
 
@@ -111,7 +111,7 @@ namespace Dratara.Racs.Domain.MainModule.Entities
 
         public static object PropertyNames { get; set; }
 
-        public object PublicZone { get; set; }
+        public bool PublicZone { get; set; }
 
         public int ShortCardRead { get; set; }
 

@@ -42,6 +42,6 @@ namespace Dratara.Racs.Domain.MainModule.Entities
             return CloneEntity<AccessRights>();
         }
 
-        public ICollection<object> RuleDefinitions { get; set; }
+        public ICollection<FunctionRuleDefinition> RuleDefinitions { get; set; }
     }
 }

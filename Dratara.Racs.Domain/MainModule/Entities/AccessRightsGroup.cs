@@ -6,10 +6,7 @@ namespace Dratara.Racs.Domain.MainModule.Entities
 {
     public class AccessRightsGroup : NamedEntityBase
     {
-        public static object DELETED_BY_OTHER_USER { get; set; }
-
-        public ICollection<object> Rightses { get; set; }
-
+        public const byte DELETED_BY_OTHER_USER = 4;
         public byte State { get; set; }
 
         /// <summary>

@@ -9,7 +9,7 @@ namespace Dratara.Racs.Domain.MainModule.Entities
 
         public static object Empty { get; set; }
 
-        public object FixedPosition { get; set; }
+        public short FixedPosition { get; set; }
 
         public object Group { get; set; }
 

@@ -8,7 +8,7 @@ namespace Dratara.Racs.Domain.MainModule.Entities
 
         public string FirmwareVersion { get; set; }
 
-        public object FixedPosition { get; set; }
+        public short FixedPosition { get; set; }
 
         public string MacAddress { get; set; }
     }

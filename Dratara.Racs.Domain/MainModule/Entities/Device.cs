@@ -4,7 +4,7 @@ using Dratara.Domain.Core;
 
 namespace Dratara.Racs.Domain.MainModule.Entities
 {
-    public class Device : EntityBase
+    public class Device : BaseDevice
     {
         public AccessController AccessController { get; set; }
 
@@ -16,15 +16,11 @@ namespace Dratara.Racs.Domain.MainModule.Entities
 
         public string DisplayName { get; set; }
 
-        public string ExternalAddress { get; set; }
-
-        public string InternalAddress { get; set; }
-
         public ICollection<DeviceObject> Objects { get; set; }
 
         public string Signature { get; set; }
 
-        public RacsItemState State { get; set; }
+        public byte State { get; set; }
 
         public int? VirtualControllerID { get; set; }
 

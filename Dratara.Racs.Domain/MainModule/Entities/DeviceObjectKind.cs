@@ -1,12 +1,17 @@
+using Dratara.Domain.Common.Entities;
+
 namespace Dratara.Racs.Domain.MainModule.Entities
 {
-    public enum DeviceObjectKind
+    /// <summary>
+    /// The kinds of a device's objects (the same numbers as DeviceObject.ObjectKinds).
+    /// </summary>
+    public enum DeviceObjectKind : byte
     {
-        Credential,
-        Display,
-        In,
-        Out,
-        PinPad,
-        PowerSupply,
+        In = BaseDeviceObject.ObjectKinds.ControllerInputDevice,
+        Out = BaseDeviceObject.ObjectKinds.ControllerOutputDevice,
+        Credential = BaseDeviceObject.ObjectKinds.CredentialDataInput,
+        PinPad = BaseDeviceObject.ObjectKinds.Keyboard,
+        Display = BaseDeviceObject.ObjectKinds.Display,
+        PowerSupply = BaseDeviceObject.ObjectKinds.PowerSupply,
     }
 }

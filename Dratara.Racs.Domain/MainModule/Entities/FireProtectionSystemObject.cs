@@ -4,7 +4,7 @@ namespace Dratara.Racs.Domain.MainModule.Entities
 {
     public class FireProtectionSystemObject : NamedEntityBase
     {
-        public object FireProtectionSystemState { get; set; }
+        public byte FireProtectionSystemState { get; set; }
 
         public string FpsObjectID { get; set; }
 

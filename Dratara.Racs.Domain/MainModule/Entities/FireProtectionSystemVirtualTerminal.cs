@@ -5,7 +5,7 @@ namespace Dratara.Racs.Domain.MainModule.Entities
 {
     public class FireProtectionSystemVirtualTerminal : VirtualTerminal
     {
-        public object FireProtectionSystemState { get; set; }
+        public byte FireProtectionSystemState { get; set; }
 
         public ICollection<VirtualTerminalFunctionKey> FunctionKeys { get; set; }
 

@@ -27,11 +27,11 @@ namespace Dratara.Racs.Domain.MainModule.Entities
 
         public int KeyCode { get; set; }
 
-        public object PressType { get; set; }
+        public int PressType { get; set; }
 
         public bool RegisterEventOnUsed { get; set; }
 
-        public object UsedEvent { get; set; }
+        public Dratara.Domain.EventLog.Entities.Event UsedEvent { get; set; }
 
         public int UsedEventCode { get; set; }
 

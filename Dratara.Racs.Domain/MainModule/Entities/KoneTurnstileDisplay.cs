@@ -18,7 +18,7 @@ namespace Dratara.Racs.Domain.MainModule.Entities
 
         public string KoneSourceFloorName { get; set; }
 
-        public object KoneSourceFloorSide { get; set; }
+        public byte KoneSourceFloorSide { get; set; }
 
         public string KoneSourceSideName { get; set; }
 

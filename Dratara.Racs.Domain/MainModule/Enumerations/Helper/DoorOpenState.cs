@@ -1,12 +1,16 @@
 namespace Dratara.Racs.Domain.MainModule.Enumerations.Helper
 {
-    public enum DoorOpenState
+    /// <summary>
+    /// Whether a door stands open as the controller reports it (the numbers the monitoring
+    /// plug-in's RacsDoorOpenState carries over; a door held open too long is the next one).
+    /// </summary>
+    public enum DoorOpenState : byte
     {
-        Closed,
-        ForcedOpen,
-        HeldDown,
-        Open,
-        Opened,
-        Unknown,
+        Unknown = 0,
+        Closed = 1,
+        Open = 2,
+        Opened = Open,
+        ForcedOpen = 3,
+        HeldDown = 4,
     }
 }

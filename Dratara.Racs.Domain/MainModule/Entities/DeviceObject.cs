@@ -1,13 +1,18 @@
 using Dratara.Domain.Core;
+using Dratara.Racs.Domain.MainModule.Entities;
+
 namespace Dratara.Domain.Common.Entities
 {
-    public class DeviceObject : EntityBase
+    /// <summary>
+    /// One object of a controller's device (an input or output line, a credential reader, a
+    /// keypad, a display or a power supply); kept in the access-control domain, whose devices
+    /// own it, under the namespace its callers import.
+    /// </summary>
+    public class DeviceObject : BaseDeviceObject
     {
         public bool AssignedToObject { get; set; }
 
-        public string Comment { get; set; }
-
-        public object Device { get; set; }
+        public Device Device { get; set; }
 
         public string DeviceName { get; set; }
 
@@ -21,15 +26,11 @@ namespace Dratara.Domain.Common.Entities
 
         public byte ObjectKind { get; set; }
 
-        public static object ObjectKinds { get; set; }
-
         public string ObjectName { get; set; }
 
         public string RSAddress { get; set; }
 
         public byte State { get; set; }
-
-        public static object States { get; set; }
 
         public bool UsedInFunction { get; set; }
 

@@ -1,8 +1,0 @@
-namespace Dratara.Racs.Domain.MainModule.Entities
-{
-    public enum BaseDeviceObject
-    {
-        States,
-        Virtual,
-    }
-}

@@ -1,6 +1,0 @@
-namespace Dratara.Racs.Domain.MainModule.Entities
-{
-    public class DirectoryServiceUser
-    {
-    }
-}
