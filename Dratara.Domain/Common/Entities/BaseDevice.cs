@@ -31,5 +31,15 @@ namespace Dratara.Domain.Common.Entities
             InReader = States.Physical,
             OutOfReader = States.Virtual,
         }
+
+        /// <summary>
+        /// The names of a device's fields, as grids bind them.
+        /// </summary>
+        public static class FieldName
+        {
+            public const string ID = "ID";
+
+            public const string DisplayName = "DisplayName";
+        }
     }
 }

@@ -6,7 +6,7 @@ namespace Dratara.Racs.Domain.MainModule.Dto
 
         public string DeviceObjectUniqueName { get; set; }
 
-        public object DeviceSignature { get; set; }
+        public string DeviceSignature { get; set; }
 
         public string Name { get; set; }
     }

@@ -13,7 +13,7 @@ namespace Dratara.Racs.Domain.MainModule.Dto
 
         public ICollection<object> AssignedRights { get; set; }
 
-        public object City { get; set; }
+        public string City { get; set; }
 
         public List<AccessUserCustomFieldValueData> CustomFieldValues { get; set; }
 

@@ -11,7 +11,7 @@ namespace Dratara.Racs.Domain.MainModule.Dto
 
         public string DeviceObjectUniqueName { get; set; }
 
-        public object DeviceSignature { get; set; }
+        public string DeviceSignature { get; set; }
 
         public ICollection<FunctionKey> FunctionKeys { get; set; }
 

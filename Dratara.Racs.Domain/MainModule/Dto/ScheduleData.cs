@@ -11,7 +11,7 @@ namespace Dratara.Racs.Domain.MainModule.Dto
 
         public string Name { get; set; }
 
-        public object ScheduleDefault { get; set; }
+        public string ScheduleDefault { get; set; }
 
         public byte Type { get; set; }
     }

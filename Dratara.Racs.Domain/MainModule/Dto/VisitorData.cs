@@ -17,5 +17,7 @@ namespace Dratara.Racs.Domain.MainModule.Dto
         public byte[] Photo { get; set; }
 
         public string PhotoPath { get; set; }
+
+        public int ID { get; set; }
     }
 }

@@ -17,7 +17,7 @@ namespace Dratara.Racs.Domain.MainModule.Entities
 
         public bool DisableEventForcedDoorAlarm { get; set; }
 
-        public DateTime DoorExtendedPulseTime { get; set; }
+        public int DoorExtendedPulseTime { get; set; }
 
         public Schedule DoorModeSchedule { get; set; }
 
@@ -25,13 +25,13 @@ namespace Dratara.Racs.Domain.MainModule.Entities
 
         public bool DoorOpenTooLongInPrealarmStates { get; set; }
 
-        public DateTime DoorOpenTooLongPrealarmTime { get; set; }
+        public int DoorOpenTooLongPrealarmTime { get; set; }
 
-        public DateTime DoorOpenTooLongTime { get; set; }
+        public int DoorOpenTooLongTime { get; set; }
 
-        public DateTime DoorPulseTime { get; set; }
+        public int DoorPulseTime { get; set; }
 
-        public DateTime DoorUnlockDelayTime { get; set; }
+        public int DoorUnlockDelayTime { get; set; }
 
         public byte ElevatorSide { get; set; }
 

@@ -17,7 +17,7 @@ namespace Dratara.Racs.Domain.MainModule.Entities
 
         public bool AccessGrantedRequiresDoorOpening { get; set; }
 
-        public DateTime AccompanimentTime { get; set; }
+        public int? AccompanimentTime { get; set; }
 
         public AlarmZone AlarmZone { get; set; }
 
@@ -99,7 +99,7 @@ namespace Dratara.Racs.Domain.MainModule.Entities
 
         public string LcdMessage { get; set; }
 
-        public DateTime LockoutRelinquishTime { get; set; }
+        public int? LockoutRelinquishTime { get; set; }
 
         public int MaxFailedAttempts { get; set; }
 
@@ -123,21 +123,21 @@ namespace Dratara.Racs.Domain.MainModule.Entities
 
         public static object StateEnum { get; set; }
 
-        public int ThreadLevel { get; set; }
+        public byte? ThreadLevel { get; set; }
 
         public Schedule TimeAttendanceSchedule { get; set; }
 
         public int? TimeAttendanceScheduleId { get; set; }
 
-        public int TimeForApproval { get; set; }
+        public byte TimeForApproval { get; set; }
 
-        public int TimeForRefusal { get; set; }
+        public byte TimeForRefusal { get; set; }
 
         public bool TwoUsers { get; set; }
 
         public string UserFriendlyName { get; set; }
 
-        public DateTime VerificationTime { get; set; }
+        public int? VerificationTime { get; set; }
 
         /// <summary>
         /// A copy of this object whose own values can change without touching the original.

@@ -16,5 +16,10 @@ namespace Dratara.Racs.Domain.MainModule.Entities
         {
             return CloneEntity<AccessRightsGroup>();
         }
+
+        /// <summary>
+        /// The access rights the group holds.
+        /// </summary>
+        public ICollection<AccessRights> Rightses { get; set; }
     }
 }

@@ -43,7 +43,7 @@ namespace Dratara.Racs.Domain.MainModule.Entities
 
         public int PassbackActivityScheduleID { get; set; }
 
-        public int? PassbackMode { get; set; }
+        public byte? PassbackMode { get; set; }
 
         public Schedule PassbackResetSchedule { get; set; }
 

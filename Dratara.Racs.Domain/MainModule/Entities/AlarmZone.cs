@@ -23,7 +23,7 @@ namespace Dratara.Racs.Domain.MainModule.Entities
 
         public string DisplayName { get; set; }
 
-        public DateTime IncomingArmingTime { get; set; }
+        public int IncomingArmingTime { get; set; }
 
         public int? KeypadShortcut { get; set; }
 

@@ -4,6 +4,6 @@ namespace Dratara.Racs.Domain.MainModule.Entities
     {
         public int AlarmZoneID { get; set; }
 
-        public object ArmingState { get; set; }
+        public byte ArmingState { get; set; }
     }
 }

@@ -10,17 +10,17 @@ namespace Dratara.Racs.Domain.MainModule.Entities
 
         public int AccessControllerID { get; set; }
 
-        public object DefaultState { get; set; }
+        public int DefaultState { get; set; }
 
-        public object DelayBeforeSwitching { get; set; }
+        public int DelayBeforeSwitching { get; set; }
 
-        public object DelayBeforeSwitchingUnit { get; set; }
+        public byte DelayBeforeSwitchingUnit { get; set; }
 
         public int? GroupID { get; set; }
 
         public string GroupName { get; set; }
 
-        public object KeypadShortcut { get; set; }
+        public int? KeypadShortcut { get; set; }
 
         public string LcdMessage { get; set; }
 
@@ -28,7 +28,7 @@ namespace Dratara.Racs.Domain.MainModule.Entities
 
         public bool RegisterEventOnSwitchedOn { get; set; }
 
-        public object Retriggering { get; set; }
+        public bool Retriggering { get; set; }
 
         public Schedule Schedule { get; set; }
 
@@ -36,17 +36,17 @@ namespace Dratara.Racs.Domain.MainModule.Entities
 
         public byte State { get; set; }
 
-        public object SwitchedOffEvent { get; set; }
+        public Dratara.Domain.EventLog.Entities.Event SwitchedOffEvent { get; set; }
 
         public int SwitchedOffEventCode { get; set; }
 
-        public object SwitchedOnEvent { get; set; }
+        public Dratara.Domain.EventLog.Entities.Event SwitchedOnEvent { get; set; }
 
         public int SwitchedOnEventCode { get; set; }
 
-        public DateTime SwitchingTime { get; set; }
+        public int SwitchingTime { get; set; }
 
-        public object SwitchingTimeUnit { get; set; }
+        public byte SwitchingTimeUnit { get; set; }
 
         /// <summary>
         /// A copy of this object whose own values can change without touching the original.

@@ -4,6 +4,6 @@ namespace Dratara.Racs.Domain.MainModule.Entities
     {
         public int AutomationPointID { get; set; }
 
-        public object SwitchingState { get; set; }
+        public byte SwitchingState { get; set; }
     }
 }

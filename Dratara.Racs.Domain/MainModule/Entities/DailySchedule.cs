@@ -5,7 +5,7 @@ namespace Dratara.Racs.Domain.MainModule.Entities
 {
     public class DailySchedule : EntityBase
     {
-        public object DayOfWeek { get; set; }
+        public byte DayOfWeek { get; set; }
 
         public int ScheduleID { get; set; }
 

@@ -33,5 +33,12 @@ namespace Dratara.Racs.Domain.MainModule.Entities
         {
             return CloneEntity<Device>();
         }
+
+        /// <summary>
+        /// The hardware version and the firmware the device reported.
+        /// </summary>
+        public string HardwareRevision { get; set; }
+
+        public string FirmwareRevision { get; set; }
     }
 }

@@ -12,7 +12,7 @@ namespace Dratara.Racs.Domain.MainModule.Entities
 
         public string Hostname { get; set; }
 
-        public DateTime IntervalTime { get; set; }
+        public int IntervalTime { get; set; }
 
         public string Login { get; set; }
 

@@ -12,7 +12,7 @@ namespace Dratara.Racs.Domain.MainModule.Entities
 
         public int PassbackActivityScheduleID { get; set; }
 
-        public int? PassbackMode { get; set; }
+        public byte? PassbackMode { get; set; }
 
         public int PassbackResetScheduleID { get; set; }
 

@@ -32,11 +32,11 @@ namespace Dratara.Racs.Domain.MainModule.Entities
 
         public bool RegisterEventOnSwitchedOn { get; set; }
 
-        public object SwitchedOffEvent { get; set; }
+        public Dratara.Domain.EventLog.Entities.Event SwitchedOffEvent { get; set; }
 
         public int SwitchedOffEventCode { get; set; }
 
-        public object SwitchedOnEvent { get; set; }
+        public Dratara.Domain.EventLog.Entities.Event SwitchedOnEvent { get; set; }
 
         public int SwitchedOnEventCode { get; set; }
 

@@ -16,5 +16,10 @@ namespace Dratara.Racs.Domain.MainModule.Entities
         public int GrantedBy { get; set; }
 
         public int OrganizationID { get; set; }
+
+        /// <summary>
+        /// The assigned controller's name as the organization's tree shows it.
+        /// </summary>
+        public string AccessControllerUserFriendlyName { get; set; }
     }
 }

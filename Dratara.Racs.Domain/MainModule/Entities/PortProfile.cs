@@ -12,9 +12,9 @@ namespace Dratara.Racs.Domain.MainModule.Entities
 
         public bool Inherited { get; set; }
 
-        public object InheritedFrom { get; set; }
+        public string InheritedFrom { get; set; }
 
-        public object InheritedFromObjectType { get; set; }
+        public short InheritedFromObjectType { get; set; }
 
         public string PortName { get; set; }
 

@@ -14,7 +14,7 @@ namespace Dratara.Racs.Domain.MainModule.Entities
 
         public string Remarks { get; set; }
 
-        public object ScenarioDefinition { get; set; }
+        public SecurityScenarioDefinition ScenarioDefinition { get; set; }
 
         public Alarm Alarm { get; set; }
     }
