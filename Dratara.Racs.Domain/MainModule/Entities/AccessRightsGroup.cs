@@ -6,10 +6,7 @@ namespace Dratara.Racs.Domain.MainModule.Entities
 {
     public class AccessRightsGroup : NamedEntityBase
     {
-        public static object DELETED_BY_OTHER_USER { get; set; }
-
-        public ICollection<object> Rightses { get; set; }
-
+        public const byte DELETED_BY_OTHER_USER = 4;
         public byte State { get; set; }
 
         /// <summary>
@@ -19,5 +16,10 @@ namespace Dratara.Racs.Domain.MainModule.Entities
         {
             return CloneEntity<AccessRightsGroup>();
         }
+
+        /// <summary>
+        /// The access rights the group holds.
+        /// </summary>
+        public ICollection<AccessRights> Rightses { get; set; }
     }
 }
