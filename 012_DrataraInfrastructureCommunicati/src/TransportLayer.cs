@@ -6,6 +6,7 @@ using System.Text;
 using System.Net;
 using System.Net.Sockets;
 using System.Threading;
+using System.Threading.Tasks;
 using System.Globalization;
 
 using Aes128Cbc = Dratara.Infrastructure.Cryptography.Aes128Cbc;
@@ -51,6 +52,10 @@ namespace Dratara.Infrastructure.Communication.QuateLio
         private UdpClient _broadcastUdpClient;
 
         private bool _socketsCreated;
+
+        // The handling of the last packet received on the unicast socket; each new packet is
+        // handled after it.
+        private Task _delivery = Task.FromResult(0);
 
         // Szyfrowanie
         private Aes128Cbc.Decryptor _decryptor;
@@ -185,13 +190,18 @@ namespace Dratara.Infrastructure.Communication.QuateLio
             catch (ArgumentException) { }
             catch (Exception) { }
 
-            // The receive is re-armed before the packet is processed. Slow handling or a parse
-            // exception then cannot stop the loop.
+            // The packet is queued behind the one before it, off this callback, before the receive
+            // is re-armed: packets reach the observer one at a time, in the order they arrived.
+            // Slow handling or a parse exception then cannot stop the loop.
+            _delivery = _delivery.ContinueWith(previous => Deliver(received, remoteEndPoint));
             if (_socketsCreated)
             {
                 _localUdpClient.BeginReceive(LocalUdpClientReceive, null);    
             }
+        }
 
+        private void Deliver(byte[] received, IPEndPoint remoteEndPoint)
+        {
             // An empty buffer means EndReceive failed or an empty datagram arrived. Neither
             // carries a routing frame.
             if (received.Length == 0) return;
@@ -228,21 +238,14 @@ namespace Dratara.Infrastructure.Communication.QuateLio
 
                     Logger.Instance().WriteLineWithDataBytes(deviceLogMessage, data);
 
-                    // The observer runs on its own thread so the receive callback is not blocked.
-                    // Because of this, notifications can reach the observer in a different order
-                    // than the packets arrived.
-                    var thread = new Thread(() =>
-                    {
-                        // The UDP sender is passed as the gate, and the routing frame's source is
-                        // passed as the remote device.
-                        NotifyPacketReceived(
-                            remoteIP,
-                            remotePort,
-                            routingLayerFrame.SourceIPAddress,
-                            routingLayerFrame.SourcePort,
-                            data);
-                    });
-                    thread.Start();
+                    // The UDP sender is passed as the gate, and the routing frame's source is
+                    // passed as the remote device.
+                    NotifyPacketReceived(
+                        remoteIP,
+                        remotePort,
+                        routingLayerFrame.SourceIPAddress,
+                        routingLayerFrame.SourcePort,
+                        data);
                 }
                 else
                 {
