@@ -13,6 +13,7 @@ namespace Dratara.Application.Commands.UserInterface { }
 namespace Dratara.Application.EventLog { }
 namespace Dratara.Application.EventLog.Filters { }
 namespace Dratara.Application.Images.Icons { }
+namespace Dratara.Application.Presenters.Common { }
 namespace Dratara.Application.Presenters.Core.EventsArguments { }
 namespace Dratara.Application.Presenters.Core.Factories { }
 namespace Dratara.Application.Presenters.Core.Navigation { }
@@ -41,6 +42,7 @@ namespace Dratara.Application.Services.LookAndFeel.PulsatingWarningColorGenerato
 namespace Dratara.Application.Services.Navigations { }
 namespace Dratara.Application.Services.ValidationErrorProvider.Core { }
 namespace Dratara.Application.Validation.Transformation { }
+namespace Dratara.Application.Views.Core.Commands { }
 namespace Dratara.Application.Views.Core.Enums { }
 namespace Dratara.Application.Views.Core.InformationMessage { }
 namespace Dratara.Application.Views.Core.NotificationMessage { }
@@ -627,5 +629,7 @@ namespace Dratara.Racs.Infrastructure.Persistence.NHibernate { }
 namespace Dratara.Racs.Presentation.Utils.StandardView.Helpers { }
 namespace Dratara.Racs.Presentation.Utils.ViewForms { }
 namespace Dratara.Racs.Presentation.Utils.Wizard.Navigation { }
+namespace Dratara.Racs.Presentation.WindowsForms.ExtendedControls { }
+namespace Dratara.Racs.Presentation.WindowsForms.Helpers { }
 namespace Dratara.Vdm.Presentation.MC16 { }
 namespace Dratara.Vdm.Presentation.MC16.Views.HardwareResources { }

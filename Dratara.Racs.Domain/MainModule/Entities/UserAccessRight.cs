@@ -1,0 +1,6 @@
+namespace Dratara.Racs.Domain.MainModule.Entities
+{
+    public class UserAccessRight
+    {
+    }
+}
