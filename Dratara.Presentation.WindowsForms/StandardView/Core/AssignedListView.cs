@@ -50,6 +50,8 @@ namespace Dratara.Presentation.WindowsForms.StandardView.Core
             AssignedListControlToolbar.btnRemoveAssign.ItemClick += (s, e) => OnRemoveAssignCommand();
             AssignedListControlToolbar.btnSelectAllAssign.ItemClick += (s, e) => gridView.SelectAll();
             AssignedListControlToolbar.btnReport.ItemClick += (s, e) => OnReportCommand();
+            AssignedListControlToolbar.btnRefresh.ItemClick += (s, e) => OnRefreshCommand();
+            AssignedListControlToolbar.btnHelp.ItemClick += (s, e) => OnHelpCommand();
 
             gridControl = new GridControl { Name = "gridControl", Dock = DockStyle.Fill, ToolTipController = toolTipController };
             gridView = new GridView(gridControl) { Name = "gridView" };
@@ -188,6 +190,111 @@ namespace Dratara.Presentation.WindowsForms.StandardView.Core
             get { return barRemoveAllAssign.Enabled; }
             set { barRemoveAllAssign.Enabled = value; }
         }
+
+        public string AddButtonCaption
+        {
+            get { return AssignedListControlToolbar.btnAdd.Caption; }
+            set { AssignedListControlToolbar.btnAdd.Caption = barAdd.Caption = value; }
+        }
+
+        public string SelectAllAssignButtonCaption
+        {
+            get { return AssignedListControlToolbar.btnSelectAllAssign.Caption; }
+            set { AssignedListControlToolbar.btnSelectAllAssign.Caption = barSelectAllAssign.Caption = value; }
+        }
+
+        public bool SelectAllAssignButtonEnabled
+        {
+            get { return AssignedListControlToolbar.btnSelectAllAssign.Enabled; }
+            set { AssignedListControlToolbar.btnSelectAllAssign.Enabled = barSelectAllAssign.Enabled = value; }
+        }
+
+        public string RefreshButtonCaption
+        {
+            get { return AssignedListControlToolbar.btnRefresh.Caption; }
+            set { AssignedListControlToolbar.btnRefresh.Caption = value; }
+        }
+
+        public Image RefreshButtonGlyph
+        {
+            get { return AssignedListControlToolbar.btnRefresh.Glyph; }
+            set { AssignedListControlToolbar.btnRefresh.Glyph = value; }
+        }
+
+        public bool RefreshButtonEnabled
+        {
+            get { return AssignedListControlToolbar.btnRefresh.Enabled; }
+            set { AssignedListControlToolbar.btnRefresh.Enabled = value; }
+        }
+
+        public BarItemVisibility RefreshButtonVisibility
+        {
+            get { return AssignedListControlToolbar.btnRefresh.Visibility; }
+            set { AssignedListControlToolbar.btnRefresh.Visibility = value; }
+        }
+
+        public string ReportButtonCaption
+        {
+            get { return AssignedListControlToolbar.btnReport.Caption; }
+            set { AssignedListControlToolbar.btnReport.Caption = value; }
+        }
+
+        public Image ReportButtonGlyph
+        {
+            get { return AssignedListControlToolbar.btnReport.Glyph; }
+            set { AssignedListControlToolbar.btnReport.Glyph = value; }
+        }
+
+        public bool ReportButtonEnabled
+        {
+            get { return AssignedListControlToolbar.btnReport.Enabled; }
+            set { AssignedListControlToolbar.btnReport.Enabled = value; }
+        }
+
+        public BarItemVisibility ReportButtonVisibility
+        {
+            get { return AssignedListControlToolbar.btnReport.Visibility; }
+            set { AssignedListControlToolbar.btnReport.Visibility = value; }
+        }
+
+        public string HelpButtonCaption
+        {
+            get { return AssignedListControlToolbar.btnHelp.Caption; }
+            set { AssignedListControlToolbar.btnHelp.Caption = value; }
+        }
+
+        public Image HelpButtonGlyph
+        {
+            get { return AssignedListControlToolbar.btnHelp.Glyph; }
+            set { AssignedListControlToolbar.btnHelp.Glyph = value; }
+        }
+
+        public bool HelpButtonEnabled
+        {
+            get { return AssignedListControlToolbar.btnHelp.Enabled; }
+            set { AssignedListControlToolbar.btnHelp.Enabled = value; }
+        }
+
+        public BarItemVisibility HelpButtonVisibility
+        {
+            get { return AssignedListControlToolbar.btnHelp.Visibility; }
+            set { AssignedListControlToolbar.btnHelp.Visibility = value; }
+        }
+
+        public string CustomizeColumnsText { get; set; }
+
+        public string ToolTipSynchronizationSuccessText { get; set; }
+
+        public string ToolTipSynchronizationErrorText { get; set; }
+
+        public string ToolTipSynchronizationNotExecutedText { get; set; }
+
+        /// <summary>The kind of the objects the list shows.</summary>
+        public short ObjectCode { get; set; }
+
+        public long SelectedObjectId { get; set; }
+
+        public string SelecedObjectName { get; set; }
 
         public BarButtonItem AddItemToPopUpMenu(string name, string caption, int groupIndex, Image image = null, bool beginGroup = false)
         {

@@ -64,6 +64,72 @@ namespace Dratara.Presentation.WindowsForms.StandardView.Core
             set { DetailControlToolbar.DeleteButtonGlyph = value; }
         }
 
+        public string DeleteButtonCaption
+        {
+            get { return DetailControlToolbar.DeleteButtonCaption; }
+            set { DetailControlToolbar.DeleteButtonCaption = value; }
+        }
+
+        public string EditButtonCaption
+        {
+            get { return DetailControlToolbar.EditButtonCaption; }
+            set { DetailControlToolbar.EditButtonCaption = value; }
+        }
+
+        public Image EditButtonGlyph
+        {
+            get { return DetailControlToolbar.EditButtonGlyph; }
+            set { DetailControlToolbar.EditButtonGlyph = value; }
+        }
+
+        public string RefreshButtonCaption
+        {
+            get { return DetailControlToolbar.RefreshButtonCaption; }
+            set { DetailControlToolbar.RefreshButtonCaption = value; }
+        }
+
+        public Image RefreshButtonGlyph
+        {
+            get { return DetailControlToolbar.RefreshButtonGlyph; }
+            set { DetailControlToolbar.RefreshButtonGlyph = value; }
+        }
+
+        public BarItemVisibility RefreshButtonVisibility
+        {
+            get { return DetailControlToolbar.RefreshButtonVisibility; }
+            set { DetailControlToolbar.RefreshButtonVisibility = value; }
+        }
+
+        public string PrintButtonCaption
+        {
+            get { return DetailControlToolbar.PrintButtonCaption; }
+            set { DetailControlToolbar.PrintButtonCaption = value; }
+        }
+
+        public Image PrintButtonGlyph
+        {
+            get { return DetailControlToolbar.PrintButtonGlyph; }
+            set { DetailControlToolbar.PrintButtonGlyph = value; }
+        }
+
+        public BarItemVisibility PrintButtonVisibility
+        {
+            get { return DetailControlToolbar.PrintButtonVisibility; }
+            set { DetailControlToolbar.PrintButtonVisibility = value; }
+        }
+
+        public string HelpButtonCaption
+        {
+            get { return DetailControlToolbar.HelpButtonCaption; }
+            set { DetailControlToolbar.HelpButtonCaption = value; }
+        }
+
+        public Image HelpButtonGlyph
+        {
+            get { return DetailControlToolbar.HelpButtonGlyph; }
+            set { DetailControlToolbar.HelpButtonGlyph = value; }
+        }
+
         protected void HideToolbar()
         {
             layoutControlItemToolbar.Visibility = LayoutVisibility.Never;

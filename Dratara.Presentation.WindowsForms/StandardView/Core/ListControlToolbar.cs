@@ -3,8 +3,8 @@ using DevExpress.XtraBars;
 namespace Dratara.Presentation.WindowsForms.StandardView.Core
 {
     /// <summary>
-    /// The toolbar of a list view: add, edit, delete, delete all, select all, refresh and report, then the
-    /// view's own items.
+    /// The toolbar of a list view: add, edit, delete, delete all, select all, refresh, report and help, then
+    /// the view's own items.
     /// </summary>
     public class ListControlToolbar : BaseToolbar
     {
@@ -15,6 +15,7 @@ namespace Dratara.Presentation.WindowsForms.StandardView.Core
         public BarButtonItem btnSelectAll;
         public BarButtonItem btnReport;
         public BarButtonItem btnRefresh;
+        public BarButtonItem btnHelp;
 
         public ListControlToolbar()
         {
@@ -29,6 +30,8 @@ namespace Dratara.Presentation.WindowsForms.StandardView.Core
             btnRefresh = CreateButton("btnRefresh", "Refresh", 4);
             btnReport = AddBarButton("btnReport", "Report", int.MaxValue, null, true, BarItemLinkAlignment.Right);
             btnReport.Visibility = BarItemVisibility.Never;
+            btnHelp = AddBarButton("btnHelp", "Help", int.MaxValue, null, false, BarItemLinkAlignment.Right);
+            btnHelp.Visibility = BarItemVisibility.Never;
         }
 
         public string ReportButtonCaption

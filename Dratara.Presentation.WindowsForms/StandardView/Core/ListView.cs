@@ -68,6 +68,7 @@ namespace Dratara.Presentation.WindowsForms.StandardView.Core
             ListControlToolbar.btnSelectAll.ItemClick += (s, e) => SelectAllRows();
             ListControlToolbar.btnReport.ItemClick += (s, e) => OnReportCommand();
             ListControlToolbar.btnRefresh.ItemClick += (s, e) => OnRefreshCommand();
+            ListControlToolbar.btnHelp.ItemClick += (s, e) => OnHelpCommand();
 
             gridControl = new GridControl { Name = "gridControl", Dock = DockStyle.Fill, ToolTipController = toolTipController };
             gridView = new GridView(gridControl) { Name = "gridView" };
@@ -412,6 +413,15 @@ namespace Dratara.Presentation.WindowsForms.StandardView.Core
 
         public Type SelectedLinkObjectChildViewType { get; protected set; }
 
+        /// <summary>The kind of the objects the list shows.</summary>
+        public short ObjectCode { get; set; }
+
+        public long SelectedObjectId { get; set; }
+
+        public string SelecedObjectName { get; set; }
+
+        public Type SelectedObjectChildViewType { get; set; }
+
         protected bool IsLinkableColumn(RowCellClickEventArgs e)
         {
             return e.Column != null && (e.Column.Tag is CLinkObject || LinkableColumnNames.Contains(e.Column.FieldName));
@@ -516,6 +526,76 @@ namespace Dratara.Presentation.WindowsForms.StandardView.Core
             get { return ListControlToolbar.ReportButtonCaption; }
             set { ListControlToolbar.ReportButtonCaption = value; barReport.Caption = value; }
         }
+
+        public string AddButtonCaption
+        {
+            get { return ListControlToolbar.btnAdd.Caption; }
+            set { ListControlToolbar.btnAdd.Caption = barAdd.Caption = value; }
+        }
+
+        public string EditButtonCaption
+        {
+            get { return ListControlToolbar.btnEdit.Caption; }
+            set { ListControlToolbar.btnEdit.Caption = barEdit.Caption = value; }
+        }
+
+        public string DeleteButtonCaption
+        {
+            get { return ListControlToolbar.btnDelete.Caption; }
+            set { ListControlToolbar.btnDelete.Caption = barDelete.Caption = value; }
+        }
+
+        public string SelectAllButtonCaption
+        {
+            get { return ListControlToolbar.btnSelectAll.Caption; }
+            set { ListControlToolbar.btnSelectAll.Caption = barSelectAll.Caption = value; }
+        }
+
+        public bool SelectAllButtonEnabled
+        {
+            get { return ListControlToolbar.btnSelectAll.Enabled; }
+            set { ListControlToolbar.btnSelectAll.Enabled = barSelectAll.Enabled = value; }
+        }
+
+        public string RefreshButtonCaption
+        {
+            get { return ListControlToolbar.btnRefresh.Caption; }
+            set { ListControlToolbar.btnRefresh.Caption = barRefresh.Caption = value; }
+        }
+
+        public BarItemVisibility RefreshButtonVisibility
+        {
+            get { return ListControlToolbar.btnRefresh.Visibility; }
+            set { SetItemsVisibility(value, ListControlToolbar.btnRefresh, barRefresh); }
+        }
+
+        public BarItemVisibility ReportButtonVisibility
+        {
+            get { return ListControlToolbar.btnReport.Visibility; }
+            set { SetItemsVisibility(value, ListControlToolbar.btnReport, barReport); }
+        }
+
+        public string HelpButtonCaption
+        {
+            get { return ListControlToolbar.btnHelp.Caption; }
+            set { ListControlToolbar.btnHelp.Caption = value; }
+        }
+
+        public BarItemVisibility HelpButtonVisibility
+        {
+            get { return ListControlToolbar.btnHelp.Visibility; }
+            set { ListControlToolbar.btnHelp.Visibility = value; }
+        }
+
+        public string CustomizeColumnsText { get; set; }
+
+        public string SearchText { get; set; }
+
+        public string ToolTipSynchronizationSuccessText { get; set; }
+
+        public string ToolTipSynchronizationErrorText { get; set; }
+
+        public string ToolTipSynchronizationNotExecutedText { get; set; }
 
         public string ToolTipObjectDeletedText { get; set; }
 
