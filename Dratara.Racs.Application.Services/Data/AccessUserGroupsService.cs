@@ -58,9 +58,9 @@ namespace Dratara.Racs.Application.Services.Data
             return all.Where(g => !excluded.Contains(g.ID)).ToList();
         }
 
-        public IList<AccessUserGroup> GetByGroupName(string groupName)
+        public AccessUserGroup GetByGroupName(string groupName)
         {
-            return Repository.Find(g => g.Name == groupName && !g.IsTemplate);
+            return Repository.Find(g => g.Name == groupName && !g.IsTemplate).FirstOrDefault();
         }
 
         public IList<AccessUserGroup> GetAllListItemsIncludeDeletedWithoutAuthenticationLevelFiltering()

@@ -47,7 +47,7 @@ namespace Dratara.Racs.Application.Services.Data
 
         AccessUserGroup GetByGlobalId(int globalId);
 
-        IList<AccessUserGroup> GetByGroupName(string groupName);
+        AccessUserGroup GetByGroupName(string groupName);
 
         AccessUserGroup GetById(int id);
 

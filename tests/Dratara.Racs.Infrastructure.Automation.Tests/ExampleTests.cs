@@ -2,6 +2,9 @@ using System;
 using System.IO;
 using Dratara.Infrastructure.Configuration.Core;
 using Dratara.Infrastructure.Licensing;
+using Dratara.Racs.Application.Services;
+using Dratara.Racs.Domain.MainModule.Dto;
+using Dratara.Racs.Domain.MainModule.Entities;
 using Dratara.Racs.Infrastructure.Data.EF.CodeFirst;
 using Dratara.Racs.Infrastructure.Data.EF.CodeFirst.Migrations;
 using Xunit;
@@ -27,7 +30,7 @@ namespace Dratara.Racs.Infrastructure.Automation.Tests
         }
 
         [Fact]
-        public void Without_a_licence_the_example_is_refused_at_connect_before_the_operator_logs_in()
+        public void Without_a_licence_connect_is_refused_before_the_operator_logs_in_and_no_person_may_be_added()
         {
             var output = new StringWriter();
 
@@ -40,6 +43,15 @@ namespace Dratara.Racs.Infrastructure.Automation.Tests
                 Assert.Equal("Npgsql", racs.Database.Connection.ProviderName);
                 Assert.Throws<LicenseFileNotFoundException>(() => racs.Connect("Admin", "wrong"));
                 Assert.Null(racs.AuthorizationData.CurrentOperator);
+
+                // Past the refusal, the database's own path still answers to the licence: a credential
+                // is stored, a person is over the licence's limit of none.
+                var credentialId = racs.Database.AccessCredentials.Insert(new CredentialData { Name = "Card 1" });
+                Assert.Equal("Card 1", racs.Database.AccessCredentials.GetById(credentialId).Name);
+                var refusal = Assert.Throws<LicenseLimitExceededException>(() =>
+                    racs.Database.AccessUserPersons.Insert(new AccessUserPerson { Name = "Jane Doe" }));
+                Assert.Contains("AccessUserPerson", refusal.Message);
+                Assert.Empty(racs.Database.AccessUserPersons.GetAll());
             }
         }
 
