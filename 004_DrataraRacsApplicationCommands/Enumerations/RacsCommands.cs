@@ -6,5 +6,10 @@ namespace Dratara.Racs.Domain.MainModule.Enumerations
     /// </summary>
     public enum RacsCommands : short
     {
+        /// <summary>Sends the KONE access configuration to the controller (the KONE controller's node binds 1072).</summary>
+        Synchronize = 1072,
+
+        /// <summary>The KONE access rights' list loads its rows (a code of its own, outside the numbered ones).</summary>
+        LoadGridData = 7001
     }
 }

@@ -12,6 +12,7 @@ using Dratara.Presentation.WindowsForms.StandardView.Core;
 using Dratara.Racs.Application.Views.StandardView;
 using Dratara.Racs.Domain.MainModule.Collections;
 using Dratara.Racs.Domain.MainModule.Entities;
+using Dratara.Racs.Domain.MainModule.Enumerations;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;
@@ -99,9 +100,9 @@ namespace Dratara.Racs.Presentation.WindowsForms.Views
             switch (command.CommandCode)
             {
                 // LoadGridData is consumed here and never reaches the base handling.
-                case RacsCommands.CommandCode.LoadGridData:
+                case (short)RacsCommands.LoadGridData:
                     break;
-                case RacsCommands.CommandCode.Synchronize:
+                case (short)RacsCommands.Synchronize:
                     _toolbarItemSynchronize.Visibility = IsVisible(commandState);
                     _popupMenuItemSynchronize.Visibility = IsVisible(commandState);
                     _toolbarItemSynchronize.Enabled = IsEnabled(commandState);
@@ -175,7 +176,7 @@ namespace Dratara.Racs.Presentation.WindowsForms.Views
 
             // The entry is marked rather than removed. ResetBindings makes the grid redraw the
             // changed state.
-            focusedItem.State = (byte)EntityStates.DeletedByAnotherUser;
+            focusedItem.State = (byte)EntityState.DeletedByAnotherUser;
 
             _koneAccessRightsCollection.ResetBindings();
         }

@@ -102,7 +102,9 @@ namespace DevExpress.XtraGrid.Columns
         public ColumnSortOrder SortOrder { get => sortOrder; set { if (sortOrder == value) return; sortOrder = value; View?.OnSortChanged(this); } }
         public int SortIndex { get => View?.SortInfo.IndexOf(this) ?? -1; set { if (value < 0) SortOrder = ColumnSortOrder.None; else if (SortOrder == ColumnSortOrder.None) SortOrder = ColumnSortOrder.Ascending; } }
         public ColumnSortMode SortMode { get; set; }
-        public int GroupIndex { get; set; } = -1;
+        /// <summary>The column's place among the grouped columns (-1: not grouped); grouped columns sort the rows first.</summary>
+        public int GroupIndex { get => groupIndex; set { if (groupIndex == value) return; groupIndex = value; View?.ApplyGrouping(); } }
+        int groupIndex = -1;
         public ColumnGroupInterval GroupInterval { get; set; }
         public UnboundColumnType UnboundType { get; set; }
         public string UnboundExpression { get; set; }
@@ -172,10 +174,23 @@ namespace DevExpress.XtraGrid.Columns
         public int VisibleCount => InnerList.Cast<GridColumn>().Count(c => c.Visible);
         public void ForEach(Action<GridColumn> action) { foreach (var c in InnerList.Cast<GridColumn>().ToList()) action(c); }
 
-        protected override void OnInsertComplete(int index, object value) { ((GridColumn)value).View = view; view?.OnColumnsChanged(); }
-        protected override void OnRemoveComplete(int index, object value) { ((GridColumn)value).View = null; view?.OnColumnsChanged(); }
+        protected override void OnInsertComplete(int index, object value)
+        {
+            var column = (GridColumn)value;
+            column.View = view;
+            // A column added with its sort order or group index set sorts (and groups) the rows from now on.
+            if (view != null && (column.SortOrder != ColumnSortOrder.None || column.GroupIndex >= 0)) view.ApplyGrouping(column);
+            view?.OnColumnsChanged();
+        }
+        protected override void OnRemoveComplete(int index, object value)
+        {
+            var column = (GridColumn)value;
+            column.View = null;
+            if (view != null && view.SortInfo.Contains(column)) { view.SortInfo.items.RemoveAll(i => i.Column == column); view.ApplyGrouping(); }
+            view?.OnColumnsChanged();
+        }
         protected override void OnClearComplete() => view?.OnColumnsChanged();
-        protected override void OnClear() { foreach (GridColumn c in InnerList) c.View = null; }
+        protected override void OnClear() { foreach (GridColumn c in InnerList) c.View = null; view?.SortInfo.items.Clear(); if (view != null) view.SortInfo.GroupCount = 0; }
         public new IEnumerator<GridColumn> GetEnumerator() => InnerList.Cast<GridColumn>().GetEnumerator();
     }
 

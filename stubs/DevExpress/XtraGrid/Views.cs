@@ -604,6 +604,26 @@ namespace DevExpress.XtraGrid.Views.Base
             GridControl?.Table.OnViewLayoutChanged(this);
             EndSorting?.Invoke(this, EventArgs.Empty);
         }
+        /// <summary>
+        /// Puts the grouped columns (by group index, ascending unless set) before the other sorted columns, the added
+        /// column's own sort order among them, and shows the rows in that order.
+        /// </summary>
+        internal void ApplyGrouping(GridColumn added = null)
+        {
+            if (added != null && added.GroupIndex < 0) SortInfo.Set(added, added.SortOrder);
+            var grouped = Columns.Where(c => c.GroupIndex >= 0).OrderBy(c => c.GroupIndex).ToList();
+            var others = SortInfo.items.Where(i => i.Column.GroupIndex < 0).ToList();
+            SortInfo.items.Clear();
+            foreach (var column in grouped)
+            {
+                var order = column.SortOrder == ColumnSortOrder.None ? ColumnSortOrder.Ascending : column.SortOrder;
+                SortInfo.items.Add(new GridColumnSortInfo(column, order));
+                column.SortOrderSilently(order);
+            }
+            SortInfo.items.AddRange(others);
+            SortInfo.GroupCount = grouped.Count;
+            RefreshData();
+        }
         internal void RaiseColumnFilterChanged() { ColumnFilterChanged?.Invoke(this, EventArgs.Empty); }
         public void ClearSorting() { StartSorting?.Invoke(this, EventArgs.Empty); SortInfo.Clear(); EndSorting?.Invoke(this, EventArgs.Empty); }
         public void ClearColumnsFilter() { foreach (GridColumn c in Columns) c.FilterTextSilently(string.Empty); RefreshData(); RaiseColumnFilterChanged(); }
