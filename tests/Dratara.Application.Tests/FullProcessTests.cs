@@ -37,6 +37,7 @@ namespace Dratara.Application.Tests
             public void Close() { }
             public void Dispose() { }
             public void LocalizeView() { }
+            public void UpdateViewFromDatasource(object parameters) { }
             public void CloseApplication() { }
             public void LockApplication() { }
             public void UnlockApplication() { }

@@ -71,6 +71,10 @@ namespace Dratara.Application.Presenters.Core
         {
         }
 
+        public virtual void UpdateViewFromDatasource(object parameters)
+        {
+        }
+
         public virtual void ShowView(ShowMode showMode, object viewParameters = null, IBaseView parentView = null)
         {
             ViewParameters = viewParameters;

@@ -6,5 +6,8 @@ namespace Dratara.Application.Presenters.Core
     public interface IViewPresenter : IBaseViewPresenter
     {
         void LocalizeView();
+
+        /// <summary>Reads the view's data again and shows it.</summary>
+        void UpdateViewFromDatasource(object parameters);
     }
 }

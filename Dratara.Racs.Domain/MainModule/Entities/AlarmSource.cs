@@ -5,7 +5,7 @@ namespace Dratara.Racs.Domain.MainModule.Entities
         AccessControl,
         AlarmSystem,
         Fault,
-        Faults,
+        Faults = Fault,
         FireProtectionSystem,
     }
 }

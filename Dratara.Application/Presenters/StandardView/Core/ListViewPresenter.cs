@@ -107,6 +107,11 @@ namespace Dratara.Application.Presenters.StandardView.Core
             RefreshView();
         }
 
+        public override void UpdateViewFromDatasource(object parameters)
+        {
+            RefreshView();
+        }
+
         public virtual void OnAddCommand()
         {
             if (!ShowAddView(out int addedRowId))
