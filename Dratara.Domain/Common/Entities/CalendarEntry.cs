@@ -7,9 +7,9 @@ namespace Dratara.Domain.Common.Entities
     {
         public DateTime? Date { get; set; }
 
-        public DateTime EndDate { get; set; }
+        public DateTime? EndDate { get; set; }
 
-        public DateTime StartDate { get; set; }
+        public DateTime? StartDate { get; set; }
 
         public byte Type { get; set; }
 
