@@ -39,6 +39,22 @@ namespace Dratara.Racs.Application.Services.Data
         }
 
         /// <summary>
+        /// Deletes the map; unlinking what refers to it removes its elements and its assignments
+        /// to organizations, which stand on it alone.
+        /// </summary>
+        public override void Delete(ObjectMap entity, bool autoUnlinkRelatedObjects, bool clientWins)
+        {
+            if (autoUnlinkRelatedObjects)
+            {
+                foreach (var element in PartsOf<ObjectMapElement>(MapKey, entity.ID))
+                    Store<ObjectMapElement>().Delete(element, true, true);
+                foreach (var assignment in PartsOf<OrganizationObjectMap>("ObjectMapID", entity.ID))
+                    Store<OrganizationObjectMap>().Delete(assignment, true, true);
+            }
+            base.Delete(entity, autoUnlinkRelatedObjects, clientWins);
+        }
+
+        /// <summary>
         /// True when the map shows an object that an organization the map is assigned to may not
         /// see.
         /// </summary>
@@ -49,8 +65,11 @@ namespace Dratara.Racs.Application.Services.Data
                 return false;
             foreach (var element in PartsOf<ObjectMapElement>(MapKey, objectMapId))
             {
-                var kind = Enum.GetName(typeof(RacsSystemObjectCodes), (int)element.ObjectType);
-                var type = kind == null ? null : typeof(AccessController).Assembly.GetType(typeof(AccessController).Namespace + "." + kind);
+                // a code stands under several names (AccessDoor and Door): the one naming an entity
+                var type = Enum.GetNames(typeof(RacsSystemObjectCodes))
+                    .Where(name => (short)Enum.Parse(typeof(RacsSystemObjectCodes), name) == element.ObjectType)
+                    .Select(name => typeof(AccessController).Assembly.GetType(typeof(AccessController).Namespace + "." + name))
+                    .FirstOrDefault(t => t != null);
                 var validator = type == null ? null : _validatorFactory.Create(type);
                 if (validator != null && organizations.Any(o => !validator.GetAssignedIds(o).Contains(element.ObjectID)))
                     return true;

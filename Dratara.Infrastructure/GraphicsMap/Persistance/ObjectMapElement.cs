@@ -20,6 +20,11 @@ namespace Dratara.Infrastructure.GraphicsMap.Persistance
 
         public ObjectMap Map { get; set; }
 
+        /// <summary>
+        /// The ID of the map the element stands on.
+        /// </summary>
+        public int MapID { get; set; }
+
         public bool MarkedAsDeleted { get; set; }
 
         public int ObjectID { get; set; }
