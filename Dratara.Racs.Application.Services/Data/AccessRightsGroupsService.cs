@@ -1,4 +1,5 @@
 using System.Collections.Generic;
+using System.Linq;
 using Dratara.Application.Services.Data;
 using Dratara.Infrastructure.Data.Core.DataPermission;
 using Dratara.Racs.Domain.MainModule.Entities;
@@ -26,9 +27,14 @@ namespace Dratara.Racs.Application.Services.Data
             _rights.Assign(accessRightsGroup.ID, ids);
         }
 
-        public IList<AssignedAccessRights> GetAssignedAccessRights(int id)
+        /// <summary>
+        /// The access rights the group holds (the tree shows them under it, the import leaves them
+        /// out when it assigns again).
+        /// </summary>
+        public IList<AccessRights> GetAssignedAccessRights(int id)
         {
-            return _rights.Assigned(id, true);
+            var ids = _rights.Assigned(id, true).Select(a => a.AccessRightsID).ToList();
+            return Store<AccessRights>().Find(r => ids.Contains(r.ID));
         }
 
         public void RemoveAssignedAccessRights(int parentId, int accessRightsId)

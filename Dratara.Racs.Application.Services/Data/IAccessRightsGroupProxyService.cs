@@ -27,7 +27,7 @@ namespace Dratara.Racs.Application.Services.Data
 
         IList<AccessRightsGroup> GetAllListItems();
 
-        IList<AssignedAccessRights> GetAssignedAccessRights(int id);
+        IList<AccessRights> GetAssignedAccessRights(int id);
 
         AccessRightsGroup GetById(int id);
 

@@ -15,7 +15,7 @@ namespace Dratara.Racs.Application.Services.Data
     /// The power supply of the access-control database, as the presenters, importers and the automation
     /// API reach them through the server proxy.
     /// </summary>
-    public interface IPowerSupplyProxyService
+    public interface IPowerSupplyProxyService : IPowerSupplysService
     {
         void AssignPowerSupplyControlCommand(PowerSupply powerSupply, PowerSupplyControlCommand powerSupplyControlCommand);
 
