@@ -1,7 +1,6 @@
 using Microsoft.Practices.Unity;
 using Microsoft.Practices.Unity.InterceptionExtension;
 using Dratara.Application.Services.Data;
-using Dratara.Racs.Application.Presenters.StandardView.Common.RemoteAuthorization;
 using Dratara.Racs.Application.Services;
 using Dratara.Racs.Application.Services.Data;
 using Dratara.Racs.Application.Services.Data.Cache;

@@ -1,5 +1,6 @@
 using System;
 using Dratara.Domain.Core;
+using Dratara.Racs.Domain.MainModule.Enumerations;
 
 namespace Dratara.Racs.Domain.MainModule.Entities
 {
@@ -11,20 +12,20 @@ namespace Dratara.Racs.Domain.MainModule.Entities
 
         public int LocationID { get; set; }
 
-        public int? RespondedAt { get; set; }
+        public DateTime? RespondedAt { get; set; }
 
         public int? RespondedBy { get; set; }
 
         public byte State { get; set; }
 
-        public int Status { get; set; }
+        public RemoteAuthorizationRequestStatus Status { get; set; }
 
         public DateTime Timestamp { get; set; }
 
         public int? UserID { get; set; }
 
-        public int? UserType { get; set; }
+        public AccessUserType? UserType { get; set; }
 
-        public int? VerificationMode { get; set; }
+        public AuthorizationMode? VerificationMode { get; set; }
     }
 }
