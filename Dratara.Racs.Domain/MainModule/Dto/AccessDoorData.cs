@@ -11,14 +11,14 @@ namespace Dratara.Racs.Domain.MainModule.Dto
 
         public string DoorModeScheduleName { get; set; }
 
-        public ICollection<object> FunctionKeys { get; set; }
+        public ICollection<AssignedFunctionKeyData> FunctionKeys { get; set; }
 
         public string GroupName { get; set; }
 
-        public ICollection<object> Inputs { get; set; }
+        public ICollection<AssignedInputData> Inputs { get; set; }
 
         public string Name { get; set; }
 
-        public ICollection<object> Outputs { get; set; }
+        public ICollection<AssignedOutputData> Outputs { get; set; }
     }
 }

@@ -9,15 +9,15 @@ namespace Dratara.Racs.Domain.MainModule.Dto
 
         public ICollection<ControlCommand> ControlCommands { get; set; }
 
-        public ICollection<object> FunctionKeys { get; set; }
+        public ICollection<AssignedFunctionKeyData> FunctionKeys { get; set; }
 
-        public ICollection<object> Inputs { get; set; }
+        public ICollection<AssignedInputData> Inputs { get; set; }
 
         public string Name { get; set; }
 
         public string OccupancyResetScheduleName { get; set; }
 
-        public ICollection<object> Outputs { get; set; }
+        public ICollection<AssignedOutputData> Outputs { get; set; }
 
         public string PassbackResetScheduleName { get; set; }
     }

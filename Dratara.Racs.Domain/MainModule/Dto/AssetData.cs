@@ -4,7 +4,7 @@ namespace Dratara.Racs.Domain.MainModule.Dto
 {
     public class AssetData
     {
-        public ICollection<object> AssignedRights { get; set; }
+        public ICollection<AccessUserAssetAccessRightsData> AssignedRights { get; set; }
 
         public string GroupName { get; set; }
 

@@ -6,6 +6,6 @@ namespace Dratara.Racs.Domain.MainModule.Dto
     {
         public string Name { get; set; }
 
-        public ICollection<object> Points { get; set; }
+        public ICollection<AttendanceZonePointData> Points { get; set; }
     }
 }

@@ -9,15 +9,15 @@ namespace Dratara.Racs.Domain.MainModule.Dto
 
         public ICollection<ControlCommand> ControlCommands { get; set; }
 
-        public ICollection<object> FunctionKeys { get; set; }
+        public ICollection<AssignedFunctionKeyWithParameterData> FunctionKeys { get; set; }
 
         public string GroupName { get; set; }
 
-        public ICollection<object> Inputs { get; set; }
+        public ICollection<AssignedInputWithParameterData> Inputs { get; set; }
 
         public string Name { get; set; }
 
-        public ICollection<object> Outputs { get; set; }
+        public ICollection<AssignedOutputData> Outputs { get; set; }
 
         public bool RegisterEventOnSwitchedOff { get; set; }
 

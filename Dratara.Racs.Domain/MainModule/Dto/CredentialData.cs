@@ -7,9 +7,9 @@ namespace Dratara.Racs.Domain.MainModule.Dto
     {
         public int AbsenteeLimit { get; set; }
 
-        public ICollection<object> AccessRightsGroupList { get; set; }
+        public ICollection<string> AccessRightsGroupList { get; set; }
 
-        public ICollection<object> AccessRightsList { get; set; }
+        public ICollection<string> AccessRightsList { get; set; }
 
         public DateTime? ActivationTime { get; set; }
 

@@ -6,6 +6,6 @@ namespace Dratara.Racs.Domain.MainModule.Dto
     {
         public string Name { get; set; }
 
-        public ICollection<object> Values { get; set; }
+        public ICollection<CustomFieldDefinitionValueData> Values { get; set; }
     }
 }

@@ -10,7 +10,7 @@ namespace Dratara.Racs.Domain.MainModule.Dto
 
         public string DeviceSignature { get; set; }
 
-        public ICollection<object> Lines { get; set; }
+        public ICollection<DisplayLineData> Lines { get; set; }
 
         public string Name { get; set; }
     }

@@ -4,7 +4,7 @@ namespace Dratara.Racs.Domain.MainModule.Dto
 {
     public class GroupData
     {
-        public ICollection<object> AssignedRights { get; set; }
+        public ICollection<AccessUserGroupAccessRightsData> AssignedRights { get; set; }
 
         public string DirectoryServiceGuid { get; set; }
 

@@ -9,9 +9,9 @@ namespace Dratara.Racs.Domain.MainModule.Dto
 
         public string Address { get; set; }
 
-        public ICollection<object> Assets { get; set; }
+        public ICollection<string> Assets { get; set; }
 
-        public ICollection<object> AssignedRights { get; set; }
+        public ICollection<AccessUserPersonAccessRightsData> AssignedRights { get; set; }
 
         public string City { get; set; }
 

@@ -7,7 +7,7 @@ namespace Dratara.Racs.Domain.MainModule.Dto
     {
         public string AccessControllerName { get; set; }
 
-        public ICollection<object> ControlCommands { get; set; }
+        public ICollection<AssignedControlCommandWithParameterData> ControlCommands { get; set; }
 
         public string DeviceObjectUniqueName { get; set; }
 

@@ -7,7 +7,7 @@ namespace Dratara.Racs.Domain.MainModule.Dto
     {
         public ICollection<DailySchedule> DailySchedules { get; set; }
 
-        public ICollection<object> Exceptions { get; set; }
+        public ICollection<SpecialEventData> Exceptions { get; set; }
 
         public string Name { get; set; }
 

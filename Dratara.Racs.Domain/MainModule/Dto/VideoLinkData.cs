@@ -6,7 +6,7 @@ namespace Dratara.Racs.Domain.MainModule.Dto
     {
         public string DeviceName { get; set; }
 
-        public ICollection<object> EventsCodes { get; set; }
+        public ICollection<int> EventsCodes { get; set; }
 
         public string Name { get; set; }
 

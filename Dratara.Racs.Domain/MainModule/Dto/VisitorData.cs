@@ -4,9 +4,9 @@ namespace Dratara.Racs.Domain.MainModule.Dto
 {
     public class VisitorData
     {
-        public ICollection<object> Assets { get; set; }
+        public ICollection<string> Assets { get; set; }
 
-        public ICollection<object> AssignedRights { get; set; }
+        public ICollection<AccessUserPersonAccessRightsData> AssignedRights { get; set; }
 
         public string AttendantName { get; set; }
 

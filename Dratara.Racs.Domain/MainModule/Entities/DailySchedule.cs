@@ -9,6 +9,6 @@ namespace Dratara.Racs.Domain.MainModule.Entities
 
         public int ScheduleID { get; set; }
 
-        public ICollection<object> TimeValues { get; set; }
+        public ICollection<DailyScheduleTimeValue> TimeValues { get; set; }
     }
 }
