@@ -7,6 +7,7 @@ using IServiceProvider = Dratara.Application.Services.Core.IServiceProvider;
 using Dratara.Application.Services.Core.ServerProxy;
 using Dratara.Application.Services.Data.Base;
 using Dratara.Application.Services.ObservableManagerService;
+using Dratara.Application.Views.TreeView.Core;
 using Dratara.Application.Views.TreeView.Core.TreeNode;
 using Dratara.Infrastructure.Utils.Extensions;
 using Dratara.Racs.Application.Presenters.StandardView;
@@ -22,6 +23,7 @@ using Dratara.Racs.Domain.MainModule.Localization;
 using System;
 using System.Drawing;
 using System.Linq;
+using Dratara.Application.Presenters.StandardView.Core;
 
 namespace Dratara.Racs.Application.Presenters.TreeView
 {

@@ -1,3 +1,4 @@
+using Dratara.Cytabex.Presentation.WindowsForms.Views.Standard.TaEntryFormat;
 using System.Collections;
 using System.Collections.Generic;
 using System.Collections.ObjectModel;
@@ -12,7 +13,6 @@ using Dratara.Racs.Application.Views.StandardView.Common;
 using Dratara.Racs.Domain.MainModule.Entities;
 using Dratara.Racs.Domain.MainModule.Export;
 using Dratara.Racs.Presentation.WindowsForms.Views;
-using Dratara.Racs.Presentation.WindowsForms.Views.Standard.TaEntryFormat;
 using DevExpress.XtraEditors;
 
 namespace Dratara.Racs.Presentation.WindowsForms.Views

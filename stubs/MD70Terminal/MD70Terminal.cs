@@ -77,6 +77,10 @@ namespace MD70Terminal.StandIn
                         catch (IOException)
                         {
                         }
+                        catch (System.Security.Authentication.AuthenticationException)
+                        {
+                            // a client that gave up during the handshake; the next one is served
+                        }
                     }
                 }
             }

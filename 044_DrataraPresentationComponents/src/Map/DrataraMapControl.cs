@@ -9,6 +9,7 @@ using Dratara.Infrastructure.Configuration.Core;
 using Dratara.Infrastructure.GraphicsMap.Persistance;
 using Dratara.Infrastructure.Utils.Extensions;
 using Dratara.Presentation.Utils.Helpers;
+using ServicesCache = Dratara.Presentation.WindowsForms.Core.ServicesCache;
 using Dratara.Presentation.WindowsForms.Core.ServicesCache;
 using System;
 using System.Linq;
@@ -19,6 +20,15 @@ namespace Dratara.Presentation.Components.Map
 {
 	public class DrataraMapControl : MapControl
 	{
+		/// <summary>
+		/// The order of the map's layers: a layer with a greater value is drawn below the others.
+		/// </summary>
+		public enum ZIndexes
+		{
+			Sites = 2,
+			Background = 3
+		}
+
 		#region Fields
 
 		internal MapItemAnimator MapItemAnimator;

@@ -4,11 +4,10 @@ using Dratara.Racs.Domain.MainModule.Enumerations.Helper;
 namespace Dratara.Domain.Core.Entities
 {
     /// <summary>
-    /// A door's last reported lock mode and open state, as the door monitor and the map show
-    /// them (kept in the access-control domain, whose door modes it carries, under the namespace
-    /// its screens import).
+    /// The lock mode and open state of a door. It stands in the namespace its callers import, in
+    /// the access-control domain that holds the door's enumerations.
     /// </summary>
-    public class AccessDoorObjectState : EntityBase
+    public class AccessDoorObjectState : EntityBase, IObjectState
     {
         public int DoorID { get; set; }
 

@@ -92,6 +92,17 @@ namespace Dratara.Application.Presenters.TreeView.Core
         /// <summary>Whether a delete also unlinks the objects related to the deleted one.</summary>
         public bool DeleteWithAutoUnlink { get; set; }
 
+        public void SetDeleteWithAutoUnlinkFlag(bool deleteWithAutoUnlink)
+        {
+            DeleteWithAutoUnlink = deleteWithAutoUnlink;
+        }
+
+        /// <summary>Whether the node's object may be deleted with its related objects unlinked.</summary>
+        public virtual bool AllowUnlinkRelatedObjects
+        {
+            get { return true; }
+        }
+
         /// <summary>Child nodes are sorted by caption before they are added to the view.</summary>
         protected virtual bool SortChildsByCaption
         {
@@ -293,7 +304,17 @@ namespace Dratara.Application.Presenters.TreeView.Core
             View.Collapse();
         }
 
+        public void CollapseParent()
+        {
+            View.CollapseParent();
+        }
+
         public bool IsFocusedNodeExpanded
+        {
+            get { return View.IsExpanded(); }
+        }
+
+        public bool IsExpanded
         {
             get { return View.IsExpanded(); }
         }
@@ -338,6 +359,14 @@ namespace Dratara.Application.Presenters.TreeView.Core
         /// </summary>
         public virtual void ReadCurrentOperatorNodeAccessLevel()
         {
+        }
+
+        /// <summary>Whether the operator may change the node's object (set when the access level is read).</summary>
+        public bool HasCurrentOperatorNodeReadWriteAccessLevel { get; set; } = true;
+
+        public bool HasCurrentOperatorSystemAdministratorScope()
+        {
+            return CurrentOperator != null && CurrentOperator.HasSystemAdministratorScope;
         }
 
         #endregion

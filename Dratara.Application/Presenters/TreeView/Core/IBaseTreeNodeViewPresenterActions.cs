@@ -32,6 +32,8 @@ namespace Dratara.Application.Presenters.TreeView.Core
 
         void Collapse();
 
+        void CollapseParent();
+
         bool IsFocusedNodeExpanded { get; }
 
         void SetNodeHasChildren();
@@ -79,5 +81,9 @@ namespace Dratara.Application.Presenters.TreeView.Core
         void ShowDeletingError();
 
         void LogDeletingError();
+
+        void SetDeleteWithAutoUnlinkFlag(bool deleteWithAutoUnlink);
+
+        bool HasCurrentOperatorSystemAdministratorScope();
     }
 }

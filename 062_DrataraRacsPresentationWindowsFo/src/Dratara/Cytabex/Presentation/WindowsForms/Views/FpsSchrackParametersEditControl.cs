@@ -1,5 +1,5 @@
 using DevExpress.XtraLayout;
-using Dratara.Presentation.Components.Controls;
+using DevExpress.XtraLayout.Utils;
 using Dratara.Cytabex.Domain.MainModule.Entities;
 using Dratara.Cytabex.Domain.MainModule.Enums;
 using System;
