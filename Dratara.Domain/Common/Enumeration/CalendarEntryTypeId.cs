@@ -1,7 +1,8 @@
 namespace Dratara.Domain.Common.Enumeration
 {
     /// <summary>
-    /// The codes of CalendarEntry.Type: an entry of one day (as CalendarEntry.CreateNew makes it) or of a range of days.
+    /// The kinds of calendar entries (a calendar entry's stored Type): one day (Date), or the days
+    /// from StartDate to EndDate (DateRange).
     /// </summary>
     public static class CalendarEntryTypeId
     {
