@@ -9,7 +9,7 @@ namespace Dratara.Presentation.Utils.Helpers
     public static class ControlPropertiesHelper
     {
         /// <summary>Every editor and grid inside the control (at any depth) becomes read-only, or editable again.</summary>
-        public static void SetChildrenReadOnly(Control control, bool readOnly)
+        public static void SetChildrenReadOnly(this Control control, bool readOnly)
         {
             foreach (Control child in control.Controls)
             {
