@@ -6,7 +6,7 @@ namespace Dratara.Domain.Core
     /// Base of every persisted object: its key, the key it is shared under between databases and
     /// who changed it last.
     /// </summary>
-    public abstract class EntityBase
+    public abstract class EntityBase : IConcurrencyAffectedObject
     {
         protected EntityBase()
         {
