@@ -1,0 +1,198 @@
+namespace Dratara.Application.Commands
+{
+    /// <summary>
+    /// Codes of the commands under the name the views compare a command's code with. The generic ones are the
+    /// framework's codes (<see cref="CommandCodes"/>): the test command the views ignore is 1, creating and updating
+    /// an object are adding and editing it; the commands of single views have codes of their own, from 6000.
+    /// </summary>
+    public static class CommandCode
+    {
+        public const short Test = 1;
+
+        public const short TestCommand = Test;
+
+        public const short TEST_COMMAND = Test;
+
+        public const short View = CommandCodes.View;
+
+        public const short Add = CommandCodes.Add;
+
+        public const short Create = CommandCodes.Add;
+
+        public const short Edit = CommandCodes.Edit;
+
+        public const short Update = CommandCodes.Edit;
+
+        public const short Delete = CommandCodes.Delete;
+
+        public const short Open = CommandCodes.Open;
+
+        public const short Accept = 6001;
+
+        public const short AccessControllerDiscovery = 6002;
+
+        public const short AccessPointOutputAdd = 6003;
+
+        public const short AccessPointOutputDelete = 6004;
+
+        public const short AccessPointOutputEdit = 6005;
+
+        public const short AccessUserPersonAccessRight_Assign = 6006;
+
+        public const short AccessUserPersonAccessRight_Remove = 6007;
+
+        public const short AccessUserPersonAccessRights_CopyBaseOn = 6008;
+
+        public const short AccessUserPersonAccessRights_Disable = 6009;
+
+        public const short AccessUserPersonAccessRights_Enable = 6010;
+
+        public const short AddAccessController = 6011;
+
+        public const short AddAlarmZoneControlCommand = 6012;
+
+        public const short AddAlarmZoneInput = 6013;
+
+        public const short AddAlarmZoneOutput = 6014;
+
+        public const short AddCompositeCommandRemoteCommand = 6015;
+
+        public const short AddExceptionSchedule = 6016;
+
+        public const short AddItem = 6017;
+
+        public const short AddNew = 6018;
+
+        public const short AddNewAutomationPointGroup = 6019;
+
+        public const short AppendOrganizationAlarmSystemVirtualTerminal = 6020;
+
+        public const short Assign = 6021;
+
+        public const short AssignAccessPointFunctionKey = 6022;
+
+        public const short AssignAccessRightsGroupToPersons = 6023;
+
+        public const short AssignAccessRightsGroupToTemplates = 6024;
+
+        public const short AssignAccessRightsToPersons = 6025;
+
+        public const short AssignAccessRightsToTemplates = 6026;
+
+        public const short AssignDeviceObject = 6027;
+
+        public const short AssignItem = 6028;
+
+        public const short AssignToSelected = 6029;
+
+        public const short AutomationPointRemoteCommandMode = 6030;
+
+        public const short BatchUpdateCommand = 6031;
+
+        public const short Cancel = 6032;
+
+        public const short ChangeControllerCommunicationMeans = 6033;
+
+        public const short Close = 6034;
+
+        public const short Configure = 6035;
+
+        public const short Confirm = 6036;
+
+        public const short ControllerInitialize = 6037;
+
+        public const short CustomCommand = 6038;
+
+        public const short DeleteAutomationPointControlCommand = 6039;
+
+        public const short DeleteCompositeCommandRemoteCommand = 6040;
+
+        public const short EditAutomationPointControlCommand = 6041;
+
+        public const short EditCompositeCommandRemoteCommand = 6042;
+
+        public const short EditObject = 6043;
+
+        public const short EditWeeklySchedules = 6044;
+
+        public const short EventHandling = 6045;
+
+        public const short GoToMap = 6046;
+
+        public const short Grant = 6047;
+
+        public const short HardAssign = 6048;
+
+        public const short Help = 6049;
+
+        public const short ImportationReport = 6050;
+
+        public const short Menu = 6051;
+
+        public const short MultipleRecords = 6052;
+
+        public const short NetworkOutputList_Add = 6053;
+
+        public const short NetworkOutputList_Delete = 6054;
+
+        public const short NetworkOutputList_Edit = 6055;
+
+        public const short New = 6056;
+
+        public const short OK = 6057;
+
+        public const short OpenSecurityScenario = 6058;
+
+        public const short Print = 6059;
+
+        public const short RefreshView = 6060;
+
+        public const short RemoveAccessPointFunctionKey = 6061;
+
+        public const short RemoveAlarmZoneControlCommand = 6062;
+
+        public const short RemoveAlarmZoneInput = 6063;
+
+        public const short RemoveAlarmZoneOutput = 6064;
+
+        public const short RemoveAssigned = 6065;
+
+        public const short Report = 6066;
+
+        public const short RestartController = 6067;
+
+        public const short Save = 6068;
+
+        public const short SelectAllAssignItems = 6069;
+
+        public const short SelectAllAssigned = 6070;
+
+        public const short SendRemoteCommand = 6071;
+
+        public const short SetClock = 6072;
+
+        public const short SetCommunicationKey = 6073;
+
+        public const short SetLicenseFile = 6074;
+
+        public const short ShowControllerCreationWizard = 6075;
+
+        public const short SsltConfigurationDump = 6076;
+
+        public const short Synchronize = 6077;
+
+        public const short SynronizeMachines = 6078;
+
+        public const short SynronizeSelectedMachines = 6079;
+
+        public const short TimeSynchronisationRefreshCommand = 6080;
+
+        public const short TimeSynchronisationTestCommand = 6081;
+
+        public const short UnassignItem = 6082;
+
+        public const short UniversalDictionaryItemEdit = 6083;
+
+        public const short UpdateFirmware = 6084;
+    }
+}
