@@ -10,16 +10,17 @@ namespace Dratara.Presentation.Utils.Helpers
     {
         /// <summary>
         /// A visible column of the field at its place (order), or at visibleIndex when that is set;
-        /// a sort column sorts ascending; a positive maxWidth caps its width.
+        /// a sort column sorts ascending; a positive maxWidth caps its width; a column made invisible is hidden.
         /// </summary>
-        public static GridColumn CreateColumn(this string fieldName, int order = 0, bool isSortColumn = false, int maxWidth = 0, string caption = "", int visibleIndex = -1)
+        public static GridColumn CreateColumn(this string fieldName, int order = 0, bool isSortColumn = false, int maxWidth = 0, string caption = "", int visibleIndex = -1, bool isVisible = true)
         {
             var column = new GridColumn
             {
                 Name = "column" + fieldName,
                 FieldName = fieldName,
                 Caption = caption,
-                VisibleIndex = visibleIndex >= 0 ? visibleIndex : order
+                VisibleIndex = visibleIndex >= 0 ? visibleIndex : order,
+                Visible = isVisible
             };
             if (isSortColumn)
             {

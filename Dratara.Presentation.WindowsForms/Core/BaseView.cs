@@ -4,6 +4,7 @@ using System.ComponentModel;
 using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
+using DevExpress.Utils;
 using DevExpress.Utils.Svg;
 using DevExpress.XtraBars;
 using DevExpress.XtraEditors;
@@ -28,7 +29,8 @@ namespace Dratara.Presentation.WindowsForms.Core
     {
         protected ControlIdExtender controlIdExtender;
         protected LabelControl lblError;
-        protected DXErrorProvider errorProvider;
+        // Public: the designers of derived views initialize it through a cast to their base view.
+        public DXErrorProvider errorProvider;
 
         private int _parentHeight;
         private int _parentWidth;
@@ -225,6 +227,20 @@ namespace Dratara.Presentation.WindowsForms.Core
         }
 
         #endregion
+
+        /// <summary>Shows the picture on each of the items (a toolbar button and its popup menu item, say).</summary>
+        protected void SetSvgImage(ImageOptions[] imageOptions, SvgImage svgImage)
+        {
+            foreach (var options in imageOptions)
+            {
+                options.SvgImage = svgImage;
+            }
+        }
+
+        protected void SetSvgImage(ImageOptions first, ImageOptions second, SvgImage svgImage)
+        {
+            SetSvgImage(new[] { first, second }, svgImage);
+        }
 
         /// <summary>Called by members that a derived view must implement and did not.</summary>
         protected void ThrowImplementationRequiredInView()
