@@ -28,6 +28,12 @@ namespace Dratara.Application.Presenters.TreeView.Core
         private TState _stateEditing;
         private TState _stateDeleting;
 
+        /// <summary>
+        /// The run parameters a tree creates the presenters of this node view with: the node view
+        /// interface's full name.
+        /// </summary>
+        public static readonly string UID = typeof(TView).FullName;
+
         protected BaseTreeNodeViewPresenter(IServiceProvider services, string viewRunParameters)
             : base(services, viewRunParameters)
         {

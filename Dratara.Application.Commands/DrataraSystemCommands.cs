@@ -1,0 +1,15 @@
+namespace Dratara
+{
+    /// <summary>
+    /// Codes under the names some presenters use (generic commands as the framework's codes, kinds
+    /// of objects as the domain's; other commands keep one code whatever class names them).
+    /// </summary>
+    public static class DrataraSystemCommands
+    {
+        public const short AssignInput = 5122;
+
+        public const short Edit = 4;
+
+        public const short Remove = 5;
+    }
+}
