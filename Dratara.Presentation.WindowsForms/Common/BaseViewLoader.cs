@@ -316,11 +316,11 @@ namespace Dratara.Presentation.WindowsForms.Common
         {
         }
 
-        public virtual void ShowWaitDialog(IBaseView ownerView, string message, string caption)
+        public virtual void ShowWaitDialog(IBaseView ownerView, string message, string caption, bool useFadeIn = false)
         {
             CloseWaitDialog();
             _waitDialogParent = (ownerView as Control)?.FindForm() ?? MainForm;
-            WaitSplashScreen.Show(_waitDialogParent, message, caption);
+            WaitSplashScreen.Show(_waitDialogParent, message, caption, useFadeIn);
         }
 
         public virtual void CloseWaitDialog()

@@ -52,7 +52,7 @@ namespace Dratara.Application.Presenters.Core
 
         void CloseSplashScreen();
 
-        void ShowWaitDialog(IBaseView ownerView, string message, string caption);
+        void ShowWaitDialog(IBaseView ownerView, string message, string caption, bool useFadeIn = false);
 
         void CloseWaitDialog();
     }

@@ -269,9 +269,9 @@ namespace Dratara.Application.Presenters.TreeView.Core
             View.AddChildNodes(SortedChildNodes());
         }
 
-        public virtual void AddChildNodesToViewWithoutLastAdded()
+        public virtual void AddChildNodesToViewWithoutLastAdded(int lastAddedObjectId)
         {
-            View.AddChildNodes(SortedChildNodes().Where(n => !Equals(n.Id, LastAddedRowId)).ToArray());
+            View.AddChildNodes(SortedChildNodes().Where(n => !Equals(n.Id, lastAddedObjectId)).ToArray());
         }
 
         private TreeNodeData[] SortedChildNodes()
@@ -315,9 +315,9 @@ namespace Dratara.Application.Presenters.TreeView.Core
             View.CollapseParent();
         }
 
-        public bool IsFocusedNodeExpanded
+        public bool IsFocusedNodeExpanded()
         {
-            get { return View.IsExpanded(); }
+            return View.IsExpanded();
         }
 
         public bool IsExpanded

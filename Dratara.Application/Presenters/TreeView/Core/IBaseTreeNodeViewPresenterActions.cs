@@ -20,7 +20,7 @@ namespace Dratara.Application.Presenters.TreeView.Core
 
         void AddChildNodesToView();
 
-        void AddChildNodesToViewWithoutLastAdded();
+        void AddChildNodesToViewWithoutLastAdded(int lastAddedObjectId);
 
         void AddChildNodeAndSelectIt();
 
@@ -34,7 +34,7 @@ namespace Dratara.Application.Presenters.TreeView.Core
 
         void CollapseParent();
 
-        bool IsFocusedNodeExpanded { get; }
+        bool IsFocusedNodeExpanded();
 
         void SetNodeHasChildren();
 
