@@ -32,9 +32,9 @@ namespace Dratara.Application.Views.TreeView.Core.TreeNode
             ContextMenuInvoked?.Invoke(this, EventArgs.Empty);
         }
 
-        public object GetNodeId() => ParentTreeView.GetCurrentNodeId();
+        public dynamic GetNodeId() => ParentTreeView.GetCurrentNodeId();
 
-        public object GetParentNodeId() => ParentTreeView.GetCurrentNodeParentId();
+        public dynamic GetParentNodeId() => ParentTreeView.GetCurrentNodeParentId();
 
         public short GetParentNodeType() => ParentTreeView.GetCurrentNodeParentType();
 

@@ -19,9 +19,9 @@ namespace Dratara.Application.Views.TreeView.Core.TreeNode
         /// <summary>Raised for the tree to apply a command state to this node type's menu.</summary>
         event EventHandler<SetCommandStateEventArgs> SetCommandStateInvoked;
 
-        object GetNodeId();
+        dynamic GetNodeId();
 
-        object GetParentNodeId();
+        dynamic GetParentNodeId();
 
         short GetParentNodeType();
 
