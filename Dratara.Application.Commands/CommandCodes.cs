@@ -11,5 +11,25 @@ namespace Dratara.Application.Commands
         public const short Edit = 4;
         public const short Delete = 5;
         public const short Open = 12;
+        public const short Select = View;
+        public const short ViewPermission = View;
+        public const short AddTreeNode = Add;
+        public const short DELETE_CODE = Delete;
+        public const short HireVirtualController = 5160;
+        public const short OtisVirtualController = 5161;
+        public const short AssignAutomationPointFunctionKey = 5162;
+        public const short ASSIGN_OUTPUT_CODE = 5163;
+        public const short VirtualTerminalKey = 5164;
+        public const short UpdateFirmwareTreeNode = 5165;
+        public const short SendConfigurationDumpTreeNode = 5166;
+        public const short PortVirtualController_Initialize = 5167;
+        public const short OtisVirtualTerminal = 5168;
+        public const short OtisFloor = 5169;
+        public const short EnrollDevicesTreeNode = 5170;
+        public const short EditPowerSupplyInput = 5171;
+        public const short Delete_AutomationPointOutput = 5172;
+        public const short DeletePowerSupplyInput = 5173;
+        public const short ControllerCreationWizarTreeNode = 5174;
+        public const short AssignPowerSupplyOutput = 5175;
     }
 }

@@ -1,7 +1,8 @@
 namespace Dratara.Application.Commands
 {
     /// <summary>
-    /// Codes of the assigned-list node commands, under the names the tree presenters use.
+    /// Codes of the commands the tree presenters name as CommandId (the assigned-list nodes' and the
+    /// controller's); a command named elsewhere too keeps its code.
     /// </summary>
     public static class CommandId
     {
@@ -12,5 +13,33 @@ namespace Dratara.Application.Commands
         public const short RemoveAccessPointAccessDoorAssignListNode = 5114;
 
         public const short RemoveAttendanceZoneAccessPointAssignListNode = 5115;
+
+        public const short AssignControlCommand = 5149;
+
+        public const short ConfigureControllerHardwareResources = 5176;
+
+        public const short InitializeController = 5177;
+
+        public const short MoveControllerToOtherNetwork = 5178;
+
+        public const short RemoteCommand = 5179;
+
+        public const short RestartSelectedController = 5180;
+
+        public const short SetClockInTheController = 5181;
+
+        public const short SetCommunicationKey = 5182;
+
+        public const short SetLicenseFile = 5183;
+
+        public const short ShowAccessControllerCommands = 5184;
+
+        public const short UnassignControlCommand = 5185;
+
+        public const short UpdateConfiguration = 5186;
+
+        public const short UpdateDeviceFirmware = 5187;
+
+        public const short ZsrkVirtualControllerExportWaitingEvents = 5188;
     }
 }
