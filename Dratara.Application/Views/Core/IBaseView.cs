@@ -7,5 +7,7 @@ namespace Dratara.Application.Views.Core
     public interface IBaseView
     {
         IBaseViewEvents EventsHandler { get; set; }
+
+        void ShowError(string message);
     }
 }
