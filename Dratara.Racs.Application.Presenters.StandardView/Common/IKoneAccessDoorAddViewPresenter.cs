@@ -5,7 +5,7 @@ namespace Dratara.Racs.Application.Presenters.StandardView.Common
     /// <summary>
     /// The presenter of the kone access door add dialog.
     /// </summary>
-    public interface IKoneAccessDoorAddViewPresenter : IAddViewPresenter
+    public interface IKoneAccessDoorAddViewPresenter : IAccessDoorAddViewPresenter
     {
     }
 }

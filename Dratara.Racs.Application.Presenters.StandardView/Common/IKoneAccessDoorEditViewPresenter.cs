@@ -5,7 +5,7 @@ namespace Dratara.Racs.Application.Presenters.StandardView.Common
     /// <summary>
     /// The presenter of the kone access door edit dialog.
     /// </summary>
-    public interface IKoneAccessDoorEditViewPresenter : IEditViewPresenter
+    public interface IKoneAccessDoorEditViewPresenter : IAccessDoorEditViewPresenter
     {
     }
 }

@@ -5,7 +5,7 @@ namespace Dratara.Racs.Application.Presenters.StandardView.Common
     /// <summary>
     /// The presenter of the kone access door master-details view.
     /// </summary>
-    public interface IKoneAccessDoorMasterDetailsViewPresenter : IMasterDetailsViewPresenter
+    public interface IKoneAccessDoorMasterDetailsViewPresenter : IAccessDoorMasterDetailsViewPresenter
     {
     }
 }

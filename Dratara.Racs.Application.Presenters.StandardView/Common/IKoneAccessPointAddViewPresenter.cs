@@ -5,7 +5,7 @@ namespace Dratara.Racs.Application.Presenters.StandardView.Common
     /// <summary>
     /// The presenter of the kone access point add dialog.
     /// </summary>
-    public interface IKoneAccessPointAddViewPresenter : IAddViewPresenter
+    public interface IKoneAccessPointAddViewPresenter : IAccessPointAddViewPresenter
     {
     }
 }

@@ -5,7 +5,7 @@ namespace Dratara.Racs.Application.Presenters.StandardView.Common
     /// <summary>
     /// The presenter of the kone access point edit dialog.
     /// </summary>
-    public interface IKoneAccessPointEditViewPresenter : IEditViewPresenter
+    public interface IKoneAccessPointEditViewPresenter : IAccessPointEditViewPresenter
     {
     }
 }

@@ -5,7 +5,7 @@ namespace Dratara.Racs.Application.Presenters.StandardView.Common
     /// <summary>
     /// The presenter of the kone access point master-details view.
     /// </summary>
-    public interface IKoneAccessPointMasterDetailsViewPresenter : IMasterDetailsViewPresenter
+    public interface IKoneAccessPointMasterDetailsViewPresenter : IAccessPointMasterDetailsViewPresenter
     {
     }
 }

@@ -5,7 +5,7 @@ namespace Dratara.Racs.Application.Presenters.StandardView
     /// <summary>
     /// The presenter of the kone system factor type mapping master-details view.
     /// </summary>
-    public interface IKoneSystemFactorTypeMappingMasterDetailsViewPresenter : IMasterDetailsViewPresenter
+    public interface IKoneSystemFactorTypeMappingMasterDetailsViewPresenter : IElevatorSystemFactorTypeMappingMasterDetailsViewPresenter
     {
     }
 }

@@ -5,7 +5,7 @@ namespace Dratara.Racs.Application.Presenters.StandardView
     /// <summary>
     /// The presenter of the port system factor type mapping master-details view.
     /// </summary>
-    public interface IPortSystemFactorTypeMappingMasterDetailsViewPresenter : IMasterDetailsViewPresenter
+    public interface IPortSystemFactorTypeMappingMasterDetailsViewPresenter : IElevatorSystemFactorTypeMappingMasterDetailsViewPresenter
     {
     }
 }

@@ -71,10 +71,10 @@ namespace Dratara.Application.Presenters.Core
         {
         }
 
-        public virtual void ShowView(ShowMode showMode, object viewParameters = null, IBaseView parentView = null)
+        public virtual void ShowView(ShowMode showMode = ShowMode.Default, object parameters = null, IBaseView ownedBy = null)
         {
-            ViewParameters = viewParameters;
-            ParentView = parentView;
+            ViewParameters = parameters;
+            ParentView = ownedBy;
             ShowMode = showMode;
             if (_view != null)
             {

@@ -22,7 +22,7 @@ namespace Dratara.Application.Presenters.Core
 
         string Caption { get; }
 
-        void ShowView(ShowMode showMode, object viewParameters = null, IBaseView parentView = null);
+        void ShowView(ShowMode showMode = ShowMode.Default, object parameters = null, IBaseView ownedBy = null);
 
         /// <summary>
         /// Shows the view as a modal dialog; returns after it closed, having called the callback
