@@ -56,6 +56,19 @@ namespace Dratara.Application.Services.Data
                 : CommandState.Disabled;
         }
 
+        /// <summary>
+        /// Enabled when the operator may run the command (a screen's own command, such as a list
+        /// search) on some kind of system object, else Disabled.
+        /// </summary>
+        public CommandState HasPermission(short commandCode)
+        {
+            if (_operator == null)
+                return CommandState.Disabled;
+            return _isAdministrator || _grants.Any(grant => grant.Value == commandCode)
+                ? CommandState.Enabled
+                : CommandState.Disabled;
+        }
+
         public bool CurrentOperatorBelongsToAdministratorRole()
         {
             return _operator != null && _isAdministrator;
