@@ -32,7 +32,7 @@ namespace Dratara.Racs.Application.Presenters.TreeView
 	/// </summary>
 	public class ControlCommandTreeNodeViewPresenter :
 		TreeNodeViewPresenter<IControlCommandTreeNodeView>,
-		IControlCommandTreeNodeViewPresenter
+		IControlCommandTreeNodeViewPresenter, IControlCommnadTreeNodeViewPresenterFSM
     {
         private const string CONTROL_COMMAND_IMAGE_KEY = "control_command";
         /// <summary>

@@ -26,7 +26,7 @@ namespace Dratara.Racs.Application.Presenters.TreeView
     /// and control commands; it also handles returning focus to a door after an edit.
     /// </summary>
     public class FullAccessDoorTreeNodeViewPresenter : AccessDoorTreeNodeViewPresenter,
-                                                       IFullAccessDoorTreeNodeViewPresenterActions
+                                                       IFullAccessDoorTreeNodeViewPresenterActions, IAccessDoorTreeNodeViewPresenterCommandStates, IAccessDoorTreeNodeViewPresenterFSM, IStandardAccessDoorTreeNodeViewPresenterActions
     {
         private const string FOLDER_IMAGE_KEY = "Folder";
         private const string ACCESS_DOOR_INPUTS = "AccessDoorInputs";

@@ -23,7 +23,7 @@ namespace Dratara.Racs.Application.Presenters.TreeView
     /// <summary>
     ///  Represents an access point presenter which displays its children nodes.
     /// </summary>
-    public class FullAccessPointTreeNodeViewPresenter : AccessPointTreeNodeViewPresenter, IFullAccessPointTreeNodeViewPresenterActions
+    public class FullAccessPointTreeNodeViewPresenter : AccessPointTreeNodeViewPresenter, IFullAccessPointTreeNodeViewPresenterActions, IStandardAccessPointTreeNodeViewPresenterActions
     {
         #region Constants Fields
 

@@ -24,7 +24,7 @@ namespace Dratara.Racs.Application.Presenters.TreeView
         RootAccessControllerDoorsTreeNodeViewPresenter,
         IFullRootAccessControllerDoorsTreeNodeViewPresenterActions,
         IFullRootAccessControllerDoorsTreeNodeViewPresenterCommandStates,
-        IFullRootAccessControllerDoorsTreeNodeViewPresenterFSM
+        IFullRootAccessControllerDoorsTreeNodeViewPresenterFSM, IStandardRootAccessControllerDoorsTreeNodeViewPresenterActions, IStandardRootAccessControllerDoorsTreeNodeViewPresenterFSM
     {
         #region Constants
 

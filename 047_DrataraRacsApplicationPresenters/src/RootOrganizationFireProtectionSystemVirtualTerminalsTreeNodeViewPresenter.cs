@@ -25,7 +25,7 @@ namespace Dratara.Racs.Application.Presenters.TreeView
     /// </summary>
     public class RootOrganizationFireProtectionSystemVirtualTerminalsTreeNodeViewPresenter : RootTreeNodeViewPresenter<
         IRootOrganizationFireProtectionSystemVirtualTerminalsTreeNodeView>,
-        IRootOrganizationFireProtectionSystemVirtualTerminalsTreeNodeViewPresenter
+        IRootOrganizationFireProtectionSystemVirtualTerminalsTreeNodeViewPresenter, IRootOrganizationFireProtectionSystemVirtualTerminalTreeNodeViewPresenterCommandStates
     {
         private readonly TreeNodeImage[] _usedNodeImages;
 

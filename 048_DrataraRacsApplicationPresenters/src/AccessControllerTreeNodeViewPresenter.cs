@@ -39,7 +39,7 @@ namespace Dratara.Racs.Application.Presenters.TreeView.Common
   public abstract class AccessControllerTreeNodeViewPresenter :
     TreeNodeViewPresenter<IAccessControllerTreeNodeView>,
     IAccessControllerTreeNodeViewPresenter,
-    IEventLogObserver
+    IEventLogObserver, IAccessControllerTreeNodeViewPresenterActions, IAccessControllerTreeNodeViewPresenterCommandStates, IAccessControllerTreeNodeViewPresenterFSM
   {
     #region Constants
 
