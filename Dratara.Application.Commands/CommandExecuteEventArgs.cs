@@ -1,12 +1,10 @@
-using System;
-
 namespace Dratara.Application.Commands
 {
     /// <summary>
     /// Passed to a command's execute handler; a handler that did the work sets Handled so the
     /// command goes to no other target.
     /// </summary>
-    public class CommandExecuteEventArgs : EventArgs
+    public class CommandExecuteEventArgs : RoutedCommandEventArgs
     {
         public CommandExecuteEventArgs(ICommand command)
         {
@@ -14,7 +12,5 @@ namespace Dratara.Application.Commands
         }
 
         public ICommand Command { get; }
-
-        public bool Handled { get; set; }
     }
 }

@@ -1,11 +1,9 @@
-using System;
-
 namespace Dratara.Application.Commands
 {
     /// <summary>
     /// Passed to a command's state query handler, which sets CommandState and Handled.
     /// </summary>
-    public class CommandStateEventArgs : EventArgs
+    public class CommandStateEventArgs : RoutedCommandEventArgs
     {
         public CommandStateEventArgs(ICommand command)
         {
@@ -16,7 +14,5 @@ namespace Dratara.Application.Commands
         public ICommand Command { get; }
 
         public CommandState CommandState { get; set; }
-
-        public bool Handled { get; set; }
     }
 }
