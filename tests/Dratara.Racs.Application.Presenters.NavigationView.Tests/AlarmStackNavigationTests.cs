@@ -71,6 +71,7 @@ namespace Dratara.Racs.Application.Presenters.NavigationView.Tests
         private class ListView : IListView
         {
             public IBaseViewEvents EventsHandler { get; set; }
+            public void ShowError(string message) { }
             public object GetSelectedRowId() => null;
             public void UpdateSelectedRow(object data) { }
             public void AddRowAndSelectIt(object data) { }
@@ -84,6 +85,7 @@ namespace Dratara.Racs.Application.Presenters.NavigationView.Tests
         private class AlarmStackView : IAlarmStackNavigationView
         {
             public IBaseViewEvents EventsHandler { get; set; }
+            public void ShowError(string message) { }
             INavigationViewEvents INavigationView.EventsHandler { get => (INavigationViewEvents)EventsHandler; set => EventsHandler = value; }
             public IView CurrentPanelView => null;
             public IView GetChildView(Type viewType) => new ListView();
