@@ -15,7 +15,7 @@ namespace Dratara.Racs.Application.Services.Data
     /// The operator activity logs of the access-control database, as the presenters, importers and the automation
     /// API reach them through the server proxy.
     /// </summary>
-    public interface IOperatorActivityLogProxyService
+    public interface IOperatorActivityLogProxyService : IOperatorActivityLogsService
     {
 
     }
