@@ -77,6 +77,7 @@ namespace Dratara.Racs.Application.Tests
                 })
                 .Where(message => message != null).ToList();
             Assert.True(failed.Count == 0, string.Join(Environment.NewLine, failed));
+            Assert.Empty(container.Resolve<IServerProxy>().GetService<IPowerSupplysService>().GetPowerSupplyInputs(1));
         }
 
         [Fact]
