@@ -1,3 +1,5 @@
+using System.Collections.Generic;
+using System.Drawing;
 using System.Linq;
 using Dratara.Domain.Core;
 using Dratara.Infrastructure.GraphicsMap.Persistance;
@@ -56,6 +58,26 @@ namespace Dratara.Racs.Infrastructure.Data.Tests
         private static ObjectMapElement DoorElement(AccessDoor door, double positionY)
         {
             return ObjectMapElement.CreateNew(1, (short)RacsSystemObjectCodes.AccessDoor, door.ID, 10, positionY, null, null, null, true, null, door.Name, null, null, 0);
+        }
+    
+        [Fact]
+        public void A_custom_element_type_keeps_its_appearance_in_each_state()
+        {
+            var types = new ObjectMapElementCustomTypeService(new ObjectMapElementCustomTypeRepository(_database.ContextFactory), null, null);
+            var id = types.Insert(new ObjectMapElementCustomType
+            {
+                DisplayName = "Fire door",
+                ObjectType = (short)RacsSystemObjectCodes.AccessDoor,
+                StateAppearances = new List<ObjectMapElementCustomTypeStateAppearance>
+                {
+                    new ObjectMapElementCustomTypeStateAppearance { StateValue = 2, Icon = new byte[] { 7 }, StateColor = new StateColor { Color = Color.Red } }
+                }
+            });
+
+            var stored = types.GetById(id);
+            Assert.Equal(Color.Red.ToArgb(), stored[2].StateColor.Color.ToArgb());
+            Assert.Equal(new byte[] { 7 }, stored[2].Icon);
+            Assert.Null(stored[3]);
         }
     }
 }
