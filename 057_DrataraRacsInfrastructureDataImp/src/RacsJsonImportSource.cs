@@ -74,7 +74,7 @@ namespace Dratara.Racs.Infrastructure.Data.Import.Racs
         {
             IServerProxy serverProxy = _services.GetService<IServerProxy>();
 
-            IOperatorActivityLogsService operatorActivityLogsService = serverProxy.GetService<IOperatorActivityLogsService>();
+            IOperatorActivityLogProxyService operatorActivityLogsService = serverProxy.GetService<IOperatorActivityLogProxyService>();
 
             // The whole log is loaded and then filtered in memory.
             var operatorActivityLogs = operatorActivityLogsService.GetAll();

@@ -3,7 +3,7 @@ using Dratara.Racs.Domain.MainModule.Entities;
 
 namespace Dratara.Racs.Domain.MainModule.Dto
 {
-    public class AccessPointData
+    public class AccessPointData : IObjectWithAssignedWithParameterObjects
     {
         public string AccessControllerName { get; set; }
 
@@ -15,23 +15,30 @@ namespace Dratara.Racs.Domain.MainModule.Dto
 
         public string AuthenticationPolicyScheduleName { get; set; }
 
-        public object AuthorizationMode { get; set; }
+        public byte AuthorizationMode { get; set; }
 
         public string CardInserted { get; set; }
 
-        public object CardInsertedCommandType { get; set; }
+        public CommandType CardInsertedCommandType { get; set; }
 
-        public object CardInsertedLoggingOptions { get; set; }
+        public AccessPointLoggingOptionsData CardInsertedLoggingOptions { get; set; }
 
         public string CardRemoved { get; set; }
 
-        public object CardRemovedCommandType { get; set; }
+        public CommandType CardRemovedCommandType { get; set; }
 
-        public object CardRemovedLoggingOptions { get; set; }
+        public AccessPointLoggingOptionsData CardRemovedLoggingOptions { get; set; }
 
-        public static object CommandType { get; set; }
+        /// <summary>
+        /// What a card read (or insertion, removal, double use) does at the access point; a control
+        /// command's logging options apply.
+        /// </summary>
+        public enum CommandType : byte
+        {
+            ControlCommand,
+        }
 
-        public ICollection<ControlCommand> ControlCommands { get; set; }
+        public ICollection<AssignedControlCommandWithParameterData> ControlCommands { get; set; }
 
         public string CredentialDataInputWithCardHolderName { get; set; }
 
@@ -41,40 +48,40 @@ namespace Dratara.Racs.Domain.MainModule.Dto
 
         public string DoubleUseOfCredential { get; set; }
 
-        public object DoubleUseOfCredentialLoggingOptions { get; set; }
+        public AccessPointLoggingOptionsData DoubleUseOfCredentialLoggingOptions { get; set; }
 
-        public object DoubleUserOfCredentialCommandType { get; set; }
+        public CommandType DoubleUserOfCredentialCommandType { get; set; }
 
         public string EntryToName { get; set; }
 
         public string ExitFromName { get; set; }
 
-        public object ExtendedCardReadCommandType { get; set; }
+        public CommandType ExtendedCardReadCommandType { get; set; }
 
-        public object ExtendedCardReadLoggingOptions { get; set; }
+        public AccessPointLoggingOptionsData ExtendedCardReadLoggingOptions { get; set; }
 
         public string ExtendendCardRead { get; set; }
 
-        public ICollection<FunctionKey> FunctionKeys { get; set; }
+        public ICollection<AssignedFunctionKeyWithParameterData> FunctionKeys { get; set; }
 
-        public ICollection<Input> Inputs { get; set; }
+        public ICollection<AssignedInputWithParameterData> Inputs { get; set; }
 
         public string InternalForName { get; set; }
 
         public string Name { get; set; }
 
-        public ICollection<Output> Outputs { get; set; }
+        public ICollection<AssignedOutputData> Outputs { get; set; }
 
         public string ShortCardRead { get; set; }
 
-        public object ShortCardReadCommandType { get; set; }
+        public CommandType ShortCardReadCommandType { get; set; }
 
-        public object ShortCardReadLoggingOptions { get; set; }
+        public AccessPointLoggingOptionsData ShortCardReadLoggingOptions { get; set; }
 
         public string TimeAttendanceScheduleName { get; set; }
 
-        public object TimeForApproval { get; set; }
+        public byte TimeForApproval { get; set; }
 
-        public object TimeForRefusal { get; set; }
+        public byte TimeForRefusal { get; set; }
     }
 }

@@ -3,11 +3,11 @@ using Dratara.Racs.Domain.MainModule.Entities;
 
 namespace Dratara.Racs.Domain.MainModule.Dto
 {
-    public class AccessZoneData
+    public class AccessZoneData : IObjectWithAssignedObjects
     {
         public string AccessControllerName { get; set; }
 
-        public ICollection<ControlCommand> ControlCommands { get; set; }
+        public ICollection<AssignedControlCommandData> ControlCommands { get; set; }
 
         public ICollection<AssignedFunctionKeyData> FunctionKeys { get; set; }
 

@@ -3,21 +3,21 @@ using Dratara.Racs.Domain.MainModule.Entities;
 
 namespace Dratara.Racs.Domain.MainModule.Dto
 {
-    public class AlarmZoneData
+    public class AlarmZoneData : IObjectWithAssignedObjects
     {
         public string AccessControllerName { get; set; }
 
         public string ArmingScheduleName { get; set; }
 
-        public ICollection<ControlCommand> ControlCommands { get; set; }
+        public ICollection<AssignedControlCommandData> ControlCommands { get; set; }
 
-        public ICollection<FunctionKey> FunctionKeys { get; set; }
+        public ICollection<AssignedFunctionKeyData> FunctionKeys { get; set; }
 
-        public ICollection<Input> Inputs { get; set; }
+        public ICollection<AssignedInputData> Inputs { get; set; }
 
         public string Name { get; set; }
 
-        public ICollection<Output> Outputs { get; set; }
+        public ICollection<AssignedOutputData> Outputs { get; set; }
 
         public string ParentName { get; set; }
     }

@@ -8,6 +8,11 @@ namespace Dratara.Racs.Domain.MainModule.Dto
 
         public string FunctionKeyName { get; set; }
 
+        /// <summary>
+        /// Whether the controller logs an event when the object acts (exports without the flag enable it).
+        /// </summary>
+        public bool RaiseEvents { get; set; }
+
         public short? ParameterType { get; set; }
 
         public string ParameterValue { get; set; }

@@ -3,11 +3,11 @@ using Dratara.Racs.Domain.MainModule.Entities;
 
 namespace Dratara.Racs.Domain.MainModule.Dto
 {
-    public class AutomationPointData
+    public class AutomationPointData : IObjectWithAssignedWithParameterObjects
     {
         public string AccessControllerName { get; set; }
 
-        public ICollection<ControlCommand> ControlCommands { get; set; }
+        public ICollection<AssignedControlCommandWithParameterData> ControlCommands { get; set; }
 
         public ICollection<AssignedFunctionKeyWithParameterData> FunctionKeys { get; set; }
 

@@ -49,7 +49,7 @@ namespace Dratara.Racs.Domain.MainModule.Dto
 
         public string PositionName { get; set; }
 
-        public int PostalCode { get; set; }
+        public string PostalCode { get; set; }
 
         public string UserExternalIdentifier { get; set; }
     }

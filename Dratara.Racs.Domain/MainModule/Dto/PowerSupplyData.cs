@@ -3,7 +3,7 @@ using Dratara.Racs.Domain.MainModule.Entities;
 
 namespace Dratara.Racs.Domain.MainModule.Dto
 {
-    public class PowerSupplyData
+    public class PowerSupplyData : IObjectWithAssignedWithParameterObjects
     {
         public string AccessControllerName { get; set; }
 
@@ -13,12 +13,12 @@ namespace Dratara.Racs.Domain.MainModule.Dto
 
         public string DeviceSignature { get; set; }
 
-        public ICollection<FunctionKey> FunctionKeys { get; set; }
+        public ICollection<AssignedFunctionKeyWithParameterData> FunctionKeys { get; set; }
 
-        public ICollection<Input> Inputs { get; set; }
+        public ICollection<AssignedInputWithParameterData> Inputs { get; set; }
 
         public string Name { get; set; }
 
-        public ICollection<Output> Outputs { get; set; }
+        public ICollection<AssignedOutputWithParameterData> Outputs { get; set; }
     }
 }

@@ -55,7 +55,13 @@ namespace Dratara.Racs.Domain.MainModule.Entities
 
         public string CredentialDataInputWithCardHolderName { get; set; }
 
-        public static object Default { get; set; }
+        /// <summary>
+        /// A new access point with the values an access point takes when nothing else gives them.
+        /// </summary>
+        public static AccessPoint Default
+        {
+            get { return new AccessPoint(); }
+        }
 
         public AuthenticationPolicy DefaultAuthenticationPolicy { get; set; }
 

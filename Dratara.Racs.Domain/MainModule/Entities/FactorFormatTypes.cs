@@ -6,5 +6,9 @@ namespace Dratara.Racs.Domain.MainModule.Entities
     public enum FactorFormatTypes : short
     {
         CardNumber,
+
+        Pin,
+
+        Fingerprint,
     }
 }

@@ -47,6 +47,8 @@ namespace Dratara.Racs.Domain.MainModule.Localization
 
         public static string AccessUserAssetPlural => ResourceManager.GetString("AccessUserAssetPlural", Culture);
 
+        public static string AccessUserAssetTypePlural => ResourceManager.GetString("AccessUserAssetTypePlural", Culture);
+
         public static string AccessUserGroupPlural => ResourceManager.GetString("AccessUserGroupPlural", Culture);
 
         public static string AccessUserPersonPlural => ResourceManager.GetString("AccessUserPersonPlural", Culture);

@@ -21,6 +21,7 @@ namespace Dratara.Racs.Infrastructure.Data.Import {
 		/// </summary>
 		private static readonly ImportObjectType VISITOR = new ImportObjectType(1029, SystemObjectNames.AccessUserVisitorPlural, AccessUserGroupTypes.Visitor, AccessUserGroupTypes.Visitor, true, 32);
 		private static readonly ImportObjectType ASSET = new ImportObjectType(1028, SystemObjectNames.AccessUserAssetPlural, null, new Enum[0], true, 29);
+		private static readonly ImportObjectType ASSET_TYPE = new ImportObjectType(1094, SystemObjectNames.AccessUserAssetTypePlural, null, new Enum[0], true, 28);
 		private static readonly ImportObjectType FACTOR_TYPE = new ImportObjectType(1073, SystemObjectNames.CredentialAuthenticationFactorTypePlural, null, new Enum[0], true, 27);
 		private static readonly ImportObjectType CREDENTIAL = new ImportObjectType(1025, SystemObjectNames.AccessCredentialPlural, CredentialTemplateTypes.Credential, new [] { CredentialTemplateTypes.Credential, CredentialTemplateTypes.PCCredential, CredentialTemplateTypes.HID13MhzCredential, CredentialTemplateTypes.HID125KhzCredential, CredentialTemplateTypes.MifareFormatACredential, CredentialTemplateTypes.MifareFormatBCredential }, true, 33);
 
@@ -44,6 +45,10 @@ namespace Dratara.Racs.Infrastructure.Data.Import {
 			get { return ASSET; }
 		}
 
+		public static ImportObjectType AssetType {
+			get { return ASSET_TYPE; }
+		}
+
 		public static ImportObjectType FactorType {
 			get { return FACTOR_TYPE; }
 		}
@@ -52,7 +57,7 @@ namespace Dratara.Racs.Infrastructure.Data.Import {
 		/// Every importable type, in a new list on each call.
 		/// </summary>
 		public static IList<ImportObjectType> All {
-			get { return new List<ImportObjectType> { FACTOR_TYPE, ASSET, GROUP, PERSON, VISITOR, CREDENTIAL }; }
+			get { return new List<ImportObjectType> { FACTOR_TYPE, ASSET_TYPE, ASSET, GROUP, PERSON, VISITOR, CREDENTIAL }; }
 		}
 	}
 }
