@@ -71,10 +71,14 @@ namespace Dratara.Application.Presenters.Core
         {
         }
 
-        public virtual void ShowView(ShowMode showMode, object viewParameters = null, IBaseView parentView = null)
+        public virtual void UpdateViewFromDatasource(object parameters)
         {
-            ViewParameters = viewParameters;
-            ParentView = parentView;
+        }
+
+        public virtual void ShowView(ShowMode showMode = ShowMode.Default, object parameters = null, IBaseView ownedBy = null)
+        {
+            ViewParameters = parameters;
+            ParentView = ownedBy;
             ShowMode = showMode;
             if (_view != null)
             {
