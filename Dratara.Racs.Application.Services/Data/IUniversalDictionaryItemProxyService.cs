@@ -20,5 +20,7 @@ namespace Dratara.Racs.Application.Services.Data
         IList<UniversalDictionaryItem> GetByType(short itemType);
 
         void Update(UniversalDictionaryItem orginal, UniversalDictionaryItem modified, bool clientWins);
+
+        void Update(UniversalDictionaryItemListComparer comparer, bool autoUnlinkRelatedObjects, bool clientWins);
     }
 }

@@ -26,5 +26,20 @@ namespace Dratara.Racs.Application.Services.Data
         {
             return Repository.Find(i => i.Type == itemType);
         }
+
+        /// <summary>
+        /// Stores a list's changes: the items taken out are deleted, the new ones inserted as items
+        /// of the list's kind.
+        /// </summary>
+        public void Update(UniversalDictionaryItemListComparer comparer, bool autoUnlinkRelatedObjects, bool clientWins)
+        {
+            foreach (var item in comparer.DeletedItems)
+                Delete(item, autoUnlinkRelatedObjects, clientWins);
+            foreach (var item in comparer.AddedItems)
+            {
+                item.Type = comparer.Type;
+                item.ID = Insert(item);
+            }
+        }
     }
 }
