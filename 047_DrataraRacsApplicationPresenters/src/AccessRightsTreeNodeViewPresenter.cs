@@ -576,7 +576,7 @@ namespace Dratara.Racs.Application.Presenters.TreeView
                               },
                             new TreeNodeData
                               {
-                                Caption = AccessConfigurationTreeViewLocalization.TreNodAccessRightsNegativeRulesText,
+                                Caption = AccessConfigurationTreeViewLocalization.TreeNodAccessRightsNegativeRulesText,
                                 ChildNodesCount = negativeRuleCount.Count,
                                 Id = rightsId,
                                 ImageKey = ACCESS_RULE_NEGATIVE_IMAGE_KEY,

@@ -194,6 +194,11 @@ namespace Dratara.Racs.Application.Presenters.StandardView.Common
             get { return ResourceManager.GetString("RemoveAssignedOrganizationAlarmSystemVirtualTerminalConfirmation", Culture); }
         }
 
+        public static string RemoveAssignedOrganizationAlarmZoneConfirmation
+        {
+            get { return ResourceManager.GetString("RemoveAssignedOrganizationAlarmZoneConfirmation", Culture); }
+        }
+
         public static string RemoveAssignedOrganizationAttendanceZoneConfirmation
         {
             get { return ResourceManager.GetString("RemoveAssignedOrganizationAttendanceZoneConfirmation", Culture); }
