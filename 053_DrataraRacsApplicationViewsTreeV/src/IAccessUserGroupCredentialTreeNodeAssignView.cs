@@ -1,3 +1,4 @@
+using Dratara.Application.Commands;
 using Dratara.Application.Views.TreeView.Core.TreeNode;
 
 namespace Dratara.Racs.Application.Views.TreeView;
@@ -6,7 +7,7 @@ namespace Dratara.Racs.Application.Views.TreeView;
 /// Views that assign credentials under a group node expose a typed events handler so a presenter
 /// can receive their commands.
 /// </summary>
-public interface IAccessUserGroupCredentialTreeNodeAssignView
+public interface IAccessUserGroupCredentialTreeNodeAssignView : ITreeNodeAssignView, ICommandSource
 {
     IAccessUserGroupCredentialTreeNodeAssignViewEvents EventsHandler { get; set; }
 }

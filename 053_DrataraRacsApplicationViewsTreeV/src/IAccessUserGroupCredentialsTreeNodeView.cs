@@ -1,3 +1,4 @@
+using Dratara.Application.Commands;
 using Dratara.Application.Views.TreeView.Core.TreeNode;
 
 namespace Dratara.Racs.Application.Views.TreeView;
@@ -5,7 +6,7 @@ namespace Dratara.Racs.Application.Views.TreeView;
 /// <summary>
 /// View for a group's credentials node; its events handler receives the assign-credential command.
 /// </summary>
-public interface IAccessUserGroupCredentialsTreeNodeView
+public interface IAccessUserGroupCredentialsTreeNodeView : IRootTreeNodeView, ICommandSource
 {
     IAccessUserGroupCredentialsTreeNodeViewEvents EventsHandler { get; set; }
 }

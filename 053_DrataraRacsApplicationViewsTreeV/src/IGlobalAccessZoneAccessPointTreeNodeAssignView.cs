@@ -1,3 +1,4 @@
+using Dratara.Application.Commands;
 using Dratara.Application.Views.TreeView.Core.TreeNode;
 
 namespace Dratara.Racs.Application.Views.TreeView;
@@ -6,7 +7,7 @@ namespace Dratara.Racs.Application.Views.TreeView;
 /// Views that assign access points under a global zone node expose a typed events handler for their
 /// commands.
 /// </summary>
-public interface IGlobalAccessZoneAccessPointTreeNodeAssignView
+public interface IGlobalAccessZoneAccessPointTreeNodeAssignView : ITreeNodeAssignView, ICommandSource
 {
     IGlobalAccessZoneAccessPointTreeNodeAssignViewEvents EventsHandler { get; set; }
 }

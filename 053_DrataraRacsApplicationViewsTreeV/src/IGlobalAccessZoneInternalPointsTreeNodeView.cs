@@ -1,3 +1,4 @@
+using Dratara.Application.Commands;
 using Dratara.Application.Views.TreeView.Core.TreeNode;
 
 namespace Dratara.Racs.Application.Views.TreeView;
@@ -6,7 +7,7 @@ namespace Dratara.Racs.Application.Views.TreeView;
 /// View for a zone's internal points node; its events handler receives the assign-internal-point
 /// command.
 /// </summary>
-public interface IGlobalAccessZoneInternalPointsTreeNodeView
+public interface IGlobalAccessZoneInternalPointsTreeNodeView : IRootTreeNodeView, ICommandSource
 {
     IGlobalAccessZoneInternalPointsTreeNodeViewEvents EventsHandler { get; set; }
 }
