@@ -16,7 +16,7 @@ namespace Dratara.Racs.Application.Presenters.TreeView
     /// Base presenter for alarm-system object nodes; these nodes cannot be added, edited or deleted
     /// from the tree.
     /// </summary>
-    public abstract class AlarmSystemObjectTreeNodeViewPresenter<T> : TreeNodeViewPresenter<T>, IAlarmSystemObjectTreeNodeViewPresenter
+    public abstract class AlarmSystemObjectTreeNodeViewPresenter<T> : TreeNodeViewPresenter<T>, IAlarmSystemObjectTreeNodeViewPresenter, IAlarmSystemObjectTreeNodeViewPresenterFSM, IAlarmSystemObjectTreeNodeViewPresenterActions, IAlarmSystemObjectTreeNodeViewPresenterCommandStates
         where T : IAlarmSystemObjectTreeNodeView
     {
         protected int SelectedAlarmSystemObjectId;

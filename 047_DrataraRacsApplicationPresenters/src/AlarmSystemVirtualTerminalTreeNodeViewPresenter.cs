@@ -28,7 +28,7 @@ namespace Dratara.Racs.Application.Presenters.TreeView
     /// Alarm system virtual terminal TreeNode ViewPresenter
     /// </summary>
     /// <typeparam name="T">The alarm system virtual terminal view type</typeparam>
-    public abstract class AlarmSystemVirtualTerminalTreeNodeViewPresenter<T> : TreeNodeViewPresenter<T>, IAlarmSystemVirtualTerminalTreeNodeViewPresenter where T : IAlarmSystemVirtualTerminalTreeNodeView
+    public abstract class AlarmSystemVirtualTerminalTreeNodeViewPresenter<T> : TreeNodeViewPresenter<T>, IAlarmSystemVirtualTerminalTreeNodeViewPresenter, IAlarmSystemVirtualTerminalTreeNodeViewPresenterFSM, IAlarmSystemVirtualTerminalTreeNodeViewPresenterActions, IAlarmSystemVirtualTerminalTreeNodeViewPresenterCommandStates where T : IAlarmSystemVirtualTerminalTreeNodeView
     {
         #region Private constant fields
 

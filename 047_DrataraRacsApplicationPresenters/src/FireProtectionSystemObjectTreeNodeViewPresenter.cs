@@ -23,7 +23,7 @@ namespace Dratara.Racs.Application.Presenters.TreeView
 	/// level is read.
 	/// </summary>
 	public abstract class FireProtectionSystemObjectTreeNodeViewPresenter<T> : 
-		TreeNodeViewPresenter<T>, IFireProtectionSystemObjectTreeNodeViewPresenter
+		TreeNodeViewPresenter<T>, IFireProtectionSystemObjectTreeNodeViewPresenter, IFireProtectionSystemObjectTreeNodeViewPresenterFSM, IFireProtectionSystemObjectTreeNodeViewPresenterActions, IFireProtectionSystemObjectTreeNodeViewPresenterCommandStates
 		where T: IFireProtectionSystemObjectTreeNodeView
 	{
 		protected int FireProtectionSystemVirtualTerminalId;

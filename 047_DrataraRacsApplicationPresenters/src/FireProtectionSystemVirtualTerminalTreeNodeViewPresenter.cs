@@ -38,7 +38,7 @@ namespace Dratara.Racs.Application.Presenters.TreeView
 	/// access and dialog presenters, while this class builds the node, its three fixed child groups
 	/// and the command states.
 	/// </summary>
-	public abstract class FireProtectionSystemVirtualTerminalTreeNodeViewPresenter<T> : TreeNodeViewPresenter<T>, IFireProtectionSystemVirtualTerminalTreeNodeViewPresenter
+	public abstract class FireProtectionSystemVirtualTerminalTreeNodeViewPresenter<T> : TreeNodeViewPresenter<T>, IFireProtectionSystemVirtualTerminalTreeNodeViewPresenter, IFireProtectionSystemVirtualTerminalTreeNodeViewPresenterFSM, IFireProtectionSystemVirtualTerminalTreeNodeViewPresenterActions, IFireProtectionSystemVirtualTerminalTreeNodeViewPresenterCommandStates
 		where T : IFireProtectionSystemVirtualTerminalTreeNodeView
 	{
 		#region Private members
