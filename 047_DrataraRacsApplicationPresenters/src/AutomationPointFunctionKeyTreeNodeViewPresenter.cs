@@ -16,6 +16,7 @@ namespace Dratara.Racs.Application.Presenters.TreeView
     using Dratara.Racs.Domain.MainModule.Entities;
     using Dratara.Infrastructure.Utils.Extensions;
     using System;
+    using IServiceProvider = Dratara.Application.Services.Core.IServiceProvider;
 
     /// <summary>
     /// Leaf node for one function key assignment; its node id is the assignment id and its parent

@@ -14,6 +14,7 @@ namespace Dratara.Racs.Application.Presenters.TreeView
     using Dratara.Racs.Domain.MainModule.Localization;
     using Dratara.Infrastructure.Utils.Extensions;
     using System;
+    using IServiceProvider = Dratara.Application.Services.Core.IServiceProvider;
     using System.Collections.Generic;
     using System.Linq;
 
