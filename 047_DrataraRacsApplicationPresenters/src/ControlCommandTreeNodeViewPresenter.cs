@@ -21,6 +21,7 @@ using Dratara.Racs.Application.Views.TreeView;
 using Dratara.Racs.Domain.MainModule.Entities;
 using System;
 using System.Drawing;
+using Dratara.Infrastructure.Utils.Extensions;
 using Dratara.Application.Views.TreeView.Core;
 using IServiceProvider = Dratara.Application.Services.Core.IServiceProvider;
 

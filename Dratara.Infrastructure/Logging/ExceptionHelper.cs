@@ -12,7 +12,7 @@ namespace Dratara.Infrastructure.Logging
         /// The headline followed by the message of the exception and of each inner exception, one
         /// per line. Without an exception the headline alone is returned.
         /// </summary>
-        public static string GetErrorText(string headline, Exception exception)
+        public static string GetErrorText(this string headline, Exception exception)
         {
             var text = new StringBuilder(headline);
             for (var current = exception; current != null; current = current.InnerException)

@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.Linq;
 using System.Net;
 using System.Text;
@@ -99,6 +100,32 @@ namespace Dratara.Infrastructure.Utils.Extensions
                 .Select(part => part.Trim())
                 .Where(part => part.StartsWith("DC=", StringComparison.OrdinalIgnoreCase))
                 .Select(part => part.Substring(3)));
+        }
+
+        /// <summary>
+        /// The text broken into lines of at most <paramref name="width"/> characters where it can be:
+        /// a line ends after a separator (a piece longer than the width stands on a line of its own).
+        /// </summary>
+        public static string Wrap(this string value, string separator, int width)
+        {
+            if (string.IsNullOrEmpty(value) || value.Length <= width)
+                return value;
+            var pieces = value.Split(new[] { separator }, StringSplitOptions.None);
+            var lines = new List<string>();
+            var line = string.Empty;
+            for (var i = 0; i < pieces.Length; i++)
+            {
+                var piece = i < pieces.Length - 1 ? pieces[i] + separator : pieces[i];
+                if (line.Length > 0 && line.Length + piece.Length > width)
+                {
+                    lines.Add(line.Trim());
+                    line = string.Empty;
+                }
+                line += piece;
+            }
+            if (line.Trim().Length > 0)
+                lines.Add(line.Trim());
+            return string.Join(Environment.NewLine, lines);
         }
 
         public static string PrefixWith<T>(this string value, T prefix)
