@@ -69,6 +69,7 @@ namespace Dratara.Application.Commands
         Nothing = Disabled,
         CanNotExecute = Disabled,
         CANNOT = Disabled,
+        CANNOT_EXECUTE = Disabled,
         ReadOnly = Disabled,
         NotApplicable = Disabled,
 
