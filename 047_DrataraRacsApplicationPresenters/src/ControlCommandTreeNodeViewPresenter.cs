@@ -21,6 +21,7 @@ using Dratara.Racs.Application.Views.TreeView;
 using Dratara.Racs.Domain.MainModule.Entities;
 using System;
 using System.Drawing;
+using Dratara.Infrastructure.Utils.Extensions;
 using Dratara.Application.Views.TreeView.Core;
 using IServiceProvider = Dratara.Application.Services.Core.IServiceProvider;
 
@@ -32,7 +33,7 @@ namespace Dratara.Racs.Application.Presenters.TreeView
 	/// </summary>
 	public class ControlCommandTreeNodeViewPresenter :
 		TreeNodeViewPresenter<IControlCommandTreeNodeView>,
-		IControlCommandTreeNodeViewPresenter
+		IControlCommandTreeNodeViewPresenter, IControlCommnadTreeNodeViewPresenterFSM
     {
         private const string CONTROL_COMMAND_IMAGE_KEY = "control_command";
         /// <summary>

@@ -28,6 +28,12 @@ namespace Dratara.Application.Presenters.TreeView.Core
         private TState _stateEditing;
         private TState _stateDeleting;
 
+        /// <summary>
+        /// The run parameters a tree creates the presenters of this node view with: the node view
+        /// interface's full name.
+        /// </summary>
+        public static readonly string UID = typeof(TView).FullName;
+
         protected BaseTreeNodeViewPresenter(IServiceProvider services, string viewRunParameters)
             : base(services, viewRunParameters)
         {
@@ -263,9 +269,9 @@ namespace Dratara.Application.Presenters.TreeView.Core
             View.AddChildNodes(SortedChildNodes());
         }
 
-        public virtual void AddChildNodesToViewWithoutLastAdded()
+        public virtual void AddChildNodesToViewWithoutLastAdded(int lastAddedObjectId)
         {
-            View.AddChildNodes(SortedChildNodes().Where(n => !Equals(n.Id, LastAddedRowId)).ToArray());
+            View.AddChildNodes(SortedChildNodes().Where(n => !Equals(n.Id, lastAddedObjectId)).ToArray());
         }
 
         private TreeNodeData[] SortedChildNodes()
@@ -309,9 +315,9 @@ namespace Dratara.Application.Presenters.TreeView.Core
             View.CollapseParent();
         }
 
-        public bool IsFocusedNodeExpanded
+        public bool IsFocusedNodeExpanded()
         {
-            get { return View.IsExpanded(); }
+            return View.IsExpanded();
         }
 
         public bool IsExpanded
