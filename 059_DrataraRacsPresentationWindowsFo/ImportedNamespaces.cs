@@ -156,6 +156,7 @@ namespace Dratara.Presentation.Utils.Validation { }
 namespace Dratara.Presentation.Utils.Visitor { }
 namespace Dratara.Presentation.Utils.Wrapper { }
 namespace Dratara.Presentation.WindowsForms.Common.Controls.Editors { }
+namespace Dratara.Presentation.WindowsForms.Components { }
 namespace Dratara.Presentation.WindowsForms.Core.ApplicationView { }
 namespace Dratara.Presentation.WindowsForms.Core.Base { }
 namespace Dratara.Presentation.WindowsForms.Core.CctvClient { }

@@ -4,7 +4,7 @@ namespace Dratara.Application.Commands
     /// Codes of the common commands. Permissions are granted per system object code and command
     /// code; opening an object (Open) needs the View permission on it.
     /// </summary>
-    public static class CommandCodes
+    public static partial class CommandCodes
     {
         public const short View = 2;
         public const short Add = 3;
