@@ -7,8 +7,6 @@ using Dratara.Application.Presenters.Core;
 using Dratara.Application.Presenters.StandardView.Core;
 using Dratara.Application.Services.Core;
 using Dratara.Domain.Core.Entities;
-using Dratara.Infrastructure.Licensing;
-using Dratara.Presentation.WindowsForms.Common;
 using Dratara.Presentation.WindowsForms.StandardView.Core;
 using Dratara.Racs.Application.Views.StandardView;
 using Dratara.Racs.Domain.MainModule.Entities;
@@ -22,11 +20,9 @@ namespace Dratara.Racs.Presentation.WindowsForms.Tests
     /// </summary>
     public class KoneAccessRightsScreensTests
     {
-        private class TestViewLoader : BaseViewLoader
+        /// <summary>The program's view loader base (its splash screen and skins), as the program's loader derives it.</summary>
+        private class TestViewLoader : Common.RacsBaseViewLoader
         {
-            public override void ShowSplashScreen(LicenseInfo licenseInfo)
-            {
-            }
         }
 
         private static readonly KoneAccessRights[] Rights =

@@ -277,4 +277,9 @@ namespace DevExpress.XtraEditors
         public override Size GetPreferredSize(Size proposedSize) => new Size(Width, innerControl?.PreferredSize.Height ?? Height);
     }
 
+    /// <summary>The suite's global settings of its editors: appearance only, changes nothing here.</summary>
+    public static class WindowsFormsSettings
+    {
+        public static DefaultBoolean CompactUIMode { get; set; }
+    }
 }
