@@ -13,7 +13,7 @@ runner=$(ls ~/.nuget/packages/xunit.runner.console/2.9.3/tools/net48/xunit.conso
 dispfile=$(mktemp)
 Xvfb -displayfd 3 -screen 0 1280x1024x24 -nolisten tcp 3>"$dispfile" 2>/dev/null &
 xvfb_pid=$!
-trap 'kill $xvfb_pid 2>/dev/null; rm -f "$dispfile"' EXIT
+trap 'kill $xvfb_pid 2>/dev/null; rm -f "$dispfile" "$dispfile.out"' EXIT
 for _ in $(seq 300); do [ -s "$dispfile" ] && break; sleep 0.1; done
 export DISPLAY=":$(head -1 "$dispfile")"
 for _ in $(seq 300); do xdpyinfo >/dev/null 2>&1 && break; sleep 0.1; done
@@ -22,7 +22,12 @@ for dll in $(ls tests/*/bin/Release/net48/*.Tests.dll 2>/dev/null | sort); do
   # A runner that dies before its summary (Mono 6.8 aborts now and then when its LDAP client
   # aborts its reader thread) is run again, at most twice.
   for attempt in 1 2 3; do
-    out=$(timeout -k 10 900 mono "$runner" "$dll" -noshadow -parallel none 2>&1); rc=$?
+    # The output goes through a file, and what the runner leaves running (e.g. the slapd of a
+    # test that died) is found by the mark in its environment and ended.
+    mark="$$-$attempt-$(basename "$dll")"
+    RUN_TESTS_MARK="$mark" timeout -k 10 900 mono "$runner" "$dll" -noshadow -parallel none >"$dispfile.out" 2>&1; rc=$?
+    for p in $(grep -lzx "RUN_TESTS_MARK=$mark" /proc/[0-9]*/environ 2>/dev/null | cut -d/ -f3); do kill "$p" 2>/dev/null; done
+    out=$(cat "$dispfile.out")
     [ $rc -eq 124 ] && echo "TIMED OUT: $dll"
     echo "$out" | grep -qE 'Total: [0-9]+, Errors' && break
     [ $rc -eq 124 ] && break
