@@ -1,3 +1,7 @@
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using System.Reflection;
 using Dratara.Infrastructure.Data.Concurrency.OptimisticConcurrency;
 
 namespace Dratara.Domain.Core
@@ -40,6 +44,28 @@ namespace Dratara.Domain.Core
                     UpdatedDate = ModificationInfo.UpdatedDate,
                     Deleted = ModificationInfo.Deleted
                 };
+            }
+            return copy;
+        }
+
+        /// <summary>
+        /// A copy that can be changed without touching this object: its own modification info and
+        /// its own lists (of the same items), so the original keeps what it held before the change.
+        /// </summary>
+        public T Clone<T>() where T : EntityBase
+        {
+            var copy = CloneEntity<T>();
+            foreach (var property in GetType().GetProperties(BindingFlags.Public | BindingFlags.Instance))
+            {
+                var type = property.PropertyType;
+                if (!property.CanWrite || property.GetIndexParameters().Length > 0 || !type.IsGenericType || type.GetGenericArguments().Length != 1)
+                    continue;
+                var listType = typeof(List<>).MakeGenericType(type.GetGenericArguments());
+                if (!type.IsAssignableFrom(listType) || !typeof(ICollection<>).MakeGenericType(type.GetGenericArguments()).IsAssignableFrom(type))
+                    continue;
+                var items = property.GetValue(this, null) as IEnumerable;
+                if (items != null)
+                    property.SetValue(copy, Activator.CreateInstance(listType, items), null);
             }
             return copy;
         }

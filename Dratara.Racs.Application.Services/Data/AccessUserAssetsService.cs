@@ -154,10 +154,15 @@ namespace Dratara.Racs.Application.Services.Data
             _rights.SetEnabled(accessUserAssetId, accessRightsId, false);
         }
 
-        public IList<AssignedAccessRights> GetAssignedAccessRights(int accessUserAssetId, bool includeDisabled)
+        public IList<AccessUserAssetAccessRight> GetAssignedAccessRights(int accessUserAssetId, bool includeDisabled)
         {
             var asset = GetListItemById(accessUserAssetId);
-            return _rights.Assigned(accessUserAssetId, includeDisabled, null, asset == null ? (int?)null : asset.GroupID);
+            return _rights.Assigned(accessUserAssetId, includeDisabled, null, asset == null ? (int?)null : asset.GroupID)
+                .Select(r => new AccessUserAssetAccessRight
+                {
+                    AccessRightsID = r.AccessRightsID, AccessRightsName = r.AccessRightsName, Enable = r.Enable,
+                    InheritedFromGroup = r.InheritedFromGroup, InheritedFromUser = r.InheritedFromUser, State = r.State
+                }).ToList();
         }
 
         #endregion

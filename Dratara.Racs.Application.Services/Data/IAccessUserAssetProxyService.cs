@@ -47,7 +47,7 @@ namespace Dratara.Racs.Application.Services.Data
 
         IList<AccessUserAsset> GetAllUnassignedTreeListItems();
 
-        IList<AssignedAccessRights> GetAssignedAccessRights(int accessUserAssetId, bool includeDisabled);
+        IList<AccessUserAssetAccessRight> GetAssignedAccessRights(int accessUserAssetId, bool includeDisabled);
 
         AccessUserAsset GetByGlobalId(int globalId);
 

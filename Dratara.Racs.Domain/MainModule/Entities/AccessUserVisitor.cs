@@ -5,5 +5,9 @@ namespace Dratara.Racs.Domain.MainModule.Entities
     /// </summary>
     public class AccessUserVisitor : AccessUserPerson
     {
+        /// <summary>
+        /// The person the visitor comes to (and who accompanies the visitor), if any.
+        /// </summary>
+        public int? AttendantID { get; set; }
     }
 }

@@ -1,11 +1,15 @@
 using System;
+using System.Collections.Generic;
 using Dratara.Domain.Core;
 
 namespace Dratara.Racs.Domain.MainModule.Entities
 {
     public class CredentialAuthenticationFactorType : NamedEntityBase
     {
-        public object Classes { get; set; }
+        /// <summary>
+        /// The classes of factors (card technologies) the type takes.
+        /// </summary>
+        public ICollection<CredentialAuthenticationFactorClass> Classes { get; set; } = new List<CredentialAuthenticationFactorClass>();
 
         public string DisplayName { get; set; }
 
