@@ -2,6 +2,7 @@ using Microsoft.Practices.Unity;
 using Microsoft.Practices.Unity.InterceptionExtension;
 using Dratara.Application.Services.AuthorizationService;
 using Dratara.Application.Services.Core.ServerProxy;
+using Dratara.Application.Services.Data;
 using Dratara.Infrastructure.Configuration.Core;
 using Dratara.Infrastructure.Data.Core;
 using Dratara.Infrastructure.Data.Import;
@@ -53,13 +54,21 @@ namespace Dratara.Racs.Infrastructure.Tests
             container.RegisterType<IUniversalDictionaryItemProxyService, UniversalDictionaryItemService>(new ContainerControlledLifetimeManager(), new Interceptor<InterfaceInterceptor>());
             container.RegisterType<IDirectoryServiceAttributeProxyService, DirectoryServiceAttributeService>(new ContainerControlledLifetimeManager(), new Interceptor<InterfaceInterceptor>());
 
+            container.RegisterType<IAccessUserAssetTypeProxyService, AccessUserAssetTypesService>(new ContainerControlledLifetimeManager(), new Interceptor<InterfaceInterceptor>());
+            container.RegisterType<IOperatorActivityLogProxyService, OperatorActivityLogsService>(new ContainerControlledLifetimeManager(), new Interceptor<InterfaceInterceptor>());
+
             container.RegisterType<IGroupMapper, GroupMapper>();
+            container.RegisterType<IAssetMapper, AssetMapper>();
+            container.RegisterType<IAssetTypeMapper, AssetTypeMapper>();
+            container.RegisterType<IVisitorMapper, VisitorMapper>();
+            container.RegisterType<IFactorTypeMapper, FactorTypeMapper>();
             container.RegisterType<IPersonMapper, PersonMapper>();
             container.RegisterType<ICredentialMapper, CredentialMapper>();
             container.RegisterType<IFactorMapper, FactorMapper>();
             container.RegisterType<IImportCommandFactory, ImportCommandFactory>();
             container.RegisterType<IServerProxy, UnityServerProxy>(new ContainerControlledLifetimeManager());
             container.RegisterInstance<IDataContextFactory>(container.Resolve<IRacsDataContextFactory>());
+            container.RegisterInstance<IOperatorProxyService>(container.Resolve<IRacsOperatorsService>());
 
             var authorization = container.Resolve<IAuthorizationService>();
             authorization.Login(authorization.GetOperator(RacsDatabaseInitialData.AdminLogin, RacsDatabaseInitialData.AdminInitialPassword));

@@ -2,6 +2,7 @@ using Dratara.Application.Services.Core.ServerProxy;
 using Dratara.Infrastructure.Data.Import;
 using Dratara.Infrastructure.Utils.Extensions;
 using System;
+using Dratara.Racs.Infrastructure;
 
 namespace Dratara.Racs.Infrastructure.Data.Import
 {
@@ -33,9 +34,16 @@ namespace Dratara.Racs.Infrastructure.Data.Import
                     return new ImportPerson(_serverProxy, importSource);
                 case 1025:
                     return new ImportCredential(_serverProxy, importSource);
+                case 1028:
+                    return new ImportAsset(_serverProxy, importSource);
+                case 1029:
+                    return new ImportVisitor(_serverProxy, importSource);
+                case 1073:
+                    return new ImportFactorType(_serverProxy, importSource);
+                case 1094:
+                    return new ImportAssetType(_serverProxy, importSource);
                 default:
-                    // Any code other than the three handled ones fails at once, before any job
-                    // exists.
+                    // Any code other than the handled ones fails at once, before any job exists.
                     throw new ArgumentException("Unsupported object type [{0}]".FormatWith(objectType));
             }
 
