@@ -70,7 +70,7 @@ namespace Dratara.Racs.Domain.MainModule.Dto
 
         public string Name { get; set; }
 
-        public ICollection<AssignedOutputData> Outputs { get; set; }
+        public ICollection<AssignedOutputWithParameterData> Outputs { get; set; }
 
         public string ShortCardRead { get; set; }
 
