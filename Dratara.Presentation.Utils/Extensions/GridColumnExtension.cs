@@ -12,6 +12,12 @@ namespace Dratara.Presentation.Utils.Extensions
     /// </summary>
     public static class GridColumnExtension
     {
+        /// <summary>A column of the field: GridControlHelper.CreateColumn.</summary>
+        public static GridColumn CreateColumn(this string fieldName, int order = 0, bool isSortColumn = false, int maxWidth = 0, string caption = "", int visibleIndex = -1, bool isVisible = true)
+        {
+            return GridControlHelper.CreateColumn(fieldName, order, isSortColumn, maxWidth, caption, visibleIndex, isVisible);
+        }
+
         public static GridColumn Caption(this GridColumn column, string caption)
         {
             column.Caption = caption;

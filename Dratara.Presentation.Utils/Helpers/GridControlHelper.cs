@@ -4,7 +4,8 @@ using DevExpress.XtraGrid.Columns;
 namespace Dratara.Presentation.Utils.Helpers
 {
     /// <summary>
-    /// Creates the columns of the views' grids; the column extensions set the rest fluently.
+    /// Creates the columns of the views' grids (views call it by name through a static import, or as a field name's
+    /// extension, GridColumnExtension.CreateColumn); the column extensions set the rest fluently.
     /// </summary>
     public static class GridControlHelper
     {
@@ -12,7 +13,7 @@ namespace Dratara.Presentation.Utils.Helpers
         /// A visible column of the field at its place (order), or at visibleIndex when that is set;
         /// a sort column sorts ascending; a positive maxWidth caps its width; a column made invisible is hidden.
         /// </summary>
-        public static GridColumn CreateColumn(this string fieldName, int order = 0, bool isSortColumn = false, int maxWidth = 0, string caption = "", int visibleIndex = -1, bool isVisible = true)
+        public static GridColumn CreateColumn(string fieldName, int order = 0, bool isSortColumn = false, int maxWidth = 0, string caption = "", int visibleIndex = -1, bool isVisible = true)
         {
             var column = new GridColumn
             {
