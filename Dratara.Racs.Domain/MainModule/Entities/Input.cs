@@ -12,7 +12,7 @@ namespace Dratara.Racs.Domain.MainModule.Entities
 
         public string ActivityScheduleName { get; set; }
 
-        public int BelongsToID { get; set; }
+        public int? BelongsToID { get; set; }
 
         public string BelongsToName { get; set; }
 
