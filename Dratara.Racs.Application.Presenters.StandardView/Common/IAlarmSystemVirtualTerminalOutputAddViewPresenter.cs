@@ -5,7 +5,7 @@ namespace Dratara.Racs.Application.Presenters.StandardView.Common
     /// <summary>
     /// The presenter of the alarm system virtual terminal output add dialog.
     /// </summary>
-    public interface IAlarmSystemVirtualTerminalOutputAddViewPresenter : IAddViewPresenter
+    public interface IAlarmSystemVirtualTerminalOutputAddViewPresenter : IVirtualTerminalOutputAddViewPresenter
     {
     }
 }

@@ -5,7 +5,7 @@ namespace Dratara.Racs.Application.Presenters.StandardView.Common
     /// <summary>
     /// The presenter of the alarm system virtual terminal output edit dialog.
     /// </summary>
-    public interface IAlarmSystemVirtualTerminalOutputEditViewPresenter : IEditViewPresenter
+    public interface IAlarmSystemVirtualTerminalOutputEditViewPresenter : IVirtualTerminalOutputEditViewPresenter
     {
     }
 }

@@ -5,7 +5,7 @@ namespace Dratara.Racs.Application.Presenters.StandardView.Common
     /// <summary>
     /// The presenter of the hire virtual terminal function key add dialog.
     /// </summary>
-    public interface IHireVirtualTerminalFunctionKeyAddViewPresenter : IAddViewPresenter
+    public interface IHireVirtualTerminalFunctionKeyAddViewPresenter : IVirtualTerminalFunctionKeyAddViewPresenter
     {
     }
 }

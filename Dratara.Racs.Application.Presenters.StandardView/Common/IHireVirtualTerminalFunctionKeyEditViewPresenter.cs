@@ -5,7 +5,7 @@ namespace Dratara.Racs.Application.Presenters.StandardView.Common
     /// <summary>
     /// The presenter of the hire virtual terminal function key edit dialog.
     /// </summary>
-    public interface IHireVirtualTerminalFunctionKeyEditViewPresenter : IEditViewPresenter
+    public interface IHireVirtualTerminalFunctionKeyEditViewPresenter : IVirtualTerminalFunctionKeyEditViewPresenter
     {
     }
 }

@@ -5,7 +5,7 @@ namespace Dratara.Racs.Application.Presenters.StandardView.Common
     /// <summary>
     /// The presenter of the hire virtual terminal input add dialog.
     /// </summary>
-    public interface IHireVirtualTerminalInputAddViewPresenter : IAddViewPresenter
+    public interface IHireVirtualTerminalInputAddViewPresenter : IVirtualTerminalInputAddViewPresenter
     {
     }
 }

@@ -5,7 +5,7 @@ namespace Dratara.Racs.Application.Presenters.StandardView.Common
     /// <summary>
     /// The presenter of the hire virtual terminal input edit dialog.
     /// </summary>
-    public interface IHireVirtualTerminalInputEditViewPresenter : IEditViewPresenter
+    public interface IHireVirtualTerminalInputEditViewPresenter : IVirtualTerminalInputEditViewPresenter
     {
     }
 }

@@ -5,7 +5,7 @@ namespace Dratara.Racs.Application.Presenters.StandardView.Common
     /// <summary>
     /// The presenter of the hire virtual terminal output add dialog.
     /// </summary>
-    public interface IHireVirtualTerminalOutputAddViewPresenter : IAddViewPresenter
+    public interface IHireVirtualTerminalOutputAddViewPresenter : IVirtualTerminalOutputAddViewPresenter
     {
     }
 }

@@ -5,7 +5,7 @@ namespace Dratara.Racs.Application.Presenters.StandardView.Common
     /// <summary>
     /// The presenter of the hire virtual terminal output edit dialog.
     /// </summary>
-    public interface IHireVirtualTerminalOutputEditViewPresenter : IEditViewPresenter
+    public interface IHireVirtualTerminalOutputEditViewPresenter : IVirtualTerminalOutputEditViewPresenter
     {
     }
 }

@@ -5,7 +5,7 @@ namespace Dratara.Racs.Application.Presenters.StandardView
     /// <summary>
     /// The presenter of the alarm system virtual terminal function key add dialog.
     /// </summary>
-    public interface IAlarmSystemVirtualTerminalFunctionKeyAddViewPresenter : IAddViewPresenter
+    public interface IAlarmSystemVirtualTerminalFunctionKeyAddViewPresenter : IVirtualTerminalFunctionKeyAddViewPresenter
     {
     }
 }

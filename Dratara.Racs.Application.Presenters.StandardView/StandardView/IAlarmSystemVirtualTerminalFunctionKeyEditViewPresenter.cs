@@ -5,7 +5,7 @@ namespace Dratara.Racs.Application.Presenters.StandardView
     /// <summary>
     /// The presenter of the alarm system virtual terminal function key edit dialog.
     /// </summary>
-    public interface IAlarmSystemVirtualTerminalFunctionKeyEditViewPresenter : IEditViewPresenter
+    public interface IAlarmSystemVirtualTerminalFunctionKeyEditViewPresenter : IVirtualTerminalFunctionKeyEditViewPresenter
     {
     }
 }

@@ -5,7 +5,7 @@ namespace Dratara.Racs.Application.Presenters.StandardView
     /// <summary>
     /// The presenter of the alarm system virtual terminal input add dialog.
     /// </summary>
-    public interface IAlarmSystemVirtualTerminalInputAddViewPresenter : IAddViewPresenter
+    public interface IAlarmSystemVirtualTerminalInputAddViewPresenter : IVirtualTerminalInputAddViewPresenter
     {
     }
 }

@@ -5,7 +5,7 @@ namespace Dratara.Racs.Application.Presenters.StandardView
     /// <summary>
     /// The presenter of the alarm system virtual terminal input edit dialog.
     /// </summary>
-    public interface IAlarmSystemVirtualTerminalInputEditViewPresenter : IEditViewPresenter
+    public interface IAlarmSystemVirtualTerminalInputEditViewPresenter : IVirtualTerminalInputEditViewPresenter
     {
     }
 }

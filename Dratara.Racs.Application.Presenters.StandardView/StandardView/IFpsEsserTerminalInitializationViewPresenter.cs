@@ -5,7 +5,7 @@ namespace Dratara.Racs.Application.Presenters.StandardView
     /// <summary>
     /// The presenter of the fps esser terminal initialization.
     /// </summary>
-    public interface IFpsEsserTerminalInitializationViewPresenter : IViewPresenter
+    public interface IFpsEsserTerminalInitializationViewPresenter : IFireProtectionSystemTerminalInitializationViewPresenter
     {
     }
 }

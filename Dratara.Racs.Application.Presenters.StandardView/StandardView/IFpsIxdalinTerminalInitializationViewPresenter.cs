@@ -5,7 +5,7 @@ namespace Dratara.Racs.Application.Presenters.StandardView
     /// <summary>
     /// The presenter of the fps ixdalin terminal initialization.
     /// </summary>
-    public interface IFpsIxdalinTerminalInitializationViewPresenter : IViewPresenter
+    public interface IFpsIxdalinTerminalInitializationViewPresenter : IFireProtectionSystemTerminalInitializationViewPresenter
     {
     }
 }

@@ -5,7 +5,7 @@ namespace Dratara.Racs.Application.Presenters.StandardView
     /// <summary>
     /// The presenter of the fps polon4000 virtual terminal initialization.
     /// </summary>
-    public interface IFpsPolon4000VirtualTerminalInitializationViewPresenter : IViewPresenter
+    public interface IFpsPolon4000VirtualTerminalInitializationViewPresenter : IFireProtectionSystemTerminalInitializationViewPresenter
     {
     }
 }

@@ -5,7 +5,7 @@ namespace Dratara.Racs.Application.Presenters.StandardView
     /// <summary>
     /// The presenter of the fps schrack terminal initialization.
     /// </summary>
-    public interface IFpsSchrackTerminalInitializationViewPresenter : IViewPresenter
+    public interface IFpsSchrackTerminalInitializationViewPresenter : IFireProtectionSystemTerminalInitializationViewPresenter
     {
     }
 }

@@ -5,7 +5,7 @@ namespace Dratara.Racs.Application.Presenters.StandardView
     /// <summary>
     /// The presenter of the fps siemens terminal initialization.
     /// </summary>
-    public interface IFpsSiemensTerminalInitializationViewPresenter : IViewPresenter
+    public interface IFpsSiemensTerminalInitializationViewPresenter : IFireProtectionSystemTerminalInitializationViewPresenter
     {
     }
 }

@@ -5,7 +5,7 @@ namespace Dratara.Racs.Application.Presenters.StandardView
     /// <summary>
     /// The presenter of the galaxy alarm system terminal initialization.
     /// </summary>
-    public interface IGalaxyAlarmSystemTerminalInitializationViewPresenter : IViewPresenter
+    public interface IGalaxyAlarmSystemTerminalInitializationViewPresenter : IAlarmSystemTerminalInitializationViewPresenter
     {
     }
 }

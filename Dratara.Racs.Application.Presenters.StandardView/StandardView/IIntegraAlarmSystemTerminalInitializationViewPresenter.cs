@@ -5,7 +5,7 @@ namespace Dratara.Racs.Application.Presenters.StandardView
     /// <summary>
     /// The presenter of the integra alarm system terminal initialization.
     /// </summary>
-    public interface IIntegraAlarmSystemTerminalInitializationViewPresenter : IViewPresenter
+    public interface IIntegraAlarmSystemTerminalInitializationViewPresenter : IAlarmSystemTerminalInitializationViewPresenter
     {
     }
 }

@@ -5,7 +5,7 @@ namespace Dratara.Racs.Application.Presenters.StandardView
     /// <summary>
     /// The presenter of the integra virtual terminal add dialog.
     /// </summary>
-    public interface IIntegraVirtualTerminalAddViewPresenter : IAddViewPresenter
+    public interface IIntegraVirtualTerminalAddViewPresenter : IAlarmSystemVirtualTerminalAddViewPresenter
     {
     }
 }

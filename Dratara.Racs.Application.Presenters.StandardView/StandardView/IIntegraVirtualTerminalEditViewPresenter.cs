@@ -5,7 +5,7 @@ namespace Dratara.Racs.Application.Presenters.StandardView
     /// <summary>
     /// The presenter of the integra virtual terminal edit dialog.
     /// </summary>
-    public interface IIntegraVirtualTerminalEditViewPresenter : IEditViewPresenter
+    public interface IIntegraVirtualTerminalEditViewPresenter : IAlarmSystemVirtualTerminalEditViewPresenter
     {
     }
 }
