@@ -10,5 +10,12 @@ namespace Dratara.Application.Commands
 
         /// <summary>Setting an operator's password: no caller gives its code, so it has one of its own.</summary>
         public const short SetPassword = 3000;
+
+        /// <summary>A device's replacement, its state and an input's read state, as the device nodes name them.</summary>
+        public const short ReplaceDeviceCommandName = 5189;
+
+        public const short ShowDeviceStateCommandName = 5190;
+
+        public const short ShowInputReadStateCommandName = 5191;
     }
 }

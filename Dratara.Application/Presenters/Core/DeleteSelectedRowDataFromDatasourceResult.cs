@@ -242,6 +242,7 @@ namespace Dratara.Application.Presenters.Core
         ObjectIsReferenced = DatabaseDeleteTransaction,
         ObjectLinked = DatabaseDeleteTransaction,
         ObjectWasRelatedWithConditionDataObjectsAndMarkedAsNotDeleted = DatabaseDeleteTransaction,
+        AssociatedObjectsCannotBeDeletedAndMarkedAsDeletedDueToConditionRelationObjects = DatabaseDeleteTransaction,
         RecordIsInUseError = DatabaseDeleteTransaction,
         Reference = DatabaseDeleteTransaction,
         ReferencedExceptionError = DatabaseDeleteTransaction,

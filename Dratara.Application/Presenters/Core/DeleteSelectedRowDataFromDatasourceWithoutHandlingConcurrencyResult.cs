@@ -30,6 +30,7 @@ namespace Dratara.Application.Presenters.Core
         DatasourceItemDoesNotExist = ObjectNotFound,
         DeleteDataException = ObjectNotFound,
         DeletedRowDataNotExists = ObjectNotFound,
+        ErrorInvalidNodeDataId = ObjectNotFound,
         ErrorNotFound = ObjectNotFound,
         ErrorObjectNotFound = ObjectNotFound,
         Fail_DataSourceObjectNotFound = ObjectNotFound,
