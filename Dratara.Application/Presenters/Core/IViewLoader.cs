@@ -41,7 +41,7 @@ namespace Dratara.Application.Presenters.Core
 
         DoublyCheckableMessageBoxResultObject QueryConfirmationDoublyCheckable(DoublyCheckableMessageBoxSettings settings);
 
-        void ShowError(string message, string caption = null);
+        void ShowError(string errorMessage, string caption = null);
 
         void ShowWarning(string message, string caption = null);
 

@@ -20,7 +20,7 @@ namespace Dratara.Application.Services.Images
         SvgImage GetSvgSystemImage(string key);
 
         /// <summary>The 16x16 icon of a system object; a version picks one of its variants.</summary>
-        Bitmap GetRasterSystemObjectImage(short objectCode, byte? imageVersion = null);
+        Bitmap GetRasterSystemObjectImage(short systemCode, byte? imageVersion = null);
 
         Bitmap GetRasterSystemObjectImage(Enum objectCode, byte? imageVersion = null);
 
