@@ -35,7 +35,7 @@ namespace Dratara.Racs.Application.Services.Data
         public IList<AccessController> GetByCommunicationServerId(int communicationServerId)
         {
             var networks = new HashSet<int>(Store<Network>().FindBy("CommunicationServerID", communicationServerId).Select(n => n.ID));
-            return GetAll().Where(c => networks.Contains(c.NetworkID)).ToList();
+            return GetAll().Where(c => c.NetworkID.HasValue && networks.Contains(c.NetworkID.Value)).ToList();
         }
 
         public IList<AccessController> GetByNetworkId(int networkId)

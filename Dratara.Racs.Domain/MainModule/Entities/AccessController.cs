@@ -41,6 +41,11 @@ namespace Dratara.Racs.Domain.MainModule.Entities
 
         public string CommunicationKey { get; set; }
 
-        public int NetworkID { get; set; }
+        /// <summary>
+        /// The network the controller is on: read as optional, stored as required (a network is not
+        /// deleted while controllers are on it).
+        /// </summary>
+        [System.ComponentModel.DataAnnotations.Required]
+        public int? NetworkID { get; set; }
     }
 }
