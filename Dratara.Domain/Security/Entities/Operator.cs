@@ -25,6 +25,15 @@ namespace Dratara.Domain.Security.Entities
         /// </summary>
         public int? ScopeIdentity { get; set; }
 
+        /// <summary>
+        /// The values of <see cref="Scope"/> under the names some presenters compare it with.
+        /// </summary>
+        public static class OperatorScope
+        {
+            /// <summary>No restriction: the operator works on the whole system.</summary>
+            public const byte None = 0;
+        }
+
         public bool HasSystemAdministratorScope
         {
             get { return Scope == 0; }

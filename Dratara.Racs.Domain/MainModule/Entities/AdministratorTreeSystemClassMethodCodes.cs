@@ -1,7 +1,11 @@
 namespace Dratara.Racs.Domain.MainModule.Entities
 {
-    public enum AdministratorTreeSystemClassMethodCodes
+    /// <summary>
+    /// Command codes under the names some presenters ask the command permission cache with: a partial
+    /// configuration dump needs the permission to send a configuration dump.
+    /// </summary>
+    public static class AdministratorTreeSystemClassMethodCodes
     {
-        PartialConfigurationDump,
+        public const short PartialConfigurationDump = ApplicationCommandCodes.SendConfigurationDump;
     }
 }

@@ -1,7 +1,13 @@
+using Dratara.Application.Commands;
+
 namespace Dratara.Racs.Domain.MainModule.Entities
 {
-    public enum CommandPermissionStates
+    /// <summary>
+    /// The command permission cache's answers under the name some presenters compare them with:
+    /// a command defined in the menu for the operator is one the operator may run.
+    /// </summary>
+    public static class CommandPermissionStates
     {
-        DefinedInMenu,
+        public const CommandState DefinedInMenu = CommandState.Enabled;
     }
 }

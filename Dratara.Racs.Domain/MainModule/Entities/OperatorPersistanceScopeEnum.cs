@@ -1,7 +1,11 @@
 namespace Dratara.Racs.Domain.MainModule.Entities
 {
-    public enum OperatorPersistanceScopeEnum
+    /// <summary>
+    /// The operator scope that covers the whole system (Operator.Scope 0; 1 is an organization's),
+    /// under the name some presenters compare an operator's scope with.
+    /// </summary>
+    public static class OperatorPersistanceScopeEnum
     {
-        Server,
+        public const byte Server = 0;
     }
 }

@@ -1,7 +1,11 @@
 namespace Dratara.Racs.Domain.MainModule.Entities
 {
-    public enum OrganizationsScopes
+    /// <summary>
+    /// The operator scope that covers the whole system (Operator.Scope 0; 1 is an organization's),
+    /// under the name some presenters compare an operator's scope with.
+    /// </summary>
+    public static class OrganizationsScopes
     {
-        All,
+        public const byte All = 0;
     }
 }

@@ -1,7 +1,11 @@
 namespace Dratara.Racs.Domain.MainModule.Entities
 {
-    public enum SecurityScope
+    /// <summary>
+    /// The operator scope that covers the whole system (Operator.Scope 0; 1 is an organization's),
+    /// under the name some presenters compare an operator's scope with.
+    /// </summary>
+    public static class SecurityScope
     {
-        Unrestricted,
+        public const byte Unrestricted = 0;
     }
 }

@@ -5,11 +5,19 @@ namespace Dratara.Racs.Domain.MainModule.Entities
     /// </summary>
     public static class SystemObjects
     {
+        public const short AccessController = 1041;
+
+        public const short AccessDoorDevice = 1042;
+
         public const short AccessDoorGroups = 3001;
 
         public const short AccessDoors = 1042;
 
+        public const short AccessFloorDevice = 1089;
+
         public const short AccessFloors = 1089;
+
+        public const short AccessPointDevice = 1031;
 
         public const short AccessPoints = 1031;
 
@@ -27,15 +35,31 @@ namespace Dratara.Racs.Domain.MainModule.Entities
 
         public const short AlarmSystemZone = 2116;
 
+        public const short AutomationPointDevice = 1077;
+
+        public const short ControllerCredentialReaderInterface = 3021;
+
+        public const short ControllerFunctionKey = 1076;
+
+        public const short ControllerHardwareResource = 1054;
+
+        public const short ControllerInput = 1049;
+
+        public const short ControllerOutput = 1050;
+
         public const short DIRECTORY_SERVICE_VIRTUAL_TERMINAL = 2135;
 
         public const short Display = 1091;
+
+        public const short DisplayDevice = 1091;
 
         public const short ELEVATOR_FLOOR = 3040;
 
         public const short ELEVATOR_LIFT = 2153;
 
         public const short ELEVATOR_SYSTEM_FACTOR_TYPE_MAPPING = 2176;
+
+        public const short ElevatorAccessPointDevice = 3038;
 
         public const short ElevatorAccessPoints = 3038;
 

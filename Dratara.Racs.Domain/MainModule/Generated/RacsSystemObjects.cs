@@ -84,6 +84,8 @@ namespace Dratara.Racs.Domain.MainModule.Generated
 
         public const short CardTemplate = 3017;
 
+        public const short CctvDeviceChannel = 3115;
+
         public const short CCTVDeviceChannel = 3018;
 
         public const short CommunicationServer = 2134;
@@ -159,6 +161,8 @@ namespace Dratara.Racs.Domain.MainModule.Generated
         public const short EventType = 3048;
 
         public const short Feeder = 3049;
+
+        public const short FireProtectionSystemVirtualTerminal = 2156;
 
         public const short FunctionKey = 1076;
 

@@ -1,4 +1,6 @@
 using System;
+using System.Linq;
+using System.Reflection;
 using Dratara.Domain.Core;
 using Dratara.Infrastructure.Utils.Extensions;
 using Dratara.Racs.Domain.MainModule.Entities;
@@ -240,11 +242,15 @@ namespace Dratara.Racs.Domain.MainModule.Localization
         }
 
         /// <summary>
-        /// The name of the kind of system object with the given code.
+        /// The name of the kind of system object with the given code (a code with several names is
+        /// named by the first of them).
         /// </summary>
         public static string GetSystemObjectName(int systemObjectCode)
         {
-            var key = Enum.GetName(typeof(RacsSystemObjectCodes), systemObjectCode);
+            var key = typeof(RacsSystemObjectCodes).GetFields(BindingFlags.Public | BindingFlags.Static)
+                .Where(field => (short)field.GetValue(null) == systemObjectCode)
+                .Select(field => field.Name)
+                .FirstOrDefault();
             if (key == null)
                 return systemObjectCode.ToString();
             return ResourceManager.GetString(key, Culture) ?? key;

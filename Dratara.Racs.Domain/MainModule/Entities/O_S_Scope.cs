@@ -1,0 +1,11 @@
+namespace Dratara.Racs.Domain.MainModule.Entities
+{
+    /// <summary>
+    /// The operator scope that covers the whole system (Operator.Scope 0; 1 is an organization's),
+    /// under the name some presenters compare an operator's scope with.
+    /// </summary>
+    public static class O_S_Scope
+    {
+        public const byte SystemWideScope = 0;
+    }
+}
