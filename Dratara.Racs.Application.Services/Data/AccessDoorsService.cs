@@ -67,7 +67,7 @@ namespace Dratara.Racs.Application.Services.Data
             if (accessPoint == null)
                 return new List<AccessDoor>();
             var assigned = new HashSet<int>(GetByAccessPointId(accessPointId).Select(d => d.ID));
-            return GetByControllerId(accessPoint.AccessControllerID).Where(d => !assigned.Contains(d.ID)).ToList();
+            return GetByControllerId(accessPoint.AccessControllerID.GetValueOrDefault()).Where(d => !assigned.Contains(d.ID)).ToList();
         }
 
         /// <summary>

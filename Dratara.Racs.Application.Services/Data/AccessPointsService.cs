@@ -78,7 +78,7 @@ namespace Dratara.Racs.Application.Services.Data
         private IEnumerable<AccessPoint> PointsOfZoneController(int accessZoneId)
         {
             var zone = Store<AccessZone>().GetListItemById(accessZoneId);
-            return zone == null ? Enumerable.Empty<AccessPoint>() : GetByControllerId(zone.AccessControllerID);
+            return zone == null ? Enumerable.Empty<AccessPoint>() : GetByControllerId(zone.AccessControllerID.GetValueOrDefault());
         }
 
         /// <summary>

@@ -38,7 +38,7 @@ namespace Dratara.Racs.Application.Services.Data
         public IList<AccessUserAsset> GetAllUnassignedTreeListItems()
         {
             var groups = new HashSet<int>(Store<AccessUserGroup>().GetAll().Select(g => g.ID));
-            return GetAll().Where(a => !groups.Contains(a.GroupID)).ToList();
+            return GetAll().Where(a => !groups.Contains(a.GroupID.GetValueOrDefault())).ToList();
         }
 
         public IList<AccessUserAsset> GetAllListItemsByPerson(int accessUserPersonId)

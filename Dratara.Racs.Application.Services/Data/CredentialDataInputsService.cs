@@ -53,7 +53,7 @@ namespace Dratara.Racs.Application.Services.Data
                 return new List<CredentialDataInput>();
             var read = new HashSet<int>(GetByAccessPointId(accessPointId).Select(i => i.ID));
             var points = Store<AccessPoint>();
-            return GetByControllerId(accessPoint.AccessControllerID)
+            return GetByControllerId(accessPoint.AccessControllerID.GetValueOrDefault())
                 .Where(i => !read.Contains(i.ID) && (includeAssigned || points.FindLinkedTo(AccessPointsService.CredentialDataInputs, i.ID).Count == 0))
                 .ToList();
         }

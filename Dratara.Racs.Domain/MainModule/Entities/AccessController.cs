@@ -7,6 +7,8 @@ namespace Dratara.Racs.Domain.MainModule.Entities
     {
         public string Address { get; set; }
 
+        public int ChildrenCount { get; set; }
+
         /// <summary>
         /// The controller's kind as stored.
         /// </summary>

@@ -11,7 +11,7 @@ namespace Dratara.Racs.Domain.MainModule.Entities
 
         public AccessController AccessController { get; set; }
 
-        public int AccessControllerID { get; set; }
+        public int? AccessControllerID { get; set; }
 
         public byte AccessDirection { get; set; }
 

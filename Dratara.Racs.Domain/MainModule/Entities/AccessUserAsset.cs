@@ -13,7 +13,7 @@ namespace Dratara.Racs.Domain.MainModule.Entities
 
         public object Group { get; set; }
 
-        public int GroupID { get; set; }
+        public int? GroupID { get; set; }
 
         public DateTime? HireTimeout { get; set; }
 

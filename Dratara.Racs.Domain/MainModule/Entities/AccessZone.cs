@@ -7,7 +7,7 @@ namespace Dratara.Racs.Domain.MainModule.Entities
     {
         public AccessController AccessController { get; set; }
 
-        public int AccessControllerID { get; set; }
+        public int? AccessControllerID { get; set; }
 
         public int ChildrenCount { get; set; }
 

@@ -1,7 +1,14 @@
 namespace Dratara.Racs.Domain.MainModule.Entities
 {
-    public enum AlarmSystemSynchronizationState
+    /// <summary>
+    /// The synchronization states of an alarm or fire protection system's object (stored as a byte):
+    /// 0 the object is synchronized with the system; 1 it is missing on the system's side, which the
+    /// trees and lists draw as missed (each name a caller uses).
+    /// </summary>
+    public static class AlarmSystemSynchronizationState
     {
-        Missed,
+        public const byte Synchronized = SynchronizationState.Synchronized;
+
+        public const byte Missed = SynchronizationState.Missing;
     }
 }

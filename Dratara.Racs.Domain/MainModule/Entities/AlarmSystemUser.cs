@@ -12,7 +12,7 @@ namespace Dratara.Racs.Domain.MainModule.Entities
 
         public byte State { get; set; }
 
-        public SynchronizationState SynchronizationState { get; set; }
+        public byte SynchronizationState { get; set; }
 
         public int VirtualTerminalID { get; set; }
     }

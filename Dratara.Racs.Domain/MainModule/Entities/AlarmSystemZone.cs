@@ -22,7 +22,7 @@ namespace Dratara.Racs.Domain.MainModule.Entities
 
         public byte State { get; set; }
 
-        public AlarmSystemObjectSynchronizationState SynchronizationState { get; set; }
+        public byte SynchronizationState { get; set; }
 
         public bool UnknownAlarmSystemStates { get; set; }
 

@@ -6,7 +6,7 @@ namespace Dratara.Racs.Domain.MainModule.Entities
 {
     public class CredentialDataInput : NamedEntityBase
     {
-        public int AccessControllerID { get; set; }
+        public int? AccessControllerID { get; set; }
 
         public DeviceObject DeviceObject { get; set; }
 

@@ -8,7 +8,7 @@ namespace Dratara.Racs.Domain.MainModule.Entities
     {
         public AccessController AccessController { get; set; }
 
-        public int AccessControllerID { get; set; }
+        public int? AccessControllerID { get; set; }
 
         public string Description { get; set; }
 

@@ -5,7 +5,7 @@ namespace Dratara.Racs.Domain.MainModule.Entities
 {
     public class Display : NamedEntityBase
     {
-        public int AccessControllerID { get; set; }
+        public int? AccessControllerID { get; set; }
 
         public DeviceObject DeviceObject { get; set; }
 

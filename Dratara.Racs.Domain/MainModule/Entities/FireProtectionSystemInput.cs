@@ -17,7 +17,7 @@ namespace Dratara.Racs.Domain.MainModule.Entities
 
         public int? RacsFpsZoneID { get; set; }
 
-        public SynchronizationState SynchronizationState { get; set; }
+        public byte SynchronizationState { get; set; }
 
         public string UserFriendlyName { get; set; }
 

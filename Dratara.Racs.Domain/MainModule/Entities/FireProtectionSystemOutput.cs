@@ -9,7 +9,7 @@ namespace Dratara.Racs.Domain.MainModule.Entities
 
         public string FpsObjectName { get; set; }
 
-        public SynchronizationState SynchronizationState { get; set; }
+        public byte SynchronizationState { get; set; }
 
         public string UserFriendlyName { get; set; }
 

@@ -5,7 +5,7 @@ namespace Dratara.Racs.Domain.MainModule.Entities
 {
     public class FunctionKey : NamedEntityBase
     {
-        public int AccessControllerID { get; set; }
+        public int? AccessControllerID { get; set; }
 
         public int? ActivityScheduleID { get; set; }
 

@@ -7,7 +7,7 @@ namespace Dratara.Racs.Domain.MainModule.Entities
     {
         public AccessController AccessController { get; set; }
 
-        public int AccessControllerID { get; set; }
+        public int? AccessControllerID { get; set; }
 
         /// <summary>
         /// A copy of this object whose own values can change without touching the original.
