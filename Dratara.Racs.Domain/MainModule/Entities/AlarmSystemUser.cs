@@ -1,13 +1,7 @@
-using Dratara.Domain.Core;
-
 namespace Dratara.Racs.Domain.MainModule.Entities
 {
-    public class AlarmSystemUser : NamedEntityBase
+    public class AlarmSystemUser : AlarmSystemObject
     {
-        public int AlarmSystemID { get; set; }
-
-        public string AlarmSystemName { get; set; }
-
         public string AlarmSystemUserFriendlyName { get; set; }
 
         public byte State { get; set; }

@@ -1,16 +1,10 @@
-using Dratara.Domain.Core;
-
 namespace Dratara.Racs.Domain.MainModule.Entities
 {
-    public class AlarmSystemZone : NamedEntityBase
+    public class AlarmSystemZone : AlarmSystemObject
     {
         public bool Alarm { get; set; }
 
         public bool AlarmMemory { get; set; }
-
-        public int AlarmSystemID { get; set; }
-
-        public string AlarmSystemName { get; set; }
 
         public string AlarmSystemUserFriendlyName { get; set; }
 

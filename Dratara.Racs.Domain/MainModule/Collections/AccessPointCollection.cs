@@ -1,8 +1,9 @@
 using System.Collections.Generic;
 using System.ComponentModel;
 using System.Linq;
+using Dratara.Racs.Domain.MainModule.Entities;
 
-namespace Dratara.Racs.Domain.MainModule.Entities
+namespace Dratara.Racs.Domain.MainModule.Collections
 {
     /// <summary>
     /// A bindable list of AccessPoint objects.
