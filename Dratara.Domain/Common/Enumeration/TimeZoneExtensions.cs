@@ -10,12 +10,12 @@ namespace Dratara.Domain.Common.Enumeration
     /// </summary>
     public static class TimeZoneExtensions
     {
-        public static IList<NetworkTimeZone> TimeZones()
+        public static IList<TimeZoneInfo> TimeZones()
         {
-            return TimeZoneInfo.GetSystemTimeZones()
+            return System.TimeZoneInfo.GetSystemTimeZones()
                 .OrderBy(zone => zone.BaseUtcOffset)
                 .ThenBy(zone => zone.Id, StringComparer.Ordinal)
-                .Select((zone, index) => new NetworkTimeZone
+                .Select((zone, index) => new TimeZoneInfo
                 {
                     TimeZone = index,
                     Name = zone.DisplayName,

@@ -1,11 +1,7 @@
-using Dratara.Domain.Core;
-
 namespace Dratara.Racs.Domain.MainModule.Entities
 {
-    public class OrganizationAccessPoint : EntityBase
+    public class OrganizationAccessPoint : OrganizationObject
     {
-        public int AccessLevel { get; set; }
-
         public AccessPoint AccessPoint { get; set; }
 
         public int AccessPointID { get; set; }
@@ -13,8 +9,6 @@ namespace Dratara.Racs.Domain.MainModule.Entities
         public string AccessPointName { get; set; }
 
         public int GrantedBy { get; set; }
-
-        public int OrganizationID { get; set; }
 
         public byte State { get; set; }
 

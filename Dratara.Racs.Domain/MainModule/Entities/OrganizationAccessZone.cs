@@ -1,10 +1,7 @@
-using Dratara.Domain.Core;
 namespace Dratara.Racs.Domain.MainModule.Entities
 {
-    public class OrganizationAccessZone : EntityBase
+    public class OrganizationAccessZone : OrganizationObject
     {
-        public int AccessLevel { get; set; }
-
         public AccessZone AccessZone { get; set; }
 
         public int AccessZoneID { get; set; }
@@ -20,8 +17,6 @@ namespace Dratara.Racs.Domain.MainModule.Entities
         }
 
         public int GrantedBy { get; set; }
-
-        public int OrganizationID { get; set; }
 
         /// <summary>
         /// The link that gives an organization the given access level to a AccessZone, granted by an

@@ -4,7 +4,7 @@ namespace Dratara.Domain.Common.Enumeration
     /// A time zone a network's controllers can keep, by its number, and whether they can change
     /// to and from summer time in it on their own.
     /// </summary>
-    public class NetworkTimeZone
+    public class TimeZoneInfo
     {
         public int TimeZone { get; set; }
 
