@@ -10,6 +10,29 @@ namespace Dratara.Racs.Domain.MainModule.Enumerations
         Synchronize = 1072,
 
         /// <summary>The KONE access rights' list loads its rows (a code of its own, outside the numbered ones).</summary>
-        LoadGridData = 7001
+        LoadGridData = 7001,
+
+        /// <summary>Opens the access point (the code SecurityControlCommands gives it).</summary>
+        OpenAccessPoint = 5150,
+
+        /// <summary>Sends part of the configuration to the controller (the configuration dump's code, as AdministratorTreeSystemClassMethodCodes.PartialConfigurationDump).</summary>
+        DoPartialConfigurationDump = 5003,
+
+        // The tree nodes' own commands below: codes of their own, numbered on from LoadGridData.
+        EditAccessDoorInputCommand = 7002,
+        DeleteAccessDoorInputCommand = 7003,
+        AddAccessDoorOutputCommand = 7004,
+        EditMainBoardFunctionKey = 7005,
+        DeleteMainBoardFunctionKey = 7006,
+        AssignMainBoardInput = 7007,
+        AssignAccessAutomationPoints = 7008,
+        AssignFireProtectionSystemVirtualTerminals = 7009,
+        OpenAccessCredential = 7010,
+        OpenAccessPointDocumentView = 7011,
+        OpenAccessUserGroupCredentialDocumentView = 7012,
+        RemoveZoneAccessPointAssign = 7013,
+        RemoveAssignAlarmZoneArmingPoint = 7014,
+        RemoveAssignAccessUserVisitorCredential = 7015,
+        RemoveAccessUserGroupCredentialAssign = 7016
     }
 }

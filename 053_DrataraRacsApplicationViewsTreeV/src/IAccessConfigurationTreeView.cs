@@ -26,4 +26,10 @@ public interface IAccessConfigurationTreeView : ITreeView,
 	/// Returns the chosen folder path; the result on cancel is set by the implementation.
 	/// </summary>
 	string ShowOpenFolderDialog();
+	/// <summary>
+	/// The images of the virtual controllers' configuration dump and initialization commands, which
+	/// depend on the focused controller's type.
+	/// </summary>
+	void SetVirtualControllerDumpConfigurationImage(System.Drawing.Image image);
+	void SetVirtualControllerInitializationImage(System.Drawing.Image image);
 }
