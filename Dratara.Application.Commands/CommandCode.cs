@@ -194,5 +194,11 @@ namespace Dratara.Application.Commands
         public const short UniversalDictionaryItemEdit = 6083;
 
         public const short UpdateFirmware = 6084;
+
+        public const short DumpConfiguration = ApplicationCommandCodes.SendConfigurationDump;
+
+        public const short NavigationTreeSendConfigurationDump = CommandCodes.SendConfigurationDumpTreeNode;
+
+        public const short NavigationTreeUpdateAccessControllerFirmware = CommandCodes.UpdateFirmwareTreeNode;
     }
 }

@@ -12,6 +12,6 @@ namespace Dratara.Application.Presenters.StandardView.Core
 
         public string Caption { get; set; }
 
-        public int ListViewObjectToSelectID { get; set; }
+        public int? ListViewObjectToSelectID { get; set; }
     }
 }

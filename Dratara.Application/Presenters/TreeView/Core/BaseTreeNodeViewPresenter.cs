@@ -88,7 +88,7 @@ namespace Dratara.Application.Presenters.TreeView.Core
 
         public int LastUpdatedRowId { get; set; }
 
-        public int LastDeletedRowId { get; set; }
+        public int? LastDeletedRowId { get; set; }
 
         public int LastAddedObjectId
         {
@@ -391,7 +391,7 @@ namespace Dratara.Application.Presenters.TreeView.Core
 
         public virtual void NotifyEventNodeDataDeleted()
         {
-            Notify(LastDeletedRowId, ObservableEventType.Deleted);
+            Notify(LastDeletedRowId.GetValueOrDefault(), ObservableEventType.Deleted);
         }
 
         public virtual void NotifyEventChildNodesFilled()

@@ -35,7 +35,7 @@ namespace Dratara.Application.Presenters.TreeView.Core
                     NodeDataNotExistsInDatasource();
                     break;
                 case DeleteSelectedRowDataFromDatasourceResult.OptimisticConcurrency:
-                    ResolveConcurrency();
+                    NodeDataChangedInDatasourceSinceUpdateNode();
                     break;
                 default:
                     Error();
@@ -43,7 +43,8 @@ namespace Dratara.Application.Presenters.TreeView.Core
             }
         }
 
-        private void ResolveConcurrency()
+        /// <summary>Someone else changed or deleted the node's object meanwhile: the operator chooses.</summary>
+        protected void NodeDataChangedInDatasourceSinceUpdateNode()
         {
             switch (Actions.ShowModalOptimisticConcurrencyView())
             {

@@ -21,6 +21,8 @@ namespace Dratara.Application.Presenters.TreeView.Core
 
         protected ITreeNodeViewPresenterCommandStates CommandStates { get; }
 
+        protected void RemoveNodeView() => Actions.RemoveNodeView();
+
         protected override ITreeNodeViewState IdleState => PresenterFSM.StateIdle;
 
         protected override ITreeNodeViewState UpdatingNodeViewState => PresenterFSM.StateUpdatingNodeView;
