@@ -56,7 +56,7 @@ namespace Dratara.Racs.Application.Presenters.TreeView.Common
     /// <summary>
     /// Một số trạng thái FSM đặc trưng.
     /// </summary>
-    public interface IAccessPointTreeNodeViewPresenterFSM : ITreeNodeViewPresenterFSM
+    public partial interface IAccessPointTreeNodeViewPresenterFSM : ITreeNodeViewPresenterFSM
     {
     }
 

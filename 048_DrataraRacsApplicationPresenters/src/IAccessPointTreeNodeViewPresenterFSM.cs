@@ -6,7 +6,7 @@ namespace Dratara.Racs.Application.Presenters.TreeView.Common
     /// <summary>
     /// The state machine itself holds the remote command state.
     /// </summary>
-    public interface IAccessPointTreeNodeViewPresenterFSM : ITreeNodeViewPresenterFSM
+    public partial interface IAccessPointTreeNodeViewPresenterFSM : ITreeNodeViewPresenterFSM
     {
         CommandState RemoteCommandState { get; set; }
     }

@@ -1,0 +1,13 @@
+namespace Dratara
+{
+    /// <summary>
+    /// Codes under the names some presenters use (generic commands as the framework's codes, kinds
+    /// of objects as the domain's; other commands keep one code whatever class names them).
+    /// </summary>
+    public static class Permissions
+    {
+        public const short Read = CommandPermissionCode.Read;
+
+        public const short Select = CommandPermissionCode.Read;
+    }
+}
