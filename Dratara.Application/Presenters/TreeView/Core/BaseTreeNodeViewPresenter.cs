@@ -80,6 +80,9 @@ namespace Dratara.Application.Presenters.TreeView.Core
 
         #region Data
 
+        /// <summary>The UID the node presenter was created under (one per kind of node in the tree).</summary>
+        protected string ObjectInstanceUID => ViewRunParameters;
+
         public TreeNodeData NodeData { get; protected set; }
 
         public TreeNodeData[] ChildNodesData { get; protected set; }
