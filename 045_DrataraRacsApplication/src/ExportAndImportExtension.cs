@@ -1,4 +1,5 @@
 using Microsoft.Practices.Unity;
+using Dratara.Infrastructure.Data.Export.EventLog;
 using Dratara.Infrastructure.Data.Import;
 using Dratara.Racs.Domain.MainModule.Dto;
 using Dratara.Racs.Domain.MainModule.ImportAndExport;

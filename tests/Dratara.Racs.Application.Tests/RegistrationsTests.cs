@@ -46,6 +46,7 @@ namespace Dratara.Racs.Application.Tests
             container.AddNewExtension<LicensingServiceExtension>();
             container.AddNewExtension<MC16CommunicationExtension>();
             container.AddNewExtension<ConfigurationManagerExtension>();
+            container.AddNewExtension<ExportAndImportExtension>();
             container.RegisterInstance<IConfigurationManager>(_database.ConfigurationManager);
             container.RegisterType<IServerProxy, UnityServerProxy>(new ContainerControlledLifetimeManager());
             container.RegisterType<ISessionManager, SessionManager>();

@@ -1,0 +1,11 @@
+using Dratara.Racs.Domain.MainModule.Dto;
+
+namespace Dratara.Racs.Domain.MainModule.ImportAndExport
+{
+    /// <summary>
+    /// The mapper the import and export registrations name; see ICommandPermissionMapper for why it maps nothing.
+    /// </summary>
+    public class CommandPermissionMapper : ICommandPermissionMapper
+    {
+    }
+}
