@@ -3,20 +3,19 @@ using Dratara.Domain.Core;
 namespace Dratara.Racs.Domain.MainModule
 {
     /// <summary>
-    /// The system object codes under the names the zone and power supply nodes use (the numbers of
-    /// RacsSystemObjectCodes; the power supply's access points assignment, which has none there, is
-    /// numbered on from the codes the application gives such kinds).
+    /// System object codes under the names some presenters ask images and node codes with (the same
+    /// numbers as RacsSystemObjectCodes).
     /// </summary>
     public enum SystemObjectCode : short
     {
-        AccessPoint = (short)RacsSystemObjectCodes.AccessPoint,
-        ACCESS_POINT_SHORTCUT = (short)RacsSystemObjectCodes.AccessPointShortcut,
         AccessZone = (short)RacsSystemObjectCodes.AccessZone,
-        ZONE = AccessZone,
-        ControlCommand = (short)RacsSystemObjectCodes.ControlCommand,
-        FunctionKey = (short)RacsSystemObjectCodes.FunctionKey,
+        AccessPoint = (short)RacsSystemObjectCodes.AccessPoint,
         Input = (short)RacsSystemObjectCodes.Input,
         Output = (short)RacsSystemObjectCodes.Output,
-        POWER_SUPPLY_ACCESS_POINTS_ASSIGN_VIEW = 3533
+        FunctionKey = (short)RacsSystemObjectCodes.FunctionKey,
+        ControlCommand = (short)RacsSystemObjectCodes.ControlCommand,
+        ZONE = (short)RacsSystemObjectCodes.AccessZone,
+        ACCESS_POINT_SHORTCUT = (short)RacsSystemObjectCodes.AccessPointShortcut,
+        POWER_SUPPLY_ACCESS_POINTS_ASSIGN_VIEW = (short)RacsSystemObjectCodes.PowerSupplyAccessPointsAssignView,
     }
 }

@@ -80,6 +80,9 @@ namespace Dratara.Application.Presenters.TreeView.Core
 
         #region Data
 
+        /// <summary>The UID the node presenter was created under (one per kind of node in the tree).</summary>
+        protected string ObjectInstanceUID => ViewRunParameters;
+
         public TreeNodeData NodeData { get; protected set; }
 
         public TreeNodeData[] ChildNodesData { get; protected set; }
@@ -88,7 +91,7 @@ namespace Dratara.Application.Presenters.TreeView.Core
 
         public int LastUpdatedRowId { get; set; }
 
-        public int LastDeletedRowId { get; set; }
+        public int? LastDeletedRowId { get; set; }
 
         public int LastAddedObjectId
         {
@@ -391,7 +394,7 @@ namespace Dratara.Application.Presenters.TreeView.Core
 
         public virtual void NotifyEventNodeDataDeleted()
         {
-            Notify(LastDeletedRowId, ObservableEventType.Deleted);
+            Notify(LastDeletedRowId.GetValueOrDefault(), ObservableEventType.Deleted);
         }
 
         public virtual void NotifyEventChildNodesFilled()
