@@ -25,6 +25,7 @@ namespace Dratara.Application.ResourceService { }
 namespace Dratara.Application.Resources.LocalizedStrings { }
 namespace Dratara.Application.Services.BorderStyle.Core { }
 namespace Dratara.Application.Services.ClientSettings { }
+namespace Dratara.Application.Services.Colors.Core { }
 namespace Dratara.Application.Services.Colors.Interfaces { }
 namespace Dratara.Application.Services.Configuration { }
 namespace Dratara.Application.Services.Core.Images { }

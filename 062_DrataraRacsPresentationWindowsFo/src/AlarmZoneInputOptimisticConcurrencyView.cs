@@ -99,7 +99,7 @@ namespace Dratara.Racs.Presentation.WindowsForms.Views
         /// </summary>
         public override void SetCommandState(ICommand command, CommandState commandState)
         {
-            if (command.CommandCode != StandardViewCommand.Test)
+            if (command.CommandCode != CommandCode.Test)
             {
                 base.SetCommandState(command, commandState);
             }

@@ -60,7 +60,7 @@ namespace Dratara.Racs.Presentation.WindowsForms.Views
         {
             // The test command's state is never changed by this view. Every other command goes to
             // the base view.
-            if (command.CommandCode == (int)CommonCommandCode.TestCode) return;
+            if (command.CommandCode == CommandCode.Test) return;
 
             base.SetCommandState(command, commandState);
         }

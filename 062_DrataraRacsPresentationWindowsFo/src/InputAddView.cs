@@ -191,7 +191,7 @@ namespace Dratara.Racs.Presentation.WindowsForms.Views {
 			switch (command.CommandCode) {
 				// State changes for the Test command are ignored here. Every other command goes to
 				// the base view.
-				case (int)InputAddCommands.Test:
+				case Dratara.Application.Commands.CommandCode.Test:
 					break;
 
 				default:

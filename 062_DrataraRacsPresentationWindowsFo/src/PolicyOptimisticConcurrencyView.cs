@@ -51,7 +51,7 @@ namespace Dratara.Racs.Presentation.WindowsForms.Views
         public override void SetCommandState(ICommand command, CommandState commandState)
         {
             // The test command's state is left as it is. All other commands go to the base view.
-            if (command.CommandCode == (int)CommonCommandCode.TestCode) return;
+            if (command.CommandCode == CommandCode.Test) return;
 
             base.SetCommandState(command, commandState);
         }

@@ -104,7 +104,7 @@ namespace Dratara.Racs.Presentation.WindowsForms.Views
 
         public override void SetCommandState(Dratara.Application.Commands.ICommand command, Dratara.Application.Commands.CommandState commandState)
         {
-            if (command.CommandCode != (int)Command.TestCommand)
+            if (command.CommandCode != Dratara.Application.Commands.CommandCode.TestCommand)
                 base.SetCommandState(command, commandState);
         }
 
