@@ -130,7 +130,7 @@ namespace Dratara.Racs.Presentation.WindowsForms.Views
 
         public override void ShowSelectedRowInfoDeletedByAnotherUser()
         {
-            (FocusedRow as AccessRights).State = (byte)StateEnum.Deleted;
+            (FocusedRow as AccessRights).State = EntityState.Deleted;
             // Resets bindings so the grid shows the changed State.
             _accessRightsCollection.ResetBindings();
         }

@@ -301,7 +301,7 @@ namespace Dratara.Racs.Presentation.WindowsForms.Views
 
 		public override void ShowSelectedRowInfoDeletedByAnotherUser()
 		{
-			(FocusedRow as AlarmZoneFunctionKey).State = (Byte)RacsEntityState.DeletedByAnotherUser;
+			(FocusedRow as AlarmZoneFunctionKey).State = EntityState.DeletedByAnotherUser;
 			// Changing State alone does not refresh the grid. ResetBindings forces every row to be
 			// redrawn with the new state.
 			_alarmZoneFunctionKeyCollection.ResetBindings();

@@ -273,7 +273,7 @@ namespace Dratara.Racs.Presentation.WindowsForms.Views
 
         public override void ShowSelectedRowInfoDeletedByAnotherUser()
         {
-            (FocusedRow as AlarmZone).State = (byte)EntityObjectStates.Invalid;
+            (FocusedRow as AlarmZone).State = EntityState.DeletedByAnotherUser;
             _alarmZoneCollection.ResetBindings();
         }
 

@@ -334,7 +334,7 @@ namespace Dratara.Racs.Presentation.WindowsForms.Views
 
         public override void ShowSelectedRowInfoDeletedByAnotherUser()
         {
-			(FocusedRow as AccessRights).State = (byte)GridControlRowStatesCodes.DeletedByAnotherUser;
+			(FocusedRow as AccessRights).State = EntityState.DeletedByAnotherUser;
             // ResetBindings makes the grid re-read all rows, so the changed State shows up.
             _accessRightsCollection.ResetBindings();
         }

@@ -111,7 +111,7 @@ namespace Dratara.Racs.Presentation.WindowsForms.Views
 
         public override void ShowSelectedRowInfoDeletedByAnotherUser()
         {
-            (FocusedRow as CredentialDataInput).State = (byte)ListViewRowState.DeletedByAnotherUser;
+            (FocusedRow as CredentialDataInput).State = EntityState.DeletedByAnotherUser;
             // Reset the bindings so the grid re-reads the rows and shows the changed state.
             _credentialDataInputCollection.ResetBindings();
         }

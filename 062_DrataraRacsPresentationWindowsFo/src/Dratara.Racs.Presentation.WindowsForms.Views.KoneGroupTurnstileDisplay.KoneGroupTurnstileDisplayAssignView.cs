@@ -164,7 +164,7 @@ namespace Dratara.Racs.Presentation.WindowsForms.Views
         /// </summary>
         public override void ShowSelectedRowInfoDeletedByAnotherUser()
         {
-            (FocusedRow as KoneTurnstileDisplay).State = (byte)EntityStates.Deleted;
+            (FocusedRow as KoneTurnstileDisplay).State = Dratara.Racs.Domain.MainModule.Entities.EntityState.Deleted;
             _koneTurnstileDisplayCollection.ResetBindings();
         }
 

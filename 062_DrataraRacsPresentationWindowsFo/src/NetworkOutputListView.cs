@@ -214,7 +214,7 @@ namespace Dratara.Racs.Presentation.WindowsForms.Views
         public override void ShowSelectedRowInfoDeletedByAnotherUser()
         {
             NetworkOutput networkOutput = this.FocusedRow as NetworkOutput;
-            networkOutput.State = (byte)PermissionParameterState.DeletedByAnotherUser;
+            networkOutput.State = EntityState.DeletedByAnotherUser;
             // Changing State alone may not refresh the row; the reset makes the bound grid re-read
             // every row so the new state shows.
             _networkOutputCollection.ResetBindings();

@@ -146,7 +146,7 @@ namespace Dratara.Racs.Presentation.WindowsForms.Views
 
         public override void ShowSelectedRowInfoDeletedByAnotherUser()
         {
-            (FocusedRow as ObjectMap).State = (byte)EntityStateTypes.EntityStateTypeDeletedByAnotherUser;
+            (FocusedRow as ObjectMap).State = Dratara.Racs.Domain.MainModule.Entities.EntityState.DeletedByAnotherUser;
             _objectMapCollection.ResetBindings();
         }
 
