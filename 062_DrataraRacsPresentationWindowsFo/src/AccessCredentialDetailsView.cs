@@ -81,10 +81,10 @@ namespace Dratara.Racs.Presentation.WindowsForms.Views
                 // Edit is handled here without calling base.SetCommandState, so the base class
                 // never applies the command state for Edit. The toolbar keeps whatever the base
                 // set up for it.
-                case (int)AccessCredentialCommandCode.Edit:
+                case Dratara.Application.Commands.CommandCodes.Edit:
                     break;
 
-                case (int)AccessCredentialCommandCode.Print:
+                case SystemCommands.Print:
                     // The print button is hidden whatever commandState is passed. Once hidden,
                     // nothing in this class shows it again.
                     this.DetailControlToolbar.btnPrint.Visibility = BarItemVisibility.Never;

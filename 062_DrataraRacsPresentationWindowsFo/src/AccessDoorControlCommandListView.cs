@@ -126,7 +126,7 @@ namespace Dratara.Racs.Presentation.WindowsForms.Views
         {
             switch (command.CommandCode)
             {
-                case (int)StandardCommand.Add:
+                case CommandCodes.Add:
                     if (AddButtonVisibility == BarItemVisibility.Always)
                     {
                         ListControlToolbar.btnAdd.Enabled = IsEnabled(commandState);
@@ -136,7 +136,7 @@ namespace Dratara.Racs.Presentation.WindowsForms.Views
                         barAdd.Tag = commandState != CommandState.Enabled;
                     }
                     break;
-                case (int)StandardCommand.Edit:
+                case CommandCodes.Edit:
                     if (EditButtonVisibility == BarItemVisibility.Always)
                     {
                         ListControlToolbar.btnEdit.Enabled = IsEnabled(commandState);
@@ -146,7 +146,7 @@ namespace Dratara.Racs.Presentation.WindowsForms.Views
                         barEdit.Tag = commandState != CommandState.Enabled;
                     }
                     break;
-                case (int)StandardCommand.Delete:
+                case CommandCodes.Delete:
                     if (DeleteButtonVisibility == BarItemVisibility.Always)
                     {
                         ListControlToolbar.btnDelete.Enabled = IsEnabled(commandState);
@@ -156,7 +156,7 @@ namespace Dratara.Racs.Presentation.WindowsForms.Views
                         barDelete.Tag = commandState != CommandState.Enabled;
                     }
                     break;
-                case (int)StandardCommand.Accept:
+                case CommandCode.Accept:
                     break;
 
                 default:

@@ -53,9 +53,9 @@ namespace Dratara.Racs.Presentation.WindowsForms.Views
         {
             switch (command.CommandCode)
             {
-                case (short)NavigationCommandCode.New:
+                case CommandCode.New:
                     break;
-                case (short)NavigationCommandCode.Print:
+                case SystemCommands.Print:
                     DetailControlToolbar.btnPrint.Visibility = DevExpress.XtraBars.BarItemVisibility.Never;
                     break;
                 default:

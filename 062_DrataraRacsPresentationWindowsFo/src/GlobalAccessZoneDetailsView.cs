@@ -49,9 +49,9 @@ namespace Dratara.Racs.Presentation.WindowsForms.Views
             {
                 // Edit is swallowed and never reaches the base, because this screen stays
                 // read-only.
-                case CommandEnum.Edit:
+                case CommandCodes.Edit:
                     break;
-                case CommandEnum.Print:
+                case SystemCommands.Print:
                     // Print is never offered here, so the button is hidden whatever state is
                     // requested.
                     DetailControlToolbar.btnPrint.Visibility = DevExpress.XtraBars.BarItemVisibility.Never;

@@ -25,9 +25,9 @@ namespace Dratara.Racs.Presentation.WindowsForms.Views
         {
             switch (command.CommandCode)
             {
-                case (short)NSCommandTypes.Add:
+                case CommandCodes.Add:
                     break;
-                case (short)NSCommandTypes.Edit:
+                case CommandCodes.Edit:
                     base.SetCommandState(command, commandState);
 
                     konePersonCategoryDetailsControl.txtID.ReadOnly = true;

@@ -79,9 +79,9 @@ namespace Dratara.Racs.Presentation.WindowsForms.Views
             {
                 // Add is stopped here: the base never sees its state changes, so nothing the base
                 // would do for Add happens on this screen.
-                case (short)StandardViewCommandEnum.Add:
+                case CommandCodes.Add:
                     break;
-                case (short)StandardViewCommandEnum.Save:
+                case CommandCode.Save:
                     // Print is hidden whenever the Save state changes, whatever the new state is,
                     // and nothing in this view shows it again.
                     this.DetailControlToolbar.btnPrint.Visibility = DevExpress.XtraBars.BarItemVisibility.Never;

@@ -72,7 +72,7 @@ namespace Dratara.Racs.Presentation.WindowsForms.Views
         public override void SetCommandState(ICommand command, CommandState commandState)
         {
             // The Add command's state is never forwarded to the base view from here.
-            if (command.CommandCode != (int)StandardCommandEnum.Add)
+            if (command.CommandCode != CommandCodes.Add)
                 base.SetCommandState(command, commandState);
         }
 

@@ -52,7 +52,7 @@ namespace Dratara.Racs.Presentation.WindowsForms.Views
         {
             // The OK command is left out of base state handling, so its enabled state here never
             // follows the presenter's command state.
-            if (command.CommandCode != (int)DialogCommands.OK)
+            if (command.CommandCode != CommandCode.OK)
             {
                 base.SetCommandState(command, commandState);
             }
