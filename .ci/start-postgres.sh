@@ -1,7 +1,7 @@
 #!/usr/bin/env bash
 # Starts the local PostgreSQL server on 127.0.0.1 when it is not running (installing Debian's
 # postgresql package when it is missing) and creates the role and database the program and the
-# tests use: role "racs" (password "racs", may create databases), database "racs".
+# tests use: role "racs" (password "racs", superuser: see below), database "racs".
 # Usage: .ci/start-postgres.sh        (run as root, or as a user allowed to sudo to postgres)
 set -euo pipefail
 port=5432
@@ -25,6 +25,9 @@ DO $$ BEGIN
     CREATE ROLE racs LOGIN CREATEDB PASSWORD 'racs';
   END IF;
 END $$;
+-- The tests drop the databases they made; a drop first ends the sessions on the database, and an
+-- autovacuum worker's session there can only be ended by a superuser.
+ALTER ROLE racs SUPERUSER;
 SQL
 as_postgres psql -tA -p $port -c "SELECT 1 FROM pg_database WHERE datname = 'racs'" | grep -q 1 \
   || as_postgres createdb -p $port -O racs racs
