@@ -120,6 +120,12 @@ namespace DevExpress.Utils
     public enum SvgImageColorizationMode { Default, None, Full, CommonPalette }
 
     /// <summary>The images of a collection, by index and by name.</summary>
+    /// <summary>An SVG image drawn into a bitmap of its own size.</summary>
+    public static class SvgImageExtension
+    {
+        public static Bitmap ToBitmap(this SvgImage image) => image?.ToBitmap();
+    }
+
     public class ImageCollectionImages : IEnumerable<Image>
     {
         readonly ImageCollection owner;
