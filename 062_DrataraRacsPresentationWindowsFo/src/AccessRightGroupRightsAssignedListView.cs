@@ -202,7 +202,7 @@ namespace Dratara.Racs.Presentation.WindowsForms.Views
     /// </summary>
     public override void ShowSelectedRowInfoDeletedByAnotherUser()
     {
-      (FocusedRow as AccessRights).State = (byte)ActionStates.Deleted;
+      (FocusedRow as AccessRights).State = EntityState.Deleted;
       // Makes the bound grid re-read its rows so the changed state is shown.
       _assignedAccessRightsCollection.ResetBindings();
     }

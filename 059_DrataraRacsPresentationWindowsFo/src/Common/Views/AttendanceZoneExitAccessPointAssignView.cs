@@ -40,9 +40,9 @@ namespace Dratara.Racs.Presentation.WindowsForms.Common.Views
         {
             switch (command.CommandCode)
             {
-                case (short)StandardCommands.Test:
+                case (short)Dratara.Domain.Security.Enumerations.StandardCommands.Test:
                     break;
-                case (short)StandardCommands.Select:
+                case (short)Dratara.Domain.Security.Enumerations.StandardCommands.Select:
                     btnOK.Enabled = IsEnabled(commandState);
                     btnOK.Visible = commandState != CommandState.Hidden;
                     break;

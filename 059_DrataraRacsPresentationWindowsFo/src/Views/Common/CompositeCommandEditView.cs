@@ -43,11 +43,11 @@ namespace Dratara.Racs.Presentation.WindowsForms.Views.Common
             {
 				// Help is ignored and the base handling is skipped, so this view never changes the
 				// Help state.
-				case (short)StandardCommands.Help:
+				case (short)Dratara.Domain.Security.Enumerations.StandardCommands.Help:
 				{
 					break;
 				}
-				case (short)StandardCommands.Edit:
+				case (short)Dratara.Domain.Security.Enumerations.StandardCommands.Edit:
 				{
 					base.SetCommandState(command, commandState);
 					// Set after the base handling so the identifier stays non-editable while an
