@@ -238,7 +238,7 @@ namespace Dratara.Racs.Presentation.WindowsForms.Views
         /// </summary>
         public override void ShowSelectedRowInfoDeletedByAnotherUser()
         {
-            (FocusedRow as KoneHomeFloor).State = State.Erased;
+            (FocusedRow as KoneHomeFloor).State = EntityState.DeletedByAnotherUser;
             _koneHomeFloorCollection.ResetBindings();
         }
         #endregion

@@ -115,7 +115,7 @@ namespace Dratara.Racs.Presentation.WindowsForms.Views
 		/// </summary>
 		public override void ShowSelectedRowInfoDeletedByAnotherUser()
 		{
-			(FocusedRow as ObjectMapElementCustomType).State = (byte)State.Deleted;
+			(FocusedRow as ObjectMapElementCustomType).State = Dratara.Racs.Domain.MainModule.Entities.EntityState.Deleted;
 			// Changing State on a row does not by itself refresh the grid. This forces every row
 			// to be read again.
 			_objectMapElementCustomTypeCollection.ResetBindings();
