@@ -197,7 +197,6 @@ namespace Dratara.Domain.Core
         PortVirtualTerminal = 2132,
         PosTerminal = 3073,
         PowerSupply = 1083,
-        PowerSupplyAccessPointsAssignView = 3601,
         PowerSupplyControlCommand = 3176,
         PowerSupplyFunctionKey = 3177,
         PowerSupplyInput = 3178,

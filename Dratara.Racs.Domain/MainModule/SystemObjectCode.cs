@@ -3,19 +3,20 @@ using Dratara.Domain.Core;
 namespace Dratara.Racs.Domain.MainModule
 {
     /// <summary>
-    /// System object codes under the names some presenters ask images and node codes with (the same
-    /// numbers as RacsSystemObjectCodes).
+    /// The system object codes under the names the zone and power supply nodes use (the numbers of
+    /// RacsSystemObjectCodes; the power supply's access points assignment, which has none there, is
+    /// numbered on from the codes the application gives such kinds).
     /// </summary>
     public enum SystemObjectCode : short
     {
-        AccessZone = (short)RacsSystemObjectCodes.AccessZone,
         AccessPoint = (short)RacsSystemObjectCodes.AccessPoint,
+        ACCESS_POINT_SHORTCUT = (short)RacsSystemObjectCodes.AccessPointShortcut,
+        AccessZone = (short)RacsSystemObjectCodes.AccessZone,
+        ZONE = AccessZone,
+        ControlCommand = (short)RacsSystemObjectCodes.ControlCommand,
+        FunctionKey = (short)RacsSystemObjectCodes.FunctionKey,
         Input = (short)RacsSystemObjectCodes.Input,
         Output = (short)RacsSystemObjectCodes.Output,
-        FunctionKey = (short)RacsSystemObjectCodes.FunctionKey,
-        ControlCommand = (short)RacsSystemObjectCodes.ControlCommand,
-        ZONE = (short)RacsSystemObjectCodes.AccessZone,
-        ACCESS_POINT_SHORTCUT = (short)RacsSystemObjectCodes.AccessPointShortcut,
-        POWER_SUPPLY_ACCESS_POINTS_ASSIGN_VIEW = (short)RacsSystemObjectCodes.PowerSupplyAccessPointsAssignView,
+        POWER_SUPPLY_ACCESS_POINTS_ASSIGN_VIEW = 3533
     }
 }

@@ -3,7 +3,7 @@ using Dratara.Domain.Common.Entities;
 namespace Dratara.Racs.Domain.MainModule.Entities
 {
     /// <summary>
-    /// The kinds of a device's objects under the names some presenters use (the same numbers as
+    /// The kinds of a device's objects under the short names the device nodes use (the same numbers as
     /// DeviceObject.ObjectKinds).
     /// </summary>
     public enum ObjectKind : byte
