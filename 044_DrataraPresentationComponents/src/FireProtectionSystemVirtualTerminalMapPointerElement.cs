@@ -55,7 +55,7 @@ namespace Dratara.Presentation.Components
             // Other state types are ignored, and the last known values are kept.
             if (objectState is FireProtectionSystemVirtualTerminal state)
             {
-                _isOnline = state.IsOnline;
+                _isOnline = state.IsOnline == true;
                 _terminalState = (FireProtectionSystemObjectState)state.FireProtectionSystemState;
             }
         }

@@ -32,7 +32,7 @@ namespace Dratara.Racs.Application.Services.SystemMonitore
                 return context.Set<VirtualTerminal>().AsNoTracking().ToList().Select(t => Tuple.Create(t.ID,
                     new VirtualControllerTerminalStatus
                     {
-                        VirtualTerminalData = new VirtualTerminalData { ID = t.ID, Name = t.Name, IsOnline = t.IsOnline, OnlineStateDisplayText = t.OnlineStateDisplayText }
+                        VirtualTerminalData = new VirtualTerminalData { ID = t.ID, Name = t.Name, IsOnline = t.IsOnline == true, OnlineStateDisplayText = t.OnlineStateDisplayText }
                     },
                     t.Name + "|" + t.IsOnline + "|" + t.OnlineStateDisplayText)).ToList();
             }

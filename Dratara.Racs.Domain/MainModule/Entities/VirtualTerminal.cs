@@ -17,7 +17,7 @@ namespace Dratara.Racs.Domain.MainModule.Entities
 
         public string UserFriendlyName { get; set; }
 
-        public bool IsOnline { get; set; }
+        public bool? IsOnline { get; set; }
 
         public string OnlineStateDisplayText { get; set; }
     }
