@@ -123,7 +123,7 @@ namespace Dratara.Racs.Presentation.WindowsForms.Views
 
         public override void ShowSelectedRowInfoDeletedByAnotherUser()
         {
-            (FocusedRow as AccessDoor).State = State.ModifiedByAnotherUser;
+            (FocusedRow as AccessDoor).State = EntityState.DeletedByAnotherUser;
             // Resets the bindings so the bound grid shows the changed State.
             _accessDoorCollection.ResetBindings();
         }

@@ -12,6 +12,7 @@ using Dratara.Infrastructure.Utils.Helpers;
 using Dratara.Presentation.Utils.Extensions;
 using Dratara.Presentation.WindowsForms.StandardView.Core;
 using Dratara.Racs.Application.Views.StandardView;
+using Device = Dratara.Racs.Domain.MainModule.Entities.Device;
 
 namespace Dratara.Racs.Presentation.WindowsForms.Views
 {

@@ -1,6 +1,7 @@
 using System.Windows.Forms;
 using Dratara.Application.Views.StandardView.Core;
 using Dratara.Domain.Common.Entities;
+using Calendar = Dratara.Racs.Domain.MainModule.Entities.Calendar;
 using Dratara.Presentation.WindowsForms.StandardView.Core;
 using Dratara.Racs.Application.Views.StandardView;
 

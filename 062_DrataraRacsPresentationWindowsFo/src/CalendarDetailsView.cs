@@ -2,6 +2,7 @@ using DevExpress.XtraEditors;
 using Dratara.Application.Commands;
 using Dratara.Application.Views.Core;
 using Dratara.Domain.Common.Entities;
+using Calendar = Dratara.Racs.Domain.MainModule.Entities.Calendar;
 using Dratara.Infrastructure.Utils.Extensions;
 using Dratara.Presentation.Components;
 using Dratara.Presentation.Utils.Helpers;
@@ -97,7 +98,7 @@ namespace Dratara.Racs.Presentation.WindowsForms.Views
         /// <summary>
         /// A null calendar leaves the current field values unchanged.
         /// </summary>
-        public new void FillControls(Dratara.Domain.Common.Entities.Calendar calendar)
+        public new void FillControls(Calendar calendar)
         {
             if (calendar != null)
             {

@@ -10,6 +10,7 @@ using DevExpress.XtraLayout;
 using Dratara.Application.Commands;
 using Dratara.Application.Services.Core;
 using Dratara.Domain.Common.Entities;
+using Calendar = Dratara.Racs.Domain.MainModule.Entities.Calendar;
 using Dratara.Infrastructure.Data.Validation;
 using Dratara.Presentation.WindowsForms.StandardView.Core;
 using Dratara.Racs.Application.Views.StandardView;
@@ -42,10 +43,10 @@ namespace Dratara.Racs.Presentation.WindowsForms.Views
             // untouched; every other code goes through the base.
             switch (command.CommandCode)
             {
-                case (short)SimpleCommandCode.Edit:
+                case (short)CommandCodes.Edit:
                     break;
 
-                case (short)SimpleCommandCode.Add:
+                case (short)CommandCodes.Add:
                     base.SetCommandState(command, commandState);
                     // Set after the base call, so the ID box ends up read-only in Add mode
                     // whatever the base set.

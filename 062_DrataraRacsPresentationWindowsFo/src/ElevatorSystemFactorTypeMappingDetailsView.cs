@@ -74,7 +74,7 @@ namespace Dratara.Racs.Presentation.WindowsForms.Views
 			ElevatorSystemFactorTypeMappingDetailsControl.FillControls(elevatorSystemFactorTypeMapping);
 		}
 
-		public void FillVirtualController(IList<Dratara.Domain.Common.Entities.VirtualController> virtualControllers)
+		public void FillVirtualController(IList<Dratara.Racs.Domain.MainModule.Entities.VirtualController> virtualControllers)
 		{
 			ElevatorSystemFactorTypeMappingDetailsControl.FillVirtualController(virtualControllers);
 		}

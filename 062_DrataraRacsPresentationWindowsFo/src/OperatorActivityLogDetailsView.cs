@@ -13,6 +13,7 @@ using Dratara.Racs.Application.Views.StandardView;
 using Dratara.Domain.Security.Entities;
 using System.Collections.Generic;
 using DevExpress.XtraBars;
+using SystemObject = Dratara.Racs.Domain.MainModule.Entities.SystemObject;
 
 namespace Dratara.Racs.Presentation.WindowsForms.Views
 {

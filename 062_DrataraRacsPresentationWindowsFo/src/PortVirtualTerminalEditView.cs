@@ -81,7 +81,7 @@ namespace Dratara.Racs.Presentation.WindowsForms.Views
             PortVirtualTerminalDetailsControl.FillControls(portVirtualTerminal);
         }
 
-        public void FillDevices(System.Collections.Generic.IList<Dratara.Domain.Common.Entities.Device> devices)
+        public void FillDevices(System.Collections.Generic.IList<Dratara.Racs.Domain.MainModule.Entities.Device> devices)
         {
             PortVirtualTerminalDetailsControl.FillDevices(devices);
         }

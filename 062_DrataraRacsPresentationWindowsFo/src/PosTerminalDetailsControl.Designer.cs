@@ -117,7 +117,7 @@ namespace Dratara.Racs.Presentation.WindowsForms.Views
 
         }
 
-        public void FillDevices(System.Collections.Generic.IList<Dratara.Domain.Common.Entities.Device> availableDevice)
+        public void FillDevices(System.Collections.Generic.IList<Dratara.Racs.Domain.MainModule.Entities.Device> availableDevice)
         {
             this.lueDevice.Properties.DataSource = availableDevice;
         }

@@ -503,7 +503,7 @@ namespace Dratara.Racs.Presentation.WindowsForms.Views
         {
             this.cmbType.AddItemsFromListItems(types, typeof(byte), false);
         }
-        public void FillKeypadShortcutValues(System.Collections.Generic.List<Dratara.Racs.Domain.MainModule.Entities.ParameterValue> keypadShorcutValues)
+        public void FillKeypadShortcutValues(System.Collections.Generic.List<Dratara.Domain.Core.Entities.ParameterValue> keypadShorcutValues)
         {
             this.cmbKeypadShortcut.Properties.DataSource = keypadShorcutValues;
         }

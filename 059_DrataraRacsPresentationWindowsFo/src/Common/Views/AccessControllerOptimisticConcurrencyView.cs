@@ -6,6 +6,7 @@ using Dratara.Application.Commands;
 using Dratara.Domain.Common.Entities;
 using System.Collections.Generic;
 using Dratara.Presentation.Utils.Extensions;
+using AccessController = Dratara.Racs.Domain.MainModule.Entities.AccessController;
 
 namespace Dratara.Racs.Presentation.WindowsForms.Common.Views
 {

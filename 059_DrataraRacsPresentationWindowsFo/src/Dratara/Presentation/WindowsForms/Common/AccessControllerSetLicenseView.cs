@@ -12,6 +12,7 @@ using System;
 using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
+using AccessController = Dratara.Racs.Domain.MainModule.Entities.AccessController;
 
 namespace Dratara.Presentation.WindowsForms.Common
 {
