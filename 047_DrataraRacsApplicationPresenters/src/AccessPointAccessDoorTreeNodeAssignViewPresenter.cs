@@ -44,9 +44,9 @@ namespace Dratara.Racs.Application.Presenters.TreeView
         {
             // The second and third entries carry the same key and the same image.
             _usedNodeImages = new TreeNodeImage[] {
-                new TreeNodeImage() { Image = GetSystemImageService().GetRasterSystemObjectImage(Dratara.Domain.Common.Entities.SystemObject.AccessPoint), Key = ACCESS_POINT_IMAGE_KEY },
-                new TreeNodeImage() { Image = GetSystemImageService().GetRasterSystemObjectImage(Dratara.Domain.Common.Entities.SystemObject.AccessDoor), Key = ACCESS_DOOR_ASSIGNED_IMAGE_KEY},
-                new TreeNodeImage() { Image = GetSystemImageService().GetRasterSystemObjectImage(Dratara.Domain.Common.Entities.SystemObject.AccessDoor), Key = ACCESS_DOOR_ASSIGNED_IMAGE_KEY}
+                new TreeNodeImage() { Image = GetSystemImageService().GetRasterSystemObjectImage(Dratara.Racs.Domain.MainModule.Entities.SystemObject.AccessPoint), Key = ACCESS_POINT_IMAGE_KEY },
+                new TreeNodeImage() { Image = GetSystemImageService().GetRasterSystemObjectImage(Dratara.Racs.Domain.MainModule.Entities.SystemObject.AccessDoor), Key = ACCESS_DOOR_ASSIGNED_IMAGE_KEY},
+                new TreeNodeImage() { Image = GetSystemImageService().GetRasterSystemObjectImage(Dratara.Racs.Domain.MainModule.Entities.SystemObject.AccessDoor), Key = ACCESS_DOOR_ASSIGNED_IMAGE_KEY}
             };
         }
 
@@ -157,7 +157,7 @@ namespace Dratara.Racs.Application.Presenters.TreeView
             // controller. A door with no controller, or one that did not load, gets the door
             // wording.
             if (null != _accessDoor && null != _accessDoor.AccessController &&
-                _accessDoor.AccessController.ControllerType.Type == Dratara.Domain.Common.Entities.AccessControllerType.AccessFloorController)
+                _accessDoor.AccessController.ControllerType.Type == Dratara.Racs.Domain.MainModule.Entities.AccessControllerType.AccessFloorController)
                 localMessage = RemoveAssignedObjectConfirmMessagesLocalization.RemoveAssignedAccessFloorConfirmation;
 
             if (loader.QueryConfirmation(localMessage, StandardMessageBoxTitles.Confirmation))
@@ -272,7 +272,7 @@ namespace Dratara.Racs.Application.Presenters.TreeView
             {
                 // Returns the code of the access point system object, which is the parent's object
                 // type, not the door's.
-                return Dratara.Domain.Common.Entities.SystemObject.AccessPoint;
+                return Dratara.Racs.Domain.MainModule.Entities.SystemObject.AccessPoint;
             }
         }
     }

@@ -48,7 +48,7 @@ namespace Dratara.Racs.Application.Presenters.TreeView
             {
                 _actions.ChangeAssignDoorOptionCaptionToDoor();
             }
-            else if(_actions.ControllerType.Type == Dratara.Domain.Common.Entities.AccessControllerType.JaBus)
+            else if(_actions.ControllerType.Type == Dratara.Racs.Domain.MainModule.Entities.AccessControllerType.JaBus)
             {
                 _actions.ChangeAssignDoorOptionCaptionToFloor();
             }

@@ -628,7 +628,7 @@ namespace Dratara.Racs.Application.Presenters.TreeView
     {
       get
       {
-        return Racs.Domain.MainModule.Entities.SystemObjectCodes.AccessRights;
+        return SystemObjectCodes.AccessRights;
       }
     }
 

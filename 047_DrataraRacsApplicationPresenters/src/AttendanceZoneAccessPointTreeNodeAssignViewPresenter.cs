@@ -42,7 +42,7 @@ namespace Dratara.Racs.Application.Presenters.TreeView
             // receives the same array instance on every call.
             _usedNodeImages = new TreeNodeImage[] {
                 new TreeNodeImage() { Image = GetSystemImageService().GetSpecialImage(SpecialImage.UnknownSystemObject), Key = ATTENDANCE_ZONE_IMAGE_KEY},
-                new TreeNodeImage() { Image = GetSystemImageService().GetRasterSystemObjectImage(Dratara.Domain.Common.Entities.SystemObject.AccessPoint), Key = ACCESS_POINT_SHORTCUT_IMAGE_KEY },
+                new TreeNodeImage() { Image = GetSystemImageService().GetRasterSystemObjectImage(Dratara.Racs.Domain.MainModule.Entities.SystemObject.AccessPoint), Key = ACCESS_POINT_SHORTCUT_IMAGE_KEY },
                 new TreeNodeImage() { Image = GetSystemImageService().GetSpecialImage(SpecialImage.UnknownSystemObject), Key = ATTENDANCE_ZONE_ASSIGNED_IMAGE_KEY}
             };
         }

@@ -54,7 +54,7 @@ namespace Dratara.Racs.Application.Presenters.TreeView
                 new()
                 {
                     Image = (System.Drawing.Image)GetSystemImageService().GetRasterSystemObjectImage(
-                                    (short)Dratara.Racs.Domain.MainModule.SystemObjectType.CredentialAuthenticationFactorType),
+                                    (short)Dratara.Racs.Domain.MainModule.Entities.SystemObjectType.CredentialAuthenticationFactorType),
                     Key = CREDENTIAL_AUTHENTICATION_FACTOR_TYPE_IMAGE_KEY
                 }
             };
@@ -383,7 +383,7 @@ namespace Dratara.Racs.Application.Presenters.TreeView
 
         public override short SystemObjectCode
         {
-            get { return (short)Domain.MainModule.SystemObjectType.CredentialAuthenticationFactorType; }
+            get { return (short)Domain.MainModule.Entities.SystemObjectType.CredentialAuthenticationFactorType; }
         }
 
         #endregion

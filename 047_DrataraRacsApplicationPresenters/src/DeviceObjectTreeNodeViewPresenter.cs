@@ -7,6 +7,7 @@ using Dratara.Application.Services.Core;
 using Dratara.Application.Services.Core.ServerProxy;
 using Dratara.Application.Services.Images;
 using Dratara.Application.Services.ObservableManagerService;
+using Dratara.Domain.Common.Entities;
 using Dratara.Application.Views.TreeView.Core;
 using Dratara.Application.Views.TreeView.Core.TreeNode;
 using Dratara.Infrastructure.Communication.MC16.Adapter;

@@ -144,7 +144,7 @@ namespace Dratara.Racs.Application.Presenters.TreeView
                 int accessControllerId = (int)View.GetParentNodeId();
 
                 // If the parent controller is gone, the result is NotFound and nothing is deleted.
-                Dratara.Domain.Common.Entities.AccessController entity = serviceProxy.GetById(accessControllerId);
+                Dratara.Racs.Domain.MainModule.Entities.AccessController entity = serviceProxy.GetById(accessControllerId);
                 if (entity != null)
                 {
                     // Stamps the current operator on the controller before the delete, so the

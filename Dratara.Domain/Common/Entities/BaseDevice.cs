@@ -10,7 +10,7 @@ namespace Dratara.Domain.Common.Entities
     {
         public string ExternalAddress { get; set; }
 
-        public string InternalAddress { get; set; }
+        public int InternalAddress { get; set; }
 
         /// <summary>
         /// Whether a device or an object of it exists on the controller (physical) or is only

@@ -39,7 +39,7 @@ namespace Dratara.Racs.Domain.MainModule.Entities
 
         public string UserFriendlyName { get; set; }
 
-        public int AddressWithPort { get; set; }
+        public string AddressWithPort { get; set; }
 
         public string CommunicationKey { get; set; }
 
