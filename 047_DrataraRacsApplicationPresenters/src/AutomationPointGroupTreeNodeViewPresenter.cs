@@ -341,7 +341,7 @@ namespace Dratara.Racs.Application.Presenters.TreeView
 
         public void ChangeFocusedNodeToRootNode()
         {
-            ((View.ParentTreeView as IAccessConfigurationTreeView).ChangeFocusedNodeToRootAutomationPoint(_automationPointGroup.AccessControllerID.Value));
+            (View.ParentTreeView as IAccessConfigurationTreeView).ChangeFocusedNodeToRootAutomationPoint(_automationPointGroup.AccessControllerID.Value);
         }
 
         public void AddLastUpdatedGroupToRootNodeAndSelectIt()

@@ -519,7 +519,7 @@ namespace Dratara.Racs.Application.Presenters.TreeView
             {
                 // LastUpdatedRowId is set only after OK, so a cancelled edit does not trigger a
                 // refresh of this node.
-                LastUpdatedRowId = nodeId;
+                LastUpdatedRowId = nodeId.Value;
             }
             return _modalEditingViewResult;
         }

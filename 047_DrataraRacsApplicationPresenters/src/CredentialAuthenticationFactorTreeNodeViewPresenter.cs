@@ -74,7 +74,7 @@ namespace Dratara.Racs.Application.Presenters.TreeView
 
                 // IsCardBox is only updated when the owning credential is found. If it is missing,
                 // the value from an earlier load stays.
-                var accessCredential = accessCredentialService.GetById(_credentialAuthenticationFactor.AccessCredentialID);
+                var accessCredential = accessCredentialService.GetById(_credentialAuthenticationFactor.AccessCredentialID.Value);
                 if (accessCredential != null)
                     IsCardBox = accessCredential.IsTemplate;
 
@@ -140,7 +140,7 @@ namespace Dratara.Racs.Application.Presenters.TreeView
                     else
                         HasCurrentOperatorNodeReadWriteAccessLevel =
                             accessCredentialService.HasOrganizationSufficeintAccessLevel(
-                                CurrentOperator.ScopeIdentity.Value, _credentialAuthenticationFactor.AccessCredentialID);
+                                CurrentOperator.ScopeIdentity.Value, _credentialAuthenticationFactor.AccessCredentialID.Value);
                 }
             }
             catch (Exception ex)

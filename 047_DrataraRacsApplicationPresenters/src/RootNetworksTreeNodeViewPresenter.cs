@@ -338,7 +338,7 @@ namespace Dratara.Racs.Application.Presenters.TreeView
 
             try
             {
-                var networkList = networkProxyService.GetTreeListItemsByCommunicationServerId(View.GetParentNodeId()).ToList();
+                var networkList = networkProxyService.GetTreeListItemsByCommunicationServerId((int)View.GetParentNodeId()).ToList();
                 // ForeColor and FontStyle are set on every node, but they only take effect when
                 // the Use flags are true. So only disabled networks are drawn italic in the
                 // disabled color, with the grey image.

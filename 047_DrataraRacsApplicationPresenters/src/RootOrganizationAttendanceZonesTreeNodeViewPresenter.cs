@@ -271,7 +271,7 @@ namespace Dratara.Racs.Application.Presenters.TreeView
 
         public AssignViewDialogResult ShowModalAssigningAttendanceZonesView()
         {
-            var organizationId = View.GetNodeId();
+            var organizationId = (int)View.GetNodeId();
             var vpm = Services.GetService<IViewPresenterManager>();
             var viewPresenter = vpm.CreatePresenterInstance<IOrganizationAttendanceZoneAssignViewPresenter>(organizationId.ToString());
             // ShowDialog is expected to block and to call AssignDialogResultCallback before

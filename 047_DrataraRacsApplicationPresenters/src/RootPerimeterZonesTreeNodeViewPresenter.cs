@@ -163,7 +163,7 @@ namespace Dratara.Racs.Application.Presenters.TreeView
 
             try
             {
-                var perimeterZones = perimeterZoneService.GetByCommunicationServerId(View.GetParentNodeId()).ToList();
+                var perimeterZones = perimeterZoneService.GetByCommunicationServerId((int)View.GetParentNodeId()).ToList();
                 ChildNodesData = perimeterZones.ConvertAll(az => new TreeNodeData
                 {
                     Caption = az.Name.PrefixWith(az.ID),

@@ -169,12 +169,12 @@ namespace Dratara.Racs.Application.Presenters.TreeView
 	        var viewPresenterManager = this.Services.GetService<IViewPresenterManager>();
 	        // The key "{controllerId}_PortMasterGroups", e.g. "12_PortMasterGroups", makes one
 	        // list document per controller; a second open reuses it instead of creating another.
-	        var presenter = viewPresenterManager.GetPresenterInstance<StandardView.IPortMasterGroupMasterDetailsViewPresenter>("{0}_PortMasterGroups".FormatWith(this.View.GetNodeId()));
+	        var presenter = viewPresenterManager.GetPresenterInstance<StandardView.IPortMasterGroupMasterDetailsViewPresenter>("{0}_PortMasterGroups".FormatWith((int)this.View.GetNodeId()));
 
             if (presenter == null)
             {
 		        // The same key is passed to creation, so the next lookup finds this instance.
-		        presenter = viewPresenterManager.CreatePresenterInstance<StandardView.IPortMasterGroupMasterDetailsViewPresenter>("{0}_PortMasterGroups".FormatWith(this.View.GetNodeId()));
+		        presenter = viewPresenterManager.CreatePresenterInstance<StandardView.IPortMasterGroupMasterDetailsViewPresenter>("{0}_PortMasterGroups".FormatWith((int)this.View.GetNodeId()));
             }
 
 	        var parameters =

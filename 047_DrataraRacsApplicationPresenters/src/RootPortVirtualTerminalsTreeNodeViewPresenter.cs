@@ -174,12 +174,12 @@ namespace Dratara.Racs.Application.Presenters.TreeView
 	        // The key "{controllerId}_PortVirtualTerminals", e.g. "12_PortVirtualTerminals", makes
 	        // one list document per controller; a second open reuses it instead of creating
 	        // another.
-	        var presenter = viewPresenterManager.GetPresenterInstance<StandardView.IPortVirtualTerminalMasterDetailsViewPresenter>("{0}_PortVirtualTerminals".FormatWith(this.View.GetNodeId()));
+	        var presenter = viewPresenterManager.GetPresenterInstance<StandardView.IPortVirtualTerminalMasterDetailsViewPresenter>("{0}_PortVirtualTerminals".FormatWith((int)this.View.GetNodeId()));
 
             if (presenter == null)
             {
 		        // The same key is passed to creation, so the next lookup finds this instance.
-		        presenter = viewPresenterManager.CreatePresenterInstance<StandardView.IPortVirtualTerminalMasterDetailsViewPresenter>("{0}_PortVirtualTerminals".FormatWith(this.View.GetNodeId()));
+		        presenter = viewPresenterManager.CreatePresenterInstance<StandardView.IPortVirtualTerminalMasterDetailsViewPresenter>("{0}_PortVirtualTerminals".FormatWith((int)this.View.GetNodeId()));
             }
 
 	        var parameters =
