@@ -22,6 +22,7 @@ using Dratara.Racs.Application.Presenters.StandardView.Common;
 using Dratara.Racs.Application.Services.Communication;
 using Dratara.Racs.Application.Services.Data;
 using Dratara.Racs.Application.Services.SystemMonitore;
+using VirtualControllerTerminalStatusSubject = Dratara.Racs.Application.Services.SystemMonitore.VirtualControllerTerminalStatusNotifier;
 using Dratara.Racs.Application.Views.TreeView;
 using Dratara.Racs.Application.Views.TreeView.Common;
 using Dratara.Racs.Domain.MainModule.Entities;

@@ -458,7 +458,7 @@ namespace Dratara.Racs.Application.Presenters.TreeView
         {
             IViewLoader viewLoader = Services.GetService<IViewLoader>();
 
-            if (viewLoader.QueryConfirmation(Presenters.StandardView.Common.DeleteObjectConfirmMessagesLocalization.KeyDepositorVirtualTerminalDeleteConfirmation, StandardMessageBoxTitles.Confirmation))
+            if (viewLoader.QueryConfirmation(DeleteObjectConfirmMessagesLocalization.KeyDepositorVirtualTerminalDeleteConfirmation, StandardMessageBoxTitles.Confirmation))
                 return AcceptQueryMessageDialogResult.Yes;
             return AcceptQueryMessageDialogResult.No;
         }

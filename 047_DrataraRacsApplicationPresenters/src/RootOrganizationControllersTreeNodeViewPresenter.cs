@@ -18,6 +18,7 @@ using Dratara.Racs.Application.Views.TreeView;
 using Dratara.Racs.Application.Views.TreeView.Common;
 using Dratara.Racs.Domain.MainModule.Entities;
 using Dratara.Racs.Domain.MainModule.Localization;
+using Dratara.Domain.Security.Enumerations;
 using IRootTreeNodeViewState = Dratara.Application.Presenters.TreeView.Core.IRootTreeNodeViewState;
 
 namespace Dratara.Racs.Application.Presenters.TreeView
