@@ -4,6 +4,7 @@ using System.Reflection;
 using Microsoft.Practices.Unity;
 using Microsoft.Practices.Unity.InterceptionExtension;
 using Dratara.Application.Services.AuthorizationService;
+using Dratara.Application.Services.Core;
 using Dratara.Application.Services.Core.ServerProxy;
 using Dratara.Application.Services.Data;
 using Dratara.Domain.Common.Entities;
@@ -11,6 +12,7 @@ using Dratara.Domain.Core;
 using Dratara.Infrastructure.Cctv.Persistance;
 using Dratara.Infrastructure.Configuration.Core;
 using Dratara.Infrastructure.Data.Core;
+using Dratara.Racs.Application.Process;
 using Dratara.Racs.Application.Services.Data;
 using Dratara.Racs.Domain.MainModule.Entities;
 using Dratara.Racs.Domain.MainModule.Enumerations;
@@ -79,6 +81,11 @@ namespace Dratara.Racs.Application.Tests
                 .Where(message => message != null).ToList();
             Assert.True(failed.Count == 0, string.Join(Environment.NewLine, failed));
             Assert.Empty(container.Resolve<IServerProxy>().GetService<IPowerSupplysService>().GetPowerSupplyInputs(1));
+
+            // The application controller reads the licence state through what the extensions register.
+            var services = new ServiceContainer();
+            services.AddService<IServerProxy>(container.Resolve<IServerProxy>());
+            Assert.True(new FullApplicationController(services).CheckLicense());
         }
 
         [Fact]

@@ -3,6 +3,7 @@ using Dratara.Application.Presenters.Core;
 using Dratara.Application.Process.Core;
 using Dratara.Application.Services.Core.ServerProxy;
 using Dratara.Infrastructure.Licensing;
+using Dratara.Infrastructure.Licensing.Validation;
 using NLog;
 using IServiceProvider = Dratara.Application.Services.Core.IServiceProvider;
 
@@ -60,8 +61,8 @@ namespace Dratara.Application.Process.Core.ProcessController.Controller
         {
             try
             {
-                var licensingService = Services.GetService<IServerProxy>()?.GetService<ILicensingService>();
-                LicenseInfo = licensingService?.GetLicenseState()?.LicenseInfo ?? LicenseInfo.Empty();
+                var licenseValidator = Services.GetService<IServerProxy>()?.GetService<ILicenseValidator>();
+                LicenseInfo = licenseValidator?.GetLicenseState()?.LicenseInfo ?? LicenseInfo.Empty();
                 return true;
             }
             catch (Exception exception)
