@@ -17,7 +17,9 @@ namespace Dratara.Racs.Application.Services.Data
     /// </summary>
     public interface IVirtualControllerProxyService
     {
-        int Count(int communicationServerId);
+        int Count(int virtualControllerServerId);
+
+        int Count(VirtualControllerType virtualControllerType);
 
         void Delete(VirtualController entity, bool autoUnlinkRelatedObjects, bool deleteWithoutHandlingConcurrency = false);
 

@@ -32,9 +32,15 @@ namespace Dratara.Racs.Application.Services.Data
             return Repository.Find(c => c.VirtualControllerServerID == virtualControllerServerId);
         }
 
-        public int Count(int communicationServerId)
+        public int Count(int virtualControllerServerId)
         {
-            return Repository.Count(c => c.CommunicationServerID == communicationServerId);
+            return Repository.Count(c => c.VirtualControllerServerID == virtualControllerServerId);
+        }
+
+        public int Count(VirtualControllerType virtualControllerType)
+        {
+            int type = (int)virtualControllerType;
+            return Repository.Count(c => c.Type == type);
         }
 
         /// <summary>

@@ -29,7 +29,8 @@ namespace Dratara.Racs.Application.Presenters.NavigationView.Tests
         {
             private readonly ILicenseValidator _unlicensed = new RacsLicenseValidator(new X509SignedLicensingService(Path.Combine(Path.GetTempPath(), "no-licence-here.lic")));
             public T GetService<T>() => (T)(typeof(T) == typeof(ILicenseValidator) ? _unlicensed : (object)this);
-            public int Count(int type) => 1;
+            public int Count(int virtualControllerServerId) => throw new NotSupportedException();
+            public int Count(VirtualControllerType type) => 1;
             public void Delete(VirtualController entity, bool autoUnlinkRelatedObjects, bool deleteWithoutHandlingConcurrency = false) => throw new NotSupportedException();
             public IList<VirtualController> GetAll() => throw new NotSupportedException();
             public IList<VirtualController> GetByCommunicationServerId(int communicationServerId) => throw new NotSupportedException();

@@ -12,6 +12,7 @@ namespace Dratara.Racs.Infrastructure.Data.Tests
         private readonly AccessControllersService _controllers;
         private readonly AccessDoorsService _doors;
         private readonly AccessPointsService _points;
+        private readonly VirtualControllersService _virtualControllers;
 
         public ControllerObjectsTests(MigratedDatabase database)
         {
@@ -19,6 +20,7 @@ namespace Dratara.Racs.Infrastructure.Data.Tests
             _controllers = new AccessControllersService(new AccessControllersRepository(factory), null, null, factory);
             _doors = new AccessDoorsService(new AccessDoorsRepository(factory), null, null, factory);
             _points = new AccessPointsService(new AccessPointsRepository(factory), null, null, factory);
+            _virtualControllers = new VirtualControllersService(new VirtualControllersRepository(factory), null, null, factory);
         }
 
         [Fact]
@@ -42,6 +44,19 @@ namespace Dratara.Racs.Infrastructure.Data.Tests
 
             _doors.RemoveAssignedAccessDoorInput(door, _doors.GetAccessDoorInputs(doorId).Single().ID);
             Assert.Equal(2, _controllers.GetInputsAvaliableForAccessDoor(doorId).Count);
+        }
+
+        [Fact]
+        public void Virtual_controllers_are_counted_by_their_server_as_the_server_nodes_ask_and_by_their_kind_as_the_panes_ask()
+        {
+            var server = new VirtualControllerServer { Name = "Integration server" };
+            var integraId = _virtualControllers.Insert(new VirtualController { Name = "Integra", Type = (int)VirtualControllerType.IntegraVirtualController, VirtualControllerServer = server });
+            var serverId = _virtualControllers.GetById(integraId).VirtualControllerServerID;
+            _virtualControllers.Insert(new VirtualController { Name = "Galaxy", Type = (int)VirtualControllerType.GalaxyVirtualController, VirtualControllerServerID = serverId });
+
+            Assert.Equal(2, _virtualControllers.Count(serverId));
+            Assert.Equal(1, _virtualControllers.Count(VirtualControllerType.IntegraVirtualController));
+            Assert.Equal(0, _virtualControllers.Count(VirtualControllerType.EsserFireProtectionSystemVirtualController));
         }
     }
 }

@@ -4,40 +4,40 @@ namespace Dratara.Racs.Domain.MainModule.Entities
     /// Virtual controllers and terminals by kind; the controllers have the numbers of
     /// VirtualControllerTypes.
     /// </summary>
-    public static class VirtualControllerType
+    public enum VirtualControllerType
     {
-        public const int EsserFireProtectionSystemVirtualController = 3;
+        EsserFireProtectionSystemVirtualController = 3,
 
-        public const int EsserFireProtectionSystemVirtualTerminal = 16;
+        EsserFireProtectionSystemVirtualTerminal = 16,
 
-        public const int GalaxyAlarmSystemVirtutalTerminal = 17;
+        GalaxyAlarmSystemVirtutalTerminal = 17,
 
-        public const int GalaxyVirtualController = 7;
+        GalaxyVirtualController = 7,
 
-        public const int IntegraAlarmSystemVirtualTerminal = 18;
+        IntegraAlarmSystemVirtualTerminal = 18,
 
-        public const int IntegraVirtualController = 9;
+        IntegraVirtualController = 9,
 
-        public const int IxdalinFireProtectionSystemVirtualController = 4;
+        IxdalinFireProtectionSystemVirtualController = 4,
 
-        public const int IxdalinFireProtectionSystemVirtualTerminal = 19;
+        IxdalinFireProtectionSystemVirtualTerminal = 19,
 
-        public const int KeyDepositoryVrtualTerminal = 20;
+        KeyDepositoryVrtualTerminal = 20,
 
-        public const int Polon4000FireProtectionSystemVirtualController = 21;
+        Polon4000FireProtectionSystemVirtualController = 21,
 
-        public const int Polon4000UiFireProtectionSystemVirtualTerminal = 22;
+        Polon4000UiFireProtectionSystemVirtualTerminal = 22,
 
-        public const int Polon6000FireProtectionSystemVirtualController = 23;
+        Polon6000FireProtectionSystemVirtualController = 23,
 
-        public const int Polon6000FireProtectionSystemVirtualTerminal = 24;
+        Polon6000FireProtectionSystemVirtualTerminal = 24,
 
-        public const int SchrackFireProtectionSystemVirtualController = 5;
+        SchrackFireProtectionSystemVirtualController = 5,
 
-        public const int SchrackFireProtectionSystemVirtualTerminal = 25;
+        SchrackFireProtectionSystemVirtualTerminal = 25,
 
-        public const int SiemensFireProtectionSystemVirtualController = 6;
+        SiemensFireProtectionSystemVirtualController = 6,
 
-        public const int SiemensFireProtectionSystemVirtualTerminal = 26;
+        SiemensFireProtectionSystemVirtualTerminal = 26,
     }
 }
