@@ -67,6 +67,8 @@ namespace Dratara
 
         public const short AccessUserSystemObject = 1047;
 
+        public const short AccessUserVisitorGroup = AccessUserGroup;
+
         public const short AccessZone = 1030;
 
         public const short AddAutomationPointInSelectedAutomationPointGroup = 3512;
@@ -216,5 +218,7 @@ namespace Dratara
         public const short VisitControlZone = 3532;
 
         public const short VisitZone = 2138;
+
+        public const short ZsrkVirtualController = 3533;
     }
 }

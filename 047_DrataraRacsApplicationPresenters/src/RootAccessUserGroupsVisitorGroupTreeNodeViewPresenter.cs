@@ -64,7 +64,7 @@ namespace Dratara.Racs.Application.Presenters.TreeView
             _usedNodeImages = new TreeNodeImage[] {
                 new TreeNodeImage()
                 {
-                    Image = GetSystemImageService().GetRasterSystemObjectImage((short)Dratara.Racs.Domain.MainModule.SystemObject.Codes.AccessUserVisitorGroup),
+                    Image = GetSystemImageService().GetRasterSystemObjectImage((short)SystemObjectCodes.AccessUserVisitorGroup),
                     Key = ACCESS_USER_GROUP_VISITOR_GROUP_FOLDER
                 }
             };
@@ -245,7 +245,7 @@ namespace Dratara.Racs.Application.Presenters.TreeView
                     Caption = visitor.Name.PrefixWith(visitor.ID),
                     ChildNodesCount = 0,
                     Id = visitor.ID,
-                    ParentType = (short)Dratara.Racs.Domain.MainModule.SystemObject.Codes.AccessUserGroup,
+                    ParentType = (short)SystemObjectCodes.AccessUserGroup,
                     ParentIdentity = visitor.GroupID.GetValueOrDefault(),
                     ImageKey = ACCESS_USER_GROUP_VISITOR_GROUP,
                     ViewType = typeof(IAccessUserVisitorTreeNodeView)
@@ -335,7 +335,7 @@ namespace Dratara.Racs.Application.Presenters.TreeView
                     Id = visitor.ID,
                     ParentIdentity = groupId,
                     Entity = visitor,
-                    ParentType = (short)Dratara.Racs.Domain.MainModule.SystemObject.Codes.AccessUserGroup,
+                    ParentType = (short)SystemObjectCodes.AccessUserGroup,
                     ImageKey = ACCESS_USER_GROUP_VISITOR_GROUP,
                     ViewType = typeof(IAccessUserVisitorTreeNodeView)
                 }).ToArray();
@@ -355,7 +355,7 @@ namespace Dratara.Racs.Application.Presenters.TreeView
         #endregion
 
         #region Data members
-        public override short SystemObjectCode => (short)Dratara.Racs.Domain.MainModule.SystemObject.Codes.AccessUserVisitorGroup;
+        public override short SystemObjectCode => (short)SystemObjectCodes.AccessUserVisitorGroup;
         #endregion
 
         /// <summary>

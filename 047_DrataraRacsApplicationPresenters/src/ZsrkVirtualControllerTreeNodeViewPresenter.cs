@@ -323,7 +323,7 @@ namespace Dratara.Racs.Application.Presenters.TreeView
 
         public override short SystemObjectCode
         {
-            get { return (short)Dratara.Racs.Domain.MainModule.Enums.SystemObjectCodes.ZsrkVirtualController; }
+            get { return (short)SystemObjectCodes.ZsrkVirtualController; }
         }
 
         public void OnExportWaitingEventsCommand()
