@@ -218,7 +218,7 @@ namespace Dratara.Racs.Application.Presenters.TreeView
                 {
                     // A card box does not own its factors by id. Its Factors are replaced by the
                     // card-box set from the service, and the child count is taken from that set.
-                    _accessCredential.Factors = accessCredentialService.GetAuthenticationFactorsFromCardBox();
+                    _accessCredential.Factors = accessCredentialService.GetAuthenticationFactorsFromCardBox().Cast<object>().ToList();
                     // Card-box nodes always use the fixed localized caption and the card-box
                     // image, never the credential name.
                     NodeData = new TreeNodeData

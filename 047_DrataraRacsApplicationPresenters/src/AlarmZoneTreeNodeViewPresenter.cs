@@ -731,7 +731,7 @@ namespace Dratara.Racs.Application.Presenters.TreeView
             IAccessControllerRemoteCommandViewPresenter addviewPresenter = viewPresenterManager.CreatePresenterInstance<IAccessControllerRemoteCommandViewPresenter>(null);
             // The dialog receives this presenter's SystemObjectCode together with the zone id, so
             // the remote command targets this zone. _alarmZone must be loaded.
-            addviewPresenter.ShowDialog(RemoteCommandDialogResultCallback, new AccessControllerRemoteCommandViewParameters(((ViewPresenterCommandTarget<IAlarmZoneTreeNodeView>)this).SystemObjectCode, this._alarmZone.ID), null);
+            addviewPresenter.ShowDialog(RemoteCommandDialogResultCallback, new AccessControllerRemoteCommandViewParameters(SystemObjectCode, this._alarmZone.ID), null);
         }
 
         private void RemoteCommandDialogResultCallback(object result)

@@ -1,0 +1,15 @@
+using System.Collections.Generic;
+
+namespace Dratara.Infrastructure.Utils.Extensions
+{
+    public static class CollectionExtension
+    {
+        /// <summary>
+        /// The collection itself, or an empty one where it is null (a navigation collection not loaded).
+        /// </summary>
+        public static ICollection<T> ToNonNullableCollection<T>(this ICollection<T> source)
+        {
+            return source ?? new List<T>();
+        }
+    }
+}
