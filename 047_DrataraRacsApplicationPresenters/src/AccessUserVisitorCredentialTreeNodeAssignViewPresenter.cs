@@ -250,7 +250,7 @@ namespace Dratara.Racs.Application.Presenters.TreeView
         private bool HasPermissionToPartialConfigurationDump()
         {
             // The permission counts as granted only when the command state is exactly Visible.
-            return CommandPermissionCache.Instance.HasPermission(RacsCommands.DoPartialConfigurationDump.ID, (short) SystemScopes.PartialConfigurationDump)
+            return CommandPermissionCache.Instance.HasPermission((short)RacsCommands.DoPartialConfigurationDump, (short) SystemScopes.PartialConfigurationDump)
                    == CommandState.Visible;
         }
 
