@@ -667,7 +667,7 @@ namespace Dratara.Racs.Application.Presenters.TreeView
                 this.View.ParentTreeView.ChangeFocusedNodeToSpecified(
                     typeof(AccessUserAsset), 
                     node => node.Id.AsIntValue() == this._lastUpdatedUserAsset.ID
-                            && node.ParentIdentity == this._lastUpdatedUserAsset.GroupID.Value);
+                            && node.ParentIdentity.AsIntValue() == this._lastUpdatedUserAsset.GroupID.Value);
 
                 // The wait dialog is closed on both the success path and the failure path, so a
                 // failure never leaves it open.
@@ -719,7 +719,7 @@ namespace Dratara.Racs.Application.Presenters.TreeView
             {
                 // The lookup uses GlobalID, not ID. When no asset is loaded, the result is false
                 // without a server call.
-                var globalIdsToGetCredentialsForThem = new List<int> { this._accessUserAsset.GlobalID };
+                var globalIdsToGetCredentialsForThem = new List<int> { this._accessUserAsset.GlobalID.GetValueOrDefault() };
                 var credentialsAssignedToAsset = credentialProxyService.GetAllListItemsByAccessUserGlobalIds(globalIdsToGetCredentialsForThem);
                 return credentialsAssignedToAsset.Any();
             }

@@ -566,7 +566,7 @@ namespace Dratara.Racs.Application.Presenters.TreeView
         Expand();
         // Matches on both the person ID and the parent group, because the same person ID can
         // appear under more than one node in the tree.
-        View.ParentTreeView.ChangeFocusedNodeToSpecified(typeof(AccessUserPerson), node => (node.Id.AsIntValue() == _lastUpdatedUserPerson.ID && node.ParentIdentity == _lastUpdatedUserPerson.GroupID.Value));
+        View.ParentTreeView.ChangeFocusedNodeToSpecified(typeof(AccessUserPerson), node => (node.Id.AsIntValue() == _lastUpdatedUserPerson.ID && node.ParentIdentity.AsIntValue() == _lastUpdatedUserPerson.GroupID.Value));
 
         viewLoader.CloseWaitDialog();
       }
@@ -624,7 +624,7 @@ namespace Dratara.Racs.Application.Presenters.TreeView
 
       if (AccessUserPerson != null)
       {
-        var credentials = credentialService.GetAllListItemsByAccessUserGlobalIds(new List<int>() { AccessUserPerson.GlobalID });
+        var credentials = credentialService.GetAllListItemsByAccessUserGlobalIds(new List<int>() { AccessUserPerson.GlobalID.GetValueOrDefault() });
         return credentials.Any();
       }
       else return false;

@@ -565,7 +565,7 @@ namespace Dratara.Racs.Application.Presenters.TreeView
                 View.ParentTreeView.ChangeFocusedNodeToSpecified(
                     typeof(AccessUserVisitor),
                     node => node.Id.AsIntValue() == _lastUpdatedUserVisitor.ID &&
-                            node.ParentIdentity == _lastUpdatedUserVisitor.GroupID.Value);
+                            node.ParentIdentity.AsIntValue() == _lastUpdatedUserVisitor.GroupID.Value);
                 viewLoader.CloseWaitDialog();
             }
             catch (Exception ex)
@@ -592,7 +592,7 @@ namespace Dratara.Racs.Application.Presenters.TreeView
                 // result returns false, and so does a visitor that was never loaded.
                 IList<AccessCredential> credentials =
                     proxy.GetAllListItemsByAccessUserGlobalIds(
-                        new List<int> {_accessUserVisitor.GlobalID});
+                        new List<int> {_accessUserVisitor.GlobalID.GetValueOrDefault()});
                 return credentials.Any();
             }
 

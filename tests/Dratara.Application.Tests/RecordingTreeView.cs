@@ -36,6 +36,7 @@ namespace Dratara.Application.Tests
         public bool IsCurrentNodeExpanded() => false;
         public void SetCurrentNodeHasChildren(bool hasChildren) { }
         public void ChangeFocusedNodeToSpecified(Type entityType, object id) { }
+        public void ChangeFocusedNodeToSpecified(Type entityType, Func<TreeNodeData, bool> match) { }
         public void ChangeFocusedNodeToSpecifiedView(Type viewType, object id) { }
         public void SetFocusedNodeHasChildren(bool hasChildren) { }
         public bool IsNodeExist(Type entityType, int entityId) => false;

@@ -403,6 +403,15 @@ namespace Dratara.Presentation.WindowsForms.TreeView.Core
             }
         }
 
+        public void ChangeFocusedNodeToSpecified(Type entityType, Func<TreeNodeData, bool> match)
+        {
+            var node = AllNodes().FirstOrDefault(n => entityType.IsInstanceOfType(DataOf(n).Entity) && match(DataOf(n)));
+            if (node != null)
+            {
+                treeList.FocusedNode = node;
+            }
+        }
+
         public void ChangeFocusedNodeToSpecifiedView(Type viewType, object id)
         {
             var node = FindTreeListNodeByViewTypeAndKey(viewType, id);

@@ -25,7 +25,7 @@ namespace Dratara.Racs.Domain.MainModule.Entities
 
         public byte State { get; set; }
 
-        public static int SystemObjectCode { get; set; }
+        public const short SystemObjectCode = (short)RacsSystemObjectCodes.AccessUserAsset;
 
         public int TwoUserCollectionScheduleID { get; set; }
 

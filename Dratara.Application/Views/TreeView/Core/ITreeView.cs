@@ -50,6 +50,9 @@ namespace Dratara.Application.Views.TreeView.Core
 
         void ChangeFocusedNodeToSpecified(Type entityType, object id);
 
+        /// <summary>Focuses the first node of that entity type whose data matches.</summary>
+        void ChangeFocusedNodeToSpecified(Type entityType, Func<TreeNodeData, bool> match);
+
         void ChangeFocusedNodeToSpecifiedView(Type viewType, object id);
 
         void SetFocusedNodeHasChildren(bool hasChildren);
