@@ -109,7 +109,7 @@ namespace Dratara.Racs.Application.Presenters.TreeView
             // caught and is not stored in LastException.
             var serverProxy = this.Services.GetService<IServerProxy>();
             var virtualControllerServerProxyService = serverProxy.GetService<IVirtualControllerServerProxyService>();
-            var communicationServerProxyService = serverProxy.GetService<Dratara.Application.Services.Data.ICommunicationServerProxyService>();
+            var communicationServerProxyService = serverProxy.GetService<Dratara.Racs.Application.Services.Data.ICommunicationServerProxyService>();
 
             try
             {
