@@ -38,7 +38,7 @@ namespace Dratara.Racs.Application.Presenters.TreeView
 
             // Kone controllers need their own add editor; every other controller type gets the
             // generic one.
-            if (AccessController.ControllerType.Type != Dratara.Domain.Common.Entities.AccessControllerType.Kone)
+            if (AccessController.ControllerType.Type != Dratara.Racs.Domain.MainModule.Entities.AccessControllerType.Kone)
                 return viewPresenterManager.CreatePresenterInstance<IAccessPointAddViewPresenter>();
 
             var addViewPresenter = viewPresenterManager.CreatePresenterInstance<IKoneAccessPointAddViewPresenter>();
@@ -51,7 +51,7 @@ namespace Dratara.Racs.Application.Presenters.TreeView
         {
             var viewPresenterManager = Services.GetService<IViewPresenterManager>();
 
-            if (AccessController.ControllerType.Type == Dratara.Domain.Common.Entities.AccessControllerType.Kone)
+            if (AccessController.ControllerType.Type == Dratara.Racs.Domain.MainModule.Entities.AccessControllerType.Kone)
             {
                 // The presenter key is the controller ID plus "_Points", so reopening the same
                 // controller reuses its existing editor and a new one is created only when none is

@@ -93,7 +93,7 @@ namespace Dratara.Racs.Application.Presenters.TreeView.Common
 
         public override GetDataFromDatasourceResult GetNodeDataFromDatasource()
         {
-            var serviceProxy = Services.GetService<Services.Core.ServerProxy.IServerProxy>();
+            var serviceProxy = Services.GetService<Dratara.Application.Services.Core.ServerProxy.IServerProxy>();
             IAccessDoorProxyService accessPointProxyService = serviceProxy.GetService<IAccessDoorProxyService>();
             IAccessControllerProxyService accessControllerService = serviceProxy.GetService<IAccessControllerProxyService>();
             try
@@ -138,7 +138,7 @@ namespace Dratara.Racs.Application.Presenters.TreeView.Common
         /// </summary>
         public override AddViewDialogResult ShowModalAddingView()
         {
-            var accessDoorService = Services.GetService<Services.Core.ServerProxy.IServerProxy>().GetService<IAccessDoorProxyService>();
+            var accessDoorService = Services.GetService<Dratara.Application.Services.Core.ServerProxy.IServerProxy>().GetService<IAccessDoorProxyService>();
             int accessControllerId = (int)View.GetNodeId();
             IViewPresenterManager presenterManager = Services.GetService<IViewPresenterManager>();
 
@@ -188,7 +188,7 @@ namespace Dratara.Racs.Application.Presenters.TreeView.Common
         /// </summary>
         public override void AddChildNodeAndSelectIt()
         {
-            var accessDoorService = Services.GetService<Services.Core.ServerProxy.IServerProxy>().GetService<IAccessDoorProxyService>();
+            var accessDoorService = Services.GetService<Dratara.Application.Services.Core.ServerProxy.IServerProxy>().GetService<IAccessDoorProxyService>();
 
             try
             {
@@ -263,7 +263,7 @@ namespace Dratara.Racs.Application.Presenters.TreeView.Common
         /// </summary>
         public override GetDataFromDatasourceResult GetChildNodesDataFromDatasource()
         {
-            var accessDoorService = Services.GetService<Services.Core.ServerProxy.IServerProxy>().GetService<IAccessDoorProxyService>();
+            var accessDoorService = Services.GetService<Dratara.Application.Services.Core.ServerProxy.IServerProxy>().GetService<IAccessDoorProxyService>();
 
             try
             {

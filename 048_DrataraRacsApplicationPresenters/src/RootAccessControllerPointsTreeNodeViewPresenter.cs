@@ -111,7 +111,7 @@ namespace Dratara.Racs.Application.Presenters.TreeView.Common
         /// </summary>
         protected void LoadAccessControllerPoints()
         {
-            var serviceProxy = Services.GetService<Services.Core.ServerProxy.IServerProxy>();
+            var serviceProxy = Services.GetService<Dratara.Application.Services.Core.ServerProxy.IServerProxy>();
             IAccessPointProxyService accessPointProxyService = serviceProxy.GetService<IAccessPointProxyService>();
             IAccessControllerProxyService accessControllerService = serviceProxy.GetService<IAccessControllerProxyService>();
 
@@ -170,7 +170,7 @@ namespace Dratara.Racs.Application.Presenters.TreeView.Common
         /// </summary>
         public override void AddChildNodeAndSelectIt()
         {
-            var accessPointService = Services.GetService<Services.Core.ServerProxy.IServerProxy>().GetService<IAccessPointProxyService>();
+            var accessPointService = Services.GetService<Dratara.Application.Services.Core.ServerProxy.IServerProxy>().GetService<IAccessPointProxyService>();
 
             try
             {
@@ -224,7 +224,7 @@ namespace Dratara.Racs.Application.Presenters.TreeView.Common
 
         public override GetDataFromDatasourceResult GetChildNodesDataFromDatasource()
         {
-            var accessPointService = Services.GetService<Services.Core.ServerProxy.IServerProxy>().GetService<IAccessPointProxyService>();
+            var accessPointService = Services.GetService<Dratara.Application.Services.Core.ServerProxy.IServerProxy>().GetService<IAccessPointProxyService>();
 
             try
             {
