@@ -65,6 +65,13 @@ namespace Dratara.Infrastructure.Cctv.Localization
 				return ResourceManager.GetString("CameraText", resourceCulture);
 			}
 		}
+		public static string LicenseNotFoundText
+		{
+			get
+			{
+				return ResourceManager.GetString("LicenseNotFoundText", resourceCulture);
+			}
+		}
 		/// <summary>
 		///   Looks up a localized string similar to Preparing video.
 		/// </summary>
