@@ -10,8 +10,10 @@ dotnet build Dratara.sln -c Release -nologo -v q -clp:NoSummary || { echo "0 pas
 bash .ci/start-postgres.sh || { echo "0 passed, 1 failed"; exit 1; }
 runner=$(ls ~/.nuget/packages/xunit.runner.console/2.9.3/tools/net48/xunit.console.exe)
 # One virtual X display for the run; the server picks a free display number itself (-displayfd).
+# -noreset: the server does not reset when its last client leaves, which refused the next test
+# runner's connection now and then.
 dispfile=$(mktemp)
-Xvfb -displayfd 3 -screen 0 1280x1024x24 -nolisten tcp 3>"$dispfile" 2>/dev/null &
+Xvfb -displayfd 3 -screen 0 1280x1024x24 -nolisten tcp -noreset 3>"$dispfile" 2>/dev/null &
 xvfb_pid=$!
 trap 'kill $xvfb_pid 2>/dev/null; rm -f "$dispfile" "$dispfile.out"' EXIT
 for _ in $(seq 300); do [ -s "$dispfile" ] && break; sleep 0.1; done
