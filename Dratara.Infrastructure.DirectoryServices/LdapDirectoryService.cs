@@ -229,10 +229,22 @@ namespace Dratara.Infrastructure.DirectoryServices
         private List<SearchResult> Search(string baseDn, string filter, SearchScope scope, params string[] attributes)
         {
             using (var entry = Entry(baseDn))
-            using (var searcher = new DirectorySearcher(entry, filter, attributes, scope) { PageSize = 1000 })
-            using (var results = searcher.FindAll())
             {
-                return results.Cast<SearchResult>().ToList();
+                var searcher = new DirectorySearcher(entry, filter, attributes, scope) { PageSize = 1000 };
+                try
+                {
+                    using (var results = searcher.FindAll())
+                    {
+                        return results.Cast<SearchResult>().ToList();
+                    }
+                }
+                finally
+                {
+                    // Mono's LDAP client throws a NullReferenceException now and then while it
+                    // disconnects, when its reader thread has shut the connection already; the
+                    // results are read by then.
+                    try { searcher.Dispose(); } catch (NullReferenceException) { }
+                }
             }
         }
 
