@@ -1,0 +1,34 @@
+using Dratara.Application.Presenters.Core;
+using Dratara.Application.Services.Core.ServerProxy;
+using Dratara.Racs.Application.Services.Data;
+using Dratara.Racs.Application.Views.StandardView;
+using Dratara.Racs.Domain.MainModule.Entities;
+using IServiceProvider = Dratara.Application.Services.Core.IServiceProvider;
+
+namespace Dratara.Racs.Application.Presenters.StandardView
+{
+    /// <summary>The concurrency dialog of the input edit dialog.</summary>
+    [ViewPresenter]
+    public class InputOptimisticConcurrencyViewPresenter : HardwareOptimisticConcurrencyViewPresenter<IInputOptimisticConcurrencyView, Input>,
+        IInputOptimisticConcurrencyViewEvents
+    {
+        public InputOptimisticConcurrencyViewPresenter(IServiceProvider services, string viewRunParameters)
+            : base(services, viewRunParameters)
+        {
+        }
+
+        protected override bool FillView()
+        {
+            var stored = Parameters.Stored;
+            DialogView.FillDeviceObjects(new ControllerObjectLists(Services.GetService<IServerProxy>())
+                .GetAvailableDeviceObjects(stored.AccessControllerID, DeviceObjectKind.In, stored.DeviceObjectID));
+            DialogView.FillControls(Parameters.Original, Parameters.Current, stored);
+            return true;
+        }
+
+        protected override void Overwrite(Input stored, Input current)
+        {
+            Services.GetService<IServerProxy>().GetService<IAccessControllerProxyService>().UpdateInput(stored, current, true);
+        }
+    }
+}

@@ -1,0 +1,34 @@
+using Dratara.Application.Presenters.Core;
+using Dratara.Application.Services.Core.ServerProxy;
+using Dratara.Racs.Application.Services.Data;
+using Dratara.Racs.Application.Views.StandardView;
+using Dratara.Racs.Domain.MainModule.Entities;
+using IServiceProvider = Dratara.Application.Services.Core.IServiceProvider;
+
+namespace Dratara.Racs.Application.Presenters.StandardView
+{
+    /// <summary>The concurrency dialog of the output edit dialog.</summary>
+    [ViewPresenter]
+    public class OutputOptimisticConcurrencyViewPresenter : HardwareOptimisticConcurrencyViewPresenter<IOutputOptimisticConcurrencyView, Output>,
+        IOutputOptimisticConcurrencyViewEvents
+    {
+        public OutputOptimisticConcurrencyViewPresenter(IServiceProvider services, string viewRunParameters)
+            : base(services, viewRunParameters)
+        {
+        }
+
+        protected override bool FillView()
+        {
+            var stored = Parameters.Stored;
+            DialogView.FillDeviceObjects(new ControllerObjectLists(Services.GetService<IServerProxy>())
+                .GetAvailableDeviceObjects(stored.AccessControllerID, DeviceObjectKind.Out, stored.DeviceObjectID));
+            DialogView.FillControls(Parameters.Original, Parameters.Current, stored);
+            return true;
+        }
+
+        protected override void Overwrite(Output stored, Output current)
+        {
+            Services.GetService<IServerProxy>().GetService<IAccessControllerProxyService>().UpdateOutput(stored, current, true);
+        }
+    }
+}
