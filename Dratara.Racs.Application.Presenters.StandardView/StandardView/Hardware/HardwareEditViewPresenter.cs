@@ -19,7 +19,7 @@ namespace Dratara.Racs.Application.Presenters.StandardView
     /// </summary>
     public abstract class HardwareEditViewPresenter<TView, TEntity> : EditViewPresenter<TView>
         where TView : class, IEditView
-        where TEntity : NamedEntityBase
+        where TEntity : EntityBase
     {
         private bool _keepOpen;
 
@@ -80,7 +80,7 @@ namespace Dratara.Racs.Application.Presenters.StandardView
 
         protected override ValidationResult Validate()
         {
-            return GetModified().GetValidationResult();
+            return (GetModified() as NamedEntityBase)?.GetValidationResult() ?? new ValidationResult();
         }
 
         protected override object Save()

@@ -1,0 +1,58 @@
+using System.Collections.Generic;
+using Dratara.Application.Presenters.Core;
+using Dratara.Application.Presenters.StandardView.Core;
+using Dratara.Racs.Application.Services.Data;
+using Dratara.Racs.Application.Views.StandardView;
+using Dratara.Racs.Domain.MainModule.Entities;
+using IServiceProvider = Dratara.Application.Services.Core.IServiceProvider;
+
+namespace Dratara.Racs.Application.Presenters.StandardView
+{
+    /// <summary>The function keys an access door uses, with their functions.</summary>
+    [ViewPresenter]
+    public class AccessDoorFunctionKeyListViewPresenter : AssignedObjectListViewPresenter<IAccessDoorFunctionKeyListView, AccessDoorFunctionKey>, IAccessDoorFunctionKeyListViewEvents
+    {
+        public AccessDoorFunctionKeyListViewPresenter(IServiceProvider services, string viewRunParameters)
+            : base(services, viewRunParameters)
+        {
+        }
+
+        private IAccessDoorProxyService Owners
+        {
+            get { return GetProxyService<IAccessDoorProxyService>(); }
+        }
+
+        protected override IList<AccessDoorFunctionKey> ReadAll()
+        {
+            return Owners.GetAccessDoorFunctionKeys(OwnerId);
+        }
+
+        protected override AccessDoorFunctionKey Read(int id)
+        {
+            return Owners.GetAccessDoorFunctionKeyById(id);
+        }
+
+        protected override void Fill(AccessDoorFunctionKey[] assigned)
+        {
+            var accessControllerId = Owners.GetById(OwnerId)?.AccessControllerID ?? 0;
+            ListView.FillFunctionKeys(GetProxyService<IAccessControllerProxyService>().GetFunctionKeysByControllerId(accessControllerId));
+            ListView.FillFunctions(GetProxyService<IFunctionService>().GetAccessDoorFunctionKeyFunctions(OwnerId));
+            ListView.FillControls(assigned);
+        }
+
+        protected override IAddViewPresenter CreateAddViewPresenter()
+        {
+            return ViewPresenterManager.CreatePresenterInstance<IAccessDoorFunctionKeyAddViewPresenter>();
+        }
+
+        protected override IEditViewPresenter CreateEditViewPresenter(int id)
+        {
+            return ViewPresenterManager.CreatePresenterInstance<IAccessDoorFunctionKeyEditViewPresenter>(id.ToString());
+        }
+
+        protected override void Delete(AccessDoorFunctionKey assigned)
+        {
+            Owners.RemoveAssignedAccessDoorFunctionKey(Owners.GetById(OwnerId), assigned.ID);
+        }
+    }
+}

@@ -1,0 +1,58 @@
+using System.Collections.Generic;
+using Dratara.Application.Presenters.Core;
+using Dratara.Application.Presenters.StandardView.Core;
+using Dratara.Racs.Application.Services.Data;
+using Dratara.Racs.Application.Views.StandardView;
+using Dratara.Racs.Domain.MainModule.Entities;
+using IServiceProvider = Dratara.Application.Services.Core.IServiceProvider;
+
+namespace Dratara.Racs.Application.Presenters.StandardView
+{
+    /// <summary>The inputs an access door uses, with their functions.</summary>
+    [ViewPresenter]
+    public class AccessDoorInputListViewPresenter : AssignedObjectListViewPresenter<IAccessDoorInputListView, AccessDoorInput>, IAccessDoorInputListViewEvents
+    {
+        public AccessDoorInputListViewPresenter(IServiceProvider services, string viewRunParameters)
+            : base(services, viewRunParameters)
+        {
+        }
+
+        private IAccessDoorProxyService Owners
+        {
+            get { return GetProxyService<IAccessDoorProxyService>(); }
+        }
+
+        protected override IList<AccessDoorInput> ReadAll()
+        {
+            return Owners.GetAccessDoorInputs(OwnerId);
+        }
+
+        protected override AccessDoorInput Read(int id)
+        {
+            return Owners.GetAccessDoorInputById(id);
+        }
+
+        protected override void Fill(AccessDoorInput[] assigned)
+        {
+            var accessControllerId = Owners.GetById(OwnerId)?.AccessControllerID ?? 0;
+            ListView.FillInputs(GetProxyService<IAccessControllerProxyService>().GetInputsByControllerId(accessControllerId));
+            ListView.FillFunctions(GetProxyService<IFunctionService>().GetAccessDoorInputFunctions(OwnerId));
+            ListView.FillControls(assigned);
+        }
+
+        protected override IAddViewPresenter CreateAddViewPresenter()
+        {
+            return ViewPresenterManager.CreatePresenterInstance<IAccessDoorInputAddViewPresenter>();
+        }
+
+        protected override IEditViewPresenter CreateEditViewPresenter(int id)
+        {
+            return ViewPresenterManager.CreatePresenterInstance<IAccessDoorInputEditViewPresenter>(id.ToString());
+        }
+
+        protected override void Delete(AccessDoorInput assigned)
+        {
+            Owners.RemoveAssignedAccessDoorInput(Owners.GetById(OwnerId), assigned.ID);
+        }
+    }
+}

@@ -1,0 +1,58 @@
+using System.Collections.Generic;
+using Dratara.Application.Presenters.Core;
+using Dratara.Application.Presenters.StandardView.Core;
+using Dratara.Racs.Application.Services.Data;
+using Dratara.Racs.Application.Views.StandardView;
+using Dratara.Racs.Domain.MainModule.Entities;
+using IServiceProvider = Dratara.Application.Services.Core.IServiceProvider;
+
+namespace Dratara.Racs.Application.Presenters.StandardView
+{
+    /// <summary>The outputs an access door uses, with their functions.</summary>
+    [ViewPresenter]
+    public class AccessDoorOutputListViewPresenter : AssignedObjectListViewPresenter<IAccessDoorOutputListView, AccessDoorOutput>, IAccessDoorOutputListViewEvents
+    {
+        public AccessDoorOutputListViewPresenter(IServiceProvider services, string viewRunParameters)
+            : base(services, viewRunParameters)
+        {
+        }
+
+        private IAccessDoorProxyService Owners
+        {
+            get { return GetProxyService<IAccessDoorProxyService>(); }
+        }
+
+        protected override IList<AccessDoorOutput> ReadAll()
+        {
+            return Owners.GetAccessDoorOutputs(OwnerId);
+        }
+
+        protected override AccessDoorOutput Read(int id)
+        {
+            return Owners.GetAccessDoorOutputById(id);
+        }
+
+        protected override void Fill(AccessDoorOutput[] assigned)
+        {
+            var accessControllerId = Owners.GetById(OwnerId)?.AccessControllerID ?? 0;
+            ListView.FillOutputs(GetProxyService<IAccessControllerProxyService>().GetOutputsByControllerId(accessControllerId));
+            ListView.FillFunctions(GetProxyService<IFunctionService>().GetAccessDoorOutputFunctions(OwnerId));
+            ListView.FillControls(assigned);
+        }
+
+        protected override IAddViewPresenter CreateAddViewPresenter()
+        {
+            return ViewPresenterManager.CreatePresenterInstance<IAccessDoorOutputAddViewPresenter>();
+        }
+
+        protected override IEditViewPresenter CreateEditViewPresenter(int id)
+        {
+            return ViewPresenterManager.CreatePresenterInstance<IAccessDoorOutputEditViewPresenter>(id.ToString());
+        }
+
+        protected override void Delete(AccessDoorOutput assigned)
+        {
+            Owners.RemoveAssignedAccessDoorOutput(Owners.GetById(OwnerId), assigned.ID);
+        }
+    }
+}

@@ -1,0 +1,100 @@
+using System.Collections.Generic;
+using System.Linq;
+using Dratara.Application.Presenters.Core;
+using Dratara.Application.Presenters.StandardView.Core;
+using Dratara.Domain.Core.Entities;
+using Dratara.Racs.Application.Services.Data;
+using Dratara.Racs.Application.Views.StandardView;
+using Dratara.Racs.Domain.MainModule.Entities;
+using IServiceProvider = Dratara.Application.Services.Core.IServiceProvider;
+
+namespace Dratara.Racs.Application.Presenters.StandardView
+{
+    /// <summary>The edit dialog of one of the inputs an access point uses: the input, its function and parameter.</summary>
+    [ViewPresenter]
+    public class AccessPointInputEditViewPresenter : HardwareEditViewPresenter<IAccessPointInputEditView, AccessPointInput>, IAccessPointInputEditViewPresenter, IAccessPointInputEditViewEvents
+    {
+        public AccessPointInputEditViewPresenter(IServiceProvider services, string viewRunParameters)
+            : base(services, viewRunParameters)
+        {
+        }
+
+        private IAccessPointProxyService Owners
+        {
+            get { return GetProxyService<IAccessPointProxyService>(); }
+        }
+
+        private IAccessControllerProxyService Controllers
+        {
+            get { return GetProxyService<IAccessControllerProxyService>(); }
+        }
+
+        private int AccessControllerId
+        {
+            get { return Owners.GetById(Entity.AccessPointID)?.AccessControllerID ?? 0; }
+        }
+
+        protected override AccessPointInput Read(int id)
+        {
+            return Owners.GetAccessPointInputById(id);
+        }
+
+        protected override void FillView(AccessPointInput assigned)
+        {
+            var accessControllerId = AccessControllerId;
+            var objects = Controllers.GetInputsAvaliableForAccessPoint(assigned.AccessPointID).ToList();
+            var own = Controllers.GetInputById(assigned.InputID);
+            if (own != null && objects.All(o => o.ID != own.ID))
+            {
+                objects.Insert(0, own);
+            }
+            DialogView.FillInputs(objects);
+            DialogView.FillFunctions(GetProxyService<IFunctionService>().GetAccessPointInputFunctions(assigned.AccessPointID));
+            DialogView.FillSchedules(GetProxyService<IScheduleProxyService>().GetAllListItems());
+            DialogView.FillPoints(GetProxyService<IAccessPointProxyService>().GetByControllerId(accessControllerId));
+            DialogView.FillControls(assigned);
+        }
+
+        protected override void ReadView(AccessPointInput assigned)
+        {
+            assigned.InputID = DialogView.InputID;
+            assigned.FunctionCode = DialogView.FunctionCode;
+            assigned.ParameterValue = DialogView.ParameterValue;
+        }
+
+        protected override void Update(AccessPointInput original, AccessPointInput modified, bool clientWins)
+        {
+            Owners.UpdateAccessPointInput(original, modified, clientWins);
+        }
+
+        public void OnTestCommand()
+        {
+        }
+
+        public void OnInputChanged()
+        {
+        }
+
+        public void OnFunctionChanged()
+        {
+        }
+
+        public void OnShowInputAddView()
+        {
+            var id = AssignedObjectDialogs.Show<IInputAddViewPresenter, IInputEditViewPresenter>(Services, View, AccessControllerId, null);
+            if (id.HasValue)
+            {
+                DialogView.AddInputAndSelectIt(Controllers.GetInputById(id.Value));
+            }
+        }
+
+        public void OnShowInputEditView()
+        {
+            var id = AssignedObjectDialogs.Show<IInputAddViewPresenter, IInputEditViewPresenter>(Services, View, null, DialogView.InputID);
+            if (id.HasValue)
+            {
+                DialogView.SetInputName(id.Value, Controllers.GetInputById(id.Value).Name);
+            }
+        }
+    }
+}

@@ -1,0 +1,58 @@
+using System.Collections.Generic;
+using Dratara.Application.Presenters.Core;
+using Dratara.Application.Presenters.StandardView.Core;
+using Dratara.Racs.Application.Services.Data;
+using Dratara.Racs.Application.Views.StandardView;
+using Dratara.Racs.Domain.MainModule.Entities;
+using IServiceProvider = Dratara.Application.Services.Core.IServiceProvider;
+
+namespace Dratara.Racs.Application.Presenters.StandardView
+{
+    /// <summary>The inputs an access point uses, with their functions.</summary>
+    [ViewPresenter]
+    public class AccessPointInputListViewPresenter : AssignedObjectListViewPresenter<IAccessPointInputListView, AccessPointInput>, IAccessPointInputListViewEvents
+    {
+        public AccessPointInputListViewPresenter(IServiceProvider services, string viewRunParameters)
+            : base(services, viewRunParameters)
+        {
+        }
+
+        private IAccessPointProxyService Owners
+        {
+            get { return GetProxyService<IAccessPointProxyService>(); }
+        }
+
+        protected override IList<AccessPointInput> ReadAll()
+        {
+            return Owners.GetAccessPointInputs(OwnerId);
+        }
+
+        protected override AccessPointInput Read(int id)
+        {
+            return Owners.GetAccessPointInputById(id);
+        }
+
+        protected override void Fill(AccessPointInput[] assigned)
+        {
+            var accessControllerId = Owners.GetById(OwnerId)?.AccessControllerID ?? 0;
+            ListView.FillInputs(GetProxyService<IAccessControllerProxyService>().GetInputsByControllerId(accessControllerId));
+            ListView.FillFunctions(GetProxyService<IFunctionService>().GetAccessPointInputFunctions(OwnerId));
+            ListView.FillControls(assigned);
+        }
+
+        protected override IAddViewPresenter CreateAddViewPresenter()
+        {
+            return ViewPresenterManager.CreatePresenterInstance<IAccessPointInputAddViewPresenter>();
+        }
+
+        protected override IEditViewPresenter CreateEditViewPresenter(int id)
+        {
+            return ViewPresenterManager.CreatePresenterInstance<IAccessPointInputEditViewPresenter>(id.ToString());
+        }
+
+        protected override void Delete(AccessPointInput assigned)
+        {
+            Owners.RemoveAssignedAccessPointInput(Owners.GetById(OwnerId), assigned.ID);
+        }
+    }
+}

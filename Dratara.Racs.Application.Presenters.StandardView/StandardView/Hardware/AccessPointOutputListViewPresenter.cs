@@ -1,0 +1,58 @@
+using System.Collections.Generic;
+using Dratara.Application.Presenters.Core;
+using Dratara.Application.Presenters.StandardView.Core;
+using Dratara.Racs.Application.Services.Data;
+using Dratara.Racs.Application.Views.StandardView;
+using Dratara.Racs.Domain.MainModule.Entities;
+using IServiceProvider = Dratara.Application.Services.Core.IServiceProvider;
+
+namespace Dratara.Racs.Application.Presenters.StandardView
+{
+    /// <summary>The outputs an access point uses, with their functions.</summary>
+    [ViewPresenter]
+    public class AccessPointOutputListViewPresenter : AssignedObjectListViewPresenter<IAccessPointOutputListView, AccessPointOutput>, IAccessPointOutputListViewEvents
+    {
+        public AccessPointOutputListViewPresenter(IServiceProvider services, string viewRunParameters)
+            : base(services, viewRunParameters)
+        {
+        }
+
+        private IAccessPointProxyService Owners
+        {
+            get { return GetProxyService<IAccessPointProxyService>(); }
+        }
+
+        protected override IList<AccessPointOutput> ReadAll()
+        {
+            return Owners.GetAccessPointOutputs(OwnerId);
+        }
+
+        protected override AccessPointOutput Read(int id)
+        {
+            return Owners.GetAccessPointOutputById(id);
+        }
+
+        protected override void Fill(AccessPointOutput[] assigned)
+        {
+            var accessControllerId = Owners.GetById(OwnerId)?.AccessControllerID ?? 0;
+            ListView.FillOutputs(GetProxyService<IAccessControllerProxyService>().GetOutputsByControllerId(accessControllerId));
+            ListView.FillFunctions(GetProxyService<IFunctionService>().GetAccessPointOutputFunctions(OwnerId));
+            ListView.FillControls(assigned);
+        }
+
+        protected override IAddViewPresenter CreateAddViewPresenter()
+        {
+            return ViewPresenterManager.CreatePresenterInstance<IAccessPointOutputAddViewPresenter>();
+        }
+
+        protected override IEditViewPresenter CreateEditViewPresenter(int id)
+        {
+            return ViewPresenterManager.CreatePresenterInstance<IAccessPointOutputEditViewPresenter>(id.ToString());
+        }
+
+        protected override void Delete(AccessPointOutput assigned)
+        {
+            Owners.RemoveAssignedAccessPointOutput(Owners.GetById(OwnerId), assigned.ID);
+        }
+    }
+}

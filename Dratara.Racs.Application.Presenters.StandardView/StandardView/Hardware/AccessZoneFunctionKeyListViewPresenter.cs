@@ -1,0 +1,58 @@
+using System.Collections.Generic;
+using Dratara.Application.Presenters.Core;
+using Dratara.Application.Presenters.StandardView.Core;
+using Dratara.Racs.Application.Services.Data;
+using Dratara.Racs.Application.Views.StandardView;
+using Dratara.Racs.Domain.MainModule.Entities;
+using IServiceProvider = Dratara.Application.Services.Core.IServiceProvider;
+
+namespace Dratara.Racs.Application.Presenters.StandardView
+{
+    /// <summary>The function keys an access zone uses, with their functions.</summary>
+    [ViewPresenter]
+    public class AccessZoneFunctionKeyListViewPresenter : AssignedObjectListViewPresenter<IAccessZoneFunctionKeyListView, AccessZoneFunctionKey>, IAccessZoneFunctionKeyListViewEvents
+    {
+        public AccessZoneFunctionKeyListViewPresenter(IServiceProvider services, string viewRunParameters)
+            : base(services, viewRunParameters)
+        {
+        }
+
+        private IAccessZoneProxyService Owners
+        {
+            get { return GetProxyService<IAccessZoneProxyService>(); }
+        }
+
+        protected override IList<AccessZoneFunctionKey> ReadAll()
+        {
+            return Owners.GetAccessZoneFunctionKeys(OwnerId);
+        }
+
+        protected override AccessZoneFunctionKey Read(int id)
+        {
+            return Owners.GetAccessZoneFunctionKeyById(id);
+        }
+
+        protected override void Fill(AccessZoneFunctionKey[] assigned)
+        {
+            var accessControllerId = Owners.GetById(OwnerId)?.AccessControllerID ?? 0;
+            ListView.FillFunctionKeys(GetProxyService<IAccessControllerProxyService>().GetFunctionKeysByControllerId(accessControllerId));
+            ListView.FillFunctions(GetProxyService<IFunctionService>().GetAll());
+            ListView.FillControls(assigned);
+        }
+
+        protected override IAddViewPresenter CreateAddViewPresenter()
+        {
+            return ViewPresenterManager.CreatePresenterInstance<IAccessZoneFunctionKeyAddViewPresenter>();
+        }
+
+        protected override IEditViewPresenter CreateEditViewPresenter(int id)
+        {
+            return ViewPresenterManager.CreatePresenterInstance<IAccessZoneFunctionKeyEditViewPresenter>(id.ToString());
+        }
+
+        protected override void Delete(AccessZoneFunctionKey assigned)
+        {
+            Owners.RemoveAssignedAccessZoneFunctionKey(Owners.GetById(OwnerId), assigned.ID);
+        }
+    }
+}

@@ -1,0 +1,58 @@
+using System.Collections.Generic;
+using Dratara.Application.Presenters.Core;
+using Dratara.Application.Presenters.StandardView.Core;
+using Dratara.Racs.Application.Services.Data;
+using Dratara.Racs.Application.Views.StandardView;
+using Dratara.Racs.Domain.MainModule.Entities;
+using IServiceProvider = Dratara.Application.Services.Core.IServiceProvider;
+
+namespace Dratara.Racs.Application.Presenters.StandardView
+{
+    /// <summary>The inputs an access zone uses, with their functions.</summary>
+    [ViewPresenter]
+    public class AccessZoneInputListViewPresenter : AssignedObjectListViewPresenter<IAccessZoneInputListView, AccessZoneInput>, IAccessZoneInputListViewEvents
+    {
+        public AccessZoneInputListViewPresenter(IServiceProvider services, string viewRunParameters)
+            : base(services, viewRunParameters)
+        {
+        }
+
+        private IAccessZoneProxyService Owners
+        {
+            get { return GetProxyService<IAccessZoneProxyService>(); }
+        }
+
+        protected override IList<AccessZoneInput> ReadAll()
+        {
+            return Owners.GetAccessZoneInputs(OwnerId);
+        }
+
+        protected override AccessZoneInput Read(int id)
+        {
+            return Owners.GetAccessZoneInputById(id);
+        }
+
+        protected override void Fill(AccessZoneInput[] assigned)
+        {
+            var accessControllerId = Owners.GetById(OwnerId)?.AccessControllerID ?? 0;
+            ListView.FillInputs(GetProxyService<IAccessControllerProxyService>().GetInputsByControllerId(accessControllerId));
+            ListView.FillFunctions(GetProxyService<IFunctionService>().GetAll());
+            ListView.FillControls(assigned);
+        }
+
+        protected override IAddViewPresenter CreateAddViewPresenter()
+        {
+            return ViewPresenterManager.CreatePresenterInstance<IAccessZoneInputAddViewPresenter>();
+        }
+
+        protected override IEditViewPresenter CreateEditViewPresenter(int id)
+        {
+            return ViewPresenterManager.CreatePresenterInstance<IAccessZoneInputEditViewPresenter>(id.ToString());
+        }
+
+        protected override void Delete(AccessZoneInput assigned)
+        {
+            Owners.RemoveAssignedAccessZoneInput(Owners.GetById(OwnerId), assigned.ID);
+        }
+    }
+}

@@ -1,0 +1,58 @@
+using System.Collections.Generic;
+using Dratara.Application.Presenters.Core;
+using Dratara.Application.Presenters.StandardView.Core;
+using Dratara.Racs.Application.Services.Data;
+using Dratara.Racs.Application.Views.StandardView;
+using Dratara.Racs.Domain.MainModule.Entities;
+using IServiceProvider = Dratara.Application.Services.Core.IServiceProvider;
+
+namespace Dratara.Racs.Application.Presenters.StandardView
+{
+    /// <summary>The function keys a main board uses, with their functions.</summary>
+    [ViewPresenter]
+    public class MainBoardFunctionKeyListViewPresenter : AssignedObjectListViewPresenter<IMainBoardFunctionKeyListView, MainBoardFunctionKey>, IMainBoardFunctionKeyListViewEvents
+    {
+        public MainBoardFunctionKeyListViewPresenter(IServiceProvider services, string viewRunParameters)
+            : base(services, viewRunParameters)
+        {
+        }
+
+        private IMainBoardProxyService Owners
+        {
+            get { return GetProxyService<IMainBoardProxyService>(); }
+        }
+
+        protected override IList<MainBoardFunctionKey> ReadAll()
+        {
+            return Owners.GetMainBoardFunctionKeys(OwnerId);
+        }
+
+        protected override MainBoardFunctionKey Read(int id)
+        {
+            return Owners.GetMainBoardFunctionKeyById(id);
+        }
+
+        protected override void Fill(MainBoardFunctionKey[] assigned)
+        {
+            var accessControllerId = Owners.GetById(OwnerId)?.AccessControllerID ?? 0;
+            ListView.FillFunctionKeys(GetProxyService<IAccessControllerProxyService>().GetFunctionKeysByControllerId(accessControllerId));
+            ListView.FillFunctions(GetProxyService<IFunctionService>().GetMainBoardFunctionKeyFunctionsByController(accessControllerId));
+            ListView.FillControls(assigned);
+        }
+
+        protected override IAddViewPresenter CreateAddViewPresenter()
+        {
+            return ViewPresenterManager.CreatePresenterInstance<IMainBoardFunctionKeyAddViewPresenter>();
+        }
+
+        protected override IEditViewPresenter CreateEditViewPresenter(int id)
+        {
+            return ViewPresenterManager.CreatePresenterInstance<IMainBoardFunctionKeyEditViewPresenter>(id.ToString());
+        }
+
+        protected override void Delete(MainBoardFunctionKey assigned)
+        {
+            Owners.RemoveAssignedMainBoardFunctionKey(Owners.GetById(OwnerId), assigned.ID);
+        }
+    }
+}

@@ -1,0 +1,100 @@
+using System.Collections.Generic;
+using System.Linq;
+using Dratara.Application.Presenters.Core;
+using Dratara.Application.Presenters.StandardView.Core;
+using Dratara.Domain.Core.Entities;
+using Dratara.Racs.Application.Services.Data;
+using Dratara.Racs.Application.Views.StandardView;
+using Dratara.Racs.Domain.MainModule.Entities;
+using IServiceProvider = Dratara.Application.Services.Core.IServiceProvider;
+
+namespace Dratara.Racs.Application.Presenters.StandardView
+{
+    /// <summary>The edit dialog of one of the inputs a main board uses: the input, its function and parameter.</summary>
+    [ViewPresenter]
+    public class MainBoardInputEditViewPresenter : HardwareEditViewPresenter<IMainBoardInputEditView, MainBoardInput>, IMainBoardInputEditViewPresenter, IMainBoardInputEditViewEvents
+    {
+        public MainBoardInputEditViewPresenter(IServiceProvider services, string viewRunParameters)
+            : base(services, viewRunParameters)
+        {
+        }
+
+        private IMainBoardProxyService Owners
+        {
+            get { return GetProxyService<IMainBoardProxyService>(); }
+        }
+
+        private IAccessControllerProxyService Controllers
+        {
+            get { return GetProxyService<IAccessControllerProxyService>(); }
+        }
+
+        private int AccessControllerId
+        {
+            get { return Owners.GetById(Entity.MainBoardID)?.AccessControllerID ?? 0; }
+        }
+
+        protected override MainBoardInput Read(int id)
+        {
+            return Owners.GetMainBoardInputById(id);
+        }
+
+        protected override void FillView(MainBoardInput assigned)
+        {
+            var accessControllerId = AccessControllerId;
+            var objects = Controllers.GetInputsAvaliableForMainBoard(assigned.MainBoardID).ToList();
+            var own = Controllers.GetInputById(assigned.InputID);
+            if (own != null && objects.All(o => o.ID != own.ID))
+            {
+                objects.Insert(0, own);
+            }
+            DialogView.FillInputs(objects);
+            DialogView.FillFunctions(GetProxyService<IFunctionService>().GetMainBoardInputFunctionsByController(accessControllerId));
+            DialogView.FillSchedules(GetProxyService<IScheduleProxyService>().GetAllListItems());
+            DialogView.FillPoints(GetProxyService<IAccessPointProxyService>().GetByControllerId(accessControllerId));
+            DialogView.FillControls(assigned);
+        }
+
+        protected override void ReadView(MainBoardInput assigned)
+        {
+            assigned.InputID = DialogView.InputID;
+            assigned.FunctionCode = DialogView.FunctionCode;
+            assigned.ParameterValue = DialogView.ParameterValue;
+        }
+
+        protected override void Update(MainBoardInput original, MainBoardInput modified, bool clientWins)
+        {
+            Owners.UpdateMainBoardInput(original, modified);
+        }
+
+        public void OnTestCommand()
+        {
+        }
+
+        public void OnInputChanged()
+        {
+        }
+
+        public void OnFunctionChanged()
+        {
+        }
+
+        public void OnShowInputAddView()
+        {
+            var id = AssignedObjectDialogs.Show<IInputAddViewPresenter, IInputEditViewPresenter>(Services, View, AccessControllerId, null);
+            if (id.HasValue)
+            {
+                DialogView.AddInputAndSelectIt(Controllers.GetInputById(id.Value));
+            }
+        }
+
+        public void OnShowInputEditView()
+        {
+            var id = AssignedObjectDialogs.Show<IInputAddViewPresenter, IInputEditViewPresenter>(Services, View, null, DialogView.InputID);
+            if (id.HasValue)
+            {
+                DialogView.SetInputName(id.Value, Controllers.GetInputById(id.Value).Name);
+            }
+        }
+    }
+}

@@ -1,0 +1,58 @@
+using System.Collections.Generic;
+using Dratara.Application.Presenters.Core;
+using Dratara.Application.Presenters.StandardView.Core;
+using Dratara.Racs.Application.Services.Data;
+using Dratara.Racs.Application.Views.StandardView;
+using Dratara.Racs.Domain.MainModule.Entities;
+using IServiceProvider = Dratara.Application.Services.Core.IServiceProvider;
+
+namespace Dratara.Racs.Application.Presenters.StandardView
+{
+    /// <summary>The inputs a main board uses, with their functions.</summary>
+    [ViewPresenter]
+    public class MainBoardInputListViewPresenter : AssignedObjectListViewPresenter<IMainBoardInputListView, MainBoardInput>, IMainBoardInputListViewEvents
+    {
+        public MainBoardInputListViewPresenter(IServiceProvider services, string viewRunParameters)
+            : base(services, viewRunParameters)
+        {
+        }
+
+        private IMainBoardProxyService Owners
+        {
+            get { return GetProxyService<IMainBoardProxyService>(); }
+        }
+
+        protected override IList<MainBoardInput> ReadAll()
+        {
+            return Owners.GetMainBoardInputs(OwnerId);
+        }
+
+        protected override MainBoardInput Read(int id)
+        {
+            return Owners.GetMainBoardInputById(id);
+        }
+
+        protected override void Fill(MainBoardInput[] assigned)
+        {
+            var accessControllerId = Owners.GetById(OwnerId)?.AccessControllerID ?? 0;
+            ListView.FillInputs(GetProxyService<IAccessControllerProxyService>().GetInputsByControllerId(accessControllerId));
+            ListView.FillFunctions(GetProxyService<IFunctionService>().GetMainBoardInputFunctionsByController(accessControllerId));
+            ListView.FillControls(assigned);
+        }
+
+        protected override IAddViewPresenter CreateAddViewPresenter()
+        {
+            return ViewPresenterManager.CreatePresenterInstance<IMainBoardInputAddViewPresenter>();
+        }
+
+        protected override IEditViewPresenter CreateEditViewPresenter(int id)
+        {
+            return ViewPresenterManager.CreatePresenterInstance<IMainBoardInputEditViewPresenter>(id.ToString());
+        }
+
+        protected override void Delete(MainBoardInput assigned)
+        {
+            Owners.RemoveAssignedMainBoardInput(Owners.GetById(OwnerId), assigned.ID);
+        }
+    }
+}

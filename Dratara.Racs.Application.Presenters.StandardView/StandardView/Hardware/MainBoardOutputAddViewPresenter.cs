@@ -1,0 +1,101 @@
+using System.Collections.Generic;
+using System.Linq;
+using Dratara.Application.Presenters.Core;
+using Dratara.Application.Presenters.StandardView.Core;
+using Dratara.Domain.Core.Entities;
+using Dratara.Racs.Application.Services.Data;
+using Dratara.Racs.Application.Views.StandardView;
+using Dratara.Racs.Domain.MainModule.Entities;
+using IServiceProvider = Dratara.Application.Services.Core.IServiceProvider;
+
+namespace Dratara.Racs.Application.Presenters.StandardView
+{
+    /// <summary>The dialog that gives a main board (AddViewParameters.Id) one of its controller's outputs with a function.</summary>
+    [ViewPresenter]
+    public class MainBoardOutputAddViewPresenter : AssignedObjectAddViewPresenter<IMainBoardOutputAddView, MainBoardOutput>, IMainBoardOutputAddViewPresenter, IMainBoardOutputAddViewEvents
+    {
+        public MainBoardOutputAddViewPresenter(IServiceProvider services, string viewRunParameters)
+            : base(services, viewRunParameters)
+        {
+        }
+
+        private IMainBoardProxyService Owners
+        {
+            get { return GetProxyService<IMainBoardProxyService>(); }
+        }
+
+        private IAccessControllerProxyService Controllers
+        {
+            get { return GetProxyService<IAccessControllerProxyService>(); }
+        }
+
+        private int AccessControllerId
+        {
+            get { return Owners.GetById(OwnerId)?.AccessControllerID ?? 0; }
+        }
+
+        protected override void Fill()
+        {
+            var accessControllerId = AccessControllerId;
+            DialogView.FillOutputs(Controllers.GetOutputsAvaliableForMainBoard(OwnerId).ToList());
+            DialogView.FillFunctions(GetProxyService<IFunctionService>().GetMainBoardOutputFunctionsByController(accessControllerId));
+        }
+
+        protected override MainBoardOutput ReadView()
+        {
+            return new MainBoardOutput { MainBoardID = OwnerId, OutputID = DialogView.OutputID, FunctionCode = DialogView.FunctionCode, ParameterValue = DialogView.ParameterValue };
+        }
+
+        protected override int Assign(MainBoardOutput assigned)
+        {
+            Owners.AssignMainBoardOutput(Owners.GetById(OwnerId), assigned);
+            return Owners.GetMainBoardOutputs(OwnerId).Where(a => a.OutputID == assigned.OutputID).Max(a => a.ID);
+        }
+
+        public void OnTriggeringModeChanged()
+        {
+        }
+
+        public void OnTriggeringTimeChanged()
+        {
+        }
+
+        public void OnTriggeringTimeUnitChanged()
+        {
+        }
+
+        public void OnSignalTypeChanged()
+        {
+        }
+
+        public void OnModulationParameterChanged()
+        {
+        }
+
+        public void OnOutputChanged()
+        {
+        }
+
+        public void OnFunctionChanged()
+        {
+        }
+
+        public void OnShowOutputAddView()
+        {
+            var id = AssignedObjectDialogs.Show<IOutputAddViewPresenter, IOutputEditViewPresenter>(Services, View, AccessControllerId, null);
+            if (id.HasValue)
+            {
+                DialogView.AddOutputAndSelectIt(Controllers.GetOutputById(id.Value));
+            }
+        }
+
+        public void OnShowOutputEditView()
+        {
+            var id = AssignedObjectDialogs.Show<IOutputAddViewPresenter, IOutputEditViewPresenter>(Services, View, null, DialogView.OutputID);
+            if (id.HasValue)
+            {
+                DialogView.SetOutputName(id.Value, Controllers.GetOutputById(id.Value).Name);
+            }
+        }
+    }
+}

@@ -1,0 +1,118 @@
+using System.Collections.Generic;
+using System.Linq;
+using Dratara.Application.Presenters.Core;
+using Dratara.Application.Presenters.StandardView.Core;
+using Dratara.Domain.Core.Entities;
+using Dratara.Racs.Application.Services.Data;
+using Dratara.Racs.Application.Views.StandardView;
+using Dratara.Racs.Domain.MainModule.Entities;
+using IServiceProvider = Dratara.Application.Services.Core.IServiceProvider;
+
+namespace Dratara.Racs.Application.Presenters.StandardView
+{
+    /// <summary>The edit dialog of one of the outputs a main board uses: the output, its function and parameter.</summary>
+    [ViewPresenter]
+    public class MainBoardOutputEditViewPresenter : HardwareEditViewPresenter<IMainBoardOutputEditView, MainBoardOutput>, IMainBoardOutputEditViewPresenter, IMainBoardOutputEditViewEvents
+    {
+        public MainBoardOutputEditViewPresenter(IServiceProvider services, string viewRunParameters)
+            : base(services, viewRunParameters)
+        {
+        }
+
+        private IMainBoardProxyService Owners
+        {
+            get { return GetProxyService<IMainBoardProxyService>(); }
+        }
+
+        private IAccessControllerProxyService Controllers
+        {
+            get { return GetProxyService<IAccessControllerProxyService>(); }
+        }
+
+        private int AccessControllerId
+        {
+            get { return Owners.GetById(Entity.MainBoardID)?.AccessControllerID ?? 0; }
+        }
+
+        protected override MainBoardOutput Read(int id)
+        {
+            return Owners.GetMainBoardOutputById(id);
+        }
+
+        protected override void FillView(MainBoardOutput assigned)
+        {
+            var accessControllerId = AccessControllerId;
+            var objects = Controllers.GetOutputsAvaliableForMainBoard(assigned.MainBoardID).ToList();
+            var own = Controllers.GetOutputById(assigned.OutputID);
+            if (own != null && objects.All(o => o.ID != own.ID))
+            {
+                objects.Insert(0, own);
+            }
+            DialogView.FillOutputs(objects);
+            DialogView.FillFunctions(GetProxyService<IFunctionService>().GetMainBoardOutputFunctionsByController(accessControllerId));
+            DialogView.FillControls(assigned, new List<ListItem>());
+        }
+
+        protected override void ReadView(MainBoardOutput assigned)
+        {
+            assigned.OutputID = DialogView.OutputID;
+            assigned.FunctionCode = DialogView.FunctionCode;
+            assigned.ParameterValue = DialogView.ParameterValue;
+        }
+
+        protected override void Update(MainBoardOutput original, MainBoardOutput modified, bool clientWins)
+        {
+            Owners.UpdateMainBoardOutput(original, modified);
+        }
+
+        public void OnTestCommand()
+        {
+        }
+
+        public void OnTriggeringModeChanged()
+        {
+        }
+
+        public void OnTriggeringTimeChanged()
+        {
+        }
+
+        public void OnTriggeringTimeUnitChanged()
+        {
+        }
+
+        public void OnSignalTypeChanged()
+        {
+        }
+
+        public void OnModulationParameterChanged()
+        {
+        }
+
+        public void OnOutputChanged()
+        {
+        }
+
+        public void OnFunctionChanged()
+        {
+        }
+
+        public void OnShowOutputAddView()
+        {
+            var id = AssignedObjectDialogs.Show<IOutputAddViewPresenter, IOutputEditViewPresenter>(Services, View, AccessControllerId, null);
+            if (id.HasValue)
+            {
+                DialogView.AddOutputAndSelectIt(Controllers.GetOutputById(id.Value));
+            }
+        }
+
+        public void OnShowOutputEditView()
+        {
+            var id = AssignedObjectDialogs.Show<IOutputAddViewPresenter, IOutputEditViewPresenter>(Services, View, null, DialogView.OutputID);
+            if (id.HasValue)
+            {
+                DialogView.SetOutputName(id.Value, Controllers.GetOutputById(id.Value).Name);
+            }
+        }
+    }
+}

@@ -1,0 +1,58 @@
+using System.Collections.Generic;
+using Dratara.Application.Presenters.Core;
+using Dratara.Application.Presenters.StandardView.Core;
+using Dratara.Racs.Application.Services.Data;
+using Dratara.Racs.Application.Views.StandardView;
+using Dratara.Racs.Domain.MainModule.Entities;
+using IServiceProvider = Dratara.Application.Services.Core.IServiceProvider;
+
+namespace Dratara.Racs.Application.Presenters.StandardView
+{
+    /// <summary>The outputs a main board uses, with their functions.</summary>
+    [ViewPresenter]
+    public class MainBoardOutputListViewPresenter : AssignedObjectListViewPresenter<IMainBoardOutputListView, MainBoardOutput>, IMainBoardOutputListViewEvents
+    {
+        public MainBoardOutputListViewPresenter(IServiceProvider services, string viewRunParameters)
+            : base(services, viewRunParameters)
+        {
+        }
+
+        private IMainBoardProxyService Owners
+        {
+            get { return GetProxyService<IMainBoardProxyService>(); }
+        }
+
+        protected override IList<MainBoardOutput> ReadAll()
+        {
+            return Owners.GetMainBoardOutputs(OwnerId);
+        }
+
+        protected override MainBoardOutput Read(int id)
+        {
+            return Owners.GetMainBoardOutputById(id);
+        }
+
+        protected override void Fill(MainBoardOutput[] assigned)
+        {
+            var accessControllerId = Owners.GetById(OwnerId)?.AccessControllerID ?? 0;
+            ListView.FillOutputs(GetProxyService<IAccessControllerProxyService>().GetOutputsByControllerId(accessControllerId));
+            ListView.FillFunctions(GetProxyService<IFunctionService>().GetMainBoardOutputFunctionsByController(accessControllerId));
+            ListView.FillControls(assigned);
+        }
+
+        protected override IAddViewPresenter CreateAddViewPresenter()
+        {
+            return ViewPresenterManager.CreatePresenterInstance<IMainBoardOutputAddViewPresenter>();
+        }
+
+        protected override IEditViewPresenter CreateEditViewPresenter(int id)
+        {
+            return ViewPresenterManager.CreatePresenterInstance<IMainBoardOutputEditViewPresenter>(id.ToString());
+        }
+
+        protected override void Delete(MainBoardOutput assigned)
+        {
+            Owners.RemoveAssignedMainBoardOutput(Owners.GetById(OwnerId), assigned.ID);
+        }
+    }
+}

@@ -1,0 +1,98 @@
+using System.Collections.Generic;
+using System.Linq;
+using Dratara.Application.Presenters.Core;
+using Dratara.Application.Presenters.StandardView.Core;
+using Dratara.Domain.Core.Entities;
+using Dratara.Racs.Application.Services.Data;
+using Dratara.Racs.Application.Views.StandardView;
+using Dratara.Racs.Domain.MainModule.Entities;
+using IServiceProvider = Dratara.Application.Services.Core.IServiceProvider;
+
+namespace Dratara.Racs.Application.Presenters.StandardView
+{
+    /// <summary>The edit dialog of one of the function keys a power supply uses: the function key, its function and parameter.</summary>
+    [ViewPresenter]
+    public class PowerSupplyFunctionKeyEditViewPresenter : HardwareEditViewPresenter<IPowerSupplyFunctionKeyEditView, PowerSupplyFunctionKey>, IPowerSupplyFunctionKeyEditViewPresenter, IPowerSupplyFunctionKeyEditViewEvents
+    {
+        public PowerSupplyFunctionKeyEditViewPresenter(IServiceProvider services, string viewRunParameters)
+            : base(services, viewRunParameters)
+        {
+        }
+
+        private IPowerSupplyProxyService Owners
+        {
+            get { return GetProxyService<IPowerSupplyProxyService>(); }
+        }
+
+        private IAccessControllerProxyService Controllers
+        {
+            get { return GetProxyService<IAccessControllerProxyService>(); }
+        }
+
+        private int AccessControllerId
+        {
+            get { return Owners.GetById(Entity.PowerSupplyID)?.AccessControllerID ?? 0; }
+        }
+
+        protected override PowerSupplyFunctionKey Read(int id)
+        {
+            return Owners.GetPowerSupplyFunctionKeyById(id);
+        }
+
+        protected override void FillView(PowerSupplyFunctionKey assigned)
+        {
+            var accessControllerId = AccessControllerId;
+            var objects = Controllers.GetFunctionKeysAvaliableForPowerSupply(assigned.PowerSupplyID).ToList();
+            var own = Controllers.GetFunctionKeyById(assigned.FunctionKeyID);
+            if (own != null && objects.All(o => o.ID != own.ID))
+            {
+                objects.Insert(0, own);
+            }
+            DialogView.FillFunctionKeys(objects);
+            DialogView.FillFunctions(GetProxyService<IFunctionService>().GetPowerSupplyFunctionKeyFunctions(assigned.PowerSupplyID));
+            DialogView.FillControls(assigned);
+        }
+
+        protected override void ReadView(PowerSupplyFunctionKey assigned)
+        {
+            assigned.FunctionKeyID = DialogView.FunctionKeyID;
+            assigned.FunctionCode = DialogView.FunctionCode;
+            assigned.ParameterValue = DialogView.ParameterValue;
+        }
+
+        protected override void Update(PowerSupplyFunctionKey original, PowerSupplyFunctionKey modified, bool clientWins)
+        {
+            Owners.UpdatePowerSupplyFunctionKey(original, modified, clientWins);
+        }
+
+        public void OnTestCommand()
+        {
+        }
+
+        public void OnFunctionKeyChanged()
+        {
+        }
+
+        public void OnFunctionChanged()
+        {
+        }
+
+        public void OnShowFunctionKeyAddView()
+        {
+            var id = AssignedObjectDialogs.Show<IFunctionKeyAddViewPresenter, IFunctionKeyEditViewPresenter>(Services, View, AccessControllerId, null);
+            if (id.HasValue)
+            {
+                DialogView.AddFunctionKeyAndSelectIt(Controllers.GetFunctionKeyById(id.Value));
+            }
+        }
+
+        public void OnShowFunctionKeyEditView()
+        {
+            var id = AssignedObjectDialogs.Show<IFunctionKeyAddViewPresenter, IFunctionKeyEditViewPresenter>(Services, View, null, DialogView.FunctionKeyID);
+            if (id.HasValue)
+            {
+                DialogView.SetFunctionKeyName(id.Value, Controllers.GetFunctionKeyById(id.Value).Name);
+            }
+        }
+    }
+}

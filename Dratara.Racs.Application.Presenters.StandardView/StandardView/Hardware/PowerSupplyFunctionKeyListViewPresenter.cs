@@ -1,0 +1,58 @@
+using System.Collections.Generic;
+using Dratara.Application.Presenters.Core;
+using Dratara.Application.Presenters.StandardView.Core;
+using Dratara.Racs.Application.Services.Data;
+using Dratara.Racs.Application.Views.StandardView;
+using Dratara.Racs.Domain.MainModule.Entities;
+using IServiceProvider = Dratara.Application.Services.Core.IServiceProvider;
+
+namespace Dratara.Racs.Application.Presenters.StandardView
+{
+    /// <summary>The function keys a power supply uses, with their functions.</summary>
+    [ViewPresenter]
+    public class PowerSupplyFunctionKeyListViewPresenter : AssignedObjectListViewPresenter<IPowerSupplyFunctionKeyListView, PowerSupplyFunctionKey>, IPowerSupplyFunctionKeyListViewEvents
+    {
+        public PowerSupplyFunctionKeyListViewPresenter(IServiceProvider services, string viewRunParameters)
+            : base(services, viewRunParameters)
+        {
+        }
+
+        private IPowerSupplyProxyService Owners
+        {
+            get { return GetProxyService<IPowerSupplyProxyService>(); }
+        }
+
+        protected override IList<PowerSupplyFunctionKey> ReadAll()
+        {
+            return Owners.GetPowerSupplyFunctionKeys(OwnerId);
+        }
+
+        protected override PowerSupplyFunctionKey Read(int id)
+        {
+            return Owners.GetPowerSupplyFunctionKeyById(id);
+        }
+
+        protected override void Fill(PowerSupplyFunctionKey[] assigned)
+        {
+            var accessControllerId = Owners.GetById(OwnerId)?.AccessControllerID ?? 0;
+            ListView.FillFunctionKeys(GetProxyService<IAccessControllerProxyService>().GetFunctionKeysByControllerId(accessControllerId));
+            ListView.FillFunctions(GetProxyService<IFunctionService>().GetPowerSupplyFunctionKeyFunctions(OwnerId));
+            ListView.FillControls(assigned);
+        }
+
+        protected override IAddViewPresenter CreateAddViewPresenter()
+        {
+            return ViewPresenterManager.CreatePresenterInstance<IPowerSupplyFunctionKeyAddViewPresenter>();
+        }
+
+        protected override IEditViewPresenter CreateEditViewPresenter(int id)
+        {
+            return ViewPresenterManager.CreatePresenterInstance<IPowerSupplyFunctionKeyEditViewPresenter>(id.ToString());
+        }
+
+        protected override void Delete(PowerSupplyFunctionKey assigned)
+        {
+            Owners.RemoveAssignedPowerSupplyFunctionKey(Owners.GetById(OwnerId), assigned.ID);
+        }
+    }
+}

@@ -1,0 +1,98 @@
+using System.Collections.Generic;
+using System.Linq;
+using Dratara.Application.Presenters.Core;
+using Dratara.Application.Presenters.StandardView.Core;
+using Dratara.Domain.Core.Entities;
+using Dratara.Racs.Application.Services.Data;
+using Dratara.Racs.Application.Views.StandardView;
+using Dratara.Racs.Domain.MainModule.Entities;
+using IServiceProvider = Dratara.Application.Services.Core.IServiceProvider;
+
+namespace Dratara.Racs.Application.Presenters.StandardView
+{
+    /// <summary>The edit dialog of one of the inputs a power supply uses: the input, its function and parameter.</summary>
+    [ViewPresenter]
+    public class PowerSupplyInputEditViewPresenter : HardwareEditViewPresenter<IPowerSupplyInputEditView, PowerSupplyInput>, IPowerSupplyInputEditViewPresenter, IPowerSupplyInputEditViewEvents
+    {
+        public PowerSupplyInputEditViewPresenter(IServiceProvider services, string viewRunParameters)
+            : base(services, viewRunParameters)
+        {
+        }
+
+        private IPowerSupplyProxyService Owners
+        {
+            get { return GetProxyService<IPowerSupplyProxyService>(); }
+        }
+
+        private IAccessControllerProxyService Controllers
+        {
+            get { return GetProxyService<IAccessControllerProxyService>(); }
+        }
+
+        private int AccessControllerId
+        {
+            get { return Owners.GetById(Entity.PowerSupplyID)?.AccessControllerID ?? 0; }
+        }
+
+        protected override PowerSupplyInput Read(int id)
+        {
+            return Owners.GetPowerSupplyInputById(id);
+        }
+
+        protected override void FillView(PowerSupplyInput assigned)
+        {
+            var accessControllerId = AccessControllerId;
+            var objects = Controllers.GetInputsAvaliableForPowerSupply(assigned.PowerSupplyID).ToList();
+            var own = Controllers.GetInputById(assigned.InputID);
+            if (own != null && objects.All(o => o.ID != own.ID))
+            {
+                objects.Insert(0, own);
+            }
+            DialogView.FillInputs(objects);
+            DialogView.FillFunctions(GetProxyService<IFunctionService>().GetPowerSupplyInputFunctions(assigned.PowerSupplyID));
+            DialogView.FillControls(assigned);
+        }
+
+        protected override void ReadView(PowerSupplyInput assigned)
+        {
+            assigned.InputID = DialogView.InputID;
+            assigned.FunctionCode = DialogView.FunctionCode;
+            assigned.ParameterValue = DialogView.ParameterValue;
+        }
+
+        protected override void Update(PowerSupplyInput original, PowerSupplyInput modified, bool clientWins)
+        {
+            Owners.UpdatePowerSupplyInput(original, modified, clientWins);
+        }
+
+        public void OnTestCommand()
+        {
+        }
+
+        public void OnInputChanged()
+        {
+        }
+
+        public void OnFunctionChanged()
+        {
+        }
+
+        public void OnShowInputAddView()
+        {
+            var id = AssignedObjectDialogs.Show<IInputAddViewPresenter, IInputEditViewPresenter>(Services, View, AccessControllerId, null);
+            if (id.HasValue)
+            {
+                DialogView.AddInputAndSelectIt(Controllers.GetInputById(id.Value));
+            }
+        }
+
+        public void OnShowInputEditView()
+        {
+            var id = AssignedObjectDialogs.Show<IInputAddViewPresenter, IInputEditViewPresenter>(Services, View, null, DialogView.InputID);
+            if (id.HasValue)
+            {
+                DialogView.SetInputName(id.Value, Controllers.GetInputById(id.Value).Name);
+            }
+        }
+    }
+}

@@ -1,0 +1,58 @@
+using System.Collections.Generic;
+using Dratara.Application.Presenters.Core;
+using Dratara.Application.Presenters.StandardView.Core;
+using Dratara.Racs.Application.Services.Data;
+using Dratara.Racs.Application.Views.StandardView;
+using Dratara.Racs.Domain.MainModule.Entities;
+using IServiceProvider = Dratara.Application.Services.Core.IServiceProvider;
+
+namespace Dratara.Racs.Application.Presenters.StandardView
+{
+    /// <summary>The inputs a power supply uses, with their functions.</summary>
+    [ViewPresenter]
+    public class PowerSupplyInputListViewPresenter : AssignedObjectListViewPresenter<IPowerSupplyInputListView, PowerSupplyInput>, IPowerSupplyInputListViewEvents
+    {
+        public PowerSupplyInputListViewPresenter(IServiceProvider services, string viewRunParameters)
+            : base(services, viewRunParameters)
+        {
+        }
+
+        private IPowerSupplyProxyService Owners
+        {
+            get { return GetProxyService<IPowerSupplyProxyService>(); }
+        }
+
+        protected override IList<PowerSupplyInput> ReadAll()
+        {
+            return Owners.GetPowerSupplyInputs(OwnerId);
+        }
+
+        protected override PowerSupplyInput Read(int id)
+        {
+            return Owners.GetPowerSupplyInputById(id);
+        }
+
+        protected override void Fill(PowerSupplyInput[] assigned)
+        {
+            var accessControllerId = Owners.GetById(OwnerId)?.AccessControllerID ?? 0;
+            ListView.FillInputs(GetProxyService<IAccessControllerProxyService>().GetInputsByControllerId(accessControllerId));
+            ListView.FillFunctions(GetProxyService<IFunctionService>().GetPowerSupplyInputFunctions(OwnerId));
+            ListView.FillControls(assigned);
+        }
+
+        protected override IAddViewPresenter CreateAddViewPresenter()
+        {
+            return ViewPresenterManager.CreatePresenterInstance<IPowerSupplyInputAddViewPresenter>();
+        }
+
+        protected override IEditViewPresenter CreateEditViewPresenter(int id)
+        {
+            return ViewPresenterManager.CreatePresenterInstance<IPowerSupplyInputEditViewPresenter>(id.ToString());
+        }
+
+        protected override void Delete(PowerSupplyInput assigned)
+        {
+            Owners.RemoveAssignedPowerSupplyInput(Owners.GetById(OwnerId), assigned.ID);
+        }
+    }
+}

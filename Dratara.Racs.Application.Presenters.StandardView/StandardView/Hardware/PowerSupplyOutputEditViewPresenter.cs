@@ -1,0 +1,118 @@
+using System.Collections.Generic;
+using System.Linq;
+using Dratara.Application.Presenters.Core;
+using Dratara.Application.Presenters.StandardView.Core;
+using Dratara.Domain.Core.Entities;
+using Dratara.Racs.Application.Services.Data;
+using Dratara.Racs.Application.Views.StandardView;
+using Dratara.Racs.Domain.MainModule.Entities;
+using IServiceProvider = Dratara.Application.Services.Core.IServiceProvider;
+
+namespace Dratara.Racs.Application.Presenters.StandardView
+{
+    /// <summary>The edit dialog of one of the outputs a power supply uses: the output, its function and parameter.</summary>
+    [ViewPresenter]
+    public class PowerSupplyOutputEditViewPresenter : HardwareEditViewPresenter<IPowerSupplyOutputEditView, PowerSupplyOutput>, IPowerSupplyOutputEditViewPresenter, IPowerSupplyOutputEditViewEvents
+    {
+        public PowerSupplyOutputEditViewPresenter(IServiceProvider services, string viewRunParameters)
+            : base(services, viewRunParameters)
+        {
+        }
+
+        private IPowerSupplyProxyService Owners
+        {
+            get { return GetProxyService<IPowerSupplyProxyService>(); }
+        }
+
+        private IAccessControllerProxyService Controllers
+        {
+            get { return GetProxyService<IAccessControllerProxyService>(); }
+        }
+
+        private int AccessControllerId
+        {
+            get { return Owners.GetById(Entity.PowerSupplyID)?.AccessControllerID ?? 0; }
+        }
+
+        protected override PowerSupplyOutput Read(int id)
+        {
+            return Owners.GetPowerSupplyOutputById(id);
+        }
+
+        protected override void FillView(PowerSupplyOutput assigned)
+        {
+            var accessControllerId = AccessControllerId;
+            var objects = Controllers.GetOutputsAvaliableForPowerSupply(assigned.PowerSupplyID).ToList();
+            var own = Controllers.GetOutputById(assigned.OutputID);
+            if (own != null && objects.All(o => o.ID != own.ID))
+            {
+                objects.Insert(0, own);
+            }
+            DialogView.FillOutputs(objects);
+            DialogView.FillFunctions(GetProxyService<IFunctionService>().GetPowerSupplyOutputFunctions(assigned.PowerSupplyID));
+            DialogView.FillControls(assigned, new List<ListItem>());
+        }
+
+        protected override void ReadView(PowerSupplyOutput assigned)
+        {
+            assigned.OutputID = DialogView.OutputID;
+            assigned.FunctionCode = DialogView.FunctionCode;
+            assigned.ParameterValue = DialogView.ParameterValue;
+        }
+
+        protected override void Update(PowerSupplyOutput original, PowerSupplyOutput modified, bool clientWins)
+        {
+            Owners.UpdatePowerSupplyOutput(original, modified, clientWins);
+        }
+
+        public void OnTestCommand()
+        {
+        }
+
+        public void OnTriggeringModeChanged()
+        {
+        }
+
+        public void OnTriggeringTimeChanged()
+        {
+        }
+
+        public void OnTriggeringTimeUnitChanged()
+        {
+        }
+
+        public void OnSignalTypeChanged()
+        {
+        }
+
+        public void OnModulationParameterChanged()
+        {
+        }
+
+        public void OnOutputChanged()
+        {
+        }
+
+        public void OnFunctionChanged()
+        {
+        }
+
+        public void OnShowOutputAddView()
+        {
+            var id = AssignedObjectDialogs.Show<IOutputAddViewPresenter, IOutputEditViewPresenter>(Services, View, AccessControllerId, null);
+            if (id.HasValue)
+            {
+                DialogView.AddOutputAndSelectIt(Controllers.GetOutputById(id.Value));
+            }
+        }
+
+        public void OnShowOutputEditView()
+        {
+            var id = AssignedObjectDialogs.Show<IOutputAddViewPresenter, IOutputEditViewPresenter>(Services, View, null, DialogView.OutputID);
+            if (id.HasValue)
+            {
+                DialogView.SetOutputName(id.Value, Controllers.GetOutputById(id.Value).Name);
+            }
+        }
+    }
+}
