@@ -34,6 +34,11 @@ namespace Dratara.Racs.Application.Presenters.StandardView.Tests
     {
         private class TestViewLoader : Dratara.Racs.Presentation.WindowsForms.Common.RacsBaseViewLoader
         {
+            /// <summary>The operator answers yes.</summary>
+            public override bool QueryConfirmation(string message, string caption)
+            {
+                return true;
+            }
         }
 
         /// <summary>Creates the presenter class of an interface, as the presenter manager does.</summary>
@@ -93,7 +98,7 @@ namespace Dratara.Racs.Application.Presenters.StandardView.Tests
             _devices = serverProxy.GetService<IDeviceService>();
         }
 
-        /// <summary>A controller (stored past the licence's controller limit, as an installed system has it) with a module of two objects of the kind.</summary>
+        /// <summary>A controller (stored past the licence's limits, as an installed system has it) with a module of two objects of the kind.</summary>
         private int AddController(DeviceObjectKind kind, out int[] deviceObjectIds)
         {
             var factory = _database.ContextFactory;
@@ -158,6 +163,33 @@ namespace Dratara.Racs.Application.Presenters.StandardView.Tests
             Assert.True(concurrencyShown);
             Assert.Equal(EditViewDialogResult.Success, result);
             Assert.Equal("Main lock", _controllers.GetOutputById(outputId).Name);
+        }
+
+        [Fact]
+        public void A_power_supplys_input_list_shows_the_inputs_it_uses_and_its_delete_unassigns_one()
+        {
+            var controllerId = AddController(DeviceObjectKind.In, out _);
+            var supplies = _services.GetService<IServerProxy>().GetService<IPowerSupplyProxyService>();
+            var factory = _database.ContextFactory;
+            var supplyId = new PowerSupplysService(new PowerSuppliesRepository(factory), null, null, factory)
+                .Insert(new PowerSupply { Name = "Power supply", AccessControllerID = controllerId });
+            foreach (var name in new[] { "Mains failure", "Battery low" })
+            {
+                var inputId = _controllers.InsertInput(controllerId, new Input { Name = name });
+                supplies.AssignPowerSupplyInput(supplies.GetById(supplyId), new PowerSupplyInput { InputID = inputId, FunctionCode = 1 });
+            }
+            var list = new PowerSupplyInputListViewPresenter(_services, supplyId.ToString());
+            list.ShowView(ShowMode.Document);
+            var view = (Control)list.View;
+            Pump();
+            var table = Find<DevExpress.XtraGrid.GridControl>(view).Controls.OfType<DataGridView>().Single();
+            Assert.Equal(2, table.Rows.Count);
+
+            Find<ListControlToolbar>(view).btnDelete.PerformClick();
+
+            Assert.Equal(1, table.Rows.Count);
+            Assert.Single(supplies.GetPowerSupplyInputs(supplyId));
+            view.FindForm().Close();
         }
 
         /// <summary>Acts on the dialog with the view of the type once it is on screen.</summary>
