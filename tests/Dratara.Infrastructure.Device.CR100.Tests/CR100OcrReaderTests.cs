@@ -14,7 +14,7 @@ namespace Dratara.Infrastructure.Device.CR100.Tests
         [Fact]
         public void ASwipedPassportZoneBecomesThePersonsData()
         {
-            var reader = new CR100DeviceFactory().Create();
+            var reader = new CR100OcrReaderFactory().Create();
             OcrPersonData read = null;
             reader.PersonReaded += (sender, data) => read = data;
             reader.StartUp();

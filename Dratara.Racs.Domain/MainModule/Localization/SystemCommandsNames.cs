@@ -1,6 +1,6 @@
 namespace Dratara.Racs.Domain.MainModule.Localization
 {
-    public static class SystemCommandsNames
+    public class SystemCommandsNames
     {
         private static global::System.Resources.ResourceManager resourceMan;
 

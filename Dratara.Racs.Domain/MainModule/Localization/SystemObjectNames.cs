@@ -7,7 +7,7 @@ using Dratara.Racs.Domain.MainModule.Entities;
 
 namespace Dratara.Racs.Domain.MainModule.Localization
 {
-    public static class SystemObjectNames
+    public class SystemObjectNames
     {
         private static global::System.Resources.ResourceManager resourceMan;
 

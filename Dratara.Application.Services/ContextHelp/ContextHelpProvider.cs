@@ -1,0 +1,23 @@
+using System.Collections.Generic;
+
+namespace Dratara.Application.Services.ContextHelp
+{
+    /// <summary>
+    /// The help index kept in memory; a name set again takes the later topic.
+    /// </summary>
+    public class ContextHelpProvider : IContextHelpProvider
+    {
+        private readonly Dictionary<string, string> _topics = new Dictionary<string, string>();
+
+        public void Set(string name, string topic)
+        {
+            _topics[name] = topic;
+        }
+
+        public string Get(string name)
+        {
+            string topic;
+            return name != null && _topics.TryGetValue(name, out topic) ? topic : null;
+        }
+    }
+}

@@ -1,0 +1,14 @@
+namespace Dratara.Application.Services.ContextHelp
+{
+    /// <summary>
+    /// The help index: the context help topic of each screen, by the simple type name of its
+    /// presenter.
+    /// </summary>
+    public interface IContextHelpProvider
+    {
+        void Set(string name, string topic);
+
+        /// <summary>The topic of the screen, or null when the index has none.</summary>
+        string Get(string name);
+    }
+}

@@ -1,0 +1,6 @@
+namespace Dratara.Application.Services.SystemInfoService
+{
+    public class SystemInfoService : ISystemInfoService
+    {
+    }
+}

@@ -1,0 +1,6 @@
+namespace Dratara.Infrastructure.Communication.MC16.Adapter
+{
+    public class WaitForSystemReadyEvent : IWaitForSystemReadyEvent
+    {
+    }
+}

@@ -1,0 +1,6 @@
+namespace Dratara.Infrastructure.Communication.MC16.Commands
+{
+    public class UpdateFirmwareCommand : IUpdateFirmwareCommand
+    {
+    }
+}

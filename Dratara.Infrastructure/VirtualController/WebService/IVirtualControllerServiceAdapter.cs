@@ -1,0 +1,11 @@
+namespace Dratara.Infrastructure.VirtualController.WebService
+{
+    /// <summary>
+    /// The client of a virtual controller service (the server that runs the virtual controllers).
+    /// </summary>
+    public interface IVirtualControllerServiceAdapter
+    {
+        /// <summary>Stops the service's virtual controller of the given type.</summary>
+        void StopController(VirtualControllerServiceInfo serviceInfo, int controllerType);
+    }
+}

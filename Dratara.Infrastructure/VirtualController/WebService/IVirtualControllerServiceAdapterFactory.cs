@@ -1,0 +1,7 @@
+namespace Dratara.Infrastructure.VirtualController.WebService
+{
+    public interface IVirtualControllerServiceAdapterFactory
+    {
+        IVirtualControllerServiceAdapter Create();
+    }
+}

@@ -1,0 +1,10 @@
+namespace Dratara.Infrastructure.VirtualController.WebService
+{
+    public class RemoteVirtualControllerServiceAdapterFactory : IVirtualControllerServiceAdapterFactory
+    {
+        public IVirtualControllerServiceAdapter Create()
+        {
+            return new RemoteVirtualControllerServiceAdapter();
+        }
+    }
+}

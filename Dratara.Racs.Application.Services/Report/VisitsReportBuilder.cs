@@ -1,0 +1,6 @@
+namespace Dratara.Racs.Application.Services.Report
+{
+    public class VisitsReportBuilder : IVisitsReportBuilder
+    {
+    }
+}
