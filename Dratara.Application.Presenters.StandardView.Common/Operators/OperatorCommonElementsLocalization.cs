@@ -28,5 +28,15 @@ namespace Dratara.Application.Presenters.StandardView.Common
         {
             get { return ResourceManager.GetString("OperatorDeleteConfirmationMessage", Culture); }
         }
+
+        public static string WrongOldPasswordText
+        {
+            get { return ResourceManager.GetString("WrongOldPasswordText", Culture); }
+        }
+
+        public static string NewPasswordsDifferText
+        {
+            get { return ResourceManager.GetString("NewPasswordsDifferText", Culture); }
+        }
     }
 }
