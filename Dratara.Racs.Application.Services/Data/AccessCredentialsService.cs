@@ -181,6 +181,41 @@ namespace Dratara.Racs.Application.Services.Data
             _rights.SetEnabled(accessCredentialId, accessRightsGroupId, false, true);
         }
 
+        public IList<AssignedAccessRights> GetAssignedAccessRights(int accessCredentialId)
+        {
+            var assigned = _rights.Assigned(accessCredentialId, true);
+            var rights = Store<AccessRights>();
+            foreach (var assignment in assigned)
+                assignment.AccessRightsName = rights.GetListItemById(assignment.AccessRightsID)?.Name;
+            return assigned;
+        }
+
+        public void RemoveAssignedAccessRights(int accessCredentialId, int accessRightsId)
+        {
+            _rights.Remove(accessCredentialId, accessRightsId);
+        }
+
+        public IList<AssignedAccessRightsGroup> GetAssignedAccessRightsGroups(int accessCredentialId)
+        {
+            var groups = Store<AccessRightsGroup>();
+            return _rights.Of(accessCredentialId, true).Select(a => new AssignedAccessRightsGroup
+            {
+                AccessRightsGroupID = a.AccessRightsGroupID.Value,
+                Enable = a.Enable,
+                AccessRightsGroupName = groups.GetListItemById(a.AccessRightsGroupID.Value)?.Name
+            }).ToList();
+        }
+
+        public void RemoveAssignedAccessRightsGroup(int accessCredentialId, int accessRightsGroupId)
+        {
+            _rights.Remove(accessCredentialId, accessRightsGroupId, true);
+        }
+
+        public IList<int> GetIdsByAccessRights(int accessRightsId)
+        {
+            return _rights.HoldersOf(accessRightsId);
+        }
+
         #endregion
     }
 }

@@ -258,6 +258,11 @@ namespace Dratara.Racs.Application.Services.Data
                 _rights.Assign(accessUserPersonId, new[] { rights.RightsID }, false, rights.ActivationTime, rights.ExpiryTime);
         }
 
+        public void RemoveAssignedAccessRights(int accessUserPersonId, int accessRightsId)
+        {
+            _rights.Remove(accessUserPersonId, accessRightsId);
+        }
+
         public void EnableAssignedAccessRights(int accessUserPersonId, int accessRightsId)
         {
             _rights.SetEnabled(accessUserPersonId, accessRightsId, true);

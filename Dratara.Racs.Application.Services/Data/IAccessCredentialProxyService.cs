@@ -91,6 +91,25 @@ namespace Dratara.Racs.Application.Services.Data
 
         void DisableAssignedAccessRightsGroup(int accessCredentialId, int accessRightsGroupId);
 
+        /// <summary>
+        /// The access rights assigned to the credential, disabled ones too, with their names.
+        /// </summary>
+        IList<AssignedAccessRights> GetAssignedAccessRights(int accessCredentialId);
+
+        void RemoveAssignedAccessRights(int accessCredentialId, int accessRightsId);
+
+        /// <summary>
+        /// The access rights groups assigned to the credential, disabled ones too, with their names.
+        /// </summary>
+        IList<AssignedAccessRightsGroup> GetAssignedAccessRightsGroups(int accessCredentialId);
+
+        void RemoveAssignedAccessRightsGroup(int accessCredentialId, int accessRightsGroupId);
+
+        /// <summary>
+        /// The IDs of the credentials the access rights are assigned to.
+        /// </summary>
+        IList<int> GetIdsByAccessRights(int accessRightsId);
+
         #endregion
     }
 }

@@ -95,6 +95,8 @@ namespace Dratara.Racs.Application.Services.Data
 
         void RemoveAssignedAsset(int accessUserPersonId, int assetId);
 
+        void RemoveAssignedAccessRights(int accessUserPersonId, int accessRightsId);
+
         void Update(AccessUserPerson orginal, AccessUserPerson modified, bool clientWins, Guid sessionToken = default(Guid));
 
         int VisitorsCount();

@@ -1,0 +1,75 @@
+using System.Collections.Generic;
+using System.Linq;
+using Dratara.Application.Presenters.Core;
+using Dratara.Application.Presenters.StandardView.Core;
+using Dratara.Racs.Application.Services.Data;
+using Dratara.Racs.Application.Views.StandardView;
+using Dratara.Racs.Domain.MainModule.Entities;
+using IServiceProvider = Dratara.Application.Services.Core.IServiceProvider;
+
+namespace Dratara.Racs.Application.Presenters.StandardView
+{
+    /// <summary>The access rights assigned to an access credential: assign, remove, enable and disable them.</summary>
+    [ViewPresenter]
+    public class AccessCredentialAccessRightsAssignedListViewPresenter : CredentialsEntityAssignedListViewPresenter<IAccessCredentialAccessRightsAssignedListView>,
+        IAccessCredentialAccessRightsAssignedListViewEvents
+    {
+        private IList<AssignedAccessRights> _assigned;
+
+        public AccessCredentialAccessRightsAssignedListViewPresenter(IServiceProvider services, string viewRunParameters)
+            : base(services, viewRunParameters)
+        {
+        }
+
+        public override short SystemObjectCode => AccessCredential.SystemObjectCode;
+
+        private IAccessCredentialProxyService Credentials => Services.Data<IAccessCredentialProxyService>();
+
+        protected override void Read() => _assigned = Credentials.GetAssignedAccessRights(MasterId);
+
+        protected override void Fill()
+        {
+            AssignedListView.InitColumns();
+            AssignedListView.HideCopyRightsOption();
+            AssignedListView.FillControls(_assigned.ToArray());
+        }
+
+        protected override IAssignViewPresenter CreateAssignViewPresenter() => new AccessCredentialAccessRightsAssignViewPresenter(Services, null);
+
+        protected override void RemoveAssigns(int[] rowIds)
+        {
+            foreach (var id in rowIds)
+            {
+                Credentials.RemoveAssignedAccessRights(MasterId, id);
+            }
+        }
+
+        public void OnEnableCommand() => SetEnabled(true);
+
+        public void OnDisableCommand() => SetEnabled(false);
+
+        private void SetEnabled(bool enable)
+        {
+            var selected = AssignedListView.SelectedAssignedAccessRights;
+            if (selected == null || !this.Try(() =>
+                {
+                    if (enable)
+                        Credentials.EnableAssignedAccessRights(MasterId, selected.AccessRightsID);
+                    else
+                        Credentials.DisableAssignedAccessRights(MasterId, selected.AccessRightsID);
+                }))
+            {
+                return;
+            }
+            if (enable)
+                AssignedListView.EnableSelectedAssignedAccessRights();
+            else
+                AssignedListView.DisableSelectedAssignedAccessRights();
+            Notify(MasterId, Dratara.Application.Services.ObservableManagerService.ObservableEventType.Updated);
+        }
+
+        public void OnBasedAccessRightsCopy()
+        {
+        }
+    }
+}

@@ -1,0 +1,66 @@
+using System.Collections.Generic;
+using System.Linq;
+using Dratara.Application.Presenters.Core;
+using Dratara.Application.Presenters.StandardView.Core;
+using Dratara.Racs.Application.Services.Data;
+using Dratara.Racs.Application.Views.StandardView;
+using Dratara.Racs.Domain.MainModule.Entities;
+using IServiceProvider = Dratara.Application.Services.Core.IServiceProvider;
+
+namespace Dratara.Racs.Application.Presenters.StandardView
+{
+    /// <summary>The access rights groups assigned to an access credential: assign, remove, enable and disable them.</summary>
+    [ViewPresenter]
+    public class AccessCredentialAccessRightsGroupAssignedListViewPresenter
+        : CredentialsEntityAssignedListViewPresenter<IAccessCredentialAccessRightsGroupAssignedListView>, IAccessCredentialAccessRightsGroupAssignedListViewEvents
+    {
+        private IList<AssignedAccessRightsGroup> _assigned;
+
+        public AccessCredentialAccessRightsGroupAssignedListViewPresenter(IServiceProvider services, string viewRunParameters)
+            : base(services, viewRunParameters)
+        {
+        }
+
+        public override short SystemObjectCode => AccessCredential.SystemObjectCode;
+
+        private IAccessCredentialProxyService Credentials => Services.Data<IAccessCredentialProxyService>();
+
+        protected override void Read() => _assigned = Credentials.GetAssignedAccessRightsGroups(MasterId);
+
+        protected override void Fill() => AssignedListView.FillControls(_assigned.ToArray());
+
+        protected override IAssignViewPresenter CreateAssignViewPresenter() => new AccessCredentialAccessRightsGroupAssignViewPresenter(Services, null);
+
+        protected override void RemoveAssigns(int[] rowIds)
+        {
+            foreach (var id in rowIds)
+            {
+                Credentials.RemoveAssignedAccessRightsGroup(MasterId, id);
+            }
+        }
+
+        public void OnEnableCommand() => SetEnabled(true);
+
+        public void OnDisableCommand() => SetEnabled(false);
+
+        private void SetEnabled(bool enable)
+        {
+            var selected = AssignedListView.SelectedAssignedAccessRightsGroup;
+            if (selected == null || !this.Try(() =>
+                {
+                    if (enable)
+                        Credentials.EnableAssignedAccessRightsGroup(MasterId, selected.AccessRightsGroupID);
+                    else
+                        Credentials.DisableAssignedAccessRightsGroup(MasterId, selected.AccessRightsGroupID);
+                }))
+            {
+                return;
+            }
+            if (enable)
+                AssignedListView.EnableSelectedAssignedAccessRightsGroup();
+            else
+                AssignedListView.DisableSelectedAssignedAccessRightsGroup();
+            Notify(MasterId, Dratara.Application.Services.ObservableManagerService.ObservableEventType.Updated);
+        }
+    }
+}
