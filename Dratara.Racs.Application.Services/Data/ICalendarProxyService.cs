@@ -41,6 +41,8 @@ namespace Dratara.Racs.Application.Services.Data
 
         Calendar GetListItemById(int listItemId);
 
+        Calendar GetTemplate();
+
         bool HasOrganizationSufficeintAccessLevel(int organizationId, int id);
 
         int Insert(Calendar entity);

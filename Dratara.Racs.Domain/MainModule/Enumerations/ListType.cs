@@ -14,6 +14,9 @@ namespace Dratara.Racs.Domain.MainModule.Enumerations
         StateBackColorMode,
         StateTextColorMode,
         VirtualControllerSystem,
-        VirtualControllers
+        VirtualControllers,
+        AutoRelock,
+        ElevatorSide,
+        KeypadShortcut
     }
 }

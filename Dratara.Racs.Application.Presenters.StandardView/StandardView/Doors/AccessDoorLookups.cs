@@ -1,0 +1,51 @@
+using System.Collections.Generic;
+using System.Linq;
+using Dratara.Application.Services.Core;
+using Dratara.Application.Services.Core.ServerProxy;
+using Dratara.Domain.Common.Enumeration;
+using Dratara.Domain.Core.Entities;
+using Dratara.Racs.Application.Services.Data;
+using Dratara.Racs.Domain.MainModule.Entities;
+using Dratara.Racs.Domain.MainModule.Enumerations;
+using Dratara.Racs.Infrastructure.Data.Cache;
+
+namespace Dratara.Racs.Application.Presenters.StandardView
+{
+    /// <summary>
+    /// The choices the door screens offer: auto-relock values, elevator sides and keypad shortcuts
+    /// (value lists), the door modes (the values of authentication-policy schedules) and the
+    /// schedules that set them.
+    /// </summary>
+    public static class AccessDoorLookups
+    {
+        public static List<ListItem> AutoRelockValues
+        {
+            get { return ListCache.Instance.List(ListType.AutoRelock).ToList(); }
+        }
+
+        public static List<ListItem> ElevatorSides
+        {
+            get { return ListCache.Instance.List(ListType.ElevatorSide).ToList(); }
+        }
+
+        public static List<ParameterValue> KeypadShortcutValues
+        {
+            get
+            {
+                return ListCache.Instance.List(ListType.KeypadShortcut)
+                    .Select(i => new ParameterValue { Name = i.Name, Value = i.Value }).ToList();
+            }
+        }
+
+        public static IList<ScheduleModeValue> DoorModes
+        {
+            get { return ScheduleModes.ValuesOf((int)ScheduleType.AuthenticationPolicyBased); }
+        }
+
+        public static IList<Schedule> DoorModeSchedules(IServiceProvider services)
+        {
+            return services.GetService<IServerProxy>().GetService<IScheduleProxyService>().GetAllListItems()
+                .Where(s => s.Type == (byte)ScheduleType.AuthenticationPolicyBased).ToList();
+        }
+    }
+}

@@ -1,0 +1,148 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using Dratara.Application.Presenters.Core;
+using Dratara.Application.Presenters.StandardView.Core;
+using Dratara.Application.Views.StandardView.Core;
+using Dratara.Infrastructure.Data.Concurrency;
+using IServiceProvider = Dratara.Application.Services.Core.IServiceProvider;
+
+namespace Dratara.Racs.Application.Presenters.StandardView
+{
+    /// <summary>
+    /// Base of the lists of one kind of object: reads them (all, or those of the master object
+    /// MasterDetailsViewParameters.Id), opens the add and edit dialogs and deletes the focused one.
+    /// </summary>
+    public abstract class EntityListViewPresenter<TView, TEntity> : ListViewPresenter<TView>
+        where TView : class, IListView
+        where TEntity : class
+    {
+        protected EntityListViewPresenter(IServiceProvider services, string viewRunParameters)
+            : base(services, viewRunParameters)
+        {
+        }
+
+        protected TEntity[] Entities { get; private set; }
+
+        /// <summary>The ID of the object whose objects are listed; 0 lists all.</summary>
+        protected int MasterId
+        {
+            get
+            {
+                var parameters = MasterDetailsViewParameters;
+                return parameters != null && parameters.ParametersType == MasterDetailsViewParametersType.Id ? parameters.Id : 0;
+            }
+        }
+
+        protected IViewPresenterManager PresenterManager
+        {
+            get { return Services.GetService<IViewPresenterManager>(); }
+        }
+
+        protected abstract IEnumerable<TEntity> GetEntities();
+
+        protected abstract TEntity GetEntity(int id);
+
+        protected abstract void FillControls(TEntity[] entities);
+
+        protected virtual void DeleteEntity(TEntity entity)
+        {
+            throw new NotSupportedException();
+        }
+
+        protected virtual IAddViewPresenter CreateAddViewPresenter()
+        {
+            return null;
+        }
+
+        protected virtual IEditViewPresenter CreateEditViewPresenter(int id)
+        {
+            return null;
+        }
+
+        protected virtual object CreateAddViewParameters()
+        {
+            return new AddViewParameters { Id = MasterId };
+        }
+
+        protected override GetDataFromDatasourceResult GetDataFromDatasource()
+        {
+            try
+            {
+                Entities = (GetEntities() ?? new TEntity[0]).ToArray();
+                return GetDataFromDatasourceResult.Success;
+            }
+            catch (Exception e)
+            {
+                LastException = e;
+                Logger?.Error(e, e.Message);
+                return GetDataFromDatasourceResult.Error;
+            }
+        }
+
+        protected override void FillView()
+        {
+            FillControls(Entities);
+        }
+
+        protected override object GetRowDataFromDatasource(object rowId)
+        {
+            return GetEntity(Convert.ToInt32(rowId));
+        }
+
+        protected override bool ShowAddView(out int addedRowId)
+        {
+            addedRowId = 0;
+            var presenter = CreateAddViewPresenter();
+            if (presenter == null)
+            {
+                return false;
+            }
+            var result = AddViewDialogResult.Canceled;
+            presenter.ShowDialog(r => result = (AddViewDialogResult)r, CreateAddViewParameters(), View);
+            addedRowId = presenter.AddedRowId;
+            return result == AddViewDialogResult.Success;
+        }
+
+        protected override bool ShowEditView(object rowId)
+        {
+            var id = Convert.ToInt32(rowId);
+            var presenter = CreateEditViewPresenter(id);
+            if (presenter == null)
+            {
+                return false;
+            }
+            var result = EditViewDialogResult.Canceled;
+            presenter.ShowDialog(r => result = (EditViewDialogResult)r, new EditViewParameters { Id = id }, View);
+            return result == EditViewDialogResult.Success;
+        }
+
+        protected override DeleteSelectedRowDataFromDatasourceResult DeleteSelectedRowDataFromDatasource(object rowId)
+        {
+            try
+            {
+                var entity = GetEntity(Convert.ToInt32(rowId));
+                if (entity == null)
+                {
+                    return DeleteSelectedRowDataFromDatasourceResult.ObjectNotFound;
+                }
+                DeleteEntity(entity);
+                return DeleteSelectedRowDataFromDatasourceResult.Success;
+            }
+            catch (OptimisticConcurrencyException)
+            {
+                return DeleteSelectedRowDataFromDatasourceResult.OptimisticConcurrency;
+            }
+            catch (Exception e)
+            {
+                LastException = e;
+                Logger?.Error(e, e.Message);
+                return DeleteSelectedRowDataFromDatasourceResult.Error;
+            }
+        }
+
+        public virtual void OnTestCommand()
+        {
+        }
+    }
+}
