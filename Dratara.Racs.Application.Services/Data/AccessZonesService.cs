@@ -64,6 +64,12 @@ namespace Dratara.Racs.Application.Services.Data
                 Change<AccessPoint>(id, p => p.ExitFromID = accessZone.ID);
         }
 
+        public void AssignInternalPoints(AccessZone accessZone, int[] accessPointsId)
+        {
+            foreach (var id in accessPointsId)
+                Change<AccessPoint>(id, p => p.InternalForID = accessZone.ID);
+        }
+
         public void RemoveAssignedEntryPoint(AccessZone accessZone, int entryPointId)
         {
             Change<AccessPoint>(entryPointId, p => { if (p.EntryToID == accessZone.ID) p.EntryToID = null; });

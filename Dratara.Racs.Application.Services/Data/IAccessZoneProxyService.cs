@@ -29,6 +29,8 @@ namespace Dratara.Racs.Application.Services.Data
 
         void AssignExitPoints(AccessZone accessZone, int[] accessPointsId);
 
+        void AssignInternalPoints(AccessZone accessZone, int[] accessPointsId);
+
         int Count(Guid sessionToken);
 
         int Count(int accessControllerId);

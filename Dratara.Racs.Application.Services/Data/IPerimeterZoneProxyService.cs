@@ -17,6 +17,20 @@ namespace Dratara.Racs.Application.Services.Data
     /// </summary>
     public interface IPerimeterZoneProxyService
     {
+        void AssignEntryPoints(PerimeterZone perimeterZone, int[] accessPointsId);
+
+        void AssignExitPoints(PerimeterZone perimeterZone, int[] accessPointsId);
+
+        void AssignInternalPoints(PerimeterZone perimeterZone, int[] accessPointsId);
+
+        IList<PerimeterZone> GetAll();
+
+        PerimeterZone GetTemplate();
+
+        int Insert(PerimeterZone entity);
+
+        void Update(PerimeterZone orginal, PerimeterZone modified, bool clientWins);
+
         void Delete(PerimeterZone entity, bool autoUnlinkRelatedObjects, bool clientWins);
 
         IList<PerimeterZone> GetByCommunicationServerId(int id);

@@ -46,6 +46,21 @@ namespace Dratara.Racs.Application.Services.Data
             return Repository.GetLinked<AccessPoint>(perimeterZoneId, InternalPoints);
         }
 
+        public void AssignEntryPoints(PerimeterZone zone, int[] accessPointsId)
+        {
+            Repository.Link(zone.ID, EntryPoints, accessPointsId);
+        }
+
+        public void AssignExitPoints(PerimeterZone zone, int[] accessPointsId)
+        {
+            Repository.Link(zone.ID, ExitPoints, accessPointsId);
+        }
+
+        public void AssignInternalPoints(PerimeterZone zone, int[] accessPointsId)
+        {
+            Repository.Link(zone.ID, InternalPoints, accessPointsId);
+        }
+
         public void RemoveAssignedEntryPoint(PerimeterZone zone, int entryPointId)
         {
             Repository.Unlink(zone.ID, EntryPoints, new[] { entryPointId });

@@ -12,9 +12,9 @@ using Dratara.Racs.Infrastructure.Data.Cache;
 namespace Dratara.Racs.Application.Presenters.StandardView
 {
     /// <summary>
-    /// The choices the door screens offer: auto-relock values, elevator sides and keypad shortcuts
-    /// (value lists), the door modes (the values of authentication-policy schedules) and the
-    /// schedules that set them.
+    /// The choices the door and zone screens offer: auto-relock values, elevator sides, keypad
+    /// shortcuts, passback modes and occupancy limits (value lists), the door modes (the values of
+    /// authentication-policy schedules) and the schedules that set them.
     /// </summary>
     public static class AccessDoorLookups
     {
@@ -30,11 +30,22 @@ namespace Dratara.Racs.Application.Presenters.StandardView
 
         public static List<ParameterValue> KeypadShortcutValues
         {
-            get
-            {
-                return ListCache.Instance.List(ListType.KeypadShortcut)
-                    .Select(i => new ParameterValue { Name = i.Name, Value = i.Value }).ToList();
-            }
+            get { return ParameterValues(ListType.KeypadShortcut); }
+        }
+
+        public static List<ListItem> PassbackModes
+        {
+            get { return ListCache.Instance.List(ListType.PassbackMode).ToList(); }
+        }
+
+        public static List<ParameterValue> OccupancyLimits
+        {
+            get { return ParameterValues(ListType.OccupancyLimit); }
+        }
+
+        private static List<ParameterValue> ParameterValues(ListType listType)
+        {
+            return ListCache.Instance.List(listType).Select(i => new ParameterValue { Name = i.Name, Value = i.Value }).ToList();
         }
 
         public static IList<ScheduleModeValue> DoorModes

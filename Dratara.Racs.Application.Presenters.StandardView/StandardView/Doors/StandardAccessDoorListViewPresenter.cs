@@ -19,8 +19,6 @@ namespace Dratara.Racs.Application.Presenters.StandardView
     [ViewPresenter]
     public class StandardAccessDoorListViewPresenter : EntityListViewPresenter<IAccessDoorListView, AccessDoor>, IAccessDoorListViewEvents
     {
-        private const short AccessDoorObjectCode = 1042;
-
         public StandardAccessDoorListViewPresenter(IServiceProvider services, string viewRunParameters)
             : base(services, viewRunParameters)
         {
@@ -33,7 +31,7 @@ namespace Dratara.Racs.Application.Presenters.StandardView
 
         public override short SystemObjectCode
         {
-            get { return AccessDoorObjectCode; }
+            get { return SystemObject.AccessDoor; }
         }
 
         protected override IEnumerable<AccessDoor> GetEntities()

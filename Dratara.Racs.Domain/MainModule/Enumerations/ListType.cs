@@ -17,6 +17,8 @@ namespace Dratara.Racs.Domain.MainModule.Enumerations
         VirtualControllers,
         AutoRelock,
         ElevatorSide,
-        KeypadShortcut
+        KeypadShortcut,
+        PassbackMode,
+        OccupancyLimit
     }
 }

@@ -1,0 +1,45 @@
+using System.Collections.Generic;
+using System.Linq;
+using Dratara.Application.Presenters.Core;
+using Dratara.Application.Services.Core.ServerProxy;
+using Dratara.Racs.Application.Services.Data;
+using Dratara.Racs.Application.Views.StandardView;
+using Dratara.Racs.Domain.MainModule.Entities;
+using IServiceProvider = Dratara.Application.Services.Core.IServiceProvider;
+
+namespace Dratara.Racs.Application.Presenters.StandardView
+{
+    /// <summary>
+    /// Assigns access points to lie inside the access zone.
+    /// </summary>
+    [ViewPresenter]
+    public class AccessZoneInternalAccessPointAssignViewPresenter : ZoneAccessPointAssignViewPresenter<IAccessZoneInternalAccessPointAssignView>, IAccessZoneInternalAccessPointAssignViewPresenter, IAccessZoneInternalAccessPointAssignViewEvents
+    {
+        public AccessZoneInternalAccessPointAssignViewPresenter(IServiceProvider services, string viewRunParameters)
+            : base(services, viewRunParameters)
+        {
+        }
+
+        private IAccessZoneProxyService Service
+        {
+            get { return Services.GetService<IServerProxy>().GetService<IAccessZoneProxyService>(); }
+        }
+
+        protected override IEnumerable<AccessPoint> GetAvailableAccessPoints(int zoneId)
+        {
+            var zone = Service.GetById(zoneId);
+            return zone == null ? new AccessPoint[0]
+                : AccessPointService.GetByControllerId(zone.AccessControllerID.GetValueOrDefault()).Where(p => p.InternalForID == null);
+        }
+
+        protected override void FillControls(AccessPoint[] accessPoints)
+        {
+            DialogView.FillControls(accessPoints);
+        }
+
+        protected override void Assign(int zoneId, int[] accessPointIds)
+        {
+            Service.AssignInternalPoints(Service.GetById(zoneId), accessPointIds);
+        }
+    }
+}

@@ -1,0 +1,49 @@
+using System.Collections.Generic;
+using Dratara.Application.Presenters.Core;
+using Dratara.Application.Presenters.StandardView.Core;
+using Dratara.Application.Services.Core.ServerProxy;
+using Dratara.Racs.Application.Presenters.StandardView.Common;
+using Dratara.Racs.Application.Services.Data;
+using Dratara.Racs.Application.Views.StandardView.Common;
+using Dratara.Racs.Domain.MainModule.Entities;
+using IServiceProvider = Dratara.Application.Services.Core.IServiceProvider;
+
+namespace Dratara.Racs.Application.Presenters.StandardView
+{
+    /// <summary>
+    /// The exit points of the attendance zone.
+    /// </summary>
+    [ViewPresenter]
+    public class AttendanceZoneExitAccessPointAssignedListViewPresenter : ZoneAccessPointAssignedListViewPresenter<IAttendanceZoneExitAccessPointAssignedListView>, IAttendanceZoneExitAccessPointAssignedListViewEvents
+    {
+        public AttendanceZoneExitAccessPointAssignedListViewPresenter(IServiceProvider services, string viewRunParameters)
+            : base(services, viewRunParameters)
+        {
+        }
+
+        private IAttendanceZoneProxyService Service
+        {
+            get { return Services.GetService<IServerProxy>().GetService<IAttendanceZoneProxyService>(); }
+        }
+
+        protected override IEnumerable<AccessPoint> GetAssignedAccessPoints(int zoneId)
+        {
+            return Service.GetExitPoints(zoneId);
+        }
+
+        protected override void FillControls(AccessPoint[] accessPoints)
+        {
+            AssignedListView.FillControls(accessPoints);
+        }
+
+        protected override void RemoveAssign(int zoneId, int accessPointId)
+        {
+            Service.RemoveAssignedPoint(Service.GetById(zoneId), accessPointId);
+        }
+
+        protected override IAssignViewPresenter CreateAssignViewPresenter()
+        {
+            return PresenterManager.CreatePresenterInstance<IAttendanceZoneExitAccessPointAssignViewPresenter>();
+        }
+    }
+}
