@@ -12,8 +12,8 @@ namespace Dratara.Racs.Application.Presenters.StandardView
 {
     /// <summary>
     /// What the input and output dialogs of a controller choose from: the controller's device objects
-    /// of a kind that no other object uses, the schedules, the access points, the events and the keypad
-    /// shortcut keys.
+    /// of a kind that no other object uses, the schedules, the access points, the events, the keypad
+    /// shortcut keys and the function keys' press types.
     /// </summary>
     public class ControllerObjectLists
     {
@@ -61,6 +61,12 @@ namespace Dratara.Racs.Application.Presenters.StandardView
         public IList<Event> GetEvents()
         {
             return _serverProxy.GetService<IEventLogProxyService>().GetAllEvents();
+        }
+
+        /// <summary>How a function key is pressed: briefly (0) or held (1).</summary>
+        public static IList<ListItem> GetPressTypes()
+        {
+            return new[] { "Short", "Long" }.Select((name, value) => new ListItem { Name = name, Value = value.ToString() }).ToList();
         }
 
         /// <summary>The keys of a controller's keypad an input can be given as its shortcut (0 is none).</summary>

@@ -25,15 +25,9 @@ namespace Dratara.Racs.Application.Presenters.StandardView
             get { return GetProxyService<IAccessControllerProxyService>(); }
         }
 
-        /// <summary>The controller whose outputs are listed, or null.</summary>
-        internal static int? GetAccessControllerId(MasterDetailsViewParameters parameters, string viewRunParameters, string suffix)
-        {
-            return parameters != null && viewRunParameters != null && viewRunParameters.EndsWith(suffix) ? parameters.Id : (int?)null;
-        }
-
         protected override IList<Output> ReadAll()
         {
-            var accessControllerId = GetAccessControllerId(MasterDetailsViewParameters, ViewRunParameters, "_Outputs");
+            var accessControllerId = InputListViewPresenter.GetAccessControllerId(MasterDetailsViewParameters, ViewRunParameters, "_Outputs");
             if (accessControllerId.HasValue)
             {
                 return AccessControllers.GetOutputsByControllerId(accessControllerId.Value);
@@ -58,7 +52,7 @@ namespace Dratara.Racs.Application.Presenters.StandardView
 
         protected override IAddViewPresenter CreateAddViewPresenter(out object addViewParameters)
         {
-            var accessControllerId = GetAccessControllerId(MasterDetailsViewParameters, ViewRunParameters, "_Outputs");
+            var accessControllerId = InputListViewPresenter.GetAccessControllerId(MasterDetailsViewParameters, ViewRunParameters, "_Outputs");
             addViewParameters = new AddViewParameters { Id = accessControllerId ?? 0 };
             return accessControllerId.HasValue ? ViewPresenterManager.CreatePresenterInstance<IOutputAddViewPresenter>() : null;
         }

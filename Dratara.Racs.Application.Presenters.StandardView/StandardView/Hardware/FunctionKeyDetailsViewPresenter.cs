@@ -1,0 +1,39 @@
+using Dratara.Application.Presenters.Core;
+using Dratara.Application.Services.Core.ServerProxy;
+using Dratara.Racs.Application.Services.Data;
+using Dratara.Racs.Application.Views.StandardView;
+using Dratara.Racs.Domain.MainModule.Entities;
+using IServiceProvider = Dratara.Application.Services.Core.IServiceProvider;
+
+namespace Dratara.Racs.Application.Presenters.StandardView
+{
+    /// <summary>The details of a function key, with what its device object is.</summary>
+    [ViewPresenter]
+    public class FunctionKeyDetailsViewPresenter : HardwareDetailsViewPresenter<IFunctionKeyDetailsView, FunctionKey>, IFunctionKeyDetailsViewEvents
+    {
+        public FunctionKeyDetailsViewPresenter(IServiceProvider services, string viewRunParameters)
+            : base(services, viewRunParameters)
+        {
+        }
+
+        protected override FunctionKey Read(int id)
+        {
+            return GetProxyService<IAccessControllerProxyService>().GetFunctionKeyById(id);
+        }
+
+        protected override void Fill(FunctionKey functionKey)
+        {
+            DetailsView.FillPressTypes(ControllerObjectLists.GetPressTypes());
+            DetailsView.FillControls(functionKey);
+            var deviceObject = new ControllerObjectLists(Services.GetService<IServerProxy>()).GetDeviceObject(functionKey.DeviceObjectID);
+            if (deviceObject == null)
+            {
+                DetailsView.ClearDeviceObjectInformation();
+            }
+            else
+            {
+                DetailsView.FillDeviceObjectInformation(deviceObject);
+            }
+        }
+    }
+}
