@@ -1,0 +1,29 @@
+using Dratara.Application.Presenters.Core;
+using Dratara.Racs.Application.Services.Data;
+using Dratara.Racs.Application.Views.StandardView;
+using Dratara.Racs.Domain.MainModule.Entities;
+using IServiceProvider = Dratara.Application.Services.Core.IServiceProvider;
+
+namespace Dratara.Racs.Application.Presenters.StandardView
+{
+    /// <summary>The details of a controller's main board (which is not deleted on its own).</summary>
+    [ViewPresenter]
+    public class MainBoardDetailsViewPresenter : HardwareDetailsViewPresenter<IMainBoardDetailsView, MainBoard>, IMainBoardDetailsViewEvents
+    {
+        public MainBoardDetailsViewPresenter(IServiceProvider services, string viewRunParameters)
+            : base(services, viewRunParameters)
+        {
+        }
+
+        protected override MainBoard Read(int id)
+        {
+            return GetProxyService<IMainBoardProxyService>().GetById(id);
+        }
+
+        protected override void Fill(MainBoard mainBoard)
+        {
+            DetailsView.FillControls(mainBoard);
+            DetailsView.SetUnactiveDeleteButton();
+        }
+    }
+}

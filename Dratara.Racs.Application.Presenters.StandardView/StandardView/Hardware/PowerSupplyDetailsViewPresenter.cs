@@ -1,0 +1,38 @@
+using Dratara.Application.Presenters.Core;
+using Dratara.Application.Services.Core.ServerProxy;
+using Dratara.Racs.Application.Services.Data;
+using Dratara.Racs.Application.Views.StandardView;
+using Dratara.Racs.Domain.MainModule.Entities;
+using IServiceProvider = Dratara.Application.Services.Core.IServiceProvider;
+
+namespace Dratara.Racs.Application.Presenters.StandardView
+{
+    /// <summary>The details of a power supply, with what its device object is.</summary>
+    [ViewPresenter]
+    public class PowerSupplyDetailsViewPresenter : HardwareDetailsViewPresenter<IPowerSupplyDetailsView, PowerSupply>, IPowerSupplyDetailsViewEvents
+    {
+        public PowerSupplyDetailsViewPresenter(IServiceProvider services, string viewRunParameters)
+            : base(services, viewRunParameters)
+        {
+        }
+
+        protected override PowerSupply Read(int id)
+        {
+            return GetProxyService<IPowerSupplyProxyService>().GetById(id);
+        }
+
+        protected override void Fill(PowerSupply powerSupply)
+        {
+            DetailsView.FillControls(powerSupply);
+            var deviceObject = new ControllerObjectLists(Services.GetService<IServerProxy>()).GetDeviceObject(powerSupply.DeviceObjectID);
+            if (deviceObject == null)
+            {
+                DetailsView.ClearDeviceObjectInformation();
+            }
+            else
+            {
+                DetailsView.FillDeviceObjectInformation(deviceObject);
+            }
+        }
+    }
+}
