@@ -444,6 +444,11 @@ namespace Dratara.Racs.Application.Services.Data
             return AddPart(ControllerKey, accessControllerId, display);
         }
 
+        public void UpdateDisplay(Display orginal, Display modified, bool clientWins)
+        {
+            UpdatePart(orginal, modified, clientWins);
+        }
+
         public void DeleteDisplay(AccessController accessController, bool autoUnlinkRelatedObjects, int displayId)
         {
             foreach (var line in GetDisplayLines(displayId))

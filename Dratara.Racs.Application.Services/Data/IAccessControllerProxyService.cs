@@ -173,6 +173,8 @@ namespace Dratara.Racs.Application.Services.Data
 
         int InsertDisplay(int accessControllerId, Display display);
 
+        void UpdateDisplay(Display orginal, Display modified, bool clientWins);
+
         void DeleteDisplay(AccessController accessController, bool autoUnlinkRelatedObjects, int displayId);
 
         DisplayLine GetDisplayLineById(int displayLineId);

@@ -33,6 +33,10 @@ namespace Dratara.Racs.Application.Services.Data
 
         IList<Feeder> GetFeeders(int id);
 
+        int InsertFeeder(int posTerminalId, Feeder feeder);
+
+        void UpdateFeeder(Feeder orginal, Feeder modified, bool clientWins);
+
         PosTerminal GetListItemById(int id);
     }
 }

@@ -17,6 +17,6 @@ namespace Dratara.Racs.Application.Services.Data
     /// </summary>
     public interface IProductProxyService
     {
-
+        IList<Product> GetAll();
     }
 }

@@ -42,6 +42,16 @@ namespace Dratara.Racs.Application.Services.Data
             return Part<Feeder>(id);
         }
 
+        public int InsertFeeder(int posTerminalId, Feeder feeder)
+        {
+            return AddPart("PosTerminalID", posTerminalId, feeder);
+        }
+
+        public void UpdateFeeder(Feeder orginal, Feeder modified, bool clientWins)
+        {
+            UpdatePart(orginal, modified, clientWins);
+        }
+
         public void DeleteFeeder(int id)
         {
             RemovePart<Feeder>(id);

@@ -1,0 +1,79 @@
+using System.Collections.Generic;
+using System.Linq;
+using Dratara.Application.Presenters.Core;
+using Dratara.Application.Services.Core.ServerProxy;
+using Dratara.Domain.Common.Entities;
+using Dratara.Racs.Application.Services.Data;
+using Dratara.Racs.Application.Views.StandardView;
+using Dratara.Racs.Domain.MainModule.Entities;
+using IServiceProvider = Dratara.Application.Services.Core.IServiceProvider;
+
+namespace Dratara.Racs.Application.Presenters.StandardView
+{
+    /// <summary>
+    /// The edit dialog of a POS terminal's feeder: its product, the inputs and the output of the
+    /// terminal's device it is ordered, released and watched through, and its order key (one no other
+    /// feeder of the terminal uses).
+    /// </summary>
+    [ViewPresenter]
+    public class FeederEditViewPresenter : HardwareEditViewPresenter<IFeederEditView, Feeder>, IFeederEditViewPresenter, IFeederEditViewEvents
+    {
+        public FeederEditViewPresenter(IServiceProvider services, string viewRunParameters)
+            : base(services, viewRunParameters)
+        {
+        }
+
+        /// <summary>The terminal's device objects of the kind.</summary>
+        internal static IList<DeviceObject> GetDeviceObjects(IServerProxy serverProxy, PosTerminal posTerminal, DeviceObjectKind kind)
+        {
+            return posTerminal?.DeviceID == null
+                ? new List<DeviceObject>()
+                : serverProxy.GetService<IDeviceService>().GetDeviceObjectsByDeviceId(posTerminal.DeviceID.Value, (byte)kind);
+        }
+
+        /// <summary>The order keys the terminal's other feeders use.</summary>
+        internal static int[] GetUsedFunctionKeys(IPosTerminalProxyService posTerminals, int posTerminalId, int feederId)
+        {
+            return posTerminals.GetFeeders(posTerminalId).Where(f => f.ID != feederId && f.OrderFunctionKey.HasValue)
+                .Select(f => f.OrderFunctionKey.Value).ToArray();
+        }
+
+        protected override Feeder Read(int id)
+        {
+            return GetProxyService<IPosTerminalProxyService>().GetFeederById(id);
+        }
+
+        protected override void FillView(Feeder feeder)
+        {
+            var serverProxy = Services.GetService<IServerProxy>();
+            var posTerminals = GetProxyService<IPosTerminalProxyService>();
+            var posTerminal = posTerminals.GetById(feeder.PosTerminalID);
+            DialogView.FillProducts(GetProxyService<IProductProxyService>().GetAll());
+            DialogView.FillInputs(GetDeviceObjects(serverProxy, posTerminal, DeviceObjectKind.In));
+            DialogView.FillOutputs(GetDeviceObjects(serverProxy, posTerminal, DeviceObjectKind.Out));
+            DialogView.FillFunctionKeyCodes(GetUsedFunctionKeys(posTerminals, feeder.PosTerminalID, feeder.ID));
+            DialogView.FillControls(feeder);
+        }
+
+        protected override void ReadView(Feeder feeder)
+        {
+            feeder.Name = DialogView.FeederName;
+            feeder.ProductID = DialogView.ProductID;
+            feeder.OrderInputID = DialogView.OrderInputID;
+            feeder.OrderFunctionKey = DialogView.OrderFunctionKey;
+            feeder.ReleaseOutputID = DialogView.ReleaseOutputID;
+            feeder.FailureInputID = DialogView.FailureInputID;
+            feeder.ReadyInputID = DialogView.ReadyInputID;
+            feeder.Description = DialogView.Description;
+        }
+
+        protected override void Update(Feeder original, Feeder modified, bool clientWins)
+        {
+            GetProxyService<IPosTerminalProxyService>().UpdateFeeder(original, modified, clientWins);
+        }
+
+        public void OnTestCommand()
+        {
+        }
+    }
+}
