@@ -2,7 +2,6 @@ using System;
 using Dratara.Application.Presenters.Core;
 using Dratara.Application.Presenters.StandardView.Core;
 using Dratara.Application.Services.Core.ServerProxy;
-using Dratara.Infrastructure.Communication.MC16.Adapter;
 using Dratara.Racs.Application.Services.Data;
 using Dratara.Racs.Application.Views.StandardView;
 using IServiceProvider = Dratara.Application.Services.Core.IServiceProvider;
@@ -36,16 +35,13 @@ namespace Dratara.Racs.Application.Presenters.StandardView
                 StateView.FillControlPowerSupplyName(powerSupply.Name);
                 var devices = serverProxy.GetService<IDeviceService>();
                 var device = devices.GetById(devices.GetDeviceObjectById(powerSupply.DeviceObjectID.GetValueOrDefault()).DeviceID);
-                var accessController = serverProxy.GetService<IAccessControllerProxyService>().GetById(powerSupply.AccessControllerID.GetValueOrDefault());
-                var result = serverProxy.GetService<ICommunicationServiceAdapterFactory>()
-                    .CreateForNetwork(accessController.NetworkID.GetValueOrDefault(), CurrentSessionToken)
-                    .GetDeviceStateCommand(accessController.AddressWithPort, accessController.CommunicationKey, device.InternalAddress);
-                if (result.IsCommunicationError || !result.IsAck)
+                var state = DeviceStates.Read(serverProxy, CurrentSessionToken, device, out string error);
+                if (error != null)
                 {
-                    ViewLoader.ShowError(result.IsCommunicationError ? result.CommunicationErrorMessage : result.NackErrorMessage, StandardMessageBoxTitles.Error);
+                    ViewLoader.ShowError(error, StandardMessageBoxTitles.Error);
                     return;
                 }
-                StateView.FillControlVoltage(result.DisplayState);
+                StateView.FillControlVoltage(state);
             }
             catch (Exception exception)
             {

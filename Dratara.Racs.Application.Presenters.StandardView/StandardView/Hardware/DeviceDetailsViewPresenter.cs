@@ -1,0 +1,28 @@
+using Dratara.Application.Presenters.Core;
+using Dratara.Racs.Application.Services.Data;
+using Dratara.Racs.Application.Views.StandardView;
+using Dratara.Racs.Domain.MainModule.Entities;
+using IServiceProvider = Dratara.Application.Services.Core.IServiceProvider;
+
+namespace Dratara.Racs.Application.Presenters.StandardView
+{
+    /// <summary>The details of a controller's device.</summary>
+    [ViewPresenter]
+    public class DeviceDetailsViewPresenter : HardwareDetailsViewPresenter<IDeviceDetailsView, Device>, IDeviceDetailsViewEvents
+    {
+        public DeviceDetailsViewPresenter(IServiceProvider services, string viewRunParameters)
+            : base(services, viewRunParameters)
+        {
+        }
+
+        protected override Device Read(int id)
+        {
+            return GetProxyService<IDeviceService>().GetById(id);
+        }
+
+        protected override void Fill(Device device)
+        {
+            DetailsView.FillControls(device);
+        }
+    }
+}

@@ -1,0 +1,42 @@
+using Dratara.Application.Presenters.Core;
+using Dratara.Racs.Application.Services.Data;
+using Dratara.Racs.Application.Views.StandardView;
+using Dratara.Racs.Domain.MainModule.Entities;
+using IServiceProvider = Dratara.Application.Services.Core.IServiceProvider;
+
+namespace Dratara.Racs.Application.Presenters.StandardView
+{
+    /// <summary>The edit dialog of a controller's device (a module found on its bus): its name.</summary>
+    [ViewPresenter]
+    public class DeviceEditViewPresenter : HardwareEditViewPresenter<IDeviceEditView, Device>, IDeviceEditViewEvents
+    {
+        public DeviceEditViewPresenter(IServiceProvider services, string viewRunParameters)
+            : base(services, viewRunParameters)
+        {
+        }
+
+        protected override Device Read(int id)
+        {
+            return GetProxyService<IDeviceService>().GetById(id);
+        }
+
+        protected override void FillView(Device device)
+        {
+            DialogView.FillControls(device);
+        }
+
+        protected override void ReadView(Device device)
+        {
+            device.Name = DialogView.DeviceName;
+        }
+
+        protected override void Update(Device original, Device modified, bool clientWins)
+        {
+            GetProxyService<IDeviceService>().Update(original, modified, clientWins);
+        }
+
+        public void OnTestCommand()
+        {
+        }
+    }
+}

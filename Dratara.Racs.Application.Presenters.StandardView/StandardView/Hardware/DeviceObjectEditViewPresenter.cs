@@ -1,0 +1,48 @@
+using Dratara.Application.Presenters.Core;
+using Dratara.Domain.Common.Entities;
+using Dratara.Racs.Application.Services.Data;
+using Dratara.Racs.Application.Views.StandardView;
+using IServiceProvider = Dratara.Application.Services.Core.IServiceProvider;
+
+namespace Dratara.Racs.Application.Presenters.StandardView
+{
+    /// <summary>The edit dialog of an object of a device (an input, output, reader... of a module): the name it is shown by.</summary>
+    [ViewPresenter]
+    public class DeviceObjectEditViewPresenter : HardwareEditViewPresenter<IDeviceObjectEditView, DeviceObject>, IDeviceObjectEditViewPresenter,
+        IDeviceObjectEditViewEvents
+    {
+        public DeviceObjectEditViewPresenter(IServiceProvider services, string viewRunParameters)
+            : base(services, viewRunParameters)
+        {
+        }
+
+        protected override DeviceObject Read(int id)
+        {
+            return GetProxyService<IDeviceService>().GetDeviceObjectById(id);
+        }
+
+        protected override void FillView(DeviceObject deviceObject)
+        {
+            DialogView.FillControls(deviceObject);
+        }
+
+        protected override void ReadView(DeviceObject deviceObject)
+        {
+            deviceObject.DisplayName = DialogView.DeviceObjectName;
+        }
+
+        protected override void Update(DeviceObject original, DeviceObject modified, bool clientWins)
+        {
+            GetProxyService<IDeviceService>().UpdateDeviceObject(original, modified, clientWins);
+        }
+
+        protected override IOptimisticConcurrencyOverwritingPresenter CreateOptimisticConcurrencyViewPresenter()
+        {
+            return new DeviceObjectOptimisticConcurrencyViewPresenter(Services, ViewRunParameters);
+        }
+
+        public void OnTestCommand()
+        {
+        }
+    }
+}

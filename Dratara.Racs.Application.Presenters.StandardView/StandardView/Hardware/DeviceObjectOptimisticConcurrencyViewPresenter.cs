@@ -1,0 +1,31 @@
+using Dratara.Application.Presenters.Core;
+using Dratara.Application.Services.Core.ServerProxy;
+using Dratara.Domain.Common.Entities;
+using Dratara.Racs.Application.Services.Data;
+using Dratara.Racs.Application.Views.StandardView;
+using IServiceProvider = Dratara.Application.Services.Core.IServiceProvider;
+
+namespace Dratara.Racs.Application.Presenters.StandardView
+{
+    /// <summary>The concurrency dialog of the device object edit dialog.</summary>
+    [ViewPresenter]
+    public class DeviceObjectOptimisticConcurrencyViewPresenter
+        : HardwareOptimisticConcurrencyViewPresenter<IDeviceObjectOptimisticConcurrencyView, DeviceObject>, IDeviceObjectOptimisticConcurrencyViewEvents
+    {
+        public DeviceObjectOptimisticConcurrencyViewPresenter(IServiceProvider services, string viewRunParameters)
+            : base(services, viewRunParameters)
+        {
+        }
+
+        protected override bool FillView()
+        {
+            DialogView.FillControls(Parameters.Original, Parameters.Current, Parameters.Stored);
+            return true;
+        }
+
+        protected override void Overwrite(DeviceObject stored, DeviceObject current)
+        {
+            Services.GetService<IServerProxy>().GetService<IDeviceService>().UpdateDeviceObject(stored, current, true);
+        }
+    }
+}
