@@ -35,9 +35,11 @@ namespace Dratara.Racs.Application.Presenters.StandardView.Tests
 
         private readonly ServiceContainer _services = new ServiceContainer();
         private readonly IServerProxy _serverProxy;
+        private readonly MigratedDatabase _database;
 
         public StartScreensTests(MigratedDatabase database)
         {
+            _database = database;
             IUnityContainer container = new UnityContainer();
             container.AddNewExtension<Interception>();
             container.AddNewExtension<DataContextExtension>();
@@ -80,12 +82,33 @@ namespace Dratara.Racs.Application.Presenters.StandardView.Tests
         }
 
         [Fact]
+        public void An_operator_working_on_another_computer_is_not_logged_in_and_cancel_leaves_nobody_logged_in()
+        {
+            var ben = AddOperator("ben", "secret");
+            new SessionManager(_database.ContextFactory).Open(ben, "other-computer");
+            var authorization = _serverProxy.GetService<IAuthorizationService>();
+            string refusal = null;
+            object result = null;
+            OnDialog(dialog =>
+            {
+                Type(dialog, "txtLogin", "ben");
+                Type(dialog, "txtPassword", "secret");
+                Find<SimpleButton>(dialog, "btnOK").PerformClick();
+                refusal = Find<LabelControl>(dialog, "lblError").Text;
+                Find<SimpleButton>(dialog, "btnCancel").PerformClick();
+            });
+
+            new LoginViewPresenter(_services, null).ShowDialog(r => result = r);
+
+            Assert.Contains("other-computer", refusal);
+            Assert.Equal(StandardDialogResult.Cancel, result);
+            Assert.Null(authorization.CurrentOperator);
+        }
+
+        [Fact]
         public void The_password_change_refuses_a_wrong_present_password_and_stores_the_new_one()
         {
-            var salt = OperatorPasswordHasher.CreateSalt();
-            var anna = new Operator { Login = "anna", Name = "Anna", ActiveAuthenticationMode = 1, Salt = salt, Password = OperatorPasswordHasher.Hash("first", salt) };
-            var operators = _serverProxy.GetService<IOperatorProxyService>();
-            anna.ID = operators.Insert(anna);
+            var anna = AddOperator("anna", "first");
             string refusal = null;
             object result = null;
             OnDialog(dialog =>
@@ -106,6 +129,14 @@ namespace Dratara.Racs.Application.Presenters.StandardView.Tests
             var authorization = _serverProxy.GetService<IAuthorizationService>();
             Assert.Null(authorization.GetOperator("anna", "first"));
             Assert.Equal(anna.ID, authorization.GetOperator("anna", "second").ID);
+        }
+
+        private Operator AddOperator(string login, string password)
+        {
+            var salt = OperatorPasswordHasher.CreateSalt();
+            var @operator = new Operator { Login = login, Name = login, ActiveAuthenticationMode = 1, Salt = salt, Password = OperatorPasswordHasher.Hash(password, salt) };
+            @operator.ID = _serverProxy.GetService<IOperatorProxyService>().Insert(@operator);
+            return @operator;
         }
 
         /// <summary>Acts on the next dialog shown, once its view is on screen.</summary>
