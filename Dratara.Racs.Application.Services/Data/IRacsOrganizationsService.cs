@@ -93,6 +93,7 @@ namespace Dratara.Racs.Application.Services.Data
         IList<OrganizationCommunicationServer> GetCommunicationServers(int organizationId);
         OrganizationCommunicationServer GetOrganizationCommunicationServerById(int organizationCommunicationServerId);
         void RemoveAssignedCommunicationServer(int organizationId, int communicationServerId);
+        void AssignCommunicationServer(int organizationId, OrganizationCommunicationServer organizationCommunicationServer);
 
         #endregion
 
@@ -148,6 +149,7 @@ namespace Dratara.Racs.Application.Services.Data
         IList<OrganizationNetwork> GetNetworks(int organizationId);
         OrganizationNetwork GetOrganizationNetworkById(int organizationNetworkId);
         void RemoveAssignedNetwork(int organizationId, int networkId);
+        void AssignNetwork(int organizationId, OrganizationNetwork organizationNetwork);
 
         #endregion
 
@@ -253,6 +255,8 @@ namespace Dratara.Racs.Application.Services.Data
         OrganizationAccessController GetOrganizationControllerById(int organizationAccessControllerId);
 
         void RemoveAssignedController(int organizationId, int organizationAccessControllerId);
+
+        void AssignController(int organizationId, OrganizationAccessController organizationAccessController);
 
         IList<OrganizationAttendanceZone> GetAttendanceZones(int organizationId);
 

@@ -195,6 +195,11 @@ namespace Dratara.Racs.Application.Services.Data
             return _repository.GetAssignment<OrganizationCommunicationServer>(organizationCommunicationServerId);
         }
 
+        public void AssignCommunicationServer(int organizationId, OrganizationCommunicationServer organizationCommunicationServer)
+        {
+            _repository.Assign(organizationCommunicationServer);
+        }
+
         public void RemoveAssignedCommunicationServer(int organizationId, int communicationServerId)
         {
             _repository.RemoveAssignment<OrganizationCommunicationServer>(organizationId, communicationServerId);
@@ -293,6 +298,11 @@ namespace Dratara.Racs.Application.Services.Data
         public OrganizationNetwork GetOrganizationNetworkById(int organizationNetworkId)
         {
             return _repository.GetAssignment<OrganizationNetwork>(organizationNetworkId);
+        }
+
+        public void AssignNetwork(int organizationId, OrganizationNetwork organizationNetwork)
+        {
+            _repository.Assign(organizationNetwork);
         }
 
         public void RemoveAssignedNetwork(int organizationId, int networkId)
@@ -449,6 +459,11 @@ namespace Dratara.Racs.Application.Services.Data
         public OrganizationAccessController GetOrganizationControllerById(int organizationAccessControllerId)
         {
             return _repository.GetAssignment<OrganizationAccessController>(organizationAccessControllerId);
+        }
+
+        public void AssignController(int organizationId, OrganizationAccessController organizationAccessController)
+        {
+            _repository.Assign(organizationAccessController);
         }
 
         public void RemoveAssignedController(int organizationId, int organizationAccessControllerId)
