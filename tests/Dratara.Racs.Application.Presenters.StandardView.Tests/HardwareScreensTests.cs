@@ -192,6 +192,37 @@ namespace Dratara.Racs.Application.Presenters.StandardView.Tests
             view.FindForm().Close();
         }
 
+        [Fact]
+        public void A_controllers_door_list_assigns_it_a_door_on_no_controller_chosen_in_the_assign_dialog()
+        {
+            var controllerId = AddController(DeviceObjectKind.In, out _);
+            var factory = _database.ContextFactory;
+            var doors = new AccessDoorsService(new AccessDoorsRepository(factory), null, null, factory);
+            doors.Insert(new AccessDoor { Name = "Main door", AccessControllerID = controllerId });
+            var freeDoorId = doors.Insert(new AccessDoor { Name = "Back door" });
+            var list = new AccessControllerAccessDoorAssignedListViewPresenter(_services, null);
+            list.ShowView(ShowMode.Document, new MasterDetailsViewParameters { Id = controllerId });
+            var view = (Control)list.View;
+            Pump();
+            var table = Find<DevExpress.XtraGrid.GridControl>(view).Controls.OfType<DataGridView>().Single();
+            Assert.Equal(1, table.Rows.Count);
+
+            var offered = -1;
+            OnDialog<Dratara.Racs.Presentation.WindowsForms.Common.Views.AccessControllerAccessDoorAssignView>(assign =>
+            {
+                var choices = Find<DevExpress.XtraGrid.GridControl>(assign).Controls.OfType<DataGridView>().Single();
+                offered = choices.Rows.Count;
+                Find<SimpleButton>(assign, "btnSelectAll").PerformClick();
+                assign.EventsHandler.OnOkCommand();
+            });
+            Find<AssignedListControlToolbar>(view).btnAssign.PerformClick();
+
+            Assert.Equal(1, offered);
+            Assert.Equal(controllerId, doors.GetById(freeDoorId).AccessControllerID);
+            Assert.Equal(2, table.Rows.Count);
+            view.FindForm().Close();
+        }
+
         /// <summary>Acts on the dialog with the view of the type once it is on screen.</summary>
         private static void OnDialog<TView>(Action<TView> act) where TView : Control
         {

@@ -81,9 +81,10 @@ namespace Dratara.Racs.Application.Presenters.StandardView
             return Equals(result, AssignViewDialogResult.Success) ? presenter.AssignedRowIds : new int[0];
         }
 
+        /// <summary>The rows assigned, as a list (the views add a list of their rows).</summary>
         protected override object GetRowsDataFromDatasource(int[] rowIds)
         {
-            return GetAssigned(MasterId).Where(e => rowIds.Contains(ObjectIdOf(e))).ToArray();
+            return GetAssigned(MasterId).Where(e => rowIds.Contains(ObjectIdOf(e))).ToList();
         }
 
         protected override RemoveSelectedRowAssignFromDatasourceResult RemoveSelectedRowAssignFromDatasource(int[] rowIds)
