@@ -4,6 +4,7 @@ using System.Linq;
 using Dratara.Application.Services.Data;
 using Dratara.Domain.Common.Entities;
 using Dratara.Domain.Core;
+using Dratara.Domain.Core.Entities;
 using Dratara.Infrastructure.Data.Core.DataPermission;
 using Dratara.Racs.Domain.MainModule.Entities;
 using Dratara.Racs.Domain.MainModule.Repositories;
@@ -469,6 +470,62 @@ namespace Dratara.Racs.Application.Services.Data
         public void UpdateDisplayLine(DisplayLine orginal, DisplayLine modified)
         {
             UpdatePart(orginal, modified, true);
+        }
+
+        #endregion
+
+        #region Objects that use an input, output or function key
+
+        public IList<ObjectWithFunction> GetInputFunctions(int inputId)
+        {
+            return Uses<AccessDoorInput, AccessDoor>(p => p.InputID == inputId, p => p.AccessDoorID, RacsSystemObjectCodes.AccessDoor)
+                .Concat(Uses<AccessPointInput, AccessPoint>(p => p.InputID == inputId, p => p.AccessPointID, RacsSystemObjectCodes.AccessPoint))
+                .Concat(Uses<AccessZoneInput, AccessZone>(p => p.InputID == inputId, p => p.AccessZoneID, RacsSystemObjectCodes.AccessZone))
+                .Concat(Uses<AlarmZoneInput, AlarmZone>(p => p.InputID == inputId, p => p.AlarmZoneID, RacsSystemObjectCodes.AlarmZone))
+                .Concat(Uses<AutomationPointInput, AutomationPoint>(p => p.InputID == inputId, p => p.AutomationPointID, RacsSystemObjectCodes.AutomationPoint))
+                .Concat(Uses<MainBoardInput, MainBoard>(p => p.InputID == inputId, p => p.MainBoardID, RacsSystemObjectCodes.MainBoard))
+                .Concat(Uses<PowerSupplyInput, PowerSupply>(p => p.InputID == inputId, p => p.PowerSupplyID, RacsSystemObjectCodes.PowerSupply))
+                .ToList();
+        }
+
+        public IList<ObjectWithFunction> GetOutputFunctions(int outputId)
+        {
+            return Uses<AccessDoorOutput, AccessDoor>(p => p.OutputID == outputId, p => p.AccessDoorID, RacsSystemObjectCodes.AccessDoor)
+                .Concat(Uses<AccessPointOutput, AccessPoint>(p => p.OutputID == outputId, p => p.AccessPointID, RacsSystemObjectCodes.AccessPoint))
+                .Concat(Uses<AccessZoneOutput, AccessZone>(p => p.OutputID == outputId, p => p.AccessZoneID, RacsSystemObjectCodes.AccessZone))
+                .Concat(Uses<AlarmZoneOutput, AlarmZone>(p => p.OutputID == outputId, p => p.AlarmZoneID, RacsSystemObjectCodes.AlarmZone))
+                .Concat(Uses<AutomationPointOutput, AutomationPoint>(p => p.OutputID == outputId, p => p.AutomationPointID, RacsSystemObjectCodes.AutomationPoint))
+                .Concat(Uses<MainBoardOutput, MainBoard>(p => p.OutputID == outputId, p => p.MainBoardID, RacsSystemObjectCodes.MainBoard))
+                .Concat(Uses<PowerSupplyOutput, PowerSupply>(p => p.OutputID == outputId, p => p.PowerSupplyID, RacsSystemObjectCodes.PowerSupply))
+                .ToList();
+        }
+
+        public IList<ObjectWithFunction> GetFunctionKeyFunctions(int functionKeyId)
+        {
+            return Uses<AccessDoorFunctionKey, AccessDoor>(p => p.FunctionKeyID == functionKeyId, p => p.AccessDoorID, RacsSystemObjectCodes.AccessDoor)
+                .Concat(Uses<AccessPointFunctionKey, AccessPoint>(p => p.FunctionKeyID == functionKeyId, p => p.AccessPointID, RacsSystemObjectCodes.AccessPoint))
+                .Concat(Uses<AccessZoneFunctionKey, AccessZone>(p => p.FunctionKeyID == functionKeyId, p => p.AccessZoneID, RacsSystemObjectCodes.AccessZone))
+                .Concat(Uses<AlarmZoneFunctionKey, AlarmZone>(p => p.FunctionKeyID == functionKeyId, p => p.AlarmZoneID, RacsSystemObjectCodes.AlarmZone))
+                .Concat(Uses<AutomationPointFunctionKey, AutomationPoint>(p => p.FunctionKeyID == functionKeyId, p => p.AutomationPointID, RacsSystemObjectCodes.AutomationPoint))
+                .Concat(Uses<MainBoardFunctionKey, MainBoard>(p => p.FunctionKeyID == functionKeyId, p => p.MainBoardID, RacsSystemObjectCodes.MainBoard))
+                .Concat(Uses<PowerSupplyFunctionKey, PowerSupply>(p => p.FunctionKeyID == functionKeyId, p => p.PowerSupplyID, RacsSystemObjectCodes.PowerSupply))
+                .ToList();
+        }
+
+        /// <summary>The objects of a kind whose assignments of the kind match, as the function lists show them.</summary>
+        private IEnumerable<ObjectWithFunction> Uses<TAssignment, TOwner>(Func<TAssignment, bool> uses, Func<TAssignment, int> ownerId,
+            RacsSystemObjectCodes objectType)
+            where TAssignment : EntityBase
+            where TOwner : NamedEntityBase
+        {
+            var names = Names<TOwner>();
+            return Store<TAssignment>().GetAll().Where(uses).Select(a => new ObjectWithFunction
+            {
+                AssignedObjectID = a.ID,
+                ObjectId = ownerId(a),
+                ObjectName = names.TryGetValue(ownerId(a), out var name) ? name : null,
+                ObjectType = (short)objectType
+            }).ToList();
         }
 
         #endregion

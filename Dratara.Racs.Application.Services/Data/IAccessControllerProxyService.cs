@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using Dratara.Domain.Core.Entities;
 using Dratara.Racs.Domain.MainModule.Entities;
 using Dratara.Racs.Domain.MainModule.Snapshots;
 
@@ -160,6 +161,16 @@ namespace Dratara.Racs.Application.Services.Data
         void UpdateControlCommand(ControlCommand orginal, ControlCommand modified, bool clientWins);
 
         void DeleteControlCommand(AccessController accessController, bool autoUnlinkRelatedObjects, int controlCommandId);
+
+        #endregion
+
+        #region Objects that use an input, output or function key
+
+        IList<ObjectWithFunction> GetInputFunctions(int inputId);
+
+        IList<ObjectWithFunction> GetOutputFunctions(int outputId);
+
+        IList<ObjectWithFunction> GetFunctionKeyFunctions(int functionKeyId);
 
         #endregion
 
