@@ -32,5 +32,9 @@ namespace Dratara.Racs.Application.Services.Data
         void RemoveControlCommand(int id);
 
         void RemoveRemoteCommand(int id);
+
+        int Insert(CompositeCommand entity);
+
+        void Update(CompositeCommand orginal, CompositeCommand modified, bool clientWins);
     }
 }
