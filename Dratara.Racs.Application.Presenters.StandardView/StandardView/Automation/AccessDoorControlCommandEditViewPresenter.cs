@@ -1,0 +1,96 @@
+using System.Collections.Generic;
+using System.Linq;
+using Dratara.Application.Presenters.Core;
+using Dratara.Domain.Core;
+using Dratara.Racs.Application.Services.Data;
+using Dratara.Racs.Application.Views.StandardView;
+using Dratara.Racs.Domain.MainModule.Entities;
+using IServiceProvider = Dratara.Application.Services.Core.IServiceProvider;
+
+namespace Dratara.Racs.Application.Presenters.StandardView
+{
+    /// <summary>
+    /// The dialog that changes a control command assigned to a access door.
+    /// </summary>
+    [ViewPresenter]
+    public class AccessDoorControlCommandEditViewPresenter : ControlCommandAssignEditViewPresenter<IAccessDoorControlCommandEditView, AccessDoorControlCommand>,
+        IAccessDoorControlCommandEditViewPresenter, IAccessDoorControlCommandEditViewEvents
+    {
+        private AccessDoor _owner;
+
+        public AccessDoorControlCommandEditViewPresenter(IServiceProvider services, string viewRunParameters)
+            : base(services, viewRunParameters)
+        {
+        }
+
+        public override short SystemObjectCode
+        {
+            get { return (short)RacsSystemObjectCodes.ControlCommand; }
+        }
+
+        protected override int? AccessControllerId
+        {
+            get { return _owner.AccessControllerID; }
+        }
+
+        protected override int AssignedControlCommandId
+        {
+            get { return Original.ControlCommandID; }
+        }
+
+        protected override AccessDoorControlCommand GetEntity(int id)
+        {
+            var service = GetService<IAccessDoorProxyService>();
+            var entity = service.GetAccessDoorControlCommandById(id);
+            _owner = entity == null ? null : service.GetById(entity.AccessDoorID);
+            return entity;
+        }
+
+        protected override IList<ControlCommand> GetAvailableControlCommands(IAccessControllerProxyService controllers)
+        {
+            return controllers.GetControlCommandsAvaliableForAccessDoor(Original.AccessDoorID);
+        }
+
+        protected override int SelectedControlCommandId
+        {
+            get { return DialogView.ControlCommandID; }
+        }
+
+        protected override void FillControls(List<ControlCommand> controlCommands, List<Function> functions)
+        {
+            DialogView.FillControlCommands(controlCommands);
+            DialogView.FillFunctions(functions);
+        }
+
+        protected override void AddControlCommandAndSelectIt(ControlCommand controlCommand)
+        {
+            DialogView.AddControlCommandAndSelectIt(controlCommand);
+        }
+
+        protected override void SetControlCommandName(int controlCommandId, string controlCommandName)
+        {
+            DialogView.SetControlCommandName(controlCommandId, controlCommandName);
+        }
+
+        protected override void FillControls(AccessDoorControlCommand entity)
+        {
+            DialogView.FillControls(entity);
+        }
+
+        protected override void ReadView(AccessDoorControlCommand entity)
+        {
+            entity.ControlCommandID = DialogView.ControlCommandID;
+            entity.FunctionCode = DialogView.FunctionCode;
+            entity.RaiseEvents = DialogView.RaiseEvents;
+            entity.AuthenticationRequired = DialogView.AuthenticationRequired;
+            entity.CheckAuthorizationForAccessPoint = DialogView.AuthorizationRequired;
+            entity.CheckAuthorizationForFunctionParameter = DialogView.CheckAutorisationForRequestedAction;
+            entity.CheckAuthorizationForObject = DialogView.CheckAutorisationForTheControlledObject;
+        }
+
+        protected override void UpdateEntity(AccessDoorControlCommand original, AccessDoorControlCommand modified)
+        {
+            GetService<IAccessDoorProxyService>().UpdateAccessDoorControlCommand(original, modified, false);
+        }
+    }
+}

@@ -1,0 +1,92 @@
+using System.Collections.Generic;
+using System.Linq;
+using Dratara.Application.Presenters.Core;
+using Dratara.Domain.Core;
+using Dratara.Racs.Application.Services.Data;
+using Dratara.Racs.Application.Views.StandardView;
+using Dratara.Racs.Domain.MainModule.Entities;
+using IServiceProvider = Dratara.Application.Services.Core.IServiceProvider;
+
+namespace Dratara.Racs.Application.Presenters.StandardView
+{
+    /// <summary>
+    /// The dialog that changes a control command assigned to a access point.
+    /// </summary>
+    [ViewPresenter]
+    public class AccessPointControlCommandEditViewPresenter : ControlCommandAssignEditViewPresenter<IAccessPointControlCommandEditView, AccessPointControlCommand>,
+        IAccessPointControlCommandEditViewPresenter, IAccessPointControlCommandEditViewEvents
+    {
+        private AccessPoint _owner;
+
+        public AccessPointControlCommandEditViewPresenter(IServiceProvider services, string viewRunParameters)
+            : base(services, viewRunParameters)
+        {
+        }
+
+        public override short SystemObjectCode
+        {
+            get { return (short)RacsSystemObjectCodes.AccessPointControlCommand; }
+        }
+
+        protected override int? AccessControllerId
+        {
+            get { return _owner.AccessControllerID; }
+        }
+
+        protected override int AssignedControlCommandId
+        {
+            get { return Original.ControlCommandID; }
+        }
+
+        protected override AccessPointControlCommand GetEntity(int id)
+        {
+            var service = GetService<IAccessPointProxyService>();
+            var entity = service.GetAccessPointControlCommandById(id);
+            _owner = entity == null ? null : service.GetById(entity.AccessPointID);
+            return entity;
+        }
+
+        protected override IList<ControlCommand> GetAvailableControlCommands(IAccessControllerProxyService controllers)
+        {
+            return controllers.GetControlCommandsAvaliableForAccessPoint(Original.AccessPointID);
+        }
+
+        protected override int SelectedControlCommandId
+        {
+            get { return DialogView.ControlCommandID; }
+        }
+
+        protected override void FillControls(List<ControlCommand> controlCommands, List<Function> functions)
+        {
+            DialogView.FillControlCommands(controlCommands);
+            DialogView.FillFunctions(functions);
+        }
+
+        protected override void AddControlCommandAndSelectIt(ControlCommand controlCommand)
+        {
+            DialogView.AddControlCommandAndSelectIt(controlCommand);
+        }
+
+        protected override void SetControlCommandName(int controlCommandId, string controlCommandName)
+        {
+            DialogView.SetControlCommandName(controlCommandId, controlCommandName);
+        }
+
+        protected override void FillControls(AccessPointControlCommand entity)
+        {
+            DialogView.FillControls(entity);
+        }
+
+        protected override void ReadView(AccessPointControlCommand entity)
+        {
+            entity.ControlCommandID = DialogView.ControlCommandID;
+            entity.FunctionCode = DialogView.FunctionCode;
+            entity.ParameterValue = DialogView.ParameterValue;
+        }
+
+        protected override void UpdateEntity(AccessPointControlCommand original, AccessPointControlCommand modified)
+        {
+            GetService<IAccessPointProxyService>().UpdateAccessPointControlCommand(original, modified, false);
+        }
+    }
+}

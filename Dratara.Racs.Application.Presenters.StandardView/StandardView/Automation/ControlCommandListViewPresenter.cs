@@ -1,0 +1,66 @@
+using System.Collections.Generic;
+using System.Linq;
+using Dratara.Application.Presenters.Core;
+using Dratara.Application.Presenters.StandardView.Common;
+using Dratara.Domain.Core;
+using Dratara.Racs.Application.Presenters.StandardView.Common;
+using Dratara.Racs.Application.Services.Data;
+using Dratara.Racs.Application.Views.StandardView;
+using Dratara.Racs.Domain.MainModule.Entities;
+using IServiceProvider = Dratara.Application.Services.Core.IServiceProvider;
+
+namespace Dratara.Racs.Application.Presenters.StandardView
+{
+    /// <summary>
+    /// The control commands of a controller (the view's ID), else all of them. The remote command dialog sends the
+    /// focused command to its controller.
+    /// </summary>
+    [ViewPresenter]
+    public class ControlCommandListViewPresenter
+        : EntityListViewPresenter<IControlCommandListView, ControlCommand, IControlCommandAddViewPresenter, IControlCommandEditViewPresenter>,
+          IControlCommandListViewEvents
+    {
+        public ControlCommandListViewPresenter(IServiceProvider services, string viewRunParameters)
+            : base(services, viewRunParameters)
+        {
+        }
+
+        public override short SystemObjectCode
+        {
+            get { return (short)RacsSystemObjectCodes.ControlCommand; }
+        }
+
+        protected override IList<ControlCommand> GetRows()
+        {
+            var controllers = GetService<IAccessControllerProxyService>();
+            return MasterId == 0 ? controllers.GetAllControlCommands() : controllers.GetControlCommandsByControllerId(MasterId);
+        }
+
+        protected override ControlCommand GetRow(int id)
+        {
+            return GetService<IAccessControllerProxyService>().GetControlCommandById(id);
+        }
+
+        protected override void DeleteRow(ControlCommand entity)
+        {
+            var controllers = GetService<IAccessControllerProxyService>();
+            controllers.DeleteControlCommand(controllers.GetById(entity.AccessControllerID ?? 0), false, entity.ID);
+        }
+
+        protected override void FillView()
+        {
+            ListView.FillControls(Rows.ToArray());
+        }
+
+        public void OnExecuteRemoteCommand()
+        {
+            var rowId = SelectedRowId;
+            if (rowId == null)
+            {
+                return;
+            }
+            var presenter = Services.GetService<IViewPresenterManager>().CreatePresenterInstance<IAccessControllerRemoteCommandViewPresenter>(null);
+            Dialogs.Show(presenter, new AccessControllerRemoteCommandViewParameters(SystemObjectCode, System.Convert.ToInt32(rowId)), View);
+        }
+    }
+}

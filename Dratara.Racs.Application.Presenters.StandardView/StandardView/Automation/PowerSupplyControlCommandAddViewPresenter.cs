@@ -1,0 +1,86 @@
+using System.Collections.Generic;
+using System.Linq;
+using Dratara.Application.Presenters.Core;
+using Dratara.Domain.Core;
+using Dratara.Racs.Application.Services.Data;
+using Dratara.Racs.Application.Views.StandardView;
+using Dratara.Racs.Domain.MainModule.Entities;
+using IServiceProvider = Dratara.Application.Services.Core.IServiceProvider;
+
+namespace Dratara.Racs.Application.Presenters.StandardView
+{
+    /// <summary>
+    /// The dialog that assigns a control command to a power supply (the add parameters' ID).
+    /// </summary>
+    [ViewPresenter]
+    public class PowerSupplyControlCommandAddViewPresenter : ControlCommandAssignAddViewPresenter<IPowerSupplyControlCommandAddView, PowerSupplyControlCommand>,
+        IPowerSupplyControlCommandAddViewPresenter, IPowerSupplyControlCommandAddViewEvents
+    {
+        private PowerSupply _owner;
+
+        public PowerSupplyControlCommandAddViewPresenter(IServiceProvider services, string viewRunParameters)
+            : base(services, viewRunParameters)
+        {
+        }
+
+        public override short SystemObjectCode
+        {
+            get { return (short)RacsSystemObjectCodes.PowerSupplyControlCommand; }
+        }
+
+        protected override int? AccessControllerId
+        {
+            get { return _owner.AccessControllerID; }
+        }
+
+        protected override PowerSupplyControlCommand CreateEntity()
+        {
+            _owner = GetService<IPowerSupplyProxyService>().GetById(OwnerId);
+            return new PowerSupplyControlCommand { PowerSupplyID = OwnerId };
+        }
+
+        protected override IList<ControlCommand> GetAvailableControlCommands(IAccessControllerProxyService controllers)
+        {
+            return controllers.GetControlCommandsAvaliableForPowerSupply(OwnerId);
+        }
+
+        protected override int SelectedControlCommandId
+        {
+            get { return DialogView.ControlCommandID; }
+        }
+
+        protected override void FillControls(List<ControlCommand> controlCommands, List<Function> functions)
+        {
+            DialogView.FillControlCommands(controlCommands);
+            DialogView.FillFunctions(functions);
+        }
+
+        protected override void AddControlCommandAndSelectIt(ControlCommand controlCommand)
+        {
+            DialogView.AddControlCommandAndSelectIt(controlCommand);
+        }
+
+        protected override void SetControlCommandName(int controlCommandId, string controlCommandName)
+        {
+            DialogView.SetControlCommandName(controlCommandId, controlCommandName);
+        }
+
+        protected override void ReadView(PowerSupplyControlCommand entity)
+        {
+            entity.ControlCommandID = DialogView.ControlCommandID;
+            entity.FunctionCode = DialogView.FunctionCode;
+            entity.RaiseEvents = DialogView.RaiseEvents;
+            entity.AuthenticationRequired = DialogView.AuthenticationRequired;
+            entity.CheckAuthorizationForAccessPoint = DialogView.AuthorizationRequired;
+            entity.CheckAuthorizationForFunctionParameter = DialogView.CheckAutorisationForRequestedAction;
+            entity.CheckAuthorizationForObject = DialogView.CheckAutorisationForTheControlledObject;
+            entity.ParameterValue = DialogView.ParameterValue;
+        }
+
+        protected override int InsertEntity(PowerSupplyControlCommand entity)
+        {
+            GetService<IPowerSupplyProxyService>().AssignPowerSupplyControlCommand(_owner, entity);
+            return entity.ID;
+        }
+    }
+}

@@ -1,0 +1,97 @@
+using System.Collections.Generic;
+using System.Linq;
+using Dratara.Application.Presenters.Core;
+using Dratara.Domain.Core;
+using Dratara.Racs.Application.Services.Data;
+using Dratara.Racs.Application.Views.StandardView;
+using Dratara.Racs.Domain.MainModule.Entities;
+using IServiceProvider = Dratara.Application.Services.Core.IServiceProvider;
+
+namespace Dratara.Racs.Application.Presenters.StandardView
+{
+    /// <summary>
+    /// The dialog that changes a control command assigned to a power supply.
+    /// </summary>
+    [ViewPresenter]
+    public class PowerSupplyControlCommandEditViewPresenter : ControlCommandAssignEditViewPresenter<IPowerSupplyControlCommandEditView, PowerSupplyControlCommand>,
+        IPowerSupplyControlCommandEditViewPresenter, IPowerSupplyControlCommandEditViewEvents
+    {
+        private PowerSupply _owner;
+
+        public PowerSupplyControlCommandEditViewPresenter(IServiceProvider services, string viewRunParameters)
+            : base(services, viewRunParameters)
+        {
+        }
+
+        public override short SystemObjectCode
+        {
+            get { return (short)RacsSystemObjectCodes.PowerSupplyControlCommand; }
+        }
+
+        protected override int? AccessControllerId
+        {
+            get { return _owner.AccessControllerID; }
+        }
+
+        protected override int AssignedControlCommandId
+        {
+            get { return Original.ControlCommandID; }
+        }
+
+        protected override PowerSupplyControlCommand GetEntity(int id)
+        {
+            var service = GetService<IPowerSupplyProxyService>();
+            var entity = service.GetPowerSupplyControlCommandById(id);
+            _owner = entity == null ? null : service.GetById(entity.PowerSupplyID);
+            return entity;
+        }
+
+        protected override IList<ControlCommand> GetAvailableControlCommands(IAccessControllerProxyService controllers)
+        {
+            return controllers.GetControlCommandsAvaliableForPowerSupply(Original.PowerSupplyID);
+        }
+
+        protected override int SelectedControlCommandId
+        {
+            get { return DialogView.ControlCommandID; }
+        }
+
+        protected override void FillControls(List<ControlCommand> controlCommands, List<Function> functions)
+        {
+            DialogView.FillControlCommands(controlCommands);
+            DialogView.FillFunctions(functions);
+        }
+
+        protected override void AddControlCommandAndSelectIt(ControlCommand controlCommand)
+        {
+            DialogView.AddControlCommandAndSelectIt(controlCommand);
+        }
+
+        protected override void SetControlCommandName(int controlCommandId, string controlCommandName)
+        {
+            DialogView.SetControlCommandName(controlCommandId, controlCommandName);
+        }
+
+        protected override void FillControls(PowerSupplyControlCommand entity)
+        {
+            DialogView.FillControls(entity);
+        }
+
+        protected override void ReadView(PowerSupplyControlCommand entity)
+        {
+            entity.ControlCommandID = DialogView.ControlCommandID;
+            entity.FunctionCode = DialogView.FunctionCode;
+            entity.RaiseEvents = DialogView.RaiseEvents;
+            entity.AuthenticationRequired = DialogView.AuthenticationRequired;
+            entity.CheckAuthorizationForAccessPoint = DialogView.AuthorizationRequired;
+            entity.CheckAuthorizationForFunctionParameter = DialogView.CheckAutorisationForRequestedAction;
+            entity.CheckAuthorizationForObject = DialogView.CheckAutorisationForTheControlledObject;
+            entity.ParameterValue = DialogView.ParameterValue;
+        }
+
+        protected override void UpdateEntity(PowerSupplyControlCommand original, PowerSupplyControlCommand modified)
+        {
+            GetService<IPowerSupplyProxyService>().UpdatePowerSupplyControlCommand(original, modified, false);
+        }
+    }
+}
