@@ -101,6 +101,11 @@ namespace Dratara.Racs.Application.Services.Data
             return AddPart(RightsKey, accessRightsId, accessRule);
         }
 
+        public void UpdateAccessRule(AccessRule orginal, AccessRule modified, bool clientWins)
+        {
+            UpdatePart(orginal, modified, clientWins);
+        }
+
         public void DeleteAccessRule(int id)
         {
             RemovePart<AccessRule>(id);

@@ -32,6 +32,26 @@ namespace Dratara.Racs.Application.Services.Data
         /// <summary>
         /// The policies, each with its steps in order.
         /// </summary>
+        public IList<Policy> GetPolicies(int authenticationPolicyId)
+        {
+            return PartsOf<Policy>(PolicyKey, authenticationPolicyId).OrderBy(p => p.Index).ToList();
+        }
+
+        public Policy GetPolicyById(int id)
+        {
+            return Part<Policy>(id);
+        }
+
+        public void UpdatePolicy(Policy orginal, Policy modified, bool clientWins)
+        {
+            UpdatePart(orginal, modified, clientWins);
+        }
+
+        public void RemovePolicy(int id)
+        {
+            RemovePart<Policy>(id);
+        }
+
         public IList<AuthenticationPolicy> GetAllWithPolicies(bool flag0)
         {
             var policies = GetAll();

@@ -55,6 +55,8 @@ namespace Dratara.Racs.Application.Services.Data
 
         int InsertAccessRule(int accessRightsId, AccessRule accessRule);
 
+        void UpdateAccessRule(AccessRule orginal, AccessRule modified, bool clientWins);
+
         void Update(AccessRights orginal, AccessRights modified, bool clientWins = false, Guid sessionToken = default(Guid));
     }
 }

@@ -19,6 +19,17 @@ namespace Dratara.Racs.Application.Services.Data
     {
         void AssignPolicy(int id, Policy policy);
 
+        /// <summary>
+        /// The steps (policies) of the authentication policy, in their order.
+        /// </summary>
+        IList<Policy> GetPolicies(int authenticationPolicyId);
+
+        Policy GetPolicyById(int id);
+
+        void UpdatePolicy(Policy orginal, Policy modified, bool clientWins);
+
+        void RemovePolicy(int id);
+
         int Count();
 
         void Delete(AuthenticationPolicy entity, bool autoUnlinkRelatedObjects, bool clientWins);

@@ -1,0 +1,43 @@
+using System.Collections.Generic;
+using System.Linq;
+using Dratara.Application.Presenters.Core;
+using Dratara.Application.Presenters.StandardView.Core;
+using Dratara.Domain.Core;
+using Dratara.Racs.Application.Services.Data;
+using Dratara.Racs.Application.Views.StandardView;
+using Dratara.Racs.Domain.MainModule.Entities;
+using IServiceProvider = Dratara.Application.Services.Core.IServiceProvider;
+
+namespace Dratara.Racs.Application.Presenters.StandardView
+{
+    /// <summary>The credential data inputs the access point MasterId reads credentials from: assign more, remove.</summary>
+    [ViewPresenter]
+    public class AccessPointCredentialDataInputAssignedListViewPresenter : CredentialsEntityAssignedListViewPresenter<IAccessPointCredentialDataInputAssignedListView>,
+        IAccessPointCredentialDataInputAssignedListViewEvents
+    {
+        private IList<CredentialDataInput> _inputs;
+
+        public AccessPointCredentialDataInputAssignedListViewPresenter(IServiceProvider services, string viewRunParameters)
+            : base(services, viewRunParameters)
+        {
+        }
+
+        public override short SystemObjectCode => (short)RacsSystemObjectCodes.AccessPoint;
+
+        protected override void Read() => _inputs = Services.Data<ICredentialDataInputProxyService>().GetByAccessPointId(MasterId);
+
+        protected override void Fill() => AssignedListView.FillControls(_inputs.ToArray());
+
+        protected override IAssignViewPresenter CreateAssignViewPresenter() => new AccessPointCredentialDataInputAssignViewPresenter(Services, null);
+
+        protected override void RemoveAssigns(int[] rowIds)
+        {
+            var points = Services.Data<IAccessPointProxyService>();
+            var point = points.GetById(MasterId);
+            foreach (var id in rowIds)
+            {
+                points.RemoveAssignedCredentialDataInput(point, id);
+            }
+        }
+    }
+}

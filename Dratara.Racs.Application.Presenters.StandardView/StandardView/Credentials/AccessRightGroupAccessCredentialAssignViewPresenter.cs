@@ -1,0 +1,43 @@
+using System.Collections.Generic;
+using System.Linq;
+using Dratara.Application.Presenters.Core;
+using Dratara.Application.Presenters.StandardView.Core;
+using Dratara.Domain.Core;
+using Dratara.Racs.Application.Services.Data;
+using Dratara.Racs.Application.Presenters.StandardView.Common;
+using Dratara.Racs.Application.Views.StandardView.Common;
+using Dratara.Racs.Domain.MainModule.Entities;
+using IServiceProvider = Dratara.Application.Services.Core.IServiceProvider;
+
+namespace Dratara.Racs.Application.Presenters.StandardView
+{
+    /// <summary>Assigns the access rights group MasterId to access credentials (those that do not hold it yet).</summary>
+    [ViewPresenter]
+    public class AccessRightGroupAccessCredentialAssignViewPresenter : CredentialsEntityAssignViewPresenter<IAccessRightGroupAccessCredentialAssignView>,
+        IAccessRightGroupAccessCredentialAssignViewPresenter, IAccessRightGroupAccessCredentialAssignViewEvents
+    {
+        public AccessRightGroupAccessCredentialAssignViewPresenter(IServiceProvider services, string viewRunParameters)
+            : base(services, viewRunParameters)
+        {
+        }
+
+        public override short SystemObjectCode => (short)RacsSystemObjectCodes.AccessRightsGroup;
+
+        private IAccessCredentialProxyService Credentials => Services.Data<IAccessCredentialProxyService>();
+
+        protected override void Fill()
+        {
+            DialogView.FillControls(Credentials.GetAllListItems().Where(c => !c.IsTemplate &&
+                    Credentials.GetAssignedAccessRightsGroups(c.ID).All(g => g.AccessRightsGroupID != MasterId))
+                .Select(c => new CheckableAccessCredential { AccessCredential = c, Enable = c.Disable == 0 }).ToArray());
+        }
+
+        protected override void Assign(int[] selectedRowIds)
+        {
+            foreach (var id in selectedRowIds)
+            {
+                Credentials.AssignAccessRightsGroups(Credentials.GetById(id), new[] { MasterId }, true);
+            }
+        }
+    }
+}

@@ -1,0 +1,43 @@
+using System.Collections.Generic;
+using System.Linq;
+using Dratara.Application.Presenters.Core;
+using Dratara.Application.Presenters.StandardView.Core;
+using Dratara.Domain.Core;
+using Dratara.Racs.Application.Services.Data;
+using Dratara.Racs.Application.Views.StandardView;
+using Dratara.Racs.Domain.MainModule.Entities;
+using IServiceProvider = Dratara.Application.Services.Core.IServiceProvider;
+
+namespace Dratara.Racs.Application.Presenters.StandardView
+{
+    /// <summary>The access rights of the access rights group MasterId: assign more, remove.</summary>
+    [ViewPresenter]
+    public class AccessRightGroupRightsAssignedListViewPresenter : CredentialsEntityAssignedListViewPresenter<IAccessRightGroupRightsAssignedListView>,
+        IAccessRightGroupRightsAssignedListViewEvents
+    {
+        private IList<AccessRights> _rights;
+
+        public AccessRightGroupRightsAssignedListViewPresenter(IServiceProvider services, string viewRunParameters)
+            : base(services, viewRunParameters)
+        {
+        }
+
+        public override short SystemObjectCode => (short)RacsSystemObjectCodes.AccessRightsGroup;
+
+        private IAccessRightsGroupProxyService Groups => Services.Data<IAccessRightsGroupProxyService>();
+
+        protected override void Read() => _rights = Groups.GetAssignedAccessRights(MasterId);
+
+        protected override void Fill() => AssignedListView.FillControls(_rights.ToArray());
+
+        protected override IAssignViewPresenter CreateAssignViewPresenter() => new AccessRightGroupRightsAssignViewPresenter(Services, null);
+
+        protected override void RemoveAssigns(int[] rowIds)
+        {
+            foreach (var id in rowIds)
+            {
+                Groups.RemoveAssignedAccessRights(MasterId, id);
+            }
+        }
+    }
+}

@@ -1,0 +1,83 @@
+using System.Collections.Generic;
+using System.Linq;
+using Dratara.Application.Presenters.Core;
+using Dratara.Application.Presenters.StandardView.Core;
+using Dratara.Domain.Core;
+using Dratara.Domain.Core.Entities;
+using Dratara.Racs.Application.Presenters.StandardView.Common;
+using Dratara.Racs.Application.Services.Data;
+using Dratara.Racs.Application.Views.StandardView;
+using Dratara.Racs.Domain.MainModule.Entities;
+using IServiceProvider = Dratara.Application.Services.Core.IServiceProvider;
+
+namespace Dratara.Racs.Application.Presenters.StandardView
+{
+    /// <summary>
+    /// The positive and negative rules of the access rights the view was opened for: add (a positive rule),
+    /// edit, delete.
+    /// </summary>
+    [ViewPresenter]
+    public class AccessRuleListViewPresenter : CredentialsEntityListViewPresenter<IAccessRuleListView, AccessRule>, IAccessRuleListViewEvents
+    {
+        public AccessRuleListViewPresenter(IServiceProvider services, string viewRunParameters)
+            : base(services, viewRunParameters)
+        {
+        }
+
+        public override short SystemObjectCode => (short)RacsSystemObjectCodes.AccessRights;
+
+        private IAccessRightsProxyService Rights => Services.Data<IAccessRightsProxyService>();
+
+        protected override IList<AccessRule> ReadAll() => Rights.GetPositiveAccessRules(OwnerId).Concat(Rights.GetNegativeAccessRules(OwnerId)).ToList();
+
+        protected override AccessRule ReadOne(int id) => Rights.GetAccessRuleById(id);
+
+        protected override void Fill(IList<AccessRule> items)
+        {
+            ListView.FillSchedules(AccessRuleChoices.Schedules(Services));
+            ListView.FillControls(items);
+            OnSelectedRowChanged();
+        }
+
+        protected override void Delete(AccessRule entity) => Rights.DeleteAccessRule(entity.ID);
+
+        protected override bool ShowAddView(out int addedRowId)
+        {
+            addedRowId = 0;
+            var presenter = new AccessRuleAddViewPresenter(Services, null);
+            if (!Equals(presenter.ShowModal(new AccessRuleAddViewParameters(AccessRuleType.Positive) { Id = OwnerId }, View), AddViewDialogResult.Success))
+            {
+                return false;
+            }
+            addedRowId = presenter.AddedRowId;
+            return true;
+        }
+
+        protected override bool ShowEditView(object rowId)
+        {
+            var rule = ReadOne(System.Convert.ToInt32(rowId));
+            var type = rule != null && rule.Type == (byte)AccessRuleType.Negative ? AccessRuleType.Negative : AccessRuleType.Positive;
+            return Equals(new AccessRuleEditViewPresenter(Services, null).ShowModal(new AccessRuleEditViewParameters(type) { Id = System.Convert.ToInt32(rowId) }, View),
+                EditViewDialogResult.Success);
+        }
+
+        /// <summary>A rule with no schedule lets through at any time.</summary>
+        public override void OnSelectedRowChanged()
+        {
+            var rule = SelectedRowId == null ? null : ListView.GetSelectedRow();
+            if (rule == null)
+            {
+                ListView.DisableScheduleTimelineControl();
+            }
+            else
+            {
+                ListView.EnableScheduleTimelineControl();
+                if (rule.ScheduleID == null)
+                {
+                    ListView.FillAlwaysSchedule();
+                }
+            }
+            base.OnSelectedRowChanged();
+        }
+    }
+}

@@ -1,0 +1,50 @@
+using System.Collections.Generic;
+using System.Linq;
+using Dratara.Application.Presenters.Core;
+using Dratara.Application.Presenters.StandardView.Core;
+using Dratara.Domain.Core;
+using Dratara.Racs.Application.Services.Data;
+using Dratara.Racs.Application.Views.StandardView;
+using Dratara.Racs.Domain.MainModule.Entities;
+using IServiceProvider = Dratara.Application.Services.Core.IServiceProvider;
+
+namespace Dratara.Racs.Application.Presenters.StandardView
+{
+    /// <summary>The authentication policies: add, edit, delete (built-in ones stay).</summary>
+    [ViewPresenter]
+    public class AuthenticationPolicyListViewPresenter : CredentialsEntityListViewPresenter<IAuthenticationPolicyListView, AuthenticationPolicy>,
+        IAuthenticationPolicyListViewEvents
+    {
+        public AuthenticationPolicyListViewPresenter(IServiceProvider services, string viewRunParameters)
+            : base(services, viewRunParameters)
+        {
+        }
+
+        public override short SystemObjectCode => (short)RacsSystemObjectCodes.AuthenticationPolicy;
+
+        private IAuthenticationPolicyProxyService Policies => Services.Data<IAuthenticationPolicyProxyService>();
+
+        protected override IList<AuthenticationPolicy> ReadAll() => Policies.GetAllListItems().Where(p => !p.IsTemplate).ToList();
+
+        protected override AuthenticationPolicy ReadOne(int id) => Policies.GetById(id);
+
+        protected override void Fill(IList<AuthenticationPolicy> items) => ListView.FillControls(items);
+
+        protected override void Delete(AuthenticationPolicy entity) => Policies.Delete(entity, true, false);
+
+        protected override IAddViewPresenter CreateAddViewPresenter() => new AuthenticationPolicyAddViewPresenter(Services, null);
+
+        protected override IEditViewPresenter CreateEditViewPresenter() => new AuthenticationPolicyEditViewPresenter(Services, null);
+
+        public void OnSelectionChanged() => OnSelectedRowChanged();
+
+        /// <summary>The built-in policies are not deleted.</summary>
+        public override void OnDeleteCommand()
+        {
+            if (ListView.IsSelectionContainsRemovableRow)
+            {
+                base.OnDeleteCommand();
+            }
+        }
+    }
+}

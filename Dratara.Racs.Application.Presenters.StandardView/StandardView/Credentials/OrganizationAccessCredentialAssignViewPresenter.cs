@@ -1,0 +1,48 @@
+using System.Collections.Generic;
+using System.Linq;
+using Dratara.Application.Presenters.Core;
+using Dratara.Application.Presenters.StandardView.Core;
+using Dratara.Domain.Core;
+using Dratara.Racs.Application.Services.Data;
+using Dratara.Racs.Application.Views.StandardView;
+using Dratara.Racs.Domain.MainModule.Entities;
+using IServiceProvider = Dratara.Application.Services.Core.IServiceProvider;
+
+namespace Dratara.Racs.Application.Presenters.StandardView
+{
+    /// <summary>Gives the organization MasterId access credentials (those it has not yet), with the access level chosen.</summary>
+    [ViewPresenter]
+    public class OrganizationAccessCredentialAssignViewPresenter : CredentialsEntityAssignViewPresenter<IOrganizationAccessCredentialAssignView>,
+        IOrganizationAccessCredentialAssignViewPresenter, IOrganizationAccessCredentialAssignViewEvents
+    {
+        public OrganizationAccessCredentialAssignViewPresenter(IServiceProvider services, string viewRunParameters)
+            : base(services, viewRunParameters)
+        {
+        }
+
+        public override short SystemObjectCode => (short)RacsSystemObjectCodes.Organization;
+
+        private IRacsOrganizationsService Organizations => Services.Data<IRacsOrganizationsService>();
+
+        protected override void Fill()
+        {
+            var assigned = Organizations.GetCredentials(MasterId).Select(a => a.AccessCredentialID).ToList();
+            DialogView.FillControls(Services.Data<IAccessCredentialProxyService>().GetAllListItems()
+                .Where(c => !c.IsTemplate && !assigned.Contains(c.ID)).ToArray());
+        }
+
+        protected override void Assign(int[] selectedRowIds)
+        {
+            foreach (var id in selectedRowIds)
+            {
+                Organizations.AssignCredential(MasterId, new OrganizationAccessCredential
+                {
+                    OrganizationID = MasterId,
+                    AccessCredentialID = id,
+                    AccessLevel = DialogView.AccessLevel,
+                    GrantedBy = CurrentOperator?.ID ?? 0
+                });
+            }
+        }
+    }
+}

@@ -1,0 +1,43 @@
+using System.Collections.Generic;
+using System.Linq;
+using Dratara.Application.Presenters.Core;
+using Dratara.Application.Presenters.StandardView.Core;
+using Dratara.Domain.Core;
+using Dratara.Racs.Application.Services.Data;
+using Dratara.Racs.Application.Views.StandardView;
+using Dratara.Racs.Domain.MainModule.Entities;
+using IServiceProvider = Dratara.Application.Services.Core.IServiceProvider;
+
+namespace Dratara.Racs.Application.Presenters.StandardView
+{
+    /// <summary>The access rights given to the organization MasterId: give more, take them back.</summary>
+    [ViewPresenter]
+    public class OrganizationAccessRightsAssignedListViewPresenter
+        : CredentialsEntityAssignedListViewPresenter<IOrganizationAccessRightsAssignedListView>, IOrganizationAccessRightsAssignedListViewEvents
+    {
+        private IList<OrganizationAccessRights> _assigned;
+
+        public OrganizationAccessRightsAssignedListViewPresenter(IServiceProvider services, string viewRunParameters)
+            : base(services, viewRunParameters)
+        {
+        }
+
+        public override short SystemObjectCode => (short)RacsSystemObjectCodes.Organization;
+
+        private IRacsOrganizationsService Organizations => Services.Data<IRacsOrganizationsService>();
+
+        protected override void Read() => _assigned = Organizations.GetRights(MasterId);
+
+        protected override void Fill() => AssignedListView.FillControls(_assigned.ToArray());
+
+        protected override IAssignViewPresenter CreateAssignViewPresenter() => new OrganizationAccessRightsAssignViewPresenter(Services, null);
+
+        protected override void RemoveAssigns(int[] rowIds)
+        {
+            foreach (var id in rowIds)
+            {
+                Organizations.RemoveAssignedRights(MasterId, id);
+            }
+        }
+    }
+}
