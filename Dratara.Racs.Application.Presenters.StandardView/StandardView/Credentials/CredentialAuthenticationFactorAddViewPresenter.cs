@@ -1,0 +1,94 @@
+using System.Collections.Generic;
+using System.Linq;
+using Dratara.Application.Presenters.Core;
+using Dratara.Application.Presenters.StandardView.Core;
+using Dratara.Domain.Core;
+using Dratara.Domain.Core.Entities;
+using Dratara.Racs.Application.Presenters.StandardView.Common;
+using Dratara.Racs.Application.Services.Data;
+using Dratara.Racs.Application.Views.StandardView.Common;
+using Dratara.Racs.Domain.MainModule.Entities;
+using IServiceProvider = Dratara.Application.Services.Core.IServiceProvider;
+
+namespace Dratara.Racs.Application.Presenters.StandardView
+{
+    /// <summary>Adds an authentication factor (card, PIN, fingerprint...) to the access credential OwnerId.</summary>
+    [ViewPresenter]
+    public class CredentialAuthenticationFactorAddViewPresenter
+        : CredentialsEntityAddViewPresenter<ICredentialAuthenticationFactorAddView, CredentialAuthenticationFactor>,
+        ICredentialAuthenticationFactorAddViewPresenter, ICredentialAuthenticationFactorAddViewEvents
+    {
+        public CredentialAuthenticationFactorAddViewPresenter(IServiceProvider services, string viewRunParameters)
+            : base(services, viewRunParameters)
+        {
+        }
+
+        public override short SystemObjectCode => (short)RacsSystemObjectCodes.CredentialAuthenticationFactor;
+
+        protected override void FillDefaults()
+        {
+            DialogView.FillFactorTypes(CredentialAuthenticationFactorTypes.All(Services));
+            DialogView.FillControls(new List<ListItem>());
+            DialogView.SetDefaultValues(Services.Data<IAccessCredentialProxyService>().GetFactorTemplate() ?? new CredentialAuthenticationFactor());
+            OnSelectedFormatTypeChanged();
+        }
+
+        protected override CredentialAuthenticationFactor CreateFromView() => new CredentialAuthenticationFactor
+        {
+            Name = DialogView.FactorName,
+            FactorTypeID = DialogView.FactorType?.ID ?? 0,
+            Value = DialogView.Value,
+            Description = DialogView.Memo,
+            AccessCredentialID = OwnerId == 0 ? (int?)null : OwnerId
+        };
+
+        /// <summary>A retyped value must match the value.</summary>
+        protected override Dratara.Infrastructure.Data.Validation.ValidationResult Validate() =>
+            CredentialAuthenticationFactorValues.Validate(base.Validate(), DialogView.Value, DialogView.RetypedValue);
+
+        protected override int Insert(CredentialAuthenticationFactor entity) =>
+            Services.Data<IAccessCredentialProxyService>().InsertAuthenticationFactor(OwnerId, entity, true);
+
+        /// <summary>The value editor follows the chosen factor type's format.</summary>
+        public void OnSelectedFormatTypeChanged()
+        {
+            var type = DialogView.FactorType;
+            if (type != null)
+            {
+                DialogView.SetFactorTypeEditControl(type, false);
+            }
+        }
+
+        public void OnReadFromReaderCommand()
+        {
+        }
+
+        public void OnGeneratePinCode()
+        {
+        }
+
+        public void OnGenerateMobileFactorPinCode()
+        {
+        }
+
+        public void OnSaveCardNumberCommand()
+        {
+        }
+
+        public void OnCardNumberValueRefresh()
+        {
+        }
+
+        public void OnReadFromFingerprintReaderCommand()
+        {
+        }
+
+        public void OnGenerateRandomMobileFactorValue()
+        {
+        }
+
+        public void OnGenerateRandomQRCode()
+        {
+        }
+    }
+}

@@ -1,0 +1,86 @@
+using System.Collections.Generic;
+using System.Linq;
+using Dratara.Application.Presenters.Core;
+using Dratara.Application.Presenters.StandardView.Core;
+using Dratara.Domain.Core;
+using Dratara.Domain.Core.Entities;
+using Dratara.Racs.Application.Presenters.StandardView.Common;
+using Dratara.Racs.Application.Services.Data;
+using Dratara.Racs.Application.Views.StandardView.Common;
+using Dratara.Racs.Domain.MainModule.Entities;
+using IServiceProvider = Dratara.Application.Services.Core.IServiceProvider;
+
+namespace Dratara.Racs.Application.Presenters.StandardView
+{
+    /// <summary>Edits an authentication factor: its name, type and value.</summary>
+    [ViewPresenter]
+    public class CredentialAuthenticationFactorEditViewPresenter
+        : CredentialsEntityEditViewPresenter<ICredentialAuthenticationFactorEditView, CredentialAuthenticationFactor>,
+        ICredentialAuthenticationFactorEditViewPresenter, ICredentialAuthenticationFactorEditViewEvents
+    {
+        public CredentialAuthenticationFactorEditViewPresenter(IServiceProvider services, string viewRunParameters)
+            : base(services, viewRunParameters)
+        {
+        }
+
+        public override short SystemObjectCode => (short)RacsSystemObjectCodes.CredentialAuthenticationFactor;
+
+        private IAccessCredentialProxyService Credentials => Services.Data<IAccessCredentialProxyService>();
+
+        protected override CredentialAuthenticationFactor Read(int id) => Credentials.GetCredentialAuthenticationFactorById(id);
+
+        protected override void Fill(CredentialAuthenticationFactor entity)
+        {
+            DialogView.FillFactorTypes(CredentialAuthenticationFactorTypes.All(Services));
+            DialogView.FillControls(entity, new List<ListItem>());
+            OnSelectedFormatTypeChanged();
+        }
+
+        protected override void CopyFromView(CredentialAuthenticationFactor entity)
+        {
+            entity.Name = DialogView.FactorName;
+            entity.FactorTypeID = DialogView.FactorType?.ID ?? entity.FactorTypeID;
+            entity.Value = DialogView.Value;
+        }
+
+        /// <summary>A retyped value must match the value.</summary>
+        protected override Dratara.Infrastructure.Data.Validation.ValidationResult Validate() =>
+            CredentialAuthenticationFactorValues.Validate(base.Validate(), DialogView.Value, DialogView.RetypedValue);
+
+        protected override void Store(CredentialAuthenticationFactor original, CredentialAuthenticationFactor modified, bool clientWins) =>
+            Credentials.UpdateAuthenticationFactor(original, modified, clientWins);
+
+        protected override IOptimisticConcurrencyViewPresenter CreateOptimisticConcurrencyViewPresenter() =>
+            new CredentialAuthenticationFactorOptimisticConcurrencyViewPresenter(Services, null);
+
+        /// <summary>The value editor follows the chosen factor type's format.</summary>
+        public void OnSelectedFormatTypeChanged()
+        {
+            var type = DialogView.FactorType;
+            if (type != null)
+            {
+                DialogView.SetFactorTypeEditControl(type, false);
+            }
+        }
+
+        public void OnReadFromReaderCommand()
+        {
+        }
+
+        public void OnReadFromFingerprintReaderCommand()
+        {
+        }
+
+        public void OnGenerateRandomMobileFactorValue()
+        {
+        }
+
+        public void OnGenerateMobileFactorPinCode()
+        {
+        }
+
+        public void OnGenerateRandomAlphaFactorValue()
+        {
+        }
+    }
+}

@@ -1,0 +1,104 @@
+using System.Collections.Generic;
+using System.Linq;
+using Dratara.Application.Presenters.Core;
+using Dratara.Application.Presenters.StandardView.Core;
+using Dratara.Domain.Core;
+using Dratara.Domain.Core.Entities;
+using Dratara.Racs.Application.Presenters.StandardView.Common;
+using Dratara.Racs.Application.Services.Data;
+using Dratara.Racs.Application.Views.StandardView.Common;
+using Dratara.Racs.Domain.MainModule.Entities;
+using IServiceProvider = Dratara.Application.Services.Core.IServiceProvider;
+
+namespace Dratara.Racs.Application.Presenters.StandardView
+{
+    /// <summary>
+    /// The authentication factors of an access credential (or, opened as a collection, those in the card box):
+    /// add, edit, delete, and read or write card numbers in batches.
+    /// </summary>
+    [ViewPresenter]
+    public class CredentialAuthenticationFactorListViewPresenter
+        : CredentialsEntityListViewPresenter<ICredentialAuthenticationFactorListView, CredentialAuthenticationFactor>, ICredentialAuthenticationFactorListViewEvents
+    {
+        public CredentialAuthenticationFactorListViewPresenter(IServiceProvider services, string viewRunParameters)
+            : base(services, viewRunParameters)
+        {
+        }
+
+        public override short SystemObjectCode => (short)RacsSystemObjectCodes.CredentialAuthenticationFactor;
+
+        private IAccessCredentialProxyService Credentials => Services.Data<IAccessCredentialProxyService>();
+
+        private bool IsCardBox => MasterDetailsViewParameters?.ParametersType == MasterDetailsViewParametersType.Collection;
+
+        protected override IList<CredentialAuthenticationFactor> ReadAll() =>
+            IsCardBox ? Credentials.GetAuthenticationFactorsFromCardBox() : Credentials.GetAuthenticationFactors(OwnerId);
+
+        protected override CredentialAuthenticationFactor ReadOne(int id) => Credentials.GetCredentialAuthenticationFactorById(id);
+
+        protected override void Fill(IList<CredentialAuthenticationFactor> items)
+        {
+            ListView.FillFactorTypes(CredentialAuthenticationFactorTypes.All(Services));
+            ListView.FillControls(items, new List<ListItem>());
+        }
+
+        protected override void Delete(CredentialAuthenticationFactor entity) => Credentials.DeleteAuthenticationFactor(entity.ID, true);
+
+        protected override IAddViewPresenter CreateAddViewPresenter() => new CredentialAuthenticationFactorAddViewPresenter(Services, null);
+
+        protected override IEditViewPresenter CreateEditViewPresenter() => new CredentialAuthenticationFactorEditViewPresenter(Services, null);
+
+        /// <summary>Reads card numbers at a desktop reader and adds them as factors of the credential.</summary>
+        public void OnShowBatchCardReadingViewCommand()
+        {
+            if (Equals(new BatchCredentialAuthenticationFactorCardNumberReadViewPresenter(Services, null)
+                    .ShowModal(new EditViewParameters { Id = OwnerId }, View), EditViewDialogResult.Success))
+            {
+                RefreshView();
+            }
+        }
+
+        /// <summary>Writes card numbers to cards at a desktop reader.</summary>
+        public void OnShowBatchCardWritingViewCommand() => new BatchCardNumberWriteViewPresenter(Services, null).ShowModal(new AddViewParameters { Id = OwnerId }, View);
+
+        public void OnAssignFactorFromCardBoxViewCommand()
+        {
+        }
+
+        public void OnShowMobileFactorQRCode()
+        {
+        }
+
+        public void OnProvideFactorDataToDeviceCommand()
+        {
+        }
+
+        public void OnSendMobileFactorPinViaSmsClickCommand()
+        {
+        }
+
+        public void OnSendMobileFactorPinViaMailClickCommand()
+        {
+        }
+
+        public void OnSendPinFactorViaMailCommand()
+        {
+        }
+
+        public void OnSendPinFactorViaSmsCommand()
+        {
+        }
+
+        public void OnShowBarCode()
+        {
+        }
+
+        public void OnSendBarCode()
+        {
+        }
+
+        public void UpdateDefaultBarCodeTypeViewSettingsIfNeccessary(int codeType)
+        {
+        }
+    }
+}

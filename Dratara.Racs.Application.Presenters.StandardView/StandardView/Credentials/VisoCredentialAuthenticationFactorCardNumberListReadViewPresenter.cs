@@ -1,0 +1,23 @@
+using System.Collections.Generic;
+using System.Linq;
+using Dratara.Application.Presenters.Core;
+using Dratara.Application.Presenters.StandardView.Core;
+using Dratara.Domain.Core;
+using Dratara.Infrastructure.Data.Validation;
+using Dratara.Racs.Application.Services.Data;
+using Dratara.Racs.Application.Views.StandardView.Common;
+using Dratara.Racs.Domain.MainModule.Entities;
+using IServiceProvider = Dratara.Application.Services.Core.IServiceProvider;
+
+namespace Dratara.Racs.Application.Presenters.StandardView
+{
+    /// <summary>The same list of card numbers read from a file in the edition-specific screens.</summary>
+    [ViewPresenter]
+    public class VisoCredentialAuthenticationFactorCardNumberListReadViewPresenter : CredentialAuthenticationFactorCardNumberListReadViewPresenter
+    {
+        public VisoCredentialAuthenticationFactorCardNumberListReadViewPresenter(IServiceProvider services, string viewRunParameters)
+            : base(services, viewRunParameters)
+        {
+        }
+    }
+}
