@@ -20,5 +20,9 @@ namespace Dratara.Racs.Application.Services.Data
         int CountByRightType(int koneControllerId, byte koneRightType);
 
         IList<KoneAccessRights> GetByControllerId(int koneControllerId);
+
+        KoneAccessRights GetById(int id);
+
+        void Delete(KoneAccessRights entity, bool autoUnlinkRelatedObjects, bool clientWins);
     }
 }
