@@ -10,8 +10,6 @@ using Dratara.Application.Services.Core.ServerProxy;
 using Dratara.Application.Services.Data;
 using Dratara.Infrastructure.Configuration.Core;
 using Dratara.Infrastructure.Data.Core;
-using Dratara.Infrastructure.Licensing;
-using Dratara.Presentation.WindowsForms.Common;
 using Dratara.Racs.Application.Services.Data;
 using Dratara.Racs.Infrastructure.Data.EF.CodeFirst;
 using Dratara.Racs.Infrastructure.Data.Tests;
@@ -20,17 +18,13 @@ namespace Dratara.Racs.Application.Presenters.StandardView.Tests
 {
     /// <summary>
     /// A migrated database with the data services registered as the application registers them, and the services a
-    /// screen's presenter reads: the server proxy and the WinForms view loader (which answers its questions with yes and keeps the last message).
+    /// screen's presenter reads: the server proxy, the presenter manager and the WinForms view loader (which answers its questions with yes and keeps the last message).
     /// </summary>
     public class AutomationScreensFixture : MigratedDatabase
     {
-        public class TestViewLoader : BaseViewLoader
+        public class TestViewLoader : Dratara.Racs.Presentation.WindowsForms.Common.RacsBaseViewLoader
         {
             public string LastError;
-
-            public override void ShowSplashScreen(LicenseInfo licenseInfo)
-            {
-            }
 
             public override bool QueryConfirmation(string message, string caption)
             {
@@ -90,13 +84,15 @@ namespace Dratara.Racs.Application.Presenters.StandardView.Tests
             var services = new ServiceContainer();
             services.AddService<IServerProxy>(ServerProxy);
             services.AddService<IViewLoader>(ViewLoader = new TestViewLoader());
+            services.AddService<IViewPresenterManager>(new RacsViewPresenterManager(services, null));
             return services;
         }
 
-        /// <summary>Shows a dialog and, once it is on screen, lets the action work it; the dialog's result.</summary>
+        /// <summary>Shows a dialog and, once it is on screen, lets the action work it (then closes it if still open); the dialog's result.</summary>
         public static object RunDialog(IBaseViewPresenter presenter, object parameters, Action<Control> action)
         {
             object result = null;
+            var acted = false;
             var timer = new Timer { Interval = 50 };
             timer.Tick += (s, e) =>
             {
@@ -105,7 +101,14 @@ namespace Dratara.Racs.Application.Presenters.StandardView.Tests
                 {
                     return;
                 }
-                timer.Stop();
+                if (acted)
+                {
+                    // the action left the dialog open: it ends as the window's close button ends it
+                    timer.Stop();
+                    view.FindForm()?.Close();
+                    return;
+                }
+                acted = true;
                 action(view);
             };
             timer.Start();

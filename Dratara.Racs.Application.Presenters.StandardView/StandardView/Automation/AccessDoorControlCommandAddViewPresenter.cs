@@ -35,7 +35,7 @@ namespace Dratara.Racs.Application.Presenters.StandardView
 
         protected override AccessDoorControlCommand CreateEntity()
         {
-            _owner = GetService<IAccessDoorProxyService>().GetById(OwnerId);
+            _owner = this.DataService<IAccessDoorProxyService>().GetById(OwnerId);
             return new AccessDoorControlCommand { AccessDoorID = OwnerId };
         }
 
@@ -78,7 +78,7 @@ namespace Dratara.Racs.Application.Presenters.StandardView
 
         protected override int InsertEntity(AccessDoorControlCommand entity)
         {
-            GetService<IAccessDoorProxyService>().AssignAccessDoorControlCommand(_owner, entity);
+            this.DataService<IAccessDoorProxyService>().AssignAccessDoorControlCommand(_owner, entity);
             return entity.ID;
         }
     }

@@ -40,7 +40,7 @@ namespace Dratara.Racs.Application.Presenters.StandardView
 
         protected override AccessDoorControlCommand GetEntity(int id)
         {
-            var service = GetService<IAccessDoorProxyService>();
+            var service = this.DataService<IAccessDoorProxyService>();
             var entity = service.GetAccessDoorControlCommandById(id);
             _owner = entity == null ? null : service.GetById(entity.AccessDoorID);
             return entity;
@@ -72,12 +72,12 @@ namespace Dratara.Racs.Application.Presenters.StandardView
             DialogView.SetControlCommandName(controlCommandId, controlCommandName);
         }
 
-        protected override void FillControls(AccessDoorControlCommand entity)
+        protected override void FillAssignment(AccessDoorControlCommand entity)
         {
             DialogView.FillControls(entity);
         }
 
-        protected override void ReadView(AccessDoorControlCommand entity)
+        protected override void ReadControls(AccessDoorControlCommand entity)
         {
             entity.ControlCommandID = DialogView.ControlCommandID;
             entity.FunctionCode = DialogView.FunctionCode;
@@ -88,9 +88,9 @@ namespace Dratara.Racs.Application.Presenters.StandardView
             entity.CheckAuthorizationForObject = DialogView.CheckAutorisationForTheControlledObject;
         }
 
-        protected override void UpdateEntity(AccessDoorControlCommand original, AccessDoorControlCommand modified)
+        protected override void UpdateEntity(AccessDoorControlCommand original, AccessDoorControlCommand modified, bool clientWins)
         {
-            GetService<IAccessDoorProxyService>().UpdateAccessDoorControlCommand(original, modified, false);
+            this.DataService<IAccessDoorProxyService>().UpdateAccessDoorControlCommand(original, modified, clientWins);
         }
     }
 }

@@ -1,6 +1,7 @@
 using System.Collections.Generic;
 using System.Linq;
 using Dratara.Application.Presenters.Core;
+using Dratara.Application.Presenters.StandardView.Core;
 using Dratara.Domain.Core;
 using Dratara.Racs.Application.Services.Data;
 using Dratara.Racs.Application.Views.StandardView;
@@ -14,7 +15,7 @@ namespace Dratara.Racs.Application.Presenters.StandardView
     /// </summary>
     [ViewPresenter]
     public class AccessDoorControlCommandListViewPresenter
-        : ControlCommandAssignedListViewPresenter<IAccessDoorControlCommandListView, AccessDoorControlCommand, IAccessDoorControlCommandAddViewPresenter, IAccessDoorControlCommandEditViewPresenter>,
+        : ControlCommandAssignedListViewPresenter<IAccessDoorControlCommandListView, AccessDoorControlCommand>,
           IAccessDoorControlCommandListViewEvents
     {
         public AccessDoorControlCommandListViewPresenter(IServiceProvider services, string viewRunParameters)
@@ -27,27 +28,37 @@ namespace Dratara.Racs.Application.Presenters.StandardView
             get { return (short)RacsSystemObjectCodes.ControlCommand; }
         }
 
-        protected override IList<AccessDoorControlCommand> GetRows()
+        protected override IEnumerable<AccessDoorControlCommand> GetEntities()
         {
-            return GetService<IAccessDoorProxyService>().GetAccessDoorControlCommands(MasterId);
+            return this.DataService<IAccessDoorProxyService>().GetAccessDoorControlCommands(MasterId);
         }
 
-        protected override AccessDoorControlCommand GetRow(int id)
+        protected override AccessDoorControlCommand GetEntity(int id)
         {
-            return GetService<IAccessDoorProxyService>().GetAccessDoorControlCommandById(id);
+            return this.DataService<IAccessDoorProxyService>().GetAccessDoorControlCommandById(id);
         }
 
-        protected override void DeleteRow(AccessDoorControlCommand entity)
+        protected override void DeleteEntity(AccessDoorControlCommand entity)
         {
-            var service = GetService<IAccessDoorProxyService>();
+            var service = this.DataService<IAccessDoorProxyService>();
             service.RemoveAssignedAccessDoorControlCommand(service.GetById(entity.AccessDoorID), entity.ID);
         }
 
-        protected override void FillView(IList<ControlCommand> controlCommands, IList<Function> functions)
+        protected override IAddViewPresenter CreateAddViewPresenter()
+        {
+            return PresenterManager.CreatePresenterInstance<IAccessDoorControlCommandAddViewPresenter>(null);
+        }
+
+        protected override IEditViewPresenter CreateEditViewPresenter(int id)
+        {
+            return PresenterManager.CreatePresenterInstance<IAccessDoorControlCommandEditViewPresenter>(id.ToString());
+        }
+
+        protected override void FillControls(IList<ControlCommand> controlCommands, IList<Function> functions, AccessDoorControlCommand[] entities)
         {
             ListView.FillControlCommands(controlCommands);
             ListView.FillFunctions(functions);
-            ListView.FillControls(Rows.ToArray());
+            ListView.FillControls(entities);
         }
     }
 }

@@ -35,7 +35,7 @@ namespace Dratara.Racs.Application.Presenters.StandardView
 
         protected override AccessPointControlCommand CreateEntity()
         {
-            _owner = GetService<IAccessPointProxyService>().GetById(OwnerId);
+            _owner = this.DataService<IAccessPointProxyService>().GetById(OwnerId);
             return new AccessPointControlCommand { AccessPointID = OwnerId };
         }
 
@@ -74,7 +74,7 @@ namespace Dratara.Racs.Application.Presenters.StandardView
 
         protected override int InsertEntity(AccessPointControlCommand entity)
         {
-            GetService<IAccessPointProxyService>().AssignAccessPointControlCommand(_owner, entity);
+            this.DataService<IAccessPointProxyService>().AssignAccessPointControlCommand(_owner, entity);
             return entity.ID;
         }
     }

@@ -40,7 +40,7 @@ namespace Dratara.Racs.Application.Presenters.StandardView
 
         protected override AccessPointControlCommand GetEntity(int id)
         {
-            var service = GetService<IAccessPointProxyService>();
+            var service = this.DataService<IAccessPointProxyService>();
             var entity = service.GetAccessPointControlCommandById(id);
             _owner = entity == null ? null : service.GetById(entity.AccessPointID);
             return entity;
@@ -72,21 +72,21 @@ namespace Dratara.Racs.Application.Presenters.StandardView
             DialogView.SetControlCommandName(controlCommandId, controlCommandName);
         }
 
-        protected override void FillControls(AccessPointControlCommand entity)
+        protected override void FillAssignment(AccessPointControlCommand entity)
         {
             DialogView.FillControls(entity);
         }
 
-        protected override void ReadView(AccessPointControlCommand entity)
+        protected override void ReadControls(AccessPointControlCommand entity)
         {
             entity.ControlCommandID = DialogView.ControlCommandID;
             entity.FunctionCode = DialogView.FunctionCode;
             entity.ParameterValue = DialogView.ParameterValue;
         }
 
-        protected override void UpdateEntity(AccessPointControlCommand original, AccessPointControlCommand modified)
+        protected override void UpdateEntity(AccessPointControlCommand original, AccessPointControlCommand modified, bool clientWins)
         {
-            GetService<IAccessPointProxyService>().UpdateAccessPointControlCommand(original, modified, false);
+            this.DataService<IAccessPointProxyService>().UpdateAccessPointControlCommand(original, modified, clientWins);
         }
     }
 }

@@ -1,6 +1,7 @@
 using System.Collections.Generic;
 using System.Linq;
 using Dratara.Application.Presenters.Core;
+using Dratara.Application.Presenters.StandardView.Core;
 using Dratara.Domain.Core;
 using Dratara.Racs.Application.Services.Data;
 using Dratara.Racs.Application.Views.StandardView;
@@ -14,7 +15,7 @@ namespace Dratara.Racs.Application.Presenters.StandardView
     /// </summary>
     [ViewPresenter]
     public class AccessPointControlCommandListViewPresenter
-        : ControlCommandAssignedListViewPresenter<IAccessPointControlCommandListView, AccessPointControlCommand, IAccessPointControlCommandAddViewPresenter, IAccessPointControlCommandEditViewPresenter>,
+        : ControlCommandAssignedListViewPresenter<IAccessPointControlCommandListView, AccessPointControlCommand>,
           IAccessPointControlCommandListViewEvents
     {
         public AccessPointControlCommandListViewPresenter(IServiceProvider services, string viewRunParameters)
@@ -27,27 +28,37 @@ namespace Dratara.Racs.Application.Presenters.StandardView
             get { return (short)RacsSystemObjectCodes.AccessPointControlCommand; }
         }
 
-        protected override IList<AccessPointControlCommand> GetRows()
+        protected override IEnumerable<AccessPointControlCommand> GetEntities()
         {
-            return GetService<IAccessPointProxyService>().GetAccessPointControlCommands(MasterId);
+            return this.DataService<IAccessPointProxyService>().GetAccessPointControlCommands(MasterId);
         }
 
-        protected override AccessPointControlCommand GetRow(int id)
+        protected override AccessPointControlCommand GetEntity(int id)
         {
-            return GetService<IAccessPointProxyService>().GetAccessPointControlCommandById(id);
+            return this.DataService<IAccessPointProxyService>().GetAccessPointControlCommandById(id);
         }
 
-        protected override void DeleteRow(AccessPointControlCommand entity)
+        protected override void DeleteEntity(AccessPointControlCommand entity)
         {
-            var service = GetService<IAccessPointProxyService>();
+            var service = this.DataService<IAccessPointProxyService>();
             service.RemoveAssignedAccessPointControlCommand(service.GetById(entity.AccessPointID), entity.ID);
         }
 
-        protected override void FillView(IList<ControlCommand> controlCommands, IList<Function> functions)
+        protected override IAddViewPresenter CreateAddViewPresenter()
+        {
+            return PresenterManager.CreatePresenterInstance<IAccessPointControlCommandAddViewPresenter>(null);
+        }
+
+        protected override IEditViewPresenter CreateEditViewPresenter(int id)
+        {
+            return PresenterManager.CreatePresenterInstance<IAccessPointControlCommandEditViewPresenter>(id.ToString());
+        }
+
+        protected override void FillControls(IList<ControlCommand> controlCommands, IList<Function> functions, AccessPointControlCommand[] entities)
         {
             ListView.FillControlCommands(controlCommands);
             ListView.FillFunctions(functions);
-            ListView.FillControls(Rows.ToArray());
+            ListView.FillControls(entities);
         }
     }
 }

@@ -35,7 +35,7 @@ namespace Dratara.Racs.Application.Presenters.StandardView
 
         protected override AccessZoneControlCommand CreateEntity()
         {
-            _owner = GetService<IAccessZoneProxyService>().GetById(OwnerId);
+            _owner = this.DataService<IAccessZoneProxyService>().GetById(OwnerId);
             return new AccessZoneControlCommand { AccessZoneID = OwnerId };
         }
 
@@ -73,7 +73,7 @@ namespace Dratara.Racs.Application.Presenters.StandardView
 
         protected override int InsertEntity(AccessZoneControlCommand entity)
         {
-            GetService<IAccessZoneProxyService>().AssignAccessZoneControlCommand(_owner, entity);
+            this.DataService<IAccessZoneProxyService>().AssignAccessZoneControlCommand(_owner, entity);
             return entity.ID;
         }
     }

@@ -40,7 +40,7 @@ namespace Dratara.Racs.Application.Presenters.StandardView
 
         protected override AccessZoneControlCommand GetEntity(int id)
         {
-            var service = GetService<IAccessZoneProxyService>();
+            var service = this.DataService<IAccessZoneProxyService>();
             var entity = service.GetAccessZoneControlCommandById(id);
             _owner = entity == null ? null : service.GetById(entity.AccessZoneID);
             return entity;
@@ -72,20 +72,20 @@ namespace Dratara.Racs.Application.Presenters.StandardView
             DialogView.SetControlCommandName(controlCommandId, controlCommandName);
         }
 
-        protected override void FillControls(AccessZoneControlCommand entity)
+        protected override void FillAssignment(AccessZoneControlCommand entity)
         {
             DialogView.FillControls(entity);
         }
 
-        protected override void ReadView(AccessZoneControlCommand entity)
+        protected override void ReadControls(AccessZoneControlCommand entity)
         {
             entity.ControlCommandID = DialogView.ControlCommandID;
             entity.FunctionCode = DialogView.FunctionCode;
         }
 
-        protected override void UpdateEntity(AccessZoneControlCommand original, AccessZoneControlCommand modified)
+        protected override void UpdateEntity(AccessZoneControlCommand original, AccessZoneControlCommand modified, bool clientWins)
         {
-            GetService<IAccessZoneProxyService>().UpdateAccessZoneControlCommand(original, modified, false);
+            this.DataService<IAccessZoneProxyService>().UpdateAccessZoneControlCommand(original, modified, clientWins);
         }
     }
 }

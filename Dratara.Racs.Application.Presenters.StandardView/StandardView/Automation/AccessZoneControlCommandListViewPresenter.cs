@@ -1,6 +1,7 @@
 using System.Collections.Generic;
 using System.Linq;
 using Dratara.Application.Presenters.Core;
+using Dratara.Application.Presenters.StandardView.Core;
 using Dratara.Domain.Core;
 using Dratara.Racs.Application.Services.Data;
 using Dratara.Racs.Application.Views.StandardView;
@@ -14,7 +15,7 @@ namespace Dratara.Racs.Application.Presenters.StandardView
     /// </summary>
     [ViewPresenter]
     public class AccessZoneControlCommandListViewPresenter
-        : ControlCommandAssignedListViewPresenter<IAccessZoneControlCommandListView, AccessZoneControlCommand, IAccessZoneControlCommandAddViewPresenter, IAccessZoneControlCommandEditViewPresenter>,
+        : ControlCommandAssignedListViewPresenter<IAccessZoneControlCommandListView, AccessZoneControlCommand>,
           IAccessZoneControlCommandListViewEvents
     {
         public AccessZoneControlCommandListViewPresenter(IServiceProvider services, string viewRunParameters)
@@ -27,27 +28,37 @@ namespace Dratara.Racs.Application.Presenters.StandardView
             get { return (short)RacsSystemObjectCodes.ControlCommand; }
         }
 
-        protected override IList<AccessZoneControlCommand> GetRows()
+        protected override IEnumerable<AccessZoneControlCommand> GetEntities()
         {
-            return GetService<IAccessZoneProxyService>().GetAccessZoneControlCommands(MasterId);
+            return this.DataService<IAccessZoneProxyService>().GetAccessZoneControlCommands(MasterId);
         }
 
-        protected override AccessZoneControlCommand GetRow(int id)
+        protected override AccessZoneControlCommand GetEntity(int id)
         {
-            return GetService<IAccessZoneProxyService>().GetAccessZoneControlCommandById(id);
+            return this.DataService<IAccessZoneProxyService>().GetAccessZoneControlCommandById(id);
         }
 
-        protected override void DeleteRow(AccessZoneControlCommand entity)
+        protected override void DeleteEntity(AccessZoneControlCommand entity)
         {
-            var service = GetService<IAccessZoneProxyService>();
+            var service = this.DataService<IAccessZoneProxyService>();
             service.RemoveAssignedAccessZoneControlCommand(service.GetById(entity.AccessZoneID), entity.ID);
         }
 
-        protected override void FillView(IList<ControlCommand> controlCommands, IList<Function> functions)
+        protected override IAddViewPresenter CreateAddViewPresenter()
+        {
+            return PresenterManager.CreatePresenterInstance<IAccessZoneControlCommandAddViewPresenter>(null);
+        }
+
+        protected override IEditViewPresenter CreateEditViewPresenter(int id)
+        {
+            return PresenterManager.CreatePresenterInstance<IAccessZoneControlCommandEditViewPresenter>(id.ToString());
+        }
+
+        protected override void FillControls(IList<ControlCommand> controlCommands, IList<Function> functions, AccessZoneControlCommand[] entities)
         {
             ListView.FillControlCommands(controlCommands);
             ListView.FillFunctions(functions);
-            ListView.FillControls(Rows.ToArray());
+            ListView.FillControls(entities);
         }
     }
 }

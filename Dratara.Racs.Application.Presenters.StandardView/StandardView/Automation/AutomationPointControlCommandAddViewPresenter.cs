@@ -35,7 +35,7 @@ namespace Dratara.Racs.Application.Presenters.StandardView
 
         protected override AutomationPointControlCommand CreateEntity()
         {
-            _owner = GetService<IAutomationPointProxyService>().GetById(OwnerId);
+            _owner = this.DataService<IAutomationPointProxyService>().GetById(OwnerId);
             return new AutomationPointControlCommand { AutomationPointID = OwnerId };
         }
 
@@ -79,7 +79,7 @@ namespace Dratara.Racs.Application.Presenters.StandardView
 
         protected override int InsertEntity(AutomationPointControlCommand entity)
         {
-            GetService<IAutomationPointProxyService>().AssignAutomationPointControlCommand(_owner, entity);
+            this.DataService<IAutomationPointProxyService>().AssignAutomationPointControlCommand(_owner, entity);
             return entity.ID;
         }
     }

@@ -40,7 +40,7 @@ namespace Dratara.Racs.Application.Presenters.StandardView
 
         protected override AutomationPointControlCommand GetEntity(int id)
         {
-            var service = GetService<IAutomationPointProxyService>();
+            var service = this.DataService<IAutomationPointProxyService>();
             var entity = service.GetAutomationPointControlCommandById(id);
             _owner = entity == null ? null : service.GetById(entity.AutomationPointID);
             return entity;
@@ -72,12 +72,12 @@ namespace Dratara.Racs.Application.Presenters.StandardView
             DialogView.SetControlCommandName(controlCommandId, controlCommandName);
         }
 
-        protected override void FillControls(AutomationPointControlCommand entity)
+        protected override void FillAssignment(AutomationPointControlCommand entity)
         {
             DialogView.FillControls(entity);
         }
 
-        protected override void ReadView(AutomationPointControlCommand entity)
+        protected override void ReadControls(AutomationPointControlCommand entity)
         {
             entity.ControlCommandID = DialogView.ControlCommandID;
             entity.FunctionCode = DialogView.FunctionCode;
@@ -89,9 +89,9 @@ namespace Dratara.Racs.Application.Presenters.StandardView
             entity.ParameterValue = DialogView.ParameterValue;
         }
 
-        protected override void UpdateEntity(AutomationPointControlCommand original, AutomationPointControlCommand modified)
+        protected override void UpdateEntity(AutomationPointControlCommand original, AutomationPointControlCommand modified, bool clientWins)
         {
-            GetService<IAutomationPointProxyService>().UpdateAutomationPointControlCommand(original, modified, false);
+            this.DataService<IAutomationPointProxyService>().UpdateAutomationPointControlCommand(original, modified, clientWins);
         }
     }
 }

@@ -1,6 +1,7 @@
 using System.Collections.Generic;
 using System.Linq;
 using Dratara.Application.Presenters.Core;
+using Dratara.Application.Presenters.StandardView.Core;
 using Dratara.Domain.Core;
 using Dratara.Racs.Application.Services.Data;
 using Dratara.Racs.Application.Views.StandardView;
@@ -14,7 +15,7 @@ namespace Dratara.Racs.Application.Presenters.StandardView
     /// </summary>
     [ViewPresenter]
     public class AutomationPointControlCommandListViewPresenter
-        : ControlCommandAssignedListViewPresenter<IAutomationPointControlCommandListView, AutomationPointControlCommand, IAutomationPointControlCommandAddViewPresenter, IAutomationPointControlCommandEditViewPresenter>,
+        : ControlCommandAssignedListViewPresenter<IAutomationPointControlCommandListView, AutomationPointControlCommand>,
           IAutomationPointControlCommandListViewEvents
     {
         public AutomationPointControlCommandListViewPresenter(IServiceProvider services, string viewRunParameters)
@@ -27,27 +28,37 @@ namespace Dratara.Racs.Application.Presenters.StandardView
             get { return (short)RacsSystemObjectCodes.ControlCommand; }
         }
 
-        protected override IList<AutomationPointControlCommand> GetRows()
+        protected override IEnumerable<AutomationPointControlCommand> GetEntities()
         {
-            return GetService<IAutomationPointProxyService>().GetAutomationPointControlCommands(MasterId);
+            return this.DataService<IAutomationPointProxyService>().GetAutomationPointControlCommands(MasterId);
         }
 
-        protected override AutomationPointControlCommand GetRow(int id)
+        protected override AutomationPointControlCommand GetEntity(int id)
         {
-            return GetService<IAutomationPointProxyService>().GetAutomationPointControlCommandById(id);
+            return this.DataService<IAutomationPointProxyService>().GetAutomationPointControlCommandById(id);
         }
 
-        protected override void DeleteRow(AutomationPointControlCommand entity)
+        protected override void DeleteEntity(AutomationPointControlCommand entity)
         {
-            var service = GetService<IAutomationPointProxyService>();
+            var service = this.DataService<IAutomationPointProxyService>();
             service.RemoveAssignedAutomationPointControlCommand(service.GetById(entity.AutomationPointID), entity.ID);
         }
 
-        protected override void FillView(IList<ControlCommand> controlCommands, IList<Function> functions)
+        protected override IAddViewPresenter CreateAddViewPresenter()
+        {
+            return PresenterManager.CreatePresenterInstance<IAutomationPointControlCommandAddViewPresenter>(null);
+        }
+
+        protected override IEditViewPresenter CreateEditViewPresenter(int id)
+        {
+            return PresenterManager.CreatePresenterInstance<IAutomationPointControlCommandEditViewPresenter>(id.ToString());
+        }
+
+        protected override void FillControls(IList<ControlCommand> controlCommands, IList<Function> functions, AutomationPointControlCommand[] entities)
         {
             ListView.FillControlCommands(controlCommands);
             ListView.FillFunctions(functions);
-            ListView.FillControls(Rows.ToArray());
+            ListView.FillControls(entities);
         }
     }
 }

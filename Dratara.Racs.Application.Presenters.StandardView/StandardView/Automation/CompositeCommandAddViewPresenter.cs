@@ -12,7 +12,7 @@ namespace Dratara.Racs.Application.Presenters.StandardView
     /// The dialog that adds a composite command to the communication server of the add parameters.
     /// </summary>
     [ViewPresenter]
-    public class CompositeCommandAddViewPresenter : EntityAddViewPresenter<ICompositeCommandAddView, CompositeCommand>,
+    public class CompositeCommandAddViewPresenter : DefaultsAddViewPresenter<ICompositeCommandAddView, CompositeCommand>,
         ICompositeCommandAddViewPresenter, ICompositeCommandAddViewEvents
     {
         public CompositeCommandAddViewPresenter(IServiceProvider services, string viewRunParameters)
@@ -43,7 +43,7 @@ namespace Dratara.Racs.Application.Presenters.StandardView
 
         protected override int InsertEntity(CompositeCommand entity)
         {
-            return GetService<ICompositeCommandProxyService>().Insert(entity);
+            return this.DataService<ICompositeCommandProxyService>().Insert(entity);
         }
     }
 }

@@ -1,5 +1,6 @@
 using System.Collections.Generic;
 using Dratara.Application.Presenters.Core;
+using Dratara.Application.Presenters.StandardView.Core;
 using Dratara.Domain.Core;
 using Dratara.Racs.Application.Presenters.StandardView.Common;
 using Dratara.Racs.Application.Services.Data;
@@ -14,8 +15,7 @@ namespace Dratara.Racs.Application.Presenters.StandardView
     /// </summary>
     [ViewPresenter]
     public class CompositeCommandControlCommandListViewPresenter
-        : EntityListViewPresenter<ICompositeCommandControlCommandListView, CompositeCommandControlCommand,
-            ICompositeCommandControlCommandAddViewPresenter, ICompositeCommandControlCommandEditViewPresenter>,
+        : EntityListViewPresenter<ICompositeCommandControlCommandListView, CompositeCommandControlCommand>,
           ICompositeCommandControlCommandListViewEvents
     {
         public CompositeCommandControlCommandListViewPresenter(IServiceProvider services, string viewRunParameters)
@@ -28,24 +28,34 @@ namespace Dratara.Racs.Application.Presenters.StandardView
             get { return (short)RacsSystemObjectCodes.CompositeCommand; }
         }
 
-        protected override IList<CompositeCommandControlCommand> GetRows()
+        protected override IEnumerable<CompositeCommandControlCommand> GetEntities()
         {
-            return GetService<ICompositeCommandProxyService>().GetControlCommands(MasterId);
+            return this.DataService<ICompositeCommandProxyService>().GetControlCommands(MasterId);
         }
 
-        protected override CompositeCommandControlCommand GetRow(int id)
+        protected override CompositeCommandControlCommand GetEntity(int id)
         {
-            return GetService<ICompositeCommandProxyService>().GetControlCommandById(id);
+            return this.DataService<ICompositeCommandProxyService>().GetControlCommandById(id);
         }
 
-        protected override void DeleteRow(CompositeCommandControlCommand entity)
+        protected override void DeleteEntity(CompositeCommandControlCommand entity)
         {
-            GetService<ICompositeCommandProxyService>().RemoveControlCommand(entity.ID);
+            this.DataService<ICompositeCommandProxyService>().RemoveControlCommand(entity.ID);
         }
 
-        protected override void FillView()
+        protected override IAddViewPresenter CreateAddViewPresenter()
         {
-            ListView.FillControls(Rows);
+            return PresenterManager.CreatePresenterInstance<ICompositeCommandControlCommandAddViewPresenter>(null);
+        }
+
+        protected override IEditViewPresenter CreateEditViewPresenter(int id)
+        {
+            return PresenterManager.CreatePresenterInstance<ICompositeCommandControlCommandEditViewPresenter>(id.ToString());
+        }
+
+        protected override void FillControls(CompositeCommandControlCommand[] entities)
+        {
+            ListView.FillControls(entities);
         }
     }
 }

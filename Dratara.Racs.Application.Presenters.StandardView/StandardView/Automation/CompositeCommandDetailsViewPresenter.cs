@@ -26,12 +26,12 @@ namespace Dratara.Racs.Application.Presenters.StandardView
 
         protected override CompositeCommand GetEntity(int id)
         {
-            return GetService<ICompositeCommandProxyService>().GetById(id);
+            return this.DataService<ICompositeCommandProxyService>().GetById(id);
         }
 
-        protected override void FillView()
+        protected override void FillControls(CompositeCommand entity)
         {
-            DetailsView.FillControls(Entity);
+            DetailsView.FillControls(entity);
         }
     }
 }

@@ -27,7 +27,7 @@ namespace Dratara.Racs.Application.Presenters.StandardView
 
         protected override CompositeCommand GetEntity(int id)
         {
-            return GetService<ICompositeCommandProxyService>().GetById(id);
+            return this.DataService<ICompositeCommandProxyService>().GetById(id);
         }
 
         protected override void FillControls(CompositeCommand entity)
@@ -35,15 +35,15 @@ namespace Dratara.Racs.Application.Presenters.StandardView
             DialogView.FillControls(entity);
         }
 
-        protected override void ReadView(CompositeCommand entity)
+        protected override void ReadControls(CompositeCommand entity)
         {
             entity.Name = DialogView.CompositeCommandName;
             entity.Description = DialogView.Description;
         }
 
-        protected override void UpdateEntity(CompositeCommand original, CompositeCommand modified)
+        protected override void UpdateEntity(CompositeCommand original, CompositeCommand modified, bool clientWins)
         {
-            GetService<ICompositeCommandProxyService>().Update(original, modified, false);
+            this.DataService<ICompositeCommandProxyService>().Update(original, modified, clientWins);
         }
     }
 }

@@ -16,7 +16,7 @@ namespace Dratara.Racs.Application.Presenters.StandardView
     /// </summary>
     [ViewPresenter]
     public class CompositeCommandListViewPresenter
-        : EntityListViewPresenter<ICompositeCommandListView, CompositeCommand, ICompositeCommandAddViewPresenter, ICompositeCommandEditViewPresenter>,
+        : EntityListViewPresenter<ICompositeCommandListView, CompositeCommand>,
           ICompositeCommandListViewEvents
     {
         public CompositeCommandListViewPresenter(IServiceProvider services, string viewRunParameters)
@@ -29,34 +29,44 @@ namespace Dratara.Racs.Application.Presenters.StandardView
             get { return (short)RacsSystemObjectCodes.CompositeCommand; }
         }
 
-        protected override IList<CompositeCommand> GetRows()
+        protected override IEnumerable<CompositeCommand> GetEntities()
         {
-            var service = GetService<ICompositeCommandProxyService>();
+            var service = this.DataService<ICompositeCommandProxyService>();
             return MasterId == 0 ? service.GetAll() : service.GetByCommunicationServerId(MasterId);
         }
 
-        protected override CompositeCommand GetRow(int id)
+        protected override CompositeCommand GetEntity(int id)
         {
-            return GetService<ICompositeCommandProxyService>().GetById(id);
+            return this.DataService<ICompositeCommandProxyService>().GetById(id);
         }
 
-        protected override void DeleteRow(CompositeCommand entity)
+        protected override void DeleteEntity(CompositeCommand entity)
         {
-            GetService<ICompositeCommandProxyService>().Delete(entity, false, false);
+            this.DataService<ICompositeCommandProxyService>().Delete(entity, false, false);
         }
 
-        protected override void FillView()
+        protected override IAddViewPresenter CreateAddViewPresenter()
+        {
+            return PresenterManager.CreatePresenterInstance<ICompositeCommandAddViewPresenter>(null);
+        }
+
+        protected override IEditViewPresenter CreateEditViewPresenter(int id)
+        {
+            return PresenterManager.CreatePresenterInstance<ICompositeCommandEditViewPresenter>(id.ToString());
+        }
+
+        protected override void FillControls(CompositeCommand[] entities)
         {
             if (MasterId == 0)
             {
-                ListView.FillCommunicationServers(GetService<ICommunicationServerProxyService>().GetAll());
+                ListView.FillCommunicationServers(this.DataService<ICommunicationServerProxyService>().GetAll());
                 ListView.ShowCommunicationServerColumn();
             }
             else
             {
                 ListView.HideCommunicationServerColumn();
             }
-            ListView.FillControls(Rows);
+            ListView.FillControls(entities);
         }
 
         public void OnExecuteCommand()

@@ -1,5 +1,6 @@
 using System.Collections.Generic;
 using Dratara.Application.Presenters.Core;
+using Dratara.Application.Presenters.StandardView.Core;
 using Dratara.Domain.Core;
 using Dratara.Racs.Application.Presenters.StandardView.Common;
 using Dratara.Racs.Application.Services.Data;
@@ -14,8 +15,7 @@ namespace Dratara.Racs.Application.Presenters.StandardView
     /// </summary>
     [ViewPresenter]
     public class CompositeCommandRemoteCommandListViewPresenter
-        : EntityListViewPresenter<ICompositeCommandRemoteCommandListView, CompositeCommandRemoteCommand,
-            ICompositeCommandRemoteCommandAddViewPresenter, ICompositeCommandRemoteCommandEditViewPresenter>,
+        : EntityListViewPresenter<ICompositeCommandRemoteCommandListView, CompositeCommandRemoteCommand>,
           ICompositeCommandRemoteCommandListViewEvents
     {
         public CompositeCommandRemoteCommandListViewPresenter(IServiceProvider services, string viewRunParameters)
@@ -28,24 +28,34 @@ namespace Dratara.Racs.Application.Presenters.StandardView
             get { return (short)RacsSystemObjectCodes.CompositeCommand; }
         }
 
-        protected override IList<CompositeCommandRemoteCommand> GetRows()
+        protected override IEnumerable<CompositeCommandRemoteCommand> GetEntities()
         {
-            return GetService<ICompositeCommandProxyService>().GetRemoteCommands(MasterId);
+            return this.DataService<ICompositeCommandProxyService>().GetRemoteCommands(MasterId);
         }
 
-        protected override CompositeCommandRemoteCommand GetRow(int id)
+        protected override CompositeCommandRemoteCommand GetEntity(int id)
         {
-            return GetService<ICompositeCommandProxyService>().GetRemoteCommandById(id);
+            return this.DataService<ICompositeCommandProxyService>().GetRemoteCommandById(id);
         }
 
-        protected override void DeleteRow(CompositeCommandRemoteCommand entity)
+        protected override void DeleteEntity(CompositeCommandRemoteCommand entity)
         {
-            GetService<ICompositeCommandProxyService>().RemoveRemoteCommand(entity.ID);
+            this.DataService<ICompositeCommandProxyService>().RemoveRemoteCommand(entity.ID);
         }
 
-        protected override void FillView()
+        protected override IAddViewPresenter CreateAddViewPresenter()
         {
-            ListView.FillControls(Rows);
+            return PresenterManager.CreatePresenterInstance<ICompositeCommandRemoteCommandAddViewPresenter>(null);
+        }
+
+        protected override IEditViewPresenter CreateEditViewPresenter(int id)
+        {
+            return PresenterManager.CreatePresenterInstance<ICompositeCommandRemoteCommandEditViewPresenter>(id.ToString());
+        }
+
+        protected override void FillControls(CompositeCommandRemoteCommand[] entities)
+        {
+            ListView.FillControls(entities);
         }
     }
 }

@@ -11,7 +11,7 @@ namespace Dratara.Racs.Application.Presenters.StandardView
     /// The dialog that adds a control command to a controller (the add parameters' ID).
     /// </summary>
     [ViewPresenter]
-    public class ControlCommandAddViewPresenter : EntityAddViewPresenter<IControlCommandAddView, ControlCommand>,
+    public class ControlCommandAddViewPresenter : DefaultsAddViewPresenter<IControlCommandAddView, ControlCommand>,
         IControlCommandAddViewPresenter, IControlCommandAddViewEvents
     {
         public ControlCommandAddViewPresenter(IServiceProvider services, string viewRunParameters)
@@ -31,8 +31,8 @@ namespace Dratara.Racs.Application.Presenters.StandardView
 
         protected override void FillControls(ControlCommand entity)
         {
-            DialogView.FillSchedules(GetService<IScheduleProxyService>().GetAll());
-            DialogView.FillUsedEventsCodes(GetService<IEventLogProxyService>().GetAllEvents());
+            DialogView.FillSchedules(this.DataService<IScheduleProxyService>().GetAll());
+            DialogView.FillUsedEventsCodes(this.DataService<IEventLogProxyService>().GetAllEvents());
             DialogView.SetDefaultValues(entity);
         }
 
@@ -44,7 +44,7 @@ namespace Dratara.Racs.Application.Presenters.StandardView
 
         protected override int InsertEntity(ControlCommand entity)
         {
-            return GetService<IAccessControllerProxyService>().InsertControlCommand(OwnerId, entity);
+            return this.DataService<IAccessControllerProxyService>().InsertControlCommand(OwnerId, entity);
         }
     }
 }

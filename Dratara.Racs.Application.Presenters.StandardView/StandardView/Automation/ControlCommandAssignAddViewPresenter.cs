@@ -14,9 +14,9 @@ namespace Dratara.Racs.Application.Presenters.StandardView
     /// a command can run, and the control command dialogs of the object's controller. The subclass knows its owner
     /// and puts the lists into its view.
     /// </summary>
-    public abstract class ControlCommandAssignAddViewPresenter<TView, TCommand> : EntityAddViewPresenter<TView, TCommand>
+    public abstract class ControlCommandAssignAddViewPresenter<TView, TCommand> : DefaultsAddViewPresenter<TView, TCommand>
         where TView : class, IAddView
-        where TCommand : EntityBase
+        where TCommand : class
     {
         protected ControlCommandAssignAddViewPresenter(IServiceProvider services, string viewRunParameters)
             : base(services, viewRunParameters)
@@ -38,8 +38,8 @@ namespace Dratara.Racs.Application.Presenters.StandardView
 
         protected override void FillControls(TCommand entity)
         {
-            FillControls(GetAvailableControlCommands(GetService<IAccessControllerProxyService>()).ToList(),
-                GetService<IFunctionService>().GetAll().ToList());
+            FillControls(GetAvailableControlCommands(this.DataService<IAccessControllerProxyService>()).ToList(),
+                this.DataService<IFunctionService>().GetAll().ToList());
         }
 
         public void OnControlCommandChanged()

@@ -37,16 +37,20 @@ namespace Dratara.Racs.Application.Presenters.StandardView
 
         protected abstract void SetControlCommandName(int controlCommandId, string controlCommandName);
 
-        protected override void FillOptions()
+        /// <summary>Shows the assignment.</summary>
+        protected abstract void FillAssignment(TCommand entity);
+
+        protected override void FillControls(TCommand entity)
         {
-            var controllers = GetService<IAccessControllerProxyService>();
+            var controllers = this.DataService<IAccessControllerProxyService>();
             var commands = GetAvailableControlCommands(controllers).ToList();
             var assigned = AssignedControlCommandId;
             if (commands.All(c => c.ID != assigned))
             {
                 commands.Insert(0, controllers.GetControlCommandById(assigned));
             }
-            FillControls(commands, GetService<IFunctionService>().GetAll().ToList());
+            FillControls(commands, this.DataService<IFunctionService>().GetAll().ToList());
+            FillAssignment(entity);
         }
 
         public void OnControlCommandChanged()

@@ -1,7 +1,7 @@
-using Dratara.Application.Presenters.StandardView.Core;
+using System.Collections.Generic;
 using Dratara.Application.Views.StandardView.Core;
-using Dratara.Domain.Core;
 using Dratara.Racs.Application.Services.Data;
+using Dratara.Racs.Domain.MainModule.Entities;
 using IServiceProvider = Dratara.Application.Services.Core.IServiceProvider;
 
 namespace Dratara.Racs.Application.Presenters.StandardView
@@ -10,24 +10,20 @@ namespace Dratara.Racs.Application.Presenters.StandardView
     /// Base of the lists of the control commands assigned to an object (the view's ID): the rows name their command
     /// and function through the lists of all commands and functions.
     /// </summary>
-    public abstract class ControlCommandAssignedListViewPresenter<TView, TCommand, TAddPresenter, TEditPresenter>
-        : EntityListViewPresenter<TView, TCommand, TAddPresenter, TEditPresenter>
+    public abstract class ControlCommandAssignedListViewPresenter<TView, TCommand> : EntityListViewPresenter<TView, TCommand>
         where TView : class, IListView
-        where TCommand : EntityBase
-        where TAddPresenter : class, IAddViewPresenter
-        where TEditPresenter : class, IEditViewPresenter
+        where TCommand : class
     {
         protected ControlCommandAssignedListViewPresenter(IServiceProvider services, string viewRunParameters)
             : base(services, viewRunParameters)
         {
         }
 
-        protected override void FillView()
+        protected override void FillControls(TCommand[] entities)
         {
-            FillView(GetService<IAccessControllerProxyService>().GetAllControlCommands(), GetService<IFunctionService>().GetAll());
+            FillControls(this.DataService<IAccessControllerProxyService>().GetAllControlCommands(), this.DataService<IFunctionService>().GetAll(), entities);
         }
 
-        protected abstract void FillView(System.Collections.Generic.IList<Dratara.Racs.Domain.MainModule.Entities.ControlCommand> controlCommands,
-            System.Collections.Generic.IList<Dratara.Racs.Domain.MainModule.Entities.Function> functions);
+        protected abstract void FillControls(IList<ControlCommand> controlCommands, IList<Function> functions, TCommand[] entities);
     }
 }

@@ -26,12 +26,12 @@ namespace Dratara.Racs.Application.Presenters.StandardView
 
         protected override ControlCommand GetEntity(int id)
         {
-            return GetService<IAccessControllerProxyService>().GetControlCommandById(id);
+            return this.DataService<IAccessControllerProxyService>().GetControlCommandById(id);
         }
 
-        protected override void FillView()
+        protected override void FillControls(ControlCommand entity)
         {
-            DetailsView.FillControls(Entity);
+            DetailsView.FillControls(entity);
         }
     }
 }

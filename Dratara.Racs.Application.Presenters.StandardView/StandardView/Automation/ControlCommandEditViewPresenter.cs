@@ -27,29 +27,30 @@ namespace Dratara.Racs.Application.Presenters.StandardView
 
         protected override ControlCommand GetEntity(int id)
         {
-            return GetService<IAccessControllerProxyService>().GetControlCommandById(id);
+            return this.DataService<IAccessControllerProxyService>().GetControlCommandById(id);
         }
 
-        protected override void FillOptions()
+        private void FillOptions()
         {
-            DialogView.FillSchedules(GetService<IScheduleProxyService>().GetAll());
-            DialogView.FillUsedEventsCodes(GetService<IEventLogProxyService>().GetAllEvents());
+            DialogView.FillSchedules(this.DataService<IScheduleProxyService>().GetAll());
+            DialogView.FillUsedEventsCodes(this.DataService<IEventLogProxyService>().GetAllEvents());
         }
 
         protected override void FillControls(ControlCommand entity)
         {
+            FillOptions();
             DialogView.FillControls(entity);
         }
 
-        protected override void ReadView(ControlCommand entity)
+        protected override void ReadControls(ControlCommand entity)
         {
             ControlCommandFields.Read(entity, DialogView.ControlCommandName, DialogView.Description, DialogView.ScheduleID,
                 DialogView.Multifunction, DialogView.FunctionLimit, DialogView.RegisterEventOnUsed, DialogView.UsedEventCode);
         }
 
-        protected override void UpdateEntity(ControlCommand original, ControlCommand modified)
+        protected override void UpdateEntity(ControlCommand original, ControlCommand modified, bool clientWins)
         {
-            GetService<IAccessControllerProxyService>().UpdateControlCommand(original, modified, false);
+            this.DataService<IAccessControllerProxyService>().UpdateControlCommand(original, modified, clientWins);
         }
     }
 }

@@ -1,6 +1,7 @@
 using System.Collections.Generic;
 using System.Linq;
 using Dratara.Application.Presenters.Core;
+using Dratara.Application.Presenters.StandardView.Core;
 using Dratara.Application.Presenters.StandardView.Common;
 using Dratara.Domain.Core;
 using Dratara.Racs.Application.Presenters.StandardView.Common;
@@ -17,7 +18,7 @@ namespace Dratara.Racs.Application.Presenters.StandardView
     /// </summary>
     [ViewPresenter]
     public class ControlCommandListViewPresenter
-        : EntityListViewPresenter<IControlCommandListView, ControlCommand, IControlCommandAddViewPresenter, IControlCommandEditViewPresenter>,
+        : EntityListViewPresenter<IControlCommandListView, ControlCommand>,
           IControlCommandListViewEvents
     {
         public ControlCommandListViewPresenter(IServiceProvider services, string viewRunParameters)
@@ -30,26 +31,36 @@ namespace Dratara.Racs.Application.Presenters.StandardView
             get { return (short)RacsSystemObjectCodes.ControlCommand; }
         }
 
-        protected override IList<ControlCommand> GetRows()
+        protected override IEnumerable<ControlCommand> GetEntities()
         {
-            var controllers = GetService<IAccessControllerProxyService>();
+            var controllers = this.DataService<IAccessControllerProxyService>();
             return MasterId == 0 ? controllers.GetAllControlCommands() : controllers.GetControlCommandsByControllerId(MasterId);
         }
 
-        protected override ControlCommand GetRow(int id)
+        protected override ControlCommand GetEntity(int id)
         {
-            return GetService<IAccessControllerProxyService>().GetControlCommandById(id);
+            return this.DataService<IAccessControllerProxyService>().GetControlCommandById(id);
         }
 
-        protected override void DeleteRow(ControlCommand entity)
+        protected override void DeleteEntity(ControlCommand entity)
         {
-            var controllers = GetService<IAccessControllerProxyService>();
+            var controllers = this.DataService<IAccessControllerProxyService>();
             controllers.DeleteControlCommand(controllers.GetById(entity.AccessControllerID ?? 0), false, entity.ID);
         }
 
-        protected override void FillView()
+        protected override IAddViewPresenter CreateAddViewPresenter()
         {
-            ListView.FillControls(Rows.ToArray());
+            return PresenterManager.CreatePresenterInstance<IControlCommandAddViewPresenter>(null);
+        }
+
+        protected override IEditViewPresenter CreateEditViewPresenter(int id)
+        {
+            return PresenterManager.CreatePresenterInstance<IControlCommandEditViewPresenter>(id.ToString());
+        }
+
+        protected override void FillControls(ControlCommand[] entities)
+        {
+            ListView.FillControls(entities);
         }
 
         public void OnExecuteRemoteCommand()

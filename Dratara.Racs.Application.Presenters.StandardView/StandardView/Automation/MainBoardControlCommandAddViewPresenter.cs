@@ -35,7 +35,7 @@ namespace Dratara.Racs.Application.Presenters.StandardView
 
         protected override MainBoardControlCommand CreateEntity()
         {
-            _owner = GetService<IMainBoardProxyService>().GetById(OwnerId);
+            _owner = this.DataService<IMainBoardProxyService>().GetById(OwnerId);
             return new MainBoardControlCommand { MainBoardID = OwnerId };
         }
 
@@ -74,7 +74,7 @@ namespace Dratara.Racs.Application.Presenters.StandardView
 
         protected override int InsertEntity(MainBoardControlCommand entity)
         {
-            GetService<IMainBoardProxyService>().AssignMainBoardControlCommand(_owner, entity);
+            this.DataService<IMainBoardProxyService>().AssignMainBoardControlCommand(_owner, entity);
             return entity.ID;
         }
     }

@@ -40,7 +40,7 @@ namespace Dratara.Racs.Application.Presenters.StandardView
 
         protected override MainBoardControlCommand GetEntity(int id)
         {
-            var service = GetService<IMainBoardProxyService>();
+            var service = this.DataService<IMainBoardProxyService>();
             var entity = service.GetMainBoardControlCommandById(id);
             _owner = entity == null ? null : service.GetById(entity.MainBoardID);
             return entity;
@@ -72,21 +72,21 @@ namespace Dratara.Racs.Application.Presenters.StandardView
             DialogView.SetControlCommandName(controlCommandId, controlCommandName);
         }
 
-        protected override void FillControls(MainBoardControlCommand entity)
+        protected override void FillAssignment(MainBoardControlCommand entity)
         {
             DialogView.FillControls(entity);
         }
 
-        protected override void ReadView(MainBoardControlCommand entity)
+        protected override void ReadControls(MainBoardControlCommand entity)
         {
             entity.ControlCommandID = DialogView.ControlCommandID;
             entity.FunctionCode = DialogView.FunctionCode;
             entity.ParameterValue = DialogView.ParameterValue;
         }
 
-        protected override void UpdateEntity(MainBoardControlCommand original, MainBoardControlCommand modified)
+        protected override void UpdateEntity(MainBoardControlCommand original, MainBoardControlCommand modified, bool clientWins)
         {
-            GetService<IMainBoardProxyService>().UpdateMainBoardControlCommand(original, modified);
+            this.DataService<IMainBoardProxyService>().UpdateMainBoardControlCommand(original, modified);
         }
     }
 }

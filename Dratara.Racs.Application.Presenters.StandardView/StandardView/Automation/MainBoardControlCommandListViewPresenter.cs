@@ -1,6 +1,7 @@
 using System.Collections.Generic;
 using System.Linq;
 using Dratara.Application.Presenters.Core;
+using Dratara.Application.Presenters.StandardView.Core;
 using Dratara.Domain.Core;
 using Dratara.Racs.Application.Services.Data;
 using Dratara.Racs.Application.Views.StandardView;
@@ -14,7 +15,7 @@ namespace Dratara.Racs.Application.Presenters.StandardView
     /// </summary>
     [ViewPresenter]
     public class MainBoardControlCommandListViewPresenter
-        : ControlCommandAssignedListViewPresenter<IMainBoardControlCommandListView, MainBoardControlCommand, IMainBoardControlCommandAddViewPresenter, IMainBoardControlCommandEditViewPresenter>,
+        : ControlCommandAssignedListViewPresenter<IMainBoardControlCommandListView, MainBoardControlCommand>,
           IMainBoardControlCommandListViewEvents
     {
         public MainBoardControlCommandListViewPresenter(IServiceProvider services, string viewRunParameters)
@@ -27,27 +28,37 @@ namespace Dratara.Racs.Application.Presenters.StandardView
             get { return (short)RacsSystemObjectCodes.ControlCommand; }
         }
 
-        protected override IList<MainBoardControlCommand> GetRows()
+        protected override IEnumerable<MainBoardControlCommand> GetEntities()
         {
-            return GetService<IMainBoardProxyService>().GetMainBoardControlCommands(MasterId);
+            return this.DataService<IMainBoardProxyService>().GetMainBoardControlCommands(MasterId);
         }
 
-        protected override MainBoardControlCommand GetRow(int id)
+        protected override MainBoardControlCommand GetEntity(int id)
         {
-            return GetService<IMainBoardProxyService>().GetMainBoardControlCommandById(id);
+            return this.DataService<IMainBoardProxyService>().GetMainBoardControlCommandById(id);
         }
 
-        protected override void DeleteRow(MainBoardControlCommand entity)
+        protected override void DeleteEntity(MainBoardControlCommand entity)
         {
-            var service = GetService<IMainBoardProxyService>();
+            var service = this.DataService<IMainBoardProxyService>();
             service.RemoveAssignedMainBoardControlCommand(service.GetById(entity.MainBoardID), entity.ID);
         }
 
-        protected override void FillView(IList<ControlCommand> controlCommands, IList<Function> functions)
+        protected override IAddViewPresenter CreateAddViewPresenter()
+        {
+            return PresenterManager.CreatePresenterInstance<IMainBoardControlCommandAddViewPresenter>(null);
+        }
+
+        protected override IEditViewPresenter CreateEditViewPresenter(int id)
+        {
+            return PresenterManager.CreatePresenterInstance<IMainBoardControlCommandEditViewPresenter>(id.ToString());
+        }
+
+        protected override void FillControls(IList<ControlCommand> controlCommands, IList<Function> functions, MainBoardControlCommand[] entities)
         {
             ListView.FillControlCommands(controlCommands);
             ListView.FillFunctions(functions);
-            ListView.FillControls(Rows.ToArray());
+            ListView.FillControls(entities);
         }
     }
 }

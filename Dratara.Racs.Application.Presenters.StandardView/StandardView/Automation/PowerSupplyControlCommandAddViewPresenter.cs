@@ -35,7 +35,7 @@ namespace Dratara.Racs.Application.Presenters.StandardView
 
         protected override PowerSupplyControlCommand CreateEntity()
         {
-            _owner = GetService<IPowerSupplyProxyService>().GetById(OwnerId);
+            _owner = this.DataService<IPowerSupplyProxyService>().GetById(OwnerId);
             return new PowerSupplyControlCommand { PowerSupplyID = OwnerId };
         }
 
@@ -79,7 +79,7 @@ namespace Dratara.Racs.Application.Presenters.StandardView
 
         protected override int InsertEntity(PowerSupplyControlCommand entity)
         {
-            GetService<IPowerSupplyProxyService>().AssignPowerSupplyControlCommand(_owner, entity);
+            this.DataService<IPowerSupplyProxyService>().AssignPowerSupplyControlCommand(_owner, entity);
             return entity.ID;
         }
     }

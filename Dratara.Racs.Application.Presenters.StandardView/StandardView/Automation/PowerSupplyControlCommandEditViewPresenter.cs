@@ -40,7 +40,7 @@ namespace Dratara.Racs.Application.Presenters.StandardView
 
         protected override PowerSupplyControlCommand GetEntity(int id)
         {
-            var service = GetService<IPowerSupplyProxyService>();
+            var service = this.DataService<IPowerSupplyProxyService>();
             var entity = service.GetPowerSupplyControlCommandById(id);
             _owner = entity == null ? null : service.GetById(entity.PowerSupplyID);
             return entity;
@@ -72,12 +72,12 @@ namespace Dratara.Racs.Application.Presenters.StandardView
             DialogView.SetControlCommandName(controlCommandId, controlCommandName);
         }
 
-        protected override void FillControls(PowerSupplyControlCommand entity)
+        protected override void FillAssignment(PowerSupplyControlCommand entity)
         {
             DialogView.FillControls(entity);
         }
 
-        protected override void ReadView(PowerSupplyControlCommand entity)
+        protected override void ReadControls(PowerSupplyControlCommand entity)
         {
             entity.ControlCommandID = DialogView.ControlCommandID;
             entity.FunctionCode = DialogView.FunctionCode;
@@ -89,9 +89,9 @@ namespace Dratara.Racs.Application.Presenters.StandardView
             entity.ParameterValue = DialogView.ParameterValue;
         }
 
-        protected override void UpdateEntity(PowerSupplyControlCommand original, PowerSupplyControlCommand modified)
+        protected override void UpdateEntity(PowerSupplyControlCommand original, PowerSupplyControlCommand modified, bool clientWins)
         {
-            GetService<IPowerSupplyProxyService>().UpdatePowerSupplyControlCommand(original, modified, false);
+            this.DataService<IPowerSupplyProxyService>().UpdatePowerSupplyControlCommand(original, modified, clientWins);
         }
     }
 }

@@ -1,6 +1,7 @@
 using System.Collections.Generic;
 using System.Linq;
 using Dratara.Application.Presenters.Core;
+using Dratara.Application.Presenters.StandardView.Core;
 using Dratara.Domain.Core;
 using Dratara.Racs.Application.Services.Data;
 using Dratara.Racs.Application.Views.StandardView;
@@ -14,7 +15,7 @@ namespace Dratara.Racs.Application.Presenters.StandardView
     /// </summary>
     [ViewPresenter]
     public class PowerSupplyControlCommandListViewPresenter
-        : ControlCommandAssignedListViewPresenter<IPowerSupplyControlCommandListView, PowerSupplyControlCommand, IPowerSupplyControlCommandAddViewPresenter, IPowerSupplyControlCommandEditViewPresenter>,
+        : ControlCommandAssignedListViewPresenter<IPowerSupplyControlCommandListView, PowerSupplyControlCommand>,
           IPowerSupplyControlCommandListViewEvents
     {
         public PowerSupplyControlCommandListViewPresenter(IServiceProvider services, string viewRunParameters)
@@ -27,27 +28,37 @@ namespace Dratara.Racs.Application.Presenters.StandardView
             get { return (short)RacsSystemObjectCodes.PowerSupplyControlCommand; }
         }
 
-        protected override IList<PowerSupplyControlCommand> GetRows()
+        protected override IEnumerable<PowerSupplyControlCommand> GetEntities()
         {
-            return GetService<IPowerSupplyProxyService>().GetPowerSupplyControlCommands(MasterId);
+            return this.DataService<IPowerSupplyProxyService>().GetPowerSupplyControlCommands(MasterId);
         }
 
-        protected override PowerSupplyControlCommand GetRow(int id)
+        protected override PowerSupplyControlCommand GetEntity(int id)
         {
-            return GetService<IPowerSupplyProxyService>().GetPowerSupplyControlCommandById(id);
+            return this.DataService<IPowerSupplyProxyService>().GetPowerSupplyControlCommandById(id);
         }
 
-        protected override void DeleteRow(PowerSupplyControlCommand entity)
+        protected override void DeleteEntity(PowerSupplyControlCommand entity)
         {
-            var service = GetService<IPowerSupplyProxyService>();
+            var service = this.DataService<IPowerSupplyProxyService>();
             service.RemoveAssignedPowerSupplyControlCommand(service.GetById(entity.PowerSupplyID), entity.ID);
         }
 
-        protected override void FillView(IList<ControlCommand> controlCommands, IList<Function> functions)
+        protected override IAddViewPresenter CreateAddViewPresenter()
+        {
+            return PresenterManager.CreatePresenterInstance<IPowerSupplyControlCommandAddViewPresenter>(null);
+        }
+
+        protected override IEditViewPresenter CreateEditViewPresenter(int id)
+        {
+            return PresenterManager.CreatePresenterInstance<IPowerSupplyControlCommandEditViewPresenter>(id.ToString());
+        }
+
+        protected override void FillControls(IList<ControlCommand> controlCommands, IList<Function> functions, PowerSupplyControlCommand[] entities)
         {
             ListView.FillControlCommands(controlCommands);
             ListView.FillFunctions(functions);
-            ListView.FillControls(Rows.ToArray());
+            ListView.FillControls(entities);
         }
     }
 }

@@ -11,7 +11,7 @@ namespace Dratara.Racs.Application.Presenters.StandardView
     /// The dialog that adds an organization.
     /// </summary>
     [ViewPresenter]
-    public class OrganizationAddViewPresenter : EntityAddViewPresenter<IOrganizationAddView, Organization>,
+    public class OrganizationAddViewPresenter : DefaultsAddViewPresenter<IOrganizationAddView, Organization>,
         IOrganizationAddViewPresenter, IOrganizationAddViewEvents
     {
         public OrganizationAddViewPresenter(IServiceProvider services, string viewRunParameters)
@@ -42,7 +42,7 @@ namespace Dratara.Racs.Application.Presenters.StandardView
 
         protected override int InsertEntity(Organization entity)
         {
-            return GetService<IRacsOrganizationsService>().Insert(entity);
+            return this.DataService<IRacsOrganizationsService>().Insert(entity);
         }
     }
 }

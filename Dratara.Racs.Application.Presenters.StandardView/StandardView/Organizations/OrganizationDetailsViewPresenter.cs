@@ -25,12 +25,12 @@ namespace Dratara.Racs.Application.Presenters.StandardView
 
         protected override Organization GetEntity(int id)
         {
-            return GetService<IRacsOrganizationsService>().GetById(id);
+            return this.DataService<IRacsOrganizationsService>().GetById(id);
         }
 
-        protected override void FillView()
+        protected override void FillControls(Organization entity)
         {
-            DetailsView.FillControls(Entity);
+            DetailsView.FillControls(entity);
         }
     }
 }

@@ -26,7 +26,7 @@ namespace Dratara.Racs.Application.Presenters.StandardView
 
         protected override Organization GetEntity(int id)
         {
-            return GetService<IRacsOrganizationsService>().GetById(id);
+            return this.DataService<IRacsOrganizationsService>().GetById(id);
         }
 
         protected override void FillControls(Organization entity)
@@ -34,15 +34,15 @@ namespace Dratara.Racs.Application.Presenters.StandardView
             DialogView.FillControls(entity);
         }
 
-        protected override void ReadView(Organization entity)
+        protected override void ReadControls(Organization entity)
         {
             entity.Name = DialogView.ObjectName;
             entity.Description = DialogView.Description;
         }
 
-        protected override void UpdateEntity(Organization original, Organization modified)
+        protected override void UpdateEntity(Organization original, Organization modified, bool clientWins)
         {
-            GetService<IRacsOrganizationsService>().Update(original, modified, false);
+            this.DataService<IRacsOrganizationsService>().Update(original, modified, clientWins);
         }
     }
 }

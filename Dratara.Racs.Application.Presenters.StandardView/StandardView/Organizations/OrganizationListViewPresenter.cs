@@ -1,6 +1,7 @@
 using System.Collections.Generic;
 using System.Linq;
 using Dratara.Application.Presenters.Core;
+using Dratara.Application.Presenters.StandardView.Core;
 using Dratara.Domain.Security.Entities;
 using Dratara.Domain.Security.Enumerations;
 using Dratara.Racs.Application.Services.Data;
@@ -14,7 +15,7 @@ namespace Dratara.Racs.Application.Presenters.StandardView
     /// </summary>
     [ViewPresenter]
     public class OrganizationListViewPresenter
-        : EntityListViewPresenter<IOrganizationListView, Organization, IOrganizationAddViewPresenter, IOrganizationEditViewPresenter>,
+        : EntityListViewPresenter<IOrganizationListView, Organization>,
           IOrganizationListViewEvents
     {
         public OrganizationListViewPresenter(IServiceProvider services, string viewRunParameters)
@@ -27,24 +28,34 @@ namespace Dratara.Racs.Application.Presenters.StandardView
             get { return (short)CommonSystemObjectCodes.Organizations; }
         }
 
-        protected override IList<Organization> GetRows()
+        protected override IEnumerable<Organization> GetEntities()
         {
-            return GetService<IRacsOrganizationsService>().GetAll();
+            return this.DataService<IRacsOrganizationsService>().GetAll();
         }
 
-        protected override Organization GetRow(int id)
+        protected override Organization GetEntity(int id)
         {
-            return GetService<IRacsOrganizationsService>().GetById(id);
+            return this.DataService<IRacsOrganizationsService>().GetById(id);
         }
 
-        protected override void DeleteRow(Organization entity)
+        protected override void DeleteEntity(Organization entity)
         {
-            GetService<IRacsOrganizationsService>().Delete(entity, false, false);
+            this.DataService<IRacsOrganizationsService>().Delete(entity, false, false);
         }
 
-        protected override void FillView()
+        protected override IAddViewPresenter CreateAddViewPresenter()
         {
-            ListView.FillControls(Rows.ToArray());
+            return PresenterManager.CreatePresenterInstance<IOrganizationAddViewPresenter>(null);
+        }
+
+        protected override IEditViewPresenter CreateEditViewPresenter(int id)
+        {
+            return PresenterManager.CreatePresenterInstance<IOrganizationEditViewPresenter>(id.ToString());
+        }
+
+        protected override void FillControls(Organization[] entities)
+        {
+            ListView.FillControls(entities);
         }
     }
 }

@@ -1,0 +1,107 @@
+using System.Linq;
+using System.Windows.Forms;
+using DevExpress.XtraEditors;
+using DevExpress.XtraGrid;
+using Dratara.Application.Presenters.Core;
+using Dratara.Application.Presenters.StandardView.Core;
+using Dratara.Domain.Common.Entities;
+using Dratara.Domain.Communication.Entities;
+using Dratara.Racs.Application.Presenters.StandardView.Common;
+using Dratara.Racs.Application.Services.Data;
+using Dratara.Racs.Domain.MainModule.Entities;
+using Xunit;
+using static Dratara.Racs.Application.Presenters.StandardView.Tests.AutomationScreensFixture;
+
+namespace Dratara.Racs.Application.Presenters.StandardView.Tests
+{
+    /// <summary>
+    /// The screens of the automation points, control commands and composite commands: their presenters on the views
+    /// of 059+062, reading and storing through the data services.
+    /// </summary>
+    public class AutomationScreensTests : IClassFixture<AutomationScreensFixture>
+    {
+        private readonly AutomationScreensFixture _fixture;
+
+        public AutomationScreensTests(AutomationScreensFixture fixture)
+        {
+            _fixture = fixture;
+        }
+
+        private T Service<T>() where T : class => _fixture.ServerProxy.GetService<T>();
+
+        private AccessController StoreController() =>
+            _fixture.Store(new AccessController { Name = "Controller", Network = new Network { Name = "LAN" } });
+
+        [Fact]
+        public void The_composite_command_dialogs_add_a_command_to_its_communication_server_and_change_it()
+        {
+            var server = _fixture.Store(new CommunicationServer { Name = "Server" });
+            var add = new CompositeCommandAddViewPresenter(_fixture.Services(), null);
+            var added = RunDialog(add, new AddViewParameters { Id = server.ID }, view =>
+            {
+                Find<TextEdit>(view, "txtName").Text = "Lights off";
+                Find<SimpleButton>(view, "btnOK").PerformClick();
+            });
+            Assert.Equal(AddViewDialogResult.Success, added);
+            var stored = Service<ICompositeCommandProxyService>().GetById(add.AddedRowId);
+            Assert.Equal(new object[] { "Lights off", server.ID }, new object[] { stored.Name, stored.CommunicationServerID });
+
+            var edited = RunDialog(new CompositeCommandEditViewPresenter(_fixture.Services(), null), new EditViewParameters { Id = stored.ID }, view =>
+            {
+                Find<TextEdit>(view, "txtName").Text = "All lights off";
+                Find<SimpleButton>(view, "btnOK").PerformClick();
+            });
+            Assert.Equal(EditViewDialogResult.Success, edited);
+            Assert.Equal("All lights off", Service<ICompositeCommandProxyService>().GetById(stored.ID).Name);
+        }
+
+        [Fact]
+        public void The_automation_point_add_dialog_opens_in_the_group_given_and_without_a_licence_stores_no_point()
+        {
+            var controller = StoreController();
+            var group = _fixture.Store(new AutomationPointGroup { Name = "Lights", AccessControllerID = controller.ID });
+            var presenter = new AutomationPointAddViewPresenter(_fixture.Services(), null);
+            object shownGroup = null;
+            var result = RunDialog(presenter, new AutomationPointAddViewParameters { Id = controller.ID, GroupID = group.ID }, view =>
+            {
+                shownGroup = Find<LookUpEdit>(view, "lueGroup").EditValue;
+                Find<TextEdit>(view, "txtName").Text = "Hall light";
+                Find<SimpleButton>(view, "btnOK").PerformClick();
+            });
+
+            Assert.Equal(group.ID, shownGroup);
+            Assert.Equal(AddViewDialogResult.Canceled, result);
+            Assert.Equal(StandardErrorMessages.AddingErrorText, _fixture.ViewLoader.LastError);
+            Assert.Empty(Service<IAutomationPointProxyService>().GetByControllerId(controller.ID));
+        }
+
+        [Fact]
+        public void A_doors_control_command_list_names_the_assigned_command_and_delete_removes_the_assignment()
+        {
+            var controller = StoreController();
+            var door = _fixture.Store(new AccessDoor { Name = "Door", AccessControllerID = controller.ID });
+            var command = _fixture.Store(new ControlCommand { Name = "Open all", AccessControllerID = controller.ID });
+            _fixture.Store(new AccessDoorControlCommand { AccessDoorID = door.ID, ControlCommandID = command.ID, FunctionCode = 1 });
+
+            var details = new ControlCommandDetailsViewPresenter(_fixture.Services(), null);
+            details.ShowView(ShowMode.Document);
+            details.ShowDetails(command.ID);
+            Assert.Equal("Open all", Find<TextEdit>((Control)details.View, "txtName").Text);
+            ((Control)details.View).FindForm().Close();
+
+            var presenter = new AccessDoorControlCommandListViewPresenter(_fixture.Services(), null);
+            presenter.ShowView(ShowMode.Document, new MasterDetailsViewParameters { ParametersType = MasterDetailsViewParametersType.Id, Id = door.ID });
+            var view = (Control)presenter.View;
+            Pump();
+            var table = Find<GridControl>(view).Controls.OfType<DataGridView>().Single();
+            Assert.Contains(table.Rows[0].Cells.Cast<DataGridViewCell>(), c => Equals(c.FormattedValue, "Open all"));
+
+            table.CurrentCell = table.Rows[0].Cells[0];
+            Pump();
+            presenter.OnDeleteCommand();
+            Assert.Empty(Service<IAccessDoorProxyService>().GetAccessDoorControlCommands(door.ID));
+            Assert.Equal(0, table.Rows.Count);
+            view.FindForm().Close();
+        }
+    }
+}
