@@ -33,9 +33,8 @@ namespace Dratara.Racs.Application.Views.StandardView
     /// The edit view also exposes the parent picker with a set-as-root button and a column caption,
     /// which the details view lacks.
     /// </summary>
-    public interface IAutomationPointGroupAddView : IAddView, IAutomationPointGroupAddViewLocalizableElements
+    public partial interface IAutomationPointGroupAddView : IAddView, IAutomationPointGroupAddViewLocalizableElements
     {
-        // Event handler
-        new IAutomationPointGroupAddViewEvents EventsHandler { get; set; }
+        // Event handler: declared with the rest of the view in IAutomationPointGroupAddView.cs
     }
 }

@@ -12,7 +12,7 @@ namespace Dratara.Racs.Application.Views.StandardView
     /// <summary>
     /// Add screen for an automation point group within a parent hierarchy.
     /// </summary>
-    public interface IAutomationPointGroupAddView : IAddView, IAutomationPointGroupAddViewLocalizableElements
+    public partial interface IAutomationPointGroupAddView : IAddView, IAutomationPointGroupAddViewLocalizableElements
     {
         IAutomationPointGroupAddViewEvents EventsHandler { get; set; }
         /// <summary>

@@ -76,6 +76,23 @@ namespace Dratara.Racs.Application.Presenters.StandardView.Tests
         }
 
         [Fact]
+        public void The_automation_point_group_add_dialog_adds_a_subgroup_under_the_group_it_was_opened_for()
+        {
+            var controller = StoreController();
+            var parent = _fixture.Store(new AutomationPointGroup { Name = "Building", AccessControllerID = controller.ID });
+            var presenter = new AutomationPointGroupAddViewPresenter(_fixture.Services(), null);
+            var result = RunDialog(presenter, new AutomationPointGroupAddViewParameters { Id = controller.ID, GroupID = parent.ID }, view =>
+            {
+                Find<TextEdit>(view, "txtGroupName").Text = "Floor 1";
+                Find<SimpleButton>(view, "btnOK").PerformClick();
+            });
+
+            Assert.Equal(AddViewDialogResult.Success, result);
+            var group = Service<IAutomationPointGroupProxyService>().GetById(presenter.AddedRowId);
+            Assert.Equal(new object[] { "Floor 1", controller.ID, parent.ID }, new object[] { group.Name, group.AccessControllerID, group.ParentID });
+        }
+
+        [Fact]
         public void A_doors_control_command_list_names_the_assigned_command_and_delete_removes_the_assignment()
         {
             var controller = StoreController();

@@ -1,0 +1,83 @@
+using System.Collections.Generic;
+using System.Linq;
+using Dratara.Application.Presenters.Core;
+using Dratara.Application.Presenters.StandardView.Core;
+using Dratara.Domain.Core.Entities;
+using Dratara.Racs.Application.Services.Data;
+using Dratara.Racs.Application.Views.StandardView;
+using Dratara.Racs.Domain.MainModule.Entities;
+using IServiceProvider = Dratara.Application.Services.Core.IServiceProvider;
+
+namespace Dratara.Racs.Application.Presenters.StandardView
+{
+    /// <summary>The dialog that gives an automation point (AddViewParameters.Id) one of its controller's function keys with a function.</summary>
+    [ViewPresenter]
+    public class AutomationPointFunctionKeyAddViewPresenter : AssignedObjectAddViewPresenter<IAutomationPointFunctionKeyAddView, AutomationPointFunctionKey>, IAutomationPointFunctionKeyAddViewPresenter, IAutomationPointFunctionKeyAddViewEvents
+    {
+        public AutomationPointFunctionKeyAddViewPresenter(IServiceProvider services, string viewRunParameters)
+            : base(services, viewRunParameters)
+        {
+        }
+
+        private IAutomationPointProxyService Owners
+        {
+            get { return GetProxyService<IAutomationPointProxyService>(); }
+        }
+
+        private IAccessControllerProxyService Controllers
+        {
+            get { return GetProxyService<IAccessControllerProxyService>(); }
+        }
+
+        private int AccessControllerId
+        {
+            get { return Owners.GetById(OwnerId)?.AccessControllerID ?? 0; }
+        }
+
+        protected override void Fill()
+        {
+            var accessControllerId = AccessControllerId;
+            DialogView.FillFunctionKeys(Controllers.GetFunctionKeysAvaliableForAutomationPoint(OwnerId).ToList());
+            DialogView.FillFunctions(GetProxyService<IFunctionService>().GetAll());
+            DialogView.FillSchedules(GetProxyService<IScheduleProxyService>().GetAllListItems());
+            DialogView.FillPoints(GetProxyService<IAccessPointProxyService>().GetByControllerId(accessControllerId));
+        }
+
+        protected override AutomationPointFunctionKey ReadView()
+        {
+            return new AutomationPointFunctionKey { AutomationPointID = OwnerId, FunctionKeyID = DialogView.FunctionKeyID, FunctionCode = DialogView.FunctionCode };
+        }
+
+        protected override int Assign(AutomationPointFunctionKey assigned)
+        {
+            Owners.AssignAutomationPointFunctionKey(Owners.GetById(OwnerId), assigned);
+            return Owners.GetAutomationPointFunctionKeys(OwnerId).Where(a => a.FunctionKeyID == assigned.FunctionKeyID).Max(a => a.ID);
+        }
+
+        public void OnFunctionKeyChanged()
+        {
+        }
+
+        public void OnFunctionChanged()
+        {
+        }
+
+        public void OnShowFunctionKeyAddView()
+        {
+            var id = AssignedObjectDialogs.Show<IFunctionKeyAddViewPresenter, IFunctionKeyEditViewPresenter>(Services, View, AccessControllerId, null);
+            if (id.HasValue)
+            {
+                DialogView.AddFunctionKeyAndSelectIt(Controllers.GetFunctionKeyById(id.Value));
+            }
+        }
+
+        public void OnShowFunctionKeyEditView()
+        {
+            var id = AssignedObjectDialogs.Show<IFunctionKeyAddViewPresenter, IFunctionKeyEditViewPresenter>(Services, View, null, DialogView.FunctionKeyID);
+            if (id.HasValue)
+            {
+                DialogView.SetFunctionKeyName(id.Value, Controllers.GetFunctionKeyById(id.Value).Name);
+            }
+        }
+    }
+}

@@ -1,0 +1,99 @@
+using System.Collections.Generic;
+using System.Linq;
+using Dratara.Application.Presenters.Core;
+using Dratara.Application.Presenters.StandardView.Core;
+using Dratara.Domain.Core.Entities;
+using Dratara.Racs.Application.Services.Data;
+using Dratara.Racs.Application.Views.StandardView;
+using Dratara.Racs.Domain.MainModule.Entities;
+using IServiceProvider = Dratara.Application.Services.Core.IServiceProvider;
+
+namespace Dratara.Racs.Application.Presenters.StandardView
+{
+    /// <summary>The edit dialog of one of the function keys an automation point uses: the function key, its function and parameter.</summary>
+    [ViewPresenter]
+    public class AutomationPointFunctionKeyEditViewPresenter : HardwareEditViewPresenter<IAutomationPointFunctionKeyEditView, AutomationPointFunctionKey>, IAutomationPointFunctionKeyEditViewPresenter, IAutomationPointFunctionKeyEditViewEvents
+    {
+        public AutomationPointFunctionKeyEditViewPresenter(IServiceProvider services, string viewRunParameters)
+            : base(services, viewRunParameters)
+        {
+        }
+
+        private IAutomationPointProxyService Owners
+        {
+            get { return GetProxyService<IAutomationPointProxyService>(); }
+        }
+
+        private IAccessControllerProxyService Controllers
+        {
+            get { return GetProxyService<IAccessControllerProxyService>(); }
+        }
+
+        private int AccessControllerId
+        {
+            get { return Owners.GetById(Entity.AutomationPointID)?.AccessControllerID ?? 0; }
+        }
+
+        protected override AutomationPointFunctionKey Read(int id)
+        {
+            return Owners.GetAutomationPointFunctionKeyById(id);
+        }
+
+        protected override void FillView(AutomationPointFunctionKey assigned)
+        {
+            var accessControllerId = AccessControllerId;
+            var objects = Controllers.GetFunctionKeysAvaliableForAutomationPoint(assigned.AutomationPointID).ToList();
+            var own = Controllers.GetFunctionKeyById(assigned.FunctionKeyID);
+            if (own != null && objects.All(o => o.ID != own.ID))
+            {
+                objects.Insert(0, own);
+            }
+            DialogView.FillFunctionKeys(objects);
+            DialogView.FillFunctions(GetProxyService<IFunctionService>().GetAll());
+            DialogView.FillSchedules(GetProxyService<IScheduleProxyService>().GetAllListItems());
+            DialogView.FillPoints(GetProxyService<IAccessPointProxyService>().GetByControllerId(accessControllerId));
+            DialogView.FillControls(assigned);
+        }
+
+        protected override void ReadView(AutomationPointFunctionKey assigned)
+        {
+            assigned.FunctionKeyID = DialogView.FunctionKeyID;
+            assigned.FunctionCode = DialogView.FunctionCode;
+        }
+
+        protected override void Update(AutomationPointFunctionKey original, AutomationPointFunctionKey modified, bool clientWins)
+        {
+            Owners.UpdateAutomationPointFunctionKey(original, modified, clientWins);
+        }
+
+        public void OnTestCommand()
+        {
+        }
+
+        public void OnFunctionKeyChanged()
+        {
+        }
+
+        public void OnFunctionChanged()
+        {
+        }
+
+        public void OnShowFunctionKeyAddView()
+        {
+            var id = AssignedObjectDialogs.Show<IFunctionKeyAddViewPresenter, IFunctionKeyEditViewPresenter>(Services, View, AccessControllerId, null);
+            if (id.HasValue)
+            {
+                DialogView.AddFunctionKeyAndSelectIt(Controllers.GetFunctionKeyById(id.Value));
+            }
+        }
+
+        public void OnShowFunctionKeyEditView()
+        {
+            var id = AssignedObjectDialogs.Show<IFunctionKeyAddViewPresenter, IFunctionKeyEditViewPresenter>(Services, View, null, DialogView.FunctionKeyID);
+            if (id.HasValue)
+            {
+                DialogView.SetFunctionKeyName(id.Value, Controllers.GetFunctionKeyById(id.Value).Name);
+            }
+        }
+    }
+}

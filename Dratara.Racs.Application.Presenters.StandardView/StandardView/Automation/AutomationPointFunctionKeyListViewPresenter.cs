@@ -1,0 +1,58 @@
+using System.Collections.Generic;
+using Dratara.Application.Presenters.Core;
+using Dratara.Application.Presenters.StandardView.Core;
+using Dratara.Racs.Application.Services.Data;
+using Dratara.Racs.Application.Views.StandardView;
+using Dratara.Racs.Domain.MainModule.Entities;
+using IServiceProvider = Dratara.Application.Services.Core.IServiceProvider;
+
+namespace Dratara.Racs.Application.Presenters.StandardView
+{
+    /// <summary>The function keys an automation point uses, with their functions.</summary>
+    [ViewPresenter]
+    public class AutomationPointFunctionKeyListViewPresenter : AssignedObjectListViewPresenter<IAutomationPointFunctionKeyListView, AutomationPointFunctionKey>, IAutomationPointFunctionKeyListViewEvents
+    {
+        public AutomationPointFunctionKeyListViewPresenter(IServiceProvider services, string viewRunParameters)
+            : base(services, viewRunParameters)
+        {
+        }
+
+        private IAutomationPointProxyService Owners
+        {
+            get { return GetProxyService<IAutomationPointProxyService>(); }
+        }
+
+        protected override IList<AutomationPointFunctionKey> ReadAll()
+        {
+            return Owners.GetAutomationPointFunctionKeys(OwnerId);
+        }
+
+        protected override AutomationPointFunctionKey Read(int id)
+        {
+            return Owners.GetAutomationPointFunctionKeyById(id);
+        }
+
+        protected override void Fill(AutomationPointFunctionKey[] assigned)
+        {
+            var accessControllerId = Owners.GetById(OwnerId)?.AccessControllerID ?? 0;
+            ListView.FillFunctionKeys(GetProxyService<IAccessControllerProxyService>().GetFunctionKeysByControllerId(accessControllerId));
+            ListView.FillFunctions(GetProxyService<IFunctionService>().GetAll());
+            ListView.FillControls(assigned);
+        }
+
+        protected override IAddViewPresenter CreateAddViewPresenter()
+        {
+            return ViewPresenterManager.CreatePresenterInstance<IAutomationPointFunctionKeyAddViewPresenter>();
+        }
+
+        protected override IEditViewPresenter CreateEditViewPresenter(int id)
+        {
+            return ViewPresenterManager.CreatePresenterInstance<IAutomationPointFunctionKeyEditViewPresenter>(id.ToString());
+        }
+
+        protected override void Delete(AutomationPointFunctionKey assigned)
+        {
+            Owners.RemoveAssignedAutomationPointFunctionKey(Owners.GetById(OwnerId), assigned.ID);
+        }
+    }
+}

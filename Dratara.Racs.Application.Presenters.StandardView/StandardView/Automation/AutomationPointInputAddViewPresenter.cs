@@ -1,0 +1,83 @@
+using System.Collections.Generic;
+using System.Linq;
+using Dratara.Application.Presenters.Core;
+using Dratara.Application.Presenters.StandardView.Core;
+using Dratara.Domain.Core.Entities;
+using Dratara.Racs.Application.Services.Data;
+using Dratara.Racs.Application.Views.StandardView;
+using Dratara.Racs.Domain.MainModule.Entities;
+using IServiceProvider = Dratara.Application.Services.Core.IServiceProvider;
+
+namespace Dratara.Racs.Application.Presenters.StandardView
+{
+    /// <summary>The dialog that gives an automation point (AddViewParameters.Id) one of its controller's inputs with a function.</summary>
+    [ViewPresenter]
+    public class AutomationPointInputAddViewPresenter : AssignedObjectAddViewPresenter<IAutomationPointInputAddView, AutomationPointInput>, IAutomationPointInputAddViewPresenter, IAutomationPointInputAddViewEvents
+    {
+        public AutomationPointInputAddViewPresenter(IServiceProvider services, string viewRunParameters)
+            : base(services, viewRunParameters)
+        {
+        }
+
+        private IAutomationPointProxyService Owners
+        {
+            get { return GetProxyService<IAutomationPointProxyService>(); }
+        }
+
+        private IAccessControllerProxyService Controllers
+        {
+            get { return GetProxyService<IAccessControllerProxyService>(); }
+        }
+
+        private int AccessControllerId
+        {
+            get { return Owners.GetById(OwnerId)?.AccessControllerID ?? 0; }
+        }
+
+        protected override void Fill()
+        {
+            var accessControllerId = AccessControllerId;
+            DialogView.FillInputs(Controllers.GetInputsAvaliableForAutomationPoint(OwnerId).ToList());
+            DialogView.FillFunctions(GetProxyService<IFunctionService>().GetAll());
+            DialogView.FillSchedules(GetProxyService<IScheduleProxyService>().GetAllListItems());
+            DialogView.FillPoints(GetProxyService<IAccessPointProxyService>().GetByControllerId(accessControllerId));
+        }
+
+        protected override AutomationPointInput ReadView()
+        {
+            return new AutomationPointInput { AutomationPointID = OwnerId, InputID = DialogView.InputID, FunctionCode = DialogView.FunctionCode };
+        }
+
+        protected override int Assign(AutomationPointInput assigned)
+        {
+            Owners.AssignAutomationPointInput(Owners.GetById(OwnerId), assigned);
+            return Owners.GetAutomationPointInputs(OwnerId).Where(a => a.InputID == assigned.InputID).Max(a => a.ID);
+        }
+
+        public void OnInputChanged()
+        {
+        }
+
+        public void OnFunctionChanged()
+        {
+        }
+
+        public void OnShowInputAddView()
+        {
+            var id = AssignedObjectDialogs.Show<IInputAddViewPresenter, IInputEditViewPresenter>(Services, View, AccessControllerId, null);
+            if (id.HasValue)
+            {
+                DialogView.AddInputAndSelectIt(Controllers.GetInputById(id.Value));
+            }
+        }
+
+        public void OnShowInputEditView()
+        {
+            var id = AssignedObjectDialogs.Show<IInputAddViewPresenter, IInputEditViewPresenter>(Services, View, null, DialogView.InputID);
+            if (id.HasValue)
+            {
+                DialogView.SetInputName(id.Value, Controllers.GetInputById(id.Value).Name);
+            }
+        }
+    }
+}

@@ -1,0 +1,99 @@
+using System.Collections.Generic;
+using System.Linq;
+using Dratara.Application.Presenters.Core;
+using Dratara.Application.Presenters.StandardView.Core;
+using Dratara.Domain.Core.Entities;
+using Dratara.Racs.Application.Services.Data;
+using Dratara.Racs.Application.Views.StandardView;
+using Dratara.Racs.Domain.MainModule.Entities;
+using IServiceProvider = Dratara.Application.Services.Core.IServiceProvider;
+
+namespace Dratara.Racs.Application.Presenters.StandardView
+{
+    /// <summary>The edit dialog of one of the inputs an automation point uses: the input, its function and parameter.</summary>
+    [ViewPresenter]
+    public class AutomationPointInputEditViewPresenter : HardwareEditViewPresenter<IAutomationPointInputEditView, AutomationPointInput>, IAutomationPointInputEditViewPresenter, IAutomationPointInputEditViewEvents
+    {
+        public AutomationPointInputEditViewPresenter(IServiceProvider services, string viewRunParameters)
+            : base(services, viewRunParameters)
+        {
+        }
+
+        private IAutomationPointProxyService Owners
+        {
+            get { return GetProxyService<IAutomationPointProxyService>(); }
+        }
+
+        private IAccessControllerProxyService Controllers
+        {
+            get { return GetProxyService<IAccessControllerProxyService>(); }
+        }
+
+        private int AccessControllerId
+        {
+            get { return Owners.GetById(Entity.AutomationPointID)?.AccessControllerID ?? 0; }
+        }
+
+        protected override AutomationPointInput Read(int id)
+        {
+            return Owners.GetAutomationPointInputById(id);
+        }
+
+        protected override void FillView(AutomationPointInput assigned)
+        {
+            var accessControllerId = AccessControllerId;
+            var objects = Controllers.GetInputsAvaliableForAutomationPoint(assigned.AutomationPointID).ToList();
+            var own = Controllers.GetInputById(assigned.InputID);
+            if (own != null && objects.All(o => o.ID != own.ID))
+            {
+                objects.Insert(0, own);
+            }
+            DialogView.FillInputs(objects);
+            DialogView.FillFunctions(GetProxyService<IFunctionService>().GetAll());
+            DialogView.FillSchedules(GetProxyService<IScheduleProxyService>().GetAllListItems());
+            DialogView.FillPoints(GetProxyService<IAccessPointProxyService>().GetByControllerId(accessControllerId));
+            DialogView.FillControls(assigned);
+        }
+
+        protected override void ReadView(AutomationPointInput assigned)
+        {
+            assigned.InputID = DialogView.InputID;
+            assigned.FunctionCode = DialogView.FunctionCode;
+        }
+
+        protected override void Update(AutomationPointInput original, AutomationPointInput modified, bool clientWins)
+        {
+            Owners.UpdateAutomationPointInput(original, modified, clientWins);
+        }
+
+        public void OnTestCommand()
+        {
+        }
+
+        public void OnInputChanged()
+        {
+        }
+
+        public void OnFunctionChanged()
+        {
+        }
+
+        public void OnShowInputAddView()
+        {
+            var id = AssignedObjectDialogs.Show<IInputAddViewPresenter, IInputEditViewPresenter>(Services, View, AccessControllerId, null);
+            if (id.HasValue)
+            {
+                DialogView.AddInputAndSelectIt(Controllers.GetInputById(id.Value));
+            }
+        }
+
+        public void OnShowInputEditView()
+        {
+            var id = AssignedObjectDialogs.Show<IInputAddViewPresenter, IInputEditViewPresenter>(Services, View, null, DialogView.InputID);
+            if (id.HasValue)
+            {
+                DialogView.SetInputName(id.Value, Controllers.GetInputById(id.Value).Name);
+            }
+        }
+    }
+}

@@ -1,0 +1,118 @@
+using System.Collections.Generic;
+using System.Linq;
+using Dratara.Application.Presenters.Core;
+using Dratara.Application.Presenters.StandardView.Core;
+using Dratara.Domain.Core.Entities;
+using Dratara.Racs.Application.Presenters.StandardView.Common;
+using Dratara.Racs.Application.Services.Data;
+using Dratara.Racs.Application.Views.StandardView;
+using Dratara.Racs.Domain.MainModule.Entities;
+using IServiceProvider = Dratara.Application.Services.Core.IServiceProvider;
+
+namespace Dratara.Racs.Application.Presenters.StandardView
+{
+    /// <summary>The edit dialog of one of the outputs an automation point uses: the output, its function and parameter.</summary>
+    [ViewPresenter]
+    public class AutomationPointOutputEditViewPresenter : HardwareEditViewPresenter<IAutomationPointOutputEditView, AutomationPointOutput>, IAutomationPointOutputEditViewPresenter, IAutomationPointOutputEditViewEvents
+    {
+        public AutomationPointOutputEditViewPresenter(IServiceProvider services, string viewRunParameters)
+            : base(services, viewRunParameters)
+        {
+        }
+
+        private IAutomationPointProxyService Owners
+        {
+            get { return GetProxyService<IAutomationPointProxyService>(); }
+        }
+
+        private IAccessControllerProxyService Controllers
+        {
+            get { return GetProxyService<IAccessControllerProxyService>(); }
+        }
+
+        private int AccessControllerId
+        {
+            get { return Owners.GetById(Entity.AutomationPointID)?.AccessControllerID ?? 0; }
+        }
+
+        protected override AutomationPointOutput Read(int id)
+        {
+            return Owners.GetAutomationPointOutputById(id);
+        }
+
+        protected override void FillView(AutomationPointOutput assigned)
+        {
+            var accessControllerId = AccessControllerId;
+            var objects = Controllers.GetOutputsAvaliableForAutomationPoint(assigned.AutomationPointID).ToList();
+            var own = Controllers.GetOutputById(assigned.OutputID);
+            if (own != null && objects.All(o => o.ID != own.ID))
+            {
+                objects.Insert(0, own);
+            }
+            DialogView.FillOutputs(objects);
+            DialogView.FillFunctions(GetProxyService<IFunctionService>().GetAll());
+            DialogView.FillControls(assigned, new List<ListItem>());
+        }
+
+        protected override void ReadView(AutomationPointOutput assigned)
+        {
+            assigned.OutputID = DialogView.OutputID;
+            assigned.FunctionCode = DialogView.FunctionCode;
+        }
+
+        protected override void Update(AutomationPointOutput original, AutomationPointOutput modified, bool clientWins)
+        {
+            Owners.UpdateAutomationPointOutput(original, modified, clientWins);
+        }
+
+        public void OnTestCommand()
+        {
+        }
+
+        public void OnTriggeringModeChanged()
+        {
+        }
+
+        public void OnTriggeringTimeChanged()
+        {
+        }
+
+        public void OnTriggeringTimeUnitChanged()
+        {
+        }
+
+        public void OnSignalTypeChanged()
+        {
+        }
+
+        public void OnModulationParameterChanged()
+        {
+        }
+
+        public void OnOutputChanged()
+        {
+        }
+
+        public void OnFunctionChanged()
+        {
+        }
+
+        public void OnShowOutputAddView()
+        {
+            var id = AssignedObjectDialogs.Show<IOutputAddViewPresenter, IOutputEditViewPresenter>(Services, View, AccessControllerId, null);
+            if (id.HasValue)
+            {
+                DialogView.AddOutputAndSelectIt(Controllers.GetOutputById(id.Value));
+            }
+        }
+
+        public void OnShowOutputEditView()
+        {
+            var id = AssignedObjectDialogs.Show<IOutputAddViewPresenter, IOutputEditViewPresenter>(Services, View, null, DialogView.OutputID);
+            if (id.HasValue)
+            {
+                DialogView.SetOutputName(id.Value, Controllers.GetOutputById(id.Value).Name);
+            }
+        }
+    }
+}

@@ -1,0 +1,59 @@
+using System.Collections.Generic;
+using Dratara.Application.Presenters.Core;
+using Dratara.Application.Presenters.StandardView.Core;
+using Dratara.Racs.Application.Presenters.StandardView.Common;
+using Dratara.Racs.Application.Services.Data;
+using Dratara.Racs.Application.Views.StandardView;
+using Dratara.Racs.Domain.MainModule.Entities;
+using IServiceProvider = Dratara.Application.Services.Core.IServiceProvider;
+
+namespace Dratara.Racs.Application.Presenters.StandardView
+{
+    /// <summary>The outputs an automation point uses, with their functions.</summary>
+    [ViewPresenter]
+    public class AutomationPointOutputListViewPresenter : AssignedObjectListViewPresenter<IAutomationPointOutputListView, AutomationPointOutput>, IAutomationPointOutputListViewEvents
+    {
+        public AutomationPointOutputListViewPresenter(IServiceProvider services, string viewRunParameters)
+            : base(services, viewRunParameters)
+        {
+        }
+
+        private IAutomationPointProxyService Owners
+        {
+            get { return GetProxyService<IAutomationPointProxyService>(); }
+        }
+
+        protected override IList<AutomationPointOutput> ReadAll()
+        {
+            return Owners.GetAutomationPointOutputs(OwnerId);
+        }
+
+        protected override AutomationPointOutput Read(int id)
+        {
+            return Owners.GetAutomationPointOutputById(id);
+        }
+
+        protected override void Fill(AutomationPointOutput[] assigned)
+        {
+            var accessControllerId = Owners.GetById(OwnerId)?.AccessControllerID ?? 0;
+            ListView.FillOutputs(GetProxyService<IAccessControllerProxyService>().GetOutputsByControllerId(accessControllerId));
+            ListView.FillFunctions(GetProxyService<IFunctionService>().GetAll());
+            ListView.FillControls(assigned);
+        }
+
+        protected override IAddViewPresenter CreateAddViewPresenter()
+        {
+            return ViewPresenterManager.CreatePresenterInstance<IAutomationPointOutputAddViewPresenter>();
+        }
+
+        protected override IEditViewPresenter CreateEditViewPresenter(int id)
+        {
+            return ViewPresenterManager.CreatePresenterInstance<IAutomationPointOutputEditViewPresenter>(id.ToString());
+        }
+
+        protected override void Delete(AutomationPointOutput assigned)
+        {
+            Owners.RemoveAssignedAutomationPointOutput(Owners.GetById(OwnerId), assigned.ID);
+        }
+    }
+}
