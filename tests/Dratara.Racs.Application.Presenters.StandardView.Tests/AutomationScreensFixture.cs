@@ -8,6 +8,9 @@ using Dratara.Application.Services.Core;
 using Dratara.Application.Services.AuthorizationService;
 using Dratara.Application.Services.Core.ServerProxy;
 using Dratara.Application.Services.Data;
+using Dratara.Application.Services.LookAndFeel;
+using Dratara.Presentation.WindowsForms.Core.ServicesCache;
+using Dratara.Racs.Application.Services.Images;
 using Dratara.Infrastructure.Configuration.Core;
 using Dratara.Infrastructure.Data.Core;
 using Dratara.Racs.Application.Services.Data;
@@ -61,7 +64,9 @@ namespace Dratara.Racs.Application.Presenters.StandardView.Tests
             container.RegisterInstance<IOperatorProxyService>(container.Resolve<IRacsOperatorsService>());
             container.RegisterInstance<IOrganizationProxyService>(container.Resolve<IRacsOrganizationsService>());
             ServerProxy = container.Resolve<IServerProxy>();
-            // the views' assembly, loaded as the program loads it with its view loader
+            // the views' services and assembly, as the program has them when it shows its screens
+            ViewServicesCache.LookAndFeelService = new LookAndFeelService();
+            ViewServicesCache.SystemImageService = new VisoImageService(ViewServicesCache.LookAndFeelService);
             typeof(Dratara.Racs.Presentation.WindowsForms.Views.OrganizationListView).Assembly.GetTypes();
         }
 

@@ -5,6 +5,7 @@ using DevExpress.XtraGrid;
 using Dratara.Application.Presenters.Core;
 using Dratara.Application.Presenters.StandardView.Core;
 using Dratara.Domain.Security.Entities;
+using Dratara.Infrastructure.GraphicsMap.Persistance;
 using Dratara.Racs.Application.Services.Data;
 using Xunit;
 using static Dratara.Racs.Application.Presenters.StandardView.Tests.AutomationScreensFixture;
@@ -79,6 +80,24 @@ namespace Dratara.Racs.Application.Presenters.StandardView.Tests
             Assert.True(openAfterEmptyName);
             Assert.Equal(EditViewDialogResult.Success, result);
             Assert.Equal("Head office East", Organizations.GetById(id).Name);
+        }
+
+        [Fact]
+        public void The_object_map_list_shows_the_stored_maps_and_delete_removes_the_focused_one()
+        {
+            var map = _fixture.Store(new ObjectMap { Name = "Ground floor", Description = "Plan" });
+            var presenter = new ObjectMapListViewPresenter(_fixture.Services(), null);
+            presenter.ShowView(ShowMode.Document);
+            var view = (Control)presenter.View;
+            Pump();
+            var table = Find<GridControl>(view).Controls.OfType<DataGridView>().Single();
+            var row = table.Rows.Cast<DataGridViewRow>().Single(r => r.Cells.Cast<DataGridViewCell>().Any(c => Equals(c.FormattedValue, "Ground floor")));
+            table.CurrentCell = row.Cells[0];
+            Pump();
+
+            presenter.OnDeleteCommand();
+            Assert.Null(_fixture.ServerProxy.GetService<IObjectMapProxyService>().GetById(map.ID));
+            view.FindForm().Close();
         }
     }
 }
