@@ -50,6 +50,16 @@ namespace Dratara.Racs.Application.Services.Data
             return PartsOf<CompositeCommandControlCommand>(CommandKey, compositeCommandId);
         }
 
+        public int AddControlCommand(int compositeCommandId, CompositeCommandControlCommand controlCommand)
+        {
+            return AddPart(CommandKey, compositeCommandId, controlCommand);
+        }
+
+        public void UpdateControlCommand(CompositeCommandControlCommand orginal, CompositeCommandControlCommand modified, bool clientWins)
+        {
+            UpdatePart(orginal, modified, clientWins);
+        }
+
         public void RemoveControlCommand(int id)
         {
             RemovePart<CompositeCommandControlCommand>(id);

@@ -33,6 +33,10 @@ namespace Dratara.Racs.Application.Services.Data
 
         void RemoveRemoteCommand(int id);
 
+        int AddControlCommand(int compositeCommandId, CompositeCommandControlCommand controlCommand);
+
+        void UpdateControlCommand(CompositeCommandControlCommand orginal, CompositeCommandControlCommand modified, bool clientWins);
+
         int Insert(CompositeCommand entity);
 
         void Update(CompositeCommand orginal, CompositeCommand modified, bool clientWins);
