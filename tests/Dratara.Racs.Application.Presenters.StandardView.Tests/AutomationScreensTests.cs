@@ -76,6 +76,23 @@ namespace Dratara.Racs.Application.Presenters.StandardView.Tests
         }
 
         [Fact]
+        public void The_automation_point_edit_dialog_stores_the_name_typed_and_keeps_the_rest()
+        {
+            var controller = StoreController();
+            var schedule = _fixture.Store(new Schedule { Name = "Always" });
+            var point = _fixture.Store(new AutomationPoint { Name = "Hall light", AccessControllerID = controller.ID, ScheduleID = schedule.ID, KeypadShortcut = 0, SwitchingTime = 5 });
+            var result = RunDialog(new AutomationPointEditViewPresenter(_fixture.Services(), null), new EditViewParameters { Id = point.ID }, view =>
+            {
+                Find<TextEdit>(view, "txtName").Text = "Hall lights";
+                Find<SimpleButton>(view, "btnOK").PerformClick();
+            });
+
+            Assert.Equal(EditViewDialogResult.Success, result);
+            var stored = Service<IAutomationPointProxyService>().GetById(point.ID);
+            Assert.Equal(new object[] { "Hall lights", controller.ID, 5 }, new object[] { stored.Name, stored.AccessControllerID, stored.SwitchingTime });
+        }
+
+        [Fact]
         public void The_automation_point_group_add_dialog_adds_a_subgroup_under_the_group_it_was_opened_for()
         {
             var controller = StoreController();

@@ -6,7 +6,7 @@ namespace Dratara.Infrastructure.GraphicsMap.Persistance
     /// Base of the stored map objects: their key and who changed them last. This library sits
     /// below the domain model, so it has its own base of the same shape.
     /// </summary>
-    public abstract class MapEntityBase
+    public abstract class MapEntityBase : IConcurrencyAffectedObject
     {
         protected MapEntityBase()
         {
