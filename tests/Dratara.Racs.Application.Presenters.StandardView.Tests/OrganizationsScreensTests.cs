@@ -83,6 +83,26 @@ namespace Dratara.Racs.Application.Presenters.StandardView.Tests
         }
 
         [Fact]
+        public void The_add_dialog_refuses_an_empty_name_and_without_a_licence_stores_no_organization()
+        {
+            var presenter = new OrganizationAddViewPresenter(_fixture.Services(), null);
+            var openAfterEmptyName = false;
+            var result = RunDialog(presenter, null, view =>
+            {
+                var name = Find<TextEdit>(view, "txtName");
+                Find<SimpleButton>(view, "btnOK").PerformClick();
+                openAfterEmptyName = view.Visible && _fixture.ViewLoader.LastError == null;
+                name.Text = "Branch";
+                Find<SimpleButton>(view, "btnOK").PerformClick();
+            });
+
+            Assert.True(openAfterEmptyName);
+            Assert.Equal(AddViewDialogResult.Canceled, result);
+            Assert.Equal(StandardErrorMessages.AddingErrorText, _fixture.ViewLoader.LastError);
+            Assert.DoesNotContain(Organizations.GetAll(), o => o.Name == "Branch");
+        }
+
+        [Fact]
         public void The_object_map_list_shows_the_stored_maps_and_delete_removes_the_focused_one()
         {
             var map = _fixture.Store(new ObjectMap { Name = "Ground floor", Description = "Plan" });
