@@ -30,7 +30,7 @@ namespace Dratara.Racs.Application.Presenters.StandardView
 
         protected override IEnumerable<AccessDoorControlCommand> GetEntities()
         {
-            return this.DataService<IAccessDoorProxyService>().GetAccessDoorControlCommands(MasterId);
+            return this.DataService<IAccessDoorProxyService>().GetAccessDoorControlCommands(OwnerId);
         }
 
         protected override AccessDoorControlCommand GetEntity(int id)

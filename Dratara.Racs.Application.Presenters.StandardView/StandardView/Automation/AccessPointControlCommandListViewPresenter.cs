@@ -30,7 +30,7 @@ namespace Dratara.Racs.Application.Presenters.StandardView
 
         protected override IEnumerable<AccessPointControlCommand> GetEntities()
         {
-            return this.DataService<IAccessPointProxyService>().GetAccessPointControlCommands(MasterId);
+            return this.DataService<IAccessPointProxyService>().GetAccessPointControlCommands(OwnerId);
         }
 
         protected override AccessPointControlCommand GetEntity(int id)

@@ -30,7 +30,7 @@ namespace Dratara.Racs.Application.Presenters.StandardView
 
         protected override IEnumerable<AccessZoneControlCommand> GetEntities()
         {
-            return this.DataService<IAccessZoneProxyService>().GetAccessZoneControlCommands(MasterId);
+            return this.DataService<IAccessZoneProxyService>().GetAccessZoneControlCommands(OwnerId);
         }
 
         protected override AccessZoneControlCommand GetEntity(int id)

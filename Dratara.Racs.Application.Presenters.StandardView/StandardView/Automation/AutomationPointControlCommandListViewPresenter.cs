@@ -30,7 +30,7 @@ namespace Dratara.Racs.Application.Presenters.StandardView
 
         protected override IEnumerable<AutomationPointControlCommand> GetEntities()
         {
-            return this.DataService<IAutomationPointProxyService>().GetAutomationPointControlCommands(MasterId);
+            return this.DataService<IAutomationPointProxyService>().GetAutomationPointControlCommands(OwnerId);
         }
 
         protected override AutomationPointControlCommand GetEntity(int id)

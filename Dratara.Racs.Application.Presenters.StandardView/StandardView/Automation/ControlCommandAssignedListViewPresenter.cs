@@ -1,4 +1,5 @@
 using System.Collections.Generic;
+using Dratara.Application.Presenters.StandardView.Core;
 using Dratara.Application.Views.StandardView.Core;
 using Dratara.Racs.Application.Services.Data;
 using Dratara.Racs.Domain.MainModule.Entities;
@@ -7,8 +8,9 @@ using IServiceProvider = Dratara.Application.Services.Core.IServiceProvider;
 namespace Dratara.Racs.Application.Presenters.StandardView
 {
     /// <summary>
-    /// Base of the lists of the control commands assigned to an object (the view's ID): the rows name their command
-    /// and function through the lists of all commands and functions.
+    /// Base of the lists of the control commands assigned to an object (the view's ID, else its run parameters, as
+    /// the lists of the inputs, outputs and function keys an object uses): the rows name their command and function
+    /// through the lists of all commands and functions; the add dialog gets the object as AddViewParameters.Id.
     /// </summary>
     public abstract class ControlCommandAssignedListViewPresenter<TView, TCommand> : EntityListViewPresenter<TView, TCommand>
         where TView : class, IListView
@@ -17,6 +19,24 @@ namespace Dratara.Racs.Application.Presenters.StandardView
         protected ControlCommandAssignedListViewPresenter(IServiceProvider services, string viewRunParameters)
             : base(services, viewRunParameters)
         {
+        }
+
+        /// <summary>The object whose control commands are listed.</summary>
+        protected int OwnerId
+        {
+            get
+            {
+                if (MasterDetailsViewParameters != null)
+                {
+                    return MasterDetailsViewParameters.Id;
+                }
+                return int.TryParse(ViewRunParameters, out int id) ? id : 0;
+            }
+        }
+
+        protected override object CreateAddViewParameters()
+        {
+            return new AddViewParameters { Id = OwnerId };
         }
 
         protected override void FillControls(TCommand[] entities)

@@ -30,7 +30,7 @@ namespace Dratara.Racs.Application.Presenters.StandardView
 
         protected override IEnumerable<MainBoardControlCommand> GetEntities()
         {
-            return this.DataService<IMainBoardProxyService>().GetMainBoardControlCommands(MasterId);
+            return this.DataService<IMainBoardProxyService>().GetMainBoardControlCommands(OwnerId);
         }
 
         protected override MainBoardControlCommand GetEntity(int id)

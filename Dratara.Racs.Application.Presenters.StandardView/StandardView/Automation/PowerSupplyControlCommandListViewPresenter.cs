@@ -30,7 +30,7 @@ namespace Dratara.Racs.Application.Presenters.StandardView
 
         protected override IEnumerable<PowerSupplyControlCommand> GetEntities()
         {
-            return this.DataService<IPowerSupplyProxyService>().GetPowerSupplyControlCommands(MasterId);
+            return this.DataService<IPowerSupplyProxyService>().GetPowerSupplyControlCommands(OwnerId);
         }
 
         protected override PowerSupplyControlCommand GetEntity(int id)
