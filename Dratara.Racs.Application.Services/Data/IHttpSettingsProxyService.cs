@@ -17,6 +17,14 @@ namespace Dratara.Racs.Application.Services.Data
     /// </summary>
     public interface IHttpSettingsProxyService
     {
+        IList<HttpSettings> GetAll();
 
+        HttpSettings GetById(int id);
+
+        int Insert(HttpSettings entity);
+
+        void Update(HttpSettings orginal, HttpSettings modified, bool clientWins);
+
+        void Delete(HttpSettings entity, bool autoUnlinkRelatedObjects, bool clientWins);
     }
 }

@@ -17,6 +17,14 @@ namespace Dratara.Racs.Application.Services.Data
     /// </summary>
     public interface IRacsSmsGateProxyService : Dratara.Application.Services.Data.ISmsGateProxyService
     {
+        IList<SmsGate> GetAll();
 
+        SmsGate GetById(int id);
+
+        int Insert(SmsGate entity);
+
+        void Update(SmsGate orginal, SmsGate modified, bool clientWins);
+
+        void Delete(SmsGate entity, bool autoUnlinkRelatedObjects, bool clientWins);
     }
 }

@@ -17,6 +17,14 @@ namespace Dratara.Racs.Application.Services.Data
     /// </summary>
     public interface IRacsSmtpSettingProxyService : Dratara.Application.Services.Data.ISmtpSettingProxyService
     {
+        IList<SmtpSetting> GetAll();
 
+        SmtpSetting GetById(int id);
+
+        int Insert(SmtpSetting entity);
+
+        void Update(SmtpSetting orginal, SmtpSetting modified, bool clientWins);
+
+        void Delete(SmtpSetting entity, bool autoUnlinkRelatedObjects, bool clientWins);
     }
 }

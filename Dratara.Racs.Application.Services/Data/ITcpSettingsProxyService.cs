@@ -17,6 +17,14 @@ namespace Dratara.Racs.Application.Services.Data
     /// </summary>
     public interface ITcpSettingsProxyService
     {
+        IList<TcpSettings> GetAll();
 
+        TcpSettings GetById(int id);
+
+        int Insert(TcpSettings entity);
+
+        void Update(TcpSettings orginal, TcpSettings modified, bool clientWins);
+
+        void Delete(TcpSettings entity, bool autoUnlinkRelatedObjects, bool clientWins);
     }
 }

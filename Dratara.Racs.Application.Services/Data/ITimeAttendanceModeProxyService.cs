@@ -17,7 +17,13 @@ namespace Dratara.Racs.Application.Services.Data
     /// </summary>
     public interface ITimeAttendanceModeProxyService
     {
+        IList<TimeAttendanceMode> GetAll();
+
         IList<TimeAttendanceMode> GetAllListItems();
+
+        TimeAttendanceMode GetById(int id);
+
+        void Delete(TimeAttendanceMode entity, bool autoUnlinkRelatedObjects, bool clientWins);
 
         int Insert(TimeAttendanceMode entity);
 

@@ -1,0 +1,181 @@
+using System;
+using System.Linq;
+using System.Windows.Forms;
+using DevExpress.XtraEditors;
+using DevExpress.XtraGrid;
+using DevExpress.XtraGrid.Views.Grid;
+using Microsoft.Practices.Unity;
+using Microsoft.Practices.Unity.InterceptionExtension;
+using Dratara.Application.Presenters.Core;
+using Dratara.Application.Presenters.StandardView.Core;
+using Dratara.Application.Services.AuthorizationService;
+using Dratara.Application.Services.Core;
+using Dratara.Application.Services.Core.ServerProxy;
+using Dratara.Application.Services.Data;
+using Dratara.Infrastructure.Configuration.Core;
+using Dratara.Infrastructure.Data.Core;
+using Dratara.Presentation.WindowsForms.StandardView.Core;
+using Dratara.Racs.Application.Services.Data;
+using Dratara.Racs.Domain.MainModule.Entities;
+using Dratara.Racs.Domain.MainModule.Enumerations;
+using Dratara.Racs.Infrastructure.Data.EF.CodeFirst;
+using Dratara.Racs.Infrastructure.Data.Tests;
+using Xunit;
+using WinFormsViews = Dratara.Racs.Presentation.WindowsForms.Views;
+
+namespace Dratara.Racs.Application.Presenters.StandardView.Tests
+{
+    /// <summary>
+    /// The settings and time attendance screens as the program joins them: their presenters on 062's views, the data
+    /// services of the application's container on a migrated database.
+    /// </summary>
+    public class SettingsScreensTests : IClassFixture<MigratedDatabase>
+    {
+        /// <summary>The program's loader, whose confirmation the operator answers yes.</summary>
+        private class TestViewLoader : Dratara.Racs.Presentation.WindowsForms.Common.RacsBaseViewLoader
+        {
+            public override bool QueryConfirmation(string message, string caption)
+            {
+                return true;
+            }
+        }
+
+        private readonly ServiceContainer _services = new ServiceContainer();
+        private readonly ITimeAttendanceModeProxyService _modes;
+        private readonly IRacsSmtpSettingProxyService _smtpSettings;
+
+        public SettingsScreensTests(MigratedDatabase database)
+        {
+            IUnityContainer container = new UnityContainer();
+            container.AddNewExtension<Interception>();
+            container.AddNewExtension<DataContextExtension>();
+            container.AddNewExtension<DataRepositoriesExtension>();
+            container.AddNewExtension<DataServicesExtension>();
+            container.AddNewExtension<AuthorizationServiceExtension>();
+            container.AddNewExtension<LicensingServiceExtension>();
+            container.AddNewExtension<ConfigurationManagerExtension>();
+            container.RegisterInstance<IConfigurationManager>(database.ConfigurationManager);
+            container.RegisterType<IServerProxy, UnityServerProxy>(new ContainerControlledLifetimeManager());
+            container.RegisterType<ISessionManager, SessionManager>();
+            container.RegisterInstance<IDataContextFactory>(container.Resolve<IRacsDataContextFactory>());
+            container.RegisterInstance<IOperatorProxyService>(container.Resolve<IRacsOperatorsService>());
+            var serverProxy = container.Resolve<IServerProxy>();
+            _services.AddService<IServerProxy>(serverProxy);
+            _services.AddService<IViewLoader>(new TestViewLoader());
+            _modes = serverProxy.GetService<ITimeAttendanceModeProxyService>();
+            _smtpSettings = serverProxy.GetService<IRacsSmtpSettingProxyService>();
+        }
+
+        [Fact]
+        public void The_time_attendance_mode_list_adds_a_mode_with_the_status_and_type_chosen_in_its_dialog()
+        {
+            var view = ShowModes();
+
+            OnDialog<WinFormsViews.TimeAttendanceModeAddView>(add =>
+            {
+                Find<SpinEdit>(add, "txtCode").Value = 71;
+                Find<TextEdit>(add, "txtName").Text = "Business trip";
+                Find<ImageComboBoxEdit>(add, "cmbStatuses").EditValue = (byte)TaModeStatus.Business;
+                Find<ImageComboBoxEdit>(add, "cmbType").EditValue = (byte)TaModeType.Exit;
+                Find<SimpleButton>(add, "btnOK").PerformClick();
+            });
+            Find<ListControlToolbar>(view).btnAdd.PerformClick();
+
+            var mode = _modes.GetAll().Single(m => m.Code == "071");
+            Assert.Equal("Business trip", mode.Name);
+            Assert.Equal((byte)TaModeStatus.Business, mode.Status);
+            Assert.Equal((int)TaModeType.Exit, mode.Type);
+            view.FindForm().Close();
+        }
+
+        [Fact]
+        public void A_mode_built_into_the_program_is_not_deleted_while_one_of_the_operators_is()
+        {
+            var builtInId = _modes.Insert(new TimeAttendanceMode { Code = "N", Name = "Normal", IsInBuild = true });
+            var ownId = _modes.Insert(new TimeAttendanceMode { Code = "P", Name = "Private" });
+            var view = ShowModes();
+            var grid = (GridView)Find<GridControl>(view).MainView;
+
+            foreach (var id in new[] { builtInId, ownId })
+            {
+                var handle = Enumerable.Range(0, grid.RowCount).Single(h => ((TimeAttendanceMode)grid.GetRow(h)).ID == id);
+                grid.ClearSelection();
+                grid.FocusedRowHandle = handle;
+                grid.SelectRow(handle);
+                Find<ListControlToolbar>(view).btnDelete.PerformClick();
+            }
+
+            Assert.NotNull(_modes.GetById(builtInId));
+            Assert.Null(_modes.GetById(ownId));
+            view.FindForm().Close();
+        }
+
+        [Fact]
+        public void Switching_ssl_in_the_smtp_edit_dialog_sets_its_port_which_is_stored()
+        {
+            var id = _smtpSettings.Insert(new SmtpSetting { Name = "Mail", ServerAddress = "127.0.0.1", Port = 25 });
+            var presenter = new SmtpSettingEditViewPresenter(_services, id.ToString());
+
+            OnDialog<WinFormsViews.SmtpSettingEditView>(edit =>
+            {
+                Find<CheckEdit>(edit, "checkboxSsl").Checked = true;
+                edit.OnChangedSsl();
+                Find<SimpleButton>(edit, "btnOK").PerformClick();
+            });
+            object result = null;
+            presenter.ShowDialog(r => result = r, new EditViewParameters { Id = id });
+
+            Assert.Equal(EditViewDialogResult.Success, result);
+            var stored = _smtpSettings.GetById(id);
+            Assert.True(stored.SslActivated);
+            Assert.Equal(465, stored.Port);
+        }
+
+        private Control ShowModes()
+        {
+            var list = new TimeAttendanceModeListViewPresenter(_services, null);
+            list.ShowView(ShowMode.Document, new MasterDetailsViewParameters());
+            Pump();
+            return (Control)list.View;
+        }
+
+        /// <summary>Acts on the dialog with the view of the type once it is on screen.</summary>
+        private static void OnDialog<TView>(Action<TView> act) where TView : Control
+        {
+            var timer = new Timer { Interval = 50 };
+            timer.Tick += (s, e) =>
+            {
+                var dialog = System.Windows.Forms.Application.OpenForms.Cast<Form>().LastOrDefault(f => f.Visible && f.Modal);
+                var view = dialog == null ? null : Find<TView>(dialog);
+                if (view != null)
+                {
+                    timer.Stop();
+                    timer.Dispose();
+                    act(view);
+                }
+            };
+            timer.Start();
+        }
+
+        private static T Find<T>(Control root, string name = null) where T : Control
+        {
+            foreach (Control child in root.Controls)
+            {
+                var found = child is T match && (name == null || match.Name == name) ? match : Find<T>(child, name);
+                if (found != null)
+                {
+                    return found;
+                }
+            }
+            return null;
+        }
+
+        private static void Pump()
+        {
+            for (var i = 0; i < 10; i++)
+            {
+                System.Windows.Forms.Application.DoEvents();
+            }
+        }
+    }
+}
