@@ -17,6 +17,14 @@ namespace Dratara.Racs.Application.Services.Data
     /// </summary>
     public interface IProductProxyService
     {
+        IList<Product> GetAll();
 
+        Product GetById(int id);
+
+        int Insert(Product entity);
+
+        void Update(Product orginal, Product modified, bool clientWins);
+
+        void Delete(Product entity, bool autoUnlinkRelatedObjects, bool clientWins);
     }
 }

@@ -34,15 +34,25 @@ namespace Dratara.Racs.Application.Presenters.StandardView.Tests
         /// <summary>The program's loader, whose confirmation the operator answers yes.</summary>
         private class TestViewLoader : Dratara.Racs.Presentation.WindowsForms.Common.RacsBaseViewLoader
         {
+            public string Error { get; set; }
+
             public override bool QueryConfirmation(string message, string caption)
             {
                 return true;
             }
+
+            public override void ShowError(string message, string caption = null)
+            {
+                Error = message;
+            }
         }
+
+        private readonly TestViewLoader _viewLoader = new TestViewLoader();
 
         private readonly ServiceContainer _services = new ServiceContainer();
         private readonly ITimeAttendanceModeProxyService _modes;
         private readonly IRacsSmtpSettingProxyService _smtpSettings;
+        private readonly ITcpSettingsProxyService _tcpSettings;
 
         public SettingsScreensTests(MigratedDatabase database)
         {
@@ -61,9 +71,10 @@ namespace Dratara.Racs.Application.Presenters.StandardView.Tests
             container.RegisterInstance<IOperatorProxyService>(container.Resolve<IRacsOperatorsService>());
             var serverProxy = container.Resolve<IServerProxy>();
             _services.AddService<IServerProxy>(serverProxy);
-            _services.AddService<IViewLoader>(new TestViewLoader());
+            _services.AddService<IViewLoader>(_viewLoader);
             _modes = serverProxy.GetService<ITimeAttendanceModeProxyService>();
             _smtpSettings = serverProxy.GetService<IRacsSmtpSettingProxyService>();
+            _tcpSettings = serverProxy.GetService<ITcpSettingsProxyService>();
         }
 
         [Fact]
@@ -129,6 +140,54 @@ namespace Dratara.Racs.Application.Presenters.StandardView.Tests
             var stored = _smtpSettings.GetById(id);
             Assert.True(stored.SslActivated);
             Assert.Equal(465, stored.Port);
+        }
+
+        [Fact]
+        public void The_tcp_receiver_list_opens_the_edit_dialog_which_stores_the_address_and_port()
+        {
+            var id = _tcpSettings.Insert(new TcpSettings { Name = "Receiver", IpAddress = "10.0.0.1", Port = 4000 });
+            var list = new TcpSettingsListViewPresenter(_services, null);
+            list.ShowView(ShowMode.Document, new MasterDetailsViewParameters());
+            Pump();
+            var view = (Control)list.View;
+            var grid = (GridView)Find<GridControl>(view).MainView;
+            grid.FocusedRowHandle = Enumerable.Range(0, grid.RowCount).Single(h => ((TcpSettings)grid.GetRow(h)).ID == id);
+
+            OnDialog<WinFormsViews.TcpSettingsEditView>(edit =>
+            {
+                Find<TextEdit>(edit, "txtIpAddress").Text = "127.0.0.1";
+                Find<SpinEdit>(edit, "spinPort").Value = 4100;
+                Find<SimpleButton>(edit, "btnOK").PerformClick();
+            });
+            Find<ListControlToolbar>(view).btnEdit.PerformClick();
+
+            var stored = _tcpSettings.GetById(id);
+            Assert.Equal("127.0.0.1", stored.IpAddress);
+            Assert.Equal(4100, stored.Port);
+            view.FindForm().Close();
+        }
+
+        [Fact]
+        public void The_tcp_edit_dialogs_test_shows_an_error_only_where_no_receiver_listens()
+        {
+            var listener = new System.Net.Sockets.TcpListener(System.Net.IPAddress.Loopback, 0);
+            listener.Start();
+            var port = ((System.Net.IPEndPoint)listener.LocalEndpoint).Port;
+            var id = _tcpSettings.Insert(new TcpSettings { Name = "Local receiver", IpAddress = "127.0.0.1", Port = port });
+            string errorWhileListening = null;
+
+            OnDialog<WinFormsViews.TcpSettingsEditView>(edit =>
+            {
+                Find<SimpleButton>(edit, "btnTest").PerformClick();
+                errorWhileListening = _viewLoader.Error ?? "none";
+                listener.Stop();
+                Find<SimpleButton>(edit, "btnTest").PerformClick();
+                Find<SimpleButton>(edit, "btnCancel").PerformClick();
+            });
+            new TcpSettingsEditViewPresenter(_services, id.ToString()).ShowDialog(r => { }, new EditViewParameters { Id = id });
+
+            Assert.Equal("none", errorWhileListening);
+            Assert.NotNull(_viewLoader.Error);
         }
 
         private Control ShowModes()
