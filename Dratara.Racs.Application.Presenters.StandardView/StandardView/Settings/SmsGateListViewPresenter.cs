@@ -42,5 +42,15 @@ namespace Dratara.Racs.Application.Presenters.StandardView
         {
             Service.Delete(entity, false, false);
         }
+
+        protected override IAddViewPresenter CreateAddViewPresenter()
+        {
+            return new SmsGateAddViewPresenter(Services, null);
+        }
+
+        protected override IEditViewPresenter CreateEditViewPresenter(int id)
+        {
+            return new SmsGateEditViewPresenter(Services, id.ToString());
+        }
     }
 }
