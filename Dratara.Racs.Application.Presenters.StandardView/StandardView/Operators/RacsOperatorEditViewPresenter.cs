@@ -1,11 +1,50 @@
+using Dratara.Application.Presenters.Core;
+using Dratara.Application.Presenters.StandardView.Common;
+using Dratara.Application.Services.Core.ServerProxy;
+using Dratara.Application.Services.Data;
+using Dratara.Application.Views.StandardView.Common;
+using Dratara.Domain.Security.Entities;
+using IServiceProvider = Dratara.Application.Services.Core.IServiceProvider;
+
 namespace Dratara.Racs.Application.Presenters.StandardView
 {
     /// <summary>
-    /// The presenter of the operator edit dialog.
-    /// The help index names it; no view of it stands in the parts (the operator screens' views are missing), so it has no
-    /// members.
+    /// Edits an operator's login, name and description; the password keeps its hash and salt
+    /// (its own dialog changes it).
     /// </summary>
-    public class RacsOperatorEditViewPresenter
+    [ViewPresenter]
+    public class RacsOperatorEditViewPresenter : EntityEditViewPresenter<IOperatorEditView, Operator>, IOperatorEditViewPresenter
     {
+        public RacsOperatorEditViewPresenter(IServiceProvider services, string viewRunParameters)
+            : base(services, viewRunParameters)
+        {
+        }
+
+        private IOperatorProxyService OperatorService
+        {
+            get { return Services.GetService<IServerProxy>().GetService<IOperatorProxyService>(); }
+        }
+
+        protected override Operator GetEntity(int id)
+        {
+            return OperatorService.GetById(id);
+        }
+
+        protected override void FillControls(Operator entity)
+        {
+            DialogView.FillOperator(entity.Login, entity.Name, entity.Description);
+        }
+
+        protected override void ReadControls(Operator entity)
+        {
+            entity.Login = DialogView.Login;
+            entity.Name = DialogView.OperatorName;
+            entity.Description = DialogView.Description;
+        }
+
+        protected override void UpdateEntity(Operator original, Operator modified, bool clientWins)
+        {
+            OperatorService.Update(original, modified, clientWins);
+        }
     }
 }

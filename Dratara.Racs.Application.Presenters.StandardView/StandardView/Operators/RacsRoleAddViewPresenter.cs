@@ -1,11 +1,32 @@
+using Dratara.Application.Presenters.Core;
+using Dratara.Application.Presenters.StandardView.Common;
+using Dratara.Application.Services.Core.ServerProxy;
+using Dratara.Application.Services.Data;
+using Dratara.Application.Views.StandardView.Common;
+using Dratara.Domain.Security.Entities;
+using IServiceProvider = Dratara.Application.Services.Core.IServiceProvider;
+
 namespace Dratara.Racs.Application.Presenters.StandardView
 {
     /// <summary>
-    /// The presenter of the role add dialog.
-    /// The help index names it; no view of it stands in the parts (the role screens' views are missing), so it has no
-    /// members.
+    /// Adds a role with the name and description entered.
     /// </summary>
-    public class RacsRoleAddViewPresenter
+    [ViewPresenter]
+    public class RacsRoleAddViewPresenter : EntityAddViewPresenter<IRoleAddView, Role>, IRoleAddViewPresenter
     {
+        public RacsRoleAddViewPresenter(IServiceProvider services, string viewRunParameters)
+            : base(services, viewRunParameters)
+        {
+        }
+
+        protected override Role ReadEntity()
+        {
+            return new Role { Name = DialogView.RoleName, Description = DialogView.Description };
+        }
+
+        protected override int InsertEntity(Role entity)
+        {
+            return Services.GetService<IServerProxy>().GetService<IRoleProxyService>().Insert(entity);
+        }
     }
 }

@@ -1,0 +1,165 @@
+using System;
+using System.Linq;
+using System.Windows.Forms;
+using DevExpress.XtraEditors;
+using Microsoft.Practices.Unity;
+using Microsoft.Practices.Unity.InterceptionExtension;
+using Dratara.Application.Presenters.Core;
+using Dratara.Application.Presenters.StandardView.Common;
+using Dratara.Application.Presenters.StandardView.Core;
+using Dratara.Application.Services.AuthorizationService;
+using Dratara.Application.Services.Core;
+using Dratara.Application.Services.Core.ServerProxy;
+using Dratara.Application.Services.Data;
+using Dratara.Domain.Security.Entities;
+using Dratara.Infrastructure.Configuration.Core;
+using Dratara.Infrastructure.Data.Core;
+using Dratara.Racs.Application.Services.Data;
+using Dratara.Racs.Infrastructure.Data.EF.CodeFirst;
+using Dratara.Racs.Infrastructure.Data.Tests;
+using Xunit;
+
+namespace Dratara.Racs.Application.Presenters.StandardView.Tests
+{
+    /// <summary>
+    /// The operators' and roles' dialogs, each driven by its presenter through its WinForms view (put on screen by the
+    /// program's loader base) and the registered data services on a migrated database.
+    /// </summary>
+    public class OperatorsScreensTests : IClassFixture<MigratedDatabase>
+    {
+        private class TestViewLoader : Dratara.Racs.Presentation.WindowsForms.Common.RacsBaseViewLoader
+        {
+        }
+
+        private readonly ServiceContainer _services = new ServiceContainer();
+        private readonly IServerProxy _serverProxy;
+
+        public OperatorsScreensTests(MigratedDatabase database)
+        {
+            IUnityContainer container = new UnityContainer();
+            container.AddNewExtension<Interception>();
+            container.AddNewExtension<DataContextExtension>();
+            container.AddNewExtension<DataRepositoriesExtension>();
+            container.AddNewExtension<DataServicesExtension>();
+            container.AddNewExtension<AuthorizationServiceExtension>();
+            container.RegisterInstance<IConfigurationManager>(database.ConfigurationManager);
+            container.RegisterType<IServerProxy, UnityServerProxy>(new ContainerControlledLifetimeManager());
+            container.RegisterType<ISessionManager, SessionManager>();
+            container.RegisterInstance<IDataContextFactory>(container.Resolve<IRacsDataContextFactory>());
+            container.RegisterInstance<IOperatorProxyService>(container.Resolve<IRacsOperatorsService>());
+            _serverProxy = container.Resolve<IServerProxy>();
+            _services.AddService<IServerProxy>(_serverProxy);
+            _services.AddService<IViewLoader>(new TestViewLoader());
+        }
+
+        [Fact]
+        public void An_operator_added_through_the_dialog_logs_in_with_its_password_once_both_passwords_agree()
+        {
+            string refusal = null;
+            object result = null;
+            OnDialog(dialog =>
+            {
+                Type(dialog, "txtLogin", "carla");
+                Type(dialog, "txtName", "Carla");
+                Type(dialog, "txtPassword", "pass1");
+                Type(dialog, "txtPasswordConfirmation", "pass2");
+                Find<SimpleButton>(dialog, "btnOK").PerformClick();
+                refusal = Find<LabelControl>(dialog, "lblError").Text;
+                Type(dialog, "txtPasswordConfirmation", "pass1");
+                Find<SimpleButton>(dialog, "btnOK").PerformClick();
+            });
+            var presenter = new RacsOperatorAddViewPresenter(_services, null);
+
+            presenter.ShowDialog(r => result = r);
+
+            Assert.Equal(OperatorCommonElementsLocalization.NewPasswordsDifferText, refusal);
+            Assert.Equal(AddViewDialogResult.Success, result);
+            var authorization = _serverProxy.GetService<IAuthorizationService>();
+            Assert.Null(authorization.GetOperator("carla", "pass2"));
+            Assert.Equal(presenter.AddedRowId, authorization.GetOperator("carla", "pass1").ID);
+        }
+
+        [Fact]
+        public void The_operator_edit_dialog_shows_and_stores_the_login_and_name_and_keeps_the_password()
+        {
+            var salt = OperatorPasswordHasher.CreateSalt();
+            var dora = new Operator { Login = "dora", Name = "Dora", ActiveAuthenticationMode = 1, Salt = salt, Password = OperatorPasswordHasher.Hash("pw", salt) };
+            dora.ID = _serverProxy.GetService<IOperatorProxyService>().Insert(dora);
+            string shownName = null;
+            object result = null;
+            OnDialog(dialog =>
+            {
+                shownName = Find<TextEdit>(dialog, "txtName").Text;
+                Type(dialog, "txtLogin", "dora2");
+                Type(dialog, "txtName", "Dora B.");
+                Find<SimpleButton>(dialog, "btnOK").PerformClick();
+            });
+
+            new RacsOperatorEditViewPresenter(_services, dora.ID.ToString()).ShowDialog(r => result = r, new EditViewParameters { Id = dora.ID });
+
+            Assert.Equal("Dora", shownName);
+            Assert.Equal(EditViewDialogResult.Success, result);
+            var stored = _serverProxy.GetService<IAuthorizationService>().GetOperator("dora2", "pw");
+            Assert.Equal("Dora B.", stored.Name);
+        }
+
+        [Fact]
+        public void A_role_added_and_then_edited_without_a_change_of_name_keeps_its_name_and_an_empty_name_is_refused()
+        {
+            object added = null, edited = null;
+            OnDialog(dialog =>
+            {
+                Type(dialog, "txtName", "Guards");
+                Find<SimpleButton>(dialog, "btnOK").PerformClick();
+            });
+            var add = new RacsRoleAddViewPresenter(_services, null);
+            add.ShowDialog(r => added = r);
+            string refusal = null;
+            OnDialog(dialog =>
+            {
+                Type(dialog, "txtName", "");
+                Find<SimpleButton>(dialog, "btnOK").PerformClick();
+                refusal = Find<LabelControl>(dialog, "lblError").Text;
+                Type(dialog, "txtName", "Guards");
+                Type(dialog, "txtDescription", "night shift");
+                Find<SimpleButton>(dialog, "btnOK").PerformClick();
+            });
+
+            new RacsRoleEditViewPresenter(_services, add.AddedRowId.ToString()).ShowDialog(r => edited = r, new EditViewParameters { Id = add.AddedRowId });
+
+            Assert.Equal(AddViewDialogResult.Success, added);
+            Assert.Equal(EditViewDialogResult.Success, edited);
+            Assert.False(string.IsNullOrEmpty(refusal));
+            var role = _serverProxy.GetService<IRoleProxyService>().GetById(add.AddedRowId);
+            Assert.Equal("Guards", role.Name);
+            Assert.Equal("night shift", role.Description);
+        }
+
+        /// <summary>Acts on the next dialog shown, once its view is on screen.</summary>
+        private static void OnDialog(Action<Form> act)
+        {
+            var timer = new Timer { Interval = 50 };
+            timer.Tick += (s, e) =>
+            {
+                var dialog = System.Windows.Forms.Application.OpenForms.Cast<Form>().LastOrDefault(f => f.Visible && f.Modal);
+                if (dialog == null || Find<SimpleButton>(dialog, "btnOK") == null)
+                {
+                    return;
+                }
+                timer.Dispose();
+                act(dialog);
+            };
+            timer.Start();
+        }
+
+        private static void Type(Control root, string name, string text)
+        {
+            Find<TextEdit>(root, name).Text = text;
+        }
+
+        private static T Find<T>(Control root, string name) where T : Control
+        {
+            return root.Controls.Find(name, true).OfType<T>().FirstOrDefault();
+        }
+    }
+}
