@@ -2,6 +2,8 @@ using System;
 using System.Linq;
 using System.Windows.Forms;
 using DevExpress.XtraEditors;
+using DevExpress.XtraGrid;
+using DevExpress.XtraGrid.Views.Grid;
 using Microsoft.Practices.Unity;
 using Microsoft.Practices.Unity.InterceptionExtension;
 using Dratara.Application.Presenters.Core;
@@ -133,6 +135,32 @@ namespace Dratara.Racs.Application.Presenters.StandardView.Tests
             var role = _serverProxy.GetService<IRoleProxyService>().GetById(add.AddedRowId);
             Assert.Equal("Guards", role.Name);
             Assert.Equal("night shift", role.Description);
+        }
+
+        [Fact]
+        public void The_role_assign_dialog_lists_the_roles_the_operator_does_not_hold_and_adds_the_selected_one()
+        {
+            var roles = _serverProxy.GetService<IRoleProxyService>();
+            var operators = _serverProxy.GetService<IOperatorProxyService>();
+            int held = roles.Insert(new Role { Name = "Held" }), wanted = roles.Insert(new Role { Name = "Wanted" });
+            int erik = operators.Insert(new Operator { Login = "erik", Name = "Erik" });
+            operators.AssignToRoles(erik, new[] { held });
+            bool heldListed = true;
+            object result = null;
+            OnDialog(dialog =>
+            {
+                var grid = (GridView)Find<GridControl>(dialog, "gridControl").MainView;
+                var listed = Enumerable.Range(0, grid.RowCount).Select(h => (Role)grid.GetRow(h)).ToList();
+                heldListed = listed.Any(r => r.ID == held);
+                grid.SelectRow(listed.FindIndex(r => r.ID == wanted));
+                Find<SimpleButton>(dialog, "btnOK").PerformClick();
+            });
+
+            new OperatorRoleAssignViewPresenter(_services, erik.ToString()).ShowDialog(r => result = r, new AssignViewParameters { Id = erik });
+
+            Assert.False(heldListed);
+            Assert.Equal(AssignViewDialogResult.Success, result);
+            Assert.Equal(new[] { held, wanted }, operators.GetRoles(erik).Select(r => r.ID).OrderBy(id => id));
         }
 
         /// <summary>Acts on the next dialog shown, once its view is on screen.</summary>
