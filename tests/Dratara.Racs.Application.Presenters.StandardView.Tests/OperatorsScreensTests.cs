@@ -163,6 +163,34 @@ namespace Dratara.Racs.Application.Presenters.StandardView.Tests
             Assert.Equal(new[] { held, wanted }, operators.GetRoles(erik).Select(r => r.ID).OrderBy(id => id));
         }
 
+        [Fact]
+        public void The_operators_document_lists_the_operators_and_shows_the_roles_of_the_focused_one()
+        {
+            var operators = _serverProxy.GetService<IOperatorProxyService>();
+            int auditors = _serverProxy.GetService<IRoleProxyService>().Insert(new Role { Name = "Auditors" });
+            int fred = operators.Insert(new Operator { Login = "fred", Name = "Fred" });
+            operators.AssignToRoles(fred, new[] { auditors });
+            var document = new OperatorMasterDetailsViewPresenter(_services, null);
+
+            document.ShowView(ShowMode.Document, new MasterDetailsViewParameters { ParametersType = MasterDetailsViewParametersType.All });
+            Pump();
+            var view = (Control)document.View;
+            var grid = (GridView)Find<GridControl>(view, "gridControl").MainView;
+            grid.FocusedRowHandle = Enumerable.Range(0, grid.RowCount).Single(h => ((Operator)grid.GetRow(h)).ID == fred);
+            Pump();
+
+            Assert.Contains("Roles: Auditors", Find<LabelControl>(view, "lblDetails").Text);
+            view.FindForm().Close();
+        }
+
+        private static void Pump()
+        {
+            for (var i = 0; i < 10; i++)
+            {
+                System.Windows.Forms.Application.DoEvents();
+            }
+        }
+
         /// <summary>Acts on the next dialog shown, once its view is on screen.</summary>
         private static void OnDialog(Action<Form> act)
         {

@@ -1,11 +1,34 @@
+using Dratara.Application.Presenters.Core;
+using Dratara.Application.Services.Core.ServerProxy;
+using Dratara.Application.Services.Data;
+using Dratara.Application.Views.StandardView.Common;
+using Dratara.Domain.Security.Entities;
+using IServiceProvider = Dratara.Application.Services.Core.IServiceProvider;
+
 namespace Dratara.Racs.Application.Presenters.StandardView
 {
-    /// <summary>
-    /// The presenter of the details of an operator.
-    /// The help index names it; no view of it stands in the parts (the operator screens' views are missing), so it has no
-    /// members.
-    /// </summary>
-    public class RacsOperatorDetailsViewPresenter
+    /// <summary>The details of the focused operator, with the roles it holds.</summary>
+    [ViewPresenter]
+    public class RacsOperatorDetailsViewPresenter : EntityDetailsViewPresenter<IOperatorDetailsView, Operator>
     {
+        public RacsOperatorDetailsViewPresenter(IServiceProvider services, string viewRunParameters)
+            : base(services, viewRunParameters)
+        {
+        }
+
+        private IOperatorProxyService Operators
+        {
+            get { return Services.GetService<IServerProxy>().GetService<IOperatorProxyService>(); }
+        }
+
+        protected override Operator GetEntity(int id)
+        {
+            return Operators.GetById(id);
+        }
+
+        protected override void FillControls(Operator entity)
+        {
+            DetailsView.FillOperator(entity, Operators.GetRoles(entity.ID));
+        }
     }
 }
