@@ -79,7 +79,7 @@ namespace Dratara.Racs.Application.Services.Data
 
         public void Update(AccessUserGroup orginal, AccessUserGroup modified, bool clientWins = false, bool avoidAuthorization = false)
         {
-            Update(orginal, modified, clientWins);
+            base.Update(orginal, modified, clientWins);
         }
 
         public IList<AccessUserGroupSnapshot> GetEntitySnapshots(int id)

@@ -1,0 +1,40 @@
+using Dratara.Application.Presenters.Core;
+using Dratara.Application.Services.Core.ServerProxy;
+using Dratara.Racs.Application.Services.Data;
+using Dratara.Racs.Application.Views.StandardView;
+using Dratara.Racs.Domain.MainModule.Entities;
+using IServiceProvider = Dratara.Application.Services.Core.IServiceProvider;
+
+namespace Dratara.Racs.Application.Presenters.StandardView
+{
+    /// <summary>
+    /// The details of a user group, with its parent group among the groups.
+    /// </summary>
+    [ViewPresenter]
+    public class AccessUserGroupDetailsViewPresenter : EntityDetailsViewPresenter<IAccessUserGroupDetailsView, AccessUserGroup>, IAccessUserGroupDetailsViewEvents
+    {
+        public AccessUserGroupDetailsViewPresenter(IServiceProvider services, string viewRunParameters)
+            : base(services, viewRunParameters)
+        {
+        }
+
+        private IAccessUserGroupProxyService GroupService
+        {
+            get { return Services.GetService<IServerProxy>().GetService<IAccessUserGroupProxyService>(); }
+        }
+
+        protected override AccessUserGroup GetById(int id)
+        {
+            return GroupService.GetById(id);
+        }
+
+        protected override void FillView()
+        {
+            DetailsView.FillControls(Entity, GroupService.GetAllListItems());
+        }
+
+        public void OnTestCommand()
+        {
+        }
+    }
+}

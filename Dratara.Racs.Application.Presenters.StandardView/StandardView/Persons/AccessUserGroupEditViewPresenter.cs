@@ -1,0 +1,64 @@
+using System.Linq;
+using Dratara.Application.Presenters.Core;
+using Dratara.Application.Presenters.StandardView.Core;
+using Dratara.Application.Services.Core.ServerProxy;
+using Dratara.Racs.Application.Services.Data;
+using Dratara.Racs.Application.Views.StandardView;
+using Dratara.Racs.Domain.MainModule.Entities;
+using IServiceProvider = Dratara.Application.Services.Core.IServiceProvider;
+
+namespace Dratara.Racs.Application.Presenters.StandardView
+{
+    /// <summary>
+    /// The edit dialog of a user group: its name, description and parent, which may be any group but itself and its
+    /// subgroups.
+    /// </summary>
+    [ViewPresenter]
+    public class AccessUserGroupEditViewPresenter : EntityEditViewPresenter<IAccessUserGroupEditView, AccessUserGroup>,
+        IAccessUserGroupEditViewPresenter, IAccessUserGroupEditViewEvents
+    {
+        public AccessUserGroupEditViewPresenter(IServiceProvider services, string viewRunParameters)
+            : base(services, viewRunParameters)
+        {
+        }
+
+        private IAccessUserGroupProxyService GroupService
+        {
+            get { return Services.GetService<IServerProxy>().GetService<IAccessUserGroupProxyService>(); }
+        }
+
+        protected override AccessUserGroup GetById(int id)
+        {
+            return GroupService.GetById(id);
+        }
+
+        protected override void FillControls(AccessUserGroup entity)
+        {
+            DialogView.FillControls(entity, GroupService.GetAllThatCanBeParentOf(entity.ID).ToArray());
+        }
+
+        protected override void ReadControls(AccessUserGroup modified)
+        {
+            modified.Name = DialogView.GroupName;
+            modified.ParentID = DialogView.ParentId;
+            modified.Description = DialogView.Description;
+            modified.PortTemplateID = DialogView.PortTemplateId ?? 0;
+            modified.PortMasterGroupID = DialogView.PortMasterGroupId ?? 0;
+            modified.ZsrkCourtCode = DialogView.ZsrkCourtCode;
+        }
+
+        protected override void Update(AccessUserGroup original, AccessUserGroup modified, bool clientWins)
+        {
+            GroupService.Update(original, modified, clientWins);
+        }
+
+        protected override IOptimisticConcurrencyViewPresenter CreateOptimisticConcurrencyViewPresenter()
+        {
+            return new AccessUserGroupOptimisticConcurrencyViewPresenter(Services, null);
+        }
+
+        public void OnTestCommand()
+        {
+        }
+    }
+}

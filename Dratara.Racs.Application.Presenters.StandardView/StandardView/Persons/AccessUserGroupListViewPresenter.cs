@@ -1,0 +1,74 @@
+using System.Collections.Generic;
+using Dratara.Application.Presenters.Core;
+using Dratara.Application.Presenters.StandardView.Core;
+using Dratara.Application.Services.Core.ServerProxy;
+using Dratara.Racs.Application.Services.Data;
+using Dratara.Racs.Application.Views.StandardView;
+using Dratara.Racs.Domain.MainModule.Entities;
+using IServiceProvider = Dratara.Application.Services.Core.IServiceProvider;
+
+namespace Dratara.Racs.Application.Presenters.StandardView
+{
+    /// <summary>
+    /// The list of the user groups: all, or the subgroups of the group the view was opened for; each row shows its
+    /// parent group.
+    /// </summary>
+    [ViewPresenter]
+    public class AccessUserGroupListViewPresenter : EntityListViewPresenter<IAccessUserGroupListView, AccessUserGroup>, IAccessUserGroupListViewEvents
+    {
+        public AccessUserGroupListViewPresenter(IServiceProvider services, string viewRunParameters)
+            : base(services, viewRunParameters)
+        {
+        }
+
+        private IAccessUserGroupProxyService GroupService
+        {
+            get { return Services.GetService<IServerProxy>().GetService<IAccessUserGroupProxyService>(); }
+        }
+
+        protected override IList<AccessUserGroup> GetAll(int? masterId)
+        {
+            return masterId == null ? GroupService.GetAllListItems() : GroupService.GetAllListItemsByGroup(masterId.Value);
+        }
+
+        protected override void FillView()
+        {
+            ListView.FillParentGroups(GroupService.GetAllListItems());
+            ListView.FillControls(Entities);
+        }
+
+        protected override AccessUserGroup GetListItemById(int id)
+        {
+            return GroupService.GetListItemById(id);
+        }
+
+        protected override AccessUserGroup GetById(int id)
+        {
+            return GroupService.GetById(id);
+        }
+
+        protected override void Delete(AccessUserGroup entity)
+        {
+            GroupService.Delete(entity, false, false);
+        }
+
+        protected override IAddViewPresenter CreateAddViewPresenter()
+        {
+            return new AccessUserGroupAddViewPresenter(Services, null);
+        }
+
+        protected override object CreateAddViewParameters()
+        {
+            return MasterId == null ? null : new AccessUserGroupAddViewParameters { GroupID = MasterId.Value };
+        }
+
+        protected override IEditViewPresenter CreateEditViewPresenter()
+        {
+            return new AccessUserGroupEditViewPresenter(Services, null);
+        }
+
+        public void OnTestCommand()
+        {
+        }
+    }
+}
