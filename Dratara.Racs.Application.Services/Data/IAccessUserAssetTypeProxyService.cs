@@ -19,6 +19,14 @@ namespace Dratara.Racs.Application.Services.Data
     {
         IList<AccessUserAssetType> GetAllListItems();
 
+        AccessUserAssetType GetById(int id);
+
+        AccessUserAssetType GetListItemById(int id);
+
+        AccessUserAssetType GetTemplate();
+
+        void Delete(AccessUserAssetType entity, bool autoUnlinkRelatedObjects, bool clientWins);
+
         int Insert(AccessUserAssetType entity);
 
         void Update(AccessUserAssetType orginal, AccessUserAssetType modified, bool clientWins);

@@ -38,6 +38,33 @@ namespace Dratara.Racs.Domain.MainModule.Entities
 
         public bool UserInformationReference { get; set; }
 
+        // What the person's add and edit dialogs enter and the person lists show.
+        public string FirstName { get; set; }
+
+        public string LastName { get; set; }
+
+        public string Email { get; set; }
+
+        public string Phone { get; set; }
+
+        public string Address { get; set; }
+
+        public string City { get; set; }
+
+        public string PostalCode { get; set; }
+
+        public bool DataProcessingPermission { get; set; }
+
+        public string DataAccessibleFor { get; set; }
+
+        public decimal Credit { get; set; }
+
+        public bool FastGet { get; set; }
+
+        public int FobsLimit { get; set; }
+
+        public string ZsrkCourtCode { get; set; }
+
         /// <summary>
         /// A copy of this object whose own values can change without touching the original.
         /// </summary>

@@ -1,0 +1,103 @@
+using System.Collections.Generic;
+using Dratara.Application.Presenters.Core;
+using Dratara.Application.Presenters.StandardView.Core;
+using Dratara.Application.Services.Core.ServerProxy;
+using Dratara.Racs.Application.Presenters.StandardView.Common;
+using Dratara.Racs.Application.Services.Data;
+using Dratara.Racs.Application.Views.StandardView;
+using Dratara.Racs.Domain.MainModule.Entities;
+using IServiceProvider = Dratara.Application.Services.Core.IServiceProvider;
+
+namespace Dratara.Racs.Application.Presenters.StandardView
+{
+    /// <summary>
+    /// The list of the assets: all, or those of the group the view was opened for, with their types and groups. Its
+    /// toolbar opens the users allowed to use the focused asset and the assets' location.
+    /// </summary>
+    [ViewPresenter]
+    public class AccessUserAssetListViewPresenter : EntityListViewPresenter<IAccessUserAssetListView, AccessUserAsset>, IAccessUserAssetListViewEvents
+    {
+        public AccessUserAssetListViewPresenter(IServiceProvider services, string viewRunParameters)
+            : base(services, viewRunParameters)
+        {
+        }
+
+        private IAccessUserAssetProxyService AssetService
+        {
+            get { return Services.GetService<IServerProxy>().GetService<IAccessUserAssetProxyService>(); }
+        }
+
+        protected override IList<AccessUserAsset> GetAll(int? masterId)
+        {
+            return masterId == null ? AssetService.GetAllListItems() : AssetService.GetAllListItemsByGroup(masterId.Value);
+        }
+
+        protected override void FillView()
+        {
+            var proxy = Services.GetService<IServerProxy>();
+            ListView.FillAssetTypes(proxy.GetService<IAccessUserAssetTypeProxyService>().GetAllListItems());
+            ListView.FillGroups(proxy.GetService<IAccessUserGroupProxyService>().GetAllListItems());
+            ListView.FillControls(Entities);
+        }
+
+        protected override AccessUserAsset GetListItemById(int id)
+        {
+            return AssetService.GetListItemById(id);
+        }
+
+        protected override AccessUserAsset GetById(int id)
+        {
+            return AssetService.GetById(id);
+        }
+
+        protected override void Delete(AccessUserAsset entity)
+        {
+            AssetService.Delete(entity, false, false, true);
+        }
+
+        protected override IAddViewPresenter CreateAddViewPresenter()
+        {
+            return new AccessUserAssetAddViewPresenter(Services, null);
+        }
+
+        protected override object CreateAddViewParameters()
+        {
+            return MasterId == null ? null : new AccessUserAssetAddViewParameters(MasterId.Value);
+        }
+
+        protected override IEditViewPresenter CreateEditViewPresenter()
+        {
+            return new AccessUserAssetEditViewPresenter(Services, null);
+        }
+
+        public void OnShowAllowedUsersCommand()
+        {
+            if (SelectedRowId != null)
+            {
+                Services.GetService<IViewPresenterManager>().CreatePresenterInstance<IAccessUserAssetAllowedUsersViewPresenter>()
+                    .ShowView(ShowMode.Default, new AccessUserAssetAllowedUsersViewParameters(AccessUserAsset.SystemObjectCode, System.Convert.ToInt32(SelectedRowId)));
+            }
+        }
+
+        public void OnShowUsersLocationCommand()
+        {
+            Services.GetService<IViewPresenterManager>().CreatePresenterInstance<IAccessUserAssetsLocationViewPresenter>()
+                .ShowView(ShowMode.Default, new AccessUsersLocationViewParameters
+                {
+                    UsersIds = SelectedRowId == null ? new int[0] : new[] { System.Convert.ToInt32(SelectedRowId) }
+                });
+        }
+
+        public void OnTestCommand()
+        {
+        }
+
+        public void OnSynchronizeCommand()
+        {
+        }
+
+        public void OnEditHireDetailsCommand()
+        {
+        }
+    }
+}

@@ -1,0 +1,34 @@
+using Dratara.Application.Presenters.Core;
+using Dratara.Application.Presenters.StandardView.Core;
+using Dratara.Racs.Application.Views.StandardView;
+using IServiceProvider = Dratara.Application.Services.Core.IServiceProvider;
+
+namespace Dratara.Racs.Application.Presenters.StandardView
+{
+    /// <summary>
+    /// The assets' master-details view: their list and the details of the focused one.
+    /// </summary>
+    [ViewPresenter]
+    public class AccessUserAssetMasterDetailsViewPresenter : MasterDetailsViewPresenter<IAccessUserAssetMasterDetailsView>,
+        IAccessUserAssetMasterDetailsViewPresenter, IAccessUserAssetMasterDetailsViewEvents
+    {
+        public AccessUserAssetMasterDetailsViewPresenter(IServiceProvider services, string viewRunParameters)
+            : base(services, viewRunParameters)
+        {
+        }
+
+        protected override IListViewPresenter CreateListViewPresenter()
+        {
+            return new AccessUserAssetListViewPresenter(Services, null);
+        }
+
+        protected override IDetailsViewPresenter CreateDetailsViewPresenter()
+        {
+            return new AccessUserAssetDetailsViewPresenter(Services, null);
+        }
+
+        public void OnTestCommand()
+        {
+        }
+    }
+}

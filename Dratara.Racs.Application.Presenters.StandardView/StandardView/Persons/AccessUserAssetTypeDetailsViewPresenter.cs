@@ -1,0 +1,35 @@
+using Dratara.Application.Presenters.Core;
+using Dratara.Application.Services.Core.ServerProxy;
+using Dratara.Racs.Application.Services.Data;
+using Dratara.Racs.Application.Views.StandardView;
+using Dratara.Racs.Domain.MainModule.Entities;
+using IServiceProvider = Dratara.Application.Services.Core.IServiceProvider;
+
+namespace Dratara.Racs.Application.Presenters.StandardView
+{
+    /// <summary>
+    /// The details of an asset type.
+    /// </summary>
+    [ViewPresenter]
+    public class AccessUserAssetTypeDetailsViewPresenter : EntityDetailsViewPresenter<IAccessUserAssetTypeDetailsView, AccessUserAssetType>, IAccessUserAssetTypeDetailsViewEvents
+    {
+        public AccessUserAssetTypeDetailsViewPresenter(IServiceProvider services, string viewRunParameters)
+            : base(services, viewRunParameters)
+        {
+        }
+
+        protected override AccessUserAssetType GetById(int id)
+        {
+            return Services.GetService<IServerProxy>().GetService<IAccessUserAssetTypeProxyService>().GetById(id);
+        }
+
+        protected override void FillView()
+        {
+            DetailsView.FillControls(Entity);
+        }
+
+        public void OnTestCommand()
+        {
+        }
+    }
+}

@@ -1,0 +1,58 @@
+using Dratara.Application.Presenters.Core;
+using Dratara.Application.Presenters.StandardView.Core;
+using Dratara.Application.Services.Core.ServerProxy;
+using Dratara.Racs.Application.Services.Data;
+using Dratara.Racs.Application.Views.StandardView;
+using Dratara.Racs.Domain.MainModule.Entities;
+using IServiceProvider = Dratara.Application.Services.Core.IServiceProvider;
+
+namespace Dratara.Racs.Application.Presenters.StandardView
+{
+    /// <summary>
+    /// The edit dialog of an asset type: its name, description and target hire controller.
+    /// </summary>
+    [ViewPresenter]
+    public class AccessUserAssetTypeEditViewPresenter : EntityEditViewPresenter<IAccessUserAssetTypeEditView, AccessUserAssetType>, IAccessUserAssetTypeEditViewEvents
+    {
+        public AccessUserAssetTypeEditViewPresenter(IServiceProvider services, string viewRunParameters)
+            : base(services, viewRunParameters)
+        {
+        }
+
+        private IAccessUserAssetTypeProxyService TypeService
+        {
+            get { return Services.GetService<IServerProxy>().GetService<IAccessUserAssetTypeProxyService>(); }
+        }
+
+        protected override AccessUserAssetType GetById(int id)
+        {
+            return TypeService.GetById(id);
+        }
+
+        protected override void FillControls(AccessUserAssetType entity)
+        {
+            DialogView.FillControls(entity);
+        }
+
+        protected override void ReadControls(AccessUserAssetType modified)
+        {
+            modified.Name = DialogView.AssetTypeName;
+            modified.Description = DialogView.Description;
+            modified.TargetHireController = DialogView.TargetHireController;
+        }
+
+        protected override void Update(AccessUserAssetType original, AccessUserAssetType modified, bool clientWins)
+        {
+            TypeService.Update(original, modified, clientWins);
+        }
+
+        protected override IOptimisticConcurrencyViewPresenter CreateOptimisticConcurrencyViewPresenter()
+        {
+            return new AccessUserAssetTypeOptimisticConcurrencyViewPresenter(Services, null);
+        }
+
+        public void OnTestCommand()
+        {
+        }
+    }
+}

@@ -1,0 +1,73 @@
+using System.Collections.Generic;
+using Dratara.Application.Presenters.Core;
+using Dratara.Application.Presenters.StandardView.Core;
+using Dratara.Application.Services.Core.ServerProxy;
+using Dratara.Racs.Application.Services.Data;
+using Dratara.Racs.Application.Views.StandardView;
+using Dratara.Racs.Domain.MainModule.Entities;
+using IServiceProvider = Dratara.Application.Services.Core.IServiceProvider;
+
+namespace Dratara.Racs.Application.Presenters.StandardView
+{
+    /// <summary>
+    /// The list of the asset types.
+    /// </summary>
+    [ViewPresenter]
+    public class AccessUserAssetTypeListViewPresenter : EntityListViewPresenter<IAccessUserAssetTypeListView, AccessUserAssetType>, IAccessUserAssetTypeListViewEvents
+    {
+        public AccessUserAssetTypeListViewPresenter(IServiceProvider services, string viewRunParameters)
+            : base(services, viewRunParameters)
+        {
+        }
+
+        private IAccessUserAssetTypeProxyService TypeService
+        {
+            get { return Services.GetService<IServerProxy>().GetService<IAccessUserAssetTypeProxyService>(); }
+        }
+
+        protected override IList<AccessUserAssetType> GetAll(int? masterId)
+        {
+            return TypeService.GetAllListItems();
+        }
+
+        protected override void FillView()
+        {
+            ListView.FillControls(Entities);
+        }
+
+        protected override AccessUserAssetType GetListItemById(int id)
+        {
+            return TypeService.GetListItemById(id);
+        }
+
+        protected override AccessUserAssetType GetById(int id)
+        {
+            return TypeService.GetById(id);
+        }
+
+        protected override void Delete(AccessUserAssetType entity)
+        {
+            TypeService.Delete(entity, false, false);
+        }
+
+        protected override IAddViewPresenter CreateAddViewPresenter()
+        {
+            return new AccessUserAssetTypeAddViewPresenter(Services, null);
+        }
+
+        protected override IEditViewPresenter CreateEditViewPresenter()
+        {
+            return new AccessUserAssetTypeEditViewPresenter(Services, null);
+        }
+
+        /// <summary>The view selected all its rows.</summary>
+        public void OnSelectAllItems()
+        {
+            OnSelectedRowChanged();
+        }
+
+        public void OnTestCommand()
+        {
+        }
+    }
+}

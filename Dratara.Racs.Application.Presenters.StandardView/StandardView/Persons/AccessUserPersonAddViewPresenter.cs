@@ -1,0 +1,112 @@
+using System.Linq;
+using Dratara.Application.Presenters.Core;
+using Dratara.Application.Services.Core.ServerProxy;
+using Dratara.Application.Services.Data;
+using Dratara.Racs.Application.Presenters.StandardView.Common;
+using Dratara.Racs.Application.Services.Data;
+using Dratara.Racs.Application.Views.StandardView.Common;
+using Dratara.Racs.Domain.MainModule.Entities;
+using IServiceProvider = Dratara.Application.Services.Core.IServiceProvider;
+
+namespace Dratara.Racs.Application.Presenters.StandardView
+{
+    /// <summary>
+    /// The add dialog of a person, from the persons' template, in the group it was opened for
+    /// (AccessUserPersonAddViewParameters). "Create custom field" adds the person and asks its opener to open the
+    /// custom field definitions.
+    /// </summary>
+    [ViewPresenter]
+    public class AccessUserPersonAddViewPresenter : EntityAddViewPresenter<IAccessUserPersonAddView, AccessUserPerson>,
+        IAccessUserPersonAddViewPresenter, IAccessUserPersonAddViewEvents
+    {
+        public AccessUserPersonAddViewPresenter(IServiceProvider services, string viewRunParameters)
+            : base(services, viewRunParameters)
+        {
+        }
+
+        public bool ShouldBeCustomFieldDefinitionModuleOpened { get; private set; }
+
+        private IAccessUserPersonProxyService PersonService
+        {
+            get { return Services.GetService<IServerProxy>().GetService<IAccessUserPersonProxyService>(); }
+        }
+
+        protected override AccessUserPerson GetTemplate()
+        {
+            return PersonService.GetTemplate();
+        }
+
+        protected override void FillControls()
+        {
+            var proxy = Services.GetService<IServerProxy>();
+            var dictionary = proxy.GetService<IUniversalDictionaryItemProxyService>();
+            DialogView.FillGroups(proxy.GetService<IAccessUserGroupProxyService>().GetAllListItems());
+            DialogView.FillOperators(proxy.GetService<IOperatorProxyService>().GetAllListItems());
+            DialogView.FillManagers(PersonService.GetAllListItems());
+            DialogView.FillDepartments(dictionary.GetByType((short)UniversalDictionaryItemType.UserDepartment));
+            DialogView.FillPositions(dictionary.GetByType((short)UniversalDictionaryItemType.UserPosition));
+            DialogView.BuildCustomFieldsControls(proxy.GetService<ICustomFieldDefinitionProxyService>().GetAllListItems());
+            if (Template != null)
+            {
+                DialogView.SetDefaultValues(Template);
+                DialogView.SetDepartmentEditValue(Template.DepartmentID);
+                DialogView.SetPositionEditValue(Template.PositionID);
+            }
+            var parameters = ViewParameters as AccessUserPersonAddViewParameters;
+            if (parameters != null && parameters.SetGroup)
+            {
+                DialogView.SetGroup(parameters.GroupId);
+            }
+        }
+
+        protected override void ReadControls(AccessUserPerson entity)
+        {
+            entity.Name = DialogView.FullName;
+            entity.FirstName = DialogView.FirstName;
+            entity.LastName = DialogView.LastName;
+            entity.Email = DialogView.Email;
+            entity.Phone = DialogView.Phone;
+            entity.Address = DialogView.Address;
+            entity.City = DialogView.City;
+            entity.PostalCode = DialogView.PostalCode;
+            entity.Description = DialogView.Description;
+            entity.UserExternalIdentifier = DialogView.UserExternalIdentifier;
+            entity.Photo = DialogView.Photo;
+            entity.DataProcessingPermission = DialogView.DataProcessingPermission;
+            entity.DataAccessibleFor = DialogView.DataAccessibleFor;
+            entity.GroupID = DialogView.GroupID;
+            entity.DepartmentID = DialogView.DepartmentID;
+            entity.PositionID = DialogView.PositionID;
+            entity.OperatorID = DialogView.OperatorID;
+            entity.ManagerID = DialogView.ManagerID;
+            entity.Credit = DialogView.Credit;
+            entity.FastGet = DialogView.FastGet;
+            entity.FobsLimit = DialogView.FobsLimit;
+            entity.ZsrkCourtCode = DialogView.ZsrkCourtCode;
+            entity.CustomFieldValues = DialogView.GetCustomFieldValues();
+        }
+
+        protected override int Insert(AccessUserPerson entity)
+        {
+            return PersonService.Insert(entity);
+        }
+
+        public void OnCreateCustomFieldDefinitionCommand()
+        {
+            ShouldBeCustomFieldDefinitionModuleOpened = true;
+            OnOkCommand();
+        }
+
+        public void OnTestCommand()
+        {
+        }
+
+        public void OnShowDepartmentEditViewCommand()
+        {
+        }
+
+        public void OnShowPositionEditViewCommand()
+        {
+        }
+    }
+}

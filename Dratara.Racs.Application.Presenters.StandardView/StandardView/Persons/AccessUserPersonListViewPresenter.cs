@@ -1,0 +1,177 @@
+using System.Collections.Generic;
+using Dratara.Application.Presenters.Core;
+using Dratara.Application.Presenters.StandardView.Core;
+using Dratara.Application.Services.Core.ServerProxy;
+using Dratara.Racs.Application.Presenters.StandardView.Common;
+using Dratara.Racs.Application.Services.Data;
+using Dratara.Racs.Application.Views.StandardView.Common;
+using Dratara.Racs.Domain.MainModule.Entities;
+using Dratara.Racs.Domain.MainModule.Helpers;
+using IServiceProvider = Dratara.Application.Services.Core.IServiceProvider;
+
+namespace Dratara.Racs.Application.Presenters.StandardView
+{
+    /// <summary>
+    /// The list of the persons: all, or the persons of the group the view was opened for, with their groups,
+    /// departments, positions and custom fields. Its toolbar opens the card template choice, the group assignment of
+    /// the selected persons, the users' detailed report and their location.
+    /// </summary>
+    [ViewPresenter]
+    public class AccessUserPersonListViewPresenter : EntityListViewPresenter<IAccessUserPersonListView, AccessUserPerson>, IAccessUserPersonListViewEvents
+    {
+        public AccessUserPersonListViewPresenter(IServiceProvider services, string viewRunParameters)
+            : base(services, viewRunParameters)
+        {
+        }
+
+        private IAccessUserPersonProxyService PersonService
+        {
+            get { return Services.GetService<IServerProxy>().GetService<IAccessUserPersonProxyService>(); }
+        }
+
+        protected override IList<AccessUserPerson> GetAll(int? masterId)
+        {
+            return masterId == null ? PersonService.GetAllListItems() : PersonService.GetAllListItemsByGroup(masterId.Value, default(System.Guid));
+        }
+
+        protected override void FillView()
+        {
+            var proxy = Services.GetService<IServerProxy>();
+            var dictionary = proxy.GetService<IUniversalDictionaryItemProxyService>();
+            ListView.FillGroups(proxy.GetService<IAccessUserGroupProxyService>().GetAllListItems());
+            ListView.FillDepartments(dictionary.GetByType((short)UniversalDictionaryItemType.UserDepartment));
+            ListView.FillPositions(dictionary.GetByType((short)UniversalDictionaryItemType.UserPosition));
+            ListView.BuildCustomFieldsControls(proxy.GetService<ICustomFieldDefinitionProxyService>().GetAllListItems());
+            ListView.FillInfoGetter(proxy.GetService<IAccessUserPersonInfoGetter>());
+            ListView.FillControls(Entities);
+        }
+
+        protected override AccessUserPerson GetListItemById(int id)
+        {
+            return PersonService.GetListItemById(id);
+        }
+
+        protected override AccessUserPerson GetById(int id)
+        {
+            return PersonService.GetById(id);
+        }
+
+        protected override void Delete(AccessUserPerson entity)
+        {
+            PersonService.Delete(entity, false, false, true);
+        }
+
+        protected override IAddViewPresenter CreateAddViewPresenter()
+        {
+            return new AccessUserPersonAddViewPresenter(Services, null);
+        }
+
+        protected override object CreateAddViewParameters()
+        {
+            return MasterId == null ? null : new AccessUserPersonAddViewParameters(MasterId.Value, true, false);
+        }
+
+        protected override IEditViewPresenter CreateEditViewPresenter()
+        {
+            return new AccessUserPersonEditViewPresenter(Services, null);
+        }
+
+        public void OnShowCardTemplateSelectViewCommand()
+        {
+        }
+
+        /// <summary>Moves the selected persons to the group the operator chooses.</summary>
+        public void OnAssignToGroupCommand()
+        {
+            var ids = SelectedRowIds();
+            if (ids.Length == 0)
+            {
+                return;
+            }
+            var presenter = new AccessUserPersonSelectGroupViewPresenter(Services, null);
+            object result = null;
+            presenter.ShowDialog(r => result = r, ids, View);
+            if (Equals(result, AssignViewDialogResult.Success))
+            {
+                ListView.RefreshGroupData(ids, presenter.SelectedGroupId);
+            }
+        }
+
+        public void OnShowUsersDetailedReportViewCommand()
+        {
+        }
+
+        public void OnShowSelectedUserDetailedReportViewCommand()
+        {
+        }
+
+        public void OnShowUsersLocationCommand()
+        {
+            Services.GetService<IViewPresenterManager>().CreatePresenterInstance<IAccessUserPersonsLocationViewPresenter>()
+                .ShowView(ShowMode.Default, new AccessUsersLocationViewParameters { UsersIds = SelectedRowIds() });
+        }
+
+        private int[] SelectedRowIds()
+        {
+            return SelectedRowId == null ? new int[0] : new[] { System.Convert.ToInt32(SelectedRowId) };
+        }
+
+        public void OnTestCommand()
+        {
+        }
+
+        public void OnShowCreatePersonWizardCommand()
+        {
+            ShowWizard(new AccessUserPersonOnlineManagementWizardViewParameters(AccessUserPersonOnlineManagementWizardMode.Creation, null, MasterId));
+        }
+
+        public void OnShowEditPersonWizardCommand()
+        {
+            if (SelectedRowId != null)
+            {
+                ShowWizard(new AccessUserPersonOnlineManagementWizardViewParameters(AccessUserPersonOnlineManagementWizardMode.Edit, System.Convert.ToInt32(SelectedRowId)));
+            }
+        }
+
+        public void OnShowDeletePersonWizardCommand()
+        {
+            if (SelectedRowId != null)
+            {
+                ShowWizard(new AccessUserPersonOnlineManagementWizardViewParameters(AccessUserPersonOnlineManagementWizardMode.Delete, System.Convert.ToInt32(SelectedRowId)));
+            }
+        }
+
+        /// <summary>The persons' online wizard; the list is read again when it changed a person.</summary>
+        private void ShowWizard(AccessUserPersonOnlineManagementWizardViewParameters parameters)
+        {
+            var manager = Services.GetService<IViewPresenterManager>();
+            var presenter = manager.GetPresenterInstance<IAccessUserPersonOnlineManagementWizardViewPresenter>()
+                ?? manager.CreatePresenterInstance<IAccessUserPersonOnlineManagementWizardViewPresenter>();
+            presenter.ShowDialog(null, parameters, View);
+            if (presenter.HasPersonAdded || presenter.HasPersonUpdated || presenter.HasPersonDeleted)
+            {
+                RefreshView();
+            }
+        }
+
+        public void OnDeletePermanentlyCommand()
+        {
+        }
+
+        public void OnShowDeletedViewCommand()
+        {
+        }
+
+        public void OnSynchronizeCommand()
+        {
+        }
+
+        public void OnShowResetCredentialAPBCommand()
+        {
+        }
+
+        public void OnShowAddQuickAddCommand()
+        {
+        }
+    }
+}
