@@ -1,7 +1,10 @@
 using System;
+using System.Collections.Generic;
 using System.Linq;
 using System.Windows.Forms;
 using DevExpress.XtraEditors;
+using DevExpress.XtraGrid;
+using Dratara.Presentation.WindowsForms.StandardView.Core;
 using Microsoft.Practices.Unity;
 using Microsoft.Practices.Unity.InterceptionExtension;
 using Dratara.Application.Presenters.Core;
@@ -13,6 +16,7 @@ using Dratara.Application.Services.Data;
 using Dratara.Infrastructure.Configuration.Core;
 using Dratara.Infrastructure.Data.Core;
 using Dratara.Racs.Application.Presenters.StandardView;
+using Dratara.Racs.Application.Presenters.StandardView.Common;
 using Dratara.Racs.Application.Services.Data;
 using Dratara.Racs.Domain.MainModule.Entities;
 using Dratara.Racs.Infrastructure.Data.EF.CodeFirst;
@@ -28,6 +32,7 @@ namespace Dratara.Racs.Application.Presenters.StandardView.Tests
     public class PersonsScreensTests : IClassFixture<MigratedDatabase>
     {
         private readonly ServiceContainer _services = new ServiceContainer();
+        private readonly MigratedDatabase _database;
 
         private class TestViewLoader : Racs.Presentation.WindowsForms.Common.RacsBaseViewLoader
         {
@@ -35,6 +40,7 @@ namespace Dratara.Racs.Application.Presenters.StandardView.Tests
 
         public PersonsScreensTests(MigratedDatabase database)
         {
+            _database = database;
             IUnityContainer container = new UnityContainer();
             container.AddNewExtension<Interception>();
             container.AddNewExtension<DataContextExtension>();
@@ -67,22 +73,45 @@ namespace Dratara.Racs.Application.Presenters.StandardView.Tests
         private static void RunDialog(Action show, params Action<Form>[] steps)
         {
             var next = 0;
-            Form handled = null;
+            var handled = new List<Form>();
+            Exception failure = null;
             var timer = new Timer { Interval = 50 };
             timer.Tick += (s, e) =>
             {
-                var form = System.Windows.Forms.Application.OpenForms.Cast<Form>().LastOrDefault(f => f.Visible && f.Modal);
-                if (form == null || form == handled || next == steps.Length)
+                var form = System.Windows.Forms.Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.Visible && f.Modal && !handled.Contains(f));
+                if (form == null || next == steps.Length)
                 {
                     return;
                 }
-                handled = form;
-                steps[next++](form);
+                handled.Add(form);
+                // after the tick: a step whose click opens another dialog leaves the timer running
+                var step = steps[next++];
+                form.BeginInvoke((Action)(() =>
+                {
+                    try
+                    {
+                        step(form);
+                    }
+                    catch (Exception exception)
+                    {
+                        failure = failure ?? exception;
+                        handled.ForEach(f => f.Close());
+                    }
+                }));
             };
             timer.Start();
             show();
             timer.Dispose();
+            if (failure != null)
+            {
+                throw new InvalidOperationException("A dialog step failed", failure);
+            }
             Assert.Equal(steps.Length, next);
+        }
+
+        private static string[] Texts(DataGridViewRow row)
+        {
+            return row.Cells.Cast<DataGridViewCell>().Select(c => Convert.ToString(c.FormattedValue)).ToArray();
         }
 
         private static T Find<T>(Control root, string name = null) where T : Control
@@ -123,6 +152,80 @@ namespace Dratara.Racs.Application.Presenters.StandardView.Tests
             Assert.Equal(EditViewDialogResult.Success, result);
             Assert.Equal("Office staff", groups.GetById(id).Name);
             Assert.Equal("All staff", groups.GetById(id).Description);
+        }
+
+        [Fact]
+        public void APersonsAssetsTabListsTheAssetsAssignedToThePersonAndAssignsTheOnesChosenInItsDialog()
+        {
+            var persons = Service<IAccessUserPersonProxyService>();
+            var assets = Service<IAccessUserAssetProxyService>();
+            // no licence: the persons and assets are stored past the services' licence limits
+            var person = new AccessUserPerson { Name = "Anna" };
+            var laptopAsset = new AccessUserAsset { Name = "Laptop" };
+            var phoneAsset = new AccessUserAsset { Name = "Phone" };
+            using (var context = _database.ContextFactory.Create())
+            {
+                context.AddRange(person, laptopAsset, phoneAsset);
+                context.SaveChanges();
+            }
+            int personId = person.ID, laptop = laptopAsset.ID, phone = phoneAsset.ID;
+            persons.AssignAssets(personId, new[] { laptop });
+            var presenter = new AccessUserPersonAccessUserAssetAssignedListViewPresenter(_services, null);
+            presenter.ShowView(ShowMode.Document, new AssignViewParameters { Id = personId });
+            var view = Assert.IsType<Racs.Presentation.WindowsForms.Common.Views.AccessUserPersonAccessUserAssetAssignedListView>(presenter.View);
+            var form = view.FindForm();
+            var table = Find<GridControl>(view).Controls.OfType<DataGridView>().Single();
+            Assert.Equal(1, table.Rows.Count);
+
+            string[][] offered = null;
+            RunDialog(() => Find<AssignedListControlToolbar>(view).btnAssign.PerformClick(),
+                dialog =>
+                {
+                    var candidates = Find<GridControl>(dialog).Controls.OfType<DataGridView>().Single();
+                    offered = candidates.Rows.Cast<DataGridViewRow>().Select(Texts).ToArray();
+                    Find<SimpleButton>(dialog, "btnSelectAll").PerformClick();
+                    Find<SimpleButton>(dialog, "btnOK").PerformClick();
+                });
+
+            Assert.Equal(new[] { "Phone" }, offered.Select(r => r.Intersect(new[] { "Laptop", "Phone" }).Single()));
+            Assert.Equal(new[] { laptop, phone }, assets.GetAllListItemsByPerson(personId).Select(a => a.ID).OrderBy(i => i));
+            Assert.Equal(2, table.Rows.Count);
+            form.Close();
+        }
+
+        [Fact]
+        public void AGroupChangedMeanwhileByAnotherOperatorIsShownInTheConcurrencyDialogWhoseOkStoresTheOperatorsCopy()
+        {
+            var groups = Service<IAccessUserGroupProxyService>();
+            var id = groups.Insert(new AccessUserGroup { Name = "Guards" });
+            object result = null;
+            object[] shownInConflict = null;
+            string reloaded = null;
+
+            RunDialog(() => new AccessUserGroupEditViewPresenter(_services, null).ShowDialog(r => result = r, new EditViewParameters { Id = id }),
+                edit =>
+                {
+                    var stored = groups.GetById(id);
+                    var other = stored.Clone();
+                    other.Name = "Night guards";
+                    groups.Update(stored, other, false);
+                    Find<TextEdit>(edit, "txtGroupName").Text = "Day guards";
+                    Find<SimpleButton>(edit, "btnOK").PerformClick();
+                    reloaded = Find<TextEdit>(edit, "txtGroupName").Text;
+                    Find<SimpleButton>(edit, "btnCancel").PerformClick();
+                },
+                conflict =>
+                {
+                    var view = Find<Racs.Presentation.WindowsForms.Views.AccessUserGroupOptimisticConcurrencyView>(conflict);
+                    shownInConflict = Find<GridControl>(view).Controls.OfType<DataGridView>().Single().Rows.Cast<DataGridViewRow>()
+                        .Select(r => (object)Texts(r).Intersect(new[] { "Guards", "Day guards", "Night guards" }).Single()).ToArray();
+                    Find<SimpleButton>(conflict, "btnOK").PerformClick();
+                });
+
+            Assert.Equal(new object[] { "Guards", "Day guards", "Night guards" }, shownInConflict);
+            Assert.Equal("Day guards", reloaded);
+            Assert.Equal(EditViewDialogResult.Canceled, result);
+            Assert.Equal("Day guards", groups.GetById(id).Name);
         }
     }
 }

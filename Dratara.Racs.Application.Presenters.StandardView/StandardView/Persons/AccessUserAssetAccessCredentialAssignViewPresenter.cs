@@ -1,0 +1,47 @@
+using System.Collections.Generic;
+using System.Linq;
+using Dratara.Application.Presenters.Core;
+using Dratara.Application.Services.Core.ServerProxy;
+using Dratara.Racs.Application.Services.Data;
+using Dratara.Racs.Application.Views.StandardView;
+using Dratara.Racs.Domain.MainModule.Entities;
+using IServiceProvider = Dratara.Application.Services.Core.IServiceProvider;
+
+namespace Dratara.Racs.Application.Presenters.StandardView
+{
+    /// <summary>
+    /// Assigns to an asset credentials no user holds.
+    /// </summary>
+    [ViewPresenter]
+    public class AccessUserAssetAccessCredentialAssignViewPresenter : EntityAssignViewPresenter<IAccessUserAssetAccessCredentialAssignView, AccessCredential>, IAccessUserAssetAccessCredentialAssignViewPresenter, IAccessUserAssetAccessCredentialAssignViewEvents
+    {
+        public AccessUserAssetAccessCredentialAssignViewPresenter(IServiceProvider services, string viewRunParameters)
+            : base(services, viewRunParameters)
+        {
+        }
+
+        private IServerProxy Proxy
+        {
+            get { return Services.GetService<IServerProxy>(); }
+        }
+
+        protected override IEnumerable<AccessCredential> GetAssignable(int masterId)
+        {
+            return Proxy.GetService<IAccessCredentialProxyService>().GetAllListItems().Where(c => c.AccessUserGlobalID == null);
+        }
+
+        protected override void FillControls(AccessCredential[] items)
+        {
+            DialogView.FillControls(items);
+        }
+
+        protected override void Assign(int masterId, int[] ids)
+        {
+            Proxy.GetService<IAccessUserAssetProxyService>().AssignToCredentials(masterId, ids);
+        }
+
+        public void OnTestCommand()
+        {
+        }
+    }
+}

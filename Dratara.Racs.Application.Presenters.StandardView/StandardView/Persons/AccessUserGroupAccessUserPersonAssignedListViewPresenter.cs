@@ -1,0 +1,72 @@
+using System.Collections.Generic;
+using System.Linq;
+using Dratara.Application.Presenters.Core;
+using Dratara.Application.Presenters.StandardView.Core;
+using Dratara.Application.Services.Core.ServerProxy;
+using Dratara.Racs.Application.Services.Data;
+using Dratara.Racs.Application.Views.StandardView;
+using Dratara.Racs.Domain.MainModule.Entities;
+using IServiceProvider = Dratara.Application.Services.Core.IServiceProvider;
+
+namespace Dratara.Racs.Application.Presenters.StandardView
+{
+    /// <summary>
+    /// The persons of a group; removing one takes it out of the group. "Add person" adds a person to the group.
+    /// </summary>
+    [ViewPresenter]
+    public class AccessUserGroupAccessUserPersonAssignedListViewPresenter : EntityAssignedListViewPresenter<IAccessUserGroupAccessUserPersonAssignedListView, AccessUserPerson>, IAccessUserGroupAccessUserPersonAssignedListViewEvents
+    {
+        public AccessUserGroupAccessUserPersonAssignedListViewPresenter(IServiceProvider services, string viewRunParameters)
+            : base(services, viewRunParameters)
+        {
+        }
+
+        private IServerProxy Proxy
+        {
+            get { return Services.GetService<IServerProxy>(); }
+        }
+
+        protected override IEnumerable<AccessUserPerson> GetAssigned(int masterId)
+        {
+            return Proxy.GetService<IAccessUserPersonProxyService>().GetAllListItemsByGroup(masterId, default(System.Guid)).Where(p => !(p is AccessUserVisitor));
+        }
+
+        protected override int GetId(AccessUserPerson item)
+        {
+            return item.ID;
+        }
+
+        protected override void FillControls(AccessUserPerson[] items)
+        {
+            AssignedListView.FillControls(items);
+        }
+
+        protected override void Remove(int masterId, int id)
+        {
+            var persons = Proxy.GetService<IAccessUserPersonProxyService>();
+            var original = persons.GetById(id);
+            var modified = original.Clone();
+            modified.GroupID = null;
+            persons.Update(original, modified, false);
+        }
+
+        protected override IAssignViewPresenter CreateAssignViewPresenter()
+        {
+            return new AccessUserGroupAccessUserPersonAssignViewPresenter(Services, null);
+        }
+
+        public void OnAddPersonCommand()
+        {
+            object result = null;
+            new AccessUserPersonAddViewPresenter(Services, null).ShowDialog(r => result = r, new Common.AccessUserPersonAddViewParameters(MasterId, true, true), View);
+            if (Equals(result, AddViewDialogResult.Success))
+            {
+                RefreshView();
+            }
+        }
+
+        public void OnTestCommand()
+        {
+        }
+    }
+}

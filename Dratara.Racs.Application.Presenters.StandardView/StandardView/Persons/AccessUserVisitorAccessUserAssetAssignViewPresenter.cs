@@ -1,0 +1,47 @@
+using System.Collections.Generic;
+using System.Linq;
+using Dratara.Application.Presenters.Core;
+using Dratara.Application.Services.Core.ServerProxy;
+using Dratara.Racs.Application.Services.Data;
+using Dratara.Racs.Application.Views.StandardView.Common;
+using Dratara.Racs.Domain.MainModule.Entities;
+using IServiceProvider = Dratara.Application.Services.Core.IServiceProvider;
+
+namespace Dratara.Racs.Application.Presenters.StandardView
+{
+    /// <summary>
+    /// Assigns to a visitor assets not yet assigned to it (the persons' assign view).
+    /// </summary>
+    [ViewPresenter]
+    public class AccessUserVisitorAccessUserAssetAssignViewPresenter : EntityAssignViewPresenter<IAccessUserPersonAccessUserAssetAssignView, AccessUserAsset>, IAccessUserPersonAccessUserAssetAssignViewEvents
+    {
+        public AccessUserVisitorAccessUserAssetAssignViewPresenter(IServiceProvider services, string viewRunParameters)
+            : base(services, viewRunParameters)
+        {
+        }
+
+        private IServerProxy Proxy
+        {
+            get { return Services.GetService<IServerProxy>(); }
+        }
+
+        protected override IEnumerable<AccessUserAsset> GetAssignable(int masterId)
+        {
+            return Proxy.GetService<IAccessUserAssetProxyService>().GetAllListItemsNotAssignToSpecifiedPerson(masterId);
+        }
+
+        protected override void FillControls(AccessUserAsset[] items)
+        {
+            DialogView.FillControls(items);
+        }
+
+        protected override void Assign(int masterId, int[] ids)
+        {
+            Proxy.GetService<IAccessUserPersonProxyService>().AssignAssets(masterId, ids);
+        }
+
+        public void OnTestCommand()
+        {
+        }
+    }
+}

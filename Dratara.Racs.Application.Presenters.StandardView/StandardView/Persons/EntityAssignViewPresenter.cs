@@ -1,0 +1,62 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using Dratara.Application.Presenters.Core;
+using Dratara.Application.Presenters.StandardView.Core;
+using Dratara.Application.Views.StandardView.Core;
+using IServiceProvider = Dratara.Application.Services.Core.IServiceProvider;
+
+namespace Dratara.Racs.Application.Presenters.StandardView
+{
+    /// <summary>
+    /// Base of the assign dialogs of the users' objects: lists what may still be assigned to the object
+    /// AssignViewParameters.Id and assigns the rows the operator selected.
+    /// </summary>
+    public abstract class EntityAssignViewPresenter<TView, TItem> : AssignViewPresenter<TView>
+        where TView : class, IAssignView
+    {
+        protected EntityAssignViewPresenter(IServiceProvider services, string viewRunParameters)
+            : base(services, viewRunParameters)
+        {
+        }
+
+        /// <summary>The object assigned to.</summary>
+        protected int MasterId
+        {
+            get { return AssignViewParameters?.Id ?? 0; }
+        }
+
+        /// <summary>What may be assigned to the object.</summary>
+        protected abstract IEnumerable<TItem> GetAssignable(int masterId);
+
+        protected abstract void FillControls(TItem[] items);
+
+        protected abstract void Assign(int masterId, int[] ids);
+
+        protected override bool FillView()
+        {
+            try
+            {
+                FillControls(GetAssignable(MasterId).ToArray());
+                return true;
+            }
+            catch (Exception)
+            {
+                return false;
+            }
+        }
+
+        protected override AssignViewDialogResult AssignDataInDatasource(int[] selectedRowIds)
+        {
+            try
+            {
+                Assign(MasterId, selectedRowIds);
+                return AssignViewDialogResult.Success;
+            }
+            catch (Exception)
+            {
+                return AssignViewDialogResult.Error;
+            }
+        }
+    }
+}
