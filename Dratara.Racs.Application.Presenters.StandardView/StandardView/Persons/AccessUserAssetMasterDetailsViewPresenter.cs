@@ -1,3 +1,4 @@
+using System.Collections.Generic;
 using Dratara.Application.Presenters.Core;
 using Dratara.Application.Presenters.StandardView.Core;
 using Dratara.Racs.Application.Views.StandardView;
@@ -6,10 +7,10 @@ using IServiceProvider = Dratara.Application.Services.Core.IServiceProvider;
 namespace Dratara.Racs.Application.Presenters.StandardView
 {
     /// <summary>
-    /// The assets' master-details view: their list and the details of the focused one.
+    /// The assets' master-details view: their list, the details of the focused one and what is assigned to it.
     /// </summary>
     [ViewPresenter]
-    public class AccessUserAssetMasterDetailsViewPresenter : MasterDetailsViewPresenter<IAccessUserAssetMasterDetailsView>,
+    public class AccessUserAssetMasterDetailsViewPresenter : EntityMasterDetailsViewPresenter<IAccessUserAssetMasterDetailsView>,
         IAccessUserAssetMasterDetailsViewPresenter, IAccessUserAssetMasterDetailsViewEvents
     {
         public AccessUserAssetMasterDetailsViewPresenter(IServiceProvider services, string viewRunParameters)
@@ -25,6 +26,12 @@ namespace Dratara.Racs.Application.Presenters.StandardView
         protected override IDetailsViewPresenter CreateDetailsViewPresenter()
         {
             return new AccessUserAssetDetailsViewPresenter(Services, null);
+        }
+
+        protected override IEnumerable<IBaseViewPresenter> CreateTabPresenters()
+        {
+            yield return new AccessUserAssetAccessUserPersonAssignedListViewPresenter(Services, null);
+            yield return new AccessUserAssetAccessCredentialAssignedListViewPresenter(Services, null);
         }
 
         public void OnTestCommand()

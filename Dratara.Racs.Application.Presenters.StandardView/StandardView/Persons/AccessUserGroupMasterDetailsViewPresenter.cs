@@ -1,3 +1,4 @@
+using System.Collections.Generic;
 using Dratara.Application.Presenters.Core;
 using Dratara.Application.Presenters.StandardView.Core;
 using Dratara.Racs.Application.Views.StandardView;
@@ -6,10 +7,10 @@ using IServiceProvider = Dratara.Application.Services.Core.IServiceProvider;
 namespace Dratara.Racs.Application.Presenters.StandardView
 {
     /// <summary>
-    /// The user groups' master-details view: their list and the details of the focused one.
+    /// The user groups' master-details view: their list, the details of the focused one and what is assigned to it.
     /// </summary>
     [ViewPresenter]
-    public class AccessUserGroupMasterDetailsViewPresenter : MasterDetailsViewPresenter<IAccessUserGroupMasterDetailsView>,
+    public class AccessUserGroupMasterDetailsViewPresenter : EntityMasterDetailsViewPresenter<IAccessUserGroupMasterDetailsView>,
         IAccessUserGroupMasterDetailsViewPresenter, IAccessUserGroupMasterDetailsViewEvents
     {
         public AccessUserGroupMasterDetailsViewPresenter(IServiceProvider services, string viewRunParameters)
@@ -25,6 +26,12 @@ namespace Dratara.Racs.Application.Presenters.StandardView
         protected override IDetailsViewPresenter CreateDetailsViewPresenter()
         {
             return new AccessUserGroupDetailsViewPresenter(Services, null);
+        }
+
+        protected override IEnumerable<IBaseViewPresenter> CreateTabPresenters()
+        {
+            yield return new AccessUserGroupAccessUserPersonAssignedListViewPresenter(Services, null);
+            yield return new AccessUserGroupAccessUserAssetAssignedListViewPresenter(Services, null);
         }
 
         public void OnTestCommand()

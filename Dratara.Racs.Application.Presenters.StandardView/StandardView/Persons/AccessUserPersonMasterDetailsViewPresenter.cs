@@ -1,3 +1,4 @@
+using System.Collections.Generic;
 using Dratara.Application.Presenters.Core;
 using Dratara.Application.Presenters.StandardView.Core;
 using Dratara.Racs.Application.Presenters.StandardView.Common;
@@ -7,10 +8,10 @@ using IServiceProvider = Dratara.Application.Services.Core.IServiceProvider;
 namespace Dratara.Racs.Application.Presenters.StandardView
 {
     /// <summary>
-    /// The persons' master-details view: their list and the details of the focused one.
+    /// The persons' master-details view: their list, the details of the focused one and what is assigned to it.
     /// </summary>
     [ViewPresenter]
-    public class AccessUserPersonMasterDetailsViewPresenter : MasterDetailsViewPresenter<IAccessUserPersonMasterDetailsView>,
+    public class AccessUserPersonMasterDetailsViewPresenter : EntityMasterDetailsViewPresenter<IAccessUserPersonMasterDetailsView>,
         IAccessUserPersonMasterDetailsViewPresenter, IAccessUserPersonMasterDetailsViewEvents
     {
         public AccessUserPersonMasterDetailsViewPresenter(IServiceProvider services, string viewRunParameters)
@@ -26,6 +27,12 @@ namespace Dratara.Racs.Application.Presenters.StandardView
         protected override IDetailsViewPresenter CreateDetailsViewPresenter()
         {
             return new AccessUserPersonDetailsViewPresenter(Services, null);
+        }
+
+        protected override IEnumerable<IBaseViewPresenter> CreateTabPresenters()
+        {
+            yield return new AccessUserPersonAccessUserAssetAssignedListViewPresenter(Services, null);
+            yield return new AccessUserPersonAccessCredentialAssignedListViewPresenter(Services, null);
         }
 
         public void OnTestCommand()
