@@ -205,6 +205,7 @@ namespace Dratara.Racs.Application.Services.Data
 
         IList<OrganizationAccessUserAsset> GetUserAssets(int organizationId);
         OrganizationAccessUserAsset GetOrganizationUserAssetById(int organizationAccessUserAssetId);
+        void AssignUserAsset(int organizationId, OrganizationAccessUserAsset organizationAccessUserAsset);
         void RemoveAssignedUserAsset(int organizationId, int userAssetId);
 
         #endregion
@@ -218,6 +219,7 @@ namespace Dratara.Racs.Application.Services.Data
         /// The ID of the organization's assignment of the user group.
         /// </summary>
         int GetOrganizationAccessUserGroupIdByAccessUserGroupIdAndOrganizationId(int accessUserGroupId, int organizationId);
+        void AssignUserGroup(int organizationId, OrganizationAccessUserGroup organizationAccessUserGroup);
         void RemoveAssignedUserGroup(int organizationId, int userGroupId);
 
         #endregion

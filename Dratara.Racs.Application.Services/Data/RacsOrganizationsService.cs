@@ -435,6 +435,11 @@ namespace Dratara.Racs.Application.Services.Data
             return _repository.GetAssignment<OrganizationAccessUserAsset>(organizationAccessUserAssetId);
         }
 
+        public void AssignUserAsset(int organizationId, OrganizationAccessUserAsset organizationAccessUserAsset)
+        {
+            _repository.Assign(organizationAccessUserAsset);
+        }
+
         public void RemoveAssignedUserAsset(int organizationId, int userAssetId)
         {
             _repository.RemoveAssignment<OrganizationAccessUserAsset>(organizationId, userAssetId);
@@ -489,6 +494,11 @@ namespace Dratara.Racs.Application.Services.Data
         public OrganizationAccessUserGroup GetOrganizationUserGroupById(int organizationAccessUserGroupId)
         {
             return _repository.GetAssignment<OrganizationAccessUserGroup>(organizationAccessUserGroupId);
+        }
+
+        public void AssignUserGroup(int organizationId, OrganizationAccessUserGroup organizationAccessUserGroup)
+        {
+            _repository.Assign(organizationAccessUserGroup);
         }
 
         public void RemoveAssignedUserGroup(int organizationId, int userGroupId)

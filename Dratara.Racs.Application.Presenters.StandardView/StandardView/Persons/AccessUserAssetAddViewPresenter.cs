@@ -25,13 +25,12 @@ namespace Dratara.Racs.Application.Presenters.StandardView
             get { return Services.GetService<IServerProxy>().GetService<IAccessUserAssetProxyService>(); }
         }
 
-        protected override AccessUserAsset GetTemplate()
-        {
-            return AssetService.GetTemplate();
-        }
+        /// <summary>The kind's template (its default values), or null.</summary>
+        private AccessUserAsset Template { get; set; }
 
-        protected override void FillControls()
+        protected override bool FillView()
         {
+            Template = AssetService.GetTemplate();
             var proxy = Services.GetService<IServerProxy>();
             DialogView.FillGroups(proxy.GetService<IAccessUserGroupProxyService>().GetAllListItems());
             DialogView.FillAssetTypes(proxy.GetService<IAccessUserAssetTypeProxyService>().GetAllListItems());
@@ -46,10 +45,14 @@ namespace Dratara.Racs.Application.Presenters.StandardView
             {
                 DialogView.SetGroup(parameters.GroupID);
             }
+            return true;
         }
 
-        protected override void ReadControls(AccessUserAsset entity)
+        protected override AccessUserAsset ReadEntity()
         {
+            var entity = Template == null ? new AccessUserAsset() : Template.Clone<AccessUserAsset>();
+            entity.ID = 0;
+            entity.IsTemplate = false;
             entity.Name = DialogView.AssetName;
             entity.SerialNumber = DialogView.SerialNumber;
             entity.Description = DialogView.Description;
@@ -59,9 +62,10 @@ namespace Dratara.Racs.Application.Presenters.StandardView
             entity.AuthenticationPolicyID = DialogView.AuthenticationPolicyId;
             entity.TwoUserCollectionScheduleID = DialogView.TwoUserCollectionScheduleId;
             entity.FixedPosition = DialogView.FixedPosition;
+            return entity;
         }
 
-        protected override int Insert(AccessUserAsset entity)
+        protected override int InsertEntity(AccessUserAsset entity)
         {
             return AssetService.Insert(entity);
         }
@@ -76,10 +80,6 @@ namespace Dratara.Racs.Application.Presenters.StandardView
         }
 
         public void OnReadSerialFromReader()
-        {
-        }
-
-        public void OnTestCommand()
         {
         }
     }

@@ -18,22 +18,19 @@ namespace Dratara.Racs.Application.Presenters.StandardView
         {
         }
 
-        protected override AccessUserAsset GetById(int id)
+        protected override AccessUserAsset GetEntity(int id)
         {
             return Services.GetService<IServerProxy>().GetService<IAccessUserAssetProxyService>().GetById(id);
         }
 
-        protected override void FillView()
+        protected override void FillControls(AccessUserAsset entity)
         {
             var proxy = Services.GetService<IServerProxy>();
             DetailsView.FillAssetTypes(proxy.GetService<IAccessUserAssetTypeProxyService>().GetAllListItems());
             DetailsView.FillAuthenticationPolicies(proxy.GetService<IAuthenticationPolicyProxyService>().GetAllListItems());
             DetailsView.FillScheduleList(proxy.GetService<IScheduleProxyService>().GetAllListItems());
-            DetailsView.FillControls(Entity);
+            DetailsView.FillControls(entity);
         }
 
-        public void OnTestCommand()
-        {
-        }
     }
 }

@@ -26,7 +26,7 @@ namespace Dratara.Racs.Application.Presenters.StandardView
             get { return Services.GetService<IServerProxy>().GetService<IAccessUserAssetProxyService>(); }
         }
 
-        protected override AccessUserAsset GetById(int id)
+        protected override AccessUserAsset GetEntity(int id)
         {
             return AssetService.GetById(id);
         }
@@ -54,12 +54,12 @@ namespace Dratara.Racs.Application.Presenters.StandardView
             modified.FixedPosition = DialogView.FixedPosition;
         }
 
-        protected override void Update(AccessUserAsset original, AccessUserAsset modified, bool clientWins)
+        protected override void UpdateEntity(AccessUserAsset original, AccessUserAsset modified, bool clientWins)
         {
             AssetService.Update(original, modified, clientWins);
         }
 
-        protected override IOptimisticConcurrencyViewPresenter CreateOptimisticConcurrencyViewPresenter()
+        protected override IDialogPresenter CreateOptimisticConcurrencyViewPresenter()
         {
             return new AccessUserAssetOptimisticConcurrencyViewPresenter(Services, null);
         }
@@ -77,8 +77,5 @@ namespace Dratara.Racs.Application.Presenters.StandardView
         {
         }
 
-        public void OnTestCommand()
-        {
-        }
     }
 }

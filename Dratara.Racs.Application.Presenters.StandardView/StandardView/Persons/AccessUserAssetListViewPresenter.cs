@@ -27,30 +27,25 @@ namespace Dratara.Racs.Application.Presenters.StandardView
             get { return Services.GetService<IServerProxy>().GetService<IAccessUserAssetProxyService>(); }
         }
 
-        protected override IList<AccessUserAsset> GetAll(int? masterId)
+        protected override IEnumerable<AccessUserAsset> GetEntities()
         {
-            return masterId == null ? AssetService.GetAllListItems() : AssetService.GetAllListItemsByGroup(masterId.Value);
+            return MasterId == 0 ? AssetService.GetAllListItems() : AssetService.GetAllListItemsByGroup(MasterId);
         }
 
-        protected override void FillView()
+        protected override void FillControls(AccessUserAsset[] entities)
         {
             var proxy = Services.GetService<IServerProxy>();
             ListView.FillAssetTypes(proxy.GetService<IAccessUserAssetTypeProxyService>().GetAllListItems());
             ListView.FillGroups(proxy.GetService<IAccessUserGroupProxyService>().GetAllListItems());
-            ListView.FillControls(Entities);
+            ListView.FillControls(entities);
         }
 
-        protected override AccessUserAsset GetListItemById(int id)
-        {
-            return AssetService.GetListItemById(id);
-        }
-
-        protected override AccessUserAsset GetById(int id)
+        protected override AccessUserAsset GetEntity(int id)
         {
             return AssetService.GetById(id);
         }
 
-        protected override void Delete(AccessUserAsset entity)
+        protected override void DeleteEntity(AccessUserAsset entity)
         {
             AssetService.Delete(entity, false, false, true);
         }
@@ -62,10 +57,10 @@ namespace Dratara.Racs.Application.Presenters.StandardView
 
         protected override object CreateAddViewParameters()
         {
-            return MasterId == null ? null : new AccessUserAssetAddViewParameters(MasterId.Value);
+            return MasterId == 0 ? null : new AccessUserAssetAddViewParameters(MasterId);
         }
 
-        protected override IEditViewPresenter CreateEditViewPresenter()
+        protected override IEditViewPresenter CreateEditViewPresenter(int id)
         {
             return new AccessUserAssetEditViewPresenter(Services, null);
         }
@@ -88,9 +83,6 @@ namespace Dratara.Racs.Application.Presenters.StandardView
                 });
         }
 
-        public void OnTestCommand()
-        {
-        }
 
         public void OnSynchronizeCommand()
         {

@@ -24,13 +24,10 @@ namespace Dratara.Racs.Application.Presenters.StandardView
             DialogView.FillControls(original, current, stored);
         }
 
-        protected override void Update(AccessUserAsset stored, AccessUserAsset current)
+        protected override void Overwrite(AccessUserAsset stored, AccessUserAsset current)
         {
             Services.GetService<IServerProxy>().GetService<IAccessUserAssetProxyService>().Update(stored, current, true);
         }
 
-        public void OnTestCommand()
-        {
-        }
     }
 }

@@ -23,33 +23,33 @@ namespace Dratara.Racs.Application.Presenters.StandardView
             get { return Services.GetService<IServerProxy>().GetService<IAccessUserAssetTypeProxyService>(); }
         }
 
-        protected override AccessUserAssetType GetTemplate()
-        {
-            return TypeService.GetTemplate();
-        }
+        /// <summary>The kind's template (its default values), or null.</summary>
+        private AccessUserAssetType Template { get; set; }
 
-        protected override void FillControls()
+        protected override bool FillView()
         {
+            Template = TypeService.GetTemplate();
             if (Template != null)
             {
                 DialogView.SetDefaultValues(Template);
             }
+            return true;
         }
 
-        protected override void ReadControls(AccessUserAssetType entity)
+        protected override AccessUserAssetType ReadEntity()
         {
+            var entity = Template == null ? new AccessUserAssetType() : Template.Clone<AccessUserAssetType>();
+            entity.ID = 0;
+            entity.IsTemplate = false;
             entity.Name = DialogView.AssetTypeName;
             entity.Description = DialogView.Description;
             entity.TargetHireController = DialogView.TargetHireController;
+            return entity;
         }
 
-        protected override int Insert(AccessUserAssetType entity)
+        protected override int InsertEntity(AccessUserAssetType entity)
         {
             return TypeService.Insert(entity);
-        }
-
-        public void OnTestCommand()
-        {
         }
     }
 }

@@ -18,18 +18,15 @@ namespace Dratara.Racs.Application.Presenters.StandardView
         {
         }
 
-        protected override AccessUserAssetType GetById(int id)
+        protected override AccessUserAssetType GetEntity(int id)
         {
             return Services.GetService<IServerProxy>().GetService<IAccessUserAssetTypeProxyService>().GetById(id);
         }
 
-        protected override void FillView()
+        protected override void FillControls(AccessUserAssetType entity)
         {
-            DetailsView.FillControls(Entity);
+            DetailsView.FillControls(entity);
         }
 
-        public void OnTestCommand()
-        {
-        }
     }
 }

@@ -24,7 +24,7 @@ namespace Dratara.Racs.Application.Presenters.StandardView
             get { return Services.GetService<IServerProxy>().GetService<IAccessUserAssetTypeProxyService>(); }
         }
 
-        protected override AccessUserAssetType GetById(int id)
+        protected override AccessUserAssetType GetEntity(int id)
         {
             return TypeService.GetById(id);
         }
@@ -41,18 +41,15 @@ namespace Dratara.Racs.Application.Presenters.StandardView
             modified.TargetHireController = DialogView.TargetHireController;
         }
 
-        protected override void Update(AccessUserAssetType original, AccessUserAssetType modified, bool clientWins)
+        protected override void UpdateEntity(AccessUserAssetType original, AccessUserAssetType modified, bool clientWins)
         {
             TypeService.Update(original, modified, clientWins);
         }
 
-        protected override IOptimisticConcurrencyViewPresenter CreateOptimisticConcurrencyViewPresenter()
+        protected override IDialogPresenter CreateOptimisticConcurrencyViewPresenter()
         {
             return new AccessUserAssetTypeOptimisticConcurrencyViewPresenter(Services, null);
         }
 
-        public void OnTestCommand()
-        {
-        }
     }
 }

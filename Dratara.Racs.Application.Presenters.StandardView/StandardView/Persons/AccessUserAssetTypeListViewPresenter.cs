@@ -25,27 +25,22 @@ namespace Dratara.Racs.Application.Presenters.StandardView
             get { return Services.GetService<IServerProxy>().GetService<IAccessUserAssetTypeProxyService>(); }
         }
 
-        protected override IList<AccessUserAssetType> GetAll(int? masterId)
+        protected override IEnumerable<AccessUserAssetType> GetEntities()
         {
             return TypeService.GetAllListItems();
         }
 
-        protected override void FillView()
+        protected override void FillControls(AccessUserAssetType[] entities)
         {
-            ListView.FillControls(Entities);
+            ListView.FillControls(entities);
         }
 
-        protected override AccessUserAssetType GetListItemById(int id)
-        {
-            return TypeService.GetListItemById(id);
-        }
-
-        protected override AccessUserAssetType GetById(int id)
+        protected override AccessUserAssetType GetEntity(int id)
         {
             return TypeService.GetById(id);
         }
 
-        protected override void Delete(AccessUserAssetType entity)
+        protected override void DeleteEntity(AccessUserAssetType entity)
         {
             TypeService.Delete(entity, false, false);
         }
@@ -55,7 +50,7 @@ namespace Dratara.Racs.Application.Presenters.StandardView
             return new AccessUserAssetTypeAddViewPresenter(Services, null);
         }
 
-        protected override IEditViewPresenter CreateEditViewPresenter()
+        protected override IEditViewPresenter CreateEditViewPresenter(int id)
         {
             return new AccessUserAssetTypeEditViewPresenter(Services, null);
         }
@@ -66,8 +61,5 @@ namespace Dratara.Racs.Application.Presenters.StandardView
             OnSelectedRowChanged();
         }
 
-        public void OnTestCommand()
-        {
-        }
     }
 }

@@ -24,13 +24,10 @@ namespace Dratara.Racs.Application.Presenters.StandardView
             DialogView.FillControls(original, current, stored);
         }
 
-        protected override void Update(AccessUserAssetType stored, AccessUserAssetType current)
+        protected override void Overwrite(AccessUserAssetType stored, AccessUserAssetType current)
         {
             Services.GetService<IServerProxy>().GetService<IAccessUserAssetTypeProxyService>().Update(stored, current, true);
         }
 
-        public void OnTestCommand()
-        {
-        }
     }
 }

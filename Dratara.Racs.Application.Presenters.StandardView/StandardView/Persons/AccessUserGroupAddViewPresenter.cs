@@ -26,13 +26,12 @@ namespace Dratara.Racs.Application.Presenters.StandardView
             get { return Services.GetService<IServerProxy>().GetService<IAccessUserGroupProxyService>(); }
         }
 
-        protected override AccessUserGroup GetTemplate()
-        {
-            return GroupService.GetTemplate();
-        }
+        /// <summary>The kind's template (its default values), or null.</summary>
+        private AccessUserGroup Template { get; set; }
 
-        protected override void FillControls()
+        protected override bool FillView()
         {
+            Template = GroupService.GetTemplate();
             DialogView.FillControls(GroupService.GetAllListItems().ToArray());
             if (Template != null)
             {
@@ -43,25 +42,26 @@ namespace Dratara.Racs.Application.Presenters.StandardView
             {
                 DialogView.SetParentGroup(parameters.GroupID);
             }
+            return true;
         }
 
-        protected override void ReadControls(AccessUserGroup entity)
+        protected override AccessUserGroup ReadEntity()
         {
+            var entity = Template == null ? new AccessUserGroup() : Template.Clone<AccessUserGroup>();
+            entity.ID = 0;
+            entity.IsTemplate = false;
             entity.Name = DialogView.GroupName;
             entity.ParentID = DialogView.ParentId;
             entity.Description = DialogView.Description;
             entity.PortTemplateID = DialogView.PortTemplateId ?? 0;
             entity.PortMasterGroupID = DialogView.PortMasterGroupId ?? 0;
             entity.ZsrkCourtCode = DialogView.ZsrkCourtCode;
+            return entity;
         }
 
-        protected override int Insert(AccessUserGroup entity)
+        protected override int InsertEntity(AccessUserGroup entity)
         {
             return GroupService.Insert(entity);
-        }
-
-        public void OnTestCommand()
-        {
         }
     }
 }

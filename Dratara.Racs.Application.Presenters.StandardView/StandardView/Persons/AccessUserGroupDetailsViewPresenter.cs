@@ -23,18 +23,15 @@ namespace Dratara.Racs.Application.Presenters.StandardView
             get { return Services.GetService<IServerProxy>().GetService<IAccessUserGroupProxyService>(); }
         }
 
-        protected override AccessUserGroup GetById(int id)
+        protected override AccessUserGroup GetEntity(int id)
         {
             return GroupService.GetById(id);
         }
 
-        protected override void FillView()
+        protected override void FillControls(AccessUserGroup entity)
         {
             DetailsView.FillControls(Entity, GroupService.GetAllListItems());
         }
 
-        public void OnTestCommand()
-        {
-        }
     }
 }

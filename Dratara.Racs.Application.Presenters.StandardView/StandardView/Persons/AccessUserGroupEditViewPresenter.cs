@@ -27,7 +27,7 @@ namespace Dratara.Racs.Application.Presenters.StandardView
             get { return Services.GetService<IServerProxy>().GetService<IAccessUserGroupProxyService>(); }
         }
 
-        protected override AccessUserGroup GetById(int id)
+        protected override AccessUserGroup GetEntity(int id)
         {
             return GroupService.GetById(id);
         }
@@ -47,18 +47,15 @@ namespace Dratara.Racs.Application.Presenters.StandardView
             modified.ZsrkCourtCode = DialogView.ZsrkCourtCode;
         }
 
-        protected override void Update(AccessUserGroup original, AccessUserGroup modified, bool clientWins)
+        protected override void UpdateEntity(AccessUserGroup original, AccessUserGroup modified, bool clientWins)
         {
             GroupService.Update(original, modified, clientWins);
         }
 
-        protected override IOptimisticConcurrencyViewPresenter CreateOptimisticConcurrencyViewPresenter()
+        protected override IDialogPresenter CreateOptimisticConcurrencyViewPresenter()
         {
             return new AccessUserGroupOptimisticConcurrencyViewPresenter(Services, null);
         }
 
-        public void OnTestCommand()
-        {
-        }
     }
 }

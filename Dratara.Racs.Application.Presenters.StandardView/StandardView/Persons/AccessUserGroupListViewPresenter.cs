@@ -26,28 +26,23 @@ namespace Dratara.Racs.Application.Presenters.StandardView
             get { return Services.GetService<IServerProxy>().GetService<IAccessUserGroupProxyService>(); }
         }
 
-        protected override IList<AccessUserGroup> GetAll(int? masterId)
+        protected override IEnumerable<AccessUserGroup> GetEntities()
         {
-            return masterId == null ? GroupService.GetAllListItems() : GroupService.GetAllListItemsByGroup(masterId.Value);
+            return MasterId == 0 ? GroupService.GetAllListItems() : GroupService.GetAllListItemsByGroup(MasterId);
         }
 
-        protected override void FillView()
+        protected override void FillControls(AccessUserGroup[] entities)
         {
             ListView.FillParentGroups(GroupService.GetAllListItems());
-            ListView.FillControls(Entities);
+            ListView.FillControls(entities);
         }
 
-        protected override AccessUserGroup GetListItemById(int id)
-        {
-            return GroupService.GetListItemById(id);
-        }
-
-        protected override AccessUserGroup GetById(int id)
+        protected override AccessUserGroup GetEntity(int id)
         {
             return GroupService.GetById(id);
         }
 
-        protected override void Delete(AccessUserGroup entity)
+        protected override void DeleteEntity(AccessUserGroup entity)
         {
             GroupService.Delete(entity, false, false);
         }
@@ -59,16 +54,13 @@ namespace Dratara.Racs.Application.Presenters.StandardView
 
         protected override object CreateAddViewParameters()
         {
-            return MasterId == null ? null : new AccessUserGroupAddViewParameters { GroupID = MasterId.Value };
+            return MasterId == 0 ? null : new AccessUserGroupAddViewParameters { GroupID = MasterId };
         }
 
-        protected override IEditViewPresenter CreateEditViewPresenter()
+        protected override IEditViewPresenter CreateEditViewPresenter(int id)
         {
             return new AccessUserGroupEditViewPresenter(Services, null);
         }
 
-        public void OnTestCommand()
-        {
-        }
     }
 }

@@ -24,13 +24,10 @@ namespace Dratara.Racs.Application.Presenters.StandardView
             DialogView.FillControls(original, current, stored);
         }
 
-        protected override void Update(AccessUserGroup stored, AccessUserGroup current)
+        protected override void Overwrite(AccessUserGroup stored, AccessUserGroup current)
         {
             Services.GetService<IServerProxy>().GetService<IAccessUserGroupProxyService>().Update(stored, current, true);
         }
 
-        public void OnTestCommand()
-        {
-        }
     }
 }

@@ -31,13 +31,12 @@ namespace Dratara.Racs.Application.Presenters.StandardView
             get { return Services.GetService<IServerProxy>().GetService<IAccessUserPersonProxyService>(); }
         }
 
-        protected override AccessUserPerson GetTemplate()
-        {
-            return PersonService.GetTemplate();
-        }
+        /// <summary>The kind's template (its default values), or null.</summary>
+        private AccessUserPerson Template { get; set; }
 
-        protected override void FillControls()
+        protected override bool FillView()
         {
+            Template = PersonService.GetTemplate();
             var proxy = Services.GetService<IServerProxy>();
             var dictionary = proxy.GetService<IUniversalDictionaryItemProxyService>();
             DialogView.FillGroups(proxy.GetService<IAccessUserGroupProxyService>().GetAllListItems());
@@ -57,10 +56,14 @@ namespace Dratara.Racs.Application.Presenters.StandardView
             {
                 DialogView.SetGroup(parameters.GroupId);
             }
+            return true;
         }
 
-        protected override void ReadControls(AccessUserPerson entity)
+        protected override AccessUserPerson ReadEntity()
         {
+            var entity = Template == null ? new AccessUserPerson() : Template.Clone<AccessUserPerson>();
+            entity.ID = 0;
+            entity.IsTemplate = false;
             entity.Name = DialogView.FullName;
             entity.FirstName = DialogView.FirstName;
             entity.LastName = DialogView.LastName;
@@ -84,9 +87,10 @@ namespace Dratara.Racs.Application.Presenters.StandardView
             entity.FobsLimit = DialogView.FobsLimit;
             entity.ZsrkCourtCode = DialogView.ZsrkCourtCode;
             entity.CustomFieldValues = DialogView.GetCustomFieldValues();
+            return entity;
         }
 
-        protected override int Insert(AccessUserPerson entity)
+        protected override int InsertEntity(AccessUserPerson entity)
         {
             return PersonService.Insert(entity);
         }
@@ -97,9 +101,6 @@ namespace Dratara.Racs.Application.Presenters.StandardView
             OnOkCommand();
         }
 
-        public void OnTestCommand()
-        {
-        }
 
         public void OnShowDepartmentEditViewCommand()
         {

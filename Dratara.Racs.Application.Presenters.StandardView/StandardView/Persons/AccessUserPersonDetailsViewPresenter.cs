@@ -18,19 +18,16 @@ namespace Dratara.Racs.Application.Presenters.StandardView
         {
         }
 
-        protected override AccessUserPerson GetById(int id)
+        protected override AccessUserPerson GetEntity(int id)
         {
             return Services.GetService<IServerProxy>().GetService<IAccessUserPersonProxyService>().GetById(id);
         }
 
-        protected override void FillView()
+        protected override void FillControls(AccessUserPerson entity)
         {
             DetailsView.BuildCustomFieldsControls(Services.GetService<IServerProxy>().GetService<ICustomFieldDefinitionProxyService>().GetAllListItems());
-            DetailsView.FillControls(Entity);
+            DetailsView.FillControls(entity);
         }
 
-        public void OnTestCommand()
-        {
-        }
     }
 }

@@ -32,7 +32,7 @@ namespace Dratara.Racs.Application.Presenters.StandardView
             get { return Services.GetService<IServerProxy>().GetService<IAccessUserPersonProxyService>(); }
         }
 
-        protected override AccessUserPerson GetById(int id)
+        protected override AccessUserPerson GetEntity(int id)
         {
             return PersonService.GetById(id);
         }
@@ -81,12 +81,12 @@ namespace Dratara.Racs.Application.Presenters.StandardView
             modified.CustomFieldValues = DialogView.GetCustomFieldValues();
         }
 
-        protected override void Update(AccessUserPerson original, AccessUserPerson modified, bool clientWins)
+        protected override void UpdateEntity(AccessUserPerson original, AccessUserPerson modified, bool clientWins)
         {
             PersonService.Update(original, modified, clientWins);
         }
 
-        protected override IOptimisticConcurrencyViewPresenter CreateOptimisticConcurrencyViewPresenter()
+        protected override IDialogPresenter CreateOptimisticConcurrencyViewPresenter()
         {
             return new AccessUserPersonOptimisticConcurrencyViewPresenter(Services, null);
         }
@@ -97,9 +97,6 @@ namespace Dratara.Racs.Application.Presenters.StandardView
             OnOkCommand();
         }
 
-        public void OnTestCommand()
-        {
-        }
 
         public void OnShowDepartmentEditViewCommand()
         {

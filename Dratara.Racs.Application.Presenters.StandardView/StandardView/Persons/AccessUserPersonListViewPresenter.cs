@@ -29,12 +29,12 @@ namespace Dratara.Racs.Application.Presenters.StandardView
             get { return Services.GetService<IServerProxy>().GetService<IAccessUserPersonProxyService>(); }
         }
 
-        protected override IList<AccessUserPerson> GetAll(int? masterId)
+        protected override IEnumerable<AccessUserPerson> GetEntities()
         {
-            return masterId == null ? PersonService.GetAllListItems() : PersonService.GetAllListItemsByGroup(masterId.Value, default(System.Guid));
+            return MasterId == 0 ? PersonService.GetAllListItems() : PersonService.GetAllListItemsByGroup(MasterId, default(System.Guid));
         }
 
-        protected override void FillView()
+        protected override void FillControls(AccessUserPerson[] entities)
         {
             var proxy = Services.GetService<IServerProxy>();
             var dictionary = proxy.GetService<IUniversalDictionaryItemProxyService>();
@@ -43,20 +43,15 @@ namespace Dratara.Racs.Application.Presenters.StandardView
             ListView.FillPositions(dictionary.GetByType((short)UniversalDictionaryItemType.UserPosition));
             ListView.BuildCustomFieldsControls(proxy.GetService<ICustomFieldDefinitionProxyService>().GetAllListItems());
             ListView.FillInfoGetter(proxy.GetService<IAccessUserPersonInfoGetter>());
-            ListView.FillControls(Entities);
+            ListView.FillControls(entities);
         }
 
-        protected override AccessUserPerson GetListItemById(int id)
-        {
-            return PersonService.GetListItemById(id);
-        }
-
-        protected override AccessUserPerson GetById(int id)
+        protected override AccessUserPerson GetEntity(int id)
         {
             return PersonService.GetById(id);
         }
 
-        protected override void Delete(AccessUserPerson entity)
+        protected override void DeleteEntity(AccessUserPerson entity)
         {
             PersonService.Delete(entity, false, false, true);
         }
@@ -68,10 +63,10 @@ namespace Dratara.Racs.Application.Presenters.StandardView
 
         protected override object CreateAddViewParameters()
         {
-            return MasterId == null ? null : new AccessUserPersonAddViewParameters(MasterId.Value, true, false);
+            return MasterId == 0 ? null : new AccessUserPersonAddViewParameters(MasterId, true, false);
         }
 
-        protected override IEditViewPresenter CreateEditViewPresenter()
+        protected override IEditViewPresenter CreateEditViewPresenter(int id)
         {
             return new AccessUserPersonEditViewPresenter(Services, null);
         }
@@ -116,13 +111,10 @@ namespace Dratara.Racs.Application.Presenters.StandardView
             return SelectedRowId == null ? new int[0] : new[] { System.Convert.ToInt32(SelectedRowId) };
         }
 
-        public void OnTestCommand()
-        {
-        }
 
         public void OnShowCreatePersonWizardCommand()
         {
-            ShowWizard(new AccessUserPersonOnlineManagementWizardViewParameters(AccessUserPersonOnlineManagementWizardMode.Creation, null, MasterId));
+            ShowWizard(new AccessUserPersonOnlineManagementWizardViewParameters(AccessUserPersonOnlineManagementWizardMode.Creation, null, MasterId == 0 ? (int?)null : MasterId));
         }
 
         public void OnShowEditPersonWizardCommand()

@@ -24,13 +24,10 @@ namespace Dratara.Racs.Application.Presenters.StandardView
             DialogView.FillControls(original, current, stored);
         }
 
-        protected override void Update(AccessUserPerson stored, AccessUserPerson current)
+        protected override void Overwrite(AccessUserPerson stored, AccessUserPerson current)
         {
             Services.GetService<IServerProxy>().GetService<IAccessUserPersonProxyService>().Update(stored, current, true);
         }
 
-        public void OnTestCommand()
-        {
-        }
     }
 }

@@ -28,6 +28,12 @@ namespace Dratara.Racs.Application.Presenters.StandardView
         /// <summary>The ID an assigned row is known by.</summary>
         protected abstract int GetId(TItem item);
 
+        /// <summary>The ID of the object an assigned row stands for, as the assign dialog reports it.</summary>
+        protected virtual int GetObjectId(TItem item)
+        {
+            return GetId(item);
+        }
+
         protected abstract void FillControls(TItem[] items);
 
         protected abstract void Remove(int masterId, int id);
@@ -62,7 +68,7 @@ namespace Dratara.Racs.Application.Presenters.StandardView
 
         protected override object GetRowsDataFromDatasource(int[] rowIds)
         {
-            return GetAssigned(MasterId).Where(i => rowIds.Contains(GetId(i))).ToList();
+            return GetAssigned(MasterId).Where(i => rowIds.Contains(GetObjectId(i))).ToList();
         }
 
         protected override RemoveSelectedRowAssignFromDatasourceResult RemoveSelectedRowAssignFromDatasource(int[] rowIds)

@@ -1,0 +1,65 @@
+using System.Collections.Generic;
+using Dratara.Application.Presenters.Core;
+using Dratara.Application.Presenters.StandardView.Core;
+using Dratara.Application.Services.Core.ServerProxy;
+using Dratara.Racs.Application.Services.Data;
+using Dratara.Racs.Application.Views.StandardView;
+using Dratara.Racs.Domain.MainModule.Entities;
+using IServiceProvider = Dratara.Application.Services.Core.IServiceProvider;
+
+namespace Dratara.Racs.Application.Presenters.StandardView
+{
+    /// <summary>
+    /// The the assets assigned to an organization, with their access levels.
+    /// </summary>
+    [ViewPresenter]
+    public class OrganizationAccessUserAssetAssignedListViewPresenter : EntityAssignedListViewPresenter<IOrganizationAccessUserAssetAssignedListView, OrganizationAccessUserAsset>,
+        IOrganizationAccessUserAssetAssignedListViewEvents
+    {
+        public OrganizationAccessUserAssetAssignedListViewPresenter(IServiceProvider services, string viewRunParameters)
+            : base(services, viewRunParameters)
+        {
+        }
+
+        private IRacsOrganizationsService Organizations
+        {
+            get { return Services.GetService<IServerProxy>().GetService<IRacsOrganizationsService>(); }
+        }
+
+        protected override IEnumerable<OrganizationAccessUserAsset> GetAssigned(int masterId)
+        {
+            return Organizations.GetUserAssets(masterId);
+        }
+
+        protected override int GetId(OrganizationAccessUserAsset item)
+        {
+            return item.ID;
+        }
+
+        protected override int GetObjectId(OrganizationAccessUserAsset item)
+        {
+            return item.AccessUserAssetID;
+        }
+
+        protected override void FillControls(OrganizationAccessUserAsset[] items)
+        {
+            AssignedListView.FillGroups(Services.GetService<IServerProxy>().GetService<IAccessUserGroupProxyService>().GetAllListItems());
+            AssignedListView.FillAccessLevels(OrganizationAccessLevels.GetListItems());
+            AssignedListView.FillControls(items);
+        }
+
+        protected override void Remove(int masterId, int id)
+        {
+            Organizations.RemoveAssignedUserAsset(masterId, id);
+        }
+
+        protected override IAssignViewPresenter CreateAssignViewPresenter()
+        {
+            return new OrganizationAccessUserAssetAssignViewPresenter(Services, null);
+        }
+
+        public void OnTestCommand()
+        {
+        }
+    }
+}
