@@ -4,5 +4,6 @@ namespace Dratara.Racs.Domain.MainModule.Entities
     {
         UserDepartment,
         UserPosition,
+        VisitorCompany,
     }
 }

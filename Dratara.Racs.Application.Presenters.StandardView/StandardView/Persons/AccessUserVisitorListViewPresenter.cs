@@ -1,0 +1,128 @@
+using System.Collections.Generic;
+using System.Linq;
+using Dratara.Application.Presenters.Core;
+using Dratara.Application.Presenters.StandardView.Core;
+using Dratara.Application.Services.Core.ServerProxy;
+using Dratara.Racs.Application.Presenters.StandardView.Common;
+using Dratara.Racs.Application.Services.Data;
+using Dratara.Racs.Application.Views.StandardView.Common;
+using Dratara.Racs.Domain.MainModule.Entities;
+using Dratara.Racs.Domain.MainModule.Helpers;
+using IServiceProvider = Dratara.Application.Services.Core.IServiceProvider;
+
+namespace Dratara.Racs.Application.Presenters.StandardView
+{
+    /// <summary>
+    /// The list of the visitors: all, or those of the group the view was opened for, with their groups, visit zones,
+    /// companies and attendants. Its toolbar opens the persons' online wizard for a visitor and the visitors' location.
+    /// </summary>
+    [ViewPresenter]
+    public class AccessUserVisitorListViewPresenter : EntityListViewPresenter<IAccessUserVisitorListView, AccessUserVisitor>, IAccessUserVisitorListViewEvents
+    {
+        public AccessUserVisitorListViewPresenter(IServiceProvider services, string viewRunParameters)
+            : base(services, viewRunParameters)
+        {
+        }
+
+        private IAccessUserPersonProxyService PersonService
+        {
+            get { return Services.GetService<IServerProxy>().GetService<IAccessUserPersonProxyService>(); }
+        }
+
+        protected override IEnumerable<AccessUserVisitor> GetEntities()
+        {
+            var visitors = PersonService.GetAllVisitorsListItems();
+            return MasterId == 0 ? visitors : visitors.Where(v => v.GroupID == MasterId);
+        }
+
+        protected override void FillControls(AccessUserVisitor[] entities)
+        {
+            var proxy = Services.GetService<IServerProxy>();
+            ListView.FillGroups(proxy.GetService<IAccessUserGroupProxyService>().GetAllListItems());
+            ListView.FillVisitZones(proxy.GetService<IVisitZoneProxyService>().GetAllListItems());
+            ListView.FillCompanies(proxy.GetService<IUniversalDictionaryItemProxyService>().GetByType((short)UniversalDictionaryItemType.VisitorCompany));
+            ListView.FillAttendants(PersonService.GetAllListItems());
+            ListView.FillInfoGetter(proxy.GetService<IAccessUserPersonInfoGetter>());
+            ListView.FillControls(entities);
+        }
+
+        protected override AccessUserVisitor GetEntity(int id)
+        {
+            return PersonService.GetById(id) as AccessUserVisitor;
+        }
+
+        protected override void DeleteEntity(AccessUserVisitor entity)
+        {
+            PersonService.Delete(entity, false, false, true);
+        }
+
+        protected override IAddViewPresenter CreateAddViewPresenter()
+        {
+            return new AccessUserVisitorAddViewPresenter(Services, null);
+        }
+
+        protected override object CreateAddViewParameters()
+        {
+            return MasterId == 0 ? null : new AccessUserVisitorAddViewParameters(MasterId, false);
+        }
+
+        protected override IEditViewPresenter CreateEditViewPresenter(int id)
+        {
+            return new AccessUserVisitorEditViewPresenter(Services, null);
+        }
+
+        public void OnShowCreateVisitorWizardCommand()
+        {
+            ShowWizard(new AccessUserPersonOnlineManagementWizardViewParameters(AccessUserPersonOnlineManagementWizardMode.Creation, null, MasterId == 0 ? (int?)null : MasterId));
+        }
+
+        public void OnShowDeleteVisitorWizardCommand()
+        {
+            if (SelectedRowId != null)
+            {
+                ShowWizard(new AccessUserPersonOnlineManagementWizardViewParameters(AccessUserPersonOnlineManagementWizardMode.Delete, System.Convert.ToInt32(SelectedRowId)));
+            }
+        }
+
+        /// <summary>The persons' online wizard; the list is read again when it changed a visitor.</summary>
+        private void ShowWizard(AccessUserPersonOnlineManagementWizardViewParameters parameters)
+        {
+            var presenter = PresenterManager.GetPresenterInstance<IAccessUserPersonOnlineManagementWizardViewPresenter>()
+                ?? PresenterManager.CreatePresenterInstance<IAccessUserPersonOnlineManagementWizardViewPresenter>();
+            presenter.ShowDialog(null, parameters, View);
+            if (presenter.HasPersonAdded || presenter.HasPersonUpdated || presenter.HasPersonDeleted)
+            {
+                RefreshView();
+            }
+        }
+
+        public void OnShowUsersLocationCommand()
+        {
+            PresenterManager.CreatePresenterInstance<IAccessUserVisitorsLocationViewPresenter>()
+                .ShowView(ShowMode.Default, new AccessUsersLocationViewParameters
+                {
+                    UsersIds = SelectedRowId == null ? new int[0] : new[] { System.Convert.ToInt32(SelectedRowId) }
+                });
+        }
+
+        public void OnShowCardTemplateSelectViewCommand()
+        {
+        }
+
+        public void OnDeletePermanentlyCommand()
+        {
+        }
+
+        public void OnShowDeletedViewCommand()
+        {
+        }
+
+        public void OnSynchronizeCommand()
+        {
+        }
+
+        public void OnShowResetCredentialAPBCommand()
+        {
+        }
+    }
+}
