@@ -21,6 +21,12 @@ namespace Dratara.Racs.Application.Services.Data
 
         IList<CustomFieldDefinition> GetAllListItems();
 
+        CustomFieldDefinition GetById(int id);
+
+        CustomFieldDefinition GetTemplate();
+
+        void Delete(CustomFieldDefinition entity, bool autoUnlinkRelatedObjects, bool clientWins);
+
         IList<CustomFieldDefinitionValue> GetValues(int id);
 
         int Insert(CustomFieldDefinition entity);

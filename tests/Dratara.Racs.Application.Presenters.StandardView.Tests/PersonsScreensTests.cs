@@ -231,5 +231,32 @@ namespace Dratara.Racs.Application.Presenters.StandardView.Tests
             Assert.Equal(EditViewDialogResult.Canceled, result);
             Assert.Equal("Day guards", groups.GetById(id).Name);
         }
+
+        [Fact]
+        public void ACustomFieldDefinitionIsAddedForTheUsersKindAndOfTheTypeChosenInItsDialog()
+        {
+            object result = null;
+            var presenter = new CustomFieldDefinitionAddViewPresenter(_services, null);
+
+            RunDialog(() => presenter.ShowDialog(r => result = r),
+                dialog =>
+                {
+                    Find<TextEdit>(dialog, "txtName").Text = "Licence plate";
+                    Find<TextEdit>(dialog, "txtScreenLabel").Text = "Plate";
+                    foreach (var name in new[] { "cmbTargetObject", "cmbFieldType" })
+                    {
+                        var combo = Find<Control>(dialog, name);
+                        combo.GetType().GetProperty("SelectedIndex").SetValue(combo, 1);
+                    }
+                    Find<SimpleButton>(dialog, "btnOK").PerformClick();
+                });
+
+            Assert.Equal(AddViewDialogResult.Success, result);
+            var added = Service<ICustomFieldDefinitionProxyService>().GetById(presenter.AddedRowId);
+            Assert.Equal("Licence plate", added.Name);
+            Assert.Equal("Plate", added.ScreenLabel);
+            Assert.Equal((int)Dratara.Domain.Core.RacsSystemObjectCodes.AccessUserVisitor, added.TargetObjectCode);
+            Assert.Equal((int)Dratara.Racs.Domain.MainModule.Enumerations.CustomFieldType.Values, added.FieldType);
+        }
     }
 }

@@ -14,6 +14,10 @@ namespace Dratara.Racs.Domain.MainModule.Entities
 
         public int TargetObjectCode { get; set; }
 
+        public bool IsRequired { get; set; }
+
+        public string DefaultValue { get; set; }
+
         public ICollection<object> Values { get; set; }
 
         /// <summary>
