@@ -149,6 +149,11 @@ namespace Dratara.Racs.Application.Services.Data
             _rights.SetEnabled(accessUserAssetId, accessRightsId, true);
         }
 
+        public void RemoveAssignedAccessRights(int accessUserAssetId, int accessRightsId)
+        {
+            _rights.Remove(accessUserAssetId, accessRightsId);
+        }
+
         public void DisableAssignedAccessRights(int accessUserAssetId, int accessRightsId)
         {
             _rights.SetEnabled(accessUserAssetId, accessRightsId, false);

@@ -112,6 +112,11 @@ namespace Dratara.Racs.Application.Services.Data
             _rights.SetEnabled(accessUserGroupId, accessRightsId, true);
         }
 
+        public void RemoveAssignedAccessRights(int accessUserGroupId, int accessRightsId)
+        {
+            _rights.Remove(accessUserGroupId, accessRightsId);
+        }
+
         public void DisableAssignedAccessRights(int accessUserGroupId, int accessRightsId)
         {
             _rights.SetEnabled(accessUserGroupId, accessRightsId, false);

@@ -31,6 +31,8 @@ namespace Dratara.Racs.Application.Services.Data
 
         void DisableAssignedAccessRights(int accessUserAssetId, int accessRightsId);
 
+        void RemoveAssignedAccessRights(int accessUserAssetId, int accessRightsId);
+
         void EnableAssignedAccessRights(int accessUserAssetId, int accessRightsId);
 
         IList<AccessUserAsset> GetAll();

@@ -27,6 +27,8 @@ namespace Dratara.Racs.Application.Services.Data
 
         void DisableAssignedAccessRights(int accessUserGroupId, int accessRightsId);
 
+        void RemoveAssignedAccessRights(int accessUserGroupId, int accessRightsId);
+
         void EnableAssignedAccessRights(int accessUserGroupId, int accessRightsId);
 
         IList<AccessUserGroup> GetAll();

@@ -30,6 +30,7 @@ namespace Dratara.Racs.Application.Presenters.StandardView
 
         protected override IEnumerable<IBaseViewPresenter> CreateTabPresenters()
         {
+            yield return new AccessUserAssetAccessRightsAssignedListViewPresenter(Services, null);
             yield return new AccessUserAssetAccessUserPersonAssignedListViewPresenter(Services, null);
             yield return new AccessUserAssetAccessCredentialAssignedListViewPresenter(Services, null);
         }

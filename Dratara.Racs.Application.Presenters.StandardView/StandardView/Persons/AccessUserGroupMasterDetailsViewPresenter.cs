@@ -30,6 +30,7 @@ namespace Dratara.Racs.Application.Presenters.StandardView
 
         protected override IEnumerable<IBaseViewPresenter> CreateTabPresenters()
         {
+            yield return new AccessUserGroupAccessRightsAssignedListViewPresenter(Services, null);
             yield return new AccessUserGroupAccessUserPersonAssignedListViewPresenter(Services, null);
             yield return new AccessUserGroupAccessUserAssetAssignedListViewPresenter(Services, null);
         }

@@ -31,6 +31,7 @@ namespace Dratara.Racs.Application.Presenters.StandardView
 
         protected override IEnumerable<IBaseViewPresenter> CreateTabPresenters()
         {
+            yield return new AccessUserPersonAccessRightsAssignedListViewPresenter(Services, null);
             yield return new AccessUserPersonAccessUserAssetAssignedListViewPresenter(Services, null);
             yield return new AccessUserPersonAccessCredentialAssignedListViewPresenter(Services, null);
         }

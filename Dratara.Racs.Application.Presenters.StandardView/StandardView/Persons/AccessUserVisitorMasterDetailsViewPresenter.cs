@@ -31,6 +31,7 @@ namespace Dratara.Racs.Application.Presenters.StandardView
 
         protected override IEnumerable<IBaseViewPresenter> CreateTabPresenters()
         {
+            yield return new AccessUserVisitorAccessRightsAssignedListViewPresenter(Services, null);
             yield return new AccessUserVisitorAccessUserAssetAssignedListViewPresenter(Services, null);
             yield return new AccessUserVisitorAccessCredentialAssignedListViewPresenter(Services, null);
         }

@@ -4,6 +4,11 @@ namespace Dratara.Racs.Domain.MainModule.Entities
     {
         public int AccessRightId { get; set; }
 
+        public string AccessRightName { get; set; }
+
+        /// <summary>The kind of the access rights (AccessRights.Type).</summary>
+        public byte AssignedRightType { get; set; }
+
         public bool Inherited { get; set; }
 
         public string InheritedFromObjectName { get; set; }

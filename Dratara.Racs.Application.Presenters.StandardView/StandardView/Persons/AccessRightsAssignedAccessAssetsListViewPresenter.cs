@@ -1,0 +1,62 @@
+using System.Collections.Generic;
+using System.Linq;
+using Dratara.Application.Presenters.Core;
+using Dratara.Application.Presenters.StandardView.Core;
+using Dratara.Application.Services.Core.ServerProxy;
+using Dratara.Racs.Application.Services.Data;
+using Dratara.Racs.Application.Views.StandardView;
+using Dratara.Racs.Domain.MainModule.Entities;
+using IServiceProvider = Dratara.Application.Services.Core.IServiceProvider;
+
+namespace Dratara.Racs.Application.Presenters.StandardView
+{
+    /// <summary>
+    /// The assets the access rights are assigned to (not those that inherit them from their group).
+    /// </summary>
+    [ViewPresenter]
+    public class AccessRightsAssignedAccessAssetsListViewPresenter : EntityAssignedListViewPresenter<IAccessRightsAssignedAccessAssetsListView, AccessRightsUserViewData>,
+        IAccessRightsAssignedAccessAssetsListViewEvents
+    {
+        public AccessRightsAssignedAccessAssetsListViewPresenter(IServiceProvider services, string viewRunParameters)
+            : base(services, viewRunParameters)
+        {
+        }
+
+        private IAccessUserAssetProxyService Assets
+        {
+            get { return Services.GetService<IServerProxy>().GetService<IAccessUserAssetProxyService>(); }
+        }
+
+        protected override IEnumerable<AccessRightsUserViewData> GetAssigned(int masterId)
+        {
+            return Assets.GetAllListItems()
+                .Where(a => Assets.GetAssignedAccessRights(a.ID, true).Any(r => r.AccessRightsID == masterId && !r.InheritedFromGroup))
+                .Select(a => new AccessRightsUserViewData { UserId = a.ID, UserName = a.Name });
+        }
+
+        protected override int GetId(AccessRightsUserViewData item)
+        {
+            return item.UserId;
+        }
+
+        protected override void FillControls(AccessRightsUserViewData[] items)
+        {
+            AssignedListView.InitColumns();
+            AssignedListView.FillControls(items);
+        }
+
+        protected override void Remove(int masterId, int id)
+        {
+            Assets.RemoveAssignedAccessRights(id, masterId);
+        }
+
+        protected override IAssignViewPresenter CreateAssignViewPresenter()
+        {
+            return Services.GetService<IViewPresenterManager>().CreatePresenterInstance<IAccessRightsAccessUserAssetAssignViewPresenter>(MasterId.ToString());
+        }
+
+        public void OnTestCommand()
+        {
+        }
+    }
+}

@@ -1,0 +1,49 @@
+using System.Collections.Generic;
+using System.Linq;
+using Dratara.Application.Presenters.Core;
+using Dratara.Application.Services.Core.ServerProxy;
+using Dratara.Racs.Application.Services.Data;
+using Dratara.Racs.Application.Views.StandardView;
+using Dratara.Racs.Domain.MainModule.Entities;
+using IServiceProvider = Dratara.Application.Services.Core.IServiceProvider;
+
+namespace Dratara.Racs.Application.Presenters.StandardView
+{
+    /// <summary>
+    /// Assigns to a user group access rights not yet assigned to it.
+    /// </summary>
+    [ViewPresenter]
+    public class AccessUserGroupAccessRightsAssignViewPresenter : EntityAssignViewPresenter<IAccessUserGroupAccessRightsAssignView, AccessRights>, IAccessUserGroupAccessRightsAssignViewEvents
+    {
+        public AccessUserGroupAccessRightsAssignViewPresenter(IServiceProvider services, string viewRunParameters)
+            : base(services, viewRunParameters)
+        {
+        }
+
+        private IAccessUserGroupProxyService Holders
+        {
+            get { return Services.GetService<IServerProxy>().GetService<IAccessUserGroupProxyService>(); }
+        }
+
+        protected override IEnumerable<AccessRights> GetAssignable(int masterId)
+        {
+            var assigned = new HashSet<int>(Holders.GetAssignedAccessRights(masterId).Select(a => a.AccessRightsID));
+            return Services.GetService<IServerProxy>().GetService<IAccessRightsProxyService>().GetAllListItems(CurrentSessionToken)
+                .Where(r => !r.IsTemplate && !assigned.Contains(r.ID));
+        }
+
+        protected override void FillControls(AccessRights[] items)
+        {
+            DialogView.FillControls(items);
+        }
+
+        protected override void Assign(int masterId, int[] ids)
+        {
+            Holders.AssignAccessRights(masterId, ids);
+        }
+
+        public void OnTestCommand()
+        {
+        }
+    }
+}

@@ -1,0 +1,26 @@
+using System.Collections.Generic;
+using System.Linq;
+using Dratara.Domain.Core;
+using Dratara.Racs.Domain.MainModule.Entities;
+
+namespace Dratara.Racs.Application.Presenters.StandardView
+{
+    /// <summary>The rows of a user's list of access rights: its own and those it inherits from its group.</summary>
+    public static class AssignedRightsRows
+    {
+        public static List<AssignedRightsViewData> Of(IEnumerable<AssignedAccessRights> assigned, IEnumerable<AccessRights> rights)
+        {
+            var types = rights.ToDictionary(r => r.ID, r => r.Type);
+            return assigned.Select(a => new AssignedRightsViewData
+            {
+                AccessRightId = a.AccessRightsID,
+                AccessRightName = a.AccessRightsName,
+                AssignedRightType = types.TryGetValue(a.AccessRightsID, out var type) ? type : (byte)0,
+                Inherited = a.InheritedFromGroup || a.InheritedFromUser,
+                InheritedFromObjectType = a.InheritedFromGroup ? (int)RacsSystemObjectCodes.AccessUserGroup : 0,
+                AssignedRightEnabled = a.Enable,
+                State = a.State
+            }).ToList();
+        }
+    }
+}
