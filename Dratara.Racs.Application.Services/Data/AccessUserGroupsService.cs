@@ -79,7 +79,7 @@ namespace Dratara.Racs.Application.Services.Data
 
         public void Update(AccessUserGroup orginal, AccessUserGroup modified, bool clientWins = false, bool avoidAuthorization = false)
         {
-            Update(orginal, modified, clientWins);
+            base.Update(orginal, modified, clientWins);
         }
 
         public IList<AccessUserGroupSnapshot> GetEntitySnapshots(int id)
@@ -110,6 +110,11 @@ namespace Dratara.Racs.Application.Services.Data
         public void EnableAssignedAccessRights(int accessUserGroupId, int accessRightsId)
         {
             _rights.SetEnabled(accessUserGroupId, accessRightsId, true);
+        }
+
+        public void RemoveAssignedAccessRights(int accessUserGroupId, int accessRightsId)
+        {
+            _rights.Remove(accessUserGroupId, accessRightsId);
         }
 
         public void DisableAssignedAccessRights(int accessUserGroupId, int accessRightsId)
