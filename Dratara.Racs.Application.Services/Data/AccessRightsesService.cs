@@ -71,7 +71,7 @@ namespace Dratara.Racs.Application.Services.Data
         public void Update(AccessRights orginal, AccessRights modified, bool clientWins = false, Guid sessionToken = default(Guid))
         {
             CheckWrite(sessionToken, modified.ID);
-            Update(orginal, modified, clientWins);
+            base.Update(orginal, modified, clientWins);
         }
 
         public IList<AccessRightsSnapshot> GetEntitySnapshots(int entityId)

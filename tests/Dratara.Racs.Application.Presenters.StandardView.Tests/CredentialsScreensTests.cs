@@ -1,0 +1,286 @@
+using System;
+using System.Linq;
+using System.Windows.Forms;
+using DevExpress.XtraEditors;
+using Microsoft.Practices.Unity;
+using Microsoft.Practices.Unity.InterceptionExtension;
+using Dratara.Application.Presenters.Core;
+using Dratara.Application.Presenters.StandardView.Core;
+using Dratara.Application.Services.AuthorizationService;
+using Dratara.Application.Services.Core;
+using Dratara.Application.Services.Core.ServerProxy;
+using Dratara.Application.Services.Data;
+using Dratara.Domain.Common.Entities;
+using Dratara.Infrastructure.Configuration.Core;
+using Dratara.Application.Services.LookAndFeel;
+using Dratara.Infrastructure.Data.Core;
+using Dratara.Presentation.WindowsForms.Core.ServicesCache;
+using Dratara.Racs.Application.Services.Images;
+using Dratara.Racs.Application.Services.Data;
+using Dratara.Racs.Domain.MainModule.Entities;
+using Dratara.Racs.Infrastructure.Data.EF.CodeFirst;
+using Dratara.Racs.Infrastructure.Data.Tests;
+using Xunit;
+using WinFormsViews = Dratara.Racs.Presentation.WindowsForms.Views;
+
+// The screens' tests show modal WinForms dialogs and act on the one on screen: they run one after the other.
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
+namespace Dratara.Racs.Application.Presenters.StandardView.Tests
+{
+    /// <summary>
+    /// The credentials, access rights and policies screens as the program joins them: their presenters on 062's views
+    /// (put on screen by the program's loader base), the data services of the application's container on a migrated
+    /// database; then the rules the screens rest on (the access preview, the credentials allowed at a door, card number lists).
+    /// </summary>
+    public class CredentialsScreensTests : IClassFixture<MigratedDatabase>
+    {
+        private class TestViewLoader : Dratara.Racs.Presentation.WindowsForms.Common.RacsBaseViewLoader
+        {
+        }
+
+        private readonly MigratedDatabase _database;
+        private readonly ServiceContainer _services = new ServiceContainer();
+        private readonly IServerProxy _serverProxy;
+
+        public CredentialsScreensTests(MigratedDatabase database)
+        {
+            _database = database;
+            IUnityContainer container = new UnityContainer();
+            container.AddNewExtension<Interception>();
+            container.AddNewExtension<DataContextExtension>();
+            container.AddNewExtension<DataRepositoriesExtension>();
+            container.AddNewExtension<DataServicesExtension>();
+            container.AddNewExtension<AuthorizationServiceExtension>();
+            container.AddNewExtension<LicensingServiceExtension>();
+            container.AddNewExtension<ConfigurationManagerExtension>();
+            container.RegisterInstance<IConfigurationManager>(database.ConfigurationManager);
+            container.RegisterType<IServerProxy, UnityServerProxy>(new ContainerControlledLifetimeManager());
+            container.RegisterType<ISessionManager, SessionManager>();
+            container.RegisterInstance<IDataContextFactory>(container.Resolve<IRacsDataContextFactory>());
+            container.RegisterInstance<IOperatorProxyService>(container.Resolve<IRacsOperatorsService>());
+            container.RegisterInstance<IOrganizationProxyService>(container.Resolve<IRacsOrganizationsService>());
+            _serverProxy = container.Resolve<IServerProxy>();
+            _services.AddService<IServerProxy>(_serverProxy);
+            _services.AddService<IViewLoader>(new TestViewLoader());
+            ViewServicesCache.LookAndFeelService = new LookAndFeelService();
+            ViewServicesCache.SystemImageService = new VisoImageService(ViewServicesCache.LookAndFeelService);
+        }
+
+        private T Data<T>() => _serverProxy.GetService<T>();
+
+        /// <summary>Stores the object as an installed system has it (past the licence's limits: no licence here).</summary>
+        private T Add<T>(T entity) where T : class
+        {
+            using (var context = _database.ContextFactory.Create())
+            {
+                context.Add(entity);
+                context.SaveChanges();
+            }
+            return entity;
+        }
+
+        private AccessPoint AddAccessPoint(string name) =>
+            Add(new AccessPoint { Name = name, AccessController = new AccessController { Name = "Controller", Network = new Network { Name = "LAN" } } });
+
+        [Fact]
+        public void The_access_rights_edit_dialog_stores_what_the_operator_typed()
+        {
+            var rights = Data<IAccessRightsProxyService>();
+            var id = rights.Insert(new AccessRights { Name = "Day shift", Enable = true });
+            OnDialog<WinFormsViews.AccessRightsEditView>(edit =>
+            {
+                Find<TextEdit>(edit, "txtName").Text = "Night shift";
+                Find<SimpleButton>(edit, "btnOK").PerformClick();
+            });
+            object result = null;
+
+            new AccessRightsEditViewPresenter(_services, null).ShowDialog(r => result = r, new EditViewParameters { Id = id });
+
+            Assert.Equal(EditViewDialogResult.Success, result);
+            Assert.Equal("Night shift", rights.GetById(id).Name);
+        }
+
+        [Fact]
+        public void An_access_rights_group_is_added_and_given_access_rights_in_its_dialogs()
+        {
+            var rightsId = Data<IAccessRightsProxyService>().Insert(new AccessRights { Name = "Lobby", Enable = true });
+            OnDialog<WinFormsViews.AccessRightsGroupAddView>(add =>
+            {
+                Find<TextEdit>(add, "txtGroupName").Text = "Staff";
+                Find<SimpleButton>(add, "btnOK").PerformClick();
+            });
+            var addPresenter = new AccessRightGroupAddViewPresenter(_services, null);
+            object added = null;
+            addPresenter.ShowDialog(r => added = r);
+            var groupId = addPresenter.AddedRowId;
+            Assert.Equal(AddViewDialogResult.Success, added);
+            Assert.Equal("Staff", Data<IAccessRightsGroupProxyService>().GetById(groupId).Name);
+
+            var assignPresenter = new AccessRightGroupRightsAssignViewPresenter(_services, null);
+            OnDialog<WinFormsViews.AccessRightGroupRightsAssignView>(assign =>
+            {
+                assignPresenter.OnSelectAllCommand();
+                assignPresenter.OnAssignCommand();
+            });
+            object assigned = null;
+            assignPresenter.ShowDialog(r => assigned = r, new AssignViewParameters { Id = groupId });
+
+            Assert.Equal(AssignViewDialogResult.Success, assigned);
+            Assert.Contains(rightsId, Data<IAccessRightsGroupProxyService>().GetAssignedAccessRights(groupId).Select(r => r.ID));
+        }
+
+        [Fact]
+        public void A_credential_data_input_changed_meanwhile_shows_the_concurrency_dialog_whose_save_stores_the_operators_version()
+        {
+            var inputs = Data<ICredentialDataInputProxyService>();
+            var id = Add(new CredentialDataInput { Name = "Reader" }).ID;
+            var concurrencyShown = false;
+            OnDialog<WinFormsViews.CredentialDataInputEditView>(edit =>
+            {
+                var stored = inputs.GetById(id);
+                var changed = stored.Clone<CredentialDataInput>();
+                changed.Name = "Reader (other operator)";
+                inputs.Update(stored, changed, false);
+                Find<TextEdit>(edit, "txtName").Text = "Entrance reader";
+                OnDialog<WinFormsViews.CredentialDataInputOptimisticConcurrencyView>(concurrency =>
+                {
+                    concurrencyShown = true;
+                    Find<SimpleButton>(concurrency, "btnOK").PerformClick();
+                });
+                Find<SimpleButton>(edit, "btnOK").PerformClick();
+                Find<SimpleButton>(edit, "btnCancel").PerformClick();
+            });
+
+            new CredentialDataInputEditViewPresenter(_services, null).ShowDialog(r => { }, new EditViewParameters { Id = id });
+
+            Assert.True(concurrencyShown);
+            Assert.Equal("Entrance reader", inputs.GetById(id).Name);
+        }
+
+        [Fact]
+        public void An_access_points_credential_data_inputs_are_assigned_in_the_assign_dialog_and_removed_from_its_list()
+        {
+            var point = AddAccessPoint("Gate");
+            var inputId = Add(new CredentialDataInput { Name = "Gate reader", AccessControllerID = point.AccessControllerID }).ID;
+            var list = new AccessPointCredentialDataInputAssignedListViewPresenter(_services, null);
+            list.ShowView(ShowMode.Document, new MasterDetailsViewParameters { Id = point.ID });
+            Pump();
+            OnDialog<WinFormsViews.AccessPointCredentialDataInputAssignView>(assign =>
+            {
+                var presenter = (AccessPointCredentialDataInputAssignViewPresenter)((Dratara.Application.Views.Core.IBaseView)assign).EventsHandler;
+                presenter.OnSelectAllCommand();
+                presenter.OnAssignCommand();
+            });
+
+            list.OnAssignCommand();
+
+            Assert.Equal(new[] { inputId }, Data<ICredentialDataInputProxyService>().GetByAccessPointId(point.ID).Select(i => i.ID));
+            ((Control)list.View).FindForm().Close();
+        }
+
+        [Fact]
+        public void The_access_preview_shows_the_days_within_the_rights_validity_of_the_rules_that_name_the_point()
+        {
+            var point = AddAccessPoint("Door");
+            var other = AddAccessPoint("Other door");
+            var rights = Data<IAccessRightsProxyService>();
+            var day = new DateTime(2026, 3, 2);
+            var validId = rights.Insert(new AccessRights { Name = "From noon", Enable = true, ActivationTime = day.AddDays(1).AddHours(12) });
+            rights.InsertAccessRule(validId, new AccessRule { Enable = true, Type = (byte)AccessRuleType.Positive, ParameterValue = point.ID });
+            var elsewhereId = rights.Insert(new AccessRights { Name = "Elsewhere", Enable = true });
+            rights.InsertAccessRule(elsewhereId, new AccessRule { Enable = true, Type = (byte)AccessRuleType.Positive, ParameterValue = other.ID });
+            var disabledId = rights.Insert(new AccessRights { Name = "Disabled", Enable = false });
+            rights.InsertAccessRule(disabledId, new AccessRule { Enable = true, Type = (byte)AccessRuleType.Positive, ParameterValue = point.ID });
+            var credentials = Data<IAccessCredentialProxyService>();
+            var credential = AccessCredential.CreateNew("Card", 0, null, null, null, null, 0, 0, false, false, false);
+            credential.ID = credentials.Insert(credential);
+            credentials.AssignAccessRights(credential, new[] { validId, elsewhereId, disabledId }, false, Guid.Empty);
+
+            var ranges = new AccessPreviewViewPresenter(_services, null).Preview(credential.ID, point.ID, day, day.AddDays(2));
+
+            Assert.Equal(new[] { Tuple.Create(day.AddDays(1).AddHours(12), day.AddDays(2)), Tuple.Create(day.AddDays(2), day.AddDays(3)) },
+                ranges.Select(r => Tuple.Create(r.StartTime, r.EndTime)));
+            Assert.All(ranges, r => Assert.Equal("From noon", r.Description));
+        }
+
+        [Fact]
+        public void The_credentials_allowed_at_a_door_are_those_enabled_holding_its_rights_directly_or_through_a_group()
+        {
+            var point = AddAccessPoint("Vault");
+            var rights = Data<IAccessRightsProxyService>();
+            var rightsId = rights.Insert(new AccessRights { Name = "Vault", Enable = true });
+            rights.InsertAccessRule(rightsId, new AccessRule { Enable = true, Type = (byte)AccessRuleType.Positive, ParameterValue = point.ID });
+            var groups = Data<IAccessRightsGroupProxyService>();
+            var groupId = groups.Insert(new AccessRightsGroup { Name = "Vault staff" });
+            groups.AssignAccessRights(groups.GetById(groupId), new[] { rightsId }, false);
+            var credentials = Data<IAccessCredentialProxyService>();
+            AccessCredential Add(string name, int disable)
+            {
+                var credential = AccessCredential.CreateNew(name, 0, null, null, null, null, 0, 0, false, false, false);
+                credential.Disable = disable;
+                credential.ID = credentials.Insert(credential);
+                return credential;
+            }
+            credentials.AssignAccessRights(Add("Direct", 0), new[] { rightsId }, false, Guid.Empty);
+            credentials.AssignAccessRightsGroups(Add("Through group", 0), new[] { groupId }, false);
+            credentials.AssignAccessRights(Add("Disabled", 1), new[] { rightsId }, false, Guid.Empty);
+            Add("Without rights", 0);
+
+            var allowed = new AccessDoorAllowedCredentialsViewPresenter(_services, null).AllowedCredentials(point.ID);
+
+            Assert.Equal(new[] { "Direct", "Through group" }, allowed.Select(c => c.UserName).OrderBy(n => n));
+        }
+
+        [Fact]
+        public void A_card_number_list_keeps_each_decimal_or_hexadecimal_number_once_and_leaves_other_lines_out()
+        {
+            Assert.Equal(new[] { "123", "31", "7" },
+                CredentialAuthenticationFactorCardNumberListReadViewPresenter.ReadCardNumbers(new[] { "123", "0x1F", "card", "123", " 7 ", "" }));
+        }
+
+        /// <summary>Acts on the dialog with the view of the type once it is on screen.</summary>
+        private static void OnDialog<TView>(Action<TView> act) where TView : Control
+        {
+            var timer = new Timer { Interval = 50 };
+            timer.Tick += (s, e) =>
+            {
+                var dialog = System.Windows.Forms.Application.OpenForms.Cast<Form>().LastOrDefault(f => f.Visible && f.Modal);
+                var view = dialog == null ? null : Find<TView>(dialog);
+                if (view == null)
+                {
+                    return;
+                }
+                timer.Stop();
+                timer.Dispose();
+                act(view);
+            };
+            timer.Start();
+        }
+
+        private static T Find<T>(Control root, string name = null) where T : Control
+        {
+            foreach (Control child in root.Controls)
+            {
+                if (child is T found && (name == null || found.Name == name))
+                {
+                    return found;
+                }
+                var inner = Find<T>(child, name);
+                if (inner != null)
+                {
+                    return inner;
+                }
+            }
+            return null;
+        }
+
+        private static void Pump()
+        {
+            for (var i = 0; i < 10; i++)
+            {
+                System.Windows.Forms.Application.DoEvents();
+            }
+        }
+    }
+}
