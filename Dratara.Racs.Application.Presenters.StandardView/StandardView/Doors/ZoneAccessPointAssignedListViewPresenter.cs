@@ -67,7 +67,7 @@ namespace Dratara.Racs.Application.Presenters.StandardView
 
         protected override object GetRowsDataFromDatasource(int[] rowIds)
         {
-            return GetAssignedAccessPoints(MasterId).Where(p => rowIds.Contains(p.ID)).ToArray();
+            return GetAssignedAccessPoints(MasterId).Where(p => rowIds.Contains(p.ID)).ToList();
         }
 
         protected override RemoveSelectedRowAssignFromDatasourceResult RemoveSelectedRowAssignFromDatasource(int[] rowIds)

@@ -1,0 +1,126 @@
+using System.Linq;
+using System.Windows.Forms;
+using Dratara.Application.Presenters.Core;
+using Dratara.Application.Presenters.StandardView.Core;
+using Dratara.Domain.Common.Entities;
+using Dratara.Domain.Communication.Entities;
+using Dratara.Racs.Application.Services.Data;
+using Dratara.Racs.Domain.MainModule.Entities;
+using Dratara.Racs.Infrastructure.Data.Tests;
+using Xunit;
+
+namespace Dratara.Racs.Application.Presenters.StandardView.Tests
+{
+    /// <summary>
+    /// The screens of doors, access points and zones.
+    /// </summary>
+    public class DoorsScreensTests : RegisteredScreensTests
+    {
+        public DoorsScreensTests(MigratedDatabase database) : base(database)
+        {
+        }
+
+        private AccessController AddController(string name)
+        {
+            var controller = new AccessController { Name = name, Network = new Network { Name = name + " LAN" } };
+            using (var context = Database.ContextFactory.Create())
+            {
+                context.Add(controller);
+                context.SaveChanges();
+            }
+            return controller;
+        }
+
+        [Fact]
+        public void The_door_groups_list_of_a_controller_shows_only_that_controllers_groups()
+        {
+            var controller = AddController("Main hall");
+            var other = AddController("Garage");
+            using (var context = Database.ContextFactory.Create())
+            {
+                context.AddRange(new AccessDoorGroup { Name = "Ground floor", AccessControllerID = controller.ID },
+                    new AccessDoorGroup { Name = "Ramp", AccessControllerID = other.ID });
+                context.SaveChanges();
+            }
+
+            var list = new AccessDoorGroupListViewPresenter(Services, null);
+            list.ShowView(ShowMode.Document, new MasterDetailsViewParameters { ParametersType = MasterDetailsViewParametersType.Id, Id = controller.ID });
+
+            var view = (Control)list.View;
+            Assert.Equal(1, RowCount(view));
+            view.FindForm().Close();
+        }
+
+        [Fact]
+        public void The_access_zone_renamed_in_its_edit_dialog_is_stored()
+        {
+            var reset = new Schedule { Name = "Midnight" };
+            using (var context = Database.ContextFactory.Create())
+            {
+                context.Add(reset);
+                context.SaveChanges();
+            }
+            var zone = new AccessZone
+            {
+                Name = "Lobby", PassbackMode = 0, KeypadShortcut = 0, AccessController = new AccessController { Name = "Lobby controller", Network = new Network { Name = "Lobby LAN" } },
+                OccupancyResetScheduleID = reset.ID, PassbackResetScheduleID = reset.ID, PassbackActivityScheduleID = reset.ID,
+                CredentialUseRemainingResetScheduleID = reset.ID, CredentialDaysRemainingResetScheduleID = reset.ID, CredentialAbsenteeTimeResetScheduleID = reset.ID
+            };
+            using (var context = Database.ContextFactory.Create())
+            {
+                context.Add(zone);
+                context.SaveChanges();
+            }
+            object result = null;
+            OnDialog(dialog =>
+            {
+                Type(dialog, "txtName", "Reception");
+                Click(dialog, "btnOK");
+            });
+
+            new AccessZoneEditViewPresenter(Services, null).ShowDialog(r => result = r, new EditViewParameters { Id = zone.ID });
+
+            Assert.Equal(EditViewDialogResult.Success, result);
+            Assert.Equal("Reception", ServerProxy.GetService<IAccessZoneProxyService>().GetById(zone.ID).Name);
+        }
+
+        [Fact]
+        public void A_perimeter_zone_takes_the_access_points_picked_in_its_assign_dialog_as_entries()
+        {
+            var server = new CommunicationServer { Name = "Server" };
+            var gate = new AccessPoint { Name = "Gate" };
+            using (var context = Database.ContextFactory.Create())
+            {
+                context.AddRange(server, gate);
+                context.SaveChanges();
+            }
+            var zones = ServerProxy.GetService<IPerimeterZoneProxyService>();
+            var zone = new PerimeterZone { Name = "Site", CommunicationServerID = server.ID };
+            using (var context = Database.ContextFactory.Create())
+            {
+                context.Add(zone);
+                context.SaveChanges();
+            }
+            var zoneId = zone.ID;
+            var offered = 0;
+            OnDialog(dialog =>
+            {
+                offered = RowCount(dialog);
+                Click(dialog, "btnSelectAll");
+                Click(dialog, "btnOK");
+            });
+
+            var list = new PerimeterZoneEntryAccessPointAssignedListViewPresenter(Services, null);
+            list.ShowView(ShowMode.Document, new MasterDetailsViewParameters { ParametersType = MasterDetailsViewParametersType.Id, Id = zoneId });
+            var view = (Control)list.View;
+            Assert.Equal(0, RowCount(view));
+            list.OnAssignCommand();
+
+            Assert.True(offered >= 1);
+            Assert.Contains(zones.GetEntryPoints(zoneId), p => p.ID == gate.ID);
+            Assert.Empty(zones.GetExitPoints(zoneId));
+            Assert.True(RowCount(view) >= 1);
+            view.FindForm().Close();
+        }
+    }
+}

@@ -1,0 +1,69 @@
+using System.Linq;
+using Dratara.Application.Presenters.Core;
+using Dratara.Application.Presenters.StandardView.Core;
+using Dratara.Racs.Application.Services.Data;
+using Dratara.Racs.Infrastructure.Data.Tests;
+using Xunit;
+
+namespace Dratara.Racs.Application.Presenters.StandardView.Tests
+{
+    /// <summary>
+    /// The screens of schedules, calendars and special events.
+    /// </summary>
+    public class SchedulesScreensTests : RegisteredScreensTests
+    {
+        public SchedulesScreensTests(MigratedDatabase database) : base(database)
+        {
+        }
+
+        [Fact]
+        public void A_calendar_added_through_its_dialog_is_renamed_through_the_edit_dialog()
+        {
+            var calendars = ServerProxy.GetService<ICalendarProxyService>();
+            object added = null;
+            object edited = null;
+            OnDialog(dialog =>
+            {
+                Type(dialog, "txtName", "Holidays");
+                Click(dialog, "btnOK");
+            });
+            var add = new CalendarAddViewPresenter(Services, null);
+            add.ShowDialog(r => added = r, new AddViewParameters());
+
+            Assert.Equal(AddViewDialogResult.Success, added);
+            Assert.Equal("Holidays", calendars.GetById(add.AddedRowId).Name);
+
+            OnDialog(dialog =>
+            {
+                Type(dialog, "txtName", "Public holidays");
+                Click(dialog, "btnOK");
+            });
+            new CalendarEditViewPresenter(Services, null).ShowDialog(r => edited = r, new EditViewParameters { Id = add.AddedRowId });
+
+            Assert.Equal(EditViewDialogResult.Success, edited);
+            Assert.Equal("Public holidays", calendars.GetById(add.AddedRowId).Name);
+        }
+
+        [Fact]
+        public void The_add_dialog_keeps_a_calendar_without_a_name_out_of_the_database()
+        {
+            var calendars = ServerProxy.GetService<ICalendarProxyService>();
+            var before = calendars.GetAll().Count;
+            var stillOpen = false;
+            object result = null;
+            OnDialog(dialog =>
+            {
+                Type(dialog, "txtName", " ");
+                Click(dialog, "btnOK");
+                stillOpen = dialog.Visible;
+                Click(dialog, "btnCancel");
+            });
+
+            new CalendarAddViewPresenter(Services, null).ShowDialog(r => result = r, new AddViewParameters());
+
+            Assert.True(stillOpen);
+            Assert.Equal(AddViewDialogResult.Canceled, result);
+            Assert.Equal(before, calendars.GetAll().Count);
+        }
+    }
+}
