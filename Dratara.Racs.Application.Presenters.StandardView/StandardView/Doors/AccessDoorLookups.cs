@@ -12,9 +12,10 @@ using Dratara.Racs.Infrastructure.Data.Cache;
 namespace Dratara.Racs.Application.Presenters.StandardView
 {
     /// <summary>
-    /// The choices the door and zone screens offer: auto-relock values, elevator sides, keypad
-    /// shortcuts, passback modes and occupancy limits (value lists), the door modes (the values of
-    /// authentication-policy schedules) and the schedules that set them.
+    /// The choices the door, access point and zone screens offer: auto-relock values, elevator
+    /// sides, keypad shortcuts, passback modes, occupancy limits, access directions, authorization
+    /// modes, relinquish and failed-attempts times (value lists), the door modes (the values of
+    /// authentication-policy schedules) and the schedules of each kind.
     /// </summary>
     public static class AccessDoorLookups
     {
@@ -43,6 +44,33 @@ namespace Dratara.Racs.Application.Presenters.StandardView
             get { return ParameterValues(ListType.OccupancyLimit); }
         }
 
+        public static List<ListItem> AccessDirections
+        {
+            get { return ListCache.Instance.List(ListType.AccessDirection).ToList(); }
+        }
+
+        public static List<ListItem> AuthorizationModes
+        {
+            get { return ListCache.Instance.List(ListType.AuthorizationMode).ToList(); }
+        }
+
+        public static List<ListItem> RelinquishTimes
+        {
+            get { return ListCache.Instance.List(ListType.RelinquishTime).ToList(); }
+        }
+
+        public static List<ParameterValue> FailedAttemptsTimes
+        {
+            get { return ParameterValues(ListType.FailedAttemptsTime); }
+        }
+
+        /// <summary>The schedules of a kind (the time-attendance or authentication-policy ones).</summary>
+        public static IList<Schedule> SchedulesOf(IServiceProvider services, ScheduleType scheduleType)
+        {
+            return services.GetService<IServerProxy>().GetService<IScheduleProxyService>().GetAllListItems()
+                .Where(s => s.Type == (byte)scheduleType).ToList();
+        }
+
         private static List<ParameterValue> ParameterValues(ListType listType)
         {
             return ListCache.Instance.List(listType).Select(i => new ParameterValue { Name = i.Name, Value = i.Value }).ToList();
@@ -55,8 +83,7 @@ namespace Dratara.Racs.Application.Presenters.StandardView
 
         public static IList<Schedule> DoorModeSchedules(IServiceProvider services)
         {
-            return services.GetService<IServerProxy>().GetService<IScheduleProxyService>().GetAllListItems()
-                .Where(s => s.Type == (byte)ScheduleType.AuthenticationPolicyBased).ToList();
+            return SchedulesOf(services, ScheduleType.AuthenticationPolicyBased);
         }
     }
 }

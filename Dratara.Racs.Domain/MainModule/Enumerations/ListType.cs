@@ -19,6 +19,10 @@ namespace Dratara.Racs.Domain.MainModule.Enumerations
         ElevatorSide,
         KeypadShortcut,
         PassbackMode,
-        OccupancyLimit
+        OccupancyLimit,
+        AccessDirection,
+        AuthorizationMode,
+        RelinquishTime,
+        FailedAttemptsTime
     }
 }

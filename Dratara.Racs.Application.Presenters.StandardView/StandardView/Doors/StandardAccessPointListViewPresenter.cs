@@ -1,0 +1,86 @@
+using System.Collections.Generic;
+using System.Linq;
+using Dratara.Application.Presenters.Core;
+using Dratara.Application.Presenters.StandardView.Common;
+using Dratara.Application.Presenters.StandardView.Core;
+using Dratara.Application.Services.Core.ServerProxy;
+using Dratara.Racs.Application.Presenters.StandardView.Common;
+using Dratara.Racs.Application.Services.Data;
+using Dratara.Racs.Application.Services.Data.Cache;
+using Dratara.Racs.Application.Views.StandardView.Common;
+using Dratara.Racs.Domain.MainModule.Entities;
+using IServiceProvider = Dratara.Application.Services.Core.IServiceProvider;
+
+namespace Dratara.Racs.Application.Presenters.StandardView
+{
+    /// <summary>
+    /// The access points of a standard controller (the view's Id), or of all controllers with
+    /// their controller's column: add, edit, delete and remote commands.
+    /// </summary>
+    [ViewPresenter]
+    public class StandardAccessPointListViewPresenter : EntityListViewPresenter<IAccessPointListView, AccessPoint>, IAccessPointListViewEvents
+    {
+        public StandardAccessPointListViewPresenter(IServiceProvider services, string viewRunParameters)
+            : base(services, viewRunParameters)
+        {
+        }
+
+        public override short SystemObjectCode
+        {
+            get { return SystemObject.AccessPoint; }
+        }
+
+        private IAccessPointProxyService AccessPointService
+        {
+            get { return Services.GetService<IServerProxy>().GetService<IAccessPointProxyService>(); }
+        }
+
+        protected override IEnumerable<AccessPoint> GetEntities()
+        {
+            return MasterId == 0 ? AccessPointService.GetAll(CurrentSessionToken) : AccessPointService.GetByControllerId(MasterId);
+        }
+
+        protected override AccessPoint GetEntity(int id)
+        {
+            return AccessPointService.GetById(id);
+        }
+
+        protected override void FillControls(AccessPoint[] entities)
+        {
+            ListView.FillKeypadShortcutValues(AccessDoorLookups.KeypadShortcutValues);
+            if (MasterId == 0)
+            {
+                ListView.ShowAccessControllerColumn();
+            }
+            else
+            {
+                ListView.HideAccessControllerColumn();
+            }
+            ListView.FillControls(entities.Cast<object>().ToArray());
+        }
+
+        protected override void DeleteEntity(AccessPoint entity)
+        {
+            AccessPointService.Delete(entity, false, false);
+        }
+
+        protected override IAddViewPresenter CreateAddViewPresenter()
+        {
+            return PresenterManager.CreatePresenterInstance<IAccessPointAddViewPresenter>();
+        }
+
+        protected override IEditViewPresenter CreateEditViewPresenter(int id)
+        {
+            return PresenterManager.CreatePresenterInstance<IAccessPointEditViewPresenter>(id.ToString());
+        }
+
+        public void OnExecuteRemoteCommand()
+        {
+            if (SelectedRowId != null)
+            {
+                PresenterManager.CreatePresenterInstance<IAccessControllerRemoteCommandViewPresenter>()
+                    .ShowDialog(result => { }, new AccessControllerRemoteCommandViewParameters(SystemObjectCode, System.Convert.ToInt32(SelectedRowId)), View);
+            }
+        }
+    }
+}
