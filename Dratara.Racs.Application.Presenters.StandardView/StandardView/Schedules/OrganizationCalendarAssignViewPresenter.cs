@@ -1,0 +1,46 @@
+using System.Collections.Generic;
+using System.Linq;
+using Dratara.Application.Presenters.Core;
+using Dratara.Racs.Application.Presenters.StandardView.Common;
+using Dratara.Racs.Application.Services.Data;
+using Dratara.Racs.Application.Views.StandardView;
+using Dratara.Racs.Domain.MainModule.Entities;
+using IServiceProvider = Dratara.Application.Services.Core.IServiceProvider;
+
+namespace Dratara.Racs.Application.Presenters.StandardView
+{
+    /// <summary>The dialog that gives the organization AssignViewParameters.Id the calendars it has not yet.</summary>
+    [ViewPresenter]
+    public class OrganizationCalendarAssignViewPresenter : EntitiesAssignViewPresenter<IOrganizationCalendarAssignView, Calendar>, IOrganizationCalendarAssignViewPresenter, IOrganizationCalendarAssignViewEvents
+    {
+        public OrganizationCalendarAssignViewPresenter(IServiceProvider services, string viewRunParameters)
+            : base(services, viewRunParameters)
+        {
+        }
+
+        private IRacsOrganizationsService Organizations
+        {
+            get { return GetProxyService<IRacsOrganizationsService>(); }
+        }
+
+        protected override IEnumerable<Calendar> GetAvailable(int organizationId)
+        {
+            var assigned = new HashSet<int>(Organizations.GetCalendars(organizationId).Select(a => a.CalendarID));
+            return GetProxyService<ICalendarProxyService>().GetAllListItems(CurrentSessionToken).Where(e => !assigned.Contains(e.ID));
+        }
+
+        protected override void FillControls(Calendar[] available)
+        {
+            DialogView.FillAccessLevels(OrganizationAccessLevels.GetListItems());
+            DialogView.FillControls(available);
+        }
+
+        protected override void Assign(int organizationId, int[] ids)
+        {
+            foreach (var id in ids)
+            {
+                Organizations.AssignCalendar(organizationId, OrganizationCalendar.CreateNew(organizationId, id, AccessLevel.AccessAllowed, CurrentOperator?.ID ?? 0));
+            }
+        }
+    }
+}
