@@ -51,6 +51,8 @@ namespace Dratara.Racs.Application.Services.Data
         IList<AccessDoor> GetAllNotAssignedToGroupByControllerId(int id);
 
 
+        IList<AccessDoor> GetByAccessPointId(int accessPointId, Guid sessionToken = default(Guid));
+
         IList<AccessDoor> GetByControllerId(int accessControllerId);
 
         AccessDoor GetByGlobalId(int globalId);
