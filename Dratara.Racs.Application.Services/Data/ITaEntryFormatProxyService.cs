@@ -17,6 +17,16 @@ namespace Dratara.Racs.Application.Services.Data
     /// </summary>
     public interface ITaEntryFormatProxyService
     {
+        void Delete(TaEntryFormat entity, bool autoUnlinkRelatedObjects, bool clientWins);
 
+        IList<TaEntryFormat> GetAll();
+
+        TaEntryFormat GetById(int id);
+
+        TaEntryFormat GetTemplate();
+
+        int Insert(TaEntryFormat entity);
+
+        void Update(TaEntryFormat orginal, TaEntryFormat modified, bool clientWins);
     }
 }

@@ -23,6 +23,7 @@ namespace Dratara.Racs.Domain.MainModule.Enumerations
         AccessDirection,
         AuthorizationMode,
         RelinquishTime,
-        FailedAttemptsTime
+        FailedAttemptsTime,
+        CardNumberExportFormat
     }
 }

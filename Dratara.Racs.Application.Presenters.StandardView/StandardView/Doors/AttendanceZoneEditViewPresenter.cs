@@ -1,0 +1,51 @@
+using System.Collections.Generic;
+using System.Linq;
+using Dratara.Application.Presenters.Core;
+using Dratara.Application.Presenters.StandardView.Core;
+using Dratara.Application.Services.Core.ServerProxy;
+using Dratara.Racs.Application.Presenters.StandardView.Common;
+using Dratara.Racs.Application.Services.Data;
+using Dratara.Racs.Application.Views.StandardView.Common;
+using Dratara.Racs.Domain.MainModule.Entities;
+using IServiceProvider = Dratara.Application.Services.Core.IServiceProvider;
+
+namespace Dratara.Racs.Application.Presenters.StandardView
+{
+    /// <summary>
+    /// Edits an attendance zone's name and description.
+    /// </summary>
+    [ViewPresenter]
+    public class AttendanceZoneEditViewPresenter : EntityEditViewPresenter<IAttendanceZoneEditView, AttendanceZone>, IAttendanceZoneEditViewPresenter, IAttendanceZoneEditViewEvents
+    {
+        public AttendanceZoneEditViewPresenter(IServiceProvider services, string viewRunParameters)
+            : base(services, viewRunParameters)
+        {
+        }
+
+        private IAttendanceZoneProxyService ZoneService
+        {
+            get { return Services.GetService<IServerProxy>().GetService<IAttendanceZoneProxyService>(); }
+        }
+
+        protected override AttendanceZone GetEntity(int id)
+        {
+            return ZoneService.GetById(id);
+        }
+
+        protected override void FillControls(AttendanceZone entity)
+        {
+            DialogView.FillControls(entity);
+        }
+
+        protected override void ReadControls(AttendanceZone entity)
+        {
+            entity.Name = DialogView.ZoneName;
+            entity.Description = DialogView.Description;
+        }
+
+        protected override void UpdateEntity(AttendanceZone original, AttendanceZone modified, bool clientWins)
+        {
+            ZoneService.Update(original, modified, clientWins);
+        }
+    }
+}

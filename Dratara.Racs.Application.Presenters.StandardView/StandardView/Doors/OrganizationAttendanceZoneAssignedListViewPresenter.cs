@@ -1,0 +1,51 @@
+using System.Collections.Generic;
+using Dratara.Application.Presenters.Core;
+using Dratara.Application.Presenters.StandardView.Core;
+using Dratara.Racs.Application.Services.Data;
+using Dratara.Racs.Application.Views.StandardView;
+using Dratara.Racs.Domain.MainModule.Entities;
+using IServiceProvider = Dratara.Application.Services.Core.IServiceProvider;
+
+namespace Dratara.Racs.Application.Presenters.StandardView
+{
+    /// <summary>The attendance zones assigned to the organization (the view's Id), with the access level it has on them.</summary>
+    [ViewPresenter]
+    public class OrganizationAttendanceZoneAssignedListViewPresenter : AssignedEntitiesListViewPresenter<IOrganizationAttendanceZoneAssignedListView, OrganizationAttendanceZone>,
+        IOrganizationAttendanceZoneAssignedListViewEvents
+    {
+        public OrganizationAttendanceZoneAssignedListViewPresenter(IServiceProvider services, string viewRunParameters)
+            : base(services, viewRunParameters)
+        {
+        }
+
+        private IRacsOrganizationsService Organizations
+        {
+            get { return GetProxyService<IRacsOrganizationsService>(); }
+        }
+
+        protected override IEnumerable<OrganizationAttendanceZone> GetAssigned(int organizationId)
+        {
+            return Organizations.GetAttendanceZones(organizationId);
+        }
+
+        protected override void FillControls(OrganizationAttendanceZone[] assigned)
+        {
+            AssignedListView.FillControls(assigned);
+        }
+
+        protected override int ObjectIdOf(OrganizationAttendanceZone assigned)
+        {
+            return assigned.AttendanceZoneID;
+        }
+
+        protected override void RemoveAssign(int organizationId, OrganizationAttendanceZone assigned)
+        {
+            Organizations.RemoveAssignedAttendanceZone(organizationId, assigned.ID);
+        }
+
+        protected override IAssignViewPresenter CreateAssignViewPresenter()
+        {
+            return PresenterManager.CreatePresenterInstance<IOrganizationAttendanceZoneAssignViewPresenter>();
+        }
+    }
+}
