@@ -1,4 +1,5 @@
 using System.Collections.Generic;
+using System.Linq;
 using Dratara.Application.Presenters.Core;
 using Dratara.Application.Presenters.StandardView.Common;
 using Dratara.Application.Presenters.StandardView.Core;
@@ -12,8 +13,8 @@ using IServiceProvider = Dratara.Application.Services.Core.IServiceProvider;
 namespace Dratara.Racs.Application.Presenters.StandardView
 {
     /// <summary>
-    /// The doors of a standard controller (the view's Id), or of all controllers with their
-    /// controller's column: add, edit, delete, the users and credentials a door lets through, and
+    /// The doors of a standard controller (the view's Id), one door, or the doors of all
+    /// controllers with their controller's column: add, edit, delete, the users and credentials a door lets through, and
     /// the entry creation wizard.
     /// </summary>
     [ViewPresenter]
@@ -34,9 +35,21 @@ namespace Dratara.Racs.Application.Presenters.StandardView
             get { return SystemObject.AccessDoor; }
         }
 
+        /// <summary>
+        /// A door's own document (the presenter keyed by the door's ID) lists that door; the
+        /// controller's ("ID_Doors") lists the controller's doors.
+        /// </summary>
         protected override IEnumerable<AccessDoor> GetEntities()
         {
-            return MasterId == 0 ? AccessDoorService.GetAll() : AccessDoorService.GetByControllerId(MasterId);
+            if (MasterId == 0)
+            {
+                return AccessDoorService.GetAll();
+            }
+            if (ViewRunParameters == MasterId.ToString())
+            {
+                return new[] { AccessDoorService.GetById(MasterId) }.Where(d => d != null);
+            }
+            return AccessDoorService.GetByControllerId(MasterId);
         }
 
         protected override AccessDoor GetEntity(int id)

@@ -1,0 +1,32 @@
+using Dratara.Application.Presenters.Core;
+using Dratara.Application.Presenters.StandardView.Core;
+using Dratara.Racs.Application.Views.StandardView;
+using IServiceProvider = Dratara.Application.Services.Core.IServiceProvider;
+
+namespace Dratara.Racs.Application.Presenters.StandardView
+{
+    /// <summary>The perimeter zones document: their list (of a communication server, or all) and the details of the focused one.</summary>
+    [ViewPresenter]
+    public class PerimeterZoneMasterDetailsViewPresenter : MasterDetailsViewPresenter<IPerimeterZoneMasterDetailsView>, IPerimeterZoneMasterDetailsViewPresenter,
+        IPerimeterZoneMasterDetailsViewEvents
+    {
+        public PerimeterZoneMasterDetailsViewPresenter(IServiceProvider services, string viewRunParameters)
+            : base(services, viewRunParameters)
+        {
+        }
+
+        protected override IListViewPresenter CreateListViewPresenter()
+        {
+            return new PerimeterZoneListViewPresenter(Services, ViewRunParameters);
+        }
+
+        protected override IDetailsViewPresenter CreateDetailsViewPresenter()
+        {
+            return new PerimeterZoneDetailsViewPresenter(Services, ViewRunParameters);
+        }
+
+        public void OnTestCommand()
+        {
+        }
+    }
+}
