@@ -1,0 +1,61 @@
+using System.Collections.Generic;
+using Dratara.Application.Presenters.Core;
+using Dratara.Application.Presenters.StandardView.Core;
+using Dratara.Domain.Core;
+using Dratara.Racs.Application.Presenters.StandardView.Common;
+using Dratara.Racs.Application.Services.Data;
+using Dratara.Racs.Application.Views.StandardView.Common;
+using Dratara.Racs.Domain.MainModule.Entities;
+using IServiceProvider = Dratara.Application.Services.Core.IServiceProvider;
+
+namespace Dratara.Racs.Application.Presenters.StandardView
+{
+    /// <summary>
+    /// The remote commands a composite command (the view's ID) sends.
+    /// </summary>
+    [ViewPresenter]
+    public class CompositeCommandRemoteCommandListViewPresenter
+        : EntityListViewPresenter<ICompositeCommandRemoteCommandListView, CompositeCommandRemoteCommand>,
+          ICompositeCommandRemoteCommandListViewEvents
+    {
+        public CompositeCommandRemoteCommandListViewPresenter(IServiceProvider services, string viewRunParameters)
+            : base(services, viewRunParameters)
+        {
+        }
+
+        public override short SystemObjectCode
+        {
+            get { return (short)RacsSystemObjectCodes.CompositeCommand; }
+        }
+
+        protected override IEnumerable<CompositeCommandRemoteCommand> GetEntities()
+        {
+            return this.DataService<ICompositeCommandProxyService>().GetRemoteCommands(MasterId);
+        }
+
+        protected override CompositeCommandRemoteCommand GetEntity(int id)
+        {
+            return this.DataService<ICompositeCommandProxyService>().GetRemoteCommandById(id);
+        }
+
+        protected override void DeleteEntity(CompositeCommandRemoteCommand entity)
+        {
+            this.DataService<ICompositeCommandProxyService>().RemoveRemoteCommand(entity.ID);
+        }
+
+        protected override IAddViewPresenter CreateAddViewPresenter()
+        {
+            return PresenterManager.CreatePresenterInstance<ICompositeCommandRemoteCommandAddViewPresenter>(null);
+        }
+
+        protected override IEditViewPresenter CreateEditViewPresenter(int id)
+        {
+            return PresenterManager.CreatePresenterInstance<ICompositeCommandRemoteCommandEditViewPresenter>(id.ToString());
+        }
+
+        protected override void FillControls(CompositeCommandRemoteCommand[] entities)
+        {
+            ListView.FillControls(entities);
+        }
+    }
+}
