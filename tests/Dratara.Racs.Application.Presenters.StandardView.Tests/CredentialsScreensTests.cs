@@ -23,7 +23,7 @@ using Dratara.Racs.Infrastructure.Data.Tests;
 using Xunit;
 using WinFormsViews = Dratara.Racs.Presentation.WindowsForms.Views;
 
-// The screens' tests show modal WinForms dialogs and act on the one on screen: they run one after the other.
+// The screens' tests (every class of this project) show modal WinForms dialogs and act on the one on screen: they run one after the other.
 [assembly: CollectionBehavior(DisableTestParallelization = true)]
 
 namespace Dratara.Racs.Application.Presenters.StandardView.Tests
