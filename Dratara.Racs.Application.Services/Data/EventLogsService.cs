@@ -57,6 +57,16 @@ namespace Dratara.Racs.Application.Services.Data
             return Store<EventLogEntryCategory>().GetAll();
         }
 
+        public EventLogEntryCategory GetCategoryById(int id)
+        {
+            return Store<EventLogEntryCategory>().GetById(id);
+        }
+
+        public void DeleteCategory(EventLogEntryCategory category, bool clientWins)
+        {
+            Store<EventLogEntryCategory>().Delete(category, false, clientWins);
+        }
+
         public int InsertCategory(EventLogEntryCategory category)
         {
             return Store<EventLogEntryCategory>().Insert(category);

@@ -23,6 +23,10 @@ namespace Dratara.Racs.Application.Services.Data
 
         IList<EventLogEntryCategory> GetAllCategories();
 
+        EventLogEntryCategory GetCategoryById(int id);
+
+        void DeleteCategory(EventLogEntryCategory category, bool clientWins);
+
         IList<Event> GetAllEvents();
 
         IList<Event> GetAllEventsAssignedToSpecifiedImageLink(int imageLinkId);

@@ -1,0 +1,34 @@
+using System.Collections.Generic;
+using Dratara.Application.Presenters.Core;
+using Dratara.Application.Presenters.StandardView.Core;
+using Dratara.Application.Services.Core.ServerProxy;
+using Dratara.Domain.EventLog.Entities;
+using Dratara.Racs.Application.Services.Data;
+using Dratara.Racs.Application.Views.StandardView.Common;
+using IServiceProvider = Dratara.Application.Services.Core.IServiceProvider;
+
+namespace Dratara.Racs.Application.Presenters.StandardView
+{
+    /// <summary>
+    /// Adds an event log entry category: its name, color and description.
+    /// </summary>
+    [ViewPresenter]
+    public class EventLogEntryCategoryAddViewPresenter : EntityAddViewPresenter<IEventLogEntryCategoryAddView, EventLogEntryCategory>,
+        IEventLogEntryCategoryAddViewEvents
+    {
+        public EventLogEntryCategoryAddViewPresenter(IServiceProvider services, string viewRunParameters)
+            : base(services, viewRunParameters)
+        {
+        }
+
+        protected override EventLogEntryCategory ReadEntity()
+        {
+            return new EventLogEntryCategory { Name = DialogView.CategoryName, Color = DialogView.Color, Description = DialogView.Description };
+        }
+
+        protected override int InsertEntity(EventLogEntryCategory entity)
+        {
+            return Services.GetService<IServerProxy>().GetService<IEventLogProxyService>().InsertCategory(entity);
+        }
+    }
+}
