@@ -23,10 +23,6 @@ using Dratara.Racs.Infrastructure.Data.EF.CodeFirst;
 using Dratara.Racs.Infrastructure.Data.Tests;
 using Xunit;
 
-// The screens' tests show WinForms dialogs, which every class's test would find among the application's open forms:
-// the classes run one after another.
-[assembly: CollectionBehavior(DisableTestParallelization = true)]
-
 namespace Dratara.Racs.Application.Presenters.StandardView.Tests
 {
     /// <summary>

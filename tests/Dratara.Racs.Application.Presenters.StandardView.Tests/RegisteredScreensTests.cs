@@ -16,9 +16,6 @@ using Dratara.Racs.Infrastructure.Data.EF.CodeFirst;
 using Dratara.Racs.Infrastructure.Data.Tests;
 using Xunit;
 
-// The screens' tests share the one WinForms thread and find their dialogs among the open forms: one at a time.
-[assembly: CollectionBehavior(DisableTestParallelization = true)]
-
 namespace Dratara.Racs.Application.Presenters.StandardView.Tests
 {
     /// <summary>
