@@ -1,0 +1,70 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using Dratara.Application.Presenters.Core;
+using Dratara.Application.Presenters.StandardView.Core;
+using Dratara.Application.Services.Core.ServerProxy;
+using Dratara.Racs.Application.Services.Data;
+using Dratara.Racs.Application.Views.StandardView.Common;
+using Dratara.Racs.Domain.MainModule.Entities;
+using IServiceProvider = Dratara.Application.Services.Core.IServiceProvider;
+
+namespace Dratara.Racs.Application.Presenters.StandardView
+{
+    /// <summary>
+    /// The event schedules that run the composite command (the view's Id): those whose week or
+    /// special events hold a time value of the command. A schedule stops running it when its time
+    /// values are edited, so the list removes nothing itself.
+    /// </summary>
+    [ViewPresenter]
+    public class CompositeCommandAssignedSchedulesListViewPresenter : AssignedListViewPresenter<ICompositeCommandAssignedSchedulesListView>,
+        ICompositeCommandAssignedSchedulesListViewEvents
+    {
+        private IList<Schedule> _schedules = new List<Schedule>();
+
+        public CompositeCommandAssignedSchedulesListViewPresenter(IServiceProvider services, string viewRunParameters)
+            : base(services, viewRunParameters)
+        {
+        }
+
+        private IScheduleProxyService ScheduleService
+        {
+            get { return Services.GetService<IServerProxy>().GetService<IScheduleProxyService>(); }
+        }
+
+        private bool Runs(Schedule schedule, int commandId)
+        {
+            return ScheduleService.GetWeeklySchedule(schedule.ID).Any(d => (d.TimeValues ?? new DailyScheduleTimeValue[0]).Any(v => v.Value == commandId))
+                || ScheduleService.GetExceptionSchedule(schedule.ID).Any(e => e.TimeValues.Any(v => v.Value == commandId));
+        }
+
+        protected override GetDataFromDatasourceResult GetDataFromDatasource()
+        {
+            try
+            {
+                _schedules = ScheduleService.GetAllListItems().Where(s => s.Type == (byte)ScheduleType.Event && Runs(s, MasterId)).ToList();
+                return GetDataFromDatasourceResult.Success;
+            }
+            catch (Exception e)
+            {
+                LastException = e;
+                Logger?.Error(e, e.Message);
+                return GetDataFromDatasourceResult.Error;
+            }
+        }
+
+        protected override void FillView()
+        {
+            AssignedListView.FillControls(_schedules);
+        }
+
+        protected override RemoveSelectedRowAssignFromDatasourceResult RemoveSelectedRowAssignFromDatasource(int[] rowIds)
+        {
+            return RemoveSelectedRowAssignFromDatasourceResult.Error;
+        }
+
+        public void OnTestCommand()
+        {
+        }
+    }
+}
