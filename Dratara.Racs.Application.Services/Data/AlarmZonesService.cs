@@ -40,7 +40,7 @@ namespace Dratara.Racs.Application.Services.Data
 
         public void Update(AlarmZone orginal, AlarmZone modified, bool clientWins = false, bool importMode = false)
         {
-            Update(orginal, modified, clientWins);
+            base.Update(orginal, modified, clientWins);
         }
 
         /// <summary>
@@ -49,6 +49,17 @@ namespace Dratara.Racs.Application.Services.Data
         public IList<AccessPoint> GetArmingPoints(int alarmZoneId)
         {
             return Store<AccessPoint>().Find(p => p.AlarmZoneID == alarmZoneId);
+        }
+
+        /// <summary>
+        /// The access points arm and disarm the zone from now on.
+        /// </summary>
+        public void AssignArmingPoints(AlarmZone zone, int[] armingPointIds)
+        {
+            foreach (var armingPointId in armingPointIds)
+            {
+                Change<AccessPoint>(armingPointId, p => p.AlarmZoneID = zone.ID);
+            }
         }
 
         public void RemoveAssignedArmingPoint(AlarmZone zone, int armingPointId)

@@ -51,6 +51,8 @@ namespace Dratara.Racs.Application.Services.Data
 
         IList<AccessPoint> GetArmingPoints(int alarmZoneId);
 
+        void AssignArmingPoints(AlarmZone zone, int[] armingPointIds);
+
         IList<AlarmZone> GetByControllerId(int accessControllerId);
 
         AlarmZone GetById(int zoneId);

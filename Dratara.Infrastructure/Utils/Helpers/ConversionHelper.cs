@@ -23,6 +23,12 @@ namespace Dratara.Infrastructure.Utils.Helpers
             return AsIntValue(value);
         }
 
+        /// <summary>The value as an int, or the default given when it is empty.</summary>
+        public static int ToIntValue(this object value, int defaultValue)
+        {
+            return IsEmpty(value) ? defaultValue : Convert.ToInt32(value);
+        }
+
         public static int? AsNullableIntValue(this object value)
         {
             return IsEmpty(value) ? (int?)null : Convert.ToInt32(value);

@@ -1,0 +1,45 @@
+using System.Collections.Generic;
+using Dratara.Application.Presenters.Core;
+using Dratara.Application.Presenters.StandardView.Core;
+using Dratara.Domain.Core;
+using Dratara.Racs.Application.Services.Data;
+using Dratara.Racs.Application.Views.StandardView;
+using Dratara.Racs.Domain.MainModule.Entities;
+using IServiceProvider = Dratara.Application.Services.Core.IServiceProvider;
+
+namespace Dratara.Racs.Application.Presenters.StandardView
+{
+    /// <summary>
+    /// The access points that arm and disarm an alarm zone.
+    /// </summary>
+    [ViewPresenter]
+    public class AlarmZoneArmingAccessPointAssignedListViewPresenter : EntityAssignedListViewPresenter<IAlarmZoneArmingAccessPointAssignedListView, AccessPoint>,
+        IAlarmZoneArmingAccessPointAssignedListViewEvents
+    {
+        public AlarmZoneArmingAccessPointAssignedListViewPresenter(IServiceProvider services, string viewRunParameters)
+            : base(services, viewRunParameters)
+        {
+        }
+
+        public override short SystemObjectCode => (short)RacsSystemObjectCodes.AlarmZoneArmingPoint;
+
+        private IAlarmZoneProxyService AlarmZones => DataService<IAlarmZoneProxyService>();
+
+        protected override IList<AccessPoint> ReadAssigned(int masterId) => AlarmZones.GetArmingPoints(masterId);
+
+        protected override void FillRows(AccessPoint[] rows) => AssignedListView.FillControls(rows);
+
+        protected override int IdOf(AccessPoint row) => row.ID;
+
+        protected override void RemoveAssigned(int masterId, int[] rowIds)
+        {
+            var zone = AlarmZones.GetById(masterId);
+            foreach (var rowId in rowIds)
+            {
+                AlarmZones.RemoveAssignedArmingPoint(zone, rowId);
+            }
+        }
+
+        protected override IAssignViewPresenter CreateAssignViewPresenter() => PresenterManager.CreatePresenterInstance<IAlarmZoneArmingAccessPointAssignViewPresenter>();
+    }
+}

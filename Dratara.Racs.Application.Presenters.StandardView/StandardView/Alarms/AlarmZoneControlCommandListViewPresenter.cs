@@ -1,0 +1,38 @@
+using System.Collections.Generic;
+using Dratara.Application.Presenters.Core;
+using Dratara.Domain.Core;
+using Dratara.Racs.Application.Views.StandardView;
+using Dratara.Racs.Domain.MainModule.Entities;
+using IServiceProvider = Dratara.Application.Services.Core.IServiceProvider;
+
+namespace Dratara.Racs.Application.Presenters.StandardView
+{
+    /// <summary>
+    /// The control commands assigned to an alarm zone, each with its function.
+    /// </summary>
+    [ViewPresenter]
+    public class AlarmZoneControlCommandListViewPresenter
+        : AlarmZonePartListViewPresenter<IAlarmZoneControlCommandListView, AlarmZoneControlCommand, IAlarmZoneControlCommandAddViewPresenter, IAlarmZoneControlCommandEditViewPresenter>,
+            IAlarmZoneControlCommandListViewEvents
+    {
+        public AlarmZoneControlCommandListViewPresenter(IServiceProvider services, string viewRunParameters)
+            : base(services, viewRunParameters)
+        {
+        }
+
+        public override short SystemObjectCode => (short)RacsSystemObjectCodes.AlarmZone;
+
+        protected override IList<AlarmZoneControlCommand> ReadParts(int alarmZoneId) => AlarmZones.GetAlarmZoneControlCommands(alarmZoneId);
+
+        protected override AlarmZoneControlCommand ReadRow(int id) => AlarmZones.GetAlarmZoneControlCommandById(id);
+
+        protected override void FillRows(AlarmZoneControlCommand[] rows)
+        {
+            ListView.FillControlCommands(Zone?.AccessControllerID == null ? Controllers.GetAllControlCommands() : Controllers.GetControlCommandsByControllerId(Zone.AccessControllerID.Value));
+            ListView.FillFunctions(Functions);
+            ListView.FillControls(rows);
+        }
+
+        protected override void DeleteRow(AlarmZoneControlCommand row) => AlarmZones.RemoveAssignedAlarmZoneControlCommand(AlarmZones.GetById(row.AlarmZoneID), row.ID);
+    }
+}

@@ -1,0 +1,86 @@
+using System.Collections.Generic;
+using System.Linq;
+using Dratara.Application.Presenters.Core;
+using Dratara.Application.Presenters.StandardView.Core;
+using Dratara.Application.Services.Core.ServerProxy;
+using Dratara.Domain.Core;
+using Dratara.Domain.Core.Entities;
+using Dratara.Racs.Application.Services.Data;
+using Dratara.Racs.Application.Views.StandardView;
+using Dratara.Racs.Domain.MainModule.Entities;
+using IServiceProvider = Dratara.Application.Services.Core.IServiceProvider;
+
+namespace Dratara.Racs.Application.Presenters.StandardView
+{
+    /// <summary>
+    /// Assigns one of the function keys not yet assigned to the alarm zone AddViewParameters.Id names, with a function;
+    /// a function key can be added to (or edited on) the zone's controller from the dialog.
+    /// </summary>
+    [ViewPresenter]
+    public class AlarmZoneFunctionKeyAddViewPresenter : EntityAddViewPresenter<IAlarmZoneFunctionKeyAddView, AlarmZoneFunctionKey>,
+        IAlarmZoneFunctionKeyAddViewPresenter, IAlarmZoneFunctionKeyAddViewEvents
+    {
+        private IList<Function> _functions;
+
+        public AlarmZoneFunctionKeyAddViewPresenter(IServiceProvider services, string viewRunParameters)
+            : base(services, viewRunParameters)
+        {
+        }
+
+        public override short SystemObjectCode => (short)RacsSystemObjectCodes.AlarmZone;
+
+        private IAccessControllerProxyService Controllers => DataService<IAccessControllerProxyService>();
+
+        private FunctionAssignSettings Settings => new FunctionAssignSettings(DialogView.EnableAuthorizationSettings, DialogView.DisableAuthorizationSettings,
+            DialogView.EnableParameterSettings, DialogView.ClearAndDisableParameterSettings, DialogView.SetParameterLabel, DialogView.FillParameterValues);
+
+        protected override void FillDefaults()
+        {
+            _functions = DataService<IFunctionService>().GetAll();
+            DialogView.FillFunctionKeys(Controllers.GetFunctionKeysAvaliableForAlarmZone(OwnerId).ToList());
+            DialogView.FillFunctions(_functions);
+            DialogView.FillSchedules(DataService<IScheduleProxyService>().GetAllListItems());
+            DialogView.FillPoints(DataService<IAccessPointProxyService>().GetAllListItems());
+            DialogView.FillLogicFunctions(new List<ListItem>());
+            OnFunctionChanged();
+        }
+
+        protected override AlarmZoneFunctionKey ReadNew()
+        {
+            return new AlarmZoneFunctionKey { AlarmZoneID = OwnerId, FunctionKeyID = DialogView.FunctionKeyID, FunctionCode = DialogView.FunctionCode, ParameterValue = DialogView.ParameterValue };
+        }
+
+        protected override int InsertEntity(AlarmZoneFunctionKey entity)
+        {
+            var zones = DataService<IAlarmZoneProxyService>();
+            zones.AssignAlarmZoneFunctionKey(zones.GetById(OwnerId), entity);
+            return entity.ID;
+        }
+
+        public void OnFunctionKeyChanged()
+        {
+        }
+
+        public void OnFunctionChanged() => Settings.Apply(_functions, DialogView.FunctionCode, Services.GetService<IServerProxy>());
+
+        public void OnShowFunctionKeyAddView()
+        {
+            var zone = DataService<IAlarmZoneProxyService>().GetById(OwnerId);
+            var presenter = Services.GetService<IViewPresenterManager>().CreatePresenterInstance<IFunctionKeyAddViewPresenter>();
+            if (Equals(PresenterDialog.Show(presenter, new AddViewParameters { Id = zone?.AccessControllerID ?? 0 }, View), AddViewDialogResult.Success))
+            {
+                DialogView.AddFunctionKeyAndSelectIt(Controllers.GetFunctionKeyById(presenter.AddedRowId));
+            }
+        }
+
+        public void OnShowFunctionKeyEditView()
+        {
+            var functionKeyId = DialogView.FunctionKeyID;
+            var presenter = Services.GetService<IViewPresenterManager>().CreatePresenterInstance<IFunctionKeyEditViewPresenter>(functionKeyId.ToString());
+            if (Equals(PresenterDialog.Show(presenter, new EditViewParameters { Id = functionKeyId }, View), EditViewDialogResult.Success))
+            {
+                DialogView.SetFunctionKeyName(functionKeyId, Controllers.GetFunctionKeyById(functionKeyId).Name);
+            }
+        }
+    }
+}

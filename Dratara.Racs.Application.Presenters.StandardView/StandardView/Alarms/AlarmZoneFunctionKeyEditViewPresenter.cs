@@ -1,0 +1,95 @@
+using System.Collections.Generic;
+using System.Linq;
+using Dratara.Application.Presenters.Core;
+using Dratara.Application.Presenters.StandardView.Core;
+using Dratara.Application.Services.Core.ServerProxy;
+using Dratara.Domain.Core;
+using Dratara.Domain.Core.Entities;
+using Dratara.Racs.Application.Services.Data;
+using Dratara.Racs.Application.Views.StandardView;
+using Dratara.Racs.Domain.MainModule.Entities;
+using IServiceProvider = Dratara.Application.Services.Core.IServiceProvider;
+
+namespace Dratara.Racs.Application.Presenters.StandardView
+{
+    /// <summary>
+    /// Edits a function key's assignment to an alarm zone: the function key (its own, or one not yet assigned to the zone)
+    /// and its function.
+    /// </summary>
+    [ViewPresenter]
+    public class AlarmZoneFunctionKeyEditViewPresenter : EntityEditViewPresenter<IAlarmZoneFunctionKeyEditView, AlarmZoneFunctionKey>,
+        IAlarmZoneFunctionKeyEditViewPresenter, IAlarmZoneFunctionKeyEditViewEvents
+    {
+        private IList<Function> _functions;
+
+        public AlarmZoneFunctionKeyEditViewPresenter(IServiceProvider services, string viewRunParameters)
+            : base(services, viewRunParameters)
+        {
+        }
+
+        public override short SystemObjectCode => (short)RacsSystemObjectCodes.AlarmZone;
+
+        private IAlarmZoneProxyService AlarmZones => DataService<IAlarmZoneProxyService>();
+
+        private IAccessControllerProxyService Controllers => DataService<IAccessControllerProxyService>();
+
+        private FunctionAssignSettings Settings => new FunctionAssignSettings(DialogView.EnableAuthorizationSettings, DialogView.DisableAuthorizationSettings,
+            DialogView.EnableParameterSettings, DialogView.ClearAndDisableParameterSettings, DialogView.SetParameterLabel, DialogView.FillParameterValues);
+
+        protected override AlarmZoneFunctionKey ReadEntity(int id) => AlarmZones.GetAlarmZoneFunctionKeyById(id);
+
+        protected override void FillEntity(AlarmZoneFunctionKey entity)
+        {
+            _functions = DataService<IFunctionService>().GetAll();
+            var functionKeys = Controllers.GetFunctionKeysAvaliableForAlarmZone(entity.AlarmZoneID).ToList();
+            if (functionKeys.All(k => k.ID != entity.FunctionKeyID))
+            {
+                functionKeys.Insert(0, Controllers.GetFunctionKeyById(entity.FunctionKeyID));
+            }
+            DialogView.FillFunctionKeys(functionKeys);
+            DialogView.FillFunctions(_functions);
+            DialogView.FillSchedules(DataService<IScheduleProxyService>().GetAllListItems());
+            DialogView.FillPoints(DataService<IAccessPointProxyService>().GetAllListItems());
+            DialogView.FillLogicFunctions(new List<ListItem>());
+            DialogView.FillControls(entity);
+            OnFunctionChanged();
+        }
+
+        protected override AlarmZoneFunctionKey ReadModified(AlarmZoneFunctionKey original)
+        {
+            var modified = original.Clone();
+            modified.FunctionKeyID = DialogView.FunctionKeyID;
+            modified.FunctionCode = DialogView.FunctionCode;
+            modified.ParameterValue = DialogView.ParameterValue;
+            return modified;
+        }
+
+        protected override void UpdateEntity(AlarmZoneFunctionKey original, AlarmZoneFunctionKey modified, bool clientWins) => AlarmZones.UpdateAlarmZoneFunctionKey(original, modified, clientWins);
+
+        public void OnFunctionKeyChanged()
+        {
+        }
+
+        public void OnFunctionChanged() => Settings.Apply(_functions, DialogView.FunctionCode, Services.GetService<IServerProxy>());
+
+        public void OnShowFunctionKeyAddView()
+        {
+            var zone = AlarmZones.GetById(Original.AlarmZoneID);
+            var presenter = Services.GetService<IViewPresenterManager>().CreatePresenterInstance<IFunctionKeyAddViewPresenter>();
+            if (Equals(PresenterDialog.Show(presenter, new AddViewParameters { Id = zone?.AccessControllerID ?? 0 }, View), AddViewDialogResult.Success))
+            {
+                DialogView.AddFunctionKeyAndSelectIt(Controllers.GetFunctionKeyById(presenter.AddedRowId));
+            }
+        }
+
+        public void OnShowFunctionKeyEditView()
+        {
+            var functionKeyId = DialogView.FunctionKeyID;
+            var presenter = Services.GetService<IViewPresenterManager>().CreatePresenterInstance<IFunctionKeyEditViewPresenter>(functionKeyId.ToString());
+            if (Equals(PresenterDialog.Show(presenter, new EditViewParameters { Id = functionKeyId }, View), EditViewDialogResult.Success))
+            {
+                DialogView.SetFunctionKeyName(functionKeyId, Controllers.GetFunctionKeyById(functionKeyId).Name);
+            }
+        }
+    }
+}

@@ -1,0 +1,38 @@
+using System.Collections.Generic;
+using Dratara.Application.Presenters.Core;
+using Dratara.Domain.Core;
+using Dratara.Racs.Application.Views.StandardView;
+using Dratara.Racs.Domain.MainModule.Entities;
+using IServiceProvider = Dratara.Application.Services.Core.IServiceProvider;
+
+namespace Dratara.Racs.Application.Presenters.StandardView
+{
+    /// <summary>
+    /// The function keys assigned to an alarm zone, each with its function.
+    /// </summary>
+    [ViewPresenter]
+    public class AlarmZoneFunctionKeyListViewPresenter
+        : AlarmZonePartListViewPresenter<IAlarmZoneFunctionKeyListView, AlarmZoneFunctionKey, IAlarmZoneFunctionKeyAddViewPresenter, IAlarmZoneFunctionKeyEditViewPresenter>,
+            IAlarmZoneFunctionKeyListViewEvents
+    {
+        public AlarmZoneFunctionKeyListViewPresenter(IServiceProvider services, string viewRunParameters)
+            : base(services, viewRunParameters)
+        {
+        }
+
+        public override short SystemObjectCode => (short)RacsSystemObjectCodes.AlarmZone;
+
+        protected override IList<AlarmZoneFunctionKey> ReadParts(int alarmZoneId) => AlarmZones.GetAlarmZoneFunctionKeys(alarmZoneId);
+
+        protected override AlarmZoneFunctionKey ReadRow(int id) => AlarmZones.GetAlarmZoneFunctionKeyById(id);
+
+        protected override void FillRows(AlarmZoneFunctionKey[] rows)
+        {
+            ListView.FillFunctionKeys(Zone?.AccessControllerID == null ? Controllers.GetAllFunctionKeys() : Controllers.GetFunctionKeysByControllerId(Zone.AccessControllerID.Value));
+            ListView.FillFunctions(Functions);
+            ListView.FillControls(rows);
+        }
+
+        protected override void DeleteRow(AlarmZoneFunctionKey row) => AlarmZones.RemoveAssignedAlarmZoneFunctionKey(AlarmZones.GetById(row.AlarmZoneID), row.ID);
+    }
+}

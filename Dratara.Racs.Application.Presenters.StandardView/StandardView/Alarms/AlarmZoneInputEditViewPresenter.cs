@@ -1,0 +1,95 @@
+using System.Collections.Generic;
+using System.Linq;
+using Dratara.Application.Presenters.Core;
+using Dratara.Application.Presenters.StandardView.Core;
+using Dratara.Application.Services.Core.ServerProxy;
+using Dratara.Domain.Core;
+using Dratara.Domain.Core.Entities;
+using Dratara.Racs.Application.Services.Data;
+using Dratara.Racs.Application.Views.StandardView;
+using Dratara.Racs.Domain.MainModule.Entities;
+using IServiceProvider = Dratara.Application.Services.Core.IServiceProvider;
+
+namespace Dratara.Racs.Application.Presenters.StandardView
+{
+    /// <summary>
+    /// Edits an input's assignment to an alarm zone: the input (its own, or one not yet assigned to the zone)
+    /// and its function.
+    /// </summary>
+    [ViewPresenter]
+    public class AlarmZoneInputEditViewPresenter : EntityEditViewPresenter<IAlarmZoneInputEditView, AlarmZoneInput>,
+        IAlarmZoneInputEditViewPresenter, IAlarmZoneInputEditViewEvents
+    {
+        private IList<Function> _functions;
+
+        public AlarmZoneInputEditViewPresenter(IServiceProvider services, string viewRunParameters)
+            : base(services, viewRunParameters)
+        {
+        }
+
+        public override short SystemObjectCode => (short)RacsSystemObjectCodes.AlarmZone;
+
+        private IAlarmZoneProxyService AlarmZones => DataService<IAlarmZoneProxyService>();
+
+        private IAccessControllerProxyService Controllers => DataService<IAccessControllerProxyService>();
+
+        private FunctionAssignSettings Settings => new FunctionAssignSettings(DialogView.EnableAuthorizationSettings, DialogView.DisableAuthorizationSettings,
+            DialogView.EnableParameterSettings, DialogView.ClearAndDisableParameterSettings, DialogView.SetParameterLabel, DialogView.FillParameterValues);
+
+        protected override AlarmZoneInput ReadEntity(int id) => AlarmZones.GetAlarmZoneInputById(id);
+
+        protected override void FillEntity(AlarmZoneInput entity)
+        {
+            _functions = DataService<IFunctionService>().GetAll();
+            var inputs = Controllers.GetInputsAvaliableForAlarmZone(entity.AlarmZoneID).ToList();
+            if (inputs.All(i => i.ID != entity.InputID))
+            {
+                inputs.Insert(0, Controllers.GetInputById(entity.InputID));
+            }
+            DialogView.FillInputs(inputs);
+            DialogView.FillFunctions(_functions);
+            DialogView.FillSchedules(DataService<IScheduleProxyService>().GetAllListItems());
+            DialogView.FillPoints(DataService<IAccessPointProxyService>().GetAllListItems());
+            DialogView.FillLogicFunctions(new List<ListItem>());
+            DialogView.FillControls(entity);
+            OnFunctionChanged();
+        }
+
+        protected override AlarmZoneInput ReadModified(AlarmZoneInput original)
+        {
+            var modified = original.Clone();
+            modified.InputID = DialogView.InputID;
+            modified.FunctionCode = DialogView.FunctionCode;
+            modified.ParameterValue = DialogView.ParameterValue;
+            return modified;
+        }
+
+        protected override void UpdateEntity(AlarmZoneInput original, AlarmZoneInput modified, bool clientWins) => AlarmZones.UpdateAlarmZoneInput(original, modified, clientWins);
+
+        public void OnInputChanged()
+        {
+        }
+
+        public void OnFunctionChanged() => Settings.Apply(_functions, DialogView.FunctionCode, Services.GetService<IServerProxy>());
+
+        public void OnShowInputAddView()
+        {
+            var zone = AlarmZones.GetById(Original.AlarmZoneID);
+            var presenter = Services.GetService<IViewPresenterManager>().CreatePresenterInstance<IInputAddViewPresenter>();
+            if (Equals(PresenterDialog.Show(presenter, new AddViewParameters { Id = zone?.AccessControllerID ?? 0 }, View), AddViewDialogResult.Success))
+            {
+                DialogView.AddInputAndSelectIt(Controllers.GetInputById(presenter.AddedRowId));
+            }
+        }
+
+        public void OnShowInputEditView()
+        {
+            var inputId = DialogView.InputID;
+            var presenter = Services.GetService<IViewPresenterManager>().CreatePresenterInstance<IInputEditViewPresenter>(inputId.ToString());
+            if (Equals(PresenterDialog.Show(presenter, new EditViewParameters { Id = inputId }, View), EditViewDialogResult.Success))
+            {
+                DialogView.SetInputName(inputId, Controllers.GetInputById(inputId).Name);
+            }
+        }
+    }
+}

@@ -1,0 +1,38 @@
+using System.Collections.Generic;
+using Dratara.Application.Presenters.Core;
+using Dratara.Domain.Core;
+using Dratara.Racs.Application.Views.StandardView;
+using Dratara.Racs.Domain.MainModule.Entities;
+using IServiceProvider = Dratara.Application.Services.Core.IServiceProvider;
+
+namespace Dratara.Racs.Application.Presenters.StandardView
+{
+    /// <summary>
+    /// The inputs assigned to an alarm zone, each with its function.
+    /// </summary>
+    [ViewPresenter]
+    public class AlarmZoneInputListViewPresenter
+        : AlarmZonePartListViewPresenter<IAlarmZoneInputListView, AlarmZoneInput, IAlarmZoneInputAddViewPresenter, IAlarmZoneInputEditViewPresenter>,
+            IAlarmZoneInputListViewEvents
+    {
+        public AlarmZoneInputListViewPresenter(IServiceProvider services, string viewRunParameters)
+            : base(services, viewRunParameters)
+        {
+        }
+
+        public override short SystemObjectCode => (short)RacsSystemObjectCodes.AlarmZone;
+
+        protected override IList<AlarmZoneInput> ReadParts(int alarmZoneId) => AlarmZones.GetAlarmZoneInputs(alarmZoneId);
+
+        protected override AlarmZoneInput ReadRow(int id) => AlarmZones.GetAlarmZoneInputById(id);
+
+        protected override void FillRows(AlarmZoneInput[] rows)
+        {
+            ListView.FillInputs(Zone?.AccessControllerID == null ? Controllers.GetAllInputs() : Controllers.GetInputsByControllerId(Zone.AccessControllerID.Value));
+            ListView.FillFunctions(Functions);
+            ListView.FillControls(rows);
+        }
+
+        protected override void DeleteRow(AlarmZoneInput row) => AlarmZones.RemoveAssignedAlarmZoneInput(AlarmZones.GetById(row.AlarmZoneID), row.ID);
+    }
+}
