@@ -548,6 +548,13 @@ namespace Dratara.Racs.Presentation.WindowsForms.Views
 	        set => _sdkFilePathToolTipItem.Text = value;
         }
 
+        // The interface's names of the SDK path's label and tooltip; the edit dialog has no change-provider button.
+        public string LabelIxdalinSdkPath { set => LabelSdkPath = value; }
+
+        public string IxdalinSdkFilePathHelpTooltipText { set => SdkFilePathHelpTooltipText = value; }
+
+        public string ButtonChangeProviderText { set { } }
+
         #endregion
 
         #region ICctvDeviceEditView

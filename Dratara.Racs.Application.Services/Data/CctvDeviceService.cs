@@ -100,6 +100,36 @@ namespace Dratara.Racs.Application.Services.Data
             Store<VideoLink>().Link(id, Events, ids);
         }
 
+        public ImageLink GetImageLinkById(int id)
+        {
+            return Part<ImageLink>(id);
+        }
+
+        public VideoLink GetVideoLinkById(int id)
+        {
+            return Part<VideoLink>(id);
+        }
+
+        public void DeleteImageLink(ImageLink imageLink, bool autoUnlinkRelatedObjects, bool clientWins)
+        {
+            Store<ImageLink>().Delete(imageLink, autoUnlinkRelatedObjects, clientWins);
+        }
+
+        public void DeleteVideoLink(VideoLink videoLink, bool autoUnlinkRelatedObjects, bool clientWins)
+        {
+            Store<VideoLink>().Delete(videoLink, autoUnlinkRelatedObjects, clientWins);
+        }
+
+        public void RemoveEventsFromImageLink(int id, int[] ids)
+        {
+            Store<ImageLink>().Unlink(id, Events, ids);
+        }
+
+        public void RemoveEventsFromVideoLink(int id, int[] ids)
+        {
+            Store<VideoLink>().Unlink(id, Events, ids);
+        }
+
         #endregion
     }
 }

@@ -57,5 +57,17 @@ namespace Dratara.Racs.Application.Services.Data
         void UpdateImageLink(ImageLink orginal, ImageLink modified, bool clientWins);
 
         void UpdateVideoLink(VideoLink orginal, VideoLink modified, bool clientWins);
+
+        ImageLink GetImageLinkById(int id);
+
+        VideoLink GetVideoLinkById(int id);
+
+        void DeleteImageLink(ImageLink imageLink, bool autoUnlinkRelatedObjects, bool clientWins);
+
+        void DeleteVideoLink(VideoLink videoLink, bool autoUnlinkRelatedObjects, bool clientWins);
+
+        void RemoveEventsFromImageLink(int id, int[] ids);
+
+        void RemoveEventsFromVideoLink(int id, int[] ids);
     }
 }

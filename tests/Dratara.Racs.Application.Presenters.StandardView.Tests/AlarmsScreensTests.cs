@@ -197,11 +197,11 @@ namespace Dratara.Racs.Application.Presenters.StandardView.Tests
             return worked;
         }
 
-        /// <summary>The shown values of a list's column, top to bottom.</summary>
+        /// <summary>The shown values of a list's column (by its header or its field), top to bottom.</summary>
         public static string[] Column(Control view, string header)
         {
             var table = Find<GridControl>(view).Controls.OfType<DataGridView>().Single();
-            var column = table.Columns.Cast<DataGridViewColumn>().Single(c => c.HeaderText == header).Index;
+            var column = table.Columns.Cast<DataGridViewColumn>().First(c => c.HeaderText == header || c.DataPropertyName == header).Index;
             return table.Rows.Cast<DataGridViewRow>().Select(r => Convert.ToString(r.Cells[column].FormattedValue)).ToArray();
         }
 

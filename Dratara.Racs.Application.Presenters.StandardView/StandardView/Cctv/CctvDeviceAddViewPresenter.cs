@@ -1,0 +1,129 @@
+using Dratara.Application.Presenters.Core;
+using Dratara.Domain.Core;
+using Dratara.Infrastructure.Cctv.Persistance;
+using Dratara.Racs.Application.Services.Data;
+using Dratara.Racs.Application.Views.StandardView;
+using IServiceProvider = Dratara.Application.Services.Core.IServiceProvider;
+
+namespace Dratara.Racs.Application.Presenters.StandardView
+{
+    /// <summary>
+    /// Adds a CCTV device: its driver is chosen in the driver list (which sets the driver's default ports and the
+    /// fields it uses), the device's login can be tried and the network searched for devices with the driver.
+    /// </summary>
+    [ViewPresenter]
+    public class CctvDeviceAddViewPresenter : EntityAddViewPresenter<ICctvDeviceAddView, CctvDevice>, ICctvDeviceAddViewPresenter, ICctvDeviceAddViewEvents
+    {
+        public CctvDeviceAddViewPresenter(IServiceProvider services, string viewRunParameters)
+            : base(services, viewRunParameters)
+        {
+        }
+
+        public override short SystemObjectCode => (short)RacsSystemObjectCodes.CctvDevice;
+
+        private ICctvDeviceProxyService Devices => DataService<ICctvDeviceProxyService>();
+
+        protected override void FillDefaults()
+        {
+            var view = DialogView;
+            view.FillAuthenticationTypes(CctvProviders.AuthenticationTypes());
+            var template = new CctvDevice();
+            view.SetDefaultValues(template);
+            view.SetComboAuthenticateType((byte)template.CctvAuthentication);
+            ShowProviderFields();
+        }
+
+        private void ShowProviderFields()
+        {
+            var view = DialogView;
+            var info = CctvProviders.Info(view.Provider);
+            CctvProviders.ShowFields(info, view.ShowHideUserField, view.ShowHideAuthenticationTypeCombo, view.ShowHidePortTextBox,
+                view.ShowHideAdditionalParametersTextBox, view.ShowHideRtspAddressTextBox, view.ShowHideSslCheckBox, view.ShowHideRtspPort, view.ShowHidePathEdit);
+            view.ShowHideDiscoveryButton(info?.IsDiscoverableDevice ?? false);
+        }
+
+        protected override CctvDevice ReadNew()
+        {
+            var view = DialogView;
+            return new CctvDevice
+            {
+                Name = view.ObjectName,
+                Description = view.Description,
+                Provider = view.Provider,
+                Address = view.Address,
+                Port = view.Port,
+                User = view.User,
+                Password = view.Password,
+                CctvAuthentication = view.Authentication,
+                AdditionalParameters = CctvProviders.AdditionalParameters(view.Provider, view.AdditionalParameters, view.SslEnabled, view.RtspPort, view.Path)
+            };
+        }
+
+        protected override int InsertEntity(CctvDevice entity) => Devices.Insert(entity);
+
+        public void OnChangeProviderCommand()
+        {
+            var providers = new CctvProviderListViewPresenter(Services, null);
+            if (!Equals(PresenterDialog.Show(providers, null, View), StandardDialogResult.Ok))
+            {
+                return;
+            }
+            var view = DialogView;
+            view.SetProviderName(providers.SelectedProvider.Name);
+            view.SetProviderPort(providers.SelectedProvider.DefaultPort);
+            view.SetProviderDefaultRtspPort(providers.SelectedProvider.RtspDefaultPort);
+            ShowProviderFields();
+        }
+
+        public void OnTestProviderCommand()
+        {
+            var view = DialogView;
+            var error = CctvProviders.TestLogin(view.Provider, new CctvLoginData
+            {
+                Address = view.Address, Port = view.Port, User = view.User, Password = view.Password, CctvAuthentication = view.Authentication,
+                AdditionalParameters = CctvProviders.AdditionalParameters(view.Provider, view.AdditionalParameters, view.SslEnabled, view.RtspPort, view.Path)
+            });
+            if (error != null)
+            {
+                ViewLoader?.ShowWarning(error, Dratara.Application.Presenters.Core.StandardMessageBoxTitles.Warning);
+            }
+        }
+
+        public void OnDiscoveryDevicesCommand()
+        {
+            var device = CctvProviders.Discover(DialogView.Provider);
+            if (device != null)
+            {
+                DialogView.FillDeviceAddress(device);
+            }
+        }
+
+        public void OnAddressChanged()
+        {
+        }
+
+        public void OnPortChanged()
+        {
+        }
+
+        public void OnAdditionalParametersChanged()
+        {
+        }
+
+        public void OnUserChanged()
+        {
+        }
+
+        public void OnPasswordChanged()
+        {
+        }
+
+        public void OnAuthenticateTypeChanged()
+        {
+        }
+
+        public void OnSelectPathClicked()
+        {
+        }
+    }
+}

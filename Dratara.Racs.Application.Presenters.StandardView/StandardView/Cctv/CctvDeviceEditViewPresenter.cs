@@ -1,0 +1,111 @@
+using Dratara.Application.Presenters.Core;
+using Dratara.Application.Presenters.StandardView.Core;
+using Dratara.Domain.Core;
+using Dratara.Infrastructure.Cctv.Persistance;
+using Dratara.Racs.Application.Services.Data;
+using Dratara.Racs.Application.Views.StandardView;
+using IServiceProvider = Dratara.Application.Services.Core.IServiceProvider;
+
+namespace Dratara.Racs.Application.Presenters.StandardView
+{
+    /// <summary>
+    /// Edits a CCTV device (its driver stays); the device's login can be tried and the network searched for
+    /// devices with its driver. A device another operator changed meanwhile goes to the concurrency dialog.
+    /// </summary>
+    [ViewPresenter]
+    public class CctvDeviceEditViewPresenter : EntityEditViewPresenter<ICctvDeviceEditView, CctvDevice>, ICctvDeviceEditViewPresenter, ICctvDeviceEditViewEvents
+    {
+        public CctvDeviceEditViewPresenter(IServiceProvider services, string viewRunParameters)
+            : base(services, viewRunParameters)
+        {
+        }
+
+        public override short SystemObjectCode => (short)RacsSystemObjectCodes.CctvDevice;
+
+        private ICctvDeviceProxyService Devices => DataService<ICctvDeviceProxyService>();
+
+        protected override CctvDevice ReadEntity(int id) => Devices.GetById(id);
+
+        protected override void FillEntity(CctvDevice entity)
+        {
+            var view = DialogView;
+            var info = CctvProviders.Info(entity.Provider);
+            view.FillAuthenticationTypes(CctvProviders.AuthenticationTypes());
+            CctvProviders.ShowFields(info, view.ShowUserField, view.ShowHideAuthenticationTypeCombo, view.ShowHidePortTextBox,
+                view.ShowHideAdditionalParametersTextBox, view.ShowHideRtspAddressTextBox, view.ShowHideSslCheckBox, view.ShowHideRtspPort, view.ShowHidePathEdit);
+            view.ShowDiscoveryButton(info?.IsDiscoverableDevice ?? false);
+            view.FillControls(entity, CctvProviders.StructuredParameters(entity));
+            view.SetComboAuthenticateType((byte)entity.CctvAuthentication);
+        }
+
+        protected override CctvDevice ReadModified(CctvDevice original)
+        {
+            var view = DialogView;
+            var modified = original.Clone();
+            modified.Name = view.ObjectName;
+            modified.Description = view.Description;
+            modified.Address = view.Address;
+            modified.Port = view.Port;
+            modified.User = view.User;
+            modified.Password = view.Password;
+            modified.CctvAuthentication = view.Authentication;
+            modified.AdditionalParameters = CctvProviders.AdditionalParameters(original.Provider, view.AdditionalParameters, view.SslEnabled, view.RtspPort, view.Path);
+            return modified;
+        }
+
+        protected override void UpdateEntity(CctvDevice original, CctvDevice modified, bool clientWins) => Devices.Update(original, modified, clientWins);
+
+        protected override IOptimisticConcurrencyViewPresenter CreateOptimisticConcurrencyViewPresenter() => new CctvDeviceOptimisticConcurrencyViewPresenter(Services, null);
+
+        public void OnAddressChanged()
+        {
+        }
+
+        public void OnPortChanged()
+        {
+        }
+
+        public void OnAdditionalParametersChanged()
+        {
+        }
+
+        public void OnUserChanged()
+        {
+        }
+
+        public void OnPasswordChanged()
+        {
+        }
+
+        public void OnAuthenticateTypeChanged()
+        {
+        }
+
+        public void OnSelectPathClicked()
+        {
+        }
+
+        public void OnTestProviderCommand()
+        {
+            var view = DialogView;
+            var error = CctvProviders.TestLogin(Original.Provider, new CctvLoginData
+            {
+                Address = view.Address, Port = view.Port, User = view.User, Password = view.Password, CctvAuthentication = view.Authentication,
+                AdditionalParameters = CctvProviders.AdditionalParameters(Original.Provider, view.AdditionalParameters, view.SslEnabled, view.RtspPort, view.Path)
+            });
+            if (error != null)
+            {
+                ViewLoader?.ShowWarning(error, StandardMessageBoxTitles.Warning);
+            }
+        }
+
+        public void OnDiscoveryDevicesCommand()
+        {
+            var device = CctvProviders.Discover(Original.Provider);
+            if (device != null)
+            {
+                DialogView.FillDeviceAddress(device);
+            }
+        }
+    }
+}

@@ -1,0 +1,56 @@
+using System.Linq;
+using Dratara.Application.Presenters.Core;
+using Dratara.Application.Services.Core.ServerProxy;
+using Dratara.Domain.Core;
+using Dratara.Infrastructure.Cctv.Persistance;
+using Dratara.Racs.Application.Services.Data;
+using Dratara.Racs.Application.Views.StandardView;
+using IServiceProvider = Dratara.Application.Services.Core.IServiceProvider;
+
+namespace Dratara.Racs.Application.Presenters.StandardView
+{
+    /// <summary>
+    /// Adds a image link: the object (chosen by its kind), the CCTV device and one of its channels, and the
+    /// pictures taken: how many, how far apart, from how long before an event.
+    /// </summary>
+    [ViewPresenter]
+    public class ImageLinkAddViewPresenter : EntityAddViewPresenter<IImageLinkAddView, ImageLink>, IImageLinkAddViewEvents
+    {
+        public ImageLinkAddViewPresenter(IServiceProvider services, string viewRunParameters)
+            : base(services, viewRunParameters)
+        {
+        }
+
+        public override short SystemObjectCode => (short)RacsSystemObjectCodes.ImageLink;
+
+        private ICctvDeviceProxyService Devices => DataService<ICctvDeviceProxyService>();
+
+        protected override void FillDefaults()
+        {
+            DialogView.FillDevices(Devices.GetAll());
+            DialogView.FillObjectTypes(CctvLinkObjects.Types());
+            DialogView.SetDefaultValues(new ImageLink());
+        }
+
+        protected override ImageLink ReadNew()
+        {
+            var view = DialogView;
+            return new ImageLink
+            {
+                Name = view.ImageLinkName, ObjectType = view.ObjectType, ObjectID = view.ObjectID, DeviceID = view.DeviceID,
+                DeviceChannel = view.DeviceChannel, DeviceChannelDescription = view.DeviceChannelDescription,
+                ImageCount = view.ImageCount, IntervalBetweenImages = view.IntervalBetweenImages, BackOffset = view.BackOffset
+            };
+        }
+
+        protected override int InsertEntity(ImageLink entity) => Devices.InsertImageLink(entity);
+
+        public void OnObjectTypeChanged() => DialogView.FillObjectInstances(CctvLinkObjects.Instances(DialogView.ObjectType, Services.GetService<IServerProxy>()));
+
+        public void OnDeviceChanged() => DialogView.FillDeviceChannels(Devices.GetDeviceChannelsIncludingMissed(DialogView.DeviceID).ToArray());
+
+        public void OnDeviceChannelChanged()
+        {
+        }
+    }
+}

@@ -1,0 +1,67 @@
+using System.Linq;
+using Dratara.Application.Presenters.Core;
+using Dratara.Application.Presenters.StandardView.Core;
+using Dratara.Application.Services.Core.ServerProxy;
+using Dratara.Domain.Core;
+using Dratara.Infrastructure.Cctv.Persistance;
+using Dratara.Racs.Application.Services.Data;
+using Dratara.Racs.Application.Views.StandardView;
+using IServiceProvider = Dratara.Application.Services.Core.IServiceProvider;
+
+namespace Dratara.Racs.Application.Presenters.StandardView
+{
+    /// <summary>
+    /// Edits a image link; a link another operator changed meanwhile goes to the concurrency dialog.
+    /// </summary>
+    [ViewPresenter]
+    public class ImageLinkEditViewPresenter : EntityEditViewPresenter<IImageLinkEditView, ImageLink>, IImageLinkEditViewEvents
+    {
+        public ImageLinkEditViewPresenter(IServiceProvider services, string viewRunParameters)
+            : base(services, viewRunParameters)
+        {
+        }
+
+        public override short SystemObjectCode => (short)RacsSystemObjectCodes.ImageLink;
+
+        private ICctvDeviceProxyService Devices => DataService<ICctvDeviceProxyService>();
+
+        protected override ImageLink ReadEntity(int id) => Devices.GetImageLinkById(id);
+
+        protected override void FillEntity(ImageLink entity)
+        {
+            DialogView.FillDevices(Devices.GetAll());
+            DialogView.FillDeviceChannels(Devices.GetDeviceChannelsIncludingMissed(entity.DeviceID).ToArray());
+            DialogView.FillObjectTypes(CctvLinkObjects.Types());
+            DialogView.FillObjectInstances(CctvLinkObjects.Instances(entity.ObjectType, Services.GetService<IServerProxy>()));
+            DialogView.FillControls(entity);
+        }
+
+        protected override ImageLink ReadModified(ImageLink original)
+        {
+            var view = DialogView;
+            var modified = original.Clone();
+            modified.Name = view.ImageLinkName;
+            modified.ObjectType = view.ObjectType;
+            modified.ObjectID = view.ObjectID;
+            modified.DeviceID = view.DeviceID;
+            modified.DeviceChannel = view.DeviceChannel;
+            modified.DeviceChannelDescription = view.DeviceChannelDescription;
+            modified.ImageCount = view.ImageCount;
+            modified.IntervalBetweenImages = view.IntervalBetweenImages;
+            modified.BackOffset = view.BackOffset;
+            return modified;
+        }
+
+        protected override void UpdateEntity(ImageLink original, ImageLink modified, bool clientWins) => Devices.UpdateImageLink(original, modified, clientWins);
+
+        protected override IOptimisticConcurrencyViewPresenter CreateOptimisticConcurrencyViewPresenter() => new ImageLinkOptimisticConcurrencyViewPresenter(Services, null);
+
+        public void OnObjectTypeChanged() => DialogView.FillObjectInstances(CctvLinkObjects.Instances(DialogView.ObjectType, Services.GetService<IServerProxy>()));
+
+        public void OnDeviceChanged() => DialogView.FillDeviceChannels(Devices.GetDeviceChannelsIncludingMissed(DialogView.DeviceID).ToArray());
+
+        public void OnDeviceChannelChanged()
+        {
+        }
+    }
+}

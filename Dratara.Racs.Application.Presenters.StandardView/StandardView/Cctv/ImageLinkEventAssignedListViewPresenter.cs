@@ -1,0 +1,41 @@
+using System.Collections.Generic;
+using System.Linq;
+using Dratara.Application.Presenters.Core;
+using Dratara.Application.Presenters.StandardView.Core;
+using Dratara.Domain.Core;
+using Dratara.Domain.EventLog.Entities;
+using Dratara.Racs.Application.Services.Data;
+using Dratara.Racs.Application.Views.StandardView;
+using IServiceProvider = Dratara.Application.Services.Core.IServiceProvider;
+
+namespace Dratara.Racs.Application.Presenters.StandardView
+{
+    /// <summary>
+    /// The events whose pictures a image link keeps.
+    /// </summary>
+    [ViewPresenter]
+    public class ImageLinkEventAssignedListViewPresenter : EntityAssignedListViewPresenter<IImageLinkEventAssignedListView, Event>, IImageLinkEventAssignedListViewEvents
+    {
+        public ImageLinkEventAssignedListViewPresenter(IServiceProvider services, string viewRunParameters)
+            : base(services, viewRunParameters)
+        {
+        }
+
+        public override short SystemObjectCode => (short)RacsSystemObjectCodes.ImageLink;
+
+        protected override IList<Event> ReadAssigned(int masterId) => DataService<IEventLogProxyService>().GetAllEventsAssignedToSpecifiedImageLink(masterId);
+
+        protected override void FillRows(Event[] rows) => AssignedListView.FillControls(rows);
+
+        /// <summary>The view tells the events by their codes.</summary>
+        protected override int IdOf(Event row) => row.Code;
+
+        protected override void RemoveAssigned(int masterId, int[] rowIds)
+        {
+            var ids = ReadAssigned(masterId).Where(e => rowIds.Contains(e.Code)).Select(e => e.ID).ToArray();
+            DataService<ICctvDeviceProxyService>().RemoveEventsFromImageLink(masterId, ids);
+        }
+
+        protected override IAssignViewPresenter CreateAssignViewPresenter() => new ImageLinkEventAssignViewPresenter(Services, null);
+    }
+}

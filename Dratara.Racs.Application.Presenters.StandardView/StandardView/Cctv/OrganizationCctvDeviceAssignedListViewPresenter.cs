@@ -1,0 +1,51 @@
+using System.Collections.Generic;
+using Dratara.Application.Presenters.Core;
+using Dratara.Application.Presenters.StandardView.Core;
+using Dratara.Domain.Core;
+using Dratara.Domain.Core.Entities;
+using Dratara.Racs.Application.Services.Data;
+using Dratara.Racs.Application.Views.StandardView;
+using Dratara.Racs.Domain.MainModule.Entities;
+using IServiceProvider = Dratara.Application.Services.Core.IServiceProvider;
+
+namespace Dratara.Racs.Application.Presenters.StandardView
+{
+    /// <summary>
+    /// The CCTV devices assigned to an organization; more are assigned in the organization's CCTV device assign
+    /// dialog.
+    /// </summary>
+    [ViewPresenter]
+    public class OrganizationCctvDeviceAssignedListViewPresenter : EntityAssignedListViewPresenter<IOrganizationCctvDeviceAssignedListView, OrganizationCctvDevice>,
+        IOrganizationCctvDeviceAssignedListViewEvents
+    {
+        public OrganizationCctvDeviceAssignedListViewPresenter(IServiceProvider services, string viewRunParameters)
+            : base(services, viewRunParameters)
+        {
+        }
+
+        public override short SystemObjectCode => (short)RacsSystemObjectCodes.CctvDevice;
+
+        private IRacsOrganizationsService Organizations => DataService<IRacsOrganizationsService>();
+
+        protected override IList<OrganizationCctvDevice> ReadAssigned(int masterId) => Organizations.GetCctvDevices(masterId);
+
+        /// <summary>The assignments record no access level, so none is offered.</summary>
+        protected override void FillRows(OrganizationCctvDevice[] rows)
+        {
+            AssignedListView.FillAccessLevels(new List<ListItem>());
+            AssignedListView.FillControls(rows);
+        }
+
+        protected override int IdOf(OrganizationCctvDevice row) => row.ID;
+
+        protected override void RemoveAssigned(int masterId, int[] rowIds)
+        {
+            foreach (var rowId in rowIds)
+            {
+                Organizations.RemoveAssignedCctvDevice(masterId, rowId);
+            }
+        }
+
+        protected override IAssignViewPresenter CreateAssignViewPresenter() => PresenterManager.CreatePresenterInstance<IOrganizationCctvDeviceAssignViewPresenter>(MasterId.ToString());
+    }
+}

@@ -1,0 +1,60 @@
+using System.Collections.Generic;
+using System.Linq;
+using Dratara.Application.Presenters.Core;
+using Dratara.Application.Services.Core.ServerProxy;
+using Dratara.Domain.Core;
+using Dratara.Infrastructure.Cctv.Persistance;
+using Dratara.Racs.Application.Services.Data;
+using Dratara.Racs.Application.Views.StandardView;
+using IServiceProvider = Dratara.Application.Services.Core.IServiceProvider;
+
+namespace Dratara.Racs.Application.Presenters.StandardView
+{
+    /// <summary>
+    /// Adds a video link: the object (chosen by its kind), the CCTV device and one of its channels, and the
+    /// recording's offsets before and after an event.
+    /// </summary>
+    [ViewPresenter]
+    public class VideoLinkAddViewPresenter : EntityAddViewPresenter<IVideoLinkAddView, VideoLink>, IVideoLinkAddViewEvents
+    {
+        public VideoLinkAddViewPresenter(IServiceProvider services, string viewRunParameters)
+            : base(services, viewRunParameters)
+        {
+        }
+
+        public override short SystemObjectCode => (short)RacsSystemObjectCodes.VideoLink;
+
+        private ICctvDeviceProxyService Devices => DataService<ICctvDeviceProxyService>();
+
+        protected override void FillDefaults()
+        {
+            DialogView.FillDevices(Devices.GetAll());
+            DialogView.FillObjectTypes(CctvLinkObjects.Types());
+            DialogView.SetDefaultValues(new VideoLink());
+        }
+
+        protected override VideoLink ReadNew()
+        {
+            var view = DialogView;
+            return new VideoLink
+            {
+                Name = view.VideoLinkName, ObjectType = view.ObjectType, ObjectID = view.ObjectID, DeviceID = view.DeviceID,
+                DeviceChannel = view.DeviceChannel, DeviceChannelDescription = view.DeviceChannelDescription,
+                BackOffset = view.BackOffset, ForwardOffset = view.ForwardOffset, PresetID = view.PresetID?.ToString()
+            };
+        }
+
+        protected override int InsertEntity(VideoLink entity) => Devices.InsertVideoLink(entity);
+
+        public void OnObjectTypeChanged() => DialogView.FillObjectInstances(CctvLinkObjects.Instances(DialogView.ObjectType, Services.GetService<IServerProxy>()));
+
+        public void OnDeviceChanged() => DialogView.FillDeviceChannels(Devices.GetDeviceChannelsIncludingMissed(DialogView.DeviceID).ToArray());
+
+        /// <summary>The channels' presets are not kept, so a channel offers none.</summary>
+        public void OnDeviceChannelChanged() => DialogView.ClearChannelPresets();
+
+        public void OnPresetChanged()
+        {
+        }
+    }
+}

@@ -1,0 +1,36 @@
+using System.Collections.Generic;
+using Dratara.Application.Presenters.Core;
+using Dratara.Application.Services.Core.ServerProxy;
+using Dratara.Domain.Core;
+using Dratara.Infrastructure.Cctv.Persistance;
+using Dratara.Racs.Application.Services.Data;
+using Dratara.Racs.Application.Views.StandardView;
+using IServiceProvider = Dratara.Application.Services.Core.IServiceProvider;
+
+namespace Dratara.Racs.Application.Presenters.StandardView
+{
+    /// <summary>
+    /// The video link focused in the list: the object, the device and its channel.
+    /// </summary>
+    [ViewPresenter]
+    public class VideoLinkDetailsViewPresenter : EntityDetailsViewPresenter<IVideoLinkDetailsView, VideoLink>, IVideoLinkDetailsViewEvents
+    {
+        public VideoLinkDetailsViewPresenter(IServiceProvider services, string viewRunParameters)
+            : base(services, viewRunParameters)
+        {
+        }
+
+        public override short SystemObjectCode => (short)RacsSystemObjectCodes.VideoLink;
+
+        protected override VideoLink ReadEntity(int id) => DataService<ICctvDeviceProxyService>().GetVideoLinkById(id);
+
+        protected override void FillEntity(VideoLink entity)
+        {
+            DetailsView.FillObjectTypes(CctvLinkObjects.Types());
+            DetailsView.FillDevices(DataService<ICctvDeviceProxyService>().GetAll());
+            DetailsView.FillPresetIDs(new List<CctvDeviceChannelPreset>());
+            DetailsView.FillControls(entity);
+            DetailsView.FillObjectInstanceName(CctvLinkObjects.Name(entity.ObjectType, entity.ObjectID, Services.GetService<IServerProxy>()));
+        }
+    }
+}

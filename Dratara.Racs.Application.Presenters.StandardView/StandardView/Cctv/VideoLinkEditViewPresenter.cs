@@ -1,0 +1,70 @@
+using System.Linq;
+using Dratara.Application.Presenters.Core;
+using Dratara.Application.Presenters.StandardView.Core;
+using Dratara.Application.Services.Core.ServerProxy;
+using Dratara.Domain.Core;
+using Dratara.Infrastructure.Cctv.Persistance;
+using Dratara.Racs.Application.Services.Data;
+using Dratara.Racs.Application.Views.StandardView;
+using IServiceProvider = Dratara.Application.Services.Core.IServiceProvider;
+
+namespace Dratara.Racs.Application.Presenters.StandardView
+{
+    /// <summary>
+    /// Edits a video link; a link another operator changed meanwhile goes to the concurrency dialog.
+    /// </summary>
+    [ViewPresenter]
+    public class VideoLinkEditViewPresenter : EntityEditViewPresenter<IVideoLinkEditView, VideoLink>, IVideoLinkEditViewEvents
+    {
+        public VideoLinkEditViewPresenter(IServiceProvider services, string viewRunParameters)
+            : base(services, viewRunParameters)
+        {
+        }
+
+        public override short SystemObjectCode => (short)RacsSystemObjectCodes.VideoLink;
+
+        private ICctvDeviceProxyService Devices => DataService<ICctvDeviceProxyService>();
+
+        protected override VideoLink ReadEntity(int id) => Devices.GetVideoLinkById(id);
+
+        protected override void FillEntity(VideoLink entity)
+        {
+            DialogView.FillDevices(Devices.GetAll());
+            DialogView.FillDeviceChannels(Devices.GetDeviceChannelsIncludingMissed(entity.DeviceID).ToArray());
+            DialogView.FillObjectTypes(CctvLinkObjects.Types());
+            DialogView.FillObjectInstances(CctvLinkObjects.Instances(entity.ObjectType, Services.GetService<IServerProxy>()));
+            DialogView.FillControls(entity);
+        }
+
+        protected override VideoLink ReadModified(VideoLink original)
+        {
+            var view = DialogView;
+            var modified = original.Clone();
+            modified.Name = view.VideoLinkName;
+            modified.ObjectType = view.ObjectType;
+            modified.ObjectID = view.ObjectID;
+            modified.DeviceID = view.DeviceID;
+            modified.DeviceChannel = view.DeviceChannel;
+            modified.DeviceChannelDescription = view.DeviceChannelDescription;
+            modified.BackOffset = view.BackOffset;
+            modified.ForwardOffset = view.ForwardOffset;
+            modified.PresetID = view.PresetID?.ToString();
+            return modified;
+        }
+
+        protected override void UpdateEntity(VideoLink original, VideoLink modified, bool clientWins) => Devices.UpdateVideoLink(original, modified, clientWins);
+
+        protected override IOptimisticConcurrencyViewPresenter CreateOptimisticConcurrencyViewPresenter() => new VideoLinkOptimisticConcurrencyViewPresenter(Services, null);
+
+        public void OnObjectTypeChanged() => DialogView.FillObjectInstances(CctvLinkObjects.Instances(DialogView.ObjectType, Services.GetService<IServerProxy>()));
+
+        public void OnDeviceChanged() => DialogView.FillDeviceChannels(Devices.GetDeviceChannelsIncludingMissed(DialogView.DeviceID).ToArray());
+
+        /// <summary>The channels' presets are not kept, so a channel offers none.</summary>
+        public void OnDeviceChannelChanged() => DialogView.ClearChannelPresets();
+
+        public void OnPresetChanged()
+        {
+        }
+    }
+}

@@ -1,0 +1,41 @@
+using System.Collections.Generic;
+using System.Linq;
+using Dratara.Application.Presenters.Core;
+using Dratara.Application.Presenters.StandardView.Core;
+using Dratara.Domain.Core;
+using Dratara.Domain.EventLog.Entities;
+using Dratara.Racs.Application.Services.Data;
+using Dratara.Racs.Application.Views.StandardView;
+using IServiceProvider = Dratara.Application.Services.Core.IServiceProvider;
+
+namespace Dratara.Racs.Application.Presenters.StandardView
+{
+    /// <summary>
+    /// The events whose recording a video link keeps.
+    /// </summary>
+    [ViewPresenter]
+    public class VideoLinkEventAssignedListViewPresenter : EntityAssignedListViewPresenter<IVideoLinkEventAssignedListView, Event>, IVideoLinkEventAssignedListViewEvents
+    {
+        public VideoLinkEventAssignedListViewPresenter(IServiceProvider services, string viewRunParameters)
+            : base(services, viewRunParameters)
+        {
+        }
+
+        public override short SystemObjectCode => (short)RacsSystemObjectCodes.VideoLink;
+
+        protected override IList<Event> ReadAssigned(int masterId) => DataService<IEventLogProxyService>().GetAllEventsAssignedToSpecifiedVideoLink(masterId);
+
+        protected override void FillRows(Event[] rows) => AssignedListView.FillControls(rows);
+
+        /// <summary>The view tells the events by their codes.</summary>
+        protected override int IdOf(Event row) => row.Code;
+
+        protected override void RemoveAssigned(int masterId, int[] rowIds)
+        {
+            var ids = ReadAssigned(masterId).Where(e => rowIds.Contains(e.Code)).Select(e => e.ID).ToArray();
+            DataService<ICctvDeviceProxyService>().RemoveEventsFromVideoLink(masterId, ids);
+        }
+
+        protected override IAssignViewPresenter CreateAssignViewPresenter() => new VideoLinkEventAssignViewPresenter(Services, null);
+    }
+}

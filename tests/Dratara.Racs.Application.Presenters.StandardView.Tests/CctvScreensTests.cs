@@ -1,0 +1,86 @@
+using System.Linq;
+using System.Windows.Forms;
+using DevExpress.XtraEditors;
+using Dratara.Application.Presenters.Core;
+using Dratara.Application.Presenters.StandardView.Core;
+using Dratara.Application.Services.Core.ServerProxy;
+using Dratara.Application.Views.Core;
+using Dratara.Application.Views.StandardView.Core;
+using Dratara.Domain.Core;
+using Dratara.Domain.EventLog.Entities;
+using Dratara.Infrastructure.Cctv.Persistance;
+using Dratara.Racs.Application.Services.Data;
+using Dratara.Racs.Domain.MainModule.Entities;
+using Dratara.Racs.Infrastructure.Data.Tests;
+using Xunit;
+
+namespace Dratara.Racs.Application.Presenters.StandardView.Tests
+{
+    /// <summary>
+    /// The CCTV screens on the WinForms views, the application's data services and a migrated database.
+    /// </summary>
+    public class CctvScreensTests : IClassFixture<MigratedDatabase>
+    {
+        private readonly MigratedDatabase _database;
+
+        public CctvScreensTests(MigratedDatabase database)
+        {
+            _database = database;
+        }
+
+        [Fact]
+        public void ADeviceEditedInItsDialogIsStoredWithTheAdditionalParametersAsTypedWhenItsDriverIsNotInstalled()
+        {
+            var services = ScreensHost.CreateServices(_database);
+            var device = new CctvDevice { Name = "Gate camera", Provider = "Driver not installed", Address = "10.0.0.7", Port = 80, AdditionalParameters = "profile=1" };
+            _database.Save(device);
+
+            var edit = new CctvDeviceEditViewPresenter(services, device.ID.ToString());
+            object result = null;
+            Assert.True(ScreensHost.RunDialog(() => edit.ShowDialog(r => result = r, new EditViewParameters { Id = device.ID }), dialog =>
+            {
+                Assert.Equal("Gate camera", ScreensHost.Find<TextEdit>(dialog, "txtName").Text);
+                ScreensHost.Find<TextEdit>(dialog, "txtName").Text = "Yard camera";
+                ScreensHost.Find<TextEdit>(dialog, "txtAdditionalParameters").Text = "profile=2";
+                ScreensHost.Find<SimpleButton>(dialog, "btnOK").PerformClick();
+            }));
+            Assert.Equal(EditViewDialogResult.Success, result);
+            var stored = services.GetService<IServerProxy>().GetService<ICctvDeviceProxyService>().GetById(device.ID);
+            Assert.Equal(new[] { "Yard camera", "profile=2", "10.0.0.7" }, new[] { stored.Name, stored.AdditionalParameters, stored.Address });
+        }
+
+        [Fact]
+        public void TheImageLinksViewShowsTheFocusedLinksObjectAndEventsAndAnEventRemovedFromItIsNoLongerAssigned()
+        {
+            var services = ScreensHost.CreateServices(_database);
+            var camera = new CctvDevice { Name = "Camera" };
+            var zone = new AlarmZone { Name = "Store room", KeypadShortcut = 1 };
+            var alarm = new Event { Code = 501, Name = "Alarm" };
+            _database.Save(camera, zone, alarm);
+            var link = new ImageLink { Name = "Store room pictures", DeviceID = camera.ID, ObjectType = (short)RacsSystemObjectCodes.AlarmZone, ObjectID = zone.ID, ImageCount = 3 };
+            _database.Save(link);
+            var cctv = services.GetService<IServerProxy>().GetService<ICctvDeviceProxyService>();
+            cctv.AssignEventsToImageLink(link.ID, new[] { alarm.ID });
+
+            var presenter = new ImageLinkMasterDetailsViewPresenter(services, null);
+            presenter.ShowView(ShowMode.Document, new MasterDetailsViewParameters { Caption = "Image links" });
+            var view = (Control)presenter.View;
+            try
+            {
+                ScreensHost.Pump();
+                Assert.Equal(new[] { "Store room pictures" }, ScreensHost.Column(ScreensHost.Find<Control>(view, "ImageLinkListControl1"), "Name"));
+                Assert.Equal("Store room", ScreensHost.Find<TextEdit>(view, "txtObjectInstance").Text);
+                var events = ScreensHost.Find<Control>(view, "ImageLinkEventAssignedListView");
+                Assert.Single(ScreensHost.Column(events, "ID"));
+
+                ((IAssignedListViewEvents)((IBaseView)events).EventsHandler).OnRemoveAssignCommand();
+                Assert.Empty(services.GetService<IServerProxy>().GetService<IEventLogProxyService>().GetAllEventsAssignedToSpecifiedImageLink(link.ID));
+                Assert.Empty(ScreensHost.Column(events, "ID"));
+            }
+            finally
+            {
+                view.FindForm().Close();
+            }
+        }
+    }
+}
