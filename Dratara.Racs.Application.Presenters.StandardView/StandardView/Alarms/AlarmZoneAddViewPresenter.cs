@@ -23,22 +23,25 @@ namespace Dratara.Racs.Application.Presenters.StandardView
 
         public override short SystemObjectCode => (short)RacsSystemObjectCodes.AlarmZone;
 
-        private IAlarmZoneProxyService AlarmZones => DataService<IAlarmZoneProxyService>();
+        private IAlarmZoneProxyService AlarmZones => Services.Data<IAlarmZoneProxyService>();
 
-        protected override void FillDefaults()
+        protected override bool FillView()
         {
-            DialogView.FillSchedules(DataService<IScheduleProxyService>().GetAllListItems());
-            DialogView.FillAlarmZones(OwnerId == 0 ? AlarmZones.GetAll() : AlarmZones.GetByControllerId(OwnerId));
-            DialogView.FillKeypadShortcutValues(AlarmZoneKeypadShortcutValues.Create());
-            DialogView.SetDefaultValues(AlarmZones.GetTemplate() ?? new AlarmZone { KeypadShortcut = 0 });
-            var parentId = (ViewParameters as AlarmZoneAddViewParameters)?.ParentID ?? 0;
-            if (parentId != 0)
+            return this.Try(() =>
             {
-                DialogView.SetParent(parentId);
-            }
+                DialogView.FillSchedules(Services.Data<IScheduleProxyService>().GetAllListItems());
+                DialogView.FillAlarmZones(OwnerId == 0 ? AlarmZones.GetAll() : AlarmZones.GetByControllerId(OwnerId));
+                DialogView.FillKeypadShortcutValues(AlarmZoneKeypadShortcutValues.Create());
+                DialogView.SetDefaultValues(AlarmZones.GetTemplate() ?? new AlarmZone { KeypadShortcut = 0 });
+                var parentId = (ViewParameters as AlarmZoneAddViewParameters)?.ParentID ?? 0;
+                if (parentId != 0)
+                {
+                    DialogView.SetParent(parentId);
+                }
+            });
         }
 
-        protected override AlarmZone ReadNew()
+        protected override AlarmZone ReadEntity()
         {
             var view = DialogView;
             return new AlarmZone

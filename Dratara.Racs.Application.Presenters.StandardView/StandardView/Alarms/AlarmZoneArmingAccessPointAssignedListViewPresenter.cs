@@ -23,7 +23,7 @@ namespace Dratara.Racs.Application.Presenters.StandardView
 
         public override short SystemObjectCode => (short)RacsSystemObjectCodes.AlarmZoneArmingPoint;
 
-        private IAlarmZoneProxyService AlarmZones => DataService<IAlarmZoneProxyService>();
+        private IAlarmZoneProxyService AlarmZones => Services.Data<IAlarmZoneProxyService>();
 
         protected override IList<AccessPoint> ReadAssigned(int masterId) => AlarmZones.GetArmingPoints(masterId);
 

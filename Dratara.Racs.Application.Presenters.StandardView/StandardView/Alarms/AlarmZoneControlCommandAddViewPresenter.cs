@@ -29,28 +29,31 @@ namespace Dratara.Racs.Application.Presenters.StandardView
 
         public override short SystemObjectCode => (short)RacsSystemObjectCodes.AlarmZone;
 
-        private IAccessControllerProxyService Controllers => DataService<IAccessControllerProxyService>();
+        private IAccessControllerProxyService Controllers => Services.Data<IAccessControllerProxyService>();
 
         private FunctionAssignSettings Settings => new FunctionAssignSettings(DialogView.EnableAuthorizationSettings, DialogView.DisableAuthorizationSettings,
             DialogView.EnableParameterSettings, DialogView.ClearAndDisableParameterSettings, DialogView.SetParameterLabel, DialogView.FillParameterValues);
 
-        protected override void FillDefaults()
+        protected override bool FillView()
         {
-            _functions = DataService<IFunctionService>().GetAll();
-            DialogView.FillControlCommands(Controllers.GetControlCommandsAvaliableForAlarmZone(OwnerId).ToList());
-            DialogView.FillFunctions(_functions);
-            DialogView.FillLogicFunctions(new List<ListItem>());
-            OnFunctionChanged();
+            return this.Try(() =>
+            {
+                _functions = Services.Data<IFunctionService>().GetAll();
+                DialogView.FillControlCommands(Controllers.GetControlCommandsAvaliableForAlarmZone(OwnerId).ToList());
+                DialogView.FillFunctions(_functions);
+                DialogView.FillLogicFunctions(new List<ListItem>());
+                OnFunctionChanged();
+            });
         }
 
-        protected override AlarmZoneControlCommand ReadNew()
+        protected override AlarmZoneControlCommand ReadEntity()
         {
             return ReadSettings(new AlarmZoneControlCommand { AlarmZoneID = OwnerId });
         }
 
         protected override int InsertEntity(AlarmZoneControlCommand entity)
         {
-            var zones = DataService<IAlarmZoneProxyService>();
+            var zones = Services.Data<IAlarmZoneProxyService>();
             zones.AssignAlarmZoneControlCommand(zones.GetById(OwnerId), entity);
             return entity.ID;
         }
@@ -78,9 +81,9 @@ namespace Dratara.Racs.Application.Presenters.StandardView
 
         public void OnShowControlCommandAddView()
         {
-            var zone = DataService<IAlarmZoneProxyService>().GetById(OwnerId);
+            var zone = Services.Data<IAlarmZoneProxyService>().GetById(OwnerId);
             var presenter = Services.GetService<IViewPresenterManager>().CreatePresenterInstance<IControlCommandAddViewPresenter>();
-            if (Equals(PresenterDialog.Show(presenter, new AddViewParameters { Id = zone?.AccessControllerID ?? 0 }, View), AddViewDialogResult.Success))
+            if (Equals(presenter.ShowModal(new AddViewParameters { Id = zone?.AccessControllerID ?? 0 }, View), AddViewDialogResult.Success))
             {
                 DialogView.AddControlCommandAndSelectIt(Controllers.GetControlCommandById(presenter.AddedRowId));
             }
@@ -90,7 +93,7 @@ namespace Dratara.Racs.Application.Presenters.StandardView
         {
             var controlCommandId = DialogView.ControlCommandID;
             var presenter = Services.GetService<IViewPresenterManager>().CreatePresenterInstance<IControlCommandEditViewPresenter>(controlCommandId.ToString());
-            if (Equals(PresenterDialog.Show(presenter, new EditViewParameters { Id = controlCommandId }, View), EditViewDialogResult.Success))
+            if (Equals(presenter.ShowModal(new EditViewParameters { Id = controlCommandId }, View), EditViewDialogResult.Success))
             {
                 DialogView.SetControlCommandName(controlCommandId, Controllers.GetControlCommandById(controlCommandId).Name);
             }

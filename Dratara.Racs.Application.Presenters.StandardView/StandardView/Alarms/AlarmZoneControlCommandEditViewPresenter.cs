@@ -29,18 +29,18 @@ namespace Dratara.Racs.Application.Presenters.StandardView
 
         public override short SystemObjectCode => (short)RacsSystemObjectCodes.AlarmZone;
 
-        private IAlarmZoneProxyService AlarmZones => DataService<IAlarmZoneProxyService>();
+        private IAlarmZoneProxyService AlarmZones => Services.Data<IAlarmZoneProxyService>();
 
-        private IAccessControllerProxyService Controllers => DataService<IAccessControllerProxyService>();
+        private IAccessControllerProxyService Controllers => Services.Data<IAccessControllerProxyService>();
 
         private FunctionAssignSettings Settings => new FunctionAssignSettings(DialogView.EnableAuthorizationSettings, DialogView.DisableAuthorizationSettings,
             DialogView.EnableParameterSettings, DialogView.ClearAndDisableParameterSettings, DialogView.SetParameterLabel, DialogView.FillParameterValues);
 
-        protected override AlarmZoneControlCommand ReadEntity(int id) => AlarmZones.GetAlarmZoneControlCommandById(id);
+        protected override AlarmZoneControlCommand GetEntity(int id) => AlarmZones.GetAlarmZoneControlCommandById(id);
 
-        protected override void FillEntity(AlarmZoneControlCommand entity)
+        protected override void FillControls(AlarmZoneControlCommand entity)
         {
-            _functions = DataService<IFunctionService>().GetAll();
+            _functions = Services.Data<IFunctionService>().GetAll();
             var controlCommands = Controllers.GetControlCommandsAvaliableForAlarmZone(entity.AlarmZoneID).ToList();
             if (controlCommands.All(k => k.ID != entity.ControlCommandID))
             {
@@ -53,9 +53,9 @@ namespace Dratara.Racs.Application.Presenters.StandardView
             OnFunctionChanged();
         }
 
-        protected override AlarmZoneControlCommand ReadModified(AlarmZoneControlCommand original)
+        protected override void ReadControls(AlarmZoneControlCommand modified)
         {
-            return ReadSettings(original.Clone());
+            ReadSettings(modified);
         }
 
         protected override void UpdateEntity(AlarmZoneControlCommand original, AlarmZoneControlCommand modified, bool clientWins) => AlarmZones.UpdateAlarmZoneControlCommand(original, modified, clientWins);
@@ -85,7 +85,7 @@ namespace Dratara.Racs.Application.Presenters.StandardView
         {
             var zone = AlarmZones.GetById(Original.AlarmZoneID);
             var presenter = Services.GetService<IViewPresenterManager>().CreatePresenterInstance<IControlCommandAddViewPresenter>();
-            if (Equals(PresenterDialog.Show(presenter, new AddViewParameters { Id = zone?.AccessControllerID ?? 0 }, View), AddViewDialogResult.Success))
+            if (Equals(presenter.ShowModal(new AddViewParameters { Id = zone?.AccessControllerID ?? 0 }, View), AddViewDialogResult.Success))
             {
                 DialogView.AddControlCommandAndSelectIt(Controllers.GetControlCommandById(presenter.AddedRowId));
             }
@@ -95,7 +95,7 @@ namespace Dratara.Racs.Application.Presenters.StandardView
         {
             var controlCommandId = DialogView.ControlCommandID;
             var presenter = Services.GetService<IViewPresenterManager>().CreatePresenterInstance<IControlCommandEditViewPresenter>(controlCommandId.ToString());
-            if (Equals(PresenterDialog.Show(presenter, new EditViewParameters { Id = controlCommandId }, View), EditViewDialogResult.Success))
+            if (Equals(presenter.ShowModal(new EditViewParameters { Id = controlCommandId }, View), EditViewDialogResult.Success))
             {
                 DialogView.SetControlCommandName(controlCommandId, Controllers.GetControlCommandById(controlCommandId).Name);
             }

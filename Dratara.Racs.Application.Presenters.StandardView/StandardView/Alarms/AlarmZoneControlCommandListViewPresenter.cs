@@ -24,15 +24,15 @@ namespace Dratara.Racs.Application.Presenters.StandardView
 
         protected override IList<AlarmZoneControlCommand> ReadParts(int alarmZoneId) => AlarmZones.GetAlarmZoneControlCommands(alarmZoneId);
 
-        protected override AlarmZoneControlCommand ReadRow(int id) => AlarmZones.GetAlarmZoneControlCommandById(id);
+        protected override AlarmZoneControlCommand GetEntity(int id) => AlarmZones.GetAlarmZoneControlCommandById(id);
 
-        protected override void FillRows(AlarmZoneControlCommand[] rows)
+        protected override void FillControls(AlarmZoneControlCommand[] rows)
         {
             ListView.FillControlCommands(Zone?.AccessControllerID == null ? Controllers.GetAllControlCommands() : Controllers.GetControlCommandsByControllerId(Zone.AccessControllerID.Value));
             ListView.FillFunctions(Functions);
             ListView.FillControls(rows);
         }
 
-        protected override void DeleteRow(AlarmZoneControlCommand row) => AlarmZones.RemoveAssignedAlarmZoneControlCommand(AlarmZones.GetById(row.AlarmZoneID), row.ID);
+        protected override void DeleteEntity(AlarmZoneControlCommand row) => AlarmZones.RemoveAssignedAlarmZoneControlCommand(AlarmZones.GetById(row.AlarmZoneID), row.ID);
     }
 }

@@ -20,9 +20,9 @@ namespace Dratara.Racs.Application.Presenters.StandardView
 
         public override short SystemObjectCode => (short)RacsSystemObjectCodes.AlarmZone;
 
-        protected override AlarmZone ReadEntity(int id) => DataService<IAlarmZoneProxyService>().GetById(id);
+        protected override AlarmZone GetEntity(int id) => Services.Data<IAlarmZoneProxyService>().GetById(id);
 
-        protected override void FillEntity(AlarmZone entity)
+        protected override void FillControls(AlarmZone entity)
         {
             DetailsView.FillKeypadShortcutValues(AlarmZoneKeypadShortcutValues.Create());
             DetailsView.FillAlarmZone(entity);

@@ -21,23 +21,22 @@ namespace Dratara.Racs.Application.Presenters.StandardView
 
         public override short SystemObjectCode => (short)RacsSystemObjectCodes.AlarmZone;
 
-        private IAlarmZoneProxyService AlarmZones => DataService<IAlarmZoneProxyService>();
+        private IAlarmZoneProxyService AlarmZones => Services.Data<IAlarmZoneProxyService>();
 
-        protected override AlarmZone ReadEntity(int id) => AlarmZones.GetById(id);
+        protected override AlarmZone GetEntity(int id) => AlarmZones.GetById(id);
 
-        protected override void FillEntity(AlarmZone entity)
+        protected override void FillControls(AlarmZone entity)
         {
             var zones = entity.AccessControllerID.HasValue ? AlarmZones.GetByControllerId(entity.AccessControllerID.Value) : AlarmZones.GetAll();
-            DialogView.FillSchedules(DataService<IScheduleProxyService>().GetAllListItems());
+            DialogView.FillSchedules(Services.Data<IScheduleProxyService>().GetAllListItems());
             DialogView.FillAlarmZones(zones.Where(z => z.ID != entity.ID).ToList());
             DialogView.FillKeypadShortcutValues(AlarmZoneKeypadShortcutValues.Create());
             DialogView.FillAlarmZone(entity);
         }
 
-        protected override AlarmZone ReadModified(AlarmZone original)
+        protected override void ReadControls(AlarmZone modified)
         {
             var view = DialogView;
-            var modified = original.Clone();
             modified.Name = view.AlarmZoneName;
             modified.Description = view.Description;
             modified.QuickDisarming = view.QuickDisarming;
@@ -50,7 +49,6 @@ namespace Dratara.Racs.Application.Presenters.StandardView
             modified.DisableAccess = view.DisableAccess;
             modified.LcdMessage = view.LcdMessage;
             modified.KeypadShortcut = view.KeypadShortcut;
-            return modified;
         }
 
         protected override void UpdateEntity(AlarmZone original, AlarmZone modified, bool clientWins) => AlarmZones.Update(original, modified, clientWins);

@@ -29,30 +29,33 @@ namespace Dratara.Racs.Application.Presenters.StandardView
 
         public override short SystemObjectCode => (short)RacsSystemObjectCodes.AlarmZone;
 
-        private IAccessControllerProxyService Controllers => DataService<IAccessControllerProxyService>();
+        private IAccessControllerProxyService Controllers => Services.Data<IAccessControllerProxyService>();
 
         private FunctionAssignSettings Settings => new FunctionAssignSettings(DialogView.EnableAuthorizationSettings, DialogView.DisableAuthorizationSettings,
             DialogView.EnableParameterSettings, DialogView.ClearAndDisableParameterSettings, DialogView.SetParameterLabel, DialogView.FillParameterValues);
 
-        protected override void FillDefaults()
+        protected override bool FillView()
         {
-            _functions = DataService<IFunctionService>().GetAll();
-            DialogView.FillFunctionKeys(Controllers.GetFunctionKeysAvaliableForAlarmZone(OwnerId).ToList());
-            DialogView.FillFunctions(_functions);
-            DialogView.FillSchedules(DataService<IScheduleProxyService>().GetAllListItems());
-            DialogView.FillPoints(DataService<IAccessPointProxyService>().GetAllListItems());
-            DialogView.FillLogicFunctions(new List<ListItem>());
-            OnFunctionChanged();
+            return this.Try(() =>
+            {
+                _functions = Services.Data<IFunctionService>().GetAll();
+                DialogView.FillFunctionKeys(Controllers.GetFunctionKeysAvaliableForAlarmZone(OwnerId).ToList());
+                DialogView.FillFunctions(_functions);
+                DialogView.FillSchedules(Services.Data<IScheduleProxyService>().GetAllListItems());
+                DialogView.FillPoints(Services.Data<IAccessPointProxyService>().GetAllListItems());
+                DialogView.FillLogicFunctions(new List<ListItem>());
+                OnFunctionChanged();
+            });
         }
 
-        protected override AlarmZoneFunctionKey ReadNew()
+        protected override AlarmZoneFunctionKey ReadEntity()
         {
             return new AlarmZoneFunctionKey { AlarmZoneID = OwnerId, FunctionKeyID = DialogView.FunctionKeyID, FunctionCode = DialogView.FunctionCode, ParameterValue = DialogView.ParameterValue };
         }
 
         protected override int InsertEntity(AlarmZoneFunctionKey entity)
         {
-            var zones = DataService<IAlarmZoneProxyService>();
+            var zones = Services.Data<IAlarmZoneProxyService>();
             zones.AssignAlarmZoneFunctionKey(zones.GetById(OwnerId), entity);
             return entity.ID;
         }
@@ -65,9 +68,9 @@ namespace Dratara.Racs.Application.Presenters.StandardView
 
         public void OnShowFunctionKeyAddView()
         {
-            var zone = DataService<IAlarmZoneProxyService>().GetById(OwnerId);
+            var zone = Services.Data<IAlarmZoneProxyService>().GetById(OwnerId);
             var presenter = Services.GetService<IViewPresenterManager>().CreatePresenterInstance<IFunctionKeyAddViewPresenter>();
-            if (Equals(PresenterDialog.Show(presenter, new AddViewParameters { Id = zone?.AccessControllerID ?? 0 }, View), AddViewDialogResult.Success))
+            if (Equals(presenter.ShowModal(new AddViewParameters { Id = zone?.AccessControllerID ?? 0 }, View), AddViewDialogResult.Success))
             {
                 DialogView.AddFunctionKeyAndSelectIt(Controllers.GetFunctionKeyById(presenter.AddedRowId));
             }
@@ -77,7 +80,7 @@ namespace Dratara.Racs.Application.Presenters.StandardView
         {
             var functionKeyId = DialogView.FunctionKeyID;
             var presenter = Services.GetService<IViewPresenterManager>().CreatePresenterInstance<IFunctionKeyEditViewPresenter>(functionKeyId.ToString());
-            if (Equals(PresenterDialog.Show(presenter, new EditViewParameters { Id = functionKeyId }, View), EditViewDialogResult.Success))
+            if (Equals(presenter.ShowModal(new EditViewParameters { Id = functionKeyId }, View), EditViewDialogResult.Success))
             {
                 DialogView.SetFunctionKeyName(functionKeyId, Controllers.GetFunctionKeyById(functionKeyId).Name);
             }

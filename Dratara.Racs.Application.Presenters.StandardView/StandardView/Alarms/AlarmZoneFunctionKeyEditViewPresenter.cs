@@ -29,18 +29,18 @@ namespace Dratara.Racs.Application.Presenters.StandardView
 
         public override short SystemObjectCode => (short)RacsSystemObjectCodes.AlarmZone;
 
-        private IAlarmZoneProxyService AlarmZones => DataService<IAlarmZoneProxyService>();
+        private IAlarmZoneProxyService AlarmZones => Services.Data<IAlarmZoneProxyService>();
 
-        private IAccessControllerProxyService Controllers => DataService<IAccessControllerProxyService>();
+        private IAccessControllerProxyService Controllers => Services.Data<IAccessControllerProxyService>();
 
         private FunctionAssignSettings Settings => new FunctionAssignSettings(DialogView.EnableAuthorizationSettings, DialogView.DisableAuthorizationSettings,
             DialogView.EnableParameterSettings, DialogView.ClearAndDisableParameterSettings, DialogView.SetParameterLabel, DialogView.FillParameterValues);
 
-        protected override AlarmZoneFunctionKey ReadEntity(int id) => AlarmZones.GetAlarmZoneFunctionKeyById(id);
+        protected override AlarmZoneFunctionKey GetEntity(int id) => AlarmZones.GetAlarmZoneFunctionKeyById(id);
 
-        protected override void FillEntity(AlarmZoneFunctionKey entity)
+        protected override void FillControls(AlarmZoneFunctionKey entity)
         {
-            _functions = DataService<IFunctionService>().GetAll();
+            _functions = Services.Data<IFunctionService>().GetAll();
             var functionKeys = Controllers.GetFunctionKeysAvaliableForAlarmZone(entity.AlarmZoneID).ToList();
             if (functionKeys.All(k => k.ID != entity.FunctionKeyID))
             {
@@ -48,20 +48,18 @@ namespace Dratara.Racs.Application.Presenters.StandardView
             }
             DialogView.FillFunctionKeys(functionKeys);
             DialogView.FillFunctions(_functions);
-            DialogView.FillSchedules(DataService<IScheduleProxyService>().GetAllListItems());
-            DialogView.FillPoints(DataService<IAccessPointProxyService>().GetAllListItems());
+            DialogView.FillSchedules(Services.Data<IScheduleProxyService>().GetAllListItems());
+            DialogView.FillPoints(Services.Data<IAccessPointProxyService>().GetAllListItems());
             DialogView.FillLogicFunctions(new List<ListItem>());
             DialogView.FillControls(entity);
             OnFunctionChanged();
         }
 
-        protected override AlarmZoneFunctionKey ReadModified(AlarmZoneFunctionKey original)
+        protected override void ReadControls(AlarmZoneFunctionKey modified)
         {
-            var modified = original.Clone();
             modified.FunctionKeyID = DialogView.FunctionKeyID;
             modified.FunctionCode = DialogView.FunctionCode;
             modified.ParameterValue = DialogView.ParameterValue;
-            return modified;
         }
 
         protected override void UpdateEntity(AlarmZoneFunctionKey original, AlarmZoneFunctionKey modified, bool clientWins) => AlarmZones.UpdateAlarmZoneFunctionKey(original, modified, clientWins);
@@ -76,7 +74,7 @@ namespace Dratara.Racs.Application.Presenters.StandardView
         {
             var zone = AlarmZones.GetById(Original.AlarmZoneID);
             var presenter = Services.GetService<IViewPresenterManager>().CreatePresenterInstance<IFunctionKeyAddViewPresenter>();
-            if (Equals(PresenterDialog.Show(presenter, new AddViewParameters { Id = zone?.AccessControllerID ?? 0 }, View), AddViewDialogResult.Success))
+            if (Equals(presenter.ShowModal(new AddViewParameters { Id = zone?.AccessControllerID ?? 0 }, View), AddViewDialogResult.Success))
             {
                 DialogView.AddFunctionKeyAndSelectIt(Controllers.GetFunctionKeyById(presenter.AddedRowId));
             }
@@ -86,7 +84,7 @@ namespace Dratara.Racs.Application.Presenters.StandardView
         {
             var functionKeyId = DialogView.FunctionKeyID;
             var presenter = Services.GetService<IViewPresenterManager>().CreatePresenterInstance<IFunctionKeyEditViewPresenter>(functionKeyId.ToString());
-            if (Equals(PresenterDialog.Show(presenter, new EditViewParameters { Id = functionKeyId }, View), EditViewDialogResult.Success))
+            if (Equals(presenter.ShowModal(new EditViewParameters { Id = functionKeyId }, View), EditViewDialogResult.Success))
             {
                 DialogView.SetFunctionKeyName(functionKeyId, Controllers.GetFunctionKeyById(functionKeyId).Name);
             }

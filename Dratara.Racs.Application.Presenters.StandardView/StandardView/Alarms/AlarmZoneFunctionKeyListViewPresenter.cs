@@ -24,15 +24,15 @@ namespace Dratara.Racs.Application.Presenters.StandardView
 
         protected override IList<AlarmZoneFunctionKey> ReadParts(int alarmZoneId) => AlarmZones.GetAlarmZoneFunctionKeys(alarmZoneId);
 
-        protected override AlarmZoneFunctionKey ReadRow(int id) => AlarmZones.GetAlarmZoneFunctionKeyById(id);
+        protected override AlarmZoneFunctionKey GetEntity(int id) => AlarmZones.GetAlarmZoneFunctionKeyById(id);
 
-        protected override void FillRows(AlarmZoneFunctionKey[] rows)
+        protected override void FillControls(AlarmZoneFunctionKey[] rows)
         {
             ListView.FillFunctionKeys(Zone?.AccessControllerID == null ? Controllers.GetAllFunctionKeys() : Controllers.GetFunctionKeysByControllerId(Zone.AccessControllerID.Value));
             ListView.FillFunctions(Functions);
             ListView.FillControls(rows);
         }
 
-        protected override void DeleteRow(AlarmZoneFunctionKey row) => AlarmZones.RemoveAssignedAlarmZoneFunctionKey(AlarmZones.GetById(row.AlarmZoneID), row.ID);
+        protected override void DeleteEntity(AlarmZoneFunctionKey row) => AlarmZones.RemoveAssignedAlarmZoneFunctionKey(AlarmZones.GetById(row.AlarmZoneID), row.ID);
     }
 }

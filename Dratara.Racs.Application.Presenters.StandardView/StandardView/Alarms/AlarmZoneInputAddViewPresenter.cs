@@ -29,30 +29,33 @@ namespace Dratara.Racs.Application.Presenters.StandardView
 
         public override short SystemObjectCode => (short)RacsSystemObjectCodes.AlarmZone;
 
-        private IAccessControllerProxyService Controllers => DataService<IAccessControllerProxyService>();
+        private IAccessControllerProxyService Controllers => Services.Data<IAccessControllerProxyService>();
 
         private FunctionAssignSettings Settings => new FunctionAssignSettings(DialogView.EnableAuthorizationSettings, DialogView.DisableAuthorizationSettings,
             DialogView.EnableParameterSettings, DialogView.ClearAndDisableParameterSettings, DialogView.SetParameterLabel, DialogView.FillParameterValues);
 
-        protected override void FillDefaults()
+        protected override bool FillView()
         {
-            _functions = DataService<IFunctionService>().GetAll();
-            DialogView.FillInputs(Controllers.GetInputsAvaliableForAlarmZone(OwnerId).ToList());
-            DialogView.FillFunctions(_functions);
-            DialogView.FillSchedules(DataService<IScheduleProxyService>().GetAllListItems());
-            DialogView.FillPoints(DataService<IAccessPointProxyService>().GetAllListItems());
-            DialogView.FillLogicFunctions(new List<ListItem>());
-            OnFunctionChanged();
+            return this.Try(() =>
+            {
+                _functions = Services.Data<IFunctionService>().GetAll();
+                DialogView.FillInputs(Controllers.GetInputsAvaliableForAlarmZone(OwnerId).ToList());
+                DialogView.FillFunctions(_functions);
+                DialogView.FillSchedules(Services.Data<IScheduleProxyService>().GetAllListItems());
+                DialogView.FillPoints(Services.Data<IAccessPointProxyService>().GetAllListItems());
+                DialogView.FillLogicFunctions(new List<ListItem>());
+                OnFunctionChanged();
+            });
         }
 
-        protected override AlarmZoneInput ReadNew()
+        protected override AlarmZoneInput ReadEntity()
         {
             return new AlarmZoneInput { AlarmZoneID = OwnerId, InputID = DialogView.InputID, FunctionCode = DialogView.FunctionCode, ParameterValue = DialogView.ParameterValue };
         }
 
         protected override int InsertEntity(AlarmZoneInput entity)
         {
-            var zones = DataService<IAlarmZoneProxyService>();
+            var zones = Services.Data<IAlarmZoneProxyService>();
             zones.AssignAlarmZoneInput(zones.GetById(OwnerId), entity);
             return entity.ID;
         }
@@ -65,9 +68,9 @@ namespace Dratara.Racs.Application.Presenters.StandardView
 
         public void OnShowInputAddView()
         {
-            var zone = DataService<IAlarmZoneProxyService>().GetById(OwnerId);
+            var zone = Services.Data<IAlarmZoneProxyService>().GetById(OwnerId);
             var presenter = Services.GetService<IViewPresenterManager>().CreatePresenterInstance<IInputAddViewPresenter>();
-            if (Equals(PresenterDialog.Show(presenter, new AddViewParameters { Id = zone?.AccessControllerID ?? 0 }, View), AddViewDialogResult.Success))
+            if (Equals(presenter.ShowModal(new AddViewParameters { Id = zone?.AccessControllerID ?? 0 }, View), AddViewDialogResult.Success))
             {
                 DialogView.AddInputAndSelectIt(Controllers.GetInputById(presenter.AddedRowId));
             }
@@ -77,7 +80,7 @@ namespace Dratara.Racs.Application.Presenters.StandardView
         {
             var inputId = DialogView.InputID;
             var presenter = Services.GetService<IViewPresenterManager>().CreatePresenterInstance<IInputEditViewPresenter>(inputId.ToString());
-            if (Equals(PresenterDialog.Show(presenter, new EditViewParameters { Id = inputId }, View), EditViewDialogResult.Success))
+            if (Equals(presenter.ShowModal(new EditViewParameters { Id = inputId }, View), EditViewDialogResult.Success))
             {
                 DialogView.SetInputName(inputId, Controllers.GetInputById(inputId).Name);
             }

@@ -29,18 +29,18 @@ namespace Dratara.Racs.Application.Presenters.StandardView
 
         public override short SystemObjectCode => (short)RacsSystemObjectCodes.AlarmZone;
 
-        private IAlarmZoneProxyService AlarmZones => DataService<IAlarmZoneProxyService>();
+        private IAlarmZoneProxyService AlarmZones => Services.Data<IAlarmZoneProxyService>();
 
-        private IAccessControllerProxyService Controllers => DataService<IAccessControllerProxyService>();
+        private IAccessControllerProxyService Controllers => Services.Data<IAccessControllerProxyService>();
 
         private FunctionAssignSettings Settings => new FunctionAssignSettings(DialogView.EnableAuthorizationSettings, DialogView.DisableAuthorizationSettings,
             DialogView.EnableParameterSettings, DialogView.ClearAndDisableParameterSettings, DialogView.SetParameterLabel, DialogView.FillParameterValues);
 
-        protected override AlarmZoneInput ReadEntity(int id) => AlarmZones.GetAlarmZoneInputById(id);
+        protected override AlarmZoneInput GetEntity(int id) => AlarmZones.GetAlarmZoneInputById(id);
 
-        protected override void FillEntity(AlarmZoneInput entity)
+        protected override void FillControls(AlarmZoneInput entity)
         {
-            _functions = DataService<IFunctionService>().GetAll();
+            _functions = Services.Data<IFunctionService>().GetAll();
             var inputs = Controllers.GetInputsAvaliableForAlarmZone(entity.AlarmZoneID).ToList();
             if (inputs.All(i => i.ID != entity.InputID))
             {
@@ -48,20 +48,18 @@ namespace Dratara.Racs.Application.Presenters.StandardView
             }
             DialogView.FillInputs(inputs);
             DialogView.FillFunctions(_functions);
-            DialogView.FillSchedules(DataService<IScheduleProxyService>().GetAllListItems());
-            DialogView.FillPoints(DataService<IAccessPointProxyService>().GetAllListItems());
+            DialogView.FillSchedules(Services.Data<IScheduleProxyService>().GetAllListItems());
+            DialogView.FillPoints(Services.Data<IAccessPointProxyService>().GetAllListItems());
             DialogView.FillLogicFunctions(new List<ListItem>());
             DialogView.FillControls(entity);
             OnFunctionChanged();
         }
 
-        protected override AlarmZoneInput ReadModified(AlarmZoneInput original)
+        protected override void ReadControls(AlarmZoneInput modified)
         {
-            var modified = original.Clone();
             modified.InputID = DialogView.InputID;
             modified.FunctionCode = DialogView.FunctionCode;
             modified.ParameterValue = DialogView.ParameterValue;
-            return modified;
         }
 
         protected override void UpdateEntity(AlarmZoneInput original, AlarmZoneInput modified, bool clientWins) => AlarmZones.UpdateAlarmZoneInput(original, modified, clientWins);
@@ -76,7 +74,7 @@ namespace Dratara.Racs.Application.Presenters.StandardView
         {
             var zone = AlarmZones.GetById(Original.AlarmZoneID);
             var presenter = Services.GetService<IViewPresenterManager>().CreatePresenterInstance<IInputAddViewPresenter>();
-            if (Equals(PresenterDialog.Show(presenter, new AddViewParameters { Id = zone?.AccessControllerID ?? 0 }, View), AddViewDialogResult.Success))
+            if (Equals(presenter.ShowModal(new AddViewParameters { Id = zone?.AccessControllerID ?? 0 }, View), AddViewDialogResult.Success))
             {
                 DialogView.AddInputAndSelectIt(Controllers.GetInputById(presenter.AddedRowId));
             }
@@ -86,7 +84,7 @@ namespace Dratara.Racs.Application.Presenters.StandardView
         {
             var inputId = DialogView.InputID;
             var presenter = Services.GetService<IViewPresenterManager>().CreatePresenterInstance<IInputEditViewPresenter>(inputId.ToString());
-            if (Equals(PresenterDialog.Show(presenter, new EditViewParameters { Id = inputId }, View), EditViewDialogResult.Success))
+            if (Equals(presenter.ShowModal(new EditViewParameters { Id = inputId }, View), EditViewDialogResult.Success))
             {
                 DialogView.SetInputName(inputId, Controllers.GetInputById(inputId).Name);
             }

@@ -24,15 +24,15 @@ namespace Dratara.Racs.Application.Presenters.StandardView
 
         protected override IList<AlarmZoneInput> ReadParts(int alarmZoneId) => AlarmZones.GetAlarmZoneInputs(alarmZoneId);
 
-        protected override AlarmZoneInput ReadRow(int id) => AlarmZones.GetAlarmZoneInputById(id);
+        protected override AlarmZoneInput GetEntity(int id) => AlarmZones.GetAlarmZoneInputById(id);
 
-        protected override void FillRows(AlarmZoneInput[] rows)
+        protected override void FillControls(AlarmZoneInput[] rows)
         {
             ListView.FillInputs(Zone?.AccessControllerID == null ? Controllers.GetAllInputs() : Controllers.GetInputsByControllerId(Zone.AccessControllerID.Value));
             ListView.FillFunctions(Functions);
             ListView.FillControls(rows);
         }
 
-        protected override void DeleteRow(AlarmZoneInput row) => AlarmZones.RemoveAssignedAlarmZoneInput(AlarmZones.GetById(row.AlarmZoneID), row.ID);
+        protected override void DeleteEntity(AlarmZoneInput row) => AlarmZones.RemoveAssignedAlarmZoneInput(AlarmZones.GetById(row.AlarmZoneID), row.ID);
     }
 }

@@ -28,11 +28,11 @@ namespace Dratara.Racs.Application.Presenters.StandardView
 
         public override short SystemObjectCode => (short)RacsSystemObjectCodes.AlarmZone;
 
-        private IAlarmZoneProxyService AlarmZones => DataService<IAlarmZoneProxyService>();
+        private IAlarmZoneProxyService AlarmZones => Services.Data<IAlarmZoneProxyService>();
 
         private bool ListsControllerZones => ViewRunParameters != null && ViewRunParameters.EndsWith(ControllerZonesParameterSuffix);
 
-        protected override IList<AlarmZone> ReadRows()
+        protected override IEnumerable<AlarmZone> GetEntities()
         {
             if (MasterId == 0)
             {
@@ -46,9 +46,9 @@ namespace Dratara.Racs.Application.Presenters.StandardView
             return zone == null ? new List<AlarmZone>() : new List<AlarmZone> { zone };
         }
 
-        protected override AlarmZone ReadRow(int id) => AlarmZones.GetById(id);
+        protected override AlarmZone GetEntity(int id) => AlarmZones.GetById(id);
 
-        protected override void FillRows(AlarmZone[] rows)
+        protected override void FillControls(AlarmZone[] rows)
         {
             if (MasterId == 0)
             {
@@ -58,12 +58,12 @@ namespace Dratara.Racs.Application.Presenters.StandardView
             {
                 ListView.HideAccessControllerColumn();
             }
-            ListView.FillSchedules(DataService<IScheduleProxyService>().GetAllListItems().ToList());
+            ListView.FillSchedules(Services.Data<IScheduleProxyService>().GetAllListItems().ToList());
             ListView.FillKeypadShortcutValues(AlarmZoneKeypadShortcutValues.Create());
             ListView.FillControls(rows);
         }
 
-        protected override void DeleteRow(AlarmZone row) => AlarmZones.Delete(row, true, false);
+        protected override void DeleteEntity(AlarmZone row) => AlarmZones.Delete(row, true, false);
 
         protected override IAddViewPresenter CreateAddViewPresenter() => PresenterManager.CreatePresenterInstance<IAlarmZoneAddViewPresenter>();
 

@@ -25,23 +25,26 @@ namespace Dratara.Racs.Application.Presenters.StandardView
 
         public override short SystemObjectCode => (short)RacsSystemObjectCodes.AlarmZone;
 
-        private IAccessControllerProxyService Controllers => DataService<IAccessControllerProxyService>();
+        private IAccessControllerProxyService Controllers => Services.Data<IAccessControllerProxyService>();
 
-        protected override void FillDefaults()
+        protected override bool FillView()
         {
-            DialogView.FillControls(new List<ListItem>());
-            DialogView.FillOutputs(Controllers.GetOutputsAvaliableForAlarmZone(OwnerId));
-            DialogView.FillFunctions(DataService<IFunctionService>().GetAll());
+            return this.Try(() =>
+            {
+                DialogView.FillControls(new List<ListItem>());
+                DialogView.FillOutputs(Controllers.GetOutputsAvaliableForAlarmZone(OwnerId));
+                DialogView.FillFunctions(Services.Data<IFunctionService>().GetAll());
+            });
         }
 
-        protected override AlarmZoneOutput ReadNew()
+        protected override AlarmZoneOutput ReadEntity()
         {
             return new AlarmZoneOutput { AlarmZoneID = OwnerId, OutputID = DialogView.OutputID, FunctionCode = DialogView.FunctionCode };
         }
 
         protected override int InsertEntity(AlarmZoneOutput entity)
         {
-            var zones = DataService<IAlarmZoneProxyService>();
+            var zones = Services.Data<IAlarmZoneProxyService>();
             zones.AssignAlarmZoneOutput(zones.GetById(OwnerId), entity);
             return entity.ID;
         }
@@ -76,9 +79,9 @@ namespace Dratara.Racs.Application.Presenters.StandardView
 
         public void OnShowOutputAddView()
         {
-            var zone = DataService<IAlarmZoneProxyService>().GetById(OwnerId);
+            var zone = Services.Data<IAlarmZoneProxyService>().GetById(OwnerId);
             var presenter = Services.GetService<IViewPresenterManager>().CreatePresenterInstance<IOutputAddViewPresenter>();
-            if (Equals(PresenterDialog.Show(presenter, new AddViewParameters { Id = zone?.AccessControllerID ?? 0 }, View), AddViewDialogResult.Success))
+            if (Equals(presenter.ShowModal(new AddViewParameters { Id = zone?.AccessControllerID ?? 0 }, View), AddViewDialogResult.Success))
             {
                 DialogView.AddOutputAndSelectIt(Controllers.GetOutputById(presenter.AddedRowId));
             }
@@ -88,7 +91,7 @@ namespace Dratara.Racs.Application.Presenters.StandardView
         {
             var outputId = DialogView.OutputID;
             var presenter = Services.GetService<IViewPresenterManager>().CreatePresenterInstance<IOutputEditViewPresenter>(outputId.ToString());
-            if (Equals(PresenterDialog.Show(presenter, new EditViewParameters { Id = outputId }, View), EditViewDialogResult.Success))
+            if (Equals(presenter.ShowModal(new EditViewParameters { Id = outputId }, View), EditViewDialogResult.Success))
             {
                 DialogView.SetOutputName(outputId, Controllers.GetOutputById(outputId).Name);
             }

@@ -26,13 +26,13 @@ namespace Dratara.Racs.Application.Presenters.StandardView
 
         public override short SystemObjectCode => (short)RacsSystemObjectCodes.AlarmZone;
 
-        private IAlarmZoneProxyService AlarmZones => DataService<IAlarmZoneProxyService>();
+        private IAlarmZoneProxyService AlarmZones => Services.Data<IAlarmZoneProxyService>();
 
-        private IAccessControllerProxyService Controllers => DataService<IAccessControllerProxyService>();
+        private IAccessControllerProxyService Controllers => Services.Data<IAccessControllerProxyService>();
 
-        protected override AlarmZoneOutput ReadEntity(int id) => AlarmZones.GetAlarmZoneOutputById(id);
+        protected override AlarmZoneOutput GetEntity(int id) => AlarmZones.GetAlarmZoneOutputById(id);
 
-        protected override void FillEntity(AlarmZoneOutput entity)
+        protected override void FillControls(AlarmZoneOutput entity)
         {
             var outputs = Controllers.GetOutputsAvaliableForAlarmZone(entity.AlarmZoneID).ToList();
             if (outputs.All(o => o.ID != entity.OutputID))
@@ -40,16 +40,14 @@ namespace Dratara.Racs.Application.Presenters.StandardView
                 outputs.Insert(0, Controllers.GetOutputById(entity.OutputID));
             }
             DialogView.FillOutputs(outputs);
-            DialogView.FillFunctions(DataService<IFunctionService>().GetAll());
+            DialogView.FillFunctions(Services.Data<IFunctionService>().GetAll());
             DialogView.FillControls(entity, new List<ListItem>());
         }
 
-        protected override AlarmZoneOutput ReadModified(AlarmZoneOutput original)
+        protected override void ReadControls(AlarmZoneOutput modified)
         {
-            var modified = original.Clone();
             modified.OutputID = DialogView.OutputID;
             modified.FunctionCode = DialogView.FunctionCode;
-            return modified;
         }
 
         protected override void UpdateEntity(AlarmZoneOutput original, AlarmZoneOutput modified, bool clientWins) => AlarmZones.UpdateAlarmZoneOutput(original, modified, clientWins);
@@ -86,7 +84,7 @@ namespace Dratara.Racs.Application.Presenters.StandardView
         {
             var zone = AlarmZones.GetById(Original.AlarmZoneID);
             var presenter = Services.GetService<IViewPresenterManager>().CreatePresenterInstance<IOutputAddViewPresenter>();
-            if (Equals(PresenterDialog.Show(presenter, new AddViewParameters { Id = zone?.AccessControllerID ?? 0 }, View), AddViewDialogResult.Success))
+            if (Equals(presenter.ShowModal(new AddViewParameters { Id = zone?.AccessControllerID ?? 0 }, View), AddViewDialogResult.Success))
             {
                 DialogView.AddOutputAndSelectIt(Controllers.GetOutputById(presenter.AddedRowId));
             }
@@ -96,7 +94,7 @@ namespace Dratara.Racs.Application.Presenters.StandardView
         {
             var outputId = DialogView.OutputID;
             var presenter = Services.GetService<IViewPresenterManager>().CreatePresenterInstance<IOutputEditViewPresenter>(outputId.ToString());
-            if (Equals(PresenterDialog.Show(presenter, new EditViewParameters { Id = outputId }, View), EditViewDialogResult.Success))
+            if (Equals(presenter.ShowModal(new EditViewParameters { Id = outputId }, View), EditViewDialogResult.Success))
             {
                 DialogView.SetOutputName(outputId, Controllers.GetOutputById(outputId).Name);
             }

@@ -24,15 +24,15 @@ namespace Dratara.Racs.Application.Presenters.StandardView
 
         protected override IList<AlarmZoneOutput> ReadParts(int alarmZoneId) => AlarmZones.GetAlarmZoneOutputs(alarmZoneId);
 
-        protected override AlarmZoneOutput ReadRow(int id) => AlarmZones.GetAlarmZoneOutputById(id);
+        protected override AlarmZoneOutput GetEntity(int id) => AlarmZones.GetAlarmZoneOutputById(id);
 
-        protected override void FillRows(AlarmZoneOutput[] rows)
+        protected override void FillControls(AlarmZoneOutput[] rows)
         {
             ListView.FillOutputs(Zone?.AccessControllerID == null ? Controllers.GetAllOutputs() : Controllers.GetOutputsByControllerId(Zone.AccessControllerID.Value));
             ListView.FillFunctions(Functions);
             ListView.FillControls(rows);
         }
 
-        protected override void DeleteRow(AlarmZoneOutput row) => AlarmZones.RemoveAssignedAlarmZoneOutput(AlarmZones.GetById(row.AlarmZoneID), row.ID);
+        protected override void DeleteEntity(AlarmZoneOutput row) => AlarmZones.RemoveAssignedAlarmZoneOutput(AlarmZones.GetById(row.AlarmZoneID), row.ID);
     }
 }

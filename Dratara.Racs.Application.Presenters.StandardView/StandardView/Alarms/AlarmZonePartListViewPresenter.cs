@@ -12,7 +12,7 @@ namespace Dratara.Racs.Application.Presenters.StandardView
     /// Base of the lists of what is assigned to an alarm zone (its inputs, outputs, function keys, control
     /// commands): the zone is the list's master object; the add and edit dialogs get the zone's ID.
     /// </summary>
-    public abstract class AlarmZonePartListViewPresenter<TView, TPart, TAddPresenter, TEditPresenter> : EntityListViewPresenter<TView, TPart>
+    public abstract class AlarmZonePartListViewPresenter<TView, TPart, TAddPresenter, TEditPresenter> : EntityListViewPresenter<TView, TPart>, IMasterObjectPanePresenter
         where TView : class, IListView
         where TPart : class
         where TAddPresenter : class, IAddViewPresenter
@@ -23,18 +23,28 @@ namespace Dratara.Racs.Application.Presenters.StandardView
         {
         }
 
-        protected IAlarmZoneProxyService AlarmZones => DataService<IAlarmZoneProxyService>();
+        /// <summary>As a tab of the zones' master-details view: lists what belongs to the zone focused there.</summary>
+        public void ShowForMaster(int masterId)
+        {
+            ViewParameters = new MasterDetailsViewParameters { ParametersType = MasterDetailsViewParametersType.Id, Id = masterId };
+            if (View != null)
+            {
+                RefreshView();
+            }
+        }
 
-        protected IAccessControllerProxyService Controllers => DataService<IAccessControllerProxyService>();
+        protected IAlarmZoneProxyService AlarmZones => Services.Data<IAlarmZoneProxyService>();
+
+        protected IAccessControllerProxyService Controllers => Services.Data<IAccessControllerProxyService>();
 
         /// <summary>The zone listed (read when the list is refreshed).</summary>
         protected AlarmZone Zone { get; private set; }
 
-        protected IList<Function> Functions => DataService<IFunctionService>().GetAll();
+        protected IList<Function> Functions => Services.Data<IFunctionService>().GetAll();
 
         protected abstract IList<TPart> ReadParts(int alarmZoneId);
 
-        protected override IList<TPart> ReadRows()
+        protected override IEnumerable<TPart> GetEntities()
         {
             Zone = MasterId == 0 ? null : AlarmZones.GetById(MasterId);
             return Zone == null ? new List<TPart>() : ReadParts(Zone.ID);

@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Linq;
 using Dratara.Application.Presenters.Core;
 using Dratara.Application.Presenters.StandardView.Core;
-using Dratara.Application.Services.Core.ServerProxy;
 using Dratara.Application.Views.StandardView.Core;
 using IServiceProvider = Dratara.Application.Services.Core.IServiceProvider;
 
@@ -32,11 +31,6 @@ namespace Dratara.Racs.Application.Presenters.StandardView
             {
                 RefreshView();
             }
-        }
-
-        protected T DataService<T>() where T : class
-        {
-            return Services.GetService<IServerProxy>().GetService<T>();
         }
 
         protected IViewPresenterManager PresenterManager
@@ -82,7 +76,7 @@ namespace Dratara.Racs.Application.Presenters.StandardView
             {
                 return new int[0];
             }
-            return Equals(PresenterDialog.Show(presenter, new AssignViewParameters { Id = MasterId }, View), AssignViewDialogResult.Success)
+            return Equals(presenter.ShowModal(new AssignViewParameters { Id = MasterId }, View), AssignViewDialogResult.Success)
                 ? presenter.AssignedRowIds
                 : new int[0];
         }

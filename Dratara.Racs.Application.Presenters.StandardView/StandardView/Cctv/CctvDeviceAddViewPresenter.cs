@@ -21,16 +21,19 @@ namespace Dratara.Racs.Application.Presenters.StandardView
 
         public override short SystemObjectCode => (short)RacsSystemObjectCodes.CctvDevice;
 
-        private ICctvDeviceProxyService Devices => DataService<ICctvDeviceProxyService>();
+        private ICctvDeviceProxyService Devices => Services.Data<ICctvDeviceProxyService>();
 
-        protected override void FillDefaults()
+        protected override bool FillView()
         {
-            var view = DialogView;
-            view.FillAuthenticationTypes(CctvProviders.AuthenticationTypes());
-            var template = new CctvDevice();
-            view.SetDefaultValues(template);
-            view.SetComboAuthenticateType((byte)template.CctvAuthentication);
-            ShowProviderFields();
+            return this.Try(() =>
+            {
+                var view = DialogView;
+                view.FillAuthenticationTypes(CctvProviders.AuthenticationTypes());
+                var template = new CctvDevice();
+                view.SetDefaultValues(template);
+                view.SetComboAuthenticateType((byte)template.CctvAuthentication);
+                ShowProviderFields();
+            });
         }
 
         private void ShowProviderFields()
@@ -42,7 +45,7 @@ namespace Dratara.Racs.Application.Presenters.StandardView
             view.ShowHideDiscoveryButton(info?.IsDiscoverableDevice ?? false);
         }
 
-        protected override CctvDevice ReadNew()
+        protected override CctvDevice ReadEntity()
         {
             var view = DialogView;
             return new CctvDevice
@@ -64,7 +67,7 @@ namespace Dratara.Racs.Application.Presenters.StandardView
         public void OnChangeProviderCommand()
         {
             var providers = new CctvProviderListViewPresenter(Services, null);
-            if (!Equals(PresenterDialog.Show(providers, null, View), StandardDialogResult.Ok))
+            if (!Equals(providers.ShowModal(null, View), StandardDialogResult.Ok))
             {
                 return;
             }

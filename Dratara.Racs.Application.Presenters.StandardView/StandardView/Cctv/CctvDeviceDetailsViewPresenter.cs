@@ -20,9 +20,9 @@ namespace Dratara.Racs.Application.Presenters.StandardView
 
         public override short SystemObjectCode => (short)RacsSystemObjectCodes.CctvDevice;
 
-        protected override CctvDevice ReadEntity(int id) => DataService<ICctvDeviceProxyService>().GetById(id);
+        protected override CctvDevice GetEntity(int id) => Services.Data<ICctvDeviceProxyService>().GetById(id);
 
-        protected override void FillEntity(CctvDevice entity)
+        protected override void FillControls(CctvDevice entity)
         {
             var view = DetailsView;
             view.FillAuthenticationTypes(CctvProviders.AuthenticationTypes());

@@ -13,7 +13,7 @@ namespace Dratara.Racs.Application.Presenters.StandardView
     /// devices with its driver. A device another operator changed meanwhile goes to the concurrency dialog.
     /// </summary>
     [ViewPresenter]
-    public class CctvDeviceEditViewPresenter : EntityEditViewPresenter<ICctvDeviceEditView, CctvDevice>, ICctvDeviceEditViewPresenter, ICctvDeviceEditViewEvents
+    public class CctvDeviceEditViewPresenter : CctvEntityEditViewPresenter<ICctvDeviceEditView, CctvDevice>, ICctvDeviceEditViewPresenter, ICctvDeviceEditViewEvents
     {
         public CctvDeviceEditViewPresenter(IServiceProvider services, string viewRunParameters)
             : base(services, viewRunParameters)
@@ -22,7 +22,7 @@ namespace Dratara.Racs.Application.Presenters.StandardView
 
         public override short SystemObjectCode => (short)RacsSystemObjectCodes.CctvDevice;
 
-        private ICctvDeviceProxyService Devices => DataService<ICctvDeviceProxyService>();
+        private ICctvDeviceProxyService Devices => Services.Data<ICctvDeviceProxyService>();
 
         protected override CctvDevice ReadEntity(int id) => Devices.GetById(id);
 
@@ -55,7 +55,7 @@ namespace Dratara.Racs.Application.Presenters.StandardView
 
         protected override void UpdateEntity(CctvDevice original, CctvDevice modified, bool clientWins) => Devices.Update(original, modified, clientWins);
 
-        protected override IOptimisticConcurrencyViewPresenter CreateOptimisticConcurrencyViewPresenter() => new CctvDeviceOptimisticConcurrencyViewPresenter(Services, null);
+        protected override IDialogPresenter CreateOptimisticConcurrencyViewPresenter() => new CctvDeviceOptimisticConcurrencyViewPresenter(Services, null);
 
         public void OnAddressChanged()
         {

@@ -24,9 +24,9 @@ namespace Dratara.Racs.Application.Presenters.StandardView
 
         public override short SystemObjectCode => (short)RacsSystemObjectCodes.CctvDevice;
 
-        private ICctvDeviceProxyService Devices => DataService<ICctvDeviceProxyService>();
+        private ICctvDeviceProxyService Devices => Services.Data<ICctvDeviceProxyService>();
 
-        protected override IList<CctvDevice> ReadRows()
+        protected override IEnumerable<CctvDevice> GetEntities()
         {
             if (MasterId == 0)
             {
@@ -36,11 +36,11 @@ namespace Dratara.Racs.Application.Presenters.StandardView
             return device == null ? new List<CctvDevice>() : new List<CctvDevice> { device };
         }
 
-        protected override CctvDevice ReadRow(int id) => Devices.GetById(id);
+        protected override CctvDevice GetEntity(int id) => Devices.GetById(id);
 
-        protected override void FillRows(CctvDevice[] rows) => ListView.FillControls(rows);
+        protected override void FillControls(CctvDevice[] rows) => ListView.FillControls(rows);
 
-        protected override void DeleteRow(CctvDevice row) => Devices.Delete(row, true);
+        protected override void DeleteEntity(CctvDevice row) => Devices.Delete(row, true);
 
         protected override IAddViewPresenter CreateAddViewPresenter() => PresenterManager.CreatePresenterInstance<ICctvDeviceAddViewPresenter>();
 
@@ -53,7 +53,7 @@ namespace Dratara.Racs.Application.Presenters.StandardView
                 return;
             }
             var presenter = PresenterManager.CreatePresenterInstance<ISynchronizationMasterDetailsViewPresenter>();
-            PresenterDialog.Show(presenter, new SynchronizationMasterDetailsViewParameters
+            presenter.ShowModal(new SynchronizationMasterDetailsViewParameters
             {
                 ParametersType = ConfigSynchronizationViewParameterType.ByObjectCodeIdAndNodeId,
                 ObjectType = SystemObjectCode,
@@ -68,7 +68,7 @@ namespace Dratara.Racs.Application.Presenters.StandardView
                 return;
             }
             var presenter = PresenterManager.CreatePresenterInstance<ICctvDeviceInitializationViewPresenter>();
-            PresenterDialog.Show(presenter, new CctvDeviceInitializationViewParameters((int)SelectedRowId), View);
+            presenter.ShowModal(new CctvDeviceInitializationViewParameters((int)SelectedRowId), View);
         }
     }
 }

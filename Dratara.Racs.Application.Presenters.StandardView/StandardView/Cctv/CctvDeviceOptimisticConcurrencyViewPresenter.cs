@@ -21,10 +21,8 @@ namespace Dratara.Racs.Application.Presenters.StandardView
 
         public override short SystemObjectCode => (short)RacsSystemObjectCodes.CctvDevice;
 
-        protected override CctvDevice ReadStored(CctvDevice original) => DataService<ICctvDeviceProxyService>().GetById(original.ID);
+        protected override void FillControls(CctvDevice original, CctvDevice current, CctvDevice stored) => DialogView.FillControls(original, current, stored);
 
-        protected override void FillVersions(CctvDevice original, CctvDevice current, CctvDevice stored) => DialogView.FillControls(original, current, stored);
-
-        protected override void UpdateEntity(CctvDevice stored, CctvDevice current) => DataService<ICctvDeviceProxyService>().Update(stored, current, true);
+        protected override void Overwrite(CctvDevice stored, CctvDevice current) => Services.Data<ICctvDeviceProxyService>().Update(stored, current, true);
     }
 }

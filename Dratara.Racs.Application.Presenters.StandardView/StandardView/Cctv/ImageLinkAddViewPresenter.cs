@@ -23,16 +23,19 @@ namespace Dratara.Racs.Application.Presenters.StandardView
 
         public override short SystemObjectCode => (short)RacsSystemObjectCodes.ImageLink;
 
-        private ICctvDeviceProxyService Devices => DataService<ICctvDeviceProxyService>();
+        private ICctvDeviceProxyService Devices => Services.Data<ICctvDeviceProxyService>();
 
-        protected override void FillDefaults()
+        protected override bool FillView()
         {
-            DialogView.FillDevices(Devices.GetAll());
-            DialogView.FillObjectTypes(CctvLinkObjects.Types());
-            DialogView.SetDefaultValues(new ImageLink());
+            return this.Try(() =>
+            {
+                DialogView.FillDevices(Devices.GetAll());
+                DialogView.FillObjectTypes(CctvLinkObjects.Types());
+                DialogView.SetDefaultValues(new ImageLink());
+            });
         }
 
-        protected override ImageLink ReadNew()
+        protected override ImageLink ReadEntity()
         {
             var view = DialogView;
             return new ImageLink

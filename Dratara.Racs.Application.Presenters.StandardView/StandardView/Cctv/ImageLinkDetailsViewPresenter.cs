@@ -21,12 +21,12 @@ namespace Dratara.Racs.Application.Presenters.StandardView
 
         public override short SystemObjectCode => (short)RacsSystemObjectCodes.ImageLink;
 
-        protected override ImageLink ReadEntity(int id) => DataService<ICctvDeviceProxyService>().GetImageLinkById(id);
+        protected override ImageLink GetEntity(int id) => Services.Data<ICctvDeviceProxyService>().GetImageLinkById(id);
 
-        protected override void FillEntity(ImageLink entity)
+        protected override void FillControls(ImageLink entity)
         {
             DetailsView.FillObjectTypes(CctvLinkObjects.Types());
-            DetailsView.FillDevices(DataService<ICctvDeviceProxyService>().GetAll());
+            DetailsView.FillDevices(Services.Data<ICctvDeviceProxyService>().GetAll());
             DetailsView.FillControls(entity);
             DetailsView.FillObjectInstanceName(CctvLinkObjects.Name(entity.ObjectType, entity.ObjectID, Services.GetService<IServerProxy>()));
         }

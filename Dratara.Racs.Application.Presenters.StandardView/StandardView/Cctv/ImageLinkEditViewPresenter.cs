@@ -14,7 +14,7 @@ namespace Dratara.Racs.Application.Presenters.StandardView
     /// Edits a image link; a link another operator changed meanwhile goes to the concurrency dialog.
     /// </summary>
     [ViewPresenter]
-    public class ImageLinkEditViewPresenter : EntityEditViewPresenter<IImageLinkEditView, ImageLink>, IImageLinkEditViewEvents
+    public class ImageLinkEditViewPresenter : CctvEntityEditViewPresenter<IImageLinkEditView, ImageLink>, IImageLinkEditViewEvents
     {
         public ImageLinkEditViewPresenter(IServiceProvider services, string viewRunParameters)
             : base(services, viewRunParameters)
@@ -23,7 +23,7 @@ namespace Dratara.Racs.Application.Presenters.StandardView
 
         public override short SystemObjectCode => (short)RacsSystemObjectCodes.ImageLink;
 
-        private ICctvDeviceProxyService Devices => DataService<ICctvDeviceProxyService>();
+        private ICctvDeviceProxyService Devices => Services.Data<ICctvDeviceProxyService>();
 
         protected override ImageLink ReadEntity(int id) => Devices.GetImageLinkById(id);
 
@@ -54,7 +54,7 @@ namespace Dratara.Racs.Application.Presenters.StandardView
 
         protected override void UpdateEntity(ImageLink original, ImageLink modified, bool clientWins) => Devices.UpdateImageLink(original, modified, clientWins);
 
-        protected override IOptimisticConcurrencyViewPresenter CreateOptimisticConcurrencyViewPresenter() => new ImageLinkOptimisticConcurrencyViewPresenter(Services, null);
+        protected override IDialogPresenter CreateOptimisticConcurrencyViewPresenter() => new ImageLinkOptimisticConcurrencyViewPresenter(Services, null);
 
         public void OnObjectTypeChanged() => DialogView.FillObjectInstances(CctvLinkObjects.Instances(DialogView.ObjectType, Services.GetService<IServerProxy>()));
 

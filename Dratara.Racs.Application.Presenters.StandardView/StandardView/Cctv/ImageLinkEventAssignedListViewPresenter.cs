@@ -23,7 +23,7 @@ namespace Dratara.Racs.Application.Presenters.StandardView
 
         public override short SystemObjectCode => (short)RacsSystemObjectCodes.ImageLink;
 
-        protected override IList<Event> ReadAssigned(int masterId) => DataService<IEventLogProxyService>().GetAllEventsAssignedToSpecifiedImageLink(masterId);
+        protected override IList<Event> ReadAssigned(int masterId) => Services.Data<IEventLogProxyService>().GetAllEventsAssignedToSpecifiedImageLink(masterId);
 
         protected override void FillRows(Event[] rows) => AssignedListView.FillControls(rows);
 
@@ -33,7 +33,7 @@ namespace Dratara.Racs.Application.Presenters.StandardView
         protected override void RemoveAssigned(int masterId, int[] rowIds)
         {
             var ids = ReadAssigned(masterId).Where(e => rowIds.Contains(e.Code)).Select(e => e.ID).ToArray();
-            DataService<ICctvDeviceProxyService>().RemoveEventsFromImageLink(masterId, ids);
+            Services.Data<ICctvDeviceProxyService>().RemoveEventsFromImageLink(masterId, ids);
         }
 
         protected override IAssignViewPresenter CreateAssignViewPresenter() => new ImageLinkEventAssignViewPresenter(Services, null);

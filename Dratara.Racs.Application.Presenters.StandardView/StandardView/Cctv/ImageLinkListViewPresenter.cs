@@ -23,13 +23,13 @@ namespace Dratara.Racs.Application.Presenters.StandardView
 
         public override short SystemObjectCode => (short)RacsSystemObjectCodes.ImageLink;
 
-        private ICctvDeviceProxyService Devices => DataService<ICctvDeviceProxyService>();
+        private ICctvDeviceProxyService Devices => Services.Data<ICctvDeviceProxyService>();
 
-        protected override IList<ImageLink> ReadRows() => Devices.GetAllImageLinks();
+        protected override IEnumerable<ImageLink> GetEntities() => Devices.GetAllImageLinks();
 
-        protected override ImageLink ReadRow(int id) => Devices.GetImageLinkById(id);
+        protected override ImageLink GetEntity(int id) => Devices.GetImageLinkById(id);
 
-        protected override void FillRows(ImageLink[] rows)
+        protected override void FillControls(ImageLink[] rows)
         {
             ListView.FillObjectTypes(CctvLinkObjects.Types());
             ListView.FillObjects(CctvLinkObjects.All(Services.GetService<IServerProxy>()));
@@ -37,7 +37,7 @@ namespace Dratara.Racs.Application.Presenters.StandardView
             ListView.FillControls(rows);
         }
 
-        protected override void DeleteRow(ImageLink row) => Devices.DeleteImageLink(row, true, false);
+        protected override void DeleteEntity(ImageLink row) => Devices.DeleteImageLink(row, true, false);
 
         protected override IAddViewPresenter CreateAddViewPresenter() => new ImageLinkAddViewPresenter(Services, null);
 

@@ -21,10 +21,8 @@ namespace Dratara.Racs.Application.Presenters.StandardView
 
         public override short SystemObjectCode => (short)RacsSystemObjectCodes.ImageLink;
 
-        protected override ImageLink ReadStored(ImageLink original) => DataService<ICctvDeviceProxyService>().GetImageLinkById(original.ID);
+        protected override void FillControls(ImageLink original, ImageLink current, ImageLink stored) => DialogView.FillControls(original, current, stored);
 
-        protected override void FillVersions(ImageLink original, ImageLink current, ImageLink stored) => DialogView.FillControls(original, current, stored);
-
-        protected override void UpdateEntity(ImageLink stored, ImageLink current) => DataService<ICctvDeviceProxyService>().UpdateImageLink(stored, current, true);
+        protected override void Overwrite(ImageLink stored, ImageLink current) => Services.Data<ICctvDeviceProxyService>().UpdateImageLink(stored, current, true);
     }
 }

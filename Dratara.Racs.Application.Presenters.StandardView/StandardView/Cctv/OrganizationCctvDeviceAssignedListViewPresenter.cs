@@ -2,7 +2,6 @@ using System.Collections.Generic;
 using Dratara.Application.Presenters.Core;
 using Dratara.Application.Presenters.StandardView.Core;
 using Dratara.Domain.Core;
-using Dratara.Domain.Core.Entities;
 using Dratara.Racs.Application.Services.Data;
 using Dratara.Racs.Application.Views.StandardView;
 using Dratara.Racs.Domain.MainModule.Entities;
@@ -25,14 +24,13 @@ namespace Dratara.Racs.Application.Presenters.StandardView
 
         public override short SystemObjectCode => (short)RacsSystemObjectCodes.CctvDevice;
 
-        private IRacsOrganizationsService Organizations => DataService<IRacsOrganizationsService>();
+        private IRacsOrganizationsService Organizations => Services.Data<IRacsOrganizationsService>();
 
         protected override IList<OrganizationCctvDevice> ReadAssigned(int masterId) => Organizations.GetCctvDevices(masterId);
 
-        /// <summary>The assignments record no access level, so none is offered.</summary>
         protected override void FillRows(OrganizationCctvDevice[] rows)
         {
-            AssignedListView.FillAccessLevels(new List<ListItem>());
+            AssignedListView.FillAccessLevels(OrganizationAccessLevels.GetListItems());
             AssignedListView.FillControls(rows);
         }
 

@@ -24,16 +24,19 @@ namespace Dratara.Racs.Application.Presenters.StandardView
 
         public override short SystemObjectCode => (short)RacsSystemObjectCodes.VideoLink;
 
-        private ICctvDeviceProxyService Devices => DataService<ICctvDeviceProxyService>();
+        private ICctvDeviceProxyService Devices => Services.Data<ICctvDeviceProxyService>();
 
-        protected override void FillDefaults()
+        protected override bool FillView()
         {
-            DialogView.FillDevices(Devices.GetAll());
-            DialogView.FillObjectTypes(CctvLinkObjects.Types());
-            DialogView.SetDefaultValues(new VideoLink());
+            return this.Try(() =>
+            {
+                DialogView.FillDevices(Devices.GetAll());
+                DialogView.FillObjectTypes(CctvLinkObjects.Types());
+                DialogView.SetDefaultValues(new VideoLink());
+            });
         }
 
-        protected override VideoLink ReadNew()
+        protected override VideoLink ReadEntity()
         {
             var view = DialogView;
             return new VideoLink

@@ -22,12 +22,12 @@ namespace Dratara.Racs.Application.Presenters.StandardView
 
         public override short SystemObjectCode => (short)RacsSystemObjectCodes.VideoLink;
 
-        protected override VideoLink ReadEntity(int id) => DataService<ICctvDeviceProxyService>().GetVideoLinkById(id);
+        protected override VideoLink GetEntity(int id) => Services.Data<ICctvDeviceProxyService>().GetVideoLinkById(id);
 
-        protected override void FillEntity(VideoLink entity)
+        protected override void FillControls(VideoLink entity)
         {
             DetailsView.FillObjectTypes(CctvLinkObjects.Types());
-            DetailsView.FillDevices(DataService<ICctvDeviceProxyService>().GetAll());
+            DetailsView.FillDevices(Services.Data<ICctvDeviceProxyService>().GetAll());
             DetailsView.FillPresetIDs(new List<CctvDeviceChannelPreset>());
             DetailsView.FillControls(entity);
             DetailsView.FillObjectInstanceName(CctvLinkObjects.Name(entity.ObjectType, entity.ObjectID, Services.GetService<IServerProxy>()));

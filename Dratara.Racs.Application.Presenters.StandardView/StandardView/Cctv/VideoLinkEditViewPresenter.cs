@@ -14,7 +14,7 @@ namespace Dratara.Racs.Application.Presenters.StandardView
     /// Edits a video link; a link another operator changed meanwhile goes to the concurrency dialog.
     /// </summary>
     [ViewPresenter]
-    public class VideoLinkEditViewPresenter : EntityEditViewPresenter<IVideoLinkEditView, VideoLink>, IVideoLinkEditViewEvents
+    public class VideoLinkEditViewPresenter : CctvEntityEditViewPresenter<IVideoLinkEditView, VideoLink>, IVideoLinkEditViewEvents
     {
         public VideoLinkEditViewPresenter(IServiceProvider services, string viewRunParameters)
             : base(services, viewRunParameters)
@@ -23,7 +23,7 @@ namespace Dratara.Racs.Application.Presenters.StandardView
 
         public override short SystemObjectCode => (short)RacsSystemObjectCodes.VideoLink;
 
-        private ICctvDeviceProxyService Devices => DataService<ICctvDeviceProxyService>();
+        private ICctvDeviceProxyService Devices => Services.Data<ICctvDeviceProxyService>();
 
         protected override VideoLink ReadEntity(int id) => Devices.GetVideoLinkById(id);
 
@@ -54,7 +54,7 @@ namespace Dratara.Racs.Application.Presenters.StandardView
 
         protected override void UpdateEntity(VideoLink original, VideoLink modified, bool clientWins) => Devices.UpdateVideoLink(original, modified, clientWins);
 
-        protected override IOptimisticConcurrencyViewPresenter CreateOptimisticConcurrencyViewPresenter() => new VideoLinkOptimisticConcurrencyViewPresenter(Services, null);
+        protected override IDialogPresenter CreateOptimisticConcurrencyViewPresenter() => new VideoLinkOptimisticConcurrencyViewPresenter(Services, null);
 
         public void OnObjectTypeChanged() => DialogView.FillObjectInstances(CctvLinkObjects.Instances(DialogView.ObjectType, Services.GetService<IServerProxy>()));
 

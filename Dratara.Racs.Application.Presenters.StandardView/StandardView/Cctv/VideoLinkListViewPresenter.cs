@@ -23,13 +23,13 @@ namespace Dratara.Racs.Application.Presenters.StandardView
 
         public override short SystemObjectCode => (short)RacsSystemObjectCodes.VideoLink;
 
-        private ICctvDeviceProxyService Devices => DataService<ICctvDeviceProxyService>();
+        private ICctvDeviceProxyService Devices => Services.Data<ICctvDeviceProxyService>();
 
-        protected override IList<VideoLink> ReadRows() => Devices.GetAllVideoLinks();
+        protected override IEnumerable<VideoLink> GetEntities() => Devices.GetAllVideoLinks();
 
-        protected override VideoLink ReadRow(int id) => Devices.GetVideoLinkById(id);
+        protected override VideoLink GetEntity(int id) => Devices.GetVideoLinkById(id);
 
-        protected override void FillRows(VideoLink[] rows)
+        protected override void FillControls(VideoLink[] rows)
         {
             ListView.FillObjectTypes(CctvLinkObjects.Types());
             ListView.FillObjects(CctvLinkObjects.All(Services.GetService<IServerProxy>()));
@@ -38,7 +38,7 @@ namespace Dratara.Racs.Application.Presenters.StandardView
             ListView.FillControls(rows);
         }
 
-        protected override void DeleteRow(VideoLink row) => Devices.DeleteVideoLink(row, true, false);
+        protected override void DeleteEntity(VideoLink row) => Devices.DeleteVideoLink(row, true, false);
 
         protected override IAddViewPresenter CreateAddViewPresenter() => new VideoLinkAddViewPresenter(Services, null);
 

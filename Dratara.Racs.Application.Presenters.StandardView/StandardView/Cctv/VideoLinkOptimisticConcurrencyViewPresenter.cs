@@ -21,10 +21,8 @@ namespace Dratara.Racs.Application.Presenters.StandardView
 
         public override short SystemObjectCode => (short)RacsSystemObjectCodes.VideoLink;
 
-        protected override VideoLink ReadStored(VideoLink original) => DataService<ICctvDeviceProxyService>().GetVideoLinkById(original.ID);
+        protected override void FillControls(VideoLink original, VideoLink current, VideoLink stored) => DialogView.FillControls(original, current, stored);
 
-        protected override void FillVersions(VideoLink original, VideoLink current, VideoLink stored) => DialogView.FillControls(original, current, stored);
-
-        protected override void UpdateEntity(VideoLink stored, VideoLink current) => DataService<ICctvDeviceProxyService>().UpdateVideoLink(stored, current, true);
+        protected override void Overwrite(VideoLink stored, VideoLink current) => Services.Data<ICctvDeviceProxyService>().UpdateVideoLink(stored, current, true);
     }
 }

@@ -14,6 +14,11 @@ namespace Dratara.Racs.Domain.MainModule.Enumerations
         StateBackColorMode,
         StateTextColorMode,
         VirtualControllerSystem,
-        VirtualControllers
+        VirtualControllers,
+        AutoRelock,
+        ElevatorSide,
+        KeypadShortcut,
+        PassbackMode,
+        OccupancyLimit
     }
 }
