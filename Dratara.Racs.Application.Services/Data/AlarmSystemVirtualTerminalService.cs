@@ -49,6 +49,11 @@ namespace Dratara.Racs.Application.Services.Data
             return Part<AlarmSystemZone>(id);
         }
 
+        public void UpdateAlarmSystemZone(AlarmSystemZone orginal, AlarmSystemZone modified, bool clientWins)
+        {
+            UpdatePart(orginal, modified, clientWins);
+        }
+
         public IList<AlarmSystemZone> GetZonesByTerminalId(int id)
         {
             return PartsOf<AlarmSystemZone>("VirtualTerminalID", id);

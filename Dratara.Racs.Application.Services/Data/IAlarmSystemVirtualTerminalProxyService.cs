@@ -22,6 +22,14 @@ namespace Dratara.Racs.Application.Services.Data
 
         AlarmSystemVirtualTerminal GetListItemById(int id);
 
+        int Insert(AlarmSystemVirtualTerminal entity);
+
+        void Update(AlarmSystemVirtualTerminal orginal, AlarmSystemVirtualTerminal modified, bool clientWins);
+
+        void UpdateAlarmSystemZone(AlarmSystemZone orginal, AlarmSystemZone modified, bool clientWins);
+
+        IList<AlarmSystemZone> GetZonesByTerminalId(int id);
+
         void Delete(AlarmSystemVirtualTerminal entity, bool autoUnlinkRelatedObjects, bool clientWins);
 
         bool HasOrganizationSufficientAccessLevel(int organizationId, int alarmSystemVirtualTerminalId);

@@ -26,5 +26,9 @@ namespace Dratara.Racs.Application.Services.Data
         HireVirtualTerminal GetById(int id);
 
         HireVirtualTerminal GetListItemById(int id);
+
+        int Insert(HireVirtualTerminal entity);
+
+        void Update(HireVirtualTerminal orginal, HireVirtualTerminal modified, bool clientWins);
     }
 }

@@ -115,7 +115,7 @@ namespace Dratara.Racs.Application.Presenters.StandardView.Tests
             return ((TestViewLoader)services.GetService<IViewLoader>()).Errors.ToArray();
         }
 
-        /// <summary>Creates the presenter class (of the presenters' assembly) that implements the interface.</summary>
+        /// <summary>Creates the presenter class (of the presenters' assembly) that implements the interface (the one named after it).</summary>
         private class TestPresenterManager : IViewPresenterManager
         {
             private readonly IServiceProvider _services;
@@ -127,8 +127,9 @@ namespace Dratara.Racs.Application.Presenters.StandardView.Tests
 
             public T CreatePresenterInstance<T>(string viewRunParameters = null) where T : class, IBaseViewPresenter
             {
-                var type = typeof(AlarmZoneListViewPresenter).Assembly.GetTypes().Single(t => !t.IsAbstract && typeof(T).IsAssignableFrom(t)
-                    && t.GetCustomAttributes(typeof(ViewPresenterAttribute), false).Any());
+                var types = typeof(AlarmZoneListViewPresenter).Assembly.GetTypes().Where(t => !t.IsAbstract && typeof(T).IsAssignableFrom(t)
+                    && t.GetCustomAttributes(typeof(ViewPresenterAttribute), false).Any()).ToList();
+                var type = types.FirstOrDefault(t => "I" + t.Name == typeof(T).Name) ?? types.Single();
                 return (T)Activator.CreateInstance(type, _services, viewRunParameters);
             }
 
