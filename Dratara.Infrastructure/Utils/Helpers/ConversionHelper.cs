@@ -23,7 +23,7 @@ namespace Dratara.Infrastructure.Utils.Helpers
             return AsIntValue(value);
         }
 
-        /// <summary>The value as an int, or the default given when it is empty.</summary>
+        /// <summary>The value as int, or the default given when it is empty.</summary>
         public static int ToIntValue(this object value, int defaultValue)
         {
             return IsEmpty(value) ? defaultValue : Convert.ToInt32(value);

@@ -13,7 +13,7 @@ namespace Dratara.Racs.Application.Presenters.StandardView
     /// The access points that arm and disarm an alarm zone.
     /// </summary>
     [ViewPresenter]
-    public class AlarmZoneArmingAccessPointAssignedListViewPresenter : EntityAssignedListViewPresenter<IAlarmZoneArmingAccessPointAssignedListView, AccessPoint>,
+    public class AlarmZoneArmingAccessPointAssignedListViewPresenter : MasterObjectAssignedListViewPresenter<IAlarmZoneArmingAccessPointAssignedListView, AccessPoint>,
         IAlarmZoneArmingAccessPointAssignedListViewEvents
     {
         public AlarmZoneArmingAccessPointAssignedListViewPresenter(IServiceProvider services, string viewRunParameters)

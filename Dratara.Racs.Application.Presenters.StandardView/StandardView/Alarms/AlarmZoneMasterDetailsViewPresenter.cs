@@ -13,7 +13,7 @@ namespace Dratara.Racs.Application.Presenters.StandardView
     /// inputs, outputs, function keys and control commands.
     /// </summary>
     [ViewPresenter]
-    public class AlarmZoneMasterDetailsViewPresenter : EntityMasterDetailsViewPresenter<IAlarmZoneMasterDetailsView>,
+    public class AlarmZoneMasterDetailsViewPresenter : TabbedMasterDetailsViewPresenter<IAlarmZoneMasterDetailsView>,
         IAlarmZoneMasterDetailsViewPresenter, IAlarmZoneMasterDetailsViewEvents
     {
         public AlarmZoneMasterDetailsViewPresenter(IServiceProvider services, string viewRunParameters)

@@ -14,7 +14,7 @@ namespace Dratara.Racs.Application.Presenters.StandardView
     /// The events whose pictures a image link keeps.
     /// </summary>
     [ViewPresenter]
-    public class ImageLinkEventAssignedListViewPresenter : EntityAssignedListViewPresenter<IImageLinkEventAssignedListView, Event>, IImageLinkEventAssignedListViewEvents
+    public class ImageLinkEventAssignedListViewPresenter : MasterObjectAssignedListViewPresenter<IImageLinkEventAssignedListView, Event>, IImageLinkEventAssignedListViewEvents
     {
         public ImageLinkEventAssignedListViewPresenter(IServiceProvider services, string viewRunParameters)
             : base(services, viewRunParameters)

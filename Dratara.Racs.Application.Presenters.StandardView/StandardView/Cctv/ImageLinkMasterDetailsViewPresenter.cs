@@ -12,7 +12,7 @@ namespace Dratara.Racs.Application.Presenters.StandardView
     /// The image links with the focused link's settings and the events whose pictures it keeps.
     /// </summary>
     [ViewPresenter]
-    public class ImageLinkMasterDetailsViewPresenter : EntityMasterDetailsViewPresenter<IImageLinkMasterDetailsView>, IImageLinkMasterDetailsViewEvents
+    public class ImageLinkMasterDetailsViewPresenter : TabbedMasterDetailsViewPresenter<IImageLinkMasterDetailsView>, IImageLinkMasterDetailsViewEvents
     {
         public ImageLinkMasterDetailsViewPresenter(IServiceProvider services, string viewRunParameters)
             : base(services, viewRunParameters)

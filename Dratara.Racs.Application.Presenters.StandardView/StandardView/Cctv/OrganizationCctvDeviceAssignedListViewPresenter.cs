@@ -14,7 +14,7 @@ namespace Dratara.Racs.Application.Presenters.StandardView
     /// dialog.
     /// </summary>
     [ViewPresenter]
-    public class OrganizationCctvDeviceAssignedListViewPresenter : EntityAssignedListViewPresenter<IOrganizationCctvDeviceAssignedListView, OrganizationCctvDevice>,
+    public class OrganizationCctvDeviceAssignedListViewPresenter : MasterObjectAssignedListViewPresenter<IOrganizationCctvDeviceAssignedListView, OrganizationCctvDevice>,
         IOrganizationCctvDeviceAssignedListViewEvents
     {
         public OrganizationCctvDeviceAssignedListViewPresenter(IServiceProvider services, string viewRunParameters)

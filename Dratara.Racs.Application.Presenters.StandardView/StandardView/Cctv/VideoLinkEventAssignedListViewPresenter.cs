@@ -14,7 +14,7 @@ namespace Dratara.Racs.Application.Presenters.StandardView
     /// The events whose recording a video link keeps.
     /// </summary>
     [ViewPresenter]
-    public class VideoLinkEventAssignedListViewPresenter : EntityAssignedListViewPresenter<IVideoLinkEventAssignedListView, Event>, IVideoLinkEventAssignedListViewEvents
+    public class VideoLinkEventAssignedListViewPresenter : MasterObjectAssignedListViewPresenter<IVideoLinkEventAssignedListView, Event>, IVideoLinkEventAssignedListViewEvents
     {
         public VideoLinkEventAssignedListViewPresenter(IServiceProvider services, string viewRunParameters)
             : base(services, viewRunParameters)

@@ -12,7 +12,7 @@ namespace Dratara.Racs.Application.Presenters.StandardView
     /// The video links with the focused link's settings and the events whose recording it keeps.
     /// </summary>
     [ViewPresenter]
-    public class VideoLinkMasterDetailsViewPresenter : EntityMasterDetailsViewPresenter<IVideoLinkMasterDetailsView>, IVideoLinkMasterDetailsViewEvents
+    public class VideoLinkMasterDetailsViewPresenter : TabbedMasterDetailsViewPresenter<IVideoLinkMasterDetailsView>, IVideoLinkMasterDetailsViewEvents
     {
         public VideoLinkMasterDetailsViewPresenter(IServiceProvider services, string viewRunParameters)
             : base(services, viewRunParameters)

@@ -13,13 +13,13 @@ namespace Dratara.Racs.Application.Presenters.StandardView
     /// lists as assigned to the master object; Assign opens the assign dialog, Remove removes the assignments
     /// of the selected rows.
     /// </summary>
-    public abstract class EntityAssignedListViewPresenter<TView, TEntity> : AssignedListViewPresenter<TView>, IMasterObjectPanePresenter
+    public abstract class MasterObjectAssignedListViewPresenter<TView, TEntity> : AssignedListViewPresenter<TView>, IMasterObjectPanePresenter
         where TView : class, IAssignedListView
         where TEntity : class
     {
         private IList<TEntity> _rows = new List<TEntity>();
 
-        protected EntityAssignedListViewPresenter(IServiceProvider services, string viewRunParameters)
+        protected MasterObjectAssignedListViewPresenter(IServiceProvider services, string viewRunParameters)
             : base(services, viewRunParameters)
         {
         }

@@ -12,12 +12,12 @@ namespace Dratara.Racs.Application.Presenters.StandardView
     /// details, each further tab (the view's child view of a given type) shows what belongs to the object
     /// focused in the list. The view's caption is the parameters' caption.
     /// </summary>
-    public abstract class EntityMasterDetailsViewPresenter<TView> : MasterDetailsViewPresenter<TView>
+    public abstract class TabbedMasterDetailsViewPresenter<TView> : MasterDetailsViewPresenter<TView>
         where TView : class, IMasterDetailsView
     {
         private readonly List<IMasterObjectPanePresenter> _tabPresenters = new List<IMasterObjectPanePresenter>();
 
-        protected EntityMasterDetailsViewPresenter(IServiceProvider services, string viewRunParameters)
+        protected TabbedMasterDetailsViewPresenter(IServiceProvider services, string viewRunParameters)
             : base(services, viewRunParameters)
         {
         }

@@ -1,0 +1,64 @@
+using System.Collections.Generic;
+using System.Linq;
+using Dratara.Application.Presenters.Core;
+using Dratara.Application.Presenters.StandardView.Core;
+using Dratara.Domain.Core;
+using Dratara.Racs.Application.Services.Data;
+using Dratara.Racs.Application.Views.StandardView;
+using Dratara.Racs.Domain.MainModule.Entities;
+using IServiceProvider = Dratara.Application.Services.Core.IServiceProvider;
+
+namespace Dratara.Racs.Application.Presenters.StandardView
+{
+    /// <summary>
+    /// The control commands assigned to a access point (the view's ID).
+    /// </summary>
+    [ViewPresenter]
+    public class AccessPointControlCommandListViewPresenter
+        : ControlCommandAssignedListViewPresenter<IAccessPointControlCommandListView, AccessPointControlCommand>,
+          IAccessPointControlCommandListViewEvents
+    {
+        public AccessPointControlCommandListViewPresenter(IServiceProvider services, string viewRunParameters)
+            : base(services, viewRunParameters)
+        {
+        }
+
+        public override short SystemObjectCode
+        {
+            get { return (short)RacsSystemObjectCodes.AccessPointControlCommand; }
+        }
+
+        protected override IEnumerable<AccessPointControlCommand> GetEntities()
+        {
+            return this.DataService<IAccessPointProxyService>().GetAccessPointControlCommands(OwnerId);
+        }
+
+        protected override AccessPointControlCommand GetEntity(int id)
+        {
+            return this.DataService<IAccessPointProxyService>().GetAccessPointControlCommandById(id);
+        }
+
+        protected override void DeleteEntity(AccessPointControlCommand entity)
+        {
+            var service = this.DataService<IAccessPointProxyService>();
+            service.RemoveAssignedAccessPointControlCommand(service.GetById(entity.AccessPointID), entity.ID);
+        }
+
+        protected override IAddViewPresenter CreateAddViewPresenter()
+        {
+            return PresenterManager.CreatePresenterInstance<IAccessPointControlCommandAddViewPresenter>(null);
+        }
+
+        protected override IEditViewPresenter CreateEditViewPresenter(int id)
+        {
+            return PresenterManager.CreatePresenterInstance<IAccessPointControlCommandEditViewPresenter>(id.ToString());
+        }
+
+        protected override void FillControls(IList<ControlCommand> controlCommands, IList<Function> functions, AccessPointControlCommand[] entities)
+        {
+            ListView.FillControlCommands(controlCommands);
+            ListView.FillFunctions(functions);
+            ListView.FillControls(entities);
+        }
+    }
+}
