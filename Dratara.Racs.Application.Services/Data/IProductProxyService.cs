@@ -18,5 +18,13 @@ namespace Dratara.Racs.Application.Services.Data
     public interface IProductProxyService
     {
         IList<Product> GetAll();
+
+        Product GetById(int id);
+
+        int Insert(Product entity);
+
+        void Update(Product orginal, Product modified, bool clientWins);
+
+        void Delete(Product entity, bool autoUnlinkRelatedObjects, bool clientWins);
     }
 }

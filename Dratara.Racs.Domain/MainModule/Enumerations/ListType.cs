@@ -19,6 +19,11 @@ namespace Dratara.Racs.Domain.MainModule.Enumerations
         ElevatorSide,
         KeypadShortcut,
         PassbackMode,
-        OccupancyLimit
+        OccupancyLimit,
+        AccessDirection,
+        AuthorizationMode,
+        RelinquishTime,
+        FailedAttemptsTime,
+        CardNumberExportFormat
     }
 }
