@@ -77,15 +77,14 @@ namespace Dratara.Racs.Application
                 return type;
             }
 
-            // Only the assemblies that can hold an implementation: the interface's own and those
-            // referencing it.
-            var interfaceAssembly = presenterInterface.Assembly.GetName().Name;
-            var candidates = AppDomain.CurrentDomain.GetAssemblies()
-                .Where(a => !a.IsDynamic && (a == presenterInterface.Assembly
-                    || a.GetReferencedAssemblies().Any(r => r.Name == interfaceAssembly)))
-                .SelectMany(LoadableTypes)
-                .Where(t => t.IsClass && !t.IsAbstract && !t.ContainsGenericParameters && presenterInterface.IsAssignableFrom(t))
-                .ToList();
+            var candidates = FindImplementations(presenterInterface);
+            if (candidates.Count == 0)
+            {
+                // The implementing assembly may not be loaded yet: load the program's own
+                // assemblies that the loaded ones reference, then look again.
+                LoadReferencedProgramAssemblies();
+                candidates = FindImplementations(presenterInterface);
+            }
             type = candidates
                 .OrderByDescending(t => t.IsDefined(typeof(ViewPresenterAttribute), false))
                 .ThenByDescending(t => candidates.Count(t.IsSubclassOf))
@@ -97,6 +96,41 @@ namespace Dratara.Racs.Application
 
             _presenterTypes[presenterInterface] = type;
             return type;
+        }
+
+        /// <summary>
+        /// The classes implementing the interface in the loaded assemblies that can hold one: the
+        /// interface's own and those referencing it.
+        /// </summary>
+        private static List<Type> FindImplementations(Type presenterInterface)
+        {
+            var interfaceAssembly = presenterInterface.Assembly.GetName().Name;
+            return AppDomain.CurrentDomain.GetAssemblies()
+                .Where(a => !a.IsDynamic && (a == presenterInterface.Assembly
+                    || a.GetReferencedAssemblies().Any(r => r.Name == interfaceAssembly)))
+                .SelectMany(LoadableTypes)
+                .Where(t => t.IsClass && !t.IsAbstract && !t.ContainsGenericParameters && presenterInterface.IsAssignableFrom(t))
+                .ToList();
+        }
+
+        private static void LoadReferencedProgramAssemblies()
+        {
+            var pending = new Queue<Assembly>(AppDomain.CurrentDomain.GetAssemblies().Where(a => !a.IsDynamic));
+            var seen = new HashSet<string>(pending.Select(a => a.GetName().Name));
+            while (pending.Count > 0)
+            {
+                foreach (var reference in pending.Dequeue().GetReferencedAssemblies()
+                    .Where(r => r.Name.StartsWith("Dratara") && seen.Add(r.Name)))
+                {
+                    try
+                    {
+                        pending.Enqueue(Assembly.Load(reference));
+                    }
+                    catch (System.IO.IOException)
+                    {
+                    }
+                }
+            }
         }
 
         private static IEnumerable<Type> LoadableTypes(Assembly assembly)
