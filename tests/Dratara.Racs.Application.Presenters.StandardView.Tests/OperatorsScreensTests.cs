@@ -1,23 +1,16 @@
-using System;
 using System.Linq;
 using System.Windows.Forms;
 using DevExpress.XtraEditors;
 using DevExpress.XtraGrid;
 using DevExpress.XtraGrid.Views.Grid;
-using Microsoft.Practices.Unity;
-using Microsoft.Practices.Unity.InterceptionExtension;
 using Dratara.Application.Presenters.Core;
 using Dratara.Application.Presenters.StandardView.Common;
 using Dratara.Application.Presenters.StandardView.Core;
 using Dratara.Application.Services.AuthorizationService;
-using Dratara.Application.Services.Core;
 using Dratara.Application.Services.Core.ServerProxy;
 using Dratara.Application.Services.Data;
 using Dratara.Domain.Security.Entities;
-using Dratara.Infrastructure.Configuration.Core;
 using Dratara.Infrastructure.Data.Core;
-using Dratara.Racs.Application.Services.Data;
-using Dratara.Racs.Infrastructure.Data.EF.CodeFirst;
 using Dratara.Racs.Infrastructure.Data.Tests;
 using Xunit;
 
@@ -27,31 +20,11 @@ namespace Dratara.Racs.Application.Presenters.StandardView.Tests
     /// The operators' and roles' dialogs, each driven by its presenter through its WinForms view (put on screen by the
     /// program's loader base) and the registered data services on a migrated database.
     /// </summary>
-    public class OperatorsScreensTests : IClassFixture<MigratedDatabase>
+    public class OperatorsScreensTests : RegisteredScreensTests
     {
-        private class TestViewLoader : Dratara.Racs.Presentation.WindowsForms.Common.RacsBaseViewLoader
-        {
-        }
-
-        private readonly ServiceContainer _services = new ServiceContainer();
-        private readonly IServerProxy _serverProxy;
-
         public OperatorsScreensTests(MigratedDatabase database)
+            : base(database)
         {
-            IUnityContainer container = new UnityContainer();
-            container.AddNewExtension<Interception>();
-            container.AddNewExtension<DataContextExtension>();
-            container.AddNewExtension<DataRepositoriesExtension>();
-            container.AddNewExtension<DataServicesExtension>();
-            container.AddNewExtension<AuthorizationServiceExtension>();
-            container.RegisterInstance<IConfigurationManager>(database.ConfigurationManager);
-            container.RegisterType<IServerProxy, UnityServerProxy>(new ContainerControlledLifetimeManager());
-            container.RegisterType<ISessionManager, SessionManager>();
-            container.RegisterInstance<IDataContextFactory>(container.Resolve<IRacsDataContextFactory>());
-            container.RegisterInstance<IOperatorProxyService>(container.Resolve<IRacsOperatorsService>());
-            _serverProxy = container.Resolve<IServerProxy>();
-            _services.AddService<IServerProxy>(_serverProxy);
-            _services.AddService<IViewLoader>(new TestViewLoader());
         }
 
         [Fact]
@@ -65,18 +38,18 @@ namespace Dratara.Racs.Application.Presenters.StandardView.Tests
                 Type(dialog, "txtName", "Carla");
                 Type(dialog, "txtPassword", "pass1");
                 Type(dialog, "txtPasswordConfirmation", "pass2");
-                Find<SimpleButton>(dialog, "btnOK").PerformClick();
+                Click(dialog, "btnOK");
                 refusal = Find<LabelControl>(dialog, "lblError").Text;
                 Type(dialog, "txtPasswordConfirmation", "pass1");
-                Find<SimpleButton>(dialog, "btnOK").PerformClick();
+                Click(dialog, "btnOK");
             });
-            var presenter = new RacsOperatorAddViewPresenter(_services, null);
+            var presenter = Services.GetService<IViewPresenterManager>().CreatePresenterInstance<IOperatorAddViewPresenter>(null);
 
             presenter.ShowDialog(r => result = r);
 
             Assert.Equal(OperatorCommonElementsLocalization.NewPasswordsDifferText, refusal);
             Assert.Equal(AddViewDialogResult.Success, result);
-            var authorization = _serverProxy.GetService<IAuthorizationService>();
+            var authorization = ServerProxy.GetService<IAuthorizationService>();
             Assert.Null(authorization.GetOperator("carla", "pass2"));
             Assert.Equal(presenter.AddedRowId, authorization.GetOperator("carla", "pass1").ID);
         }
@@ -86,7 +59,7 @@ namespace Dratara.Racs.Application.Presenters.StandardView.Tests
         {
             var salt = OperatorPasswordHasher.CreateSalt();
             var dora = new Operator { Login = "dora", Name = "Dora", ActiveAuthenticationMode = 1, Salt = salt, Password = OperatorPasswordHasher.Hash("pw", salt) };
-            dora.ID = _serverProxy.GetService<IOperatorProxyService>().Insert(dora);
+            dora.ID = ServerProxy.GetService<IOperatorProxyService>().Insert(dora);
             string shownName = null;
             object result = null;
             OnDialog(dialog =>
@@ -94,14 +67,14 @@ namespace Dratara.Racs.Application.Presenters.StandardView.Tests
                 shownName = Find<TextEdit>(dialog, "txtName").Text;
                 Type(dialog, "txtLogin", "dora2");
                 Type(dialog, "txtName", "Dora B.");
-                Find<SimpleButton>(dialog, "btnOK").PerformClick();
+                Click(dialog, "btnOK");
             });
 
-            new RacsOperatorEditViewPresenter(_services, dora.ID.ToString()).ShowDialog(r => result = r, new EditViewParameters { Id = dora.ID });
+            Services.GetService<IViewPresenterManager>().CreatePresenterInstance<IOperatorEditViewPresenter>(dora.ID.ToString()).ShowDialog(r => result = r, new EditViewParameters { Id = dora.ID });
 
             Assert.Equal("Dora", shownName);
             Assert.Equal(EditViewDialogResult.Success, result);
-            var stored = _serverProxy.GetService<IAuthorizationService>().GetOperator("dora2", "pw");
+            var stored = ServerProxy.GetService<IAuthorizationService>().GetOperator("dora2", "pw");
             Assert.Equal("Dora B.", stored.Name);
         }
 
@@ -112,27 +85,27 @@ namespace Dratara.Racs.Application.Presenters.StandardView.Tests
             OnDialog(dialog =>
             {
                 Type(dialog, "txtName", "Guards");
-                Find<SimpleButton>(dialog, "btnOK").PerformClick();
+                Click(dialog, "btnOK");
             });
-            var add = new RacsRoleAddViewPresenter(_services, null);
+            var add = Services.GetService<IViewPresenterManager>().CreatePresenterInstance<IRoleAddViewPresenter>(null);
             add.ShowDialog(r => added = r);
             string refusal = null;
             OnDialog(dialog =>
             {
                 Type(dialog, "txtName", "");
-                Find<SimpleButton>(dialog, "btnOK").PerformClick();
+                Click(dialog, "btnOK");
                 refusal = Find<LabelControl>(dialog, "lblError").Text;
                 Type(dialog, "txtName", "Guards");
                 Type(dialog, "txtDescription", "night shift");
-                Find<SimpleButton>(dialog, "btnOK").PerformClick();
+                Click(dialog, "btnOK");
             });
 
-            new RacsRoleEditViewPresenter(_services, add.AddedRowId.ToString()).ShowDialog(r => edited = r, new EditViewParameters { Id = add.AddedRowId });
+            Services.GetService<IViewPresenterManager>().CreatePresenterInstance<IRoleEditViewPresenter>(add.AddedRowId.ToString()).ShowDialog(r => edited = r, new EditViewParameters { Id = add.AddedRowId });
 
             Assert.Equal(AddViewDialogResult.Success, added);
             Assert.Equal(EditViewDialogResult.Success, edited);
             Assert.False(string.IsNullOrEmpty(refusal));
-            var role = _serverProxy.GetService<IRoleProxyService>().GetById(add.AddedRowId);
+            var role = ServerProxy.GetService<IRoleProxyService>().GetById(add.AddedRowId);
             Assert.Equal("Guards", role.Name);
             Assert.Equal("night shift", role.Description);
         }
@@ -140,8 +113,8 @@ namespace Dratara.Racs.Application.Presenters.StandardView.Tests
         [Fact]
         public void The_role_assign_dialog_lists_the_roles_the_operator_does_not_hold_and_adds_the_selected_one()
         {
-            var roles = _serverProxy.GetService<IRoleProxyService>();
-            var operators = _serverProxy.GetService<IOperatorProxyService>();
+            var roles = ServerProxy.GetService<IRoleProxyService>();
+            var operators = ServerProxy.GetService<IOperatorProxyService>();
             int held = roles.Insert(new Role { Name = "Held" }), wanted = roles.Insert(new Role { Name = "Wanted" });
             int erik = operators.Insert(new Operator { Login = "erik", Name = "Erik" });
             operators.AssignToRoles(erik, new[] { held });
@@ -153,10 +126,10 @@ namespace Dratara.Racs.Application.Presenters.StandardView.Tests
                 var listed = Enumerable.Range(0, grid.RowCount).Select(h => (Role)grid.GetRow(h)).ToList();
                 heldListed = listed.Any(r => r.ID == held);
                 grid.SelectRow(listed.FindIndex(r => r.ID == wanted));
-                Find<SimpleButton>(dialog, "btnOK").PerformClick();
+                Click(dialog, "btnOK");
             });
 
-            new OperatorRoleAssignViewPresenter(_services, erik.ToString()).ShowDialog(r => result = r, new AssignViewParameters { Id = erik });
+            Services.GetService<IViewPresenterManager>().CreatePresenterInstance<IOperatorRoleAssignViewPresenter>(erik.ToString()).ShowDialog(r => result = r, new AssignViewParameters { Id = erik });
 
             Assert.False(heldListed);
             Assert.Equal(AssignViewDialogResult.Success, result);
@@ -166,11 +139,11 @@ namespace Dratara.Racs.Application.Presenters.StandardView.Tests
         [Fact]
         public void The_operators_document_lists_the_operators_and_shows_the_roles_of_the_focused_one()
         {
-            var operators = _serverProxy.GetService<IOperatorProxyService>();
-            int auditors = _serverProxy.GetService<IRoleProxyService>().Insert(new Role { Name = "Auditors" });
+            var operators = ServerProxy.GetService<IOperatorProxyService>();
+            int auditors = ServerProxy.GetService<IRoleProxyService>().Insert(new Role { Name = "Auditors" });
             int fred = operators.Insert(new Operator { Login = "fred", Name = "Fred" });
             operators.AssignToRoles(fred, new[] { auditors });
-            var document = new OperatorMasterDetailsViewPresenter(_services, null);
+            var document = Services.GetService<IViewPresenterManager>().CreatePresenterInstance<IOperatorMasterDetailsViewPresenter>(null);
 
             document.ShowView(ShowMode.Document, new MasterDetailsViewParameters { ParametersType = MasterDetailsViewParametersType.All });
             Pump();
@@ -183,39 +156,31 @@ namespace Dratara.Racs.Application.Presenters.StandardView.Tests
             view.FindForm().Close();
         }
 
+        [Fact]
+        public void The_roles_document_shows_the_command_permissions_of_the_focused_role()
+        {
+            var roles = ServerProxy.GetService<IRoleProxyService>();
+            int keepers = roles.Insert(new Role { Name = "Keepers" });
+            roles.Grant(keepers, 1, 2);
+            var document = Services.GetService<IViewPresenterManager>().CreatePresenterInstance<IRoleMasterDetailsViewPresenter>(null);
+
+            document.ShowView(ShowMode.Document, new MasterDetailsViewParameters { ParametersType = MasterDetailsViewParametersType.All });
+            Pump();
+            var view = (Control)document.View;
+            var grid = (GridView)Find<GridControl>(view, "gridControl").MainView;
+            grid.FocusedRowHandle = Enumerable.Range(0, grid.RowCount).Single(h => ((Role)grid.GetRow(h)).ID == keepers);
+            Pump();
+
+            Assert.Contains("Command permissions: 1", Find<LabelControl>(view, "lblDetails").Text);
+            view.FindForm().Close();
+        }
+
         private static void Pump()
         {
             for (var i = 0; i < 10; i++)
             {
                 System.Windows.Forms.Application.DoEvents();
             }
-        }
-
-        /// <summary>Acts on the next dialog shown, once its view is on screen.</summary>
-        private static void OnDialog(Action<Form> act)
-        {
-            var timer = new Timer { Interval = 50 };
-            timer.Tick += (s, e) =>
-            {
-                var dialog = System.Windows.Forms.Application.OpenForms.Cast<Form>().LastOrDefault(f => f.Visible && f.Modal);
-                if (dialog == null || Find<SimpleButton>(dialog, "btnOK") == null)
-                {
-                    return;
-                }
-                timer.Dispose();
-                act(dialog);
-            };
-            timer.Start();
-        }
-
-        private static void Type(Control root, string name, string text)
-        {
-            Find<TextEdit>(root, name).Text = text;
-        }
-
-        private static T Find<T>(Control root, string name) where T : Control
-        {
-            return root.Controls.Find(name, true).OfType<T>().FirstOrDefault();
         }
     }
 }
