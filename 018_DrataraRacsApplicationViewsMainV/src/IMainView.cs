@@ -61,6 +61,25 @@ namespace Dratara.Racs.Application.Views.MainView
         /// null or empty, and the view has to handle both.
         /// </summary>
         public List<(int MapId, string MapName)> MapsIdAndNam;
+        /// <summary>
+        /// The licence in force: only the standard licence counts the unhandled alarms in the tooltip.
+        /// </summary>
+        public LicenseInfo LicenseInfo;
+        /// <summary>Number of unhandled alarms.</summary>
+        public int Count;
+        public Image AlarmIcon;
+        /// <summary>
+        /// Maps where sources are in alarm, with the number of devices in alarm on each, as the view
+        /// lists them (the fuller form of MapsIdAndNam).
+        /// </summary>
+        public List<(int MapId, string MapName, int DevicesInAlarm)> States;
+
+        /// <summary>The alarm's text, under the name the view reads.</summary>
+        public string AlarmName { get => Text; set => Text = value; }
+
+        public Color AlarmColor { get => Color; set => Color = value; }
+
+        public bool CanShowCctvPreview { get => HasVideoLink; set => HasVideoLink = value; }
     }
 
     /// <summary>
@@ -478,7 +497,11 @@ namespace Dratara.Racs.Application.Views.MainView
     {
         AutoHide = 0,
         OnlyTabs = 1,
-        TabsAndCommands = 2
+        TabsAndCommands = 2,
+        // The same modes under the names the main window gives them.
+        Hidden = AutoHide,
+        Collapsed = OnlyTabs,
+        Visible = TabsAndCommands
     }
 }
     #endregion
