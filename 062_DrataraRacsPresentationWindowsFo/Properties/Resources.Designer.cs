@@ -1692,5 +1692,42 @@ namespace Dratara.Racs.Presentation.WindowsForms.Properties {
                 return ((System.Drawing.Bitmap)(obj));
             }
         }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to ALARM_STATES.
+        /// </summary>
+        public static string ALARM_STATES {
+            get {
+                return ResourceManager.GetString("ALARM_STATES", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to NUMBER_OF_UNHANDLED_ALARMS.
+        /// </summary>
+        public static string NUMBER_OF_UNHANDLED_ALARMS {
+            get {
+                return ResourceManager.GetString("NUMBER_OF_UNHANDLED_ALARMS", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to SHOW_CCTV_PREVIEW.
+        /// </summary>
+        public static string SHOW_CCTV_PREVIEW {
+            get {
+                return ResourceManager.GetString("SHOW_CCTV_PREVIEW", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized resource of type System.Drawing.Bitmap.
+        /// </summary>
+        public static System.Drawing.Bitmap arrow {
+            get {
+                object obj = ResourceManager.GetObject("arrow", resourceCulture);
+                return ((System.Drawing.Bitmap)(obj));
+            }
+        }
     }
 }

@@ -90,13 +90,8 @@ using Dratara.Racs.Domain.MainModule.Enums;
 using Dratara.Racs.Domain.MainModule.Enums.ApplicationActions;
 using Dratara.Infrastructure.Licensing;
 using Dratara.Racs.Application.Services.Images;
-using Dratara.Presentation.WindowsForms.ActiveDirectoryIntegrationView;
-using Dratara.Presentation.WindowsForms.ActiveDirectoryIntegrationView.Controls;
-using Dratara.Presentation.WindowsForms.AlarmStackView.Events.EventArgs;
 using Dratara.Presentation.WindowsForms.Core;
 using Dratara.Presentation.WindowsForms.Core.ServicesCache;
-using Dratara.Presentation.WindowsForms.DatabaseConnectionView;
-using Dratara.Presentation.WindowsForms.Navigation.Composite.Navigation;
 using Dratara.Presentation.WindowsForms.NavigationView.Composite;
 using Dratara.Presentation.WindowsForms.StandardView.Composite;
 using Dratara.Presentation.WindowsForms.StandardView.Composite.DocumentSearching;
@@ -159,6 +154,8 @@ using Dratara.Racs.Domain.CommunicationSettings;
 using Dratara.Racs.Domain.MainModule.EntityFinders.Searchers;
 using Dratara.Racs.Domain.MainModule.EventLog.Infrastructure.Extensions;
 using Dratara.Racs.Infrastructure.Persistence.NHibernate;
+// The strongly typed resources of this part, as the alarm tooltip names them (Resources.Resources).
+using Resources = Dratara.Racs.Presentation.WindowsForms.Properties;
 
 namespace Dratara.Racs.Presentation.WindowsForms.Views
 {

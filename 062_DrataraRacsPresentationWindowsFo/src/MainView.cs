@@ -28,12 +28,7 @@ using Dratara.Application.Views.Core.InformationMessage;
 using Dratara.Application.Views.Core.NotificationMessage;
 using Dratara.Application.Views.Core.WarningMessage;
 using Dratara.Application.Views.StandardView;
-using Dratara.Presentation.WindowsForms.Common.ActionTools;
-using Dratara.Presentation.WindowsForms.Common.Alert;
-using Dratara.Presentation.WindowsForms.Common.BaseViewControls;
 using Dratara.Presentation.WindowsForms.Common.Controls;
-using Dratara.Presentation.WindowsForms.Common.Data;
-using Dratara.Presentation.WindowsForms.Common.Layout;
 using Dratara.Racs.Application.Presenters.EventLogMonitorControls;
 using Dratara.Racs.Application.Presenters.MainView;
 using Dratara.Racs.Application.Views.GraphicsMaps.GraphicsMap;
@@ -42,11 +37,7 @@ using Dratara.Racs.Application.Views.StandardView;
 using Dratara.Racs.Application.Views.StandardView.Common;
 using Dratara.Racs.Domain.MainModule;
 using Dratara.Racs.Domain.MainModule.Dto;
-using Dratara.Racs.Presentation.WindowsForms.ControlsView;
 using Dratara.Racs.Presentation.WindowsForms.Properties;
-using Dratara.Racs.Presentation.WindowsForms.CustomControls;
-using Dratara.Racs.Presentation.WindowsForms.GraphicsMaps.GraphicsMap;
-using Dratara.Racs.Presentation.WindowsForms.Views.StandardView;
 
 namespace Dratara.Racs.Presentation.WindowsForms.Views
 {
