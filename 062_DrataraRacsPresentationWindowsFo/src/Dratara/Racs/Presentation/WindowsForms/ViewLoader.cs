@@ -8,8 +8,6 @@ using DevExpress.XtraEditors;
 using DevExpress.XtraSplashScreen;
 using Dratara.Application.Services.LookAndFeel;
 using Dratara.Infrastructure.Licensing;
-using Dratara.Presentation.WindowsForms.ActiveDirectoryIntegrationView.Views;
-using Dratara.Presentation.WindowsForms.DatabaseConnectionView.Views;
 using Dratara.Racs.Application.Presenters;
 using Dratara.Racs.Application.Presenters.NavigationView;
 using Dratara.Racs.Application.Presenters.StandardView;
