@@ -258,5 +258,33 @@ namespace Dratara.Racs.Application.Presenters.StandardView.Tests
             Assert.Equal((int)Dratara.Domain.Core.RacsSystemObjectCodes.AccessUserVisitor, added.TargetObjectCode);
             Assert.Equal((int)Dratara.Racs.Domain.MainModule.Enumerations.CustomFieldType.Values, added.FieldType);
         }
+
+        [Fact]
+        public void AnOrganizationsPersonsTabRemovesTheAssignmentOfTheSelectedRowAndLeavesThePerson()
+        {
+            var organization = new Dratara.Domain.Security.Entities.Organization { Name = "Tenant" };
+            var person = new AccessUserPerson { Name = "Ben" };
+            using (var context = _database.ContextFactory.Create())
+            {
+                context.AddRange(organization, person);
+                context.SaveChanges();
+            }
+            var organizations = Service<IRacsOrganizationsService>();
+            organizations.AssignUserPerson(organization.ID, OrganizationAccessUserPerson.CreateNew(organization.ID, person.ID, AccessLevel.AccessAllowed, 0));
+            var presenter = new OrganizationAccessUserPersonAssignedListViewPresenter(_services, null);
+            presenter.ShowView(ShowMode.Document, new AssignViewParameters { Id = organization.ID });
+            var view = (Control)presenter.View;
+            var table = Find<GridControl>(view).Controls.OfType<DataGridView>().Single();
+            Assert.Equal(1, table.Rows.Count);
+
+            table.CurrentCell = table.Rows[0].Cells[table.Columns.Cast<DataGridViewColumn>().First(c => c.Visible).Index];
+            table.Rows[0].Selected = true;
+            Find<AssignedListControlToolbar>(view).btnRemoveAssign.PerformClick();
+
+            Assert.Empty(organizations.GetUserPersons(organization.ID));
+            Assert.Equal(0, table.Rows.Count);
+            Assert.NotNull(Service<IAccessUserPersonProxyService>().GetById(person.ID));
+            view.FindForm().Close();
+        }
     }
 }
