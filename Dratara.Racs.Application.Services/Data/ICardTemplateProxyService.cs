@@ -17,6 +17,16 @@ namespace Dratara.Racs.Application.Services.Data
     /// </summary>
     public interface ICardTemplateProxyService
     {
+        IList<CardTemplate> GetAllListItems();
 
+        CardTemplate GetById(int id);
+
+        CardTemplate GetTemplate();
+
+        int Insert(CardTemplate entity);
+
+        void Update(CardTemplate orginal, CardTemplate modified, bool clientWins);
+
+        void Delete(CardTemplate entity, bool autoUnlinkRelatedObjects, bool clientWins);
     }
 }

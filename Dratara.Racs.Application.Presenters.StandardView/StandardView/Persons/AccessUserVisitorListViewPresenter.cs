@@ -105,8 +105,19 @@ namespace Dratara.Racs.Application.Presenters.StandardView
                 });
         }
 
+        /// <summary>Chooses the template the focused visitor's card is printed with, or opens the card templates.</summary>
         public void OnShowCardTemplateSelectViewCommand()
         {
+            var presenter = new CardTemplateSelectViewPresenter(Services, null);
+            presenter.ShowDialog(null, new CardTemplateSelectViewParameters
+            {
+                Id = SelectedRowId == null ? 0 : System.Convert.ToInt32(SelectedRowId),
+                CanOpenCardTemplateModuleDirectly = true
+            }, View);
+            if (presenter.CardTemplateModuleShouldBeOpened)
+            {
+                new CardTemplateMasterDetailsViewPresenter(Services, null).ShowView();
+            }
         }
 
         public void OnDeletePermanentlyCommand()

@@ -1,0 +1,35 @@
+using Dratara.Application.Presenters.Core;
+using Dratara.Application.Presenters.StandardView.Core;
+using Dratara.Racs.Application.Presenters.StandardView.Common;
+using Dratara.Racs.Application.Views.StandardView.Common;
+using IServiceProvider = Dratara.Application.Services.Core.IServiceProvider;
+
+namespace Dratara.Racs.Application.Presenters.StandardView
+{
+    /// <summary>
+    /// The card templates' master-details view: their list and the details of the focused one.
+    /// </summary>
+    [ViewPresenter]
+    public class CardTemplateMasterDetailsViewPresenter : MasterDetailsViewPresenter<ICardTemplateMasterDetailsView>,
+        ICardTemplateMasterDetailsViewPresenter, ICardTemplateMasterDetailsViewEvents
+    {
+        public CardTemplateMasterDetailsViewPresenter(IServiceProvider services, string viewRunParameters)
+            : base(services, viewRunParameters)
+        {
+        }
+
+        protected override IListViewPresenter CreateListViewPresenter()
+        {
+            return new CardTemplateListViewPresenter(Services, null);
+        }
+
+        protected override IDetailsViewPresenter CreateDetailsViewPresenter()
+        {
+            return new CardTemplateDetailsViewPresenter(Services, null);
+        }
+
+        public void OnTestCommand()
+        {
+        }
+    }
+}
