@@ -32,5 +32,13 @@ namespace Dratara.Racs.Application.Services.Data
         void RemoveControlCommand(int id);
 
         void RemoveRemoteCommand(int id);
+
+        int AddControlCommand(int compositeCommandId, CompositeCommandControlCommand controlCommand);
+
+        void UpdateControlCommand(CompositeCommandControlCommand orginal, CompositeCommandControlCommand modified, bool clientWins);
+
+        int Insert(CompositeCommand entity);
+
+        void Update(CompositeCommand orginal, CompositeCommand modified, bool clientWins);
     }
 }
