@@ -36,6 +36,50 @@ namespace Dratara.Domain.EventLog.Entities
         /// </summary>
         public bool Notifiable { get; set; }
 
+        public byte Severity { get; set; }
+
+        /// <summary>
+        /// The event is stored in the event log when it occurs.
+        /// </summary>
+        public bool StoreEvent { get; set; }
+
+        public bool Sound { get; set; }
+
+        public bool Alarm { get; set; }
+
+        /// <summary>
+        /// An occurrence of the event must be confirmed by an operator, for up to
+        /// <see cref="ConfirmationRequiredUpTo"/> (the time durations' key).
+        /// </summary>
+        public bool ConfirmationRequired { get; set; }
+
+        public int ConfirmationRequiredUpTo { get; set; }
+
+        public string FontName { get; set; }
+
+        public int? FontStyle { get; set; }
+
+        public float? FontSize { get; set; }
+
+        public byte NotifyLevel { get; set; }
+
+        /// <summary>
+        /// The event log filter and the schedule that limit the notifications of the event.
+        /// </summary>
+        public int? NotifyFilterID { get; set; }
+
+        public int? NotifyScheduleID { get; set; }
+
+        public Dratara.Infrastructure.Data.Concurrency.OptimisticConcurrency.ConcurrencyState ConcurrencyState { get; set; }
+
+        /// <summary>
+        /// A copy of this event whose values can change without touching the original.
+        /// </summary>
+        public Event Clone()
+        {
+            return (Event)MemberwiseClone();
+        }
+
         public bool IsNotifiable()
         {
             return Notifiable;

@@ -5,6 +5,16 @@ namespace Dratara.Domain.EventLog.Entities
 {
     public class EventLogFilter : NamedEntityBase
     {
+        public string ActionStatuses { get; set; }
+
+        public string CommunicationServers { get; set; }
+
+        public string NotifyLevels { get; set; }
+
+        public string VirtualControllers { get; set; }
+
+        public string VirtualTerminals { get; set; }
+
         public string AccessZones { get; set; }
 
         public string AlarmSystemInputs { get; set; }

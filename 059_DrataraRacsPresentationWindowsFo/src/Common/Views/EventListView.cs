@@ -18,6 +18,7 @@ using Dratara.Domain.Core.Entities;
 using Dratara.Domain.EventLog.Collections;
 using Dratara.Domain.EventLog.Entities;
 using Dratara.Domain.ValueObjects;
+using Dratara.Infrastructure.Data.Concurrency.OptimisticConcurrency;
 using Dratara.Presentation.Utils.Extensions;
 using Dratara.Presentation.Utils.Helpers;
 using Dratara.Presentation.WindowsForms.Common;
@@ -286,7 +287,7 @@ namespace Dratara.Racs.Presentation.WindowsForms.Common.Views
 			_notifyFilterRepositoryItem.DataSource = filters;
 		}
 
-		public void FillEventNotifySchedules(IList<Dratara.Domain.Common.Entities.Schedule> schedules)
+		public void FillEventNotifySchedules(IList<Dratara.Racs.Domain.MainModule.Entities.Schedule> schedules)
 		{
 			_notifyScheduleRepositoryItem.DataSource = schedules;
 		}

@@ -1,0 +1,65 @@
+using System.Collections.Generic;
+using System.Linq;
+using Dratara.Application.Presenters.Core;
+using Dratara.Application.Presenters.StandardView.Core;
+using Dratara.Application.Services.Core.ServerProxy;
+using Dratara.Domain.EventLog.Entities;
+using Dratara.Racs.Application.Services.Data;
+using Dratara.Racs.Application.Views.StandardView.Common;
+using IServiceProvider = Dratara.Application.Services.Core.IServiceProvider;
+
+namespace Dratara.Racs.Application.Presenters.StandardView
+{
+    /// <summary>
+    /// The catalogue of events, each row known by its code, with its category, severity and notify options;
+    /// the operator adds his own events and edits any.
+    /// </summary>
+    [ViewPresenter]
+    public class EventListViewPresenter : EntityListViewPresenter<IEventListView, Event>, IEventListViewEvents
+    {
+        public EventListViewPresenter(IServiceProvider services, string viewRunParameters)
+            : base(services, viewRunParameters)
+        {
+        }
+
+        private IEventLogProxyService EventLog
+        {
+            get { return Services.GetService<IServerProxy>().GetService<IEventLogProxyService>(); }
+        }
+
+        protected override IEnumerable<Event> GetEntities()
+        {
+            return EventLog.GetAllEvents();
+        }
+
+        protected override Event GetEntity(int code)
+        {
+            return EventLog.GetAllEvents().FirstOrDefault(e => e.Code == code);
+        }
+
+        protected override void FillControls(Event[] entities)
+        {
+            ListView.FillCategoryGridColumn(EventLog.GetAllCategories());
+            ListView.FillEventSeverities(EventScreenLists.Severities);
+            ListView.FillEventNotifyLevels(EventScreenLists.NotifyLevels);
+            ListView.FillEventNotifyFilters(EventLog.GetAllFilters());
+            ListView.FillEventNotifySchedules(Services.GetService<IServerProxy>().GetService<IScheduleProxyService>().GetAll());
+            ListView.FillControls(entities);
+        }
+
+        protected override IAddViewPresenter CreateAddViewPresenter()
+        {
+            return new UserEventAddViewPresenter(Services, null);
+        }
+
+        protected override IEditViewPresenter CreateEditViewPresenter(int code)
+        {
+            return new EventEditViewPresenter(Services, code.ToString());
+        }
+
+        public void OnSelectionChanged()
+        {
+            OnSelectedRowChanged();
+        }
+    }
+}

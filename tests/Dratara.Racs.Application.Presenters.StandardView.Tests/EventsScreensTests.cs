@@ -1,0 +1,225 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Runtime.Remoting.Messaging;
+using System.Runtime.Remoting.Proxies;
+using System.Windows.Forms;
+using DevExpress.XtraGrid;
+using DevExpress.XtraGrid.Views.Grid;
+using Microsoft.Practices.Unity;
+using Microsoft.Practices.Unity.InterceptionExtension;
+using Dratara.Application.Presenters.Core;
+using Dratara.Application.Presenters.StandardView.Core;
+using Dratara.Application.Services.AuthorizationService;
+using Dratara.Application.Services.Core;
+using Dratara.Application.Services.Core.ServerProxy;
+using Dratara.Application.Services.Data;
+using Dratara.Application.Views.Core;
+using Dratara.Application.Views.StandardView.Core;
+using Dratara.Domain.EventLog.Entities;
+using Dratara.Domain.EventLog.Enumerations;
+using Dratara.Infrastructure.Configuration.Core;
+using Dratara.Infrastructure.Data.Core;
+using Dratara.Presentation.WindowsForms.StandardView.Core;
+using Dratara.Racs.Application.Services.Data;
+using Dratara.Racs.Application.Views.StandardView.Common;
+using Dratara.Racs.Infrastructure.Data.EF.CodeFirst;
+using Dratara.Racs.Infrastructure.Data.Tests;
+using Xunit;
+
+namespace Dratara.Racs.Application.Presenters.StandardView.Tests
+{
+    /// <summary>
+    /// The event catalogue and event log filter screens as the program joins them: 059's event list, the data services
+    /// of the application's container on a migrated database. The dialogs no WinForms view stands for yet (the event's
+    /// edit and add dialogs, the filter's add and edit dialogs) are answered by the values the operator would enter.
+    /// </summary>
+    public class EventsScreensTests : IClassFixture<MigratedDatabase>
+    {
+        /// <summary>A dialog view of the interface that answers the values entered and presses OK once filled.</summary>
+        private class EnteredDialog : RealProxy
+        {
+            private readonly IDictionary<string, object> _entered;
+
+            public EnteredDialog(Type viewType, IDictionary<string, object> entered)
+                : base(viewType)
+            {
+                _entered = entered;
+            }
+
+            public override IMessage Invoke(IMessage message)
+            {
+                var call = (IMethodCallMessage)message;
+                var method = (System.Reflection.MethodInfo)call.MethodBase;
+                object value = null;
+                if (method.Name.StartsWith("get_") && !_entered.TryGetValue(method.Name.Substring(4), out value)
+                    && method.ReturnType.IsValueType)
+                {
+                    value = Activator.CreateInstance(method.ReturnType);
+                }
+                return new ReturnMessage(value, null, 0, call.LogicalCallContext, call);
+            }
+        }
+
+        /// <summary>The program's loader; the dialogs of the interfaces given are filled with the values entered and confirmed.</summary>
+        private class TestViewLoader : Dratara.Racs.Presentation.WindowsForms.Common.RacsBaseViewLoader
+        {
+            public readonly Dictionary<Type, IDictionary<string, object>> Entered = new Dictionary<Type, IDictionary<string, object>>();
+
+            public override void LoadDialog(IBaseViewPresenter viewPresenter)
+            {
+                if (!Entered.TryGetValue(viewPresenter.ViewType, out var entered))
+                {
+                    base.LoadDialog(viewPresenter);
+                    return;
+                }
+                viewPresenter.View = (IBaseView)new EnteredDialog(viewPresenter.ViewType, entered).GetTransparentProxy();
+                ((IBaseViewEvents)viewPresenter).OnLoaded();
+                ((IDialogEvents)viewPresenter).OnOkCommand();
+            }
+
+            public override bool QueryConfirmation(string message, string caption)
+            {
+                return true;
+            }
+        }
+
+        private readonly TestViewLoader _viewLoader = new TestViewLoader();
+        private readonly ServiceContainer _services = new ServiceContainer();
+        private readonly IEventLogProxyService _eventLog;
+
+        public EventsScreensTests(MigratedDatabase database)
+        {
+            IUnityContainer container = new UnityContainer();
+            container.AddNewExtension<Interception>();
+            container.AddNewExtension<DataContextExtension>();
+            container.AddNewExtension<DataRepositoriesExtension>();
+            container.AddNewExtension<DataServicesExtension>();
+            container.AddNewExtension<AuthorizationServiceExtension>();
+            container.AddNewExtension<LicensingServiceExtension>();
+            container.AddNewExtension<ConfigurationManagerExtension>();
+            container.RegisterInstance<IConfigurationManager>(database.ConfigurationManager);
+            container.RegisterType<IServerProxy, UnityServerProxy>(new ContainerControlledLifetimeManager());
+            container.RegisterType<ISessionManager, SessionManager>();
+            container.RegisterInstance<IDataContextFactory>(container.Resolve<IRacsDataContextFactory>());
+            container.RegisterInstance<IOperatorProxyService>(container.Resolve<IRacsOperatorsService>());
+            var serverProxy = container.Resolve<IServerProxy>();
+            _services.AddService<IServerProxy>(serverProxy);
+            _services.AddService<IViewLoader>(_viewLoader);
+            _eventLog = serverProxy.GetService<IEventLogProxyService>();
+        }
+
+        [Fact]
+        public void The_event_list_opens_the_focused_events_edit_dialog_which_stores_its_severity_and_notify_options()
+        {
+            _eventLog.InsertEvent(new Event { Code = 4101, Name = "Door forced open" });
+            var filterId = _eventLog.InsertFilter(new EventLogFilter { Name = "Doors" });
+            _viewLoader.Entered[typeof(IEventEditView)] = new Dictionary<string, object>
+            {
+                ["Severity"] = (byte)3, ["Alarm"] = true, ["StoreEvent"] = true, ["NotifyFilterID"] = (int?)filterId
+            };
+            var view = ShowEvents();
+            var grid = (GridView)Find<GridControl>(view).MainView;
+            grid.FocusedRowHandle = Enumerable.Range(0, grid.RowCount).Single(h => ((Event)grid.GetRow(h)).Code == 4101);
+
+            Find<ListControlToolbar>(view).btnEdit.PerformClick();
+
+            var stored = _eventLog.GetAllEvents().Single(e => e.Code == 4101);
+            Assert.Equal(3, stored.Severity);
+            Assert.True(stored.Alarm && stored.StoreEvent);
+            Assert.Equal(filterId, stored.NotifyFilterID);
+            Assert.Equal(3, ((Event)grid.GetRow(grid.FocusedRowHandle)).Severity);
+            view.FindForm().Close();
+        }
+
+        [Fact]
+        public void An_event_added_through_the_lists_dialog_is_stored_as_the_operators_own_and_shown_in_the_list()
+        {
+            _viewLoader.Entered[typeof(IUserEventAddView)] = new Dictionary<string, object>
+            {
+                ["Code"] = (short)4102, ["EventName"] = "Guard round missed", ["Severity"] = (byte)2, ["Sound"] = true
+            };
+            var view = ShowEvents();
+            var grid = (GridView)Find<GridControl>(view).MainView;
+
+            Find<ListControlToolbar>(view).btnAdd.PerformClick();
+
+            var stored = _eventLog.GetAllEvents().Single(e => e.Code == 4102);
+            Assert.True(stored.IsUserEvent);
+            Assert.Equal("Guard round missed", stored.Name);
+            Assert.True(stored.Sound);
+            Assert.Equal(4102, ((Event)grid.GetRow(grid.FocusedRowHandle)).Code);
+            view.FindForm().Close();
+        }
+
+        [Fact]
+        public void A_filter_added_through_its_dialog_is_stored_with_its_time_range_and_criteria()
+        {
+            var start = new DateTime(2026, 3, 1, 22, 0, 0);
+            _viewLoader.Entered[typeof(IEventLogFilterAddView)] = new Dictionary<string, object>
+            {
+                ["FilterName"] = "Night shift", ["TimeRangeType"] = (byte)EventLogFilterTimeRangeType.LastMonth,
+                ["TimeRangeStart"] = (DateTime?)start, ["TimeRangeEnd"] = (DateTime?)start.AddHours(8),
+                ["Events"] = "4101,4102", ["NotifyLevels"] = "1", ["VirtualControllers"] = "7"
+            };
+            var presenter = new EventLogFilterAddViewPresenter(_services, null);
+            object result = null;
+
+            presenter.ShowDialog(r => result = r);
+
+            Assert.Equal(AddViewDialogResult.Success, result);
+            var stored = _eventLog.GetFilterById(presenter.AddedRowId);
+            Assert.Equal("Night shift", stored.Name);
+            Assert.Equal((byte)EventLogFilterTimeRangeType.LastMonth, stored.TimeRangeType);
+            Assert.Equal(start, stored.TimeRangeStart);
+            Assert.Equal(start.AddHours(8), stored.TimeRangeEnd);
+            Assert.Equal("4101,4102", stored.Events);
+            Assert.Equal("7", stored.VirtualControllers);
+        }
+
+        [Fact]
+        public void A_filters_edit_dialog_stores_its_new_time_range()
+        {
+            var id = _eventLog.InsertFilter(new EventLogFilter { Name = "Weekend", TimeRangeType = (byte)EventLogFilterTimeRangeType.Last1Hour });
+            _viewLoader.Entered[typeof(IEventLogFilterEditView)] = new Dictionary<string, object>
+            {
+                ["FilterName"] = "Weekend", ["TimeRangeType"] = (byte)EventLogFilterTimeRangeType.LastMonth
+            };
+            object result = null;
+
+            new EventLogFilterEditViewPresenter(_services, id.ToString()).ShowDialog(r => result = r, new EditViewParameters { Id = id });
+
+            Assert.Equal(EditViewDialogResult.Success, result);
+            Assert.Equal((byte)EventLogFilterTimeRangeType.LastMonth, _eventLog.GetFilterById(id).TimeRangeType);
+        }
+
+        private Control ShowEvents()
+        {
+            var list = new EventListViewPresenter(_services, null);
+            list.ShowView(ShowMode.Document, new MasterDetailsViewParameters());
+            Pump();
+            return (Control)list.View;
+        }
+
+        private static T Find<T>(Control root) where T : Control
+        {
+            foreach (Control child in root.Controls)
+            {
+                var found = child as T ?? Find<T>(child);
+                if (found != null)
+                {
+                    return found;
+                }
+            }
+            return null;
+        }
+
+        private static void Pump()
+        {
+            for (var i = 0; i < 10; i++)
+            {
+                System.Windows.Forms.Application.DoEvents();
+            }
+        }
+    }
+}
