@@ -1,0 +1,42 @@
+using System.Collections.Generic;
+using Dratara.Application.Presenters.Core;
+using Dratara.Application.Presenters.StandardView.Core;
+using Dratara.Racs.Application.Views.StandardView;
+using IServiceProvider = Dratara.Application.Services.Core.IServiceProvider;
+
+namespace Dratara.Racs.Application.Presenters.StandardView
+{
+    /// <summary>
+    /// The user groups' master-details view: their list, the details of the focused one and what is assigned to it.
+    /// </summary>
+    [ViewPresenter]
+    public class AccessUserGroupMasterDetailsViewPresenter : EntityMasterDetailsViewPresenter<IAccessUserGroupMasterDetailsView>,
+        IAccessUserGroupMasterDetailsViewPresenter, IAccessUserGroupMasterDetailsViewEvents
+    {
+        public AccessUserGroupMasterDetailsViewPresenter(IServiceProvider services, string viewRunParameters)
+            : base(services, viewRunParameters)
+        {
+        }
+
+        protected override IListViewPresenter CreateListViewPresenter()
+        {
+            return new AccessUserGroupListViewPresenter(Services, null);
+        }
+
+        protected override IDetailsViewPresenter CreateDetailsViewPresenter()
+        {
+            return new AccessUserGroupDetailsViewPresenter(Services, null);
+        }
+
+        protected override IEnumerable<IBaseViewPresenter> CreateTabPresenters()
+        {
+            yield return new AccessUserGroupAccessRightsAssignedListViewPresenter(Services, null);
+            yield return new AccessUserGroupAccessUserPersonAssignedListViewPresenter(Services, null);
+            yield return new AccessUserGroupAccessUserAssetAssignedListViewPresenter(Services, null);
+        }
+
+        public void OnTestCommand()
+        {
+        }
+    }
+}
