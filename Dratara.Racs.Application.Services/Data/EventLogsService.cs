@@ -1,6 +1,8 @@
+using System;
 using System.Collections.Generic;
 using System.Linq;
 using Dratara.Domain.EventLog.Entities;
+using Microsoft.EntityFrameworkCore;
 using Dratara.Infrastructure.Cctv.Persistance;
 using Dratara.Infrastructure.Data.EF.CodeFirst;
 using Dratara.Racs.Infrastructure.Data.EF.CodeFirst;
@@ -132,6 +134,58 @@ namespace Dratara.Racs.Application.Services.Data
         public void DeleteFilter(EventLogFilter entity, bool autoUnlinkRelatedObjects, bool clientWins)
         {
             Store<EventLogFilter>().Delete(entity, autoUnlinkRelatedObjects, clientWins);
+        }
+
+        #endregion
+
+        #region Entries
+
+        public int ClearEntries(DateTime toDateTime, bool keepAlarmEvents)
+        {
+            using (var context = _contextFactory.Create())
+            {
+                var entries = context.Set<EventLogEntry>().Include(e => e.Flags).Where(e => e.LoggedOn <= toDateTime);
+                if (keepAlarmEvents)
+                {
+                    entries = entries.Where(e => !e.Alarm);
+                }
+                var cleared = entries.ToList();
+                context.Set<EventLogEntry>().RemoveRange(cleared);
+                context.SaveChanges();
+                return cleared.Count;
+            }
+        }
+
+        public IList<EventLogEntry> GetEntries(EventLogFilter filter)
+        {
+            using (var context = _contextFactory.Create())
+            {
+                IQueryable<EventLogEntry> entries = context.Set<EventLogEntry>().AsNoTracking().Include(e => e.Event).Include(e => e.Flags);
+                if (filter != null && filter.TimeRangeStart != null)
+                {
+                    var start = filter.TimeRangeStart.Value;
+                    entries = entries.Where(e => e.LoggedOn >= start);
+                }
+                if (filter != null && filter.TimeRangeEnd != null)
+                {
+                    var end = filter.TimeRangeEnd.Value;
+                    entries = entries.Where(e => e.LoggedOn <= end);
+                }
+                entries = entries.OrderByDescending(e => e.LoggedOn).ThenByDescending(e => e.ID);
+                if (filter != null && filter.LimitResult > 0)
+                {
+                    entries = entries.Take(filter.LimitResult);
+                }
+                return entries.ToList();
+            }
+        }
+
+        public EventLogEntry GetEntryById(int id)
+        {
+            using (var context = _contextFactory.Create())
+            {
+                return context.Set<EventLogEntry>().AsNoTracking().Include(e => e.Event).Include(e => e.Flags).FirstOrDefault(e => e.ID == id);
+            }
         }
 
         #endregion

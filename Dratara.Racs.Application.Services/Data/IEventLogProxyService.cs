@@ -19,6 +19,19 @@ namespace Dratara.Racs.Application.Services.Data
     {
         void ClearUnactiveNotifications();
 
+        /// <summary>
+        /// Deletes the entries logged up to toDateTime (the alarm events kept when keepAlarmEvents)
+        /// and answers how many went.
+        /// </summary>
+        int ClearEntries(DateTime toDateTime, bool keepAlarmEvents);
+
+        /// <summary>
+        /// The entries of the filter's time range, the newest first, at most its LimitResult (all when 0).
+        /// </summary>
+        IList<EventLogEntry> GetEntries(EventLogFilter filter);
+
+        EventLogEntry GetEntryById(int id);
+
         void DeleteFilter(EventLogFilter entity, bool autoUnlinkRelatedObjects, bool clientWins);
 
         IList<EventLogEntryCategory> GetAllCategories();
