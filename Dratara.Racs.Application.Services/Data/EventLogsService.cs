@@ -188,6 +188,33 @@ namespace Dratara.Racs.Application.Services.Data
             }
         }
 
+        public void SetEntryCategory(int entryId, int categoryId)
+        {
+            using (var context = _contextFactory.Create())
+            {
+                var entry = context.Set<EventLogEntry>().First(e => e.ID == entryId);
+                entry.CategoryID = categoryId;
+                context.SaveChanges();
+            }
+        }
+
+        public void SetEntryFlag(int entryId, int operatorId, bool flagged)
+        {
+            using (var context = _contextFactory.Create())
+            {
+                var flags = context.Set<EventLogEntryFlag>().Where(f => f.EventLogEntryID == entryId && f.OperatorID == operatorId).ToList();
+                if (flagged && flags.Count == 0)
+                {
+                    context.Set<EventLogEntryFlag>().Add(new EventLogEntryFlag { EventLogEntryID = entryId, OperatorID = operatorId });
+                }
+                if (!flagged)
+                {
+                    context.Set<EventLogEntryFlag>().RemoveRange(flags);
+                }
+                context.SaveChanges();
+            }
+        }
+
         #endregion
     }
 }

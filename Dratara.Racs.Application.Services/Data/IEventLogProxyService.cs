@@ -32,6 +32,16 @@ namespace Dratara.Racs.Application.Services.Data
 
         EventLogEntry GetEntryById(int id);
 
+        /// <summary>
+        /// Sets the category of an entry; 0 leaves it without one.
+        /// </summary>
+        void SetEntryCategory(int entryId, int categoryId);
+
+        /// <summary>
+        /// Sets (or clears) the operator's flag on an entry.
+        /// </summary>
+        void SetEntryFlag(int entryId, int operatorId, bool flagged);
+
         void DeleteFilter(EventLogFilter entity, bool autoUnlinkRelatedObjects, bool clientWins);
 
         IList<EventLogEntryCategory> GetAllCategories();

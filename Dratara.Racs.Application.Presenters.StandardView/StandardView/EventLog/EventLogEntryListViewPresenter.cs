@@ -1,0 +1,179 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using Dratara.Application.Presenters.Core;
+using Dratara.Application.Presenters.StandardView.Core;
+using Dratara.Application.Services.Core.ServerProxy;
+using Dratara.Domain.EventLog.Entities;
+using Dratara.Racs.Application.Services.Data;
+using Dratara.Racs.Application.Views.StandardView.Common;
+using Dratara.Racs.Domain.MainModule.Helpers;
+using IServiceProvider = Dratara.Application.Services.Core.IServiceProvider;
+
+namespace Dratara.Racs.Application.Presenters.StandardView
+{
+    /// <summary>
+    /// The event log: the entries of the chosen filter, their categories and the operator's flags,
+    /// the filters added and edited here and the log cleared up to a time.
+    /// </summary>
+    [ViewPresenter]
+    public class EventLogEntryListViewPresenter : EntityListViewPresenter<IEventLogEntryListView, EventLogEntry>, IEventLogEntryListViewEvents
+    {
+        public EventLogEntryListViewPresenter(IServiceProvider services, string viewRunParameters)
+            : base(services, viewRunParameters)
+        {
+        }
+
+        private IServerProxy Proxy
+        {
+            get { return Services.GetService<IServerProxy>(); }
+        }
+
+        private IEventLogProxyService EventLogService
+        {
+            get { return Proxy.GetService<IEventLogProxyService>(); }
+        }
+
+        private int CurrentOperatorId
+        {
+            get { return CurrentOperator?.ID ?? 0; }
+        }
+
+        protected override IEnumerable<EventLogEntry> GetEntities()
+        {
+            var filterId = ListView.FilterId;
+            return EventLogService.GetEntries(filterId > 0 ? EventLogService.GetFilterById(filterId) : null);
+        }
+
+        protected override EventLogEntry GetEntity(int id)
+        {
+            return EventLogService.GetEntryById(id);
+        }
+
+        protected override void FillControls(EventLogEntry[] entities)
+        {
+            var categories = EventLogService.GetAllCategories();
+            ListView.SetCurrentOperatorId(CurrentOperatorId);
+            ListView.FillInfoGetter(Proxy.GetService<IEventLogEntryInfoGetter>());
+            ListView.FillSeverities(EventScreenLists.Severities);
+            ListView.FillNotifyLevels(EventScreenLists.NotifyLevels);
+            ListView.FillCategoryGridColumn(categories);
+            ListView.FillCategoriesMenu(categories);
+            ListView.FillFilters(EventLogService.GetAllFilters(), ListView.FilterId);
+            ListView.FillControls(entities.ToList());
+        }
+
+        private void ForSelectedEntry(Action<int> change)
+        {
+            var rowId = SelectedRowId;
+            if (rowId == null)
+            {
+                return;
+            }
+            change(Convert.ToInt32(rowId));
+            RefreshView();
+        }
+
+        public void OnCategoryChangedCommand()
+        {
+            var category = ListView.LastSelectedCategory;
+            if (category != null)
+            {
+                ForSelectedEntry(id => EventLogService.SetEntryCategory(id, category.ID));
+            }
+        }
+
+        public void OnClearCategoryCommand()
+        {
+            ForSelectedEntry(id => EventLogService.SetEntryCategory(id, 0));
+        }
+
+        public void OnSetFlag()
+        {
+            ForSelectedEntry(id => EventLogService.SetEntryFlag(id, CurrentOperatorId, true));
+        }
+
+        public void OnClearFlagCommand()
+        {
+            ForSelectedEntry(id => EventLogService.SetEntryFlag(id, CurrentOperatorId, false));
+        }
+
+        public void OnAddViewLayoutCommand()
+        {
+        }
+
+        public void OnSaveViewLayoutCommand()
+        {
+        }
+
+        public void OnDeleteViewLayoutCommand()
+        {
+        }
+
+        public void OnChangeViewLayoutCommand()
+        {
+        }
+
+        public void OnShowAllColumnsCommand()
+        {
+            ListView.ShowAllColumns();
+        }
+
+        public void OnChangeMoveToEndBehaviourCommand()
+        {
+            ListView.SetMoveToEndBehaviour(!ListView.MoveToEndOnNewEvent);
+        }
+
+        public void OnExportCommand()
+        {
+        }
+
+        public void OnClearEventLogCommand()
+        {
+            var result = EditViewDialogResult.Canceled;
+            new EventLogEntryClearViewPresenter(Services, null).ShowDialog(r => result = (EditViewDialogResult)r, new EditViewParameters(), View);
+            if (result == EditViewDialogResult.Success)
+            {
+                RefreshView();
+            }
+        }
+
+        public void OnChangeFilter()
+        {
+            if (ListView.FilterId > 0)
+            {
+                ListView.EnableFilterEditButton();
+            }
+            else
+            {
+                ListView.DisableFilterEditButton();
+            }
+            RefreshView();
+        }
+
+        public void OnShowFilterAddView()
+        {
+            var result = AddViewDialogResult.Canceled;
+            var presenter = new EventLogFilterAddViewPresenter(Services, null);
+            presenter.ShowDialog(r => result = (AddViewDialogResult)r, new AddViewParameters(), View);
+            if (result == AddViewDialogResult.Success)
+            {
+                ListView.AddFilterAndSelectIt(EventLogService.GetFilterById(presenter.AddedRowId));
+                RefreshView();
+            }
+        }
+
+        public void OnShowFilterEditView()
+        {
+            var filterId = ListView.FilterId;
+            var result = EditViewDialogResult.Canceled;
+            new EventLogFilterEditViewPresenter(Services, filterId.ToString())
+                .ShowDialog(r => result = (EditViewDialogResult)r, new EditViewParameters { Id = filterId }, View);
+            if (result == EditViewDialogResult.Success)
+            {
+                ListView.SetFilterName(filterId, EventLogService.GetFilterById(filterId).Name);
+                RefreshView();
+            }
+        }
+    }
+}
