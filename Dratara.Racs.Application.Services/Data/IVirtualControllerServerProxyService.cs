@@ -22,5 +22,7 @@ namespace Dratara.Racs.Application.Services.Data
         IList<VirtualControllerServer> GetByCommunicationServerId(int id);
 
         VirtualControllerServer GetById(int virtualControllerServerId);
+
+        void Update(VirtualControllerServer orginal, VirtualControllerServer modified, bool clientWins);
     }
 }

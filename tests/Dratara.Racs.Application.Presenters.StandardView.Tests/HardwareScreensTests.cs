@@ -223,6 +223,29 @@ namespace Dratara.Racs.Application.Presenters.StandardView.Tests
             view.FindForm().Close();
         }
 
+        [Fact]
+        public void A_virtual_controller_servers_edit_dialog_stores_its_address_and_port_and_keeps_its_security_mode()
+        {
+            var factory = _database.ContextFactory;
+            var serverId = new VirtualControllerServersService(new VirtualControllerServersRepository(factory), null, null, factory)
+                .Insert(new VirtualControllerServer { Name = "Lift server", Address = "10.0.0.5", Port = 9000, SecurityMode = 1 });
+            object result = null;
+
+            OnDialog<WinFormsViews.VirtualControllerServerEditView>(edit =>
+            {
+                Assert.Equal("Lift server", Find<TextEdit>(edit, "txtName").Text);
+                Find<TextEdit>(edit, "txtIpAddress").Text = "10.0.0.6";
+                Find<SpinEdit>(edit, "spinPort").EditValue = 9100;
+                Find<SimpleButton>(edit, "btnOK").PerformClick();
+            });
+            new VirtualControllerServerEditViewPresenter(_services, serverId.ToString())
+                .ShowDialog(r => result = r, new EditViewParameters { Id = serverId });
+
+            Assert.Equal(EditViewDialogResult.Success, result);
+            var stored = _services.GetService<IServerProxy>().GetService<IVirtualControllerServerProxyService>().GetById(serverId);
+            Assert.Equal(new object[] { "10.0.0.6", 9100, (byte)1 }, new object[] { stored.Address, stored.Port, stored.SecurityMode });
+        }
+
         /// <summary>Acts on the dialog with the view of the type once it is on screen.</summary>
         private static void OnDialog<TView>(Action<TView> act) where TView : Control
         {
