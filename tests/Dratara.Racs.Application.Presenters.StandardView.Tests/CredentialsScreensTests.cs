@@ -180,6 +180,47 @@ namespace Dratara.Racs.Application.Presenters.StandardView.Tests
         }
 
         [Fact]
+        public void Basic_access_rights_are_added_with_a_rule_for_each_access_point_the_operator_selected()
+        {
+            var point = AddAccessPoint("Main entrance");
+            AddAccessPoint("Back door");
+            OnDialog<WinFormsViews.BasicAccessRightsAddView>(add =>
+            {
+                Find<TextEdit>(add, "txtName").Text = "Entrance only";
+                ((Dratara.Racs.Application.Views.StandardView.IBasicAccessRightsAddView)add).Rules.Single(r => r.ObjectID == point.ID).Selected = true;
+                Find<SimpleButton>(add, "btnOK").PerformClick();
+            });
+            var presenter = new BasicAccessRightsAddViewPresenter(_services, null);
+
+            presenter.ShowDialog(r => { });
+
+            var rights = Data<IAccessRightsProxyService>();
+            var added = rights.GetById(presenter.AddedRowId);
+            Assert.Equal("Entrance only", added.Name);
+            Assert.True(added.IsBasic);
+            Assert.Equal(new int?[] { point.ID }, rights.GetPositiveAccessRules(added.ID).Select(r => r.ParameterValue));
+        }
+
+        [Fact]
+        public void The_credential_details_show_the_credential_and_the_person_it_belongs_to()
+        {
+            var person = Add(new AccessUserPerson { Name = "Anna Smith", GlobalID = 4711 });
+            var credential = AccessCredential.CreateNew("Anna's card", 0, null, null, null, null, 0, 0, false, false, false);
+            credential.AccessUserGlobalID = person.GlobalID;
+            credential.ID = Data<IAccessCredentialProxyService>().Insert(credential);
+            var details = new AccessCredentialDetailsViewPresenter(_services, null);
+            details.ShowView(ShowMode.Document);
+            var view = (Control)details.View;
+            Pump();
+
+            details.ShowDetails(credential.ID);
+
+            Assert.Equal("Anna's card", Find<TextEdit>(view, "txtName").Text);
+            Assert.Equal("Anna Smith", Find<TextEdit>(view, "txtUserName").Text);
+            view.FindForm().Close();
+        }
+
+        [Fact]
         public void The_access_preview_shows_the_days_within_the_rights_validity_of_the_rules_that_name_the_point()
         {
             var point = AddAccessPoint("Door");
