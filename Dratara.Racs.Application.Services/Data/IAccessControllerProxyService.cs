@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using Dratara.Domain.Core.Entities;
 using Dratara.Racs.Domain.MainModule.Entities;
 using Dratara.Racs.Domain.MainModule.Snapshots;
 
@@ -163,6 +164,16 @@ namespace Dratara.Racs.Application.Services.Data
 
         #endregion
 
+        #region Objects that use an input, output or function key
+
+        IList<ObjectWithFunction> GetInputFunctions(int inputId);
+
+        IList<ObjectWithFunction> GetOutputFunctions(int outputId);
+
+        IList<ObjectWithFunction> GetFunctionKeyFunctions(int functionKeyId);
+
+        #endregion
+
         #region Displays
 
         Display GetDisplayById(int displayId);
@@ -172,6 +183,8 @@ namespace Dratara.Racs.Application.Services.Data
         IList<Display> GetAllDisplays(bool includeLines);
 
         int InsertDisplay(int accessControllerId, Display display);
+
+        void UpdateDisplay(Display orginal, Display modified, bool clientWins);
 
         void DeleteDisplay(AccessController accessController, bool autoUnlinkRelatedObjects, int displayId);
 

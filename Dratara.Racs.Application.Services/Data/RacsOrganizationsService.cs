@@ -195,6 +195,11 @@ namespace Dratara.Racs.Application.Services.Data
             return _repository.GetAssignment<OrganizationCommunicationServer>(organizationCommunicationServerId);
         }
 
+        public void AssignCommunicationServer(int organizationId, OrganizationCommunicationServer organizationCommunicationServer)
+        {
+            _repository.Assign(organizationCommunicationServer);
+        }
+
         public void RemoveAssignedCommunicationServer(int organizationId, int communicationServerId)
         {
             _repository.RemoveAssignment<OrganizationCommunicationServer>(organizationId, communicationServerId);
@@ -293,6 +298,11 @@ namespace Dratara.Racs.Application.Services.Data
         public OrganizationNetwork GetOrganizationNetworkById(int organizationNetworkId)
         {
             return _repository.GetAssignment<OrganizationNetwork>(organizationNetworkId);
+        }
+
+        public void AssignNetwork(int organizationId, OrganizationNetwork organizationNetwork)
+        {
+            _repository.Assign(organizationNetwork);
         }
 
         public void RemoveAssignedNetwork(int organizationId, int networkId)
@@ -425,6 +435,11 @@ namespace Dratara.Racs.Application.Services.Data
             return _repository.GetAssignment<OrganizationAccessUserAsset>(organizationAccessUserAssetId);
         }
 
+        public void AssignUserAsset(int organizationId, OrganizationAccessUserAsset organizationAccessUserAsset)
+        {
+            _repository.Assign(organizationAccessUserAsset);
+        }
+
         public void RemoveAssignedUserAsset(int organizationId, int userAssetId)
         {
             _repository.RemoveAssignment<OrganizationAccessUserAsset>(organizationId, userAssetId);
@@ -451,6 +466,11 @@ namespace Dratara.Racs.Application.Services.Data
             return _repository.GetAssignment<OrganizationAccessController>(organizationAccessControllerId);
         }
 
+        public void AssignController(int organizationId, OrganizationAccessController organizationAccessController)
+        {
+            _repository.Assign(organizationAccessController);
+        }
+
         public void RemoveAssignedController(int organizationId, int organizationAccessControllerId)
         {
             _repository.RemoveAssignment<OrganizationAccessController>(organizationId, organizationAccessControllerId);
@@ -474,6 +494,11 @@ namespace Dratara.Racs.Application.Services.Data
         public OrganizationAccessUserGroup GetOrganizationUserGroupById(int organizationAccessUserGroupId)
         {
             return _repository.GetAssignment<OrganizationAccessUserGroup>(organizationAccessUserGroupId);
+        }
+
+        public void AssignUserGroup(int organizationId, OrganizationAccessUserGroup organizationAccessUserGroup)
+        {
+            _repository.Assign(organizationAccessUserGroup);
         }
 
         public void RemoveAssignedUserGroup(int organizationId, int userGroupId)
