@@ -34,6 +34,16 @@ namespace Dratara.Presentation.Utils.Extensions
             return repositoryItem;
         }
 
+        /// <summary>Adds an item for each value of the enumeration, shown by its name.</summary>
+        public static RepositoryItemImageComboBox AddItemsFromEnum(this RepositoryItemImageComboBox repositoryItem, Type enumType)
+        {
+            foreach (var value in Enum.GetValues(enumType))
+            {
+                repositoryItem.Items.Add(new ImageComboBoxItem(value.ToString(), value, -1));
+            }
+            return repositoryItem;
+        }
+
         /// <summary>Adds an item: its text, its value and the index of its image (-1 for none).</summary>
         public static ImageComboBoxEdit AddItem(this ImageComboBoxEdit comboBox, string description, object value, int imageIndex = -1)
         {

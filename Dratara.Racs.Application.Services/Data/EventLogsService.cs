@@ -42,6 +42,11 @@ namespace Dratara.Racs.Application.Services.Data
             return Store<VideoLink>().GetLinked<Event>(videoLinkId, CctvDeviceService.Events);
         }
 
+        public void DeleteEvent(Event entity)
+        {
+            Store<Event>().Delete(entity, false, true);
+        }
+
         public int InsertEvent(Event entity)
         {
             return Store<Event>().Insert(entity);

@@ -29,6 +29,8 @@ namespace Dratara.Racs.Application.Services.Data
 
         IList<Event> GetAllEvents();
 
+        void DeleteEvent(Event entity);
+
         IList<Event> GetAllEventsAssignedToSpecifiedImageLink(int imageLinkId);
 
         IList<Event> GetAllEventsAssignedToSpecifiedVideoLink(int videoLinkId);

@@ -78,9 +78,16 @@ namespace Dratara.Racs.Application.Presenters.StandardView.Tests
                 ((IDialogEvents)viewPresenter).OnOkCommand();
             }
 
+            public string Error { get; private set; }
+
             public override bool QueryConfirmation(string message, string caption)
             {
                 return true;
+            }
+
+            public override void ShowError(string message, string caption = null)
+            {
+                Error = message;
             }
         }
 
@@ -149,6 +156,27 @@ namespace Dratara.Racs.Application.Presenters.StandardView.Tests
             Assert.Equal("Guard round missed", stored.Name);
             Assert.True(stored.Sound);
             Assert.Equal(4102, ((Event)grid.GetRow(grid.FocusedRowHandle)).Code);
+            view.FindForm().Close();
+        }
+
+        [Fact]
+        public void The_event_list_deletes_an_operators_own_event_but_not_one_built_into_the_program()
+        {
+            _eventLog.InsertEvent(new Event { Code = 4103, Name = "Power failure" });
+            _eventLog.InsertEvent(new Event { Code = 4104, Name = "Cleaning started", IsUserEvent = true });
+            var view = ShowEvents();
+            var grid = (GridView)Find<GridControl>(view).MainView;
+
+            foreach (var code in new[] { 4103, 4104 })
+            {
+                grid.FocusedRowHandle = Enumerable.Range(0, grid.RowCount).Single(h => ((Event)grid.GetRow(h)).Code == code);
+                Find<ListControlToolbar>(view).btnDelete.PerformClick();
+            }
+
+            var codes = _eventLog.GetAllEvents().Select(e => e.Code).ToList();
+            Assert.Contains(4103, codes);
+            Assert.DoesNotContain(4104, codes);
+            Assert.NotNull(_viewLoader.Error);
             view.FindForm().Close();
         }
 

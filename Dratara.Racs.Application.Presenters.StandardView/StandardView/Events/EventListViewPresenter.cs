@@ -1,3 +1,4 @@
+using System;
 using System.Collections.Generic;
 using System.Linq;
 using Dratara.Application.Presenters.Core;
@@ -12,7 +13,7 @@ namespace Dratara.Racs.Application.Presenters.StandardView
 {
     /// <summary>
     /// The catalogue of events, each row known by its code, with its category, severity and notify options;
-    /// the operator adds his own events and edits any.
+    /// the operator adds and deletes his own events and edits any.
     /// </summary>
     [ViewPresenter]
     public class EventListViewPresenter : EntityListViewPresenter<IEventListView, Event>, IEventListViewEvents
@@ -45,6 +46,16 @@ namespace Dratara.Racs.Application.Presenters.StandardView
             ListView.FillEventNotifyFilters(EventLog.GetAllFilters());
             ListView.FillEventNotifySchedules(Services.GetService<IServerProxy>().GetService<IScheduleProxyService>().GetAll());
             ListView.FillControls(entities);
+        }
+
+        /// <summary>Only the operators' own events are deleted; those built into the program stay.</summary>
+        protected override void DeleteEntity(Event entity)
+        {
+            if (!entity.IsUserEvent)
+            {
+                throw new InvalidOperationException("An event built into the program is not deleted.");
+            }
+            EventLog.DeleteEvent(entity);
         }
 
         protected override IAddViewPresenter CreateAddViewPresenter()
