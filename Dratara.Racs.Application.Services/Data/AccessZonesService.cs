@@ -192,5 +192,25 @@ namespace Dratara.Racs.Application.Services.Data
         {
             UpdatePart(orginal, modified, clientWins);
         }
+
+        public IList<AccessZoneGroupLimit> GetAccessZoneGroupLimits(int accessZoneId)
+        {
+            return PartsOf<AccessZoneGroupLimit>("AccessZoneID", accessZoneId);
+        }
+
+        public void AssignAccessZoneGroupLimit(AccessZone accessZone, AccessZoneGroupLimit accessZoneGroupLimit)
+        {
+            AddPart("AccessZoneID", accessZone.ID, accessZoneGroupLimit);
+        }
+
+        public void UpdateAccessZoneGroupLimit(AccessZoneGroupLimit orginal, AccessZoneGroupLimit modified, bool clientWins)
+        {
+            UpdatePart(orginal, modified, clientWins);
+        }
+
+        public void RemoveAssignedAccessZoneGroupLimit(AccessZone accessZone, int accessZoneGroupLimitId)
+        {
+            RemovePart<AccessZoneGroupLimit>("AccessZoneID", accessZone.ID, accessZoneGroupLimitId);
+        }
     }
 }

@@ -45,6 +45,14 @@ namespace Dratara.Racs.Application.Services.Data
 
         IList<AccessZoneFunctionKey> GetAccessZoneFunctionKeys(int accessZoneId);
 
+        IList<AccessZoneGroupLimit> GetAccessZoneGroupLimits(int accessZoneId);
+
+        void AssignAccessZoneGroupLimit(AccessZone accessZone, AccessZoneGroupLimit accessZoneGroupLimit);
+
+        void UpdateAccessZoneGroupLimit(AccessZoneGroupLimit orginal, AccessZoneGroupLimit modified, bool clientWins);
+
+        void RemoveAssignedAccessZoneGroupLimit(AccessZone accessZone, int accessZoneGroupLimitId);
+
         AccessZoneInput GetAccessZoneInputById(int accessZoneInputId);
 
         IList<AccessZoneInput> GetAccessZoneInputs(int accessZoneId);
