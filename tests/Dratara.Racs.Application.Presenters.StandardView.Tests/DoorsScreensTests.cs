@@ -5,6 +5,7 @@ using Dratara.Application.Presenters.StandardView.Core;
 using Dratara.Domain.Common.Entities;
 using Dratara.Domain.Communication.Entities;
 using Dratara.Racs.Application.Services.Data;
+using Dratara.Racs.Application.Views.StandardView;
 using Dratara.Racs.Domain.MainModule.Entities;
 using Dratara.Racs.Infrastructure.Data.Tests;
 using Xunit;
@@ -120,6 +121,47 @@ namespace Dratara.Racs.Application.Presenters.StandardView.Tests
             Assert.Contains(zones.GetEntryPoints(zoneId), p => p.ID == gate.ID);
             Assert.Empty(zones.GetExitPoints(zoneId));
             Assert.True(RowCount(view) >= 1);
+            view.FindForm().Close();
+        }
+
+        [Fact]
+        public void The_group_limits_of_a_zone_are_listed_and_an_edited_limit_is_stored()
+        {
+            var reset = new Schedule { Name = "Nightly" };
+            var staff = new AccessUserGroup { Name = "Staff" };
+            using (var context = Database.ContextFactory.Create())
+            {
+                context.AddRange(reset, staff);
+                context.SaveChanges();
+            }
+            var zone = new AccessZone
+            {
+                Name = "Vault", IsGroupLimitedZone = true, AccessController = new AccessController { Name = "Vault controller", Network = new Network { Name = "Vault LAN" } },
+                OccupancyResetScheduleID = reset.ID, PassbackResetScheduleID = reset.ID, PassbackActivityScheduleID = reset.ID,
+                CredentialUseRemainingResetScheduleID = reset.ID, CredentialDaysRemainingResetScheduleID = reset.ID, CredentialAbsenteeTimeResetScheduleID = reset.ID
+            };
+            using (var context = Database.ContextFactory.Create())
+            {
+                context.Add(zone);
+                context.SaveChanges();
+            }
+            var zones = ServerProxy.GetService<IAccessZoneProxyService>();
+            zones.AssignAccessZoneGroupLimit(zone, new AccessZoneGroupLimit { AccessUserGroupID = staff.ID, LowerLimit = 1, UpperLimit = 2 });
+            zones.AssignAccessZoneGroupLimit(new AccessZone { ID = zone.ID + 1000 }, new AccessZoneGroupLimit { AccessUserGroupID = staff.ID });
+
+            var list = new AccessZoneGroupLimitListViewPresenter(Services, null);
+            list.ShowView(ShowMode.Document, new MasterDetailsViewParameters { ParametersType = MasterDetailsViewParametersType.Id, Id = zone.ID });
+            var view = (Control)list.View;
+            Assert.Equal(1, RowCount(view));
+            Assert.Equal("Staff", ((IAccessZoneGroupLimitListView)view).GetSelectedRow().GroupName);
+            OnDialog(dialog =>
+            {
+                Find<DevExpress.XtraEditors.LookUpEdit>(dialog, "lueUpperLimit").EditValue = "7";
+                Click(dialog, "btnOK");
+            });
+            list.OnEditCommand();
+
+            Assert.Equal(7, zones.GetAccessZoneGroupLimits(zone.ID).Single().UpperLimit);
             view.FindForm().Close();
         }
     }

@@ -1,4 +1,5 @@
 using System.Collections.Generic;
+using System.Linq;
 using Dratara.Application.Presenters.Core;
 using Dratara.Application.Presenters.StandardView.Core;
 using Dratara.Racs.Application.Views.StandardView;
@@ -25,7 +26,7 @@ namespace Dratara.Racs.Application.Presenters.StandardView
 
         protected override AccessZoneGroupLimit GetEntity(int id)
         {
-            return AccessZoneGroupLimits.OfGroup(Services, MasterId, id);
+            return AccessZoneGroupLimits.Of(Services, MasterId).FirstOrDefault(l => l.AccessUserGroupID == id);
         }
 
         protected override void FillControls(AccessZoneGroupLimit[] entities)

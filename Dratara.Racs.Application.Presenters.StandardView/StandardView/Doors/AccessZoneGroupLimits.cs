@@ -34,9 +34,10 @@ namespace Dratara.Racs.Application.Presenters.StandardView
             return limits;
         }
 
+        /// <summary>The group's limit as stored (without the texts, which the stored one is compared with on update).</summary>
         public static AccessZoneGroupLimit OfGroup(IServiceProvider services, int accessZoneId, int accessUserGroupId)
         {
-            return Of(services, accessZoneId).FirstOrDefault(l => l.AccessUserGroupID == accessUserGroupId);
+            return ZoneService(services).GetAccessZoneGroupLimits(accessZoneId).FirstOrDefault(l => l.AccessUserGroupID == accessUserGroupId);
         }
 
         /// <summary>The groups that have no limit in the zone yet, and the group of the edited limit.</summary>
