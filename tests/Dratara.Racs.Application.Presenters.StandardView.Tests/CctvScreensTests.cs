@@ -82,5 +82,44 @@ namespace Dratara.Racs.Application.Presenters.StandardView.Tests
                 view.FindForm().Close();
             }
         }
+
+        [Fact]
+        public void AnEntrysVideoLinksAreTheLinksThatKeepItsEventOnItsControllerOrOnAnotherKindOfObject()
+        {
+            var services = ScreensHost.CreateServices(_database);
+            var camera = new CctvDevice { Name = "Camera" };
+            var forced = new Event { Code = 601, Name = "Door forced" };
+            var granted = new Event { Code = 602, Name = "Access granted" };
+            var entry = new EventLogEntry { LoggedOn = new System.DateTime(2026, 1, 5, 8, 0, 0), Event = forced, EventName = forced.Name, ControllerID = 7 };
+            _database.Save(camera, forced, granted, entry);
+            VideoLink Link(string name, RacsSystemObjectCodes type, int objectId) =>
+                new VideoLink { Name = name, DeviceID = camera.ID, ObjectType = (short)type, ObjectID = objectId };
+            var links = new[] { Link("On its controller", RacsSystemObjectCodes.AccessController, 7), Link("On another controller", RacsSystemObjectCodes.AccessController, 8),
+                Link("On a door", RacsSystemObjectCodes.AccessPoint, 3), Link("Of another event", RacsSystemObjectCodes.AccessPoint, 3) };
+            _database.Save(links);
+            var cctv = services.GetService<IServerProxy>().GetService<ICctvDeviceProxyService>();
+            foreach (var link in links)
+            {
+                cctv.AssignEventsToVideoLink(link.ID, new[] { link.Name == "Of another event" ? granted.ID : forced.ID });
+            }
+
+            var view = new Racs.Presentation.WindowsForms.Common.Views.EventLogEntryVideoLinkAssignedListView { Dock = DockStyle.Fill };
+            var form = new Form();
+            form.Controls.Add(view);
+            form.Show();
+            try
+            {
+                var presenter = new EventLogEntryVideoLinkAssignedListViewPresenter(services, null);
+                presenter.AttachView(view, null, null);
+                presenter.ShowForMaster(entry.ID);
+                ScreensHost.Pump();
+                Assert.Equal(new[] { "On a door", "On its controller" }, ScreensHost.Column(view, "Name").OrderBy(n => n));
+                Assert.Equal(new[] { "Camera", "Camera" }, ScreensHost.Column(view, "Device ID"));
+            }
+            finally
+            {
+                form.Close();
+            }
+        }
     }
 }
