@@ -1,0 +1,133 @@
+using Dratara.Application.Presenters.Core;
+using Dratara.Application.Presenters.StandardView.Core;
+using Dratara.Racs.Application.Presenters.StandardView.Common;
+using Dratara.Racs.Application.Views.StandardView;
+using Dratara.Racs.Domain.MainModule.Entities;
+using IServiceProvider = Dratara.Application.Services.Core.IServiceProvider;
+
+namespace Dratara.Racs.Application.Presenters.StandardView
+{
+    /// <summary>
+    /// The start page: its person commands open the persons' online wizard, its favourites tile the favourite commands
+    /// editor, whose changes become the page's tiles.
+    /// </summary>
+    [ViewPresenter]
+    public class StartPageViewPresenter : BaseViewPresenter<IStartPageView>, IStartPageViewEvents
+    {
+        public StartPageViewPresenter(IServiceProvider services, string viewRunParameters)
+            : base(services, viewRunParameters)
+        {
+        }
+
+        private IStartPageView StartPageView
+        {
+            get { return View as IStartPageView; }
+        }
+
+        public void OnShowOperatorFavouriteCommandEditViewCommand()
+        {
+            var presenter = Services.GetService<IViewPresenterManager>().CreatePresenterInstance<IOperatorFavouriteCommandEditViewPresenter>();
+            presenter.ShowDialog(result =>
+            {
+                if (!Equals(result, EditViewDialogResult.Success))
+                {
+                    return;
+                }
+                foreach (var command in presenter.RemovedCommands)
+                {
+                    StartPageView.DeleteTileFromCommand(new OperatorFavouriteCommandExt { Name = command.TileCaption, DisplayMainText = command.TileCaption, OperatorFavouriteCmd = command });
+                }
+                foreach (var command in presenter.AddedCommands)
+                {
+                    StartPageView.AddTileFromCommand(new OperatorFavouriteCommandExt { Name = command.TileCaption, DisplayMainText = command.TileCaption, OperatorFavouriteCmd = command, IsActive = true });
+                }
+            }, new EditViewParameters(), View);
+        }
+
+        public void OnShowCreatePersonWizardCommand()
+        {
+            ShowPersonWizard(AccessUserPersonOnlineManagementWizardMode.Creation);
+        }
+
+        public void OnShowUpdatePersonWizardCommand()
+        {
+            ShowPersonWizard(AccessUserPersonOnlineManagementWizardMode.Edit);
+        }
+
+        public void OnShowDeletePersonWizardCommand()
+        {
+            ShowPersonWizard(AccessUserPersonOnlineManagementWizardMode.Delete);
+        }
+
+        private void ShowPersonWizard(AccessUserPersonOnlineManagementWizardMode mode)
+        {
+            Services.GetService<IViewPresenterManager>().CreatePresenterInstance<IAccessUserPersonOnlineManagementWizardViewPresenter>()
+                .ShowDialog(null, new AccessUserPersonOnlineManagementWizardViewParameters(mode), View);
+        }
+
+        public void OnShowHelpCommand()
+        {
+            OnHelpCommand();
+        }
+
+        public void OnTestCommand()
+        {
+        }
+
+        public void OnImportAndExportCommand()
+        {
+        }
+
+        public void OnDiagnoseSystemCommand()
+        {
+        }
+
+        public void OnReportWizardCommand()
+        {
+        }
+
+        public void OnFindUserCommand()
+        {
+        }
+
+        public void OnShowFaqCommand()
+        {
+        }
+
+        public void OnShowTroubleshooting()
+        {
+        }
+
+        public void OnExecuteOperatorFavouriteCommand()
+        {
+        }
+
+        public void OnShowCreateVisitorWizardCommand()
+        {
+        }
+
+        public void OnShowUpdateVisitorWizardCommand()
+        {
+        }
+
+        public void OnShowDeleteVisitorWizardCommand()
+        {
+        }
+
+        public void OnShowFindFactorViewCommand()
+        {
+        }
+
+        public void OnShowCreateFactorsWizardCommand()
+        {
+        }
+
+        public void OnShowUnusedAccessCredentialsViewCommand()
+        {
+        }
+
+        public void OnShowPersonQuickAddViewCommand()
+        {
+        }
+    }
+}
