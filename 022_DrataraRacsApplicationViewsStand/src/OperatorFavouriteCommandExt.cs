@@ -9,7 +9,7 @@ namespace Dratara.Racs.Application.Views.StandardView
     {
         public string Name { get; set; }
         public string DisplayMainText { get; set; }
-        public object TileImage { get; set; }
+        public System.Drawing.Image TileImage { get; set; }
         public bool IsActive { get; set; }        
         public OperatorFavouriteCommand OperatorFavouriteCmd { get; set; }
 

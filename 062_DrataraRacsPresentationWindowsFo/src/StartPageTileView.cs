@@ -44,6 +44,11 @@ namespace Dratara.Racs.Presentation.WindowsForms.Views
             this.SetControlsForeColor();
         }
 
+        private void StartPageViewLoad(object sender, EventArgs e)
+        {
+            this.SetControlsForeColor();
+        }
+
         private void SetControlsForeColor()
         {
             // A style change only forces a repaint. No colours are set directly here.

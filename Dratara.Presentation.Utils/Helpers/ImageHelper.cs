@@ -13,7 +13,7 @@ namespace Dratara.Presentation.Utils.Helpers
     public static class ImageHelper
     {
         /// <summary>The image stored in the bytes, or null for none.</summary>
-        public static Image FromByteArray(byte[] bytes)
+        public static Image FromByteArray(this byte[] bytes)
         {
             if (bytes == null || bytes.Length == 0)
             {
@@ -65,6 +65,12 @@ namespace Dratara.Presentation.Utils.Helpers
                 graphics.DrawImage(image, 0, 0, width, height);
             }
             return resized;
+        }
+
+        /// <summary>A copy of the image stretched to the size.</summary>
+        public static Bitmap ResizeImage2(this Image image, int width, int height)
+        {
+            return new Bitmap(image, width, height);
         }
 
         public static Bitmap MakeGrayscale(Bitmap original)

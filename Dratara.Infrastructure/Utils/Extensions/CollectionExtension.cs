@@ -11,5 +11,11 @@ namespace Dratara.Infrastructure.Utils.Extensions
         {
             return source ?? new List<T>();
         }
+
+        /// <summary>True where the collection is null or holds nothing.</summary>
+        public static bool IsNullOrEmpty<T>(this ICollection<T> source)
+        {
+            return source == null || source.Count == 0;
+        }
     }
 }

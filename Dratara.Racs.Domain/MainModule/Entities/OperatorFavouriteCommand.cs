@@ -2,7 +2,7 @@ namespace Dratara.Racs.Domain.MainModule.Entities
 {
     public class OperatorFavouriteCommand
     {
-        public string BackgroundImage { get; set; }
+        public byte[] BackgroundImage { get; set; }
 
         public short CommandCode { get; set; }
 

@@ -1,0 +1,10 @@
+namespace Dratara
+{
+    /// <summary>
+    /// Codes under the names the start page uses (the commands keep the one code whatever class names them).
+    /// </summary>
+    public static class VehicleCommandCodes
+    {
+        public const short AddVehicle = Dratara.Application.Commands.CommandCodes.AddVehicle;
+    }
+}
