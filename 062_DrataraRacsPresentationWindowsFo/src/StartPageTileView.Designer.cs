@@ -220,6 +220,7 @@ namespace Dratara.Racs.Presentation.WindowsForms.Views
             this.tileControl2.Text = "Favourites";
             this.tileControl2.VerticalContentAlignment = DevExpress.Utils.VertAlignment.Top;
             this.tileControl2.EndItemDragging += new DevExpress.XtraEditors.TileItemDragEventHandler(this.TileControl2EndItemDragging);
+            this.tileControl2.ItemClick += new DevExpress.XtraEditors.TileItemClickEventHandler(this.TileControl2ItemClick);
             this.tileControl2.MouseMove += new System.Windows.Forms.MouseEventHandler(this.TileControl2MouseMove);
             // 
             // tileGroupoFavourites

@@ -18,6 +18,10 @@ using Dratara.Presentation.WindowsForms.StandardView.Core;
 using Dratara.Racs.Application.Services.Data;
 using Dratara.Racs.Domain.MainModule.Entities;
 using Dratara.Racs.Domain.MainModule.Enumerations;
+using Dratara.Racs.Application.Presenters.StandardView.Common;
+using Dratara.Racs.Application.Views.StandardView;
+using Dratara.Application.Views.Core;
+using Dratara;
 using Dratara.Racs.Infrastructure.Data.EF.CodeFirst;
 using Dratara.Racs.Infrastructure.Data.Tests;
 using Xunit;
@@ -188,6 +192,68 @@ namespace Dratara.Racs.Application.Presenters.StandardView.Tests
 
             Assert.Equal("none", errorWhileListening);
             Assert.NotNull(_viewLoader.Error);
+        }
+
+        /// <summary>Records the persons' wizard the start page opens, in place of that wizard.</summary>
+        private class PersonWizard : BaseViewPresenter<object>, IAccessUserPersonOnlineManagementWizardViewPresenter, IViewPresenterManager
+        {
+            public PersonWizard() : base(null, null)
+            {
+            }
+
+            public object Shown { get; private set; }
+
+            public bool HasPersonAdded => false;
+
+            public bool HasPersonUpdated => false;
+
+            public bool HasPersonDeleted => false;
+
+            public int PersonId => 0;
+
+            public bool ShouldBeCustomFieldDefinitionModuleOpened => false;
+
+            public override void ShowDialog(DialogResultCallback dialogResultCallback, object viewParameters = null, IBaseView parentView = null)
+            {
+                Shown = viewParameters;
+            }
+
+            public T CreatePresenterInstance<T>(string viewRunParameters = null) where T : class, IBaseViewPresenter
+            {
+                return this as T;
+            }
+
+            public T GetPresenterInstance<T>(string viewRunParameters = null) where T : class, IBaseViewPresenter
+            {
+                return null;
+            }
+
+            public void RemovePresenterInstance(IBaseViewPresenter presenter)
+            {
+            }
+        }
+
+        [Fact]
+        public void A_start_page_tile_runs_the_persons_wizard_in_the_mode_its_command_names()
+        {
+            var wizard = new PersonWizard();
+            _services.AddService<IViewPresenterManager>(wizard);
+            var presenter = new StartPageViewPresenter(_services, null);
+            presenter.ShowView(ShowMode.Document);
+            Pump();
+            var view = (WinFormsViews.StartPageTileView)presenter.View;
+            view.AddTileFromCommand(new OperatorFavouriteCommandExt
+            {
+                Name = "Delete person",
+                IsActive = true,
+                OperatorFavouriteCmd = new OperatorFavouriteCommand { ObjectCode = SystemCommandCodes.ShowHome, CommandCode = SystemCommandCodes.ShowDeletePersonWizard }
+            });
+
+            Find<TileControl>(view, "tileControl2").Groups[0].Items.Cast<TileItem>().Single(t => t.Tag != null).PerformItemClick();
+
+            var parameters = Assert.IsType<AccessUserPersonOnlineManagementWizardViewParameters>(wizard.Shown);
+            Assert.Equal(AccessUserPersonOnlineManagementWizardMode.Delete, parameters.ViewMode);
+            view.FindForm().Close();
         }
 
         private Control ShowModes()

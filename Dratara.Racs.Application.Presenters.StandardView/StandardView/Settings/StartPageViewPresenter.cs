@@ -8,7 +8,7 @@ using IServiceProvider = Dratara.Application.Services.Core.IServiceProvider;
 namespace Dratara.Racs.Application.Presenters.StandardView
 {
     /// <summary>
-    /// The start page: its person commands open the persons' online wizard, its favourites tile the favourite commands
+    /// The start page: its person tiles open the persons' online wizard, its favourites tile the favourite commands
     /// editor, whose changes become the page's tiles.
     /// </summary>
     [ViewPresenter]
@@ -98,8 +98,25 @@ namespace Dratara.Racs.Application.Presenters.StandardView
         {
         }
 
+        /// <summary>The tile clicked runs the start page command its code names.</summary>
         public void OnExecuteOperatorFavouriteCommand()
         {
+            var command = StartPageView.LastCommandSelectedToExecute;
+            switch (command?.CommandCode)
+            {
+                case SystemCommandCodes.ShowCreatePersonWizard:
+                    OnShowCreatePersonWizardCommand();
+                    break;
+                case SystemCommandCodes.ShowUpdatePersonWizard:
+                    OnShowUpdatePersonWizardCommand();
+                    break;
+                case SystemCommandCodes.ShowDeletePersonWizard:
+                    OnShowDeletePersonWizardCommand();
+                    break;
+                case SystemCommandCodes.ShowHelp:
+                    OnShowHelpCommand();
+                    break;
+            }
         }
 
         public void OnShowCreateVisitorWizardCommand()
