@@ -13,11 +13,5 @@ namespace Dratara.Application.Services.ContextHelp
         {
             _topics[name] = topic;
         }
-
-        public string Get(string name)
-        {
-            string topic;
-            return name != null && _topics.TryGetValue(name, out topic) ? topic : null;
-        }
     }
 }

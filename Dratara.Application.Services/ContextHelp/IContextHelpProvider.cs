@@ -7,8 +7,5 @@ namespace Dratara.Application.Services.ContextHelp
     public interface IContextHelpProvider
     {
         void Set(string name, string topic);
-
-        /// <summary>The topic of the screen, or null when the index has none.</summary>
-        string Get(string name);
     }
 }

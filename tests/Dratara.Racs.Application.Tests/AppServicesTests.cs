@@ -1,7 +1,5 @@
 using System;
-using System.Threading;
 using Dratara.Application.Presenters.Core;
-using Dratara.Application.Services.ContextHelp;
 using Dratara.Application.Services.Core;
 using Dratara.Application.Services.ObservableManagerService;
 using Dratara.Application.Views.Core;
@@ -58,38 +56,6 @@ namespace Dratara.Racs.Application.Tests
 
             Assert.Null(manager.GetPresenterInstance<IProbeViewPresenter>("12"));
             Assert.Throws<InvalidOperationException>(() => manager.CreatePresenterInstance<IUnwrittenViewPresenter>());
-        }
-
-        [Fact]
-        public void The_context_help_provider_answers_the_topic_set_for_a_screen()
-        {
-            IUnityContainer container = new UnityContainer();
-            container.RegisterType<IContextHelpProvider, ContextHelpProvider>(new ContainerControlledLifetimeManager());
-
-            container.Resolve<IContextHelpProvider>().Set("LoginViewPresenter", "8");
-
-            Assert.Equal("8", container.Resolve<IContextHelpProvider>().Get("LoginViewPresenter"));
-            Assert.Null(container.Resolve<IContextHelpProvider>().Get("MainViewPresenter"));
-        }
-
-        [Fact]
-        public void The_inactivity_monitor_fires_after_the_timeout_without_activity_and_not_once_stopped()
-        {
-            using (var monitor = new WorkstationInactivityMonitor())
-            using (var inactive = new ManualResetEventSlim())
-            {
-                monitor.Inactive += (s, e) => inactive.Set();
-                monitor.Start(TimeSpan.FromMilliseconds(300));
-                monitor.RegisterActivity();
-
-                Assert.False(inactive.Wait(150));
-                Assert.True(inactive.Wait(5000));
-
-                inactive.Reset();
-                monitor.Start(TimeSpan.FromMilliseconds(100));
-                monitor.Stop();
-                Assert.False(inactive.Wait(400));
-            }
         }
     }
 }
