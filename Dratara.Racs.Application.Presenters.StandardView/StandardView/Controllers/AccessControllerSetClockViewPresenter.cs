@@ -1,0 +1,12 @@
+using Dratara.Application.Presenters.Core;
+
+namespace Dratara.Racs.Application.Presenters.StandardView
+{
+    /// <summary>
+    /// The presenter of the AccessControllerSetClock screen.
+    /// </summary>
+    [ViewPresenter]
+    public class AccessControllerSetClockViewPresenter
+    {
+    }
+}
