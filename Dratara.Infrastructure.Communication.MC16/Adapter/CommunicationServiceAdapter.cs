@@ -60,6 +60,19 @@ namespace Dratara.Infrastructure.Communication.MC16.Adapter
             return Execute<CommunicationCommandResult>(_commandsFactory.CreateGetModeCommand(controllerAddress, communicationKey));
         }
 
+        public CommunicationCommandResult SetClock(string controllerAddress, string communicationKey, DateTime clockValue, int operatorId)
+        {
+            return Execute<CommunicationCommandResult>(_commandsFactory.CreateSetClockCommand(controllerAddress, communicationKey, clockValue,
+                operatorId));
+        }
+
+        public CommunicationCommandResult ChangeCommunicationKey(string controllerAddress, string communicationKey, string newCommunicationKey,
+            int operatorId)
+        {
+            return Execute<CommunicationCommandResult>(_commandsFactory.CreateChangeCommunicationKeyCommand(controllerAddress, communicationKey,
+                newCommunicationKey, operatorId));
+        }
+
         private T Execute<T>(CommunicationCommand command) where T : CommunicationCommandResult, new()
         {
             return _resultFactory.Create<T>(_communicationService.Execute(_server, _sessionToken, command));

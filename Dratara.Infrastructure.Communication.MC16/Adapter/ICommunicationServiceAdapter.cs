@@ -1,3 +1,4 @@
+using System;
 using Dratara.Infrastructure.Communication.MC16.Commands;
 
 namespace Dratara.Infrastructure.Communication.MC16.Adapter
@@ -20,5 +21,10 @@ namespace Dratara.Infrastructure.Communication.MC16.Adapter
         CommunicationCommandResult Restart(string controllerAddress, string communicationKey, int operatorId, bool clearDynamicData);
 
         CommunicationCommandResult GetMode(string controllerAddress, string communicationKey);
+
+        CommunicationCommandResult SetClock(string controllerAddress, string communicationKey, DateTime clockValue, int operatorId);
+
+        CommunicationCommandResult ChangeCommunicationKey(string controllerAddress, string communicationKey, string newCommunicationKey,
+            int operatorId);
     }
 }

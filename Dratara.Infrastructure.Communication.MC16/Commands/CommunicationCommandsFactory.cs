@@ -1,3 +1,5 @@
+using System;
+
 namespace Dratara.Infrastructure.Communication.MC16.Commands
 {
     public class CommunicationCommandsFactory : ICommunicationCommandsFactory
@@ -33,6 +35,20 @@ namespace Dratara.Infrastructure.Communication.MC16.Commands
         public CommunicationCommand CreateGetModeCommand(string controllerAddress, string communicationKey)
         {
             return new CommunicationCommand("GetMode", controllerAddress, communicationKey);
+        }
+
+        /// <summary>
+        /// The time goes as the controller keeps it: local time, to the second.
+        /// </summary>
+        public CommunicationCommand CreateSetClockCommand(string controllerAddress, string communicationKey, DateTime clockValue, int operatorId)
+        {
+            return new CommunicationCommand("SetClock", controllerAddress, communicationKey, clockValue.ToString("yyyy-MM-dd HH:mm:ss"), operatorId);
+        }
+
+        public CommunicationCommand CreateChangeCommunicationKeyCommand(string controllerAddress, string communicationKey, string newCommunicationKey,
+            int operatorId)
+        {
+            return new CommunicationCommand("ChangeCommunicationKey", controllerAddress, communicationKey, newCommunicationKey, operatorId);
         }
     }
 }

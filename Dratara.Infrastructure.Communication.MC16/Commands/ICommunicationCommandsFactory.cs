@@ -1,3 +1,5 @@
+using System;
+
 namespace Dratara.Infrastructure.Communication.MC16.Commands
 {
     /// <summary>
@@ -18,5 +20,10 @@ namespace Dratara.Infrastructure.Communication.MC16.Commands
         CommunicationCommand CreateRestartCommand(string controllerAddress, string communicationKey, int operatorId, bool clearDynamicData);
 
         CommunicationCommand CreateGetModeCommand(string controllerAddress, string communicationKey);
+
+        CommunicationCommand CreateSetClockCommand(string controllerAddress, string communicationKey, DateTime clockValue, int operatorId);
+
+        CommunicationCommand CreateChangeCommunicationKeyCommand(string controllerAddress, string communicationKey, string newCommunicationKey,
+            int operatorId);
     }
 }

@@ -3,7 +3,8 @@
 // address it is given and takes one request a connection: the operator's session token, the
 // command's code, the controller's address with port and communication key, and the command's
 // arguments, one a line. It answers ACK, NACK or ERROR and a text on the next lines, from its
-// table of controllers (AddController): their devices, output lines and mode.
+// table of controllers (AddController): their devices, output lines, mode,
+// clock and communication key.
 using System;
 using System.Collections.Generic;
 using System.IO;
@@ -120,6 +121,11 @@ namespace MC16CommunicationServer
 
         public int Restarts { get; private set; }
 
+        /// <summary>
+        /// The time the controller's clock was last set to, as sent ("yyyy-MM-dd HH:mm:ss"); null until then.
+        /// </summary>
+        public string Clock { get; private set; }
+
         internal string Execute(string code, string[] arguments)
         {
             switch (code)
@@ -145,6 +151,12 @@ namespace MC16CommunicationServer
                     return "ACK\n";
                 case "GetMode":
                     return "ACK\n" + Mode;
+                case "SetClock":
+                    Clock = arguments[0];
+                    return "ACK\n";
+                case "ChangeCommunicationKey":
+                    CommunicationKey = arguments[0];
+                    return "ACK\n";
                 default:
                     return "NACK\nUnknown command " + code + ".";
             }

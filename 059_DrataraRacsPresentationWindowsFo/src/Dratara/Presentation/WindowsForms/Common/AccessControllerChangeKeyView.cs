@@ -125,7 +125,7 @@ namespace Dratara.Presentation.WindowsForms.Common
         /// Postavlja informacije o kontroleru.
         /// </summary>
         /// <param name="accessController">Kontroler.</param>
-        public void SetControllerInformation(Domain.Common.Entities.AccessController accessController)
+        public void SetControllerInformation(Dratara.Racs.Domain.MainModule.Entities.AccessController accessController)
         {
             // A null accessController throws NullReferenceException here, and neither field is
             // set.

@@ -52,7 +52,7 @@ namespace Dratara.Presentation.WindowsForms.Common
 
         public override void SetCommandState(ICommand command, CommandState commandState)
         {
-            switch ((CommandCode)command.CommandCode)
+            switch (command.CommandCode)
             {
                 // Test and refresh commands are not passed to the base class, so their state
                 // leaves these controls untouched.

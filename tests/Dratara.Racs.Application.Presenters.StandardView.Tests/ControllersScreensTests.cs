@@ -1,0 +1,179 @@
+using System;
+using System.Linq;
+using System.Net;
+using System.Windows.Forms;
+using DevExpress.XtraEditors;
+using MC16CommunicationServer;
+using Microsoft.Practices.Unity;
+using Microsoft.Practices.Unity.InterceptionExtension;
+using Dratara.Application.Presenters.Core;
+using Dratara.Application.Presenters.StandardView.Core;
+using Dratara.Application.Services.AuthorizationService;
+using Dratara.Application.Services.Core;
+using Dratara.Application.Services.Core.ServerProxy;
+using Dratara.Application.Services.Data;
+using Dratara.Domain.Common.Entities;
+using Dratara.Domain.Communication.Entities;
+using Dratara.Infrastructure.Configuration.Core;
+using Dratara.Infrastructure.Data.Core;
+using Dratara.Racs.Application.Services.Data;
+using Dratara.Racs.Domain.MainModule.Entities;
+using Dratara.Racs.Infrastructure.Data.EF.CodeFirst;
+using Dratara.Racs.Infrastructure.Data.Tests;
+using Xunit;
+
+namespace Dratara.Racs.Application.Presenters.StandardView.Tests
+{
+    /// <summary>
+    /// The controllers' device screens as the program joins them: their presenters on 059+062's views, the data services
+    /// and the MC16 communication the application registers, on a migrated database whose network the stand-in
+    /// communication server serves.
+    /// </summary>
+    public class ControllersScreensTests : IClassFixture<MigratedDatabase>, IDisposable
+    {
+        private class TestViewLoader : Dratara.Racs.Presentation.WindowsForms.Common.RacsBaseViewLoader
+        {
+            public string Error { get; private set; }
+
+            public override void ShowError(string message, string caption = null)
+            {
+                Error = message;
+            }
+        }
+
+        private readonly MigratedDatabase _database;
+        private readonly ServiceContainer _services = new ServiceContainer();
+        private readonly TestViewLoader _viewLoader = new TestViewLoader();
+        private readonly StandInCommunicationServer _server = new StandInCommunicationServer(IPAddress.Loopback);
+        private readonly IAccessControllerProxyService _controllers;
+
+        public ControllersScreensTests(MigratedDatabase database)
+        {
+            _database = database;
+            IUnityContainer container = new UnityContainer();
+            container.AddNewExtension<Interception>();
+            container.AddNewExtension<DataContextExtension>();
+            container.AddNewExtension<DataRepositoriesExtension>();
+            container.AddNewExtension<DataServicesExtension>();
+            container.AddNewExtension<AuthorizationServiceExtension>();
+            container.AddNewExtension<LicensingServiceExtension>();
+            container.AddNewExtension<MC16CommunicationExtension>();
+            container.RegisterInstance<IConfigurationManager>(database.ConfigurationManager);
+            container.RegisterType<IServerProxy, UnityServerProxy>(new ContainerControlledLifetimeManager());
+            container.RegisterType<ISessionManager, SessionManager>();
+            container.RegisterInstance<IDataContextFactory>(container.Resolve<IRacsDataContextFactory>());
+            container.RegisterInstance<IOperatorProxyService>(container.Resolve<IRacsOperatorsService>());
+            var serverProxy = container.Resolve<IServerProxy>();
+            _services.AddService<IServerProxy>(serverProxy);
+            _services.AddService<IViewLoader>(_viewLoader);
+            _services.AddService<IViewPresenterManager>(new RacsViewPresenterManager(_services, null));
+            _controllers = serverProxy.GetService<IAccessControllerProxyService>();
+        }
+
+        public void Dispose()
+        {
+            _server.Dispose();
+        }
+
+        /// <summary>A controller on a network that the stand-in server serves, which answers under the key given.</summary>
+        private AccessController AddController(string name, string storedKey, string controllersKey, out StandInController controller)
+        {
+            var server = new CommunicationServer { Name = name + " server", ServiceAddress = "127.0.0.1", ServicePort = _server.Port, IsActive = true };
+            var accessController = new AccessController
+            {
+                Name = name, Address = "127.0.0.1", AddressWithPort = "127.0.0.1:" + (7000 + Math.Abs(name.GetHashCode() % 1000)), CommunicationKey = storedKey
+            };
+            using (var context = _database.ContextFactory.Create())
+            {
+                context.Add(server);
+                context.SaveChanges();
+                accessController.Network = new Network { Name = name + " LAN", CommunicationServerID = server.ID };
+                context.Add(accessController);
+                context.SaveChanges();
+            }
+            controller = _server.AddController(accessController.AddressWithPort, controllersKey);
+            return accessController;
+        }
+
+        [Fact]
+        public void The_clock_dialog_sets_the_controller_to_the_time_entered()
+        {
+            var accessController = AddController("Clock", "C0FFEE", "C0FFEE", out var controller);
+            object result = null;
+            OnDialog(dialog =>
+            {
+                Find<CheckEdit>(dialog, "checkEdit_setDefaultValue").Checked = false;
+                Find<DateEdit>(dialog, "dateEdit_clockValue").DateTime = new DateTime(2026, 3, 1, 8, 30, 0);
+                Find<SimpleButton>(dialog, "btnOK").PerformClick();
+            });
+
+            new AccessControllerSetClockViewPresenter(_services, null).ShowDialog(r => result = r, new EditViewParameters { Id = accessController.ID });
+
+            Assert.Equal(EditViewDialogResult.Success, result);
+            Assert.Equal("2026-03-01 08:30:00", controller.Clock);
+        }
+
+        [Fact]
+        public void The_key_dialog_sends_a_key_given_twice_alike_and_stores_it_once_the_controller_took_it()
+        {
+            var accessController = AddController("Key", "C0FFEE", "C0FFEE", out var controller);
+            object result = null;
+            OnDialog(dialog =>
+            {
+                Find<TextEdit>(dialog, "txtCommunicationKey").Text = "ABCD";
+                Find<TextEdit>(dialog, "txtCommunicationKeyConfirmation").Text = "ABCE";
+                Find<SimpleButton>(dialog, "btnOK").PerformClick();
+                Assert.Equal("C0FFEE", controller.CommunicationKey);
+                Find<TextEdit>(dialog, "txtCommunicationKeyConfirmation").Text = "ABCD";
+                Find<SimpleButton>(dialog, "btnOK").PerformClick();
+            });
+
+            new AccessControllerChangeKeyViewPresenter(_services, null).ShowDialog(r => result = r, new EditViewParameters { Id = accessController.ID });
+
+            Assert.Equal(EditViewDialogResult.Success, result);
+            Assert.Equal("ABCD", controller.CommunicationKey);
+            Assert.Equal("ABCD", _controllers.GetById(accessController.ID).CommunicationKey);
+        }
+
+        [Fact]
+        public void A_key_the_controller_refuses_is_shown_as_its_error_and_not_stored()
+        {
+            var accessController = AddController("Refusing", "C0FFEE", "BEEF", out var controller);
+            OnDialog(dialog =>
+            {
+                Find<TextEdit>(dialog, "txtCommunicationKey").Text = "ABCD";
+                Find<TextEdit>(dialog, "txtCommunicationKeyConfirmation").Text = "ABCD";
+                Find<SimpleButton>(dialog, "btnOK").PerformClick();
+                Find<SimpleButton>(dialog, "btnCancel").PerformClick();
+            });
+
+            new AccessControllerChangeKeyViewPresenter(_services, null).ShowDialog(r => { }, new EditViewParameters { Id = accessController.ID });
+
+            Assert.Equal("Wrong communication key.", _viewLoader.Error);
+            Assert.Equal("BEEF", controller.CommunicationKey);
+            Assert.Equal("C0FFEE", _controllers.GetById(accessController.ID).CommunicationKey);
+        }
+
+        /// <summary>Acts on the next dialog shown, once its OK button is on screen.</summary>
+        private static void OnDialog(Action<Form> act)
+        {
+            var timer = new Timer { Interval = 50 };
+            timer.Tick += (s, e) =>
+            {
+                var dialog = System.Windows.Forms.Application.OpenForms.Cast<Form>().LastOrDefault(f => f.Visible && f.Modal);
+                if (dialog == null || Find<SimpleButton>(dialog, "btnOK") == null)
+                {
+                    return;
+                }
+                timer.Dispose();
+                act(dialog);
+            };
+            timer.Start();
+        }
+
+        private static T Find<T>(Control root, string name) where T : Control
+        {
+            return root.Controls.Find(name, true).OfType<T>().FirstOrDefault();
+        }
+    }
+}
