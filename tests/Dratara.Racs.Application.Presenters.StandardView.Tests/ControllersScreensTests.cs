@@ -1,8 +1,10 @@
 using System;
+using System.ComponentModel;
 using System.Linq;
 using System.Net;
 using System.Windows.Forms;
 using DevExpress.XtraEditors;
+using DevExpress.XtraGrid;
 using MC16CommunicationServer;
 using Microsoft.Practices.Unity;
 using Microsoft.Practices.Unity.InterceptionExtension;
@@ -17,7 +19,9 @@ using Dratara.Domain.Communication.Entities;
 using Dratara.Infrastructure.Configuration.Core;
 using Dratara.Infrastructure.Data.Core;
 using Dratara.Racs.Application.Services.Data;
+using Dratara.Racs.Application.Views.StandardView.Core;
 using Dratara.Racs.Domain.MainModule.Entities;
+using Dratara.Racs.DomainServices.CommunicationKeyChanger;
 using Dratara.Racs.Infrastructure.Data.EF.CodeFirst;
 using Dratara.Racs.Infrastructure.Data.Tests;
 using Xunit;
@@ -118,18 +122,20 @@ namespace Dratara.Racs.Application.Presenters.StandardView.Tests
         {
             var accessController = AddController("Key", "C0FFEE", "C0FFEE", out var controller);
             object result = null;
+            string keyAfterMismatch = null;
             OnDialog(dialog =>
             {
                 Find<TextEdit>(dialog, "txtCommunicationKey").Text = "ABCD";
                 Find<TextEdit>(dialog, "txtCommunicationKeyConfirmation").Text = "ABCE";
                 Find<SimpleButton>(dialog, "btnOK").PerformClick();
-                Assert.Equal("C0FFEE", controller.CommunicationKey);
+                keyAfterMismatch = controller.CommunicationKey;
                 Find<TextEdit>(dialog, "txtCommunicationKeyConfirmation").Text = "ABCD";
                 Find<SimpleButton>(dialog, "btnOK").PerformClick();
             });
 
             new AccessControllerChangeKeyViewPresenter(_services, null).ShowDialog(r => result = r, new EditViewParameters { Id = accessController.ID });
 
+            Assert.Equal("C0FFEE", keyAfterMismatch);
             Assert.Equal(EditViewDialogResult.Success, result);
             Assert.Equal("ABCD", controller.CommunicationKey);
             Assert.Equal("ABCD", _controllers.GetById(accessController.ID).CommunicationKey);
@@ -154,14 +160,43 @@ namespace Dratara.Racs.Application.Presenters.StandardView.Tests
             Assert.Equal("C0FFEE", _controllers.GetById(accessController.ID).CommunicationKey);
         }
 
-        /// <summary>Acts on the next dialog shown, once its OK button is on screen.</summary>
-        private static void OnDialog(Action<Form> act)
+        [Fact]
+        public void The_key_list_gives_the_new_key_to_each_ticked_controller_and_shows_which_refused_it()
+        {
+            var taking = AddController("Taking", "C0FFEE", "C0FFEE", out var takingController);
+            var refusing = AddController("Refusing list", "C0FFEE", "BEEF", out _);
+            var skipped = AddController("Skipped", "C0FFEE", "C0FFEE", out var skippedController);
+            BindingList<ControllerChangeKeyViewData> rows = null;
+            OnDialog(dialog =>
+            {
+                rows = (BindingList<ControllerChangeKeyViewData>)Find<GridControl>(dialog, "gridControlControllers").DataSource;
+                rows.Single(row => row.ControllerID == skipped.ID).Enable = false;
+                Find<TextEdit>(dialog, "txtCommunicationKey").Text = "ABCD";
+                Find<TextEdit>(dialog, "txtCommunicationKeyConfirmation").Text = "ABCD";
+                Find<SimpleButton>(dialog, "btnSendNewKey").PerformClick();
+                Find<SimpleButton>(dialog, "btnClose").PerformClick();
+            }, "btnSendNewKey");
+
+            new AccessControllerChangeKeyListViewPresenter(_services, null).ShowDialog(r => { });
+
+            Assert.Equal(KeyChangeResult.KeyChanged, rows.Single(row => row.ControllerID == taking.ID).Status);
+            Assert.Equal("ABCD", takingController.CommunicationKey);
+            Assert.Equal("ABCD", _controllers.GetById(taking.ID).CommunicationKey);
+            var refused = rows.Single(row => row.ControllerID == refusing.ID);
+            Assert.Equal(KeyChangeResult.Error, refused.Status);
+            Assert.Equal("Wrong communication key.", refused.StatusDescription);
+            Assert.Equal("C0FFEE", _controllers.GetById(refusing.ID).CommunicationKey);
+            Assert.Equal("C0FFEE", skippedController.CommunicationKey);
+        }
+
+        /// <summary>Acts on the next dialog shown, once its button (OK) is on screen.</summary>
+        private static void OnDialog(Action<Form> act, string button = "btnOK")
         {
             var timer = new Timer { Interval = 50 };
             timer.Tick += (s, e) =>
             {
                 var dialog = System.Windows.Forms.Application.OpenForms.Cast<Form>().LastOrDefault(f => f.Visible && f.Modal);
-                if (dialog == null || Find<SimpleButton>(dialog, "btnOK") == null)
+                if (dialog == null || Find<SimpleButton>(dialog, button) == null)
                 {
                     return;
                 }
