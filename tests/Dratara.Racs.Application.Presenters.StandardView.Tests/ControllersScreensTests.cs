@@ -18,6 +18,7 @@ using Dratara.Domain.Common.Entities;
 using Dratara.Domain.Communication.Entities;
 using Dratara.Infrastructure.Configuration.Core;
 using Dratara.Infrastructure.Data.Core;
+using Dratara.Racs.Application.Presenters.StandardView.Common;
 using Dratara.Racs.Application.Services.Data;
 using Dratara.Racs.Application.Views.StandardView.Core;
 using Dratara.Racs.Domain.MainModule.Entities;
@@ -50,6 +51,7 @@ namespace Dratara.Racs.Application.Presenters.StandardView.Tests
         private readonly TestViewLoader _viewLoader = new TestViewLoader();
         private readonly StandInCommunicationServer _server = new StandInCommunicationServer(IPAddress.Loopback);
         private readonly IAccessControllerProxyService _controllers;
+        private readonly IServerProxy _serverProxy;
 
         public ControllersScreensTests(MigratedDatabase database)
         {
@@ -72,6 +74,7 @@ namespace Dratara.Racs.Application.Presenters.StandardView.Tests
             _services.AddService<IViewLoader>(_viewLoader);
             _services.AddService<IViewPresenterManager>(new RacsViewPresenterManager(_services, null));
             _controllers = serverProxy.GetService<IAccessControllerProxyService>();
+            _serverProxy = serverProxy;
         }
 
         public void Dispose()
@@ -187,6 +190,28 @@ namespace Dratara.Racs.Application.Presenters.StandardView.Tests
             Assert.Equal("Wrong communication key.", refused.StatusDescription);
             Assert.Equal("C0FFEE", _controllers.GetById(refusing.ID).CommunicationKey);
             Assert.Equal("C0FFEE", skippedController.CommunicationKey);
+        }
+
+        [Fact]
+        public void The_initialization_stores_the_devices_the_controller_found_that_are_not_stored_yet()
+        {
+            var accessController = AddController("Initialized", "C0FFEE", "C0FFEE", out var controller);
+            controller.Devices[1] = "Reader 1";
+            controller.Devices[2] = "Expander 2";
+            var devices = _serverProxy.GetService<IDeviceService>();
+            devices.Insert(new Device { Name = "Reader 1", AccessControllerID = accessController.ID, InternalAddress = 1 });
+            object result = null;
+            OnDialog(dialog =>
+            {
+                Find<SimpleButton>(dialog, "btnStart").PerformClick();
+                Find<SimpleButton>(dialog, "btnClose").PerformClick();
+            }, "btnStart");
+
+            new ControllerInitializationViewPresenter(_services, null).ShowDialog(r => result = r, new ControllerInitializationViewParameters(accessController.ID));
+
+            Assert.Equal(StandardDialogResult.Success, result);
+            Assert.Equal(new[] { "1 Reader 1", "2 Expander 2" },
+                devices.GetByAccessControllerId(accessController.ID).OrderBy(d => d.InternalAddress).Select(d => d.InternalAddress + " " + d.Name));
         }
 
         /// <summary>Acts on the next dialog shown, once its button (OK) is on screen.</summary>

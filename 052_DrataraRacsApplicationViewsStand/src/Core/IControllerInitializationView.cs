@@ -66,6 +66,11 @@ namespace Dratara.Racs.Application.Views.StandardView.Core
     {
         Discovery,
         ReadLastFromDevice,
-        ReadFromFile
+        ReadFromFile,
+
+        // the names the view reads
+        RunDeviceDiscoveryProcess = Discovery,
+        ReadLastDeviceDiscoveryDataFromController = ReadLastFromDevice,
+        ReadDiscoveryDataFromFile = ReadFromFile
     }
 }

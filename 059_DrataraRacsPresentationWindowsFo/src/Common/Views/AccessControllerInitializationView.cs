@@ -8,6 +8,7 @@ using Dratara.Presentation.Utils.Extensions;
 using Dratara.Presentation.WindowsForms.Core;
 using Dratara.Racs.Application.Views.StandardView.Core;
 using Dratara.Racs.Presentation.WindowsForms.Common.Properties;
+using AccessController = Dratara.Racs.Domain.MainModule.Entities.AccessController;
 
 namespace Dratara.Racs.Presentation.WindowsForms.Common.Views
 {
