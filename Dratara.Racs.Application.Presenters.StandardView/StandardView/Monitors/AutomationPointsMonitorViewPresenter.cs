@@ -1,0 +1,9 @@
+using Dratara.Application.Presenters.Core;
+
+namespace Dratara.Racs.Application.Presenters.StandardView
+{
+    [ViewPresenter]
+    public class AutomationPointsMonitorViewPresenter
+    {
+    }
+}
