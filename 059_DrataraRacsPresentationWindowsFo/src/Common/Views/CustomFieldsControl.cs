@@ -326,7 +326,7 @@ namespace Dratara.Racs.Presentation.WindowsForms.Common.Views
 				clearButton.Tag = editor;
 				editor.Properties.Buttons.Add(clearButton);
 
-				foreach (var item in customFieldDefinition.Values)
+				foreach (CustomFieldDefinitionValue item in customFieldDefinition.Values)
 				{
 					editor.Properties.Items.Add(new DevExpress.XtraEditors.Controls.ImageComboBoxItem(item.Value, item.ID, -1));
 				}

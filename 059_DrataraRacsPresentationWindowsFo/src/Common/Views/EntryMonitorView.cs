@@ -7,6 +7,7 @@ using DevExpress.XtraEditors.Controls;
 using DevExpress.XtraEditors.Repository;
 using DevExpress.XtraGrid.Views.Base;
 using Dratara.Application.Views.Core;
+using Dratara.Domain.Core.Entities;
 using Dratara.Infrastructure.Cctv.Persistance;
 using Dratara.Infrastructure.Utils.Helpers;
 using Dratara.Presentation.Utils.Helpers;
@@ -540,12 +541,11 @@ namespace Dratara.Racs.Presentation.WindowsForms.Common.Views
         }
 
         /// <summary>
-        /// The lookup's value member is Value, and the cast expects an Int32 there. Reading it
-        /// before a display time is set fails the cast.
+        /// The lookup's value member is Value, the seconds as text, read as a number.
         /// </summary>
         public Int32 DisplayTime
         {
-            get { return (Int32)lueDisplayTimes.EditValue; }
+            get { return Convert.ToInt32(lueDisplayTimes.EditValue); }
         }
 
         public Int32 PrevievControlHeight
