@@ -195,6 +195,8 @@ namespace Dratara.Application.Commands
 
         public const short UpdateFirmware = 6084;
 
+        public const short StopAll = 6085;
+
         public const short DumpConfiguration = ApplicationCommandCodes.SendConfigurationDump;
 
         public const short NavigationTreeSendConfigurationDump = CommandCodes.SendConfigurationDumpTreeNode;

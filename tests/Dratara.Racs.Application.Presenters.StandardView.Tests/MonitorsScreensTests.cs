@@ -5,9 +5,11 @@ using Dratara.Application.Presenters.Core;
 using Dratara.Application.Services.Core.ServerProxy;
 using Dratara.Domain.Common.Entities;
 using Dratara.Domain.EventLog.Entities;
+using Dratara.Infrastructure.Cctv.Persistance;
 using Dratara.Racs.Application.Presenters.StandardView.Common;
 using Dratara.Racs.Application.Services.Data;
 using Dratara.Racs.Application.Services.SystemMonitore;
+using Dratara.Racs.Application.Views.StandardView.Common;
 using Dratara.Racs.Domain.MainModule.Entities;
 using Dratara.Racs.Infrastructure.Data.Tests;
 using Xunit;
@@ -70,6 +72,39 @@ namespace Dratara.Racs.Application.Presenters.StandardView.Tests
             finally
             {
                 view.FindForm().Close();
+            }
+        }
+
+        [Fact]
+        public void TheCctvMonitorListsTheStoredChannelsAndAChannelWhoseDriverIsMissingLeavesItsTileFreeAndInError()
+        {
+            var services = ScreensHost.CreateServices(_database);
+            var device = new CctvDevice { Name = "Yard camera", Provider = "Driver not installed", Address = "127.0.0.1", Port = 1 };
+            _database.Save(device);
+            _database.Save(new CctvDeviceChannel { CctvDeviceID = device.ID, ChannelID = "1", Name = "Gate" },
+                new CctvDeviceChannel { CctvDeviceID = device.ID, ChannelID = "2", Name = "Removed", Missed = true });
+
+            var presenter = new CctvDeviceChannelsMonitorViewPresenter(services, null)
+            {
+                EventLog = new EventLogChangesNotifier { ContextFactory = () => _database.ContextFactory }
+            };
+            presenter.ShowView(ShowMode.Document);
+            presenter.EventLog.Stop();
+            var view = (ICctvDeviceChannelsMonitorView)presenter.View;
+            try
+            {
+                ScreensHost.Pump();
+                var channels = ((System.Collections.Generic.IEnumerable<CctvDeviceChannelViewInfo>)ScreensHost.Find<DevExpress.XtraGrid.GridControl>((Control)view, "gridControlCctvDevices").DataSource).ToList();
+                Assert.Equal(new[] { "Gate" }, channels.Where(c => c.Device.ID == device.ID).Select(c => c.ChannelDescription));
+
+                presenter.OnPlayOnFirstFreeOrTopLeftDocument(channels.Single(c => c.Device.ID == device.ID)).Wait();
+                ScreensHost.Pump();
+                Assert.Equal(4, view.GetFreeDocumentsCount);
+                Assert.NotNull(presenter.LastException);
+            }
+            finally
+            {
+                ((Control)view).FindForm().Close();
             }
         }
     }

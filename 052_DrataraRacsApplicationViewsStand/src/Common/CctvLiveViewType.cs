@@ -5,5 +5,10 @@ namespace Dratara.Racs.Application.Views.StandardView.Common
     /// </summary>
     public enum CctvLiveViewType
     {
+        OneOnly,
+        OnePlusOne,
+        TwoPlusTwo,
+        FourPlusFour,
+        OnePlusSeven
     }
 }

@@ -32,6 +32,40 @@ namespace Dratara.Racs.Application.Presenters.StandardView
                 .ToList();
         }
 
+        private static CctvLoginData LoginData(CctvDevice device)
+        {
+            return new CctvLoginData
+            {
+                Address = device.Address,
+                Port = device.Port,
+                User = device.User,
+                Password = device.Password,
+                AdditionalParameters = device.AdditionalParameters,
+                CctvAuthentication = device.CctvAuthentication
+            };
+        }
+
+        /// <summary>
+        /// Does the work with the device's driver, logged in; the default when the driver can't be had or the device
+        /// refuses the login.
+        /// </summary>
+        public static T WithDevice<T>(CctvDevice device, Func<ICameraAdapter, T> work)
+        {
+            using (var adapter = CameraProviderFactories.Instance.GetFactory(device.Provider).CreateAdapter())
+            {
+                if (!adapter.Login(LoginData(device)))
+                    return default(T);
+                try
+                {
+                    return work(adapter);
+                }
+                finally
+                {
+                    adapter.Logout();
+                }
+            }
+        }
+
         /// <summary>The channel playing in the window, or null.</summary>
         public CctvDeviceChannelViewInfo Playing(IntPtr window)
         {
@@ -51,17 +85,8 @@ namespace Dratara.Racs.Application.Presenters.StandardView
             {
                 var device = channel.Device;
                 adapter = CameraProviderFactories.Instance.GetFactory(device.Provider).CreateAdapter();
-                var login = new CctvLoginData
-                {
-                    Address = device.Address,
-                    Port = device.Port,
-                    User = device.User,
-                    Password = device.Password,
-                    AdditionalParameters = device.AdditionalParameters,
-                    CctvAuthentication = device.CctvAuthentication
-                };
                 long handle;
-                if (!adapter.Login(login) || (handle = adapter.StartPlay(channel.ChannelId, window, channel.UseMainStream)) < 0)
+                if (!adapter.Login(LoginData(device)) || (handle = adapter.StartPlay(channel.ChannelId, window, channel.UseMainStream)) < 0)
                 {
                     var error = adapter.GetLastErrorMessage();
                     adapter.Dispose();

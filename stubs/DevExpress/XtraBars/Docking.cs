@@ -624,9 +624,9 @@ namespace DevExpress.XtraBars.Docking2010.Views.Widget
         public bool AllowDragDropWidgets { get; set; }
     }
     public enum LayoutMode { StackLayout, TableLayout, FlowLayout, FreeLayout }
-    public class RowDefinition { public Length Length { get; set; } }
+    public class RowDefinition : ISupportInitialize { public Length Length { get; set; } public void BeginInit() { } public void EndInit() { } }
     public class Document : DevExpress.XtraBars.Docking2010.Views.BaseDocument { public int RowIndex { get; set; } public int ColumnIndex { get; set; } public int RowSpan { get; set; } = 1; public int ColumnSpan { get; set; } = 1; public int Height { get; set; } public int Width { get; set; } }
-    public class ColumnDefinition { public DevExpress.XtraBars.Docking2010.Views.Widget.Length Length { get; set; } }
+    public class ColumnDefinition : ISupportInitialize { public DevExpress.XtraBars.Docking2010.Views.Widget.Length Length { get; set; } public void BeginInit() { } public void EndInit() { } }
     public struct Length { public double Value { get; set; } public LengthUnitType UnitType { get; set; } }
     public enum LengthUnitType { Star, Pixel }
 }

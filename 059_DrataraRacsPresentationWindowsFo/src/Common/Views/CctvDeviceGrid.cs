@@ -194,7 +194,7 @@ namespace Dratara.Racs.Presentation.WindowsForms.Common.Views
 
         private void OnDeviceChannelChosen(CctvDeviceChannelViewInfo cctvDeviceChannelViewInfo)
         {
-            GridDoubleClick?.Invoke(this, new PreviewEventArgs(cctvDeviceChannelViewInfo, 0));
+            GridDoubleClick?.Invoke(this, new PreviewEventArgs(cctvDeviceChannelViewInfo, IntPtr.Zero));
         }
 
         /// <summary>
