@@ -1,0 +1,12 @@
+using Dratara.Application.Presenters.Core;
+
+namespace Dratara.Racs.Application.Presenters.StandardView
+{
+    /// <summary>
+    /// Edits how the card events of an access point are logged.
+    /// </summary>
+    [ViewPresenter]
+    public class AccessPointLoggingOptionsEditViewPresenter
+    {
+    }
+}
