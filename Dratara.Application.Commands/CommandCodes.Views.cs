@@ -116,7 +116,13 @@ namespace Dratara.Application.Commands
 
         public const short CmdUpdateFirmware = 6453;
 
-        public const short Command = 6454;
+        /// <summary>The standard commands as the map editor names them.</summary>
+        public enum Command : short
+        {
+            ADD = Add,
+            EDIT = Edit,
+            DELETE = Delete
+        }
 
         public const short CompositeCommand = 6455;
 

@@ -12,6 +12,7 @@ using DevExpress.XtraTreeList.Nodes;
 using Dratara.Application.Commands;
 using Dratara.Domain.Core.Entities;
 using Dratara.Domain.Core;
+using Dratara.Domain.Core.Enumerations;
 using Dratara.Infrastructure.GraphicsMap.Persistance;
 using Dratara.Infrastructure.Utils.Helpers;
 using Dratara.Presentation.Components;

@@ -17,6 +17,6 @@ namespace Dratara.Racs.Application.Services.Data
     /// </summary>
     public interface IObjectMapElementCustomTypeProxyService
     {
-
+        IList<Dratara.Infrastructure.GraphicsMap.Persistance.ObjectMapElementCustomType> GetAll();
     }
 }

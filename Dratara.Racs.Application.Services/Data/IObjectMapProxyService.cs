@@ -26,6 +26,8 @@ namespace Dratara.Racs.Application.Services.Data
 
         ObjectMap GetById(int id);
 
+        IList<ObjectMapElement> GetElements(int objectMapId);
+
         bool HasOrganizationSufficeintAccessLevel(int organizationId, int id);
 
         int Insert(ObjectMap entity);

@@ -28,6 +28,14 @@ namespace Dratara.Racs.Application.Services.Data
         }
 
         /// <summary>
+        /// The elements placed on the map.
+        /// </summary>
+        public IList<ObjectMapElement> GetElements(int objectMapId)
+        {
+            return PartsOf<ObjectMapElement>(MapKey, objectMapId);
+        }
+
+        /// <summary>
         /// Replaces the elements of the map with the given ones.
         /// </summary>
         public void UpdateElements(int objectMapId, IList<ObjectMapElement> elements, bool clientWins)

@@ -246,7 +246,10 @@ namespace DevExpress.XtraEditors
             bar.Scroll += (s, e) => Scroll?.Invoke(this, e);
             return bar;
         }
-        protected override object NormalizeEditValue(object value) => value == null || value is DBNull ? 0 : Convert.ToInt32(value, CultureInfo.InvariantCulture);
+        // text that is no number (a bar item's caption given to the item's host) leaves the position as it is
+        protected override object NormalizeEditValue(object value) => value == null || value is DBNull ? 0
+            : value is string text && !int.TryParse(text, NumberStyles.Integer, CultureInfo.InvariantCulture, out _) ? EditValue ?? 0
+            : Convert.ToInt32(value, CultureInfo.InvariantCulture);
         public int Value { get => Convert.ToInt32(EditValue); set => EditValue = value; }
         protected override void OnEditValueChanged() { base.OnEditValueChanged(); ValueChanged?.Invoke(this, EventArgs.Empty); }
         protected override void UpdateInnerControlCore()
