@@ -7,6 +7,7 @@ namespace Dratara.Application.BusinessLogic.Core { }
 namespace Dratara.Application.ColorsService { }
 namespace Dratara.Application.CommandManagers { }
 namespace Dratara.Application.Commands.Concrete { }
+namespace Dratara.Application.Commands.Core { }
 namespace Dratara.Application.Commands.ECode { }
 namespace Dratara.Application.Commands.Factories { }
 namespace Dratara.Application.Commands.UserInterface { }
@@ -137,6 +138,7 @@ namespace Dratara.Presentation.Components.Components { }
 namespace Dratara.Presentation.Components.Interfaces.Data { }
 namespace Dratara.Presentation.Components.Panels { }
 namespace Dratara.Presentation.Components.Services.Interfaces { }
+namespace Dratara.Presentation.InternalCommandSource { }
 namespace Dratara.Presentation.Utils.Attributes { }
 namespace Dratara.Presentation.Utils.BindingAdapters.Button { }
 namespace Dratara.Presentation.Utils.Colors { }
@@ -156,8 +158,12 @@ namespace Dratara.Presentation.Utils.UserInterface { }
 namespace Dratara.Presentation.Utils.Validation { }
 namespace Dratara.Presentation.Utils.Visitor { }
 namespace Dratara.Presentation.Utils.Wrapper { }
+namespace Dratara.Presentation.WindowsForms.ActiveDirectoryIntegrationView { }
 namespace Dratara.Presentation.WindowsForms.Common.Controls.Editors { }
+namespace Dratara.Presentation.WindowsForms.Common.ElementHost { }
 namespace Dratara.Presentation.WindowsForms.Components { }
+namespace Dratara.Presentation.WindowsForms.ControllerView { }
+namespace Dratara.Presentation.WindowsForms.ControllerView.CheckSaveAccessLevel { }
 namespace Dratara.Presentation.WindowsForms.Core.ApplicationView { }
 namespace Dratara.Presentation.WindowsForms.Core.Base { }
 namespace Dratara.Presentation.WindowsForms.Core.CctvClient { }
@@ -172,10 +178,14 @@ namespace Dratara.Presentation.WindowsForms.Core.Routers.Common.ResultProcessors
 namespace Dratara.Presentation.WindowsForms.Core.StandardView { }
 namespace Dratara.Presentation.WindowsForms.Core.Toolbar { }
 namespace Dratara.Presentation.WindowsForms.Core.Validation { }
+namespace Dratara.Presentation.WindowsForms.CsvFiles { }
+namespace Dratara.Presentation.WindowsForms.DatabaseConnectionView { }
+namespace Dratara.Presentation.WindowsForms.MainModuleView { }
 namespace Dratara.Presentation.WindowsForms.NavigationView.Composite { }
 namespace Dratara.Presentation.WindowsForms.NavigationView.Core.MultiTabView { }
 namespace Dratara.Presentation.WindowsForms.NavigationView.Core.RibbonGroupBar { }
 namespace Dratara.Presentation.WindowsForms.NavigationView.Images { }
+namespace Dratara.Presentation.WindowsForms.RegistrationControlView { }
 namespace Dratara.Presentation.WindowsForms.StandardView.Composite { }
 namespace Dratara.Presentation.WindowsForms.StandardView.Composite.DocumentSearching { }
 namespace Dratara.Presentation.WindowsForms.StandardView.Controller { }
@@ -185,6 +195,7 @@ namespace Dratara.Presentation.WindowsForms.StandardView.Factories { }
 namespace Dratara.Presentation.WindowsForms.StandardView.Navigation.Controls { }
 namespace Dratara.Presentation.WindowsForms.StandardView.NetworkView { }
 namespace Dratara.Presentation.WindowsForms.StandardView.NetworkView.CheckMemberCapacityView { }
+namespace Dratara.Presentation.WindowsForms.Tree { }
 namespace Dratara.Racs.Application.BarcodeScanner.States { }
 namespace Dratara.Racs.Application.Commands.ContextMenuCommands { }
 namespace Dratara.Racs.Application.Commands.MainModule { }
@@ -514,6 +525,7 @@ namespace Dratara.Racs.Application.Views.SystemState { }
 namespace Dratara.Racs.Application.Views.TelephoneExtension { }
 namespace Dratara.Racs.Application.Views.TimeAndAttendance { }
 namespace Dratara.Racs.Application.Views.Todo { }
+namespace Dratara.Racs.Application.Views.TreeView.Core { }
 namespace Dratara.Racs.Application.Views.UserManagement { }
 namespace Dratara.Racs.Application.Views.UserSettings.Common { }
 namespace Dratara.Racs.Application.Views.UsersMap { }
@@ -563,6 +575,7 @@ namespace Dratara.Racs.Domain.MainModule.BusinessObjects.Network.Regular { }
 namespace Dratara.Racs.Domain.MainModule.BusinessObjects.Network.Virtual { }
 namespace Dratara.Racs.Domain.MainModule.Commands.StandardView { }
 namespace Dratara.Racs.Domain.MainModule.Commands.StandardView.Filtering { }
+namespace Dratara.Racs.Domain.MainModule.Common { }
 namespace Dratara.Racs.Domain.MainModule.Detectors.Settings { }
 namespace Dratara.Racs.Domain.MainModule.DomainServices { }
 namespace Dratara.Racs.Domain.MainModule.Dto.Access.Settings { }
@@ -631,7 +644,9 @@ namespace Dratara.Racs.Infrastructure.Persistence.NHibernate { }
 namespace Dratara.Racs.Presentation.Utils.StandardView.Helpers { }
 namespace Dratara.Racs.Presentation.Utils.ViewForms { }
 namespace Dratara.Racs.Presentation.Utils.Wizard.Navigation { }
+namespace Dratara.Racs.Presentation.WindowsForms.Common.Import { }
 namespace Dratara.Racs.Presentation.WindowsForms.ExtendedControls { }
 namespace Dratara.Racs.Presentation.WindowsForms.Helpers { }
+namespace Dratara.Racs.Presentation.WindowsForms.Helpers.Tree { }
 namespace Dratara.Vdm.Presentation.MC16 { }
 namespace Dratara.Vdm.Presentation.MC16.Views.HardwareResources { }

@@ -15,7 +15,6 @@ namespace Dratara.Racs.Presentation.WindowsForms.Views
     using Dratara.Racs.Domain.Access.Model;
     using Dratara.Racs.Domain.Access.Repository;
     using Dratara.Racs.Domain.Configuration.Repository;
-    using Dratara.Racs.Presentation.WindowsForms.UserControls.TreeView;
     using Dratara.Presentation.Utils.Visitor;
     using Dratara.Presentation.WindowsForms.TreeView.Core;
     using System;

@@ -15,7 +15,6 @@ using Dratara.Application.Services.Images;
 using Dratara.Application.Views.Core;
 using Dratara.Application.Services.LookAndFeel;
 using Dratara.Infrastructure.Actions;
-using Dratara.Plugin.Features;
 using Dratara.Racs.Application.Commands.StandardView;
 using Dratara.Presentation.WindowsForms.Common;
 using Dratara.Racs.Application.Presenters.Actions;
@@ -173,7 +172,6 @@ using Dratara.Racs.Domain.MainModule.BusinessObjects.Devices.Special.Improved;
 using Dratara.Racs.Domain.MainModule.BusinessObjects.Network;
 using Dratara.Racs.Domain.MainModule.BusinessObjects.Network.Regular;
 using Dratara.Racs.Domain.MainModule.BusinessObjects.Network.CommunicationServer;
-using Dratara.Racs.Presentation.WindowsForms.Views.Dialog;
 
 namespace Dratara.Racs.Presentation.WindowsForms.Views
 {

@@ -14,7 +14,6 @@ using Dratara.Presentation.WindowsForms.TreeView.Core;
 using Dratara.Racs.Application.Services.Images;
 using Dratara.Racs.Application.Views.TreeView;
 using Dratara.Racs.Presentation.WindowsForms.Common;
-using Dratara.Racs.Presentation.WindowsForms.Views.Tools;
 using System;
 using System.Windows.Forms;
 using TreeView = Dratara.Presentation.WindowsForms.TreeView.Core.TreeView;

@@ -15,7 +15,6 @@ using Dratara.Racs.Application.Presenters.StandardView.Common;
 
 using Dratara.Domain.Core;
 using System.Windows.Forms;
-using Dratara.Private.Presentation.WindowsForms.Resources;
 using Dratara.Application.Services.Images;
 using Dratara.Racs.Presentation.WindowsForms.Common.Import;
 using DevExpress.Utils;

@@ -17,8 +17,6 @@ using Dratara.Racs.Application.Views.TreeView;
 using Dratara.Racs.Domain.MainModule;
 using Dratara.Racs.Domain.MainModule.Dto;
 using Dratara.Racs.Presentation.WindowsForms.Helpers.Tree;
-using Dratara.Racs.Presentation.WindowsForms.Helpers.Tree.TreeNodes;
-using Dratara.Racs.Presentation.WindowsForms.TreeNodeChildEnums;
 
 namespace Dratara.Racs.Presentation.WindowsForms.Views
 {

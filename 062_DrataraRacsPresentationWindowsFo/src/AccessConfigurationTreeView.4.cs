@@ -4,10 +4,6 @@ using DevExpress.XtraBars;
 using Dratara.Application.Commands;
 using Dratara.Racs.Application.Presenters.Nodes;
 using Dratara.Racs.Application.Views.TreeView;
-using Dratara.Racs.Presentation.WindowsForms.Views.Nodes;
-using Dratara.Racs.Presentation.WindowsForms.Views.Nodes.BarItems;
-using Dratara.Racs.Presentation.WindowsForms.Views.Nodes.RemoteCommands;
-using Dratara.Racs.Presentation.WindowsForms.Views.Nodes.FireProtection;
 using Dratara.Presentation.WindowsForms.TreeView.Core;
 using Dratara.Racs.Common;
 

@@ -33,7 +33,6 @@ using Dratara.Domain.Security;
 using Dratara.Domain.Security.Enumerations;
 using Dratara.Presentation.Components.Helpers;
 using Dratara.Racs.Application.Commands;
-using Dratara.Shared;
 
 using DevExpress.XtraScheduler.Tools;
 
@@ -42,8 +41,6 @@ using Dratara.Application.Services.Images;
 using Dratara.Domain.Common;
 using Dratara.Domain.Core;
 using Dratara.Presentation.WindowsForms.StandardView.Core;
-using Dratara.Presentation.WindowsForms.Tree.View.Core;
-using Dratara.Shared;
 
 namespace Dratara.Racs.Presentation.WindowsForms.Views
 {

@@ -12,7 +12,7 @@ using Dratara.Racs.Application.Views.TreeView;
 using Dratara.Presentation.WindowsForms.TreeView.Core;
 using COC = Dratara.Application.Commands.CommonOperationCodes;
 using Control = System.Windows.Forms.Control;
-using Device = Dratara.Domain.Common.Entities.Device;
+using Device = Dratara.Racs.Domain.MainModule.Entities.Device;
 using DeviceObject = Dratara.Domain.Common.Entities.DeviceObject;
 
 #endregion Using Directives

@@ -6,6 +6,7 @@ using DevExpress.XtraBars.Docking;
 using Dratara.Application.Services.Images;
 using Dratara.Domain.Security.Enumerations;
 using Dratara.Presentation.WindowsForms.NavigationView.Core;
+using Dratara.Racs.Application.Views.NavigationView;
 using Dratara.Racs.Presentation.WindowsForms.Views.Standard.Tree.AdministrationTree;
 
 namespace Dratara.Racs.Presentation.WindowsForms.Views

@@ -70,6 +70,16 @@ namespace Dratara.Presentation.WindowsForms.TreeView.Core
             return false;
         }
 
+        /// <summary>Sets the tree's bar items to vector icons (when the tree uses SVG images): the bar manager's images first.</summary>
+        protected virtual void UpdateItemsIconsToSVG()
+        {
+        }
+
+        /// <summary>Sets one bar item to its vector icon.</summary>
+        protected virtual void CustomUpdateItemsIconsToSVG(BarItem item)
+        {
+        }
+
         public IBaseTreeNodeView[] GetNodeViews()
         {
             return GetTreeNodes()?.GetNodes() ?? new IBaseTreeNodeView[0];
@@ -447,6 +457,14 @@ namespace Dratara.Presentation.WindowsForms.TreeView.Core
         protected override void OnViewLoad()
         {
             base.OnViewLoad();
+            if (UseSVGImages())
+            {
+                UpdateItemsIconsToSVG();
+                foreach (BarItem item in barManager.Items)
+                {
+                    CustomUpdateItemsIconsToSVG(item);
+                }
+            }
             EventsHandler?.OnViewLoaded();
         }
 
