@@ -24,6 +24,7 @@ namespace Dratara.Racs.Presentation.WindowsForms
         public const string AccessZone = "AccessZone";
         public const string Alarm = "Alarm";
         public const string AlarmZone = "AlarmZone";
+        public const string AlarmsReportConfiguration = "AlarmsReportConfiguration";
         public const string AllUsersAuthorizationZone = "AllUsersAuthorizationZone";
         public const string AssetReturnControlZone = "AssetReturnControlZone";
         public const string AttendanceMonitorView = "AttendanceMonitorView";

@@ -32,6 +32,8 @@ namespace Dratara.Application.Tests
             public Type ViewType => null;
             public IBaseView View { get; set; }
             public object ViewParameters => null;
+            public object Parameters => null;
+            public Dratara.Application.Services.Core.IServiceProvider Services => null;
             public string Caption => null;
             public void Activate() { }
             public void Close() { }

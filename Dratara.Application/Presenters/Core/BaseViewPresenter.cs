@@ -40,6 +40,8 @@ namespace Dratara.Application.Presenters.Core
 
         public object ViewParameters { get; protected set; }
 
+        public object Parameters => ViewParameters;
+
         public ShowMode ShowMode { get; protected set; }
 
         public IBaseView ParentView { get; protected set; }

@@ -20,6 +20,12 @@ namespace Dratara.Application.Presenters.Core
         /// <summary>The parameters of the last ShowView or ShowDialog.</summary>
         object ViewParameters { get; }
 
+        /// <summary>The same parameters, as the view loader and the tool views read them.</summary>
+        object Parameters { get; }
+
+        /// <summary>The application's services, which the tool views read through the presenter.</summary>
+        Dratara.Application.Services.Core.IServiceProvider Services { get; }
+
         string Caption { get; }
 
         void ShowView(ShowMode showMode = ShowMode.Default, object parameters = null, IBaseView ownedBy = null);
