@@ -17,6 +17,7 @@ namespace Dratara.Application.Tests
 
         public ITreeViewEvents EventsHandler { get; set; }
         Views.Core.IBaseViewEvents Views.Core.IBaseView.EventsHandler { get => EventsHandler; set => EventsHandler = (ITreeViewEvents)value; }
+        public string Caption { get; set; } public object Identifier { get; set; } public System.Drawing.Image Image { get; set; } public DevExpress.Utils.Svg.SvgImage SvgImage { get; set; }
         public IBaseTreeNodeView[] GetNodeViews() => new IBaseTreeNodeView[0];
         public void SetNodeImages(TreeNodeImage[] images) { }
         public void AddRootNodes(TreeNodeData[] nodesData) { }

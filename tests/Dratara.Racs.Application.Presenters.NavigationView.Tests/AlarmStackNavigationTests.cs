@@ -72,6 +72,7 @@ namespace Dratara.Racs.Application.Presenters.NavigationView.Tests
         private class ListView : IListView
         {
             public IBaseViewEvents EventsHandler { get; set; }
+            public string Caption { get; set; } public object Identifier { get; set; } public System.Drawing.Image Image { get; set; } public DevExpress.Utils.Svg.SvgImage SvgImage { get; set; }
             public void ShowError(string message) { }
             public object GetSelectedRowId() => null;
             public void UpdateSelectedRow(object data) { }
@@ -86,6 +87,7 @@ namespace Dratara.Racs.Application.Presenters.NavigationView.Tests
         private class AlarmStackView : IAlarmStackNavigationView
         {
             public IBaseViewEvents EventsHandler { get; set; }
+            public string Caption { get; set; } public object Identifier { get; set; } public System.Drawing.Image Image { get; set; } public DevExpress.Utils.Svg.SvgImage SvgImage { get; set; }
             public void ShowError(string message) { }
             INavigationViewEvents INavigationView.EventsHandler { get => (INavigationViewEvents)EventsHandler; set => EventsHandler = value; }
             public IView CurrentPanelView => null;

@@ -59,6 +59,7 @@ namespace Dratara.Racs.Application.Presenters.NavigationView.Tests
         {
             public readonly HashSet<string> Hidden = new HashSet<string>(), Disabled = new HashSet<string>();
             public IBaseViewEvents EventsHandler { get; set; }
+            public string Caption { get; set; } public object Identifier { get; set; } public System.Drawing.Image Image { get; set; } public DevExpress.Utils.Svg.SvgImage SvgImage { get; set; }
             INavigationViewEvents INavigationView.EventsHandler { get => (INavigationViewEvents)EventsHandler; set => EventsHandler = value; }
             public void ShowError(string message) { }
             public IView CurrentPanelView => null;
