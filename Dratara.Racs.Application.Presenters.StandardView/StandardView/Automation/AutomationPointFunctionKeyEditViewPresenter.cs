@@ -12,7 +12,7 @@ namespace Dratara.Racs.Application.Presenters.StandardView
 {
     /// <summary>The edit dialog of one of the function keys an automation point uses: the function key, its function and parameter.</summary>
     [ViewPresenter]
-    public class AutomationPointFunctionKeyEditViewPresenter : HardwareEditViewPresenter<IAutomationPointFunctionKeyEditView, AutomationPointFunctionKey>, IAutomationPointFunctionKeyEditViewPresenter, IAutomationPointFunctionKeyEditViewEvents
+    public class AutomationPointFunctionKeyEditViewPresenter : EntityEditViewPresenter<IAutomationPointFunctionKeyEditView, AutomationPointFunctionKey>, IAutomationPointFunctionKeyEditViewPresenter, IAutomationPointFunctionKeyEditViewEvents
     {
         public AutomationPointFunctionKeyEditViewPresenter(IServiceProvider services, string viewRunParameters)
             : base(services, viewRunParameters)
@@ -31,15 +31,15 @@ namespace Dratara.Racs.Application.Presenters.StandardView
 
         private int AccessControllerId
         {
-            get { return Owners.GetById(Entity.AutomationPointID)?.AccessControllerID ?? 0; }
+            get { return Owners.GetById(Original.AutomationPointID)?.AccessControllerID ?? 0; }
         }
 
-        protected override AutomationPointFunctionKey Read(int id)
+        protected override AutomationPointFunctionKey GetEntity(int id)
         {
             return Owners.GetAutomationPointFunctionKeyById(id);
         }
 
-        protected override void FillView(AutomationPointFunctionKey assigned)
+        protected override void FillControls(AutomationPointFunctionKey assigned)
         {
             var accessControllerId = AccessControllerId;
             var objects = Controllers.GetFunctionKeysAvaliableForAutomationPoint(assigned.AutomationPointID).ToList();
@@ -55,13 +55,13 @@ namespace Dratara.Racs.Application.Presenters.StandardView
             DialogView.FillControls(assigned);
         }
 
-        protected override void ReadView(AutomationPointFunctionKey assigned)
+        protected override void ReadControls(AutomationPointFunctionKey assigned)
         {
             assigned.FunctionKeyID = DialogView.FunctionKeyID;
             assigned.FunctionCode = DialogView.FunctionCode;
         }
 
-        protected override void Update(AutomationPointFunctionKey original, AutomationPointFunctionKey modified, bool clientWins)
+        protected override void UpdateEntity(AutomationPointFunctionKey original, AutomationPointFunctionKey modified, bool clientWins)
         {
             Owners.UpdateAutomationPointFunctionKey(original, modified, clientWins);
         }

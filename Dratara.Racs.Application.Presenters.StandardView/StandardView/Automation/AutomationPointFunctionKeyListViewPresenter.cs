@@ -22,17 +22,17 @@ namespace Dratara.Racs.Application.Presenters.StandardView
             get { return GetProxyService<IAutomationPointProxyService>(); }
         }
 
-        protected override IList<AutomationPointFunctionKey> ReadAll()
+        protected override IEnumerable<AutomationPointFunctionKey> GetEntities()
         {
             return Owners.GetAutomationPointFunctionKeys(OwnerId);
         }
 
-        protected override AutomationPointFunctionKey Read(int id)
+        protected override AutomationPointFunctionKey GetEntity(int id)
         {
             return Owners.GetAutomationPointFunctionKeyById(id);
         }
 
-        protected override void Fill(AutomationPointFunctionKey[] assigned)
+        protected override void FillControls(AutomationPointFunctionKey[] assigned)
         {
             var accessControllerId = Owners.GetById(OwnerId)?.AccessControllerID ?? 0;
             ListView.FillFunctionKeys(GetProxyService<IAccessControllerProxyService>().GetFunctionKeysByControllerId(accessControllerId));
@@ -42,15 +42,15 @@ namespace Dratara.Racs.Application.Presenters.StandardView
 
         protected override IAddViewPresenter CreateAddViewPresenter()
         {
-            return ViewPresenterManager.CreatePresenterInstance<IAutomationPointFunctionKeyAddViewPresenter>();
+            return PresenterManager.CreatePresenterInstance<IAutomationPointFunctionKeyAddViewPresenter>();
         }
 
         protected override IEditViewPresenter CreateEditViewPresenter(int id)
         {
-            return ViewPresenterManager.CreatePresenterInstance<IAutomationPointFunctionKeyEditViewPresenter>(id.ToString());
+            return PresenterManager.CreatePresenterInstance<IAutomationPointFunctionKeyEditViewPresenter>(id.ToString());
         }
 
-        protected override void Delete(AutomationPointFunctionKey assigned)
+        protected override void DeleteEntity(AutomationPointFunctionKey assigned)
         {
             Owners.RemoveAssignedAutomationPointFunctionKey(Owners.GetById(OwnerId), assigned.ID);
         }

@@ -12,7 +12,7 @@ namespace Dratara.Racs.Application.Presenters.StandardView
 {
     /// <summary>The edit dialog of one of the inputs an automation point uses: the input, its function and parameter.</summary>
     [ViewPresenter]
-    public class AutomationPointInputEditViewPresenter : HardwareEditViewPresenter<IAutomationPointInputEditView, AutomationPointInput>, IAutomationPointInputEditViewPresenter, IAutomationPointInputEditViewEvents
+    public class AutomationPointInputEditViewPresenter : EntityEditViewPresenter<IAutomationPointInputEditView, AutomationPointInput>, IAutomationPointInputEditViewPresenter, IAutomationPointInputEditViewEvents
     {
         public AutomationPointInputEditViewPresenter(IServiceProvider services, string viewRunParameters)
             : base(services, viewRunParameters)
@@ -31,15 +31,15 @@ namespace Dratara.Racs.Application.Presenters.StandardView
 
         private int AccessControllerId
         {
-            get { return Owners.GetById(Entity.AutomationPointID)?.AccessControllerID ?? 0; }
+            get { return Owners.GetById(Original.AutomationPointID)?.AccessControllerID ?? 0; }
         }
 
-        protected override AutomationPointInput Read(int id)
+        protected override AutomationPointInput GetEntity(int id)
         {
             return Owners.GetAutomationPointInputById(id);
         }
 
-        protected override void FillView(AutomationPointInput assigned)
+        protected override void FillControls(AutomationPointInput assigned)
         {
             var accessControllerId = AccessControllerId;
             var objects = Controllers.GetInputsAvaliableForAutomationPoint(assigned.AutomationPointID).ToList();
@@ -55,13 +55,13 @@ namespace Dratara.Racs.Application.Presenters.StandardView
             DialogView.FillControls(assigned);
         }
 
-        protected override void ReadView(AutomationPointInput assigned)
+        protected override void ReadControls(AutomationPointInput assigned)
         {
             assigned.InputID = DialogView.InputID;
             assigned.FunctionCode = DialogView.FunctionCode;
         }
 
-        protected override void Update(AutomationPointInput original, AutomationPointInput modified, bool clientWins)
+        protected override void UpdateEntity(AutomationPointInput original, AutomationPointInput modified, bool clientWins)
         {
             Owners.UpdateAutomationPointInput(original, modified, clientWins);
         }

@@ -22,17 +22,17 @@ namespace Dratara.Racs.Application.Presenters.StandardView
             get { return GetProxyService<IAutomationPointProxyService>(); }
         }
 
-        protected override IList<AutomationPointInput> ReadAll()
+        protected override IEnumerable<AutomationPointInput> GetEntities()
         {
             return Owners.GetAutomationPointInputs(OwnerId);
         }
 
-        protected override AutomationPointInput Read(int id)
+        protected override AutomationPointInput GetEntity(int id)
         {
             return Owners.GetAutomationPointInputById(id);
         }
 
-        protected override void Fill(AutomationPointInput[] assigned)
+        protected override void FillControls(AutomationPointInput[] assigned)
         {
             var accessControllerId = Owners.GetById(OwnerId)?.AccessControllerID ?? 0;
             ListView.FillInputs(GetProxyService<IAccessControllerProxyService>().GetInputsByControllerId(accessControllerId));
@@ -42,15 +42,15 @@ namespace Dratara.Racs.Application.Presenters.StandardView
 
         protected override IAddViewPresenter CreateAddViewPresenter()
         {
-            return ViewPresenterManager.CreatePresenterInstance<IAutomationPointInputAddViewPresenter>();
+            return PresenterManager.CreatePresenterInstance<IAutomationPointInputAddViewPresenter>();
         }
 
         protected override IEditViewPresenter CreateEditViewPresenter(int id)
         {
-            return ViewPresenterManager.CreatePresenterInstance<IAutomationPointInputEditViewPresenter>(id.ToString());
+            return PresenterManager.CreatePresenterInstance<IAutomationPointInputEditViewPresenter>(id.ToString());
         }
 
-        protected override void Delete(AutomationPointInput assigned)
+        protected override void DeleteEntity(AutomationPointInput assigned)
         {
             Owners.RemoveAssignedAutomationPointInput(Owners.GetById(OwnerId), assigned.ID);
         }

@@ -13,7 +13,7 @@ namespace Dratara.Racs.Application.Presenters.StandardView
 {
     /// <summary>The edit dialog of one of the outputs an automation point uses: the output, its function and parameter.</summary>
     [ViewPresenter]
-    public class AutomationPointOutputEditViewPresenter : HardwareEditViewPresenter<IAutomationPointOutputEditView, AutomationPointOutput>, IAutomationPointOutputEditViewPresenter, IAutomationPointOutputEditViewEvents
+    public class AutomationPointOutputEditViewPresenter : EntityEditViewPresenter<IAutomationPointOutputEditView, AutomationPointOutput>, IAutomationPointOutputEditViewPresenter, IAutomationPointOutputEditViewEvents
     {
         public AutomationPointOutputEditViewPresenter(IServiceProvider services, string viewRunParameters)
             : base(services, viewRunParameters)
@@ -32,15 +32,15 @@ namespace Dratara.Racs.Application.Presenters.StandardView
 
         private int AccessControllerId
         {
-            get { return Owners.GetById(Entity.AutomationPointID)?.AccessControllerID ?? 0; }
+            get { return Owners.GetById(Original.AutomationPointID)?.AccessControllerID ?? 0; }
         }
 
-        protected override AutomationPointOutput Read(int id)
+        protected override AutomationPointOutput GetEntity(int id)
         {
             return Owners.GetAutomationPointOutputById(id);
         }
 
-        protected override void FillView(AutomationPointOutput assigned)
+        protected override void FillControls(AutomationPointOutput assigned)
         {
             var accessControllerId = AccessControllerId;
             var objects = Controllers.GetOutputsAvaliableForAutomationPoint(assigned.AutomationPointID).ToList();
@@ -54,13 +54,13 @@ namespace Dratara.Racs.Application.Presenters.StandardView
             DialogView.FillControls(assigned, new List<ListItem>());
         }
 
-        protected override void ReadView(AutomationPointOutput assigned)
+        protected override void ReadControls(AutomationPointOutput assigned)
         {
             assigned.OutputID = DialogView.OutputID;
             assigned.FunctionCode = DialogView.FunctionCode;
         }
 
-        protected override void Update(AutomationPointOutput original, AutomationPointOutput modified, bool clientWins)
+        protected override void UpdateEntity(AutomationPointOutput original, AutomationPointOutput modified, bool clientWins)
         {
             Owners.UpdateAutomationPointOutput(original, modified, clientWins);
         }

@@ -23,17 +23,17 @@ namespace Dratara.Racs.Application.Presenters.StandardView
             get { return GetProxyService<IAutomationPointProxyService>(); }
         }
 
-        protected override IList<AutomationPointOutput> ReadAll()
+        protected override IEnumerable<AutomationPointOutput> GetEntities()
         {
             return Owners.GetAutomationPointOutputs(OwnerId);
         }
 
-        protected override AutomationPointOutput Read(int id)
+        protected override AutomationPointOutput GetEntity(int id)
         {
             return Owners.GetAutomationPointOutputById(id);
         }
 
-        protected override void Fill(AutomationPointOutput[] assigned)
+        protected override void FillControls(AutomationPointOutput[] assigned)
         {
             var accessControllerId = Owners.GetById(OwnerId)?.AccessControllerID ?? 0;
             ListView.FillOutputs(GetProxyService<IAccessControllerProxyService>().GetOutputsByControllerId(accessControllerId));
@@ -43,15 +43,15 @@ namespace Dratara.Racs.Application.Presenters.StandardView
 
         protected override IAddViewPresenter CreateAddViewPresenter()
         {
-            return ViewPresenterManager.CreatePresenterInstance<IAutomationPointOutputAddViewPresenter>();
+            return PresenterManager.CreatePresenterInstance<IAutomationPointOutputAddViewPresenter>();
         }
 
         protected override IEditViewPresenter CreateEditViewPresenter(int id)
         {
-            return ViewPresenterManager.CreatePresenterInstance<IAutomationPointOutputEditViewPresenter>(id.ToString());
+            return PresenterManager.CreatePresenterInstance<IAutomationPointOutputEditViewPresenter>(id.ToString());
         }
 
-        protected override void Delete(AutomationPointOutput assigned)
+        protected override void DeleteEntity(AutomationPointOutput assigned)
         {
             Owners.RemoveAssignedAutomationPointOutput(Owners.GetById(OwnerId), assigned.ID);
         }

@@ -1,6 +1,7 @@
 using System;
 using Dratara.Application.Presenters.Core;
 using Dratara.Application.Presenters.StandardView.Core;
+using Dratara.Application.Services.Core.ServerProxy;
 using Dratara.Application.Views.StandardView.Core;
 using IServiceProvider = Dratara.Application.Services.Core.IServiceProvider;
 
@@ -19,6 +20,11 @@ namespace Dratara.Racs.Application.Presenters.StandardView
         }
 
         protected TEntity Entity { get; private set; }
+
+        protected T GetProxyService<T>()
+        {
+            return Services.GetService<IServerProxy>().GetService<T>();
+        }
 
         protected abstract TEntity GetEntity(int id);
 

@@ -1,6 +1,7 @@
 using System;
 using Dratara.Application.Presenters.Core;
 using Dratara.Application.Presenters.StandardView.Core;
+using Dratara.Application.Services.Core.ServerProxy;
 using Dratara.Application.Views.StandardView.Core;
 using Dratara.Domain.Core;
 using Dratara.Infrastructure.Data.Concurrency;
@@ -13,7 +14,7 @@ namespace Dratara.Racs.Application.Presenters.StandardView
     /// Base of the edit dialogs of one kind of object: reads the object, fills the dialog, and
     /// stores a copy changed by what the operator entered. When another operator changed the
     /// object meanwhile, the concurrency dialog shows the three versions; then the dialog shows the
-    /// stored one.
+    /// stored one (or ends, where CloseAfterOverwrite, once that dialog stored the edited one).
     /// </summary>
     public abstract class EntityEditViewPresenter<TView, TEntity> : EditViewPresenter<TView>
         where TView : class, IEditView
@@ -28,6 +29,23 @@ namespace Dratara.Racs.Application.Presenters.StandardView
 
         /// <summary>The object as read.</summary>
         protected TEntity Original { get; private set; }
+
+        /// <summary>The object as edited (after OK or Apply).</summary>
+        protected TEntity Modified
+        {
+            get { return _modified; }
+        }
+
+        /// <summary>True where the dialog ends once its concurrency dialog stored the edited object.</summary>
+        protected virtual bool CloseAfterOverwrite
+        {
+            get { return false; }
+        }
+
+        protected T GetProxyService<T>()
+        {
+            return Services.GetService<IServerProxy>().GetService<T>();
+        }
 
         protected abstract TEntity GetEntity(int id);
 
@@ -80,6 +98,7 @@ namespace Dratara.Racs.Application.Presenters.StandardView
         protected override EditViewDialogResult UpdateDataInDatasource()
         {
             var modified = _modified;
+            this.SetUpdatedBy(modified);
             try
             {
                 UpdateEntity(Original, modified, false);
@@ -113,6 +132,12 @@ namespace Dratara.Racs.Application.Presenters.StandardView
             presenter.ShowDialog(r => result = (OptimisticConcurrencyViewDialogResult)r,
                 new OptimisticConcurrencyViewParameters<TEntity> { Original = Original, Current = modified, Stored = GetEntity(EditedRowId) }, View);
             var stored = GetEntity(EditedRowId);
+            if (result == OptimisticConcurrencyViewDialogResult.Reload && CloseAfterOverwrite
+                && (presenter as IOptimisticConcurrencyOverwritingPresenter)?.Overwritten == true)
+            {
+                Original = stored ?? modified;
+                return EditViewDialogResult.Success;
+            }
             if (result == OptimisticConcurrencyViewDialogResult.Reload && stored != null)
             {
                 Original = stored;

@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.Linq;
 using Dratara.Application.Presenters.Core;
 using Dratara.Application.Presenters.StandardView.Core;
+using Dratara.Application.Services.Core.ServerProxy;
 using Dratara.Application.Views.StandardView.Core;
 using Dratara.Infrastructure.Data.Concurrency;
 using IServiceProvider = Dratara.Application.Services.Core.IServiceProvider;
@@ -34,9 +35,20 @@ namespace Dratara.Racs.Application.Presenters.StandardView
             }
         }
 
+        /// <summary>The ID of the object the listed ones belong to, whatever the parameters' type.</summary>
+        protected virtual int OwnerId
+        {
+            get { return MasterDetailsViewParameters?.Id ?? 0; }
+        }
+
         protected IViewPresenterManager PresenterManager
         {
             get { return Services.GetService<IViewPresenterManager>(); }
+        }
+
+        protected T GetProxyService<T>()
+        {
+            return Services.GetService<IServerProxy>().GetService<T>();
         }
 
         protected abstract IEnumerable<TEntity> GetEntities();
@@ -65,6 +77,13 @@ namespace Dratara.Racs.Application.Presenters.StandardView
             return new AddViewParameters { Id = MasterId };
         }
 
+        /// <summary>The add dialog and its parameters (CreateAddViewPresenter and CreateAddViewParameters).</summary>
+        protected virtual IAddViewPresenter CreateAddViewPresenter(out object addViewParameters)
+        {
+            addViewParameters = CreateAddViewParameters();
+            return CreateAddViewPresenter();
+        }
+
         protected override GetDataFromDatasourceResult GetDataFromDatasource()
         {
             try
@@ -87,19 +106,27 @@ namespace Dratara.Racs.Application.Presenters.StandardView
 
         protected override object GetRowDataFromDatasource(object rowId)
         {
-            return GetEntity(Convert.ToInt32(rowId));
+            try
+            {
+                return GetEntity(Convert.ToInt32(rowId));
+            }
+            catch (Exception e)
+            {
+                LastException = e;
+                return null;
+            }
         }
 
         protected override bool ShowAddView(out int addedRowId)
         {
             addedRowId = 0;
-            var presenter = CreateAddViewPresenter();
+            var presenter = CreateAddViewPresenter(out object parameters);
             if (presenter == null)
             {
                 return false;
             }
             var result = AddViewDialogResult.Canceled;
-            presenter.ShowDialog(r => result = (AddViewDialogResult)r, CreateAddViewParameters(), View);
+            presenter.ShowDialog(r => result = (AddViewDialogResult)r, parameters, View);
             addedRowId = presenter.AddedRowId;
             return result == AddViewDialogResult.Success;
         }
@@ -126,6 +153,7 @@ namespace Dratara.Racs.Application.Presenters.StandardView
                 {
                     return DeleteSelectedRowDataFromDatasourceResult.ObjectNotFound;
                 }
+                this.SetUpdatedBy(entity);
                 DeleteEntity(entity);
                 return DeleteSelectedRowDataFromDatasourceResult.Success;
             }

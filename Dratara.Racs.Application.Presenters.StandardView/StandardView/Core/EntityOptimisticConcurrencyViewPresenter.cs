@@ -1,4 +1,5 @@
 using System;
+using Dratara.Application.Presenters.Core;
 using Dratara.Application.Presenters.StandardView.Core;
 using Dratara.Application.Views.StandardView.Core;
 using IServiceProvider = Dratara.Application.Services.Core.IServiceProvider;
@@ -7,9 +8,11 @@ namespace Dratara.Racs.Application.Presenters.StandardView
 {
     /// <summary>
     /// Base of the concurrency dialogs of one kind of object: shows the object as read, as edited
-    /// and as stored; OK stores the edited one over the stored one.
+    /// and as stored; OK stores the edited one over the stored one (Overwritten), or ends with Delete
+    /// when another operator deleted it.
     /// </summary>
-    public abstract class EntityOptimisticConcurrencyViewPresenter<TView, TEntity> : OptimisticConcurrencyViewPresenter<TView>
+    public abstract class EntityOptimisticConcurrencyViewPresenter<TView, TEntity> : OptimisticConcurrencyViewPresenter<TView>,
+        IOptimisticConcurrencyOverwritingPresenter
         where TView : class, IOptimisticConcurrencyView
         where TEntity : class
     {
@@ -22,6 +25,9 @@ namespace Dratara.Racs.Application.Presenters.StandardView
         {
             get { return ViewParameters as OptimisticConcurrencyViewParameters<TEntity>; }
         }
+
+        /// <summary>True once OK stored the edited object over the stored one.</summary>
+        public bool Overwritten { get; private set; }
 
         protected abstract void FillControls(TEntity original, TEntity current, TEntity stored);
 
@@ -40,9 +46,14 @@ namespace Dratara.Racs.Application.Presenters.StandardView
 
         protected override object Save()
         {
+            if (Versions.Stored == null)
+            {
+                return OptimisticConcurrencyViewDialogResult.Delete;
+            }
             try
             {
                 Overwrite(Versions.Stored, Versions.Current);
+                Overwritten = true;
                 return SuccessDialogResult;
             }
             catch (Exception e)

@@ -8,7 +8,7 @@ namespace Dratara.Racs.Application.Presenters.StandardView
 {
     /// <summary>The focused access credential and the access user it belongs to.</summary>
     [ViewPresenter]
-    public class AccessCredentialDetailsViewPresenter : CredentialsEntityDetailsViewPresenter<IAccessCredentialDetailsView, AccessCredential>, IAccessCredentialDetailsViewEvents
+    public class AccessCredentialDetailsViewPresenter : EntityDetailsViewPresenter<IAccessCredentialDetailsView, AccessCredential>, IAccessCredentialDetailsViewEvents
     {
         public AccessCredentialDetailsViewPresenter(IServiceProvider services, string viewRunParameters)
             : base(services, viewRunParameters)
@@ -17,9 +17,9 @@ namespace Dratara.Racs.Application.Presenters.StandardView
 
         public override short SystemObjectCode => AccessCredential.SystemObjectCode;
 
-        protected override AccessCredential Read(int id) => Services.Data<IAccessCredentialProxyService>().GetById(id);
+        protected override AccessCredential GetEntity(int id) => Services.Data<IAccessCredentialProxyService>().GetById(id);
 
-        protected override void Fill(AccessCredential entity)
+        protected override void FillControls(AccessCredential entity)
         {
             DetailsView.FillControls(entity);
             DetailsView.SetBelongsTo(AccessCredentialOwners.Find(Services, entity.AccessUserGlobalID)?.Name, null, null, null);

@@ -12,7 +12,7 @@ namespace Dratara.Racs.Application.Presenters.StandardView
 {
     /// <summary>The focused access rights group.</summary>
     [ViewPresenter]
-    public class AccessRightGroupDetailsViewPresenter : CredentialsEntityDetailsViewPresenter<IAccessRightGroupDetailsView, AccessRightsGroup>, IAccessRightGroupDetailsViewEvents
+    public class AccessRightGroupDetailsViewPresenter : EntityDetailsViewPresenter<IAccessRightGroupDetailsView, AccessRightsGroup>, IAccessRightGroupDetailsViewEvents
     {
         public AccessRightGroupDetailsViewPresenter(IServiceProvider services, string viewRunParameters)
             : base(services, viewRunParameters)
@@ -21,8 +21,8 @@ namespace Dratara.Racs.Application.Presenters.StandardView
 
         public override short SystemObjectCode => (short)RacsSystemObjectCodes.AccessRightsGroup;
 
-        protected override AccessRightsGroup Read(int id) => Services.Data<IAccessRightsGroupProxyService>().GetById(id);
+        protected override AccessRightsGroup GetEntity(int id) => Services.Data<IAccessRightsGroupProxyService>().GetById(id);
 
-        protected override void Fill(AccessRightsGroup entity) => DetailsView.FillControls(entity);
+        protected override void FillControls(AccessRightsGroup entity) => DetailsView.FillControls(entity);
     }
 }

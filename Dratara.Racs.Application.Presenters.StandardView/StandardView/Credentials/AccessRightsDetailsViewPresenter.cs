@@ -9,7 +9,7 @@ namespace Dratara.Racs.Application.Presenters.StandardView
 {
     /// <summary>The focused access rights, with the functions and function groups they name.</summary>
     [ViewPresenter]
-    public class AccessRightsDetailsViewPresenter : CredentialsEntityDetailsViewPresenter<IAccessRightsDetailsView, AccessRights>, IAccessRightsDetailsViewEvents
+    public class AccessRightsDetailsViewPresenter : EntityDetailsViewPresenter<IAccessRightsDetailsView, AccessRights>, IAccessRightsDetailsViewEvents
     {
         public AccessRightsDetailsViewPresenter(IServiceProvider services, string viewRunParameters)
             : base(services, viewRunParameters)
@@ -18,9 +18,9 @@ namespace Dratara.Racs.Application.Presenters.StandardView
 
         public override short SystemObjectCode => (short)RacsSystemObjectCodes.AccessRights;
 
-        protected override AccessRights Read(int id) => Services.Data<IAccessRightsProxyService>().GetById(id);
+        protected override AccessRights GetEntity(int id) => Services.Data<IAccessRightsProxyService>().GetById(id);
 
-        protected override void Fill(AccessRights entity)
+        protected override void FillControls(AccessRights entity)
         {
             DetailsView.FillFunctions(Services.Data<IFunctionService>().GetAll());
             DetailsView.FillFunctionGroups(Services.Data<IFunctionGroupProxyService>().GetAllListItems());

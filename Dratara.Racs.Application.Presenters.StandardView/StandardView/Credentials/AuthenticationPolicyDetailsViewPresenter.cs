@@ -12,7 +12,7 @@ namespace Dratara.Racs.Application.Presenters.StandardView
 {
     /// <summary>The focused authentication policy.</summary>
     [ViewPresenter]
-    public class AuthenticationPolicyDetailsViewPresenter : CredentialsEntityDetailsViewPresenter<IAuthenticationPolicyDetailsView, AuthenticationPolicy>,
+    public class AuthenticationPolicyDetailsViewPresenter : EntityDetailsViewPresenter<IAuthenticationPolicyDetailsView, AuthenticationPolicy>,
         IAuthenticationPolicyDetailsViewEvents
     {
         public AuthenticationPolicyDetailsViewPresenter(IServiceProvider services, string viewRunParameters)
@@ -22,8 +22,8 @@ namespace Dratara.Racs.Application.Presenters.StandardView
 
         public override short SystemObjectCode => (short)RacsSystemObjectCodes.AuthenticationPolicy;
 
-        protected override AuthenticationPolicy Read(int id) => Services.Data<IAuthenticationPolicyProxyService>().GetById(id);
+        protected override AuthenticationPolicy GetEntity(int id) => Services.Data<IAuthenticationPolicyProxyService>().GetById(id);
 
-        protected override void Fill(AuthenticationPolicy entity) => DetailsView.FillControls(entity);
+        protected override void FillControls(AuthenticationPolicy entity) => DetailsView.FillControls(entity);
     }
 }

@@ -12,7 +12,7 @@ namespace Dratara.Racs.Application.Presenters.StandardView
 {
     /// <summary>The focused basic access rights: the access points they open and with which schedules.</summary>
     [ViewPresenter]
-    public class BasicAccessRightsDetailsViewPresenter : CredentialsEntityDetailsViewPresenter<IBasicAccessRightsDetailsView, AccessRights>, IBasicAccessRightsDetailsViewEvents
+    public class BasicAccessRightsDetailsViewPresenter : EntityDetailsViewPresenter<IBasicAccessRightsDetailsView, AccessRights>, IBasicAccessRightsDetailsViewEvents
     {
         public BasicAccessRightsDetailsViewPresenter(IServiceProvider services, string viewRunParameters)
             : base(services, viewRunParameters)
@@ -21,9 +21,9 @@ namespace Dratara.Racs.Application.Presenters.StandardView
 
         public override short SystemObjectCode => (short)RacsSystemObjectCodes.AccessRights;
 
-        protected override AccessRights Read(int id) => Services.Data<IAccessRightsProxyService>().GetById(id);
+        protected override AccessRights GetEntity(int id) => Services.Data<IAccessRightsProxyService>().GetById(id);
 
-        protected override void Fill(AccessRights entity)
+        protected override void FillControls(AccessRights entity)
         {
             DetailsView.FillFunctionGroups(Services.Data<IFunctionGroupProxyService>().GetAllListItems());
             DetailsView.FillSchedules(Services.Data<IScheduleProxyService>().GetAllListItems());

@@ -14,7 +14,7 @@ namespace Dratara.Racs.Application.Presenters.StandardView
     /// <summary>The focused credential authentication factor type.</summary>
     [ViewPresenter]
     public class CredentialAuthenticationFactorTypeDetailsViewPresenter
-        : CredentialsEntityDetailsViewPresenter<ICredentialAuthenticationFactorTypeDetailsView, CredentialAuthenticationFactorType>, ICredentialAuthenticationFactorTypeDetailsViewEvents
+        : EntityDetailsViewPresenter<ICredentialAuthenticationFactorTypeDetailsView, CredentialAuthenticationFactorType>, ICredentialAuthenticationFactorTypeDetailsViewEvents
     {
         public CredentialAuthenticationFactorTypeDetailsViewPresenter(IServiceProvider services, string viewRunParameters)
             : base(services, viewRunParameters)
@@ -23,8 +23,8 @@ namespace Dratara.Racs.Application.Presenters.StandardView
 
         public override short SystemObjectCode => (short)RacsSystemObjectCodes.CredentialAuthenticationFactorType;
 
-        protected override CredentialAuthenticationFactorType Read(int id) => Services.Data<ICredentialAuthenticationFactorTypeProxyService>().GetById(id);
+        protected override CredentialAuthenticationFactorType GetEntity(int id) => Services.Data<ICredentialAuthenticationFactorTypeProxyService>().GetById(id);
 
-        protected override void Fill(CredentialAuthenticationFactorType entity) => DetailsView.FillControls(entity);
+        protected override void FillControls(CredentialAuthenticationFactorType entity) => DetailsView.FillControls(entity);
     }
 }

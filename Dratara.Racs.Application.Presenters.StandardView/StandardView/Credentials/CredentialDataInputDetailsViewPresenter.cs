@@ -12,7 +12,7 @@ namespace Dratara.Racs.Application.Presenters.StandardView
 {
     /// <summary>The focused credential data input and the device object it reads from.</summary>
     [ViewPresenter]
-    public class CredentialDataInputDetailsViewPresenter : CredentialsEntityDetailsViewPresenter<ICredentialDataInputDetailsView, CredentialDataInput>,
+    public class CredentialDataInputDetailsViewPresenter : EntityDetailsViewPresenter<ICredentialDataInputDetailsView, CredentialDataInput>,
         ICredentialDataInputDetailsViewEvents
     {
         public CredentialDataInputDetailsViewPresenter(IServiceProvider services, string viewRunParameters)
@@ -22,9 +22,9 @@ namespace Dratara.Racs.Application.Presenters.StandardView
 
         public override short SystemObjectCode => (short)RacsSystemObjectCodes.CredentialDataInput;
 
-        protected override CredentialDataInput Read(int id) => Services.Data<ICredentialDataInputProxyService>().GetById(id);
+        protected override CredentialDataInput GetEntity(int id) => Services.Data<ICredentialDataInputProxyService>().GetById(id);
 
-        protected override void Fill(CredentialDataInput entity)
+        protected override void FillControls(CredentialDataInput entity)
         {
             DetailsView.FillControls(entity);
             var deviceObject = CredentialDataInputDevices.Find(Services, entity.DeviceObjectID);

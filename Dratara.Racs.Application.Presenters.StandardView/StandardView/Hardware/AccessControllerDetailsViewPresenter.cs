@@ -8,7 +8,7 @@ namespace Dratara.Racs.Application.Presenters.StandardView
 {
     /// <summary>The details of an access controller.</summary>
     [ViewPresenter]
-    public class AccessControllerDetailsViewPresenter : HardwareDetailsViewPresenter<IAccessControllerDetailsView, AccessController>,
+    public class AccessControllerDetailsViewPresenter : EntityDetailsViewPresenter<IAccessControllerDetailsView, AccessController>,
         IAccessControllerDetailsViewEvents
     {
         public AccessControllerDetailsViewPresenter(IServiceProvider services, string viewRunParameters)
@@ -16,12 +16,12 @@ namespace Dratara.Racs.Application.Presenters.StandardView
         {
         }
 
-        protected override AccessController Read(int id)
+        protected override AccessController GetEntity(int id)
         {
             return GetProxyService<IAccessControllerProxyService>().GetById(id);
         }
 
-        protected override void Fill(AccessController accessController)
+        protected override void FillControls(AccessController accessController)
         {
             DetailsView.FillControls(accessController);
         }

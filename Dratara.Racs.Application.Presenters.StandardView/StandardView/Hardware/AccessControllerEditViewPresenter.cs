@@ -1,4 +1,5 @@
 using Dratara.Application.Presenters.Core;
+using Dratara.Application.Presenters.StandardView.Core;
 using Dratara.Racs.Application.Presenters.StandardView.Common;
 using Dratara.Racs.Application.Services.Data;
 using Dratara.Racs.Application.Views.StandardView.Common;
@@ -9,7 +10,7 @@ namespace Dratara.Racs.Application.Presenters.StandardView
 {
     /// <summary>The edit dialog of an access controller: its name, address, description and whether it is disabled.</summary>
     [ViewPresenter]
-    public class AccessControllerEditViewPresenter : HardwareEditViewPresenter<IAccessControllerEditView, AccessController>,
+    public class AccessControllerEditViewPresenter : EntityEditViewPresenter<IAccessControllerEditView, AccessController>,
         IAccessControllerEditViewPresenter, IAccessControllerEditViewEvents
     {
         public AccessControllerEditViewPresenter(IServiceProvider services, string viewRunParameters)
@@ -17,17 +18,17 @@ namespace Dratara.Racs.Application.Presenters.StandardView
         {
         }
 
-        protected override AccessController Read(int id)
+        protected override AccessController GetEntity(int id)
         {
             return GetProxyService<IAccessControllerProxyService>().GetById(id);
         }
 
-        protected override void FillView(AccessController accessController)
+        protected override void FillControls(AccessController accessController)
         {
             DialogView.FillControls(accessController);
         }
 
-        protected override void ReadView(AccessController accessController)
+        protected override void ReadControls(AccessController accessController)
         {
             accessController.Name = DialogView.ControllerName;
             accessController.Address = DialogView.Address;
@@ -35,12 +36,17 @@ namespace Dratara.Racs.Application.Presenters.StandardView
             accessController.Disable = DialogView.Disabled;
         }
 
-        protected override void Update(AccessController original, AccessController modified, bool clientWins)
+        protected override void UpdateEntity(AccessController original, AccessController modified, bool clientWins)
         {
             GetProxyService<IAccessControllerProxyService>().Update(original, modified, clientWins);
         }
 
-        protected override IOptimisticConcurrencyOverwritingPresenter CreateOptimisticConcurrencyViewPresenter()
+        protected override bool CloseAfterOverwrite
+        {
+            get { return true; }
+        }
+
+        protected override IDialogPresenter CreateOptimisticConcurrencyViewPresenter()
         {
             return new AccessControllerOptimisticConcurrencyViewPresenter(Services, ViewRunParameters);
         }
@@ -51,7 +57,7 @@ namespace Dratara.Racs.Application.Presenters.StandardView
 
         public void OnShowControllersDiscoveryViewCommand()
         {
-            AccessControllerAddViewPresenter.ShowDiscoveryView(Services, Entity.NetworkID);
+            AccessControllerAddViewPresenter.ShowDiscoveryView(Services, Original.NetworkID);
         }
     }
 }

@@ -17,7 +17,7 @@ namespace Dratara.Racs.Application.Presenters.StandardView
     /// Its device commands open the dialogs that act on the focused controller, as its tree node does.
     /// </summary>
     [ViewPresenter]
-    public class AccessControllerListViewPresenter : HardwareListViewPresenter<IAccessControllerListView, AccessController>,
+    public class AccessControllerListViewPresenter : EntityListViewPresenter<IAccessControllerListView, AccessController>,
         IAccessControllerListViewEvents
     {
         public AccessControllerListViewPresenter(IServiceProvider services, string viewRunParameters)
@@ -30,7 +30,7 @@ namespace Dratara.Racs.Application.Presenters.StandardView
             get { return GetProxyService<IAccessControllerProxyService>(); }
         }
 
-        protected override IList<AccessController> ReadAll()
+        protected override IEnumerable<AccessController> GetEntities()
         {
             var id = MasterDetailsViewParameters?.Id ?? 0;
             if (id == 0)
@@ -41,22 +41,22 @@ namespace Dratara.Racs.Application.Presenters.StandardView
             return accessController == null ? new AccessController[0] : new[] { accessController };
         }
 
-        protected override AccessController Read(int id)
+        protected override AccessController GetEntity(int id)
         {
             return AccessControllers.GetById(id);
         }
 
-        protected override void Fill(AccessController[] accessControllers)
+        protected override void FillControls(AccessController[] accessControllers)
         {
             ListView.FillControls(accessControllers);
         }
 
         protected override IEditViewPresenter CreateEditViewPresenter(int id)
         {
-            return ViewPresenterManager.CreatePresenterInstance<IAccessControllerEditViewPresenter>(id.ToString());
+            return PresenterManager.CreatePresenterInstance<IAccessControllerEditViewPresenter>(id.ToString());
         }
 
-        protected override void Delete(AccessController accessController)
+        protected override void DeleteEntity(AccessController accessController)
         {
             AccessControllers.Delete(accessController, true, false);
         }
@@ -65,12 +65,12 @@ namespace Dratara.Racs.Application.Presenters.StandardView
         private bool ShowDialogForSelected<T>(Func<int, object> parameters, DialogResultCallback callback = null) where T : class, IBaseViewPresenter
         {
             var rowId = SelectedRowId;
-            var accessController = rowId == null ? null : Read(Convert.ToInt32(rowId));
+            var accessController = rowId == null ? null : GetEntity(Convert.ToInt32(rowId));
             if (accessController == null)
             {
                 return false;
             }
-            ViewPresenterManager.CreatePresenterInstance<T>().ShowDialog(callback ?? (result => { }), parameters(accessController.ID), View);
+            PresenterManager.CreatePresenterInstance<T>().ShowDialog(callback ?? (result => { }), parameters(accessController.ID), View);
             return true;
         }
 
@@ -108,7 +108,7 @@ namespace Dratara.Racs.Application.Presenters.StandardView
         private void RestartSelected(bool clearDynamicData)
         {
             var rowId = SelectedRowId;
-            var accessController = rowId == null ? null : Read(Convert.ToInt32(rowId));
+            var accessController = rowId == null ? null : GetEntity(Convert.ToInt32(rowId));
             if (accessController == null)
             {
                 return;
@@ -169,12 +169,12 @@ namespace Dratara.Racs.Application.Presenters.StandardView
         public void OnAssignNetworkCommand()
         {
             var rowId = SelectedRowId;
-            var accessController = rowId == null ? null : Read(Convert.ToInt32(rowId));
+            var accessController = rowId == null ? null : GetEntity(Convert.ToInt32(rowId));
             if (accessController == null)
             {
                 return;
             }
-            var presenter = ViewPresenterManager.CreatePresenterInstance<INetworkSelectViewPresenter>();
+            var presenter = PresenterManager.CreatePresenterInstance<INetworkSelectViewPresenter>();
             object result = null;
             presenter.ShowDialog(r => result = r, new AssignViewParameters { Id = accessController.NetworkID.GetValueOrDefault() }, View);
             if (!Equals(result, EditViewDialogResult.Success) || presenter.NetworkId == accessController.NetworkID)
@@ -187,7 +187,7 @@ namespace Dratara.Racs.Application.Presenters.StandardView
             try
             {
                 AccessControllers.Update(accessController, moved, false);
-                ListView.UpdateSelectedRow(Read(accessController.ID));
+                ListView.UpdateSelectedRow(GetEntity(accessController.ID));
             }
             catch (Exception exception)
             {

@@ -10,7 +10,7 @@ namespace Dratara.Racs.Application.Presenters.StandardView
     /// <summary>The concurrency dialog of the access controller edit dialog.</summary>
     [ViewPresenter]
     public class AccessControllerOptimisticConcurrencyViewPresenter
-        : HardwareOptimisticConcurrencyViewPresenter<IAccessControllerOptimisticConcurrencyView, AccessController>,
+        : EntityOptimisticConcurrencyViewPresenter<IAccessControllerOptimisticConcurrencyView, AccessController>,
         IAccessControllerOptimisticConcurrencyViewEvents
     {
         public AccessControllerOptimisticConcurrencyViewPresenter(IServiceProvider services, string viewRunParameters)
@@ -18,10 +18,9 @@ namespace Dratara.Racs.Application.Presenters.StandardView
         {
         }
 
-        protected override bool FillView()
+        protected override void FillControls(AccessController original, AccessController current, AccessController stored)
         {
-            DialogView.FillControls(Parameters.Original, Parameters.Current, Parameters.Stored);
-            return true;
+            DialogView.FillControls(original, current, stored);
         }
 
         protected override void Overwrite(AccessController stored, AccessController current)

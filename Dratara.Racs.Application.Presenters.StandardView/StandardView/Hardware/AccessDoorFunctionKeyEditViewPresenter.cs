@@ -12,7 +12,7 @@ namespace Dratara.Racs.Application.Presenters.StandardView
 {
     /// <summary>The edit dialog of one of the function keys an access door uses: the function key, its function and parameter.</summary>
     [ViewPresenter]
-    public class AccessDoorFunctionKeyEditViewPresenter : HardwareEditViewPresenter<IAccessDoorFunctionKeyEditView, AccessDoorFunctionKey>, IAccessDoorFunctionKeyEditViewPresenter, IAccessDoorFunctionKeyEditViewEvents
+    public class AccessDoorFunctionKeyEditViewPresenter : EntityEditViewPresenter<IAccessDoorFunctionKeyEditView, AccessDoorFunctionKey>, IAccessDoorFunctionKeyEditViewPresenter, IAccessDoorFunctionKeyEditViewEvents
     {
         public AccessDoorFunctionKeyEditViewPresenter(IServiceProvider services, string viewRunParameters)
             : base(services, viewRunParameters)
@@ -31,15 +31,15 @@ namespace Dratara.Racs.Application.Presenters.StandardView
 
         private int AccessControllerId
         {
-            get { return Owners.GetById(Entity.AccessDoorID)?.AccessControllerID ?? 0; }
+            get { return Owners.GetById(Original.AccessDoorID)?.AccessControllerID ?? 0; }
         }
 
-        protected override AccessDoorFunctionKey Read(int id)
+        protected override AccessDoorFunctionKey GetEntity(int id)
         {
             return Owners.GetAccessDoorFunctionKeyById(id);
         }
 
-        protected override void FillView(AccessDoorFunctionKey assigned)
+        protected override void FillControls(AccessDoorFunctionKey assigned)
         {
             var accessControllerId = AccessControllerId;
             var objects = Controllers.GetFunctionKeysAvaliableForAccessDoor(assigned.AccessDoorID).ToList();
@@ -55,13 +55,13 @@ namespace Dratara.Racs.Application.Presenters.StandardView
             DialogView.FillControls(assigned);
         }
 
-        protected override void ReadView(AccessDoorFunctionKey assigned)
+        protected override void ReadControls(AccessDoorFunctionKey assigned)
         {
             assigned.FunctionKeyID = DialogView.FunctionKeyID;
             assigned.FunctionCode = DialogView.FunctionCode;
         }
 
-        protected override void Update(AccessDoorFunctionKey original, AccessDoorFunctionKey modified, bool clientWins)
+        protected override void UpdateEntity(AccessDoorFunctionKey original, AccessDoorFunctionKey modified, bool clientWins)
         {
             Owners.UpdateAccessDoorFunctionKey(original, modified, clientWins);
         }

@@ -22,17 +22,17 @@ namespace Dratara.Racs.Application.Presenters.StandardView
             get { return GetProxyService<IAccessDoorProxyService>(); }
         }
 
-        protected override IList<AccessDoorFunctionKey> ReadAll()
+        protected override IEnumerable<AccessDoorFunctionKey> GetEntities()
         {
             return Owners.GetAccessDoorFunctionKeys(OwnerId);
         }
 
-        protected override AccessDoorFunctionKey Read(int id)
+        protected override AccessDoorFunctionKey GetEntity(int id)
         {
             return Owners.GetAccessDoorFunctionKeyById(id);
         }
 
-        protected override void Fill(AccessDoorFunctionKey[] assigned)
+        protected override void FillControls(AccessDoorFunctionKey[] assigned)
         {
             var accessControllerId = Owners.GetById(OwnerId)?.AccessControllerID ?? 0;
             ListView.FillFunctionKeys(GetProxyService<IAccessControllerProxyService>().GetFunctionKeysByControllerId(accessControllerId));
@@ -42,15 +42,15 @@ namespace Dratara.Racs.Application.Presenters.StandardView
 
         protected override IAddViewPresenter CreateAddViewPresenter()
         {
-            return ViewPresenterManager.CreatePresenterInstance<IAccessDoorFunctionKeyAddViewPresenter>();
+            return PresenterManager.CreatePresenterInstance<IAccessDoorFunctionKeyAddViewPresenter>();
         }
 
         protected override IEditViewPresenter CreateEditViewPresenter(int id)
         {
-            return ViewPresenterManager.CreatePresenterInstance<IAccessDoorFunctionKeyEditViewPresenter>(id.ToString());
+            return PresenterManager.CreatePresenterInstance<IAccessDoorFunctionKeyEditViewPresenter>(id.ToString());
         }
 
-        protected override void Delete(AccessDoorFunctionKey assigned)
+        protected override void DeleteEntity(AccessDoorFunctionKey assigned)
         {
             Owners.RemoveAssignedAccessDoorFunctionKey(Owners.GetById(OwnerId), assigned.ID);
         }

@@ -12,7 +12,7 @@ namespace Dratara.Racs.Application.Presenters.StandardView
 {
     /// <summary>The edit dialog of one of the inputs an access door uses: the input, its function and parameter.</summary>
     [ViewPresenter]
-    public class AccessDoorInputEditViewPresenter : HardwareEditViewPresenter<IAccessDoorInputEditView, AccessDoorInput>, IAccessDoorInputEditViewPresenter, IAccessDoorInputEditViewEvents
+    public class AccessDoorInputEditViewPresenter : EntityEditViewPresenter<IAccessDoorInputEditView, AccessDoorInput>, IAccessDoorInputEditViewPresenter, IAccessDoorInputEditViewEvents
     {
         public AccessDoorInputEditViewPresenter(IServiceProvider services, string viewRunParameters)
             : base(services, viewRunParameters)
@@ -31,15 +31,15 @@ namespace Dratara.Racs.Application.Presenters.StandardView
 
         private int AccessControllerId
         {
-            get { return Owners.GetById(Entity.AccessDoorID)?.AccessControllerID ?? 0; }
+            get { return Owners.GetById(Original.AccessDoorID)?.AccessControllerID ?? 0; }
         }
 
-        protected override AccessDoorInput Read(int id)
+        protected override AccessDoorInput GetEntity(int id)
         {
             return Owners.GetAccessDoorInputById(id);
         }
 
-        protected override void FillView(AccessDoorInput assigned)
+        protected override void FillControls(AccessDoorInput assigned)
         {
             var accessControllerId = AccessControllerId;
             var objects = Controllers.GetInputsAvaliableForAccessDoor(assigned.AccessDoorID).ToList();
@@ -55,13 +55,13 @@ namespace Dratara.Racs.Application.Presenters.StandardView
             DialogView.FillControls(assigned);
         }
 
-        protected override void ReadView(AccessDoorInput assigned)
+        protected override void ReadControls(AccessDoorInput assigned)
         {
             assigned.InputID = DialogView.InputID;
             assigned.FunctionCode = DialogView.FunctionCode;
         }
 
-        protected override void Update(AccessDoorInput original, AccessDoorInput modified, bool clientWins)
+        protected override void UpdateEntity(AccessDoorInput original, AccessDoorInput modified, bool clientWins)
         {
             Owners.UpdateAccessDoorInput(original, modified, clientWins);
         }

@@ -22,17 +22,17 @@ namespace Dratara.Racs.Application.Presenters.StandardView
             get { return GetProxyService<IAccessDoorProxyService>(); }
         }
 
-        protected override IList<AccessDoorInput> ReadAll()
+        protected override IEnumerable<AccessDoorInput> GetEntities()
         {
             return Owners.GetAccessDoorInputs(OwnerId);
         }
 
-        protected override AccessDoorInput Read(int id)
+        protected override AccessDoorInput GetEntity(int id)
         {
             return Owners.GetAccessDoorInputById(id);
         }
 
-        protected override void Fill(AccessDoorInput[] assigned)
+        protected override void FillControls(AccessDoorInput[] assigned)
         {
             var accessControllerId = Owners.GetById(OwnerId)?.AccessControllerID ?? 0;
             ListView.FillInputs(GetProxyService<IAccessControllerProxyService>().GetInputsByControllerId(accessControllerId));
@@ -42,15 +42,15 @@ namespace Dratara.Racs.Application.Presenters.StandardView
 
         protected override IAddViewPresenter CreateAddViewPresenter()
         {
-            return ViewPresenterManager.CreatePresenterInstance<IAccessDoorInputAddViewPresenter>();
+            return PresenterManager.CreatePresenterInstance<IAccessDoorInputAddViewPresenter>();
         }
 
         protected override IEditViewPresenter CreateEditViewPresenter(int id)
         {
-            return ViewPresenterManager.CreatePresenterInstance<IAccessDoorInputEditViewPresenter>(id.ToString());
+            return PresenterManager.CreatePresenterInstance<IAccessDoorInputEditViewPresenter>(id.ToString());
         }
 
-        protected override void Delete(AccessDoorInput assigned)
+        protected override void DeleteEntity(AccessDoorInput assigned)
         {
             Owners.RemoveAssignedAccessDoorInput(Owners.GetById(OwnerId), assigned.ID);
         }

@@ -12,7 +12,7 @@ namespace Dratara.Racs.Application.Presenters.StandardView
 {
     /// <summary>The edit dialog of one of the outputs an access door uses: the output, its function and parameter.</summary>
     [ViewPresenter]
-    public class AccessDoorOutputEditViewPresenter : HardwareEditViewPresenter<IAccessDoorOutputEditView, AccessDoorOutput>, IAccessDoorOutputEditViewPresenter, IAccessDoorOutputEditViewEvents
+    public class AccessDoorOutputEditViewPresenter : EntityEditViewPresenter<IAccessDoorOutputEditView, AccessDoorOutput>, IAccessDoorOutputEditViewPresenter, IAccessDoorOutputEditViewEvents
     {
         public AccessDoorOutputEditViewPresenter(IServiceProvider services, string viewRunParameters)
             : base(services, viewRunParameters)
@@ -31,15 +31,15 @@ namespace Dratara.Racs.Application.Presenters.StandardView
 
         private int AccessControllerId
         {
-            get { return Owners.GetById(Entity.AccessDoorID)?.AccessControllerID ?? 0; }
+            get { return Owners.GetById(Original.AccessDoorID)?.AccessControllerID ?? 0; }
         }
 
-        protected override AccessDoorOutput Read(int id)
+        protected override AccessDoorOutput GetEntity(int id)
         {
             return Owners.GetAccessDoorOutputById(id);
         }
 
-        protected override void FillView(AccessDoorOutput assigned)
+        protected override void FillControls(AccessDoorOutput assigned)
         {
             var accessControllerId = AccessControllerId;
             var objects = Controllers.GetOutputsAvaliableForAccessDoor(assigned.AccessDoorID).ToList();
@@ -53,13 +53,13 @@ namespace Dratara.Racs.Application.Presenters.StandardView
             DialogView.FillControls(assigned, new List<ListItem>());
         }
 
-        protected override void ReadView(AccessDoorOutput assigned)
+        protected override void ReadControls(AccessDoorOutput assigned)
         {
             assigned.OutputID = DialogView.OutputID;
             assigned.FunctionCode = DialogView.FunctionCode;
         }
 
-        protected override void Update(AccessDoorOutput original, AccessDoorOutput modified, bool clientWins)
+        protected override void UpdateEntity(AccessDoorOutput original, AccessDoorOutput modified, bool clientWins)
         {
             Owners.UpdateAccessDoorOutput(original, modified, clientWins);
         }

@@ -22,17 +22,17 @@ namespace Dratara.Racs.Application.Presenters.StandardView
             get { return GetProxyService<IAccessDoorProxyService>(); }
         }
 
-        protected override IList<AccessDoorOutput> ReadAll()
+        protected override IEnumerable<AccessDoorOutput> GetEntities()
         {
             return Owners.GetAccessDoorOutputs(OwnerId);
         }
 
-        protected override AccessDoorOutput Read(int id)
+        protected override AccessDoorOutput GetEntity(int id)
         {
             return Owners.GetAccessDoorOutputById(id);
         }
 
-        protected override void Fill(AccessDoorOutput[] assigned)
+        protected override void FillControls(AccessDoorOutput[] assigned)
         {
             var accessControllerId = Owners.GetById(OwnerId)?.AccessControllerID ?? 0;
             ListView.FillOutputs(GetProxyService<IAccessControllerProxyService>().GetOutputsByControllerId(accessControllerId));
@@ -42,15 +42,15 @@ namespace Dratara.Racs.Application.Presenters.StandardView
 
         protected override IAddViewPresenter CreateAddViewPresenter()
         {
-            return ViewPresenterManager.CreatePresenterInstance<IAccessDoorOutputAddViewPresenter>();
+            return PresenterManager.CreatePresenterInstance<IAccessDoorOutputAddViewPresenter>();
         }
 
         protected override IEditViewPresenter CreateEditViewPresenter(int id)
         {
-            return ViewPresenterManager.CreatePresenterInstance<IAccessDoorOutputEditViewPresenter>(id.ToString());
+            return PresenterManager.CreatePresenterInstance<IAccessDoorOutputEditViewPresenter>(id.ToString());
         }
 
-        protected override void Delete(AccessDoorOutput assigned)
+        protected override void DeleteEntity(AccessDoorOutput assigned)
         {
             Owners.RemoveAssignedAccessDoorOutput(Owners.GetById(OwnerId), assigned.ID);
         }

@@ -12,7 +12,7 @@ namespace Dratara.Racs.Application.Presenters.StandardView
 {
     /// <summary>The edit dialog of one of the function keys an access point uses: the function key, its function and parameter.</summary>
     [ViewPresenter]
-    public class AccessPointFunctionKeyEditViewPresenter : HardwareEditViewPresenter<IAccessPointFunctionKeyEditView, AccessPointFunctionKey>, IAccessPointFunctionKeyEditViewPresenter, IAccessPointFunctionKeyEditViewEvents
+    public class AccessPointFunctionKeyEditViewPresenter : EntityEditViewPresenter<IAccessPointFunctionKeyEditView, AccessPointFunctionKey>, IAccessPointFunctionKeyEditViewPresenter, IAccessPointFunctionKeyEditViewEvents
     {
         public AccessPointFunctionKeyEditViewPresenter(IServiceProvider services, string viewRunParameters)
             : base(services, viewRunParameters)
@@ -31,15 +31,15 @@ namespace Dratara.Racs.Application.Presenters.StandardView
 
         private int AccessControllerId
         {
-            get { return Owners.GetById(Entity.AccessPointID)?.AccessControllerID ?? 0; }
+            get { return Owners.GetById(Original.AccessPointID)?.AccessControllerID ?? 0; }
         }
 
-        protected override AccessPointFunctionKey Read(int id)
+        protected override AccessPointFunctionKey GetEntity(int id)
         {
             return Owners.GetAccessPointFunctionKeyById(id);
         }
 
-        protected override void FillView(AccessPointFunctionKey assigned)
+        protected override void FillControls(AccessPointFunctionKey assigned)
         {
             var accessControllerId = AccessControllerId;
             var objects = Controllers.GetFunctionKeysAvaliableForAccessPoint(assigned.AccessPointID).ToList();
@@ -55,14 +55,14 @@ namespace Dratara.Racs.Application.Presenters.StandardView
             DialogView.FillControls(assigned);
         }
 
-        protected override void ReadView(AccessPointFunctionKey assigned)
+        protected override void ReadControls(AccessPointFunctionKey assigned)
         {
             assigned.FunctionKeyID = DialogView.FunctionKeyID;
             assigned.FunctionCode = DialogView.FunctionCode;
             assigned.ParameterValue = DialogView.ParameterValue;
         }
 
-        protected override void Update(AccessPointFunctionKey original, AccessPointFunctionKey modified, bool clientWins)
+        protected override void UpdateEntity(AccessPointFunctionKey original, AccessPointFunctionKey modified, bool clientWins)
         {
             Owners.UpdateAccessPointFunctionKey(original, modified, clientWins);
         }

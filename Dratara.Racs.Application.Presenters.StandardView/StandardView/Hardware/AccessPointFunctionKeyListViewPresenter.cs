@@ -22,17 +22,17 @@ namespace Dratara.Racs.Application.Presenters.StandardView
             get { return GetProxyService<IAccessPointProxyService>(); }
         }
 
-        protected override IList<AccessPointFunctionKey> ReadAll()
+        protected override IEnumerable<AccessPointFunctionKey> GetEntities()
         {
             return Owners.GetAccessPointFunctionKeys(OwnerId);
         }
 
-        protected override AccessPointFunctionKey Read(int id)
+        protected override AccessPointFunctionKey GetEntity(int id)
         {
             return Owners.GetAccessPointFunctionKeyById(id);
         }
 
-        protected override void Fill(AccessPointFunctionKey[] assigned)
+        protected override void FillControls(AccessPointFunctionKey[] assigned)
         {
             var accessControllerId = Owners.GetById(OwnerId)?.AccessControllerID ?? 0;
             ListView.FillFunctionKeys(GetProxyService<IAccessControllerProxyService>().GetFunctionKeysByControllerId(accessControllerId));
@@ -42,15 +42,15 @@ namespace Dratara.Racs.Application.Presenters.StandardView
 
         protected override IAddViewPresenter CreateAddViewPresenter()
         {
-            return ViewPresenterManager.CreatePresenterInstance<IAccessPointFunctionKeyAddViewPresenter>();
+            return PresenterManager.CreatePresenterInstance<IAccessPointFunctionKeyAddViewPresenter>();
         }
 
         protected override IEditViewPresenter CreateEditViewPresenter(int id)
         {
-            return ViewPresenterManager.CreatePresenterInstance<IAccessPointFunctionKeyEditViewPresenter>(id.ToString());
+            return PresenterManager.CreatePresenterInstance<IAccessPointFunctionKeyEditViewPresenter>(id.ToString());
         }
 
-        protected override void Delete(AccessPointFunctionKey assigned)
+        protected override void DeleteEntity(AccessPointFunctionKey assigned)
         {
             Owners.RemoveAssignedAccessPointFunctionKey(Owners.GetById(OwnerId), assigned.ID);
         }

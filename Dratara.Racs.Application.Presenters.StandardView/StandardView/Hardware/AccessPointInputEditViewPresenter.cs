@@ -12,7 +12,7 @@ namespace Dratara.Racs.Application.Presenters.StandardView
 {
     /// <summary>The edit dialog of one of the inputs an access point uses: the input, its function and parameter.</summary>
     [ViewPresenter]
-    public class AccessPointInputEditViewPresenter : HardwareEditViewPresenter<IAccessPointInputEditView, AccessPointInput>, IAccessPointInputEditViewPresenter, IAccessPointInputEditViewEvents
+    public class AccessPointInputEditViewPresenter : EntityEditViewPresenter<IAccessPointInputEditView, AccessPointInput>, IAccessPointInputEditViewPresenter, IAccessPointInputEditViewEvents
     {
         public AccessPointInputEditViewPresenter(IServiceProvider services, string viewRunParameters)
             : base(services, viewRunParameters)
@@ -31,15 +31,15 @@ namespace Dratara.Racs.Application.Presenters.StandardView
 
         private int AccessControllerId
         {
-            get { return Owners.GetById(Entity.AccessPointID)?.AccessControllerID ?? 0; }
+            get { return Owners.GetById(Original.AccessPointID)?.AccessControllerID ?? 0; }
         }
 
-        protected override AccessPointInput Read(int id)
+        protected override AccessPointInput GetEntity(int id)
         {
             return Owners.GetAccessPointInputById(id);
         }
 
-        protected override void FillView(AccessPointInput assigned)
+        protected override void FillControls(AccessPointInput assigned)
         {
             var accessControllerId = AccessControllerId;
             var objects = Controllers.GetInputsAvaliableForAccessPoint(assigned.AccessPointID).ToList();
@@ -55,14 +55,14 @@ namespace Dratara.Racs.Application.Presenters.StandardView
             DialogView.FillControls(assigned);
         }
 
-        protected override void ReadView(AccessPointInput assigned)
+        protected override void ReadControls(AccessPointInput assigned)
         {
             assigned.InputID = DialogView.InputID;
             assigned.FunctionCode = DialogView.FunctionCode;
             assigned.ParameterValue = DialogView.ParameterValue;
         }
 
-        protected override void Update(AccessPointInput original, AccessPointInput modified, bool clientWins)
+        protected override void UpdateEntity(AccessPointInput original, AccessPointInput modified, bool clientWins)
         {
             Owners.UpdateAccessPointInput(original, modified, clientWins);
         }

@@ -22,17 +22,17 @@ namespace Dratara.Racs.Application.Presenters.StandardView
             get { return GetProxyService<IAccessPointProxyService>(); }
         }
 
-        protected override IList<AccessPointInput> ReadAll()
+        protected override IEnumerable<AccessPointInput> GetEntities()
         {
             return Owners.GetAccessPointInputs(OwnerId);
         }
 
-        protected override AccessPointInput Read(int id)
+        protected override AccessPointInput GetEntity(int id)
         {
             return Owners.GetAccessPointInputById(id);
         }
 
-        protected override void Fill(AccessPointInput[] assigned)
+        protected override void FillControls(AccessPointInput[] assigned)
         {
             var accessControllerId = Owners.GetById(OwnerId)?.AccessControllerID ?? 0;
             ListView.FillInputs(GetProxyService<IAccessControllerProxyService>().GetInputsByControllerId(accessControllerId));
@@ -42,15 +42,15 @@ namespace Dratara.Racs.Application.Presenters.StandardView
 
         protected override IAddViewPresenter CreateAddViewPresenter()
         {
-            return ViewPresenterManager.CreatePresenterInstance<IAccessPointInputAddViewPresenter>();
+            return PresenterManager.CreatePresenterInstance<IAccessPointInputAddViewPresenter>();
         }
 
         protected override IEditViewPresenter CreateEditViewPresenter(int id)
         {
-            return ViewPresenterManager.CreatePresenterInstance<IAccessPointInputEditViewPresenter>(id.ToString());
+            return PresenterManager.CreatePresenterInstance<IAccessPointInputEditViewPresenter>(id.ToString());
         }
 
-        protected override void Delete(AccessPointInput assigned)
+        protected override void DeleteEntity(AccessPointInput assigned)
         {
             Owners.RemoveAssignedAccessPointInput(Owners.GetById(OwnerId), assigned.ID);
         }

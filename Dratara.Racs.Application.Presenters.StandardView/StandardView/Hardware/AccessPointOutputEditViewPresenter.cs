@@ -12,7 +12,7 @@ namespace Dratara.Racs.Application.Presenters.StandardView
 {
     /// <summary>The edit dialog of one of the outputs an access point uses: the output, its function and parameter.</summary>
     [ViewPresenter]
-    public class AccessPointOutputEditViewPresenter : HardwareEditViewPresenter<IAccessPointOutputEditView, AccessPointOutput>, IAccessPointOutputEditViewPresenter, IAccessPointOutputEditViewEvents
+    public class AccessPointOutputEditViewPresenter : EntityEditViewPresenter<IAccessPointOutputEditView, AccessPointOutput>, IAccessPointOutputEditViewPresenter, IAccessPointOutputEditViewEvents
     {
         public AccessPointOutputEditViewPresenter(IServiceProvider services, string viewRunParameters)
             : base(services, viewRunParameters)
@@ -31,15 +31,15 @@ namespace Dratara.Racs.Application.Presenters.StandardView
 
         private int AccessControllerId
         {
-            get { return Owners.GetById(Entity.AccessPointID)?.AccessControllerID ?? 0; }
+            get { return Owners.GetById(Original.AccessPointID)?.AccessControllerID ?? 0; }
         }
 
-        protected override AccessPointOutput Read(int id)
+        protected override AccessPointOutput GetEntity(int id)
         {
             return Owners.GetAccessPointOutputById(id);
         }
 
-        protected override void FillView(AccessPointOutput assigned)
+        protected override void FillControls(AccessPointOutput assigned)
         {
             var accessControllerId = AccessControllerId;
             var objects = Controllers.GetOutputsAvaliableForAccessPoint(assigned.AccessPointID).ToList();
@@ -53,14 +53,14 @@ namespace Dratara.Racs.Application.Presenters.StandardView
             DialogView.FillControls(assigned, new List<ListItem>());
         }
 
-        protected override void ReadView(AccessPointOutput assigned)
+        protected override void ReadControls(AccessPointOutput assigned)
         {
             assigned.OutputID = DialogView.OutputID;
             assigned.FunctionCode = DialogView.FunctionCode;
             assigned.ParameterValue = DialogView.ParameterValue;
         }
 
-        protected override void Update(AccessPointOutput original, AccessPointOutput modified, bool clientWins)
+        protected override void UpdateEntity(AccessPointOutput original, AccessPointOutput modified, bool clientWins)
         {
             Owners.UpdateAccessPointOutput(original, modified, clientWins);
         }

@@ -22,17 +22,17 @@ namespace Dratara.Racs.Application.Presenters.StandardView
             get { return GetProxyService<IAccessPointProxyService>(); }
         }
 
-        protected override IList<AccessPointOutput> ReadAll()
+        protected override IEnumerable<AccessPointOutput> GetEntities()
         {
             return Owners.GetAccessPointOutputs(OwnerId);
         }
 
-        protected override AccessPointOutput Read(int id)
+        protected override AccessPointOutput GetEntity(int id)
         {
             return Owners.GetAccessPointOutputById(id);
         }
 
-        protected override void Fill(AccessPointOutput[] assigned)
+        protected override void FillControls(AccessPointOutput[] assigned)
         {
             var accessControllerId = Owners.GetById(OwnerId)?.AccessControllerID ?? 0;
             ListView.FillOutputs(GetProxyService<IAccessControllerProxyService>().GetOutputsByControllerId(accessControllerId));
@@ -42,15 +42,15 @@ namespace Dratara.Racs.Application.Presenters.StandardView
 
         protected override IAddViewPresenter CreateAddViewPresenter()
         {
-            return ViewPresenterManager.CreatePresenterInstance<IAccessPointOutputAddViewPresenter>();
+            return PresenterManager.CreatePresenterInstance<IAccessPointOutputAddViewPresenter>();
         }
 
         protected override IEditViewPresenter CreateEditViewPresenter(int id)
         {
-            return ViewPresenterManager.CreatePresenterInstance<IAccessPointOutputEditViewPresenter>(id.ToString());
+            return PresenterManager.CreatePresenterInstance<IAccessPointOutputEditViewPresenter>(id.ToString());
         }
 
-        protected override void Delete(AccessPointOutput assigned)
+        protected override void DeleteEntity(AccessPointOutput assigned)
         {
             Owners.RemoveAssignedAccessPointOutput(Owners.GetById(OwnerId), assigned.ID);
         }

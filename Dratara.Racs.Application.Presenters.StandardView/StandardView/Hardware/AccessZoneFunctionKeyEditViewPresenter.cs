@@ -12,7 +12,7 @@ namespace Dratara.Racs.Application.Presenters.StandardView
 {
     /// <summary>The edit dialog of one of the function keys an access zone uses: the function key, its function and parameter.</summary>
     [ViewPresenter]
-    public class AccessZoneFunctionKeyEditViewPresenter : HardwareEditViewPresenter<IAccessZoneFunctionKeyEditView, AccessZoneFunctionKey>, IAccessZoneFunctionKeyEditViewPresenter, IAccessZoneFunctionKeyEditViewEvents
+    public class AccessZoneFunctionKeyEditViewPresenter : EntityEditViewPresenter<IAccessZoneFunctionKeyEditView, AccessZoneFunctionKey>, IAccessZoneFunctionKeyEditViewPresenter, IAccessZoneFunctionKeyEditViewEvents
     {
         public AccessZoneFunctionKeyEditViewPresenter(IServiceProvider services, string viewRunParameters)
             : base(services, viewRunParameters)
@@ -31,15 +31,15 @@ namespace Dratara.Racs.Application.Presenters.StandardView
 
         private int AccessControllerId
         {
-            get { return Owners.GetById(Entity.AccessZoneID)?.AccessControllerID ?? 0; }
+            get { return Owners.GetById(Original.AccessZoneID)?.AccessControllerID ?? 0; }
         }
 
-        protected override AccessZoneFunctionKey Read(int id)
+        protected override AccessZoneFunctionKey GetEntity(int id)
         {
             return Owners.GetAccessZoneFunctionKeyById(id);
         }
 
-        protected override void FillView(AccessZoneFunctionKey assigned)
+        protected override void FillControls(AccessZoneFunctionKey assigned)
         {
             var accessControllerId = AccessControllerId;
             var objects = Controllers.GetFunctionKeysAvaliableForAccessZone(assigned.AccessZoneID).ToList();
@@ -55,13 +55,13 @@ namespace Dratara.Racs.Application.Presenters.StandardView
             DialogView.FillControls(assigned);
         }
 
-        protected override void ReadView(AccessZoneFunctionKey assigned)
+        protected override void ReadControls(AccessZoneFunctionKey assigned)
         {
             assigned.FunctionKeyID = DialogView.FunctionKeyID;
             assigned.FunctionCode = DialogView.FunctionCode;
         }
 
-        protected override void Update(AccessZoneFunctionKey original, AccessZoneFunctionKey modified, bool clientWins)
+        protected override void UpdateEntity(AccessZoneFunctionKey original, AccessZoneFunctionKey modified, bool clientWins)
         {
             Owners.UpdateAccessZoneFunctionKey(original, modified, clientWins);
         }

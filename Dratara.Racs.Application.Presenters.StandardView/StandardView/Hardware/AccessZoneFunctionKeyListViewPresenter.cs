@@ -22,17 +22,17 @@ namespace Dratara.Racs.Application.Presenters.StandardView
             get { return GetProxyService<IAccessZoneProxyService>(); }
         }
 
-        protected override IList<AccessZoneFunctionKey> ReadAll()
+        protected override IEnumerable<AccessZoneFunctionKey> GetEntities()
         {
             return Owners.GetAccessZoneFunctionKeys(OwnerId);
         }
 
-        protected override AccessZoneFunctionKey Read(int id)
+        protected override AccessZoneFunctionKey GetEntity(int id)
         {
             return Owners.GetAccessZoneFunctionKeyById(id);
         }
 
-        protected override void Fill(AccessZoneFunctionKey[] assigned)
+        protected override void FillControls(AccessZoneFunctionKey[] assigned)
         {
             var accessControllerId = Owners.GetById(OwnerId)?.AccessControllerID ?? 0;
             ListView.FillFunctionKeys(GetProxyService<IAccessControllerProxyService>().GetFunctionKeysByControllerId(accessControllerId));
@@ -42,15 +42,15 @@ namespace Dratara.Racs.Application.Presenters.StandardView
 
         protected override IAddViewPresenter CreateAddViewPresenter()
         {
-            return ViewPresenterManager.CreatePresenterInstance<IAccessZoneFunctionKeyAddViewPresenter>();
+            return PresenterManager.CreatePresenterInstance<IAccessZoneFunctionKeyAddViewPresenter>();
         }
 
         protected override IEditViewPresenter CreateEditViewPresenter(int id)
         {
-            return ViewPresenterManager.CreatePresenterInstance<IAccessZoneFunctionKeyEditViewPresenter>(id.ToString());
+            return PresenterManager.CreatePresenterInstance<IAccessZoneFunctionKeyEditViewPresenter>(id.ToString());
         }
 
-        protected override void Delete(AccessZoneFunctionKey assigned)
+        protected override void DeleteEntity(AccessZoneFunctionKey assigned)
         {
             Owners.RemoveAssignedAccessZoneFunctionKey(Owners.GetById(OwnerId), assigned.ID);
         }

@@ -12,7 +12,7 @@ namespace Dratara.Racs.Application.Presenters.StandardView
 {
     /// <summary>The edit dialog of one of the inputs an access zone uses: the input, its function and parameter.</summary>
     [ViewPresenter]
-    public class AccessZoneInputEditViewPresenter : HardwareEditViewPresenter<IAccessZoneInputEditView, AccessZoneInput>, IAccessZoneInputEditViewPresenter, IAccessZoneInputEditViewEvents
+    public class AccessZoneInputEditViewPresenter : EntityEditViewPresenter<IAccessZoneInputEditView, AccessZoneInput>, IAccessZoneInputEditViewPresenter, IAccessZoneInputEditViewEvents
     {
         public AccessZoneInputEditViewPresenter(IServiceProvider services, string viewRunParameters)
             : base(services, viewRunParameters)
@@ -31,15 +31,15 @@ namespace Dratara.Racs.Application.Presenters.StandardView
 
         private int AccessControllerId
         {
-            get { return Owners.GetById(Entity.AccessZoneID)?.AccessControllerID ?? 0; }
+            get { return Owners.GetById(Original.AccessZoneID)?.AccessControllerID ?? 0; }
         }
 
-        protected override AccessZoneInput Read(int id)
+        protected override AccessZoneInput GetEntity(int id)
         {
             return Owners.GetAccessZoneInputById(id);
         }
 
-        protected override void FillView(AccessZoneInput assigned)
+        protected override void FillControls(AccessZoneInput assigned)
         {
             var accessControllerId = AccessControllerId;
             var objects = Controllers.GetInputsAvaliableForAccessZone(assigned.AccessZoneID).ToList();
@@ -55,14 +55,14 @@ namespace Dratara.Racs.Application.Presenters.StandardView
             DialogView.FillControls(assigned);
         }
 
-        protected override void ReadView(AccessZoneInput assigned)
+        protected override void ReadControls(AccessZoneInput assigned)
         {
             assigned.InputID = DialogView.InputID;
             assigned.FunctionCode = DialogView.FunctionCode;
             assigned.ParameterValue = DialogView.ParameterValue;
         }
 
-        protected override void Update(AccessZoneInput original, AccessZoneInput modified, bool clientWins)
+        protected override void UpdateEntity(AccessZoneInput original, AccessZoneInput modified, bool clientWins)
         {
             Owners.UpdateAccessZoneInput(original, modified, clientWins);
         }

@@ -22,17 +22,17 @@ namespace Dratara.Racs.Application.Presenters.StandardView
             get { return GetProxyService<IAccessZoneProxyService>(); }
         }
 
-        protected override IList<AccessZoneInput> ReadAll()
+        protected override IEnumerable<AccessZoneInput> GetEntities()
         {
             return Owners.GetAccessZoneInputs(OwnerId);
         }
 
-        protected override AccessZoneInput Read(int id)
+        protected override AccessZoneInput GetEntity(int id)
         {
             return Owners.GetAccessZoneInputById(id);
         }
 
-        protected override void Fill(AccessZoneInput[] assigned)
+        protected override void FillControls(AccessZoneInput[] assigned)
         {
             var accessControllerId = Owners.GetById(OwnerId)?.AccessControllerID ?? 0;
             ListView.FillInputs(GetProxyService<IAccessControllerProxyService>().GetInputsByControllerId(accessControllerId));
@@ -42,15 +42,15 @@ namespace Dratara.Racs.Application.Presenters.StandardView
 
         protected override IAddViewPresenter CreateAddViewPresenter()
         {
-            return ViewPresenterManager.CreatePresenterInstance<IAccessZoneInputAddViewPresenter>();
+            return PresenterManager.CreatePresenterInstance<IAccessZoneInputAddViewPresenter>();
         }
 
         protected override IEditViewPresenter CreateEditViewPresenter(int id)
         {
-            return ViewPresenterManager.CreatePresenterInstance<IAccessZoneInputEditViewPresenter>(id.ToString());
+            return PresenterManager.CreatePresenterInstance<IAccessZoneInputEditViewPresenter>(id.ToString());
         }
 
-        protected override void Delete(AccessZoneInput assigned)
+        protected override void DeleteEntity(AccessZoneInput assigned)
         {
             Owners.RemoveAssignedAccessZoneInput(Owners.GetById(OwnerId), assigned.ID);
         }

@@ -12,7 +12,7 @@ namespace Dratara.Racs.Application.Presenters.StandardView
 {
     /// <summary>The edit dialog of one of the outputs an access zone uses: the output, its function and parameter.</summary>
     [ViewPresenter]
-    public class AccessZoneOutputEditViewPresenter : HardwareEditViewPresenter<IAccessZoneOutputEditView, AccessZoneOutput>, IAccessZoneOutputEditViewPresenter, IAccessZoneOutputEditViewEvents
+    public class AccessZoneOutputEditViewPresenter : EntityEditViewPresenter<IAccessZoneOutputEditView, AccessZoneOutput>, IAccessZoneOutputEditViewPresenter, IAccessZoneOutputEditViewEvents
     {
         public AccessZoneOutputEditViewPresenter(IServiceProvider services, string viewRunParameters)
             : base(services, viewRunParameters)
@@ -31,15 +31,15 @@ namespace Dratara.Racs.Application.Presenters.StandardView
 
         private int AccessControllerId
         {
-            get { return Owners.GetById(Entity.AccessZoneID)?.AccessControllerID ?? 0; }
+            get { return Owners.GetById(Original.AccessZoneID)?.AccessControllerID ?? 0; }
         }
 
-        protected override AccessZoneOutput Read(int id)
+        protected override AccessZoneOutput GetEntity(int id)
         {
             return Owners.GetAccessZoneOutputById(id);
         }
 
-        protected override void FillView(AccessZoneOutput assigned)
+        protected override void FillControls(AccessZoneOutput assigned)
         {
             var accessControllerId = AccessControllerId;
             var objects = Controllers.GetOutputsAvaliableForAccessZone(assigned.AccessZoneID).ToList();
@@ -53,13 +53,13 @@ namespace Dratara.Racs.Application.Presenters.StandardView
             DialogView.FillControls(assigned, new List<ListItem>());
         }
 
-        protected override void ReadView(AccessZoneOutput assigned)
+        protected override void ReadControls(AccessZoneOutput assigned)
         {
             assigned.OutputID = DialogView.OutputID;
             assigned.FunctionCode = DialogView.FunctionCode;
         }
 
-        protected override void Update(AccessZoneOutput original, AccessZoneOutput modified, bool clientWins)
+        protected override void UpdateEntity(AccessZoneOutput original, AccessZoneOutput modified, bool clientWins)
         {
             Owners.UpdateAccessZoneOutput(original, modified, clientWins);
         }

@@ -22,17 +22,17 @@ namespace Dratara.Racs.Application.Presenters.StandardView
             get { return GetProxyService<IAccessZoneProxyService>(); }
         }
 
-        protected override IList<AccessZoneOutput> ReadAll()
+        protected override IEnumerable<AccessZoneOutput> GetEntities()
         {
             return Owners.GetAccessZoneOutputs(OwnerId);
         }
 
-        protected override AccessZoneOutput Read(int id)
+        protected override AccessZoneOutput GetEntity(int id)
         {
             return Owners.GetAccessZoneOutputById(id);
         }
 
-        protected override void Fill(AccessZoneOutput[] assigned)
+        protected override void FillControls(AccessZoneOutput[] assigned)
         {
             var accessControllerId = Owners.GetById(OwnerId)?.AccessControllerID ?? 0;
             ListView.FillOutputs(GetProxyService<IAccessControllerProxyService>().GetOutputsByControllerId(accessControllerId));
@@ -42,15 +42,15 @@ namespace Dratara.Racs.Application.Presenters.StandardView
 
         protected override IAddViewPresenter CreateAddViewPresenter()
         {
-            return ViewPresenterManager.CreatePresenterInstance<IAccessZoneOutputAddViewPresenter>();
+            return PresenterManager.CreatePresenterInstance<IAccessZoneOutputAddViewPresenter>();
         }
 
         protected override IEditViewPresenter CreateEditViewPresenter(int id)
         {
-            return ViewPresenterManager.CreatePresenterInstance<IAccessZoneOutputEditViewPresenter>(id.ToString());
+            return PresenterManager.CreatePresenterInstance<IAccessZoneOutputEditViewPresenter>(id.ToString());
         }
 
-        protected override void Delete(AccessZoneOutput assigned)
+        protected override void DeleteEntity(AccessZoneOutput assigned)
         {
             Owners.RemoveAssignedAccessZoneOutput(Owners.GetById(OwnerId), assigned.ID);
         }

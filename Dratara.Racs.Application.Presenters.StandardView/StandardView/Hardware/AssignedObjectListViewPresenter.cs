@@ -10,7 +10,7 @@ namespace Dratara.Racs.Application.Presenters.StandardView
     /// MasterDetailsViewParameters.Id, else the view's run parameters; its add dialog gets it as
     /// AddViewParameters.Id.
     /// </summary>
-    public abstract class AssignedObjectListViewPresenter<TView, TAssigned> : HardwareListViewPresenter<TView, TAssigned>
+    public abstract class AssignedObjectListViewPresenter<TView, TAssigned> : EntityListViewPresenter<TView, TAssigned>
         where TView : class, IListView
         where TAssigned : class
     {
@@ -20,7 +20,7 @@ namespace Dratara.Racs.Application.Presenters.StandardView
         }
 
         /// <summary>The object whose inputs, outputs or function keys are listed.</summary>
-        protected int OwnerId
+        protected override int OwnerId
         {
             get
             {
@@ -31,8 +31,6 @@ namespace Dratara.Racs.Application.Presenters.StandardView
                 return int.TryParse(ViewRunParameters, out int id) ? id : 0;
             }
         }
-
-        protected abstract IAddViewPresenter CreateAddViewPresenter();
 
         protected override IAddViewPresenter CreateAddViewPresenter(out object addViewParameters)
         {

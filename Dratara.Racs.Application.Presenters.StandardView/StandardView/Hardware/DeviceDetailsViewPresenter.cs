@@ -8,19 +8,19 @@ namespace Dratara.Racs.Application.Presenters.StandardView
 {
     /// <summary>The details of a controller's device.</summary>
     [ViewPresenter]
-    public class DeviceDetailsViewPresenter : HardwareDetailsViewPresenter<IDeviceDetailsView, Device>, IDeviceDetailsViewEvents
+    public class DeviceDetailsViewPresenter : EntityDetailsViewPresenter<IDeviceDetailsView, Device>, IDeviceDetailsViewEvents
     {
         public DeviceDetailsViewPresenter(IServiceProvider services, string viewRunParameters)
             : base(services, viewRunParameters)
         {
         }
 
-        protected override Device Read(int id)
+        protected override Device GetEntity(int id)
         {
             return GetProxyService<IDeviceService>().GetById(id);
         }
 
-        protected override void Fill(Device device)
+        protected override void FillControls(Device device)
         {
             DetailsView.FillControls(device);
         }

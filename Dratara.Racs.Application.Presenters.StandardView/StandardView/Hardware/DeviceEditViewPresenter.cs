@@ -8,29 +8,29 @@ namespace Dratara.Racs.Application.Presenters.StandardView
 {
     /// <summary>The edit dialog of a controller's device (a module found on its bus): its name.</summary>
     [ViewPresenter]
-    public class DeviceEditViewPresenter : HardwareEditViewPresenter<IDeviceEditView, Device>, IDeviceEditViewEvents
+    public class DeviceEditViewPresenter : EntityEditViewPresenter<IDeviceEditView, Device>, IDeviceEditViewEvents
     {
         public DeviceEditViewPresenter(IServiceProvider services, string viewRunParameters)
             : base(services, viewRunParameters)
         {
         }
 
-        protected override Device Read(int id)
+        protected override Device GetEntity(int id)
         {
             return GetProxyService<IDeviceService>().GetById(id);
         }
 
-        protected override void FillView(Device device)
+        protected override void FillControls(Device device)
         {
             DialogView.FillControls(device);
         }
 
-        protected override void ReadView(Device device)
+        protected override void ReadControls(Device device)
         {
             device.Name = DialogView.DeviceName;
         }
 
-        protected override void Update(Device original, Device modified, bool clientWins)
+        protected override void UpdateEntity(Device original, Device modified, bool clientWins)
         {
             GetProxyService<IDeviceService>().Update(original, modified, clientWins);
         }

@@ -16,7 +16,7 @@ namespace Dratara.Racs.Application.Presenters.StandardView
     /// are found on the controller's bus, not added here.
     /// </summary>
     [ViewPresenter]
-    public class DeviceListViewPresenter : HardwareListViewPresenter<IDeviceListView, Device>, IDeviceListViewEvents
+    public class DeviceListViewPresenter : EntityListViewPresenter<IDeviceListView, Device>, IDeviceListViewEvents
     {
         public DeviceListViewPresenter(IServiceProvider services, string viewRunParameters)
             : base(services, viewRunParameters)
@@ -28,7 +28,7 @@ namespace Dratara.Racs.Application.Presenters.StandardView
             get { return GetProxyService<IDeviceService>(); }
         }
 
-        protected override IList<Device> ReadAll()
+        protected override IEnumerable<Device> GetEntities()
         {
             var accessControllerId = InputListViewPresenter.GetAccessControllerId(MasterDetailsViewParameters, ViewRunParameters, "_Devices");
             if (accessControllerId.HasValue)
@@ -43,12 +43,12 @@ namespace Dratara.Racs.Application.Presenters.StandardView
             return Devices.GetAllListItems();
         }
 
-        protected override Device Read(int id)
+        protected override Device GetEntity(int id)
         {
             return Devices.GetById(id);
         }
 
-        protected override void Fill(Device[] devices)
+        protected override void FillControls(Device[] devices)
         {
             ListView.FillControls(devices);
         }
@@ -58,14 +58,14 @@ namespace Dratara.Racs.Application.Presenters.StandardView
             return new DeviceEditViewPresenter(Services, id.ToString());
         }
 
-        protected override void Delete(Device device)
+        protected override void DeleteEntity(Device device)
         {
             Devices.Delete(device, true);
         }
 
         private Device SelectedDevice
         {
-            get { return SelectedRowId == null || ListView.IsSelectedFilterRow ? null : Read(Convert.ToInt32(SelectedRowId)); }
+            get { return SelectedRowId == null || ListView.IsSelectedFilterRow ? null : GetEntity(Convert.ToInt32(SelectedRowId)); }
         }
 
         /// <summary>Opens the device choice of the focused device; the replacement itself is the device node's.</summary>
@@ -74,7 +74,7 @@ namespace Dratara.Racs.Application.Presenters.StandardView
             var device = SelectedDevice;
             if (device != null)
             {
-                ViewPresenterManager.CreatePresenterInstance<IDeviceSelectViewPresenter>(device.ID.ToString())
+                PresenterManager.CreatePresenterInstance<IDeviceSelectViewPresenter>(device.ID.ToString())
                     .ShowDialog(result => { }, new AssignViewParameters { Id = device.ID }, View);
             }
         }
@@ -84,7 +84,7 @@ namespace Dratara.Racs.Application.Presenters.StandardView
             var device = SelectedDevice;
             if (device != null)
             {
-                ViewPresenterManager.CreatePresenterInstance<IDeviceObjectInputReadStateViewPresenter>(device.ID.ToString())
+                PresenterManager.CreatePresenterInstance<IDeviceObjectInputReadStateViewPresenter>(device.ID.ToString())
                     .ShowDialog(result => { }, new AssignViewParameters { Id = device.ID }, View);
             }
         }

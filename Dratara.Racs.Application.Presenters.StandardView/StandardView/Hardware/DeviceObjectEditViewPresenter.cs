@@ -1,4 +1,5 @@
 using Dratara.Application.Presenters.Core;
+using Dratara.Application.Presenters.StandardView.Core;
 using Dratara.Domain.Common.Entities;
 using Dratara.Racs.Application.Services.Data;
 using Dratara.Racs.Application.Views.StandardView;
@@ -8,7 +9,7 @@ namespace Dratara.Racs.Application.Presenters.StandardView
 {
     /// <summary>The edit dialog of an object of a device (an input, output, reader... of a module): the name it is shown by.</summary>
     [ViewPresenter]
-    public class DeviceObjectEditViewPresenter : HardwareEditViewPresenter<IDeviceObjectEditView, DeviceObject>, IDeviceObjectEditViewPresenter,
+    public class DeviceObjectEditViewPresenter : EntityEditViewPresenter<IDeviceObjectEditView, DeviceObject>, IDeviceObjectEditViewPresenter,
         IDeviceObjectEditViewEvents
     {
         public DeviceObjectEditViewPresenter(IServiceProvider services, string viewRunParameters)
@@ -16,27 +17,32 @@ namespace Dratara.Racs.Application.Presenters.StandardView
         {
         }
 
-        protected override DeviceObject Read(int id)
+        protected override DeviceObject GetEntity(int id)
         {
             return GetProxyService<IDeviceService>().GetDeviceObjectById(id);
         }
 
-        protected override void FillView(DeviceObject deviceObject)
+        protected override void FillControls(DeviceObject deviceObject)
         {
             DialogView.FillControls(deviceObject);
         }
 
-        protected override void ReadView(DeviceObject deviceObject)
+        protected override void ReadControls(DeviceObject deviceObject)
         {
             deviceObject.DisplayName = DialogView.DeviceObjectName;
         }
 
-        protected override void Update(DeviceObject original, DeviceObject modified, bool clientWins)
+        protected override void UpdateEntity(DeviceObject original, DeviceObject modified, bool clientWins)
         {
             GetProxyService<IDeviceService>().UpdateDeviceObject(original, modified, clientWins);
         }
 
-        protected override IOptimisticConcurrencyOverwritingPresenter CreateOptimisticConcurrencyViewPresenter()
+        protected override bool CloseAfterOverwrite
+        {
+            get { return true; }
+        }
+
+        protected override IDialogPresenter CreateOptimisticConcurrencyViewPresenter()
         {
             return new DeviceObjectOptimisticConcurrencyViewPresenter(Services, ViewRunParameters);
         }

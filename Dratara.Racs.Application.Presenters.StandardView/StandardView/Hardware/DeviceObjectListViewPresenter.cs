@@ -29,17 +29,17 @@ namespace Dratara.Racs.Application.Presenters.StandardView
             get { return GetProxyService<IDeviceService>(); }
         }
 
-        protected override IList<DeviceObject> ReadAll()
+        protected override IEnumerable<DeviceObject> GetEntities()
         {
             return Devices.GetDeviceObjectsByDeviceId(OwnerId);
         }
 
-        protected override DeviceObject Read(int id)
+        protected override DeviceObject GetEntity(int id)
         {
             return Devices.GetDeviceObjectById(id);
         }
 
-        protected override void Fill(DeviceObject[] deviceObjects)
+        protected override void FillControls(DeviceObject[] deviceObjects)
         {
             ListView.FillControls(deviceObjects);
         }
@@ -51,7 +51,7 @@ namespace Dratara.Racs.Application.Presenters.StandardView
 
         protected override IEditViewPresenter CreateEditViewPresenter(int id)
         {
-            return ViewPresenterManager.CreatePresenterInstance<IDeviceObjectEditViewPresenter>(id.ToString());
+            return PresenterManager.CreatePresenterInstance<IDeviceObjectEditViewPresenter>(id.ToString());
         }
 
         public void OnSetOutputPatternCommand()
@@ -59,7 +59,7 @@ namespace Dratara.Racs.Application.Presenters.StandardView
             if (SelectedRowId != null)
             {
                 var id = Convert.ToInt32(SelectedRowId);
-                ViewPresenterManager.CreatePresenterInstance<IDeviceObjectOutputSetPatternViewPresenter>(id.ToString())
+                PresenterManager.CreatePresenterInstance<IDeviceObjectOutputSetPatternViewPresenter>(id.ToString())
                     .ShowDialog(result => { }, new EditViewParameters { Id = id }, View);
             }
         }
@@ -67,7 +67,7 @@ namespace Dratara.Racs.Application.Presenters.StandardView
         /// <summary>Has the focused output's controller set it again as its links say.</summary>
         public void OnRefreshOutputCommand()
         {
-            var deviceObject = SelectedRowId == null ? null : Read(Convert.ToInt32(SelectedRowId));
+            var deviceObject = SelectedRowId == null ? null : GetEntity(Convert.ToInt32(SelectedRowId));
             if (deviceObject == null)
             {
                 return;

@@ -10,17 +10,16 @@ namespace Dratara.Racs.Application.Presenters.StandardView
     /// <summary>The concurrency dialog of the device object edit dialog.</summary>
     [ViewPresenter]
     public class DeviceObjectOptimisticConcurrencyViewPresenter
-        : HardwareOptimisticConcurrencyViewPresenter<IDeviceObjectOptimisticConcurrencyView, DeviceObject>, IDeviceObjectOptimisticConcurrencyViewEvents
+        : EntityOptimisticConcurrencyViewPresenter<IDeviceObjectOptimisticConcurrencyView, DeviceObject>, IDeviceObjectOptimisticConcurrencyViewEvents
     {
         public DeviceObjectOptimisticConcurrencyViewPresenter(IServiceProvider services, string viewRunParameters)
             : base(services, viewRunParameters)
         {
         }
 
-        protected override bool FillView()
+        protected override void FillControls(DeviceObject original, DeviceObject current, DeviceObject stored)
         {
-            DialogView.FillControls(Parameters.Original, Parameters.Current, Parameters.Stored);
-            return true;
+            DialogView.FillControls(original, current, stored);
         }
 
         protected override void Overwrite(DeviceObject stored, DeviceObject current)

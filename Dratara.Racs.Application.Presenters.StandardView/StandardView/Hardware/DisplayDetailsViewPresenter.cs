@@ -9,19 +9,19 @@ namespace Dratara.Racs.Application.Presenters.StandardView
 {
     /// <summary>The details of a display, with what its device object is.</summary>
     [ViewPresenter]
-    public class DisplayDetailsViewPresenter : HardwareDetailsViewPresenter<IDisplayDetailsView, Display>, IDisplayDetailsViewEvents
+    public class DisplayDetailsViewPresenter : EntityDetailsViewPresenter<IDisplayDetailsView, Display>, IDisplayDetailsViewEvents
     {
         public DisplayDetailsViewPresenter(IServiceProvider services, string viewRunParameters)
             : base(services, viewRunParameters)
         {
         }
 
-        protected override Display Read(int id)
+        protected override Display GetEntity(int id)
         {
             return GetProxyService<IAccessControllerProxyService>().GetDisplayById(id);
         }
 
-        protected override void Fill(Display display)
+        protected override void FillControls(Display display)
         {
             DetailsView.FillControls(display);
             var deviceObject = new ControllerObjectLists(Services.GetService<IServerProxy>()).GetDeviceObject(display.DeviceObjectID);

@@ -9,7 +9,7 @@ namespace Dratara.Racs.Application.Presenters.StandardView
 {
     /// <summary>The edit dialog of a controller's display: its name, description and device object.</summary>
     [ViewPresenter]
-    public class DisplayEditViewPresenter : HardwareEditViewPresenter<IDisplayEditView, Display>, IDisplayEditViewPresenter,
+    public class DisplayEditViewPresenter : EntityEditViewPresenter<IDisplayEditView, Display>, IDisplayEditViewPresenter,
         IDisplayEditViewEvents
     {
         public DisplayEditViewPresenter(IServiceProvider services, string viewRunParameters)
@@ -22,26 +22,26 @@ namespace Dratara.Racs.Application.Presenters.StandardView
             get { return new ControllerObjectLists(Services.GetService<IServerProxy>()); }
         }
 
-        protected override Display Read(int id)
+        protected override Display GetEntity(int id)
         {
             return GetProxyService<IAccessControllerProxyService>().GetDisplayById(id);
         }
 
-        protected override void FillView(Display display)
+        protected override void FillControls(Display display)
         {
             DialogView.FillControls(display,
                 Lists.GetAvailableDeviceObjects(display.AccessControllerID, DeviceObjectKind.Display, display.DeviceObjectID));
             OnDeviceObjectChanged();
         }
 
-        protected override void ReadView(Display display)
+        protected override void ReadControls(Display display)
         {
             display.Name = DialogView.DisplayName;
             display.Description = DialogView.Description;
             display.DeviceObjectID = DialogView.DeviceObjectID;
         }
 
-        protected override void Update(Display original, Display modified, bool clientWins)
+        protected override void UpdateEntity(Display original, Display modified, bool clientWins)
         {
             GetProxyService<IAccessControllerProxyService>().UpdateDisplay(original, modified, clientWins);
         }

@@ -11,7 +11,7 @@ namespace Dratara.Racs.Application.Presenters.StandardView
     /// code) and the object (the parameter).
     /// </summary>
     [ViewPresenter]
-    public class DisplayLineEditViewPresenter : HardwareEditViewPresenter<IDisplayLineEditView, DisplayLine>, IDisplayLineEditViewPresenter,
+    public class DisplayLineEditViewPresenter : EntityEditViewPresenter<IDisplayLineEditView, DisplayLine>, IDisplayLineEditViewPresenter,
         IDisplayLineEditViewEvents
     {
         public DisplayLineEditViewPresenter(IServiceProvider services, string viewRunParameters)
@@ -19,24 +19,24 @@ namespace Dratara.Racs.Application.Presenters.StandardView
         {
         }
 
-        protected override DisplayLine Read(int id)
+        protected override DisplayLine GetEntity(int id)
         {
             return GetProxyService<IAccessControllerProxyService>().GetDisplayLineById(id);
         }
 
-        protected override void FillView(DisplayLine displayLine)
+        protected override void FillControls(DisplayLine displayLine)
         {
             DialogView.FillFunctions(new DisplayFunction[0]);
             DialogView.FillControls(displayLine);
         }
 
-        protected override void ReadView(DisplayLine displayLine)
+        protected override void ReadControls(DisplayLine displayLine)
         {
             displayLine.ObjectType = (short)DialogView.FunctionCode;
             displayLine.ObjectID = DialogView.ParameterValue;
         }
 
-        protected override void Update(DisplayLine original, DisplayLine modified, bool clientWins)
+        protected override void UpdateEntity(DisplayLine original, DisplayLine modified, bool clientWins)
         {
             GetProxyService<IAccessControllerProxyService>().UpdateDisplayLine(original, modified);
         }

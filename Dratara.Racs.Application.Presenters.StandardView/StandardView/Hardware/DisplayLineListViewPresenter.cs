@@ -18,17 +18,17 @@ namespace Dratara.Racs.Application.Presenters.StandardView
         {
         }
 
-        protected override IList<DisplayLine> ReadAll()
+        protected override IEnumerable<DisplayLine> GetEntities()
         {
             return GetProxyService<IAccessControllerProxyService>().GetDisplayLines(OwnerId);
         }
 
-        protected override DisplayLine Read(int id)
+        protected override DisplayLine GetEntity(int id)
         {
             return GetProxyService<IAccessControllerProxyService>().GetDisplayLineById(id);
         }
 
-        protected override void Fill(DisplayLine[] displayLines)
+        protected override void FillControls(DisplayLine[] displayLines)
         {
             ListView.FillControls(displayLines.ToList());
         }
@@ -40,7 +40,7 @@ namespace Dratara.Racs.Application.Presenters.StandardView
 
         protected override IEditViewPresenter CreateEditViewPresenter(int id)
         {
-            return ViewPresenterManager.CreatePresenterInstance<IDisplayLineEditViewPresenter>(id.ToString());
+            return PresenterManager.CreatePresenterInstance<IDisplayLineEditViewPresenter>(id.ToString());
         }
     }
 }

@@ -14,7 +14,7 @@ namespace Dratara.Racs.Application.Presenters.StandardView
     /// ID, else all of them.
     /// </summary>
     [ViewPresenter]
-    public class DisplayListViewPresenter : HardwareListViewPresenter<IDisplayListView, Display>, IDisplayListViewEvents
+    public class DisplayListViewPresenter : EntityListViewPresenter<IDisplayListView, Display>, IDisplayListViewEvents
     {
         public DisplayListViewPresenter(IServiceProvider services, string viewRunParameters)
             : base(services, viewRunParameters)
@@ -31,7 +31,7 @@ namespace Dratara.Racs.Application.Presenters.StandardView
             get { return InputListViewPresenter.GetAccessControllerId(MasterDetailsViewParameters, ViewRunParameters, "_Displays"); }
         }
 
-        protected override IList<Display> ReadAll()
+        protected override IEnumerable<Display> GetEntities()
         {
             if (AccessControllerId.HasValue)
             {
@@ -45,12 +45,12 @@ namespace Dratara.Racs.Application.Presenters.StandardView
             return AccessControllers.GetAllDisplays(false);
         }
 
-        protected override Display Read(int id)
+        protected override Display GetEntity(int id)
         {
             return AccessControllers.GetDisplayById(id);
         }
 
-        protected override void Fill(Display[] displays)
+        protected override void FillControls(Display[] displays)
         {
             ListView.FillControls(displays);
         }
@@ -58,15 +58,15 @@ namespace Dratara.Racs.Application.Presenters.StandardView
         protected override IAddViewPresenter CreateAddViewPresenter(out object addViewParameters)
         {
             addViewParameters = new AddViewParameters { Id = AccessControllerId ?? 0 };
-            return AccessControllerId.HasValue ? ViewPresenterManager.CreatePresenterInstance<IDisplayAddViewPresenter>() : null;
+            return AccessControllerId.HasValue ? PresenterManager.CreatePresenterInstance<IDisplayAddViewPresenter>() : null;
         }
 
         protected override IEditViewPresenter CreateEditViewPresenter(int id)
         {
-            return ViewPresenterManager.CreatePresenterInstance<IDisplayEditViewPresenter>(id.ToString());
+            return PresenterManager.CreatePresenterInstance<IDisplayEditViewPresenter>(id.ToString());
         }
 
-        protected override void Delete(Display display)
+        protected override void DeleteEntity(Display display)
         {
             AccessControllers.DeleteDisplay(AccessControllers.GetById(display.AccessControllerID.GetValueOrDefault()), true, display.ID);
         }

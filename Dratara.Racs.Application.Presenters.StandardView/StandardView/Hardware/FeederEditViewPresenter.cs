@@ -16,7 +16,7 @@ namespace Dratara.Racs.Application.Presenters.StandardView
     /// feeder of the terminal uses).
     /// </summary>
     [ViewPresenter]
-    public class FeederEditViewPresenter : HardwareEditViewPresenter<IFeederEditView, Feeder>, IFeederEditViewPresenter, IFeederEditViewEvents
+    public class FeederEditViewPresenter : EntityEditViewPresenter<IFeederEditView, Feeder>, IFeederEditViewPresenter, IFeederEditViewEvents
     {
         public FeederEditViewPresenter(IServiceProvider services, string viewRunParameters)
             : base(services, viewRunParameters)
@@ -38,12 +38,12 @@ namespace Dratara.Racs.Application.Presenters.StandardView
                 .Select(f => f.OrderFunctionKey.Value).ToArray();
         }
 
-        protected override Feeder Read(int id)
+        protected override Feeder GetEntity(int id)
         {
             return GetProxyService<IPosTerminalProxyService>().GetFeederById(id);
         }
 
-        protected override void FillView(Feeder feeder)
+        protected override void FillControls(Feeder feeder)
         {
             var serverProxy = Services.GetService<IServerProxy>();
             var posTerminals = GetProxyService<IPosTerminalProxyService>();
@@ -55,7 +55,7 @@ namespace Dratara.Racs.Application.Presenters.StandardView
             DialogView.FillControls(feeder);
         }
 
-        protected override void ReadView(Feeder feeder)
+        protected override void ReadControls(Feeder feeder)
         {
             feeder.Name = DialogView.FeederName;
             feeder.ProductID = DialogView.ProductID;
@@ -67,7 +67,7 @@ namespace Dratara.Racs.Application.Presenters.StandardView
             feeder.Description = DialogView.Description;
         }
 
-        protected override void Update(Feeder original, Feeder modified, bool clientWins)
+        protected override void UpdateEntity(Feeder original, Feeder modified, bool clientWins)
         {
             GetProxyService<IPosTerminalProxyService>().UpdateFeeder(original, modified, clientWins);
         }

@@ -23,32 +23,32 @@ namespace Dratara.Racs.Application.Presenters.StandardView
             get { return GetProxyService<IPosTerminalProxyService>(); }
         }
 
-        protected override IList<Feeder> ReadAll()
+        protected override IEnumerable<Feeder> GetEntities()
         {
             return PosTerminals.GetFeeders(OwnerId);
         }
 
-        protected override Feeder Read(int id)
+        protected override Feeder GetEntity(int id)
         {
             return PosTerminals.GetFeederById(id);
         }
 
-        protected override void Fill(Feeder[] feeders)
+        protected override void FillControls(Feeder[] feeders)
         {
             ListView.FillControls(feeders.ToList());
         }
 
         protected override IAddViewPresenter CreateAddViewPresenter()
         {
-            return ViewPresenterManager.CreatePresenterInstance<IFeederAddViewPresenter>();
+            return PresenterManager.CreatePresenterInstance<IFeederAddViewPresenter>();
         }
 
         protected override IEditViewPresenter CreateEditViewPresenter(int id)
         {
-            return ViewPresenterManager.CreatePresenterInstance<IFeederEditViewPresenter>(id.ToString());
+            return PresenterManager.CreatePresenterInstance<IFeederEditViewPresenter>(id.ToString());
         }
 
-        protected override void Delete(Feeder feeder)
+        protected override void DeleteEntity(Feeder feeder)
         {
             PosTerminals.DeleteFeeder(feeder.ID);
         }

@@ -9,19 +9,19 @@ namespace Dratara.Racs.Application.Presenters.StandardView
 {
     /// <summary>The details of a function key, with what its device object is.</summary>
     [ViewPresenter]
-    public class FunctionKeyDetailsViewPresenter : HardwareDetailsViewPresenter<IFunctionKeyDetailsView, FunctionKey>, IFunctionKeyDetailsViewEvents
+    public class FunctionKeyDetailsViewPresenter : EntityDetailsViewPresenter<IFunctionKeyDetailsView, FunctionKey>, IFunctionKeyDetailsViewEvents
     {
         public FunctionKeyDetailsViewPresenter(IServiceProvider services, string viewRunParameters)
             : base(services, viewRunParameters)
         {
         }
 
-        protected override FunctionKey Read(int id)
+        protected override FunctionKey GetEntity(int id)
         {
             return GetProxyService<IAccessControllerProxyService>().GetFunctionKeyById(id);
         }
 
-        protected override void Fill(FunctionKey functionKey)
+        protected override void FillControls(FunctionKey functionKey)
         {
             DetailsView.FillPressTypes(ControllerObjectLists.GetPressTypes());
             DetailsView.FillControls(functionKey);

@@ -12,7 +12,7 @@ namespace Dratara.Racs.Application.Presenters.StandardView
     /// keypads), key code, press type, schedule, access point, function limit and the event it registers.
     /// </summary>
     [ViewPresenter]
-    public class FunctionKeyEditViewPresenter : HardwareEditViewPresenter<IFunctionKeyEditView, FunctionKey>, IFunctionKeyEditViewPresenter, IFunctionKeyEditViewEvents
+    public class FunctionKeyEditViewPresenter : EntityEditViewPresenter<IFunctionKeyEditView, FunctionKey>, IFunctionKeyEditViewPresenter, IFunctionKeyEditViewEvents
     {
         public FunctionKeyEditViewPresenter(IServiceProvider services, string viewRunParameters)
             : base(services, viewRunParameters)
@@ -24,12 +24,12 @@ namespace Dratara.Racs.Application.Presenters.StandardView
             get { return new ControllerObjectLists(Services.GetService<IServerProxy>()); }
         }
 
-        protected override FunctionKey Read(int id)
+        protected override FunctionKey GetEntity(int id)
         {
             return GetProxyService<IAccessControllerProxyService>().GetFunctionKeyById(id);
         }
 
-        protected override void FillView(FunctionKey functionKey)
+        protected override void FillControls(FunctionKey functionKey)
         {
             var lists = Lists;
             DialogView.FillFunctionKeyCodes();
@@ -42,7 +42,7 @@ namespace Dratara.Racs.Application.Presenters.StandardView
             OnDeviceObjectChanged();
         }
 
-        protected override void ReadView(FunctionKey functionKey)
+        protected override void ReadControls(FunctionKey functionKey)
         {
             ReadFunctionKey(DialogView.FunctionKeyName, DialogView.DeviceObjectID, DialogView.ScheduleID, DialogView.BelongsToID,
                 DialogView.PressType, DialogView.Multifunction, DialogView.FunctionLimit, DialogView.Description, DialogView.KeyCode,
@@ -66,7 +66,7 @@ namespace Dratara.Racs.Application.Presenters.StandardView
             functionKey.UsedEventCode = usedEventCode ?? 0;
         }
 
-        protected override void Update(FunctionKey original, FunctionKey modified, bool clientWins)
+        protected override void UpdateEntity(FunctionKey original, FunctionKey modified, bool clientWins)
         {
             GetProxyService<IAccessControllerProxyService>().UpdateFunctionKey(original, modified, clientWins);
         }

@@ -17,12 +17,12 @@ namespace Dratara.Racs.Application.Presenters.StandardView
         {
         }
 
-        protected override IList<ObjectWithFunction> ReadAll()
+        protected override IEnumerable<ObjectWithFunction> GetEntities()
         {
             return GetProxyService<IAccessControllerProxyService>().GetFunctionKeyFunctions(OwnerId);
         }
 
-        protected override void Fill(ObjectWithFunction[] objects)
+        protected override void FillControls(ObjectWithFunction[] objects)
         {
             ListView.FillObjectTypes(GetObjectTypes());
             ListView.FillControls(objects.ToList());

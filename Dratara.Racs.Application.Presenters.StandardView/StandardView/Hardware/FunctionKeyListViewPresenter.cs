@@ -13,7 +13,7 @@ namespace Dratara.Racs.Application.Presenters.StandardView
     /// for a controller's function keys ("{id}_FunctionKeys"), else the one function key of that ID, else all function keys.
     /// </summary>
     [ViewPresenter]
-    public class FunctionKeyListViewPresenter : HardwareListViewPresenter<IFunctionKeyListView, FunctionKey>, IFunctionKeyListViewEvents
+    public class FunctionKeyListViewPresenter : EntityListViewPresenter<IFunctionKeyListView, FunctionKey>, IFunctionKeyListViewEvents
     {
         public FunctionKeyListViewPresenter(IServiceProvider services, string viewRunParameters)
             : base(services, viewRunParameters)
@@ -25,7 +25,7 @@ namespace Dratara.Racs.Application.Presenters.StandardView
             get { return GetProxyService<IAccessControllerProxyService>(); }
         }
 
-        protected override IList<FunctionKey> ReadAll()
+        protected override IEnumerable<FunctionKey> GetEntities()
         {
             var accessControllerId = InputListViewPresenter.GetAccessControllerId(MasterDetailsViewParameters, ViewRunParameters, "_FunctionKeys");
             if (accessControllerId.HasValue)
@@ -40,12 +40,12 @@ namespace Dratara.Racs.Application.Presenters.StandardView
             return AccessControllers.GetAllFunctionKeys();
         }
 
-        protected override FunctionKey Read(int id)
+        protected override FunctionKey GetEntity(int id)
         {
             return AccessControllers.GetFunctionKeyById(id);
         }
 
-        protected override void Fill(FunctionKey[] functionKeys)
+        protected override void FillControls(FunctionKey[] functionKeys)
         {
             ListView.FillPressTypes(ControllerObjectLists.GetPressTypes());
             ListView.FillControls(functionKeys);
@@ -55,15 +55,15 @@ namespace Dratara.Racs.Application.Presenters.StandardView
         {
             var accessControllerId = InputListViewPresenter.GetAccessControllerId(MasterDetailsViewParameters, ViewRunParameters, "_FunctionKeys");
             addViewParameters = new AddViewParameters { Id = accessControllerId ?? 0 };
-            return accessControllerId.HasValue ? ViewPresenterManager.CreatePresenterInstance<IFunctionKeyAddViewPresenter>() : null;
+            return accessControllerId.HasValue ? PresenterManager.CreatePresenterInstance<IFunctionKeyAddViewPresenter>() : null;
         }
 
         protected override IEditViewPresenter CreateEditViewPresenter(int id)
         {
-            return ViewPresenterManager.CreatePresenterInstance<IFunctionKeyEditViewPresenter>(id.ToString());
+            return PresenterManager.CreatePresenterInstance<IFunctionKeyEditViewPresenter>(id.ToString());
         }
 
-        protected override void Delete(FunctionKey functionKey)
+        protected override void DeleteEntity(FunctionKey functionKey)
         {
             var accessController = AccessControllers.GetById(functionKey.AccessControllerID.GetValueOrDefault());
             AccessControllers.DeleteFunctionKey(accessController, true, functionKey.ID);

@@ -9,19 +9,19 @@ namespace Dratara.Racs.Application.Presenters.StandardView
 {
     /// <summary>The details of an input, with what its device object is.</summary>
     [ViewPresenter]
-    public class InputDetailsViewPresenter : HardwareDetailsViewPresenter<IInputDetailsView, Input>, IInputDetailsViewEvents
+    public class InputDetailsViewPresenter : EntityDetailsViewPresenter<IInputDetailsView, Input>, IInputDetailsViewEvents
     {
         public InputDetailsViewPresenter(IServiceProvider services, string viewRunParameters)
             : base(services, viewRunParameters)
         {
         }
 
-        protected override Input Read(int id)
+        protected override Input GetEntity(int id)
         {
             return GetProxyService<IAccessControllerProxyService>().GetInputById(id);
         }
 
-        protected override void Fill(Input input)
+        protected override void FillControls(Input input)
         {
             DetailsView.FillKeypadShortcutValues(ControllerObjectLists.GetKeypadShortcutValues());
             DetailsView.FillControls(input);

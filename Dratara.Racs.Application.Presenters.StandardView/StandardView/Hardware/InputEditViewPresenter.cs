@@ -1,4 +1,5 @@
 using Dratara.Application.Presenters.Core;
+using Dratara.Application.Presenters.StandardView.Core;
 using Dratara.Application.Services.Core.ServerProxy;
 using Dratara.Racs.Application.Services.Data;
 using Dratara.Racs.Application.Views.StandardView;
@@ -12,7 +13,7 @@ namespace Dratara.Racs.Application.Presenters.StandardView
     /// inputs), schedule, access point, function limit, keypad shortcut and the events it registers.
     /// </summary>
     [ViewPresenter]
-    public class InputEditViewPresenter : HardwareEditViewPresenter<IInputEditView, Input>, IInputEditViewPresenter, IInputEditViewEvents
+    public class InputEditViewPresenter : EntityEditViewPresenter<IInputEditView, Input>, IInputEditViewPresenter, IInputEditViewEvents
     {
         public InputEditViewPresenter(IServiceProvider services, string viewRunParameters)
             : base(services, viewRunParameters)
@@ -24,12 +25,12 @@ namespace Dratara.Racs.Application.Presenters.StandardView
             get { return new ControllerObjectLists(Services.GetService<IServerProxy>()); }
         }
 
-        protected override Input Read(int id)
+        protected override Input GetEntity(int id)
         {
             return GetProxyService<IAccessControllerProxyService>().GetInputById(id);
         }
 
-        protected override void FillView(Input input)
+        protected override void FillControls(Input input)
         {
             var lists = Lists;
             input.KeypadShortcut = input.KeypadShortcut ?? 0;
@@ -43,7 +44,7 @@ namespace Dratara.Racs.Application.Presenters.StandardView
             OnDeviceObjectChanged();
         }
 
-        protected override void ReadView(Input input)
+        protected override void ReadControls(Input input)
         {
             ReadInput(DialogView.InputName, DialogView.DeviceObjectID, DialogView.ScheduleID, DialogView.BelongsToID, DialogView.Multifunction,
                 DialogView.FunctionLimit, DialogView.LcdMessage, DialogView.KeypadShortcut, DialogView.Description,
@@ -71,12 +72,17 @@ namespace Dratara.Racs.Application.Presenters.StandardView
             input.SwitchedOffEventCode = switchedOffEventCode ?? 0;
         }
 
-        protected override void Update(Input original, Input modified, bool clientWins)
+        protected override void UpdateEntity(Input original, Input modified, bool clientWins)
         {
             GetProxyService<IAccessControllerProxyService>().UpdateInput(original, modified, clientWins);
         }
 
-        protected override IOptimisticConcurrencyOverwritingPresenter CreateOptimisticConcurrencyViewPresenter()
+        protected override bool CloseAfterOverwrite
+        {
+            get { return true; }
+        }
+
+        protected override IDialogPresenter CreateOptimisticConcurrencyViewPresenter()
         {
             return new InputOptimisticConcurrencyViewPresenter(Services, ViewRunParameters);
         }

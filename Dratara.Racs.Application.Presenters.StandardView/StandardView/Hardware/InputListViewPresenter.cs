@@ -13,7 +13,7 @@ namespace Dratara.Racs.Application.Presenters.StandardView
     /// for a controller's inputs ("{id}_Inputs"), else the one input of that ID, else all inputs.
     /// </summary>
     [ViewPresenter]
-    public class InputListViewPresenter : HardwareListViewPresenter<IInputListView, Input>, IInputListViewEvents
+    public class InputListViewPresenter : EntityListViewPresenter<IInputListView, Input>, IInputListViewEvents
     {
         public InputListViewPresenter(IServiceProvider services, string viewRunParameters)
             : base(services, viewRunParameters)
@@ -31,7 +31,7 @@ namespace Dratara.Racs.Application.Presenters.StandardView
             return parameters != null && viewRunParameters != null && viewRunParameters.EndsWith(suffix) ? parameters.Id : (int?)null;
         }
 
-        protected override IList<Input> ReadAll()
+        protected override IEnumerable<Input> GetEntities()
         {
             var accessControllerId = GetAccessControllerId(MasterDetailsViewParameters, ViewRunParameters, "_Inputs");
             if (accessControllerId.HasValue)
@@ -46,12 +46,12 @@ namespace Dratara.Racs.Application.Presenters.StandardView
             return AccessControllers.GetAllInputs();
         }
 
-        protected override Input Read(int id)
+        protected override Input GetEntity(int id)
         {
             return AccessControllers.GetInputById(id);
         }
 
-        protected override void Fill(Input[] inputs)
+        protected override void FillControls(Input[] inputs)
         {
             ListView.FillKeypadShortcutValues(ControllerObjectLists.GetKeypadShortcutValues());
             ListView.FillControls(inputs);
@@ -61,15 +61,15 @@ namespace Dratara.Racs.Application.Presenters.StandardView
         {
             var accessControllerId = GetAccessControllerId(MasterDetailsViewParameters, ViewRunParameters, "_Inputs");
             addViewParameters = new AddViewParameters { Id = accessControllerId ?? 0 };
-            return accessControllerId.HasValue ? ViewPresenterManager.CreatePresenterInstance<IInputAddViewPresenter>() : null;
+            return accessControllerId.HasValue ? PresenterManager.CreatePresenterInstance<IInputAddViewPresenter>() : null;
         }
 
         protected override IEditViewPresenter CreateEditViewPresenter(int id)
         {
-            return ViewPresenterManager.CreatePresenterInstance<IInputEditViewPresenter>(id.ToString());
+            return PresenterManager.CreatePresenterInstance<IInputEditViewPresenter>(id.ToString());
         }
 
-        protected override void Delete(Input input)
+        protected override void DeleteEntity(Input input)
         {
             var accessController = AccessControllers.GetById(input.AccessControllerID.GetValueOrDefault());
             AccessControllers.DeleteInput(accessController, true, input.ID);

@@ -9,7 +9,7 @@ namespace Dratara.Racs.Application.Presenters.StandardView
 {
     /// <summary>The concurrency dialog of the input edit dialog.</summary>
     [ViewPresenter]
-    public class InputOptimisticConcurrencyViewPresenter : HardwareOptimisticConcurrencyViewPresenter<IInputOptimisticConcurrencyView, Input>,
+    public class InputOptimisticConcurrencyViewPresenter : EntityOptimisticConcurrencyViewPresenter<IInputOptimisticConcurrencyView, Input>,
         IInputOptimisticConcurrencyViewEvents
     {
         public InputOptimisticConcurrencyViewPresenter(IServiceProvider services, string viewRunParameters)
@@ -17,13 +17,11 @@ namespace Dratara.Racs.Application.Presenters.StandardView
         {
         }
 
-        protected override bool FillView()
+        protected override void FillControls(Input original, Input current, Input stored)
         {
-            var stored = Parameters.Stored;
             DialogView.FillDeviceObjects(new ControllerObjectLists(Services.GetService<IServerProxy>())
-                .GetAvailableDeviceObjects(stored.AccessControllerID, DeviceObjectKind.In, stored.DeviceObjectID));
-            DialogView.FillControls(Parameters.Original, Parameters.Current, stored);
-            return true;
+                .GetAvailableDeviceObjects(original.AccessControllerID, DeviceObjectKind.In, (stored ?? original).DeviceObjectID));
+            DialogView.FillControls(original, current, stored);
         }
 
         protected override void Overwrite(Input stored, Input current)

@@ -8,19 +8,19 @@ namespace Dratara.Racs.Application.Presenters.StandardView
 {
     /// <summary>The details of a controller's main board (which is not deleted on its own).</summary>
     [ViewPresenter]
-    public class MainBoardDetailsViewPresenter : HardwareDetailsViewPresenter<IMainBoardDetailsView, MainBoard>, IMainBoardDetailsViewEvents
+    public class MainBoardDetailsViewPresenter : EntityDetailsViewPresenter<IMainBoardDetailsView, MainBoard>, IMainBoardDetailsViewEvents
     {
         public MainBoardDetailsViewPresenter(IServiceProvider services, string viewRunParameters)
             : base(services, viewRunParameters)
         {
         }
 
-        protected override MainBoard Read(int id)
+        protected override MainBoard GetEntity(int id)
         {
             return GetProxyService<IMainBoardProxyService>().GetById(id);
         }
 
-        protected override void Fill(MainBoard mainBoard)
+        protected override void FillControls(MainBoard mainBoard)
         {
             DetailsView.FillControls(mainBoard);
             DetailsView.SetUnactiveDeleteButton();

@@ -12,7 +12,7 @@ namespace Dratara.Racs.Application.Presenters.StandardView
 {
     /// <summary>The edit dialog of one of the function keys a main board uses: the function key, its function and parameter.</summary>
     [ViewPresenter]
-    public class MainBoardFunctionKeyEditViewPresenter : HardwareEditViewPresenter<IMainBoardFunctionKeyEditView, MainBoardFunctionKey>, IMainBoardFunctionKeyEditViewPresenter, IMainBoardFunctionKeyEditViewEvents
+    public class MainBoardFunctionKeyEditViewPresenter : EntityEditViewPresenter<IMainBoardFunctionKeyEditView, MainBoardFunctionKey>, IMainBoardFunctionKeyEditViewPresenter, IMainBoardFunctionKeyEditViewEvents
     {
         public MainBoardFunctionKeyEditViewPresenter(IServiceProvider services, string viewRunParameters)
             : base(services, viewRunParameters)
@@ -31,15 +31,15 @@ namespace Dratara.Racs.Application.Presenters.StandardView
 
         private int AccessControllerId
         {
-            get { return Owners.GetById(Entity.MainBoardID)?.AccessControllerID ?? 0; }
+            get { return Owners.GetById(Original.MainBoardID)?.AccessControllerID ?? 0; }
         }
 
-        protected override MainBoardFunctionKey Read(int id)
+        protected override MainBoardFunctionKey GetEntity(int id)
         {
             return Owners.GetMainBoardFunctionKeyById(id);
         }
 
-        protected override void FillView(MainBoardFunctionKey assigned)
+        protected override void FillControls(MainBoardFunctionKey assigned)
         {
             var accessControllerId = AccessControllerId;
             var objects = Controllers.GetFunctionKeysAvaliableForMainBoard(assigned.MainBoardID).ToList();
@@ -55,14 +55,14 @@ namespace Dratara.Racs.Application.Presenters.StandardView
             DialogView.FillControls(assigned);
         }
 
-        protected override void ReadView(MainBoardFunctionKey assigned)
+        protected override void ReadControls(MainBoardFunctionKey assigned)
         {
             assigned.FunctionKeyID = DialogView.FunctionKeyID;
             assigned.FunctionCode = DialogView.FunctionCode;
             assigned.ParameterValue = DialogView.ParameterValue;
         }
 
-        protected override void Update(MainBoardFunctionKey original, MainBoardFunctionKey modified, bool clientWins)
+        protected override void UpdateEntity(MainBoardFunctionKey original, MainBoardFunctionKey modified, bool clientWins)
         {
             Owners.UpdateMainBoardFunctionKey(original, modified);
         }

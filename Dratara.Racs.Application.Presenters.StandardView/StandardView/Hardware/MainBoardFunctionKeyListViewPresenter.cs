@@ -22,17 +22,17 @@ namespace Dratara.Racs.Application.Presenters.StandardView
             get { return GetProxyService<IMainBoardProxyService>(); }
         }
 
-        protected override IList<MainBoardFunctionKey> ReadAll()
+        protected override IEnumerable<MainBoardFunctionKey> GetEntities()
         {
             return Owners.GetMainBoardFunctionKeys(OwnerId);
         }
 
-        protected override MainBoardFunctionKey Read(int id)
+        protected override MainBoardFunctionKey GetEntity(int id)
         {
             return Owners.GetMainBoardFunctionKeyById(id);
         }
 
-        protected override void Fill(MainBoardFunctionKey[] assigned)
+        protected override void FillControls(MainBoardFunctionKey[] assigned)
         {
             var accessControllerId = Owners.GetById(OwnerId)?.AccessControllerID ?? 0;
             ListView.FillFunctionKeys(GetProxyService<IAccessControllerProxyService>().GetFunctionKeysByControllerId(accessControllerId));
@@ -42,15 +42,15 @@ namespace Dratara.Racs.Application.Presenters.StandardView
 
         protected override IAddViewPresenter CreateAddViewPresenter()
         {
-            return ViewPresenterManager.CreatePresenterInstance<IMainBoardFunctionKeyAddViewPresenter>();
+            return PresenterManager.CreatePresenterInstance<IMainBoardFunctionKeyAddViewPresenter>();
         }
 
         protected override IEditViewPresenter CreateEditViewPresenter(int id)
         {
-            return ViewPresenterManager.CreatePresenterInstance<IMainBoardFunctionKeyEditViewPresenter>(id.ToString());
+            return PresenterManager.CreatePresenterInstance<IMainBoardFunctionKeyEditViewPresenter>(id.ToString());
         }
 
-        protected override void Delete(MainBoardFunctionKey assigned)
+        protected override void DeleteEntity(MainBoardFunctionKey assigned)
         {
             Owners.RemoveAssignedMainBoardFunctionKey(Owners.GetById(OwnerId), assigned.ID);
         }

@@ -12,7 +12,7 @@ namespace Dratara.Racs.Application.Presenters.StandardView
 {
     /// <summary>The edit dialog of one of the inputs a main board uses: the input, its function and parameter.</summary>
     [ViewPresenter]
-    public class MainBoardInputEditViewPresenter : HardwareEditViewPresenter<IMainBoardInputEditView, MainBoardInput>, IMainBoardInputEditViewPresenter, IMainBoardInputEditViewEvents
+    public class MainBoardInputEditViewPresenter : EntityEditViewPresenter<IMainBoardInputEditView, MainBoardInput>, IMainBoardInputEditViewPresenter, IMainBoardInputEditViewEvents
     {
         public MainBoardInputEditViewPresenter(IServiceProvider services, string viewRunParameters)
             : base(services, viewRunParameters)
@@ -31,15 +31,15 @@ namespace Dratara.Racs.Application.Presenters.StandardView
 
         private int AccessControllerId
         {
-            get { return Owners.GetById(Entity.MainBoardID)?.AccessControllerID ?? 0; }
+            get { return Owners.GetById(Original.MainBoardID)?.AccessControllerID ?? 0; }
         }
 
-        protected override MainBoardInput Read(int id)
+        protected override MainBoardInput GetEntity(int id)
         {
             return Owners.GetMainBoardInputById(id);
         }
 
-        protected override void FillView(MainBoardInput assigned)
+        protected override void FillControls(MainBoardInput assigned)
         {
             var accessControllerId = AccessControllerId;
             var objects = Controllers.GetInputsAvaliableForMainBoard(assigned.MainBoardID).ToList();
@@ -55,14 +55,14 @@ namespace Dratara.Racs.Application.Presenters.StandardView
             DialogView.FillControls(assigned);
         }
 
-        protected override void ReadView(MainBoardInput assigned)
+        protected override void ReadControls(MainBoardInput assigned)
         {
             assigned.InputID = DialogView.InputID;
             assigned.FunctionCode = DialogView.FunctionCode;
             assigned.ParameterValue = DialogView.ParameterValue;
         }
 
-        protected override void Update(MainBoardInput original, MainBoardInput modified, bool clientWins)
+        protected override void UpdateEntity(MainBoardInput original, MainBoardInput modified, bool clientWins)
         {
             Owners.UpdateMainBoardInput(original, modified);
         }

@@ -22,17 +22,17 @@ namespace Dratara.Racs.Application.Presenters.StandardView
             get { return GetProxyService<IMainBoardProxyService>(); }
         }
 
-        protected override IList<MainBoardInput> ReadAll()
+        protected override IEnumerable<MainBoardInput> GetEntities()
         {
             return Owners.GetMainBoardInputs(OwnerId);
         }
 
-        protected override MainBoardInput Read(int id)
+        protected override MainBoardInput GetEntity(int id)
         {
             return Owners.GetMainBoardInputById(id);
         }
 
-        protected override void Fill(MainBoardInput[] assigned)
+        protected override void FillControls(MainBoardInput[] assigned)
         {
             var accessControllerId = Owners.GetById(OwnerId)?.AccessControllerID ?? 0;
             ListView.FillInputs(GetProxyService<IAccessControllerProxyService>().GetInputsByControllerId(accessControllerId));
@@ -42,15 +42,15 @@ namespace Dratara.Racs.Application.Presenters.StandardView
 
         protected override IAddViewPresenter CreateAddViewPresenter()
         {
-            return ViewPresenterManager.CreatePresenterInstance<IMainBoardInputAddViewPresenter>();
+            return PresenterManager.CreatePresenterInstance<IMainBoardInputAddViewPresenter>();
         }
 
         protected override IEditViewPresenter CreateEditViewPresenter(int id)
         {
-            return ViewPresenterManager.CreatePresenterInstance<IMainBoardInputEditViewPresenter>(id.ToString());
+            return PresenterManager.CreatePresenterInstance<IMainBoardInputEditViewPresenter>(id.ToString());
         }
 
-        protected override void Delete(MainBoardInput assigned)
+        protected override void DeleteEntity(MainBoardInput assigned)
         {
             Owners.RemoveAssignedMainBoardInput(Owners.GetById(OwnerId), assigned.ID);
         }

@@ -12,7 +12,7 @@ namespace Dratara.Racs.Application.Presenters.StandardView
 {
     /// <summary>The edit dialog of one of the outputs a main board uses: the output, its function and parameter.</summary>
     [ViewPresenter]
-    public class MainBoardOutputEditViewPresenter : HardwareEditViewPresenter<IMainBoardOutputEditView, MainBoardOutput>, IMainBoardOutputEditViewPresenter, IMainBoardOutputEditViewEvents
+    public class MainBoardOutputEditViewPresenter : EntityEditViewPresenter<IMainBoardOutputEditView, MainBoardOutput>, IMainBoardOutputEditViewPresenter, IMainBoardOutputEditViewEvents
     {
         public MainBoardOutputEditViewPresenter(IServiceProvider services, string viewRunParameters)
             : base(services, viewRunParameters)
@@ -31,15 +31,15 @@ namespace Dratara.Racs.Application.Presenters.StandardView
 
         private int AccessControllerId
         {
-            get { return Owners.GetById(Entity.MainBoardID)?.AccessControllerID ?? 0; }
+            get { return Owners.GetById(Original.MainBoardID)?.AccessControllerID ?? 0; }
         }
 
-        protected override MainBoardOutput Read(int id)
+        protected override MainBoardOutput GetEntity(int id)
         {
             return Owners.GetMainBoardOutputById(id);
         }
 
-        protected override void FillView(MainBoardOutput assigned)
+        protected override void FillControls(MainBoardOutput assigned)
         {
             var accessControllerId = AccessControllerId;
             var objects = Controllers.GetOutputsAvaliableForMainBoard(assigned.MainBoardID).ToList();
@@ -53,14 +53,14 @@ namespace Dratara.Racs.Application.Presenters.StandardView
             DialogView.FillControls(assigned, new List<ListItem>());
         }
 
-        protected override void ReadView(MainBoardOutput assigned)
+        protected override void ReadControls(MainBoardOutput assigned)
         {
             assigned.OutputID = DialogView.OutputID;
             assigned.FunctionCode = DialogView.FunctionCode;
             assigned.ParameterValue = DialogView.ParameterValue;
         }
 
-        protected override void Update(MainBoardOutput original, MainBoardOutput modified, bool clientWins)
+        protected override void UpdateEntity(MainBoardOutput original, MainBoardOutput modified, bool clientWins)
         {
             Owners.UpdateMainBoardOutput(original, modified);
         }

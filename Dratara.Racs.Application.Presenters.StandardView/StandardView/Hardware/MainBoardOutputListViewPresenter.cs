@@ -22,17 +22,17 @@ namespace Dratara.Racs.Application.Presenters.StandardView
             get { return GetProxyService<IMainBoardProxyService>(); }
         }
 
-        protected override IList<MainBoardOutput> ReadAll()
+        protected override IEnumerable<MainBoardOutput> GetEntities()
         {
             return Owners.GetMainBoardOutputs(OwnerId);
         }
 
-        protected override MainBoardOutput Read(int id)
+        protected override MainBoardOutput GetEntity(int id)
         {
             return Owners.GetMainBoardOutputById(id);
         }
 
-        protected override void Fill(MainBoardOutput[] assigned)
+        protected override void FillControls(MainBoardOutput[] assigned)
         {
             var accessControllerId = Owners.GetById(OwnerId)?.AccessControllerID ?? 0;
             ListView.FillOutputs(GetProxyService<IAccessControllerProxyService>().GetOutputsByControllerId(accessControllerId));
@@ -42,15 +42,15 @@ namespace Dratara.Racs.Application.Presenters.StandardView
 
         protected override IAddViewPresenter CreateAddViewPresenter()
         {
-            return ViewPresenterManager.CreatePresenterInstance<IMainBoardOutputAddViewPresenter>();
+            return PresenterManager.CreatePresenterInstance<IMainBoardOutputAddViewPresenter>();
         }
 
         protected override IEditViewPresenter CreateEditViewPresenter(int id)
         {
-            return ViewPresenterManager.CreatePresenterInstance<IMainBoardOutputEditViewPresenter>(id.ToString());
+            return PresenterManager.CreatePresenterInstance<IMainBoardOutputEditViewPresenter>(id.ToString());
         }
 
-        protected override void Delete(MainBoardOutput assigned)
+        protected override void DeleteEntity(MainBoardOutput assigned)
         {
             Owners.RemoveAssignedMainBoardOutput(Owners.GetById(OwnerId), assigned.ID);
         }

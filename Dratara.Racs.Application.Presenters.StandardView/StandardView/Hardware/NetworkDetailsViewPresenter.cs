@@ -8,19 +8,19 @@ namespace Dratara.Racs.Application.Presenters.StandardView
 {
     /// <summary>The details of a network, with its time zone, language and communication server.</summary>
     [ViewPresenter]
-    public class NetworkDetailsViewPresenter : HardwareDetailsViewPresenter<INetworkDetailsView, Network>, INetworkDetailsViewEvents
+    public class NetworkDetailsViewPresenter : EntityDetailsViewPresenter<INetworkDetailsView, Network>, INetworkDetailsViewEvents
     {
         public NetworkDetailsViewPresenter(IServiceProvider services, string viewRunParameters)
             : base(services, viewRunParameters)
         {
         }
 
-        protected override Network Read(int id)
+        protected override Network GetEntity(int id)
         {
             return GetProxyService<INetworkProxyService>().GetById(id);
         }
 
-        protected override void Fill(Network network)
+        protected override void FillControls(Network network)
         {
             DetailsView.FillTimeZones(NetworkEditViewPresenter.GetTimeZones());
             DetailsView.FillLanguages(NetworkEditViewPresenter.GetLanguages(network.CultureName));

@@ -2,6 +2,7 @@ using System.Collections.Generic;
 using System.Globalization;
 using System.Linq;
 using Dratara.Application.Presenters.Core;
+using Dratara.Application.Presenters.StandardView.Core;
 using Dratara.Domain.Common.Entities;
 using Dratara.Domain.Common.Enumeration;
 using Dratara.Domain.Core.Entities;
@@ -17,7 +18,7 @@ namespace Dratara.Racs.Application.Presenters.StandardView
     /// seasonal time change and display language.
     /// </summary>
     [ViewPresenter]
-    public class NetworkEditViewPresenter : HardwareEditViewPresenter<INetworkEditView, Network>, INetworkEditViewPresenter, INetworkEditViewEvents
+    public class NetworkEditViewPresenter : EntityEditViewPresenter<INetworkEditView, Network>, INetworkEditViewPresenter, INetworkEditViewEvents
     {
         public NetworkEditViewPresenter(IServiceProvider services, string viewRunParameters)
             : base(services, viewRunParameters)
@@ -38,19 +39,19 @@ namespace Dratara.Racs.Application.Presenters.StandardView
                 .Select(name => new Language(name, CultureInfo.GetCultureInfo(name).DisplayName)).ToList();
         }
 
-        protected override Network Read(int id)
+        protected override Network GetEntity(int id)
         {
             return GetProxyService<INetworkProxyService>().GetById(id);
         }
 
-        protected override void FillView(Network network)
+        protected override void FillControls(Network network)
         {
             DialogView.FillTimeZones(GetTimeZones());
             DialogView.FillLanguages(GetLanguages(network.CultureName));
             DialogView.FillControls(network);
         }
 
-        protected override void ReadView(Network network)
+        protected override void ReadControls(Network network)
         {
             network.Name = DialogView.NetworkName;
             network.Disable = DialogView.Disable;
@@ -60,12 +61,17 @@ namespace Dratara.Racs.Application.Presenters.StandardView
             network.AutomaticallyChangeSeasonalTime = DialogView.AutomaticallyChangeSeasonalTime;
         }
 
-        protected override void Update(Network original, Network modified, bool clientWins)
+        protected override void UpdateEntity(Network original, Network modified, bool clientWins)
         {
             GetProxyService<INetworkProxyService>().Update(original, modified, clientWins);
         }
 
-        protected override IOptimisticConcurrencyOverwritingPresenter CreateOptimisticConcurrencyViewPresenter()
+        protected override bool CloseAfterOverwrite
+        {
+            get { return true; }
+        }
+
+        protected override IDialogPresenter CreateOptimisticConcurrencyViewPresenter()
         {
             return new NetworkOptimisticConcurrencyViewPresenter(Services, ViewRunParameters);
         }

@@ -18,7 +18,7 @@ namespace Dratara.Racs.Application.Presenters.StandardView
     /// with the networks' plural name, as the server's networks node opens it), else the one network.
     /// </summary>
     [ViewPresenter]
-    public class NetworkListViewPresenter : HardwareListViewPresenter<INetworkListView, Network>, INetworkListViewEvents
+    public class NetworkListViewPresenter : EntityListViewPresenter<INetworkListView, Network>, INetworkListViewEvents
     {
         public NetworkListViewPresenter(IServiceProvider services, string viewRunParameters)
             : base(services, viewRunParameters)
@@ -35,7 +35,7 @@ namespace Dratara.Racs.Application.Presenters.StandardView
             get { return MasterDetailsViewParameters?.Caption?.EndsWith("_" + SystemObjectNames.NetworkPlural) == true; }
         }
 
-        protected override IList<Network> ReadAll()
+        protected override IEnumerable<Network> GetEntities()
         {
             var id = MasterDetailsViewParameters?.Id ?? 0;
             if (id == 0)
@@ -50,12 +50,12 @@ namespace Dratara.Racs.Application.Presenters.StandardView
             return network == null ? new Network[0] : new[] { network };
         }
 
-        protected override Network Read(int id)
+        protected override Network GetEntity(int id)
         {
             return Networks.GetById(id);
         }
 
-        protected override void Fill(Network[] networks)
+        protected override void FillControls(Network[] networks)
         {
             ListView.FillTimeZones(NetworkEditViewPresenter.GetTimeZones());
             ListView.FillCommunicationServers(GetProxyService<ICommunicationServerProxyService>().GetAll());
@@ -73,15 +73,15 @@ namespace Dratara.Racs.Application.Presenters.StandardView
         protected override IAddViewPresenter CreateAddViewPresenter(out object addViewParameters)
         {
             addViewParameters = new AddViewParameters { Id = ForCommunicationServer ? MasterDetailsViewParameters.Id : 0 };
-            return ViewPresenterManager.CreatePresenterInstance<INetworkAddViewPresenter>();
+            return PresenterManager.CreatePresenterInstance<INetworkAddViewPresenter>();
         }
 
         protected override IEditViewPresenter CreateEditViewPresenter(int id)
         {
-            return ViewPresenterManager.CreatePresenterInstance<INetworkEditViewPresenter>(id.ToString());
+            return PresenterManager.CreatePresenterInstance<INetworkEditViewPresenter>(id.ToString());
         }
 
-        protected override void Delete(Network network)
+        protected override void DeleteEntity(Network network)
         {
             Networks.Delete(network, true);
         }
@@ -89,20 +89,20 @@ namespace Dratara.Racs.Application.Presenters.StandardView
         /// <summary>Opens the controller search on the focused network's communication server.</summary>
         public void OnEnrollDevicesCommand()
         {
-            var network = SelectedRowId == null ? null : Read(Convert.ToInt32(SelectedRowId));
+            var network = SelectedRowId == null ? null : GetEntity(Convert.ToInt32(SelectedRowId));
             if (network != null)
             {
-                ViewPresenterManager.CreatePresenterInstance<IAccessControllerDiscoveryViewPresenter>().ShowDialog(result => { },
+                PresenterManager.CreatePresenterInstance<IAccessControllerDiscoveryViewPresenter>().ShowDialog(result => { },
                     new AccessControllerDiscoveryViewParameters(network.CommunicationServerID.GetValueOrDefault(), true) { Id = network.ID }, View);
             }
         }
 
         public void OnSendConfigurationDumpCommand()
         {
-            var network = SelectedRowId == null ? null : Read(Convert.ToInt32(SelectedRowId));
+            var network = SelectedRowId == null ? null : GetEntity(Convert.ToInt32(SelectedRowId));
             if (network != null)
             {
-                ViewPresenterManager.CreatePresenterInstance<ISynchronizationMasterDetailsViewPresenter>().ShowDialog(result => { },
+                PresenterManager.CreatePresenterInstance<ISynchronizationMasterDetailsViewPresenter>().ShowDialog(result => { },
                     new SynchronizationMasterDetailsViewParameters
                     {
                         ParametersType = ConfigSynchronizationViewParameterType.JustForSelectedController,
@@ -114,10 +114,10 @@ namespace Dratara.Racs.Application.Presenters.StandardView
 
         public void OnUpdateFirmwareCommand()
         {
-            var network = SelectedRowId == null ? null : Read(Convert.ToInt32(SelectedRowId));
+            var network = SelectedRowId == null ? null : GetEntity(Convert.ToInt32(SelectedRowId));
             if (network != null)
             {
-                ViewPresenterManager.CreatePresenterInstance<IAccessControllerUpdateFirmwareListViewPresenter>().ShowDialog(result => { },
+                PresenterManager.CreatePresenterInstance<IAccessControllerUpdateFirmwareListViewPresenter>().ShowDialog(result => { },
                     new AccessControllerUpdateFirmwareListViewParameters
                     {
                         ParametersType = AccessControllerUpdateFirmwareListViewParameterType.JustForSelectedController,

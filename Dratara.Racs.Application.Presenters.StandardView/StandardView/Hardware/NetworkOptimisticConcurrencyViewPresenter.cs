@@ -9,7 +9,7 @@ namespace Dratara.Racs.Application.Presenters.StandardView
 {
     /// <summary>The concurrency dialog of the network edit dialog.</summary>
     [ViewPresenter]
-    public class NetworkOptimisticConcurrencyViewPresenter : HardwareOptimisticConcurrencyViewPresenter<INetworkOptimisticConcurrencyView, Network>,
+    public class NetworkOptimisticConcurrencyViewPresenter : EntityOptimisticConcurrencyViewPresenter<INetworkOptimisticConcurrencyView, Network>,
         INetworkOptimisticConcurrencyViewEvents
     {
         public NetworkOptimisticConcurrencyViewPresenter(IServiceProvider services, string viewRunParameters)
@@ -17,10 +17,9 @@ namespace Dratara.Racs.Application.Presenters.StandardView
         {
         }
 
-        protected override bool FillView()
+        protected override void FillControls(Network original, Network current, Network stored)
         {
-            DialogView.FillControls(Parameters.Original, Parameters.Current, Parameters.Stored);
-            return true;
+            DialogView.FillControls(original, current, stored);
         }
 
         protected override void Overwrite(Network stored, Network current)

@@ -34,9 +34,9 @@ namespace Dratara.Racs.Application.Presenters.StandardView
             return ObjectTypes.Select(type => new ListItem { Name = type.ToString(), Value = ((short)type).ToString() }).ToList();
         }
 
-        protected override ObjectWithFunction Read(int id)
+        protected override ObjectWithFunction GetEntity(int id)
         {
-            return ReadAll().FirstOrDefault(o => o.AssignedObjectID == id);
+            return GetEntities().FirstOrDefault(o => o.AssignedObjectID == id);
         }
 
         protected override IAddViewPresenter CreateAddViewPresenter()

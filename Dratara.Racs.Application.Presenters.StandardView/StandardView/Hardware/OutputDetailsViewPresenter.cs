@@ -9,19 +9,19 @@ namespace Dratara.Racs.Application.Presenters.StandardView
 {
     /// <summary>The details of an output, with what its device object is.</summary>
     [ViewPresenter]
-    public class OutputDetailsViewPresenter : HardwareDetailsViewPresenter<IOutputDetailsView, Output>, IOutputDetailsViewEvents
+    public class OutputDetailsViewPresenter : EntityDetailsViewPresenter<IOutputDetailsView, Output>, IOutputDetailsViewEvents
     {
         public OutputDetailsViewPresenter(IServiceProvider services, string viewRunParameters)
             : base(services, viewRunParameters)
         {
         }
 
-        protected override Output Read(int id)
+        protected override Output GetEntity(int id)
         {
             return GetProxyService<IAccessControllerProxyService>().GetOutputById(id);
         }
 
-        protected override void Fill(Output output)
+        protected override void FillControls(Output output)
         {
             DetailsView.FillControls(output);
             var deviceObject = new ControllerObjectLists(Services.GetService<IServerProxy>()).GetDeviceObject(output.DeviceObjectID);

@@ -1,4 +1,5 @@
 using Dratara.Application.Presenters.Core;
+using Dratara.Application.Presenters.StandardView.Core;
 using Dratara.Application.Services.Core.ServerProxy;
 using Dratara.Racs.Application.Services.Data;
 using Dratara.Racs.Application.Views.StandardView;
@@ -12,7 +13,7 @@ namespace Dratara.Racs.Application.Presenters.StandardView
     /// outputs), its activity and reset schedules and its function limit.
     /// </summary>
     [ViewPresenter]
-    public class OutputEditViewPresenter : HardwareEditViewPresenter<IOutputEditView, Output>, IOutputEditViewPresenter, IOutputEditViewEvents
+    public class OutputEditViewPresenter : EntityEditViewPresenter<IOutputEditView, Output>, IOutputEditViewPresenter, IOutputEditViewEvents
     {
         public OutputEditViewPresenter(IServiceProvider services, string viewRunParameters)
             : base(services, viewRunParameters)
@@ -24,12 +25,12 @@ namespace Dratara.Racs.Application.Presenters.StandardView
             get { return new ControllerObjectLists(Services.GetService<IServerProxy>()); }
         }
 
-        protected override Output Read(int id)
+        protected override Output GetEntity(int id)
         {
             return GetProxyService<IAccessControllerProxyService>().GetOutputById(id);
         }
 
-        protected override void FillView(Output output)
+        protected override void FillControls(Output output)
         {
             var lists = Lists;
             var schedules = lists.GetSchedules();
@@ -39,7 +40,7 @@ namespace Dratara.Racs.Application.Presenters.StandardView
             OnDeviceObjectChanged();
         }
 
-        protected override void ReadView(Output output)
+        protected override void ReadControls(Output output)
         {
             ReadOutput(DialogView.OutputName, DialogView.DeviceObjectID, DialogView.ActivityScheduleID, DialogView.ResetScheduleID,
                 DialogView.Multifunction, DialogView.FunctionLimit, DialogView.Description, output);
@@ -58,12 +59,17 @@ namespace Dratara.Racs.Application.Presenters.StandardView
             output.Description = description;
         }
 
-        protected override void Update(Output original, Output modified, bool clientWins)
+        protected override void UpdateEntity(Output original, Output modified, bool clientWins)
         {
             GetProxyService<IAccessControllerProxyService>().UpdateOutput(original, modified, clientWins);
         }
 
-        protected override IOptimisticConcurrencyOverwritingPresenter CreateOptimisticConcurrencyViewPresenter()
+        protected override bool CloseAfterOverwrite
+        {
+            get { return true; }
+        }
+
+        protected override IDialogPresenter CreateOptimisticConcurrencyViewPresenter()
         {
             return new OutputOptimisticConcurrencyViewPresenter(Services, ViewRunParameters);
         }

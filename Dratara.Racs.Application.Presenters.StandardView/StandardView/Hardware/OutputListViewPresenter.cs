@@ -13,7 +13,7 @@ namespace Dratara.Racs.Application.Presenters.StandardView
     /// for a controller's outputs ("{id}_Outputs"), else the one output of that ID, else all outputs.
     /// </summary>
     [ViewPresenter]
-    public class OutputListViewPresenter : HardwareListViewPresenter<IOutputListView, Output>, IOutputListViewEvents
+    public class OutputListViewPresenter : EntityListViewPresenter<IOutputListView, Output>, IOutputListViewEvents
     {
         public OutputListViewPresenter(IServiceProvider services, string viewRunParameters)
             : base(services, viewRunParameters)
@@ -25,7 +25,7 @@ namespace Dratara.Racs.Application.Presenters.StandardView
             get { return GetProxyService<IAccessControllerProxyService>(); }
         }
 
-        protected override IList<Output> ReadAll()
+        protected override IEnumerable<Output> GetEntities()
         {
             var accessControllerId = InputListViewPresenter.GetAccessControllerId(MasterDetailsViewParameters, ViewRunParameters, "_Outputs");
             if (accessControllerId.HasValue)
@@ -40,12 +40,12 @@ namespace Dratara.Racs.Application.Presenters.StandardView
             return AccessControllers.GetAllOutputs();
         }
 
-        protected override Output Read(int id)
+        protected override Output GetEntity(int id)
         {
             return AccessControllers.GetOutputById(id);
         }
 
-        protected override void Fill(Output[] outputs)
+        protected override void FillControls(Output[] outputs)
         {
             ListView.FillControls(outputs);
         }
@@ -54,15 +54,15 @@ namespace Dratara.Racs.Application.Presenters.StandardView
         {
             var accessControllerId = InputListViewPresenter.GetAccessControllerId(MasterDetailsViewParameters, ViewRunParameters, "_Outputs");
             addViewParameters = new AddViewParameters { Id = accessControllerId ?? 0 };
-            return accessControllerId.HasValue ? ViewPresenterManager.CreatePresenterInstance<IOutputAddViewPresenter>() : null;
+            return accessControllerId.HasValue ? PresenterManager.CreatePresenterInstance<IOutputAddViewPresenter>() : null;
         }
 
         protected override IEditViewPresenter CreateEditViewPresenter(int id)
         {
-            return ViewPresenterManager.CreatePresenterInstance<IOutputEditViewPresenter>(id.ToString());
+            return PresenterManager.CreatePresenterInstance<IOutputEditViewPresenter>(id.ToString());
         }
 
-        protected override void Delete(Output output)
+        protected override void DeleteEntity(Output output)
         {
             var accessController = AccessControllers.GetById(output.AccessControllerID.GetValueOrDefault());
             AccessControllers.DeleteOutput(accessController, true, output.ID);

@@ -9,7 +9,7 @@ namespace Dratara.Racs.Application.Presenters.StandardView
 {
     /// <summary>The concurrency dialog of the output edit dialog.</summary>
     [ViewPresenter]
-    public class OutputOptimisticConcurrencyViewPresenter : HardwareOptimisticConcurrencyViewPresenter<IOutputOptimisticConcurrencyView, Output>,
+    public class OutputOptimisticConcurrencyViewPresenter : EntityOptimisticConcurrencyViewPresenter<IOutputOptimisticConcurrencyView, Output>,
         IOutputOptimisticConcurrencyViewEvents
     {
         public OutputOptimisticConcurrencyViewPresenter(IServiceProvider services, string viewRunParameters)
@@ -17,13 +17,11 @@ namespace Dratara.Racs.Application.Presenters.StandardView
         {
         }
 
-        protected override bool FillView()
+        protected override void FillControls(Output original, Output current, Output stored)
         {
-            var stored = Parameters.Stored;
             DialogView.FillDeviceObjects(new ControllerObjectLists(Services.GetService<IServerProxy>())
-                .GetAvailableDeviceObjects(stored.AccessControllerID, DeviceObjectKind.Out, stored.DeviceObjectID));
-            DialogView.FillControls(Parameters.Original, Parameters.Current, stored);
-            return true;
+                .GetAvailableDeviceObjects(original.AccessControllerID, DeviceObjectKind.Out, (stored ?? original).DeviceObjectID));
+            DialogView.FillControls(original, current, stored);
         }
 
         protected override void Overwrite(Output stored, Output current)

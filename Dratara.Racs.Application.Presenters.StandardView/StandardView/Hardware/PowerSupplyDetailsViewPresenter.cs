@@ -9,19 +9,19 @@ namespace Dratara.Racs.Application.Presenters.StandardView
 {
     /// <summary>The details of a power supply, with what its device object is.</summary>
     [ViewPresenter]
-    public class PowerSupplyDetailsViewPresenter : HardwareDetailsViewPresenter<IPowerSupplyDetailsView, PowerSupply>, IPowerSupplyDetailsViewEvents
+    public class PowerSupplyDetailsViewPresenter : EntityDetailsViewPresenter<IPowerSupplyDetailsView, PowerSupply>, IPowerSupplyDetailsViewEvents
     {
         public PowerSupplyDetailsViewPresenter(IServiceProvider services, string viewRunParameters)
             : base(services, viewRunParameters)
         {
         }
 
-        protected override PowerSupply Read(int id)
+        protected override PowerSupply GetEntity(int id)
         {
             return GetProxyService<IPowerSupplyProxyService>().GetById(id);
         }
 
-        protected override void Fill(PowerSupply powerSupply)
+        protected override void FillControls(PowerSupply powerSupply)
         {
             DetailsView.FillControls(powerSupply);
             var deviceObject = new ControllerObjectLists(Services.GetService<IServerProxy>()).GetDeviceObject(powerSupply.DeviceObjectID);

@@ -9,7 +9,7 @@ namespace Dratara.Racs.Application.Presenters.StandardView
 {
     /// <summary>The edit dialog of a controller's power supply: its name, description and device object.</summary>
     [ViewPresenter]
-    public class PowerSupplyEditViewPresenter : HardwareEditViewPresenter<IPowerSupplyEditView, PowerSupply>, IPowerSupplyEditViewPresenter,
+    public class PowerSupplyEditViewPresenter : EntityEditViewPresenter<IPowerSupplyEditView, PowerSupply>, IPowerSupplyEditViewPresenter,
         IPowerSupplyEditViewEvents
     {
         public PowerSupplyEditViewPresenter(IServiceProvider services, string viewRunParameters)
@@ -22,26 +22,26 @@ namespace Dratara.Racs.Application.Presenters.StandardView
             get { return new ControllerObjectLists(Services.GetService<IServerProxy>()); }
         }
 
-        protected override PowerSupply Read(int id)
+        protected override PowerSupply GetEntity(int id)
         {
             return GetProxyService<IPowerSupplyProxyService>().GetById(id);
         }
 
-        protected override void FillView(PowerSupply powerSupply)
+        protected override void FillControls(PowerSupply powerSupply)
         {
             DialogView.FillControls(powerSupply,
                 Lists.GetAvailableDeviceObjects(powerSupply.AccessControllerID, DeviceObjectKind.PowerSupply, powerSupply.DeviceObjectID));
             OnDeviceObjectChanged();
         }
 
-        protected override void ReadView(PowerSupply powerSupply)
+        protected override void ReadControls(PowerSupply powerSupply)
         {
             powerSupply.Name = DialogView.PowerSupplyName;
             powerSupply.Description = DialogView.Description;
             powerSupply.DeviceObjectID = DialogView.DeviceObjectID;
         }
 
-        protected override void Update(PowerSupply original, PowerSupply modified, bool clientWins)
+        protected override void UpdateEntity(PowerSupply original, PowerSupply modified, bool clientWins)
         {
             GetProxyService<IPowerSupplyProxyService>().Update(original, modified, clientWins);
         }

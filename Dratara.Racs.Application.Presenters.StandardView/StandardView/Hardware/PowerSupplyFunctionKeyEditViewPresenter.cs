@@ -12,7 +12,7 @@ namespace Dratara.Racs.Application.Presenters.StandardView
 {
     /// <summary>The edit dialog of one of the function keys a power supply uses: the function key, its function and parameter.</summary>
     [ViewPresenter]
-    public class PowerSupplyFunctionKeyEditViewPresenter : HardwareEditViewPresenter<IPowerSupplyFunctionKeyEditView, PowerSupplyFunctionKey>, IPowerSupplyFunctionKeyEditViewPresenter, IPowerSupplyFunctionKeyEditViewEvents
+    public class PowerSupplyFunctionKeyEditViewPresenter : EntityEditViewPresenter<IPowerSupplyFunctionKeyEditView, PowerSupplyFunctionKey>, IPowerSupplyFunctionKeyEditViewPresenter, IPowerSupplyFunctionKeyEditViewEvents
     {
         public PowerSupplyFunctionKeyEditViewPresenter(IServiceProvider services, string viewRunParameters)
             : base(services, viewRunParameters)
@@ -31,15 +31,15 @@ namespace Dratara.Racs.Application.Presenters.StandardView
 
         private int AccessControllerId
         {
-            get { return Owners.GetById(Entity.PowerSupplyID)?.AccessControllerID ?? 0; }
+            get { return Owners.GetById(Original.PowerSupplyID)?.AccessControllerID ?? 0; }
         }
 
-        protected override PowerSupplyFunctionKey Read(int id)
+        protected override PowerSupplyFunctionKey GetEntity(int id)
         {
             return Owners.GetPowerSupplyFunctionKeyById(id);
         }
 
-        protected override void FillView(PowerSupplyFunctionKey assigned)
+        protected override void FillControls(PowerSupplyFunctionKey assigned)
         {
             var accessControllerId = AccessControllerId;
             var objects = Controllers.GetFunctionKeysAvaliableForPowerSupply(assigned.PowerSupplyID).ToList();
@@ -53,14 +53,14 @@ namespace Dratara.Racs.Application.Presenters.StandardView
             DialogView.FillControls(assigned);
         }
 
-        protected override void ReadView(PowerSupplyFunctionKey assigned)
+        protected override void ReadControls(PowerSupplyFunctionKey assigned)
         {
             assigned.FunctionKeyID = DialogView.FunctionKeyID;
             assigned.FunctionCode = DialogView.FunctionCode;
             assigned.ParameterValue = DialogView.ParameterValue;
         }
 
-        protected override void Update(PowerSupplyFunctionKey original, PowerSupplyFunctionKey modified, bool clientWins)
+        protected override void UpdateEntity(PowerSupplyFunctionKey original, PowerSupplyFunctionKey modified, bool clientWins)
         {
             Owners.UpdatePowerSupplyFunctionKey(original, modified, clientWins);
         }

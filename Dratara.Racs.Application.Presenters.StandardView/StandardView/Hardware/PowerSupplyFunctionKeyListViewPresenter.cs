@@ -22,17 +22,17 @@ namespace Dratara.Racs.Application.Presenters.StandardView
             get { return GetProxyService<IPowerSupplyProxyService>(); }
         }
 
-        protected override IList<PowerSupplyFunctionKey> ReadAll()
+        protected override IEnumerable<PowerSupplyFunctionKey> GetEntities()
         {
             return Owners.GetPowerSupplyFunctionKeys(OwnerId);
         }
 
-        protected override PowerSupplyFunctionKey Read(int id)
+        protected override PowerSupplyFunctionKey GetEntity(int id)
         {
             return Owners.GetPowerSupplyFunctionKeyById(id);
         }
 
-        protected override void Fill(PowerSupplyFunctionKey[] assigned)
+        protected override void FillControls(PowerSupplyFunctionKey[] assigned)
         {
             var accessControllerId = Owners.GetById(OwnerId)?.AccessControllerID ?? 0;
             ListView.FillFunctionKeys(GetProxyService<IAccessControllerProxyService>().GetFunctionKeysByControllerId(accessControllerId));
@@ -42,15 +42,15 @@ namespace Dratara.Racs.Application.Presenters.StandardView
 
         protected override IAddViewPresenter CreateAddViewPresenter()
         {
-            return ViewPresenterManager.CreatePresenterInstance<IPowerSupplyFunctionKeyAddViewPresenter>();
+            return PresenterManager.CreatePresenterInstance<IPowerSupplyFunctionKeyAddViewPresenter>();
         }
 
         protected override IEditViewPresenter CreateEditViewPresenter(int id)
         {
-            return ViewPresenterManager.CreatePresenterInstance<IPowerSupplyFunctionKeyEditViewPresenter>(id.ToString());
+            return PresenterManager.CreatePresenterInstance<IPowerSupplyFunctionKeyEditViewPresenter>(id.ToString());
         }
 
-        protected override void Delete(PowerSupplyFunctionKey assigned)
+        protected override void DeleteEntity(PowerSupplyFunctionKey assigned)
         {
             Owners.RemoveAssignedPowerSupplyFunctionKey(Owners.GetById(OwnerId), assigned.ID);
         }

@@ -12,7 +12,7 @@ namespace Dratara.Racs.Application.Presenters.StandardView
 {
     /// <summary>The edit dialog of one of the inputs a power supply uses: the input, its function and parameter.</summary>
     [ViewPresenter]
-    public class PowerSupplyInputEditViewPresenter : HardwareEditViewPresenter<IPowerSupplyInputEditView, PowerSupplyInput>, IPowerSupplyInputEditViewPresenter, IPowerSupplyInputEditViewEvents
+    public class PowerSupplyInputEditViewPresenter : EntityEditViewPresenter<IPowerSupplyInputEditView, PowerSupplyInput>, IPowerSupplyInputEditViewPresenter, IPowerSupplyInputEditViewEvents
     {
         public PowerSupplyInputEditViewPresenter(IServiceProvider services, string viewRunParameters)
             : base(services, viewRunParameters)
@@ -31,15 +31,15 @@ namespace Dratara.Racs.Application.Presenters.StandardView
 
         private int AccessControllerId
         {
-            get { return Owners.GetById(Entity.PowerSupplyID)?.AccessControllerID ?? 0; }
+            get { return Owners.GetById(Original.PowerSupplyID)?.AccessControllerID ?? 0; }
         }
 
-        protected override PowerSupplyInput Read(int id)
+        protected override PowerSupplyInput GetEntity(int id)
         {
             return Owners.GetPowerSupplyInputById(id);
         }
 
-        protected override void FillView(PowerSupplyInput assigned)
+        protected override void FillControls(PowerSupplyInput assigned)
         {
             var accessControllerId = AccessControllerId;
             var objects = Controllers.GetInputsAvaliableForPowerSupply(assigned.PowerSupplyID).ToList();
@@ -53,14 +53,14 @@ namespace Dratara.Racs.Application.Presenters.StandardView
             DialogView.FillControls(assigned);
         }
 
-        protected override void ReadView(PowerSupplyInput assigned)
+        protected override void ReadControls(PowerSupplyInput assigned)
         {
             assigned.InputID = DialogView.InputID;
             assigned.FunctionCode = DialogView.FunctionCode;
             assigned.ParameterValue = DialogView.ParameterValue;
         }
 
-        protected override void Update(PowerSupplyInput original, PowerSupplyInput modified, bool clientWins)
+        protected override void UpdateEntity(PowerSupplyInput original, PowerSupplyInput modified, bool clientWins)
         {
             Owners.UpdatePowerSupplyInput(original, modified, clientWins);
         }

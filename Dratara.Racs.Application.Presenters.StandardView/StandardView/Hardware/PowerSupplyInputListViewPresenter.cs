@@ -22,17 +22,17 @@ namespace Dratara.Racs.Application.Presenters.StandardView
             get { return GetProxyService<IPowerSupplyProxyService>(); }
         }
 
-        protected override IList<PowerSupplyInput> ReadAll()
+        protected override IEnumerable<PowerSupplyInput> GetEntities()
         {
             return Owners.GetPowerSupplyInputs(OwnerId);
         }
 
-        protected override PowerSupplyInput Read(int id)
+        protected override PowerSupplyInput GetEntity(int id)
         {
             return Owners.GetPowerSupplyInputById(id);
         }
 
-        protected override void Fill(PowerSupplyInput[] assigned)
+        protected override void FillControls(PowerSupplyInput[] assigned)
         {
             var accessControllerId = Owners.GetById(OwnerId)?.AccessControllerID ?? 0;
             ListView.FillInputs(GetProxyService<IAccessControllerProxyService>().GetInputsByControllerId(accessControllerId));
@@ -42,15 +42,15 @@ namespace Dratara.Racs.Application.Presenters.StandardView
 
         protected override IAddViewPresenter CreateAddViewPresenter()
         {
-            return ViewPresenterManager.CreatePresenterInstance<IPowerSupplyInputAddViewPresenter>();
+            return PresenterManager.CreatePresenterInstance<IPowerSupplyInputAddViewPresenter>();
         }
 
         protected override IEditViewPresenter CreateEditViewPresenter(int id)
         {
-            return ViewPresenterManager.CreatePresenterInstance<IPowerSupplyInputEditViewPresenter>(id.ToString());
+            return PresenterManager.CreatePresenterInstance<IPowerSupplyInputEditViewPresenter>(id.ToString());
         }
 
-        protected override void Delete(PowerSupplyInput assigned)
+        protected override void DeleteEntity(PowerSupplyInput assigned)
         {
             Owners.RemoveAssignedPowerSupplyInput(Owners.GetById(OwnerId), assigned.ID);
         }

@@ -17,7 +17,7 @@ namespace Dratara.Racs.Application.Presenters.StandardView
     /// ID, else all of them with their controllers.
     /// </summary>
     [ViewPresenter]
-    public class PowerSupplyListViewPresenter : HardwareListViewPresenter<IPowerSupplyListView, PowerSupply>, IPowerSupplyListViewEvents
+    public class PowerSupplyListViewPresenter : EntityListViewPresenter<IPowerSupplyListView, PowerSupply>, IPowerSupplyListViewEvents
     {
         public PowerSupplyListViewPresenter(IServiceProvider services, string viewRunParameters)
             : base(services, viewRunParameters)
@@ -34,7 +34,7 @@ namespace Dratara.Racs.Application.Presenters.StandardView
             get { return InputListViewPresenter.GetAccessControllerId(MasterDetailsViewParameters, ViewRunParameters, "_PowerSupplies"); }
         }
 
-        protected override IList<PowerSupply> ReadAll()
+        protected override IEnumerable<PowerSupply> GetEntities()
         {
             if (AccessControllerId.HasValue)
             {
@@ -48,12 +48,12 @@ namespace Dratara.Racs.Application.Presenters.StandardView
             return PowerSupplies.GetAll();
         }
 
-        protected override PowerSupply Read(int id)
+        protected override PowerSupply GetEntity(int id)
         {
             return PowerSupplies.GetById(id);
         }
 
-        protected override void Fill(PowerSupply[] powerSupplies)
+        protected override void FillControls(PowerSupply[] powerSupplies)
         {
             if (!AccessControllerId.HasValue)
             {
@@ -65,15 +65,15 @@ namespace Dratara.Racs.Application.Presenters.StandardView
         protected override IAddViewPresenter CreateAddViewPresenter(out object addViewParameters)
         {
             addViewParameters = new AddViewParameters { Id = AccessControllerId ?? 0 };
-            return AccessControllerId.HasValue ? ViewPresenterManager.CreatePresenterInstance<IPowerSupplyAddViewPresenter>() : null;
+            return AccessControllerId.HasValue ? PresenterManager.CreatePresenterInstance<IPowerSupplyAddViewPresenter>() : null;
         }
 
         protected override IEditViewPresenter CreateEditViewPresenter(int id)
         {
-            return ViewPresenterManager.CreatePresenterInstance<IPowerSupplyEditViewPresenter>(id.ToString());
+            return PresenterManager.CreatePresenterInstance<IPowerSupplyEditViewPresenter>(id.ToString());
         }
 
-        protected override void Delete(PowerSupply powerSupply)
+        protected override void DeleteEntity(PowerSupply powerSupply)
         {
             PowerSupplies.Delete(powerSupply, true, false);
         }
@@ -83,7 +83,7 @@ namespace Dratara.Racs.Application.Presenters.StandardView
         {
             if (SelectedRowId != null)
             {
-                ViewPresenterManager.CreatePresenterInstance<IAccessControllerRemoteCommandViewPresenter>().ShowDialog(result => { },
+                PresenterManager.CreatePresenterInstance<IAccessControllerRemoteCommandViewPresenter>().ShowDialog(result => { },
                     new AccessControllerRemoteCommandViewParameters((short)RacsSystemObjectCodes.PowerSupply, System.Convert.ToInt32(SelectedRowId)), View);
             }
         }
@@ -93,7 +93,7 @@ namespace Dratara.Racs.Application.Presenters.StandardView
             if (SelectedRowId != null)
             {
                 var id = System.Convert.ToInt32(SelectedRowId);
-                ViewPresenterManager.CreatePresenterInstance<IPowerSupplyBatteryStateViewPresenter>(id.ToString())
+                PresenterManager.CreatePresenterInstance<IPowerSupplyBatteryStateViewPresenter>(id.ToString())
                     .ShowDialog(result => { }, new AssignViewParameters { Id = id }, View);
             }
         }

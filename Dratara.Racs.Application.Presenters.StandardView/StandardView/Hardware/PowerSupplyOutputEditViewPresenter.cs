@@ -12,7 +12,7 @@ namespace Dratara.Racs.Application.Presenters.StandardView
 {
     /// <summary>The edit dialog of one of the outputs a power supply uses: the output, its function and parameter.</summary>
     [ViewPresenter]
-    public class PowerSupplyOutputEditViewPresenter : HardwareEditViewPresenter<IPowerSupplyOutputEditView, PowerSupplyOutput>, IPowerSupplyOutputEditViewPresenter, IPowerSupplyOutputEditViewEvents
+    public class PowerSupplyOutputEditViewPresenter : EntityEditViewPresenter<IPowerSupplyOutputEditView, PowerSupplyOutput>, IPowerSupplyOutputEditViewPresenter, IPowerSupplyOutputEditViewEvents
     {
         public PowerSupplyOutputEditViewPresenter(IServiceProvider services, string viewRunParameters)
             : base(services, viewRunParameters)
@@ -31,15 +31,15 @@ namespace Dratara.Racs.Application.Presenters.StandardView
 
         private int AccessControllerId
         {
-            get { return Owners.GetById(Entity.PowerSupplyID)?.AccessControllerID ?? 0; }
+            get { return Owners.GetById(Original.PowerSupplyID)?.AccessControllerID ?? 0; }
         }
 
-        protected override PowerSupplyOutput Read(int id)
+        protected override PowerSupplyOutput GetEntity(int id)
         {
             return Owners.GetPowerSupplyOutputById(id);
         }
 
-        protected override void FillView(PowerSupplyOutput assigned)
+        protected override void FillControls(PowerSupplyOutput assigned)
         {
             var accessControllerId = AccessControllerId;
             var objects = Controllers.GetOutputsAvaliableForPowerSupply(assigned.PowerSupplyID).ToList();
@@ -53,14 +53,14 @@ namespace Dratara.Racs.Application.Presenters.StandardView
             DialogView.FillControls(assigned, new List<ListItem>());
         }
 
-        protected override void ReadView(PowerSupplyOutput assigned)
+        protected override void ReadControls(PowerSupplyOutput assigned)
         {
             assigned.OutputID = DialogView.OutputID;
             assigned.FunctionCode = DialogView.FunctionCode;
             assigned.ParameterValue = DialogView.ParameterValue;
         }
 
-        protected override void Update(PowerSupplyOutput original, PowerSupplyOutput modified, bool clientWins)
+        protected override void UpdateEntity(PowerSupplyOutput original, PowerSupplyOutput modified, bool clientWins)
         {
             Owners.UpdatePowerSupplyOutput(original, modified, clientWins);
         }

@@ -22,17 +22,17 @@ namespace Dratara.Racs.Application.Presenters.StandardView
             get { return GetProxyService<IPowerSupplyProxyService>(); }
         }
 
-        protected override IList<PowerSupplyOutput> ReadAll()
+        protected override IEnumerable<PowerSupplyOutput> GetEntities()
         {
             return Owners.GetPowerSupplyOutputs(OwnerId);
         }
 
-        protected override PowerSupplyOutput Read(int id)
+        protected override PowerSupplyOutput GetEntity(int id)
         {
             return Owners.GetPowerSupplyOutputById(id);
         }
 
-        protected override void Fill(PowerSupplyOutput[] assigned)
+        protected override void FillControls(PowerSupplyOutput[] assigned)
         {
             var accessControllerId = Owners.GetById(OwnerId)?.AccessControllerID ?? 0;
             ListView.FillOutputs(GetProxyService<IAccessControllerProxyService>().GetOutputsByControllerId(accessControllerId));
@@ -42,15 +42,15 @@ namespace Dratara.Racs.Application.Presenters.StandardView
 
         protected override IAddViewPresenter CreateAddViewPresenter()
         {
-            return ViewPresenterManager.CreatePresenterInstance<IPowerSupplyOutputAddViewPresenter>();
+            return PresenterManager.CreatePresenterInstance<IPowerSupplyOutputAddViewPresenter>();
         }
 
         protected override IEditViewPresenter CreateEditViewPresenter(int id)
         {
-            return ViewPresenterManager.CreatePresenterInstance<IPowerSupplyOutputEditViewPresenter>(id.ToString());
+            return PresenterManager.CreatePresenterInstance<IPowerSupplyOutputEditViewPresenter>(id.ToString());
         }
 
-        protected override void Delete(PowerSupplyOutput assigned)
+        protected override void DeleteEntity(PowerSupplyOutput assigned)
         {
             Owners.RemoveAssignedPowerSupplyOutput(Owners.GetById(OwnerId), assigned.ID);
         }

@@ -8,7 +8,7 @@ namespace Dratara.Racs.Application.Presenters.StandardView
 {
     /// <summary>The details of a virtual controller server.</summary>
     [ViewPresenter]
-    public class VirtualControllerServerDetailsViewPresenter : HardwareDetailsViewPresenter<IVirtualControllerServerDetailsView, VirtualControllerServer>,
+    public class VirtualControllerServerDetailsViewPresenter : EntityDetailsViewPresenter<IVirtualControllerServerDetailsView, VirtualControllerServer>,
         IVirtualControllerServerDetailsViewEvents
     {
         public VirtualControllerServerDetailsViewPresenter(IServiceProvider services, string viewRunParameters)
@@ -16,12 +16,12 @@ namespace Dratara.Racs.Application.Presenters.StandardView
         {
         }
 
-        protected override VirtualControllerServer Read(int id)
+        protected override VirtualControllerServer GetEntity(int id)
         {
             return GetProxyService<IVirtualControllerServerProxyService>().GetById(id);
         }
 
-        protected override void Fill(VirtualControllerServer server)
+        protected override void FillControls(VirtualControllerServer server)
         {
             DetailsView.FillSecurityModes(VirtualControllerServerEditViewPresenter.GetSecurityModes(server));
             DetailsView.FillControls(server);

@@ -14,7 +14,7 @@ namespace Dratara.Racs.Application.Presenters.StandardView
     /// description and unique ID.
     /// </summary>
     [ViewPresenter]
-    public class VirtualControllerServerEditViewPresenter : HardwareEditViewPresenter<IVirtualControllerServerEditView, VirtualControllerServer>,
+    public class VirtualControllerServerEditViewPresenter : EntityEditViewPresenter<IVirtualControllerServerEditView, VirtualControllerServer>,
         IVirtualControllerServerEditViewPresenter, IVirtualControllerServerEditViewEvents
     {
         public VirtualControllerServerEditViewPresenter(IServiceProvider services, string viewRunParameters)
@@ -29,18 +29,18 @@ namespace Dratara.Racs.Application.Presenters.StandardView
             return new List<ListItem> { new ListItem { Name = mode, Value = mode } };
         }
 
-        protected override VirtualControllerServer Read(int id)
+        protected override VirtualControllerServer GetEntity(int id)
         {
             return GetProxyService<IVirtualControllerServerProxyService>().GetById(id);
         }
 
-        protected override void FillView(VirtualControllerServer server)
+        protected override void FillControls(VirtualControllerServer server)
         {
             DialogView.FillSecurityModes(GetSecurityModes(server));
             DialogView.FillControls(server);
         }
 
-        protected override void ReadView(VirtualControllerServer server)
+        protected override void ReadControls(VirtualControllerServer server)
         {
             server.Name = DialogView.VirtualControllerServerName;
             server.Address = DialogView.Address;
@@ -50,7 +50,7 @@ namespace Dratara.Racs.Application.Presenters.StandardView
             server.UID = DialogView.UniqueId;
         }
 
-        protected override void Update(VirtualControllerServer original, VirtualControllerServer modified, bool clientWins)
+        protected override void UpdateEntity(VirtualControllerServer original, VirtualControllerServer modified, bool clientWins)
         {
             GetProxyService<IVirtualControllerServerProxyService>().Update(original, modified, clientWins);
         }
