@@ -9,8 +9,8 @@ using IServiceProvider = Dratara.Application.Services.Core.IServiceProvider;
 namespace Dratara.Racs.Application.Presenters.StandardView
 {
     /// <summary>
-    /// Base of the add dialogs of one kind of object: the subclass fills the dialog and makes the
-    /// new object from what the operator entered; the object's own rules check it, then it is stored.
+    /// Base of the add dialogs of one kind of object: the subclass fills the dialog (or shows the new
+    /// object's default values, FillDefaults) and makes the new object from what the operator entered; the object's own rules check it, then it is stored.
     /// </summary>
     public abstract class EntityAddViewPresenter<TView, TEntity> : AddViewPresenter<TView>
         where TView : class, IAddView
@@ -29,11 +29,30 @@ namespace Dratara.Racs.Application.Presenters.StandardView
             get { return AddViewParameters?.Id ?? 0; }
         }
 
+        protected virtual void FillDefaults()
+        {
+        }
+
         /// <summary>The object made from the dialog's values.</summary>
         protected abstract TEntity ReadEntity();
 
         /// <summary>Stores the new object and returns its ID.</summary>
         protected abstract int InsertEntity(TEntity entity);
+
+        protected override bool FillView()
+        {
+            try
+            {
+                FillDefaults();
+                return true;
+            }
+            catch (Exception e)
+            {
+                LastException = e;
+                Logger?.Error(e, e.Message);
+                return false;
+            }
+        }
 
         protected override ValidationResult Validate()
         {
@@ -46,7 +65,9 @@ namespace Dratara.Racs.Application.Presenters.StandardView
             addedRowId = 0;
             try
             {
-                addedRowId = InsertEntity(_newEntity ?? ReadEntity());
+                var entity = _newEntity ?? ReadEntity();
+                this.SetUpdatedBy(entity);
+                addedRowId = InsertEntity(entity);
                 return AddViewDialogResult.Success;
             }
             catch (Exception e)

@@ -9,7 +9,7 @@ namespace Dratara.Racs.Application.Presenters.StandardView
 {
     /// <summary>Adds an access credential, with the defaults of the credential template.</summary>
     [ViewPresenter]
-    public class AccessCredentialAddViewPresenter : CredentialsEntityAddViewPresenter<IAccessCredentialAddView, AccessCredential>,
+    public class AccessCredentialAddViewPresenter : EntityAddViewPresenter<IAccessCredentialAddView, AccessCredential>,
         IAccessCredentialAddViewPresenter, IAccessCredentialAddViewEvents
     {
         public AccessCredentialAddViewPresenter(IServiceProvider services, string viewRunParameters)
@@ -26,7 +26,7 @@ namespace Dratara.Racs.Application.Presenters.StandardView
             OnSetTimeControlsState();
         }
 
-        protected override AccessCredential CreateFromView()
+        protected override AccessCredential ReadEntity()
         {
             var credential = AccessCredential.CreateNew(DialogView.CredentialName, DialogView.OwnerType, DialogView.ActiviationTime,
                 DialogView.ExpiryTime, null, null, 0, DialogView.ThreadAuthority, DialogView.MasterExemption, DialogView.PassbackExemption,
@@ -39,7 +39,7 @@ namespace Dratara.Racs.Application.Presenters.StandardView
             return credential;
         }
 
-        protected override int Insert(AccessCredential entity) => Services.Data<IAccessCredentialProxyService>().Insert(entity);
+        protected override int InsertEntity(AccessCredential entity) => Services.Data<IAccessCredentialProxyService>().Insert(entity);
 
         /// <summary>The activation and expiry times are editable once their dates are set.</summary>
         public void OnSetTimeControlsState()

@@ -10,7 +10,7 @@ namespace Dratara.Racs.Application.Presenters.StandardView
 {
     /// <summary>Edits an access credential: its name, owner, validity, state and exemptions.</summary>
     [ViewPresenter]
-    public class AccessCredentialEditViewPresenter : CredentialsEntityEditViewPresenter<IAccessCredentialEditView, AccessCredential>,
+    public class AccessCredentialEditViewPresenter : EntityEditViewPresenter<IAccessCredentialEditView, AccessCredential>,
         IAccessCredentialEditViewPresenter, IAccessCredentialEditViewEvents
     {
         public AccessCredentialEditViewPresenter(IServiceProvider services, string viewRunParameters)
@@ -22,16 +22,16 @@ namespace Dratara.Racs.Application.Presenters.StandardView
 
         private IAccessCredentialProxyService Credentials => Services.Data<IAccessCredentialProxyService>();
 
-        protected override AccessCredential Read(int id) => Credentials.GetById(id);
+        protected override AccessCredential GetEntity(int id) => Credentials.GetById(id);
 
-        protected override void Fill(AccessCredential entity)
+        protected override void FillControls(AccessCredential entity)
         {
             DialogView.FillUsers(AccessCredentialOwners.All(Services));
             DialogView.FillControls(entity);
             OnSetTimeControlsState();
         }
 
-        protected override void CopyFromView(AccessCredential entity)
+        protected override void ReadControls(AccessCredential entity)
         {
             entity.Name = DialogView.CredentialName;
             entity.OwnerType = DialogView.OwnerType;
@@ -48,10 +48,10 @@ namespace Dratara.Racs.Application.Presenters.StandardView
             entity.AccessUserGlobalID = DialogView.AccessUserGlobalId;
         }
 
-        protected override void Store(AccessCredential original, AccessCredential modified, bool clientWins) =>
+        protected override void UpdateEntity(AccessCredential original, AccessCredential modified, bool clientWins) =>
             Credentials.Update(original, modified, clientWins);
 
-        protected override IOptimisticConcurrencyViewPresenter CreateOptimisticConcurrencyViewPresenter() =>
+        protected override IDialogPresenter CreateOptimisticConcurrencyViewPresenter() =>
             new AccessCredentialOptimisticConcurrencyViewPresenter(Services, null);
 
         /// <summary>The activation and expiry times are editable once their dates are set.</summary>

@@ -15,7 +15,7 @@ namespace Dratara.Racs.Application.Presenters.StandardView
     /// delete, and the access preview of the focused credential.
     /// </summary>
     [ViewPresenter]
-    public class AccessCredentialListViewPresenter : CredentialsEntityListViewPresenter<IAccessCredentialListView, AccessCredential>, IAccessCredentialListViewEvents
+    public class AccessCredentialListViewPresenter : EntityListViewPresenter<IAccessCredentialListView, AccessCredential>, IAccessCredentialListViewEvents
     {
         public AccessCredentialListViewPresenter(IServiceProvider services, string viewRunParameters)
             : base(services, viewRunParameters)
@@ -26,7 +26,7 @@ namespace Dratara.Racs.Application.Presenters.StandardView
 
         private IAccessCredentialProxyService Credentials => Services.Data<IAccessCredentialProxyService>();
 
-        protected override IList<AccessCredential> ReadAll()
+        protected override IEnumerable<AccessCredential> GetEntities()
         {
             var parameters = MasterDetailsViewParameters;
             if (parameters != null && parameters.ParametersType == MasterDetailsViewParametersType.Data)
@@ -37,19 +37,19 @@ namespace Dratara.Racs.Application.Presenters.StandardView
             return Credentials.GetAllListItems().Where(c => !c.IsTemplate).ToList();
         }
 
-        protected override AccessCredential ReadOne(int id) => Credentials.GetListItemById(id);
+        protected override AccessCredential GetEntity(int id) => Credentials.GetListItemById(id);
 
-        protected override void Fill(IList<AccessCredential> items)
+        protected override void FillControls(AccessCredential[] items)
         {
             ListView.FillControls(items.ToArray());
             OnSelectedRowChanged();
         }
 
-        protected override void Delete(AccessCredential entity) => Credentials.Delete(entity, true, false, false, true);
+        protected override void DeleteEntity(AccessCredential entity) => Credentials.Delete(entity, true, false, false, true);
 
         protected override IAddViewPresenter CreateAddViewPresenter() => new AccessCredentialAddViewPresenter(Services, null);
 
-        protected override IEditViewPresenter CreateEditViewPresenter() => new AccessCredentialEditViewPresenter(Services, null);
+        protected override IEditViewPresenter CreateEditViewPresenter(int id) => new AccessCredentialEditViewPresenter(Services, null);
 
         public override void OnSelectedRowChanged()
         {
@@ -74,7 +74,7 @@ namespace Dratara.Racs.Application.Presenters.StandardView
             }
             var credentialId = System.Convert.ToInt32(id);
             new AccessPreviewViewPresenter(Services, credentialId.ToString()).ShowView(ShowMode.Document,
-                new AccessPreviewViewParameters(credentialId) { ParametersType = MasterDetailsViewParametersType.Data, Caption = ReadOne(credentialId)?.Name });
+                new AccessPreviewViewParameters(credentialId) { ParametersType = MasterDetailsViewParametersType.Data, Caption = GetEntity(credentialId)?.Name });
         }
     }
 }

@@ -9,7 +9,7 @@ namespace Dratara.Racs.Application.Presenters.StandardView
     /// <summary>An access credential as read, as edited and as another operator stored it.</summary>
     [ViewPresenter]
     public class AccessCredentialOptimisticConcurrencyViewPresenter
-        : CredentialsEntityOptimisticConcurrencyViewPresenter<IAccessCredentialOptimisticConcurrencyView, AccessCredential>, IAccessCredentialOptimisticConcurrencyViewEvents
+        : EntityOptimisticConcurrencyViewPresenter<IAccessCredentialOptimisticConcurrencyView, AccessCredential>, IAccessCredentialOptimisticConcurrencyViewEvents
     {
         public AccessCredentialOptimisticConcurrencyViewPresenter(IServiceProvider services, string viewRunParameters)
             : base(services, viewRunParameters)
@@ -18,15 +18,13 @@ namespace Dratara.Racs.Application.Presenters.StandardView
 
         public override short SystemObjectCode => AccessCredential.SystemObjectCode;
 
-        protected override AccessCredential Read(int id) => Services.Data<IAccessCredentialProxyService>().GetById(id);
-
-        protected override void Fill(AccessCredential original, AccessCredential current, AccessCredential stored)
+        protected override void FillControls(AccessCredential original, AccessCredential current, AccessCredential stored)
         {
             DialogView.FillUsers(AccessCredentialOwners.All(Services));
             DialogView.FillControls(original, current, stored);
         }
 
-        protected override void Store(AccessCredential stored, AccessCredential current) =>
+        protected override void Overwrite(AccessCredential stored, AccessCredential current) =>
             Services.Data<IAccessCredentialProxyService>().Update(stored, current, true);
     }
 }

@@ -12,7 +12,7 @@ namespace Dratara.Racs.Application.Presenters.StandardView
 {
     /// <summary>Adds an access rights group.</summary>
     [ViewPresenter]
-    public class AccessRightGroupAddViewPresenter : CredentialsEntityAddViewPresenter<IAccessRightGroupAddView, AccessRightsGroup>,
+    public class AccessRightGroupAddViewPresenter : EntityAddViewPresenter<IAccessRightGroupAddView, AccessRightsGroup>,
         IAccessRightGroupAddViewPresenter, IAccessRightGroupAddViewEvents
     {
         public AccessRightGroupAddViewPresenter(IServiceProvider services, string viewRunParameters)
@@ -24,9 +24,9 @@ namespace Dratara.Racs.Application.Presenters.StandardView
 
         protected override void FillDefaults() => DialogView.SetDefaultValues(new AccessRightsGroup { Name = string.Empty });
 
-        protected override AccessRightsGroup CreateFromView() =>
+        protected override AccessRightsGroup ReadEntity() =>
             new AccessRightsGroup { Name = DialogView.GroupName, Description = DialogView.Description, Rightses = new List<AccessRights>() };
 
-        protected override int Insert(AccessRightsGroup entity) => Services.Data<IAccessRightsGroupProxyService>().Insert(entity);
+        protected override int InsertEntity(AccessRightsGroup entity) => Services.Data<IAccessRightsGroupProxyService>().Insert(entity);
     }
 }

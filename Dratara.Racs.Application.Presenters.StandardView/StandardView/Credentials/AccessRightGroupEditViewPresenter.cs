@@ -12,7 +12,7 @@ namespace Dratara.Racs.Application.Presenters.StandardView
 {
     /// <summary>Edits an access rights group's name and description.</summary>
     [ViewPresenter]
-    public class AccessRightGroupEditViewPresenter : CredentialsEntityEditViewPresenter<IAccessRightGroupEditView, AccessRightsGroup>,
+    public class AccessRightGroupEditViewPresenter : EntityEditViewPresenter<IAccessRightGroupEditView, AccessRightsGroup>,
         IAccessRightGroupEditViewPresenter, IAccessRightGroupEditViewEvents
     {
         public AccessRightGroupEditViewPresenter(IServiceProvider services, string viewRunParameters)
@@ -22,17 +22,17 @@ namespace Dratara.Racs.Application.Presenters.StandardView
 
         public override short SystemObjectCode => (short)RacsSystemObjectCodes.AccessRightsGroup;
 
-        protected override AccessRightsGroup Read(int id) => Services.Data<IAccessRightsGroupProxyService>().GetById(id);
+        protected override AccessRightsGroup GetEntity(int id) => Services.Data<IAccessRightsGroupProxyService>().GetById(id);
 
-        protected override void Fill(AccessRightsGroup entity) => DialogView.FillControls(entity);
+        protected override void FillControls(AccessRightsGroup entity) => DialogView.FillControls(entity);
 
-        protected override void CopyFromView(AccessRightsGroup entity)
+        protected override void ReadControls(AccessRightsGroup entity)
         {
             entity.Name = DialogView.GroupName;
             entity.Description = DialogView.Description;
         }
 
-        protected override void Store(AccessRightsGroup original, AccessRightsGroup modified, bool clientWins) =>
+        protected override void UpdateEntity(AccessRightsGroup original, AccessRightsGroup modified, bool clientWins) =>
             Services.Data<IAccessRightsGroupProxyService>().Update(original, modified, clientWins);
     }
 }

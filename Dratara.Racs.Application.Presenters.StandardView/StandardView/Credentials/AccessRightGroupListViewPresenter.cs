@@ -12,7 +12,7 @@ namespace Dratara.Racs.Application.Presenters.StandardView
 {
     /// <summary>The access rights groups: add, edit, delete, and assign the focused group to access credentials.</summary>
     [ViewPresenter]
-    public class AccessRightGroupListViewPresenter : CredentialsEntityListViewPresenter<IAccessRightGroupListView, AccessRightsGroup>, IAccessRightGroupListViewEvents
+    public class AccessRightGroupListViewPresenter : EntityListViewPresenter<IAccessRightGroupListView, AccessRightsGroup>, IAccessRightGroupListViewEvents
     {
         public AccessRightGroupListViewPresenter(IServiceProvider services, string viewRunParameters)
             : base(services, viewRunParameters)
@@ -23,17 +23,17 @@ namespace Dratara.Racs.Application.Presenters.StandardView
 
         private IAccessRightsGroupProxyService Groups => Services.Data<IAccessRightsGroupProxyService>();
 
-        protected override IList<AccessRightsGroup> ReadAll() => Groups.GetAllListItems().Where(g => !g.IsTemplate).ToList();
+        protected override IEnumerable<AccessRightsGroup> GetEntities() => Groups.GetAllListItems().Where(g => !g.IsTemplate).ToList();
 
-        protected override AccessRightsGroup ReadOne(int id) => Groups.GetListItemById(id);
+        protected override AccessRightsGroup GetEntity(int id) => Groups.GetListItemById(id);
 
-        protected override void Fill(IList<AccessRightsGroup> items) => ListView.FillControls(items.ToArray());
+        protected override void FillControls(AccessRightsGroup[] items) => ListView.FillControls(items.ToArray());
 
-        protected override void Delete(AccessRightsGroup entity) => Groups.Delete(entity, true, false);
+        protected override void DeleteEntity(AccessRightsGroup entity) => Groups.Delete(entity, true, false);
 
         protected override IAddViewPresenter CreateAddViewPresenter() => new AccessRightGroupAddViewPresenter(Services, null);
 
-        protected override IEditViewPresenter CreateEditViewPresenter() => new AccessRightGroupEditViewPresenter(Services, null);
+        protected override IEditViewPresenter CreateEditViewPresenter(int id) => new AccessRightGroupEditViewPresenter(Services, null);
 
         public void OnAssignToCredentialsCommand()
         {

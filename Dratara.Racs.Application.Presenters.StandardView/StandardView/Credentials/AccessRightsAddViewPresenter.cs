@@ -13,7 +13,7 @@ namespace Dratara.Racs.Application.Presenters.StandardView
     /// (AccessRightsAddViewParameters.RightsGroupID), it assigns them to the group.
     /// </summary>
     [ViewPresenter]
-    public class AccessRightsAddViewPresenter : CredentialsEntityAddViewPresenter<IAccessRightsAddView, AccessRights>, IAccessRightsAddViewPresenter, IAccessRightsAddViewEvents
+    public class AccessRightsAddViewPresenter : EntityAddViewPresenter<IAccessRightsAddView, AccessRights>, IAccessRightsAddViewPresenter, IAccessRightsAddViewEvents
     {
         public AccessRightsAddViewPresenter(IServiceProvider services, string viewRunParameters)
             : base(services, viewRunParameters)
@@ -32,7 +32,7 @@ namespace Dratara.Racs.Application.Presenters.StandardView
             OnIncludeAllAuthorizationsSelected();
         }
 
-        protected override AccessRights CreateFromView()
+        protected override AccessRights ReadEntity()
         {
             return new AccessRights
             {
@@ -51,7 +51,7 @@ namespace Dratara.Racs.Application.Presenters.StandardView
             };
         }
 
-        protected override int Insert(AccessRights entity)
+        protected override int InsertEntity(AccessRights entity)
         {
             var id = Rights.Insert(entity);
             var groupId = (AddViewParameters as AccessRightsAddViewParameters)?.RightsGroupID ?? 0;

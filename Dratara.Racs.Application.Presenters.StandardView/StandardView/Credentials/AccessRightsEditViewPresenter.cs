@@ -9,7 +9,7 @@ namespace Dratara.Racs.Application.Presenters.StandardView
 {
     /// <summary>Edits advanced access rights: name, state, type, target, function (group), authorizations and validity.</summary>
     [ViewPresenter]
-    public class AccessRightsEditViewPresenter : CredentialsEntityEditViewPresenter<IAccessRightsEditView, AccessRights>, IAccessRightsEditViewPresenter, IAccessRightsEditViewEvents
+    public class AccessRightsEditViewPresenter : EntityEditViewPresenter<IAccessRightsEditView, AccessRights>, IAccessRightsEditViewPresenter, IAccessRightsEditViewEvents
     {
         public AccessRightsEditViewPresenter(IServiceProvider services, string viewRunParameters)
             : base(services, viewRunParameters)
@@ -20,9 +20,9 @@ namespace Dratara.Racs.Application.Presenters.StandardView
 
         private IAccessRightsProxyService Rights => Services.Data<IAccessRightsProxyService>();
 
-        protected override AccessRights Read(int id) => Rights.GetById(id);
+        protected override AccessRights GetEntity(int id) => Rights.GetById(id);
 
-        protected override void Fill(AccessRights entity)
+        protected override void FillControls(AccessRights entity)
         {
             DialogView.FillFunctions(Services.Data<IFunctionService>().GetAll());
             DialogView.FillFunctionGroups(Services.Data<IFunctionGroupProxyService>().GetAllListItems());
@@ -30,7 +30,7 @@ namespace Dratara.Racs.Application.Presenters.StandardView
             OnIncludeAllAuthorizationsSelected();
         }
 
-        protected override void CopyFromView(AccessRights entity)
+        protected override void ReadControls(AccessRights entity)
         {
             entity.Name = DialogView.RightsName;
             entity.Enable = DialogView.Enable;
@@ -46,10 +46,10 @@ namespace Dratara.Racs.Application.Presenters.StandardView
             entity.Description = DialogView.Description;
         }
 
-        protected override void Store(AccessRights original, AccessRights modified, bool clientWins) =>
+        protected override void UpdateEntity(AccessRights original, AccessRights modified, bool clientWins) =>
             Rights.Update(original, modified, clientWins, CurrentSessionToken);
 
-        protected override Dratara.Application.Presenters.StandardView.Core.IOptimisticConcurrencyViewPresenter CreateOptimisticConcurrencyViewPresenter() =>
+        protected override Dratara.Application.Presenters.StandardView.Core.IDialogPresenter CreateOptimisticConcurrencyViewPresenter() =>
             new AccessRightsOptimisticConcurrencyViewPresenter(Services, null);
 
         /// <summary>With every rule authorized, the access point and function parameter authorizations are implied.</summary>

@@ -15,7 +15,7 @@ namespace Dratara.Racs.Application.Presenters.StandardView
     /// to credentials, persons, assets or groups.
     /// </summary>
     [ViewPresenter]
-    public class AccessRightsListViewPresenter : CredentialsEntityListViewPresenter<IAccessRightsListView, AccessRights>, IAccessRightsListViewEvents
+    public class AccessRightsListViewPresenter : EntityListViewPresenter<IAccessRightsListView, AccessRights>, IAccessRightsListViewEvents
     {
         public AccessRightsListViewPresenter(IServiceProvider services, string viewRunParameters)
             : base(services, viewRunParameters)
@@ -26,21 +26,21 @@ namespace Dratara.Racs.Application.Presenters.StandardView
 
         protected IAccessRightsProxyService Rights => Services.Data<IAccessRightsProxyService>();
 
-        protected override IList<AccessRights> ReadAll() => Rights.GetAllListItems(CurrentSessionToken).Where(r => !r.IsBasic && !r.IsTemplate).ToList();
+        protected override IEnumerable<AccessRights> GetEntities() => Rights.GetAllListItems(CurrentSessionToken).Where(r => !r.IsBasic && !r.IsTemplate).ToList();
 
-        protected override AccessRights ReadOne(int id) => Rights.GetListItemById(id);
+        protected override AccessRights GetEntity(int id) => Rights.GetListItemById(id);
 
-        protected override void Fill(IList<AccessRights> items)
+        protected override void FillControls(AccessRights[] items)
         {
             ListView.FillControls(items.ToArray());
             OnSelectedRowChanged();
         }
 
-        protected override void Delete(AccessRights entity) => Rights.Delete(entity, true, false);
+        protected override void DeleteEntity(AccessRights entity) => Rights.Delete(entity, true, false);
 
         protected override IAddViewPresenter CreateAddViewPresenter() => new AccessRightsAddViewPresenter(Services, null);
 
-        protected override IEditViewPresenter CreateEditViewPresenter() => new AccessRightsEditViewPresenter(Services, null);
+        protected override IEditViewPresenter CreateEditViewPresenter(int id) => new AccessRightsEditViewPresenter(Services, null);
 
         public override void OnSelectedRowChanged()
         {
@@ -72,7 +72,7 @@ namespace Dratara.Racs.Application.Presenters.StandardView
                 ViewLoader?.ShowError(StandardErrorMessages.AddingErrorText, StandardMessageBoxTitles.Error);
                 return;
             }
-            var copy = ReadOne(copyId);
+            var copy = GetEntity(copyId);
             if (copy != null)
             {
                 ListView.AddRowAndSelectIt(copy);

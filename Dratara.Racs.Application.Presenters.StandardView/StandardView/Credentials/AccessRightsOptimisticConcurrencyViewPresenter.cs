@@ -10,7 +10,7 @@ namespace Dratara.Racs.Application.Presenters.StandardView
     /// <summary>Access rights as read, as edited and as another operator stored them.</summary>
     [ViewPresenter]
     public class AccessRightsOptimisticConcurrencyViewPresenter
-        : CredentialsEntityOptimisticConcurrencyViewPresenter<IAccessRightsOptimisticConcurrencyView, AccessRights>, IAccessRightsOptimisticConcurrencyViewEvents
+        : EntityOptimisticConcurrencyViewPresenter<IAccessRightsOptimisticConcurrencyView, AccessRights>, IAccessRightsOptimisticConcurrencyViewEvents
     {
         public AccessRightsOptimisticConcurrencyViewPresenter(IServiceProvider services, string viewRunParameters)
             : base(services, viewRunParameters)
@@ -19,12 +19,10 @@ namespace Dratara.Racs.Application.Presenters.StandardView
 
         public override short SystemObjectCode => (short)RacsSystemObjectCodes.AccessRights;
 
-        protected override AccessRights Read(int id) => Services.Data<IAccessRightsProxyService>().GetById(id);
-
-        protected override void Fill(AccessRights original, AccessRights current, AccessRights stored) =>
+        protected override void FillControls(AccessRights original, AccessRights current, AccessRights stored) =>
             DialogView.FillControls(original, current, stored);
 
-        protected override void Store(AccessRights stored, AccessRights current) =>
+        protected override void Overwrite(AccessRights stored, AccessRights current) =>
             Services.Data<IAccessRightsProxyService>().Update(stored, current, true, CurrentSessionToken);
     }
 }

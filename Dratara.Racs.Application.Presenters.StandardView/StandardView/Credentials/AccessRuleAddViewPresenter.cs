@@ -14,7 +14,7 @@ namespace Dratara.Racs.Application.Presenters.StandardView
 {
     /// <summary>Adds a positive or negative rule (AccessRuleAddViewParameters.RuleType) to the access rights OwnerId.</summary>
     [ViewPresenter]
-    public class AccessRuleAddViewPresenter : CredentialsEntityAddViewPresenter<IAccessRuleAddView, AccessRule>, IAccessRuleAddViewPresenter, IAccessRuleAddViewEvents
+    public class AccessRuleAddViewPresenter : EntityAddViewPresenter<IAccessRuleAddView, AccessRule>, IAccessRuleAddViewPresenter, IAccessRuleAddViewEvents
     {
         public AccessRuleAddViewPresenter(IServiceProvider services, string viewRunParameters)
             : base(services, viewRunParameters)
@@ -33,7 +33,7 @@ namespace Dratara.Racs.Application.Presenters.StandardView
             DialogView.SetDefaultValues(new AccessRule { Enable = true, Type = (byte)RuleType, AccessRightsID = OwnerId });
         }
 
-        protected override AccessRule CreateFromView() => new AccessRule
+        protected override AccessRule ReadEntity() => new AccessRule
         {
             AccessRightsID = OwnerId,
             Enable = DialogView.Enable,
@@ -45,7 +45,7 @@ namespace Dratara.Racs.Application.Presenters.StandardView
             ParameterValue = DialogView.ParameterValue
         };
 
-        protected override int Insert(AccessRule entity) => Services.Data<IAccessRightsProxyService>().InsertAccessRule(OwnerId, entity);
+        protected override int InsertEntity(AccessRule entity) => Services.Data<IAccessRightsProxyService>().InsertAccessRule(OwnerId, entity);
 
         public void OnShowScheduleSelectViewCommand()
         {

@@ -14,7 +14,7 @@ namespace Dratara.Racs.Application.Presenters.StandardView
 {
     /// <summary>Edits an access rule: its state, schedule, time range and the location it names.</summary>
     [ViewPresenter]
-    public class AccessRuleEditViewPresenter : CredentialsEntityEditViewPresenter<IAccessRuleEditView, AccessRule>, IAccessRuleEditViewPresenter, IAccessRuleEditViewEvents
+    public class AccessRuleEditViewPresenter : EntityEditViewPresenter<IAccessRuleEditView, AccessRule>, IAccessRuleEditViewPresenter, IAccessRuleEditViewEvents
     {
         public AccessRuleEditViewPresenter(IServiceProvider services, string viewRunParameters)
             : base(services, viewRunParameters)
@@ -23,9 +23,9 @@ namespace Dratara.Racs.Application.Presenters.StandardView
 
         public override short SystemObjectCode => (short)RacsSystemObjectCodes.AccessRights;
 
-        protected override AccessRule Read(int id) => Services.Data<IAccessRightsProxyService>().GetAccessRuleById(id);
+        protected override AccessRule GetEntity(int id) => Services.Data<IAccessRightsProxyService>().GetAccessRuleById(id);
 
-        protected override void Fill(AccessRule entity)
+        protected override void FillControls(AccessRule entity)
         {
             DialogView.FillRuleDefinitions(AccessRuleChoices.RuleDefinitions(Services, entity.AccessRightsID));
             DialogView.FillScheduleList(AccessRuleChoices.Schedules(Services));
@@ -33,7 +33,7 @@ namespace Dratara.Racs.Application.Presenters.StandardView
             DialogView.FillControls(entity);
         }
 
-        protected override void CopyFromView(AccessRule entity)
+        protected override void ReadControls(AccessRule entity)
         {
             entity.Enable = DialogView.Enable;
             entity.TimeRangeSpecifier = DialogView.TimeRangeSpecifier;
@@ -43,10 +43,10 @@ namespace Dratara.Racs.Application.Presenters.StandardView
             entity.ParameterValue = DialogView.ParameterValue;
         }
 
-        protected override void Store(AccessRule original, AccessRule modified, bool clientWins) =>
+        protected override void UpdateEntity(AccessRule original, AccessRule modified, bool clientWins) =>
             Services.Data<IAccessRightsProxyService>().UpdateAccessRule(original, modified, clientWins);
 
-        protected override Dratara.Application.Presenters.StandardView.Core.IOptimisticConcurrencyViewPresenter CreateOptimisticConcurrencyViewPresenter() =>
+        protected override Dratara.Application.Presenters.StandardView.Core.IDialogPresenter CreateOptimisticConcurrencyViewPresenter() =>
             new AccessRuleOptimisticConcurrencyViewPresenter(Services, null);
 
         public void OnShowScheduleSelectViewCommand()

@@ -17,7 +17,7 @@ namespace Dratara.Racs.Application.Presenters.StandardView
     /// edit, delete.
     /// </summary>
     [ViewPresenter]
-    public class AccessRuleListViewPresenter : CredentialsEntityListViewPresenter<IAccessRuleListView, AccessRule>, IAccessRuleListViewEvents
+    public class AccessRuleListViewPresenter : EntityListViewPresenter<IAccessRuleListView, AccessRule>, IAccessRuleListViewEvents
     {
         public AccessRuleListViewPresenter(IServiceProvider services, string viewRunParameters)
             : base(services, viewRunParameters)
@@ -28,18 +28,18 @@ namespace Dratara.Racs.Application.Presenters.StandardView
 
         private IAccessRightsProxyService Rights => Services.Data<IAccessRightsProxyService>();
 
-        protected override IList<AccessRule> ReadAll() => Rights.GetPositiveAccessRules(OwnerId).Concat(Rights.GetNegativeAccessRules(OwnerId)).ToList();
+        protected override IEnumerable<AccessRule> GetEntities() => Rights.GetPositiveAccessRules(OwnerId).Concat(Rights.GetNegativeAccessRules(OwnerId)).ToList();
 
-        protected override AccessRule ReadOne(int id) => Rights.GetAccessRuleById(id);
+        protected override AccessRule GetEntity(int id) => Rights.GetAccessRuleById(id);
 
-        protected override void Fill(IList<AccessRule> items)
+        protected override void FillControls(AccessRule[] items)
         {
             ListView.FillSchedules(AccessRuleChoices.Schedules(Services));
             ListView.FillControls(items);
             OnSelectedRowChanged();
         }
 
-        protected override void Delete(AccessRule entity) => Rights.DeleteAccessRule(entity.ID);
+        protected override void DeleteEntity(AccessRule entity) => Rights.DeleteAccessRule(entity.ID);
 
         protected override bool ShowAddView(out int addedRowId)
         {
@@ -55,7 +55,7 @@ namespace Dratara.Racs.Application.Presenters.StandardView
 
         protected override bool ShowEditView(object rowId)
         {
-            var rule = ReadOne(System.Convert.ToInt32(rowId));
+            var rule = GetEntity(System.Convert.ToInt32(rowId));
             var type = rule != null && rule.Type == (byte)AccessRuleType.Negative ? AccessRuleType.Negative : AccessRuleType.Positive;
             return Equals(new AccessRuleEditViewPresenter(Services, null).ShowModal(new AccessRuleEditViewParameters(type) { Id = System.Convert.ToInt32(rowId) }, View),
                 EditViewDialogResult.Success);

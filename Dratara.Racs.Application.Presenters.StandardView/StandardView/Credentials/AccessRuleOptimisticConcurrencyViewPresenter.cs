@@ -15,7 +15,7 @@ namespace Dratara.Racs.Application.Presenters.StandardView
     /// <summary>An access rule as read, as edited and as another operator stored it.</summary>
     [ViewPresenter]
     public class AccessRuleOptimisticConcurrencyViewPresenter
-        : CredentialsEntityOptimisticConcurrencyViewPresenter<IAccessRuleOptimisticConcurrencyView, AccessRule>, IAccessRuleOptimisticConcurrencyViewEvents
+        : EntityOptimisticConcurrencyViewPresenter<IAccessRuleOptimisticConcurrencyView, AccessRule>, IAccessRuleOptimisticConcurrencyViewEvents
     {
         public AccessRuleOptimisticConcurrencyViewPresenter(IServiceProvider services, string viewRunParameters)
             : base(services, viewRunParameters)
@@ -24,9 +24,7 @@ namespace Dratara.Racs.Application.Presenters.StandardView
 
         public override short SystemObjectCode => (short)RacsSystemObjectCodes.AccessRights;
 
-        protected override AccessRule Read(int id) => Services.Data<IAccessRightsProxyService>().GetAccessRuleById(id);
-
-        protected override void Fill(AccessRule original, AccessRule current, AccessRule stored)
+        protected override void FillControls(AccessRule original, AccessRule current, AccessRule stored)
         {
             DialogView.FillSchedules(AccessRuleChoices.Schedules(Services).ToArray());
             DialogView.FillLocations(Services.Data<IAccessPointProxyService>().GetAllListItems()
@@ -34,7 +32,7 @@ namespace Dratara.Racs.Application.Presenters.StandardView
             DialogView.FillControls(original, current, stored, new List<ListItem>(), new List<ListItem>());
         }
 
-        protected override void Store(AccessRule stored, AccessRule current) =>
+        protected override void Overwrite(AccessRule stored, AccessRule current) =>
             Services.Data<IAccessRightsProxyService>().UpdateAccessRule(stored, current, true);
     }
 }

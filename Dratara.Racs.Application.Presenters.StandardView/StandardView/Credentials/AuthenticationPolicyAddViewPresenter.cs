@@ -12,7 +12,7 @@ namespace Dratara.Racs.Application.Presenters.StandardView
 {
     /// <summary>Adds an authentication policy with its settings, alternative policy and login steps.</summary>
     [ViewPresenter]
-    public class AuthenticationPolicyAddViewPresenter : CredentialsEntityAddViewPresenter<IAuthenticationPolicyAddView, AuthenticationPolicy>,
+    public class AuthenticationPolicyAddViewPresenter : EntityAddViewPresenter<IAuthenticationPolicyAddView, AuthenticationPolicy>,
         IAuthenticationPolicyAddViewPresenter, IAuthenticationPolicyAddViewEvents
     {
         public AuthenticationPolicyAddViewPresenter(IServiceProvider services, string viewRunParameters)
@@ -31,7 +31,7 @@ namespace Dratara.Racs.Application.Presenters.StandardView
             DialogView.SetDefaultValues(new AuthenticationPolicy { Enabled = true, Policies = new List<Policy>() });
         }
 
-        protected override AuthenticationPolicy CreateFromView() => new AuthenticationPolicy
+        protected override AuthenticationPolicy ReadEntity() => new AuthenticationPolicy
         {
             Name = DialogView.PolicyName,
             Enabled = DialogView.Enabled,
@@ -45,7 +45,7 @@ namespace Dratara.Racs.Application.Presenters.StandardView
             Policies = new List<Policy>()
         };
 
-        protected override int Insert(AuthenticationPolicy entity)
+        protected override int InsertEntity(AuthenticationPolicy entity)
         {
             var id = Policies.Insert(entity);
             AuthenticationPolicySteps.Store(Services, id, DialogView.GetAssignedPoliciesIds);

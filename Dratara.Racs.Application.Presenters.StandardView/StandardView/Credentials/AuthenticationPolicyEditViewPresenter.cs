@@ -12,7 +12,7 @@ namespace Dratara.Racs.Application.Presenters.StandardView
 {
     /// <summary>Edits an authentication policy: its settings, alternative policy and login steps.</summary>
     [ViewPresenter]
-    public class AuthenticationPolicyEditViewPresenter : CredentialsEntityEditViewPresenter<IAuthenticationPolicyEditView, AuthenticationPolicy>,
+    public class AuthenticationPolicyEditViewPresenter : EntityEditViewPresenter<IAuthenticationPolicyEditView, AuthenticationPolicy>,
         IAuthenticationPolicyEditViewPresenter, IAuthenticationPolicyEditViewEvents
     {
         public AuthenticationPolicyEditViewPresenter(IServiceProvider services, string viewRunParameters)
@@ -24,16 +24,16 @@ namespace Dratara.Racs.Application.Presenters.StandardView
 
         private IAuthenticationPolicyProxyService Policies => Services.Data<IAuthenticationPolicyProxyService>();
 
-        protected override AuthenticationPolicy Read(int id) => Policies.GetById(id);
+        protected override AuthenticationPolicy GetEntity(int id) => Policies.GetById(id);
 
-        protected override void Fill(AuthenticationPolicy entity)
+        protected override void FillControls(AuthenticationPolicy entity)
         {
             DialogView.FillAuthenticationPolicies(Policies.GetAllListItems().Where(p => p.ID != entity.ID).ToList());
             DialogView.FillObjects(AuthenticationPolicySteps.FactorTypes(Services));
             DialogView.FillControls(entity, Policies.GetPolicies(entity.ID).ToList());
         }
 
-        protected override void CopyFromView(AuthenticationPolicy entity)
+        protected override void ReadControls(AuthenticationPolicy entity)
         {
             entity.Name = DialogView.PolicyName;
             entity.Enabled = DialogView.Enabled;
@@ -46,7 +46,7 @@ namespace Dratara.Racs.Application.Presenters.StandardView
             entity.Description = DialogView.Description;
         }
 
-        protected override void Store(AuthenticationPolicy original, AuthenticationPolicy modified, bool clientWins)
+        protected override void UpdateEntity(AuthenticationPolicy original, AuthenticationPolicy modified, bool clientWins)
         {
             Policies.Update(original, modified, clientWins);
             AuthenticationPolicySteps.Store(Services, modified.ID, DialogView.GetAssignedPoliciesIds);

@@ -12,7 +12,7 @@ namespace Dratara.Racs.Application.Presenters.StandardView
 {
     /// <summary>The authentication policies: add, edit, delete (built-in ones stay).</summary>
     [ViewPresenter]
-    public class AuthenticationPolicyListViewPresenter : CredentialsEntityListViewPresenter<IAuthenticationPolicyListView, AuthenticationPolicy>,
+    public class AuthenticationPolicyListViewPresenter : EntityListViewPresenter<IAuthenticationPolicyListView, AuthenticationPolicy>,
         IAuthenticationPolicyListViewEvents
     {
         public AuthenticationPolicyListViewPresenter(IServiceProvider services, string viewRunParameters)
@@ -24,17 +24,17 @@ namespace Dratara.Racs.Application.Presenters.StandardView
 
         private IAuthenticationPolicyProxyService Policies => Services.Data<IAuthenticationPolicyProxyService>();
 
-        protected override IList<AuthenticationPolicy> ReadAll() => Policies.GetAllListItems().Where(p => !p.IsTemplate).ToList();
+        protected override IEnumerable<AuthenticationPolicy> GetEntities() => Policies.GetAllListItems().Where(p => !p.IsTemplate).ToList();
 
-        protected override AuthenticationPolicy ReadOne(int id) => Policies.GetById(id);
+        protected override AuthenticationPolicy GetEntity(int id) => Policies.GetById(id);
 
-        protected override void Fill(IList<AuthenticationPolicy> items) => ListView.FillControls(items);
+        protected override void FillControls(AuthenticationPolicy[] items) => ListView.FillControls(items);
 
-        protected override void Delete(AuthenticationPolicy entity) => Policies.Delete(entity, true, false);
+        protected override void DeleteEntity(AuthenticationPolicy entity) => Policies.Delete(entity, true, false);
 
         protected override IAddViewPresenter CreateAddViewPresenter() => new AuthenticationPolicyAddViewPresenter(Services, null);
 
-        protected override IEditViewPresenter CreateEditViewPresenter() => new AuthenticationPolicyEditViewPresenter(Services, null);
+        protected override IEditViewPresenter CreateEditViewPresenter(int id) => new AuthenticationPolicyEditViewPresenter(Services, null);
 
         public void OnSelectionChanged() => OnSelectedRowChanged();
 

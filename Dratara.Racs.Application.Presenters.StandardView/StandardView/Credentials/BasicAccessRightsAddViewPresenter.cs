@@ -12,7 +12,7 @@ namespace Dratara.Racs.Application.Presenters.StandardView
 {
     /// <summary>Adds basic access rights: name, state, function group, validity and the access points' schedules.</summary>
     [ViewPresenter]
-    public class BasicAccessRightsAddViewPresenter : CredentialsEntityAddViewPresenter<IBasicAccessRightsAddView, AccessRights>,
+    public class BasicAccessRightsAddViewPresenter : EntityAddViewPresenter<IBasicAccessRightsAddView, AccessRights>,
         IBasicAccessRightsAddViewPresenter, IBasicAccessRightsAddViewEvents
     {
         public BasicAccessRightsAddViewPresenter(IServiceProvider services, string viewRunParameters)
@@ -30,7 +30,7 @@ namespace Dratara.Racs.Application.Presenters.StandardView
             DialogView.FillRules(BasicAccessRightsRules.Read(Services, 0));
         }
 
-        protected override AccessRights CreateFromView() => new AccessRights
+        protected override AccessRights ReadEntity() => new AccessRights
         {
             Name = DialogView.RightsName,
             Enable = DialogView.Enable,
@@ -41,7 +41,7 @@ namespace Dratara.Racs.Application.Presenters.StandardView
             Description = DialogView.Description
         };
 
-        protected override int Insert(AccessRights entity)
+        protected override int InsertEntity(AccessRights entity)
         {
             var id = Services.Data<IAccessRightsProxyService>().Insert(entity);
             BasicAccessRightsRules.Store(Services, id, DialogView.Rules);

@@ -12,7 +12,7 @@ namespace Dratara.Racs.Application.Presenters.StandardView
 {
     /// <summary>Edits basic access rights: name, state, function group, validity and the access points' schedules.</summary>
     [ViewPresenter]
-    public class BasicAccessRightsEditViewPresenter : CredentialsEntityEditViewPresenter<IBasicAccessRightsEditView, AccessRights>,
+    public class BasicAccessRightsEditViewPresenter : EntityEditViewPresenter<IBasicAccessRightsEditView, AccessRights>,
         IBasicAccessRightsEditViewPresenter, IBasicAccessRightsEditViewEvents
     {
         public BasicAccessRightsEditViewPresenter(IServiceProvider services, string viewRunParameters)
@@ -22,9 +22,9 @@ namespace Dratara.Racs.Application.Presenters.StandardView
 
         public override short SystemObjectCode => (short)RacsSystemObjectCodes.AccessRights;
 
-        protected override AccessRights Read(int id) => Services.Data<IAccessRightsProxyService>().GetById(id);
+        protected override AccessRights GetEntity(int id) => Services.Data<IAccessRightsProxyService>().GetById(id);
 
-        protected override void Fill(AccessRights entity)
+        protected override void FillControls(AccessRights entity)
         {
             DialogView.FillFunctionGroups(Services.Data<IFunctionGroupProxyService>().GetAllListItems());
             DialogView.FillSchedules(Services.Data<IScheduleProxyService>().GetAllListItems());
@@ -32,7 +32,7 @@ namespace Dratara.Racs.Application.Presenters.StandardView
             DialogView.FillRules(BasicAccessRightsRules.Read(Services, entity.ID));
         }
 
-        protected override void CopyFromView(AccessRights entity)
+        protected override void ReadControls(AccessRights entity)
         {
             entity.Name = DialogView.RightsName;
             entity.Enable = DialogView.Enable;
@@ -42,7 +42,7 @@ namespace Dratara.Racs.Application.Presenters.StandardView
             entity.Description = DialogView.Description;
         }
 
-        protected override void Store(AccessRights original, AccessRights modified, bool clientWins)
+        protected override void UpdateEntity(AccessRights original, AccessRights modified, bool clientWins)
         {
             Services.Data<IAccessRightsProxyService>().Update(original, modified, clientWins, CurrentSessionToken);
             BasicAccessRightsRules.Store(Services, modified.ID, DialogView.Rules);

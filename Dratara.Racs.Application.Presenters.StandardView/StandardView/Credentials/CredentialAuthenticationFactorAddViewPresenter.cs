@@ -15,7 +15,7 @@ namespace Dratara.Racs.Application.Presenters.StandardView
     /// <summary>Adds an authentication factor (card, PIN, fingerprint...) to the access credential OwnerId.</summary>
     [ViewPresenter]
     public class CredentialAuthenticationFactorAddViewPresenter
-        : CredentialsEntityAddViewPresenter<ICredentialAuthenticationFactorAddView, CredentialAuthenticationFactor>,
+        : EntityAddViewPresenter<ICredentialAuthenticationFactorAddView, CredentialAuthenticationFactor>,
         ICredentialAuthenticationFactorAddViewPresenter, ICredentialAuthenticationFactorAddViewEvents
     {
         public CredentialAuthenticationFactorAddViewPresenter(IServiceProvider services, string viewRunParameters)
@@ -33,7 +33,7 @@ namespace Dratara.Racs.Application.Presenters.StandardView
             OnSelectedFormatTypeChanged();
         }
 
-        protected override CredentialAuthenticationFactor CreateFromView() => new CredentialAuthenticationFactor
+        protected override CredentialAuthenticationFactor ReadEntity() => new CredentialAuthenticationFactor
         {
             Name = DialogView.FactorName,
             FactorTypeID = DialogView.FactorType?.ID ?? 0,
@@ -46,7 +46,7 @@ namespace Dratara.Racs.Application.Presenters.StandardView
         protected override Dratara.Infrastructure.Data.Validation.ValidationResult Validate() =>
             CredentialAuthenticationFactorValues.Validate(base.Validate(), DialogView.Value, DialogView.RetypedValue);
 
-        protected override int Insert(CredentialAuthenticationFactor entity) =>
+        protected override int InsertEntity(CredentialAuthenticationFactor entity) =>
             Services.Data<IAccessCredentialProxyService>().InsertAuthenticationFactor(OwnerId, entity, true);
 
         /// <summary>The value editor follows the chosen factor type's format.</summary>

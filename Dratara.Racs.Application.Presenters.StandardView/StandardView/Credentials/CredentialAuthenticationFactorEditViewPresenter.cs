@@ -15,7 +15,7 @@ namespace Dratara.Racs.Application.Presenters.StandardView
     /// <summary>Edits an authentication factor: its name, type and value.</summary>
     [ViewPresenter]
     public class CredentialAuthenticationFactorEditViewPresenter
-        : CredentialsEntityEditViewPresenter<ICredentialAuthenticationFactorEditView, CredentialAuthenticationFactor>,
+        : EntityEditViewPresenter<ICredentialAuthenticationFactorEditView, CredentialAuthenticationFactor>,
         ICredentialAuthenticationFactorEditViewPresenter, ICredentialAuthenticationFactorEditViewEvents
     {
         public CredentialAuthenticationFactorEditViewPresenter(IServiceProvider services, string viewRunParameters)
@@ -27,16 +27,16 @@ namespace Dratara.Racs.Application.Presenters.StandardView
 
         private IAccessCredentialProxyService Credentials => Services.Data<IAccessCredentialProxyService>();
 
-        protected override CredentialAuthenticationFactor Read(int id) => Credentials.GetCredentialAuthenticationFactorById(id);
+        protected override CredentialAuthenticationFactor GetEntity(int id) => Credentials.GetCredentialAuthenticationFactorById(id);
 
-        protected override void Fill(CredentialAuthenticationFactor entity)
+        protected override void FillControls(CredentialAuthenticationFactor entity)
         {
             DialogView.FillFactorTypes(CredentialAuthenticationFactorTypes.All(Services));
             DialogView.FillControls(entity, new List<ListItem>());
             OnSelectedFormatTypeChanged();
         }
 
-        protected override void CopyFromView(CredentialAuthenticationFactor entity)
+        protected override void ReadControls(CredentialAuthenticationFactor entity)
         {
             entity.Name = DialogView.FactorName;
             entity.FactorTypeID = DialogView.FactorType?.ID ?? entity.FactorTypeID;
@@ -47,10 +47,10 @@ namespace Dratara.Racs.Application.Presenters.StandardView
         protected override Dratara.Infrastructure.Data.Validation.ValidationResult Validate() =>
             CredentialAuthenticationFactorValues.Validate(base.Validate(), DialogView.Value, DialogView.RetypedValue);
 
-        protected override void Store(CredentialAuthenticationFactor original, CredentialAuthenticationFactor modified, bool clientWins) =>
+        protected override void UpdateEntity(CredentialAuthenticationFactor original, CredentialAuthenticationFactor modified, bool clientWins) =>
             Credentials.UpdateAuthenticationFactor(original, modified, clientWins);
 
-        protected override IOptimisticConcurrencyViewPresenter CreateOptimisticConcurrencyViewPresenter() =>
+        protected override IDialogPresenter CreateOptimisticConcurrencyViewPresenter() =>
             new CredentialAuthenticationFactorOptimisticConcurrencyViewPresenter(Services, null);
 
         /// <summary>The value editor follows the chosen factor type's format.</summary>

@@ -18,7 +18,7 @@ namespace Dratara.Racs.Application.Presenters.StandardView
     /// </summary>
     [ViewPresenter]
     public class CredentialAuthenticationFactorListViewPresenter
-        : CredentialsEntityListViewPresenter<ICredentialAuthenticationFactorListView, CredentialAuthenticationFactor>, ICredentialAuthenticationFactorListViewEvents
+        : EntityListViewPresenter<ICredentialAuthenticationFactorListView, CredentialAuthenticationFactor>, ICredentialAuthenticationFactorListViewEvents
     {
         public CredentialAuthenticationFactorListViewPresenter(IServiceProvider services, string viewRunParameters)
             : base(services, viewRunParameters)
@@ -31,22 +31,24 @@ namespace Dratara.Racs.Application.Presenters.StandardView
 
         private bool IsCardBox => MasterDetailsViewParameters?.ParametersType == MasterDetailsViewParametersType.Collection;
 
-        protected override IList<CredentialAuthenticationFactor> ReadAll() =>
+        protected override IEnumerable<CredentialAuthenticationFactor> GetEntities() =>
             IsCardBox ? Credentials.GetAuthenticationFactorsFromCardBox() : Credentials.GetAuthenticationFactors(OwnerId);
 
-        protected override CredentialAuthenticationFactor ReadOne(int id) => Credentials.GetCredentialAuthenticationFactorById(id);
+        protected override CredentialAuthenticationFactor GetEntity(int id) => Credentials.GetCredentialAuthenticationFactorById(id);
 
-        protected override void Fill(IList<CredentialAuthenticationFactor> items)
+        protected override void FillControls(CredentialAuthenticationFactor[] items)
         {
             ListView.FillFactorTypes(CredentialAuthenticationFactorTypes.All(Services));
             ListView.FillControls(items, new List<ListItem>());
         }
 
-        protected override void Delete(CredentialAuthenticationFactor entity) => Credentials.DeleteAuthenticationFactor(entity.ID, true);
+        protected override void DeleteEntity(CredentialAuthenticationFactor entity) => Credentials.DeleteAuthenticationFactor(entity.ID, true);
+
+        protected override object CreateAddViewParameters() => new AddViewParameters { Id = OwnerId };
 
         protected override IAddViewPresenter CreateAddViewPresenter() => new CredentialAuthenticationFactorAddViewPresenter(Services, null);
 
-        protected override IEditViewPresenter CreateEditViewPresenter() => new CredentialAuthenticationFactorEditViewPresenter(Services, null);
+        protected override IEditViewPresenter CreateEditViewPresenter(int id) => new CredentialAuthenticationFactorEditViewPresenter(Services, null);
 
         /// <summary>Reads card numbers at a desktop reader and adds them as factors of the credential.</summary>
         public void OnShowBatchCardReadingViewCommand()

@@ -15,7 +15,7 @@ namespace Dratara.Racs.Application.Presenters.StandardView
     /// <summary>An authentication factor as read, as edited and as another operator stored it.</summary>
     [ViewPresenter]
     public class CredentialAuthenticationFactorOptimisticConcurrencyViewPresenter
-        : CredentialsEntityOptimisticConcurrencyViewPresenter<ICredentialAuthenticationFactorOptimisticConcurrencyView, CredentialAuthenticationFactor>,
+        : EntityOptimisticConcurrencyViewPresenter<ICredentialAuthenticationFactorOptimisticConcurrencyView, CredentialAuthenticationFactor>,
         ICredentialAuthenticationFactorOptimisticConcurrencyViewEvents
     {
         public CredentialAuthenticationFactorOptimisticConcurrencyViewPresenter(IServiceProvider services, string viewRunParameters)
@@ -25,17 +25,14 @@ namespace Dratara.Racs.Application.Presenters.StandardView
 
         public override short SystemObjectCode => (short)RacsSystemObjectCodes.CredentialAuthenticationFactor;
 
-        protected override CredentialAuthenticationFactor Read(int id) =>
-            Services.Data<IAccessCredentialProxyService>().GetCredentialAuthenticationFactorById(id);
-
-        protected override void Fill(CredentialAuthenticationFactor original, CredentialAuthenticationFactor current, CredentialAuthenticationFactor stored)
+        protected override void FillControls(CredentialAuthenticationFactor original, CredentialAuthenticationFactor current, CredentialAuthenticationFactor stored)
         {
             DialogView.FillFactorTypes(CredentialAuthenticationFactorTypes.All(Services));
             DialogView.FillFactorDisable(new List<ListItem>());
             DialogView.FillControls(original, current, stored);
         }
 
-        protected override void Store(CredentialAuthenticationFactor stored, CredentialAuthenticationFactor current) =>
+        protected override void Overwrite(CredentialAuthenticationFactor stored, CredentialAuthenticationFactor current) =>
             Services.Data<IAccessCredentialProxyService>().UpdateAuthenticationFactor(stored, current, true);
     }
 }

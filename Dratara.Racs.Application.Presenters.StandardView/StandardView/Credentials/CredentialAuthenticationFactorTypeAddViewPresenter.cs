@@ -14,7 +14,7 @@ namespace Dratara.Racs.Application.Presenters.StandardView
     /// <summary>Adds a credential authentication factor type: its name, format and the factor classes it accepts.</summary>
     [ViewPresenter]
     public class CredentialAuthenticationFactorTypeAddViewPresenter
-        : CredentialsEntityAddViewPresenter<ICredentialAuthenticationFactorTypeAddView, CredentialAuthenticationFactorType>,
+        : EntityAddViewPresenter<ICredentialAuthenticationFactorTypeAddView, CredentialAuthenticationFactorType>,
         ICredentialAuthenticationFactorTypeAddViewPresenter, ICredentialAuthenticationFactorTypeAddViewEvents
     {
         public CredentialAuthenticationFactorTypeAddViewPresenter(IServiceProvider services, string viewRunParameters)
@@ -31,7 +31,7 @@ namespace Dratara.Racs.Application.Presenters.StandardView
             OnFactorFormatChanged();
         }
 
-        protected override CredentialAuthenticationFactorType CreateFromView() => new CredentialAuthenticationFactorType
+        protected override CredentialAuthenticationFactorType ReadEntity() => new CredentialAuthenticationFactorType
         {
             Name = DialogView.TypeName,
             FormatCode = DialogView.FormatCode,
@@ -39,7 +39,7 @@ namespace Dratara.Racs.Application.Presenters.StandardView
             Classes = (DialogView.SelectedClasses ?? new List<CredentialAuthenticationFactorClass>()).ToList()
         };
 
-        protected override int Insert(CredentialAuthenticationFactorType entity) =>
+        protected override int InsertEntity(CredentialAuthenticationFactorType entity) =>
             Services.Data<ICredentialAuthenticationFactorTypeProxyService>().Insert(entity);
 
         public void OnFactorFormatChanged()

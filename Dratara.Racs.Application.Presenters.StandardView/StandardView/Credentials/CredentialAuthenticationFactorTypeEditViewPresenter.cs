@@ -14,7 +14,7 @@ namespace Dratara.Racs.Application.Presenters.StandardView
     /// <summary>Edits a credential authentication factor type: its name, format and the factor classes it accepts.</summary>
     [ViewPresenter]
     public class CredentialAuthenticationFactorTypeEditViewPresenter
-        : CredentialsEntityEditViewPresenter<ICredentialAuthenticationFactorTypeEditView, CredentialAuthenticationFactorType>,
+        : EntityEditViewPresenter<ICredentialAuthenticationFactorTypeEditView, CredentialAuthenticationFactorType>,
         ICredentialAuthenticationFactorTypeEditViewPresenter, ICredentialAuthenticationFactorTypeEditViewEvents
     {
         public CredentialAuthenticationFactorTypeEditViewPresenter(IServiceProvider services, string viewRunParameters)
@@ -26,9 +26,9 @@ namespace Dratara.Racs.Application.Presenters.StandardView
 
         private ICredentialAuthenticationFactorTypeProxyService Types => Services.Data<ICredentialAuthenticationFactorTypeProxyService>();
 
-        protected override CredentialAuthenticationFactorType Read(int id) => Types.GetById(id);
+        protected override CredentialAuthenticationFactorType GetEntity(int id) => Types.GetById(id);
 
-        protected override void Fill(CredentialAuthenticationFactorType entity)
+        protected override void FillControls(CredentialAuthenticationFactorType entity)
         {
             DialogView.FillFactorFormats(CredentialAuthenticationFactorFormats.All());
             DialogView.FillControls(entity);
@@ -36,7 +36,7 @@ namespace Dratara.Racs.Application.Presenters.StandardView
             DialogView.FillFormatTypeClasses((entity.Classes ?? new List<CredentialAuthenticationFactorClass>()).ToList());
         }
 
-        protected override void CopyFromView(CredentialAuthenticationFactorType entity)
+        protected override void ReadControls(CredentialAuthenticationFactorType entity)
         {
             entity.Name = DialogView.TypeName;
             entity.FormatCode = DialogView.FormatCode;
@@ -44,7 +44,7 @@ namespace Dratara.Racs.Application.Presenters.StandardView
             entity.Classes = (DialogView.SelectedClasses ?? new List<CredentialAuthenticationFactorClass>()).ToList();
         }
 
-        protected override void Store(CredentialAuthenticationFactorType original, CredentialAuthenticationFactorType modified, bool clientWins) =>
+        protected override void UpdateEntity(CredentialAuthenticationFactorType original, CredentialAuthenticationFactorType modified, bool clientWins) =>
             Types.Update(original, modified, clientWins);
 
         public void OnFactorFormatChanged()

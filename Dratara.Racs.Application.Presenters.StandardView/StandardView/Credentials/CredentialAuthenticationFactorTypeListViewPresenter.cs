@@ -14,7 +14,7 @@ namespace Dratara.Racs.Application.Presenters.StandardView
     /// <summary>The credential authentication factor types: add, edit, delete (built-in ones stay).</summary>
     [ViewPresenter]
     public class CredentialAuthenticationFactorTypeListViewPresenter
-        : CredentialsEntityListViewPresenter<ICredentialAuthenticationFactorTypeListView, CredentialAuthenticationFactorType>, ICredentialAuthenticationFactorTypeListViewEvents
+        : EntityListViewPresenter<ICredentialAuthenticationFactorTypeListView, CredentialAuthenticationFactorType>, ICredentialAuthenticationFactorTypeListViewEvents
     {
         public CredentialAuthenticationFactorTypeListViewPresenter(IServiceProvider services, string viewRunParameters)
             : base(services, viewRunParameters)
@@ -25,17 +25,17 @@ namespace Dratara.Racs.Application.Presenters.StandardView
 
         private ICredentialAuthenticationFactorTypeProxyService Types => Services.Data<ICredentialAuthenticationFactorTypeProxyService>();
 
-        protected override IList<CredentialAuthenticationFactorType> ReadAll() => Types.GetAllListItems().Where(t => !t.IsTemplate).ToList();
+        protected override IEnumerable<CredentialAuthenticationFactorType> GetEntities() => Types.GetAllListItems().Where(t => !t.IsTemplate).ToList();
 
-        protected override CredentialAuthenticationFactorType ReadOne(int id) => Types.GetById(id);
+        protected override CredentialAuthenticationFactorType GetEntity(int id) => Types.GetById(id);
 
-        protected override void Fill(IList<CredentialAuthenticationFactorType> items) => ListView.FillControls(items);
+        protected override void FillControls(CredentialAuthenticationFactorType[] items) => ListView.FillControls(items);
 
-        protected override void Delete(CredentialAuthenticationFactorType entity) => Types.Delete(entity, true);
+        protected override void DeleteEntity(CredentialAuthenticationFactorType entity) => Types.Delete(entity, true);
 
         protected override IAddViewPresenter CreateAddViewPresenter() => new CredentialAuthenticationFactorTypeAddViewPresenter(Services, null);
 
-        protected override IEditViewPresenter CreateEditViewPresenter() => new CredentialAuthenticationFactorTypeEditViewPresenter(Services, null);
+        protected override IEditViewPresenter CreateEditViewPresenter(int id) => new CredentialAuthenticationFactorTypeEditViewPresenter(Services, null);
 
         public void OnSelectionChanged() => OnSelectedRowChanged();
 

@@ -12,7 +12,7 @@ namespace Dratara.Racs.Application.Presenters.StandardView
 {
     /// <summary>Adds a credential data input (to the access controller OwnerId, when given): named after the device object it reads from.</summary>
     [ViewPresenter]
-    public class CredentialDataInputAddViewPresenter : CredentialsEntityAddViewPresenter<ICredentialDataInputAddView, CredentialDataInput>,
+    public class CredentialDataInputAddViewPresenter : EntityAddViewPresenter<ICredentialDataInputAddView, CredentialDataInput>,
         ICredentialDataInputAddViewPresenter, ICredentialDataInputAddViewEvents
     {
         public CredentialDataInputAddViewPresenter(IServiceProvider services, string viewRunParameters)
@@ -28,7 +28,7 @@ namespace Dratara.Racs.Application.Presenters.StandardView
             DialogView.SetDefaultValues(new CredentialDataInput { Name = string.Empty });
         }
 
-        protected override CredentialDataInput CreateFromView() => new CredentialDataInput
+        protected override CredentialDataInput ReadEntity() => new CredentialDataInput
         {
             Name = DialogView.CredentialDataInputName,
             DeviceObjectID = DialogView.DeviceObjectID,
@@ -36,7 +36,7 @@ namespace Dratara.Racs.Application.Presenters.StandardView
             Description = DialogView.Description
         };
 
-        protected override int Insert(CredentialDataInput entity) => Services.Data<ICredentialDataInputProxyService>().Insert(entity);
+        protected override int InsertEntity(CredentialDataInput entity) => Services.Data<ICredentialDataInputProxyService>().Insert(entity);
 
         /// <summary>The chosen device object's details are shown and give the input its name.</summary>
         public void OnDeviceObjectChanged()

@@ -12,7 +12,7 @@ namespace Dratara.Racs.Application.Presenters.StandardView
 {
     /// <summary>Edits a credential data input: its name, the device object it reads from and its description.</summary>
     [ViewPresenter]
-    public class CredentialDataInputEditViewPresenter : CredentialsEntityEditViewPresenter<ICredentialDataInputEditView, CredentialDataInput>,
+    public class CredentialDataInputEditViewPresenter : EntityEditViewPresenter<ICredentialDataInputEditView, CredentialDataInput>,
         ICredentialDataInputEditViewPresenter, ICredentialDataInputEditViewEvents
     {
         public CredentialDataInputEditViewPresenter(IServiceProvider services, string viewRunParameters)
@@ -24,25 +24,25 @@ namespace Dratara.Racs.Application.Presenters.StandardView
 
         private ICredentialDataInputProxyService Inputs => Services.Data<ICredentialDataInputProxyService>();
 
-        protected override CredentialDataInput Read(int id) => Inputs.GetById(id);
+        protected override CredentialDataInput GetEntity(int id) => Inputs.GetById(id);
 
-        protected override void Fill(CredentialDataInput entity)
+        protected override void FillControls(CredentialDataInput entity)
         {
             DialogView.FillControls(entity, CredentialDataInputDevices.Available(Services, entity.AccessControllerID));
             OnDeviceObjectChanged();
         }
 
-        protected override void CopyFromView(CredentialDataInput entity)
+        protected override void ReadControls(CredentialDataInput entity)
         {
             entity.Name = DialogView.CredentialDataInputName;
             entity.DeviceObjectID = DialogView.DeviceObjectID;
             entity.Description = DialogView.Description;
         }
 
-        protected override void Store(CredentialDataInput original, CredentialDataInput modified, bool clientWins) =>
+        protected override void UpdateEntity(CredentialDataInput original, CredentialDataInput modified, bool clientWins) =>
             Inputs.Update(original, modified, clientWins);
 
-        protected override IOptimisticConcurrencyViewPresenter CreateOptimisticConcurrencyViewPresenter() =>
+        protected override IDialogPresenter CreateOptimisticConcurrencyViewPresenter() =>
             new CredentialDataInputOptimisticConcurrencyViewPresenter(Services, null);
 
         public void OnDeviceObjectChanged()

@@ -12,7 +12,7 @@ namespace Dratara.Racs.Application.Presenters.StandardView
 {
     /// <summary>The credential data inputs (of the access controller the view was opened for, or all): add, edit, delete.</summary>
     [ViewPresenter]
-    public class CredentialDataInputListViewPresenter : CredentialsEntityListViewPresenter<ICredentialDataInputListView, CredentialDataInput>, ICredentialDataInputListViewEvents
+    public class CredentialDataInputListViewPresenter : EntityListViewPresenter<ICredentialDataInputListView, CredentialDataInput>, ICredentialDataInputListViewEvents
     {
         public CredentialDataInputListViewPresenter(IServiceProvider services, string viewRunParameters)
             : base(services, viewRunParameters)
@@ -23,17 +23,19 @@ namespace Dratara.Racs.Application.Presenters.StandardView
 
         private ICredentialDataInputProxyService Inputs => Services.Data<ICredentialDataInputProxyService>();
 
-        protected override IList<CredentialDataInput> ReadAll() =>
+        protected override IEnumerable<CredentialDataInput> GetEntities() =>
             OwnerId == 0 ? Inputs.GetAllListItems().Where(i => !i.IsTemplate).ToList() : Inputs.GetByControllerId(OwnerId);
 
-        protected override CredentialDataInput ReadOne(int id) => Inputs.GetListItemById(id);
+        protected override CredentialDataInput GetEntity(int id) => Inputs.GetListItemById(id);
 
-        protected override void Fill(IList<CredentialDataInput> items) => ListView.FillControls(items.ToArray());
+        protected override void FillControls(CredentialDataInput[] items) => ListView.FillControls(items.ToArray());
 
-        protected override void Delete(CredentialDataInput entity) => Inputs.Delete(entity, true, false);
+        protected override void DeleteEntity(CredentialDataInput entity) => Inputs.Delete(entity, true, false);
+
+        protected override object CreateAddViewParameters() => new AddViewParameters { Id = OwnerId };
 
         protected override IAddViewPresenter CreateAddViewPresenter() => new CredentialDataInputAddViewPresenter(Services, null);
 
-        protected override IEditViewPresenter CreateEditViewPresenter() => new CredentialDataInputEditViewPresenter(Services, null);
+        protected override IEditViewPresenter CreateEditViewPresenter(int id) => new CredentialDataInputEditViewPresenter(Services, null);
     }
 }

@@ -13,7 +13,7 @@ namespace Dratara.Racs.Application.Presenters.StandardView
     /// <summary>A credential data input as read, as edited and as another operator stored it.</summary>
     [ViewPresenter]
     public class CredentialDataInputOptimisticConcurrencyViewPresenter
-        : CredentialsEntityOptimisticConcurrencyViewPresenter<ICredentialDataInputOptimisticConcurrencyView, CredentialDataInput>,
+        : EntityOptimisticConcurrencyViewPresenter<ICredentialDataInputOptimisticConcurrencyView, CredentialDataInput>,
         ICredentialDataInputOptimisticConcurrencyViewEvents
     {
         public CredentialDataInputOptimisticConcurrencyViewPresenter(IServiceProvider services, string viewRunParameters)
@@ -23,15 +23,13 @@ namespace Dratara.Racs.Application.Presenters.StandardView
 
         public override short SystemObjectCode => (short)RacsSystemObjectCodes.CredentialDataInput;
 
-        protected override CredentialDataInput Read(int id) => Services.Data<ICredentialDataInputProxyService>().GetById(id);
-
-        protected override void Fill(CredentialDataInput original, CredentialDataInput current, CredentialDataInput stored)
+        protected override void FillControls(CredentialDataInput original, CredentialDataInput current, CredentialDataInput stored)
         {
             DialogView.FillDeviceObjects(CredentialDataInputDevices.Available(Services, original.AccessControllerID));
             DialogView.FillControls(original, current, stored);
         }
 
-        protected override void Store(CredentialDataInput stored, CredentialDataInput current) =>
+        protected override void Overwrite(CredentialDataInput stored, CredentialDataInput current) =>
             Services.Data<ICredentialDataInputProxyService>().Update(stored, current, true);
     }
 }

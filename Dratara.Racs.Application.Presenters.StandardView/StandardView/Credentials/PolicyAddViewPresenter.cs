@@ -12,7 +12,7 @@ namespace Dratara.Racs.Application.Presenters.StandardView
 {
     /// <summary>Adds a step (factor type and index) to the authentication policy OwnerId.</summary>
     [ViewPresenter]
-    public class PolicyAddViewPresenter : CredentialsEntityAddViewPresenter<IPolicyAddView, Policy>, IPolicyAddViewEvents
+    public class PolicyAddViewPresenter : EntityAddViewPresenter<IPolicyAddView, Policy>, IPolicyAddViewEvents
     {
         public PolicyAddViewPresenter(IServiceProvider services, string viewRunParameters)
             : base(services, viewRunParameters)
@@ -30,10 +30,10 @@ namespace Dratara.Racs.Application.Presenters.StandardView
             DialogView.DisablePolicyStepsButtons(steps.Count == 0 ? 0 : steps.Max(p => p.Index));
         }
 
-        protected override Policy CreateFromView() =>
+        protected override Policy ReadEntity() =>
             new Policy { AuthenticationPolicyID = OwnerId, FactorTypeID = DialogView.FactorType?.ID, Index = DialogView.Index };
 
-        protected override int Insert(Policy entity)
+        protected override int InsertEntity(Policy entity)
         {
             Policies.AssignPolicy(OwnerId, entity);
             return entity.ID;

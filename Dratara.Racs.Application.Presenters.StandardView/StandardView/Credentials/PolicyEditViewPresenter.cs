@@ -12,7 +12,7 @@ namespace Dratara.Racs.Application.Presenters.StandardView
 {
     /// <summary>Edits a step of an authentication policy: its factor type and index.</summary>
     [ViewPresenter]
-    public class PolicyEditViewPresenter : CredentialsEntityEditViewPresenter<IPolicyEditView, Policy>, IPolicyEditViewEvents
+    public class PolicyEditViewPresenter : EntityEditViewPresenter<IPolicyEditView, Policy>, IPolicyEditViewEvents
     {
         public PolicyEditViewPresenter(IServiceProvider services, string viewRunParameters)
             : base(services, viewRunParameters)
@@ -23,20 +23,20 @@ namespace Dratara.Racs.Application.Presenters.StandardView
 
         private IAuthenticationPolicyProxyService Policies => Services.Data<IAuthenticationPolicyProxyService>();
 
-        protected override Policy Read(int id) => Policies.GetPolicyById(id);
+        protected override Policy GetEntity(int id) => Policies.GetPolicyById(id);
 
-        protected override void Fill(Policy entity)
+        protected override void FillControls(Policy entity)
         {
             DialogView.FillFactorTypes(Services.Data<ICredentialAuthenticationFactorTypeProxyService>().GetAllListItems());
             DialogView.FillControls(entity);
         }
 
-        protected override void CopyFromView(Policy entity)
+        protected override void ReadControls(Policy entity)
         {
             entity.FactorTypeID = DialogView.FactorType?.ID;
             entity.Index = DialogView.Index;
         }
 
-        protected override void Store(Policy original, Policy modified, bool clientWins) => Policies.UpdatePolicy(original, modified, clientWins);
+        protected override void UpdateEntity(Policy original, Policy modified, bool clientWins) => Policies.UpdatePolicy(original, modified, clientWins);
     }
 }

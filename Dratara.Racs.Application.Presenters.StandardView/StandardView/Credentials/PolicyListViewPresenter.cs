@@ -12,7 +12,7 @@ namespace Dratara.Racs.Application.Presenters.StandardView
 {
     /// <summary>The steps (policies) of the authentication policy the view was opened for: add, edit, delete.</summary>
     [ViewPresenter]
-    public class PolicyListViewPresenter : CredentialsEntityListViewPresenter<IPolicyListView, Policy>, IPolicyListViewEvents
+    public class PolicyListViewPresenter : EntityListViewPresenter<IPolicyListView, Policy>, IPolicyListViewEvents
     {
         public PolicyListViewPresenter(IServiceProvider services, string viewRunParameters)
             : base(services, viewRunParameters)
@@ -23,20 +23,22 @@ namespace Dratara.Racs.Application.Presenters.StandardView
 
         private IAuthenticationPolicyProxyService Policies => Services.Data<IAuthenticationPolicyProxyService>();
 
-        protected override IList<Policy> ReadAll() => Policies.GetPolicies(OwnerId);
+        protected override IEnumerable<Policy> GetEntities() => Policies.GetPolicies(OwnerId);
 
-        protected override Policy ReadOne(int id) => Policies.GetPolicyById(id);
+        protected override Policy GetEntity(int id) => Policies.GetPolicyById(id);
 
-        protected override void Fill(IList<Policy> items)
+        protected override void FillControls(Policy[] items)
         {
             ListView.FillFactorTypes(Services.Data<ICredentialAuthenticationFactorTypeProxyService>().GetAllListItems());
             ListView.FillControls(items);
         }
 
-        protected override void Delete(Policy entity) => Policies.RemovePolicy(entity.ID);
+        protected override void DeleteEntity(Policy entity) => Policies.RemovePolicy(entity.ID);
+
+        protected override object CreateAddViewParameters() => new AddViewParameters { Id = OwnerId };
 
         protected override IAddViewPresenter CreateAddViewPresenter() => new PolicyAddViewPresenter(Services, null);
 
-        protected override IEditViewPresenter CreateEditViewPresenter() => new PolicyEditViewPresenter(Services, null);
+        protected override IEditViewPresenter CreateEditViewPresenter(int id) => new PolicyEditViewPresenter(Services, null);
     }
 }
