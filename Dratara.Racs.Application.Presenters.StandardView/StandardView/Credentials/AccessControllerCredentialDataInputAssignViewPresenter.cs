@@ -12,7 +12,7 @@ namespace Dratara.Racs.Application.Presenters.StandardView
 {
     /// <summary>Gives credential data inputs that belong to no access controller to the access controller MasterId.</summary>
     [ViewPresenter]
-    public class AccessControllerCredentialDataInputAssignViewPresenter : CredentialsEntityAssignViewPresenter<IAccessControllerCredentialDataInputAssignView>,
+    public class AccessControllerCredentialDataInputAssignViewPresenter : EntityAssignViewPresenter<IAccessControllerCredentialDataInputAssignView, CredentialDataInput>,
         IAccessControllerCredentialDataInputAssignViewEvents
     {
         public AccessControllerCredentialDataInputAssignViewPresenter(IServiceProvider services, string viewRunParameters)
@@ -24,9 +24,12 @@ namespace Dratara.Racs.Application.Presenters.StandardView
 
         private ICredentialDataInputProxyService Inputs => Services.Data<ICredentialDataInputProxyService>();
 
-        protected override void Fill() => DialogView.FillControls(Inputs.GetAll().Where(i => i.AccessControllerID == null && !i.IsTemplate).ToArray());
+        protected override IEnumerable<CredentialDataInput> GetAssignable(int masterId) =>
+            Inputs.GetAll().Where(i => i.AccessControllerID == null && !i.IsTemplate);
 
-        protected override void Assign(int[] selectedRowIds)
+        protected override void FillControls(CredentialDataInput[] items) => DialogView.FillControls(items);
+
+        protected override void Assign(int masterId, int[] selectedRowIds)
         {
             foreach (var input in selectedRowIds.Select(Inputs.GetById).Where(i => i != null))
             {

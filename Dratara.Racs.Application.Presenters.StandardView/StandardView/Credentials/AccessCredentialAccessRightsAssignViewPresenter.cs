@@ -1,3 +1,4 @@
+using System.Collections.Generic;
 using System.Linq;
 using Dratara.Application.Presenters.Core;
 using Dratara.Racs.Application.Services.Data;
@@ -9,7 +10,7 @@ namespace Dratara.Racs.Application.Presenters.StandardView
 {
     /// <summary>Assigns access rights (those not assigned yet) to the access credential MasterId.</summary>
     [ViewPresenter]
-    public class AccessCredentialAccessRightsAssignViewPresenter : CredentialsEntityAssignViewPresenter<IAccessCredentialAccessRightsAssignView>,
+    public class AccessCredentialAccessRightsAssignViewPresenter : EntityAssignViewPresenter<IAccessCredentialAccessRightsAssignView, AccessRights>,
         IAccessCredentialAccessRightsAssignViewEvents
     {
         public AccessCredentialAccessRightsAssignViewPresenter(IServiceProvider services, string viewRunParameters)
@@ -21,15 +22,20 @@ namespace Dratara.Racs.Application.Presenters.StandardView
 
         private IAccessCredentialProxyService Credentials => Services.Data<IAccessCredentialProxyService>();
 
-        protected override void Fill()
+        protected override IEnumerable<AccessRights> GetAssignable(int masterId)
         {
             var assigned = Credentials.GetAssignedAccessRights(MasterId).Select(a => a.AccessRightsID).ToList();
-            DialogView.InitColumns();
-            DialogView.FillControls(Services.Data<IAccessRightsProxyService>().GetAllListItems(CurrentSessionToken)
-                .Where(r => !r.IsTemplate && !assigned.Contains(r.ID)).ToArray());
+            return Services.Data<IAccessRightsProxyService>().GetAllListItems(CurrentSessionToken)
+                .Where(r => !r.IsTemplate && !assigned.Contains(r.ID));
         }
 
-        protected override void Assign(int[] selectedRowIds) =>
+        protected override void FillControls(AccessRights[] items)
+        {
+            DialogView.InitColumns();
+            DialogView.FillControls(items);
+        }
+
+        protected override void Assign(int masterId, int[] selectedRowIds) =>
             Credentials.AssignAccessRights(Credentials.GetById(MasterId), selectedRowIds, true, CurrentSessionToken);
     }
 }

@@ -1,3 +1,4 @@
+using System.Collections.Generic;
 using System.Linq;
 using Dratara.Application.Presenters.Core;
 using Dratara.Racs.Application.Services.Data;
@@ -9,7 +10,7 @@ namespace Dratara.Racs.Application.Presenters.StandardView
 {
     /// <summary>Assigns access rights groups (those not assigned yet) to the access credential MasterId.</summary>
     [ViewPresenter]
-    public class AccessCredentialAccessRightsGroupAssignViewPresenter : CredentialsEntityAssignViewPresenter<IAccessCredentialAccessRightsGroupAssignView>,
+    public class AccessCredentialAccessRightsGroupAssignViewPresenter : EntityAssignViewPresenter<IAccessCredentialAccessRightsGroupAssignView, AccessRightsGroup>,
         IAccessCredentialAccessRightsGroupAssignViewEvents
     {
         public AccessCredentialAccessRightsGroupAssignViewPresenter(IServiceProvider services, string viewRunParameters)
@@ -21,13 +22,15 @@ namespace Dratara.Racs.Application.Presenters.StandardView
 
         private IAccessCredentialProxyService Credentials => Services.Data<IAccessCredentialProxyService>();
 
-        protected override void Fill()
+        protected override IEnumerable<AccessRightsGroup> GetAssignable(int masterId)
         {
             var assigned = Credentials.GetAssignedAccessRightsGroups(MasterId).Select(a => a.AccessRightsGroupID).ToList();
-            DialogView.FillControls(Services.Data<IAccessRightsGroupProxyService>().GetAllListItems().Where(g => !assigned.Contains(g.ID)).ToArray());
+            return Services.Data<IAccessRightsGroupProxyService>().GetAllListItems().Where(g => !assigned.Contains(g.ID));
         }
 
-        protected override void Assign(int[] selectedRowIds) =>
+        protected override void FillControls(AccessRightsGroup[] items) => DialogView.FillControls(items);
+
+        protected override void Assign(int masterId, int[] selectedRowIds) =>
             Credentials.AssignAccessRightsGroups(Credentials.GetById(MasterId), selectedRowIds, true);
     }
 }

@@ -18,7 +18,7 @@ namespace Dratara.Racs.Application.Presenters.StandardView
     /// with every access point authorized; the report prints the list.
     /// </summary>
     [ViewPresenter]
-    public class AccessDoorAllowedCredentialsViewPresenter : CredentialsEntityAssignViewPresenter<IAccessDoorAllowedCredentialsView>,
+    public class AccessDoorAllowedCredentialsViewPresenter : EntityAssignViewPresenter<IAccessDoorAllowedCredentialsView, AccessRightsUserViewData>,
         IAccessDoorAllowedCredentialsViewPresenter, IAccessDoorAllowedCredentialsViewEvents
     {
         public AccessDoorAllowedCredentialsViewPresenter(IServiceProvider services, string viewRunParameters)
@@ -30,7 +30,9 @@ namespace Dratara.Racs.Application.Presenters.StandardView
 
         private int ObjectId => (ViewParameters as AccessDoorAllowedCredentialsViewParameters)?.Id ?? 0;
 
-        protected override void Fill() => DialogView.FillControls(AllowedCredentials(ObjectId));
+        protected override IEnumerable<AccessRightsUserViewData> GetAssignable(int masterId) => AllowedCredentials(ObjectId);
+
+        protected override void FillControls(AccessRightsUserViewData[] items) => DialogView.FillControls(items);
 
         public IList<AccessRightsUserViewData> AllowedCredentials(int objectId)
         {
@@ -50,7 +52,7 @@ namespace Dratara.Racs.Application.Presenters.StandardView
 
         public void OnShowAccessDoorAllowedCredentialsCommand()
         {
-            if (!this.Try(Fill))
+            if (!FillView())
             {
                 ViewLoader?.ShowError(StandardErrorMessages.GettingDataErrorText, StandardMessageBoxTitles.Error);
             }
@@ -59,7 +61,7 @@ namespace Dratara.Racs.Application.Presenters.StandardView
         public void OnShowReportCommand() =>
             DialogView.ShowReport(Caption, string.Empty, CurrentOperator?.Name, DateTime.Now.ToString("g"));
 
-        protected override void Assign(int[] selectedRowIds)
+        protected override void Assign(int masterId, int[] selectedRowIds)
         {
         }
     }

@@ -12,7 +12,7 @@ namespace Dratara.Racs.Application.Presenters.StandardView
 {
     /// <summary>Assigns credential data inputs (of the point's controller, not assigned yet) to the access point MasterId.</summary>
     [ViewPresenter]
-    public class AccessPointCredentialDataInputAssignViewPresenter : CredentialsEntityAssignViewPresenter<IAccessPointCredentialDataInputAssignView>,
+    public class AccessPointCredentialDataInputAssignViewPresenter : EntityAssignViewPresenter<IAccessPointCredentialDataInputAssignView, CredentialDataInput>,
         IAccessPointCredentialDataInputAssignViewPresenter, IAccessPointCredentialDataInputAssignViewEvents
     {
         public AccessPointCredentialDataInputAssignViewPresenter(IServiceProvider services, string viewRunParameters)
@@ -22,9 +22,11 @@ namespace Dratara.Racs.Application.Presenters.StandardView
 
         public override short SystemObjectCode => (short)RacsSystemObjectCodes.AccessPoint;
 
-        protected override void Fill() =>
-            DialogView.FillControls(Services.Data<ICredentialDataInputProxyService>().GetCredentialDataInputsAvailableForAccessPointId(MasterId, false).ToArray());
+        protected override IEnumerable<CredentialDataInput> GetAssignable(int masterId) =>
+            Services.Data<ICredentialDataInputProxyService>().GetCredentialDataInputsAvailableForAccessPointId(MasterId, false);
 
-        protected override void Assign(int[] selectedRowIds) => Services.Data<IAccessPointProxyService>().AssignCredentialDataInputs(MasterId, selectedRowIds);
+        protected override void FillControls(CredentialDataInput[] items) => DialogView.FillControls(items);
+
+        protected override void Assign(int masterId, int[] selectedRowIds) => Services.Data<IAccessPointProxyService>().AssignCredentialDataInputs(MasterId, selectedRowIds);
     }
 }

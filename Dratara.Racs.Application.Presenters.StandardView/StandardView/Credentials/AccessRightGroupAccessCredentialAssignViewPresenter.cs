@@ -13,7 +13,7 @@ namespace Dratara.Racs.Application.Presenters.StandardView
 {
     /// <summary>Assigns the access rights group MasterId to access credentials (those that do not hold it yet).</summary>
     [ViewPresenter]
-    public class AccessRightGroupAccessCredentialAssignViewPresenter : CredentialsEntityAssignViewPresenter<IAccessRightGroupAccessCredentialAssignView>,
+    public class AccessRightGroupAccessCredentialAssignViewPresenter : EntityAssignViewPresenter<IAccessRightGroupAccessCredentialAssignView, CheckableAccessCredential>,
         IAccessRightGroupAccessCredentialAssignViewPresenter, IAccessRightGroupAccessCredentialAssignViewEvents
     {
         public AccessRightGroupAccessCredentialAssignViewPresenter(IServiceProvider services, string viewRunParameters)
@@ -25,14 +25,16 @@ namespace Dratara.Racs.Application.Presenters.StandardView
 
         private IAccessCredentialProxyService Credentials => Services.Data<IAccessCredentialProxyService>();
 
-        protected override void Fill()
+        protected override IEnumerable<CheckableAccessCredential> GetAssignable(int masterId)
         {
-            DialogView.FillControls(Credentials.GetAllListItems().Where(c => !c.IsTemplate &&
+            return Credentials.GetAllListItems().Where(c => !c.IsTemplate &&
                     Credentials.GetAssignedAccessRightsGroups(c.ID).All(g => g.AccessRightsGroupID != MasterId))
-                .Select(c => new CheckableAccessCredential { AccessCredential = c, Enable = c.Disable == 0 }).ToArray());
+                .Select(c => new CheckableAccessCredential { AccessCredential = c, Enable = c.Disable == 0 });
         }
 
-        protected override void Assign(int[] selectedRowIds)
+        protected override void FillControls(CheckableAccessCredential[] items) => DialogView.FillControls(items);
+
+        protected override void Assign(int masterId, int[] selectedRowIds)
         {
             foreach (var id in selectedRowIds)
             {

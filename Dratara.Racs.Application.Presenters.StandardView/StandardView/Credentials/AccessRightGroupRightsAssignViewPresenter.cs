@@ -12,7 +12,7 @@ namespace Dratara.Racs.Application.Presenters.StandardView
 {
     /// <summary>Assigns access rights (those not in it yet) to the access rights group MasterId.</summary>
     [ViewPresenter]
-    public class AccessRightGroupRightsAssignViewPresenter : CredentialsEntityAssignViewPresenter<IAccessRightGroupRightsAssignView>,
+    public class AccessRightGroupRightsAssignViewPresenter : EntityAssignViewPresenter<IAccessRightGroupRightsAssignView, AccessRights>,
         IAccessRightGroupRightsAssignViewPresenter, IAccessRightGroupRightsAssignViewEvents
     {
         public AccessRightGroupRightsAssignViewPresenter(IServiceProvider services, string viewRunParameters)
@@ -24,14 +24,19 @@ namespace Dratara.Racs.Application.Presenters.StandardView
 
         private IAccessRightsGroupProxyService Groups => Services.Data<IAccessRightsGroupProxyService>();
 
-        protected override void Fill()
+        protected override IEnumerable<AccessRights> GetAssignable(int masterId)
         {
             var assigned = Groups.GetAssignedAccessRights(MasterId).Select(r => r.ID).ToList();
-            DialogView.InitColumns();
-            DialogView.FillControls(Services.Data<IAccessRightsProxyService>().GetAllListItems(CurrentSessionToken)
-                .Where(r => !r.IsTemplate && !assigned.Contains(r.ID)).ToArray());
+            return Services.Data<IAccessRightsProxyService>().GetAllListItems(CurrentSessionToken)
+                .Where(r => !r.IsTemplate && !assigned.Contains(r.ID));
         }
 
-        protected override void Assign(int[] selectedRowIds) => Groups.AssignAccessRights(Groups.GetById(MasterId), selectedRowIds, true);
+        protected override void FillControls(AccessRights[] items)
+        {
+            DialogView.InitColumns();
+            DialogView.FillControls(items);
+        }
+
+        protected override void Assign(int masterId, int[] selectedRowIds) => Groups.AssignAccessRights(Groups.GetById(MasterId), selectedRowIds, true);
     }
 }

@@ -1,3 +1,4 @@
+using System.Collections.Generic;
 using System.Linq;
 using Dratara.Application.Presenters.Core;
 using Dratara.Domain.Core;
@@ -10,7 +11,7 @@ namespace Dratara.Racs.Application.Presenters.StandardView
 {
     /// <summary>Assigns the access rights MasterId to access credentials (those that do not hold them yet).</summary>
     [ViewPresenter]
-    public class AccessRightsAccessCredentialAssignViewPresenter : CredentialsEntityAssignViewPresenter<IAccessRightsAccessCredentialAssignView>,
+    public class AccessRightsAccessCredentialAssignViewPresenter : EntityAssignViewPresenter<IAccessRightsAccessCredentialAssignView, CheckableAccessCredential>,
         IAccessRightsAccessCredentialAssignViewPresenter, IAccessRightsAccessCredentialAssignViewEvents
     {
         public AccessRightsAccessCredentialAssignViewPresenter(IServiceProvider services, string viewRunParameters)
@@ -22,15 +23,16 @@ namespace Dratara.Racs.Application.Presenters.StandardView
 
         private IAccessCredentialProxyService Credentials => Services.Data<IAccessCredentialProxyService>();
 
-        protected override void Fill()
+        protected override IEnumerable<CheckableAccessCredential> GetAssignable(int masterId)
         {
             var holders = Credentials.GetIdsByAccessRights(MasterId);
-            var credentials = Credentials.GetAllListItems().Where(c => !c.IsTemplate && !holders.Contains(c.ID))
-                .Select(c => new CheckableAccessCredential { AccessCredential = c, Enable = c.Disable == 0 }).ToArray();
-            DialogView.FillControls(Services.Data<IAccessRightsProxyService>().GetListItemById(MasterId)?.Name, credentials);
+            return Credentials.GetAllListItems().Where(c => !c.IsTemplate && !holders.Contains(c.ID))
+                .Select(c => new CheckableAccessCredential { AccessCredential = c, Enable = c.Disable == 0 });
         }
 
-        protected override void Assign(int[] selectedRowIds)
+        protected override void FillControls(CheckableAccessCredential[] items) => DialogView.FillControls(Services.Data<IAccessRightsProxyService>().GetListItemById(MasterId)?.Name, items);
+
+        protected override void Assign(int masterId, int[] selectedRowIds)
         {
             foreach (var id in selectedRowIds)
             {

@@ -13,7 +13,7 @@ namespace Dratara.Racs.Application.Presenters.StandardView
 {
     /// <summary>Picks one access rights (only basic ones, or all, as the parameters' mode says); AccessRightsId holds it.</summary>
     [ViewPresenter]
-    public class AccessRightsSelectViewPresenter : CredentialsEntityAssignViewPresenter<IAccessRightsSelectView>, IAccessRightsSelectViewPresenter, IAccessRightsSelectViewEvents
+    public class AccessRightsSelectViewPresenter : EntityAssignViewPresenter<IAccessRightsSelectView, AccessRights>, IAccessRightsSelectViewPresenter, IAccessRightsSelectViewEvents
     {
         public AccessRightsSelectViewPresenter(IServiceProvider services, string viewRunParameters)
             : base(services, viewRunParameters)
@@ -24,13 +24,15 @@ namespace Dratara.Racs.Application.Presenters.StandardView
 
         public int AccessRightsId { get; private set; }
 
-        protected override void Fill()
+        protected override IEnumerable<AccessRights> GetAssignable(int masterId)
         {
             var basicOnly = (ViewParameters as AccessRightsSelectViewParameters)?.Mode == AccessRightsSelectViewMode.BasicOnly;
-            DialogView.FillControls(Services.Data<IAccessRightsProxyService>().GetAllListItems(CurrentSessionToken)
-                .Where(r => !r.IsTemplate && (r.IsBasic || !basicOnly)).ToList());
+            return Services.Data<IAccessRightsProxyService>().GetAllListItems(CurrentSessionToken)
+                .Where(r => !r.IsTemplate && (r.IsBasic || !basicOnly));
         }
 
-        protected override void Assign(int[] selectedRowIds) => AccessRightsId = selectedRowIds[0];
+        protected override void FillControls(AccessRights[] items) => DialogView.FillControls(items);
+
+        protected override void Assign(int masterId, int[] selectedRowIds) => AccessRightsId = selectedRowIds[0];
     }
 }

@@ -12,7 +12,7 @@ namespace Dratara.Racs.Application.Presenters.StandardView
 {
     /// <summary>Gives the organization MasterId access credentials (those it has not yet), with the access level chosen.</summary>
     [ViewPresenter]
-    public class OrganizationAccessCredentialAssignViewPresenter : CredentialsEntityAssignViewPresenter<IOrganizationAccessCredentialAssignView>,
+    public class OrganizationAccessCredentialAssignViewPresenter : EntityAssignViewPresenter<IOrganizationAccessCredentialAssignView, AccessCredential>,
         IOrganizationAccessCredentialAssignViewPresenter, IOrganizationAccessCredentialAssignViewEvents
     {
         public OrganizationAccessCredentialAssignViewPresenter(IServiceProvider services, string viewRunParameters)
@@ -24,14 +24,16 @@ namespace Dratara.Racs.Application.Presenters.StandardView
 
         private IRacsOrganizationsService Organizations => Services.Data<IRacsOrganizationsService>();
 
-        protected override void Fill()
+        protected override IEnumerable<AccessCredential> GetAssignable(int masterId)
         {
             var assigned = Organizations.GetCredentials(MasterId).Select(a => a.AccessCredentialID).ToList();
-            DialogView.FillControls(Services.Data<IAccessCredentialProxyService>().GetAllListItems()
-                .Where(c => !c.IsTemplate && !assigned.Contains(c.ID)).ToArray());
+            return Services.Data<IAccessCredentialProxyService>().GetAllListItems()
+                .Where(c => !c.IsTemplate && !assigned.Contains(c.ID));
         }
 
-        protected override void Assign(int[] selectedRowIds)
+        protected override void FillControls(AccessCredential[] items) => DialogView.FillControls(items);
+
+        protected override void Assign(int masterId, int[] selectedRowIds)
         {
             foreach (var id in selectedRowIds)
             {

@@ -12,7 +12,7 @@ namespace Dratara.Racs.Application.Presenters.StandardView
 {
     /// <summary>Gives the organization MasterId access rights (those it has not yet), with the access level chosen.</summary>
     [ViewPresenter]
-    public class OrganizationAccessRightsAssignViewPresenter : CredentialsEntityAssignViewPresenter<IOrganizationAccessRightsAssignView>,
+    public class OrganizationAccessRightsAssignViewPresenter : EntityAssignViewPresenter<IOrganizationAccessRightsAssignView, AccessRights>,
         IOrganizationAccessRightsAssignViewPresenter, IOrganizationAccessRightsAssignViewEvents
     {
         public OrganizationAccessRightsAssignViewPresenter(IServiceProvider services, string viewRunParameters)
@@ -24,14 +24,16 @@ namespace Dratara.Racs.Application.Presenters.StandardView
 
         private IRacsOrganizationsService Organizations => Services.Data<IRacsOrganizationsService>();
 
-        protected override void Fill()
+        protected override IEnumerable<AccessRights> GetAssignable(int masterId)
         {
             var assigned = Organizations.GetRights(MasterId).Select(a => a.AccessRightsID).ToList();
-            DialogView.FillControls(Services.Data<IAccessRightsProxyService>().GetAllListItems(CurrentSessionToken)
-                .Where(r => !r.IsTemplate && !assigned.Contains(r.ID)).ToArray());
+            return Services.Data<IAccessRightsProxyService>().GetAllListItems(CurrentSessionToken)
+                .Where(r => !r.IsTemplate && !assigned.Contains(r.ID));
         }
 
-        protected override void Assign(int[] selectedRowIds)
+        protected override void FillControls(AccessRights[] items) => DialogView.FillControls(items);
+
+        protected override void Assign(int masterId, int[] selectedRowIds)
         {
             foreach (var id in selectedRowIds)
             {

@@ -12,7 +12,7 @@ namespace Dratara.Racs.Application.Presenters.StandardView
     /// does not open yet.
     /// </summary>
     [ViewPresenter]
-    public class AccessPointAccessDoorAssignViewPresenter : EntitiesAssignViewPresenter<IAccessPointAccessDoorAssignView, AccessDoor>,
+    public class AccessPointAccessDoorAssignViewPresenter : EntityAssignViewPresenter<IAccessPointAccessDoorAssignView, AccessDoor>,
         IAccessPointAccessDoorAssignViewPresenter, IAccessPointAccessDoorAssignViewEvents
     {
         public AccessPointAccessDoorAssignViewPresenter(IServiceProvider services, string viewRunParameters)
@@ -20,7 +20,7 @@ namespace Dratara.Racs.Application.Presenters.StandardView
         {
         }
 
-        protected override IEnumerable<AccessDoor> GetAvailable(int accessPointId)
+        protected override IEnumerable<AccessDoor> GetAssignable(int accessPointId)
         {
             return GetProxyService<IAccessDoorProxyService>().GetDoorsAvailableForAccessPoint(CurrentOperator?.ID ?? 0, accessPointId);
         }

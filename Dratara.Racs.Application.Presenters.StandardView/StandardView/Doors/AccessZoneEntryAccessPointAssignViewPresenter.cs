@@ -25,7 +25,7 @@ namespace Dratara.Racs.Application.Presenters.StandardView
             get { return Services.GetService<IServerProxy>().GetService<IAccessZoneProxyService>(); }
         }
 
-        protected override IEnumerable<AccessPoint> GetAvailableAccessPoints(int zoneId)
+        protected override IEnumerable<AccessPoint> GetAssignable(int zoneId)
         {
             return AccessPointService.GetAvailableEntryPoints(zoneId, CurrentSessionToken);
         }

@@ -25,7 +25,7 @@ namespace Dratara.Racs.Application.Presenters.StandardView
             get { return Services.GetService<IServerProxy>().GetService<IPerimeterZoneProxyService>(); }
         }
 
-        protected override IEnumerable<AccessPoint> GetAvailableAccessPoints(int zoneId)
+        protected override IEnumerable<AccessPoint> GetAssignable(int zoneId)
         {
             return AllBut(Service.GetEntryPoints(zoneId));
         }

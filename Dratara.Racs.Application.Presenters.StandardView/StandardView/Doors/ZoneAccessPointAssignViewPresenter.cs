@@ -1,7 +1,5 @@
-using System;
 using System.Collections.Generic;
 using System.Linq;
-using Dratara.Application.Presenters.Core;
 using Dratara.Application.Presenters.StandardView.Core;
 using Dratara.Application.Services.Core.ServerProxy;
 using Dratara.Application.Views.StandardView.Core;
@@ -15,7 +13,7 @@ namespace Dratara.Racs.Application.Presenters.StandardView
     /// Base of the dialogs that assign access points to a zone (AssignViewParameters.Id) in one role
     /// (entry, exit, internal): they list the points free for that role and assign the selected ones.
     /// </summary>
-    public abstract class ZoneAccessPointAssignViewPresenter<TView> : AssignViewPresenter<TView>
+    public abstract class ZoneAccessPointAssignViewPresenter<TView> : EntityAssignViewPresenter<TView, AccessPoint>
         where TView : class, IAssignView
     {
         protected ZoneAccessPointAssignViewPresenter(IServiceProvider services, string viewRunParameters)
@@ -23,62 +21,16 @@ namespace Dratara.Racs.Application.Presenters.StandardView
         {
         }
 
-        protected int ZoneId
-        {
-            get { return AssignViewParameters?.Id ?? 0; }
-        }
-
         protected IAccessPointProxyService AccessPointService
         {
             get { return Services.GetService<IServerProxy>().GetService<IAccessPointProxyService>(); }
         }
-
-        /// <summary>The points that may take the role in the zone.</summary>
-        protected abstract IEnumerable<AccessPoint> GetAvailableAccessPoints(int zoneId);
-
-        protected abstract void FillControls(AccessPoint[] accessPoints);
-
-        protected abstract void Assign(int zoneId, int[] accessPointIds);
 
         /// <summary>The points of the system that have not the role in the zone yet.</summary>
         protected IEnumerable<AccessPoint> AllBut(IEnumerable<AccessPoint> assigned)
         {
             var ids = new HashSet<int>(assigned.Select(p => p.ID));
             return AccessPointService.GetAll(CurrentSessionToken).Where(p => !ids.Contains(p.ID));
-        }
-
-        protected override bool FillView()
-        {
-            try
-            {
-                FillControls(GetAvailableAccessPoints(ZoneId).ToArray());
-                return true;
-            }
-            catch (Exception e)
-            {
-                LastException = e;
-                Logger?.Error(e, e.Message);
-                return false;
-            }
-        }
-
-        protected override AssignViewDialogResult AssignDataInDatasource(int[] selectedRowIds)
-        {
-            try
-            {
-                Assign(ZoneId, selectedRowIds);
-                return AssignViewDialogResult.Success;
-            }
-            catch (Exception e)
-            {
-                LastException = e;
-                Logger?.Error(e, e.Message);
-                return AssignViewDialogResult.Error;
-            }
-        }
-
-        public virtual void OnTestCommand()
-        {
         }
     }
 }

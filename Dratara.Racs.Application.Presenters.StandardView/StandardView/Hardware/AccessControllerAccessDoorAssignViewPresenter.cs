@@ -14,14 +14,14 @@ namespace Dratara.Racs.Application.Presenters.StandardView
 {
     /// <summary>The dialog that gives the access controller AssignViewParameters.Id access doors that are on no controller.</summary>
     [ViewPresenter]
-    public class AccessControllerAccessDoorAssignViewPresenter : EntitiesAssignViewPresenter<IAccessControllerAccessDoorAssignView, AccessDoor>, IAccessControllerAccessDoorAssignViewPresenter, IAccessControllerAccessDoorAssignViewEvents
+    public class AccessControllerAccessDoorAssignViewPresenter : EntityAssignViewPresenter<IAccessControllerAccessDoorAssignView, AccessDoor>, IAccessControllerAccessDoorAssignViewPresenter, IAccessControllerAccessDoorAssignViewEvents
     {
         public AccessControllerAccessDoorAssignViewPresenter(IServiceProvider services, string viewRunParameters)
             : base(services, viewRunParameters)
         {
         }
 
-        protected override IEnumerable<AccessDoor> GetAvailable(int accessControllerId)
+        protected override IEnumerable<AccessDoor> GetAssignable(int accessControllerId)
         {
             return GetProxyService<IAccessDoorProxyService>().GetAll().Where(e => !e.AccessControllerID.HasValue);
         }

@@ -14,14 +14,14 @@ namespace Dratara.Racs.Application.Presenters.StandardView
 {
     /// <summary>The dialog that gives the access controller AssignViewParameters.Id access points that are on no controller.</summary>
     [ViewPresenter]
-    public class AccessControllerAccessPointAssignViewPresenter : EntitiesAssignViewPresenter<IAccessControllerAccessPointAssignView, AccessPoint>, IAccessControllerAccessPointAssignViewPresenter, IAccessControllerAccessPointAssignViewEvents
+    public class AccessControllerAccessPointAssignViewPresenter : EntityAssignViewPresenter<IAccessControllerAccessPointAssignView, AccessPoint>, IAccessControllerAccessPointAssignViewPresenter, IAccessControllerAccessPointAssignViewEvents
     {
         public AccessControllerAccessPointAssignViewPresenter(IServiceProvider services, string viewRunParameters)
             : base(services, viewRunParameters)
         {
         }
 
-        protected override IEnumerable<AccessPoint> GetAvailable(int accessControllerId)
+        protected override IEnumerable<AccessPoint> GetAssignable(int accessControllerId)
         {
             return GetProxyService<IAccessPointProxyService>().GetAll(CurrentSessionToken).Where(e => !e.AccessControllerID.HasValue);
         }

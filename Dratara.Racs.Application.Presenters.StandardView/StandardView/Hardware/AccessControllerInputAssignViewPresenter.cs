@@ -14,14 +14,14 @@ namespace Dratara.Racs.Application.Presenters.StandardView
 {
     /// <summary>The dialog that gives the access controller AssignViewParameters.Id inputs that are on no controller.</summary>
     [ViewPresenter]
-    public class AccessControllerInputAssignViewPresenter : EntitiesAssignViewPresenter<IAccessControllerInputAssignView, Input>, IAccessControllerInputAssignViewPresenter, IAccessControllerInputAssignViewEvents
+    public class AccessControllerInputAssignViewPresenter : EntityAssignViewPresenter<IAccessControllerInputAssignView, Input>, IAccessControllerInputAssignViewPresenter, IAccessControllerInputAssignViewEvents
     {
         public AccessControllerInputAssignViewPresenter(IServiceProvider services, string viewRunParameters)
             : base(services, viewRunParameters)
         {
         }
 
-        protected override IEnumerable<Input> GetAvailable(int accessControllerId)
+        protected override IEnumerable<Input> GetAssignable(int accessControllerId)
         {
             return GetProxyService<IAccessControllerProxyService>().GetAllInputs().Where(e => !e.AccessControllerID.HasValue);
         }

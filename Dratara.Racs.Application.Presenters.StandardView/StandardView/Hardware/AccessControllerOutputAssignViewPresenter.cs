@@ -14,14 +14,14 @@ namespace Dratara.Racs.Application.Presenters.StandardView
 {
     /// <summary>The dialog that gives the access controller AssignViewParameters.Id outputs that are on no controller.</summary>
     [ViewPresenter]
-    public class AccessControllerOutputAssignViewPresenter : EntitiesAssignViewPresenter<IAccessControllerOutputAssignView, Output>, IAccessControllerOutputAssignViewPresenter, IAccessControllerOutputAssignViewEvents
+    public class AccessControllerOutputAssignViewPresenter : EntityAssignViewPresenter<IAccessControllerOutputAssignView, Output>, IAccessControllerOutputAssignViewPresenter, IAccessControllerOutputAssignViewEvents
     {
         public AccessControllerOutputAssignViewPresenter(IServiceProvider services, string viewRunParameters)
             : base(services, viewRunParameters)
         {
         }
 
-        protected override IEnumerable<Output> GetAvailable(int accessControllerId)
+        protected override IEnumerable<Output> GetAssignable(int accessControllerId)
         {
             return GetProxyService<IAccessControllerProxyService>().GetAllOutputs().Where(e => !e.AccessControllerID.HasValue);
         }

@@ -14,7 +14,7 @@ namespace Dratara.Racs.Application.Presenters.StandardView
 {
     /// <summary>The dialog that assigns access controllers to the organization AssignViewParameters.Id, with the access level chosen.</summary>
     [ViewPresenter]
-    public class OrganizationAccessControllerAssignViewPresenter : EntitiesAssignViewPresenter<IOrganizationAccessControllerAssignView, AccessController>, IOrganizationAccessControllerAssignViewPresenter, IOrganizationAccessControllerAssignViewEvents
+    public class OrganizationAccessControllerAssignViewPresenter : EntityAssignViewPresenter<IOrganizationAccessControllerAssignView, AccessController>, IOrganizationAccessControllerAssignViewPresenter, IOrganizationAccessControllerAssignViewEvents
     {
         public OrganizationAccessControllerAssignViewPresenter(IServiceProvider services, string viewRunParameters)
             : base(services, viewRunParameters)
@@ -26,7 +26,7 @@ namespace Dratara.Racs.Application.Presenters.StandardView
             get { return GetProxyService<IRacsOrganizationsService>(); }
         }
 
-        protected override IEnumerable<AccessController> GetAvailable(int organizationId)
+        protected override IEnumerable<AccessController> GetAssignable(int organizationId)
         {
             var assigned = new HashSet<int>(Organizations.GetControllers(organizationId).Select(a => a.AccessControllerID));
             return GetProxyService<IAccessControllerProxyService>().GetAll().Where(e => !assigned.Contains(e.ID));

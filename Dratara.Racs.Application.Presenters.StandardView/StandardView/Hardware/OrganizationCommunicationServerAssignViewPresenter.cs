@@ -15,7 +15,7 @@ namespace Dratara.Racs.Application.Presenters.StandardView
 {
     /// <summary>The dialog that assigns communication servers to the organization AssignViewParameters.Id, with the access level chosen.</summary>
     [ViewPresenter]
-    public class OrganizationCommunicationServerAssignViewPresenter : EntitiesAssignViewPresenter<IOrganizationCommunicationServerAssignView, CommunicationServer>, IOrganizationCommunicationServerAssignViewPresenter, IOrganizationCommunicationServerAssignViewEvents
+    public class OrganizationCommunicationServerAssignViewPresenter : EntityAssignViewPresenter<IOrganizationCommunicationServerAssignView, CommunicationServer>, IOrganizationCommunicationServerAssignViewPresenter, IOrganizationCommunicationServerAssignViewEvents
     {
         public OrganizationCommunicationServerAssignViewPresenter(IServiceProvider services, string viewRunParameters)
             : base(services, viewRunParameters)
@@ -27,7 +27,7 @@ namespace Dratara.Racs.Application.Presenters.StandardView
             get { return GetProxyService<IRacsOrganizationsService>(); }
         }
 
-        protected override IEnumerable<CommunicationServer> GetAvailable(int organizationId)
+        protected override IEnumerable<CommunicationServer> GetAssignable(int organizationId)
         {
             var assigned = new HashSet<int>(Organizations.GetCommunicationServers(organizationId).Select(a => a.CommunicationServerID));
             return GetProxyService<ICommunicationServerProxyService>().GetAll().Where(e => !assigned.Contains(e.ID));

@@ -14,7 +14,7 @@ namespace Dratara.Racs.Application.Presenters.StandardView
 {
     /// <summary>The dialog that assigns networks to the organization AssignViewParameters.Id, with the access level chosen.</summary>
     [ViewPresenter]
-    public class OrganizationNetworkAssignViewPresenter : EntitiesAssignViewPresenter<IOrganizationNetworkAssignView, Network>, IOrganizationNetworkAssignViewPresenter, IOrganizationNetworkAssignViewEvents
+    public class OrganizationNetworkAssignViewPresenter : EntityAssignViewPresenter<IOrganizationNetworkAssignView, Network>, IOrganizationNetworkAssignViewPresenter, IOrganizationNetworkAssignViewEvents
     {
         public OrganizationNetworkAssignViewPresenter(IServiceProvider services, string viewRunParameters)
             : base(services, viewRunParameters)
@@ -26,7 +26,7 @@ namespace Dratara.Racs.Application.Presenters.StandardView
             get { return GetProxyService<IRacsOrganizationsService>(); }
         }
 
-        protected override IEnumerable<Network> GetAvailable(int organizationId)
+        protected override IEnumerable<Network> GetAssignable(int organizationId)
         {
             var assigned = new HashSet<int>(Organizations.GetNetworks(organizationId).Select(a => a.NetworkID));
             return GetProxyService<INetworkProxyService>().GetAllListItems().Where(e => !assigned.Contains(e.ID));

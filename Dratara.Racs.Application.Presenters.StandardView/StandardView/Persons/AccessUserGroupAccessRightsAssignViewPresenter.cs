@@ -41,9 +41,5 @@ namespace Dratara.Racs.Application.Presenters.StandardView
         {
             Holders.AssignAccessRights(masterId, ids);
         }
-
-        public void OnTestCommand()
-        {
-        }
     }
 }

@@ -46,9 +46,5 @@ namespace Dratara.Racs.Application.Presenters.StandardView
                 assets.Update(original, modified, false);
             }
         }
-
-        public void OnTestCommand()
-        {
-        }
     }
 }

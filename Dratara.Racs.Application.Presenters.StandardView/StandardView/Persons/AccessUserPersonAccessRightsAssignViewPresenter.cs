@@ -41,9 +41,5 @@ namespace Dratara.Racs.Application.Presenters.StandardView
         {
             Holders.AssignAccessRights(masterId, ids.Select(id => new Dratara.Racs.Domain.MainModule.Dto.AssignedRightesData { RightsID = id, ActivationTime = DialogView.ActivationTime ?? System.DateTime.MinValue, ExpiryTime = DialogView.ExpiryTime ?? System.DateTime.MaxValue }).ToList());
         }
-
-        public void OnTestCommand()
-        {
-        }
     }
 }

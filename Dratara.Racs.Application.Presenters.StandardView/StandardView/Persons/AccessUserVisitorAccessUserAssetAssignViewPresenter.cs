@@ -39,9 +39,5 @@ namespace Dratara.Racs.Application.Presenters.StandardView
         {
             Proxy.GetService<IAccessUserPersonProxyService>().AssignAssets(masterId, ids);
         }
-
-        public void OnTestCommand()
-        {
-        }
     }
 }

@@ -46,9 +46,5 @@ namespace Dratara.Racs.Application.Presenters.StandardView
                 Organizations.AssignUserAsset(masterId, new OrganizationAccessUserAsset { OrganizationID = masterId, AccessUserAssetID = id, AccessLevel = DialogView.AccessLevel });
             }
         }
-
-        public void OnTestCommand()
-        {
-        }
     }
 }

@@ -50,9 +50,5 @@ namespace Dratara.Racs.Application.Presenters.StandardView
                 LastAssignedObjects.Add(link);
             }
         }
-
-        public void OnTestCommand()
-        {
-        }
     }
 }

@@ -46,9 +46,5 @@ namespace Dratara.Racs.Application.Presenters.StandardView
                 Organizations.AssignUserPerson(masterId, new OrganizationAccessUserPerson { OrganizationID = masterId, AccessUserPersonID = id, AccessLevel = DialogView.AccessLevel, GrantedBy = CurrentOperator?.ID ?? 0 });
             }
         }
-
-        public void OnTestCommand()
-        {
-        }
     }
 }

@@ -11,7 +11,7 @@ namespace Dratara.Racs.Application.Presenters.StandardView
 {
     /// <summary>The dialog that gives the organization AssignViewParameters.Id the calendars it has not yet.</summary>
     [ViewPresenter]
-    public class OrganizationCalendarAssignViewPresenter : EntitiesAssignViewPresenter<IOrganizationCalendarAssignView, Calendar>, IOrganizationCalendarAssignViewPresenter, IOrganizationCalendarAssignViewEvents
+    public class OrganizationCalendarAssignViewPresenter : EntityAssignViewPresenter<IOrganizationCalendarAssignView, Calendar>, IOrganizationCalendarAssignViewPresenter, IOrganizationCalendarAssignViewEvents
     {
         public OrganizationCalendarAssignViewPresenter(IServiceProvider services, string viewRunParameters)
             : base(services, viewRunParameters)
@@ -23,7 +23,7 @@ namespace Dratara.Racs.Application.Presenters.StandardView
             get { return GetProxyService<IRacsOrganizationsService>(); }
         }
 
-        protected override IEnumerable<Calendar> GetAvailable(int organizationId)
+        protected override IEnumerable<Calendar> GetAssignable(int organizationId)
         {
             var assigned = new HashSet<int>(Organizations.GetCalendars(organizationId).Select(a => a.CalendarID));
             return GetProxyService<ICalendarProxyService>().GetAllListItems(CurrentSessionToken).Where(e => !assigned.Contains(e.ID));

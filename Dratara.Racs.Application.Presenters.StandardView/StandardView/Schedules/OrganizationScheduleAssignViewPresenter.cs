@@ -11,7 +11,7 @@ namespace Dratara.Racs.Application.Presenters.StandardView
 {
     /// <summary>The dialog that gives the organization AssignViewParameters.Id the schedules it has not yet.</summary>
     [ViewPresenter]
-    public class OrganizationScheduleAssignViewPresenter : EntitiesAssignViewPresenter<IOrganizationScheduleAssignView, Schedule>, IOrganizationScheduleAssignViewPresenter, IOrganizationScheduleAssignViewEvents
+    public class OrganizationScheduleAssignViewPresenter : EntityAssignViewPresenter<IOrganizationScheduleAssignView, Schedule>, IOrganizationScheduleAssignViewPresenter, IOrganizationScheduleAssignViewEvents
     {
         public OrganizationScheduleAssignViewPresenter(IServiceProvider services, string viewRunParameters)
             : base(services, viewRunParameters)
@@ -23,7 +23,7 @@ namespace Dratara.Racs.Application.Presenters.StandardView
             get { return GetProxyService<IRacsOrganizationsService>(); }
         }
 
-        protected override IEnumerable<Schedule> GetAvailable(int organizationId)
+        protected override IEnumerable<Schedule> GetAssignable(int organizationId)
         {
             var assigned = new HashSet<int>(Organizations.GetSchedules(organizationId).Select(a => a.ScheduleID));
             return GetProxyService<IScheduleProxyService>().GetAllListItems().Where(e => !assigned.Contains(e.ID));

@@ -5,24 +5,23 @@ using Dratara.Application.Presenters.Core;
 using Dratara.Application.Presenters.StandardView.Core;
 using Dratara.Application.Services.Core.ServerProxy;
 using Dratara.Application.Views.StandardView.Core;
-using Dratara.Domain.Core;
 using IServiceProvider = Dratara.Application.Services.Core.IServiceProvider;
 
 namespace Dratara.Racs.Application.Presenters.StandardView
 {
     /// <summary>
-    /// Base of the dialogs that assign objects to an object (AssignViewParameters.Id): they list the
-    /// objects not assigned yet and assign the selected ones.
+    /// Base of the assign dialogs: lists what may still be assigned to the object
+    /// AssignViewParameters.Id and assigns the rows the operator selected.
     /// </summary>
-    public abstract class EntitiesAssignViewPresenter<TView, TEntity> : AssignViewPresenter<TView>
+    public abstract class EntityAssignViewPresenter<TView, TItem> : AssignViewPresenter<TView>
         where TView : class, IAssignView
-        where TEntity : EntityBase
     {
-        protected EntitiesAssignViewPresenter(IServiceProvider services, string viewRunParameters)
+        protected EntityAssignViewPresenter(IServiceProvider services, string viewRunParameters)
             : base(services, viewRunParameters)
         {
         }
 
+        /// <summary>The object assigned to.</summary>
         protected int MasterId
         {
             get { return AssignViewParameters?.Id ?? 0; }
@@ -33,10 +32,10 @@ namespace Dratara.Racs.Application.Presenters.StandardView
             return Services.GetService<IServerProxy>().GetService<T>();
         }
 
-        /// <summary>The objects that may be assigned, those assigned already left out.</summary>
-        protected abstract IEnumerable<TEntity> GetAvailable(int masterId);
+        /// <summary>What may be assigned to the object, what is assigned already left out.</summary>
+        protected abstract IEnumerable<TItem> GetAssignable(int masterId);
 
-        protected abstract void FillControls(TEntity[] entities);
+        protected abstract void FillControls(TItem[] items);
 
         protected abstract void Assign(int masterId, int[] ids);
 
@@ -44,7 +43,7 @@ namespace Dratara.Racs.Application.Presenters.StandardView
         {
             try
             {
-                FillControls(GetAvailable(MasterId).ToArray());
+                FillControls(GetAssignable(MasterId).ToArray());
                 return true;
             }
             catch (Exception exception)
