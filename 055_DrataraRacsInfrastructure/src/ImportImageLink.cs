@@ -19,6 +19,7 @@ using Dratara.Racs.Domain.MainModule.Entities;
 using Dratara.Racs.Infrastructure.Import.Localization;
 using Dratara.Racs.Infrastructure.Import.Source;
 using Dratara.Racs.Infrastructure.Data.Import;
+using EntityTypes = Dratara.Racs.Domain.MainModule.Dto.EntityTypes;
 
 namespace Dratara.Racs.Infrastructure
 {

@@ -85,7 +85,7 @@ namespace Dratara.Racs.Infrastructure
             _operatorActivityLogger.Log(
                 _authorizationService.CurrentSessionToken,
                 RoleImportSystemObjectCode,
-                StandardCommands.Import);
+                (short)StandardCommands.Import);
 
             _cancellationToken = cancellationToken;
 
@@ -413,13 +413,13 @@ namespace Dratara.Racs.Infrastructure
         private bool HasOperatorGrantPermission()
         {
             return CommandPermissionCache.Instance.HasPermission(
-                SystemObjectCodes.Role, StandardCommands.Grant) == CommandState.Enabled;
+                SystemObjectCodes.Role, (short)StandardCommands.Grant) == CommandState.Enabled;
         }
 
         private bool HasOperatorRevokePermission()
         {
             return CommandPermissionCache.Instance.HasPermission(
-                SystemObjectCodes.Role, StandardCommands.Revoke) == CommandState.Enabled;
+                SystemObjectCodes.Role, (short)StandardCommands.Revoke) == CommandState.Enabled;
         }
 
         private void NotifyError(string errorText)

@@ -51,6 +51,14 @@ namespace Dratara.Infrastructure.Cryptography
             return Encoding.UTF8.GetString(Decrypt(Convert.FromBase64String(data), password));
         }
 
+        /// <summary>
+        /// Decrypts text encrypted with no password (as exports keep their secrets).
+        /// </summary>
+        public static string Decrypt(string data)
+        {
+            return Decrypt(data, string.Empty);
+        }
+
         private static Aes CreateAes(string password, byte[] salt)
         {
             var aes = Aes.Create();

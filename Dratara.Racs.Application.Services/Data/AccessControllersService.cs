@@ -392,6 +392,20 @@ namespace Dratara.Racs.Application.Services.Data
             UpdatePart(orginal, modified, clientWins);
         }
 
+        public void UpdateCapabilities(int accessControllerId, AccessControllerCapabilities capabilities)
+        {
+            var controller = GetListItemById(accessControllerId);
+            var stored = controller.CapabilitiesID != 0 ? Part<AccessControllerCapabilities>(controller.CapabilitiesID) : null;
+            if (stored != null)
+            {
+                capabilities.ID = stored.ID;
+                UpdatePart(stored, capabilities, true);
+                return;
+            }
+            var id = Store<AccessControllerCapabilities>().Insert(capabilities);
+            Change<AccessController>(accessControllerId, c => c.CapabilitiesID = id);
+        }
+
         public void DeleteControlCommand(AccessController accessController, bool autoUnlinkRelatedObjects, int controlCommandId)
         {
             DeletePart<ControlCommand>(accessController.ID, autoUnlinkRelatedObjects, controlCommandId);

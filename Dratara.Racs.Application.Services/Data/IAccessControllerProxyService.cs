@@ -160,6 +160,11 @@ namespace Dratara.Racs.Application.Services.Data
 
         void UpdateControlCommand(ControlCommand orginal, ControlCommand modified, bool clientWins);
 
+        /// <summary>
+        /// Stores the controller's capabilities in place of the ones it had.
+        /// </summary>
+        void UpdateCapabilities(int accessControllerId, Dratara.Domain.Common.Entities.AccessControllerCapabilities capabilities);
+
         void DeleteControlCommand(AccessController accessController, bool autoUnlinkRelatedObjects, int controlCommandId);
 
         #endregion

@@ -5,6 +5,7 @@ using System.Threading;
 using Dratara.Infrastructure.Data.Import;
 using Dratara.Application.Services.Core;
 using Dratara.Application.Services.Core.ServerProxy;
+using Dratara.Application.Services.Data;
 using Dratara.Racs.Application.Services.Data;
 using Dratara.Racs.Domain.MainModule.Entities;
 using Dratara.Racs.Infrastructure.Data.Import.Racs;
@@ -94,5 +95,45 @@ namespace Dratara.Racs.Infrastructure.Tests
                 }
             }
         }
-    }
+    
+        [Fact]
+        public void A_RACS_exports_configuration_is_imported_in_order_and_a_controller_needs_a_known_network()
+        {
+            var path = Path.GetTempFileName();
+            File.WriteAllText(path, @"{ ""VersionInfo"": ""1.0.0.99999"",
+                ""Networks"": [ { ""Name"": ""Building A"" } ],
+                ""AccessControllers"": [ { ""Name"": ""Hall"", ""NetworkName"": ""Building B"" } ],
+                ""EventLogEntryCategories"": [ { ""Name"": ""Night"" } ],
+                ""CctvDevices"": [ { ""Name"": ""Gate camera"" } ],
+                ""Roles"": [ { ""Name"": ""Guards"", ""CommandPermissions"": [] } ] }");
+            using (var server = new ImportServer())
+            {
+                try
+                {
+                    var services = new ServiceContainer();
+                    services.AddService<IServerProxy>(server.ServerProxy);
+                    var source = new RacsJsonImportSourceFactory().Create(new RacsJsonImportSourceParameters(path), services);
+                    var commands = server.ServerProxy.GetService<IImportCommandFactory>();
+                    var errors = new List<string>();
+                    foreach (var type in source.GetSupportedObjectTypes().OrderBy(t => t.Order))
+                    {
+                        var command = commands.Create(type.Code, source);
+                        command.Error += e => errors.Add(e.Message);
+                        command.Execute(CancellationToken.None);
+                    }
+
+                    Assert.Equal(new[] { "Building A" }, server.ServerProxy.GetService<INetworkProxyService>().GetAllListItems().Select(n => n.Name));
+                    Assert.Empty(server.ServerProxy.GetService<IAccessControllerProxyService>().GetAllWithoutCheckingPermission());
+                    Assert.Contains("Network", errors.Single());
+                    Assert.Contains(server.ServerProxy.GetService<IEventLogProxyService>().GetAllCategories(), c => c.Name == "Night");
+                    Assert.Equal(new[] { "Gate camera" }, server.ServerProxy.GetService<ICctvDeviceProxyService>().GetAllListItems().Select(d => d.Name));
+                    Assert.Contains(server.ServerProxy.GetService<IRoleProxyService>().GetAllListItems(), r => r.Name == "Guards");
+                }
+                finally
+                {
+                    File.Delete(path);
+                }
+            }
+        }
+}
 }

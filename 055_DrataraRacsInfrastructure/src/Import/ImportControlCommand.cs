@@ -202,7 +202,7 @@ namespace Dratara.Racs.Infrastructure.Import
 
                 // The controller ID passed separately is the one just resolved by name, so the
                 // command is stored under that controller.
-                _objectService.InsertControlCommand(newControlCommand.AccessControllerID, newControlCommand);
+                _objectService.InsertControlCommand(newControlCommand.AccessControllerID.Value, newControlCommand);
             }
             catch (ValidationException vex)
             {

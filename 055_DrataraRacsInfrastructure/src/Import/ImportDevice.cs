@@ -14,6 +14,7 @@ using Dratara.Infrastructure.Utils.Extensions;
 using Dratara.Racs.Application.Services.Data;
 using Dratara.Racs.Domain.MainModule.Dto;
 using Dratara.Racs.Domain.MainModule.Entities;
+using DeviceObject = Dratara.Domain.Common.Entities.DeviceObject;
 using Dratara.Racs.Infrastructure.Data.Import;
 using Dratara.Racs.Infrastructure.Import.Source;
 

@@ -273,7 +273,7 @@ namespace Dratara.Racs.Infrastructure.Import
 
                 // The controller ID is passed separately, and it is always the one resolved from
                 // AccessControllerName above.
-                _accessControllerService.InsertFunctionKey(objectToInsert.AccessControllerID, objectToInsert);
+                _accessControllerService.InsertFunctionKey(objectToInsert.AccessControllerID.Value, objectToInsert);
             }
             catch (ValidationException ex)
             {

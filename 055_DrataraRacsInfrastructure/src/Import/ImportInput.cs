@@ -242,7 +242,7 @@ public class ImportInput:IImportCommand
             }
 
             // The input is inserted under the controller that was resolved above.
-            _accessControllerProxyService.InsertInput(objectToInsert.AccessControllerID, objectToInsert);
+            _accessControllerProxyService.InsertInput(objectToInsert.AccessControllerID.Value, objectToInsert);
         }
         catch (ValidationException exception)
         {

@@ -202,7 +202,7 @@ namespace Dratara.Racs.Infrastructure.Import {
                     }
                 }
                 // The output is inserted under its resolved controller's ID.
-                _objectService.InsertOutput(obj.AccessControllerID, obj);
+                _objectService.InsertOutput(obj.AccessControllerID.Value, obj);
             }
             catch (Dratara.Infrastructure.Data.Validation.ValidationException validationException) {
                 var errorText = validationException.ValidationResult.ValidationInformations.First().Message;

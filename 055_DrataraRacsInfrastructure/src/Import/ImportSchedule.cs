@@ -19,6 +19,7 @@ using Dratara.Racs.Domain.MainModule.Entities;
 using SpecialEvent = Dratara.Domain.Common.Entities.SpecialEvent;
 using Dratara.Racs.Infrastructure.Data.Import;
 using Dratara.Racs.Infrastructure.Import.Localization;
+using SpecialEventTimeValue = Dratara.Domain.Common.Entities.SpecialEventTimeValue;
 
 namespace Dratara.Racs.Infrastructure.Import
 {

@@ -32,5 +32,13 @@ namespace Dratara.Domain.Common.Entities
             var timeZone = TimeZoneExtensions.TimeZones().FirstOrDefault(zone => zone.TimeZone == TimeZone);
             return timeZone != null && timeZone.AutomaticallyChangeSeasonalIsAvailable;
         }
+
+        /// <summary>
+        /// A copy of this object whose own values can change without touching the original.
+        /// </summary>
+        public Network Clone()
+        {
+            return CloneEntity<Network>();
+        }
     }
 }

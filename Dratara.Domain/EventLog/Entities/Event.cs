@@ -80,6 +80,11 @@ namespace Dratara.Domain.EventLog.Entities
             return (Event)MemberwiseClone();
         }
 
+        /// <summary>
+        /// An event of the system (not one an operator defined).
+        /// </summary>
+        public bool IsSystemEvent => !IsUserEvent;
+
         public bool IsNotifiable()
         {
             return Notifiable;

@@ -10,5 +10,13 @@ namespace Dratara.Domain.Security.Entities
         {
             return new Organization { Name = name, Description = description };
         }
+
+        /// <summary>
+        /// A copy of this object whose own values can change without touching the original.
+        /// </summary>
+        public Organization Clone()
+        {
+            return CloneEntity<Organization>();
+        }
     }
 }

@@ -6,7 +6,7 @@ namespace Dratara.Racs.Domain.MainModule.Dto
 
         public byte ParameterSpecifier { get; set; }
 
-        public byte ParameterType { get; set; }
+        public short ParameterType { get; set; }
 
         public int? ParameterValue { get; set; }
 

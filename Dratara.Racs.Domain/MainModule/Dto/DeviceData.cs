@@ -7,5 +7,10 @@ namespace Dratara.Racs.Domain.MainModule.Dto
         public ICollection<DeviceObjectData> DeviceObjects { get; set; }
 
         public string Signature { get; set; }
+
+        /// <summary>
+        /// The name of the controller the device belongs to.
+        /// </summary>
+        public string AccessControllerName { get; set; }
     }
 }

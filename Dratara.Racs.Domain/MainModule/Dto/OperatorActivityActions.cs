@@ -1,9 +1,12 @@
 namespace Dratara.Racs.Domain.MainModule.Dto
 {
-    public enum OperatorActivityActions
+    /// <summary>
+    /// The operator activity log's object codes of some imports (the imported object type's code).
+    /// </summary>
+    public enum OperatorActivityActions : short
     {
-        ImportAutomationPointGroups,
-        ImportEvents,
-        ImportTimeAttendanceModes,
+        ImportAutomationPointGroups = 3012,
+        ImportEvents = 3135,
+        ImportTimeAttendanceModes = 3205,
     }
 }

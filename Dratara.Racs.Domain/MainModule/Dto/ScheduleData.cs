@@ -5,7 +5,7 @@ namespace Dratara.Racs.Domain.MainModule.Dto
 {
     public class ScheduleData
     {
-        public ICollection<DailySchedule> DailySchedules { get; set; }
+        public ICollection<DailyScheduleData> DailySchedules { get; set; }
 
         public ICollection<SpecialEventData> Exceptions { get; set; }
 

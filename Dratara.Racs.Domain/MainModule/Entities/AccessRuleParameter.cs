@@ -4,7 +4,7 @@ namespace Dratara.Racs.Domain.MainModule.Entities
     {
         public byte ParameterSpecifier { get; set; }
 
-        public byte ParameterType { get; set; }
+        public short ParameterType { get; set; }
 
         public int? ParameterValue { get; set; }
     }

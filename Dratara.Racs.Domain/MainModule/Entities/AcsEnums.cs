@@ -1,10 +1,16 @@
 namespace Dratara.Racs.Domain.MainModule.Entities
 {
-    public enum AcsEnums
+    /// <summary>
+    /// The operator activity log's codes of some imports: the import's command code and the
+    /// imported object type's code.
+    /// </summary>
+    public static class AcsEnums
     {
-        OperationScope,
-        OperationGroupRACSImportInputTask,
-        OperationGroupRACSImportNetworkTask,
-        OperationGroupRACSImportTask,
+        public enum OperationScope : short
+        {
+            OperationGroupRACSImportTask = 104,
+            OperationGroupRACSImportInputTask = 1049,
+            OperationGroupRACSImportNetworkTask = 1048,
+        }
     }
 }

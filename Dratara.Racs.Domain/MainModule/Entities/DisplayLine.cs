@@ -14,5 +14,13 @@ namespace Dratara.Racs.Domain.MainModule.Entities
         public short? ObjectType { get; set; }
 
         public int? ObjectID { get; set; }
+
+        /// <summary>
+        /// A copy of this object whose own values can change without touching the original.
+        /// </summary>
+        public DisplayLine Clone()
+        {
+            return CloneEntity<DisplayLine>();
+        }
     }
 }

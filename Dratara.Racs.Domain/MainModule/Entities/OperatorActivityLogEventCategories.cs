@@ -1,7 +1,10 @@
 namespace Dratara.Racs.Domain.MainModule.Entities
 {
-    public enum OperatorActivityLogEventCategories
+    /// <summary>
+    /// The operator activity log's command code of an import.
+    /// </summary>
+    public static class OperatorActivityLogEventCategories
     {
-        Import,
+        public const short Import = 104;
     }
 }

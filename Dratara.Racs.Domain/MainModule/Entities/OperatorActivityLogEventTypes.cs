@@ -1,8 +1,12 @@
 namespace Dratara.Racs.Domain.MainModule.Entities
 {
-    public enum OperatorActivityLogEventTypes
+    /// <summary>
+    /// The operator activity log's object codes of some imports (the imported object type's code).
+    /// </summary>
+    public static class OperatorActivityLogEventTypes
     {
-        ImportControlCommands,
-        ImportCustomFieldDefinitions,
+        public const short ImportControlCommands = 1082;
+
+        public const short ImportCustomFieldDefinitions = 3127;
     }
 }

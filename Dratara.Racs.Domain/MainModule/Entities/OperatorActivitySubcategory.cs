@@ -1,8 +1,11 @@
 namespace Dratara.Racs.Domain.MainModule.Entities
 {
-    public enum OperatorActivitySubcategory
+    /// <summary>
+    /// The operator activity log's object codes of some imports (the imported object type's code).
+    /// </summary>
+    public enum OperatorActivitySubcategory : short
     {
-        ImportAccessDoor,
-        ImportAccessRightsGroup,
+        ImportAccessDoor = 1042,
+        ImportAccessRightsGroup = 1086,
     }
 }
