@@ -73,6 +73,13 @@ namespace Dratara.Infrastructure.Communication.MC16.Adapter
                 newCommunicationKey, operatorId));
         }
 
+        public CommunicationCommandResult ExecuteRemoteCommand(string controllerAddress, string communicationKey, short objectType, int objectId,
+            short functionCode, int functionParameter, int? credentialId, bool raiseEvents, int operatorId)
+        {
+            return Execute<CommunicationCommandResult>(_commandsFactory.CreateExecuteRemoteCommandCommand(controllerAddress, communicationKey,
+                objectType, objectId, functionCode, functionParameter, credentialId, raiseEvents, operatorId));
+        }
+
         private T Execute<T>(CommunicationCommand command) where T : CommunicationCommandResult, new()
         {
             return _resultFactory.Create<T>(_communicationService.Execute(_server, _sessionToken, command));

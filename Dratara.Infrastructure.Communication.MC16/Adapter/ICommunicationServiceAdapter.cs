@@ -26,5 +26,8 @@ namespace Dratara.Infrastructure.Communication.MC16.Adapter
 
         CommunicationCommandResult ChangeCommunicationKey(string controllerAddress, string communicationKey, string newCommunicationKey,
             int operatorId);
+
+        CommunicationCommandResult ExecuteRemoteCommand(string controllerAddress, string communicationKey, short objectType, int objectId,
+            short functionCode, int functionParameter, int? credentialId, bool raiseEvents, int operatorId);
     }
 }

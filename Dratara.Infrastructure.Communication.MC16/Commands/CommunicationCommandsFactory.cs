@@ -50,5 +50,16 @@ namespace Dratara.Infrastructure.Communication.MC16.Commands
         {
             return new CommunicationCommand("ChangeCommunicationKey", controllerAddress, communicationKey, newCommunicationKey, operatorId);
         }
+
+        /// <summary>
+        /// A function run on an object of the controller (by its system object code and id), for a credential or none (an
+        /// empty line).
+        /// </summary>
+        public CommunicationCommand CreateExecuteRemoteCommandCommand(string controllerAddress, string communicationKey, short objectType, int objectId,
+            short functionCode, int functionParameter, int? credentialId, bool raiseEvents, int operatorId)
+        {
+            return new CommunicationCommand("ExecuteRemoteCommand", controllerAddress, communicationKey, objectType, objectId, functionCode,
+                functionParameter, credentialId, raiseEvents, operatorId);
+        }
     }
 }

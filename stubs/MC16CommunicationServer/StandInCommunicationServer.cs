@@ -4,7 +4,7 @@
 // command's code, the controller's address with port and communication key, and the command's
 // arguments, one a line. It answers ACK, NACK or ERROR and a text on the next lines, from its
 // table of controllers (AddController): their devices, output lines, mode,
-// clock and communication key.
+// clock, communication key and the remote commands run on their objects.
 using System;
 using System.Collections.Generic;
 using System.IO;
@@ -126,6 +126,11 @@ namespace MC16CommunicationServer
         /// </summary>
         public string Clock { get; private set; }
 
+        /// <summary>
+        /// The remote commands run, each as "object type/object id: function(parameter)".
+        /// </summary>
+        public IList<string> RemoteCommands { get; } = new List<string>();
+
         internal string Execute(string code, string[] arguments)
         {
             switch (code)
@@ -153,6 +158,9 @@ namespace MC16CommunicationServer
                     return "ACK\n" + Mode;
                 case "SetClock":
                     Clock = arguments[0];
+                    return "ACK\n";
+                case "ExecuteRemoteCommand":
+                    RemoteCommands.Add(arguments[0] + "/" + arguments[1] + ": " + arguments[2] + "(" + arguments[3] + ")");
                     return "ACK\n";
                 case "ChangeCommunicationKey":
                     CommunicationKey = arguments[0];

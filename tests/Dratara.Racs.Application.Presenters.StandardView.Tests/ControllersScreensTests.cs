@@ -16,8 +16,12 @@ using Dratara.Application.Services.Core.ServerProxy;
 using Dratara.Application.Services.Data;
 using Dratara.Domain.Common.Entities;
 using Dratara.Domain.Communication.Entities;
+using Dratara.Domain.Core;
 using Dratara.Infrastructure.Configuration.Core;
+using Dratara.Application.Services.LookAndFeel;
 using Dratara.Infrastructure.Data.Core;
+using Dratara.Presentation.WindowsForms.Core.ServicesCache;
+using Dratara.Racs.Application.Services.Images;
 using Dratara.Racs.Application.Presenters.StandardView.Common;
 using Dratara.Racs.Application.Services.Data;
 using Dratara.Racs.Application.Views.StandardView.Core;
@@ -75,6 +79,8 @@ namespace Dratara.Racs.Application.Presenters.StandardView.Tests
             _services.AddService<IViewPresenterManager>(new RacsViewPresenterManager(_services, null));
             _controllers = serverProxy.GetService<IAccessControllerProxyService>();
             _serverProxy = serverProxy;
+            ViewServicesCache.LookAndFeelService = new LookAndFeelService();
+            ViewServicesCache.SystemImageService = new VisoImageService(ViewServicesCache.LookAndFeelService);
         }
 
         public void Dispose()
@@ -212,6 +218,31 @@ namespace Dratara.Racs.Application.Presenters.StandardView.Tests
             Assert.Equal(StandardDialogResult.Success, result);
             Assert.Equal(new[] { "1 Reader 1", "2 Expander 2" },
                 devices.GetByAccessControllerId(accessController.ID).OrderBy(d => d.InternalAddress).Select(d => d.InternalAddress + " " + d.Name));
+        }
+
+        [Fact]
+        public void A_remote_command_runs_the_function_chosen_on_the_door_with_a_door_of_its_controller_as_parameter()
+        {
+            var accessController = AddController("Remote", "C0FFEE", "C0FFEE", out var controller);
+            var door = new AccessDoor { Name = "Front door", AccessControllerID = accessController.ID };
+            using (var context = _database.ContextFactory.Create())
+            {
+                context.Add(door);
+                context.Add(new Function { Code = 4711, CodeAndName = "4711 Open", DisplayName = "Open", ParameterType = ParameterType.AccessDoor });
+                context.SaveChanges();
+            }
+            object result = null;
+            OnDialog(dialog =>
+            {
+                Find<LookUpEdit>(dialog, "lueFunction").EditValue = 4711;
+                Find<SimpleButton>(dialog, "btnOK").PerformClick();
+            });
+
+            new AccessControllerRemoteCommandViewPresenter(_services, null).ShowDialog(r => result = r,
+                new AccessControllerRemoteCommandViewParameters((short)RacsSystemObjectCodes.AccessDoor, door.ID));
+
+            Assert.Equal(EditViewDialogResult.Success, result);
+            Assert.Equal(new[] { "1042/" + door.ID + ": 4711(" + door.ID + ")" }, controller.RemoteCommands);
         }
 
         /// <summary>Acts on the next dialog shown, once its button (OK) is on screen.</summary>

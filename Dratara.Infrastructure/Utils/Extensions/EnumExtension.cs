@@ -13,5 +13,13 @@ namespace Dratara.Infrastructure.Utils.Extensions
         {
             return TypeDescriptor.GetConverter(value.GetType()).ConvertToString(value);
         }
+
+        /// <summary>
+        /// Whether the text stands for the value: its number or its identifier.
+        /// </summary>
+        public static bool IsTheSameAs(this Enum value, string text)
+        {
+            return Convert.ToInt64(value).ToString() == text || value.ToString() == text;
+        }
     }
 }

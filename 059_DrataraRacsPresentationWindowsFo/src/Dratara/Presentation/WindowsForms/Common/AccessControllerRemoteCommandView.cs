@@ -14,6 +14,7 @@ using Dratara.Infrastructure.Data.Validation;
 using Dratara.Infrastructure.Utils.Extensions;
 using Dratara.Infrastructure.Utils.Helpers;
 using Dratara.Presentation.WindowsForms.Core;
+using Dratara.Presentation.Utils.Extensions;
 using Dratara.Racs.Domain.MainModule.Entities;
 using Dratara.Racs.Domain.MainModule.Enumerations;
 using Dratara.Presentation.WindowsForms.StandardView.Core;
