@@ -11,6 +11,7 @@ using Dratara.Racs.Application.Services.Data;
 using Dratara.Racs.Application.Services.SystemMonitore;
 using Dratara.Racs.Application.Views.StandardView.Common;
 using Dratara.Racs.Domain.MainModule.Entities;
+using Dratara.Racs.Domain.MainModule.Enumerations;
 using Dratara.Racs.Infrastructure.Data.Tests;
 using Xunit;
 
@@ -105,6 +106,41 @@ namespace Dratara.Racs.Application.Presenters.StandardView.Tests
             finally
             {
                 ((Control)view).FindForm().Close();
+            }
+        }
+
+        [Fact]
+        public void TheHotelRoomsMonitorShowsEachRoomWithItsFlagsUnknownAndARoomStoredLaterAtTheNextEventLogEntry()
+        {
+            var services = ScreensHost.CreateServices(_database);
+            var controller = new AccessController { Name = "Hotel controller", Network = new Network { Name = "Hotel LAN" } };
+            var room101 = new AccessPoint { Name = "Room 101", AccessController = controller };
+            _database.Save(room101);
+            var notifier = new EventLogChangesNotifier { ContextFactory = () => _database.ContextFactory };
+            notifier.Poll();
+
+            var presenter = new HotelRoomsMonitorViewPresenter(services, null) { EventLog = notifier };
+            presenter.ShowView(ShowMode.Document);
+            notifier.Stop();
+            var view = (Control)presenter.View;
+            try
+            {
+                ScreensHost.Pump();
+                System.Collections.Generic.IList<HotelRoomObjectState> Rows() =>
+                    (System.Collections.Generic.IList<HotelRoomObjectState>)ScreensHost.Find<DevExpress.XtraGrid.GridControl>(view, "gridControl1").DataSource;
+                var row = Rows().Single(r => r.AccessPointID == room101.ID);
+                Assert.Equal(HotelRoomFlagState.Unknown, row.DoNotDisturb);
+
+                var room102 = new AccessPoint { Name = "Room 102", AccessControllerID = controller.ID };
+                _database.Save(room102);
+                _database.Save(new EventLogEntry { LoggedOn = System.DateTime.Now, EventName = "Configuration changed" });
+                notifier.Poll();
+                ScreensHost.Pump();
+                Assert.Contains(Rows(), r => r.AccessPointID == room102.ID);
+            }
+            finally
+            {
+                view.FindForm().Close();
             }
         }
     }

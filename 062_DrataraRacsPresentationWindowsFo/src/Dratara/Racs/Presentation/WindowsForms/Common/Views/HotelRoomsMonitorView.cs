@@ -23,7 +23,6 @@ using Dratara.Domain.EventLog.Entities;
 using Dratara.Domain.Security.Enumerations;
 using Dratara.Infrastructure.Data.Validation;
 using Dratara.Infrastructure.Utils.Extensions;
-using Dratara.Presentation.Components.Helpers;
 using Dratara.Presentation.Utils.Extensions;
 using Dratara.Presentation.Utils.Helpers;
 using Dratara.Presentation.Utils.Wrapper;

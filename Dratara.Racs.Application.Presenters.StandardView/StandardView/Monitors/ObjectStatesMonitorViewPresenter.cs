@@ -1,0 +1,135 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using Dratara.Application.Presenters.Core;
+using Dratara.Application.Presenters.StandardView.Common;
+using Dratara.Domain.Core.Entities;
+using Dratara.Domain.EventLog.Entities;
+using Dratara.Racs.Application.Presenters.StandardView.Common;
+using Dratara.Racs.Application.Services.Data;
+using Dratara.Racs.Application.Services.SystemMonitore;
+using IServiceProvider = Dratara.Application.Services.Core.IServiceProvider;
+
+namespace Dratara.Racs.Application.Presenters.StandardView
+{
+    /// <summary>
+    /// A monitor of the states of the objects of one kind (doors, alarm zones, automation points, hotel rooms): the
+    /// stored objects, each with its state (unknown until a source reports one: nothing in the program reads the
+    /// devices' states), the event log's filters, the remote commands of the focused object and a report. The list
+    /// follows the objects stored: at each new event log entry the objects added since are added (the cursor on the
+    /// last of them when it follows the latest change) and those deleted removed.
+    /// </summary>
+    public abstract class ObjectStatesMonitorViewPresenter<TView, TEntity, TState> : BaseViewPresenter<TView>, IEventLogObserver
+        where TView : class
+    {
+        private IList<int> _ids = new List<int>();
+
+        protected ObjectStatesMonitorViewPresenter(IServiceProvider services, string viewRunParameters)
+            : base(services, viewRunParameters)
+        {
+            EventLog = EventLogChangesNotifier.Instance;
+        }
+
+        /// <summary>Where the new event log entries come from.</summary>
+        public EventLogChangesNotifier EventLog { get; set; }
+
+        protected TView MonitorView
+        {
+            get { return View as TView; }
+        }
+
+        /// <summary>The code of the objects' kind (their remote commands').</summary>
+        protected abstract short SystemObjectCode { get; }
+
+        protected abstract IList<TEntity> ReadEntities();
+
+        protected abstract int IdOf(TEntity entity);
+
+        /// <summary>The state of the object as long as nothing reports one.</summary>
+        protected abstract TState UnknownState(int id);
+
+        /// <summary>The view's list of objects, its filters, the names of the states and the states.</summary>
+        protected abstract void FillView(List<TEntity> entities, IList<EventLogFilter> filters, IList<TState> states);
+
+        /// <summary>The names of the values of the states' enumeration, by value.</summary>
+        protected static IList<ListItem> StateItems<TEnum>()
+        {
+            return Enum.GetValues(typeof(TEnum)).Cast<object>()
+                .Select(value => new ListItem { ID = Convert.ToInt32(value), Name = value.ToString(), Value = Convert.ToInt32(value).ToString() })
+                .ToList();
+        }
+
+        /// <summary>
+        /// The view's list of objects anew, the added ones among those its filter shows (before their states come).
+        /// </summary>
+        protected abstract void FillObjects(List<TEntity> entities, IList<int> addedIds);
+
+        protected abstract void AddStates(IList<TState> states);
+
+        protected abstract void RemoveStates(IList<int> ids);
+
+        protected abstract bool CursorOnLatestChange { get; }
+
+        protected abstract void MoveCursor(int id);
+
+        protected abstract int SelectedId { get; }
+
+        protected abstract void ShowReport(string header, string footer, string createdBy, string dateText);
+
+        public override void OnLoaded()
+        {
+            var entities = ReadEntities();
+            _ids = entities.Select(IdOf).ToList();
+            FillView(entities.ToList(), Services.Data<IEventLogProxyService>().GetAllFilters(), _ids.Select(UnknownState).ToList());
+            EventLog.RegisterObserver(this);
+        }
+
+        public override void OnViewClosed()
+        {
+            EventLog.UnRegisterObserver(this);
+            base.OnViewClosed();
+        }
+
+        public void Update(IList<EventLogEntry> newEntries)
+        {
+            if (MonitorView == null)
+                return;
+            var entities = ReadEntities();
+            var ids = entities.Select(IdOf).ToList();
+            var added = ids.Except(_ids).ToList();
+            var removed = _ids.Except(ids).ToList();
+            _ids = ids;
+            if (removed.Count > 0)
+                RemoveStates(removed);
+            if (added.Count == 0)
+                return;
+            FillObjects(entities.ToList(), added);
+            AddStates(added.Select(UnknownState).ToList());
+            if (CursorOnLatestChange)
+                MoveCursor(added[added.Count - 1]);
+        }
+
+        /// <summary>The remote commands of the focused object.</summary>
+        public void OnExecuteRemoteCommand()
+        {
+            var id = SelectedId;
+            if (id <= 0)
+                return;
+            Services.GetService<IViewPresenterManager>().CreatePresenterInstance<IAccessControllerRemoteCommandViewPresenter>()
+                .ShowDialog(r => { }, new AccessControllerRemoteCommandViewParameters(SystemObjectCode, id), View as Dratara.Application.Views.Core.IBaseView);
+        }
+
+        public void OnShowReportCommand()
+        {
+            ShowReport(Caption, string.Empty, CurrentOperator?.Name, DateTime.Now.ToString("g"));
+        }
+
+        public void OnSelectedRowChanged()
+        {
+        }
+
+        public void OnTestCommand()
+        {
+        }
+    }
+}
