@@ -143,5 +143,73 @@ namespace Dratara.Racs.Application.Presenters.StandardView.Tests
                 view.FindForm().Close();
             }
         }
+
+        /// <summary>A view of the interface that no WinForms view stands for yet: answers its getters from the values given and keeps the calls.</summary>
+        private class RecordedView : System.Runtime.Remoting.Proxies.RealProxy
+        {
+            private readonly System.Collections.Generic.IDictionary<string, object> _values;
+            public readonly System.Collections.Generic.List<System.Tuple<string, object[]>> Calls = new System.Collections.Generic.List<System.Tuple<string, object[]>>();
+
+            public RecordedView(System.Type viewType, System.Collections.Generic.IDictionary<string, object> values)
+                : base(viewType)
+            {
+                _values = values;
+            }
+
+            public override System.Runtime.Remoting.Messaging.IMessage Invoke(System.Runtime.Remoting.Messaging.IMessage message)
+            {
+                var call = (System.Runtime.Remoting.Messaging.IMethodCallMessage)message;
+                var method = (System.Reflection.MethodInfo)call.MethodBase;
+                Calls.Add(System.Tuple.Create(method.Name, call.Args));
+                object value = null;
+                if (method.Name.StartsWith("get_") && !_values.TryGetValue(method.Name.Substring(4), out value) && method.ReturnType.IsValueType)
+                    value = System.Activator.CreateInstance(method.ReturnType);
+                return new System.Runtime.Remoting.Messaging.ReturnMessage(value, null, 0, call.LogicalCallContext, call);
+            }
+
+            public object[] Last(string name) => Calls.Last(c => c.Item1 == name).Item2;
+        }
+
+        [Fact]
+        public void TheAttendanceMonitorPutsEachPersonInOrOutByTheLastEntryAtTheZonesPointsAndMovesThemAsNewEntriesCome()
+        {
+            var services = ScreensHost.CreateServices(_database);
+            var gateController = new AccessController { Name = "Office gate controller", Network = new Network { Name = "Office LAN" } };
+            var exitController = new AccessController { Name = "Office exit controller", Network = new Network { Name = "Office LAN 2" } };
+            var gate = new AccessPoint { Name = "Office gate", AccessController = gateController };
+            var exit = new AccessPoint { Name = "Office exit", AccessController = exitController };
+            var zone = new AttendanceZone { Name = "Office" };
+            _database.Save(gate, exit, zone);
+            var carol = new AccessUserPerson { Name = "Carol White" };
+            var dave = new AccessUserPerson { Name = "Dave Brown" };
+            _database.Save(carol, dave);
+            var zones = services.GetService<IServerProxy>().GetService<IAttendanceZoneProxyService>();
+            zones.AssignEntryPoints(zones.GetById(zone.ID), new[] { gate.ID });
+            zones.AssignExitPoints(zones.GetById(zone.ID), new[] { exit.ID });
+            var morning = new System.DateTime(2026, 3, 2, 8, 0, 0);
+            _database.Save(new EventLogEntry { LoggedOn = morning, EventName = "Access granted", ControllerID = gateController.ID, PersonID = carol.ID },
+                new EventLogEntry { LoggedOn = morning, EventName = "Access granted", ControllerID = gateController.ID, PersonID = dave.ID },
+                new EventLogEntry { LoggedOn = morning.AddHours(1), EventName = "Access granted", ControllerID = exitController.ID, PersonID = dave.ID });
+            var notifier = new EventLogChangesNotifier { ContextFactory = () => _database.ContextFactory };
+            notifier.Poll();
+
+            var recorded = new RecordedView(typeof(IAttendanceMonitorView), new System.Collections.Generic.Dictionary<string, object>
+            {
+                { "SelectedAttendanceZoneId", (int?)zone.ID }, { "IsMonitoringMode", true }
+            });
+            var presenter = new AttendanceMonitorViewPresenter(services, zone.ID.ToString()) { EventLog = notifier };
+            presenter.AttachView((Dratara.Application.Views.Core.IBaseView)recorded.GetTransparentProxy(), new AccessPreviewViewParameters(zone.ID) { Id = zone.ID }, null);
+            presenter.OnLoaded();
+            notifier.Stop();
+            string[] Names(object list) => ((System.Collections.Generic.IEnumerable<AttendanceMonitorListItem>)list).Select(i => i.UserName).ToArray();
+            Assert.Equal(new[] { "Carol White" }, Names(recorded.Last("FillInUsers")[0]));
+            Assert.Equal(new[] { "Dave Brown" }, Names(recorded.Last("FillOutUsers")[0]));
+
+            _database.Save(new EventLogEntry { LoggedOn = morning.AddHours(2), EventName = "Access granted", ControllerID = exitController.ID, PersonID = carol.ID });
+            notifier.Poll();
+            Assert.Equal("Carol White", ((AttendanceMonitorListItem)recorded.Last("AddOutUser")[0]).UserName);
+            Assert.Equal(new object[] { 0 }, recorded.Last("SetInUsersCount"));
+            Assert.Equal(new object[] { 2 }, recorded.Last("SetOutUsersCount"));
+        }
     }
 }
