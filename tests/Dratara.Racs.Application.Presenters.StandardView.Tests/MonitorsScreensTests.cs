@@ -211,5 +211,26 @@ namespace Dratara.Racs.Application.Presenters.StandardView.Tests
             Assert.Equal(new object[] { 0 }, recorded.Last("SetInUsersCount"));
             Assert.Equal(new object[] { 2 }, recorded.Last("SetOutUsersCount"));
         }
+
+        [Fact]
+        public void TheVideoPlayerAsksForTheLinksOffsetsAroundTheMomentAndWithoutARecordingOffersNothingToSave()
+        {
+            var services = ScreensHost.CreateServices(_database);
+            var device = new CctvDevice { Name = "Lobby camera", Provider = "Driver not installed", Address = "127.0.0.1", Port = 1 };
+            _database.Save(device);
+            var link = new VideoLink { Name = "Lobby video", DeviceID = device.ID, DeviceChannel = "1", BackOffset = 10, ForwardOffset = 20 };
+            _database.Save(link);
+            var moment = new System.DateTime(2026, 3, 2, 9, 0, 0);
+
+            var presenter = new VideoPlayerViewPresenter(services, null);
+            Assert.True(ScreensHost.RunDialog(() => presenter.ShowDialog(r => { }, new CctvLinkMediaViewParameters(link.ID, moment)), dialog =>
+            {
+                var view = ScreensHost.Find<Racs.Presentation.WindowsForms.Common.Views.WMPVideoPlayerView>(dialog);
+                Assert.Equal(new[] { moment.AddSeconds(-10).TimeOfDay, moment.AddSeconds(20).TimeOfDay }, new[] { view.StartDateTime.TimeOfDay, view.EndDateTime.TimeOfDay });
+                Assert.False(ScreensHost.Find<SimpleButton>(dialog, "btnSave").Enabled);
+                Assert.NotNull(presenter.LastException);
+                ScreensHost.Find<SimpleButton>(dialog, "btnClose").PerformClick();
+            }));
+        }
     }
 }

@@ -137,11 +137,11 @@ namespace Dratara.Racs.Presentation.WindowsForms.Common.Views
     /// </summary>
     public bool IsPersistedInDatabase { get => chkIsPersisted.Checked; set => chkIsPersisted.Checked = value; }
 
-    public void StopPlayer()
+    public void CloseMediaInPlayer()
     {
     }
 
-    public void TryDisposePlayer()
+    public void DisposePlayer()
     {
     }
 
