@@ -221,5 +221,46 @@ namespace Dratara.Racs.Application.Services.Data
         }
 
         #endregion
+
+        #region Event actions
+
+        public IList<EventAction> GetAllEventActions()
+        {
+            return Store<EventAction>().GetAll();
+        }
+
+        public EventAction GetEventActionById(int id)
+        {
+            return Store<EventAction>().GetById(id);
+        }
+
+        public int InsertEventAction(EventAction eventAction)
+        {
+            return Store<EventAction>().Insert(eventAction);
+        }
+
+        public void UpdateEventAction(EventAction original, EventAction modified, bool clientWins)
+        {
+            Store<EventAction>().Update(original, modified, clientWins);
+            var operators = RemoveOperators(modified.ID);
+            foreach (var added in modified.Operators ?? new List<EventActionOperator>())
+                operators.Insert(new EventActionOperator { EventActionID = modified.ID, OperatorID = added.OperatorID });
+        }
+
+        public void DeleteEventAction(EventAction eventAction)
+        {
+            RemoveOperators(eventAction.ID);
+            Store<EventAction>().Delete(eventAction, true, false);
+        }
+
+        private EntityStore<EventActionOperator> RemoveOperators(int eventActionId)
+        {
+            var operators = Store<EventActionOperator>();
+            foreach (var old in operators.FindBy(nameof(EventActionOperator.EventActionID), eventActionId))
+                operators.Delete(old, true, true);
+            return operators;
+        }
+
+        #endregion
     }
 }

@@ -81,5 +81,21 @@ namespace Dratara.Racs.Application.Services.Data
         void UpdateEvent(Event orginal, Event modified, bool clientWins);
 
         void UpdateFilter(EventLogFilter orginal, EventLogFilter modified);
+
+        /// <summary>
+        /// The event actions, and one (with its operators) by ID.
+        /// </summary>
+        IList<EventAction> GetAllEventActions();
+
+        EventAction GetEventActionById(int id);
+
+        int InsertEventAction(EventAction eventAction);
+
+        /// <summary>
+        /// Writes the action's values and replaces its operators by the modified ones.
+        /// </summary>
+        void UpdateEventAction(EventAction original, EventAction modified, bool clientWins);
+
+        void DeleteEventAction(EventAction eventAction);
     }
 }

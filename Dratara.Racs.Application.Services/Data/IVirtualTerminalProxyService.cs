@@ -29,7 +29,7 @@ namespace Dratara.Racs.Application.Services.Data
 
         int GetFunctionKeysCount(int id);
 
-        Input GetInputById(int virtualTerminalInputId);
+        VirtualTerminalInput GetInputById(int virtualTerminalInputId);
 
         IList<VirtualTerminalInput> GetInputs(int virtualTerminalId);
 
@@ -40,5 +40,20 @@ namespace Dratara.Racs.Application.Services.Data
         IList<VirtualTerminalOutput> GetOutputs(int virtualTerminalId);
 
         int GetOutputsCount(int id);
+
+        /// <summary>
+        /// Stores a new function key, input or output of the terminal its VirtualTerminalID names and returns its ID.
+        /// </summary>
+        int AddFunctionKey(VirtualTerminalFunctionKey functionKey);
+
+        void UpdateFunctionKey(VirtualTerminalFunctionKey original, VirtualTerminalFunctionKey modified, bool clientWins);
+
+        int AddInput(VirtualTerminalInput input);
+
+        void UpdateInput(VirtualTerminalInput original, VirtualTerminalInput modified, bool clientWins);
+
+        int AddOutput(VirtualTerminalOutput output);
+
+        void UpdateOutput(VirtualTerminalOutput original, VirtualTerminalOutput modified, bool clientWins);
     }
 }

@@ -44,9 +44,9 @@ namespace Dratara.Racs.Application.Services.Data
             RemovePart<VirtualTerminalFunctionKey>(id);
         }
 
-        public Input GetInputById(int virtualTerminalInputId)
+        public VirtualTerminalInput GetInputById(int virtualTerminalInputId)
         {
-            return Part<Input>(virtualTerminalInputId);
+            return Part<VirtualTerminalInput>(virtualTerminalInputId);
         }
 
         public IList<VirtualTerminalInput> GetInputs(int virtualTerminalId)
@@ -82,6 +82,36 @@ namespace Dratara.Racs.Application.Services.Data
         public void DeleteOutput(int virtualTerminalOutputTreeNodeViewId)
         {
             RemovePart<VirtualTerminalOutput>(virtualTerminalOutputTreeNodeViewId);
+        }
+
+        public int AddFunctionKey(VirtualTerminalFunctionKey functionKey)
+        {
+            return AddPart(TerminalKey, functionKey.VirtualTerminalID, functionKey);
+        }
+
+        public void UpdateFunctionKey(VirtualTerminalFunctionKey original, VirtualTerminalFunctionKey modified, bool clientWins)
+        {
+            UpdatePart(original, modified, clientWins);
+        }
+
+        public int AddInput(VirtualTerminalInput input)
+        {
+            return AddPart(TerminalKey, input.VirtualTerminalID, input);
+        }
+
+        public void UpdateInput(VirtualTerminalInput original, VirtualTerminalInput modified, bool clientWins)
+        {
+            UpdatePart(original, modified, clientWins);
+        }
+
+        public int AddOutput(VirtualTerminalOutput output)
+        {
+            return AddPart(TerminalKey, output.VirtualTerminalID, output);
+        }
+
+        public void UpdateOutput(VirtualTerminalOutput original, VirtualTerminalOutput modified, bool clientWins)
+        {
+            UpdatePart(original, modified, clientWins);
         }
     }
 }

@@ -5,5 +5,10 @@ namespace Dratara.Domain.EventLog.Entities
     /// </summary>
     public class EventActionOperator
     {
+        public int ID { get; set; }
+
+        public int EventActionID { get; set; }
+
+        public int OperatorID { get; set; }
     }
 }

@@ -1,12 +1,47 @@
+using System.Linq;
 using Dratara.Application.Presenters.Core;
+using Dratara.Domain.Core;
+using Dratara.Racs.Application.Presenters.StandardView.Common;
+using Dratara.Racs.Application.Services.Data;
+using Dratara.Racs.Application.Views.StandardView;
+using Dratara.Racs.Domain.MainModule.Entities;
+using IServiceProvider = Dratara.Application.Services.Core.IServiceProvider;
 
 namespace Dratara.Racs.Application.Presenters.StandardView
 {
     /// <summary>
-    /// The function key add screen of a hire terminal.
+    /// Gives the hire terminal AddViewParameters.Id names a function key (one of the keys it does not use yet)
+    /// with a function.
     /// </summary>
     [ViewPresenter]
-    public class HireVirtualTerminalFunctionKeyAddViewPresenter
+    public class HireVirtualTerminalFunctionKeyAddViewPresenter : EntityAddViewPresenter<IVirtualTerminalFunctionKeyAddView, VirtualTerminalFunctionKey>,
+        IHireVirtualTerminalFunctionKeyAddViewPresenter, IVirtualTerminalFunctionKeyAddViewEvents
     {
+        public HireVirtualTerminalFunctionKeyAddViewPresenter(IServiceProvider services, string viewRunParameters)
+            : base(services, viewRunParameters)
+        {
+        }
+
+        public override short SystemObjectCode => (short)RacsSystemObjectCodes.HireVirtualTerminal;
+
+        private IVirtualTerminalProxyService Terminals => Services.Data<IVirtualTerminalProxyService>();
+
+        protected override bool FillView()
+        {
+            return this.Try(() =>
+            {
+                DialogView.FillFunctionKeyCodes(Terminals.GetFunctionKeys(OwnerId).Select(k => k.KeyCode).ToArray());
+                DialogView.FillFunctions(Services.Data<IFunctionService>().GetAll());
+            });
+        }
+
+        protected override VirtualTerminalFunctionKey ReadEntity()
+        {
+            var functionKey = new VirtualTerminalFunctionKey { VirtualTerminalID = OwnerId, KeyCode = DialogView.KeyCode, FunctionCode = DialogView.FunctionCode, Description = DialogView.Description };
+            HireVirtualTerminalParts.Describe(Services, functionKey);
+            return functionKey;
+        }
+
+        protected override int InsertEntity(VirtualTerminalFunctionKey entity) => Terminals.AddFunctionKey(entity);
     }
 }
