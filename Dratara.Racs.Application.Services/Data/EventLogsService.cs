@@ -262,5 +262,10 @@ namespace Dratara.Racs.Application.Services.Data
         }
 
         #endregion
+
+        public int InsertEventLogViewLayout(EventLogViewLayout viewLayout)
+        {
+            return Store<EventLogViewLayout>().Insert(viewLayout);
+        }
     }
 }

@@ -97,5 +97,10 @@ namespace Dratara.Racs.Application.Services.Data
         void UpdateEventAction(EventAction original, EventAction modified, bool clientWins);
 
         void DeleteEventAction(EventAction eventAction);
+
+        /// <summary>
+        /// Stores a new named layout of the event log list and returns its ID.
+        /// </summary>
+        int InsertEventLogViewLayout(EventLogViewLayout viewLayout);
     }
 }

@@ -1,12 +1,27 @@
 using Dratara.Application.Presenters.Core;
+using Dratara.Domain.Core;
+using Dratara.Domain.EventLog.Entities;
+using Dratara.Racs.Application.Services.Data;
+using Dratara.Racs.Application.Views.StandardView.Common;
+using IServiceProvider = Dratara.Application.Services.Core.IServiceProvider;
 
 namespace Dratara.Racs.Application.Presenters.StandardView
 {
     /// <summary>
-    /// Adds a named layout of the event log view.
+    /// Adds a layout of the event log list under the name the operator enters.
     /// </summary>
     [ViewPresenter]
-    public class EventLogViewLayoutAddViewPresenter
+    public class EventLogViewLayoutAddViewPresenter : EntityAddViewPresenter<IEventLogViewLayoutAddView, EventLogViewLayout>, IEventLogViewLayoutAddViewEvents
     {
+        public EventLogViewLayoutAddViewPresenter(IServiceProvider services, string viewRunParameters)
+            : base(services, viewRunParameters)
+        {
+        }
+
+        public override short SystemObjectCode => (short)RacsSystemObjectCodes.EventLog;
+
+        protected override EventLogViewLayout ReadEntity() => new EventLogViewLayout { DisplayName = DialogView.EventLogViewName };
+
+        protected override int InsertEntity(EventLogViewLayout entity) => Services.Data<IEventLogProxyService>().InsertEventLogViewLayout(entity);
     }
 }
