@@ -1,4 +1,6 @@
+using System;
 using Dratara.Application.Services.Data;
+using Dratara.Domain.Security.Entities;
 using Dratara.Infrastructure.Data.Core.DataPermission;
 using Dratara.Racs.Domain.MainModule.Entities;
 using Dratara.Racs.Domain.MainModule.Repositories;
@@ -16,6 +18,39 @@ namespace Dratara.Racs.Application.Services.Data
             IDataPermissionValidatorFactory dataPermissionValidatorFactory)
             : base(repository, dataPermissionManager, dataPermissionValidatorFactory)
         {
+        }
+
+        public IList<Alarm> GetObjectAlarms(short objectType, int objectId, DateTime? from, DateTime? to)
+        {
+            return Repository.Find(a => a.ObjectType == objectType && a.ObjectID == objectId && (from == null || a.LoggedOn >= from) && (to == null || a.LoggedOn <= to))
+                .OrderByDescending(a => a.LoggedOn).ToList();
+        }
+
+        public Alarm ConfirmAlarm(int alarmId, Operator confirmedBy)
+        {
+            return Change(alarmId, alarm =>
+            {
+                alarm.Confirmed = true;
+                alarm.ConfirmedBy = confirmedBy?.ID;
+                alarm.ConfirmedByName = confirmedBy?.Name;
+                alarm.ConfirmedDate = DateTime.Now;
+            });
+        }
+
+        public Alarm CancelAlarm(int alarmId)
+        {
+            return Change(alarmId, alarm => alarm.Canceled = alarm.Canceled || alarm.CanBeCancelled);
+        }
+
+        private Alarm Change(int alarmId, Action<Alarm> change)
+        {
+            var alarm = Repository.GetById(alarmId);
+            if (alarm == null)
+                return null;
+            var changed = alarm.Clone<Alarm>();
+            change(changed);
+            Repository.Update(alarm, changed, true);
+            return Repository.GetById(alarmId);
         }
     }
 }

@@ -17,6 +17,20 @@ namespace Dratara.Racs.Application.Services.Data
     /// </summary>
     public interface IAlarmProxyService
     {
+        /// <summary>
+        /// The alarms of one object (its system object code and ID) logged in the time range (an open end: no
+        /// bound), the newest first.
+        /// </summary>
+        IList<Alarm> GetObjectAlarms(short objectType, int objectId, DateTime? from, DateTime? to);
 
+        /// <summary>
+        /// Marks the alarm confirmed by the operator now and returns it as stored.
+        /// </summary>
+        Alarm ConfirmAlarm(int alarmId, Operator confirmedBy);
+
+        /// <summary>
+        /// Cancels the alarm when it can be cancelled and returns it as stored.
+        /// </summary>
+        Alarm CancelAlarm(int alarmId);
     }
 }

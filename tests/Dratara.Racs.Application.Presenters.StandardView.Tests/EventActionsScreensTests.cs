@@ -86,5 +86,20 @@ namespace Dratara.Racs.Application.Presenters.StandardView.Tests
             Assert.Empty(ScreensHost.Column(view, "Key Code Display Name"));
             view.FindForm().Close();
         }
+
+        [Fact]
+        public void AnObjectsAlarmsAreReadInTheirTimeRangeAndOnlyACancellableOneIsCancelled()
+        {
+            var now = System.DateTime.Now;
+            var cancellable = _fixture.Store(new Alarm { ObjectType = 1042, ObjectID = 7, LoggedOn = now.AddMinutes(-5), CanBeCancelled = true });
+            var fixedAlarm = _fixture.Store(new Alarm { ObjectType = 1042, ObjectID = 7, LoggedOn = now.AddMinutes(-10) });
+            _fixture.Store(new Alarm { ObjectType = 1042, ObjectID = 7, LoggedOn = now.AddDays(-2) });
+            _fixture.Store(new Alarm { ObjectType = 1042, ObjectID = 8, LoggedOn = now });
+            var alarms = _fixture.ServerProxy.GetService<IAlarmProxyService>();
+
+            Assert.Equal(new[] { cancellable.ID, fixedAlarm.ID }, alarms.GetObjectAlarms(1042, 7, now.AddHours(-1), null).Select(a => a.ID));
+            Assert.True(alarms.CancelAlarm(cancellable.ID).Canceled);
+            Assert.False(alarms.CancelAlarm(fixedAlarm.ID).Canceled);
+        }
     }
 }

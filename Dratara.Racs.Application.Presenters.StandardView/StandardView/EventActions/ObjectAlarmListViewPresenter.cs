@@ -1,12 +1,108 @@
+using System.Linq;
 using Dratara.Application.Presenters.Core;
+using Dratara.Application.Presenters.StandardView.Core;
+using Dratara.Application.Services.Data;
+using Dratara.Domain.Core;
+using Dratara.Domain.Core.Entities;
+using Dratara.Racs.Application.Services.Data;
+using Dratara.Racs.Application.Views.StandardView;
+using Dratara.Racs.Domain.MainModule.Entities;
+using IServiceProvider = Dratara.Application.Services.Core.IServiceProvider;
 
 namespace Dratara.Racs.Application.Presenters.StandardView
 {
     /// <summary>
-    /// The alarms of an object.
+    /// The alarms of one object (EditViewParameters.Id; the run parameters are its system object code) logged in
+    /// the time range chosen in the view: the operator confirms the selected alarm or all of them, or cancels one
+    /// that can be cancelled. No security scenario or recording is opened from here.
     /// </summary>
     [ViewPresenter]
-    public class ObjectAlarmListViewPresenter
+    public class ObjectAlarmListViewPresenter : EditViewPresenter<IObjectAlarmListView>, IObjectAlarmListViewEvents
     {
+        public ObjectAlarmListViewPresenter(IServiceProvider services, string viewRunParameters)
+            : base(services, viewRunParameters)
+        {
+        }
+
+        public override short SystemObjectCode => (short)RacsSystemObjectCodes.Alarm;
+
+        private IAlarmProxyService Alarms => Services.Data<IAlarmProxyService>();
+
+        private short ObjectType => short.TryParse(ViewRunParameters, out var code) ? code : (short)0;
+
+        protected override bool FillView()
+        {
+            DialogView.InitGridColumnsAndSorting();
+            DialogView.FillOperators(Services.Data<IOperatorProxyService>().GetAllListItems().Select(o => new ListItem { ID = o.ID, Name = o.Name }).ToList());
+            DialogView.ShowCancelAlarmButton();
+            DialogView.SaveInfoAboutOperatorPermissionForFurtherUse(true, false, false);
+            return this.Try(FillAlarms);
+        }
+
+        private void FillAlarms()
+        {
+            var view = DialogView;
+            var alarms = Alarms.GetObjectAlarms(ObjectType, EditedRowId, view.SelectedFilteringStartTime, view.SelectedFilteringEndTime);
+            view.FillEventLevels(alarms.GroupBy(a => a.EventLevel).Select(g => new ListItem { ID = g.Key, Name = g.First().EventNotifyLevelName }).ToList());
+            view.FillControls(alarms);
+            view.RefreshEnablementOfButtons();
+        }
+
+        private void Reload()
+        {
+            if (!this.Try(FillAlarms))
+            {
+                ViewLoader?.ShowError(StandardErrorMessages.GettingDataErrorText, StandardMessageBoxTitles.Error);
+            }
+        }
+
+        /// <summary>The alarms are changed by their own commands; the dialog stores nothing more.</summary>
+        protected override EditViewDialogResult UpdateDataInDatasource() => EditViewDialogResult.Success;
+
+        public void OnTestCommand()
+        {
+        }
+
+        public void OnTimeRangeChanged() => Reload();
+
+        public void OnConfirmAlarmClicked()
+        {
+            var selected = DialogView.SelectedAlarm;
+            if (selected != null && !selected.Confirmed)
+            {
+                DialogView.UpdateAlarmAfterConfirmed(Alarms.ConfirmAlarm(selected.ID, CurrentOperator));
+                DialogView.RefreshEnablementOfButtons();
+            }
+        }
+
+        public void OnConfirmedAllClicked()
+        {
+            foreach (var alarm in Alarms.GetObjectAlarms(ObjectType, EditedRowId, DialogView.SelectedFilteringStartTime, DialogView.SelectedFilteringEndTime)
+                         .Where(a => !a.Confirmed))
+            {
+                Alarms.ConfirmAlarm(alarm.ID, CurrentOperator);
+            }
+            Reload();
+        }
+
+        public void OnCancelAlarmClicked()
+        {
+            var selected = DialogView.SelectedAlarm;
+            if (selected != null && selected.CanBeCancelled && !selected.Canceled)
+            {
+                DialogView.UpdateAlarm(Alarms.CancelAlarm(selected.ID));
+                DialogView.RefreshEnablementOfButtons();
+            }
+        }
+
+        public void OnOpenSecurityScenarioCommand()
+        {
+        }
+
+        public void OnSelectedRowChanged() => DialogView.RefreshEnablementOfButtons();
+
+        public void OnShowCctvPlayback()
+        {
+        }
     }
 }
