@@ -101,5 +101,21 @@ namespace Dratara.Racs.Application.Presenters.StandardView.Tests
             Assert.True(alarms.CancelAlarm(cancellable.ID).Canceled);
             Assert.False(alarms.CancelAlarm(fixedAlarm.ID).Canceled);
         }
+
+        [Fact]
+        public void TheAccessPointsLoggingOptionsAreShownInItsDetails()
+        {
+            var point = _fixture.Store(new AccessPoint { Name = "Entrance", ShortCardReadCommandType = 2, CardRemoved = 5,
+                ShortCardReadLoggingOptions = new AccessPointLoggingOptions { AuthenticationRequired = true },
+                AccessController = new AccessController { Name = "Controller", Network = new Network { Name = "LAN" } } });
+
+            var details = new AccessPointLoggingOptionsDetailsViewPresenter(_fixture.Services(), null);
+            details.ShowView(ShowMode.Document);
+            details.ShowDetails(point.ID);
+            var view = (Control)details.View;
+            Assert.Equal((byte)2, Find<DevExpress.XtraEditors.ImageComboBoxEdit>(view, "cmbShortCardReadType").EditValue);
+            Assert.Equal(5, Find<DevExpress.XtraEditors.ImageComboBoxEdit>(view, "cmbCardRemoved").EditValue);
+            view.FindForm().Close();
+        }
     }
 }
