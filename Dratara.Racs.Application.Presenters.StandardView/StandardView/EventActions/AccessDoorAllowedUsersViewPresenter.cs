@@ -18,7 +18,7 @@ namespace Dratara.Racs.Application.Presenters.StandardView
     /// the list.
     /// </summary>
     [ViewPresenter]
-    public class AccessDoorAllowedUsersViewPresenter : CredentialsEntityAssignViewPresenter<IAccessDoorAllowedUsersView>,
+    public class AccessDoorAllowedUsersViewPresenter : EntityAssignViewPresenter<IAccessDoorAllowedUsersView, AccessRightsUserViewData>,
         IAccessDoorAllowedUsersViewPresenter, IAccessDoorAllowedUsersViewEvents
     {
         public AccessDoorAllowedUsersViewPresenter(IServiceProvider services, string viewRunParameters)
@@ -30,10 +30,12 @@ namespace Dratara.Racs.Application.Presenters.StandardView
 
         private int ObjectId => (ViewParameters as AccessDoorAllowedUsersViewParameters)?.Id ?? 0;
 
-        protected override void Fill()
+        protected override IEnumerable<AccessRightsUserViewData> GetAssignable(int masterId) => AllowedUsers(ObjectId);
+
+        protected override void FillControls(AccessRightsUserViewData[] items)
         {
             DialogView.FillInheritanceTypesRepository(Services.Data<ISystemObjectsService>().GetAll());
-            DialogView.FillControls(AllowedUsers(ObjectId));
+            DialogView.FillControls(items);
         }
 
         public IList<AccessRightsUserViewData> AllowedUsers(int objectId)
@@ -51,7 +53,7 @@ namespace Dratara.Racs.Application.Presenters.StandardView
 
         public void OnShowAccessDoorAllowedUsersCommand()
         {
-            if (!this.Try(Fill))
+            if (!FillView())
             {
                 ViewLoader?.ShowError(StandardErrorMessages.GettingDataErrorText, StandardMessageBoxTitles.Error);
             }
@@ -60,7 +62,7 @@ namespace Dratara.Racs.Application.Presenters.StandardView
         public void OnShowReportCommand() =>
             DialogView.ShowReport(Caption, string.Empty, CurrentOperator?.Name, DateTime.Now.ToString("g"));
 
-        protected override void Assign(int[] selectedRowIds)
+        protected override void Assign(int masterId, int[] selectedRowIds)
         {
         }
     }
