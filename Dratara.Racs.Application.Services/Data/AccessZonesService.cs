@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using Dratara.Application.Services.Data;
+using Dratara.Domain.EventLog.Entities;
 using Dratara.Infrastructure.Data.Core.DataPermission;
 using Dratara.Racs.Domain.MainModule.Entities;
 using Dratara.Racs.Domain.MainModule.Repositories;
@@ -30,6 +31,32 @@ namespace Dratara.Racs.Application.Services.Data
         public IList<AccessZone> GetByControllerId(int accessControllerId)
         {
             return Repository.Find(z => z.AccessControllerID == accessControllerId && !z.IsTemplate);
+        }
+
+        /// <summary>
+        /// A person is in a zone when the last passage logged for the person at a point into or out of the zone went
+        /// in through a point into it.
+        /// </summary>
+        public IList<AccessZoneOccupancy> GetOccupancy(int accessControllerId)
+        {
+            var occupancy = new List<AccessZoneOccupancy>();
+            foreach (var zone in GetByControllerId(accessControllerId))
+            {
+                var points = Store<AccessPoint>().Find(p => p.EntryToID == zone.ID || p.ExitFromID == zone.ID);
+                var pointIds = points.Select(p => p.ID).ToList();
+                var entryIds = points.Where(p => p.EntryToID == zone.ID).Select(p => p.ID).ToList();
+                var inside = Store<EventLogEntry>().Find(e => e.PersonID != null && e.AccessPointID != null && pointIds.Contains(e.AccessPointID.Value))
+                    .GroupBy(e => e.PersonID)
+                    .Count(g => entryIds.Contains(g.OrderBy(e => e.LoggedOn).ThenBy(e => e.ID).Last().AccessPointID.Value));
+                occupancy.Add(new AccessZoneOccupancy
+                {
+                    AccessZoneID = zone.ID,
+                    AccessZoneName = zone.Name,
+                    OccupancyCounter = inside,
+                    AvailableValue = zone.OccupancyUpperLimit > 0 ? Math.Max(0, zone.OccupancyUpperLimit - inside) : (int?)null
+                });
+            }
+            return occupancy;
         }
 
         public IList<AccessPoint> GetEntryPoints(int accessZoneId, Guid sessionToken = default(Guid))

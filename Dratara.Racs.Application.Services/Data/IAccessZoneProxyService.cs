@@ -69,6 +69,11 @@ namespace Dratara.Racs.Application.Services.Data
 
         IList<AccessZone> GetByControllerId(int accessControllerId);
 
+        /// <summary>
+        /// The occupancy of the controller's zones, from the passages the event log holds.
+        /// </summary>
+        IList<AccessZoneOccupancy> GetOccupancy(int accessControllerId);
+
         AccessZone GetByGlobalId(int globalId);
 
         AccessZone GetById(int zoneId);

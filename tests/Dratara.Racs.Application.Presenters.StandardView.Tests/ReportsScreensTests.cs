@@ -1,3 +1,4 @@
+using System;
 using System.Collections.Generic;
 using System.Drawing;
 using System.Drawing.Imaging;
@@ -5,7 +6,9 @@ using System.IO;
 using System.Linq;
 using Dratara.Application.Presenters.Core;
 using Dratara.Application.Presenters.StandardView.Core;
+using Dratara.Domain.Common.Entities;
 using Dratara.Domain.Core;
+using Dratara.Domain.EventLog.Entities;
 using Dratara.Infrastructure.GraphicsMap.Persistance;
 using Dratara.Racs.Application.Services.Data;
 using Dratara.Racs.Application.Views.StandardView;
@@ -66,6 +69,40 @@ namespace Dratara.Racs.Application.Presenters.StandardView.Tests
             var stored = Maps.GetElements(map.ID).Single();
             Assert.Equal(zone.ID, stored.ObjectID);
             Assert.Equal(10, stored.PositionX);
+        }
+    
+        [Fact]
+        public void A_zone_holds_the_persons_whose_last_passage_went_in_and_its_limit_the_rest()
+        {
+            var reset = _fixture.Store(new Schedule { Name = "Midnight" });
+            var zone = new AccessZone
+            {
+                Name = "Office", OccupancyUpperLimit = 5, AccessController = new AccessController { Name = "Office controller", Network = new Network { Name = "Office LAN" } },
+                OccupancyResetScheduleID = reset.ID, PassbackResetScheduleID = reset.ID, PassbackActivityScheduleID = reset.ID,
+                CredentialUseRemainingResetScheduleID = reset.ID, CredentialDaysRemainingResetScheduleID = reset.ID, CredentialAbsenteeTimeResetScheduleID = reset.ID
+            };
+            var passage = new Event { Code = 601, Name = "Passage" };
+            using (var context = _fixture.ContextFactory.Create())
+            {
+                context.AddRange(zone, passage);
+                context.SaveChanges();
+                var entry = new AccessPoint { Name = "Office in", EntryToID = zone.ID };
+                var exit = new AccessPoint { Name = "Office out", ExitFromID = zone.ID };
+                context.AddRange(entry, exit);
+                context.SaveChanges();
+                // 1 stays in, 2 goes in and out, 3 only leaves (logged before the log began)
+                foreach (var (person, point, hour) in new[] { (1, entry, 8), (2, entry, 9), (2, exit, 10), (3, exit, 11) })
+                {
+                    context.Add(new EventLogEntry { PersonID = person, AccessPointID = point.ID, LoggedOn = new DateTime(2026, 3, 1, hour, 0, 0), Event = passage });
+                }
+                context.SaveChanges();
+            }
+
+            var occupancy = _fixture.ServerProxy.GetService<IAccessZoneProxyService>().GetOccupancy(zone.AccessControllerID.Value).Single();
+
+            Assert.Equal("Office", occupancy.AccessZoneName);
+            Assert.Equal(1, occupancy.OccupancyCounter);
+            Assert.Equal(4, occupancy.AvailableValue);
         }
     }
 }

@@ -10,6 +10,11 @@ namespace Dratara.Domain.EventLog.Entities
     /// </summary>
     public class EventLogEntry : EntityBase
     {
+        /// <summary>
+        /// The access point the entry was logged at (a passage through it), if any.
+        /// </summary>
+        public int? AccessPointID { get; set; }
+
         public bool Alarm { get; set; }
 
         public int CategoryID { get; set; }
