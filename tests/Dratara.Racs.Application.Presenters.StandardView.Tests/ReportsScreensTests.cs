@@ -13,6 +13,8 @@ using Dratara.Infrastructure.GraphicsMap.Persistance;
 using Dratara.Racs.Application.Services.Data;
 using Dratara.Racs.Application.Views.StandardView;
 using Dratara.Racs.Domain.MainModule.Entities;
+using Castle.DynamicProxy;
+using Dratara.Application.Views.StandardView.Common;
 using Xunit;
 using static Dratara.Racs.Application.Presenters.StandardView.Tests.AutomationScreensFixture;
 
@@ -103,6 +105,62 @@ namespace Dratara.Racs.Application.Presenters.StandardView.Tests
             Assert.Equal("Office", occupancy.AccessZoneName);
             Assert.Equal(1, occupancy.OccupancyCounter);
             Assert.Equal(4, occupancy.AvailableValue);
+        }
+    
+        /// <summary>The entry wizard's view (its WinForms view waits for controls no file holds): answers what it is given.</summary>
+        private class WizardView : IInterceptor
+        {
+            public readonly Dictionary<string, object> Values = new Dictionary<string, object>();
+            public readonly List<string> Calls = new List<string>();
+
+            public void Intercept(IInvocation invocation)
+            {
+                var name = invocation.Method.Name;
+                Calls.Add(name + (name == "AppendSavingDataError" ? ":" + invocation.Arguments[0] : ""));
+                if (name.StartsWith("get_") && Values.TryGetValue(name.Substring(4), out var value))
+                {
+                    invocation.ReturnValue = value;
+                }
+                else if (invocation.Method.ReturnType.IsValueType && invocation.Method.ReturnType != typeof(void))
+                {
+                    invocation.ReturnValue = Activator.CreateInstance(invocation.Method.ReturnType);
+                }
+            }
+        }
+
+        [Fact]
+        public void The_entry_wizard_opens_on_the_controller_s_entry_type_and_its_storing_page_shows_the_licence_refusing_the_door()
+        {
+            var controller = _fixture.Store(new AccessController { Name = "Front controller", Network = new Network { Name = "Front LAN" } });
+            var view = new WizardView();
+            view.Values["AccessDoorName"] = "Front";
+            var presenter = new Common.EntryCreateWizardViewPresenter(_fixture.Services(), null);
+            presenter.AttachView((IEntryCreateWizardView)new ProxyGenerator().CreateInterfaceProxyWithoutTarget(typeof(IEntryCreateWizardView), view),
+                new Common.EntryCreateWizardViewParameters(controller.ID), null);
+            presenter.OnLoaded();
+            Assert.Contains("GoToPage", view.Calls);
+
+            presenter.OnStepChanged(8);
+
+            // no licence here: it allows no doors
+            Assert.Contains(view.Calls, c => c.StartsWith("AppendSavingDataError:") && c.Contains("AccessDoor"));
+            Assert.Contains("SetCurrentPageError", view.Calls);
+            Assert.Empty(_fixture.ServerProxy.GetService<IAccessDoorProxyService>().GetByControllerId(controller.ID));
+        }
+
+        [Fact]
+        public void The_entry_wizard_keeps_the_door_page_until_the_door_is_named()
+        {
+            var view = new WizardView();
+            var presenter = new Common.EntryCreateWizardViewPresenter(_fixture.Services(), null);
+            presenter.AttachView((IEntryCreateWizardView)new ProxyGenerator().CreateInterfaceProxyWithoutTarget(typeof(IEntryCreateWizardView), view),
+                null, null);
+            presenter.OnStepChanged(2);
+
+            Assert.False(presenter.OnStepChanging(3));
+            Assert.True(presenter.OnStepChanging(1));
+            view.Values["AccessDoorName"] = "Back";
+            Assert.True(presenter.OnStepChanging(3));
         }
     }
 }
