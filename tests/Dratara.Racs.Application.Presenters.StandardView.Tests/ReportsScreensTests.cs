@@ -107,16 +107,23 @@ namespace Dratara.Racs.Application.Presenters.StandardView.Tests
             Assert.Equal(4, occupancy.AvailableValue);
         }
     
-        /// <summary>The entry wizard's view (its WinForms view waits for controls no file holds): answers what it is given.</summary>
-        private class WizardView : IInterceptor
+        /// <summary>
+        /// A view whose WinForms view waits for controls no file holds (the entry wizard's, the map monitor's): answers
+        /// what it is given and keeps the arguments of its last calls.
+        /// </summary>
+        private class RecordingView : IInterceptor
         {
             public readonly Dictionary<string, object> Values = new Dictionary<string, object>();
             public readonly List<string> Calls = new List<string>();
+            public readonly Dictionary<string, object[]> Arguments = new Dictionary<string, object[]>();
+
+            public T As<T>() => (T)new ProxyGenerator().CreateInterfaceProxyWithoutTarget(typeof(T), this);
 
             public void Intercept(IInvocation invocation)
             {
                 var name = invocation.Method.Name;
                 Calls.Add(name + (name == "AppendSavingDataError" ? ":" + invocation.Arguments[0] : ""));
+                Arguments[name] = invocation.Arguments;
                 if (name.StartsWith("get_") && Values.TryGetValue(name.Substring(4), out var value))
                 {
                     invocation.ReturnValue = value;
@@ -132,10 +139,10 @@ namespace Dratara.Racs.Application.Presenters.StandardView.Tests
         public void The_entry_wizard_opens_on_the_controller_s_entry_type_and_its_storing_page_shows_the_licence_refusing_the_door()
         {
             var controller = _fixture.Store(new AccessController { Name = "Front controller", Network = new Network { Name = "Front LAN" } });
-            var view = new WizardView();
+            var view = new RecordingView();
             view.Values["AccessDoorName"] = "Front";
             var presenter = new Common.EntryCreateWizardViewPresenter(_fixture.Services(), null);
-            presenter.AttachView((IEntryCreateWizardView)new ProxyGenerator().CreateInterfaceProxyWithoutTarget(typeof(IEntryCreateWizardView), view),
+            presenter.AttachView(view.As<IEntryCreateWizardView>(),
                 new Common.EntryCreateWizardViewParameters(controller.ID), null);
             presenter.OnLoaded();
             Assert.Contains("GoToPage", view.Calls);
@@ -151,9 +158,9 @@ namespace Dratara.Racs.Application.Presenters.StandardView.Tests
         [Fact]
         public void The_entry_wizard_keeps_the_door_page_until_the_door_is_named()
         {
-            var view = new WizardView();
+            var view = new RecordingView();
             var presenter = new Common.EntryCreateWizardViewPresenter(_fixture.Services(), null);
-            presenter.AttachView((IEntryCreateWizardView)new ProxyGenerator().CreateInterfaceProxyWithoutTarget(typeof(IEntryCreateWizardView), view),
+            presenter.AttachView(view.As<IEntryCreateWizardView>(),
                 null, null);
             presenter.OnStepChanged(2);
 
@@ -161,6 +168,33 @@ namespace Dratara.Racs.Application.Presenters.StandardView.Tests
             Assert.True(presenter.OnStepChanging(1));
             view.Values["AccessDoorName"] = "Back";
             Assert.True(presenter.OnStepChanging(3));
+        }
+    
+        [Fact]
+        public void The_map_monitor_shows_the_first_map_with_its_elements_and_a_map_s_element_double_clicked_opens_that_map()
+        {
+            var first = _fixture.Store(new ObjectMap { Name = "First floor", MapSource = Picture(), MapBackgroundType = MapBackgroundType.Raster });
+            var second = _fixture.Store(new ObjectMap { Name = "Second floor", MapSource = Picture(), MapBackgroundType = MapBackgroundType.Raster });
+            Maps.UpdateElements(first.ID, new List<ObjectMapElement>
+            {
+                ObjectMapElement.CreateNew(0, (short)RacsSystemObjectCodes.GraphicMap, second.ID, 1, 2, 0, null, null, true, 16, null, null, null, 0)
+            }, false);
+            var view = new RecordingView();
+            var presenter = new ObjectMapMonitoringViewPresenter(_fixture.Services(), null);
+            presenter.AttachView(view.As<IObjectMapMonitoringView>(), null, null);
+            presenter.OnLoaded();
+            var shownFirst = ((IList<ObjectMap>)view.Arguments["FillMaps"][0]).First().ID;
+            var elements = (IList<ObjectMapElement>)view.Arguments["FillMapElements"][0];
+            Assert.Equal(Maps.GetElements(shownFirst).Select(e => e.ObjectID), elements.Select(e => e.ObjectID));
+
+            var element = new RecordingView();
+            element.Values["ObjectType"] = (short)RacsSystemObjectCodes.GraphicMap;
+            element.Values["ObjectId"] = second.ID;
+            view.Values["SelectedMapElement"] = element.As<IMapElement>();
+            presenter.OnMapElementDoubleClicked();
+
+            Assert.Equal(second.ID, view.Arguments["SetSelectedRowId"][0]);
+            Assert.Empty((IList<ObjectMapElement>)view.Arguments["FillMapElements"][0]);
         }
     }
 }
