@@ -36,6 +36,12 @@ namespace Dratara.Racs.Application.Services.Data
 
         IList<AccessPoint> GetEntryPoints(int attendanceZoneId);
 
+        /// <summary>
+        /// The attendance of each person who passed the zone's points in the period, from the passages the event log
+        /// holds.
+        /// </summary>
+        IList<UserAttendanceReport> GetAttendanceReports(int attendanceZoneId, DateTime start, DateTime end);
+
         IList<AccessPoint> GetExitPoints(int attendanceZoneId);
 
         bool HasOrganizationSufficientAccessLevel(int organizationId, int attendanceZoneId);

@@ -15,6 +15,7 @@ using Dratara.Racs.Application.Views.StandardView;
 using Dratara.Racs.Domain.MainModule.Entities;
 using Castle.DynamicProxy;
 using Dratara.Application.Views.StandardView.Common;
+using Dratara.Racs.Application.Views.StandardView.Common;
 using Xunit;
 using static Dratara.Racs.Application.Presenters.StandardView.Tests.AutomationScreensFixture;
 
@@ -195,6 +196,47 @@ namespace Dratara.Racs.Application.Presenters.StandardView.Tests
 
             Assert.Equal(second.ID, view.Arguments["SetSelectedRowId"][0]);
             Assert.Empty((IList<ObjectMapElement>)view.Arguments["FillMapElements"][0]);
+        }
+    
+        [Fact]
+        public void The_attendance_report_pairs_each_person_s_entries_and_exits_and_finds_the_day_s_first_entry_and_last_exit()
+        {
+            var zone = _fixture.Store(new AttendanceZone { Name = "Workshop" });
+            var person = _fixture.Store(new AccessUserPerson { Name = "Eva Kral", FirstName = "Eva", LastName = "Kral" });
+            var entry = _fixture.Store(new AccessPoint { Name = "Workshop in" });
+            var exit = _fixture.Store(new AccessPoint { Name = "Workshop out" });
+            var zones = _fixture.ServerProxy.GetService<IAttendanceZoneProxyService>();
+            zones.AssignEntryPoints(zone, new[] { entry.ID });
+            zones.AssignExitPoints(zone, new[] { exit.ID });
+            var passage = new Event { Code = 602, Name = "Passage" };
+            using (var context = _fixture.ContextFactory.Create())
+            {
+                foreach (var (point, hour) in new[] { (entry, 8), (exit, 10), (entry, 11) })
+                {
+                    context.Add(new EventLogEntry { PersonID = person.ID, AccessPointID = point.ID, LoggedOn = new DateTime(2026, 4, 1, hour, 0, 0), Event = passage });
+                }
+                context.SaveChanges();
+            }
+            var view = new RecordingView();
+            var presenter = new AttendanceReportViewPresenter(_fixture.Services(), null);
+            presenter.AttachView(view.As<IAttendanceReportView>(), null, null);
+            presenter.OnLoaded();
+            view.Values["AttendanceZoneId"] = (int?)zone.ID;
+            view.Values["StartDate"] = (DateTime?)new DateTime(2026, 4, 1);
+            presenter.OnLoadCommand();
+            Assert.Contains("ShowValidatingErrors", view.Calls);
+            Assert.DoesNotContain("FillControls", view.Calls);
+
+            view.Values["EndDate"] = (DateTime?)new DateTime(2026, 4, 1);
+            presenter.OnLoadCommand();
+            var report = ((IEnumerable<UserAttendanceReport>)view.Arguments["FillControls"][0]).Single();
+            Assert.Equal(TimeSpan.FromHours(2), report.TotalTime);
+            Assert.Equal(new[] { 2, 1, 1 }, new[] { report.EntryCount, report.ExitCount, report.DaysCount });
+
+            presenter.OnFirstLastReportCommand();
+            var day = ((IList<FirstLastReportData>)view.Arguments["ShowFirstLastReport"][0]).Single();
+            Assert.Equal(new DateTime(2026, 4, 1, 8, 0, 0), day.FirstEntry);
+            Assert.Equal(new DateTime(2026, 4, 1, 10, 0, 0), day.LastExit);
         }
     }
 }

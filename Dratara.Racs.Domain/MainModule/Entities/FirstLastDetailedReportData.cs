@@ -1,9 +1,18 @@
+using System;
+
 namespace Dratara.Racs.Domain.MainModule.Entities
 {
     /// <summary>
-    /// A row of the detailed attendance report of first entries and last exits.
+    /// A person's day in an attendance zone: the first entry and the last exit.
     /// </summary>
     public class FirstLastDetailedReportData
     {
+        public DateTime Date { get; set; }
+
+        public string User { get; set; }
+
+        public DateTime? FirstEntry { get; set; }
+
+        public DateTime? LastExit { get; set; }
     }
 }
