@@ -12,6 +12,7 @@ using Dratara.Domain.EventLog.Entities;
 using Dratara.Infrastructure.GraphicsMap.Persistance;
 using Dratara.Racs.Application.Services.Data;
 using Dratara.Racs.Application.Views.StandardView;
+using Dratara.Racs.Domain.MainModule.Dto;
 using Dratara.Racs.Domain.MainModule.Entities;
 using Castle.DynamicProxy;
 using Dratara.Application.Views.StandardView.Common;
@@ -237,6 +238,24 @@ namespace Dratara.Racs.Application.Presenters.StandardView.Tests
             var day = ((IList<FirstLastReportData>)view.Arguments["ShowFirstLastReport"][0]).Single();
             Assert.Equal(new DateTime(2026, 4, 1, 8, 0, 0), day.FirstEntry);
             Assert.Equal(new DateTime(2026, 4, 1, 10, 0, 0), day.LastExit);
+        }
+    
+        [Fact]
+        public void The_detailed_users_report_lists_each_person_with_the_rights_assigned()
+        {
+            var person = _fixture.Store(new AccessUserPerson { Name = "Ivo Novak" });
+            var rights = _fixture.ServerProxy.GetService<IAccessRightsProxyService>();
+            var rightsId = rights.Insert(new AccessRights { Name = "Lab", Enable = true });
+            _fixture.ServerProxy.GetService<IAccessUserPersonProxyService>().AssignAccessRights(person.ID,
+                new List<AssignedRightesData> { new AssignedRightesData { RightsID = rightsId, ActivationTime = DateTime.Today, ExpiryTime = DateTime.Today.AddDays(1) } });
+            var view = new RecordingView();
+            var presenter = new AccessUsersDetailedReportViewPresenter(_fixture.Services(), null);
+            presenter.AttachView(view.As<Common.IAccessUsersDetailedReportView>(), null, null);
+
+            presenter.OnLoaded();
+
+            var row = ((List<Common.AccessUserPersonWithRightsViewData>)view.Arguments["FillControls"][0]).Single(r => r.Person.ID == person.ID);
+            Assert.Equal(rightsId, row.AccessRights.Single().AccessRightsID);
         }
     }
 }
