@@ -2,6 +2,7 @@ using Dratara.Cytabex.Presentation.WindowsForms.Views;
 using Dratara.Racs.Domain.MainModule;
 using Dratara.Racs.Domain.MainModule.Dto;
 using Dratara.Presentation.WindowsForms.NavigationView.Core;
+using Dratara.Racs.Application.Views.NavigationView;
 using System;
 
 namespace Dratara.Racs.Presentation.WindowsForms.Views

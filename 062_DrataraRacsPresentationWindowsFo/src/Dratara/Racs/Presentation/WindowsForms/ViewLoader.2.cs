@@ -9,6 +9,7 @@ using Dratara.Application.Views.StandardView.Common;
 using Dratara.Racs.Application.Presenters.StandardView.Common;
 using Dratara.Racs.Application.Views.StandardView;
 using Dratara.Racs.Application.Views.StandardView.Common;
+using Dratara.Cytabex.Application.Views.StandardView.Common;
 using Dratara.Racs.Presentation.WindowsForms.Common;
 using Dratara.Racs.Presentation.WindowsForms.Common.Views;
 using Dratara.Racs.Presentation.WindowsForms.Properties;

@@ -19,6 +19,8 @@ using Dratara.Racs.Application.Presenters.StandardView.Common.SelfService;
 using Dratara.Racs.Application.Presenters.StandardView.Common.SelfService.Banka;
 using Dratara.Racs.Application.Views.StandardView;
 using Dratara.Racs.Application.Views.StandardView.Common;
+using Dratara.Racs.Application.Views.NavigationView;
+using Dratara.Cytabex.Application.Views.StandardView.Common;
 using Dratara.Racs.Application.Views.StandardView.Common.SelfService;
 using Dratara.Racs.Application.Views.StandardView.Common.SelfService.Banka;
 using Dratara.Racs.Domain.MainModel;

@@ -9,6 +9,7 @@ using Dratara.Presentation.WindowsForms.Core;
 using Dratara.Presentation.WindowsForms.StandardView.Core;
 using Dratara.Racs.Application.Views.MainView;
 using Dratara.Racs.Application.Views.StandardView.Common;
+using Dratara.Racs.Application.Views.NavigationView;
 using Dratara.Racs.Presentation.WindowsForms.Common;
 using Dratara.Racs.Presentation.WindowsForms.Common.Views;
 using Dratara.Racs.Presentation.WindowsForms.ToolViews;

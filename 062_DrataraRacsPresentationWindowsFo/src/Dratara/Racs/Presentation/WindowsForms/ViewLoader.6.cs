@@ -7,6 +7,8 @@ using Dratara.Presentation.WindowsForms.StandardView.Core;
 using Dratara.Racs.Application.Presenters.StandardView.Common;
 using Dratara.Racs.Application.Views.StandardView;
 using Dratara.Racs.Application.Views.StandardView.Common;
+using Dratara.Racs.Application.Views.NavigationView;
+using Dratara.Cytabex.Application.Views.StandardView.Common;
 using Dratara.Racs.Presentation.WindowsForms.Common;
 using Dratara.Racs.Presentation.WindowsForms.Views;
 using System;
