@@ -13,7 +13,7 @@ namespace Dratara.Racs.Application.Presenters.StandardView
     /// The access points that arm and disarm an alarm zone.
     /// </summary>
     [ViewPresenter]
-    public class AlarmZoneArmingAccessPointAssignedListViewPresenter : MasterObjectAssignedListViewPresenter<IAlarmZoneArmingAccessPointAssignedListView, AccessPoint>,
+    public class AlarmZoneArmingAccessPointAssignedListViewPresenter : EntityAssignedListViewPresenter<IAlarmZoneArmingAccessPointAssignedListView, AccessPoint>,
         IAlarmZoneArmingAccessPointAssignedListViewEvents
     {
         public AlarmZoneArmingAccessPointAssignedListViewPresenter(IServiceProvider services, string viewRunParameters)
@@ -25,13 +25,13 @@ namespace Dratara.Racs.Application.Presenters.StandardView
 
         private IAlarmZoneProxyService AlarmZones => Services.Data<IAlarmZoneProxyService>();
 
-        protected override IList<AccessPoint> ReadAssigned(int masterId) => AlarmZones.GetArmingPoints(masterId);
+        protected override IEnumerable<AccessPoint> GetAssigned(int masterId) => AlarmZones.GetArmingPoints(masterId);
 
-        protected override void FillRows(AccessPoint[] rows) => AssignedListView.FillControls(rows);
+        protected override void FillControls(AccessPoint[] rows) => AssignedListView.FillControls(rows);
 
-        protected override int IdOf(AccessPoint row) => row.ID;
+        protected override int GetId(AccessPoint row) => row.ID;
 
-        protected override void RemoveAssigned(int masterId, int[] rowIds)
+        protected override void RemoveAssigns(int masterId, int[] rowIds)
         {
             var zone = AlarmZones.GetById(masterId);
             foreach (var rowId in rowIds)

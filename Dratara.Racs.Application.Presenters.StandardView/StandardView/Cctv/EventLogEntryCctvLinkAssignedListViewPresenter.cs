@@ -15,7 +15,7 @@ namespace Dratara.Racs.Application.Presenters.StandardView
     /// entry's event, and, for a link on a controller, only when it is the entry's controller
     /// (the entry names no other object). The lists only show; they assign and remove nothing.
     /// </summary>
-    public abstract class EventLogEntryCctvLinkAssignedListViewPresenter<TView, TLink> : MasterObjectAssignedListViewPresenter<TView, TLink>
+    public abstract class EventLogEntryCctvLinkAssignedListViewPresenter<TView, TLink> : EntityAssignedListViewPresenter<TView, TLink>
         where TView : class, IAssignedListView
         where TLink : CctvEntityBase
     {
@@ -41,7 +41,7 @@ namespace Dratara.Racs.Application.Presenters.StandardView
 
         protected abstract int ObjectIdOf(TLink link);
 
-        protected override IList<TLink> ReadAssigned(int masterId)
+        protected override IEnumerable<TLink> GetAssigned(int masterId)
         {
             Entry = EventLogService.GetEntryById(masterId);
             if (Entry == null || Entry.Event == null)
@@ -54,9 +54,9 @@ namespace Dratara.Racs.Application.Presenters.StandardView
                 .ToList();
         }
 
-        protected override int IdOf(TLink row) => row.ID;
+        protected override int GetId(TLink row) => row.ID;
 
-        protected override void RemoveAssigned(int masterId, int[] rowIds)
+        protected override void RemoveAssigns(int masterId, int[] rowIds)
         {
             throw new NotSupportedException();
         }

@@ -27,7 +27,7 @@ namespace Dratara.Racs.Application.Presenters.StandardView
 
         protected override int ObjectIdOf(ImageLink link) => link.ObjectID;
 
-        protected override void FillRows(ImageLink[] rows)
+        protected override void FillControls(ImageLink[] rows)
         {
             AssignedListView.FillDevices(CctvService.GetAllListItems());
             AssignedListView.FillControls(rows);

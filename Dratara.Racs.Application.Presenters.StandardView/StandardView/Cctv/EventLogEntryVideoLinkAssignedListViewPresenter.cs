@@ -27,7 +27,7 @@ namespace Dratara.Racs.Application.Presenters.StandardView
 
         protected override int ObjectIdOf(VideoLink link) => link.ObjectID;
 
-        protected override void FillRows(VideoLink[] rows)
+        protected override void FillControls(VideoLink[] rows)
         {
             AssignedListView.FillDevices(CctvService.GetAllListItems());
             AssignedListView.FillControls(rows);

@@ -14,7 +14,7 @@ namespace Dratara.Racs.Application.Presenters.StandardView
     /// The events whose pictures a image link keeps.
     /// </summary>
     [ViewPresenter]
-    public class ImageLinkEventAssignedListViewPresenter : MasterObjectAssignedListViewPresenter<IImageLinkEventAssignedListView, Event>, IImageLinkEventAssignedListViewEvents
+    public class ImageLinkEventAssignedListViewPresenter : EntityAssignedListViewPresenter<IImageLinkEventAssignedListView, Event>, IImageLinkEventAssignedListViewEvents
     {
         public ImageLinkEventAssignedListViewPresenter(IServiceProvider services, string viewRunParameters)
             : base(services, viewRunParameters)
@@ -23,16 +23,16 @@ namespace Dratara.Racs.Application.Presenters.StandardView
 
         public override short SystemObjectCode => (short)RacsSystemObjectCodes.ImageLink;
 
-        protected override IList<Event> ReadAssigned(int masterId) => Services.Data<IEventLogProxyService>().GetAllEventsAssignedToSpecifiedImageLink(masterId);
+        protected override IEnumerable<Event> GetAssigned(int masterId) => Services.Data<IEventLogProxyService>().GetAllEventsAssignedToSpecifiedImageLink(masterId);
 
-        protected override void FillRows(Event[] rows) => AssignedListView.FillControls(rows);
+        protected override void FillControls(Event[] rows) => AssignedListView.FillControls(rows);
 
         /// <summary>The view tells the events by their codes.</summary>
-        protected override int IdOf(Event row) => row.Code;
+        protected override int GetId(Event row) => row.Code;
 
-        protected override void RemoveAssigned(int masterId, int[] rowIds)
+        protected override void RemoveAssigns(int masterId, int[] rowIds)
         {
-            var ids = ReadAssigned(masterId).Where(e => rowIds.Contains(e.Code)).Select(e => e.ID).ToArray();
+            var ids = GetAssigned(masterId).Where(e => rowIds.Contains(e.Code)).Select(e => e.ID).ToArray();
             Services.Data<ICctvDeviceProxyService>().RemoveEventsFromImageLink(masterId, ids);
         }
 

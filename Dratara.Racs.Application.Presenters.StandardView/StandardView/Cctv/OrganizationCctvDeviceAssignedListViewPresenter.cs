@@ -14,7 +14,7 @@ namespace Dratara.Racs.Application.Presenters.StandardView
     /// dialog.
     /// </summary>
     [ViewPresenter]
-    public class OrganizationCctvDeviceAssignedListViewPresenter : MasterObjectAssignedListViewPresenter<IOrganizationCctvDeviceAssignedListView, OrganizationCctvDevice>,
+    public class OrganizationCctvDeviceAssignedListViewPresenter : EntityAssignedListViewPresenter<IOrganizationCctvDeviceAssignedListView, OrganizationCctvDevice>,
         IOrganizationCctvDeviceAssignedListViewEvents
     {
         public OrganizationCctvDeviceAssignedListViewPresenter(IServiceProvider services, string viewRunParameters)
@@ -26,17 +26,17 @@ namespace Dratara.Racs.Application.Presenters.StandardView
 
         private IRacsOrganizationsService Organizations => Services.Data<IRacsOrganizationsService>();
 
-        protected override IList<OrganizationCctvDevice> ReadAssigned(int masterId) => Organizations.GetCctvDevices(masterId);
+        protected override IEnumerable<OrganizationCctvDevice> GetAssigned(int masterId) => Organizations.GetCctvDevices(masterId);
 
-        protected override void FillRows(OrganizationCctvDevice[] rows)
+        protected override void FillControls(OrganizationCctvDevice[] rows)
         {
             AssignedListView.FillAccessLevels(OrganizationAccessLevels.GetListItems());
             AssignedListView.FillControls(rows);
         }
 
-        protected override int IdOf(OrganizationCctvDevice row) => row.ID;
+        protected override int GetId(OrganizationCctvDevice row) => row.ID;
 
-        protected override void RemoveAssigned(int masterId, int[] rowIds)
+        protected override void RemoveAssigns(int masterId, int[] rowIds)
         {
             foreach (var rowId in rowIds)
             {

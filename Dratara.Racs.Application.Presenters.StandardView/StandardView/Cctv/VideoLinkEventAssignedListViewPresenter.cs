@@ -14,7 +14,7 @@ namespace Dratara.Racs.Application.Presenters.StandardView
     /// The events whose recording a video link keeps.
     /// </summary>
     [ViewPresenter]
-    public class VideoLinkEventAssignedListViewPresenter : MasterObjectAssignedListViewPresenter<IVideoLinkEventAssignedListView, Event>, IVideoLinkEventAssignedListViewEvents
+    public class VideoLinkEventAssignedListViewPresenter : EntityAssignedListViewPresenter<IVideoLinkEventAssignedListView, Event>, IVideoLinkEventAssignedListViewEvents
     {
         public VideoLinkEventAssignedListViewPresenter(IServiceProvider services, string viewRunParameters)
             : base(services, viewRunParameters)
@@ -23,16 +23,16 @@ namespace Dratara.Racs.Application.Presenters.StandardView
 
         public override short SystemObjectCode => (short)RacsSystemObjectCodes.VideoLink;
 
-        protected override IList<Event> ReadAssigned(int masterId) => Services.Data<IEventLogProxyService>().GetAllEventsAssignedToSpecifiedVideoLink(masterId);
+        protected override IEnumerable<Event> GetAssigned(int masterId) => Services.Data<IEventLogProxyService>().GetAllEventsAssignedToSpecifiedVideoLink(masterId);
 
-        protected override void FillRows(Event[] rows) => AssignedListView.FillControls(rows);
+        protected override void FillControls(Event[] rows) => AssignedListView.FillControls(rows);
 
         /// <summary>The view tells the events by their codes.</summary>
-        protected override int IdOf(Event row) => row.Code;
+        protected override int GetId(Event row) => row.Code;
 
-        protected override void RemoveAssigned(int masterId, int[] rowIds)
+        protected override void RemoveAssigns(int masterId, int[] rowIds)
         {
-            var ids = ReadAssigned(masterId).Where(e => rowIds.Contains(e.Code)).Select(e => e.ID).ToArray();
+            var ids = GetAssigned(masterId).Where(e => rowIds.Contains(e.Code)).Select(e => e.ID).ToArray();
             Services.Data<ICctvDeviceProxyService>().RemoveEventsFromVideoLink(masterId, ids);
         }
 

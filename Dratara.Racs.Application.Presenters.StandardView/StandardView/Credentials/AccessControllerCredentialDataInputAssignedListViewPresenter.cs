@@ -13,9 +13,8 @@ namespace Dratara.Racs.Application.Presenters.StandardView
     /// <summary>The credential data inputs of the access controller MasterId: give it more, take them off.</summary>
     [ViewPresenter]
     public class AccessControllerCredentialDataInputAssignedListViewPresenter
-        : CredentialsEntityAssignedListViewPresenter<IAccessControllerCredentialDataInputAssignedListView>, IAccessControllerCredentialDataInputAssignedListViewEvents
+        : EntityAssignedListViewPresenter<IAccessControllerCredentialDataInputAssignedListView, CredentialDataInput>, IAccessControllerCredentialDataInputAssignedListViewEvents
     {
-        private IList<CredentialDataInput> _inputs;
 
         public AccessControllerCredentialDataInputAssignedListViewPresenter(IServiceProvider services, string viewRunParameters)
             : base(services, viewRunParameters)
@@ -24,15 +23,17 @@ namespace Dratara.Racs.Application.Presenters.StandardView
 
         public override short SystemObjectCode => (short)RacsSystemObjectCodes.AccessController;
 
+        protected override bool ReadAllAfterAssign => true;
+
         private ICredentialDataInputProxyService Inputs => Services.Data<ICredentialDataInputProxyService>();
 
-        protected override void Read() => _inputs = Inputs.GetByControllerId(MasterId);
+        protected override IEnumerable<CredentialDataInput> GetAssigned(int masterId) => Inputs.GetByControllerId(MasterId);
 
-        protected override void Fill() => AssignedListView.FillControls(_inputs.ToArray());
+        protected override void FillControls(CredentialDataInput[] items) => AssignedListView.FillControls(items);
 
         protected override IAssignViewPresenter CreateAssignViewPresenter() => new AccessControllerCredentialDataInputAssignViewPresenter(Services, null);
 
-        protected override void RemoveAssigns(int[] rowIds)
+        protected override void RemoveAssigns(int masterId, int[] rowIds)
         {
             foreach (var input in rowIds.Select(Inputs.GetById).Where(i => i != null))
             {

@@ -11,10 +11,9 @@ namespace Dratara.Racs.Application.Presenters.StandardView
 {
     /// <summary>The access rights assigned to an access credential: assign, remove, enable and disable them.</summary>
     [ViewPresenter]
-    public class AccessCredentialAccessRightsAssignedListViewPresenter : CredentialsEntityAssignedListViewPresenter<IAccessCredentialAccessRightsAssignedListView>,
+    public class AccessCredentialAccessRightsAssignedListViewPresenter : EntityAssignedListViewPresenter<IAccessCredentialAccessRightsAssignedListView, AssignedAccessRights>,
         IAccessCredentialAccessRightsAssignedListViewEvents
     {
-        private IList<AssignedAccessRights> _assigned;
 
         public AccessCredentialAccessRightsAssignedListViewPresenter(IServiceProvider services, string viewRunParameters)
             : base(services, viewRunParameters)
@@ -23,20 +22,22 @@ namespace Dratara.Racs.Application.Presenters.StandardView
 
         public override short SystemObjectCode => AccessCredential.SystemObjectCode;
 
+        protected override bool ReadAllAfterAssign => true;
+
         private IAccessCredentialProxyService Credentials => Services.Data<IAccessCredentialProxyService>();
 
-        protected override void Read() => _assigned = Credentials.GetAssignedAccessRights(MasterId);
+        protected override IEnumerable<AssignedAccessRights> GetAssigned(int masterId) => Credentials.GetAssignedAccessRights(MasterId);
 
-        protected override void Fill()
+        protected override void FillControls(AssignedAccessRights[] items)
         {
             AssignedListView.InitColumns();
             AssignedListView.HideCopyRightsOption();
-            AssignedListView.FillControls(_assigned.ToArray());
+            AssignedListView.FillControls(items);
         }
 
         protected override IAssignViewPresenter CreateAssignViewPresenter() => new AccessCredentialAccessRightsAssignViewPresenter(Services, null);
 
-        protected override void RemoveAssigns(int[] rowIds)
+        protected override void RemoveAssigns(int masterId, int[] rowIds)
         {
             foreach (var id in rowIds)
             {

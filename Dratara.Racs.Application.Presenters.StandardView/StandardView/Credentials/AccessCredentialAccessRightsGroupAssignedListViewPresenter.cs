@@ -12,9 +12,8 @@ namespace Dratara.Racs.Application.Presenters.StandardView
     /// <summary>The access rights groups assigned to an access credential: assign, remove, enable and disable them.</summary>
     [ViewPresenter]
     public class AccessCredentialAccessRightsGroupAssignedListViewPresenter
-        : CredentialsEntityAssignedListViewPresenter<IAccessCredentialAccessRightsGroupAssignedListView>, IAccessCredentialAccessRightsGroupAssignedListViewEvents
+        : EntityAssignedListViewPresenter<IAccessCredentialAccessRightsGroupAssignedListView, AssignedAccessRightsGroup>, IAccessCredentialAccessRightsGroupAssignedListViewEvents
     {
-        private IList<AssignedAccessRightsGroup> _assigned;
 
         public AccessCredentialAccessRightsGroupAssignedListViewPresenter(IServiceProvider services, string viewRunParameters)
             : base(services, viewRunParameters)
@@ -23,15 +22,17 @@ namespace Dratara.Racs.Application.Presenters.StandardView
 
         public override short SystemObjectCode => AccessCredential.SystemObjectCode;
 
+        protected override bool ReadAllAfterAssign => true;
+
         private IAccessCredentialProxyService Credentials => Services.Data<IAccessCredentialProxyService>();
 
-        protected override void Read() => _assigned = Credentials.GetAssignedAccessRightsGroups(MasterId);
+        protected override IEnumerable<AssignedAccessRightsGroup> GetAssigned(int masterId) => Credentials.GetAssignedAccessRightsGroups(MasterId);
 
-        protected override void Fill() => AssignedListView.FillControls(_assigned.ToArray());
+        protected override void FillControls(AssignedAccessRightsGroup[] items) => AssignedListView.FillControls(items);
 
         protected override IAssignViewPresenter CreateAssignViewPresenter() => new AccessCredentialAccessRightsGroupAssignViewPresenter(Services, null);
 
-        protected override void RemoveAssigns(int[] rowIds)
+        protected override void RemoveAssigns(int masterId, int[] rowIds)
         {
             foreach (var id in rowIds)
             {

@@ -12,10 +12,9 @@ namespace Dratara.Racs.Application.Presenters.StandardView
 {
     /// <summary>The credential data inputs the access point MasterId reads credentials from: assign more, remove.</summary>
     [ViewPresenter]
-    public class AccessPointCredentialDataInputAssignedListViewPresenter : CredentialsEntityAssignedListViewPresenter<IAccessPointCredentialDataInputAssignedListView>,
+    public class AccessPointCredentialDataInputAssignedListViewPresenter : EntityAssignedListViewPresenter<IAccessPointCredentialDataInputAssignedListView, CredentialDataInput>,
         IAccessPointCredentialDataInputAssignedListViewEvents
     {
-        private IList<CredentialDataInput> _inputs;
 
         public AccessPointCredentialDataInputAssignedListViewPresenter(IServiceProvider services, string viewRunParameters)
             : base(services, viewRunParameters)
@@ -24,13 +23,15 @@ namespace Dratara.Racs.Application.Presenters.StandardView
 
         public override short SystemObjectCode => (short)RacsSystemObjectCodes.AccessPoint;
 
-        protected override void Read() => _inputs = Services.Data<ICredentialDataInputProxyService>().GetByAccessPointId(MasterId);
+        protected override bool ReadAllAfterAssign => true;
 
-        protected override void Fill() => AssignedListView.FillControls(_inputs.ToArray());
+        protected override IEnumerable<CredentialDataInput> GetAssigned(int masterId) => Services.Data<ICredentialDataInputProxyService>().GetByAccessPointId(MasterId);
+
+        protected override void FillControls(CredentialDataInput[] items) => AssignedListView.FillControls(items);
 
         protected override IAssignViewPresenter CreateAssignViewPresenter() => new AccessPointCredentialDataInputAssignViewPresenter(Services, null);
 
-        protected override void RemoveAssigns(int[] rowIds)
+        protected override void RemoveAssigns(int masterId, int[] rowIds)
         {
             var points = Services.Data<IAccessPointProxyService>();
             var point = points.GetById(MasterId);

@@ -12,10 +12,9 @@ namespace Dratara.Racs.Application.Presenters.StandardView
 {
     /// <summary>The access rights of the access rights group MasterId: assign more, remove.</summary>
     [ViewPresenter]
-    public class AccessRightGroupRightsAssignedListViewPresenter : CredentialsEntityAssignedListViewPresenter<IAccessRightGroupRightsAssignedListView>,
+    public class AccessRightGroupRightsAssignedListViewPresenter : EntityAssignedListViewPresenter<IAccessRightGroupRightsAssignedListView, AccessRights>,
         IAccessRightGroupRightsAssignedListViewEvents
     {
-        private IList<AccessRights> _rights;
 
         public AccessRightGroupRightsAssignedListViewPresenter(IServiceProvider services, string viewRunParameters)
             : base(services, viewRunParameters)
@@ -24,15 +23,17 @@ namespace Dratara.Racs.Application.Presenters.StandardView
 
         public override short SystemObjectCode => (short)RacsSystemObjectCodes.AccessRightsGroup;
 
+        protected override bool ReadAllAfterAssign => true;
+
         private IAccessRightsGroupProxyService Groups => Services.Data<IAccessRightsGroupProxyService>();
 
-        protected override void Read() => _rights = Groups.GetAssignedAccessRights(MasterId);
+        protected override IEnumerable<AccessRights> GetAssigned(int masterId) => Groups.GetAssignedAccessRights(MasterId);
 
-        protected override void Fill() => AssignedListView.FillControls(_rights.ToArray());
+        protected override void FillControls(AccessRights[] items) => AssignedListView.FillControls(items);
 
         protected override IAssignViewPresenter CreateAssignViewPresenter() => new AccessRightGroupRightsAssignViewPresenter(Services, null);
 
-        protected override void RemoveAssigns(int[] rowIds)
+        protected override void RemoveAssigns(int masterId, int[] rowIds)
         {
             foreach (var id in rowIds)
             {

@@ -13,9 +13,8 @@ namespace Dratara.Racs.Application.Presenters.StandardView
     /// <summary>The access credentials the access rights MasterId are assigned to: assign more, remove.</summary>
     [ViewPresenter]
     public class AccessRightsAssignedAccessCredentialsListViewPresenter
-        : CredentialsEntityAssignedListViewPresenter<IAccessRightsAssignedAccessCredentialsListView>, IAccessRightsAssignedAccessCredentialsListViewEvents
+        : EntityAssignedListViewPresenter<IAccessRightsAssignedAccessCredentialsListView, AccessRightsCredentialViewData>, IAccessRightsAssignedAccessCredentialsListViewEvents
     {
-        private IList<AccessRightsCredentialViewData> _credentials;
 
         public AccessRightsAssignedAccessCredentialsListViewPresenter(IServiceProvider services, string viewRunParameters)
             : base(services, viewRunParameters)
@@ -24,29 +23,31 @@ namespace Dratara.Racs.Application.Presenters.StandardView
 
         public override short SystemObjectCode => (short)RacsSystemObjectCodes.AccessRights;
 
+        protected override bool ReadAllAfterAssign => true;
+
         private IAccessCredentialProxyService Credentials => Services.Data<IAccessCredentialProxyService>();
 
-        protected override void Read()
+        protected override IEnumerable<AccessRightsCredentialViewData> GetAssigned(int masterId)
         {
-            _credentials = Credentials.GetIdsByAccessRights(MasterId).Select(Credentials.GetListItemById).Where(c => c != null)
+            return Credentials.GetIdsByAccessRights(MasterId).Select(Credentials.GetListItemById).Where(c => c != null)
                 .Select(c => new AccessRightsCredentialViewData
                 {
                     CredentialId = c.ID,
                     CredentialName = c.Name,
                     AssignedOnObjectType = AccessCredential.SystemObjectCode,
                     AssignedOnObjectName = c.Name
-                }).ToList();
+                });
         }
 
-        protected override void Fill()
+        protected override void FillControls(AccessRightsCredentialViewData[] items)
         {
             AssignedListView.InitColumns();
-            AssignedListView.FillControls(_credentials.ToArray());
+            AssignedListView.FillControls(items);
         }
 
         protected override IAssignViewPresenter CreateAssignViewPresenter() => new AccessRightsAccessCredentialAssignViewPresenter(Services, null);
 
-        protected override void RemoveAssigns(int[] rowIds)
+        protected override void RemoveAssigns(int masterId, int[] rowIds)
         {
             foreach (var id in rowIds)
             {

@@ -13,9 +13,8 @@ namespace Dratara.Racs.Application.Presenters.StandardView
     /// <summary>The persons the access rights MasterId are assigned to: assign more, remove.</summary>
     [ViewPresenter]
     public class AccessRightsAssignedAccessPersonsListViewPresenter
-        : CredentialsEntityAssignedListViewPresenter<IAccessRightsAssignedAccessPersonsListView>, IAccessRightsAssignedAccessPersonsListViewEvents
+        : EntityAssignedListViewPresenter<IAccessRightsAssignedAccessPersonsListView, AccessRightsUserViewData>, IAccessRightsAssignedAccessPersonsListViewEvents
     {
-        private IList<AccessRightsUserViewData> _persons;
 
         public AccessRightsAssignedAccessPersonsListViewPresenter(IServiceProvider services, string viewRunParameters)
             : base(services, viewRunParameters)
@@ -24,25 +23,27 @@ namespace Dratara.Racs.Application.Presenters.StandardView
 
         public override short SystemObjectCode => (short)RacsSystemObjectCodes.AccessRights;
 
+        protected override bool ReadAllAfterAssign => true;
+
         private IAccessUserPersonProxyService Persons => Services.Data<IAccessUserPersonProxyService>();
 
-        protected override void Read()
+        protected override IEnumerable<AccessRightsUserViewData> GetAssigned(int masterId)
         {
-            _persons = Persons.GetAllListItems(CurrentSessionToken)
+            return Persons.GetAllListItems(CurrentSessionToken)
                 .Where(p => Persons.GetAssignedAccessRights(p.ID, true).Any(a => a.AccessRightsID == MasterId && !a.InheritedFromGroup))
-                .Select(p => new AccessRightsUserViewData { UserId = p.ID, UserName = p.Name }).ToList();
+                .Select(p => new AccessRightsUserViewData { UserId = p.ID, UserName = p.Name });
         }
 
-        protected override void Fill()
+        protected override void FillControls(AccessRightsUserViewData[] items)
         {
             AssignedListView.InitColumns();
-            AssignedListView.FillControls(_persons.ToArray());
+            AssignedListView.FillControls(items);
         }
 
         protected override IAssignViewPresenter CreateAssignViewPresenter() =>
             Services.GetService<IViewPresenterManager>()?.CreatePresenterInstance<IAccessRightsAccessUserPersonAssignViewPresenter>(MasterId.ToString());
 
-        protected override void RemoveAssigns(int[] rowIds)
+        protected override void RemoveAssigns(int masterId, int[] rowIds)
         {
             foreach (var id in rowIds)
             {

@@ -13,9 +13,8 @@ namespace Dratara.Racs.Application.Presenters.StandardView
     /// <summary>The access credentials given to the organization MasterId: give more, take them back.</summary>
     [ViewPresenter]
     public class OrganizationAccessCredentialAssignedListViewPresenter
-        : CredentialsEntityAssignedListViewPresenter<IOrganizationAccessCredentialAssignedListView>, IOrganizationAccessCredentialAssignedListViewEvents
+        : EntityAssignedListViewPresenter<IOrganizationAccessCredentialAssignedListView, OrganizationAccessCredential>, IOrganizationAccessCredentialAssignedListViewEvents
     {
-        private IList<OrganizationAccessCredential> _assigned;
 
         public OrganizationAccessCredentialAssignedListViewPresenter(IServiceProvider services, string viewRunParameters)
             : base(services, viewRunParameters)
@@ -24,15 +23,17 @@ namespace Dratara.Racs.Application.Presenters.StandardView
 
         public override short SystemObjectCode => (short)RacsSystemObjectCodes.Organization;
 
+        protected override bool ReadAllAfterAssign => true;
+
         private IRacsOrganizationsService Organizations => Services.Data<IRacsOrganizationsService>();
 
-        protected override void Read() => _assigned = Organizations.GetCredentials(MasterId);
+        protected override IEnumerable<OrganizationAccessCredential> GetAssigned(int masterId) => Organizations.GetCredentials(MasterId);
 
-        protected override void Fill() => AssignedListView.FillControls(_assigned.ToArray());
+        protected override void FillControls(OrganizationAccessCredential[] items) => AssignedListView.FillControls(items);
 
         protected override IAssignViewPresenter CreateAssignViewPresenter() => new OrganizationAccessCredentialAssignViewPresenter(Services, null);
 
-        protected override void RemoveAssigns(int[] rowIds)
+        protected override void RemoveAssigns(int masterId, int[] rowIds)
         {
             foreach (var id in rowIds)
             {

@@ -13,9 +13,8 @@ namespace Dratara.Racs.Application.Presenters.StandardView
     /// <summary>The access rights given to the organization MasterId: give more, take them back.</summary>
     [ViewPresenter]
     public class OrganizationAccessRightsAssignedListViewPresenter
-        : CredentialsEntityAssignedListViewPresenter<IOrganizationAccessRightsAssignedListView>, IOrganizationAccessRightsAssignedListViewEvents
+        : EntityAssignedListViewPresenter<IOrganizationAccessRightsAssignedListView, OrganizationAccessRights>, IOrganizationAccessRightsAssignedListViewEvents
     {
-        private IList<OrganizationAccessRights> _assigned;
 
         public OrganizationAccessRightsAssignedListViewPresenter(IServiceProvider services, string viewRunParameters)
             : base(services, viewRunParameters)
@@ -24,15 +23,17 @@ namespace Dratara.Racs.Application.Presenters.StandardView
 
         public override short SystemObjectCode => (short)RacsSystemObjectCodes.Organization;
 
+        protected override bool ReadAllAfterAssign => true;
+
         private IRacsOrganizationsService Organizations => Services.Data<IRacsOrganizationsService>();
 
-        protected override void Read() => _assigned = Organizations.GetRights(MasterId);
+        protected override IEnumerable<OrganizationAccessRights> GetAssigned(int masterId) => Organizations.GetRights(MasterId);
 
-        protected override void Fill() => AssignedListView.FillControls(_assigned.ToArray());
+        protected override void FillControls(OrganizationAccessRights[] items) => AssignedListView.FillControls(items);
 
         protected override IAssignViewPresenter CreateAssignViewPresenter() => new OrganizationAccessRightsAssignViewPresenter(Services, null);
 
-        protected override void RemoveAssigns(int[] rowIds)
+        protected override void RemoveAssigns(int masterId, int[] rowIds)
         {
             foreach (var id in rowIds)
             {

@@ -13,7 +13,7 @@ namespace Dratara.Racs.Application.Presenters.StandardView
     /// The doors the access point (the view's Id) opens.
     /// </summary>
     [ViewPresenter]
-    public class AccessPointAccessDoorAssignedListViewPresenter : AssignedEntitiesListViewPresenter<IAccessPointAccessDoorAssignedListView, AccessDoor>,
+    public class AccessPointAccessDoorAssignedListViewPresenter : EntityAssignedListViewPresenter<IAccessPointAccessDoorAssignedListView, AccessDoor>,
         IAccessPointAccessDoorAssignedListViewEvents
     {
         public AccessPointAccessDoorAssignedListViewPresenter(IServiceProvider services, string viewRunParameters)
@@ -31,7 +31,7 @@ namespace Dratara.Racs.Application.Presenters.StandardView
             AssignedListView.FillControls(assigned);
         }
 
-        protected override int ObjectIdOf(AccessDoor assigned)
+        protected override int GetObjectId(AccessDoor assigned)
         {
             return assigned.ID;
         }

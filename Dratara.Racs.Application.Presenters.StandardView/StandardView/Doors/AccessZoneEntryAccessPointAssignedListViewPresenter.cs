@@ -13,7 +13,7 @@ namespace Dratara.Racs.Application.Presenters.StandardView
     /// The entry points of the access zone.
     /// </summary>
     [ViewPresenter]
-    public class AccessZoneEntryAccessPointAssignedListViewPresenter : ZoneAccessPointAssignedListViewPresenter<IAccessZoneEntryAccessPointAssignedListView>, IAccessZoneEntryAccessPointAssignedListViewEvents
+    public class AccessZoneEntryAccessPointAssignedListViewPresenter : EntityAssignedListViewPresenter<IAccessZoneEntryAccessPointAssignedListView, AccessPoint>, IAccessZoneEntryAccessPointAssignedListViewEvents
     {
         public AccessZoneEntryAccessPointAssignedListViewPresenter(IServiceProvider services, string viewRunParameters)
             : base(services, viewRunParameters)
@@ -25,7 +25,7 @@ namespace Dratara.Racs.Application.Presenters.StandardView
             get { return Services.GetService<IServerProxy>().GetService<IAccessZoneProxyService>(); }
         }
 
-        protected override IEnumerable<AccessPoint> GetAssignedAccessPoints(int zoneId)
+        protected override IEnumerable<AccessPoint> GetAssigned(int zoneId)
         {
             return Service.GetEntryPoints(zoneId);
         }
@@ -35,7 +35,7 @@ namespace Dratara.Racs.Application.Presenters.StandardView
             AssignedListView.FillControls(accessPoints);
         }
 
-        protected override void RemoveAssign(int zoneId, int accessPointId)
+        protected override void Remove(int zoneId, int accessPointId)
         {
             Service.RemoveAssignedEntryPoint(Service.GetById(zoneId), accessPointId);
         }

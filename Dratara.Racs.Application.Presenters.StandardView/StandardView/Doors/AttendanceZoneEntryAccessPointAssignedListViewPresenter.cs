@@ -14,7 +14,7 @@ namespace Dratara.Racs.Application.Presenters.StandardView
     /// The entry points of the attendance zone.
     /// </summary>
     [ViewPresenter]
-    public class AttendanceZoneEntryAccessPointAssignedListViewPresenter : ZoneAccessPointAssignedListViewPresenter<IAttendanceZoneEntryAccessPointAssignedListView>, IAttendanceZoneEntryAccessPointAssignedListViewEvents
+    public class AttendanceZoneEntryAccessPointAssignedListViewPresenter : EntityAssignedListViewPresenter<IAttendanceZoneEntryAccessPointAssignedListView, AccessPoint>, IAttendanceZoneEntryAccessPointAssignedListViewEvents
     {
         public AttendanceZoneEntryAccessPointAssignedListViewPresenter(IServiceProvider services, string viewRunParameters)
             : base(services, viewRunParameters)
@@ -26,7 +26,7 @@ namespace Dratara.Racs.Application.Presenters.StandardView
             get { return Services.GetService<IServerProxy>().GetService<IAttendanceZoneProxyService>(); }
         }
 
-        protected override IEnumerable<AccessPoint> GetAssignedAccessPoints(int zoneId)
+        protected override IEnumerable<AccessPoint> GetAssigned(int zoneId)
         {
             return Service.GetEntryPoints(zoneId);
         }
@@ -36,7 +36,7 @@ namespace Dratara.Racs.Application.Presenters.StandardView
             AssignedListView.FillControls(accessPoints);
         }
 
-        protected override void RemoveAssign(int zoneId, int accessPointId)
+        protected override void Remove(int zoneId, int accessPointId)
         {
             Service.RemoveAssignedPoint(Service.GetById(zoneId), accessPointId);
         }

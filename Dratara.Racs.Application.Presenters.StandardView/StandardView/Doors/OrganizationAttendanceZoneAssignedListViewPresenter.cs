@@ -10,7 +10,7 @@ namespace Dratara.Racs.Application.Presenters.StandardView
 {
     /// <summary>The attendance zones assigned to the organization (the view's Id), with the access level it has on them.</summary>
     [ViewPresenter]
-    public class OrganizationAttendanceZoneAssignedListViewPresenter : AssignedEntitiesListViewPresenter<IOrganizationAttendanceZoneAssignedListView, OrganizationAttendanceZone>,
+    public class OrganizationAttendanceZoneAssignedListViewPresenter : EntityAssignedListViewPresenter<IOrganizationAttendanceZoneAssignedListView, OrganizationAttendanceZone>,
         IOrganizationAttendanceZoneAssignedListViewEvents
     {
         public OrganizationAttendanceZoneAssignedListViewPresenter(IServiceProvider services, string viewRunParameters)
@@ -33,7 +33,7 @@ namespace Dratara.Racs.Application.Presenters.StandardView
             AssignedListView.FillControls(assigned);
         }
 
-        protected override int ObjectIdOf(OrganizationAttendanceZone assigned)
+        protected override int GetObjectId(OrganizationAttendanceZone assigned)
         {
             return assigned.AttendanceZoneID;
         }

@@ -13,7 +13,7 @@ namespace Dratara.Racs.Application.Presenters.StandardView
     /// The exit points of the perimeter zone.
     /// </summary>
     [ViewPresenter]
-    public class PerimeterZoneExitAccessPointAssignedListViewPresenter : ZoneAccessPointAssignedListViewPresenter<IPerimeterZoneExitAccessPointAssignedListView>, IPerimeterZoneExitAccessPointAssignedListViewEvents
+    public class PerimeterZoneExitAccessPointAssignedListViewPresenter : EntityAssignedListViewPresenter<IPerimeterZoneExitAccessPointAssignedListView, AccessPoint>, IPerimeterZoneExitAccessPointAssignedListViewEvents
     {
         public PerimeterZoneExitAccessPointAssignedListViewPresenter(IServiceProvider services, string viewRunParameters)
             : base(services, viewRunParameters)
@@ -25,7 +25,7 @@ namespace Dratara.Racs.Application.Presenters.StandardView
             get { return Services.GetService<IServerProxy>().GetService<IPerimeterZoneProxyService>(); }
         }
 
-        protected override IEnumerable<AccessPoint> GetAssignedAccessPoints(int zoneId)
+        protected override IEnumerable<AccessPoint> GetAssigned(int zoneId)
         {
             return Service.GetExitPoints(zoneId);
         }
@@ -35,7 +35,7 @@ namespace Dratara.Racs.Application.Presenters.StandardView
             AssignedListView.FillControls(accessPoints);
         }
 
-        protected override void RemoveAssign(int zoneId, int accessPointId)
+        protected override void Remove(int zoneId, int accessPointId)
         {
             Service.RemoveAssignedExitPoint(Service.GetById(zoneId), accessPointId);
         }

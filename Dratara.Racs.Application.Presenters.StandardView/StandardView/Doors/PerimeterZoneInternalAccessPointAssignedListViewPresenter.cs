@@ -13,7 +13,7 @@ namespace Dratara.Racs.Application.Presenters.StandardView
     /// The internal points of the perimeter zone.
     /// </summary>
     [ViewPresenter]
-    public class PerimeterZoneInternalAccessPointAssignedListViewPresenter : ZoneAccessPointAssignedListViewPresenter<IPerimeterZoneInternalAccessPointAssignedListView>, IPerimeterZoneInternalAccessPointAssignedListViewEvents
+    public class PerimeterZoneInternalAccessPointAssignedListViewPresenter : EntityAssignedListViewPresenter<IPerimeterZoneInternalAccessPointAssignedListView, AccessPoint>, IPerimeterZoneInternalAccessPointAssignedListViewEvents
     {
         public PerimeterZoneInternalAccessPointAssignedListViewPresenter(IServiceProvider services, string viewRunParameters)
             : base(services, viewRunParameters)
@@ -25,7 +25,7 @@ namespace Dratara.Racs.Application.Presenters.StandardView
             get { return Services.GetService<IServerProxy>().GetService<IPerimeterZoneProxyService>(); }
         }
 
-        protected override IEnumerable<AccessPoint> GetAssignedAccessPoints(int zoneId)
+        protected override IEnumerable<AccessPoint> GetAssigned(int zoneId)
         {
             return Service.GetInternalPoints(zoneId);
         }
@@ -35,7 +35,7 @@ namespace Dratara.Racs.Application.Presenters.StandardView
             AssignedListView.FillControls(accessPoints);
         }
 
-        protected override void RemoveAssign(int zoneId, int accessPointId)
+        protected override void Remove(int zoneId, int accessPointId)
         {
             Service.RemoveAssignedInternalPoint(Service.GetById(zoneId), accessPointId);
         }

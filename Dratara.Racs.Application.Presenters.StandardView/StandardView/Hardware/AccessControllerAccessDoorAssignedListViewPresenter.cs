@@ -14,7 +14,7 @@ namespace Dratara.Racs.Application.Presenters.StandardView
 {
     /// <summary>The access doors of the access controller (the view's Id); removing one takes it off the controller.</summary>
     [ViewPresenter]
-    public class AccessControllerAccessDoorAssignedListViewPresenter : AssignedEntitiesListViewPresenter<IAccessControllerAccessDoorAssignedListView, AccessDoor>, IAccessControllerAccessDoorAssignedListViewEvents
+    public class AccessControllerAccessDoorAssignedListViewPresenter : EntityAssignedListViewPresenter<IAccessControllerAccessDoorAssignedListView, AccessDoor>, IAccessControllerAccessDoorAssignedListViewEvents
     {
         public AccessControllerAccessDoorAssignedListViewPresenter(IServiceProvider services, string viewRunParameters)
             : base(services, viewRunParameters)

@@ -14,7 +14,7 @@ namespace Dratara.Racs.Application.Presenters.StandardView
 {
     /// <summary>The access points of the access controller (the view's Id); removing one takes it off the controller.</summary>
     [ViewPresenter]
-    public class AccessControllerAccessPointAssignedListViewPresenter : AssignedEntitiesListViewPresenter<IAccessControllerAccessPointAssignedListView, AccessPoint>, IAccessControllerAccessPointAssignedListViewEvents
+    public class AccessControllerAccessPointAssignedListViewPresenter : EntityAssignedListViewPresenter<IAccessControllerAccessPointAssignedListView, AccessPoint>, IAccessControllerAccessPointAssignedListViewEvents
     {
         public AccessControllerAccessPointAssignedListViewPresenter(IServiceProvider services, string viewRunParameters)
             : base(services, viewRunParameters)

@@ -14,7 +14,7 @@ namespace Dratara.Racs.Application.Presenters.StandardView
 {
     /// <summary>The inputs of the access controller (the view's Id); removing one takes it off the controller.</summary>
     [ViewPresenter]
-    public class AccessControllerInputAssignedListViewPresenter : AssignedEntitiesListViewPresenter<IAccessControllerInputAssignedListView, Input>, IAccessControllerInputAssignedListViewEvents
+    public class AccessControllerInputAssignedListViewPresenter : EntityAssignedListViewPresenter<IAccessControllerInputAssignedListView, Input>, IAccessControllerInputAssignedListViewEvents
     {
         public AccessControllerInputAssignedListViewPresenter(IServiceProvider services, string viewRunParameters)
             : base(services, viewRunParameters)

@@ -14,7 +14,7 @@ namespace Dratara.Racs.Application.Presenters.StandardView
 {
     /// <summary>The outputs of the access controller (the view's Id); removing one takes it off the controller.</summary>
     [ViewPresenter]
-    public class AccessControllerOutputAssignedListViewPresenter : AssignedEntitiesListViewPresenter<IAccessControllerOutputAssignedListView, Output>, IAccessControllerOutputAssignedListViewEvents
+    public class AccessControllerOutputAssignedListViewPresenter : EntityAssignedListViewPresenter<IAccessControllerOutputAssignedListView, Output>, IAccessControllerOutputAssignedListViewEvents
     {
         public AccessControllerOutputAssignedListViewPresenter(IServiceProvider services, string viewRunParameters)
             : base(services, viewRunParameters)

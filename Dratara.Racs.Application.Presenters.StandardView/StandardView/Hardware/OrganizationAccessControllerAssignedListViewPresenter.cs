@@ -14,7 +14,7 @@ namespace Dratara.Racs.Application.Presenters.StandardView
 {
     /// <summary>The access controllers assigned to the organization (the view's Id), with the access level it has on them.</summary>
     [ViewPresenter]
-    public class OrganizationAccessControllerAssignedListViewPresenter : AssignedEntitiesListViewPresenter<IOrganizationAccessControllerAssignedListView, OrganizationAccessController>, IOrganizationAccessControllerAssignedListViewEvents
+    public class OrganizationAccessControllerAssignedListViewPresenter : EntityAssignedListViewPresenter<IOrganizationAccessControllerAssignedListView, OrganizationAccessController>, IOrganizationAccessControllerAssignedListViewEvents
     {
         public OrganizationAccessControllerAssignedListViewPresenter(IServiceProvider services, string viewRunParameters)
             : base(services, viewRunParameters)
@@ -37,7 +37,7 @@ namespace Dratara.Racs.Application.Presenters.StandardView
             AssignedListView.FillControls(assigned);
         }
 
-        protected override int ObjectIdOf(OrganizationAccessController assigned)
+        protected override int GetObjectId(OrganizationAccessController assigned)
         {
             return assigned.AccessControllerID;
         }

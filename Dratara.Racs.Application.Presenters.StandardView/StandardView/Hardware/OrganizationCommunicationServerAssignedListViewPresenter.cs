@@ -14,7 +14,7 @@ namespace Dratara.Racs.Application.Presenters.StandardView
 {
     /// <summary>The communication servers assigned to the organization (the view's Id), with the access level it has on them.</summary>
     [ViewPresenter]
-    public class OrganizationCommunicationServerAssignedListViewPresenter : AssignedEntitiesListViewPresenter<IOrganizationCommunicationServerAssignedListView, OrganizationCommunicationServer>, IOrganizationCommunicationServerAssignedListViewEvents
+    public class OrganizationCommunicationServerAssignedListViewPresenter : EntityAssignedListViewPresenter<IOrganizationCommunicationServerAssignedListView, OrganizationCommunicationServer>, IOrganizationCommunicationServerAssignedListViewEvents
     {
         public OrganizationCommunicationServerAssignedListViewPresenter(IServiceProvider services, string viewRunParameters)
             : base(services, viewRunParameters)
@@ -37,7 +37,7 @@ namespace Dratara.Racs.Application.Presenters.StandardView
             AssignedListView.FillControls(assigned);
         }
 
-        protected override int ObjectIdOf(OrganizationCommunicationServer assigned)
+        protected override int GetObjectId(OrganizationCommunicationServer assigned)
         {
             return assigned.CommunicationServerID;
         }

@@ -14,7 +14,7 @@ namespace Dratara.Racs.Application.Presenters.StandardView
 {
     /// <summary>The fingerprint devices assigned to the organization (the view's Id), with the access level it has on them.</summary>
     [ViewPresenter]
-    public class OrganizationFingerprintDeviceAssignedListViewPresenter : AssignedEntitiesListViewPresenter<IOrganizationFingerprintDeviceAssignedListView, OrganizationFingerprintDevice>, IOrganizationFingerprintDeviceAssignedListViewEvents
+    public class OrganizationFingerprintDeviceAssignedListViewPresenter : EntityAssignedListViewPresenter<IOrganizationFingerprintDeviceAssignedListView, OrganizationFingerprintDevice>, IOrganizationFingerprintDeviceAssignedListViewEvents
     {
         public OrganizationFingerprintDeviceAssignedListViewPresenter(IServiceProvider services, string viewRunParameters)
             : base(services, viewRunParameters)
@@ -37,7 +37,7 @@ namespace Dratara.Racs.Application.Presenters.StandardView
             AssignedListView.FillControls(assigned);
         }
 
-        protected override int ObjectIdOf(OrganizationFingerprintDevice assigned)
+        protected override int GetObjectId(OrganizationFingerprintDevice assigned)
         {
             return assigned.FingerprintDeviceID;
         }

@@ -14,7 +14,7 @@ namespace Dratara.Racs.Application.Presenters.StandardView
 {
     /// <summary>The networks assigned to the organization (the view's Id), with the access level it has on them.</summary>
     [ViewPresenter]
-    public class OrganizationNetworkAssignedListViewPresenter : AssignedEntitiesListViewPresenter<IOrganizationNetworkAssignedListView, OrganizationNetwork>, IOrganizationNetworkAssignedListViewEvents
+    public class OrganizationNetworkAssignedListViewPresenter : EntityAssignedListViewPresenter<IOrganizationNetworkAssignedListView, OrganizationNetwork>, IOrganizationNetworkAssignedListViewEvents
     {
         public OrganizationNetworkAssignedListViewPresenter(IServiceProvider services, string viewRunParameters)
             : base(services, viewRunParameters)
@@ -37,7 +37,7 @@ namespace Dratara.Racs.Application.Presenters.StandardView
             AssignedListView.FillControls(assigned);
         }
 
-        protected override int ObjectIdOf(OrganizationNetwork assigned)
+        protected override int GetObjectId(OrganizationNetwork assigned)
         {
             return assigned.NetworkID;
         }

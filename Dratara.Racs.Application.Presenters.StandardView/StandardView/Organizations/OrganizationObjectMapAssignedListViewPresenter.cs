@@ -11,7 +11,7 @@ namespace Dratara.Racs.Application.Presenters.StandardView
     /// <summary>The object maps assigned to the organization (the view's Id), with the access level it has on them.</summary>
     [ViewPresenter]
     public class OrganizationObjectMapAssignedListViewPresenter
-        : AssignedEntitiesListViewPresenter<IOrganizationObjectMapAssignedListView, OrganizationObjectMap>, IOrganizationObjectMapAssignedListViewEvents
+        : EntityAssignedListViewPresenter<IOrganizationObjectMapAssignedListView, OrganizationObjectMap>, IOrganizationObjectMapAssignedListViewEvents
     {
         public OrganizationObjectMapAssignedListViewPresenter(IServiceProvider services, string viewRunParameters)
             : base(services, viewRunParameters)
@@ -34,7 +34,7 @@ namespace Dratara.Racs.Application.Presenters.StandardView
             AssignedListView.FillControls(assigned);
         }
 
-        protected override int ObjectIdOf(OrganizationObjectMap assigned)
+        protected override int GetObjectId(OrganizationObjectMap assigned)
         {
             return assigned.ObjectMapID;
         }

@@ -54,9 +54,5 @@ namespace Dratara.Racs.Application.Presenters.StandardView
         {
             return Services.GetService<IViewPresenterManager>().CreatePresenterInstance<IAccessRightsAccessUserAssetAssignViewPresenter>(MasterId.ToString());
         }
-
-        public void OnTestCommand()
-        {
-        }
     }
 }

@@ -60,9 +60,5 @@ namespace Dratara.Racs.Application.Presenters.StandardView
             }
             return result;
         }
-
-        public void OnTestCommand()
-        {
-        }
     }
 }

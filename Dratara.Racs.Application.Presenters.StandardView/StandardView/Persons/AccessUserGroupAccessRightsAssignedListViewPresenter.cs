@@ -96,9 +96,5 @@ namespace Dratara.Racs.Application.Presenters.StandardView
         public void OnBasedAccessRightsCopy()
         {
         }
-
-        public void OnTestCommand()
-        {
-        }
     }
 }

@@ -64,9 +64,5 @@ namespace Dratara.Racs.Application.Presenters.StandardView
                 RefreshView();
             }
         }
-
-        public void OnTestCommand()
-        {
-        }
     }
 }

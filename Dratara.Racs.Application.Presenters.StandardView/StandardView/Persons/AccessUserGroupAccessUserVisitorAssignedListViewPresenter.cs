@@ -59,9 +59,5 @@ namespace Dratara.Racs.Application.Presenters.StandardView
         {
             OnAssignCommand();
         }
-
-        public void OnTestCommand()
-        {
-        }
     }
 }

@@ -50,9 +50,5 @@ namespace Dratara.Racs.Application.Presenters.StandardView
         {
             return new AccessUserPersonAccessUserAssetAssignViewPresenter(Services, null);
         }
-
-        public void OnTestCommand()
-        {
-        }
     }
 }

@@ -62,9 +62,5 @@ namespace Dratara.Racs.Application.Presenters.StandardView
                 RefreshView();
             }
         }
-
-        public void OnTestCommand()
-        {
-        }
     }
 }

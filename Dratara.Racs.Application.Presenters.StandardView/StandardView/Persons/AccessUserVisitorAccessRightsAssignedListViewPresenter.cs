@@ -108,9 +108,5 @@ namespace Dratara.Racs.Application.Presenters.StandardView
         public void OnDeleteOutOfDateCommand()
         {
         }
-
-        public void OnTestCommand()
-        {
-        }
     }
 }

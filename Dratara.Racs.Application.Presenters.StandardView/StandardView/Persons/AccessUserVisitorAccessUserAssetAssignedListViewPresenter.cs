@@ -50,9 +50,5 @@ namespace Dratara.Racs.Application.Presenters.StandardView
         {
             return new AccessUserVisitorAccessUserAssetAssignViewPresenter(Services, null);
         }
-
-        public void OnTestCommand()
-        {
-        }
     }
 }

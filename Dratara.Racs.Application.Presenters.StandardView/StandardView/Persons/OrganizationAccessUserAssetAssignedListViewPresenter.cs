@@ -57,9 +57,5 @@ namespace Dratara.Racs.Application.Presenters.StandardView
         {
             return new OrganizationAccessUserAssetAssignViewPresenter(Services, null);
         }
-
-        public void OnTestCommand()
-        {
-        }
     }
 }

@@ -56,9 +56,5 @@ namespace Dratara.Racs.Application.Presenters.StandardView
         {
             return new OrganizationAccessUserGroupAssignViewPresenter(Services, null);
         }
-
-        public void OnTestCommand()
-        {
-        }
     }
 }

@@ -11,7 +11,7 @@ namespace Dratara.Racs.Application.Presenters.StandardView
 {
     /// <summary>The calendars assigned to the organization (the view's Id), with the access level it has on them.</summary>
     [ViewPresenter]
-    public class OrganizationCalendarAssignedListViewPresenter : AssignedEntitiesListViewPresenter<IOrganizationCalendarAssignedListView, OrganizationCalendar>, IOrganizationCalendarAssignedListViewEvents
+    public class OrganizationCalendarAssignedListViewPresenter : EntityAssignedListViewPresenter<IOrganizationCalendarAssignedListView, OrganizationCalendar>, IOrganizationCalendarAssignedListViewEvents
     {
         public OrganizationCalendarAssignedListViewPresenter(IServiceProvider services, string viewRunParameters)
             : base(services, viewRunParameters)
@@ -34,7 +34,7 @@ namespace Dratara.Racs.Application.Presenters.StandardView
             AssignedListView.FillControls(assigned);
         }
 
-        protected override int ObjectIdOf(OrganizationCalendar assigned)
+        protected override int GetObjectId(OrganizationCalendar assigned)
         {
             return assigned.CalendarID;
         }

@@ -11,7 +11,7 @@ namespace Dratara.Racs.Application.Presenters.StandardView
 {
     /// <summary>The schedules assigned to the organization (the view's Id), with the access level it has on them.</summary>
     [ViewPresenter]
-    public class OrganizationScheduleAssignedListViewPresenter : AssignedEntitiesListViewPresenter<IOrganizationScheduleAssignedListView, OrganizationSchedule>, IOrganizationScheduleAssignedListViewEvents
+    public class OrganizationScheduleAssignedListViewPresenter : EntityAssignedListViewPresenter<IOrganizationScheduleAssignedListView, OrganizationSchedule>, IOrganizationScheduleAssignedListViewEvents
     {
         public OrganizationScheduleAssignedListViewPresenter(IServiceProvider services, string viewRunParameters)
             : base(services, viewRunParameters)
@@ -34,7 +34,7 @@ namespace Dratara.Racs.Application.Presenters.StandardView
             AssignedListView.FillControls(assigned);
         }
 
-        protected override int ObjectIdOf(OrganizationSchedule assigned)
+        protected override int GetObjectId(OrganizationSchedule assigned)
         {
             return assigned.ScheduleID;
         }
