@@ -13,7 +13,7 @@ namespace Dratara.Racs.Application.Presenters.StandardView
     /// inputs, outputs, function keys and control commands.
     /// </summary>
     [ViewPresenter]
-    public class AlarmZoneMasterDetailsViewPresenter : TabbedMasterDetailsViewPresenter<IAlarmZoneMasterDetailsView>,
+    public class AlarmZoneMasterDetailsViewPresenter : EntityMasterDetailsViewPresenter<IAlarmZoneMasterDetailsView>,
         IAlarmZoneMasterDetailsViewPresenter, IAlarmZoneMasterDetailsViewEvents
     {
         public AlarmZoneMasterDetailsViewPresenter(IServiceProvider services, string viewRunParameters)
@@ -27,13 +27,13 @@ namespace Dratara.Racs.Application.Presenters.StandardView
 
         protected override IDetailsViewPresenter CreateDetailsViewPresenter() => new AlarmZoneDetailsViewPresenter(Services, ViewRunParameters);
 
-        protected override IEnumerable<Tuple<Type, IMasterObjectPanePresenter>> CreateTabPresenters()
+        protected override IEnumerable<IBaseViewPresenter> CreateTabPresenters()
         {
-            yield return Tab<IAlarmZoneArmingAccessPointAssignedListView>(new AlarmZoneArmingAccessPointAssignedListViewPresenter(Services, null));
-            yield return Tab<IAlarmZoneInputListView>(new AlarmZoneInputListViewPresenter(Services, null));
-            yield return Tab<IAlarmZoneOutputListView>(new AlarmZoneOutputListViewPresenter(Services, null));
-            yield return Tab<IAlarmZoneFunctionKeyListView>(new AlarmZoneFunctionKeyListViewPresenter(Services, null));
-            yield return Tab<IAlarmZoneControlCommandListView>(new AlarmZoneControlCommandListViewPresenter(Services, null));
+            yield return new AlarmZoneArmingAccessPointAssignedListViewPresenter(Services, null);
+            yield return new AlarmZoneInputListViewPresenter(Services, null);
+            yield return new AlarmZoneOutputListViewPresenter(Services, null);
+            yield return new AlarmZoneFunctionKeyListViewPresenter(Services, null);
+            yield return new AlarmZoneControlCommandListViewPresenter(Services, null);
         }
     }
 }

@@ -10,7 +10,7 @@ namespace Dratara.Racs.Application.Presenters.StandardView
     /// The CCTV devices (all, or the one device a device's node opens) with the focused device's settings.
     /// </summary>
     [ViewPresenter]
-    public class CctvDeviceMasterDetailsViewPresenter : TabbedMasterDetailsViewPresenter<ICctvDeviceMasterDetailsView>,
+    public class CctvDeviceMasterDetailsViewPresenter : EntityMasterDetailsViewPresenter<ICctvDeviceMasterDetailsView>,
         ICctvDeviceMasterDetailsViewPresenter, ICctvDeviceMasterDetailsViewEvents
     {
         public CctvDeviceMasterDetailsViewPresenter(IServiceProvider services, string viewRunParameters)

@@ -12,7 +12,7 @@ namespace Dratara.Racs.Application.Presenters.StandardView
     /// The image links with the focused link's settings and the events whose pictures it keeps.
     /// </summary>
     [ViewPresenter]
-    public class ImageLinkMasterDetailsViewPresenter : TabbedMasterDetailsViewPresenter<IImageLinkMasterDetailsView>, IImageLinkMasterDetailsViewEvents
+    public class ImageLinkMasterDetailsViewPresenter : EntityMasterDetailsViewPresenter<IImageLinkMasterDetailsView>, IImageLinkMasterDetailsViewEvents
     {
         public ImageLinkMasterDetailsViewPresenter(IServiceProvider services, string viewRunParameters)
             : base(services, viewRunParameters)
@@ -25,9 +25,9 @@ namespace Dratara.Racs.Application.Presenters.StandardView
 
         protected override IDetailsViewPresenter CreateDetailsViewPresenter() => new ImageLinkDetailsViewPresenter(Services, ViewRunParameters);
 
-        protected override IEnumerable<Tuple<Type, IMasterObjectPanePresenter>> CreateTabPresenters()
+        protected override IEnumerable<IBaseViewPresenter> CreateTabPresenters()
         {
-            yield return Tab<IImageLinkEventAssignedListView>(new ImageLinkEventAssignedListViewPresenter(Services, null));
+            yield return new ImageLinkEventAssignedListViewPresenter(Services, null);
         }
     }
 }

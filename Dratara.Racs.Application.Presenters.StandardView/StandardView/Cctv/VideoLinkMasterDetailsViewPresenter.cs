@@ -12,7 +12,7 @@ namespace Dratara.Racs.Application.Presenters.StandardView
     /// The video links with the focused link's settings and the events whose recording it keeps.
     /// </summary>
     [ViewPresenter]
-    public class VideoLinkMasterDetailsViewPresenter : TabbedMasterDetailsViewPresenter<IVideoLinkMasterDetailsView>, IVideoLinkMasterDetailsViewEvents
+    public class VideoLinkMasterDetailsViewPresenter : EntityMasterDetailsViewPresenter<IVideoLinkMasterDetailsView>, IVideoLinkMasterDetailsViewEvents
     {
         public VideoLinkMasterDetailsViewPresenter(IServiceProvider services, string viewRunParameters)
             : base(services, viewRunParameters)
@@ -25,9 +25,9 @@ namespace Dratara.Racs.Application.Presenters.StandardView
 
         protected override IDetailsViewPresenter CreateDetailsViewPresenter() => new VideoLinkDetailsViewPresenter(Services, ViewRunParameters);
 
-        protected override IEnumerable<Tuple<Type, IMasterObjectPanePresenter>> CreateTabPresenters()
+        protected override IEnumerable<IBaseViewPresenter> CreateTabPresenters()
         {
-            yield return Tab<IVideoLinkEventAssignedListView>(new VideoLinkEventAssignedListViewPresenter(Services, null));
+            yield return new VideoLinkEventAssignedListViewPresenter(Services, null);
         }
     }
 }

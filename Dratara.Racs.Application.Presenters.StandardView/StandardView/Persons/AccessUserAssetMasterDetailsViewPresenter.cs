@@ -34,9 +34,5 @@ namespace Dratara.Racs.Application.Presenters.StandardView
             yield return new AccessUserAssetAccessUserPersonAssignedListViewPresenter(Services, null);
             yield return new AccessUserAssetAccessCredentialAssignedListViewPresenter(Services, null);
         }
-
-        public void OnTestCommand()
-        {
-        }
     }
 }

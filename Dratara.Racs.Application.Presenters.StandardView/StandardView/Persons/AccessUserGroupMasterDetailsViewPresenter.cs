@@ -34,9 +34,5 @@ namespace Dratara.Racs.Application.Presenters.StandardView
             yield return new AccessUserGroupAccessUserPersonAssignedListViewPresenter(Services, null);
             yield return new AccessUserGroupAccessUserAssetAssignedListViewPresenter(Services, null);
         }
-
-        public void OnTestCommand()
-        {
-        }
     }
 }

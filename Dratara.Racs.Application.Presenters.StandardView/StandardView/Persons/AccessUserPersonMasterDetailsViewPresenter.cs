@@ -35,9 +35,5 @@ namespace Dratara.Racs.Application.Presenters.StandardView
             yield return new AccessUserPersonAccessUserAssetAssignedListViewPresenter(Services, null);
             yield return new AccessUserPersonAccessCredentialAssignedListViewPresenter(Services, null);
         }
-
-        public void OnTestCommand()
-        {
-        }
     }
 }

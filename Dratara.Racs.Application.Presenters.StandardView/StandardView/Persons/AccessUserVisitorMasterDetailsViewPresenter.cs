@@ -35,9 +35,5 @@ namespace Dratara.Racs.Application.Presenters.StandardView
             yield return new AccessUserVisitorAccessUserAssetAssignedListViewPresenter(Services, null);
             yield return new AccessUserVisitorAccessCredentialAssignedListViewPresenter(Services, null);
         }
-
-        public void OnTestCommand()
-        {
-        }
     }
 }

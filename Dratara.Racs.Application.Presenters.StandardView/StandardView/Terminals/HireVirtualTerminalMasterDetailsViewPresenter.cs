@@ -11,7 +11,7 @@ namespace Dratara.Racs.Application.Presenters.StandardView
     /// terminal (parameter "{terminal id}"), with the focused terminal's settings.
     /// </summary>
     [ViewPresenter]
-    public class HireVirtualTerminalMasterDetailsViewPresenter : TabbedMasterDetailsViewPresenter<IHireVirtualTerminalMasterDetailsView>,
+    public class HireVirtualTerminalMasterDetailsViewPresenter : EntityMasterDetailsViewPresenter<IHireVirtualTerminalMasterDetailsView>,
         IHireVirtualTerminalMasterDetailsViewPresenter, IHireVirtualTerminalMasterDetailsViewEvents
     {
         public HireVirtualTerminalMasterDetailsViewPresenter(IServiceProvider services, string viewRunParameters)

@@ -8,29 +8,24 @@ using IServiceProvider = Dratara.Application.Services.Core.IServiceProvider;
 namespace Dratara.Racs.Application.Presenters.StandardView
 {
     /// <summary>
-    /// Base of the master-details presenters of the alarm, CCTV and terminal screens: besides the list and the
-    /// details, each further tab (the view's child view of a given type) shows what belongs to the object
-    /// focused in the list. The view's caption is the parameters' caption.
+    /// Base of the master-details views: beside the list and the details, each further tab (the view's child view of
+    /// the tab presenter's view type) shows what belongs to the object focused in the list (ShowForMaster). The
+    /// view's caption is the parameters' caption.
     /// </summary>
-    public abstract class TabbedMasterDetailsViewPresenter<TView> : MasterDetailsViewPresenter<TView>
+    public abstract class EntityMasterDetailsViewPresenter<TView> : MasterDetailsViewPresenter<TView>
         where TView : class, IMasterDetailsView
     {
-        private readonly List<IMasterObjectPanePresenter> _tabPresenters = new List<IMasterObjectPanePresenter>();
+        private readonly List<IMasterObjectPanePresenter> _tabs = new List<IMasterObjectPanePresenter>();
 
-        protected TabbedMasterDetailsViewPresenter(IServiceProvider services, string viewRunParameters)
+        protected EntityMasterDetailsViewPresenter(IServiceProvider services, string viewRunParameters)
             : base(services, viewRunParameters)
         {
         }
 
-        /// <summary>The presenters of the further tabs, each with the type of the child view it drives.</summary>
-        protected virtual IEnumerable<Tuple<Type, IMasterObjectPanePresenter>> CreateTabPresenters()
+        /// <summary>The presenters of the further tabs.</summary>
+        protected virtual IEnumerable<IBaseViewPresenter> CreateTabPresenters()
         {
             yield break;
-        }
-
-        protected static Tuple<Type, IMasterObjectPanePresenter> Tab<TTabView>(IMasterObjectPanePresenter presenter)
-        {
-            return Tuple.Create(typeof(TTabView), presenter);
         }
 
         protected override void OnViewAttached()
@@ -43,13 +38,13 @@ namespace Dratara.Racs.Application.Presenters.StandardView
             base.OnViewAttached();
             foreach (var tab in CreateTabPresenters())
             {
-                var childView = MasterDetailsView.GetChildView(tab.Item1);
-                if (childView == null)
+                var childView = MasterDetailsView.GetChildView(tab.ViewType);
+                if (childView == null || !(tab is IMasterObjectPanePresenter))
                 {
                     continue;
                 }
-                (tab.Item2 as IPaneViewPresenter)?.AttachView(childView, null, MasterDetailsView);
-                _tabPresenters.Add(tab.Item2);
+                (tab as IPaneViewPresenter)?.AttachView(childView, null, MasterDetailsView);
+                _tabs.Add((IMasterObjectPanePresenter)tab);
             }
             if (ListPresenter != null)
             {
@@ -65,7 +60,7 @@ namespace Dratara.Racs.Application.Presenters.StandardView
         private void ShowTabsForFocusedRow()
         {
             var rowId = ListPresenter?.SelectedRowId;
-            foreach (var tab in _tabPresenters)
+            foreach (var tab in _tabs)
             {
                 tab.ShowForMaster(rowId == null ? 0 : Convert.ToInt32(rowId));
             }
@@ -87,7 +82,7 @@ namespace Dratara.Racs.Application.Presenters.StandardView
             {
                 ListPresenter.SelectedRowChanged -= OnFocusedRowChanged;
             }
-            foreach (var tab in _tabPresenters)
+            foreach (var tab in _tabs)
             {
                 (tab as IDisposable)?.Dispose();
             }
