@@ -34,7 +34,7 @@ namespace Dratara.Racs.Application.Presenters.StandardView
             get { return Owners.GetById(OwnerId)?.AccessControllerID ?? 0; }
         }
 
-        protected override void Fill()
+        protected override void FillDefaults()
         {
             var accessControllerId = AccessControllerId;
             DialogView.FillFunctionKeys(Controllers.GetFunctionKeysAvaliableForAutomationPoint(OwnerId).ToList());
@@ -43,12 +43,12 @@ namespace Dratara.Racs.Application.Presenters.StandardView
             DialogView.FillPoints(GetProxyService<IAccessPointProxyService>().GetByControllerId(accessControllerId));
         }
 
-        protected override AutomationPointFunctionKey ReadView()
+        protected override AutomationPointFunctionKey ReadEntity()
         {
             return new AutomationPointFunctionKey { AutomationPointID = OwnerId, FunctionKeyID = DialogView.FunctionKeyID, FunctionCode = DialogView.FunctionCode };
         }
 
-        protected override int Assign(AutomationPointFunctionKey assigned)
+        protected override int InsertEntity(AutomationPointFunctionKey assigned)
         {
             Owners.AssignAutomationPointFunctionKey(Owners.GetById(OwnerId), assigned);
             return Owners.GetAutomationPointFunctionKeys(OwnerId).Where(a => a.FunctionKeyID == assigned.FunctionKeyID).Max(a => a.ID);

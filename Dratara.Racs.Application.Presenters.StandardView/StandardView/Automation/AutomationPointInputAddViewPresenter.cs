@@ -34,7 +34,7 @@ namespace Dratara.Racs.Application.Presenters.StandardView
             get { return Owners.GetById(OwnerId)?.AccessControllerID ?? 0; }
         }
 
-        protected override void Fill()
+        protected override void FillDefaults()
         {
             var accessControllerId = AccessControllerId;
             DialogView.FillInputs(Controllers.GetInputsAvaliableForAutomationPoint(OwnerId).ToList());
@@ -43,12 +43,12 @@ namespace Dratara.Racs.Application.Presenters.StandardView
             DialogView.FillPoints(GetProxyService<IAccessPointProxyService>().GetByControllerId(accessControllerId));
         }
 
-        protected override AutomationPointInput ReadView()
+        protected override AutomationPointInput ReadEntity()
         {
             return new AutomationPointInput { AutomationPointID = OwnerId, InputID = DialogView.InputID, FunctionCode = DialogView.FunctionCode };
         }
 
-        protected override int Assign(AutomationPointInput assigned)
+        protected override int InsertEntity(AutomationPointInput assigned)
         {
             Owners.AssignAutomationPointInput(Owners.GetById(OwnerId), assigned);
             return Owners.GetAutomationPointInputs(OwnerId).Where(a => a.InputID == assigned.InputID).Max(a => a.ID);

@@ -34,19 +34,19 @@ namespace Dratara.Racs.Application.Presenters.StandardView
             get { return Owners.GetById(OwnerId)?.AccessControllerID ?? 0; }
         }
 
-        protected override void Fill()
+        protected override void FillDefaults()
         {
             var accessControllerId = AccessControllerId;
             DialogView.FillOutputs(Controllers.GetOutputsAvaliableForAutomationPoint(OwnerId).ToList());
             DialogView.FillFunctions(GetProxyService<IFunctionService>().GetAll());
         }
 
-        protected override AutomationPointOutput ReadView()
+        protected override AutomationPointOutput ReadEntity()
         {
             return new AutomationPointOutput { AutomationPointID = OwnerId, OutputID = DialogView.OutputID, FunctionCode = DialogView.FunctionCode };
         }
 
-        protected override int Assign(AutomationPointOutput assigned)
+        protected override int InsertEntity(AutomationPointOutput assigned)
         {
             Owners.AssignAutomationPointOutput(Owners.GetById(OwnerId), assigned);
             return Owners.GetAutomationPointOutputs(OwnerId).Where(a => a.OutputID == assigned.OutputID).Max(a => a.ID);

@@ -13,7 +13,7 @@ namespace Dratara.Racs.Application.Presenters.StandardView
     /// devices with its driver. A device another operator changed meanwhile goes to the concurrency dialog.
     /// </summary>
     [ViewPresenter]
-    public class CctvDeviceEditViewPresenter : CctvEntityEditViewPresenter<ICctvDeviceEditView, CctvDevice>, ICctvDeviceEditViewPresenter, ICctvDeviceEditViewEvents
+    public class CctvDeviceEditViewPresenter : EntityEditViewPresenter<ICctvDeviceEditView, CctvDevice>, ICctvDeviceEditViewPresenter, ICctvDeviceEditViewEvents
     {
         public CctvDeviceEditViewPresenter(IServiceProvider services, string viewRunParameters)
             : base(services, viewRunParameters)
@@ -24,9 +24,9 @@ namespace Dratara.Racs.Application.Presenters.StandardView
 
         private ICctvDeviceProxyService Devices => Services.Data<ICctvDeviceProxyService>();
 
-        protected override CctvDevice ReadEntity(int id) => Devices.GetById(id);
+        protected override CctvDevice GetEntity(int id) => Devices.GetById(id);
 
-        protected override void FillEntity(CctvDevice entity)
+        protected override void FillControls(CctvDevice entity)
         {
             var view = DialogView;
             var info = CctvProviders.Info(entity.Provider);
@@ -38,10 +38,11 @@ namespace Dratara.Racs.Application.Presenters.StandardView
             view.SetComboAuthenticateType((byte)entity.CctvAuthentication);
         }
 
-        protected override CctvDevice ReadModified(CctvDevice original)
+        protected override CctvDevice CopyOf(CctvDevice entity) => entity.Clone();
+
+        protected override void ReadControls(CctvDevice modified)
         {
             var view = DialogView;
-            var modified = original.Clone();
             modified.Name = view.ObjectName;
             modified.Description = view.Description;
             modified.Address = view.Address;
@@ -49,11 +50,12 @@ namespace Dratara.Racs.Application.Presenters.StandardView
             modified.User = view.User;
             modified.Password = view.Password;
             modified.CctvAuthentication = view.Authentication;
-            modified.AdditionalParameters = CctvProviders.AdditionalParameters(original.Provider, view.AdditionalParameters, view.SslEnabled, view.RtspPort, view.Path);
-            return modified;
+            modified.AdditionalParameters = CctvProviders.AdditionalParameters(modified.Provider, view.AdditionalParameters, view.SslEnabled, view.RtspPort, view.Path);
         }
 
         protected override void UpdateEntity(CctvDevice original, CctvDevice modified, bool clientWins) => Devices.Update(original, modified, clientWins);
+
+        protected override bool CloseAfterOverwrite => true;
 
         protected override IDialogPresenter CreateOptimisticConcurrencyViewPresenter() => new CctvDeviceOptimisticConcurrencyViewPresenter(Services, null);
 

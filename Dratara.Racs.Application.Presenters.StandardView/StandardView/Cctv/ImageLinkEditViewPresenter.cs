@@ -14,7 +14,7 @@ namespace Dratara.Racs.Application.Presenters.StandardView
     /// Edits a image link; a link another operator changed meanwhile goes to the concurrency dialog.
     /// </summary>
     [ViewPresenter]
-    public class ImageLinkEditViewPresenter : CctvEntityEditViewPresenter<IImageLinkEditView, ImageLink>, IImageLinkEditViewEvents
+    public class ImageLinkEditViewPresenter : EntityEditViewPresenter<IImageLinkEditView, ImageLink>, IImageLinkEditViewEvents
     {
         public ImageLinkEditViewPresenter(IServiceProvider services, string viewRunParameters)
             : base(services, viewRunParameters)
@@ -25,9 +25,9 @@ namespace Dratara.Racs.Application.Presenters.StandardView
 
         private ICctvDeviceProxyService Devices => Services.Data<ICctvDeviceProxyService>();
 
-        protected override ImageLink ReadEntity(int id) => Devices.GetImageLinkById(id);
+        protected override ImageLink GetEntity(int id) => Devices.GetImageLinkById(id);
 
-        protected override void FillEntity(ImageLink entity)
+        protected override void FillControls(ImageLink entity)
         {
             DialogView.FillDevices(Devices.GetAll());
             DialogView.FillDeviceChannels(Devices.GetDeviceChannelsIncludingMissed(entity.DeviceID).ToArray());
@@ -36,10 +36,11 @@ namespace Dratara.Racs.Application.Presenters.StandardView
             DialogView.FillControls(entity);
         }
 
-        protected override ImageLink ReadModified(ImageLink original)
+        protected override ImageLink CopyOf(ImageLink entity) => entity.Clone();
+
+        protected override void ReadControls(ImageLink modified)
         {
             var view = DialogView;
-            var modified = original.Clone();
             modified.Name = view.ImageLinkName;
             modified.ObjectType = view.ObjectType;
             modified.ObjectID = view.ObjectID;
@@ -49,10 +50,11 @@ namespace Dratara.Racs.Application.Presenters.StandardView
             modified.ImageCount = view.ImageCount;
             modified.IntervalBetweenImages = view.IntervalBetweenImages;
             modified.BackOffset = view.BackOffset;
-            return modified;
         }
 
         protected override void UpdateEntity(ImageLink original, ImageLink modified, bool clientWins) => Devices.UpdateImageLink(original, modified, clientWins);
+
+        protected override bool CloseAfterOverwrite => true;
 
         protected override IDialogPresenter CreateOptimisticConcurrencyViewPresenter() => new ImageLinkOptimisticConcurrencyViewPresenter(Services, null);
 

@@ -14,7 +14,7 @@ namespace Dratara.Racs.Application.Presenters.StandardView
     /// Edits a video link; a link another operator changed meanwhile goes to the concurrency dialog.
     /// </summary>
     [ViewPresenter]
-    public class VideoLinkEditViewPresenter : CctvEntityEditViewPresenter<IVideoLinkEditView, VideoLink>, IVideoLinkEditViewEvents
+    public class VideoLinkEditViewPresenter : EntityEditViewPresenter<IVideoLinkEditView, VideoLink>, IVideoLinkEditViewEvents
     {
         public VideoLinkEditViewPresenter(IServiceProvider services, string viewRunParameters)
             : base(services, viewRunParameters)
@@ -25,9 +25,9 @@ namespace Dratara.Racs.Application.Presenters.StandardView
 
         private ICctvDeviceProxyService Devices => Services.Data<ICctvDeviceProxyService>();
 
-        protected override VideoLink ReadEntity(int id) => Devices.GetVideoLinkById(id);
+        protected override VideoLink GetEntity(int id) => Devices.GetVideoLinkById(id);
 
-        protected override void FillEntity(VideoLink entity)
+        protected override void FillControls(VideoLink entity)
         {
             DialogView.FillDevices(Devices.GetAll());
             DialogView.FillDeviceChannels(Devices.GetDeviceChannelsIncludingMissed(entity.DeviceID).ToArray());
@@ -36,10 +36,11 @@ namespace Dratara.Racs.Application.Presenters.StandardView
             DialogView.FillControls(entity);
         }
 
-        protected override VideoLink ReadModified(VideoLink original)
+        protected override VideoLink CopyOf(VideoLink entity) => entity.Clone();
+
+        protected override void ReadControls(VideoLink modified)
         {
             var view = DialogView;
-            var modified = original.Clone();
             modified.Name = view.VideoLinkName;
             modified.ObjectType = view.ObjectType;
             modified.ObjectID = view.ObjectID;
@@ -49,10 +50,11 @@ namespace Dratara.Racs.Application.Presenters.StandardView
             modified.BackOffset = view.BackOffset;
             modified.ForwardOffset = view.ForwardOffset;
             modified.PresetID = view.PresetID?.ToString();
-            return modified;
         }
 
         protected override void UpdateEntity(VideoLink original, VideoLink modified, bool clientWins) => Devices.UpdateVideoLink(original, modified, clientWins);
+
+        protected override bool CloseAfterOverwrite => true;
 
         protected override IDialogPresenter CreateOptimisticConcurrencyViewPresenter() => new VideoLinkOptimisticConcurrencyViewPresenter(Services, null);
 

@@ -18,7 +18,7 @@ namespace Dratara.Racs.Application.Presenters.StandardView
     /// </summary>
     public abstract class EntityEditViewPresenter<TView, TEntity> : EditViewPresenter<TView>
         where TView : class, IEditView
-        where TEntity : EntityBase
+        where TEntity : class
     {
         private TEntity _modified;
 
@@ -50,6 +50,12 @@ namespace Dratara.Racs.Application.Presenters.StandardView
         protected abstract TEntity GetEntity(int id);
 
         protected abstract void FillControls(TEntity entity);
+
+        /// <summary>The copy of the object that takes the dialog's values (an entity's own copy by default).</summary>
+        protected virtual TEntity CopyOf(TEntity entity)
+        {
+            return (TEntity)(object)((EntityBase)(object)entity).Clone<EntityBase>();
+        }
 
         /// <summary>Puts the dialog's values into the copy of the object.</summary>
         protected abstract void ReadControls(TEntity entity);
@@ -84,7 +90,7 @@ namespace Dratara.Racs.Application.Presenters.StandardView
 
         protected override ValidationResult Validate()
         {
-            _modified = Original.Clone<TEntity>();
+            _modified = CopyOf(Original);
             ReadControls(_modified);
             return (_modified as NamedEntityBase)?.GetValidationResult() ?? new ValidationResult();
         }

@@ -34,7 +34,7 @@ namespace Dratara.Racs.Application.Presenters.StandardView
             get { return Owners.GetById(OwnerId)?.AccessControllerID ?? 0; }
         }
 
-        protected override void Fill()
+        protected override void FillDefaults()
         {
             var accessControllerId = AccessControllerId;
             DialogView.FillFunctionKeys(Controllers.GetFunctionKeysAvaliableForAccessDoor(OwnerId).ToList());
@@ -43,12 +43,12 @@ namespace Dratara.Racs.Application.Presenters.StandardView
             DialogView.FillPoints(GetProxyService<IAccessPointProxyService>().GetByControllerId(accessControllerId));
         }
 
-        protected override AccessDoorFunctionKey ReadView()
+        protected override AccessDoorFunctionKey ReadEntity()
         {
             return new AccessDoorFunctionKey { AccessDoorID = OwnerId, FunctionKeyID = DialogView.FunctionKeyID, FunctionCode = DialogView.FunctionCode };
         }
 
-        protected override int Assign(AccessDoorFunctionKey assigned)
+        protected override int InsertEntity(AccessDoorFunctionKey assigned)
         {
             Owners.AssignAccessDoorFunctionKey(Owners.GetById(OwnerId), assigned);
             return Owners.GetAccessDoorFunctionKeys(OwnerId).Where(a => a.FunctionKeyID == assigned.FunctionKeyID).Max(a => a.ID);

@@ -34,7 +34,7 @@ namespace Dratara.Racs.Application.Presenters.StandardView
             get { return Owners.GetById(OwnerId)?.AccessControllerID ?? 0; }
         }
 
-        protected override void Fill()
+        protected override void FillDefaults()
         {
             var accessControllerId = AccessControllerId;
             DialogView.FillInputs(Controllers.GetInputsAvaliableForAccessDoor(OwnerId).ToList());
@@ -43,12 +43,12 @@ namespace Dratara.Racs.Application.Presenters.StandardView
             DialogView.FillPoints(GetProxyService<IAccessPointProxyService>().GetByControllerId(accessControllerId));
         }
 
-        protected override AccessDoorInput ReadView()
+        protected override AccessDoorInput ReadEntity()
         {
             return new AccessDoorInput { AccessDoorID = OwnerId, InputID = DialogView.InputID, FunctionCode = DialogView.FunctionCode };
         }
 
-        protected override int Assign(AccessDoorInput assigned)
+        protected override int InsertEntity(AccessDoorInput assigned)
         {
             Owners.AssignAccessDoorInput(Owners.GetById(OwnerId), assigned);
             return Owners.GetAccessDoorInputs(OwnerId).Where(a => a.InputID == assigned.InputID).Max(a => a.ID);

@@ -34,19 +34,19 @@ namespace Dratara.Racs.Application.Presenters.StandardView
             get { return Owners.GetById(OwnerId)?.AccessControllerID ?? 0; }
         }
 
-        protected override void Fill()
+        protected override void FillDefaults()
         {
             var accessControllerId = AccessControllerId;
             DialogView.FillOutputs(Controllers.GetOutputsAvaliableForAccessDoor(OwnerId).ToList());
             DialogView.FillFunctions(GetProxyService<IFunctionService>().GetAccessDoorOutputFunctions(OwnerId));
         }
 
-        protected override AccessDoorOutput ReadView()
+        protected override AccessDoorOutput ReadEntity()
         {
             return new AccessDoorOutput { AccessDoorID = OwnerId, OutputID = DialogView.OutputID, FunctionCode = DialogView.FunctionCode };
         }
 
-        protected override int Assign(AccessDoorOutput assigned)
+        protected override int InsertEntity(AccessDoorOutput assigned)
         {
             Owners.AssignAccessDoorOutput(Owners.GetById(OwnerId), assigned);
             return Owners.GetAccessDoorOutputs(OwnerId).Where(a => a.OutputID == assigned.OutputID).Max(a => a.ID);

@@ -34,7 +34,7 @@ namespace Dratara.Racs.Application.Presenters.StandardView
             get { return Owners.GetById(OwnerId)?.AccessControllerID ?? 0; }
         }
 
-        protected override void Fill()
+        protected override void FillDefaults()
         {
             var accessControllerId = AccessControllerId;
             DialogView.FillInputs(Controllers.GetInputsAvaliableForAccessPoint(OwnerId).ToList());
@@ -43,12 +43,12 @@ namespace Dratara.Racs.Application.Presenters.StandardView
             DialogView.FillPoints(GetProxyService<IAccessPointProxyService>().GetByControllerId(accessControllerId));
         }
 
-        protected override AccessPointInput ReadView()
+        protected override AccessPointInput ReadEntity()
         {
             return new AccessPointInput { AccessPointID = OwnerId, InputID = DialogView.InputID, FunctionCode = DialogView.FunctionCode, ParameterValue = DialogView.ParameterValue };
         }
 
-        protected override int Assign(AccessPointInput assigned)
+        protected override int InsertEntity(AccessPointInput assigned)
         {
             Owners.AssignAccessPointInput(Owners.GetById(OwnerId), assigned);
             return Owners.GetAccessPointInputs(OwnerId).Where(a => a.InputID == assigned.InputID).Max(a => a.ID);

@@ -34,19 +34,19 @@ namespace Dratara.Racs.Application.Presenters.StandardView
             get { return Owners.GetById(OwnerId)?.AccessControllerID ?? 0; }
         }
 
-        protected override void Fill()
+        protected override void FillDefaults()
         {
             var accessControllerId = AccessControllerId;
             DialogView.FillOutputs(Controllers.GetOutputsAvaliableForAccessPoint(OwnerId).ToList());
             DialogView.FillFunctions(GetProxyService<IFunctionService>().GetAccessPointOutputFunctions(OwnerId));
         }
 
-        protected override AccessPointOutput ReadView()
+        protected override AccessPointOutput ReadEntity()
         {
             return new AccessPointOutput { AccessPointID = OwnerId, OutputID = DialogView.OutputID, FunctionCode = DialogView.FunctionCode, ParameterValue = DialogView.ParameterValue };
         }
 
-        protected override int Assign(AccessPointOutput assigned)
+        protected override int InsertEntity(AccessPointOutput assigned)
         {
             Owners.AssignAccessPointOutput(Owners.GetById(OwnerId), assigned);
             return Owners.GetAccessPointOutputs(OwnerId).Where(a => a.OutputID == assigned.OutputID).Max(a => a.ID);

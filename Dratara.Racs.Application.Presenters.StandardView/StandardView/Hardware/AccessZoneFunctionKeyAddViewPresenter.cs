@@ -34,7 +34,7 @@ namespace Dratara.Racs.Application.Presenters.StandardView
             get { return Owners.GetById(OwnerId)?.AccessControllerID ?? 0; }
         }
 
-        protected override void Fill()
+        protected override void FillDefaults()
         {
             var accessControllerId = AccessControllerId;
             DialogView.FillFunctionKeys(Controllers.GetFunctionKeysAvaliableForAccessZone(OwnerId).ToList());
@@ -43,12 +43,12 @@ namespace Dratara.Racs.Application.Presenters.StandardView
             DialogView.FillPoints(GetProxyService<IAccessPointProxyService>().GetByControllerId(accessControllerId));
         }
 
-        protected override AccessZoneFunctionKey ReadView()
+        protected override AccessZoneFunctionKey ReadEntity()
         {
             return new AccessZoneFunctionKey { AccessZoneID = OwnerId, FunctionKeyID = DialogView.FunctionKeyID, FunctionCode = DialogView.FunctionCode };
         }
 
-        protected override int Assign(AccessZoneFunctionKey assigned)
+        protected override int InsertEntity(AccessZoneFunctionKey assigned)
         {
             Owners.AssignAccessZoneFunctionKey(Owners.GetById(OwnerId), assigned);
             return Owners.GetAccessZoneFunctionKeys(OwnerId).Where(a => a.FunctionKeyID == assigned.FunctionKeyID).Max(a => a.ID);

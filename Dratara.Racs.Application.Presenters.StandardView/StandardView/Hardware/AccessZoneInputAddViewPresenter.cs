@@ -34,7 +34,7 @@ namespace Dratara.Racs.Application.Presenters.StandardView
             get { return Owners.GetById(OwnerId)?.AccessControllerID ?? 0; }
         }
 
-        protected override void Fill()
+        protected override void FillDefaults()
         {
             var accessControllerId = AccessControllerId;
             DialogView.FillInputs(Controllers.GetInputsAvaliableForAccessZone(OwnerId).ToList());
@@ -43,12 +43,12 @@ namespace Dratara.Racs.Application.Presenters.StandardView
             DialogView.FillPoints(GetProxyService<IAccessPointProxyService>().GetByControllerId(accessControllerId));
         }
 
-        protected override AccessZoneInput ReadView()
+        protected override AccessZoneInput ReadEntity()
         {
             return new AccessZoneInput { AccessZoneID = OwnerId, InputID = DialogView.InputID, FunctionCode = DialogView.FunctionCode, ParameterValue = DialogView.ParameterValue };
         }
 
-        protected override int Assign(AccessZoneInput assigned)
+        protected override int InsertEntity(AccessZoneInput assigned)
         {
             Owners.AssignAccessZoneInput(Owners.GetById(OwnerId), assigned);
             return Owners.GetAccessZoneInputs(OwnerId).Where(a => a.InputID == assigned.InputID).Max(a => a.ID);

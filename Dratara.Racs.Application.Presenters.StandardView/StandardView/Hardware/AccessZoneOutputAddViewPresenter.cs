@@ -34,19 +34,19 @@ namespace Dratara.Racs.Application.Presenters.StandardView
             get { return Owners.GetById(OwnerId)?.AccessControllerID ?? 0; }
         }
 
-        protected override void Fill()
+        protected override void FillDefaults()
         {
             var accessControllerId = AccessControllerId;
             DialogView.FillOutputs(Controllers.GetOutputsAvaliableForAccessZone(OwnerId).ToList());
             DialogView.FillFunctions(GetProxyService<IFunctionService>().GetAll());
         }
 
-        protected override AccessZoneOutput ReadView()
+        protected override AccessZoneOutput ReadEntity()
         {
             return new AccessZoneOutput { AccessZoneID = OwnerId, OutputID = DialogView.OutputID, FunctionCode = DialogView.FunctionCode };
         }
 
-        protected override int Assign(AccessZoneOutput assigned)
+        protected override int InsertEntity(AccessZoneOutput assigned)
         {
             Owners.AssignAccessZoneOutput(Owners.GetById(OwnerId), assigned);
             return Owners.GetAccessZoneOutputs(OwnerId).Where(a => a.OutputID == assigned.OutputID).Max(a => a.ID);

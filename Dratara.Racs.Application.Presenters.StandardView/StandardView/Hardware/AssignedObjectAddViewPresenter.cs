@@ -1,4 +1,3 @@
-using System;
 using Dratara.Application.Presenters.Core;
 using Dratara.Application.Presenters.StandardView.Core;
 using Dratara.Application.Services.Core.ServerProxy;
@@ -10,9 +9,10 @@ namespace Dratara.Racs.Application.Presenters.StandardView
     /// <summary>
     /// Base of the add dialogs that give an object (AddViewParameters.Id: a door, an access point, a
     /// zone, a main board, a power supply) one of its controller's inputs, outputs or function keys
-    /// with a function: the subclass fills the lists, builds the assignment from the view and stores it.
+    /// with a function (the lists filled as FillDefaults, the assignment built as ReadEntity and stored as
+    /// InsertEntity), and opens the controller's dialogs of those objects.
     /// </summary>
-    public abstract class AssignedObjectAddViewPresenter<TView, TAssigned> : AddViewPresenter<TView>
+    public abstract class AssignedObjectAddViewPresenter<TView, TAssigned> : EntityAddViewPresenter<TView, TAssigned>
         where TView : class, IAddView
         where TAssigned : class
     {
@@ -21,51 +21,9 @@ namespace Dratara.Racs.Application.Presenters.StandardView
         {
         }
 
-        protected int OwnerId
-        {
-            get { return AddViewParameters?.Id ?? 0; }
-        }
-
         protected T GetProxyService<T>()
         {
             return Services.GetService<IServerProxy>().GetService<T>();
-        }
-
-        /// <summary>Fills the lists the operator chooses from.</summary>
-        protected abstract void Fill();
-
-        protected abstract TAssigned ReadView();
-
-        /// <summary>Stores the assignment and returns its ID.</summary>
-        protected abstract int Assign(TAssigned assigned);
-
-        protected override bool FillView()
-        {
-            try
-            {
-                Fill();
-                return true;
-            }
-            catch (Exception exception)
-            {
-                LastException = exception;
-                return false;
-            }
-        }
-
-        protected override AddViewDialogResult AddDataToDatasource(out int addedRowId)
-        {
-            addedRowId = 0;
-            try
-            {
-                addedRowId = Assign(ReadView());
-                return AddViewDialogResult.Success;
-            }
-            catch (Exception exception)
-            {
-                LastException = exception;
-                return AddViewDialogResult.Error;
-            }
         }
 
         /// <summary>
@@ -77,10 +35,6 @@ namespace Dratara.Racs.Application.Presenters.StandardView
             where TEdit : class, IEditViewPresenter
         {
             return AssignedObjectDialogs.Show<TAdd, TEdit>(Services, View, accessControllerId, id);
-        }
-
-        public virtual void OnTestCommand()
-        {
         }
     }
 }

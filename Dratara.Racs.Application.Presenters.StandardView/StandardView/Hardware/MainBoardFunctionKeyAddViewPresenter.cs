@@ -34,7 +34,7 @@ namespace Dratara.Racs.Application.Presenters.StandardView
             get { return Owners.GetById(OwnerId)?.AccessControllerID ?? 0; }
         }
 
-        protected override void Fill()
+        protected override void FillDefaults()
         {
             var accessControllerId = AccessControllerId;
             DialogView.FillFunctionKeys(Controllers.GetFunctionKeysAvaliableForMainBoard(OwnerId).ToList());
@@ -43,12 +43,12 @@ namespace Dratara.Racs.Application.Presenters.StandardView
             DialogView.FillPoints(GetProxyService<IAccessPointProxyService>().GetByControllerId(accessControllerId));
         }
 
-        protected override MainBoardFunctionKey ReadView()
+        protected override MainBoardFunctionKey ReadEntity()
         {
             return new MainBoardFunctionKey { MainBoardID = OwnerId, FunctionKeyID = DialogView.FunctionKeyID, FunctionCode = DialogView.FunctionCode, ParameterValue = DialogView.ParameterValue };
         }
 
-        protected override int Assign(MainBoardFunctionKey assigned)
+        protected override int InsertEntity(MainBoardFunctionKey assigned)
         {
             Owners.AssignMainBoardFunctionKey(Owners.GetById(OwnerId), assigned);
             return Owners.GetMainBoardFunctionKeys(OwnerId).Where(a => a.FunctionKeyID == assigned.FunctionKeyID).Max(a => a.ID);

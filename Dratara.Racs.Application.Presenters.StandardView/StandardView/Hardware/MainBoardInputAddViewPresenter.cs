@@ -34,7 +34,7 @@ namespace Dratara.Racs.Application.Presenters.StandardView
             get { return Owners.GetById(OwnerId)?.AccessControllerID ?? 0; }
         }
 
-        protected override void Fill()
+        protected override void FillDefaults()
         {
             var accessControllerId = AccessControllerId;
             DialogView.FillInputs(Controllers.GetInputsAvaliableForMainBoard(OwnerId).ToList());
@@ -43,12 +43,12 @@ namespace Dratara.Racs.Application.Presenters.StandardView
             DialogView.FillPoints(GetProxyService<IAccessPointProxyService>().GetByControllerId(accessControllerId));
         }
 
-        protected override MainBoardInput ReadView()
+        protected override MainBoardInput ReadEntity()
         {
             return new MainBoardInput { MainBoardID = OwnerId, InputID = DialogView.InputID, FunctionCode = DialogView.FunctionCode, ParameterValue = DialogView.ParameterValue };
         }
 
-        protected override int Assign(MainBoardInput assigned)
+        protected override int InsertEntity(MainBoardInput assigned)
         {
             Owners.AssignMainBoardInput(Owners.GetById(OwnerId), assigned);
             return Owners.GetMainBoardInputs(OwnerId).Where(a => a.InputID == assigned.InputID).Max(a => a.ID);

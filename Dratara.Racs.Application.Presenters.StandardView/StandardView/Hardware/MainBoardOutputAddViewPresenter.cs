@@ -34,19 +34,19 @@ namespace Dratara.Racs.Application.Presenters.StandardView
             get { return Owners.GetById(OwnerId)?.AccessControllerID ?? 0; }
         }
 
-        protected override void Fill()
+        protected override void FillDefaults()
         {
             var accessControllerId = AccessControllerId;
             DialogView.FillOutputs(Controllers.GetOutputsAvaliableForMainBoard(OwnerId).ToList());
             DialogView.FillFunctions(GetProxyService<IFunctionService>().GetMainBoardOutputFunctionsByController(accessControllerId));
         }
 
-        protected override MainBoardOutput ReadView()
+        protected override MainBoardOutput ReadEntity()
         {
             return new MainBoardOutput { MainBoardID = OwnerId, OutputID = DialogView.OutputID, FunctionCode = DialogView.FunctionCode, ParameterValue = DialogView.ParameterValue };
         }
 
-        protected override int Assign(MainBoardOutput assigned)
+        protected override int InsertEntity(MainBoardOutput assigned)
         {
             Owners.AssignMainBoardOutput(Owners.GetById(OwnerId), assigned);
             return Owners.GetMainBoardOutputs(OwnerId).Where(a => a.OutputID == assigned.OutputID).Max(a => a.ID);

@@ -34,19 +34,19 @@ namespace Dratara.Racs.Application.Presenters.StandardView
             get { return Owners.GetById(OwnerId)?.AccessControllerID ?? 0; }
         }
 
-        protected override void Fill()
+        protected override void FillDefaults()
         {
             var accessControllerId = AccessControllerId;
             DialogView.FillFunctionKeys(Controllers.GetFunctionKeysAvaliableForPowerSupply(OwnerId).ToList());
             DialogView.FillFunctions(GetProxyService<IFunctionService>().GetPowerSupplyFunctionKeyFunctions(OwnerId));
         }
 
-        protected override PowerSupplyFunctionKey ReadView()
+        protected override PowerSupplyFunctionKey ReadEntity()
         {
             return new PowerSupplyFunctionKey { PowerSupplyID = OwnerId, FunctionKeyID = DialogView.FunctionKeyID, FunctionCode = DialogView.FunctionCode, ParameterValue = DialogView.ParameterValue };
         }
 
-        protected override int Assign(PowerSupplyFunctionKey assigned)
+        protected override int InsertEntity(PowerSupplyFunctionKey assigned)
         {
             Owners.AssignPowerSupplyFunctionKey(Owners.GetById(OwnerId), assigned);
             return Owners.GetPowerSupplyFunctionKeys(OwnerId).Where(a => a.FunctionKeyID == assigned.FunctionKeyID).Max(a => a.ID);

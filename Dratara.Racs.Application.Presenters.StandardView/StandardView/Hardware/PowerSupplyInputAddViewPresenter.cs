@@ -34,19 +34,19 @@ namespace Dratara.Racs.Application.Presenters.StandardView
             get { return Owners.GetById(OwnerId)?.AccessControllerID ?? 0; }
         }
 
-        protected override void Fill()
+        protected override void FillDefaults()
         {
             var accessControllerId = AccessControllerId;
             DialogView.FillInputs(Controllers.GetInputsAvaliableForPowerSupply(OwnerId).ToList());
             DialogView.FillFunctions(GetProxyService<IFunctionService>().GetPowerSupplyInputFunctions(OwnerId));
         }
 
-        protected override PowerSupplyInput ReadView()
+        protected override PowerSupplyInput ReadEntity()
         {
             return new PowerSupplyInput { PowerSupplyID = OwnerId, InputID = DialogView.InputID, FunctionCode = DialogView.FunctionCode, ParameterValue = DialogView.ParameterValue };
         }
 
-        protected override int Assign(PowerSupplyInput assigned)
+        protected override int InsertEntity(PowerSupplyInput assigned)
         {
             Owners.AssignPowerSupplyInput(Owners.GetById(OwnerId), assigned);
             return Owners.GetPowerSupplyInputs(OwnerId).Where(a => a.InputID == assigned.InputID).Max(a => a.ID);

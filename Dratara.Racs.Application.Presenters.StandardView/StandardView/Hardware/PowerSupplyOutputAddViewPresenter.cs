@@ -34,19 +34,19 @@ namespace Dratara.Racs.Application.Presenters.StandardView
             get { return Owners.GetById(OwnerId)?.AccessControllerID ?? 0; }
         }
 
-        protected override void Fill()
+        protected override void FillDefaults()
         {
             var accessControllerId = AccessControllerId;
             DialogView.FillOutputs(Controllers.GetOutputsAvaliableForPowerSupply(OwnerId).ToList());
             DialogView.FillFunctions(GetProxyService<IFunctionService>().GetPowerSupplyOutputFunctions(OwnerId));
         }
 
-        protected override PowerSupplyOutput ReadView()
+        protected override PowerSupplyOutput ReadEntity()
         {
             return new PowerSupplyOutput { PowerSupplyID = OwnerId, OutputID = DialogView.OutputID, FunctionCode = DialogView.FunctionCode, ParameterValue = DialogView.ParameterValue };
         }
 
-        protected override int Assign(PowerSupplyOutput assigned)
+        protected override int InsertEntity(PowerSupplyOutput assigned)
         {
             Owners.AssignPowerSupplyOutput(Owners.GetById(OwnerId), assigned);
             return Owners.GetPowerSupplyOutputs(OwnerId).Where(a => a.OutputID == assigned.OutputID).Max(a => a.ID);
