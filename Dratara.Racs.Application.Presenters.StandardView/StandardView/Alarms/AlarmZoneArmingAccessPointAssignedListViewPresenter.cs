@@ -29,8 +29,6 @@ namespace Dratara.Racs.Application.Presenters.StandardView
 
         protected override void FillControls(AccessPoint[] rows) => AssignedListView.FillControls(rows);
 
-        protected override int GetId(AccessPoint row) => row.ID;
-
         protected override void RemoveAssigns(int masterId, int[] rowIds)
         {
             var zone = AlarmZones.GetById(masterId);

@@ -34,8 +34,6 @@ namespace Dratara.Racs.Application.Presenters.StandardView
             AssignedListView.FillControls(rows);
         }
 
-        protected override int GetId(OrganizationCctvDevice row) => row.ID;
-
         protected override void RemoveAssigns(int masterId, int[] rowIds)
         {
             foreach (var rowId in rowIds)

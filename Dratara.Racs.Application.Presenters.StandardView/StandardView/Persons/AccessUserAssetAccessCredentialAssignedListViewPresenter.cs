@@ -31,11 +31,6 @@ namespace Dratara.Racs.Application.Presenters.StandardView
             return Proxy.GetService<IAccessUserAssetProxyService>().GetCredentials(masterId);
         }
 
-        protected override int GetId(AccessCredential item)
-        {
-            return item.ID;
-        }
-
         protected override void FillControls(AccessCredential[] items)
         {
             AssignedListView.FillControls(items);

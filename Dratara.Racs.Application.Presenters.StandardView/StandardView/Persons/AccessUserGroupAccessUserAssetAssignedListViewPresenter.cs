@@ -31,11 +31,6 @@ namespace Dratara.Racs.Application.Presenters.StandardView
             return Proxy.GetService<IAccessUserAssetProxyService>().GetAllListItemsByGroup(masterId);
         }
 
-        protected override int GetId(AccessUserAsset item)
-        {
-            return item.ID;
-        }
-
         protected override void FillControls(AccessUserAsset[] items)
         {
             AssignedListView.FillControls(items);

@@ -31,11 +31,6 @@ namespace Dratara.Racs.Application.Presenters.StandardView
             return Proxy.GetService<IAccessUserPersonProxyService>().GetAllListItemsByGroup(masterId, default(System.Guid)).Where(p => !(p is AccessUserVisitor));
         }
 
-        protected override int GetId(AccessUserPerson item)
-        {
-            return item.ID;
-        }
-
         protected override void FillControls(AccessUserPerson[] items)
         {
             AssignedListView.FillControls(items);

@@ -31,11 +31,6 @@ namespace Dratara.Racs.Application.Presenters.StandardView
             return Proxy.GetService<IAccessUserAssetProxyService>().GetAllListItemsByPerson(masterId);
         }
 
-        protected override int GetId(AccessUserAsset item)
-        {
-            return item.ID;
-        }
-
         protected override void FillControls(AccessUserAsset[] items)
         {
             AssignedListView.FillControls(items);

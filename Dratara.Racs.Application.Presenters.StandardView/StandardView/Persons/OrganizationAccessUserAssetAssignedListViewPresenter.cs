@@ -31,11 +31,6 @@ namespace Dratara.Racs.Application.Presenters.StandardView
             return Organizations.GetUserAssets(masterId);
         }
 
-        protected override int GetId(OrganizationAccessUserAsset item)
-        {
-            return item.ID;
-        }
-
         protected override int GetObjectId(OrganizationAccessUserAsset item)
         {
             return item.AccessUserAssetID;

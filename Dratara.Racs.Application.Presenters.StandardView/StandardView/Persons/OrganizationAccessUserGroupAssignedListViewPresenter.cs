@@ -31,11 +31,6 @@ namespace Dratara.Racs.Application.Presenters.StandardView
             return Organizations.GetUserGroups(masterId);
         }
 
-        protected override int GetId(OrganizationAccessUserGroup item)
-        {
-            return item.ID;
-        }
-
         protected override int GetObjectId(OrganizationAccessUserGroup item)
         {
             return item.AccessUserGroupID;

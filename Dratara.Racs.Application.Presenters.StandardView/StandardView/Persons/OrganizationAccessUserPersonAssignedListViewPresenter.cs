@@ -31,11 +31,6 @@ namespace Dratara.Racs.Application.Presenters.StandardView
             return Organizations.GetUserPersons(masterId);
         }
 
-        protected override int GetId(OrganizationAccessUserPerson item)
-        {
-            return item.ID;
-        }
-
         protected override int GetObjectId(OrganizationAccessUserPerson item)
         {
             return item.AccessUserPersonID;
