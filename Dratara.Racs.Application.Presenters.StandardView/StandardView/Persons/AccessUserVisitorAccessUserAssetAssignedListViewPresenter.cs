@@ -31,11 +31,6 @@ namespace Dratara.Racs.Application.Presenters.StandardView
             return Proxy.GetService<IAccessUserAssetProxyService>().GetAllListItemsByPerson(masterId);
         }
 
-        protected override int GetId(AccessUserAsset item)
-        {
-            return item.ID;
-        }
-
         protected override void FillControls(AccessUserAsset[] items)
         {
             AssignedListView.FillControls(items);
@@ -49,10 +44,6 @@ namespace Dratara.Racs.Application.Presenters.StandardView
         protected override IAssignViewPresenter CreateAssignViewPresenter()
         {
             return new AccessUserVisitorAccessUserAssetAssignViewPresenter(Services, null);
-        }
-
-        public void OnTestCommand()
-        {
         }
     }
 }
