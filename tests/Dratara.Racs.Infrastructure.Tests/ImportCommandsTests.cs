@@ -1,3 +1,4 @@
+using System;
 using System.Collections.Generic;
 using System.IO;
 using System.Linq;
@@ -97,11 +98,12 @@ namespace Dratara.Racs.Infrastructure.Tests
         }
     
         [Fact]
-        public void A_RACS_exports_configuration_is_imported_in_order_and_a_controller_needs_a_known_network()
+        public void A_RACS_exports_configuration_is_imported_in_order_with_a_calendars_dates_and_a_controller_needs_a_known_network()
         {
             var path = Path.GetTempFileName();
             File.WriteAllText(path, @"{ ""VersionInfo"": ""1.0.0.99999"",
                 ""Networks"": [ { ""Name"": ""Building A"" } ],
+                ""Calendars"": [ { ""Name"": ""Holidays"", ""DateList"": [ { ""Date"": ""2026-12-24T00:00:00"", ""StartDate"": ""2026-12-24T00:00:00"", ""EndDate"": ""2026-12-26T00:00:00"" } ] } ],
                 ""AccessControllers"": [ { ""Name"": ""Hall"", ""NetworkName"": ""Building B"" } ],
                 ""EventLogEntryCategories"": [ { ""Name"": ""Night"" } ],
                 ""CctvDevices"": [ { ""Name"": ""Gate camera"" } ],
@@ -125,6 +127,9 @@ namespace Dratara.Racs.Infrastructure.Tests
                     Assert.Equal(new[] { "Building A" }, server.ServerProxy.GetService<INetworkProxyService>().GetAllListItems().Select(n => n.Name));
                     Assert.Empty(server.ServerProxy.GetService<IAccessControllerProxyService>().GetAllWithoutCheckingPermission());
                     Assert.Contains("Network", errors.Single());
+                    var calendars = server.ServerProxy.GetService<ICalendarProxyService>();
+                    var holidays = calendars.GetAllListItems().Single(c => c.Name == "Holidays");
+                    Assert.Equal(new DateTime?[] { new DateTime(2026, 12, 26) }, calendars.GetCalendarEntries(holidays.ID).Select(e => e.EndDate));
                     Assert.Contains(server.ServerProxy.GetService<IEventLogProxyService>().GetAllCategories(), c => c.Name == "Night");
                     Assert.Equal(new[] { "Gate camera" }, server.ServerProxy.GetService<ICctvDeviceProxyService>().GetAllListItems().Select(d => d.Name));
                     Assert.Contains(server.ServerProxy.GetService<IRoleProxyService>().GetAllListItems(), r => r.Name == "Guards");

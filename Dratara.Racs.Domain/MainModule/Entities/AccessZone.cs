@@ -33,7 +33,7 @@ namespace Dratara.Racs.Domain.MainModule.Entities
 
         public Schedule OccupancyResetSchedule { get; set; }
 
-        public int OccupancyResetScheduleID { get; set; }
+        public int? OccupancyResetScheduleID { get; set; }
 
         public int OccupancyUpperLimit { get; set; }
 
@@ -47,7 +47,7 @@ namespace Dratara.Racs.Domain.MainModule.Entities
 
         public Schedule PassbackResetSchedule { get; set; }
 
-        public int PassbackResetScheduleID { get; set; }
+        public int? PassbackResetScheduleID { get; set; }
 
         public int PassbackTimeout { get; set; }
 

@@ -32,7 +32,7 @@ namespace Dratara.Racs.Domain.MainModule.Entities
 
         public Schedule Schedule { get; set; }
 
-        public int ScheduleID { get; set; }
+        public int? ScheduleID { get; set; }
 
         public byte State { get; set; }
 

@@ -1,9 +1,16 @@
+using System.Collections.Generic;
+using Dratara.Domain.Common.Entities;
 using Dratara.Domain.Core;
 
 namespace Dratara.Racs.Domain.MainModule.Entities
 {
     public class Calendar : NamedEntityBase
     {
+        /// <summary>
+        /// The calendar's dates (its entries).
+        /// </summary>
+        public ICollection<CalendarEntry> DateList { get; set; }
+
         /// <summary>
         /// A copy of this object whose own values can change without touching the original.
         /// </summary>

@@ -4,6 +4,7 @@ using Dratara.Infrastructure.Utils.Extensions;
 using System;
 using Dratara.Racs.Infrastructure;
 using Dratara.Racs.Infrastructure.Import;
+using Dratara.Racs.Infrastructure.Import.Import.Commands;
 
 namespace Dratara.Racs.Infrastructure.Data.Import
 {
@@ -51,6 +52,8 @@ namespace Dratara.Racs.Infrastructure.Data.Import
                     return new ImportDevice(_serverProxy, importSource);
                 case 3127:
                     return new ImportCustomFieldDefinition(_serverProxy, importSource);
+                case 1034:
+                    return new ImportCalendar(_serverProxy, importSource);
                 case 3205:
                     return new ImportTimeAttendanceMode(_serverProxy, importSource);
                 case 1032:
@@ -113,6 +116,8 @@ namespace Dratara.Racs.Infrastructure.Data.Import
                     return new ImportObjectMap(_serverProxy, importSource);
                 case 1060:
                     return new ImportEventLogFilter(_serverProxy, importSource);
+                case 1062:
+                    return new ImportDefaultValues(_serverProxy, importSource);
                 default:
                     // Any code other than the handled ones fails at once, before any job exists.
                     throw new ArgumentException("Unsupported object type [{0}]".FormatWith(objectType));
