@@ -9,6 +9,8 @@ using Dratara.Application.Services.Core.ServerProxy;
 using Dratara.Application.Services.Data;
 using Dratara.Racs.Application.Services.Data;
 using Dratara.Racs.Domain.MainModule.Entities;
+using Dratara.Domain.EventLog.Entities;
+using Dratara.Racs.Infrastructure.Data.Import;
 using Dratara.Racs.Infrastructure.Data.Import.Racs;
 using Dratara.Racs.Infrastructure.Data.Import.Racs.Csv;
 using Xunit;
@@ -77,7 +79,7 @@ namespace Dratara.Racs.Infrastructure.Tests
                     foreach (var type in source.GetSupportedObjectTypes().OrderBy(t => t.Order))
                     {
                         var command = commands.Create(type.Code, source);
-                        command.Error += e => errors.Add(e.Message);
+                        command.Error += e => errors.Add(type.Code + " " + e.Message);
                         command.Execute(CancellationToken.None);
                     }
 
@@ -98,7 +100,7 @@ namespace Dratara.Racs.Infrastructure.Tests
         }
     
         [Fact]
-        public void A_RACS_exports_configuration_is_imported_in_order_with_a_calendars_dates_and_a_controller_needs_a_known_network()
+        public void A_RACS_exports_configuration_is_imported_in_order_with_its_links_and_a_controller_needs_a_known_network()
         {
             var path = Path.GetTempFileName();
             File.WriteAllText(path, @"{ ""VersionInfo"": ""1.0.0.99999"",
@@ -106,12 +108,27 @@ namespace Dratara.Racs.Infrastructure.Tests
                 ""Calendars"": [ { ""Name"": ""Holidays"", ""DateList"": [ { ""Date"": ""2026-12-24T00:00:00"", ""StartDate"": ""2026-12-24T00:00:00"", ""EndDate"": ""2026-12-26T00:00:00"" } ] } ],
                 ""AccessControllers"": [ { ""Name"": ""Hall"", ""NetworkName"": ""Building B"" } ],
                 ""EventLogEntryCategories"": [ { ""Name"": ""Night"" } ],
+                ""Events"": [ { ""Code"": 4104, ""Name"": ""Cleaning started"", ""DefaultCategoryName"": ""Night"", ""IsUserEvent"": true } ],
+                ""EventLogFilters"": [ { ""Name"": ""Night events"", ""Categories"": [ ""Night"" ], ""Events"": [ 4104 ], ""Severities"": [ 2 ],
+                    ""AccessZone"": [], ""AlarmZone"": [], ""Assets"": [], ""AutomationPoints"": [], ""Controllers"": [], ""Doors"": [], ""FunctionKeys"": [], ""Groups"": [], ""Inputs"": [], ""Locations"": [], ""Networks"": [], ""Persons"": [], ""Points"": [], ""PointSources"": [], ""Sources"": [], ""Users"": [] } ],
+                ""TimeAttendanceModes"": [ { ""Name"": ""Lunch"", ""Code"": ""L"", ""KeypadShortcut"": 5 } ],
+                ""Schedules"": [ { ""Name"": ""Office hours"", ""Type"": 1, ""ScheduleDefault"": ""1"", ""DailySchedules"": [], ""Exceptions"": [] } ],
+                ""CustomFieldDefinitions"": [ { ""Name"": ""Badge colour"", ""Values"": [] } ],
+                ""AccessRights"": [ { ""Name"": ""Day shift"", ""FunctionGroupName"": ""Doors"", ""AccessRuleDataList"": [] } ],
+                ""AccessRightsGroups"": [ { ""Name"": ""Shifts"", ""Rightses"": [ ""Day shift"" ] } ],
+                ""FingerprintDevices"": [ { ""Name"": ""Reader 1"" } ],
+                ""Operators"": [ { ""Name"": ""guard1"", ""Roles"": [ ""Guards"" ] } ],
                 ""CctvDevices"": [ { ""Name"": ""Gate camera"" } ],
                 ""Roles"": [ { ""Name"": ""Guards"", ""CommandPermissions"": [] } ] }");
             using (var server = new ImportServer())
             {
                 try
                 {
+                    using (var context = server.ContextFactory.Create())
+                    {
+                        context.Add(new FunctionGroup { Name = "Doors" });
+                        context.SaveChanges();
+                    }
                     var services = new ServiceContainer();
                     services.AddService<IServerProxy>(server.ServerProxy);
                     var source = new RacsJsonImportSourceFactory().Create(new RacsJsonImportSourceParameters(path), services);
@@ -120,7 +137,7 @@ namespace Dratara.Racs.Infrastructure.Tests
                     foreach (var type in source.GetSupportedObjectTypes().OrderBy(t => t.Order))
                     {
                         var command = commands.Create(type.Code, source);
-                        command.Error += e => errors.Add(e.Message);
+                        command.Error += e => errors.Add(type.Code + " " + e.Message);
                         command.Execute(CancellationToken.None);
                     }
 
@@ -130,9 +147,65 @@ namespace Dratara.Racs.Infrastructure.Tests
                     var calendars = server.ServerProxy.GetService<ICalendarProxyService>();
                     var holidays = calendars.GetAllListItems().Single(c => c.Name == "Holidays");
                     Assert.Equal(new DateTime?[] { new DateTime(2026, 12, 26) }, calendars.GetCalendarEntries(holidays.ID).Select(e => e.EndDate));
-                    Assert.Contains(server.ServerProxy.GetService<IEventLogProxyService>().GetAllCategories(), c => c.Name == "Night");
+                    var eventLog = server.ServerProxy.GetService<IEventLogProxyService>();
+                    var night = eventLog.GetAllCategories().Single(c => c.Name == "Night");
+                    Assert.Equal(night.ID, eventLog.GetAllEvents().Single(e => e.Code == 4104).DefaultCategoryID);
+                    var filter = eventLog.GetAllFilters().Single(f => f.Name == "Night events");
+                    Assert.Equal("2", filter.Severities);
+                    Assert.Contains("Lunch", server.ServerProxy.GetService<ITimeAttendanceModeProxyService>().GetAllListItems().Select(m => m.Name));
+                    Assert.Contains("Office hours", server.ServerProxy.GetService<IScheduleProxyService>().GetAllListItems().Select(s => s.Name));
+                    Assert.Contains("Badge colour", server.ServerProxy.GetService<ICustomFieldDefinitionProxyService>().GetAllListItems().Select(d => d.Name));
+                    var rightsGroups = server.ServerProxy.GetService<IAccessRightsGroupProxyService>();
+                    var shifts = rightsGroups.GetAllListItems().Single(g => g.Name == "Shifts");
+                    Assert.Equal(new[] { "Day shift" }, rightsGroups.GetAssignedAccessRights(shifts.ID).Select(r => r.Name));
+                    Assert.Equal(new[] { "Reader 1" }, server.ServerProxy.GetService<IFingerprintDeviceProxyService>().GetAllListItems().Select(d => d.Name));
+                    var operators = server.ServerProxy.GetService<IOperatorProxyService>();
+                    var guard = operators.GetAllListItems().Single(o => o.Name == "guard1");
+                    Assert.Equal(new[] { "Guards" }, operators.GetRoles(guard.ID).Select(r => r.Name));
                     Assert.Equal(new[] { "Gate camera" }, server.ServerProxy.GetService<ICctvDeviceProxyService>().GetAllListItems().Select(d => d.Name));
                     Assert.Contains(server.ServerProxy.GetService<IRoleProxyService>().GetAllListItems(), r => r.Name == "Guards");
+                }
+                finally
+                {
+                    File.Delete(path);
+                }
+            }
+        }
+
+        [Fact]
+        public void An_import_keeps_a_system_events_own_texts_adds_only_user_events_and_keeps_a_schedules_type()
+        {
+            var path = Path.GetTempFileName();
+            File.WriteAllText(path, @"{ ""VersionInfo"": ""1.0.0.99999"",
+                ""EventLogEntryCategories"": [ { ""Name"": ""Night"" } ],
+                ""Events"": [ { ""Code"": 4001, ""Name"": ""Forced open"", ""DefaultCategoryName"": ""Night"" }, { ""Code"": 4002, ""Name"": ""Tamper"" } ],
+                ""Schedules"": [ { ""Name"": ""Office hours"", ""Type"": 1, ""ScheduleDefault"": ""1"", ""DailySchedules"": [], ""Exceptions"": [] } ] }");
+            using (var server = new ImportServer())
+            {
+                try
+                {
+                    var eventLog = server.ServerProxy.GetService<IEventLogProxyService>();
+                    eventLog.InsertEvent(new Event { Code = 4001, Name = "Door forced" });
+                    var schedules = server.ServerProxy.GetService<IScheduleProxyService>();
+                    schedules.Insert(new Schedule { Name = "Office hours", Type = 2 });
+                    var services = new ServiceContainer();
+                    services.AddService<IServerProxy>(server.ServerProxy);
+                    var source = new RacsJsonImportSourceFactory().Create(new RacsJsonImportSourceParameters(path), services);
+                    var commands = server.ServerProxy.GetService<IImportCommandFactory>();
+                    var errors = new List<string>();
+                    foreach (var type in new[] { ImportObjectTypes.EventLogEntryCategory, ImportObjectTypes.Event, ImportObjectTypes.Schedule })
+                    {
+                        var command = commands.Create(type.Code, source);
+                        command.Error += e => errors.Add(e.Message);
+                        command.Execute(CancellationToken.None);
+                    }
+
+                    var forced = eventLog.GetAllEvents().Single(e => e.Code == 4001);
+                    Assert.Equal("Door forced", forced.Name);
+                    Assert.Equal(eventLog.GetAllCategories().Single(c => c.Name == "Night").ID, forced.DefaultCategoryID);
+                    Assert.DoesNotContain(eventLog.GetAllEvents(), e => e.Code == 4002);
+                    Assert.Equal(2, schedules.GetAllListItems().Single(x => x.Name == "Office hours").Type);
+                    Assert.Equal(new[] { "ScheduleCannotUpdateType" }, errors);
                 }
                 finally
                 {

@@ -103,6 +103,7 @@ namespace Dratara.Racs.Infrastructure.Import
         private Event MapForUpdate(EventData eventData, Event eventInDb)
         {
             var updatedEvent = _eventMapper.Map(eventData);
+            updatedEvent.ID = eventInDb.ID;
             updatedEvent.DefaultCategoryID = GetCategoryIdWithLoggingErrorForUpdateOperation(eventData, eventInDb);
 
             // For system events only the category and the remaining mapped fields come from the
