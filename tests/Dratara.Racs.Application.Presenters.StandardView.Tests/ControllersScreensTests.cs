@@ -1,0 +1,239 @@
+using System;
+using System.ComponentModel;
+using System.Linq;
+using System.Net;
+using System.Windows.Forms;
+using DevExpress.XtraEditors;
+using DevExpress.XtraGrid;
+using MC16CommunicationServer;
+using Microsoft.Practices.Unity;
+using Microsoft.Practices.Unity.InterceptionExtension;
+using Dratara.Application.Presenters.Core;
+using Dratara.Application.Presenters.StandardView.Core;
+using Dratara.Application.Services.AuthorizationService;
+using Dratara.Application.Services.Core;
+using Dratara.Application.Services.Core.ServerProxy;
+using Dratara.Application.Services.Data;
+using Dratara.Domain.Common.Entities;
+using Dratara.Domain.Communication.Entities;
+using Dratara.Infrastructure.Configuration.Core;
+using Dratara.Infrastructure.Data.Core;
+using Dratara.Racs.Application.Presenters.StandardView.Common;
+using Dratara.Racs.Application.Services.Data;
+using Dratara.Racs.Application.Views.StandardView.Core;
+using Dratara.Racs.Domain.MainModule.Entities;
+using Dratara.Racs.DomainServices.CommunicationKeyChanger;
+using Dratara.Racs.Infrastructure.Data.EF.CodeFirst;
+using Dratara.Racs.Infrastructure.Data.Tests;
+using Xunit;
+
+namespace Dratara.Racs.Application.Presenters.StandardView.Tests
+{
+    /// <summary>
+    /// The controllers' device screens as the program joins them: their presenters on 059+062's views, the data services
+    /// and the MC16 communication the application registers, on a migrated database whose network the stand-in
+    /// communication server serves.
+    /// </summary>
+    public class ControllersScreensTests : IClassFixture<MigratedDatabase>, IDisposable
+    {
+        private class TestViewLoader : Dratara.Racs.Presentation.WindowsForms.Common.RacsBaseViewLoader
+        {
+            public string Error { get; private set; }
+
+            public override void ShowError(string message, string caption = null)
+            {
+                Error = message;
+            }
+        }
+
+        private readonly MigratedDatabase _database;
+        private readonly ServiceContainer _services = new ServiceContainer();
+        private readonly TestViewLoader _viewLoader = new TestViewLoader();
+        private readonly StandInCommunicationServer _server = new StandInCommunicationServer(IPAddress.Loopback);
+        private readonly IAccessControllerProxyService _controllers;
+        private readonly IServerProxy _serverProxy;
+
+        public ControllersScreensTests(MigratedDatabase database)
+        {
+            _database = database;
+            IUnityContainer container = new UnityContainer();
+            container.AddNewExtension<Interception>();
+            container.AddNewExtension<DataContextExtension>();
+            container.AddNewExtension<DataRepositoriesExtension>();
+            container.AddNewExtension<DataServicesExtension>();
+            container.AddNewExtension<AuthorizationServiceExtension>();
+            container.AddNewExtension<LicensingServiceExtension>();
+            container.AddNewExtension<MC16CommunicationExtension>();
+            container.RegisterInstance<IConfigurationManager>(database.ConfigurationManager);
+            container.RegisterType<IServerProxy, UnityServerProxy>(new ContainerControlledLifetimeManager());
+            container.RegisterType<ISessionManager, SessionManager>();
+            container.RegisterInstance<IDataContextFactory>(container.Resolve<IRacsDataContextFactory>());
+            container.RegisterInstance<IOperatorProxyService>(container.Resolve<IRacsOperatorsService>());
+            var serverProxy = container.Resolve<IServerProxy>();
+            _services.AddService<IServerProxy>(serverProxy);
+            _services.AddService<IViewLoader>(_viewLoader);
+            _services.AddService<IViewPresenterManager>(new RacsViewPresenterManager(_services, null));
+            _controllers = serverProxy.GetService<IAccessControllerProxyService>();
+            _serverProxy = serverProxy;
+        }
+
+        public void Dispose()
+        {
+            _server.Dispose();
+        }
+
+        /// <summary>A controller on a network that the stand-in server serves, which answers under the key given.</summary>
+        private AccessController AddController(string name, string storedKey, string controllersKey, out StandInController controller)
+        {
+            var server = new CommunicationServer { Name = name + " server", ServiceAddress = "127.0.0.1", ServicePort = _server.Port, IsActive = true };
+            var accessController = new AccessController
+            {
+                Name = name, Address = "127.0.0.1", AddressWithPort = "127.0.0.1:" + (7000 + Math.Abs(name.GetHashCode() % 1000)), CommunicationKey = storedKey
+            };
+            using (var context = _database.ContextFactory.Create())
+            {
+                context.Add(server);
+                context.SaveChanges();
+                accessController.Network = new Network { Name = name + " LAN", CommunicationServerID = server.ID };
+                context.Add(accessController);
+                context.SaveChanges();
+            }
+            controller = _server.AddController(accessController.AddressWithPort, controllersKey);
+            return accessController;
+        }
+
+        [Fact]
+        public void The_clock_dialog_sets_the_controller_to_the_time_entered()
+        {
+            var accessController = AddController("Clock", "C0FFEE", "C0FFEE", out var controller);
+            object result = null;
+            OnDialog(dialog =>
+            {
+                Find<CheckEdit>(dialog, "checkEdit_setDefaultValue").Checked = false;
+                Find<DateEdit>(dialog, "dateEdit_clockValue").DateTime = new DateTime(2026, 3, 1, 8, 30, 0);
+                Find<SimpleButton>(dialog, "btnOK").PerformClick();
+            });
+
+            new AccessControllerSetClockViewPresenter(_services, null).ShowDialog(r => result = r, new EditViewParameters { Id = accessController.ID });
+
+            Assert.Equal(EditViewDialogResult.Success, result);
+            Assert.Equal("2026-03-01 08:30:00", controller.Clock);
+        }
+
+        [Fact]
+        public void The_key_dialog_sends_a_key_given_twice_alike_and_stores_it_once_the_controller_took_it()
+        {
+            var accessController = AddController("Key", "C0FFEE", "C0FFEE", out var controller);
+            object result = null;
+            string keyAfterMismatch = null;
+            OnDialog(dialog =>
+            {
+                Find<TextEdit>(dialog, "txtCommunicationKey").Text = "ABCD";
+                Find<TextEdit>(dialog, "txtCommunicationKeyConfirmation").Text = "ABCE";
+                Find<SimpleButton>(dialog, "btnOK").PerformClick();
+                keyAfterMismatch = controller.CommunicationKey;
+                Find<TextEdit>(dialog, "txtCommunicationKeyConfirmation").Text = "ABCD";
+                Find<SimpleButton>(dialog, "btnOK").PerformClick();
+            });
+
+            new AccessControllerChangeKeyViewPresenter(_services, null).ShowDialog(r => result = r, new EditViewParameters { Id = accessController.ID });
+
+            Assert.Equal("C0FFEE", keyAfterMismatch);
+            Assert.Equal(EditViewDialogResult.Success, result);
+            Assert.Equal("ABCD", controller.CommunicationKey);
+            Assert.Equal("ABCD", _controllers.GetById(accessController.ID).CommunicationKey);
+        }
+
+        [Fact]
+        public void A_key_the_controller_refuses_is_shown_as_its_error_and_not_stored()
+        {
+            var accessController = AddController("Refusing", "C0FFEE", "BEEF", out var controller);
+            OnDialog(dialog =>
+            {
+                Find<TextEdit>(dialog, "txtCommunicationKey").Text = "ABCD";
+                Find<TextEdit>(dialog, "txtCommunicationKeyConfirmation").Text = "ABCD";
+                Find<SimpleButton>(dialog, "btnOK").PerformClick();
+                Find<SimpleButton>(dialog, "btnCancel").PerformClick();
+            });
+
+            new AccessControllerChangeKeyViewPresenter(_services, null).ShowDialog(r => { }, new EditViewParameters { Id = accessController.ID });
+
+            Assert.Equal("Wrong communication key.", _viewLoader.Error);
+            Assert.Equal("BEEF", controller.CommunicationKey);
+            Assert.Equal("C0FFEE", _controllers.GetById(accessController.ID).CommunicationKey);
+        }
+
+        [Fact]
+        public void The_key_list_gives_the_new_key_to_each_ticked_controller_and_shows_which_refused_it()
+        {
+            var taking = AddController("Taking", "C0FFEE", "C0FFEE", out var takingController);
+            var refusing = AddController("Refusing list", "C0FFEE", "BEEF", out _);
+            var skipped = AddController("Skipped", "C0FFEE", "C0FFEE", out var skippedController);
+            BindingList<ControllerChangeKeyViewData> rows = null;
+            OnDialog(dialog =>
+            {
+                rows = (BindingList<ControllerChangeKeyViewData>)Find<GridControl>(dialog, "gridControlControllers").DataSource;
+                rows.Single(row => row.ControllerID == skipped.ID).Enable = false;
+                Find<TextEdit>(dialog, "txtCommunicationKey").Text = "ABCD";
+                Find<TextEdit>(dialog, "txtCommunicationKeyConfirmation").Text = "ABCD";
+                Find<SimpleButton>(dialog, "btnSendNewKey").PerformClick();
+                Find<SimpleButton>(dialog, "btnClose").PerformClick();
+            }, "btnSendNewKey");
+
+            new AccessControllerChangeKeyListViewPresenter(_services, null).ShowDialog(r => { });
+
+            Assert.Equal(KeyChangeResult.KeyChanged, rows.Single(row => row.ControllerID == taking.ID).Status);
+            Assert.Equal("ABCD", takingController.CommunicationKey);
+            Assert.Equal("ABCD", _controllers.GetById(taking.ID).CommunicationKey);
+            var refused = rows.Single(row => row.ControllerID == refusing.ID);
+            Assert.Equal(KeyChangeResult.Error, refused.Status);
+            Assert.Equal("Wrong communication key.", refused.StatusDescription);
+            Assert.Equal("C0FFEE", _controllers.GetById(refusing.ID).CommunicationKey);
+            Assert.Equal("C0FFEE", skippedController.CommunicationKey);
+        }
+
+        [Fact]
+        public void The_initialization_stores_the_devices_the_controller_found_that_are_not_stored_yet()
+        {
+            var accessController = AddController("Initialized", "C0FFEE", "C0FFEE", out var controller);
+            controller.Devices[1] = "Reader 1";
+            controller.Devices[2] = "Expander 2";
+            var devices = _serverProxy.GetService<IDeviceService>();
+            devices.Insert(new Device { Name = "Reader 1", AccessControllerID = accessController.ID, InternalAddress = 1 });
+            object result = null;
+            OnDialog(dialog =>
+            {
+                Find<SimpleButton>(dialog, "btnStart").PerformClick();
+                Find<SimpleButton>(dialog, "btnClose").PerformClick();
+            }, "btnStart");
+
+            new ControllerInitializationViewPresenter(_services, null).ShowDialog(r => result = r, new ControllerInitializationViewParameters(accessController.ID));
+
+            Assert.Equal(StandardDialogResult.Success, result);
+            Assert.Equal(new[] { "1 Reader 1", "2 Expander 2" },
+                devices.GetByAccessControllerId(accessController.ID).OrderBy(d => d.InternalAddress).Select(d => d.InternalAddress + " " + d.Name));
+        }
+
+        /// <summary>Acts on the next dialog shown, once its button (OK) is on screen.</summary>
+        private static void OnDialog(Action<Form> act, string button = "btnOK")
+        {
+            var timer = new Timer { Interval = 50 };
+            timer.Tick += (s, e) =>
+            {
+                var dialog = System.Windows.Forms.Application.OpenForms.Cast<Form>().LastOrDefault(f => f.Visible && f.Modal);
+                if (dialog == null || Find<SimpleButton>(dialog, button) == null)
+                {
+                    return;
+                }
+                timer.Dispose();
+                act(dialog);
+            };
+            timer.Start();
+        }
+
+        private static T Find<T>(Control root, string name) where T : Control
+        {
+            return root.Controls.Find(name, true).OfType<T>().FirstOrDefault();
+        }
+    }
+}
