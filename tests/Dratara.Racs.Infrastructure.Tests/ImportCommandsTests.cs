@@ -9,7 +9,9 @@ using Dratara.Application.Services.Core.ServerProxy;
 using Dratara.Application.Services.Data;
 using Dratara.Racs.Application.Services.Data;
 using Dratara.Racs.Domain.MainModule.Entities;
+using Dratara.Domain.Common.Entities;
 using Dratara.Domain.EventLog.Entities;
+using Dratara.Racs.Infrastructure.Data.EF.CodeFirst.Repositories;
 using Dratara.Racs.Infrastructure.Data.Import;
 using Dratara.Racs.Infrastructure.Data.Import.Racs;
 using Dratara.Racs.Infrastructure.Data.Import.Racs.Csv;
@@ -206,6 +208,63 @@ namespace Dratara.Racs.Infrastructure.Tests
                     Assert.DoesNotContain(eventLog.GetAllEvents(), e => e.Code == 4002);
                     Assert.Equal(2, schedules.GetAllListItems().Single(x => x.Name == "Office hours").Type);
                     Assert.Equal(new[] { "ScheduleCannotUpdateType" }, errors);
+                }
+                finally
+                {
+                    File.Delete(path);
+                }
+            }
+        }
+
+        [Fact]
+        public void A_controllers_capabilities_devices_and_lines_are_imported_under_the_stored_controller()
+        {
+            var path = Path.GetTempFileName();
+            File.WriteAllText(path, @"{ ""VersionInfo"": ""1.0.0.99999"",
+                ""AccessControllers"": [ { ""Name"": ""Hall"", ""NetworkName"": ""LAN"", ""Capabilities"": { ""AccessPointsLimit"": 8 } } ],
+                ""Devices"": [ { ""Signature"": ""RS-1"", ""AccessControllerName"": ""Hall"", ""DeviceObjects"": [ { ""UniqueName"": ""IN1"", ""ObjectName"": ""Input 1"", ""ObjectKind"": 1 } ] } ],
+                ""Inputs"": [ { ""Name"": ""Door contact"", ""AccessControllerName"": ""Hall"", ""DeviceSignature"": ""RS-1"", ""DeviceObjectUniqueName"": ""IN1"" } ],
+                ""Outputs"": [ { ""Name"": ""Lock"", ""AccessControllerName"": ""Hall"" } ],
+                ""FunctionKeys"": [ { ""Name"": ""F1"", ""AccessControllerName"": ""Hall"" } ],
+                ""ControlCommands"": [ { ""Name"": ""Open all"", ""AccessControllerName"": ""Hall"" } ],
+                ""AutomationPointGroups"": [ { ""Name"": ""Lights"", ""AccessControllerName"": ""Hall"" } ] }");
+            using (var server = new ImportServer())
+            {
+                try
+                {
+                    var factory = server.ContextFactory;
+                    var controllerId = new AccessControllersService(new AccessControllersRepository(factory), null, null, factory)
+                        .Insert(new AccessController { Name = "Hall", Network = new Network { Name = "LAN" } });
+                    var services = new ServiceContainer();
+                    services.AddService<IServerProxy>(server.ServerProxy);
+                    var source = new RacsJsonImportSourceFactory().Create(new RacsJsonImportSourceParameters(path), services);
+                    var commands = server.ServerProxy.GetService<IImportCommandFactory>();
+                    var errors = new List<string>();
+                    foreach (var type in source.GetSupportedObjectTypes().OrderBy(t => t.Order))
+                    {
+                        var command = commands.Create(type.Code, source);
+                        command.Error += e => errors.Add(e.Message);
+                        command.Execute(CancellationToken.None);
+                    }
+
+                    Assert.Empty(errors);
+                    var controllers = server.ServerProxy.GetService<IAccessControllerProxyService>();
+                    using (var context = factory.Create())
+                    {
+                        var capabilities = context.Set<AccessControllerCapabilities>().Single();
+                        Assert.Equal(8, capabilities.AccessPointsLimit);
+                        Assert.Equal(capabilities.ID, controllers.GetById(controllerId).CapabilitiesID);
+                    }
+                    var devices = server.ServerProxy.GetService<IDeviceService>();
+                    var device = devices.GetByAccessControllerId(controllerId).Single();
+                    Assert.Equal("RS-1", device.Signature);
+                    var input = devices.GetDeviceObjectsByDeviceId(device.ID).Single();
+                    Assert.Equal("IN1", input.UniqueName);
+                    Assert.Equal(input.ID, controllers.GetAllInputs().Single(i => i.Name == "Door contact").DeviceObjectID);
+                    Assert.Equal(new[] { "Lock" }, controllers.GetAllOutputs().Select(o => o.Name));
+                    Assert.Equal(new[] { "F1" }, controllers.GetAllFunctionKeys().Select(k => k.Name));
+                    Assert.Equal(new[] { "Open all" }, controllers.GetAllControlCommands().Select(c => c.Name));
+                    Assert.Equal(new[] { "Lights" }, server.ServerProxy.GetService<IAutomationPointGroupProxyService>().GetAllListItems().Select(g => g.Name));
                 }
                 finally
                 {
