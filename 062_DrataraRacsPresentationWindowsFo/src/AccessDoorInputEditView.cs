@@ -46,9 +46,8 @@ namespace Dratara.Racs.Presentation.WindowsForms.Views
     protected override void OnViewLoad()
     {
       base.OnViewLoad();
-      // This runs after the base load. The cast is explicit and throws if the inner control's
-      // LayoutControl is not the Dratara LayoutControl type.
-      this.MatchViewToLayoutControlGroupsStates((Dratara.Presentation.WindowsForms.Common.Controls.LayoutControl) this._objectAssignedFunctionControl.LayoutControl);
+      // This runs after the base load.
+      this.MatchViewToLayoutControlGroupsStates(this._objectAssignedFunctionControl.LayoutControl);
     }
 
     private void LueFunctionEditValueChanged(object sender, EventArgs e)
@@ -136,12 +135,12 @@ namespace Dratara.Racs.Presentation.WindowsForms.Views
     }
 
     /// <summary>
-    /// alarmZoneInput is passed on as IObjectAssignedFunction. The control both fills its editors
+    /// alarmZoneInput is passed on as IEntityAssignedObject. The control both fills its editors
     /// and prepares the view after filling.
     /// </summary>
     public void FillControls(AccessDoorInput alarmZoneInput)
     {
-      this._objectAssignedFunctionControl.FillControlsAndPrepareViewAfterFilling((IObjectAssignedFunction) alarmZoneInput);
+      this._objectAssignedFunctionControl.FillControlsAndPrepareViewAfterFilling(alarmZoneInput);
     }
 
     public void FillInputs(List<Dratara.Racs.Domain.MainModule.Entities.Input> inputs)

@@ -96,7 +96,7 @@ namespace Dratara.Racs.Presentation.WindowsForms.Views
             // 
             // _objectAssignedFunctionControl
             // 
-            this._objectAssignedFunctionControl.AssignedObjectType = Dratara.Racs.Application.Views.StandardView.AssignedObjectType.ControlCommand;
+            this._objectAssignedFunctionControl.AssignedObjectType = Dratara.Racs.Presentation.WindowsForms.Views.AssignedObjectType.ControlCommand;
             this.controlIdExtender.SetControlId(this._objectAssignedFunctionControl, null);
             this._objectAssignedFunctionControl.Location = new System.Drawing.Point(2, 2);
             this._objectAssignedFunctionControl.Name = "_objectAssignedFunctionControl";

@@ -2,7 +2,7 @@ using Dratara.Domain.Core;
 
 namespace Dratara.Racs.Domain.MainModule.Entities
 {
-    public class AccessDoorControlCommand : EntityBase
+    public class AccessDoorControlCommand : EntityBase, IEntityAssignedObject
     {
         public int AccessDoorID { get; set; }
 
@@ -29,6 +29,13 @@ namespace Dratara.Racs.Domain.MainModule.Entities
         public int? ParameterValue { get; set; }
 
         public byte State { get; set; }
+
+        public byte LogicFunction { get; set; }
+
+        int IEntityAssignedObject.AssignedObjectID
+        {
+            get { return ControlCommandID; }
+        }
 
         /// <summary>
         /// A copy of this object whose own values can change without touching the original.

@@ -2,7 +2,7 @@ using Dratara.Domain.Core;
 
 namespace Dratara.Racs.Domain.MainModule.Entities
 {
-    public class AccessPointControlCommand : EntityBase
+    public class AccessPointControlCommand : EntityBase, IEntityAssignedObject
     {
         public int AccessPointID { get; set; }
 
@@ -15,6 +15,23 @@ namespace Dratara.Racs.Domain.MainModule.Entities
         public int? ParameterValue { get; set; }
 
         public byte State { get; set; }
+
+        public bool RaiseEvents { get; set; }
+
+        public byte LogicFunction { get; set; }
+
+        public bool AuthenticationRequired { get; set; }
+
+        public bool CheckAuthorizationForAccessPoint { get; set; }
+
+        public bool CheckAuthorizationForFunctionParameter { get; set; }
+
+        public bool CheckAuthorizationForObject { get; set; }
+
+        int IEntityAssignedObject.AssignedObjectID
+        {
+            get { return ControlCommandID; }
+        }
 
         /// <summary>
         /// A copy of this object whose own values can change without touching the original.

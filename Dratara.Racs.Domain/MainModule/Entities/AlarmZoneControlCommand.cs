@@ -2,7 +2,7 @@ using Dratara.Domain.Core;
 
 namespace Dratara.Racs.Domain.MainModule.Entities
 {
-    public class AlarmZoneControlCommand : EntityBase
+    public class AlarmZoneControlCommand : EntityBase, IEntityAssignedObject
     {
         public bool AuthenticationRequired { get; set; }
 
@@ -35,6 +35,13 @@ namespace Dratara.Racs.Domain.MainModule.Entities
         public int? ParameterValue { get; set; }
 
         public byte State { get; set; }
+
+        public byte LogicFunction { get; set; }
+
+        int IEntityAssignedObject.AssignedObjectID
+        {
+            get { return ControlCommandID; }
+        }
 
         /// <summary>
         /// A copy of this object whose own values can change without touching the original.

@@ -3,7 +3,7 @@ using Dratara.Domain.EventLog.Entities;
 
 namespace Dratara.Racs.Domain.MainModule.Entities
 {
-    public class ControlCommand : NamedEntityBase
+    public class ControlCommand : NamedEntityBase, ILogicDeviceObject
     {
         public AccessController AccessController { get; set; }
 
@@ -16,6 +16,11 @@ namespace Dratara.Racs.Domain.MainModule.Entities
         public int FunctionLimit { get; set; }
 
         public bool IsMultifunction { get; set; }
+
+        /// <summary>
+        /// How much of its use limit the object has taken, as the lookups of assigned objects show it (not stored).
+        /// </summary>
+        public object ObjectUsageLimitIndicator { get; set; }
 
         public bool RegisterEventOnUsed { get; set; }
 

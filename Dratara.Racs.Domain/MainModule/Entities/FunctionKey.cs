@@ -3,7 +3,7 @@ using Dratara.Domain.Common.Entities;
 using Dratara.Domain.Core;
 namespace Dratara.Racs.Domain.MainModule.Entities
 {
-    public class FunctionKey : NamedEntityBase
+    public class FunctionKey : NamedEntityBase, ILogicDeviceObject
     {
         public int? AccessControllerID { get; set; }
 
@@ -26,6 +26,11 @@ namespace Dratara.Racs.Domain.MainModule.Entities
         public bool IsMultifunction { get; set; }
 
         public int KeyCode { get; set; }
+
+        /// <summary>
+        /// How much of its use limit the object has taken, as the lookups of assigned objects show it (not stored).
+        /// </summary>
+        public object ObjectUsageLimitIndicator { get; set; }
 
         public int PressType { get; set; }
 

@@ -4,7 +4,7 @@ using Dratara.Domain.Core;
 
 namespace Dratara.Racs.Domain.MainModule.Entities
 {
-    public class Input : NamedEntityBase
+    public class Input : NamedEntityBase, ILogicDeviceObject
     {
         public int? AccessControllerID { get; set; }
 
@@ -27,6 +27,11 @@ namespace Dratara.Racs.Domain.MainModule.Entities
         public int? KeypadShortcut { get; set; }
 
         public string LcdMessage { get; set; }
+
+        /// <summary>
+        /// How much of its use limit the object has taken, as the lookups of assigned objects show it (not stored).
+        /// </summary>
+        public object ObjectUsageLimitIndicator { get; set; }
 
         public bool RegisterEventOnSwitchedOff { get; set; }
 

@@ -2,7 +2,7 @@ using Dratara.Domain.Core;
 
 namespace Dratara.Racs.Domain.MainModule.Entities
 {
-    public class PowerSupplyInput : EntityBase
+    public class PowerSupplyInput : EntityBase, IEntityAssignedObject
     {
         public int FunctionCode { get; set; }
 
@@ -15,6 +15,23 @@ namespace Dratara.Racs.Domain.MainModule.Entities
         public byte State { get; set; }
 
         public int PowerSupplyID { get; set; }
+
+        public bool RaiseEvents { get; set; }
+
+        public byte LogicFunction { get; set; }
+
+        public bool AuthenticationRequired { get; set; }
+
+        public bool CheckAuthorizationForAccessPoint { get; set; }
+
+        public bool CheckAuthorizationForFunctionParameter { get; set; }
+
+        public bool CheckAuthorizationForObject { get; set; }
+
+        int IEntityAssignedObject.AssignedObjectID
+        {
+            get { return InputID; }
+        }
 
         /// <summary>
         /// A copy of this object whose own values can change without touching the original.

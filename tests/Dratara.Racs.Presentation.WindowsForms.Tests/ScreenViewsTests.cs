@@ -1,0 +1,53 @@
+using System.Windows.Forms;
+using DevExpress.XtraEditors;
+using Dratara.Application.Presenters.Core;
+using Dratara.Application.Presenters.StandardView.Core;
+using Dratara.Domain.Common.Entities;
+using Dratara.Racs.Application.Presenters.StandardView;
+using Dratara.Racs.Application.Presenters.StandardView.Tests;
+using Dratara.Racs.Application.Services.Data;
+using Dratara.Racs.Domain.MainModule.Entities;
+using Xunit;
+using static Dratara.Racs.Application.Presenters.StandardView.Tests.AutomationScreensFixture;
+
+namespace Dratara.Racs.Presentation.WindowsForms.Tests
+{
+    /// <summary>
+    /// Views of 059+062 brought in with the controls they share, each driven by its real presenter on a migrated database.
+    /// </summary>
+    public class ScreenViewsTests : IClassFixture<AutomationScreensFixture>
+    {
+        private readonly AutomationScreensFixture _fixture;
+
+        public ScreenViewsTests(AutomationScreensFixture fixture)
+        {
+            _fixture = fixture;
+        }
+
+        [Fact]
+        public void A_doors_input_edit_dialog_shows_the_assigned_input_and_function_in_the_shared_control_and_stores_the_input_chosen()
+        {
+            var controller = _fixture.Store(new AccessController { Name = "Controller", Network = new Network { Name = "LAN" } });
+            var door = _fixture.Store(new AccessDoor { Name = "Door", AccessControllerID = controller.ID });
+            var contact = _fixture.Store(new Input { Name = "Door contact", AccessControllerID = controller.ID });
+            var button = _fixture.Store(new Input { Name = "Exit button", AccessControllerID = controller.ID });
+            var function = _fixture.Store(new Function { Code = 901, DisplayName = "Door open", CodeAndName = "901 Door open" });
+            var assigned = _fixture.Store(new AccessDoorInput { AccessDoorID = door.ID, InputID = contact.ID, FunctionCode = function.Code });
+            object shownInput = null, shownFunction = null;
+
+            var result = RunDialog(new AccessDoorInputEditViewPresenter(_fixture.Services(), null), new EditViewParameters { Id = assigned.ID }, view =>
+            {
+                Assert.IsType<Views.AccessDoorInputEditView>(view);
+                var control = Find<Views.ObjectAssignedFunctionControl>(view);
+                shownInput = control.LueAssignedObject.EditValue;
+                shownFunction = control.LueFunction.EditValue;
+                control.LueAssignedObject.EditValue = button.ID;
+                Find<SimpleButton>(view, "btnOK").PerformClick();
+            });
+
+            Assert.Equal(EditViewDialogResult.Success, result);
+            Assert.Equal(new object[] { contact.ID, function.Code }, new[] { shownInput, shownFunction });
+            Assert.Equal(button.ID, _fixture.ServerProxy.GetService<IAccessDoorProxyService>().GetAccessDoorInputById(assigned.ID).InputID);
+        }
+    }
+}
