@@ -223,6 +223,8 @@ namespace Dratara.Racs.Presentation.WindowsForms.Views
         public string GridColumnCheckAuthorizationForObjectCaption { get; set; }
         public string GridColumnParameterTypeCaption { get; set; }
         public string GridColumnParameterValueCaption { get; set; }
+
+        public string GridColumnLogicFunctionCaption { get; set; }
         #endregion INetworkControlCommandListViewLocalizableElements members
 
         /// <summary>

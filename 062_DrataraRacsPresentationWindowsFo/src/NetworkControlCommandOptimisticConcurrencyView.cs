@@ -305,6 +305,8 @@ namespace Dratara.Racs.Presentation.WindowsForms.Views
             }
         }
 
+        public string GridColumnLogicFunctionCaption { get; set; }
+
         protected override void Dispose(bool disposing)
         {
             // Only the designer container is disposed here; the two lookup items created in the

@@ -212,6 +212,8 @@ namespace Dratara.Racs.Presentation.WindowsForms.Views
 
         public string GridColumnParameterValueCaption { get; set; }
 
+        public string GridColumnLogicFunctionCaption { get; set; }
+
         #endregion
 
         #region Component Designer generated code

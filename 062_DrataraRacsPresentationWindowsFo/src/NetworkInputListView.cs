@@ -332,6 +332,8 @@ namespace Dratara.Racs.Presentation.WindowsForms.Views
             set;
         }
 
+        public string GridColumnLogicFunctionCaption { get; set; }
+
         #endregion
 
         #region Component Designer generated code

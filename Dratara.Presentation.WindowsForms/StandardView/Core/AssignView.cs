@@ -220,6 +220,16 @@ namespace Dratara.Presentation.WindowsForms.StandardView.Core
             (EventsHandler as IAssignViewEvents)?.OnAssignCommand();
         }
 
+        public virtual void OnSelectAllCommand()
+        {
+            (EventsHandler as IAssignViewEvents)?.OnSelectAllCommand();
+        }
+
+        public virtual void OnDeselectAllCommand()
+        {
+            (EventsHandler as IAssignViewEvents)?.OnDeselectAllCommand();
+        }
+
         public override void ClearControls()
         {
             gridView.ClearSelection();
@@ -232,6 +242,12 @@ namespace Dratara.Presentation.WindowsForms.StandardView.Core
         }
 
         #region IAssignView
+
+        IAssignViewEvents IAssignView.EventsHandler
+        {
+            get { return EventsHandler as IAssignViewEvents; }
+            set { EventsHandler = value; }
+        }
 
         public virtual object GetSelectedRowId()
         {

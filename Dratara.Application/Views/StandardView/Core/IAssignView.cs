@@ -7,6 +7,8 @@ namespace Dratara.Application.Views.StandardView.Core
     /// </summary>
     public interface IAssignView : IDialog
     {
+        new IAssignViewEvents EventsHandler { get; set; }
+
         object GetSelectedRowId();
 
         object[] GetSelectedRowIds();
