@@ -49,5 +49,25 @@ namespace Dratara.Racs.Presentation.WindowsForms.Tests
             Assert.Equal(new object[] { contact.ID, function.Code }, new[] { shownInput, shownFunction });
             Assert.Equal(button.ID, _fixture.ServerProxy.GetService<IAccessDoorProxyService>().GetAccessDoorInputById(assigned.ID).InputID);
         }
+
+        [Fact]
+        public void A_persons_credential_assign_dialog_gives_the_person_every_free_credential_selected_and_leaves_held_ones()
+        {
+            var anna = _fixture.Store(new AccessUserPerson { Name = "Anna" });
+            var bob = _fixture.Store(new AccessUserPerson { Name = "Bob" });
+            var free = _fixture.Store(new AccessCredential { Name = "Card 1" });
+            var held = _fixture.Store(new AccessCredential { Name = "Card 2", AccessUserGlobalID = bob.GlobalID });
+
+            var result = RunDialog(new AccessUserPersonAccessCredentialAssignViewPresenter(_fixture.Services(), null), new AssignViewParameters { Id = anna.ID }, view =>
+            {
+                Assert.IsType<Common.Views.AccessUserPersonAccessCredentialAssignView>(view);
+                Find<SimpleButton>(view, "btnSelectAll").PerformClick();
+                Find<SimpleButton>(view, "btnOK").PerformClick();
+            });
+
+            var credentials = _fixture.ServerProxy.GetService<IAccessCredentialProxyService>();
+            Assert.Equal(AssignViewDialogResult.Success, result);
+            Assert.Equal(new int?[] { anna.GlobalID.Value, bob.GlobalID.Value }, new[] { credentials.GetById(free.ID).AccessUserGlobalID, credentials.GetById(held.ID).AccessUserGlobalID });
+        }
     }
 }

@@ -6,7 +6,7 @@ namespace Dratara.Infrastructure.Cctv.Persistance
     /// Base of the stored CCTV objects: their key and who changed them last. This library sits
     /// below the domain model, so it has its own base of the same shape.
     /// </summary>
-    public abstract class CctvEntityBase
+    public abstract class CctvEntityBase : IConcurrencyAffectedObject
     {
         protected CctvEntityBase()
         {

@@ -1,6 +1,8 @@
+using Dratara.Infrastructure.Data.Concurrency.OptimisticConcurrency;
+
 namespace Dratara.Domain.EventLog.Entities
 {
-    public class Event
+    public class Event : IConcurrencyAffectedObject
     {
         /// <summary>
         /// The stored row (the catalogue is read by its code).

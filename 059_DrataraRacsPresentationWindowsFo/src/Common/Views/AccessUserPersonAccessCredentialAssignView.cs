@@ -7,6 +7,7 @@ using System.Linq;
 using DevExpress.XtraEditors;
 using DevExpress.XtraGrid.Columns;
 using Dratara.Application.Commands;
+using Dratara.Application.Views.StandardView.Core;
 using Dratara.Infrastructure.Data.Concurrency;
 using Dratara.Infrastructure.Utils;
 using Dratara.Presentation.Utils.Extensions;

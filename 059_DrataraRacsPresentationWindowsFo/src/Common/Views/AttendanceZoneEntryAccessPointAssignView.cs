@@ -10,6 +10,7 @@ using Dratara.Racs.Application.Views.StandardView.Common;
 using Dratara.Racs.Domain.MainModule.Collections;
 using Dratara.Racs.Domain.MainModule.Entities;
 using Dratara.Application.Commands;
+using Dratara.Application.Views.StandardView.Core;
 using Dratara.Presentation.Utils.Helpers;
 
 namespace Dratara.Racs.Presentation.WindowsForms.Common.Views
