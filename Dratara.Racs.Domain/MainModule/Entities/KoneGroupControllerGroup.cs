@@ -11,7 +11,7 @@ namespace Dratara.Racs.Domain.MainModule.Entities
         public int VirtualControllerID { get; set; }
 
 
-        public ICollection<object> Controllers { get; set; }
+        public ICollection<KoneGroupControllerController> Controllers { get; set; }
 
         public bool EnableGroupControllerInterface { get; set; }
 
