@@ -372,6 +372,12 @@ namespace Dratara.Racs.Presentation.WindowsForms.Views
 					lueControlCommand.Properties.Columns[1].Caption = value;
 			}
 		}
+
+		public string ComboBoxControlCommandColumnUsageLimitCaption { get; set; }
+
+		public string ComboBoxParameterNullText { get; set; }
+
+		public string LabelLogicFunction { get; set; }
 		public string ComboBoxFunctionColumnNameCaption
 		{
 			set

@@ -343,6 +343,12 @@ namespace Dratara.Racs.Presentation.WindowsForms.Views
             }
         }
 
+        public string ComboBoxControlCommandColumnUsageLimitCaption { get; set; }
+
+        public string ComboBoxParameterNullText { get; set; }
+
+        public string LabelLogicFunction { get; set; }
+
         public string ComboBoxFunctionColumnNameCaption
         {
             set
