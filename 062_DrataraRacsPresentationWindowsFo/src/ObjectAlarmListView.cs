@@ -566,7 +566,7 @@ namespace Dratara.Racs.Presentation.WindowsForms.Views
             btnSecurityScenario.ButtonStyle = BarButtonStyle.Default;
         }
 
-        public void SetOpenSecurityScenarioButtonMulti(List<(int scenarioId, string scenarioName)> alarmRelatedSecurityScenarios)
+        public void SetOpenSecurityScenarioButtonMulti(List<(int Id, string Name)> alarmRelatedSecurityScenarios)
         {
             btnSecurityScenario.ButtonStyle = BarButtonStyle.DropDown;
             btnSecurityScenario.ActAsDropDown = true;

@@ -133,6 +133,24 @@ namespace Dratara.Presentation.Utils.Extensions
             return column;
         }
 
+        public static GridColumn AllowMove(this GridColumn column, bool allowMove)
+        {
+            column.OptionsColumn.AllowMove = allowMove;
+            return column;
+        }
+
+        public static GridColumn AllowFilter(this GridColumn column, bool allowFilter)
+        {
+            column.OptionsFilter.AllowFilter = allowFilter;
+            return column;
+        }
+
+        public static GridColumn AllowShowHide(this GridColumn column, bool allowShowHide)
+        {
+            column.OptionsColumn.AllowShowHide = allowShowHide;
+            return column;
+        }
+
         public static GridColumn Printable(this GridColumn column, bool printable)
         {
             column.OptionsColumn.Printable = printable ? DefaultBoolean.True : DefaultBoolean.False;

@@ -88,16 +88,30 @@ namespace Dratara.Racs.Application.Presenters.StandardView.Tests
         }
 
         [Fact]
-        public void AnObjectsAlarmsAreReadInTheirTimeRangeAndOnlyACancellableOneIsCancelled()
+        public void AnObjectsAlarmsOfTheLastHourAreListedAndTheFocusedOneIsConfirmed()
         {
             var now = System.DateTime.Now;
-            var cancellable = _fixture.Store(new Alarm { ObjectType = 1042, ObjectID = 7, LoggedOn = now.AddMinutes(-5), CanBeCancelled = true });
-            var fixedAlarm = _fixture.Store(new Alarm { ObjectType = 1042, ObjectID = 7, LoggedOn = now.AddMinutes(-10) });
-            _fixture.Store(new Alarm { ObjectType = 1042, ObjectID = 7, LoggedOn = now.AddDays(-2) });
-            _fixture.Store(new Alarm { ObjectType = 1042, ObjectID = 8, LoggedOn = now });
-            var alarms = _fixture.ServerProxy.GetService<IAlarmProxyService>();
+            var door = _fixture.Store(new AccessDoor { Name = "Store room door" }).ID;
+            var recent = _fixture.Store(new Alarm { ObjectType = 1042, ObjectID = door, LoggedOn = now.AddMinutes(-5), EventDisplayName = "Door forced" });
+            _fixture.Store(new Alarm { ObjectType = 1042, ObjectID = door, LoggedOn = now.AddDays(-2), EventDisplayName = "Door held" });
+            _fixture.Store(new Alarm { ObjectType = 1042, ObjectID = door + 1, LoggedOn = now, EventDisplayName = "Other door" });
 
-            Assert.Equal(new[] { cancellable.ID, fixedAlarm.ID }, alarms.GetObjectAlarms(1042, 7, now.AddHours(-1), null).Select(a => a.ID));
+            var presenter = new ObjectAlarmListViewPresenter(_fixture.Services(), "1042");
+            RunDialog(presenter, new EditViewParameters { Id = door }, view =>
+            {
+                // the first row is the grid's filter row
+                Assert.Equal(new[] { "Door forced" }, ScreensHost.Column(view, "Event Display Name").Skip(1));
+                presenter.OnConfirmAlarmClicked();
+            });
+            Assert.True(_fixture.ServerProxy.GetService<IAlarmProxyService>().GetObjectAlarms(1042, door, now.AddHours(-1), null).Single(a => a.ID == recent.ID).Confirmed);
+        }
+
+        [Fact]
+        public void OnlyACancellableAlarmIsCancelled()
+        {
+            var cancellable = _fixture.Store(new Alarm { LoggedOn = System.DateTime.Now, CanBeCancelled = true });
+            var fixedAlarm = _fixture.Store(new Alarm { LoggedOn = System.DateTime.Now });
+            var alarms = _fixture.ServerProxy.GetService<IAlarmProxyService>();
             Assert.True(alarms.CancelAlarm(cancellable.ID).Canceled);
             Assert.False(alarms.CancelAlarm(fixedAlarm.ID).Canceled);
         }

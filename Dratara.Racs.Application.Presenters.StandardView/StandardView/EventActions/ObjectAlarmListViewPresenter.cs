@@ -33,9 +33,9 @@ namespace Dratara.Racs.Application.Presenters.StandardView
         protected override bool FillView()
         {
             DialogView.InitGridColumnsAndSorting();
-            DialogView.FillOperators(Services.Data<IOperatorProxyService>().GetAllListItems().Select(o => new ListItem { ID = o.ID, Name = o.Name }).ToList());
+            DialogView.FillOperators(Services.Data<IOperatorProxyService>().GetAllListItems().Select(o => new ListItem { ID = o.ID, Name = o.Name, Value = o.ID.ToString() }).ToList());
             DialogView.ShowCancelAlarmButton();
-            DialogView.SaveInfoAboutOperatorPermissionForFurtherUse(true, false, false);
+            DialogView.SaveInfoAboutOperatorPermissionForFurtherUse(true, false, true);
             return this.Try(FillAlarms);
         }
 
@@ -43,7 +43,7 @@ namespace Dratara.Racs.Application.Presenters.StandardView
         {
             var view = DialogView;
             var alarms = Alarms.GetObjectAlarms(ObjectType, EditedRowId, view.SelectedFilteringStartTime, view.SelectedFilteringEndTime);
-            view.FillEventLevels(alarms.GroupBy(a => a.EventLevel).Select(g => new ListItem { ID = g.Key, Name = g.First().EventNotifyLevelName }).ToList());
+            view.FillEventLevels(alarms.GroupBy(a => a.EventLevel).Select(g => new ListItem { ID = g.Key, Name = g.First().EventNotifyLevelName, Value = g.Key.ToString() }).ToList());
             view.FillControls(alarms);
             view.RefreshEnablementOfButtons();
         }

@@ -13,7 +13,7 @@ namespace DevExpress.LookAndFeel
     public enum TouchUIMode { Default, True, False }
 
     /// <summary>The skin and style settings of a control, or the application's defaults.</summary>
-    public class UserLookAndFeel : IDisposable, DevExpress.Skins.ISkinProvider
+    public class UserLookAndFeel : IDisposable, DevExpress.Skins.ISkinProvider, DevExpress.Utils.Svg.ISvgPaletteProvider
     {
         static UserLookAndFeel defaultLookAndFeel;
         string skinName;

@@ -184,6 +184,8 @@ namespace DevExpress.XtraGrid.Views.Base
         /// <summary>How many rows are shown (after filtering).</summary>
         public int RowCount { get { EnsureData(); return rows.Count; } }
         public int DataRowCount => RowCount;
+        /// <summary>True when the view shows no rows.</summary>
+        public bool IsEmpty => RowCount == 0;
         public int SelectedRowsCount { get { EnsureData(); return rows.Count(selected.Contains); } }
 
         public int FocusedRowHandle
