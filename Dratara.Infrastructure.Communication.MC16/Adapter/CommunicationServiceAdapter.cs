@@ -73,6 +73,11 @@ namespace Dratara.Infrastructure.Communication.MC16.Adapter
                 newCommunicationKey, operatorId));
         }
 
+        public DiscoverControllersResult DiscoverControllers()
+        {
+            return Execute<DiscoverControllersResult>(_commandsFactory.CreateDiscoverControllersCommand());
+        }
+
         public CommunicationCommandResult ExecuteRemoteCommand(string controllerAddress, string communicationKey, short objectType, int objectId,
             short functionCode, int functionParameter, int? credentialId, bool raiseEvents, int operatorId)
         {

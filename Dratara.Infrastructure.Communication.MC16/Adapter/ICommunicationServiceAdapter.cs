@@ -27,6 +27,8 @@ namespace Dratara.Infrastructure.Communication.MC16.Adapter
         CommunicationCommandResult ChangeCommunicationKey(string controllerAddress, string communicationKey, string newCommunicationKey,
             int operatorId);
 
+        DiscoverControllersResult DiscoverControllers();
+
         CommunicationCommandResult ExecuteRemoteCommand(string controllerAddress, string communicationKey, short objectType, int objectId,
             short functionCode, int functionParameter, int? credentialId, bool raiseEvents, int operatorId);
     }

@@ -52,6 +52,14 @@ namespace Dratara.Infrastructure.Communication.MC16.Commands
         }
 
         /// <summary>
+        /// Asks the server for the controllers it reaches: a command to no controller (no address, no key).
+        /// </summary>
+        public CommunicationCommand CreateDiscoverControllersCommand()
+        {
+            return new CommunicationCommand("DiscoverControllers", string.Empty, string.Empty);
+        }
+
+        /// <summary>
         /// A function run on an object of the controller (by its system object code and id), for a credential or none (an
         /// empty line).
         /// </summary>

@@ -26,6 +26,8 @@ namespace Dratara.Infrastructure.Communication.MC16.Commands
         CommunicationCommand CreateChangeCommunicationKeyCommand(string controllerAddress, string communicationKey, string newCommunicationKey,
             int operatorId);
 
+        CommunicationCommand CreateDiscoverControllersCommand();
+
         CommunicationCommand CreateExecuteRemoteCommandCommand(string controllerAddress, string communicationKey, short objectType, int objectId,
             short functionCode, int functionParameter, int? credentialId, bool raiseEvents, int operatorId);
     }

@@ -4,7 +4,8 @@
 // command's code, the controller's address with port and communication key, and the command's
 // arguments, one a line. It answers ACK, NACK or ERROR and a text on the next lines, from its
 // table of controllers (AddController): their devices, output lines, mode,
-// clock, communication key and the remote commands run on their objects.
+// clock, communication key and the remote commands run on their objects. DiscoverControllers, a command to
+// no controller, lists them all (address with port and signature).
 using System;
 using System.Collections.Generic;
 using System.IO;
@@ -78,7 +79,11 @@ namespace MC16CommunicationServer
 
             StandInController controller;
             lock (_controllers)
+            {
+                if (request[1] == "DiscoverControllers")
+                    return "ACK\n" + string.Join("\n", _controllers.Select(c => c.Key + "\t" + c.Value.Signature));
                 _controllers.TryGetValue(request[2], out controller);
+            }
             if (controller == null)
                 return "ERROR\nThe controller " + request[2] + " does not answer.";
 
@@ -106,6 +111,8 @@ namespace MC16CommunicationServer
         }
 
         public string CommunicationKey { get; set; }
+
+        public string Signature { get; set; }
 
         public string Mode { get; set; }
 

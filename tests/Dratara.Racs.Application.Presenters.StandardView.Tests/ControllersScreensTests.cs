@@ -24,6 +24,7 @@ using Dratara.Presentation.WindowsForms.Core.ServicesCache;
 using Dratara.Racs.Application.Services.Images;
 using Dratara.Racs.Application.Presenters.StandardView.Common;
 using Dratara.Racs.Application.Services.Data;
+using Dratara.Racs.Application.Views.StandardView.Common;
 using Dratara.Racs.Application.Views.StandardView.Core;
 using Dratara.Racs.Domain.MainModule.Entities;
 using Dratara.Racs.DomainServices.CommunicationKeyChanger;
@@ -243,6 +244,29 @@ namespace Dratara.Racs.Application.Presenters.StandardView.Tests
 
             Assert.Equal(EditViewDialogResult.Success, result);
             Assert.Equal(new[] { "1042/" + door.ID + ": 4711(" + door.ID + ")" }, controller.RemoteCommands);
+        }
+
+        [Fact]
+        public void The_discovery_lists_the_controllers_the_server_finds_and_adding_them_stays_behind_the_licence()
+        {
+            var stored = AddController("Discovered", "C0FFEE", "C0FFEE", out _);
+            _server.AddController("127.0.0.1:7999", "BEEF").Signature = "MC16 new";
+            CheckableAccessController[] offered = null;
+            OnDialog(dialog =>
+            {
+                offered = ((System.Collections.IList)Find<GridControl>(dialog, "gridControl").DataSource).Cast<CheckableAccessController>().ToArray();
+                Find<SimpleButton>(dialog, "btnSelectAll").PerformClick();
+                Find<SimpleButton>(dialog, "btnOK").PerformClick();
+                Find<SimpleButton>(dialog, "btnCancel").PerformClick();
+            });
+
+            new AccessControllerDiscoveryViewPresenter(_services, null).ShowDialog(r => { },
+                new AccessControllerDiscoveryViewParameters(0, true) { Id = stored.NetworkID.Value });
+
+            Assert.Equal(new[] { stored.AddressWithPort + " Stored", "127.0.0.1:7999 " },
+                offered.Select(c => c.Address + " " + c.Status).OrderByDescending(c => c.StartsWith(stored.AddressWithPort)));
+            Assert.StartsWith("The licence allows 0 object(s)", _viewLoader.Error);
+            Assert.Single(_controllers.GetByNetworkId(stored.NetworkID.Value));
         }
 
         /// <summary>Acts on the next dialog shown, once its button (OK) is on screen.</summary>
