@@ -1,6 +1,7 @@
 using System;
 using Dratara.Application.Presenters.Core;
 using Dratara.Application.Presenters.StandardView.Core;
+using Dratara.Application.Services.Core.ServerProxy;
 using Dratara.Application.Views.StandardView.Core;
 using Dratara.Domain.Core;
 using Dratara.Infrastructure.Data.Concurrency;
@@ -13,11 +14,11 @@ namespace Dratara.Racs.Application.Presenters.StandardView
     /// Base of the edit dialogs of one kind of object: reads the object, fills the dialog, and
     /// stores a copy changed by what the operator entered. When another operator changed the
     /// object meanwhile, the concurrency dialog shows the three versions; then the dialog shows the
-    /// stored one.
+    /// stored one (or ends, where CloseAfterOverwrite, once that dialog stored the edited one).
     /// </summary>
     public abstract class EntityEditViewPresenter<TView, TEntity> : EditViewPresenter<TView>
         where TView : class, IEditView
-        where TEntity : EntityBase
+        where TEntity : class
     {
         private TEntity _modified;
 
@@ -29,9 +30,32 @@ namespace Dratara.Racs.Application.Presenters.StandardView
         /// <summary>The object as read.</summary>
         protected TEntity Original { get; private set; }
 
+        /// <summary>The object as edited (after OK or Apply).</summary>
+        protected TEntity Modified
+        {
+            get { return _modified; }
+        }
+
+        /// <summary>True where the dialog ends once its concurrency dialog stored the edited object.</summary>
+        protected virtual bool CloseAfterOverwrite
+        {
+            get { return false; }
+        }
+
+        protected T GetProxyService<T>()
+        {
+            return Services.GetService<IServerProxy>().GetService<T>();
+        }
+
         protected abstract TEntity GetEntity(int id);
 
         protected abstract void FillControls(TEntity entity);
+
+        /// <summary>The copy of the object that takes the dialog's values (an entity's own copy by default).</summary>
+        protected virtual TEntity CopyOf(TEntity entity)
+        {
+            return (TEntity)(object)((EntityBase)(object)entity).Clone<EntityBase>();
+        }
 
         /// <summary>Puts the dialog's values into the copy of the object.</summary>
         protected abstract void ReadControls(TEntity entity);
@@ -66,7 +90,7 @@ namespace Dratara.Racs.Application.Presenters.StandardView
 
         protected override ValidationResult Validate()
         {
-            _modified = Original.Clone<TEntity>();
+            _modified = CopyOf(Original);
             ReadControls(_modified);
             return (_modified as NamedEntityBase)?.GetValidationResult() ?? new ValidationResult();
         }
@@ -80,6 +104,7 @@ namespace Dratara.Racs.Application.Presenters.StandardView
         protected override EditViewDialogResult UpdateDataInDatasource()
         {
             var modified = _modified;
+            this.SetUpdatedBy(modified);
             try
             {
                 UpdateEntity(Original, modified, false);
@@ -113,6 +138,12 @@ namespace Dratara.Racs.Application.Presenters.StandardView
             presenter.ShowDialog(r => result = (OptimisticConcurrencyViewDialogResult)r,
                 new OptimisticConcurrencyViewParameters<TEntity> { Original = Original, Current = modified, Stored = GetEntity(EditedRowId) }, View);
             var stored = GetEntity(EditedRowId);
+            if (result == OptimisticConcurrencyViewDialogResult.Reload && CloseAfterOverwrite
+                && (presenter as IOptimisticConcurrencyOverwritingPresenter)?.Overwritten == true)
+            {
+                Original = stored ?? modified;
+                return EditViewDialogResult.Success;
+            }
             if (result == OptimisticConcurrencyViewDialogResult.Reload && stored != null)
             {
                 Original = stored;

@@ -1,0 +1,236 @@
+using System.Linq;
+using System.Windows.Forms;
+using DevExpress.XtraEditors;
+using Dratara.Application.Presenters.Core;
+using Dratara.Application.Services.Core.ServerProxy;
+using Dratara.Domain.Common.Entities;
+using Dratara.Domain.EventLog.Entities;
+using Dratara.Infrastructure.Cctv.Persistance;
+using Dratara.Racs.Application.Presenters.StandardView.Common;
+using Dratara.Racs.Application.Services.Data;
+using Dratara.Racs.Application.Services.SystemMonitore;
+using Dratara.Racs.Application.Views.StandardView.Common;
+using Dratara.Racs.Domain.MainModule.Entities;
+using Dratara.Racs.Domain.MainModule.Enumerations;
+using Dratara.Racs.Infrastructure.Data.Tests;
+using Xunit;
+
+namespace Dratara.Racs.Application.Presenters.StandardView.Tests
+{
+    /// <summary>
+    /// The monitors on the WinForms views, the application's data services, the event log's notifier and a
+    /// migrated database.
+    /// </summary>
+    public class MonitorsScreensTests : IClassFixture<MigratedDatabase>
+    {
+        private readonly MigratedDatabase _database;
+
+        public MonitorsScreensTests(MigratedDatabase database)
+        {
+            _database = database;
+        }
+
+        [Fact]
+        public void TheEntryMonitorListsItsZonesPointsAndShowsThePersonOfAnEventLoggedByTheControllerOfAnEntryPointOnly()
+        {
+            var services = ScreensHost.CreateServices(_database);
+            var gateController = new AccessController { Name = "Gate controller", Network = new Network { Name = "Gate LAN" } };
+            var yardController = new AccessController { Name = "Yard controller", Network = new Network { Name = "Yard LAN" } };
+            var gate = new AccessPoint { Name = "Main gate", AccessController = gateController };
+            var yard = new AccessPoint { Name = "Yard door", AccessController = yardController };
+            var zone = new AttendanceZone { Name = "Factory" };
+            var staff = new AccessUserGroup { Name = "Staff" };
+            _database.Save(gate, yard, zone, staff);
+            var anna = new AccessUserPerson { Name = "Anna Smith", GroupID = staff.ID };
+            var bob = new AccessUserPerson { Name = "Bob Jones", GroupID = staff.ID };
+            _database.Save(anna, bob);
+            var zones = services.GetService<IServerProxy>().GetService<IAttendanceZoneProxyService>();
+            zones.AssignEntryPoints(zones.GetById(zone.ID), new[] { gate.ID });
+
+            var notifier = new EventLogChangesNotifier { ContextFactory = () => _database.ContextFactory };
+            notifier.Poll();
+            var presenter = new EntryMonitorViewPresenter(services, null) { EventLog = notifier };
+            presenter.ShowView(ShowMode.Document, new AccessPreviewViewParameters(zone.ID) { Id = zone.ID });
+            notifier.Stop();
+            var view = (Control)presenter.View;
+            try
+            {
+                ScreensHost.Pump();
+                var entryPoints = (System.Collections.Generic.IList<AccessPoint>)ScreensHost.Find<DevExpress.XtraGrid.GridControl>(view, "gridControlEntryPoints").DataSource;
+                Assert.Equal(new[] { "Main gate" }, entryPoints.Select(p => p.Name));
+
+                _database.Save(new EventLogEntry { LoggedOn = System.DateTime.Now, EventName = "Access granted", ControllerID = yardController.ID, PersonID = bob.ID });
+                _database.Save(new EventLogEntry { LoggedOn = System.DateTime.Now, EventName = "Access granted", ControllerID = gateController.ID, PersonID = anna.ID });
+                _database.Save(new EventLogEntry { LoggedOn = System.DateTime.Now, EventName = "Access granted", ControllerID = yardController.ID, PersonID = bob.ID });
+                notifier.Poll();
+                ScreensHost.Pump();
+                Assert.Equal(new[] { "Anna Smith", "Staff", "Main gate", "Access granted" }, new[]
+                {
+                    ScreensHost.Find<TextEdit>(view, "txtEventUserName").Text, ScreensHost.Find<TextEdit>(view, "txtEventUserGroup").Text,
+                    ScreensHost.Find<TextEdit>(view, "txtEventSourcePoint").Text, ScreensHost.Find<TextEdit>(view, "txtEventType").Text
+                });
+            }
+            finally
+            {
+                view.FindForm().Close();
+            }
+        }
+
+        [Fact]
+        public void TheCctvMonitorListsTheStoredChannelsAndAChannelWhoseDriverIsMissingLeavesItsTileFreeAndInError()
+        {
+            var services = ScreensHost.CreateServices(_database);
+            var device = new CctvDevice { Name = "Yard camera", Provider = "Driver not installed", Address = "127.0.0.1", Port = 1 };
+            _database.Save(device);
+            _database.Save(new CctvDeviceChannel { CctvDeviceID = device.ID, ChannelID = "1", Name = "Gate" },
+                new CctvDeviceChannel { CctvDeviceID = device.ID, ChannelID = "2", Name = "Removed", Missed = true });
+
+            var presenter = new CctvDeviceChannelsMonitorViewPresenter(services, null)
+            {
+                EventLog = new EventLogChangesNotifier { ContextFactory = () => _database.ContextFactory }
+            };
+            presenter.ShowView(ShowMode.Document);
+            presenter.EventLog.Stop();
+            var view = (ICctvDeviceChannelsMonitorView)presenter.View;
+            try
+            {
+                ScreensHost.Pump();
+                var channels = ((System.Collections.Generic.IEnumerable<CctvDeviceChannelViewInfo>)ScreensHost.Find<DevExpress.XtraGrid.GridControl>((Control)view, "gridControlCctvDevices").DataSource).ToList();
+                Assert.Equal(new[] { "Gate" }, channels.Where(c => c.Device.ID == device.ID).Select(c => c.ChannelDescription));
+
+                presenter.OnPlayOnFirstFreeOrTopLeftDocument(channels.Single(c => c.Device.ID == device.ID)).Wait();
+                ScreensHost.Pump();
+                Assert.Equal(4, view.GetFreeDocumentsCount);
+                Assert.NotNull(presenter.LastException);
+            }
+            finally
+            {
+                ((Control)view).FindForm().Close();
+            }
+        }
+
+        [Fact]
+        public void TheHotelRoomsMonitorShowsEachRoomWithItsFlagsUnknownAndARoomStoredLaterAtTheNextEventLogEntry()
+        {
+            var services = ScreensHost.CreateServices(_database);
+            var controller = new AccessController { Name = "Hotel controller", Network = new Network { Name = "Hotel LAN" } };
+            var room101 = new AccessPoint { Name = "Room 101", AccessController = controller };
+            _database.Save(room101);
+            var notifier = new EventLogChangesNotifier { ContextFactory = () => _database.ContextFactory };
+            notifier.Poll();
+
+            var presenter = new HotelRoomsMonitorViewPresenter(services, null) { EventLog = notifier };
+            presenter.ShowView(ShowMode.Document);
+            notifier.Stop();
+            var view = (Control)presenter.View;
+            try
+            {
+                ScreensHost.Pump();
+                System.Collections.Generic.IList<HotelRoomObjectState> Rows() =>
+                    (System.Collections.Generic.IList<HotelRoomObjectState>)ScreensHost.Find<DevExpress.XtraGrid.GridControl>(view, "gridControl1").DataSource;
+                var row = Rows().Single(r => r.AccessPointID == room101.ID);
+                Assert.Equal(HotelRoomFlagState.Unknown, row.DoNotDisturb);
+
+                var room102 = new AccessPoint { Name = "Room 102", AccessControllerID = controller.ID };
+                _database.Save(room102);
+                _database.Save(new EventLogEntry { LoggedOn = System.DateTime.Now, EventName = "Configuration changed" });
+                notifier.Poll();
+                ScreensHost.Pump();
+                Assert.Contains(Rows(), r => r.AccessPointID == room102.ID);
+            }
+            finally
+            {
+                view.FindForm().Close();
+            }
+        }
+
+        /// <summary>A view of the interface that no WinForms view stands for yet: answers its getters from the values given and keeps the calls.</summary>
+        private class RecordedView : System.Runtime.Remoting.Proxies.RealProxy
+        {
+            private readonly System.Collections.Generic.IDictionary<string, object> _values;
+            public readonly System.Collections.Generic.List<System.Tuple<string, object[]>> Calls = new System.Collections.Generic.List<System.Tuple<string, object[]>>();
+
+            public RecordedView(System.Type viewType, System.Collections.Generic.IDictionary<string, object> values)
+                : base(viewType)
+            {
+                _values = values;
+            }
+
+            public override System.Runtime.Remoting.Messaging.IMessage Invoke(System.Runtime.Remoting.Messaging.IMessage message)
+            {
+                var call = (System.Runtime.Remoting.Messaging.IMethodCallMessage)message;
+                var method = (System.Reflection.MethodInfo)call.MethodBase;
+                Calls.Add(System.Tuple.Create(method.Name, call.Args));
+                object value = null;
+                if (method.Name.StartsWith("get_") && !_values.TryGetValue(method.Name.Substring(4), out value) && method.ReturnType.IsValueType)
+                    value = System.Activator.CreateInstance(method.ReturnType);
+                return new System.Runtime.Remoting.Messaging.ReturnMessage(value, null, 0, call.LogicalCallContext, call);
+            }
+
+            public object[] Last(string name) => Calls.Last(c => c.Item1 == name).Item2;
+        }
+
+        [Fact]
+        public void TheAttendanceMonitorPutsEachPersonInOrOutByTheLastEntryAtTheZonesPointsAndMovesThemAsNewEntriesCome()
+        {
+            var services = ScreensHost.CreateServices(_database);
+            var gateController = new AccessController { Name = "Office gate controller", Network = new Network { Name = "Office LAN" } };
+            var exitController = new AccessController { Name = "Office exit controller", Network = new Network { Name = "Office LAN 2" } };
+            var gate = new AccessPoint { Name = "Office gate", AccessController = gateController };
+            var exit = new AccessPoint { Name = "Office exit", AccessController = exitController };
+            var zone = new AttendanceZone { Name = "Office" };
+            _database.Save(gate, exit, zone);
+            var carol = new AccessUserPerson { Name = "Carol White" };
+            var dave = new AccessUserPerson { Name = "Dave Brown" };
+            _database.Save(carol, dave);
+            var zones = services.GetService<IServerProxy>().GetService<IAttendanceZoneProxyService>();
+            zones.AssignEntryPoints(zones.GetById(zone.ID), new[] { gate.ID });
+            zones.AssignExitPoints(zones.GetById(zone.ID), new[] { exit.ID });
+            var morning = new System.DateTime(2026, 3, 2, 8, 0, 0);
+            _database.Save(new EventLogEntry { LoggedOn = morning, EventName = "Access granted", ControllerID = gateController.ID, PersonID = carol.ID },
+                new EventLogEntry { LoggedOn = morning, EventName = "Access granted", ControllerID = gateController.ID, PersonID = dave.ID },
+                new EventLogEntry { LoggedOn = morning.AddHours(1), EventName = "Access granted", ControllerID = exitController.ID, PersonID = dave.ID });
+            var notifier = new EventLogChangesNotifier { ContextFactory = () => _database.ContextFactory };
+            notifier.Poll();
+
+            var recorded = new RecordedView(typeof(IAttendanceMonitorView), new System.Collections.Generic.Dictionary<string, object>
+            {
+                { "SelectedAttendanceZoneId", (int?)zone.ID }, { "IsMonitoringMode", true }
+            });
+            var presenter = new AttendanceMonitorViewPresenter(services, zone.ID.ToString()) { EventLog = notifier };
+            presenter.AttachView((Dratara.Application.Views.Core.IBaseView)recorded.GetTransparentProxy(), new AccessPreviewViewParameters(zone.ID) { Id = zone.ID }, null);
+            presenter.OnLoaded();
+            notifier.Stop();
+            string[] Names(object list) => ((System.Collections.Generic.IEnumerable<AttendanceMonitorListItem>)list).Select(i => i.UserName).ToArray();
+            Assert.Equal(new[] { "Carol White" }, Names(recorded.Last("FillInUsers")[0]));
+            Assert.Equal(new[] { "Dave Brown" }, Names(recorded.Last("FillOutUsers")[0]));
+
+            _database.Save(new EventLogEntry { LoggedOn = morning.AddHours(2), EventName = "Access granted", ControllerID = exitController.ID, PersonID = carol.ID });
+            notifier.Poll();
+            Assert.Equal("Carol White", ((AttendanceMonitorListItem)recorded.Last("AddOutUser")[0]).UserName);
+            Assert.Equal(new object[] { 0 }, recorded.Last("SetInUsersCount"));
+            Assert.Equal(new object[] { 2 }, recorded.Last("SetOutUsersCount"));
+        }
+
+        [Fact]
+        public void TheVideoPlayerAsksForTheLinksOffsetsAroundTheMomentAndWithoutARecordingOffersNothingToSave()
+        {
+            var services = ScreensHost.CreateServices(_database);
+            var device = new CctvDevice { Name = "Lobby camera", Provider = "Driver not installed", Address = "127.0.0.1", Port = 1 };
+            _database.Save(device);
+            var link = new VideoLink { Name = "Lobby video", DeviceID = device.ID, DeviceChannel = "1", BackOffset = 10, ForwardOffset = 20 };
+            _database.Save(link);
+            var moment = new System.DateTime(2026, 3, 2, 9, 0, 0);
+
+            var presenter = new VideoPlayerViewPresenter(services, null);
+            Assert.True(ScreensHost.RunDialog(() => presenter.ShowDialog(r => { }, new CctvLinkMediaViewParameters(link.ID, moment)), dialog =>
+            {
+                var view = ScreensHost.Find<Racs.Presentation.WindowsForms.Common.Views.WMPVideoPlayerView>(dialog);
+                Assert.Equal(new[] { moment.AddSeconds(-10).TimeOfDay, moment.AddSeconds(20).TimeOfDay }, new[] { view.StartDateTime.TimeOfDay, view.EndDateTime.TimeOfDay });
+                Assert.False(ScreensHost.Find<SimpleButton>(dialog, "btnSave").Enabled);
+                Assert.NotNull(presenter.LastException);
+                ScreensHost.Find<SimpleButton>(dialog, "btnClose").PerformClick();
+            }));
+        }
+    }
+}

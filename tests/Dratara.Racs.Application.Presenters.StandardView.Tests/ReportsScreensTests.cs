@@ -1,0 +1,261 @@
+using System;
+using System.Collections.Generic;
+using System.Drawing;
+using System.Drawing.Imaging;
+using System.IO;
+using System.Linq;
+using Dratara.Application.Presenters.Core;
+using Dratara.Application.Presenters.StandardView.Core;
+using Dratara.Domain.Common.Entities;
+using Dratara.Domain.Core;
+using Dratara.Domain.EventLog.Entities;
+using Dratara.Infrastructure.GraphicsMap.Persistance;
+using Dratara.Racs.Application.Services.Data;
+using Dratara.Racs.Application.Views.StandardView;
+using Dratara.Racs.Domain.MainModule.Dto;
+using Dratara.Racs.Domain.MainModule.Entities;
+using Castle.DynamicProxy;
+using Dratara.Application.Views.StandardView.Common;
+using Dratara.Racs.Application.Views.StandardView.Common;
+using Xunit;
+using static Dratara.Racs.Application.Presenters.StandardView.Tests.AutomationScreensFixture;
+
+namespace Dratara.Racs.Application.Presenters.StandardView.Tests
+{
+    /// <summary>
+    /// The reports, the zones' occupancy, the entry wizard and the map editor and monitor: their presenters on the
+    /// views of 059+062, reading and storing through the data services.
+    /// </summary>
+    public class ReportsScreensTests : IClassFixture<AutomationScreensFixture>
+    {
+        private readonly AutomationScreensFixture _fixture;
+
+        public ReportsScreensTests(AutomationScreensFixture fixture)
+        {
+            _fixture = fixture;
+        }
+
+        private IObjectMapProxyService Maps => _fixture.ServerProxy.GetService<IObjectMapProxyService>();
+
+        private static byte[] Picture()
+        {
+            using (var bitmap = new Bitmap(64, 64))
+            using (var stream = new MemoryStream())
+            {
+                bitmap.Save(stream, ImageFormat.Png);
+                return stream.ToArray();
+            }
+        }
+
+        [Fact]
+        public void The_map_editor_shows_the_placed_objects_as_dropped_and_ok_stores_the_map_s_elements()
+        {
+            var zone = _fixture.Store(new AttendanceZone { Name = "Hall" });
+            var map = _fixture.Store(new ObjectMap { Name = "Plan", MapSource = Picture(), MapBackgroundType = MapBackgroundType.Raster,
+                BackgroundRenderMode = (byte)MapBackgroundRenderMode.SingleImage });
+            Maps.UpdateElements(map.ID, new List<ObjectMapElement>
+            {
+                ObjectMapElement.CreateNew(0, (short)RacsSystemObjectCodes.AttendanceZone, zone.ID, 10, 20, 0, null, "Hall", false, 16, null, null, null, 0)
+            }, false);
+            var presenter = new ObjectMapElementsEditViewPresenter(_fixture.Services(), map.ID.ToString());
+            IList<MapEditorTreeElement> tree = null;
+
+            var result = RunDialog(presenter, new EditViewParameters { Id = map.ID }, view =>
+            {
+                tree = ((IObjectMapElementsEditView)view).TreeElements;
+                presenter.OnOkCommand();
+            });
+
+            Assert.Equal(EditViewDialogResult.Success, result);
+            var zoneNodes = tree.Where(n => n.ObjectCode == (short)RacsSystemObjectCodes.AttendanceZone && n.ObjectID == zone.ID).ToList();
+            Assert.True(zoneNodes.Single(n => !n.IsArea).AlreadyDropped);
+            Assert.False(zoneNodes.Single(n => n.IsArea).AlreadyDropped);
+            var stored = Maps.GetElements(map.ID).Single();
+            Assert.Equal(zone.ID, stored.ObjectID);
+            Assert.Equal(10, stored.PositionX);
+        }
+    
+        [Fact]
+        public void A_zone_holds_the_persons_whose_last_passage_went_in_and_its_limit_the_rest()
+        {
+            var reset = _fixture.Store(new Schedule { Name = "Midnight" });
+            var zone = new AccessZone
+            {
+                Name = "Office", OccupancyUpperLimit = 5, AccessController = new AccessController { Name = "Office controller", Network = new Network { Name = "Office LAN" } },
+                OccupancyResetScheduleID = reset.ID, PassbackResetScheduleID = reset.ID, PassbackActivityScheduleID = reset.ID,
+                CredentialUseRemainingResetScheduleID = reset.ID, CredentialDaysRemainingResetScheduleID = reset.ID, CredentialAbsenteeTimeResetScheduleID = reset.ID
+            };
+            var passage = new Event { Code = 601, Name = "Passage" };
+            using (var context = _fixture.ContextFactory.Create())
+            {
+                context.AddRange(zone, passage);
+                context.SaveChanges();
+                var entry = new AccessPoint { Name = "Office in", EntryToID = zone.ID };
+                var exit = new AccessPoint { Name = "Office out", ExitFromID = zone.ID };
+                context.AddRange(entry, exit);
+                context.SaveChanges();
+                // 1 stays in, 2 goes in and out, 3 only leaves (logged before the log began)
+                foreach (var (person, point, hour) in new[] { (1, entry, 8), (2, entry, 9), (2, exit, 10), (3, exit, 11) })
+                {
+                    context.Add(new EventLogEntry { PersonID = person, AccessPointID = point.ID, LoggedOn = new DateTime(2026, 3, 1, hour, 0, 0), Event = passage });
+                }
+                context.SaveChanges();
+            }
+
+            var occupancy = _fixture.ServerProxy.GetService<IAccessZoneProxyService>().GetOccupancy(zone.AccessControllerID.Value).Single();
+
+            Assert.Equal("Office", occupancy.AccessZoneName);
+            Assert.Equal(1, occupancy.OccupancyCounter);
+            Assert.Equal(4, occupancy.AvailableValue);
+        }
+    
+        /// <summary>
+        /// A view whose WinForms view waits for controls no file holds (the entry wizard's, the map monitor's): answers
+        /// what it is given and keeps the arguments of its last calls.
+        /// </summary>
+        private class RecordingView : IInterceptor
+        {
+            public readonly Dictionary<string, object> Values = new Dictionary<string, object>();
+            public readonly List<string> Calls = new List<string>();
+            public readonly Dictionary<string, object[]> Arguments = new Dictionary<string, object[]>();
+
+            public T As<T>() => (T)new ProxyGenerator().CreateInterfaceProxyWithoutTarget(typeof(T), this);
+
+            public void Intercept(IInvocation invocation)
+            {
+                var name = invocation.Method.Name;
+                Calls.Add(name + (name == "AppendSavingDataError" ? ":" + invocation.Arguments[0] : ""));
+                Arguments[name] = invocation.Arguments;
+                if (name.StartsWith("get_") && Values.TryGetValue(name.Substring(4), out var value))
+                {
+                    invocation.ReturnValue = value;
+                }
+                else if (invocation.Method.ReturnType.IsValueType && invocation.Method.ReturnType != typeof(void))
+                {
+                    invocation.ReturnValue = Activator.CreateInstance(invocation.Method.ReturnType);
+                }
+            }
+        }
+
+        [Fact]
+        public void The_entry_wizard_opens_on_the_controller_s_entry_type_and_its_storing_page_shows_the_licence_refusing_the_door()
+        {
+            var controller = _fixture.Store(new AccessController { Name = "Front controller", Network = new Network { Name = "Front LAN" } });
+            var view = new RecordingView();
+            view.Values["AccessDoorName"] = "Front";
+            var presenter = new Common.EntryCreateWizardViewPresenter(_fixture.Services(), null);
+            presenter.AttachView(view.As<IEntryCreateWizardView>(),
+                new Common.EntryCreateWizardViewParameters(controller.ID), null);
+            presenter.OnLoaded();
+            Assert.Contains("GoToPage", view.Calls);
+
+            presenter.OnStepChanged(8);
+
+            // no licence here: it allows no doors
+            Assert.Contains(view.Calls, c => c.StartsWith("AppendSavingDataError:") && c.Contains("AccessDoor"));
+            Assert.Contains("SetCurrentPageError", view.Calls);
+            Assert.Empty(_fixture.ServerProxy.GetService<IAccessDoorProxyService>().GetByControllerId(controller.ID));
+        }
+
+        [Fact]
+        public void The_entry_wizard_keeps_the_door_page_until_the_door_is_named()
+        {
+            var view = new RecordingView();
+            var presenter = new Common.EntryCreateWizardViewPresenter(_fixture.Services(), null);
+            presenter.AttachView(view.As<IEntryCreateWizardView>(),
+                null, null);
+            presenter.OnStepChanged(2);
+
+            Assert.False(presenter.OnStepChanging(3));
+            Assert.True(presenter.OnStepChanging(1));
+            view.Values["AccessDoorName"] = "Back";
+            Assert.True(presenter.OnStepChanging(3));
+        }
+    
+        [Fact]
+        public void The_map_monitor_shows_the_first_map_with_its_elements_and_a_map_s_element_double_clicked_opens_that_map()
+        {
+            var first = _fixture.Store(new ObjectMap { Name = "First floor", MapSource = Picture(), MapBackgroundType = MapBackgroundType.Raster });
+            var second = _fixture.Store(new ObjectMap { Name = "Second floor", MapSource = Picture(), MapBackgroundType = MapBackgroundType.Raster });
+            Maps.UpdateElements(first.ID, new List<ObjectMapElement>
+            {
+                ObjectMapElement.CreateNew(0, (short)RacsSystemObjectCodes.GraphicMap, second.ID, 1, 2, 0, null, null, true, 16, null, null, null, 0)
+            }, false);
+            var view = new RecordingView();
+            var presenter = new ObjectMapMonitoringViewPresenter(_fixture.Services(), null);
+            presenter.AttachView(view.As<IObjectMapMonitoringView>(), null, null);
+            presenter.OnLoaded();
+            var shownFirst = ((IList<ObjectMap>)view.Arguments["FillMaps"][0]).First().ID;
+            var elements = (IList<ObjectMapElement>)view.Arguments["FillMapElements"][0];
+            Assert.Equal(Maps.GetElements(shownFirst).Select(e => e.ObjectID), elements.Select(e => e.ObjectID));
+
+            var element = new RecordingView();
+            element.Values["ObjectType"] = (short)RacsSystemObjectCodes.GraphicMap;
+            element.Values["ObjectId"] = second.ID;
+            view.Values["SelectedMapElement"] = element.As<IMapElement>();
+            presenter.OnMapElementDoubleClicked();
+
+            Assert.Equal(second.ID, view.Arguments["SetSelectedRowId"][0]);
+            Assert.Empty((IList<ObjectMapElement>)view.Arguments["FillMapElements"][0]);
+        }
+    
+        [Fact]
+        public void The_attendance_report_pairs_each_person_s_entries_and_exits_and_finds_the_day_s_first_entry_and_last_exit()
+        {
+            var zone = _fixture.Store(new AttendanceZone { Name = "Workshop" });
+            var person = _fixture.Store(new AccessUserPerson { Name = "Eva Kral", FirstName = "Eva", LastName = "Kral" });
+            var entry = _fixture.Store(new AccessPoint { Name = "Workshop in" });
+            var exit = _fixture.Store(new AccessPoint { Name = "Workshop out" });
+            var zones = _fixture.ServerProxy.GetService<IAttendanceZoneProxyService>();
+            zones.AssignEntryPoints(zone, new[] { entry.ID });
+            zones.AssignExitPoints(zone, new[] { exit.ID });
+            var passage = new Event { Code = 602, Name = "Passage" };
+            using (var context = _fixture.ContextFactory.Create())
+            {
+                foreach (var (point, hour) in new[] { (entry, 8), (exit, 10), (entry, 11) })
+                {
+                    context.Add(new EventLogEntry { PersonID = person.ID, AccessPointID = point.ID, LoggedOn = new DateTime(2026, 4, 1, hour, 0, 0), Event = passage });
+                }
+                context.SaveChanges();
+            }
+            var view = new RecordingView();
+            var presenter = new AttendanceReportViewPresenter(_fixture.Services(), null);
+            presenter.AttachView(view.As<IAttendanceReportView>(), null, null);
+            presenter.OnLoaded();
+            view.Values["AttendanceZoneId"] = (int?)zone.ID;
+            view.Values["StartDate"] = (DateTime?)new DateTime(2026, 4, 1);
+            presenter.OnLoadCommand();
+            Assert.Contains("ShowValidatingErrors", view.Calls);
+            Assert.DoesNotContain("FillControls", view.Calls);
+
+            view.Values["EndDate"] = (DateTime?)new DateTime(2026, 4, 1);
+            presenter.OnLoadCommand();
+            var report = ((IEnumerable<UserAttendanceReport>)view.Arguments["FillControls"][0]).Single();
+            Assert.Equal(TimeSpan.FromHours(2), report.TotalTime);
+            Assert.Equal(new[] { 2, 1, 1 }, new[] { report.EntryCount, report.ExitCount, report.DaysCount });
+
+            presenter.OnFirstLastReportCommand();
+            var day = ((IList<FirstLastReportData>)view.Arguments["ShowFirstLastReport"][0]).Single();
+            Assert.Equal(new DateTime(2026, 4, 1, 8, 0, 0), day.FirstEntry);
+            Assert.Equal(new DateTime(2026, 4, 1, 10, 0, 0), day.LastExit);
+        }
+    
+        [Fact]
+        public void The_detailed_users_report_lists_each_person_with_the_rights_assigned()
+        {
+            var person = _fixture.Store(new AccessUserPerson { Name = "Ivo Novak" });
+            var rights = _fixture.ServerProxy.GetService<IAccessRightsProxyService>();
+            var rightsId = rights.Insert(new AccessRights { Name = "Lab", Enable = true });
+            _fixture.ServerProxy.GetService<IAccessUserPersonProxyService>().AssignAccessRights(person.ID,
+                new List<AssignedRightesData> { new AssignedRightesData { RightsID = rightsId, ActivationTime = DateTime.Today, ExpiryTime = DateTime.Today.AddDays(1) } });
+            var view = new RecordingView();
+            var presenter = new AccessUsersDetailedReportViewPresenter(_fixture.Services(), null);
+            presenter.AttachView(view.As<Common.IAccessUsersDetailedReportView>(), null, null);
+
+            presenter.OnLoaded();
+
+            var row = ((List<Common.AccessUserPersonWithRightsViewData>)view.Arguments["FillControls"][0]).Single(r => r.Person.ID == person.ID);
+            Assert.Equal(rightsId, row.AccessRights.Single().AccessRightsID);
+        }
+    }
+}
