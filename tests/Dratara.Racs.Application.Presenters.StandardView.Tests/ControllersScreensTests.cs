@@ -57,6 +57,7 @@ namespace Dratara.Racs.Application.Presenters.StandardView.Tests
         private readonly StandInCommunicationServer _server = new StandInCommunicationServer(IPAddress.Loopback);
         private readonly IAccessControllerProxyService _controllers;
         private readonly IServerProxy _serverProxy;
+        private static int _lastPort;
 
         public ControllersScreensTests(MigratedDatabase database)
         {
@@ -95,7 +96,7 @@ namespace Dratara.Racs.Application.Presenters.StandardView.Tests
             var server = new CommunicationServer { Name = name + " server", ServiceAddress = "127.0.0.1", ServicePort = _server.Port, IsActive = true };
             var accessController = new AccessController
             {
-                Name = name, Address = "127.0.0.1", AddressWithPort = "127.0.0.1:" + (7000 + Math.Abs(name.GetHashCode() % 1000)), CommunicationKey = storedKey
+                Name = name, Address = "127.0.0.1", AddressWithPort = "127.0.0.1:" + (7000 + ++_lastPort), CommunicationKey = storedKey
             };
             using (var context = _database.ContextFactory.Create())
             {
@@ -250,7 +251,7 @@ namespace Dratara.Racs.Application.Presenters.StandardView.Tests
         public void The_discovery_lists_the_controllers_the_server_finds_and_adding_them_stays_behind_the_licence()
         {
             var stored = AddController("Discovered", "C0FFEE", "C0FFEE", out _);
-            _server.AddController("127.0.0.1:7999", "BEEF").Signature = "MC16 new";
+            _server.AddController("127.0.0.1:6999", "BEEF").Signature = "MC16 new";
             CheckableAccessController[] offered = null;
             OnDialog(dialog =>
             {
@@ -263,7 +264,7 @@ namespace Dratara.Racs.Application.Presenters.StandardView.Tests
             new AccessControllerDiscoveryViewPresenter(_services, null).ShowDialog(r => { },
                 new AccessControllerDiscoveryViewParameters(0, true) { Id = stored.NetworkID.Value });
 
-            Assert.Equal(new[] { stored.AddressWithPort + " Stored", "127.0.0.1:7999 " },
+            Assert.Equal(new[] { stored.AddressWithPort + " Stored", "127.0.0.1:6999 " },
                 offered.Select(c => c.Address + " " + c.Status).OrderByDescending(c => c.StartsWith(stored.AddressWithPort)));
             Assert.StartsWith("The licence allows 0 object(s)", _viewLoader.Error);
             Assert.Single(_controllers.GetByNetworkId(stored.NetworkID.Value));
