@@ -31,11 +31,6 @@ namespace Dratara.Racs.Application.Presenters.StandardView
             return Organizations.GetUserGroups(masterId);
         }
 
-        protected override int GetId(OrganizationAccessUserGroup item)
-        {
-            return item.ID;
-        }
-
         protected override int GetObjectId(OrganizationAccessUserGroup item)
         {
             return item.AccessUserGroupID;
@@ -55,10 +50,6 @@ namespace Dratara.Racs.Application.Presenters.StandardView
         protected override IAssignViewPresenter CreateAssignViewPresenter()
         {
             return new OrganizationAccessUserGroupAssignViewPresenter(Services, null);
-        }
-
-        public void OnTestCommand()
-        {
         }
     }
 }
