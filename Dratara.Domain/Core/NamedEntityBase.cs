@@ -39,7 +39,7 @@ namespace Dratara.Domain.Core
         public void Validate()
         {
             var result = GetValidationResult();
-            if (!result.IsValid)
+            if (result.HasErrors())
             {
                 throw new ValidationException(EntityValidationLocalization.ObjectIsNotValid, result);
             }

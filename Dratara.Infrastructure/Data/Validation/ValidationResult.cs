@@ -16,9 +16,12 @@ namespace Dratara.Infrastructure.Data.Validation
             get { return _validationInformations; }
         }
 
-        public bool IsValid
+        /// <summary>
+        /// True when no error names the property.
+        /// </summary>
+        public bool IsValid(string propertyName)
         {
-            get { return !HasErrors(); }
+            return GetPropertyValidationErrorMessage(propertyName).Length == 0;
         }
 
         public void Add(ValidationInfo validationInfo)

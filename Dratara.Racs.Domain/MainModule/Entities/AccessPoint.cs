@@ -115,7 +115,13 @@ namespace Dratara.Racs.Domain.MainModule.Entities
 
         public bool OccupancyUpperLimitEnforced { get; set; }
 
-        public static object PropertyNames { get; set; }
+        /// <summary>
+        /// The property names a validation result names.
+        /// </summary>
+        public static class PropertyNames
+        {
+            public const string TwoUsers = nameof(AccessPoint.TwoUsers);
+        }
 
         public bool PublicZone { get; set; }
 
