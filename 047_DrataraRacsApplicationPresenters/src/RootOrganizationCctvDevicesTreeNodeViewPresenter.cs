@@ -151,7 +151,7 @@ namespace Dratara.Racs.Application.Presenters.TreeView
 				OrganizationCctvDevice organizationCctvDeviceById = service2.GetOrganizationCctvDeviceById(LastAddedRowId);
 				NodeData = new TreeNodeData
 				{
-					Caption = ((NamedEntityBase)organizationCctvDeviceById.CctvDevice).Name.PrefixWith(organizationCctvDeviceById.ID),
+					Caption = organizationCctvDeviceById.CctvDevice.Name.PrefixWith(organizationCctvDeviceById.ID),
 					ChildNodesCount = 0,
 					Id = organizationCctvDeviceById.ID,
 					ImageKey = "camera",
@@ -187,7 +187,7 @@ namespace Dratara.Racs.Application.Presenters.TreeView
 					{
 						// Captions are prefixed with the device id, while each node's Id is the
 						// assignment record id.
-						Caption = ((NamedEntityBase)organizationCctvDevice.CctvDevice).Name.PrefixWith(organizationCctvDevice.CctvDeviceID),
+						Caption = organizationCctvDevice.CctvDevice.Name.PrefixWith(organizationCctvDevice.CctvDeviceID),
 						ChildNodesCount = 0,
 						Id = ((EntityBase)organizationCctvDevice).ID,
 						ImageKey = "camera",
@@ -243,7 +243,7 @@ namespace Dratara.Racs.Application.Presenters.TreeView
 			((IDialogPresenter)organizationCctvDeviceAssignViewPresenter).ShowDialog(AssignDialogResultCallback, new AssignViewParameters
 			{
 				Id = num
-			}, (IBaseViewPresenter)null);
+			}, (Dratara.Application.Views.Core.IBaseView)null);
 			// Relies on the dialog callback having run before ShowDialog returns; otherwise the
 			// result from the previous dialog is read.
 			if (_modalAssignViewResult == AssignViewDialogResult.Success)

@@ -951,7 +951,7 @@ namespace Dratara.Racs.Presentation.WindowsForms.Views
                     // judged by the first test that matches.
                     if (nodeData.Entity is Device)
                     {
-                        if ((nodeData.Entity as Device).State == Dratara.Domain.Common.Entities.ObjectState.Deleted)
+                        if ((nodeData.Entity as Device).State == (byte)Dratara.Domain.Common.Entities.DeviceState.Deleted)
                         {
                             // Deleted devices stay in the tree and are shown in italic with a
                             // strikeout, built from the DevExpress default font. A new Font object
@@ -961,7 +961,7 @@ namespace Dratara.Racs.Presentation.WindowsForms.Views
                     }
                     else if (nodeData.Entity is DeviceObject)
                     {
-                        if ((nodeData.Entity as DeviceObject).State == Dratara.Domain.Common.Entities.ObjectState.Deleted)
+                        if ((nodeData.Entity as DeviceObject).State == (byte)Dratara.Domain.Common.Entities.DeviceState.Deleted)
                         {
                             // Same styling as for a deleted Device, so deleted devices and deleted
                             // device objects look the same.

@@ -3,6 +3,7 @@ using System.Windows.Forms;
 using DevExpress.XtraTreeList;
 using Microsoft.Practices.Unity;
 using Microsoft.Practices.Unity.InterceptionExtension;
+using Dratara.Application.Commands.CommandManager;
 using Dratara.Application.Services.AuthorizationService;
 using Dratara.Application.Services.Core;
 using Dratara.Application.Services.Core.ServerProxy;
@@ -50,6 +51,7 @@ namespace Dratara.Racs.Presentation.WindowsForms.Tests
             container.RegisterInstance<IOperatorProxyService>(container.Resolve<IRacsOperatorsService>());
             var serverProxy = container.Resolve<IServerProxy>();
             _services.AddService<IServerProxy>(serverProxy);
+            _services.AddService<ICommandManager>(CommandManager.CreatorCallback(_services));
             ViewServicesCache.LookAndFeelService = new LookAndFeelService();
             ViewServicesCache.SystemImageService = new VisoImageService(ViewServicesCache.LookAndFeelService);
             _services.AddService<ISystemImageService>(ViewServicesCache.SystemImageService);
@@ -79,6 +81,21 @@ namespace Dratara.Racs.Presentation.WindowsForms.Tests
             var filters = userFolder.Nodes.Cast<DevExpress.XtraTreeList.Nodes.TreeListNode>().Select(n => (TreeNodeData)n.Tag).ToList();
             Assert.Contains(filters, f => f.Caption.EndsWith("Doors"));
             Assert.DoesNotContain(filters, f => f.Caption.EndsWith("All alarms"));
+            form.Close();
+        }
+
+        [Fact]
+        public void The_organization_tree_shows_no_organizations_without_the_row_level_security_licence()
+        {
+            var presenter = OrganizationTreeViewPresenter.PresenterCreatorCallback(_services, null);
+            var view = new Views.OrganizationTreeView();
+            presenter.View = view;
+            var form = new Form();
+            form.Controls.Add(view);
+            form.Show();
+            Pump();
+
+            Assert.Equal(0, Find<TreeList>(view).Nodes.Count);
             form.Close();
         }
 
