@@ -1,3 +1,4 @@
+using System;
 using Dratara.Infrastructure.Communication.MC16.Commands;
 
 namespace Dratara.Infrastructure.Communication.MC16.Adapter
@@ -20,5 +21,13 @@ namespace Dratara.Infrastructure.Communication.MC16.Adapter
         CommunicationCommandResult Restart(string controllerAddress, string communicationKey, int operatorId, bool clearDynamicData);
 
         CommunicationCommandResult GetMode(string controllerAddress, string communicationKey);
+
+        CommunicationCommandResult SetClock(string controllerAddress, string communicationKey, DateTime clockValue, int operatorId);
+
+        CommunicationCommandResult ChangeCommunicationKey(string controllerAddress, string communicationKey, string newCommunicationKey,
+            int operatorId);
+
+        CommunicationCommandResult ExecuteRemoteCommand(string controllerAddress, string communicationKey, short objectType, int objectId,
+            short functionCode, int functionParameter, int? credentialId, bool raiseEvents, int operatorId);
     }
 }

@@ -1,3 +1,5 @@
+using System;
+
 namespace Dratara.Infrastructure.Communication.MC16.Commands
 {
     public class CommunicationCommandsFactory : ICommunicationCommandsFactory
@@ -33,6 +35,31 @@ namespace Dratara.Infrastructure.Communication.MC16.Commands
         public CommunicationCommand CreateGetModeCommand(string controllerAddress, string communicationKey)
         {
             return new CommunicationCommand("GetMode", controllerAddress, communicationKey);
+        }
+
+        /// <summary>
+        /// The time goes as the controller keeps it: local time, to the second.
+        /// </summary>
+        public CommunicationCommand CreateSetClockCommand(string controllerAddress, string communicationKey, DateTime clockValue, int operatorId)
+        {
+            return new CommunicationCommand("SetClock", controllerAddress, communicationKey, clockValue.ToString("yyyy-MM-dd HH:mm:ss"), operatorId);
+        }
+
+        public CommunicationCommand CreateChangeCommunicationKeyCommand(string controllerAddress, string communicationKey, string newCommunicationKey,
+            int operatorId)
+        {
+            return new CommunicationCommand("ChangeCommunicationKey", controllerAddress, communicationKey, newCommunicationKey, operatorId);
+        }
+
+        /// <summary>
+        /// A function run on an object of the controller (by its system object code and id), for a credential or none (an
+        /// empty line).
+        /// </summary>
+        public CommunicationCommand CreateExecuteRemoteCommandCommand(string controllerAddress, string communicationKey, short objectType, int objectId,
+            short functionCode, int functionParameter, int? credentialId, bool raiseEvents, int operatorId)
+        {
+            return new CommunicationCommand("ExecuteRemoteCommand", controllerAddress, communicationKey, objectType, objectId, functionCode,
+                functionParameter, credentialId, raiseEvents, operatorId);
         }
     }
 }

@@ -1,3 +1,5 @@
+using System;
+
 namespace Dratara.Infrastructure.Communication.MC16.Commands
 {
     /// <summary>
@@ -18,5 +20,13 @@ namespace Dratara.Infrastructure.Communication.MC16.Commands
         CommunicationCommand CreateRestartCommand(string controllerAddress, string communicationKey, int operatorId, bool clearDynamicData);
 
         CommunicationCommand CreateGetModeCommand(string controllerAddress, string communicationKey);
+
+        CommunicationCommand CreateSetClockCommand(string controllerAddress, string communicationKey, DateTime clockValue, int operatorId);
+
+        CommunicationCommand CreateChangeCommunicationKeyCommand(string controllerAddress, string communicationKey, string newCommunicationKey,
+            int operatorId);
+
+        CommunicationCommand CreateExecuteRemoteCommandCommand(string controllerAddress, string communicationKey, short objectType, int objectId,
+            short functionCode, int functionParameter, int? credentialId, bool raiseEvents, int operatorId);
     }
 }
