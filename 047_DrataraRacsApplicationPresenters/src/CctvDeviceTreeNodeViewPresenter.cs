@@ -128,6 +128,12 @@ namespace Dratara.Racs.Application.Presenters.TreeView
             e.Handled = true;
         }
 
+        private void SendingConfigurationDumpCommandExecuteHandler(object sender, CommandExecuteEventArgs e)
+        {
+            (CurrentState as ICctvDeviceTreeNodeViewState)?.OnSendConfigurationDumpCommand();
+            e.Handled = true;
+        }
+
         private void SendingConfigurationDumpCommandStateQueryHandler(object sender, CommandStateEventArgs e)
         {
             e.CommandState = SendingConfigurationDumpCommandState;

@@ -12,6 +12,8 @@ using Dratara.Application.Services.Images;
 using Dratara.Application.Services.LookAndFeel;
 using Dratara.Application.Views.TreeView.Core;
 using Dratara.Domain.EventLog.Entities;
+using Dratara.Domain.Security.Entities;
+using Dratara.Infrastructure.Cctv.Persistance;
 using Dratara.Infrastructure.Configuration.Core;
 using Dratara.Infrastructure.Data.Core;
 using Dratara.Presentation.WindowsForms.Core.ServicesCache;
@@ -33,6 +35,9 @@ namespace Dratara.Racs.Presentation.WindowsForms.Tests
     {
         private readonly ServiceContainer _services = new ServiceContainer();
         private readonly IEventLogProxyService _eventLog;
+        private readonly ICctvDeviceProxyService _cctvDevices;
+        private readonly IOperatorProxyService _operators;
+        private readonly IRoleProxyService _roles;
 
         public NavigationPaneTests(MigratedDatabase database)
         {
@@ -56,6 +61,9 @@ namespace Dratara.Racs.Presentation.WindowsForms.Tests
             ViewServicesCache.SystemImageService = new VisoImageService(ViewServicesCache.LookAndFeelService);
             _services.AddService<ISystemImageService>(ViewServicesCache.SystemImageService);
             _eventLog = serverProxy.GetService<IEventLogProxyService>();
+            _cctvDevices = serverProxy.GetService<ICctvDeviceProxyService>();
+            _operators = serverProxy.GetService<IOperatorProxyService>();
+            _roles = serverProxy.GetService<IRoleProxyService>();
         }
 
         [Fact]
@@ -96,6 +104,27 @@ namespace Dratara.Racs.Presentation.WindowsForms.Tests
             Pump();
 
             Assert.Equal(0, Find<TreeList>(view).Nodes.Count);
+            form.Close();
+        }
+
+        [Fact]
+        public void The_cctv_tree_lists_the_cameras_of_the_database_under_its_folder_for_an_operator_allowed_to_see_them()
+        {
+            _cctvDevices.Insert(new CctvDevice { Name = "Gate camera" });
+            CommandPermissionCache.Init(new Operator { ID = 1, IsInBuild = true }, _operators, _roles);
+            var presenter = CctvIntegrationTreeViewPresenter.PresenterCreatorCallback(_services, null);
+            var view = new Views.CctvIntegrationTreeView();
+            presenter.View = view;
+            var form = new Form();
+            form.Controls.Add(view);
+            form.Show();
+            Pump();
+
+            var folder = Find<TreeList>(view).Nodes.Cast<DevExpress.XtraTreeList.Nodes.TreeListNode>().Single();
+            folder.Expanded = true;
+            Pump();
+
+            Assert.Contains(folder.Nodes.Cast<DevExpress.XtraTreeList.Nodes.TreeListNode>(), n => ((TreeNodeData)n.Tag).Caption.EndsWith("Gate camera"));
             form.Close();
         }
 

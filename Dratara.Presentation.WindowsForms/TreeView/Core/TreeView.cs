@@ -22,8 +22,6 @@ namespace Dratara.Presentation.WindowsForms.TreeView.Core
     /// </summary>
     public class TreeView : Dratara.Presentation.WindowsForms.Core.View, ITreeView
     {
-        private static readonly object NotReadChildren = new object();
-
         protected TreeList treeList;
         protected TreeListColumn treeListColumnCaption;
         protected BarManager barManager;
@@ -167,7 +165,7 @@ namespace Dratara.Presentation.WindowsForms.TreeView.Core
             return node;
         }
 
-        /// <summary>A node with children not read yet holds one marker child, which gives it its expand button.</summary>
+        /// <summary>A node with children not read yet holds one marker child (without a tag: the views style every tagged node as a node of data), which gives it its expand button.</summary>
         private void SetHasChildren(TreeListNode node, bool hasChildren)
         {
             if (node == null)
@@ -176,11 +174,11 @@ namespace Dratara.Presentation.WindowsForms.TreeView.Core
             }
             if (hasChildren && node.Nodes.Count == 0)
             {
-                treeList.AppendNode(null, node, NotReadChildren);
+                treeList.AppendNode(null, node, null);
             }
             else if (!hasChildren)
             {
-                foreach (var marker in node.Nodes.Where(n => n.Tag == NotReadChildren).ToList())
+                foreach (var marker in node.Nodes.Where(n => n.Tag == null).ToList())
                 {
                     treeList.DeleteNode(marker);
                 }

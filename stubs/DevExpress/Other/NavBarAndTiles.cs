@@ -192,6 +192,7 @@ namespace DevExpress.XtraNavBar
         public NavBarViewKind PaintStyleKind { get; set; }
         public string PaintStyleName { get; set; }
         public bool StoreDefaultPaintStyleName { get; set; }
+        public DefaultBoolean ScaleImages { get; set; }
         public OptionsNavPane OptionsNavPane { get; } = new OptionsNavPane();
         public NavBarAppearances Appearance { get; } = new NavBarAppearances();
         public Cursor HotTrackedItemCursor { get; set; }
