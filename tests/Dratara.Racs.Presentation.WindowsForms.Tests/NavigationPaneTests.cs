@@ -1,15 +1,19 @@
+using System.Collections.Generic;
 using System.Linq;
 using System.Windows.Forms;
 using DevExpress.XtraTreeList;
 using Microsoft.Practices.Unity;
 using Microsoft.Practices.Unity.InterceptionExtension;
 using Dratara.Application.Commands.CommandManager;
+using Dratara.Application.Presenters.Core;
+using Dratara.Application.Presenters.TreeView.Common;
 using Dratara.Application.Services.AuthorizationService;
 using Dratara.Application.Services.Core;
 using Dratara.Application.Services.Core.ServerProxy;
 using Dratara.Application.Services.Data;
 using Dratara.Application.Services.Images;
 using Dratara.Application.Services.LookAndFeel;
+using Dratara.Application.Views.Core;
 using Dratara.Application.Views.TreeView.Core;
 using Dratara.Domain.EventLog.Entities;
 using Dratara.Domain.Security.Entities;
@@ -21,6 +25,7 @@ using Dratara.Racs.Application;
 using Dratara.Racs.Application.Presenters.TreeView;
 using Dratara.Racs.Application.Services.Data;
 using Dratara.Racs.Application.Services.Images;
+using Dratara.Racs.Domain.MainModule.Entities;
 using Dratara.Racs.Infrastructure.Data.EF.CodeFirst;
 using Dratara.Racs.Infrastructure.Data.Tests;
 using Xunit;
@@ -64,6 +69,8 @@ namespace Dratara.Racs.Presentation.WindowsForms.Tests
             _cctvDevices = serverProxy.GetService<ICctvDeviceProxyService>();
             _operators = serverProxy.GetService<IOperatorProxyService>();
             _roles = serverProxy.GetService<IRoleProxyService>();
+            // the built-in administrator logged in
+            CommandPermissionCache.Init(new Operator { ID = 1, IsInBuild = true }, _operators, _roles);
         }
 
         [Fact]
@@ -71,22 +78,10 @@ namespace Dratara.Racs.Presentation.WindowsForms.Tests
         {
             _eventLog.InsertFilter(new EventLogFilter { Name = "Doors" });
             _eventLog.InsertFilter(new EventLogFilter { Name = "All alarms", GlobalEntity = true });
-            var presenter = EventTreeViewPresenter.PresenterCreatorCallback(_services, null);
-            var view = new Views.EventTreeView();
-            presenter.View = view;
-            var form = new Form();
-            form.Controls.Add(view);
-            form.Show();
-            Pump();
+            var form = Show(EventTreeViewPresenter.PresenterCreatorCallback(_services, null), new Views.EventTreeView());
 
-            var tree = Find<TreeList>(view);
-            var folders = tree.Nodes.Cast<DevExpress.XtraTreeList.Nodes.TreeListNode>().ToList();
-            Assert.Equal(2, folders.Count);
-            var userFolder = folders[1];
-            userFolder.Expanded = true;
-            Pump();
-
-            var filters = userFolder.Nodes.Cast<DevExpress.XtraTreeList.Nodes.TreeListNode>().Select(n => (TreeNodeData)n.Tag).ToList();
+            Assert.Equal(2, Find<TreeList>(form).Nodes.Count);
+            var filters = ExpandedFolder(form, 1);
             Assert.Contains(filters, f => f.Caption.EndsWith("Doors"));
             Assert.DoesNotContain(filters, f => f.Caption.EndsWith("All alarms"));
             form.Close();
@@ -95,15 +90,9 @@ namespace Dratara.Racs.Presentation.WindowsForms.Tests
         [Fact]
         public void The_organization_tree_shows_no_organizations_without_the_row_level_security_licence()
         {
-            var presenter = OrganizationTreeViewPresenter.PresenterCreatorCallback(_services, null);
-            var view = new Views.OrganizationTreeView();
-            presenter.View = view;
-            var form = new Form();
-            form.Controls.Add(view);
-            form.Show();
-            Pump();
+            var form = Show(OrganizationTreeViewPresenter.PresenterCreatorCallback(_services, null), new Views.OrganizationTreeView());
 
-            Assert.Equal(0, Find<TreeList>(view).Nodes.Count);
+            Assert.Equal(0, Find<TreeList>(form).Nodes.Count);
             form.Close();
         }
 
@@ -111,21 +100,48 @@ namespace Dratara.Racs.Presentation.WindowsForms.Tests
         public void The_cctv_tree_lists_the_cameras_of_the_database_under_its_folder_for_an_operator_allowed_to_see_them()
         {
             _cctvDevices.Insert(new CctvDevice { Name = "Gate camera" });
-            CommandPermissionCache.Init(new Operator { ID = 1, IsInBuild = true }, _operators, _roles);
-            var presenter = CctvIntegrationTreeViewPresenter.PresenterCreatorCallback(_services, null);
-            var view = new Views.CctvIntegrationTreeView();
-            presenter.View = view;
+            var form = Show(CctvIntegrationTreeViewPresenter.PresenterCreatorCallback(_services, null), new Views.CctvIntegrationTreeView());
+
+            Assert.Contains(ExpandedFolder(form, 0), n => n.Caption.EndsWith("Gate camera"));
+            form.Close();
+        }
+
+        [Fact]
+        public void The_attendance_tree_lists_the_zones_of_the_database_under_its_folder()
+        {
+            _services.GetService<IServerProxy>().GetService<IAttendanceZoneProxyService>().Insert(new AttendanceZone { Name = "Front office" });
+            var form = Show(AttendanceZoneTreeViewPresenter.PresenterCreatorCallback(_services, null), new Views.AttendanceZoneTreeView());
+
+            Assert.Contains(ExpandedFolder(form, 0), n => n.Caption.EndsWith("Front office"));
+            form.Close();
+        }
+
+        [Fact]
+        public void The_administration_tree_lists_the_built_in_operator_under_its_operators_folder()
+        {
+            var form = Show(AdministrationTreeViewPresenter.PresenterCreatorCallback(_services, null), new Views.Standard.Tree.AdministrationTree.VisoAdministrationTree());
+
+            Assert.Contains(ExpandedFolder(form, 0), n => n.Caption == "1 - Administrator");
+            form.Close();
+        }
+
+        private static Form Show(IBaseViewPresenter presenter, Control view)
+        {
+            presenter.View = (IBaseView)view;
             var form = new Form();
             form.Controls.Add(view);
             form.Show();
             Pump();
+            return form;
+        }
 
-            var folder = Find<TreeList>(view).Nodes.Cast<DevExpress.XtraTreeList.Nodes.TreeListNode>().Single();
+        /// <summary>The nodes of the tree's top node of that index, once it is opened.</summary>
+        private static List<TreeNodeData> ExpandedFolder(Form form, int index)
+        {
+            var folder = Find<TreeList>(form).Nodes[index];
             folder.Expanded = true;
             Pump();
-
-            Assert.Contains(folder.Nodes.Cast<DevExpress.XtraTreeList.Nodes.TreeListNode>(), n => ((TreeNodeData)n.Tag).Caption.EndsWith("Gate camera"));
-            form.Close();
+            return folder.Nodes.Cast<DevExpress.XtraTreeList.Nodes.TreeListNode>().Select(n => (TreeNodeData)n.Tag).ToList();
         }
 
         private static T Find<T>(Control root) where T : Control
