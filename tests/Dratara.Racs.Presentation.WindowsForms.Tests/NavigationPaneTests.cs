@@ -1,9 +1,11 @@
 using System.Collections.Generic;
 using System.Linq;
 using System.Windows.Forms;
+using Castle.DynamicProxy;
 using DevExpress.XtraTreeList;
 using Microsoft.Practices.Unity;
 using Microsoft.Practices.Unity.InterceptionExtension;
+using Dratara.Application;
 using Dratara.Application.Commands.CommandManager;
 using Dratara.Application.Presenters.Core;
 using Dratara.Application.Presenters.TreeView.Common;
@@ -20,6 +22,7 @@ using Dratara.Domain.Security.Entities;
 using Dratara.Infrastructure.Cctv.Persistance;
 using Dratara.Infrastructure.Configuration.Core;
 using Dratara.Infrastructure.Data.Core;
+using Dratara.Infrastructure.GraphicsMap.Persistance;
 using Dratara.Presentation.WindowsForms.Core.ServicesCache;
 using Dratara.Racs.Application;
 using Dratara.Racs.Application.Presenters.TreeView;
@@ -39,6 +42,7 @@ namespace Dratara.Racs.Presentation.WindowsForms.Tests
     public class NavigationPaneTests : IClassFixture<MigratedDatabase>
     {
         private readonly ServiceContainer _services = new ServiceContainer();
+        private readonly MigratedDatabase _database;
         private readonly IEventLogProxyService _eventLog;
         private readonly ICctvDeviceProxyService _cctvDevices;
         private readonly IOperatorProxyService _operators;
@@ -46,6 +50,7 @@ namespace Dratara.Racs.Presentation.WindowsForms.Tests
 
         public NavigationPaneTests(MigratedDatabase database)
         {
+            _database = database;
             IUnityContainer container = new UnityContainer();
             container.AddNewExtension<Interception>();
             container.AddNewExtension<DataContextExtension>();
@@ -70,7 +75,9 @@ namespace Dratara.Racs.Presentation.WindowsForms.Tests
             _operators = serverProxy.GetService<IOperatorProxyService>();
             _roles = serverProxy.GetService<IRoleProxyService>();
             // the built-in administrator logged in
-            CommandPermissionCache.Init(new Operator { ID = 1, IsInBuild = true }, _operators, _roles);
+            var administrator = new Operator { ID = 1, IsInBuild = true };
+            CommandPermissionCache.Init(administrator, _operators, _roles);
+            _services.AddService<IApp>(new LoggedIn(administrator).App);
         }
 
         [Fact]
@@ -107,6 +114,21 @@ namespace Dratara.Racs.Presentation.WindowsForms.Tests
         }
 
         [Fact]
+        public void The_object_map_tree_lists_the_maps_of_the_database_under_its_folder()
+        {
+            // stored as an installed system has it (past the licence's limit: no licence here)
+            using (var context = _database.ContextFactory.Create())
+            {
+                context.Add(new ObjectMap { Name = "Ground floor" });
+                context.SaveChanges();
+            }
+            var form = Show(ObjectMapTreeViewPresenter.PresenterCreatorCallback(_services, null), new Views.ObjectMapTreeView());
+
+            Assert.Contains(ExpandedFolder(form, 0), n => n.Caption.EndsWith("Ground floor"));
+            form.Close();
+        }
+
+        [Fact]
         public void The_attendance_tree_lists_the_zones_of_the_database_under_its_folder()
         {
             _services.GetService<IServerProxy>().GetService<IAttendanceZoneProxyService>().Insert(new AttendanceZone { Name = "Front office" });
@@ -123,6 +145,24 @@ namespace Dratara.Racs.Presentation.WindowsForms.Tests
 
             Assert.Contains(ExpandedFolder(form, 0), n => n.Caption == "1 - Administrator");
             form.Close();
+        }
+
+        /// <summary>The application as the presenters ask it for the logged-in operator.</summary>
+        private class LoggedIn : IInterceptor
+        {
+            private readonly Operator _operator;
+            public readonly IApp App;
+
+            public LoggedIn(Operator @operator)
+            {
+                _operator = @operator;
+                App = new ProxyGenerator().CreateInterfaceProxyWithoutTarget<IApp>(this);
+            }
+
+            public void Intercept(IInvocation invocation)
+            {
+                invocation.ReturnValue = invocation.Method.Name == "get_CurrentOperator" ? _operator : null;
+            }
         }
 
         private static Form Show(IBaseViewPresenter presenter, Control view)
