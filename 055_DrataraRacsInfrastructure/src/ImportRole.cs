@@ -385,12 +385,12 @@ namespace Dratara.Racs.Infrastructure
         }
 
         /// <summary>
-        /// A code is accepted if it is defined in either the Racs or the common set. The common set
-        /// is checked as short, matching that enum's underlying type.
+        /// A code is accepted if it is defined in either the Racs or the common set. Both are checked
+        /// as short, matching the enums' underlying type.
         /// </summary>
         private bool SystemObjectCodeExists(int systemObjectCode)
         {
-            if (Enum.IsDefined(typeof(RacsSystemObjectCodes), systemObjectCode) ||
+            if (Enum.IsDefined(typeof(RacsSystemObjectCodes), (short)systemObjectCode) ||
                 Enum.IsDefined(typeof(CommonSystemObjectCodes), (short)systemObjectCode))
                 return true;
             return false;

@@ -4,6 +4,7 @@ using System.IO;
 using System.Linq;
 using System.Threading;
 using Dratara.Infrastructure.Data.Import;
+using Dratara.Application.Services.AuthorizationService;
 using Dratara.Application.Services.Core;
 using Dratara.Application.Services.Core.ServerProxy;
 using Dratara.Application.Services.Data;
@@ -265,6 +266,40 @@ namespace Dratara.Racs.Infrastructure.Tests
                     Assert.Equal(new[] { "F1" }, controllers.GetAllFunctionKeys().Select(k => k.Name));
                     Assert.Equal(new[] { "Open all" }, controllers.GetAllControlCommands().Select(c => c.Name));
                     Assert.Equal(new[] { "Lights" }, server.ServerProxy.GetService<IAutomationPointGroupProxyService>().GetAllListItems().Select(g => g.Name));
+                }
+                finally
+                {
+                    File.Delete(path);
+                }
+            }
+        }
+
+        [Fact]
+        public void A_roles_known_permissions_are_granted_and_an_unknown_object_code_is_reported()
+        {
+            var path = Path.GetTempFileName();
+            File.WriteAllText(path, @"{ ""VersionInfo"": ""1.0.0.99999"",
+                ""Roles"": [ { ""Name"": ""Guards"", ""CommandPermissions"": [
+                    { ""SystemObjectCode"": 1025, ""CommandCode"": 6248, ""HasPermission"": true },
+                    { ""SystemObjectCode"": 9999, ""CommandCode"": 6248, ""HasPermission"": true } ] } ] }");
+            using (var server = new ImportServer())
+            {
+                try
+                {
+                    var operators = server.ServerProxy.GetService<IOperatorProxyService>();
+                    var roles = server.ServerProxy.GetService<IRoleProxyService>();
+                    CommandPermissionCache.Init(server.ServerProxy.GetService<IAuthorizationService>().CurrentOperator, operators, roles);
+                    var services = new ServiceContainer();
+                    services.AddService<IServerProxy>(server.ServerProxy);
+                    var source = new RacsJsonImportSourceFactory().Create(new RacsJsonImportSourceParameters(path), services);
+                    var command = server.ServerProxy.GetService<IImportCommandFactory>().Create(ImportObjectTypes.Role.Code, source);
+                    var errors = new List<string>();
+                    command.Error += e => errors.Add(e.Message);
+                    command.Execute(CancellationToken.None);
+
+                    var guards = roles.GetAllListItems().Single(r => r.Name == "Guards");
+                    Assert.Equal(new[] { new KeyValuePair<short, short>(1025, 6248) }, roles.GetGrants(guards.ID));
+                    Assert.Equal(new[] { "RoleSystemObjectCodeNotDefined" }, errors);
                 }
                 finally
                 {
