@@ -22,8 +22,12 @@ namespace Dratara.Racs.Application.Presenters.StandardView
             return EditViewDialogResult.Success;
         }
 
+        /// <summary>
+        /// Shows the PIN factors that more than one credential shares.
+        /// </summary>
         public void OnShowDuplicatedPinFactorsList()
         {
+            new NonUniquePinFactorListViewPresenter(Services, null).ShowModal(null, View);
         }
     }
 }
