@@ -218,7 +218,7 @@ namespace Dratara.Racs.Infrastructure.Tests
         }
 
         [Fact]
-        public void A_controllers_capabilities_devices_and_lines_are_imported_under_the_stored_controller()
+        public void A_controllers_capabilities_devices_lines_boards_and_displays_are_imported_under_the_stored_controller()
         {
             var path = Path.GetTempFileName();
             File.WriteAllText(path, @"{ ""VersionInfo"": ""1.0.0.99999"",
@@ -228,7 +228,10 @@ namespace Dratara.Racs.Infrastructure.Tests
                 ""Outputs"": [ { ""Name"": ""Lock"", ""AccessControllerName"": ""Hall"" } ],
                 ""FunctionKeys"": [ { ""Name"": ""F1"", ""AccessControllerName"": ""Hall"" } ],
                 ""ControlCommands"": [ { ""Name"": ""Open all"", ""AccessControllerName"": ""Hall"" } ],
-                ""AutomationPointGroups"": [ { ""Name"": ""Lights"", ""AccessControllerName"": ""Hall"" } ] }");
+                ""AutomationPointGroups"": [ { ""Name"": ""Lights"", ""AccessControllerName"": ""Hall"" } ],
+                ""MainBoards"": [ { ""Name"": ""Board"", ""AccessControllerName"": ""Hall"", ""Inputs"": [], ""Outputs"": [], ""FunctionKeys"": [], ""ControlCommands"": [] } ],
+                ""Displays"": [ { ""Name"": ""Lobby"", ""AccessControllerName"": ""Hall"", ""DeviceSignature"": ""RS-1"", ""DeviceObjectUniqueName"": ""IN1"", ""Lines"": [] } ],
+                ""AttendanceZones"": [ { ""Name"": ""Office"", ""Points"": [] } ] }");
             using (var server = new ImportServer())
             {
                 try
@@ -236,6 +239,11 @@ namespace Dratara.Racs.Infrastructure.Tests
                     var factory = server.ContextFactory;
                     var controllerId = new AccessControllersService(new AccessControllersRepository(factory), null, null, factory)
                         .Insert(new AccessController { Name = "Hall", Network = new Network { Name = "LAN" } });
+                    using (var context = factory.Create())
+                    {
+                        context.Add(new MainBoard { Name = "Main board", AccessControllerID = controllerId });
+                        context.SaveChanges();
+                    }
                     var services = new ServiceContainer();
                     services.AddService<IServerProxy>(server.ServerProxy);
                     var source = new RacsJsonImportSourceFactory().Create(new RacsJsonImportSourceParameters(path), services);
@@ -266,6 +274,9 @@ namespace Dratara.Racs.Infrastructure.Tests
                     Assert.Equal(new[] { "F1" }, controllers.GetAllFunctionKeys().Select(k => k.Name));
                     Assert.Equal(new[] { "Open all" }, controllers.GetAllControlCommands().Select(c => c.Name));
                     Assert.Equal(new[] { "Lights" }, server.ServerProxy.GetService<IAutomationPointGroupProxyService>().GetAllListItems().Select(g => g.Name));
+                    Assert.Equal(new[] { "Board" }, server.ServerProxy.GetService<IMainBoardProxyService>().GetAllListItems().Select(b => b.Name));
+                    Assert.Equal(input.ID, controllers.GetDisplaysByControllerId(controllerId).Single(d => d.Name == "Lobby").DeviceObjectID);
+                    Assert.Equal(new[] { "Office" }, server.ServerProxy.GetService<IAttendanceZoneProxyService>().GetAllListItems().Select(z => z.Name));
                 }
                 finally
                 {
