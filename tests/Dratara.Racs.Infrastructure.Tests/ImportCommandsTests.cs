@@ -318,5 +318,53 @@ namespace Dratara.Racs.Infrastructure.Tests
                 }
             }
         }
+
+        [Fact]
+        public void Stored_zones_take_their_imported_schedules_and_a_new_zone_is_refused_without_a_licence()
+        {
+            var path = Path.GetTempFileName();
+            File.WriteAllText(path, @"{ ""VersionInfo"": ""1.0.0.99999"",
+                ""Schedules"": [ { ""Name"": ""Night"", ""Type"": 1, ""ScheduleDefault"": ""1"", ""DailySchedules"": [], ""Exceptions"": [] } ],
+                ""AccessZones"": [ { ""Name"": ""Lobby"", ""AccessControllerName"": ""Hall"", ""OccupancyResetScheduleName"": ""Night"", ""Inputs"": [], ""Outputs"": [], ""FunctionKeys"": [], ""ControlCommands"": [] },
+                    { ""Name"": ""Roof"", ""AccessControllerName"": ""Hall"", ""Inputs"": [], ""Outputs"": [], ""FunctionKeys"": [], ""ControlCommands"": [] } ],
+                ""AlarmZones"": [ { ""Name"": ""Perimeter"", ""AccessControllerName"": ""Hall"", ""ArmingScheduleName"": ""Night"", ""Inputs"": [], ""Outputs"": [], ""FunctionKeys"": [], ""ControlCommands"": [] } ] }");
+            using (var server = new ImportServer())
+            {
+                try
+                {
+                    var factory = server.ContextFactory;
+                    var controllerId = new AccessControllersService(new AccessControllersRepository(factory), null, null, factory)
+                        .Insert(new AccessController { Name = "Hall", Network = new Network { Name = "LAN" } });
+                    using (var context = factory.Create())
+                    {
+                        context.Add(new AccessZone { Name = "Lobby", AccessControllerID = controllerId });
+                        context.Add(new AlarmZone { Name = "Perimeter", AccessControllerID = controllerId });
+                        context.SaveChanges();
+                    }
+                    var services = new ServiceContainer();
+                    services.AddService<IServerProxy>(server.ServerProxy);
+                    var source = new RacsJsonImportSourceFactory().Create(new RacsJsonImportSourceParameters(path), services);
+                    var commands = server.ServerProxy.GetService<IImportCommandFactory>();
+                    var errors = new List<string>();
+                    foreach (var type in new[] { ImportObjectTypes.Schedule, ImportObjectTypes.AccessZone, ImportObjectTypes.AlarmZone })
+                    {
+                        var command = commands.Create(type.Code, source);
+                        command.Error += e => errors.Add(e.Message);
+                        command.Execute(CancellationToken.None);
+                    }
+
+                    var night = server.ServerProxy.GetService<IScheduleProxyService>().GetAllListItems().Single(x => x.Name == "Night");
+                    var zones = server.ServerProxy.GetService<IAccessZoneProxyService>().GetAllListItems();
+                    Assert.Equal(night.ID, zones.Single().OccupancyResetScheduleID);
+                    Assert.Equal("Lobby", zones.Single().Name);
+                    Assert.Equal(night.ID, server.ServerProxy.GetService<IAlarmZoneProxyService>().GetAllListItems().Single().ArmingScheduleID);
+                    Assert.Contains("AccessZone", errors.Single());
+                }
+                finally
+                {
+                    File.Delete(path);
+                }
+            }
+        }
 }
 }

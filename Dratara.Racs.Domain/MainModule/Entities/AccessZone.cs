@@ -11,11 +11,11 @@ namespace Dratara.Racs.Domain.MainModule.Entities
 
         public int ChildrenCount { get; set; }
 
-        public int CredentialAbsenteeTimeResetScheduleID { get; set; }
+        public int? CredentialAbsenteeTimeResetScheduleID { get; set; }
 
-        public int CredentialDaysRemainingResetScheduleID { get; set; }
+        public int? CredentialDaysRemainingResetScheduleID { get; set; }
 
-        public int CredentialUseRemainingResetScheduleID { get; set; }
+        public int? CredentialUseRemainingResetScheduleID { get; set; }
 
         public bool IsGroupLimitedZone { get; set; }
 
@@ -41,7 +41,7 @@ namespace Dratara.Racs.Domain.MainModule.Entities
 
         public Schedule PassbackActivitySchedule { get; set; }
 
-        public int PassbackActivityScheduleID { get; set; }
+        public int? PassbackActivityScheduleID { get; set; }
 
         public byte? PassbackMode { get; set; }
 
