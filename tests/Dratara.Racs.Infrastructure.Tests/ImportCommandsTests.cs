@@ -4,6 +4,7 @@ using System.IO;
 using System.Linq;
 using System.Threading;
 using Dratara.Infrastructure.Data.Import;
+using Dratara.Application.Services.AuthorizationService;
 using Dratara.Application.Services.Core;
 using Dratara.Application.Services.Core.ServerProxy;
 using Dratara.Application.Services.Data;
@@ -217,7 +218,7 @@ namespace Dratara.Racs.Infrastructure.Tests
         }
 
         [Fact]
-        public void A_controllers_capabilities_devices_and_lines_are_imported_under_the_stored_controller()
+        public void A_controllers_capabilities_devices_lines_boards_and_displays_are_imported_under_the_stored_controller()
         {
             var path = Path.GetTempFileName();
             File.WriteAllText(path, @"{ ""VersionInfo"": ""1.0.0.99999"",
@@ -227,7 +228,10 @@ namespace Dratara.Racs.Infrastructure.Tests
                 ""Outputs"": [ { ""Name"": ""Lock"", ""AccessControllerName"": ""Hall"" } ],
                 ""FunctionKeys"": [ { ""Name"": ""F1"", ""AccessControllerName"": ""Hall"" } ],
                 ""ControlCommands"": [ { ""Name"": ""Open all"", ""AccessControllerName"": ""Hall"" } ],
-                ""AutomationPointGroups"": [ { ""Name"": ""Lights"", ""AccessControllerName"": ""Hall"" } ] }");
+                ""AutomationPointGroups"": [ { ""Name"": ""Lights"", ""AccessControllerName"": ""Hall"" } ],
+                ""MainBoards"": [ { ""Name"": ""Board"", ""AccessControllerName"": ""Hall"", ""Inputs"": [], ""Outputs"": [], ""FunctionKeys"": [], ""ControlCommands"": [] } ],
+                ""Displays"": [ { ""Name"": ""Lobby"", ""AccessControllerName"": ""Hall"", ""DeviceSignature"": ""RS-1"", ""DeviceObjectUniqueName"": ""IN1"", ""Lines"": [] } ],
+                ""AttendanceZones"": [ { ""Name"": ""Office"", ""Points"": [] } ] }");
             using (var server = new ImportServer())
             {
                 try
@@ -235,6 +239,11 @@ namespace Dratara.Racs.Infrastructure.Tests
                     var factory = server.ContextFactory;
                     var controllerId = new AccessControllersService(new AccessControllersRepository(factory), null, null, factory)
                         .Insert(new AccessController { Name = "Hall", Network = new Network { Name = "LAN" } });
+                    using (var context = factory.Create())
+                    {
+                        context.Add(new MainBoard { Name = "Main board", AccessControllerID = controllerId });
+                        context.SaveChanges();
+                    }
                     var services = new ServiceContainer();
                     services.AddService<IServerProxy>(server.ServerProxy);
                     var source = new RacsJsonImportSourceFactory().Create(new RacsJsonImportSourceParameters(path), services);
@@ -265,6 +274,91 @@ namespace Dratara.Racs.Infrastructure.Tests
                     Assert.Equal(new[] { "F1" }, controllers.GetAllFunctionKeys().Select(k => k.Name));
                     Assert.Equal(new[] { "Open all" }, controllers.GetAllControlCommands().Select(c => c.Name));
                     Assert.Equal(new[] { "Lights" }, server.ServerProxy.GetService<IAutomationPointGroupProxyService>().GetAllListItems().Select(g => g.Name));
+                    Assert.Equal(new[] { "Board" }, server.ServerProxy.GetService<IMainBoardProxyService>().GetAllListItems().Select(b => b.Name));
+                    Assert.Equal(input.ID, controllers.GetDisplaysByControllerId(controllerId).Single(d => d.Name == "Lobby").DeviceObjectID);
+                    Assert.Equal(new[] { "Office" }, server.ServerProxy.GetService<IAttendanceZoneProxyService>().GetAllListItems().Select(z => z.Name));
+                }
+                finally
+                {
+                    File.Delete(path);
+                }
+            }
+        }
+
+        [Fact]
+        public void A_roles_known_permissions_are_granted_and_an_unknown_object_code_is_reported()
+        {
+            var path = Path.GetTempFileName();
+            File.WriteAllText(path, @"{ ""VersionInfo"": ""1.0.0.99999"",
+                ""Roles"": [ { ""Name"": ""Guards"", ""CommandPermissions"": [
+                    { ""SystemObjectCode"": 1025, ""CommandCode"": 6248, ""HasPermission"": true },
+                    { ""SystemObjectCode"": 9999, ""CommandCode"": 6248, ""HasPermission"": true } ] } ] }");
+            using (var server = new ImportServer())
+            {
+                try
+                {
+                    var operators = server.ServerProxy.GetService<IOperatorProxyService>();
+                    var roles = server.ServerProxy.GetService<IRoleProxyService>();
+                    CommandPermissionCache.Init(server.ServerProxy.GetService<IAuthorizationService>().CurrentOperator, operators, roles);
+                    var services = new ServiceContainer();
+                    services.AddService<IServerProxy>(server.ServerProxy);
+                    var source = new RacsJsonImportSourceFactory().Create(new RacsJsonImportSourceParameters(path), services);
+                    var command = server.ServerProxy.GetService<IImportCommandFactory>().Create(ImportObjectTypes.Role.Code, source);
+                    var errors = new List<string>();
+                    command.Error += e => errors.Add(e.Message);
+                    command.Execute(CancellationToken.None);
+
+                    var guards = roles.GetAllListItems().Single(r => r.Name == "Guards");
+                    Assert.Equal(new[] { new KeyValuePair<short, short>(1025, 6248) }, roles.GetGrants(guards.ID));
+                    Assert.Equal(new[] { "RoleSystemObjectCodeNotDefined" }, errors);
+                }
+                finally
+                {
+                    File.Delete(path);
+                }
+            }
+        }
+
+        [Fact]
+        public void Stored_zones_take_their_imported_schedules_and_a_new_zone_is_refused_without_a_licence()
+        {
+            var path = Path.GetTempFileName();
+            File.WriteAllText(path, @"{ ""VersionInfo"": ""1.0.0.99999"",
+                ""Schedules"": [ { ""Name"": ""Night"", ""Type"": 1, ""ScheduleDefault"": ""1"", ""DailySchedules"": [], ""Exceptions"": [] } ],
+                ""AccessZones"": [ { ""Name"": ""Lobby"", ""AccessControllerName"": ""Hall"", ""OccupancyResetScheduleName"": ""Night"", ""Inputs"": [], ""Outputs"": [], ""FunctionKeys"": [], ""ControlCommands"": [] },
+                    { ""Name"": ""Roof"", ""AccessControllerName"": ""Hall"", ""Inputs"": [], ""Outputs"": [], ""FunctionKeys"": [], ""ControlCommands"": [] } ],
+                ""AlarmZones"": [ { ""Name"": ""Perimeter"", ""AccessControllerName"": ""Hall"", ""ArmingScheduleName"": ""Night"", ""Inputs"": [], ""Outputs"": [], ""FunctionKeys"": [], ""ControlCommands"": [] } ] }");
+            using (var server = new ImportServer())
+            {
+                try
+                {
+                    var factory = server.ContextFactory;
+                    var controllerId = new AccessControllersService(new AccessControllersRepository(factory), null, null, factory)
+                        .Insert(new AccessController { Name = "Hall", Network = new Network { Name = "LAN" } });
+                    using (var context = factory.Create())
+                    {
+                        context.Add(new AccessZone { Name = "Lobby", AccessControllerID = controllerId });
+                        context.Add(new AlarmZone { Name = "Perimeter", AccessControllerID = controllerId });
+                        context.SaveChanges();
+                    }
+                    var services = new ServiceContainer();
+                    services.AddService<IServerProxy>(server.ServerProxy);
+                    var source = new RacsJsonImportSourceFactory().Create(new RacsJsonImportSourceParameters(path), services);
+                    var commands = server.ServerProxy.GetService<IImportCommandFactory>();
+                    var errors = new List<string>();
+                    foreach (var type in new[] { ImportObjectTypes.Schedule, ImportObjectTypes.AccessZone, ImportObjectTypes.AlarmZone })
+                    {
+                        var command = commands.Create(type.Code, source);
+                        command.Error += e => errors.Add(e.Message);
+                        command.Execute(CancellationToken.None);
+                    }
+
+                    var night = server.ServerProxy.GetService<IScheduleProxyService>().GetAllListItems().Single(x => x.Name == "Night");
+                    var zones = server.ServerProxy.GetService<IAccessZoneProxyService>().GetAllListItems();
+                    Assert.Equal(night.ID, zones.Single().OccupancyResetScheduleID);
+                    Assert.Equal("Lobby", zones.Single().Name);
+                    Assert.Equal(night.ID, server.ServerProxy.GetService<IAlarmZoneProxyService>().GetAllListItems().Single().ArmingScheduleID);
+                    Assert.Contains("AccessZone", errors.Single());
                 }
                 finally
                 {
