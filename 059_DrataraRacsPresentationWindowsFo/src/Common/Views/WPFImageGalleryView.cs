@@ -9,7 +9,6 @@ using Dratara.Infrastructure.IO;
 using Dratara.Infrastructure.Utils;
 using Dratara.Presentation.Components;
 using Dratara.Presentation.Utils;
-using Dratara.Presentation.Utils.Extensions;
 using Dratara.Presentation.WindowsForms.Core;
 using Dratara.Racs.Presentation.WindowsForms.Common.Properties;
 using System;
