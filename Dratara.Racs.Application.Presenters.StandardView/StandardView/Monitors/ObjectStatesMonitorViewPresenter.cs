@@ -99,14 +99,29 @@ namespace Dratara.Racs.Application.Presenters.StandardView
             var added = ids.Except(_ids).ToList();
             var removed = _ids.Except(ids).ToList();
             _ids = ids;
-            if (removed.Count > 0)
-                RemoveStates(removed);
-            if (added.Count == 0)
+            if (removed.Count == 0 && added.Count == 0)
                 return;
-            FillObjects(entities.ToList(), added);
-            AddStates(added.Select(UnknownState).ToList());
-            if (CursorOnLatestChange)
-                MoveCursor(added[added.Count - 1]);
+            OnViewThread(() =>
+            {
+                if (removed.Count > 0)
+                    RemoveStates(removed);
+                if (added.Count == 0)
+                    return;
+                FillObjects(entities.ToList(), added);
+                AddStates(added.Select(UnknownState).ToList());
+                if (CursorOnLatestChange)
+                    MoveCursor(added[added.Count - 1]);
+            });
+        }
+
+        /// <summary>Runs the work on the view's thread (the entries come on the notifier's).</summary>
+        private void OnViewThread(Action work)
+        {
+            var view = View as System.ComponentModel.ISynchronizeInvoke;
+            if (view != null && view.InvokeRequired)
+                view.Invoke(work, null);
+            else
+                work();
         }
 
         /// <summary>The remote commands of the focused object.</summary>
