@@ -193,13 +193,9 @@ namespace Dratara.Racs.Application.Presenters.StandardView.Tests
             var notifier = new EventLogChangesNotifier { ContextFactory = () => _database.ContextFactory };
             notifier.Poll();
 
-            var recorded = new RecordedView(typeof(IAttendanceMonitorView), new System.Collections.Generic.Dictionary<string, object>
-            {
-                { "SelectedAttendanceZoneId", (int?)zone.ID }, { "IsMonitoringMode", true }
-            });
             var presenter = new AttendanceMonitorViewPresenter(services, zone.ID.ToString()) { EventLog = notifier };
-            presenter.AttachView((Dratara.Application.Views.Core.IBaseView)recorded.GetTransparentProxy(), new AccessPreviewViewParameters(zone.ID) { Id = zone.ID }, null);
-            presenter.OnLoaded();
+            var recorded = Attach(presenter, typeof(IAttendanceMonitorView), new AccessPreviewViewParameters(zone.ID) { Id = zone.ID },
+                new System.Collections.Generic.Dictionary<string, object> { { "SelectedAttendanceZoneId", (int?)zone.ID }, { "IsMonitoringMode", true } });
             notifier.Stop();
             string[] Names(object list) => ((System.Collections.Generic.IEnumerable<AttendanceMonitorListItem>)list).Select(i => i.UserName).ToArray();
             Assert.Equal(new[] { "Carol White" }, Names(recorded.Last("FillInUsers")[0]));
@@ -231,6 +227,57 @@ namespace Dratara.Racs.Application.Presenters.StandardView.Tests
                 Assert.NotNull(presenter.LastException);
                 ScreensHost.Find<SimpleButton>(dialog, "btnClose").PerformClick();
             }));
+        }
+
+        private static RecordedView Attach(IPaneViewPresenter presenter, System.Type viewType, object parameters, System.Collections.Generic.IDictionary<string, object> values = null)
+        {
+            var recorded = new RecordedView(viewType, values ?? new System.Collections.Generic.Dictionary<string, object>());
+            presenter.AttachView((Dratara.Application.Views.Core.IBaseView)recorded.GetTransparentProxy(), parameters, null);
+            ((Dratara.Application.Views.Core.IBaseViewEvents)presenter).OnLoaded();
+            return recorded;
+        }
+
+        [Fact]
+        public void TheMediaOfALinkWhoseDeviceCantBeReadShowNoPicturesAndTheChannelPreviewShowsNoVideo()
+        {
+            var services = ScreensHost.CreateServices(_database);
+            var device = new CctvDevice { Name = "Store camera", Provider = "Driver not installed", Address = "127.0.0.1", Port = 1 };
+            _database.Save(device);
+            var link = new ImageLink { Name = "Store pictures", DeviceID = device.ID, DeviceChannel = "1", ImageCount = 3, IntervalBetweenImages = 2 };
+            _database.Save(link);
+
+            var gallery = Attach(new ImageGalleryViewPresenter(services, null), typeof(IImageGalleryView), new CctvLinkMediaViewParameters(link.ID, System.DateTime.Now));
+            Assert.Contains(gallery.Calls, c => c.Item1 == "ShowNoImagesInfo");
+            Assert.DoesNotContain(gallery.Calls, c => c.Item1 == "FillControls");
+
+            var channel = new CctvDeviceChannelViewInfo { Device = device, ChannelId = "1", ChannelDescription = "Till" };
+            var selected = new CctvDeviceChannelWithPreset { Channel = channel, PresetID = "2" };
+            var preview = Attach(new CctvDeviceChannelPreviewViewPresenter(services, null), typeof(ICctvDeviceChannelPreviewView),
+                new System.Collections.Generic.List<CctvDeviceChannelWithPreset> { selected },
+                new System.Collections.Generic.Dictionary<string, object> {
+                    { "SelectedChannel", selected },
+                    { "PtzControlView", new RecordedView(typeof(ICctvDevicePtzControlView), new System.Collections.Generic.Dictionary<string, object>()).GetTransparentProxy() }
+                });
+            Assert.Same(selected, preview.Last("FillChannels")[0]);
+            Assert.Contains(preview.Calls, c => c.Item1 == "SetNoVideoImage");
+            Assert.Equal(new object[] { false }, preview.Last("SetPtzControlViewVisible"));
+        }
+
+        [Fact]
+        public void TheTAStatusMonitorOffersTheGroupsOrWhenPersonsAreChosenThePersons()
+        {
+            var services = ScreensHost.CreateServices(_database);
+            _database.Save(new AccessUserGroup { Name = "Night shift" }, new AccessUserPerson { Name = "Erin Black" });
+            var values = new System.Collections.Generic.Dictionary<string, object> { { "IsPersonFilterSelected", false } };
+            var presenter = new TAStatusMonitorViewPresenter(services, null);
+            var recorded = Attach(presenter, typeof(ITAStatusMonitorView), null, values);
+            string[] Names() => ((System.Collections.Generic.IEnumerable<Dratara.Domain.Core.NamedEntityBase>)recorded.Last("FillObjects")[0]).Select(o => o.Name).ToArray();
+            Assert.Contains("Night shift", Names());
+
+            values["IsPersonFilterSelected"] = true;
+            presenter.OnSelectedFilterObjectChanged();
+            Assert.Contains("Erin Black", Names());
+            Assert.DoesNotContain("Night shift", Names());
         }
     }
 }
