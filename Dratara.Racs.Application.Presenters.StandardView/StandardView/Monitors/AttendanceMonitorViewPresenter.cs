@@ -125,22 +125,23 @@ namespace Dratara.Racs.Application.Presenters.StandardView
             var view = MonitorView;
             if (view == null || !view.IsMonitoringMode)
                 return;
-            foreach (var entry in newEntries)
+            var moves = newEntries.Select(Move).Where(m => m != null).ToList();
+            ViewThread.Run(view, () =>
             {
-                var moved = Move(entry);
-                if (moved == null)
-                    continue;
-                if (moved.Item3 != null)
+                foreach (var moved in moves)
                 {
-                    view.RemoveInUser(moved.Item3);
-                    view.RemoveOutUser(moved.Item3);
+                    if (moved.Item3 != null)
+                    {
+                        view.RemoveInUser(moved.Item3);
+                        view.RemoveOutUser(moved.Item3);
+                    }
+                    if (moved.Item2)
+                        view.AddInUser(moved.Item1);
+                    else
+                        view.AddOutUser(moved.Item1);
                 }
-                if (moved.Item2)
-                    view.AddInUser(moved.Item1);
-                else
-                    view.AddOutUser(moved.Item1);
-            }
-            SetCounts();
+                SetCounts();
+            });
         }
 
         public void OnViewModeChanged()

@@ -228,7 +228,7 @@ namespace Dratara.Racs.Application.Presenters.StandardView
                 {
                     var channel = channels.FirstOrDefault(c => c.Device.ID == link.DeviceID && c.ChannelId == link.DeviceChannel);
                     if (channel != null)
-                        OnPlayOnFirstFreeOrTopLeftDocument(channel);
+                        ViewThread.Run(view, () => OnPlayOnFirstFreeOrTopLeftDocument(channel));
                 }
         }
 

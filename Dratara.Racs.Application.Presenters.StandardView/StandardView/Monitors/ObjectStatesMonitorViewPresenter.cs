@@ -101,7 +101,7 @@ namespace Dratara.Racs.Application.Presenters.StandardView
             _ids = ids;
             if (removed.Count == 0 && added.Count == 0)
                 return;
-            OnViewThread(() =>
+            ViewThread.Run(View, () =>
             {
                 if (removed.Count > 0)
                     RemoveStates(removed);
@@ -112,16 +112,6 @@ namespace Dratara.Racs.Application.Presenters.StandardView
                 if (CursorOnLatestChange)
                     MoveCursor(added[added.Count - 1]);
             });
-        }
-
-        /// <summary>Runs the work on the view's thread (the entries come on the notifier's).</summary>
-        private void OnViewThread(Action work)
-        {
-            var view = View as System.ComponentModel.ISynchronizeInvoke;
-            if (view != null && view.InvokeRequired)
-                view.Invoke(work, null);
-            else
-                work();
         }
 
         /// <summary>The remote commands of the focused object.</summary>
