@@ -4,7 +4,8 @@
 // command's code, the controller's address with port and communication key, and the command's
 // arguments, one a line. It answers ACK, NACK or ERROR and a text on the next lines, from its
 // table of controllers (AddController): their devices, output lines, mode,
-// clock and communication key.
+// clock, communication key and the remote commands run on their objects. DiscoverControllers, a command to
+// no controller, lists them all (address with port and signature).
 using System;
 using System.Collections.Generic;
 using System.IO;
@@ -78,7 +79,11 @@ namespace MC16CommunicationServer
 
             StandInController controller;
             lock (_controllers)
+            {
+                if (request[1] == "DiscoverControllers")
+                    return "ACK\n" + string.Join("\n", _controllers.Select(c => c.Key + "\t" + c.Value.Signature));
                 _controllers.TryGetValue(request[2], out controller);
+            }
             if (controller == null)
                 return "ERROR\nThe controller " + request[2] + " does not answer.";
 
@@ -107,6 +112,8 @@ namespace MC16CommunicationServer
 
         public string CommunicationKey { get; set; }
 
+        public string Signature { get; set; }
+
         public string Mode { get; set; }
 
         /// <summary>
@@ -125,6 +132,11 @@ namespace MC16CommunicationServer
         /// The time the controller's clock was last set to, as sent ("yyyy-MM-dd HH:mm:ss"); null until then.
         /// </summary>
         public string Clock { get; private set; }
+
+        /// <summary>
+        /// The remote commands run, each as "object type/object id: function(parameter)".
+        /// </summary>
+        public IList<string> RemoteCommands { get; } = new List<string>();
 
         internal string Execute(string code, string[] arguments)
         {
@@ -153,6 +165,9 @@ namespace MC16CommunicationServer
                     return "ACK\n" + Mode;
                 case "SetClock":
                     Clock = arguments[0];
+                    return "ACK\n";
+                case "ExecuteRemoteCommand":
+                    RemoteCommands.Add(arguments[0] + "/" + arguments[1] + ": " + arguments[2] + "(" + arguments[3] + ")");
                     return "ACK\n";
                 case "ChangeCommunicationKey":
                     CommunicationKey = arguments[0];

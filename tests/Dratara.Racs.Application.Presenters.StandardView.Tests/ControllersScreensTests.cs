@@ -16,10 +16,15 @@ using Dratara.Application.Services.Core.ServerProxy;
 using Dratara.Application.Services.Data;
 using Dratara.Domain.Common.Entities;
 using Dratara.Domain.Communication.Entities;
+using Dratara.Domain.Core;
 using Dratara.Infrastructure.Configuration.Core;
+using Dratara.Application.Services.LookAndFeel;
 using Dratara.Infrastructure.Data.Core;
+using Dratara.Presentation.WindowsForms.Core.ServicesCache;
+using Dratara.Racs.Application.Services.Images;
 using Dratara.Racs.Application.Presenters.StandardView.Common;
 using Dratara.Racs.Application.Services.Data;
+using Dratara.Racs.Application.Views.StandardView.Common;
 using Dratara.Racs.Application.Views.StandardView.Core;
 using Dratara.Racs.Domain.MainModule.Entities;
 using Dratara.Racs.DomainServices.CommunicationKeyChanger;
@@ -52,6 +57,7 @@ namespace Dratara.Racs.Application.Presenters.StandardView.Tests
         private readonly StandInCommunicationServer _server = new StandInCommunicationServer(IPAddress.Loopback);
         private readonly IAccessControllerProxyService _controllers;
         private readonly IServerProxy _serverProxy;
+        private static int _lastPort;
 
         public ControllersScreensTests(MigratedDatabase database)
         {
@@ -75,6 +81,8 @@ namespace Dratara.Racs.Application.Presenters.StandardView.Tests
             _services.AddService<IViewPresenterManager>(new RacsViewPresenterManager(_services, null));
             _controllers = serverProxy.GetService<IAccessControllerProxyService>();
             _serverProxy = serverProxy;
+            ViewServicesCache.LookAndFeelService = new LookAndFeelService();
+            ViewServicesCache.SystemImageService = new VisoImageService(ViewServicesCache.LookAndFeelService);
         }
 
         public void Dispose()
@@ -88,7 +96,7 @@ namespace Dratara.Racs.Application.Presenters.StandardView.Tests
             var server = new CommunicationServer { Name = name + " server", ServiceAddress = "127.0.0.1", ServicePort = _server.Port, IsActive = true };
             var accessController = new AccessController
             {
-                Name = name, Address = "127.0.0.1", AddressWithPort = "127.0.0.1:" + (7000 + Math.Abs(name.GetHashCode() % 1000)), CommunicationKey = storedKey
+                Name = name, Address = "127.0.0.1", AddressWithPort = "127.0.0.1:" + (7000 + ++_lastPort), CommunicationKey = storedKey
             };
             using (var context = _database.ContextFactory.Create())
             {
@@ -212,6 +220,54 @@ namespace Dratara.Racs.Application.Presenters.StandardView.Tests
             Assert.Equal(StandardDialogResult.Success, result);
             Assert.Equal(new[] { "1 Reader 1", "2 Expander 2" },
                 devices.GetByAccessControllerId(accessController.ID).OrderBy(d => d.InternalAddress).Select(d => d.InternalAddress + " " + d.Name));
+        }
+
+        [Fact]
+        public void A_remote_command_runs_the_function_chosen_on_the_door_with_a_door_of_its_controller_as_parameter()
+        {
+            var accessController = AddController("Remote", "C0FFEE", "C0FFEE", out var controller);
+            var door = new AccessDoor { Name = "Front door", AccessControllerID = accessController.ID };
+            using (var context = _database.ContextFactory.Create())
+            {
+                context.Add(door);
+                context.Add(new Function { Code = 4711, CodeAndName = "4711 Open", DisplayName = "Open", ParameterType = ParameterType.AccessDoor });
+                context.SaveChanges();
+            }
+            object result = null;
+            OnDialog(dialog =>
+            {
+                Find<LookUpEdit>(dialog, "lueFunction").EditValue = 4711;
+                Find<SimpleButton>(dialog, "btnOK").PerformClick();
+            });
+
+            new AccessControllerRemoteCommandViewPresenter(_services, null).ShowDialog(r => result = r,
+                new AccessControllerRemoteCommandViewParameters((short)RacsSystemObjectCodes.AccessDoor, door.ID));
+
+            Assert.Equal(EditViewDialogResult.Success, result);
+            Assert.Equal(new[] { "1042/" + door.ID + ": 4711(" + door.ID + ")" }, controller.RemoteCommands);
+        }
+
+        [Fact]
+        public void The_discovery_lists_the_controllers_the_server_finds_and_adding_them_stays_behind_the_licence()
+        {
+            var stored = AddController("Discovered", "C0FFEE", "C0FFEE", out _);
+            _server.AddController("127.0.0.1:6999", "BEEF").Signature = "MC16 new";
+            CheckableAccessController[] offered = null;
+            OnDialog(dialog =>
+            {
+                offered = ((System.Collections.IList)Find<GridControl>(dialog, "gridControl").DataSource).Cast<CheckableAccessController>().ToArray();
+                Find<SimpleButton>(dialog, "btnSelectAll").PerformClick();
+                Find<SimpleButton>(dialog, "btnOK").PerformClick();
+                Find<SimpleButton>(dialog, "btnCancel").PerformClick();
+            });
+
+            new AccessControllerDiscoveryViewPresenter(_services, null).ShowDialog(r => { },
+                new AccessControllerDiscoveryViewParameters(0, true) { Id = stored.NetworkID.Value });
+
+            Assert.Equal(new[] { stored.AddressWithPort + " Stored", "127.0.0.1:6999 " },
+                offered.Select(c => c.Address + " " + c.Status).OrderByDescending(c => c.StartsWith(stored.AddressWithPort)));
+            Assert.StartsWith("The licence allows 0 object(s)", _viewLoader.Error);
+            Assert.Single(_controllers.GetByNetworkId(stored.NetworkID.Value));
         }
 
         /// <summary>Acts on the next dialog shown, once its button (OK) is on screen.</summary>
