@@ -137,9 +137,17 @@ namespace Dratara.Application.Presenters.Core
             Close();
         }
 
+        /// <summary>
+        /// Closes the view: a modal dialog closes its own window (the program's loader closes only
+        /// its documents and panels), any other view through the loader.
+        /// </summary>
         public virtual void Close()
         {
-            if (_view != null)
+            if (_view != null && ShowMode == ShowMode.Modal)
+            {
+                (_view as System.Windows.Forms.Control)?.FindForm()?.Close();
+            }
+            else if (_view != null)
             {
                 ViewLoader?.CloseView(this);
             }

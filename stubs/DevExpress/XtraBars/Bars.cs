@@ -167,7 +167,7 @@ namespace DevExpress.XtraBars
         {
             var owner = item.Owner;
             var large = owner != null && owner.ImageScalingSize.Height > 24;
-            item.Text = link?.UserCaption ?? caption;
+            if (!(item is ToolStripControlHost)) item.Text = link?.UserCaption ?? caption;
             item.Image = DisplayImage(large);
             item.Enabled = enabled;
             item.Visible = IsVisible && (link?.Visible ?? true);
@@ -413,12 +413,6 @@ namespace DevExpress.XtraBars
             editor.EditValue = editValue;
             editor.EditValueChanged += (s, e) => EditValue = editor.EditValue;
             return new ToolStripControlHost(editor) { AutoSize = false, Width = EditWidth };
-        }
-        internal override void UpdateToolStripItem(ToolStripItem item, BarItemLink link)
-        {
-            var text = item.Text;
-            base.UpdateToolStripItem(item, link);
-            if (item is ToolStripControlHost) item.Text = text;
         }
     }
 
@@ -933,8 +927,10 @@ namespace DevExpress.XtraBars
     }
 
     /// <summary>A popup that shows a control (not a menu).</summary>
-    public class PopupControlContainer : Control, DevExpress.XtraEditors.IDXDropDownControl
+    public class PopupControlContainer : Control, DevExpress.XtraEditors.IDXDropDownControl, ISupportInitialize
     {
+        public void BeginInit() { }
+        public void EndInit() { }
         ToolStripDropDown dropDown;
         public PopupControlContainer() { }
         public PopupControlContainer(IContainer container) : this() { container?.Add(this); }

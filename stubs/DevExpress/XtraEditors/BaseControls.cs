@@ -235,7 +235,7 @@ namespace DevExpress.XtraEditors
             if (a.Options.UseFont) Font = a.Font;
         }
 
-        protected override void OnBackColorChanged(EventArgs e) { base.OnBackColorChanged(e); if (innerControl != null) innerControl.BackColor = BackColor; }
+        protected override void OnBackColorChanged(EventArgs e) { base.OnBackColorChanged(e); if (innerControl != null && BackColor.A == 255) innerControl.BackColor = BackColor; }
         protected override void OnForeColorChanged(EventArgs e) { base.OnForeColorChanged(e); if (innerControl != null) innerControl.ForeColor = ForeColor; }
         protected override void OnEnabledChanged(EventArgs e) { base.OnEnabledChanged(e); if (innerControl != null) innerControl.Enabled = Enabled; }
         protected override void OnGotFocus(EventArgs e) { base.OnGotFocus(e); if (innerControl != null && innerControl.CanFocus) innerControl.Focus(); }
