@@ -1,6 +1,11 @@
 using Dratara.Application.Presenters.Core;
+using Dratara.Application.Presenters.StandardView.Common;
+using Dratara.Application.Presenters.StandardView.Core;
 using Dratara.Application.Services.Core.ServerProxy;
 using Dratara.Application.Services.Data;
+using Dratara.Racs.Application.Presenters.NavigationView;
+using Dratara.Racs.Application.Presenters.StandardView;
+using Dratara.Racs.Application.Presenters.StandardView.Common;
 using Dratara.Racs.Application.Views.MainView;
 
 namespace Dratara.Racs.Application.Presenters.MainView
@@ -9,10 +14,12 @@ namespace Dratara.Racs.Application.Presenters.MainView
     /// The presenter of the main window, which the process controller shows once the operator is
     /// logged in: it fills the window with the server and database worked on and the operator's
     /// login, and closes, locks and unlocks it for the controller. The window stands beside the
-    /// documents, so the view loader shows it as a floating window.
+    /// documents, so the view loader shows it as a floating window. Its navigation pane opens with it;
+    /// its commands open the screens of the objects (all of them) and the monitors. The commands whose
+    /// screen has no presenter in the program do nothing.
     /// </summary>
     [ViewPresenter]
-    public class MainViewPresenter : BaseViewPresenter<IMainView>, IMainViewPresenterActions
+    public class MainViewPresenter : BaseViewPresenter<IMainView>, IMainViewPresenterActions, IMainViewEvents
     {
         public MainViewPresenter(Dratara.Application.Services.Core.IServiceProvider services, string viewRunParameters)
             : base(services, viewRunParameters)
@@ -38,7 +45,541 @@ namespace Dratara.Racs.Application.Presenters.MainView
             MainView.InitMenu();
             MainView.MarkAsFilled();
             ApplyCommandStatesToCommandSource();
+            ShowNavigationPanes();
         }
+
+        private IViewPresenterManager ViewPresenterManager
+        {
+            get { return Services.GetService<IViewPresenterManager>(); }
+        }
+
+        private T GetOrCreatePresenter<T>(string viewRunParameters = null) where T : class, IBaseViewPresenter
+        {
+            return ViewPresenterManager.GetPresenterInstance<T>(viewRunParameters) ?? ViewPresenterManager.CreatePresenterInstance<T>(viewRunParameters);
+        }
+
+        /// <summary>Opens the master-details document of all the objects of one kind.</summary>
+        private void ShowAll<T>() where T : class, IBaseViewPresenter
+        {
+            GetOrCreatePresenter<T>().ShowView(ShowMode.Default,
+                new MasterDetailsViewParameters { ParametersType = MasterDetailsViewParametersType.All });
+        }
+
+        private void ShowDocument<T>() where T : class, IBaseViewPresenter
+        {
+            GetOrCreatePresenter<T>().ShowView(ShowMode.Default);
+        }
+
+        private void ShowEventLog(EventLogEntryMasterDetailsViewType type)
+        {
+            GetOrCreatePresenter<IEventLogEntryMasterDetailsViewPresenter>(type.ToString()).ShowView(ShowMode.Default,
+                new EventLogEntryMasterDetailsViewParameters { ParametersType = type });
+        }
+
+        private void ShowNavigationPanes()
+        {
+            GetOrCreatePresenter<ISystemNavigationViewPresenter>().ShowView(ShowMode.Tool);
+        }
+
+        public void OnPrepareViewBeforeAppGoIntoPowerResumedState()
+        {
+        }
+
+        #region IMainViewEvents
+
+        public void OnShowAllAccessCredentialsViewCommand() => ShowAll<IAccessCredentialMasterDetailsViewPresenter>();
+
+        public void OnShowAllAccessUserPersonsViewCommand() => ShowAll<IAccessUserPersonMasterDetailsViewPresenter>();
+
+        public void OnShowAllAccessUserGroupsViewCommand() => ShowAll<IAccessUserGroupMasterDetailsViewPresenter>();
+
+        public void OnShowAllAccessUserAssetsViewCommand() => ShowAll<IAccessUserAssetMasterDetailsViewPresenter>();
+
+        public void OnShowAllAccessUserAssetTypesViewCommand()
+        {
+        }
+
+        public void OnShowAllAssetReturnControlZonesViewCommand() => ShowAll<IAssetReturnControlZoneMasterDetailsViewPresenter>();
+
+        public void OnShowAllUsersAuthorizationZonesViewCommand()
+        {
+        }
+
+        public void OnShowAllAccessPointsViewCommand() => ShowAll<IAccessPointMasterDetailsViewPresenter>();
+
+        public void OnShowAllAutomationPointsViewCommand() => ShowAll<IAutomationPointMasterDetailsViewPresenter>();
+
+        public void OnShowAllAuthenticationPoliciesViewCommand() => ShowAll<IAuthenticationPolicyMasterDetailsViewPresenter>();
+
+        public void OnShowAllAccessUserVisitorsViewCommand() => ShowAll<IAccessUserVisitorMasterDetailsViewPresenter>();
+
+        public void OnShowAllAccessZonesViewCommand() => ShowAll<IAccessZoneMasterDetailsViewPresenter>();
+
+        public void OnShowAllPerimeterZonesViewCommand() => ShowAll<IPerimeterZoneMasterDetailsViewPresenter>();
+
+        public void OnShowAllPowerSupplesViewCommand() => ShowAll<IPowerSupplyMasterDetailsViewPresenter>();
+
+        public void OnShowAllAlarmZonesViewCommand() => ShowAll<IAlarmZoneMasterDetailsViewPresenter>();
+
+        public void OnShowAllAccessDoorGroupsViewCommand() => ShowAll<IAccessDoorGroupMasterDetailsViewPresenter>();
+
+        public void OnShowAllAutomationPointGroupsViewCommand() => ShowAll<IAutomationPointGroupMasterDetailsViewPresenter>();
+
+        public void OnShowAllBasicAccessRightsesViewCommand() => ShowAll<IBasicAccessRightsMasterDetailsViewPresenter>();
+
+        public void OnShowAllAccessRightsesViewCommand() => ShowAll<IAccessRightsMasterDetailsViewPresenter>();
+
+        public void OnShowAllAccessRightsGroupsViewCommand() => ShowAll<IAccessRightGroupMasterDetailsViewPresenter>();
+
+        public void OnShowAllSchedulesViewCommand() => ShowAll<IScheduleMasterDetailsViewPresenter>();
+
+        public void OnShowAllCalendarsViewCommand() => ShowAll<ICalendarMasterDetailsViewPresenter>();
+
+        public void OnShowAllNetworksViewCommand() => ShowAll<INetworkMasterDetailsViewPresenter>();
+
+        public void OnShowAllAccessControllersViewCommand() => ShowAll<IAccessControllerMasterDetailsViewPresenter>();
+
+        public void OnShowAllVirtualControllerServersViewCommand() => ShowAll<IVirtualControllerServerMasterDetailsViewPresenter>();
+
+        public void OnShowAllAccessDoorsViewCommand() => ShowAll<IAccessDoorMasterDetailsViewPresenter>();
+
+        public void OnShowAllAccessFloorsViewCommand()
+        {
+        }
+
+        public void OnShowAllElevatorAccessPointViewCommand()
+        {
+        }
+
+        public void OnShowAllCredentialAuthenticationFactorTypesViewCommand() => ShowAll<ICredentialAuthenticationFactorTypeMasterDetailsViewPresenter>();
+
+        public void OnShowAllCredentialDataInputsViewCommand() => ShowAll<ICredentialDataInputMasterDetailsViewPresenter>();
+
+        public void OnShowOrganizationViewCommand() => ShowAll<IOrganizationMasterDetailsViewPresenter>();
+
+        public void OnShowEventLogViewCommand() => ShowEventLog(EventLogEntryMasterDetailsViewType.Monitoring);
+
+        public void OnShowEventLogHistoryViewCommand() => ShowEventLog(EventLogEntryMasterDetailsViewType.History);
+
+        public void OnShowEventLogFilterViewCommand()
+        {
+        }
+
+        public void OnShowEventTypesViewCommand()
+        {
+        }
+
+        public void OnShowEventLogCategoriesViewCommand()
+        {
+        }
+
+        public void OnShowDoorsMonitorViewCommand() => ShowDocument<IDoorsMonitorViewPresenter>();
+
+        public void OnShowAutomationPointsMonitorViewCommand() => ShowDocument<IAutomationPointsMonitorViewPresenter>();
+
+        public void OnShowAlarmZonesMonitorViewCommand() => ShowDocument<IAlarmZonesMonitorViewPresenter>();
+
+        public void OnShowHotelRoomsMonitorViewCommand() => ShowDocument<IHotelRoomsMonitorViewPresenter>();
+
+        public void OnShowFireProtectionSystemInputsMonitorViewCommand()
+        {
+        }
+
+        public void OnShowAlarmSystemInputsMonitorViewCommand()
+        {
+        }
+
+        public void OnShowRemoteAuthorizationViewCommand()
+        {
+        }
+
+        public void OnShowRemoteAuthorizationHistoryViewCommand()
+        {
+        }
+
+        public void OnShowCctvDevicesViewCommand() => ShowAll<ICctvDeviceMasterDetailsViewPresenter>();
+
+        public void OnShowCctvVideoLinksViewCommand()
+        {
+        }
+
+        public void OnShowCctvImageLinksViewCommand()
+        {
+        }
+
+        public void OnShowCctvLiveViewCommand() => ShowDocument<ICctvDeviceChannelsMonitorViewPresenter>();
+
+        public void OnShowEntryMonitorViewCommand() => ShowDocument<IEntryMonitorViewPresenter>();
+
+        public void OnShowRftDevicesViewCommand() => ShowAll<IFingerprintDeviceMasterDetailsViewPresenter>();
+
+        public void OnShowGraphicsMapViewCommand() => ShowAll<IObjectMapMasterDetailsViewPresenter>();
+
+        public void OnShowObjectMapMonitoringViewCommand()
+        {
+        }
+
+        public void OnShowObjectMapElementCustomTypeViewCommand()
+        {
+        }
+
+        public void OnShowAllAttendanceZonesViewCommand() => ShowAll<IAttendanceZoneMasterDetailsViewPresenter>();
+
+        public void OnShowAttendanceReportViewCommand()
+        {
+        }
+
+        public void OnShowAttendanceMonitorViewCommand() => ShowDocument<IAttendanceMonitorViewPresenter>();
+
+        public void OnShowTAStatusMonitorViewCommand() => ShowDocument<ITAStatusMonitorViewPresenter>();
+
+        public void OnShowTimeAttendanceModesCommand()
+        {
+        }
+
+        public void OnShowAllOperatorsCommand() => ShowAll<IOperatorMasterDetailsViewPresenter>();
+
+        public void OnShowAllRolesCommand() => ShowAll<IRoleMasterDetailsViewPresenter>();
+
+        public void OnShowOperatorAcitivietiesLogCommand()
+        {
+        }
+
+        public void OnShowOperatorSessionCommand()
+        {
+        }
+
+        public void OnShowSynchronizationHistoryCommand() => ShowAll<ISynchronizationMasterDetailsViewPresenter>();
+
+        public void OnDatabaseDumpCommand()
+        {
+        }
+
+        public void OnShowDefaultValuesViewCommand()
+        {
+        }
+
+        public void OnShowSystemSettingsEditViewCommand()
+        {
+        }
+
+        public void OnShowNavigationView() => ShowNavigationPanes();
+
+        public void OnShowStartPageView()
+        {
+        }
+
+        public void OnAddNewConnectionCommand()
+        {
+        }
+
+        public void OnAvailableConnectionsSubMenuPopup()
+        {
+        }
+
+        public void OnConnectionItemClick()
+        {
+        }
+
+        public void OnRemoveConnectionItemClick()
+        {
+        }
+
+        public void OnChangeCommunicationServiceAddressCommand()
+        {
+        }
+
+        public void OnEditDatabaseDescriptionCommand()
+        {
+        }
+
+        public void OnCloseCurrentDocumentCommand()
+        {
+        }
+
+        public void OnCurrentTabDocumentsChangedCommand()
+        {
+        }
+
+        public void OnOperatorLogoutCommand()
+        {
+        }
+
+        public void OnSaveChangesCommand()
+        {
+        }
+
+        public void OnShowAboutViewCommand()
+        {
+        }
+
+        public void OnImportCommand()
+        {
+        }
+
+        public void OnExportCommand()
+        {
+        }
+
+        public void OnFindFactorCommand()
+        {
+        }
+
+        public void OnShowAvailableCommunicationServices()
+        {
+        }
+
+        public void OnUseSelectiveConfigurationSendingParameterChanged()
+        {
+        }
+
+        public void OnChangeCommunicationKeyCommand()
+        {
+        }
+
+        public void OnUpdateControllerFirmwareCommand()
+        {
+        }
+
+        public void OnShowBugReportViewCommand()
+        {
+        }
+
+        public void OnShowLicensingServerSelectViewCommand()
+        {
+        }
+
+        public void OnShowLicenseInformationViewCommand()
+        {
+        }
+
+        public void OnShowCustomFieldDefinitionsViewCommand() => ShowAll<ICustomFieldDefinitionMasterDetailsViewPresenter>();
+
+        public void OnShowCardBoxViewCommand()
+        {
+        }
+
+        public void OnShowOrderTrialVersionViewCommand()
+        {
+        }
+
+        public void OnShowEntryCreatorViewCommand()
+        {
+        }
+
+        public void OnShowClearEventsViewCommand()
+        {
+        }
+
+        public void OnShowCompositeCommandsViewCommand() => ShowAll<ICompositeCommandMasterDetailsViewPresenter>();
+
+        public void OnShowRemoteSupportCommand()
+        {
+        }
+
+        public void OnShowCreatePersonWizardViewCommand()
+        {
+        }
+
+        public void OnShowUpdatePersonWizardViewCommand()
+        {
+        }
+
+        public void OnShowDeletePersonWizardViewCommand()
+        {
+        }
+
+        public void OnShowCreateVisitorWizardViewCommand()
+        {
+        }
+
+        public void OnShowDeleteVisitorWizardViewCommand()
+        {
+        }
+
+        public void OnShowCreateFactorsWizardViewCommand()
+        {
+        }
+
+        public void OnShowCreateControllerWizardViewCommand() => ShowDocument<IAccessControllerCreateWizardViewPresenter>();
+
+        public void OnShowCreateEntryWizardViewCommand() => ShowDocument<IEntryCreateWizardViewPresenter>();
+
+        public void OnShowAllProductsViewCommand()
+        {
+        }
+
+        public void OnShowAllPosTerminalsViewCommand() => ShowAll<IPosTerminalMasterDetailsViewPresenter>();
+
+        public void OnShowAllHireTerminalsViewCommand() => ShowAll<IHireVirtualTerminalMasterDetailsViewPresenter>();
+
+        public void OnShowAllPortTerminalsViewCommand() => ShowAll<IPortVirtualTerminalMasterDetailsViewPresenter>();
+
+        public void OnShowAllPortProfilesViewCommand() => ShowAll<IPortProfileMasterDetailsViewPresenter>();
+
+        public void OnShowAllPortTemplatesViewCommand() => ShowAll<IPortTemplateMasterDetailsViewPresenter>();
+
+        public void OnShowAllPortMasterGroupsViewCommand() => ShowAll<IPortMasterGroupMasterDetailsViewPresenter>();
+
+        public void OnShowAllIntegraTerminalsViewCommand()
+        {
+        }
+
+        public void OnShowAllFireProtectionSystemTerminalsViewCommand()
+        {
+        }
+
+        public void OnShowAllGalaxyTerminalsViewCommand()
+        {
+        }
+
+        public void OnShowAllFpsIxdalinTerminalsViewCommand()
+        {
+        }
+
+        public void OnShowAllFpsSiemensTerminalsViewCommand()
+        {
+        }
+
+        public void OnShowAllFpsEsserTerminalsViewCommand()
+        {
+        }
+
+        public void OnShowAllFpsSchrackTerminalsViewCommand()
+        {
+        }
+
+        public void OnShowAllFpsPolon6000TerminalsViewCommand()
+        {
+        }
+
+        public void OnShowAllFpsPolon4000TerminalsViewCommand()
+        {
+        }
+
+        public void OnShowAllOtisTerminalsViewCommand() => ShowAll<IOtisVirtualTerminalMasterDetailsViewPresenter>();
+
+        public void OnShowAllKeyDepositorTerminalsViewCommand() => ShowAll<IKeyDepositorVirtualTerminalMasterDetailsViewPresenter>();
+
+        public void OnShowAllOtisFloorsViewCommand()
+        {
+        }
+
+        public void OnShowAllDirectoryServicesViewCommand() => ShowAll<IDirectoryServiceVirtualTerminalMasterDetailsViewPresenter>();
+
+        public void OnShowAllDirectoryServiceAttributeViewCommand()
+        {
+        }
+
+        public void OnChangePasswordCommand()
+        {
+        }
+
+        public void OnLogoutCommand()
+        {
+        }
+
+        public void OnShowCardTemplateViewCommand() => ShowAll<ICardTemplateMasterDetailsViewPresenter>();
+
+        public void OnShowSmtpSettingViewCommand()
+        {
+        }
+
+        public void OnShowSmsGateViewCommand()
+        {
+        }
+
+        public void OnShowTcpSettingViewCommand()
+        {
+        }
+
+        public void OnShowHttpSettingViewCommand()
+        {
+        }
+
+        public void OnShowPrinterSettingViewCommand()
+        {
+        }
+
+        public void OnShowVoipAccountSettingViewCommand()
+        {
+        }
+
+        public void OnShowTaEntryFormatViewCommand()
+        {
+        }
+
+        public void OnShowAccessControllersStatusViewCommand()
+        {
+        }
+
+        public void OnRefreshControllerStatesViewCommand()
+        {
+        }
+
+        public void OnShowAllCommunicationServers() => ShowAll<ICommunicationServerMasterDetailsViewPresenter>();
+
+        public void OnShowAllVisitZonesCommand() => ShowAll<IVisitZoneMasterDetailsViewPresenter>();
+
+        public void OnShowVisitReportCommand()
+        {
+        }
+
+        public void OnShowKoneAccessRightsCommand()
+        {
+        }
+
+        public void OnShowKonePersonCategoriesCommand() => ShowAll<IKonePersonCategoryMasterDetailsViewPresenter>();
+
+        public void OnShowKoneHomeFloorsCommand() => ShowAll<IKoneHomeFloorMasterDetailsViewPresenter>();
+
+        public void OnShowKoneCallTypesCommand() => ShowAll<IKoneCallTypeMasterDetailsViewPresenter>();
+
+        public void OnShowKoneTimeZonesCommand() => ShowAll<IKoneTimeZoneMasterDetailsViewPresenter>();
+
+        public void OnShowKoneACIFloorsViewCommand()
+        {
+        }
+
+        public void OnShowKoneACIGroupsViewCommand() => ShowAll<IKoneGroupControllerGroupMasterDetailsViewPresenter>();
+
+        public void OnShowKoneGroupControllerDopsViewCommand() => ShowAll<IKoneGroupControllerDopMasterDetailsViewPresenter>();
+
+        public void OnShowKoneGroupControllerLiftsViewCommand() => ShowAll<IElevatorLiftMasterDetailsViewPresenter>();
+
+        public void OnShowKoneGroupControllerCallTypesViewCommand()
+        {
+        }
+
+        public void OnShowKoneACITurnstileDisplaysCommand() => ShowAll<IKoneTurnstileDisplayMasterDetailsViewPresenter>();
+
+        public void OnAlarmNotificationSoundMuteChanged()
+        {
+        }
+
+        public void OnShowCctvPreviewCommand()
+        {
+        }
+
+        public System.Threading.Tasks.Task OnGoToSpecifiedMapClicked() => System.Threading.Tasks.Task.CompletedTask;
+
+        public void OnShowDirectoryServiceAttributeCommand()
+        {
+        }
+
+        public void OnShowSecurityScenarioDefinitionCommand()
+        {
+        }
+
+        public void OnShowAlarmsConfirmedCommand()
+        {
+        }
+
+        public void OnShowPortSystemFactorTypeMappingCommand() => ShowAll<IPortSystemFactorTypeMappingMasterDetailsViewPresenter>();
+
+        public void OnShowKoneSystemFactorTypeMappingCommand() => ShowAll<IKoneSystemFactorTypeMappingMasterDetailsViewPresenter>();
+
+        #endregion
 
         public void CloseApplication()
         {

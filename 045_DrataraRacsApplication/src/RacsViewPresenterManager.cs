@@ -12,7 +12,8 @@ namespace Dratara.Racs.Application
     /// <summary>
     /// Creates presenters by their interface: the class of the loaded assemblies that implements
     /// the interface (a [ViewPresenter] class first, then the most derived one) is built by its
-    /// static PresenterCreatorCallback(services, viewRunParameters) when it has one, else by its
+    /// static PresenterCreatorCallback (or, for the navigation panes, ControllerCreatorCallback)
+    /// (services, viewRunParameters) when it has one, else by its
     /// constructor (services, viewRunParameters). The living presenters are kept under their
     /// interface and parameter string until they are disposed, and each is registered as an
     /// observer of its system object.
@@ -40,6 +41,8 @@ namespace Dratara.Racs.Application
         {
             var type = GetPresenterType(typeof(T));
             var creator = type.GetMethod("PresenterCreatorCallback", BindingFlags.Public | BindingFlags.Static, null,
+                new[] { typeof(IServiceProvider), typeof(string) }, null)
+                ?? type.GetMethod("ControllerCreatorCallback", BindingFlags.Public | BindingFlags.Static, null,
                 new[] { typeof(IServiceProvider), typeof(string) }, null);
             var presenter = (T)(creator != null
                 ? creator.Invoke(null, new object[] { _services, viewRunParameters })
