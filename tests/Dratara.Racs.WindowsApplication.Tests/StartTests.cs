@@ -1,0 +1,68 @@
+using System;
+using System.Diagnostics;
+using System.IO;
+using System.Threading;
+using System.Xml.Linq;
+using Dratara.Racs.Infrastructure.Data.Tests;
+using Xunit;
+
+namespace Dratara.Racs.WindowsApplication.Tests
+{
+    public class StartTests
+    {
+        /// <summary>
+        /// Starts the program as start.sh does (mono, the X display of the run) with its configuration file pointing
+        /// at a migrated database of the test's own, and waits for its login window.
+        /// </summary>
+        [Fact]
+        public void The_program_starts_on_a_migrated_database_and_shows_the_login_window()
+        {
+            using (var database = new MigratedDatabase())
+            {
+                var binDirectory = AppDomain.CurrentDomain.BaseDirectory;
+                var runDirectory = Path.Combine(Path.GetTempPath(), "racs_start_" + Guid.NewGuid().ToString("N"));
+                Directory.CreateDirectory(runDirectory);
+                var exe = Path.Combine(runDirectory, "Dratara.Racs.WindowsApplication.exe");
+                File.Copy(Path.Combine(binDirectory, "Dratara.Racs.WindowsApplication.exe"), exe);
+                var config = XDocument.Load(Path.Combine(binDirectory, "Dratara.Racs.WindowsApplication.exe.config"));
+                foreach (var add in config.Root.Element("connectionStrings").Elements("add"))
+                    add.SetAttributeValue("connectionString", add.Attribute("connectionString").Value.Replace("Database=racs;", "Database=" + database.Name + ";"));
+                config.Save(exe + ".config");
+
+                var start = new ProcessStartInfo("mono", "\"" + exe + "\"") { UseShellExecute = false, WorkingDirectory = runDirectory };
+                start.EnvironmentVariables["MONO_PATH"] = binDirectory;
+                using (var program = Process.Start(start))
+                {
+                    try
+                    {
+                        var loginShown = false;
+                        for (var wait = 0; wait < 120 && !loginShown && !program.HasExited; wait++)
+                        {
+                            Thread.Sleep(500);
+                            loginShown = Windows().Contains("\"Login\"");
+                        }
+
+                        Assert.True(loginShown);
+                    }
+                    finally
+                    {
+                        if (!program.HasExited)
+                            program.Kill();
+                        program.WaitForExit();
+                        Directory.Delete(runDirectory, true);
+                    }
+                }
+            }
+        }
+
+        private static string Windows()
+        {
+            using (var xwininfo = Process.Start(new ProcessStartInfo("xwininfo", "-root -tree") { UseShellExecute = false, RedirectStandardOutput = true }))
+            {
+                var output = xwininfo.StandardOutput.ReadToEnd();
+                xwininfo.WaitForExit();
+                return output;
+            }
+        }
+    }
+}
