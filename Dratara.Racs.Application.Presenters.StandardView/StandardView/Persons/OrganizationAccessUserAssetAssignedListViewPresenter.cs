@@ -31,11 +31,6 @@ namespace Dratara.Racs.Application.Presenters.StandardView
             return Organizations.GetUserAssets(masterId);
         }
 
-        protected override int GetId(OrganizationAccessUserAsset item)
-        {
-            return item.ID;
-        }
-
         protected override int GetObjectId(OrganizationAccessUserAsset item)
         {
             return item.AccessUserAssetID;
@@ -56,10 +51,6 @@ namespace Dratara.Racs.Application.Presenters.StandardView
         protected override IAssignViewPresenter CreateAssignViewPresenter()
         {
             return new OrganizationAccessUserAssetAssignViewPresenter(Services, null);
-        }
-
-        public void OnTestCommand()
-        {
         }
     }
 }
