@@ -1,11 +1,5 @@
-using System.Collections.Generic;
-using System.Linq;
 using Dratara.Application.Presenters.Core;
 using Dratara.Application.Presenters.StandardView.Core;
-using Dratara.Application.Services.Core.ServerProxy;
-using Dratara.Racs.Application.Services.Data;
-using Dratara.Racs.Application.Views.StandardView.Common;
-using Dratara.Racs.Domain.MainModule.Entities;
 using IServiceProvider = Dratara.Application.Services.Core.IServiceProvider;
 
 namespace Dratara.Racs.Application.Presenters.StandardView
@@ -14,48 +8,16 @@ namespace Dratara.Racs.Application.Presenters.StandardView
     /// The credentials of a visitor (the persons' views). "Add credential" adds a credential and assigns it.
     /// </summary>
     [ViewPresenter]
-    public class AccessUserVisitorAccessCredentialAssignedListViewPresenter : EntityAssignedListViewPresenter<IAccessUserPersonAccessCredentialAssignedListView, AccessCredential>, IAccessUserPersonAccessCredentialAssignedListViewEvents
+    public class AccessUserVisitorAccessCredentialAssignedListViewPresenter : AccessUserPersonAccessCredentialAssignedListViewPresenter
     {
         public AccessUserVisitorAccessCredentialAssignedListViewPresenter(IServiceProvider services, string viewRunParameters)
             : base(services, viewRunParameters)
         {
         }
 
-        private IServerProxy Proxy
-        {
-            get { return Services.GetService<IServerProxy>(); }
-        }
-
-        protected override IEnumerable<AccessCredential> GetAssigned(int masterId)
-        {
-            return Proxy.GetService<IAccessUserPersonProxyService>().GetCredentials(masterId);
-        }
-
-        protected override void FillControls(AccessCredential[] items)
-        {
-            AssignedListView.FillControls(items);
-        }
-
-        protected override void Remove(int masterId, int id)
-        {
-            Proxy.GetService<IAccessUserPersonProxyService>().RemoveAssignToCredential(masterId, id, true);
-        }
-
         protected override IAssignViewPresenter CreateAssignViewPresenter()
         {
             return new AccessUserVisitorAccessCredentialAssignViewPresenter(Services, null);
-        }
-
-        public void OnCredentialAddCommand()
-        {
-            var presenter = Services.GetService<IViewPresenterManager>().CreatePresenterInstance<Common.IAccessCredentialAddViewPresenter>();
-            object result = null;
-            presenter.ShowDialog(r => result = r, null, View);
-            if (Equals(result, AddViewDialogResult.Success))
-            {
-                Proxy.GetService<IAccessUserPersonProxyService>().AssignToCredentials(MasterId, new[] { presenter.AddedRowId });
-                RefreshView();
-            }
         }
     }
 }

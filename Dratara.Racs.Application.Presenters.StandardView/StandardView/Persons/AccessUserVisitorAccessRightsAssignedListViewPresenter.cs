@@ -1,12 +1,4 @@
-using System.Collections.Generic;
-using System.Linq;
 using Dratara.Application.Presenters.Core;
-using Dratara.Application.Presenters.StandardView.Core;
-using Dratara.Application.Services.Core.ServerProxy;
-using Dratara.Application.Services.ObservableManagerService;
-using Dratara.Racs.Application.Services.Data;
-using Dratara.Racs.Application.Views.StandardView.Common;
-using Dratara.Racs.Domain.MainModule.Entities;
 using IServiceProvider = Dratara.Application.Services.Core.IServiceProvider;
 
 namespace Dratara.Racs.Application.Presenters.StandardView
@@ -16,96 +8,10 @@ namespace Dratara.Racs.Application.Presenters.StandardView
     /// removed.
     /// </summary>
     [ViewPresenter]
-    public class AccessUserVisitorAccessRightsAssignedListViewPresenter : EntityAssignedListViewPresenter<IAccessUserPersonAccessRightsAssignedListView, AssignedRightsViewData>,
-        IAccessUserPersonAccessRightsAssignedListViewEvents
+    public class AccessUserVisitorAccessRightsAssignedListViewPresenter : AccessUserPersonAccessRightsAssignedListViewPresenter
     {
         public AccessUserVisitorAccessRightsAssignedListViewPresenter(IServiceProvider services, string viewRunParameters)
             : base(services, viewRunParameters)
-        {
-        }
-
-        private IAccessUserPersonProxyService Holders
-        {
-            get { return Services.GetService<IServerProxy>().GetService<IAccessUserPersonProxyService>(); }
-        }
-
-        protected override IEnumerable<AssignedRightsViewData> GetAssigned(int masterId)
-        {
-            return AssignedRightsRows.Of(Holders.GetAssignedAccessRights(masterId, true),
-                Services.GetService<IServerProxy>().GetService<IAccessRightsProxyService>().GetAllListItems(CurrentSessionToken));
-        }
-
-        protected override int GetId(AssignedRightsViewData item)
-        {
-            return item.AccessRightId;
-        }
-
-        protected override void FillControls(AssignedRightsViewData[] items)
-        {
-            AssignedListView.FillControls(items);
-        }
-
-        protected override void Remove(int masterId, int id)
-        {
-            Holders.RemoveAssignedAccessRights(masterId, id);
-        }
-
-        protected override IAssignViewPresenter CreateAssignViewPresenter()
-        {
-            return new AccessUserPersonAccessRightsAssignViewPresenter(Services, null);
-        }
-
-        public void OnEnableCommand()
-        {
-            SetEnabled(true);
-        }
-
-        public void OnDisableCommand()
-        {
-            SetEnabled(false);
-        }
-
-        /// <summary>Enables or disables the selected own access rights.</summary>
-        private void SetEnabled(bool enable)
-        {
-            var own = Items.Where(i => !i.Inherited).Select(i => i.AccessRightId).ToList();
-            var selected = AssignedListView.GetSelectedRowsIds().Where(own.Contains).ToArray();
-            if (selected.Length == 0)
-            {
-                return;
-            }
-            foreach (var id in selected)
-            {
-                if (enable)
-                    Holders.EnableAssignedAccessRights(MasterId, id);
-                else
-                    Holders.DisableAssignedAccessRights(MasterId, id);
-            }
-            if (enable)
-                AssignedListView.EnableSelectedAssignedAccessRights();
-            else
-                AssignedListView.DisableSelectedAssignedAccessRights();
-            Notify(MasterId, ObservableEventType.Updated);
-        }
-
-        public void OnSelectionChanged()
-        {
-            OnSelectedRowChanged();
-        }
-
-        public void OnBasedAccessRightsCopy()
-        {
-        }
-
-        public void OnEditTimeRangeCommand()
-        {
-        }
-
-        public void OnClearTimeRangeCommand()
-        {
-        }
-
-        public void OnDeleteOutOfDateCommand()
         {
         }
     }
