@@ -21,19 +21,6 @@ namespace Dratara.Racs.Application.Presenters.StandardView
         {
         }
 
-        /// <summary>The object whose control commands are listed.</summary>
-        protected int OwnerId
-        {
-            get
-            {
-                if (MasterDetailsViewParameters != null)
-                {
-                    return MasterDetailsViewParameters.Id;
-                }
-                return int.TryParse(ViewRunParameters, out int id) ? id : 0;
-            }
-        }
-
         protected override object CreateAddViewParameters()
         {
             return new AddViewParameters { Id = OwnerId };

@@ -30,12 +30,6 @@ namespace Dratara.Racs.Application.Presenters.StandardView
         /// <summary>The object as read.</summary>
         protected TEntity Original { get; private set; }
 
-        /// <summary>The object as edited (after OK or Apply).</summary>
-        protected TEntity Modified
-        {
-            get { return _modified; }
-        }
-
         /// <summary>True where the dialog ends once its concurrency dialog stored the edited object.</summary>
         protected virtual bool CloseAfterOverwrite
         {
@@ -125,7 +119,8 @@ namespace Dratara.Racs.Application.Presenters.StandardView
 
         /// <summary>
         /// Shows the concurrency dialog; after Reload (or an overwrite there) the dialog, which stays
-        /// open, shows the object as stored now.
+        /// open, shows the object as stored now, or ends where CloseAfterOverwrite and the concurrency
+        /// dialog stored the edited object.
         /// </summary>
         private EditViewDialogResult ResolveConcurrency(TEntity modified)
         {

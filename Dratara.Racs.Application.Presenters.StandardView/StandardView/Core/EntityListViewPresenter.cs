@@ -35,10 +35,20 @@ namespace Dratara.Racs.Application.Presenters.StandardView
             }
         }
 
-        /// <summary>The ID of the object the listed ones belong to, whatever the parameters' type.</summary>
+        /// <summary>
+        /// The ID of the object the listed ones belong to: MasterDetailsViewParameters.Id whatever its type, else
+        /// the view's run parameters.
+        /// </summary>
         protected virtual int OwnerId
         {
-            get { return MasterDetailsViewParameters?.Id ?? 0; }
+            get
+            {
+                if (MasterDetailsViewParameters != null)
+                {
+                    return MasterDetailsViewParameters.Id;
+                }
+                return int.TryParse(ViewRunParameters, out int id) ? id : 0;
+            }
         }
 
         protected IViewPresenterManager PresenterManager

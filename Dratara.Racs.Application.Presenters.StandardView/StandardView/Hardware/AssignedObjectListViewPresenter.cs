@@ -19,23 +19,9 @@ namespace Dratara.Racs.Application.Presenters.StandardView
         {
         }
 
-        /// <summary>The object whose inputs, outputs or function keys are listed.</summary>
-        protected override int OwnerId
+        protected override object CreateAddViewParameters()
         {
-            get
-            {
-                if (MasterDetailsViewParameters != null)
-                {
-                    return MasterDetailsViewParameters.Id;
-                }
-                return int.TryParse(ViewRunParameters, out int id) ? id : 0;
-            }
-        }
-
-        protected override IAddViewPresenter CreateAddViewPresenter(out object addViewParameters)
-        {
-            addViewParameters = new AddViewParameters { Id = OwnerId };
-            return CreateAddViewPresenter();
+            return new AddViewParameters { Id = OwnerId };
         }
     }
 }

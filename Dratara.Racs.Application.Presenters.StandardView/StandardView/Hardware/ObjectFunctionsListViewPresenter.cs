@@ -38,10 +38,5 @@ namespace Dratara.Racs.Application.Presenters.StandardView
         {
             return GetEntities().FirstOrDefault(o => o.AssignedObjectID == id);
         }
-
-        protected override IAddViewPresenter CreateAddViewPresenter()
-        {
-            return null;
-        }
     }
 }
