@@ -1,4 +1,3 @@
-using System;
 using Dratara.Application.Views.StandardView.Core;
 using IServiceProvider = Dratara.Application.Services.Core.IServiceProvider;
 
@@ -25,20 +24,10 @@ namespace Dratara.Racs.Application.Presenters.StandardView
 
         protected abstract void ReadView(TEntity entity);
 
-        protected override bool FillView()
+        protected override void FillDefaults()
         {
-            try
-            {
-                _entity = CreateEntity();
-                FillControls(_entity);
-                return true;
-            }
-            catch (Exception e)
-            {
-                LastException = e;
-                Logger?.Error(e, e.Message);
-                return false;
-            }
+            _entity = CreateEntity();
+            FillControls(_entity);
         }
 
         protected override TEntity ReadEntity()
