@@ -12,7 +12,7 @@ namespace Dratara.Racs.Application.Presenters.StandardView
     /// Base of the lists of what is assigned to an alarm zone (its inputs, outputs, function keys, control
     /// commands): the zone is the list's master object; the add and edit dialogs get the zone's ID.
     /// </summary>
-    public abstract class AlarmZonePartListViewPresenter<TView, TPart, TAddPresenter, TEditPresenter> : EntityListViewPresenter<TView, TPart>, IMasterObjectPanePresenter
+    public abstract class AlarmZonePartListViewPresenter<TView, TPart, TAddPresenter, TEditPresenter> : EntityListViewPresenter<TView, TPart>
         where TView : class, IListView
         where TPart : class
         where TAddPresenter : class, IAddViewPresenter
@@ -21,16 +21,6 @@ namespace Dratara.Racs.Application.Presenters.StandardView
         protected AlarmZonePartListViewPresenter(IServiceProvider services, string viewRunParameters)
             : base(services, viewRunParameters)
         {
-        }
-
-        /// <summary>As a tab of the zones' master-details view: lists what belongs to the zone focused there.</summary>
-        public void ShowForMaster(int masterId)
-        {
-            ViewParameters = new MasterDetailsViewParameters { ParametersType = MasterDetailsViewParametersType.Id, Id = masterId };
-            if (View != null)
-            {
-                RefreshView();
-            }
         }
 
         protected IAlarmZoneProxyService AlarmZones => Services.Data<IAlarmZoneProxyService>();

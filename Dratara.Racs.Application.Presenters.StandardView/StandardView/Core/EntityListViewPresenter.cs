@@ -12,9 +12,10 @@ namespace Dratara.Racs.Application.Presenters.StandardView
 {
     /// <summary>
     /// Base of the lists of one kind of object: reads them (all, or those of the master object
-    /// MasterDetailsViewParameters.Id), opens the add and edit dialogs and deletes the focused one.
+    /// MasterDetailsViewParameters.Id; a master-details view's tab shows those of its focused object,
+    /// ShowForMaster), opens the add and edit dialogs and deletes the focused one.
     /// </summary>
-    public abstract class EntityListViewPresenter<TView, TEntity> : ListViewPresenter<TView>
+    public abstract class EntityListViewPresenter<TView, TEntity> : ListViewPresenter<TView>, IMasterObjectPanePresenter
         where TView : class, IListView
         where TEntity : class
     {
@@ -59,6 +60,15 @@ namespace Dratara.Racs.Application.Presenters.StandardView
         protected T GetProxyService<T>()
         {
             return Services.GetService<IServerProxy>().GetService<T>();
+        }
+
+        public void ShowForMaster(int masterId)
+        {
+            ViewParameters = new MasterDetailsViewParameters { ParametersType = MasterDetailsViewParametersType.Id, Id = masterId };
+            if (View != null)
+            {
+                RefreshView();
+            }
         }
 
         protected abstract IEnumerable<TEntity> GetEntities();
