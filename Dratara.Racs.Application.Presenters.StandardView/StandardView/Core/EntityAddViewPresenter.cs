@@ -9,8 +9,9 @@ using IServiceProvider = Dratara.Application.Services.Core.IServiceProvider;
 namespace Dratara.Racs.Application.Presenters.StandardView
 {
     /// <summary>
-    /// Base of the add dialogs of one kind of object: the subclass fills the dialog (or shows the new
-    /// object's default values, FillDefaults) and makes the new object from what the operator entered; the object's own rules check it, then it is stored.
+    /// Base of the add dialogs of one kind of object: the subclass fills the dialog (FillDefaults: the
+    /// lists and the new object's default values) and makes the new object from what the operator
+    /// entered; the object's own rules check it, then it is stored.
     /// </summary>
     public abstract class EntityAddViewPresenter<TView, TEntity> : AddViewPresenter<TView>
         where TView : class, IAddView
