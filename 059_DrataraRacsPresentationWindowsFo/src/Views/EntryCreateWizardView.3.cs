@@ -13,6 +13,7 @@ namespace Dratara.Racs.Presentation.WindowsForms.Views
     using Dratara.Domain.Common.Entities;
     using Dratara.Presentation.WindowsForms.Core;
     using Dratara.Racs.Presentation.Utils.Helpers;
+    using Dratara.Racs.Domain.MainModule.Entities;
 
     public partial class EntryCreateWizardView : DialogView, IEntryCreateWizardView
     {

@@ -12,6 +12,8 @@ namespace Dratara.Domain.Common.Entities
     {
         public bool AssignedToObject { get; set; }
 
+        public string Description { get; set; }
+
         public Device Device { get; set; }
 
         public string DeviceName { get; set; }

@@ -16,5 +16,6 @@ namespace Dratara.Racs.Domain.MainModule.Entities
         AlarmZoneFunctionKeyPlural = (short)RacsSystemObjectCodes.FunctionKey,
         AlarmZoneControlCommandPlural = (short)RacsSystemObjectCodes.ControlCommand,
         DirectoryServiceVirtualTerminal = (short)RacsSystemObjectCodes.DirectoryServiceVirtualTerminal,
+        Person = (short)RacsSystemObjectCodes.AccessUserPerson,
     }
 }

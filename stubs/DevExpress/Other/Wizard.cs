@@ -115,7 +115,15 @@ namespace DevExpress.XtraWizard
         internal WizardPageCollection(WizardControl owner) { this.owner = owner; }
         public BaseWizardPage this[int index] => (BaseWizardPage)List[index];
         public int Add(BaseWizardPage page) => List.Contains(page) ? List.IndexOf(page) : List.Add(page);
-        public void AddRange(BaseWizardPage[] pages) { foreach (var p in pages) Add(p); }
+        /// <summary>Adds the pages, and gives those already in (added as the wizard's controls) the order of the array.</summary>
+        public void AddRange(BaseWizardPage[] pages)
+        {
+            foreach (var p in pages)
+            {
+                if (List.Contains(p)) { InnerList.Remove(p); InnerList.Add(p); }
+                else Add(p);
+            }
+        }
         public void Insert(int index, BaseWizardPage page) => List.Insert(index, page);
         public void Remove(BaseWizardPage page) { if (List.Contains(page)) List.Remove(page); }
         public bool Contains(BaseWizardPage page) => List.Contains(page);
@@ -282,7 +290,7 @@ namespace DevExpress.XtraWizard
         public Image Image { get; set; }
         public Image HeaderImage { get; set; }
         public ImageOptions HeaderImageOptions { get; } = new ImageOptions();
-        public ImageOptions ImageOptions { get; } = new ImageOptions();
+        public WizardImageOptions ImageOptions { get; } = new WizardImageOptions();
         public int ImageWidth { get; set; }
         public bool ShowHeaderImage { get; set; }
         public int HeaderImageRightPadding { get; set; }
@@ -427,6 +435,13 @@ namespace DevExpress.XtraWizard
         }
     }
     public enum NavigationMode { Sequential, Stacked }
+
+    /// <summary>The wizard's side image: its width and how it is laid out.</summary>
+    public class WizardImageOptions : ImageOptions
+    {
+        public int ImageWidth { get; set; }
+        public ImageLayout Layout { get; set; }
+    }
 }
 
 namespace DevExpress.Utils.Drawing

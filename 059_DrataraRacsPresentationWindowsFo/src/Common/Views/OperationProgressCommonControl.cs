@@ -63,6 +63,28 @@ namespace Dratara.Racs.Presentation.WindowsForms.Common.Views
             });
         }
 
+        /// <summary>A line of a kind given by its number (a MessageCategory).</summary>
+        public void AppendMessageLine(string message, int category)
+        {
+            AppendMessageLine(message, (Synchronization.MessageCategory)category);
+        }
+
+        public void AppendMessageLine(string message, Synchronization.MessageCategory category)
+        {
+            AppendMessageLine(message, category == Synchronization.MessageCategory.Error ? MessageTypes.Error
+                : category == Synchronization.MessageCategory.Warning ? MessageTypes.Warning : MessageTypes.Info);
+        }
+
+        /// <summary>Clears the progress and the closing message, keeping the log.</summary>
+        public void ClearProcessingStatus()
+        {
+            Run(() =>
+            {
+                _state.Text = string.Empty;
+                _progress.Position = 0;
+            });
+        }
+
         public void ClearSynchronizationStatus()
         {
             Run(() =>

@@ -1,0 +1,56 @@
+using System.Linq;
+using System.Windows.Forms;
+using DevExpress.XtraEditors;
+using Dratara.Domain.Common.Entities;
+using Dratara.Racs.Application.Services.Data;
+using Dratara.Racs.Domain.MainModule.Entities;
+using Dratara.Racs.Presentation.WindowsForms.Views;
+using Xunit;
+using static Dratara.Racs.Application.Presenters.StandardView.Tests.AutomationScreensFixture;
+
+namespace Dratara.Racs.Application.Presenters.StandardView.Tests
+{
+    /// <summary>
+    /// The wizards: their presenters on the WinForms wizard views of 059, page by page on the navigation of the
+    /// wizard control, storing through the data services.
+    /// </summary>
+    public class WizardsScreensTests : IClassFixture<AutomationScreensFixture>
+    {
+        private readonly AutomationScreensFixture _fixture;
+
+        public WizardsScreensTests(AutomationScreensFixture fixture)
+        {
+            _fixture = fixture;
+        }
+
+        [Fact]
+        public void The_entry_wizard_goes_from_the_entry_type_to_the_door_and_on_to_storing_where_the_licence_refuses_the_door()
+        {
+            var controller = _fixture.Store(new AccessController { Name = "Side controller", Network = new Network { Name = "Side LAN" } });
+            var presenter = new Common.EntryCreateWizardViewPresenter(_fixture.Services(), null);
+            int[] pages = null;
+            string log = null;
+
+            RunDialog(presenter, new Common.EntryCreateWizardViewParameters(controller.ID), view =>
+            {
+                var wizard = Find<DrataraWizardControl>(view);
+                pages = new[] { wizard.SelectedPageIndex, 0, 0, 0 };
+                // no rights asked: the rights pages are skipped
+                Find<CheckEdit>(view, "checkCreateRights").Checked = false;
+                wizard.PerformNext();
+                pages[1] = wizard.SelectedPageIndex;
+                // the door must be named before the wizard goes on
+                wizard.PerformNext();
+                pages[2] = wizard.SelectedPageIndex;
+                Find<TextEdit>(view, "txtAccessDoorName").Text = "Side door";
+                wizard.PerformNext();
+                pages[3] = wizard.SelectedPageIndex;
+                log = Find<RichTextBox>(view).Text;
+            });
+
+            Assert.Equal(new[] { 1, 2, 2, 8 }, pages);
+            Assert.Contains("AccessDoor", log);
+            Assert.Empty(_fixture.ServerProxy.GetService<IAccessDoorProxyService>().GetByControllerId(controller.ID));
+        }
+    }
+}
