@@ -34,6 +34,8 @@ namespace Dratara.Racs.Application.Presenters.StandardView.Tests
             RunDialog(presenter, new Common.EntryCreateWizardViewParameters(controller.ID), view =>
             {
                 var wizard = Find<DrataraWizardControl>(view);
+                // opened on a controller: its page stays behind
+                wizard.PerformPrev();
                 pages = new[] { wizard.SelectedPageIndex, 0, 0, 0 };
                 // no rights asked: the rights pages are skipped
                 Find<CheckEdit>(view, "checkCreateRights").Checked = false;

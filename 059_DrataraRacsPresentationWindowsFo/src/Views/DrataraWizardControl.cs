@@ -10,8 +10,9 @@ namespace Dratara.Racs.Presentation.WindowsForms.Views
 {
     /// <summary>
     /// Wizard with a navigation panel on its left: one link a page, in page order. Only the pages set as
-    /// supported take part (Next and Back skip the others, their links are hidden); a disabled link can't be
-    /// clicked and is greyed or hidden as DisabledItemsVisibility says; a page may be marked done or failed.
+    /// supported take part (Next and Back skip the others, their links are hidden); a disabled page can't be
+    /// gone to (Next and Back skip it, its link is greyed or hidden as DisabledItemsVisibility says); a page may
+    /// be marked done or failed.
     /// </summary>
     public class DrataraWizardControl : WizardControl
     {
@@ -65,9 +66,15 @@ namespace Dratara.Racs.Presentation.WindowsForms.Views
             return _supportedPages == null || _supportedPages.Contains(pageIndex);
         }
 
+        /// <summary>A page Next and Back may go to: supported, and its link not disabled.</summary>
+        private bool CanGoTo(int pageIndex)
+        {
+            return IsPageSupported(pageIndex) && !_disabledPages.Contains(pageIndex);
+        }
+
         public new void SetNextPage()
         {
-            var next = Enumerable.Range(SelectedPageIndex + 1, Math.Max(0, Pages.Count - SelectedPageIndex - 1)).FirstOrDefault(IsPageSupported);
+            var next = Enumerable.Range(SelectedPageIndex + 1, Math.Max(0, Pages.Count - SelectedPageIndex - 1)).FirstOrDefault(CanGoTo);
             if (next > SelectedPageIndex)
             {
                 SelectedPageIndex = next;
@@ -76,7 +83,7 @@ namespace Dratara.Racs.Presentation.WindowsForms.Views
 
         public new void SetPreviousPage()
         {
-            var previous = Enumerable.Range(0, Math.Max(0, SelectedPageIndex)).Reverse().Where(IsPageSupported).DefaultIfEmpty(-1).First();
+            var previous = Enumerable.Range(0, Math.Max(0, SelectedPageIndex)).Reverse().Where(CanGoTo).DefaultIfEmpty(-1).First();
             if (previous >= 0)
             {
                 SelectedPageIndex = previous;
