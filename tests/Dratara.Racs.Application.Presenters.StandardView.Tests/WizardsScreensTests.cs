@@ -1,4 +1,6 @@
 using System.Linq;
+using Dratara.Application.Presenters.Core;
+using Dratara.Application.Presenters.StandardView.Core;
 using System.Windows.Forms;
 using DevExpress.XtraEditors;
 using Dratara.Domain.Common.Entities;
@@ -53,6 +55,40 @@ namespace Dratara.Racs.Application.Presenters.StandardView.Tests
             Assert.Equal(new[] { 1, 2, 2, 8 }, pages);
             Assert.Contains("AccessDoor", log);
             Assert.Empty(_fixture.ServerProxy.GetService<IAccessDoorProxyService>().GetByControllerId(controller.ID));
+        }
+
+        [Fact]
+        public void The_batch_card_reading_adds_a_range_of_card_numbers_as_factors_of_the_credential()
+        {
+            _fixture.Store(new CredentialAuthenticationFactorType { Name = "Card number", Type = (short)FactorFormatTypes.CardNumber });
+            var credentials = _fixture.ServerProxy.GetService<IAccessCredentialProxyService>();
+            var credential = AccessCredential.CreateNew("Batch card", 0, null, null, null, null, 0, 0, false, false, false);
+            credential.ID = credentials.Insert(credential);
+            var presenter = new BatchCredentialAuthenticationFactorCardNumberReadViewPresenter(_fixture.Services(), null);
+
+            var result = RunDialog(presenter, new EditViewParameters { Id = credential.ID }, view =>
+            {
+                var range = new Timer { Interval = 50 };
+                range.Tick += (s, e) =>
+                {
+                    var form = System.Windows.Forms.Application.OpenForms.Cast<Form>().LastOrDefault(f => f.Visible && f.Modal && !f.Contains(view));
+                    if (form == null)
+                    {
+                        return;
+                    }
+                    range.Stop();
+                    Find<TextEdit>(form, "txtFirst").Text = "1000";
+                    Find<TextEdit>(form, "txtSecond").Text = "3";
+                    Find<SimpleButton>(form, "btnOK").PerformClick();
+                };
+                range.Start();
+                Find<SimpleButton>(view, "btnAddCardNumbersRange").PerformClick();
+                range.Dispose();
+                Find<SimpleButton>(view, "btnOK").PerformClick();
+            });
+
+            Assert.Equal(EditViewDialogResult.Success, result);
+            Assert.Equal(new[] { "1000", "1001", "1002" }, credentials.GetAuthenticationFactors(credential.ID).Select(f => f.Value).OrderBy(v => v));
         }
     }
 }
