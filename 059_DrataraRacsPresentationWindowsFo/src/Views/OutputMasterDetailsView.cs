@@ -1,0 +1,26 @@
+// The plainest working form of the output master-details view, which no designer file holds.
+using Dratara.Racs.Application.Views.StandardView;
+using Dratara.Racs.Presentation.WindowsForms.Common.Views;
+
+namespace Dratara.Racs.Presentation.WindowsForms.Views
+{
+    /// <summary>
+    /// The outputs document: their list above the focused one's details.
+    /// </summary>
+    public class OutputMasterDetailsView : ComposedMasterDetailsView, IOutputMasterDetailsView
+    {
+        public OutputMasterDetailsView()
+            : base(new OutputListView(), new OutputDetailsView())
+        {
+        }
+
+        public new IOutputMasterDetailsViewEvents EventsHandler
+        {
+            get => base.EventsHandler as IOutputMasterDetailsViewEvents;
+            set => base.EventsHandler = value;
+        }
+
+        /// <summary>Sets the caption of a tab this view does not have.</summary>
+        public string TabAssignedFunctionsText { set { } }
+    }
+}
