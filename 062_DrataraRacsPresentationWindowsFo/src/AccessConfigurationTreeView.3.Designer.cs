@@ -663,7 +663,7 @@ namespace Dratara.Racs.Presentation.WindowsForms.Views {
             // 
             this.bRootSchedulesPreview.Caption = "Schedules Preview";
             this.bRootSchedulesPreview.Id = 2;
-            this.bRootSchedulesPreview.ImageOptions.SvgImage = global::Dratara.Racs.Presentation.WindowsForms.Properties.Resources.schedule_preview_16x16;
+            this.bRootSchedulesPreview.ImageOptions.Image = global::Dratara.Racs.Presentation.WindowsForms.Properties.Resources.schedule_preview_16x16;
             this.bRootSchedulesPreview.Name = "bRootSchedulesPreview";
             this.bRootSchedulesPreview.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.BRootSchedulesPreviewItemClick);
             // 

@@ -98,6 +98,10 @@ namespace Dratara.Presentation.WindowsForms.TreeView.Core
             }
             _currentNode = node;
             var nodeView = NodeViewOf(node);
+            if (GetTreeNodes() != null)
+            {
+                GetTreeNodes().SelectedNode = nodeView;
+            }
             if (nodeView != null)
             {
                 raise(nodeView);
@@ -227,6 +231,24 @@ namespace Dratara.Presentation.WindowsForms.TreeView.Core
         protected TreeListNode FindTreeListNodeByViewTypeAndKey(Type viewType, object key)
         {
             return AllNodes().FirstOrDefault(n => DataOf(n).ViewType == viewType && IdEquals(DataOf(n).Id, key));
+        }
+
+        /// <summary>The node of that node view type and identifier among these nodes and their children.</summary>
+        protected TreeListNode FindTreeListNodeByViewTypeAndKey(Type viewType, object key, TreeListNodes nodes)
+        {
+            foreach (TreeListNode node in nodes)
+            {
+                if (DataOf(node)?.ViewType == viewType && IdEquals(DataOf(node).Id, key))
+                {
+                    return node;
+                }
+                var found = FindTreeListNodeByViewTypeAndKey(viewType, key, node.Nodes);
+                if (found != null)
+                {
+                    return found;
+                }
+            }
+            return null;
         }
 
         public void SetNodeImages(TreeNodeImage[] images)

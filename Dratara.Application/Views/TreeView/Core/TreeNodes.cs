@@ -11,6 +11,14 @@ namespace Dratara.Application.Views.TreeView.Core
     {
         protected abstract IBaseTreeNodeView[] Nodes { get; }
 
+        /// <summary>The node view of the node the tree made current last (the tree sets it).</summary>
+        public IBaseTreeNodeView SelectedNode { get; set; }
+
+        public IBaseTreeNodeView GetSelectedNode()
+        {
+            return SelectedNode;
+        }
+
         public IBaseTreeNodeView[] GetNodes()
         {
             return Nodes ?? new IBaseTreeNodeView[0];
