@@ -129,7 +129,7 @@ namespace Dratara.Racs.Presentation.WindowsForms.Views
                 {
                     public static class SetClock
                     {
-                        public const short CommandCode = 7004;
+                        public const short CommandCode = Dratara.RoutedCommands.SetClock;
                     }
                     public static class ShowAdd
                     {
@@ -137,7 +137,7 @@ namespace Dratara.Racs.Presentation.WindowsForms.Views
                     }
                     public static class ShowConfigurationPrint
                     {
-                        public const short CommandCode = 7005;
+                        public const short CommandCode = 7004;
                     }
                     public static class ShowDelete
                     {
@@ -145,7 +145,7 @@ namespace Dratara.Racs.Presentation.WindowsForms.Views
                     }
                     public static class ShowDouplicate
                     {
-                        public const short CommandCode = 7006;
+                        public const short CommandCode = 7005;
                     }
                     public static class ShowEdit
                     {
@@ -197,19 +197,19 @@ namespace Dratara.Racs.Presentation.WindowsForms.Views
             {
                 public const short AddNew = Dratara.Application.Commands.CommandCodes.Add;
                 public const short Open = Dratara.Application.Commands.CommandCodes.Open;
-                public const short ShowZoneOccupancy = 7007;
+                public const short ShowZoneOccupancy = 2184;
             }
-            public const short AddVirtualTerminalFunctionKey = 7008;
-            public const short AddVirtualTerminalInput = 7009;
+            public const short AddVirtualTerminalFunctionKey = 7006;
+            public const short AddVirtualTerminalInput = 7007;
             public static class AlarmZone
             {
                 public const short AddNew = Dratara.Application.Commands.CommandCodes.Add;
                 public const short Open = Dratara.Application.Commands.CommandCodes.Open;
             }
-            public const short Assign = 7010;
-            public const short AssignAccessPoint = 7011;
-            public const short AssignAsset = 7012;
-            public const short AssignPerson = 7013;
+            public const short Assign = 7008;
+            public const short AssignAccessPoint = 7009;
+            public const short AssignAsset = 7010;
+            public const short AssignPerson = 7011;
             public static class AuthenticationFactorType
             {
                 public const short AddNew = Dratara.Application.Commands.CommandCodes.Add;
@@ -222,8 +222,8 @@ namespace Dratara.Racs.Presentation.WindowsForms.Views
             }
             public const short Create = Dratara.Application.Commands.CommandCodes.Add;
             public const short Delete = Dratara.Application.Commands.CommandCodes.Delete;
-            public const short DeleteVirtualTerminalFunctionKey = 7014;
-            public const short DeleteVirtualTerminalInput = 7015;
+            public const short DeleteVirtualTerminalFunctionKey = 1132;
+            public const short DeleteVirtualTerminalInput = 1126;
             public static class Domain
             {
                 public static class PortMasterGroup
@@ -243,9 +243,9 @@ namespace Dratara.Racs.Presentation.WindowsForms.Views
                 }
             }
             public const short Edit = Dratara.Application.Commands.CommandCodes.Edit;
-            public const short EditVirtualTerminalFunctionKey = 7016;
-            public const short EditVirtualTerminalInput = 7017;
-            public const short Export = 7018;
+            public const short EditVirtualTerminalFunctionKey = 1131;
+            public const short EditVirtualTerminalInput = 1125;
+            public const short Export = 7012;
             public static class Floor
             {
                 public const short AddNew = Dratara.Application.Commands.CommandCodes.Add;
@@ -253,43 +253,43 @@ namespace Dratara.Racs.Presentation.WindowsForms.Views
             }
             public static class Folder
             {
+                public const short PublishChanges = 7013;
+                public const short RevertChanges = 7014;
+            }
+            public static class FolderFloor
+            {
+                public const short PublishChanges = 7015;
+                public const short RevertChanges = 7016;
+            }
+            public static class FolderKoneGroupController
+            {
+                public const short PublishChanges = 7017;
+                public const short RevertChanges = 7018;
+            }
+            public static class FolderKoneGroupControllerCallType
+            {
                 public const short PublishChanges = 7019;
                 public const short RevertChanges = 7020;
             }
-            public static class FolderFloor
+            public static class FolderKoneGroupControllerDop
             {
                 public const short PublishChanges = 7021;
                 public const short RevertChanges = 7022;
             }
-            public static class FolderKoneGroupController
-            {
-                public const short PublishChanges = 7023;
-                public const short RevertChanges = 7024;
-            }
-            public static class FolderKoneGroupControllerCallType
-            {
-                public const short PublishChanges = 7025;
-                public const short RevertChanges = 7026;
-            }
-            public static class FolderKoneGroupControllerDop
-            {
-                public const short PublishChanges = 7027;
-                public const short RevertChanges = 7028;
-            }
-            public const short Import = 7029;
+            public const short Import = 7023;
             public static class KoneAccessRight
             {
                 public const short AddNew = Dratara.Application.Commands.CommandCodes.Add;
                 public const short Open = Dratara.Application.Commands.CommandCodes.Open;
-                public const short Publish = 7030;
-                public const short RevertChanges = 7031;
+                public const short Publish = 7024;
+                public const short RevertChanges = 7025;
             }
             public static class KoneCallType
             {
                 public const short AddNew = Dratara.Application.Commands.CommandCodes.Add;
                 public const short Open = Dratara.Application.Commands.CommandCodes.Open;
-                public const short Publish = 7032;
-                public const short RevertChanges = 7033;
+                public const short Publish = 7026;
+                public const short RevertChanges = 7027;
             }
             public static class KoneGroupController
             {
@@ -309,44 +309,44 @@ namespace Dratara.Racs.Presentation.WindowsForms.Views
             public static class KoneGroupVirtualController
             {
                 public const short Delete = Dratara.Application.Commands.CommandCodes.Delete;
+                public const short Publish = 7028;
+                public const short RevertChanges = 7029;
+            }
+            public static class KoneHomeFloor
+            {
+                public const short AddNew = Dratara.Application.Commands.CommandCodes.Add;
+                public const short Open = Dratara.Application.Commands.CommandCodes.Open;
+                public const short Publish = 7030;
+                public const short RevertChanges = 7031;
+            }
+            public static class KonePersonCategory
+            {
+                public const short AddNew = Dratara.Application.Commands.CommandCodes.Add;
+                public const short Open = Dratara.Application.Commands.CommandCodes.Open;
+                public const short Publish = 7032;
+                public const short RevertChanges = 7033;
+            }
+            public static class KoneTimeZone
+            {
+                public const short AddNew = Dratara.Application.Commands.CommandCodes.Add;
+                public const short Open = Dratara.Application.Commands.CommandCodes.Open;
                 public const short Publish = 7034;
                 public const short RevertChanges = 7035;
             }
-            public static class KoneHomeFloor
+            public static class KoneTurnstileDisplay
             {
                 public const short AddNew = Dratara.Application.Commands.CommandCodes.Add;
                 public const short Open = Dratara.Application.Commands.CommandCodes.Open;
                 public const short Publish = 7036;
                 public const short RevertChanges = 7037;
             }
-            public static class KonePersonCategory
-            {
-                public const short AddNew = Dratara.Application.Commands.CommandCodes.Add;
-                public const short Open = Dratara.Application.Commands.CommandCodes.Open;
-                public const short Publish = 7038;
-                public const short RevertChanges = 7039;
-            }
-            public static class KoneTimeZone
-            {
-                public const short AddNew = Dratara.Application.Commands.CommandCodes.Add;
-                public const short Open = Dratara.Application.Commands.CommandCodes.Open;
-                public const short Publish = 7040;
-                public const short RevertChanges = 7041;
-            }
-            public static class KoneTurnstileDisplay
-            {
-                public const short AddNew = Dratara.Application.Commands.CommandCodes.Add;
-                public const short Open = Dratara.Application.Commands.CommandCodes.Open;
-                public const short Publish = 7042;
-                public const short RevertChanges = 7043;
-            }
             public static class KoneVirtualController
             {
                 public const short Delete = Dratara.Application.Commands.CommandCodes.Delete;
-                public const short Publish = 7044;
-                public const short RevertChanges = 7045;
-                public const short SearchAndRecognize = 7046;
-                public const short Synchronize = 7047;
+                public const short Publish = 7038;
+                public const short RevertChanges = 7039;
+                public const short SearchAndRecognize = 7040;
+                public const short Synchronize = 1072;
             }
             public static class Lift
             {
@@ -359,9 +359,9 @@ namespace Dratara.Racs.Presentation.WindowsForms.Views
                 public const short AddNew = Dratara.Application.Commands.CommandCodes.Add;
                 public const short Open = Dratara.Application.Commands.CommandCodes.Open;
             }
-            public const short UnassignAccessPoint = 7048;
-            public const short UnassignAsset = 7049;
-            public const short UnassignPerson = 7050;
+            public const short UnassignAccessPoint = 7041;
+            public const short UnassignAsset = 7042;
+            public const short UnassignPerson = 7043;
             public static class VisitZone
             {
                 public const short AddNew = Dratara.Application.Commands.CommandCodes.Add;
@@ -381,58 +381,58 @@ namespace Dratara.Racs.Presentation.WindowsForms.Views
         private static class ContextMenuCommandCode
         {
             public const short Add = Dratara.Application.Commands.CommandCodes.Add;
-            public const short AddControlCommand = 7070;
-            public const short AddInput = 7071;
-            public const short AddOutput = 7072;
-            public const short Assign = 7073;
+            public const short AddControlCommand = 7058;
+            public const short AddInput = 7059;
+            public const short AddOutput = 7060;
+            public const short Assign = Dratara.RACSCommandCodes.AssignFunctionKeyToPowerSupply;
             public const short Delete = Dratara.Application.Commands.CommandCodes.Delete;
-            public const short DeleteControlCommand = 7074;
-            public const short DeleteFunctionKey = 7075;
-            public const short DeleteInput = 1059;
+            public const short DeleteControlCommand = Dratara.RACSCommandCodes.DeletePowerSupplyControlCommandForm;
+            public const short DeleteFunctionKey = (short)Dratara.Racs.Domain.MainModule.Enumerations.RacsCommands.DeleteMainBoardFunctionKey;
+            public const short DeleteInput = Dratara.Application.Commands.CommandCodes.DeletePowerSupplyInput;
             public const short DeleteOutput = 1060;
             public const short Edit = Dratara.Application.Commands.CommandCodes.Edit;
-            public const short EditControlCommand = 7076;
-            public const short EditFunctionKey = 7077;
+            public const short EditControlCommand = 7061;
+            public const short EditFunctionKey = (short)Dratara.Racs.Domain.MainModule.Enumerations.RacsCommands.EditMainBoardFunctionKey;
             public const short EditInput = 1125;
             public const short EditOutput = 1128;
             public const short Open = Dratara.Application.Commands.CommandCodes.Open;
-            public const short Refresh = 7078;
-            public const short Reload = 7079;
-            public const short RemoteCommand = 7080;
-            public const short ShowCurrentBatteryVoltage = 7081;
+            public const short Refresh = 7062;
+            public const short Reload = 7063;
+            public const short RemoteCommand = Dratara.SystemCommandCode.ExecuteRemoteCommand;
+            public const short ShowCurrentBatteryVoltage = 7064;
         }
 
         private static class RacsCommandCode
         {
-            public const short AccessDoorRemoteCommand = 7054;
-            public const short AddAccessDoor = 7055;
-            public const short AddAutomationPoint = 7056;
-            public const short MoveToNetwork = 7057;
-            public const short ReadInputState = 7058;
-            public const short RefreshOutputState = 7059;
-            public const short SetOutputPattern = 7060;
-            public const short ShowAccessDoorAllowedUsers = 7061;
-            public const short ShowAccessDoorCredentialsWithAccess = 7062;
-            public const short ShowDeviceStatus = 7063;
+            public const short AccessDoorRemoteCommand = Dratara.SystemObjectCommandsCode.AddAccessDoor;
+            public const short AddAccessDoor = 7047;
+            public const short AddAutomationPoint = 7048;
+            public const short MoveToNetwork = 7049;
+            public const short ReadInputState = 7050;
+            public const short RefreshOutputState = Dratara.FormerSystemCommands.REFRESH_OUTPUT;
+            public const short SetOutputPattern = Dratara.FormerSystemCommands.SET_OUTPUT_PATTERN;
+            public const short ShowAccessDoorAllowedUsers = 2153;
+            public const short ShowAccessDoorCredentialsWithAccess = 7051;
+            public const short ShowDeviceStatus = Dratara.Application.Commands.CommandNames.ShowDeviceStateCommandName;
         }
 
         private static class TreeViewCommandType
         {
-            public const short BatchImport = 7064;
-            public const short CollapseAll = 7065;
-            public const short Delete = 7066;
-            public const short ExpandAll = 7067;
+            public const short BatchImport = 7052;
+            public const short CollapseAll = 7053;
+            public const short Delete = 7054;
+            public const short ExpandAll = 7055;
         }
 
         private static class ToolbarCommandType
         {
-            public const short ExportConfigurationToCSV = 7068;
-            public const short ReconstructMacroAccessRules = 7069;
+            public const short ExportConfigurationToCSV = 7056;
+            public const short ReconstructMacroAccessRules = 7057;
         }
 
         private static class RacsUserCommands
         {
-            public const short ViewDevice = 7082;
+            public const short ViewDevice = 7065;
         }
 
         public static class AccessCredentialAddCommand
@@ -441,7 +441,7 @@ namespace Dratara.Racs.Presentation.WindowsForms.Views
         }
         public static class AccessCredentialAddNewFactorCommand
         {
-            public const short CommandCode = 7083;
+            public const short CommandCode = 1118;
         }
         public static class AccessCredentialDeleteCommand
         {
@@ -457,15 +457,15 @@ namespace Dratara.Racs.Presentation.WindowsForms.Views
         }
         public static class AccessCredentialReadUsageLimit
         {
-            public const short CommandCode = 7084;
+            public const short CommandCode = 2139;
         }
         public static class AccessCredentialResetAPBCommand
         {
-            public const short CommandCode = 7085;
+            public const short CommandCode = 2205;
         }
         public static class AccessCredentialSetUsageLimit
         {
-            public const short CommandCode = 7086;
+            public const short CommandCode = 2138;
         }
         public static class AccessRightsAdvancedAddCommand
         {
@@ -501,31 +501,31 @@ namespace Dratara.Racs.Presentation.WindowsForms.Views
         }
         public static class AccessRightsGroupAddCommand
         {
-            public const short CommandCode = 7087;
+            public const short CommandCode = 7066;
         }
         public static class AccessRightsGroupDeleteCommand
         {
-            public const short CommandCode = 7088;
+            public const short CommandCode = 7067;
         }
         public static class AccessRightsGroupEditCommand
         {
-            public const short CommandCode = 7089;
+            public const short CommandCode = 7068;
         }
         public static class AccessRightsGroupOpenCommand
         {
-            public const short CommandCode = 7090;
+            public const short CommandCode = 7069;
         }
         public static class AccessUserGroupAccessUserAssetAddCommand
         {
-            public const short CommandCode = 7091;
+            public const short CommandCode = Dratara.SystemCommandCode.AddingAccessUserAsset;
         }
         public static class AccessUserGroupAccessUserPersonAddCommand
         {
-            public const short CommandCode = 7092;
+            public const short CommandCode = Dratara.SystemCommandCode.AddingAccessUserPerson;
         }
         public static class AccessUserGroupAccessUserVisitorAddCommand
         {
-            public const short CommandCode = 7093;
+            public const short CommandCode = Dratara.SystemCommandCode.AddingAccessUserVisitor;
         }
         public static class AccessUserGroupAddCommand
         {
@@ -545,7 +545,7 @@ namespace Dratara.Racs.Presentation.WindowsForms.Views
         }
         public static class AccessUserPersonAccessUserAssetAssignCommand
         {
-            public const short CommandCode = 7094;
+            public const short CommandCode = 7070;
         }
         public static class AccessUserPersonAddCommand
         {
@@ -557,7 +557,7 @@ namespace Dratara.Racs.Presentation.WindowsForms.Views
         }
         public static class AccessUserPersonDeleteOnlineCommand
         {
-            public const short CommandCode = 7095;
+            public const short CommandCode = 2022;
         }
         public static class AccessUserPersonEditCommand
         {
@@ -565,11 +565,11 @@ namespace Dratara.Racs.Presentation.WindowsForms.Views
         }
         public static class AccessUserPersonEditOnlineCommand
         {
-            public const short CommandCode = 7096;
+            public const short CommandCode = 2021;
         }
         public static class AccessUserPersonFindCommand
         {
-            public const short CommandCode = 7097;
+            public const short CommandCode = 2197;
         }
         public static class AccessUserPersonOpenCommand
         {
@@ -577,11 +577,11 @@ namespace Dratara.Racs.Presentation.WindowsForms.Views
         }
         public static class AccessUserPersonPrintAccessCardCommand
         {
-            public const short CommandCode = 7098;
+            public const short CommandCode = 7071;
         }
         public static class AccessUserPersonResetCredentialAPB
         {
-            public const short CommandCode = 7099;
+            public const short CommandCode = 2205;
         }
         public static class AccessUserVisitorAddCommand
         {
@@ -589,11 +589,11 @@ namespace Dratara.Racs.Presentation.WindowsForms.Views
         }
         public static class AccessUserVisitorAssignAssetCommand
         {
-            public const short CommandCode = 7100;
+            public const short CommandCode = 7072;
         }
         public static class AccessUserVisitorAssignCredentialCommand
         {
-            public const short CommandCode = 7101;
+            public const short CommandCode = 7073;
         }
         public static class AccessUserVisitorDeleteCommand
         {
@@ -605,7 +605,7 @@ namespace Dratara.Racs.Presentation.WindowsForms.Views
         }
         public static class AccessUserVisitorFindCommand
         {
-            public const short CommandCode = 7102;
+            public const short CommandCode = 7074;
         }
         public static class AccessUserVisitorOpenCommand
         {
@@ -613,11 +613,11 @@ namespace Dratara.Racs.Presentation.WindowsForms.Views
         }
         public static class AccessUserVisitorPrintAccessCardCommand
         {
-            public const short CommandCode = 7103;
+            public const short CommandCode = 7075;
         }
         public static class AccessUserVisitorResetCredentialAPB
         {
-            public const short CommandCode = 7104;
+            public const short CommandCode = 7076;
         }
         public static class CalendarAddCommand
         {
@@ -645,7 +645,7 @@ namespace Dratara.Racs.Presentation.WindowsForms.Views
         }
         public static class CommunicationServerDumpConfigurationCommand
         {
-            public const short CommandCode = 7105;
+            public const short CommandCode = 7077;
         }
         public static class CommunicationServerEditCommand
         {
@@ -657,7 +657,7 @@ namespace Dratara.Racs.Presentation.WindowsForms.Views
         }
         public static class CommunicationServerUpdateFirmwareCommand
         {
-            public const short CommandCode = 7106;
+            public const short CommandCode = 2280;
         }
         public static class CompositeCommandAddCommand
         {
@@ -709,7 +709,7 @@ namespace Dratara.Racs.Presentation.WindowsForms.Views
         }
         public static class FingerprintDeviceSendConfigurationCommand
         {
-            public const short CommandCode = 7107;
+            public const short CommandCode = 7078;
         }
         public static class NetworkAddCommand
         {
@@ -721,7 +721,7 @@ namespace Dratara.Racs.Presentation.WindowsForms.Views
         }
         public static class NetworkDumpConfigurationCommand
         {
-            public const short CommandCode = 7108;
+            public const short CommandCode = Dratara.ApplicationCommandCodes.SendConfigurationDump;
         }
         public static class NetworkEditCommand
         {
@@ -733,11 +733,11 @@ namespace Dratara.Racs.Presentation.WindowsForms.Views
         }
         public static class NetworkRootShowControllerCreationWizardCommand
         {
-            public const short CommandCode = 7109;
+            public const short CommandCode = Dratara.ApplicationCommandCodes.ShowControllerCreationWizard;
         }
         public static class NetworkUpdateFirmwareCommand
         {
-            public const short CommandCode = 7110;
+            public const short CommandCode = Dratara.ApplicationCommandCodes.UpdateFirmware;
         }
         public static class ScheduleAddCommand
         {
@@ -757,19 +757,19 @@ namespace Dratara.Racs.Presentation.WindowsForms.Views
         }
         public static class VirtualControllerServerAddCommand
         {
-            public const short CommandCode = 7111;
+            public const short CommandCode = 7079;
         }
         public static class VirtualControllerServerDeleteCommand
         {
-            public const short CommandCode = 7112;
+            public const short CommandCode = 7080;
         }
         public static class VirtualControllerServerEditCommand
         {
-            public const short CommandCode = 7113;
+            public const short CommandCode = 7081;
         }
         public static class VirtualControllerServerOpenCommand
         {
-            public const short CommandCode = 7114;
+            public const short CommandCode = 7082;
         }
     }
 }
