@@ -1,23 +1,34 @@
+using System.Collections.Generic;
 using System.Linq;
 using System.Windows.Forms;
+using Castle.DynamicProxy;
 using DevExpress.XtraTreeList;
 using Microsoft.Practices.Unity;
 using Microsoft.Practices.Unity.InterceptionExtension;
+using Dratara.Application;
+using Dratara.Application.Commands.CommandManager;
+using Dratara.Application.Presenters.Core;
+using Dratara.Application.Presenters.TreeView.Common;
 using Dratara.Application.Services.AuthorizationService;
 using Dratara.Application.Services.Core;
 using Dratara.Application.Services.Core.ServerProxy;
 using Dratara.Application.Services.Data;
 using Dratara.Application.Services.Images;
 using Dratara.Application.Services.LookAndFeel;
+using Dratara.Application.Views.Core;
 using Dratara.Application.Views.TreeView.Core;
 using Dratara.Domain.EventLog.Entities;
+using Dratara.Domain.Security.Entities;
+using Dratara.Infrastructure.Cctv.Persistance;
 using Dratara.Infrastructure.Configuration.Core;
 using Dratara.Infrastructure.Data.Core;
+using Dratara.Infrastructure.GraphicsMap.Persistance;
 using Dratara.Presentation.WindowsForms.Core.ServicesCache;
 using Dratara.Racs.Application;
 using Dratara.Racs.Application.Presenters.TreeView;
 using Dratara.Racs.Application.Services.Data;
 using Dratara.Racs.Application.Services.Images;
+using Dratara.Racs.Domain.MainModule.Entities;
 using Dratara.Racs.Infrastructure.Data.EF.CodeFirst;
 using Dratara.Racs.Infrastructure.Data.Tests;
 using Xunit;
@@ -31,10 +42,15 @@ namespace Dratara.Racs.Presentation.WindowsForms.Tests
     public class NavigationPaneTests : IClassFixture<MigratedDatabase>
     {
         private readonly ServiceContainer _services = new ServiceContainer();
+        private readonly MigratedDatabase _database;
         private readonly IEventLogProxyService _eventLog;
+        private readonly ICctvDeviceProxyService _cctvDevices;
+        private readonly IOperatorProxyService _operators;
+        private readonly IRoleProxyService _roles;
 
         public NavigationPaneTests(MigratedDatabase database)
         {
+            _database = database;
             IUnityContainer container = new UnityContainer();
             container.AddNewExtension<Interception>();
             container.AddNewExtension<DataContextExtension>();
@@ -50,10 +66,18 @@ namespace Dratara.Racs.Presentation.WindowsForms.Tests
             container.RegisterInstance<IOperatorProxyService>(container.Resolve<IRacsOperatorsService>());
             var serverProxy = container.Resolve<IServerProxy>();
             _services.AddService<IServerProxy>(serverProxy);
+            _services.AddService<ICommandManager>(CommandManager.CreatorCallback(_services));
             ViewServicesCache.LookAndFeelService = new LookAndFeelService();
             ViewServicesCache.SystemImageService = new VisoImageService(ViewServicesCache.LookAndFeelService);
             _services.AddService<ISystemImageService>(ViewServicesCache.SystemImageService);
             _eventLog = serverProxy.GetService<IEventLogProxyService>();
+            _cctvDevices = serverProxy.GetService<ICctvDeviceProxyService>();
+            _operators = serverProxy.GetService<IOperatorProxyService>();
+            _roles = serverProxy.GetService<IRoleProxyService>();
+            // the built-in administrator logged in
+            var administrator = new Operator { ID = 1, IsInBuild = true };
+            CommandPermissionCache.Init(administrator, _operators, _roles);
+            _services.AddService<IApp>(new LoggedIn(administrator).App);
         }
 
         [Fact]
@@ -61,25 +85,103 @@ namespace Dratara.Racs.Presentation.WindowsForms.Tests
         {
             _eventLog.InsertFilter(new EventLogFilter { Name = "Doors" });
             _eventLog.InsertFilter(new EventLogFilter { Name = "All alarms", GlobalEntity = true });
-            var presenter = EventTreeViewPresenter.PresenterCreatorCallback(_services, null);
-            var view = new Views.EventTreeView();
-            presenter.View = view;
+            var form = Show(EventTreeViewPresenter.PresenterCreatorCallback(_services, null), new Views.EventTreeView());
+
+            Assert.Equal(2, Find<TreeList>(form).Nodes.Count);
+            var filters = ExpandedFolder(form, 1);
+            Assert.Contains(filters, f => f.Caption.EndsWith("Doors"));
+            Assert.DoesNotContain(filters, f => f.Caption.EndsWith("All alarms"));
+            form.Close();
+        }
+
+        [Fact]
+        public void The_organization_tree_shows_no_organizations_without_the_row_level_security_licence()
+        {
+            var form = Show(OrganizationTreeViewPresenter.PresenterCreatorCallback(_services, null), new Views.OrganizationTreeView());
+
+            Assert.Equal(0, Find<TreeList>(form).Nodes.Count);
+            form.Close();
+        }
+
+        [Fact]
+        public void The_cctv_tree_lists_the_cameras_of_the_database_under_its_folder_for_an_operator_allowed_to_see_them()
+        {
+            _cctvDevices.Insert(new CctvDevice { Name = "Gate camera" });
+            var form = Show(CctvIntegrationTreeViewPresenter.PresenterCreatorCallback(_services, null), new Views.CctvIntegrationTreeView());
+
+            Assert.Contains(ExpandedFolder(form, 0), n => n.Caption.EndsWith("Gate camera"));
+            form.Close();
+        }
+
+        [Fact]
+        public void The_object_map_tree_lists_the_maps_of_the_database_under_its_folder()
+        {
+            // stored as an installed system has it (past the licence's limit: no licence here)
+            using (var context = _database.ContextFactory.Create())
+            {
+                context.Add(new ObjectMap { Name = "Ground floor" });
+                context.SaveChanges();
+            }
+            var form = Show(ObjectMapTreeViewPresenter.PresenterCreatorCallback(_services, null), new Views.ObjectMapTreeView());
+
+            Assert.Contains(ExpandedFolder(form, 0), n => n.Caption.EndsWith("Ground floor"));
+            form.Close();
+        }
+
+        [Fact]
+        public void The_attendance_tree_lists_the_zones_of_the_database_under_its_folder()
+        {
+            _services.GetService<IServerProxy>().GetService<IAttendanceZoneProxyService>().Insert(new AttendanceZone { Name = "Front office" });
+            var form = Show(AttendanceZoneTreeViewPresenter.PresenterCreatorCallback(_services, null), new Views.AttendanceZoneTreeView());
+
+            Assert.Contains(ExpandedFolder(form, 0), n => n.Caption.EndsWith("Front office"));
+            form.Close();
+        }
+
+        [Fact]
+        public void The_administration_tree_lists_the_built_in_operator_under_its_operators_folder()
+        {
+            var form = Show(AdministrationTreeViewPresenter.PresenterCreatorCallback(_services, null), new Views.Standard.Tree.AdministrationTree.VisoAdministrationTree());
+
+            Assert.Contains(ExpandedFolder(form, 0), n => n.Caption == "1 - Administrator");
+            form.Close();
+        }
+
+        /// <summary>The application as the presenters ask it for the logged-in operator.</summary>
+        private class LoggedIn : IInterceptor
+        {
+            private readonly Operator _operator;
+            public readonly IApp App;
+
+            public LoggedIn(Operator @operator)
+            {
+                _operator = @operator;
+                App = new ProxyGenerator().CreateInterfaceProxyWithoutTarget<IApp>(this);
+            }
+
+            public void Intercept(IInvocation invocation)
+            {
+                invocation.ReturnValue = invocation.Method.Name == "get_CurrentOperator" ? _operator : null;
+            }
+        }
+
+        private static Form Show(IBaseViewPresenter presenter, Control view)
+        {
+            presenter.View = (IBaseView)view;
             var form = new Form();
             form.Controls.Add(view);
             form.Show();
             Pump();
+            return form;
+        }
 
-            var tree = Find<TreeList>(view);
-            var folders = tree.Nodes.Cast<DevExpress.XtraTreeList.Nodes.TreeListNode>().ToList();
-            Assert.Equal(2, folders.Count);
-            var userFolder = folders[1];
-            userFolder.Expanded = true;
+        /// <summary>The nodes of the tree's top node of that index, once it is opened.</summary>
+        private static List<TreeNodeData> ExpandedFolder(Form form, int index)
+        {
+            var folder = Find<TreeList>(form).Nodes[index];
+            folder.Expanded = true;
             Pump();
-
-            var filters = userFolder.Nodes.Cast<DevExpress.XtraTreeList.Nodes.TreeListNode>().Select(n => (TreeNodeData)n.Tag).ToList();
-            Assert.Contains(filters, f => f.Caption.EndsWith("Doors"));
-            Assert.DoesNotContain(filters, f => f.Caption.EndsWith("All alarms"));
-            form.Close();
+            return folder.Nodes.Cast<DevExpress.XtraTreeList.Nodes.TreeListNode>().Select(n => (TreeNodeData)n.Tag).ToList();
         }
 
         private static T Find<T>(Control root) where T : Control

@@ -22,8 +22,6 @@ namespace Dratara.Presentation.WindowsForms.TreeView.Core
     /// </summary>
     public class TreeView : Dratara.Presentation.WindowsForms.Core.View, ITreeView
     {
-        private static readonly object NotReadChildren = new object();
-
         protected TreeList treeList;
         protected TreeListColumn treeListColumnCaption;
         protected BarManager barManager;
@@ -100,6 +98,10 @@ namespace Dratara.Presentation.WindowsForms.TreeView.Core
             }
             _currentNode = node;
             var nodeView = NodeViewOf(node);
+            if (GetTreeNodes() != null)
+            {
+                GetTreeNodes().SelectedNode = nodeView;
+            }
             if (nodeView != null)
             {
                 raise(nodeView);
@@ -167,7 +169,7 @@ namespace Dratara.Presentation.WindowsForms.TreeView.Core
             return node;
         }
 
-        /// <summary>A node with children not read yet holds one marker child, which gives it its expand button.</summary>
+        /// <summary>A node with children not read yet holds one marker child (without a tag: the views style every tagged node as a node of data), which gives it its expand button.</summary>
         private void SetHasChildren(TreeListNode node, bool hasChildren)
         {
             if (node == null)
@@ -176,11 +178,11 @@ namespace Dratara.Presentation.WindowsForms.TreeView.Core
             }
             if (hasChildren && node.Nodes.Count == 0)
             {
-                treeList.AppendNode(null, node, NotReadChildren);
+                treeList.AppendNode(null, node, null);
             }
             else if (!hasChildren)
             {
-                foreach (var marker in node.Nodes.Where(n => n.Tag == NotReadChildren).ToList())
+                foreach (var marker in node.Nodes.Where(n => n.Tag == null).ToList())
                 {
                     treeList.DeleteNode(marker);
                 }
@@ -229,6 +231,24 @@ namespace Dratara.Presentation.WindowsForms.TreeView.Core
         protected TreeListNode FindTreeListNodeByViewTypeAndKey(Type viewType, object key)
         {
             return AllNodes().FirstOrDefault(n => DataOf(n).ViewType == viewType && IdEquals(DataOf(n).Id, key));
+        }
+
+        /// <summary>The node of that node view type and identifier among these nodes and their children.</summary>
+        protected TreeListNode FindTreeListNodeByViewTypeAndKey(Type viewType, object key, TreeListNodes nodes)
+        {
+            foreach (TreeListNode node in nodes)
+            {
+                if (DataOf(node)?.ViewType == viewType && IdEquals(DataOf(node).Id, key))
+                {
+                    return node;
+                }
+                var found = FindTreeListNodeByViewTypeAndKey(viewType, key, node.Nodes);
+                if (found != null)
+                {
+                    return found;
+                }
+            }
+            return null;
         }
 
         public void SetNodeImages(TreeNodeImage[] images)
