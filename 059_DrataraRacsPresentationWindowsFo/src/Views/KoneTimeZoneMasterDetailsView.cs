@@ -1,0 +1,23 @@
+// The plainest working form of the kone time zone master-details view, which no designer file holds.
+using Dratara.Racs.Application.Views.StandardView;
+using Dratara.Racs.Presentation.WindowsForms.Common.Views;
+
+namespace Dratara.Racs.Presentation.WindowsForms.Views
+{
+    /// <summary>
+    /// The kone time zones document: their list above the focused one's details.
+    /// </summary>
+    public class KoneTimeZoneMasterDetailsView : ComposedMasterDetailsView, IKoneTimeZoneMasterDetailsView
+    {
+        public KoneTimeZoneMasterDetailsView()
+            : base(new KoneTimeZoneListView(), new KoneTimeZoneDetailsView())
+        {
+        }
+
+        public new IKoneTimeZoneMasterDetailsViewEvents EventsHandler
+        {
+            get => base.EventsHandler as IKoneTimeZoneMasterDetailsViewEvents;
+            set => base.EventsHandler = value;
+        }
+    }
+}
