@@ -18,6 +18,8 @@ using Dratara.Infrastructure.Data.Core;
 using Dratara.Presentation.WindowsForms.Core.ServicesCache;
 using Dratara.Racs.Application;
 using Dratara.Racs.Application.Presenters.StandardView;
+using Dratara.Racs.Application.Presenters.StandardView.Common;
+using Dratara.Racs.Application.Services.Data;
 using Dratara.Racs.Application.Services.Images;
 using Dratara.Racs.Application.Services.SystemMonitore;
 using Dratara.Racs.Domain.MainModule.Entities;
@@ -97,11 +99,46 @@ namespace Dratara.Racs.Presentation.WindowsForms.Tests
             }
         }
 
-        private static T Find<T>(Control root) where T : Control
+        [Fact]
+        public void The_attendance_monitor_lists_a_person_in_the_zone_once_an_entry_point_s_controller_logs_the_person()
+        {
+            var controller = new AccessController { Name = "Hall controller", Network = new Network { Name = "Hall LAN" } };
+            var door = new AccessPoint { Name = "Hall door", AccessController = controller };
+            var zone = new AttendanceZone { Name = "Hall" };
+            var staff = new AccessUserGroup { Name = "Staff" };
+            Save(door, zone, staff);
+            var anna = new AccessUserPerson { Name = "Anna Smith", GroupID = staff.ID };
+            Save(anna);
+            var zones = _services.GetService<IServerProxy>().GetService<IAttendanceZoneProxyService>();
+            zones.AssignEntryPoints(zones.GetById(zone.ID), new[] { door.ID });
+            var notifier = new EventLogChangesNotifier { ContextFactory = () => _database.ContextFactory };
+            notifier.Poll();
+            var presenter = new AttendanceMonitorViewPresenter(_services, null) { EventLog = notifier };
+            presenter.ShowView(ShowMode.Document, new AccessPreviewViewParameters(zone.ID) { Id = zone.ID });
+            notifier.Stop();
+            var view = (Control)presenter.View;
+            try
+            {
+                System.Windows.Forms.Application.DoEvents();
+                Save(new EventLogEntry { LoggedOn = DateTime.Now, EventName = "Access granted", ControllerID = controller.ID, PersonID = anna.ID });
+                notifier.Poll();
+                System.Windows.Forms.Application.DoEvents();
+
+                var inUsers = (GridView)Find<GridControl>(view, "gridControlIn").MainView;
+                Assert.Equal(new[] { "Anna Smith: Hall door" },
+                    Enumerable.Range(0, inUsers.RowCount).Select(i => inUsers.GetRowCellDisplayText(i, "UserName") + ": " + inUsers.GetRowCellDisplayText(i, "AccessPoint")));
+            }
+            finally
+            {
+                view.FindForm()?.Close();
+            }
+        }
+
+        private static T Find<T>(Control root, string name = null) where T : Control
         {
             foreach (Control child in root.Controls)
             {
-                var found = child as T ?? Find<T>(child);
+                var found = (child as T != null && (name == null || child.Name == name) ? (T)child : null) ?? Find<T>(child, name);
                 if (found != null)
                 {
                     return found;
