@@ -9,6 +9,479 @@ namespace Dratara.Racs.Presentation.WindowsForms.Views
         private void InitializeComponent()
         {
             this.components = new System.ComponentModel.Container();
+            this._btnAccessUserPersonFindUser = new DevExpress.XtraBars.BarButtonItem();
+            this._btnResetCredentialAPBUserPerson = new DevExpress.XtraBars.BarButtonItem();
+            this._btnPersonPrintCard = new DevExpress.XtraBars.BarButtonItem();
+            this._btnVisitorPrintCard = new DevExpress.XtraBars.BarButtonItem();
+            this._btnAccessUserVisitorFindUser = new DevExpress.XtraBars.BarButtonItem();
+            this._btnResetCredentialAPBUserVisitor = new DevExpress.XtraBars.BarButtonItem();
+            this._btnAccessUserAssetFindUser = new DevExpress.XtraBars.BarButtonItem();
+            this._accessUserGroupRootMenu = new DevExpress.XtraBars.PopupMenu(this.components);
+            this._bRootOpenAccessUserGroup = new DevExpress.XtraBars.BarButtonItem();
+            this._bRootAddNewAccessUserGroup = new DevExpress.XtraBars.BarButtonItem();
+            this._accessControllerMenu = new DevExpress.XtraBars.PopupMenu(this.components);
+            this._bOpenAccessController = new DevExpress.XtraBars.BarButtonItem();
+            this._bEditAccessController = new DevExpress.XtraBars.BarButtonItem();
+            this._bDeleteAccessController = new DevExpress.XtraBars.BarButtonItem();
+            this.BtnMoveAccessController = new DevExpress.XtraBars.BarButtonItem();
+            this._bConfigureControllerHardwareResources = new DevExpress.XtraBars.BarButtonItem();
+            this._bMenuCommandsAccessController = new DevExpress.XtraBars.BarSubItem();
+            this.btnControllerInitialize = new DevExpress.XtraBars.BarButtonItem();
+            this._bAccessControllerSendConfigurationDump = new DevExpress.XtraBars.BarButtonItem();
+            this._bSetClock = new DevExpress.XtraBars.BarButtonItem();
+            this._bRestartController = new DevExpress.XtraBars.BarButtonItem();
+            this._bRestartControllerWithDynamicDataClear = new DevExpress.XtraBars.BarButtonItem();
+            this._bSetCommunicationKey = new DevExpress.XtraBars.BarButtonItem();
+            this._bSetLicenseFile = new DevExpress.XtraBars.BarButtonItem();
+            this._bUpdateFirmware = new DevExpress.XtraBars.BarButtonItem();
+            this._accessCredentialMenu = new DevExpress.XtraBars.PopupMenu(this.components);
+            this._bOpenAccessCredential = new DevExpress.XtraBars.BarButtonItem();
+            this._bEditAccessCredential = new DevExpress.XtraBars.BarButtonItem();
+            this._bDeleteAccessCredential = new DevExpress.XtraBars.BarButtonItem();
+            this._bAddNewAccessCredential = new DevExpress.XtraBars.BarButtonItem();
+            this._bCredentialAddNewFactor = new DevExpress.XtraBars.BarButtonItem();
+            this._btnShowPresentAccessPreview = new DevExpress.XtraBars.BarButtonItem();
+            this._btnResetCredentialAPB = new DevExpress.XtraBars.BarButtonItem();
+            this._btnSetCredentialUsageLimits = new DevExpress.XtraBars.BarButtonItem();
+            this._btnReadCredentialUsageLimits = new DevExpress.XtraBars.BarButtonItem();
+            this._btnAccessCredentialAssignAccesUser = new DevExpress.XtraBars.BarButtonItem();
+            this._powerSupplyRootMenu = new DevExpress.XtraBars.PopupMenu(this.components);
+            this._bRootOpenPowerSupply = new DevExpress.XtraBars.BarButtonItem();
+            this._bRootAddNewPowerSupply = new DevExpress.XtraBars.BarButtonItem();
+            this._powerSupplierRootMenu = new DevExpress.XtraBars.PopupMenu(this.components);
+            this._bOpenPowerSupply = new DevExpress.XtraBars.BarButtonItem();
+            this._bEditPowerSupply = new DevExpress.XtraBars.BarButtonItem();
+            this._bShowCurrentBatteryVoltagePowerSupply = new DevExpress.XtraBars.BarButtonItem();
+            this._bDeletePowerSupply = new DevExpress.XtraBars.BarButtonItem();
+            this.btnPowerSupplyRemoteCommand = new DevExpress.XtraBars.BarButtonItem();
+            this._powerSupplyInputsMenu = new DevExpress.XtraBars.PopupMenu(this.components);
+            this._powerSupplyInputMenu = new DevExpress.XtraBars.PopupMenu(this.components);
+            this._btnPowerSupplyInputAdd = new DevExpress.XtraBars.BarButtonItem();
+            this._btnPowerSupplyInputEdit = new DevExpress.XtraBars.BarButtonItem();
+            this._btnPowerSupplyInputDelete = new DevExpress.XtraBars.BarButtonItem();
+            this._powerSupplyOutputsMenu = new DevExpress.XtraBars.PopupMenu(this.components);
+            this._powerSupplyOutputMenu = new DevExpress.XtraBars.PopupMenu(this.components);
+            this._btnPowerSupplyOutputAdd = new DevExpress.XtraBars.BarButtonItem();
+            this._btnPowerSupplyOutputEdit = new DevExpress.XtraBars.BarButtonItem();
+            this._btnPowerSupplyOutputDelete = new DevExpress.XtraBars.BarButtonItem();
+            this._powerSupplyFunctionKeysMenu = new DevExpress.XtraBars.PopupMenu(this.components);
+            this._powerSupplyFunctionKeyMenu = new DevExpress.XtraBars.PopupMenu(this.components);
+            this._btnPowerSupplyFunctionKeyAssign = new DevExpress.XtraBars.BarButtonItem();
+            this._btnPowerSupplyFunctionKeyEdit = new DevExpress.XtraBars.BarButtonItem();
+            this._btnPowerSupplyFunctionKeyDelete = new DevExpress.XtraBars.BarButtonItem();
+            this._powerSupplyControlCommandMenu = new DevExpress.XtraBars.PopupMenu(this.components);
+            this._powerSupplyControlCommandsMenu = new DevExpress.XtraBars.PopupMenu(this.components);
+            this._btnPowerSupplyControlCommandAdd = new DevExpress.XtraBars.BarButtonItem();
+            this._btnPowerSupplyControlCommandEdit = new DevExpress.XtraBars.BarButtonItem();
+            this._btnPowerSupplyControlCommandDelete = new DevExpress.XtraBars.BarButtonItem();
+            this._mainBoardRootMenu = new DevExpress.XtraBars.PopupMenu(this.components);
+            this._bOpenMainBoard = new DevExpress.XtraBars.BarButtonItem();
+            this._mainBoardInputsMenu = new DevExpress.XtraBars.PopupMenu(this.components);
+            this._mainBoardInputMenu = new DevExpress.XtraBars.PopupMenu(this.components);
+            this._btnMainBoardInputAdd = new DevExpress.XtraBars.BarButtonItem();
+            this._btnMainBoardInputEdit = new DevExpress.XtraBars.BarButtonItem();
+            this._btnMainBoardInputDelete = new DevExpress.XtraBars.BarButtonItem();
+            this.btnMainBoardRemoteCommand = new DevExpress.XtraBars.BarButtonItem();
+            this._mainBoardOutputsMenu = new DevExpress.XtraBars.PopupMenu(this.components);
+            this._mainBoardOutputMenu = new DevExpress.XtraBars.PopupMenu(this.components);
+            this._btnMainBoardOutputAdd = new DevExpress.XtraBars.BarButtonItem();
+            this._btnMainBoardOutputEdit = new DevExpress.XtraBars.BarButtonItem();
+            this._btnMainBoardOutputDelete = new DevExpress.XtraBars.BarButtonItem();
+            this._mainBoardFunctionKeysMenu = new DevExpress.XtraBars.PopupMenu(this.components);
+            this._mainBoardFunctionKeyMenu = new DevExpress.XtraBars.PopupMenu(this.components);
+            this._btnMainBoardFunctionKeyAssign = new DevExpress.XtraBars.BarButtonItem();
+            this._btnMainBoardFunctionKeyEdit = new DevExpress.XtraBars.BarButtonItem();
+            this._btnMainBoardFunctionKeyDelete = new DevExpress.XtraBars.BarButtonItem();
+            this._mainBoardControlCommandMenu = new DevExpress.XtraBars.PopupMenu(this.components);
+            this._mainBoardControlCommandsMenu = new DevExpress.XtraBars.PopupMenu(this.components);
+            this._btnMainBoardControlCommandAdd = new DevExpress.XtraBars.BarButtonItem();
+            this._btnMainBoardControlCommandEdit = new DevExpress.XtraBars.BarButtonItem();
+            this._btnMainBoardControlCommandDelete = new DevExpress.XtraBars.BarButtonItem();
+            this._automationPointsRootMenu = new DevExpress.XtraBars.PopupMenu(this.components);
+            this._automationPointRootMenu = new DevExpress.XtraBars.PopupMenu(this.components);
+            this._bRootOpenAutomationPoint = new DevExpress.XtraBars.BarButtonItem();
+            this._bRootAddNewAutomationPoint = new DevExpress.XtraBars.BarButtonItem();
+            this._bRootAddNewAutomationPointGroup = new DevExpress.XtraBars.BarButtonItem();
+            this._bOpenAutomationPoint = new DevExpress.XtraBars.BarButtonItem();
+            this._bEditAutomationPoint = new DevExpress.XtraBars.BarButtonItem();
+            this._bDeleteAutomationPoint = new DevExpress.XtraBars.BarButtonItem();
+            this.btnAutomationPointRemoteCommand = new DevExpress.XtraBars.BarButtonItem();
+            this._automationPointInputsMenu = new DevExpress.XtraBars.PopupMenu(this.components);
+            this._automationPointInputMenu = new DevExpress.XtraBars.PopupMenu(this.components);
+            this._btnAutomationPointInputAdd = new DevExpress.XtraBars.BarButtonItem();
+            this._btnAutomationPointInputEdit = new DevExpress.XtraBars.BarButtonItem();
+            this._btnAutomationPointInputDelete = new DevExpress.XtraBars.BarButtonItem();
+            this._automationPointOutputsMenu = new DevExpress.XtraBars.PopupMenu(this.components);
+            this._automationPointOutputMenu = new DevExpress.XtraBars.PopupMenu(this.components);
+            this._btnAutomationPointOutputAdd = new DevExpress.XtraBars.BarButtonItem();
+            this._btnAutomationPointOutputEdit = new DevExpress.XtraBars.BarButtonItem();
+            this._btnAutomationPointOutputDelete = new DevExpress.XtraBars.BarButtonItem();
+            this._automationPointFunctionKeysMenu = new DevExpress.XtraBars.PopupMenu(this.components);
+            this._automationPointFunctionKeyMenu = new DevExpress.XtraBars.PopupMenu(this.components);
+            this._btnAutomationPointFunctionKeyAssign = new DevExpress.XtraBars.BarButtonItem();
+            this._btnAutomationPointFunctionKeyEdit = new DevExpress.XtraBars.BarButtonItem();
+            this._btnAutomationPointFunctionKeyDelete = new DevExpress.XtraBars.BarButtonItem();
+            this._controlCommandRootMenu = new DevExpress.XtraBars.PopupMenu(this.components);
+            this._btnRootOpenControlCommand = new DevExpress.XtraBars.BarButtonItem();
+            this._btnRootAddNewControlCommand = new DevExpress.XtraBars.BarButtonItem();
+            this._controlCommandMenu = new DevExpress.XtraBars.PopupMenu(this.components);
+            this._btnOpenControlCommand = new DevExpress.XtraBars.BarButtonItem();
+            this._btnEditControlCommand = new DevExpress.XtraBars.BarButtonItem();
+            this._btnDeleteControlCommand = new DevExpress.XtraBars.BarButtonItem();
+            this.btnControlCommandRemoteCommand = new DevExpress.XtraBars.BarButtonItem();
+            this._accessDoorControlCommandMenu = new DevExpress.XtraBars.PopupMenu(this.components);
+            this._btnAccessDoorControlCommandEdit = new DevExpress.XtraBars.BarButtonItem();
+            this._btnAccessDoorControlCommandDelete = new DevExpress.XtraBars.BarButtonItem();
+            this._accessPointControlCommandMenu = new DevExpress.XtraBars.PopupMenu(this.components);
+            this._btnAccessPointControlCommandEdit = new DevExpress.XtraBars.BarButtonItem();
+            this._btnAccessPointControlCommandDelete = new DevExpress.XtraBars.BarButtonItem();
+            this._accessZoneControlCommandMenu = new DevExpress.XtraBars.PopupMenu(this.components);
+            this._accessZoneControlCommandsMenu = new DevExpress.XtraBars.PopupMenu(this.components);
+            this._btnAccessZoneControlCommandAdd = new DevExpress.XtraBars.BarButtonItem();
+            this._btnAccessZoneControlCommandEdit = new DevExpress.XtraBars.BarButtonItem();
+            this._btnAccessZoneControlCommandDelete = new DevExpress.XtraBars.BarButtonItem();
+            this._alarmZoneControlCommandMenu = new DevExpress.XtraBars.PopupMenu(this.components);
+            this._btnAlarmZoneControlCommandEdit = new DevExpress.XtraBars.BarButtonItem();
+            this._btnAlarmZoneControlCommandDelete = new DevExpress.XtraBars.BarButtonItem();
+            this._automationPointControlCommandMenu = new DevExpress.XtraBars.PopupMenu(this.components);
+            this._btnAutomationPointControlCommandEdit = new DevExpress.XtraBars.BarButtonItem();
+            this._btnAutomationPointControlCommandDelete = new DevExpress.XtraBars.BarButtonItem();
+            this._accessDoorControlCommandsMenu = new DevExpress.XtraBars.PopupMenu(this.components);
+            this._btnAccessDoorControlCommandAdd = new DevExpress.XtraBars.BarButtonItem();
+            this._accessPointControlCommandsMenu = new DevExpress.XtraBars.PopupMenu(this.components);
+            this._btnAccessPointControlCommandAdd = new DevExpress.XtraBars.BarButtonItem();
+            this._alarmZoneControlCommandsMenu = new DevExpress.XtraBars.PopupMenu(this.components);
+            this._btnAlarmZoneControlCommandAdd = new DevExpress.XtraBars.BarButtonItem();
+            this._automationPointControlCommandsMenu = new DevExpress.XtraBars.PopupMenu(this.components);
+            this._btnAutomationPointControlCommandAdd = new DevExpress.XtraBars.BarButtonItem();
+            this._btnShowAccessDoorAllowedUsers = new DevExpress.XtraBars.BarButtonItem();
+            this._btnShowAccessDoorCredentialsWithAccess = new DevExpress.XtraBars.BarButtonItem();
+            this._alarmSystemInputPopupMenu = new DevExpress.XtraBars.PopupMenu(this.components);
+            this._alarmSystemOutputPopupMenu = new DevExpress.XtraBars.PopupMenu(this.components);
+            this._alarmSystemZonePopupMenu = new DevExpress.XtraBars.PopupMenu(this.components);
+            this._alarmSystemUserPopupMenu = new DevExpress.XtraBars.PopupMenu(this.components);
+            this._btnAlarmSystemInputEdit = new DevExpress.XtraBars.BarButtonItem();
+            this._btnAlarmSystemInputDelete = new DevExpress.XtraBars.BarButtonItem();
+            this._btnAlarmSystemOutputEdit = new DevExpress.XtraBars.BarButtonItem();
+            this._btnAlarmSystemOutputDelete = new DevExpress.XtraBars.BarButtonItem();
+            this._btnAlarmSystemZoneEdit = new DevExpress.XtraBars.BarButtonItem();
+            this._btnAlarmSystemZoneDelete = new DevExpress.XtraBars.BarButtonItem();
+            this._btnAlarmSystemUserEdit = new DevExpress.XtraBars.BarButtonItem();
+            this._btnAlarmSystemUserDelete = new DevExpress.XtraBars.BarButtonItem();
+            this._virtualControllerServerRootMenu = new DevExpress.XtraBars.PopupMenu(this.components);
+            this._btnVirtualControllerServerRootAdd = new DevExpress.XtraBars.BarButtonItem();
+            this._btnVirtualControllerServerRootOpen = new DevExpress.XtraBars.BarButtonItem();
+            this._virtualControllerServerMenu = new DevExpress.XtraBars.PopupMenu(this.components);
+            this._btnVirtualControllerServerEdit = new DevExpress.XtraBars.BarButtonItem();
+            this._btnVirtualControllerServerDelete = new DevExpress.XtraBars.BarButtonItem();
+            this._btnVirtualControllerServerOpen = new DevExpress.XtraBars.BarButtonItem();
+            this._btnVirtualControllerAdd = new DevExpress.XtraBars.BarButtonItem();
+            this._integraTerminalRootMenu = new DevExpress.XtraBars.PopupMenu(this.components);
+            this._btnIntegraTerminalRootOpen = new DevExpress.XtraBars.BarButtonItem();
+            this._btnIntegraTerminalRootAdd = new DevExpress.XtraBars.BarButtonItem();
+            this._btnIntegraVirtualControlerDelete = new DevExpress.XtraBars.BarButtonItem();
+            this._galaxyTerminalRootMenu = new DevExpress.XtraBars.PopupMenu(this.components);
+            this._btnGalaxyTerminalRootOpen = new DevExpress.XtraBars.BarButtonItem();
+            this._btnGalaxyTerminalRootAdd = new DevExpress.XtraBars.BarButtonItem();
+            this._btnGalaxyVirtualControlerDelete = new DevExpress.XtraBars.BarButtonItem();
+            this._keyDepositorTerminalRootMenu = new DevExpress.XtraBars.PopupMenu(this.components);
+            this._btnKeyDepositorTerminalRootOpen = new DevExpress.XtraBars.BarButtonItem();
+            this._btnKeyDepositorTerminalRootAdd = new DevExpress.XtraBars.BarButtonItem();
+            this._btnKeyDepositorVirtualControllerDelete = new DevExpress.XtraBars.BarButtonItem();
+            this._btnKeyDepositorRootTerminalConfigurationDump = new DevExpress.XtraBars.BarButtonItem();
+            this._btnKeyDepositorTerminalConfigurationDump = new DevExpress.XtraBars.BarButtonItem();
+            this.btnKeyDepositorTerminalSetClock = new DevExpress.XtraBars.BarButtonItem();
+            this._directoryServiceTerminalRootMenu = new DevExpress.XtraBars.PopupMenu(this.components);
+            this._btnDirectoryServiceTerminalRootAdd = new DevExpress.XtraBars.BarButtonItem();
+            this._btnDirectoryServiceVirtualControlerDelete = new DevExpress.XtraBars.BarButtonItem();
+            this._btnDirectoryServiceTerminalRootOpen = new DevExpress.XtraBars.BarButtonItem();
+            this._directoryServiceTerminalMenu = new DevExpress.XtraBars.PopupMenu(this.components);
+            this._btnDirectoryServiceTerminalEdit = new DevExpress.XtraBars.BarButtonItem();
+            this._btnDirectoryServiceTerminalDelete = new DevExpress.XtraBars.BarButtonItem();
+            this._btnDirectoryServiceTerminalOpen = new DevExpress.XtraBars.BarButtonItem();
+            this._fpsIxdalinVirtualTerminalRootMenu = new DevExpress.XtraBars.PopupMenu(this.components);
+            this._btnFpsIxdalinVirtualTerminalRootAdd = new DevExpress.XtraBars.BarButtonItem();
+            this._btnFpsIxdalinVirtualControlerDelete = new DevExpress.XtraBars.BarButtonItem();
+            this._btnFpsIxdalinVirtualTerminalRootOpen = new DevExpress.XtraBars.BarButtonItem();
+            this._fpsIxdalinVirtualTerminalMenu = new DevExpress.XtraBars.PopupMenu(this.components);
+            this._btnFpsIxdalinVirtualTerminalEdit = new DevExpress.XtraBars.BarButtonItem();
+            this._btnFpsIxdalinVirtualTerminalDelete = new DevExpress.XtraBars.BarButtonItem();
+            this._btnFpsIxdalinVirtualTerminalOpen = new DevExpress.XtraBars.BarButtonItem();
+            this._btnFpsIxdalinVirtualTerminalInitialization = new DevExpress.XtraBars.BarButtonItem();
+            this._fpsSiemensVirtualTerminalRootMenu = new DevExpress.XtraBars.PopupMenu(this.components);
+            this._btnFpsSiemensVirtualTerminalRootAdd = new DevExpress.XtraBars.BarButtonItem();
+            this._btnFpsSiemensVirtualControlerDelete = new DevExpress.XtraBars.BarButtonItem();
+            this._btnFpsSiemensVirtualTerminalRootOpen = new DevExpress.XtraBars.BarButtonItem();
+            this._fpsSiemensVirtualTerminalMenu = new DevExpress.XtraBars.PopupMenu(this.components);
+            this._btnFpsSiemensVirtualTerminalEdit = new DevExpress.XtraBars.BarButtonItem();
+            this._btnFpsSiemensVirtualTerminalDelete = new DevExpress.XtraBars.BarButtonItem();
+            this._btnFpsSiemensVirtualTerminalOpen = new DevExpress.XtraBars.BarButtonItem();
+            this._btnFpsSiemensVirtualTerminalInitialization = new DevExpress.XtraBars.BarButtonItem();
+            this._fpsEsserVirtualTerminalRootMenu = new DevExpress.XtraBars.PopupMenu(this.components);
+            this._btnFpsEsserVirtualTerminalRootAdd = new DevExpress.XtraBars.BarButtonItem();
+            this._btnFpsEsserVirtualControlerDelete = new DevExpress.XtraBars.BarButtonItem();
+            this._btnFpsEsserVirtualTerminalRootOpen = new DevExpress.XtraBars.BarButtonItem();
+            this._fpsEsserVirtualTerminalMenu = new DevExpress.XtraBars.PopupMenu(this.components);
+            this._btnFpsEsserVirtualTerminalEdit = new DevExpress.XtraBars.BarButtonItem();
+            this._btnFpsEsserVirtualTerminalDelete = new DevExpress.XtraBars.BarButtonItem();
+            this._btnFpsEsserVirtualTerminalOpen = new DevExpress.XtraBars.BarButtonItem();
+            this._btnFpsEsserVirtualTerminalInitialization = new DevExpress.XtraBars.BarButtonItem();
+            this._fpsSchrackVirtualTerminalRootMenu = new DevExpress.XtraBars.PopupMenu(this.components);
+            this._btnFpsSchrackVirtualTerminalRootAdd = new DevExpress.XtraBars.BarButtonItem();
+            this._btnFpsSchrackVirtualControlerDelete = new DevExpress.XtraBars.BarButtonItem();
+            this._btnFpsSchrackVirtualTerminalRootOpen = new DevExpress.XtraBars.BarButtonItem();
+            this._fpsSchrackVirtualTerminalMenu = new DevExpress.XtraBars.PopupMenu(this.components);
+            this._btnFpsSchrackVirtualTerminalEdit = new DevExpress.XtraBars.BarButtonItem();
+            this._btnFpsSchrackVirtualTerminalDelete = new DevExpress.XtraBars.BarButtonItem();
+            this._btnFpsSchrackVirtualTerminalOpen = new DevExpress.XtraBars.BarButtonItem();
+            this._btnFpsSchrackVirtualTerminalInitialization = new DevExpress.XtraBars.BarButtonItem();
+            this._fpsPolon6000VirtualTerminalRootMenu = new DevExpress.XtraBars.PopupMenu(this.components);
+            this._btnFpsPolon6000VirtualTerminalRootAdd = new DevExpress.XtraBars.BarButtonItem();
+            this._btnFpsPolon6000VirtualControlerDelete = new DevExpress.XtraBars.BarButtonItem();
+            this._btnFpsPolon6000VirtualTerminalRootOpen = new DevExpress.XtraBars.BarButtonItem();
+            this._fpsPolon6000VirtualTerminalMenu = new DevExpress.XtraBars.PopupMenu(this.components);
+            this._btnFpsPolon6000VirtualTerminalEdit = new DevExpress.XtraBars.BarButtonItem();
+            this._btnFpsPolon6000VirtualTerminalDelete = new DevExpress.XtraBars.BarButtonItem();
+            this._btnFpsPolon6000VirtualTerminalOpen = new DevExpress.XtraBars.BarButtonItem();
+            this._btnFpsPolon6000VirtualTerminalInitialization = new DevExpress.XtraBars.BarButtonItem();
+            this._fpsPolon4000VirtualTerminalRootMenu = new DevExpress.XtraBars.PopupMenu(this.components);
+            this._btnFpsPolon4000VirtualTerminalRootAdd = new DevExpress.XtraBars.BarButtonItem();
+            this._btnFpsPolon4000VirtualControlerDelete = new DevExpress.XtraBars.BarButtonItem();
+            this._btnFpsPolon4000VirtualTerminalRootOpen = new DevExpress.XtraBars.BarButtonItem();
+            this._fpsPolon4000VirtualTerminalMenu = new DevExpress.XtraBars.PopupMenu(this.components);
+            this._btnFpsPolon4000VirtualTerminalEdit = new DevExpress.XtraBars.BarButtonItem();
+            this._btnFpsPolon4000VirtualTerminalDelete = new DevExpress.XtraBars.BarButtonItem();
+            this._btnFpsPolon4000VirtualTerminalOpen = new DevExpress.XtraBars.BarButtonItem();
+            this._btnFpsPolon4000VirtualTerminalInitialization = new DevExpress.XtraBars.BarButtonItem();
+            this._portVirtualControllerPopupMenu = new DevExpress.XtraBars.PopupMenu(this.components);
+            this._btnPortVirtualControllerInitialize = new DevExpress.XtraBars.BarButtonItem();
+            this._btnPortVirtualControlerDelete = new DevExpress.XtraBars.BarButtonItem();
+            this._zsrkVirtualControllerRootPopupMenu = new DevExpress.XtraBars.PopupMenu(this.components);
+            this._btnZsrkVirtualControlerDelete = new DevExpress.XtraBars.BarButtonItem();
+            this._btnZsrkVirtualControllerRegisterEvents = new DevExpress.XtraBars.BarButtonItem();
+            this._fireProtectionSystemInputPopupMenu = new DevExpress.XtraBars.PopupMenu(this.components);
+            this._fireProtectionSystemOutputPopupMenu = new DevExpress.XtraBars.PopupMenu(this.components);
+            this._fireProtectionSystemZonePopupMenu = new DevExpress.XtraBars.PopupMenu(this.components);
+            this._btnFireProtectionSystemInputEdit = new DevExpress.XtraBars.BarButtonItem();
+            this._btnFireProtectionSystemInputDelete = new DevExpress.XtraBars.BarButtonItem();
+            this._btnFireProtectionSystemOutputEdit = new DevExpress.XtraBars.BarButtonItem();
+            this._btnFireProtectionSystemOutputDelete = new DevExpress.XtraBars.BarButtonItem();
+            this._btnFireProtectionSystemZoneEdit = new DevExpress.XtraBars.BarButtonItem();
+            this._btnFireProtectionSystemZoneDelete = new DevExpress.XtraBars.BarButtonItem();
+            this._btnRootMenuCommandsCommunicatonServer = new DevExpress.XtraBars.BarSubItem();
+            this._btnMenuCommandsCommunicationServer = new DevExpress.XtraBars.BarSubItem();
+            this._btnCommunicationServersOpen = new DevExpress.XtraBars.BarButtonItem();
+            this._btnCommunicationServerOpen = new DevExpress.XtraBars.BarButtonItem();
+            this._btnCommunicationServerAdd = new DevExpress.XtraBars.BarButtonItem();
+            this._btnCommunicationServerEdit = new DevExpress.XtraBars.BarButtonItem();
+            this._btnCommunicationServerDelete = new DevExpress.XtraBars.BarButtonItem();
+            this._btnCommunicationServerConfigurationDump = new DevExpress.XtraBars.BarButtonItem();
+            this._btnCommunicationServerUpdateFirmware = new DevExpress.XtraBars.BarButtonItem();
+            this._btnRootCommunicationServersConfigurationDump = new DevExpress.XtraBars.BarButtonItem();
+            this._btnRootCommunicationServersUpdateFirmware = new DevExpress.XtraBars.BarButtonItem();
+            this._communicationServersRootPopupMenu = new DevExpress.XtraBars.PopupMenu(this.components);
+            this._communicationServerPopupMenu = new DevExpress.XtraBars.PopupMenu(this.components);
+            this._networkRootMenu = new DevExpress.XtraBars.PopupMenu(this.components);
+            this._btnRootOpenNetwork = new DevExpress.XtraBars.BarButtonItem();
+            this._btnRootAddNewNetwork = new DevExpress.XtraBars.BarButtonItem();
+            this._btnNetworkRootShowControllerCreationWizard = new DevExpress.XtraBars.BarButtonItem();
+            this._btnRootMenuCommandsNetwork = new DevExpress.XtraBars.BarSubItem();
+            this._btnRootNetworkSendConfigurationDump = new DevExpress.XtraBars.BarButtonItem();
+            this._btnRootNetworkUpdateFirmware = new DevExpress.XtraBars.BarButtonItem();
+            this._networkMenu = new DevExpress.XtraBars.PopupMenu(this.components);
+            this._btnOpenNetwork = new DevExpress.XtraBars.BarButtonItem();
+            this._btnEditNetwork = new DevExpress.XtraBars.BarButtonItem();
+            this._btnDeleteNetwork = new DevExpress.XtraBars.BarButtonItem();
+            this._btnNetworkAddNewController = new DevExpress.XtraBars.BarButtonItem();
+            this._btnNetworkShowControllerCreationWizard = new DevExpress.XtraBars.BarButtonItem();
+            this._btnNetworkAccessControllerDiscovery = new DevExpress.XtraBars.BarButtonItem();
+            this._btnMenuCommandsNetwork = new DevExpress.XtraBars.BarSubItem();
+            this._btnNetworkSendConfigurationDump = new DevExpress.XtraBars.BarButtonItem();
+            this._btnNetworkUpdateFirmware = new DevExpress.XtraBars.BarButtonItem();
+            this._btnAssetReturnControlZonesOpen = new DevExpress.XtraBars.BarButtonItem();
+            this._btnAssetReturnControlZoneOpen = new DevExpress.XtraBars.BarButtonItem();
+            this._btnAssetReturnControlZoneAdd = new DevExpress.XtraBars.BarButtonItem();
+            this._btnAssetReturnControlZoneEdit = new DevExpress.XtraBars.BarButtonItem();
+            this._btnAssetReturnControlZoneDelete = new DevExpress.XtraBars.BarButtonItem();
+            this._assetReturnControlZoneRootPopupMenu = new DevExpress.XtraBars.PopupMenu(this.components);
+            this._assetReturnControlZonePopupMenu = new DevExpress.XtraBars.PopupMenu(this.components);
+            this._btnAssetReturnControlZoneAccessPointAssign = new DevExpress.XtraBars.BarButtonItem();
+            this._btnAssetReturnControlZoneAccessPointUnassign = new DevExpress.XtraBars.BarButtonItem();
+            this._btnAssetReturnControlZoneAccessPointOpen = new DevExpress.XtraBars.BarButtonItem();
+            this._assetReturnControlZoneAccessPointsPopupMenu = new DevExpress.XtraBars.PopupMenu(this.components);
+            this._assetReturnControlZoneAccessPointPopupMenu = new DevExpress.XtraBars.PopupMenu(this.components);
+            this._btnAssetReturnControlZoneAssetAssign = new DevExpress.XtraBars.BarButtonItem();
+            this._btnAssetReturnControlZoneAssetUnassign = new DevExpress.XtraBars.BarButtonItem();
+            this._btnAssetReturnControlZoneAssetOpen = new DevExpress.XtraBars.BarButtonItem();
+            this._assetReturnControlZoneAssetsPopupMenu = new DevExpress.XtraBars.PopupMenu(this.components);
+            this._assetReturnControlZoneAssetPopupMenu = new DevExpress.XtraBars.PopupMenu(this.components);
+            this._btnAssetReturnControlZoneExcPersonAssign = new DevExpress.XtraBars.BarButtonItem();
+            this._btnAssetReturnControlZoneExcPersonUnassign = new DevExpress.XtraBars.BarButtonItem();
+            this._btnAssetReturnControlZoneExcPersonOpen = new DevExpress.XtraBars.BarButtonItem();
+            this._assetReturnControlZoneExcPersonsPopupMenu = new DevExpress.XtraBars.PopupMenu(this.components);
+            this._assetReturnControlZoneExcPersonPopupMenu = new DevExpress.XtraBars.PopupMenu(this.components);
+            this._btnGlobalAccessZonesOpen = new DevExpress.XtraBars.BarButtonItem();
+            this._btnGlobalAccessZoneOpen = new DevExpress.XtraBars.BarButtonItem();
+            this._btnGlobalAccessZoneAdd = new DevExpress.XtraBars.BarButtonItem();
+            this._btnGlobalAccessZoneEdit = new DevExpress.XtraBars.BarButtonItem();
+            this._btnGlobalAccessZoneDelete = new DevExpress.XtraBars.BarButtonItem();
+            this._globalAccessZoneRootPopupMenu = new DevExpress.XtraBars.PopupMenu(this.components);
+            this._globalAccessZonePopupMenu = new DevExpress.XtraBars.PopupMenu(this.components);
+            this._btnGlobalAccessZoneEntryAccessPointAssign = new DevExpress.XtraBars.BarButtonItem();
+            this._btnGlobalAccessZoneExitAccessPointAssign = new DevExpress.XtraBars.BarButtonItem();
+            this._btnGlobalAccessZoneEntryPointUnassign = new DevExpress.XtraBars.BarButtonItem();
+            this._btnGlobalAccessZoneExitPointUnassign = new DevExpress.XtraBars.BarButtonItem();
+            this._btnGlobalAccessZoneAssignedEntryPointOpen = new DevExpress.XtraBars.BarButtonItem();
+            this._btnGlobalAccessZoneAssignedExitPointOpen = new DevExpress.XtraBars.BarButtonItem();
+            this._globalAccessZoneEntryPointsPopupMenu = new DevExpress.XtraBars.PopupMenu(this.components);
+            this._globalAccessZoneExitPointsPopupMenu = new DevExpress.XtraBars.PopupMenu(this.components);
+            this._globalAccessZoneEntryPointPopupMenu = new DevExpress.XtraBars.PopupMenu(this.components);
+            this._globalAccessZoneExitPointPopupMenu = new DevExpress.XtraBars.PopupMenu(this.components);
+            this._btnVisitZonesOpen = new DevExpress.XtraBars.BarButtonItem();
+            this._btnVisitZoneOpen = new DevExpress.XtraBars.BarButtonItem();
+            this._btnVisitZoneAdd = new DevExpress.XtraBars.BarButtonItem();
+            this._btnVisitZoneEdit = new DevExpress.XtraBars.BarButtonItem();
+            this._btnVisitZoneDelete = new DevExpress.XtraBars.BarButtonItem();
+            this._visitZoneRootPopupMenu = new DevExpress.XtraBars.PopupMenu(this.components);
+            this._visitZonePopupMenu = new DevExpress.XtraBars.PopupMenu(this.components);
+            this._btnVisitZoneStartPointAssign = new DevExpress.XtraBars.BarButtonItem();
+            this._btnVisitZoneEndPointAssign = new DevExpress.XtraBars.BarButtonItem();
+            this._btnVisitZonePointUnassign = new DevExpress.XtraBars.BarButtonItem();
+            this._btnVisitZoneAssignedPointOpen = new DevExpress.XtraBars.BarButtonItem();
+            this._visitZoneEntryPointsPopupMenu = new DevExpress.XtraBars.PopupMenu(this.components);
+            this._visitZoneExitPointsPopupMenu = new DevExpress.XtraBars.PopupMenu(this.components);
+            this._visitZonePointPopupMenu = new DevExpress.XtraBars.PopupMenu(this.components);
+            this._btnHireVirtualControllerDelete = new DevExpress.XtraBars.BarButtonItem();
+            this._hireVirtualControllerRootPopupMenu = new DevExpress.XtraBars.PopupMenu(this.components);
+            this._btnKoneVirtualControllerDelete = new DevExpress.XtraBars.BarButtonItem();
+            this._btnKoneVirtualControllerSynchronize = new DevExpress.XtraBars.BarButtonItem();
+            this._btnKoneVirtualControllerSearchAndRecognize = new DevExpress.XtraBars.BarButtonItem();
+            this._koneVirtualControllerRootPopupMenu = new DevExpress.XtraBars.PopupMenu(this.components);
+            this._btnKoneAccessRightsOpen = new DevExpress.XtraBars.BarButtonItem();
+            this._koneAccessRightsRootPopupMenu = new DevExpress.XtraBars.PopupMenu(this.components);
+            this._btnKoneAccessRightOpen = new DevExpress.XtraBars.BarButtonItem();
+            this._btnKoneAccessRightEdit = new DevExpress.XtraBars.BarButtonItem();
+            this._btnKoneAccessRightDelete = new DevExpress.XtraBars.BarButtonItem();
+            this._koneAccessRightPopupMenu = new DevExpress.XtraBars.PopupMenu(this.components);
+            this._btnKoneCallTypesOpen = new DevExpress.XtraBars.BarButtonItem();
+            this._koneCallTypesRootPopupMenu = new DevExpress.XtraBars.PopupMenu(this.components);
+            this._btnKoneCallTypeOpen = new DevExpress.XtraBars.BarButtonItem();
+            this._btnKoneCallTypeEdit = new DevExpress.XtraBars.BarButtonItem();
+            this._btnKoneCallTypeDelete = new DevExpress.XtraBars.BarButtonItem();
+            this._koneCallTypePopupMenu = new DevExpress.XtraBars.PopupMenu(this.components);
+            this._btnKoneTimeZonesOpen = new DevExpress.XtraBars.BarButtonItem();
+            this._koneTimeZonesRootPopupMenu = new DevExpress.XtraBars.PopupMenu(this.components);
+            this._btnKoneTimeZoneOpen = new DevExpress.XtraBars.BarButtonItem();
+            this._btnKoneTimeZoneEdit = new DevExpress.XtraBars.BarButtonItem();
+            this._btnKoneTimeZoneDelete = new DevExpress.XtraBars.BarButtonItem();
+            this._koneTimeZonePopupMenu = new DevExpress.XtraBars.PopupMenu(this.components);
+            this._btnKoneHomeFloorsOpen = new DevExpress.XtraBars.BarButtonItem();
+            this._koneHomeFloorsRootPopupMenu = new DevExpress.XtraBars.PopupMenu(this.components);
+            this._btnKoneHomeFloorOpen = new DevExpress.XtraBars.BarButtonItem();
+            this._btnKoneHomeFloorEdit = new DevExpress.XtraBars.BarButtonItem();
+            this._btnKoneHomeFloorDelete = new DevExpress.XtraBars.BarButtonItem();
+            this._koneHomeFloorPopupMenu = new DevExpress.XtraBars.PopupMenu(this.components);
+            this._btnKonePersonCategoriesOpen = new DevExpress.XtraBars.BarButtonItem();
+            this._konePersonCategoriesRootPopupMenu = new DevExpress.XtraBars.PopupMenu(this.components);
+            this._btnKonePersonCategoryOpen = new DevExpress.XtraBars.BarButtonItem();
+            this._btnKonePersonCategoryEdit = new DevExpress.XtraBars.BarButtonItem();
+            this._btnKonePersonCategoryDelete = new DevExpress.XtraBars.BarButtonItem();
+            this._konePersonCategoryPopupMenu = new DevExpress.XtraBars.PopupMenu(this.components);
+            this._btnKoneGroupVirtualControllerDelete = new DevExpress.XtraBars.BarButtonItem();
+            this._koneGroupVirtualControllerPopupMenu = new DevExpress.XtraBars.PopupMenu(this.components);
+            this._btnKoneGroupControllerGroupsOpen = new DevExpress.XtraBars.BarButtonItem();
+            this._btnKoneGroupControllerGroupsAdd = new DevExpress.XtraBars.BarButtonItem();
+            this._koneGroupControllerGroupsRootPopupMenu = new DevExpress.XtraBars.PopupMenu(this.components);
+            this._btnKoneGroupControllerGroupOpen = new DevExpress.XtraBars.BarButtonItem();
+            this._btnKoneGroupControllerGroupEdit = new DevExpress.XtraBars.BarButtonItem();
+            this._btnKoneGroupControllerGroupDelete = new DevExpress.XtraBars.BarButtonItem();
+            this._koneGroupControllerGroupPopupMenu = new DevExpress.XtraBars.PopupMenu(this.components);
+            this._btnKoneGroupControllerDopsOpen = new DevExpress.XtraBars.BarButtonItem();
+            this._btnKoneGroupControllerDopsAdd = new DevExpress.XtraBars.BarButtonItem();
+            this._koneGroupControllerDopsRootPopupMenu = new DevExpress.XtraBars.PopupMenu(this.components);
+            this._btnKoneGroupControllerDopOpen = new DevExpress.XtraBars.BarButtonItem();
+            this._btnKoneGroupControllerDopEdit = new DevExpress.XtraBars.BarButtonItem();
+            this._btnKoneGroupControllerDopDelete = new DevExpress.XtraBars.BarButtonItem();
+            this._koneGroupControllerDopPopupMenu = new DevExpress.XtraBars.PopupMenu(this.components);
+            this._btnKoneTurnstileDisplaysOpen = new DevExpress.XtraBars.BarButtonItem();
+            this._btnKoneTurnstileDisplaysAdd = new DevExpress.XtraBars.BarButtonItem();
+            this._koneTurnstileDisplaysRootPopupMenu = new DevExpress.XtraBars.PopupMenu(this.components);
+            this._btnKoneTurnstileDisplayOpen = new DevExpress.XtraBars.BarButtonItem();
+            this._btnKoneTurnstileDisplayEdit = new DevExpress.XtraBars.BarButtonItem();
+            this._btnKoneTurnstileDisplayDelete = new DevExpress.XtraBars.BarButtonItem();
+            this._koneTurnstileDisplayPopupMenu = new DevExpress.XtraBars.PopupMenu(this.components);
+            this._btnKoneGroupControllerCallTypesOpen = new DevExpress.XtraBars.BarButtonItem();
+            this._btnKoneGroupControllerCallTypesAdd = new DevExpress.XtraBars.BarButtonItem();
+            this._koneGroupControllerCallTypesRootPopupMenu = new DevExpress.XtraBars.PopupMenu(this.components);
+            this._btnKoneGroupControllerCallTypeOpen = new DevExpress.XtraBars.BarButtonItem();
+            this._btnKoneGroupControllerCallTypeEdit = new DevExpress.XtraBars.BarButtonItem();
+            this._btnKoneGroupControllerCallTypeDelete = new DevExpress.XtraBars.BarButtonItem();
+            this._koneGroupControllerCallTypePopupMenu = new DevExpress.XtraBars.PopupMenu(this.components);
+            this._btnFloorsOpen = new DevExpress.XtraBars.BarButtonItem();
+            this._btnFloorsAdd = new DevExpress.XtraBars.BarButtonItem();
+            this._floorsRootPopupMenu = new DevExpress.XtraBars.PopupMenu(this.components);
+            this._btnFloorOpen = new DevExpress.XtraBars.BarButtonItem();
+            this._btnFloorEdit = new DevExpress.XtraBars.BarButtonItem();
+            this._btnFloorDelete = new DevExpress.XtraBars.BarButtonItem();
+            this._floorPopupMenu = new DevExpress.XtraBars.PopupMenu(this.components);
+            this._btnLiftsOpen = new DevExpress.XtraBars.BarButtonItem();
+            this._btnLiftsAdd = new DevExpress.XtraBars.BarButtonItem();
+            this._liftsRootPopupMenu = new DevExpress.XtraBars.PopupMenu(this.components);
+            this._btnLiftOpen = new DevExpress.XtraBars.BarButtonItem();
+            this._btnLiftEdit = new DevExpress.XtraBars.BarButtonItem();
+            this._btnLiftDelete = new DevExpress.XtraBars.BarButtonItem();
+            this._liftPopupMenu = new DevExpress.XtraBars.PopupMenu(this.components);
+            this._accessUserAssetGroupRootMenu = new DevExpress.XtraBars.PopupMenu(this.components);
+            this._btnUserAssetGroupAdd = new DevExpress.XtraBars.BarButtonItem();
+            this._btnUserAssetGroupOpen = new DevExpress.XtraBars.BarButtonItem();
+            this._accessUserVisitorGroupRootMenu = new DevExpress.XtraBars.PopupMenu(this.components);
+            this._btnUserVisitorGroupAdd = new DevExpress.XtraBars.BarButtonItem();
+            this._btnUserVisitorGroupOpen = new DevExpress.XtraBars.BarButtonItem();
+            this._accessUserPersonGroupRootMenu = new DevExpress.XtraBars.PopupMenu(this.components);
+            this._btnUserPersonGroupAdd = new DevExpress.XtraBars.BarButtonItem();
+            this._btnUserPersonGroupOpen = new DevExpress.XtraBars.BarButtonItem();
+            this._btnShowUserPersonGroupOnlineCreationWizard = new DevExpress.XtraBars.BarButtonItem();
+            this._accessUserGroupsGroupRootMenu = new DevExpress.XtraBars.PopupMenu(this.components);
+            this._btnUserGroupsGroupAdd = new DevExpress.XtraBars.BarButtonItem();
+            this._btnUserGroupsGroupOpen = new DevExpress.XtraBars.BarButtonItem();
+            this._portTemplateMenu = new DevExpress.XtraBars.PopupMenu(this.components);
+            this._btnPortTemplateOpen = new DevExpress.XtraBars.BarButtonItem();
+            this._btnPortTemplateEdit = new DevExpress.XtraBars.BarButtonItem();
+            this._btnPortTemplateDelete = new DevExpress.XtraBars.BarButtonItem();
+            this._portTemplateRootMenu = new DevExpress.XtraBars.PopupMenu(this.components);
+            this._btnPortTemplateRootOpen = new DevExpress.XtraBars.BarButtonItem();
+            this._btnPortTemplateRootAdd = new DevExpress.XtraBars.BarButtonItem();
+            this._portMasterGroupMenu = new DevExpress.XtraBars.PopupMenu(this.components);
+            this._btnPortMasterGroupEdit = new DevExpress.XtraBars.BarButtonItem();
+            this._btnPortMasterGroupOpen = new DevExpress.XtraBars.BarButtonItem();
+            this._btnPortMasterGroupDelete = new DevExpress.XtraBars.BarButtonItem();
+            this._portMasterGroupRootMenu = new DevExpress.XtraBars.PopupMenu(this.components);
+            this._btnPortMasterGroupRootOpen = new DevExpress.XtraBars.BarButtonItem();
+            this._btnPortMasterGroupRootAdd = new DevExpress.XtraBars.BarButtonItem();
+            this._posVirtualControllerPopupMenu = new DevExpress.XtraBars.PopupMenu(this.components);
+            this._btnPosVirtualControllerDelete = new DevExpress.XtraBars.BarButtonItem();
+            this._btnElevatorFactorTypeMappingsOpen = new DevExpress.XtraBars.BarButtonItem();
+            this._btnElevatorFactorTypeMappingAdd = new DevExpress.XtraBars.BarButtonItem();
+            this._elevatorFactorTypeMappingsRootPopupMenu = new DevExpress.XtraBars.PopupMenu(this.components);
+            this._btnElevatorFactorTypeMappingOpen = new DevExpress.XtraBars.BarButtonItem();
+            this._btnElevatorFactorTypeMappingEdit = new DevExpress.XtraBars.BarButtonItem();
+            this._btnElevatorFactorTypeMappingDelete = new DevExpress.XtraBars.BarButtonItem();
+            this._elevatorFactorTypeMappingsPopupMenu = new DevExpress.XtraBars.PopupMenu(this.components);
+            this._btnOtisVirtualControllerDelete = new DevExpress.XtraBars.BarButtonItem();
+            this._otisVirtualControllerRootPopupMenu = new DevExpress.XtraBars.PopupMenu(this.components);
+            this._btnVirtualControllerRacsDeviceEdit = new DevExpress.XtraBars.BarButtonItem();
+            this._btnVirtualControllerRacsDeviceDelete = new DevExpress.XtraBars.BarButtonItem();
+            this._btnVirtualControllerRacsDeviceOpen = new DevExpress.XtraBars.BarButtonItem();
+            this._btnVirtualControllerRacsDeviceInitialize = new DevExpress.XtraBars.BarButtonItem();
+            this._btnVirtualControllerRacsDevicesOpen = new DevExpress.XtraBars.BarButtonItem();
+            this._btnVirtualControllerAddRacsDevice = new DevExpress.XtraBars.BarButtonItem();
+            this._virtualControllerRacsDevicesRootMenu = new DevExpress.XtraBars.PopupMenu(this.components);
+            this._virtualControllerRacsDeviceMenu = new DevExpress.XtraBars.PopupMenu(this.components);
+            this._btnInputReadState = new DevExpress.XtraBars.BarButtonItem();
+            this._btnShowDeviceStatus = new DevExpress.XtraBars.BarButtonItem();
+            this._btnSetOutputPattern = new DevExpress.XtraBars.BarButtonItem();
+            this._btnRefreshOutputState = new DevExpress.XtraBars.BarButtonItem();
+            this._btnShowAccessZoneOccupancy = new DevExpress.XtraBars.BarButtonItem();
             this.accessUserPersonMenu = new DevExpress.XtraBars.PopupMenu(this.components);
             this.bOpenAccessUserPerson = new DevExpress.XtraBars.BarButtonItem();
             this.accessUserGroupMenu = new DevExpress.XtraBars.PopupMenu(this.components);
@@ -619,6 +1092,347 @@ namespace Dratara.Racs.Presentation.WindowsForms.Views
             ((System.ComponentModel.ISupportInitialize)(this.portProfileRootMenu)).BeginInit();
             this.SuspendLayout();
             this.barManager.Items.AddRange(new DevExpress.XtraBars.BarItem[] {
+            this._btnAccessUserPersonFindUser,
+            this._btnResetCredentialAPBUserPerson,
+            this._btnPersonPrintCard,
+            this._btnVisitorPrintCard,
+            this._btnAccessUserVisitorFindUser,
+            this._btnResetCredentialAPBUserVisitor,
+            this._btnAccessUserAssetFindUser,
+            this._bRootOpenAccessUserGroup,
+            this._bRootAddNewAccessUserGroup,
+            this._bOpenAccessController,
+            this._bEditAccessController,
+            this._bDeleteAccessController,
+            this.BtnMoveAccessController,
+            this._bConfigureControllerHardwareResources,
+            this._bMenuCommandsAccessController,
+            this.btnControllerInitialize,
+            this._bAccessControllerSendConfigurationDump,
+            this._bSetClock,
+            this._bRestartController,
+            this._bRestartControllerWithDynamicDataClear,
+            this._bSetCommunicationKey,
+            this._bSetLicenseFile,
+            this._bUpdateFirmware,
+            this._bOpenAccessCredential,
+            this._bEditAccessCredential,
+            this._bDeleteAccessCredential,
+            this._bAddNewAccessCredential,
+            this._bCredentialAddNewFactor,
+            this._btnShowPresentAccessPreview,
+            this._btnResetCredentialAPB,
+            this._btnSetCredentialUsageLimits,
+            this._btnReadCredentialUsageLimits,
+            this._btnAccessCredentialAssignAccesUser,
+            this._bRootOpenPowerSupply,
+            this._bRootAddNewPowerSupply,
+            this._bOpenPowerSupply,
+            this._bEditPowerSupply,
+            this._bShowCurrentBatteryVoltagePowerSupply,
+            this._bDeletePowerSupply,
+            this.btnPowerSupplyRemoteCommand,
+            this._btnPowerSupplyInputAdd,
+            this._btnPowerSupplyInputEdit,
+            this._btnPowerSupplyInputDelete,
+            this._btnPowerSupplyOutputAdd,
+            this._btnPowerSupplyOutputEdit,
+            this._btnPowerSupplyOutputDelete,
+            this._btnPowerSupplyFunctionKeyAssign,
+            this._btnPowerSupplyFunctionKeyEdit,
+            this._btnPowerSupplyFunctionKeyDelete,
+            this._btnPowerSupplyControlCommandAdd,
+            this._btnPowerSupplyControlCommandEdit,
+            this._btnPowerSupplyControlCommandDelete,
+            this._bOpenMainBoard,
+            this._btnMainBoardInputAdd,
+            this._btnMainBoardInputEdit,
+            this._btnMainBoardInputDelete,
+            this.btnMainBoardRemoteCommand,
+            this._btnMainBoardOutputAdd,
+            this._btnMainBoardOutputEdit,
+            this._btnMainBoardOutputDelete,
+            this._btnMainBoardFunctionKeyAssign,
+            this._btnMainBoardFunctionKeyEdit,
+            this._btnMainBoardFunctionKeyDelete,
+            this._btnMainBoardControlCommandAdd,
+            this._btnMainBoardControlCommandEdit,
+            this._btnMainBoardControlCommandDelete,
+            this._bRootOpenAutomationPoint,
+            this._bRootAddNewAutomationPoint,
+            this._bRootAddNewAutomationPointGroup,
+            this._bOpenAutomationPoint,
+            this._bEditAutomationPoint,
+            this._bDeleteAutomationPoint,
+            this.btnAutomationPointRemoteCommand,
+            this._btnAutomationPointInputAdd,
+            this._btnAutomationPointInputEdit,
+            this._btnAutomationPointInputDelete,
+            this._btnAutomationPointOutputAdd,
+            this._btnAutomationPointOutputEdit,
+            this._btnAutomationPointOutputDelete,
+            this._btnAutomationPointFunctionKeyAssign,
+            this._btnAutomationPointFunctionKeyEdit,
+            this._btnAutomationPointFunctionKeyDelete,
+            this._btnRootOpenControlCommand,
+            this._btnRootAddNewControlCommand,
+            this._btnOpenControlCommand,
+            this._btnEditControlCommand,
+            this._btnDeleteControlCommand,
+            this.btnControlCommandRemoteCommand,
+            this._btnAccessDoorControlCommandEdit,
+            this._btnAccessDoorControlCommandDelete,
+            this._btnAccessPointControlCommandEdit,
+            this._btnAccessPointControlCommandDelete,
+            this._btnAccessZoneControlCommandAdd,
+            this._btnAccessZoneControlCommandEdit,
+            this._btnAccessZoneControlCommandDelete,
+            this._btnAlarmZoneControlCommandEdit,
+            this._btnAlarmZoneControlCommandDelete,
+            this._btnAutomationPointControlCommandEdit,
+            this._btnAutomationPointControlCommandDelete,
+            this._btnAccessDoorControlCommandAdd,
+            this._btnAccessPointControlCommandAdd,
+            this._btnAlarmZoneControlCommandAdd,
+            this._btnAutomationPointControlCommandAdd,
+            this._btnShowAccessDoorAllowedUsers,
+            this._btnShowAccessDoorCredentialsWithAccess,
+            this._btnAlarmSystemInputEdit,
+            this._btnAlarmSystemInputDelete,
+            this._btnAlarmSystemOutputEdit,
+            this._btnAlarmSystemOutputDelete,
+            this._btnAlarmSystemZoneEdit,
+            this._btnAlarmSystemZoneDelete,
+            this._btnAlarmSystemUserEdit,
+            this._btnAlarmSystemUserDelete,
+            this._btnVirtualControllerServerRootAdd,
+            this._btnVirtualControllerServerRootOpen,
+            this._btnVirtualControllerServerEdit,
+            this._btnVirtualControllerServerDelete,
+            this._btnVirtualControllerServerOpen,
+            this._btnVirtualControllerAdd,
+            this._btnIntegraTerminalRootOpen,
+            this._btnIntegraTerminalRootAdd,
+            this._btnIntegraVirtualControlerDelete,
+            this._btnGalaxyTerminalRootOpen,
+            this._btnGalaxyTerminalRootAdd,
+            this._btnGalaxyVirtualControlerDelete,
+            this._btnKeyDepositorTerminalRootOpen,
+            this._btnKeyDepositorTerminalRootAdd,
+            this._btnKeyDepositorVirtualControllerDelete,
+            this._btnKeyDepositorRootTerminalConfigurationDump,
+            this._btnKeyDepositorTerminalConfigurationDump,
+            this.btnKeyDepositorTerminalSetClock,
+            this._btnDirectoryServiceTerminalRootAdd,
+            this._btnDirectoryServiceVirtualControlerDelete,
+            this._btnDirectoryServiceTerminalRootOpen,
+            this._btnDirectoryServiceTerminalEdit,
+            this._btnDirectoryServiceTerminalDelete,
+            this._btnDirectoryServiceTerminalOpen,
+            this._btnFpsIxdalinVirtualTerminalRootAdd,
+            this._btnFpsIxdalinVirtualControlerDelete,
+            this._btnFpsIxdalinVirtualTerminalRootOpen,
+            this._btnFpsIxdalinVirtualTerminalEdit,
+            this._btnFpsIxdalinVirtualTerminalDelete,
+            this._btnFpsIxdalinVirtualTerminalOpen,
+            this._btnFpsIxdalinVirtualTerminalInitialization,
+            this._btnFpsSiemensVirtualTerminalRootAdd,
+            this._btnFpsSiemensVirtualControlerDelete,
+            this._btnFpsSiemensVirtualTerminalRootOpen,
+            this._btnFpsSiemensVirtualTerminalEdit,
+            this._btnFpsSiemensVirtualTerminalDelete,
+            this._btnFpsSiemensVirtualTerminalOpen,
+            this._btnFpsSiemensVirtualTerminalInitialization,
+            this._btnFpsEsserVirtualTerminalRootAdd,
+            this._btnFpsEsserVirtualControlerDelete,
+            this._btnFpsEsserVirtualTerminalRootOpen,
+            this._btnFpsEsserVirtualTerminalEdit,
+            this._btnFpsEsserVirtualTerminalDelete,
+            this._btnFpsEsserVirtualTerminalOpen,
+            this._btnFpsEsserVirtualTerminalInitialization,
+            this._btnFpsSchrackVirtualTerminalRootAdd,
+            this._btnFpsSchrackVirtualControlerDelete,
+            this._btnFpsSchrackVirtualTerminalRootOpen,
+            this._btnFpsSchrackVirtualTerminalEdit,
+            this._btnFpsSchrackVirtualTerminalDelete,
+            this._btnFpsSchrackVirtualTerminalOpen,
+            this._btnFpsSchrackVirtualTerminalInitialization,
+            this._btnFpsPolon6000VirtualTerminalRootAdd,
+            this._btnFpsPolon6000VirtualControlerDelete,
+            this._btnFpsPolon6000VirtualTerminalRootOpen,
+            this._btnFpsPolon6000VirtualTerminalEdit,
+            this._btnFpsPolon6000VirtualTerminalDelete,
+            this._btnFpsPolon6000VirtualTerminalOpen,
+            this._btnFpsPolon6000VirtualTerminalInitialization,
+            this._btnFpsPolon4000VirtualTerminalRootAdd,
+            this._btnFpsPolon4000VirtualControlerDelete,
+            this._btnFpsPolon4000VirtualTerminalRootOpen,
+            this._btnFpsPolon4000VirtualTerminalEdit,
+            this._btnFpsPolon4000VirtualTerminalDelete,
+            this._btnFpsPolon4000VirtualTerminalOpen,
+            this._btnFpsPolon4000VirtualTerminalInitialization,
+            this._btnPortVirtualControllerInitialize,
+            this._btnPortVirtualControlerDelete,
+            this._btnZsrkVirtualControlerDelete,
+            this._btnZsrkVirtualControllerRegisterEvents,
+            this._btnFireProtectionSystemInputEdit,
+            this._btnFireProtectionSystemInputDelete,
+            this._btnFireProtectionSystemOutputEdit,
+            this._btnFireProtectionSystemOutputDelete,
+            this._btnFireProtectionSystemZoneEdit,
+            this._btnFireProtectionSystemZoneDelete,
+            this._btnRootMenuCommandsCommunicatonServer,
+            this._btnMenuCommandsCommunicationServer,
+            this._btnCommunicationServersOpen,
+            this._btnCommunicationServerOpen,
+            this._btnCommunicationServerAdd,
+            this._btnCommunicationServerEdit,
+            this._btnCommunicationServerDelete,
+            this._btnCommunicationServerConfigurationDump,
+            this._btnCommunicationServerUpdateFirmware,
+            this._btnRootCommunicationServersConfigurationDump,
+            this._btnRootCommunicationServersUpdateFirmware,
+            this._btnRootOpenNetwork,
+            this._btnRootAddNewNetwork,
+            this._btnNetworkRootShowControllerCreationWizard,
+            this._btnRootMenuCommandsNetwork,
+            this._btnRootNetworkSendConfigurationDump,
+            this._btnRootNetworkUpdateFirmware,
+            this._btnOpenNetwork,
+            this._btnEditNetwork,
+            this._btnDeleteNetwork,
+            this._btnNetworkAddNewController,
+            this._btnNetworkShowControllerCreationWizard,
+            this._btnNetworkAccessControllerDiscovery,
+            this._btnMenuCommandsNetwork,
+            this._btnNetworkSendConfigurationDump,
+            this._btnNetworkUpdateFirmware,
+            this._btnAssetReturnControlZonesOpen,
+            this._btnAssetReturnControlZoneOpen,
+            this._btnAssetReturnControlZoneAdd,
+            this._btnAssetReturnControlZoneEdit,
+            this._btnAssetReturnControlZoneDelete,
+            this._btnAssetReturnControlZoneAccessPointAssign,
+            this._btnAssetReturnControlZoneAccessPointUnassign,
+            this._btnAssetReturnControlZoneAccessPointOpen,
+            this._btnAssetReturnControlZoneAssetAssign,
+            this._btnAssetReturnControlZoneAssetUnassign,
+            this._btnAssetReturnControlZoneAssetOpen,
+            this._btnAssetReturnControlZoneExcPersonAssign,
+            this._btnAssetReturnControlZoneExcPersonUnassign,
+            this._btnAssetReturnControlZoneExcPersonOpen,
+            this._btnGlobalAccessZonesOpen,
+            this._btnGlobalAccessZoneOpen,
+            this._btnGlobalAccessZoneAdd,
+            this._btnGlobalAccessZoneEdit,
+            this._btnGlobalAccessZoneDelete,
+            this._btnGlobalAccessZoneEntryAccessPointAssign,
+            this._btnGlobalAccessZoneExitAccessPointAssign,
+            this._btnGlobalAccessZoneEntryPointUnassign,
+            this._btnGlobalAccessZoneExitPointUnassign,
+            this._btnGlobalAccessZoneAssignedEntryPointOpen,
+            this._btnGlobalAccessZoneAssignedExitPointOpen,
+            this._btnVisitZonesOpen,
+            this._btnVisitZoneOpen,
+            this._btnVisitZoneAdd,
+            this._btnVisitZoneEdit,
+            this._btnVisitZoneDelete,
+            this._btnVisitZoneStartPointAssign,
+            this._btnVisitZoneEndPointAssign,
+            this._btnVisitZonePointUnassign,
+            this._btnVisitZoneAssignedPointOpen,
+            this._btnHireVirtualControllerDelete,
+            this._btnKoneVirtualControllerDelete,
+            this._btnKoneVirtualControllerSynchronize,
+            this._btnKoneVirtualControllerSearchAndRecognize,
+            this._btnKoneAccessRightsOpen,
+            this._btnKoneAccessRightOpen,
+            this._btnKoneAccessRightEdit,
+            this._btnKoneAccessRightDelete,
+            this._btnKoneCallTypesOpen,
+            this._btnKoneCallTypeOpen,
+            this._btnKoneCallTypeEdit,
+            this._btnKoneCallTypeDelete,
+            this._btnKoneTimeZonesOpen,
+            this._btnKoneTimeZoneOpen,
+            this._btnKoneTimeZoneEdit,
+            this._btnKoneTimeZoneDelete,
+            this._btnKoneHomeFloorsOpen,
+            this._btnKoneHomeFloorOpen,
+            this._btnKoneHomeFloorEdit,
+            this._btnKoneHomeFloorDelete,
+            this._btnKonePersonCategoriesOpen,
+            this._btnKonePersonCategoryOpen,
+            this._btnKonePersonCategoryEdit,
+            this._btnKonePersonCategoryDelete,
+            this._btnKoneGroupVirtualControllerDelete,
+            this._btnKoneGroupControllerGroupsOpen,
+            this._btnKoneGroupControllerGroupsAdd,
+            this._btnKoneGroupControllerGroupOpen,
+            this._btnKoneGroupControllerGroupEdit,
+            this._btnKoneGroupControllerGroupDelete,
+            this._btnKoneGroupControllerDopsOpen,
+            this._btnKoneGroupControllerDopsAdd,
+            this._btnKoneGroupControllerDopOpen,
+            this._btnKoneGroupControllerDopEdit,
+            this._btnKoneGroupControllerDopDelete,
+            this._btnKoneTurnstileDisplaysOpen,
+            this._btnKoneTurnstileDisplaysAdd,
+            this._btnKoneTurnstileDisplayOpen,
+            this._btnKoneTurnstileDisplayEdit,
+            this._btnKoneTurnstileDisplayDelete,
+            this._btnKoneGroupControllerCallTypesOpen,
+            this._btnKoneGroupControllerCallTypesAdd,
+            this._btnKoneGroupControllerCallTypeOpen,
+            this._btnKoneGroupControllerCallTypeEdit,
+            this._btnKoneGroupControllerCallTypeDelete,
+            this._btnFloorsOpen,
+            this._btnFloorsAdd,
+            this._btnFloorOpen,
+            this._btnFloorEdit,
+            this._btnFloorDelete,
+            this._btnLiftsOpen,
+            this._btnLiftsAdd,
+            this._btnLiftOpen,
+            this._btnLiftEdit,
+            this._btnLiftDelete,
+            this._btnUserAssetGroupAdd,
+            this._btnUserAssetGroupOpen,
+            this._btnUserVisitorGroupAdd,
+            this._btnUserVisitorGroupOpen,
+            this._btnUserPersonGroupAdd,
+            this._btnUserPersonGroupOpen,
+            this._btnShowUserPersonGroupOnlineCreationWizard,
+            this._btnUserGroupsGroupAdd,
+            this._btnUserGroupsGroupOpen,
+            this._btnPortTemplateOpen,
+            this._btnPortTemplateEdit,
+            this._btnPortTemplateDelete,
+            this._btnPortTemplateRootOpen,
+            this._btnPortTemplateRootAdd,
+            this._btnPortMasterGroupEdit,
+            this._btnPortMasterGroupOpen,
+            this._btnPortMasterGroupDelete,
+            this._btnPortMasterGroupRootOpen,
+            this._btnPortMasterGroupRootAdd,
+            this._btnPosVirtualControllerDelete,
+            this._btnElevatorFactorTypeMappingsOpen,
+            this._btnElevatorFactorTypeMappingAdd,
+            this._btnElevatorFactorTypeMappingOpen,
+            this._btnElevatorFactorTypeMappingEdit,
+            this._btnElevatorFactorTypeMappingDelete,
+            this._btnOtisVirtualControllerDelete,
+            this._btnVirtualControllerRacsDeviceEdit,
+            this._btnVirtualControllerRacsDeviceDelete,
+            this._btnVirtualControllerRacsDeviceOpen,
+            this._btnVirtualControllerRacsDeviceInitialize,
+            this._btnVirtualControllerRacsDevicesOpen,
+            this._btnVirtualControllerAddRacsDevice,
+            this._btnInputReadState,
+            this._btnShowDeviceStatus,
+            this._btnSetOutputPattern,
+            this._btnRefreshOutputState,
+            this._btnShowAccessZoneOccupancy,
             this.bOpenAccessUserPerson,
             this.bOpenAccessUserGroup,
             this.bOpenAccessUserAsset,
