@@ -5,7 +5,7 @@ namespace Dratara.Racs.Presentation.WindowsForms.Views
         /// <summary>
         /// The access configuration tree's command codes under the names its menus compare a command's code with:
         /// the codes its node presenters get from the command manager (the common open, add, edit and delete
-        /// codes where the presenter keeps them); codes of 7001 and up are bound by no node presenter yet.
+        /// codes where the presenter keeps them); codes of 7401 and up are bound by no node presenter yet.
         /// </summary>
         private static class Commands
         {
@@ -33,7 +33,7 @@ namespace Dratara.Racs.Presentation.WindowsForms.Views
                     }
                     public static class ShowOnlineCreationWizard
                     {
-                        public const short CommandCode = 7001;
+                        public const short CommandCode = (short)Dratara.Racs.Commands.AccessUserPersonOfAccessUserPersonGroup.ShowOnlineWizardToCreate;
                     }
                 }
                 public static class AccessVisitorGroup
@@ -59,7 +59,7 @@ namespace Dratara.Racs.Presentation.WindowsForms.Views
                     }
                     public static class ShowSaveClose
                     {
-                        public const short CommandCode = 7002;
+                        public const short CommandCode = 7401;
                     }
                 }
                 public static class PortTemplate
@@ -78,7 +78,7 @@ namespace Dratara.Racs.Presentation.WindowsForms.Views
                     }
                     public static class ShowSaveClose
                     {
-                        public const short CommandCode = 7003;
+                        public const short CommandCode = 7402;
                     }
                 }
                 public static class PortVirtualTerminal
@@ -137,7 +137,7 @@ namespace Dratara.Racs.Presentation.WindowsForms.Views
                     }
                     public static class ShowConfigurationPrint
                     {
-                        public const short CommandCode = 7004;
+                        public const short CommandCode = 7403;
                     }
                     public static class ShowDelete
                     {
@@ -145,7 +145,7 @@ namespace Dratara.Racs.Presentation.WindowsForms.Views
                     }
                     public static class ShowDouplicate
                     {
-                        public const short CommandCode = 7005;
+                        public const short CommandCode = 7404;
                     }
                     public static class ShowEdit
                     {
@@ -197,19 +197,19 @@ namespace Dratara.Racs.Presentation.WindowsForms.Views
             {
                 public const short AddNew = Dratara.Application.Commands.CommandCodes.Add;
                 public const short Open = Dratara.Application.Commands.CommandCodes.Open;
-                public const short ShowZoneOccupancy = 2184;
+                public const short ShowZoneOccupancy = Dratara.Racs.Application.Commands.Command.ShowOccupancyAccessZone;
             }
-            public const short AddVirtualTerminalFunctionKey = 7006;
-            public const short AddVirtualTerminalInput = 7007;
+            public const short AddVirtualTerminalFunctionKey = 7405;
+            public const short AddVirtualTerminalInput = 7406;
             public static class AlarmZone
             {
                 public const short AddNew = Dratara.Application.Commands.CommandCodes.Add;
                 public const short Open = Dratara.Application.Commands.CommandCodes.Open;
             }
-            public const short Assign = 7008;
-            public const short AssignAccessPoint = 7009;
-            public const short AssignAsset = 7010;
-            public const short AssignPerson = 7011;
+            public const short Assign = 7407;
+            public const short AssignAccessPoint = 7408;
+            public const short AssignAsset = 7409;
+            public const short AssignPerson = 7410;
             public static class AuthenticationFactorType
             {
                 public const short AddNew = Dratara.Application.Commands.CommandCodes.Add;
@@ -245,7 +245,7 @@ namespace Dratara.Racs.Presentation.WindowsForms.Views
             public const short Edit = Dratara.Application.Commands.CommandCodes.Edit;
             public const short EditVirtualTerminalFunctionKey = 1131;
             public const short EditVirtualTerminalInput = 1125;
-            public const short Export = 7012;
+            public const short Export = 7411;
             public static class Floor
             {
                 public const short AddNew = Dratara.Application.Commands.CommandCodes.Add;
@@ -253,43 +253,43 @@ namespace Dratara.Racs.Presentation.WindowsForms.Views
             }
             public static class Folder
             {
-                public const short PublishChanges = 7013;
-                public const short RevertChanges = 7014;
+                public const short PublishChanges = 7412;
+                public const short RevertChanges = 7413;
             }
             public static class FolderFloor
             {
-                public const short PublishChanges = 7015;
-                public const short RevertChanges = 7016;
+                public const short PublishChanges = 7414;
+                public const short RevertChanges = 7415;
             }
             public static class FolderKoneGroupController
             {
-                public const short PublishChanges = 7017;
-                public const short RevertChanges = 7018;
+                public const short PublishChanges = 7416;
+                public const short RevertChanges = 7417;
             }
             public static class FolderKoneGroupControllerCallType
             {
-                public const short PublishChanges = 7019;
-                public const short RevertChanges = 7020;
+                public const short PublishChanges = 7418;
+                public const short RevertChanges = 7419;
             }
             public static class FolderKoneGroupControllerDop
             {
-                public const short PublishChanges = 7021;
-                public const short RevertChanges = 7022;
+                public const short PublishChanges = 7420;
+                public const short RevertChanges = 7421;
             }
-            public const short Import = 7023;
+            public const short Import = 7422;
             public static class KoneAccessRight
             {
                 public const short AddNew = Dratara.Application.Commands.CommandCodes.Add;
                 public const short Open = Dratara.Application.Commands.CommandCodes.Open;
-                public const short Publish = 7024;
-                public const short RevertChanges = 7025;
+                public const short Publish = 7423;
+                public const short RevertChanges = 7424;
             }
             public static class KoneCallType
             {
                 public const short AddNew = Dratara.Application.Commands.CommandCodes.Add;
                 public const short Open = Dratara.Application.Commands.CommandCodes.Open;
-                public const short Publish = 7026;
-                public const short RevertChanges = 7027;
+                public const short Publish = 7425;
+                public const short RevertChanges = 7426;
             }
             public static class KoneGroupController
             {
@@ -309,43 +309,43 @@ namespace Dratara.Racs.Presentation.WindowsForms.Views
             public static class KoneGroupVirtualController
             {
                 public const short Delete = Dratara.Application.Commands.CommandCodes.Delete;
-                public const short Publish = 7028;
-                public const short RevertChanges = 7029;
+                public const short Publish = 7427;
+                public const short RevertChanges = 7428;
             }
             public static class KoneHomeFloor
             {
                 public const short AddNew = Dratara.Application.Commands.CommandCodes.Add;
                 public const short Open = Dratara.Application.Commands.CommandCodes.Open;
-                public const short Publish = 7030;
-                public const short RevertChanges = 7031;
+                public const short Publish = 7429;
+                public const short RevertChanges = 7430;
             }
             public static class KonePersonCategory
             {
                 public const short AddNew = Dratara.Application.Commands.CommandCodes.Add;
                 public const short Open = Dratara.Application.Commands.CommandCodes.Open;
-                public const short Publish = 7032;
-                public const short RevertChanges = 7033;
+                public const short Publish = 7431;
+                public const short RevertChanges = 7432;
             }
             public static class KoneTimeZone
             {
                 public const short AddNew = Dratara.Application.Commands.CommandCodes.Add;
                 public const short Open = Dratara.Application.Commands.CommandCodes.Open;
-                public const short Publish = 7034;
-                public const short RevertChanges = 7035;
+                public const short Publish = 7433;
+                public const short RevertChanges = 7434;
             }
             public static class KoneTurnstileDisplay
             {
                 public const short AddNew = Dratara.Application.Commands.CommandCodes.Add;
                 public const short Open = Dratara.Application.Commands.CommandCodes.Open;
-                public const short Publish = 7036;
-                public const short RevertChanges = 7037;
+                public const short Publish = 7435;
+                public const short RevertChanges = 7436;
             }
             public static class KoneVirtualController
             {
                 public const short Delete = Dratara.Application.Commands.CommandCodes.Delete;
-                public const short Publish = 7038;
-                public const short RevertChanges = 7039;
-                public const short SearchAndRecognize = 7040;
+                public const short Publish = 7437;
+                public const short RevertChanges = 7438;
+                public const short SearchAndRecognize = 7439;
                 public const short Synchronize = 1072;
             }
             public static class Lift
@@ -359,9 +359,9 @@ namespace Dratara.Racs.Presentation.WindowsForms.Views
                 public const short AddNew = Dratara.Application.Commands.CommandCodes.Add;
                 public const short Open = Dratara.Application.Commands.CommandCodes.Open;
             }
-            public const short UnassignAccessPoint = 7041;
-            public const short UnassignAsset = 7042;
-            public const short UnassignPerson = 7043;
+            public const short UnassignAccessPoint = 7440;
+            public const short UnassignAsset = 7441;
+            public const short UnassignPerson = 7442;
             public static class VisitZone
             {
                 public const short AddNew = Dratara.Application.Commands.CommandCodes.Add;
@@ -381,9 +381,9 @@ namespace Dratara.Racs.Presentation.WindowsForms.Views
         private static class ContextMenuCommandCode
         {
             public const short Add = Dratara.Application.Commands.CommandCodes.Add;
-            public const short AddControlCommand = 7058;
-            public const short AddInput = 7059;
-            public const short AddOutput = 7060;
+            public const short AddControlCommand = 7457;
+            public const short AddInput = 7458;
+            public const short AddOutput = 7459;
             public const short Assign = Dratara.RACSCommandCodes.AssignFunctionKeyToPowerSupply;
             public const short Delete = Dratara.Application.Commands.CommandCodes.Delete;
             public const short DeleteControlCommand = Dratara.RACSCommandCodes.DeletePowerSupplyControlCommandForm;
@@ -391,48 +391,48 @@ namespace Dratara.Racs.Presentation.WindowsForms.Views
             public const short DeleteInput = Dratara.Application.Commands.CommandCodes.DeletePowerSupplyInput;
             public const short DeleteOutput = 1060;
             public const short Edit = Dratara.Application.Commands.CommandCodes.Edit;
-            public const short EditControlCommand = 7061;
+            public const short EditControlCommand = 7460;
             public const short EditFunctionKey = (short)Dratara.Racs.Domain.MainModule.Enumerations.RacsCommands.EditMainBoardFunctionKey;
             public const short EditInput = 1125;
             public const short EditOutput = 1128;
             public const short Open = Dratara.Application.Commands.CommandCodes.Open;
-            public const short Refresh = 7062;
-            public const short Reload = 7063;
+            public const short Refresh = 7461;
+            public const short Reload = 7462;
             public const short RemoteCommand = Dratara.SystemCommandCode.ExecuteRemoteCommand;
-            public const short ShowCurrentBatteryVoltage = 7064;
+            public const short ShowCurrentBatteryVoltage = (short)Dratara.Racs.Application.Commands.Support.SnmpSupport.SnmpSystemCommandCode.ShowBatteryVoltage;
         }
 
         private static class RacsCommandCode
         {
             public const short AccessDoorRemoteCommand = Dratara.SystemObjectCommandsCode.AddAccessDoor;
-            public const short AddAccessDoor = 7047;
-            public const short AddAutomationPoint = 7048;
-            public const short MoveToNetwork = 7049;
-            public const short ReadInputState = 7050;
+            public const short AddAccessDoor = 7446;
+            public const short AddAutomationPoint = 7447;
+            public const short MoveToNetwork = 7448;
+            public const short ReadInputState = 7449;
             public const short RefreshOutputState = Dratara.FormerSystemCommands.REFRESH_OUTPUT;
             public const short SetOutputPattern = Dratara.FormerSystemCommands.SET_OUTPUT_PATTERN;
             public const short ShowAccessDoorAllowedUsers = 2153;
-            public const short ShowAccessDoorCredentialsWithAccess = 7051;
+            public const short ShowAccessDoorCredentialsWithAccess = 7450;
             public const short ShowDeviceStatus = Dratara.Application.Commands.CommandNames.ShowDeviceStateCommandName;
         }
 
         private static class TreeViewCommandType
         {
-            public const short BatchImport = 7052;
-            public const short CollapseAll = 7053;
-            public const short Delete = 7054;
-            public const short ExpandAll = 7055;
+            public const short BatchImport = 7451;
+            public const short CollapseAll = 7452;
+            public const short Delete = 7453;
+            public const short ExpandAll = 7454;
         }
 
         private static class ToolbarCommandType
         {
-            public const short ExportConfigurationToCSV = 7056;
-            public const short ReconstructMacroAccessRules = 7057;
+            public const short ExportConfigurationToCSV = 7455;
+            public const short ReconstructMacroAccessRules = 7456;
         }
 
         private static class RacsUserCommands
         {
-            public const short ViewDevice = 7065;
+            public const short ViewDevice = 7463;
         }
 
         public static class AccessCredentialAddCommand
@@ -501,19 +501,19 @@ namespace Dratara.Racs.Presentation.WindowsForms.Views
         }
         public static class AccessRightsGroupAddCommand
         {
-            public const short CommandCode = 7066;
+            public const short CommandCode = 7464;
         }
         public static class AccessRightsGroupDeleteCommand
         {
-            public const short CommandCode = 7067;
+            public const short CommandCode = 7465;
         }
         public static class AccessRightsGroupEditCommand
         {
-            public const short CommandCode = 7068;
+            public const short CommandCode = 7466;
         }
         public static class AccessRightsGroupOpenCommand
         {
-            public const short CommandCode = 7069;
+            public const short CommandCode = 7467;
         }
         public static class AccessUserGroupAccessUserAssetAddCommand
         {
@@ -545,7 +545,7 @@ namespace Dratara.Racs.Presentation.WindowsForms.Views
         }
         public static class AccessUserPersonAccessUserAssetAssignCommand
         {
-            public const short CommandCode = 7070;
+            public const short CommandCode = 7468;
         }
         public static class AccessUserPersonAddCommand
         {
@@ -577,7 +577,7 @@ namespace Dratara.Racs.Presentation.WindowsForms.Views
         }
         public static class AccessUserPersonPrintAccessCardCommand
         {
-            public const short CommandCode = 7071;
+            public const short CommandCode = 7469;
         }
         public static class AccessUserPersonResetCredentialAPB
         {
@@ -589,11 +589,11 @@ namespace Dratara.Racs.Presentation.WindowsForms.Views
         }
         public static class AccessUserVisitorAssignAssetCommand
         {
-            public const short CommandCode = 7072;
+            public const short CommandCode = 7470;
         }
         public static class AccessUserVisitorAssignCredentialCommand
         {
-            public const short CommandCode = 7073;
+            public const short CommandCode = 7471;
         }
         public static class AccessUserVisitorDeleteCommand
         {
@@ -605,7 +605,7 @@ namespace Dratara.Racs.Presentation.WindowsForms.Views
         }
         public static class AccessUserVisitorFindCommand
         {
-            public const short CommandCode = 7074;
+            public const short CommandCode = 7472;
         }
         public static class AccessUserVisitorOpenCommand
         {
@@ -613,11 +613,11 @@ namespace Dratara.Racs.Presentation.WindowsForms.Views
         }
         public static class AccessUserVisitorPrintAccessCardCommand
         {
-            public const short CommandCode = 7075;
+            public const short CommandCode = 7473;
         }
         public static class AccessUserVisitorResetCredentialAPB
         {
-            public const short CommandCode = 7076;
+            public const short CommandCode = 7474;
         }
         public static class CalendarAddCommand
         {
@@ -645,7 +645,7 @@ namespace Dratara.Racs.Presentation.WindowsForms.Views
         }
         public static class CommunicationServerDumpConfigurationCommand
         {
-            public const short CommandCode = 7077;
+            public const short CommandCode = 7475;
         }
         public static class CommunicationServerEditCommand
         {
@@ -709,7 +709,7 @@ namespace Dratara.Racs.Presentation.WindowsForms.Views
         }
         public static class FingerprintDeviceSendConfigurationCommand
         {
-            public const short CommandCode = 7078;
+            public const short CommandCode = 7476;
         }
         public static class NetworkAddCommand
         {
@@ -757,19 +757,19 @@ namespace Dratara.Racs.Presentation.WindowsForms.Views
         }
         public static class VirtualControllerServerAddCommand
         {
-            public const short CommandCode = 7079;
+            public const short CommandCode = 7477;
         }
         public static class VirtualControllerServerDeleteCommand
         {
-            public const short CommandCode = 7080;
+            public const short CommandCode = 7478;
         }
         public static class VirtualControllerServerEditCommand
         {
-            public const short CommandCode = 7081;
+            public const short CommandCode = 7479;
         }
         public static class VirtualControllerServerOpenCommand
         {
-            public const short CommandCode = 7082;
+            public const short CommandCode = 7480;
         }
     }
 }

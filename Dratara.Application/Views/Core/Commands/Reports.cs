@@ -5,7 +5,7 @@ namespace Dratara.Application.Views.Core.Commands
     {
         public static class Preview
         {
-            public const short CommandCode = 7044;
+            public const short CommandCode = 7443;
         }
     }
 }

@@ -9,7 +9,7 @@ namespace Dratara.Application.Views.Core.Commands
         }
         public static class Refresh
         {
-            public const short CommandCode = 7046;
+            public const short CommandCode = 7445;
         }
     }
 }
