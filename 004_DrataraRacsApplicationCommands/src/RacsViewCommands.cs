@@ -4,7 +4,9 @@ namespace Dratara.Racs.Application.Commands
 {
     /// <summary>
     /// The codes of the attendance zone nodes' own commands, as their node presenters get them from the command
-    /// manager (assigning entry points, opening the attendance monitor, opening and removing an assigned point).
+    /// manager (assigning entry points, opening the attendance monitor, opening and removing an assigned point); those
+    /// of a person's or an asset's credential (opening it, removing it: the codes the access configuration tree's menu
+    /// compares); creating a controller is adding one.
     /// </summary>
     public static class RacsViewCommands
     {
@@ -12,5 +14,8 @@ namespace Dratara.Racs.Application.Commands
         public const short OpenAttendanceMonitoring = 30;
         public const short OpenAccessPoint = CommandId.OpenAttendanceZoneAccessPointAssignListNode;
         public const short RemoveAssignCommands = CommandId.RemoveAttendanceZoneAccessPointAssignListNode;
+        public const short OpenAccessUserCredentialMasterDetailsView = 1080;
+        public const short RemoveAssignAccessUserCredential = 1045;
+        public const short CreateAccessController = CommandCodes.Add;
     }
 }

@@ -69,13 +69,13 @@ namespace Dratara.Racs.Application.Presenters.TreeView
     protected override ICommand GetOpenCommand()
     {
       ICommandManager commandManager = Services.GetService<ICommandManager>();
-      return commandManager.GetCommand(Commands.OpenAccessUserCredentialMasterDetailsView);
+      return commandManager.GetCommand(Commands.RacsViewCommands.OpenAccessUserCredentialMasterDetailsView);
     }
 
     protected override ICommand GetRemoveAssignCommand()
     {
       ICommandManager commandManager = Services.GetService<ICommandManager>();
-      return commandManager.GetCommand(Commands.RemoveAssignAccessUserCredential);
+      return commandManager.GetCommand(Commands.RacsViewCommands.RemoveAssignAccessUserCredential);
     }
 
     public override GetDataFromDatasourceResult GetNodeDataFromDatasource()

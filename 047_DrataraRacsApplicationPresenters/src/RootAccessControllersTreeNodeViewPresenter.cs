@@ -234,7 +234,7 @@ namespace Dratara.Racs.Application.Presenters.TreeView
                 var childrenViews = accessControllerProxyService.GetAll().ToList();
                 // Child nodes are built only when the create-controller command is enabled.
                 // Otherwise ChildNodesData is left unchanged, and the method still returns Ok.
-                if (CommandPermissionCache.Instance.HasPermission((short)SystemObjectCodeList.AccessController, (short)Commands.CreateAccessController) == CommandState.Enabled)
+                if (CommandPermissionCache.Instance.HasPermission((short)SystemObjectCodeList.AccessController, (short)Commands.RacsViewCommands.CreateAccessController) == CommandState.Enabled)
                 {
                     // An initialized controller reports one child and any other reports zero, so
                     // the tree only offers expansion for initialized controllers. A controller is
