@@ -155,7 +155,7 @@ namespace Dratara.Racs.Application.Presenters.TreeView
                 // The current operator is recorded before Delete so the deletion is attributed to
                 // them.
                 virtualController.ModificationInfo.UpdatedBy = CurrentOperator.ID;
-                virtualControllerProxyService.Delete(virtualController, DeleteWithAutoUnlink, withoutOptimisticConcurrancyConflimControl: false);
+                virtualControllerProxyService.Delete(virtualController, DeleteWithAutoUnlink, deleteWithoutHandlingConcurrency: false);
 
                 // Set only after Delete returns without throwing, so it never points to a
                 // controller that is still stored.
@@ -214,7 +214,7 @@ namespace Dratara.Racs.Application.Presenters.TreeView
 
                 // Passing true skips the optimistic concurrency check, so this overwrites changes
                 // made by others.
-                virtualControllerProxyService.Delete(virtualController, DeleteWithAutoUnlink, withoutOptimisticConcurrancyConflimControl: true);
+                virtualControllerProxyService.Delete(virtualController, DeleteWithAutoUnlink, deleteWithoutHandlingConcurrency: true);
 
                 LastDeletedRowId = virtualControllerId;
 
@@ -343,7 +343,7 @@ namespace Dratara.Racs.Application.Presenters.TreeView
 
         public override short SystemObjectCode
         {
-            get { return Racs.Domain.MainModule.SystemObjectCodes.VirtualController; }
+            get { return SystemObjectCodes.VirtualController; }
         } 
         #endregion
     }
