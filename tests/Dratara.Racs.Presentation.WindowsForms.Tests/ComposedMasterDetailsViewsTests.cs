@@ -80,5 +80,27 @@ namespace Dratara.Racs.Presentation.WindowsForms.Tests
             Assert.Same(view.DetailsView, view.CurrentTabDetailsView);
             view.FindForm().Close();
         }
+
+        [Fact]
+        public void The_custom_field_definitions_document_lists_the_stored_definitions()
+        {
+            using (var context = _database.ContextFactory.Create())
+            {
+                context.AddRange(new CustomFieldDefinition { Name = "Badge colour", ScreenLabel = "Colour" },
+                    new CustomFieldDefinition { Name = "Car plate", ScreenLabel = "Plate" });
+                context.SaveChanges();
+            }
+
+            var presenter = new CustomFieldDefinitionMasterDetailsViewPresenter(_services, null);
+            presenter.ShowView(ShowMode.Document, new MasterDetailsViewParameters { ParametersType = MasterDetailsViewParametersType.All });
+
+            var view = Assert.IsType<CustomFieldDefinitionMasterDetailsView>(presenter.View);
+            var grid = ((Control)view.ListView).Controls.Find("gridControl", true).SelectMany(g => g.Controls.OfType<DataGridView>()).Single();
+            var texts = grid.Rows.Cast<DataGridViewRow>().SelectMany(r => r.Cells.Cast<DataGridViewCell>()).Select(c => c.FormattedValue as string).ToList();
+            Assert.Equal(2, grid.Rows.Count);
+            Assert.Contains("Badge colour", texts);
+            Assert.Contains("Car plate", texts);
+            view.FindForm().Close();
+        }
     }
 }
