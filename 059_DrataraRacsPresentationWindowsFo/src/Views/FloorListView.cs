@@ -1,0 +1,38 @@
+using Dratara.Racs.Application.Views.StandardView.Common;
+using Dratara.Racs.Domain.MainModule.Entities;
+
+namespace Dratara.Racs.Presentation.WindowsForms.Views
+{
+    /// <summary>The floors in their plainest form: number and, unless hidden, virtual controller.</summary>
+    public class FloorListView : PlainEntityListView<Floor>, IFloorListView
+    {
+        public FloorListView()
+            : base("FloorNumber", "Floor number", "VirtualControllerID", "Virtual controller")
+        {
+        }
+
+        public new IFloorListViewEvents EventsHandler
+        {
+            get => base.EventsHandler as IFloorListViewEvents;
+            set => base.EventsHandler = value;
+        }
+
+        public string GridColumnFloorNumberCaption { get; set; }
+        public string GridColumnVirtualControllerCaption { get; set; }
+
+        public void FillControls(Floor[] floors)
+        {
+            Fill(floors);
+        }
+
+        public void ShowVirtualControllerColumn()
+        {
+            SetColumnVisible("VirtualControllerID", true);
+        }
+
+        public void HideVirtualControllerColumn()
+        {
+            SetColumnVisible("VirtualControllerID", false);
+        }
+    }
+}
