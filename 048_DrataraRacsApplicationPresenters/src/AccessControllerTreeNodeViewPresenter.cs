@@ -933,7 +933,7 @@ namespace Dratara.Racs.Application.Presenters.TreeView.Common
 
         if (!success)
         {
-          _lastErrorMessage = StandardErrorMessagesLocalization.OperationTimeoutErrorText;
+          _lastErrorMessage = StandardErrorMessages.OperationTimeoutErrorText;
           return OperationResult.Error;
         }
 

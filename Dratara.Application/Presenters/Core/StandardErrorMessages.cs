@@ -34,5 +34,7 @@ namespace Dratara.Application.Presenters.Core
         public static string DeletingErrorText => ResourceManager.GetString("DeletingErrorText", Culture);
 
         public static string RemovingAssignErrorText => ResourceManager.GetString("RemovingAssignErrorText", Culture);
+
+        public static string OperationTimeoutErrorText => ResourceManager.GetString("OperationTimeoutErrorText", Culture);
     }
 }
