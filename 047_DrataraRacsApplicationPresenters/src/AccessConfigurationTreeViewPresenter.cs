@@ -925,11 +925,11 @@ namespace Dratara.Racs.Application.Presenters.TreeView
             else
             {
                 OrganizationViewIntegraVirtualTerminalsTreeNodeViewPresenter integraVirtualTerminalsTreeNodeViewPresenter =
-                    new OrganizationViewIntegraVirtualTerminalsTreeNodeViewPresenter(services, Common.IntegraVirtualTerminalsTreeNodeViewPresenter.UID);
+                    new OrganizationViewIntegraVirtualTerminalsTreeNodeViewPresenter(services, IntegraVirtualTerminalsTreeNodeViewPresenter.UID);
                 nodes.Add(integraVirtualTerminalsTreeNodeViewPresenter);
 
                 OrganizationViewGalaxyVirtualTerminalsTreeNodeViewPresenter galaxyVirtualTerminalsTreeNodeViewPresenter =
-                    new OrganizationViewGalaxyVirtualTerminalsTreeNodeViewPresenter(services, Common.GalaxyVirtualTerminalsTreeNodeViewPresenter.UID);
+                    new OrganizationViewGalaxyVirtualTerminalsTreeNodeViewPresenter(services, GalaxyVirtualTerminalsTreeNodeViewPresenter.UID);
                 nodes.Add(galaxyVirtualTerminalsTreeNodeViewPresenter);
             }
 
