@@ -284,6 +284,8 @@ namespace Dratara.Application.Commands
 
         public const short ShowVehiclesView = 6534;
 
+        public const short ShowImagePreview = 6558;
+
         public const short ShowVideoPreview = 6535;
 
         public const short ShutdownCommand = 6536;

@@ -30,6 +30,14 @@ namespace Dratara.Presentation.Utils.Extensions
             return column;
         }
 
+        /// <summary>The column's header shows the image of that index, so aligned.</summary>
+        public static GridColumn ImageIndex(this GridColumn column, int imageIndex, System.Drawing.StringAlignment alignment)
+        {
+            column.ImageOptions.ImageIndex = imageIndex;
+            column.ImageAlignment = alignment;
+            return column;
+        }
+
         public static GridColumn MaxWidth(this GridColumn column, int maxWidth)
         {
             column.MaxWidth = maxWidth;

@@ -304,6 +304,12 @@ namespace Dratara.Presentation.WindowsForms.StandardView.Core
             return item;
         }
 
+        /// <summary>An item after the others of the first group (its caption beside its image).</summary>
+        public BarButtonItem AddItemToPopUpMenu(string name, string caption, BarItemLinkCaptionAlignment captionAlignment)
+        {
+            return AddItemToPopUpMenu(name, caption, 1);
+        }
+
         public BarButtonItem AddItemToPopUpMenuWithSvgImage(string name, string caption, int groupIndex, SvgImage svgImage, bool beginGroup = false)
         {
             var item = AddItemToPopUpMenu(name, caption, groupIndex, null, beginGroup);

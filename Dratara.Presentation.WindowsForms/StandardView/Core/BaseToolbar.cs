@@ -43,6 +43,14 @@ namespace Dratara.Presentation.WindowsForms.StandardView.Core
             return item;
         }
 
+        public BarCheckItem AddBarCheck(string name, string caption, int groupIndex, Image image = null, bool beginGroup = false, BarItemLinkAlignment alignment = BarItemLinkAlignment.Default)
+        {
+            var item = new BarCheckItem(BarManager, false) { Name = name, Caption = caption, Alignment = alignment };
+            item.ImageOptions.Image = image;
+            AddLink(item, groupIndex, beginGroup);
+            return item;
+        }
+
         public BarSubItem AddBarSubItem(string name, string caption, int groupIndex, Image image = null, bool beginGroup = false, BarItemLinkAlignment alignment = BarItemLinkAlignment.Default)
         {
             var item = new BarSubItem(BarManager, caption) { Name = name, Alignment = alignment };
@@ -54,6 +62,12 @@ namespace Dratara.Presentation.WindowsForms.StandardView.Core
         public BarButtonItem AddBarItem(string name, string caption, int groupIndex, Image image = null, bool beginGroup = false)
         {
             return AddBarButton(name, caption, groupIndex, image, beginGroup);
+        }
+
+        /// <summary>A button after the others of the first group (its caption beside its image).</summary>
+        public BarButtonItem AddBarItem(string name, string caption, BarItemLinkCaptionAlignment captionAlignment)
+        {
+            return AddBarButton(name, caption, 1);
         }
 
         public BarButtonItem AddBarItemWithSvgImage(string name, string caption, int groupIndex, SvgImage svgImage, bool beginGroup = false)

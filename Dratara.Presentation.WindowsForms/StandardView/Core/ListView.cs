@@ -184,7 +184,7 @@ namespace Dratara.Presentation.WindowsForms.StandardView.Core
             gridView.Columns.Add(column);
         }
 
-        protected void ClearGridColumns()
+        protected virtual void ClearGridColumns()
         {
             gridView.Columns.Clear();
         }
@@ -441,6 +441,18 @@ namespace Dratara.Presentation.WindowsForms.StandardView.Core
                 value = property?.GetValue(value, null);
             }
             return value;
+        }
+
+        /// <summary>Whether a cell is drawn as a link (a cell of a linkable column by default).</summary>
+        protected virtual bool LinkCellShouldBeDrawn(RowCellCustomDrawEventArgs e)
+        {
+            return e.Column != null && (e.Column.Tag is CLinkObject || LinkableColumnNames.Contains(e.Column.FieldName));
+        }
+
+        /// <summary>Whether the object a link names still exists (every object by default).</summary>
+        public virtual bool IsObjectExists(int objectID, string propertyName)
+        {
+            return true;
         }
 
         /// <summary>The kind of the object a link of a row leads to (the link's kind by default).</summary>
@@ -730,7 +742,7 @@ namespace Dratara.Presentation.WindowsForms.StandardView.Core
             ThrowImplementationRequiredInView();
         }
 
-        public int SelectedRowsCount()
+        public virtual int SelectedRowsCount()
         {
             return gridView.SelectedRowsCount;
         }

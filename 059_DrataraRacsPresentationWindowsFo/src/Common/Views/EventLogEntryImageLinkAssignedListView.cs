@@ -12,6 +12,7 @@ using Dratara.Presentation.WindowsForms.Core;
 using Dratara.Presentation.WindowsForms.StandardView.Core;
 using Dratara.Racs.Application.Views.StandardView.Common;
 using Dratara.Racs.Domain.MainModule.Collections;
+using Command = Dratara.Application.Commands.CommandCodes;
 
 namespace Dratara.Racs.Presentation.WindowsForms.Common.Views
 {

@@ -21,6 +21,7 @@ using Dratara.Domain.Common;
 using Dratara.Domain.Core.Entities;
 using Dratara.Domain.EventLog.Entities;
 using Dratara.Infrastructure.Licensing;
+using Dratara.Infrastructure.Utils.Extensions;
 using Dratara.Infrastructure.Utils.Helpers;
 using Dratara.Infrastructure.Utils.Helpers.Collection;
 using Dratara.Presentation.Utils.Extensions;
