@@ -277,7 +277,7 @@ namespace Dratara.Racs.Application.Presenters.StandardView.Common
             if (DialogView.SelectedRightsObjectType == (short)RightsObjectType.AccessUser)
             {
                 var users = Services.Data<IAccessUserPersonProxyService>().GetAll(CurrentSessionToken)
-                    .Select(p => new CheckableAccessUser { ID = p.ID }).ToList();
+                    .Select(p => new CheckableAccessUser { ID = p.ID, Name = p.Name, Description = p.Description }).ToList();
                 if (entry)
                 {
                     DialogView.CustomizeEntryRightsAssignListToAccessUser();
