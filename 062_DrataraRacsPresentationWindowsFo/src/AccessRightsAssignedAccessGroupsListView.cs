@@ -174,7 +174,7 @@ namespace Dratara.Racs.Presentation.WindowsForms.Views
             {
                 // Forwards to the base class, so the interface and the base view share one
                 // handler.
-                return base.EventsHandler;
+                return (IAssignedListViewEvents)base.EventsHandler;
             }
 
             set

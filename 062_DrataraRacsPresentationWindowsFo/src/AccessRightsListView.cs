@@ -20,7 +20,6 @@ using Dratara.Racs.Application.Views.StandardView;
 using Dratara.Racs.Domain.MainModule.Collections;
 using Dratara.Racs.Domain.MainModule.Entities;
 using Dratara.Infrastructure.Utils;
-using Command = Dratara.Application.Commands.Command;
 using DevExpress.XtraBars.Docking;
 using DevExpress.XtraEditors;
 using Dratara.Domain.EventLog.Entities;
@@ -31,7 +30,6 @@ using Dratara.Racs.Domain.MainModule.Entities.SchedulesByCollection;
 using Dratara.Racs.Domain.MainModule.Enums;
 using Dratara.Domain.Presentation.Entities;
 using Dratara.Racs.Application.Views.StandardView.MainModule;
-using Dratara.Racs.Presentation.WindowsForms.StandardView;
 
 namespace Dratara.Racs.Presentation.WindowsForms.Views
 {

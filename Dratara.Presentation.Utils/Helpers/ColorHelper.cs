@@ -14,7 +14,7 @@ namespace Dratara.Presentation.Utils.Helpers
             get { return Color.Red; }
         }
 
-        public static string ToHtml(Color color)
+        public static string ToHtml(this Color color)
         {
             return color.R + ", " + color.G + ", " + color.B;
         }

@@ -23,6 +23,12 @@ namespace Dratara.Racs.Application.Services.Colors
             return Palette[(value % Palette.Length + Palette.Length) % Palette.Length];
         }
 
+        /// <summary>Each kind of object its own colour of the palette.</summary>
+        public Color GetColorForObject(short objectCode)
+        {
+            return GetColorForEnum(typeof(short), objectCode);
+        }
+
         public Color GetCommonColor(CommonColors commonColor)
         {
             switch (commonColor)

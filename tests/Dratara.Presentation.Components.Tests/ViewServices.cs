@@ -19,6 +19,7 @@ namespace Dratara.Presentation.Components.Tests
             public Color GetColorForEnum(Type enumType, int value) => Color.FromArgb(255, (value * 40) & 255, 100, 200);
             public Color GetCommonColor(CommonColors commonColor) => Color.FromArgb(255, 10, (int)commonColor * 10, 10);
             public Color GetMiscColor(int miscColor) => Color.FromArgb(255, 20, 20, miscColor & 255);
+            public Color GetColorForObject(short objectCode) => Color.FromArgb(255, 30, objectCode & 255, 30);
         }
 
         public static void Set()

@@ -8,6 +8,7 @@ using DevExpress.XtraEditors.Controls;
 using Dratara.Application.Services.Colors;
 using Dratara.Application.Services.Images;
 using Dratara.Domain.Security.Entities;
+using Dratara.Racs.Domain.MainModule.Entities;
 using Dratara.Presentation.Utils.Helpers;
 
 #endregion
@@ -32,8 +33,8 @@ namespace Dratara.Racs.Presentation.WindowsForms.Common
                 // Code -1 marks the caller's own type: the icon follows ownRightSystemObjectCode,
                 // while the item value and colour keep -1.
                 int imgIndex =
-                    GetImageIndex(objectType.Code == -1 ? ownRightSystemObjectCode : objectType.Code);
-                items.Add(CreateImageComboBoxItem(colorService, objectType.Name, objectType.Code, imgIndex));
+                    GetImageIndex(objectType.Code == -1 ? ownRightSystemObjectCode : (short)objectType.Code);
+                items.Add(CreateImageComboBoxItem(colorService, objectType.Name, (short)objectType.Code, imgIndex));
             }
 
             return items.ToArray();

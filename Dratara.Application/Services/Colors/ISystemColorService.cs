@@ -16,5 +16,8 @@ namespace Dratara.Application.Services.Colors
 
         /// <summary>The colour of one of the other elements the views draw (a MiscColor or MapMiscColor code).</summary>
         Color GetMiscColor(int miscColor);
+
+        /// <summary>The colour of a kind of system object (by its system object code).</summary>
+        Color GetColorForObject(short objectCode);
     }
 }

@@ -28,10 +28,10 @@ namespace Dratara.Presentation.WindowsForms.StandardView.Core
         protected Bar Bar { get; }
 
         /// <summary>Adds a button at its group index (after the items of the same or a lower index).</summary>
-        public BarButtonItem AddBarButton(string name, string caption, int groupIndex, Image image = null, bool beginGroup = false, BarItemLinkAlignment alignment = BarItemLinkAlignment.Default)
+        public BarButtonItem AddBarButton(string name, string caption, int groupIndex, Image imageSource = null, bool beginGroup = false, BarItemLinkAlignment barItemLinkAlignment = BarItemLinkAlignment.Default)
         {
-            var item = new BarButtonItem(BarManager, caption) { Name = name, Alignment = alignment };
-            item.ImageOptions.Image = image;
+            var item = new BarButtonItem(BarManager, caption) { Name = name, Alignment = barItemLinkAlignment };
+            item.ImageOptions.Image = imageSource;
             AddLink(item, groupIndex, beginGroup);
             return item;
         }

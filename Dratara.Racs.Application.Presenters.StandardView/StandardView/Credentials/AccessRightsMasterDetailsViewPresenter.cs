@@ -1,0 +1,39 @@
+using System.Collections.Generic;
+using Dratara.Application.Presenters.Core;
+using Dratara.Application.Presenters.StandardView.Core;
+using Dratara.Racs.Application.Views.StandardView;
+using IServiceProvider = Dratara.Application.Services.Core.IServiceProvider;
+
+namespace Dratara.Racs.Application.Presenters.StandardView
+{
+    /// <summary>
+    /// The access rights' master-details view: their list, the details of the focused one and the credentials, persons
+    /// and assets it is assigned to.
+    /// </summary>
+    [ViewPresenter]
+    public class AccessRightsMasterDetailsViewPresenter : EntityMasterDetailsViewPresenter<IAccessRightsMasterDetailsView>,
+        IAccessRightsMasterDetailsViewPresenter, IAccessRightsMasterDetailsViewEvents
+    {
+        public AccessRightsMasterDetailsViewPresenter(IServiceProvider services, string viewRunParameters)
+            : base(services, viewRunParameters)
+        {
+        }
+
+        protected override IListViewPresenter CreateListViewPresenter()
+        {
+            return new AccessRightsListViewPresenter(Services, null);
+        }
+
+        protected override IDetailsViewPresenter CreateDetailsViewPresenter()
+        {
+            return new AccessRightsDetailsViewPresenter(Services, null);
+        }
+
+        protected override IEnumerable<IBaseViewPresenter> CreateTabPresenters()
+        {
+            yield return new AccessRightsAssignedAccessCredentialsListViewPresenter(Services, null);
+            yield return new AccessRightsAssignedAccessPersonsListViewPresenter(Services, null);
+            yield return new AccessRightsAssignedAccessAssetsListViewPresenter(Services, null);
+        }
+    }
+}
