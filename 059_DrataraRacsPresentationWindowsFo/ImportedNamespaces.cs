@@ -67,6 +67,8 @@ namespace Dratara.Application.Views.VISO { }
 namespace Dratara.Cytabex.Application.Presenters.StandardView { }
 namespace Dratara.Cytabex.Application.Presenters.StandardView.Common { }
 namespace Dratara.Cytabex.Application.Services.Colors { }
+namespace Dratara.Cytabex.Presentation.WindowsForms.Common { }
+namespace Dratara.Cytabex.Presentation.WindowsForms.Common.Views { }
 namespace Dratara.Cytabex.Domain.MainModule.Enumerations { }
 namespace Dratara.Cytabex.Domain.MainModule.Enumerations.Helper { }
 namespace Dratara.Cytabex.Domain.MainModule.Enums { }

@@ -1,4 +1,5 @@
 using DevExpress.Data;
+using DevExpress.Utils;
 using DevExpress.XtraGrid.Columns;
 
 namespace Dratara.Presentation.Utils.Helpers
@@ -31,6 +32,18 @@ namespace Dratara.Presentation.Utils.Helpers
             {
                 column.MaxWidth = maxWidth;
                 column.Width = maxWidth;
+            }
+            return column;
+        }
+
+        /// <summary>A column as above whose zero values show as empty when observeNullables is Zero.</summary>
+        public static GridColumn CreateColumn(string fieldName, int order, bool isSortColumn, ObserveNullables observeNullables)
+        {
+            var column = CreateColumn(fieldName, order, isSortColumn);
+            if (observeNullables == ObserveNullables.Zero)
+            {
+                column.DisplayFormat.FormatType = FormatType.Numeric;
+                column.DisplayFormat.FormatString = "#";
             }
             return column;
         }

@@ -28,6 +28,15 @@ namespace Dratara.Presentation.Utils.Helpers
             return item;
         }
 
+        /// <summary>
+        /// A look-up as above; a value it doesn't list, such as a zero ID when observeNullables is Zero, shows as
+        /// empty (its NullText).
+        /// </summary>
+        public static RepositoryItemLookUpEdit CreateItemLookUpEdit(string displayMember, string valueMember, ObserveNullables observeNullables)
+        {
+            return CreateItemLookUpEdit(displayMember, valueMember);
+        }
+
         /// <summary>An image combo box whose items show the given images (their Items are added by the caller).</summary>
         public static RepositoryItemImageComboBox CreateItemImageComboBox(object images = null)
         {

@@ -69,6 +69,22 @@ namespace DevExpress.Mvvm.Native
         }
     }
 
+    /// <summary>Queries over sequences.</summary>
+    public static class LinqExtensions
+    {
+        /// <summary>The index of the first item that matches, else -1.</summary>
+        public static int IndexOf<T>(this IEnumerable<T> source, Func<T, bool> predicate)
+        {
+            var index = 0;
+            foreach (var item in source)
+            {
+                if (predicate(item)) return index;
+                index++;
+            }
+            return -1;
+        }
+    }
+
     public static class MayBe
     {
         /// <summary>Runs the action on the value unless it is null; returns the value.</summary>

@@ -8,7 +8,9 @@ using Dratara.Presentation.WindowsForms.StandardView.Core;
 using Dratara.Cytabex.Application.Presenters.StandardView.Common;
 using Dratara.Cytabex.Application.Views.StandardView;
 using Dratara.Cytabex.Application.Views.StandardView.Common;
-using Dratara.Cytabex.Domain.MainModule.Entities;
+using Dratara.Racs.Application.Views.StandardView;
+using Dratara.Racs.Domain.MainModule.Entities;
+using Dratara.Racs.Presentation.WindowsForms.Views;
 using System.Collections.Generic;
 
 namespace Dratara.Cytabex.Presentation.WindowsForms.Views
@@ -273,7 +275,7 @@ namespace Dratara.Cytabex.Presentation.WindowsForms.Views
             this.txtName = new DevExpress.XtraEditors.TextEdit();
             this.txtID = new DevExpress.XtraEditors.TextEdit();
             this.lueFunctionGroup = new DevExpress.XtraEditors.LookUpEdit();
-            this.accessRightsRulesGridView = new Dratara.Cytabex.Presentation.WindowsForms.Views.AccessRightsRulesGridView();
+            this.accessRightsRulesGridView = new Dratara.Racs.Presentation.WindowsForms.Views.AccessRightsRulesGridView();
             this.dateEditActivationTime = new DevExpress.XtraEditors.DateEdit();
             this.dateEditExpiryTime = new DevExpress.XtraEditors.DateEdit();
             this.groupGeneral = new DevExpress.XtraLayout.LayoutControlGroup();

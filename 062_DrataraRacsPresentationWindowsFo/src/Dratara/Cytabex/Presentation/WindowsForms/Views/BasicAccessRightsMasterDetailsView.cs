@@ -17,6 +17,9 @@ using Dratara.Cytabex.Application.Presenters.StandardView;
 using Dratara.Cytabex.Application.Views.StandardView;
 using Dratara.Cytabex.Presentation.WindowsForms.Common;
 using Dratara.Cytabex.Presentation.WindowsForms.Common.Views;
+using Dratara.Racs.Application.Views.StandardView;
+using Dratara.Racs.Presentation.WindowsForms.Common.Views;
+using Dratara.Racs.Presentation.WindowsForms.Views;
 
 
 
