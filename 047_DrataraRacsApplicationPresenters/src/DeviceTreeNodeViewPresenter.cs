@@ -77,7 +77,7 @@ namespace Dratara.Racs.Application.Presenters.TreeView
 						{
 							// A subtype value of 0 selects the device image. DeviceObject uses
 							// subtypes 0 and 1 for the credential-input and keyboard icons.
-							Image = (Image)GetSystemImageService().GetRasterSystemObjectImage(SystemObjectCodes.Device.Code, 0), Key = DEVICE_IMAGE_KEY
+							Image = (Image)GetSystemImageService().GetRasterSystemObjectImage(SystemObjectCodes.Device, 0), Key = DEVICE_IMAGE_KEY
 						},
 					new TreeNodeImage()
 						{
@@ -89,31 +89,31 @@ namespace Dratara.Racs.Application.Presenters.TreeView
                         },
 						new TreeNodeImage()
 						{
-							Image = (Image)GetSystemImageService().GetRasterSystemObjectImage(SystemObjectCodes.CardPositionInTerminal.Code, null), Key = DEVICE_TERMINAL_IMAGE_KEY
+							Image = (Image)GetSystemImageService().GetRasterSystemObjectImage(SystemObjectCodes.CardPositionInTerminal, null), Key = DEVICE_TERMINAL_IMAGE_KEY
 						},
 						new TreeNodeImage()
 						{
-							Image = (Image)GetSystemImageService().GetRasterSystemObjectImage(SystemObjectCodes.DeviceObject.Code, 0), Key = DEVICE_OBJECT_CDI_IMAGE_KEY
+							Image = (Image)GetSystemImageService().GetRasterSystemObjectImage(SystemObjectCodes.DeviceObject, 0), Key = DEVICE_OBJECT_CDI_IMAGE_KEY
 						},
 						new TreeNodeImage()
 						{
-							Image = (Image)GetSystemImageService().GetRasterSystemObjectImage(SystemObjectCodes.DeviceObject.Code, 1), Key = DEVICE_OBJECT_KBD_IMAGE_KEY
+							Image = (Image)GetSystemImageService().GetRasterSystemObjectImage(SystemObjectCodes.DeviceObject, 1), Key = DEVICE_OBJECT_KBD_IMAGE_KEY
 						},
 						new TreeNodeImage()
 						{
-							Image = (Image)GetSystemImageService().GetRasterSystemObjectImage(SystemObjectCodes.AccessControllerInput.Code, null), Key = DEVICE_OBJECT_IN_IMAGE_KEY
+							Image = (Image)GetSystemImageService().GetRasterSystemObjectImage(SystemObjectCodes.AccessControllerInput, null), Key = DEVICE_OBJECT_IN_IMAGE_KEY
 						},
 						new TreeNodeImage()
 						{
-							Image = (Image)GetSystemImageService().GetRasterSystemObjectImage(SystemObjectCodes.AccessControllerOutput.Code, null), Key = DEVICE_OBJECT_OUT_IMAGE_KEY
+							Image = (Image)GetSystemImageService().GetRasterSystemObjectImage(SystemObjectCodes.AccessControllerOutput, null), Key = DEVICE_OBJECT_OUT_IMAGE_KEY
 						},
 						new TreeNodeImage()
 						{
-							Image = (Image)GetSystemImageService().GetRasterSystemObjectImage(SystemObjectCodes.DeviceDisplay.Code, null), Key = DEVICE_OBJECT_LCD_IMAGE_KEY
+							Image = (Image)GetSystemImageService().GetRasterSystemObjectImage(SystemObjectCodes.DeviceDisplay, null), Key = DEVICE_OBJECT_LCD_IMAGE_KEY
 						},
 						new TreeNodeImage()
 						{
-							Image = (Image)GetSystemImageService().GetRasterSystemObjectImage(SystemObjectCodes.PowerSupply.Code, null), Key = DEVICE_OBJECT_PWR_IMAGE_KEY
+							Image = (Image)GetSystemImageService().GetRasterSystemObjectImage(SystemObjectCodes.PowerSupply, null), Key = DEVICE_OBJECT_PWR_IMAGE_KEY
 						}
 				};
 		}
@@ -653,7 +653,7 @@ namespace Dratara.Racs.Application.Presenters.TreeView
 
 		public override short SystemObjectCode
 		{
-			get { return SystemObjectCodes.Device.Code; }
+			get { return SystemObjectCodes.Device; }
 		}
 
 		public AssignViewDialogResult ShowModalDeviceSelectView()

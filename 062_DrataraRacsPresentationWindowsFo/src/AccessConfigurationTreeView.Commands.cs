@@ -408,7 +408,7 @@ namespace Dratara.Racs.Presentation.WindowsForms.Views
             public const short AddAccessDoor = 7446;
             public const short AddAutomationPoint = 7447;
             public const short MoveToNetwork = 7448;
-            public const short ReadInputState = 7449;
+            public const short ReadInputState = Dratara.Application.Commands.CommandNames.ShowInputReadStateCommandName;
             public const short RefreshOutputState = Dratara.FormerSystemCommands.REFRESH_OUTPUT;
             public const short SetOutputPattern = Dratara.FormerSystemCommands.SET_OUTPUT_PATTERN;
             public const short ShowAccessDoorAllowedUsers = 2153;

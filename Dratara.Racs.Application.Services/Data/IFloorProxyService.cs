@@ -18,5 +18,7 @@ namespace Dratara.Racs.Application.Services.Data
     public interface IFloorProxyService
     {
         IList<Floor> GetAllByVirtualControllerId(int virtualControllerId);
+
+        Floor GetById(int id);
     }
 }

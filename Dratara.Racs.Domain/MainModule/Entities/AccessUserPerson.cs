@@ -32,7 +32,7 @@ namespace Dratara.Racs.Domain.MainModule.Entities
 
         public byte State { get; set; }
 
-        public short SystemObjectCode { get; set; }
+        public const short SystemObjectCode = (short)RacsSystemObjectCodes.AccessUserPerson;
 
         public string UserExternalIdentifier { get; set; }
 

@@ -1,0 +1,102 @@
+using System;
+using System.Drawing;
+using Dratara.Application.Presenters.Core;
+using Dratara.Application.Presenters.TreeView.Core;
+using Dratara.Application.Services.Core.ServerProxy;
+using Dratara.Application.Views.TreeView.Core;
+using Dratara.Infrastructure.Utils.Extensions;
+using Dratara.Racs.Application.Services.Data;
+using Dratara.Racs.Application.Views.TreeView;
+using Dratara.Racs.Domain.MainModule.Entities;
+using IServiceProvider = Dratara.Application.Services.Core.IServiceProvider;
+
+namespace Dratara.Racs.Application.Presenters.TreeView
+{
+    /// <summary>
+    /// Tree node presenter for one floor of a lift virtual controller. It loads the floor by the
+    /// node's id and has no children.
+    /// </summary>
+    public class FloorsTreeNodeViewPresenter : TreeNodeViewPresenter<IFloorTreeNodeView>, IFloorTreeNodeViewPresenter
+    {
+        private const string FLOOR_IMAGE_KEY = "elevator_floor";
+
+        private readonly TreeNodeImage[] _usedNodeImages;
+
+        public FloorsTreeNodeViewPresenter(IServiceProvider services, string viewRunParameters)
+            : base(services, viewRunParameters)
+        {
+            _usedNodeImages = new[]
+            {
+                new TreeNodeImage { Image = (Image)GetSystemImageService().GetRasterSystemObjectImage(SystemObjects.ELEVATOR_FLOOR), Key = FLOOR_IMAGE_KEY }
+            };
+        }
+
+        /// <summary>
+        /// A floor has no name: its node shows its number, with the ID put in front.
+        /// </summary>
+        public static string GetCaption(Floor floor)
+        {
+            return floor.FloorNumber.ToString().PrefixWith(floor.ID);
+        }
+
+        public override GetDataFromDatasourceResult GetNodeDataFromDatasource()
+        {
+            var serverProxy = Services.GetService<IServerProxy>();
+            var floorProxyService = serverProxy.GetService<IFloorProxyService>();
+            try
+            {
+                var floor = floorProxyService.GetById((int)View.GetNodeId());
+                // A floor removed on the server since the tree was built is reported as not found.
+                if (floor == null)
+                    return GetDataFromDatasourceResult.NotFound;
+
+                NodeData = new TreeNodeData
+                {
+                    Caption = GetCaption(floor),
+                    ChildNodesCount = 0,
+                    Id = floor.ID,
+                    ImageKey = FLOOR_IMAGE_KEY,
+                    ForeColor = Color.Gray,
+                    ViewType = typeof(IFloorTreeNodeView)
+                };
+
+                return GetDataFromDatasourceResult.Success;
+            }
+            catch (Exception exception)
+            {
+                LastException = exception;
+                return GetDataFromDatasourceResult.Error;
+            }
+        }
+
+        /// <summary>
+        /// Floor nodes have no children, so there is nothing to load.
+        /// </summary>
+        public override GetDataFromDatasourceResult GetChildNodesDataFromDatasource()
+        {
+            return GetDataFromDatasourceResult.Success;
+        }
+
+        public override TreeNodeImage[] GetUsedNodeImages()
+        {
+            return _usedNodeImages;
+        }
+
+        public new IFloorTreeNodeView View
+        {
+            get { return (IFloorTreeNodeView)base.View; }
+            set { base.View = value; }
+        }
+
+        public TreeNodeData GetNodeData()
+        {
+            CurrentState.UpdateViewFromDatasource();
+            return NodeData;
+        }
+
+        public override short SystemObjectCode
+        {
+            get { return SystemObjects.ELEVATOR_FLOOR; }
+        }
+    }
+}

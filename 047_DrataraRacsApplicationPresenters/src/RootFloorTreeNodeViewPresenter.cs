@@ -1,0 +1,121 @@
+using System;
+using System.Drawing;
+using System.Linq;
+using Dratara.Application.Presenters.Core;
+using Dratara.Application.Presenters.TreeView.Core;
+using Dratara.Application.Services.Core.ServerProxy;
+using Dratara.Application.Views.TreeView.Core;
+using Dratara.Racs.Application.Services.Data;
+using Dratara.Racs.Application.Views.TreeView;
+using Dratara.Racs.Domain.MainModule.Entities;
+using Dratara.Racs.Domain.MainModule.Localization;
+using IServiceProvider = Dratara.Application.Services.Core.IServiceProvider;
+
+namespace Dratara.Racs.Application.Presenters.TreeView
+{
+    /// <summary>
+    /// Presents the folder node under a lift virtual controller that lists its floors; the node id
+    /// is the controller id.
+    /// </summary>
+    public class RootFloorTreeNodeViewPresenter : RootTreeNodeViewPresenter<IRootFloorTreeNodeView>, IRootFloorTreeNodeViewPresenter
+    {
+        private const string FLOORS_FOLDER_IMAGE_KEY = "elevator_floor";
+
+        private readonly TreeNodeImage[] _usedNodeImages;
+
+        public RootFloorTreeNodeViewPresenter(IServiceProvider services, string viewRunParameters)
+            : base(services, viewRunParameters)
+        {
+            // The folder and every floor node share one image key.
+            _usedNodeImages = new[]
+            {
+                new TreeNodeImage { Image = (Image)GetSystemImageService().GetRasterSystemObjectImage(SystemObjects.ELEVATOR_FLOOR), Key = FLOORS_FOLDER_IMAGE_KEY }
+            };
+        }
+
+        public override GetDataFromDatasourceResult GetNodeDataFromDatasource()
+        {
+            var serverProxy = Services.GetService<IServerProxy>();
+            var floorProxyService = serverProxy.GetService<IFloorProxyService>();
+            try
+            {
+                int virtualControllerId = (int)View.GetNodeId();
+
+                NodeData = new TreeNodeData
+                {
+                    Caption = SystemObjectNames.ElevatorFloorPlural,
+                    ChildNodesCount = floorProxyService.GetAllByVirtualControllerId(virtualControllerId).Count,
+                    Id = virtualControllerId,
+                    ImageKey = FLOORS_FOLDER_IMAGE_KEY,
+                    ViewType = typeof(IRootFloorTreeNodeView)
+                };
+
+                return GetDataFromDatasourceResult.Success;
+            }
+            catch (Exception exception)
+            {
+                LastException = exception;
+                return GetDataFromDatasourceResult.Error;
+            }
+        }
+
+        public override GetDataFromDatasourceResult GetChildNodesDataFromDatasource()
+        {
+            var serverProxy = Services.GetService<IServerProxy>();
+            var floorProxyService = serverProxy.GetService<IFloorProxyService>();
+            try
+            {
+                int virtualControllerId = (int)View.GetNodeId();
+
+                // The floors come ordered by their number; each caption is the number with the ID
+                // put in front.
+                ChildNodesData = floorProxyService.GetAllByVirtualControllerId(virtualControllerId)
+                    .Select(floor => new TreeNodeData
+                    {
+                        Caption = FloorsTreeNodeViewPresenter.GetCaption(floor),
+                        ChildNodesCount = 0,
+                        Id = floor.ID,
+                        ImageKey = FLOORS_FOLDER_IMAGE_KEY,
+                        ForeColor = Color.Gray,
+                        ViewType = typeof(IFloorTreeNodeView)
+                    })
+                    .ToArray();
+
+                return GetDataFromDatasourceResult.Success;
+            }
+            catch (Exception exception)
+            {
+                LastException = exception;
+                return GetDataFromDatasourceResult.Error;
+            }
+        }
+
+        public override TreeNodeImage[] GetUsedNodeImages()
+        {
+            return _usedNodeImages;
+        }
+
+        public new IRootFloorTreeNodeView View
+        {
+            get { return (IRootFloorTreeNodeView)base.View; }
+            set { base.View = value; }
+        }
+
+        public TreeNodeData GetNodeData()
+        {
+            CurrentState.UpdateViewFromDatasource();
+            return NodeData;
+        }
+
+        public TreeNodeData GetNodeDataWithoutViewUpdate()
+        {
+            GetNodeDataFromDatasource();
+            return NodeData;
+        }
+
+        public override short SystemObjectCode
+        {
+            get { return SystemObjects.ELEVATOR_FLOOR; }
+        }
+    }
+}
