@@ -147,6 +147,26 @@ namespace Dratara.Racs.Presentation.WindowsForms.Tests
             form.Close();
         }
 
+        [Fact]
+        public void The_access_configuration_tree_shows_the_whole_system_under_one_root_for_an_operator_of_the_whole_system()
+        {
+            var authorization = _services.GetService<IServerProxy>().GetService<IAuthorizationService>();
+            authorization.Login(_operators.GetById(1));
+            try
+            {
+                var form = Show(AccessConfigurationTreeViewPresenter.PresenterCreatorCallback(_services, null), new Views.AccessConfigurationTreeView());
+
+                var roots = Find<TreeList>(form).Nodes;
+                Assert.Equal(1, roots.Count);
+                Assert.Equal(typeof(Dratara.Racs.Application.Views.TreeView.IRootSystemsTreeNodeView), ((TreeNodeData)roots[0].Tag).ViewType);
+                form.Close();
+            }
+            finally
+            {
+                authorization.Logout();
+            }
+        }
+
         /// <summary>The application as the presenters ask it for the logged-in operator.</summary>
         private class LoggedIn : IInterceptor
         {

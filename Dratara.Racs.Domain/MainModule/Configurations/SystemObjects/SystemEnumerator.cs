@@ -12,7 +12,7 @@ namespace Dratara.Racs.Domain.MainModule.Configurations.SystemObjects
         {
             public static class OId
             {
-                public const short DeviceTerminal = (short)RacsSystemObjectCodes.Device;
+                public const short DeviceTerminal = (short)RacsSystemObjectCodes.CredentialDataInput;
 
                 public const short DeviceObject = (short)RacsSystemObjectCodes.CredentialDataInput;
 
