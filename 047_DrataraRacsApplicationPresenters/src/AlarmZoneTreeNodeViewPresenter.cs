@@ -144,6 +144,11 @@ namespace Dratara.Racs.Application.Presenters.TreeView
             return new AlarmZoneTreeNodeViewAddingAlarmZoneState(this, this, this);
         }
 
+        protected override ITreeNodeViewState CreateTreeNodeViewDeletingState()
+        {
+            return new AlarmZoneTreeNodeViewDeletingState(this, this, this);
+        }
+
         public override GetDataFromDatasourceResult GetNodeDataFromDatasource()
         {
             var alarmZones = Services.GetService<IServerProxy>().GetService<IAlarmZoneProxyService>();
@@ -685,6 +690,26 @@ namespace Dratara.Racs.Application.Presenters.TreeView
             catch (Exception ex)
             {
                 LastException = ex;
+            }
+        }
+
+        /// <summary>
+        /// Focus returns to the controller's alarm zones folder, which is refreshed, and then to the
+        /// deleted zone's parent zone, if it had one.
+        /// </summary>
+        public void SetFocusAfterDeletion()
+        {
+            try
+            {
+                ChangeFocusedNodeToRootNode();
+                Collapse();
+                Expand();
+                if (_lastDeletedParentId.HasValue)
+                    View.ParentTreeView.ChangeFocusedNodeToSpecified(typeof(AlarmZone), _lastDeletedParentId.Value);
+            }
+            catch (Exception exception)
+            {
+                LastException = exception;
             }
         }
 

@@ -63,6 +63,8 @@ namespace Dratara.Racs.Application.Presenters.TreeView
         /// Changes the focused node to last added alarm zone.
         /// </summary>
         void ChangeFocusedNodeToLastAddedAlarmZone();
+
+        void SetFocusAfterDeletion();
         #endregion
 
         /// <summary>
