@@ -22,7 +22,6 @@ namespace Dratara.Racs.Application.Presenters.TreeView
     using Dratara.Racs.Application.Views.TreeView;
     using Dratara.Racs.Domain.MainModule.Entities;
     using Dratara.Racs.Domain.MainModule.Localization;
-    using Dratara.Infrastructure.Cctv.Localization;
 
     /// <summary>
     /// Presenter of root virtual controllers tree node view.

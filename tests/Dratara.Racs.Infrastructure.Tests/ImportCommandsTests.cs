@@ -366,5 +366,48 @@ namespace Dratara.Racs.Infrastructure.Tests
                 }
             }
         }
+
+        [Fact]
+        public void A_stored_access_point_whose_time_attendance_mode_is_unknown_takes_the_built_in_None()
+        {
+            var path = Path.GetTempFileName();
+            File.WriteAllText(path, @"{ ""VersionInfo"": ""1.0.0.99999"",
+                ""AccessPoints"": [ { ""Name"": ""Gate"", ""AccessControllerName"": ""Hall"", ""DefaultTimeAttendanceModeCode"": ""Lunch"",
+                    ""DefaultAuthenticationPolicyName"": ""Card only"", ""ShortCardRead"": ""0"", ""ExtendendCardRead"": ""0"", ""CardInserted"": ""0"",
+                    ""CardRemoved"": ""0"", ""DoubleUseOfCredential"": ""0"", ""ShortCardReadLoggingOptions"": {}, ""ExtendedCardReadLoggingOptions"": {},
+                    ""CardInsertedLoggingOptions"": {}, ""CardRemovedLoggingOptions"": {}, ""DoubleUseOfCredentialLoggingOptions"": {},
+                    ""AssignedAccessDoors"": [], ""AssignedCredentialDataInputs"": [], ""Inputs"": [], ""Outputs"": [], ""FunctionKeys"": [], ""ControlCommands"": [] } ] }");
+            using (var server = new ImportServer())
+            {
+                try
+                {
+                    var factory = server.ContextFactory;
+                    var controllerId = new AccessControllersService(new AccessControllersRepository(factory), null, null, factory)
+                        .Insert(new AccessController { Name = "Hall", Network = new Network { Name = "LAN" } });
+                    using (var context = factory.Create())
+                    {
+                        context.Add(new AuthenticationPolicy { Name = "Card only", Type = AuthenticationPolicy.TemplateType.None });
+                        context.Add(new AccessPoint { Name = "Gate", AccessControllerID = controllerId });
+                        context.SaveChanges();
+                    }
+                    var services = new ServiceContainer();
+                    services.AddService<IServerProxy>(server.ServerProxy);
+                    var source = new RacsJsonImportSourceFactory().Create(new RacsJsonImportSourceParameters(path), services);
+                    var command = server.ServerProxy.GetService<IImportCommandFactory>().Create(ImportObjectTypes.AccessPoint.Code, source);
+                    var errors = new List<string>();
+                    command.Error += e => errors.Add(e.Message);
+                    command.Execute(CancellationToken.None);
+
+                    var none = server.ServerProxy.GetService<ITimeAttendanceModeProxyService>().GetAllListItems().Single(m => m.Code == "None");
+                    var gate = server.ServerProxy.GetService<IAccessPointProxyService>().GetAllListItems().Single();
+                    Assert.Equal(none.ID, server.ServerProxy.GetService<IAccessPointProxyService>().GetById(gate.ID).DefaultTimeAttendanceModeId);
+                    Assert.Equal(new[] { "AccessPointDefaultTimeAttendanceModeNotFound" }, errors);
+                }
+                finally
+                {
+                    File.Delete(path);
+                }
+            }
+        }
 }
 }

@@ -31,7 +31,6 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using Dratara.Application.Presenters.StandardView.Core;
-using Dratara.Infrastructure.Cctv.Localization;
 
 namespace Dratara.Racs.Application.Presenters.TreeView.Common
 {

@@ -26,7 +26,13 @@ namespace Dratara.Racs.Domain.MainModule.Entities
 
         public bool OrderEnforced { get; set; }
 
-        public static object TemplateType { get; set; }
+        /// <summary>
+        /// The template types a policy's <see cref="Type"/> takes.
+        /// </summary>
+        public static class TemplateType
+        {
+            public const byte None = 0;
+        }
 
         public int Timeout { get; set; }
 

@@ -12,7 +12,11 @@ namespace Dratara.Racs.Domain.MainModule.Entities
 
         public string DisplayName { get; set; }
 
-        public static object InBuildNone { get; set; }
+        /// <summary>
+        /// The built-in mode "None" (type 32) that a new database holds: what an access point falls back to when its
+        /// own default mode is not found.
+        /// </summary>
+        public static TimeAttendanceMode InBuildNone { get; } = new TimeAttendanceMode { Code = "None", Name = "None", DisplayName = "None", Type = 32, IsInBuild = true };
 
         public bool IsInBuild { get; set; }
 

@@ -70,6 +70,8 @@ namespace Dratara.Racs.Infrastructure.Data.Import
                     return new ImportAccessDoor(_serverProxy, importSource);
                 case 1030:
                     return new ImportAccessZone(_serverProxy, importSource);
+                case 1031:
+                    return new ImportAccessPoint(_serverProxy, importSource);
                 case 1069:
                     return new ImportAlarmZone(_serverProxy, importSource);
                 case 3012:

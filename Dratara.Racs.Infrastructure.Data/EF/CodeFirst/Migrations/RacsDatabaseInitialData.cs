@@ -12,7 +12,7 @@ namespace Dratara.Racs.Infrastructure.Data.EF.CodeFirst.Migrations
     /// What a new database holds for the first start: the built-in operator "Admin" (password
     /// "Admin", to be changed after the first login), who holds the built-in role of the
     /// administrators, which may run every command; the kinds of system objects (by their codes)
-    /// and the common commands that roles grant on them.
+    /// and the common commands that roles grant on them; the built-in time attendance mode "None".
     /// </summary>
     public static class RacsDatabaseInitialData
     {
@@ -55,6 +55,7 @@ namespace Dratara.Racs.Infrastructure.Data.EF.CodeFirst.Migrations
             context.AddRange(Enum.GetValues(typeof(RacsSystemObjectCodes)).Cast<RacsSystemObjectCodes>()
                 .Select(code => new SystemObject { Code = (int)code, Name = code.ToString() }));
             context.AddRange(CommonCommands.Select(command => new SystemCommand { Code = command.Item1, Name = command.Item2 }));
+            context.Add(TimeAttendanceMode.InBuildNone.Clone());
         }
     }
 }
