@@ -51,7 +51,7 @@ namespace Dratara.Racs.Presentation.WindowsForms.Views
 
         public override void SetCommandState(ICommand command, CommandState commandState)
         {
-            switch ((CommandCode)command.CommandCode)
+            switch (command.CommandCode)
             {
                 // Edit is swallowed here and never reaches the base class, so this view keeps no
                 // edit state and stays read-only.

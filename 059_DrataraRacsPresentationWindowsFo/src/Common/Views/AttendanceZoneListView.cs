@@ -4,6 +4,7 @@ using DevExpress.XtraBars;
 using DevExpress.XtraEditors.Repository;
 using Dratara.Application.Commands;
 using Dratara.Domain.Core;
+using Dratara.Domain.Security.Enumerations;
 using Dratara.Racs.Domain.MainModule.Collections;
 using Dratara.Racs.Domain.MainModule.Entities;
 using System.Collections.Generic;

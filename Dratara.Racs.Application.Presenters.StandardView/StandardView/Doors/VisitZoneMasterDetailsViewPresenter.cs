@@ -1,0 +1,33 @@
+using Dratara.Application.Presenters.Core;
+using Dratara.Application.Presenters.StandardView.Core;
+using Dratara.Racs.Application.Presenters.StandardView.Common;
+using Dratara.Racs.Application.Views.StandardView.Common;
+using IServiceProvider = Dratara.Application.Services.Core.IServiceProvider;
+
+namespace Dratara.Racs.Application.Presenters.StandardView
+{
+    /// <summary>The visit zones document: their list and the details of the focused one.</summary>
+    [ViewPresenter]
+    public class VisitZoneMasterDetailsViewPresenter : MasterDetailsViewPresenter<IVisitZoneMasterDetailsView>, IVisitZoneMasterDetailsViewPresenter,
+        IVisitZoneMasterDetailsViewEvents
+    {
+        public VisitZoneMasterDetailsViewPresenter(IServiceProvider services, string viewRunParameters)
+            : base(services, viewRunParameters)
+        {
+        }
+
+        protected override IListViewPresenter CreateListViewPresenter()
+        {
+            return new VisitZoneListViewPresenter(Services, ViewRunParameters);
+        }
+
+        protected override IDetailsViewPresenter CreateDetailsViewPresenter()
+        {
+            return new VisitZoneDetailsViewPresenter(Services, ViewRunParameters);
+        }
+
+        public void OnTestCommand()
+        {
+        }
+    }
+}
