@@ -110,6 +110,12 @@ namespace Dratara.Presentation.Utils.Extensions
             return column;
         }
 
+        /// <summary>The column's cells link, the way linkType gives, to the object whose id the row holds in propertyId.</summary>
+        public static GridColumn Link(this GridColumn column, GridColumnLinkType linkType, string propertyName, string propertyId)
+        {
+            return Link(column, (short)linkType, propertyName, propertyId);
+        }
+
         public static GridColumn DisplayFormatString(this GridColumn column, string formatString, FormatType formatType)
         {
             column.DisplayFormat.FormatType = formatType;

@@ -1,7 +1,6 @@
 using System.Collections.Generic;
 using Dratara.Application.Presenters.Core;
 using Dratara.Application.Presenters.StandardView.Core;
-using Dratara.Racs.Application.Presenters.StandardView.Common;
 using Dratara.Racs.Application.Services.Data;
 using Dratara.Racs.Application.Views.StandardView.Common;
 using Dratara.Racs.Domain.MainModule.Entities;
@@ -10,7 +9,8 @@ using IServiceProvider = Dratara.Application.Services.Core.IServiceProvider;
 namespace Dratara.Racs.Application.Presenters.StandardView
 {
     /// <summary>
-    /// The visit zones (all, or those of the communication server the view was opened for): add, edit and delete.
+    /// The visit zones (all, or those of the communication server the view was opened for); the focused one can be
+    /// deleted (no add or edit dialog of a visit zone is in the tree).
     /// </summary>
     [ViewPresenter]
     public class VisitZoneListViewPresenter : EntityListViewPresenter<IVisitZoneListView, VisitZone>, IVisitZoneListViewEvents
@@ -50,16 +50,6 @@ namespace Dratara.Racs.Application.Presenters.StandardView
         protected override void DeleteEntity(VisitZone entity)
         {
             Zones.Delete(entity, false, false);
-        }
-
-        protected override IAddViewPresenter CreateAddViewPresenter()
-        {
-            return PresenterManager.CreatePresenterInstance<IVisitZoneAddViewPresenter>();
-        }
-
-        protected override IEditViewPresenter CreateEditViewPresenter(int id)
-        {
-            return PresenterManager.CreatePresenterInstance<IVisitZoneEditViewPresenter>(id.ToString());
         }
     }
 }

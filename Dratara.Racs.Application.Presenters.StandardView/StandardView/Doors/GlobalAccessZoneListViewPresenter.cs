@@ -1,0 +1,56 @@
+using System.Collections.Generic;
+using Dratara.Application.Presenters.Core;
+using Dratara.Application.Presenters.StandardView.Core;
+using Dratara.Racs.Application.Services.Data;
+using Dratara.Racs.Application.Views.StandardView;
+using Dratara.Racs.Domain.MainModule.Entities;
+using IServiceProvider = Dratara.Application.Services.Core.IServiceProvider;
+
+namespace Dratara.Racs.Application.Presenters.StandardView
+{
+    /// <summary>
+    /// The global access zones of the communication server the view was opened for (or the one zone opened in its
+    /// details); the focused one can be deleted (no add or edit dialog of a global access zone is in the tree).
+    /// </summary>
+    [ViewPresenter]
+    public class GlobalAccessZoneListViewPresenter : EntityListViewPresenter<IGlobalAccessZoneListView, GlobalAccessZone>, IGlobalAccessZoneListViewEvents
+    {
+        public GlobalAccessZoneListViewPresenter(IServiceProvider services, string viewRunParameters)
+            : base(services, viewRunParameters)
+        {
+        }
+
+        private IGlobalAccessZoneProxyService Zones => GetProxyService<IGlobalAccessZoneProxyService>();
+
+        protected override IEnumerable<GlobalAccessZone> GetEntities()
+        {
+            var parameters = MasterDetailsViewParameters;
+            if (parameters != null && parameters.ParametersType == MasterDetailsViewParametersType.Details)
+            {
+                var zone = Zones.GetById(parameters.Id);
+                return zone == null ? new GlobalAccessZone[0] : new[] { zone };
+            }
+            return Zones.GetByCommunicationServerId(parameters?.Id ?? 0);
+        }
+
+        protected override GlobalAccessZone GetEntity(int id)
+        {
+            return Zones.GetById(id);
+        }
+
+        protected override void FillControls(GlobalAccessZone[] zones)
+        {
+            var schedules = GetProxyService<IScheduleProxyService>().GetAllListItems();
+            ListView.FillSchedules(schedules, schedules);
+            ListView.FillPassBackModes(AccessDoorLookups.PassbackModes);
+            ListView.FillCommunicationServers(GetProxyService<ICommunicationServerProxyService>().GetAll());
+            ListView.HideCommunicationServerColumn();
+            ListView.FillControls(zones);
+        }
+
+        protected override void DeleteEntity(GlobalAccessZone entity)
+        {
+            Zones.Delete(entity, false, false);
+        }
+    }
+}
