@@ -160,12 +160,12 @@ namespace Dratara.Racs.Presentation.WindowsForms.Views
             _toolbarItemAllowedCredentials = ListControlToolbar.AddBarButton(
                 "_toolbarItemAllowedCredentials", "Allowed Credentials", 7, null, false,
                 BarItemLinkAlignment.Left);
-            _toolbarItemAllowedCredentials.SetSvgImage("access_credentials");
+            BarItemImageSetterExtension.SetSvgImage(_toolbarItemAllowedCredentials, "access_credentials");
 
             _popupMenuItemAllowedCredentials = AddBarItemToPopUpMenu(
                 "_popupMenuItemAllowedCredentials", "Allowed Credentials", 7,
                 null, false);
-            _popupMenuItemAllowedCredentials.SetSvgImage("access_credentials");
+            BarItemImageSetterExtension.SetSvgImage(_popupMenuItemAllowedCredentials, "access_credentials");
         }
 
         #endregion
@@ -465,6 +465,12 @@ namespace Dratara.Racs.Presentation.WindowsForms.Views
         #endregion
 
         #region IAccessDoorListView Members
+
+        /// <summary>The selected rows that are doors (no group rows).</summary>
+        public List<AccessDoor> GetSelectedValidDataRows()
+        {
+            return gridView.GetSelectedRows().Where(IsRowValid).Select(gridView.GetRow).OfType<AccessDoor>().ToList();
+        }
 
         public new IAccessDoorListViewEvents EventsHandler
         {
