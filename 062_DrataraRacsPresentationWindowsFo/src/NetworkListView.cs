@@ -195,7 +195,7 @@ namespace Dratara.Racs.Presentation.WindowsForms.Views
             switch (command.CommandCode)
             {
                 //Enroll command
-                case StandardCommands.EnrollDevices:
+                case (short)StandardCommands.EnrollDevices:
                     _enrollDevicesToolbarItem.Enabled = IsEnabled(commandState);
                     _enrollDevicesToolbarItem.Visibility = IsVisible(commandState);
 
@@ -205,14 +205,14 @@ namespace Dratara.Racs.Presentation.WindowsForms.Views
                     _enrollDevicesPopupMenuItem.Tag = commandState != CommandState.Hidden;
                     break;
                 //Send configuration 
-                case StandardCommands.SendConfigurationDump:
+                case (short)StandardCommands.SendConfigurationDump:
                     _sendConfigurationDumpToolbarItem.Enabled = IsEnabled(commandState);
                     _sendConfigurationDumpToolbarItem.Visibility = IsVisible(commandState);
 
                     _sendConfigurationDumpPopupMenuItem.Enabled = IsEnabled(commandState);
                     _sendConfigurationDumpPopupMenuItem.Tag = commandState != CommandState.Hidden;
                     break;
-                case StandardCommands.UpdateAccessControllerFirmware:
+                case (short)StandardCommands.UpdateAccessControllerFirmware:
                     _updateFirmwareToolbarItem.Enabled = IsEnabled(commandState);
                     _updateFirmwareToolbarItem.Visibility = IsVisible(commandState);
 
@@ -221,7 +221,7 @@ namespace Dratara.Racs.Presentation.WindowsForms.Views
                     break;
                 // The Test command is deliberately absorbed. It changes no item here and is not
                 // passed to the base class.
-                case StandardCommands.Test:
+                case (short)StandardCommands.Test:
                     break;
                 default: base.SetCommandState(command, commandState);
                     break;
@@ -277,7 +277,7 @@ namespace Dratara.Racs.Presentation.WindowsForms.Views
 
         public override void ShowSelectedRowInfoDeletedByAnotherUser()
         {
-            (FocusedRow as Network).State = (byte)EntityState.Deleted;
+            (FocusedRow as Network).State = (byte)Dratara.Racs.Domain.MainModule.Entities.EntityState.Deleted;
             // Makes the bound grid re-read its rows so the Deleted state becomes visible.
             _networkCollection.ResetBindings();
         }

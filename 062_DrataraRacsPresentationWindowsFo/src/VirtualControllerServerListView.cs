@@ -165,7 +165,7 @@ namespace Dratara.Racs.Presentation.WindowsForms.Views
 
           if (hi.Column == _serverStateColumn)
           {
-            switch (row.ServerState)
+            switch ((ServerState)row.ServerState)
             {
               case ServerState.Active:
                 info = new ToolTipControlInfo(new CellToolTipInfo(hi.RowHandle, hi.Column, "cell"), TooltipVirtualControllerServiceActiveText);
