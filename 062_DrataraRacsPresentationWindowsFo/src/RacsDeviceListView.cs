@@ -12,7 +12,7 @@ using Dratara.Racs.Domain.MainModule.Collections;
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using Device = Dratara.Domain.Common.Entities.Device;
+using Device = Dratara.Racs.Domain.MainModule.Entities.Device;
 using Dratara.Application.Services.Images;
 using DevExpress.Utils.Drawing;
 using System.ComponentModel;
@@ -170,7 +170,7 @@ namespace Dratara.Racs.Presentation.WindowsForms.Views
 
 		public override object GetSelectedRowId()
 		{
-			var focusedItem = FocusedRow as Domain.Common.Entities.Device;
+			var focusedItem = FocusedRow as Device;
 			// -7000 is returned when the focused row is not a Device, for example when the
 			// auto-filter row has focus.
 			return focusedItem != null ? focusedItem.ID : -7000;
@@ -178,10 +178,10 @@ namespace Dratara.Racs.Presentation.WindowsForms.Views
 
 		public override void UpdateSelectedRow(object data)
 		{
-			if (!(data is Domain.Common.Entities.Device))
+			if (!(data is Device))
 				throw new ArgumentException("Invalid param type", "data");
 
-			var device = data as Domain.Common.Entities.Device;
+			var device = data as Device;
 
 			// Single throws unless exactly one device in the list has this ID. The ID must be
 			// present and unique.
@@ -191,10 +191,10 @@ namespace Dratara.Racs.Presentation.WindowsForms.Views
 
 		public override void AddRowAndSelectIt(object data)
 		{
-			if (!(data is Domain.Common.Entities.Device))
+			if (!(data is Device))
 				throw new ArgumentException("Invalid param type", "data");
 
-			_deviceCollection.Add(data as Domain.Common.Entities.Device);
+			_deviceCollection.Add(data as Device);
 			// The device is appended at the end, so moving to the last row selects it.
 			MoveLast();
 		}
@@ -203,14 +203,14 @@ namespace Dratara.Racs.Presentation.WindowsForms.Views
 		public override void RemoveSelectedRow()
 		{
 			// When no Device row is focused, null is passed to Remove.
-			_deviceCollection.Remove(FocusedRow as Domain.Common.Entities.Device);
+			_deviceCollection.Remove(FocusedRow as Device);
 		}
 
 		public override void ShowSelectedRowInfoDeletedByAnotherUser()
 		{
 			// Expects a focused Device row. Any other focused row leaves selectedDevice null and
 			// fails on the next line.
-			var selectedDevice = FocusedRow as Domain.Common.Entities.Device;
+			var selectedDevice = FocusedRow as Device;
 			selectedDevice.ID = -1;
 			selectedDevice.State = 4;
 			// Changing fields on an existing item raises no list change, so the grid only shows
@@ -248,7 +248,7 @@ namespace Dratara.Racs.Presentation.WindowsForms.Views
 
 		#region IDeviceListView interface implementation
 
-		public void FillControls(Domain.Common.Entities.Device[] devices)
+		public void FillControls(Device[] devices)
 		{
 			// Replaces the previous collection entirely, and the grid rebinds to the new one.
 			_deviceCollection = new DeviceCollection(Enumerable.ToList(devices));

@@ -3,6 +3,7 @@ namespace Dratara.Racs.Presentation.WindowsForms.Views
     using Dratara.Application.Commands;
     using Dratara.Racs.Application.Views.StandardView;
     using Dratara.Domain.Common.Entities;
+    using Device = Dratara.Racs.Domain.MainModule.Entities.Device;
     using DevExpress.XtraBars;
     using DevExpress.XtraEditors;
     using DevExpress.XtraLayout;

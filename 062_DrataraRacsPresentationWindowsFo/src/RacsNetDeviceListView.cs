@@ -22,7 +22,8 @@ using Dratara.Racs.Application.Views.StandardView;
 using Dratara.Racs.Domain.Common.Enums;
 using Dratara.Racs.Domain.MainModule.Collections;
 using Dratara.Racs.Domain.MainModule.Dto;
-using SysDevice = Dratara.Domain.Common.Entities.Device;
+using SysDevice = Dratara.Racs.Domain.MainModule.Entities.Device;
+using Device = Dratara.Racs.Domain.MainModule.Entities.Device;
 using Dratara.Racs.Presentation.WindowsForms.Properties;
 using Dratara.Domain.Common.Entities;
 
@@ -61,8 +62,8 @@ namespace Dratara.Racs.Presentation.WindowsForms.Views
         private void InitToolbarMenu()
         {
             _initVirtualControllerToolbarItem = ListControlToolbar.AddBarButton("initializeDeviceToolbarItem", ButtonInitializeDeviceText, 
-                barItemImageIndex: 4, image: Resources.controller_discovery_16x16, 
-                beginGroup: true, barItemLinkAlignment: BarItemLinkAlignment.Default);
+                4, Resources.controller_discovery_16x16, 
+                true, BarItemLinkAlignment.Default);
 
             _initVirtualControllerToolbarItem.ItemClick += OnInitializeDeviceItemClick;
         }
@@ -70,7 +71,7 @@ namespace Dratara.Racs.Presentation.WindowsForms.Views
         private void InitPopupMenu()
         {
             _initVirtualControllerPopupMenuItem = AddBarItemToPopUpMenu("initializeDevicePopupMenuItem", ButtonInitializeDeviceText, 
-                barItemImageIndex: 4, image: Resources.controller_discovery_16x16, beginGroup: true);
+                4, Resources.controller_discovery_16x16, true);
 
             _initVirtualControllerPopupMenuItem.ItemClick += OnInitializeDeviceItemClick;
         }

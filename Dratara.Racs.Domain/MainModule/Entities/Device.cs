@@ -40,5 +40,15 @@ namespace Dratara.Racs.Domain.MainModule.Entities
         public string HardwareRevision { get; set; }
 
         public string FirmwareRevision { get; set; }
+
+        /// <summary>
+        /// A network device's comment, its communication password and its communication timeout, as its add, edit
+        /// and details views show them.
+        /// </summary>
+        public string Comment { get; set; }
+
+        public string CommunicationKey { get; set; }
+
+        public int CommunicationTimeout { get; set; }
     }
 }
