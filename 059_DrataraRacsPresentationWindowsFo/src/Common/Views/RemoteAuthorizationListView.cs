@@ -130,7 +130,7 @@ namespace Dratara.Racs.Presentation.WindowsForms.Common.Views
 			if (request != null)
 			{
 				// Statuses other than 1, 2 and 8 keep the skin's default background.
-				switch (request.Status)
+				switch ((int)request.Status)
 				{
 					case 1:
 						e.Appearance.BackColor = GRANT_COLOR;
@@ -515,7 +515,7 @@ namespace Dratara.Racs.Presentation.WindowsForms.Common.Views
 				return 0;
 			}
 
-			return request.UserType ?? 0;
+			return (short)(request.UserType ?? 0);
 		}
 
 		/// <summary>

@@ -1,0 +1,18 @@
+using Dratara.Domain.Security.Enumerations;
+
+namespace Dratara.Racs.Presentation.WindowsForms.Views
+{
+    /// <summary>The fingerprint devices in their plainest form: name and description.</summary>
+    public class FingerprintDeviceListView : PlainEntityListView<FingerprintDevice>
+    {
+        public FingerprintDeviceListView()
+            : base("Name", "Name", "Description", "Description")
+        {
+        }
+
+        public void FillControls(FingerprintDevice[] fingerprintDevices)
+        {
+            Fill(fingerprintDevices);
+        }
+    }
+}
