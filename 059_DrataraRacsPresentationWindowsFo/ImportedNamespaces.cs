@@ -161,6 +161,7 @@ namespace Dratara.Presentation.Utils.Wrapper { }
 namespace Dratara.Presentation.WindowsForms.ActiveDirectoryIntegrationView { }
 namespace Dratara.Presentation.WindowsForms.Common.Controls.Editors { }
 namespace Dratara.Presentation.WindowsForms.Common.ElementHost { }
+namespace Dratara.Presentation.WindowsForms.Common.ThemeManagement { }
 namespace Dratara.Presentation.WindowsForms.Components { }
 namespace Dratara.Presentation.WindowsForms.ControllerView { }
 namespace Dratara.Presentation.WindowsForms.ControllerView.CheckSaveAccessLevel { }
@@ -645,6 +646,7 @@ namespace Dratara.Racs.Presentation.Utils.StandardView.Helpers { }
 namespace Dratara.Racs.Presentation.Utils.ViewForms { }
 namespace Dratara.Racs.Presentation.Utils.Wizard.Navigation { }
 namespace Dratara.Racs.Presentation.WindowsForms.Common.Import { }
+namespace Dratara.Racs.Presentation.WindowsForms.Common.ThemeManagement { }
 namespace Dratara.Racs.Presentation.WindowsForms.ExtendedControls { }
 namespace Dratara.Racs.Presentation.WindowsForms.Helpers { }
 namespace Dratara.Racs.Presentation.WindowsForms.Helpers.Tree { }

@@ -23,6 +23,7 @@ namespace Dratara.Racs.Application.Presenters.TreeView
     using Dratara.Racs.Domain.MainModule.Entities;
     using Dratara.Racs.Domain.MainModule.Localization;
     using Dratara.Infrastructure.Cctv.Localization;
+    using CommonTextLocalization = Dratara.Infrastructure.Cctv.Localization.CommonTextLocalization;
 
     /// <summary>
     /// Presenter of root virtual controllers tree node view.

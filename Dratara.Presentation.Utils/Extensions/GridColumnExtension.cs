@@ -135,7 +135,7 @@ namespace Dratara.Presentation.Utils.Extensions
             return column;
         }
 
-        public static GridColumn AllowSort(this GridColumn column, bool allowSort)
+        public static GridColumn AllowSort(this GridColumn column, bool allowSort = true)
         {
             column.OptionsColumn.AllowSort = allowSort ? DefaultBoolean.True : DefaultBoolean.False;
             return column;
@@ -177,7 +177,7 @@ namespace Dratara.Presentation.Utils.Extensions
             return column;
         }
 
-        public static GridColumn SortIndex(this GridColumn column, int sortIndex)
+        public static GridColumn SortIndex(this GridColumn column, int sortIndex = 0)
         {
             column.SortIndex = sortIndex;
             return column;

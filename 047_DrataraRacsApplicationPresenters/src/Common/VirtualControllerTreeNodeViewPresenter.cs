@@ -32,6 +32,7 @@ using System.Collections.Generic;
 using System.Linq;
 using Dratara.Application.Presenters.StandardView.Core;
 using Dratara.Infrastructure.Cctv.Localization;
+using CommonTextLocalization = Dratara.Infrastructure.Cctv.Localization.CommonTextLocalization;
 
 namespace Dratara.Racs.Application.Presenters.TreeView.Common
 {
