@@ -4,7 +4,7 @@ using System.Resources;
 namespace Dratara.Application.Presenters.Core
 {
     /// <summary>
-    /// Texts that many views share.
+    /// Common texts of the screens and importers.
     /// </summary>
     public static class CommonTextLocalization
     {
@@ -18,5 +18,7 @@ namespace Dratara.Application.Presenters.Core
         public static CultureInfo Culture { get; set; }
 
         public static string NoneText => ResourceManager.GetString("NoneText", Culture);
+
+        public static string LicenseNotFoundText => ResourceManager.GetString("LicenseNotFoundText", Culture);
     }
 }
