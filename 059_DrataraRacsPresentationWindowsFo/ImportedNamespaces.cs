@@ -648,5 +648,6 @@ namespace Dratara.Racs.Presentation.WindowsForms.Common.Import { }
 namespace Dratara.Racs.Presentation.WindowsForms.ExtendedControls { }
 namespace Dratara.Racs.Presentation.WindowsForms.Helpers { }
 namespace Dratara.Racs.Presentation.WindowsForms.Helpers.Tree { }
+namespace Dratara.Racs.Presentation.WindowsForms.StandardView.Core { }
 namespace Dratara.Vdm.Presentation.MC16 { }
 namespace Dratara.Vdm.Presentation.MC16.Views.HardwareResources { }

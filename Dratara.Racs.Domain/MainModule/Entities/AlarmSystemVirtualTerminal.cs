@@ -7,15 +7,15 @@ namespace Dratara.Racs.Domain.MainModule.Entities
     {
         public string Address { get; set; }
 
-        public bool AutoTimeSync { get; set; }
+        public bool? AutoTimeSync { get; set; }
 
-        public int AutoTimeSyncTimerInterval { get; set; }
+        public int? AutoTimeSyncTimerInterval { get; set; }
 
         public ICollection<VirtualTerminalFunctionKey> FunctionKeys { get; set; }
 
         public int Port { get; set; }
 
-        public bool ReceiveEvents { get; set; }
+        public bool? ReceiveEvents { get; set; }
 
         public string UserCode { get; set; }
 

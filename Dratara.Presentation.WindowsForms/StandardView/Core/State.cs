@@ -1,0 +1,11 @@
+namespace Dratara.Presentation.WindowsForms.StandardView.Core
+{
+    /// <summary>
+    /// The state a list view gives a row whose object another user deleted (shown as 4, as the domain's
+    /// <c>EntityState</c> names it).
+    /// </summary>
+    public static class State
+    {
+        public const byte Deleted = 4;
+    }
+}
