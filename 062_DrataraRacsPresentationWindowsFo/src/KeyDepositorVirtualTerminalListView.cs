@@ -52,16 +52,16 @@ public class KeyDepositorVirtualTerminalListView : Dratara.Presentation.WindowsF
 
     private void CreateSynchronizeButtonItems() {
         _toolbarItemSynchronize = ListControlToolbar.AddBarButton(
-            toolItemName: "toolbarItemSynchronize",
+            "toolbarItemSynchronize",
             caption: "Synchronize",
-            imageIndex: 5,
+            5,
             image: null,
-            isDropDownButton: false,
+            false,
             alignment: BarItemLinkAlignment.Default
         );
         _toolbarItemSynchronize.SetSvgImage(command: StandardCommands.SynchronizeCommand);
         _popupMenuItemSynchronize = AddBarItemToPopUpMenu(
-            itemName: "popupMenuItemSynchronize", caption: "Synchronize", imageIndex: 5, image: null, createBeginGroup: false
+            "popupMenuItemSynchronize", caption: "Synchronize", 5, image: null, false
         );
         _popupMenuItemSynchronize.SetSvgImage(command: StandardCommands.SynchronizeCommand);
         // The toolbar button and the popup item share one handler, so both trigger the same
@@ -72,16 +72,16 @@ public class KeyDepositorVirtualTerminalListView : Dratara.Presentation.WindowsF
 
     private void CreateSetClockButtonItems() {
         _toolbarItemSetClock = ListControlToolbar.AddBarButton(
-            toolItemName: "toolbarItemSetClock",
+            "toolbarItemSetClock",
             caption: "Set Clock",
-            imageIndex: 6,
+            6,
             image: null,
-            isDropDownButton: false,
+            false,
             alignment: BarItemLinkAlignment.Default
         );
         _toolbarItemSetClock.SetSvgImage(svgImageName: "clock");
         _popupMenuItemSetClock = AddBarItemToPopUpMenu(
-            itemName: "popupMenuItemSetClock", caption: "Set Clock", imageIndex: 6, image: null, createBeginGroup: false
+            "popupMenuItemSetClock", caption: "Set Clock", 6, image: null, false
         );
         _popupMenuItemSetClock.SetSvgImage(svgImageName: "clock");
         _toolbarItemSetClock.ItemClick += ToolbarButtonSetClockClick;

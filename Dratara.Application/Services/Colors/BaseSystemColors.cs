@@ -12,9 +12,9 @@ namespace Dratara.Application.Services.Colors
         public static ISystemColorService ColorService { get; set; }
 
         /// <summary>The colour of the value, or no colour (Color.Empty) before the service is set.</summary>
-        public static Color GetFor(Enum value)
+        public static Color GetFor(Enum state)
         {
-            return ColorService?.GetColorForEnum(value.GetType(), Convert.ToInt32(value)) ?? Color.Empty;
+            return ColorService?.GetColorForEnum(state.GetType(), Convert.ToInt32(state)) ?? Color.Empty;
         }
     }
 }

@@ -1,3 +1,4 @@
+using System.Collections.Generic;
 using System.ComponentModel;
 using Dratara.Racs.Domain.MainModule.Entities;
 
@@ -8,5 +9,14 @@ namespace Dratara.Racs.Domain.MainModule.Collections
     /// </summary>
     public class KeyDepositorVirtualTerminalCollection : BindingList<KeyDepositorVirtualTerminal>
     {
+        public KeyDepositorVirtualTerminalCollection()
+        {
+        }
+
+        /// <summary>A bindable list over the given terminals.</summary>
+        public KeyDepositorVirtualTerminalCollection(IList<KeyDepositorVirtualTerminal> list)
+            : base(list)
+        {
+        }
     }
 }
