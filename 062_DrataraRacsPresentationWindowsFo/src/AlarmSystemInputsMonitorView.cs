@@ -16,7 +16,6 @@ using Dratara.Domain.Security.Enumerations;
 using Dratara.Infrastructure.Data.Validation;
 using Dratara.Infrastructure.Utils.Extensions;
 using Dratara.Infrastructure.Utils.Helpers;
-using Dratara.Presentation.Components.Helpers;
 using Dratara.Presentation.Utils.Extensions;
 using Dratara.Presentation.Utils.Helpers;
 using Dratara.Presentation.WindowsForms.Core;
@@ -1567,7 +1566,7 @@ namespace Dratara.Racs.Presentation.WindowsForms.Views
             gridControl1.RepositoryItems.AddRange(new RepositoryItem[] { stateRepositoryItemCheckedComboBox });
             gridControl1.Size = new Size(1061, 495);
             gridControl1.TabIndex = 4;
-            gridControl1.ViewCollection.AddRange(new BaseView[] { gridView1 });
+            gridControl1.ViewCollection.AddRange(new DevExpress.XtraGrid.Views.Base.BaseView[] { gridView1 });
             // 
             // gridView1
             // 

@@ -32,7 +32,6 @@ using Dratara.Domain.EventLog.Entities;
 using Dratara.Domain.Security.Enumerations;
 using Dratara.Infrastructure.Utils.Extensions;
 using Dratara.Infrastructure.Utils.Helpers;
-using Dratara.Presentation.Components.Helpers;
 using Dratara.Presentation.Utils.Extensions;
 using Dratara.Presentation.WindowsForms.Core;
 using Dratara.Presentation.WindowsForms.StandardView.Core;

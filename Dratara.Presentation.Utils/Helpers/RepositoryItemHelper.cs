@@ -38,6 +38,11 @@ namespace Dratara.Presentation.Utils.Helpers
             };
         }
 
+        public static RepositoryItemImageComboBox CreateItemImageComboBox(this ImageCollection images)
+        {
+            return CreateItemImageComboBox((object)images);
+        }
+
         public static RepositoryItemCheckedComboBoxEdit CreateItemCheckedComboBoxEdit()
         {
             return new RepositoryItemCheckedComboBoxEdit();

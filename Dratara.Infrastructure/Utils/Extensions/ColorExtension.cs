@@ -12,5 +12,13 @@ namespace Dratara.Infrastructure.Utils.Extensions
         {
             return Color.FromArgb(color.ToArgb());
         }
+
+        /// <summary>
+        /// Whether the colour is dark, by its perceived brightness (under half), so that light text reads on it.
+        /// </summary>
+        public static bool IsDark(this Color color)
+        {
+            return color.R * 299 + color.G * 587 + color.B * 114 < 128000;
+        }
     }
 }
