@@ -121,6 +121,18 @@ namespace Dratara.Racs.Domain.MainModule.Enumerations
         CommandCodeFpsIxdalinTerminal = 7182,
         CommandCodeShowDirectoryServiceAttributeView = 7183,
         CommandCodePortFactors = 7184,
-        CommandCodeDelegatedAccessRights = 7185
+        CommandCodeDelegatedAccessRights = 7185,
+
+        // The commands of the virtual controllers (alarm and fire protection systems) on the map monitor: codes of their own.
+        ClearAlarm = 7186,
+        Shutdown = 7187,
+        Start = 7188,
+        VcBlockZone = 7189,
+        VcUnblockZone = 7190,
+        VcWalkTestStart = 7191,
+        VcWalkTestStop = 7192,
+        VcAreaArm = 7193,
+        VcAreaDisarm = 7194,
+        ResetTables = 7195
     }
 }

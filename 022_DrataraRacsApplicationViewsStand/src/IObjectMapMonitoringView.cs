@@ -35,7 +35,7 @@ namespace Dratara.Racs.Application.Views.StandardView
         /// MarkElementsAsDeletedIfNecessary and the note list's RemoveNoteRowByParameters take, so
         /// all three must agree on how a note is identified.
         /// </summary>
-        void FillMapElements(IList<ObjectMapElement> objectMapElements,ConcurrentDictionary<int, ObjectMapElementCustomType> customTypes,ConcurrentDictionary<ValueTuple<short,int,string>, ObjectMapNote> objectMapNotes, MapBackgroundType mapBackgroundType,IList<int> idsOfHotelRooms);
+        void FillMapElements(IList<ObjectMapElement> objectMapElements,ConcurrentDictionary<int, ObjectMapElementCustomType> customTypes,ConcurrentDictionary<(short ObjectCode, int ObjectId, string Tag), ObjectMapNote> objectMapNotes, MapBackgroundType mapBackgroundType,IList<int> idsOfHotelRooms);
         void InitializeBackingLayer(MapBackingLayerData backingLayerData);
         void FillMonitoringObjectFilters();
         /// <summary>

@@ -47,6 +47,7 @@ using Dratara.Racs.Domain.MainModule.Entities;
 using Dratara.Racs.Domain.MainModule.Enumerations;
 using Dratara.Racs.Domain.MainModule.Helpers;
 using ListItem = Dratara.Domain.Core.Entities.ListItem;
+using VirtualControllerCommandCodes = Dratara.Application.Commands.CommandCodes;
 
 #endregion
 
@@ -1211,6 +1212,8 @@ public class ObjectMapMonitoringView : Dratara.Presentation.WindowsForms.Core.Vi
             _ => false
         };
     }
+
+    private bool GetRacsCommandState(RacsCommands racsCommand) => GetRacsCommandState((int)racsCommand);
 
     private bool GetRacsCommandState(int racsCommandCode)
     {

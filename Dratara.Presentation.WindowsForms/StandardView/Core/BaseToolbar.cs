@@ -36,6 +36,13 @@ namespace Dratara.Presentation.WindowsForms.StandardView.Core
             return item;
         }
 
+        public BarButtonItem AddBarButton(string name, string caption, int groupIndex, Image image, bool beginGroup, BarItemLinkAlignment alignment, BarItemImageToTextAlignment imageToTextAlignment)
+        {
+            var item = AddBarButton(name, caption, groupIndex, image, beginGroup, alignment);
+            item.ImageOptions.ImageToTextAlignment = imageToTextAlignment;
+            return item;
+        }
+
         public BarButtonItem AddBarButtonWithSvgImage(string name, string caption, int groupIndex, SvgImage svgImage, bool beginGroup = false, BarItemLinkAlignment alignment = BarItemLinkAlignment.Default)
         {
             var item = AddBarButton(name, caption, groupIndex, null, beginGroup, alignment);
@@ -96,6 +103,16 @@ namespace Dratara.Presentation.WindowsForms.StandardView.Core
         public BarEditItem AddBarCheckEdit(string name, string caption, int groupIndex, Image image = null, bool beginGroup = false, BarItemLinkAlignment alignment = BarItemLinkAlignment.Default, int width = 0)
         {
             return AddBarEditItem(new RepositoryItemCheckEdit(), name, caption, groupIndex, image, beginGroup, alignment, width);
+        }
+
+        public BarEditItem AddBarComboBox(string name, string caption, int groupIndex, Image image = null, bool beginGroup = false, BarItemLinkAlignment alignment = BarItemLinkAlignment.Default, int width = 0)
+        {
+            return AddBarEditItem(new RepositoryItemComboBox(), name, caption, groupIndex, image, beginGroup, alignment, width);
+        }
+
+        public BarEditItem AddBarCheckComboBox(string name, string caption, int groupIndex, Image image = null, bool beginGroup = false, BarItemLinkAlignment alignment = BarItemLinkAlignment.Default, int width = 0)
+        {
+            return AddBarEditItem(new RepositoryItemCheckedComboBoxEdit(), name, caption, groupIndex, image, beginGroup, alignment, width);
         }
 
         public BarEditItem AddBarZoomTrackBar(string name, string caption, int groupIndex, Image image = null, bool beginGroup = false, BarItemLinkAlignment alignment = BarItemLinkAlignment.Default, int width = 0)

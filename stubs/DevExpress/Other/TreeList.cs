@@ -196,6 +196,8 @@ namespace DevExpress.XtraTreeList
         }
 
         public void RefreshDataSource() => LoadFromDataSource();
+        /// <summary>Repaints the tree, reading its data source anew first when asked.</summary>
+        public void Refresh(bool reloadData) { if (reloadData) RefreshDataSource(); Refresh(); }
         public void BeginUnboundLoad() { unboundLoad++; view.BeginUpdate(); }
         public void EndUnboundLoad() { if (unboundLoad > 0) unboundLoad--; view.EndUpdate(); }
         public void BeginUpdate() => view.BeginUpdate();

@@ -19,6 +19,7 @@ namespace DevExpress.XtraBars
     public enum BarItemVisibility { Always, Never, OnlyInCustomizing, OnlyInRuntime }
     public enum BarItemPaintStyle { Standard, Caption, CaptionInMenu, CaptionGlyph }
     public enum BarItemLinkAlignment { Default, Left, Right }
+    public enum BarItemImageToTextAlignment { Default, None, AfterText }
     public enum BarItemLinkCaptionAlignment { Default, Left, Right, Top, Bottom }
     public enum BarDockStyle { None, Left, Top, Right, Bottom, Standalone }
     public enum BarCanDockStyle { None = 0, Floating = 1, Left = 2, Top = 4, Right = 8, Bottom = 16, Standalone = 32, All = 63 }
