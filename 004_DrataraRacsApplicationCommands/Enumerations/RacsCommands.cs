@@ -133,6 +133,10 @@ namespace Dratara.Racs.Domain.MainModule.Enumerations
         VcWalkTestStop = 7192,
         VcAreaArm = 7193,
         VcAreaDisarm = 7194,
-        ResetTables = 7195
+        ResetTables = 7195,
+
+        // The door monitor's log of the door's states (its picture, and the command whose state shows its button): codes of their own.
+        AccessObjectStateLog = 7196,
+        AccessObjectStateLogRequest = 7197
     }
 }

@@ -37,5 +37,9 @@ namespace Dratara.Racs.Application.Views.StandardView.Common
         /// Raises execution of show report command.
         /// </summary>
         void OnShowReportCommand();
+        /// <summary>
+        /// Raises show door log command.
+        /// </summary>
+        void OnShowDoorLogCommand();
     }
 }

@@ -98,5 +98,10 @@ namespace Dratara.Racs.Application.Presenters.StandardView
         public void OnConfirmAlarm()
         {
         }
+
+        /// <summary>No screen shows a door's log of states (AccessDoorLogView has no presenter).</summary>
+        public void OnShowDoorLogCommand()
+        {
+        }
     }
 }

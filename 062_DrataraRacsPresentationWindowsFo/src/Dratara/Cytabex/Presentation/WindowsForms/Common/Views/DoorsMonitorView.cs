@@ -30,10 +30,11 @@ using Dratara.Presentation.Components.Helpers;
 using Dratara.Presentation.Utils.Helpers;
 using Dratara.Presentation.WindowsForms.Core;
 using Dratara.Presentation.WindowsForms.StandardView.Core;
-using Dratara.Cytabex.Application.Services.Colors;
-using Dratara.Cytabex.Application.Views.StandardView.Common;
-using Dratara.Cytabex.Domain.MainModule.Entities;
-using Dratara.Cytabex.Domain.MainModule.Enumerations.Helper;
+using Dratara.Racs.Application.Services.Colors;
+using Dratara.Racs.Application.Views.StandardView.Common;
+using Dratara.Racs.Domain.MainModule.Entities;
+using Dratara.Racs.Domain.MainModule.Enumerations;
+using Dratara.Racs.Domain.MainModule.Enumerations.Helper;
 
 namespace Dratara.Cytabex.Presentation.WindowsForms.Common.Views
 {
@@ -85,13 +86,13 @@ namespace Dratara.Cytabex.Presentation.WindowsForms.Common.Views
 
         private void InitializeImages()
         {
-            btnRemoteCommand.SetSvgImage(CytabexSystemObjectCodes.Door);
-            btnShowAlarms.SetSvgImage(CytabexSystemObjectCodes.Alarm);
-            btnConfirmAlarm.SetSvgImage(CytabexSystemObjectCodes.Alarm, CytabexSystemActionCodes.AcknowledgeAlarm);
+            btnRemoteCommand.SetSvgImage(RacsSystemObjectCodes.AccessDoor);
+            btnShowAlarms.SetSvgImage(RacsSystemObjectCodes.Alarm);
+            btnConfirmAlarm.SetSvgImage(RacsSystemObjectCodes.Alarm, (short) RacsExecutableActions.Confirm);
             btnReport.SetSvgImage(StandardCommands.Report);
             btnHelp.SetSvgImage(CommonSystemImages.Help);
             btnCheckCursorOnLatestChange.SetSvgImage(CommonSystemImages.Check);
-            btnShowLog.SetSvgImage(CytabexSystemObjectCodes.AccessPoint, (short) CytabexObjectCommands.AccessObjectStateLog);
+            btnShowLog.SetSvgImage(RacsSystemObjectCodes.AccessPoint, (short) RacsCommands.AccessObjectStateLog);
         }
 
         /// <summary>
@@ -116,7 +117,7 @@ namespace Dratara.Cytabex.Presentation.WindowsForms.Common.Views
         private RepositoryItemImageComboBox CreatePreviewIconRepositoryItem()
         {
             var imageCollection = new ImageCollection();
-            imageCollection.AddImage(SystemImageService.GetSvgSystemObjectImage((short) CytabexSystemObjectCodes.Device).ToBitmap());
+            imageCollection.AddImage(SystemImageService.GetSvgSystemObjectImage((short) RacsSystemObjectCodes.Device).ToBitmap());
 
             var item = RepositoryItemHelper.CreateItemImageComboBox(imageCollection);
             item.GlyphAlignment = HorzAlignment.Center;
@@ -338,12 +339,12 @@ namespace Dratara.Cytabex.Presentation.WindowsForms.Common.Views
 
         private Color GetBackColor(DoorOpenState doorOpenState)
         {
-            return CytabexSystemColors.GetFor(doorOpenState);
+            return RacsSystemColors.GetFor(doorOpenState);
         }
 
         private Color GetBackColor(DoorLockMode doorLockMode)
         {
-            return CytabexSystemColors.GetFor(doorLockMode);
+            return RacsSystemColors.GetFor(doorLockMode);
         }
 
         private void GridViewFocusedRowChanged(object sender, FocusedRowChangedEventArgs e)
@@ -418,11 +419,11 @@ namespace Dratara.Cytabex.Presentation.WindowsForms.Common.Views
         {
             switch (command.CommandCode)
             {
-                case (short) CytabexObjectCommands.AccessObjectStateLogRequest:
+                case (short) RacsCommands.AccessObjectStateLogRequest:
                     btnShowLog.Visibility = IsVisible(commandState);
                     btnShowLog.Enabled = IsEnabled(commandState);
                     break;
-                case (short) CytabexObjectActionCodesRemoteCommand.ExecuteRemoteCommand:
+                case 1154:
                     // Once a Disabled state has set the button to Never, this guard skips every
                     // later state for this command, so the button and its menu entry stay as they
                     // were. LinksPersistInfo[0] is barRemoteCommand in the designer's popup order.
