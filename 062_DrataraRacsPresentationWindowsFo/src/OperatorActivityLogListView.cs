@@ -24,6 +24,7 @@ using Dratara.Presentation.WindowsForms.Core;
 using Dratara.Presentation.WindowsForms.StandardView.Core;
 using Dratara.Racs.Application.Views.StandardView;
 using Dratara.Presentation.WindowsForms;
+using Dratara.Racs.Domain.MainModule.Entities;
 
 namespace Dratara.Racs.Presentation.WindowsForms.Views
 {
@@ -200,7 +201,7 @@ namespace Dratara.Racs.Presentation.WindowsForms.Views
             _systemObjectsRepositoryItem.Items.Clear();
             foreach (var obj in systemObjects)
             {
-                _systemObjectsRepositoryItem.AddItem(obj.Name, obj.Code, GetSystemObjectImageIndex(obj.Code));
+                _systemObjectsRepositoryItem.AddItem(obj.Name, obj.Code, GetSystemObjectImageIndex((short)obj.Code));
             }
         }
 

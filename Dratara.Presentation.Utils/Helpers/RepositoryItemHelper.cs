@@ -10,6 +10,15 @@ namespace Dratara.Presentation.Utils.Helpers
     public static class RepositoryItemHelper
     {
         /// <summary>
+        /// A look-up showing displayMember for the valueMember in the cell, the value kept as the bound data has it
+        /// (UnboundColumnType.Bound); the list is filled later through DataSource.
+        /// </summary>
+        public static RepositoryItemLookUpEdit CreateItemLookUpEdit(string displayMember, string valueMember, DevExpress.Data.UnboundColumnType valueType)
+        {
+            return CreateItemLookUpEdit(displayMember, valueMember);
+        }
+
+        /// <summary>
         /// A look-up showing displayMember for the valueMember in the cell; the list, filled
         /// later through DataSource, is sorted by the column at order when order is not negative.
         /// </summary>

@@ -11,5 +11,6 @@ namespace Dratara.Racs.Presentation.WindowsForms.Views
         public const short EditCommand = CommandCodes.Edit;
         public const short DeleteCommand = CommandCodes.Delete;
         public const short OpenDocumentCommand = CommandCodes.Open;
+        public const short SynchronizePortTemplate = CommandCodes.SynchronizePortTemplate;
     }
 }

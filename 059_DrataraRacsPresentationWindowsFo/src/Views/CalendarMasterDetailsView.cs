@@ -1,0 +1,28 @@
+using Dratara.Racs.Application.Views.StandardView;
+
+namespace Dratara.Racs.Presentation.WindowsForms.Views
+{
+    /// <summary>
+    /// The calendars document: their list above the focused one's details.
+    /// </summary>
+    public class CalendarMasterDetailsView : ComposedMasterDetailsView, ICalendarMasterDetailsView
+    {
+        public CalendarMasterDetailsView()
+            : base(new CalendarListView(), new CalendarDetailsView())
+        {
+        }
+
+        public new ICalendarMasterDetailsViewEvents EventsHandler
+        {
+            get => base.EventsHandler as ICalendarMasterDetailsViewEvents;
+            set => base.EventsHandler = value;
+        }
+
+        /// <summary>This view has no such tab.</summary>
+        public void ToggleOrganizationsTab(bool enable) { }
+        /// <summary>Sets the caption of a tab this view does not have.</summary>
+        public string TabDateListText { set { } }
+        /// <summary>Sets the caption of a tab this view does not have.</summary>
+        public string TabOrganizations { set { } }
+    }
+}
