@@ -94,6 +94,7 @@ namespace Dratara.Domain.Security.Entities.Logical { }
 namespace Dratara.Domain.Security.HumanResource { }
 namespace Dratara.Domain.Security.Roles { }
 namespace Dratara.Domain.StandardView.Common { }
+namespace Dratara.Domain.Synchronization.Entities { }
 namespace Dratara.Domain.ValueObjects { }
 namespace Dratara.Infrastructure.Actions.Exceptions { }
 namespace Dratara.Infrastructure.Application { }
@@ -161,6 +162,7 @@ namespace Dratara.Presentation.Utils.Wrapper { }
 namespace Dratara.Presentation.WindowsForms.ActiveDirectoryIntegrationView { }
 namespace Dratara.Presentation.WindowsForms.Common.Controls.Editors { }
 namespace Dratara.Presentation.WindowsForms.Common.ElementHost { }
+namespace Dratara.Presentation.WindowsForms.Common.StandardView { }
 namespace Dratara.Presentation.WindowsForms.Components { }
 namespace Dratara.Presentation.WindowsForms.ControllerView { }
 namespace Dratara.Presentation.WindowsForms.ControllerView.CheckSaveAccessLevel { }

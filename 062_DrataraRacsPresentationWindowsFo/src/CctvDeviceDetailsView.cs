@@ -3,6 +3,7 @@ using DevExpress.XtraEditors;
 using DevExpress.XtraLayout.Utils;
 using Dratara.Application.Commands;
 using Dratara.Domain.Core.Entities;
+using Dratara.Infrastructure.Cctv.Common;
 using Dratara.Infrastructure.Cctv.Persistance;
 using Dratara.Infrastructure.Utils.Extensions;
 using Dratara.Presentation.Utils.Extensions;

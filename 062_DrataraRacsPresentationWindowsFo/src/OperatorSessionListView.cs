@@ -19,6 +19,7 @@ using Dratara.Presentation.Utils.Helpers;
 using Dratara.Racs.Application.Commands;
 using Dratara.Racs.Application.Services.Colors;
 using Dratara.Racs.Application.Views.StandardView;
+using Dratara.Racs.Domain.MainModule.Entities;
 using Dratara.Presentation.Utils.Extensions;
 
 namespace Dratara.Racs.Presentation.WindowsForms.Views

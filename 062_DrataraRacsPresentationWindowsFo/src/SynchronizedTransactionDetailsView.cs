@@ -3,6 +3,7 @@ using Dratara.Application.Commands;
 using Dratara.Domain.Core.Entities;
 using Dratara.Domain.Security.Entities;
 using Dratara.Domain.Synchronization.Entities;
+using Dratara.Racs.Domain.MainModule.Entities;
 using Dratara.Presentation.Utils.Extensions;
 using Dratara.Presentation.Utils.Helpers;
 using Dratara.Presentation.WindowsForms.StandardView.Core;

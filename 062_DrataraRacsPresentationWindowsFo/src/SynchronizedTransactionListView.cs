@@ -9,6 +9,7 @@ using Dratara.Domain.Core.Entities;
 using Dratara.Domain.Security.Entities;
 using Dratara.Domain.Synchronization.Collections;
 using Dratara.Domain.Synchronization.Entities;
+using Dratara.Racs.Domain.MainModule.Entities;
 using Dratara.Infrastructure.Utils.Extensions;
 using Dratara.Infrastructure.Utils.Helpers;
 using Dratara.Presentation.Utils.Extensions;

@@ -34,6 +34,16 @@ namespace Dratara.Presentation.Utils.Extensions
             return repositoryItem;
         }
 
+        /// <summary>Adds the entries, each with its value as the entry holds it.</summary>
+        public static RepositoryItemImageComboBox AddItemsFromListItems(this RepositoryItemImageComboBox repositoryItem, IList<ListItem> listItems)
+        {
+            foreach (var listItem in listItems ?? new ListItem[0])
+            {
+                repositoryItem.Items.Add(new ImageComboBoxItem(listItem.Name, listItem.Value, -1));
+            }
+            return repositoryItem;
+        }
+
         /// <summary>Adds an item for each value of the enumeration, shown by its name.</summary>
         public static RepositoryItemImageComboBox AddItemsFromEnum(this RepositoryItemImageComboBox repositoryItem, Type enumType)
         {

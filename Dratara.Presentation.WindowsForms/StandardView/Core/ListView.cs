@@ -95,8 +95,9 @@ namespace Dratara.Presentation.WindowsForms.StandardView.Core
             gridView.RowCellClick += (s, e) => OnGridViewRowCellClick(s, e);
             gridView.CustomDrawCell += (s, e) => OnGridViewCustomDrawCell(s, e);
             gridView.RowCellStyle += (s, e) => OnGridViewRowCellStyle(s, e);
-            gridView.CustomUnboundColumnData += (s, e) => OnGridViewCustomUnboundColumnData(s, e);
+            gridView.CustomUnboundColumnData += GridViewCustomUnboundColumnData;
             gridView.CustomColumnDisplayText += (s, e) => OnGridViewCustomColumnDisplayText(s, e);
+            gridView.CustomDrawGroupRow += (s, e) => OnGridViewCustomDrawGroupRow(s, e);
             gridControl.MouseUp += GridControlMouseUp;
             toolTipController.GetActiveObjectInfo += (s, e) => OnToolTipControllerGetActiveObjectInfo(s, e);
 
@@ -326,11 +327,27 @@ namespace Dratara.Presentation.WindowsForms.StandardView.Core
             return gridView.FocusedRowHandle == GridControl.AutoFilterRowHandle;
         }
 
+        /// <summary>Hides the list's toolbar.</summary>
+        protected void HideToolbar()
+        {
+            ListControlToolbar.Visible = false;
+        }
+
+        /// <summary>The grid's unbound-column data handler (a view may unhook it from its grid).</summary>
+        protected void GridViewCustomUnboundColumnData(object sender, CustomColumnDataEventArgs e)
+        {
+            OnGridViewCustomUnboundColumnData(sender, e);
+        }
+
         protected virtual void OnGridViewCustomUnboundColumnData(object sender, CustomColumnDataEventArgs e)
         {
         }
 
         protected virtual void OnGridViewCustomColumnDisplayText(object sender, CustomColumnDisplayTextEventArgs e)
+        {
+        }
+
+        protected virtual void OnGridViewCustomDrawGroupRow(object sender, RowObjectCustomDrawEventArgs e)
         {
         }
 

@@ -1,15 +1,19 @@
 namespace Dratara.Racs.Domain.MainModule.Collections
 {
+    /// <summary>
+    /// The codes of commands under the names some list and assign views compare a command's code with (in their
+    /// switches): assigning and removing an assignment as the framework's codes, the others codes of their own.
+    /// </summary>
     public static class CommandConstants
     {
-        public static object AssignCommand { get; set; }
+        public const short AssignCommand = 6433;
 
-        public static object NewCenter { get; set; }
+        public const short NewCenter = 6621;
 
-        public static object RemoveAssignCommand { get; set; }
+        public const short RemoveAssignCommand = 6501;
 
-        public static object UnregisteredCommand { get; set; }
+        public const short UnregisteredCommand = 6622;
 
-        public static object UpdateAPResponsibilityAssignment { get; set; }
+        public const short UpdateAPResponsibilityAssignment = 6623;
     }
 }

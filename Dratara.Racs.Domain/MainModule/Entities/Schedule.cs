@@ -17,6 +17,11 @@ namespace Dratara.Racs.Domain.MainModule.Entities
         public byte Type { get; set; }
 
         /// <summary>
+        /// The row's state in a list (4: changed or deleted by another user).
+        /// </summary>
+        public byte State { get; set; }
+
+        /// <summary>
         /// A copy of this object whose own values can change without touching the original.
         /// </summary>
         public Schedule Clone()

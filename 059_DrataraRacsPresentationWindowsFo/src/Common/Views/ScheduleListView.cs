@@ -13,6 +13,8 @@ using Dratara.Presentation.Utils.Helpers;
 using Dratara.Presentation.WindowsForms.StandardView.Core;
 using Dratara.Racs.Application.Views.StandardView.Common;
 using Dratara.Racs.Domain.MainModule.Collections;
+using Dratara.Racs.Domain.MainModule.Entities;
+using Dratara.Cytabex.Application.Views.StandardView.Common;
 
 namespace Dratara.Racs.Presentation.WindowsForms.Common.Views
 {

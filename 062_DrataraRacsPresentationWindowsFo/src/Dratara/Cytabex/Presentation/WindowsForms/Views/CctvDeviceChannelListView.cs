@@ -13,6 +13,7 @@ using Dratara.Presentation.Utils.Extensions;
 using Dratara.Presentation.Utils.Helpers;
 using Dratara.Presentation.WindowsForms.StandardView.Core;
 using Dratara.Cytabex.Application.Views.StandardView;
+using Dratara.Racs.Application.Views.StandardView;
 using Dratara.Cytabex.Domain.MainModule.Collections;
 using Dratara.Cytabex.Domain.MainModule.Enumerations;
 using System;

@@ -1,0 +1,47 @@
+using System.Collections.Generic;
+using System.Linq;
+using Dratara.Cytabex.Application.Views.StandardView.Common;
+using Dratara.Domain.Common.Enumeration;
+using Dratara.Presentation.WindowsForms.Common;
+using Dratara.Racs.Domain.MainModule.Entities;
+
+namespace Dratara.Racs.Presentation.WindowsForms.Views
+{
+    /// <summary>
+    /// The details of a schedule in their plainest form: name, type (named by the filled modes), its default value (named
+    /// by the filled mode values), description.
+    /// </summary>
+    public class ScheduleDetailsView : TextDetailsView, IScheduleDetailsView
+    {
+        private IList<BaseScheduleMode> _scheduleModes = new List<BaseScheduleMode>();
+        private IList<ScheduleModeValue> _scheduleModeValues = new List<ScheduleModeValue>();
+
+        public new IScheduleDetailsViewEvents EventsHandler
+        {
+            get => base.EventsHandler as IScheduleDetailsViewEvents;
+            set => base.EventsHandler = value;
+        }
+
+        public void FillControls(Schedule schedule)
+        {
+            ShowLines("Name: " + schedule.Name,
+                "Type: " + (_scheduleModes.FirstOrDefault(m => m.Code == schedule.Type)?.Name ?? schedule.Type.ToString()),
+                "Default: " + (_scheduleModeValues.FirstOrDefault(v => v.Code == schedule.ScheduleDefault)?.Name ?? schedule.ScheduleDefault.ToString()),
+                "Description: " + schedule.Description);
+        }
+
+        public void FillScheduleModes(IList<BaseScheduleMode> scheduleModes) { _scheduleModes = scheduleModes; }
+        public void FillScheduleModeValues(IList<ScheduleModeValue> scheduleModeValues) { _scheduleModeValues = scheduleModeValues; }
+
+        public string LabelName { set { } }
+        public string LabelType { set { } }
+        public string LabelStartDate { set { } }
+        public string LabelEndDate { set { } }
+        public string LabelScheduleDefault { set { } }
+        public string LabelDescription { set { } }
+        public string LabelStartDateNullText { set { } }
+        public string LabelEndDateNullText { set { } }
+        public string GroupGeneralText { set { } }
+        public string GroupAdditionalInformationText { set { } }
+    }
+}
