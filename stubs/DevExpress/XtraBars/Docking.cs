@@ -649,7 +649,15 @@ namespace DevExpress.XtraBars.Styles
 
 namespace DevExpress.XtraBars.Docking.Paint
 {
-    public class DockElementsSkinPainter { public DockElementsSkinPainter(DevExpress.XtraBars.Styles.BarManagerPaintStyle paintStyle) { PaintStyle = paintStyle; } public DevExpress.XtraBars.Styles.BarManagerPaintStyle PaintStyle { get; } }
+    public class DockElementsSkinPainter
+    {
+        private HideBarSkinPainter hideBarPainter;
+        public DockElementsSkinPainter(DevExpress.XtraBars.Styles.BarManagerPaintStyle paintStyle) { PaintStyle = paintStyle; }
+        public DevExpress.XtraBars.Styles.BarManagerPaintStyle PaintStyle { get; }
+        /// <summary>The painter of the auto-hide bar's headers, made once by <see cref="CreateHideBarPainter"/>.</summary>
+        public HideBarSkinPainter HideBarPainter => hideBarPainter ?? (hideBarPainter = CreateHideBarPainter());
+        protected virtual HideBarSkinPainter CreateHideBarPainter() => new HideBarSkinPainter(this);
+    }
     public class HideBarSkinPainter
     {
         public HideBarSkinPainter(DockElementsSkinPainter painter) { Painter = painter; }
