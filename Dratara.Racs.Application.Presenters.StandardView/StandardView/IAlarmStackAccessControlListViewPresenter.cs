@@ -5,7 +5,7 @@ namespace Dratara.Racs.Application.Presenters.StandardView
     /// <summary>
     /// The presenter of the alarm stack access control list.
     /// </summary>
-    public interface IAlarmStackAccessControlListViewPresenter : IListViewPresenter
+    public interface IAlarmStackAccessControlListViewPresenter : IAlarmStackListViewPresenter
     {
     }
 }

@@ -5,7 +5,7 @@ namespace Dratara.Racs.Application.Presenters.StandardView
     /// <summary>
     /// The presenter of the alarm stack alarm system list.
     /// </summary>
-    public interface IAlarmStackAlarmSystemListViewPresenter : IListViewPresenter
+    public interface IAlarmStackAlarmSystemListViewPresenter : IAlarmStackListViewPresenter
     {
     }
 }

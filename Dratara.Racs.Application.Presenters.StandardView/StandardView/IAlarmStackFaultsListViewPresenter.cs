@@ -5,7 +5,7 @@ namespace Dratara.Racs.Application.Presenters.StandardView
     /// <summary>
     /// The presenter of the alarm stack faults list.
     /// </summary>
-    public interface IAlarmStackFaultsListViewPresenter : IListViewPresenter
+    public interface IAlarmStackFaultsListViewPresenter : IAlarmStackListViewPresenter
     {
     }
 }

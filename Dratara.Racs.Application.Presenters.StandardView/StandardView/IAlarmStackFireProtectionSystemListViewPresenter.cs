@@ -5,7 +5,7 @@ namespace Dratara.Racs.Application.Presenters.StandardView
     /// <summary>
     /// The presenter of the alarm stack fire protection system list.
     /// </summary>
-    public interface IAlarmStackFireProtectionSystemListViewPresenter : IListViewPresenter
+    public interface IAlarmStackFireProtectionSystemListViewPresenter : IAlarmStackListViewPresenter
     {
     }
 }

@@ -44,6 +44,7 @@ namespace Dratara.Racs.Application.Presenters.NavigationView.Tests
         {
             public AlarmList(IServiceProvider services, Type kind) : base(services, null) { Kind = kind; }
             public Type Kind { get; }
+            System.Windows.Forms.Control IAlarmStackListViewPresenter.View => (System.Windows.Forms.Control)View;
             public int Reads;
             public bool Broken;
             protected override GetDataFromDatasourceResult GetDataFromDatasource()
