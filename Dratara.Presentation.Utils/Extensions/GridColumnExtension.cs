@@ -44,6 +44,12 @@ namespace Dratara.Presentation.Utils.Extensions
             return column;
         }
 
+        public static GridColumn MinWidth(this GridColumn column, int minWidth)
+        {
+            column.MinWidth = minWidth;
+            return column;
+        }
+
         public static GridColumn HeaderHAlignment(this GridColumn column, HorzAlignment alignment = HorzAlignment.Center)
         {
             column.AppearanceHeader.TextOptions.HAlignment = alignment;

@@ -7,6 +7,7 @@ using Dratara.Presentation.WindowsForms.Core;
 using Dratara.Racs.Application.Presenters.StandardView.Common;
 
 using Dratara.Racs.Presentation.WindowsForms.Common;
+using Dratara.Racs.Presentation.WindowsForms.Common.CustomControls;
 using Dratara.Racs.Presentation.WindowsForms.Common.Views;
 
 using Dratara.Racs.Presentation.WindowsForms.Views;

@@ -1,0 +1,126 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using Dratara.Application.Presenters.Core;
+using Dratara.Application.Presenters.StandardView.Core;
+using Dratara.Domain.EventLog.Entities;
+using Dratara.Racs.Application.Services.SystemMonitore;
+using Dratara.Racs.Application.Views.StandardView.Common;
+using Dratara.Racs.Domain.MainModule.Helpers;
+using IServiceProvider = Dratara.Application.Services.Core.IServiceProvider;
+
+namespace Dratara.Racs.Application.Presenters.StandardView.Common
+{
+    /// <summary>
+    /// The alerts list: each event log entry that the operator has flagged becomes an alert as it
+    /// is logged; an alert of an event that requires confirmation waits for the operator's
+    /// confirmation.
+    /// </summary>
+    public class AlertListViewPresenter : ListViewPresenter<IAlertListView>, IAlertListViewEvents, IEventLogObserver
+    {
+        private readonly List<Alert> _alerts = new List<Alert>();
+
+        public AlertListViewPresenter(IServiceProvider services, string viewRunParameters)
+            : base(services, viewRunParameters)
+        {
+            EventLogChangesNotifier.Instance.RegisterObserver(this);
+        }
+
+        /// <summary>Raised after an alert was added to the list.</summary>
+        public event EventHandler AlertAdded;
+
+        public Alert GetAlert(int id)
+        {
+            lock (_alerts)
+            {
+                return _alerts.FirstOrDefault(alert => alert.ID == id);
+            }
+        }
+
+        public bool IsAnyNotConfirmedAlert()
+        {
+            lock (_alerts)
+            {
+                return _alerts.Any(alert => alert.RequiresConfirmation && !alert.Confirmed);
+            }
+        }
+
+        public void Update(IList<EventLogEntry> newEntries)
+        {
+            var @operator = CurrentOperator;
+            if (@operator == null || ListView == null)
+            {
+                return;
+            }
+            foreach (var entry in newEntries.Where(entry => entry.HasFlagFor(@operator.ID)))
+            {
+                var alert = new Alert
+                {
+                    ID = entry.ID,
+                    Severity = entry.Severity,
+                    RequiresConfirmation = entry.Event != null && entry.Event.ConfirmationRequired
+                };
+                lock (_alerts)
+                {
+                    _alerts.Add(alert);
+                }
+                ListView.AddAlert(alert);
+            }
+        }
+
+        protected override GetDataFromDatasourceResult GetDataFromDatasource()
+        {
+            return GetDataFromDatasourceResult.Success;
+        }
+
+        protected override void FillView()
+        {
+            ListView.RefreshButtons();
+        }
+
+        public void OnTestCommand()
+        {
+        }
+
+        public void OnConfirmCommand()
+        {
+            var alert = SelectedRowId is int id ? GetAlert(id) : null;
+            if (alert != null && alert.RequiresConfirmation)
+            {
+                alert.Confirmed = true;
+                ListView.UpdateSelectedRow(alert);
+            }
+            ListView.RefreshButtons();
+        }
+
+        public void OnConfirmAllCommand()
+        {
+            lock (_alerts)
+            {
+                foreach (var alert in _alerts.Where(alert => alert.RequiresConfirmation))
+                {
+                    alert.Confirmed = true;
+                }
+            }
+            ListView.ConfirmAllAlerts();
+            ListView.RefreshButtons();
+        }
+
+        public void OnAlertAdded()
+        {
+            ListView.RefreshButtons();
+            AlertAdded?.Invoke(this, EventArgs.Empty);
+        }
+
+        /// <summary>No alert has a camera preview: none is marked as having one.</summary>
+        public void OnShowPreview()
+        {
+        }
+
+        public override void Dispose()
+        {
+            EventLogChangesNotifier.Instance.UnRegisterObserver(this);
+            base.Dispose();
+        }
+    }
+}
