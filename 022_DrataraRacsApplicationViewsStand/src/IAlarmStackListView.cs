@@ -50,11 +50,11 @@ namespace Dratara.Racs.Application.Views.StandardView
         /// Single mode shows one button; multi mode lists the maps as id and name pairs.
         /// </summary>
         void SetGotToMapButtonSingleMode();
-        void SetGotToMapButtonMultiMode(IList<(int, string)> maps);
+        void SetGotToMapButtonMultiMode(IList<(int mapId, string mapName)> maps);
         /// <summary>
         /// Scenario buttons switch the same way, with id and name pairs.
         /// </summary>
         void SetOpenSecurityScenarioButtonSingleMode();
-        void SetOpenSecurityScenarioButtonMulti(List<(int, string)> alarmRelatedSecurityScenarios);
+        void SetOpenSecurityScenarioButtonMulti(List<(int scenarioId, string scenarioName)> alarmRelatedSecurityScenarios);
     }
 }

@@ -21,7 +21,11 @@ namespace Dratara.Presentation.Utils.Extensions
             return comboBox;
         }
 
-        public static RepositoryItemImageComboBox AddItemsFromListItems(this RepositoryItemImageComboBox repositoryItem, IList<ListItem> listItems, Type valueType, bool allowHtmlText = false)
+        /// <summary>
+        /// Adds the entries; an entry whose value is the type's default (0 for a number) is added only
+        /// with allowInsertDefaultValue.
+        /// </summary>
+        public static RepositoryItemImageComboBox AddItemsFromListItems(this RepositoryItemImageComboBox repositoryItem, IList<ListItem> listItems, Type valueType, bool allowHtmlText = false, bool allowInsertDefaultValue = true)
         {
             if (allowHtmlText)
             {
@@ -29,7 +33,12 @@ namespace Dratara.Presentation.Utils.Extensions
             }
             foreach (var listItem in listItems ?? new ListItem[0])
             {
-                repositoryItem.Items.Add(new ImageComboBoxItem(listItem.Name, Convert.ChangeType(listItem.Value, valueType), -1));
+                var value = Convert.ChangeType(listItem.Value, valueType);
+                if (!allowInsertDefaultValue && valueType.IsValueType && Equals(value, Activator.CreateInstance(valueType)))
+                {
+                    continue;
+                }
+                repositoryItem.Items.Add(new ImageComboBoxItem(listItem.Name, value, -1));
             }
             return repositoryItem;
         }

@@ -33,5 +33,13 @@ namespace Dratara.Infrastructure.Utils.Extensions
         {
             return new List<T>(source);
         }
+
+        /// <summary>
+        /// The items' texts joined by commas ("1, 2, 3").
+        /// </summary>
+        public static string ToCommaSeparatedString<T>(this IEnumerable<T> source)
+        {
+            return string.Join(", ", source);
+        }
     }
 }

@@ -189,6 +189,32 @@ namespace Dratara.Presentation.WindowsForms.StandardView.Core
             gridView.Columns.Clear();
         }
 
+        /// <summary>Raised when a view has built its grid's columns itself.</summary>
+        public event EventHandler InitGridColumnsCompleted;
+
+        /// <summary>Tells that the view has built its columns (they are not built again when rows come).</summary>
+        protected void InvokeOnInitGridColumnsCompleted()
+        {
+            _columnsInitialized = true;
+            InitGridColumnsCompleted?.Invoke(this, EventArgs.Empty);
+        }
+
+        /// <summary>Whether more than one row can be selected at a time.</summary>
+        protected void EnableMultiSelect(bool enable)
+        {
+            gridView.OptionsSelection.MultiSelect = enable;
+        }
+
+        /// <summary>Loads the images the view's grid shows; the standard list has none of its own.</summary>
+        protected virtual void InitViewImages()
+        {
+        }
+
+        /// <summary>Loads the images of the view's own toolbar items; the standard items carry none.</summary>
+        protected virtual void LoadToolbarItemsImages()
+        {
+        }
+
         /// <summary>Builds the columns again (after their captions changed).</summary>
         public virtual void ReInitColumns()
         {

@@ -52,5 +52,8 @@ namespace Dratara.Racs.Domain.MainModule.Entities
         public bool CanBeCancelled { get; set; }
 
         public bool Canceled { get; set; }
+
+        /// <summary>When the alarm was canceled; null while it is not.</summary>
+        public DateTime? CanceledDate { get; set; }
     }
 }

@@ -20,9 +20,9 @@ using Dratara.Infrastructure.Utils.Helpers.Collection;
 using Dratara.Presentation.Utils;
 using Dratara.Presentation.Utils.Extensions;
 using Dratara.Presentation.Utils.Helpers;
-using Dratara.Cytabex.Application.Views.StandardView;
-using Dratara.Cytabex.Domain.MainModule.Entities;
-using Dratara.Cytabex.Presentation.WindowsForms.ToolViews;
+using Dratara.Racs.Application.Views.StandardView;
+using Dratara.Racs.Domain.MainModule.Entities;
+using Dratara.Racs.Presentation.WindowsForms.ToolViews;
 using Dratara.Presentation.WindowsForms.Core.ServicesCache;
 using System;
 using System.Collections.Generic;
@@ -230,7 +230,7 @@ namespace Dratara.Cytabex.Presentation.WindowsForms.Views
                 // the constructor). For confirmed alarms that colour is swapped for DimGray. The
                 // swap works only where the text holds exactly the string ColorHelper.ToHtml
                 // returns for that level.
-                e.DisplayText = e.DisplayText.Replace(ColorHelper.ToHtml(ServicesCache.ViewServicesCache.SystemColorService.GetColorForEnum(typeof(EventNotifyLevel), alarm.EventLevel)), "DimGray");
+                e.DisplayText = e.DisplayText.Replace(ColorHelper.ToHtml(ViewServicesCache.SystemColorService.GetColorForEnum(typeof(EventNotifyLevel), alarm.EventLevel)), "DimGray");
             }
         }
 
