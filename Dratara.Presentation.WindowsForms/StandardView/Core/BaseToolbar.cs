@@ -28,11 +28,19 @@ namespace Dratara.Presentation.WindowsForms.StandardView.Core
         protected Bar Bar { get; }
 
         /// <summary>Adds a button at its group index (after the items of the same or a lower index).</summary>
-        public BarButtonItem AddBarButton(string name, string caption, int groupIndex, Image imageSource = null, bool beginGroup = false, BarItemLinkAlignment barItemLinkAlignment = BarItemLinkAlignment.Default)
+        public BarButtonItem AddBarButton(string name, string caption, int groupIndex, Image image = null, bool beginGroup = false, BarItemLinkAlignment alignment = BarItemLinkAlignment.Default)
         {
-            var item = new BarButtonItem(BarManager, caption) { Name = name, Alignment = barItemLinkAlignment };
-            item.ImageOptions.Image = imageSource;
+            var item = new BarButtonItem(BarManager, caption) { Name = name, Alignment = alignment };
+            item.ImageOptions.Image = image;
             AddLink(item, groupIndex, beginGroup);
+            return item;
+        }
+
+        /// <summary>A button as above whose image source is an image or a vector image (the callers that name it so).</summary>
+        public BarButtonItem AddBarButton(string name, string caption, int groupIndex, object imageSource, bool beginGroup = false, BarItemLinkAlignment barItemLinkAlignment = BarItemLinkAlignment.Default)
+        {
+            var item = AddBarButton(name, caption, groupIndex, imageSource as Image, beginGroup, barItemLinkAlignment);
+            item.ImageOptions.SvgImage = imageSource as SvgImage;
             return item;
         }
 
