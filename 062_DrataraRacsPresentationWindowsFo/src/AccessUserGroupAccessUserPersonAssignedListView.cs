@@ -154,7 +154,7 @@ namespace Dratara.Racs.Presentation.WindowsForms.Views
 
         public override void ShowSelectedRowInfoDeletedByAnotherUser()
         {
-            (FocusedRow as AccessUserPerson).State = (byte) StateEnum.Deleted;
+            (FocusedRow as AccessUserPerson).State = (byte) EntityState.Deleted;
             _accessUserPersonCollection.ResetBindings();
         }
 

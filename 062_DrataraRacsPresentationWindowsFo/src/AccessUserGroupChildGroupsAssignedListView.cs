@@ -183,7 +183,7 @@ namespace Dratara.Racs.Presentation.WindowsForms.Views
 
         public override void ShowSelectedRowInfoDeletedByAnotherUser()
         {
-            (FocusedRow as AccessUserGroup).State = (byte)FieldState.Deleted;
+            (FocusedRow as AccessUserGroup).State = (byte)EntityState.Deleted;
             // Needs a focused AccessUserGroup row. ResetBindings makes the grid re-read the rows
             // so the changed State is shown.
             _accessUserGroupCollection.ResetBindings();

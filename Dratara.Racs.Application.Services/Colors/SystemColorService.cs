@@ -29,6 +29,11 @@ namespace Dratara.Racs.Application.Services.Colors
             return GetColorForEnum(typeof(short), objectCode);
         }
 
+        public Color GetGridViewDisabledRowForeColor()
+        {
+            return GetCommonColor(CommonColors.DisabledText);
+        }
+
         public Color GetCommonColor(CommonColors commonColor)
         {
             switch (commonColor)

@@ -20,6 +20,7 @@ namespace Dratara.Presentation.Components.Tests
             public Color GetCommonColor(CommonColors commonColor) => Color.FromArgb(255, 10, (int)commonColor * 10, 10);
             public Color GetMiscColor(int miscColor) => Color.FromArgb(255, 20, 20, miscColor & 255);
             public Color GetColorForObject(short objectCode) => Color.FromArgb(255, 30, objectCode & 255, 30);
+            public Color GetGridViewDisabledRowForeColor() => Color.Gray;
         }
 
         public static void Set()

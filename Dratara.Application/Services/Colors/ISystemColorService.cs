@@ -19,5 +19,8 @@ namespace Dratara.Application.Services.Colors
 
         /// <summary>The colour of a kind of system object (by its system object code).</summary>
         Color GetColorForObject(short objectCode);
+
+        /// <summary>The text colour of a grid's rows that are shown but not the object's own (e.g. inherited rights).</summary>
+        Color GetGridViewDisabledRowForeColor();
     }
 }

@@ -347,6 +347,12 @@ namespace Dratara.Presentation.WindowsForms.StandardView.Core
         {
         }
 
+        /// <summary>Makes the grid read its rows again (after the bound list changed without telling it).</summary>
+        protected void RefreshGridViewData()
+        {
+            gridView.RefreshData();
+        }
+
         /// <summary>Whether the focus is in the grid's filter row (not on a data row).</summary>
         protected bool IsFilterRowFocused()
         {
