@@ -7,8 +7,8 @@ using IServiceProvider = Dratara.Application.Services.Core.IServiceProvider;
 namespace Dratara.Racs.Application.Presenters.StandardView
 {
     /// <summary>
-    /// The basic access rights' master-details view: their list, the details of the focused one and the credentials, persons
-    /// and assets it is assigned to.
+    /// The basic access rights' master-details view: their list, the details of the focused one and the credentials, persons,
+    /// assets and groups it is assigned to.
     /// </summary>
     [ViewPresenter]
     public class BasicAccessRightsMasterDetailsViewPresenter : EntityMasterDetailsViewPresenter<IBasicAccessRightsMasterDetailsView>,
@@ -34,6 +34,7 @@ namespace Dratara.Racs.Application.Presenters.StandardView
             yield return new AccessRightsAssignedAccessCredentialsListViewPresenter(Services, null);
             yield return new AccessRightsAssignedAccessPersonsListViewPresenter(Services, null);
             yield return new AccessRightsAssignedAccessAssetsListViewPresenter(Services, null);
+            yield return new AccessRightsAssignedAccessGroupsListViewPresenter(Services, null);
         }
     }
 }

@@ -2,5 +2,9 @@ namespace Dratara.Racs.Domain.MainModule.Entities
 {
     public class AccessRightsGroupViewData
     {
+        /// <summary>The ID of the access user group that holds the access rights.</summary>
+        public int GroupId { get; set; }
+
+        public string GroupName { get; set; }
     }
 }

@@ -1,0 +1,44 @@
+using System.Collections.Generic;
+using System.Linq;
+using Dratara.Application.Presenters.Core;
+using Dratara.Application.Presenters.StandardView.Core;
+using Dratara.Racs.Application.Services.Data;
+using Dratara.Racs.Application.Views.StandardView;
+using Dratara.Racs.Domain.MainModule.Entities;
+using IServiceProvider = Dratara.Application.Services.Core.IServiceProvider;
+
+namespace Dratara.Racs.Application.Presenters.StandardView
+{
+    /// <summary>
+    /// The access user groups that hold the access rights (the list offers no assigning: rights are given to a group
+    /// from the group).
+    /// </summary>
+    [ViewPresenter]
+    public class AccessRightsAssignedAccessGroupsListViewPresenter : EntityAssignedListViewPresenter<IAccessRightsAssignedAccessGroupsListView, AccessRightsGroupViewData>
+    {
+        public AccessRightsAssignedAccessGroupsListViewPresenter(IServiceProvider services, string viewRunParameters)
+            : base(services, viewRunParameters)
+        {
+        }
+
+        private IAccessUserGroupProxyService Groups => Services.Data<IAccessUserGroupProxyService>();
+
+        protected override IEnumerable<AccessRightsGroupViewData> GetAssigned(int masterId)
+        {
+            return Groups.GetAllListItems()
+                .Where(g => Groups.GetAssignedAccessRights(g.ID).Any(r => r.AccessRightsID == masterId))
+                .Select(g => new AccessRightsGroupViewData { GroupId = g.ID, GroupName = g.Name });
+        }
+
+        protected override int GetId(AccessRightsGroupViewData item)
+        {
+            return item.GroupId;
+        }
+
+        protected override void FillControls(AccessRightsGroupViewData[] items)
+        {
+            AssignedListView.InitColumns();
+            AssignedListView.FillControls(items);
+        }
+    }
+}
