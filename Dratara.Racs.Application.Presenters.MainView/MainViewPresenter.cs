@@ -181,13 +181,9 @@ namespace Dratara.Racs.Application.Presenters.MainView
 
         public void OnShowHotelRoomsMonitorViewCommand() => ShowDocument<IHotelRoomsMonitorViewPresenter>();
 
-        public void OnShowFireProtectionSystemInputsMonitorViewCommand()
-        {
-        }
+        public void OnShowFireProtectionSystemInputsMonitorViewCommand() => ShowDocument<IFireProtectionSystemInputsMonitorViewPresenter>();
 
-        public void OnShowAlarmSystemInputsMonitorViewCommand()
-        {
-        }
+        public void OnShowAlarmSystemInputsMonitorViewCommand() => ShowDocument<IAlarmSystemInputsMonitorViewPresenter>();
 
         public void OnShowRemoteAuthorizationViewCommand()
         {

@@ -1,0 +1,111 @@
+using System.Collections.Generic;
+using System.Linq;
+using Dratara.Application.Presenters.Core;
+using Dratara.Domain.Core;
+using Dratara.Domain.EventLog.Entities;
+using Dratara.Racs.Application.Services.Data;
+using Dratara.Racs.Application.Views.StandardView;
+using Dratara.Racs.Domain.MainModule.Entities;
+using Dratara.Racs.Domain.MainModule.Helpers;
+using IServiceProvider = Dratara.Application.Services.Core.IServiceProvider;
+
+namespace Dratara.Racs.Application.Presenters.StandardView
+{
+    /// <summary>
+    /// The inputs of the fire protection systems as stored (nothing reads the systems' states), with the names of
+    /// their states; the inputs with video links show them live. No alarm of an input is stored and no command
+    /// reaches a fire protection system, so none is listed, confirmed or sent.
+    /// </summary>
+    [ViewPresenter]
+    public class FireProtectionSystemInputsMonitorViewPresenter : ObjectStatesMonitorViewPresenter<IFireProtectionSystemInputsMonitorView, FireProtectionSystemInput, FireProtectionSystemInput>,
+        IFireProtectionSystemInputsMonitorViewPresenter, IFireProtectionSystemInputsMonitorViewEvents
+    {
+        private IDictionary<int, FireProtectionSystemInput> _inputs = new Dictionary<int, FireProtectionSystemInput>();
+
+        public FireProtectionSystemInputsMonitorViewPresenter(IServiceProvider services, string viewRunParameters)
+            : base(services, viewRunParameters)
+        {
+        }
+
+        protected override short SystemObjectCode => (short)RacsSystemObjectCodes.FireProtectionSystemInput;
+
+        protected override IList<FireProtectionSystemInput> ReadEntities()
+        {
+            var inputs = Services.Data<IFireProtectionSystemVirtualTerminalProxyService>().GetAllListItems<FireProtectionSystemInput>();
+            _inputs = inputs.ToDictionary(input => input.ID);
+            return inputs;
+        }
+
+        protected override int IdOf(FireProtectionSystemInput entity) => entity.ID;
+
+        /// <summary>The input as stored: its states are those last stored.</summary>
+        protected override FireProtectionSystemInput UnknownState(int id) => _inputs[id];
+
+        protected override void FillView(List<FireProtectionSystemInput> entities, IList<EventLogFilter> filters, IList<FireProtectionSystemInput> states)
+        {
+            MonitorView.DataSource = entities;
+            MonitorView.FilterControlDataSource = filters;
+            MonitorView.InitSelectFilterItems();
+            MonitorView.IdsOfInputsForWhichVideoLinkExists = ObjectVideoLinks.Of(Services, SystemObjectCode).Select(l => l.ObjectID).Distinct().ToList();
+            MonitorView.SaveInfoAboutOperatorPermissionToConfirmForFurtherUse(false);
+            MonitorView.FillInputTypeStates(StateItems<FireProtectionSystemObjectState>());
+            MonitorView.FillInputStates(states);
+            MonitorView.FillInputAlarms(new Dictionary<int, Alarm>());
+            MonitorView.RefreshCommandsButton(new List<VirtualControllerCommandDefinition>());
+        }
+
+        protected override void FillObjects(List<FireProtectionSystemInput> entities, IList<int> addedIds)
+        {
+            MonitorView.DataSource = entities;
+            MonitorView.SelectedFilterItems = (MonitorView.SelectedFilterItems ?? new List<int>()).Concat(addedIds).ToList();
+        }
+
+        protected override void AddStates(IList<FireProtectionSystemInput> states) => MonitorView.AddNewInputStates(states);
+
+        protected override void RemoveStates(IList<int> ids) => MonitorView.RemoveInputStatesByInputsIds(ids);
+
+        protected override bool CursorOnLatestChange => MonitorView.CursorOnLatestChange;
+
+        protected override void MoveCursor(int id) => MonitorView.MoveCursorForInputId(id);
+
+        protected override int SelectedId => MonitorView.SelectedInputId;
+
+        protected override void ShowReport(string header, string footer, string createdBy, string dateText) => MonitorView.ShowReport(header, footer, createdBy, dateText);
+
+        public void OnShowCctvPreview() => ObjectVideoLinks.ShowPreviews(Services, SystemObjectCode, SelectedId, View);
+
+        public void OnShowContextMenu()
+        {
+            MonitorView.ShowContextMenu(new List<VirtualControllerCommandDefinition>(), ObjectVideoLinks.Of(Services, SystemObjectCode).Any(l => l.ObjectID == SelectedId),
+                new VisibleAndEnableState { Visible = true, Enabled = false });
+        }
+
+        public void OnShowAlarms()
+        {
+        }
+
+        public void OnConfirmAlarm()
+        {
+        }
+
+        public void OnShowEventLog()
+        {
+        }
+
+        public void OnExecuteVirtualControllerObjectCommand(int virtualTerminalCommandCode)
+        {
+        }
+
+        public void OnListLayoutChanged()
+        {
+        }
+
+        public void OnRestoreDefaultsColumnsCommand()
+        {
+        }
+
+        public void OnSaveLayoutColumnsCommand()
+        {
+        }
+    }
+}

@@ -1,0 +1,8 @@
+using Dratara.Application.Presenters.Core;
+
+namespace Dratara.Racs.Application.Presenters.StandardView
+{
+    public interface IAlarmSystemInputsMonitorViewPresenter : IViewPresenter
+    {
+    }
+}

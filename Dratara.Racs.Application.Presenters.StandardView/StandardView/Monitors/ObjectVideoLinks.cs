@@ -1,0 +1,40 @@
+using System.Collections.Generic;
+using System.Linq;
+using Dratara.Application.Presenters.Core;
+using Dratara.Application.Views.Core;
+using Dratara.Infrastructure.Cctv.Persistance;
+using Dratara.Racs.Application.Services.Data;
+using Dratara.Racs.Application.Views.StandardView.Common;
+using IServiceProvider = Dratara.Application.Services.Core.IServiceProvider;
+
+namespace Dratara.Racs.Application.Presenters.StandardView
+{
+    /// <summary>
+    /// The video links on the objects of a kind, and the live previews of an object's links (the monitors show them).
+    /// </summary>
+    public static class ObjectVideoLinks
+    {
+        public static IList<VideoLink> Of(IServiceProvider services, short objectType)
+        {
+            return services.Data<ICctvDeviceProxyService>().GetAllVideoLinks().Where(l => l.ObjectType == objectType).ToList();
+        }
+
+        /// <summary>The channels of the object's video links, live, each turned to its link's preset; nothing without one.</summary>
+        public static void ShowPreviews(IServiceProvider services, short objectType, int objectId, IBaseView ownerView)
+        {
+            var channels = CctvPreviews.Channels(services.Data<ICctvDeviceProxyService>());
+            var previews = Of(services, objectType).Where(l => l.ObjectID == objectId)
+                .Select(l => new CctvDeviceChannelWithPreset
+                {
+                    Channel = channels.FirstOrDefault(c => c.Device.ID == l.DeviceID && c.ChannelId == l.DeviceChannel),
+                    PresetID = l.PresetID
+                })
+                .Where(p => p.Channel != null)
+                .ToList();
+            if (previews.Count == 0)
+                return;
+            services.GetService<IViewPresenterManager>().CreatePresenterInstance<ICctvDeviceChannelPreviewViewPresenter>()
+                .ShowView(ShowMode.Float, previews, ownerView);
+        }
+    }
+}

@@ -1,0 +1,59 @@
+using System.Collections.Generic;
+using System.Linq;
+using System.Windows.Forms;
+using Dratara.Application.Presenters.Core;
+using Dratara.Racs.Application.Services.SystemMonitore;
+using Dratara.Racs.Domain.MainModule.Entities;
+using Dratara.Racs.Infrastructure.Data.Tests;
+using Xunit;
+
+namespace Dratara.Racs.Application.Presenters.StandardView.Tests
+{
+    /// <summary>
+    /// The alarm system inputs' monitor on 062's view, the application's data services and a migrated database.
+    /// </summary>
+    public class InputsMonitorsTests : IClassFixture<MigratedDatabase>
+    {
+        private readonly MigratedDatabase _database;
+
+        public InputsMonitorsTests(MigratedDatabase database)
+        {
+            _database = database;
+        }
+
+        [Fact]
+        public void TheAlarmSystemInputsMonitorListsTheStoredInputsByNameAndAnInputStoredLaterAtTheNextEventLogEntry()
+        {
+            var services = ScreensHost.CreateServices(_database);
+            // As the program's start sets it: the view colours the states by it.
+            Dratara.Presentation.WindowsForms.Core.ServicesCache.ViewServicesCache.SystemColorService =
+                Dratara.Presentation.WindowsForms.Core.ServicesCache.ViewServicesCache.SystemColorService ?? new Dratara.Racs.Application.Services.Colors.SystemColorService();
+            var hall = new AlarmSystemInput { Name = "Hall detector", Alarm = true };
+            _database.Save(hall);
+            var notifier = new EventLogChangesNotifier { ContextFactory = () => _database.ContextFactory };
+            notifier.Poll();
+
+            var presenter = new AlarmSystemInputsMonitorViewPresenter(services, null) { EventLog = notifier };
+            presenter.ShowView(ShowMode.Document);
+            notifier.Stop();
+            var view = (Control)presenter.View;
+            try
+            {
+                ScreensHost.Pump();
+                IList<AlarmSystemInput> Rows() => (IList<AlarmSystemInput>)ScreensHost.Find<DevExpress.XtraGrid.GridControl>(view, "gridControl1").DataSource;
+                Assert.Contains(Rows(), r => r.ID == hall.ID && r.Name == "Hall detector" && r.Alarm);
+
+                var office = new AlarmSystemInput { Name = "Office window" };
+                _database.Save(office);
+                _database.Save(new Dratara.Domain.EventLog.Entities.EventLogEntry { LoggedOn = System.DateTime.Now, EventName = "Configuration changed" });
+                notifier.Poll();
+                ScreensHost.Pump();
+                Assert.Contains(Rows(), r => r.ID == office.ID);
+            }
+            finally
+            {
+                view.FindForm().Close();
+            }
+        }
+    }
+}
