@@ -94,6 +94,7 @@ namespace Dratara.Domain.Security.Entities.Logical { }
 namespace Dratara.Domain.Security.HumanResource { }
 namespace Dratara.Domain.Security.Roles { }
 namespace Dratara.Domain.StandardView.Common { }
+namespace Dratara.Domain.Synchronization.Entities { }
 namespace Dratara.Domain.ValueObjects { }
 namespace Dratara.Infrastructure.Actions.Exceptions { }
 namespace Dratara.Infrastructure.Application { }
@@ -161,6 +162,8 @@ namespace Dratara.Presentation.Utils.Wrapper { }
 namespace Dratara.Presentation.WindowsForms.ActiveDirectoryIntegrationView { }
 namespace Dratara.Presentation.WindowsForms.Common.Controls.Editors { }
 namespace Dratara.Presentation.WindowsForms.Common.ElementHost { }
+namespace Dratara.Presentation.WindowsForms.Common.ThemeManagement { }
+namespace Dratara.Presentation.WindowsForms.Common.StandardView { }
 namespace Dratara.Presentation.WindowsForms.Components { }
 namespace Dratara.Presentation.WindowsForms.ControllerView { }
 namespace Dratara.Presentation.WindowsForms.ControllerView.CheckSaveAccessLevel { }
@@ -645,8 +648,10 @@ namespace Dratara.Racs.Presentation.Utils.StandardView.Helpers { }
 namespace Dratara.Racs.Presentation.Utils.ViewForms { }
 namespace Dratara.Racs.Presentation.Utils.Wizard.Navigation { }
 namespace Dratara.Racs.Presentation.WindowsForms.Common.Import { }
+namespace Dratara.Racs.Presentation.WindowsForms.Common.ThemeManagement { }
 namespace Dratara.Racs.Presentation.WindowsForms.ExtendedControls { }
 namespace Dratara.Racs.Presentation.WindowsForms.Helpers { }
 namespace Dratara.Racs.Presentation.WindowsForms.Helpers.Tree { }
+namespace Dratara.Racs.Presentation.WindowsForms.StandardView.Core { }
 namespace Dratara.Vdm.Presentation.MC16 { }
 namespace Dratara.Vdm.Presentation.MC16.Views.HardwareResources { }
