@@ -10,7 +10,8 @@ using Xunit;
 namespace Dratara.Racs.Application.Presenters.StandardView.Tests
 {
     /// <summary>
-    /// The alarm system inputs' monitor on 062's view, the application's data services and a migrated database.
+    /// The alarm system inputs' and the doors' monitors on 062's views, the application's data services and a migrated
+    /// database.
     /// </summary>
     public class InputsMonitorsTests : IClassFixture<MigratedDatabase>
     {
@@ -49,6 +50,31 @@ namespace Dratara.Racs.Application.Presenters.StandardView.Tests
                 notifier.Poll();
                 ScreensHost.Pump();
                 Assert.Contains(Rows(), r => r.ID == office.ID);
+            }
+            finally
+            {
+                view.FindForm().Close();
+            }
+        }
+
+        [Fact]
+        public void TheDoorsMonitorOnTheCytabexEditionsViewListsTheStoredDoorsWithTheirStatesUnknown()
+        {
+            var services = ScreensHost.CreateServices(_database);
+            Dratara.Presentation.WindowsForms.Core.ServicesCache.ViewServicesCache.SystemColorService =
+                Dratara.Presentation.WindowsForms.Core.ServicesCache.ViewServicesCache.SystemColorService ?? new Dratara.Racs.Application.Services.Colors.SystemColorService();
+            var door = new AccessDoor { Name = "Back door" };
+            _database.Save(door);
+
+            var presenter = new DoorsMonitorViewPresenter(services, null) { EventLog = new EventLogChangesNotifier { ContextFactory = () => _database.ContextFactory } };
+            presenter.ShowView(ShowMode.Document);
+            presenter.EventLog.Stop();
+            var view = (Control)presenter.View;
+            try
+            {
+                ScreensHost.Pump();
+                var rows = (IList<Dratara.Domain.Core.Entities.AccessDoorObjectState>)ScreensHost.Find<DevExpress.XtraGrid.GridControl>(view, "gridControl1").DataSource;
+                Assert.Contains(rows, r => r.DoorID == door.ID && r.DoorOpenState == Dratara.Racs.Domain.MainModule.Enumerations.Helper.DoorOpenState.Unknown);
             }
             finally
             {
