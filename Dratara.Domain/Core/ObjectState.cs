@@ -1,10 +1,12 @@
 namespace Dratara.Domain.Core
 {
     /// <summary>
-    /// The name under which a door's list marks a row whose object another user deleted (its State, shown as 4).
+    /// The names under which the door and access point lists mark a row whose object another user deleted (its State, shown as 4).
     /// </summary>
     public static class ObjectState
     {
         public const byte Deleted = 4;
+
+        public const byte DeletedByAnotherUser = 4;
     }
 }

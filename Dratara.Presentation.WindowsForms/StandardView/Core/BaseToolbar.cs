@@ -27,8 +27,12 @@ namespace Dratara.Presentation.WindowsForms.StandardView.Core
 
         protected Bar Bar { get; }
 
-        /// <summary>Adds a button at its group index (after the items of the same or a lower index).</summary>
-        public BarButtonItem AddBarButton(string name, string caption, int groupIndex, Image image = null, bool beginGroup = false, BarItemLinkAlignment alignment = BarItemLinkAlignment.Default)
+        /// <summary>
+        /// Adds a button at its group index (after the items of the same or a lower index). A view has no toolbar of
+        /// actions beside this one, so isVisibleInActionsToolbars changes nothing.
+        /// </summary>
+        public BarButtonItem AddBarButton(string name, string caption, int groupIndex, Image image = null, bool beginGroup = false, BarItemLinkAlignment alignment = BarItemLinkAlignment.Default,
+            bool isVisibleInActionsToolbars = false)
         {
             var item = new BarButtonItem(BarManager, caption) { Name = name, Alignment = alignment };
             item.ImageOptions.Image = image;

@@ -135,6 +135,12 @@ namespace Dratara.Presentation.WindowsForms.StandardView.Core
             layoutControlItemToolbar.Visibility = LayoutVisibility.Never;
         }
 
+        /// <summary>Makes the details read-only.</summary>
+        public virtual void Lock()
+        {
+            Enabled = false;
+        }
+
         /// <summary>Shows the edit and delete commands' states on their buttons and keeps the commands to run.</summary>
         public override void SetCommandState(ICommand command, CommandState commandState)
         {
