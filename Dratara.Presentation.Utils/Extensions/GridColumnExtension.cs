@@ -44,6 +44,12 @@ namespace Dratara.Presentation.Utils.Extensions
             return column;
         }
 
+        public static GridColumn MinWidth(this GridColumn column, int minWidth)
+        {
+            column.MinWidth = minWidth;
+            return column;
+        }
+
         public static GridColumn HeaderHAlignment(this GridColumn column, HorzAlignment alignment = HorzAlignment.Center)
         {
             column.AppearanceHeader.TextOptions.HAlignment = alignment;
@@ -141,7 +147,7 @@ namespace Dratara.Presentation.Utils.Extensions
             return column;
         }
 
-        public static GridColumn AllowSort(this GridColumn column, bool allowSort)
+        public static GridColumn AllowSort(this GridColumn column, bool allowSort = true)
         {
             column.OptionsColumn.AllowSort = allowSort ? DefaultBoolean.True : DefaultBoolean.False;
             return column;
@@ -183,7 +189,7 @@ namespace Dratara.Presentation.Utils.Extensions
             return column;
         }
 
-        public static GridColumn SortIndex(this GridColumn column, int sortIndex)
+        public static GridColumn SortIndex(this GridColumn column, int sortIndex = 0)
         {
             column.SortIndex = sortIndex;
             return column;
