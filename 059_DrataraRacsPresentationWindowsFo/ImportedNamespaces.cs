@@ -558,6 +558,7 @@ namespace Dratara.Racs.Domain.Communication.Domain.Common.Enums { }
 namespace Dratara.Racs.Domain.CommunicationSettings { }
 namespace Dratara.Racs.Domain.Configuration.Repository { }
 namespace Dratara.Racs.Domain.EventLog.Attributes { }
+namespace Dratara.Racs.Domain.EventLog.Entities { }
 namespace Dratara.Racs.Domain.Main { }
 namespace Dratara.Racs.Domain.MainModel.DataSourceQueries { }
 namespace Dratara.Racs.Domain.MainModel.Report { }
@@ -645,6 +646,7 @@ namespace Dratara.Racs.Infrastructure.Persistence.NHibernate { }
 namespace Dratara.Racs.Presentation.Utils.StandardView.Helpers { }
 namespace Dratara.Racs.Presentation.Utils.ViewForms { }
 namespace Dratara.Racs.Presentation.Utils.Wizard.Navigation { }
+namespace Dratara.Racs.Presentation.WindowsForms.Common.GridControls { }
 namespace Dratara.Racs.Presentation.WindowsForms.Common.Import { }
 namespace Dratara.Racs.Presentation.WindowsForms.Common.ThemeManagement { }
 namespace Dratara.Racs.Presentation.WindowsForms.ExtendedControls { }

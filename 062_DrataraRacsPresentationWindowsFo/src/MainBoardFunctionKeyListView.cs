@@ -254,7 +254,7 @@ namespace Dratara.Racs.Presentation.WindowsForms.Views
             MainBoardFunctionKey functionKey = FocusedRow as MainBoardFunctionKey;
             if (functionKey != null)
             {
-                functionKey.State = Dratara.Domain.Common.EntityState.DeletedByAnotherUser;
+                functionKey.State = Dratara.Racs.Domain.MainModule.Entities.EntityState.DeletedByAnotherUser;
             }
             // All bindings are reset so the grid repaints with the new state. This runs even when
             // no row is focused and nothing was marked.

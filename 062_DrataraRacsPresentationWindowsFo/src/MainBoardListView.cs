@@ -48,18 +48,16 @@ namespace Dratara.Racs.Presentation.WindowsForms.Views
             _toolbarItemRemoteCommand = ListControlToolbar.AddBarButton(
                 name: "_toolbarItemRemoteCommand",
                 caption: "Remote command",
-                barItemLinkIndex: 4,
+                groupIndex: 4,
                 image: Resources.remote_command_color_16x16,
-                visible: true,
-                barItemLinkAlignment: BarItemLinkAlignment.Default
+                alignment: BarItemLinkAlignment.Default
             );
 
             _popupMenuItemRemoteCommand = AddBarItemToPopUpMenu(
                 name: "_popupMenuItemRemoteCommand",
                 caption: "Remote command",
-                barItemLinkIndex: 4,
-                image: Resources.remote_command_color_16x16,
-                visible: true
+                groupIndex: 4,
+                image: Resources.remote_command_color_16x16
             );
         }
 

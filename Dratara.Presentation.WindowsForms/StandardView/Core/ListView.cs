@@ -174,6 +174,26 @@ namespace Dratara.Presentation.WindowsForms.StandardView.Core
             return gridView.Columns.ColumnByFieldName(fieldName);
         }
 
+        /// <summary>Hides the column of a field, where the grid has one.</summary>
+        protected void HideGridColumn(string fieldName)
+        {
+            var column = GetColumnByFieldName(fieldName);
+            if (column != null)
+            {
+                column.Visible = false;
+            }
+        }
+
+        /// <summary>Shows the column of a field, where the grid has one.</summary>
+        protected void ShowGridColumn(string fieldName)
+        {
+            var column = GetColumnByFieldName(fieldName);
+            if (column != null)
+            {
+                column.Visible = true;
+            }
+        }
+
         /// <summary>Builds the grid's columns (the notification column stands first).</summary>
         protected virtual void InitGridColumns()
         {
