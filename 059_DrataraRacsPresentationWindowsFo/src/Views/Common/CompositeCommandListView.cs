@@ -1,6 +1,7 @@
 using Dratara.Application.Commands;
 using Dratara.Domain.Core;
 using Dratara.Domain.Communication.Entities;
+using Dratara.Domain.Security.Enumerations;
 using Dratara.Infrastructure.Data.Validation;
 using Dratara.Presentation.Utils.Extensions;
 using Dratara.Presentation.Utils.Helpers;

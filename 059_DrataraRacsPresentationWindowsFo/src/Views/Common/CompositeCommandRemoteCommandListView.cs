@@ -131,7 +131,7 @@ namespace Dratara.Racs.Presentation.WindowsForms.Views.Common
 
         public override void ShowSelectedRowInfoDeletedByAnotherUser()
         {
-            (FocusedRow as CompositeCommandRemoteCommand).State = CommandState.DeletedOrChangedByOthers;
+            (FocusedRow as CompositeCommandRemoteCommand).State = (byte)CommandState.DeletedOrChangedByOthers;
             // Changing State alone does not refresh the row. ResetBindings makes the bound grid
             // reread it so the deleted-or-changed image shows.
             _compositeCommandRemoteCommandCollection.ResetBindings();
@@ -161,7 +161,7 @@ namespace Dratara.Racs.Presentation.WindowsForms.Views.Common
         {
             // Item values are stored as short. The ObjectType values must be short too, or no item
             // matches and the cell shows no image.
-            RepositoryItemImageComboBoxExtension.AddItemsFromListItems(_objectTypeRepository, types, typeof(short), false);
+            ImageComboBoxEditExtension.AddItemsFromListItems(_objectTypeRepository, types, typeof(short), false);
         }
 
         public void OnTestCommand()
