@@ -70,11 +70,13 @@ namespace Dratara.Cytabex.Application.Services.Colors { }
 namespace Dratara.Cytabex.Domain.MainModule.Enumerations { }
 namespace Dratara.Cytabex.Domain.MainModule.Enumerations.Helper { }
 namespace Dratara.Cytabex.Domain.MainModule.Enums { }
+namespace Dratara.Cytabex.Presentation.WindowsForms.Res { }
 namespace Dratara.Domain.Collaboration { }
 namespace Dratara.Domain.Common.Cctv { }
 namespace Dratara.Domain.Common.Entities.Specification { }
 namespace Dratara.Domain.Common.Entities.ValueObjects { }
 namespace Dratara.Domain.Common.Enumerations { }
+namespace Dratara.Domain.Communication.Enumerations { }
 namespace Dratara.Domain.Communication.FireProtectionSystem { }
 namespace Dratara.Domain.Core.Attributes { }
 namespace Dratara.Domain.Core.Entities.EntityChange { }

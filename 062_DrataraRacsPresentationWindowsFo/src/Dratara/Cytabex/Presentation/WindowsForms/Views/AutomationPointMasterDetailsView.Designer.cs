@@ -1,3 +1,5 @@
+using Dratara.Racs.Presentation.WindowsForms.Views;
+
 namespace Dratara.Cytabex.Presentation.WindowsForms.Views
 {
     partial class AutomationPointMasterDetailsView

@@ -3,11 +3,13 @@ using System.Data;
 using System.Linq;
 using System.Windows.Forms;
 using DevExpress.XtraLayout;
+using DevExpress.XtraLayout.Utils;
 
 using Dratara.Application.Views.StandardView.Core;
 using Dratara.Application.Views.Core;
 using Dratara.Presentation.WindowsForms.StandardView.Core;
 using Dratara.Cytabex.Application.Views.StandardView.Common;
+using Dratara.Racs.Application.Views.StandardView.Common;
 using DevExpress.XtraLayout.Customization;
 using Dratara.Cytabex.Presentation.WindowsForms.Res;
 
