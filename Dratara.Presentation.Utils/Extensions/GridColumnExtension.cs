@@ -44,6 +44,12 @@ namespace Dratara.Presentation.Utils.Extensions
             return column;
         }
 
+        public static GridColumn MinWidth(this GridColumn column, int minWidth)
+        {
+            column.MinWidth = minWidth;
+            return column;
+        }
+
         public static GridColumn HeaderHAlignment(this GridColumn column, HorzAlignment alignment = HorzAlignment.Center)
         {
             column.AppearanceHeader.TextOptions.HAlignment = alignment;
@@ -108,6 +114,12 @@ namespace Dratara.Presentation.Utils.Extensions
         {
             column.Tag = new CLinkObject(objectCode, propertyName, propertyId);
             return column;
+        }
+
+        /// <summary>The column's cells link, the way linkType gives, to the object whose id the row holds in propertyId.</summary>
+        public static GridColumn Link(this GridColumn column, GridColumnLinkType linkType, string propertyName, string propertyId)
+        {
+            return Link(column, (short)linkType, propertyName, propertyId);
         }
 
         public static GridColumn DisplayFormatString(this GridColumn column, string formatString, FormatType formatType)
