@@ -70,11 +70,13 @@ namespace Dratara.Cytabex.Application.Services.Colors { }
 namespace Dratara.Cytabex.Domain.MainModule.Enumerations { }
 namespace Dratara.Cytabex.Domain.MainModule.Enumerations.Helper { }
 namespace Dratara.Cytabex.Domain.MainModule.Enums { }
+namespace Dratara.Cytabex.Presentation.WindowsForms.Res { }
 namespace Dratara.Domain.Collaboration { }
 namespace Dratara.Domain.Common.Cctv { }
 namespace Dratara.Domain.Common.Entities.Specification { }
 namespace Dratara.Domain.Common.Entities.ValueObjects { }
 namespace Dratara.Domain.Common.Enumerations { }
+namespace Dratara.Domain.Communication.Enumerations { }
 namespace Dratara.Domain.Communication.FireProtectionSystem { }
 namespace Dratara.Domain.Core.Attributes { }
 namespace Dratara.Domain.Core.Entities.EntityChange { }
@@ -560,6 +562,7 @@ namespace Dratara.Racs.Domain.Communication.Domain.Common.Enums { }
 namespace Dratara.Racs.Domain.CommunicationSettings { }
 namespace Dratara.Racs.Domain.Configuration.Repository { }
 namespace Dratara.Racs.Domain.EventLog.Attributes { }
+namespace Dratara.Racs.Domain.EventLog.Entities { }
 namespace Dratara.Racs.Domain.Main { }
 namespace Dratara.Racs.Domain.MainModel.DataSourceQueries { }
 namespace Dratara.Racs.Domain.MainModel.Report { }
@@ -647,6 +650,7 @@ namespace Dratara.Racs.Infrastructure.Persistence.NHibernate { }
 namespace Dratara.Racs.Presentation.Utils.StandardView.Helpers { }
 namespace Dratara.Racs.Presentation.Utils.ViewForms { }
 namespace Dratara.Racs.Presentation.Utils.Wizard.Navigation { }
+namespace Dratara.Racs.Presentation.WindowsForms.Common.GridControls { }
 namespace Dratara.Racs.Presentation.WindowsForms.Common.Import { }
 namespace Dratara.Racs.Presentation.WindowsForms.Common.ThemeManagement { }
 namespace Dratara.Racs.Presentation.WindowsForms.ExtendedControls { }
