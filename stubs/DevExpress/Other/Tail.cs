@@ -93,7 +93,7 @@ namespace DevExpress.Utils
 namespace DevExpress.Utils.Behaviors
 {
     /// <summary>Attaches behaviours to controls (none of the suite's behaviours is rebuilt; attaching keeps them).</summary>
-    public class BehaviorManager : Component
+    public class BehaviorManager : Component, ISupportInitialize
     {
         readonly List<KeyValuePair<object, object>> behaviors = new List<KeyValuePair<object, object>>();
         public BehaviorManager() { }
@@ -101,6 +101,8 @@ namespace DevExpress.Utils.Behaviors
         public void Attach<TBehavior>(object target, Action<object> settings = null) where TBehavior : class => behaviors.Add(new KeyValuePair<object, object>(target, typeof(TBehavior)));
         public void Detach(object target) => behaviors.RemoveAll(b => b.Key == target);
         public void SetBehaviors(object target, object[] items) { foreach (var i in items) behaviors.Add(new KeyValuePair<object, object>(target, i)); }
+        public void BeginInit() { }
+        public void EndInit() { }
     }
 }
 
