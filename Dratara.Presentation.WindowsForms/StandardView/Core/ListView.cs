@@ -95,8 +95,9 @@ namespace Dratara.Presentation.WindowsForms.StandardView.Core
             gridView.RowCellClick += (s, e) => OnGridViewRowCellClick(s, e);
             gridView.CustomDrawCell += (s, e) => OnGridViewCustomDrawCell(s, e);
             gridView.RowCellStyle += (s, e) => OnGridViewRowCellStyle(s, e);
-            gridView.CustomUnboundColumnData += (s, e) => OnGridViewCustomUnboundColumnData(s, e);
+            gridView.CustomUnboundColumnData += GridViewCustomUnboundColumnData;
             gridView.CustomColumnDisplayText += (s, e) => OnGridViewCustomColumnDisplayText(s, e);
+            gridView.CustomDrawGroupRow += (s, e) => OnGridViewCustomDrawGroupRow(s, e);
             gridControl.MouseUp += GridControlMouseUp;
             toolTipController.GetActiveObjectInfo += (s, e) => OnToolTipControllerGetActiveObjectInfo(s, e);
 
@@ -187,6 +188,32 @@ namespace Dratara.Presentation.WindowsForms.StandardView.Core
         protected virtual void ClearGridColumns()
         {
             gridView.Columns.Clear();
+        }
+
+        /// <summary>Raised when a view has built its grid's columns itself.</summary>
+        public event EventHandler InitGridColumnsCompleted;
+
+        /// <summary>Tells that the view has built its columns (they are not built again when rows come).</summary>
+        protected void InvokeOnInitGridColumnsCompleted()
+        {
+            _columnsInitialized = true;
+            InitGridColumnsCompleted?.Invoke(this, EventArgs.Empty);
+        }
+
+        /// <summary>Whether more than one row can be selected at a time.</summary>
+        protected void EnableMultiSelect(bool enable)
+        {
+            gridView.OptionsSelection.MultiSelect = enable;
+        }
+
+        /// <summary>Loads the images the view's grid shows; the standard list has none of its own.</summary>
+        protected virtual void InitViewImages()
+        {
+        }
+
+        /// <summary>Loads the images of the view's own toolbar items; the standard items carry none.</summary>
+        protected virtual void LoadToolbarItemsImages()
+        {
         }
 
         /// <summary>Builds the columns again (after their captions changed).</summary>
@@ -326,11 +353,27 @@ namespace Dratara.Presentation.WindowsForms.StandardView.Core
             return gridView.FocusedRowHandle == GridControl.AutoFilterRowHandle;
         }
 
+        /// <summary>Hides the list's toolbar.</summary>
+        protected void HideToolbar()
+        {
+            ListControlToolbar.Visible = false;
+        }
+
+        /// <summary>The grid's unbound-column data handler (a view may unhook it from its grid).</summary>
+        protected void GridViewCustomUnboundColumnData(object sender, CustomColumnDataEventArgs e)
+        {
+            OnGridViewCustomUnboundColumnData(sender, e);
+        }
+
         protected virtual void OnGridViewCustomUnboundColumnData(object sender, CustomColumnDataEventArgs e)
         {
         }
 
         protected virtual void OnGridViewCustomColumnDisplayText(object sender, CustomColumnDisplayTextEventArgs e)
+        {
+        }
+
+        protected virtual void OnGridViewCustomDrawGroupRow(object sender, RowObjectCustomDrawEventArgs e)
         {
         }
 
