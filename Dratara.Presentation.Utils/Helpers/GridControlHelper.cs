@@ -34,5 +34,21 @@ namespace Dratara.Presentation.Utils.Helpers
             }
             return column;
         }
+
+        /// <summary>
+        /// A visible column of the field name at its place (index), of the given width when positive and caption; visible
+        /// says whether the grid's column chooser offers it; imageIndex (-1 or null: none) is its header's picture, which the
+        /// grid here does not draw.
+        /// </summary>
+        public static GridColumn CreateColumn(string name, int index, bool visible, int width, string caption, int? imageIndex)
+        {
+            var column = CreateColumn(name, index, caption: caption);
+            column.OptionsColumn.ShowInCustomizationForm = visible;
+            if (width > 0)
+            {
+                column.Width = width;
+            }
+            return column;
+        }
     }
 }
