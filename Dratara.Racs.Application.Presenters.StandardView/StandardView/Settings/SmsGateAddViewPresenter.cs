@@ -35,7 +35,7 @@ namespace Dratara.Racs.Application.Presenters.StandardView
                 Name = DialogView.ObjectName,
                 Provider = DialogView.Provider,
                 Description = DialogView.Description,
-                Parameters = DialogView.GateParameters.Cast<object>().ToList()
+                Parameters = DialogView.GateParameters.ToList()
             };
         }
 

@@ -53,7 +53,7 @@ namespace Dratara.Racs.Application.Presenters.StandardView
             entity.Name = DialogView.ObjectName;
             entity.Provider = DialogView.Provider;
             entity.Description = DialogView.Description;
-            entity.Parameters = DialogView.GateParameters.Cast<object>().ToList();
+            entity.Parameters = DialogView.GateParameters.ToList();
         }
 
         protected override void UpdateEntity(SmsGate original, SmsGate modified, bool clientWins)

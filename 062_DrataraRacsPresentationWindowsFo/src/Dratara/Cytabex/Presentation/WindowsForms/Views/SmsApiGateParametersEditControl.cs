@@ -6,6 +6,7 @@ using Dratara.Infrastructure.Utils.Extensions;
 using Dratara.Presentation.WindowsForms.Core.ServicesCache;
 using Dratara.Cytabex.Domain.MainModule.Entities;
 using Dratara.Cytabex.Presentation.WindowsForms.Properties;
+using SmsGateParameter = Dratara.Racs.Domain.MainModule.Entities.SmsGateParameter;
 
 namespace Dratara.Cytabex.Presentation.WindowsForms.Views {
 
