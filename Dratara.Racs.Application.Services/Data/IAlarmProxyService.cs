@@ -24,6 +24,16 @@ namespace Dratara.Racs.Application.Services.Data
         IList<Alarm> GetObjectAlarms(short objectType, int objectId, DateTime? from, DateTime? to);
 
         /// <summary>
+        /// Every alarm.
+        /// </summary>
+        IList<Alarm> GetAll();
+
+        /// <summary>
+        /// The alarm, or null when it is gone.
+        /// </summary>
+        Alarm GetById(int id);
+
+        /// <summary>
         /// Marks the alarm confirmed by the operator now and returns it as stored.
         /// </summary>
         Alarm ConfirmAlarm(int alarmId, Operator confirmedBy);
