@@ -34,6 +34,15 @@ namespace Dratara.Presentation.WindowsForms.StandardView.Core
             btnHelp.Visibility = BarItemVisibility.Never;
         }
 
+        /// <summary>
+        /// Adds a button as <see cref="BaseToolbar.AddBarButton(string, string, int, System.Drawing.Image, bool, BarItemLinkAlignment, bool)"/>
+        /// does, for the list views that name its image and alignment so.
+        /// </summary>
+        public BarButtonItem AddBarButton(string name, string caption, int groupIndex, System.Drawing.Image image, bool beginGroup = false, BarItemLinkAlignment alignment = BarItemLinkAlignment.Default)
+        {
+            return AddBarButton(name, caption, groupIndex, imageSource: image, beginGroup: beginGroup, barItemLinkAlignment: alignment);
+        }
+
         public string ReportButtonCaption
         {
             get { return btnReport.Caption; }
