@@ -24,7 +24,7 @@ namespace Dratara.Racs.Presentation.WindowsForms.Views
     /// steps as the credential list: GetSelectedRowsIds records rows, then RemoveSelectedRow drops
     /// them.
     /// </summary>
-    public class AccessZoneEntryAccessPointAssignedListView : AssignedListView, IAccessZoneEntryAccessPointAssignedListView
+    public partial class AccessZoneEntryAccessPointAssignedListView : AssignedListView, IAccessZoneEntryAccessPointAssignedListView
     {
         #region instance fields
 
