@@ -109,11 +109,11 @@ namespace Dratara.Racs.Presentation.WindowsForms.Views
         private void CreateShowOccupancyCommand()
         {
             _toolbarItemShowOccupancy = ListControlToolbar.AddBarButton("_toolbarItemShowOccupancy", "Show Occupancy", 5, null);
-            _toolbarItemShowOccupancy.SetSvgImage("access_zone_occupancy");
+            BarItemImageSetterExtension.SetSvgImage(_toolbarItemShowOccupancy, "access_zone_occupancy");
             _toolbarItemShowOccupancy.ItemClick += BtnShowOccupancyItemClick;
 
             _popupMenuItemShowOccupancy = popupMenuGridGroup.AddBarItem(barManagerAz, "_popupMenuItemShowOccupancy", "ShowOccupancy", 0);
-            _popupMenuItemShowOccupancy.SetSvgImage("access_zone_occupancy");
+            BarItemImageSetterExtension.SetSvgImage(_popupMenuItemShowOccupancy, "access_zone_occupancy");
             _popupMenuItemShowOccupancy.ItemClick += BtnShowOccupancyItemClick;
         }
 

@@ -18,6 +18,12 @@ namespace Dratara.Presentation.Utils.Helpers
             return CreateItemLookUpEdit(displayMember, valueMember);
         }
 
+        /// <summary>A look-up as above whose list opens and closes on a click (the editor's own behaviour here).</summary>
+        public static RepositoryItemLookUpEdit CreateItemLookUpEdit(string displayMember, string valueMember, LookUpEditImmediatePopup immediatePopup)
+        {
+            return CreateItemLookUpEdit(displayMember, valueMember);
+        }
+
         /// <summary>
         /// A look-up showing displayMember for the valueMember in the cell; the list, filled
         /// later through DataSource, is sorted by the column at order when order is not negative.

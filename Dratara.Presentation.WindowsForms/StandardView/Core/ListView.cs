@@ -93,6 +93,7 @@ namespace Dratara.Presentation.WindowsForms.StandardView.Core
             gridView.SelectionChanged += (s, e) => OnGridSelectionChanged();
             gridView.DoubleClick += GridViewDoubleClick;
             gridView.RowCellClick += (s, e) => OnGridViewRowCellClick(s, e);
+            gridView.RowClick += (s, e) => GridViewRowClick(s, e);
             gridView.CustomDrawCell += (s, e) => OnGridViewCustomDrawCell(s, e);
             gridView.RowCellStyle += (s, e) => OnGridViewRowCellStyle(s, e);
             gridView.CustomUnboundColumnData += GridViewCustomUnboundColumnData;
@@ -337,6 +338,11 @@ namespace Dratara.Presentation.WindowsForms.StandardView.Core
             SelectedLinkObjectId = Convert.ToInt32(id);
             SelectedLinkObjectName = Convert.ToString(GetPropertyValue(row, linkObject.PropertyName));
             OnExecuteLinkCommand();
+        }
+
+        /// <summary>A click on a row (a group row too); the base view does nothing with it.</summary>
+        protected virtual void GridViewRowClick(object sender, RowClickEventArgs e)
+        {
         }
 
         protected virtual void OnGridViewCustomDrawCell(object sender, RowCellCustomDrawEventArgs e)
