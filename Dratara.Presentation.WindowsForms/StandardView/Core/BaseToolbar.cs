@@ -31,11 +31,11 @@ namespace Dratara.Presentation.WindowsForms.StandardView.Core
         /// Adds a button at its group index (after the items of the same or a lower index). A view has no toolbar of
         /// actions beside this one, so isVisibleInActionsToolbars changes nothing.
         /// </summary>
-        public BarButtonItem AddBarButton(string name, string caption, int groupIndex, Image image = null, bool beginGroup = false, BarItemLinkAlignment alignment = BarItemLinkAlignment.Default,
+        public BarButtonItem AddBarButton(string name, string caption, int groupIndex, Image imageSource = null, bool beginGroup = false, BarItemLinkAlignment barItemLinkAlignment = BarItemLinkAlignment.Default,
             bool isVisibleInActionsToolbars = false)
         {
-            var item = new BarButtonItem(BarManager, caption) { Name = name, Alignment = alignment };
-            item.ImageOptions.Image = image;
+            var item = new BarButtonItem(BarManager, caption) { Name = name, Alignment = barItemLinkAlignment };
+            item.ImageOptions.Image = imageSource;
             AddLink(item, groupIndex, beginGroup);
             return item;
         }
