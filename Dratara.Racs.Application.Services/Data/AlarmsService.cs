@@ -39,7 +39,14 @@ namespace Dratara.Racs.Application.Services.Data
 
         public Alarm CancelAlarm(int alarmId)
         {
-            return Change(alarmId, alarm => alarm.Canceled = alarm.Canceled || alarm.CanBeCancelled);
+            return Change(alarmId, alarm =>
+            {
+                if (!alarm.Canceled && alarm.CanBeCancelled)
+                {
+                    alarm.Canceled = true;
+                    alarm.CanceledDate = DateTime.Now;
+                }
+            });
         }
 
         private Alarm Change(int alarmId, Action<Alarm> change)
