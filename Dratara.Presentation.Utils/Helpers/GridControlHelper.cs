@@ -1,4 +1,5 @@
 using DevExpress.Data;
+using DevExpress.Utils;
 using DevExpress.XtraGrid.Columns;
 
 namespace Dratara.Presentation.Utils.Helpers
@@ -31,6 +32,34 @@ namespace Dratara.Presentation.Utils.Helpers
             {
                 column.MaxWidth = maxWidth;
                 column.Width = maxWidth;
+            }
+            return column;
+        }
+
+        /// <summary>
+        /// A visible column of the field name at its place (index), of the given width when positive and caption; visible
+        /// says whether the grid's column chooser offers it; imageIndex (-1 or null: none) is its header's picture, which the
+        /// grid here does not draw.
+        /// </summary>
+        public static GridColumn CreateColumn(string name, int index, bool visible, int width, string caption, int? imageIndex)
+        {
+            var column = CreateColumn(name, index, caption: caption);
+            column.OptionsColumn.ShowInCustomizationForm = visible;
+            if (width > 0)
+            {
+                column.Width = width;
+            }
+            return column;
+        }
+
+        /// <summary>A column as above whose zero values show as empty when observeNullables is Zero.</summary>
+        public static GridColumn CreateColumn(string fieldName, int order, bool isSortColumn, ObserveNullables observeNullables)
+        {
+            var column = CreateColumn(fieldName, order, isSortColumn);
+            if (observeNullables == ObserveNullables.Zero)
+            {
+                column.DisplayFormat.FormatType = FormatType.Numeric;
+                column.DisplayFormat.FormatString = "#";
             }
             return column;
         }
