@@ -93,6 +93,7 @@ namespace Dratara.Presentation.WindowsForms.StandardView.Core
             gridView.SelectionChanged += (s, e) => OnGridSelectionChanged();
             gridView.DoubleClick += GridViewDoubleClick;
             gridView.RowCellClick += (s, e) => OnGridViewRowCellClick(s, e);
+            gridView.RowClick += (s, e) => GridViewRowClick(s, e);
             gridView.CustomDrawCell += (s, e) => OnGridViewCustomDrawCell(s, e);
             gridView.RowCellStyle += (s, e) => OnGridViewRowCellStyle(s, e);
             gridView.CustomUnboundColumnData += GridViewCustomUnboundColumnData;
@@ -173,6 +174,26 @@ namespace Dratara.Presentation.WindowsForms.StandardView.Core
         public GridColumn GetColumnByFieldName(string fieldName)
         {
             return gridView.Columns.ColumnByFieldName(fieldName);
+        }
+
+        /// <summary>Hides the column of a field, where the grid has one.</summary>
+        protected void HideGridColumn(string fieldName)
+        {
+            var column = GetColumnByFieldName(fieldName);
+            if (column != null)
+            {
+                column.Visible = false;
+            }
+        }
+
+        /// <summary>Shows the column of a field, where the grid has one.</summary>
+        protected void ShowGridColumn(string fieldName)
+        {
+            var column = GetColumnByFieldName(fieldName);
+            if (column != null)
+            {
+                column.Visible = true;
+            }
         }
 
         /// <summary>Builds the grid's columns (the notification column stands first).</summary>
@@ -337,6 +358,11 @@ namespace Dratara.Presentation.WindowsForms.StandardView.Core
             SelectedLinkObjectId = Convert.ToInt32(id);
             SelectedLinkObjectName = Convert.ToString(GetPropertyValue(row, linkObject.PropertyName));
             OnExecuteLinkCommand();
+        }
+
+        /// <summary>A click on a row (a group row too); the base view does nothing with it.</summary>
+        protected virtual void GridViewRowClick(object sender, RowClickEventArgs e)
+        {
         }
 
         protected virtual void OnGridViewCustomDrawCell(object sender, RowCellCustomDrawEventArgs e)
