@@ -7,7 +7,7 @@ namespace Dratara.Infrastructure.Utils.Helpers
         /// <summary>
         /// The date part of <paramref name="date"/> joined with the time of day of <paramref name="time"/>.
         /// </summary>
-        public static DateTime MargeDateAndTime(DateTime date, DateTime time)
+        public static DateTime MargeDateAndTime(this DateTime date, DateTime time)
         {
             return date.Date + time.TimeOfDay;
         }
