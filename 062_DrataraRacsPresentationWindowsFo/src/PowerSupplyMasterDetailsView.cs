@@ -368,7 +368,7 @@ namespace Dratara.Racs.Presentation.WindowsForms.Views
             this.PowerSupplyOutputListView = new Dratara.Racs.Presentation.WindowsForms.Views.PowerSupplyOutputListView();
             this.PowerSupplyInputListView = new Dratara.Racs.Presentation.WindowsForms.Views.PowerSupplyInputListView();
             this.PowerSupplyDetailsControl = new Dratara.Racs.Presentation.WindowsForms.Views.PowerSupplyDetailsView();
-            this.PowerSupplyListControl = new Dratara.Racs.Presentation.WindowsForms.Views.PowerSupplyListView();
+            this.PowerSupplyListControl = new PowerSupplyListView();
             this.layoutControlGroup1 = new DevExpress.XtraLayout.LayoutControlGroup();
             this.layoutControlGroup2 = new DevExpress.XtraLayout.LayoutControlGroup();
             this.layoutControlItem1 = new DevExpress.XtraLayout.LayoutControlItem();

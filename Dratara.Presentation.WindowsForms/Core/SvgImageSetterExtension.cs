@@ -36,6 +36,11 @@ namespace Dratara.Presentation.Utils.Extensions
             item.ImageOptions.SvgImage = ViewServicesCache.SystemImageService.GetSvgSystemObjectImage(objectCode, commandCode);
         }
 
+        public static void SetSvgImage(this BarItem item, short objectCode)
+        {
+            item.ImageOptions.SvgImage = ViewServicesCache.SystemImageService.GetSvgSystemObjectImage(objectCode);
+        }
+
         public static void SetSvgImage(this BarItem item, short objectCode, short commandCode)
         {
             item.ImageOptions.SvgImage = ViewServicesCache.SystemImageService.GetSvgSystemObjectImage(objectCode, commandCode);

@@ -12,6 +12,16 @@ namespace Dratara.Racs.Domain.MainModule.Entities
         public int? DeviceObjectID { get; set; }
 
         /// <summary>
+        /// The row's state in a list (4: deleted by another user).
+        /// </summary>
+        public byte State { get; set; }
+
+        /// <summary>
+        /// The ID a list hands out when no power supply is focused.
+        /// </summary>
+        public static int INVALID_ID { get; set; }
+
+        /// <summary>
         /// A copy of this object whose own values can change without touching the original.
         /// </summary>
         public PowerSupply Clone()

@@ -6,7 +6,6 @@ using DevExpress.XtraGrid.Views.Base;
 using DevExpress.XtraGrid.Views.Grid;
 using Dratara.Application.Commands;
 using Dratara.Domain.Core;
-using Dratara.Presentation.Components.Helpers;
 using Dratara.Presentation.Utils.Extensions;
 using Dratara.Presentation.Utils.Helpers;
 using Dratara.Presentation.WindowsForms.Core;
@@ -15,6 +14,10 @@ using Dratara.Cytabex.Application.Services.Colors;
 using Dratara.Cytabex.Application.Views.StandardView;
 using Dratara.Cytabex.Domain.MainModule.Collections;
 using Dratara.Cytabex.Domain.MainModule.Entities;
+using Dratara.Racs.Application.Services.Colors;
+using Dratara.Racs.Application.Views.StandardView;
+using PowerSupply = Dratara.Racs.Domain.MainModule.Entities.PowerSupply;
+using PowerSupplyCollection = Dratara.Racs.Domain.MainModule.Collections.PowerSupplyCollection;
 
 namespace Dratara.Cytabex.Presentation.WindowsForms.Views
 {
