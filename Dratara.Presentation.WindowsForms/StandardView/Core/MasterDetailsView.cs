@@ -86,7 +86,7 @@ namespace Dratara.Presentation.WindowsForms.StandardView.Core
         }
 
         /// <summary>Selects the tab that shows the child view of that type.</summary>
-        public void SetCurrentChildView(Type childViewToShowType)
+        public virtual void SetCurrentChildView(Type childViewToShowType)
         {
             var tabs = TabGroup;
             var control = GetChildView(childViewToShowType) as Control;
@@ -105,7 +105,7 @@ namespace Dratara.Presentation.WindowsForms.StandardView.Core
         }
 
         /// <summary>Focuses the row of the object with that identifier in the grid of the current tab.</summary>
-        public void SelectCurrentChildViewObject(int objectId)
+        public virtual void SelectCurrentChildViewObject(int objectId)
         {
             if (!(CurrentTabDetailsView is Control view))
             {

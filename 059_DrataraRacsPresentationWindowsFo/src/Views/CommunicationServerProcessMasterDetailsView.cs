@@ -1,0 +1,28 @@
+using Dratara.Presentation.WindowsForms.Common;
+using Dratara.Racs.Application.Views.StandardView.Common;
+using Dratara.Racs.Presentation.WindowsForms.Common.Views;
+
+namespace Dratara.Racs.Presentation.WindowsForms.Views
+{
+    /// <summary>
+    /// A communication server's processes: their list above the focused one's details and its log. The details stay
+    /// empty: the process details view (CommunicationServerProcessDetailsView) is left out, its parameter editors
+    /// stand nowhere.
+    /// </summary>
+    public class CommunicationServerProcessMasterDetailsView : ComposedMasterDetailsView, ICommunicationServerProcessMasterDetailsView
+    {
+        public CommunicationServerProcessMasterDetailsView()
+            : base(new CommunicationServerProcessListView(), new TextDetailsView(), new CommunicationServerProcessLogListView())
+        {
+        }
+
+        public new ICommunicationServerProcessMasterDetailsViewEvents EventsHandler
+        {
+            get => base.EventsHandler as ICommunicationServerProcessMasterDetailsViewEvents;
+            set => base.EventsHandler = value;
+        }
+
+        /// <summary>Sets the caption of the process log tab.</summary>
+        public string TabProcessLogsText { set => TabGroup.TabPages[1].Text = value; }
+    }
+}
