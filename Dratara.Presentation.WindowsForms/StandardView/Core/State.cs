@@ -7,5 +7,8 @@ namespace Dratara.Presentation.WindowsForms.StandardView.Core
     public static class State
     {
         public const byte Deleted = 4;
+
+        /// <summary>The state of a row whose object another user changed or deleted (the access point's door list).</summary>
+        public const byte ModifiedByAnotherUser = 4;
     }
 }
