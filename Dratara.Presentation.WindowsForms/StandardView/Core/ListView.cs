@@ -170,6 +170,27 @@ namespace Dratara.Presentation.WindowsForms.StandardView.Core
             return gridView.GetSelectedRows();
         }
 
+        /// <summary>Focuses the row of the object with that identifier, where the grid shows it.</summary>
+        public void SetFocusedRow(int objectId)
+        {
+            for (var handle = 0; handle < gridView.DataRowCount; handle++)
+            {
+                var row = gridView.GetRow(handle);
+                var id = row?.GetType().GetProperty("ID")?.GetValue(row, null);
+                if (id != null && Convert.ToInt32(id) == objectId)
+                {
+                    gridView.FocusedRowHandle = handle;
+                    return;
+                }
+            }
+        }
+
+        /// <summary>Gives the grid the input focus.</summary>
+        public void FocusGrid()
+        {
+            gridControl.Focus();
+        }
+
         public GridColumn GetColumnByFieldName(string fieldName)
         {
             return gridView.Columns.ColumnByFieldName(fieldName);

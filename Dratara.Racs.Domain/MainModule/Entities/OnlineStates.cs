@@ -11,5 +11,6 @@ namespace Dratara.Racs.Domain.MainModule.Entities
         OnLine,
         Connecting,
         Successful,
+        Unknown,
     }
 }

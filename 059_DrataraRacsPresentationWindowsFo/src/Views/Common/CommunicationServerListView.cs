@@ -25,6 +25,8 @@ using Dratara.Presentation.Utils.Helpers;
 using Dratara.Presentation.WindowsForms.Core;
 using Dratara.Presentation.WindowsForms.StandardView.Core;
 using Dratara.Racs.Application.Views.StandardView.Common;
+using OnlineStates = Dratara.Racs.Domain.MainModule.Entities.OnlineStates;
+using Schedule = Dratara.Racs.Domain.MainModule.Entities.Schedule;
 using Dratara.Racs.Domain.MainModule.Enumerations;
 using Dratara.Racs.Presentation.WindowsForms.Common.Properties;
 using Dratara.Racs.Presentation.WindowsForms.Common.Views;
@@ -317,7 +319,7 @@ namespace Dratara.Racs.Presentation.WindowsForms.Views.Common
         public override void ShowSelectedRowInfoDeletedByAnotherUser()
         {
             if (FocusedRow is CommunicationServer communicationServer)
-                communicationServer.State = (byte)Dratara.Domain.Core.Enumerations.EntityState.DeletedByAnotherUser;
+                communicationServer.State = (byte)Dratara.Racs.Domain.MainModule.Entities.EntityState.DeletedByAnotherUser;
 
             // Rebinds all rows so the changed State is repainted. This also runs when no server
             // row is focused, in which case nothing is marked.
@@ -347,7 +349,7 @@ namespace Dratara.Racs.Presentation.WindowsForms.Views.Common
                         // A null State becomes -1, which never matches, so no tooltip appears. A
                         // value that doesn't parse as sbyte throws, is swallowed by the empty
                         // catch, and also leaves no tooltip.
-                        if (sbyte.Parse((gridView.GetRowCellValue(CalcHitInfo.RowHandle, "State") ?? (object)-1).ToString())  == (sbyte)Dratara.Domain.Core.Enumerations.EntityState.DeletedByAnotherUser)
+                        if (sbyte.Parse((gridView.GetRowCellValue(CalcHitInfo.RowHandle, "State") ?? (object)-1).ToString())  == (sbyte)Dratara.Racs.Domain.MainModule.Entities.EntityState.DeletedByAnotherUser)
                         {
                             toolTipControlInfo = new ToolTipControlInfo(new CellToolTipInfo(CalcHitInfo.RowHandle, CalcHitInfo.Column,"cell"), ToolTipObjectDeletedText);
                             // The tooltip controller is shared by all cells. Every branch sets
