@@ -17,6 +17,7 @@ using DevExpress.XtraGrid.Columns;
 using Dratara.Domain.Core.Entities;
 using Dratara.Racs.Domain.MainModule.Collections;
 using Dratara.Racs.Presentation.WindowsForms.Views;
+using Dratara.Racs.Application.Views.StandardView;
 
 namespace Dratara.Racs.Presentation.WindowsForms.Views
 {

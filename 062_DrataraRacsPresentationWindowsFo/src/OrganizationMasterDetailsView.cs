@@ -1,6 +1,7 @@
 using DevExpress.XtraLayout;
 using Dratara.Application.Views.Core;
 using Dratara.Application.Views.StandardView.Core;
+using Dratara.Presentation.WindowsForms.StandardView.Core;
 using Dratara.Racs.Application.Views.StandardView;
 using Dratara.Racs.Domain.MainModule;
 using System;
