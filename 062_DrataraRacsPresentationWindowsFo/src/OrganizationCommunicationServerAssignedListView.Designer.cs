@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
+using Dratara.Presentation.Utils.Extensions;
 
 namespace Dratara.Racs.Presentation.WindowsForms.Views
 {

@@ -171,7 +171,7 @@ namespace Dratara.Racs.Presentation.WindowsForms.Views
         /// </summary>
         public override void ShowSelectedRowInfoDeletedByAnotherUser()
         {
-            (this.FocusedRow as OrganizationFireProtectionSystemVirtualTerminal).State  = Dratara.Domain.Core.Entities.EntityState.DeletedByAnotherUser;
+            (this.FocusedRow as OrganizationFireProtectionSystemVirtualTerminal).State  = Dratara.Racs.Domain.MainModule.Entities.EntityState.DeletedByAnotherUser;
             _organizationFireProtectionSystemVirtualTerminalCollection.ResetBindings();
         }
 

@@ -16,7 +16,11 @@ namespace Dratara.Racs.Domain.MainModule.Entities
 
         public byte State { get; set; }
 
-        public static object States { get; set; }
+        /// <summary>The values of <see cref="State"/> that list views set.</summary>
+        public static class States
+        {
+            public const byte InformationDeletedByAnotherUser = 4;
+        }
 
         /// <summary>
         /// A copy of this object whose own values can change without touching the original.
