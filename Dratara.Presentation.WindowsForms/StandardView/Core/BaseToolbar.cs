@@ -40,6 +40,12 @@ namespace Dratara.Presentation.WindowsForms.StandardView.Core
             return item;
         }
 
+        /// <summary>A button after the others of the first group.</summary>
+        public BarButtonItem AddBarButton(string name, string caption)
+        {
+            return AddBarButton(name, caption, 1);
+        }
+
         /// <summary>A button as above whose image source is an image or a vector image (the callers that name it so).</summary>
         public BarButtonItem AddBarButton(string name, string caption, int groupIndex, object imageSource, bool beginGroup = false, BarItemLinkAlignment barItemLinkAlignment = BarItemLinkAlignment.Default)
         {

@@ -574,6 +574,12 @@ namespace Dratara.Presentation.WindowsForms.StandardView.Core
             return item;
         }
 
+        /// <summary>A popup menu item after the others of the first group.</summary>
+        public BarButtonItem AddBarItemToPopUpMenu(string name, string caption)
+        {
+            return AddBarItemToPopUpMenu(name, caption, 1);
+        }
+
         public BarButtonItem AddBarItemWithSvgImageToPopUpMenu(string name, string caption, int groupIndex, SvgImage svgImage, bool beginGroup = false)
         {
             var item = AddBarItemToPopUpMenu(name, caption, groupIndex, null, beginGroup);
@@ -808,6 +814,9 @@ namespace Dratara.Presentation.WindowsForms.StandardView.Core
         protected virtual void OnViewLoaded()
         {
         }
+
+        /// <summary>The row identifier GetSelectedRowId gives when no row is focused.</summary>
+        protected const object NULL_ROW_ID = null;
 
         #region IListView
 

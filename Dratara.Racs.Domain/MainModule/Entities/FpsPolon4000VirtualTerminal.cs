@@ -2,7 +2,7 @@ using Dratara.Domain.Core;
 
 namespace Dratara.Racs.Domain.MainModule.Entities
 {
-    public class FpsPolon4000VirtualTerminal : NamedEntityBase
+    public class FpsPolon4000VirtualTerminal : FireProtectionSystemVirtualTerminal
     {
         public string ConfigurationFilePath { get; set; }
 
@@ -10,6 +10,5 @@ namespace Dratara.Racs.Domain.MainModule.Entities
 
         public string SerialPortName { get; set; }
 
-        public VirtualController VirtualController { get; set; }
     }
 }

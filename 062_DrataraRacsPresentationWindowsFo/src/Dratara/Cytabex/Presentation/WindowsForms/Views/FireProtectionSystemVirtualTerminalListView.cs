@@ -11,8 +11,8 @@ using Dratara.Infrastructure.Utils.Extensions;
 using Dratara.Presentation.Utils.Extensions;
 using Dratara.Presentation.Utils.Helpers;
 using Dratara.Presentation.WindowsForms.StandardView.Core;
-using Dratara.Cytabex.Application.Views.StandardView;
-using Dratara.Cytabex.Domain.MainModule.Entities;
+using Dratara.Racs.Application.Views.StandardView;
+using Dratara.Racs.Domain.MainModule.Entities;
 
 namespace Dratara.Cytabex.Presentation.WindowsForms.Views;
 
