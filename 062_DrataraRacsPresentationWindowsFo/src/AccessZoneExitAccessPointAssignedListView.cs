@@ -25,7 +25,7 @@ namespace Dratara.Racs.Presentation.WindowsForms.Views
 {
     #region PresenterBinding
     // Lists the exit access points of a zone and offers assign and remove actions.
-    [PresenterBinding(typeof(AccessZoneExitAccessPointAssignedListPresenter))]
+    [PresenterBinding(typeof(Dratara.Racs.Application.Presenters.StandardView.AccessZoneExitAccessPointAssignedListViewPresenter))]
     #endregion
     public class AccessZoneExitAccessPointAssignedListView : AssignedListView, IAccessZoneExitAccessPointAssignedListView
     {

@@ -116,6 +116,12 @@ namespace Dratara.Presentation.Utils.Extensions
             return column;
         }
 
+        /// <summary>As above, the object's code given as linkMinWidth and the row's id property as foreignPropertyName.</summary>
+        public static GridColumn Link(this GridColumn column, int linkMinWidth, string propertyName, string foreignPropertyName)
+        {
+            return Link(column, (short)linkMinWidth, propertyName, foreignPropertyName);
+        }
+
         /// <summary>The column's cells link, the way linkType gives, to the object whose id the row holds in propertyId.</summary>
         public static GridColumn Link(this GridColumn column, GridColumnLinkType linkType, string propertyName, string propertyId)
         {

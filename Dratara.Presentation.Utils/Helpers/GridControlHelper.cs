@@ -11,17 +11,17 @@ namespace Dratara.Presentation.Utils.Helpers
     public static class GridControlHelper
     {
         /// <summary>
-        /// A visible column of the field at its place (order), or at visibleIndex when that is set;
+        /// A visible column of the field at its place (order), or at visibleIndex (colVisibleIndex) when that is set;
         /// a sort column sorts ascending; a positive maxWidth caps its width; a column made invisible is hidden.
         /// </summary>
-        public static GridColumn CreateColumn(string fieldName, int order = 0, bool isSortColumn = false, int maxWidth = 0, string caption = "", int visibleIndex = -1, bool isVisible = true)
+        public static GridColumn CreateColumn(string fieldName, int order = 0, bool isSortColumn = false, int maxWidth = 0, string caption = "", int visibleIndex = -1, bool isVisible = true, int colVisibleIndex = -1)
         {
             var column = new GridColumn
             {
                 Name = "column" + fieldName,
                 FieldName = fieldName,
                 Caption = caption,
-                VisibleIndex = visibleIndex >= 0 ? visibleIndex : order,
+                VisibleIndex = colVisibleIndex >= 0 ? colVisibleIndex : visibleIndex >= 0 ? visibleIndex : order,
                 Visible = isVisible
             };
             if (isSortColumn)

@@ -26,9 +26,10 @@ namespace Dratara.Presentation.Utils.Helpers
 
         /// <summary>
         /// A look-up showing displayMember for the valueMember in the cell; the list, filled
-        /// later through DataSource, is sorted by the column at order when order is not negative.
+        /// later through DataSource, is sorted by the column at order when order is not negative; a headerCount of 0
+        /// shows the list without its column headers.
         /// </summary>
-        public static RepositoryItemLookUpEdit CreateItemLookUpEdit(string displayMember, string valueMember, int order = -1)
+        public static RepositoryItemLookUpEdit CreateItemLookUpEdit(string displayMember, string valueMember, int order = -1, int headerCount = -1)
         {
             var item = new RepositoryItemLookUpEdit
             {
@@ -39,6 +40,10 @@ namespace Dratara.Presentation.Utils.Helpers
             if (order >= 0)
             {
                 item.SortColumnIndex = order;
+            }
+            if (headerCount == 0)
+            {
+                item.ShowHeader = false;
             }
             return item;
         }

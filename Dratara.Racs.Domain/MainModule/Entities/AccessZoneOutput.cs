@@ -17,6 +17,23 @@ namespace Dratara.Racs.Domain.MainModule.Entities
         public byte State { get; set; }
 
         /// <summary>
+        /// The output's settings as the zone's output list shows them (texts the presenter may set; empty otherwise).
+        /// </summary>
+        public string PriorityDisplay { get; set; }
+
+        public string TriggeringModeDisplay { get; set; }
+
+        public string OutputTimerDisplay { get; set; }
+
+        public string OutputTimerTimeUnitDisplay { get; set; }
+
+        public string SwitchingFrequencyDisplay { get; set; }
+
+        public string PatternDisplay { get; set; }
+
+        public string NumberOfCyclesDisplay { get; set; }
+
+        /// <summary>
         /// A copy of this object whose own values can change without touching the original.
         /// </summary>
         public AccessZoneOutput Clone()

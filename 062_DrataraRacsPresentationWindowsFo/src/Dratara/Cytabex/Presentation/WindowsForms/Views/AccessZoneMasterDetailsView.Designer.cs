@@ -3,7 +3,8 @@ using DevExpress.XtraGrid;
 using DevExpress.XtraGrid.Columns;
 using DevExpress.XtraGrid.Views.Grid;
 using DevExpress.XtraLayout;
-using Dratara.Cytabex.Presentation.WindowsForms.Common;
+using Dratara.Racs.Presentation.WindowsForms.Common;
+using Dratara.Racs.Presentation.WindowsForms.Views;
 using System.Collections.Generic;
 
 namespace Dratara.Cytabex.Presentation.WindowsForms.Views
@@ -39,16 +40,16 @@ namespace Dratara.Cytabex.Presentation.WindowsForms.Views
             this.components = new System.ComponentModel.Container();
             System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(AccessZoneMasterDetailsView));
             this.layoutControl1 = new DevExpress.XtraLayout.LayoutControl();
-            this.accessZoneGroupLimitListView = new Dratara.Cytabex.Presentation.WindowsForms.Views.AccessZoneGroupLimitListView();
-            this.accessZoneInternalAccessPointAssignedListView = new Dratara.Cytabex.Presentation.WindowsForms.Views.AccessZoneInternalAccessPointAssignedListView();
-            this.accessZoneControlCommandListView1 = new Dratara.Cytabex.Presentation.WindowsForms.Views.AccessZoneControlCommandListView();
-            this.accessZoneFunctionKeyListView = new Dratara.Cytabex.Presentation.WindowsForms.Views.AccessZoneFunctionKeyListView();
-            this.accessZoneOutputListView = new Dratara.Cytabex.Presentation.WindowsForms.Views.AccessZoneOutputListView();
-            this.accessZoneInputListView = new Dratara.Cytabex.Presentation.WindowsForms.Views.AccessZoneInputListView();
-            this.accessZoneExitAccessPointAssignedListView = new Dratara.Cytabex.Presentation.WindowsForms.Views.AccessZoneExitAccessPointAssignedListView();
-            this.accessZoneEntryAccessPointAssignedListView = new Dratara.Cytabex.Presentation.WindowsForms.Views.AccessZoneEntryAccessPointAssignedListView();
-            this.accessZoneDetailsControl = new Dratara.Cytabex.Presentation.WindowsForms.Views.AccessZoneDetailsView();
-            this.accessZoneListControl = new Dratara.Cytabex.Presentation.WindowsForms.Views.AccessZoneListView();
+            this.accessZoneGroupLimitListView = new Dratara.Racs.Presentation.WindowsForms.Views.AccessZoneGroupLimitListView();
+            this.accessZoneInternalAccessPointAssignedListView = new Dratara.Racs.Presentation.WindowsForms.Views.AccessZoneInternalAccessPointAssignedListView();
+            this.accessZoneControlCommandListView1 = new Dratara.Racs.Presentation.WindowsForms.Views.AccessZoneControlCommandListView();
+            this.accessZoneFunctionKeyListView = new Dratara.Racs.Presentation.WindowsForms.Views.AccessZoneFunctionKeyListView();
+            this.accessZoneOutputListView = new Dratara.Racs.Presentation.WindowsForms.Views.AccessZoneOutputListView();
+            this.accessZoneInputListView = new Dratara.Racs.Presentation.WindowsForms.Views.AccessZoneInputListView();
+            this.accessZoneExitAccessPointAssignedListView = new Dratara.Racs.Presentation.WindowsForms.Views.AccessZoneExitAccessPointAssignedListView();
+            this.accessZoneEntryAccessPointAssignedListView = new Dratara.Racs.Presentation.WindowsForms.Views.AccessZoneEntryAccessPointAssignedListView();
+            this.accessZoneDetailsControl = new Dratara.Racs.Presentation.WindowsForms.Views.AccessZoneDetailsView();
+            this.accessZoneListControl = new Dratara.Racs.Presentation.WindowsForms.Views.AccessZoneListView();
             this.layoutControlGroup1 = new DevExpress.XtraLayout.LayoutControlGroup();
             this.layoutControlGroup2 = new DevExpress.XtraLayout.LayoutControlGroup();
             this.layoutControlItem1 = new DevExpress.XtraLayout.LayoutControlItem();

@@ -3,7 +3,7 @@ using DevExpress.XtraLayout.Utils;
 using Dratara.Application.Views.StandardView.Core;
 using Dratara.Presentation.WindowsForms.Core;
 using Dratara.Presentation.WindowsForms.StandardView.Core;
-using Dratara.Cytabex.Application.Views.StandardView;
+using Dratara.Racs.Application.Views.StandardView;
 using System;
 using System.Windows.Forms;
 
