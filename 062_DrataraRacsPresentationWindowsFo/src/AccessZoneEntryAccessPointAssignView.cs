@@ -16,7 +16,7 @@ namespace Dratara.Racs.Presentation.WindowsForms.Views
     #region PresenterBinding
     // Binds this dialog to AccessZoneEntryAccessPointAssignPresenter. The dialog lists access
     // points that the operator can pick as entry points of an access zone.
-    [PresenterBinding(typeof(AccessZoneEntryAccessPointAssignPresenter))]
+    [PresenterBinding(typeof(Dratara.Racs.Application.Presenters.StandardView.AccessZoneEntryAccessPointAssignViewPresenter))]
     #endregion
     public class AccessZoneEntryAccessPointAssignView : AssignView, IAccessZoneEntryAccessPointAssignView
     {

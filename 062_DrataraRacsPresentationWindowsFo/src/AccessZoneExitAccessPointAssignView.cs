@@ -16,7 +16,7 @@ namespace Dratara.Racs.Presentation.WindowsForms.Views
     #region PresenterBinding
     // Binds this dialog to AccessZoneExitAccessPointAssignPresenter. The dialog lists access
     // points that the operator can pick as exit points of an access zone.
-    [PresenterBinding(typeof(AccessZoneExitAccessPointAssignPresenter))]
+    [PresenterBinding(typeof(Dratara.Racs.Application.Presenters.StandardView.AccessZoneExitAccessPointAssignViewPresenter))]
     #endregion
     public class AccessZoneExitAccessPointAssignView : AssignView, IAccessZoneExitAccessPointAssignView
     {
