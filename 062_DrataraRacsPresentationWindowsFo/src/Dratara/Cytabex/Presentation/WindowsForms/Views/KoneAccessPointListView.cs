@@ -8,9 +8,9 @@ using Dratara.Domain.Core.Entities;
 using Dratara.Presentation.Utils.Extensions;
 using Dratara.Presentation.Utils.Helpers;
 using Dratara.Presentation.WindowsForms.StandardView.Core;
-using Dratara.Cytabex.Application.Views.StandardView.Common;
-using Dratara.Cytabex.Domain.MainModule.Collections;
-using Dratara.Cytabex.Domain.MainModule.Entities;
+using Dratara.Racs.Application.Views.StandardView.Common;
+using Dratara.Racs.Domain.MainModule.Collections;
+using Dratara.Racs.Domain.MainModule.Entities;
 using Dratara.Cytabex.Presentation.WindowsForms.Properties;
 using System;
 using System.Collections.Generic;
@@ -18,9 +18,9 @@ using System.ComponentModel;
 using System.Drawing;
 using System.Linq;
 
-namespace Dratara.Cytabex.Presentation.WindowsForms.Views
+namespace Dratara.Racs.Presentation.WindowsForms.Views
 {
-    public class KoneAccessPointListView : ListView, IKoneAccessPointListView
+    public class KoneAccessPointListView : ListView, IAccessPointListView
     {
         private const string ACCESS_CONTROLLER_COLUMN_FIELD_NAME = "AccessControllerName";
 
