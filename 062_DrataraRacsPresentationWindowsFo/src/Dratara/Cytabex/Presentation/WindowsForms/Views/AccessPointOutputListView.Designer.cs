@@ -1,4 +1,4 @@
-namespace Dratara.Cytabex.Presentation.WindowsForms.Views
+namespace Dratara.Racs.Presentation.WindowsForms.Views
 {
     using System;
     using System.Collections.Generic;
@@ -6,12 +6,12 @@ namespace Dratara.Cytabex.Presentation.WindowsForms.Views
     using System.Windows.Forms;
     using Dratara.Presentation.WindowsForms.StandardView.Core;
     using Dratara.Presentation.Utils.Extensions;
-    using Dratara.Cytabex.Domain.MainModule.Collections;
-    using Dratara.Cytabex.Domain.MainModule.Entities;
-    using Dratara.Cytabex.Application.Views.StandardView;
+    using Dratara.Racs.Domain.MainModule.Collections;
+    using Dratara.Racs.Domain.MainModule.Entities;
+    using Dratara.Racs.Application.Views.StandardView;
     using Dratara.Application.Views.StandardView.Core;
     using Dratara.Application.Commands;
-    using Dratara.Cytabex.Application.Services.Colors;
+    using Dratara.Racs.Application.Services.Colors;
     using Dratara.Presentation.Utils.Helpers;
     using DevExpress.XtraBars;
     using DevExpress.XtraGrid.Views.Base;
@@ -41,7 +41,7 @@ namespace Dratara.Cytabex.Presentation.WindowsForms.Views
             {
                 if (!assignedOutput.Output.DeviceObjectID.HasValue)
                 {
-                    e.Appearance.BackColor = CytabexSystemColors.GetFor(MiscColors.DisabledEditColor);
+                    e.Appearance.BackColor = RacsSystemColors.GetFor(MiscColors.DisabledEditColor);
                     if (gridView.GetSelectedRows().Contains(e.RowHandle))
                     {
                         e.Appearance.BackColor = System.Drawing.Color.Transparent;
@@ -53,27 +53,27 @@ namespace Dratara.Cytabex.Presentation.WindowsForms.Views
         {
             SetColumnPanelRowHeight(60);
             AddColumnToGrid(GridControlHelper.CreateColumn(nameof(AccessPointOutput.OutputID), 1).Caption("ID").Width(50));
-            AddColumnToGrid(GridControlHelper.CreateColumn(nameof(AccessPointOutput.OutputName), 1).Visible(false).VisibleInCustomizationForm(false));
+            AddColumnToGrid(GridControlHelper.CreateColumn("OutputName", 1).Visible(false).VisibleInCustomizationForm(false));
             OutputRepository = RepositoryItemHelper.CreateItemLookUpEdit(nameof(Output.Name), nameof(Output.ID)).AddColumn(nameof(Output.ID), nameof(Output.ID), 20).
                 AddColumn(nameof(Output.Name), GridColumnOutputRepositoryItemNameCaption, 150);
             AddColumnToGrid(GridControlHelper.CreateColumn(nameof(AccessPointOutput.OutputID), 2).Caption(GridColumnOutputCaption).Width(50).RepositoryItem(OutputRepository).Link(1050, GetPropertyNameForLink(), nameof(AccessPointOutput.OutputID)));
             _functionRepository = RepositoryItemHelper.CreateItemLookUpEdit(nameof(Function.CodeAndName), nameof(Function.Code)).AddColumn(nameof(Function.CodeAndName), "", 0).ShowHeader(false);
             AddColumnToGrid(GridControlHelper.CreateColumn(nameof(AccessPointOutput.FunctionCode), 3).Caption(GridColumnFunctionCaption).Width(150).RepositoryItem(_functionRepository));
-            AddColumnToGrid(GridControlHelper.CreateColumn(nameof(AccessPointOutput.PriorityDisplay), 4).Caption(GridColumnPriorityCaption).Width(75));
-            AddColumnToGrid(GridControlHelper.CreateColumn(nameof(AccessPointOutput.TriggeringModeDisplay), 5).Caption(GridColumnTriggeringModeCaption).Width(50));
-            AddColumnToGrid(GridControlHelper.CreateColumn(nameof(AccessPointOutput.OutputTimerDisplay), 6).Caption(GridColumnOutputTimerCaption).Width(50));
-            AddColumnToGrid(GridControlHelper.CreateColumn(nameof(AccessPointOutput.OutputTimerTimeUnitDisplay), 7).Caption(GridColumnOutputTimerTimeUnitCaption).Width(50));
-            AddColumnToGrid(GridControlHelper.CreateColumn(nameof(AccessPointOutput.SwitchingFrequencyDisplay), 8).Caption(GridColumnSwitchingFrequencyCaption).Width(50));
-            AddColumnToGrid(GridControlHelper.CreateColumn(nameof(AccessPointOutput.PatternDisplay), 9).Caption(GridColumnPatternCaption).Width(50));
-            AddColumnToGrid(GridControlHelper.CreateColumn(nameof(AccessPointOutput.NumberOfCyclesDisplay), 10).Caption(GridColumnNumberOfCyclesCaption).Width(50));
-            AddColumnToGrid(GridControlHelper.CreateColumn(nameof(AccessPointOutput.ParameterTypeDisplayText), 11).Caption(GridColumnParameterTypeCaption).Width(75));
-            AddColumnToGrid(GridControlHelper.CreateColumn(nameof(AccessPointOutput.ParameterValueDisplayText), 12).Caption(GridColumnParameterValueCaption).Width(75));
-            AddColumnToGrid(GridControlHelper.CreateColumn(nameof(AccessPointOutput.OutputDescripton), 13).Caption(GridColumnDescriptionCaption).Width(75));
+            AddColumnToGrid(GridControlHelper.CreateColumn("PriorityDisplay", 4).Caption(GridColumnPriorityCaption).Width(75));
+            AddColumnToGrid(GridControlHelper.CreateColumn("TriggeringModeDisplay", 5).Caption(GridColumnTriggeringModeCaption).Width(50));
+            AddColumnToGrid(GridControlHelper.CreateColumn("OutputTimerDisplay", 6).Caption(GridColumnOutputTimerCaption).Width(50));
+            AddColumnToGrid(GridControlHelper.CreateColumn("OutputTimerTimeUnitDisplay", 7).Caption(GridColumnOutputTimerTimeUnitCaption).Width(50));
+            AddColumnToGrid(GridControlHelper.CreateColumn("SwitchingFrequencyDisplay", 8).Caption(GridColumnSwitchingFrequencyCaption).Width(50));
+            AddColumnToGrid(GridControlHelper.CreateColumn("PatternDisplay", 9).Caption(GridColumnPatternCaption).Width(50));
+            AddColumnToGrid(GridControlHelper.CreateColumn("NumberOfCyclesDisplay", 10).Caption(GridColumnNumberOfCyclesCaption).Width(50));
+            AddColumnToGrid(GridControlHelper.CreateColumn("ParameterTypeDisplayText", 11).Caption(GridColumnParameterTypeCaption).Width(75));
+            AddColumnToGrid(GridControlHelper.CreateColumn("ParameterValueDisplayText", 12).Caption(GridColumnParameterValueCaption).Width(75));
+            AddColumnToGrid(GridControlHelper.CreateColumn("OutputDescripton", 13).Caption(GridColumnDescriptionCaption).Width(75));
         }
 
         protected virtual string GetPropertyNameForLink()
         {
-            return nameof(AccessPointOutput.OutputName);
+            return "OutputName";
         }
 
         public override void SetCommandState(ICommand command, CommandState commandState)
@@ -165,7 +165,7 @@ namespace Dratara.Cytabex.Presentation.WindowsForms.Views
 
         public override void ShowSelectedRowInfoDeletedByAnotherUser()
         {
-            ((FocusedRow as AccessPointOutput) as AssignedOutput).State = 4;
+            (FocusedRow as AccessPointOutput).State = 4;
             _accessPointOutputCollection.ResetBindings();
         }
 
@@ -207,7 +207,7 @@ namespace Dratara.Cytabex.Presentation.WindowsForms.Views
         #endregion
 
         #region IAccessPointOutputListView implementation
-        public void FillControls(Cytabex.Domain.MainModule.Entities.AccessPointOutput[] accessPointOutputs)
+        public void FillControls(AccessPointOutput[] accessPointOutputs)
         {
             _accessPointOutputCollection = new AccessPointOutputCollection(accessPointOutputs.ToList());
             DataSource = _accessPointOutputCollection;
