@@ -1,0 +1,34 @@
+using Dratara.Application.Presenters.StandardView.Core;
+using Dratara.Racs.Application.Presenters.StandardView.Common;
+using Dratara.Racs.Application.Views.StandardView.Common;
+using IServiceProvider = Dratara.Application.Services.Core.IServiceProvider;
+
+namespace Dratara.Racs.Application.Presenters.StandardView
+{
+    /// <summary>
+    /// The KONE access points document: the access point document's list and details on the KONE view. Not marked
+    /// [ViewPresenter]: its interface extends the access point document's one, which AccessPointMasterDetailsViewPresenter serves.
+    /// </summary>
+    public class KoneAccessPointMasterDetailsViewPresenter : MasterDetailsViewPresenter<IKoneAccessPointMasterDetailsView>,
+        IKoneAccessPointMasterDetailsViewPresenter, IAccessPointMasterDetailsViewEvents
+    {
+        public KoneAccessPointMasterDetailsViewPresenter(IServiceProvider services, string viewRunParameters)
+            : base(services, viewRunParameters)
+        {
+        }
+
+        protected override IListViewPresenter CreateListViewPresenter()
+        {
+            return new StandardAccessPointListViewPresenter(Services, ViewRunParameters);
+        }
+
+        protected override IDetailsViewPresenter CreateDetailsViewPresenter()
+        {
+            return new FullAccessPointDetailsViewPresenter(Services, ViewRunParameters);
+        }
+
+        public void OnTestCommand()
+        {
+        }
+    }
+}
