@@ -473,10 +473,13 @@ namespace Dratara.Presentation.WindowsForms.StandardView.Core
                     gridView.FocusedRowHandle = hitInfo.RowHandle;
                     gridView.SelectRow(hitInfo.RowHandle);
                 }
+                OnNonEmptyRowSelected();
+                SetPopupMenuItemsVisibility(BarItemVisibility.Always);
             }
             else
             {
                 OnEmptyRowSelected();
+                SetPopupMenuItemsVisibility(BarItemVisibility.Never);
             }
             HidePopupMenuItems();
             popupMenu.ShowPopup(gridControl.PointToScreen(e.Location));
@@ -487,6 +490,16 @@ namespace Dratara.Presentation.WindowsForms.StandardView.Core
         {
             barEdit.Visibility = BarItemVisibility.Never;
             barDelete.Visibility = BarItemVisibility.Never;
+        }
+
+        /// <summary>The popup menu opens on a row.</summary>
+        protected virtual void OnNonEmptyRowSelected()
+        {
+        }
+
+        /// <summary>Shows (the menu opens on a row) or hides (on no row) the popup items a view adds for the selected rows.</summary>
+        protected virtual void SetPopupMenuItemsVisibility(BarItemVisibility visibility)
+        {
         }
 
         /// <summary>Hides the popup items that the view never offers; called before the menu opens.</summary>

@@ -49,5 +49,15 @@ namespace Dratara.Racs.Domain.MainModule.Entities
         /// </summary>
         [System.ComponentModel.DataAnnotations.Required]
         public int? NetworkID { get; set; }
+
+        /// <summary>
+        /// The controller's physical module, as its details show it.
+        /// </summary>
+        public string PhysicalModule { get; set; }
+
+        /// <summary>
+        /// The row's state in a list (4: deleted by another user).
+        /// </summary>
+        public byte State { get; set; }
     }
 }

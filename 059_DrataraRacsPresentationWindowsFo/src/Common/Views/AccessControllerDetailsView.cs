@@ -5,6 +5,7 @@ using DevExpress.XtraEditors.DXErrorProvider;
 using DevExpress.XtraLayout;
 using Dratara.Application.Commands;
 using Dratara.Domain.Common.Entities;
+using Dratara.Racs.Domain.MainModule.Entities;
 using Dratara.Presentation.Utils.Helpers;
 using Dratara.Racs.Application.Views.StandardView.Common;
 using System;

@@ -2,6 +2,7 @@ using DevExpress.XtraBars;
 using Dratara.Application.Views.Core;
 using Dratara.Application.Views.StandardView.Core;
 using Dratara.Domain.Common.Entities;
+using Dratara.Racs.Domain.MainModule.Entities;
 using Dratara.Presentation.Utils.Extensions;
 using Dratara.Presentation.Utils.Helpers;
 using Dratara.Presentation.WindowsForms.StandardView.Core;
@@ -323,7 +324,7 @@ namespace Dratara.Racs.Presentation.WindowsForms.Common.Views
         {
             switch (command.CommandCode)
             {
-                case Dratara.Racs.Application.Presenters.StandardView.Common.CommandCodes.CmdInitAccessController:
+                case Dratara.Application.Commands.CommandCodes.CmdInitAccessController:
                     _initAccessControllerToolbarItem.Enabled = IsEnabled(commandState);
                     _initAccessControllerToolbarItem.Visibility = IsVisible(commandState);
                     _initAccessControllerPopupMenuItem.Enabled = IsEnabled(commandState);
@@ -331,27 +332,27 @@ namespace Dratara.Racs.Presentation.WindowsForms.Common.Views
                     // not set here, unlike the toolbar item's.
                     _initAccessControllerPopupMenuItem.Tag = commandState != Dratara.Application.Commands.CommandState.Enabled;
                     break;
-                case Dratara.Racs.Application.Presenters.StandardView.Common.CommandCodes.BtnHardwareResourcesConfigurationCommand:
+                case Dratara.Application.Commands.CommandCodes.BtnHardwareResourcesConfigurationCommand:
                     _hardwareResourcesConfigurationToolbarItem.Enabled = IsEnabled(commandState);
                     _hardwareResourcesConfigurationToolbarItem.Visibility = IsVisible(commandState);
                     _hardwareResourcesConfigurationPopupItem.Enabled = IsEnabled(commandState);
                     _hardwareResourcesConfigurationPopupItem.Visibility = IsVisible(commandState);
                     _hardwareResourcesConfigurationPopupItem.Tag = commandState != Dratara.Application.Commands.CommandState.Enabled;
                     break;
-                case Dratara.Racs.Application.Presenters.StandardView.Common.CommandCodes.CmdSendConfigurationDump:
+                case Dratara.Application.Commands.CommandCodes.CmdSendConfigurationDump:
                     _sendConfigurationDumpToolbarItem.Enabled = IsEnabled(commandState);
                     _sendConfigurationDumpToolbarItem.Visibility = IsVisible(commandState);
                     _sendConfigurationDumpPopupMenuItem.Enabled = IsEnabled(commandState);
                     _sendConfigurationDumpPopupMenuItem.Tag = commandState != Dratara.Application.Commands.CommandState.Enabled;
                     break;
-                case Dratara.Racs.Application.Presenters.StandardView.Common.CommandCodes.CmdSetClock:
+                case Dratara.Application.Commands.CommandCodes.CmdSetClock:
                     _setClockToolbarItem.Enabled = IsEnabled(commandState);
                     _setClockToolbarItem.Visibility = IsVisible(commandState);
                     _setClockPopupMenuItem.Enabled = IsEnabled(commandState);
                     _setClockPopupMenuItem.Tag = commandState != Dratara.Application.Commands.CommandState.Enabled;
                     break;
-                case Dratara.Racs.Application.Presenters.StandardView.Common.CommandCodes.CmdRestartController:
-                case Dratara.Racs.Application.Presenters.StandardView.Common.CommandCodes.CmdRestartControllerWithDynamicDataClear:
+                case Dratara.Application.Commands.CommandCodes.CmdRestartController:
+                case Dratara.Application.Commands.CommandCodes.CmdRestartControllerWithDynamicDataClear:
                     // Plain restart and restart with dynamic data clear share one state. A state
                     // sent for either command code updates both items on the toolbar and in the
                     // popup.
@@ -362,28 +363,28 @@ namespace Dratara.Racs.Presentation.WindowsForms.Common.Views
                     // shared state is not Enabled.
                     _restartPopupMenuItem.Tag = _restartWithDynamicDataClearPopupMenuItem.Tag = commandState != Dratara.Application.Commands.CommandState.Enabled;
                     break;
-                case Dratara.Racs.Application.Presenters.StandardView.Common.CommandCodes.CmdSetCommunicationKey:
+                case Dratara.Application.Commands.CommandCodes.CmdSetCommunicationKey:
                     _setCommunicationKeyToolbarItem.Enabled = IsEnabled(commandState);
                     _setCommunicationKeyToolbarItem.Visibility = IsVisible(commandState);
                     _setCommunicationKeyPopupMenuItem.Enabled = IsEnabled(commandState);
                     _setCommunicationKeyPopupMenuItem.Visibility = IsVisible(commandState);
                     _setCommunicationKeyPopupMenuItem.Tag = commandState != Dratara.Application.Commands.CommandState.Enabled;
                     break;
-                case Dratara.Racs.Application.Presenters.StandardView.Common.CommandCodes.CmdSetLicenseFile:
+                case Dratara.Application.Commands.CommandCodes.CmdSetLicenseFile:
                     _setLicenseFileToolbarItem.Enabled = IsEnabled(commandState);
                     _setLicenseFileToolbarItem.Visibility = IsVisible(commandState);
                     _setLicenseFilePopupMenuItem.Enabled = IsEnabled(commandState);
                     _setLicenseFilePopupMenuItem.Visibility = IsVisible(commandState);
                     _setLicenseFilePopupMenuItem.Tag = commandState != Dratara.Application.Commands.CommandState.Enabled;
                     break;
-                case Dratara.Racs.Application.Presenters.StandardView.Common.CommandCodes.CmdUpdateFirmware:
+                case Dratara.Application.Commands.CommandCodes.CmdUpdateFirmware:
                     _updateFirmwareToolbarItem.Enabled = IsEnabled(commandState);
                     _updateFirmwareToolbarItem.Visibility = IsVisible(commandState);
                     _updateFirmwarePopupMenuItem.Enabled = IsEnabled(commandState);
                     _updateFirmwarePopupMenuItem.Visibility = IsVisible(commandState);
                     _updateFirmwarePopupMenuItem.Tag = commandState != Dratara.Application.Commands.CommandState.Enabled;
                     break;
-                case Dratara.Racs.Application.Presenters.StandardView.Common.CommandCodes.CmdMoveToAnotherSystem:
+                case Dratara.Application.Commands.CommandCodes.CmdMoveToAnotherSystem:
                     _moveToAnotherSystemItem.Enabled = IsEnabled(commandState);
                     _moveToAnotherSystemItem.Visibility = IsVisible(commandState);
                     _moveToAnotherSystemPopupItem.Enabled = IsEnabled(commandState);

@@ -70,15 +70,15 @@ namespace Dratara.Racs.Presentation.WindowsForms.Common.Views
             AddColumnToGrid(
                 GridControlHelper.CreateColumn(
                         "ID",
-                        columnIndex: 1,
-                        visible: false)
+                        order: 1,
+                        isVisible: false)
                     .HeaderHAlignment(HorzAlignment.Center)
                     .HeaderWordWrap(WordWrap.NoWrap)
                     .Width(50));
             AddColumnToGrid(
                 GridControlHelper.CreateColumn(
                         "Name",
-                        columnIndex: 2)
+                        order: 2)
                     .HeaderHAlignment(HorzAlignment.Center)
                     .HeaderWordWrap(WordWrap.NoWrap)
                     .Caption(GridColumnNameCaption)
@@ -89,7 +89,7 @@ namespace Dratara.Racs.Presentation.WindowsForms.Common.Views
             AddColumnToGrid(
                 GridControlHelper.CreateColumn(
                         "OwnerType",
-                        columnIndex: 3)
+                        order: 3)
                     .HeaderHAlignment(HorzAlignment.Center)
                     .HeaderWordWrap(WordWrap.NoWrap)
                     .Caption(GridColumnOwnerTypeCaption)
@@ -101,7 +101,7 @@ namespace Dratara.Racs.Presentation.WindowsForms.Common.Views
             AddColumnToGrid(
                 GridControlHelper.CreateColumn(
                         "Disable",
-                        columnIndex: 4)
+                        order: 4)
                     .HeaderHAlignment(HorzAlignment.Center)
                     .HeaderWordWrap(WordWrap.NoWrap)
                     .Caption(GridColumnStatusCaption)
@@ -113,7 +113,7 @@ namespace Dratara.Racs.Presentation.WindowsForms.Common.Views
             AddColumnToGrid(
                 GridControlHelper.CreateColumn(
                         "ActivationTime",
-                        columnIndex: 5)
+                        order: 5)
                     .HeaderHAlignment(HorzAlignment.Center)
                     .HeaderWordWrap(WordWrap.NoWrap)
                     .Caption(GridColumnActivationTimeCaption)
@@ -123,7 +123,7 @@ namespace Dratara.Racs.Presentation.WindowsForms.Common.Views
             AddColumnToGrid(
                 GridControlHelper.CreateColumn(
                         "ExpiryTime",                        
-                        columnIndex: 6)
+                        order: 6)
                     .HeaderHAlignment(HorzAlignment.Center)
                     .HeaderWordWrap(WordWrap.NoWrap)
                     .Caption(GridColumnExpiryTimeCaption)
@@ -133,7 +133,7 @@ namespace Dratara.Racs.Presentation.WindowsForms.Common.Views
             AddColumnToGrid(
                 GridControlHelper.CreateColumn(
                         "ThreadAuthority",                        
-                        columnIndex: 7)
+                        order: 7)
                     .HeaderHAlignment(HorzAlignment.Center)
                     .HeaderWordWrap(WordWrap.NoWrap)
                     .Caption(GridColumnThreadAuthorityCaption)
@@ -141,7 +141,7 @@ namespace Dratara.Racs.Presentation.WindowsForms.Common.Views
             AddColumnToGrid(
                 GridControlHelper.CreateColumn(
                         "MasterExemption",
-                        columnIndex: 8)
+                        order: 8)
                     .HeaderHAlignment(HorzAlignment.Center)
                     .HeaderWordWrap(WordWrap.NoWrap)
                     .Caption(GridColumnMasterExemptionCaption)
@@ -149,7 +149,7 @@ namespace Dratara.Racs.Presentation.WindowsForms.Common.Views
             AddColumnToGrid(
                 GridControlHelper.CreateColumn(
                         "PassbackExemption",
-                        columnIndex: 9)
+                        order: 9)
                     .HeaderHAlignment(HorzAlignment.Center)
                     .HeaderWordWrap(WordWrap.NoWrap)
                     .Caption(GridColumnPassbackExemptionCaption)
@@ -157,7 +157,7 @@ namespace Dratara.Racs.Presentation.WindowsForms.Common.Views
             AddColumnToGrid(
                 GridControlHelper.CreateColumn(
                         "OccupancyExemption",
-                        columnIndex: 10)
+                        order: 10)
                     .HeaderHAlignment(HorzAlignment.Center)
                     .HeaderWordWrap(WordWrap.NoWrap)
                     .Caption(GridColumnOccupancyExemptionCaption)
@@ -165,7 +165,7 @@ namespace Dratara.Racs.Presentation.WindowsForms.Common.Views
             AddColumnToGrid(
                 GridControlHelper.CreateColumn(
                         "OccupancyLimitExemption",
-                        columnIndex: 11)
+                        order: 11)
                     .HeaderHAlignment(HorzAlignment.Center)
                     .HeaderWordWrap(WordWrap.NoWrap)
                     .Caption(GridColumnOccupancyLimitExemptionCaption)
@@ -173,7 +173,7 @@ namespace Dratara.Racs.Presentation.WindowsForms.Common.Views
             AddColumnToGrid(
                 GridControlHelper.CreateColumn(
                         "PerimeterZoneException",
-                        columnIndex: 12)
+                        order: 12)
                     .HeaderHAlignment(HorzAlignment.Center)
                     .HeaderWordWrap(WordWrap.NoWrap)
                     .Caption(GridColumnPerimeterZoneExemptionCaption)
@@ -181,7 +181,7 @@ namespace Dratara.Racs.Presentation.WindowsForms.Common.Views
             AddColumnToGrid(
                 GridControlHelper.CreateColumn(
                         "IsOutdated",
-                        columnIndex: 13)
+                        order: 13)
                     .HeaderHAlignment(HorzAlignment.Center)
                     .HeaderWordWrap(WordWrap.NoWrap)
                     .Caption(GridColumnIsOutdatedCaption)
