@@ -19,7 +19,7 @@ using Dratara.Racs.Application.Views.StandardView;
 using PowerSupply = Dratara.Racs.Domain.MainModule.Entities.PowerSupply;
 using PowerSupplyCollection = Dratara.Racs.Domain.MainModule.Collections.PowerSupplyCollection;
 
-namespace Dratara.Cytabex.Presentation.WindowsForms.Views
+namespace Dratara.Racs.Presentation.WindowsForms.Views
 {
     public class PowerSupplyListView : ListView, IPowerSupplyListView
     {
