@@ -44,6 +44,7 @@ using System.Windows.Forms;
 using Control = System.Windows.Forms.Control;
 using Image = System.Drawing.Image;
 using ListItem = Dratara.Domain.Core.Entities.ListItem;
+using EntityState = Dratara.Racs.Domain.MainModule.Entities.EntityState;
 
 namespace Dratara.Racs.Presentation.WindowsForms.Views
 {
