@@ -137,6 +137,25 @@ namespace Dratara.Racs.Domain.MainModule.Enumerations
 
         // The door monitor's log of the door's states (its picture, and the command whose state shows its button): codes of their own.
         AccessObjectStateLog = 7196,
-        AccessObjectStateLogRequest = 7197
+        AccessObjectStateLogRequest = 7197,
+
+        // The persons' list (the states its SetCommandState names): codes of their own.
+        DeletePermanently = 7198,
+        ShowCreatePersonWizard = 7199,
+        ShowEditPersonWizard = 7200,
+        ShowDeletePersonWizard = 7201,
+        ShowCardsTemplateSelectView = 7202,
+        AssignSelectedPersonToGroup = 7203,
+        ShowSelectedUserReport = 7204,
+        ShowUsersLocation = 7205,
+        ShowSelectedPersonResetCredentialAPB = 7206,
+
+        // The visitors' list (the states its SetCommandState names): codes of their own.
+        AccessUserVisitorAdd = 7207,
+        AccessUserVisitorDelete = 7208,
+        AccessUserVisitorCardPrint = 7209,
+        AccessUserLocation = 7210,
+        SynchronizeItems = 7211,
+        AccessUserVisitorResetCredentialAPB = 7212
     }
 }

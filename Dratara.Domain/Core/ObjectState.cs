@@ -8,5 +8,8 @@ namespace Dratara.Domain.Core
         public const byte Deleted = 4;
 
         public const byte DeletedByAnotherUser = 4;
+
+        /// <summary>The name under which the persons' list marks such a row.</summary>
+        public const byte ToBeDeleted = 4;
     }
 }

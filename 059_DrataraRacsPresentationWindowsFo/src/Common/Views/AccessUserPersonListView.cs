@@ -161,7 +161,7 @@ namespace Dratara.Racs.Presentation.WindowsForms.Common.Views {
         /// </summary>
         private void CreateToolbarShowPersonWizardItem() {            
             _toolbarMenuOnlineManagement = ListControlToolbar.AddBarSubItem("menuOnlineManagement", "Online Management", 4);
-            _toolbarMenuOnlineManagement.SetSvgImage("wizard");
+            SvgImageSetterExtension.SetSvgImage(_toolbarMenuOnlineManagement, "wizard");
 
             _toolbarItemShowCreatePersonWizard = new BarButtonItem(_toolbarMenuOnlineManagement.Manager, "Show Add Wizard");
             _toolbarItemShowCreatePersonWizard.SetSvgImage(RacsSystemObjectCodes.AccessUserPerson, (int) AccessUserPersonWizard.AddPerson);
@@ -179,7 +179,7 @@ namespace Dratara.Racs.Presentation.WindowsForms.Common.Views {
 
         private void CreatePopupShowPersonWizardItem() {
             _popupMenuOnlineManagement = base.AddBarSubItemToPopUpMenu("menuOnlineManagement", "Online Management", 5);
-            _popupMenuOnlineManagement.SetSvgImage("wizard");
+            SvgImageSetterExtension.SetSvgImage(_popupMenuOnlineManagement, "wizard");
 
             // The Add Wizard popup item is wired here. OnViewLoaded wires only the toolbar Add
             // Wizard item.
@@ -825,7 +825,7 @@ namespace Dratara.Racs.Presentation.WindowsForms.Common.Views {
                 // with no editor, because button stays null.
                 if (customFieldDefinition.FieldType == (int)CustomFieldType.Values) {
                     button = RepositoryItemHelper.CreateItemImageComboBox();
-                    (button as RepositoryItemComboBox)?.Items.AddRange(customFieldDefinition.Values.Select(value => new DevExpress.XtraEditors.Controls.ImageComboBoxItem(value.Value, value.ID)).ToList());
+                    (button as RepositoryItemComboBox)?.Items.AddRange(customFieldDefinition.Values.Cast<CustomFieldDefinitionValue>().Select(value => new DevExpress.XtraEditors.Controls.ImageComboBoxItem(value.Value, value.ID)).ToList());
                 } else if (customFieldDefinition.FieldType == (int)CustomFieldType.Boolean) {
                     column.UnboundType(DevExpress.Data.UnboundColumnType.Boolean);
                 }

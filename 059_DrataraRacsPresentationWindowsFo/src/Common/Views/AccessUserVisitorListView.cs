@@ -116,7 +116,7 @@ namespace Dratara.Racs.Presentation.WindowsForms.Common.Views
         private void CreateToolbarShowVisitorWizardItem()
         {
             _toolbarMenuOnlineManagement = ListControlToolbar.AddBarSubItem("menuOnlineManagement", "Online Management", (int)ToolbarItemVisibilityPriority.Always + 3, null, true);
-            _toolbarMenuOnlineManagement.SetSvgImage("wizard");
+            SvgImageSetterExtension.SetSvgImage(_toolbarMenuOnlineManagement, "wizard");
 
             // The wizard buttons belong to the Online Management submenu's manager and are reached
             // only through that submenu.
@@ -137,7 +137,7 @@ namespace Dratara.Racs.Presentation.WindowsForms.Common.Views
         private void CreatePopupShowVisitorWizardItem()
         {
             _popupMenuOnlineManagement = AddBarSubItemToPopUpMenu("menuOnlineManagement", "Online Management", (int) ToolbarItemVisibilityPriority.Always+3, null, true);
-            _popupMenuOnlineManagement.SetSvgImage("wizard");
+            SvgImageSetterExtension.SetSvgImage(_popupMenuOnlineManagement, "wizard");
 
             _popupMenuItemShowCreateVisitorWizard = new BarButtonItem(_popupMenuOnlineManagement.Manager, "Show Add Wizard");
             _popupMenuItemShowCreateVisitorWizard.SetSvgImage(RacsSystemObjectCodes.RACS_395_AccessUserVisitor, (short)SubActions.Add);
@@ -220,11 +220,11 @@ namespace Dratara.Racs.Presentation.WindowsForms.Common.Views
             const string iconName = "access_credential_reset_passback";
 
             _toolbarItemShowResetCredentialAPB = ListControlToolbar.AddBarButton("toolbarItemShowResetCredentialAPB", caption, priority, null, true);
-            _toolbarItemShowResetCredentialAPB.SetSvgImage(iconName);
+            SvgImageSetterExtension.SetSvgImage(_toolbarItemShowResetCredentialAPB, iconName);
             _toolbarItemShowResetCredentialAPB.Visibility = BarItemVisibility.Never;
 
             _popupMenuItemShowResetCredentialAPB = AddBarItemToPopUpMenu("popupMenuItemShowResetCredentialAPB", caption, priority, null, false);
-            _popupMenuItemShowResetCredentialAPB.SetSvgImage(iconName);
+            SvgImageSetterExtension.SetSvgImage(_popupMenuItemShowResetCredentialAPB, iconName);
         }
 
         /// <summary>
