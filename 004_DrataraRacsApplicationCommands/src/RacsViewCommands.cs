@@ -16,6 +16,12 @@ namespace Dratara.Racs.Application.Commands
         public const short RemoveAssignCommands = CommandId.RemoveAttendanceZoneAccessPointAssignListNode;
         public const short OpenAccessUserCredentialMasterDetailsView = 1080;
         public const short RemoveAssignAccessUserCredential = 1045;
-        public const short CreateAccessController = CommandCodes.Add;
+        public const short CreateAccessController = global::Dratara.Application.Commands.CommandCodes.Add;
+
+        /// <summary>The assigned credentials list's add command, under the name that list compares a command's code with.</summary>
+        public static class CommandCodes
+        {
+            public const short ADD_ACCESS_CREDENTIAL = global::Dratara.Application.Commands.CommandCodes.ADD_ACCESS_CREDENTIAL;
+        }
     }
 }

@@ -4,13 +4,14 @@ using Dratara.Racs.Presentation.WindowsForms.Common.Views;
 namespace Dratara.Racs.Presentation.WindowsForms.Views
 {
     /// <summary>
-    /// The persons document: their list above the focused one's details, assets and organizations.
+    /// The persons document: their list above the focused one's details, assets, organizations and credentials.
     /// </summary>
     public class AccessUserPersonMasterDetailsView : ComposedMasterDetailsView, IAccessUserPersonMasterDetailsView
     {
         public AccessUserPersonMasterDetailsView()
             : base(new AccessUserPersonListView(), new AccessUserPersonDetailsView(),
-                new AccessUserPersonAccessUserAssetAssignedListView(), new AccessUserPersonOrganizationAssignedListView())
+                new AccessUserPersonAccessUserAssetAssignedListView(), new AccessUserPersonOrganizationAssignedListView(),
+                new AccessUserPersonAccessCredentialAssignedListView())
         {
         }
 
@@ -20,8 +21,8 @@ namespace Dratara.Racs.Presentation.WindowsForms.Views
             set => base.EventsHandler = value;
         }
 
-        /// <summary>The credentials tab's view (left out of the build: this view has no such tab).</summary>
-        public IAccessUserPersonAccessCredentialAssignedListView AssignedCredentialsView => null;
+        public IAccessUserPersonAccessCredentialAssignedListView AssignedCredentialsView =>
+            (IAccessUserPersonAccessCredentialAssignedListView)GetChildView(typeof(IAccessUserPersonAccessCredentialAssignedListView));
 
         public void HideAssetsTab()
         {
@@ -33,8 +34,7 @@ namespace Dratara.Racs.Presentation.WindowsForms.Views
             TabGroup.TabPages[2].Enabled = enable;
         }
 
-        /// <summary>Sets the caption of a tab this view does not have.</summary>
-        public string TabCredentialsText { set { } }
+        public string TabCredentialsText { set => TabGroup.TabPages[3].Text = value; }
 
         /// <summary>Sets the caption of a tab this view does not have.</summary>
         public string TabRights { set { } }

@@ -4,12 +4,13 @@ using Dratara.Racs.Presentation.WindowsForms.Common.Views;
 namespace Dratara.Racs.Presentation.WindowsForms.Views
 {
     /// <summary>
-    /// The visitors document: their list above the focused one's details.
+    /// The visitors document: their list above the focused one's details and credentials.
     /// </summary>
     public class AccessUserVisitorMasterDetailsView : ComposedMasterDetailsView, IAccessUserVisitorMasterDetailsView
     {
         public AccessUserVisitorMasterDetailsView()
-            : base(new AccessUserVisitorListView(), new AccessUserVisitorDetailsView())
+            : base(new AccessUserVisitorListView(), new AccessUserVisitorDetailsView(),
+                new AccessUserPersonAccessCredentialAssignedListView())
         {
         }
 
@@ -19,11 +20,10 @@ namespace Dratara.Racs.Presentation.WindowsForms.Views
             set => base.EventsHandler = value;
         }
 
-        /// <summary>The credentials tab's view (left out of the build: this view has no such tab).</summary>
-        public IAccessUserPersonAccessCredentialAssignedListView AssignedCredentialsView => null;
+        public IAccessUserPersonAccessCredentialAssignedListView AssignedCredentialsView =>
+            (IAccessUserPersonAccessCredentialAssignedListView)GetChildView(typeof(IAccessUserPersonAccessCredentialAssignedListView));
 
-        /// <summary>Sets the caption of a tab this view does not have.</summary>
-        public string TabCredentialsText { set { } }
+        public string TabCredentialsText { set => TabGroup.TabPages[1].Text = value; }
 
         /// <summary>Sets the caption of a tab this view does not have.</summary>
         public string TabRights { set { } }

@@ -12,6 +12,7 @@ namespace Dratara.Racs.Presentation.WindowsForms.Common.Views
   using Dratara.Racs.Domain.MainModule.Entities;
   using Dratara.Presentation.WindowsForms.StandardView.Core;
   using Dratara.Application.Commands;
+  using Dratara.Racs.Application.Commands;
   using Dratara.Application.Views.StandardView.Core;
   using Dratara.Domain.Core.Entities;
 
