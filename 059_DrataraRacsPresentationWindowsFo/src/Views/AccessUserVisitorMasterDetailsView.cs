@@ -1,0 +1,34 @@
+using Dratara.Racs.Application.Views.StandardView.Common;
+using Dratara.Racs.Presentation.WindowsForms.Common.Views;
+
+namespace Dratara.Racs.Presentation.WindowsForms.Views
+{
+    /// <summary>
+    /// The visitors document: their list above the focused one's details and credentials.
+    /// </summary>
+    public class AccessUserVisitorMasterDetailsView : ComposedMasterDetailsView, IAccessUserVisitorMasterDetailsView
+    {
+        public AccessUserVisitorMasterDetailsView()
+            : base(new AccessUserVisitorListView(), new AccessUserVisitorDetailsView(),
+                new AccessUserPersonAccessCredentialAssignedListView())
+        {
+        }
+
+        public new IAccessUserVisitorMasterDetailsViewEvents EventsHandler
+        {
+            get => base.EventsHandler as IAccessUserVisitorMasterDetailsViewEvents;
+            set => base.EventsHandler = value;
+        }
+
+        public IAccessUserPersonAccessCredentialAssignedListView AssignedCredentialsView =>
+            (IAccessUserPersonAccessCredentialAssignedListView)GetChildView(typeof(IAccessUserPersonAccessCredentialAssignedListView));
+
+        public string TabCredentialsText { set => TabGroup.TabPages[1].Text = value; }
+
+        /// <summary>Sets the caption of a tab this view does not have.</summary>
+        public string TabRights { set { } }
+
+        /// <summary>Sets the caption of a tab this view does not have.</summary>
+        public string TabAssetsText { set { } }
+    }
+}
