@@ -150,9 +150,9 @@ namespace Dratara.Racs.Presentation.WindowsForms.Views
                     base.SetCommandState(command, commandState);
 
                     _toolbarItemShowAccessPreview.Enabled = IsEnabled(commandState);
-                    _toolbarItemShowAccessPreview.Visibility = ((BaseView)this).IsVisible(commandState);
+                    _toolbarItemShowAccessPreview.Visibility = IsVisible(commandState);
                     _popupMenuItemShowAccessPreview.Enabled = IsEnabled(commandState);
-                    _popupMenuItemShowAccessPreview.Visibility = ((BaseView)this).IsVisible(commandState);
+                    _popupMenuItemShowAccessPreview.Visibility = IsVisible(commandState);
                     // The Tag records whether the command is available at all, separately from
                     // Enabled, so a disabled but available item can be told apart from an
                     // unavailable one.

@@ -186,6 +186,14 @@ namespace Dratara.Presentation.WindowsForms.StandardView.Core
             }
         }
 
+        /// <summary>Focuses and selects alone the row of the object with that identifier.</summary>
+        protected void SetSelectedRow(int objectId)
+        {
+            SetFocusedRow(objectId);
+            gridView.ClearSelection();
+            gridView.SelectRow(gridView.FocusedRowHandle);
+        }
+
         /// <summary>Gives the grid the input focus.</summary>
         public void FocusGrid()
         {
