@@ -1,0 +1,32 @@
+using Dratara.Application.Presenters.Core;
+using Dratara.Application.Presenters.StandardView.Core;
+using Dratara.Racs.Application.Presenters.StandardView.Common;
+using Dratara.Racs.Application.Views.StandardView.Common;
+using IServiceProvider = Dratara.Application.Services.Core.IServiceProvider;
+
+namespace Dratara.Racs.Application.Presenters.StandardView
+{
+    /// <summary>
+    /// The access credentials document (or the one credential it was opened for): their list and the details of the
+    /// focused one.
+    /// </summary>
+    [ViewPresenter]
+    public class AccessCredentialMasterDetailsViewPresenter : EntityMasterDetailsViewPresenter<IAccessCredentialMasterDetailsView>,
+        IAccessCredentialMasterDetailsViewPresenter, IAccessCredentialMasterDetailsViewEvents
+    {
+        public AccessCredentialMasterDetailsViewPresenter(IServiceProvider services, string viewRunParameters)
+            : base(services, viewRunParameters)
+        {
+        }
+
+        protected override IListViewPresenter CreateListViewPresenter()
+        {
+            return new AccessCredentialListViewPresenter(Services, ViewRunParameters);
+        }
+
+        protected override IDetailsViewPresenter CreateDetailsViewPresenter()
+        {
+            return new AccessCredentialDetailsViewPresenter(Services, ViewRunParameters);
+        }
+    }
+}
