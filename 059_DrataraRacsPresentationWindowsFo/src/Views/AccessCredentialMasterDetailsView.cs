@@ -1,15 +1,16 @@
 using Dratara.Racs.Application.Views.StandardView.Common;
+using Dratara.Racs.Presentation.WindowsForms.Common.Views;
 
 namespace Dratara.Racs.Presentation.WindowsForms.Views
 {
     /// <summary>
-    /// The access credentials document: their list above the focused one's details. Its assigned rights, rights groups,
-    /// port profiles, authentication factors, KONE rights, destination call and organization tabs are left out.
+    /// The access credentials document: their list above the focused one's details and authentication factors. Its
+    /// assigned rights, rights groups, port profiles, KONE rights, destination call and organization tabs are left out.
     /// </summary>
     public class AccessCredentialMasterDetailsView : ComposedMasterDetailsView, IAccessCredentialMasterDetailsView
     {
         public AccessCredentialMasterDetailsView()
-            : base(new AccessCredentialListView(), new AccessCredentialDetailsView())
+            : base(new AccessCredentialListView(), new AccessCredentialDetailsView(), new CredentialAuthenticationFactorListView { Text = "Authentication factors" })
         {
         }
 
@@ -51,8 +52,7 @@ namespace Dratara.Racs.Presentation.WindowsForms.Views
         /// <summary>Sets the caption of a tab this view does not have.</summary>
         public string TabAssignedPortProfilesText { set { } }
 
-        /// <summary>Sets the caption of a tab this view does not have.</summary>
-        public string TabAuthenticationFactorsText { set { } }
+        public string TabAuthenticationFactorsText { set => TabGroup.TabPages[1].Text = value; }
 
         /// <summary>Sets the caption of a tab this view does not have.</summary>
         public string TabKoneDestinationCallText { set { } }

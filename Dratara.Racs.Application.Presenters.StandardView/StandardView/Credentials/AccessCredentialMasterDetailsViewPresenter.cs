@@ -1,3 +1,4 @@
+using System.Collections.Generic;
 using Dratara.Application.Presenters.Core;
 using Dratara.Application.Presenters.StandardView.Core;
 using Dratara.Racs.Application.Presenters.StandardView.Common;
@@ -8,7 +9,7 @@ namespace Dratara.Racs.Application.Presenters.StandardView
 {
     /// <summary>
     /// The access credentials document (or the one credential it was opened for): their list and the details of the
-    /// focused one.
+    /// focused one and its authentication factors.
     /// </summary>
     [ViewPresenter]
     public class AccessCredentialMasterDetailsViewPresenter : EntityMasterDetailsViewPresenter<IAccessCredentialMasterDetailsView>,
@@ -27,6 +28,11 @@ namespace Dratara.Racs.Application.Presenters.StandardView
         protected override IDetailsViewPresenter CreateDetailsViewPresenter()
         {
             return new AccessCredentialDetailsViewPresenter(Services, ViewRunParameters);
+        }
+
+        protected override IEnumerable<IBaseViewPresenter> CreateTabPresenters()
+        {
+            yield return new CredentialAuthenticationFactorListViewPresenter(Services, null);
         }
     }
 }
