@@ -481,10 +481,13 @@ namespace Dratara.Presentation.WindowsForms.StandardView.Core
                     gridView.FocusedRowHandle = hitInfo.RowHandle;
                     gridView.SelectRow(hitInfo.RowHandle);
                 }
+                OnNonEmptyRowSelected();
+                SetPopupMenuItemsVisibility(BarItemVisibility.Always);
             }
             else
             {
                 OnEmptyRowSelected();
+                SetPopupMenuItemsVisibility(BarItemVisibility.Never);
             }
             HidePopupMenuItems();
             popupMenu.ShowPopup(gridControl.PointToScreen(e.Location));
@@ -495,6 +498,16 @@ namespace Dratara.Presentation.WindowsForms.StandardView.Core
         {
             barEdit.Visibility = BarItemVisibility.Never;
             barDelete.Visibility = BarItemVisibility.Never;
+        }
+
+        /// <summary>The popup menu opens on a row.</summary>
+        protected virtual void OnNonEmptyRowSelected()
+        {
+        }
+
+        /// <summary>Shows (the menu opens on a row) or hides (on no row) the popup items a view adds for the selected rows.</summary>
+        protected virtual void SetPopupMenuItemsVisibility(BarItemVisibility visibility)
+        {
         }
 
         /// <summary>Hides the popup items that the view never offers; called before the menu opens.</summary>
@@ -580,6 +593,12 @@ namespace Dratara.Presentation.WindowsForms.StandardView.Core
             item.ImageOptions.Image = image;
             AddPopupLink(item, groupIndex, beginGroup);
             return item;
+        }
+
+        /// <summary>A popup menu item after the others of the first group.</summary>
+        public BarButtonItem AddBarItemToPopUpMenu(string name, string caption)
+        {
+            return AddBarItemToPopUpMenu(name, caption, 1);
         }
 
         public BarButtonItem AddBarItemWithSvgImageToPopUpMenu(string name, string caption, int groupIndex, SvgImage svgImage, bool beginGroup = false)
@@ -816,6 +835,9 @@ namespace Dratara.Presentation.WindowsForms.StandardView.Core
         protected virtual void OnViewLoaded()
         {
         }
+
+        /// <summary>The row identifier GetSelectedRowId gives when no row is focused.</summary>
+        protected const object NULL_ROW_ID = null;
 
         #region IListView
 
