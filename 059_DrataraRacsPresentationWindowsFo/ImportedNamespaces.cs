@@ -171,6 +171,7 @@ namespace Dratara.Presentation.WindowsForms.Common.StandardView { }
 namespace Dratara.Presentation.WindowsForms.Components { }
 namespace Dratara.Presentation.WindowsForms.ControllerView { }
 namespace Dratara.Presentation.WindowsForms.ControllerView.CheckSaveAccessLevel { }
+namespace Dratara.Presentation.WindowsForms.Controls { }
 namespace Dratara.Presentation.WindowsForms.Core.ApplicationView { }
 namespace Dratara.Presentation.WindowsForms.Core.Base { }
 namespace Dratara.Presentation.WindowsForms.Core.CctvClient { }

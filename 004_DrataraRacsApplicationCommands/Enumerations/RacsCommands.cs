@@ -82,6 +82,11 @@ namespace Dratara.Racs.Domain.MainModule.Enumerations
         CommandCodeVirtualControllerServers = 7143,
         CommandCodePosTerminal = 7144,
         CommandCodeHireTerminal = 7145,
+
+        // The assets' list (its POS synchronization and its hire details' editing): codes of their own.
+        PosSynchronize = 7241,
+        EditHireDetails = 7242,
+
         CommandCodePortTerminal = 7146,
         CommandCodePortProfile = 7147,
         CommandCodePortTemplate = 7148,

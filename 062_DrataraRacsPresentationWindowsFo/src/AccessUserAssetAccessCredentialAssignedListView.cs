@@ -28,7 +28,7 @@ namespace Dratara.Racs.Presentation.WindowsForms.Views
     /// records the selected rows, then RemoveSelectedRow drops exactly those rows from the bound
     /// collection.
     /// </summary>
-    public class AccessUserAssetAccessCredentialAssignedListView : AssignedListView, IAccessUserAssetAccessCredentialAssignedListView
+    public partial class AccessUserAssetAccessCredentialAssignedListView : AssignedListView, IAccessUserAssetAccessCredentialAssignedListView
     {
         #region instance fields
 

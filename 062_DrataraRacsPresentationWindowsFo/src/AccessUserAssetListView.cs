@@ -140,7 +140,7 @@ namespace Dratara.Racs.Presentation.WindowsForms.Views
                 true,
                 BarItemLinkAlignment.Default);
 
-            this._toolbarItemAllowedUsers.SetSvgImage("person_rights");
+            BarItemImageSetterExtension.SetSvgImage(this._toolbarItemAllowedUsers, "person_rights");
 
             this._popupMenuItemAllowedUsers = base.AddBarItemToPopUpMenu(
                 "_popupMenuItemAllowedUsers",
@@ -150,7 +150,7 @@ namespace Dratara.Racs.Presentation.WindowsForms.Views
                 true);
 
             //SVG
-            this._popupMenuItemAllowedUsers.SetSvgImage("person_rights");
+            BarItemImageSetterExtension.SetSvgImage(this._popupMenuItemAllowedUsers, "person_rights");
         }
 
         private void CreateEditAssetHireDetailsItem()
@@ -163,7 +163,7 @@ namespace Dratara.Racs.Presentation.WindowsForms.Views
                 true,
                 BarItemLinkAlignment.Default);
 
-            this._toolbarItemEditHireDetails.SetSvgImage("asset_edit_hire_details");
+            BarItemImageSetterExtension.SetSvgImage(this._toolbarItemEditHireDetails, "asset_edit_hire_details");
 
             this._popupMenuItemEditHireDetails = base.AddBarItemToPopUpMenu(
                 "popupMenuEditHireDetails",
@@ -173,7 +173,7 @@ namespace Dratara.Racs.Presentation.WindowsForms.Views
                 true);
 
             //SVG
-            this._popupMenuItemEditHireDetails.SetSvgImage("asset_edit_hire_details");
+            BarItemImageSetterExtension.SetSvgImage(this._popupMenuItemEditHireDetails, "asset_edit_hire_details");
         }
 
         private void CreateFindUsersItem()

@@ -11,15 +11,15 @@ namespace Dratara.Racs.Domain.MainModule.Entities
 
         public short FixedPosition { get; set; }
 
-        public object Group { get; set; }
+        public AccessUserGroup Group { get; set; }
 
         public int? GroupID { get; set; }
 
-        public DateTime? HireTimeout { get; set; }
+        public int? HireTimeout { get; set; }
 
         public int HireTimeoutMode { get; set; }
 
-        public object Photo { get; set; }
+        public byte[] Photo { get; set; }
 
         public string SerialNumber { get; set; }
 

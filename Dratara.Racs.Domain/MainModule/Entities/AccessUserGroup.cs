@@ -12,6 +12,9 @@ namespace Dratara.Racs.Domain.MainModule.Entities
 
         public string DirectoryServiceGuid { get; set; }
 
+        /// <summary>The name under which the asset's details show its group.</summary>
+        public string DisplayName => Name;
+
         public ICollection<object> Groups { get; set; }
 
         public object Parent { get; set; }
