@@ -12,7 +12,8 @@ using Dratara.Racs.Presentation.WindowsForms;
 namespace Dratara.Racs.WindowsApplication
 {
     /// <summary>
-    /// The program's start: the services the views read while they are built, the application object with the
+    /// The program's start: the services the views read while they are built (the presenters read the image and
+    /// colour services from the application's container too), the application object with the
     /// WinForms view loader, the licence check, init and run (database, splash, login, main window), then the
     /// main window's message loop; an exception nobody handled goes to the application.
     /// </summary>
@@ -30,6 +31,8 @@ namespace Dratara.Racs.WindowsApplication
             RacsSystemColors.ColorService = ViewServicesCache.SystemColorService;
 
             IApp app = App.CreateNewApp(ViewLoader.CreatorCallback);
+            app.ServiceContainer.AddService<Dratara.Application.Services.Images.ISystemImageService>(ViewServicesCache.SystemImageService);
+            app.ServiceContainer.AddService<Dratara.Application.Services.Colors.ISystemColorService>(ViewServicesCache.SystemColorService);
             System.Windows.Forms.Application.SetUnhandledExceptionMode(UnhandledExceptionMode.CatchException);
             System.Windows.Forms.Application.ThreadException += (sender, e) =>
             {
