@@ -56,9 +56,11 @@ namespace Dratara.Infrastructure.Device.MD70.Tests
                 var device = (MD70DraneNorice)Factory().Make(Lan(terminal, "another key"));
                 Assert.Throws<ApplicationException>(() => device.Connect());
                 Assert.Throws<ApplicationException>(() => device.ReadConfiguration());
+
+                // started while the first still listens, so it never takes over the first's port (and its TLS session)
+                using (var other = new MD70Terminal.StandIn.MD70Terminal(CommunicationKey, "2.0"))
+                    Assert.Throws<DeviceSignatureVersionException>(() => Factory().Make(Lan(other, CommunicationKey)));
             }
-            using (var terminal = new MD70Terminal.StandIn.MD70Terminal(CommunicationKey, "2.0"))
-                Assert.Throws<DeviceSignatureVersionException>(() => Factory().Make(Lan(terminal, CommunicationKey)));
         }
 
         [Fact]
