@@ -111,5 +111,10 @@ namespace Dratara.Racs.Application.Services.Data
         {
             Store<AlarmSystemUser>().Delete(entity, autoUnlinkRelatedObjects, true);
         }
+
+        public void UpdateAlarmSystemUser(AlarmSystemUser orginal, AlarmSystemUser modified, bool clientWins)
+        {
+            UpdatePart(orginal, modified, clientWins);
+        }
     }
 }

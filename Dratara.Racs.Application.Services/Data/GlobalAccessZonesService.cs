@@ -32,6 +32,11 @@ namespace Dratara.Racs.Application.Services.Data
             return Repository.GetLinked<AccessPoint>(globalAccessZoneId, Points(pointType));
         }
 
+        public void AssignToPoint(int globalAccessZoneId, int[] accessPointIds, GlobalAccessZonePointType pointType)
+        {
+            Repository.Link(globalAccessZoneId, Points(pointType), accessPointIds);
+        }
+
         public void RemoveAssignToPoint(int globalAccessZoneId, int[] accessPointIds, GlobalAccessZonePointType pointType)
         {
             Repository.Unlink(globalAccessZoneId, Points(pointType), accessPointIds);

@@ -53,5 +53,7 @@ namespace Dratara.Racs.Application.Services.Data
 
 
         void DeleteAlarmSystemUser(AlarmSystemUser entity, bool autoUnlinkRelatedObjects);
+
+        void UpdateAlarmSystemUser(AlarmSystemUser orginal, AlarmSystemUser modified, bool clientWins);
     }
 }

@@ -19,6 +19,8 @@ namespace Dratara.Racs.Application.Services.Data
     {
         void Delete(AssetReturnControlZone entity, bool autoUnlinkRelatedObjects, bool clientWins);
 
+        IList<AssetReturnControlZone> GetAllListItems();
+
         IList<AccessUserAsset> GetAssets(int id);
 
         IList<AssetReturnControlZone> GetByCommunicationServerId(int id);

@@ -18,6 +18,8 @@ namespace Dratara.Racs.Application.Services.Data
     /// </summary>
     public interface IGlobalAccessZoneProxyService
     {
+        void AssignToPoint(int globalAccessZoneId, int[] accessPointIds, GlobalAccessZonePointType pointType);
+
         void Delete(GlobalAccessZone entity, bool autoUnlinkRelatedObjects, bool clientWins);
 
         IList<GlobalAccessZone> GetByCommunicationServerId(int communicationServerId);

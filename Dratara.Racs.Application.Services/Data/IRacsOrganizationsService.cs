@@ -37,6 +37,7 @@ namespace Dratara.Racs.Application.Services.Data
 
         IList<OrganizationAlarmSystemVirtualTerminal> GetAssignedAlarmSystemVirtualTerminals(int organizationId);
         OrganizationAlarmSystemVirtualTerminal GetOrganizationAlarmSystemVirtualTerminalById(int organizationAlarmSystemVirtualTerminalId);
+        void AssignAlarmSystemVirtualTerminal(int organizationId, OrganizationAlarmSystemVirtualTerminal organizationAlarmSystemVirtualTerminal);
         void RemoveAssignedAlarmSystemVirtualTerminal(int organizationId, int alarmSystemVirtualTerminalId);
 
         #endregion

@@ -17,6 +17,10 @@ namespace Dratara.Racs.Application.Services.Data
     /// </summary>
     public interface IVisitZoneProxyService
     {
+        void AssignEntryPoints(VisitZone visitZone, int[] accessPointsId);
+
+        void AssignExitPoints(VisitZone visitZone, int[] accessPointsId);
+
         int Count();
 
         void Delete(VisitZone entity, bool autoUnlinkRelatedObjects, bool clientWins);
@@ -33,6 +37,10 @@ namespace Dratara.Racs.Application.Services.Data
 
         bool HasOrganizationSufficientAccessLevel(int organizationId, int visitZoneId);
 
+        int Insert(VisitZone entity);
+
         void RemoveAssignedPoint(VisitZone visitZone, int pointId);
+
+        void Update(VisitZone orginal, VisitZone modified, bool clientWins);
     }
 }

@@ -95,6 +95,11 @@ namespace Dratara.Racs.Application.Services.Data
             return _repository.GetAssignment<OrganizationAlarmSystemVirtualTerminal>(organizationAlarmSystemVirtualTerminalId);
         }
 
+        public void AssignAlarmSystemVirtualTerminal(int organizationId, OrganizationAlarmSystemVirtualTerminal organizationAlarmSystemVirtualTerminal)
+        {
+            _repository.Assign(organizationAlarmSystemVirtualTerminal);
+        }
+
         public void RemoveAssignedAlarmSystemVirtualTerminal(int organizationId, int alarmSystemVirtualTerminalId)
         {
             _repository.RemoveAssignment<OrganizationAlarmSystemVirtualTerminal>(organizationId, alarmSystemVirtualTerminalId);

@@ -41,6 +41,16 @@ namespace Dratara.Racs.Application.Services.Data
             return Repository.GetLinked<AccessPoint>(visitZoneId, ExitPoints);
         }
 
+        public void AssignEntryPoints(VisitZone visitZone, int[] accessPointsId)
+        {
+            Repository.Link(visitZone.ID, EntryPoints, accessPointsId);
+        }
+
+        public void AssignExitPoints(VisitZone visitZone, int[] accessPointsId)
+        {
+            Repository.Link(visitZone.ID, ExitPoints, accessPointsId);
+        }
+
         /// <summary>
         /// Takes the point off the zone, as an entry or an exit.
         /// </summary>

@@ -4,9 +4,13 @@ namespace Dratara.Racs.Domain.MainModule.Entities
 {
     public class OrganizationAlarmSystemVirtualTerminal : EntityBase
     {
+        public int AccessLevel { get; set; }
+
         public AlarmSystemVirtualTerminal AlarmSystemVirtualTerminal { get; set; }
 
         public int AlarmSystemVirtualTerminalID { get; set; }
+
+        public int GrantedBy { get; set; }
 
         public int OrganizationID { get; set; }
 

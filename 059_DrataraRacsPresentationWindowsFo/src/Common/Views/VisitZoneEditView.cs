@@ -88,7 +88,7 @@ namespace Dratara.Racs.Presentation.WindowsForms.Common.Views
       {
         get
         {
-          return (IVisitZoneEditViewEvents)base.EventsHandler;
+          return (Dratara.Racs.Application.Views.StandardView.Common.IVisitZoneEditViewEvents)base.EventsHandler;
         }
         set
         {

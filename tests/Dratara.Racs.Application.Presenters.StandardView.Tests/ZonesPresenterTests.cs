@@ -1,0 +1,152 @@
+using System.Linq;
+using System.Windows.Forms;
+using Dratara.Application.Presenters.Core;
+using Dratara.Application.Presenters.StandardView.Core;
+using Dratara.Domain.Communication.Entities;
+using Dratara.Domain.Security.Entities;
+using Dratara.Racs.Application.Presenters.StandardView.Common;
+using Dratara.Racs.Application.Services.Data;
+using Dratara.Racs.Domain.MainModule.Entities;
+using Dratara.Racs.Domain.MainModule.Enumerations;
+using Dratara.Racs.Infrastructure.Data.Tests;
+using Xunit;
+
+namespace Dratara.Racs.Application.Presenters.StandardView.Tests
+{
+    /// <summary>
+    /// The dialogs of visit, global access and asset return control zones, of the objects read from alarm systems
+    /// and of the organization's assignments, opened through the presenter manager as the tree opens them.
+    /// </summary>
+    public class ZonesPresenterTests : RegisteredScreensTests
+    {
+        public ZonesPresenterTests(MigratedDatabase database) : base(database)
+        {
+        }
+
+        private IViewPresenterManager Manager => Services.GetService<IViewPresenterManager>();
+
+        private T Add<T>(T entity) where T : class
+        {
+            using (var context = Database.ContextFactory.Create())
+            {
+                context.Add(entity);
+                context.SaveChanges();
+            }
+            return entity;
+        }
+
+        private IntegraVirtualTerminal AddTerminal(string name)
+        {
+            return Add(new IntegraVirtualTerminal
+            {
+                Name = name,
+                VirtualController = new VirtualController { Name = name + " controller", VirtualControllerServer = new Dratara.Domain.Common.Entities.VirtualControllerServer { Name = name + " server" } }
+            });
+        }
+
+        [Fact]
+        public void A_visit_zone_added_in_its_dialog_is_stored_on_its_server_and_takes_the_entry_points_picked()
+        {
+            var server = Add(new CommunicationServer { Name = "Visits server" });
+            var gate = Add(new AccessPoint { Name = "Visitor gate" });
+            object added = null;
+            OnDialog(dialog =>
+            {
+                Type(dialog, "txtName", "Reception");
+                Click(dialog, "btnOK");
+            });
+            var add = Manager.CreatePresenterInstance<IVisitZoneAddViewPresenter>();
+            add.ShowDialog(r => added = r, new AddViewParameters { Id = server.ID });
+
+            Assert.Equal(AddViewDialogResult.Success, added);
+            var zones = ServerProxy.GetService<IVisitZoneProxyService>();
+            var zone = zones.GetById(add.AddedRowId);
+            Assert.Equal("Reception", zone.Name);
+            Assert.Equal(server.ID, zone.CommunicationServerID);
+
+            OnDialog(dialog =>
+            {
+                Click(dialog, "btnSelectAll");
+                Click(dialog, "btnOK");
+            });
+            Manager.CreatePresenterInstance<IVisitZoneEntryAccessPointAssignViewPresenter>(zone.ID.ToString())
+                .ShowDialog(r => { }, new AssignViewParameters { Id = zone.ID }, null);
+
+            Assert.Contains(zones.GetEntryPoints(zone.ID), p => p.ID == gate.ID);
+            Assert.Empty(zones.GetExitPoints(zone.ID));
+        }
+
+        [Fact]
+        public void A_global_access_zone_takes_the_points_picked_in_the_role_its_dialog_was_opened_for()
+        {
+            var server = Add(new CommunicationServer { Name = "Campus server" });
+            var zone = Add(new GlobalAccessZone { Name = "Campus", CommunicationServerID = server.ID });
+            var turnstile = Add(new AccessPoint { Name = "Turnstile" });
+            OnDialog(dialog =>
+            {
+                Click(dialog, "btnSelectAll");
+                Click(dialog, "btnOK");
+            });
+
+            Manager.CreatePresenterInstance<IGlobalAccessZoneAccessPointAssignViewPresenter>(zone.ID.ToString())
+                .ShowDialog(r => { }, new GlobalAccessZoneAccessPointAssignViewParameters(GlobalAccessZonePointType.Exit) { Id = zone.ID }, null);
+
+            var zones = ServerProxy.GetService<IGlobalAccessZoneProxyService>();
+            Assert.Contains(zones.GetPoints(zone.ID, GlobalAccessZonePointType.Exit), p => p.ID == turnstile.ID);
+            Assert.Empty(zones.GetPoints(zone.ID, GlobalAccessZonePointType.Entry));
+        }
+
+        [Fact]
+        public void The_asset_return_control_zones_document_of_a_server_lists_only_that_servers_zones()
+        {
+            var server = Add(new CommunicationServer { Name = "Store server" });
+            var other = Add(new CommunicationServer { Name = "Depot server" });
+            Add(new AssetReturnControlZone { Name = "Tool store", CommunicationServerID = server.ID });
+            Add(new AssetReturnControlZone { Name = "Depot", CommunicationServerID = other.ID });
+
+            var presenter = Manager.CreatePresenterInstance<IAssetReturnControlZoneMasterDetailsViewPresenter>("SK_" + server.ID);
+            presenter.ShowView(ShowMode.Document, new MasterDetailsViewParameters { ParametersType = MasterDetailsViewParametersType.Detail, Id = server.ID });
+
+            var view = (Control)presenter.View;
+            Assert.Equal(1, RowCount(view));
+            view.FindForm().Close();
+        }
+
+        [Fact]
+        public void An_alarm_system_user_renamed_in_its_edit_dialog_is_stored()
+        {
+            var terminal = AddTerminal("Integra");
+            var user = Add(new AlarmSystemUser { Name = "User 1", AlarmSystemID = 1, VirtualTerminalID = terminal.ID });
+            object result = null;
+            OnDialog(dialog =>
+            {
+                Type(dialog, "txtName", "Night guard");
+                Click(dialog, "btnOK");
+            });
+
+            Manager.CreatePresenterInstance<IAlarmSystemUserEditViewPresenter>(user.ID.ToString())
+                .ShowDialog(r => result = r, new EditViewParameters { Id = user.ID });
+
+            Assert.Equal(EditViewDialogResult.Success, result);
+            Assert.Equal("Night guard", ServerProxy.GetService<IAlarmSystemVirtualTerminalProxyService>().GetUserById(user.ID).Name);
+        }
+
+        [Fact]
+        public void An_organization_is_given_the_alarm_system_terminals_picked_in_its_assign_dialog()
+        {
+            var organization = Add(new Organization { Name = "Tenant" });
+            var terminal = AddTerminal("Tenant Integra");
+            OnDialog(dialog =>
+            {
+                Click(dialog, "btnSelectAll");
+                Click(dialog, "btnOK");
+            });
+
+            Manager.CreatePresenterInstance<IOrganizationAlarmSystemVirtualTerminalAssignViewPresenter>(organization.ID.ToString())
+                .ShowDialog(r => { }, new AssignViewParameters { Id = organization.ID }, null);
+
+            var assigned = ServerProxy.GetService<IRacsOrganizationsService>().GetAssignedAlarmSystemVirtualTerminals(organization.ID);
+            Assert.Contains(assigned, a => a.AlarmSystemVirtualTerminalID == terminal.ID);
+        }
+    }
+}
