@@ -14,6 +14,7 @@ namespace Dratara.Application.Commands
         public const short Select = View;
         public const short ViewPermission = View;
         public const short AddTreeNode = Add;
+        public const short Insert = Add;
         public const short DELETE_CODE = Delete;
         public const short HireVirtualController = 5160;
         public const short OtisVirtualController = 5161;

@@ -7,6 +7,7 @@ using Dratara.Application.Views.Core;
 using Dratara.Presentation.WindowsForms.StandardView.Core;
 using Dratara.Racs.Domain.MainModule.Entities;
 using Dratara.Infrastructure.Data.Validation;
+using Command = Dratara.Application.Commands.CommandCodes;
 
 namespace Dratara.Racs.Presentation.WindowsForms.Views
 {

@@ -46,6 +46,11 @@ namespace Dratara.Racs.Application.Services.Data
             return Repository.GetLinked<AccessUserPerson>(assetReturnControlZoneId, Persons);
         }
 
+        public void AssignToPoints(int zoneId, int[] ids)
+        {
+            Repository.Link(zoneId, Points, ids);
+        }
+
         public void RemoveAssignToPoints(int zoneId, int[] ids)
         {
             Repository.Unlink(zoneId, Points, ids);

@@ -59,6 +59,24 @@ namespace Dratara.Racs.Application.Services.Data
             Store<FireProtectionSystemZone>().Delete(entity, autoUnlinkRelatedObjects, clientWins);
         }
 
+        public void UpdateFireProtectionSystemZone(FireProtectionSystemZone orginal, FireProtectionSystemZone modified, bool clientWins)
+        {
+            UpdatePart(orginal, modified, clientWins);
+        }
+
+        public IList<AttendanceZone> GetZoneAttendanceZones(int fireProtectionSystemZoneId)
+        {
+            return Store<FireProtectionSystemZone>().GetLinked<AttendanceZone>(fireProtectionSystemZoneId, nameof(FireProtectionSystemZone.AttendanceZones));
+        }
+
+        public void SetZoneAttendanceZones(int fireProtectionSystemZoneId, IList<int> attendanceZoneIds)
+        {
+            var zones = Store<FireProtectionSystemZone>();
+            var linked = GetZoneAttendanceZones(fireProtectionSystemZoneId).Select(z => z.ID).ToList();
+            zones.Unlink(fireProtectionSystemZoneId, nameof(FireProtectionSystemZone.AttendanceZones), linked.Except(attendanceZoneIds));
+            zones.Link(fireProtectionSystemZoneId, nameof(FireProtectionSystemZone.AttendanceZones), attendanceZoneIds.Except(linked));
+        }
+
         public FireProtectionSystemOutput GetOutputById(int id)
         {
             return Part<FireProtectionSystemOutput>(id);
@@ -72,6 +90,11 @@ namespace Dratara.Racs.Application.Services.Data
         public void DeleteFireProtectionSystemOutput(FireProtectionSystemOutput entity, bool autoUnlinkRelatedObjects, bool clientWins)
         {
             Store<FireProtectionSystemOutput>().Delete(entity, autoUnlinkRelatedObjects, clientWins);
+        }
+
+        public void UpdateFireProtectionSystemOutput(FireProtectionSystemOutput orginal, FireProtectionSystemOutput modified, bool clientWins)
+        {
+            UpdatePart(orginal, modified, clientWins);
         }
 
         public FireProtectionSystemInput GetInputById(int id)
@@ -95,6 +118,11 @@ namespace Dratara.Racs.Application.Services.Data
         public void DeleteFireProtectionSystemInput(FireProtectionSystemInput entity, bool autoUnlinkRelatedObjects)
         {
             Store<FireProtectionSystemInput>().Delete(entity, autoUnlinkRelatedObjects, true);
+        }
+
+        public void UpdateFireProtectionSystemInput(FireProtectionSystemInput orginal, FireProtectionSystemInput modified, bool clientWins)
+        {
+            UpdatePart(orginal, modified, clientWins);
         }
     }
 }

@@ -17,6 +17,8 @@ namespace Dratara.Racs.Application.Services.Data
     /// </summary>
     public interface IAssetReturnControlZoneProxyService
     {
+        void AssignToPoints(int zoneId, int[] ids);
+
         void Delete(AssetReturnControlZone entity, bool autoUnlinkRelatedObjects, bool clientWins);
 
         IList<AssetReturnControlZone> GetAllListItems();

@@ -31,6 +31,18 @@ namespace Dratara.Racs.Application.Services.Data
 
         void DeleteFireProtectionSystemZone(FireProtectionSystemZone entity, bool autoUnlinkRelatedObjects, bool clientWins);
 
+        void UpdateFireProtectionSystemZone(FireProtectionSystemZone orginal, FireProtectionSystemZone modified, bool clientWins);
+
+        /// <summary>
+        /// The attendance zones whose attendance the fire zone's alarm reports.
+        /// </summary>
+        IList<AttendanceZone> GetZoneAttendanceZones(int fireProtectionSystemZoneId);
+
+        /// <summary>
+        /// Makes the given attendance zones the fire zone's own.
+        /// </summary>
+        void SetZoneAttendanceZones(int fireProtectionSystemZoneId, IList<int> attendanceZoneIds);
+
         FireProtectionSystemInput GetInputById(int id);
 
         IList<FireProtectionSystemInput> GetInputsByZoneId(int fireProtectionSystemZoneId);
@@ -41,9 +53,13 @@ namespace Dratara.Racs.Application.Services.Data
 
         void DeleteFireProtectionSystemInput(FireProtectionSystemInput entity, bool autoUnlinkRelatedObjects);
 
+        void UpdateFireProtectionSystemInput(FireProtectionSystemInput orginal, FireProtectionSystemInput modified, bool clientWins);
+
         FireProtectionSystemOutput GetOutputById(int id);
 
 
         void DeleteFireProtectionSystemOutput(FireProtectionSystemOutput entity, bool autoUnlinkRelatedObjects, bool clientWins);
+
+        void UpdateFireProtectionSystemOutput(FireProtectionSystemOutput orginal, FireProtectionSystemOutput modified, bool clientWins);
     }
 }

@@ -1,3 +1,4 @@
+using System.Collections.Generic;
 using System.Linq;
 using System.Windows.Forms;
 using Dratara.Application.Presenters.Core;
@@ -113,6 +114,24 @@ namespace Dratara.Racs.Application.Presenters.StandardView.Tests
         }
 
         [Fact]
+        public void An_asset_return_control_zone_takes_the_access_points_picked_in_its_assign_dialog()
+        {
+            var server = Add(new CommunicationServer { Name = "Return server" });
+            var zone = Add(new AssetReturnControlZone { Name = "Key return", CommunicationServerID = server.ID });
+            var desk = Add(new AccessPoint { Name = "Return desk" });
+            OnDialog(dialog =>
+            {
+                Click(dialog, "btnSelectAll");
+                Click(dialog, "btnOK");
+            });
+
+            Manager.CreatePresenterInstance<IAssetReturnControlZoneAccessPointAssignViewPresenter>(zone.ID.ToString())
+                .ShowDialog(r => { }, new AssignViewParameters { Id = zone.ID }, null);
+
+            Assert.Contains(ServerProxy.GetService<IAssetReturnControlZoneProxyService>().GetPoints(zone.ID), p => p.ID == desk.ID);
+        }
+
+        [Fact]
         public void An_alarm_system_user_renamed_in_its_edit_dialog_is_stored()
         {
             var terminal = AddTerminal("Integra");
@@ -129,6 +148,33 @@ namespace Dratara.Racs.Application.Presenters.StandardView.Tests
 
             Assert.Equal(EditViewDialogResult.Success, result);
             Assert.Equal("Night guard", ServerProxy.GetService<IAlarmSystemVirtualTerminalProxyService>().GetUserById(user.ID).Name);
+        }
+
+        [Fact]
+        public void A_fire_zone_edited_in_its_dialog_keeps_its_new_name_and_the_attendance_zones_checked()
+        {
+            var terminal = Add(new FpsEsserVirtualTerminal
+            {
+                Name = "Esser",
+                VirtualController = new VirtualController { Name = "Esser controller", VirtualControllerServer = new Dratara.Domain.Common.Entities.VirtualControllerServer { Name = "Esser server" } }
+            });
+            var zone = Add(new FireProtectionSystemZone { Name = "Zone 1", FpsObjectID = "1", VirtualTerminalID = terminal.ID });
+            var office = Add(new AttendanceZone { Name = "Office", DisplayName = "Office" });
+            object result = null;
+            OnDialog(dialog =>
+            {
+                Type(dialog, "txtName", "Kitchen");
+                Find<Dratara.Presentation.WindowsForms.Core.AttendanceZoneSelectorControl>(dialog, "attendanceZoneSelector").SetChecked(new List<int> { office.ID });
+                Click(dialog, "btnOK");
+            });
+
+            Manager.CreatePresenterInstance<IFireProtectionSystemZoneEditViewPresenter>(zone.ID.ToString())
+                .ShowDialog(r => result = r, new EditViewParameters { Id = zone.ID });
+
+            Assert.Equal(EditViewDialogResult.Success, result);
+            var terminals = ServerProxy.GetService<IFireProtectionSystemVirtualTerminalProxyService>();
+            Assert.Equal("Kitchen", terminals.GetZoneById(zone.ID).Name);
+            Assert.Equal(new[] { office.ID }, terminals.GetZoneAttendanceZones(zone.ID).Select(z => z.ID));
         }
 
         [Fact]

@@ -133,7 +133,13 @@ namespace Dratara.Racs.Domain.MainModule.Entities
 
         public byte State { get; set; }
 
-        public static object StateEnum { get; set; }
+        /// <summary>
+        /// The values of State.
+        /// </summary>
+        public static class StateEnum
+        {
+            public const byte DeletedByAnotherUser = 4;
+        }
 
         public byte? ThreadLevel { get; set; }
 
