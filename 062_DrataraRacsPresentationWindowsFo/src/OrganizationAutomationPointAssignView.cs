@@ -238,7 +238,7 @@ namespace Dratara.Racs.Presentation.WindowsForms.Views
 
         private void InitializeComponent()
         {
-            System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(OrganizationAccessUserPersonAssignView));
+            System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(OrganizationAutomationPointAssignView));
             emptySpaceItem1 = new EmptySpaceItem();
             layoutControl2 = new LayoutControl();
             cmbAccessLevel = new ImageComboBoxEdit();

@@ -67,6 +67,7 @@ namespace Dratara.Racs.Application.Services.Data
 
         IList<OrganizationAutomationPoint> GetAutomationPoints(int organizationId);
         OrganizationAutomationPoint GetOrganizationAutomationPointById(int organizationAutomationPointId);
+        void AssignAutomationPoint(int organizationId, OrganizationAutomationPoint organizationAutomationPoint);
         void RemoveAssignedAutomationPoint(int organizationId, int automationPointId);
 
         #endregion
@@ -141,6 +142,7 @@ namespace Dratara.Racs.Application.Services.Data
 
         IList<OrganizationFireProtectionSystemVirtualTerminal> GetFireProtectionSystemVirtualTerminals(int organizationId);
         OrganizationFireProtectionSystemVirtualTerminal GetOrganizationFireProtectionSystemVirtualTerminalById(int organizationFireProtectionSystemVirtualTerminalId);
+        void AssignFireProtectionSystemVirtualTerminal(int organizationId, OrganizationFireProtectionSystemVirtualTerminal organizationFireProtectionSystemVirtualTerminal);
         void RemoveAssignedFireProtectionSystemVirtualTerminal(int organizationId, int fireProtectionSystemVirtualTerminalId);
 
         #endregion

@@ -145,6 +145,11 @@ namespace Dratara.Racs.Application.Services.Data
             return _repository.GetAssignment<OrganizationAutomationPoint>(organizationAutomationPointId);
         }
 
+        public void AssignAutomationPoint(int organizationId, OrganizationAutomationPoint organizationAutomationPoint)
+        {
+            _repository.Assign(organizationAutomationPoint);
+        }
+
         public void RemoveAssignedAutomationPoint(int organizationId, int automationPointId)
         {
             _repository.RemoveAssignment<OrganizationAutomationPoint>(organizationId, automationPointId);
@@ -288,6 +293,11 @@ namespace Dratara.Racs.Application.Services.Data
         public OrganizationFireProtectionSystemVirtualTerminal GetOrganizationFireProtectionSystemVirtualTerminalById(int organizationFireProtectionSystemVirtualTerminalId)
         {
             return _repository.GetAssignment<OrganizationFireProtectionSystemVirtualTerminal>(organizationFireProtectionSystemVirtualTerminalId);
+        }
+
+        public void AssignFireProtectionSystemVirtualTerminal(int organizationId, OrganizationFireProtectionSystemVirtualTerminal organizationFireProtectionSystemVirtualTerminal)
+        {
+            _repository.Assign(organizationFireProtectionSystemVirtualTerminal);
         }
 
         public void RemoveAssignedFireProtectionSystemVirtualTerminal(int organizationId, int fireProtectionSystemVirtualTerminalId)

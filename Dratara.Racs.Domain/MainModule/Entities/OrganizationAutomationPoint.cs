@@ -4,7 +4,11 @@ namespace Dratara.Racs.Domain.MainModule.Entities
 {
     public class OrganizationAutomationPoint : EntityBase
     {
+        public int AccessLevel { get; set; }
+
         public AutomationPoint AutomationPoint { get; set; }
+
+        public int GrantedBy { get; set; }
 
         public int OrganizationID { get; set; }
 

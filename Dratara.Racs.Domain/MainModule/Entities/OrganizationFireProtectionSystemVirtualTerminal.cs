@@ -4,9 +4,13 @@ namespace Dratara.Racs.Domain.MainModule.Entities
 {
     public class OrganizationFireProtectionSystemVirtualTerminal : EntityBase
     {
+        public int AccessLevel { get; set; }
+
         public FireProtectionSystemVirtualTerminal FireProtectionSystemVirtualTerminal { get; set; }
 
         public int FireProtectionSystemVirtualTerminalID { get; set; }
+
+        public int GrantedBy { get; set; }
 
         public int OrganizationID { get; set; }
 
