@@ -3,10 +3,13 @@ using System.Linq;
 using System.Windows.Forms;
 using Dratara.Application.Presenters.Core;
 using Dratara.Application.Presenters.StandardView.Core;
+using Dratara.Application.Services.LookAndFeel;
 using Dratara.Domain.Communication.Entities;
 using Dratara.Domain.Security.Entities;
 using Dratara.Racs.Application.Presenters.StandardView.Common;
+using Dratara.Presentation.WindowsForms.Core.ServicesCache;
 using Dratara.Racs.Application.Services.Data;
+using Dratara.Racs.Application.Services.Images;
 using Dratara.Racs.Domain.MainModule.Entities;
 using Dratara.Racs.Domain.MainModule.Enumerations;
 using Dratara.Racs.Infrastructure.Data.Tests;
@@ -175,6 +178,24 @@ namespace Dratara.Racs.Application.Presenters.StandardView.Tests
             var terminals = ServerProxy.GetService<IFireProtectionSystemVirtualTerminalProxyService>();
             Assert.Equal("Kitchen", terminals.GetZoneById(zone.ID).Name);
             Assert.Equal(new[] { office.ID }, terminals.GetZoneAttendanceZones(zone.ID).Select(z => z.ID));
+        }
+
+        [Fact]
+        public void The_esser_terminals_document_of_a_controller_lists_only_its_esser_terminals()
+        {
+            var controller = new VirtualController { Name = "Fire controller", VirtualControllerServer = new Dratara.Domain.Common.Entities.VirtualControllerServer { Name = "Fire server" } };
+            Add(new FpsEsserVirtualTerminal { Name = "Esser 1", VirtualController = controller });
+            Add(new FpsSiemensVirtualTerminal { Name = "Siemens 1", VirtualControllerID = controller.ID });
+            Add(new FpsEsserVirtualTerminal { Name = "Esser 2", VirtualController = new VirtualController { Name = "Other", VirtualControllerServerID = controller.VirtualControllerServerID } });
+
+            ViewServicesCache.LookAndFeelService = ViewServicesCache.LookAndFeelService ?? new LookAndFeelService();
+            ViewServicesCache.SystemImageService = ViewServicesCache.SystemImageService ?? new VisoImageService(ViewServicesCache.LookAndFeelService);
+            var presenter = Manager.CreatePresenterInstance<IFpsEsserVirtualTerminalMasterDetailsViewPresenter>(controller.ID + "_FpsEsserVirtualTerminals");
+            presenter.ShowView(ShowMode.Document, new MasterDetailsViewParameters { ParametersType = MasterDetailsViewParametersType.ForControllers, Id = controller.ID });
+
+            var view = (Control)presenter.View;
+            Assert.Equal(1, RowCount(view));
+            view.FindForm().Close();
         }
 
         [Fact]

@@ -1,0 +1,32 @@
+using Dratara.Application.Presenters.Core;
+using Dratara.Application.Services.Core.ServerProxy;
+using Dratara.Racs.Application.Services.Data;
+using Dratara.Racs.Application.Views.StandardView;
+using Dratara.Racs.Domain.MainModule.Entities;
+using IServiceProvider = Dratara.Application.Services.Core.IServiceProvider;
+
+namespace Dratara.Racs.Application.Presenters.StandardView
+{
+    /// <summary>
+    /// The details of the focused fire protection system terminal.
+    /// </summary>
+    [ViewPresenter]
+    public class FireProtectionSystemVirtualTerminalDetailsViewPresenter : EntityDetailsViewPresenter<IFireProtectionSystemVirtualTerminalDetailsView, FireProtectionSystemVirtualTerminal>,
+        IFireProtectionSystemVirtualTerminalDetailsViewEvents
+    {
+        public FireProtectionSystemVirtualTerminalDetailsViewPresenter(IServiceProvider services, string viewRunParameters)
+            : base(services, viewRunParameters)
+        {
+        }
+
+        protected override FireProtectionSystemVirtualTerminal GetEntity(int id)
+        {
+            return Services.GetService<IServerProxy>().GetService<IFireProtectionSystemVirtualTerminalProxyService>().GetById(id);
+        }
+
+        protected override void FillControls(FireProtectionSystemVirtualTerminal entity)
+        {
+            DetailsView.FillControls(entity);
+        }
+    }
+}

@@ -1,0 +1,83 @@
+using System.Collections.Generic;
+using System.Linq;
+using Dratara.Infrastructure.Device.FireProtectionSystem;
+using Dratara.Racs.Application.Presenters.StandardView.Common;
+using Dratara.Racs.Application.Services.Data;
+using Dratara.Racs.Application.Views.StandardView;
+using Dratara.Racs.Domain.MainModule.Entities;
+using IServiceProvider = Dratara.Application.Services.Core.IServiceProvider;
+
+namespace Dratara.Racs.Application.Presenters.StandardView
+{
+    /// <summary>
+    /// The fire protection system terminals of one kind: all of them (no ID given), those of the virtual controller
+    /// whose terminals node opened the view (its key ends with "VirtualTerminals"), or the one terminal opened; the
+    /// focused one can be deleted.
+    /// </summary>
+    public class FireProtectionSystemVirtualTerminalListViewPresenter<TTerminal> : EntityListViewPresenter<IFireProtectionSystemVirtualTerminalListView, FireProtectionSystemVirtualTerminal>,
+        IFireProtectionSystemVirtualTerminalListViewEvents
+        where TTerminal : FireProtectionSystemVirtualTerminal
+    {
+        public FireProtectionSystemVirtualTerminalListViewPresenter(IServiceProvider services, string viewRunParameters)
+            : base(services, viewRunParameters)
+        {
+        }
+
+        /// <summary>The view builds its columns when it loads: it is told of no parameter columns first.</summary>
+        protected override void OnViewAttached()
+        {
+            base.OnViewAttached();
+            ListView.AddParameterColumns(new FireProtectionSystemParameter[0]);
+        }
+
+        private IFireProtectionSystemVirtualTerminalProxyService Terminals => GetProxyService<IFireProtectionSystemVirtualTerminalProxyService>();
+
+        private bool OfController => ViewRunParameters != null && ViewRunParameters.EndsWith("VirtualTerminals");
+
+        protected override IEnumerable<FireProtectionSystemVirtualTerminal> GetEntities()
+        {
+            var id = MasterDetailsViewParameters?.Id ?? 0;
+            if (id == 0)
+            {
+                return Terminals.GetAllListItems<TTerminal>();
+            }
+            if (OfController)
+            {
+                return Terminals.GetByControllerId<TTerminal>(id);
+            }
+            return Terminals.GetAllListItems<TTerminal>().Where(t => t.ID == id);
+        }
+
+        protected override FireProtectionSystemVirtualTerminal GetEntity(int id)
+        {
+            return Terminals.GetById(id);
+        }
+
+        protected override void FillControls(FireProtectionSystemVirtualTerminal[] terminals)
+        {
+            if (OfController)
+            {
+                ListView.HideVirtualControllerColumn();
+            }
+            else
+            {
+                ListView.ShowVirtualControllerColumn();
+            }
+            ListView.FillControls(terminals);
+        }
+
+        protected override void DeleteEntity(FireProtectionSystemVirtualTerminal entity)
+        {
+            Terminals.Delete(entity, false, false);
+        }
+
+        public void OnShowTerminalInitializeViewCommand()
+        {
+            if (SelectedRowId != null)
+            {
+                PresenterManager.CreatePresenterInstance<IFireProtectionSystemTerminalInitializationViewPresenter>()
+                    .ShowDialog(result => { }, new FireProtectionSystemTerminalInitializationViewParameters((int)SelectedRowId));
+            }
+        }
+    }
+}
