@@ -21,20 +21,20 @@ export DISPLAY=":$(head -1 "$dispfile")"
 for _ in $(seq 300); do xdpyinfo >/dev/null 2>&1 && break; sleep 0.1; done
 passed=0; failed=0
 for dll in $(ls tests/*/bin/Release/net48/*.Tests.dll 2>/dev/null | sort); do
-  # Mono 6.8 aborts when the test AppDomain is unloaded while its LDAP client's reader thread
-  # runs: the tests that use directory services run in the runner's own domain.
-  domains=""; grep -q DirectoryServices "$dll" && domains="-appdomains denied"
-  # A runner that dies before its summary is run again, at most twice.
+  # Mono 6.8 aborts or hangs when a test AppDomain is unloaded while a thread of it runs (an LDAP
+  # client's reader, the timer scheduler of the database driver's connection pool): the tests that
+  # use directory services or the database run in the runner's own domain.
+  domains=""; { grep -q DirectoryServices "$dll" || [ -f "$(dirname "$dll")/Npgsql.dll" ]; } && domains="-appdomains denied"
+  # A runner that dies or hangs before its summary is run again, at most twice.
   for attempt in 1 2 3; do
     # The output goes through a file, and what the runner leaves running (e.g. the slapd of a
     # test that died) is found by the mark in its environment and ended.
     mark="$$-$attempt-$(basename "$dll")"
-    RUN_TESTS_MARK="$mark" timeout -k 10 900 mono "$runner" "$dll" -noshadow -parallel none $domains >"$dispfile.out" 2>&1; rc=$?
+    RUN_TESTS_MARK="$mark" timeout -k 10 600 mono "$runner" "$dll" -noshadow -parallel none $domains >"$dispfile.out" 2>&1; rc=$?
     for p in $(grep -lzx "RUN_TESTS_MARK=$mark" /proc/[0-9]*/environ 2>/dev/null | cut -d/ -f3); do kill "$p" 2>/dev/null; done
     out=$(cat "$dispfile.out")
     [ $rc -eq 124 ] && echo "TIMED OUT: $dll"
     echo "$out" | grep -qE 'Total: [0-9]+, Errors' && break
-    [ $rc -eq 124 ] && break
     echo "RUNNER DIED (exit $rc): $dll, attempt $attempt"
   done
   echo "$out" | grep -vE '^\s*$' | tail -40

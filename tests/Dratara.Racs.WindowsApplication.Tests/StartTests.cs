@@ -19,7 +19,7 @@ namespace Dratara.Racs.WindowsApplication.Tests
         {
             using (var database = new MigratedDatabase())
             {
-                var binDirectory = AppDomain.CurrentDomain.BaseDirectory;
+                var binDirectory = Path.GetDirectoryName(typeof(StartTests).Assembly.Location);
                 var runDirectory = Path.Combine(Path.GetTempPath(), "racs_start_" + Guid.NewGuid().ToString("N"));
                 Directory.CreateDirectory(runDirectory);
                 var exe = Path.Combine(runDirectory, "Dratara.Racs.WindowsApplication.exe");
