@@ -132,6 +132,28 @@ namespace Dratara.Racs.Application.Presenters.StandardView.Tests
         }
 
         [Fact]
+        public void ThePersonAddDialogOpensInItsGroupAndWithoutALicenceStoresNoPerson()
+        {
+            var services = ScreensHost.CreateServices(_database);
+            var groupId = Service<IAccessUserGroupProxyService>().Insert(new AccessUserGroup { Name = "Visitors desk" });
+            object result = null;
+            int? groupShown = null;
+
+            Assert.True(ScreensHost.RunDialog(() => new AccessUserPersonAddViewPresenter(services, null).ShowDialog(r => result = r,
+                new AccessUserPersonAddViewParameters(groupId, true, false)), dialog =>
+            {
+                groupShown = ScreensHost.Find<Racs.Presentation.WindowsForms.Views.AccessUserPersonAddView>(dialog).GroupID;
+                ScreensHost.Find<TextBox>(dialog, "Name").Text = "Ann Lee";
+                ScreensHost.Find<SimpleButton>(dialog, "btnOK").PerformClick();
+                Assert.True(dialog.Visible);
+                dialog.Close();
+            }));
+            Assert.Equal(groupId, groupShown);
+            Assert.Equal(new[] { StandardErrorMessages.AddingErrorText }, ScreensHost.Errors(services));
+            Assert.DoesNotContain(Service<IAccessUserPersonProxyService>().GetAllListItems(), p => p.Name == "Ann Lee");
+        }
+
+        [Fact]
         public void TheGroupsEditDialogShowsTheGroupAndStoresWhatTheOperatorTyped()
         {
             var groups = Service<IAccessUserGroupProxyService>();

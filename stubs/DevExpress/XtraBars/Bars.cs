@@ -178,6 +178,8 @@ namespace DevExpress.XtraBars
             item.DisplayStyle = item is ToolStripMenuItem ? ToolStripItemDisplayStyle.ImageAndText
                 : style == BarItemPaintStyle.CaptionGlyph || style == BarItemPaintStyle.Caption && item.Image == null || (style == BarItemPaintStyle.Standard && item.Image == null) ? (item.Image == null ? ToolStripItemDisplayStyle.Text : ToolStripItemDisplayStyle.ImageAndText)
                 : style == BarItemPaintStyle.Caption ? ToolStripItemDisplayStyle.Text : ToolStripItemDisplayStyle.Image;
+            // A ribbon shows an item's caption beside its image whatever its paint style (that is for bars).
+            if (owner?.Tag is DevExpress.XtraBars.Ribbon.RibbonPageGroup && !(item is ToolStripControlHost) && !(RibbonStyle == DevExpress.XtraBars.Ribbon.RibbonItemStyles.SmallWithoutText && item.Image != null)) item.DisplayStyle = ToolStripItemDisplayStyle.ImageAndText;
             if (item is ToolStripMenuItem menuItem && ItemShortcut != null && ItemShortcut.Key != Keys.None) menuItem.ShortcutKeyDisplayString = ItemShortcut.ToString();
             if (ItemAppearance.Normal.Options.UseForeColor && !ItemAppearance.Normal.ForeColor.IsEmpty) item.ForeColor = ItemAppearance.Normal.ForeColor;
             if (ItemAppearance.Normal.Options.UseFont) item.Font = ItemAppearance.Normal.Font;

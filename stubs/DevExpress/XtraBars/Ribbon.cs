@@ -344,7 +344,7 @@ namespace DevExpress.XtraBars.Ribbon
                 {
                     if (!group.Visible) continue;
                     var panel = new Panel { Height = 86, Margin = new Padding(0, 0, 4, 0), Tag = group };
-                    var strip = new ToolStrip { GripStyle = ToolStripGripStyle.Hidden, Dock = DockStyle.Fill, ImageScalingSize = new Size(32, 32), LayoutStyle = ToolStripLayoutStyle.HorizontalStackWithOverflow, RenderMode = ToolStripRenderMode.System, BackColor = SystemColors.Control };
+                    var strip = new ToolStrip { Tag = group, GripStyle = ToolStripGripStyle.Hidden, Dock = DockStyle.Fill, ImageScalingSize = new Size(32, 32), LayoutStyle = ToolStripLayoutStyle.HorizontalStackWithOverflow, RenderMode = ToolStripRenderMode.System, BackColor = SystemColors.Control };
                     group.ItemLinks.FillStrip(strip, false);
                     foreach (ToolStripItem item in strip.Items)
                     {
@@ -352,6 +352,7 @@ namespace DevExpress.XtraBars.Ribbon
                         var large = (link.Item.RibbonStyle & RibbonItemStyles.Large) != 0 || link.Item.RibbonStyle == RibbonItemStyles.All;
                         item.TextImageRelation = large ? TextImageRelation.ImageAboveText : TextImageRelation.ImageBeforeText;
                         if (!large && link.Item.RibbonStyle == RibbonItemStyles.SmallWithoutText) item.DisplayStyle = item.Image != null ? ToolStripItemDisplayStyle.Image : ToolStripItemDisplayStyle.Text;
+                        else if (!(item is ToolStripControlHost)) item.DisplayStyle = ToolStripItemDisplayStyle.ImageAndText;
                     }
                     var caption = new Label { Text = group.Text, Dock = DockStyle.Bottom, Height = 16, TextAlign = ContentAlignment.MiddleCenter, ForeColor = SystemColors.GrayText };
                     panel.Controls.Add(strip);

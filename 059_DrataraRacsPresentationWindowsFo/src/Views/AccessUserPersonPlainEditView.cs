@@ -1,0 +1,259 @@
+// The plainest working form of the person add and edit dialogs, which no file holds: one labelled
+// editor for each value their presenters read, the choice lists they fill and a text box for each
+// custom field. AccessUserPersonAddView and AccessUserPersonEditView are this form.
+using System.Collections.Generic;
+using System.Linq;
+using System.Windows.Forms;
+using Dratara.Domain.Core;
+using Dratara.Presentation.WindowsForms.StandardView.Core;
+using Dratara.Racs.Domain.MainModule.Entities;
+
+namespace Dratara.Racs.Presentation.WindowsForms.Views
+{
+    /// <summary>The fields a person's add and edit dialogs share, one row each.</summary>
+    public class AccessUserPersonPlainEditView : BaseEditView
+    {
+        private readonly TableLayoutPanel fields = new TableLayoutPanel { Dock = DockStyle.Fill, ColumnCount = 2, AutoScroll = true };
+        private readonly Dictionary<string, Label> labels = new Dictionary<string, Label>();
+        private readonly Dictionary<int, TextBox> customFields = new Dictionary<int, TextBox>();
+        protected readonly TextBox name, firstName, lastName, email, phone, address, city, postalCode, description,
+            externalIdentifier, informationReference, dataAccessibleFor, zsrkCourtCode;
+        protected readonly ComboBox group, department, position, operatorChoice, manager, fobsLimit;
+        protected readonly CheckBox dataProcessingPermission, fastGet;
+        protected readonly NumericUpDown credit = new NumericUpDown { Maximum = 1000000, DecimalPlaces = 2 };
+        protected byte[] photo;
+
+        public AccessUserPersonPlainEditView()
+        {
+            Width = 560;
+            Height = 720;
+            Controls.Add(fields);
+            fields.BringToFront();
+            name = TextField("LabelName", "Name");
+            firstName = TextField("LabelFirstName", "First name");
+            lastName = TextField("LabelLastName", "Last name");
+            group = ChoiceField("LabelGroup", "Group");
+            department = ChoiceField("LabelDepartment", "Department");
+            position = ChoiceField("LabelPosition", "Position");
+            email = TextField("LabelEmail", "E-mail");
+            phone = TextField("LabelPhone", "Phone");
+            address = TextField("LabelAddress", "Address");
+            city = TextField("LabelCity", "City");
+            postalCode = TextField("LabelPostalCode", "Postal code");
+            externalIdentifier = TextField("LabelExternalIdentifier", "External identifier");
+            informationReference = TextField("LabelInformationReference", "Information reference");
+            operatorChoice = ChoiceField("LabelOperator", "Operator");
+            manager = ChoiceField("LabelManager", "Manager");
+            AddRow("LabelCredit", "Credit", credit);
+            fastGet = CheckField("LabelFastGet", "Fast get");
+            fobsLimit = ChoiceField("LabelFobsLimit", "Fobs limit");
+            dataProcessingPermission = CheckField("LabelDataProcessingPermission", "Data processing permission");
+            dataAccessibleFor = TextField("LabelDataAccessibleFor", "Data accessible for");
+            zsrkCourtCode = TextField("LabelZsrkCourtCode", "Court code");
+            description = TextField("Description", "Description");
+        }
+
+        protected void AddRow(string key, string text, Control editor)
+        {
+            var label = new Label { Text = text, AutoSize = true, Anchor = AnchorStyles.Left | AnchorStyles.Top };
+            editor.Width = 340;
+            editor.Name = key.StartsWith("Label") ? key.Substring(5) : key;
+            labels[key] = label;
+            fields.Controls.Add(label);
+            fields.Controls.Add(editor);
+        }
+
+        private TextBox TextField(string key, string text)
+        {
+            var box = new TextBox();
+            AddRow(key, text, box);
+            return box;
+        }
+
+        protected ComboBox ChoiceField(string key, string text)
+        {
+            var box = new ComboBox { DropDownStyle = ComboBoxStyle.DropDownList };
+            AddRow(key, text, box);
+            return box;
+        }
+
+        private CheckBox CheckField(string key, string text)
+        {
+            var box = new CheckBox();
+            AddRow(key, text, box);
+            return box;
+        }
+
+        protected void SetLabel(string key, string text)
+        {
+            if (!string.IsNullOrEmpty(text)) labels[key].Text = text;
+        }
+
+        /// <summary>A choice of an id and the text shown for it; the first choice of a list is none (null).</summary>
+        private class Item
+        {
+            public int? ID;
+            public string Text;
+            public override string ToString() => Text;
+        }
+
+        protected static void Fill(ComboBox box, IEnumerable<NamedEntityBase> entities)
+        {
+            var selected = box.Tag as int?;
+            box.Items.Clear();
+            box.Items.Add(new Item { Text = "" });
+            foreach (var entity in entities ?? Enumerable.Empty<NamedEntityBase>()) box.Items.Add(new Item { ID = entity.ID, Text = entity.Name });
+            Select(box, selected);
+        }
+
+        /// <summary>Selects the choice of the id, now or once the list is filled.</summary>
+        protected static void Select(ComboBox box, int? id)
+        {
+            box.Tag = id;
+            box.SelectedItem = box.Items.Cast<Item>().FirstOrDefault(i => i.ID == id);
+        }
+
+        protected static int? SelectedID(ComboBox box) => (box.SelectedItem as Item)?.ID;
+
+        #region Shared members of the add and edit views
+
+        public void FillOperators(IList<Dratara.Domain.Security.Entities.Operator> operators) => Fill(operatorChoice, operators);
+        public void FillManagers(IList<AccessUserPerson> managers) => Fill(manager, managers);
+        public void FillDepartments(IList<UniversalDictionaryItem> items) => Fill(department, items);
+        public void FillPositions(IList<UniversalDictionaryItem> items) => Fill(position, items);
+
+        public void FillFobsLimit(IEnumerable<int> limits)
+        {
+            fobsLimit.Items.Clear();
+            foreach (var limit in limits ?? Enumerable.Empty<int>()) fobsLimit.Items.Add(limit);
+        }
+
+        public void BuildCustomFieldsControls(IList<CustomFieldDefinition> definitions)
+        {
+            foreach (var definition in definitions ?? new List<CustomFieldDefinition>())
+            {
+                if (customFields.ContainsKey(definition.ID)) continue;
+                var box = new TextBox();
+                customFields[definition.ID] = box;
+                AddRow("CustomField" + definition.ID, definition.Name, box);
+            }
+        }
+
+        /// <summary>Shows a person's values (the edited person, or the template of a new one).</summary>
+        protected void ShowPerson(AccessUserPerson person, bool withNames)
+        {
+            if (withNames)
+            {
+                name.Text = person.Name;
+                firstName.Text = person.FirstName;
+                lastName.Text = person.LastName;
+            }
+            email.Text = person.Email;
+            phone.Text = person.Phone;
+            address.Text = person.Address;
+            city.Text = person.City;
+            postalCode.Text = person.PostalCode;
+            description.Text = person.Description;
+            externalIdentifier.Text = person.UserExternalIdentifier;
+            dataProcessingPermission.Checked = person.DataProcessingPermission;
+            dataAccessibleFor.Text = person.DataAccessibleFor;
+            credit.Value = person.Credit;
+            fastGet.Checked = person.FastGet;
+            fobsLimit.SelectedItem = person.FobsLimit;
+            zsrkCourtCode.Text = person.ZsrkCourtCode;
+            photo = person.Photo;
+            Select(group, person.GroupID);
+            Select(department, person.DepartmentID);
+            Select(position, person.PositionID);
+            Select(operatorChoice, person.OperatorID);
+            Select(manager, person.ManagerID);
+            foreach (var value in person.CustomFieldValues ?? new List<AccessUserCustomFieldValue>())
+                if (customFields.TryGetValue(value.DefinitionID, out var box)) box.Text = value.Value;
+        }
+
+        public void SetDepartmentEditValue(int? id) => Select(department, id);
+        public void SetPositionEditValue(int? id) => Select(position, id);
+
+        public string FullName => name.Text;
+        public string FirstName => firstName.Text;
+        public string LastName => lastName.Text;
+        public string Email => email.Text;
+        public string Phone => phone.Text;
+        public string Address => address.Text;
+        public string City => city.Text;
+        public string PostalCode => postalCode.Text;
+        public string Description => description.Text;
+        public string UserExternalIdentifier => externalIdentifier.Text;
+        public string UserInformationReference => informationReference.Text;
+        public byte[] Photo => photo;
+        public bool DataProcessingPermission => dataProcessingPermission.Checked;
+        public string DataAccessibleFor => dataAccessibleFor.Text;
+        public int? GroupID => SelectedID(group);
+        public int? DepartmentID => SelectedID(department);
+        public int? PositionID => SelectedID(position);
+        public int? OperatorID => SelectedID(operatorChoice);
+        public int? ManagerID => SelectedID(manager);
+        public decimal Credit => credit.Value;
+        public bool FastGet => fastGet.Checked;
+        public int FobsLimit => fobsLimit.SelectedItem as int? ?? 0;
+        public string ZsrkCourtCode => zsrkCourtCode.Text;
+
+        public IList<AccessUserCustomFieldValue> GetCustomFieldValues()
+        {
+            return customFields.Where(f => f.Value.Text.Length > 0)
+                .Select(f => new AccessUserCustomFieldValue { DefinitionID = f.Key, Value = f.Value.Text }).ToList();
+        }
+
+        public void SetKeyDepositorIntegrationVisibility(bool isVisible) { }
+        public void SetPosIntegrationVisibility(bool isVisible) { }
+        public void SetZsrkIntegrationVisibility(bool isVisible) => SetRowVisible(zsrkCourtCode, isVisible);
+        public void DisableGoToCustomFieldDefinitionOption() { }
+        public void CleanUpMemoryImgControl() { }
+
+        private void SetRowVisible(Control editor, bool isVisible)
+        {
+            editor.Visible = isVisible;
+            fields.GetControlFromPosition(0, fields.GetRow(editor)).Visible = isVisible;
+        }
+
+        public string LabelName { set => SetLabel("LabelName", value); }
+        public string LabelFirstName { set => SetLabel("LabelFirstName", value); }
+        public string LabelLastName { set => SetLabel("LabelLastName", value); }
+        public string LabelEmail { set => SetLabel("LabelEmail", value); }
+        public string LabelPhone { set => SetLabel("LabelPhone", value); }
+        public string LabelCity { set => SetLabel("LabelCity", value); }
+        public string LabelPostalCode { set => SetLabel("LabelPostalCode", value); }
+        public string LabelAddress { set => SetLabel("LabelAddress", value); }
+        public string LabelExternalIdentifier { set => SetLabel("LabelExternalIdentifier", value); }
+        public string LabelInformationReference { set => SetLabel("LabelInformationReference", value); }
+        public string LabelDataProcessingPermission { set => SetLabel("LabelDataProcessingPermission", value); }
+        public string LabelDataAccessibleFor { set => SetLabel("LabelDataAccessibleFor", value); }
+        public string LabelGroup { set => SetLabel("LabelGroup", value); }
+        public string LabelOperator { set => SetLabel("LabelOperator", value); }
+        public string LabelManager { set => SetLabel("LabelManager", value); }
+        public string LabelCredit { set => SetLabel("LabelCredit", value); }
+        public string LabelFastGet { set => SetLabel("LabelFastGet", value); }
+        public string LabelFobsLimit { set => SetLabel("LabelFobsLimit", value); }
+        public string LabelDepartment { set => SetLabel("LabelDepartment", value); }
+        public string LabelPosition { set => SetLabel("LabelPosition", value); }
+        public string LabelZsrkCourtCode { set => SetLabel("LabelZsrkCourtCode", value); }
+        public string TabRemoteManagement { set { } }
+        public string TabKeyDepositorIntegration { set { } }
+        public string TabZsrkIntergration { set { } }
+        public string TabPosIntegration { set { } }
+        public string GroupGeneralText { set { } }
+        public string ComboBoxGroupNullText { set { } }
+        public string ComboBoxGroupColumnNameCaption { set { } }
+        public string ComboBoxOperatorNullText { set { } }
+        public string ComboBoxManagerNullText { set { } }
+        public string ComboBoxFobsNullText { set { } }
+        public string ComboBoxDepartmentNullText { set { } }
+        public string ComboBoxPositionNullText { set { } }
+        public string NoneImageText { set { } }
+        public string CustomFieldsNotDefinedText { set { } }
+        public string ClearButtonText { set { } }
+        public string ManageButtonText { set { } }
+
+        #endregion
+    }
+}
