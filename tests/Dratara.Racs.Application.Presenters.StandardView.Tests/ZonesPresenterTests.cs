@@ -93,7 +93,7 @@ namespace Dratara.Racs.Application.Presenters.StandardView.Tests
             });
 
             Manager.CreatePresenterInstance<IGlobalAccessZoneAccessPointAssignViewPresenter>(zone.ID.ToString())
-                .ShowDialog(r => { }, new GlobalAccessZoneAccessPointAssignViewParameters(GlobalAccessZonePointType.Exit) { Id = zone.ID }, null);
+                .ShowDialog(r => { }, new GlobalAccessZoneAccessPointAssignViewParameters(GlobalAccessZonePointType.AccessPointExit) { Id = zone.ID }, null);
 
             var zones = ServerProxy.GetService<IGlobalAccessZoneProxyService>();
             Assert.Contains(zones.GetPoints(zone.ID, GlobalAccessZonePointType.Exit), p => p.ID == turnstile.ID);

@@ -2,6 +2,7 @@ using System.Collections.Generic;
 using System.Linq;
 using Dratara.Application.Presenters.Core;
 using Dratara.Application.Services.Core.ServerProxy;
+using Dratara.Racs.Application.Presenters.StandardView.Common;
 using Dratara.Racs.Application.Services.Data;
 using Dratara.Racs.Application.Views.StandardView;
 using Dratara.Racs.Domain.MainModule.Entities;
@@ -10,10 +11,12 @@ using IServiceProvider = Dratara.Application.Services.Core.IServiceProvider;
 namespace Dratara.Racs.Application.Presenters.StandardView
 {
     /// <summary>
-    /// Assigns access points to lie inside the access zone.
+    /// Assigns access points to lie inside the access zone (also from a global access zone's internal points node,
+    /// which lists them as the internal points of the access zone of its ID).
     /// </summary>
     [ViewPresenter]
-    public class AccessZoneInternalAccessPointAssignViewPresenter : ZoneAccessPointAssignViewPresenter<IAccessZoneInternalAccessPointAssignView>, IAccessZoneInternalAccessPointAssignViewPresenter, IAccessZoneInternalAccessPointAssignViewEvents
+    public class AccessZoneInternalAccessPointAssignViewPresenter : ZoneAccessPointAssignViewPresenter<IAccessZoneInternalAccessPointAssignView>, IAccessZoneInternalAccessPointAssignViewPresenter,
+        IGlobalAccessZoneInternalAccessPointAssignViewPresenter, IAccessZoneInternalAccessPointAssignViewEvents
     {
         public AccessZoneInternalAccessPointAssignViewPresenter(IServiceProvider services, string viewRunParameters)
             : base(services, viewRunParameters)
