@@ -22,5 +22,7 @@ namespace Dratara.Racs.Application.Services.Data
         IList<KoneCallType> GetByControllerId(int virtualControllerId);
 
         KoneCallType GetById(int id);
+
+        void Update(KoneCallType original, KoneCallType modified, bool clientWins);
     }
 }

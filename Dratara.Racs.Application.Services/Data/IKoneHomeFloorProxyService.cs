@@ -26,5 +26,7 @@ namespace Dratara.Racs.Application.Services.Data
         KoneHomeFloor GetById(int id);
 
         KoneHomeFloor GetListItemById(int id);
+
+        void Update(KoneHomeFloor original, KoneHomeFloor modified, bool clientWins);
     }
 }

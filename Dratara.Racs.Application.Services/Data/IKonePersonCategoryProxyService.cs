@@ -26,5 +26,7 @@ namespace Dratara.Racs.Application.Services.Data
         KonePersonCategory GetById(int id);
 
         KonePersonCategory GetListItemById(int id);
+
+        void Update(KonePersonCategory original, KonePersonCategory modified, bool clientWins);
     }
 }

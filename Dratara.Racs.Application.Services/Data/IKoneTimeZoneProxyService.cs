@@ -26,5 +26,7 @@ namespace Dratara.Racs.Application.Services.Data
         KoneTimeZone GetById(int id);
 
         KoneTimeZone GetListItemById(int id);
+
+        void Update(KoneTimeZone original, KoneTimeZone modified, bool clientWins);
     }
 }

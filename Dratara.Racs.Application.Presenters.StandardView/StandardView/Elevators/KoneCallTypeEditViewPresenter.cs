@@ -1,0 +1,38 @@
+using Dratara.Application.Presenters.Core;
+using Dratara.Domain.Core;
+using Dratara.Racs.Application.Services.Data;
+using Dratara.Racs.Application.Views.StandardView;
+using Dratara.Racs.Domain.MainModule.Entities;
+using IServiceProvider = Dratara.Application.Services.Core.IServiceProvider;
+
+namespace Dratara.Racs.Application.Presenters.StandardView
+{
+    /// <summary>
+    /// Edits the program's own name and description of a KONE call type; what the lift system gave stays.
+    /// </summary>
+    [ViewPresenter]
+    public class KoneCallTypeEditViewPresenter : EntityEditViewPresenter<IKoneCallTypeEditView, KoneCallType>,
+        IKoneCallTypeEditViewPresenter, IKoneCallTypeEditViewEvents
+    {
+        public KoneCallTypeEditViewPresenter(IServiceProvider services, string viewRunParameters)
+            : base(services, viewRunParameters)
+        {
+        }
+
+        public override short SystemObjectCode => (short)RacsSystemObjectCodes.KoneCallType;
+
+        private IKoneCallTypeProxyService CallTypes => Services.Data<IKoneCallTypeProxyService>();
+
+        protected override KoneCallType GetEntity(int id) => CallTypes.GetById(id);
+
+        protected override void FillControls(KoneCallType entity) => DialogView.FillControls(entity);
+
+        protected override void ReadControls(KoneCallType entity)
+        {
+            entity.Name = DialogView.RacsName;
+            entity.Description = DialogView.Description;
+        }
+
+        protected override void UpdateEntity(KoneCallType original, KoneCallType modified, bool clientWins) => CallTypes.Update(original, modified, clientWins);
+    }
+}

@@ -1,0 +1,53 @@
+using DevExpress.XtraEditors;
+using Dratara.Application.Presenters.Core;
+using Dratara.Application.Presenters.StandardView.Core;
+using Dratara.Application.Services.Core.ServerProxy;
+using Dratara.Domain.Common.Entities;
+using Dratara.Racs.Application.Services.Data;
+using Dratara.Racs.Domain.MainModule.Entities;
+using Dratara.Racs.Infrastructure.Data.Tests;
+using Xunit;
+
+namespace Dratara.Racs.Application.Presenters.StandardView.Tests
+{
+    /// <summary>
+    /// The KONE, Otis and elevator screens on the WinForms views, the application's data services and a migrated database.
+    /// </summary>
+    public class ElevatorsScreensTests : IClassFixture<MigratedDatabase>
+    {
+        private readonly MigratedDatabase _database;
+
+        public ElevatorsScreensTests(MigratedDatabase database)
+        {
+            _database = database;
+        }
+
+        private VirtualController SaveController(string name)
+        {
+            var controller = new VirtualController { Name = name, VirtualControllerServer = new VirtualControllerServer { Name = name + " server" } };
+            _database.Save(controller);
+            return controller;
+        }
+
+        [Fact]
+        public void AKoneTimeZoneKeepsWhatTheLiftSystemGaveWhenItsNameIsEdited()
+        {
+            var services = ScreensHost.CreateServices(_database);
+            var timeZone = new KoneTimeZone { Name = "Office hours", KoneID = "7", KoneName = "OFFICE", VirtualControllerID = SaveController("KONE").ID };
+            _database.Save(timeZone);
+
+            var edit = new KoneTimeZoneEditViewPresenter(services, timeZone.ID.ToString());
+            object result = null;
+            Assert.True(ScreensHost.RunDialog(() => edit.ShowDialog(r => result = r, new EditViewParameters { Id = timeZone.ID }), dialog =>
+            {
+                var name = ScreensHost.Find<TextEdit>(dialog, "txtName");
+                Assert.Equal("Office hours", name.Text);
+                name.Text = "Late office hours";
+                ScreensHost.Find<SimpleButton>(dialog, "btnOK").PerformClick();
+            }));
+            Assert.Equal(EditViewDialogResult.Success, result);
+            var stored = services.GetService<IServerProxy>().GetService<IKoneTimeZoneProxyService>().GetById(timeZone.ID);
+            Assert.Equal(new[] { "Late office hours", "7", "OFFICE" }, new[] { stored.Name, stored.KoneID, stored.KoneName });
+        }
+    }
+}
