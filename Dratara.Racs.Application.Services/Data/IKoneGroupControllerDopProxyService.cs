@@ -24,5 +24,9 @@ namespace Dratara.Racs.Application.Services.Data
         IList<KoneGroupControllerDop> GetByControllerId(int virtualControllerId);
 
         KoneGroupControllerDop GetListItemById(int id);
+
+        void Delete(KoneGroupControllerDop entity, bool autoUnlinkRelatedObjects, bool clientWins);
+
+        KoneGroupControllerDop GetById(int id);
     }
 }

@@ -26,5 +26,9 @@ namespace Dratara.Racs.Application.Services.Data
         KoneGroupControllerGroup GetById(Int32 id);
 
         KoneGroupControllerGroup GetListItemById(int id);
+
+        int Insert(KoneGroupControllerGroup entity);
+
+        void Update(KoneGroupControllerGroup original, KoneGroupControllerGroup modified, bool clientWins);
     }
 }

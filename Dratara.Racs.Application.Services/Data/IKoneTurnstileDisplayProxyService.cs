@@ -28,5 +28,9 @@ namespace Dratara.Racs.Application.Services.Data
         KoneTurnstileDisplay GetById(int id);
 
         KoneTurnstileDisplay GetListItemById(int id);
+
+        int Insert(KoneTurnstileDisplay entity);
+
+        void Update(KoneTurnstileDisplay original, KoneTurnstileDisplay modified, bool clientWins);
     }
 }
