@@ -126,7 +126,7 @@ namespace Dratara.Racs.Presentation.WindowsForms.Views
         {
         }
 
-        public void FillSchedules(IList<Dratara.Domain.Common.Entities.Schedule> schedules)
+        public void FillSchedules(IList<Schedule> schedules)
         {
         }
 

@@ -19,7 +19,7 @@ using Dratara.Infrastructure.Utils.Helpers;
 
 namespace Dratara.Racs.Presentation.WindowsForms.Views
 {
-	public class KoneAccessPointEditView : EditView, IKoneAccessPointEditView
+	public partial class KoneAccessPointEditView : EditView, IKoneAccessPointEditView
 	{
 		#region Controls
 		private System.ComponentModel.IContainer components;

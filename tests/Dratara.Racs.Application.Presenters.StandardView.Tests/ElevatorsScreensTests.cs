@@ -49,5 +49,26 @@ namespace Dratara.Racs.Application.Presenters.StandardView.Tests
             var stored = services.GetService<IServerProxy>().GetService<IKoneTimeZoneProxyService>().GetById(timeZone.ID);
             Assert.Equal(new[] { "Late office hours", "7", "OFFICE" }, new[] { stored.Name, stored.KoneID, stored.KoneName });
         }
+
+        [Fact]
+        public void AKoneDoorEditedInTheKoneDialogKeepsTheSettingsThatDialogLacks()
+        {
+            var services = ScreensHost.CreateServices(_database);
+            var door = new AccessDoor { Name = "Floor 3", DoorPulseTime = 7 };
+            _database.Save(door);
+
+            var edit = new KoneAccessDoorEditViewPresenter(services, door.ID.ToString());
+            object result = null;
+            Assert.True(ScreensHost.RunDialog(() => edit.ShowDialog(r => result = r, new EditViewParameters { Id = door.ID }), dialog =>
+            {
+                Assert.Equal("KoneAccessDoorEditView", dialog.Controls[0].GetType().Name);
+                ScreensHost.Find<TextEdit>(dialog, "txtName").Text = "Floor 3 east";
+                ScreensHost.Find<SimpleButton>(dialog, "btnOK").PerformClick();
+            }));
+            Assert.Equal(EditViewDialogResult.Success, result);
+            var stored = services.GetService<IServerProxy>().GetService<IAccessDoorProxyService>().GetById(door.ID);
+            Assert.Equal("Floor 3 east", stored.Name);
+            Assert.Equal(7, stored.DoorPulseTime);
+        }
     }
 }

@@ -1,4 +1,5 @@
 using Dratara.Application.Views.StandardView.Core;
+using Dratara.Racs.Domain.MainModule.Entities;
 
 namespace Dratara.Racs.Application.Views.StandardView.Common
 {
@@ -8,5 +9,6 @@ namespace Dratara.Racs.Application.Views.StandardView.Common
     /// </summary>
     public interface IKoneAccessDoorListView : IListView
     {
+        void FillControls(AccessDoor[] accessDoors);
     }
 }

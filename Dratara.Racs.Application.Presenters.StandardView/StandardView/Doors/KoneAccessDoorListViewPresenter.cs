@@ -1,0 +1,89 @@
+using System.Collections.Generic;
+using System.Linq;
+using Dratara.Application.Presenters.Core;
+using Dratara.Application.Presenters.StandardView.Common;
+using Dratara.Application.Presenters.StandardView.Core;
+using Dratara.Racs.Application.Presenters.StandardView.Common;
+using Dratara.Racs.Application.Services.Data;
+using Dratara.Racs.Application.Views.StandardView.Common;
+using Dratara.Racs.Domain.MainModule.Entities;
+using IServiceProvider = Dratara.Application.Services.Core.IServiceProvider;
+
+namespace Dratara.Racs.Application.Presenters.StandardView
+{
+    /// <summary>
+    /// The doors (floors) of a KONE controller (parameter "{controller id}_Floors"), or the one door a door's
+    /// node opens (parameter "{door id}"), with the door list's commands.
+    /// </summary>
+    [ViewPresenter]
+    public class KoneAccessDoorListViewPresenter : EntityListViewPresenter<IKoneAccessDoorListView, AccessDoor>, IAccessDoorListViewEvents
+    {
+        public KoneAccessDoorListViewPresenter(IServiceProvider services, string viewRunParameters)
+            : base(services, viewRunParameters)
+        {
+        }
+
+        public override short SystemObjectCode => SystemObject.AccessDoor;
+
+        private IAccessDoorProxyService Doors => Services.Data<IAccessDoorProxyService>();
+
+        private int DoorId => int.TryParse(ViewRunParameters, out var id) ? id : 0;
+
+        protected override IEnumerable<AccessDoor> GetEntities()
+        {
+            return DoorId != 0 ? new[] { Doors.GetById(DoorId) }.Where(d => d != null) : Doors.GetByControllerId(OwnerId);
+        }
+
+        protected override AccessDoor GetEntity(int id) => Doors.GetById(id);
+
+        protected override void FillControls(AccessDoor[] rows) => ListView.FillControls(rows);
+
+        protected override void DeleteEntity(AccessDoor entity) => Doors.Delete(entity, false, false);
+
+        protected override IAddViewPresenter CreateAddViewPresenter() => PresenterManager.CreatePresenterInstance<IKoneAccessDoorAddViewPresenter>();
+
+        protected override object CreateAddViewParameters()
+        {
+            return new AccessDoorAddViewParameters { Id = DoorId != 0 ? Doors.GetById(DoorId)?.AccessControllerID ?? 0 : OwnerId };
+        }
+
+        protected override IEditViewPresenter CreateEditViewPresenter(int id) => PresenterManager.CreatePresenterInstance<IKoneAccessDoorEditViewPresenter>(id.ToString());
+
+        public void OnExecuteRemoteCommand()
+        {
+            if (SelectedRowId != null)
+            {
+                PresenterManager.CreatePresenterInstance<IAccessControllerRemoteCommandViewPresenter>()
+                    .ShowDialog(result => { }, new AccessControllerRemoteCommandViewParameters(SystemObjectCode, System.Convert.ToInt32(SelectedRowId)), View);
+            }
+        }
+
+        public void OnShowAllowedUsersCommand()
+        {
+            if (SelectedRowId != null)
+            {
+                PresenterManager.CreatePresenterInstance<IAccessDoorAllowedUsersViewPresenter>(SelectedRowId.ToString())
+                    .ShowView(parameters: new AccessDoorAllowedUsersViewParameters(SystemObjectCode, System.Convert.ToInt32(SelectedRowId)));
+            }
+        }
+
+        public void OnShowAllowedCredentialsCommand()
+        {
+            if (SelectedRowId != null)
+            {
+                PresenterManager.CreatePresenterInstance<IAccessDoorAllowedCredentialsViewPresenter>(SelectedRowId.ToString())
+                    .ShowView(parameters: new AccessDoorAllowedCredentialsViewParameters(SystemObjectCode, System.Convert.ToInt32(SelectedRowId)));
+            }
+        }
+
+        public void OnShowModalEntryCreateWizardViewCommand()
+        {
+            PresenterManager.CreatePresenterInstance<IEntryCreateWizardViewPresenter>()
+                .ShowDialog(result => RefreshView(), new EntryCreateWizardViewParameters(OwnerId), View);
+        }
+
+        public void OnEditManyCommand()
+        {
+        }
+    }
+}
