@@ -26,5 +26,11 @@ namespace Dratara.Racs.Application.Services.Data
         PortMasterGroup GetListItemById(int id);
 
         int Count(int id);
+
+        IList<PortMasterGroup> GetAllListItems();
+
+        int Insert(PortMasterGroup entity);
+
+        void Update(PortMasterGroup orginal, PortMasterGroup modified, bool clientWins);
     }
 }

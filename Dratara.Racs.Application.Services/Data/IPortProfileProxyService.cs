@@ -26,5 +26,11 @@ namespace Dratara.Racs.Application.Services.Data
         PortProfile GetById(int profileId);
 
         PortProfile GetListItemById(int id);
+
+        IList<PortProfile> GetAllListItems();
+
+        int Insert(PortProfile entity);
+
+        void Update(PortProfile orginal, PortProfile modified, bool clientWins);
     }
 }

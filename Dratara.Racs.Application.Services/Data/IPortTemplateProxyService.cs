@@ -26,5 +26,11 @@ namespace Dratara.Racs.Application.Services.Data
         PortTemplate GetById(int id);
 
         PortTemplate GetListItemById(int id);
+
+        IList<PortTemplate> GetAllListItems();
+
+        int Insert(PortTemplate entity);
+
+        void Update(PortTemplate orginal, PortTemplate modified, bool clientWins);
     }
 }

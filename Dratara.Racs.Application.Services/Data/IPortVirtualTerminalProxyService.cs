@@ -26,5 +26,11 @@ namespace Dratara.Racs.Application.Services.Data
         IList<PortVirtualTerminal> GetByControllerId(int virtualControllerId);
 
         int Count(int id);
+
+        IList<PortVirtualTerminal> GetAllListItems();
+
+        int Insert(PortVirtualTerminal entity);
+
+        void Update(PortVirtualTerminal orginal, PortVirtualTerminal modified, bool clientWins);
     }
 }

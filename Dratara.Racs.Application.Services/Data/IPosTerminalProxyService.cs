@@ -38,5 +38,9 @@ namespace Dratara.Racs.Application.Services.Data
         void UpdateFeeder(Feeder orginal, Feeder modified, bool clientWins);
 
         PosTerminal GetListItemById(int id);
+
+        int Insert(PosTerminal entity);
+
+        void Update(PosTerminal orginal, PosTerminal modified, bool clientWins);
     }
 }
