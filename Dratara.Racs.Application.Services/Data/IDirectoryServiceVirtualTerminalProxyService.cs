@@ -26,5 +26,11 @@ namespace Dratara.Racs.Application.Services.Data
         DirectoryServiceVirtualTerminal GetById(int id);
 
         DirectoryServiceVirtualTerminal GetListItemById(int id);
+
+        IList<DirectoryServiceVirtualTerminal> GetAllListItems();
+
+        int Insert(DirectoryServiceVirtualTerminal entity);
+
+        void Update(DirectoryServiceVirtualTerminal orginal, DirectoryServiceVirtualTerminal modified, bool clientWins);
     }
 }

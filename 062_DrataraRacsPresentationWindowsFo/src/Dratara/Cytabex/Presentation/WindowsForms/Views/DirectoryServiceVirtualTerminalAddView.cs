@@ -1,6 +1,7 @@
 using Dratara.Application.Commands;
-using Dratara.Cytabex.Application.Views.StandardView;
-using Dratara.Cytabex.Domain.MainModule.Entities;
+using Dratara.Racs.Application.Views.StandardView;
+using Dratara.Racs.Presentation.WindowsForms.Views;
+using Dratara.Racs.Domain.MainModule.Entities;
 using Dratara.Presentation.WindowsForms.StandardView.Core;
 using Dratara.Application.Views.StandardView.Core;
 using System;
