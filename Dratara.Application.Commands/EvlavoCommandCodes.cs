@@ -6,5 +6,7 @@ namespace Dratara.Application.Commands
     public static class EvlavoCommandCodes
     {
         public const short Help = CommandCodes.Help;
+
+        public const short Add = CommandCodes.Add;
     }
 }

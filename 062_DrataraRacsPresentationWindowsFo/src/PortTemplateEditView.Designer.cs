@@ -1,3 +1,5 @@
+using Dratara.Application.Commands;
+
 namespace Dratara.Racs.Presentation.WindowsForms.Views
 {
     public class PortTemplateEditView : Dratara.Presentation.WindowsForms.StandardView.Core.EditView,

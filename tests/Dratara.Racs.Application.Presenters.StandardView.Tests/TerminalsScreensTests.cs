@@ -1,3 +1,4 @@
+using System.Linq;
 using DevExpress.XtraEditors;
 using Dratara.Application.Presenters.Core;
 using Dratara.Application.Presenters.StandardView.Core;
@@ -44,6 +45,42 @@ namespace Dratara.Racs.Application.Presenters.StandardView.Tests
             Assert.Equal("Hire desk east", stored.Name);
             Assert.Equal(new[] { 20, 30 }, new[] { stored.AssetReadTimeout, stored.UserAuthorizationTimeout });
             Assert.True(stored.AutoHireOnUserIdentified);
+        }
+
+        [Fact]
+        public void APortTerminalAddedInItsDialogIsStoredUnderItsControllerWithItsTerminalNumber()
+        {
+            var services = ScreensHost.CreateServices(_database);
+            var controller = new VirtualController { Name = "Port server", VirtualControllerServer = new VirtualControllerServer { Name = "Server" } };
+            _database.Save(controller);
+
+            var add = new RacsViewPresenterManager(services, null).CreatePresenterInstance<IPortVirtualTerminalAddViewPresenter>();
+            object result = null;
+            Assert.True(ScreensHost.RunDialog(() => add.ShowDialog(r => result = r, new AddViewParameters { Id = controller.ID }), dialog =>
+            {
+                ScreensHost.Find<TextEdit>(dialog, "txtName").Text = "Quay gate";
+                ScreensHost.Find<SpinEdit>(dialog, "spinPortTerminal").EditValue = 7;
+                ScreensHost.Find<SimpleButton>(dialog, "btnOK").PerformClick();
+            }));
+            Assert.Equal(AddViewDialogResult.Success, result);
+            var stored = services.GetService<IServerProxy>().GetService<IPortVirtualTerminalProxyService>().GetByControllerId(controller.ID).Single();
+            Assert.Equal(new object[] { "Quay gate", 7, add.AddedRowId }, new object[] { stored.Name, stored.PortTerminalID, stored.ID });
+        }
+
+        [Fact]
+        public void TheDirectoryServiceDialogSwitchesToTheLdapPortOfItsSslSetting()
+        {
+            var services = ScreensHost.CreateServices(_database);
+            var add = new DirectoryServiceVirtualTerminalAddViewPresenter(services, null);
+            Assert.True(ScreensHost.RunDialog(() => add.ShowDialog(r => { }, new AddViewParameters()), dialog =>
+            {
+                var port = ScreensHost.Find<SpinEdit>(dialog, "spinPort");
+                Assert.Equal("389", port.Text);
+                ScreensHost.Find<CheckEdit>(dialog, "checkSsl").Checked = true;
+                add.OnChangedSsl();
+                Assert.Equal("636", port.Text);
+                ScreensHost.Find<SimpleButton>(dialog, "btnCancel").PerformClick();
+            }));
         }
     }
 }
