@@ -1095,7 +1095,7 @@ namespace Dratara.Racs.Application.Presenters.TreeView.Common
                                     ChildNodesCount = virtualTerminals.Count,
                                     Id = virtualControllerId,
                                     ImageKey = DIRECTORY_SERVICE_IMAGE_KEY,
-                                    ViewType = typeof(IRootDirectoryServiceVirtualTerminalsTreeNodeView),
+                                    ViewType = typeof(IDirectoryServiceVirtualTerminalsTreeNodeView),
                                     ParentIdentity = 0
                                 });
                         }
