@@ -24,5 +24,9 @@ namespace Dratara.Racs.Application.Services.Data
         IList<CommunicationServer> GetAll();
 
         CommunicationServer GetById(int id);
+
+        int Insert(CommunicationServer entity);
+
+        void Update(CommunicationServer orginal, CommunicationServer modified, bool clientWins);
     }
 }

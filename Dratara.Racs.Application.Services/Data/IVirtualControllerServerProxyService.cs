@@ -19,9 +19,13 @@ namespace Dratara.Racs.Application.Services.Data
     {
         void Delete(VirtualControllerServer entity, bool autoUnlinkRelatedObjects, bool clientWins);
 
+        IList<VirtualControllerServer> GetAll();
+
         IList<VirtualControllerServer> GetByCommunicationServerId(int id);
 
         VirtualControllerServer GetById(int virtualControllerServerId);
+
+        int Insert(VirtualControllerServer entity);
 
         void Update(VirtualControllerServer orginal, VirtualControllerServer modified, bool clientWins);
     }
