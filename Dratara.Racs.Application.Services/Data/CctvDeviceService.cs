@@ -46,6 +46,11 @@ namespace Dratara.Racs.Application.Services.Data
             return GetDeviceChannelsIncludingMissed(deviceId).FirstOrDefault(c => c.ChannelID == channelId);
         }
 
+        public void UpdateDeviceChannel(CctvDeviceChannel orginal, CctvDeviceChannel modified, bool clientWins)
+        {
+            UpdatePart(orginal, modified, clientWins);
+        }
+
         public int DeviceChannelsCount(int id)
         {
             return Store<CctvDeviceChannel>().CountBy(DeviceKey, id);

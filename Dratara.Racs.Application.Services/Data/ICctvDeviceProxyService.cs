@@ -42,6 +42,8 @@ namespace Dratara.Racs.Application.Services.Data
 
         CctvDeviceChannel GetDeviceChannel(int deviceId, string channelId);
 
+        void UpdateDeviceChannel(CctvDeviceChannel orginal, CctvDeviceChannel modified, bool clientWins);
+
         IList<CctvDeviceChannel> GetDeviceChannelsIncludingMissed(int cctvDeviceId);
 
         bool HasOrganizationSufficeintAccessLevel(int scopeIdentity, int id);

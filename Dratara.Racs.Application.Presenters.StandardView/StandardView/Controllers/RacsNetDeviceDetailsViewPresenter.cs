@@ -1,14 +1,16 @@
 using Dratara.Application.Presenters.Core;
+using Dratara.Racs.Application.Views.StandardView;
+using IServiceProvider = Dratara.Application.Services.Core.IServiceProvider;
 
 namespace Dratara.Racs.Application.Presenters.StandardView
 {
-    /// <summary>
-    /// The presenter of a RacsNet device's details. The help index names it; its view shows a communication password and
-    /// timeout that no device of the domain holds, and the master-details view that would hold it stands nowhere, so it has
-    /// no members.
-    /// </summary>
+    /// <summary>The details of a RacsNet device of a virtual controller.</summary>
     [ViewPresenter]
-    public class RacsNetDeviceDetailsViewPresenter
+    public class RacsNetDeviceDetailsViewPresenter : DeviceDetailsViewPresenter, IRacsNetDeviceDetailsViewEvents
     {
+        public RacsNetDeviceDetailsViewPresenter(IServiceProvider services, string viewRunParameters)
+            : base(services, viewRunParameters)
+        {
+        }
     }
 }

@@ -1,0 +1,136 @@
+using System.Linq;
+using System.Windows.Forms;
+using DevExpress.XtraEditors;
+using Dratara.Application.Presenters.Core;
+using Dratara.Application.Presenters.StandardView.Core;
+using Dratara.Application.Services.Core.ServerProxy;
+using Dratara.Domain.Common.Entities;
+using Dratara.Domain.Communication.Entities;
+using Dratara.Infrastructure.Cctv.Persistance;
+using Dratara.Presentation.WindowsForms.StandardView.Core;
+using Dratara.Racs.Application.Presenters.StandardView.Common;
+using Dratara.Racs.Application.Services.Data;
+using Dratara.Racs.Domain.MainModule.Entities;
+using Dratara.Racs.Infrastructure.Data.Tests;
+using Xunit;
+
+namespace Dratara.Racs.Application.Presenters.StandardView.Tests
+{
+    /// <summary>
+    /// The communication servers', virtual controllers' and CCTV channels' screens on the WinForms views, the application's
+    /// data services and a migrated database.
+    /// </summary>
+    public class DevicesScreensTests : IClassFixture<MigratedDatabase>
+    {
+        private readonly MigratedDatabase _database;
+
+        public DevicesScreensTests(MigratedDatabase database)
+        {
+            _database = database;
+        }
+
+        [Fact]
+        public void A_communication_servers_virtual_controller_servers_are_listed_and_one_added_there_belongs_to_it()
+        {
+            var services = ScreensHost.CreateServices(_database);
+            var own = new CommunicationServer { Name = "Own server", ServiceAddress = "127.0.0.1", IsActive = true };
+            var other = new CommunicationServer { Name = "Other server", ServiceAddress = "127.0.0.1", IsActive = true };
+            _database.Save(own, other);
+            _database.Save(new VirtualControllerServer { Name = "Other's VC server", Address = "127.0.0.1", CommunicationServerID = other.ID });
+            var presenter = new VirtualControllerServerMasterDetailsViewPresenter(services, "CommunicationServerID " + own.ID);
+            presenter.ShowView(ShowMode.Document, new MasterDetailsViewParameters { ParametersType = MasterDetailsViewParametersType.ParentId, Id = own.ID });
+            var view = (Control)presenter.View;
+            try
+            {
+                ScreensHost.Pump();
+                Assert.Empty(ScreensHost.Column(view, "Name"));
+
+                Assert.True(ScreensHost.RunDialog(() => ScreensHost.Find<ListControlToolbar>(view).btnAdd.PerformClick(), dialog =>
+                {
+                    ScreensHost.Find<TextEdit>(dialog, "txtName").Text = "Own VC server";
+                    ScreensHost.Find<TextEdit>(dialog, "txtIpAddress").Text = "127.0.0.1";
+                    ScreensHost.Find<SimpleButton>(dialog, "btnOK").PerformClick();
+                }));
+
+                Assert.Equal(new[] { "Own VC server" }, ScreensHost.Column(view, "Name"));
+                var servers = services.GetService<IServerProxy>().GetService<IVirtualControllerServerProxyService>().GetByCommunicationServerId(own.ID);
+                Assert.Equal("127.0.0.1", servers.Single().Address);
+            }
+            finally
+            {
+                view.FindForm()?.Close();
+            }
+        }
+
+        [Fact]
+        public void A_communication_server_edited_in_its_dialog_is_stored_with_its_new_service_address_and_port()
+        {
+            var services = ScreensHost.CreateServices(_database);
+            var server = new CommunicationServer { Name = "Gatehouse server", ServiceAddress = "127.0.0.1", ServicePort = 4500, IsActive = true };
+            _database.Save(server);
+            object result = null;
+
+            ScreensHost.RunDialog(() => new CommunicationServerEditViewPresenter(services, null).ShowDialog(r => result = r, new EditViewParameters { Id = server.ID }),
+                dialog =>
+                {
+                    ScreensHost.Find<TextEdit>(dialog, "txtAddress").Text = "127.0.0.2";
+                    ScreensHost.Find<SpinEdit>(dialog, "spinPort").Value = 4501;
+                    ScreensHost.Find<SimpleButton>(dialog, "btnOK").PerformClick();
+                });
+
+            Assert.Equal(EditViewDialogResult.Success, result);
+            var stored = services.GetService<IServerProxy>().GetService<ICommunicationServerProxyService>().GetById(server.ID);
+            Assert.Equal("Gatehouse server", stored.Name);
+            Assert.Equal("127.0.0.2", stored.ServiceAddress);
+            Assert.Equal(4501, stored.ServicePort);
+        }
+
+        [Fact]
+        public void A_virtual_controller_edited_in_its_dialog_is_stored_with_its_new_name_and_address()
+        {
+            var services = ScreensHost.CreateServices(_database);
+            var server = new VirtualControllerServer { Name = "VC server", Address = "127.0.0.1" };
+            _database.Save(server);
+            var controller = new VirtualController { Name = "Alarm panel", Address = "127.0.0.1", Port = 7000, VirtualControllerServerID = server.ID };
+            _database.Save(controller);
+            object result = null;
+
+            ScreensHost.RunDialog(() => new VirtualControllerEditViewPresenter(services, null).ShowDialog(r => result = r, new EditViewParameters { Id = controller.ID }),
+                dialog =>
+                {
+                    ScreensHost.Find<TextEdit>(dialog, "txtName").Text = "Alarm panel east";
+                    ScreensHost.Find<TextEdit>(dialog, "txtIpAddress").Text = "127.0.0.2";
+                    ScreensHost.Find<SimpleButton>(dialog, "btnOK").PerformClick();
+                });
+
+            Assert.Equal(EditViewDialogResult.Success, result);
+            var stored = services.GetService<IServerProxy>().GetService<IVirtualControllerProxyService>().GetById(controller.ID);
+            Assert.Equal("Alarm panel east", stored.Name);
+            Assert.Equal("127.0.0.2", stored.Address);
+            Assert.Equal(7000, stored.Port);
+        }
+
+        [Fact]
+        public void A_cctv_channel_edited_in_its_dialog_keeps_the_name_and_ptz_support_entered()
+        {
+            var services = ScreensHost.CreateServices(_database);
+            var camera = new CctvDevice { Name = "Camera" };
+            _database.Save(camera);
+            _database.Save(new CctvDeviceChannel { CctvDeviceID = camera.ID, ChannelID = "ch-2", Name = "Channel 2", ChannelName = "CH2" });
+            object result = null;
+
+            ScreensHost.RunDialog(() => new CctvDeviceChannelEditViewPresenter(services, null)
+                .ShowDialog(r => result = r, new CctvDeviceChannelEditViewParameters(camera.ID, "ch-2")), dialog =>
+            {
+                ScreensHost.Find<TextEdit>(dialog, "txtName").Text = "Car park";
+                ScreensHost.Find<CheckEdit>(dialog, "chkPtzSupport").Checked = true;
+                ScreensHost.Find<SimpleButton>(dialog, "btnOK").PerformClick();
+            });
+
+            Assert.Equal(EditViewDialogResult.Success, result);
+            var channel = services.GetService<IServerProxy>().GetService<ICctvDeviceProxyService>().GetDeviceChannel(camera.ID, "ch-2");
+            Assert.Equal("Car park", channel.Name);
+            Assert.True(channel.PtzSupport);
+        }
+    }
+}
