@@ -55,7 +55,7 @@ namespace Dratara.Racs.Presentation.WindowsForms.Views
          }
       }
     
-      public void SetDefaultValues(Dratara.Domain.Common.Entities.Device device)
+      public void SetDefaultValues(Dratara.Racs.Domain.MainModule.Entities.Device device)
       {
          txtName.Text = device.Name;
          // The port spinner takes the device's InternalAddress. The address box is not touched and

@@ -1,5 +1,6 @@
 using DevExpress.XtraEditors;
 using Dratara.Domain.Common.Entities;
+using Device = Dratara.Racs.Domain.MainModule.Entities.Device;
 using Dratara.Infrastructure.Data.Validation;
 using Dratara.Infrastructure.Utils.Helpers;
 using Dratara.Presentation.WindowsForms.StandardView.Core;

@@ -111,6 +111,32 @@ namespace Dratara.Racs.Application.Presenters.StandardView.Tests
         }
 
         [Fact]
+        public void A_racsnet_device_added_in_its_dialog_belongs_to_the_virtual_controller_with_its_address_port_and_password()
+        {
+            var services = ScreensHost.CreateServices(_database);
+            var server = new VirtualControllerServer { Name = "RacsNet server", Address = "127.0.0.1" };
+            _database.Save(server);
+            var controller = new VirtualController { Name = "RacsNet", Address = "127.0.0.1", VirtualControllerServerID = server.ID };
+            _database.Save(controller);
+            var presenter = new RacsNetDeviceAddViewPresenter(services, null);
+            object result = null;
+
+            ScreensHost.RunDialog(() => presenter.ShowDialog(r => result = r, new AddViewParameters { Id = controller.ID }), dialog =>
+            {
+                ScreensHost.Find<TextEdit>(dialog, "txtName").Text = "Reader hub";
+                ScreensHost.Find<TextEdit>(dialog, "txtAddress").Text = "127.0.0.3";
+                ScreensHost.Find<SpinEdit>(dialog, "spinPort").Value = 4100;
+                ScreensHost.Find<TextEdit>(dialog, "txtCommunicationPassword").Text = "C0FFEE";
+                ScreensHost.Find<SimpleButton>(dialog, "btnOK").PerformClick();
+            });
+
+            Assert.Equal(AddViewDialogResult.Success, result);
+            var device = services.GetService<IServerProxy>().GetService<IDeviceService>().GetByVirtualControllerId(controller.ID).Single();
+            Assert.Equal(presenter.AddedRowId, device.ID);
+            Assert.Equal(new object[] { "Reader hub", "127.0.0.3", 4100, "C0FFEE" }, new object[] { device.Name, device.ExternalAddress, device.InternalAddress, device.CommunicationKey });
+        }
+
+        [Fact]
         public void A_cctv_channel_edited_in_its_dialog_keeps_the_name_and_ptz_support_entered()
         {
             var services = ScreensHost.CreateServices(_database);

@@ -1,14 +1,47 @@
 using Dratara.Application.Presenters.Core;
+using Dratara.Domain.Core;
+using Dratara.Racs.Application.Services.Data;
+using Dratara.Racs.Application.Views.StandardView;
+using Dratara.Racs.Domain.MainModule.Entities;
+using IServiceProvider = Dratara.Application.Services.Core.IServiceProvider;
 
 namespace Dratara.Racs.Application.Presenters.StandardView
 {
     /// <summary>
-    /// The presenter of the dialog that adds a RacsNet device to a virtual controller. The help index names it; its view
-    /// stores a communication password and timeout that no device of the domain holds, and the tree folder that opens it
-    /// is left out, so it has no members.
+    /// Adds a RacsNet device to the virtual controller AddViewParameters.Id: its name, IP address and port (the device's
+    /// external and internal address), communication password and timeout.
     /// </summary>
     [ViewPresenter]
-    public class RacsNetDeviceAddViewPresenter
+    public class RacsNetDeviceAddViewPresenter : EntityAddViewPresenter<IRacsNetDeviceAddView, Device>, IRacsNetDeviceAddViewPresenter,
+        IRacsNetDeviceAddViewEvents
     {
+        public RacsNetDeviceAddViewPresenter(IServiceProvider services, string viewRunParameters)
+            : base(services, viewRunParameters)
+        {
+        }
+
+        public override short SystemObjectCode => (short)RacsSystemObjectCodes.Device;
+
+        protected override void FillDefaults()
+        {
+            DialogView.SetDefaultValues(new Device { VirtualControllerID = OwnerId });
+        }
+
+        protected override Device ReadEntity()
+        {
+            var view = DialogView;
+            return new Device
+            {
+                Name = view.DeviceName,
+                DisplayName = view.DeviceName,
+                ExternalAddress = view.IpAddress,
+                InternalAddress = view.IpPort,
+                CommunicationKey = view.CommunicationPassword,
+                CommunicationTimeout = view.CommunicationTimeout,
+                VirtualControllerID = OwnerId
+            };
+        }
+
+        protected override int InsertEntity(Device device) => Services.Data<IDeviceService>().Insert(device);
     }
 }
