@@ -51,6 +51,11 @@ namespace Dratara.Racs.Application.Services.Data
             UpdatePart(orginal, modified, clientWins);
         }
 
+        public int InsertDeviceChannel(int deviceId, CctvDeviceChannel channel)
+        {
+            return AddPart(DeviceKey, deviceId, channel);
+        }
+
         public int DeviceChannelsCount(int id)
         {
             return Store<CctvDeviceChannel>().CountBy(DeviceKey, id);

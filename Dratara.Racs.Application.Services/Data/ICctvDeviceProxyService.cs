@@ -44,6 +44,8 @@ namespace Dratara.Racs.Application.Services.Data
 
         void UpdateDeviceChannel(CctvDeviceChannel orginal, CctvDeviceChannel modified, bool clientWins);
 
+        int InsertDeviceChannel(int deviceId, CctvDeviceChannel channel);
+
         IList<CctvDeviceChannel> GetDeviceChannelsIncludingMissed(int cctvDeviceId);
 
         bool HasOrganizationSufficeintAccessLevel(int scopeIdentity, int id);
