@@ -5,7 +5,7 @@ namespace Dratara.Racs.Application.Views.StandardView
     /// <summary>
     /// What the racs device edit view tells its presenter.
     /// </summary>
-    public interface IRacsDeviceEditViewEvents : IEditViewEvents
+    public interface IRacsDeviceEditViewEvents : IEditViewEvents, IDeviceEditViewEvents
     {
     }
 }

@@ -3,6 +3,7 @@ using System.Windows.Forms;
 using DevExpress.XtraLayout.Utils;
 using Dratara.Application.Commands;
 using Dratara.Domain.Common.Entities;
+using Device = Dratara.Racs.Domain.MainModule.Entities.Device;
 using Dratara.Infrastructure.Data.Validation;
 using Dratara.Presentation.WindowsForms.StandardView.Core;
 using Dratara.Racs.Application.Views.StandardView;

@@ -4,6 +4,7 @@ using Dratara.Infrastructure.Data.Validation;
 using Dratara.Presentation.WindowsForms.StandardView.Core;
 using Dratara.Racs.Application.Views.StandardView;
 using Dratara.Domain.Common.Entities;
+using Device = Dratara.Racs.Domain.MainModule.Entities.Device;
 
 namespace Dratara.Racs.Presentation.WindowsForms.Views
 {

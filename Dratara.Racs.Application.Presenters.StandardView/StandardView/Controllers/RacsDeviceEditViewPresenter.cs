@@ -1,0 +1,29 @@
+using System;
+using Dratara.Application.Presenters.Core;
+using Dratara.Racs.Application.Views.StandardView;
+using Dratara.Racs.Domain.MainModule.Entities;
+using IServiceProvider = Dratara.Application.Services.Core.IServiceProvider;
+
+namespace Dratara.Racs.Application.Presenters.StandardView
+{
+    /// <summary>The edit dialog of a RACS device of a virtual controller: its name, MAC address (the device's external address) and description.</summary>
+    [ViewPresenter]
+    public class RacsDeviceEditViewPresenter : DeviceEditViewPresenter, IRacsDeviceEditViewPresenter, IRacsDeviceEditViewEvents
+    {
+        public RacsDeviceEditViewPresenter(IServiceProvider services, string viewRunParameters)
+            : base(services, viewRunParameters)
+        {
+        }
+
+        public override Type ViewType => typeof(IRacsDeviceEditView);
+
+        protected override void ReadControls(Device device)
+        {
+            base.ReadControls(device);
+            var view = (IRacsDeviceEditView)DialogView;
+            device.DisplayName = view.DeviceName;
+            device.ExternalAddress = view.MacAddress;
+            device.Description = view.Description;
+        }
+    }
+}
