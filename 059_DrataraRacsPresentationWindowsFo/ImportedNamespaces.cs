@@ -215,6 +215,7 @@ namespace Dratara.Racs.Application.Model.Common { }
 namespace Dratara.Racs.Application.Presenters.Actions { }
 namespace Dratara.Racs.Application.Presenters.ActivationView { }
 namespace Dratara.Racs.Application.Presenters.Common.VirtualControllerServers { }
+namespace Dratara.Racs.Application.Presenters.Core { }
 namespace Dratara.Racs.Application.Presenters.ControllerTreeView { }
 namespace Dratara.Racs.Application.Presenters.ControllerUpdateView { }
 namespace Dratara.Racs.Application.Presenters.DataReceiver { }
@@ -655,6 +656,7 @@ namespace Dratara.Racs.Presentation.Utils.ViewForms { }
 namespace Dratara.Racs.Presentation.Utils.Wizard.Navigation { }
 namespace Dratara.Racs.Presentation.WindowsForms.Common.GridControls { }
 namespace Dratara.Racs.Presentation.WindowsForms.Common.Import { }
+namespace Dratara.Racs.Presentation.WindowsForms.Common.Repository { }
 namespace Dratara.Racs.Presentation.WindowsForms.Common.ThemeManagement { }
 namespace Dratara.Racs.Presentation.WindowsForms.ExtendedControls { }
 namespace Dratara.Racs.Presentation.WindowsForms.Helpers { }

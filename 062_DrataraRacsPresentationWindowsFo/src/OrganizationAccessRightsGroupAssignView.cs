@@ -187,7 +187,7 @@ namespace Dratara.Racs.Presentation.WindowsForms.Views
 
         private void InitializeComponent()
         {
-            System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(OrganizationAccessUserPersonAssignView));
+            System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(OrganizationAccessRightsGroupAssignView));
             emptySpaceItem1 = new DevExpress.XtraLayout.EmptySpaceItem();
             layoutControl2 = new DevExpress.XtraLayout.LayoutControl();
             cmbAccessLevel = new DevExpress.XtraEditors.ImageComboBoxEdit();

@@ -51,6 +51,16 @@ namespace Dratara.Racs.Application.Services.Data
             Repository.Unlink(zoneId, Points, ids);
         }
 
+        public void AssignToAssets(int id, int[] ids)
+        {
+            Repository.Link(id, Assets, ids);
+        }
+
+        public void AssignToPersons(int returnCtrlZoneId, int[] ids)
+        {
+            Repository.Link(returnCtrlZoneId, Persons, ids);
+        }
+
         public void RemoveAssignToAssets(int id, int[] ids)
         {
             Repository.Unlink(id, Assets, ids);

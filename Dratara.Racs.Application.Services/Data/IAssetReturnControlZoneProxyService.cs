@@ -17,6 +17,10 @@ namespace Dratara.Racs.Application.Services.Data
     /// </summary>
     public interface IAssetReturnControlZoneProxyService
     {
+        void AssignToAssets(int id, int[] ids);
+
+        void AssignToPersons(int returnCtrlZoneId, int[] ids);
+
         void Delete(AssetReturnControlZone entity, bool autoUnlinkRelatedObjects, bool clientWins);
 
         IList<AccessUserAsset> GetAssets(int id);

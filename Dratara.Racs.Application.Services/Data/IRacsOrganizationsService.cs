@@ -187,6 +187,7 @@ namespace Dratara.Racs.Application.Services.Data
 
         IList<OrganizationAccessRightsGroup> GetRightsGroups(int organizationId);
         OrganizationAccessRightsGroup GetOrganizationRightsGroupById(int organizationAccessRightsGroupId);
+        void AssignRightsGroup(int organizationId, OrganizationAccessRightsGroup organizationAccessRightsGroup);
         void RemoveAssignedRightsGroup(int organizationId, int rightsGroupId);
 
         #endregion

@@ -395,6 +395,11 @@ namespace Dratara.Racs.Application.Services.Data
             return _repository.GetAssignment<OrganizationAccessRightsGroup>(organizationAccessRightsGroupId);
         }
 
+        public void AssignRightsGroup(int organizationId, OrganizationAccessRightsGroup organizationAccessRightsGroup)
+        {
+            _repository.Assign(organizationAccessRightsGroup);
+        }
+
         public void RemoveAssignedRightsGroup(int organizationId, int rightsGroupId)
         {
             _repository.RemoveAssignment<OrganizationAccessRightsGroup>(organizationId, rightsGroupId);

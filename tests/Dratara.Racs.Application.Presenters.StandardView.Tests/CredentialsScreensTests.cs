@@ -280,6 +280,53 @@ namespace Dratara.Racs.Application.Presenters.StandardView.Tests
                 CredentialAuthenticationFactorCardNumberListReadViewPresenter.ReadCardNumbers(new[] { "123", "0x1F", "card", "123", " 7 ", "" }));
         }
 
+        [Fact]
+        public void Access_rights_go_to_the_persons_ticked_in_the_assign_dialog_and_are_no_longer_offered_to_them()
+        {
+            var rightsId = Data<IAccessRightsProxyService>().Insert(new AccessRights { Name = "Garage", Enable = true });
+            var person = Add(new AccessUserPerson { Name = "Carl Berg", FirstName = "Carl", LastName = "Berg" });
+            var presenter = new AccessRightsAccessUserPersonAssignViewPresenter(_services, null);
+            var offered = 0;
+            OnDialog<WinFormsViews.AccessRightsAccessUserPersonAssignView>(assign =>
+            {
+                offered = assign.ViewData.Count(p => p.ID == person.ID && p.LastName == "Berg");
+                presenter.OnSelectAllCommand();
+                presenter.OnAssignCommand();
+            });
+            object result = null;
+            presenter.ShowDialog(r => result = r, new AssignViewParameters { Id = rightsId });
+
+            Assert.Equal(1, offered);
+            Assert.Equal(AssignViewDialogResult.Success, result);
+            Assert.Contains(Data<IAccessUserPersonProxyService>().GetAssignedAccessRights(person.ID, true), a => a.AccessRightsID == rightsId);
+            OnDialog<WinFormsViews.AccessRightsAccessUserPersonAssignView>(assign =>
+            {
+                offered = assign.ViewData.Count(p => p.ID == person.ID);
+                Find<SimpleButton>(assign, "btnCancel").PerformClick();
+            });
+            new AccessRightsAccessUserPersonAssignViewPresenter(_services, null).ShowDialog(r => result = r, new AssignViewParameters { Id = rightsId });
+            Assert.Equal(0, offered);
+        }
+
+        [Fact]
+        public void An_organization_is_given_the_access_rights_groups_selected_in_its_assign_dialog_with_their_names()
+        {
+            var organization = Add(Dratara.Domain.Security.Entities.Organization.CreateNew("Tenant", "Second floor"));
+            var groupId = Data<IAccessRightsGroupProxyService>().Insert(new AccessRightsGroup { Name = "Cleaners" });
+            var presenter = new OrganizationAccessRightsGroupAssignViewPresenter(_services, null);
+            OnDialog<WinFormsViews.OrganizationAccessRightsGroupAssignView>(assign =>
+            {
+                presenter.OnSelectAllCommand();
+                presenter.OnAssignCommand();
+            });
+            object result = null;
+            presenter.ShowDialog(r => result = r, new AssignViewParameters { Id = organization.ID });
+
+            Assert.Equal(AssignViewDialogResult.Success, result);
+            var assigned = Data<IRacsOrganizationsService>().GetRightsGroups(organization.ID).Single(a => a.AccessRightsGroupID == groupId);
+            Assert.Equal("Cleaners", assigned.AccessRightsGroupUserFriendlyName);
+        }
+
         /// <summary>Acts on the dialog with the view of the type once it is on screen.</summary>
         private static void OnDialog<TView>(Action<TView> act) where TView : Control
         {

@@ -7,5 +7,11 @@ namespace Dratara.Racs.Domain.MainModule.Entities
         public string AccessRightsGroupUserFriendlyName { get; set; }
 
         public int OrganizationID { get; set; }
+
+        public int AccessRightsGroupID { get; set; }
+
+        public int AccessLevel { get; set; }
+
+        public int GrantedBy { get; set; }
     }
 }

@@ -1,0 +1,46 @@
+using Dratara.Application.Presenters.Core;
+using Dratara.Application.Presenters.StandardView.Core;
+using Dratara.Racs.Application.Views.StandardView.Common;
+using IServiceProvider = Dratara.Application.Services.Core.IServiceProvider;
+
+namespace Dratara.Racs.Application.Presenters.StandardView.Common
+{
+    /// <summary>
+    /// The event log (monitoring, history, or the entries of an existing filter): the entries and the details of the
+    /// focused one. Opened from an existing filter, the list starts on that filter and the view bears its name.
+    /// </summary>
+    [ViewPresenter]
+    public class EventLogEntryMasterDetailsViewPresenter : EntityMasterDetailsViewPresenter<IEventLogEntryMasterDetailsView>,
+        IEventLogEntryMasterDetailsViewPresenter, IEventLogEntryMasterDetailsViewEvents
+    {
+        public EventLogEntryMasterDetailsViewPresenter(IServiceProvider services, string viewRunParameters)
+            : base(services, viewRunParameters)
+        {
+        }
+
+        private EventLogEntryMasterDetailsViewParameters EventLogParameters => ViewParameters as EventLogEntryMasterDetailsViewParameters;
+
+        protected override IListViewPresenter CreateListViewPresenter() => new EventLogEntryListViewPresenter(Services, null);
+
+        protected override IDetailsViewPresenter CreateDetailsViewPresenter() => new EventLogEntryDetailsViewPresenter(Services, null);
+
+        protected override void OnViewAttached()
+        {
+            base.OnViewAttached();
+            var parameters = EventLogParameters;
+            if (!string.IsNullOrEmpty(parameters?.Caption))
+            {
+                Caption = parameters.Caption;
+            }
+            if (parameters != null && parameters.UseExistingFilter)
+            {
+                (MasterDetailsView.ListView as IEventLogEntryListView)?.LoadLastSavedFilter(parameters.FilterId);
+            }
+        }
+
+        public void OnDetailsGroupExpandCommand()
+        {
+            MasterDetailsView.ExpandDetailsGroup();
+        }
+    }
+}

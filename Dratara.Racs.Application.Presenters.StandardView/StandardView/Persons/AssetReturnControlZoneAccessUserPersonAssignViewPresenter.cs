@@ -1,0 +1,33 @@
+using System.Collections.Generic;
+using System.Linq;
+using Dratara.Application.Presenters.Core;
+using Dratara.Racs.Application.Services.Data;
+using Dratara.Racs.Application.Views.StandardView;
+using Dratara.Racs.Domain.MainModule.Entities;
+using IServiceProvider = Dratara.Application.Services.Core.IServiceProvider;
+
+namespace Dratara.Racs.Application.Presenters.StandardView
+{
+    /// <summary>Adds to the asset return control zone MasterId the persons it does not hold yet.</summary>
+    [ViewPresenter]
+    public class AssetReturnControlZoneAccessUserPersonAssignViewPresenter : EntityAssignViewPresenter<IAssetReturnControlZoneAccessUserPersonAssignView, AccessUserPerson>,
+        IAssetReturnControlZoneAccessUserPersonAssignViewPresenter, IAssetReturnControlZoneAccessUserPersonAssignViewEvents
+    {
+        public AssetReturnControlZoneAccessUserPersonAssignViewPresenter(IServiceProvider services, string viewRunParameters)
+            : base(services, viewRunParameters)
+        {
+        }
+
+        private IAssetReturnControlZoneProxyService Zones => GetProxyService<IAssetReturnControlZoneProxyService>();
+
+        protected override IEnumerable<AccessUserPerson> GetAssignable(int masterId)
+        {
+            var assigned = Zones.GetPersons(masterId).Select(a => a.ID).ToList();
+            return GetProxyService<IAccessUserPersonProxyService>().GetAllListItems(CurrentSessionToken).Where(a => !assigned.Contains(a.ID));
+        }
+
+        protected override void FillControls(AccessUserPerson[] items) => DialogView.FillControls(items);
+
+        protected override void Assign(int masterId, int[] ids) => Zones.AssignToPersons(masterId, ids);
+    }
+}
