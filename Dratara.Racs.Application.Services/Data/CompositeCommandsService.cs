@@ -75,6 +75,16 @@ namespace Dratara.Racs.Application.Services.Data
             return PartsOf<CompositeCommandRemoteCommand>(CommandKey, compositeCommandId);
         }
 
+        public int AddRemoteCommand(int compositeCommandId, CompositeCommandRemoteCommand remoteCommand)
+        {
+            return AddPart(CommandKey, compositeCommandId, remoteCommand);
+        }
+
+        public void UpdateRemoteCommand(CompositeCommandRemoteCommand orginal, CompositeCommandRemoteCommand modified, bool clientWins)
+        {
+            UpdatePart(orginal, modified, clientWins);
+        }
+
         public void RemoveRemoteCommand(int id)
         {
             RemovePart<CompositeCommandRemoteCommand>(id);

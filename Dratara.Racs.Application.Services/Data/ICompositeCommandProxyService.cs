@@ -37,6 +37,10 @@ namespace Dratara.Racs.Application.Services.Data
 
         void UpdateControlCommand(CompositeCommandControlCommand orginal, CompositeCommandControlCommand modified, bool clientWins);
 
+        int AddRemoteCommand(int compositeCommandId, CompositeCommandRemoteCommand remoteCommand);
+
+        void UpdateRemoteCommand(CompositeCommandRemoteCommand orginal, CompositeCommandRemoteCommand modified, bool clientWins);
+
         int Insert(CompositeCommand entity);
 
         void Update(CompositeCommand orginal, CompositeCommand modified, bool clientWins);

@@ -16,7 +16,7 @@ namespace Dratara.Racs.Domain.MainModule.Entities
 
         public int ObjectID { get; set; }
 
-        public object ObjectType { get; set; }
+        public short ObjectType { get; set; }
 
         public bool RaiseEvents { get; set; }
 
