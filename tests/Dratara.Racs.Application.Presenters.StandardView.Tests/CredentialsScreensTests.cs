@@ -327,6 +327,28 @@ namespace Dratara.Racs.Application.Presenters.StandardView.Tests
             Assert.Equal("Cleaners", assigned.AccessRightsGroupUserFriendlyName);
         }
 
+        [Fact]
+        public void The_usage_limits_chosen_in_their_dialog_are_stored_on_the_credential()
+        {
+            var credentials = Data<IAccessCredentialProxyService>();
+            var id = credentials.Insert(new AccessCredential { Name = "Visitor card" });
+            OnDialog<Dratara.Presentation.WindowsForms.Common.AccessCredentialUsageLimitsEditView>(limits =>
+            {
+                Find<ImageComboBoxEdit>(limits, "cmbUsesRemaining").EditValue = "5";
+                Find<ImageComboBoxEdit>(limits, "cmbDaysRemaining").EditValue = "127";
+                Find<ImageComboBoxEdit>(limits, "cmbAbsenteeLimit").EditValue = "30";
+                Find<SimpleButton>(limits, "btnOK").PerformClick();
+            });
+            object result = null;
+
+            new AccessCredentialUsageLimitsEditViewPresenter(_services, null)
+                .ShowDialog(r => result = r, new Common.AccessCredentialUsageLimitsEditViewParameters(false) { Id = id });
+
+            Assert.Equal(EditViewDialogResult.Success, result);
+            var stored = credentials.GetById(id);
+            Assert.Equal(new int?[] { 5, 127, 30 }, new[] { stored.UsesRemaining, stored.DaysRemaining, stored.AbsenteeLimit });
+        }
+
         /// <summary>Acts on the dialog with the view of the type once it is on screen.</summary>
         private static void OnDialog<TView>(Action<TView> act) where TView : Control
         {

@@ -61,6 +61,33 @@ namespace Dratara.Racs.Application.Presenters.StandardView
             return objects.Where(o => o.AccessControllerID != null && controllers.Contains(o.AccessControllerID.Value)).Select(o => o.Entity).ToList();
         }
 
+        /// <summary>The controller of the object of that kind and ID, or null.</summary>
+        public static int? AccessControllerId(IServiceProvider services, short objectType, int objectId)
+        {
+            switch ((RacsSystemObjectCodes)objectType)
+            {
+                case RacsSystemObjectCodes.AccessDoor:
+                    return services.Data<IAccessDoorProxyService>().GetById(objectId)?.AccessControllerID;
+                case RacsSystemObjectCodes.AccessDoorGroup:
+                    return services.Data<IAccessDoorGroupProxyService>().GetById(objectId)?.AccessControllerID;
+                case RacsSystemObjectCodes.AccessPoint:
+                    return services.Data<IAccessPointProxyService>().GetById(objectId)?.AccessControllerID;
+                case RacsSystemObjectCodes.AccessZone:
+                    return services.Data<IAccessZoneProxyService>().GetById(objectId)?.AccessControllerID;
+                case RacsSystemObjectCodes.AlarmZone:
+                    return services.Data<IAlarmZoneProxyService>().GetById(objectId)?.AccessControllerID;
+                case RacsSystemObjectCodes.AutomationPoint:
+                    return services.Data<IAutomationPointProxyService>().GetById(objectId)?.AccessControllerID;
+                case RacsSystemObjectCodes.PowerSupply:
+                    return services.Data<IPowerSupplyProxyService>().GetById(objectId)?.AccessControllerID;
+                default:
+                    return null;
+            }
+        }
+
+        /// <summary>The stored parameter as the controller takes it (a delay switch's two values in one number).</summary>
+        public static int ParameterValue(string parameter) => string.IsNullOrEmpty(parameter) ? 0 : (int)uint.Parse(parameter);
+
         public static IList<Function> Functions(IServiceProvider services) => services.Data<IFunctionService>().GetAll();
 
         public static bool TakesTwoValues(int functionCode) => functionCode == 167 || functionCode == 168;

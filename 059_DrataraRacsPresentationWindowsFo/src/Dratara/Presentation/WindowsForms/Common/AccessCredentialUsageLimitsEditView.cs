@@ -8,6 +8,7 @@ using System.Windows.Forms;
 using DevExpress.XtraEditors.Repository;
 using Dratara.Application.Commands;
 using Dratara.Presentation.WindowsForms.Core;
+using Dratara.Presentation.Utils.Extensions;
 using Dratara.Presentation.WindowsForms.StandardView.Core;
 using Dratara.Application.Views.StandardView.Common;
 using Dratara.Domain.Core.Entities;
@@ -526,9 +527,9 @@ namespace Dratara.Presentation.WindowsForms.Common
                 // Days use a narrower scale than the other two limits. Values below 127 are listed
                 // under their own names, 127 is listed with the no-limit text, and anything above
                 // 127 is never offered for days.
-                if (value.Value < 127)
+                if (int.Parse(value.Value) < 127)
                     cmbDaysRemaining.Properties.Items.Add(new ImageComboBoxItem(value.Name, value.Value, -1));
-                else if (value.Value == 127)
+                else if (int.Parse(value.Value) == 127)
                     cmbDaysRemaining.Properties.Items.Add(new ImageComboBoxItem(CommonLocalization.NoLimitText, value.Value, -1));
             });
         }
