@@ -185,6 +185,15 @@ namespace Dratara.Racs.Application.Services.Data
             }
         }
 
+        public EventLogEntry GetLastAccessPointEntry(int personId)
+        {
+            using (var context = _contextFactory.Create())
+            {
+                return context.Set<EventLogEntry>().AsNoTracking().Where(e => e.PersonID == personId && e.AccessPointID != null)
+                    .OrderByDescending(e => e.LoggedOn).ThenByDescending(e => e.ID).FirstOrDefault();
+            }
+        }
+
         public EventLogEntry GetEntryById(int id)
         {
             using (var context = _contextFactory.Create())

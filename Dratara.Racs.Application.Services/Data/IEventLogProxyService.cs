@@ -33,6 +33,11 @@ namespace Dratara.Racs.Application.Services.Data
         EventLogEntry GetEntryById(int id);
 
         /// <summary>
+        /// The newest entry naming the access user at an access point, or null.
+        /// </summary>
+        EventLogEntry GetLastAccessPointEntry(int personId);
+
+        /// <summary>
         /// Sets the category of an entry; 0 leaves it without one.
         /// </summary>
         void SetEntryCategory(int entryId, int categoryId);

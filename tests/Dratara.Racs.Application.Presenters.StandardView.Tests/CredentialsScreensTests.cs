@@ -349,6 +349,27 @@ namespace Dratara.Racs.Application.Presenters.StandardView.Tests
             Assert.Equal(new int?[] { 5, 127, 30 }, new[] { stored.UsesRemaining, stored.DaysRemaining, stored.AbsenteeLimit });
         }
 
+        [Fact]
+        public void A_persons_location_is_the_access_point_of_the_newest_entry_naming_them_there()
+        {
+            var person = Add(new AccessUserPerson { Name = "Dora Lind" });
+            var lobby = AddAccessPoint("Lobby");
+            var garage = AddAccessPoint("Garage");
+            Add(new Dratara.Domain.EventLog.Entities.EventLogEntry { LoggedOn = new DateTime(2026, 3, 2, 8, 0, 0), PersonID = person.ID, AccessPointID = garage.ID });
+            Add(new Dratara.Domain.EventLog.Entities.EventLogEntry { LoggedOn = new DateTime(2026, 3, 1, 8, 0, 0), PersonID = person.ID, AccessPointID = lobby.ID });
+            Dratara.Racs.Domain.MainModule.Helpers.AccessUserLocationViewData shown = null;
+            OnDialog<Dratara.Racs.Presentation.WindowsForms.Common.Views.AccessUsersLocationView>(location =>
+            {
+                shown = location.FocusedRow;
+                location.FindForm().Close();
+            });
+
+            new Common.AccessUserPersonsLocationViewPresenter(_services, null)
+                .ShowDialog(r => { }, new Common.AccessUsersLocationViewParameters { UsersIds = new[] { person.ID } });
+
+            Assert.Equal(new object[] { "Dora Lind", "Garage", new DateTime(2026, 3, 2, 8, 0, 0) }, new object[] { shown.UserName, shown.AccessPointName, shown.LoggedOn });
+        }
+
         /// <summary>Acts on the dialog with the view of the type once it is on screen.</summary>
         private static void OnDialog<TView>(Action<TView> act) where TView : Control
         {

@@ -13,5 +13,18 @@ namespace Dratara.Racs.Domain.MainModule.Helpers
         public bool IsCctvPlaybackAvailable { get; set; }
 
         public bool IsCctvPreviewAvailable { get; set; }
+
+        public int UserID { get; set; }
+
+        public string UserName { get; set; }
+
+        public string AccessPointName { get; set; }
+
+        public string AccessCredentialName { get; set; }
+
+        /// <summary>When the user was last seen at an access point (none: never).</summary>
+        public System.DateTime? LoggedOn { get; set; }
+
+        public string AttendanceZoneName { get; set; }
     }
 }
