@@ -32,10 +32,16 @@ namespace Dratara.Racs.Application.Presenters.StandardView.Common
             {
                 Caption = parameters.Caption;
             }
+        }
+
+        public override void OnLoaded()
+        {
+            var parameters = EventLogParameters;
             if (parameters != null && parameters.UseExistingFilter)
             {
                 (MasterDetailsView.ListView as IEventLogEntryListView)?.LoadLastSavedFilter(parameters.FilterId);
             }
+            base.OnLoaded();
         }
 
         public void OnDetailsGroupExpandCommand()
