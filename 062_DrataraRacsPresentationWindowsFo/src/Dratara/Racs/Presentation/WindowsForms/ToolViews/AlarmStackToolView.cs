@@ -80,6 +80,9 @@ namespace Dratara.Racs.Presentation.WindowsForms.ToolViews
             // panels.
             _indicatorProcessorCancellationTokenSource = new CancellationTokenSource();
             StartIndicatorProcessor();
+
+            // The stack's own view is never shown, so it is told loaded here: its presenter then fills every panel.
+            View.OnLoaded();
         }
 
         private void CreatePanels(IEnumerable<AlarmSource> panelTypes)
