@@ -7,5 +7,13 @@ namespace Dratara.Racs.Application.Presenters.TreeView
     /// </summary>
     public interface IRootAccessRightsesTreeNodeViewPresenterActions : IRootTreeNodeViewPresenterActions
     {
+        /// <summary>The access rights a copy is based on, chosen in a modal dialog.</summary>
+        Dratara.Application.Presenters.Core.AssignViewDialogResult ShowModalSelectAccessRightsView();
+
+        /// <summary>Copies the chosen access rights.</summary>
+        Dratara.Application.Presenters.Core.OperationResult CopyAccessRights();
+
+        /// <summary>Adds an access rights group in a modal dialog.</summary>
+        Dratara.Application.Presenters.Core.AddViewDialogResult AddingAccessRightsGroup();
     }
 }

@@ -7,5 +7,10 @@ namespace Dratara.Racs.Application.Presenters.TreeView
     /// </summary>
     public interface IRootAccessRightsesTreeNodeViewPresenterFSM : IRootTreeNodeViewPresenterFSM
     {
+        IRootTreeNodeViewState StateSelectingAccessRights { get; }
+
+        IRootTreeNodeViewState StateCopyingAccessRights { get; }
+
+        IRootTreeNodeViewState StateAddingAccessRightsGroup { get; }
     }
 }

@@ -775,6 +775,22 @@ namespace Dratara.Racs.Application.Presenters.TreeView
             return _modalAddingViewResult;
         }
 
+        /// <summary>
+        /// The group's credentials assigning dialog, as the group's credentials node opens it.
+        /// </summary>
+        public AssignViewDialogResult ShowModalAssigningAccessCredentialView()
+        {
+            int nodeId = View.GetNodeId();
+            IViewPresenterManager viewPresenterManager = Services.GetService<IViewPresenterManager>();
+            var presenter = viewPresenterManager.CreatePresenterInstance<IAccessUserGroupAccessCredentialAssignViewPresenter>(nodeId.ToString());
+
+            presenter.ShowDialog(
+                result => _modalAssignViewResult = (AssignViewDialogResult)result,
+                new AssignViewParameters { Id = nodeId });
+
+            return _modalAssignViewResult;
+        }
+
         public void ShowAssigningError()
         {
             string noChildPersonErrorText =

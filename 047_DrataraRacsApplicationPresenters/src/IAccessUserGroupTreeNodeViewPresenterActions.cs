@@ -11,6 +11,7 @@ namespace Dratara.Racs.Application.Presenters.TreeView
         AddViewDialogResult ShowModalAddingPersonView();
         AddViewDialogResult ShowModalAddingVisitorView();
         AddViewDialogResult ShowModalAddingAssetView();
+        AssignViewDialogResult ShowModalAssigningAccessCredentialView();
         void ShowAssigningError();
         void LogAssigningError();
         /// <summary>
