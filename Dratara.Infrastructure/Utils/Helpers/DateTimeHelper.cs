@@ -11,5 +11,14 @@ namespace Dratara.Infrastructure.Utils.Helpers
         {
             return date.Date + time.TimeOfDay;
         }
+
+        /// <summary>
+        /// The time of day of <paramref name="value"/> as a time editor shows it (on day zero); day zero at midnight when
+        /// there is no value.
+        /// </summary>
+        public static DateTime ToTimeEditValue(this DateTime? value)
+        {
+            return value == null ? new DateTime(0) : new DateTime(value.Value.TimeOfDay.Ticks);
+        }
     }
 }

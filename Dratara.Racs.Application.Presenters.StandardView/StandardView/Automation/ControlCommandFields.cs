@@ -12,7 +12,7 @@ namespace Dratara.Racs.Application.Presenters.StandardView
         {
             command.Name = name;
             command.Description = description;
-            command.ActivityScheduleID = scheduleId ?? 0;
+            command.ActivityScheduleID = scheduleId;
             command.IsMultifunction = multifunction;
             command.FunctionLimit = functionLimit;
             command.RegisterEventOnUsed = registerEventOnUsed;

@@ -9,7 +9,7 @@ namespace Dratara.Racs.Domain.MainModule.Entities
 
         public int? AccessControllerID { get; set; }
 
-        public int ActivityScheduleID { get; set; }
+        public int? ActivityScheduleID { get; set; }
 
         public string ActivityScheduleName { get; set; }
 

@@ -1,14 +1,16 @@
+using System;
+
 namespace Dratara.Racs.Domain.MainModule.Entities
 {
     public class Visit
     {
-        public int? End { get; set; }
+        public DateTime? End { get; set; }
 
-        public int? PlannedEnd { get; set; }
+        public DateTime? PlannedEnd { get; set; }
 
-        public int? PlannedStart { get; set; }
+        public DateTime? PlannedStart { get; set; }
 
-        public int? Start { get; set; }
+        public DateTime? Start { get; set; }
 
         public byte Status { get; set; }
     }
