@@ -1,11 +1,11 @@
-using Dratara.Application.Views.Core;
+using Dratara.Application.Views.StandardView.Core;
 
 namespace Dratara.Racs.Application.Views.StandardView.Common
 {
     /// <summary>
     /// What the network select view tells its presenter.
     /// </summary>
-    public interface INetworkSelectViewEvents : IBaseViewEvents
+    public interface INetworkSelectViewEvents : IAssignViewEvents
     {
         void OnAssignCommand();
         void OnCancelCommand();

@@ -230,6 +230,11 @@ namespace Dratara.Presentation.WindowsForms.StandardView.Core
             (EventsHandler as IAssignViewEvents)?.OnDeselectAllCommand();
         }
 
+        public virtual void OnSelectedRowChanged()
+        {
+            (EventsHandler as IAssignViewEvents)?.OnSelectedRowChanged();
+        }
+
         public override void ClearControls()
         {
             gridView.ClearSelection();

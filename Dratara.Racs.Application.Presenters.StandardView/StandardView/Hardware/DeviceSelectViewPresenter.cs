@@ -81,6 +81,10 @@ namespace Dratara.Racs.Application.Presenters.StandardView
             SelectView.DeselectAllRows();
         }
 
+        public void OnSelectedRowChanged()
+        {
+        }
+
         public void OnTestCommand()
         {
         }

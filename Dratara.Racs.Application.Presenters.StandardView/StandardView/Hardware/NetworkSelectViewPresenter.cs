@@ -59,6 +59,11 @@ namespace Dratara.Racs.Application.Presenters.StandardView
             CloseDialog(EditViewDialogResult.Ok);
         }
 
+        public void OnOkCommand()
+        {
+            OnAssignCommand();
+        }
+
         public void OnCancelCommand()
         {
             CloseDialog(EditViewDialogResult.Canceled);

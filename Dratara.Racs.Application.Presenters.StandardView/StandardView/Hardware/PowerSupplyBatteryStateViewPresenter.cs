@@ -77,5 +77,9 @@ namespace Dratara.Racs.Application.Presenters.StandardView
         public void OnDeselectAllCommand()
         {
         }
+
+        public void OnSelectedRowChanged()
+        {
+        }
     }
 }

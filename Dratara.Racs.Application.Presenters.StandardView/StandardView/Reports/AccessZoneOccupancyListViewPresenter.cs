@@ -91,6 +91,10 @@ namespace Dratara.Racs.Application.Presenters.StandardView
             DialogView.DeselectAllRows();
         }
 
+        public void OnSelectedRowChanged()
+        {
+        }
+
         protected override void ShowValidatingErrors(ValidationResult validationResult)
         {
         }

@@ -59,6 +59,13 @@ namespace Dratara.Application.Presenters.StandardView.Core
             DialogView.DeselectAllRows();
         }
 
+        /// <summary>
+        /// Another row is focused; the commands of an assign dialog don't depend on it.
+        /// </summary>
+        public virtual void OnSelectedRowChanged()
+        {
+        }
+
         protected override void ShowValidatingErrors(ValidationResult validationResult)
         {
             ViewLoader?.ShowWarning(string.Join("\n", validationResult.Select(v => v.ToString())), StandardMessageBoxTitles.Warning);

@@ -3,7 +3,7 @@ using Dratara.Application.Views.Core;
 namespace Dratara.Application.Views.StandardView.Core
 {
     /// <summary>
-    /// What an assign dialog tells its presenter: assign the selected rows, select or deselect all.
+    /// What an assign dialog tells its presenter: assign the selected rows, select or deselect all, another row focused.
     /// </summary>
     public interface IAssignViewEvents : IDialogEvents
     {
@@ -12,5 +12,7 @@ namespace Dratara.Application.Views.StandardView.Core
         void OnSelectAllCommand();
 
         void OnDeselectAllCommand();
+
+        void OnSelectedRowChanged();
     }
 }
