@@ -8,6 +8,8 @@ namespace Dratara.Application.Commands
     {
         public const short New = CommandCode.New;
 
+        public const short Edit = CommandCode.Edit;
+
         public const short Test = CommandCode.Test;
     }
 }

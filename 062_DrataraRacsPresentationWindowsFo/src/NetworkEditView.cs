@@ -22,6 +22,8 @@ using TimeZoneInfo = Dratara.Domain.Common.Enumeration.TimeZoneInfo;
 
 namespace Dratara.Racs.Presentation.WindowsForms.Views
 {
+    using Commands = Dratara.Application.Commands.Commands;
+
     public class NetworkEditView : EditView, INetworkEditView
     {
         #region private Variables
