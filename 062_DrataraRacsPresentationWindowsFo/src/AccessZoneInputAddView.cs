@@ -140,6 +140,12 @@ namespace Dratara.Racs.Presentation.WindowsForms.Views {
             get { return null; }
         }
 
+        public void FillSchedules(IList<Schedule> schedules) {
+        }
+
+        public void FillPoints(IList<AccessPoint> points) {
+        }
+
         public void EnableAuthorizationSettings() {
             _objectAssignedFunctionControl.EnableAuthorizationSettings();
         }

@@ -443,6 +443,14 @@ namespace Dratara.Racs.Presentation.WindowsForms.Views
 
         public int? ActivityScheduleID { get; }
 
+        public void FillSchedules(IList<Schedule> schedules)
+        {
+        }
+
+        public void FillPoints(IList<AccessPoint> points)
+        {
+        }
+
         public string ComboBoxActivityScheduleNullText
         {
             set {  }

@@ -355,6 +355,14 @@ namespace Dratara.Racs.Presentation.WindowsForms.Views
 
         public int? ActivityScheduleID { get; }
 
+        public void FillSchedules(IList<Schedule> schedules)
+        {
+        }
+
+        public void FillPoints(IList<AccessPoint> points)
+        {
+        }
+
         public string LogicFunctionNullCaption { set => CmbLogicFunction.Properties.NullText = value; }
 
         public void FillLogicFunctions(IList<ListItem> listLogicFunctions)

@@ -7,6 +7,7 @@ using Dratara.Application.Services.Core.ServerProxy;
 using Dratara.Racs.Application.Presenters.StandardView.Common;
 using Dratara.Racs.Application.Services.Data;
 using Dratara.Racs.Application.Services.Data.Cache;
+using Dratara.Racs.Application.Views.StandardView;
 using Dratara.Racs.Application.Views.StandardView.Common;
 using Dratara.Racs.Domain.MainModule.Entities;
 using IServiceProvider = Dratara.Application.Services.Core.IServiceProvider;
@@ -18,7 +19,7 @@ namespace Dratara.Racs.Application.Presenters.StandardView
     /// input that reads the card holder's data.
     /// </summary>
     [ViewPresenter]
-    public class FullAccessPointEditViewPresenter : EntityEditViewPresenter<IAccessPointEditView, AccessPoint>, IAccessPointEditViewPresenter, IAccessPointEditViewEvents
+    public class FullAccessPointEditViewPresenter : EntityEditViewPresenter<IAccessPointEditView, AccessPoint>, IAccessPointEditViewPresenter, IFullAccessPointEditViewEvents
     {
         public FullAccessPointEditViewPresenter(IServiceProvider services, string viewRunParameters)
             : base(services, viewRunParameters)
