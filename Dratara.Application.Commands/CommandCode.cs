@@ -3,7 +3,8 @@ namespace Dratara.Application.Commands
     /// <summary>
     /// Codes of the commands under the name the views compare a command's code with. The generic ones are the
     /// framework's codes (<see cref="CommandCodes"/>): the test command the views ignore is 1, creating and updating
-    /// an object are adding and editing it; the commands of single views have codes of their own, from 6000.
+    /// an object are adding and editing it; the commands of single views have codes of their own, from 6000, but those
+    /// whose node presenter binds a code under another name (the access configuration tree's) carry that code.
     /// </summary>
     public static class CommandCode
     {
@@ -29,7 +30,7 @@ namespace Dratara.Application.Commands
 
         public const short Accept = 6001;
 
-        public const short AccessControllerDiscovery = 6002;
+        public const short AccessControllerDiscovery = CommandCodes.EnrollDevicesTreeNode;
 
         public const short AccessPointOutputAdd = 6003;
 
@@ -49,11 +50,11 @@ namespace Dratara.Application.Commands
 
         public const short AddAccessController = 6011;
 
-        public const short AddAlarmZoneControlCommand = 6012;
+        public const short AddAlarmZoneControlCommand = 1146;
 
-        public const short AddAlarmZoneInput = 6013;
+        public const short AddAlarmZoneInput = 1039;
 
-        public const short AddAlarmZoneOutput = 6014;
+        public const short AddAlarmZoneOutput = 1040;
 
         public const short AddCompositeCommandRemoteCommand = 6015;
 
@@ -67,17 +68,17 @@ namespace Dratara.Application.Commands
 
         public const short AppendOrganizationAlarmSystemVirtualTerminal = 6020;
 
-        public const short Assign = 6021;
+        public const short Assign = 5701;
 
-        public const short AssignAccessPointFunctionKey = 6022;
+        public const short AssignAccessPointFunctionKey = 1041;
 
         public const short AssignAccessRightsGroupToPersons = 6023;
 
         public const short AssignAccessRightsGroupToTemplates = 6024;
 
-        public const short AssignAccessRightsToPersons = 6025;
+        public const short AssignAccessRightsToPersons = 2161;
 
-        public const short AssignAccessRightsToTemplates = 6026;
+        public const short AssignAccessRightsToTemplates = 2162;
 
         public const short AssignDeviceObject = 6027;
 
@@ -103,11 +104,11 @@ namespace Dratara.Application.Commands
 
         public const short CustomCommand = 6038;
 
-        public const short DeleteAutomationPointControlCommand = 6039;
+        public const short DeleteAutomationPointControlCommand = CommandId.UnassignControlCommand;
 
         public const short DeleteCompositeCommandRemoteCommand = 6040;
 
-        public const short EditAutomationPointControlCommand = 6041;
+        public const short EditAutomationPointControlCommand = CommandId.AssignControlCommand;
 
         public const short EditCompositeCommandRemoteCommand = 6042;
 
@@ -119,9 +120,9 @@ namespace Dratara.Application.Commands
 
         public const short GoToMap = 6046;
 
-        public const short Grant = 6047;
+        public const short Grant = 1044;
 
-        public const short HardAssign = 6048;
+        public const short HardAssign = 5702;
 
         public const short Help = 6049;
 
@@ -147,13 +148,13 @@ namespace Dratara.Application.Commands
 
         public const short RefreshView = 6060;
 
-        public const short RemoveAccessPointFunctionKey = 6061;
+        public const short RemoveAccessPointFunctionKey = 1061;
 
-        public const short RemoveAlarmZoneControlCommand = 6062;
+        public const short RemoveAlarmZoneControlCommand = 1147;
 
-        public const short RemoveAlarmZoneInput = 6063;
+        public const short RemoveAlarmZoneInput = 1059;
 
-        public const short RemoveAlarmZoneOutput = 6064;
+        public const short RemoveAlarmZoneOutput = 1060;
 
         public const short RemoveAssigned = 6065;
 
@@ -167,7 +168,7 @@ namespace Dratara.Application.Commands
 
         public const short SelectAllAssigned = 6070;
 
-        public const short SendRemoteCommand = 6071;
+        public const short SendRemoteCommand = SystemCommandCode.AlarmZoneRemoteCommand;
 
         public const short SetClock = 6072;
 
@@ -175,9 +176,9 @@ namespace Dratara.Application.Commands
 
         public const short SetLicenseFile = 6074;
 
-        public const short ShowControllerCreationWizard = 6075;
+        public const short ShowControllerCreationWizard = CommandCodes.ControllerCreationWizarTreeNode;
 
-        public const short SsltConfigurationDump = 6076;
+        public const short SsltConfigurationDump = NavigationTreeSendConfigurationDump;
 
         public const short Synchronize = 6077;
 
@@ -193,7 +194,7 @@ namespace Dratara.Application.Commands
 
         public const short UniversalDictionaryItemEdit = 6083;
 
-        public const short UpdateFirmware = 6084;
+        public const short UpdateFirmware = NavigationTreeUpdateAccessControllerFirmware;
 
         public const short StopAll = 6085;
 

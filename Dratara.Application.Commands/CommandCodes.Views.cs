@@ -2,7 +2,8 @@ namespace Dratara.Application.Commands
 {
     /// <summary>
     /// The codes of the commands the views compare a command's code with under this class's name: the test command the
-    /// views ignore is 1 (as the views that name it by number have it); the others have codes of their own, from 6400.
+    /// views ignore is 1 (as the views that name it by number have it); creating is adding; the others have codes of their own, from 6400, but those whose node presenter binds a
+    /// code under another name (the access configuration tree's) carry that code.
     /// </summary>
     public static partial class CommandCodes
     {
@@ -128,7 +129,7 @@ namespace Dratara.Application.Commands
 
         public const short ConfirmButton = 6456;
 
-        public const short Create = 6457;
+        public const short Create = Add;
 
         public const short CreateGroupRelation = 6458;
 
@@ -320,11 +321,11 @@ namespace Dratara.Application.Commands
 
         public const short ViewLoadData = 6551;
 
-        public const short VirtualTerminalOutputAdd = 6552;
+        public const short VirtualTerminalOutputAdd = Dratara.VirtualTerminalCommandIDs.AssignOutput;
 
-        public const short VirtualTerminalOutputDelete = 6553;
+        public const short VirtualTerminalOutputDelete = Dratara.StandardCommandIDs.VirtualTerminalOutputModalDelete;
 
-        public const short VirtualTerminalOutputEdit = 6554;
+        public const short VirtualTerminalOutputEdit = Dratara.StandardCommandIDs.VirtualTerminalOutputEditModal;
 
         public const short WalkTestStart = 6555;
 

@@ -17,19 +17,19 @@ namespace Dratara.Application.Commands
         public const short DELETE_CODE = Delete;
         public const short HireVirtualController = 5160;
         public const short OtisVirtualController = 5161;
-        public const short AssignAutomationPointFunctionKey = 5162;
-        public const short ASSIGN_OUTPUT_CODE = 5163;
+        public const short AssignAutomationPointFunctionKey = 1041;
+        public const short ASSIGN_OUTPUT_CODE = 1040;
         public const short VirtualTerminalKey = 5164;
         public const short UpdateFirmwareTreeNode = 5165;
         public const short SendConfigurationDumpTreeNode = 5166;
-        public const short PortVirtualController_Initialize = 5167;
+        public const short PortVirtualController_Initialize = 1065;
         public const short OtisVirtualTerminal = 5168;
         public const short OtisFloor = 5169;
         public const short EnrollDevicesTreeNode = 5170;
-        public const short EditPowerSupplyInput = 5171;
-        public const short Delete_AutomationPointOutput = 5172;
-        public const short DeletePowerSupplyInput = 5173;
+        public const short EditPowerSupplyInput = Edit;
+        public const short Delete_AutomationPointOutput = 1060;
+        public const short DeletePowerSupplyInput = 1059;
         public const short ControllerCreationWizarTreeNode = 5174;
-        public const short AssignPowerSupplyOutput = 5175;
+        public const short AssignPowerSupplyOutput = 1040;
     }
 }

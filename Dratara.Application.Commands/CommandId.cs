@@ -14,7 +14,7 @@ namespace Dratara.Application.Commands
 
         public const short RemoveAttendanceZoneAccessPointAssignListNode = 5115;
 
-        public const short AssignControlCommand = 5149;
+        public const short AssignControlCommand = 1146;
 
         public const short ConfigureControllerHardwareResources = 5176;
 

@@ -6,7 +6,7 @@ namespace Dratara
     /// </summary>
     public static class DrataraSystemCommands
     {
-        public const short AssignInput = 5122;
+        public const short AssignInput = 1039;
 
         public const short Edit = 4;
 

@@ -8,6 +8,6 @@ namespace Dratara
     {
         public const short AddNewCommand = 3;
 
-        public const short AssignInput = 5122;
+        public const short AssignInput = 1039;
     }
 }

@@ -6,10 +6,10 @@ namespace Dratara
     /// </summary>
     public static class RACSCommandCodes
     {
-        public const short AssignFunctionKeyToPowerSupply = 5119;
+        public const short AssignFunctionKeyToPowerSupply = 1041;
 
-        public const short DeletePowerSupplyControlCommandForm = 5120;
+        public const short DeletePowerSupplyControlCommandForm = 1147;
 
-        public const short EditPowerSupplyControlCommandForm = 5121;
+        public const short EditPowerSupplyControlCommandForm = Dratara.Application.Commands.CommandCodes.Edit;
     }
 }

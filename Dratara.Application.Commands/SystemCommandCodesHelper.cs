@@ -6,6 +6,6 @@ namespace Dratara
     /// </summary>
     public static class SystemCommandCodesHelper
     {
-        public const short AssignControlCommand = 5149;
+        public const short AssignControlCommand = 1146;
     }
 }

@@ -6,7 +6,7 @@ namespace Dratara
     /// </summary>
     public static class SystemCommandID
     {
-        public const short Assign = 1024;
+        public const short Assign = 1039;
 
         public const short Delete = 5;
 

@@ -12,7 +12,7 @@ namespace Dratara
 
         public const short AssignFingerprintDevices = 5022;
 
-        public const short AssignFunctionToMainBoard = 5023;
+        public const short AssignFunctionToMainBoard = 1041;
 
         public const short Back = 5024;
 
@@ -20,11 +20,11 @@ namespace Dratara
 
         public const short ClearSelection = 5026;
 
-        public const short DeleteExecutiveOptionCommandId = 5027;
+        public const short DeleteExecutiveOptionCommandId = 1147;
 
-        public const short DeleteMainBoardControlCommand = 5028;
+        public const short DeleteMainBoardControlCommand = 1147;
 
-        public const short EditExecutiveOptionCommandId = 5029;
+        public const short EditExecutiveOptionCommandId = 1146;
 
         public const short EditMainBoardControlCommand = 5030;
 

@@ -1,7 +1,7 @@
 namespace Dratara
 {
     /// <summary>
-    /// Codes of the kinds of system objects that permissions are granted on (with a command code), the activity log and the images use: the domain's numbers under the names the presenters use; the kinds the domain names no code for are numbered from 3500.
+    /// Codes of the kinds of system objects that permissions are granted on (with a command code), the activity log and the images use: the domain's numbers under the names the presenters use; the kinds the domain names no code for are numbered from 3500. AssignCommand and RemoveAssignedObject are the access door function keys' commands: the codes the access configuration tree's menus compare.
     /// </summary>
     public static class SystemObjectCodes
     {
@@ -79,7 +79,7 @@ namespace Dratara
 
         public const short AssetReturnControlZone = 2130;
 
-        public const short AssignCommand = 3513;
+        public const short AssignCommand = 1041;
 
         public const short AttendanceZone = 1072;
 
@@ -201,7 +201,7 @@ namespace Dratara
 
         public const short PowerSupplyOutput = 3179;
 
-        public const short RemoveAssignedObject = 3529;
+        public const short RemoveAssignedObject = 1061;
 
         public const short Role = 5;
 

@@ -18,13 +18,14 @@ namespace Dratara.Racs.Domain.MainModule.Enumerations
         /// <summary>Sends part of the configuration to the controller (the configuration dump's code, as AdministratorTreeSystemClassMethodCodes.PartialConfigurationDump).</summary>
         DoPartialConfigurationDump = 5003,
 
-        // The tree nodes' own commands below: codes of their own, numbered on from LoadGridData.
-        EditAccessDoorInputCommand = 7002,
-        DeleteAccessDoorInputCommand = 7003,
-        AddAccessDoorOutputCommand = 7004,
+        // The tree nodes' own commands below: codes of their own, numbered on from LoadGridData; the access door's
+        // and main board's input and output commands carry the codes the access configuration tree's menus compare.
+        EditAccessDoorInputCommand = 1039,
+        DeleteAccessDoorInputCommand = 1059,
+        AddAccessDoorOutputCommand = 1040,
         EditMainBoardFunctionKey = 7005,
         DeleteMainBoardFunctionKey = 7006,
-        AssignMainBoardInput = 7007,
+        AssignMainBoardInput = 1039,
         AssignAccessAutomationPoints = 7008,
         AssignFireProtectionSystemVirtualTerminals = 7009,
         OpenAccessCredential = 7010,

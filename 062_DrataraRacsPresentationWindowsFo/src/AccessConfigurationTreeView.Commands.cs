@@ -5,7 +5,8 @@ namespace Dratara.Racs.Presentation.WindowsForms.Views
         /// <summary>
         /// The access configuration tree's command codes under the names its menus compare a command's code with:
         /// the codes its node presenters get from the command manager (the common open, add, edit and delete
-        /// codes where the presenter keeps them); codes of 7401 and up are bound by no node presenter yet.
+        /// codes where the presenter keeps them, and the codes its menus compare as numbers on the sibling nodes where
+        /// presenters of one kind of item bind different ones); codes of 7401 and up are bound by no node presenter yet.
         /// </summary>
         private static class Commands
         {
@@ -137,7 +138,7 @@ namespace Dratara.Racs.Presentation.WindowsForms.Views
                     }
                     public static class ShowConfigurationPrint
                     {
-                        public const short CommandCode = 7403;
+                        public const short CommandCode = Dratara.RoutedCommands.ConfigurationDump;
                     }
                     public static class ShowDelete
                     {
@@ -199,8 +200,8 @@ namespace Dratara.Racs.Presentation.WindowsForms.Views
                 public const short Open = Dratara.Application.Commands.CommandCodes.Open;
                 public const short ShowZoneOccupancy = Dratara.Racs.Application.Commands.Command.ShowOccupancyAccessZone;
             }
-            public const short AddVirtualTerminalFunctionKey = 7405;
-            public const short AddVirtualTerminalInput = 7406;
+            public const short AddVirtualTerminalFunctionKey = 1130;
+            public const short AddVirtualTerminalInput = 1124;
             public static class AlarmZone
             {
                 public const short AddNew = Dratara.Application.Commands.CommandCodes.Add;
@@ -381,9 +382,9 @@ namespace Dratara.Racs.Presentation.WindowsForms.Views
         private static class ContextMenuCommandCode
         {
             public const short Add = Dratara.Application.Commands.CommandCodes.Add;
-            public const short AddControlCommand = 7457;
-            public const short AddInput = 7458;
-            public const short AddOutput = 7459;
+            public const short AddControlCommand = 1146;
+            public const short AddInput = 1039;
+            public const short AddOutput = 1040;
             public const short Assign = Dratara.RACSCommandCodes.AssignFunctionKeyToPowerSupply;
             public const short Delete = Dratara.Application.Commands.CommandCodes.Delete;
             public const short DeleteControlCommand = Dratara.RACSCommandCodes.DeletePowerSupplyControlCommandForm;
@@ -391,7 +392,7 @@ namespace Dratara.Racs.Presentation.WindowsForms.Views
             public const short DeleteInput = Dratara.Application.Commands.CommandCodes.DeletePowerSupplyInput;
             public const short DeleteOutput = 1060;
             public const short Edit = Dratara.Application.Commands.CommandCodes.Edit;
-            public const short EditControlCommand = 7460;
+            public const short EditControlCommand = Dratara.SystemCommands.EditMainBoardControlCommand;
             public const short EditFunctionKey = (short)Dratara.Racs.Domain.MainModule.Enumerations.RacsCommands.EditMainBoardFunctionKey;
             public const short EditInput = 1125;
             public const short EditOutput = 1128;
@@ -406,7 +407,7 @@ namespace Dratara.Racs.Presentation.WindowsForms.Views
         {
             public const short AccessDoorRemoteCommand = Dratara.SystemObjectCommandsCode.AddAccessDoor;
             public const short AddAccessDoor = 7446;
-            public const short AddAutomationPoint = 7447;
+            public const short AddAutomationPoint = Dratara.SystemObjectCodes.AddAutomationPointInSelectedAutomationPointGroup;
             public const short MoveToNetwork = 7448;
             public const short ReadInputState = Dratara.Application.Commands.CommandNames.ShowInputReadStateCommandName;
             public const short RefreshOutputState = Dratara.FormerSystemCommands.REFRESH_OUTPUT;
@@ -545,7 +546,7 @@ namespace Dratara.Racs.Presentation.WindowsForms.Views
         }
         public static class AccessUserPersonAccessUserAssetAssignCommand
         {
-            public const short CommandCode = 7468;
+            public const short CommandCode = 1027;
         }
         public static class AccessUserPersonAddCommand
         {
@@ -577,7 +578,7 @@ namespace Dratara.Racs.Presentation.WindowsForms.Views
         }
         public static class AccessUserPersonPrintAccessCardCommand
         {
-            public const short CommandCode = 7469;
+            public const short CommandCode = 2141;
         }
         public static class AccessUserPersonResetCredentialAPB
         {
@@ -589,11 +590,11 @@ namespace Dratara.Racs.Presentation.WindowsForms.Views
         }
         public static class AccessUserVisitorAssignAssetCommand
         {
-            public const short CommandCode = 7470;
+            public const short CommandCode = Dratara.SystemCommands.AddAccessUserAssetToAccessUserPerson;
         }
         public static class AccessUserVisitorAssignCredentialCommand
         {
-            public const short CommandCode = 7471;
+            public const short CommandCode = Dratara.SystemCommands.AddAccessCredentialToAccessUserPerson;
         }
         public static class AccessUserVisitorDeleteCommand
         {
@@ -605,7 +606,7 @@ namespace Dratara.Racs.Presentation.WindowsForms.Views
         }
         public static class AccessUserVisitorFindCommand
         {
-            public const short CommandCode = 7472;
+            public const short CommandCode = Dratara.SystemCommands.FindUser;
         }
         public static class AccessUserVisitorOpenCommand
         {
@@ -613,11 +614,11 @@ namespace Dratara.Racs.Presentation.WindowsForms.Views
         }
         public static class AccessUserVisitorPrintAccessCardCommand
         {
-            public const short CommandCode = 7473;
+            public const short CommandCode = Dratara.SystemCommands.PrintUserCard;
         }
         public static class AccessUserVisitorResetCredentialAPB
         {
-            public const short CommandCode = 7474;
+            public const short CommandCode = Dratara.SystemCommands.ResetCredentialAPB;
         }
         public static class CalendarAddCommand
         {
@@ -645,7 +646,7 @@ namespace Dratara.Racs.Presentation.WindowsForms.Views
         }
         public static class CommunicationServerDumpConfigurationCommand
         {
-            public const short CommandCode = 7475;
+            public const short CommandCode = 1072;
         }
         public static class CommunicationServerEditCommand
         {

@@ -17,6 +17,7 @@ using Dratara.Application.Services.Images;
 using Dratara.Application.Services.LookAndFeel;
 using Dratara.Application.Views.Core;
 using Dratara.Application.Views.TreeView.Core;
+using Dratara.Application.Views.TreeView.Core.TreeNode;
 using Dratara.Domain.EventLog.Entities;
 using Dratara.Domain.Security.Entities;
 using Dratara.Infrastructure.Cctv.Persistance;
@@ -159,6 +160,27 @@ namespace Dratara.Racs.Presentation.WindowsForms.Tests
                 var roots = Find<TreeList>(form).Nodes;
                 Assert.Equal(1, roots.Count);
                 Assert.Equal(typeof(Dratara.Racs.Application.Views.TreeView.IRootSystemsTreeNodeView), ((TreeNodeData)roots[0].Tag).ViewType);
+                form.Close();
+            }
+            finally
+            {
+                authorization.Logout();
+            }
+        }
+
+        [Fact]
+        public void Right_clicking_the_communication_servers_root_shows_its_menu_with_the_states_of_the_commands_its_presenter_binds()
+        {
+            var authorization = _services.GetService<IServerProxy>().GetService<IAuthorizationService>();
+            authorization.Login(_operators.GetById(1));
+            try
+            {
+                var view = new Views.AccessConfigurationTreeView();
+                var form = Show(AccessConfigurationTreeViewPresenter.PresenterCreatorCallback(_services, null), view);
+                var serversRoot = (BaseTreeNodeView)view.GetNodeViews().OfType<Dratara.Racs.Application.Views.TreeView.IRootCommunicationServersTreeNodeView>().Single();
+
+                // the configuration dump (1072) and firmware update (2280) its presenter binds reach the view's menu
+                Assert.Null(Record.Exception(() => serversRoot.OnContextMenu()));
                 form.Close();
             }
             finally

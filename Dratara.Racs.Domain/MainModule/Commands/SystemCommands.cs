@@ -7,6 +7,6 @@ namespace Dratara.Racs.Domain.MainModule.Commands
     public static class SystemCommands
     {
         /// <summary>Adds a function key to a virtual terminal.</summary>
-        public const short AddVirtualTerminalFunctionKey = 5703;
+        public const short AddVirtualTerminalFunctionKey = 1130;
     }
 }

@@ -2,8 +2,8 @@ namespace Dratara.Racs.Domain.MainModule.Entities
 {
     public enum RacsCommand
     {
-        AddFeeder,
-        ArmAlarmSystemZone,
+        AddFeeder = 2121,
+        ArmAlarmSystemZone = 1,
         BlockAlarmSystemInput,
         ClearAlarmSystemZoneAlarm,
         DisarmAlarmSystemZone,
