@@ -280,6 +280,96 @@ namespace Dratara.Racs.Application.Presenters.StandardView.Tests
                 CredentialAuthenticationFactorCardNumberListReadViewPresenter.ReadCardNumbers(new[] { "123", "0x1F", "card", "123", " 7 ", "" }));
         }
 
+        [Fact]
+        public void Access_rights_go_to_the_persons_ticked_in_the_assign_dialog_and_are_no_longer_offered_to_them()
+        {
+            var rightsId = Data<IAccessRightsProxyService>().Insert(new AccessRights { Name = "Garage", Enable = true });
+            var person = Add(new AccessUserPerson { Name = "Carl Berg", FirstName = "Carl", LastName = "Berg" });
+            var presenter = new AccessRightsAccessUserPersonAssignViewPresenter(_services, null);
+            var offered = 0;
+            OnDialog<WinFormsViews.AccessRightsAccessUserPersonAssignView>(assign =>
+            {
+                offered = assign.ViewData.Count(p => p.ID == person.ID && p.LastName == "Berg");
+                presenter.OnSelectAllCommand();
+                presenter.OnAssignCommand();
+            });
+            object result = null;
+            presenter.ShowDialog(r => result = r, new AssignViewParameters { Id = rightsId });
+
+            Assert.Equal(1, offered);
+            Assert.Equal(AssignViewDialogResult.Success, result);
+            Assert.Contains(Data<IAccessUserPersonProxyService>().GetAssignedAccessRights(person.ID, true), a => a.AccessRightsID == rightsId);
+            OnDialog<WinFormsViews.AccessRightsAccessUserPersonAssignView>(assign =>
+            {
+                offered = assign.ViewData.Count(p => p.ID == person.ID);
+                Find<SimpleButton>(assign, "btnCancel").PerformClick();
+            });
+            new AccessRightsAccessUserPersonAssignViewPresenter(_services, null).ShowDialog(r => result = r, new AssignViewParameters { Id = rightsId });
+            Assert.Equal(0, offered);
+        }
+
+        [Fact]
+        public void An_organization_is_given_the_access_rights_groups_selected_in_its_assign_dialog_with_their_names()
+        {
+            var organization = Add(Dratara.Domain.Security.Entities.Organization.CreateNew("Tenant", "Second floor"));
+            var groupId = Data<IAccessRightsGroupProxyService>().Insert(new AccessRightsGroup { Name = "Cleaners" });
+            var presenter = new OrganizationAccessRightsGroupAssignViewPresenter(_services, null);
+            OnDialog<WinFormsViews.OrganizationAccessRightsGroupAssignView>(assign =>
+            {
+                presenter.OnSelectAllCommand();
+                presenter.OnAssignCommand();
+            });
+            object result = null;
+            presenter.ShowDialog(r => result = r, new AssignViewParameters { Id = organization.ID });
+
+            Assert.Equal(AssignViewDialogResult.Success, result);
+            var assigned = Data<IRacsOrganizationsService>().GetRightsGroups(organization.ID).Single(a => a.AccessRightsGroupID == groupId);
+            Assert.Equal("Cleaners", assigned.AccessRightsGroupUserFriendlyName);
+        }
+
+        [Fact]
+        public void The_usage_limits_chosen_in_their_dialog_are_stored_on_the_credential()
+        {
+            var credentials = Data<IAccessCredentialProxyService>();
+            var id = credentials.Insert(new AccessCredential { Name = "Visitor card" });
+            OnDialog<Dratara.Presentation.WindowsForms.Common.AccessCredentialUsageLimitsEditView>(limits =>
+            {
+                Find<ImageComboBoxEdit>(limits, "cmbUsesRemaining").EditValue = "5";
+                Find<ImageComboBoxEdit>(limits, "cmbDaysRemaining").EditValue = "127";
+                Find<ImageComboBoxEdit>(limits, "cmbAbsenteeLimit").EditValue = "30";
+                Find<SimpleButton>(limits, "btnOK").PerformClick();
+            });
+            object result = null;
+
+            new AccessCredentialUsageLimitsEditViewPresenter(_services, null)
+                .ShowDialog(r => result = r, new Common.AccessCredentialUsageLimitsEditViewParameters(false) { Id = id });
+
+            Assert.Equal(EditViewDialogResult.Success, result);
+            var stored = credentials.GetById(id);
+            Assert.Equal(new int?[] { 5, 127, 30 }, new[] { stored.UsesRemaining, stored.DaysRemaining, stored.AbsenteeLimit });
+        }
+
+        [Fact]
+        public void A_persons_location_is_the_access_point_of_the_newest_entry_naming_them_there()
+        {
+            var person = Add(new AccessUserPerson { Name = "Dora Lind" });
+            var lobby = AddAccessPoint("Lobby");
+            var garage = AddAccessPoint("Garage");
+            Add(new Dratara.Domain.EventLog.Entities.EventLogEntry { LoggedOn = new DateTime(2026, 3, 2, 8, 0, 0), PersonID = person.ID, AccessPointID = garage.ID });
+            Add(new Dratara.Domain.EventLog.Entities.EventLogEntry { LoggedOn = new DateTime(2026, 3, 1, 8, 0, 0), PersonID = person.ID, AccessPointID = lobby.ID });
+            Dratara.Racs.Domain.MainModule.Helpers.AccessUserLocationViewData shown = null;
+            OnDialog<Dratara.Racs.Presentation.WindowsForms.Common.Views.AccessUsersLocationView>(location =>
+            {
+                shown = location.FocusedRow;
+                location.FindForm().Close();
+            });
+
+            new Common.AccessUserPersonsLocationViewPresenter(_services, null)
+                .ShowDialog(r => { }, new Common.AccessUsersLocationViewParameters { UsersIds = new[] { person.ID } });
+
+            Assert.Equal(new object[] { "Dora Lind", "Garage", new DateTime(2026, 3, 2, 8, 0, 0) }, new object[] { shown.UserName, shown.AccessPointName, shown.LoggedOn });
+        }
+
         /// <summary>Acts on the dialog with the view of the type once it is on screen.</summary>
         private static void OnDialog<TView>(Action<TView> act) where TView : Control
         {
