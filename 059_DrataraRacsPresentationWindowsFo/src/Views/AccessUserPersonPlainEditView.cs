@@ -4,17 +4,13 @@
 using System.Collections.Generic;
 using System.Linq;
 using System.Windows.Forms;
-using Dratara.Domain.Core;
-using Dratara.Presentation.WindowsForms.StandardView.Core;
 using Dratara.Racs.Domain.MainModule.Entities;
 
 namespace Dratara.Racs.Presentation.WindowsForms.Views
 {
     /// <summary>The fields a person's add and edit dialogs share, one row each.</summary>
-    public class AccessUserPersonPlainEditView : BaseEditView
+    public class AccessUserPersonPlainEditView : PlainFieldsEditView
     {
-        private readonly TableLayoutPanel fields = new TableLayoutPanel { Dock = DockStyle.Fill, ColumnCount = 2, AutoScroll = true };
-        private readonly Dictionary<string, Label> labels = new Dictionary<string, Label>();
         private readonly Dictionary<int, TextBox> customFields = new Dictionary<int, TextBox>();
         protected readonly TextBox name, firstName, lastName, email, phone, address, city, postalCode, description,
             externalIdentifier, informationReference, dataAccessibleFor, zsrkCourtCode;
@@ -25,10 +21,7 @@ namespace Dratara.Racs.Presentation.WindowsForms.Views
 
         public AccessUserPersonPlainEditView()
         {
-            Width = 560;
             Height = 720;
-            Controls.Add(fields);
-            fields.BringToFront();
             name = TextField("LabelName", "Name");
             firstName = TextField("LabelFirstName", "First name");
             lastName = TextField("LabelLastName", "Last name");
@@ -52,68 +45,6 @@ namespace Dratara.Racs.Presentation.WindowsForms.Views
             zsrkCourtCode = TextField("LabelZsrkCourtCode", "Court code");
             description = TextField("Description", "Description");
         }
-
-        protected void AddRow(string key, string text, Control editor)
-        {
-            var label = new Label { Text = text, AutoSize = true, Anchor = AnchorStyles.Left | AnchorStyles.Top };
-            editor.Width = 340;
-            editor.Name = key.StartsWith("Label") ? key.Substring(5) : key;
-            labels[key] = label;
-            fields.Controls.Add(label);
-            fields.Controls.Add(editor);
-        }
-
-        private TextBox TextField(string key, string text)
-        {
-            var box = new TextBox();
-            AddRow(key, text, box);
-            return box;
-        }
-
-        protected ComboBox ChoiceField(string key, string text)
-        {
-            var box = new ComboBox { DropDownStyle = ComboBoxStyle.DropDownList };
-            AddRow(key, text, box);
-            return box;
-        }
-
-        private CheckBox CheckField(string key, string text)
-        {
-            var box = new CheckBox();
-            AddRow(key, text, box);
-            return box;
-        }
-
-        protected void SetLabel(string key, string text)
-        {
-            if (!string.IsNullOrEmpty(text)) labels[key].Text = text;
-        }
-
-        /// <summary>A choice of an id and the text shown for it; the first choice of a list is none (null).</summary>
-        private class Item
-        {
-            public int? ID;
-            public string Text;
-            public override string ToString() => Text;
-        }
-
-        protected static void Fill(ComboBox box, IEnumerable<NamedEntityBase> entities)
-        {
-            var selected = box.Tag as int?;
-            box.Items.Clear();
-            box.Items.Add(new Item { Text = "" });
-            foreach (var entity in entities ?? Enumerable.Empty<NamedEntityBase>()) box.Items.Add(new Item { ID = entity.ID, Text = entity.Name });
-            Select(box, selected);
-        }
-
-        /// <summary>Selects the choice of the id, now or once the list is filled.</summary>
-        protected static void Select(ComboBox box, int? id)
-        {
-            box.Tag = id;
-            box.SelectedItem = box.Items.Cast<Item>().FirstOrDefault(i => i.ID == id);
-        }
-
-        protected static int? SelectedID(ComboBox box) => (box.SelectedItem as Item)?.ID;
 
         #region Shared members of the add and edit views
 
@@ -209,12 +140,6 @@ namespace Dratara.Racs.Presentation.WindowsForms.Views
         public void SetZsrkIntegrationVisibility(bool isVisible) => SetRowVisible(zsrkCourtCode, isVisible);
         public void DisableGoToCustomFieldDefinitionOption() { }
         public void CleanUpMemoryImgControl() { }
-
-        private void SetRowVisible(Control editor, bool isVisible)
-        {
-            editor.Visible = isVisible;
-            fields.GetControlFromPosition(0, fields.GetRow(editor)).Visible = isVisible;
-        }
 
         public string LabelName { set => SetLabel("LabelName", value); }
         public string LabelFirstName { set => SetLabel("LabelFirstName", value); }
