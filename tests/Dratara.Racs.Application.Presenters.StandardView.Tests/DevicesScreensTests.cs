@@ -6,6 +6,7 @@ using Dratara.Application.Presenters.StandardView.Core;
 using Dratara.Application.Services.Core.ServerProxy;
 using Dratara.Domain.Common.Entities;
 using Dratara.Domain.Communication.Entities;
+using Dratara.Domain.Security.Enumerations;
 using Dratara.Infrastructure.Cctv.Persistance;
 using Dratara.Presentation.WindowsForms.StandardView.Core;
 using Dratara.Racs.Application.Presenters.StandardView.Common;
@@ -55,6 +56,29 @@ namespace Dratara.Racs.Application.Presenters.StandardView.Tests
                 Assert.Equal(new[] { "Own VC server" }, ScreensHost.Column(view, "Name"));
                 var servers = services.GetService<IServerProxy>().GetService<IVirtualControllerServerProxyService>().GetByCommunicationServerId(own.ID);
                 Assert.Equal("127.0.0.1", servers.Single().Address);
+            }
+            finally
+            {
+                view.FindForm()?.Close();
+            }
+        }
+
+        [Fact]
+        public void A_communication_servers_fingerprint_devices_document_lists_only_its_devices()
+        {
+            var services = ScreensHost.CreateServices(_database);
+            var own = new CommunicationServer { Name = "Reader server", ServiceAddress = "127.0.0.1", IsActive = true };
+            var other = new CommunicationServer { Name = "Another server", ServiceAddress = "127.0.0.1", IsActive = true };
+            _database.Save(own, other);
+            _database.Save(new FingerprintDevice { Name = "Lobby reader", CommunicationServerID = own.ID },
+                new FingerprintDevice { Name = "Store reader", CommunicationServerID = other.ID });
+            var presenter = new FingerprintDeviceMasterDetailsViewPresenter(services, "SK_" + own.ID);
+            presenter.ShowView(ShowMode.Document, new MasterDetailsViewParameters { ParametersType = MasterDetailsViewParametersType.Id, Id = own.ID });
+            var view = (Control)presenter.View;
+            try
+            {
+                ScreensHost.Pump();
+                Assert.Equal(new[] { "Lobby reader" }, ScreensHost.Column(view, "Name"));
             }
             finally
             {

@@ -1,9 +1,22 @@
+using Dratara.Application.Presenters.Core;
+using Dratara.Application.Services.Data;
+using Dratara.Domain.Security.Enumerations;
+using Dratara.Racs.Application.Views.StandardView.Common;
+using IServiceProvider = Dratara.Application.Services.Core.IServiceProvider;
+
 namespace Dratara.Racs.Application.Presenters.StandardView
 {
-    /// <summary>
-    /// The help index's name for the details of a fingerprint device; no view, service or other caller names it.
-    /// </summary>
-    public class FingerprintDeviceDetailsViewPresenter
+    /// <summary>The details of a fingerprint device.</summary>
+    [ViewPresenter]
+    public class FingerprintDeviceDetailsViewPresenter : EntityDetailsViewPresenter<IFingerprintDeviceDetailsView, FingerprintDevice>
     {
+        public FingerprintDeviceDetailsViewPresenter(IServiceProvider services, string viewRunParameters)
+            : base(services, viewRunParameters)
+        {
+        }
+
+        protected override FingerprintDevice GetEntity(int id) => GetProxyService<IFingerprintDeviceProxyService>().GetById(id);
+
+        protected override void FillControls(FingerprintDevice device) => DetailsView.FillControls(device);
     }
 }
