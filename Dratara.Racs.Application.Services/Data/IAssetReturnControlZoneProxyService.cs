@@ -17,7 +17,15 @@ namespace Dratara.Racs.Application.Services.Data
     /// </summary>
     public interface IAssetReturnControlZoneProxyService
     {
+        void AssignToAssets(int id, int[] ids);
+
+        void AssignToPersons(int returnCtrlZoneId, int[] ids);
+
+        void AssignToPoints(int zoneId, int[] ids);
+
         void Delete(AssetReturnControlZone entity, bool autoUnlinkRelatedObjects, bool clientWins);
+
+        IList<AssetReturnControlZone> GetAllListItems();
 
         IList<AccessUserAsset> GetAssets(int id);
 

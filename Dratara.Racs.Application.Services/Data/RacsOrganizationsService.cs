@@ -95,6 +95,11 @@ namespace Dratara.Racs.Application.Services.Data
             return _repository.GetAssignment<OrganizationAlarmSystemVirtualTerminal>(organizationAlarmSystemVirtualTerminalId);
         }
 
+        public void AssignAlarmSystemVirtualTerminal(int organizationId, OrganizationAlarmSystemVirtualTerminal organizationAlarmSystemVirtualTerminal)
+        {
+            _repository.Assign(organizationAlarmSystemVirtualTerminal);
+        }
+
         public void RemoveAssignedAlarmSystemVirtualTerminal(int organizationId, int alarmSystemVirtualTerminalId)
         {
             _repository.RemoveAssignment<OrganizationAlarmSystemVirtualTerminal>(organizationId, alarmSystemVirtualTerminalId);
@@ -138,6 +143,11 @@ namespace Dratara.Racs.Application.Services.Data
         public OrganizationAutomationPoint GetOrganizationAutomationPointById(int organizationAutomationPointId)
         {
             return _repository.GetAssignment<OrganizationAutomationPoint>(organizationAutomationPointId);
+        }
+
+        public void AssignAutomationPoint(int organizationId, OrganizationAutomationPoint organizationAutomationPoint)
+        {
+            _repository.Assign(organizationAutomationPoint);
         }
 
         public void RemoveAssignedAutomationPoint(int organizationId, int automationPointId)
@@ -285,6 +295,11 @@ namespace Dratara.Racs.Application.Services.Data
             return _repository.GetAssignment<OrganizationFireProtectionSystemVirtualTerminal>(organizationFireProtectionSystemVirtualTerminalId);
         }
 
+        public void AssignFireProtectionSystemVirtualTerminal(int organizationId, OrganizationFireProtectionSystemVirtualTerminal organizationFireProtectionSystemVirtualTerminal)
+        {
+            _repository.Assign(organizationFireProtectionSystemVirtualTerminal);
+        }
+
         public void RemoveAssignedFireProtectionSystemVirtualTerminal(int organizationId, int fireProtectionSystemVirtualTerminalId)
         {
             _repository.RemoveAssignment<OrganizationFireProtectionSystemVirtualTerminal>(organizationId, fireProtectionSystemVirtualTerminalId);
@@ -393,6 +408,11 @@ namespace Dratara.Racs.Application.Services.Data
         public OrganizationAccessRightsGroup GetOrganizationRightsGroupById(int organizationAccessRightsGroupId)
         {
             return _repository.GetAssignment<OrganizationAccessRightsGroup>(organizationAccessRightsGroupId);
+        }
+
+        public void AssignRightsGroup(int organizationId, OrganizationAccessRightsGroup organizationAccessRightsGroup)
+        {
+            _repository.Assign(organizationAccessRightsGroup);
         }
 
         public void RemoveAssignedRightsGroup(int organizationId, int rightsGroupId)
