@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using DevExpress.XtraBars.Docking;
+using Dratara.Application.Commands.CommandManager;
 using Dratara.Application.Presenters.Core;
 using Dratara.Domain.Core;
 using Dratara.Racs.Application.Presenters.NavigationView;
@@ -38,6 +39,7 @@ namespace Dratara.Racs.Application.Presenters.StandardView.Tests
             var power = _fixture.Store(new Alarm { ObjectType = (short)RacsSystemObjectCodes.PowerSupply, LoggedOn = DateTime.Now });
             Dratara.Presentation.WindowsForms.Core.ServicesCache.ViewServicesCache.SystemColorService = new Services.Colors.SystemColorService();
             var services = _fixture.Services();
+            services.AddService<ICommandManager>(new CommandManager(services));
             var presenters = services.GetService<IViewPresenterManager>();
             var pane = presenters.CreatePresenterInstance<IAlarmStackNavigationViewPresenter>();
             pane.View = new AlarmStackNavigationView();

@@ -99,6 +99,12 @@ namespace Dratara.Racs.Application.Presenters.StandardView
             ListView.ButtonSecurityScenarioText = "Security scenario";
         }
 
+        /// <summary>The stack neither edits nor deletes its alarms: its view hides those buttons and names no row.</summary>
+        protected override CommandState RowCommandState()
+        {
+            return CommandState.Disabled;
+        }
+
         protected override GetDataFromDatasourceResult GetDataFromDatasource()
         {
             try

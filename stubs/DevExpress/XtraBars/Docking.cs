@@ -110,13 +110,14 @@ namespace DevExpress.XtraBars.Docking
         public DockPanel SavedParent { get; set; }
         public DockingStyle SavedTabbedDock { get; set; }
         public bool Tabbed { get; set; }
-        public string TabText { get; set; }
+        public string TabText { get => tabText; set { tabText = value; Invalidate(); } }
+        string tabText;
         public DockPanel ActiveChild { get; set; }
         public string Hint { get; set; }
         public object Header { get; set; }
         public DockPanel ParentPanel => Parent as DockPanel;
         public DockPanel RootPanel => this;
-        public int Count => 0;
+        public int Count => Controls.OfType<DockPanel>().Count();
         public bool IsActive => ContainsFocus;
         public AppearanceObject Appearance { get; } = new AppearanceObject();
 
@@ -176,7 +177,28 @@ namespace DevExpress.XtraBars.Docking
         public void DockTo(DockManager manager, DockingStyle style) => Dock = style;
         public void DockTo(DockPanel panel) { }
         public void DockAsTab(DockPanel panel) { }
-        public DockPanel AddPanel() => DockManager?.AddPanel(dock);
+        /// <summary>
+        /// Docks a new panel with this one: a panel alone first gives its place to a new container panel (then its
+        /// ParentPanel) that holds it; a container takes the new panel in beside its own.
+        /// </summary>
+        public DockPanel AddPanel()
+        {
+            if (DockManager == null) return null;
+            if (Count > 0) return AddChildPanel(new DockPanel { Dock = dock });
+            var holder = DockManager.AddPanel(dock, new DockPanel { Name = "panelContainer" + DockManager.Panels.Count, Size = Size, Text = string.Empty });
+            DockManager.RootPanels.Remove(this);
+            holder.AddChildPanel(this);
+            return holder.AddChildPanel(new DockPanel { Dock = dock });
+        }
+
+        DockPanel AddChildPanel(DockPanel panel)
+        {
+            panel.DockManager = DockManager;
+            if (!DockManager.Panels.Contains(panel)) DockManager.Panels.Add(panel);
+            Controls.Add(panel);
+            panel.BringToFront();
+            return panel;
+        }
         public void MakeFloat() { }
         public void Restore() => Show();
         public void BeginInit() { }
@@ -191,7 +213,7 @@ namespace DevExpress.XtraBars.Docking
             var x = 4;
             var image = ImageOptions.GetImage();
             if (image != null) { e.Graphics.DrawImage(image, new Rectangle(x, (CaptionHeight - 16) / 2, 16, 16)); x += 20; }
-            TextRenderer.DrawText(e.Graphics, Text, Font, new Rectangle(x, 0, Width - x - 20, CaptionHeight), ForeColor, TextFormatFlags.VerticalCenter | TextFormatFlags.Left | TextFormatFlags.EndEllipsis);
+            TextRenderer.DrawText(e.Graphics, string.IsNullOrEmpty(Text) ? TabText : Text, Font, new Rectangle(x, 0, Width - x - 20, CaptionHeight), ForeColor, TextFormatFlags.VerticalCenter | TextFormatFlags.Left | TextFormatFlags.EndEllipsis);
             if (Options.ShowCloseButton) TextRenderer.DrawText(e.Graphics, "×", Font, CloseBounds, ForeColor, TextFormatFlags.VerticalCenter | TextFormatFlags.HorizontalCenter);
             ControlPaint.DrawBorder(e.Graphics, ClientRectangle, SystemColors.ControlDark, ButtonBorderStyle.Solid);
         }
