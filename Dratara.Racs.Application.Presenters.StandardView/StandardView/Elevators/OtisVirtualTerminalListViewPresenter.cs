@@ -1,0 +1,49 @@
+using System.Collections.Generic;
+using System.Linq;
+using Dratara.Application.Presenters.Core;
+using Dratara.Application.Presenters.StandardView.Core;
+using Dratara.Racs.Application.Services.Data;
+using Dratara.Racs.Application.Views.StandardView;
+using Dratara.Racs.Domain.MainModule.Entities;
+using IServiceProvider = Dratara.Application.Services.Core.IServiceProvider;
+
+namespace Dratara.Racs.Application.Presenters.StandardView
+{
+    /// <summary>
+    /// The Otis terminals of an Otis virtual controller (parameter "{controller id}_OtisVirtualTerminals"), or the one
+    /// Otis terminal an Otis terminal's node opens (parameter "{Otis terminal id}").
+    /// </summary>
+    [ViewPresenter]
+    public class OtisVirtualTerminalListViewPresenter : EntityListViewPresenter<IOtisVirtualTerminalListView, OtisVirtualTerminal>, IOtisVirtualTerminalListViewEvents
+    {
+        public OtisVirtualTerminalListViewPresenter(IServiceProvider services, string viewRunParameters)
+            : base(services, viewRunParameters)
+        {
+        }
+
+        private IOtisVirtualTerminalProxyService Terminals => Services.Data<IOtisVirtualTerminalProxyService>();
+
+        private int TerminalId => int.TryParse(ViewRunParameters, out var id) ? id : 0;
+
+        protected override IEnumerable<OtisVirtualTerminal> GetEntities()
+        {
+            return TerminalId != 0 ? new[] { Terminals.GetById(TerminalId) }.Where(t => t != null) : Terminals.GetByControllerId(OwnerId);
+        }
+
+        protected override OtisVirtualTerminal GetEntity(int id) => Terminals.GetById(id);
+
+        protected override void FillControls(OtisVirtualTerminal[] rows)
+        {
+            ListView.HideVirtualControllerColumn();
+            ListView.FillControls(rows);
+        }
+
+        protected override void DeleteEntity(OtisVirtualTerminal entity) => Terminals.Delete(entity, true, false);
+
+        protected override IAddViewPresenter CreateAddViewPresenter() => PresenterManager.CreatePresenterInstance<IOtisVirtualTerminalAddViewPresenter>();
+
+        protected override object CreateAddViewParameters() => new AddViewParameters { Id = TerminalId != 0 ? Terminals.GetById(TerminalId)?.VirtualControllerID ?? 0 : OwnerId };
+
+        protected override IEditViewPresenter CreateEditViewPresenter(int id) => PresenterManager.CreatePresenterInstance<IOtisVirtualTerminalEditViewPresenter>(id.ToString());
+    }
+}
