@@ -37,6 +37,7 @@ namespace Dratara.Racs.Application.Services.Data
 
         IList<OrganizationAlarmSystemVirtualTerminal> GetAssignedAlarmSystemVirtualTerminals(int organizationId);
         OrganizationAlarmSystemVirtualTerminal GetOrganizationAlarmSystemVirtualTerminalById(int organizationAlarmSystemVirtualTerminalId);
+        void AssignAlarmSystemVirtualTerminal(int organizationId, OrganizationAlarmSystemVirtualTerminal organizationAlarmSystemVirtualTerminal);
         void RemoveAssignedAlarmSystemVirtualTerminal(int organizationId, int alarmSystemVirtualTerminalId);
 
         #endregion
@@ -66,6 +67,7 @@ namespace Dratara.Racs.Application.Services.Data
 
         IList<OrganizationAutomationPoint> GetAutomationPoints(int organizationId);
         OrganizationAutomationPoint GetOrganizationAutomationPointById(int organizationAutomationPointId);
+        void AssignAutomationPoint(int organizationId, OrganizationAutomationPoint organizationAutomationPoint);
         void RemoveAssignedAutomationPoint(int organizationId, int automationPointId);
 
         #endregion
@@ -140,6 +142,7 @@ namespace Dratara.Racs.Application.Services.Data
 
         IList<OrganizationFireProtectionSystemVirtualTerminal> GetFireProtectionSystemVirtualTerminals(int organizationId);
         OrganizationFireProtectionSystemVirtualTerminal GetOrganizationFireProtectionSystemVirtualTerminalById(int organizationFireProtectionSystemVirtualTerminalId);
+        void AssignFireProtectionSystemVirtualTerminal(int organizationId, OrganizationFireProtectionSystemVirtualTerminal organizationFireProtectionSystemVirtualTerminal);
         void RemoveAssignedFireProtectionSystemVirtualTerminal(int organizationId, int fireProtectionSystemVirtualTerminalId);
 
         #endregion
@@ -187,6 +190,7 @@ namespace Dratara.Racs.Application.Services.Data
 
         IList<OrganizationAccessRightsGroup> GetRightsGroups(int organizationId);
         OrganizationAccessRightsGroup GetOrganizationRightsGroupById(int organizationAccessRightsGroupId);
+        void AssignRightsGroup(int organizationId, OrganizationAccessRightsGroup organizationAccessRightsGroup);
         void RemoveAssignedRightsGroup(int organizationId, int rightsGroupId);
 
         #endregion
