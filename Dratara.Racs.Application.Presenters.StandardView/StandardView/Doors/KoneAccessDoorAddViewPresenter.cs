@@ -17,17 +17,16 @@ namespace Dratara.Racs.Application.Presenters.StandardView
         {
         }
 
-        /// <summary>The KONE dialog has no group, door modes, relocking and door times: the door takes those of a new door.</summary>
+        /// <summary>
+        /// The KONE dialog holds the name, the elevator side and the description: the door takes the rest of a new
+        /// door's values.
+        /// </summary>
         protected override AccessDoor ReadEntity()
         {
             return new AccessDoor
             {
                 AccessControllerID = OwnerId == 0 ? (int?)null : OwnerId,
                 Name = DialogView.DoorName,
-                LcdMessage = DialogView.LcdMessage,
-                KeypadShortcut = DialogView.KeypadShortcut,
-                DoorOpenTooLongPrealarmTime = DialogView.DoorOpenTooLongPrealarmTime,
-                DoorOpenTooLongInPrealarmStates = DialogView.DoorOpenTooLongInPrealarmStates,
                 ElevatorSide = DialogView.ElevatorSide,
                 Description = DialogView.Description
             };

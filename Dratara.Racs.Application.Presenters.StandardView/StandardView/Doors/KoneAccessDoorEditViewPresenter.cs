@@ -17,17 +17,14 @@ namespace Dratara.Racs.Application.Presenters.StandardView
         {
         }
 
-        /// <summary>The KONE dialog has no group, door modes, relocking and door times: the door keeps those it has.</summary>
+        /// <summary>
+        /// The KONE dialog shows the name, the elevator side and the description: the door keeps its other values.
+        /// </summary>
         protected override void ReadControls(AccessDoor entity)
         {
             entity.Name = DialogView.DoorName;
-            entity.LcdMessage = DialogView.LcdMessage;
-            entity.KeypadShortcut = DialogView.KeypadShortcut;
-            entity.DoorOpenTooLongPrealarmTime = DialogView.DoorOpenTooLongPrealarmTime;
-            entity.DoorOpenTooLongInPrealarmStates = DialogView.DoorOpenTooLongInPrealarmStates;
             entity.ElevatorSide = DialogView.ElevatorSide;
             entity.Description = DialogView.Description;
-            entity.DisableEventForcedDoorAlarm = DialogView.DisableEventForcedDoorAlarm;
         }
 
         public override Type ViewType => typeof(IKoneAccessDoorEditView);

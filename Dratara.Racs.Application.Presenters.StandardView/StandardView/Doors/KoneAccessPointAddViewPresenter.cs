@@ -18,27 +18,21 @@ namespace Dratara.Racs.Application.Presenters.StandardView
         {
         }
 
-        /// <summary>The KONE dialog has no zone, time and attendance, policy, direction and two-user settings: the point takes those of a new point.</summary>
+        /// <summary>
+        /// The KONE dialog holds the name, the lockout and failed attempts settings, the threat level and the
+        /// description: the point takes the rest of a new point's values.
+        /// </summary>
         protected override AccessPoint ReadEntity()
         {
             return new AccessPoint
             {
                 AccessControllerID = OwnerId == 0 ? (int?)null : OwnerId,
                 Name = DialogView.PointName,
-                AccompanimentTime = DialogView.AccompanimentTime,
-                VerificationTime = DialogView.VerificationTime,
                 LockoutRelinquishTime = DialogView.LockoutRelinquishTime,
                 MaxFailedAttempts = DialogView.MaxFailedAttempts.GetValueOrDefault(),
                 FailedAttemptsTime = DialogView.FailedAttemptsTime,
                 ThreadLevel = DialogView.ThreadLevel,
-                LcdMessage = DialogView.LcdMessage,
-                KeypadShortcut = DialogView.KeypadShortcut,
-                Description = DialogView.Description,
-                AccessGrantedRequiresDoorOpening = DialogView.AccessGrantedRequiresDoorOpening,
-                AuthorizationMode = DialogView.AuthorizationMode,
-                TimeForApproval = DialogView.TimeForApproval,
-                TimeForRefusal = DialogView.TimeForRefusal,
-                BuzzerSignalizationPriority = DialogView.BuzzerSignalizationPriority
+                Description = DialogView.Description
             };
         }
 

@@ -18,23 +18,18 @@ namespace Dratara.Racs.Application.Presenters.StandardView
         {
         }
 
-        /// <summary>The KONE dialog has no zone, time and attendance, policy, direction and two-user settings: the point keeps those it has.</summary>
+        /// <summary>
+        /// The KONE dialog shows the name, the lockout and failed attempts settings, the threat level and the
+        /// description: the point keeps its other values.
+        /// </summary>
         protected override void ReadControls(AccessPoint entity)
         {
             entity.Name = DialogView.PointName;
-            entity.AccompanimentTime = DialogView.AccompanimentTime;
-            entity.VerificationTime = DialogView.VerificationTime;
             entity.LockoutRelinquishTime = DialogView.LockoutRelinquishTime;
             entity.MaxFailedAttempts = DialogView.MaxFailedAttempts.GetValueOrDefault();
             entity.FailedAttemptsTime = DialogView.FailedAttemptsTime;
             entity.ThreadLevel = DialogView.ThreadLevel;
-            entity.LcdMessage = DialogView.LcdMessage;
-            entity.KeypadShortcut = DialogView.KeypadShortcut;
             entity.Description = DialogView.Description;
-            entity.AuthorizationMode = DialogView.AuthorizationMode;
-            entity.TimeForApproval = DialogView.TimeForApproval;
-            entity.TimeForRefusal = DialogView.TimeForRefusal;
-            entity.BuzzerSignalizationPriority = DialogView.BuzzerSignalizationPriority;
         }
 
         public override Type ViewType => typeof(IKoneAccessPointEditView);
