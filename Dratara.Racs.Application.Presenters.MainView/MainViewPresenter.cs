@@ -14,7 +14,8 @@ namespace Dratara.Racs.Application.Presenters.MainView
     /// The presenter of the main window, which the process controller shows once the operator is
     /// logged in: it fills the window with the server and database worked on and the operator's
     /// login, and closes, locks and unlocks it for the controller. The window stands beside the
-    /// documents, so the view loader shows it as a floating window. Its navigation pane opens with it;
+    /// documents, so the view loader shows it as a floating window. Its navigation pane, the alarm stack and the
+    /// alerts pane open with it (nothing else opens those tool views);
     /// its commands open the screens of the objects (all of them) and the monitors. The commands whose
     /// screen has no presenter in the program do nothing.
     /// </summary>
@@ -79,6 +80,8 @@ namespace Dratara.Racs.Application.Presenters.MainView
         private void ShowNavigationPanes()
         {
             GetOrCreatePresenter<ISystemNavigationViewPresenter>().ShowView(ShowMode.Tool);
+            GetOrCreatePresenter<IAlarmStackNavigationViewPresenter>().ShowView(ShowMode.Tool);
+            GetOrCreatePresenter<AlertMasterDetailsViewPresenter>().ShowView(ShowMode.Tool);
         }
 
         public void OnPrepareViewBeforeAppGoIntoPowerResumedState()

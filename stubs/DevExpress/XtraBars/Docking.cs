@@ -151,6 +151,9 @@ namespace DevExpress.XtraBars.Docking
                 var old = visibility;
                 visibility = value;
                 base.Visible = value != DockVisibility.Hidden;
+                slidOut = false;
+                if (value == DockVisibility.AutoHide) SetBoundsCore(Left, Top, Width, Height, BoundsSpecified.Size);
+                else if (old == DockVisibility.AutoHide) Size = slidOutSize;
                 VisibilityChanged?.Invoke(this, new VisibilityChangedEventArgs(this, value, old));
                 DockManager?.RaiseVisibilityChanged(new VisibilityChangedEventArgs(this, value, old));
             }
@@ -218,7 +221,28 @@ namespace DevExpress.XtraBars.Docking
             ControlPaint.DrawBorder(e.Graphics, ClientRectangle, SystemColors.ControlDark, ButtonBorderStyle.Solid);
         }
         Rectangle CloseBounds => new Rectangle(Width - 20, 2, 18, CaptionHeight - 4);
-        protected override void OnMouseClick(MouseEventArgs e) { base.OnMouseClick(e); if (Options.ShowCloseButton && CloseBounds.Contains(e.Location)) Close(); }
+        protected override void OnMouseClick(MouseEventArgs e)
+        {
+            base.OnMouseClick(e);
+            if (Options.ShowCloseButton && CloseBounds.Contains(e.Location)) Close();
+            else if (visibility == DockVisibility.AutoHide && e.Y < CaptionHeight) { slidOut = !slidOut; Size = slidOutSize; Parent?.PerformLayout(); }
+        }
+
+        // An auto-hidden panel shows its caption bar alone until a click on it slides it out (and back in).
+        bool slidOut, childrenHidden;
+        Size slidOutSize = new Size(200, 200);
+        protected override void SetBoundsCore(int x, int y, int width, int height, BoundsSpecified specified)
+        {
+            const int collapsed = CaptionHeight + 2;
+            var vertical = dock == DockingStyle.Top || dock == DockingStyle.Bottom;
+            if (vertical ? height != collapsed : width != collapsed) slidOutSize = new Size(width, height);
+            var hidden = visibility == DockVisibility.AutoHide && !slidOut;
+            if (hidden) { if (vertical) height = collapsed; else width = collapsed; }
+            if (hidden != childrenHidden)
+                foreach (Control child in Controls) child.Visible = !hidden && !(child is DockPanel panel && panel.Visibility == DockVisibility.Hidden);
+            childrenHidden = hidden;
+            base.SetBoundsCore(x, y, width, height, specified);
+        }
     }
 
     public class DockPanelCollection : List<DockPanel>
