@@ -31,7 +31,11 @@ namespace Dratara.Racs.Application.Presenters.StandardView
                 .Where(c => !c.IsTemplate && !assigned.Contains(c.ID));
         }
 
-        protected override void FillControls(AccessCredential[] items) => DialogView.FillControls(items);
+        protected override void FillControls(AccessCredential[] items)
+        {
+            DialogView.FillAccessLevels(OrganizationAccessLevels.GetListItems());
+            DialogView.FillControls(items);
+        }
 
         protected override void Assign(int masterId, int[] selectedRowIds)
         {

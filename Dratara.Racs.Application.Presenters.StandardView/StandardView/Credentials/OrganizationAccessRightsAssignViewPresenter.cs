@@ -31,7 +31,11 @@ namespace Dratara.Racs.Application.Presenters.StandardView
                 .Where(r => !r.IsTemplate && !assigned.Contains(r.ID));
         }
 
-        protected override void FillControls(AccessRights[] items) => DialogView.FillControls(items);
+        protected override void FillControls(AccessRights[] items)
+        {
+            DialogView.FillAccessLevels(OrganizationAccessLevels.GetListItems());
+            DialogView.FillControls(items);
+        }
 
         protected override void Assign(int masterId, int[] selectedRowIds)
         {

@@ -1,0 +1,100 @@
+using System;
+using System.Linq;
+using DevExpress.XtraEditors;
+using Dratara.Application.Presenters.Core;
+using Dratara.Application.Presenters.StandardView.Core;
+using Dratara.Application.Services.Core.ServerProxy;
+using Dratara.Domain.Security.Entities;
+using Dratara.Racs.Application.Services.Data;
+using Dratara.Racs.Domain.MainModule.Dto;
+using Dratara.Racs.Domain.MainModule.Entities;
+using Dratara.Racs.Infrastructure.Data.Tests;
+using Xunit;
+using IServiceProvider = Dratara.Application.Services.Core.IServiceProvider;
+
+namespace Dratara.Racs.Application.Presenters.StandardView.Tests
+{
+    /// <summary>
+    /// The plain assign dialogs (the access rights of a person, the credentials of access rights, the objects of an
+    /// organization) as the program opens them: their presenters on the views the view loader creates.
+    /// </summary>
+    public class AssignDialogsTests : IClassFixture<MigratedDatabase>
+    {
+        private readonly MigratedDatabase _database;
+        private readonly IServiceProvider _services;
+
+        public AssignDialogsTests(MigratedDatabase database)
+        {
+            _database = database;
+            _services = ScreensHost.CreateServices(database);
+        }
+
+        private T Service<T>() where T : class
+        {
+            return _services.GetService<IServerProxy>().GetService<T>();
+        }
+
+        private void AssignAll(Action open, Action<System.Windows.Forms.Form> before = null)
+        {
+            Assert.True(ScreensHost.RunDialog(open, dialog =>
+            {
+                before?.Invoke(dialog);
+                ScreensHost.Find<SimpleButton>(dialog, "btnSelectAll").PerformClick();
+                ScreensHost.Find<SimpleButton>(dialog, "btnOK").PerformClick();
+            }));
+        }
+
+        [Fact]
+        public void APersonIsOfferedTheAccessRightsItHasNotAndIsGivenTheOnesChosen()
+        {
+            var person = new AccessUserPerson { Name = "Dora Kent", FirstName = "Dora", LastName = "Kent" };
+            _database.Save(person);
+            var rights = Service<IAccessRightsProxyService>();
+            int garage = rights.Insert(new AccessRights { Name = "Garage", Enable = true }), lobby = rights.Insert(new AccessRights { Name = "Lobby", Enable = true });
+            Service<IAccessUserPersonProxyService>().AssignAccessRights(person.ID, new[] { new AssignedRightesData { RightsID = garage, ActivationTime = DateTime.MinValue, ExpiryTime = DateTime.MaxValue } });
+            string[] offered = null;
+            object result = null;
+
+            AssignAll(() => new AccessUserPersonAccessRightsAssignViewPresenter(_services, null).ShowDialog(r => result = r, new AssignViewParameters { Id = person.ID }),
+                dialog =>
+                {
+                    offered = ScreensHost.Column(dialog, "Name");
+                    ScreensHost.Find<DateEdit>(dialog, "dateActivation").EditValue = new DateTime(2027, 1, 1);
+                });
+
+            Assert.Contains("Lobby", offered);
+            Assert.DoesNotContain("Garage", offered);
+            Assert.Equal(AssignViewDialogResult.Success, result);
+            Assert.Contains(Service<IAccessUserPersonProxyService>().GetAssignedAccessRights(person.ID, true), a => a.AccessRightsID == lobby);
+        }
+
+        [Fact]
+        public void TheAccessRightsNamedInTheirCredentialAssignDialogAreGivenToTheCredentialsChosen()
+        {
+            var rightsId = Service<IAccessRightsProxyService>().Insert(new AccessRights { Name = "Server room", Enable = true });
+            var credential = new AccessCredential { Name = "Card 7" };
+            _database.Save(credential);
+            string named = null;
+
+            AssignAll(() => new AccessRightsAccessCredentialAssignViewPresenter(_services, null).ShowDialog(r => { }, new AssignViewParameters { Id = rightsId }),
+                dialog => named = ScreensHost.Find<LabelControl>(dialog, "lblAccessRights").Text);
+
+            Assert.Equal("Server room", named);
+            Assert.Contains(credential.ID, Service<IAccessCredentialProxyService>().GetIdsByAccessRights(rightsId));
+        }
+
+        [Fact]
+        public void AnOrganizationIsGivenTheAccessRightsChosenAtTheAccessLevelChosen()
+        {
+            var organization = Organization.CreateNew("Tenant", "Third floor");
+            _database.Save(organization);
+            var rightsId = Service<IAccessRightsProxyService>().Insert(new AccessRights { Name = "Canteen", Enable = true });
+
+            AssignAll(() => new OrganizationAccessRightsAssignViewPresenter(_services, null).ShowDialog(r => { }, new AssignViewParameters { Id = organization.ID }),
+                dialog => ScreensHost.Find<ImageComboBoxEdit>(dialog, "cmbAccessLevel").SelectedIndex = 1);
+
+            var assigned = Service<IRacsOrganizationsService>().GetRights(organization.ID).Single(a => a.AccessRightsID == rightsId);
+            Assert.Equal(AccessLevel.ReadAndWriteObjectsAssignedToOrganization, assigned.AccessLevel);
+        }
+    }
+}
