@@ -4,6 +4,7 @@ using DevExpress.Utils;
 using DevExpress.XtraEditors.Controls;
 using DevExpress.XtraLayout;
 using Dratara.Application.Commands;
+using Dratara.Presentation.WindowsForms.StandardView.Core;
 using Dratara.Domain.Core.Entities;
 using Dratara.Racs.Application.Views.StandardView;
 using Dratara.Infrastructure.Data.Validation;

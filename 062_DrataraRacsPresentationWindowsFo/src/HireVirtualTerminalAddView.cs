@@ -2,6 +2,7 @@ using System;
 using Dratara.Application;
 using System.Windows.Forms;
 using Dratara.Application.Commands;
+using Dratara.Presentation.WindowsForms.StandardView.Core;
 using Dratara.Infrastructure.Data.Validation;
 using Dratara.Racs.Application.Views.StandardView;
 using Dratara.Racs.Domain.MainModule.Entities;

@@ -13,7 +13,6 @@ using Dratara.Presentation.WindowsForms.StandardView.Core;
 using Dratara.Presentation.Utils.Extensions;
 using Dratara.Presentation.Utils.Helpers;
 using Dratara.Racs.Application.Views.StandardView;
-using Dratara.Racs.Presentation.WindowsForms.Views.Validation;
 
 namespace Dratara.Racs.Presentation.WindowsForms.Views
 {

@@ -17,11 +17,12 @@ using Dratara.Infrastructure.Utils.Extensions;
 using Dratara.Infrastructure.Utils.Helpers;
 using Dratara.Presentation.WindowsForms.Common;
 using Dratara.Presentation.WindowsForms.StandardView.Core;
-using RACS = Dratara.Racs.Application.Views.StandardView;
 using Dratara.Racs.Domain.MainModule.Entities;
 
 namespace Dratara.Racs.Presentation.WindowsForms.Views
 {
+    using RACS = Dratara.Racs.Application.Views.StandardView;
+
     public partial class PerimeterZoneEditView : EditView, RACS.IPerimeterZoneEditView
     {
         public PerimeterZoneEditView()
