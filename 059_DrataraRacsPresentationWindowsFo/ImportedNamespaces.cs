@@ -86,6 +86,7 @@ namespace Dratara.Domain.Core.Entities.ValidationErrors { }
 namespace Dratara.Domain.Core.Enums { }
 namespace Dratara.Domain.Core.EventLog { }
 namespace Dratara.Domain.Core.Repositories { }
+namespace Dratara.Domain.Core.Security { }
 namespace Dratara.Domain.EventLog.Attributes { }
 namespace Dratara.Domain.EventLog.Query { }
 namespace Dratara.Domain.EventLog.Wrappers { }
@@ -560,6 +561,7 @@ namespace Dratara.Racs.Domain.Cctv { }
 namespace Dratara.Racs.Domain.Cctv.Common { }
 namespace Dratara.Racs.Domain.Cctv.EventMonitoring { }
 namespace Dratara.Racs.Domain.Cctv.Layouts { }
+namespace Dratara.Racs.Domain.Common.Entities { }
 namespace Dratara.Racs.Domain.Common.Enums { }
 namespace Dratara.Racs.Domain.Communication.Domain.Common.Enums { }
 namespace Dratara.Racs.Domain.CommunicationSettings { }

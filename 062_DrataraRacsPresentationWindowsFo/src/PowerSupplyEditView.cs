@@ -10,7 +10,6 @@ using Dratara.Racs.Application.Views.StandardView;
 using Dratara.Racs.Domain.Common.Entities;
 using Dratara.Racs.Domain.MainModule.Entities;
 using V = DevExpress.XtraGrid.Views.Grid;
-using R = Dratara.Racs.Presentation.WindowsForms.Resources.PowerSupply;
 using Dratara.Infrastructure.Utils.Helpers;
 
 namespace Dratara.Racs.Presentation.WindowsForms.Views
