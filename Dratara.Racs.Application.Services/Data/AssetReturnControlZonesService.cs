@@ -46,9 +46,24 @@ namespace Dratara.Racs.Application.Services.Data
             return Repository.GetLinked<AccessUserPerson>(assetReturnControlZoneId, Persons);
         }
 
+        public void AssignToPoints(int zoneId, int[] ids)
+        {
+            Repository.Link(zoneId, Points, ids);
+        }
+
         public void RemoveAssignToPoints(int zoneId, int[] ids)
         {
             Repository.Unlink(zoneId, Points, ids);
+        }
+
+        public void AssignToAssets(int id, int[] ids)
+        {
+            Repository.Link(id, Assets, ids);
+        }
+
+        public void AssignToPersons(int returnCtrlZoneId, int[] ids)
+        {
+            Repository.Link(returnCtrlZoneId, Persons, ids);
         }
 
         public void RemoveAssignToAssets(int id, int[] ids)
