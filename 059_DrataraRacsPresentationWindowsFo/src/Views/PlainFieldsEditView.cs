@@ -84,6 +84,16 @@ namespace Dratara.Racs.Presentation.WindowsForms.Views
             box.SelectedItem = box.Items.Cast<Item>().FirstOrDefault(i => i.ID == id);
         }
 
+        /// <summary>Fills a choice list of things that are no named entities, each shown by its text and keyed by its id.</summary>
+        protected static void Fill<T>(ComboBox box, IEnumerable<T> items, System.Func<T, int?> id, System.Func<T, string> text)
+        {
+            var selected = box.Tag as int?;
+            box.Items.Clear();
+            box.Items.Add(new Item { Text = "" });
+            foreach (var item in items ?? Enumerable.Empty<T>()) box.Items.Add(new Item { ID = id(item), Text = text(item) });
+            Select(box, selected);
+        }
+
         protected static int? SelectedID(ComboBox box) => (box.SelectedItem as Item)?.ID;
 
         protected void SetRowVisible(Control editor, bool isVisible)

@@ -1,0 +1,123 @@
+// The plainest working form of the dialogs that give a door, an access point, a zone, an automation point, a main
+// board or a power supply one of its controller's outputs, which no file holds: the fields their interfaces share.
+using System.Collections.Generic;
+using System.Linq;
+using System.Windows.Forms;
+using Dratara.Domain.Core.Entities;
+using Dratara.Racs.Domain.MainModule.Entities;
+using Dratara.Racs.Domain.MainModule.Enumerations;
+
+namespace Dratara.Racs.Presentation.WindowsForms.Views
+{
+    /// <summary>An output assignment's fields, one row each: the output, its function, priority, triggering and modulation.</summary>
+    public class PlainOutputEditView : PlainFieldsEditView
+    {
+        private readonly List<Output> outputList = new List<Output>();
+        protected readonly ComboBox output, function, triggeringMode, timeUnit, signalType, switchingFrequency, numberOfCycles;
+        protected readonly NumericUpDown priority = new NumericUpDown { Maximum = byte.MaxValue };
+        protected readonly NumericUpDown outputTimer = new NumericUpDown { Maximum = int.MaxValue };
+        protected readonly TextBox pattern;
+
+        public PlainOutputEditView()
+        {
+            output = ChoiceField("LabelOutpuNumber", "Output");
+            function = ChoiceField("LabelOutpuFunction", "Function");
+            AddRow("LabelPriority", "Priority", priority);
+            triggeringMode = ChoiceField("LabelTriggeringMode", "Triggering mode");
+            AddRow("LabelOutputTimer", "Output timer", outputTimer);
+            timeUnit = ChoiceField("LabelOutputTimeUnit", "Time unit");
+            signalType = ChoiceField("LabelSignalType", "Signal type");
+            switchingFrequency = ChoiceField("LabelSwitchingFrequency", "Switching frequency");
+            pattern = TextField("LabelPattern", "Pattern");
+            numberOfCycles = ChoiceField("LabelNumberOfCycles", "Number of cycles");
+        }
+
+        /// <summary>Shows an assignment being edited, with the time units to choose from.</summary>
+        protected void ShowAssignment(int outputId, int functionCode, IList<ListItem> timeUnits)
+        {
+            FillControls(timeUnits);
+            Select(output, outputId);
+            Select(function, functionCode);
+        }
+
+        private static void Fill(ComboBox box, IEnumerable<ListItem> items) => Fill(box, items, i => i.ID, i => i.Name);
+
+        public void FillControls(IList<ListItem> timeUnits) => Fill(timeUnit, timeUnits);
+        public void FillSwitchingFrequencies(IList<ListItem> switchingFrequencies) => Fill(switchingFrequency, switchingFrequencies);
+        public void FillTriggeringMode(IList<ListItem> triggeringModes) => Fill(triggeringMode, triggeringModes);
+        public void FillFunctions(IList<Function> functions) => Fill(function, functions, f => f.Code, f => f.DisplayName ?? f.CodeAndName);
+        public void FillSignalTypes(IList<SignalType> signalTypes) => Fill(signalType, signalTypes ?? new List<SignalType>(), s => signalTypes.IndexOf(s), s => s.ToString());
+
+        public void FillNumberOfCyclesValues(IList<ParameterValue> numberOfCyclesValues)
+        {
+            Fill(numberOfCycles, numberOfCyclesValues, v => int.TryParse(v.Value, out var n) ? n : (int?)null, v => v.Name);
+        }
+
+        public void FillOutputs(IList<Output> outputs)
+        {
+            outputList.Clear();
+            outputList.AddRange(outputs ?? new List<Output>());
+            Fill(output, outputList);
+        }
+
+        public void AddOutputAndSelectIt(Output added)
+        {
+            outputList.Add(added);
+            Fill(output, outputList);
+            Select(output, added.ID);
+        }
+
+        public void SetOutputName(int outputId, string outputName)
+        {
+            foreach (var item in outputList.Where(o => o.ID == outputId)) item.Name = outputName;
+            Fill(output, outputList);
+        }
+
+        public void SelectFirstTriggeringMode() => triggeringMode.SelectedIndex = triggeringMode.Items.Count > 1 ? 1 : -1;
+
+        public void EnableOutputTimmerFileds(bool enable) => outputTimer.Enabled = timeUnit.Enabled = enable;
+        public void EnableModulationSettings(bool enable) => switchingFrequency.Enabled = pattern.Enabled = enable;
+        public void EnableNumberOfCycles(bool enable) => numberOfCycles.Enabled = enable;
+        public void EnableModulationType(bool enable) => signalType.Enabled = enable;
+        public void PrepareModulationTypeControlForDisableTriggeringMode() { }
+
+        public void SetDefaultValues(OutputLinkDefault outputLinkDefault) { }
+        public void SetFunction(int? functionId) => Select(function, functionId);
+        public void SetNumberOfCycles(int cycles) => Select(numberOfCycles, cycles);
+        public void SetOutputTimer(int outputTimerValue) => outputTimer.Value = System.Math.Max(0, outputTimerValue);
+        public void SetOutputTimerTimeUnit(byte typeOfTimeUnit) => Select(timeUnit, typeOfTimeUnit);
+        public void SetTriggeringMode(OutputTriggeringMode mode) { }
+        public void SetSignalType(SignalTypes type) { }
+
+        public int OutputID => SelectedID(output) ?? 0;
+        public int FunctionCode => SelectedID(function) ?? 0;
+        public byte OutputTimmerTimeUnit => (byte)(SelectedID(timeUnit) ?? 0);
+        public int OutputTimmer => (int)outputTimer.Value;
+        public string Pattern => pattern.Text;
+        public byte Priority => (byte)priority.Value;
+        public int SwitchingFrequency => SelectedID(switchingFrequency) ?? 0;
+        public byte TriggeringMode => (byte)(SelectedID(triggeringMode) ?? 0);
+        public int NumberOfCycles => SelectedID(numberOfCycles) ?? 0;
+        public int SignalType => SelectedID(signalType) ?? 0;
+
+        public string GroupGeneralText { set { } }
+        public string GroupAdvancedSettingsText { set { } }
+        public string GroupModulationSettingsText { set { } }
+        public string LabelOutpuNumber { set => SetLabel("LabelOutpuNumber", value); }
+        public string LabelOutpuFunction { set => SetLabel("LabelOutpuFunction", value); }
+        public string LabelPriority { set => SetLabel("LabelPriority", value); }
+        public string LabelTriggeringMode { set => SetLabel("LabelTriggeringMode", value); }
+        public string LabelOutputTimer { set => SetLabel("LabelOutputTimer", value); }
+        public string LabelOutputTimeUnit { set => SetLabel("LabelOutputTimeUnit", value); }
+        public string LabelSignalType { set => SetLabel("LabelSignalType", value); }
+        public string LabelSwitchingFrequency { set => SetLabel("LabelSwitchingFrequency", value); }
+        public string LabelPattern { set => SetLabel("LabelPattern", value); }
+        public string LabelNumberOfCycles { set => SetLabel("LabelNumberOfCycles", value); }
+        public string EmptyOutpuText { set { } }
+        public string EmptyFunctionText { set { } }
+        public string UnlimitedNumberOfCyclesText { get; set; }
+        public string ComboBoxOutputColumnNameCaption { set { } }
+        public string ComboBoxFunctionColumnNameCaption { set { } }
+        public string ComboBoxFunctionColumnCodeCaption { set { } }
+    }
+}

@@ -1,0 +1,28 @@
+// The plainest working form of the edit dialog of one of a power supply's outputs, which no file holds
+// (see PlainOutputParameterEditView).
+using System.Collections.Generic;
+using Dratara.Domain.Core.Entities;
+using Dratara.Racs.Application.Views.StandardView;
+using Dratara.Racs.Domain.MainModule.Entities;
+
+namespace Dratara.Racs.Presentation.WindowsForms.Views
+{
+    /// <summary>An output of a power supply as it is assigned: the output, its function and settings.</summary>
+    public class PowerSupplyOutputEditView : PlainOutputParameterEditView, IPowerSupplyOutputEditView
+    {
+        public new IPowerSupplyOutputEditViewEvents EventsHandler
+        {
+            get => base.EventsHandler as IPowerSupplyOutputEditViewEvents;
+            set => base.EventsHandler = value;
+        }
+
+        public string LabelParameterOutputNumber { get; set; }
+        public string LabelParameterDisabledText { get; set; }
+
+        public void FillControls(PowerSupplyOutput powerSupplyOutput, IList<ListItem> timeUnits)
+        {
+            ShowAssignment(powerSupplyOutput.OutputID, powerSupplyOutput.FunctionCode, timeUnits);
+            Select(parameter, powerSupplyOutput.ParameterValue);
+        }
+    }
+}
