@@ -100,6 +100,41 @@ namespace Dratara.Racs.Presentation.WindowsForms.Views
         public int NumberOfCycles => SelectedID(numberOfCycles) ?? 0;
         public int SignalType => SelectedID(signalType) ?? 0;
 
+        protected virtual Control[] Settings => new Control[] { priority, triggeringMode, outputTimer, timeUnit, signalType, switchingFrequency, pattern, numberOfCycles };
+        private object[] savedValues;
+
+        /// <summary>Locks the settings, first keeping their values when asked, for UnblockSettings to put back.</summary>
+        protected void BlockSettings(bool withSavingControlValues)
+        {
+            if (withSavingControlValues) savedValues = Settings.Select(ValueOf).ToArray();
+            foreach (var control in Settings) control.Enabled = false;
+        }
+
+        protected void UnblockSettings()
+        {
+            var settings = Settings;
+            for (var i = 0; i < settings.Length; i++)
+            {
+                settings[i].Enabled = true;
+                if (savedValues != null) Restore(settings[i], savedValues[i]);
+            }
+            savedValues = null;
+        }
+
+        private static object ValueOf(Control control)
+        {
+            if (control is ComboBox box) return box.SelectedIndex;
+            if (control is NumericUpDown number) return number.Value;
+            return control.Text;
+        }
+
+        private static void Restore(Control control, object value)
+        {
+            if (control is ComboBox box) box.SelectedIndex = (int)value;
+            else if (control is NumericUpDown number) number.Value = (decimal)value;
+            else control.Text = (string)value;
+        }
+
         public string GroupGeneralText { set { } }
         public string GroupAdvancedSettingsText { set { } }
         public string GroupModulationSettingsText { set { } }
