@@ -1,7 +1,9 @@
 using System.Linq;
 using System.Windows.Forms;
 using DevExpress.XtraEditors;
+using Dratara.Application.Presenters.Core;
 using Dratara.Application.Presenters.StandardView.Core;
+using Dratara.Application.Services.Core.ServerProxy;
 using Dratara.Domain.Common.Entities;
 using Dratara.Racs.Application.Services.Data;
 using Dratara.Racs.Domain.MainModule.Entities;
@@ -44,7 +46,7 @@ namespace Dratara.Racs.Application.Presenters.StandardView.Tests
                 Choose(ScreensHost.Find<ComboBox>(dialog, "OutpuFunction"), "Release lock");
                 ScreensHost.Find<SimpleButton>(dialog, "btnOK").PerformClick();
             }));
-            var doors = services.GetService<Dratara.Application.Services.Core.ServerProxy.IServerProxy>().GetService<IAccessDoorProxyService>();
+            var doors = services.GetService<IServerProxy>().GetService<IAccessDoorProxyService>();
             var stored = doors.GetAccessDoorOutputs(door.ID).Single();
             Assert.Equal(new[] { output.ID, 9301 }, new[] { stored.OutputID, stored.FunctionCode });
 
@@ -56,6 +58,51 @@ namespace Dratara.Racs.Application.Presenters.StandardView.Tests
                 dialog.Close();
             }));
             Assert.Equal(output.ID, shown);
+        }
+
+        [Fact]
+        public void TheFunctionKeyEditDialogStoresTheTypedNameAndTheChosenKey()
+        {
+            var services = ScreensHost.CreateServices(_database);
+            var controller = new AccessController { Name = "Key controller", Network = new Network { Name = "Key LAN" } };
+            _database.Save(controller);
+            var key = new FunctionKey { Name = "Key", AccessControllerID = controller.ID, KeyCode = (int)KeyCodes.F1 };
+            _database.Save(key);
+            object result = null;
+
+            Assert.True(ScreensHost.RunDialog(() => new FunctionKeyEditViewPresenter(services, null).ShowDialog(r => result = r,
+                new EditViewParameters { Id = key.ID }), dialog =>
+            {
+                ScreensHost.Find<TextBox>(dialog, "Name").Text = "Lift call";
+                Choose(ScreensHost.Find<ComboBox>(dialog, "FunctionKeyCode"), "RIGHT");
+                ScreensHost.Find<SimpleButton>(dialog, "btnOK").PerformClick();
+            }));
+            var stored = services.GetService<IServerProxy>().GetService<IAccessControllerProxyService>().GetFunctionKeyById(key.ID);
+            Assert.Equal(EditViewDialogResult.Success, result);
+            Assert.Equal(("Lift call", (int)KeyCodes.RIGHT), (stored.Name, stored.KeyCode));
+        }
+
+        [Fact]
+        public void TheHireTerminalsFunctionKeyAddDialogOffersOnlyUnusedKeysAndStoresTheChosenOne()
+        {
+            var services = ScreensHost.CreateServices(_database);
+            var terminal = new HireVirtualTerminal { Name = "Hire desk", VirtualController = new VirtualController { Name = "Hire server", VirtualControllerServer = new VirtualControllerServer { Name = "Server" } } };
+            _database.Save(terminal);
+            _database.Save(new VirtualTerminalFunctionKey { VirtualTerminalID = terminal.ID, KeyCode = (int)KeyCodes.F2 });
+            string[] offered = null;
+
+            Assert.True(ScreensHost.RunDialog(() => new HireVirtualTerminalFunctionKeyAddViewPresenter(services, null).ShowDialog(r => { },
+                new AddViewParameters { Id = terminal.ID }), dialog =>
+            {
+                var keys = ScreensHost.Find<ComboBox>(dialog, "KeyCode");
+                offered = keys.Items.Cast<object>().Select(i => i.ToString()).ToArray();
+                Choose(keys, "F3");
+                ScreensHost.Find<TextBox>(dialog, "Description").Text = "Return";
+                ScreensHost.Find<SimpleButton>(dialog, "btnOK").PerformClick();
+            }));
+            Assert.DoesNotContain("F2", offered);
+            var added = services.GetService<IServerProxy>().GetService<IVirtualTerminalProxyService>().GetFunctionKeys(terminal.ID).Single(k => k.KeyCode != (int)KeyCodes.F2);
+            Assert.Equal(((int)KeyCodes.F3, "Return"), (added.KeyCode, added.Description));
         }
     }
 }
