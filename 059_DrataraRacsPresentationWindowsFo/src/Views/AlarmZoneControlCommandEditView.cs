@@ -1,5 +1,6 @@
 // The plainest working form of the edit dialog of a control command an alarm zone uses, which no file holds: the
-// command, its function and parameter, its logic function and the events and checks it asks for.
+// command, its function and parameter, its logic function and the events and checks it asks for. A parameter that
+// no list holds yet stays as it was shown.
 using System.Collections.Generic;
 using System.Linq;
 using System.Windows.Forms;
@@ -104,7 +105,7 @@ namespace Dratara.Racs.Presentation.WindowsForms.Views
         public bool AuthenticationRequired => authenticationRequired.Checked;
         public bool CheckAutorisationForRequestedAction => authorizationForFunctionParameter.Checked;
         public bool CheckAutorisationForTheControlledObject => authorizationForObject.Checked;
-        public int? ParameterValue => parameter.Enabled ? SelectedID(parameter) : null;
+        public int? ParameterValue => parameter.Enabled ? SelectedID(parameter) ?? parameter.Tag as int? : null;
         public byte GetLogicFunction => (byte)(SelectedID(logicFunction) ?? 0);
 
         public string LabelControlCommandNumber { set => SetLabel("LabelControlCommandNumber", value); }

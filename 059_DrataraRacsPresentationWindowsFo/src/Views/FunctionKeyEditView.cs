@@ -1,5 +1,6 @@
 // The plainest working form of the edit dialog of a controller's function key, which no file holds: one labelled
-// editor a row for each value its presenter reads, and the chosen device object's details.
+// editor a row for each value its presenter reads, and the chosen device object's details. A key code that the
+// list does not hold stays as it was shown.
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -85,7 +86,7 @@ namespace Dratara.Racs.Presentation.WindowsForms.Views
         public bool Multifunction => multifunction.Checked;
         public int FunctionLimit => (int)functionLimit.Value;
         public string Description => description.Text;
-        public int KeyCode => SelectedID(keyCode) ?? 0;
+        public int KeyCode => SelectedID(keyCode) ?? keyCode.Tag as int? ?? 0;
         public bool RegisterEventOnUsed => registerEventOnUsed.Checked;
         public int? UsedEventCode => SelectedID(usedEvent);
 

@@ -1,5 +1,6 @@
 // The plainest working form of the output dialogs of access points, main boards and power supplies, which no file
-// holds: the shared output fields (PlainOutputEditView) and the function's parameter.
+// holds: the shared output fields (PlainOutputEditView) and the function's parameter. A parameter that no list holds
+// yet stays as it was shown.
 using System.Collections.Generic;
 using System.Linq;
 using System.Windows.Forms;
@@ -17,7 +18,7 @@ namespace Dratara.Racs.Presentation.WindowsForms.Views
             parameter = ChoiceField("LabelParameter", "Parameter");
         }
 
-        public int? ParameterValue => parameter.Enabled ? SelectedID(parameter) : null;
+        public int? ParameterValue => parameter.Enabled ? SelectedID(parameter) ?? parameter.Tag as int? : null;
 
         public void FillParameterValues(IEnumerable<ParameterValue> values)
         {
