@@ -62,7 +62,7 @@ namespace Dratara.Application.Commands
 
         public const short AddItem = 6017;
 
-        public const short AddNew = 6018;
+        public const short AddNew = CommandCodes.Add;
 
         public const short AddNewAutomationPointGroup = 6019;
 

@@ -2,7 +2,7 @@ namespace Dratara.Application.Commands
 {
     /// <summary>
     /// The codes of the commands the views compare a command's code with under this class's name: the test command the
-    /// views ignore is 1 (as the views that name it by number have it); creating is adding; the others have codes of their own, from 6400, but those whose node presenter binds a
+    /// views ignore is 1 (as the views that name it by number have it); creating and adding new are adding, modifying is editing; the others have codes of their own, from 6400, but those whose node presenter binds a
     /// code under another name (the access configuration tree's) carry that code.
     /// </summary>
     public static partial class CommandCodes
@@ -55,7 +55,7 @@ namespace Dratara.Application.Commands
 
         public const short AddItem = 6422;
 
-        public const short AddNew = 6423;
+        public const short AddNew = Add;
 
         public const short AddVehicle = 6424;
 
@@ -189,7 +189,7 @@ namespace Dratara.Application.Commands
 
         public const short InitializeDevice = 6486;
 
-        public const short Modify = 6487;
+        public const short Modify = Edit;
 
         public const short NewCommand = 6488;
 

@@ -502,19 +502,19 @@ namespace Dratara.Racs.Presentation.WindowsForms.Views
         }
         public static class AccessRightsGroupAddCommand
         {
-            public const short CommandCode = 7464;
+            public const short CommandCode = Dratara.Application.Commands.CommandCodes.Add;
         }
         public static class AccessRightsGroupDeleteCommand
         {
-            public const short CommandCode = 7465;
+            public const short CommandCode = Dratara.Application.Commands.CommandCodes.Delete;
         }
         public static class AccessRightsGroupEditCommand
         {
-            public const short CommandCode = 7466;
+            public const short CommandCode = Dratara.Application.Commands.CommandCodes.Edit;
         }
         public static class AccessRightsGroupOpenCommand
         {
-            public const short CommandCode = 7467;
+            public const short CommandCode = Dratara.Application.Commands.CommandCodes.Open;
         }
         public static class AccessUserGroupAccessUserAssetAddCommand
         {
@@ -758,19 +758,19 @@ namespace Dratara.Racs.Presentation.WindowsForms.Views
         }
         public static class VirtualControllerServerAddCommand
         {
-            public const short CommandCode = 7477;
+            public const short CommandCode = Dratara.Application.Commands.CommandCodes.Add;
         }
         public static class VirtualControllerServerDeleteCommand
         {
-            public const short CommandCode = 7478;
+            public const short CommandCode = Dratara.Application.Commands.CommandCodes.Delete;
         }
         public static class VirtualControllerServerEditCommand
         {
-            public const short CommandCode = 7479;
+            public const short CommandCode = Dratara.Application.Commands.CommandCodes.Edit;
         }
         public static class VirtualControllerServerOpenCommand
         {
-            public const short CommandCode = 7480;
+            public const short CommandCode = Dratara.Application.Commands.CommandCodes.Open;
         }
     }
 }
