@@ -58,7 +58,7 @@ namespace Dratara.Application.Commands
 
         public const short AddCompositeCommandRemoteCommand = 6015;
 
-        public const short AddExceptionSchedule = 6016;
+        public const short AddExceptionSchedule = 1122;
 
         public const short AddItem = 6017;
 
@@ -86,21 +86,21 @@ namespace Dratara.Application.Commands
 
         public const short AssignToSelected = 6029;
 
-        public const short AutomationPointRemoteCommandMode = 6030;
+        public const short AutomationPointRemoteCommandMode = 1154;
 
         public const short BatchUpdateCommand = 6031;
 
         public const short Cancel = 6032;
 
-        public const short ChangeControllerCommunicationMeans = 6033;
+        public const short ChangeControllerCommunicationMeans = CommandId.ShowAccessControllerCommands;
 
         public const short Close = 6034;
 
-        public const short Configure = 6035;
+        public const short Configure = 2193;
 
         public const short Confirm = 6036;
 
-        public const short ControllerInitialize = 6037;
+        public const short ControllerInitialize = CommandId.InitializeController;
 
         public const short CustomCommand = 6038;
 
@@ -114,7 +114,7 @@ namespace Dratara.Application.Commands
 
         public const short EditObject = 6043;
 
-        public const short EditWeeklySchedules = 6044;
+        public const short EditWeeklySchedules = 1121;
 
         public const short EventHandling = 6045;
 
@@ -160,7 +160,7 @@ namespace Dratara.Application.Commands
 
         public const short Report = 6066;
 
-        public const short RestartController = 6067;
+        public const short RestartController = CommandId.RestartSelectedController;
 
         public const short Save = 6068;
 
@@ -170,11 +170,11 @@ namespace Dratara.Application.Commands
 
         public const short SendRemoteCommand = SystemCommandCode.AlarmZoneRemoteCommand;
 
-        public const short SetClock = 6072;
+        public const short SetClock = CommandId.SetClockInTheController;
 
-        public const short SetCommunicationKey = 6073;
+        public const short SetCommunicationKey = CommandId.SetCommunicationKey;
 
-        public const short SetLicenseFile = 6074;
+        public const short SetLicenseFile = CommandId.SetLicenseFile;
 
         public const short ShowControllerCreationWizard = CommandCodes.ControllerCreationWizarTreeNode;
 

@@ -21,8 +21,8 @@ namespace Dratara.Application.Commands
         public const short AssignAutomationPointFunctionKey = 1041;
         public const short ASSIGN_OUTPUT_CODE = 1040;
         public const short VirtualTerminalKey = 5164;
-        public const short UpdateFirmwareTreeNode = 5165;
-        public const short SendConfigurationDumpTreeNode = 5166;
+        public const short UpdateFirmwareTreeNode = 2280;
+        public const short SendConfigurationDumpTreeNode = 1072;
         public const short PortVirtualController_Initialize = 1065;
         public const short OtisVirtualTerminal = 5168;
         public const short OtisFloor = 5169;

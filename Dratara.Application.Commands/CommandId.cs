@@ -16,7 +16,7 @@ namespace Dratara.Application.Commands
 
         public const short AssignControlCommand = 1146;
 
-        public const short ConfigureControllerHardwareResources = 5176;
+        public const short ConfigureControllerHardwareResources = 2193;
 
         public const short InitializeController = 5177;
 
@@ -36,9 +36,9 @@ namespace Dratara.Application.Commands
 
         public const short UnassignControlCommand = 5185;
 
-        public const short UpdateConfiguration = 5186;
+        public const short UpdateConfiguration = 1072;
 
-        public const short UpdateDeviceFirmware = 5187;
+        public const short UpdateDeviceFirmware = 2280;
 
         public const short ZsrkVirtualControllerExportWaitingEvents = 5188;
     }

@@ -14,7 +14,7 @@ namespace Dratara.Racs.Application.Commands
         AccessPointInputDissociate = 1059,
         AccessPointOutputAdd = 1040,
         AccessPointOutputDissociate = 1060,
-        AccessPointRemoteCommand = 7488,
+        AccessPointRemoteCommand = 1154,
         AccessZoneAccessPointOpen = 1087,
         Add = Dratara.Application.Commands.CommandCodes.Add,
         AssignDoor = Dratara.SystemObjectCodes.AccessPointDoorAssignFromNavigationCommand,

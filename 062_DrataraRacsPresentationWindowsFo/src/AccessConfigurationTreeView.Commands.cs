@@ -405,15 +405,15 @@ namespace Dratara.Racs.Presentation.WindowsForms.Views
 
         private static class RacsCommandCode
         {
-            public const short AccessDoorRemoteCommand = Dratara.SystemObjectCommandsCode.AddAccessDoor;
-            public const short AddAccessDoor = 7446;
+            public const short AccessDoorRemoteCommand = 1154;
+            public const short AddAccessDoor = Dratara.SystemObjectCommandsCode.AddAccessDoor;
             public const short AddAutomationPoint = Dratara.SystemObjectCodes.AddAutomationPointInSelectedAutomationPointGroup;
-            public const short MoveToNetwork = 7448;
+            public const short MoveToNetwork = Dratara.Application.Commands.CommandId.MoveControllerToOtherNetwork;
             public const short ReadInputState = Dratara.Application.Commands.CommandNames.ShowInputReadStateCommandName;
             public const short RefreshOutputState = Dratara.FormerSystemCommands.REFRESH_OUTPUT;
             public const short SetOutputPattern = Dratara.FormerSystemCommands.SET_OUTPUT_PATTERN;
             public const short ShowAccessDoorAllowedUsers = 2153;
-            public const short ShowAccessDoorCredentialsWithAccess = 7450;
+            public const short ShowAccessDoorCredentialsWithAccess = 2154;
             public const short ShowDeviceStatus = Dratara.Application.Commands.CommandNames.ShowDeviceStateCommandName;
         }
 
@@ -710,7 +710,7 @@ namespace Dratara.Racs.Presentation.WindowsForms.Views
         }
         public static class FingerprintDeviceSendConfigurationCommand
         {
-            public const short CommandCode = 7476;
+            public const short CommandCode = 1072;
         }
         public static class NetworkAddCommand
         {
