@@ -64,7 +64,7 @@ namespace Dratara.Application.Commands
 
         public const short AddNew = CommandCodes.Add;
 
-        public const short AddNewAutomationPointGroup = 6019;
+        public const short AddNewAutomationPointGroup = 1140;
 
         public const short AppendOrganizationAlarmSystemVirtualTerminal = 6020;
 

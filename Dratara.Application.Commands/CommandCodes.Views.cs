@@ -179,7 +179,7 @@ namespace Dratara.Application.Commands
 
         public const short FindFactor = 6481;
 
-        public const short FpsIxdalinVirtualTerminalInitialization = 6482;
+        public const short FpsIxdalinVirtualTerminalInitialization = 1065;
 
         public const short Help = 6483;
 

@@ -18,7 +18,7 @@ namespace Dratara
 
         public const short OpenObjectRemoteCommand = 5050;
 
-        public const short RemoveAssignedObject = 5051;
+        public const short RemoveAssignedObject = 1051;
 
         public const short SelectAll = 5052;
 

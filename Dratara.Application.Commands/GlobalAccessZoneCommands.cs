@@ -6,8 +6,8 @@ namespace Dratara
     /// </summary>
     public static class GlobalAccessZoneCommands
     {
-        public const short OpenEntryAccessPoint = 5133;
+        public const short OpenEntryAccessPoint = Dratara.Application.Commands.CommandCodes.Open;
 
-        public const short RemoveEntryAccessPointAssign = 5134;
+        public const short RemoveEntryAccessPointAssign = CommonCommandCodes.RemoveAssignedObject;
     }
 }

@@ -6,7 +6,7 @@ namespace Dratara
     /// </summary>
     public static class RoutedCommands
     {
-        public const short ConfigurationDump = 5129;
+        public const short ConfigurationDump = 1072;
 
         public const short SetClock = 5130;
     }

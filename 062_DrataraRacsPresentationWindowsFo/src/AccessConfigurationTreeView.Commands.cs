@@ -208,9 +208,9 @@ namespace Dratara.Racs.Presentation.WindowsForms.Views
                 public const short Open = Dratara.Application.Commands.CommandCodes.Open;
             }
             public const short Assign = 7407;
-            public const short AssignAccessPoint = 7408;
-            public const short AssignAsset = 7409;
-            public const short AssignPerson = 7410;
+            public const short AssignAccessPoint = 1031;
+            public const short AssignAsset = 1027;
+            public const short AssignPerson = Dratara.CommonCommands.AssignExceptionPerson;
             public static class AuthenticationFactorType
             {
                 public const short AddNew = Dratara.Application.Commands.CommandCodes.Add;
@@ -360,9 +360,9 @@ namespace Dratara.Racs.Presentation.WindowsForms.Views
                 public const short AddNew = Dratara.Application.Commands.CommandCodes.Add;
                 public const short Open = Dratara.Application.Commands.CommandCodes.Open;
             }
-            public const short UnassignAccessPoint = 7440;
+            public const short UnassignAccessPoint = Dratara.CommonCommandCodes.RemoveAssignedObject;
             public const short UnassignAsset = 7441;
-            public const short UnassignPerson = 7442;
+            public const short UnassignPerson = 1048;
             public static class VisitZone
             {
                 public const short AddNew = Dratara.Application.Commands.CommandCodes.Add;

@@ -7,7 +7,7 @@ namespace Dratara.Application.Views.Core.Commands
         {
             public static class Initialize
             {
-                public const short CommandCode = 7444;
+                public const short CommandCode = Dratara.SystemCommands.TerminalInitializeCommand;
             }
         }
     }
