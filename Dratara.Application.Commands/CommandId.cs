@@ -22,7 +22,7 @@ namespace Dratara.Application.Commands
 
         public const short MoveControllerToOtherNetwork = 5178;
 
-        public const short RemoteCommand = 5179;
+        public const short RemoteCommand = Dratara.SystemCommandCode.ExecuteRemoteCommand;
 
         public const short RestartSelectedController = 5180;
 
@@ -40,6 +40,6 @@ namespace Dratara.Application.Commands
 
         public const short UpdateDeviceFirmware = 2280;
 
-        public const short ZsrkVirtualControllerExportWaitingEvents = 5188;
+        public const short ZsrkVirtualControllerExportWaitingEvents = 2306;
     }
 }

@@ -6,6 +6,6 @@ namespace Dratara
     /// </summary>
     public static class VisitZoneCommands
     {
-        public const short RemoveAccessPointAssign = 5146;
+        public const short RemoveAccessPointAssign = 1051;
     }
 }

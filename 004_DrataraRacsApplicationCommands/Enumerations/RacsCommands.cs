@@ -12,8 +12,8 @@ namespace Dratara.Racs.Domain.MainModule.Enumerations
         /// <summary>The KONE access rights' list loads its rows (a code of its own, outside the numbered ones).</summary>
         LoadGridData = 7001,
 
-        /// <summary>Opens the access point (the code SecurityControlCommands gives it).</summary>
-        OpenAccessPoint = 5150,
+        /// <summary>Opens an assigned access point (the code the access configuration tree's arming point menu compares).</summary>
+        OpenAccessPoint = 1087,
 
         /// <summary>Sends part of the configuration to the controller (the configuration dump's code, as AdministratorTreeSystemClassMethodCodes.PartialConfigurationDump).</summary>
         DoPartialConfigurationDump = 5003,
@@ -28,12 +28,12 @@ namespace Dratara.Racs.Domain.MainModule.Enumerations
         AssignMainBoardInput = 1039,
         AssignAccessAutomationPoints = 7008,
         AssignFireProtectionSystemVirtualTerminals = 7009,
-        OpenAccessCredential = 7010,
+        OpenAccessCredential = Dratara.Racs.Application.Commands.RacsViewCommands.OpenAccessUserCredentialMasterDetailsView,
         OpenAccessPointDocumentView = 7011,
         OpenAccessUserGroupCredentialDocumentView = 7012,
         RemoveZoneAccessPointAssign = 7013,
-        RemoveAssignAlarmZoneArmingPoint = 7014,
-        RemoveAssignAccessUserVisitorCredential = 7015,
+        RemoveAssignAlarmZoneArmingPoint = 1051,
+        RemoveAssignAccessUserVisitorCredential = Dratara.Racs.Application.Commands.RacsViewCommands.RemoveAssignAccessUserCredential,
         RemoveAccessUserGroupCredentialAssign = 7016,
 
         // The main window's ribbon commands (its SetCommandState names them): codes of their own, from 7100.

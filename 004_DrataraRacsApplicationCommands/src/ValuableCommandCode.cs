@@ -6,8 +6,8 @@ namespace Dratara.Racs.Application.Commands
     /// </summary>
     public enum ValuableCommandCode : short
     {
-        AccessPointAccessDoorOpen = 7481,
-        AccessPointAccessDoorRemoveAssign = 7482,
+        AccessPointAccessDoorOpen = Dratara.Application.Commands.CommandId.OpenAccessPointAccessDoorAssignListNode,
+        AccessPointAccessDoorRemoveAssign = Dratara.Application.Commands.CommandId.RemoveAccessPointAccessDoorAssignListNode,
         AccessPointControlCommandDelete = 1147,
         AccessPointControlCommandsAdd = 1146,
         AccessPointInputAdd = 1039,
@@ -36,7 +36,7 @@ namespace Dratara.Racs.Application.Commands
         Delete = Dratara.Application.Commands.CommandCodes.Delete,
         Edit = Dratara.Application.Commands.CommandCodes.Edit,
         Open = Dratara.Application.Commands.CommandCodes.Open,
-        PerimeterZoneOpenAssignedPoint = 7496,
+        PerimeterZoneOpenAssignedPoint = Dratara.SecurityControlCommands.OpenAccessPoint,
         RemoveAssign = 1051,
         VisitZonePointOpen = Dratara.SecurityControlCommands.OpenAccessPoint,
     }
