@@ -11,8 +11,8 @@ namespace Dratara.Racs.Domain.MainModule.Entities
         /// <summary>Opens an access point (the same command as SecurityControlCommands.OpenAccessPoint).</summary>
         public const short AccessPointOpen = SecurityControlCommands.OpenAccessPoint;
 
-        /// <summary>Removes an access point's assignment to a zone.</summary>
-        public const short AccessZoneRemoveAssign = 5700;
+        /// <summary>Removes an access point's assignment to a zone (the code the access configuration tree's assigned points compare).</summary>
+        public const short AccessZoneRemoveAssign = 1051;
 
         /// <summary>Assigns access rights to an access rights group.</summary>
         public const short AssignAccessRightsToAccessRightsGroup = 5701;
