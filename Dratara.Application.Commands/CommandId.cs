@@ -16,13 +16,13 @@ namespace Dratara.Application.Commands
 
         public const short AssignControlCommand = 1146;
 
-        public const short ConfigureControllerHardwareResources = 5176;
+        public const short ConfigureControllerHardwareResources = 2193;
 
         public const short InitializeController = 5177;
 
         public const short MoveControllerToOtherNetwork = 5178;
 
-        public const short RemoteCommand = 5179;
+        public const short RemoteCommand = Dratara.SystemCommandCode.ExecuteRemoteCommand;
 
         public const short RestartSelectedController = 5180;
 
@@ -36,10 +36,10 @@ namespace Dratara.Application.Commands
 
         public const short UnassignControlCommand = 5185;
 
-        public const short UpdateConfiguration = 5186;
+        public const short UpdateConfiguration = 1072;
 
-        public const short UpdateDeviceFirmware = 5187;
+        public const short UpdateDeviceFirmware = 2280;
 
-        public const short ZsrkVirtualControllerExportWaitingEvents = 5188;
+        public const short ZsrkVirtualControllerExportWaitingEvents = 2306;
     }
 }

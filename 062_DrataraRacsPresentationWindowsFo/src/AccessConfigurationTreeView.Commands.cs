@@ -208,9 +208,9 @@ namespace Dratara.Racs.Presentation.WindowsForms.Views
                 public const short Open = Dratara.Application.Commands.CommandCodes.Open;
             }
             public const short Assign = 7407;
-            public const short AssignAccessPoint = 7408;
-            public const short AssignAsset = 7409;
-            public const short AssignPerson = 7410;
+            public const short AssignAccessPoint = 1031;
+            public const short AssignAsset = 1027;
+            public const short AssignPerson = Dratara.CommonCommands.AssignExceptionPerson;
             public static class AuthenticationFactorType
             {
                 public const short AddNew = Dratara.Application.Commands.CommandCodes.Add;
@@ -360,9 +360,9 @@ namespace Dratara.Racs.Presentation.WindowsForms.Views
                 public const short AddNew = Dratara.Application.Commands.CommandCodes.Add;
                 public const short Open = Dratara.Application.Commands.CommandCodes.Open;
             }
-            public const short UnassignAccessPoint = 7440;
+            public const short UnassignAccessPoint = Dratara.CommonCommandCodes.RemoveAssignedObject;
             public const short UnassignAsset = 7441;
-            public const short UnassignPerson = 7442;
+            public const short UnassignPerson = 1048;
             public static class VisitZone
             {
                 public const short AddNew = Dratara.Application.Commands.CommandCodes.Add;
@@ -405,15 +405,15 @@ namespace Dratara.Racs.Presentation.WindowsForms.Views
 
         private static class RacsCommandCode
         {
-            public const short AccessDoorRemoteCommand = Dratara.SystemObjectCommandsCode.AddAccessDoor;
-            public const short AddAccessDoor = 7446;
+            public const short AccessDoorRemoteCommand = 1154;
+            public const short AddAccessDoor = Dratara.SystemObjectCommandsCode.AddAccessDoor;
             public const short AddAutomationPoint = Dratara.SystemObjectCodes.AddAutomationPointInSelectedAutomationPointGroup;
-            public const short MoveToNetwork = 7448;
+            public const short MoveToNetwork = Dratara.Application.Commands.CommandId.MoveControllerToOtherNetwork;
             public const short ReadInputState = Dratara.Application.Commands.CommandNames.ShowInputReadStateCommandName;
             public const short RefreshOutputState = Dratara.FormerSystemCommands.REFRESH_OUTPUT;
             public const short SetOutputPattern = Dratara.FormerSystemCommands.SET_OUTPUT_PATTERN;
             public const short ShowAccessDoorAllowedUsers = 2153;
-            public const short ShowAccessDoorCredentialsWithAccess = 7450;
+            public const short ShowAccessDoorCredentialsWithAccess = 2154;
             public const short ShowDeviceStatus = Dratara.Application.Commands.CommandNames.ShowDeviceStateCommandName;
         }
 
@@ -502,19 +502,19 @@ namespace Dratara.Racs.Presentation.WindowsForms.Views
         }
         public static class AccessRightsGroupAddCommand
         {
-            public const short CommandCode = 7464;
+            public const short CommandCode = Dratara.Application.Commands.CommandCodes.Add;
         }
         public static class AccessRightsGroupDeleteCommand
         {
-            public const short CommandCode = 7465;
+            public const short CommandCode = Dratara.Application.Commands.CommandCodes.Delete;
         }
         public static class AccessRightsGroupEditCommand
         {
-            public const short CommandCode = 7466;
+            public const short CommandCode = Dratara.Application.Commands.CommandCodes.Edit;
         }
         public static class AccessRightsGroupOpenCommand
         {
-            public const short CommandCode = 7467;
+            public const short CommandCode = Dratara.Application.Commands.CommandCodes.Open;
         }
         public static class AccessUserGroupAccessUserAssetAddCommand
         {
@@ -710,7 +710,7 @@ namespace Dratara.Racs.Presentation.WindowsForms.Views
         }
         public static class FingerprintDeviceSendConfigurationCommand
         {
-            public const short CommandCode = 7476;
+            public const short CommandCode = 1072;
         }
         public static class NetworkAddCommand
         {
@@ -758,19 +758,19 @@ namespace Dratara.Racs.Presentation.WindowsForms.Views
         }
         public static class VirtualControllerServerAddCommand
         {
-            public const short CommandCode = 7477;
+            public const short CommandCode = Dratara.Application.Commands.CommandCodes.Add;
         }
         public static class VirtualControllerServerDeleteCommand
         {
-            public const short CommandCode = 7478;
+            public const short CommandCode = Dratara.Application.Commands.CommandCodes.Delete;
         }
         public static class VirtualControllerServerEditCommand
         {
-            public const short CommandCode = 7479;
+            public const short CommandCode = Dratara.Application.Commands.CommandCodes.Edit;
         }
         public static class VirtualControllerServerOpenCommand
         {
-            public const short CommandCode = 7480;
+            public const short CommandCode = Dratara.Application.Commands.CommandCodes.Open;
         }
     }
 }
