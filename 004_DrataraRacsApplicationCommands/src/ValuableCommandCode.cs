@@ -6,15 +6,15 @@ namespace Dratara.Racs.Application.Commands
     /// </summary>
     public enum ValuableCommandCode : short
     {
-        AccessPointAccessDoorOpen = 7481,
-        AccessPointAccessDoorRemoveAssign = 7482,
+        AccessPointAccessDoorOpen = Dratara.Application.Commands.CommandId.OpenAccessPointAccessDoorAssignListNode,
+        AccessPointAccessDoorRemoveAssign = Dratara.Application.Commands.CommandId.RemoveAccessPointAccessDoorAssignListNode,
         AccessPointControlCommandDelete = 1147,
         AccessPointControlCommandsAdd = 1146,
         AccessPointInputAdd = 1039,
         AccessPointInputDissociate = 1059,
         AccessPointOutputAdd = 1040,
         AccessPointOutputDissociate = 1060,
-        AccessPointRemoteCommand = 7488,
+        AccessPointRemoteCommand = 1154,
         AccessZoneAccessPointOpen = 1087,
         Add = Dratara.Application.Commands.CommandCodes.Add,
         AssignDoor = Dratara.SystemObjectCodes.AccessPointDoorAssignFromNavigationCommand,
@@ -36,7 +36,7 @@ namespace Dratara.Racs.Application.Commands
         Delete = Dratara.Application.Commands.CommandCodes.Delete,
         Edit = Dratara.Application.Commands.CommandCodes.Edit,
         Open = Dratara.Application.Commands.CommandCodes.Open,
-        PerimeterZoneOpenAssignedPoint = 7496,
+        PerimeterZoneOpenAssignedPoint = Dratara.SecurityControlCommands.OpenAccessPoint,
         RemoveAssign = 1051,
         VisitZonePointOpen = Dratara.SecurityControlCommands.OpenAccessPoint,
     }
