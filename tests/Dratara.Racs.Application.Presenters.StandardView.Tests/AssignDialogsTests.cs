@@ -5,7 +5,9 @@ using Dratara.Application.Presenters.Core;
 using Dratara.Application.Presenters.StandardView.Core;
 using Dratara.Application.Services.Core.ServerProxy;
 using Dratara.Domain.Security.Entities;
+using Dratara.Racs.Application.Presenters.StandardView.Common;
 using Dratara.Racs.Application.Services.Data;
+using Dratara.Domain.Core;
 using Dratara.Racs.Domain.MainModule.Dto;
 using Dratara.Racs.Domain.MainModule.Entities;
 using Dratara.Racs.Infrastructure.Data.Tests;
@@ -95,6 +97,26 @@ namespace Dratara.Racs.Application.Presenters.StandardView.Tests
 
             var assigned = Service<IRacsOrganizationsService>().GetRights(organization.ID).Single(a => a.AccessRightsID == rightsId);
             Assert.Equal(AccessLevel.ReadAndWriteObjectsAssignedToOrganization, assigned.AccessLevel);
+        }
+        [Fact]
+        public void ADoorsAllowedUsersAreThePersonsWhoseEnabledRightsOpenIt()
+        {
+            var allowed = new AccessUserPerson { Name = "Eve Stone" };
+            var other = new AccessUserPerson { Name = "Finn Moss" };
+            _database.Save(allowed, other);
+            var rightsId = Service<IAccessRightsProxyService>().Insert(new AccessRights { Name = "Everywhere", Enable = true, IncludeAuthorizationForAllAccessPoints = true });
+            Service<IAccessUserPersonProxyService>().AssignAccessRights(allowed.ID, new[] { new AssignedRightesData { RightsID = rightsId, ActivationTime = DateTime.MinValue, ExpiryTime = DateTime.MaxValue } });
+            string[] listed = null;
+
+            Assert.True(ScreensHost.RunDialog(() => new AccessDoorAllowedUsersViewPresenter(_services, null).ShowDialog(r => { },
+                new AccessDoorAllowedUsersViewParameters((short)RacsSystemObjectCodes.AccessDoor, 5)), dialog =>
+            {
+                listed = ScreensHost.Column(dialog, "User Name");
+                dialog.Close();
+            }));
+
+            Assert.Contains("Eve Stone", listed);
+            Assert.DoesNotContain("Finn Moss", listed);
         }
     }
 }
