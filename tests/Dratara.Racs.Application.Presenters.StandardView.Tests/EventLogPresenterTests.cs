@@ -2,6 +2,7 @@ using System;
 using System.Linq;
 using System.Windows.Forms;
 using Dratara.Application.Presenters.Core;
+using Dratara.Application.Presenters.StandardView.Core;
 using Dratara.Domain.EventLog.Entities;
 using Dratara.Racs.Application.Presenters.StandardView.Common;
 using Dratara.Racs.Application.Services.Data;
@@ -11,7 +12,10 @@ using Xunit;
 
 namespace Dratara.Racs.Application.Presenters.StandardView.Tests
 {
-    /// <summary>The event log document, opened through an existing filter as the filters' tree opens it.</summary>
+    /// <summary>
+    /// The documents the trees open: the event log through an existing filter, the credential data inputs of one
+    /// controller or one input.
+    /// </summary>
     public class EventLogPresenterTests : IClassFixture<MigratedDatabase>
     {
         private readonly MigratedDatabase _database;
@@ -41,6 +45,31 @@ namespace Dratara.Racs.Application.Presenters.StandardView.Tests
             Assert.Equal("April", presenter.Caption);
             Assert.Equal(new[] { "inside" }, list.EntriesOnView.Select(e => e.EventName).ToArray());
             ((Control)presenter.View).FindForm().Close();
+        }
+
+        [Fact]
+        public void The_data_inputs_document_lists_a_controllers_readers_or_the_one_input_it_was_opened_for()
+        {
+            var controller = new Dratara.Racs.Domain.MainModule.Entities.AccessController { Name = "Door controller", Network = new Dratara.Domain.Common.Entities.Network { Name = "LAN" } };
+            var other = new Dratara.Racs.Domain.MainModule.Entities.AccessController { Name = "Gate controller", Network = new Dratara.Domain.Common.Entities.Network { Name = "WAN" } };
+            _database.Save(controller, other);
+            var entrance = new Dratara.Racs.Domain.MainModule.Entities.CredentialDataInput { Name = "Entrance reader", AccessControllerID = controller.ID };
+            _database.Save(entrance, new Dratara.Racs.Domain.MainModule.Entities.CredentialDataInput { Name = "Exit reader", AccessControllerID = controller.ID },
+                new Dratara.Racs.Domain.MainModule.Entities.CredentialDataInput { Name = "Gate reader", AccessControllerID = other.ID });
+            var services = ScreensHost.CreateServices(_database);
+
+            string[] Listed(string key, MasterDetailsViewParametersType type, int id)
+            {
+                var presenter = new CredentialDataInputMasterDetailsViewPresenter(services, key);
+                presenter.ShowView(ShowMode.Default, new MasterDetailsViewParameters { ParametersType = type, Id = id });
+                ScreensHost.Pump();
+                var names = ScreensHost.Column((Control)presenter.View, "Name");
+                ((Control)presenter.View).FindForm().Close();
+                return names.OrderBy(n => n).ToArray();
+            }
+
+            Assert.Equal(new[] { "Entrance reader", "Exit reader" }, Listed(controller.ID + "_Readers", MasterDetailsViewParametersType.ForSelectedParentId, controller.ID));
+            Assert.Equal(new[] { "Entrance reader" }, Listed(entrance.ID.ToString(), MasterDetailsViewParametersType.Id, entrance.ID));
         }
     }
 }

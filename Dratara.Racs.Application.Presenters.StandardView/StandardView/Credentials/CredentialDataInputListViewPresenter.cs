@@ -23,8 +23,23 @@ namespace Dratara.Racs.Application.Presenters.StandardView
 
         private ICredentialDataInputProxyService Inputs => Services.Data<ICredentialDataInputProxyService>();
 
-        protected override IEnumerable<CredentialDataInput> GetEntities() =>
-            OwnerId == 0 ? Inputs.GetAllListItems().Where(i => !i.IsTemplate).ToList() : Inputs.GetByControllerId(OwnerId);
+        /// <summary>
+        /// The document of a controller's readers, opened under the key "{controller}_Readers" (its parameters' type is
+        /// that of one input's document, which names the input).
+        /// </summary>
+        private bool ListsControllerReaders => ViewRunParameters != null && ViewRunParameters.EndsWith("_Readers");
+
+        /// <summary>The controller whose inputs are listed; 0 for all, or for one input's document.</summary>
+        private int ControllerId => MasterId == 0 || ListsControllerReaders ? OwnerId : 0;
+
+        protected override IEnumerable<CredentialDataInput> GetEntities()
+        {
+            if (MasterId != 0 && !ListsControllerReaders)
+            {
+                return new[] { Inputs.GetListItemById(MasterId) }.Where(i => i != null).ToList();
+            }
+            return ControllerId == 0 ? Inputs.GetAllListItems().Where(i => !i.IsTemplate).ToList() : Inputs.GetByControllerId(ControllerId);
+        }
 
         protected override CredentialDataInput GetEntity(int id) => Inputs.GetListItemById(id);
 
@@ -32,7 +47,7 @@ namespace Dratara.Racs.Application.Presenters.StandardView
 
         protected override void DeleteEntity(CredentialDataInput entity) => Inputs.Delete(entity, true, false);
 
-        protected override object CreateAddViewParameters() => new AddViewParameters { Id = OwnerId };
+        protected override object CreateAddViewParameters() => new AddViewParameters { Id = ControllerId };
 
         protected override IAddViewPresenter CreateAddViewPresenter() => new CredentialDataInputAddViewPresenter(Services, null);
 

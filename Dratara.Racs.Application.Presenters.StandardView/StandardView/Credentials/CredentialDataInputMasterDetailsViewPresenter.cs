@@ -18,7 +18,7 @@ namespace Dratara.Racs.Application.Presenters.StandardView
         {
         }
 
-        protected override IListViewPresenter CreateListViewPresenter() => new CredentialDataInputListViewPresenter(Services, null);
+        protected override IListViewPresenter CreateListViewPresenter() => new CredentialDataInputListViewPresenter(Services, ViewRunParameters);
 
         protected override IDetailsViewPresenter CreateDetailsViewPresenter() => new CredentialDataInputDetailsViewPresenter(Services, null);
     }
