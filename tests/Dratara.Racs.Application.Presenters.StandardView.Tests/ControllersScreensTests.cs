@@ -248,6 +248,31 @@ namespace Dratara.Racs.Application.Presenters.StandardView.Tests
         }
 
         [Fact]
+        public void A_composite_command_runs_its_remote_commands_on_the_controllers_of_their_objects()
+        {
+            var accessController = AddController("Composite", "C0FFEE", "C0FFEE", out var controller);
+            var door = new AccessDoor { Name = "Back door", AccessControllerID = accessController.ID };
+            var composite = new CompositeCommand { Name = "Close all", CommunicationServerID = accessController.Network.CommunicationServerID ?? 0 };
+            using (var context = _database.ContextFactory.Create())
+            {
+                context.Add(door);
+                context.Add(composite);
+                context.SaveChanges();
+            }
+            _services.GetService<IServerProxy>().GetService<ICompositeCommandProxyService>().AddRemoteCommand(composite.ID, new CompositeCommandRemoteCommand
+            {
+                CompositeCommandID = composite.ID, ObjectType = (short)RacsSystemObjectCodes.AccessDoor, ObjectID = door.ID, FunctionCode = 4712, FunctionParameter = "3"
+            });
+            object result = null;
+            OnDialog(dialog => Find<SimpleButton>(dialog, "btnOK").PerformClick());
+
+            new CompositeCommandExecuteViewPresenter(_services, null).ShowDialog(r => result = r, new EditViewParameters { Id = composite.ID });
+
+            Assert.Equal(EditViewDialogResult.Success, result);
+            Assert.Equal(new[] { "1042/" + door.ID + ": 4712(3)" }, controller.RemoteCommands);
+        }
+
+        [Fact]
         public void The_discovery_lists_the_controllers_the_server_finds_and_adding_them_stays_behind_the_licence()
         {
             var stored = AddController("Discovered", "C0FFEE", "C0FFEE", out _);
