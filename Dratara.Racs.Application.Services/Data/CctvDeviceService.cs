@@ -46,6 +46,16 @@ namespace Dratara.Racs.Application.Services.Data
             return GetDeviceChannelsIncludingMissed(deviceId).FirstOrDefault(c => c.ChannelID == channelId);
         }
 
+        public void UpdateDeviceChannel(CctvDeviceChannel orginal, CctvDeviceChannel modified, bool clientWins)
+        {
+            UpdatePart(orginal, modified, clientWins);
+        }
+
+        public int InsertDeviceChannel(int deviceId, CctvDeviceChannel channel)
+        {
+            return AddPart(DeviceKey, deviceId, channel);
+        }
+
         public int DeviceChannelsCount(int id)
         {
             return Store<CctvDeviceChannel>().CountBy(DeviceKey, id);

@@ -21,7 +21,11 @@ namespace Dratara.Racs.Application.Services.Data
 
         void AssignToPersons(int returnCtrlZoneId, int[] ids);
 
+        void AssignToPoints(int zoneId, int[] ids);
+
         void Delete(AssetReturnControlZone entity, bool autoUnlinkRelatedObjects, bool clientWins);
+
+        IList<AssetReturnControlZone> GetAllListItems();
 
         IList<AccessUserAsset> GetAssets(int id);
 

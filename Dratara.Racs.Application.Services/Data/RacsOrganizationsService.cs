@@ -95,6 +95,11 @@ namespace Dratara.Racs.Application.Services.Data
             return _repository.GetAssignment<OrganizationAlarmSystemVirtualTerminal>(organizationAlarmSystemVirtualTerminalId);
         }
 
+        public void AssignAlarmSystemVirtualTerminal(int organizationId, OrganizationAlarmSystemVirtualTerminal organizationAlarmSystemVirtualTerminal)
+        {
+            _repository.Assign(organizationAlarmSystemVirtualTerminal);
+        }
+
         public void RemoveAssignedAlarmSystemVirtualTerminal(int organizationId, int alarmSystemVirtualTerminalId)
         {
             _repository.RemoveAssignment<OrganizationAlarmSystemVirtualTerminal>(organizationId, alarmSystemVirtualTerminalId);
@@ -138,6 +143,11 @@ namespace Dratara.Racs.Application.Services.Data
         public OrganizationAutomationPoint GetOrganizationAutomationPointById(int organizationAutomationPointId)
         {
             return _repository.GetAssignment<OrganizationAutomationPoint>(organizationAutomationPointId);
+        }
+
+        public void AssignAutomationPoint(int organizationId, OrganizationAutomationPoint organizationAutomationPoint)
+        {
+            _repository.Assign(organizationAutomationPoint);
         }
 
         public void RemoveAssignedAutomationPoint(int organizationId, int automationPointId)
@@ -283,6 +293,11 @@ namespace Dratara.Racs.Application.Services.Data
         public OrganizationFireProtectionSystemVirtualTerminal GetOrganizationFireProtectionSystemVirtualTerminalById(int organizationFireProtectionSystemVirtualTerminalId)
         {
             return _repository.GetAssignment<OrganizationFireProtectionSystemVirtualTerminal>(organizationFireProtectionSystemVirtualTerminalId);
+        }
+
+        public void AssignFireProtectionSystemVirtualTerminal(int organizationId, OrganizationFireProtectionSystemVirtualTerminal organizationFireProtectionSystemVirtualTerminal)
+        {
+            _repository.Assign(organizationFireProtectionSystemVirtualTerminal);
         }
 
         public void RemoveAssignedFireProtectionSystemVirtualTerminal(int organizationId, int fireProtectionSystemVirtualTerminalId)
