@@ -370,6 +370,28 @@ namespace Dratara.Racs.Application.Presenters.StandardView.Tests
             Assert.Equal(new object[] { "Dora Lind", "Garage", new DateTime(2026, 3, 2, 8, 0, 0) }, new object[] { shown.UserName, shown.AccessPointName, shown.LoggedOn });
         }
 
+        [Fact]
+        public void A_credential_goes_to_the_access_user_focused_in_its_assign_dialog()
+        {
+            var person = Add(new AccessUserPerson { Name = "Erik Holm", GlobalID = 4812 });
+            var credentials = Data<IAccessCredentialProxyService>();
+            var id = credentials.Insert(new AccessCredential { Name = "Spare card" });
+            var presenter = new Common.AccessCredentialAssignAccessUserViewPresenter(_services, null);
+            OnDialog<WinFormsViews.AccessCredentialAssignAccessUserView>(assign =>
+            {
+                var table = Find<DevExpress.XtraGrid.GridControl>(assign).Controls.OfType<DataGridView>().Single();
+                table.CurrentCell = table.Rows.Cast<DataGridViewRow>().Single(r => r.Cells.Cast<DataGridViewCell>().Any(c => Equals(c.FormattedValue, "Erik Holm"))).Cells[0];
+                presenter.OnAssignCommand();
+                assign.FindForm()?.Close();
+            });
+            object result = null;
+
+            presenter.ShowDialog(r => result = r, new AssignViewParameters { Id = id });
+
+            Assert.Equal(EditViewDialogResult.Success, result);
+            Assert.Equal(4812, credentials.GetById(id).AccessUserGlobalID);
+        }
+
         /// <summary>Acts on the dialog with the view of the type once it is on screen.</summary>
         private static void OnDialog<TView>(Action<TView> act) where TView : Control
         {
