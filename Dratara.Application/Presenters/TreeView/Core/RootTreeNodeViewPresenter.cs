@@ -16,6 +16,16 @@ namespace Dratara.Application.Presenters.TreeView.Core
         {
         }
 
+        /// <summary>
+        /// A folder is opened and added to, never edited or deleted: it binds open and add alone (the folders'
+        /// menus have no item for edit or delete, and most throw on a command they don't know).
+        /// </summary>
+        protected override void BindCommonCommands()
+        {
+            Bind(GetOpenCommand(), () => OpenCommandState, () => CurrentState.OnOpenDocumentCommand());
+            Bind(GetAddCommand(), () => AddCommandState, OnAddCommandExecuted);
+        }
+
         protected override IRootTreeNodeViewState CreateIdleState() => CreateRootTreeNodeViewIdleState();
 
         protected virtual IRootTreeNodeViewState CreateRootTreeNodeViewIdleState()
