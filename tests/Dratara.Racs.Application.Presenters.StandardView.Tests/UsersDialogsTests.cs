@@ -1,0 +1,73 @@
+using System.Linq;
+using System.Windows.Forms;
+using DevExpress.XtraEditors;
+using Dratara.Application.Presenters.Core;
+using Dratara.Application.Presenters.StandardView.Core;
+using Dratara.Application.Services.Core.ServerProxy;
+using Dratara.Racs.Application.Presenters.StandardView.Common;
+using Dratara.Racs.Application.Services.Data;
+using Dratara.Racs.Domain.MainModule.Entities;
+using Dratara.Racs.Infrastructure.Data.Tests;
+using Xunit;
+
+namespace Dratara.Racs.Application.Presenters.StandardView.Tests
+{
+    /// <summary>
+    /// The users' add and edit dialogs that no first-commit file holds, in their plainest form, through their
+    /// presenters and the data services on a migrated database.
+    /// </summary>
+    public class UsersDialogsTests : IClassFixture<MigratedDatabase>
+    {
+        private readonly MigratedDatabase _database;
+
+        public UsersDialogsTests(MigratedDatabase database)
+        {
+            _database = database;
+        }
+
+        [Fact]
+        public void TheVisitorAddDialogOpensInItsGroupAndWithoutALicenceStoresNoVisitor()
+        {
+            var services = ScreensHost.CreateServices(_database);
+            var proxy = services.GetService<IServerProxy>();
+            var groupId = proxy.GetService<IAccessUserGroupProxyService>().Insert(new AccessUserGroup { Name = "Guests" });
+            int? groupShown = null;
+
+            Assert.True(ScreensHost.RunDialog(() => new AccessUserVisitorAddViewPresenter(services, null).ShowDialog(r => { },
+                new AccessUserVisitorAddViewParameters(groupId, false)), dialog =>
+            {
+                groupShown = ScreensHost.Find<Racs.Presentation.WindowsForms.Views.AccessUserVisitorAddView>(dialog).GroupID;
+                ScreensHost.Find<TextBox>(dialog, "Name").Text = "Tom Guest";
+                ScreensHost.Find<TextBox>(dialog, "VisitPurpose").Text = "Meeting";
+                ScreensHost.Find<SimpleButton>(dialog, "btnOK").PerformClick();
+                Assert.True(dialog.Visible);
+                dialog.Close();
+            }));
+            Assert.Equal(groupId, groupShown);
+            Assert.Equal(new[] { StandardErrorMessages.AddingErrorText }, ScreensHost.Errors(services));
+            Assert.DoesNotContain(proxy.GetService<IAccessUserPersonProxyService>().GetAllVisitors(), v => v.Name == "Tom Guest");
+        }
+
+        [Fact]
+        public void TheVisitorEditDialogShowsTheVisitorAndStoresWhatTheOperatorTyped()
+        {
+            var services = ScreensHost.CreateServices(_database);
+            var visitor = new AccessUserVisitor { Name = "Eve Guest", VisitPurpose = "Audit"};
+            _database.Save(visitor);
+            string shown = null;
+
+            Assert.True(ScreensHost.RunDialog(() => new AccessUserVisitorEditViewPresenter(services, null).ShowDialog(r => { },
+                new EditViewParameters { Id = visitor.ID }), dialog =>
+            {
+                shown = ScreensHost.Find<TextBox>(dialog, "VisitPurpose").Text;
+                ScreensHost.Find<TextBox>(dialog, "VisitPurpose").Text = "Delivery";
+                ScreensHost.Find<CheckBox>(dialog, "CardNotReturned").Checked = true;
+                ScreensHost.Find<SimpleButton>(dialog, "btnOK").PerformClick();
+            }));
+            Assert.Equal("Audit", shown);
+            var stored = services.GetService<IServerProxy>().GetService<IAccessUserPersonProxyService>().GetAllVisitors().Single(v => v.ID == visitor.ID);
+            Assert.Equal("Delivery", stored.VisitPurpose);
+            Assert.True(stored.CardNotReturned);
+        }
+    }
+}
