@@ -1,6 +1,8 @@
 using System.Linq;
 using System.Windows.Forms;
 using DevExpress.XtraEditors;
+using DevExpress.XtraGrid;
+using DevExpress.XtraGrid.Views.Grid;
 using Dratara.Application.Presenters.Core;
 using Dratara.Application.Presenters.StandardView.Core;
 using Dratara.Application.Services.Core.ServerProxy;
@@ -68,6 +70,28 @@ namespace Dratara.Racs.Application.Presenters.StandardView.Tests
             var stored = services.GetService<IServerProxy>().GetService<IAccessUserPersonProxyService>().GetAllVisitors().Single(v => v.ID == visitor.ID);
             Assert.Equal("Delivery", stored.VisitPurpose);
             Assert.True(stored.CardNotReturned);
+        }
+
+        [Fact]
+        public void TheGroupChoiceMovesThePersonsToTheSelectedGroup()
+        {
+            var services = ScreensHost.CreateServices(_database);
+            var proxy = services.GetService<IServerProxy>();
+            var groups = proxy.GetService<IAccessUserGroupProxyService>();
+            int from = groups.Insert(new AccessUserGroup { Name = "Old wing" }), to = groups.Insert(new AccessUserGroup { Name = "New wing" });
+            var person = new AccessUserPerson { Name = "Max Moved", GroupID = from };
+            _database.Save(person);
+            object result = null;
+
+            Assert.True(ScreensHost.RunDialog(() => new AccessUserPersonSelectGroupViewPresenter(services, null).ShowDialog(r => result = r,
+                new[] { person.ID }), dialog =>
+            {
+                var grid = (GridView)ScreensHost.Find<GridControl>(dialog, "gridControl").MainView;
+                grid.SelectRow(Enumerable.Range(0, grid.RowCount).Single(h => ((AccessUserGroup)grid.GetRow(h)).ID == to));
+                ScreensHost.Find<SimpleButton>(dialog, "btnOK").PerformClick();
+            }));
+            Assert.Equal(AssignViewDialogResult.Success, result);
+            Assert.Equal(to, proxy.GetService<IAccessUserPersonProxyService>().GetById(person.ID).GroupID);
         }
     }
 }
