@@ -93,5 +93,30 @@ namespace Dratara.Racs.Application.Presenters.StandardView.Tests
             Assert.Equal(AssignViewDialogResult.Success, result);
             Assert.Equal(to, proxy.GetService<IAccessUserPersonProxyService>().GetById(person.ID).GroupID);
         }
+
+        [Fact]
+        public void TheFactorAddDialogStoresTheTypedValueOnTheCredential()
+        {
+            var services = ScreensHost.CreateServices(_database);
+            var credentials = services.GetService<IServerProxy>().GetService<IAccessCredentialProxyService>();
+            var pin = new CredentialAuthenticationFactorType { Name = "PIN code", Type = (short)FactorFormatTypes.Pin };
+            _database.Save(pin);
+            var credentialId = credentials.Insert(new AccessCredential { Name = "Desk card" });
+            object result = null;
+
+            Assert.True(ScreensHost.RunDialog(() => new CredentialAuthenticationFactorAddViewPresenter(services, null).ShowDialog(r => result = r,
+                new AddViewParameters { Id = credentialId }), dialog =>
+            {
+                var format = ScreensHost.Find<ComboBox>(dialog, "FormatType");
+                format.SelectedIndex = format.FindStringExact("PIN code");
+                ScreensHost.Find<TextBox>(dialog, "Name").Text = "Desk PIN";
+                ScreensHost.Find<TextBox>(dialog, "Value").Text = "4321";
+                ScreensHost.Find<TextBox>(dialog, "RetypeValue").Text = "4321";
+                ScreensHost.Find<SimpleButton>(dialog, "btnOK").PerformClick();
+            }));
+            Assert.Equal(AddViewDialogResult.Success, result);
+            var stored = credentials.GetAuthenticationFactors(credentialId).Single();
+            Assert.Equal(new object[] { "Desk PIN", pin.ID, "4321" }, new object[] { stored.Name, stored.FactorTypeID, stored.Value });
+        }
     }
 }
