@@ -118,5 +118,45 @@ namespace Dratara.Racs.Application.Presenters.StandardView.Tests
             var stored = credentials.GetAuthenticationFactors(credentialId).Single();
             Assert.Equal(new object[] { "Desk PIN", pin.ID, "4321" }, new object[] { stored.Name, stored.FactorTypeID, stored.Value });
         }
+
+        [Fact]
+        public void TheFactorFindDialogFindsTheFactorOfTheTypedValue()
+        {
+            var services = ScreensHost.CreateServices(_database);
+            var card = new CredentialAuthenticationFactorType { Name = "Card code", Type = (short)FactorFormatTypes.CardNumber };
+            _database.Save(card);
+            var credentials = services.GetService<IServerProxy>().GetService<IAccessCredentialProxyService>();
+            var factorId = credentials.InsertAuthenticationFactor(credentials.Insert(new AccessCredential { Name = "Lost card" }),
+                new CredentialAuthenticationFactor { Name = "Lost", FactorTypeID = card.ID, Value = "880077" }, false);
+            var presenter = new CredentialAuthenticationFactorFindViewPresenter(services, null);
+
+            Assert.True(ScreensHost.RunDialog(() => presenter.ShowDialog(r => { }, new AddViewParameters()), dialog =>
+            {
+                var format = ScreensHost.Find<ComboBox>(dialog, "FormatType");
+                format.SelectedIndex = format.FindStringExact("Card code");
+                ScreensHost.Find<TextBox>(dialog, "Value").Text = "880077";
+                ScreensHost.Find<SimpleButton>(dialog, "btnOK").PerformClick();
+            }));
+            Assert.Equal(factorId, presenter.FoundFactor?.ID);
+        }
+
+        [Fact]
+        public void TheCardTemplateAddDialogOpensAndWithoutALicenceStoresNoTemplate()
+        {
+            var services = ScreensHost.CreateServices(_database);
+            string[] orientations = null;
+
+            Assert.True(ScreensHost.RunDialog(() => new CardTemplateAddViewPresenter(services, null).ShowDialog(r => { },
+                new AddViewParameters()), dialog =>
+            {
+                orientations = ScreensHost.Find<ComboBox>(dialog, "Orientation").Items.Cast<Dratara.Domain.Core.Entities.ParameterValue>().Select(o => o.Name).ToArray();
+                ScreensHost.Find<TextBox>(dialog, "Name").Text = "Badge portrait";
+                ScreensHost.Find<SimpleButton>(dialog, "btnOK").PerformClick();
+                Assert.True(dialog.Visible);
+                dialog.Close();
+            }));
+            Assert.Equal(new[] { "Horizontal", "Vertical" }, orientations);
+            Assert.Equal(new[] { StandardErrorMessages.AddingErrorText }, ScreensHost.Errors(services));
+        }
     }
 }
