@@ -158,5 +158,30 @@ namespace Dratara.Racs.Application.Presenters.StandardView.Tests
             Assert.Equal(new[] { "Horizontal", "Vertical" }, orientations);
             Assert.Equal(new[] { StandardErrorMessages.AddingErrorText }, ScreensHost.Errors(services));
         }
+
+        [Fact]
+        public void ThePolicyStepAddDialogAddsTheChosenFactorTypeAsTheNextStep()
+        {
+            var services = ScreensHost.CreateServices(_database);
+            var policies = services.GetService<IServerProxy>().GetService<IAuthenticationPolicyProxyService>();
+            var card = new CredentialAuthenticationFactorType { Name = "Badge", Type = (short)FactorFormatTypes.CardNumber };
+            var pin = new CredentialAuthenticationFactorType { Name = "Secret", Type = (short)FactorFormatTypes.Pin };
+            var policy = new AuthenticationPolicy { Name = "Badge then secret" };
+            _database.Save(card, pin, policy);
+            var policyId = policy.ID;
+            policies.AssignPolicy(policyId, new Policy { AuthenticationPolicyID = policyId, FactorTypeID = card.ID, Index = 1 });
+            object result = null;
+
+            Assert.True(ScreensHost.RunDialog(() => new PolicyAddViewPresenter(services, null).ShowDialog(r => result = r,
+                new AddViewParameters { Id = policyId }), dialog =>
+            {
+                var type = ScreensHost.Find<ComboBox>(dialog, "FactorType");
+                type.SelectedIndex = type.FindStringExact("Secret");
+                ScreensHost.Find<SimpleButton>(dialog, "btnOK").PerformClick();
+            }));
+            Assert.Equal(AddViewDialogResult.Success, result);
+            Assert.Equal(new int?[] { card.ID, pin.ID }, policies.GetPolicies(policyId).Select(p => p.FactorTypeID).ToArray());
+            Assert.Equal(2, policies.GetPolicies(policyId).Last().Index);
+        }
     }
 }
