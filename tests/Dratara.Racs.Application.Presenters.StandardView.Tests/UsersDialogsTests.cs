@@ -183,5 +183,25 @@ namespace Dratara.Racs.Application.Presenters.StandardView.Tests
             Assert.Equal(new int?[] { card.ID, pin.ID }, policies.GetPolicies(policyId).Select(p => p.FactorTypeID).ToArray());
             Assert.Equal(2, policies.GetPolicies(policyId).Last().Index);
         }
+
+        [Fact]
+        public void TheCredentialDataInputAssignDialogGivesTheSelectedInputToTheController()
+        {
+            var services = ScreensHost.CreateServices(_database);
+            var controller = new AccessController { Name = "Hall controller", Network = new Dratara.Domain.Common.Entities.Network { Name = "Hall LAN" } };
+            var input = new CredentialDataInput { Name = "Hall reader" };
+            _database.Save(controller, input);
+            object result = null;
+
+            Assert.True(ScreensHost.RunDialog(() => new AccessControllerCredentialDataInputAssignViewPresenter(services, null).ShowDialog(r => result = r,
+                new AssignViewParameters { Id = controller.ID }), dialog =>
+            {
+                var grid = (GridView)ScreensHost.Find<GridControl>(dialog, "gridControl").MainView;
+                grid.SelectRow(Enumerable.Range(0, grid.RowCount).Single(h => ((CredentialDataInput)grid.GetRow(h)).ID == input.ID));
+                ScreensHost.Find<SimpleButton>(dialog, "btnOK").PerformClick();
+            }));
+            Assert.Equal(AssignViewDialogResult.Success, result);
+            Assert.Equal(controller.ID, services.GetService<IServerProxy>().GetService<ICredentialDataInputProxyService>().GetById(input.ID).AccessControllerID);
+        }
     }
 }
