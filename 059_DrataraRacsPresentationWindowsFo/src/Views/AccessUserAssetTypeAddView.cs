@@ -13,6 +13,6 @@ namespace Dratara.Racs.Presentation.WindowsForms.Views
             set => base.EventsHandler = value;
         }
 
-        public void SetDefaultValues(AccessUserAssetType assetType) => ShowAssetType(assetType);
+        public void SetDefaultValues(AccessUserAssetType assetType) => ShowAssetType(assetType, false);
     }
 }

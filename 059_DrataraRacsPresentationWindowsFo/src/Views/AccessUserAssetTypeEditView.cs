@@ -13,6 +13,6 @@ namespace Dratara.Racs.Presentation.WindowsForms.Views
             set => base.EventsHandler = value;
         }
 
-        public void FillControls(AccessUserAssetType assetType) => ShowAssetType(assetType);
+        public void FillControls(AccessUserAssetType assetType) => ShowAssetType(assetType, true);
     }
 }

@@ -31,9 +31,10 @@ namespace Dratara.Racs.Presentation.WindowsForms.Views
             ShowTargetHireController(value);
         }
 
-        protected void ShowAssetType(AccessUserAssetType assetType)
+        /// <summary>Shows an asset type's values (the edited one, with its name, or the template of a new one).</summary>
+        protected void ShowAssetType(AccessUserAssetType assetType, bool withName)
         {
-            name.Text = assetType.Name;
+            if (withName) name.Text = assetType.Name;
             description.Text = assetType.Description;
             ShowTargetHireController(assetType.TargetHireController);
         }

@@ -15,7 +15,7 @@ namespace Dratara.Racs.Presentation.WindowsForms.Views
             set => base.EventsHandler = value;
         }
 
-        public void SetDefaultValues(CardTemplate cardTemplate) => ShowCardTemplate(cardTemplate);
+        public void SetDefaultValues(CardTemplate cardTemplate) => ShowCardTemplate(cardTemplate, false);
 
         public void FillOrientations(IList<ParameterValue> orientations)
         {

@@ -15,7 +15,7 @@ namespace Dratara.Racs.Presentation.WindowsForms.Views
             set => base.EventsHandler = value;
         }
 
-        public void FillControls(CardTemplate cardTemplate) => ShowCardTemplate(cardTemplate);
+        public void FillControls(CardTemplate cardTemplate) => ShowCardTemplate(cardTemplate, true);
 
         public void FillOrientations(IList<ParameterValue> orientations, int defaultSelectedIndex)
         {

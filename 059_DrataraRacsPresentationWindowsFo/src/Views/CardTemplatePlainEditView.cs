@@ -29,9 +29,10 @@ namespace Dratara.Racs.Presentation.WindowsForms.Views
             orientation.Items.AddRange((orientations ?? new List<ParameterValue>()).ToArray<object>());
         }
 
-        protected void ShowCardTemplate(CardTemplate cardTemplate)
+        /// <summary>Shows a card template's values (the edited one, with its name, or the template of a new one).</summary>
+        protected void ShowCardTemplate(CardTemplate cardTemplate, bool withName)
         {
-            name.Text = cardTemplate.Name;
+            if (withName) name.Text = cardTemplate.Name;
             description.Text = cardTemplate.Description;
             orientation.SelectedItem = orientation.Items.OfType<ParameterValue>()
                 .FirstOrDefault(o => o.Value == cardTemplate.VerticalOrientation.ToString()) ?? orientation.SelectedItem;

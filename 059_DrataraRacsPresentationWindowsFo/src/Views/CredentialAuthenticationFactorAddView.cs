@@ -36,7 +36,7 @@ namespace Dratara.Racs.Presentation.WindowsForms.Views
 
         protected override void OnSelectedFormatTypeChanged() => EventsHandler?.OnSelectedFormatTypeChanged();
 
-        public void SetDefaultValues(CredentialAuthenticationFactor credentialAuthenticationFactor) => ShowFactor(credentialAuthenticationFactor);
+        public void SetDefaultValues(CredentialAuthenticationFactor credentialAuthenticationFactor) => ShowFactor(credentialAuthenticationFactor, false);
         public void FillControls(IList<ListItem> authenticationFactorsDisableItems) => FillDisableItems(authenticationFactorsDisableItems);
         public void FillSmsGates(IList<SmsGate> gates) => Fill(smsGates, gates);
         public void FillSmtpSettings(IList<SmtpSetting> settings) => Fill(smtpSettings, settings);

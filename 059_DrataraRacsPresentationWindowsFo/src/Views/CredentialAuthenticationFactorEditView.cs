@@ -23,7 +23,7 @@ namespace Dratara.Racs.Presentation.WindowsForms.Views
         public void FillControls(CredentialAuthenticationFactor credentialAuthenticationFactor, IList<ListItem> authenticationFactorsDisableItems)
         {
             FillDisableItems(authenticationFactorsDisableItems);
-            ShowFactor(credentialAuthenticationFactor);
+            ShowFactor(credentialAuthenticationFactor, true);
         }
 
         /// <summary>A facility code factor's value is shown with its mask.</summary>

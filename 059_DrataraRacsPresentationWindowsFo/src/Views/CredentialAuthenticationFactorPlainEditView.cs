@@ -68,11 +68,15 @@ namespace Dratara.Racs.Presentation.WindowsForms.Views
             if (disable.Items.Count > 0) disable.SelectedIndex = 0;
         }
 
-        protected void ShowFactor(CredentialAuthenticationFactor factor)
+        /// <summary>Shows a factor's values (the edited factor, with its name and value, or the template of a new one).</summary>
+        protected void ShowFactor(CredentialAuthenticationFactor factor, bool withNameAndValue)
         {
-            name.Text = factor.Name;
+            if (withNameAndValue)
+            {
+                name.Text = factor.Name;
+                FillValue(factor.Value);
+            }
             Select(factorType, factor.FactorTypeID == 0 ? (int?)null : factor.FactorTypeID);
-            FillValue(factor.Value);
             memo.Text = factor.Description;
         }
 
