@@ -89,7 +89,7 @@ namespace Dratara.Racs.Presentation.WindowsForms.Views
         protected void SetRowVisible(Control editor, bool isVisible)
         {
             editor.Visible = isVisible;
-            fields.GetControlFromPosition(0, fields.GetRow(editor)).Visible = isVisible;
+            fields.Controls[fields.Controls.GetChildIndex(editor) - 1].Visible = isVisible;
         }
     }
 }

@@ -1,0 +1,82 @@
+using System;
+using System.Linq;
+using System.Windows.Forms;
+using DevExpress.XtraScheduler;
+using Dratara.Application.Presenters.Core;
+using Dratara.Application.Presenters.StandardView.Core;
+using Dratara.Racs.Application.Services.Data;
+using Dratara.Racs.Domain.MainModule.Entities;
+using Dratara.Racs.Infrastructure.Data.Tests;
+using Xunit;
+
+namespace Dratara.Racs.Application.Presenters.StandardView.Tests
+{
+    /// <summary>The plain dialogs of a schedule's special events and a calendar's dates, through their presenters.</summary>
+    public class SchedulesDialogsTests : RegisteredScreensTests
+    {
+        public SchedulesDialogsTests(MigratedDatabase database) : base(database)
+        {
+        }
+
+        [Fact]
+        public void A_special_event_typed_in_its_dialog_is_stored_with_its_date_range_and_time_values_and_edited_in_the_other()
+        {
+            var schedules = ServerProxy.GetService<IScheduleProxyService>();
+            var scheduleId = schedules.Insert(new Schedule { Name = "Office hours" });
+            object added = null, edited = null;
+            OnDialog(dialog =>
+            {
+                Find<TextBox>(dialog, "Name").Text = "Inventory";
+                Find<ComboBox>(dialog, "SpecialEventType").SelectedIndex = 1;
+                Find<ComboBox>(dialog, "CalendarEntryType").SelectedIndex = 1;
+                Assert.False(Find<DateTimePicker>(dialog, "Date").Visible);
+                Find<DateTimePicker>(dialog, "StartDate").Value = new DateTime(2027, 3, 1);
+                Find<DateTimePicker>(dialog, "StartDate").Checked = true;
+                Find<DateTimePicker>(dialog, "EndDate").Value = new DateTime(2027, 3, 3);
+                Find<DateTimePicker>(dialog, "EndDate").Checked = true;
+                Find<TextBox>(dialog, "TimeValues").Text = "07:30-12:00=1\r\n12:00-15:00=0";
+                Click(dialog, "btnOK");
+            });
+            var add = new SpecialEventAddViewPresenter(Services, null);
+            add.ShowDialog(r => added = r, new AddViewParameters { Id = scheduleId });
+
+            Assert.Equal(AddViewDialogResult.Success, added);
+            var stored = schedules.GetSpecialEventById(add.AddedRowId);
+            Assert.Equal(new DateTime(2027, 3, 3), stored.EndDate);
+            Assert.Null(stored.CalendarID);
+            Assert.Equal("07:30-12:00=1, 12:00-15:00=0", stored.FormatedTimeValues);
+
+            OnDialog(dialog =>
+            {
+                Assert.Equal("07:30-12:00=1\r\n12:00-15:00=0", Find<TextBox>(dialog, "TimeValues").Text.Replace(Environment.NewLine, "\r\n"));
+                Find<NumericUpDown>(dialog, "EventPriority").Value = 5;
+                Click(dialog, "btnOK");
+            });
+            new SpecialEventEditViewPresenter(Services, null).ShowDialog(r => edited = r, new EditViewParameters { Id = add.AddedRowId });
+
+            Assert.Equal(EditViewDialogResult.Success, edited);
+            Assert.Equal(5, schedules.GetSpecialEventById(add.AddedRowId).EventPriority);
+            Assert.Equal(new DateTime(2027, 3, 1), schedules.GetSpecialEventById(add.AddedRowId).StartDate);
+        }
+
+        [Fact]
+        public void The_days_selected_in_a_calendars_dates_dialog_become_its_entries()
+        {
+            var calendars = ServerProxy.GetService<ICalendarProxyService>();
+            var id = calendars.Insert(new Calendar { Name = "Bank holidays" });
+            object result = null;
+            OnDialog(dialog =>
+            {
+                var navigator = dialog.Controls.Find("Dates", true).OfType<DateNavigator>().Single();
+                navigator.Selection.Add(new DateTime(2027, 12, 24));
+                navigator.Selection.Add(new DateTime(2027, 12, 26));
+                Click(dialog, "btnOK");
+            });
+
+            new CalendarEntryEditViewPresenter(Services, null).ShowDialog(r => result = r, new EditViewParameters { Id = id });
+
+            Assert.Equal(EditViewDialogResult.Success, result);
+            Assert.Equal(new[] { new DateTime(2027, 12, 24), new DateTime(2027, 12, 26) }, calendars.GetCalendarEntries(id).Select(e => e.Date.Value).OrderBy(d => d));
+        }
+    }
+}
