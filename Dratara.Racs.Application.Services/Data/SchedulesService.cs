@@ -61,7 +61,8 @@ namespace Dratara.Racs.Application.Services.Data
 
         public IList<DailySchedule> GetWeeklySchedule(int scheduleId)
         {
-            return PartsOf<DailySchedule>(ScheduleKey, scheduleId);
+            // each day with its time values (a list of parts leaves their collections out)
+            return PartsOf<DailySchedule>(ScheduleKey, scheduleId).Select(day => Part<DailySchedule>(day.ID)).ToList();
         }
 
         /// <summary>

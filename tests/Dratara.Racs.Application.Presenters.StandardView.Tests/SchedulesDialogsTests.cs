@@ -78,5 +78,25 @@ namespace Dratara.Racs.Application.Presenters.StandardView.Tests
             Assert.Equal(EditViewDialogResult.Success, result);
             Assert.Equal(new[] { new DateTime(2027, 12, 24), new DateTime(2027, 12, 26) }, calendars.GetCalendarEntries(id).Select(e => e.Date.Value).OrderBy(d => d));
         }
+
+        [Fact]
+        public void The_time_values_typed_for_a_day_in_a_schedules_week_dialog_are_stored_for_that_day()
+        {
+            var schedules = ServerProxy.GetService<IScheduleProxyService>();
+            var id = schedules.Insert(new Schedule { Name = "Cleaning" });
+            object result = null;
+            OnDialog(dialog =>
+            {
+                Find<TextBox>(dialog, "Day2").Text = "06:00-08:00=1";
+                Click(dialog, "btnOK");
+            });
+
+            new ScheduleWeeklyScheduleEditViewPresenter(Services, null).ShowDialog(r => result = r, new EditViewParameters { Id = id });
+
+            Assert.Equal(EditViewDialogResult.Success, result);
+            var day = schedules.GetWeeklySchedule(id).Single();
+            Assert.Equal(2, day.DayOfWeek);
+            Assert.Equal("06:00-08:00=1", day.TimeValues.Single().Format());
+        }
     }
 }

@@ -85,7 +85,7 @@ namespace Dratara.Racs.Presentation.WindowsForms.Views
             Show(startDate, specialEvent.StartDate);
             Show(endDate, specialEvent.EndDate);
             weekNDay = specialEvent.WeekNDay;
-            timeValues.Text = string.Join(Environment.NewLine, (specialEvent.TimeValues ?? new List<SpecialEventTimeValue>()).OrderBy(t => t.StartTime).Select(t => t.Format()));
+            timeValues.Text = PlainTimeValues.Format(specialEvent.TimeValues);
         }
 
         public void ShowCalendarListControl()
@@ -146,27 +146,7 @@ namespace Dratara.Racs.Presentation.WindowsForms.Views
         public DateTime? EndDate => SpecialEventType == NewCalendarEntry && CalendarEntryType == CalendarEntryTypeId.DateRange ? Read(endDate) : null;
         public string WeekNDay => weekNDay;
 
-        /// <summary>The typed lines "HH:mm-HH:mm=value" or "HH:mm=value" (a moment); a line that isn't one is left out.</summary>
-        public SpecialEventTimeValue[] TimeValues
-        {
-            get
-            {
-                var values = new List<SpecialEventTimeValue>();
-                foreach (var line in timeValues.Lines.Select(l => l.Trim()).Where(l => l.Length > 0))
-                {
-                    var parts = line.Split('=');
-                    var times = parts[0].Split('-');
-                    if (parts.Length != 2 || !int.TryParse(parts[1].Trim(), out var value)
-                        || !DateTime.TryParseExact(times[0].Trim(), "H:mm", System.Globalization.CultureInfo.InvariantCulture, System.Globalization.DateTimeStyles.None, out var start))
-                        continue;
-                    var end = start;
-                    if (times.Length > 1 && !DateTime.TryParseExact(times[1].Trim(), "H:mm", System.Globalization.CultureInfo.InvariantCulture, System.Globalization.DateTimeStyles.None, out end))
-                        continue;
-                    values.Add(new SpecialEventTimeValue { StartTime = start, EndTime = end, Value = value });
-                }
-                return values.ToArray();
-            }
-        }
+        public SpecialEventTimeValue[] TimeValues => PlainTimeValues.Parse<SpecialEventTimeValue>(timeValues.Lines).ToArray();
 
         public string LabelName { set => SetLabel("LabelName", value); }
         public string LabelEventPriority { set => SetLabel("LabelEventPriority", value); }
