@@ -1,0 +1,56 @@
+using System.Linq;
+using System.Windows.Forms;
+using Dratara.Application.Presenters.Core;
+using Dratara.Application.Presenters.StandardView.Core;
+using Dratara.Racs.Application.Services.Data;
+using Dratara.Racs.Infrastructure.Data.Tests;
+using Xunit;
+
+namespace Dratara.Racs.Application.Presenters.StandardView.Tests
+{
+    /// <summary>The plain dialogs of the event log, through their presenters.</summary>
+    public class EventLogDialogsTests : RegisteredScreensTests
+    {
+        public EventLogDialogsTests(MigratedDatabase database) : base(database)
+        {
+        }
+
+        [Fact]
+        public void An_event_log_category_typed_in_its_dialog_is_stored_with_its_colour()
+        {
+            object result = null;
+            OnDialog(dialog =>
+            {
+                Find<TextBox>(dialog, "Name").Text = "Break-ins";
+                Find<TextBox>(dialog, "Color").Text = "#FF0000";
+                Click(dialog, "btnOK");
+            });
+
+            new EventLogEntryCategoryAddViewPresenter(Services, null).ShowDialog(r => result = r, new AddViewParameters());
+
+            Assert.Equal(AddViewDialogResult.Success, result);
+            var category = ServerProxy.GetService<IEventLogProxyService>().GetAllCategories().Single(c => c.Name == "Break-ins");
+            Assert.Equal(System.Drawing.Color.Red.ToArgb(), category.Color);
+        }
+
+        [Fact]
+        public void A_user_event_typed_in_its_dialog_is_stored_as_a_user_event_with_its_alarm()
+        {
+            object result = null;
+            OnDialog(dialog =>
+            {
+                Find<NumericUpDown>(dialog, "Code").Value = 30001;
+                Find<TextBox>(dialog, "Name").Text = "Door propped";
+                Find<CheckBox>(dialog, "Alarm").Checked = true;
+                Click(dialog, "btnOK");
+            });
+
+            new UserEventAddViewPresenter(Services, null).ShowDialog(r => result = r, new AddViewParameters());
+
+            Assert.Equal(AddViewDialogResult.Success, result);
+            var stored = ServerProxy.GetService<IEventLogProxyService>().GetAllEvents().Single(e => e.Code == 30001);
+            Assert.Equal("Door propped", stored.Name);
+            Assert.True(stored.IsUserEvent && stored.Alarm);
+        }
+    }
+}
