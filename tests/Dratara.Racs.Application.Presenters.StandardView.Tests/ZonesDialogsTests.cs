@@ -1,4 +1,5 @@
 using System.Linq;
+using System.Windows.Forms;
 using Dratara.Application.Presenters.Core;
 using Dratara.Application.Presenters.StandardView.Core;
 using Dratara.Racs.Application.Services.Data;
@@ -16,19 +17,26 @@ namespace Dratara.Racs.Application.Presenters.StandardView.Tests
         {
         }
 
-        [Fact]
-        public void A_group_limit_chosen_in_its_add_dialog_is_stored_for_the_zone()
+        private AccessZone NewZone(string name)
         {
-            var reset = new Schedule { Name = "Nightly" };
-            var guests = new AccessUserGroup { Name = "Guests" };
-            Database.Save(reset, guests);
+            var reset = new Schedule { Name = name + " reset" };
+            Database.Save(reset);
             var zone = new AccessZone
             {
-                Name = "Lobby", IsGroupLimitedZone = true, AccessController = new AccessController { Name = "Lobby controller", Network = new Network { Name = "Lobby LAN" } },
+                Name = name, IsGroupLimitedZone = true, AccessController = new AccessController { Name = name + " controller", Network = new Network { Name = name + " LAN" } },
                 OccupancyResetScheduleID = reset.ID, PassbackResetScheduleID = reset.ID, PassbackActivityScheduleID = reset.ID,
                 CredentialUseRemainingResetScheduleID = reset.ID, CredentialDaysRemainingResetScheduleID = reset.ID, CredentialAbsenteeTimeResetScheduleID = reset.ID
             };
             Database.Save(zone);
+            return zone;
+        }
+
+        [Fact]
+        public void A_group_limit_chosen_in_its_add_dialog_is_stored_for_the_zone()
+        {
+            var zone = NewZone("Lobby");
+            var guests = new AccessUserGroup { Name = "Guests" };
+            Database.Save(guests);
             object result = null;
             OnDialog(dialog =>
             {
@@ -43,6 +51,25 @@ namespace Dratara.Racs.Application.Presenters.StandardView.Tests
             var limit = ServerProxy.GetService<IAccessZoneProxyService>().GetAccessZoneGroupLimits(zone.ID).Single();
             Assert.Equal(guests.ID, limit.AccessUserGroupID);
             Assert.Equal(7, limit.UpperLimit);
+        }
+
+        [Fact]
+        public void The_occupancy_dialog_of_a_controller_lists_its_zones_and_closes()
+        {
+            var zone = NewZone("Hall");
+            var rows = -1;
+            var closed = false;
+            OnDialog(dialog =>
+            {
+                rows = RowCount(dialog);
+                Click(dialog, "btnCancel");
+                closed = !dialog.Visible;
+            });
+
+            new AccessZoneOccupancyListViewPresenter(Services, zone.AccessControllerID.ToString()).ShowDialog(r => { });
+
+            Assert.Equal(1, rows);
+            Assert.True(closed);
         }
     }
 }
