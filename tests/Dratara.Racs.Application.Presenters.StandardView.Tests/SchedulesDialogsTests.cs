@@ -98,5 +98,27 @@ namespace Dratara.Racs.Application.Presenters.StandardView.Tests
             Assert.Equal(2, day.DayOfWeek);
             Assert.Equal("06:00-08:00=1", day.TimeValues.Single().Format());
         }
+
+        [Fact]
+        public void The_calendar_chosen_in_its_choice_dialog_is_the_presenters_calendar()
+        {
+            var id = ServerProxy.GetService<ICalendarProxyService>().Insert(new Calendar { Name = "School holidays" });
+            var presenter = new CalendarSelectViewPresenter(Services, null);
+            object result = null;
+            OnDialog(dialog =>
+            {
+                var table = dialog.Controls.Find("gridControl", true).SelectMany(g => g.Controls.OfType<DataGridView>()).Single();
+                var row = table.Rows.Cast<DataGridViewRow>().Single(r => r.Cells.Cast<DataGridViewCell>().Any(c => Equals(c.Value, "School holidays")));
+                table.ClearSelection();
+                table.CurrentCell = row.Cells[row.Cells.Count - 1];
+                row.Selected = true;
+                Click(dialog, "btnOK");
+            });
+
+            presenter.ShowDialog(r => result = r, new AssignViewParameters());
+
+            Assert.Equal(AssignViewDialogResult.Success, result);
+            Assert.Equal(id, presenter.CalendarId);
+        }
     }
 }
