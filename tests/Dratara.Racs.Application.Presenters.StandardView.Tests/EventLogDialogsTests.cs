@@ -1,4 +1,6 @@
+using System.Collections.Generic;
 using System.Linq;
+using Dratara.Infrastructure.Actions.Common;
 using System.Windows.Forms;
 using Dratara.Application.Presenters.Core;
 using Dratara.Application.Presenters.StandardView.Core;
@@ -51,6 +53,30 @@ namespace Dratara.Racs.Application.Presenters.StandardView.Tests
             var stored = ServerProxy.GetService<IEventLogProxyService>().GetAllEvents().Single(e => e.Code == 30001);
             Assert.Equal("Door propped", stored.Name);
             Assert.True(stored.IsUserEvent && stored.Alarm);
+        }
+
+        [Fact]
+        public void An_event_action_made_active_in_its_edit_dialog_keeps_its_action_and_parameters()
+        {
+            var eventLog = ServerProxy.GetService<IEventLogProxyService>();
+            var id = eventLog.InsertEventAction(new Dratara.Domain.EventLog.Entities.EventAction
+            {
+                ActionName = "Mail", Parameters = new List<ActionParameter> { new ActionParameter { Name = "To", Value = "desk" } }
+            });
+            object result = null;
+            OnDialog(dialog =>
+            {
+                Find<CheckBox>(dialog, "Active").Checked = true;
+                Click(dialog, "btnOK");
+            });
+
+            new EventActionEditViewPresenter(Services, null).ShowDialog(r => result = r, new EditViewParameters { Id = id });
+
+            Assert.Equal(EditViewDialogResult.Success, result);
+            var stored = eventLog.GetEventActionById(id);
+            Assert.True(stored.IsActive);
+            Assert.Equal("Mail", stored.ActionName);
+            Assert.Equal("desk", stored.Parameters.Single(p => p.Name == "To").Value);
         }
     }
 }
