@@ -432,29 +432,17 @@ namespace Dratara.Racs.Application.Presenters.MainView
         {
         }
 
-        public void OnShowAllFpsIxdalinTerminalsViewCommand()
-        {
-        }
+        public void OnShowAllFpsIxdalinTerminalsViewCommand() => ShowAll<IFpsIxdalinVirtualTerminalMasterDetailsViewPresenter>();
 
-        public void OnShowAllFpsSiemensTerminalsViewCommand()
-        {
-        }
+        public void OnShowAllFpsSiemensTerminalsViewCommand() => ShowAll<IFpsSiemensVirtualTerminalMasterDetailsViewPresenter>();
 
-        public void OnShowAllFpsEsserTerminalsViewCommand()
-        {
-        }
+        public void OnShowAllFpsEsserTerminalsViewCommand() => ShowAll<IFpsEsserVirtualTerminalMasterDetailsViewPresenter>();
 
-        public void OnShowAllFpsSchrackTerminalsViewCommand()
-        {
-        }
+        public void OnShowAllFpsSchrackTerminalsViewCommand() => ShowAll<IFpsSchrackVirtualTerminalMasterDetailsViewPresenter>();
 
-        public void OnShowAllFpsPolon6000TerminalsViewCommand()
-        {
-        }
+        public void OnShowAllFpsPolon6000TerminalsViewCommand() => ShowAll<IFpsPolon6000VirtualTerminalMasterDetailsViewPresenter>();
 
-        public void OnShowAllFpsPolon4000TerminalsViewCommand()
-        {
-        }
+        public void OnShowAllFpsPolon4000TerminalsViewCommand() => ShowAll<IFpsPolon4000VirtualTerminalMasterDetailsViewPresenter>();
 
         public void OnShowAllOtisTerminalsViewCommand() => ShowAll<IOtisVirtualTerminalMasterDetailsViewPresenter>();
 
