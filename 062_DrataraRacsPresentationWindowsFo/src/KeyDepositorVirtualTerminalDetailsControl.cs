@@ -1,6 +1,7 @@
 using DevExpress.XtraEditors;
 using Dratara.Domain.Security.Enumerations;
 using Dratara.Presentation.WindowsForms.Core;
+using Dratara.Presentation.Utils.Extensions;
 using Dratara.Racs.Domain.MainModule.Entities;
 using Dratara.Racs.Presentation.WindowsForms.Properties;
 using System;

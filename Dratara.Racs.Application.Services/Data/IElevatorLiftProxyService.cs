@@ -26,5 +26,9 @@ namespace Dratara.Racs.Application.Services.Data
         ElevatorLift GetById(int id);
 
         ElevatorLift GetListItemById(int id);
+
+        int Insert(ElevatorLift entity);
+
+        void Update(ElevatorLift orginal, ElevatorLift modified, bool clientWins);
     }
 }

@@ -28,5 +28,9 @@ namespace Dratara.Racs.Application.Services.Data
 
 
         bool HasOrganizationSufficientAccessLevel(int organizationId, int id);
+
+        int Insert(KeyDepositorVirtualTerminal entity);
+
+        void Update(KeyDepositorVirtualTerminal orginal, KeyDepositorVirtualTerminal modified, bool clientWins);
     }
 }

@@ -28,8 +28,8 @@ namespace Dratara.Racs.Presentation.WindowsForms.Views
 
         public void FillControls(ElevatorLift ElevatorLift)
         {
-            _liftIds.TryGetValue(ElevatorLift.ID, out var lift);
-            ShowLines("Name: " + ElevatorLift.Name, "Lift: " + (lift ?? ElevatorLift.ID.ToString()), "Description: " + ElevatorLift.Description);
+            _liftIds.TryGetValue(ElevatorLift.LiftID, out var lift);
+            ShowLines("Name: " + ElevatorLift.Name, "Lift: " + (lift ?? ElevatorLift.LiftID.ToString()), "Description: " + ElevatorLift.Description);
         }
     }
 }

@@ -20,6 +20,10 @@ namespace Dratara.Racs.Application.Presenters.StandardView
 
         protected override ElevatorLift GetEntity(int id) => Services.Data<IElevatorLiftProxyService>().GetById(id);
 
-        protected override void FillControls(ElevatorLift entity) => DetailsView.FillControls(entity);
+        protected override void FillControls(ElevatorLift entity)
+        {
+            DetailsView.FillLiftIDs(ElevatorLiftAddViewPresenter.LiftIds());
+            DetailsView.FillControls(entity);
+        }
     }
 }

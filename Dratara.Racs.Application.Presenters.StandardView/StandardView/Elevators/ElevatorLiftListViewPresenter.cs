@@ -40,5 +40,11 @@ namespace Dratara.Racs.Application.Presenters.StandardView
         }
 
         protected override void DeleteEntity(ElevatorLift entity) => Lifts.Delete(entity, true, false);
+
+        protected override object CreateAddViewParameters() => new AddViewParameters { Id = OwnerId };
+
+        protected override IAddViewPresenter CreateAddViewPresenter() => PresenterManager.CreatePresenterInstance<IElevatorLiftAddViewPresenter>();
+
+        protected override IEditViewPresenter CreateEditViewPresenter(int id) => PresenterManager.CreatePresenterInstance<IElevatorLiftEditViewPresenter>(id.ToString());
     }
 }

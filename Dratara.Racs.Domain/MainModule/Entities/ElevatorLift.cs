@@ -9,6 +9,12 @@ namespace Dratara.Racs.Domain.MainModule.Entities
         /// </summary>
         public int VirtualControllerID { get; set; }
 
+        /// <summary>
+        /// The lift of its group (one of KoneLifts) the object stands for, as the lift list's column and the add and edit
+        /// dialogs name it.
+        /// </summary>
+        public short LiftID { get; set; }
+
 
     }
 }

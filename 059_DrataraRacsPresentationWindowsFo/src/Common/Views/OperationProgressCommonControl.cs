@@ -63,6 +63,14 @@ namespace Dratara.Racs.Presentation.WindowsForms.Common.Views
             });
         }
 
+        public void AppendMessageLine(string message, MessageType messageType)
+        {
+            AppendMessageLine(message, messageType == MessageType.Error ? MessageTypes.Error
+                : messageType == MessageType.Warn ? MessageTypes.Warning
+                : messageType == MessageType.Success ? MessageTypes.Success
+                : messageType == MessageType.New ? MessageTypes.Ack : MessageTypes.Info);
+        }
+
         /// <summary>A line of a kind given by its number (a MessageCategory).</summary>
         public void AppendMessageLine(string message, int category)
         {

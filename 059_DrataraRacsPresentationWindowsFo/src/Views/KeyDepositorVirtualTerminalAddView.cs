@@ -1,0 +1,50 @@
+// The plainest working form of the key depositor terminal add dialog, which no file holds: the terminal's details
+// control (062) above OK and Cancel.
+using System.Windows.Forms;
+using Dratara.Infrastructure.Data.Validation;
+using Dratara.Presentation.WindowsForms.StandardView.Core;
+using Dratara.Racs.Application.Views.StandardView;
+using Dratara.Racs.Domain.MainModule.Entities;
+
+namespace Dratara.Racs.Presentation.WindowsForms.Views
+{
+    /// <summary>A new key depositor terminal: its name, MAC address and description.</summary>
+    public class KeyDepositorVirtualTerminalAddView : AddView, IKeyDepositorVirtualTerminalAddView
+    {
+        private readonly KeyDepositorVirtualTerminalDetailsControl details = new KeyDepositorVirtualTerminalDetailsControl { Dock = DockStyle.Fill };
+
+        public KeyDepositorVirtualTerminalAddView()
+        {
+            Width = 420;
+            Height = 280;
+            Controls.Add(details);
+            details.BringToFront();
+            details.HideIdField();
+        }
+
+        public new IKeyDepositorVirtualTerminalAddViewEvents EventsHandler
+        {
+            get => base.EventsHandler as IKeyDepositorVirtualTerminalAddViewEvents;
+            set => base.EventsHandler = value;
+        }
+
+        public override void ShowValidatingErrors(ValidationResult validationResult)
+        {
+            ShowErrors(validationResult, details.txtName, details.txtMacAddress, details.txtDescription);
+        }
+
+        public void SetDefaultValues(KeyDepositorVirtualTerminal keyDepositorVirtualTerminal) => details.FillControls(keyDepositorVirtualTerminal);
+        public void SetMacAddress(string macAddress) => details.MacAddress = macAddress;
+        public void SetDescription(string description) => details.Description = description;
+
+        public string KeyDepositorVirtualTerminalName => details.ObjectName;
+        public string MacAddress => details.MacAddress;
+        public string Description => details.Description;
+
+        public string LabelName { set => details.LabelName = value; }
+        public string LabelDescription { set => details.LabelDescription = value; }
+        public string LabelMacAddress { set => details.LabelMacAddress = value; }
+        public string GroupGeneralText { set => details.GroupGeneralText = value; }
+        public string ButtonDiscoverText { set => details.ButtonDiscoverText = value; }
+    }
+}

@@ -1,0 +1,51 @@
+using System.Linq;
+using System.Windows.Forms;
+using DevExpress.XtraEditors;
+using Dratara.Application.Presenters.Core;
+using Dratara.Application.Presenters.StandardView.Core;
+using Dratara.Application.Services.Core.ServerProxy;
+using Dratara.Domain.Common.Entities;
+using Dratara.Racs.Application.Services.Data;
+using Dratara.Racs.Domain.MainModule.Entities;
+using Dratara.Racs.Infrastructure.Data.Tests;
+using Xunit;
+
+namespace Dratara.Racs.Application.Presenters.StandardView.Tests
+{
+    /// <summary>The elevator lift dialogs, opened from the lifts' list as the program joins them.</summary>
+    public class ElevatorsDialogsTests : IClassFixture<MigratedDatabase>
+    {
+        private readonly MigratedDatabase _database;
+
+        public ElevatorsDialogsTests(MigratedDatabase database)
+        {
+            _database = database;
+        }
+
+        [Fact]
+        public void ALiftAddedFromAControllersListIsStoredWithTheLiftChosenAndListed()
+        {
+            var services = ScreensHost.CreateServices(_database);
+            var controller = new VirtualController { Name = "KONE", VirtualControllerServer = new VirtualControllerServer { Name = "Server" } };
+            _database.Save(controller);
+
+            var list = new ElevatorLiftListViewPresenter(services, controller.ID + "_ElevatorLifts");
+            list.ShowView(ShowMode.Document, new MasterDetailsViewParameters { ParametersType = MasterDetailsViewParametersType.Master, Id = controller.ID });
+            var view = (Control)list.View;
+            Assert.True(ScreensHost.RunDialog(() => list.OnAddCommand(), dialog =>
+            {
+                ScreensHost.Find<TextBox>(dialog, "Name").Text = "East lift";
+                var lift = ScreensHost.Find<ComboBox>(dialog, "ElevatorLiftID");
+                lift.SelectedItem = lift.Items.Cast<object>().Single(i => i.ToString() == "C");
+                ScreensHost.Find<SimpleButton>(dialog, "btnOK").PerformClick();
+            }));
+            ScreensHost.Pump();
+
+            var stored = services.GetService<IServerProxy>().GetService<IElevatorLiftProxyService>().GetAllByVirtualControllerId(controller.ID).Single();
+            Assert.Equal("East lift", stored.Name);
+            Assert.Equal((short)KoneLifts.C, stored.LiftID);
+            Assert.Equal(new[] { "East lift" }, ScreensHost.Column(view, "Name"));
+            view.FindForm().Close();
+        }
+    }
+}
