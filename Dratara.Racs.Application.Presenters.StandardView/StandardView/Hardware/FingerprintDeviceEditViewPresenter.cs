@@ -1,9 +1,35 @@
+using Dratara.Application.Presenters.Core;
+using Dratara.Application.Services.Data;
+using Dratara.Domain.Security.Enumerations;
+using Dratara.Racs.Application.Presenters.StandardView.Common;
+using Dratara.Racs.Application.Views.StandardView.Common;
+using IServiceProvider = Dratara.Application.Services.Core.IServiceProvider;
+
 namespace Dratara.Racs.Application.Presenters.StandardView
 {
     /// <summary>
-    /// The help index's name for the fingerprint device edit dialog. No view of that dialog stands in the program (no IFingerprintDeviceEditView), so it has no dialog to drive yet.
+    /// Edits a fingerprint device: its name and description.
     /// </summary>
-    public class FingerprintDeviceEditViewPresenter
+    [ViewPresenter]
+    public class FingerprintDeviceEditViewPresenter : EntityEditViewPresenter<IFingerprintDeviceEditView, FingerprintDevice>, IFingerprintDeviceEditViewPresenter
     {
+        public FingerprintDeviceEditViewPresenter(IServiceProvider services, string viewRunParameters)
+            : base(services, viewRunParameters)
+        {
+        }
+
+        private IFingerprintDeviceProxyService Devices => Services.Data<IFingerprintDeviceProxyService>();
+
+        protected override FingerprintDevice GetEntity(int id) => Devices.GetById(id);
+
+        protected override void FillControls(FingerprintDevice entity) => DialogView.FillControls(entity);
+
+        protected override void ReadControls(FingerprintDevice entity)
+        {
+            entity.Name = DialogView.ObjectName;
+            entity.Description = DialogView.Description;
+        }
+
+        protected override void UpdateEntity(FingerprintDevice original, FingerprintDevice modified, bool clientWins) => Devices.Update(original, modified, clientWins);
     }
 }
