@@ -1,3 +1,4 @@
+using System;
 using Dratara.Application.Commands;
 using Dratara.Application.Presenters.Core;
 using IServiceProvider = Dratara.Application.Services.Core.IServiceProvider;
@@ -14,6 +15,29 @@ namespace Dratara.Application.Presenters.TreeView.Core
         protected TreeNodeViewPresenter(IServiceProvider services, string viewRunParameters)
             : base(services, viewRunParameters)
         {
+        }
+
+        /// <summary>
+        /// The item nodes whose menu has no add (the tree's menus throw on a command they don't show): a new
+        /// object of these kinds is added on its folder, so their node binds open, edit and delete.
+        /// </summary>
+        private static readonly string[] NodeViewsWithoutAdd =
+        {
+            "IPortMasterGroupTreeNodeView", "IPortProfileTreeNodeView", "IPortTemplateTreeNodeView",
+            "IGalaxyVirtualTerminalTreeNodeView", "IIntegraVirtualTerminalTreeNodeView",
+            "IOtisVirtualTerminalTreeNodeView", "IKeyDepositorVirtualTerminalTreeNodeView"
+        };
+
+        protected override void BindCommonCommands()
+        {
+            if (Array.IndexOf(NodeViewsWithoutAdd, typeof(TView).Name) < 0)
+            {
+                base.BindCommonCommands();
+                return;
+            }
+            Bind(GetOpenCommand(), () => OpenCommandState, () => CurrentState.OnOpenDocumentCommand());
+            Bind(GetEditCommand(), () => EditCommandState, OnEditCommandExecuted);
+            Bind(GetDeleteCommand(), () => DeleteCommandState, OnDeleteCommandExecuted);
         }
 
         protected override ITreeNodeViewState CreateIdleState() => CreateTreeNodeViewIdleState();
