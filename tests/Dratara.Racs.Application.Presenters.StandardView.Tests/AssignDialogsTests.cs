@@ -99,6 +99,21 @@ namespace Dratara.Racs.Application.Presenters.StandardView.Tests
             Assert.Equal(AccessLevel.ReadAndWriteObjectsAssignedToOrganization, assigned.AccessLevel);
         }
         [Fact]
+        public void AnAssetIsGivenToThePersonsChosenInItsPersonsDialog()
+        {
+            var asset = new AccessUserAsset { Name = "Van" };
+            var person = new AccessUserPerson { Name = "Gil Reed" };
+            _database.Save(asset, person);
+            string[] offered = null;
+
+            AssignAll(() => new AccessUserAssetAccessUserPersonAssignViewPresenter(_services, null).ShowDialog(r => { }, new AssignViewParameters { Id = asset.ID }),
+                dialog => offered = ScreensHost.Column(dialog, "Name"));
+
+            Assert.Contains("Gil Reed", offered);
+            Assert.Contains(Service<IAccessUserAssetProxyService>().GetPersons(asset.ID), p => p.ID == person.ID);
+        }
+
+        [Fact]
         public void ADoorsAllowedUsersAreThePersonsWhoseEnabledRightsOpenIt()
         {
             var allowed = new AccessUserPerson { Name = "Eve Stone" };
