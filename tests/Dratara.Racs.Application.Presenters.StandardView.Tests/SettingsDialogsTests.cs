@@ -10,7 +10,7 @@ using IServiceProvider = Dratara.Application.Services.Core.IServiceProvider;
 
 namespace Dratara.Racs.Application.Presenters.StandardView.Tests
 {
-    /// <summary>The plain product and gate settings dialogs as the program opens them.</summary>
+    /// <summary>The plain product and gate settings dialogs and 062's HTTP settings add dialog as the program opens them.</summary>
     public class SettingsDialogsTests : IClassFixture<MigratedDatabase>
     {
         private readonly IServiceProvider _services;
@@ -62,6 +62,17 @@ namespace Dratara.Racs.Application.Presenters.StandardView.Tests
             var settings = Service<ITcpSettingsProxyService>().GetAll().Single(s => s.Name == "Gate");
             Assert.Equal("127.0.0.1", settings.IpAddress);
             Assert.Equal(9100, settings.Port);
+        }
+
+        [Fact]
+        public void HttpSettingsAddedInTheirDialogAreStoredAsTyped()
+        {
+            AddAsTyped(() => new HttpSettingsAddViewPresenter(_services, null).ShowDialog(r => { }, new AddViewParameters()),
+                ("txtName", "Lift API"), ("txtUrlServer", "http://127.0.0.1:8080"), ("txtUrlApi", "/api/v1"));
+
+            var settings = Service<IHttpSettingsProxyService>().GetAll().Single(s => s.Name == "Lift API");
+            Assert.Equal("http://127.0.0.1:8080", settings.UrlServer);
+            Assert.Equal("/api/v1", settings.UrlApi);
         }
     }
 }
