@@ -114,6 +114,18 @@ namespace Dratara.Racs.Application.Presenters.StandardView.Tests
         }
 
         [Fact]
+        public void AccessRightsAreGivenToTheAssetsTickedInTheirAssetsDialog()
+        {
+            var asset = new AccessUserAsset { Name = "Forklift" };
+            _database.Save(asset);
+            var rightsId = Service<IAccessRightsProxyService>().Insert(new AccessRights { Name = "Yard", Enable = true });
+
+            AssignAll(() => new AccessRightsAccessUserAssetAssignViewPresenter(_services, null).ShowDialog(r => { }, new AssignViewParameters { Id = rightsId }));
+
+            Assert.Contains(Service<IAccessUserAssetProxyService>().GetAssignedAccessRights(asset.ID, true), r => r.AccessRightsID == rightsId);
+        }
+
+        [Fact]
         public void ADoorsAllowedUsersAreThePersonsWhoseEnabledRightsOpenIt()
         {
             var allowed = new AccessUserPerson { Name = "Eve Stone" };

@@ -23,8 +23,8 @@ namespace Dratara.Racs.Presentation.WindowsForms.Views
 
         public new IAccessRightsSelectViewEvents EventsHandler
         {
-            get => base.EventsHandler as IAccessRightsSelectViewEvents;
-            set => base.EventsHandler = value;
+            get => ((Dratara.Presentation.WindowsForms.Core.BaseView)this).EventsHandler as IAccessRightsSelectViewEvents;
+            set => ((Dratara.Presentation.WindowsForms.Core.BaseView)this).EventsHandler = value;
         }
 
         public void FillControls(IList<AccessRights> accessRightses)

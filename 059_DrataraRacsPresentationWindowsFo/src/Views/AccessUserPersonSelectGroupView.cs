@@ -23,8 +23,8 @@ namespace Dratara.Racs.Presentation.WindowsForms.Views
 
         public new IAccessUserPersonSelectGroupViewEvents EventsHandler
         {
-            get => base.EventsHandler as IAccessUserPersonSelectGroupViewEvents;
-            set => base.EventsHandler = value;
+            get => ((Dratara.Presentation.WindowsForms.Core.BaseView)this).EventsHandler as IAccessUserPersonSelectGroupViewEvents;
+            set => ((Dratara.Presentation.WindowsForms.Core.BaseView)this).EventsHandler = value;
         }
 
         public void FillControls(IList<AccessUserGroup> accessUserGroups)

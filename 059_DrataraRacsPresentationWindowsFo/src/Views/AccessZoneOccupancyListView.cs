@@ -33,13 +33,13 @@ namespace Dratara.Racs.Presentation.WindowsForms.Views
             btnRefresh.Click += (s, e) => Events?.OnRefreshCommand();
         }
 
-        private IAccessZoneOccupancyListViewEvents Events => base.EventsHandler as IAccessZoneOccupancyListViewEvents;
+        private IAccessZoneOccupancyListViewEvents Events => ((Dratara.Presentation.WindowsForms.Core.BaseView)this).EventsHandler as IAccessZoneOccupancyListViewEvents;
 
         /// <summary>The interface names the view's own type for its handler; the presenter's events are read as Events.</summary>
         public new IAccessZoneOccupancyListView EventsHandler
         {
-            get => base.EventsHandler as IAccessZoneOccupancyListView;
-            set => base.EventsHandler = value as Dratara.Application.Views.Core.IBaseViewEvents;
+            get => ((Dratara.Presentation.WindowsForms.Core.BaseView)this).EventsHandler as IAccessZoneOccupancyListView;
+            set => ((Dratara.Presentation.WindowsForms.Core.BaseView)this).EventsHandler = value as Dratara.Application.Views.Core.IBaseViewEvents;
         }
 
         public override void OnOkCommand() => Events?.OnShowReportCommand();

@@ -17,8 +17,8 @@ namespace Dratara.Racs.Presentation.WindowsForms.Views
 
         public new ICalendarSelectViewEvents EventsHandler
         {
-            get { return (ICalendarSelectViewEvents)base.EventsHandler; }
-            set { base.EventsHandler = value; }
+            get { return (ICalendarSelectViewEvents)((Dratara.Presentation.WindowsForms.Core.BaseView)this).EventsHandler; }
+            set { ((Dratara.Presentation.WindowsForms.Core.BaseView)this).EventsHandler = value; }
         }
 
         public void FillControls(IList<Calendar> calendars)

@@ -30,8 +30,8 @@ namespace Dratara.Racs.Presentation.WindowsForms.Views
 
         public new IScheduleSelectViewEvents EventsHandler
         {
-            get { return (IScheduleSelectViewEvents)base.EventsHandler; }
-            set { base.EventsHandler = value; }
+            get { return (IScheduleSelectViewEvents)((Dratara.Presentation.WindowsForms.Core.BaseView)this).EventsHandler; }
+            set { ((Dratara.Presentation.WindowsForms.Core.BaseView)this).EventsHandler = value; }
         }
 
         public void FillControls(IList<Schedule> schedules)

@@ -248,6 +248,12 @@ namespace Dratara.Presentation.WindowsForms.StandardView.Core
 
         #region IAssignView
 
+        public new IAssignViewEvents EventsHandler
+        {
+            get { return base.EventsHandler as IAssignViewEvents; }
+            set { base.EventsHandler = value; }
+        }
+
         IAssignViewEvents IAssignView.EventsHandler
         {
             get { return EventsHandler as IAssignViewEvents; }
