@@ -411,13 +411,14 @@ namespace Dratara.Racs.Application.Services.Images
                    return GetAlarmSourceSvgImageCollection();
 
                 case Dratara.Racs.Domain.MainModule.Enumerations.ListType.SecurityScenarioDefinitionStep:
+                case Dratara.Racs.Domain.MainModule.Enumerations.ListType.SecurityScenarioDefinitionStepActionTypes:
                     return GetSecurityScenarioDefinitionStepSvgImageCollection();
 
                 case Dratara.Racs.Domain.MainModule.Enumerations.ListType.VirtualControllers:
                     return GetVirtualControllerSystemSvgImageCollection();
 
                 default:
-                    // Only the three list types above have icon sets. Any other value throws
+                    // Only the list types above have icon sets. Any other value throws
                     // rather than returning an empty collection.
                     throw new ArgumentException($"List type: '{listType}' is not supported by this function");
             }

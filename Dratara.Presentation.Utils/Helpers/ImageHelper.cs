@@ -52,6 +52,22 @@ namespace Dratara.Presentation.Utils.Helpers
             return source.Resize(new SKImageInfo(width, height), quality);
         }
 
+        /// <summary>
+        /// The image drawn by SkiaSharp with its longer side at the given length, keeping its proportions (a new image).
+        /// </summary>
+        public static Image ResizeWithSkiaSharpWithKeepAspectRatio(this Image image, int maxSideLength)
+        {
+            var ratio = (double)maxSideLength / System.Math.Max(image.Width, image.Height);
+            var width = System.Math.Max(1, (int)(image.Width * ratio));
+            var height = System.Math.Max(1, (int)(image.Height * ratio));
+            using (var source = SKBitmap.Decode(image.ToByteArray()))
+            using (var resized = ResizeWithSkiaSharpAsSKBitmap(source, width, height, SKFilterQuality.High))
+            using (var encoded = SKImage.FromBitmap(resized).Encode(SKEncodedImageFormat.Png, 100))
+            {
+                return encoded.ToArray().FromByteArray();
+            }
+        }
+
         /// <summary>The image scaled to fit the size, keeping its proportions.</summary>
         public static Image ResizeImage(Image image, int maxWidth, int maxHeight)
         {

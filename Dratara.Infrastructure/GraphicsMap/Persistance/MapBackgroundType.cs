@@ -1,6 +1,6 @@
 namespace Dratara.Infrastructure.GraphicsMap.Persistance
 {
-    public enum MapBackgroundType
+    public enum MapBackgroundType : byte
     {
         Image,
         Raster,

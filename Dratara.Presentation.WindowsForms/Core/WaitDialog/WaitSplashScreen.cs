@@ -27,6 +27,17 @@ namespace Dratara.Presentation.WindowsForms.Core.WaitDialog
             manager.SetWaitFormDescription(description);
         }
 
+        /// <summary>Shown over the form that holds the control.</summary>
+        public static void Show(Control parentControl, string description, string caption, bool useFadeIn = false, bool useFadeOut = false)
+        {
+            Show(parentControl?.FindForm(), description, caption, useFadeIn, useFadeOut);
+        }
+
+        public static void Close(Control parentControl)
+        {
+            Close(parentControl?.FindForm());
+        }
+
         public static void Close(Form parentForm)
         {
             var key = (object)parentForm ?? NoParent;
