@@ -1,4 +1,9 @@
+using System;
 using System.Linq;
+using System.Windows.Forms;
+using DevExpress.XtraScheduler;
+using Dratara.Domain.Common.Entities;
+using Dratara.Racs.Domain.MainModule.Entities;
 using Dratara.Application.Presenters.Core;
 using Dratara.Application.Presenters.StandardView.Core;
 using Dratara.Racs.Application.Services.Data;
@@ -64,6 +69,22 @@ namespace Dratara.Racs.Application.Presenters.StandardView.Tests
             Assert.True(stillOpen);
             Assert.Equal(AddViewDialogResult.Canceled, result);
             Assert.Equal(before, calendars.GetAll().Count);
+        }
+
+        [Fact]
+        public void A_calendars_dates_view_opens_at_its_first_date()
+        {
+            var calendars = ServerProxy.GetService<ICalendarProxyService>();
+            var calendar = calendars.GetById(calendars.Insert(new Calendar { Name = "School holidays" }));
+            calendars.AddCalendarEntry(calendar, new CalendarEntry { Date = new DateTime(2031, 5, 7), CalendarID = calendar.ID });
+
+            var details = new CalendarEntryDetailsViewPresenter(Services, null);
+            details.ShowView(ShowMode.Document);
+            details.ShowDetails(calendar.ID);
+            var view = (Control)details.View;
+
+            Assert.Equal(new DateTime(2031, 5, 7), Find<DateNavigator>(view, "dateNavigator").DateTime);
+            view.FindForm()?.Close();
         }
     }
 }

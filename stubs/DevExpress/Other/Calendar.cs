@@ -156,8 +156,12 @@ namespace DevExpress.XtraEditors.Controls
         /// <summary>The first day shown (the first cell of the first month, which may be in the month before).</summary>
         public DateTime StartDate
         {
-            get { var first = new DateTime(dateTime.Year, dateTime.Month, 1); return first.AddDays(-(((int)first.DayOfWeek - (int)FirstDayOfWeek + 7) % 7)); }
+            get { var first = new DateTime(ShownMonth.Year, ShownMonth.Month, 1); return first.AddDays(-(((int)first.DayOfWeek - (int)FirstDayOfWeek + 7) % 7)); }
+            set { startMonth = value; Invalidate(); }
         }
+        DateTime? startMonth;
+        /// <summary>The first month shown: the one StartDate was set in, else the one of DateTime.</summary>
+        DateTime ShownMonth => startMonth ?? dateTime;
         public DateTime MinValue { get; set; } = DateTime.MinValue;
         public DateTime MaxValue { get; set; } = DateTime.MaxValue;
         public DayOfWeek FirstDayOfWeek { get; set; } = CultureInfo.CurrentCulture.DateTimeFormat.FirstDayOfWeek;
@@ -196,7 +200,7 @@ namespace DevExpress.XtraEditors.Controls
         internal CalendarObjectInfoArgs CalcInfo(GraphicsCache cache)
         {
             var info = new CalendarObjectInfoArgs(this) { Cache = cache, Bounds = ClientRectangle };
-            var first = new DateTime(dateTime.Year, dateTime.Month, 1);
+            var first = new DateTime(ShownMonth.Year, ShownMonth.Month, 1);
             var size = MonthSize;
             for (int row = 0; row < Math.Max(1, RowCount); row++)
                 for (int col = 0; col < Math.Max(1, ColumnCount); col++)
