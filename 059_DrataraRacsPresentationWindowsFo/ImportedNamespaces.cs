@@ -78,6 +78,7 @@ namespace Dratara.Domain.Common.Cctv { }
 namespace Dratara.Domain.Common.Entities.Specification { }
 namespace Dratara.Domain.Common.Entities.ValueObjects { }
 namespace Dratara.Domain.Common.Enumerations { }
+namespace Dratara.Domain.Common.Model { }
 namespace Dratara.Domain.Communication.Enumerations { }
 namespace Dratara.Domain.Communication.FireProtectionSystem { }
 namespace Dratara.Domain.Core.Attributes { }
@@ -189,6 +190,7 @@ namespace Dratara.Presentation.WindowsForms.Core.Toolbar { }
 namespace Dratara.Presentation.WindowsForms.Core.Validation { }
 namespace Dratara.Presentation.WindowsForms.CsvFiles { }
 namespace Dratara.Presentation.WindowsForms.DatabaseConnectionView { }
+namespace Dratara.Presentation.WindowsForms.LookAndFeel { }
 namespace Dratara.Presentation.WindowsForms.MainModuleView { }
 namespace Dratara.Presentation.WindowsForms.NavigationView.Composite { }
 namespace Dratara.Presentation.WindowsForms.NavigationView.Core.MultiTabView { }
@@ -666,3 +668,4 @@ namespace Dratara.Racs.Presentation.WindowsForms.Helpers.Tree { }
 namespace Dratara.Racs.Presentation.WindowsForms.StandardView.Core { }
 namespace Dratara.Vdm.Presentation.MC16 { }
 namespace Dratara.Vdm.Presentation.MC16.Views.HardwareResources { }
+namespace VISO.Module.Commands.CustomCommands { }

@@ -151,9 +151,9 @@ namespace Dratara.Racs.Presentation.WindowsForms.Views
             Current = current;
             Stored = stored;
 
-            Orginal.ConcurrencyState = ConcurencyState.Orginal;
-            Current.ConcurrencyState = ConcurencyState.Current;
-            Stored.ConcurrencyState = ConcurencyState.Stored;
+            Orginal.ConcurrencyState = ConcurrencyState.Orginal;
+            Current.ConcurrencyState = ConcurrencyState.Current;
+            Stored.ConcurrencyState = ConcurrencyState.Stored;
 
             // The casts back to AccessCredential are needed because the base properties hold the
             // values under a more general type; the list is what the grid binds to.

@@ -88,7 +88,7 @@ namespace Dratara.Racs.Presentation.WindowsForms.Views
         {
             switch (command.CommandCode)
             {
-                case (int)StandardCommand.Accept:
+                case CommandCode.Accept:
                     break;
                 default:
                     base.SetCommandState(command, commandState);
@@ -119,9 +119,9 @@ namespace Dratara.Racs.Presentation.WindowsForms.Views
 
             // The passed objects are changed in place: each one is tagged with its role so the
             // base view can tell the rows apart.
-            Orginal.ConcurrencyState = (int)OptimisticConcurrencyAffectedObjectOptions.OriginalData;
-            Current.ConcurrencyState = (int)OptimisticConcurrencyAffectedObjectOptions.CurrentData;
-            Stored.ConcurrencyState = (int)OptimisticConcurrencyAffectedObjectOptions.StoredData;
+            Orginal.ConcurrencyState = Dratara.Infrastructure.Data.Concurrency.OptimisticConcurrency.ConcurrencyState.Orginal;
+            Current.ConcurrencyState = Dratara.Infrastructure.Data.Concurrency.OptimisticConcurrency.ConcurrencyState.Current;
+            Stored.ConcurrencyState = Dratara.Infrastructure.Data.Concurrency.OptimisticConcurrency.ConcurrencyState.Stored;
 
             DataSource = new List<AccessDoorFunctionKey>
             {

@@ -133,7 +133,7 @@ namespace Dratara.Racs.Presentation.WindowsForms.Views
             Orginal.ConcurrencyState = ConcurrencyState.Orginal;
             Current.ConcurrencyState = ConcurrencyState.Current;
             Stored.ConcurrencyState = ConcurrencyState.Stored;
-            DataSource = new List<AccessDoorInput> { Orginal, Current, Stored };
+            DataSource = new List<AccessDoorInput> { orginal, current, stored };
             // Set last, after DataSource already holds all three rows.
             ControlsAreFiled = true;
         }

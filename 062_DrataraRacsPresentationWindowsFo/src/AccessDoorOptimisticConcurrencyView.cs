@@ -3,7 +3,6 @@ using Dratara.Infrastructure.Utils.Helpers;
 using Dratara.Presentation.Utils.Extensions;
 using Dratara.Presentation.Utils.Helpers;
 using Dratara.Application.Views.StandardView.Core;
-using Dratara.Racs.Presentation.WindowsForms.Common.Views.StandardView;
 using Dratara.Domain.Core.Entities;
 using Dratara.Racs.Application.Views.StandardView.Common;
 using Dratara.Domain.Common.Entities;

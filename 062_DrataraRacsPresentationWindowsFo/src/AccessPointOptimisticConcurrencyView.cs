@@ -131,9 +131,9 @@ namespace Dratara.Racs.Presentation.WindowsForms.Views
             // once they share one grid. The tag is written on the caller's objects themselves. A
             // null argument throws here, after Orginal, Current and Stored have already been
             // assigned.
-            orginal.ConcurrencyState = CONCURRENCY_STATE_ORGINAL;
-            current.ConcurrencyState = CONCURRENCY_STATE_CURRENT;
-            stored.ConcurrencyState = CONCURRENCY_STATE_STORED;
+            orginal.ConcurrencyState = Dratara.Infrastructure.Data.Concurrency.OptimisticConcurrency.ConcurrencyState.Orginal;
+            current.ConcurrencyState = Dratara.Infrastructure.Data.Concurrency.OptimisticConcurrency.ConcurrencyState.Current;
+            stored.ConcurrencyState = Dratara.Infrastructure.Data.Concurrency.OptimisticConcurrency.ConcurrencyState.Stored;
             // The row order is always original, current, stored.
             DataSource = new List<AccessPoint> { orginal, current, stored };
             // This flag is set last, so it stays unchanged if any step above throws.

@@ -8,7 +8,6 @@ using Dratara.Presentation.Utils.Helpers;
 using Dratara.Racs.Application.Views.StandardView;
 using Dratara.Racs.Application.Views.StandardView.Common;
 using Dratara.Racs.Domain.MainModule.Entities;
-using Dratara.Racs.Presentation.WindowsForms.Common.Views.StandardView;
 using Dratara.Presentation.WindowsForms.StandardView.Core;
 using DevExpress.XtraGrid.Columns;
 using DevExpress.XtraEditors.Repository;

@@ -175,6 +175,8 @@ namespace Dratara.Racs.Presentation.WindowsForms.Views
         public string GridColumnParameterTypeCaption { get; set; }
         public string GridColumnParameterValueCaption { get; set; }
         public string GridColumnLogicFunctionCaption { get; set; }
+        public string GridColumnParameter1ValueCaption { get; set; }
+        public string GridColumnParameter2ValueCaption { get; set; }
 
         #endregion
 

@@ -139,7 +139,7 @@ namespace Dratara.Racs.Presentation.WindowsForms.Views
 
             // Requests for the connection-test command are never passed to the base view, so this
             // view leaves that command's state as it is. All other commands go through the base.
-            if (command.CommandCode != (int)CctvDevicesCommands.Test)
+            if (command.CommandCode != CommandCode.Test)
 
                 base.SetCommandState(command, commandState);
 

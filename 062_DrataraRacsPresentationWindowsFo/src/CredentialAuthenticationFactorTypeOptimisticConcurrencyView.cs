@@ -9,7 +9,6 @@ using Dratara.Racs.Domain.MainModule.Entities;
 using Dratara.Application.Commands;
 using Dratara.Racs.Application.Views.StandardView;
 using System.Windows.Forms;
-using Dratara.Racs.Presentation.WindowsForms.Common.Permissions;
 
 namespace Dratara.Racs.Presentation.WindowsForms.Views
 {

@@ -89,9 +89,9 @@ namespace Dratara.Racs.Presentation.WindowsForms.Views
             Current = current;
             Stored = stored;
 
-            Orginal.ConcurrencyState = (byte)Dratara.Domain.Core.Entities.AffectedEntity.ConcurrencyStates.Orginal;
-            Current.ConcurrencyState = (byte)Dratara.Domain.Core.Entities.AffectedEntity.ConcurrencyStates.Current;
-            Stored.ConcurrencyState = (byte)Dratara.Domain.Core.Entities.AffectedEntity.ConcurrencyStates.Stored;
+            Orginal.ConcurrencyState = Dratara.Infrastructure.Data.Concurrency.OptimisticConcurrency.ConcurrencyState.Orginal;
+            Current.ConcurrencyState = Dratara.Infrastructure.Data.Concurrency.OptimisticConcurrency.ConcurrencyState.Current;
+            Stored.ConcurrencyState = Dratara.Infrastructure.Data.Concurrency.OptimisticConcurrency.ConcurrencyState.Stored;
             
             DataSource = new List<Input> { (Input)Orginal, (Input)Current, (Input)Stored };
             // This is set only after DataSource is assigned, so the flag is never raised before

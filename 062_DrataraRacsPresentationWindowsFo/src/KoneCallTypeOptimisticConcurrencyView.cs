@@ -67,9 +67,9 @@ namespace Dratara.Racs.Presentation.WindowsForms.Views
 
             // Each copy is tagged with its source so the rows can be told apart. A null argument
             // fails here with a NullReferenceException, before the data source is replaced.
-            Orginal.ConcurrencyState = Infrastructure.Data.Concurrency.OptimisticConcurrency.ConcurrencyStateFlag.Original;
-            Current.ConcurrencyState = Infrastructure.Data.Concurrency.OptimisticConcurrency.ConcurrencyStateFlag.Client;
-            Stored.ConcurrencyState = Infrastructure.Data.Concurrency.OptimisticConcurrency.ConcurrencyStateFlag.Database;
+            Orginal.ConcurrencyState = Dratara.Infrastructure.Data.Concurrency.OptimisticConcurrency.ConcurrencyState.Orginal;
+            Current.ConcurrencyState = Dratara.Infrastructure.Data.Concurrency.OptimisticConcurrency.ConcurrencyState.Current;
+            Stored.ConcurrencyState = Dratara.Infrastructure.Data.Concurrency.OptimisticConcurrency.ConcurrencyState.Stored;
 
             // Row order follows the arguments: the original, then the user's edit, then the stored
             // version, so the grid shows them in that order.

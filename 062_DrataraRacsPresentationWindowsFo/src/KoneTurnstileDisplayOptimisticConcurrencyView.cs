@@ -35,7 +35,7 @@ namespace Dratara.Racs.Presentation.WindowsForms.Views
             // Requests for the Delete command are dropped before the base class sees them, so this
             // override never passes on a state change for Delete; deleting is not offered on this
             // screen.
-            if (command.CommandCode == (int)OptimisticConcurrencyCommand.Delete)
+            if (command.CommandCode == CommandCodes.Delete)
             {
                 return;
             }

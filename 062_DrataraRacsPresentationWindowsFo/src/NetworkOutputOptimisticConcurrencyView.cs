@@ -135,7 +135,7 @@ namespace Dratara.Racs.Presentation.WindowsForms.Views
         {
             switch (command.CommandCode)
             {
-                case (short)CommandType.TestCommand:
+                case CommandCode.TestCommand:
                     break;
                 default:
                     base.SetCommandState(command, commandState);
@@ -254,6 +254,7 @@ namespace Dratara.Racs.Presentation.WindowsForms.Views
         public string GridColumnPatternCaption { get; set; }
         public string GridColumnParameterTypeCaption { get; set; }
         public string GridColumnParameterValueCaption { get; set; }
+        public string GridColumnNumberOfCyclesCaption { get; set; }
         #endregion
         #endregion
         #endregion

@@ -32,7 +32,7 @@ namespace Dratara.Racs.Presentation.WindowsForms.Views
 
         protected override void InitGridColumns()
         {
-            AddColumnToGrid(GridControlHelper.CreateColumn(nameof(PortTemplateListItem.ID), 1, false, 0, "", -1)
+            AddColumnToGrid(GridControlHelper.CreateColumn(nameof(PortTemplate.ID), 1, false, 0, "", -1)
                 .Caption("ID")
                 .Width(40)); 
 

@@ -28,7 +28,7 @@ namespace Dratara.Racs.Presentation.WindowsForms.Views
 		/// </summary>
 		private void InitializeComponent()
 		{
-			var resources = new System.ComponentModel.ComponentResourceManager(typeof(Common.Views.AccessUserPersonOptimisticConcurrencyView));
+			var resources = new System.ComponentModel.ComponentResourceManager(typeof(Dratara.Racs.Presentation.WindowsForms.Common.Views.AccessUserPersonOptimisticConcurrencyView));
 			((System.ComponentModel.ISupportInitialize)(this.popupMenu)).BeginInit();
 			((System.ComponentModel.ISupportInitialize)(this.errorProvider)).BeginInit();
 			this.SuspendLayout();

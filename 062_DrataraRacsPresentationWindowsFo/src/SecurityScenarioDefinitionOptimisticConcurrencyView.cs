@@ -18,11 +18,11 @@ namespace Dratara.Racs.Presentation.WindowsForms.Views
 		{
 			InitializeComponent();
 
-			_racsAttributeCodeRepositoryItem = RepositoryItemHelper.CreateItemLookUpEdit(nameof(RacsAttributeCode.Name), nameof(RacsAttributeCode.Value));
-			_racsAttributeCodeRepositoryItem.AddColumn(nameof(RacsAttributeCode.Name));
+			_racsAttributeCodeRepositoryItem = RepositoryItemHelper.CreateItemLookUpEdit(nameof(Dratara.Domain.Core.Entities.ListItem.Name), nameof(Dratara.Domain.Core.Entities.ListItem.Value));
+			_racsAttributeCodeRepositoryItem.AddColumn(nameof(Dratara.Domain.Core.Entities.ListItem.Name));
 
-			_customFieldIDRepositoryItem = RepositoryItemHelper.CreateItemLookUpEdit(nameof(CustomField.Name), nameof(CustomField.ID));
-			_customFieldIDRepositoryItem.AddColumn(nameof(CustomField.Name));
+			_customFieldIDRepositoryItem = RepositoryItemHelper.CreateItemLookUpEdit(nameof(CustomFieldDefinition.Name), nameof(CustomFieldDefinition.ID));
+			_customFieldIDRepositoryItem.AddColumn(nameof(CustomFieldDefinition.Name));
 		}
 
 		protected override void InitGridColumns()

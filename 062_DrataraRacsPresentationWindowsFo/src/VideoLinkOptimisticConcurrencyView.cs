@@ -16,8 +16,6 @@ using Dratara.Racs.Application.Views.StandardView;
 using Dratara.Racs.Domain.MainModule.Dto.Access.Statistics;
 using Dratara.Racs.Domain.MainModule.Dto.Reporting;
 using Dratara.Racs.Presentation.WindowsForms.Common.Properties;
-using Dratara.Racs.Presentation.WindowsForms.Views.BindingProperties;
-using Dratara.Racs.Presentation.WindowsForms.Views.FilterValues;
 using Dratara.Infrastructure;
 using Dratara.Presentation.WindowsForms.StandardView.Core;
 using Dratara.Domain.Common;
@@ -79,7 +77,7 @@ namespace Dratara.Racs.Presentation.WindowsForms.Views
       {
          // RefreshView state changes are ignored, so the refresh command keeps its current state
          // here. Every other command goes to the base view.
-         if ((CommandCode)command.CommandCode != CommandCode.RefreshView)
+         if (command.CommandCode != CommandCode.RefreshView)
             base.SetCommandState(command, commandState);
       }
 

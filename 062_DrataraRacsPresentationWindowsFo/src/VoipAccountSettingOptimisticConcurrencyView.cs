@@ -59,7 +59,7 @@ namespace Dratara.Racs.Presentation.WindowsForms.Views
             // characters.
             GridColumn column = GridColumnExtension.Width(GridColumnExtension.Caption(
                    GridControlHelper.CreateColumn("Password", 8), this.GridColumnPasswordCaption), 150);
-            ((RepositoryItemTextEdit)column.ColumnEdit).OwnerEdit.Properties.UseSystemPasswordChar = true;
+            column.ColumnEdit = new RepositoryItemTextEdit { UseSystemPasswordChar = true };
             AddColumnToGrid(column);
 
             AddColumnToGrid(GridColumnExtension.Width(GridColumnExtension.Caption(
@@ -93,7 +93,7 @@ namespace Dratara.Racs.Presentation.WindowsForms.Views
         /// </summary>
         public override void SetCommandState(Dratara.Application.Commands.ICommand command, Dratara.Application.Commands.CommandState commandState)
         {
-            if ((((VisoCommandCode)command.CommandCode) == VisoCommandCode.Test))
+            if (command.CommandCode == CommandCode.Test)
             {
                 return;
             }

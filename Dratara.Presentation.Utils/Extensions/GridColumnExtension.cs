@@ -64,7 +64,7 @@ namespace Dratara.Presentation.Utils.Extensions
             return column;
         }
 
-        public static GridColumn CellHorzAlignment(this GridColumn column, HorzAlignment alignment)
+        public static GridColumn CellHorzAlignment(this GridColumn column, HorzAlignment alignment = HorzAlignment.Center)
         {
             column.AppearanceCell.TextOptions.HAlignment = alignment;
             column.AppearanceCell.Options.UseTextOptions = true;

@@ -1,5 +1,6 @@
 using DevExpress.Data;
 using DevExpress.Utils;
+using DevExpress.XtraEditors.Repository;
 using DevExpress.XtraGrid.Columns;
 
 namespace Dratara.Presentation.Utils.Helpers
@@ -60,6 +61,17 @@ namespace Dratara.Presentation.Utils.Helpers
             {
                 column.DisplayFormat.FormatType = FormatType.Numeric;
                 column.DisplayFormat.FormatString = "#";
+            }
+            return column;
+        }
+
+        /// <summary>A column of the field whose values are of the given kind; a memo's cells show their text in a memo editor.</summary>
+        public static GridColumn CreateColumn(string fieldName, GridColumnDataType dataType)
+        {
+            var column = CreateColumn(fieldName);
+            if (dataType == GridColumnDataType.Memo)
+            {
+                column.ColumnEdit = new RepositoryItemMemoEdit();
             }
             return column;
         }

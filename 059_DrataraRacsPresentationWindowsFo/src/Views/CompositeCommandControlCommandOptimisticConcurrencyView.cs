@@ -28,7 +28,7 @@ namespace Dratara.Racs.Presentation.WindowsForms.Views
         {
             // State changes for the test command are dropped here, so the base view never sees
             // them; every other command still goes through the base handling.
-            if (command.CommandCode != (int) CompositeCommandControlCommand.CommandCode.TestCommand)
+            if (command.CommandCode != CommandCode.TestCommand)
                 base.SetCommandState(command, commandState);
         }
 
@@ -49,9 +49,9 @@ namespace Dratara.Racs.Presentation.WindowsForms.Views
 
             // A null argument fails here. The tag is how the three otherwise alike entries are
             // told apart.
-            Orginal.ConcurrencyState = CompositeCommandControlCommand.ConcurrencyStateTypes.Orginal;
-            Current.ConcurrencyState = CompositeCommandControlCommand.ConcurrencyStateTypes.Current;
-            Stored.ConcurrencyState = CompositeCommandControlCommand.ConcurrencyStateTypes.Stored;
+            Orginal.ConcurrencyState = ConcurrencyState.Orginal;
+            Current.ConcurrencyState = ConcurrencyState.Current;
+            Stored.ConcurrencyState = ConcurrencyState.Stored;
 
             // List order fixes row order: original, current, stored.
             DataSource = new List<CompositeCommandControlCommand>

@@ -37,6 +37,13 @@ namespace Dratara.Presentation.WindowsForms.StandardView.Core
             gridControl.MainView = gridView;
             gridView.OptionsBehavior.Editable = false;
             gridView.OptionsView.ShowGroupPanel = false;
+            gridView.RowCellStyle += (s, e) =>
+            {
+                if (IsConflictedProperty(e.Column.FieldName))
+                    e.Appearance.BackColor = Color.MistyRose;
+                else if (IsDifferentFromOrginal(e.Column.FieldName, e.CellValue))
+                    e.Appearance.FontStyleDelta = FontStyle.Bold;
+            };
             btnOK = new SimpleButton { Name = "btnOK", Text = "Save" };
             btnReload = new SimpleButton { Name = "btnReload", Text = "Reload" };
             btnCancel = new SimpleButton { Name = "btnCancel", Text = "Cancel" };
@@ -127,6 +134,28 @@ namespace Dratara.Presentation.WindowsForms.StandardView.Core
             {
                 ReInitColumns();
             }
+        }
+
+        /// <summary>True where a cell's value is not the one the copy as read holds in that field.</summary>
+        protected virtual bool IsDifferentFromOrginal(string fieldName, object cellValue)
+        {
+            return ControlsAreFiled && !Equals(ValueOf(Orginal, fieldName), cellValue);
+        }
+
+        /// <summary>True where this edit and the other user both changed a field, each to another value.</summary>
+        protected virtual bool IsConflictedProperty(string fieldName)
+        {
+            if (!ControlsAreFiled || Stored == null)
+                return false;
+            var orginal = ValueOf(Orginal, fieldName);
+            var current = ValueOf(Current, fieldName);
+            var stored = ValueOf(Stored, fieldName);
+            return !Equals(orginal, current) && !Equals(orginal, stored) && !Equals(current, stored);
+        }
+
+        private static object ValueOf(object copy, string fieldName)
+        {
+            return copy?.GetType().GetProperty(fieldName)?.GetValue(copy, null);
         }
 
         /// <summary>The stored copy is taken over and the edit dropped.</summary>

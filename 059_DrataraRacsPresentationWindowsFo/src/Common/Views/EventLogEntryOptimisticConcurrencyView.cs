@@ -65,9 +65,9 @@ namespace Dratara.Racs.Presentation.WindowsForms.Common.Views
 
             // Each entry is tagged with its role before the list is built, so rows can be told
             // apart as original, current and stored even when their comments are equal.
-            Orginal.ConcurrencyState = Orginal_State.Orginal;
-            Current.ConcurrencyState = Orginal_State.Current;
-            Stored.ConcurrencyState = Orginal_State.Stored;
+            Orginal.ConcurrencyState = ConcurrencyState.Orginal;
+            Current.ConcurrencyState = ConcurrencyState.Current;
+            Stored.ConcurrencyState = ConcurrencyState.Stored;
 
             // Row order is fixed: original first, then current, then stored.
             DataSource = new List<EventLogEntry>

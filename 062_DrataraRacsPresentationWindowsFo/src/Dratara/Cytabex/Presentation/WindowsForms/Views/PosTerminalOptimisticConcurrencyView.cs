@@ -12,6 +12,8 @@ using Dratara.Presentation.WindowsForms.Core;
 using Dratara.Presentation.WindowsForms.StandardView.Core;
 using Dratara.Cytabex.Application.Views.StandardView;
 using Dratara.Cytabex.Domain.MainModule.Entities;
+using Dratara.Racs.Application.Views.StandardView;
+using PosTerminal = Dratara.Racs.Domain.MainModule.Entities.PosTerminal;
 
 namespace Dratara.Cytabex.Presentation.WindowsForms.Views
 {
@@ -65,8 +67,8 @@ namespace Dratara.Cytabex.Presentation.WindowsForms.Views
 
             // The tags follow the row order built below: original, current, then stored.
             Orginal.ConcurrencyState = 0;
-            Current.ConcurrencyState = 1;
-            Stored.ConcurrencyState = 2;
+            Current.ConcurrencyState = ConcurrencyState.Current;
+            Stored.ConcurrencyState = ConcurrencyState.Stored;
 
             // Row order here is the order shown: original, current, then stored.
             DataSource = new List<PosTerminal>{(PosTerminal)Orginal, (PosTerminal) Current, (PosTerminal) Stored };
