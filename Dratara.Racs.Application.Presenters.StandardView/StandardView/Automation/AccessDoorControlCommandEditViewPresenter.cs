@@ -92,5 +92,8 @@ namespace Dratara.Racs.Application.Presenters.StandardView
         {
             this.DataService<IAccessDoorProxyService>().UpdateAccessDoorControlCommand(original, modified, clientWins);
         }
+
+        protected override Dratara.Application.Presenters.StandardView.Core.IDialogPresenter CreateOptimisticConcurrencyViewPresenter() =>
+            new AccessDoorControlCommandOptimisticConcurrencyViewPresenter(Services, null);
     }
 }

@@ -66,6 +66,9 @@ namespace Dratara.Racs.Application.Presenters.StandardView
             Owners.UpdateAutomationPointInput(original, modified, clientWins);
         }
 
+        protected override Dratara.Application.Presenters.StandardView.Core.IDialogPresenter CreateOptimisticConcurrencyViewPresenter() =>
+            new AutomationPointInputOptimisticConcurrencyViewPresenter(Services, null);
+
         public void OnTestCommand()
         {
         }

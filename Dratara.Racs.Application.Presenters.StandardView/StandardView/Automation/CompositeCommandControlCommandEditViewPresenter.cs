@@ -46,5 +46,8 @@ namespace Dratara.Racs.Application.Presenters.StandardView
         {
             this.DataService<ICompositeCommandProxyService>().UpdateControlCommand(original, modified, clientWins);
         }
+
+        protected override Dratara.Application.Presenters.StandardView.Core.IDialogPresenter CreateOptimisticConcurrencyViewPresenter() =>
+            new CompositeCommandControlCommandOptimisticConcurrencyViewPresenter(Services, null);
     }
 }

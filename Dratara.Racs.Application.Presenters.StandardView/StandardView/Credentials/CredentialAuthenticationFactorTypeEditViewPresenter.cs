@@ -47,6 +47,9 @@ namespace Dratara.Racs.Application.Presenters.StandardView
         protected override void UpdateEntity(CredentialAuthenticationFactorType original, CredentialAuthenticationFactorType modified, bool clientWins) =>
             Types.Update(original, modified, clientWins);
 
+        protected override Dratara.Application.Presenters.StandardView.Core.IDialogPresenter CreateOptimisticConcurrencyViewPresenter() =>
+            new CredentialAuthenticationFactorTypeOptimisticConcurrencyViewPresenter(Services, null);
+
         public void OnFactorFormatChanged()
         {
             DialogView.ClearFormatSupportedClasses();

@@ -45,5 +45,8 @@ namespace Dratara.Racs.Application.Presenters.StandardView
         {
             AccessZoneGroupLimits.ZoneService(Services).UpdateAccessZoneGroupLimit(original, modified, clientWins);
         }
+
+        protected override Dratara.Application.Presenters.StandardView.Core.IDialogPresenter CreateOptimisticConcurrencyViewPresenter() =>
+            new AccessZoneGroupLimitOptimisticConcurrencyViewPresenter(Services, null);
     }
 }

@@ -34,5 +34,8 @@ namespace Dratara.Racs.Application.Presenters.StandardView
         }
 
         protected override void UpdateEntity(KoneCallType original, KoneCallType modified, bool clientWins) => CallTypes.Update(original, modified, clientWins);
+
+        protected override Dratara.Application.Presenters.StandardView.Core.IDialogPresenter CreateOptimisticConcurrencyViewPresenter() =>
+            new KoneCallTypeOptimisticConcurrencyViewPresenter(Services, null);
     }
 }

@@ -48,5 +48,8 @@ namespace Dratara.Racs.Application.Presenters.StandardView
         }
 
         protected override void UpdateEntity(KoneTurnstileDisplay original, KoneTurnstileDisplay modified, bool clientWins) => Displays.Update(original, modified, clientWins);
+
+        protected override Dratara.Application.Presenters.StandardView.Core.IDialogPresenter CreateOptimisticConcurrencyViewPresenter() =>
+            new KoneTurnstileDisplayOptimisticConcurrencyViewPresenter(Services, null);
     }
 }

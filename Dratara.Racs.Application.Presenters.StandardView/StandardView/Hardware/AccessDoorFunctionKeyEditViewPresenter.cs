@@ -66,6 +66,9 @@ namespace Dratara.Racs.Application.Presenters.StandardView
             Owners.UpdateAccessDoorFunctionKey(original, modified, clientWins);
         }
 
+        protected override Dratara.Application.Presenters.StandardView.Core.IDialogPresenter CreateOptimisticConcurrencyViewPresenter() =>
+            new AccessDoorFunctionKeyOptimisticConcurrencyViewPresenter(Services, null);
+
         public void OnTestCommand()
         {
         }

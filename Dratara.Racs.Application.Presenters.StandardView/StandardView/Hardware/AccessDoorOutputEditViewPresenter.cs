@@ -64,6 +64,9 @@ namespace Dratara.Racs.Application.Presenters.StandardView
             Owners.UpdateAccessDoorOutput(original, modified, clientWins);
         }
 
+        protected override Dratara.Application.Presenters.StandardView.Core.IDialogPresenter CreateOptimisticConcurrencyViewPresenter() =>
+            new AccessDoorOutputOptimisticConcurrencyViewPresenter(Services, null);
+
         public void OnTestCommand()
         {
         }

@@ -35,5 +35,8 @@ namespace Dratara.Racs.Application.Presenters.StandardView
         }
 
         protected override void UpdateEntity(PortTemplate original, PortTemplate modified, bool clientWins) => Templates.Update(original, modified, clientWins);
+
+        protected override Dratara.Application.Presenters.StandardView.Core.IDialogPresenter CreateOptimisticConcurrencyViewPresenter() =>
+            new PortTemplateOptimisticConcurrencyViewPresenter(Services, null);
     }
 }

@@ -42,5 +42,8 @@ namespace Dratara.Racs.Application.Presenters.StandardView
         }
 
         protected override void UpdateEntity(PosTerminal original, PosTerminal modified, bool clientWins) => Terminals.Update(original, modified, clientWins);
+
+        protected override Dratara.Application.Presenters.StandardView.Core.IDialogPresenter CreateOptimisticConcurrencyViewPresenter() =>
+            new PosTerminalOptimisticConcurrencyViewPresenter(Services, null);
     }
 }
