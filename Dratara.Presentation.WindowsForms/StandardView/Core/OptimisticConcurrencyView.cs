@@ -37,13 +37,6 @@ namespace Dratara.Presentation.WindowsForms.StandardView.Core
             gridControl.MainView = gridView;
             gridView.OptionsBehavior.Editable = false;
             gridView.OptionsView.ShowGroupPanel = false;
-            gridView.RowCellStyle += (s, e) =>
-            {
-                if (IsConflictedProperty(e.Column.FieldName))
-                    e.Appearance.BackColor = Color.MistyRose;
-                else if (IsDifferentFromOrginal(e.Column.FieldName, e.CellValue))
-                    e.Appearance.FontStyleDelta = FontStyle.Bold;
-            };
             btnOK = new SimpleButton { Name = "btnOK", Text = "Save" };
             btnReload = new SimpleButton { Name = "btnReload", Text = "Reload" };
             btnCancel = new SimpleButton { Name = "btnCancel", Text = "Cancel" };
