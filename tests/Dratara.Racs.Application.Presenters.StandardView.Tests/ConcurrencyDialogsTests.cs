@@ -64,6 +64,29 @@ namespace Dratara.Racs.Application.Presenters.StandardView.Tests
             Assert.Equal("Late shift", templates.GetById(template.ID).Name);
         }
 
+        [Fact]
+        public void Saving_a_port_template_deleted_meanwhile_is_an_error_and_opens_no_concurrency_dialog()
+        {
+            var services = ScreensHost.CreateServices(_database);
+            var controller = new VirtualController { Name = "Port server 2", VirtualControllerServer = new VirtualControllerServer { Name = "Server 2" } };
+            _database.Save(controller);
+            var template = new PortTemplate { Name = "Early shift", PortName = "T2", VirtualControllerID = controller.ID };
+            _database.Save(template);
+            var templates = services.GetService<IServerProxy>().GetService<IPortTemplateProxyService>();
+            OnDialog<WinFormsViews.PortTemplateEditView>(edit =>
+            {
+                templates.Delete(templates.GetById(template.ID), true, true);
+                ScreensHost.Find<TextEdit>(edit, "txtName").Text = "Gone shift";
+                ScreensHost.Find<SimpleButton>(edit, "btnOK").PerformClick();
+                ScreensHost.Find<SimpleButton>(edit, "btnCancel").PerformClick();
+            });
+
+            new PortTemplateEditViewPresenter(services, null).ShowDialog(r => { }, new EditViewParameters { Id = template.ID });
+
+            Assert.NotEmpty(ScreensHost.Errors(services));
+            Assert.Null(templates.GetById(template.ID));
+        }
+
         /// <summary>Works the modal dialog showing a TView once it is on screen.</summary>
         private static void OnDialog<TView>(Action<TView> act) where TView : Control
         {

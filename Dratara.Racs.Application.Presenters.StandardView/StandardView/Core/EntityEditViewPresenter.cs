@@ -105,9 +105,9 @@ namespace Dratara.Racs.Application.Presenters.StandardView
                 Original = GetEntity(EditedRowId) ?? modified;
                 return EditViewDialogResult.Success;
             }
-            catch (OptimisticConcurrencyException)
+            catch (OptimisticConcurrencyException e)
             {
-                return ResolveConcurrency(modified);
+                return ResolveConcurrency(modified, e);
             }
             catch (Exception e)
             {
@@ -120,18 +120,21 @@ namespace Dratara.Racs.Application.Presenters.StandardView
         /// <summary>
         /// Shows the concurrency dialog; after Reload (or an overwrite there) the dialog, which stays
         /// open, shows the object as stored now, or ends where CloseAfterOverwrite and the concurrency
-        /// dialog stored the edited object.
+        /// dialog stored the edited object. An object another operator deleted is a saving error (the
+        /// concurrency views show three stored copies).
         /// </summary>
-        private EditViewDialogResult ResolveConcurrency(TEntity modified)
+        private EditViewDialogResult ResolveConcurrency(TEntity modified, OptimisticConcurrencyException exception)
         {
             var presenter = CreateOptimisticConcurrencyViewPresenter();
-            if (presenter == null)
+            var storedBefore = GetEntity(EditedRowId);
+            if (presenter == null || storedBefore == null)
             {
+                LastException = exception;
                 return EditViewDialogResult.Error;
             }
             var result = OptimisticConcurrencyViewDialogResult.Cancel;
             presenter.ShowDialog(r => result = (OptimisticConcurrencyViewDialogResult)r,
-                new OptimisticConcurrencyViewParameters<TEntity> { Original = Original, Current = modified, Stored = GetEntity(EditedRowId) }, View);
+                new OptimisticConcurrencyViewParameters<TEntity> { Original = Original, Current = modified, Stored = storedBefore }, View);
             var stored = GetEntity(EditedRowId);
             if (result == OptimisticConcurrencyViewDialogResult.Reload && CloseAfterOverwrite
                 && (presenter as IOptimisticConcurrencyOverwritingPresenter)?.Overwritten == true)
