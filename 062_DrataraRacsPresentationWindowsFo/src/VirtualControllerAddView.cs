@@ -6,6 +6,7 @@ using DevExpress.Utils;
 using Dratara.Application.Views.StandardView.Core;
 using Dratara.Domain.Core.Entities;
 using Dratara.Infrastructure.Utils.Helpers;
+using Dratara.Infrastructure.VirtualController.Core;
 using Dratara.Presentation.Utils.Extensions;
 using Dratara.Presentation.WindowsForms.Core.ServicesCache;
 using Dratara.Presentation.WindowsForms.StandardView.Core;

@@ -28,6 +28,7 @@ using Dratara.Racs.Application.Views.StandardView;
 using Dratara.Racs.Domain.MainModule.Collections;
 using Dratara.Racs.Domain.MainModule.Entities;
 using Dratara.Infrastructure.Utils.Helpers;
+using EntityStates = Dratara.Racs.Domain.MainModule.Entities.EntityStates;
 using DialogHelper = Dratara.Presentation.Utils.Helpers.DialogHelper;
 
 namespace Dratara.Racs.Presentation.WindowsForms.Views

@@ -29,6 +29,8 @@ namespace Dratara.Racs.Application.Services.Data
 
         VirtualController GetById(int virtualControllerId);
 
+        int Insert(VirtualController entity);
+
         void Update(VirtualController orginal, VirtualController modified, bool clientWins);
 
         IList<VirtualController> GetByVirtualControllerServerId(int virtualControllerServerId);

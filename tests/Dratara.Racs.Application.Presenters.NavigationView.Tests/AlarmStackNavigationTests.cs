@@ -35,6 +35,7 @@ namespace Dratara.Racs.Application.Presenters.NavigationView.Tests
             public IList<VirtualController> GetAll() => throw new NotSupportedException();
             public IList<VirtualController> GetByCommunicationServerId(int communicationServerId) => throw new NotSupportedException();
             public VirtualController GetById(int virtualControllerId) => throw new NotSupportedException();
+            public int Insert(VirtualController entity) => throw new NotSupportedException();
             public IList<VirtualController> GetByVirtualControllerServerId(int virtualControllerServerId) => throw new NotSupportedException();
             public void Update(VirtualController orginal, VirtualController modified, bool clientWins) => throw new NotSupportedException();
         }

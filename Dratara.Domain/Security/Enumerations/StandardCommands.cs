@@ -3,7 +3,7 @@ namespace Dratara.Domain.Security.Enumerations
     /// <summary>
     /// The commands every part of the program offers (permissions are granted per object kind and command code).
     /// The generic ones have the framework's codes (the test command 1, new 3 as adding, edit 4); the others have
-    /// codes of their own, from 6200.
+    /// codes of their own, from 6200 (but ExportExcel 245: the list of virtual controllers compares it as a byte).
     /// </summary>
     public enum StandardCommands : short
     {
@@ -103,7 +103,7 @@ namespace Dratara.Domain.Security.Enumerations
 
         Export = 6244,
 
-        ExportExcel = 6245,
+        ExportExcel = 245,
 
         Grant = 6246,
 

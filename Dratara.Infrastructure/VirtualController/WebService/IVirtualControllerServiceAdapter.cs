@@ -1,3 +1,6 @@
+using System.Collections.Generic;
+using Dratara.Infrastructure.VirtualController.Core;
+
 namespace Dratara.Infrastructure.VirtualController.WebService
 {
     /// <summary>
@@ -7,5 +10,8 @@ namespace Dratara.Infrastructure.VirtualController.WebService
     {
         /// <summary>Stops the service's virtual controller of the given type.</summary>
         void StopController(VirtualControllerServiceInfo serviceInfo, int controllerType);
+
+        /// <summary>The virtual controllers the service offers to add.</summary>
+        IList<VirtualControllerData> GetVirtualControllers(VirtualControllerServiceInfo serviceInfo);
     }
 }

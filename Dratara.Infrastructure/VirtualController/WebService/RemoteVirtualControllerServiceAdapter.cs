@@ -1,4 +1,6 @@
 using System;
+using System.Collections.Generic;
+using Dratara.Infrastructure.VirtualController.Core;
 
 namespace Dratara.Infrastructure.VirtualController.WebService
 {
@@ -10,6 +12,12 @@ namespace Dratara.Infrastructure.VirtualController.WebService
     public class RemoteVirtualControllerServiceAdapter : IVirtualControllerServiceAdapter
     {
         public void StopController(VirtualControllerServiceInfo serviceInfo, int controllerType)
+        {
+            throw new InvalidOperationException(string.Format(
+                "The virtual controller service at {0}:{1} cannot be reached.", serviceInfo.Address, serviceInfo.Port));
+        }
+
+        public IList<VirtualControllerData> GetVirtualControllers(VirtualControllerServiceInfo serviceInfo)
         {
             throw new InvalidOperationException(string.Format(
                 "The virtual controller service at {0}:{1} cannot be reached.", serviceInfo.Address, serviceInfo.Port));

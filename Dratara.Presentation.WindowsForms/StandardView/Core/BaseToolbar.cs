@@ -46,6 +46,12 @@ namespace Dratara.Presentation.WindowsForms.StandardView.Core
             return AddBarButton(name, caption, 1);
         }
 
+        /// <summary>A button at its group index, under the parameter name some views give it.</summary>
+        public BarButtonItem AddBarButton(string name, string caption, int index)
+        {
+            return AddBarButton(name, caption, index, (Image)null);
+        }
+
         /// <summary>A button as above whose image source is an image or a vector image (the callers that name it so).</summary>
         public BarButtonItem AddBarButton(string name, string caption, int groupIndex, object imageSource, bool beginGroup = false, BarItemLinkAlignment barItemLinkAlignment = BarItemLinkAlignment.Default)
         {

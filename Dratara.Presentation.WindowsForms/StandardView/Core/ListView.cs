@@ -601,6 +601,12 @@ namespace Dratara.Presentation.WindowsForms.StandardView.Core
             return AddBarItemToPopUpMenu(name, caption, 1);
         }
 
+        /// <summary>A popup menu item at its group index, under the parameter name some views give it.</summary>
+        public BarButtonItem AddBarItemToPopUpMenu(string name, string caption, int index)
+        {
+            return AddBarItemToPopUpMenu(name, caption, index, null);
+        }
+
         public BarButtonItem AddBarItemWithSvgImageToPopUpMenu(string name, string caption, int groupIndex, SvgImage svgImage, bool beginGroup = false)
         {
             var item = AddBarItemToPopUpMenu(name, caption, groupIndex, null, beginGroup);

@@ -14,7 +14,6 @@ namespace Dratara.Racs.Domain.MainModule.Enumerations
         StateBackColorMode,
         StateTextColorMode,
         VirtualControllerSystem,
-        VirtualControllers,
         AutoRelock,
         ElevatorSide,
         KeypadShortcut,
@@ -24,6 +23,9 @@ namespace Dratara.Racs.Domain.MainModule.Enumerations
         AuthorizationMode,
         RelinquishTime,
         FailedAttemptsTime,
-        CardNumberExportFormat
+        CardNumberExportFormat,
+
+        /// <summary>The virtual controller systems' list under the name 051's image service gives it.</summary>
+        VirtualControllers = VirtualControllerSystem
     }
 }

@@ -1,0 +1,83 @@
+using System.Collections.Generic;
+using System.Globalization;
+using System.Linq;
+using Dratara.Application.Presenters.Core;
+using Dratara.Application.Presenters.StandardView.Core;
+using Dratara.Domain.Core.Entities;
+using Dratara.Racs.Application.Services.Data;
+using Dratara.Racs.Application.Views.StandardView;
+using Dratara.Racs.Domain.MainModule.Entities;
+using IServiceProvider = Dratara.Application.Services.Core.IServiceProvider;
+
+namespace Dratara.Racs.Application.Presenters.StandardView
+{
+    /// <summary>
+    /// The list of virtual controllers: those of one communication server (run parameters "CommunicationServerID N",
+    /// as its virtual controllers' node opens it), else the one controller of the parameters' ID, else all of them
+    /// (with their communication servers).
+    /// </summary>
+    [ViewPresenter]
+    public class VirtualControllerListViewPresenter : EntityListViewPresenter<IVirtualControllerListView, VirtualController>,
+        IVirtualControllerListViewEvents
+    {
+        private const string CommunicationServerPrefix = "CommunicationServerID ";
+
+        public VirtualControllerListViewPresenter(IServiceProvider services, string viewRunParameters)
+            : base(services, viewRunParameters)
+        {
+        }
+
+        private IVirtualControllerProxyService Controllers => GetProxyService<IVirtualControllerProxyService>();
+
+        private bool ForCommunicationServer => ViewRunParameters?.StartsWith(CommunicationServerPrefix) == true;
+
+        protected override IEnumerable<VirtualController> GetEntities()
+        {
+            if (OwnerId == 0)
+            {
+                return Controllers.GetAll();
+            }
+            if (ForCommunicationServer)
+            {
+                return Controllers.GetByCommunicationServerId(OwnerId);
+            }
+            var controller = Controllers.GetById(OwnerId);
+            return controller == null ? new VirtualController[0] : new[] { controller };
+        }
+
+        protected override VirtualController GetEntity(int id) => Controllers.GetById(id);
+
+        protected override void FillControls(VirtualController[] controllers)
+        {
+            ListView.FillProcessStateImages();
+            ListView.FillSecurityModes(controllers.Select(c => c.SecurityMode.ToString(CultureInfo.InvariantCulture)).Distinct()
+                .Select(m => new ListItem { Name = m, Value = m }).ToList());
+            ListView.FillCommunicationServers(GetProxyService<ICommunicationServerProxyService>().GetAll());
+            ListView.ShowVirtualControllerColumn();
+            if (OwnerId == 0)
+            {
+                ListView.ShowCommunicationServerColumn();
+            }
+            else
+            {
+                ListView.HideCommunicationServerColumn();
+            }
+            ListView.FillControls(controllers);
+        }
+
+        protected override void DeleteEntity(VirtualController controller) => Controllers.Delete(controller, true, false);
+
+        protected override IEditViewPresenter CreateEditViewPresenter(int id) =>
+            PresenterManager.CreatePresenterInstance<IVirtualControllerEditViewPresenter>(id.ToString(CultureInfo.InvariantCulture));
+
+        /// <summary>The controllers' configuration format is defined nowhere here, so nothing is sent.</summary>
+        public void OnSynchronizeCommand()
+        {
+        }
+
+        /// <summary>The events waiting in a virtual controller service are not reachable here (the service is not).</summary>
+        public void OnExportWaitingEventsCommand()
+        {
+        }
+    }
+}
