@@ -53,7 +53,7 @@ namespace Dratara.Racs.Application.Views.StandardView {
         /// Uses the fully qualified Schedule type, which keeps it apart from any other Schedule
         /// type visible in this namespace.
         /// </summary>
-        void FillSchedules(IList<Dratara.Racs.Domain.MainModule.Entities.Schedule> schedules);
+        void FillSchedules(IList<Dratara.Domain.Common.Entities.Schedule> schedules);
         void FillRules(IList<BasicAccessRightsRule> rules);
         void FillFunctionsListForGroup(string title, IEnumerable<string> functions);
 

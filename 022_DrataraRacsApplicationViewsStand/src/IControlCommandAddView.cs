@@ -2,7 +2,7 @@ using System.Collections.Generic;
 using Dratara.Application.Views.StandardView.Core;
 using Dratara.Racs.Domain.MainModule.Common;
 using Dratara.Racs.Domain.MainModule.Entities;
-using ScheduleCommon = Dratara.Racs.Domain.MainModule.Entities;
+using ScheduleCommon = Dratara.Domain.Common.Entities;
 using EventEntities = Dratara.Domain.EventLog.Entities;
 
 namespace Dratara.Racs.Application.Views.StandardView {

@@ -26,7 +26,7 @@ namespace Dratara.Racs.Application.Views.StandardView
         void FillControls(MainBoardInput mainBoardInput);
         void FillInputs(List<Input> inputs);
         void FillFunctions(IList<Function> functions);
-        void FillSchedules(IList<Dratara.Racs.Domain.MainModule.Entities.Schedule> schedules);
+        void FillSchedules(IList<Dratara.Domain.Common.Entities.Schedule> schedules);
         void FillPoints(IList<AccessPoint> points);
 
         /// <summary>

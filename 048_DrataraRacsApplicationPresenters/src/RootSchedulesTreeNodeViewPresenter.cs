@@ -16,7 +16,7 @@ using Dratara.Racs.Application.Services.Data;
 using Dratara.Racs.Application.Views.TreeView.Common;
 using Dratara.Racs.Domain.MainModule.Entities;
 using Dratara.Racs.Domain.MainModule.Localization;
-using Converter = System.Converter<Dratara.Racs.Domain.MainModule.Entities.Schedule, Dratara.Application.Views.TreeView.Core.TreeNodeData>;
+using Converter = System.Converter<Dratara.Domain.Common.Entities.Schedule, Dratara.Application.Views.TreeView.Core.TreeNodeData>;
 using IServiceProvider = Dratara.Application.Services.Core.IServiceProvider;
 
 namespace Dratara.Racs.Application.Presenters.TreeView.Common

@@ -1,3 +1,4 @@
+using Dratara.Domain.Common.Entities;
 namespace Dratara.Racs.Infrastructure
 {
     using Dratara.Application.Services.AuthorizationService;

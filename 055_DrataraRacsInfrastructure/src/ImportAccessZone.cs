@@ -7,6 +7,7 @@ using Dratara.Application.Commands;
 using Dratara.Application.Services.AuthorizationService;
 using Dratara.Application.Services.Core.ServerProxy;
 using Dratara.Auditing.OperatorActivityLog;
+using Dratara.Domain.Common.Entities;
 using Dratara.Domain.Core;
 using Dratara.Infrastructure.Data.Core;
 using Dratara.Infrastructure.Data.Import;

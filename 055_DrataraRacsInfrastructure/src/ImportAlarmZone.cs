@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Threading;
+using Dratara.Domain.Common.Entities;
 using Dratara.Infrastructure.Data.Core.OperatorActivityLogger;
 using Dratara.Infrastructure.Data.Import;
 using Dratara.Infrastructure.Data.Import.Import.Localization;

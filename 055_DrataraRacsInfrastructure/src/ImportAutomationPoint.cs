@@ -1,6 +1,7 @@
 using Dratara.Application.Commands;
 using Dratara.Application.Services.AuthorizationService;
 using Dratara.Application.Services.Core.ServerProxy;
+using Dratara.Domain.Common.Entities;
 using Dratara.Domain.Core;
 using Dratara.Infrastructure.Data.Core.Enums;
 using Dratara.Infrastructure.Data.Core.OperatorActivityLogger;

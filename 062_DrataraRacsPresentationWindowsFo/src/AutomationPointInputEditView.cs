@@ -7,6 +7,7 @@ using DevExpress.XtraEditors;
 using DevExpress.XtraEditors.Controls;
 using Dratara.Application.Commands;
 using Dratara.Application.Views.Core;
+using Dratara.Domain.Common.Entities;
 using Dratara.Domain.Core.Entities;
 using Dratara.Infrastructure.Data.Validation;
 using Dratara.Infrastructure.Utils.Extensions;

@@ -162,7 +162,7 @@ namespace Dratara.Racs.Presentation.WindowsForms.Views
 			}
 		}
 
-		public void FillSchedules(IList<Dratara.Racs.Domain.MainModule.Entities.Schedule> schedules)
+		public void FillSchedules(IList<Dratara.Domain.Common.Entities.Schedule> schedules)
 		{
 			accessRightsRulesGridView.FillSchedules(schedules);
 		}

@@ -4,6 +4,7 @@ using System.ComponentModel;
 using Dratara.Application.Commands;
 using Dratara.Application.Views.Core;
 using Dratara.Application.Views.StandardView.Core;
+using Dratara.Domain.Common.Entities;
 using Dratara.Domain.Common.Enumeration;
 using Dratara.Domain.Core.Entities;
 using Dratara.Infrastructure.Data.Validation;

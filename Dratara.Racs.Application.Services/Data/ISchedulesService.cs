@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using Dratara.Domain.Common.Entities;
 using Dratara.Racs.Domain.MainModule.Entities;
 using Dratara.Racs.Domain.MainModule.Snapshots;
 

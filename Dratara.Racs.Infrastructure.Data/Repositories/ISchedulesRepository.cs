@@ -1,3 +1,4 @@
+using Dratara.Domain.Common.Entities;
 using Dratara.Infrastructure.Data.Core;
 using Dratara.Racs.Domain.MainModule.Entities;
 

@@ -5,6 +5,7 @@ using System.Threading;
 using NLog;
 using Dratara.Application.Services.AuthorizationService;
 using Dratara.Application.Services.Core.ServerProxy;
+using Dratara.Domain.Common.Entities;
 using Dratara.Infrastructure.Data.Core.OperatorActivityLogger;
 using Dratara.Infrastructure.Data.Import;
 using Dratara.Infrastructure.Data.Validation;

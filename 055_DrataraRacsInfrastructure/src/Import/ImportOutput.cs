@@ -1,3 +1,4 @@
+using Dratara.Domain.Common.Entities;
 namespace Dratara.Racs.Infrastructure.Import {
     using System;
     using System.Collections.Generic;

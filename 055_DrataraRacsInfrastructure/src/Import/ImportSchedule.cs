@@ -7,6 +7,7 @@ using Dratara.Application.Commands;
 using Dratara.Application.Services.AuthorizationService;
 using Dratara.Application.Services.Core.ServerProxy;
 using Dratara.Domain;
+using Dratara.Domain.Common.Entities;
 using Dratara.Infrastructure.Data.Core.OperatorActivityLogger;
 using Dratara.Infrastructure.Data.Import;
 using Dratara.Infrastructure.Data.Import.Import.Localization;

@@ -4,6 +4,7 @@
 using System.Collections.Generic;
 using System.Linq;
 using System.Windows.Forms;
+using Dratara.Domain.Common.Entities;
 using Dratara.Domain.Communication.Entities;
 using Dratara.Racs.Domain.MainModule.Entities;
 

@@ -1,5 +1,6 @@
 using System.Collections.Generic;
 using System.Linq;
+using Dratara.Domain.Common.Entities;
 using Dratara.Domain.Core.Entities;
 using Dratara.Domain.EventLog.Entities;
 using Dratara.Presentation.WindowsForms.Common;

@@ -6,6 +6,7 @@ using System.Collections.Generic;
 using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
+using Dratara.Domain.Common.Entities;
 using Dratara.Domain.Core.Entities;
 using Dratara.Domain.EventLog.Entities;
 using Dratara.Racs.Domain.MainModule.Entities;

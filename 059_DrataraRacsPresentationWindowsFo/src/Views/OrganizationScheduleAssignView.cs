@@ -1,4 +1,5 @@
 // The plainest working form of the organization's schedule assign dialog, which no file holds.
+using Dratara.Domain.Common.Entities;
 using Dratara.Racs.Application.Views.StandardView;
 using Dratara.Racs.Domain.MainModule.Entities;
 

@@ -1,6 +1,7 @@
 using System.Collections.Generic;
 using System.Linq;
 using Dratara.Cytabex.Application.Views.StandardView.Common;
+using Dratara.Domain.Common.Entities;
 using Dratara.Domain.Common.Enumeration;
 using Dratara.Presentation.WindowsForms.Common;
 using Dratara.Racs.Domain.MainModule.Entities;

@@ -2,6 +2,7 @@ using System.Collections.Generic;
 using System.Linq;
 using Dratara.Application.Services.Core;
 using Dratara.Application.Services.Core.ServerProxy;
+using Dratara.Domain.Common.Entities;
 using Dratara.Domain.Common.Enumeration;
 using Dratara.Domain.Core.Entities;
 using Dratara.Racs.Application.Services.Data;

@@ -1,5 +1,6 @@
 using Dratara.Application.Presenters.Core;
 using Dratara.Application.Services.Core.ServerProxy;
+using Dratara.Domain.Common.Entities;
 using Dratara.Racs.Application.Presenters.StandardView.Common;
 using Dratara.Racs.Application.Services.Data;
 using Dratara.Racs.Application.Views.StandardView.Common;

@@ -4,6 +4,7 @@ using Dratara.Application.Presenters.StandardView.Core;
 using Dratara.Application.Services.Core.ServerProxy;
 using Dratara.Application.Services.ObservableManagerService;
 using Dratara.Cytabex.Application.Views.StandardView.Common;
+using Dratara.Domain.Common.Entities;
 using Dratara.Racs.Application.Presenters.StandardView.Common;
 using Dratara.Racs.Application.Services.Data;
 using Dratara.Racs.Domain.MainModule.Entities;

@@ -2,6 +2,7 @@ using System.Linq;
 using Dratara.Application.Presenters.Core;
 using Dratara.Application.Services.Core.ServerProxy;
 using Dratara.Cytabex.Application.Views.StandardView.Common;
+using Dratara.Domain.Common.Entities;
 using Dratara.Racs.Application.Services.Data;
 using Dratara.Racs.Domain.MainModule.Entities;
 using IServiceProvider = Dratara.Application.Services.Core.IServiceProvider;

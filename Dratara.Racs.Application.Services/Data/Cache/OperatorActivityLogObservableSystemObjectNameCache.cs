@@ -4,6 +4,7 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Threading.Tasks;
 using Microsoft.EntityFrameworkCore;
+using Dratara.Domain.Common.Entities;
 using Dratara.Domain.Core;
 using Dratara.Domain.Security.Entities;
 using Dratara.Racs.Domain.MainModule.Entities;
@@ -45,7 +46,8 @@ namespace Dratara.Racs.Application.Services.Data.Cache
             {
                 foreach (RacsSystemObjectCodes code in Enum.GetValues(typeof(RacsSystemObjectCodes)))
                 {
-                    var type = typeof(AccessController).Assembly.GetType(typeof(AccessController).Namespace + "." + code);
+                    var type = typeof(AccessController).Assembly.GetType(typeof(AccessController).Namespace + "." + code) ??
+                               typeof(Schedule).Assembly.GetType(typeof(Schedule).Namespace + "." + code);
                     if (type == null || !typeof(NamedEntityBase).IsAssignableFrom(type))
                         continue;
                     var names = (IEnumerable<NamedEntityBase>)typeof(OperatorActivityLogObservableSystemObjectNameCache)

@@ -1,5 +1,6 @@
 using System.Collections.Generic;
 using System.ComponentModel;
+using Dratara.Domain.Common.Entities;
 using Dratara.Racs.Domain.MainModule.Entities;
 
 namespace Dratara.Racs.Domain.MainModule.Collections

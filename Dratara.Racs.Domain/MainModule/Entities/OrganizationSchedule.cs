@@ -1,3 +1,4 @@
+using Dratara.Domain.Common.Entities;
 using Dratara.Domain.Core;
 
 namespace Dratara.Racs.Domain.MainModule.Entities

@@ -287,7 +287,7 @@ namespace Dratara.Racs.Presentation.WindowsForms.Common.Views
 			_notifyFilterRepositoryItem.DataSource = filters;
 		}
 
-		public void FillEventNotifySchedules(IList<Dratara.Racs.Domain.MainModule.Entities.Schedule> schedules)
+		public void FillEventNotifySchedules(IList<Dratara.Domain.Common.Entities.Schedule> schedules)
 		{
 			_notifyScheduleRepositoryItem.DataSource = schedules;
 		}

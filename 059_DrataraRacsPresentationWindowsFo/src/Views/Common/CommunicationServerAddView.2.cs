@@ -16,7 +16,7 @@ using Dratara.Infrastructure.Utils.Helpers;
 using Dratara.Presentation.WindowsForms.StandardView.Core;
 using Dratara.Presentation.Utils.Extensions;
 using Dratara.Racs.Application.Views.StandardView.Common;
-using Schedule = Dratara.Racs.Domain.MainModule.Entities.Schedule;
+using Schedule = Dratara.Domain.Common.Entities.Schedule;
 
 namespace Dratara.Racs.Presentation.WindowsForms.Views.Common
 {

@@ -12,7 +12,7 @@ using Dratara.Presentation.Utils.Extensions;
 using Dratara.Presentation.Utils.Helpers;
 using Dratara.Presentation.WindowsForms.StandardView.Core;
 using Dratara.Racs.Application.Views.StandardView.Common;
-using Schedule = Dratara.Racs.Domain.MainModule.Entities.Schedule;
+using Schedule = Dratara.Domain.Common.Entities.Schedule;
 
 using System;
 using System.Collections.Generic;

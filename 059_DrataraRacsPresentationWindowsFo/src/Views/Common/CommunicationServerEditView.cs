@@ -13,7 +13,7 @@ using Dratara.Racs.Application.Views.StandardView.Common;
 using System;
 using System.Collections.Generic;
 using System.Windows.Forms;
-using Schedule = Dratara.Racs.Domain.MainModule.Entities.Schedule;
+using Schedule = Dratara.Domain.Common.Entities.Schedule;
 
 namespace Dratara.Racs.Presentation.WindowsForms.Views.Common
 {

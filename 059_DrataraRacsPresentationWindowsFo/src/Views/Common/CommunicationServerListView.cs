@@ -26,7 +26,7 @@ using Dratara.Presentation.WindowsForms.Core;
 using Dratara.Presentation.WindowsForms.StandardView.Core;
 using Dratara.Racs.Application.Views.StandardView.Common;
 using OnlineStates = Dratara.Racs.Domain.MainModule.Entities.OnlineStates;
-using Schedule = Dratara.Racs.Domain.MainModule.Entities.Schedule;
+using Schedule = Dratara.Domain.Common.Entities.Schedule;
 using Dratara.Racs.Domain.MainModule.Enumerations;
 using Dratara.Racs.Presentation.WindowsForms.Common.Properties;
 using Dratara.Racs.Presentation.WindowsForms.Common.Views;

@@ -1,3 +1,4 @@
+using Dratara.Domain.Common.Entities;
 using Dratara.Domain.Core;
 using Dratara.Infrastructure.Data.Core.OperatorActivityLogger;
 using Dratara.Racs.Domain.MainModule.Entities;

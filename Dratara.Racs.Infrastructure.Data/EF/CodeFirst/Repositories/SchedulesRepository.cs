@@ -1,3 +1,4 @@
+using Dratara.Domain.Common.Entities;
 using Dratara.Racs.Domain.MainModule.Entities;
 using Dratara.Racs.Domain.MainModule.Repositories;
 using Dratara.Infrastructure.Data.EF.CodeFirst;

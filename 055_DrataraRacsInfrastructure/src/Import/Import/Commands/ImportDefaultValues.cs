@@ -4,6 +4,7 @@ using System.Linq;
 using System.Threading;
 using NLog;
 using Dratara.Application.Services.AuthorizationService;
+using Dratara.Domain.Common.Entities;
 using Dratara.Domain.Core;
 using Dratara.Infrastructure.Data.Import;
 using Dratara.Infrastructure.Data.Import.Import.Localization;

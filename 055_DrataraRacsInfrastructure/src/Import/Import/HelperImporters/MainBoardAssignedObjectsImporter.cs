@@ -1,4 +1,5 @@
 using NLog;
+using Dratara.Domain.Common.Entities;
 using Dratara.Infrastructure.Data.Import.Import.Localization;
 using Dratara.Infrastructure.Data.Validation;
 using Dratara.Infrastructure.Utils.Extensions;

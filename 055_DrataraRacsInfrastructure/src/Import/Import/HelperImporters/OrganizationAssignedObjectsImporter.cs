@@ -3,6 +3,7 @@ using System.Linq;
 using System.Collections.Generic;
 using NLog;
 using Dratara.Application.Services.Core.ServerProxy;
+using Dratara.Domain.Common.Entities;
 using Dratara.Infrastructure.Utils.Extensions;
 using Dratara.Racs.Application.Services.Data;
 using Dratara.Racs.Domain.MainModule.Dto;

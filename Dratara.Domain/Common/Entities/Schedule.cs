@@ -1,8 +1,7 @@
 using System.Collections.Generic;
-using Dratara.Domain.Common.Entities;
 using Dratara.Domain.Core;
 
-namespace Dratara.Racs.Domain.MainModule.Entities
+namespace Dratara.Domain.Common.Entities
 {
     public class Schedule : NamedEntityBase
     {
