@@ -11,6 +11,7 @@ using EditorButtonKind = DevExpress.XtraEditors.Controls.ButtonPredefines;
 
 namespace Dratara.Racs.Presentation.WindowsForms.Views
 {
+  using Infrastructure = Dratara.Infrastructure;
   public class AccessDoorEditView : Dratara.Presentation.WindowsForms.StandardView.Core.EditView,
     Dratara.Racs.Application.Views.StandardView.Common.IAccessDoorEditView,
     Dratara.Racs.Application.Views.StandardView.Common.IAccessDoorEditViewLocalizableElements,

@@ -10,6 +10,7 @@ using Dratara.Racs.Application.Views.StandardView;
 using Dratara.Racs.Domain.MainModule.Entities;
 using Dratara.Infrastructure.Data.Validation;
 using Dratara.Presentation.WindowsForms.Core.StandardView;
+using Dratara.Presentation.WindowsForms.StandardView.Core;
 
 namespace Dratara.Racs.Presentation.WindowsForms.Views
 {

@@ -1,3 +1,4 @@
+using System;
 using System.Collections.Generic;
 using Dratara.Domain.Core;
 
@@ -14,6 +15,16 @@ namespace Dratara.Domain.Common.Entities
         public int ScheduleDefault { get; set; }
 
         public byte Type { get; set; }
+
+        /// <summary>
+        /// The first day the schedule is in force (null: not limited).
+        /// </summary>
+        public DateTime? StartDate { get; set; }
+
+        /// <summary>
+        /// The last day the schedule is in force (null: not limited).
+        /// </summary>
+        public DateTime? EndDate { get; set; }
 
         /// <summary>
         /// The row's state in a list (4: changed or deleted by another user).

@@ -49,6 +49,8 @@ namespace Dratara.Racs.Application.Presenters.StandardView
                 Name = DialogView.ScheduleName,
                 Type = DialogView.ScheduleType,
                 ScheduleDefault = DialogView.ScheduleDefault,
+                StartDate = DialogView.StartDate,
+                EndDate = DialogView.EndDate,
                 Description = DialogView.Description
             };
         }

@@ -46,6 +46,8 @@ namespace Dratara.Racs.Application.Presenters.StandardView
             entity.Name = DialogView.ScheduleName;
             entity.Type = DialogView.ScheduleType;
             entity.ScheduleDefault = DialogView.ScheduleDefault;
+            entity.StartDate = DialogView.StartDate;
+            entity.EndDate = DialogView.EndDate;
             entity.Description = DialogView.Description;
         }
 

@@ -12,6 +12,7 @@ using Dratara.Application.Commands;
 using Dratara.Domain.Common;
 using Dratara.Infrastructure.Utils.Extensions;
 using Dratara.Infrastructure.Utils.Helpers;
+using Dratara.Cytabex.Application.Views.StandardView.Common;
 
 namespace Dratara.Racs.Presentation.WindowsForms.Common.Views
 {

@@ -8,6 +8,8 @@ using Dratara.Presentation.Utils.Extensions;
 using Dratara.Presentation.Utils.Helpers;
 using Dratara.Presentation.WindowsForms.StandardView.Core;
 using Dratara.Racs.Application.Views.StandardView.Common;
+using Dratara.Cytabex.Application.Views.StandardView.Common;
+using Dratara.Infrastructure.Data.Concurrency.OptimisticConcurrency;
 
 namespace Dratara.Racs.Presentation.WindowsForms.Common.Views
 {

@@ -4,6 +4,7 @@ namespace Dratara.Racs.Presentation.WindowsForms.Common.Views
     using Dratara.Presentation.Utils.Extensions;
     using Dratara.Presentation.Utils.Helpers;
     using Dratara.Racs.Application.Views.StandardView.Common;
+    using Dratara.Cytabex.Application.Views.StandardView.Common;
     using Dratara.Racs.Domain.MainModule.Collections;
     using Dratara.Racs.Presentation.Utils;
     using Dratara.Presentation.WindowsForms.StandardView.Core;

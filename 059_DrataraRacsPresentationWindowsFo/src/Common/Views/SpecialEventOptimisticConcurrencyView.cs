@@ -8,6 +8,7 @@ using Dratara.Presentation.Utils.Helpers;
 using Dratara.Presentation.WindowsForms.StandardView.Core;
 using Dratara.Racs.Application.Views.StandardView.Common;
 using Dratara.Application.Commands;
+using Dratara.Cytabex.Application.Views.StandardView.Common;
 
 namespace Dratara.Racs.Presentation.WindowsForms.Common.Views
 {

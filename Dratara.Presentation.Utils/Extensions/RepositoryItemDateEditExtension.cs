@@ -1,0 +1,16 @@
+using DevExpress.XtraEditors.Repository;
+
+namespace Dratara.Presentation.Utils.Extensions
+{
+    /// <summary>
+    /// Fluent settings of a date editor, each returning the editor.
+    /// </summary>
+    public static class RepositoryItemDateEditExtension
+    {
+        public static RepositoryItemDateEdit NullText(this RepositoryItemDateEdit item, string nullText)
+        {
+            item.NullText = nullText;
+            return item;
+        }
+    }
+}
