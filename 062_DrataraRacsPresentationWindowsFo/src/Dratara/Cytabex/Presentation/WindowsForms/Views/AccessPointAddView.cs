@@ -11,9 +11,9 @@ using Dratara.Infrastructure.Data.Validation;
 using Dratara.Presentation.Utils.Extensions;
 using Dratara.Infrastructure.Utils.Helpers;
 using Dratara.Presentation.WindowsForms.StandardView.Core;
-using Dratara.Cytabex.Application.Views.StandardView;
-using Dratara.Cytabex.Application.Views.StandardView.Common;
-using Dratara.Cytabex.Domain.MainModule.Entities;
+using Dratara.Racs.Application.Views.StandardView;
+using Dratara.Racs.Application.Views.StandardView.Common;
+using Dratara.Racs.Domain.MainModule.Entities;
 
 namespace Dratara.Cytabex.Presentation.WindowsForms.Views
 {
@@ -309,7 +309,7 @@ namespace Dratara.Cytabex.Presentation.WindowsForms.Views
       ShowErrors(validationResult, new Control[] { txtName, txtDescription, lueDefaultTaMode, spinThreadLevel, lueFailedAttemptsTime, spinMaxFailedAttempts, cmbLockoutRelinquishTime, txtLcdMessage, cmbKeypadShortcut, checkEditTwoUsers });
     }
 
-    IAccessPointAddViewEvents Cytabex.Application.Views.StandardView.Common.IAccessPointAddView.EventsHandler
+    IAccessPointAddViewEvents Racs.Application.Views.StandardView.Common.IAccessPointAddView.EventsHandler
     {
       get => EventsHandler;
       // The cast throws InvalidCastException if the handler does not implement
