@@ -134,6 +134,7 @@ namespace Dratara.Infrastructure.Directories.DirectorySchema.Metadata { }
 namespace Dratara.Infrastructure.DirectoryServices.DataAccess { }
 namespace Dratara.Infrastructure.Exceptions { }
 namespace Dratara.Infrastructure.Extensibility.UI.Helper { }
+namespace Dratara.Infrastructure.GraphicsMap.Persistance.Entities { }
 namespace Dratara.Infrastructure.Licensing.Modules { }
 namespace Dratara.Infrastructure.Synchronization { }
 namespace Dratara.Infrastructure.Utils.Extentions { }
@@ -588,6 +589,9 @@ namespace Dratara.Racs.Domain.MainModule.BusinessObjects.Network.Virtual { }
 namespace Dratara.Racs.Domain.MainModule.Commands.StandardView { }
 namespace Dratara.Racs.Domain.MainModule.Commands.StandardView.Filtering { }
 namespace Dratara.Racs.Domain.MainModule.Common { }
+namespace Dratara.Racs.Domain.MainModule.DataManager { }
+namespace Dratara.Racs.Domain.MainModule.DataQueries { }
+namespace Dratara.Racs.Domain.MainModule.DataServices { }
 namespace Dratara.Racs.Domain.MainModule.Detectors.Settings { }
 namespace Dratara.Racs.Domain.MainModule.DomainServices { }
 namespace Dratara.Racs.Domain.MainModule.Dto.Access.Settings { }

@@ -18,7 +18,7 @@ namespace Dratara.Racs.Presentation.WindowsForms.Views
     /// Assignment dialog listing access user groups in a grid, with an access level chosen above
     /// it.
     /// </summary>
-    public class OrganizationAccessUserGroupAssignView : AssignView, IOrganizationAccessUserGroupAssignView, IOrganizationAccessUserGroupAssignViewEvents
+    public partial class OrganizationAccessUserGroupAssignView : AssignView, IOrganizationAccessUserGroupAssignView, IOrganizationAccessUserGroupAssignViewEvents
     {
         #region Fields
         AccessUserGroupCollection _accessUserGroupCollection;
@@ -126,7 +126,7 @@ namespace Dratara.Racs.Presentation.WindowsForms.Views
         /// </summary>
         public override void ShowSelectedRowInfoDeletedByAnotherUser()
         {
-            (base.FocusedRow as AccessUserGroup).State = Dratara.Domain.Core.EntityState.Deleted;
+            (base.FocusedRow as AccessUserGroup).State = EntityState.Deleted;
             _accessUserGroupCollection.ResetBindings();
         }
         #endregion

@@ -46,6 +46,7 @@ namespace Dratara.Racs.Application.Services.Data
 
         IList<OrganizationKeyDepositorVirtualTerminal> GetAssignedKeyDepositor(int organizationId);
         OrganizationKeyDepositorVirtualTerminal GetKeyDepositoryById(int organizationKeyDepositorVirtualTerminalId);
+        void AssignKeyDepositorVirtualTerminal(int organizationId, OrganizationKeyDepositorVirtualTerminal organizationKeyDepositorVirtualTerminal);
         void RemoveAssignedKeyDepositorVirtualTerminal(int organizationId, int keyDepositorVirtualTerminalId);
 
         #endregion
@@ -54,6 +55,7 @@ namespace Dratara.Racs.Application.Services.Data
 
         IList<OrganizationVisitZone> GetAssignedVisitZones(int organizationId);
         OrganizationVisitZone GetVisitZoneById(int organizationVisitZoneId);
+        void AssignVisitZone(int organizationId, OrganizationVisitZone organizationVisitZone);
         void RemoveAssignedVisitZone(int organizationId, int visitZoneId);
 
         #endregion
@@ -86,6 +88,7 @@ namespace Dratara.Racs.Application.Services.Data
 
         IList<OrganizationCctvDevice> GetCctvDevices(int organizationId);
         OrganizationCctvDevice GetOrganizationCctvDeviceById(int organizationCctvDeviceId);
+        void AssignCctvDevice(int organizationId, OrganizationCctvDevice organizationCctvDevice);
         void RemoveAssignedCctvDevice(int organizationId, int cctvDeviceId);
 
         #endregion
@@ -108,6 +111,7 @@ namespace Dratara.Racs.Application.Services.Data
 
         IList<OrganizationCredentialAuthenticationFactor> GetCredentialAuthenticationFactors(int organizationId);
         OrganizationCredentialAuthenticationFactor GetOrganizationCredentialAuthenticationFactorById(int organizationCredentialAuthenticationFactorId);
+        void AssignCredentialAuthenticationFactor(int organizationId, OrganizationCredentialAuthenticationFactor organizationCredentialAuthenticationFactor);
         void RemoveAssignedCredentialAuthenticationFactor(int organizationId, int credentialAuthenticationFactorId);
 
         #endregion
@@ -126,6 +130,7 @@ namespace Dratara.Racs.Application.Services.Data
 
         IList<OrganizationAccessDoor> GetDoors(int organizationId);
         OrganizationAccessDoor GetOrganizationDoorById(int organizationAccessDoorId);
+        void AssignDoor(int organizationId, OrganizationAccessDoor organizationAccessDoor);
         void RemoveAssignedDoor(int organizationId, int doorId);
 
         #endregion
@@ -134,6 +139,7 @@ namespace Dratara.Racs.Application.Services.Data
 
         IList<OrganizationFingerprintDevice> GetFingerprintDevices(int organizationId);
         OrganizationFingerprintDevice GetOrganizationFingerprintDeviceById(int organizationFingerprintDeviceId);
+        void AssignFingerprintDevice(int organizationId, OrganizationFingerprintDevice organizationFingerprintDevice);
         void RemoveAssignedFingerprintDevice(int organizationId, int fingerprintDeviceId);
 
         #endregion
@@ -267,6 +273,8 @@ namespace Dratara.Racs.Application.Services.Data
         IList<OrganizationAttendanceZone> GetAttendanceZones(int organizationId);
 
         OrganizationAttendanceZone GetOrganizationAttendanceZoneById(int organizationAttendanceZoneId);
+
+        void AssignAttendanceZone(int organizationId, OrganizationAttendanceZone organizationAttendanceZone);
 
         void RemoveAssignedAttendanceZone(int organizationId, int organizationAttendanceZoneId);
 

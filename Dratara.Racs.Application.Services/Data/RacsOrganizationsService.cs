@@ -115,6 +115,11 @@ namespace Dratara.Racs.Application.Services.Data
             return _repository.GetAssignment<OrganizationKeyDepositorVirtualTerminal>(organizationKeyDepositorVirtualTerminalId);
         }
 
+        public void AssignKeyDepositorVirtualTerminal(int organizationId, OrganizationKeyDepositorVirtualTerminal organizationKeyDepositorVirtualTerminal)
+        {
+            _repository.Assign(organizationKeyDepositorVirtualTerminal);
+        }
+
         public void RemoveAssignedKeyDepositorVirtualTerminal(int organizationId, int keyDepositorVirtualTerminalId)
         {
             _repository.RemoveAssignment<OrganizationKeyDepositorVirtualTerminal>(organizationId, keyDepositorVirtualTerminalId);
@@ -128,6 +133,11 @@ namespace Dratara.Racs.Application.Services.Data
         public OrganizationVisitZone GetVisitZoneById(int organizationVisitZoneId)
         {
             return _repository.GetAssignment<OrganizationVisitZone>(organizationVisitZoneId);
+        }
+
+        public void AssignVisitZone(int organizationId, OrganizationVisitZone organizationVisitZone)
+        {
+            _repository.Assign(organizationVisitZone);
         }
 
         public void RemoveAssignedVisitZone(int organizationId, int visitZoneId)
@@ -190,6 +200,11 @@ namespace Dratara.Racs.Application.Services.Data
             return _repository.GetAssignment<OrganizationCctvDevice>(organizationCctvDeviceId);
         }
 
+        public void AssignCctvDevice(int organizationId, OrganizationCctvDevice organizationCctvDevice)
+        {
+            _repository.Assign(organizationCctvDevice);
+        }
+
         public void RemoveAssignedCctvDevice(int organizationId, int cctvDeviceId)
         {
             _repository.RemoveAssignment<OrganizationCctvDevice>(organizationId, cctvDeviceId);
@@ -223,6 +238,11 @@ namespace Dratara.Racs.Application.Services.Data
         public OrganizationCredentialAuthenticationFactor GetOrganizationCredentialAuthenticationFactorById(int organizationCredentialAuthenticationFactorId)
         {
             return _repository.GetAssignment<OrganizationCredentialAuthenticationFactor>(organizationCredentialAuthenticationFactorId);
+        }
+
+        public void AssignCredentialAuthenticationFactor(int organizationId, OrganizationCredentialAuthenticationFactor organizationCredentialAuthenticationFactor)
+        {
+            _repository.Assign(organizationCredentialAuthenticationFactor);
         }
 
         public void RemoveAssignedCredentialAuthenticationFactor(int organizationId, int credentialAuthenticationFactorId)
@@ -265,6 +285,11 @@ namespace Dratara.Racs.Application.Services.Data
             return _repository.GetAssignment<OrganizationAccessDoor>(organizationAccessDoorId);
         }
 
+        public void AssignDoor(int organizationId, OrganizationAccessDoor organizationAccessDoor)
+        {
+            _repository.Assign(organizationAccessDoor);
+        }
+
         public void RemoveAssignedDoor(int organizationId, int doorId)
         {
             _repository.RemoveAssignment<OrganizationAccessDoor>(organizationId, doorId);
@@ -278,6 +303,11 @@ namespace Dratara.Racs.Application.Services.Data
         public OrganizationFingerprintDevice GetOrganizationFingerprintDeviceById(int organizationFingerprintDeviceId)
         {
             return _repository.GetAssignment<OrganizationFingerprintDevice>(organizationFingerprintDeviceId);
+        }
+
+        public void AssignFingerprintDevice(int organizationId, OrganizationFingerprintDevice organizationFingerprintDevice)
+        {
+            _repository.Assign(organizationFingerprintDevice);
         }
 
         public void RemoveAssignedFingerprintDevice(int organizationId, int fingerprintDeviceId)
@@ -504,6 +534,11 @@ namespace Dratara.Racs.Application.Services.Data
         public OrganizationAttendanceZone GetOrganizationAttendanceZoneById(int organizationAttendanceZoneId)
         {
             return _repository.GetAssignment<OrganizationAttendanceZone>(organizationAttendanceZoneId);
+        }
+
+        public void AssignAttendanceZone(int organizationId, OrganizationAttendanceZone organizationAttendanceZone)
+        {
+            _repository.Assign(organizationAttendanceZone);
         }
 
         public void RemoveAssignedAttendanceZone(int organizationId, int organizationAttendanceZoneId)

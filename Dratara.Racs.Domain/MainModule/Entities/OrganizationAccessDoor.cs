@@ -4,6 +4,10 @@ namespace Dratara.Racs.Domain.MainModule.Entities
 {
     public class OrganizationAccessDoor : EntityBase
     {
+        public int AccessLevel { get; set; }
+
+        public int GrantedBy { get; set; }
+
         public AccessDoor AccessDoor { get; set; }
 
         public int AccessDoorID { get; set; }

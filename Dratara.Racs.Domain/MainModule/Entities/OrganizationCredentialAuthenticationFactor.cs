@@ -4,6 +4,10 @@ namespace Dratara.Racs.Domain.MainModule.Entities
 {
     public class OrganizationCredentialAuthenticationFactor : EntityBase
     {
+        public int AccessLevel { get; set; }
+
+        public int GrantedBy { get; set; }
+
         public CredentialAuthenticationFactor CredentialAuthenticationFactor { get; set; }
 
         public int CredentialAuthenticationFactorID { get; set; }

@@ -5,6 +5,10 @@ namespace Dratara.Racs.Domain.MainModule.Entities
 {
     public class OrganizationFingerprintDevice : EntityBase
     {
+        public int AccessLevel { get; set; }
+
+        public int GrantedBy { get; set; }
+
         public FingerprintDevice FingerprintDevice { get; set; }
 
         public int FingerprintDeviceID { get; set; }

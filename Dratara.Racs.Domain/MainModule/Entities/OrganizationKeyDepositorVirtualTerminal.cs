@@ -4,6 +4,10 @@ namespace Dratara.Racs.Domain.MainModule.Entities
 {
     public class OrganizationKeyDepositorVirtualTerminal : EntityBase
     {
+        public int AccessLevel { get; set; }
+
+        public int GrantedBy { get; set; }
+
         public KeyDepositorVirtualTerminal KeyDepositorVirtualTerminal { get; set; }
 
         public int KeyDepositorVirtualTerminalID { get; set; }

@@ -1,0 +1,49 @@
+using System.Collections.Generic;
+using System.Linq;
+using Dratara.Application.Presenters.Core;
+using Dratara.Racs.Application.Services.Data;
+using Dratara.Racs.Application.Views.StandardView;
+using Dratara.Racs.Domain.MainModule.Entities;
+using IServiceProvider = Dratara.Application.Services.Core.IServiceProvider;
+
+namespace Dratara.Racs.Application.Presenters.StandardView
+{
+    /// <summary>The dialog that assigns key depositor terminals to the organization AssignViewParameters.Id, with the access level chosen.</summary>
+    [ViewPresenter]
+    public class OrganizationKeyDepositorVirtualTerminalAssignViewPresenter : EntityAssignViewPresenter<IOrganizationKeyDepositorVirtualTerminalAssignView, KeyDepositorVirtualTerminal>,
+        IOrganizationKeyDepositorVirtualTerminalAssignViewPresenter, IOrganizationKeyDepositorVirtualTerminalAssignViewEvents
+    {
+        public OrganizationKeyDepositorVirtualTerminalAssignViewPresenter(IServiceProvider services, string viewRunParameters)
+            : base(services, viewRunParameters)
+        {
+        }
+
+        private IRacsOrganizationsService Organizations
+        {
+            get { return GetProxyService<IRacsOrganizationsService>(); }
+        }
+
+        protected override IEnumerable<KeyDepositorVirtualTerminal> GetAssignable(int organizationId)
+        {
+            var assigned = new HashSet<int>(Organizations.GetAssignedKeyDepositor(organizationId).Select(a => a.KeyDepositorVirtualTerminalID));
+            return GetProxyService<IKeyDepositorVirtualTerminalProxyService>().GetAllListItems().Where(e => !assigned.Contains(e.ID));
+        }
+
+        protected override void FillControls(KeyDepositorVirtualTerminal[] available)
+        {
+            DialogView.FillAccessLevels(OrganizationAccessLevels.GetListItems());
+            DialogView.FillControls(available);
+        }
+
+        protected override void Assign(int organizationId, int[] ids)
+        {
+            foreach (var id in ids)
+            {
+                Organizations.AssignKeyDepositorVirtualTerminal(organizationId, new OrganizationKeyDepositorVirtualTerminal
+                {
+                    OrganizationID = organizationId, KeyDepositorVirtualTerminalID = id, AccessLevel = DialogView.AccessLevel, GrantedBy = CurrentOperator?.ID ?? 0
+                });
+            }
+        }
+    }
+}

@@ -1,0 +1,61 @@
+using System.Linq;
+using DevExpress.XtraEditors;
+using Dratara.Application.Presenters.Core;
+using Dratara.Application.Presenters.StandardView.Core;
+using Dratara.Domain.Security.Entities;
+using Dratara.Racs.Application.Services.Data;
+using Dratara.Racs.Domain.MainModule.Entities;
+using Dratara.Racs.Infrastructure.Data.Tests;
+using Xunit;
+
+namespace Dratara.Racs.Application.Presenters.StandardView.Tests
+{
+    /// <summary>The organization's assign dialogs as its tree opens them: through the presenter manager and the view loader.</summary>
+    public class OrganizationDialogsTests : RegisteredScreensTests
+    {
+        public OrganizationDialogsTests(MigratedDatabase database) : base(database)
+        {
+        }
+
+        private IRacsOrganizationsService Organizations => ServerProxy.GetService<IRacsOrganizationsService>();
+
+        private object AssignAll<TPresenter>(int organizationId, int accessLevelIndex) where TPresenter : class, IAssignViewPresenter
+        {
+            object result = null;
+            OnDialog(dialog =>
+            {
+                Find<ImageComboBoxEdit>(dialog, "cmbAccessLevel").SelectedIndex = accessLevelIndex;
+                Click(dialog, "btnSelectAll");
+                Click(dialog, "btnOK");
+            });
+            Services.GetService<IViewPresenterManager>().CreatePresenterInstance<TPresenter>(organizationId.ToString())
+                .ShowDialog(r => result = r, new AssignViewParameters { Id = organizationId }, null);
+            return result;
+        }
+
+        [Fact]
+        public void An_organization_is_given_the_visit_zones_chosen_at_the_access_level_chosen()
+        {
+            var organization = Organization.CreateNew("Tenant", "West wing");
+            var zone = new VisitZone { Name = "Reception" };
+            Database.Save(organization, zone);
+
+            Assert.Equal(AssignViewDialogResult.Success, AssignAll<IOrganizationVisitZoneAssignViewPresenter>(organization.ID, 1));
+
+            var assigned = Organizations.GetAssignedVisitZones(organization.ID).Single(a => a.VisitZoneID == zone.ID);
+            Assert.Equal(AccessLevel.ReadAndWriteObjectsAssignedToOrganization, assigned.AccessLevel);
+        }
+
+        [Fact]
+        public void An_organization_is_given_the_user_groups_chosen_in_its_group_dialog()
+        {
+            var organization = Organization.CreateNew("Caterer", "Kitchen");
+            var group = new AccessUserGroup { Name = "Cooks" };
+            Database.Save(organization, group);
+
+            Assert.Equal(AssignViewDialogResult.Success, AssignAll<IOrganizationAccessUserGroupAssignViewPresenter>(organization.ID, 0));
+
+            Assert.Contains(Organizations.GetUserGroups(organization.ID), a => a.AccessUserGroupID == group.ID);
+        }
+    }
+}
