@@ -41,6 +41,10 @@ namespace Dratara.Racs.Application.Services.Data
 
         void RemoveAssignToPersons(int returnCtrlZoneId, int[] ids);
 
+        int Insert(AssetReturnControlZone entity);
+
         void RemoveAssignToPoints(int zoneId, int[] ids);
+
+        void Update(AssetReturnControlZone orginal, AssetReturnControlZone modified, bool clientWins);
     }
 }

@@ -28,6 +28,10 @@ namespace Dratara.Racs.Application.Services.Data
 
         IList<AccessPoint> GetPoints(int globalAccessZoneId, GlobalAccessZonePointType pointType);
 
+        int Insert(GlobalAccessZone entity);
+
         void RemoveAssignToPoint(int globalAccessZoneId, int[] accessPointIds, GlobalAccessZonePointType pointType);
+
+        void Update(GlobalAccessZone orginal, GlobalAccessZone modified, bool clientWins);
     }
 }

@@ -71,5 +71,26 @@ namespace Dratara.Racs.Application.Presenters.StandardView.Tests
             Assert.Equal(1, rows);
             Assert.True(closed);
         }
+
+        [Fact]
+        public void A_global_access_zone_added_in_its_dialog_is_stored_under_its_server_with_its_passback_settings()
+        {
+            var reset = new Schedule { Name = "Midnight" };
+            Database.Save(reset);
+            OnDialog(dialog =>
+            {
+                Find<TextBox>(dialog, "Name").Text = "Campus";
+                Find<TextBox>(dialog, "PassbackTimeout").Text = "30";
+                var schedules = Find<ComboBox>(dialog, "PassbackResetSchedule");
+                schedules.SelectedIndex = schedules.Items.Cast<object>().ToList().FindIndex(i => i.ToString() == "Midnight");
+                Click(dialog, "btnOK");
+            });
+            var add = Services.GetService<IViewPresenterManager>().CreatePresenterInstance<IGlobalAccessZoneAddViewPresenter>(null);
+
+            add.ShowDialog(r => { }, new AddViewParameters { Id = 3 });
+
+            var zone = ServerProxy.GetService<IGlobalAccessZoneProxyService>().GetById(add.AddedRowId);
+            Assert.Equal(new object[] { "Campus", 3, 30, reset.ID }, new object[] { zone.Name, zone.CommunicationServerID, zone.PassbackTimeout, zone.PassbackResetScheduleID });
+        }
     }
 }
