@@ -78,5 +78,24 @@ namespace Dratara.Racs.Application.Presenters.StandardView.Tests
             Assert.Equal("Mail", stored.ActionName);
             Assert.Equal("desk", stored.Parameters.Single(p => p.Name == "To").Value);
         }
+
+        [Fact]
+        public void An_event_log_filter_added_in_its_dialog_is_stored_with_the_users_checked()
+        {
+            var group = new Dratara.Racs.Domain.MainModule.Entities.AccessUserGroup { Name = "Night shift" };
+            Database.Save(group);
+            OnDialog(dialog =>
+            {
+                Find<TextBox>(dialog, "Name").Text = "Night entries";
+                var groups = Find<CheckedListBox>(dialog, "Groups");
+                groups.SetItemChecked(groups.Items.Cast<object>().ToList().FindIndex(i => i.ToString() == "Night shift"), true);
+                Click(dialog, "btnOK");
+            });
+
+            Services.GetService<IViewPresenterManager>().CreatePresenterInstance<Common.IEventLogFilterAddViewPresenter>().ShowDialog(r => { }, new AddViewParameters());
+
+            var filter = ServerProxy.GetService<IEventLogProxyService>().GetAllFilters().Single(f => f.Name == "Night entries");
+            Assert.Equal(new[] { group.ID.ToString(), ((short)Dratara.Domain.Core.RacsSystemObjectCodes.Group).ToString() }, new[] { filter.Groups, filter.Users });
+        }
     }
 }
