@@ -118,5 +118,25 @@ namespace Dratara.Racs.Application.Presenters.StandardView.Tests
             Assert.Contains("Eve Stone", listed);
             Assert.DoesNotContain("Finn Moss", listed);
         }
+
+        [Fact]
+        public void An_assets_allowed_users_are_the_persons_it_is_assigned_to()
+        {
+            var asset = new AccessUserAsset { Name = "Van 3" };
+            var driver = new AccessUserPerson { Name = "Gil Ray" };
+            var clerk = new AccessUserPerson { Name = "Hal Burr" };
+            _database.Save(asset, driver, clerk);
+            Service<IAccessUserAssetProxyService>().AssignToPersons(asset.ID, new[] { driver.ID });
+            string[] listed = null;
+
+            Assert.True(ScreensHost.RunDialog(() => _services.GetService<IViewPresenterManager>().CreatePresenterInstance<IAccessUserAssetAllowedUsersViewPresenter>()
+                .ShowDialog(r => { }, new AccessUserAssetAllowedUsersViewParameters((short)RacsSystemObjectCodes.AccessUserAsset, asset.ID), null), dialog =>
+            {
+                listed = ScreensHost.Column(dialog, "User Name");
+                dialog.Close();
+            }));
+
+            Assert.Equal(new[] { "Gil Ray" }, listed);
+        }
     }
 }
