@@ -25,7 +25,7 @@ namespace Dratara.Racs.Presentation.WindowsForms.Views
     /// Grid of the access points assigned to an organization. Each row has a name and an editable
     /// access level.
     /// </summary>
-    public class OrganizationAccessPointAssignedListView : AssignedListView, IOrganizationAccessPointAssignedListView
+    public partial class OrganizationAccessPointAssignedListView : AssignedListView, IOrganizationAccessPointAssignedListView
     {
         private OrganizationAccessPointCollection _organizationAccessPointCollection;
         private RepositoryItemImageComboBox _accessLevelRepositoryItem;

@@ -25,7 +25,7 @@ namespace Dratara.Racs.Presentation.WindowsForms.Views
     /// Grid of the alarm zones assigned to an organization. Each row has a name and an editable
     /// access level.
     /// </summary>
-    public class OrganizationAlarmZoneAssignedListView : AssignedListView, IOrganizationAlarmZoneAssignedListView
+    public partial class OrganizationAlarmZoneAssignedListView : AssignedListView, IOrganizationAlarmZoneAssignedListView
     {
         private OrganizationAlarmZoneCollection _organizationAlarmZoneCollection;
         private RepositoryItemImageComboBox _accessLevelRepositoryItem;
