@@ -4,6 +4,7 @@ using System.Linq;
 using System.Windows.Forms;
 
 using Dratara.Presentation.WindowsForms.StandardView.Core;
+using Dratara.Presentation.WindowsForms.Core;
 using Dratara.Application.Views.StandardView;
 using Dratara.Application.Commands;
 using DevExpress.XtraGrid.Views.Base;

@@ -117,6 +117,23 @@ namespace Dratara.Racs.Application.Presenters.StandardView.Tests
         }
 
         [Fact]
+        public void The_asset_return_control_zones_document_shows_the_persons_of_the_focused_zone_in_its_persons_tab()
+        {
+            var server = Add(new CommunicationServer { Name = "Yard server" });
+            var zone = Add(new AssetReturnControlZone { Name = "Yard", CommunicationServerID = server.ID });
+            var porter = Add(new AccessUserPerson { Name = "Ida Lane" });
+            ServerProxy.GetService<IAssetReturnControlZoneProxyService>().AssignToPersons(zone.ID, new[] { porter.ID });
+
+            var presenter = Manager.CreatePresenterInstance<IAssetReturnControlZoneMasterDetailsViewPresenter>("SK_" + server.ID);
+            presenter.ShowView(ShowMode.Document, new MasterDetailsViewParameters { ParametersType = MasterDetailsViewParametersType.Detail, Id = server.ID });
+
+            var view = (Control)presenter.View;
+            var persons = ScreensHost.Find<Presentation.WindowsForms.Views.AssetReturnControlZoneAccessUserPersonAssignedListView>(view);
+            Assert.Equal(new[] { "Ida Lane" }, ScreensHost.Column(persons, "Name"));
+            view.FindForm().Close();
+        }
+
+        [Fact]
         public void An_asset_return_control_zone_takes_the_access_points_picked_in_its_assign_dialog()
         {
             var server = Add(new CommunicationServer { Name = "Return server" });

@@ -1,3 +1,4 @@
+using System.Collections.Generic;
 using Dratara.Application.Presenters.Core;
 using Dratara.Application.Presenters.StandardView.Core;
 using Dratara.Racs.Application.Views.StandardView;
@@ -5,9 +6,9 @@ using IServiceProvider = Dratara.Application.Services.Core.IServiceProvider;
 
 namespace Dratara.Racs.Application.Presenters.StandardView
 {
-    /// <summary>The asset return control zones document: their list and the details of the focused one.</summary>
+    /// <summary>The asset return control zones document: their list, the details of the focused one and its assets, persons and points.</summary>
     [ViewPresenter]
-    public class AssetReturnControlZoneMasterDetailsViewPresenter : MasterDetailsViewPresenter<IAssetReturnControlZoneMasterDetailsView>,
+    public class AssetReturnControlZoneMasterDetailsViewPresenter : EntityMasterDetailsViewPresenter<IAssetReturnControlZoneMasterDetailsView>,
         IAssetReturnControlZoneMasterDetailsViewPresenter, IAssetReturnControlZoneMasterDetailsViewEvents
     {
         public AssetReturnControlZoneMasterDetailsViewPresenter(IServiceProvider services, string viewRunParameters)
@@ -25,8 +26,11 @@ namespace Dratara.Racs.Application.Presenters.StandardView
             return new AssetReturnControlZoneDetailsViewPresenter(Services, ViewRunParameters);
         }
 
-        public void OnTestCommand()
+        protected override IEnumerable<IBaseViewPresenter> CreateTabPresenters()
         {
+            yield return new AssetReturnControlZoneAccessUserAssetAssignedListViewPresenter(Services, null);
+            yield return new AssetReturnControlZoneAccessUserPersonAssignedListViewPresenter(Services, null);
+            yield return new AssetReturnControlZoneAccessPointAssignedListViewPresenter(Services, null);
         }
     }
 }
