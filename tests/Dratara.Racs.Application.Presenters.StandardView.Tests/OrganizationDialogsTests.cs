@@ -57,5 +57,25 @@ namespace Dratara.Racs.Application.Presenters.StandardView.Tests
 
             Assert.Contains(Organizations.GetUserGroups(organization.ID), a => a.AccessUserGroupID == group.ID);
         }
+
+        [Fact]
+        public void The_organizations_document_shows_the_cctv_devices_assigned_to_the_focused_organization_in_its_tab()
+        {
+            var organization = Organization.CreateNew("Guard service", "Gatehouse");
+            var camera = new Dratara.Infrastructure.Cctv.Persistance.CctvDevice { Name = "Gate camera" };
+            Database.Save(organization, camera);
+            Organizations.AssignCctvDevice(organization.ID, new OrganizationCctvDevice { OrganizationID = organization.ID, CctvDeviceID = camera.ID });
+
+            var presenter = Services.GetService<IViewPresenterManager>().CreatePresenterInstance<IOrganizationMasterDetailsViewPresenter>(null);
+            presenter.ShowView(ShowMode.Document, new MasterDetailsViewParameters { ParametersType = MasterDetailsViewParametersType.ReadOnly });
+
+            var view = (System.Windows.Forms.Control)presenter.View;
+            var list = ScreensHost.Find<DevExpress.XtraGrid.GridControl>(ScreensHost.Find<Presentation.WindowsForms.Views.OrganizationListView>(view)).Controls.OfType<System.Windows.Forms.DataGridView>().Single();
+            list.CurrentCell = list.Rows.Cast<System.Windows.Forms.DataGridViewRow>().Single(r => r.Cells.Cast<System.Windows.Forms.DataGridViewCell>().Any(c => Equals(c.FormattedValue, "Guard service"))).Cells[0];
+            ScreensHost.Pump();
+            var cameras = ScreensHost.Find<Presentation.WindowsForms.Views.OrganizationCctvDeviceAssignedListView>(view);
+            Assert.Equal(new[] { camera.ID.ToString() }, ScreensHost.Column(cameras, "ID"));
+            view.FindForm().Close();
+        }
     }
 }

@@ -33,8 +33,9 @@ namespace Dratara.Racs.Application.Presenters.StandardView
 
         protected override void FillControls(OrganizationCommunicationServer[] assigned)
         {
-            AssignedListView.FillAccessLevels(OrganizationAccessLevels.GetListItems());
+            // The rows first: the view makes its level column when it gets its first rows (if not loaded yet).
             AssignedListView.FillControls(assigned);
+            AssignedListView.FillAccessLevels(OrganizationAccessLevels.GetListItems());
         }
 
         protected override int GetObjectId(OrganizationCommunicationServer assigned)

@@ -1,3 +1,4 @@
+using System.Collections.Generic;
 using Dratara.Application.Presenters.Core;
 using Dratara.Application.Presenters.StandardView.Core;
 using Dratara.Racs.Application.Views.StandardView;
@@ -5,9 +6,12 @@ using IServiceProvider = Dratara.Application.Services.Core.IServiceProvider;
 
 namespace Dratara.Racs.Application.Presenters.StandardView
 {
-    /// <summary>The organizations document: their list and the details of the focused one.</summary>
+    /// <summary>
+    /// The organizations document: their list, the details of the focused one and, in its tabs, the objects assigned
+    /// to it (those whose list presenters the application gives help for).
+    /// </summary>
     [ViewPresenter]
-    public class OrganizationMasterDetailsViewPresenter : MasterDetailsViewPresenter<IOrganizationMasterDetailsView>, IOrganizationMasterDetailsViewPresenter,
+    public class OrganizationMasterDetailsViewPresenter : EntityMasterDetailsViewPresenter<IOrganizationMasterDetailsView>, IOrganizationMasterDetailsViewPresenter,
         IOrganizationMasterDetailsViewEvents
     {
         public OrganizationMasterDetailsViewPresenter(IServiceProvider services, string viewRunParameters)
@@ -25,8 +29,22 @@ namespace Dratara.Racs.Application.Presenters.StandardView
             return new OrganizationDetailsViewPresenter(Services, ViewRunParameters);
         }
 
-        public void OnTestCommand()
+        protected override IEnumerable<IBaseViewPresenter> CreateTabPresenters()
         {
+            yield return new OrganizationAccessUserPersonAssignedListViewPresenter(Services, null);
+            yield return new OrganizationAccessUserAssetAssignedListViewPresenter(Services, null);
+            yield return new OrganizationAccessUserGroupAssignedListViewPresenter(Services, null);
+            yield return new OrganizationAccessCredentialAssignedListViewPresenter(Services, null);
+            yield return new OrganizationAccessRightsAssignedListViewPresenter(Services, null);
+            yield return new OrganizationCalendarAssignedListViewPresenter(Services, null);
+            yield return new OrganizationScheduleAssignedListViewPresenter(Services, null);
+            yield return new OrganizationAccessControllerAssignedListViewPresenter(Services, null);
+            yield return new OrganizationNetworkAssignedListViewPresenter(Services, null);
+            yield return new OrganizationCommunicationServerAssignedListViewPresenter(Services, null);
+            yield return new OrganizationCctvDeviceAssignedListViewPresenter(Services, null);
+            yield return new OrganizationFingerprintDeviceAssignedListViewPresenter(Services, null);
+            yield return new OrganizationAttendanceZoneAssignedListViewPresenter(Services, null);
+            yield return new OrganizationObjectMapAssignedListViewPresenter(Services, null);
         }
     }
 }

@@ -38,9 +38,10 @@ namespace Dratara.Racs.Application.Presenters.StandardView
 
         protected override void FillControls(OrganizationAccessUserAsset[] items)
         {
+            // The rows first: the view makes its group and level columns when it gets its first rows (if not loaded yet).
+            AssignedListView.FillControls(items);
             AssignedListView.FillGroups(Services.GetService<IServerProxy>().GetService<IAccessUserGroupProxyService>().GetAllListItems());
             AssignedListView.FillAccessLevels(OrganizationAccessLevels.GetListItems());
-            AssignedListView.FillControls(items);
         }
 
         protected override void Remove(int masterId, int id)
