@@ -52,6 +52,14 @@ namespace Dratara.Presentation.Utils.Helpers
             return column;
         }
 
+        /// <summary>A visible column of the field, placed after the grid's columns, whose cells show the editor of its type.</summary>
+        public static GridColumn CreateColumn(string fieldName, GridColumnType columnType)
+        {
+            var column = CreateColumn(fieldName);
+            column.VisibleIndex = int.MaxValue;
+            return column;
+        }
+
         /// <summary>A column as above whose zero values show as empty when observeNullables is Zero.</summary>
         public static GridColumn CreateColumn(string fieldName, int order, bool isSortColumn, ObserveNullables observeNullables)
         {

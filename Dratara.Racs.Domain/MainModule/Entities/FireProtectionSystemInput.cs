@@ -2,7 +2,7 @@ using Dratara.Domain.Core;
 
 namespace Dratara.Racs.Domain.MainModule.Entities
 {
-    public class FireProtectionSystemInput : NamedEntityBase
+    public class FireProtectionSystemInput : NamedEntityBase, IFireProtectionSystemObjectListViewModel
     {
         /// <summary>
         /// The zone of the fire protection system the input is in; none while unassigned.

@@ -2,7 +2,7 @@ using Dratara.Domain.Core;
 
 namespace Dratara.Racs.Domain.MainModule.Entities
 {
-    public class FireProtectionSystemOutput : NamedEntityBase
+    public class FireProtectionSystemOutput : NamedEntityBase, IFireProtectionSystemObjectListViewModel
     {
 
         public string FpsObjectID { get; set; }

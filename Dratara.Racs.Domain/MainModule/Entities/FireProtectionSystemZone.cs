@@ -3,7 +3,7 @@ using Dratara.Domain.Core;
 
 namespace Dratara.Racs.Domain.MainModule.Entities
 {
-    public class FireProtectionSystemZone : NamedEntityBase
+    public class FireProtectionSystemZone : NamedEntityBase, IFireProtectionSystemObjectListViewModel
     {
 
         public string FpsObjectID { get; set; }

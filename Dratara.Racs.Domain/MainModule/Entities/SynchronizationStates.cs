@@ -10,5 +10,7 @@ namespace Dratara.Racs.Domain.MainModule.Entities
         public const byte Synchronized = SynchronizationState.Synchronized;
 
         public const byte SynchronisationError = SynchronizationState.Missing;
+
+        public const byte DeviceObjectNotExistOnPhysicalSide = SynchronizationState.NotExistOnPhysicalSide;
     }
 }

@@ -1,0 +1,56 @@
+using DevExpress.XtraGrid;
+using DevExpress.XtraGrid.Views.Grid;
+using Dratara.Application.Presenters.Core;
+using Dratara.Application.Presenters.StandardView.Core;
+using Dratara.Racs.Application.Services.Data;
+using Dratara.Racs.Domain.MainModule.Entities;
+using Dratara.Racs.Infrastructure.Data.Tests;
+using Xunit;
+
+namespace Dratara.Racs.Application.Presenters.StandardView.Tests
+{
+    /// <summary>
+    /// The alarm system terminal's dialogs, opened through the presenter manager and the program's view loader.
+    /// </summary>
+    public class AlarmSystemDialogsTests : RegisteredScreensTests
+    {
+        public AlarmSystemDialogsTests(MigratedDatabase database) : base(database)
+        {
+        }
+
+        [Fact]
+        public void A_terminal_zone_linked_to_an_alarm_zone_in_the_zones_dialog_is_stored()
+        {
+            var terminal = new IntegraVirtualTerminal
+            {
+                Name = "Integra",
+                VirtualController = new VirtualController { Name = "Integra controller", VirtualControllerServer = new Dratara.Domain.Common.Entities.VirtualControllerServer { Name = "Integra server" } }
+            };
+            var alarmZone = new AlarmZone { Name = "Store room", KeypadShortcut = 1 };
+            using (var context = Database.ContextFactory.Create())
+            {
+                context.AddRange(terminal, alarmZone);
+                context.SaveChanges();
+            }
+            var zone = new AlarmSystemZone { Name = "Zone 1", AlarmSystemID = 1, VirtualTerminalID = terminal.ID };
+            using (var context = Database.ContextFactory.Create())
+            {
+                context.Add(zone);
+                context.SaveChanges();
+            }
+            object result = null;
+            OnDialog(dialog =>
+            {
+                var zones = (GridView)Find<GridControl>(dialog, "gridControlZones").MainView;
+                zones.SetRowCellValue(0, "AlarmZoneID", alarmZone.ID);
+                Click(dialog, "btnOK");
+            });
+
+            Services.GetService<IViewPresenterManager>().CreatePresenterInstance<IAlarmSystemTerminalZonesEditViewPresenter>(terminal.ID.ToString())
+                .ShowDialog(r => result = r, new EditViewParameters { Id = terminal.ID });
+
+            Assert.Equal(EditViewDialogResult.Success, result);
+            Assert.Equal(alarmZone.ID, ServerProxy.GetService<IAlarmSystemVirtualTerminalProxyService>().GetZoneById(zone.ID).AlarmZoneID);
+        }
+    }
+}
