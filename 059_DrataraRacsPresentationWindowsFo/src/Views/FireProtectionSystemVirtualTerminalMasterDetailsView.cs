@@ -10,7 +10,7 @@ namespace Dratara.Racs.Presentation.WindowsForms.Views
     {
         public FireProtectionSystemVirtualTerminalMasterDetailsView()
             : base(new Cytabex.Presentation.WindowsForms.Views.FireProtectionSystemVirtualTerminalListView(),
-                new PlainFireProtectionSystemVirtualTerminalDetailsView())
+                new FireProtectionSystemVirtualTerminalDetailsView())
         {
         }
 
