@@ -1,7 +1,10 @@
+using System.Linq;
+using System.Windows.Forms;
 using DevExpress.XtraGrid;
 using DevExpress.XtraGrid.Views.Grid;
 using Dratara.Application.Presenters.Core;
 using Dratara.Application.Presenters.StandardView.Core;
+using Dratara.Domain.Common.Entities;
 using Dratara.Racs.Application.Services.Data;
 using Dratara.Racs.Domain.MainModule.Entities;
 using Dratara.Racs.Infrastructure.Data.Tests;
@@ -51,6 +54,45 @@ namespace Dratara.Racs.Application.Presenters.StandardView.Tests
 
             Assert.Equal(EditViewDialogResult.Success, result);
             Assert.Equal(alarmZone.ID, ServerProxy.GetService<IAlarmSystemVirtualTerminalProxyService>().GetZoneById(zone.ID).AlarmZoneID);
+        }
+        [Fact]
+        public void An_input_added_to_an_alarm_system_terminal_in_its_dialog_is_one_of_its_controllers_input_lines()
+        {
+            var terminal = new IntegraVirtualTerminal
+            {
+                Name = "Integra panel",
+                VirtualController = new VirtualController { Name = "Panel controller", VirtualControllerServer = new Dratara.Domain.Common.Entities.VirtualControllerServer { Name = "Panel server" } }
+            };
+            using (var context = Database.ContextFactory.Create())
+            {
+                context.Add(terminal);
+                context.SaveChanges();
+            }
+            var device = new Device { Name = "Expander", VirtualControllerID = terminal.VirtualControllerID };
+            using (var context = Database.ContextFactory.Create())
+            {
+                context.Add(device);
+                context.SaveChanges();
+            }
+            var line = new DeviceObject { DeviceID = device.ID, ObjectKind = DeviceObject.ObjectKinds.ControllerInputDevice, ObjectName = "IN1" };
+            using (var context = Database.ContextFactory.Create())
+            {
+                context.Add(line);
+                context.SaveChanges();
+            }
+            object result = null;
+            OnDialog(dialog =>
+            {
+                var inputs = Find<ComboBox>(dialog, "Input");
+                inputs.SelectedItem = inputs.Items.Cast<object>().Single(i => i.ToString() == "IN1");
+                Click(dialog, "btnOK");
+            });
+
+            var add = Services.GetService<IViewPresenterManager>().CreatePresenterInstance<IAlarmSystemVirtualTerminalInputAddViewPresenter>(null);
+            add.ShowDialog(r => result = r, new AddViewParameters { Id = terminal.ID });
+
+            Assert.Equal(AddViewDialogResult.Success, result);
+            Assert.Equal(new[] { line.ID }, ServerProxy.GetService<IVirtualTerminalProxyService>().GetInputs(terminal.ID).Select(i => i.DeviceObjectID));
         }
     }
 }
