@@ -69,6 +69,11 @@ namespace Dratara.Racs.Application.Services.Data
             return Part<AlarmSystemInput>(id);
         }
 
+        public void UpdateAlarmSystemInput(AlarmSystemInput orginal, AlarmSystemInput modified, bool clientWins)
+        {
+            UpdatePart(orginal, modified, clientWins);
+        }
+
         public IList<AlarmSystemInput> GetInputsByTerminalId(int id)
         {
             return PartsOf<AlarmSystemInput>("VirtualTerminalID", id);
@@ -82,6 +87,11 @@ namespace Dratara.Racs.Application.Services.Data
         public AlarmSystemOutput GetOutputById(int id)
         {
             return Part<AlarmSystemOutput>(id);
+        }
+
+        public void UpdateAlarmSystemOutput(AlarmSystemOutput orginal, AlarmSystemOutput modified, bool clientWins)
+        {
+            UpdatePart(orginal, modified, clientWins);
         }
 
         public IList<AlarmSystemOutput> GetOutputsByTerminalId(int id)

@@ -41,10 +41,14 @@ namespace Dratara.Racs.Application.Services.Data
 
         AlarmSystemInput GetInputById(int id);
 
+        void UpdateAlarmSystemInput(AlarmSystemInput orginal, AlarmSystemInput modified, bool clientWins);
+
 
         void DeleteAlarmSystemInput(AlarmSystemInput entity, bool autoUnlinkRelatedObjects, bool clientWins);
 
         AlarmSystemOutput GetOutputById(int id);
+
+        void UpdateAlarmSystemOutput(AlarmSystemOutput orginal, AlarmSystemOutput modified, bool clientWins);
 
 
         void DeleteAlarmSystemOutput(AlarmSystemOutput entity, bool autoUnlinkRelatedObjects, bool clientWins);

@@ -5,6 +5,7 @@ using DevExpress.XtraGrid.Views.Grid;
 using Dratara.Application.Presenters.Core;
 using Dratara.Application.Presenters.StandardView.Core;
 using Dratara.Domain.Common.Entities;
+using Dratara.Racs.Application.Presenters.StandardView.Common;
 using Dratara.Racs.Application.Services.Data;
 using Dratara.Racs.Domain.MainModule.Entities;
 using Dratara.Racs.Infrastructure.Data.Tests;
@@ -93,6 +94,38 @@ namespace Dratara.Racs.Application.Presenters.StandardView.Tests
 
             Assert.Equal(AddViewDialogResult.Success, result);
             Assert.Equal(new[] { line.ID }, ServerProxy.GetService<IVirtualTerminalProxyService>().GetInputs(terminal.ID).Select(i => i.DeviceObjectID));
+        }
+        [Fact]
+        public void An_alarm_system_input_renamed_in_its_edit_dialog_is_stored()
+        {
+            var terminal = new IntegraVirtualTerminal
+            {
+                Name = "Integra hall",
+                VirtualController = new VirtualController { Name = "Hall controller", VirtualControllerServer = new Dratara.Domain.Common.Entities.VirtualControllerServer { Name = "Hall server" } }
+            };
+            using (var context = Database.ContextFactory.Create())
+            {
+                context.Add(terminal);
+                context.SaveChanges();
+            }
+            var input = new AlarmSystemInput { Name = "Input 1", AlarmSystemID = 1, VirtualTerminalID = terminal.ID };
+            using (var context = Database.ContextFactory.Create())
+            {
+                context.Add(input);
+                context.SaveChanges();
+            }
+            object result = null;
+            OnDialog(dialog =>
+            {
+                Type(dialog, "txtName", "Hall detector");
+                Click(dialog, "btnOK");
+            });
+
+            Services.GetService<IViewPresenterManager>().CreatePresenterInstance<IAlarmSystemInputEditViewPresenter>(input.ID.ToString())
+                .ShowDialog(r => result = r, new EditViewParameters { Id = input.ID });
+
+            Assert.Equal(EditViewDialogResult.Success, result);
+            Assert.Equal("Hall detector", ServerProxy.GetService<IAlarmSystemVirtualTerminalProxyService>().GetInputById(input.ID).Name);
         }
     }
 }

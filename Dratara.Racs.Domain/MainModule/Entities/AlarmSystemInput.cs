@@ -2,7 +2,7 @@ using Dratara.Domain.Core;
 
 namespace Dratara.Racs.Domain.MainModule.Entities
 {
-    public class AlarmSystemInput : NamedEntityBase
+    public class AlarmSystemInput : AlarmSystemObject
     {
 
         public bool Alarm { get; set; }

@@ -3,7 +3,7 @@ using Dratara.Domain.Core;
 namespace Dratara.Racs.Domain.MainModule.Entities
 {
     /// <summary>
-    /// What the named objects of an alarm system (its users and zones) have in common: the alarm
+    /// What the named objects of an alarm system (its users, zones, inputs and outputs) have in common: the alarm
     /// system's number and name they belong to, as their edit views show them.
     /// </summary>
     public abstract class AlarmSystemObject : NamedEntityBase

@@ -2,7 +2,7 @@ using Dratara.Domain.Core;
 
 namespace Dratara.Racs.Domain.MainModule.Entities
 {
-    public class AlarmSystemOutput : EntityBase
+    public class AlarmSystemOutput : AlarmSystemObject
     {
 
         public bool Active { get; set; }
