@@ -83,6 +83,8 @@ namespace Dratara.Racs.Presentation.WindowsForms.Views
                     return new FpsEsserParametersEditControl();
                 case FireProtectionSystemProvider.Polon6000:
                     return new FpsPolon6000ParametersEditControl();
+                case FireProtectionSystemProvider.Polon4000:
+                    return new FpsPolon4000ParametersEditControl();
                 default:
                     return null;
             }

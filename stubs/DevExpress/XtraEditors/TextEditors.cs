@@ -243,8 +243,8 @@ namespace DevExpress.XtraEditors
         protected override RepositoryItem CreateRepositoryItem() => new RepositoryItemMemoExEdit();
     }
 
-    /// <summary>A number editor on a NumericUpDown; EditValue and Value are decimals within MinValue..MaxValue.</summary>
-    public class SpinEdit : BaseEdit
+    /// <summary>A number editor on a NumericUpDown (a text editor, as the suite's); EditValue and Value are decimals within MinValue..MaxValue.</summary>
+    public class SpinEdit : TextEdit
     {
         public SpinEdit() { EditValue = 0m; }
         public new RepositoryItemSpinEdit Properties => (RepositoryItemSpinEdit)base.Properties;
@@ -285,6 +285,7 @@ namespace DevExpress.XtraEditors
             box.Value = Math.Min(box.Maximum, Math.Max(box.Minimum, v));
         }
         public override void SelectAll() => Box.Select(0, Box.Text.Length);
+        public override Size GetPreferredSize(Size proposedSize) => new Size(Width, Box?.PreferredSize.Height ?? Height);
     }
 
     /// <summary>A date editor on a DateTimePicker; EditValue is a DateTime, or null (shown empty).</summary>
