@@ -16,8 +16,9 @@ namespace Dratara.Racs.Application.Presenters.MainView
     /// login, and closes, locks and unlocks it for the controller. The window stands beside the
     /// documents, so the view loader shows it as a floating window. Its navigation pane, the alarm stack and the
     /// alerts pane open with it (nothing else opens those tool views);
-    /// its commands open the screens of the objects (all of them) and the monitors. The commands whose
-    /// screen has no presenter in the program do nothing.
+    /// its commands open the screens of the objects (all of them), the monitors, the settings documents and the
+    /// dialogs (system settings, factor search, communication key, entry wizard, event log clearing, the operator's
+    /// password). The commands whose screen has no presenter or view in the program do nothing.
     /// </summary>
     [ViewPresenter]
     public class MainViewPresenter : BaseViewPresenter<IMainView>, IMainViewPresenterActions, IMainViewEvents
@@ -71,6 +72,12 @@ namespace Dratara.Racs.Application.Presenters.MainView
             GetOrCreatePresenter<T>().ShowView(ShowMode.Default);
         }
 
+        /// <summary>Opens a modal dialog over the main window.</summary>
+        private void ShowDialog<T>(object viewParameters) where T : class, IBaseViewPresenter
+        {
+            ViewPresenterManager.CreatePresenterInstance<T>().ShowDialog(result => { }, viewParameters, View);
+        }
+
         private void ShowEventLog(EventLogEntryMasterDetailsViewType type)
         {
             GetOrCreatePresenter<IEventLogEntryMasterDetailsViewPresenter>(type.ToString()).ShowView(ShowMode.Default,
@@ -104,9 +111,7 @@ namespace Dratara.Racs.Application.Presenters.MainView
 
         public void OnShowAllAssetReturnControlZonesViewCommand() => ShowAll<IAssetReturnControlZoneMasterDetailsViewPresenter>();
 
-        public void OnShowAllUsersAuthorizationZonesViewCommand()
-        {
-        }
+        public void OnShowAllUsersAuthorizationZonesViewCommand() => ShowAll<IGlobalAccessZoneMasterDetailsViewPresenter>();
 
         public void OnShowAllAccessPointsViewCommand() => ShowAll<IAccessPointMasterDetailsViewPresenter>();
 
@@ -146,13 +151,9 @@ namespace Dratara.Racs.Application.Presenters.MainView
 
         public void OnShowAllAccessDoorsViewCommand() => ShowAll<IAccessDoorMasterDetailsViewPresenter>();
 
-        public void OnShowAllAccessFloorsViewCommand()
-        {
-        }
+        public void OnShowAllAccessFloorsViewCommand() => ShowAll<IKoneAccessDoorMasterDetailsViewPresenter>();
 
-        public void OnShowAllElevatorAccessPointViewCommand()
-        {
-        }
+        public void OnShowAllElevatorAccessPointViewCommand() => ShowAll<IKoneAccessPointMasterDetailsViewPresenter>();
 
         public void OnShowAllCredentialAuthenticationFactorTypesViewCommand() => ShowAll<ICredentialAuthenticationFactorTypeMasterDetailsViewPresenter>();
 
@@ -164,9 +165,7 @@ namespace Dratara.Racs.Application.Presenters.MainView
 
         public void OnShowEventLogHistoryViewCommand() => ShowEventLog(EventLogEntryMasterDetailsViewType.History);
 
-        public void OnShowEventLogFilterViewCommand()
-        {
-        }
+        public void OnShowEventLogFilterViewCommand() => ShowAll<EventLogFilterMasterDetailsViewPresenter>();
 
         public void OnShowEventTypesViewCommand()
         {
@@ -198,13 +197,9 @@ namespace Dratara.Racs.Application.Presenters.MainView
 
         public void OnShowCctvDevicesViewCommand() => ShowAll<ICctvDeviceMasterDetailsViewPresenter>();
 
-        public void OnShowCctvVideoLinksViewCommand()
-        {
-        }
+        public void OnShowCctvVideoLinksViewCommand() => ShowAll<VideoLinkMasterDetailsViewPresenter>();
 
-        public void OnShowCctvImageLinksViewCommand()
-        {
-        }
+        public void OnShowCctvImageLinksViewCommand() => ShowAll<ImageLinkMasterDetailsViewPresenter>();
 
         public void OnShowCctvLiveViewCommand() => ShowDocument<ICctvDeviceChannelsMonitorViewPresenter>();
 
@@ -214,9 +209,7 @@ namespace Dratara.Racs.Application.Presenters.MainView
 
         public void OnShowGraphicsMapViewCommand() => ShowAll<IObjectMapMasterDetailsViewPresenter>();
 
-        public void OnShowObjectMapMonitoringViewCommand()
-        {
-        }
+        public void OnShowObjectMapMonitoringViewCommand() => ShowDocument<IObjectMapMonitoringViewPresenter>();
 
         public void OnShowObjectMapElementCustomTypeViewCommand()
         {
@@ -224,9 +217,7 @@ namespace Dratara.Racs.Application.Presenters.MainView
 
         public void OnShowAllAttendanceZonesViewCommand() => ShowAll<IAttendanceZoneMasterDetailsViewPresenter>();
 
-        public void OnShowAttendanceReportViewCommand()
-        {
-        }
+        public void OnShowAttendanceReportViewCommand() => ShowDocument<IAttendanceReportViewPresenter>();
 
         public void OnShowAttendanceMonitorViewCommand() => ShowDocument<IAttendanceMonitorViewPresenter>();
 
@@ -240,15 +231,15 @@ namespace Dratara.Racs.Application.Presenters.MainView
 
         public void OnShowAllRolesCommand() => ShowAll<IRoleMasterDetailsViewPresenter>();
 
-        public void OnShowOperatorAcitivietiesLogCommand()
-        {
-        }
+        public void OnShowOperatorAcitivietiesLogCommand() => ShowAll<OperatorActivityLogMasterDetailsViewPresenter>();
 
         public void OnShowOperatorSessionCommand()
         {
         }
 
-        public void OnShowSynchronizationHistoryCommand() => ShowAll<ISynchronizationMasterDetailsViewPresenter>();
+        public void OnShowSynchronizationHistoryCommand()
+        {
+        }
 
         public void OnDatabaseDumpCommand()
         {
@@ -258,15 +249,11 @@ namespace Dratara.Racs.Application.Presenters.MainView
         {
         }
 
-        public void OnShowSystemSettingsEditViewCommand()
-        {
-        }
+        public void OnShowSystemSettingsEditViewCommand() => ShowDialog<RacsSystemSettingsEditViewPresenter>(new EditViewParameters());
 
         public void OnShowNavigationView() => ShowNavigationPanes();
 
-        public void OnShowStartPageView()
-        {
-        }
+        public void OnShowStartPageView() => ShowDocument<StartPageViewPresenter>();
 
         public void OnAddNewConnectionCommand()
         {
@@ -320,9 +307,7 @@ namespace Dratara.Racs.Application.Presenters.MainView
         {
         }
 
-        public void OnFindFactorCommand()
-        {
-        }
+        public void OnFindFactorCommand() => ShowDialog<CredentialAuthenticationFactorFindViewPresenter>(new AddViewParameters());
 
         public void OnShowAvailableCommunicationServices()
         {
@@ -332,9 +317,7 @@ namespace Dratara.Racs.Application.Presenters.MainView
         {
         }
 
-        public void OnChangeCommunicationKeyCommand()
-        {
-        }
+        public void OnChangeCommunicationKeyCommand() => ShowDialog<IAccessControllerChangeKeyListViewPresenter>(null);
 
         public void OnUpdateControllerFirmwareCommand()
         {
@@ -362,13 +345,9 @@ namespace Dratara.Racs.Application.Presenters.MainView
         {
         }
 
-        public void OnShowEntryCreatorViewCommand()
-        {
-        }
+        public void OnShowEntryCreatorViewCommand() => ShowDialog<IEntryCreateWizardViewPresenter>(null);
 
-        public void OnShowClearEventsViewCommand()
-        {
-        }
+        public void OnShowClearEventsViewCommand() => ShowDialog<EventLogEntryClearViewPresenter>(new EditViewParameters());
 
         public void OnShowCompositeCommandsViewCommand() => ShowAll<ICompositeCommandMasterDetailsViewPresenter>();
 
@@ -400,13 +379,13 @@ namespace Dratara.Racs.Application.Presenters.MainView
         {
         }
 
-        public void OnShowCreateControllerWizardViewCommand() => ShowDocument<IAccessControllerCreateWizardViewPresenter>();
-
-        public void OnShowCreateEntryWizardViewCommand() => ShowDocument<IEntryCreateWizardViewPresenter>();
-
-        public void OnShowAllProductsViewCommand()
+        public void OnShowCreateControllerWizardViewCommand()
         {
         }
+
+        public void OnShowCreateEntryWizardViewCommand() => ShowDialog<IEntryCreateWizardViewPresenter>(null);
+
+        public void OnShowAllProductsViewCommand() => ShowAll<ProductMasterDetailsViewPresenter>();
 
         public void OnShowAllPosTerminalsViewCommand() => ShowAll<IPosTerminalMasterDetailsViewPresenter>();
 
@@ -460,6 +439,9 @@ namespace Dratara.Racs.Application.Presenters.MainView
 
         public void OnChangePasswordCommand()
         {
+            var operatorId = CurrentOperator.ID;
+            ViewPresenterManager.CreatePresenterInstance<IOperatorPasswordChangeViewPresenter>(operatorId.ToString())
+                .ShowDialog(result => { }, new EditViewParameters { Id = operatorId }, View);
         }
 
         public void OnLogoutCommand()
@@ -468,17 +450,11 @@ namespace Dratara.Racs.Application.Presenters.MainView
 
         public void OnShowCardTemplateViewCommand() => ShowAll<ICardTemplateMasterDetailsViewPresenter>();
 
-        public void OnShowSmtpSettingViewCommand()
-        {
-        }
+        public void OnShowSmtpSettingViewCommand() => ShowAll<SmtpSettingMasterDetailsViewPresenter>();
 
-        public void OnShowSmsGateViewCommand()
-        {
-        }
+        public void OnShowSmsGateViewCommand() => ShowAll<SmsGateMasterDetailsViewPresenter>();
 
-        public void OnShowTcpSettingViewCommand()
-        {
-        }
+        public void OnShowTcpSettingViewCommand() => ShowAll<TcpSettingsMasterDetailsViewPresenter>();
 
         public void OnShowHttpSettingViewCommand()
         {
@@ -492,9 +468,7 @@ namespace Dratara.Racs.Application.Presenters.MainView
         {
         }
 
-        public void OnShowTaEntryFormatViewCommand()
-        {
-        }
+        public void OnShowTaEntryFormatViewCommand() => ShowAll<TaEntryFormatMasterDetailsViewPresenter>();
 
         public void OnShowAccessControllersStatusViewCommand()
         {
@@ -558,13 +532,15 @@ namespace Dratara.Racs.Application.Presenters.MainView
         {
         }
 
-        public void OnShowAlarmsConfirmedCommand()
+        public void OnShowAlarmsConfirmedCommand() => ShowAll<AlarmMasterDetailsViewPresenter>();
+
+        public void OnShowPortSystemFactorTypeMappingCommand()
         {
         }
 
-        public void OnShowPortSystemFactorTypeMappingCommand() => ShowAll<IPortSystemFactorTypeMappingMasterDetailsViewPresenter>();
-
-        public void OnShowKoneSystemFactorTypeMappingCommand() => ShowAll<IKoneSystemFactorTypeMappingMasterDetailsViewPresenter>();
+        public void OnShowKoneSystemFactorTypeMappingCommand()
+        {
+        }
 
         #endregion
 

@@ -128,7 +128,8 @@ namespace Dratara.Presentation.WindowsForms.Common
         /// <summary>Shows the view as a modal dialog and returns when it was closed.</summary>
         public virtual void LoadDialog(IBaseViewPresenter viewPresenter)
         {
-            var owner = Form.ActiveForm ?? LastLoadedView ?? MainForm;
+            // the window shown last may have been closed since (a document the operator closed)
+            var owner = Form.ActiveForm ?? (LastLoadedView?.IsDisposed == false ? LastLoadedView : null) ?? MainForm;
             var previous = LastLoadedView;
             using (var form = CreateViewForm(viewPresenter))
             {

@@ -1,0 +1,110 @@
+using System.Linq;
+using System.Windows.Forms;
+using Castle.DynamicProxy;
+using Dratara.Application;
+using Dratara.Application.Commands.CommandManager;
+using Dratara.Application.Presenters.Core;
+using Dratara.Application.Services.AuthorizationService;
+using Dratara.Application.Services.Core;
+using Dratara.Domain.Security.Entities;
+using Dratara.Presentation.WindowsForms.Core.ServicesCache;
+using Dratara.Racs.Application;
+using Dratara.Racs.Application.Presenters.MainView;
+using Dratara.Racs.Application.Presenters.StandardView.Tests;
+using Dratara.Racs.Application.Views.MainView;
+using Xunit;
+
+namespace Dratara.Racs.Presentation.WindowsForms.Tests
+{
+    /// <summary>
+    /// The main window (062's view, put on screen by 062's view loader) and its presenter: a command the window raises
+    /// opens its screen through the presenter manager and the view loader, on a migrated database.
+    /// </summary>
+    public class MainViewCommandsTests : IClassFixture<AutomationScreensFixture>
+    {
+        private class MainWindowLoader : ViewLoader
+        {
+            public MainWindowLoader(Dratara.Application.Services.Core.IServiceProvider services)
+            {
+                Services = services;
+            }
+        }
+
+        /// <summary>The operator logged in.</summary>
+        private class LoggedIn : IInterceptor
+        {
+            public static readonly Operator Operator = new Operator { ID = 1, Login = "admin", IsInBuild = true };
+
+            public void Intercept(IInvocation invocation)
+            {
+                invocation.ReturnValue = invocation.Method.Name == "get_CurrentOperator" ? Operator : null;
+            }
+        }
+
+        private readonly MainWindowLoader _loader;
+
+        public MainViewCommandsTests(AutomationScreensFixture fixture)
+        {
+            var services = new ServiceContainer();
+            services.AddService(fixture.ServerProxy);
+            fixture.ServerProxy.GetService<IAuthorizationService>().Login(LoggedIn.Operator);
+            services.AddService<IApp>(new ProxyGenerator().CreateInterfaceProxyWithoutTarget<IApp>(new LoggedIn()));
+            services.AddService<ICommandManager>(CommandManager.CreatorCallback(services));
+            services.AddService(ViewServicesCache.SystemImageService);
+            ViewServicesCache.SystemColorService = ViewServicesCache.SystemColorService ?? new Racs.Application.Services.Colors.SystemColorService();
+            services.AddService(ViewServicesCache.SystemColorService);
+            services.AddService<IViewLoader>(_loader = new MainWindowLoader(services));
+            services.AddService<IViewPresenterManager>(new RacsViewPresenterManager(services, null));
+            new MainViewPresenter(services, null).ShowView();
+            _loader.MainView.Show();
+            AutomationScreensFixture.Pump();
+        }
+
+        private IMainViewEvents Window => _loader.MainView;
+
+        [Fact]
+        public void The_smtp_settings_command_opens_the_smtp_settings_document()
+        {
+            try
+            {
+                Window.OnShowSmtpSettingViewCommand();
+                AutomationScreensFixture.Pump();
+
+                Assert.Contains(_loader.MainView.MdiChildren, f => f.Controls.OfType<Views.SmtpSettingMasterDetailsView>().Any());
+            }
+            finally
+            {
+                _loader.MainView.Close();
+            }
+        }
+
+        [Fact]
+        public void The_change_password_command_opens_the_password_dialog_of_the_operator_logged_in()
+        {
+            try
+            {
+                Control[] shown = null;
+                var timer = new Timer { Interval = 50 };
+                timer.Tick += (s, e) =>
+                {
+                    var dialog = System.Windows.Forms.Application.OpenForms.Cast<Form>().LastOrDefault(f => f.Visible && f.Modal);
+                    if (dialog != null)
+                    {
+                        timer.Stop();
+                        shown = dialog.Controls.Cast<Control>().ToArray();
+                        dialog.Close();
+                    }
+                };
+                timer.Start();
+                Window.OnChangePasswordCommand();
+                timer.Dispose();
+
+                Assert.IsType<Dratara.Presentation.WindowsForms.Common.OperatorPasswordChangeView>(Assert.Single(shown));
+            }
+            finally
+            {
+                _loader.MainView.Close();
+            }
+        }
+    }
+}
