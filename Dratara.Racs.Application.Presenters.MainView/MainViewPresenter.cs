@@ -3,6 +3,7 @@ using Dratara.Application.Presenters.StandardView.Common;
 using Dratara.Application.Presenters.StandardView.Core;
 using Dratara.Application.Services.Core.ServerProxy;
 using Dratara.Application.Services.Data;
+using Dratara.Infrastructure.Licensing.Validation;
 using Dratara.Racs.Application.Presenters.NavigationView;
 using Dratara.Racs.Application.Presenters.StandardView;
 using Dratara.Racs.Application.Presenters.StandardView.Common;
@@ -331,8 +332,12 @@ namespace Dratara.Racs.Application.Presenters.MainView
         {
         }
 
+        /// <summary>The licence in force (an empty one without a licence file); no address of a licensing server is configured.</summary>
         public void OnShowLicenseInformationViewCommand()
         {
+            var licenseInfo = Services.GetService<IServerProxy>().GetService<ILicenseValidator>().GetLicenseState().LicenseInfo;
+            MainView.ShowLicenseInformationView(licenseInfo, null, "License information", "License type", "Licensing server",
+                "Dealer", "Licensed to", "OK", null);
         }
 
         public void OnShowCustomFieldDefinitionsViewCommand() => ShowAll<ICustomFieldDefinitionMasterDetailsViewPresenter>();

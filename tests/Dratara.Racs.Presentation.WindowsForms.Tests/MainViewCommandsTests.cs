@@ -1,6 +1,7 @@
 using System.Linq;
 using System.Windows.Forms;
 using Castle.DynamicProxy;
+using DevExpress.XtraEditors;
 using Dratara.Application;
 using Dratara.Application.Commands.CommandManager;
 using Dratara.Application.Presenters.Core;
@@ -78,26 +79,33 @@ namespace Dratara.Racs.Presentation.WindowsForms.Tests
             }
         }
 
+        /// <summary>Runs the command; what the read takes from the modal dialog the command shows, which is then closed.</summary>
+        private static T ReadModalDialog<T>(System.Action command, System.Func<Form, T> read)
+        {
+            var shown = default(T);
+            var timer = new Timer { Interval = 50 };
+            timer.Tick += (s, e) =>
+            {
+                var dialog = System.Windows.Forms.Application.OpenForms.Cast<Form>().LastOrDefault(f => f.Visible && f.Modal);
+                if (dialog != null)
+                {
+                    timer.Stop();
+                    shown = read(dialog);
+                    dialog.Close();
+                }
+            };
+            timer.Start();
+            command();
+            timer.Dispose();
+            return shown;
+        }
+
         [Fact]
         public void The_change_password_command_opens_the_password_dialog_of_the_operator_logged_in()
         {
             try
             {
-                Control[] shown = null;
-                var timer = new Timer { Interval = 50 };
-                timer.Tick += (s, e) =>
-                {
-                    var dialog = System.Windows.Forms.Application.OpenForms.Cast<Form>().LastOrDefault(f => f.Visible && f.Modal);
-                    if (dialog != null)
-                    {
-                        timer.Stop();
-                        shown = dialog.Controls.Cast<Control>().ToArray();
-                        dialog.Close();
-                    }
-                };
-                timer.Start();
-                Window.OnChangePasswordCommand();
-                timer.Dispose();
+                var shown = ReadModalDialog(Window.OnChangePasswordCommand, dialog => dialog.Controls.Cast<Control>().ToArray());
 
                 Assert.IsType<Dratara.Presentation.WindowsForms.Common.OperatorPasswordChangeView>(Assert.Single(shown));
             }
@@ -106,5 +114,24 @@ namespace Dratara.Racs.Presentation.WindowsForms.Tests
                 _loader.MainView.Close();
             }
         }
+
+        [Fact]
+        public void The_licence_information_command_shows_that_no_licence_is_in_force()
+        {
+            try
+            {
+                var lines = ReadModalDialog(Window.OnShowLicenseInformationViewCommand,
+                    dialog => dialog is LicenseInformationView ? Descendants(dialog).OfType<LabelControl>().Select(l => l.Text).ToList() : null);
+
+                Assert.Equal(new[] { "License type", Dratara.Infrastructure.Licensing.LicenseInfo.Empty().Type.ToString() }, lines.Take(2));
+            }
+            finally
+            {
+                _loader.MainView.Close();
+            }
+        }
+
+        private static System.Collections.Generic.IEnumerable<Control> Descendants(Control control) =>
+            control.Controls.Cast<Control>().SelectMany(c => new[] { c }.Concat(Descendants(c)));
     }
 }
