@@ -106,9 +106,7 @@ namespace Dratara.Racs.Application.Presenters.MainView
 
         public void OnShowAllAccessUserAssetsViewCommand() => ShowAll<IAccessUserAssetMasterDetailsViewPresenter>();
 
-        public void OnShowAllAccessUserAssetTypesViewCommand()
-        {
-        }
+        public void OnShowAllAccessUserAssetTypesViewCommand() => ShowAll<AccessUserAssetTypeMasterDetailsViewPresenter>();
 
         public void OnShowAllAssetReturnControlZonesViewCommand() => ShowAll<IAssetReturnControlZoneMasterDetailsViewPresenter>();
 
@@ -172,9 +170,7 @@ namespace Dratara.Racs.Application.Presenters.MainView
         {
         }
 
-        public void OnShowEventLogCategoriesViewCommand()
-        {
-        }
+        public void OnShowEventLogCategoriesViewCommand() => ShowAll<EventLogEntryCategoryMasterDetailsViewPresenter>();
 
         public void OnShowDoorsMonitorViewCommand() => ShowDocument<IDoorsMonitorViewPresenter>();
 
@@ -224,9 +220,7 @@ namespace Dratara.Racs.Application.Presenters.MainView
 
         public void OnShowTAStatusMonitorViewCommand() => ShowDocument<ITAStatusMonitorViewPresenter>();
 
-        public void OnShowTimeAttendanceModesCommand()
-        {
-        }
+        public void OnShowTimeAttendanceModesCommand() => ShowAll<TimeAttendanceModeMasterDetailsViewPresenter>();
 
         public void OnShowAllOperatorsCommand() => ShowAll<IOperatorMasterDetailsViewPresenter>();
 
@@ -246,9 +240,7 @@ namespace Dratara.Racs.Application.Presenters.MainView
         {
         }
 
-        public void OnShowDefaultValuesViewCommand()
-        {
-        }
+        public void OnShowDefaultValuesViewCommand() => ShowAll<DefaultValueMasterDetailsViewPresenter>();
 
         public void OnShowSystemSettingsEditViewCommand() => ShowDialog<RacsSystemSettingsEditViewPresenter>(new EditViewParameters());
 
@@ -461,9 +453,7 @@ namespace Dratara.Racs.Application.Presenters.MainView
 
         public void OnShowTcpSettingViewCommand() => ShowAll<TcpSettingsMasterDetailsViewPresenter>();
 
-        public void OnShowHttpSettingViewCommand()
-        {
-        }
+        public void OnShowHttpSettingViewCommand() => ShowAll<HttpSettingsMasterDetailsViewPresenter>();
 
         public void OnShowPrinterSettingViewCommand()
         {
