@@ -166,9 +166,7 @@ namespace Dratara.Racs.Application.Presenters.MainView
 
         public void OnShowEventLogFilterViewCommand() => ShowAll<EventLogFilterMasterDetailsViewPresenter>();
 
-        public void OnShowEventTypesViewCommand()
-        {
-        }
+        public void OnShowEventTypesViewCommand() => ShowAll<EventMasterDetailsViewPresenter>();
 
         public void OnShowEventLogCategoriesViewCommand() => ShowAll<EventLogEntryCategoryMasterDetailsViewPresenter>();
 
