@@ -2,6 +2,7 @@
 // name, schedule and description. AssetReturnControlZoneAddView and AssetReturnControlZoneEditView are this form.
 using System.Collections.Generic;
 using System.Windows.Forms;
+using Dratara.Domain.Common.Entities;
 using Dratara.Racs.Domain.MainModule.Entities;
 
 namespace Dratara.Racs.Presentation.WindowsForms.Views

@@ -2,6 +2,7 @@
 // description and its passback settings. GlobalAccessZoneAddView and GlobalAccessZoneEditView are this form.
 using System.Collections.Generic;
 using System.Windows.Forms;
+using Dratara.Domain.Common.Entities;
 using Dratara.Domain.Core.Entities;
 using Dratara.Racs.Domain.MainModule.Entities;
 
