@@ -71,6 +71,23 @@ namespace Dratara.Racs.Application.Presenters.StandardView.Tests
         }
 
         [Fact]
+        public void TheAlarmZonesDocumentFillsItsTabsWithTheFocusedZonesParts()
+        {
+            var services = ScreensHost.CreateServices(_database);
+            var controller = new AccessController { Name = "Controller", Network = new Network { Name = "LAN" } };
+            _database.Save(controller);
+            _database.Save(new AlarmZone { Name = "Archive", AccessControllerID = controller.ID, KeypadShortcut = 4 });
+
+            var presenter = new AlarmZoneMasterDetailsViewPresenter(services, null);
+            presenter.ShowView(ShowMode.Default, new MasterDetailsViewParameters { ParametersType = MasterDetailsViewParametersType.All });
+            var view = (Control)presenter.View;
+            ScreensHost.Pump();
+
+            Assert.Contains("Archive", ScreensHost.Column((Control)presenter.ListPresenter.View, "Name"));
+            view.FindForm().Close();
+        }
+
+        [Fact]
         public void WithoutALicenceAZoneIsNotAddedAndTheDialogSaysSo()
         {
             var services = ScreensHost.CreateServices(_database);

@@ -28,9 +28,10 @@ namespace Dratara.Racs.Application.Presenters.StandardView
 
         protected override void FillControls(AlarmZoneControlCommand[] rows)
         {
+            // The view builds its columns, and with them the lookups filled next, as its first rows come.
+            ListView.FillControls(rows);
             ListView.FillControlCommands(Zone?.AccessControllerID == null ? Controllers.GetAllControlCommands() : Controllers.GetControlCommandsByControllerId(Zone.AccessControllerID.Value));
             ListView.FillFunctions(Functions);
-            ListView.FillControls(rows);
         }
 
         protected override void DeleteEntity(AlarmZoneControlCommand row) => AlarmZones.RemoveAssignedAlarmZoneControlCommand(AlarmZones.GetById(row.AlarmZoneID), row.ID);

@@ -28,9 +28,10 @@ namespace Dratara.Racs.Application.Presenters.StandardView
 
         protected override void FillControls(AlarmZoneFunctionKey[] rows)
         {
+            // The view builds its columns, and with them the lookups filled next, as its first rows come.
+            ListView.FillControls(rows);
             ListView.FillFunctionKeys(Zone?.AccessControllerID == null ? Controllers.GetAllFunctionKeys() : Controllers.GetFunctionKeysByControllerId(Zone.AccessControllerID.Value));
             ListView.FillFunctions(Functions);
-            ListView.FillControls(rows);
         }
 
         protected override void DeleteEntity(AlarmZoneFunctionKey row) => AlarmZones.RemoveAssignedAlarmZoneFunctionKey(AlarmZones.GetById(row.AlarmZoneID), row.ID);

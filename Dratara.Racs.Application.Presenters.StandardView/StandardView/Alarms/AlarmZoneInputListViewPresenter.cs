@@ -28,9 +28,10 @@ namespace Dratara.Racs.Application.Presenters.StandardView
 
         protected override void FillControls(AlarmZoneInput[] rows)
         {
+            // The view builds its columns, and with them the lookups filled next, as its first rows come.
+            ListView.FillControls(rows);
             ListView.FillInputs(Zone?.AccessControllerID == null ? Controllers.GetAllInputs() : Controllers.GetInputsByControllerId(Zone.AccessControllerID.Value));
             ListView.FillFunctions(Functions);
-            ListView.FillControls(rows);
         }
 
         protected override void DeleteEntity(AlarmZoneInput row) => AlarmZones.RemoveAssignedAlarmZoneInput(AlarmZones.GetById(row.AlarmZoneID), row.ID);

@@ -28,9 +28,10 @@ namespace Dratara.Racs.Application.Presenters.StandardView
 
         protected override void FillControls(AlarmZoneOutput[] rows)
         {
+            // The view builds its columns, and with them the lookups filled next, as its first rows come.
+            ListView.FillControls(rows);
             ListView.FillOutputs(Zone?.AccessControllerID == null ? Controllers.GetAllOutputs() : Controllers.GetOutputsByControllerId(Zone.AccessControllerID.Value));
             ListView.FillFunctions(Functions);
-            ListView.FillControls(rows);
         }
 
         protected override void DeleteEntity(AlarmZoneOutput row) => AlarmZones.RemoveAssignedAlarmZoneOutput(AlarmZones.GetById(row.AlarmZoneID), row.ID);
