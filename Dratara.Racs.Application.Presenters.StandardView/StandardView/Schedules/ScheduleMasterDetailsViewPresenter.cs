@@ -1,3 +1,4 @@
+using System.Collections.Generic;
 using Dratara.Application.Presenters.Core;
 using Dratara.Application.Presenters.StandardView.Core;
 using Dratara.Racs.Application.Presenters.StandardView.Common;
@@ -6,9 +7,9 @@ using IServiceProvider = Dratara.Application.Services.Core.IServiceProvider;
 
 namespace Dratara.Racs.Application.Presenters.StandardView
 {
-    /// <summary>The schedules document: their list and the details of the focused one.</summary>
+    /// <summary>The schedules document: their list, the details of the focused one and its exceptions.</summary>
     [ViewPresenter]
-    public class ScheduleMasterDetailsViewPresenter : MasterDetailsViewPresenter<IScheduleMasterDetailsView>, IScheduleMasterDetailsViewPresenter,
+    public class ScheduleMasterDetailsViewPresenter : EntityMasterDetailsViewPresenter<IScheduleMasterDetailsView>, IScheduleMasterDetailsViewPresenter,
         IScheduleMasterDetailsViewEvents
     {
         public ScheduleMasterDetailsViewPresenter(IServiceProvider services, string viewRunParameters)
@@ -26,8 +27,9 @@ namespace Dratara.Racs.Application.Presenters.StandardView
             return new ScheduleDetailsViewPresenter(Services, ViewRunParameters);
         }
 
-        public void OnTestCommand()
+        protected override IEnumerable<IBaseViewPresenter> CreateTabPresenters()
         {
+            yield return new SpecialEventListViewPresenter(Services, null);
         }
     }
 }

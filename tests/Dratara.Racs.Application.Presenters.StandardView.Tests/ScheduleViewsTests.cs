@@ -1,0 +1,66 @@
+using Dratara.Application.Presenters.Core;
+using Dratara.Application.Presenters.StandardView.Core;
+using Dratara.Application.Services.LookAndFeel;
+using Dratara.Domain.Common.Entities;
+using Dratara.Presentation.WindowsForms.Core.ServicesCache;
+using Dratara.Racs.Application.Services.Data;
+using Dratara.Racs.Application.Services.Images;
+using Dratara.Racs.Domain.MainModule.Entities;
+using Dratara.Racs.Infrastructure.Data.Tests;
+using System.Windows.Forms;
+using DevExpress.XtraEditors;
+using Xunit;
+
+namespace Dratara.Racs.Application.Presenters.StandardView.Tests
+{
+    /// <summary>The first commit's views that show or choose schedules.</summary>
+    public class ScheduleViewsTests : RegisteredScreensTests
+    {
+        public ScheduleViewsTests(MigratedDatabase database) : base(database)
+        {
+        }
+
+        [Fact]
+        public void The_door_mode_schedule_chosen_in_a_doors_edit_dialog_is_stored()
+        {
+            var schedule = new Schedule { Name = "Office door mode", Type = (byte)ScheduleType.AuthenticationPolicyBased };
+            var door = new AccessDoor { Name = "Front door", KeypadShortcut = 0, AccessController = new AccessController { Name = "Front", Network = new Network { Name = "Front LAN" } } };
+            using (var context = Database.ContextFactory.Create())
+            {
+                context.AddRange(schedule, door);
+                context.SaveChanges();
+            }
+            object result = null;
+            OnDialog(dialog =>
+            {
+                Find<LookUpEdit>(dialog, "lueDoorModeSchedule").EditValue = schedule.ID;
+                Click(dialog, "btnOK");
+            });
+
+            new AccessDoorEditViewPresenter(Services, null).ShowDialog(r => result = r, new EditViewParameters { Id = door.ID });
+
+            Assert.Equal(EditViewDialogResult.Success, result);
+            Assert.Equal(schedule.ID, ServerProxy.GetService<IAccessDoorProxyService>().GetById(door.ID).DoorModeScheduleId);
+        }
+    
+        [Fact]
+        public void The_schedules_document_shows_the_focused_schedules_exceptions_in_its_tab()
+        {
+            ViewServicesCache.LookAndFeelService = ViewServicesCache.LookAndFeelService ?? new LookAndFeelService();
+            ViewServicesCache.SystemImageService = ViewServicesCache.SystemImageService ?? new VisoImageService(ViewServicesCache.LookAndFeelService);
+            var schedules = ServerProxy.GetService<IScheduleProxyService>();
+            var id = schedules.Insert(new Schedule { Name = "Weekend" });
+            foreach (var schedule in schedules.GetAll())
+            {
+                schedules.AssignSpecialEvent(schedule.ID, new SpecialEvent { Name = "Easter", ScheduleID = schedule.ID });
+            }
+
+            var document = new ScheduleMasterDetailsViewPresenter(Services, null);
+            document.ShowView(ShowMode.Document, new MasterDetailsViewParameters { ParametersType = MasterDetailsViewParametersType.Id, Id = id });
+
+            var exceptions = (Control)((Dratara.Application.Views.StandardView.Core.IMasterDetailsView)document.View).GetChildView(typeof(Dratara.Cytabex.Application.Views.StandardView.Common.ISpecialEventListView));
+            Assert.Equal(1, RowCount(exceptions));
+            exceptions.FindForm().Close();
+        }
+    }
+}
