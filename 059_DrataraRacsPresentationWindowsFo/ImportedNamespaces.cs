@@ -78,6 +78,7 @@ namespace Dratara.Domain.Common.Cctv { }
 namespace Dratara.Domain.Common.Entities.Specification { }
 namespace Dratara.Domain.Common.Entities.ValueObjects { }
 namespace Dratara.Domain.Common.Enumerations { }
+namespace Dratara.Domain.Common.Model { }
 namespace Dratara.Domain.Communication.Enumerations { }
 namespace Dratara.Domain.Communication.FireProtectionSystem { }
 namespace Dratara.Domain.Core.Attributes { }
@@ -134,6 +135,7 @@ namespace Dratara.Infrastructure.Directories.DirectorySchema.Metadata { }
 namespace Dratara.Infrastructure.DirectoryServices.DataAccess { }
 namespace Dratara.Infrastructure.Exceptions { }
 namespace Dratara.Infrastructure.Extensibility.UI.Helper { }
+namespace Dratara.Infrastructure.GraphicsMap.Persistance.Entities { }
 namespace Dratara.Infrastructure.Licensing.Modules { }
 namespace Dratara.Infrastructure.Synchronization { }
 namespace Dratara.Infrastructure.Utils.Extentions { }
@@ -189,6 +191,7 @@ namespace Dratara.Presentation.WindowsForms.Core.Toolbar { }
 namespace Dratara.Presentation.WindowsForms.Core.Validation { }
 namespace Dratara.Presentation.WindowsForms.CsvFiles { }
 namespace Dratara.Presentation.WindowsForms.DatabaseConnectionView { }
+namespace Dratara.Presentation.WindowsForms.LookAndFeel { }
 namespace Dratara.Presentation.WindowsForms.MainModuleView { }
 namespace Dratara.Presentation.WindowsForms.NavigationView.Composite { }
 namespace Dratara.Presentation.WindowsForms.NavigationView.Core.MultiTabView { }
@@ -588,6 +591,9 @@ namespace Dratara.Racs.Domain.MainModule.BusinessObjects.Network.Virtual { }
 namespace Dratara.Racs.Domain.MainModule.Commands.StandardView { }
 namespace Dratara.Racs.Domain.MainModule.Commands.StandardView.Filtering { }
 namespace Dratara.Racs.Domain.MainModule.Common { }
+namespace Dratara.Racs.Domain.MainModule.DataManager { }
+namespace Dratara.Racs.Domain.MainModule.DataQueries { }
+namespace Dratara.Racs.Domain.MainModule.DataServices { }
 namespace Dratara.Racs.Domain.MainModule.Detectors.Settings { }
 namespace Dratara.Racs.Domain.MainModule.DomainServices { }
 namespace Dratara.Racs.Domain.MainModule.Dto.Access.Settings { }
@@ -666,3 +672,4 @@ namespace Dratara.Racs.Presentation.WindowsForms.Helpers.Tree { }
 namespace Dratara.Racs.Presentation.WindowsForms.StandardView.Core { }
 namespace Dratara.Vdm.Presentation.MC16 { }
 namespace Dratara.Vdm.Presentation.MC16.Views.HardwareResources { }
+namespace VISO.Module.Commands.CustomCommands { }

@@ -7,6 +7,7 @@ namespace Dratara.Presentation.Utils.Extensions
     /// </summary>
     public static class RepositoryItemDateEditExtension
     {
+        /// <summary>The text shown where there is no date.</summary>
         public static RepositoryItemDateEdit NullText(this RepositoryItemDateEdit item, string nullText)
         {
             item.NullText = nullText;
