@@ -9,13 +9,15 @@ using Dratara.Racs.Domain.MainModule.Entities;
 namespace Dratara.Racs.Presentation.WindowsForms.Views
 {
     /// <summary>
-    /// The details of a schedule in their plainest form: name, type (named by the filled modes), its default value (named
-    /// by the filled mode values), description.
+    /// The details of a schedule in their plainest form: name, type (named by the filled modes), the days it is in force
+    /// (an open end shows the null text), its default value (named by the filled mode values), description.
     /// </summary>
     public class ScheduleDetailsView : TextDetailsView, IScheduleDetailsView
     {
         private IList<BaseScheduleMode> _scheduleModes = new List<BaseScheduleMode>();
         private IList<ScheduleModeValue> _scheduleModeValues = new List<ScheduleModeValue>();
+        private string _startDateNullText = string.Empty;
+        private string _endDateNullText = string.Empty;
 
         public new IScheduleDetailsViewEvents EventsHandler
         {
@@ -27,6 +29,8 @@ namespace Dratara.Racs.Presentation.WindowsForms.Views
         {
             ShowLines("Name: " + schedule.Name,
                 "Type: " + (_scheduleModes.FirstOrDefault(m => m.Code == schedule.Type)?.Name ?? schedule.Type.ToString()),
+                "Start date: " + (schedule.StartDate?.ToShortDateString() ?? _startDateNullText),
+                "End date: " + (schedule.EndDate?.ToShortDateString() ?? _endDateNullText),
                 "Default: " + (_scheduleModeValues.FirstOrDefault(v => v.Code == schedule.ScheduleDefault)?.Name ?? schedule.ScheduleDefault.ToString()),
                 "Description: " + schedule.Description);
         }
@@ -40,8 +44,8 @@ namespace Dratara.Racs.Presentation.WindowsForms.Views
         public string LabelEndDate { set { } }
         public string LabelScheduleDefault { set { } }
         public string LabelDescription { set { } }
-        public string LabelStartDateNullText { set { } }
-        public string LabelEndDateNullText { set { } }
+        public string LabelStartDateNullText { set => _startDateNullText = value; }
+        public string LabelEndDateNullText { set => _endDateNullText = value; }
         public string GroupGeneralText { set { } }
         public string GroupAdditionalInformationText { set { } }
     }
