@@ -85,8 +85,8 @@ namespace Dratara.Racs.Presentation.WindowsForms.Common.Views
             // The ConcurrencyState values 0, 1 and 2 mark each row as original, current or stored.
             // They are set on the passed entities themselves, so the caller's objects change too.
             this.Orginal.ConcurrencyState = 0;
-            this.Current.ConcurrencyState = 1;
-            this.Stored.ConcurrencyState = 2;
+            this.Current.ConcurrencyState = Dratara.Infrastructure.Data.Concurrency.OptimisticConcurrency.ConcurrencyState.Current;
+            this.Stored.ConcurrencyState = Dratara.Infrastructure.Data.Concurrency.OptimisticConcurrency.ConcurrencyState.Stored;
 
             // The row order is fixed: original first, then current, then stored.
             this.DataSource = new List<SpecialEvent>() { (SpecialEvent)this.Orginal, 
