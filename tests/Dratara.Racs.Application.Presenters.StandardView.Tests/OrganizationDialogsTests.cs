@@ -59,7 +59,7 @@ namespace Dratara.Racs.Application.Presenters.StandardView.Tests
         }
 
         [Fact]
-        public void The_organizations_document_shows_the_cctv_devices_assigned_to_the_focused_organization_in_its_tab()
+        public void The_organizations_document_shows_the_cctv_devices_assigned_to_the_focused_organization_by_name_in_its_tab()
         {
             var organization = Organization.CreateNew("Guard service", "Gatehouse");
             var camera = new Dratara.Infrastructure.Cctv.Persistance.CctvDevice { Name = "Gate camera" };
@@ -74,7 +74,7 @@ namespace Dratara.Racs.Application.Presenters.StandardView.Tests
             list.CurrentCell = list.Rows.Cast<System.Windows.Forms.DataGridViewRow>().Single(r => r.Cells.Cast<System.Windows.Forms.DataGridViewCell>().Any(c => Equals(c.FormattedValue, "Guard service"))).Cells[0];
             ScreensHost.Pump();
             var cameras = ScreensHost.Find<Presentation.WindowsForms.Views.OrganizationCctvDeviceAssignedListView>(view);
-            Assert.Equal(new[] { camera.ID.ToString() }, ScreensHost.Column(cameras, "ID"));
+            Assert.Equal(new[] { camera.ID + " Gate camera" }, ScreensHost.Column(cameras, "ID").Zip(ScreensHost.Column(cameras, "Cctv Device User Friendly Name"), (id, name) => id + " " + name));
             view.FindForm().Close();
         }
     }

@@ -22,12 +22,42 @@ namespace Dratara.Racs.Infrastructure.Data.EF.CodeFirst.Repositories
 
         public IList<TAssignment> GetAssignments<TAssignment>(int organizationId) where TAssignment : class
         {
-            return Assignments<TAssignment>().Find(a => EF.Property<int>(a, "OrganizationID") == organizationId);
+            return WithObjects(Assignments<TAssignment>().Find(a => EF.Property<int>(a, "OrganizationID") == organizationId));
         }
 
         public TAssignment GetAssignment<TAssignment>(int assignmentId) where TAssignment : class
         {
-            return Assignments<TAssignment>().GetById(assignmentId);
+            var assignment = Assignments<TAssignment>().GetById(assignmentId);
+            return assignment == null ? null : WithObjects(new List<TAssignment> { assignment })[0];
+        }
+
+        /// <summary>
+        /// Gives each assignment the object it assigns (its entity-valued properties) and that object's name under the
+        /// assignment's name property (the object property's name followed by Name or UserFriendlyName), which the
+        /// organization's lists and tree show.
+        /// </summary>
+        private IList<TAssignment> WithObjects<TAssignment>(IList<TAssignment> assignments) where TAssignment : class
+        {
+            using (var context = _contextFactory.Create())
+            {
+                foreach (var navigation in context.Model.FindEntityType(typeof(TAssignment)).GetNavigations()
+                    .Where(n => !n.IsCollection() && n.IsDependentToPrincipal() && !n.GetTargetType().IsOwned() && n.PropertyInfo != null))
+                {
+                    var key = navigation.ForeignKey.Properties[0].PropertyInfo;
+                    var name = typeof(TAssignment).GetProperty(navigation.Name + "Name") ?? typeof(TAssignment).GetProperty(navigation.Name + "UserFriendlyName");
+                    foreach (var assignment in assignments)
+                    {
+                        var id = key?.GetValue(assignment);
+                        var assigned = id == null ? null : context.Find(navigation.ClrType, id);
+                        navigation.PropertyInfo.SetValue(assignment, assigned);
+                        if (assigned != null && name != null && name.PropertyType == typeof(string))
+                        {
+                            name.SetValue(assignment, assigned.GetType().GetProperty("Name")?.GetValue(assigned));
+                        }
+                    }
+                }
+            }
+            return assignments;
         }
 
         public int Assign<TAssignment>(TAssignment assignment) where TAssignment : class
