@@ -129,6 +129,28 @@ namespace Dratara.Presentation.WindowsForms.StandardView.Core
             }
         }
 
+        /// <summary>True where a cell's value is not the one the copy as read holds in that field.</summary>
+        protected virtual bool IsDifferentFromOrginal(string fieldName, object cellValue)
+        {
+            return ControlsAreFiled && !Equals(ValueOf(Orginal, fieldName), cellValue);
+        }
+
+        /// <summary>True where this edit and the other user both changed a field, each to another value.</summary>
+        protected virtual bool IsConflictedProperty(string fieldName)
+        {
+            if (!ControlsAreFiled || Stored == null)
+                return false;
+            var orginal = ValueOf(Orginal, fieldName);
+            var current = ValueOf(Current, fieldName);
+            var stored = ValueOf(Stored, fieldName);
+            return !Equals(orginal, current) && !Equals(orginal, stored) && !Equals(current, stored);
+        }
+
+        private static object ValueOf(object copy, string fieldName)
+        {
+            return copy?.GetType().GetProperty(fieldName)?.GetValue(copy, null);
+        }
+
         /// <summary>The stored copy is taken over and the edit dropped.</summary>
         public virtual void OnReloadCommand()
         {
