@@ -97,5 +97,29 @@ namespace Dratara.Racs.Application.Presenters.StandardView.Tests
             var filter = ServerProxy.GetService<IEventLogProxyService>().GetAllFilters().Single(f => f.Name == "Night entries");
             Assert.Equal(new[] { group.ID.ToString(), ((short)Dratara.Domain.Core.RacsSystemObjectCodes.Group).ToString() }, new[] { filter.Groups, filter.Users });
         }
+
+        [Fact]
+        public void An_event_log_filter_edited_in_its_dialog_keeps_its_checked_group_and_is_stored_with_the_new_name_and_group()
+        {
+            var guards = new Dratara.Racs.Domain.MainModule.Entities.AccessUserGroup { Name = "Weekend guards" };
+            var cleaners = new Dratara.Racs.Domain.MainModule.Entities.AccessUserGroup { Name = "Weekend cleaners" };
+            Database.Save(guards);
+            Database.Save(cleaners);
+            var eventLog = ServerProxy.GetService<IEventLogProxyService>();
+            var id = eventLog.InsertFilter(new Dratara.Domain.EventLog.Entities.EventLogFilter { Name = "Weekend", Groups = guards.ID.ToString() });
+            OnDialog(dialog =>
+            {
+                Find<TextBox>(dialog, "Name").Text = "Weekend staff";
+                var groups = Find<CheckedListBox>(dialog, "Groups");
+                groups.SetItemChecked(groups.Items.Cast<object>().ToList().FindIndex(i => i.ToString() == "Weekend cleaners"), true);
+                Click(dialog, "btnOK");
+            });
+
+            Services.GetService<IViewPresenterManager>().CreatePresenterInstance<Common.IEventLogFilterEditViewPresenter>().ShowDialog(r => { }, new EditViewParameters { Id = id });
+
+            var filter = eventLog.GetFilterById(id);
+            Assert.Equal("Weekend staff", filter.Name);
+            Assert.Equal(new[] { guards.ID, cleaners.ID }.OrderBy(i => i), filter.Groups.Split(',').Select(int.Parse).OrderBy(i => i));
+        }
     }
 }
