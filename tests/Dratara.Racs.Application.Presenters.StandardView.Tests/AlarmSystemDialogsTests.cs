@@ -4,6 +4,11 @@ using DevExpress.XtraGrid;
 using DevExpress.XtraGrid.Views.Grid;
 using Dratara.Application.Presenters.Core;
 using Dratara.Application.Presenters.StandardView.Core;
+using Dratara.Application.Services.LookAndFeel;
+using Dratara.Application.Views.StandardView.Core;
+using Dratara.Presentation.WindowsForms.Core.ServicesCache;
+using Dratara.Racs.Application.Services.Images;
+using DevExpress.XtraEditors;
 using Dratara.Domain.Common.Entities;
 using Dratara.Racs.Application.Presenters.StandardView.Common;
 using Dratara.Racs.Application.Services.Data;
@@ -126,6 +131,29 @@ namespace Dratara.Racs.Application.Presenters.StandardView.Tests
 
             Assert.Equal(EditViewDialogResult.Success, result);
             Assert.Equal("Hall detector", ServerProxy.GetService<IAlarmSystemVirtualTerminalProxyService>().GetInputById(input.ID).Name);
+        }
+        [Fact]
+        public void The_Integra_terminals_document_of_a_controller_lists_its_Integra_terminals_and_shows_the_focused_ones_details()
+        {
+            var controller = new VirtualController { Name = "Alarm controller", VirtualControllerServer = new Dratara.Domain.Common.Entities.VirtualControllerServer { Name = "Alarm server" } };
+            using (var context = Database.ContextFactory.Create())
+            {
+                context.AddRange(new IntegraVirtualTerminal { Name = "Integra office", VirtualController = controller },
+                    new GalaxyVirtualTerminal { Name = "Galaxy office", VirtualController = controller });
+                context.SaveChanges();
+            }
+            ViewServicesCache.LookAndFeelService = ViewServicesCache.LookAndFeelService ?? new LookAndFeelService();
+            ViewServicesCache.SystemImageService = ViewServicesCache.SystemImageService ?? new VisoImageService(ViewServicesCache.LookAndFeelService);
+
+            var presenter = Services.GetService<IViewPresenterManager>().CreatePresenterInstance<IIntegraVirtualTerminalMasterDetailsViewPresenter>($"{controller.ID}_IntegraVirtualTerminals");
+            presenter.ShowView(ShowMode.ShowHidden, new MasterDetailsViewParameters { ParametersType = MasterDetailsViewParametersType.MasterDetailsInOneWindow, Id = controller.ID });
+            var view = (Control)presenter.View;
+            System.Windows.Forms.Application.DoEvents();
+
+            var list = (GridView)Find<GridControl>((Control)((IMasterDetailsView)presenter.View).ListView, "gridControl").MainView;
+            Assert.Equal(new object[] { "Integra office" }, Enumerable.Range(0, list.RowCount).Select(r => list.GetRowCellValue(r, "Name")));
+            Assert.Equal("Integra office", Find<TextEdit>(view, "txtName").Text);
+            view.FindForm().Close();
         }
     }
 }

@@ -1,0 +1,17 @@
+using Dratara.Application.Presenters.Core;
+using Dratara.Racs.Domain.MainModule.Entities;
+using IServiceProvider = Dratara.Application.Services.Core.IServiceProvider;
+
+namespace Dratara.Racs.Application.Presenters.StandardView
+{
+    /// <summary>The document of the Galaxy alarm system terminals.</summary>
+    [ViewPresenter]
+    public class GalaxyVirtualTerminalMasterDetailsViewPresenter : AlarmSystemVirtualTerminalMasterDetailsViewPresenter<GalaxyVirtualTerminal>,
+        IGalaxyVirtualTerminalMasterDetailsViewPresenter
+    {
+        public GalaxyVirtualTerminalMasterDetailsViewPresenter(IServiceProvider services, string viewRunParameters)
+            : base(services, viewRunParameters)
+        {
+        }
+    }
+}
