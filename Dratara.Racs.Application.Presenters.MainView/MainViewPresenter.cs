@@ -394,17 +394,13 @@ namespace Dratara.Racs.Application.Presenters.MainView
 
         public void OnShowAllPortMasterGroupsViewCommand() => ShowAll<IPortMasterGroupMasterDetailsViewPresenter>();
 
-        public void OnShowAllIntegraTerminalsViewCommand()
-        {
-        }
+        public void OnShowAllIntegraTerminalsViewCommand() => ShowAll<IIntegraVirtualTerminalMasterDetailsViewPresenter>();
 
         public void OnShowAllFireProtectionSystemTerminalsViewCommand()
         {
         }
 
-        public void OnShowAllGalaxyTerminalsViewCommand()
-        {
-        }
+        public void OnShowAllGalaxyTerminalsViewCommand() => ShowAll<IGalaxyVirtualTerminalMasterDetailsViewPresenter>();
 
         public void OnShowAllFpsIxdalinTerminalsViewCommand() => ShowAll<IFpsIxdalinVirtualTerminalMasterDetailsViewPresenter>();
 
