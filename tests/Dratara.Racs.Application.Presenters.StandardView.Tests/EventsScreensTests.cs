@@ -31,8 +31,8 @@ namespace Dratara.Racs.Application.Presenters.StandardView.Tests
 {
     /// <summary>
     /// The event catalogue and event log filter screens as the program joins them: 059's event list, the data services
-    /// of the application's container on a migrated database. The dialogs no WinForms view stands for yet (the event's
-    /// edit and add dialogs, the filter's add and edit dialogs) are answered by the values the operator would enter.
+    /// of the application's container on a migrated database. The event's edit and user event add dialogs are answered
+    /// by the values the operator would enter (the filter dialogs' tests, on their views, are in EventLogDialogsTests).
     /// </summary>
     public class EventsScreensTests : IClassFixture<MigratedDatabase>
     {
@@ -178,47 +178,6 @@ namespace Dratara.Racs.Application.Presenters.StandardView.Tests
             Assert.DoesNotContain(4104, codes);
             Assert.NotNull(_viewLoader.Error);
             view.FindForm().Close();
-        }
-
-        [Fact]
-        public void A_filter_added_through_its_dialog_is_stored_with_its_time_range_and_criteria()
-        {
-            var start = new DateTime(2026, 3, 1, 22, 0, 0);
-            _viewLoader.Entered[typeof(IEventLogFilterAddView)] = new Dictionary<string, object>
-            {
-                ["FilterName"] = "Night shift", ["TimeRangeType"] = (byte)EventLogFilterTimeRangeType.LastMonth,
-                ["TimeRangeStart"] = (DateTime?)start, ["TimeRangeEnd"] = (DateTime?)start.AddHours(8),
-                ["Events"] = "4101,4102", ["NotifyLevels"] = "1", ["VirtualControllers"] = "7"
-            };
-            var presenter = new EventLogFilterAddViewPresenter(_services, null);
-            object result = null;
-
-            presenter.ShowDialog(r => result = r);
-
-            Assert.Equal(AddViewDialogResult.Success, result);
-            var stored = _eventLog.GetFilterById(presenter.AddedRowId);
-            Assert.Equal("Night shift", stored.Name);
-            Assert.Equal((byte)EventLogFilterTimeRangeType.LastMonth, stored.TimeRangeType);
-            Assert.Equal(start, stored.TimeRangeStart);
-            Assert.Equal(start.AddHours(8), stored.TimeRangeEnd);
-            Assert.Equal("4101,4102", stored.Events);
-            Assert.Equal("7", stored.VirtualControllers);
-        }
-
-        [Fact]
-        public void A_filters_edit_dialog_stores_its_new_time_range()
-        {
-            var id = _eventLog.InsertFilter(new EventLogFilter { Name = "Weekend", TimeRangeType = (byte)EventLogFilterTimeRangeType.Last1Hour });
-            _viewLoader.Entered[typeof(IEventLogFilterEditView)] = new Dictionary<string, object>
-            {
-                ["FilterName"] = "Weekend", ["TimeRangeType"] = (byte)EventLogFilterTimeRangeType.LastMonth
-            };
-            object result = null;
-
-            new EventLogFilterEditViewPresenter(_services, id.ToString()).ShowDialog(r => result = r, new EditViewParameters { Id = id });
-
-            Assert.Equal(EditViewDialogResult.Success, result);
-            Assert.Equal((byte)EventLogFilterTimeRangeType.LastMonth, _eventLog.GetFilterById(id).TimeRangeType);
         }
 
         private Control ShowEvents()
