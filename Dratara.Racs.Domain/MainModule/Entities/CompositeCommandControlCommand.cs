@@ -4,11 +4,7 @@ namespace Dratara.Racs.Domain.MainModule.Entities
 {
     public class CompositeCommandControlCommand : EntityBase
     {
-        public static int CommandCode { get; set; }
-
         public int CompositeCommandID { get; set; }
-
-        public static object ConcurrencyStateTypes { get; set; }
 
         public string ControlCommandName { get; set; }
 

@@ -1,9 +1,0 @@
-namespace Dratara.Racs.Domain.MainModule.Entities
-{
-    public enum ConcurrencyStateType
-    {
-        Current,
-        Original,
-        Stored,
-    }
-}

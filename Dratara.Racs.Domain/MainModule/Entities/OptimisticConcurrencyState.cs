@@ -1,9 +1,0 @@
-namespace Dratara.Racs.Domain.MainModule.Entities
-{
-    public enum OptimisticConcurrencyState
-    {
-        Current,
-        Orginal,
-        Stored,
-    }
-}
