@@ -1,5 +1,6 @@
 using Dratara.Application.Presenters.Core;
 using Dratara.Application.Services.Core.ServerProxy;
+using Dratara.Domain.Common.Entities;
 using Dratara.Racs.Application.Presenters.StandardView.Common;
 using Dratara.Racs.Application.Services.Data;
 using Dratara.Racs.Application.Views.StandardView.Common;
@@ -48,6 +49,8 @@ namespace Dratara.Racs.Application.Presenters.StandardView
                 Name = DialogView.ScheduleName,
                 Type = DialogView.ScheduleType,
                 ScheduleDefault = DialogView.ScheduleDefault,
+                StartDate = DialogView.StartDate,
+                EndDate = DialogView.EndDate,
                 Description = DialogView.Description
             };
         }
