@@ -192,6 +192,14 @@ namespace Dratara.Presentation.WindowsForms.Core
             ShowError(string.Join(Environment.NewLine, errors.Select(e => e.Message)));
         }
 
+        /// <summary>Shows one error about the property: at its control among the given ones and in the error label.</summary>
+        public void ShowErrors(string message, string propertyName, params Control[] controls)
+        {
+            var result = new ValidationResult();
+            result.Add(new ValidationInfo { PropertyName = propertyName, Message = message, ValidationInfoType = ValidationInfoType.Error });
+            ShowErrors(result, controls);
+        }
+
         /// <summary>Shows the message in the error label (an empty one hides it).</summary>
         public void ShowError(string message)
         {
@@ -338,6 +346,15 @@ namespace Dratara.Presentation.WindowsForms.Core
         public virtual void OnHelpCommand()
         {
             EventsHandler?.OnHelpCommand();
+        }
+
+        /// <summary>Opens the help file, as the main window does; without a file there is nothing to show.</summary>
+        public virtual void ShowContextHelp(string contextId, string filePath = null)
+        {
+            if (!string.IsNullOrEmpty(filePath))
+            {
+                System.Diagnostics.Process.Start(filePath);
+            }
         }
 
         #endregion

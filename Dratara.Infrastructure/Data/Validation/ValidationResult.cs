@@ -39,6 +39,14 @@ namespace Dratara.Infrastructure.Data.Validation
             return Has(ValidationInfoType.Error);
         }
 
+        /// <summary>
+        /// True when an error names the property.
+        /// </summary>
+        public bool HasErrors(string propertyName)
+        {
+            return !IsValid(propertyName);
+        }
+
         public bool HasWarnings()
         {
             return Has(ValidationInfoType.Warning);

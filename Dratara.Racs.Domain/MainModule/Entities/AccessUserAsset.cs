@@ -5,7 +5,7 @@ namespace Dratara.Racs.Domain.MainModule.Entities
 {
     public class AccessUserAsset : NamedEntityBase
     {
-        public int AuthenticationPolicyID { get; set; }
+        public int? AuthenticationPolicyID { get; set; }
 
         public static object Empty { get; set; }
 

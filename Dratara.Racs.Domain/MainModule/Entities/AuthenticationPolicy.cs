@@ -14,7 +14,16 @@ namespace Dratara.Racs.Domain.MainModule.Entities
 
         public string Color { get; set; }
 
-        public string DisplayName { get; set; }
+        private string _displayName;
+
+        /// <summary>
+        /// The name the screens show: the one stored for it, else the policy's name (the dialogs store only that).
+        /// </summary>
+        public string DisplayName
+        {
+            get { return _displayName ?? Name; }
+            set { _displayName = value; }
+        }
 
         public bool Enabled { get; set; }
 

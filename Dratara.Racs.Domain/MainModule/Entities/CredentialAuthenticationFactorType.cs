@@ -13,7 +13,7 @@ namespace Dratara.Racs.Domain.MainModule.Entities
 
         public string DisplayName { get; set; }
 
-        public static string FactorClassesProperty { get; set; }
+        public static string FactorClassesProperty { get; set; } = "FactorClasses";
 
         public int FormatCode { get; set; }
 

@@ -154,6 +154,12 @@ namespace DevExpress.XtraEditors
         public ColorEdit() { EditValue = Color.Black; }
         public new RepositoryItemColorEdit Properties => (RepositoryItemColorEdit)base.Properties;
         protected override RepositoryItem CreateRepositoryItem() => new RepositoryItemColorEdit();
+        /// <summary>A colour given as a Color reads as its ARGB value when the editor stores colours as integers (an empty one as none).</summary>
+        public override object EditValue
+        {
+            get => Properties.StoreColorAsInteger && base.EditValue is Color c ? (c.IsEmpty ? null : (object)c.ToArgb()) : base.EditValue;
+            set => base.EditValue = value;
+        }
         public Color Color
         {
             get => EditValue is Color c ? c : EditValue is int i ? Color.FromArgb(i) : Color.Empty;

@@ -1,0 +1,102 @@
+using System.Linq;
+using DevExpress.XtraEditors;
+using Dratara.Application.Presenters.Core;
+using Dratara.Application.Presenters.StandardView.Core;
+using Dratara.Application.Services.Core.ServerProxy;
+using Dratara.Racs.Application.Services.Data;
+using Dratara.Racs.Domain.MainModule.Entities;
+using Dratara.Racs.Infrastructure.Data.Tests;
+using Xunit;
+using WinFormsViews = Dratara.Racs.Presentation.WindowsForms.Views;
+
+namespace Dratara.Racs.Application.Presenters.StandardView.Tests
+{
+    /// <summary>
+    /// 062's credential, factor type, authentication policy and asset dialogs, through their presenters and the
+    /// view loader, on a migrated database.
+    /// </summary>
+    public class CredentialDialogsTests : IClassFixture<MigratedDatabase>
+    {
+        private readonly MigratedDatabase _database;
+
+        public CredentialDialogsTests(MigratedDatabase database)
+        {
+            _database = database;
+        }
+
+        private static T Data<T>(Dratara.Application.Services.Core.IServiceProvider services) =>
+            services.GetService<IServerProxy>().GetService<T>();
+
+        [Fact]
+        public void TheCredentialAddAndEditDialogsStoreTheNamesTheOperatorTyped()
+        {
+            var services = ScreensHost.CreateServices(_database);
+            Assert.True(ScreensHost.RunDialog(() => new AccessCredentialAddViewPresenter(services, null).ShowDialog(r => { }), dialog =>
+            {
+                ScreensHost.Find<TextEdit>(ScreensHost.Find<WinFormsViews.AccessCredentialAddView>(dialog), "txtName").Text = "Blue card";
+                ScreensHost.Find<SimpleButton>(dialog, "btnOK").PerformClick();
+            }));
+            var credentials = Data<IAccessCredentialProxyService>(services);
+            var credential = credentials.GetAllListItems().Single(c => c.Name == "Blue card");
+
+            Assert.True(ScreensHost.RunDialog(() => new AccessCredentialEditViewPresenter(services, null)
+                .ShowDialog(r => { }, new EditViewParameters { Id = credential.ID }), dialog =>
+            {
+                ScreensHost.Find<TextEdit>(ScreensHost.Find<WinFormsViews.AccessCredentialEditView>(dialog), "txtName").Text = "Red card";
+                ScreensHost.Find<SimpleButton>(dialog, "btnOK").PerformClick();
+            }));
+            Assert.Equal("Red card", credentials.GetById(credential.ID).Name);
+        }
+
+        [Fact]
+        public void TheFactorTypeEditDialogStoresTheNameTheOperatorTyped()
+        {
+            var services = ScreensHost.CreateServices(_database);
+            var type = new CredentialAuthenticationFactorType { Name = "Badge" };
+            _database.Save(type);
+
+            Assert.True(ScreensHost.RunDialog(() => new CredentialAuthenticationFactorTypeEditViewPresenter(services, null)
+                .ShowDialog(r => { }, new EditViewParameters { Id = type.ID }), dialog =>
+            {
+                ScreensHost.Find<TextEdit>(ScreensHost.Find<WinFormsViews.CredentialAuthenticationFactorTypeEditView>(dialog), "txtName").Text = "Mifare badge";
+                ScreensHost.Find<SimpleButton>(dialog, "btnOK").PerformClick();
+            }));
+
+            Assert.Equal("Mifare badge", Data<ICredentialAuthenticationFactorTypeProxyService>(services).GetById(type.ID).Name);
+        }
+
+        [Fact]
+        public void ThePolicyEditDialogStoresTheFactorTypeTickedForItsFirstStep()
+        {
+            var services = ScreensHost.CreateServices(_database);
+            var card = new CredentialAuthenticationFactorType { Name = "Card" };
+            var policy = new AuthenticationPolicy { Name = "Card only", Enabled = true, Timeout = 15, KeypadShortcut = 0 };
+            _database.Save(card, policy);
+
+            Assert.True(ScreensHost.RunDialog(() => new AuthenticationPolicyEditViewPresenter(services, null)
+                .ShowDialog(r => { }, new EditViewParameters { Id = policy.ID }), dialog =>
+            {
+                var step1 = ScreensHost.Find<CheckedListBoxControl>(ScreensHost.Find<Racs.Presentation.WindowsForms.Common.Views.NamedEntityCheckedListWithoutButtonsControl>(
+                    ScreensHost.Find<WinFormsViews.AuthenticationPolicyEditView>(dialog), "namedEntityCheckedListWithoutButtonsControl1"));
+                step1.SetItemChecked(step1.Items.Cast<DevExpress.XtraEditors.Controls.CheckedListBoxItem>().ToList().FindIndex(i => (int)i.Value == card.ID), true);
+                ScreensHost.Find<SimpleButton>(dialog, "btnOK").PerformClick();
+            }));
+
+            Assert.Contains(Data<IAuthenticationPolicyProxyService>(services).GetPolicies(policy.ID), p => p.Index == 1 && p.FactorTypeID == card.ID);
+        }
+
+        [Fact]
+        public void TheAssetAddDialogOffersTheKeyPositionsAndStoresTheAssetTheOperatorNamed()
+        {
+            var services = ScreensHost.CreateServices(_database);
+            Assert.True(ScreensHost.RunDialog(() => new AccessUserAssetAddViewPresenter(services, null).ShowDialog(r => { }), dialog =>
+            {
+                var view = ScreensHost.Find<WinFormsViews.AccessUserAssetAddView>(dialog);
+                ScreensHost.Find<TextEdit>(view, "txtAssetName").Text = "Key 7";
+                Assert.Equal(192, ScreensHost.Find<ListBoxControl>(view).ItemCount);
+                ScreensHost.Find<SimpleButton>(dialog, "btnOK").PerformClick();
+            }));
+            Assert.Contains(Data<IAccessUserAssetProxyService>(services).GetAllListItems(), a => a.Name == "Key 7");
+        }
+    }
+}
