@@ -1,5 +1,6 @@
 using DevExpress.Data;
 using DevExpress.Utils;
+using DevExpress.XtraEditors.Repository;
 using DevExpress.XtraGrid.Columns;
 
 namespace Dratara.Presentation.Utils.Helpers
@@ -52,6 +53,14 @@ namespace Dratara.Presentation.Utils.Helpers
             return column;
         }
 
+        /// <summary>A visible column of the field, placed after the grid's columns, whose cells show the editor of its type.</summary>
+        public static GridColumn CreateColumn(string fieldName, GridColumnType columnType)
+        {
+            var column = CreateColumn(fieldName);
+            column.VisibleIndex = int.MaxValue;
+            return column;
+        }
+
         /// <summary>A column as above whose zero values show as empty when observeNullables is Zero.</summary>
         public static GridColumn CreateColumn(string fieldName, int order, bool isSortColumn, ObserveNullables observeNullables)
         {
@@ -60,6 +69,17 @@ namespace Dratara.Presentation.Utils.Helpers
             {
                 column.DisplayFormat.FormatType = FormatType.Numeric;
                 column.DisplayFormat.FormatString = "#";
+            }
+            return column;
+        }
+
+        /// <summary>A column of the field whose values are of the given kind; a memo's cells show their text in a memo editor.</summary>
+        public static GridColumn CreateColumn(string fieldName, GridColumnDataType dataType)
+        {
+            var column = CreateColumn(fieldName);
+            if (dataType == GridColumnDataType.Memo)
+            {
+                column.ColumnEdit = new RepositoryItemMemoEdit();
             }
             return column;
         }

@@ -2,6 +2,7 @@ using Dratara.Application.Presenters.Core;
 using Dratara.Application.Presenters.StandardView.Core;
 using Dratara.Application.Services.Core.ServerProxy;
 using Dratara.Cytabex.Application.Views.StandardView.Common;
+using Dratara.Domain.Common.Entities;
 using Dratara.Racs.Application.Presenters.StandardView.Common;
 using Dratara.Racs.Application.Services.Data;
 using Dratara.Racs.Domain.MainModule.Entities;
@@ -45,6 +46,8 @@ namespace Dratara.Racs.Application.Presenters.StandardView
             entity.Name = DialogView.ScheduleName;
             entity.Type = DialogView.ScheduleType;
             entity.ScheduleDefault = DialogView.ScheduleDefault;
+            entity.StartDate = DialogView.StartDate;
+            entity.EndDate = DialogView.EndDate;
             entity.Description = DialogView.Description;
         }
 
