@@ -24,8 +24,8 @@ namespace Dratara.Racs.Application.Services
         public IMethodReturn Invoke(IMethodInvocation input, GetNextInterceptionBehaviorDelegate getNext)
         {
             LicenseObjectName objectName;
-            if (input.MethodBase.Name == "Insert" && input.Arguments.Length == 1 && input.Arguments[0] != null &&
-                Enum.TryParse(input.Arguments[0].GetType().Name, out objectName) && InUse(input.Arguments[0]))
+            var added = AddedInUse(input);
+            if (added != null && Enum.TryParse(added.GetType().Name, out objectName))
             {
                 var limit = _licenseLimitValidator.GetObjectCountLimit(objectName);
                 if (CountInUse(input.Target) >= limit)
@@ -42,6 +42,17 @@ namespace Dratara.Racs.Application.Services
         public bool WillExecute
         {
             get { return true; }
+        }
+
+        /// <summary>The object an Insert adds in use, or the one an Update brings into use (a disabled one enabled).</summary>
+        private static object AddedInUse(IMethodInvocation input)
+        {
+            var args = input.Arguments;
+            if (input.MethodBase.Name == "Insert" && args.Length == 1 && args[0] != null)
+                return InUse(args[0]) ? args[0] : null;
+            if (input.MethodBase.Name == "Update" && args.Length >= 2 && args[0] != null && args[1] != null && !InUse(args[0]))
+                return InUse(args[1]) ? args[1] : null;
+            return null;
         }
 
         private static bool InUse(object entity)

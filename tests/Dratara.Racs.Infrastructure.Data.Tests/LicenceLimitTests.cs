@@ -49,6 +49,14 @@ namespace Dratara.Racs.Infrastructure.Data.Tests
             Assert.Equal(0, container.Resolve<ILicenseLimitValidator>().GetObjectCountLimit(LicenseObjectName.AccessController));
             Assert.Contains("AccessController", refusal.Message);
             Assert.Equal(0, controllers.Count());
+
+            // a disabled one is stored, but enabling it is refused as adding it would be
+            var disabled = new AccessController { Name = "Spare", Disable = true, Network = new Network { Name = "LAN 2" } };
+            disabled.ID = controllers.Insert(disabled);
+            var enabled = controllers.GetById(disabled.ID);
+            enabled.Disable = false;
+            Assert.Throws<LicenseLimitExceededException>(() => controllers.Update(controllers.GetById(disabled.ID), enabled, false));
+            Assert.True(controllers.GetById(disabled.ID).Disable);
         }
     }
 }
