@@ -26,6 +26,7 @@ namespace Dratara.Racs.Application.Presenters.StandardView.Tests
             var picture = new Bitmap(64, 32).ToByteArray();
             var result = RunDialog(new ObjectMapAddViewPresenter(_fixture.Services(), null), new AddViewParameters(), view =>
             {
+                Assert.Equal(5, Find<ImageComboBoxEdit>(view, "cmbBackgroundType").Properties.Items.Count);
                 Find<TextEdit>(view, "txtName").Text = "Ground floor";
                 var pictureSelect = Find<MapPictureSelectControl>(view);
                 pictureSelect.MapSource = picture;

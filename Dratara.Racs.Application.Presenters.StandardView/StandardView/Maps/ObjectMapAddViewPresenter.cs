@@ -31,6 +31,8 @@ namespace Dratara.Racs.Application.Presenters.StandardView
 
         protected override void FillControls(ObjectMap entity)
         {
+            DialogView.FillMapBackgroundTypeList(ObjectMapChoices.BackgroundTypes);
+            DialogView.FIllMapBackgroundRenderModeList(ObjectMapChoices.BackgroundRenderModes);
             DialogView.SetDefaultValues(entity);
         }
 

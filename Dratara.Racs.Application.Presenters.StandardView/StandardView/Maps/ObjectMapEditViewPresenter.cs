@@ -51,6 +51,8 @@ namespace Dratara.Racs.Application.Presenters.StandardView
             {
                 return false;
             }
+            DialogView.FillMapBackgroundTypeList(ObjectMapChoices.BackgroundTypes);
+            DialogView.FIllMapBackgroundRenderModeList(ObjectMapChoices.BackgroundRenderModes);
             DialogView.FillControls(_original);
             return true;
         }
