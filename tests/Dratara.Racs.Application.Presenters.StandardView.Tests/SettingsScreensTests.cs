@@ -19,6 +19,7 @@ using Dratara.Racs.Application.Services.Data;
 using Dratara.Racs.Domain.MainModule.Entities;
 using Dratara.Racs.Domain.MainModule.Enumerations;
 using Dratara.Racs.Application.Presenters.StandardView.Common;
+using Dratara.Racs.Application;
 using Dratara.Racs.Application.Views.StandardView;
 using Dratara.Application.Views.Core;
 using Dratara;
@@ -253,6 +254,32 @@ namespace Dratara.Racs.Application.Presenters.StandardView.Tests
 
             var parameters = Assert.IsType<AccessUserPersonOnlineManagementWizardViewParameters>(wizard.Shown);
             Assert.Equal(AccessUserPersonOnlineManagementWizardMode.Delete, parameters.ViewMode);
+            view.FindForm().Close();
+        }
+
+        [Fact]
+        public void The_favourites_editor_offers_the_start_page_commands_and_one_chosen_becomes_a_tile()
+        {
+            _services.AddService<IViewPresenterManager>(new RacsViewPresenterManager(_services, null));
+            var presenter = new StartPageViewPresenter(_services, null);
+            presenter.ShowView(ShowMode.Document);
+            Pump();
+            var view = (WinFormsViews.StartPageTileView)presenter.View;
+            var offered = 0;
+
+            OnDialog<WinFormsViews.OperatorFavouriteCommandEditView>(edit =>
+            {
+                var commands = Find<CheckedListBox>(edit);
+                offered = commands.Items.Count;
+                commands.SetItemChecked(commands.Items.Cast<OperatorFavouriteCommand>().ToList()
+                    .FindIndex(c => c.CommandCode == SystemCommandCodes.ShowDeletePersonWizard), true);
+                Find<SimpleButton>(edit, "btnOK").PerformClick();
+            });
+            view.OnShowOperatorFavouriteCommandEditViewCommand();
+
+            Assert.Equal(3, offered);
+            var tile = Find<TileControl>(view, "tileControl2").Groups[0].Items.Cast<TileItem>().Single(t => t.Tag != null);
+            Assert.Equal(SystemCommandCodes.ShowDeletePersonWizard, ((OperatorFavouriteCommandExt)tile.Tag).OperatorFavouriteCmd.CommandCode);
             view.FindForm().Close();
         }
 

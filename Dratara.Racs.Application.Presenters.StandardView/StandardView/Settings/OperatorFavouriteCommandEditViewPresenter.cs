@@ -4,6 +4,7 @@ using Dratara.Application.Presenters.Core;
 using Dratara.Application.Presenters.StandardView.Core;
 using Dratara.Racs.Application.Views.StandardView.Common;
 using Dratara.Racs.Domain.MainModule.Entities;
+using Dratara.Racs.Domain.MainModule.Localization;
 using IServiceProvider = Dratara.Application.Services.Core.IServiceProvider;
 
 namespace Dratara.Racs.Application.Presenters.StandardView
@@ -24,6 +25,26 @@ namespace Dratara.Racs.Application.Presenters.StandardView
         public IList<OperatorFavouriteCommand> AddedCommands { get; private set; } = new List<OperatorFavouriteCommand>();
 
         public IList<OperatorFavouriteCommand> RemovedCommands { get; private set; } = new List<OperatorFavouriteCommand>();
+
+        /// <summary>
+        /// Offers the start page commands the start page runs, the persons' online wizards; nothing in the program stores
+        /// the operator's favourites, so none is chosen when the editor opens.
+        /// </summary>
+        protected override bool FillView()
+        {
+            DialogView.FillControls(new List<OperatorFavouriteCommand>
+            {
+                StartPageCommand(SystemCommandCodes.ShowCreatePersonWizard, SystemCommandsNamesLocalization.ShowOnlineAddPersonWizard),
+                StartPageCommand(SystemCommandCodes.ShowUpdatePersonWizard, SystemCommandsNamesLocalization.ShowOnlineEditPersonWizard),
+                StartPageCommand(SystemCommandCodes.ShowDeletePersonWizard, SystemCommandsNamesLocalization.ShowOnlineDeletePersonWizard)
+            }, new List<OperatorFavouriteCommand>());
+            return true;
+        }
+
+        private static OperatorFavouriteCommand StartPageCommand(short commandCode, string caption)
+        {
+            return new OperatorFavouriteCommand { ObjectCode = SystemCommandCodes.ShowHome, CommandCode = commandCode, TileCaption = caption };
+        }
 
         protected override EditViewDialogResult UpdateDataInDatasource()
         {
