@@ -246,6 +246,23 @@ namespace Dratara.Racs.Application.Presenters.StandardView.Tests
             Assert.Equal(new object[] { "10.0.0.6", 9100, (byte)1 }, new object[] { stored.Address, stored.Port, stored.SecurityMode });
         }
 
+        [Fact]
+        public void A_controllers_access_point_assign_dialog_gives_it_the_points_chosen()
+        {
+            var controllerId = AddController(DeviceObjectKind.In, out _);
+            var point = new AccessPoint { Name = "Gate" };
+            _database.Save(point);
+
+            OnDialog<Dratara.Racs.Presentation.WindowsForms.Common.Views.AccessControllerAccessPointAssignView>(assign =>
+            {
+                Find<SimpleButton>(assign, "btnSelectAll").PerformClick();
+                assign.EventsHandler.OnOkCommand();
+            });
+            new AccessControllerAccessPointAssignViewPresenter(_services, null).ShowDialog(r => { }, new AssignViewParameters { Id = controllerId });
+
+            Assert.Equal(controllerId, _services.GetService<IServerProxy>().GetService<IAccessPointProxyService>().GetById(point.ID).AccessControllerID);
+        }
+
         /// <summary>Acts on the dialog with the view of the type once it is on screen.</summary>
         private static void OnDialog<TView>(Action<TView> act) where TView : Control
         {

@@ -3,12 +3,12 @@ using Dratara.Racs.Application.Views.StandardView;
 namespace Dratara.Racs.Presentation.WindowsForms.Views
 {
     /// <summary>
-    /// The devices document: their list above the focused one's details.
+    /// The devices document: their list above the focused one's details and objects.
     /// </summary>
     public class DeviceMasterDetailsView : ComposedMasterDetailsView, IDeviceMasterDetailsView
     {
         public DeviceMasterDetailsView()
-            : base(new DeviceListView(), new DeviceDetailsView())
+            : base(new DeviceListView(), new DeviceDetailsView(), new RacsNetDeviceObjectListView())
         {
         }
 
@@ -18,7 +18,6 @@ namespace Dratara.Racs.Presentation.WindowsForms.Views
             set => base.EventsHandler = value;
         }
 
-        /// <summary>Sets the caption of a tab this view does not have.</summary>
-        public string TabObjectsText { set { } }
+        public string TabObjectsText { set => TabGroup.TabPages[1].Text = value; }
     }
 }

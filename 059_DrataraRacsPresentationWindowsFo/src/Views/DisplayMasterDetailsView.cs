@@ -3,12 +3,12 @@ using Dratara.Racs.Application.Views.StandardView;
 namespace Dratara.Racs.Presentation.WindowsForms.Views
 {
     /// <summary>
-    /// The displays document: their list above the focused one's details.
+    /// The displays document: their list above the focused one's details and lines.
     /// </summary>
     public class DisplayMasterDetailsView : ComposedMasterDetailsView, IDisplayMasterDetailsView
     {
         public DisplayMasterDetailsView()
-            : base(new DisplayListView(), new DisplayDetailsView())
+            : base(new DisplayListView(), new DisplayDetailsView(), new DisplayLineListView())
         {
         }
 
@@ -18,7 +18,6 @@ namespace Dratara.Racs.Presentation.WindowsForms.Views
             set => base.EventsHandler = value;
         }
 
-        /// <summary>Sets the caption of a tab this view does not have.</summary>
-        public string TabLinesText { set { } }
+        public string TabLinesText { set => TabGroup.TabPages[1].Text = value; }
     }
 }

@@ -3,12 +3,13 @@ using Dratara.Racs.Application.Views.StandardView;
 namespace Dratara.Racs.Presentation.WindowsForms.Views
 {
     /// <summary>
-    /// The hire terminals document: their list above the focused one's details.
+    /// The hire terminals document: their list above the focused one's details, inputs, function keys and outputs.
     /// </summary>
     public class HireVirtualTerminalMasterDetailsView : ComposedMasterDetailsView, IHireVirtualTerminalMasterDetailsView
     {
         public HireVirtualTerminalMasterDetailsView()
-            : base(new HireVirtualTerminalListView(), new HireVirtualTerminalDetailsView())
+            : base(new HireVirtualTerminalListView(), new HireVirtualTerminalDetailsView(), new VirtualTerminalInputListView(),
+                new VirtualTerminalFunctionKeyListView(), new VirtualTerminalOutputListView())
         {
         }
 
@@ -18,13 +19,10 @@ namespace Dratara.Racs.Presentation.WindowsForms.Views
             set => base.EventsHandler = value;
         }
 
-        /// <summary>Sets the caption of a tab this view does not have.</summary>
-        public string TabInputsText { set { } }
+        public string TabInputsText { set => TabGroup.TabPages[1].Text = value; }
 
-        /// <summary>Sets the caption of a tab this view does not have.</summary>
-        public string TabFunctionKeysText { set { } }
+        public string TabFunctionKeysText { set => TabGroup.TabPages[2].Text = value; }
 
-        /// <summary>Sets the caption of a tab this view does not have.</summary>
-        public string TabOutputsText { set { } }
+        public string TabOutputsText { set => TabGroup.TabPages[3].Text = value; }
     }
 }

@@ -1,3 +1,4 @@
+using System.Collections.Generic;
 using Dratara.Application.Presenters.Core;
 using Dratara.Application.Presenters.StandardView.Core;
 using Dratara.Racs.Application.Views.StandardView;
@@ -5,9 +6,9 @@ using IServiceProvider = Dratara.Application.Services.Core.IServiceProvider;
 
 namespace Dratara.Racs.Application.Presenters.StandardView
 {
-    /// <summary>The devices document: their list and the details of the focused one.</summary>
+    /// <summary>The devices document: their list, the details of the focused one and its objects.</summary>
     [ViewPresenter]
-    public class DeviceMasterDetailsViewPresenter : MasterDetailsViewPresenter<IDeviceMasterDetailsView>, IDeviceMasterDetailsViewPresenter,
+    public class DeviceMasterDetailsViewPresenter : EntityMasterDetailsViewPresenter<IDeviceMasterDetailsView>, IDeviceMasterDetailsViewPresenter,
         IDeviceMasterDetailsViewEvents
     {
         public DeviceMasterDetailsViewPresenter(IServiceProvider services, string viewRunParameters)
@@ -25,8 +26,9 @@ namespace Dratara.Racs.Application.Presenters.StandardView
             return new DeviceDetailsViewPresenter(Services, ViewRunParameters);
         }
 
-        public void OnTestCommand()
+        protected override IEnumerable<IBaseViewPresenter> CreateTabPresenters()
         {
+            yield return new DeviceObjectListViewPresenter(Services, null);
         }
     }
 }

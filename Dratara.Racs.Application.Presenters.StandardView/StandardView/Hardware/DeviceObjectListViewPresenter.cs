@@ -17,7 +17,7 @@ namespace Dratara.Racs.Application.Presenters.StandardView
     /// an output is set to a pattern or refreshed on its controller.
     /// </summary>
     [ViewPresenter]
-    public class DeviceObjectListViewPresenter : AssignedObjectListViewPresenter<IDeviceObjectListView, DeviceObject>, IDeviceObjectListViewEvents
+    public class DeviceObjectListViewPresenter : AssignedObjectListViewPresenter<IDeviceObjectListView, DeviceObject>, IRacsNetDeviceObjectListViewEvents
     {
         public DeviceObjectListViewPresenter(IServiceProvider services, string viewRunParameters)
             : base(services, viewRunParameters)

@@ -1,3 +1,4 @@
+using System.Collections.Generic;
 using Dratara.Application.Presenters.Core;
 using Dratara.Application.Presenters.StandardView.Core;
 using Dratara.Racs.Application.Views.StandardView;
@@ -5,9 +6,9 @@ using IServiceProvider = Dratara.Application.Services.Core.IServiceProvider;
 
 namespace Dratara.Racs.Application.Presenters.StandardView
 {
-    /// <summary>The displays document: their list and the details of the focused one.</summary>
+    /// <summary>The displays document: their list, the details of the focused one and its lines.</summary>
     [ViewPresenter]
-    public class DisplayMasterDetailsViewPresenter : MasterDetailsViewPresenter<IDisplayMasterDetailsView>, IDisplayMasterDetailsViewPresenter,
+    public class DisplayMasterDetailsViewPresenter : EntityMasterDetailsViewPresenter<IDisplayMasterDetailsView>, IDisplayMasterDetailsViewPresenter,
         IDisplayMasterDetailsViewEvents
     {
         public DisplayMasterDetailsViewPresenter(IServiceProvider services, string viewRunParameters)
@@ -25,8 +26,9 @@ namespace Dratara.Racs.Application.Presenters.StandardView
             return new DisplayDetailsViewPresenter(Services, ViewRunParameters);
         }
 
-        public void OnTestCommand()
+        protected override IEnumerable<IBaseViewPresenter> CreateTabPresenters()
         {
+            yield return new DisplayLineListViewPresenter(Services, null);
         }
     }
 }

@@ -1,3 +1,4 @@
+using System.Collections.Generic;
 using Dratara.Application.Presenters.Core;
 using Dratara.Application.Presenters.StandardView.Core;
 using Dratara.Domain.Core;
@@ -8,7 +9,7 @@ namespace Dratara.Racs.Application.Presenters.StandardView
 {
     /// <summary>
     /// The hire terminals of a virtual controller (parameter "{controller id}_HireVirtualTerminals"), or one
-    /// terminal (parameter "{terminal id}"), with the focused terminal's settings.
+    /// terminal (parameter "{terminal id}"), with the focused terminal's settings, inputs, function keys and outputs.
     /// </summary>
     [ViewPresenter]
     public class HireVirtualTerminalMasterDetailsViewPresenter : EntityMasterDetailsViewPresenter<IHireVirtualTerminalMasterDetailsView>,
@@ -24,5 +25,12 @@ namespace Dratara.Racs.Application.Presenters.StandardView
         protected override IListViewPresenter CreateListViewPresenter() => new HireVirtualTerminalListViewPresenter(Services, ViewRunParameters);
 
         protected override IDetailsViewPresenter CreateDetailsViewPresenter() => new HireVirtualTerminalDetailsViewPresenter(Services, ViewRunParameters);
+
+        protected override IEnumerable<IBaseViewPresenter> CreateTabPresenters()
+        {
+            yield return new HireVirtualTerminalInputListViewPresenter(Services, null);
+            yield return new HireVirtualTerminalFunctionKeyListViewPresenter(Services, null);
+            yield return new HireVirtualTerminalOutputListViewPresenter(Services, null);
+        }
     }
 }

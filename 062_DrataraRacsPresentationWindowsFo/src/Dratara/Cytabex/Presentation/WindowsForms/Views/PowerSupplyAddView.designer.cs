@@ -31,7 +31,7 @@ namespace Dratara.Cytabex.Presentation.WindowsForms.Views
             this.components = new System.ComponentModel.Container();
             System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(PowerSupplyAddView));
             this.layoutControl2 = new DevExpress.XtraLayout.LayoutControl();
-            this.powerSupplyDeviceObjectCommonCtrl = new Dratara.Cytabex.Presentation.WindowsForms.Views.Standard.PowerSupply.PowerSupplyDeviceObjectCommonCtrl();
+            this.powerSupplyDeviceObjectCommonCtrl = new Dratara.Racs.Presentation.WindowsForms.Views.Standard.PowerSupply.PowerSupplyDeviceObjectCommonCtrl();
             this.txtName = new DevExpress.XtraEditors.TextEdit();
             this.txtDescription = new DevExpress.XtraEditors.MemoEdit();
             this.layoutControlGroup1 = new DevExpress.XtraLayout.LayoutControlGroup();
@@ -235,7 +235,7 @@ namespace Dratara.Cytabex.Presentation.WindowsForms.Views
         private DevExpress.XtraEditors.TextEdit txtName;
         private DevExpress.XtraLayout.LayoutControlItem itemName;
         private DevExpress.XtraLayout.LayoutControlGroup groupGeneral;
-        private Standard.PowerSupply.PowerSupplyDeviceObjectCommonCtrl powerSupplyDeviceObjectCommonCtrl;
+        private Dratara.Racs.Presentation.WindowsForms.Views.Standard.PowerSupply.PowerSupplyDeviceObjectCommonCtrl powerSupplyDeviceObjectCommonCtrl;
         private DevExpress.XtraLayout.LayoutControlItem layoutControlItem1;
     }
 }
