@@ -201,11 +201,29 @@ namespace Dratara.Presentation.WindowsForms.Core
         }
 
         /// <summary>Shows the message in the error label (an empty one hides it).</summary>
-        public void ShowError(string message)
+        public virtual void ShowError(string message)
         {
             lblError.Text = message ?? string.Empty;
             lblError.Height = Math.Max(20, TextRenderer.MeasureText(lblError.Text, lblError.Font).Height + 4);
             lblError.Visible = !string.IsNullOrEmpty(message);
+        }
+
+        /// <summary>Hides the error label.</summary>
+        public virtual void HideError()
+        {
+            lblError.Visible = false;
+        }
+
+        /// <summary>Whether a red border is drawn round the view (beside an error it shows).</summary>
+        protected bool ShowErrorBorder { get; set; }
+
+        protected override void OnPaint(PaintEventArgs e)
+        {
+            base.OnPaint(e);
+            if (ShowErrorBorder)
+            {
+                ControlPaint.DrawBorder(e.Graphics, ClientRectangle, Color.Red, ButtonBorderStyle.Solid);
+            }
         }
 
         public void ClearErrors()

@@ -98,5 +98,22 @@ namespace Dratara.Racs.Application.Presenters.StandardView.Tests
             }));
             Assert.Contains(Data<IAccessUserAssetProxyService>(services).GetAllListItems(), a => a.Name == "Key 7");
         }
+
+        [Fact]
+        public void TheCardNumberWriteDialogLetsTheOperatorEditOnlyTheChosenSourcesSettings()
+        {
+            var services = ScreensHost.CreateServices(_database);
+            bool[] sequenceThenFile = null;
+            Assert.True(ScreensHost.RunDialog(() => new BatchCardNumberWriteViewPresenter(services, null).ShowDialog(r => { }, new AddViewParameters()), dialog =>
+            {
+                var start = ScreensHost.Find<SpinEdit>(dialog, "spinStartCardNumber");
+                var file = ScreensHost.Find<TextEdit>(dialog, "txtFilePath");
+                var before = new[] { start.Enabled, file.Enabled };
+                ScreensHost.Find<CheckEdit>(dialog, "checkFileMode").Checked = true;
+                sequenceThenFile = before.Concat(new[] { start.Enabled, file.Enabled }).ToArray();
+                dialog.Close();
+            }));
+            Assert.Equal(new[] { true, false, false, true }, sequenceThenFile);
+        }
     }
 }

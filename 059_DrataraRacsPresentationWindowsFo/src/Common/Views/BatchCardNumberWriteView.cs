@@ -17,6 +17,8 @@ using Dratara.Infrastructure.Utils.Helpers;
 using Dratara.Racs.Application.Views.StandardView.Common;
 using Dratara.Infrastructure.Device;
 using Dratara.Infrastructure.Utils.Extensions;
+using Dratara.Infrastructure.Data.Validation;
+using Dratara.Presentation.Utils.Extensions;
 using Dratara.Presentation.WindowsForms.Core;
 using Dratara.Presentation.WindowsForms.StandardView.Core;
 using Label = DevExpress.XtraEditors.LabelControl;
