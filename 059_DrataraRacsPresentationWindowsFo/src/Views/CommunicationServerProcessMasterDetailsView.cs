@@ -5,14 +5,12 @@ using Dratara.Racs.Presentation.WindowsForms.Common.Views;
 namespace Dratara.Racs.Presentation.WindowsForms.Views
 {
     /// <summary>
-    /// A communication server's processes: their list above the focused one's details and its log. The details stay
-    /// empty: the process details view (CommunicationServerProcessDetailsView) is left out, its parameter editors
-    /// stand nowhere.
+    /// A communication server's processes: their list above the focused one's details and its log.
     /// </summary>
     public class CommunicationServerProcessMasterDetailsView : ComposedMasterDetailsView, ICommunicationServerProcessMasterDetailsView
     {
         public CommunicationServerProcessMasterDetailsView()
-            : base(new CommunicationServerProcessListView(), new TextDetailsView(), new CommunicationServerProcessLogListView())
+            : base(new CommunicationServerProcessListView(), new CommunicationServerProcessDetailsView(), new CommunicationServerProcessLogListView())
         {
         }
 

@@ -10,7 +10,7 @@ namespace Dratara.Domain.Communication.Entities
 
         public bool Enable { get; set; }
 
-        public ICollection<object> Parameters { get; set; }
+        public ICollection<CommunicationServerProcessParameter> Parameters { get; set; }
 
         public int ProcessCode { get; set; }
 

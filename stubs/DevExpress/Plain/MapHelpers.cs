@@ -61,5 +61,15 @@ namespace DevExpress.Utils.Extensions
             foreach (var item in source)
                 action(item);
         }
+
+        /// <summary>
+        /// Runs the action on every number of the sequence in order (for numbers only: files that import this namespace
+        /// beside Dratara.Infrastructure.Utils.Extensions take that one's ForEach on their other sequences).
+        /// </summary>
+        public static void ForEach(this System.Collections.Generic.IEnumerable<int> source, Action<int> action)
+        {
+            foreach (var item in source)
+                action(item);
+        }
     }
 }

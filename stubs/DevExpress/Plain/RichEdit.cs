@@ -203,7 +203,17 @@ namespace DevExpress.XtraRichEdit.API.Native
         public ParagraphStyleCollection ParagraphStyles { get; } = new ParagraphStyleCollection { new ParagraphStyle { Name = "Normal" } };
         public void BeginUpdate() { }
         public void EndUpdate() { }
+        /// <summary>The character formatting of the range, applied by EndUpdateCharacters.</summary>
+        public CharacterProperties BeginUpdateCharacters(DocumentRange range) => new CharacterProperties(range);
+        public void EndUpdateCharacters(CharacterProperties properties)
+        {
+            box.Select(properties.Range.Start.ToInt, properties.Range.Length);
+            if (properties.ForeColor.HasValue) box.SelectionColor = properties.ForeColor.Value;
+            box.Select(box.TextLength, 0);
+        }
     }
+    /// <summary>The formatting set on a range of characters (here: its text colour).</summary>
+    public class CharacterProperties { internal CharacterProperties(DocumentRange range) { Range = range; } internal DocumentRange Range { get; } public Color? ForeColor { get; set; } }
     public class ParagraphStyle { public string Name { get; set; } public float Spacing { get; set; } public float SpacingBefore { get; set; } public float SpacingAfter { get; set; } public float LineSpacing { get; set; } }
     public class ParagraphStyleCollection : List<ParagraphStyle> { }
 }
