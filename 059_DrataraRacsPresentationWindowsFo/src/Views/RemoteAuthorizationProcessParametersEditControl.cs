@@ -61,9 +61,13 @@ namespace Dratara.Racs.Presentation.WindowsForms.Common.Views
             return _parameters;
         }
 
+        /// <summary>Marks the editor with the errors about its parameter.</summary>
         public override void ShowValidatingErrors(ValidationResult validationResult)
         {
-            ShowErrors(validationResult, _spinRemotePort);
+            if (validationResult != null && validationResult.HasErrors(RemotePortName))
+            {
+                ShowErrors(validationResult.GetPropertyValidationErrorMessage(RemotePortName), RemotePortName, _spinRemotePort);
+            }
         }
     }
 }

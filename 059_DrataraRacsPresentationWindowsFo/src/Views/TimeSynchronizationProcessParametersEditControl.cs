@@ -53,9 +53,13 @@ namespace Dratara.Racs.Presentation.WindowsForms.Common.Views
             return _parameters;
         }
 
+        /// <summary>Marks the editor with the errors about its parameter.</summary>
         public override void ShowValidatingErrors(ValidationResult validationResult)
         {
-            ShowErrors(validationResult, _spinTimerInterval);
+            if (validationResult != null && validationResult.HasErrors(TimerIntervalName))
+            {
+                ShowErrors(validationResult.GetPropertyValidationErrorMessage(TimerIntervalName), TimerIntervalName, _spinTimerInterval);
+            }
         }
     }
 }
