@@ -639,6 +639,7 @@ namespace Dratara.Racs.Domain.MainModule.QueryObject { }
 namespace Dratara.Racs.Domain.MainModule.QueryObject.SearchField { }
 namespace Dratara.Racs.Domain.MainModule.QueryObject.SortField { }
 namespace Dratara.Racs.Domain.MainModule.QueryObjectTranslators { }
+namespace Dratara.Racs.Domain.MainModule.Security { }
 namespace Dratara.Racs.Domain.MainModule.Services { }
 namespace Dratara.Racs.Domain.MainModule.Validation { }
 namespace Dratara.Racs.Domain.Ota { }

@@ -1,11 +1,11 @@
-using Dratara.Application.Views.Core;
+using Dratara.Application.Views.StandardView.Core;
 
 namespace Dratara.Racs.Application.Views.StandardView
 {
     /// <summary>
     /// What the access user asset set hired by view tells its presenter.
     /// </summary>
-    public interface IAccessUserAssetSetHiredByViewEvents : IBaseViewEvents
+    public interface IAccessUserAssetSetHiredByViewEvents : IAssignViewEvents
     {
     }
 }

@@ -114,7 +114,7 @@ namespace Dratara.Racs.Presentation.WindowsForms.Views
         /// </summary>
         public override object GetSelectedRowId()
         {
-            var extension = FocusedRow as Dratara.Domain.Extensibility.Extension;
+            var extension = FocusedRow as Dratara.Domain.Extensibility.Entities.Extension;
 
             if (extension != null) return extension.ID;
             return -7000;
@@ -127,9 +127,9 @@ namespace Dratara.Racs.Presentation.WindowsForms.Views
         /// </summary>
         public override void UpdateSelectedRow(object data)
         {
-            if (!(data is Dratara.Domain.Extensibility.Extension)) throw new ArgumentException(@"Invalid param type", nameof(data));
+            if (!(data is Dratara.Domain.Extensibility.Entities.Extension)) throw new ArgumentException(@"Invalid param type", nameof(data));
 
-            var extension = data as Dratara.Domain.Extensibility.Extension;
+            var extension = data as Dratara.Domain.Extensibility.Entities.Extension;
 
             _extensionCollection[_extensionCollection.IndexOf(_extensionCollection.Single(e => e.ID == extension.ID))] = extension;
         }
@@ -140,9 +140,9 @@ namespace Dratara.Racs.Presentation.WindowsForms.Views
         /// </summary>
         public override void AddRowAndSelectIt(object data)
         {
-            if (!(data is Dratara.Domain.Extensibility.Extension)) throw new ArgumentException(@"Invalid param type", nameof(data));
+            if (!(data is Dratara.Domain.Extensibility.Entities.Extension)) throw new ArgumentException(@"Invalid param type", nameof(data));
          
-            _extensionCollection.Add(data as Dratara.Domain.Extensibility.Extension);
+            _extensionCollection.Add(data as Dratara.Domain.Extensibility.Entities.Extension);
             MoveLast();
         }
 
@@ -152,7 +152,7 @@ namespace Dratara.Racs.Presentation.WindowsForms.Views
         /// </summary>
         public override void RemoveSelectedRow()
         {
-            _extensionCollection.Remove(FocusedRow as Dratara.Domain.Extensibility.Extension);
+            _extensionCollection.Remove(FocusedRow as Dratara.Domain.Extensibility.Entities.Extension);
         }
 
         #endregion
@@ -163,8 +163,8 @@ namespace Dratara.Racs.Presentation.WindowsForms.Views
         /// </summary>
         public override void ShowSelectedRowInfoDeletedByAnotherUser()
         {
-            var extension = FocusedRow as Dratara.Domain.Extensibility.Extension;
-            extension.State = Dratara.Domain.Core.EntityState.DeletedByAnotherUser;
+            var extension = FocusedRow as Dratara.Domain.Extensibility.Entities.Extension;
+            extension.State = Dratara.Domain.Core.ObjectState.DeletedByAnotherUser;
             _extensionCollection.ResetBindings();
         }
 
@@ -182,7 +182,7 @@ namespace Dratara.Racs.Presentation.WindowsForms.Views
         /// Each call builds a new collection, dropping any rows added or edited since the last
         /// fill. A null array throws ArgumentNullException.
         /// </summary>
-        public void FillControls(Dratara.Domain.Extensibility.Extension[] extensions)
+        public void FillControls(Dratara.Domain.Extensibility.Entities.Extension[] extensions)
         {
             _extensionCollection = new ExtensionCollection(extensions.ToList());
             DataSource = _extensionCollection;

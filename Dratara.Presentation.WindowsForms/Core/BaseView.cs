@@ -305,6 +305,9 @@ namespace Dratara.Presentation.WindowsForms.Core
             }
         }
 
+        /// <summary>Whether the view's window is handed to the opacity mediator (a view that stays opaque says no).</summary>
+        public virtual bool PushToOpacityMediator => true;
+
         /// <summary>Lets go of what the view holds; the host calls it when the view was closed.</summary>
         public virtual void DisposeView()
         {

@@ -27,7 +27,7 @@ namespace Dratara.Racs.Application.Views.StandardView.Core
         /// <summary>
         /// Each tuple holds a map's id and its display name.
         /// </summary>
-        void FillAlarmObjectRelatedMaps(List<(int Id, string Name)> alarmObjectRelatedMaps);
+        void FillAlarmObjectRelatedMaps(List<(int mapId, string mapName)> alarmObjectRelatedMaps);
 
         void UpdateConfirmedAlarmData(Alarm alarm);
 

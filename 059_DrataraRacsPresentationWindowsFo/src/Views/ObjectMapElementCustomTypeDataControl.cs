@@ -40,6 +40,12 @@ namespace Dratara.Racs.Presentation.WindowsForms.Views
         public string StateIconControlLabelColorText { set { } }
         public string StateIconControlLabelTextColorText { set { } }
 
+        /// <summary>The values the control holds: the filled type's (nothing is edited here; a type has no description).</summary>
+        public string ObjectName => _customType?.DisplayName;
+        public string Description => null;
+        public byte MapItemAlarmAnimationEffect => _customType?.AlarmAnimationEffect ?? 0;
+        public ICollection<ObjectMapElementCustomTypeStateAppearance> StateAppearances => _stateAppearances;
+
         /// <summary>The states' icons are not edited here: there are no buttons to hide.</summary>
         public void HideActionButtonsForIconsEditor()
         {

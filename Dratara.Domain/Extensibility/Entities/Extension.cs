@@ -7,5 +7,9 @@ namespace Dratara.Domain.Extensibility.Entities
     /// </summary>
     public class Extension : NamedEntityBase
     {
+        /// <summary>
+        /// The row's state in a list (4: deleted by another user).
+        /// </summary>
+        public byte State { get; set; }
     }
 }

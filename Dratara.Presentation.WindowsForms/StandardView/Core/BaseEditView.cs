@@ -109,7 +109,7 @@ namespace Dratara.Presentation.WindowsForms.StandardView.Core
         #region Layout groups
 
         /// <summary>The window grows and shrinks as the layout's groups are expanded and collapsed.</summary>
-        protected void MatchViewToLayoutControlGroupsStates(LayoutControl layoutControl)
+        protected void MatchViewToLayoutControlGroupsStates(BaseLayoutControl layoutControl)
         {
             if (layoutControl == null)
             {

@@ -19,5 +19,13 @@ namespace Dratara.Racs.Domain.MainModule.Entities
         public string PortName { get; set; }
 
         public byte State { get; set; }
+
+        /// <summary>
+        /// The values of a port profile row's State in a list.
+        /// </summary>
+        public enum PortProfileState : byte
+        {
+            DeletedByAnotherUser = 4
+        }
     }
 }

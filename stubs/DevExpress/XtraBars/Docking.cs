@@ -514,6 +514,7 @@ namespace DevExpress.XtraBars.Docking2010.Views
         public DefaultBoolean AllowActivate { get; set; }
         public bool UseFormIconAsDocumentImage { get; set; }
         public DefaultBoolean ShowInDocumentSelector { get; set; }
+        public DefaultBoolean AllowMaximize { get; set; }
     }
     public class DocumentGroupProperties { public DevExpress.XtraTab.ClosePageButtonShowMode ClosePageButtonShowMode { get; set; } public bool ShowTabHeader { get; set; } = true; public DefaultBoolean AllowGlyphSkinning { get; set; } }
 

@@ -7,9 +7,9 @@ using Dratara.Presentation.Utils.Extensions;
 using Dratara.Presentation.Utils.Helpers;
 using Dratara.Presentation.WindowsForms.Core;
 using Dratara.Presentation.WindowsForms.StandardView.Core;
-using Dratara.Cytabex.Application.Views.StandardView;
-using Dratara.Cytabex.Domain.MainModule.Collections;
-using Dratara.Cytabex.Domain.MainModule.Entities;
+using Dratara.Racs.Application.Views.StandardView;
+using Dratara.Racs.Domain.MainModule.Collections;
+using Dratara.Racs.Domain.MainModule.Entities;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;
@@ -17,6 +17,7 @@ using System.Linq;
 using System.Linq.Expressions;
 using System.Windows.Forms;
 using Dratara.Presentation.WindowsForms.Common;
+using Dratara.Racs.Presentation.WindowsForms.Views;
 
 namespace Dratara.Cytabex.Presentation.WindowsForms.Views
 {

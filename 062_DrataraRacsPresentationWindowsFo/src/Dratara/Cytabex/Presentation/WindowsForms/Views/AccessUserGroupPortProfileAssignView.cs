@@ -1,9 +1,9 @@
 using System;
 using System.Linq;
 using Dratara.Presentation.WindowsForms.StandardView.Core;
-using Dratara.Cytabex.Application.Views.StandardView.Common;
-using Dratara.Cytabex.Domain.MainModule.Collections;
-using Dratara.Cytabex.Domain.MainModule.Entities;
+using Dratara.Racs.Application.Views.StandardView.Common;
+using Dratara.Racs.Domain.MainModule.Collections;
+using Dratara.Racs.Domain.MainModule.Entities;
 using Dratara.Presentation.Utils.Extensions;
 using Dratara.Presentation.Utils.Helpers;
 using Dratara.Application.Commands;
