@@ -10,5 +10,7 @@ namespace Dratara.Application.Commands
         public const short EditDocument = CommandCodes.Edit;
         public const short DeleteDocument = CommandCodes.Delete;
         public const short OpenDocument = CommandCodes.Open;
+        /// <summary>Cloning an object (an own value: no file numbers it; the synchronization list keeps it from its buttons).</summary>
+        public const short Clone = 6559;
     }
 }

@@ -12,7 +12,7 @@ namespace Dratara.Domain.Core.Entities
 
         public bool Enable { get; set; }
 
-        public string Guid { get; set; }
+        public System.Guid Guid { get; set; }
 
         public System.Drawing.Image Image { get; set; }
 
@@ -22,6 +22,6 @@ namespace Dratara.Domain.Core.Entities
 
         public int Progress { get; set; }
 
-        public byte Status { get; set; }
+        public SynchronizationStatuses Status { get; set; }
     }
 }

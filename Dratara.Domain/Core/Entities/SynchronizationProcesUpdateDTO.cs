@@ -2,7 +2,7 @@ namespace Dratara.Domain.Core.Entities
 {
     public class SynchronizationProcesUpdateDTO
     {
-        public string Guid { get; set; }
+        public System.Guid Guid { get; set; }
 
         public string CurrentOperationDescription { get; set; }
 
@@ -10,6 +10,6 @@ namespace Dratara.Domain.Core.Entities
 
         public int Progress { get; set; }
 
-        public byte Status { get; set; }
+        public SynchronizationStatuses Status { get; set; }
     }
 }

@@ -12,5 +12,11 @@ namespace Dratara.Presentation.WindowsForms.StandardView.Core
         {
             (EventsHandler as IEditViewEvents)?.OnApplyCommand();
         }
+
+        /// <summary>The caption of the button that saves (OK).</summary>
+        public virtual string ButtonApplyText
+        {
+            set { btnOK.Text = value; }
+        }
     }
 }

@@ -3,8 +3,8 @@ using DevExpress.XtraBars;
 namespace Dratara.Presentation.WindowsForms.StandardView.Core
 {
     /// <summary>
-    /// The toolbar of a list view: add, edit, delete, delete all, select all, refresh, report and help, then
-    /// the view's own items.
+    /// The toolbar of a list view: add, edit, delete, delete all, select all, refresh, report and help (and the
+    /// hidden select columns, restore columns and save layout), then the view's own items.
     /// </summary>
     public class ListControlToolbar : BaseToolbar
     {
@@ -16,6 +16,9 @@ namespace Dratara.Presentation.WindowsForms.StandardView.Core
         public BarButtonItem btnReport;
         public BarButtonItem btnRefresh;
         public BarButtonItem btnHelp;
+        public BarButtonItem btnSelectColumns;
+        public BarButtonItem btnRestoreColumns;
+        public BarButtonItem btnSaveLayout;
 
         public ListControlToolbar()
         {
@@ -32,6 +35,13 @@ namespace Dratara.Presentation.WindowsForms.StandardView.Core
             btnReport.Visibility = BarItemVisibility.Never;
             btnHelp = AddBarButton("btnHelp", "Help", int.MaxValue, null, false, BarItemLinkAlignment.Right);
             btnHelp.Visibility = BarItemVisibility.Never;
+            // hidden, as no plain list offers them; a view that shows one gives it its command
+            btnSelectColumns = AddBarButton("btnSelectColumns", "Select columns", int.MaxValue, null, false, BarItemLinkAlignment.Right);
+            btnSelectColumns.Visibility = BarItemVisibility.Never;
+            btnRestoreColumns = AddBarButton("btnRestoreColumns", "Restore columns", int.MaxValue, null, false, BarItemLinkAlignment.Right);
+            btnRestoreColumns.Visibility = BarItemVisibility.Never;
+            btnSaveLayout = AddBarButton("btnSaveLayout", "Save layout", int.MaxValue, null, false, BarItemLinkAlignment.Right);
+            btnSaveLayout.Visibility = BarItemVisibility.Never;
         }
 
         public string ReportButtonCaption

@@ -69,6 +69,7 @@ namespace Dratara.Presentation.WindowsForms.StandardView.Core
             ListControlToolbar.btnReport.ItemClick += (s, e) => OnReportCommand();
             ListControlToolbar.btnRefresh.ItemClick += (s, e) => OnRefreshCommand();
             ListControlToolbar.btnHelp.ItemClick += (s, e) => OnHelpCommand();
+            ListControlToolbar.btnSelectColumns.ItemClick += (s, e) => gridView.ShowCustomization();
 
             gridControl = new GridControl { Name = "gridControl", Dock = DockStyle.Fill, ToolTipController = toolTipController };
             gridView = new GridView(gridControl) { Name = "gridView" };
@@ -817,6 +818,21 @@ namespace Dratara.Presentation.WindowsForms.StandardView.Core
         {
             ListEventsHandler?.OnRefreshCommand();
         }
+
+        /// <summary>Selects every row, as the toolbar's select-all button does.</summary>
+        public virtual void OnSelectAllCommand()
+        {
+            SelectAllRows();
+        }
+
+        /// <summary>Shows or hides the toolbar's column chooser button.</summary>
+        protected void SelectColumnsBarButtonVisibility(BarItemVisibility visibility)
+        {
+            ListControlToolbar.btnSelectColumns.Visibility = visibility;
+        }
+
+        /// <summary>Whether the view leaves the grid's keys alone (the plain list binds none).</summary>
+        public bool IgnoreKeyDownEvt { get; set; }
 
         /// <summary>The report button was pressed; a view that offers a report handles it.</summary>
         public virtual void OnReportCommand()

@@ -22,7 +22,7 @@ namespace Dratara.Racs.Domain.MainModule.Entities
 
         public bool SynchronizationError { get; set; }
 
-        public int SynchronizationErrorCode { get; set; }
+        public int? SynchronizationErrorCode { get; set; }
 
         public string SynchronizationErrorMessage { get; set; }
     }

@@ -71,5 +71,12 @@ namespace DevExpress.Utils.Extensions
             foreach (var item in source)
                 action(item);
         }
+
+        /// <summary>Runs the action on every element of the list in order.</summary>
+        public static void ForEach<T>(this IList<T> source, Action<T> action)
+        {
+            foreach (var item in source)
+                action(item);
+        }
     }
 }

@@ -29,6 +29,8 @@ using Dratara.Presentation.Utils.Helpers;
 using Dratara.Presentation.WindowsForms.Core;
 using Dratara.Presentation.WindowsForms.StandardView.Core;
 using Dratara.Racs.Application.Views.StandardView.Common;
+using Dratara.Cytabex.Application.Views.StandardView.Common;
+using ServicesCache = Dratara.Presentation.WindowsForms.Core.ServicesCache;
 using Dratara.Racs.Presentation.WindowsForms.Common.Properties;
 
 namespace Dratara.Racs.Presentation.WindowsForms.Common.Views
