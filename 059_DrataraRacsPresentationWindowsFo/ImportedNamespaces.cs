@@ -138,6 +138,7 @@ namespace Dratara.Infrastructure.Extensibility.UI.Helper { }
 namespace Dratara.Infrastructure.GraphicsMap.Persistance.Entities { }
 namespace Dratara.Infrastructure.Licensing.Modules { }
 namespace Dratara.Infrastructure.Synchronization { }
+namespace Dratara.Infrastructure.Utils.Collections { }
 namespace Dratara.Infrastructure.Utils.Extentions { }
 namespace Dratara.Infrastructure.Utils.Helpers.WindowsService { }
 namespace Dratara.Infrastructure.Utils.XtraPrinting { }
@@ -619,6 +620,7 @@ namespace Dratara.Racs.Domain.MainModule.EntityFinders.Searchers { }
 namespace Dratara.Racs.Domain.MainModule.Enums.ApplicationActions { }
 namespace Dratara.Racs.Domain.MainModule.EventLog.Infrastructure.Extensions { }
 namespace Dratara.Racs.Domain.MainModule.ExpectedCommunicationCards { }
+namespace Dratara.Racs.Domain.MainModule.Extensions { }
 namespace Dratara.Racs.Domain.MainModule.External.EmailServer { }
 namespace Dratara.Racs.Domain.MainModule.External.NewsParser { }
 namespace Dratara.Racs.Domain.MainModule.External.SmsServer { }

@@ -25,7 +25,7 @@ namespace Dratara.Racs.Presentation.WindowsForms.Views
     /// Dialog listing credentials that can be assigned. The OK button follows the assign-view
     /// command.
     /// </summary>
-    public class AccessUserAssetAccessCredentialAssignView : AssignView, IAccessUserAssetAccessCredentialAssignView
+    public partial class AccessUserAssetAccessCredentialAssignView : AssignView, IAccessUserAssetAccessCredentialAssignView
     {
         #region fields
 

@@ -4,13 +4,15 @@ using Dratara.Racs.Presentation.WindowsForms.Common.Views;
 namespace Dratara.Racs.Presentation.WindowsForms.Views
 {
     /// <summary>
-    /// The access credentials document: their list above the focused one's details and authentication factors. Its
-    /// assigned rights, rights groups, port profiles, KONE rights, destination call and organization tabs are left out.
+    /// The access credentials document: their list above the focused one's details, authentication factors, assigned
+    /// access rights and rights groups. Its port profiles, KONE rights, destination call and organization tabs are left out.
     /// </summary>
     public class AccessCredentialMasterDetailsView : ComposedMasterDetailsView, IAccessCredentialMasterDetailsView
     {
         public AccessCredentialMasterDetailsView()
-            : base(new AccessCredentialListView(), new AccessCredentialDetailsView(), new CredentialAuthenticationFactorListView { Text = "Authentication factors" })
+            : base(new AccessCredentialListView(), new AccessCredentialDetailsView(), new CredentialAuthenticationFactorListView { Text = "Authentication factors" },
+                new AccessCredentialAccessRightsAssignedListView { Text = "Access rights" },
+                new AccessCredentialAccessRightsGroupAssignedListView { Text = "Access rights groups" })
         {
         }
 
@@ -40,14 +42,12 @@ namespace Dratara.Racs.Presentation.WindowsForms.Views
         {
         }
 
-        /// <summary>Sets the caption of a tab this view does not have.</summary>
-        public string TabAssignedRightsText { set { } }
+        public string TabAssignedRightsText { set => TabGroup.TabPages[2].Text = value; }
 
         /// <summary>Sets the caption of a tab this view does not have.</summary>
         public string TabAssignedKoneRightsText { set { } }
 
-        /// <summary>Sets the caption of a tab this view does not have.</summary>
-        public string TabAssignedRightsGroupText { set { } }
+        public string TabAssignedRightsGroupText { set => TabGroup.TabPages[3].Text = value; }
 
         /// <summary>Sets the caption of a tab this view does not have.</summary>
         public string TabAssignedPortProfilesText { set { } }

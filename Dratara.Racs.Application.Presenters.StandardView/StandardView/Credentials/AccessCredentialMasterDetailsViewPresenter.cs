@@ -9,7 +9,7 @@ namespace Dratara.Racs.Application.Presenters.StandardView
 {
     /// <summary>
     /// The access credentials document (or the one credential it was opened for): their list and the details of the
-    /// focused one and its authentication factors.
+    /// focused one, its authentication factors and its assigned access rights and rights groups.
     /// </summary>
     [ViewPresenter]
     public class AccessCredentialMasterDetailsViewPresenter : EntityMasterDetailsViewPresenter<IAccessCredentialMasterDetailsView>,
@@ -33,6 +33,8 @@ namespace Dratara.Racs.Application.Presenters.StandardView
         protected override IEnumerable<IBaseViewPresenter> CreateTabPresenters()
         {
             yield return new CredentialAuthenticationFactorListViewPresenter(Services, null);
+            yield return new AccessCredentialAccessRightsAssignedListViewPresenter(Services, null);
+            yield return new AccessCredentialAccessRightsGroupAssignedListViewPresenter(Services, null);
         }
     }
 }

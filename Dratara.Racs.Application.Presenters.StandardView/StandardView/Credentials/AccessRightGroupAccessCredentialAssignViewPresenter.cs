@@ -27,9 +27,14 @@ namespace Dratara.Racs.Application.Presenters.StandardView
 
         protected override IEnumerable<CheckableAccessCredential> GetAssignable(int masterId)
         {
+            var holders = AccessCredentialOwners.All(Services);
             return Credentials.GetAllListItems().Where(c => !c.IsTemplate &&
                     Credentials.GetAssignedAccessRightsGroups(c.ID).All(g => g.AccessRightsGroupID != MasterId))
-                .Select(c => new CheckableAccessCredential { AccessCredential = c, Enable = c.Disable == 0 });
+                .Select(c => new CheckableAccessCredential
+                {
+                    ID = c.ID, AccessCredential = c, Enable = c.Disable == 0,
+                    AccessUserDisplayText = holders.FirstOrDefault(u => u.GlobalID == c.AccessUserGlobalID)?.Name
+                });
         }
 
         protected override void FillControls(CheckableAccessCredential[] items) => DialogView.FillControls(items);

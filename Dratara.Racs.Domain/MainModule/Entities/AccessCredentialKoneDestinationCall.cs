@@ -13,5 +13,7 @@ namespace Dratara.Racs.Domain.MainModule.Entities
         public int KoneGroupID { get; set; }
 
         public int LiftsMask { get; set; }
+
+        public byte State { get; set; }
     }
 }
