@@ -198,12 +198,14 @@ namespace Dratara.Racs.Application.Services.Data
         public IList<AssignedAccessRightsGroup> GetAssignedAccessRightsGroups(int accessCredentialId)
         {
             var groups = Store<AccessRightsGroup>();
-            return _rights.Of(accessCredentialId, true).Select(a => new AssignedAccessRightsGroup
-            {
-                AccessRightsGroupID = a.AccessRightsGroupID.Value,
-                Enable = a.Enable,
-                AccessRightsGroupName = groups.GetListItemById(a.AccessRightsGroupID.Value)?.Name
-            }).ToList();
+            return _rights.Of(accessCredentialId, true).Select(a => new { Assignment = a, Group = groups.GetListItemById(a.AccessRightsGroupID.Value) })
+                .Select(a => new AssignedAccessRightsGroup
+                {
+                    AccessRightsGroupID = a.Assignment.AccessRightsGroupID.Value,
+                    Enable = a.Assignment.Enable,
+                    AccessRightsGroupName = a.Group?.Name,
+                    AccessRightsGroupDescription = a.Group?.Description
+                }).ToList();
         }
 
         public void RemoveAssignedAccessRightsGroup(int accessCredentialId, int accessRightsGroupId)

@@ -91,12 +91,13 @@ namespace Dratara.Racs.Application.Presenters.StandardView.Tests
         {
             var credential = AddCredential("Card 32");
             var groups = Service<IAccessRightsGroupProxyService>();
-            int staff = groups.Insert(new AccessRightsGroup { Name = "Staff 32" }), guests = groups.Insert(new AccessRightsGroup { Name = "Guests 32" });
+            int staff = groups.Insert(new AccessRightsGroup { Name = "Staff 32", Description = "Day staff" }), guests = groups.Insert(new AccessRightsGroup { Name = "Guests 32" });
             Credentials.AssignAccessRightsGroups(Credentials.GetById(credential.ID), new[] { staff }, false);
 
             OnTab<WinFormsViews.AccessCredentialAccessRightsGroupAssignedListView>(credential.ID, tab =>
             {
                 Assert.Equal(new[] { "Staff 32" }, ScreensHost.Column(tab, "Access Rights Group Name"));
+                Assert.Equal(new[] { "Day staff" }, ScreensHost.Column(tab, "Access Rights Group Description"));
                 AssignAllInDialog(() => ScreensHost.Find<AssignedListControlToolbar>(tab).btnAssign.PerformClick());
             });
 

@@ -9,5 +9,7 @@ namespace Dratara.Racs.Domain.MainModule.Entities
         public byte State { get; set; }
 
         public string AccessRightsGroupName { get; set; }
+
+        public string AccessRightsGroupDescription { get; set; }
     }
 }
