@@ -18,6 +18,12 @@ namespace Dratara.Presentation.Utils.Helpers
             return CreateItemLookUpEdit(displayMember, valueMember);
         }
 
+        /// <summary>A look-up of entities showing displayMember for the entity's ID in the cell.</summary>
+        public static RepositoryItemLookUpEdit CreateItemLookUpEdit(string displayMember)
+        {
+            return CreateItemLookUpEdit(displayMember, "ID");
+        }
+
         /// <summary>A look-up as above whose list opens and closes on a click (the editor's own behaviour here).</summary>
         public static RepositoryItemLookUpEdit CreateItemLookUpEdit(string displayMember, string valueMember, LookUpEditImmediatePopup immediatePopup)
         {

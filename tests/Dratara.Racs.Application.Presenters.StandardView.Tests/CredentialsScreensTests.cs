@@ -202,6 +202,33 @@ namespace Dratara.Racs.Application.Presenters.StandardView.Tests
         }
 
         [Fact]
+        public void The_access_rights_document_lists_the_rights_rules_and_previews_the_week_of_the_focused_rules_schedule()
+        {
+            var schedules = Data<IScheduleProxyService>();
+            var schedule = new Schedule { Name = "Office hours", DisplayName = "Office hours" };
+            schedule.ID = schedules.Insert(schedule);
+            schedules.UpdateWeeklySchedule(schedule, new[] { new DailySchedule { DayOfWeek = (byte)DayOfWeek.Tuesday, TimeValues = new[]
+                { new DailyScheduleTimeValue { StartTime = new DateTime(2026, 1, 1, 8, 0, 0), EndTime = new DateTime(2026, 1, 1, 16, 0, 0), Value = 1 } } } }, false);
+            var rights = Data<IAccessRightsProxyService>();
+            var rightsId = rights.Insert(new AccessRights { Name = "Office rules", Enable = true });
+            var ruleId = rights.InsertAccessRule(rightsId, new AccessRule { Enable = true, Type = (byte)AccessRuleType.Positive, ScheduleID = schedule.ID });
+            var document = new AccessRightsMasterDetailsViewPresenter(_services, null);
+            document.ShowView(ShowMode.Document, new MasterDetailsViewParameters { ParametersType = MasterDetailsViewParametersType.Id, Id = rightsId });
+            var list = Find<DevExpress.XtraGrid.GridControl>((Control)document.ListPresenter.View).Controls.OfType<DataGridView>().Single();
+            list.CurrentCell = list.Rows.Cast<DataGridViewRow>().Single(r => r.Cells.Cast<DataGridViewCell>().Any(c => Equals(c.FormattedValue, "Office rules"))).Cells[0];
+            Pump();
+
+            var rules = (Control)((Dratara.Application.Views.StandardView.Core.IMasterDetailsView)document.View).GetChildView(typeof(Dratara.Racs.Application.Views.StandardView.IAccessRuleListView));
+            ((WinFormsViews.AccessRightsMasterDetailsView)document.View).TabGroup.SelectedTabPageIndex = 5;
+            Pump();
+            Assert.Equal(new[] { "", ruleId.ToString() }, ScreensHost.Column(rules, "ID"));
+            Assert.Contains("Office hours", ScreensHost.Column(rules, "Schedule ID"));
+            var week = (System.Collections.IList)Find<WinFormsViews.ScheduleTimelineControlNew>(rules).ScheduleControl.DataStorage.Appointments.DataSource;
+            Assert.Equal(1, week.Count);
+            rules.FindForm().Close();
+        }
+
+        [Fact]
         public void The_credential_details_show_the_credential_and_the_person_it_belongs_to()
         {
             var person = Add(new AccessUserPerson { Name = "Anna Smith", GlobalID = 4711 });

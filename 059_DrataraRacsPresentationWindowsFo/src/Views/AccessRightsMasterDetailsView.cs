@@ -4,8 +4,9 @@ using Dratara.Racs.Domain.MainModule.Entities;
 namespace Dratara.Racs.Presentation.WindowsForms.Views
 {
     /// <summary>
-    /// The access rights document: their list above the focused one's details and the credentials, persons, assets and
-    /// groups it is assigned to. Its access rules lists (062's AccessRuleListView) and organizations list are left out.
+    /// The access rights document: their list above the focused one's details, the credentials, persons, assets and
+    /// groups it is assigned to and its access rules (062's AccessRuleListView, one list of the positive and negative
+    /// rules, as its presenter fills it). Its organizations list is left out.
     /// </summary>
     public class AccessRightsMasterDetailsView : ComposedMasterDetailsView, IAccessRightsMasterDetailsView
     {
@@ -13,23 +14,27 @@ namespace Dratara.Racs.Presentation.WindowsForms.Views
         private readonly AccessRightsAssignedAccessPersonsListView _persons;
         private readonly AccessRightsAssignedAccessAssetsListView _assets;
         private readonly AccessRightsAssignedAccessGroupsListView _groups;
+        private readonly AccessRuleListView _rules;
 
         public AccessRightsMasterDetailsView()
             : this(new AccessRightsAssignedAccessCredentialsListView { Text = "Credentials" },
                    new AccessRightsAssignedAccessPersonsListView { Text = "Persons" },
                    new AccessRightsAssignedAccessAssetsListView { Text = "Assets" },
-                   new AccessRightsAssignedAccessGroupsListView { Text = "Groups" })
+                   new AccessRightsAssignedAccessGroupsListView { Text = "Groups" },
+                   new AccessRuleListView { Text = "Access rules" })
         {
         }
 
         private AccessRightsMasterDetailsView(AccessRightsAssignedAccessCredentialsListView credentials, AccessRightsAssignedAccessPersonsListView persons,
-                                              AccessRightsAssignedAccessAssetsListView assets, AccessRightsAssignedAccessGroupsListView groups)
-            : base(new AccessRightsListView(), new AccessRightsDetailsView(), credentials, persons, assets, groups)
+                                              AccessRightsAssignedAccessAssetsListView assets, AccessRightsAssignedAccessGroupsListView groups,
+                                              AccessRuleListView rules)
+            : base(new AccessRightsListView(), new AccessRightsDetailsView(), credentials, persons, assets, groups, rules)
         {
             _credentials = credentials;
             _persons = persons;
             _assets = assets;
             _groups = groups;
+            _rules = rules;
         }
 
         public new IAccessRightsMasterDetailsViewEvents EventsHandler
@@ -38,14 +43,14 @@ namespace Dratara.Racs.Presentation.WindowsForms.Views
             set => base.EventsHandler = value;
         }
 
-        /// <summary>This view has no access rules tabs: the rules of a new one are positive.</summary>
+        /// <summary>The one access rules tab adds positive rules.</summary>
         public AccessRuleType GetSelectedTabRuleType() => AccessRuleType.Positive;
 
-        /// <summary>This view has no negative access rules list.</summary>
-        public IAccessRuleListView GetNegativeRuleListView() => null;
+        /// <summary>The access rules list (it holds the negative rules too).</summary>
+        public IAccessRuleListView GetNegativeRuleListView() => _rules;
 
-        /// <summary>This view has no positive access rules list.</summary>
-        public IAccessRuleListView GetPositiveRuleListView() => null;
+        /// <summary>The access rules list (it holds the positive rules too).</summary>
+        public IAccessRuleListView GetPositiveRuleListView() => _rules;
 
         public IAccessRightsAssignedAccessCredentialsListView GetAccessRightsAssignedAccessCredentialsListView() => _credentials;
 
@@ -71,11 +76,10 @@ namespace Dratara.Racs.Presentation.WindowsForms.Views
 
         public string GroupAssignedGroupsTabCaption { set => TabGroup.TabPages[4].Text = value; }
 
-        /// <summary>Sets the caption of a tab this view does not have.</summary>
+        /// <summary>Sets the caption of a tab this view does not have (its one rules tab takes the positive rules' caption).</summary>
         public string TabNegativeAccessRulesText { set { } }
 
-        /// <summary>Sets the caption of a tab this view does not have.</summary>
-        public string TabPositiveAccessRulesText { set { } }
+        public string TabPositiveAccessRulesText { set => TabGroup.TabPages[5].Text = value; }
 
         /// <summary>Sets the caption of a tab this view does not have.</summary>
         public string TabOrganizations { set { } }

@@ -128,6 +128,14 @@ namespace Dratara.Infrastructure.Utils.Extensions
             return string.Join(Environment.NewLine, lines);
         }
 
+        /// <summary>
+        /// The text with its first character in upper case ("monday" gives "Monday").
+        /// </summary>
+        public static string FirstCharToUpper(this string value)
+        {
+            return string.IsNullOrEmpty(value) ? value : char.ToUpper(value[0]) + value.Substring(1);
+        }
+
         public static string PrefixWith<T>(this string value, T prefix)
         {
             return "{0} - {1}".FormatWith(prefix, value);

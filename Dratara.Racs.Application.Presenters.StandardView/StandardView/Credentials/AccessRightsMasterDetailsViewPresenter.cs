@@ -7,8 +7,8 @@ using IServiceProvider = Dratara.Application.Services.Core.IServiceProvider;
 namespace Dratara.Racs.Application.Presenters.StandardView
 {
     /// <summary>
-    /// The access rights' master-details view: their list, the details of the focused one and the credentials, persons,
-    /// assets and groups it is assigned to.
+    /// The access rights' master-details view: their list, the details of the focused one, the credentials, persons,
+    /// assets and groups it is assigned to and its access rules.
     /// </summary>
     [ViewPresenter]
     public class AccessRightsMasterDetailsViewPresenter : EntityMasterDetailsViewPresenter<IAccessRightsMasterDetailsView>,
@@ -35,6 +35,7 @@ namespace Dratara.Racs.Application.Presenters.StandardView
             yield return new AccessRightsAssignedAccessPersonsListViewPresenter(Services, null);
             yield return new AccessRightsAssignedAccessAssetsListViewPresenter(Services, null);
             yield return new AccessRightsAssignedAccessGroupsListViewPresenter(Services, null);
+            yield return new AccessRuleListViewPresenter(Services, null);
         }
     }
 }

@@ -1,9 +1,12 @@
+using System;
 using System.Collections.Generic;
 using System.Linq;
 using Dratara.Application.Presenters.Core;
 using Dratara.Application.Presenters.StandardView.Core;
+using Dratara.Domain.Common.Entities;
 using Dratara.Domain.Core;
 using Dratara.Domain.Core.Entities;
+using Dratara.Infrastructure.Utils.Helpers;
 using Dratara.Racs.Application.Presenters.StandardView.Common;
 using Dratara.Racs.Application.Services.Data;
 using Dratara.Racs.Application.Views.StandardView;
@@ -34,8 +37,11 @@ namespace Dratara.Racs.Application.Presenters.StandardView
 
         protected override void FillControls(AccessRule[] items)
         {
-            ListView.FillSchedules(AccessRuleChoices.Schedules(Services));
+            ListView.FillScheduleModeValues(ScheduleModes.AllValues);
             ListView.FillControls(items);
+            ListView.FillRuleDefinitions(AccessRuleChoices.RuleDefinitions(Services, OwnerId)
+                .Select(definition => new ListItem { Name = definition.Name, Value = definition.RuleType.ToString() }).ToList());
+            ListView.FillSchedules(AccessRuleChoices.Schedules(Services));
             OnSelectedRowChanged();
         }
 
@@ -61,7 +67,7 @@ namespace Dratara.Racs.Application.Presenters.StandardView
                 EditViewDialogResult.Success);
         }
 
-        /// <summary>A rule with no schedule lets through at any time.</summary>
+        /// <summary>The preview shows the focused rule's schedule over the week; a rule with no schedule lets through at any time.</summary>
         public override void OnSelectedRowChanged()
         {
             var rule = SelectedRowId == null ? null : ListView.GetSelectedRow();
@@ -76,8 +82,28 @@ namespace Dratara.Racs.Application.Presenters.StandardView
                 {
                     ListView.FillAlwaysSchedule();
                 }
+                else
+                {
+                    ListView.FillSchedule(WeekRanges(rule.ScheduleID.Value));
+                }
             }
             base.OnSelectedRowChanged();
+        }
+
+        /// <summary>The time ranges of the schedule's week, each on a date of its day of the week.</summary>
+        private ScheduleTimeRangeCollection WeekRanges(int scheduleId)
+        {
+            var monday = new DateTime(1753, 1, 1);
+            var ranges = new ScheduleTimeRangeCollection();
+            foreach (var day in Services.Data<IScheduleProxyService>().GetWeeklySchedule(scheduleId).Where(d => d.TimeValues != null))
+            {
+                var date = monday.AddDays(CalendarHelper.GetNormalizedDayOfWeek((DayOfWeek)day.DayOfWeek));
+                foreach (var value in day.TimeValues)
+                {
+                    ranges.Add(new ScheduleTimeRange { StartTime = date + value.StartTime.TimeOfDay, EndTime = date + value.EndTime.TimeOfDay, Value = value.Value, Description = value.Description });
+                }
+            }
+            return ranges;
         }
     }
 }

@@ -35,6 +35,11 @@ namespace Dratara.Racs.Domain.MainModule.Entities
         }
 
         /// <summary>
+        /// The ID as the rules list shows it.
+        /// </summary>
+        public string IdText => ID.ToString();
+
+        /// <summary>
         /// The row's state in a list (4: deleted by another user).
         /// </summary>
         public byte State { get; set; }

@@ -207,7 +207,8 @@ namespace DevExpress.XtraScheduler.UI
 
 namespace DevExpress.XtraScheduler.Internal.Implementations
 {
-    public class ResourceInstance : Resource { }
+    /// <summary>A resource that a storage creates.</summary>
+    public class ResourceInstance : ResourceBase { public ResourceInstance() { } public ResourceInstance(object id, string caption) : base(id, caption) { } }
 }
 
 namespace DevExpress.XtraReports.UI

@@ -129,8 +129,8 @@ namespace DevExpress.XtraScheduler
         public ResourceCollection Items { get; } = new ResourceCollection();
         public object DataSource { get; set; }
         public MappingInfoBase Mappings { get; } = new MappingInfoBase();
-        public Resource CreateResource(object id) => new Resource(id, Convert.ToString(id));
-        public Resource CreateResource(object id, string caption) => new Resource(id, caption);
+        public Resource CreateResource(object id) => new DevExpress.XtraScheduler.Internal.Implementations.ResourceInstance(id, Convert.ToString(id));
+        public Resource CreateResource(object id, string caption) => new DevExpress.XtraScheduler.Internal.Implementations.ResourceInstance(id, caption);
         public void Add(Resource resource) => Items.Add(resource);
         public void Clear() => Items.Clear();
     }

@@ -1,7 +1,7 @@
 namespace Dratara.Racs.Presentation.WindowsForms.Common.Views
 {
     /// <summary>
-    /// Values run 0 to 3 in declaration order, so reordering changes any numeric comparison.
+    /// Values run 0 to 4 in declaration order, so reordering changes any numeric comparison.
     /// </summary>
     public enum TickMarkMode
     {
@@ -11,6 +11,8 @@ namespace Dratara.Racs.Presentation.WindowsForms.Common.Views
 
         Normal,
 
-        Detail
+        Detail,
+
+        Undermark
     }
 }

@@ -9,6 +9,8 @@ namespace Dratara.Racs.Presentation.WindowsForms.Common.Views
 
         Common,
 
-        Individual
+        Individual,
+
+        Days
     }
 }
