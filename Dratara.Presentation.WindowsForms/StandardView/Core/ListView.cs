@@ -339,6 +339,16 @@ namespace Dratara.Presentation.WindowsForms.StandardView.Core
             repositoryItemNotificationColumn.Items.Add(new ImageComboBoxItem(toolTip, value, images.Count - 1));
         }
 
+        /// <summary>Sorts the rows by the columns of the fields, the first field first, each ascending.</summary>
+        protected void OrderByColumns(params string[] fieldNames)
+        {
+            gridView.ClearSorting();
+            foreach (var column in fieldNames.Select(name => gridView.Columns[name]).Where(column => column != null))
+            {
+                column.SortOrder = DevExpress.Data.ColumnSortOrder.Ascending;
+            }
+        }
+
         protected void HideNotificationColumn()
         {
             notificationColumn.Visible = false;
