@@ -202,7 +202,7 @@ namespace Dratara.Racs.Application.Presenters.StandardView.Tests
         }
 
         [Fact]
-        public void The_access_rights_document_lists_the_rights_rules_and_previews_the_week_of_the_focused_rules_schedule()
+        public void The_access_rights_document_lists_the_rights_rules_with_their_doors_and_schedules_and_previews_the_focused_rules_week()
         {
             var schedules = Data<IScheduleProxyService>();
             var schedule = new Schedule { Name = "Office hours", DisplayName = "Office hours" };
@@ -211,7 +211,8 @@ namespace Dratara.Racs.Application.Presenters.StandardView.Tests
                 { new DailyScheduleTimeValue { StartTime = new DateTime(2026, 1, 1, 8, 0, 0), EndTime = new DateTime(2026, 1, 1, 16, 0, 0), Value = 1 } } } }, false);
             var rights = Data<IAccessRightsProxyService>();
             var rightsId = rights.Insert(new AccessRights { Name = "Office rules", Enable = true });
-            var ruleId = rights.InsertAccessRule(rightsId, new AccessRule { Enable = true, Type = (byte)AccessRuleType.Positive, ScheduleID = schedule.ID });
+            var point = AddAccessPoint("Office door");
+            var ruleId = rights.InsertAccessRule(rightsId, new AccessRule { Enable = true, Type = (byte)AccessRuleType.Positive, ParameterValue = point.ID, ScheduleID = schedule.ID });
             var document = new AccessRightsMasterDetailsViewPresenter(_services, null);
             document.ShowView(ShowMode.Document, new MasterDetailsViewParameters { ParametersType = MasterDetailsViewParametersType.Id, Id = rightsId });
             var list = Find<DevExpress.XtraGrid.GridControl>((Control)document.ListPresenter.View).Controls.OfType<DataGridView>().Single();
@@ -222,7 +223,8 @@ namespace Dratara.Racs.Application.Presenters.StandardView.Tests
             ((WinFormsViews.AccessRightsMasterDetailsView)document.View).TabGroup.SelectedTabPageIndex = 5;
             Pump();
             Assert.Equal(new[] { "", ruleId.ToString() }, ScreensHost.Column(rules, "ID"));
-            Assert.Contains("Office hours", ScreensHost.Column(rules, "Schedule ID"));
+            Assert.Equal(new[] { "", "Office door" }, ScreensHost.Column(rules, "Parameter Value Display Text"));
+            Assert.Equal(new[] { "", "Office hours" }, ScreensHost.Column(rules, "Schedule ID"));
             var week = (System.Collections.IList)Find<WinFormsViews.ScheduleTimelineControlNew>(rules).ScheduleControl.DataStorage.Appointments.DataSource;
             Assert.Equal(1, week.Count);
             rules.FindForm().Close();

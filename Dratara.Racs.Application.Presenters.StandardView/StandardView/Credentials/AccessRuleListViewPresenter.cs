@@ -37,6 +37,11 @@ namespace Dratara.Racs.Application.Presenters.StandardView
 
         protected override void FillControls(AccessRule[] items)
         {
+            var points = AccessRuleChoices.Locations(Services).ToDictionary(point => point.Value, point => point.Name);
+            foreach (var rule in items.Where(rule => rule.ParameterValue != null))
+            {
+                rule.ParameterValueDisplayText = points.TryGetValue(rule.ParameterValue.ToString(), out var name) ? name : null;
+            }
             ListView.FillScheduleModeValues(ScheduleModes.AllValues);
             ListView.FillControls(items);
             ListView.FillRuleDefinitions(AccessRuleChoices.RuleDefinitions(Services, OwnerId)

@@ -40,6 +40,11 @@ namespace Dratara.Racs.Domain.MainModule.Entities
         public string IdText => ID.ToString();
 
         /// <summary>
+        /// The name of the access point the rule names, as the rules list shows it (filled by its presenter).
+        /// </summary>
+        public string ParameterValueDisplayText { get; set; }
+
+        /// <summary>
         /// The row's state in a list (4: deleted by another user).
         /// </summary>
         public byte State { get; set; }
