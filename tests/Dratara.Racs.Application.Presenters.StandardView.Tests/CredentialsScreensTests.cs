@@ -205,7 +205,7 @@ namespace Dratara.Racs.Application.Presenters.StandardView.Tests
         public void The_access_rights_document_lists_the_rights_rules_with_their_doors_and_schedules_and_previews_the_focused_rules_week()
         {
             var schedules = Data<IScheduleProxyService>();
-            var schedule = new Schedule { Name = "Office hours", DisplayName = "Office hours" };
+            var schedule = new Schedule { Name = "Office hours" };
             schedule.ID = schedules.Insert(schedule);
             schedules.UpdateWeeklySchedule(schedule, new[] { new DailySchedule { DayOfWeek = (byte)DayOfWeek.Tuesday, TimeValues = new[]
                 { new DailyScheduleTimeValue { StartTime = new DateTime(2026, 1, 1, 8, 0, 0), EndTime = new DateTime(2026, 1, 1, 16, 0, 0), Value = 1 } } } }, false);

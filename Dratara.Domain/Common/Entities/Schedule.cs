@@ -8,7 +8,16 @@ namespace Dratara.Domain.Common.Entities
     {
         public bool AvailableForOrganization { get; set; }
 
-        public string DisplayName { get; set; }
+        private string _displayName;
+
+        /// <summary>
+        /// The name the screens' schedule look-ups show: the one stored for it, else the schedule's name (the dialogs store only that).
+        /// </summary>
+        public string DisplayName
+        {
+            get { return _displayName ?? Name; }
+            set { _displayName = value; }
+        }
 
         public ICollection<SpecialEvent> Exceptions { get; set; }
 
