@@ -61,5 +61,22 @@ namespace DevExpress.Utils.Extensions
             foreach (var item in source)
                 action(item);
         }
+
+        /// <summary>
+        /// Runs the action on every number of the sequence in order (for numbers only: files that import this namespace
+        /// beside Dratara.Infrastructure.Utils.Extensions take that one's ForEach on their other sequences).
+        /// </summary>
+        public static void ForEach(this System.Collections.Generic.IEnumerable<int> source, Action<int> action)
+        {
+            foreach (var item in source)
+                action(item);
+        }
+
+        /// <summary>Runs the action on every element of the list in order.</summary>
+        public static void ForEach<T>(this IList<T> source, Action<T> action)
+        {
+            foreach (var item in source)
+                action(item);
+        }
     }
 }
