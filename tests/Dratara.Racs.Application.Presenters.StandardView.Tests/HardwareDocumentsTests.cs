@@ -72,6 +72,17 @@ namespace Dratara.Racs.Application.Presenters.StandardView.Tests
         }
 
         [Fact]
+        public void TheInputsDocumentListsTheObjectsThatUseTheFocusedInput()
+        {
+            var input = new Input { Name = "Door contact", KeypadShortcut = 0 };
+            var door = new AccessDoor { Name = "Back door" };
+            _database.Save(input, door);
+            _database.Save(new AccessDoorInput { AccessDoorID = door.ID, InputID = input.ID, FunctionCode = 1 });
+
+            Assert.Contains("Back door", TabColumn<WinFormsViews.InputFunctionsListView>(new InputMasterDetailsViewPresenter(_services, null), input.ID, "Object Name"));
+        }
+
+        [Fact]
         public void TheHireTerminalsDocumentListsTheFocusedTerminalsInputsAndOutputs()
         {
             var terminal = new HireVirtualTerminal { Name = "Hire desk", VirtualController = new VirtualController { Name = "Hire server", VirtualControllerServer = new VirtualControllerServer { Name = "Server" } } };

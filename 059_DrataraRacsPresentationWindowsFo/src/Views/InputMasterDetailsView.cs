@@ -3,12 +3,12 @@ using Dratara.Racs.Application.Views.StandardView;
 namespace Dratara.Racs.Presentation.WindowsForms.Views
 {
     /// <summary>
-    /// The inputs document: their list above the focused one's details.
+    /// The inputs document: their list above the focused one's details and the objects that use it.
     /// </summary>
     public class InputMasterDetailsView : ComposedMasterDetailsView, IInputMasterDetailsView
     {
         public InputMasterDetailsView()
-            : base(new InputListView(), new InputDetailsView())
+            : base(new InputListView(), new InputDetailsView(), new InputFunctionsListView())
         {
         }
 
@@ -18,7 +18,6 @@ namespace Dratara.Racs.Presentation.WindowsForms.Views
             set => base.EventsHandler = value;
         }
 
-        /// <summary>Sets the caption of a tab this view does not have.</summary>
-        public string TabAssignedFunctionsText { set { } }
+        public string TabAssignedFunctionsText { set => TabGroup.TabPages[1].Text = value; }
     }
 }

@@ -5,12 +5,12 @@ using Dratara.Racs.Presentation.WindowsForms.Common.Views;
 namespace Dratara.Racs.Presentation.WindowsForms.Views
 {
     /// <summary>
-    /// The outputs document: their list above the focused one's details.
+    /// The outputs document: their list above the focused one's details and the objects that use it.
     /// </summary>
     public class OutputMasterDetailsView : ComposedMasterDetailsView, IOutputMasterDetailsView
     {
         public OutputMasterDetailsView()
-            : base(new OutputListView(), new OutputDetailsView())
+            : base(new OutputListView(), new OutputDetailsView(), new OutputFunctionsListView())
         {
         }
 
@@ -20,7 +20,6 @@ namespace Dratara.Racs.Presentation.WindowsForms.Views
             set => base.EventsHandler = value;
         }
 
-        /// <summary>Sets the caption of a tab this view does not have.</summary>
-        public string TabAssignedFunctionsText { set { } }
+        public string TabAssignedFunctionsText { set => TabGroup.TabPages[1].Text = value; }
     }
 }
