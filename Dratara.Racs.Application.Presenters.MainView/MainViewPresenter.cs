@@ -85,6 +85,12 @@ namespace Dratara.Racs.Application.Presenters.MainView
                 new EventLogEntryMasterDetailsViewParameters { ParametersType = type });
         }
 
+        private void ShowRemoteAuthorizations(RemoteAuthorizationMasterDetailsViewMode mode)
+        {
+            GetOrCreatePresenter<RemoteAuthorizationMasterDetailsViewPresenter>(mode.ToString()).ShowView(ShowMode.Default,
+                new RemoteAuthorizationMasterDetailsViewParameters { ViewMode = mode });
+        }
+
         private void ShowNavigationPanes()
         {
             GetOrCreatePresenter<ISystemNavigationViewPresenter>().ShowView(ShowMode.Tool);
@@ -182,13 +188,9 @@ namespace Dratara.Racs.Application.Presenters.MainView
 
         public void OnShowAlarmSystemInputsMonitorViewCommand() => ShowDocument<IAlarmSystemInputsMonitorViewPresenter>();
 
-        public void OnShowRemoteAuthorizationViewCommand()
-        {
-        }
+        public void OnShowRemoteAuthorizationViewCommand() => ShowRemoteAuthorizations(RemoteAuthorizationMasterDetailsViewMode.Monitoring);
 
-        public void OnShowRemoteAuthorizationHistoryViewCommand()
-        {
-        }
+        public void OnShowRemoteAuthorizationHistoryViewCommand() => ShowRemoteAuthorizations(RemoteAuthorizationMasterDetailsViewMode.History);
 
         public void OnShowCctvDevicesViewCommand() => ShowAll<ICctvDeviceMasterDetailsViewPresenter>();
 

@@ -17,6 +17,10 @@ namespace Dratara.Racs.Application.Services.Data
     /// </summary>
     public interface IRemoteAuthorizationProxyService
     {
+        IList<RemoteAuthorizationRequest> GetAll();
 
+        RemoteAuthorizationRequest GetById(int id);
+
+        void Update(RemoteAuthorizationRequest orginal, RemoteAuthorizationRequest modified, bool clientWins);
     }
 }

@@ -13,6 +13,8 @@ using Dratara.Racs.Application;
 using Dratara.Racs.Application.Presenters.MainView;
 using Dratara.Racs.Application.Presenters.StandardView.Tests;
 using Dratara.Racs.Application.Views.MainView;
+using Dratara.Racs.Domain.MainModule.Entities;
+using Dratara.Racs.Domain.MainModule.Enumerations;
 using Xunit;
 
 namespace Dratara.Racs.Presentation.WindowsForms.Tests
@@ -43,9 +45,11 @@ namespace Dratara.Racs.Presentation.WindowsForms.Tests
         }
 
         private readonly MainWindowLoader _loader;
+        private readonly AutomationScreensFixture _fixture;
 
         public MainViewCommandsTests(AutomationScreensFixture fixture)
         {
+            _fixture = fixture;
             var services = new ServiceContainer();
             services.AddService(fixture.ServerProxy);
             fixture.ServerProxy.GetService<IAuthorizationService>().Login(LoggedIn.Operator);
@@ -72,6 +76,30 @@ namespace Dratara.Racs.Presentation.WindowsForms.Tests
                 AutomationScreensFixture.Pump();
 
                 Assert.Contains(_loader.MainView.MdiChildren, f => f.Controls.OfType<Views.SmtpSettingMasterDetailsView>().Any());
+            }
+            finally
+            {
+                _loader.MainView.Close();
+            }
+        }
+
+        [Fact]
+        public void The_remote_authorization_command_opens_the_requests_waiting_for_an_answer()
+        {
+            try
+            {
+                var point = _fixture.Store(new AccessPoint { Name = "Gate", AccessController = new AccessController { Name = "C1", Network = new Dratara.Domain.Common.Entities.Network { Name = "LAN" } } });
+                var waiting = _fixture.Store(new RemoteAuthorizationRequest { LocationID = point.ID, Timestamp = System.DateTime.Now });
+                var answered = _fixture.Store(new RemoteAuthorizationRequest { LocationID = point.ID, Timestamp = System.DateTime.Now,
+                    Status = RemoteAuthorizationRequestStatus.AuthorizationPermitted });
+
+                Window.OnShowRemoteAuthorizationViewCommand();
+                AutomationScreensFixture.Pump();
+
+                var list = _loader.MainView.MdiChildren.Select(f => AutomationScreensFixture.Find<Common.Views.RemoteAuthorizationListView>(f)).Single(v => v != null);
+                var shown = ((System.Collections.Generic.IEnumerable<RemoteAuthorizationRequest>)list.DataSource).Select(r => r.ID).ToList();
+                Assert.Contains(waiting.ID, shown);
+                Assert.DoesNotContain(answered.ID, shown);
             }
             finally
             {
