@@ -118,7 +118,7 @@ namespace Dratara.Racs.Presentation.WindowsForms.Common.Views
 
 			AddColumnToGrid(GridControlHelper.CreateColumn(USER_COLUMN_NAME, 9)
 				.Caption(GridColumnAccessUserCaption).UnboundType(UnboundColumnType.String)
-				.Width(100).Link((short)LinkObjectType.User, USER_COLUMN_NAME, "UserID"));
+				.Width(100).Link((short)RacsConstants.LinkObjectType.AccessUser, USER_COLUMN_NAME, "UserID"));
 
 			AddColumnToGrid(GridControlHelper.CreateColumn(STATUS_COLUMN_NAME, 10).Width(150).UnboundType(UnboundColumnType.String)
 				.Caption(GridColumnStatusCaption));
@@ -139,7 +139,7 @@ namespace Dratara.Racs.Presentation.WindowsForms.Common.Views
 		protected override short GetLinkObjectType(object row, CLinkObject linkObject)
 		{
 			// The link type comes from the row's UserType, with 0 when the row isn't a request.
-			return (row as RemoteAuthorizationRequest)?.UserType ?? 0;
+			return (short)((row as RemoteAuthorizationRequest)?.UserType ?? 0);
 		}
 
 		/// <summary>
