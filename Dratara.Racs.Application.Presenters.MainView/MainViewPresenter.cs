@@ -455,9 +455,7 @@ namespace Dratara.Racs.Application.Presenters.MainView
         {
         }
 
-        public void OnShowVoipAccountSettingViewCommand()
-        {
-        }
+        public void OnShowVoipAccountSettingViewCommand() => ShowAll<VoipAccountSettingMasterDetailsViewPresenter>();
 
         public void OnShowTaEntryFormatViewCommand() => ShowAll<TaEntryFormatMasterDetailsViewPresenter>();
 

@@ -17,6 +17,14 @@ namespace Dratara.Racs.Application.Services.Data
     /// </summary>
     public interface IVoipAccountSettingProxyService
     {
+        IList<VoipAccountSetting> GetAll();
 
+        VoipAccountSetting GetById(int id);
+
+        int Insert(VoipAccountSetting entity);
+
+        void Update(VoipAccountSetting orginal, VoipAccountSetting modified, bool clientWins);
+
+        void Delete(VoipAccountSetting entity, bool autoUnlinkRelatedObjects, bool clientWins);
     }
 }

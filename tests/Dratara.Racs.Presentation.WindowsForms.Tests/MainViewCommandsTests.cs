@@ -107,6 +107,25 @@ namespace Dratara.Racs.Presentation.WindowsForms.Tests
             }
         }
 
+        [Fact]
+        public void The_voip_accounts_command_opens_the_document_of_the_stored_accounts()
+        {
+            try
+            {
+                var account = _fixture.Store(new VoipAccountSetting { Name = "Reception line", SipProxy = "127.0.0.1" });
+
+                Window.OnShowVoipAccountSettingViewCommand();
+                AutomationScreensFixture.Pump();
+
+                var list = _loader.MainView.MdiChildren.Select(f => AutomationScreensFixture.Find<Views.VoipAccountSettingListView>(f)).Single(v => v != null);
+                Assert.Contains(((System.Collections.Generic.IEnumerable<VoipAccountSetting>)list.DataSource), a => a.ID == account.ID);
+            }
+            finally
+            {
+                _loader.MainView.Close();
+            }
+        }
+
         /// <summary>Runs the command; what the read takes from the modal dialog the command shows, which is then closed.</summary>
         private static T ReadModalDialog<T>(System.Action command, System.Func<Form, T> read)
         {
