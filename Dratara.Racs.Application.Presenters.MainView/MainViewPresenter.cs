@@ -426,9 +426,7 @@ namespace Dratara.Racs.Application.Presenters.MainView
 
         public void OnShowAllDirectoryServicesViewCommand() => ShowAll<IDirectoryServiceVirtualTerminalMasterDetailsViewPresenter>();
 
-        public void OnShowAllDirectoryServiceAttributeViewCommand()
-        {
-        }
+        public void OnShowAllDirectoryServiceAttributeViewCommand() => ShowAll<DirectoryServiceAttributeMasterDetailsViewPresenter>();
 
         public void OnChangePasswordCommand()
         {
@@ -513,9 +511,7 @@ namespace Dratara.Racs.Application.Presenters.MainView
 
         public System.Threading.Tasks.Task OnGoToSpecifiedMapClicked() => System.Threading.Tasks.Task.CompletedTask;
 
-        public void OnShowDirectoryServiceAttributeCommand()
-        {
-        }
+        public void OnShowDirectoryServiceAttributeCommand() => ShowAll<DirectoryServiceAttributeMasterDetailsViewPresenter>();
 
         public void OnShowSecurityScenarioDefinitionCommand()
         {

@@ -16,5 +16,11 @@ namespace Dratara.Racs.Application.Services
     public interface IDirectoryServiceAttributeProxyService
     {
         IList<DirectoryServiceAttribute> GetAll();
+
+        DirectoryServiceAttribute GetById(int id);
+
+        int Insert(DirectoryServiceAttribute entity);
+
+        void Delete(DirectoryServiceAttribute entity, bool autoUnlinkRelatedObjects, bool clientWins);
     }
 }

@@ -126,6 +126,26 @@ namespace Dratara.Racs.Presentation.WindowsForms.Tests
             }
         }
 
+        [Fact]
+        public void The_directory_service_attributes_command_opens_the_document_of_the_stored_attributes()
+        {
+            try
+            {
+                var attribute = _fixture.Store(new DirectoryServiceAttribute { Name = "Login", AttributeName = "sAMAccountName",
+                    RacsAttributeCode = (byte)RacsAttributeName.Name });
+
+                Window.OnShowAllDirectoryServiceAttributeViewCommand();
+                AutomationScreensFixture.Pump();
+
+                var list = _loader.MainView.MdiChildren.Select(f => AutomationScreensFixture.Find<Views.DirectoryServiceAttributeListView>(f)).Single(v => v != null);
+                Assert.Contains(((System.Collections.Generic.IEnumerable<DirectoryServiceAttribute>)list.DataSource), a => a.ID == attribute.ID);
+            }
+            finally
+            {
+                _loader.MainView.Close();
+            }
+        }
+
         /// <summary>Runs the command; what the read takes from the modal dialog the command shows, which is then closed.</summary>
         private static T ReadModalDialog<T>(System.Action command, System.Func<Form, T> read)
         {
