@@ -228,9 +228,7 @@ namespace Dratara.Racs.Application.Presenters.MainView
 
         public void OnShowOperatorAcitivietiesLogCommand() => ShowAll<OperatorActivityLogMasterDetailsViewPresenter>();
 
-        public void OnShowOperatorSessionCommand()
-        {
-        }
+        public void OnShowOperatorSessionCommand() => ShowAll<OperatorSessionMasterDetailsViewPresenter>();
 
         public void OnShowSynchronizationHistoryCommand()
         {

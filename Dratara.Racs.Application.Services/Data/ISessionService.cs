@@ -17,6 +17,8 @@ namespace Dratara.Racs.Application.Services.Data
     /// </summary>
     public interface ISessionService
     {
+        IList<Session> GetAll();
 
+        Session GetById(int id);
     }
 }

@@ -146,6 +146,26 @@ namespace Dratara.Racs.Presentation.WindowsForms.Tests
             }
         }
 
+        [Fact]
+        public void The_operator_sessions_command_opens_the_sessions_of_the_operators()
+        {
+            try
+            {
+                var session = _fixture.Store(new Session { OperatorID = LoggedIn.Operator.ID, Hostname = "desk-1", LoginTime = System.DateTime.Now, IsClosed = true,
+                    LastActivity = System.DateTime.Now });
+
+                Window.OnShowOperatorSessionCommand();
+                AutomationScreensFixture.Pump();
+
+                var list = _loader.MainView.MdiChildren.Select(f => AutomationScreensFixture.Find<Views.OperatorSessionListView>(f)).Single(v => v != null);
+                Assert.Contains(((System.Collections.Generic.IEnumerable<Session>)list.DataSource), s => s.ID == session.ID);
+            }
+            finally
+            {
+                _loader.MainView.Close();
+            }
+        }
+
         /// <summary>Runs the command; what the read takes from the modal dialog the command shows, which is then closed.</summary>
         private static T ReadModalDialog<T>(System.Action command, System.Func<Form, T> read)
         {
