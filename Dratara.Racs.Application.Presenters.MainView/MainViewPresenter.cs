@@ -230,9 +230,7 @@ namespace Dratara.Racs.Application.Presenters.MainView
 
         public void OnShowOperatorSessionCommand() => ShowAll<OperatorSessionMasterDetailsViewPresenter>();
 
-        public void OnShowSynchronizationHistoryCommand()
-        {
-        }
+        public void OnShowSynchronizationHistoryCommand() => ShowAll<SynchronizedTransactionMasterDetailsViewPresenter>();
 
         public void OnDatabaseDumpCommand()
         {

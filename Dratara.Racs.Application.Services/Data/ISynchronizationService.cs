@@ -17,6 +17,8 @@ namespace Dratara.Racs.Application.Services.Data
     /// </summary>
     public interface ISynchronizationService
     {
+        IList<Dratara.Domain.Core.Entities.SynchronizedTransaction> GetAll();
 
+        Dratara.Domain.Core.Entities.SynchronizedTransaction GetById(int id);
     }
 }

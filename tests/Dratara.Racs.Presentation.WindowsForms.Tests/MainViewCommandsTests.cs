@@ -166,6 +166,25 @@ namespace Dratara.Racs.Presentation.WindowsForms.Tests
             }
         }
 
+        [Fact]
+        public void The_synchronization_history_command_opens_the_synchronized_transactions()
+        {
+            try
+            {
+                var transaction = _fixture.Store(new Dratara.Domain.Core.Entities.SynchronizedTransaction { Address = "127.0.0.1", SendingDate = System.DateTime.Now, SynchronizationScript = "" });
+
+                Window.OnShowSynchronizationHistoryCommand();
+                AutomationScreensFixture.Pump();
+
+                var list = _loader.MainView.MdiChildren.Select(f => AutomationScreensFixture.Find<Views.SynchronizedTransactionListView>(f)).Single(v => v != null);
+                Assert.Contains(((System.Collections.Generic.IEnumerable<Dratara.Domain.Core.Entities.SynchronizedTransaction>)list.DataSource), t => t.ID == transaction.ID);
+            }
+            finally
+            {
+                _loader.MainView.Close();
+            }
+        }
+
         /// <summary>Runs the command; what the read takes from the modal dialog the command shows, which is then closed.</summary>
         private static T ReadModalDialog<T>(System.Action command, System.Func<Form, T> read)
         {
