@@ -286,6 +286,7 @@ namespace Dratara.Racs.Application.Presenters.MainView
 
         public void OnShowAboutViewCommand()
         {
+            MainView.ShowAboutView(Services.GetService<IServerProxy>().GetService<ILicenseValidator>().GetLicenseState().LicenseInfo);
         }
 
         public void OnImportCommand()

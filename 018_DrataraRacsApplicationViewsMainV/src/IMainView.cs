@@ -185,6 +185,10 @@ namespace Dratara.Racs.Application.Views.MainView
             string labelOwnerInfo,
             string buttonOkText,
             string extendedLicenseText);
+        /// <summary>
+        /// The about dialog: the program's version and whom the licence in force is for.
+        /// </summary>
+        void ShowAboutView(LicenseInfo licenseInfo);
         void SetControllersStatus(GlobalControllerStatus globalControllerStatus);
         /// <summary>
         /// Opens the controller status view with data. RefreshControllerStatesView later updates

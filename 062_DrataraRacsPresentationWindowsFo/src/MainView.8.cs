@@ -162,6 +162,21 @@ namespace Dratara.Racs.Presentation.WindowsForms.Views
             view.ShowDialog();
         }
 
+        public void ShowAboutView(LicenseInfo licenseInfo)
+        {
+            // The captions are the texts the dialog's designer gives; no file holds a description, copyright or
+            // release date of the program.
+            var texts = new AboutViewLocalizationTool
+            {
+                ProductVersionText = System.Windows.Forms.Application.ProductVersion,
+                RegisteredForText = licenseInfo?.LicensedTo,
+                OpenSourceLicensesLinkText = "Open Source Licenses",
+                OpenSourceFormTitleText = "Open Source Licenses",
+                OpenSourceFormBtnCloseCaption = "Close"
+            };
+            AboutView.ShowAbout(this, texts, this.SystemImageService.GetAppAboutViewBackground(licenseInfo));
+        }
+
         public void SetControllersStatus(GlobalControllerStatus globalControllerStatus)
         {
             this.SafeControlBeginInvoke(() =>

@@ -237,6 +237,22 @@ namespace Dratara.Racs.Presentation.WindowsForms.Tests
             }
         }
 
+        [Fact]
+        public void The_about_command_shows_the_about_dialog_with_the_programs_version()
+        {
+            try
+            {
+                var version = ReadModalDialog(Window.OnShowAboutViewCommand,
+                    dialog => dialog is Views.AboutView ? Descendants(dialog).OfType<LabelControl>().Select(l => l.Text).ToList() : null);
+
+                Assert.Contains(System.Windows.Forms.Application.ProductVersion, version);
+            }
+            finally
+            {
+                _loader.MainView.Close();
+            }
+        }
+
         private static System.Collections.Generic.IEnumerable<Control> Descendants(Control control) =>
             control.Controls.Cast<Control>().SelectMany(c => new[] { c }.Concat(Descendants(c)));
     }
