@@ -470,9 +470,7 @@ namespace Dratara.Racs.Application.Presenters.MainView
         {
         }
 
-        public void OnShowKoneAccessRightsCommand()
-        {
-        }
+        public void OnShowKoneAccessRightsCommand() => ShowAll<KoneAccessRightsMasterDetailsViewPresenter>();
 
         public void OnShowKonePersonCategoriesCommand() => ShowAll<IKonePersonCategoryMasterDetailsViewPresenter>();
 

@@ -21,7 +21,11 @@ namespace Dratara.Racs.Application.Services.Data
 
         IList<KoneAccessRights> GetByControllerId(int koneControllerId);
 
+        IList<KoneAccessRights> GetAll();
+
         KoneAccessRights GetById(int id);
+
+        void Update(KoneAccessRights orginal, KoneAccessRights modified, bool clientWins);
 
         void Delete(KoneAccessRights entity, bool autoUnlinkRelatedObjects, bool clientWins);
     }

@@ -185,6 +185,25 @@ namespace Dratara.Racs.Presentation.WindowsForms.Tests
             }
         }
 
+        [Fact]
+        public void The_kone_access_rights_command_opens_the_rights_of_the_kone_controllers()
+        {
+            try
+            {
+                var rights = _fixture.Store(new KoneAccessRights { Name = "Lobby floors", KoneID = "K-01", KoneName = "LOBBY", KoneType = 1 });
+
+                Window.OnShowKoneAccessRightsCommand();
+                AutomationScreensFixture.Pump();
+
+                var list = _loader.MainView.MdiChildren.Select(f => AutomationScreensFixture.Find<Views.KoneAccessRightsListView>(f)).Single(v => v != null);
+                Assert.Contains(((System.Collections.Generic.IEnumerable<KoneAccessRights>)list.DataSource), r => r.ID == rights.ID);
+            }
+            finally
+            {
+                _loader.MainView.Close();
+            }
+        }
+
         /// <summary>Runs the command; what the read takes from the modal dialog the command shows, which is then closed.</summary>
         private static T ReadModalDialog<T>(System.Action command, System.Func<Form, T> read)
         {
