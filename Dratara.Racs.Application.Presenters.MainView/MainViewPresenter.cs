@@ -508,9 +508,7 @@ namespace Dratara.Racs.Application.Presenters.MainView
 
         public void OnShowDirectoryServiceAttributeCommand() => ShowAll<DirectoryServiceAttributeMasterDetailsViewPresenter>();
 
-        public void OnShowSecurityScenarioDefinitionCommand()
-        {
-        }
+        public void OnShowSecurityScenarioDefinitionCommand() => ShowAll<SecurityScenarioDefinitionMasterDetailsViewPresenter>();
 
         public void OnShowAlarmsConfirmedCommand() => ShowAll<AlarmMasterDetailsViewPresenter>();
 

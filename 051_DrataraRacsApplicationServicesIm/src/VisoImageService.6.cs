@@ -408,9 +408,11 @@ namespace Dratara.Racs.Application.Services.Images
             switch (listType)
             {
                 case Dratara.Racs.Domain.MainModule.Enumerations.ListType.AlarmSources:
+                case Dratara.Racs.Domain.MainModule.Enumerations.ListType.AlarmTypeListSvg:
                    return GetAlarmSourceSvgImageCollection();
 
                 case Dratara.Racs.Domain.MainModule.Enumerations.ListType.SecurityScenarioDefinitionStep:
+                case Dratara.Racs.Domain.MainModule.Enumerations.ListType.SecurityScenarioDefinitionStepAction:
                 case Dratara.Racs.Domain.MainModule.Enumerations.ListType.SecurityScenarioDefinitionStepActionTypes:
                     return GetSecurityScenarioDefinitionStepSvgImageCollection();
 

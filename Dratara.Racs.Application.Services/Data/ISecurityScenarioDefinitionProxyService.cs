@@ -17,6 +17,12 @@ namespace Dratara.Racs.Application.Services.Data
     /// </summary>
     public interface ISecurityScenarioDefinitionProxyService
     {
+        IList<SecurityScenarioDefinition> GetAll();
 
+        SecurityScenarioDefinition GetById(int id);
+
+        int Insert(SecurityScenarioDefinition entity);
+
+        void Delete(SecurityScenarioDefinition entity, bool autoUnlinkRelatedObjects, bool clientWins);
     }
 }

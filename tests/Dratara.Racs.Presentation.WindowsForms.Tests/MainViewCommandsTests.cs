@@ -204,6 +204,25 @@ namespace Dratara.Racs.Presentation.WindowsForms.Tests
             }
         }
 
+        [Fact]
+        public void The_security_scenarios_command_opens_the_stored_definitions()
+        {
+            try
+            {
+                var definition = _fixture.Store(new SecurityScenarioDefinition { Name = "Fire evacuation", Enabled = true });
+
+                Window.OnShowSecurityScenarioDefinitionCommand();
+                AutomationScreensFixture.Pump();
+
+                var list = _loader.MainView.MdiChildren.Select(f => AutomationScreensFixture.Find<Views.SecurityScenarioDefinitionListView>(f)).Single(v => v != null);
+                Assert.Contains(((System.Collections.Generic.IEnumerable<SecurityScenarioDefinition>)list.DataSource), d => d.ID == definition.ID);
+            }
+            finally
+            {
+                _loader.MainView.Close();
+            }
+        }
+
         /// <summary>Runs the command; what the read takes from the modal dialog the command shows, which is then closed.</summary>
         private static T ReadModalDialog<T>(System.Action command, System.Func<Form, T> read)
         {
