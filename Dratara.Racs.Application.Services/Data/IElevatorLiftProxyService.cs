@@ -17,6 +17,8 @@ namespace Dratara.Racs.Application.Services.Data
     /// </summary>
     public interface IElevatorLiftProxyService
     {
+        IList<ElevatorLift> GetAll();
+
         int Count(int parentVirtualControllerId);
 
         void Delete(ElevatorLift entity, bool autoUnlinkRelatedObjects, bool clientWins);

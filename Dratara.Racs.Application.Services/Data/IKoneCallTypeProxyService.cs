@@ -17,6 +17,8 @@ namespace Dratara.Racs.Application.Services.Data
     /// </summary>
     public interface IKoneCallTypeProxyService
     {
+        IList<KoneCallType> GetAll();
+
         void Delete(KoneCallType entity, bool autoUnlinkRelatedObjects, bool clientWins = false);
 
         IList<KoneCallType> GetByControllerId(int virtualControllerId);

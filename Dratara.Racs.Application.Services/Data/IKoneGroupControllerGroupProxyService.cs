@@ -17,6 +17,8 @@ namespace Dratara.Racs.Application.Services.Data
     /// </summary>
     public interface IKoneGroupControllerGroupProxyService
     {
+        IList<KoneGroupControllerGroup> GetAll();
+
         int Count(int id);
 
         void Delete(KoneGroupControllerGroup entity, bool autoUnlinkRelatedObjects, bool clientWins);

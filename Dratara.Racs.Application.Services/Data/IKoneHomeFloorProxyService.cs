@@ -17,6 +17,8 @@ namespace Dratara.Racs.Application.Services.Data
     /// </summary>
     public interface IKoneHomeFloorProxyService
     {
+        IList<KoneHomeFloor> GetAll();
+
         int Count(int id);
 
         void Delete(KoneHomeFloor entity, bool autoUnlinkRelatedObjects, bool clientWins = false);

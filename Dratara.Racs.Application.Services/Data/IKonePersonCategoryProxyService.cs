@@ -17,6 +17,8 @@ namespace Dratara.Racs.Application.Services.Data
     /// </summary>
     public interface IKonePersonCategoryProxyService
     {
+        IList<KonePersonCategory> GetAll();
+
         int Count(int id);
 
         void Delete(KonePersonCategory entity, bool autoUnlinkRelatedObjects, bool clientWins);

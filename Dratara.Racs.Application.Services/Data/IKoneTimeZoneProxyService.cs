@@ -17,6 +17,8 @@ namespace Dratara.Racs.Application.Services.Data
     /// </summary>
     public interface IKoneTimeZoneProxyService
     {
+        IList<KoneTimeZone> GetAll();
+
         int Count(int koneControllerId);
 
         void Delete(KoneTimeZone entity, bool autoUnlinkRelatedObjects, bool clientWins);

@@ -17,6 +17,8 @@ namespace Dratara.Racs.Application.Services.Data
     /// </summary>
     public interface IOtisVirtualTerminalProxyService
     {
+        IList<OtisVirtualTerminal> GetAll();
+
         int Count(int id);
 
         void Delete(OtisVirtualTerminal entity, bool autoUnlinkRelatedObjects, bool clientWins);

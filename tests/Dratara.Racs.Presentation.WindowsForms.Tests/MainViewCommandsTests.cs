@@ -223,6 +223,26 @@ namespace Dratara.Racs.Presentation.WindowsForms.Tests
             }
         }
 
+        [Fact]
+        public void The_kone_call_types_command_opens_the_call_types_of_all_the_kone_controllers()
+        {
+            try
+            {
+                var controller = _fixture.Store(new VirtualController { Name = "KONE", VirtualControllerServer = new Dratara.Domain.Common.Entities.VirtualControllerServer { Name = "Server" } });
+                var callType = _fixture.Store(new KoneCallType { Name = "Freight", KoneID = 7, KoneName = "FREIGHT", VirtualControllerID = controller.ID });
+
+                Window.OnShowKoneCallTypesCommand();
+                AutomationScreensFixture.Pump();
+
+                var list = _loader.MainView.MdiChildren.Select(f => AutomationScreensFixture.Find<Views.KoneCallTypeListView>(f)).Single(v => v != null);
+                Assert.Contains(((System.Collections.Generic.IEnumerable<KoneCallType>)list.DataSource), t => t.ID == callType.ID);
+            }
+            finally
+            {
+                _loader.MainView.Close();
+            }
+        }
+
         /// <summary>Runs the command; what the read takes from the modal dialog the command shows, which is then closed.</summary>
         private static T ReadModalDialog<T>(System.Action command, System.Func<Form, T> read)
         {

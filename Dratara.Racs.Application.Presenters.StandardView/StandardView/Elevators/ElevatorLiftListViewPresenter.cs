@@ -13,6 +13,7 @@ namespace Dratara.Racs.Application.Presenters.StandardView
     /// <summary>
     /// The lifts of a virtual controller (parameter "{controller id}_ElevatorLifts"), or the one
     /// lift a lift's node opens (parameter "{lift id}").
+    /// With no controller (the main window's document) they are those of all the controllers, with a controller column.
     /// </summary>
     [ViewPresenter]
     public class ElevatorLiftListViewPresenter : EntityListViewPresenter<IElevatorLiftListView, ElevatorLift>, IElevatorLiftListViewEvents
@@ -28,14 +29,21 @@ namespace Dratara.Racs.Application.Presenters.StandardView
 
         protected override IEnumerable<ElevatorLift> GetEntities()
         {
-            return LiftId != 0 ? new[] { Lifts.GetById(LiftId) }.Where(t => t != null) : Lifts.GetAllByVirtualControllerId(OwnerId);
+            return LiftId != 0 ? new[] { Lifts.GetById(LiftId) }.Where(t => t != null) : OwnerId == 0 ? Lifts.GetAll() : Lifts.GetAllByVirtualControllerId(OwnerId);
         }
 
         protected override ElevatorLift GetEntity(int id) => Lifts.GetById(id);
 
         protected override void FillControls(ElevatorLift[] rows)
         {
-            ListView.HideVirtualControllerColumn();
+            if (OwnerId == 0)
+            {
+                ListView.ShowVirtualControllerColumn();
+            }
+            else
+            {
+                ListView.HideVirtualControllerColumn();
+            }
             ListView.FillControls(rows);
         }
 

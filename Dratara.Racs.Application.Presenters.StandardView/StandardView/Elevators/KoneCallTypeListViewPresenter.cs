@@ -13,6 +13,7 @@ namespace Dratara.Racs.Application.Presenters.StandardView
     /// <summary>
     /// The call types read from a KONE virtual controller (parameter "{controller id}_KoneCallTypes"), or the one
     /// call type a call type's node opens (parameter "{call type id}"). They come from the lift system: no add.
+    /// With no controller (the main window's document) they are those of all the controllers, with a controller column.
     /// </summary>
     [ViewPresenter]
     public class KoneCallTypeListViewPresenter : EntityListViewPresenter<IKoneCallTypeListView, KoneCallType>, IKoneCallTypeListViewEvents
@@ -30,14 +31,21 @@ namespace Dratara.Racs.Application.Presenters.StandardView
 
         protected override IEnumerable<KoneCallType> GetEntities()
         {
-            return CallTypeId != 0 ? new[] { CallTypes.GetById(CallTypeId) }.Where(t => t != null) : CallTypes.GetByControllerId(OwnerId);
+            return CallTypeId != 0 ? new[] { CallTypes.GetById(CallTypeId) }.Where(t => t != null) : OwnerId == 0 ? CallTypes.GetAll() : CallTypes.GetByControllerId(OwnerId);
         }
 
         protected override KoneCallType GetEntity(int id) => CallTypes.GetById(id);
 
         protected override void FillControls(KoneCallType[] rows)
         {
-            ListView.HideVirtualControllerColumn();
+            if (OwnerId == 0)
+            {
+                ListView.ShowVirtualControllerColumn();
+            }
+            else
+            {
+                ListView.HideVirtualControllerColumn();
+            }
             ListView.FillControls(rows);
         }
 

@@ -13,6 +13,7 @@ namespace Dratara.Racs.Application.Presenters.StandardView
     /// <summary>
     /// The destination operating panels (DOPs) of a KONE virtual controller (parameter "{controller id}_KoneGroupControllerDops"), or the one
     /// DOP a DOP's node opens (parameter "{DOP id}").
+    /// With no controller (the main window's document) they are those of all the controllers, with a controller column.
     /// </summary>
     [ViewPresenter]
     public class KoneGroupControllerDopListViewPresenter : EntityListViewPresenter<IKoneGroupControllerDopListView, KoneGroupControllerDop>, IKoneGroupControllerDopListViewEvents
@@ -30,14 +31,21 @@ namespace Dratara.Racs.Application.Presenters.StandardView
 
         protected override IEnumerable<KoneGroupControllerDop> GetEntities()
         {
-            return DopId != 0 ? new[] { Dops.GetById(DopId) }.Where(t => t != null) : Dops.GetByControllerId(OwnerId);
+            return DopId != 0 ? new[] { Dops.GetById(DopId) }.Where(t => t != null) : OwnerId == 0 ? Dops.GetAll() : Dops.GetByControllerId(OwnerId);
         }
 
         protected override KoneGroupControllerDop GetEntity(int id) => Dops.GetById(id);
 
         protected override void FillControls(KoneGroupControllerDop[] rows)
         {
-            ListView.HideVirtualControllerColumn();
+            if (OwnerId == 0)
+            {
+                ListView.ShowVirtualControllerColumn();
+            }
+            else
+            {
+                ListView.HideVirtualControllerColumn();
+            }
             ListView.FillControls(rows);
         }
 

@@ -13,6 +13,7 @@ namespace Dratara.Racs.Application.Presenters.StandardView
     /// <summary>
     /// The group controller groups of a KONE virtual controller (parameter "{controller id}_KoneGroupControllerGroups"), or the one
     /// group controller group a group controller group's node opens (parameter "{group controller group id}").
+    /// With no controller (the main window's document) they are those of all the controllers, with a controller column.
     /// </summary>
     [ViewPresenter]
     public class KoneGroupControllerGroupListViewPresenter : EntityListViewPresenter<IKoneGroupControllerGroupListView, KoneGroupControllerGroup>, IKoneGroupControllerGroupListViewEvents
@@ -30,14 +31,21 @@ namespace Dratara.Racs.Application.Presenters.StandardView
 
         protected override IEnumerable<KoneGroupControllerGroup> GetEntities()
         {
-            return GroupId != 0 ? new[] { Groups.GetById(GroupId) }.Where(t => t != null) : Groups.GetByControllerId(OwnerId);
+            return GroupId != 0 ? new[] { Groups.GetById(GroupId) }.Where(t => t != null) : OwnerId == 0 ? Groups.GetAll() : Groups.GetByControllerId(OwnerId);
         }
 
         protected override KoneGroupControllerGroup GetEntity(int id) => Groups.GetById(id);
 
         protected override void FillControls(KoneGroupControllerGroup[] rows)
         {
-            ListView.HideVirtualControllerColumn();
+            if (OwnerId == 0)
+            {
+                ListView.ShowVirtualControllerColumn();
+            }
+            else
+            {
+                ListView.HideVirtualControllerColumn();
+            }
             ListView.FillControls(rows);
         }
 

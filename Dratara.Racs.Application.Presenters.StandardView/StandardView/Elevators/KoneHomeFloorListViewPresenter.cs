@@ -13,6 +13,7 @@ namespace Dratara.Racs.Application.Presenters.StandardView
     /// <summary>
     /// The home floors read from a KONE virtual controller (parameter "{controller id}_KoneHomeFloors"), or the one
     /// home floor a home floor's node opens (parameter "{home floor id}"). They come from the lift system: no add.
+    /// With no controller (the main window's document) they are those of all the controllers, with a controller column.
     /// </summary>
     [ViewPresenter]
     public class KoneHomeFloorListViewPresenter : EntityListViewPresenter<IKoneHomeFloorListView, KoneHomeFloor>, IKoneHomeFloorListViewEvents
@@ -30,14 +31,21 @@ namespace Dratara.Racs.Application.Presenters.StandardView
 
         protected override IEnumerable<KoneHomeFloor> GetEntities()
         {
-            return HomeFloorId != 0 ? new[] { HomeFloors.GetById(HomeFloorId) }.Where(t => t != null) : HomeFloors.GetByControllerId(OwnerId);
+            return HomeFloorId != 0 ? new[] { HomeFloors.GetById(HomeFloorId) }.Where(t => t != null) : OwnerId == 0 ? HomeFloors.GetAll() : HomeFloors.GetByControllerId(OwnerId);
         }
 
         protected override KoneHomeFloor GetEntity(int id) => HomeFloors.GetById(id);
 
         protected override void FillControls(KoneHomeFloor[] rows)
         {
-            ListView.HideVirtualControllerColumn();
+            if (OwnerId == 0)
+            {
+                ListView.ShowVirtualControllerColumn();
+            }
+            else
+            {
+                ListView.HideVirtualControllerColumn();
+            }
             ListView.FillControls(rows);
         }
 

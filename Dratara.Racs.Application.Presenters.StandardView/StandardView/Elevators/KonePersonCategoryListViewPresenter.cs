@@ -13,6 +13,7 @@ namespace Dratara.Racs.Application.Presenters.StandardView
     /// <summary>
     /// The person categories read from a KONE virtual controller (parameter "{controller id}_KonePersonCategory"), or the one
     /// person category a person category's node opens (parameter "{person category id}"). They come from the lift system: no add.
+    /// With no controller (the main window's document) they are those of all the controllers, with a controller column.
     /// </summary>
     [ViewPresenter]
     public class KonePersonCategoryListViewPresenter : EntityListViewPresenter<IKonePersonCategoryListView, KonePersonCategory>, IKonePersonCategoryListViewEvents
@@ -30,14 +31,21 @@ namespace Dratara.Racs.Application.Presenters.StandardView
 
         protected override IEnumerable<KonePersonCategory> GetEntities()
         {
-            return PersonCategoryId != 0 ? new[] { PersonCategories.GetById(PersonCategoryId) }.Where(t => t != null) : PersonCategories.GetByControllerId(OwnerId);
+            return PersonCategoryId != 0 ? new[] { PersonCategories.GetById(PersonCategoryId) }.Where(t => t != null) : OwnerId == 0 ? PersonCategories.GetAll() : PersonCategories.GetByControllerId(OwnerId);
         }
 
         protected override KonePersonCategory GetEntity(int id) => PersonCategories.GetById(id);
 
         protected override void FillControls(KonePersonCategory[] rows)
         {
-            ListView.HideVirtualControllerColumn();
+            if (OwnerId == 0)
+            {
+                ListView.ShowVirtualControllerColumn();
+            }
+            else
+            {
+                ListView.HideVirtualControllerColumn();
+            }
             ListView.FillControls(rows);
         }
 

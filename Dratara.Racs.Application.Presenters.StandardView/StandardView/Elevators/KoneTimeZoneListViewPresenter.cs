@@ -13,6 +13,7 @@ namespace Dratara.Racs.Application.Presenters.StandardView
     /// <summary>
     /// The time zones read from a KONE virtual controller (parameter "{controller id}_KoneTimeZone"), or the one
     /// time zone a time zone's node opens (parameter "{time zone id}"). They come from the lift system: no add.
+    /// With no controller (the main window's document) they are those of all the controllers, with a controller column.
     /// </summary>
     [ViewPresenter]
     public class KoneTimeZoneListViewPresenter : EntityListViewPresenter<IKoneTimeZoneListView, KoneTimeZone>, IKoneTimeZoneListViewEvents
@@ -30,14 +31,21 @@ namespace Dratara.Racs.Application.Presenters.StandardView
 
         protected override IEnumerable<KoneTimeZone> GetEntities()
         {
-            return TimeZoneId != 0 ? new[] { TimeZones.GetById(TimeZoneId) }.Where(t => t != null) : TimeZones.GetByControllerId(OwnerId);
+            return TimeZoneId != 0 ? new[] { TimeZones.GetById(TimeZoneId) }.Where(t => t != null) : OwnerId == 0 ? TimeZones.GetAll() : TimeZones.GetByControllerId(OwnerId);
         }
 
         protected override KoneTimeZone GetEntity(int id) => TimeZones.GetById(id);
 
         protected override void FillControls(KoneTimeZone[] rows)
         {
-            ListView.HideVirtualControllerColumn();
+            if (OwnerId == 0)
+            {
+                ListView.ShowVirtualControllerColumn();
+            }
+            else
+            {
+                ListView.HideVirtualControllerColumn();
+            }
             ListView.FillControls(rows);
         }
 

@@ -13,6 +13,7 @@ namespace Dratara.Racs.Application.Presenters.StandardView
     /// <summary>
     /// The turnstile displays of a KONE virtual controller (parameter "{controller id}_KoneTurnstileDisplays"), or the one
     /// turnstile display a turnstile display's node opens (parameter "{turnstile display id}").
+    /// With no controller (the main window's document) they are those of all the controllers, with a controller column.
     /// </summary>
     [ViewPresenter]
     public class KoneTurnstileDisplayListViewPresenter : EntityListViewPresenter<IKoneTurnstileDisplayListView, KoneTurnstileDisplay>, IKoneTurnstileDisplayListViewEvents
@@ -30,14 +31,21 @@ namespace Dratara.Racs.Application.Presenters.StandardView
 
         protected override IEnumerable<KoneTurnstileDisplay> GetEntities()
         {
-            return DisplayId != 0 ? new[] { Displays.GetById(DisplayId) }.Where(t => t != null) : Displays.GetByControllerId(OwnerId);
+            return DisplayId != 0 ? new[] { Displays.GetById(DisplayId) }.Where(t => t != null) : OwnerId == 0 ? Displays.GetAll() : Displays.GetByControllerId(OwnerId);
         }
 
         protected override KoneTurnstileDisplay GetEntity(int id) => Displays.GetById(id);
 
         protected override void FillControls(KoneTurnstileDisplay[] rows)
         {
-            ListView.HideVirtualControllerColumn();
+            if (OwnerId == 0)
+            {
+                ListView.ShowVirtualControllerColumn();
+            }
+            else
+            {
+                ListView.HideVirtualControllerColumn();
+            }
             ListView.FillControls(rows);
         }
 

@@ -12,6 +12,7 @@ namespace Dratara.Racs.Application.Presenters.StandardView
     /// <summary>
     /// The Otis terminals of an Otis virtual controller (parameter "{controller id}_OtisVirtualTerminals"), or the one
     /// Otis terminal an Otis terminal's node opens (parameter "{Otis terminal id}").
+    /// With no controller (the main window's document) they are those of all the controllers, with a controller column.
     /// </summary>
     [ViewPresenter]
     public class OtisVirtualTerminalListViewPresenter : EntityListViewPresenter<IOtisVirtualTerminalListView, OtisVirtualTerminal>, IOtisVirtualTerminalListViewEvents
@@ -27,14 +28,21 @@ namespace Dratara.Racs.Application.Presenters.StandardView
 
         protected override IEnumerable<OtisVirtualTerminal> GetEntities()
         {
-            return TerminalId != 0 ? new[] { Terminals.GetById(TerminalId) }.Where(t => t != null) : Terminals.GetByControllerId(OwnerId);
+            return TerminalId != 0 ? new[] { Terminals.GetById(TerminalId) }.Where(t => t != null) : OwnerId == 0 ? Terminals.GetAll() : Terminals.GetByControllerId(OwnerId);
         }
 
         protected override OtisVirtualTerminal GetEntity(int id) => Terminals.GetById(id);
 
         protected override void FillControls(OtisVirtualTerminal[] rows)
         {
-            ListView.HideVirtualControllerColumn();
+            if (OwnerId == 0)
+            {
+                ListView.ShowVirtualControllerColumn();
+            }
+            else
+            {
+                ListView.HideVirtualControllerColumn();
+            }
             ListView.FillControls(rows);
         }
 
