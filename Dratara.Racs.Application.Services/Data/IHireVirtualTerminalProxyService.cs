@@ -21,6 +21,8 @@ namespace Dratara.Racs.Application.Services.Data
 
         void Delete(HireVirtualTerminal entity, bool autoUnlinkRelatedObjects, bool clientWins);
 
+        IList<HireVirtualTerminal> GetAll();
+
         IList<HireVirtualTerminal> GetByControllerId(int virtualControllerId);
 
         HireVirtualTerminal GetById(int id);

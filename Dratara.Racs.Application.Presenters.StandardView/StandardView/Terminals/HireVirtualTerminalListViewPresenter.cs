@@ -12,7 +12,7 @@ namespace Dratara.Racs.Application.Presenters.StandardView
 {
     /// <summary>
     /// The hire terminals (where assets are hired and returned) of a virtual controller, or the one terminal a
-    /// terminal's node opens.
+    /// terminal's node opens; with no controller (the main window's document), those of all the controllers.
     /// </summary>
     [ViewPresenter]
     public class HireVirtualTerminalListViewPresenter : EntityListViewPresenter<IHireVirtualTerminalListView, HireVirtualTerminal>, IHireVirtualTerminalListViewEvents
@@ -35,14 +35,21 @@ namespace Dratara.Racs.Application.Presenters.StandardView
             {
                 return new[] { Terminals.GetById(TerminalId) }.Where(t => t != null);
             }
-            return Terminals.GetByControllerId(MasterId);
+            return MasterId == 0 ? Terminals.GetAll() : Terminals.GetByControllerId(MasterId);
         }
 
         protected override HireVirtualTerminal GetEntity(int id) => Terminals.GetById(id);
 
         protected override void FillControls(HireVirtualTerminal[] rows)
         {
-            ListView.HideVirtualControllerColumn();
+            if (MasterId == 0 && TerminalId == 0)
+            {
+                ListView.ShowVirtualControllerColumn();
+            }
+            else
+            {
+                ListView.HideVirtualControllerColumn();
+            }
             ListView.FillControls(rows);
         }
 
