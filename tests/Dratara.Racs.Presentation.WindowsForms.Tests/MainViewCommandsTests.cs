@@ -243,6 +243,30 @@ namespace Dratara.Racs.Presentation.WindowsForms.Tests
             }
         }
 
+        [Fact]
+        public void The_access_floors_command_opens_the_floors_of_the_lift_controllers_only()
+        {
+            try
+            {
+                var floor = _fixture.Store(new AccessDoor { Name = "Floor 3", AccessController = new AccessController { Name = "Lifts", Type = AccessControllerType.Kone,
+                    Network = new Dratara.Domain.Common.Entities.Network { Name = "LAN 1" } } });
+                var door = _fixture.Store(new AccessDoor { Name = "Gate", AccessController = new AccessController { Name = "Doors", Type = AccessControllerType.ACS,
+                    Network = new Dratara.Domain.Common.Entities.Network { Name = "LAN 2" } } });
+
+                Window.OnShowAllAccessFloorsViewCommand();
+                AutomationScreensFixture.Pump();
+
+                var list = _loader.MainView.MdiChildren.Select(f => AutomationScreensFixture.Find<Views.KoneAccessDoorListView>(f)).Single(v => v != null);
+                var shown = ((System.Collections.Generic.IEnumerable<AccessDoor>)list.DataSource).Select(d => d.ID).ToList();
+                Assert.Contains(floor.ID, shown);
+                Assert.DoesNotContain(door.ID, shown);
+            }
+            finally
+            {
+                _loader.MainView.Close();
+            }
+        }
+
         /// <summary>Runs the command; what the read takes from the modal dialog the command shows, which is then closed.</summary>
         private static T ReadModalDialog<T>(System.Action command, System.Func<Form, T> read)
         {

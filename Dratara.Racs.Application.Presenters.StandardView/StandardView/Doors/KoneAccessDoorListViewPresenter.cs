@@ -13,7 +13,8 @@ namespace Dratara.Racs.Application.Presenters.StandardView
 {
     /// <summary>
     /// The doors (floors) of a KONE controller (parameter "{controller id}_Floors"), or the one door a door's
-    /// node opens (parameter "{door id}"), with the door list's commands.
+    /// node opens (parameter "{door id}"), with the door list's commands; with no controller (the main window's
+    /// document), the floors of all such controllers.
     /// </summary>
     [ViewPresenter]
     public class KoneAccessDoorListViewPresenter : EntityListViewPresenter<IKoneAccessDoorListView, AccessDoor>, IAccessDoorListViewEvents
@@ -31,7 +32,15 @@ namespace Dratara.Racs.Application.Presenters.StandardView
 
         protected override IEnumerable<AccessDoor> GetEntities()
         {
-            return DoorId != 0 ? new[] { Doors.GetById(DoorId) }.Where(d => d != null) : Doors.GetByControllerId(OwnerId);
+            return DoorId != 0 ? new[] { Doors.GetById(DoorId) }.Where(d => d != null) : OwnerId == 0 ? AllFloors() : Doors.GetByControllerId(OwnerId);
+        }
+
+        /// <summary>The doors of all the controllers that are no standard controllers, as the tree tells floors from doors.</summary>
+        private IEnumerable<AccessDoor> AllFloors()
+        {
+            var controllerIds = Services.Data<IAccessControllerProxyService>().GetAllListItems()
+                .Where(c => !c.ControllerType.IsStandardController()).Select(c => (int?)c.ID).ToList();
+            return Doors.GetAll().Where(d => controllerIds.Contains(d.AccessControllerID));
         }
 
         protected override AccessDoor GetEntity(int id) => Doors.GetById(id);
