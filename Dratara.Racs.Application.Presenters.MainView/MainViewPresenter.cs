@@ -446,9 +446,7 @@ namespace Dratara.Racs.Application.Presenters.MainView
 
         public void OnShowHttpSettingViewCommand() => ShowAll<HttpSettingsMasterDetailsViewPresenter>();
 
-        public void OnShowPrinterSettingViewCommand()
-        {
-        }
+        public void OnShowPrinterSettingViewCommand() => ShowAll<PrinterSettingsMasterDetailsViewPresenter>();
 
         public void OnShowVoipAccountSettingViewCommand() => ShowAll<VoipAccountSettingMasterDetailsViewPresenter>();
 

@@ -17,6 +17,8 @@ namespace Dratara.Racs.Application.Services.Data
     /// </summary>
     public interface IPrinterSettingsProxyService
     {
+        IList<Dratara.Domain.Core.Entities.PrinterSettings> GetAll();
 
+        Dratara.Domain.Core.Entities.PrinterSettings GetById(int id);
     }
 }

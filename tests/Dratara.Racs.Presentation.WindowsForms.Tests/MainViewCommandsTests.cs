@@ -267,6 +267,25 @@ namespace Dratara.Racs.Presentation.WindowsForms.Tests
             }
         }
 
+        [Fact]
+        public void The_printer_settings_command_opens_the_stored_settings()
+        {
+            try
+            {
+                var settings = _fixture.Store(new Dratara.Domain.Core.Entities.PrinterSettings());
+
+                Window.OnShowPrinterSettingViewCommand();
+                AutomationScreensFixture.Pump();
+
+                var list = _loader.MainView.MdiChildren.Select(f => AutomationScreensFixture.Find<Views.PrinterSettingsListView>(f)).Single(v => v != null);
+                Assert.Contains(((System.Collections.Generic.IEnumerable<Dratara.Domain.Core.Entities.PrinterSettings>)list.DataSource), p => p.ID == settings.ID);
+            }
+            finally
+            {
+                _loader.MainView.Close();
+            }
+        }
+
         /// <summary>Runs the command; what the read takes from the modal dialog the command shows, which is then closed.</summary>
         private static T ReadModalDialog<T>(System.Action command, System.Func<Form, T> read)
         {
