@@ -304,5 +304,36 @@ namespace Dratara.Racs.Application.Presenters.StandardView.Tests
             Assert.NotNull(Service<IAccessUserPersonProxyService>().GetById(person.ID));
             view.FindForm().Close();
         }
+
+        [Fact]
+        public void APersonsRightsTabListsItsOwnAndItsGroupsRightsAndDisablesTheSelectedOwnRight()
+        {
+            var group = new AccessUserGroup { Name = "Cleaners" };
+            var own = new AccessRights { Name = "Main door" };
+            var groups = new AccessRights { Name = "Stores" };
+            _database.Save(group, own, groups);
+            var person = new AccessUserPerson { Name = "Carl", GroupID = group.ID };
+            _database.Save(person);
+            var persons = Service<IAccessUserPersonProxyService>();
+            persons.AssignAccessRights(person.ID, new List<Racs.Domain.MainModule.Dto.AssignedRightesData> { new Racs.Domain.MainModule.Dto.AssignedRightesData { RightsID = own.ID } });
+            Service<IAccessUserGroupProxyService>().AssignAccessRights(group.ID, new[] { groups.ID });
+            // the program's colour service draws the inherited rows
+            Dratara.Presentation.WindowsForms.Core.ServicesCache.ViewServicesCache.SystemColorService =
+                Dratara.Presentation.WindowsForms.Core.ServicesCache.ViewServicesCache.SystemColorService ?? new Racs.Application.Services.Colors.SystemColorService();
+            var presenter = new AccessUserPersonAccessRightsAssignedListViewPresenter(ScreensHost.CreateServices(_database), null);
+            presenter.ShowView(ShowMode.Document, new AssignViewParameters { Id = person.ID });
+            var view = Assert.IsType<Racs.Presentation.WindowsForms.Common.Views.AccessUserPersonAccessRightsAssignedListView>(presenter.View);
+            var table = Find<GridControl>(view).Controls.OfType<DataGridView>().Single();
+            Assert.Equal(new[] { "Main door", "Stores" }, table.Rows.Cast<DataGridViewRow>().SelectMany(r => Texts(r).Intersect(new[] { "Main door", "Stores" })).OrderBy(n => n));
+
+            var row = table.Rows.Cast<DataGridViewRow>().Single(r => Texts(r).Contains("Main door"));
+            table.CurrentCell = row.Cells[table.Columns.Cast<DataGridViewColumn>().First(c => c.Visible).Index];
+            row.Selected = true;
+            Find<AssignedListControlToolbar>(view).BarManager.Items.Cast<DevExpress.XtraBars.BarItem>()
+                .Single(i => i.Name == "toolbarMenuItemDisableAccessRights").PerformClick();
+
+            Assert.False(persons.GetAssignedAccessRights(person.ID, true).Single(r => r.AccessRightsID == own.ID).Enable);
+            view.FindForm().Close();
+        }
     }
 }

@@ -10,14 +10,14 @@ namespace Dratara.Racs.Application.Presenters.StandardView
     {
         public static List<AssignedRightsViewData> Of(IEnumerable<AssignedAccessRights> assigned, IEnumerable<AccessRights> rights)
         {
-            var types = rights.ToDictionary(r => r.ID, r => r.Type);
+            var byId = rights.ToDictionary(r => r.ID);
             return assigned.Select(a => new AssignedRightsViewData
             {
                 AccessRightId = a.AccessRightsID,
-                AccessRightName = a.AccessRightsName,
-                AssignedRightType = types.TryGetValue(a.AccessRightsID, out var type) ? type : (byte)0,
+                AccessRightName = a.AccessRightsName ?? (byId.ContainsKey(a.AccessRightsID) ? byId[a.AccessRightsID].Name : null),
+                AssignedRightType = byId.ContainsKey(a.AccessRightsID) ? byId[a.AccessRightsID].Type : (byte)0,
                 Inherited = a.InheritedFromGroup || a.InheritedFromUser,
-                InheritedFromObjectType = a.InheritedFromGroup ? (int)RacsSystemObjectCodes.AccessUserGroup : 0,
+                InheritedFromObjectType = a.InheritedFromGroup ? (int)RacsSystemObjectCodes.AccessUserGroup : a.InheritedFromUser ? 0 : -1,
                 AssignedRightEnabled = a.Enable,
                 State = a.State
             }).ToList();

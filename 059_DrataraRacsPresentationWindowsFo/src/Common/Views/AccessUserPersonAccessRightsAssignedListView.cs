@@ -9,6 +9,7 @@ using DevExpress.XtraBars;
 using DevExpress.XtraEditors.Controls;
 using DevExpress.XtraEditors.Repository;
 using DevExpress.XtraGrid.Views.Base;
+using Dratara.Application.Commands;
 using Dratara.Domain.Core.Entities;
 using Dratara.Domain.Security.Entities;
 using Dratara.Infrastructure.Utils.Extensions;

@@ -4,6 +4,7 @@ using System.Linq;
 using System.Windows.Forms;
 using DevExpress.XtraEditors;
 using DevExpress.XtraEditors.Controls;
+using DevExpress.XtraGrid.Columns;
 using Dratara.Domain.Core;
 
 namespace Dratara.Racs.Presentation.WindowsForms.Common.Views
@@ -21,6 +22,9 @@ namespace Dratara.Racs.Presentation.WindowsForms.Common.Views
         private IList<NamedEntityBase> _entities = new List<NamedEntityBase>();
         private HashSet<int> _checkedIds = new HashSet<int>();
         private IList<int> _savedIds = new List<int>();
+
+        /// <summary>The list's name column (this plain list shows no header for its caption).</summary>
+        public readonly GridColumn gridColumnName = new GridColumn { FieldName = "Name" };
 
         public NamedEntityCheckedListControl()
         {
@@ -67,6 +71,18 @@ namespace Dratara.Racs.Presentation.WindowsForms.Common.Views
         {
             _checkedIds.UnionWith(ids);
             ShowEntities();
+        }
+
+        /// <summary>Checks all the objects.</summary>
+        public void SelectAll()
+        {
+            Select(_entities.Select(e => e.ID).ToArray());
+        }
+
+        /// <summary>Lists all the objects again (the search text cleared).</summary>
+        public void ClearFilter()
+        {
+            SearchText = string.Empty;
         }
 
         public IList<NamedEntityBase> GetCheckedNamedEntities()
