@@ -601,6 +601,12 @@ namespace Dratara.Presentation.WindowsForms.StandardView.Core
             return AddBarItemToPopUpMenu(name, caption, 1);
         }
 
+        /// <summary>An item at its group index with no image, beginning a group when asked (the callers that give no image).</summary>
+        public BarButtonItem AddBarItemToPopUpMenu(string name, string caption, int groupIndex, bool beginGroup)
+        {
+            return AddBarItemToPopUpMenu(name, caption, groupIndex, null, beginGroup);
+        }
+
         /// <summary>A popup menu item at its group index, under the parameter name some views give it.</summary>
         public BarButtonItem AddBarItemToPopUpMenu(string name, string caption, int index)
         {

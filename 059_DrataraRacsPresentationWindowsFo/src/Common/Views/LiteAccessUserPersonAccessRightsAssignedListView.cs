@@ -8,6 +8,7 @@ using Dratara.Application.Views.Core;
 using Dratara.Presentation.Utils.Extensions;
 using Dratara.Presentation.Utils.Helpers;
 using Dratara.Racs.Application.Views.StandardView.Common;
+using AccessRightViewModel = Dratara.Racs.Domain.MainModule.Entities.AssignedRightsViewData;
 
 namespace Dratara.Racs.Presentation.WindowsForms.Common.Views
 {
