@@ -74,6 +74,18 @@ namespace Dratara.Racs.Application.Services.Data
             }
         }
 
+        /// <summary>From when until when the holder's assignment of the rights is in force (null: no limit).</summary>
+        public void SetTimeRange(int holderId, int accessRightsId, DateTime? activationTime, DateTime? expiryTime)
+        {
+            var store = Store;
+            foreach (var assignment in Of(holderId).Where(a => a.AccessRightsID == accessRightsId))
+            {
+                assignment.ActivationTime = activationTime;
+                assignment.ExpiryTime = expiryTime;
+                store.Update(null, assignment, true);
+            }
+        }
+
         /// <summary>
         /// The holder's own assignments of rights (or of groups of rights).
         /// </summary>
@@ -125,7 +137,9 @@ namespace Dratara.Racs.Application.Services.Data
                     AccessRightsID = assignment.AccessRightsID.Value,
                     Enable = assignment.Enable,
                     InheritedFromGroup = inheritedFromGroup,
-                    InheritedFromUser = inheritedFromUser
+                    InheritedFromUser = inheritedFromUser,
+                    ActivationTime = assignment.ActivationTime,
+                    ExpiryTime = assignment.ExpiryTime
                 });
             }
         }

@@ -255,7 +255,13 @@ namespace Dratara.Racs.Application.Services.Data
         public void AssignAccessRights(int accessUserPersonId, IList<AssignedRightesData> assignedRights)
         {
             foreach (var rights in assignedRights)
-                _rights.Assign(accessUserPersonId, new[] { rights.RightsID }, false, rights.ActivationTime, rights.ExpiryTime);
+                _rights.Assign(accessUserPersonId, new[] { rights.RightsID }, false, NoLimit(rights.ActivationTime), NoLimit(rights.ExpiryTime));
+        }
+
+        /// <summary>The time, or null for no limit, which the callers give as the least or the greatest time.</summary>
+        private static DateTime? NoLimit(DateTime time)
+        {
+            return time == DateTime.MinValue || time == DateTime.MaxValue ? (DateTime?)null : time;
         }
 
         public void RemoveAssignedAccessRights(int accessUserPersonId, int accessRightsId)
@@ -266,6 +272,11 @@ namespace Dratara.Racs.Application.Services.Data
         public void EnableAssignedAccessRights(int accessUserPersonId, int accessRightsId)
         {
             _rights.SetEnabled(accessUserPersonId, accessRightsId, true);
+        }
+
+        public void SetAssignedAccessRightsTimeRange(int accessUserPersonId, int accessRightsId, DateTime? activationTime, DateTime? expiryTime)
+        {
+            _rights.SetTimeRange(accessUserPersonId, accessRightsId, activationTime, expiryTime);
         }
 
         public void DisableAssignedAccessRights(int accessUserPersonId, int accessRightsId)

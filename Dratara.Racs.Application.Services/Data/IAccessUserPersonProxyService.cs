@@ -33,6 +33,9 @@ namespace Dratara.Racs.Application.Services.Data
 
         void EnableAssignedAccessRights(int accessUserPersonId, int accessRightsId);
 
+        /// <summary>From when until when the person's own access rights are in force (null: no limit).</summary>
+        void SetAssignedAccessRightsTimeRange(int accessUserPersonId, int accessRightsId, DateTime? activationTime, DateTime? expiryTime);
+
         IList<AccessUserPerson> GetAll(Guid sessionToken);
 
         IList<AccessUserPerson> GetAllListItems(Guid sessionToken = default(Guid));

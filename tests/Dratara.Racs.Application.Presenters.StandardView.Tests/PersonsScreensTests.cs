@@ -306,16 +306,21 @@ namespace Dratara.Racs.Application.Presenters.StandardView.Tests
         }
 
         [Fact]
-        public void APersonsRightsTabListsItsOwnAndItsGroupsRightsAndDisablesTheSelectedOwnRight()
+        public void APersonsRightsTabListsItsOwnAndItsGroupsRightsDisablesTheSelectedOwnRightAndRemovesTheEndedOnes()
         {
             var group = new AccessUserGroup { Name = "Cleaners" };
             var own = new AccessRights { Name = "Main door" };
+            var ended = new AccessRights { Name = "Night shift" };
             var groups = new AccessRights { Name = "Stores" };
-            _database.Save(group, own, groups);
+            _database.Save(group, own, ended, groups);
             var person = new AccessUserPerson { Name = "Carl", GroupID = group.ID };
             _database.Save(person);
             var persons = Service<IAccessUserPersonProxyService>();
-            persons.AssignAccessRights(person.ID, new List<Racs.Domain.MainModule.Dto.AssignedRightesData> { new Racs.Domain.MainModule.Dto.AssignedRightesData { RightsID = own.ID } });
+            persons.AssignAccessRights(person.ID, new List<Racs.Domain.MainModule.Dto.AssignedRightesData>
+            {
+                new Racs.Domain.MainModule.Dto.AssignedRightesData { RightsID = own.ID, ExpiryTime = DateTime.MaxValue },
+                new Racs.Domain.MainModule.Dto.AssignedRightesData { RightsID = ended.ID, ExpiryTime = DateTime.Now.AddDays(-1) }
+            });
             Service<IAccessUserGroupProxyService>().AssignAccessRights(group.ID, new[] { groups.ID });
             // the program's colour service draws the inherited rows
             Dratara.Presentation.WindowsForms.Core.ServicesCache.ViewServicesCache.SystemColorService =
@@ -324,15 +329,19 @@ namespace Dratara.Racs.Application.Presenters.StandardView.Tests
             presenter.ShowView(ShowMode.Document, new AssignViewParameters { Id = person.ID });
             var view = Assert.IsType<Racs.Presentation.WindowsForms.Common.Views.AccessUserPersonAccessRightsAssignedListView>(presenter.View);
             var table = Find<GridControl>(view).Controls.OfType<DataGridView>().Single();
-            Assert.Equal(new[] { "Main door", "Stores" }, table.Rows.Cast<DataGridViewRow>().SelectMany(r => Texts(r).Intersect(new[] { "Main door", "Stores" })).OrderBy(n => n));
+            var names = new[] { "Main door", "Night shift", "Stores" };
+            Assert.Equal(names, table.Rows.Cast<DataGridViewRow>().SelectMany(r => Texts(r).Intersect(names)).OrderBy(n => n));
 
             var row = table.Rows.Cast<DataGridViewRow>().Single(r => Texts(r).Contains("Main door"));
             table.CurrentCell = row.Cells[table.Columns.Cast<DataGridViewColumn>().First(c => c.Visible).Index];
             row.Selected = true;
-            Find<AssignedListControlToolbar>(view).BarManager.Items.Cast<DevExpress.XtraBars.BarItem>()
-                .Single(i => i.Name == "toolbarMenuItemDisableAccessRights").PerformClick();
+            var items = Find<AssignedListControlToolbar>(view).BarManager.Items.Cast<DevExpress.XtraBars.BarItem>().ToList();
+            items.Single(i => i.Name == "toolbarMenuItemDisableAccessRights").PerformClick();
+            items.Single(i => i.Name == "toolbarMenuItemDeleteOutOfDateAccessRights").PerformClick();
 
-            Assert.False(persons.GetAssignedAccessRights(person.ID, true).Single(r => r.AccessRightsID == own.ID).Enable);
+            var assigned = persons.GetAssignedAccessRights(person.ID, true);
+            Assert.False(assigned.Single(r => r.AccessRightsID == own.ID).Enable);
+            Assert.Equal(new[] { own.ID, groups.ID }, assigned.Select(r => r.AccessRightsID).OrderBy(i => i));
             view.FindForm().Close();
         }
     }

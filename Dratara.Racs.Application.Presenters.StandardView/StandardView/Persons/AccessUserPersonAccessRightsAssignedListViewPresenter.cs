@@ -1,3 +1,4 @@
+using System;
 using System.Collections.Generic;
 using System.Linq;
 using Dratara.Application.Presenters.Core;
@@ -43,6 +44,8 @@ namespace Dratara.Racs.Application.Presenters.StandardView
         protected override void FillControls(AssignedRightsViewData[] items)
         {
             AssignedListView.FillControls(items);
+            AssignedListView.EnableEditTimeRangeOptions(true);
+            AssignedListView.EnableRemoveOutOfDateOption(true);
         }
 
         protected override void Remove(int masterId, int id)
@@ -97,16 +100,60 @@ namespace Dratara.Racs.Application.Presenters.StandardView
         {
         }
 
+        /// <summary>Asks for the time range of the selected own access rights (the focused one's shown) and stores it.</summary>
         public void OnEditTimeRangeCommand()
         {
+            var selected = SelectedOwn();
+            if (selected.Length == 0)
+            {
+                return;
+            }
+            var first = selected[0];
+            if (AssignedListView.ShowTimeRangeEditView(AssignedListView.Caption, first.ActivationTime, first.ExpiryTime))
+            {
+                SetTimeRange(selected, AssignedListView.LastSelectedActivationTime, AssignedListView.LastSelectedExpiryTime);
+            }
         }
 
+        /// <summary>The selected own access rights are in force with no time limit.</summary>
         public void OnClearTimeRangeCommand()
         {
+            SetTimeRange(SelectedOwn(), null, null);
         }
 
+        /// <summary>Removes the person's own access rights whose time range has ended.</summary>
         public void OnDeleteOutOfDateCommand()
         {
+            var ended = Items.Where(i => !i.Inherited && i.ExpiryTime < DateTime.Now).ToList();
+            foreach (var item in ended)
+            {
+                Holders.RemoveAssignedAccessRights(MasterId, item.AccessRightId);
+            }
+            if (ended.Count > 0)
+            {
+                RefreshView();
+                Notify(MasterId, ObservableEventType.Updated);
+            }
+        }
+
+        private AssignedRightsViewData[] SelectedOwn()
+        {
+            var selected = AssignedListView.GetSelectedRowsIds();
+            return Items.Where(i => !i.Inherited && selected.Contains(i.AccessRightId)).ToArray();
+        }
+
+        private void SetTimeRange(AssignedRightsViewData[] rights, DateTime? activationTime, DateTime? expiryTime)
+        {
+            if (rights.Length == 0)
+            {
+                return;
+            }
+            foreach (var right in rights)
+            {
+                Holders.SetAssignedAccessRightsTimeRange(MasterId, right.AccessRightId, activationTime, expiryTime);
+            }
+            RefreshView();
+            Notify(MasterId, ObservableEventType.Updated);
         }
     }
 }

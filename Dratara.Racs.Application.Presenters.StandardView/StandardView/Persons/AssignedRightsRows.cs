@@ -19,6 +19,8 @@ namespace Dratara.Racs.Application.Presenters.StandardView
                 Inherited = a.InheritedFromGroup || a.InheritedFromUser,
                 InheritedFromObjectType = a.InheritedFromGroup ? (int)RacsSystemObjectCodes.AccessUserGroup : a.InheritedFromUser ? 0 : -1,
                 AssignedRightEnabled = a.Enable,
+                ActivationTime = a.ActivationTime,
+                ExpiryTime = a.ExpiryTime,
                 State = a.State
             }).ToList();
         }

@@ -13,5 +13,9 @@ namespace Dratara.Racs.Domain.MainModule.Entities
         public byte State { get; set; }
 
         public string AccessRightsName { get; set; }
+
+        public System.DateTime? ActivationTime { get; set; }
+
+        public System.DateTime? ExpiryTime { get; set; }
     }
 }

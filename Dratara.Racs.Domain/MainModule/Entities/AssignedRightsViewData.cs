@@ -17,6 +17,12 @@ namespace Dratara.Racs.Domain.MainModule.Entities
 
         public bool AssignedRightEnabled { get; set; }
 
+        /// <summary>From when the assignment is in force (null: from its assignment).</summary>
+        public System.DateTime? ActivationTime { get; set; }
+
+        /// <summary>Until when the assignment is in force (null: with no end).</summary>
+        public System.DateTime? ExpiryTime { get; set; }
+
         /// <summary>
         /// The row's state in a list (4: deleted by another user).
         /// </summary>
