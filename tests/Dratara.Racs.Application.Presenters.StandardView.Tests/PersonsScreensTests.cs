@@ -331,6 +331,8 @@ namespace Dratara.Racs.Application.Presenters.StandardView.Tests
             var table = Find<GridControl>(view).Controls.OfType<DataGridView>().Single();
             var names = new[] { "Main door", "Night shift", "Stores" };
             Assert.Equal(names, table.Rows.Cast<DataGridViewRow>().SelectMany(r => Texts(r).Intersect(names)).OrderBy(n => n));
+            Assert.Contains(Racs.Domain.MainModule.Localization.SystemObjectNames.GetSystemObjectName((int)Dratara.Domain.Core.RacsSystemObjectCodes.AccessUserGroup),
+                string.Join(";", Texts(table.Rows.Cast<DataGridViewRow>().Single(r => Texts(r).Contains("Stores")))));
 
             var row = table.Rows.Cast<DataGridViewRow>().Single(r => Texts(r).Contains("Main door"));
             table.CurrentCell = row.Cells[table.Columns.Cast<DataGridViewColumn>().First(c => c.Visible).Index];
