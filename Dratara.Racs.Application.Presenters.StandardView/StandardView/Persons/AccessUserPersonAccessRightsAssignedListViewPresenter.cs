@@ -32,6 +32,12 @@ namespace Dratara.Racs.Application.Presenters.StandardView
             get { return Services.GetService<IServerProxy>().GetService<IAccessUserPersonProxyService>(); }
         }
 
+        /// <summary>The kind of the holder, whose own rights show its image.</summary>
+        protected virtual RacsSystemObjectCodes HolderCode
+        {
+            get { return RacsSystemObjectCodes.AccessUserPerson; }
+        }
+
         protected override IEnumerable<AssignedRightsViewData> GetAssigned(int masterId)
         {
             return AssignedRightsRows.Of(Holders.GetAssignedAccessRights(masterId, true),
@@ -45,7 +51,7 @@ namespace Dratara.Racs.Application.Presenters.StandardView
 
         protected override void FillControls(AssignedRightsViewData[] items)
         {
-            AssignedListView.SystemObjectCode = (short)RacsSystemObjectCodes.AccessUserPerson;
+            AssignedListView.SystemObjectCode = (short)HolderCode;
             AssignedListView.FillInheritanceTypesRepository(new List<SystemObject>
             {
                 new SystemObject { Code = -1, Name = AssignedListView.OwnRightCaption },

@@ -14,5 +14,10 @@ namespace Dratara.Racs.Application.Presenters.StandardView
             : base(services, viewRunParameters)
         {
         }
+
+        protected override Dratara.Domain.Core.RacsSystemObjectCodes HolderCode
+        {
+            get { return Dratara.Domain.Core.RacsSystemObjectCodes.AccessUserVisitor; }
+        }
     }
 }
