@@ -339,10 +339,17 @@ namespace Dratara.Racs.Application.Presenters.StandardView.Tests
             row.Selected = true;
             var items = Find<AssignedListControlToolbar>(view).BarManager.Items.Cast<DevExpress.XtraBars.BarItem>().ToList();
             items.Single(i => i.Name == "toolbarMenuItemDisableAccessRights").PerformClick();
+            var until = new DateTime(2030, 6, 30, 18, 0, 0);
+            Assert.True(ScreensHost.RunDialog(() => items.Single(i => i.Name == "toolbarMenuItemEditTimeRangeAccessRights").PerformClick(), dialog =>
+            {
+                dialog.Controls.OfType<DateEdit>().Last().EditValue = until;
+                ScreensHost.Find<SimpleButton>(dialog).PerformClick();
+            }));
             items.Single(i => i.Name == "toolbarMenuItemDeleteOutOfDateAccessRights").PerformClick();
 
             var assigned = persons.GetAssignedAccessRights(person.ID, true);
             Assert.False(assigned.Single(r => r.AccessRightsID == own.ID).Enable);
+            Assert.Equal(until, assigned.Single(r => r.AccessRightsID == own.ID).ExpiryTime);
             Assert.Equal(new[] { own.ID, groups.ID }, assigned.Select(r => r.AccessRightsID).OrderBy(i => i));
             view.FindForm().Close();
         }
