@@ -209,6 +209,36 @@ namespace Dratara.Racs.Application.Presenters.StandardView.Tests
         }
 
         [Fact]
+        public void TheUsersInZoneDialogListsThePersonsWhoseLastEntryAtTheZonesPointsIsAtAnEntryPoint()
+        {
+            var services = ScreensHost.CreateServices(_database);
+            var inController = new AccessController { Name = "Lab in controller", Network = new Network { Name = "Lab LAN" } };
+            var outController = new AccessController { Name = "Lab out controller", Network = new Network { Name = "Lab LAN 2" } };
+            var labIn = new AccessPoint { Name = "Lab in", AccessController = inController };
+            var labOut = new AccessPoint { Name = "Lab out", AccessController = outController };
+            var zone = new AttendanceZone { Name = "Lab" };
+            var erin = new AccessUserPerson { Name = "Erin Gray" };
+            var fred = new AccessUserPerson { Name = "Fred Black" };
+            _database.Save(labIn, labOut, zone, erin, fred);
+            var zones = services.GetService<IServerProxy>().GetService<IAttendanceZoneProxyService>();
+            zones.AssignEntryPoints(zones.GetById(zone.ID), new[] { labIn.ID });
+            zones.AssignExitPoints(zones.GetById(zone.ID), new[] { labOut.ID });
+            var morning = new System.DateTime(2026, 3, 3, 8, 0, 0);
+            _database.Save(new EventLogEntry { LoggedOn = morning, EventName = "Access granted", ControllerID = inController.ID, PersonID = erin.ID },
+                new EventLogEntry { LoggedOn = morning, EventName = "Access granted", ControllerID = inController.ID, PersonID = fred.ID },
+                new EventLogEntry { LoggedOn = morning.AddHours(1), EventName = "Access granted", ControllerID = outController.ID, PersonID = fred.ID });
+            string[][] rows = null;
+
+            Assert.True(ScreensHost.RunDialog(() => new UsersInZoneViewPresenter(services, zone.ID.ToString()).ShowDialog(r => { }, null), dialog =>
+            {
+                var table = ScreensHost.Find<DevExpress.XtraGrid.GridControl>(dialog).Controls.OfType<DataGridView>().Single();
+                rows = table.Rows.Cast<DataGridViewRow>().Select(r => r.Cells.Cast<DataGridViewCell>().Select(c => System.Convert.ToString(c.FormattedValue)).Take(2).ToArray()).ToArray();
+                dialog.Close();
+            }));
+            Assert.Equal(new[] { new[] { "Erin Gray", "Lab in" } }, rows);
+        }
+
+        [Fact]
         public void TheVideoPlayerAsksForTheLinksOffsetsAroundTheMomentAndWithoutARecordingOffersNothingToSave()
         {
             var services = ScreensHost.CreateServices(_database);

@@ -187,8 +187,14 @@ namespace Dratara.Racs.Application.Presenters.StandardView
         {
         }
 
+        /// <summary>An attendance zone's element lists the persons inside the zone.</summary>
         public void OnShowUsersInsideAttendanceZone()
         {
+            var element = Monitor.SelectedMapElement;
+            if (element != null && element.ObjectType == (short)RacsSystemObjectCodes.AttendanceZone)
+            {
+                new UsersInZoneViewPresenter(Services, element.ObjectId.ToString()).ShowDialog(result => { }, null, View);
+            }
         }
 
         public void OnExecuteVirtualControllerObjectCommand(int virtualTerminalCommandCode)
