@@ -1,4 +1,5 @@
 using System.Collections.Generic;
+using System.Linq;
 using Dratara.Application.Services.Data;
 using Dratara.Infrastructure.Data.Core.DataPermission;
 using Dratara.Racs.Domain.MainModule.Entities;
@@ -19,6 +20,15 @@ namespace Dratara.Racs.Application.Services.Data
             IDataPermissionValidatorFactory dataPermissionValidatorFactory, IRacsDataContextFactory contextFactory)
             : base(repository, dataPermissionManager, dataPermissionValidatorFactory, contextFactory)
         {
+        }
+
+        /// <summary>The definitions with the values each offers (Values), which the views list.</summary>
+        public override IList<CustomFieldDefinition> GetAll()
+        {
+            var definitions = base.GetAll();
+            foreach (var definition in definitions)
+                definition.Values = GetValues(definition.ID).Cast<object>().ToList();
+            return definitions;
         }
 
         public IList<CustomFieldDefinitionValue> GetValues(int id)

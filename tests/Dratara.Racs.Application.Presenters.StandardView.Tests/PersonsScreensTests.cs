@@ -313,7 +313,7 @@ namespace Dratara.Racs.Application.Presenters.StandardView.Tests
             var ended = new AccessRights { Name = "Night shift" };
             var groups = new AccessRights { Name = "Stores" };
             _database.Save(group, own, ended, groups);
-            var person = new AccessUserPerson { Name = "Carl", GroupID = group.ID };
+            var person = new AccessUserPerson { Name = "Carl Rightson", GroupID = group.ID };
             _database.Save(person);
             var persons = Service<IAccessUserPersonProxyService>();
             persons.AssignAccessRights(person.ID, new List<Racs.Domain.MainModule.Dto.AssignedRightesData>
@@ -325,9 +325,14 @@ namespace Dratara.Racs.Application.Presenters.StandardView.Tests
             // the program's colour service draws the inherited rows
             Dratara.Presentation.WindowsForms.Core.ServicesCache.ViewServicesCache.SystemColorService =
                 Dratara.Presentation.WindowsForms.Core.ServicesCache.ViewServicesCache.SystemColorService ?? new Racs.Application.Services.Colors.SystemColorService();
-            var presenter = new AccessUserPersonAccessRightsAssignedListViewPresenter(ScreensHost.CreateServices(_database), null);
-            presenter.ShowView(ShowMode.Document, new AssignViewParameters { Id = person.ID });
-            var view = Assert.IsType<Racs.Presentation.WindowsForms.Common.Views.AccessUserPersonAccessRightsAssignedListView>(presenter.View);
+            var document = new AccessUserPersonMasterDetailsViewPresenter(ScreensHost.CreateServices(_database), null);
+            document.ShowView(ShowMode.Default, new MasterDetailsViewParameters { ParametersType = MasterDetailsViewParametersType.All });
+            var personList = Find<GridControl>((Control)document.ListPresenter.View).Controls.OfType<DataGridView>().Single();
+            var personRow = personList.Rows.Cast<DataGridViewRow>().Single(r => Texts(r).Contains("Carl Rightson"));
+            personList.CurrentCell = personRow.Cells[personList.Columns.Cast<DataGridViewColumn>().First(c => c.Visible).Index];
+            ScreensHost.Pump();
+            var view = Assert.IsType<Racs.Presentation.WindowsForms.Common.Views.AccessUserPersonAccessRightsAssignedListView>(
+                ((Dratara.Application.Views.StandardView.Core.IMasterDetailsView)document.View).GetChildView(typeof(Racs.Application.Views.StandardView.Common.IAccessUserPersonAccessRightsAssignedListView)));
             var table = Find<GridControl>(view).Controls.OfType<DataGridView>().Single();
             var names = new[] { "Main door", "Night shift", "Stores" };
             Assert.Equal(names, table.Rows.Cast<DataGridViewRow>().SelectMany(r => Texts(r).Intersect(names)).OrderBy(n => n));

@@ -4,14 +4,14 @@ using Dratara.Racs.Presentation.WindowsForms.Common.Views;
 namespace Dratara.Racs.Presentation.WindowsForms.Views
 {
     /// <summary>
-    /// The persons document: their list above the focused one's details, assets, organizations and credentials.
+    /// The persons document: their list above the focused one's details, assets, organizations, credentials and access rights.
     /// </summary>
     public class AccessUserPersonMasterDetailsView : ComposedMasterDetailsView, IAccessUserPersonMasterDetailsView
     {
         public AccessUserPersonMasterDetailsView()
             : base(new AccessUserPersonListView(), new AccessUserPersonDetailsView(),
                 new AccessUserPersonAccessUserAssetAssignedListView(), new AccessUserPersonOrganizationAssignedListView(),
-                new AccessUserPersonAccessCredentialAssignedListView())
+                new AccessUserPersonAccessCredentialAssignedListView(), new AccessUserPersonAccessRightsAssignedListView())
         {
         }
 
@@ -36,8 +36,7 @@ namespace Dratara.Racs.Presentation.WindowsForms.Views
 
         public string TabCredentialsText { set => TabGroup.TabPages[3].Text = value; }
 
-        /// <summary>Sets the caption of a tab this view does not have.</summary>
-        public string TabRights { set { } }
+        public string TabRights { set => TabGroup.TabPages[4].Text = value; }
 
         public string TabOrganizations { set => TabGroup.TabPages[2].Text = value; }
 

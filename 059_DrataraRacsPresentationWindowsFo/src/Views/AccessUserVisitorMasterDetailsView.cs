@@ -4,13 +4,13 @@ using Dratara.Racs.Presentation.WindowsForms.Common.Views;
 namespace Dratara.Racs.Presentation.WindowsForms.Views
 {
     /// <summary>
-    /// The visitors document: their list above the focused one's details and credentials.
+    /// The visitors document: their list above the focused one's details, credentials and access rights.
     /// </summary>
     public class AccessUserVisitorMasterDetailsView : ComposedMasterDetailsView, IAccessUserVisitorMasterDetailsView
     {
         public AccessUserVisitorMasterDetailsView()
             : base(new AccessUserVisitorListView(), new AccessUserVisitorDetailsView(),
-                new AccessUserPersonAccessCredentialAssignedListView())
+                new AccessUserPersonAccessCredentialAssignedListView(), new AccessUserPersonAccessRightsAssignedListView())
         {
         }
 
@@ -25,8 +25,7 @@ namespace Dratara.Racs.Presentation.WindowsForms.Views
 
         public string TabCredentialsText { set => TabGroup.TabPages[1].Text = value; }
 
-        /// <summary>Sets the caption of a tab this view does not have.</summary>
-        public string TabRights { set { } }
+        public string TabRights { set => TabGroup.TabPages[2].Text = value; }
 
         /// <summary>Sets the caption of a tab this view does not have.</summary>
         public string TabAssetsText { set { } }

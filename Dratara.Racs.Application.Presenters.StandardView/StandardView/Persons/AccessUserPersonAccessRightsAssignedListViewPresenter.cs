@@ -51,13 +51,14 @@ namespace Dratara.Racs.Application.Presenters.StandardView
 
         protected override void FillControls(AssignedRightsViewData[] items)
         {
+            // the list builds its columns, with the inheritance column's items, when it is first filled
+            AssignedListView.FillControls(items);
             AssignedListView.SystemObjectCode = (short)HolderCode;
             AssignedListView.FillInheritanceTypesRepository(new List<SystemObject>
             {
                 new SystemObject { Code = -1, Name = AssignedListView.OwnRightCaption },
                 new SystemObject { Code = (int)RacsSystemObjectCodes.AccessUserGroup, Name = SystemObjectNames.GetSystemObjectName((int)RacsSystemObjectCodes.AccessUserGroup) }
             });
-            AssignedListView.FillControls(items);
             AssignedListView.EnableEditTimeRangeOptions(true);
             AssignedListView.EnableRemoveOutOfDateOption(true);
         }

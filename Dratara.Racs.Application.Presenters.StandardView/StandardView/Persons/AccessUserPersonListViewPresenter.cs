@@ -1,4 +1,5 @@
 using System.Collections.Generic;
+using System.Linq;
 using Dratara.Application.Presenters.Core;
 using Dratara.Application.Presenters.StandardView.Core;
 using Dratara.Application.Services.Core.ServerProxy;
@@ -41,7 +42,14 @@ namespace Dratara.Racs.Application.Presenters.StandardView
             ListView.FillGroups(proxy.GetService<IAccessUserGroupProxyService>().GetAllListItems());
             ListView.FillDepartments(dictionary.GetByType((short)UniversalDictionaryItemType.UserDepartment));
             ListView.FillPositions(dictionary.GetByType((short)UniversalDictionaryItemType.UserPosition));
-            ListView.BuildCustomFieldsControls(proxy.GetService<ICustomFieldDefinitionProxyService>().GetAllListItems());
+            var customFields = proxy.GetService<ICustomFieldDefinitionProxyService>();
+            ListView.BuildCustomFieldsControls(customFields.GetAllListItems());
+            // the custom fields' columns show each person's values
+            var values = customFields.GetAllAccessUserCustomFieldValues().ToLookup(v => v.PersonID);
+            foreach (var entity in entities.Where(e => e.CustomFieldValues == null))
+            {
+                entity.CustomFieldValues = values[entity.ID].ToList();
+            }
             ListView.FillInfoGetter(proxy.GetService<IAccessUserPersonInfoGetter>());
             ListView.FillControls(entities);
         }
