@@ -112,21 +112,22 @@ namespace Dratara.Racs.Application.Services.Data
             var result = new List<AssignedAccessRights>();
             Add(result, Of(holderId), includeDisabled, false, false);
             if (userPersonId != null)
-                Add(result, new AccessRightsAssignments(_contextFactory, typeof(AccessUserPerson)).Of(userPersonId.Value), includeDisabled, false, true);
+                Add(result, new AccessRightsAssignments(_contextFactory, typeof(AccessUserPerson)).Of(userPersonId.Value), includeDisabled, false, true,
+                    new EntityStore<AccessUserPerson>(_contextFactory).GetListItemById(userPersonId.Value)?.Name);
             var groups = new AccessRightsAssignments(_contextFactory, typeof(AccessUserGroup));
             var groupStore = new EntityStore<AccessUserGroup>(_contextFactory);
             var seen = new HashSet<int>();
             for (var groupId = userGroupId; groupId != null && seen.Add(groupId.Value);)
             {
-                Add(result, groups.Of(groupId.Value), includeDisabled, true, false);
                 var group = groupStore.GetListItemById(groupId.Value);
+                Add(result, groups.Of(groupId.Value), includeDisabled, true, false, group?.Name);
                 groupId = group == null ? null : group.ParentID;
             }
             return result;
         }
 
         private static void Add(List<AssignedAccessRights> result, IEnumerable<AccessRightsAssignment> assignments, bool includeDisabled,
-            bool inheritedFromGroup, bool inheritedFromUser)
+            bool inheritedFromGroup, bool inheritedFromUser, string inheritedFromName = null)
         {
             foreach (var assignment in assignments)
             {
@@ -138,6 +139,7 @@ namespace Dratara.Racs.Application.Services.Data
                     Enable = assignment.Enable,
                     InheritedFromGroup = inheritedFromGroup,
                     InheritedFromUser = inheritedFromUser,
+                    InheritedFromName = inheritedFromName,
                     ActivationTime = assignment.ActivationTime,
                     ExpiryTime = assignment.ExpiryTime
                 });

@@ -338,6 +338,7 @@ namespace Dratara.Racs.Application.Presenters.StandardView.Tests
             Assert.Equal(names, table.Rows.Cast<DataGridViewRow>().SelectMany(r => Texts(r).Intersect(names)).OrderBy(n => n));
             Assert.Contains(Racs.Domain.MainModule.Localization.SystemObjectNames.GetSystemObjectName((int)Dratara.Domain.Core.RacsSystemObjectCodes.AccessUserGroup),
                 string.Join(";", Texts(table.Rows.Cast<DataGridViewRow>().Single(r => Texts(r).Contains("Stores")))));
+            Assert.Contains("Cleaners", Texts(table.Rows.Cast<DataGridViewRow>().Single(r => Texts(r).Contains("Stores"))));
 
             var row = table.Rows.Cast<DataGridViewRow>().Single(r => Texts(r).Contains("Main door"));
             table.CurrentCell = row.Cells[table.Columns.Cast<DataGridViewColumn>().First(c => c.Visible).Index];

@@ -18,6 +18,7 @@ namespace Dratara.Racs.Application.Presenters.StandardView
                 AssignedRightType = byId.ContainsKey(a.AccessRightsID) ? byId[a.AccessRightsID].Type : (byte)0,
                 Inherited = a.InheritedFromGroup || a.InheritedFromUser,
                 InheritedFromObjectType = a.InheritedFromGroup ? (int)RacsSystemObjectCodes.AccessUserGroup : a.InheritedFromUser ? 0 : -1,
+                InheritedFromObjectName = a.InheritedFromName,
                 AssignedRightEnabled = a.Enable,
                 ActivationTime = a.ActivationTime,
                 ExpiryTime = a.ExpiryTime,
