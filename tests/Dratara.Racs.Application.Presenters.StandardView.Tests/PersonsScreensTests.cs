@@ -304,5 +304,60 @@ namespace Dratara.Racs.Application.Presenters.StandardView.Tests
             Assert.NotNull(Service<IAccessUserPersonProxyService>().GetById(person.ID));
             view.FindForm().Close();
         }
+
+        [Fact]
+        public void APersonsRightsTabListsItsOwnAndItsGroupsRightsDisablesTheSelectedOwnRightAndRemovesTheEndedOnes()
+        {
+            var group = new AccessUserGroup { Name = "Cleaners" };
+            var own = new AccessRights { Name = "Main door" };
+            var ended = new AccessRights { Name = "Night shift" };
+            var groups = new AccessRights { Name = "Stores" };
+            _database.Save(group, own, ended, groups);
+            var person = new AccessUserPerson { Name = "Carl Rightson", GroupID = group.ID };
+            _database.Save(person);
+            var persons = Service<IAccessUserPersonProxyService>();
+            persons.AssignAccessRights(person.ID, new List<Racs.Domain.MainModule.Dto.AssignedRightesData>
+            {
+                new Racs.Domain.MainModule.Dto.AssignedRightesData { RightsID = own.ID, ExpiryTime = DateTime.MaxValue },
+                new Racs.Domain.MainModule.Dto.AssignedRightesData { RightsID = ended.ID, ExpiryTime = DateTime.Now.AddDays(-1) }
+            });
+            Service<IAccessUserGroupProxyService>().AssignAccessRights(group.ID, new[] { groups.ID });
+            // the program's colour service draws the inherited rows
+            Dratara.Presentation.WindowsForms.Core.ServicesCache.ViewServicesCache.SystemColorService =
+                Dratara.Presentation.WindowsForms.Core.ServicesCache.ViewServicesCache.SystemColorService ?? new Racs.Application.Services.Colors.SystemColorService();
+            var document = new AccessUserPersonMasterDetailsViewPresenter(ScreensHost.CreateServices(_database), null);
+            document.ShowView(ShowMode.Default, new MasterDetailsViewParameters { ParametersType = MasterDetailsViewParametersType.All });
+            var personList = Find<GridControl>((Control)document.ListPresenter.View).Controls.OfType<DataGridView>().Single();
+            var personRow = personList.Rows.Cast<DataGridViewRow>().Single(r => Texts(r).Contains("Carl Rightson"));
+            personList.CurrentCell = personRow.Cells[personList.Columns.Cast<DataGridViewColumn>().First(c => c.Visible).Index];
+            ScreensHost.Pump();
+            var view = Assert.IsType<Racs.Presentation.WindowsForms.Common.Views.AccessUserPersonAccessRightsAssignedListView>(
+                ((Dratara.Application.Views.StandardView.Core.IMasterDetailsView)document.View).GetChildView(typeof(Racs.Application.Views.StandardView.Common.IAccessUserPersonAccessRightsAssignedListView)));
+            var table = Find<GridControl>(view).Controls.OfType<DataGridView>().Single();
+            var names = new[] { "Main door", "Night shift", "Stores" };
+            Assert.Equal(names, table.Rows.Cast<DataGridViewRow>().SelectMany(r => Texts(r).Intersect(names)).OrderBy(n => n));
+            Assert.Contains(Racs.Domain.MainModule.Localization.SystemObjectNames.GetSystemObjectName((int)Dratara.Domain.Core.RacsSystemObjectCodes.AccessUserGroup),
+                string.Join(";", Texts(table.Rows.Cast<DataGridViewRow>().Single(r => Texts(r).Contains("Stores")))));
+            Assert.Contains("Cleaners", Texts(table.Rows.Cast<DataGridViewRow>().Single(r => Texts(r).Contains("Stores"))));
+
+            var row = table.Rows.Cast<DataGridViewRow>().Single(r => Texts(r).Contains("Main door"));
+            table.CurrentCell = row.Cells[table.Columns.Cast<DataGridViewColumn>().First(c => c.Visible).Index];
+            row.Selected = true;
+            var items = Find<AssignedListControlToolbar>(view).BarManager.Items.Cast<DevExpress.XtraBars.BarItem>().ToList();
+            items.Single(i => i.Name == "toolbarMenuItemDisableAccessRights").PerformClick();
+            var until = new DateTime(2030, 6, 30, 18, 0, 0);
+            Assert.True(ScreensHost.RunDialog(() => items.Single(i => i.Name == "toolbarMenuItemEditTimeRangeAccessRights").PerformClick(), dialog =>
+            {
+                dialog.Controls.OfType<DateEdit>().Last().EditValue = until;
+                ScreensHost.Find<SimpleButton>(dialog).PerformClick();
+            }));
+            items.Single(i => i.Name == "toolbarMenuItemDeleteOutOfDateAccessRights").PerformClick();
+
+            var assigned = persons.GetAssignedAccessRights(person.ID, true);
+            Assert.False(assigned.Single(r => r.AccessRightsID == own.ID).Enable);
+            Assert.Equal(until, assigned.Single(r => r.AccessRightsID == own.ID).ExpiryTime);
+            Assert.Equal(new[] { own.ID, groups.ID }, assigned.Select(r => r.AccessRightsID).OrderBy(i => i));
+            view.FindForm().Close();
+        }
     }
 }
