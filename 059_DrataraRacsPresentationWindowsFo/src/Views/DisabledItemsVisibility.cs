@@ -13,6 +13,8 @@ namespace Dratara.Racs.Presentation.WindowsForms.Views
     {
         Disabled,
 
-        Hidden
+        Hidden,
+
+        Visible
     }
 }

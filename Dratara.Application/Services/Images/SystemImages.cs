@@ -7,5 +7,7 @@ namespace Dratara.Application.Services.Images
     public enum SystemImages : short
     {
         ARMED = 1,
+
+        Credentials64X64,
     }
 }

@@ -63,6 +63,13 @@ namespace Dratara.Presentation.WindowsForms.StandardView.Core
             set { layoutControlItemCancel.Visibility = value ? LayoutVisibility.Always : LayoutVisibility.Never; }
         }
 
+        /// <summary>Whether the bar of OK and Cancel shows (a view hosted on a wizard page hides it).</summary>
+        public bool EditButtonEmptySpaceVisible
+        {
+            get { return layoutControlBase.Visible; }
+            set { layoutControlBase.Visible = value; }
+        }
+
         /// <summary>The colour of the fields the view shows read-only.</summary>
         public virtual Color ReadOnlyFieldBackColor
         {

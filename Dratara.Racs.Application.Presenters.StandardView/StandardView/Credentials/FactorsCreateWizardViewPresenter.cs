@@ -1,3 +1,4 @@
+using System;
 using System.Collections.Generic;
 using System.Linq;
 using Dratara.Application.Presenters.Core;
@@ -14,11 +15,16 @@ namespace Dratara.Racs.Application.Presenters.StandardView
     /// <summary>
     /// The wizard that creates an access credential with its access rights groups, access rights and card number
     /// factors: pages 0 credential, 1 rights groups, 2 rights, 3 factor type, 4 card numbers, 5 sending the
-    /// configuration. Finish stores it all.
+    /// configuration. The credential with all it was given is stored on the way to the last page (which has no
+    /// way back); Finish then ends the wizard.
     /// </summary>
     [ViewPresenter]
     public class FactorsCreateWizardViewPresenter : DialogViewPresenter<IFactorsCreateWizardView>, IFactorsCreateWizardViewEvents
     {
+        private const int SendConfigurationPage = 5;
+
+        private AccessCredentialAddViewPresenter _credential;
+
         private BatchCredentialAuthenticationFactorCardNumberReadViewPresenter _cardNumbers;
 
         public FactorsCreateWizardViewPresenter(IServiceProvider services, string viewRunParameters)
@@ -33,6 +39,8 @@ namespace Dratara.Racs.Application.Presenters.StandardView
 
         protected override void OnViewAttached()
         {
+            _credential = new AccessCredentialAddViewPresenter(Services, null);
+            _credential.AttachView(DialogView.AccessCredentialAddView, null, View);
             _cardNumbers = new BatchCredentialAuthenticationFactorCardNumberReadViewPresenter(Services, null);
             _cardNumbers.AttachView(DialogView.BatchCredentialAuthenticationFactorCardNumberReadView, null, View);
             base.OnViewAttached();
@@ -42,9 +50,7 @@ namespace Dratara.Racs.Application.Presenters.StandardView
         {
             return this.Try(() =>
             {
-                var credentialView = DialogView.AccessCredentialAddView;
-                credentialView.FillUsers(AccessCredentialOwners.All(Services));
-                credentialView.SetDefaultValues(AccessCredential.CreateNew(string.Empty, 0, null, null, null, null, 0, 0, false, false, false));
+                _credential.OnLoaded();
                 DialogView.FillFactorTypes(CredentialAuthenticationFactorTypes.All(Services));
                 DialogView.FillCheckableRightsGroup(Services.Data<IAccessRightsGroupProxyService>().GetAllListItems()
                     .Select(g => new CheckableAccessRightsGroup { AccessRightsGroup = g }).ToList());
@@ -88,7 +94,23 @@ namespace Dratara.Racs.Application.Presenters.StandardView
             return true;
         }
 
-        public void OnStepChanged(object pageIndex) => DialogView.UpdateNavigationMenu();
+        public void OnStepChanged(object pageIndex)
+        {
+            if (Convert.ToInt32(pageIndex) == SendConfigurationPage && AddedRowId == 0)
+            {
+                if (Equals(Save(), ErrorDialogResult))
+                {
+                    ViewLoader?.ShowError(SavingErrorText, StandardMessageBoxTitles.Error);
+                    DialogView.SetCurrentPageError();
+                }
+                else
+                {
+                    DialogView.SetCurrentPageOk();
+                    DialogView.DisablePagesBefore(SendConfigurationPage);
+                }
+            }
+            DialogView.UpdateNavigationMenu();
+        }
 
         /// <summary>The rights of the checked groups are shown as inherited on the rights page.</summary>
         public void OnPageAssignRightsLoading()
@@ -138,7 +160,7 @@ namespace Dratara.Racs.Application.Presenters.StandardView
 
         protected override object ErrorDialogResult => AddViewDialogResult.Error;
 
-        protected override object CanceledDialogResult => AddViewDialogResult.Canceled;
+        protected override object CanceledDialogResult => AddedRowId != 0 ? AddViewDialogResult.Success : AddViewDialogResult.Canceled;
 
         protected override string SavingErrorText => StandardErrorMessages.AddingErrorText;
 
