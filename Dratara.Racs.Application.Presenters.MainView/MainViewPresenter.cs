@@ -374,9 +374,7 @@ namespace Dratara.Racs.Application.Presenters.MainView
         {
         }
 
-        public void OnShowCreateControllerWizardViewCommand()
-        {
-        }
+        public void OnShowCreateControllerWizardViewCommand() => ShowDialog<IAccessControllerCreateWizardViewPresenter>(null);
 
         public void OnShowCreateEntryWizardViewCommand() => ShowDialog<IEntryCreateWizardViewPresenter>(null);
 

@@ -90,5 +90,30 @@ namespace Dratara.Racs.Application.Presenters.StandardView.Tests
             Assert.Equal(EditViewDialogResult.Success, result);
             Assert.Equal(new[] { "1000", "1001", "1002" }, credentials.GetAuthenticationFactors(credential.ID).Select(f => f.Value).OrderBy(v => v));
         }
+
+        [Fact]
+        public void The_controller_wizard_stores_the_new_network_and_the_licence_refuses_the_controller()
+        {
+            var presenter = _fixture.Services().GetService<IViewPresenterManager>().CreatePresenterInstance<IAccessControllerCreateWizardViewPresenter>();
+            var pages = new int[2];
+            string log = null;
+
+            var result = RunDialog(presenter, null, view =>
+            {
+                var wizard = Find<DrataraWizardControl>(view);
+                Find<TextEdit>(view, "txtNetworkName").Text = "Wizard LAN";
+                wizard.PerformNext();
+                pages[0] = wizard.SelectedPageIndex;
+                Find<TextBox>(Find<AccessControllerAddView>(view)).Text = "Wizard controller";
+                wizard.PerformNext();
+                pages[1] = wizard.SelectedPageIndex;
+                log = Find<RichTextBox>(wizard.SelectedPage).Text;
+            });
+
+            Assert.Equal(new[] { 1, 2 }, pages);
+            Assert.StartsWith("The licence allows 0 object(s)", log);
+            Assert.Equal(AddViewDialogResult.Canceled, result);
+            Assert.Contains(_fixture.ServerProxy.GetService<INetworkProxyService>().GetAllListItems(), n => n.Name == "Wizard LAN");
+        }
     }
 }

@@ -36,7 +36,7 @@ namespace Dratara.Racs.Presentation.WindowsForms.Views
             this.layoutControl3 = new DevExpress.XtraLayout.LayoutControl();
             this.txtKey = new DevExpress.XtraEditors.TextEdit();
             this.txtRetypeKey = new DevExpress.XtraEditors.TextEdit();
-            this.accessControllerAddView = new Dratara.Racs.Presentation.WindowsForms.Common.Views.AccessControllerAddView();
+            this.accessControllerAddView = new AccessControllerAddView();
             this.layoutControlGroup3 = new DevExpress.XtraLayout.LayoutControlGroup();
             this.layoutControlItem4 = new DevExpress.XtraLayout.LayoutControlItem();
             this.groupCommunicationKey = new DevExpress.XtraLayout.LayoutControlGroup();
@@ -200,7 +200,7 @@ namespace Dratara.Racs.Presentation.WindowsForms.Views
             this.wizardControl.Controls.Add(this.wizardPageAssignPhisycalToLogicalObjects);
             this.wizardControl.Controls.Add(this.wizardPageSavingObjectAssignmentData);
             this.wizardControl.Controls.Add(this.wizardPageLiteUnassignedObjectsPreview);
-            this.wizardControl.DisabledItemsVisibility = DevExpress.XtraWizard.DisabledItemsVisibility.Disabled;
+            this.wizardControl.DisabledItemsVisibility = DisabledItemsVisibility.Disabled;
             this.wizardControl.Dock = System.Windows.Forms.DockStyle.Fill;
             this.wizardControl.HeaderImageOptions.Image = global::Dratara.Racs.Presentation.WindowsForms.Common.Properties.Resources.controller_wizard_64x64;
             this.wizardControl.HeaderImageRightPadding = 0;
@@ -1040,7 +1040,7 @@ namespace Dratara.Racs.Presentation.WindowsForms.Views
         private DevExpress.Utils.ToolTipController toolTipController1;
         private DevExpress.XtraWizard.WizardPage wizardPageStoringData;
         private Dratara.Racs.Presentation.WindowsForms.Common.Views.OperationProgressCommonControl storingDataOperationProgressCommonControl;
-        private Dratara.Racs.Presentation.WindowsForms.Common.Views.AccessControllerAddView accessControllerAddView;
+        private AccessControllerAddView accessControllerAddView;
         private Dratara.Racs.Presentation.WindowsForms.Common.Views.AccessControllerInitializationView accessControllerInitializationView;
         private DevExpress.XtraLayout.LayoutControl layoutControl2;
         private DevExpress.XtraEditors.LookUpEdit lueNetworks;

@@ -378,8 +378,8 @@ namespace DevExpress.XtraWizard
         {
             if (!Controls.Contains(page)) Controls.Add(page);
             page.Visible = false;
+            // while the designer initializes the wizard, EndInit selects the first page of the pages' final order
             if (selected == null && initLock == 0) SelectedPage = page;
-            else if (selected == null) selected = page;
             LayoutPages();
         }
         internal void OnPageRemoved(BaseWizardPage page) { Controls.Remove(page); if (selected == page) selected = Pages.Cast<BaseWizardPage>().FirstOrDefault(); LayoutPages(); }

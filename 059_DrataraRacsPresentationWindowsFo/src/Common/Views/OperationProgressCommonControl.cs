@@ -1,7 +1,9 @@
 using System;
 using System.Drawing;
+using System.Linq;
 using System.Windows.Forms;
 using DevExpress.XtraEditors;
+using DevExpress.XtraGrid;
 
 namespace Dratara.Racs.Presentation.WindowsForms.Common.Views
 {
@@ -50,6 +52,12 @@ namespace Dratara.Racs.Presentation.WindowsForms.Common.Views
                 default:
                     return SystemColors.WindowText;
             }
+        }
+
+        /// <summary>The log's lines as the rows of a grid (to print them).</summary>
+        public GridControl GetGridControl()
+        {
+            return new GridControl { DataSource = _messages.Lines.ToList() };
         }
 
         public void AppendMessageLine(string message, MessageTypes messageType = MessageTypes.Info)
