@@ -19,7 +19,7 @@ namespace Dratara.Racs.Application.Presenters.MainView
     /// alerts pane open with it (nothing else opens those tool views);
     /// its commands open the screens of the objects (all of them), the monitors, the settings documents and the
     /// dialogs (system settings, factor search, communication key, entry wizard, event log clearing, the operator's
-    /// password). The commands whose screen has no presenter or view in the program do nothing.
+    /// password, about). The commands whose screen has no presenter or view in the program do nothing.
     /// </summary>
     [ViewPresenter]
     public class MainViewPresenter : BaseViewPresenter<IMainView>, IMainViewPresenterActions, IMainViewEvents
@@ -83,6 +83,12 @@ namespace Dratara.Racs.Application.Presenters.MainView
         {
             GetOrCreatePresenter<IEventLogEntryMasterDetailsViewPresenter>(type.ToString()).ShowView(ShowMode.Default,
                 new EventLogEntryMasterDetailsViewParameters { ParametersType = type });
+        }
+
+        private void ShowRemoteAuthorizations(RemoteAuthorizationMasterDetailsViewMode mode)
+        {
+            GetOrCreatePresenter<RemoteAuthorizationMasterDetailsViewPresenter>(mode.ToString()).ShowView(ShowMode.Default,
+                new RemoteAuthorizationMasterDetailsViewParameters { ViewMode = mode });
         }
 
         private void ShowNavigationPanes()
@@ -182,13 +188,9 @@ namespace Dratara.Racs.Application.Presenters.MainView
 
         public void OnShowAlarmSystemInputsMonitorViewCommand() => ShowDocument<IAlarmSystemInputsMonitorViewPresenter>();
 
-        public void OnShowRemoteAuthorizationViewCommand()
-        {
-        }
+        public void OnShowRemoteAuthorizationViewCommand() => ShowRemoteAuthorizations(RemoteAuthorizationMasterDetailsViewMode.Monitoring);
 
-        public void OnShowRemoteAuthorizationHistoryViewCommand()
-        {
-        }
+        public void OnShowRemoteAuthorizationHistoryViewCommand() => ShowRemoteAuthorizations(RemoteAuthorizationMasterDetailsViewMode.History);
 
         public void OnShowCctvDevicesViewCommand() => ShowAll<ICctvDeviceMasterDetailsViewPresenter>();
 
@@ -226,13 +228,9 @@ namespace Dratara.Racs.Application.Presenters.MainView
 
         public void OnShowOperatorAcitivietiesLogCommand() => ShowAll<OperatorActivityLogMasterDetailsViewPresenter>();
 
-        public void OnShowOperatorSessionCommand()
-        {
-        }
+        public void OnShowOperatorSessionCommand() => ShowAll<OperatorSessionMasterDetailsViewPresenter>();
 
-        public void OnShowSynchronizationHistoryCommand()
-        {
-        }
+        public void OnShowSynchronizationHistoryCommand() => ShowAll<SynchronizedTransactionMasterDetailsViewPresenter>();
 
         public void OnDatabaseDumpCommand()
         {
@@ -288,6 +286,7 @@ namespace Dratara.Racs.Application.Presenters.MainView
 
         public void OnShowAboutViewCommand()
         {
+            MainView.ShowAboutView(Services.GetService<IServerProxy>().GetService<ILicenseValidator>().GetLicenseState().LicenseInfo);
         }
 
         public void OnImportCommand()
@@ -422,9 +421,7 @@ namespace Dratara.Racs.Application.Presenters.MainView
 
         public void OnShowAllDirectoryServicesViewCommand() => ShowAll<IDirectoryServiceVirtualTerminalMasterDetailsViewPresenter>();
 
-        public void OnShowAllDirectoryServiceAttributeViewCommand()
-        {
-        }
+        public void OnShowAllDirectoryServiceAttributeViewCommand() => ShowAll<DirectoryServiceAttributeMasterDetailsViewPresenter>();
 
         public void OnChangePasswordCommand()
         {
@@ -447,13 +444,9 @@ namespace Dratara.Racs.Application.Presenters.MainView
 
         public void OnShowHttpSettingViewCommand() => ShowAll<HttpSettingsMasterDetailsViewPresenter>();
 
-        public void OnShowPrinterSettingViewCommand()
-        {
-        }
+        public void OnShowPrinterSettingViewCommand() => ShowAll<PrinterSettingsMasterDetailsViewPresenter>();
 
-        public void OnShowVoipAccountSettingViewCommand()
-        {
-        }
+        public void OnShowVoipAccountSettingViewCommand() => ShowAll<VoipAccountSettingMasterDetailsViewPresenter>();
 
         public void OnShowTaEntryFormatViewCommand() => ShowAll<TaEntryFormatMasterDetailsViewPresenter>();
 
@@ -473,9 +466,7 @@ namespace Dratara.Racs.Application.Presenters.MainView
         {
         }
 
-        public void OnShowKoneAccessRightsCommand()
-        {
-        }
+        public void OnShowKoneAccessRightsCommand() => ShowAll<KoneAccessRightsMasterDetailsViewPresenter>();
 
         public void OnShowKonePersonCategoriesCommand() => ShowAll<IKonePersonCategoryMasterDetailsViewPresenter>();
 
@@ -511,13 +502,9 @@ namespace Dratara.Racs.Application.Presenters.MainView
 
         public System.Threading.Tasks.Task OnGoToSpecifiedMapClicked() => System.Threading.Tasks.Task.CompletedTask;
 
-        public void OnShowDirectoryServiceAttributeCommand()
-        {
-        }
+        public void OnShowDirectoryServiceAttributeCommand() => ShowAll<DirectoryServiceAttributeMasterDetailsViewPresenter>();
 
-        public void OnShowSecurityScenarioDefinitionCommand()
-        {
-        }
+        public void OnShowSecurityScenarioDefinitionCommand() => ShowAll<SecurityScenarioDefinitionMasterDetailsViewPresenter>();
 
         public void OnShowAlarmsConfirmedCommand() => ShowAll<AlarmMasterDetailsViewPresenter>();
 

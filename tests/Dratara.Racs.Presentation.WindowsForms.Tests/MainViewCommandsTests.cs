@@ -13,6 +13,8 @@ using Dratara.Racs.Application;
 using Dratara.Racs.Application.Presenters.MainView;
 using Dratara.Racs.Application.Presenters.StandardView.Tests;
 using Dratara.Racs.Application.Views.MainView;
+using Dratara.Racs.Domain.MainModule.Entities;
+using Dratara.Racs.Domain.MainModule.Enumerations;
 using Xunit;
 
 namespace Dratara.Racs.Presentation.WindowsForms.Tests
@@ -43,9 +45,11 @@ namespace Dratara.Racs.Presentation.WindowsForms.Tests
         }
 
         private readonly MainWindowLoader _loader;
+        private readonly AutomationScreensFixture _fixture;
 
         public MainViewCommandsTests(AutomationScreensFixture fixture)
         {
+            _fixture = fixture;
             var services = new ServiceContainer();
             services.AddService(fixture.ServerProxy);
             fixture.ServerProxy.GetService<IAuthorizationService>().Login(LoggedIn.Operator);
@@ -72,6 +76,209 @@ namespace Dratara.Racs.Presentation.WindowsForms.Tests
                 AutomationScreensFixture.Pump();
 
                 Assert.Contains(_loader.MainView.MdiChildren, f => f.Controls.OfType<Views.SmtpSettingMasterDetailsView>().Any());
+            }
+            finally
+            {
+                _loader.MainView.Close();
+            }
+        }
+
+        [Fact]
+        public void The_remote_authorization_command_opens_the_requests_waiting_for_an_answer()
+        {
+            try
+            {
+                var point = _fixture.Store(new AccessPoint { Name = "Gate", AccessController = new AccessController { Name = "C1", Network = new Dratara.Domain.Common.Entities.Network { Name = "LAN" } } });
+                var waiting = _fixture.Store(new RemoteAuthorizationRequest { LocationID = point.ID, Timestamp = System.DateTime.Now });
+                var answered = _fixture.Store(new RemoteAuthorizationRequest { LocationID = point.ID, Timestamp = System.DateTime.Now,
+                    Status = RemoteAuthorizationRequestStatus.AuthorizationPermitted });
+
+                Window.OnShowRemoteAuthorizationViewCommand();
+                AutomationScreensFixture.Pump();
+
+                var list = _loader.MainView.MdiChildren.Select(f => AutomationScreensFixture.Find<Common.Views.RemoteAuthorizationListView>(f)).Single(v => v != null);
+                var shown = ((System.Collections.Generic.IEnumerable<RemoteAuthorizationRequest>)list.DataSource).Select(r => r.ID).ToList();
+                Assert.Contains(waiting.ID, shown);
+                Assert.DoesNotContain(answered.ID, shown);
+            }
+            finally
+            {
+                _loader.MainView.Close();
+            }
+        }
+
+        [Fact]
+        public void The_voip_accounts_command_opens_the_document_of_the_stored_accounts()
+        {
+            try
+            {
+                var account = _fixture.Store(new VoipAccountSetting { Name = "Reception line", SipProxy = "127.0.0.1" });
+
+                Window.OnShowVoipAccountSettingViewCommand();
+                AutomationScreensFixture.Pump();
+
+                var list = _loader.MainView.MdiChildren.Select(f => AutomationScreensFixture.Find<Views.VoipAccountSettingListView>(f)).Single(v => v != null);
+                Assert.Contains(((System.Collections.Generic.IEnumerable<VoipAccountSetting>)list.DataSource), a => a.ID == account.ID);
+            }
+            finally
+            {
+                _loader.MainView.Close();
+            }
+        }
+
+        [Fact]
+        public void The_directory_service_attributes_command_opens_the_document_of_the_stored_attributes()
+        {
+            try
+            {
+                var attribute = _fixture.Store(new DirectoryServiceAttribute { Name = "Login", AttributeName = "sAMAccountName",
+                    RacsAttributeCode = (byte)RacsAttributeName.Name });
+
+                Window.OnShowAllDirectoryServiceAttributeViewCommand();
+                AutomationScreensFixture.Pump();
+
+                var list = _loader.MainView.MdiChildren.Select(f => AutomationScreensFixture.Find<Views.DirectoryServiceAttributeListView>(f)).Single(v => v != null);
+                Assert.Contains(((System.Collections.Generic.IEnumerable<DirectoryServiceAttribute>)list.DataSource), a => a.ID == attribute.ID);
+            }
+            finally
+            {
+                _loader.MainView.Close();
+            }
+        }
+
+        [Fact]
+        public void The_operator_sessions_command_opens_the_sessions_of_the_operators()
+        {
+            try
+            {
+                var session = _fixture.Store(new Session { OperatorID = LoggedIn.Operator.ID, Hostname = "desk-1", LoginTime = System.DateTime.Now, IsClosed = true,
+                    LastActivity = System.DateTime.Now });
+
+                Window.OnShowOperatorSessionCommand();
+                AutomationScreensFixture.Pump();
+
+                var list = _loader.MainView.MdiChildren.Select(f => AutomationScreensFixture.Find<Views.OperatorSessionListView>(f)).Single(v => v != null);
+                Assert.Contains(((System.Collections.Generic.IEnumerable<Session>)list.DataSource), s => s.ID == session.ID);
+            }
+            finally
+            {
+                _loader.MainView.Close();
+            }
+        }
+
+        [Fact]
+        public void The_synchronization_history_command_opens_the_synchronized_transactions()
+        {
+            try
+            {
+                var transaction = _fixture.Store(new Dratara.Domain.Core.Entities.SynchronizedTransaction { Address = "127.0.0.1", SendingDate = System.DateTime.Now, SynchronizationScript = "" });
+
+                Window.OnShowSynchronizationHistoryCommand();
+                AutomationScreensFixture.Pump();
+
+                var list = _loader.MainView.MdiChildren.Select(f => AutomationScreensFixture.Find<Views.SynchronizedTransactionListView>(f)).Single(v => v != null);
+                Assert.Contains(((System.Collections.Generic.IEnumerable<Dratara.Domain.Core.Entities.SynchronizedTransaction>)list.DataSource), t => t.ID == transaction.ID);
+            }
+            finally
+            {
+                _loader.MainView.Close();
+            }
+        }
+
+        [Fact]
+        public void The_kone_access_rights_command_opens_the_rights_of_the_kone_controllers()
+        {
+            try
+            {
+                var rights = _fixture.Store(new KoneAccessRights { Name = "Lobby floors", KoneID = "K-01", KoneName = "LOBBY", KoneType = 1 });
+
+                Window.OnShowKoneAccessRightsCommand();
+                AutomationScreensFixture.Pump();
+
+                var list = _loader.MainView.MdiChildren.Select(f => AutomationScreensFixture.Find<Views.KoneAccessRightsListView>(f)).Single(v => v != null);
+                Assert.Contains(((System.Collections.Generic.IEnumerable<KoneAccessRights>)list.DataSource), r => r.ID == rights.ID);
+            }
+            finally
+            {
+                _loader.MainView.Close();
+            }
+        }
+
+        [Fact]
+        public void The_security_scenarios_command_opens_the_stored_definitions()
+        {
+            try
+            {
+                var definition = _fixture.Store(new SecurityScenarioDefinition { Name = "Fire evacuation", Enabled = true });
+
+                Window.OnShowSecurityScenarioDefinitionCommand();
+                AutomationScreensFixture.Pump();
+
+                var list = _loader.MainView.MdiChildren.Select(f => AutomationScreensFixture.Find<Views.SecurityScenarioDefinitionListView>(f)).Single(v => v != null);
+                Assert.Contains(((System.Collections.Generic.IEnumerable<SecurityScenarioDefinition>)list.DataSource), d => d.ID == definition.ID);
+            }
+            finally
+            {
+                _loader.MainView.Close();
+            }
+        }
+
+        [Fact]
+        public void The_kone_call_types_command_opens_the_call_types_of_all_the_kone_controllers()
+        {
+            try
+            {
+                var controller = _fixture.Store(new VirtualController { Name = "KONE", VirtualControllerServer = new Dratara.Domain.Common.Entities.VirtualControllerServer { Name = "Server" } });
+                var callType = _fixture.Store(new KoneCallType { Name = "Freight", KoneID = 7, KoneName = "FREIGHT", VirtualControllerID = controller.ID });
+
+                Window.OnShowKoneCallTypesCommand();
+                AutomationScreensFixture.Pump();
+
+                var list = _loader.MainView.MdiChildren.Select(f => AutomationScreensFixture.Find<Views.KoneCallTypeListView>(f)).Single(v => v != null);
+                Assert.Contains(((System.Collections.Generic.IEnumerable<KoneCallType>)list.DataSource), t => t.ID == callType.ID);
+            }
+            finally
+            {
+                _loader.MainView.Close();
+            }
+        }
+
+        [Fact]
+        public void The_access_floors_command_opens_the_floors_of_the_lift_controllers_only()
+        {
+            try
+            {
+                var floor = _fixture.Store(new AccessDoor { Name = "Floor 3", AccessController = new AccessController { Name = "Lifts", Type = AccessControllerType.Kone,
+                    Network = new Dratara.Domain.Common.Entities.Network { Name = "LAN 1" } } });
+                var door = _fixture.Store(new AccessDoor { Name = "Gate", AccessController = new AccessController { Name = "Doors", Type = AccessControllerType.ACS,
+                    Network = new Dratara.Domain.Common.Entities.Network { Name = "LAN 2" } } });
+
+                Window.OnShowAllAccessFloorsViewCommand();
+                AutomationScreensFixture.Pump();
+
+                var list = _loader.MainView.MdiChildren.Select(f => AutomationScreensFixture.Find<Views.KoneAccessDoorListView>(f)).Single(v => v != null);
+                var shown = ((System.Collections.Generic.IEnumerable<AccessDoor>)list.DataSource).Select(d => d.ID).ToList();
+                Assert.Contains(floor.ID, shown);
+                Assert.DoesNotContain(door.ID, shown);
+            }
+            finally
+            {
+                _loader.MainView.Close();
+            }
+        }
+
+        [Fact]
+        public void The_printer_settings_command_opens_the_stored_settings()
+        {
+            try
+            {
+                var settings = _fixture.Store(new Dratara.Domain.Core.Entities.PrinterSettings());
+
+                Window.OnShowPrinterSettingViewCommand();
+                AutomationScreensFixture.Pump();
+
+                var list = _loader.MainView.MdiChildren.Select(f => AutomationScreensFixture.Find<Views.PrinterSettingsListView>(f)).Single(v => v != null);
+                Assert.Contains(((System.Collections.Generic.IEnumerable<Dratara.Domain.Core.Entities.PrinterSettings>)list.DataSource), p => p.ID == settings.ID);
             }
             finally
             {
@@ -124,6 +331,22 @@ namespace Dratara.Racs.Presentation.WindowsForms.Tests
                     dialog => dialog is LicenseInformationView ? Descendants(dialog).OfType<LabelControl>().Select(l => l.Text).ToList() : null);
 
                 Assert.Equal(new[] { "License type", Dratara.Infrastructure.Licensing.LicenseInfo.Empty().Type.ToString() }, lines.Take(2));
+            }
+            finally
+            {
+                _loader.MainView.Close();
+            }
+        }
+
+        [Fact]
+        public void The_about_command_shows_the_about_dialog_with_the_programs_version()
+        {
+            try
+            {
+                var version = ReadModalDialog(Window.OnShowAboutViewCommand,
+                    dialog => dialog is Views.AboutView ? Descendants(dialog).OfType<LabelControl>().Select(l => l.Text).ToList() : null);
+
+                Assert.Contains(System.Windows.Forms.Application.ProductVersion, version);
             }
             finally
             {

@@ -35,6 +35,16 @@ namespace Dratara.Racs.Domain.MainModule.Entities
         }
 
         /// <summary>
+        /// The ID as the rules list shows it.
+        /// </summary>
+        public string IdText => ID.ToString();
+
+        /// <summary>
+        /// The name of the access point the rule names, as the rules list shows it (filled by its presenter).
+        /// </summary>
+        public string ParameterValueDisplayText { get; set; }
+
+        /// <summary>
         /// The row's state in a list (4: deleted by another user).
         /// </summary>
         public byte State { get; set; }
