@@ -16,7 +16,7 @@ namespace Dratara.Racs.Application.Presenters.StandardView
 {
     /// <summary>
     /// The wizard that creates an access controller: pages 0 the network (one of the existing ones, or a new one on a
-    /// communication server), 1 the controller and its communication key, 2 storing them (the licence's controller
+    /// communication server: the one it is opened on, else the one chosen), 1 the controller and its communication key, 2 storing them (the licence's controller
     /// limit refuses a controller past it), 3 initializing the controller, 8 done. Copying another controller and
     /// assigning the devices' objects (pages 4 to 7) work on the devices an initialized controller reports and are
     /// not among the pages it goes through.
@@ -58,6 +58,10 @@ namespace Dratara.Racs.Application.Presenters.StandardView
                 {
                     DialogView.SetNetworkSelected(Parameters.NetworkId.Value);
                 }
+                if (Parameters?.CommunicationServerId != null)
+                {
+                    DialogView.HideCommunicationServerChoose();
+                }
                 DialogView.ShowNetworkSelectControls();
                 OnNetworkSelectModeChanged();
                 DialogView.AccessControllerAddView.SetDefaultValues(new AccessController());
@@ -82,7 +86,7 @@ namespace Dratara.Racs.Application.Presenters.StandardView
 
         private Network NetworkFromView()
         {
-            var communicationServerId = DialogView.NetworkCommunicationServerId;
+            var communicationServerId = Parameters?.CommunicationServerId ?? DialogView.NetworkCommunicationServerId;
             return new Network
             {
                 Name = DialogView.NetworkName,

@@ -48,6 +48,8 @@ namespace Dratara.Application.Views.StandardView.Common
 
         void ShowNetworkSelectControls();
 
+        void HideCommunicationServerChoose();
+
         void ShowAddControllerView();
 
         void ShowInitializeControllerView();
