@@ -74,6 +74,18 @@ namespace Dratara.Racs.Application.Services.Data
             }
         }
 
+        /// <summary>From when until when the holder's assignment of the rights is in force (null: no limit).</summary>
+        public void SetTimeRange(int holderId, int accessRightsId, DateTime? activationTime, DateTime? expiryTime)
+        {
+            var store = Store;
+            foreach (var assignment in Of(holderId).Where(a => a.AccessRightsID == accessRightsId))
+            {
+                assignment.ActivationTime = activationTime;
+                assignment.ExpiryTime = expiryTime;
+                store.Update(null, assignment, true);
+            }
+        }
+
         /// <summary>
         /// The holder's own assignments of rights (or of groups of rights).
         /// </summary>
@@ -100,21 +112,22 @@ namespace Dratara.Racs.Application.Services.Data
             var result = new List<AssignedAccessRights>();
             Add(result, Of(holderId), includeDisabled, false, false);
             if (userPersonId != null)
-                Add(result, new AccessRightsAssignments(_contextFactory, typeof(AccessUserPerson)).Of(userPersonId.Value), includeDisabled, false, true);
+                Add(result, new AccessRightsAssignments(_contextFactory, typeof(AccessUserPerson)).Of(userPersonId.Value), includeDisabled, false, true,
+                    new EntityStore<AccessUserPerson>(_contextFactory).GetListItemById(userPersonId.Value)?.Name);
             var groups = new AccessRightsAssignments(_contextFactory, typeof(AccessUserGroup));
             var groupStore = new EntityStore<AccessUserGroup>(_contextFactory);
             var seen = new HashSet<int>();
             for (var groupId = userGroupId; groupId != null && seen.Add(groupId.Value);)
             {
-                Add(result, groups.Of(groupId.Value), includeDisabled, true, false);
                 var group = groupStore.GetListItemById(groupId.Value);
+                Add(result, groups.Of(groupId.Value), includeDisabled, true, false, group?.Name);
                 groupId = group == null ? null : group.ParentID;
             }
             return result;
         }
 
         private static void Add(List<AssignedAccessRights> result, IEnumerable<AccessRightsAssignment> assignments, bool includeDisabled,
-            bool inheritedFromGroup, bool inheritedFromUser)
+            bool inheritedFromGroup, bool inheritedFromUser, string inheritedFromName = null)
         {
             foreach (var assignment in assignments)
             {
@@ -125,7 +138,10 @@ namespace Dratara.Racs.Application.Services.Data
                     AccessRightsID = assignment.AccessRightsID.Value,
                     Enable = assignment.Enable,
                     InheritedFromGroup = inheritedFromGroup,
-                    InheritedFromUser = inheritedFromUser
+                    InheritedFromUser = inheritedFromUser,
+                    InheritedFromName = inheritedFromName,
+                    ActivationTime = assignment.ActivationTime,
+                    ExpiryTime = assignment.ExpiryTime
                 });
             }
         }
