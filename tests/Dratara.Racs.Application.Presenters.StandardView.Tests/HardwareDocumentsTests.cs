@@ -97,6 +97,31 @@ namespace Dratara.Racs.Application.Presenters.StandardView.Tests
         }
 
         [Fact]
+        public void ThePosTerminalsDocumentListsTheFocusedTerminalsFeeders()
+        {
+            var terminal = new PosTerminal { Name = "Canteen till", VirtualController = new VirtualController { Name = "POS server", VirtualControllerServer = new VirtualControllerServer { Name = "Server" } } };
+            _database.Save(terminal);
+            _database.Save(new Feeder { PosTerminalID = terminal.ID, Name = "Coffee feeder" });
+
+            Assert.Equal(new[] { "Coffee feeder" }, TabColumn<WinFormsViews.FeederListView>(
+                new PosTerminalMasterDetailsViewPresenter(_services, terminal.ID.ToString()), terminal.ID, "Name"));
+        }
+
+        [Fact]
+        public void TheControlCommandsDocumentListsTheObjectsTheFocusedCommandIsAssignedTo()
+        {
+            var controller = new AccessController { Name = "Command controller", Network = new Network { Name = "LAN" } };
+            _database.Save(controller);
+            var door = new AccessDoor { Name = "Gate", AccessControllerID = controller.ID };
+            var command = new ControlCommand { Name = "Open all", AccessControllerID = controller.ID };
+            _database.Save(door, command);
+            _database.Save(new AccessDoorControlCommand { AccessDoorID = door.ID, ControlCommandID = command.ID, FunctionCode = 1 });
+
+            Assert.Contains("Gate", TabColumn<WinFormsViews.ControlCommandFunctionsListView>(
+                new ControlCommandMasterDetailsViewPresenter(_services, null), controller.ID, "Object Name"));
+        }
+
+        [Fact]
         public void WithoutALicenceThePowerSupplyAddDialogStoresNoSupplyAndSaysSo()
         {
             var controller = new AccessController { Name = "Controller", Network = new Network { Name = "LAN" } };

@@ -3,12 +3,12 @@ using Dratara.Racs.Application.Views.StandardView;
 namespace Dratara.Racs.Presentation.WindowsForms.Views
 {
     /// <summary>
-    /// The control commands document: their list above the focused one's details.
+    /// The control commands document: their list above the focused one's details and the objects it is assigned to.
     /// </summary>
     public class ControlCommandMasterDetailsView : ComposedMasterDetailsView, IControlCommandMasterDetailsView
     {
         public ControlCommandMasterDetailsView()
-            : base(new ControlCommandListView(), new ControlCommandDetailsView())
+            : base(new ControlCommandListView(), new ControlCommandDetailsView(), new ControlCommandFunctionsListView())
         {
         }
 
@@ -18,7 +18,6 @@ namespace Dratara.Racs.Presentation.WindowsForms.Views
             set => base.EventsHandler = value;
         }
 
-        /// <summary>Sets the caption of a tab this view does not have.</summary>
-        public string TabAssignedFunctionsText { set { } }
+        public string TabAssignedFunctionsText { set => TabGroup.TabPages[1].Text = value; }
     }
 }
