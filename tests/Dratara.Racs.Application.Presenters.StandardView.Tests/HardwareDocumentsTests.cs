@@ -8,6 +8,7 @@ using Dratara.Domain.Common.Entities;
 using Dratara.Racs.Application.Services.Data;
 using Dratara.Racs.Domain.MainModule.Entities;
 using Dratara.Racs.Infrastructure.Data.Tests;
+using Dratara.Racs.Presentation.WindowsForms.Common.Views;
 using Xunit;
 using IServiceProvider = Dratara.Application.Services.Core.IServiceProvider;
 using WinFormsViews = Dratara.Racs.Presentation.WindowsForms.Views;
@@ -119,6 +120,22 @@ namespace Dratara.Racs.Application.Presenters.StandardView.Tests
 
             Assert.Contains("Gate", TabColumn<WinFormsViews.ControlCommandFunctionsListView>(
                 new ControlCommandMasterDetailsViewPresenter(_services, null), controller.ID, "Object Name"));
+        }
+
+        [Fact]
+        public void TheAttendanceZonesDocumentListsTheFocusedZonesEntryAndExitPoints()
+        {
+            var controller = new AccessController { Name = "Hall controller", Network = new Network { Name = "LAN" } };
+            var entry = new AccessPoint { Name = "Hall entry", AccessController = controller };
+            var exit = new AccessPoint { Name = "Hall exit", AccessController = controller };
+            var zone = new AttendanceZone { Name = "Hall" };
+            _database.Save(entry, exit, zone);
+            var zones = _services.GetService<IServerProxy>().GetService<IAttendanceZoneProxyService>();
+            zones.AssignEntryPoints(zones.GetById(zone.ID), new[] { entry.ID });
+            zones.AssignExitPoints(zones.GetById(zone.ID), new[] { exit.ID });
+
+            Assert.Equal(new[] { "Hall entry" }, TabColumn<AttendanceZoneEntryAccessPointAssignedListView>(new AttendanceZoneMasterDetailsViewPresenter(_services, null), zone.ID, "Name"));
+            Assert.Equal(new[] { "Hall exit" }, TabColumn<AttendanceZoneExitAccessPointAssignedListView>(new AttendanceZoneMasterDetailsViewPresenter(_services, null), zone.ID, "Name"));
         }
 
         [Fact]

@@ -4,12 +4,13 @@ using Dratara.Racs.Presentation.WindowsForms.Common.Views;
 namespace Dratara.Racs.Presentation.WindowsForms.Views
 {
     /// <summary>
-    /// The attendance zones document: their list above the focused one's details.
+    /// The attendance zones document: their list above the focused one's details and its entry and exit points.
     /// </summary>
     public class AttendanceZoneMasterDetailsView : ComposedMasterDetailsView, IAttendanceZoneMasterDetailsView
     {
         public AttendanceZoneMasterDetailsView()
-            : base(new AttendanceZoneListView(), new AttendanceZoneDetailsView())
+            : base(new AttendanceZoneListView(), new AttendanceZoneDetailsView(),
+                new AttendanceZoneEntryAccessPointAssignedListView(), new AttendanceZoneExitAccessPointAssignedListView())
         {
         }
 
@@ -19,11 +20,9 @@ namespace Dratara.Racs.Presentation.WindowsForms.Views
             set => base.EventsHandler = value;
         }
 
-        /// <summary>Sets the caption of a tab this view does not have.</summary>
-        public string TabEntryPointsText { set { } }
+        public string TabEntryPointsText { set => TabGroup.TabPages[1].Text = value; }
 
-        /// <summary>Sets the caption of a tab this view does not have.</summary>
-        public string TabExitPointsText { set { } }
+        public string TabExitPointsText { set => TabGroup.TabPages[2].Text = value; }
 
         /// <summary>Sets the caption of a tab this view does not have.</summary>
         public string TabOrganizationsText { set { } }
