@@ -139,6 +139,22 @@ namespace Dratara.Racs.Application.Presenters.StandardView.Tests
         }
 
         [Fact]
+        public void TheVisitorsDocumentListsTheFocusedVisitorsAssets()
+        {
+            var group = new AccessUserGroup { Name = "Guests" };
+            _database.Save(group);
+            var visitor = new AccessUserVisitor { Name = "Eve Guest", GroupID = group.ID };
+            var badge = new AccessUserAsset { Name = "Guest laptop" };
+            _database.Save(visitor, badge);
+            _services.GetService<IServerProxy>().GetService<IAccessUserPersonProxyService>().AssignAssets(visitor.ID, new[] { badge.ID });
+            // the program's colour service draws the rights tab's inherited rows
+            Dratara.Presentation.WindowsForms.Core.ServicesCache.ViewServicesCache.SystemColorService =
+                Dratara.Presentation.WindowsForms.Core.ServicesCache.ViewServicesCache.SystemColorService ?? new Services.Colors.SystemColorService();
+
+            Assert.Equal(new[] { "Guest laptop" }, TabColumn<AccessUserPersonAccessUserAssetAssignedListView>(new AccessUserVisitorMasterDetailsViewPresenter(_services, null), group.ID, "Name"));
+        }
+
+        [Fact]
         public void WithoutALicenceThePowerSupplyAddDialogStoresNoSupplyAndSaysSo()
         {
             var controller = new AccessController { Name = "Controller", Network = new Network { Name = "LAN" } };

@@ -4,13 +4,14 @@ using Dratara.Racs.Presentation.WindowsForms.Common.Views;
 namespace Dratara.Racs.Presentation.WindowsForms.Views
 {
     /// <summary>
-    /// The visitors document: their list above the focused one's details, credentials and access rights.
+    /// The visitors document: their list above the focused one's details, credentials, access rights and assets.
     /// </summary>
     public class AccessUserVisitorMasterDetailsView : ComposedMasterDetailsView, IAccessUserVisitorMasterDetailsView
     {
         public AccessUserVisitorMasterDetailsView()
             : base(new AccessUserVisitorListView(), new AccessUserVisitorDetailsView(),
-                new AccessUserPersonAccessCredentialAssignedListView(), new AccessUserPersonAccessRightsAssignedListView())
+                new AccessUserPersonAccessCredentialAssignedListView(), new AccessUserPersonAccessRightsAssignedListView(),
+                new AccessUserPersonAccessUserAssetAssignedListView())
         {
         }
 
@@ -27,7 +28,6 @@ namespace Dratara.Racs.Presentation.WindowsForms.Views
 
         public string TabRights { set => TabGroup.TabPages[2].Text = value; }
 
-        /// <summary>Sets the caption of a tab this view does not have.</summary>
-        public string TabAssetsText { set { } }
+        public string TabAssetsText { set => TabGroup.TabPages[3].Text = value; }
     }
 }
