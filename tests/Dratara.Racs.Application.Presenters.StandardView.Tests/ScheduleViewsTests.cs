@@ -62,5 +62,24 @@ namespace Dratara.Racs.Application.Presenters.StandardView.Tests
             Assert.Equal(1, RowCount(exceptions));
             exceptions.FindForm().Close();
         }
+
+        [Fact]
+        public void The_schedules_document_shows_the_focused_schedules_week_in_its_tab()
+        {
+            ViewServicesCache.LookAndFeelService = ViewServicesCache.LookAndFeelService ?? new LookAndFeelService();
+            ViewServicesCache.SystemImageService = ViewServicesCache.SystemImageService ?? new VisoImageService(ViewServicesCache.LookAndFeelService);
+            var schedules = ServerProxy.GetService<IScheduleProxyService>();
+            var schedule = new Schedule { Name = "Office week" };
+            schedule.ID = schedules.Insert(schedule);
+            schedules.UpdateWeeklySchedule(schedule, new[] { new DailySchedule { DayOfWeek = 0, TimeValues = new[]
+                { new DailyScheduleTimeValue { StartTime = new System.DateTime(2026, 1, 1, 8, 0, 0), EndTime = new System.DateTime(2026, 1, 1, 16, 0, 0), Value = 1 } } } }, false);
+
+            var document = new ScheduleMasterDetailsViewPresenter(Services, null);
+            document.ShowView(ShowMode.Document, new MasterDetailsViewParameters { ParametersType = MasterDetailsViewParametersType.Id, Id = schedule.ID });
+
+            var week = (Control)((Dratara.Application.Views.StandardView.Core.IMasterDetailsView)document.View).GetChildView(typeof(Dratara.Cytabex.Application.Views.StandardView.Common.IScheduleWeeklyScheduleDetailsView));
+            Assert.Contains("08:00-16:00=1", Find<LabelControl>(week, "lblDetails").Text);
+            week.FindForm().Close();
+        }
     }
 }

@@ -7,7 +7,7 @@ using IServiceProvider = Dratara.Application.Services.Core.IServiceProvider;
 
 namespace Dratara.Racs.Application.Presenters.StandardView
 {
-    /// <summary>The schedules document: their list, the details of the focused one and its exceptions.</summary>
+    /// <summary>The schedules document: their list, the details of the focused one, its week and its exceptions.</summary>
     [ViewPresenter]
     public class ScheduleMasterDetailsViewPresenter : EntityMasterDetailsViewPresenter<IScheduleMasterDetailsView>, IScheduleMasterDetailsViewPresenter,
         IScheduleMasterDetailsViewEvents
@@ -29,6 +29,7 @@ namespace Dratara.Racs.Application.Presenters.StandardView
 
         protected override IEnumerable<IBaseViewPresenter> CreateTabPresenters()
         {
+            yield return new ScheduleWeeklyScheduleDetailsViewPresenter(Services, null);
             yield return new SpecialEventListViewPresenter(Services, null);
         }
     }

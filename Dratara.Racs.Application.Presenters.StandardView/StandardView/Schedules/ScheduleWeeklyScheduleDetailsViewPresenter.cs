@@ -11,11 +11,11 @@ namespace Dratara.Racs.Application.Presenters.StandardView
 {
     /// <summary>
     /// The week of the focused schedule: the time values of each day, shown with the values of the
-    /// schedule's kind.
+    /// schedule's kind (the schedules document's weekly schedules tab shows it for the focused schedule, ShowForMaster).
     /// </summary>
     [ViewPresenter]
     public class ScheduleWeeklyScheduleDetailsViewPresenter : EntityDetailsViewPresenter<IScheduleWeeklyScheduleDetailsView, Schedule>,
-        IScheduleWeeklyScheduleDetailsViewEvents
+        IScheduleWeeklyScheduleDetailsViewEvents, IMasterObjectPanePresenter
     {
         public ScheduleWeeklyScheduleDetailsViewPresenter(IServiceProvider services, string viewRunParameters)
             : base(services, viewRunParameters)
@@ -25,6 +25,11 @@ namespace Dratara.Racs.Application.Presenters.StandardView
         private IScheduleProxyService ScheduleService
         {
             get { return Services.GetService<IServerProxy>().GetService<IScheduleProxyService>(); }
+        }
+
+        public void ShowForMaster(int masterId)
+        {
+            ShowDetails(masterId);
         }
 
         protected override Schedule GetEntity(int id)
