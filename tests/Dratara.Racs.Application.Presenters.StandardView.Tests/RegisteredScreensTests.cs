@@ -89,5 +89,14 @@ namespace Dratara.Racs.Application.Presenters.StandardView.Tests
         {
             return view.Controls.Find("gridControl", true).SelectMany(g => g.Controls.OfType<DataGridView>()).Sum(t => t.Rows.Count);
         }
+
+        /// <summary>Focuses the row of a list view that shows the text (as the operator clicks it).</summary>
+        protected static void FocusRow(Control view, string text)
+        {
+            var table = view.Controls.Find("gridControl", true).SelectMany(g => g.Controls.OfType<DataGridView>()).Single();
+            var row = table.Rows.Cast<DataGridViewRow>().Single(r => r.Cells.Cast<DataGridViewCell>().Any(c => Convert.ToString(c.FormattedValue) == text));
+            table.CurrentCell = row.Cells[table.Columns.Cast<DataGridViewColumn>().First(c => c.Visible).Index];
+            ScreensHost.Pump();
+        }
     }
 }

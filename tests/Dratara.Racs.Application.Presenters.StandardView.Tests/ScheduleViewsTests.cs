@@ -77,6 +77,7 @@ namespace Dratara.Racs.Application.Presenters.StandardView.Tests
             var document = new ScheduleMasterDetailsViewPresenter(Services, null);
             document.ShowView(ShowMode.Document, new MasterDetailsViewParameters { ParametersType = MasterDetailsViewParametersType.Id, Id = schedule.ID });
 
+            FocusRow((Control)document.ListPresenter.View, "Office week");
             var week = (Control)((Dratara.Application.Views.StandardView.Core.IMasterDetailsView)document.View).GetChildView(typeof(Dratara.Cytabex.Application.Views.StandardView.Common.IScheduleWeeklyScheduleDetailsView));
             Assert.Contains("08:00-16:00=1", Find<LabelControl>(week, "lblDetails").Text);
             week.FindForm().Close();

@@ -8,6 +8,7 @@ using Dratara.Application.Presenters.Core;
 using Dratara.Application.Presenters.StandardView.Core;
 using Dratara.Racs.Application.Services.Data;
 using Dratara.Racs.Infrastructure.Data.Tests;
+using Dratara.Presentation.WindowsForms.Core.ServicesCache;
 using Xunit;
 
 namespace Dratara.Racs.Application.Presenters.StandardView.Tests
@@ -85,6 +86,24 @@ namespace Dratara.Racs.Application.Presenters.StandardView.Tests
 
             Assert.Equal(new DateTime(2031, 5, 7), Find<DateNavigator>(view, "dateNavigator").DateTime);
             view.FindForm()?.Close();
+        }
+
+        [Fact]
+        public void The_calendars_document_shows_the_focused_calendars_dates_in_its_tab()
+        {
+            ViewServicesCache.LookAndFeelService = ViewServicesCache.LookAndFeelService ?? new Dratara.Application.Services.LookAndFeel.LookAndFeelService();
+            ViewServicesCache.SystemImageService = ViewServicesCache.SystemImageService ?? new Services.Images.VisoImageService(ViewServicesCache.LookAndFeelService);
+            var calendars = ServerProxy.GetService<ICalendarProxyService>();
+            var calendar = calendars.GetById(calendars.Insert(new Calendar { Name = "Bank holidays" }));
+            calendars.AddCalendarEntry(calendar, new CalendarEntry { Date = new DateTime(2032, 8, 9), CalendarID = calendar.ID });
+
+            var document = new CalendarMasterDetailsViewPresenter(Services, null);
+            document.ShowView(ShowMode.Document, new MasterDetailsViewParameters { ParametersType = MasterDetailsViewParametersType.Id, Id = calendar.ID });
+            FocusRow((Control)document.ListPresenter.View, "Bank holidays");
+            var dates = (Control)((Dratara.Application.Views.StandardView.Core.IMasterDetailsView)document.View).GetChildView(typeof(Racs.Application.Views.StandardView.ICalendarEntryDetailsView));
+
+            Assert.Equal(new DateTime(2032, 8, 9), Find<DateNavigator>(dates, "dateNavigator").DateTime);
+            dates.FindForm()?.Close();
         }
     }
 }

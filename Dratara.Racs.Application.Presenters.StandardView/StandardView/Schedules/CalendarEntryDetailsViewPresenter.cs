@@ -13,16 +13,21 @@ using IServiceProvider = Dratara.Application.Services.Core.IServiceProvider;
 namespace Dratara.Racs.Application.Presenters.StandardView
 {
     /// <summary>
-    /// The dates of the focused calendar.
+    /// The dates of the focused calendar (the calendars document's date list tab, ShowForMaster).
     /// </summary>
     [ViewPresenter]
-    public class CalendarEntryDetailsViewPresenter : EntityDetailsViewPresenter<ICalendarEntryDetailsView, Calendar>, ICalendarEntryDetailsViewEvents
+    public class CalendarEntryDetailsViewPresenter : EntityDetailsViewPresenter<ICalendarEntryDetailsView, Calendar>, ICalendarEntryDetailsViewEvents, IMasterObjectPanePresenter
     {
         private CalendarEntry[] _entries;
 
         public CalendarEntryDetailsViewPresenter(IServiceProvider services, string viewRunParameters)
             : base(services, viewRunParameters)
         {
+        }
+
+        public void ShowForMaster(int masterId)
+        {
+            ShowDetails(masterId);
         }
 
         protected override Calendar GetEntity(int id)
@@ -33,8 +38,14 @@ namespace Dratara.Racs.Application.Presenters.StandardView
             return calendar;
         }
 
+        /// <summary>A calendar without dates clears the view (its FillControls opens at the first date, and needs one).</summary>
         protected override void FillControls(Calendar entity)
         {
+            if (_entries.Length == 0)
+            {
+                DetailsView.ClearControls();
+                return;
+            }
             DetailsView.FillControls(_entries);
         }
     }

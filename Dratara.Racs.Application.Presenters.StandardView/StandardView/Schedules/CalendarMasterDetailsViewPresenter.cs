@@ -1,3 +1,4 @@
+using System.Collections.Generic;
 using Dratara.Application.Presenters.Core;
 using Dratara.Application.Presenters.StandardView.Core;
 using Dratara.Racs.Application.Views.StandardView;
@@ -5,9 +6,9 @@ using IServiceProvider = Dratara.Application.Services.Core.IServiceProvider;
 
 namespace Dratara.Racs.Application.Presenters.StandardView
 {
-    /// <summary>The calendars document: their list and the details of the focused one.</summary>
+    /// <summary>The calendars document: their list, the details of the focused one and its dates.</summary>
     [ViewPresenter]
-    public class CalendarMasterDetailsViewPresenter : MasterDetailsViewPresenter<ICalendarMasterDetailsView>, ICalendarMasterDetailsViewPresenter,
+    public class CalendarMasterDetailsViewPresenter : EntityMasterDetailsViewPresenter<ICalendarMasterDetailsView>, ICalendarMasterDetailsViewPresenter,
         ICalendarMasterDetailsViewEvents
     {
         public CalendarMasterDetailsViewPresenter(IServiceProvider services, string viewRunParameters)
@@ -25,8 +26,9 @@ namespace Dratara.Racs.Application.Presenters.StandardView
             return new CalendarDetailsViewPresenter(Services, ViewRunParameters);
         }
 
-        public void OnTestCommand()
+        protected override IEnumerable<IBaseViewPresenter> CreateTabPresenters()
         {
+            yield return new CalendarEntryDetailsViewPresenter(Services, null);
         }
     }
 }
