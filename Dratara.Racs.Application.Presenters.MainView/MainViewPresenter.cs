@@ -369,9 +369,7 @@ namespace Dratara.Racs.Application.Presenters.MainView
         {
         }
 
-        public void OnShowCreateFactorsWizardViewCommand()
-        {
-        }
+        public void OnShowCreateFactorsWizardViewCommand() => ShowDialog<FactorsCreateWizardViewPresenter>(null);
 
         public void OnShowCreateControllerWizardViewCommand() => ShowDialog<IAccessControllerCreateWizardViewPresenter>(null);
 

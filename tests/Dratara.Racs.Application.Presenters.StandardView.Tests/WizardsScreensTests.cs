@@ -115,5 +115,30 @@ namespace Dratara.Racs.Application.Presenters.StandardView.Tests
             Assert.Equal(AddViewDialogResult.Canceled, result);
             Assert.Contains(_fixture.ServerProxy.GetService<INetworkProxyService>().GetAllListItems(), n => n.Name == "Wizard LAN");
         }
+
+        [Fact]
+        public void The_factors_wizard_goes_on_only_with_a_named_credential_and_stores_it_on_the_way_to_sending()
+        {
+            _fixture.Store(new CredentialAuthenticationFactorType { Name = "Wizard card", Type = (short)FactorFormatTypes.CardNumber });
+            var presenter = _fixture.Services().GetService<IViewPresenterManager>().CreatePresenterInstance<FactorsCreateWizardViewPresenter>();
+            var pages = new int[2];
+
+            var result = RunDialog(presenter, null, view =>
+            {
+                var wizard = Find<DrataraWizardControl>(view);
+                wizard.PerformNext();
+                pages[0] = wizard.SelectedPageIndex;
+                Find<TextEdit>(Find<AccessCredentialAddView>(view), "txtName").Text = "Wizard credential";
+                for (var i = 0; i < 5; i++)
+                {
+                    wizard.PerformNext();
+                }
+                pages[1] = wizard.SelectedPageIndex;
+            });
+
+            Assert.Equal(new[] { 0, 5 }, pages);
+            Assert.Equal(AddViewDialogResult.Success, result);
+            Assert.Contains(_fixture.ServerProxy.GetService<IAccessCredentialProxyService>().GetAllListItems(), c => c.Name == "Wizard credential");
+        }
     }
 }

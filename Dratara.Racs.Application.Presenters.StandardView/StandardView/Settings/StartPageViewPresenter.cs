@@ -137,6 +137,7 @@ namespace Dratara.Racs.Application.Presenters.StandardView
 
         public void OnShowCreateFactorsWizardCommand()
         {
+            Services.GetService<IViewPresenterManager>().CreatePresenterInstance<FactorsCreateWizardViewPresenter>().ShowDialog(null, null, View);
         }
 
         public void OnShowUnusedAccessCredentialsViewCommand()

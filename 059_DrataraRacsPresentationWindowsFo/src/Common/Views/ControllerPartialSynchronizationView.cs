@@ -6,6 +6,8 @@ using DevExpress.XtraGrid.Views.Base;
 using DevExpress.XtraGrid.Views.Grid;
 using DevExpress.XtraLayout.Utils;
 using Dratara.Application.Services.Images;
+using Dratara.Application.Views.StandardView.Common;
+using Dratara.Presentation.Utils.Extensions;
 using Dratara.Presentation.Utils.Helpers;
 using Dratara.Presentation.WindowsForms.Core;
 using Dratara.Racs.Application.Presenters.StandardView.Common;
@@ -226,7 +228,7 @@ namespace Dratara.Racs.Presentation.WindowsForms.Common.Views
                 return (SystemImageService.GetSvgSystemStatusImage(SystemStatusImages.Warning)).ToBitmap();
             }
 
-            switch (partialConfiguration.Status)
+            switch ((ControllerSynchronizationStatus)partialConfiguration.Status)
             {
                 case ControllerSynchronizationStatus.NotSynchronized:
                     return (SystemImageService.GetSvgSystemStatusImage(SystemStatusImages.Question)).ToBitmap();
@@ -304,7 +306,7 @@ namespace Dratara.Racs.Presentation.WindowsForms.Common.Views
                 return SynchronizationProcessOperatorPermissionErrorMessage;
             }
 
-            switch (partialConfiguration.Status)
+            switch ((ControllerSynchronizationStatus)partialConfiguration.Status)
             {
                 case ControllerSynchronizationStatus.NotSynchronized:
                     return SynchronizationProcessSuccessMessage;

@@ -36,6 +36,8 @@ namespace Dratara.Application.Views.StandardView.Common
         public string Script { get; set; }
         public int Status { get; set; }
         public int PreviousConfigurationID { get; set; }
+        public bool IsOperatorPermissionError { get; set; }
+        public bool IsConfigurationError { get; set; }
 
         /// <summary>
         /// Only Status 8 counts as not synchronized; every other value, including 0, reports true.
