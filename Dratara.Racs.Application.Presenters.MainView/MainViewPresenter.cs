@@ -8,6 +8,8 @@ using Dratara.Racs.Application.Presenters.NavigationView;
 using Dratara.Racs.Application.Presenters.StandardView;
 using Dratara.Racs.Application.Presenters.StandardView.Common;
 using Dratara.Racs.Application.Views.MainView;
+using Dratara.Racs.Domain.MainModule.Entities;
+using Dratara.Racs.Domain.MainModule.Localization;
 
 namespace Dratara.Racs.Application.Presenters.MainView
 {
@@ -89,6 +91,13 @@ namespace Dratara.Racs.Application.Presenters.MainView
         {
             GetOrCreatePresenter<RemoteAuthorizationMasterDetailsViewPresenter>(mode.ToString()).ShowView(ShowMode.Default,
                 new RemoteAuthorizationMasterDetailsViewParameters { ViewMode = mode });
+        }
+
+        /// <summary>Opens the floors of the lift controllers of one type.</summary>
+        private void ShowFloors(int virtualControllerType)
+        {
+            GetOrCreatePresenter<FloorMasterDetailsViewPresenter>(virtualControllerType.ToString()).ShowView(ShowMode.Default,
+                new MasterDetailsViewParameters { ParametersType = MasterDetailsViewParametersType.All });
         }
 
         private void ShowNavigationPanes()
@@ -208,9 +217,7 @@ namespace Dratara.Racs.Application.Presenters.MainView
 
         public void OnShowObjectMapMonitoringViewCommand() => ShowDocument<IObjectMapMonitoringViewPresenter>();
 
-        public void OnShowObjectMapElementCustomTypeViewCommand()
-        {
-        }
+        public void OnShowObjectMapElementCustomTypeViewCommand() => ShowAll<ObjectMapElementCustomTypeMasterDetailsViewPresenter>();
 
         public void OnShowAllAttendanceZonesViewCommand() => ShowAll<IAttendanceZoneMasterDetailsViewPresenter>();
 
@@ -331,8 +338,11 @@ namespace Dratara.Racs.Application.Presenters.MainView
 
         public void OnShowCustomFieldDefinitionsViewCommand() => ShowAll<ICustomFieldDefinitionMasterDetailsViewPresenter>();
 
+        /// <summary>The card box: the factors that lie in no credential (as the card box's tree node opens them).</summary>
         public void OnShowCardBoxViewCommand()
         {
+            GetOrCreatePresenter<ICredentialAuthenticationFactorMasterDetailsViewPresenter>().ShowView(ShowMode.Default,
+                new MasterDetailsViewParameters { ParametersType = MasterDetailsViewParametersType.Collection, Caption = SystemObjectNames.CardBox });
         }
 
         public void OnShowOrderTrialVersionViewCommand()
@@ -413,9 +423,7 @@ namespace Dratara.Racs.Application.Presenters.MainView
 
         public void OnShowAllKeyDepositorTerminalsViewCommand() => ShowAll<IKeyDepositorVirtualTerminalMasterDetailsViewPresenter>();
 
-        public void OnShowAllOtisFloorsViewCommand()
-        {
-        }
+        public void OnShowAllOtisFloorsViewCommand() => ShowFloors(VirtualControllerTypes.OTIS_VIRTUAL_CONTROLLER);
 
         public void OnShowAllDirectoryServicesViewCommand() => ShowAll<IDirectoryServiceVirtualTerminalMasterDetailsViewPresenter>();
 
@@ -474,9 +482,7 @@ namespace Dratara.Racs.Application.Presenters.MainView
 
         public void OnShowKoneTimeZonesCommand() => ShowAll<IKoneTimeZoneMasterDetailsViewPresenter>();
 
-        public void OnShowKoneACIFloorsViewCommand()
-        {
-        }
+        public void OnShowKoneACIFloorsViewCommand() => ShowFloors(VirtualControllerTypes.KONE_GROUP_CONTROLLER_VIRTUAL_CONTROLLER);
 
         public void OnShowKoneACIGroupsViewCommand() => ShowAll<IKoneGroupControllerGroupMasterDetailsViewPresenter>();
 
@@ -484,9 +490,7 @@ namespace Dratara.Racs.Application.Presenters.MainView
 
         public void OnShowKoneGroupControllerLiftsViewCommand() => ShowAll<IElevatorLiftMasterDetailsViewPresenter>();
 
-        public void OnShowKoneGroupControllerCallTypesViewCommand()
-        {
-        }
+        public void OnShowKoneGroupControllerCallTypesViewCommand() => ShowAll<KoneGroupControllerCallTypeMasterDetailsViewPresenter>();
 
         public void OnShowKoneACITurnstileDisplaysCommand() => ShowAll<IKoneTurnstileDisplayMasterDetailsViewPresenter>();
 

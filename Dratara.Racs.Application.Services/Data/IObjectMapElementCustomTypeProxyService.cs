@@ -18,5 +18,12 @@ namespace Dratara.Racs.Application.Services.Data
     public interface IObjectMapElementCustomTypeProxyService
     {
         IList<Dratara.Infrastructure.GraphicsMap.Persistance.ObjectMapElementCustomType> GetAll();
+
+        Dratara.Infrastructure.GraphicsMap.Persistance.ObjectMapElementCustomType GetById(int id);
+
+        void Update(Dratara.Infrastructure.GraphicsMap.Persistance.ObjectMapElementCustomType orginal,
+            Dratara.Infrastructure.GraphicsMap.Persistance.ObjectMapElementCustomType modified, bool clientWins);
+
+        void Delete(Dratara.Infrastructure.GraphicsMap.Persistance.ObjectMapElementCustomType entity, bool autoUnlinkRelatedObjects, bool clientWins);
     }
 }

@@ -286,6 +286,96 @@ namespace Dratara.Racs.Presentation.WindowsForms.Tests
             }
         }
 
+        [Fact]
+        public void The_card_box_command_opens_the_factors_that_lie_in_no_credential()
+        {
+            try
+            {
+                var loose = _fixture.Store(new CredentialAuthenticationFactor { Name = "Loose card", Value = "4711" });
+
+                Window.OnShowCardBoxViewCommand();
+                AutomationScreensFixture.Pump();
+
+                var list = _loader.MainView.MdiChildren.Select(f => AutomationScreensFixture.Find<Common.Views.CredentialAuthenticationFactorListView>(f)).Single(v => v != null);
+                Assert.Contains(((System.Collections.Generic.IEnumerable<CredentialAuthenticationFactor>)list.DataSource), f => f.ID == loose.ID);
+            }
+            finally
+            {
+                _loader.MainView.Close();
+            }
+        }
+
+        [Fact]
+        public void The_kone_group_controller_call_types_command_opens_the_call_types_of_the_group_controllers_only()
+        {
+            try
+            {
+                var group = _fixture.Store(new VirtualController { Name = "Group", Type = VirtualControllerTypes.KONE_GROUP_CONTROLLER_VIRTUAL_CONTROLLER, VirtualControllerServer = new Dratara.Domain.Common.Entities.VirtualControllerServer { Name = "Server" } });
+                var kone = _fixture.Store(new VirtualController { Name = "KONE", Type = VirtualControllerTypes.KONE_VIRTUAL_CONTROLLER, VirtualControllerServer = new Dratara.Domain.Common.Entities.VirtualControllerServer { Name = "Server" } });
+                var ofGroup = _fixture.Store(new KoneCallType { Name = "VIP", KoneID = 3, KoneName = "VIP", VirtualControllerID = group.ID });
+                var ofKone = _fixture.Store(new KoneCallType { Name = "Freight", KoneID = 7, KoneName = "FREIGHT", VirtualControllerID = kone.ID });
+
+                Window.OnShowKoneGroupControllerCallTypesViewCommand();
+                AutomationScreensFixture.Pump();
+
+                var list = _loader.MainView.MdiChildren.Select(f => AutomationScreensFixture.Find<Views.KoneGroupControllerCallTypeListView>(f)).Single(v => v != null);
+                var shown = ((System.Collections.Generic.IEnumerable<KoneCallType>)list.DataSource).Select(t => t.ID).ToList();
+                Assert.Contains(ofGroup.ID, shown);
+                Assert.DoesNotContain(ofKone.ID, shown);
+            }
+            finally
+            {
+                _loader.MainView.Close();
+            }
+        }
+
+        [Fact]
+        public void The_otis_floors_command_opens_the_floors_of_the_otis_controllers_only()
+        {
+            try
+            {
+                var otis = _fixture.Store(new VirtualController { Name = "Otis", Type = VirtualControllerTypes.OTIS_VIRTUAL_CONTROLLER, VirtualControllerServer = new Dratara.Domain.Common.Entities.VirtualControllerServer { Name = "Server" } });
+                var group = _fixture.Store(new VirtualController { Name = "Group", Type = VirtualControllerTypes.KONE_GROUP_CONTROLLER_VIRTUAL_CONTROLLER, VirtualControllerServer = new Dratara.Domain.Common.Entities.VirtualControllerServer { Name = "Server" } });
+                var otisFloor = _fixture.Store(new Floor { FloorNumber = 2, VirtualControllerID = otis.ID });
+                var groupFloor = _fixture.Store(new Floor { FloorNumber = 5, VirtualControllerID = group.ID });
+
+                Window.OnShowAllOtisFloorsViewCommand();
+                AutomationScreensFixture.Pump();
+
+                var list = _loader.MainView.MdiChildren.Select(f => AutomationScreensFixture.Find<Views.FloorListView>(f)).Single(v => v != null);
+                var shown = ((System.Collections.Generic.IEnumerable<Floor>)list.DataSource).Select(f => f.ID).ToList();
+                Assert.Contains(otisFloor.ID, shown);
+                Assert.DoesNotContain(groupFloor.ID, shown);
+            }
+            finally
+            {
+                _loader.MainView.Close();
+            }
+        }
+
+        [Fact]
+        public void The_custom_map_element_types_command_opens_the_stored_types()
+        {
+            try
+            {
+                var type = _fixture.Store(new Dratara.Infrastructure.GraphicsMap.Persistance.ObjectMapElementCustomType { DisplayName = "Turnstile",
+                    ObjectType = (short)Dratara.Domain.Core.RacsSystemObjectCodes.AccessDoor,
+                    StateAppearances = new System.Collections.Generic.List<Dratara.Infrastructure.GraphicsMap.Persistance.ObjectMapElementCustomTypeStateAppearance>
+                        { new Dratara.Infrastructure.GraphicsMap.Persistance.ObjectMapElementCustomTypeStateAppearance { StateValue = 1, TextColor = -65536 } } });
+
+                Window.OnShowObjectMapElementCustomTypeViewCommand();
+                AutomationScreensFixture.Pump();
+
+                var list = _loader.MainView.MdiChildren.Select(f => AutomationScreensFixture.Find<Views.ObjectMapElementCustomTypeListView>(f)).Single(v => v != null);
+                var shown = ((System.Collections.Generic.IEnumerable<Dratara.Infrastructure.GraphicsMap.Persistance.ObjectMapElementCustomType>)list.DataSource).Single(t => t.ID == type.ID);
+                Assert.Equal(new[] { 1 }, shown.StateAppearances.Select(a => a.StateValue));
+            }
+            finally
+            {
+                _loader.MainView.Close();
+            }
+        }
+
         /// <summary>Runs the command; what the read takes from the modal dialog the command shows, which is then closed.</summary>
         private static T ReadModalDialog<T>(System.Action command, System.Func<Form, T> read)
         {

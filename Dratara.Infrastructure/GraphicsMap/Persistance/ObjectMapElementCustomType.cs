@@ -28,5 +28,13 @@ namespace Dratara.Infrastructure.GraphicsMap.Persistance
         /// The row's state in a list (4: deleted by another user).
         /// </summary>
         public byte State { get; set; }
+
+        /// <summary>
+        /// A copy of this object whose own values can change without touching the original.
+        /// </summary>
+        public ObjectMapElementCustomType Clone()
+        {
+            return CloneEntity<ObjectMapElementCustomType>();
+        }
     }
 }

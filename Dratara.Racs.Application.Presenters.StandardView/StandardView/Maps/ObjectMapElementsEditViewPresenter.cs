@@ -80,7 +80,7 @@ namespace Dratara.Racs.Application.Presenters.StandardView
             return true;
         }
 
-        private static readonly short[] PlacedKinds =
+        internal static readonly short[] PlacedKinds =
         {
             (short)RacsSystemObjectCodes.AccessDoor, (short)RacsSystemObjectCodes.AccessPoint, (short)RacsSystemObjectCodes.AccessZone,
             (short)RacsSystemObjectCodes.AlarmZone, (short)RacsSystemObjectCodes.AttendanceZone, (short)RacsSystemObjectCodes.AutomationPoint,

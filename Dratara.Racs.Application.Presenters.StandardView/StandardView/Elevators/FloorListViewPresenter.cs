@@ -1,0 +1,43 @@
+using System.Collections.Generic;
+using System.Linq;
+using Dratara.Application.Presenters.Core;
+using Dratara.Domain.Core;
+using Dratara.Racs.Application.Services.Data;
+using Dratara.Racs.Application.Views.StandardView.Common;
+using Dratara.Racs.Domain.MainModule.Entities;
+using IServiceProvider = Dratara.Application.Services.Core.IServiceProvider;
+
+namespace Dratara.Racs.Application.Presenters.StandardView
+{
+    /// <summary>
+    /// The floors of all the virtual controllers of the type the run parameters name, with their controller. They come
+    /// from the lift system: no add or edit.
+    /// </summary>
+    [ViewPresenter]
+    public class FloorListViewPresenter : EntityListViewPresenter<IFloorListView, Floor>, IFloorListViewEvents
+    {
+        public FloorListViewPresenter(IServiceProvider services, string viewRunParameters)
+            : base(services, viewRunParameters)
+        {
+        }
+
+        public override short SystemObjectCode => (short)RacsSystemObjectCodes.Floor;
+
+        private IFloorProxyService Floors => Services.Data<IFloorProxyService>();
+
+        protected override IEnumerable<Floor> GetEntities()
+        {
+            var type = int.Parse(ViewRunParameters);
+            return Services.Data<IVirtualControllerProxyService>().GetAll().Where(c => c.Type == type)
+                .SelectMany(c => Floors.GetAllByVirtualControllerId(c.ID));
+        }
+
+        protected override Floor GetEntity(int id) => Floors.GetById(id);
+
+        protected override void FillControls(Floor[] rows)
+        {
+            ListView.ShowVirtualControllerColumn();
+            ListView.FillControls(rows);
+        }
+    }
+}
