@@ -510,13 +510,9 @@ namespace Dratara.Racs.Application.Presenters.MainView
 
         public void OnShowAlarmsConfirmedCommand() => ShowAll<AlarmMasterDetailsViewPresenter>();
 
-        public void OnShowPortSystemFactorTypeMappingCommand()
-        {
-        }
+        public void OnShowPortSystemFactorTypeMappingCommand() => ShowAll<IPortSystemFactorTypeMappingMasterDetailsViewPresenter>();
 
-        public void OnShowKoneSystemFactorTypeMappingCommand()
-        {
-        }
+        public void OnShowKoneSystemFactorTypeMappingCommand() => ShowAll<IKoneSystemFactorTypeMappingMasterDetailsViewPresenter>();
 
         #endregion
 

@@ -376,6 +376,33 @@ namespace Dratara.Racs.Presentation.WindowsForms.Tests
             }
         }
 
+        [Fact]
+        public void The_port_factor_type_mappings_command_opens_the_mappings_of_the_port_controllers_only()
+        {
+            try
+            {
+                var factorType = _fixture.Store(new CredentialAuthenticationFactorType { Name = "Card" });
+                var port = _fixture.Store(new VirtualController { Name = "Port", Type = VirtualControllerTypes.PORT_VIRTUAL_CONTROLLER,
+                    VirtualControllerServer = new Dratara.Domain.Common.Entities.VirtualControllerServer { Name = "Server" } });
+                var kone = _fixture.Store(new VirtualController { Name = "KONE", Type = VirtualControllerTypes.KONE_VIRTUAL_CONTROLLER,
+                    VirtualControllerServer = new Dratara.Domain.Common.Entities.VirtualControllerServer { Name = "Server" } });
+                var ofPort = _fixture.Store(new ElevatorSystemFactorTypeMapping { VirtualControllerID = port.ID, CredentialAuthenticationFactorTypeID = factorType.ID, FactorValueLength = 8 });
+                var ofKone = _fixture.Store(new ElevatorSystemFactorTypeMapping { VirtualControllerID = kone.ID, CredentialAuthenticationFactorTypeID = factorType.ID, FactorValueLength = 6 });
+
+                Window.OnShowPortSystemFactorTypeMappingCommand();
+                AutomationScreensFixture.Pump();
+
+                var list = _loader.MainView.MdiChildren.Select(f => AutomationScreensFixture.Find<Views.ElevatorSystemFactorTypeMappingListView>(f)).Single(v => v != null);
+                var shown = ((System.Collections.Generic.IEnumerable<ElevatorSystemFactorTypeMapping>)list.DataSource).Select(m => m.ID).ToList();
+                Assert.Contains(ofPort.ID, shown);
+                Assert.DoesNotContain(ofKone.ID, shown);
+            }
+            finally
+            {
+                _loader.MainView.Close();
+            }
+        }
+
         /// <summary>Runs the command; what the read takes from the modal dialog the command shows, which is then closed.</summary>
         private static T ReadModalDialog<T>(System.Action command, System.Func<Form, T> read)
         {
