@@ -19,7 +19,7 @@ namespace Dratara.Racs.Application.Presenters.MainView
     /// alerts pane open with it (nothing else opens those tool views);
     /// its commands open the screens of the objects (all of them), the monitors, the settings documents and the
     /// dialogs (system settings, factor search, communication key, entry wizard, event log clearing, the operator's
-    /// password, about). The commands whose screen has no presenter or view in the program do nothing.
+    /// password, about, the data export wizard). The commands whose screen has no presenter or view in the program do nothing.
     /// </summary>
     [ViewPresenter]
     public class MainViewPresenter : BaseViewPresenter<IMainView>, IMainViewPresenterActions, IMainViewEvents
@@ -293,9 +293,7 @@ namespace Dratara.Racs.Application.Presenters.MainView
         {
         }
 
-        public void OnExportCommand()
-        {
-        }
+        public void OnExportCommand() => ShowDialog<DataExportViewPresenter>(null);
 
         public void OnFindFactorCommand() => ShowDialog<CredentialAuthenticationFactorFindViewPresenter>(new AddViewParameters());
 
