@@ -52,6 +52,14 @@ namespace Dratara.Infrastructure.Cryptography
         }
 
         /// <summary>
+        /// Encrypts text into the base64 form of its encrypted UTF-8 bytes (as Decrypt reads it).
+        /// </summary>
+        public static string Encrypt(string data, string password)
+        {
+            return Convert.ToBase64String(Encrypt(Encoding.UTF8.GetBytes(data), password));
+        }
+
+        /// <summary>
         /// Decrypts text encrypted with no password (as exports keep their secrets).
         /// </summary>
         public static string Decrypt(string data)
