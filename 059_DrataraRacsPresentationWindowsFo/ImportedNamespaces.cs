@@ -660,7 +660,6 @@ namespace Dratara.Racs.Domain.VisualMonitorings.EventLogs { }
 namespace Dratara.Racs.Domain.VisualMonitorings.EventLogs.EventTypes { }
 namespace Dratara.Racs.Domain.VisualMonitorings.ObjectMap { }
 namespace Dratara.Racs.Infrastructure.Data.EF.CodeFirst.Base { }
-namespace Dratara.Racs.Infrastructure.Export { }
 namespace Dratara.Racs.Infrastructure.Persistence.NHibernate { }
 namespace Dratara.Racs.Presentation.Utils.StandardView.Helpers { }
 namespace Dratara.Racs.Presentation.Utils.ViewForms { }
