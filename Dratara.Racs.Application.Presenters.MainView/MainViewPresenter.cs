@@ -18,7 +18,7 @@ namespace Dratara.Racs.Application.Presenters.MainView
     /// documents, so the view loader shows it as a floating window. Its navigation pane, the alarm stack and the
     /// alerts pane open with it (nothing else opens those tool views);
     /// its commands open the screens of the objects (all of them), the monitors, the settings documents and the
-    /// dialogs (system settings, factor search, communication key, entry wizard, event log clearing, the operator's
+    /// dialogs (system settings, data import, factor search, communication key, entry wizard, event log clearing, the operator's
     /// password, about). The commands whose screen has no presenter or view in the program do nothing.
     /// </summary>
     [ViewPresenter]
@@ -289,9 +289,7 @@ namespace Dratara.Racs.Application.Presenters.MainView
             MainView.ShowAboutView(Services.GetService<IServerProxy>().GetService<ILicenseValidator>().GetLicenseState().LicenseInfo);
         }
 
-        public void OnImportCommand()
-        {
-        }
+        public void OnImportCommand() => ShowDialog<DataImportViewPresenter>(null);
 
         public void OnExportCommand()
         {

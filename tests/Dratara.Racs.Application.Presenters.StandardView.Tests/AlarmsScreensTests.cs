@@ -169,6 +169,7 @@ namespace Dratara.Racs.Application.Presenters.StandardView.Tests
             container.AddNewExtension<DataServicesExtension>();
             container.AddNewExtension<AuthorizationServiceExtension>();
             container.AddNewExtension<LicensingServiceExtension>();
+            container.AddNewExtension<ExportAndImportExtension>();
             container.RegisterInstance<IConfigurationManager>(database.ConfigurationManager);
             container.RegisterType<IServerProxy, UnityServerProxy>(new ContainerControlledLifetimeManager());
             container.RegisterType<ISessionManager, SessionManager>();

@@ -4,7 +4,8 @@ namespace Dratara.Racs.Domain.MainModule.Dto
 {
     public class GroupData
     {
-        public ICollection<AccessUserGroupAccessRightsData> AssignedRights { get; set; }
+        /// <summary>The rights a new group gets; the sources that read none leave the list empty.</summary>
+        public ICollection<AccessUserGroupAccessRightsData> AssignedRights { get; set; } = new List<AccessUserGroupAccessRightsData>();
 
         public string DirectoryServiceGuid { get; set; }
 

@@ -9,7 +9,8 @@ namespace Dratara.Racs.Domain.MainModule.Dto
 
         public string Address { get; set; }
 
-        public ICollection<string> Assets { get; set; }
+        /// <summary>The names of the assets a new person gets; the sources that read none leave the list empty.</summary>
+        public ICollection<string> Assets { get; set; } = new List<string>();
 
         public ICollection<AccessUserPersonAccessRightsData> AssignedRights { get; set; }
 

@@ -1,0 +1,66 @@
+using System.IO;
+using System.Linq;
+using System.Windows.Forms;
+using DevExpress.XtraEditors;
+using DevExpress.XtraRichEdit;
+using Microsoft.EntityFrameworkCore;
+using Dratara.Application.Services.AuthorizationService;
+using Dratara.Application.Services.Core.ServerProxy;
+using Dratara.Racs.Application.Presenters.MainView;
+using Dratara.Racs.Domain.MainModule.Entities;
+using Dratara.Racs.Infrastructure.Data.EF.CodeFirst.Migrations;
+using Dratara.Racs.Infrastructure.Data.Import.Csv;
+using Dratara.Racs.Infrastructure.Data.Tests;
+using Xunit;
+
+namespace Dratara.Racs.Application.Presenters.StandardView.Tests
+{
+    /// <summary>
+    /// The main window's import command opens the data import screen, whose CSV source imports a file with the
+    /// application's import commands; no licence is installed, so the licence's limits refuse the persons.
+    /// </summary>
+    public class DataImportScreenTests : IClassFixture<MigratedDatabase>
+    {
+        private readonly MigratedDatabase _database;
+
+        public DataImportScreenTests(MigratedDatabase database)
+        {
+            _database = database;
+        }
+
+        [Fact]
+        public void The_import_command_imports_a_csv_files_group_and_reports_its_person_refused_by_the_licence()
+        {
+            var services = ScreensHost.CreateServices(_database);
+            var authorization = services.GetService<IServerProxy>().GetService<IAuthorizationService>();
+            authorization.Login(authorization.GetOperator(RacsDatabaseInitialData.AdminLogin, RacsDatabaseInitialData.AdminInitialPassword));
+            var file = Path.GetTempFileName();
+            File.WriteAllLines(file, new[] { "1;John;Smith;E-1;00AB12;4711;0;Importers;;true" });
+            string report = null;
+            try
+            {
+                Assert.True(ScreensHost.RunDialog(() => new MainViewPresenter(services, null).OnImportCommand(), dialog =>
+                {
+                    var sources = ScreensHost.Find<ComboBox>(dialog, "importSources");
+                    sources.SelectedItem = sources.Items.OfType<CsvImportSourceFactory>().Single();
+                    ScreensHost.Find<ButtonEdit>(dialog, "txtFilePath").Text = file;
+                    ScreensHost.Find<SimpleButton>(dialog, "btnImport").PerformClick();
+                    report = ScreensHost.Find<RichEditControl>(dialog).Text;
+                    dialog.Close();
+                }));
+            }
+            finally
+            {
+                File.Delete(file);
+            }
+
+            using (var context = _database.ContextFactory.Create())
+            {
+                Assert.True(context.Set<AccessUserGroup>().Any(g => g.Name == "Importers"));
+                Assert.False(context.Set<AccessUserPerson>().Any(p => p.Name == "John Smith"));
+            }
+            Assert.Contains("The licence allows 0 object(s) of the kind AccessUserPerson.", report);
+            Assert.DoesNotContain(new System.NullReferenceException().Message, report);
+        }
+    }
+}
