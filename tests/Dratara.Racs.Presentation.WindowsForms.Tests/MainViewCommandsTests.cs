@@ -461,7 +461,7 @@ namespace Dratara.Racs.Presentation.WindowsForms.Tests
             try
             {
                 var version = ReadModalDialog(Window.OnShowAboutViewCommand,
-                    dialog => dialog is Views.AboutView ? Descendants(dialog).OfType<LabelControl>().Select(l => l.Text).ToList() : null);
+                    dialog => dialog is Views.AboutView ? Painted(dialog).OfType<LabelControl>().Select(l => l.Text).ToList() : null);
 
                 Assert.Contains(System.Windows.Forms.Application.ProductVersion, version);
             }
@@ -469,6 +469,13 @@ namespace Dratara.Racs.Presentation.WindowsForms.Tests
             {
                 _loader.MainView.Close();
             }
+        }
+
+        // the about view sets its labels' texts when it paints
+        private static System.Collections.Generic.IEnumerable<Control> Painted(Form dialog)
+        {
+            dialog.Refresh();
+            return Descendants(dialog);
         }
 
         private static System.Collections.Generic.IEnumerable<Control> Descendants(Control control) =>
