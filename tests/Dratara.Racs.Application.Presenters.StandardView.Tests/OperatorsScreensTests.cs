@@ -3,6 +3,7 @@ using System.Windows.Forms;
 using DevExpress.XtraEditors;
 using DevExpress.XtraGrid;
 using DevExpress.XtraGrid.Views.Grid;
+using Dratara.Application.Commands;
 using Dratara.Application.Presenters.Core;
 using Dratara.Application.Presenters.StandardView.Common;
 using Dratara.Application.Presenters.StandardView.Core;
@@ -11,6 +12,9 @@ using Dratara.Application.Services.Core.ServerProxy;
 using Dratara.Application.Services.Data;
 using Dratara.Domain.Security.Entities;
 using Dratara.Infrastructure.Data.Core;
+using Dratara.Infrastructure.Licensing.Validation;
+using Dratara.Presentation.WindowsForms.StandardView.Core;
+using Dratara.Racs.Application.Commands;
 using Dratara.Racs.Infrastructure.Data.Tests;
 using Xunit;
 
@@ -172,6 +176,43 @@ namespace Dratara.Racs.Application.Presenters.StandardView.Tests
             Pump();
 
             Assert.Contains("Command permissions: 1", Find<LabelControl>(view, "lblDetails").Text);
+            view.FindForm().Close();
+        }
+
+        [Fact]
+        public void A_command_denied_to_a_role_in_its_permissions_tab_is_disabled_for_its_operator()
+        {
+            var roles = ServerProxy.GetService<IRoleProxyService>();
+            var operators = ServerProxy.GetService<IOperatorProxyService>();
+            int guards = roles.Insert(new Role { Name = "Guards" });
+            int gina = operators.Insert(new Operator { Login = "gina", Name = "Gina" });
+            operators.AssignToRoles(gina, new[] { guards });
+            var manager = new VisoCommandPermissionManager(ServerProxy.GetService<ILicenseValidator>(), ServerProxy.GetService<IAuthorizationService>());
+            var document = Services.GetService<IViewPresenterManager>().CreatePresenterInstance<IRoleMasterDetailsViewPresenter>(null);
+            document.ShowView(ShowMode.Document, new MasterDetailsViewParameters { ParametersType = MasterDetailsViewParametersType.All });
+            Pump();
+            var view = (Control)document.View;
+            var grid = (GridView)Find<GridControl>(view, "gridControl").MainView;
+            grid.FocusedRowHandle = Enumerable.Range(0, grid.RowCount).Single(h => ((Role)grid.GetRow(h)).ID == guards);
+            Pump();
+            var tab = view.Controls.Find("gridControl", true).OfType<GridControl>().Last();
+            var permissions = (GridView)tab.MainView;
+            var toolbar = tab.Parent.Controls.OfType<AssignedListControlToolbar>().Single();
+            // object 1054 asks the role's permission of editing (4) on object 2100, before any licence
+            int editOnVirtualControllers = Enumerable.Range(0, permissions.RowCount)
+                .Single(h => permissions.GetRow(h) is CommandPermission p && p.SystemObjectCode == 2100 && p.CommandCode == 4);
+
+            permissions.SelectRow(editOnVirtualControllers);
+            toolbar.btnAssign.PerformClick();
+            CommandPermissionCache.Init(operators.GetById(gina), operators, roles);
+            Assert.Equal(CommandState.Enabled, manager.GetCommandPermission(1054, 4));
+
+            permissions.ClearSelection();
+            permissions.SelectRow(editOnVirtualControllers);
+            toolbar.btnRemoveAssign.PerformClick();
+            CommandPermissionCache.Init(operators.GetById(gina), operators, roles);
+            Assert.Equal(CommandState.Disabled, manager.GetCommandPermission(1054, 4));
+            Assert.False(((CommandPermission)permissions.GetRow(editOnVirtualControllers)).HasPermission);
             view.FindForm().Close();
         }
 

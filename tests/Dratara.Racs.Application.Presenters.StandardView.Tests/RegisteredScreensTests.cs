@@ -9,6 +9,9 @@ using Dratara.Application.Services.Core;
 using Dratara.Application.Services.AuthorizationService;
 using Dratara.Application.Services.Core.ServerProxy;
 using Dratara.Application.Services.Data;
+using Dratara.Application.Services.LookAndFeel;
+using Dratara.Presentation.WindowsForms.Core.ServicesCache;
+using Dratara.Racs.Application.Services.Images;
 using Dratara.Infrastructure.Configuration.Core;
 using Dratara.Infrastructure.Data.Core;
 using Dratara.Racs.Application.Services.Data;
@@ -48,6 +51,8 @@ namespace Dratara.Racs.Application.Presenters.StandardView.Tests
             container.RegisterInstance<IDataContextFactory>(container.Resolve<IRacsDataContextFactory>());
             container.RegisterInstance<IOperatorProxyService>(container.Resolve<IRacsOperatorsService>());
             ServerProxy = container.Resolve<IServerProxy>();
+            ViewServicesCache.LookAndFeelService = ViewServicesCache.LookAndFeelService ?? new LookAndFeelService();
+            ViewServicesCache.SystemImageService = ViewServicesCache.SystemImageService ?? new VisoImageService(ViewServicesCache.LookAndFeelService);
             Services.AddService<IServerProxy>(ServerProxy);
             Services.AddService<IViewLoader>(new TestViewLoader());
             Services.AddService<IViewPresenterManager>(new RacsViewPresenterManager(Services, null));

@@ -1,3 +1,4 @@
+using System.Collections.Generic;
 using Dratara.Application.Presenters.Core;
 using Dratara.Application.Presenters.StandardView.Common;
 using Dratara.Application.Presenters.StandardView.Core;
@@ -6,9 +7,9 @@ using IServiceProvider = Dratara.Application.Services.Core.IServiceProvider;
 
 namespace Dratara.Racs.Application.Presenters.StandardView
 {
-    /// <summary>The roles' document: their list and the details of the focused one.</summary>
+    /// <summary>The roles' document: their list, the details of the focused one and its command permissions.</summary>
     [ViewPresenter]
-    public class RoleMasterDetailsViewPresenter : MasterDetailsViewPresenter<IRoleMasterDetailsView>, IRoleMasterDetailsViewPresenter
+    public class RoleMasterDetailsViewPresenter : EntityMasterDetailsViewPresenter<IRoleMasterDetailsView>, IRoleMasterDetailsViewPresenter
     {
         public RoleMasterDetailsViewPresenter(IServiceProvider services, string viewRunParameters)
             : base(services, viewRunParameters)
@@ -23,6 +24,11 @@ namespace Dratara.Racs.Application.Presenters.StandardView
         protected override IDetailsViewPresenter CreateDetailsViewPresenter()
         {
             return new RoleDetailsViewPresenter(Services, ViewRunParameters);
+        }
+
+        protected override IEnumerable<IBaseViewPresenter> CreateTabPresenters()
+        {
+            yield return new RacsCommandPermissionAssignedListViewPresenter(Services, null);
         }
     }
 }

@@ -21,6 +21,11 @@ namespace Dratara.Racs.Presentation.WindowsForms.Common.Views
     {
         private readonly SvgImageCollection _imageCollection;
 
+        public RacsCommandPermissionAssignedListView()
+        {
+            _imageCollection = SystemImageService.GetSvgImageCollection();
+        }
+
         protected override void InitGridColumns()
         {
             SystemObjectItem = RepositoryItemHelper.CreateItemImageComboBox(_imageCollection);
