@@ -1,3 +1,4 @@
+using System;
 using System.Linq;
 using System.Windows.Forms;
 using DevExpress.XtraEditors;
@@ -202,15 +203,21 @@ namespace Dratara.Racs.Application.Presenters.StandardView.Tests
             int editOnVirtualControllers = Enumerable.Range(0, permissions.RowCount)
                 .Single(h => permissions.GetRow(h) is CommandPermission p && p.SystemObjectCode == 2100 && p.CommandCode == 4);
 
+            var admin = ServerProxy.GetService<IAuthorizationService>().GetOperator("Admin", "Admin");
+            // only an operator who may grant and revoke roles' permissions changes them (the administrator)
+            Action<int> logIn = id => CommandPermissionCache.Init(operators.GetById(id), operators, roles);
+
             permissions.SelectRow(editOnVirtualControllers);
+            logIn(admin.ID);
             toolbar.btnAssign.PerformClick();
-            CommandPermissionCache.Init(operators.GetById(gina), operators, roles);
+            logIn(gina);
             Assert.Equal(CommandState.Enabled, manager.GetCommandPermission(1054, 4));
 
             permissions.ClearSelection();
             permissions.SelectRow(editOnVirtualControllers);
+            logIn(admin.ID);
             toolbar.btnRemoveAssign.PerformClick();
-            CommandPermissionCache.Init(operators.GetById(gina), operators, roles);
+            logIn(gina);
             Assert.Equal(CommandState.Disabled, manager.GetCommandPermission(1054, 4));
             Assert.False(((CommandPermission)permissions.GetRow(editOnVirtualControllers)).HasPermission);
             view.FindForm().Close();

@@ -1,11 +1,13 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
+using Dratara.Application.Commands;
 using Dratara.Application.Presenters.Core;
 using Dratara.Application.Services.Data;
 using Dratara.Application.Services.ObservableManagerService;
 using Dratara.Application.Views.StandardView.Common;
 using Dratara.Domain.Security.Entities;
+using Dratara.Domain.Security.Enumerations;
 using Dratara.Racs.Application.Services.Data;
 using Dratara.Racs.Application.Services.Data.Cache;
 using IServiceProvider = Dratara.Application.Services.Core.IServiceProvider;
@@ -15,8 +17,9 @@ namespace Dratara.Racs.Application.Presenters.StandardView
     /// <summary>
     /// The command permissions of a role, the roles' document's tab: every command of the system on
     /// every kind of system object (and what the role is granted beyond them), each marked whether the
-    /// role may run it. Assign grants the selected rows' commands, remove-assignment revokes them; the
-    /// names are those the permission caches read at start.
+    /// role may run it. Assign grants the selected rows' commands, remove-assignment revokes them, where
+    /// the operator may grant or revoke roles' permissions (as the role import asks); the names are
+    /// those the permission caches read at start.
     /// </summary>
     public class RacsCommandPermissionAssignedListViewPresenter : EntityAssignedListViewPresenter<ICommandPermissionAssignedListView, CommandPermission>
     {
@@ -61,20 +64,25 @@ namespace Dratara.Racs.Application.Presenters.StandardView
         /// <summary>Allows the role the selected rows' commands.</summary>
         public override void OnAssignCommand()
         {
-            SetPermissions(true, StandardErrorMessages.AssigningErrorText);
+            SetPermissions(true, StandardCommands.Grant, StandardErrorMessages.AssigningErrorText);
         }
 
         /// <summary>Denies the role the selected rows' commands.</summary>
         public override void OnRemoveAssignCommand()
         {
-            SetPermissions(false, StandardErrorMessages.RemovingAssignErrorText);
+            SetPermissions(false, StandardCommands.Revoke, StandardErrorMessages.RemovingAssignErrorText);
         }
 
-        private void SetPermissions(bool allowed, string errorText)
+        private void SetPermissions(bool allowed, StandardCommands command, string errorText)
         {
             var selected = AssignedListView.GetSelectedRowsIds();
             if (MasterId == 0 || Items == null || selected == null || selected.Length == 0)
             {
+                return;
+            }
+            if (CommandPermissionCache.Instance.HasPermission(SystemObjectCodes.Role, (short)command) != CommandState.Enabled)
+            {
+                ViewLoader?.ShowError(errorText, StandardMessageBoxTitles.Error);
                 return;
             }
             try
