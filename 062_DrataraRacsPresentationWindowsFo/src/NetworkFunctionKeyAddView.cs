@@ -312,6 +312,29 @@ namespace Dratara.Racs.Presentation.WindowsForms.Views
 			set { if (lueFunction.Properties.Columns.Count > 0) lueFunction.Properties.Columns[0].Caption = value; }
 		}
 
+		/// <summary>
+		/// Captions of the usage limit, parameter, schedule, belongs-to, object grid and look-up buttons, which this view
+		/// does not show: the values are discarded.
+		/// </summary>
+		public string ComboBoxFunctionKeyColumnUsageLimitCaption { set { } }
+		public string ComboBoxParameterNullText { set { } }
+		public string LabelLogicFunction { set { } }
+		public string ComboBoxActivityScheduleNullText { set { } }
+		public string ComboBoxBelongsToNullText { set { } }
+		public string ComboBoxBelongsToColumnNameCaption { set { } }
+		public string ComboBoxActivityScheduleColumnNameCaption { set { } }
+		public string LabelActivitySchedule { set { } }
+		public string LabelBelongsTo { set { } }
+		public string GroupFunctionKeySettingsText { set { } }
+		public string GridColumnDescriptionCaption { set { } }
+		public string GridColumnDeviceCaption { set { } }
+		public string GridColumnObjectTypeCaption { set { } }
+		public string GridColumnRsAddressCaption { set { } }
+		public string GridColumnCommentCaption { set { } }
+		public string LueClearButtonText { set { } }
+		public string LueEditButtonTooltipTitleText { set { } }
+		public string LueEditButtonToolTipDesc { set { } }
+
 		#endregion
 	}
 }

@@ -324,6 +324,29 @@ namespace Dratara.Racs.Presentation.WindowsForms.Views
             }
         }
 
+        /// <summary>
+        /// Captions of the usage limit, parameter, schedule, belongs-to, object grid and look-up buttons, which this view
+        /// does not show: the values are discarded.
+        /// </summary>
+        public string ComboBoxInputColumnUsageLimitCaption { set { } }
+        public string ComboBoxParameterNullText { set { } }
+        public string LabelLogicFunction { set { } }
+        public string ComboBoxActivityScheduleNullText { set { } }
+        public string ComboBoxBelongsToNullText { set { } }
+        public string ComboBoxBelongsToColumnNameCaption { set { } }
+        public string ComboBoxActivityScheduleColumnNameCaption { set { } }
+        public string LabelActivitySchedule { set { } }
+        public string LabelBelongsTo { set { } }
+        public string GroupInputSettingsText { set { } }
+        public string GridColumnDescriptionCaption { set { } }
+        public string GridColumnDeviceCaption { set { } }
+        public string GridColumnObjectTypeCaption { set { } }
+        public string GridColumnRsAddressCaption { set { } }
+        public string GridColumnCommentCaption { set { } }
+        public string LueClearButtonText { set { } }
+        public string LueEditButtonTooltipTitleText { set { } }
+        public string LueEditButtonToolTipDesc { set { } }
+
         #region Component Designer generated code
 
         /// <summary> 
