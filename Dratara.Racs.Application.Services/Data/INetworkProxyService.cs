@@ -34,5 +34,21 @@ namespace Dratara.Racs.Application.Services.Data
         int Insert(Network entity);
 
         void Update(Network orginal, Network modified, bool clientWins);
+
+        void AssignNetworkInput(Network network, NetworkInput networkInput);
+
+        NetworkInput GetNetworkInputById(int networkInputId);
+
+        IList<NetworkInput> GetNetworkInputs(int networkId);
+
+        void UpdateNetworkInput(NetworkInput orginal, NetworkInput modified, bool clientWins);
+
+        void AssignNetworkFunctionKey(Network network, NetworkFunctionKey networkFunctionKey);
+
+        NetworkFunctionKey GetNetworkFunctionKeyById(int networkFunctionKeyId);
+
+        IList<NetworkFunctionKey> GetNetworkFunctionKeys(int networkId);
+
+        void UpdateNetworkFunctionKey(NetworkFunctionKey orginal, NetworkFunctionKey modified, bool clientWins);
     }
 }

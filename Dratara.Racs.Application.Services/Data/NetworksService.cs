@@ -63,5 +63,52 @@ namespace Dratara.Racs.Application.Services.Data
                     throw;
             }
         }
+
+        #region Inputs and function keys
+
+        /// <summary>
+        /// The inputs and function keys of the network's controllers that the network itself uses, each with a function.
+        /// </summary>
+        public void AssignNetworkInput(Network network, NetworkInput networkInput)
+        {
+            AddPart("NetworkID", network.ID, networkInput);
+        }
+
+        public NetworkInput GetNetworkInputById(int networkInputId)
+        {
+            return Part<NetworkInput>(networkInputId);
+        }
+
+        public IList<NetworkInput> GetNetworkInputs(int networkId)
+        {
+            return PartsOf<NetworkInput>("NetworkID", networkId);
+        }
+
+        public void UpdateNetworkInput(NetworkInput orginal, NetworkInput modified, bool clientWins)
+        {
+            UpdatePart(orginal, modified, clientWins);
+        }
+
+        public void AssignNetworkFunctionKey(Network network, NetworkFunctionKey networkFunctionKey)
+        {
+            AddPart("NetworkID", network.ID, networkFunctionKey);
+        }
+
+        public NetworkFunctionKey GetNetworkFunctionKeyById(int networkFunctionKeyId)
+        {
+            return Part<NetworkFunctionKey>(networkFunctionKeyId);
+        }
+
+        public IList<NetworkFunctionKey> GetNetworkFunctionKeys(int networkId)
+        {
+            return PartsOf<NetworkFunctionKey>("NetworkID", networkId);
+        }
+
+        public void UpdateNetworkFunctionKey(NetworkFunctionKey orginal, NetworkFunctionKey modified, bool clientWins)
+        {
+            UpdatePart(orginal, modified, clientWins);
+        }
+
+        #endregion
     }
 }
