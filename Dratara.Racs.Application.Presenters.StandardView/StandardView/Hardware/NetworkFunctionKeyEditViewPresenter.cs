@@ -50,6 +50,9 @@ namespace Dratara.Racs.Application.Presenters.StandardView
             modified.CheckAuthorizationForObject = DialogView.CheckAutorisationForTheControlledObject;
         }
 
+        protected override Dratara.Application.Presenters.StandardView.Core.IDialogPresenter CreateOptimisticConcurrencyViewPresenter() =>
+            new NetworkFunctionKeyOptimisticConcurrencyViewPresenter(Services, null);
+
         protected override void UpdateEntity(NetworkFunctionKey original, NetworkFunctionKey modified, bool clientWins) => Networks.UpdateNetworkFunctionKey(original, modified, clientWins);
 
         public void OnFunctionKeyChanged()

@@ -50,6 +50,9 @@ namespace Dratara.Racs.Application.Presenters.StandardView
             modified.CheckAuthorizationForObject = DialogView.CheckAutorisationForTheControlledObject;
         }
 
+        protected override Dratara.Application.Presenters.StandardView.Core.IDialogPresenter CreateOptimisticConcurrencyViewPresenter() =>
+            new NetworkInputOptimisticConcurrencyViewPresenter(Services, null);
+
         protected override void UpdateEntity(NetworkInput original, NetworkInput modified, bool clientWins) => Networks.UpdateNetworkInput(original, modified, clientWins);
 
         public void OnInputChanged()
