@@ -50,5 +50,13 @@ namespace Dratara.Racs.Application.Services.Data
         IList<NetworkFunctionKey> GetNetworkFunctionKeys(int networkId);
 
         void UpdateNetworkFunctionKey(NetworkFunctionKey orginal, NetworkFunctionKey modified, bool clientWins);
+
+        void AssignNetworkOutput(Network network, NetworkOutput networkOutput);
+
+        NetworkOutput GetNetworkOutputById(int networkOutputId);
+
+        IList<NetworkOutput> GetNetworkOutputs(int networkId);
+
+        void UpdateNetworkOutput(NetworkOutput orginal, NetworkOutput modified, bool clientWins);
     }
 }

@@ -64,10 +64,10 @@ namespace Dratara.Racs.Application.Services.Data
             }
         }
 
-        #region Inputs and function keys
+        #region Inputs, function keys and outputs
 
         /// <summary>
-        /// The inputs and function keys of the network's controllers that the network itself uses, each with a function.
+        /// The inputs, function keys and outputs of the network's controllers that the network itself uses, each with a function.
         /// </summary>
         public void AssignNetworkInput(Network network, NetworkInput networkInput)
         {
@@ -105,6 +105,26 @@ namespace Dratara.Racs.Application.Services.Data
         }
 
         public void UpdateNetworkFunctionKey(NetworkFunctionKey orginal, NetworkFunctionKey modified, bool clientWins)
+        {
+            UpdatePart(orginal, modified, clientWins);
+        }
+
+        public void AssignNetworkOutput(Network network, NetworkOutput networkOutput)
+        {
+            AddPart("NetworkID", network.ID, networkOutput);
+        }
+
+        public NetworkOutput GetNetworkOutputById(int networkOutputId)
+        {
+            return Part<NetworkOutput>(networkOutputId);
+        }
+
+        public IList<NetworkOutput> GetNetworkOutputs(int networkId)
+        {
+            return PartsOf<NetworkOutput>("NetworkID", networkId);
+        }
+
+        public void UpdateNetworkOutput(NetworkOutput orginal, NetworkOutput modified, bool clientWins)
         {
             UpdatePart(orginal, modified, clientWins);
         }
