@@ -211,7 +211,7 @@ namespace Dratara.Racs.Application.Presenters.StandardView.Tests
             presenter.ShowView(ShowMode.Document, new MasterDetailsViewParameters { ParametersType = MasterDetailsViewParametersType.ForControllers, Id = controller.ID });
 
             var view = (Control)presenter.View;
-            Assert.Equal(1, RowCount(view));
+            Assert.Equal(1, RowCount((Control)((Dratara.Application.Views.StandardView.Core.IMasterDetailsView)view).ListView));
             view.FindForm().Close();
         }
 

@@ -1,17 +1,20 @@
 // The plainest working form of the alarm system terminal master-details view, which no file holds.
 using DevExpress.XtraLayout.Utils;
 using Dratara.Racs.Application.Views.StandardView;
+using Dratara.Racs.Presentation.WindowsForms.Common;
 
 namespace Dratara.Racs.Presentation.WindowsForms.Views
 {
     /// <summary>
-    /// The alarm system terminals document: their list above the focused one's details and organizations.
+    /// The alarm system terminals document: their list above the focused one's details, inputs, zones,
+    /// outputs, users and organizations.
     /// </summary>
     public class AlarmSystemVirtualTerminalMasterDetailsView : ComposedMasterDetailsView, IAlarmSystemVirtualTerminalMasterDetailsView
     {
         public AlarmSystemVirtualTerminalMasterDetailsView()
             : base(new AlarmSystemVirtualTerminalListView(), new AlarmSystemVirtualTerminalDetailsView(),
-                new OrganizationAlarmSystemVirtualTerminalAssignedListView())
+                new AlarmSystemInputListView(), new AlarmSystemZoneListView(), new AlarmSystemOutputListView(),
+                new AlarmSystemUserListView(), new OrganizationAlarmSystemVirtualTerminalAssignedListView())
         {
         }
 
@@ -21,23 +24,19 @@ namespace Dratara.Racs.Presentation.WindowsForms.Views
             set => base.EventsHandler = value;
         }
 
-        /// <summary>Sets the caption of a tab this view does not have.</summary>
-        public string TabInputsText { set { } }
+        public string TabInputsText { set { TabGroup.TabPages[1].Text = value; } }
 
-        /// <summary>Sets the caption of a tab this view does not have.</summary>
-        public string TabZonesText { set { } }
+        public string TabZonesText { set { TabGroup.TabPages[2].Text = value; } }
 
-        /// <summary>Sets the caption of a tab this view does not have.</summary>
-        public string TabOutputsText { set { } }
+        public string TabOutputsText { set { TabGroup.TabPages[3].Text = value; } }
 
-        /// <summary>Sets the caption of a tab this view does not have.</summary>
-        public string TabUsersText { set { } }
+        public string TabUsersText { set { TabGroup.TabPages[4].Text = value; } }
 
-        public string TabOrganizations { set { TabGroup.TabPages[1].Text = value; } }
+        public string TabOrganizations { set { TabGroup.TabPages[5].Text = value; } }
 
         public void ToggleOrganizationsTab(bool enable)
         {
-            TabGroup.TabPages[1].Visibility = enable ? LayoutVisibility.Always : LayoutVisibility.Never;
+            TabGroup.TabPages[5].Visibility = enable ? LayoutVisibility.Always : LayoutVisibility.Never;
         }
     }
 }

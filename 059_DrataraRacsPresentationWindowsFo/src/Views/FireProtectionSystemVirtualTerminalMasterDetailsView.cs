@@ -4,13 +4,14 @@ using Dratara.Racs.Application.Views.StandardView;
 namespace Dratara.Racs.Presentation.WindowsForms.Views
 {
     /// <summary>
-    /// The fire protection system terminals document: their list above the focused one's details.
+    /// The fire protection system terminals document: their list above the focused one's details, inputs and
+    /// outputs (no view of its zones builds).
     /// </summary>
     public class FireProtectionSystemVirtualTerminalMasterDetailsView : ComposedMasterDetailsView, IFireProtectionSystemVirtualTerminalMasterDetailsView
     {
         public FireProtectionSystemVirtualTerminalMasterDetailsView()
             : base(new Cytabex.Presentation.WindowsForms.Views.FireProtectionSystemVirtualTerminalListView(),
-                new FireProtectionSystemVirtualTerminalDetailsView())
+                new FireProtectionSystemVirtualTerminalDetailsView(), new FireProtectionSystemInputListView(), new FireProtectionSystemOutputListView())
         {
         }
 
@@ -20,14 +21,12 @@ namespace Dratara.Racs.Presentation.WindowsForms.Views
             set => base.EventsHandler = value;
         }
 
-        /// <summary>Sets the caption of a tab this view does not have.</summary>
-        public string TabInputsText { set { } }
+        public string TabInputsText { set { TabGroup.TabPages[1].Text = value; } }
 
         /// <summary>Sets the caption of a tab this view does not have.</summary>
         public string TabZonesText { set { } }
 
-        /// <summary>Sets the caption of a tab this view does not have.</summary>
-        public string TabOutputsText { set { } }
+        public string TabOutputsText { set { TabGroup.TabPages[2].Text = value; } }
 
         /// <summary>Sets the caption of a tab this view does not have.</summary>
         public string TabOrganizations { set { } }

@@ -1,14 +1,15 @@
 using Dratara.Racs.Application.Views.StandardView;
+using Dratara.Racs.Presentation.WindowsForms.Common.Views;
 
 namespace Dratara.Racs.Presentation.WindowsForms.Views
 {
     /// <summary>
-    /// The networks document: their list above the focused one's details.
+    /// The networks document: their list above the focused one's details and access controllers.
     /// </summary>
     public class NetworkMasterDetailsView : ComposedMasterDetailsView, INetworkMasterDetailsView
     {
         public NetworkMasterDetailsView()
-            : base(new NetworkListView(), new NetworkDetailsView())
+            : base(new NetworkListView(), new NetworkDetailsView(), new AccessControllerListView())
         {
         }
 
@@ -23,8 +24,9 @@ namespace Dratara.Racs.Presentation.WindowsForms.Views
         {
         }
 
+        public string TabAccessControllersText { set { TabGroup.TabPages[1].Text = value; } }
+
         /// <summary>Set the captions of tabs this view does not have.</summary>
-        public string TabAccessControllersText { set { } }
         public string TabInputsText { set { } }
         public string TabOutputsText { set { } }
         public string TabFunctionKeysText { set { } }

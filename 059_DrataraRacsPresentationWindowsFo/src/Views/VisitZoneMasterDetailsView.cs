@@ -4,12 +4,13 @@ using Dratara.Racs.Presentation.WindowsForms.Common.Views;
 namespace Dratara.Racs.Presentation.WindowsForms.Views
 {
     /// <summary>
-    /// The visit zones document: their list above the focused one's details.
+    /// The visit zones document: their list above the focused one's details and its start and end points.
     /// </summary>
     public class VisitZoneMasterDetailsView : ComposedMasterDetailsView, IVisitZoneMasterDetailsView
     {
         public VisitZoneMasterDetailsView()
-            : base(new VisitZoneListView(), new VisitZoneDetailsView())
+            : base(new VisitZoneListView(), new VisitZoneDetailsView(),
+                new VisitZoneEntryAccessPointAssignedListView(), new VisitZoneExitAccessPointAssignedListView())
         {
         }
 
@@ -19,11 +20,9 @@ namespace Dratara.Racs.Presentation.WindowsForms.Views
             set => base.EventsHandler = value;
         }
 
-        /// <summary>Sets the caption of a tab this view does not have.</summary>
-        public string TabStartVisitPointsText { set { } }
+        public string TabStartVisitPointsText { set => TabGroup.TabPages[1].Text = value; }
 
-        /// <summary>Sets the caption of a tab this view does not have.</summary>
-        public string TabEndVisitPointsText { set { } }
+        public string TabEndVisitPointsText { set => TabGroup.TabPages[2].Text = value; }
 
         /// <summary>Sets the caption of a tab this view does not have.</summary>
         public string TabOrganizationsText { set { } }

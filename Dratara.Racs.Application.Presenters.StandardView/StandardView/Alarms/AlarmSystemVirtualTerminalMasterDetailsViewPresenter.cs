@@ -1,3 +1,5 @@
+using System.Collections.Generic;
+using Dratara.Application.Presenters.Core;
 using Dratara.Application.Presenters.StandardView.Core;
 using Dratara.Racs.Application.Views.StandardView;
 using Dratara.Racs.Domain.MainModule.Entities;
@@ -6,7 +8,8 @@ using IServiceProvider = Dratara.Application.Services.Core.IServiceProvider;
 namespace Dratara.Racs.Application.Presenters.StandardView
 {
     /// <summary>
-    /// The document of the alarm system terminals of one kind: their list and the details of the focused one.
+    /// The document of the alarm system terminals of one kind: their list, the details of the focused one and its inputs,
+    /// zones, outputs and users.
     /// </summary>
     public abstract class AlarmSystemVirtualTerminalMasterDetailsViewPresenter<TTerminal> : EntityMasterDetailsViewPresenter<IAlarmSystemVirtualTerminalMasterDetailsView>,
         IAlarmSystemVirtualTerminalMasterDetailsViewEvents
@@ -27,8 +30,12 @@ namespace Dratara.Racs.Application.Presenters.StandardView
             return new AlarmSystemVirtualTerminalDetailsViewPresenter(Services, ViewRunParameters);
         }
 
-        public void OnTestCommand()
+        protected override IEnumerable<IBaseViewPresenter> CreateTabPresenters()
         {
+            yield return new AlarmSystemInputListViewPresenter(Services, null);
+            yield return new AlarmSystemZoneListViewPresenter(Services, null);
+            yield return new AlarmSystemOutputListViewPresenter(Services, null);
+            yield return new AlarmSystemUserListViewPresenter(Services, null);
         }
     }
 }

@@ -1,3 +1,4 @@
+using System.Collections.Generic;
 using Dratara.Application.Presenters.Core;
 using Dratara.Application.Presenters.StandardView.Core;
 using Dratara.Domain.Core;
@@ -7,7 +8,8 @@ using IServiceProvider = Dratara.Application.Services.Core.IServiceProvider;
 namespace Dratara.Racs.Application.Presenters.StandardView
 {
     /// <summary>
-    /// The CCTV devices (all, or the one device a device's node opens) with the focused device's settings.
+    /// The CCTV devices (all, or the one device a device's node opens) with the focused device's settings and
+    /// channels.
     /// </summary>
     [ViewPresenter]
     public class CctvDeviceMasterDetailsViewPresenter : EntityMasterDetailsViewPresenter<ICctvDeviceMasterDetailsView>,
@@ -23,5 +25,10 @@ namespace Dratara.Racs.Application.Presenters.StandardView
         protected override IListViewPresenter CreateListViewPresenter() => new CctvDeviceListViewPresenter(Services, ViewRunParameters);
 
         protected override IDetailsViewPresenter CreateDetailsViewPresenter() => new CctvDeviceDetailsViewPresenter(Services, ViewRunParameters);
+
+        protected override IEnumerable<IBaseViewPresenter> CreateTabPresenters()
+        {
+            yield return new CctvDeviceChannelListViewPresenter(Services, null);
+        }
     }
 }

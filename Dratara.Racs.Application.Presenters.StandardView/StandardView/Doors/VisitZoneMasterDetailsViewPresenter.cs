@@ -1,3 +1,4 @@
+using System.Collections.Generic;
 using Dratara.Application.Presenters.Core;
 using Dratara.Application.Presenters.StandardView.Core;
 using Dratara.Racs.Application.Presenters.StandardView.Common;
@@ -6,9 +7,9 @@ using IServiceProvider = Dratara.Application.Services.Core.IServiceProvider;
 
 namespace Dratara.Racs.Application.Presenters.StandardView
 {
-    /// <summary>The visit zones document: their list and the details of the focused one.</summary>
+    /// <summary>The visit zones document: their list, the details of the focused one and its start and end points.</summary>
     [ViewPresenter]
-    public class VisitZoneMasterDetailsViewPresenter : MasterDetailsViewPresenter<IVisitZoneMasterDetailsView>, IVisitZoneMasterDetailsViewPresenter,
+    public class VisitZoneMasterDetailsViewPresenter : EntityMasterDetailsViewPresenter<IVisitZoneMasterDetailsView>, IVisitZoneMasterDetailsViewPresenter,
         IVisitZoneMasterDetailsViewEvents
     {
         public VisitZoneMasterDetailsViewPresenter(IServiceProvider services, string viewRunParameters)
@@ -26,8 +27,10 @@ namespace Dratara.Racs.Application.Presenters.StandardView
             return new VisitZoneDetailsViewPresenter(Services, ViewRunParameters);
         }
 
-        public void OnTestCommand()
+        protected override IEnumerable<IBaseViewPresenter> CreateTabPresenters()
         {
+            yield return new VisitZoneEntryAccessPointAssignedListViewPresenter(Services, null);
+            yield return new VisitZoneExitAccessPointAssignedListViewPresenter(Services, null);
         }
     }
 }

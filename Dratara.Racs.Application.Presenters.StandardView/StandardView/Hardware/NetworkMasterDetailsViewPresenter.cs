@@ -1,3 +1,4 @@
+using System.Collections.Generic;
 using Dratara.Application.Presenters.Core;
 using Dratara.Application.Presenters.StandardView.Core;
 using Dratara.Racs.Application.Views.StandardView;
@@ -5,9 +6,9 @@ using IServiceProvider = Dratara.Application.Services.Core.IServiceProvider;
 
 namespace Dratara.Racs.Application.Presenters.StandardView
 {
-    /// <summary>The networks document: their list and the details of the focused one.</summary>
+    /// <summary>The networks document: their list, the details of the focused one and its access controllers.</summary>
     [ViewPresenter]
-    public class NetworkMasterDetailsViewPresenter : MasterDetailsViewPresenter<INetworkMasterDetailsView>, INetworkMasterDetailsViewPresenter,
+    public class NetworkMasterDetailsViewPresenter : EntityMasterDetailsViewPresenter<INetworkMasterDetailsView>, INetworkMasterDetailsViewPresenter,
         INetworkMasterDetailsViewEvents
     {
         public NetworkMasterDetailsViewPresenter(IServiceProvider services, string viewRunParameters)
@@ -25,8 +26,9 @@ namespace Dratara.Racs.Application.Presenters.StandardView
             return new NetworkDetailsViewPresenter(Services, ViewRunParameters);
         }
 
-        public void OnTestCommand()
+        protected override IEnumerable<IBaseViewPresenter> CreateTabPresenters()
         {
+            yield return new NetworkAccessControllerListViewPresenter(Services, null);
         }
     }
 }

@@ -1,3 +1,5 @@
+using System.Collections.Generic;
+using Dratara.Application.Presenters.Core;
 using Dratara.Application.Presenters.StandardView.Core;
 using Dratara.Racs.Application.Views.StandardView;
 using Dratara.Racs.Domain.MainModule.Entities;
@@ -6,9 +8,10 @@ using IServiceProvider = Dratara.Application.Services.Core.IServiceProvider;
 namespace Dratara.Racs.Application.Presenters.StandardView
 {
     /// <summary>
-    /// The document of the fire protection system terminals of one kind: their list and the details of the focused one.
+    /// The document of the fire protection system terminals of one kind: their list, the details of the focused one and
+    /// its inputs and outputs.
     /// </summary>
-    public abstract class FireProtectionSystemVirtualTerminalMasterDetailsViewPresenter<TTerminal> : MasterDetailsViewPresenter<IFireProtectionSystemVirtualTerminalMasterDetailsView>,
+    public abstract class FireProtectionSystemVirtualTerminalMasterDetailsViewPresenter<TTerminal> : EntityMasterDetailsViewPresenter<IFireProtectionSystemVirtualTerminalMasterDetailsView>,
         IFireProtectionSystemVirtualTerminalMasterDetailsViewEvents
         where TTerminal : FireProtectionSystemVirtualTerminal
     {
@@ -27,8 +30,10 @@ namespace Dratara.Racs.Application.Presenters.StandardView
             return new FireProtectionSystemVirtualTerminalDetailsViewPresenter(Services, ViewRunParameters);
         }
 
-        public void OnTestCommand()
+        protected override IEnumerable<IBaseViewPresenter> CreateTabPresenters()
         {
+            yield return new FireProtectionSystemInputListViewPresenter(Services, null);
+            yield return new FireProtectionSystemOutputListViewPresenter(Services, null);
         }
     }
 }

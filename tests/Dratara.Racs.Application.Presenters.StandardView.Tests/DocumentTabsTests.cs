@@ -1,0 +1,143 @@
+using System.Linq;
+using System.Windows.Forms;
+using Dratara.Application.Presenters.Core;
+using Dratara.Application.Presenters.StandardView.Core;
+using Dratara.Application.Services.Core.ServerProxy;
+using Dratara.Domain.Common.Entities;
+using Dratara.Domain.Communication.Entities;
+using Dratara.Infrastructure.Cctv.Persistance;
+using Dratara.Racs.Application.Services.Data;
+using Dratara.Racs.Domain.MainModule.Entities;
+using Dratara.Racs.Infrastructure.Data.Tests;
+using Dratara.Racs.Presentation.WindowsForms.Common;
+using Dratara.Racs.Presentation.WindowsForms.Common.Views;
+using Xunit;
+using IServiceProvider = Dratara.Application.Services.Core.IServiceProvider;
+using WinFormsViews = Dratara.Racs.Presentation.WindowsForms.Views;
+
+namespace Dratara.Racs.Application.Presenters.StandardView.Tests
+{
+    /// <summary>
+    /// The documents' tabs that list what is stored for the object focused in the document's list: visit zones'
+    /// points, alarm system and fire protection terminals' objects, CCTV devices' channels, networks' controllers.
+    /// </summary>
+    public class DocumentTabsTests : IClassFixture<MigratedDatabase>
+    {
+        private readonly MigratedDatabase _database;
+        private readonly IServiceProvider _services;
+
+        public DocumentTabsTests(MigratedDatabase database)
+        {
+            _database = database;
+            _services = ScreensHost.CreateServices(database);
+        }
+
+        /// <summary>
+        /// Opens the document with the parameters and reads a column of each of its tabs of the types (its filled cells:
+        /// some lists show an empty line of their own).
+        /// </summary>
+        private static string[][] TabColumns(IBaseViewPresenter document, MasterDetailsViewParameters parameters, string header, params System.Type[] tabs)
+        {
+            document.ShowView(ShowMode.Default, parameters);
+            var view = (Control)document.View;
+            ScreensHost.Pump();
+            var columns = tabs.Select(tab => ScreensHost.Column(Find(view, tab), header).Where(v => v.Length > 0).ToArray()).ToArray();
+            view.FindForm().Close();
+            return columns;
+        }
+
+        private static Control Find(Control root, System.Type type)
+        {
+            return root.Controls.Cast<Control>().Select(c => type.IsInstanceOfType(c) ? c : Find(c, type)).FirstOrDefault(c => c != null);
+        }
+
+        private static MasterDetailsViewParameters Id(int id)
+        {
+            return new MasterDetailsViewParameters { ParametersType = MasterDetailsViewParametersType.Id, Id = id };
+        }
+
+        [Fact]
+        public void TheVisitZonesDocumentListsTheFocusedZonesStartAndEndPoints()
+        {
+            var server = new CommunicationServer { Name = "Visits server", ServiceAddress = "127.0.0.1", IsActive = true };
+            _database.Save(server);
+            var controller = new AccessController { Name = "Lobby controller", Network = new Network { Name = "LAN" } };
+            var entry = new AccessPoint { Name = "Lobby entry", AccessController = controller };
+            var exit = new AccessPoint { Name = "Lobby exit", AccessController = controller };
+            var zone = new VisitZone { Name = "Lobby", CommunicationServerID = server.ID };
+            _database.Save(entry, exit, zone);
+            var zones = _services.GetService<IServerProxy>().GetService<IVisitZoneProxyService>();
+            zones.AssignEntryPoints(zones.GetById(zone.ID), new[] { entry.ID });
+            zones.AssignExitPoints(zones.GetById(zone.ID), new[] { exit.ID });
+
+            var columns = TabColumns(new VisitZoneMasterDetailsViewPresenter(_services, null), Id(server.ID), "Name",
+                typeof(VisitZoneEntryAccessPointAssignedListView), typeof(VisitZoneExitAccessPointAssignedListView));
+
+            Assert.Equal(new[] { "Lobby entry" }, columns[0]);
+            Assert.Equal(new[] { "Lobby exit" }, columns[1]);
+        }
+
+        [Fact]
+        public void TheAlarmSystemTerminalsDocumentListsTheFocusedTerminalsInputsZonesOutputsAndUsers()
+        {
+            var controller = new VirtualController { Name = "Integra controller", VirtualControllerServer = new VirtualControllerServer { Name = "Integra server" } };
+            var terminal = new IntegraVirtualTerminal { Name = "Integra", VirtualController = controller };
+            _database.Save(terminal);
+            _database.Save(new AlarmSystemInput { Name = "Hall detector", AlarmSystemID = terminal.ID, VirtualTerminalID = terminal.ID },
+                new AlarmSystemZone { Name = "Hall zone", AlarmSystemID = terminal.ID, VirtualTerminalID = terminal.ID },
+                new AlarmSystemOutput { Name = "Hall siren", AlarmSystemID = terminal.ID, VirtualTerminalID = terminal.ID },
+                new AlarmSystemUser { Name = "Installer", AlarmSystemID = terminal.ID });
+
+            var columns = TabColumns(new IntegraVirtualTerminalMasterDetailsViewPresenter(_services, $"{controller.ID}_IntegraVirtualTerminals"),
+                new MasterDetailsViewParameters { ParametersType = MasterDetailsViewParametersType.MasterDetailsInOneWindow, Id = controller.ID }, "Name",
+                typeof(AlarmSystemInputListView), typeof(AlarmSystemZoneListView), typeof(AlarmSystemOutputListView), typeof(AlarmSystemUserListView));
+
+            Assert.Equal(new[] { new[] { "Hall detector" }, new[] { "Hall zone" }, new[] { "Hall siren" }, new[] { "Installer" } }, columns);
+        }
+
+        [Fact]
+        public void TheFireProtectionTerminalsDocumentListsTheFocusedTerminalsInputsOfEveryZoneAndItsOutputs()
+        {
+            var controller = new VirtualController { Name = "Esser controller", VirtualControllerServer = new VirtualControllerServer { Name = "Esser server" } };
+            var terminal = new FpsEsserVirtualTerminal { Name = "Esser", VirtualController = controller };
+            _database.Save(terminal);
+            var zone = new FireProtectionSystemZone { Name = "Stairs", VirtualTerminalID = terminal.ID };
+            _database.Save(zone);
+            _database.Save(new FireProtectionSystemInput { Name = "Loose detector", VirtualTerminalID = terminal.ID },
+                new FireProtectionSystemInput { Name = "Stairs detector", VirtualTerminalID = terminal.ID, FireProtectionSystemZoneID = zone.ID },
+                new FireProtectionSystemOutput { Name = "Stairs sounder", VirtualTerminalID = terminal.ID });
+
+            var columns = TabColumns(new FpsEsserVirtualTerminalMasterDetailsViewPresenter(_services, controller.ID + "_FpsEsserVirtualTerminals"),
+                new MasterDetailsViewParameters { ParametersType = MasterDetailsViewParametersType.MasterDetailsInOneWindow, Id = controller.ID }, "Name",
+                typeof(WinFormsViews.FireProtectionSystemInputListView), typeof(WinFormsViews.FireProtectionSystemOutputListView));
+
+            Assert.Equal(new[] { "Loose detector", "Stairs detector" }, columns[0].OrderBy(n => n));
+            Assert.Equal(new[] { "Stairs sounder" }, columns[1]);
+        }
+
+        [Fact]
+        public void TheCctvDevicesDocumentListsTheFocusedDevicesChannels()
+        {
+            var camera = new CctvDevice { Name = "Yard camera" };
+            _database.Save(camera);
+            _database.Save(new CctvDeviceChannel { CctvDeviceID = camera.ID, ChannelID = "ch-1", Name = "Yard gate", ChannelName = "CH1" });
+
+            var columns = TabColumns(new CctvDeviceMasterDetailsViewPresenter(_services, null), Id(camera.ID), "Name",
+                typeof(Dratara.Cytabex.Presentation.WindowsForms.Views.CctvDeviceChannelListView));
+
+            Assert.Equal(new[] { "Yard gate" }, columns[0]);
+        }
+
+        [Fact]
+        public void TheNetworksDocumentListsTheFocusedNetworksControllers()
+        {
+            var network = new Network { Name = "Plant LAN" };
+            _database.Save(network);
+            _database.Save(new AccessController { Name = "Plant controller", NetworkID = network.ID }, new AccessController { Name = "Other controller", Network = new Network { Name = "Other LAN" } });
+
+            var columns = TabColumns(new NetworkMasterDetailsViewPresenter(_services, null), Id(network.ID), "Name", typeof(AccessControllerListView));
+
+            Assert.Equal(new[] { "Plant controller" }, columns[0]);
+        }
+    }
+}
