@@ -43,6 +43,8 @@ namespace Dratara.Racs.Application.Services.Data
 
         void UpdateNetworkInput(NetworkInput orginal, NetworkInput modified, bool clientWins);
 
+        void RemoveAssignedNetworkInput(Network network, int networkInputId);
+
         void AssignNetworkFunctionKey(Network network, NetworkFunctionKey networkFunctionKey);
 
         NetworkFunctionKey GetNetworkFunctionKeyById(int networkFunctionKeyId);
@@ -51,6 +53,8 @@ namespace Dratara.Racs.Application.Services.Data
 
         void UpdateNetworkFunctionKey(NetworkFunctionKey orginal, NetworkFunctionKey modified, bool clientWins);
 
+        void RemoveAssignedNetworkFunctionKey(Network network, int networkFunctionKeyId);
+
         void AssignNetworkOutput(Network network, NetworkOutput networkOutput);
 
         NetworkOutput GetNetworkOutputById(int networkOutputId);
@@ -58,5 +62,7 @@ namespace Dratara.Racs.Application.Services.Data
         IList<NetworkOutput> GetNetworkOutputs(int networkId);
 
         void UpdateNetworkOutput(NetworkOutput orginal, NetworkOutput modified, bool clientWins);
+
+        void RemoveAssignedNetworkOutput(Network network, int networkOutputId);
     }
 }

@@ -89,6 +89,11 @@ namespace Dratara.Racs.Application.Services.Data
             UpdatePart(orginal, modified, clientWins);
         }
 
+        public void RemoveAssignedNetworkInput(Network network, int networkInputId)
+        {
+            RemovePart<NetworkInput>("NetworkID", network.ID, networkInputId);
+        }
+
         public void AssignNetworkFunctionKey(Network network, NetworkFunctionKey networkFunctionKey)
         {
             AddPart("NetworkID", network.ID, networkFunctionKey);
@@ -109,6 +114,11 @@ namespace Dratara.Racs.Application.Services.Data
             UpdatePart(orginal, modified, clientWins);
         }
 
+        public void RemoveAssignedNetworkFunctionKey(Network network, int networkFunctionKeyId)
+        {
+            RemovePart<NetworkFunctionKey>("NetworkID", network.ID, networkFunctionKeyId);
+        }
+
         public void AssignNetworkOutput(Network network, NetworkOutput networkOutput)
         {
             AddPart("NetworkID", network.ID, networkOutput);
@@ -127,6 +137,11 @@ namespace Dratara.Racs.Application.Services.Data
         public void UpdateNetworkOutput(NetworkOutput orginal, NetworkOutput modified, bool clientWins)
         {
             UpdatePart(orginal, modified, clientWins);
+        }
+
+        public void RemoveAssignedNetworkOutput(Network network, int networkOutputId)
+        {
+            RemovePart<NetworkOutput>("NetworkID", network.ID, networkOutputId);
         }
 
         #endregion

@@ -6,7 +6,7 @@ using IServiceProvider = Dratara.Application.Services.Core.IServiceProvider;
 
 namespace Dratara.Racs.Application.Presenters.StandardView
 {
-    /// <summary>The networks document: their list, the details of the focused one and its access controllers.</summary>
+    /// <summary>The networks document: their list, the details of the focused one and its access controllers, inputs, outputs and function keys.</summary>
     [ViewPresenter]
     public class NetworkMasterDetailsViewPresenter : EntityMasterDetailsViewPresenter<INetworkMasterDetailsView>, INetworkMasterDetailsViewPresenter,
         INetworkMasterDetailsViewEvents
@@ -29,6 +29,9 @@ namespace Dratara.Racs.Application.Presenters.StandardView
         protected override IEnumerable<IBaseViewPresenter> CreateTabPresenters()
         {
             yield return new NetworkAccessControllerListViewPresenter(Services, null);
+            yield return new NetworkInputListViewPresenter(Services, null);
+            yield return new NetworkOutputListViewPresenter(Services, null);
+            yield return new NetworkFunctionKeyListViewPresenter(Services, null);
         }
     }
 }
