@@ -19,7 +19,8 @@ namespace Dratara.Racs.Application.Presenters.StandardView.Tests
 {
     /// <summary>
     /// The documents' tabs that list what is stored for the object focused in the document's list: visit zones'
-    /// points, alarm system and fire protection terminals' objects, CCTV devices' channels, networks' controllers.
+    /// points, alarm system and fire protection terminals' objects, CCTV devices' channels and organizations, networks'
+    /// controllers.
     /// </summary>
     public class DocumentTabsTests : IClassFixture<MigratedDatabase>
     {
@@ -116,16 +117,22 @@ namespace Dratara.Racs.Application.Presenters.StandardView.Tests
         }
 
         [Fact]
-        public void TheCctvDevicesDocumentListsTheFocusedDevicesChannels()
+        public void TheCctvDevicesDocumentListsTheFocusedDevicesChannelsAndOrganizations()
         {
             var camera = new CctvDevice { Name = "Yard camera" };
-            _database.Save(camera);
+            var tenant = new Dratara.Domain.Security.Entities.Organization { Name = "Yard tenant" };
+            _database.Save(camera, tenant);
             _database.Save(new CctvDeviceChannel { CctvDeviceID = camera.ID, ChannelID = "ch-1", Name = "Yard gate", ChannelName = "CH1" });
+            _services.GetService<IServerProxy>().GetService<IRacsOrganizationsService>()
+                .AssignCctvDevice(tenant.ID, new OrganizationCctvDevice { OrganizationID = tenant.ID, CctvDeviceID = camera.ID, AccessLevel = 1 });
 
-            var columns = TabColumns(new CctvDeviceMasterDetailsViewPresenter(_services, null), Id(camera.ID), "Name",
+            var channels = TabColumns(new CctvDeviceMasterDetailsViewPresenter(_services, null), Id(camera.ID), "Name",
                 typeof(Dratara.Cytabex.Presentation.WindowsForms.Views.CctvDeviceChannelListView));
+            var organizations = TabColumns(new CctvDeviceMasterDetailsViewPresenter(_services, null), Id(camera.ID), "ID",
+                typeof(CommonOrganizationAssignedListView));
 
-            Assert.Equal(new[] { "Yard gate" }, columns[0]);
+            Assert.Equal(new[] { "Yard gate" }, channels[0]);
+            Assert.Equal(new[] { tenant.ID.ToString() }, organizations[0]);
         }
 
         [Fact]

@@ -1,14 +1,18 @@
+using DevExpress.XtraLayout.Utils;
 using Dratara.Racs.Application.Views.StandardView;
+using Dratara.Racs.Presentation.WindowsForms.Common.Views;
 
 namespace Dratara.Racs.Presentation.WindowsForms.Views
 {
     /// <summary>
-    /// The camera devices document: their list above the focused one's details and channels.
+    /// The camera devices document: their list above the focused one's details, channels and
+    /// organizations.
     /// </summary>
     public class CctvDeviceMasterDetailsView : ComposedMasterDetailsView, ICctvDeviceMasterDetailsView
     {
         public CctvDeviceMasterDetailsView()
-            : base(new CctvDeviceListView(), new CctvDeviceDetailsView(), new Cytabex.Presentation.WindowsForms.Views.CctvDeviceChannelListView())
+            : base(new CctvDeviceListView(), new CctvDeviceDetailsView(), new Cytabex.Presentation.WindowsForms.Views.CctvDeviceChannelListView(),
+                new CommonOrganizationAssignedListView())
         {
         }
 
@@ -18,10 +22,13 @@ namespace Dratara.Racs.Presentation.WindowsForms.Views
             set => base.EventsHandler = value;
         }
 
-        /// <summary>This view has no such tab.</summary>
-        public void ToggleOranizationsTab(bool enable) { }
+        public void ToggleOranizationsTab(bool enable)
+        {
+            TabGroup.TabPages[2].Visibility = enable ? LayoutVisibility.Always : LayoutVisibility.Never;
+        }
+
         public string TabDeviceChannelsText { set { TabGroup.TabPages[1].Text = value; } }
-        /// <summary>Sets the caption of a tab this view does not have.</summary>
-        public string TabOrganizationsText { set { } }
+
+        public string TabOrganizationsText { set { TabGroup.TabPages[2].Text = value; } }
     }
 }

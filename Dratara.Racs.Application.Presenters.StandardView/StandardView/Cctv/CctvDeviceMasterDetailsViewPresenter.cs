@@ -8,8 +8,8 @@ using IServiceProvider = Dratara.Application.Services.Core.IServiceProvider;
 namespace Dratara.Racs.Application.Presenters.StandardView
 {
     /// <summary>
-    /// The CCTV devices (all, or the one device a device's node opens) with the focused device's settings and
-    /// channels.
+    /// The CCTV devices (all, or the one device a device's node opens) with the focused device's settings,
+    /// channels and organizations.
     /// </summary>
     [ViewPresenter]
     public class CctvDeviceMasterDetailsViewPresenter : EntityMasterDetailsViewPresenter<ICctvDeviceMasterDetailsView>,
@@ -29,6 +29,7 @@ namespace Dratara.Racs.Application.Presenters.StandardView
         protected override IEnumerable<IBaseViewPresenter> CreateTabPresenters()
         {
             yield return new CctvDeviceChannelListViewPresenter(Services, null);
+            yield return new CctvDeviceOrganizationAssignedListViewPresenter(Services, null);
         }
     }
 }
