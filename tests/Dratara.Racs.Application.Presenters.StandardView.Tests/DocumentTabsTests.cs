@@ -18,9 +18,9 @@ using WinFormsViews = Dratara.Racs.Presentation.WindowsForms.Views;
 namespace Dratara.Racs.Application.Presenters.StandardView.Tests
 {
     /// <summary>
-    /// The documents' tabs that list what is stored for the object focused in the document's list: visit zones'
-    /// points, alarm system and fire protection terminals' objects, CCTV devices' channels and organizations, networks'
-    /// controllers.
+    /// The documents' tabs that list what is stored for the object focused in the document's list: visit zones' points,
+    /// alarm system and fire protection terminals' objects, CCTV devices' channels, networks' controllers, and the
+    /// organizations each of those visit zones, terminals and devices is assigned to.
     /// </summary>
     public class DocumentTabsTests : IClassFixture<MigratedDatabase>
     {
@@ -37,12 +37,12 @@ namespace Dratara.Racs.Application.Presenters.StandardView.Tests
         /// Opens the document with the parameters and reads a column of each of its tabs of the types (its filled cells:
         /// some lists show an empty line of their own).
         /// </summary>
-        private static string[][] TabColumns(IBaseViewPresenter document, MasterDetailsViewParameters parameters, string header, params System.Type[] tabs)
+        private static string[][] TabColumns(IBaseViewPresenter document, MasterDetailsViewParameters parameters, params (System.Type Tab, string Header)[] tabs)
         {
             document.ShowView(ShowMode.Default, parameters);
             var view = (Control)document.View;
             ScreensHost.Pump();
-            var columns = tabs.Select(tab => ScreensHost.Column(Find(view, tab), header).Where(v => v.Length > 0).ToArray()).ToArray();
+            var columns = tabs.Select(tab => ScreensHost.Column(Find(view, tab.Tab), tab.Header).Where(v => v.Length > 0).ToArray()).ToArray();
             view.FindForm().Close();
             return columns;
         }
@@ -52,13 +52,24 @@ namespace Dratara.Racs.Application.Presenters.StandardView.Tests
             return root.Controls.Cast<Control>().Select(c => type.IsInstanceOfType(c) ? c : Find(c, type)).FirstOrDefault(c => c != null);
         }
 
+        /// <summary>An organization given the object by the link (whose IDs the organization's are set on).</summary>
+        private Dratara.Domain.Security.Entities.Organization Tenant(OrganizationObject link)
+        {
+            var tenant = new Dratara.Domain.Security.Entities.Organization { Name = "Tenant " + System.Guid.NewGuid() };
+            _database.Save(tenant);
+            link.OrganizationID = tenant.ID;
+            link.AccessLevel = 1;
+            _database.Save(link);
+            return tenant;
+        }
+
         private static MasterDetailsViewParameters Id(int id)
         {
             return new MasterDetailsViewParameters { ParametersType = MasterDetailsViewParametersType.Id, Id = id };
         }
 
         [Fact]
-        public void TheVisitZonesDocumentListsTheFocusedZonesStartAndEndPoints()
+        public void TheVisitZonesDocumentListsTheFocusedZonesStartAndEndPointsAndOrganizations()
         {
             var server = new CommunicationServer { Name = "Visits server", ServiceAddress = "127.0.0.1", IsActive = true };
             _database.Save(server);
@@ -70,16 +81,17 @@ namespace Dratara.Racs.Application.Presenters.StandardView.Tests
             var zones = _services.GetService<IServerProxy>().GetService<IVisitZoneProxyService>();
             zones.AssignEntryPoints(zones.GetById(zone.ID), new[] { entry.ID });
             zones.AssignExitPoints(zones.GetById(zone.ID), new[] { exit.ID });
+            var tenant = Tenant(new OrganizationVisitZone { VisitZoneID = zone.ID });
 
-            var columns = TabColumns(new VisitZoneMasterDetailsViewPresenter(_services, null), Id(server.ID), "Name",
-                typeof(VisitZoneEntryAccessPointAssignedListView), typeof(VisitZoneExitAccessPointAssignedListView));
+            var columns = TabColumns(new VisitZoneMasterDetailsViewPresenter(_services, null), Id(server.ID),
+                (typeof(VisitZoneEntryAccessPointAssignedListView), "Name"), (typeof(VisitZoneExitAccessPointAssignedListView), "Name"),
+                (typeof(CommonOrganizationAssignedListView), "ID"));
 
-            Assert.Equal(new[] { "Lobby entry" }, columns[0]);
-            Assert.Equal(new[] { "Lobby exit" }, columns[1]);
+            Assert.Equal(new[] { new[] { "Lobby entry" }, new[] { "Lobby exit" }, new[] { tenant.ID.ToString() } }, columns);
         }
 
         [Fact]
-        public void TheAlarmSystemTerminalsDocumentListsTheFocusedTerminalsInputsZonesOutputsAndUsers()
+        public void TheAlarmSystemTerminalsDocumentListsTheFocusedTerminalsInputsZonesOutputsUsersAndOrganizations()
         {
             var controller = new VirtualController { Name = "Integra controller", VirtualControllerServer = new VirtualControllerServer { Name = "Integra server" } };
             var terminal = new IntegraVirtualTerminal { Name = "Integra", VirtualController = controller };
@@ -88,16 +100,18 @@ namespace Dratara.Racs.Application.Presenters.StandardView.Tests
                 new AlarmSystemZone { Name = "Hall zone", AlarmSystemID = terminal.ID, VirtualTerminalID = terminal.ID },
                 new AlarmSystemOutput { Name = "Hall siren", AlarmSystemID = terminal.ID, VirtualTerminalID = terminal.ID },
                 new AlarmSystemUser { Name = "Installer", AlarmSystemID = terminal.ID });
+            var tenant = Tenant(new OrganizationAlarmSystemVirtualTerminal { AlarmSystemVirtualTerminalID = terminal.ID });
 
             var columns = TabColumns(new IntegraVirtualTerminalMasterDetailsViewPresenter(_services, $"{controller.ID}_IntegraVirtualTerminals"),
-                new MasterDetailsViewParameters { ParametersType = MasterDetailsViewParametersType.MasterDetailsInOneWindow, Id = controller.ID }, "Name",
-                typeof(AlarmSystemInputListView), typeof(AlarmSystemZoneListView), typeof(AlarmSystemOutputListView), typeof(AlarmSystemUserListView));
+                new MasterDetailsViewParameters { ParametersType = MasterDetailsViewParametersType.MasterDetailsInOneWindow, Id = controller.ID },
+                (typeof(AlarmSystemInputListView), "Name"), (typeof(AlarmSystemZoneListView), "Name"), (typeof(AlarmSystemOutputListView), "Name"),
+                (typeof(AlarmSystemUserListView), "Name"), (typeof(CommonOrganizationAssignedListView), "ID"));
 
-            Assert.Equal(new[] { new[] { "Hall detector" }, new[] { "Hall zone" }, new[] { "Hall siren" }, new[] { "Installer" } }, columns);
+            Assert.Equal(new[] { new[] { "Hall detector" }, new[] { "Hall zone" }, new[] { "Hall siren" }, new[] { "Installer" }, new[] { tenant.ID.ToString() } }, columns);
         }
 
         [Fact]
-        public void TheFireProtectionTerminalsDocumentListsTheFocusedTerminalsInputsOfEveryZoneAndItsOutputs()
+        public void TheFireProtectionTerminalsDocumentListsTheFocusedTerminalsInputsOfEveryZoneOutputsAndOrganizations()
         {
             var controller = new VirtualController { Name = "Esser controller", VirtualControllerServer = new VirtualControllerServer { Name = "Esser server" } };
             var terminal = new FpsEsserVirtualTerminal { Name = "Esser", VirtualController = controller };
@@ -107,32 +121,29 @@ namespace Dratara.Racs.Application.Presenters.StandardView.Tests
             _database.Save(new FireProtectionSystemInput { Name = "Loose detector", VirtualTerminalID = terminal.ID },
                 new FireProtectionSystemInput { Name = "Stairs detector", VirtualTerminalID = terminal.ID, FireProtectionSystemZoneID = zone.ID },
                 new FireProtectionSystemOutput { Name = "Stairs sounder", VirtualTerminalID = terminal.ID });
+            var tenant = Tenant(new OrganizationFireProtectionSystemVirtualTerminal { FireProtectionSystemVirtualTerminalID = terminal.ID });
 
             var columns = TabColumns(new FpsEsserVirtualTerminalMasterDetailsViewPresenter(_services, controller.ID + "_FpsEsserVirtualTerminals"),
-                new MasterDetailsViewParameters { ParametersType = MasterDetailsViewParametersType.MasterDetailsInOneWindow, Id = controller.ID }, "Name",
-                typeof(WinFormsViews.FireProtectionSystemInputListView), typeof(WinFormsViews.FireProtectionSystemOutputListView));
+                new MasterDetailsViewParameters { ParametersType = MasterDetailsViewParametersType.MasterDetailsInOneWindow, Id = controller.ID },
+                (typeof(WinFormsViews.FireProtectionSystemInputListView), "Name"), (typeof(WinFormsViews.FireProtectionSystemOutputListView), "Name"),
+                (typeof(CommonOrganizationAssignedListView), "ID"));
 
             Assert.Equal(new[] { "Loose detector", "Stairs detector" }, columns[0].OrderBy(n => n));
-            Assert.Equal(new[] { "Stairs sounder" }, columns[1]);
+            Assert.Equal(new[] { new[] { "Stairs sounder" }, new[] { tenant.ID.ToString() } }, columns.Skip(1));
         }
 
         [Fact]
         public void TheCctvDevicesDocumentListsTheFocusedDevicesChannelsAndOrganizations()
         {
             var camera = new CctvDevice { Name = "Yard camera" };
-            var tenant = new Dratara.Domain.Security.Entities.Organization { Name = "Yard tenant" };
-            _database.Save(camera, tenant);
+            _database.Save(camera);
             _database.Save(new CctvDeviceChannel { CctvDeviceID = camera.ID, ChannelID = "ch-1", Name = "Yard gate", ChannelName = "CH1" });
-            _services.GetService<IServerProxy>().GetService<IRacsOrganizationsService>()
-                .AssignCctvDevice(tenant.ID, new OrganizationCctvDevice { OrganizationID = tenant.ID, CctvDeviceID = camera.ID, AccessLevel = 1 });
+            var tenant = Tenant(new OrganizationCctvDevice { CctvDeviceID = camera.ID });
 
-            var channels = TabColumns(new CctvDeviceMasterDetailsViewPresenter(_services, null), Id(camera.ID), "Name",
-                typeof(Dratara.Cytabex.Presentation.WindowsForms.Views.CctvDeviceChannelListView));
-            var organizations = TabColumns(new CctvDeviceMasterDetailsViewPresenter(_services, null), Id(camera.ID), "ID",
-                typeof(CommonOrganizationAssignedListView));
+            var columns = TabColumns(new CctvDeviceMasterDetailsViewPresenter(_services, null), Id(camera.ID),
+                (typeof(Dratara.Cytabex.Presentation.WindowsForms.Views.CctvDeviceChannelListView), "Name"), (typeof(CommonOrganizationAssignedListView), "ID"));
 
-            Assert.Equal(new[] { "Yard gate" }, channels[0]);
-            Assert.Equal(new[] { tenant.ID.ToString() }, organizations[0]);
+            Assert.Equal(new[] { new[] { "Yard gate" }, new[] { tenant.ID.ToString() } }, columns);
         }
 
         [Fact]
@@ -142,7 +153,7 @@ namespace Dratara.Racs.Application.Presenters.StandardView.Tests
             _database.Save(network);
             _database.Save(new AccessController { Name = "Plant controller", NetworkID = network.ID }, new AccessController { Name = "Other controller", Network = new Network { Name = "Other LAN" } });
 
-            var columns = TabColumns(new NetworkMasterDetailsViewPresenter(_services, null), Id(network.ID), "Name", typeof(AccessControllerListView));
+            var columns = TabColumns(new NetworkMasterDetailsViewPresenter(_services, null), Id(network.ID), (typeof(AccessControllerListView), "Name"));
 
             Assert.Equal(new[] { "Plant controller" }, columns[0]);
         }

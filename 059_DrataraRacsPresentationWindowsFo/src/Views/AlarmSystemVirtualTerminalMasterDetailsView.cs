@@ -2,6 +2,7 @@
 using DevExpress.XtraLayout.Utils;
 using Dratara.Racs.Application.Views.StandardView;
 using Dratara.Racs.Presentation.WindowsForms.Common;
+using Dratara.Racs.Presentation.WindowsForms.Common.Views;
 
 namespace Dratara.Racs.Presentation.WindowsForms.Views
 {
@@ -14,7 +15,7 @@ namespace Dratara.Racs.Presentation.WindowsForms.Views
         public AlarmSystemVirtualTerminalMasterDetailsView()
             : base(new AlarmSystemVirtualTerminalListView(), new AlarmSystemVirtualTerminalDetailsView(),
                 new AlarmSystemInputListView(), new AlarmSystemZoneListView(), new AlarmSystemOutputListView(),
-                new AlarmSystemUserListView(), new OrganizationAlarmSystemVirtualTerminalAssignedListView())
+                new AlarmSystemUserListView(), new CommonOrganizationAssignedListView())
         {
         }
 

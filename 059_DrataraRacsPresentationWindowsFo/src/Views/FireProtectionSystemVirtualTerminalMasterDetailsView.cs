@@ -1,17 +1,20 @@
 // The plainest working form of the fire protection system terminal master-details view, which no file holds.
+using DevExpress.XtraLayout.Utils;
 using Dratara.Racs.Application.Views.StandardView;
+using Dratara.Racs.Presentation.WindowsForms.Common.Views;
 
 namespace Dratara.Racs.Presentation.WindowsForms.Views
 {
     /// <summary>
-    /// The fire protection system terminals document: their list above the focused one's details, inputs and
-    /// outputs (no view of its zones builds).
+    /// The fire protection system terminals document: their list above the focused one's details, inputs,
+    /// outputs and organizations (no view of its zones builds).
     /// </summary>
     public class FireProtectionSystemVirtualTerminalMasterDetailsView : ComposedMasterDetailsView, IFireProtectionSystemVirtualTerminalMasterDetailsView
     {
         public FireProtectionSystemVirtualTerminalMasterDetailsView()
             : base(new Cytabex.Presentation.WindowsForms.Views.FireProtectionSystemVirtualTerminalListView(),
-                new FireProtectionSystemVirtualTerminalDetailsView(), new FireProtectionSystemInputListView(), new FireProtectionSystemOutputListView())
+                new FireProtectionSystemVirtualTerminalDetailsView(), new FireProtectionSystemInputListView(), new FireProtectionSystemOutputListView(),
+                new CommonOrganizationAssignedListView())
         {
         }
 
@@ -28,12 +31,11 @@ namespace Dratara.Racs.Presentation.WindowsForms.Views
 
         public string TabOutputsText { set { TabGroup.TabPages[2].Text = value; } }
 
-        /// <summary>Sets the caption of a tab this view does not have.</summary>
-        public string TabOrganizations { set { } }
+        public string TabOrganizations { set { TabGroup.TabPages[3].Text = value; } }
 
-        /// <summary>Shows or hides a tab this view does not have: nothing to do.</summary>
         public void ToggleOrganizationsTab(bool enable)
         {
+            TabGroup.TabPages[3].Visibility = enable ? LayoutVisibility.Always : LayoutVisibility.Never;
         }
     }
 }

@@ -1,16 +1,19 @@
+using DevExpress.XtraLayout.Utils;
 using Dratara.Racs.Application.Views.StandardView.Common;
 using Dratara.Racs.Presentation.WindowsForms.Common.Views;
 
 namespace Dratara.Racs.Presentation.WindowsForms.Views
 {
     /// <summary>
-    /// The visit zones document: their list above the focused one's details and its start and end points.
+    /// The visit zones document: their list above the focused one's details and its start and end points
+    /// and organizations.
     /// </summary>
     public class VisitZoneMasterDetailsView : ComposedMasterDetailsView, IVisitZoneMasterDetailsView
     {
         public VisitZoneMasterDetailsView()
             : base(new VisitZoneListView(), new VisitZoneDetailsView(),
-                new VisitZoneEntryAccessPointAssignedListView(), new VisitZoneExitAccessPointAssignedListView())
+                new VisitZoneEntryAccessPointAssignedListView(), new VisitZoneExitAccessPointAssignedListView(),
+                new CommonOrganizationAssignedListView())
         {
         }
 
@@ -24,12 +27,11 @@ namespace Dratara.Racs.Presentation.WindowsForms.Views
 
         public string TabEndVisitPointsText { set => TabGroup.TabPages[2].Text = value; }
 
-        /// <summary>Sets the caption of a tab this view does not have.</summary>
-        public string TabOrganizationsText { set { } }
+        public string TabOrganizationsText { set => TabGroup.TabPages[3].Text = value; }
 
-        /// <summary>This view has no organizations tab.</summary>
         public void ToggleOrganizationsTab(bool enable)
         {
+            TabGroup.TabPages[3].Visibility = enable ? LayoutVisibility.Always : LayoutVisibility.Never;
         }
     }
 }

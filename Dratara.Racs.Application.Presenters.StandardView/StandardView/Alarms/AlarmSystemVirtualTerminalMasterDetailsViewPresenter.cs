@@ -9,7 +9,7 @@ namespace Dratara.Racs.Application.Presenters.StandardView
 {
     /// <summary>
     /// The document of the alarm system terminals of one kind: their list, the details of the focused one and its inputs,
-    /// zones, outputs and users.
+    /// zones, outputs, users and organizations.
     /// </summary>
     public abstract class AlarmSystemVirtualTerminalMasterDetailsViewPresenter<TTerminal> : EntityMasterDetailsViewPresenter<IAlarmSystemVirtualTerminalMasterDetailsView>,
         IAlarmSystemVirtualTerminalMasterDetailsViewEvents
@@ -36,6 +36,7 @@ namespace Dratara.Racs.Application.Presenters.StandardView
             yield return new AlarmSystemZoneListViewPresenter(Services, null);
             yield return new AlarmSystemOutputListViewPresenter(Services, null);
             yield return new AlarmSystemUserListViewPresenter(Services, null);
+            yield return new AlarmSystemVirtualTerminalOrganizationAssignedListViewPresenter(Services, null);
         }
     }
 }

@@ -1,21 +1,16 @@
 using System.Collections.Generic;
-using System.Linq;
 using Dratara.Application.Presenters.Core;
 using Dratara.Domain.Core;
-using Dratara.Racs.Application.Services.Data;
-using Dratara.Racs.Application.Views.StandardView;
 using Dratara.Racs.Domain.MainModule.Entities;
 using IServiceProvider = Dratara.Application.Services.Core.IServiceProvider;
 
 namespace Dratara.Racs.Application.Presenters.StandardView
 {
     /// <summary>
-    /// The organizations the CCTV device MasterDetailsViewParameters.Id is assigned to, with the access level each was
-    /// given (the CCTV devices document's tab); they are assigned in the organization's dialog, not here.
+    /// The organizations the CCTV device MasterDetailsViewParameters.Id is assigned to (its document's organizations tab).
     /// </summary>
     [ViewPresenter]
-    public class CctvDeviceOrganizationAssignedListViewPresenter : EntityAssignedListViewPresenter<ICommonOrganizationAssignedListView, OrganizationCctvDevice>,
-        ICommonOrganizationAssignedListViewEvents
+    public class CctvDeviceOrganizationAssignedListViewPresenter : ObjectOrganizationAssignedListViewPresenter<OrganizationCctvDevice>
     {
         public CctvDeviceOrganizationAssignedListViewPresenter(IServiceProvider services, string viewRunParameters)
             : base(services, viewRunParameters)
@@ -24,16 +19,8 @@ namespace Dratara.Racs.Application.Presenters.StandardView
 
         public override short SystemObjectCode => (short)RacsSystemObjectCodes.CctvDevice;
 
-        private IRacsOrganizationsService Organizations => Services.Data<IRacsOrganizationsService>();
+        protected override IEnumerable<OrganizationCctvDevice> LinksOf(int organizationId) => Organizations.GetCctvDevices(organizationId);
 
-        protected override IEnumerable<OrganizationCctvDevice> GetAssigned(int deviceId) =>
-            Organizations.GetAll().SelectMany(o => Organizations.GetCctvDevices(o.ID)).Where(a => a.CctvDeviceID == deviceId);
-
-        protected override void FillControls(OrganizationCctvDevice[] rows)
-        {
-            AssignedListView.FillOrganizations(Organizations.GetAll().ToList());
-            AssignedListView.FillAccessLevels(OrganizationAccessLevels.GetListItems().ToList());
-            AssignedListView.FillControls(rows.Cast<OrganizationObject>().ToArray());
-        }
+        protected override int ObjectIdOf(OrganizationCctvDevice link) => link.CctvDeviceID;
     }
 }

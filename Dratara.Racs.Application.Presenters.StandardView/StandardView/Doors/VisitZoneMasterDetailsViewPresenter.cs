@@ -7,7 +7,8 @@ using IServiceProvider = Dratara.Application.Services.Core.IServiceProvider;
 
 namespace Dratara.Racs.Application.Presenters.StandardView
 {
-    /// <summary>The visit zones document: their list, the details of the focused one and its start and end points.</summary>
+    /// <summary>The visit zones document: their list, the details of the focused one and its start and end points
+    /// and organizations.</summary>
     [ViewPresenter]
     public class VisitZoneMasterDetailsViewPresenter : EntityMasterDetailsViewPresenter<IVisitZoneMasterDetailsView>, IVisitZoneMasterDetailsViewPresenter,
         IVisitZoneMasterDetailsViewEvents
@@ -31,6 +32,7 @@ namespace Dratara.Racs.Application.Presenters.StandardView
         {
             yield return new VisitZoneEntryAccessPointAssignedListViewPresenter(Services, null);
             yield return new VisitZoneExitAccessPointAssignedListViewPresenter(Services, null);
+            yield return new VisitZoneOrganizationAssignedListViewPresenter(Services, null);
         }
     }
 }

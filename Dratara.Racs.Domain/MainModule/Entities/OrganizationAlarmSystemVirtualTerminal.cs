@@ -1,18 +1,12 @@
-using Dratara.Domain.Core;
-
 namespace Dratara.Racs.Domain.MainModule.Entities
 {
-    public class OrganizationAlarmSystemVirtualTerminal : EntityBase
+    public class OrganizationAlarmSystemVirtualTerminal : OrganizationObject
     {
-        public int AccessLevel { get; set; }
-
         public AlarmSystemVirtualTerminal AlarmSystemVirtualTerminal { get; set; }
 
         public int AlarmSystemVirtualTerminalID { get; set; }
 
         public int GrantedBy { get; set; }
-
-        public int OrganizationID { get; set; }
 
         /// <summary>
         /// The row's state in a list (4: deleted by another user).

@@ -1,18 +1,12 @@
-using Dratara.Domain.Core;
-
 namespace Dratara.Racs.Domain.MainModule.Entities
 {
-    public class OrganizationFireProtectionSystemVirtualTerminal : EntityBase
+    public class OrganizationFireProtectionSystemVirtualTerminal : OrganizationObject
     {
-        public int AccessLevel { get; set; }
-
         public FireProtectionSystemVirtualTerminal FireProtectionSystemVirtualTerminal { get; set; }
 
         public int FireProtectionSystemVirtualTerminalID { get; set; }
 
         public int GrantedBy { get; set; }
-
-        public int OrganizationID { get; set; }
 
         /// <summary>
         /// The row's state in a list (4: deleted by another user).

@@ -1,14 +1,8 @@
-using Dratara.Domain.Core;
-
 namespace Dratara.Racs.Domain.MainModule.Entities
 {
-    public class OrganizationVisitZone : EntityBase
+    public class OrganizationVisitZone : OrganizationObject
     {
-        public int AccessLevel { get; set; }
-
         public int GrantedBy { get; set; }
-
-        public int OrganizationID { get; set; }
 
         public VisitZone VisitZone { get; set; }
 
