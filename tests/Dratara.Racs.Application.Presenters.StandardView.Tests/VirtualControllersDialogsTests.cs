@@ -1,3 +1,4 @@
+using System.Collections.Generic;
 using System.Linq;
 using System.Windows.Forms;
 using DevExpress.XtraEditors;
@@ -7,6 +8,7 @@ using Dratara.Application.Presenters.StandardView.Core;
 using Dratara.Application.Services.Core.ServerProxy;
 using Dratara.Domain.Common.Entities;
 using Dratara.Domain.Communication.Entities;
+using Dratara.Infrastructure.VirtualController.Core;
 using Dratara.Infrastructure.VirtualController.WebService;
 using Dratara.Racs.Application.Services.Data;
 using Dratara.Racs.Domain.MainModule.Entities;
@@ -75,6 +77,35 @@ namespace Dratara.Racs.Application.Presenters.StandardView.Tests
             }));
             Assert.Equal(AddViewDialogResult.Canceled, result);
             Assert.Empty(proxy.GetService<IVirtualControllerProxyService>().GetByVirtualControllerServerId(server.ID));
+        }
+
+        [Fact]
+        public void The_add_dialog_stores_an_offered_esser_controller_as_a_fire_protection_system()
+        {
+            var services = ScreensHost.CreateServices(_database);
+            var proxy = services.GetService<IServerProxy>();
+            proxy.GetService<IUnityContainer>().RegisterInstance<IVirtualControllerServiceAdapterFactory>(new OfferingService());
+            var server = new VirtualControllerServer { Name = "Fire VC server", Address = "127.0.0.1", Port = 1 };
+            _database.Save(server);
+
+            var add = services.GetService<IViewPresenterManager>().CreatePresenterInstance<IVirtualControllerAddViewPresenter>();
+            Assert.True(ScreensHost.RunDialog(() => add.ShowDialog(r => { }, new AddViewParameters { Id = server.ID }), dialog =>
+                ScreensHost.Find<SimpleButton>(dialog, "btnOK").PerformClick()));
+            var stored = proxy.GetService<IVirtualControllerProxyService>().GetByVirtualControllerServerId(server.ID).Single();
+            Assert.Equal(new object[] { "Esser", true, false }, new object[] { stored.Name, stored.IsFireProtectionSystem, stored.IsAlarmSystem });
+        }
+
+        /// <summary>A virtual controller service that offers an Esser fire protection controller.</summary>
+        private class OfferingService : IVirtualControllerServiceAdapterFactory, IVirtualControllerServiceAdapter
+        {
+            public IVirtualControllerServiceAdapter Create() => this;
+
+            public IList<VirtualControllerData> GetVirtualControllers(VirtualControllerServiceInfo serviceInfo) =>
+                new[] { new VirtualControllerData { Name = "Esser", Type = VirtualControllerTypes.FPS_ESSER_VIRTUAL_CONTROLLER } };
+
+            public void StopController(VirtualControllerServiceInfo serviceInfo, int controllerType)
+            {
+            }
         }
     }
 }

@@ -17,7 +17,7 @@ namespace Dratara.Racs.Application.Presenters.StandardView
     /// <summary>
     /// Adds to the virtual controller server AddViewParameters.Id one of the virtual controllers its service offers
     /// (asked through the virtual controller service adapter): the new controller takes the chosen one's name and
-    /// type, and the server's address, port, security mode and communication server. The systems to choose from are
+    /// type (and with it whether it is an alarm or fire protection system), and the server's address, port, security mode and communication server. The systems to choose from are
     /// the stored list of virtual controller systems.
     /// </summary>
     [ViewPresenter]
@@ -68,6 +68,8 @@ namespace Dratara.Racs.Application.Presenters.StandardView
             {
                 Name = _offeredControllers.FirstOrDefault(c => c.Type == type)?.Name,
                 Type = type,
+                IsAlarmSystem = VirtualControllerTypes.IsAlarmSystem(type),
+                IsFireProtectionSystem = VirtualControllerTypes.IsFireProtectionSystem(type),
                 VirtualControllerServerID = _server?.ID ?? 0,
                 CommunicationServerID = _server?.CommunicationServerID,
                 Address = _server?.Address,

@@ -35,5 +35,32 @@ namespace Dratara.Racs.Domain.MainModule.Entities
         public const int PORT_VIRTUAL_CONTROLLER = 256;
 
         public const int POS_VIRTUAL_CONTROLLER = 1;
+
+        /// <summary>
+        /// True for an alarm system's controller: Integra or Galaxy, the types 046's alarm stack counts as alarm systems.
+        /// </summary>
+        public static bool IsAlarmSystem(int type)
+        {
+            return type == INTEGRA_VIRTUAL_CONTROLLER || type == GALAXY_VIRTUAL_CONTROLLER;
+        }
+
+        /// <summary>
+        /// True for a fire protection system's controller: the six types 046's alarm stack counts as fire protection systems.
+        /// </summary>
+        public static bool IsFireProtectionSystem(int type)
+        {
+            switch ((VirtualControllerType)type)
+            {
+                case VirtualControllerType.IxdalinFireProtectionSystemVirtualController:
+                case VirtualControllerType.SiemensFireProtectionSystemVirtualController:
+                case VirtualControllerType.EsserFireProtectionSystemVirtualController:
+                case VirtualControllerType.SchrackFireProtectionSystemVirtualController:
+                case VirtualControllerType.Polon6000FireProtectionSystemVirtualController:
+                case VirtualControllerType.Polon4000FireProtectionSystemVirtualController:
+                    return true;
+                default:
+                    return false;
+            }
+        }
     }
 }
