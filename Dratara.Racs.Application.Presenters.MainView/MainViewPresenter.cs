@@ -349,24 +349,23 @@ namespace Dratara.Racs.Application.Presenters.MainView
         {
         }
 
-        public void OnShowCreatePersonWizardViewCommand()
-        {
-        }
+        public void OnShowCreatePersonWizardViewCommand() => ShowPersonWizard(Dratara.Racs.Domain.MainModule.Entities.AccessUserPersonOnlineManagementWizardMode.Creation, null);
 
-        public void OnShowUpdatePersonWizardViewCommand()
-        {
-        }
+        public void OnShowUpdatePersonWizardViewCommand() => ShowPersonWizard(Dratara.Racs.Domain.MainModule.Entities.AccessUserPersonOnlineManagementWizardMode.Edit, null);
 
-        public void OnShowDeletePersonWizardViewCommand()
-        {
-        }
+        public void OnShowDeletePersonWizardViewCommand() => ShowPersonWizard(Dratara.Racs.Domain.MainModule.Entities.AccessUserPersonOnlineManagementWizardMode.Delete, null);
 
-        public void OnShowCreateVisitorWizardViewCommand()
-        {
-        }
+        public void OnShowCreateVisitorWizardViewCommand() =>
+            ShowPersonWizard(Dratara.Racs.Domain.MainModule.Entities.AccessUserPersonOnlineManagementWizardMode.Creation, AccessUserPersonOnlineManagementWizardViewPresenter.VisitorWizard);
 
-        public void OnShowDeleteVisitorWizardViewCommand()
+        public void OnShowDeleteVisitorWizardViewCommand() =>
+            ShowPersonWizard(Dratara.Racs.Domain.MainModule.Entities.AccessUserPersonOnlineManagementWizardMode.Delete, AccessUserPersonOnlineManagementWizardViewPresenter.VisitorWizard);
+
+        /// <summary>The persons' (or, with the visitors' run parameter, the visitors') online wizard; Edit and Delete begin by choosing one.</summary>
+        private void ShowPersonWizard(Dratara.Racs.Domain.MainModule.Entities.AccessUserPersonOnlineManagementWizardMode mode, string viewRunParameters)
         {
+            ViewPresenterManager.CreatePresenterInstance<IAccessUserPersonOnlineManagementWizardViewPresenter>(viewRunParameters)
+                .ShowDialog(result => { }, new AccessUserPersonOnlineManagementWizardViewParameters(mode), View);
         }
 
         public void OnShowCreateFactorsWizardViewCommand() => ShowDialog<FactorsCreateWizardViewPresenter>(null);

@@ -142,7 +142,7 @@ namespace Dratara.Racs.Application.Presenters.StandardView.Tests
             Assert.True(ScreensHost.RunDialog(() => new AccessUserPersonAddViewPresenter(services, null).ShowDialog(r => result = r,
                 new AccessUserPersonAddViewParameters(groupId, true, false)), dialog =>
             {
-                groupShown = ScreensHost.Find<Racs.Presentation.WindowsForms.Views.AccessUserPersonAddView>(dialog).GroupID;
+                groupShown = ScreensHost.Find<Racs.Presentation.WindowsForms.Common.Views.AccessUserPersonAddView>(dialog).GroupID;
                 ScreensHost.Find<TextBox>(dialog, "Name").Text = "Ann Lee";
                 ScreensHost.Find<SimpleButton>(dialog, "btnOK").PerformClick();
                 Assert.True(dialog.Visible);

@@ -38,7 +38,7 @@ namespace Dratara.Racs.Application.Presenters.StandardView.Tests
             Assert.True(ScreensHost.RunDialog(() => new AccessUserVisitorAddViewPresenter(services, null).ShowDialog(r => { },
                 new AccessUserVisitorAddViewParameters(groupId, false)), dialog =>
             {
-                groupShown = ScreensHost.Find<Racs.Presentation.WindowsForms.Views.AccessUserVisitorAddView>(dialog).GroupID;
+                groupShown = ScreensHost.Find<Racs.Presentation.WindowsForms.Common.Views.AccessUserVisitorAddView>(dialog).GroupID;
                 ScreensHost.Find<TextBox>(dialog, "Name").Text = "Tom Guest";
                 ScreensHost.Find<TextBox>(dialog, "VisitPurpose").Text = "Meeting";
                 ScreensHost.Find<SimpleButton>(dialog, "btnOK").PerformClick();

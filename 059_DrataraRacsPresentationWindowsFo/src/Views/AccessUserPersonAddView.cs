@@ -2,8 +2,9 @@
 using System.Collections.Generic;
 using Dratara.Racs.Application.Views.StandardView.Common;
 using Dratara.Racs.Domain.MainModule.Entities;
+using Dratara.Racs.Presentation.WindowsForms.Views;
 
-namespace Dratara.Racs.Presentation.WindowsForms.Views
+namespace Dratara.Racs.Presentation.WindowsForms.Common.Views
 {
     /// <summary>A new person's fields, with the template's values and the group it is added to.</summary>
     public class AccessUserPersonAddView : AccessUserPersonPlainEditView, IAccessUserPersonAddView

@@ -3,8 +3,9 @@ using System.Collections.Generic;
 using System.Windows.Forms;
 using Dratara.Racs.Application.Views.StandardView.Common;
 using Dratara.Racs.Domain.MainModule.Entities;
+using Dratara.Racs.Presentation.WindowsForms.Views;
 
-namespace Dratara.Racs.Presentation.WindowsForms.Views
+namespace Dratara.Racs.Presentation.WindowsForms.Common.Views
 {
     /// <summary>An existing person's fields, with the choice of their default credential.</summary>
     public class AccessUserPersonEditView : AccessUserPersonPlainEditView, IAccessUserPersonEditView

@@ -2,8 +2,9 @@
 using Dratara.Infrastructure.Device.OCRReader;
 using Dratara.Racs.Application.Views.StandardView.Common;
 using Dratara.Racs.Domain.MainModule.Entities;
+using Dratara.Racs.Presentation.WindowsForms.Views;
 
-namespace Dratara.Racs.Presentation.WindowsForms.Views
+namespace Dratara.Racs.Presentation.WindowsForms.Common.Views
 {
     /// <summary>A new visitor's fields, with the template's values and the group it is added to.</summary>
     public class AccessUserVisitorAddView : AccessUserVisitorPlainEditView, IAccessUserVisitorAddView

@@ -2,8 +2,9 @@
 using System.Windows.Forms;
 using Dratara.Racs.Application.Views.StandardView.Common;
 using Dratara.Racs.Domain.MainModule.Entities;
+using Dratara.Racs.Presentation.WindowsForms.Views;
 
-namespace Dratara.Racs.Presentation.WindowsForms.Views
+namespace Dratara.Racs.Presentation.WindowsForms.Common.Views
 {
     /// <summary>An existing visitor's fields, with whether the visitor's card came back.</summary>
     public class AccessUserVisitorEditView : AccessUserVisitorPlainEditView, IAccessUserVisitorEditView

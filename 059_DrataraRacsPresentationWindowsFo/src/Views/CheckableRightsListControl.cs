@@ -97,12 +97,17 @@ namespace Dratara.Racs.Presentation.WindowsForms.Views
 
         public IList<int> GetSelectedObjectsIds()
         {
+            return GetSelectedObjects().Select(rights => rights.AccessRights.ID).ToList();
+        }
+
+        public IList<CheckableAccessRights> GetSelectedObjects()
+        {
             if (_rows == null)
             {
-                return new List<int>();
+                return new List<CheckableAccessRights>();
             }
             gridViewRights.CloseEditor();
-            return _rows.Where(row => row.Selected).Select(row => row.Rights.AccessRights.ID).ToList();
+            return _rows.Where(row => row.Selected).Select(row => row.Rights).ToList();
         }
 
         public string GridColumnRightsNameCaption

@@ -106,6 +106,33 @@ namespace Dratara.Presentation.WindowsForms.StandardView.Core
             return item;
         }
 
+        public bool ButtonOKVisible
+        {
+            get { return btnOK.Visible; }
+            set { btnOK.Visible = value; }
+        }
+
+        public bool ButtonCancelVisible
+        {
+            get { return btnCancel.Visible; }
+            set { btnCancel.Visible = value; }
+        }
+
+        public string ButtonSelectFocusedText
+        {
+            get { return btnSelectFocused.Text; }
+            set { btnSelectFocused.Text = value; }
+        }
+
+        public string ButtonDeselectFocusedText
+        {
+            get { return btnUnselectFocused.Text; }
+            set { btnUnselectFocused.Text = value; }
+        }
+
+        /// <summary>The warning shown when the operator assigns with no row selected.</summary>
+        public string NoSlectedRowToAssignWarningMessage { get; set; }
+
         public string GridColumnNameCaption { get; set; }
 
         public string GridColumnDescriptionCaption { get; set; }

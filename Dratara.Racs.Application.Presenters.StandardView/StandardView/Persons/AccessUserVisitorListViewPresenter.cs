@@ -87,8 +87,8 @@ namespace Dratara.Racs.Application.Presenters.StandardView
         /// <summary>The persons' online wizard; the list is read again when it changed a visitor.</summary>
         private void ShowWizard(AccessUserPersonOnlineManagementWizardViewParameters parameters)
         {
-            var presenter = PresenterManager.GetPresenterInstance<IAccessUserPersonOnlineManagementWizardViewPresenter>()
-                ?? PresenterManager.CreatePresenterInstance<IAccessUserPersonOnlineManagementWizardViewPresenter>();
+            var presenter = PresenterManager.GetPresenterInstance<IAccessUserPersonOnlineManagementWizardViewPresenter>(AccessUserPersonOnlineManagementWizardViewPresenter.VisitorWizard)
+                ?? PresenterManager.CreatePresenterInstance<IAccessUserPersonOnlineManagementWizardViewPresenter>(AccessUserPersonOnlineManagementWizardViewPresenter.VisitorWizard);
             presenter.ShowDialog(null, parameters, View);
             if (presenter.HasPersonAdded || presenter.HasPersonUpdated || presenter.HasPersonDeleted)
             {

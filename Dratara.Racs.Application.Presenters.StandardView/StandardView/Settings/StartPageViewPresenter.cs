@@ -59,9 +59,9 @@ namespace Dratara.Racs.Application.Presenters.StandardView
             ShowPersonWizard(AccessUserPersonOnlineManagementWizardMode.Delete);
         }
 
-        private void ShowPersonWizard(AccessUserPersonOnlineManagementWizardMode mode)
+        private void ShowPersonWizard(AccessUserPersonOnlineManagementWizardMode mode, string viewRunParameters = null)
         {
-            Services.GetService<IViewPresenterManager>().CreatePresenterInstance<IAccessUserPersonOnlineManagementWizardViewPresenter>()
+            Services.GetService<IViewPresenterManager>().CreatePresenterInstance<IAccessUserPersonOnlineManagementWizardViewPresenter>(viewRunParameters)
                 .ShowDialog(null, new AccessUserPersonOnlineManagementWizardViewParameters(mode), View);
         }
 
@@ -121,14 +121,17 @@ namespace Dratara.Racs.Application.Presenters.StandardView
 
         public void OnShowCreateVisitorWizardCommand()
         {
+            ShowPersonWizard(AccessUserPersonOnlineManagementWizardMode.Creation, AccessUserPersonOnlineManagementWizardViewPresenter.VisitorWizard);
         }
 
         public void OnShowUpdateVisitorWizardCommand()
         {
+            ShowPersonWizard(AccessUserPersonOnlineManagementWizardMode.Edit, AccessUserPersonOnlineManagementWizardViewPresenter.VisitorWizard);
         }
 
         public void OnShowDeleteVisitorWizardCommand()
         {
+            ShowPersonWizard(AccessUserPersonOnlineManagementWizardMode.Delete, AccessUserPersonOnlineManagementWizardViewPresenter.VisitorWizard);
         }
 
         public void OnShowFindFactorViewCommand()

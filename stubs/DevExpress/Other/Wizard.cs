@@ -418,7 +418,14 @@ namespace DevExpress.XtraWizard
             Invalidate();
         }
 
-        protected override void OnLayout(LayoutEventArgs levent) { base.OnLayout(levent); LayoutPages(); }
+        protected override void OnLayout(LayoutEventArgs levent)
+        {
+            base.OnLayout(levent);
+            // a button of the view's own (placed by its CustomizeCommandButtons handler) lays out no pages when it changes
+            var affected = levent.AffectedComponent;
+            if (affected is WizardButton && affected != prevButton && affected != nextButton && affected != cancelButton && affected != finishButton) return;
+            LayoutPages();
+        }
         protected override void OnPaint(PaintEventArgs e)
         {
             base.OnPaint(e);

@@ -111,6 +111,11 @@ namespace Dratara.Racs.Presentation.WindowsForms.Common.Views
             });
         }
 
+        /// <summary>Detaches the control's event handlers: it has none.</summary>
+        public void DisposeControl()
+        {
+        }
+
         /// <summary>The share done, 0 to 100.</summary>
         public void SetProgress(int progress)
         {

@@ -1,0 +1,93 @@
+using System.Linq;
+using System.Windows.Forms;
+using DevExpress.XtraEditors;
+using DevExpress.XtraGrid;
+using Dratara.Application.Presenters.Core;
+using Dratara.Application.Services.Core.ServerProxy;
+using Dratara.Racs.Application.Presenters.MainView;
+using Dratara.Racs.Application.Services.Data;
+using Dratara.Racs.Domain.MainModule.Entities;
+using Dratara.Racs.Infrastructure.Data.Tests;
+using Dratara.Racs.Presentation.WindowsForms.Views;
+using Xunit;
+
+namespace Dratara.Racs.Application.Presenters.StandardView.Tests
+{
+    /// <summary>
+    /// The persons' online wizard (059's view) as the main window's commands open it, through its presenter, the
+    /// add, edit and delete presenters it runs on its pages and the data services on a migrated database.
+    /// </summary>
+    public class PersonWizardTests : IClassFixture<MigratedDatabase>
+    {
+        private readonly MigratedDatabase _database;
+
+        public PersonWizardTests(MigratedDatabase database)
+        {
+            _database = database;
+        }
+
+        /// <summary>Next until the storing page (14) or until the wizard stays where it is; the pages gone through.</summary>
+        private static int[] NextToStoring(Form dialog)
+        {
+            var wizard = ScreensHost.Find<DrataraWizardControl>(dialog);
+            var pages = new System.Collections.Generic.List<int> { wizard.SelectedPageIndex };
+            while (wizard.SelectedPageIndex < 14)
+            {
+                wizard.PerformNext();
+                if (wizard.SelectedPageIndex == pages.Last())
+                {
+                    break;
+                }
+                pages.Add(wizard.SelectedPageIndex);
+            }
+            return pages.ToArray();
+        }
+
+        [Fact]
+        public void TheMainWindowsCreatePersonCommandOpensTheWizardWhoseStoringWithoutALicenceStoresNoPerson()
+        {
+            var services = ScreensHost.CreateServices(_database);
+            int[] pages = null;
+
+            Assert.True(ScreensHost.RunDialog(new MainViewPresenter(services, null).OnShowCreatePersonWizardViewCommand, dialog =>
+            {
+                ScreensHost.Find<TextBox>(ScreensHost.Find<Presentation.WindowsForms.Common.Views.AccessUserPersonAddView>(dialog), "Name").Text = "Wizard Person";
+                ScreensHost.Find<TextEdit>(ScreensHost.Find<AccessCredentialAddView>(dialog), "txtName").Text = "Wizard card";
+                pages = NextToStoring(dialog);
+                dialog.Close();
+            }));
+
+            // the person page, the credential, its rights groups and rights, the storing: refused past the persons' limit
+            Assert.Equal(new[] { 4, 9, 10, 11, 14 }, pages);
+            Assert.Equal(new[] { StandardErrorMessages.AddingErrorText }, ScreensHost.Errors(services));
+            Assert.DoesNotContain(services.GetService<IServerProxy>().GetService<IAccessUserPersonProxyService>().GetAllListItems(), p => p.Name == "Wizard Person");
+        }
+
+        [Fact]
+        public void TheMainWindowsDeleteVisitorCommandDeletesTheVisitorChosenWithItsTickedCredential()
+        {
+            var services = ScreensHost.CreateServices(_database);
+            var visitor = new AccessUserVisitor { Name = "Wizard Visitor" };
+            var card = new AccessCredential { Name = "Visitor card" };
+            _database.Save(visitor, card);
+            var persons = services.GetService<IServerProxy>().GetService<IAccessUserPersonProxyService>();
+            persons.AssignToCredentials(visitor.ID, new[] { card.ID });
+            int[] pages = null;
+
+            Assert.True(ScreensHost.RunDialog(new MainViewPresenter(services, null).OnShowDeleteVisitorWizardViewCommand, dialog =>
+            {
+                var select = ScreensHost.Find<Presentation.WindowsForms.Common.Views.AccessUserVisitorSelectView>(dialog);
+                var table = ScreensHost.Find<GridControl>(select).Controls.OfType<DataGridView>().Single();
+                var row = table.Rows.Cast<DataGridViewRow>().Single(r => r.Cells.Cast<DataGridViewCell>().Any(c => "Wizard Visitor".Equals(c.Value)));
+                table.CurrentCell = row.Cells[table.Columns.Cast<DataGridViewColumn>().First(c => c.Visible).Index];
+                pages = NextToStoring(dialog);
+                dialog.Close();
+            }));
+
+            Assert.Equal(new[] { 1, 6, 14 }, pages);
+            Assert.Empty(ScreensHost.Errors(services));
+            Assert.Null(persons.GetById(visitor.ID));
+            Assert.Null(services.GetService<IServerProxy>().GetService<IAccessCredentialProxyService>().GetById(card.ID));
+        }
+    }
+}
