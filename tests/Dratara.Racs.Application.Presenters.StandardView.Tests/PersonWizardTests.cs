@@ -89,5 +89,29 @@ namespace Dratara.Racs.Application.Presenters.StandardView.Tests
             Assert.Null(persons.GetById(visitor.ID));
             Assert.Null(services.GetService<IServerProxy>().GetService<IAccessCredentialProxyService>().GetById(card.ID));
         }
+        /// <summary>As a person's tree node and list open it: on the person, through its credential's page.</summary>
+        [Fact]
+        public void TheEditWizardOnAPersonStoresWhatTheOperatorChangedThroughThePersonsCredential()
+        {
+            var services = ScreensHost.CreateServices(_database);
+            var person = new AccessUserPerson { Name = "Edit Me" };
+            var card = new AccessCredential { Name = "Edit card" };
+            _database.Save(person, card);
+            var persons = services.GetService<IServerProxy>().GetService<IAccessUserPersonProxyService>();
+            persons.AssignToCredentials(person.ID, new[] { card.ID });
+            int[] pages = null;
+            var presenter = new AccessUserPersonOnlineManagementWizardViewPresenter(services, null);
+            Assert.True(ScreensHost.RunDialog(() => presenter.ShowDialog(null, new Common.AccessUserPersonOnlineManagementWizardViewParameters(AccessUserPersonOnlineManagementWizardMode.Edit, person.ID)), dialog =>
+            {
+                ScreensHost.Find<TextBox>(ScreensHost.Find<Presentation.WindowsForms.Common.Views.AccessUserPersonEditView>(dialog), "Name").Text = "Edited";
+                pages = NextToStoring(dialog);
+                dialog.Close();
+            }));
+            // the person, the choice of its credential (its own), that credential, its rights groups and rights, the storing
+            Assert.Equal(new[] { 2, 7, 8, 10, 11, 14 }, pages);
+            Assert.Empty(ScreensHost.Errors(services));
+            Assert.Equal("Edited", persons.GetById(person.ID).Name);
+            Assert.True(presenter.HasPersonUpdated);
+        }
     }
 }
