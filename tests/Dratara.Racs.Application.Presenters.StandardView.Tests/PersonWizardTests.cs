@@ -43,6 +43,14 @@ namespace Dratara.Racs.Application.Presenters.StandardView.Tests
             return pages.ToArray();
         }
 
+        /// <summary>Focuses the row of the name in a select view.</summary>
+        private static void Choose(Control select, string name)
+        {
+            var table = ScreensHost.Find<GridControl>(select).Controls.OfType<DataGridView>().Single();
+            var row = table.Rows.Cast<DataGridViewRow>().Single(r => r.Cells.Cast<DataGridViewCell>().Any(c => name.Equals(c.Value)));
+            table.CurrentCell = row.Cells[table.Columns.Cast<DataGridViewColumn>().First(c => c.Visible).Index];
+        }
+
         [Fact]
         public void TheMainWindowsCreatePersonCommandOpensTheWizardWhoseStoringWithoutALicenceStoresNoPerson()
         {
@@ -76,10 +84,7 @@ namespace Dratara.Racs.Application.Presenters.StandardView.Tests
 
             Assert.True(ScreensHost.RunDialog(new MainViewPresenter(services, null).OnShowDeleteVisitorWizardViewCommand, dialog =>
             {
-                var select = ScreensHost.Find<Presentation.WindowsForms.Common.Views.AccessUserVisitorSelectView>(dialog);
-                var table = ScreensHost.Find<GridControl>(select).Controls.OfType<DataGridView>().Single();
-                var row = table.Rows.Cast<DataGridViewRow>().Single(r => r.Cells.Cast<DataGridViewCell>().Any(c => "Wizard Visitor".Equals(c.Value)));
-                table.CurrentCell = row.Cells[table.Columns.Cast<DataGridViewColumn>().First(c => c.Visible).Index];
+                Choose(ScreensHost.Find<Presentation.WindowsForms.Common.Views.AccessUserVisitorSelectView>(dialog), "Wizard Visitor");
                 pages = NextToStoring(dialog);
                 dialog.Close();
             }));
@@ -89,29 +94,30 @@ namespace Dratara.Racs.Application.Presenters.StandardView.Tests
             Assert.Null(persons.GetById(visitor.ID));
             Assert.Null(services.GetService<IServerProxy>().GetService<IAccessCredentialProxyService>().GetById(card.ID));
         }
-        /// <summary>As a person's tree node and list open it: on the person, through its credential's page.</summary>
+
         [Fact]
-        public void TheEditWizardOnAPersonStoresWhatTheOperatorChangedThroughThePersonsCredential()
+        public void TheMainWindowsUpdatePersonCommandStoresWhatTheOperatorChangedOnThePersonChosen()
         {
             var services = ScreensHost.CreateServices(_database);
-            var person = new AccessUserPerson { Name = "Edit Me" };
-            var card = new AccessCredential { Name = "Edit card" };
+            var person = new AccessUserPerson { Name = "Zed Select" };
+            var card = new AccessCredential { Name = "Zed card" };
             _database.Save(person, card);
             var persons = services.GetService<IServerProxy>().GetService<IAccessUserPersonProxyService>();
             persons.AssignToCredentials(person.ID, new[] { card.ID });
             int[] pages = null;
-            var presenter = new AccessUserPersonOnlineManagementWizardViewPresenter(services, null);
-            Assert.True(ScreensHost.RunDialog(() => presenter.ShowDialog(null, new Common.AccessUserPersonOnlineManagementWizardViewParameters(AccessUserPersonOnlineManagementWizardMode.Edit, person.ID)), dialog =>
+            Assert.True(ScreensHost.RunDialog(new MainViewPresenter(services, null).OnShowUpdatePersonWizardViewCommand, dialog =>
             {
-                ScreensHost.Find<TextBox>(ScreensHost.Find<Presentation.WindowsForms.Common.Views.AccessUserPersonEditView>(dialog), "Name").Text = "Edited";
+                Choose(ScreensHost.Find<Presentation.WindowsForms.Common.Views.AccessUserPersonSelectView>(dialog), "Zed Select");
+                ScreensHost.Find<DrataraWizardControl>(dialog).PerformNext();
+                ScreensHost.Find<TextBox>(ScreensHost.Find<Presentation.WindowsForms.Common.Views.AccessUserPersonEditView>(dialog), "Name").Text = "Zed Changed";
                 pages = NextToStoring(dialog);
                 dialog.Close();
             }));
+
             // the person, the choice of its credential (its own), that credential, its rights groups and rights, the storing
             Assert.Equal(new[] { 2, 7, 8, 10, 11, 14 }, pages);
             Assert.Empty(ScreensHost.Errors(services));
-            Assert.Equal("Edited", persons.GetById(person.ID).Name);
-            Assert.True(presenter.HasPersonUpdated);
+            Assert.Equal("Zed Changed", persons.GetById(person.ID).Name);
         }
     }
 }

@@ -37,6 +37,7 @@ namespace Dratara.Racs.Application.Presenters.StandardView
 
         private bool _isVisitor;
         private int _startPage;
+        private bool _pagesSet;
         private int _currentPage;
         private int? _selectedPersonId;
         private AccessUserPerson _person;
@@ -103,6 +104,7 @@ namespace Dratara.Racs.Application.Presenters.StandardView
                 }
                 _startPage = startPage;
                 SetSupportedPages();
+                _pagesSet = true;
                 DialogView.GoToPage(startPage);
                 _currentPage = startPage;
                 DialogView.AssignSelectedPageEvents();
@@ -246,7 +248,7 @@ namespace Dratara.Racs.Application.Presenters.StandardView
             {
                 DialogView.HideSelectCredentialOption();
             }
-            if (_person != null && _currentPage != _startPage)
+            if (_pagesSet)
             {
                 SetSupportedPages();
                 DialogView.UpdateNavigationMenu();
