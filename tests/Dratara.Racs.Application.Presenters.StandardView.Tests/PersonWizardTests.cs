@@ -65,8 +65,8 @@ namespace Dratara.Racs.Application.Presenters.StandardView.Tests
                 dialog.Close();
             }));
 
-            // the person page, the credential, its rights groups and rights, the storing: refused past the persons' limit
-            Assert.Equal(new[] { 4, 9, 10, 11, 14 }, pages);
+            // the person page, the credential, its rights groups and rights, other credentials, the storing: refused past the persons' limit
+            Assert.Equal(new[] { 4, 9, 10, 11, 13, 14 }, pages);
             Assert.Equal(new[] { StandardErrorMessages.AddingErrorText }, ScreensHost.Errors(services));
             Assert.DoesNotContain(services.GetService<IServerProxy>().GetService<IAccessUserPersonProxyService>().GetAllListItems(), p => p.Name == "Wizard Person");
         }
@@ -101,7 +101,8 @@ namespace Dratara.Racs.Application.Presenters.StandardView.Tests
             var services = ScreensHost.CreateServices(_database);
             var person = new AccessUserPerson { Name = "Zed Select" };
             var card = new AccessCredential { Name = "Zed card" };
-            _database.Save(person, card);
+            var spare = new AccessCredential { Name = "Spare card" };
+            _database.Save(person, card, spare);
             var persons = services.GetService<IServerProxy>().GetService<IAccessUserPersonProxyService>();
             persons.AssignToCredentials(person.ID, new[] { card.ID });
             int[] pages = null;
@@ -110,14 +111,18 @@ namespace Dratara.Racs.Application.Presenters.StandardView.Tests
                 Choose(ScreensHost.Find<Presentation.WindowsForms.Common.Views.AccessUserPersonSelectView>(dialog), "Zed Select");
                 ScreensHost.Find<DrataraWizardControl>(dialog).PerformNext();
                 ScreensHost.Find<TextBox>(ScreensHost.Find<Presentation.WindowsForms.Common.Views.AccessUserPersonEditView>(dialog), "Name").Text = "Zed Changed";
+                // the other credentials held by nobody: all ticked
+                ScreensHost.Find<DevExpress.XtraBars.BarDockControl>(ScreensHost.Find<CheckableCredentialListControl>(dialog)).Manager.Items
+                    .Cast<DevExpress.XtraBars.BarItem>().Single(i => i.Name == "btnCheckAll").PerformClick();
                 pages = NextToStoring(dialog);
                 dialog.Close();
             }));
 
-            // the person, the choice of its credential (its own), that credential, its rights groups and rights, the storing
-            Assert.Equal(new[] { 2, 7, 8, 10, 11, 14 }, pages);
+            // the person, the choice of its credential (its own), that credential, its rights groups and rights, other credentials, the storing
+            Assert.Equal(new[] { 2, 7, 8, 10, 11, 13, 14 }, pages);
             Assert.Empty(ScreensHost.Errors(services));
             Assert.Equal("Zed Changed", persons.GetById(person.ID).Name);
+            Assert.Equal(new[] { card.ID, spare.ID }, persons.GetCredentials(person.ID).Select(c => c.ID).OrderBy(id => id));
         }
     }
 }

@@ -19,10 +19,10 @@ namespace Dratara.Racs.Application.Presenters.StandardView
     /// visitor, a visitor) online. Its pages (their numbers are the view's page tags): 0/1 choosing the person or
     /// visitor (Edit and Delete without one), 2/3 editing it, 4/5 creating it, 6 deleting it with the credentials
     /// ticked there, 7 changing the person's credential or creating a new one, 8 the credential changed, 9 the
-    /// credential created, 10 its access rights groups, 11 its access rights, 14 storing it all (the licence's
-    /// limits refuse a person or credential past them), 15 sending the configuration. The person, visitor and
-    /// credential pages run on their own add and edit presenters. The factors (12), the other credentials (13) and
-    /// the sending itself have no page it goes through.
+    /// credential created, 10 its access rights groups, 11 its access rights, 13 other credentials held by nobody that
+    /// the person gets too, 14 storing it all (the licence's limits refuse a person or credential past them), 15
+    /// sending the configuration. The person, visitor and credential pages run on their own add and edit presenters.
+    /// The factors (12) and the sending itself have no page it goes through.
     /// </summary>
     [ViewPresenter]
     public class AccessUserPersonOnlineManagementWizardViewPresenter : DialogViewPresenter<IAccessUserPersonOnlineManagementWizardView>,
@@ -33,7 +33,7 @@ namespace Dratara.Racs.Application.Presenters.StandardView
 
         private const int SelectPersonPage = 0, SelectVisitorPage = 1, EditPersonPage = 2, EditVisitorPage = 3, CreatePersonPage = 4,
             CreateVisitorPage = 5, DeletePersonPage = 6, CredentialModePage = 7, EditCredentialPage = 8, CreateCredentialPage = 9,
-            RightsGroupsPage = 10, RightsPage = 11, StoringPage = 14, SendConfigurationPage = 15;
+            RightsGroupsPage = 10, RightsPage = 11, CredentialsPage = 13, StoringPage = 14, SendConfigurationPage = 15;
 
         private bool _isVisitor;
         private int _startPage;
@@ -86,6 +86,8 @@ namespace Dratara.Racs.Application.Presenters.StandardView
                     .Select(g => new CheckableAccessRightsGroup { AccessRightsGroup = g }).ToList());
                 DialogView.FillCheckableRights(Services.Data<IAccessRightsProxyService>().GetAllListItems(CurrentSessionToken)
                     .Where(r => !r.IsTemplate).Select(r => new CheckableAccessRights { AccessRights = r }).ToList());
+                DialogView.FillAssignCredentialView(Services.Data<IAccessCredentialProxyService>().GetAllListItems()
+                    .Where(c => c.AccessUserGlobalID == null).Select(c => new CheckableAccessCredential { ID = c.ID, AccessCredential = c }).ToList());
                 int startPage;
                 if (IsCreation)
                 {
@@ -232,6 +234,7 @@ namespace Dratara.Racs.Application.Presenters.StandardView
                 pages.Add(!IsCreation && DialogView.UseExistingCredential ? EditCredentialPage : CreateCredentialPage);
                 pages.Add(RightsGroupsPage);
                 pages.Add(RightsPage);
+                pages.Add(CredentialsPage);
             }
             pages.Add(StoringPage);
             pages.Add(SendConfigurationPage);
@@ -407,6 +410,11 @@ namespace Dratara.Racs.Application.Presenters.StandardView
                 {
                     credentials.AssignAccessRights(credential, rightsIds, true, CurrentSessionToken);
                 }
+                var otherIds = DialogView.GetSelectedAccessCredentials().Select(c => c.ID).Where(id => id != _credentialId).ToArray();
+                if (otherIds.Length > 0)
+                {
+                    persons.AssignToCredentials(PersonId, otherIds);
+                }
                 HasPersonAdded = IsCreation;
                 HasPersonUpdated = !IsCreation;
                 Notify(PersonId, IsCreation ? ObservableEventType.Added : ObservableEventType.Updated);
@@ -429,8 +437,15 @@ namespace Dratara.Racs.Application.Presenters.StandardView
         {
         }
 
+        /// <summary>The credential of a factor found (typed or read) is ticked among the credentials offered.</summary>
         public void OnFindCredential()
         {
+            var find = new CredentialAuthenticationFactorFindViewPresenter(Services, null);
+            find.ShowModal(new AddViewParameters(), View);
+            if (find.FoundFactor?.AccessCredentialID != null)
+            {
+                DialogView.SelectAndCheckCredential(find.FoundFactor.AccessCredentialID.Value);
+            }
         }
 
         protected override object Save() => Stored ? SuccessDialogResult : ErrorDialogResult;
