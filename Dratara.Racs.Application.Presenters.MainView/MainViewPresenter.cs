@@ -8,6 +8,8 @@ using Dratara.Racs.Application.Presenters.NavigationView;
 using Dratara.Racs.Application.Presenters.StandardView;
 using Dratara.Racs.Application.Presenters.StandardView.Common;
 using Dratara.Racs.Application.Views.MainView;
+using Dratara.Racs.Domain.MainModule.Entities;
+using Dratara.Racs.Domain.MainModule.Localization;
 
 namespace Dratara.Racs.Application.Presenters.MainView
 {
@@ -19,7 +21,7 @@ namespace Dratara.Racs.Application.Presenters.MainView
     /// alerts pane open with it (nothing else opens those tool views);
     /// its commands open the screens of the objects (all of them), the monitors, the settings documents and the
     /// dialogs (system settings, data import, factor search, communication key, entry wizard, event log clearing, the operator's
-    /// password, about). The commands whose screen has no presenter or view in the program do nothing.
+    /// password, about, the data export wizard). The commands whose screen has no presenter or view in the program do nothing.
     /// </summary>
     [ViewPresenter]
     public class MainViewPresenter : BaseViewPresenter<IMainView>, IMainViewPresenterActions, IMainViewEvents
@@ -89,6 +91,13 @@ namespace Dratara.Racs.Application.Presenters.MainView
         {
             GetOrCreatePresenter<RemoteAuthorizationMasterDetailsViewPresenter>(mode.ToString()).ShowView(ShowMode.Default,
                 new RemoteAuthorizationMasterDetailsViewParameters { ViewMode = mode });
+        }
+
+        /// <summary>Opens the floors of the lift controllers of one type.</summary>
+        private void ShowFloors(int virtualControllerType)
+        {
+            GetOrCreatePresenter<FloorMasterDetailsViewPresenter>(virtualControllerType.ToString()).ShowView(ShowMode.Default,
+                new MasterDetailsViewParameters { ParametersType = MasterDetailsViewParametersType.All });
         }
 
         private void ShowNavigationPanes()
@@ -208,9 +217,7 @@ namespace Dratara.Racs.Application.Presenters.MainView
 
         public void OnShowObjectMapMonitoringViewCommand() => ShowDocument<IObjectMapMonitoringViewPresenter>();
 
-        public void OnShowObjectMapElementCustomTypeViewCommand()
-        {
-        }
+        public void OnShowObjectMapElementCustomTypeViewCommand() => ShowAll<ObjectMapElementCustomTypeMasterDetailsViewPresenter>();
 
         public void OnShowAllAttendanceZonesViewCommand() => ShowAll<IAttendanceZoneMasterDetailsViewPresenter>();
 
@@ -291,9 +298,7 @@ namespace Dratara.Racs.Application.Presenters.MainView
 
         public void OnImportCommand() => ShowDialog<DataImportViewPresenter>(null);
 
-        public void OnExportCommand()
-        {
-        }
+        public void OnExportCommand() => ShowDialog<DataExportViewPresenter>(null);
 
         public void OnFindFactorCommand() => ShowDialog<CredentialAuthenticationFactorFindViewPresenter>(new AddViewParameters());
 
@@ -329,8 +334,11 @@ namespace Dratara.Racs.Application.Presenters.MainView
 
         public void OnShowCustomFieldDefinitionsViewCommand() => ShowAll<ICustomFieldDefinitionMasterDetailsViewPresenter>();
 
+        /// <summary>The card box: the factors that lie in no credential (as the card box's tree node opens them).</summary>
         public void OnShowCardBoxViewCommand()
         {
+            GetOrCreatePresenter<ICredentialAuthenticationFactorMasterDetailsViewPresenter>().ShowView(ShowMode.Default,
+                new MasterDetailsViewParameters { ParametersType = MasterDetailsViewParametersType.Collection, Caption = SystemObjectNames.CardBox });
         }
 
         public void OnShowOrderTrialVersionViewCommand()
@@ -410,9 +418,7 @@ namespace Dratara.Racs.Application.Presenters.MainView
 
         public void OnShowAllKeyDepositorTerminalsViewCommand() => ShowAll<IKeyDepositorVirtualTerminalMasterDetailsViewPresenter>();
 
-        public void OnShowAllOtisFloorsViewCommand()
-        {
-        }
+        public void OnShowAllOtisFloorsViewCommand() => ShowFloors(VirtualControllerTypes.OTIS_VIRTUAL_CONTROLLER);
 
         public void OnShowAllDirectoryServicesViewCommand() => ShowAll<IDirectoryServiceVirtualTerminalMasterDetailsViewPresenter>();
 
@@ -471,9 +477,7 @@ namespace Dratara.Racs.Application.Presenters.MainView
 
         public void OnShowKoneTimeZonesCommand() => ShowAll<IKoneTimeZoneMasterDetailsViewPresenter>();
 
-        public void OnShowKoneACIFloorsViewCommand()
-        {
-        }
+        public void OnShowKoneACIFloorsViewCommand() => ShowFloors(VirtualControllerTypes.KONE_GROUP_CONTROLLER_VIRTUAL_CONTROLLER);
 
         public void OnShowKoneACIGroupsViewCommand() => ShowAll<IKoneGroupControllerGroupMasterDetailsViewPresenter>();
 
@@ -481,9 +485,7 @@ namespace Dratara.Racs.Application.Presenters.MainView
 
         public void OnShowKoneGroupControllerLiftsViewCommand() => ShowAll<IElevatorLiftMasterDetailsViewPresenter>();
 
-        public void OnShowKoneGroupControllerCallTypesViewCommand()
-        {
-        }
+        public void OnShowKoneGroupControllerCallTypesViewCommand() => ShowAll<KoneGroupControllerCallTypeMasterDetailsViewPresenter>();
 
         public void OnShowKoneACITurnstileDisplaysCommand() => ShowAll<IKoneTurnstileDisplayMasterDetailsViewPresenter>();
 
@@ -503,13 +505,9 @@ namespace Dratara.Racs.Application.Presenters.MainView
 
         public void OnShowAlarmsConfirmedCommand() => ShowAll<AlarmMasterDetailsViewPresenter>();
 
-        public void OnShowPortSystemFactorTypeMappingCommand()
-        {
-        }
+        public void OnShowPortSystemFactorTypeMappingCommand() => ShowAll<IPortSystemFactorTypeMappingMasterDetailsViewPresenter>();
 
-        public void OnShowKoneSystemFactorTypeMappingCommand()
-        {
-        }
+        public void OnShowKoneSystemFactorTypeMappingCommand() => ShowAll<IKoneSystemFactorTypeMappingMasterDetailsViewPresenter>();
 
         #endregion
 

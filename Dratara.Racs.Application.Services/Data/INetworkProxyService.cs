@@ -34,5 +34,35 @@ namespace Dratara.Racs.Application.Services.Data
         int Insert(Network entity);
 
         void Update(Network orginal, Network modified, bool clientWins);
+
+        void AssignNetworkInput(Network network, NetworkInput networkInput);
+
+        NetworkInput GetNetworkInputById(int networkInputId);
+
+        IList<NetworkInput> GetNetworkInputs(int networkId);
+
+        void UpdateNetworkInput(NetworkInput orginal, NetworkInput modified, bool clientWins);
+
+        void RemoveAssignedNetworkInput(Network network, int networkInputId);
+
+        void AssignNetworkFunctionKey(Network network, NetworkFunctionKey networkFunctionKey);
+
+        NetworkFunctionKey GetNetworkFunctionKeyById(int networkFunctionKeyId);
+
+        IList<NetworkFunctionKey> GetNetworkFunctionKeys(int networkId);
+
+        void UpdateNetworkFunctionKey(NetworkFunctionKey orginal, NetworkFunctionKey modified, bool clientWins);
+
+        void RemoveAssignedNetworkFunctionKey(Network network, int networkFunctionKeyId);
+
+        void AssignNetworkOutput(Network network, NetworkOutput networkOutput);
+
+        NetworkOutput GetNetworkOutputById(int networkOutputId);
+
+        IList<NetworkOutput> GetNetworkOutputs(int networkId);
+
+        void UpdateNetworkOutput(NetworkOutput orginal, NetworkOutput modified, bool clientWins);
+
+        void RemoveAssignedNetworkOutput(Network network, int networkOutputId);
     }
 }

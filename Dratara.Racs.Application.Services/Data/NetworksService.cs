@@ -63,5 +63,87 @@ namespace Dratara.Racs.Application.Services.Data
                     throw;
             }
         }
+
+        #region Inputs, function keys and outputs
+
+        /// <summary>
+        /// The inputs, function keys and outputs of the network's controllers that the network itself uses, each with a function.
+        /// </summary>
+        public void AssignNetworkInput(Network network, NetworkInput networkInput)
+        {
+            AddPart("NetworkID", network.ID, networkInput);
+        }
+
+        public NetworkInput GetNetworkInputById(int networkInputId)
+        {
+            return Part<NetworkInput>(networkInputId);
+        }
+
+        public IList<NetworkInput> GetNetworkInputs(int networkId)
+        {
+            return PartsOf<NetworkInput>("NetworkID", networkId);
+        }
+
+        public void UpdateNetworkInput(NetworkInput orginal, NetworkInput modified, bool clientWins)
+        {
+            UpdatePart(orginal, modified, clientWins);
+        }
+
+        public void RemoveAssignedNetworkInput(Network network, int networkInputId)
+        {
+            RemovePart<NetworkInput>("NetworkID", network.ID, networkInputId);
+        }
+
+        public void AssignNetworkFunctionKey(Network network, NetworkFunctionKey networkFunctionKey)
+        {
+            AddPart("NetworkID", network.ID, networkFunctionKey);
+        }
+
+        public NetworkFunctionKey GetNetworkFunctionKeyById(int networkFunctionKeyId)
+        {
+            return Part<NetworkFunctionKey>(networkFunctionKeyId);
+        }
+
+        public IList<NetworkFunctionKey> GetNetworkFunctionKeys(int networkId)
+        {
+            return PartsOf<NetworkFunctionKey>("NetworkID", networkId);
+        }
+
+        public void UpdateNetworkFunctionKey(NetworkFunctionKey orginal, NetworkFunctionKey modified, bool clientWins)
+        {
+            UpdatePart(orginal, modified, clientWins);
+        }
+
+        public void RemoveAssignedNetworkFunctionKey(Network network, int networkFunctionKeyId)
+        {
+            RemovePart<NetworkFunctionKey>("NetworkID", network.ID, networkFunctionKeyId);
+        }
+
+        public void AssignNetworkOutput(Network network, NetworkOutput networkOutput)
+        {
+            AddPart("NetworkID", network.ID, networkOutput);
+        }
+
+        public NetworkOutput GetNetworkOutputById(int networkOutputId)
+        {
+            return Part<NetworkOutput>(networkOutputId);
+        }
+
+        public IList<NetworkOutput> GetNetworkOutputs(int networkId)
+        {
+            return PartsOf<NetworkOutput>("NetworkID", networkId);
+        }
+
+        public void UpdateNetworkOutput(NetworkOutput orginal, NetworkOutput modified, bool clientWins)
+        {
+            UpdatePart(orginal, modified, clientWins);
+        }
+
+        public void RemoveAssignedNetworkOutput(Network network, int networkOutputId)
+        {
+            RemovePart<NetworkOutput>("NetworkID", network.ID, networkOutputId);
+        }
+
+        #endregion
     }
 }
