@@ -20,6 +20,10 @@ namespace Dratara.Racs.Application.Services.Data
 
         FireProtectionSystemVirtualTerminal GetById(int id);
 
+        int Insert(FireProtectionSystemVirtualTerminal entity);
+
+        void Update(FireProtectionSystemVirtualTerminal orginal, FireProtectionSystemVirtualTerminal modified, bool clientWins);
+
         FireProtectionSystemVirtualTerminal GetListItemById(int id);
 
         void Delete(FireProtectionSystemVirtualTerminal entity, bool autoUnlinkRelatedObjects, bool clientWins);

@@ -28,5 +28,9 @@ namespace Dratara.Racs.Application.Services.Data
         OtisVirtualTerminal GetById(int dataId);
 
         OtisVirtualTerminal GetListItemById(int id);
+
+        int Insert(OtisVirtualTerminal entity);
+
+        void Update(OtisVirtualTerminal orginal, OtisVirtualTerminal modified, bool clientWins);
     }
 }

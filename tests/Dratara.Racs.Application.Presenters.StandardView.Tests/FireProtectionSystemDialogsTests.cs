@@ -1,10 +1,16 @@
+using System.Linq;
 using System.Windows.Forms;
 using DevExpress.XtraEditors;
 using Dratara.Application.Presenters.Core;
 using Dratara.Application.Presenters.StandardView.Core;
+using Dratara.Application.Services.Images;
 using Dratara.Application.Services.LookAndFeel;
 using Dratara.Presentation.WindowsForms.Core.ServicesCache;
+using Dratara.Application.Tests;
+using Dratara.Racs.Application.Presenters.TreeView;
+using Dratara.Racs.Application.Services.Data;
 using Dratara.Racs.Application.Services.Images;
+using Dratara.Racs.Application.Views.TreeView;
 using Dratara.Racs.Domain.MainModule.Entities;
 using Dratara.Racs.Infrastructure.Data.Tests;
 using Xunit;
@@ -40,6 +46,29 @@ namespace Dratara.Racs.Application.Presenters.StandardView.Tests
             Assert.Equal("Esser 1", Find<TextEdit>(view, "txtName").Text);
             Assert.Equal("Hall panel", Find<MemoEdit>(view, "txtDescription").Text);
             view.FindForm().Close();
+        }
+
+        [Fact]
+        public void A_terminal_added_in_the_dialog_its_controllers_terminals_node_opens_is_stored_with_its_parameters()
+        {
+            var controller = new VirtualController { Name = "Esser controller", VirtualControllerServer = new Dratara.Domain.Common.Entities.VirtualControllerServer { Name = "Esser server" } };
+            Database.Save(controller);
+            Services.AddService<ISystemImageService>(ViewServicesCache.SystemImageService);
+            var node = new FpsEsserVirtualTerminalsTreeNodeViewPresenter(Services, null)
+            {
+                View = new FpsEsserVirtualTerminalsTreeNodeView(new RecordingTreeView { CurrentNodeId = controller.ID })
+            };
+            OnDialog(dialog =>
+            {
+                Type(dialog, "txtName", "Esser 2");
+                Type(dialog, "txtIpAddress", "192.0.2.5");
+                Click(dialog, "btnOK");
+            });
+
+            Assert.Equal(AddViewDialogResult.Success, node.ShowModalAddingView());
+
+            var stored = ServerProxy.GetService<IFireProtectionSystemVirtualTerminalProxyService>().GetByControllerId<FpsEsserVirtualTerminal>(controller.ID);
+            Assert.Equal(new[] { "Esser 2", "192.0.2.5" }, new[] { stored.Single().Name, stored.Single().Address });
         }
     }
 }
