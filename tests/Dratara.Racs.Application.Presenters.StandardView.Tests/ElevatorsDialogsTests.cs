@@ -47,5 +47,29 @@ namespace Dratara.Racs.Application.Presenters.StandardView.Tests
             Assert.Equal(new[] { "East lift" }, ScreensHost.Column(view, "Name"));
             view.FindForm().Close();
         }
+
+        [Fact]
+        public void AnOtisTerminalAddedFromAControllersListIsStoredAndListed()
+        {
+            var services = ScreensHost.CreateServices(_database);
+            var controller = new VirtualController { Name = "Otis", VirtualControllerServer = new VirtualControllerServer { Name = "Server" } };
+            _database.Save(controller);
+
+            var list = new OtisVirtualTerminalListViewPresenter(services, controller.ID + "_OtisVirtualTerminals");
+            list.ShowView(ShowMode.Document, new MasterDetailsViewParameters { ParametersType = MasterDetailsViewParametersType.Master, Id = controller.ID });
+            var view = (Control)list.View;
+            Assert.True(ScreensHost.RunDialog(() => list.OnAddCommand(), dialog =>
+            {
+                ScreensHost.Find<TextEdit>(dialog, "txtName").Text = "Lobby panel";
+                ScreensHost.Find<TextEdit>(dialog, "txtAddress").Text = "12";
+                ScreensHost.Find<SimpleButton>(dialog, "btnOK").PerformClick();
+            }));
+            ScreensHost.Pump();
+
+            var stored = services.GetService<IServerProxy>().GetService<IOtisVirtualTerminalProxyService>().GetByControllerId(controller.ID).Single();
+            Assert.Equal(new[] { "Lobby panel", "12" }, new[] { stored.Name, stored.Address });
+            Assert.Equal(new[] { "Lobby panel" }, ScreensHost.Column(view, "Name"));
+            view.FindForm().Close();
+        }
     }
 }
