@@ -70,5 +70,28 @@ namespace Dratara.Racs.Application.Presenters.StandardView.Tests
             var stored = ServerProxy.GetService<IFireProtectionSystemVirtualTerminalProxyService>().GetByControllerId<FpsEsserVirtualTerminal>(controller.ID);
             Assert.Equal(new[] { "Esser 2", "192.0.2.5" }, new[] { stored.Single().Name, stored.Single().Address });
         }
+
+        [Fact]
+        public void A_terminal_edited_in_its_kinds_dialog_from_the_list_is_stored_with_its_parameters()
+        {
+            var controller = new VirtualController { Name = "Esser controller", VirtualControllerServer = new Dratara.Domain.Common.Entities.VirtualControllerServer { Name = "Esser server" } };
+            var terminal = new FpsEsserVirtualTerminal { Name = "Esser 3", Address = "192.0.2.6", VirtualController = controller };
+            Database.Save(terminal);
+
+            var list = new FireProtectionSystemVirtualTerminalListViewPresenter<FpsEsserVirtualTerminal>(Services, controller.ID + "_FpsEsserVirtualTerminals");
+            list.ShowView(ShowMode.Document, new MasterDetailsViewParameters { ParametersType = MasterDetailsViewParametersType.Master, Id = controller.ID });
+            var view = (Control)list.View;
+            ScreensHost.Pump();
+            Assert.True(ScreensHost.RunDialog(list.OnEditCommand, dialog =>
+            {
+                Type(dialog, "txtName", "Esser 3 east");
+                Type(dialog, "txtIpAddress", "192.0.2.7");
+                Click(dialog, "btnOK");
+            }));
+
+            var stored = (FpsEsserVirtualTerminal)ServerProxy.GetService<IFireProtectionSystemVirtualTerminalProxyService>().GetById(terminal.ID);
+            Assert.Equal(new[] { "Esser 3 east", "192.0.2.7" }, new[] { stored.Name, stored.Address });
+            view.FindForm().Close();
+        }
     }
 }

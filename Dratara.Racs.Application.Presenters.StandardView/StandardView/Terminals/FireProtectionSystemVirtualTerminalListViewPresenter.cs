@@ -1,5 +1,6 @@
 using System.Collections.Generic;
 using System.Linq;
+using Dratara.Application.Presenters.StandardView.Core;
 using Dratara.Infrastructure.Device.FireProtectionSystem;
 using Dratara.Racs.Application.Presenters.StandardView.Common;
 using Dratara.Racs.Application.Services.Data;
@@ -69,6 +70,29 @@ namespace Dratara.Racs.Application.Presenters.StandardView
         protected override void DeleteEntity(FireProtectionSystemVirtualTerminal entity)
         {
             Terminals.Delete(entity, false, false);
+        }
+
+        /// <summary>The edit dialog of the terminal's kind.</summary>
+        protected override IEditViewPresenter CreateEditViewPresenter(int id)
+        {
+            var key = id.ToString();
+            switch (GetEntity(id))
+            {
+                case FpsIxdalinVirtualTerminal _:
+                    return PresenterManager.CreatePresenterInstance<IFpsIxdalinVirtualTerminalEditViewPresenter>(key);
+                case FpsSiemensVirtualTerminal _:
+                    return PresenterManager.CreatePresenterInstance<IFpsSiemensVirtualTerminalEditViewPresenter>(key);
+                case FpsEsserVirtualTerminal _:
+                    return PresenterManager.CreatePresenterInstance<IFpsEsserVirtualTerminalEditViewPresenter>(key);
+                case FpsSchrackVirtualTerminal _:
+                    return PresenterManager.CreatePresenterInstance<IFpsSchrackVirtualTerminalEditViewPresenter>(key);
+                case FpsPolon6000VirtualTerminal _:
+                    return PresenterManager.CreatePresenterInstance<IFpsPolon6000VirtualTerminalEditViewPresenter>(key);
+                case FpsPolon4000VirtualTerminal _:
+                    return PresenterManager.CreatePresenterInstance<IFpsPolon4000VirtualTerminalEditViewPresenter>(key);
+                default:
+                    return null;
+            }
         }
 
         public void OnShowTerminalInitializeViewCommand()
