@@ -32,7 +32,7 @@ namespace Dratara.Racs.Application.Presenters.StandardView.Tests
             var controller = new VirtualController { Name = "Fire controller", VirtualControllerServer = new Dratara.Domain.Common.Entities.VirtualControllerServer { Name = "Fire server" } };
             using (var context = Database.ContextFactory.Create())
             {
-                context.Add(new FpsEsserVirtualTerminal { Name = "Esser 1", Description = "Hall panel", VirtualController = controller });
+                context.Add(new FpsEsserVirtualTerminal { Name = "Esser 1", Description = "Hall panel", Address = "192.0.2.4", VirtualController = controller });
                 context.SaveChanges();
             }
             ViewServicesCache.LookAndFeelService = ViewServicesCache.LookAndFeelService ?? new LookAndFeelService();
@@ -45,6 +45,7 @@ namespace Dratara.Racs.Application.Presenters.StandardView.Tests
 
             Assert.Equal("Esser 1", Find<TextEdit>(view, "txtName").Text);
             Assert.Equal("Hall panel", Find<MemoEdit>(view, "txtDescription").Text);
+            Assert.Equal("192.0.2.4", Find<TextEdit>(view, "txtIpAddress").Text);
             view.FindForm().Close();
         }
 

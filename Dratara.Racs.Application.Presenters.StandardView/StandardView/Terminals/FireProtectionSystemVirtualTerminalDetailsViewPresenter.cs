@@ -8,7 +8,7 @@ using IServiceProvider = Dratara.Application.Services.Core.IServiceProvider;
 namespace Dratara.Racs.Application.Presenters.StandardView
 {
     /// <summary>
-    /// The details of the focused fire protection system terminal.
+    /// The details of the focused fire protection system terminal: its general fields and the parameters of its kind.
     /// </summary>
     [ViewPresenter]
     public class FireProtectionSystemVirtualTerminalDetailsViewPresenter : EntityDetailsViewPresenter<IFireProtectionSystemVirtualTerminalDetailsView, FireProtectionSystemVirtualTerminal>,
@@ -26,6 +26,7 @@ namespace Dratara.Racs.Application.Presenters.StandardView
 
         protected override void FillControls(FireProtectionSystemVirtualTerminal entity)
         {
+            DetailsView.BuildParametersEditControl(FireProtectionSystemVirtualTerminalEditViewPresenter.ProviderOf(entity));
             DetailsView.FillControls(entity);
         }
     }
