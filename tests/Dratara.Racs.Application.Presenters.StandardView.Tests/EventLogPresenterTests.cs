@@ -13,7 +13,7 @@ using Xunit;
 namespace Dratara.Racs.Application.Presenters.StandardView.Tests
 {
     /// <summary>
-    /// The documents the trees open: the event log through an existing filter, the credential data inputs of one
+    /// The documents the trees open: the event log through an existing filter (and its export), the credential data inputs of one
     /// controller or one input.
     /// </summary>
     public class EventLogPresenterTests : IClassFixture<MigratedDatabase>
@@ -45,6 +45,54 @@ namespace Dratara.Racs.Application.Presenters.StandardView.Tests
             Assert.Equal("April", presenter.Caption);
             Assert.Equal(new[] { "inside" }, list.EntriesOnView.Select(e => e.EventName).ToArray());
             ((Control)presenter.View).FindForm().Close();
+        }
+
+        [Fact]
+        public void The_event_logs_export_writes_the_filters_entries_in_the_format_chosen_to_the_file_chosen()
+        {
+            _database.Save(new EventLogEntry { LoggedOn = new DateTime(2026, 6, 2, 9, 30, 0), EventName = "june", PersonID = 5, Details = "2", NetworkID = 1, ControllerID = 4 },
+                new EventLogEntry { LoggedOn = new DateTime(2026, 7, 2, 9, 30, 0), EventName = "july" });
+            var services = ScreensHost.CreateServices(_database);
+            var filterId = services.GetService<Dratara.Application.Services.Core.ServerProxy.IServerProxy>().GetService<IEventLogProxyService>()
+                .InsertFilter(new EventLogFilter { Name = "June", TimeRangeStart = new DateTime(2026, 6, 1), TimeRangeEnd = new DateTime(2026, 6, 30) });
+            var presenter = new EventLogEntryMasterDetailsViewPresenter(services, filterId.ToString());
+            presenter.ShowView(ShowMode.Default, new EventLogEntryMasterDetailsViewParameters
+            {
+                ParametersType = EventLogEntryMasterDetailsViewType.FromExistingFilter, Caption = "June", UseExistingFilter = true, FilterId = filterId, Id = filterId
+            });
+            ScreensHost.Pump();
+            var path = System.IO.Path.Combine(System.IO.Path.GetTempPath(), "event-log-" + Guid.NewGuid() + ".txt");
+            var handled = new System.Collections.Generic.List<Form>();
+            string format = null;
+            var timer = new Timer { Interval = 50 };
+            timer.Tick += (s, e) =>
+            {
+                var dialog = System.Windows.Forms.Application.OpenForms.Cast<Form>().LastOrDefault(f => f.Visible && f.Modal && !handled.Contains(f));
+                if (dialog == null)
+                {
+                    return;
+                }
+                handled.Add(dialog);
+                if (handled.Count == 1)
+                {
+                    format = ScreensHost.Find<ComboBox>(dialog).Text;
+                    ScreensHost.Find<DevExpress.XtraEditors.SimpleButton>(dialog, "btnOK").PerformClick();
+                    return;
+                }
+                timer.Stop();
+                // Mono's save dialog: its file name box (the folder box is a ComboBox's subclass), then Save
+                dialog.Controls.OfType<ComboBox>().Last(c => c.GetType() == typeof(ComboBox)).Text = path;
+                dialog.Controls.OfType<Button>().Single(b => b.Text == "Save").PerformClick();
+            };
+            timer.Start();
+
+            ((Presentation.WindowsForms.Common.Views.EventLogEntryListView)((IEventLogEntryMasterDetailsView)presenter.View).ListView).OnExportCommand();
+            timer.Dispose();
+            ((Control)presenter.View).FindForm().Close();
+
+            Assert.Equal("RCP_Master_FormatName", format);
+            Assert.Equal(new[] { "RCP Master (4.4.1.586)", "2026-06-02T09:30:00;5;2;1/4/0", "" }, System.IO.File.ReadAllLines(path));
+            System.IO.File.Delete(path);
         }
 
         [Fact]

@@ -1,10 +1,13 @@
 using System;
 using System.Collections.Generic;
+using System.IO;
 using System.Linq;
+using System.Windows.Forms;
 using Dratara.Application.Presenters.Core;
 using Dratara.Application.Presenters.StandardView.Core;
 using Dratara.Application.Services.Core.ServerProxy;
 using Dratara.Domain.EventLog.Entities;
+using Dratara.Infrastructure.Data.Export.EventLog;
 using Dratara.Racs.Application.Services.Data;
 using Dratara.Racs.Application.Views.StandardView.Common;
 using Dratara.Racs.Domain.MainModule.Helpers;
@@ -14,7 +17,7 @@ namespace Dratara.Racs.Application.Presenters.StandardView
 {
     /// <summary>
     /// The event log: the entries of the chosen filter, their categories and the operator's flags,
-    /// the filters added and edited here and the log cleared up to a time.
+    /// the filters added and edited here, the log cleared up to a time and the filter's entries exported.
     /// </summary>
     [ViewPresenter]
     public class EventLogEntryListViewPresenter : EntityListViewPresenter<IEventLogEntryListView, EventLogEntry>, IEventLogEntryListViewEvents
@@ -124,8 +127,22 @@ namespace Dratara.Racs.Application.Presenters.StandardView
             ListView.SetMoveToEndBehaviour(!ListView.MoveToEndOnNewEvent);
         }
 
+        /// <summary>The export dialog's format, then the file chosen: the filter's entries written in that format.</summary>
         public void OnExportCommand()
         {
+            var formatChoice = new EventLogExportViewPresenter(Services, null);
+            if (!Equals(formatChoice.ShowModal(null, View), StandardDialogResult.Ok))
+            {
+                return;
+            }
+            var export = Proxy.GetService<IEventLogExportFactory>().Create(formatChoice.SelectedFormat.Key);
+            using (var dialog = new SaveFileDialog { Filter = export.SupportedFormatsFilter })
+            {
+                if (dialog.ShowDialog() == DialogResult.OK && !this.Try(() => File.WriteAllText(dialog.FileName, export.Export(GetEntities()))))
+                {
+                    ViewLoader.ShowError(LastException.Message, StandardMessageBoxTitles.Error);
+                }
+            }
         }
 
         public void OnClearEventLogCommand()
