@@ -108,6 +108,40 @@ namespace Dratara.Racs.Presentation.WindowsForms.Tests
         }
 
         [Fact]
+        public void A_click_on_a_requests_camera_picture_previews_the_channel_linked_to_its_access_point()
+        {
+            try
+            {
+                var camera = _fixture.Store(new Dratara.Infrastructure.Cctv.Persistance.CctvDevice { Name = "Lane camera", Provider = "Driver not installed", Address = "127.0.0.1", Port = 1 });
+                _fixture.Store(new Dratara.Infrastructure.Cctv.Persistance.CctvDeviceChannel { CctvDeviceID = camera.ID, ChannelID = "1", Name = "Lane" });
+                var point = _fixture.Store(new AccessPoint { Name = "Lane", AccessController = new AccessController { Name = "C2", Network = new Dratara.Domain.Common.Entities.Network { Name = "LAN 2" } } });
+                _fixture.Store(new Dratara.Infrastructure.Cctv.Persistance.VideoLink { Name = "Lane video", DeviceID = camera.ID, DeviceChannel = "1",
+                    ObjectType = (short)Dratara.Domain.Core.RacsSystemObjectCodes.AccessPoint, ObjectID = point.ID });
+                var request = _fixture.Store(new RemoteAuthorizationRequest { LocationID = point.ID, Timestamp = System.DateTime.Now });
+                Window.OnShowRemoteAuthorizationViewCommand();
+                AutomationScreensFixture.Pump();
+
+                var list = _loader.MainView.MdiChildren.Select(f => AutomationScreensFixture.Find<Common.Views.RemoteAuthorizationListView>(f)).Single(v => v != null);
+                var grid = AutomationScreensFixture.Find<DevExpress.XtraGrid.GridControl>(list);
+                var gridView = (DevExpress.XtraGrid.Views.Grid.GridView)grid.MainView;
+                var table = grid.Controls.OfType<DataGridView>().Single();
+                var column = table.Columns.Cast<DataGridViewColumn>().Single(c => ((DevExpress.XtraGrid.Columns.GridColumn)c.Tag).FieldName == "VideoPreviewExistColumn").Index;
+                var cell = Enumerable.Range(0, table.RowCount).Select(r => table.GetCellDisplayRectangle(column, r, false))
+                    .Select(b => new System.Drawing.Point(b.X + b.Width / 2, b.Y + b.Height / 2))
+                    .First(p => (gridView.GetRow(gridView.CalcHitInfo(p).RowHandle) as RemoteAuthorizationRequest)?.ID == request.ID);
+                // the operator clicks the request's camera picture
+                var shown = ReadModalDialog(() => typeof(Control).GetMethod("OnMouseDown", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic)
+                    .Invoke(table, new object[] { new MouseEventArgs(MouseButtons.Left, 1, cell.X, cell.Y, 0) }), dialog => AutomationScreensFixture.Find<Views.CctvDeviceChannelPreviewView>(dialog));
+
+                Assert.Equal("Lane", shown.SelectedChannel.Channel.ChannelDescription);
+            }
+            finally
+            {
+                _loader.MainView.Close();
+            }
+        }
+
+        [Fact]
         public void The_voip_accounts_command_opens_the_document_of_the_stored_accounts()
         {
             try

@@ -121,7 +121,7 @@ namespace Dratara.Racs.Application.Presenters.StandardView
                 .Select(c => new CctvDeviceChannelWithPreset { Channel = c }).ToList();
             if (previews.Count == 0)
                 return;
-            Services.GetService<IViewPresenterManager>().CreatePresenterInstance<ICctvDeviceChannelPreviewViewPresenter>().ShowView(ShowMode.Float, previews, View);
+            Services.GetService<IViewPresenterManager>().CreatePresenterInstance<ICctvDeviceChannelPreviewViewPresenter>().ShowView(ShowMode.Modal, previews, View);
         }
     }
 }

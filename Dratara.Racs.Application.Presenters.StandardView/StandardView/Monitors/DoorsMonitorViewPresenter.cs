@@ -88,7 +88,7 @@ namespace Dratara.Racs.Application.Presenters.StandardView
             if (previews.Count == 0)
                 return;
             Services.GetService<IViewPresenterManager>().CreatePresenterInstance<ICctvDeviceChannelPreviewViewPresenter>()
-                .ShowView(ShowMode.Float, previews, View);
+                .ShowView(ShowMode.Modal, previews, View);
         }
 
         public void OnShowAlarms()

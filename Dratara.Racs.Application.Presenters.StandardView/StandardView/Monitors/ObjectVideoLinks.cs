@@ -34,7 +34,7 @@ namespace Dratara.Racs.Application.Presenters.StandardView
             if (previews.Count == 0)
                 return;
             services.GetService<IViewPresenterManager>().CreatePresenterInstance<ICctvDeviceChannelPreviewViewPresenter>()
-                .ShowView(ShowMode.Float, previews, ownerView);
+                .ShowView(ShowMode.Modal, previews, ownerView);
         }
     }
 }

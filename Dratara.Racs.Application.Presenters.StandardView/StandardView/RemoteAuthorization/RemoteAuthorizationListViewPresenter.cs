@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using Dratara.Application.Presenters.Core;
+using Dratara.Domain.Core;
 using Dratara.Domain.Core.Entities;
 using Dratara.Infrastructure.Utils.Extensions;
 using Dratara.Racs.Application.Presenters.StandardView.Common;
@@ -118,8 +119,14 @@ namespace Dratara.Racs.Application.Presenters.StandardView
             Answer(RemoteAuthorizationRequestStatus.AuthorizationForbidden);
         }
 
+        /// <summary>The channels of the video links on the focused request's access point, live.</summary>
         public void OnShowCameraPreviewCommand()
         {
+            var request = ListView.SelectedRequest;
+            if (request != null)
+            {
+                ObjectVideoLinks.ShowPreviews(Services, (short)RacsSystemObjectCodes.AccessPoint, request.LocationID, View);
+            }
         }
 
         public void OnClearRequestsCommand()
