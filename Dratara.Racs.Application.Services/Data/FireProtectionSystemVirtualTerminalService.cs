@@ -46,12 +46,33 @@ namespace Dratara.Racs.Application.Services.Data
 
         public FireProtectionSystemZone GetZoneById(int id)
         {
-            return Part<FireProtectionSystemZone>(id);
+            return WithAttendanceZones(Part<FireProtectionSystemZone>(id));
         }
 
         public IList<FireProtectionSystemZone> GetZonesByTerminalId(int id)
         {
-            return PartsOf<FireProtectionSystemZone>("VirtualTerminalID", id);
+            var zones = PartsOf<FireProtectionSystemZone>("VirtualTerminalID", id);
+            foreach (var zone in zones)
+            {
+                WithAttendanceZones(zone);
+            }
+            return zones;
+        }
+
+        /// <summary>
+        /// Fills the zone's attendance zones, by name, from its links.
+        /// </summary>
+        private FireProtectionSystemZone WithAttendanceZones(FireProtectionSystemZone zone)
+        {
+            if (zone != null)
+            {
+                zone.AttendanceZones.Clear();
+                foreach (var attendanceZone in GetZoneAttendanceZones(zone.ID))
+                {
+                    zone.AttendanceZones.Add(new FireProtectionSystemZoneAttendanceZone { AttendanceZoneName = attendanceZone.Name });
+                }
+            }
+            return zone;
         }
 
         public void DeleteFireProtectionSystemZone(FireProtectionSystemZone entity, bool autoUnlinkRelatedObjects, bool clientWins)

@@ -111,13 +111,15 @@ namespace Dratara.Racs.Application.Presenters.StandardView.Tests
         }
 
         [Fact]
-        public void TheFireProtectionTerminalsDocumentListsTheFocusedTerminalsInputsOfEveryZoneOutputsAndOrganizations()
+        public void TheFireProtectionTerminalsDocumentListsTheFocusedTerminalsInputsOfEveryZoneZonesOutputsAndOrganizations()
         {
             var controller = new VirtualController { Name = "Esser controller", VirtualControllerServer = new VirtualControllerServer { Name = "Esser server" } };
             var terminal = new FpsEsserVirtualTerminal { Name = "Esser", VirtualController = controller };
             _database.Save(terminal);
             var zone = new FireProtectionSystemZone { Name = "Stairs", VirtualTerminalID = terminal.ID };
-            _database.Save(zone);
+            var office = new AttendanceZone { Name = "Office", DisplayName = "Office" };
+            _database.Save(zone, office);
+            _services.GetService<IServerProxy>().GetService<IFireProtectionSystemVirtualTerminalProxyService>().SetZoneAttendanceZones(zone.ID, new[] { office.ID });
             _database.Save(new FireProtectionSystemInput { Name = "Loose detector", VirtualTerminalID = terminal.ID },
                 new FireProtectionSystemInput { Name = "Stairs detector", VirtualTerminalID = terminal.ID, FireProtectionSystemZoneID = zone.ID },
                 new FireProtectionSystemOutput { Name = "Stairs sounder", VirtualTerminalID = terminal.ID });
@@ -125,11 +127,11 @@ namespace Dratara.Racs.Application.Presenters.StandardView.Tests
 
             var columns = TabColumns(new FpsEsserVirtualTerminalMasterDetailsViewPresenter(_services, controller.ID + "_FpsEsserVirtualTerminals"),
                 new MasterDetailsViewParameters { ParametersType = MasterDetailsViewParametersType.MasterDetailsInOneWindow, Id = controller.ID },
-                (typeof(WinFormsViews.FireProtectionSystemInputListView), "Name"), (typeof(WinFormsViews.FireProtectionSystemOutputListView), "Name"),
-                (typeof(CommonOrganizationAssignedListView), "ID"));
+                (typeof(WinFormsViews.FireProtectionSystemInputListView), "Name"), (typeof(WinFormsViews.FireProtectionSystemZoneListView), "ATZ"),
+                (typeof(WinFormsViews.FireProtectionSystemOutputListView), "Name"), (typeof(CommonOrganizationAssignedListView), "ID"));
 
             Assert.Equal(new[] { "Loose detector", "Stairs detector" }, columns[0].OrderBy(n => n));
-            Assert.Equal(new[] { new[] { "Stairs sounder" }, new[] { tenant.ID.ToString() } }, columns.Skip(1));
+            Assert.Equal(new[] { new[] { "Office" }, new[] { "Stairs sounder" }, new[] { tenant.ID.ToString() } }, columns.Skip(1));
         }
 
         [Fact]

@@ -7,13 +7,14 @@ namespace Dratara.Racs.Presentation.WindowsForms.Views
 {
     /// <summary>
     /// The fire protection system terminals document: their list above the focused one's details, inputs,
-    /// outputs and organizations (no view of its zones builds).
+    /// zones, outputs and organizations.
     /// </summary>
     public class FireProtectionSystemVirtualTerminalMasterDetailsView : ComposedMasterDetailsView, IFireProtectionSystemVirtualTerminalMasterDetailsView
     {
         public FireProtectionSystemVirtualTerminalMasterDetailsView()
             : base(new Cytabex.Presentation.WindowsForms.Views.FireProtectionSystemVirtualTerminalListView(),
-                new FireProtectionSystemVirtualTerminalDetailsView(), new FireProtectionSystemInputListView(), new FireProtectionSystemOutputListView(),
+                new FireProtectionSystemVirtualTerminalDetailsView(), new FireProtectionSystemInputListView(), new FireProtectionSystemZoneListView(),
+                new FireProtectionSystemOutputListView(),
                 new CommonOrganizationAssignedListView())
         {
         }
@@ -26,16 +27,15 @@ namespace Dratara.Racs.Presentation.WindowsForms.Views
 
         public string TabInputsText { set { TabGroup.TabPages[1].Text = value; } }
 
-        /// <summary>Sets the caption of a tab this view does not have.</summary>
-        public string TabZonesText { set { } }
+        public string TabZonesText { set { TabGroup.TabPages[2].Text = value; } }
 
-        public string TabOutputsText { set { TabGroup.TabPages[2].Text = value; } }
+        public string TabOutputsText { set { TabGroup.TabPages[3].Text = value; } }
 
-        public string TabOrganizations { set { TabGroup.TabPages[3].Text = value; } }
+        public string TabOrganizations { set { TabGroup.TabPages[4].Text = value; } }
 
         public void ToggleOrganizationsTab(bool enable)
         {
-            TabGroup.TabPages[3].Visibility = enable ? LayoutVisibility.Always : LayoutVisibility.Never;
+            TabGroup.TabPages[4].Visibility = enable ? LayoutVisibility.Always : LayoutVisibility.Never;
         }
     }
 }

@@ -9,7 +9,7 @@ namespace Dratara.Racs.Application.Presenters.StandardView
 {
     /// <summary>
     /// The document of the fire protection system terminals of one kind: their list, the details of the focused one and
-    /// its inputs, outputs and organizations.
+    /// its inputs, zones, outputs and organizations.
     /// </summary>
     public abstract class FireProtectionSystemVirtualTerminalMasterDetailsViewPresenter<TTerminal> : EntityMasterDetailsViewPresenter<IFireProtectionSystemVirtualTerminalMasterDetailsView>,
         IFireProtectionSystemVirtualTerminalMasterDetailsViewEvents
@@ -33,6 +33,7 @@ namespace Dratara.Racs.Application.Presenters.StandardView
         protected override IEnumerable<IBaseViewPresenter> CreateTabPresenters()
         {
             yield return new FireProtectionSystemInputListViewPresenter(Services, null);
+            yield return new FireProtectionSystemZoneListViewPresenter(Services, null);
             yield return new FireProtectionSystemOutputListViewPresenter(Services, null);
             yield return new FireProtectionSystemVirtualTerminalOrganizationAssignedListViewPresenter(Services, null);
         }

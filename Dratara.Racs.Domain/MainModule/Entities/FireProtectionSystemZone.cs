@@ -14,7 +14,13 @@ namespace Dratara.Racs.Domain.MainModule.Entities
 
         public string UserFriendlyName { get; set; }
 
-        public ICollection<AttendanceZone> AttendanceZones { get; set; }
+        private readonly List<FireProtectionSystemZoneAttendanceZone> _attendanceZones = new List<FireProtectionSystemZoneAttendanceZone>();
+
+        /// <summary>
+        /// The attendance zones the zone is linked to, as its list shows them; the service fills them from the links
+        /// (no column holds them).
+        /// </summary>
+        public ICollection<FireProtectionSystemZoneAttendanceZone> AttendanceZones => _attendanceZones;
 
         public int VirtualTerminalID { get; set; }
     }
