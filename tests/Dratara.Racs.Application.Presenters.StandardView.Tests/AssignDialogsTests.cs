@@ -126,6 +126,19 @@ namespace Dratara.Racs.Application.Presenters.StandardView.Tests
         }
 
         [Fact]
+        public void AccessRightsAreGivenToTheGroupsTickedInTheirGroupsDialog()
+        {
+            var group = new AccessUserGroup { Name = "Cleaners" };
+            _database.Save(group);
+            var rightsId = Service<IAccessRightsProxyService>().Insert(new AccessRights { Name = "Basement", Enable = true });
+
+            AssignAll(() => _services.GetService<IViewPresenterManager>().CreatePresenterInstance<IAccessRightsAccessUserGroupAssignViewPresenter>(rightsId.ToString())
+                .ShowDialog(r => { }, new AssignViewParameters { Id = rightsId }));
+
+            Assert.Contains(Service<IAccessUserGroupProxyService>().GetAssignedAccessRights(group.ID), r => r.AccessRightsID == rightsId);
+        }
+
+        [Fact]
         public void ADoorsAllowedUsersAreThePersonsWhoseEnabledRightsOpenIt()
         {
             var allowed = new AccessUserPerson { Name = "Eve Stone" };

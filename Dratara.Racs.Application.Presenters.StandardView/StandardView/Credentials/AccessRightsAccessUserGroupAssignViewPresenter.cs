@@ -1,0 +1,60 @@
+using System.Collections.Generic;
+using System.Linq;
+using Dratara.Application.Presenters.Core;
+using Dratara.Domain.Core;
+using Dratara.Racs.Application.Services.Data;
+using Dratara.Racs.Application.Views.StandardView;
+using Dratara.Racs.Domain.MainModule.Entities;
+using IServiceProvider = Dratara.Application.Services.Core.IServiceProvider;
+
+namespace Dratara.Racs.Application.Presenters.StandardView
+{
+    /// <summary>Gives the access rights MasterId to the user groups the operator ticks (those that do not hold them yet).</summary>
+    [ViewPresenter]
+    public class AccessRightsAccessUserGroupAssignViewPresenter : EntityAssignViewPresenter<IAccessRightsAccessUserGroupAssignView, CheckableAccessUser>,
+        IAccessRightsAccessUserGroupAssignViewPresenter, IAccessRightsAccessUserGroupAssignViewEvents
+    {
+        public AccessRightsAccessUserGroupAssignViewPresenter(IServiceProvider services, string viewRunParameters)
+            : base(services, viewRunParameters)
+        {
+        }
+
+        public override short SystemObjectCode => (short)RacsSystemObjectCodes.AccessRights;
+
+        private IAccessUserGroupProxyService Groups => Services.Data<IAccessUserGroupProxyService>();
+
+        protected override IEnumerable<CheckableAccessUser> GetAssignable(int masterId)
+        {
+            return Groups.GetAllListItems()
+                .Where(g => !Groups.GetAssignedAccessRights(g.ID).Any(r => r.AccessRightsID == masterId && !r.InheritedFromGroup))
+                .Select(g => new CheckableAccessUser { ID = g.ID, Name = g.Name, Description = g.Description });
+        }
+
+        protected override void FillControls(CheckableAccessUser[] items) =>
+            DialogView.FillControls(Services.Data<IAccessRightsProxyService>().GetListItemById(MasterId)?.Name, items);
+
+        /// <summary>The groups ticked in the list are assigned.</summary>
+        protected override object Save()
+        {
+            var ticked = DialogView.ViewData.Where(g => g.Selected).Select(g => g.ID).ToArray();
+            if (ticked.Length == 0)
+            {
+                return null;
+            }
+            var result = AssignDataInDatasource(ticked);
+            if (result == AssignViewDialogResult.Success)
+            {
+                AssignedRowIds = ticked;
+            }
+            return result;
+        }
+
+        protected override void Assign(int masterId, int[] ids)
+        {
+            foreach (var id in ids)
+            {
+                Groups.AssignAccessRights(id, new[] { masterId });
+            }
+        }
+    }
+}
