@@ -61,6 +61,31 @@ namespace Dratara.Racs.Application.Presenters.StandardView.Tests
         }
 
         [Fact]
+        public void TheSetPatternDialogNamesTheOutputAndGivesThePatternAndPriorityTyped()
+        {
+            var services = ScreensHost.CreateServices(_database);
+            var controller = new AccessController { Name = "Pattern controller", Network = new Network { Name = "Pattern LAN" } };
+            _database.Save(controller);
+            var device = new Device { Name = "Pattern board", AccessControllerID = controller.ID };
+            _database.Save(device);
+            var line = new DeviceObject { DeviceID = device.ID, ObjectKind = (byte)DeviceObjectKind.Out, ObjectName = "OUT1", DisplayName = "Siren" };
+            _database.Save(line);
+            var presenter = services.GetService<IViewPresenterManager>().CreatePresenterInstance<IDeviceObjectOutputSetPatternViewPresenter>(line.ID.ToString());
+            string named = null;
+
+            Assert.True(ScreensHost.RunDialog(() => presenter.ShowDialog(r => { }, new EditViewParameters { Id = line.ID }), dialog =>
+            {
+                named = ScreensHost.Find<ComboBox>(dialog, "OutpuNumber").Text;
+                ScreensHost.Find<TextBox>(dialog, "Pattern").Text = "1100";
+                ScreensHost.Find<NumericUpDown>(dialog, "Priority").Value = 2;
+                ScreensHost.Find<SimpleButton>(dialog, "btnOK").PerformClick();
+            }));
+            Assert.Equal("Siren", named);
+            Assert.Equal("1100", presenter.DebugAssignedOutput.GetPattern());
+            Assert.Equal(2, presenter.DebugAssignedOutput.Priority);
+        }
+
+        [Fact]
         public void TheFunctionKeyEditDialogStoresTheTypedNameAndTheChosenKey()
         {
             var services = ScreensHost.CreateServices(_database);
