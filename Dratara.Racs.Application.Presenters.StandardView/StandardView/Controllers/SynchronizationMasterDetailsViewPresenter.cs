@@ -4,8 +4,9 @@ namespace Dratara.Racs.Application.Presenters.StandardView
 {
     /// <summary>
     /// The presenter of the configuration synchronization (sending the configuration to the controllers). The help index
-    /// names it; the configuration senders are empty (the controllers' configuration format is defined nowhere) and its
-    /// device list view is left out, so it has no members.
+    /// names it; its views (059's SynchronizationMasterDetailsView and device list) build, but the configuration senders are
+    /// empty and the communication layer has no call that sends a configuration (the controllers' configuration format is
+    /// defined nowhere), so it has no members.
     /// </summary>
     [ViewPresenter]
     public class SynchronizationMasterDetailsViewPresenter
