@@ -6,7 +6,9 @@ using Dratara.Application.Presenters.StandardView.Core;
 using Dratara.Application.Services.Core.ServerProxy;
 using Dratara.Domain.Common.Entities;
 using Dratara.Infrastructure.Communication.MC16.Adapter;
+using Dratara.Infrastructure.Communication.MC16.Commands;
 using Dratara.Racs.Application.Services.Data;
+using Dratara.Racs.Domain.MainModule.Entities;
 using Dratara.Racs.Application.Views.StandardView;
 using IServiceProvider = Dratara.Application.Services.Core.IServiceProvider;
 
@@ -59,13 +61,26 @@ namespace Dratara.Racs.Application.Presenters.StandardView
             if (SelectedRowId != null)
             {
                 var id = Convert.ToInt32(SelectedRowId);
-                PresenterManager.CreatePresenterInstance<IDeviceObjectOutputSetPatternViewPresenter>(id.ToString())
-                    .ShowDialog(result => { }, new EditViewParameters { Id = id }, View);
+                var presenter = PresenterManager.CreatePresenterInstance<IDeviceObjectOutputSetPatternViewPresenter>(id.ToString());
+                presenter.ShowDialog(result =>
+                {
+                    if (result is EditViewDialogResult accepted && accepted == EditViewDialogResult.Accepted)
+                        SendToController((adapter, controller, device, deviceObject) => adapter.SetOutputLinePatternCommand(controller.AddressWithPort,
+                            controller.CommunicationKey, device.InternalAddress, deviceObject.ObjectName, presenter.DebugAssignedOutput.GetPattern(),
+                            presenter.DebugAssignedOutput.Priority, CurrentOperator?.ID ?? 0));
+                }, new EditViewParameters { Id = id }, View);
             }
         }
 
         /// <summary>Has the focused output's controller set it again as its links say.</summary>
         public void OnRefreshOutputCommand()
+        {
+            SendToController((adapter, accessController, device, deviceObject) => adapter.RefreshOutputLineCommand(accessController.AddressWithPort,
+                accessController.CommunicationKey, device.InternalAddress, deviceObject.ObjectName, CurrentOperator?.ID ?? 0));
+        }
+
+        /// <summary>Sends a command on the focused output to its controller and shows the controller's refusal or the failure.</summary>
+        private void SendToController(Func<ICommunicationServiceAdapter, AccessController, Device, DeviceObject, CommunicationCommandResult> send)
         {
             var deviceObject = SelectedRowId == null ? null : GetEntity(Convert.ToInt32(SelectedRowId));
             if (deviceObject == null)
@@ -77,10 +92,8 @@ namespace Dratara.Racs.Application.Presenters.StandardView
             {
                 var device = Devices.GetById(deviceObject.DeviceID);
                 var accessController = GetProxyService<IAccessControllerProxyService>().GetById(device.AccessControllerID.GetValueOrDefault());
-                var result = Services.GetService<IServerProxy>().GetService<ICommunicationServiceAdapterFactory>()
-                    .CreateForNetwork(accessController.NetworkID.GetValueOrDefault(), CurrentSessionToken)
-                    .RefreshOutputLineCommand(accessController.AddressWithPort, accessController.CommunicationKey, device.InternalAddress,
-                        deviceObject.ObjectName, CurrentOperator?.ID ?? 0);
+                var result = send(Services.GetService<IServerProxy>().GetService<ICommunicationServiceAdapterFactory>()
+                    .CreateForNetwork(accessController.NetworkID.GetValueOrDefault(), CurrentSessionToken), accessController, device, deviceObject);
                 error = result.IsCommunicationError ? result.CommunicationErrorMessage : result.IsAck ? null : result.NackErrorMessage;
             }
             catch (Exception exception)
