@@ -64,5 +64,15 @@ namespace Dratara.Racs.Application.Services.Data
         void UpdateNetworkOutput(NetworkOutput orginal, NetworkOutput modified, bool clientWins);
 
         void RemoveAssignedNetworkOutput(Network network, int networkOutputId);
+
+        void AssignNetworkControlCommand(Network network, NetworkControlCommand networkControlCommand);
+
+        NetworkControlCommand GetNetworkControlCommandById(int networkControlCommandId);
+
+        IList<NetworkControlCommand> GetNetworkControlCommands(int networkId);
+
+        void UpdateNetworkControlCommand(NetworkControlCommand orginal, NetworkControlCommand modified, bool clientWins);
+
+        void RemoveAssignedNetworkControlCommand(Network network, int networkControlCommandId);
     }
 }

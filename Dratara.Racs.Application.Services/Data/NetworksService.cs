@@ -144,6 +144,34 @@ namespace Dratara.Racs.Application.Services.Data
             RemovePart<NetworkOutput>("NetworkID", network.ID, networkOutputId);
         }
 
+        /// <summary>
+        /// The control commands of the network's controllers that the network itself uses, each with a function.
+        /// </summary>
+        public void AssignNetworkControlCommand(Network network, NetworkControlCommand networkControlCommand)
+        {
+            AddPart("NetworkID", network.ID, networkControlCommand);
+        }
+
+        public NetworkControlCommand GetNetworkControlCommandById(int networkControlCommandId)
+        {
+            return Part<NetworkControlCommand>(networkControlCommandId);
+        }
+
+        public IList<NetworkControlCommand> GetNetworkControlCommands(int networkId)
+        {
+            return PartsOf<NetworkControlCommand>("NetworkID", networkId);
+        }
+
+        public void UpdateNetworkControlCommand(NetworkControlCommand orginal, NetworkControlCommand modified, bool clientWins)
+        {
+            UpdatePart(orginal, modified, clientWins);
+        }
+
+        public void RemoveAssignedNetworkControlCommand(Network network, int networkControlCommandId)
+        {
+            RemovePart<NetworkControlCommand>("NetworkID", network.ID, networkControlCommandId);
+        }
+
         #endregion
     }
 }

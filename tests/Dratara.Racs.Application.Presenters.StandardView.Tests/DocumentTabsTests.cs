@@ -19,8 +19,9 @@ namespace Dratara.Racs.Application.Presenters.StandardView.Tests
 {
     /// <summary>
     /// The documents' tabs that list what is stored for the object focused in the document's list: visit zones' points,
-    /// alarm system and fire protection terminals' objects, CCTV devices' channels, networks' controllers, and the
-    /// organizations each of those visit zones, terminals and devices is assigned to.
+    /// alarm system and fire protection terminals' objects, CCTV devices' channels, networks' controllers and control commands,
+    /// and the organizations each of those objects, controllers, communication servers, user groups, assets and access rights
+    /// is assigned to.
     /// </summary>
     public class DocumentTabsTests : IClassFixture<MigratedDatabase>
     {
@@ -147,15 +148,62 @@ namespace Dratara.Racs.Application.Presenters.StandardView.Tests
         }
 
         [Fact]
-        public void TheNetworksDocumentListsTheFocusedNetworksControllers()
+        public void TheNetworksDocumentListsTheFocusedNetworksControllersControlCommandsAndOrganizations()
         {
             var network = new Network { Name = "Plant LAN" };
             _database.Save(network);
-            _database.Save(new AccessController { Name = "Plant controller", NetworkID = network.ID }, new AccessController { Name = "Other controller", Network = new Network { Name = "Other LAN" } });
+            var controller = new AccessController { Name = "Plant controller", NetworkID = network.ID };
+            _database.Save(controller, new AccessController { Name = "Other controller", Network = new Network { Name = "Other LAN" } });
+            var command = new ControlCommand { Name = "Plant lockdown", AccessControllerID = controller.ID };
+            _database.Save(command);
+            _database.Save(new NetworkControlCommand { NetworkID = network.ID, ControlCommandID = command.ID });
+            var tenant = Tenant(new OrganizationNetwork { NetworkID = network.ID });
 
-            var columns = TabColumns(new NetworkMasterDetailsViewPresenter(_services, null), Id(network.ID), (typeof(AccessControllerListView), "Name"));
+            var columns = TabColumns(new NetworkMasterDetailsViewPresenter(_services, null), Id(network.ID), (typeof(AccessControllerListView), "Name"),
+                (typeof(WinFormsViews.NetworkControlCommandListView), "ID"), (typeof(CommonOrganizationAssignedListView), "ID"));
 
-            Assert.Equal(new[] { "Plant controller" }, columns[0]);
+            Assert.Equal(new[] { new[] { "Plant controller" }, new[] { command.ID.ToString() }, new[] { tenant.ID.ToString() } }, columns);
+        }
+
+        /// <summary>The IDs that the organizations tab of the document, opened with the parameters, lists.</summary>
+        private static string[] Organizations(IBaseViewPresenter document, MasterDetailsViewParameters parameters)
+        {
+            return TabColumns(document, parameters, (typeof(CommonOrganizationAssignedListView), "ID"))[0];
+        }
+
+        [Fact]
+        public void TheAccessControllersAndCommunicationServersDocumentsListTheFocusedOnesOrganizations()
+        {
+            var server = new CommunicationServer { Name = "Tenants server", ServiceAddress = "127.0.0.1", IsActive = true };
+            var controller = new AccessController { Name = "Tenants controller", Network = new Network { Name = "Tenants LAN" } };
+            _database.Save(server, controller);
+            var serverTenant = Tenant(new OrganizationCommunicationServer { CommunicationServerID = server.ID });
+            var controllerTenant = Tenant(new OrganizationAccessController { AccessControllerID = controller.ID });
+
+            Assert.Equal(new[] { serverTenant.ID.ToString() }, Organizations(new CommunicationServerMasterDetailsViewPresenter(_services, null), Id(server.ID)));
+            Assert.Equal(new[] { controllerTenant.ID.ToString() }, Organizations(new AccessControllerMasterDetailsViewPresenter(_services, null), Id(controller.ID)));
+        }
+
+        [Fact]
+        public void TheUserGroupsAssetsAndAccessRightsDocumentsListTheFocusedOnesOrganizations()
+        {
+            var parent = new AccessUserGroup { Name = "Tenants" };
+            _database.Save(parent);
+            var group = new AccessUserGroup { Name = "Tenant staff", ParentID = parent.ID };
+            var basicRights = new AccessRights { Name = "Tenant doors", IsBasic = true };
+            var rights = new AccessRights { Name = "Tenant gates" };
+            _database.Save(group, basicRights, rights);
+            var asset = new AccessUserAsset { Name = "Tenant van", GroupID = group.ID };
+            _database.Save(asset);
+            var groupTenant = Tenant(new OrganizationAccessUserGroup { AccessUserGroupID = group.ID });
+            var assetTenant = Tenant(new OrganizationAccessUserAsset { AccessUserAssetID = asset.ID });
+            var basicRightsTenant = Tenant(new OrganizationAccessRights { AccessRightsID = basicRights.ID });
+            var rightsTenant = Tenant(new OrganizationAccessRights { AccessRightsID = rights.ID });
+
+            Assert.Equal(new[] { groupTenant.ID.ToString() }, Organizations(new AccessUserGroupMasterDetailsViewPresenter(_services, null), Id(parent.ID)));
+            Assert.Equal(new[] { assetTenant.ID.ToString() }, Organizations(new AccessUserAssetMasterDetailsViewPresenter(_services, null), Id(group.ID)));
+            Assert.Equal(new[] { basicRightsTenant.ID.ToString() }, Organizations(new BasicAccessRightsMasterDetailsViewPresenter(_services, null), Id(0)));
+            Assert.Equal(new[] { rightsTenant.ID.ToString() }, Organizations(new AccessRightsMasterDetailsViewPresenter(_services, null), Id(0)));
         }
     }
 }

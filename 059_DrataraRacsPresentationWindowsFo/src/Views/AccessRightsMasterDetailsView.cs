@@ -1,12 +1,14 @@
+using DevExpress.XtraLayout.Utils;
 using Dratara.Racs.Application.Views.StandardView;
 using Dratara.Racs.Domain.MainModule.Entities;
+using Dratara.Racs.Presentation.WindowsForms.Common.Views;
 
 namespace Dratara.Racs.Presentation.WindowsForms.Views
 {
     /// <summary>
     /// The access rights document: their list above the focused one's details, the credentials, persons, assets and
     /// groups it is assigned to and its access rules (062's AccessRuleListView, one list of the positive and negative
-    /// rules, as its presenter fills it). Its organizations list is left out.
+    /// rules, as its presenter fills it) and the organizations it is assigned to.
     /// </summary>
     public class AccessRightsMasterDetailsView : ComposedMasterDetailsView, IAccessRightsMasterDetailsView
     {
@@ -15,26 +17,28 @@ namespace Dratara.Racs.Presentation.WindowsForms.Views
         private readonly AccessRightsAssignedAccessAssetsListView _assets;
         private readonly AccessRightsAssignedAccessGroupsListView _groups;
         private readonly AccessRuleListView _rules;
+        private readonly CommonOrganizationAssignedListView _organizations;
 
         public AccessRightsMasterDetailsView()
             : this(new AccessRightsAssignedAccessCredentialsListView { Text = "Credentials" },
                    new AccessRightsAssignedAccessPersonsListView { Text = "Persons" },
                    new AccessRightsAssignedAccessAssetsListView { Text = "Assets" },
                    new AccessRightsAssignedAccessGroupsListView { Text = "Groups" },
-                   new AccessRuleListView { Text = "Access rules" })
+                   new AccessRuleListView { Text = "Access rules" }, new CommonOrganizationAssignedListView())
         {
         }
 
         private AccessRightsMasterDetailsView(AccessRightsAssignedAccessCredentialsListView credentials, AccessRightsAssignedAccessPersonsListView persons,
                                               AccessRightsAssignedAccessAssetsListView assets, AccessRightsAssignedAccessGroupsListView groups,
-                                              AccessRuleListView rules)
-            : base(new AccessRightsListView(), new AccessRightsDetailsView(), credentials, persons, assets, groups, rules)
+                                              AccessRuleListView rules, CommonOrganizationAssignedListView organizations)
+            : base(new AccessRightsListView(), new AccessRightsDetailsView(), credentials, persons, assets, groups, rules, organizations)
         {
             _credentials = credentials;
             _persons = persons;
             _assets = assets;
             _groups = groups;
             _rules = rules;
+            _organizations = organizations;
         }
 
         public new IAccessRightsMasterDetailsViewEvents EventsHandler
@@ -60,13 +64,12 @@ namespace Dratara.Racs.Presentation.WindowsForms.Views
 
         public IAccessRightsAssignedAccessAssetsListView GetAccessRightsAssignedAccessAssetsListView() => _assets;
 
-        /// <summary>This view has no organizations tab.</summary>
         public void ToggleOrganizationsTab(bool enabled)
         {
+            TabGroup.TabPages[6].Visibility = enabled ? LayoutVisibility.Always : LayoutVisibility.Never;
         }
 
-        /// <summary>This view has no organizations list.</summary>
-        public ICommonOrganizationAssignedListView GetAccessRightsOrganizationAssignedListView() => null;
+        public ICommonOrganizationAssignedListView GetAccessRightsOrganizationAssignedListView() => _organizations;
 
         public string TabAccessRightsAssignedAccessCredentials { set => TabGroup.TabPages[1].Text = value; }
 
@@ -81,7 +84,6 @@ namespace Dratara.Racs.Presentation.WindowsForms.Views
 
         public string TabPositiveAccessRulesText { set => TabGroup.TabPages[5].Text = value; }
 
-        /// <summary>Sets the caption of a tab this view does not have.</summary>
-        public string TabOrganizations { set { } }
+        public string TabOrganizations { set => TabGroup.TabPages[6].Text = value; }
     }
 }

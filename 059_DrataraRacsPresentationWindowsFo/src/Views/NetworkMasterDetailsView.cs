@@ -1,17 +1,19 @@
+using DevExpress.XtraLayout.Utils;
 using Dratara.Racs.Application.Views.StandardView;
 using Dratara.Racs.Presentation.WindowsForms.Common.Views;
 
 namespace Dratara.Racs.Presentation.WindowsForms.Views
 {
     /// <summary>
-    /// The networks document: their list above the focused one's details, access controllers, inputs, outputs and function
-    /// keys.
+    /// The networks document: their list above the focused one's details, access controllers, inputs, outputs, function
+    /// keys, control commands and organizations.
     /// </summary>
     public class NetworkMasterDetailsView : ComposedMasterDetailsView, INetworkMasterDetailsView
     {
         public NetworkMasterDetailsView()
             : base(new NetworkListView(), new NetworkDetailsView(), new AccessControllerListView(), new NetworkInputListView(),
-                new NetworkOutputListView(), new NetworkFunctionKeyListView())
+                new NetworkOutputListView(), new NetworkFunctionKeyListView(), new NetworkControlCommandListView(),
+                new CommonOrganizationAssignedListView())
         {
         }
 
@@ -21,18 +23,16 @@ namespace Dratara.Racs.Presentation.WindowsForms.Views
             set => base.EventsHandler = value;
         }
 
-        /// <summary>This view has no organizations tab.</summary>
         public void ToggleOrganizationsTab(bool currentOperatorHasSystemAdministratorScope)
         {
+            TabGroup.TabPages[6].Visibility = currentOperatorHasSystemAdministratorScope ? LayoutVisibility.Always : LayoutVisibility.Never;
         }
 
         public string TabAccessControllersText { set { TabGroup.TabPages[1].Text = value; } }
         public string TabInputsText { set { TabGroup.TabPages[2].Text = value; } }
         public string TabOutputsText { set { TabGroup.TabPages[3].Text = value; } }
         public string TabFunctionKeysText { set { TabGroup.TabPages[4].Text = value; } }
-
-        /// <summary>Set the captions of tabs this view does not have.</summary>
-        public string TabControlCommandsText { set { } }
-        public string TabOrganizationsText { set { } }
+        public string TabControlCommandsText { set { TabGroup.TabPages[5].Text = value; } }
+        public string TabOrganizationsText { set { TabGroup.TabPages[6].Text = value; } }
     }
 }

@@ -8,7 +8,7 @@ namespace Dratara.Racs.Application.Presenters.StandardView
 {
     /// <summary>
     /// The access rights' master-details view: their list, the details of the focused one, the credentials, persons,
-    /// assets and groups it is assigned to and its access rules.
+    /// assets, groups and organizations it is assigned to and its access rules.
     /// </summary>
     [ViewPresenter]
     public class AccessRightsMasterDetailsViewPresenter : EntityMasterDetailsViewPresenter<IAccessRightsMasterDetailsView>,
@@ -36,6 +36,7 @@ namespace Dratara.Racs.Application.Presenters.StandardView
             yield return new AccessRightsAssignedAccessAssetsListViewPresenter(Services, null);
             yield return new AccessRightsAssignedAccessGroupsListViewPresenter(Services, null);
             yield return new AccessRuleListViewPresenter(Services, null);
+            yield return new AccessRightsOrganizationAssignedListViewPresenter(Services, null);
         }
     }
 }

@@ -8,7 +8,7 @@ namespace Dratara.Racs.Application.Presenters.StandardView
 {
     /// <summary>
     /// The basic access rights' master-details view: their list, the details of the focused one and the credentials, persons,
-    /// assets and groups it is assigned to.
+    /// assets, groups and organizations it is assigned to.
     /// </summary>
     [ViewPresenter]
     public class BasicAccessRightsMasterDetailsViewPresenter : EntityMasterDetailsViewPresenter<IBasicAccessRightsMasterDetailsView>,
@@ -35,6 +35,7 @@ namespace Dratara.Racs.Application.Presenters.StandardView
             yield return new AccessRightsAssignedAccessPersonsListViewPresenter(Services, null);
             yield return new AccessRightsAssignedAccessAssetsListViewPresenter(Services, null);
             yield return new AccessRightsAssignedAccessGroupsListViewPresenter(Services, null);
+            yield return new AccessRightsOrganizationAssignedListViewPresenter(Services, null);
         }
     }
 }

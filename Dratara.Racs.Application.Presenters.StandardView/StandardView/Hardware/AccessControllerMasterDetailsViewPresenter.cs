@@ -1,3 +1,4 @@
+using System.Collections.Generic;
 using Dratara.Application.Presenters.Core;
 using Dratara.Application.Presenters.StandardView.Core;
 using Dratara.Racs.Application.Presenters.StandardView.Common;
@@ -6,9 +7,9 @@ using IServiceProvider = Dratara.Application.Services.Core.IServiceProvider;
 
 namespace Dratara.Racs.Application.Presenters.StandardView
 {
-    /// <summary>The access controllers document: their list and the details of the focused one.</summary>
+    /// <summary>The access controllers document: their list, the details of the focused one and its organizations.</summary>
     [ViewPresenter]
-    public class AccessControllerMasterDetailsViewPresenter : MasterDetailsViewPresenter<IAccessControllerMasterDetailsView>,
+    public class AccessControllerMasterDetailsViewPresenter : EntityMasterDetailsViewPresenter<IAccessControllerMasterDetailsView>,
         IAccessControllerMasterDetailsViewPresenter, IAccessControllerMasterDetailsViewEvents
     {
         public AccessControllerMasterDetailsViewPresenter(IServiceProvider services, string viewRunParameters)
@@ -26,7 +27,12 @@ namespace Dratara.Racs.Application.Presenters.StandardView
             return new AccessControllerDetailsViewPresenter(Services, ViewRunParameters);
         }
 
-        public void OnTestCommand()
+        protected override IEnumerable<IBaseViewPresenter> CreateTabPresenters()
+        {
+            yield return new AccessControllerOrganizationAssignedListViewPresenter(Services, null);
+        }
+
+        public override void OnTestCommand()
         {
         }
     }

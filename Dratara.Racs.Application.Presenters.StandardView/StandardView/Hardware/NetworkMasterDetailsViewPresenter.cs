@@ -6,7 +6,7 @@ using IServiceProvider = Dratara.Application.Services.Core.IServiceProvider;
 
 namespace Dratara.Racs.Application.Presenters.StandardView
 {
-    /// <summary>The networks document: their list, the details of the focused one and its access controllers, inputs, outputs and function keys.</summary>
+    /// <summary>The networks document: their list, the details of the focused one and its access controllers, inputs, outputs, function keys, control commands and organizations.</summary>
     [ViewPresenter]
     public class NetworkMasterDetailsViewPresenter : EntityMasterDetailsViewPresenter<INetworkMasterDetailsView>, INetworkMasterDetailsViewPresenter,
         INetworkMasterDetailsViewEvents
@@ -32,6 +32,8 @@ namespace Dratara.Racs.Application.Presenters.StandardView
             yield return new NetworkInputListViewPresenter(Services, null);
             yield return new NetworkOutputListViewPresenter(Services, null);
             yield return new NetworkFunctionKeyListViewPresenter(Services, null);
+            yield return new NetworkControlCommandListViewPresenter(Services, null);
+            yield return new NetworkOrganizationAssignedListViewPresenter(Services, null);
         }
     }
 }

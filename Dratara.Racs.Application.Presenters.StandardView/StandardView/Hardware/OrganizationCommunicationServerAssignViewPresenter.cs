@@ -43,7 +43,7 @@ namespace Dratara.Racs.Application.Presenters.StandardView
         {
             foreach (var id in ids)
             {
-                Organizations.AssignCommunicationServer(organizationId, new OrganizationCommunicationServer { OrganizationID = organizationId, CommunicationServerID = id });
+                Organizations.AssignCommunicationServer(organizationId, new OrganizationCommunicationServer { OrganizationID = organizationId, CommunicationServerID = id, AccessLevel = DialogView.AccessLevel });
             }
         }
     }

@@ -42,7 +42,7 @@ namespace Dratara.Racs.Application.Presenters.StandardView
         {
             foreach (var id in ids)
             {
-                Organizations.AssignNetwork(organizationId, new OrganizationNetwork { OrganizationID = organizationId, NetworkID = id });
+                Organizations.AssignNetwork(organizationId, new OrganizationNetwork { OrganizationID = organizationId, NetworkID = id, AccessLevel = DialogView.AccessLevel });
             }
         }
     }

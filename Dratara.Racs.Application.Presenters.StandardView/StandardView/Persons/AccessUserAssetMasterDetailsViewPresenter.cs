@@ -33,6 +33,7 @@ namespace Dratara.Racs.Application.Presenters.StandardView
             yield return new AccessUserAssetAccessRightsAssignedListViewPresenter(Services, null);
             yield return new AccessUserAssetAccessUserPersonAssignedListViewPresenter(Services, null);
             yield return new AccessUserAssetAccessCredentialAssignedListViewPresenter(Services, null);
+            yield return new AccessUserAssetOrganizationAssignedListViewPresenter(Services, null);
         }
     }
 }

@@ -33,6 +33,7 @@ namespace Dratara.Racs.Application.Presenters.StandardView
             yield return new AccessUserGroupAccessRightsAssignedListViewPresenter(Services, null);
             yield return new AccessUserGroupAccessUserPersonAssignedListViewPresenter(Services, null);
             yield return new AccessUserGroupAccessUserAssetAssignedListViewPresenter(Services, null);
+            yield return new AccessUserGroupOrganizationAssignedListViewPresenter(Services, null);
         }
     }
 }

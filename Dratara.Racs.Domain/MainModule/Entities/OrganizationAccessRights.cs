@@ -1,10 +1,8 @@
 using Dratara.Domain.Core;
 namespace Dratara.Racs.Domain.MainModule.Entities
 {
-    public class OrganizationAccessRights : EntityBase
+    public class OrganizationAccessRights : OrganizationObject
     {
-        public int AccessLevel { get; set; }
-
         public string AccessRightsUserFriendlyName { get; set; }
 
         /// <summary>
@@ -16,8 +14,6 @@ namespace Dratara.Racs.Domain.MainModule.Entities
         }
 
         public int GrantedBy { get; set; }
-
-        public int OrganizationID { get; set; }
 
         public int AccessRightsID { get; set; }
 

@@ -1,16 +1,10 @@
-using Dratara.Domain.Core;
-
 namespace Dratara.Racs.Domain.MainModule.Entities
 {
-    public class OrganizationAccessUserGroup : EntityBase
+    public class OrganizationAccessUserGroup : OrganizationObject
     {
-        public int AccessLevel { get; set; }
-
         public int AccessUserGroupID { get; set; }
 
         public string AccessUserGroupName { get; set; }
-
-        public int OrganizationID { get; set; }
 
         public AccessUserGroup AccessUserGroup { get; set; }
 

@@ -1,17 +1,14 @@
 using Dratara.Domain.Communication.Entities;
-using Dratara.Domain.Core;
 
 namespace Dratara.Racs.Domain.MainModule.Entities
 {
-    public class OrganizationCommunicationServer : EntityBase
+    public class OrganizationCommunicationServer : OrganizationObject
     {
         public CommunicationServer CommunicationServer { get; set; }
 
         public int CommunicationServerID { get; set; }
 
         public string CommunicationServerUserFriendlyName { get; set; }
-
-        public int OrganizationID { get; set; }
 
         public byte State { get; set; }
     }
