@@ -20,8 +20,8 @@ namespace Dratara.Racs.Application.Presenters.StandardView.Tests
     /// <summary>
     /// The documents' tabs that list what is stored for the object focused in the document's list: visit zones' points,
     /// alarm system and fire protection terminals' objects, CCTV devices' channels, networks' controllers and control commands,
-    /// and the organizations each of those objects, controllers, communication servers, user groups, assets and access rights
-    /// is assigned to.
+    /// and the organizations each of those objects, controllers, communication servers, user groups, assets, access rights
+    /// (and their groups), key depositor terminals, maps, attendance zones and calendars is assigned to.
     /// </summary>
     public class DocumentTabsTests : IClassFixture<MigratedDatabase>
     {
@@ -204,6 +204,33 @@ namespace Dratara.Racs.Application.Presenters.StandardView.Tests
             Assert.Equal(new[] { assetTenant.ID.ToString() }, Organizations(new AccessUserAssetMasterDetailsViewPresenter(_services, null), Id(group.ID)));
             Assert.Equal(new[] { basicRightsTenant.ID.ToString() }, Organizations(new BasicAccessRightsMasterDetailsViewPresenter(_services, null), Id(0)));
             Assert.Equal(new[] { rightsTenant.ID.ToString() }, Organizations(new AccessRightsMasterDetailsViewPresenter(_services, null), Id(0)));
+        }
+
+        [Fact]
+        public void TheKeyDepositorsRightsGroupsMapsAttendanceZonesAndCalendarsDocumentsListTheFocusedOnesOrganizations()
+        {
+            var terminal = new KeyDepositorVirtualTerminal { Name = "Key cabinet", VirtualController = new VirtualController { Name = "Keys controller",
+                VirtualControllerServer = new VirtualControllerServer { Name = "Keys server" } } };
+            var group = new AccessRightsGroup { Name = "Tenant rights" };
+            var map = new Dratara.Infrastructure.GraphicsMap.Persistance.ObjectMap { Name = "Tenant floor" };
+            var zone = new AttendanceZone { Name = "Tenant office" };
+            var calendar = new Calendar { Name = "Tenant holidays" };
+            _database.Save(terminal, group, map, zone, calendar);
+            var tenants = new[]
+            {
+                Tenant(new OrganizationKeyDepositorVirtualTerminal { KeyDepositorVirtualTerminalID = terminal.ID }),
+                Tenant(new OrganizationAccessRightsGroup { AccessRightsGroupID = group.ID }), Tenant(new OrganizationObjectMap { ObjectMapID = map.ID }),
+                Tenant(new OrganizationAttendanceZone { AttendanceZoneID = zone.ID }), Tenant(new OrganizationCalendar { CalendarID = calendar.ID })
+            };
+
+            var listed = new IBaseViewPresenter[]
+            {
+                new KeyDepositorVirtualTerminalMasterDetailsViewPresenter(_services, terminal.ID.ToString()), new AccessRightGroupMasterDetailsViewPresenter(_services, null),
+                new ObjectMapMasterDetailsViewPresenter(_services, null), new AttendanceZoneMasterDetailsViewPresenter(_services, null),
+                new CalendarMasterDetailsViewPresenter(_services, null)
+            }.Select(document => Organizations(document, Id(0)));
+
+            Assert.Equal(tenants.Select(t => new[] { t.ID.ToString() }), listed);
         }
     }
 }

@@ -1,16 +1,18 @@
+using DevExpress.XtraLayout.Utils;
 using Dratara.Racs.Application.Views.StandardView.Common;
 using Dratara.Racs.Presentation.WindowsForms.Common.Views;
 
 namespace Dratara.Racs.Presentation.WindowsForms.Views
 {
     /// <summary>
-    /// The attendance zones document: their list above the focused one's details and its entry and exit points.
+    /// The attendance zones document: their list above the focused one's details, its entry and exit points and organizations.
     /// </summary>
     public class AttendanceZoneMasterDetailsView : ComposedMasterDetailsView, IAttendanceZoneMasterDetailsView
     {
         public AttendanceZoneMasterDetailsView()
             : base(new AttendanceZoneListView(), new AttendanceZoneDetailsView(),
-                new AttendanceZoneEntryAccessPointAssignedListView(), new AttendanceZoneExitAccessPointAssignedListView())
+                new AttendanceZoneEntryAccessPointAssignedListView(), new AttendanceZoneExitAccessPointAssignedListView(),
+                new CommonOrganizationAssignedListView())
         {
         }
 
@@ -24,12 +26,11 @@ namespace Dratara.Racs.Presentation.WindowsForms.Views
 
         public string TabExitPointsText { set => TabGroup.TabPages[2].Text = value; }
 
-        /// <summary>Sets the caption of a tab this view does not have.</summary>
-        public string TabOrganizationsText { set { } }
+        public string TabOrganizationsText { set => TabGroup.TabPages[3].Text = value; }
 
-        /// <summary>This view has no organizations tab.</summary>
         public void ToggleOrganizationsTab(bool enable)
         {
+            TabGroup.TabPages[3].Visibility = enable ? LayoutVisibility.Always : LayoutVisibility.Never;
         }
     }
 }

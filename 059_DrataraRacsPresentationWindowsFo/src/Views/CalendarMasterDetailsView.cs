@@ -1,14 +1,16 @@
+using DevExpress.XtraLayout.Utils;
 using Dratara.Racs.Application.Views.StandardView;
+using Dratara.Racs.Presentation.WindowsForms.Common.Views;
 
 namespace Dratara.Racs.Presentation.WindowsForms.Views
 {
     /// <summary>
-    /// The calendars document: their list above the focused one's details and dates.
+    /// The calendars document: their list above the focused one's details, dates and organizations.
     /// </summary>
     public class CalendarMasterDetailsView : ComposedMasterDetailsView, ICalendarMasterDetailsView
     {
         public CalendarMasterDetailsView()
-            : base(new CalendarListView(), new CalendarDetailsView(), new CalendarEntryDetailsView())
+            : base(new CalendarListView(), new CalendarDetailsView(), new CalendarEntryDetailsView(), new CommonOrganizationAssignedListView())
         {
         }
 
@@ -18,10 +20,8 @@ namespace Dratara.Racs.Presentation.WindowsForms.Views
             set => base.EventsHandler = value;
         }
 
-        /// <summary>This view has no such tab.</summary>
-        public void ToggleOrganizationsTab(bool enable) { }
+        public void ToggleOrganizationsTab(bool enable) => TabGroup.TabPages[2].Visibility = enable ? LayoutVisibility.Always : LayoutVisibility.Never;
         public string TabDateListText { set => TabGroup.TabPages[1].Text = value; }
-        /// <summary>Sets the caption of a tab this view does not have.</summary>
-        public string TabOrganizations { set { } }
+        public string TabOrganizations { set => TabGroup.TabPages[2].Text = value; }
     }
 }

@@ -1,15 +1,17 @@
 // The plainest working form of the key depositor terminal master-details view, which no file holds.
+using DevExpress.XtraLayout.Utils;
 using Dratara.Racs.Application.Views.StandardView;
+using Dratara.Racs.Presentation.WindowsForms.Common.Views;
 
 namespace Dratara.Racs.Presentation.WindowsForms.Views
 {
     /// <summary>
-    /// The key depositor terminals document: their list above the focused one's details.
+    /// The key depositor terminals document: their list above the focused one's details and organizations.
     /// </summary>
     public class KeyDepositorVirtualTerminalMasterDetailsView : ComposedMasterDetailsView, IKeyDepositorVirtualTerminalMasterDetailsView
     {
         public KeyDepositorVirtualTerminalMasterDetailsView()
-            : base(new KeyDepositorVirtualTerminalListView(), new KeyDepositorVirtualTerminalDetailsView())
+            : base(new KeyDepositorVirtualTerminalListView(), new KeyDepositorVirtualTerminalDetailsView(), new CommonOrganizationAssignedListView())
         {
         }
 
@@ -19,12 +21,11 @@ namespace Dratara.Racs.Presentation.WindowsForms.Views
             set => base.EventsHandler = value;
         }
 
-        /// <summary>Sets the caption of a tab this view does not have.</summary>
-        public string TabOrganizationsText { set { } }
+        public string TabOrganizationsText { set => TabGroup.TabPages[1].Text = value; }
 
-        /// <summary>Shows or hides a tab this view does not have: nothing to do.</summary>
         public void ToggleOrganizationsTab(bool enable)
         {
+            TabGroup.TabPages[1].Visibility = enable ? LayoutVisibility.Always : LayoutVisibility.Never;
         }
     }
 }

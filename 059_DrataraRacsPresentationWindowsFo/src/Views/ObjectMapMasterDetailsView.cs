@@ -1,16 +1,17 @@
 // The plainest working form of the object map master-details view, which no designer file holds.
+using DevExpress.XtraLayout.Utils;
 using Dratara.Racs.Application.Views.StandardView;
 using Dratara.Racs.Presentation.WindowsForms.Common.Views;
 
 namespace Dratara.Racs.Presentation.WindowsForms.Views
 {
     /// <summary>
-    /// The object maps document: their list above the focused one's details.
+    /// The object maps document: their list above the focused one's details and organizations.
     /// </summary>
     public class ObjectMapMasterDetailsView : ComposedMasterDetailsView, IObjectMapMasterDetailsView
     {
         public ObjectMapMasterDetailsView()
-            : base(new ObjectMapListView(), new ObjectMapDetailsView())
+            : base(new ObjectMapListView(), new ObjectMapDetailsView(), new CommonOrganizationAssignedListView())
         {
         }
 
@@ -20,12 +21,11 @@ namespace Dratara.Racs.Presentation.WindowsForms.Views
             set => base.EventsHandler = value;
         }
 
-        /// <summary>Sets the caption of a tab this view does not have.</summary>
-        public string TabOrganizationsText { set { } }
+        public string TabOrganizationsText { set => TabGroup.TabPages[1].Text = value; }
 
-        /// <summary>This view has no organizations tab.</summary>
         public void ToggleOranizationsTab(bool enable)
         {
+            TabGroup.TabPages[1].Visibility = enable ? LayoutVisibility.Always : LayoutVisibility.Never;
         }
     }
 }

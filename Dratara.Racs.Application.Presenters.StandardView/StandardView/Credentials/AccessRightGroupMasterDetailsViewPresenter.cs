@@ -7,7 +7,7 @@ using IServiceProvider = Dratara.Application.Services.Core.IServiceProvider;
 namespace Dratara.Racs.Application.Presenters.StandardView
 {
     /// <summary>
-    /// The access rights groups' master-details view: their list, the details of the focused one and its access rights.
+    /// The access rights groups' master-details view: their list, the details of the focused one, its access rights and organizations.
     /// </summary>
     [ViewPresenter]
     public class AccessRightGroupMasterDetailsViewPresenter : EntityMasterDetailsViewPresenter<IAccessRightGroupMasterDetailsView>,
@@ -31,6 +31,7 @@ namespace Dratara.Racs.Application.Presenters.StandardView
         protected override IEnumerable<IBaseViewPresenter> CreateTabPresenters()
         {
             yield return new AccessRightGroupRightsAssignedListViewPresenter(Services, null);
+            yield return new AccessRightGroupOrganizationAssignedListViewPresenter(Services, null);
         }
     }
 }

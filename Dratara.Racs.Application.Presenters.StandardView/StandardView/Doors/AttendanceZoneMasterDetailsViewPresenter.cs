@@ -7,7 +7,7 @@ using IServiceProvider = Dratara.Application.Services.Core.IServiceProvider;
 
 namespace Dratara.Racs.Application.Presenters.StandardView
 {
-    /// <summary>The attendance zones document: their list, the details of the focused one and its entry and exit points.</summary>
+    /// <summary>The attendance zones document: their list, the details of the focused one, its entry and exit points and organizations.</summary>
     [ViewPresenter]
     public class AttendanceZoneMasterDetailsViewPresenter : EntityMasterDetailsViewPresenter<IAttendanceZoneMasterDetailsView>, IAttendanceZoneMasterDetailsViewPresenter,
         IAttendanceZoneMasterDetailsViewEvents
@@ -31,6 +31,7 @@ namespace Dratara.Racs.Application.Presenters.StandardView
         {
             yield return new AttendanceZoneEntryAccessPointAssignedListViewPresenter(Services, null);
             yield return new AttendanceZoneExitAccessPointAssignedListViewPresenter(Services, null);
+            yield return new AttendanceZoneOrganizationAssignedListViewPresenter(Services, null);
         }
     }
 }

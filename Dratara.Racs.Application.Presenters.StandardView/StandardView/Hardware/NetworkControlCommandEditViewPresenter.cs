@@ -50,6 +50,9 @@ namespace Dratara.Racs.Application.Presenters.StandardView
             modified.CheckAuthorizationForObject = DialogView.CheckAutorisationForTheControlledObject;
         }
 
+        protected override Dratara.Application.Presenters.StandardView.Core.IDialogPresenter CreateOptimisticConcurrencyViewPresenter() =>
+            new NetworkControlCommandOptimisticConcurrencyViewPresenter(Services, null);
+
         protected override void UpdateEntity(NetworkControlCommand original, NetworkControlCommand modified, bool clientWins) =>
             Networks.UpdateNetworkControlCommand(original, modified, clientWins);
 

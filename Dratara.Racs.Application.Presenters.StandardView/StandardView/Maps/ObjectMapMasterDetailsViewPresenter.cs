@@ -1,3 +1,4 @@
+using System.Collections.Generic;
 using Dratara.Application.Presenters.Core;
 using Dratara.Application.Presenters.StandardView.Core;
 using Dratara.Racs.Application.Views.StandardView;
@@ -5,9 +6,9 @@ using IServiceProvider = Dratara.Application.Services.Core.IServiceProvider;
 
 namespace Dratara.Racs.Application.Presenters.StandardView
 {
-    /// <summary>The object maps document: their list and the details of the focused one.</summary>
+    /// <summary>The object maps document: their list, the details of the focused one and its organizations.</summary>
     [ViewPresenter]
-    public class ObjectMapMasterDetailsViewPresenter : MasterDetailsViewPresenter<IObjectMapMasterDetailsView>, IObjectMapMasterDetailsViewPresenter,
+    public class ObjectMapMasterDetailsViewPresenter : EntityMasterDetailsViewPresenter<IObjectMapMasterDetailsView>, IObjectMapMasterDetailsViewPresenter,
         IObjectMapMasterDetailsViewEvents
     {
         public ObjectMapMasterDetailsViewPresenter(IServiceProvider services, string viewRunParameters)
@@ -25,7 +26,12 @@ namespace Dratara.Racs.Application.Presenters.StandardView
             return new ObjectMapDetailsViewPresenter(Services, ViewRunParameters);
         }
 
-        public void OnTestCommand()
+        protected override IEnumerable<IBaseViewPresenter> CreateTabPresenters()
+        {
+            yield return new ObjectMapOrganizationAssignedListViewPresenter(Services, null);
+        }
+
+        public override void OnTestCommand()
         {
         }
     }

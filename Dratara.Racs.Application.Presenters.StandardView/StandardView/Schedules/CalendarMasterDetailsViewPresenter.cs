@@ -6,7 +6,7 @@ using IServiceProvider = Dratara.Application.Services.Core.IServiceProvider;
 
 namespace Dratara.Racs.Application.Presenters.StandardView
 {
-    /// <summary>The calendars document: their list, the details of the focused one and its dates.</summary>
+    /// <summary>The calendars document: their list, the details of the focused one, its dates and organizations.</summary>
     [ViewPresenter]
     public class CalendarMasterDetailsViewPresenter : EntityMasterDetailsViewPresenter<ICalendarMasterDetailsView>, ICalendarMasterDetailsViewPresenter,
         ICalendarMasterDetailsViewEvents
@@ -29,6 +29,7 @@ namespace Dratara.Racs.Application.Presenters.StandardView
         protected override IEnumerable<IBaseViewPresenter> CreateTabPresenters()
         {
             yield return new CalendarEntryDetailsViewPresenter(Services, null);
+            yield return new CalendarOrganizationAssignedListViewPresenter(Services, null);
         }
     }
 }

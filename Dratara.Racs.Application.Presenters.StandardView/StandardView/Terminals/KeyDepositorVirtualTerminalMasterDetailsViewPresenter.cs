@@ -1,3 +1,4 @@
+using System.Collections.Generic;
 using Dratara.Application.Presenters.Core;
 using Dratara.Application.Presenters.StandardView.Core;
 using Dratara.Domain.Core;
@@ -8,7 +9,7 @@ namespace Dratara.Racs.Application.Presenters.StandardView
 {
     /// <summary>
     /// The key depositor terminals (all, a virtual controller's: parameter "{controller id}_KeyDepositorVirtualTerminals", or one
-    /// terminal: parameter "{terminal id}"), with the focused terminal's settings.
+    /// terminal: parameter "{terminal id}"), with the focused terminal's settings and organizations.
     /// </summary>
     [ViewPresenter]
     public class KeyDepositorVirtualTerminalMasterDetailsViewPresenter : EntityMasterDetailsViewPresenter<IKeyDepositorVirtualTerminalMasterDetailsView>,
@@ -24,5 +25,10 @@ namespace Dratara.Racs.Application.Presenters.StandardView
         protected override IListViewPresenter CreateListViewPresenter() => new KeyDepositorVirtualTerminalListViewPresenter(Services, ViewRunParameters);
 
         protected override IDetailsViewPresenter CreateDetailsViewPresenter() => new KeyDepositorVirtualTerminalDetailsViewPresenter(Services, ViewRunParameters);
+
+        protected override IEnumerable<IBaseViewPresenter> CreateTabPresenters()
+        {
+            yield return new KeyDepositorVirtualTerminalOrganizationAssignedListViewPresenter(Services, null);
+        }
     }
 }

@@ -1,21 +1,15 @@
-using Dratara.Domain.Core;
-
 namespace Dratara.Racs.Domain.MainModule.Entities
 {
     /// <summary>
     /// The link that gives an organization an access level to a AttendanceZone, granted by an operator.
     /// </summary>
-    public class OrganizationAttendanceZone : EntityBase
+    public class OrganizationAttendanceZone : OrganizationObject
     {
-        public int AccessLevel { get; set; }
-
         public AttendanceZone AttendanceZone { get; set; }
 
         public int AttendanceZoneID { get; set; }
 
         public int GrantedBy { get; set; }
-
-        public int OrganizationID { get; set; }
 
         /// <summary>
         /// The assigned attendance zone's name as the organization's tree shows it.

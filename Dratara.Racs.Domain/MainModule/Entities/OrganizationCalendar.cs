@@ -1,10 +1,8 @@
 using Dratara.Domain.Core;
 namespace Dratara.Racs.Domain.MainModule.Entities
 {
-    public class OrganizationCalendar : EntityBase
+    public class OrganizationCalendar : OrganizationObject
     {
-        public int AccessLevel { get; set; }
-
         public string CalendarUserFriendlyName { get; set; }
 
         /// <summary>
@@ -16,8 +14,6 @@ namespace Dratara.Racs.Domain.MainModule.Entities
         }
 
         public int GrantedBy { get; set; }
-
-        public int OrganizationID { get; set; }
 
         public int CalendarID { get; set; }
 

@@ -1,12 +1,9 @@
-using Dratara.Domain.Core;
 using Dratara.Infrastructure.GraphicsMap.Persistance;
 
 namespace Dratara.Racs.Domain.MainModule.Entities
 {
-    public class OrganizationObjectMap : EntityBase
+    public class OrganizationObjectMap : OrganizationObject
     {
-        public int AccessLevel { get; set; }
-
         public int GrantedBy { get; set; }
 
         /// <summary>
@@ -16,8 +13,6 @@ namespace Dratara.Racs.Domain.MainModule.Entities
         {
             return (OrganizationObjectMap)MemberwiseClone();
         }
-
-        public int OrganizationID { get; set; }
 
         public int ObjectMapID { get; set; }
 
