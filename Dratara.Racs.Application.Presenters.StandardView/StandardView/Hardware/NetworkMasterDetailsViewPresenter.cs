@@ -35,5 +35,12 @@ namespace Dratara.Racs.Application.Presenters.StandardView
             yield return new NetworkControlCommandListViewPresenter(Services, null);
             yield return new NetworkOrganizationAssignedListViewPresenter(Services, null);
         }
+
+        /// <summary>The organizations tab is shown to an operator of system administrator scope only.</summary>
+        protected override void OnViewAttached()
+        {
+            base.OnViewAttached();
+            MasterDetailsView.ToggleOrganizationsTab(CurrentOperator?.HasSystemAdministratorScope == true);
+        }
     }
 }
