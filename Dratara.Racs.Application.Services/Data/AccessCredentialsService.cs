@@ -71,6 +71,8 @@ namespace Dratara.Racs.Application.Services.Data
                     RemovePart<CredentialAuthenticationFactor>(factor.ID);
             }
             _rights.RemoveAll(entity.ID);
+            foreach (var koneRights in PartsOf<AccessCredentialKoneAccessRights>(CredentialKey, entity.ID))
+                RemovePart<AccessCredentialKoneAccessRights>(koneRights.ID);
             Delete(entity, autoUnlinkRelatedObjects, clientWins);
         }
 
@@ -216,6 +218,53 @@ namespace Dratara.Racs.Application.Services.Data
         public IList<int> GetIdsByAccessRights(int accessRightsId)
         {
             return _rights.HoldersOf(accessRightsId);
+        }
+
+        #endregion
+
+        #region Port profiles and KONE access rights
+
+        private const string PortProfiles = "PortProfiles";
+
+        public IList<PortProfile> GetAssignedPortProfiles(int accessCredentialId)
+        {
+            return Repository.GetLinked<PortProfile>(accessCredentialId, PortProfiles);
+        }
+
+        public void AssignPortProfiles(AccessCredential accessCredential, int[] portProfileIds)
+        {
+            Repository.Link(accessCredential.ID, PortProfiles, portProfileIds);
+        }
+
+        public void RemoveAssignedPortProfile(int accessCredentialId, int portProfileId)
+        {
+            Repository.Unlink(accessCredentialId, PortProfiles, new[] { portProfileId });
+        }
+
+        public IList<AccessCredentialKoneAccessRights> GetKoneAccessRights(int accessCredentialId)
+        {
+            var koneRights = Store<KoneAccessRights>();
+            var own = PartsOf<AccessCredentialKoneAccessRights>(CredentialKey, accessCredentialId);
+            foreach (var assigned in own)
+            {
+                var right = koneRights.GetListItemById(assigned.KoneAccessRightsID);
+                assigned.KoneRightType = right?.KoneType ?? 0;
+                assigned.KoneRightMissed = right?.Missed ?? false;
+            }
+            return own;
+        }
+
+        public int AddKoneAccessRights(int accessCredentialId, AccessCredentialKoneAccessRights koneAccessRights)
+        {
+            koneAccessRights.InheritedFromGroupID = -1;
+            return AddPart(CredentialKey, accessCredentialId, koneAccessRights);
+        }
+
+        public void RemoveKoneAccessRights(int accessCredentialId, int koneAccessRightsId)
+        {
+            var store = Store<AccessCredentialKoneAccessRights>();
+            foreach (var assigned in store.FindBy(CredentialKey, accessCredentialId).Where(a => a.KoneAccessRightsID == koneAccessRightsId))
+                store.Delete(assigned, true, true);
         }
 
         #endregion

@@ -111,5 +111,27 @@ namespace Dratara.Racs.Application.Services.Data
         IList<int> GetIdsByAccessRights(int accessRightsId);
 
         #endregion
+
+        #region Port profiles and KONE access rights
+
+        /// <summary>
+        /// The port profiles assigned to the credential.
+        /// </summary>
+        IList<PortProfile> GetAssignedPortProfiles(int accessCredentialId);
+
+        void AssignPortProfiles(AccessCredential accessCredential, int[] portProfileIds);
+
+        void RemoveAssignedPortProfile(int accessCredentialId, int portProfileId);
+
+        /// <summary>
+        /// The KONE access rights of the credential, each with its right's kind and whether KONE misses it.
+        /// </summary>
+        IList<AccessCredentialKoneAccessRights> GetKoneAccessRights(int accessCredentialId);
+
+        int AddKoneAccessRights(int accessCredentialId, AccessCredentialKoneAccessRights koneAccessRights);
+
+        void RemoveKoneAccessRights(int accessCredentialId, int koneAccessRightsId);
+
+        #endregion
     }
 }

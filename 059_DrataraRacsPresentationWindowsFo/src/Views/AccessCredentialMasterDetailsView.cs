@@ -1,3 +1,4 @@
+using DevExpress.XtraLayout.Utils;
 using Dratara.Racs.Application.Views.StandardView.Common;
 using Dratara.Racs.Presentation.WindowsForms.Common.Views;
 
@@ -5,15 +6,20 @@ namespace Dratara.Racs.Presentation.WindowsForms.Views
 {
     /// <summary>
     /// The access credentials document: their list above the focused one's details, authentication factors, assigned
-    /// access rights and rights groups. Its port profiles, KONE rights, destination call and organization tabs are left out.
+    /// access rights and rights groups, and the port profiles and KONE access rights tabs (hidden until shown). Its
+    /// destination call and organization tabs are left out.
     /// </summary>
     public class AccessCredentialMasterDetailsView : ComposedMasterDetailsView, IAccessCredentialMasterDetailsView
     {
         public AccessCredentialMasterDetailsView()
             : base(new AccessCredentialListView(), new AccessCredentialDetailsView(), new CredentialAuthenticationFactorListView { Text = "Authentication factors" },
                 new AccessCredentialAccessRightsAssignedListView { Text = "Access rights" },
-                new AccessCredentialAccessRightsGroupAssignedListView { Text = "Access rights groups" })
+                new AccessCredentialAccessRightsGroupAssignedListView { Text = "Access rights groups" },
+                new AccessCredentialPortProfileAssignedListView { Text = "Port profiles" },
+                new AccessCredentialKoneRightsListView { Text = "KONE access rights" })
         {
+            TabGroup.TabPages[4].Visibility = LayoutVisibility.Never;
+            TabGroup.TabPages[5].Visibility = LayoutVisibility.Never;
         }
 
         public new IAccessCredentialMasterDetailsViewEvents EventsHandler
@@ -22,14 +28,14 @@ namespace Dratara.Racs.Presentation.WindowsForms.Views
             set => base.EventsHandler = value;
         }
 
-        /// <summary>This view has no port profiles tab.</summary>
         public void ShowPortProfilesTab()
         {
+            TabGroup.TabPages[4].Visibility = LayoutVisibility.Always;
         }
 
-        /// <summary>This view has no KONE access rights tab.</summary>
         public void ShowKoneAccessRightsTab()
         {
+            TabGroup.TabPages[5].Visibility = LayoutVisibility.Always;
         }
 
         /// <summary>This view has no KONE destination call tab.</summary>
@@ -44,13 +50,11 @@ namespace Dratara.Racs.Presentation.WindowsForms.Views
 
         public string TabAssignedRightsText { set => TabGroup.TabPages[2].Text = value; }
 
-        /// <summary>Sets the caption of a tab this view does not have.</summary>
-        public string TabAssignedKoneRightsText { set { } }
+        public string TabAssignedKoneRightsText { set => TabGroup.TabPages[5].Text = value; }
 
         public string TabAssignedRightsGroupText { set => TabGroup.TabPages[3].Text = value; }
 
-        /// <summary>Sets the caption of a tab this view does not have.</summary>
-        public string TabAssignedPortProfilesText { set { } }
+        public string TabAssignedPortProfilesText { set => TabGroup.TabPages[4].Text = value; }
 
         public string TabAuthenticationFactorsText { set => TabGroup.TabPages[1].Text = value; }
 

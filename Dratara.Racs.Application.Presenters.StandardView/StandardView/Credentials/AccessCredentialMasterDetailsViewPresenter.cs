@@ -1,15 +1,20 @@
 using System.Collections.Generic;
+using Dratara.Application.Commands;
 using Dratara.Application.Presenters.Core;
 using Dratara.Application.Presenters.StandardView.Core;
 using Dratara.Racs.Application.Presenters.StandardView.Common;
+using Dratara.Application.Services.Data;
 using Dratara.Racs.Application.Views.StandardView.Common;
+using Dratara.Racs.Domain.MainModule.Entities;
 using IServiceProvider = Dratara.Application.Services.Core.IServiceProvider;
 
 namespace Dratara.Racs.Application.Presenters.StandardView
 {
     /// <summary>
     /// The access credentials document (or the one credential it was opened for): their list and the details of the
-    /// focused one, its authentication factors and its assigned access rights and rights groups.
+    /// focused one, its authentication factors, its assigned access rights, rights groups and port profiles and its
+    /// KONE access rights. The port profiles and KONE rights tabs show when the operator may read those kinds (as the
+    /// tree shows a port controller's profiles).
     /// </summary>
     [ViewPresenter]
     public class AccessCredentialMasterDetailsViewPresenter : EntityMasterDetailsViewPresenter<IAccessCredentialMasterDetailsView>,
@@ -35,6 +40,22 @@ namespace Dratara.Racs.Application.Presenters.StandardView
             yield return new CredentialAuthenticationFactorListViewPresenter(Services, null);
             yield return new AccessCredentialAccessRightsAssignedListViewPresenter(Services, null);
             yield return new AccessCredentialAccessRightsGroupAssignedListViewPresenter(Services, null);
+            yield return new AccessCredentialPortProfileAssignedListViewPresenter(Services, null);
+            yield return new AccessCredentialKoneRightsListViewPresenter(Services, null);
+        }
+
+        protected override void OnViewAttached()
+        {
+            base.OnViewAttached();
+            var permissions = CommandPermissionCache.Instance;
+            if (permissions.HasPermission(SystemObjectCodes.PortProfile, Permissions.Read) == CommandState.Enabled)
+            {
+                MasterDetailsView.ShowPortProfilesTab();
+            }
+            if (permissions.HasPermission(SystemObjectType.KoneRights, Permissions.Read) == CommandState.Enabled)
+            {
+                MasterDetailsView.ShowKoneAccessRightsTab();
+            }
         }
     }
 }

@@ -22,6 +22,11 @@ namespace Dratara.Racs.Domain.MainModule.Entities
 
         public ICollection<object> Factors { get; set; }
 
+        /// <summary>
+        /// The port profiles assigned to the credential.
+        /// </summary>
+        public ICollection<PortProfile> PortProfiles { get; set; }
+
         public bool IsOutdated { get; set; }
 
         /// <summary>

@@ -1,0 +1,116 @@
+using System;
+using System.Windows.Forms;
+using DevExpress.XtraEditors;
+using Dratara.Application.Presenters.Core;
+using Dratara.Application.Presenters.StandardView.Core;
+using Dratara.Application.Services.AuthorizationService;
+using Dratara.Application.Services.Core.ServerProxy;
+using Dratara.Application.Services.Data;
+using Dratara.Domain.Security.Entities;
+using Dratara.Presentation.WindowsForms.StandardView.Core;
+using Dratara.Racs.Application.Services.Data;
+using Dratara.Racs.Domain.MainModule.Entities;
+using Dratara.Racs.Infrastructure.Data.Tests;
+using Xunit;
+using IServiceProvider = Dratara.Application.Services.Core.IServiceProvider;
+using WinFormsViews = Dratara.Racs.Presentation.WindowsForms.Views;
+
+namespace Dratara.Racs.Application.Presenters.StandardView.Tests
+{
+    /// <summary>
+    /// The credentials document's port profiles and KONE access rights tabs (059's views), which an operator who may
+    /// read those kinds sees: what is assigned or added there is stored for the credential.
+    /// </summary>
+    public class CredentialTabsScreensTests : IClassFixture<MigratedDatabase>
+    {
+        private readonly MigratedDatabase _database;
+        private readonly IServiceProvider _services;
+
+        public CredentialTabsScreensTests(MigratedDatabase database)
+        {
+            _database = database;
+            _services = ScreensHost.CreateServices(database);
+        }
+
+        private T Service<T>() where T : class => _services.GetService<IServerProxy>().GetService<T>();
+
+        private IAccessCredentialProxyService Credentials => Service<IAccessCredentialProxyService>();
+
+        private AccessCredential AddCredential(string name)
+        {
+            var credential = new AccessCredential { Name = name };
+            _database.Save(credential);
+            return credential;
+        }
+
+        /// <summary>
+        /// As the administrator (who may read every kind), opens the credentials document for the credential and works
+        /// its tab of the type T (shown on the page pageIndex); then logs in an operator of no role (who may read none,
+        /// as before a login).
+        /// </summary>
+        private void OnTab<T>(int credentialId, int pageIndex, Action<T> work) where T : Control
+        {
+            var operators = Service<IOperatorProxyService>();
+            var roles = Service<IRoleProxyService>();
+            CommandPermissionCache.Init(Service<IAuthorizationService>().GetOperator("Admin", "Admin"), operators, roles);
+            var presenter = new AccessCredentialMasterDetailsViewPresenter(_services, null);
+            presenter.ShowView(ShowMode.Document, new MasterDetailsViewParameters { ParametersType = MasterDetailsViewParametersType.Data, Id = credentialId });
+            var view = (WinFormsViews.AccessCredentialMasterDetailsView)presenter.View;
+            try
+            {
+                ScreensHost.Pump();
+                Assert.True(view.TabGroup.TabPages[pageIndex].Visible);
+                work(ScreensHost.Find<T>(view));
+            }
+            finally
+            {
+                view.FindForm()?.Close();
+                CommandPermissionCache.Init(new Operator(), operators, roles);
+            }
+        }
+
+        [Fact]
+        public void A_credentials_port_profiles_tab_lists_its_profiles_and_stores_those_assigned_in_its_dialog()
+        {
+            var credential = AddCredential("Card 41");
+            PortProfile day = new PortProfile { Name = "Day 41" }, night = new PortProfile { Name = "Night 41" };
+            _database.Save(day, night);
+            Credentials.AssignPortProfiles(credential, new[] { day.ID });
+
+            OnTab<WinFormsViews.AccessCredentialPortProfileAssignedListView>(credential.ID, 4, tab =>
+            {
+                Assert.Equal(new[] { "Day 41" }, ScreensHost.Column(tab, "Name"));
+                Assert.True(ScreensHost.RunDialog(() => ScreensHost.Find<AssignedListControlToolbar>(tab).btnAssign.PerformClick(), dialog =>
+                {
+                    ScreensHost.Find<SimpleButton>(dialog, "btnSelectAll").PerformClick();
+                    ScreensHost.Find<SimpleButton>(dialog, "btnOK").PerformClick();
+                }));
+                Assert.Contains("Night 41", ScreensHost.Column(tab, "Name"));
+            });
+
+            Assert.Contains(Credentials.GetAssignedPortProfiles(credential.ID), p => p.ID == night.ID);
+        }
+
+        [Fact]
+        public void A_credentials_kone_rights_tab_stores_the_right_given_in_its_add_dialog()
+        {
+            var credential = AddCredential("Card 42");
+            var right = new KoneAccessRights { Name = "Floors 42", KoneType = 1 };
+            _database.Save(right);
+
+            OnTab<WinFormsViews.AccessCredentialKoneRightsListView>(credential.ID, 5, tab =>
+            {
+                Assert.True(ScreensHost.RunDialog(() => ScreensHost.Find<ListControlToolbar>(tab).btnAdd.PerformClick(), dialog =>
+                {
+                    ScreensHost.Find<ComboBox>(dialog, "KoneAccessRight").SelectedIndex = 1;
+                    ScreensHost.Find<SimpleButton>(dialog, "btnOK").PerformClick();
+                }));
+                Assert.Equal(right.ID, tab.GetSelectedRowId());
+            });
+
+            var stored = Assert.Single(Credentials.GetKoneAccessRights(credential.ID));
+            Assert.Equal(right.ID, stored.KoneAccessRightsID);
+            Assert.Equal(1, stored.KoneRightType);
+        }
+    }
+}
