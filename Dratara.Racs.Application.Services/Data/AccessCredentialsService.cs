@@ -267,6 +267,11 @@ namespace Dratara.Racs.Application.Services.Data
                 store.Delete(assigned, true, true);
         }
 
+        public void UpdateKoneAccessRights(AccessCredentialKoneAccessRights original, AccessCredentialKoneAccessRights modified)
+        {
+            UpdatePart(original, modified, true);
+        }
+
         #endregion
     }
 }

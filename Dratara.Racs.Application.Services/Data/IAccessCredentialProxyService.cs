@@ -132,6 +132,8 @@ namespace Dratara.Racs.Application.Services.Data
 
         void RemoveKoneAccessRights(int accessCredentialId, int koneAccessRightsId);
 
+        void UpdateKoneAccessRights(AccessCredentialKoneAccessRights original, AccessCredentialKoneAccessRights modified);
+
         #endregion
     }
 }

@@ -92,11 +92,12 @@ namespace Dratara.Racs.Application.Presenters.StandardView.Tests
         }
 
         [Fact]
-        public void A_credentials_kone_rights_tab_stores_the_right_given_in_its_add_dialog()
+        public void A_credentials_kone_rights_tab_stores_the_right_given_in_its_add_dialog_and_the_time_zone_set_in_its_edit_dialog()
         {
             var credential = AddCredential("Card 42");
             var right = new KoneAccessRights { Name = "Floors 42", KoneType = 1 };
-            _database.Save(right);
+            var zone = new KoneTimeZone { Name = "Office hours 42" };
+            _database.Save(right, zone);
 
             OnTab<WinFormsViews.AccessCredentialKoneRightsListView>(credential.ID, 5, tab =>
             {
@@ -106,11 +107,17 @@ namespace Dratara.Racs.Application.Presenters.StandardView.Tests
                     ScreensHost.Find<SimpleButton>(dialog, "btnOK").PerformClick();
                 }));
                 Assert.Equal(right.ID, tab.GetSelectedRowId());
+                Assert.True(ScreensHost.RunDialog(() => ScreensHost.Find<ListControlToolbar>(tab).btnEdit.PerformClick(), dialog =>
+                {
+                    ScreensHost.Find<LookUpEdit>(dialog, "lueKoneTimeZone").EditValue = zone.ID;
+                    ScreensHost.Find<SimpleButton>(dialog, "btnOK").PerformClick();
+                }));
             });
 
             var stored = Assert.Single(Credentials.GetKoneAccessRights(credential.ID));
             Assert.Equal(right.ID, stored.KoneAccessRightsID);
             Assert.Equal(1, stored.KoneRightType);
+            Assert.Equal(zone.ID, stored.KoneTimeZoneID);
         }
     }
 }

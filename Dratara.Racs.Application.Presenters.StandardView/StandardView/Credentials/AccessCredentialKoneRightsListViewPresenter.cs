@@ -11,8 +11,7 @@ using IServiceProvider = Dratara.Application.Services.Core.IServiceProvider;
 namespace Dratara.Racs.Application.Presenters.StandardView
 {
     /// <summary>
-    /// The KONE access rights of an access credential (a row is known by its KONE access right): add and delete them.
-    /// No edit: its dialog (059's AccessCredentialKoneRightsEditView) is not built.
+    /// The KONE access rights of an access credential (a row is known by its KONE access right): add, edit and delete them.
     /// </summary>
     [ViewPresenter]
     public class AccessCredentialKoneRightsListViewPresenter
@@ -50,6 +49,8 @@ namespace Dratara.Racs.Application.Presenters.StandardView
         protected override object CreateAddViewParameters() => new AddViewParameters { Id = OwnerId };
 
         protected override IAddViewPresenter CreateAddViewPresenter() => new AccessCredentialKoneRightsAddViewPresenter(Services, null);
+
+        protected override IEditViewPresenter CreateEditViewPresenter(int id) => new AccessCredentialKoneRightsEditViewPresenter(Services, OwnerId.ToString());
 
         public void OnSelectionChanged()
         {
