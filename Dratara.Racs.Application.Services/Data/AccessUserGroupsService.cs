@@ -137,5 +137,22 @@ namespace Dratara.Racs.Application.Services.Data
             }
             return own;
         }
+
+        private const string PortProfiles = "PortProfiles";
+
+        public IList<PortProfile> GetAssignedPortProfiles(int accessUserGroupId)
+        {
+            return Repository.GetLinked<PortProfile>(accessUserGroupId, PortProfiles);
+        }
+
+        public void AssignPortProfiles(int accessUserGroupId, int[] portProfileIds)
+        {
+            Repository.Link(accessUserGroupId, PortProfiles, portProfileIds);
+        }
+
+        public void RemoveAssignedPortProfile(int accessUserGroupId, int portProfileId)
+        {
+            Repository.Unlink(accessUserGroupId, PortProfiles, new[] { portProfileId });
+        }
     }
 }

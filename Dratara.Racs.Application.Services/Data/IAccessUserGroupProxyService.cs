@@ -72,5 +72,14 @@ namespace Dratara.Racs.Application.Services.Data
         void RemoveAssignToCredential(int accessUserGroupId, int accessCredentialID);
 
         void Update(AccessUserGroup orginal, AccessUserGroup modified, bool clientWins = false, bool avoidAuthorization = false);
+
+        /// <summary>
+        /// The port profiles assigned to the group.
+        /// </summary>
+        IList<PortProfile> GetAssignedPortProfiles(int accessUserGroupId);
+
+        void AssignPortProfiles(int accessUserGroupId, int[] portProfileIds);
+
+        void RemoveAssignedPortProfile(int accessUserGroupId, int portProfileId);
     }
 }

@@ -1,13 +1,16 @@
 using System.Collections.Generic;
+using Dratara.Application.Commands;
 using Dratara.Application.Presenters.Core;
 using Dratara.Application.Presenters.StandardView.Core;
+using Dratara.Application.Services.Data;
 using Dratara.Racs.Application.Views.StandardView;
 using IServiceProvider = Dratara.Application.Services.Core.IServiceProvider;
 
 namespace Dratara.Racs.Application.Presenters.StandardView
 {
     /// <summary>
-    /// The user groups' master-details view: their list, the details of the focused one and what is assigned to it.
+    /// The user groups' master-details view: their list, the details of the focused one and what is assigned to it. The
+    /// port profiles tab shows when the operator may read port profiles (as a credential's does).
     /// </summary>
     [ViewPresenter]
     public class AccessUserGroupMasterDetailsViewPresenter : EntityMasterDetailsViewPresenter<IAccessUserGroupMasterDetailsView>,
@@ -34,6 +37,16 @@ namespace Dratara.Racs.Application.Presenters.StandardView
             yield return new AccessUserGroupAccessUserPersonAssignedListViewPresenter(Services, null);
             yield return new AccessUserGroupAccessUserAssetAssignedListViewPresenter(Services, null);
             yield return new AccessUserGroupOrganizationAssignedListViewPresenter(Services, null);
+            yield return new AccessUserGroupPortProfileAssignedListViewPresenter(Services, null);
+        }
+
+        protected override void OnViewAttached()
+        {
+            base.OnViewAttached();
+            if (CommandPermissionCache.Instance.HasPermission(SystemObjectCodes.PortProfile, Permissions.Read) == CommandState.Enabled)
+            {
+                MasterDetailsView.ShowPortProfilesTab();
+            }
         }
     }
 }

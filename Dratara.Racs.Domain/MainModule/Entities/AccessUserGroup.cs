@@ -25,6 +25,11 @@ namespace Dratara.Racs.Domain.MainModule.Entities
 
         public int PortMasterGroupID { get; set; }
 
+        /// <summary>
+        /// The port profiles assigned to the group.
+        /// </summary>
+        public ICollection<PortProfile> PortProfiles { get; set; }
+
         public int PortTemplateID { get; set; }
 
         public byte State { get; set; }

@@ -1,0 +1,89 @@
+using System;
+using System.Windows.Forms;
+using DevExpress.XtraEditors;
+using Dratara.Application.Presenters.Core;
+using Dratara.Application.Presenters.StandardView.Core;
+using Dratara.Application.Services.AuthorizationService;
+using Dratara.Application.Services.Core.ServerProxy;
+using Dratara.Application.Services.Data;
+using Dratara.Domain.Security.Entities;
+using Dratara.Presentation.WindowsForms.StandardView.Core;
+using Dratara.Racs.Application.Services.Data;
+using Dratara.Racs.Domain.MainModule.Entities;
+using Dratara.Racs.Infrastructure.Data.Tests;
+using Xunit;
+using IServiceProvider = Dratara.Application.Services.Core.IServiceProvider;
+using WinFormsViews = Dratara.Racs.Presentation.WindowsForms.Views;
+
+namespace Dratara.Racs.Application.Presenters.StandardView.Tests
+{
+    /// <summary>
+    /// The user groups document's port profiles tab (062's view), which an operator who may read port profiles sees:
+    /// what is assigned there is stored for the group.
+    /// </summary>
+    public class GroupTabsScreensTests : IClassFixture<MigratedDatabase>
+    {
+        private readonly MigratedDatabase _database;
+        private readonly IServiceProvider _services;
+
+        public GroupTabsScreensTests(MigratedDatabase database)
+        {
+            _database = database;
+            _services = ScreensHost.CreateServices(database);
+        }
+
+        private T Service<T>() where T : class => _services.GetService<IServerProxy>().GetService<T>();
+
+        private IAccessUserGroupProxyService Groups => Service<IAccessUserGroupProxyService>();
+
+        /// <summary>
+        /// As the administrator, opens the user groups document for the parent group (which lists its subgroups, the first
+        /// focused) and works its tab of the type T (shown on
+        /// the page pageIndex); then logs in an operator of no role.
+        /// </summary>
+        private void OnTab<T>(int parentId, int pageIndex, Action<T> work) where T : Control
+        {
+            var operators = Service<IOperatorProxyService>();
+            var roles = Service<IRoleProxyService>();
+            CommandPermissionCache.Init(Service<IAuthorizationService>().GetOperator("Admin", "Admin"), operators, roles);
+            var presenter = new AccessUserGroupMasterDetailsViewPresenter(_services, null);
+            presenter.ShowView(ShowMode.Document, new MasterDetailsViewParameters { ParametersType = MasterDetailsViewParametersType.Id, Id = parentId });
+            var view = (WinFormsViews.AccessUserGroupMasterDetailsView)presenter.View;
+            try
+            {
+                ScreensHost.Pump();
+                Assert.True(view.GetTabbedControlGroup().TabPages[pageIndex].Visible);
+                work(ScreensHost.Find<T>(view));
+            }
+            finally
+            {
+                view.FindForm()?.Close();
+                CommandPermissionCache.Init(new Operator(), operators, roles);
+            }
+        }
+
+        [Fact]
+        public void A_groups_port_profiles_tab_lists_its_profiles_and_stores_those_assigned_in_its_dialog()
+        {
+            var parent = new AccessUserGroup { Name = "Groups 51" };
+            _database.Save(parent);
+            var group = new AccessUserGroup { Name = "Group 51", ParentID = parent.ID };
+            PortProfile day = new PortProfile { Name = "Day 51" }, night = new PortProfile { Name = "Night 51" };
+            _database.Save(group, day, night);
+            Groups.AssignPortProfiles(group.ID, new[] { day.ID });
+
+            OnTab<WinFormsViews.AccessUserGroupPortProfileAssignedListView>(parent.ID, 3, tab =>
+            {
+                Assert.Equal(new[] { "Day 51" }, ScreensHost.Column(tab, "Name"));
+                Assert.True(ScreensHost.RunDialog(() => ScreensHost.Find<AssignedListControlToolbar>(tab).btnAssign.PerformClick(), dialog =>
+                {
+                    ScreensHost.Find<SimpleButton>(dialog, "btnSelectAll").PerformClick();
+                    ScreensHost.Find<SimpleButton>(dialog, "btnOK").PerformClick();
+                }));
+                Assert.Contains("Night 51", ScreensHost.Column(tab, "Name"));
+            });
+
+            Assert.Contains(Groups.GetAssignedPortProfiles(group.ID), p => p.ID == night.ID);
+        }
+    }
+}
