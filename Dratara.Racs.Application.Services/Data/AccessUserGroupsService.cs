@@ -154,5 +154,25 @@ namespace Dratara.Racs.Application.Services.Data
         {
             Repository.Unlink(accessUserGroupId, PortProfiles, new[] { portProfileId });
         }
+
+        private const string KoneRights = "KoneAccessRights";
+
+        public IList<KoneAccessRights> GetKoneAccessRights(int accessUserGroupId)
+        {
+            var own = Repository.GetLinked<KoneAccessRights>(accessUserGroupId, KoneRights);
+            foreach (var rights in own)
+                rights.InheritedFromGroupID = -1;
+            return own;
+        }
+
+        public void AssignKoneAccessRights(int accessUserGroupId, int[] koneAccessRightsIds)
+        {
+            Repository.Link(accessUserGroupId, KoneRights, koneAccessRightsIds);
+        }
+
+        public void RemoveKoneAccessRights(int accessUserGroupId, int koneAccessRightsId)
+        {
+            Repository.Unlink(accessUserGroupId, KoneRights, new[] { koneAccessRightsId });
+        }
     }
 }

@@ -81,5 +81,14 @@ namespace Dratara.Racs.Application.Services.Data
         void AssignPortProfiles(int accessUserGroupId, int[] portProfileIds);
 
         void RemoveAssignedPortProfile(int accessUserGroupId, int portProfileId);
+
+        /// <summary>
+        /// The KONE access rights assigned to the group (its own: InheritedFromGroupID -1).
+        /// </summary>
+        IList<KoneAccessRights> GetKoneAccessRights(int accessUserGroupId);
+
+        void AssignKoneAccessRights(int accessUserGroupId, int[] koneAccessRightsIds);
+
+        void RemoveKoneAccessRights(int accessUserGroupId, int koneAccessRightsId);
     }
 }

@@ -18,8 +18,8 @@ using WinFormsViews = Dratara.Racs.Presentation.WindowsForms.Views;
 namespace Dratara.Racs.Application.Presenters.StandardView.Tests
 {
     /// <summary>
-    /// The user groups document's port profiles tab (062's view), which an operator who may read port profiles sees:
-    /// what is assigned there is stored for the group.
+    /// The user groups document's port profiles and KONE access rights tabs (062's views), which an operator who may read
+    /// those kinds sees: what is assigned there is stored for the group.
     /// </summary>
     public class GroupTabsScreensTests : IClassFixture<MigratedDatabase>
     {
@@ -84,6 +84,28 @@ namespace Dratara.Racs.Application.Presenters.StandardView.Tests
             });
 
             Assert.Contains(Groups.GetAssignedPortProfiles(group.ID), p => p.ID == night.ID);
+        }
+
+        [Fact]
+        public void A_groups_kone_rights_tab_lists_and_stores_the_rights_assigned_in_its_dialog()
+        {
+            var parent = new AccessUserGroup { Name = "Groups 52" };
+            _database.Save(parent);
+            var group = new AccessUserGroup { Name = "Group 52", ParentID = parent.ID };
+            var right = new KoneAccessRights { Name = "Floors 52", KoneType = 1 };
+            _database.Save(group, right);
+
+            OnTab<WinFormsViews.AccessUserGroupKoneRightsAssignedListView>(parent.ID, 2, tab =>
+            {
+                Assert.True(ScreensHost.RunDialog(() => ScreensHost.Find<AssignedListControlToolbar>(tab).btnAssign.PerformClick(), dialog =>
+                {
+                    ScreensHost.Find<SimpleButton>(dialog, "btnSelectAll").PerformClick();
+                    ScreensHost.Find<SimpleButton>(dialog, "btnOK").PerformClick();
+                }));
+                Assert.Contains("Floors 52", ScreensHost.Column(tab, "Name"));
+            });
+
+            Assert.Equal(right.ID, Assert.Single(Groups.GetKoneAccessRights(group.ID)).ID);
         }
     }
 }

@@ -4,13 +4,14 @@ using Dratara.Application.Presenters.Core;
 using Dratara.Application.Presenters.StandardView.Core;
 using Dratara.Application.Services.Data;
 using Dratara.Racs.Application.Views.StandardView;
+using Dratara.Racs.Domain.MainModule.Entities;
 using IServiceProvider = Dratara.Application.Services.Core.IServiceProvider;
 
 namespace Dratara.Racs.Application.Presenters.StandardView
 {
     /// <summary>
     /// The user groups' master-details view: their list, the details of the focused one and what is assigned to it. The
-    /// port profiles tab shows when the operator may read port profiles (as a credential's does).
+    /// port profiles and KONE access rights tabs show when the operator may read those kinds (as a credential's do).
     /// </summary>
     [ViewPresenter]
     public class AccessUserGroupMasterDetailsViewPresenter : EntityMasterDetailsViewPresenter<IAccessUserGroupMasterDetailsView>,
@@ -38,6 +39,7 @@ namespace Dratara.Racs.Application.Presenters.StandardView
             yield return new AccessUserGroupAccessUserAssetAssignedListViewPresenter(Services, null);
             yield return new AccessUserGroupOrganizationAssignedListViewPresenter(Services, null);
             yield return new AccessUserGroupPortProfileAssignedListViewPresenter(Services, null);
+            yield return new AccessUserGroupKoneRightsAssignedListViewPresenter(Services, null);
         }
 
         protected override void OnViewAttached()
@@ -46,6 +48,10 @@ namespace Dratara.Racs.Application.Presenters.StandardView
             if (CommandPermissionCache.Instance.HasPermission(SystemObjectCodes.PortProfile, Permissions.Read) == CommandState.Enabled)
             {
                 MasterDetailsView.ShowPortProfilesTab();
+            }
+            if (CommandPermissionCache.Instance.HasPermission(SystemObjectType.KoneRights, Permissions.Read) == CommandState.Enabled)
+            {
+                MasterDetailsView.ShowKoneAccessRightsTab();
             }
         }
     }

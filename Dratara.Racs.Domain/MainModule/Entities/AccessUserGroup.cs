@@ -10,6 +10,11 @@ namespace Dratara.Racs.Domain.MainModule.Entities
 
         public bool AvailableForOrganization { get; set; }
 
+        /// <summary>
+        /// The KONE access rights assigned to the group.
+        /// </summary>
+        public ICollection<KoneAccessRights> KoneAccessRights { get; set; }
+
         public string DirectoryServiceGuid { get; set; }
 
         /// <summary>The name under which the asset's details show its group.</summary>
