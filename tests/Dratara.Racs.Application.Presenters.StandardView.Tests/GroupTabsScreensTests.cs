@@ -19,7 +19,7 @@ namespace Dratara.Racs.Application.Presenters.StandardView.Tests
 {
     /// <summary>
     /// The user groups document's port profiles and KONE access rights tabs (062's views), which an operator who may read
-    /// those kinds sees: what is assigned there is stored for the group.
+    /// those kinds sees: what is assigned there is stored for the group; and its visitors tab.
     /// </summary>
     public class GroupTabsScreensTests : IClassFixture<MigratedDatabase>
     {
@@ -106,6 +106,19 @@ namespace Dratara.Racs.Application.Presenters.StandardView.Tests
             });
 
             Assert.Equal(right.ID, Assert.Single(Groups.GetKoneAccessRights(group.ID)).ID);
+        }
+
+        [Fact]
+        public void A_groups_visitors_tab_lists_its_visitors()
+        {
+            var parent = new AccessUserGroup { Name = "Groups 53" };
+            _database.Save(parent);
+            var group = new AccessUserGroup { Name = "Group 53", ParentID = parent.ID };
+            _database.Save(group);
+            _database.Save(new AccessUserVisitor { Name = "Guest 53", GroupID = group.ID });
+
+            OnTab<WinFormsViews.AccessUserGroupAccessUserVisitorAssignedListView>(parent.ID, 5, tab =>
+                Assert.Contains("Guest 53", ScreensHost.Column(tab, "Name")));
         }
     }
 }

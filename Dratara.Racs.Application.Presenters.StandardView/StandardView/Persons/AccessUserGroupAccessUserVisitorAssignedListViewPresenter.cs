@@ -14,7 +14,7 @@ namespace Dratara.Racs.Application.Presenters.StandardView
     /// The visitors of a group (the persons' assigned list view); removing one takes it out of the group.
     /// </summary>
     [ViewPresenter]
-    public class AccessUserGroupAccessUserVisitorAssignedListViewPresenter : EntityAssignedListViewPresenter<IAccessUserGroupAccessUserPersonAssignedListView, AccessUserPerson>, IAccessUserGroupAccessUserPersonAssignedListViewEvents
+    public class AccessUserGroupAccessUserVisitorAssignedListViewPresenter : EntityAssignedListViewPresenter<IAccessUserGroupAccessUserVisitorAssignedListView, AccessUserPerson>, IAccessUserGroupAccessUserPersonAssignedListViewEvents
     {
         public AccessUserGroupAccessUserVisitorAssignedListViewPresenter(IServiceProvider services, string viewRunParameters)
             : base(services, viewRunParameters)

@@ -36,6 +36,7 @@ namespace Dratara.Racs.Application.Presenters.StandardView
         {
             yield return new AccessUserGroupAccessRightsAssignedListViewPresenter(Services, null);
             yield return new AccessUserGroupAccessUserPersonAssignedListViewPresenter(Services, null);
+            yield return new AccessUserGroupAccessUserVisitorAssignedListViewPresenter(Services, null);
             yield return new AccessUserGroupAccessUserAssetAssignedListViewPresenter(Services, null);
             yield return new AccessUserGroupOrganizationAssignedListViewPresenter(Services, null);
             yield return new AccessUserGroupPortProfileAssignedListViewPresenter(Services, null);
