@@ -1,4 +1,5 @@
 using System;
+using System.Linq;
 using System.Windows.Forms;
 using DevExpress.XtraEditors;
 using Dratara.Application.Presenters.Core;
@@ -19,7 +20,7 @@ namespace Dratara.Racs.Application.Presenters.StandardView.Tests
 {
     /// <summary>
     /// The user groups document's port profiles and KONE access rights tabs (062's views), which an operator who may read
-    /// those kinds sees: what is assigned there is stored for the group; and its visitors tab.
+    /// those kinds sees: what is assigned there is stored for the group; and its visitors and child groups tabs.
     /// </summary>
     public class GroupTabsScreensTests : IClassFixture<MigratedDatabase>
     {
@@ -53,6 +54,8 @@ namespace Dratara.Racs.Application.Presenters.StandardView.Tests
             {
                 ScreensHost.Pump();
                 Assert.True(view.GetTabbedControlGroup().TabPages[pageIndex].Visible);
+                view.GetTabbedControlGroup().SelectedTabPageIndex = pageIndex;
+                ScreensHost.Pump();
                 work(ScreensHost.Find<T>(view));
             }
             finally
@@ -119,6 +122,29 @@ namespace Dratara.Racs.Application.Presenters.StandardView.Tests
 
             OnTab<WinFormsViews.AccessUserGroupAccessUserVisitorAssignedListView>(parent.ID, 5, tab =>
                 Assert.Contains("Guest 53", ScreensHost.Column(tab, "Name")));
+        }
+
+        [Fact]
+        public void A_groups_child_groups_tab_lists_its_subgroups_and_takes_out_the_one_removed()
+        {
+            var parent = new AccessUserGroup { Name = "Groups 54" };
+            _database.Save(parent);
+            var group = new AccessUserGroup { Name = "Group 54", ParentID = parent.ID };
+            _database.Save(group);
+            var child = new AccessUserGroup { Name = "Subgroup 54", ParentID = group.ID };
+            _database.Save(child);
+
+            OnTab<WinFormsViews.AccessUserGroupChildGroupsAssignedListView>(parent.ID, 7, tab =>
+            {
+                Assert.Contains("Subgroup 54", ScreensHost.Column(tab, "Name"));
+                var table = ScreensHost.Find<DevExpress.XtraGrid.GridControl>(tab).Controls.OfType<DataGridView>().Single();
+                var row = table.Rows[table.Rows.Count - 1];
+                table.CurrentCell = row.Cells[table.Columns.Cast<DataGridViewColumn>().First(c => c.Visible).Index];
+                row.Selected = true;
+                ScreensHost.Find<AssignedListControlToolbar>(tab).btnRemoveAssign.PerformClick();
+            });
+
+            Assert.Empty(Groups.GetAllListItemsByGroup(group.ID));
         }
     }
 }

@@ -41,6 +41,7 @@ namespace Dratara.Racs.Application.Presenters.StandardView
             yield return new AccessUserGroupOrganizationAssignedListViewPresenter(Services, null);
             yield return new AccessUserGroupPortProfileAssignedListViewPresenter(Services, null);
             yield return new AccessUserGroupKoneRightsAssignedListViewPresenter(Services, null);
+            yield return new AccessUserGroupChildGroupsAssignedListViewPresenter(Services, null);
         }
 
         protected override void OnViewAttached()

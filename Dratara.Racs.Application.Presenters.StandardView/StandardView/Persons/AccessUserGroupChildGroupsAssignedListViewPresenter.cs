@@ -1,0 +1,45 @@
+using System.Collections.Generic;
+using Dratara.Application.Presenters.Core;
+using Dratara.Racs.Application.Services.Data;
+using Dratara.Racs.Application.Views.StandardView;
+using Dratara.Racs.Domain.MainModule.Entities;
+using IServiceProvider = Dratara.Application.Services.Core.IServiceProvider;
+
+namespace Dratara.Racs.Application.Presenters.StandardView
+{
+    /// <summary>
+    /// The subgroups of a user group (its document's child groups tab): add a group under it, or take a subgroup out
+    /// from under it.
+    /// </summary>
+    [ViewPresenter]
+    public class AccessUserGroupChildGroupsAssignedListViewPresenter
+        : EntityAssignedListViewPresenter<IAccessUserGroupChildGroupsAssignedListView, AccessUserGroup>, IAccessUserGroupChildGroupsAssignedListViewEvents
+    {
+        public AccessUserGroupChildGroupsAssignedListViewPresenter(IServiceProvider services, string viewRunParameters)
+            : base(services, viewRunParameters)
+        {
+        }
+
+        private IAccessUserGroupProxyService Groups => Services.Data<IAccessUserGroupProxyService>();
+
+        protected override IEnumerable<AccessUserGroup> GetAssigned(int masterId) => Groups.GetAllListItemsByGroup(masterId);
+
+        protected override void FillControls(AccessUserGroup[] items) => AssignedListView.FillControls(items);
+
+        protected override void Remove(int masterId, int id)
+        {
+            var original = Groups.GetById(id);
+            var modified = original.Clone();
+            modified.ParentID = null;
+            Groups.Update(original, modified);
+        }
+
+        public void OnAddGroupCommand()
+        {
+            if (MasterId != 0)
+            {
+                new AccessUserGroupAddViewPresenter(Services, null).ShowDialog(result => RefreshView(), new AccessUserGroupAddViewParameters { GroupID = MasterId }, View);
+            }
+        }
+    }
+}
