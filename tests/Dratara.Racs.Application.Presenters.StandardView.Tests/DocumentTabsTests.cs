@@ -19,7 +19,7 @@ namespace Dratara.Racs.Application.Presenters.StandardView.Tests
 {
     /// <summary>
     /// The documents' tabs that list what is stored for the object focused in the document's list: visit zones' points,
-    /// alarm system and fire protection terminals' objects, CCTV devices' channels, networks' controllers and control commands,
+    /// alarm system and fire protection terminals' objects, controllers' points, doors, inputs and outputs, CCTV devices' channels, networks' controllers and control commands,
     /// and the organizations each of those objects, controllers, communication servers, user groups, assets, access rights
     /// (and their groups), key depositor terminals, maps, attendance zones and calendars is assigned to.
     /// </summary>
@@ -165,6 +165,20 @@ namespace Dratara.Racs.Application.Presenters.StandardView.Tests
                 (typeof(WinFormsViews.NetworkControlCommandListView), "ID"), (typeof(CommonOrganizationAssignedListView), "ID"));
 
             Assert.Equal(new[] { new[] { "Plant controller" }, new[] { command.ID.ToString() }, new[] { tenant.ID.ToString() } }, columns);
+        }
+
+        [Fact]
+        public void TheAccessControllersDocumentListsTheFocusedControllersPointsDoorsInputsAndOutputs()
+        {
+            var controller = new AccessController { Name = "Hall controller", Network = new Network { Name = "Hall LAN" } };
+            _database.Save(new AccessPoint { Name = "Hall entry", AccessController = controller });
+            _database.Save(new AccessDoor { Name = "Hall door", AccessControllerID = controller.ID }, new Input { Name = "Hall contact", AccessControllerID = controller.ID, KeypadShortcut = 0 },
+                new Output { Name = "Hall lock", AccessControllerID = controller.ID }, new AccessDoor { Name = "Other door", AccessController = new AccessController { Name = "Other", NetworkID = controller.NetworkID } });
+
+            var columns = TabColumns(new AccessControllerMasterDetailsViewPresenter(_services, null), Id(controller.ID), (typeof(WinFormsViews.AccessPointListView), "Name"),
+                (typeof(WinFormsViews.AccessDoorListView), "Name"), (typeof(WinFormsViews.InputListView), "Name"), (typeof(WinFormsViews.OutputListView), "Name"));
+
+            Assert.Equal(new[] { new[] { "Hall entry" }, new[] { "Hall door" }, new[] { "Hall contact" }, new[] { "Hall lock" } }, columns);
         }
 
         /// <summary>The IDs that the organizations tab of the document, opened with the parameters, lists.</summary>

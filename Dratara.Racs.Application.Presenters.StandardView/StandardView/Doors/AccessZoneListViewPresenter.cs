@@ -46,6 +46,8 @@ namespace Dratara.Racs.Application.Presenters.StandardView
 
         protected override void FillControls(AccessZone[] entities)
         {
+            // The rows first: the view builds its columns, and with them the look-ups filled next (a controller's tab fills before it loads).
+            ListView.FillControls(entities);
             ListView.FillPassbackModes(AccessDoorLookups.PassbackModes);
             ListView.FillKeypadShortcutValues(AccessDoorLookups.KeypadShortcutValues);
             ListView.FillOccupancyLimitsValues(AccessDoorLookups.OccupancyLimits);
@@ -58,7 +60,6 @@ namespace Dratara.Racs.Application.Presenters.StandardView
             {
                 ListView.HideAccessControllerColumn();
             }
-            ListView.FillControls(entities);
         }
 
         protected override void DeleteEntity(AccessZone entity)

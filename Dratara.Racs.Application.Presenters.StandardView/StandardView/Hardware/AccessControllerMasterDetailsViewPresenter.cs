@@ -7,7 +7,11 @@ using IServiceProvider = Dratara.Application.Services.Core.IServiceProvider;
 
 namespace Dratara.Racs.Application.Presenters.StandardView
 {
-    /// <summary>The access controllers document: their list, the details of the focused one and its organizations.</summary>
+    /// <summary>
+    /// The access controllers document: their list, the details of the focused one and its power supplies, points, doors,
+    /// floors, readers, zones, alarm zones, automation points, inputs, outputs, function keys, displays, control commands and
+    /// organizations.
+    /// </summary>
     [ViewPresenter]
     public class AccessControllerMasterDetailsViewPresenter : EntityMasterDetailsViewPresenter<IAccessControllerMasterDetailsView>,
         IAccessControllerMasterDetailsViewPresenter, IAccessControllerMasterDetailsViewEvents
@@ -29,6 +33,19 @@ namespace Dratara.Racs.Application.Presenters.StandardView
 
         protected override IEnumerable<IBaseViewPresenter> CreateTabPresenters()
         {
+            yield return new PowerSupplyListViewPresenter(Services, "_PowerSupplies");
+            yield return new StandardAccessPointListViewPresenter(Services, null);
+            yield return new StandardAccessDoorListViewPresenter(Services, null);
+            yield return new KoneAccessDoorListViewPresenter(Services, null);
+            yield return new CredentialDataInputListViewPresenter(Services, "_Readers");
+            yield return new AccessZoneListViewPresenter(Services, null);
+            yield return new AlarmZoneListViewPresenter(Services, AlarmZoneListViewPresenter.ControllerZonesParameterSuffix);
+            yield return new AutomationPointListViewPresenter(Services, null);
+            yield return new InputListViewPresenter(Services, "_Inputs");
+            yield return new OutputListViewPresenter(Services, "_Outputs");
+            yield return new FunctionKeyListViewPresenter(Services, "_FunctionKeys");
+            yield return new DisplayListViewPresenter(Services, "_Displays");
+            yield return new ControlCommandListViewPresenter(Services, null);
             yield return new AccessControllerOrganizationAssignedListViewPresenter(Services, null);
         }
 
