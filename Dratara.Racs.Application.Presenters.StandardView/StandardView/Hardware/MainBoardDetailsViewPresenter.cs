@@ -6,13 +6,21 @@ using IServiceProvider = Dratara.Application.Services.Core.IServiceProvider;
 
 namespace Dratara.Racs.Application.Presenters.StandardView
 {
-    /// <summary>The details of a controller's main board (which is not deleted on its own).</summary>
+    /// <summary>
+    /// The details of a controller's main board (which is not deleted on its own); in the controllers document's main board
+    /// tab, that of the focused controller (ShowForMaster).
+    /// </summary>
     [ViewPresenter]
-    public class MainBoardDetailsViewPresenter : EntityDetailsViewPresenter<IMainBoardDetailsView, MainBoard>, IMainBoardDetailsViewEvents
+    public class MainBoardDetailsViewPresenter : EntityDetailsViewPresenter<IMainBoardDetailsView, MainBoard>, IMainBoardDetailsViewEvents, IMasterObjectPanePresenter
     {
         public MainBoardDetailsViewPresenter(IServiceProvider services, string viewRunParameters)
             : base(services, viewRunParameters)
         {
+        }
+
+        public void ShowForMaster(int masterId)
+        {
+            ShowDetails(GetProxyService<IMainBoardProxyService>().GetByControllerId(masterId)?.ID);
         }
 
         protected override MainBoard GetEntity(int id)
