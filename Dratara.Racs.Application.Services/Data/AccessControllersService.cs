@@ -392,6 +392,12 @@ namespace Dratara.Racs.Application.Services.Data
             UpdatePart(orginal, modified, clientWins);
         }
 
+        public AccessControllerCapabilities GetCapabilities(int accessControllerId)
+        {
+            var controller = GetListItemById(accessControllerId);
+            return controller != null && controller.CapabilitiesID != 0 ? Part<AccessControllerCapabilities>(controller.CapabilitiesID) : null;
+        }
+
         public void UpdateCapabilities(int accessControllerId, AccessControllerCapabilities capabilities)
         {
             var controller = GetListItemById(accessControllerId);

@@ -160,6 +160,9 @@ namespace Dratara.Racs.Application.Services.Data
 
         void UpdateControlCommand(ControlCommand orginal, ControlCommand modified, bool clientWins);
 
+        /// <summary>The controller's stored capabilities, or null.</summary>
+        Dratara.Domain.Common.Entities.AccessControllerCapabilities GetCapabilities(int accessControllerId);
+
         /// <summary>
         /// Stores the controller's capabilities in place of the ones it had.
         /// </summary>

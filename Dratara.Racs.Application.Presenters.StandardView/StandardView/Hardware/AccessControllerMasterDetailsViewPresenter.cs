@@ -8,7 +8,7 @@ using IServiceProvider = Dratara.Application.Services.Core.IServiceProvider;
 namespace Dratara.Racs.Application.Presenters.StandardView
 {
     /// <summary>
-    /// The access controllers document: their list, the details of the focused one and its main board, power supplies, points, doors,
+    /// The access controllers document: their list, the details of the focused one and its capabilities, main board, power supplies, points, doors,
     /// floors, readers, zones, alarm zones, automation points, inputs, outputs, function keys, displays, control commands and
     /// organizations.
     /// </summary>
@@ -33,6 +33,7 @@ namespace Dratara.Racs.Application.Presenters.StandardView
 
         protected override IEnumerable<IBaseViewPresenter> CreateTabPresenters()
         {
+            yield return new AccessControllerCapabilitiesViewPresenter(Services, null);
             yield return new MainBoardDetailsViewPresenter(Services, null);
             yield return new PowerSupplyListViewPresenter(Services, "_PowerSupplies");
             yield return new StandardAccessPointListViewPresenter(Services, null);
