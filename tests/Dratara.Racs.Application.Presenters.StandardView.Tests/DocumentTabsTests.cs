@@ -167,6 +167,24 @@ namespace Dratara.Racs.Application.Presenters.StandardView.Tests
             Assert.Equal(new[] { new[] { "Plant controller" }, new[] { command.ID.ToString() }, new[] { tenant.ID.ToString() } }, columns);
         }
 
+        [Fact]
+        public void TheCommunicationServersDocumentListsTheFocusedServersNetworksVirtualControllerServersZonesAndCompositeCommands()
+        {
+            var server = new CommunicationServer { Name = "Plant server", ServiceAddress = "127.0.0.1", IsActive = true };
+            var other = new CommunicationServer { Name = "Other server", ServiceAddress = "127.0.0.1", IsActive = true };
+            _database.Save(server, other);
+            _database.Save(new Network { Name = "Plant LAN", CommunicationServerID = server.ID }, new Network { Name = "Other LAN", CommunicationServerID = other.ID },
+                new VirtualControllerServer { Name = "Plant integrations", CommunicationServerID = server.ID },
+                new PerimeterZone { Name = "Plant perimeter", CommunicationServerID = server.ID, KeypadShortcut = 1 },
+                new CompositeCommand { Name = "Plant evacuation", CommunicationServerID = server.ID });
+
+            var columns = TabColumns(new CommunicationServerMasterDetailsViewPresenter(_services, null), Id(server.ID),
+                (typeof(WinFormsViews.NetworkListView), "Name"), (typeof(WinFormsViews.VirtualControllerServerListView), "Name"),
+                (typeof(WinFormsViews.PerimeterZoneListView), "Name"), (typeof(WinFormsViews.Common.CompositeCommandListView), "Name"));
+
+            Assert.Equal(new[] { new[] { "Plant LAN" }, new[] { "Plant integrations" }, new[] { "Plant perimeter" }, new[] { "Plant evacuation" } }, columns);
+        }
+
         /// <summary>The IDs that the organizations tab of the document, opened with the parameters, lists.</summary>
         private static string[] Organizations(IBaseViewPresenter document, MasterDetailsViewParameters parameters)
         {

@@ -1,15 +1,23 @@
+using System;
 using System.Collections.Generic;
+using System.Linq;
 using Dratara.Application.Presenters.Core;
 using Dratara.Application.Presenters.StandardView.Core;
+using Dratara.Application.Views.Core;
 using Dratara.Domain.Core;
 using Dratara.Racs.Application.Presenters.StandardView.Common;
 using Dratara.Racs.Application.Views.StandardView;
 using Dratara.Racs.Application.Views.StandardView.Common;
+using Dratara.Racs.Domain.MainModule.Localization;
 using IServiceProvider = Dratara.Application.Services.Core.IServiceProvider;
 
 namespace Dratara.Racs.Application.Presenters.StandardView
 {
-    /// <summary>The communication servers document: their list and the focused one's details and organizations.</summary>
+    /// <summary>
+    /// The communication servers document: their list and the focused one's details, organizations, and its networks,
+    /// virtual controller servers, fingerprint devices, composite commands and perimeter, asset return and visit zones (each tab the document of those of
+    /// the focused server, as the server's tree nodes open them).
+    /// </summary>
     [ViewPresenter]
     public class CommunicationServerMasterDetailsViewPresenter : EntityMasterDetailsViewPresenter<ICommunicationServerMasterDetailsView>,
         ICommunicationServerMasterDetailsViewPresenter, ICommunicationServerMasterDetailsViewEvents
@@ -30,11 +38,59 @@ namespace Dratara.Racs.Application.Presenters.StandardView
             yield return new CommunicationServerOrganizationAssignedListViewPresenter(Services, null);
         }
 
+        private IMasterDetailsViewPresenter[] _serverDocuments = new IMasterDetailsViewPresenter[0];
+
+        /// <summary>The documents of the server's tabs, for the server, each with its parameters.</summary>
+        private IEnumerable<(IMasterDetailsViewPresenter Document, MasterDetailsViewParameters Parameters)> ServerDocuments(int id)
+        {
+            var server = new MasterDetailsViewParameters { ParametersType = MasterDetailsViewParametersType.Id, Id = id };
+            yield return (new NetworkMasterDetailsViewPresenter(Services, null),
+                new MasterDetailsViewParameters { ParametersType = MasterDetailsViewParametersType.Id, Id = id, Caption = "_" + SystemObjectNames.NetworkPlural });
+            yield return (new VirtualControllerServerMasterDetailsViewPresenter(Services, "CommunicationServerID " + id), server);
+            yield return (new FingerprintDeviceMasterDetailsViewPresenter(Services, "SK_" + id), server);
+            yield return (new CompositeCommandMasterDetailsViewPresenter(Services, null), server);
+            yield return (new PerimeterZoneMasterDetailsViewPresenter(Services, null), server);
+            yield return (new AssetReturnControlZoneMasterDetailsViewPresenter(Services, "SK_" + id), server);
+            yield return (new VisitZoneMasterDetailsViewPresenter(Services, null), server);
+        }
+
         /// <summary>The view makes its tabs' views when they are asked for and puts them in their tabs when told to.</summary>
         protected override void OnViewAttached()
         {
             base.OnViewAttached();
             MasterDetailsView.ShowChildView(typeof(ICommonOrganizationAssignedListView));
+            foreach (var document in ServerDocuments(0))
+            {
+                MasterDetailsView.GetChildView(document.Document.ViewType);
+                MasterDetailsView.ShowChildView(document.Document.ViewType);
+            }
+            ListPresenter.SelectedRowChanged += (sender, e) => ShowServerDocuments();
+        }
+
+        public override void OnLoaded()
+        {
+            base.OnLoaded();
+            ShowServerDocuments();
+        }
+
+        /// <summary>Runs the tabs' documents for the focused server (afresh on each focus), then takes the commands back.</summary>
+        private void ShowServerDocuments()
+        {
+            Array.ForEach(_serverDocuments, document => document.Dispose());
+            var documents = ServerDocuments(Convert.ToInt32(ListPresenter.SelectedRowId ?? 0)).ToArray();
+            foreach (var document in documents)
+            {
+                ((IPaneViewPresenter)document.Document).AttachView(MasterDetailsView.GetChildView(document.Document.ViewType), document.Parameters, MasterDetailsView);
+                ((IBaseViewEvents)document.Document).OnLoaded();
+            }
+            _serverDocuments = documents.Select(document => document.Document).ToArray();
+            Activate();
+        }
+
+        public override void Dispose()
+        {
+            Array.ForEach(_serverDocuments, document => document.Dispose());
+            base.Dispose();
         }
     }
 }
