@@ -176,13 +176,15 @@ namespace Dratara.Racs.Application.Presenters.StandardView.Tests
             _database.Save(new Network { Name = "Plant LAN", CommunicationServerID = server.ID }, new Network { Name = "Other LAN", CommunicationServerID = other.ID },
                 new VirtualControllerServer { Name = "Plant integrations", CommunicationServerID = server.ID },
                 new PerimeterZone { Name = "Plant perimeter", CommunicationServerID = server.ID, KeypadShortcut = 1 },
+                new GlobalAccessZone { Name = "Plant campus", CommunicationServerID = server.ID },
                 new CompositeCommand { Name = "Plant evacuation", CommunicationServerID = server.ID });
 
             var columns = TabColumns(new CommunicationServerMasterDetailsViewPresenter(_services, null), Id(server.ID),
                 (typeof(WinFormsViews.NetworkListView), "Name"), (typeof(WinFormsViews.VirtualControllerServerListView), "Name"),
-                (typeof(WinFormsViews.PerimeterZoneListView), "Name"), (typeof(WinFormsViews.Common.CompositeCommandListView), "Name"));
+                (typeof(WinFormsViews.PerimeterZoneListView), "Name"), (typeof(WinFormsViews.GlobalAccessZoneListView), "Name"),
+                (typeof(WinFormsViews.Common.CompositeCommandListView), "Name"));
 
-            Assert.Equal(new[] { new[] { "Plant LAN" }, new[] { "Plant integrations" }, new[] { "Plant perimeter" }, new[] { "Plant evacuation" } }, columns);
+            Assert.Equal(new[] { new[] { "Plant LAN" }, new[] { "Plant integrations" }, new[] { "Plant perimeter" }, new[] { "Plant campus" }, new[] { "Plant evacuation" } }, columns);
         }
 
         /// <summary>The IDs that the organizations tab of the document, opened with the parameters, lists.</summary>

@@ -40,12 +40,12 @@ namespace Dratara.Racs.Application.Presenters.StandardView
 
         protected override void FillControls(GlobalAccessZone[] zones)
         {
+            ListView.FillControls(zones);
             var schedules = GetProxyService<IScheduleProxyService>().GetAllListItems();
             ListView.FillSchedules(schedules, schedules);
             ListView.FillPassBackModes(AccessDoorLookups.PassbackModes);
             ListView.FillCommunicationServers(GetProxyService<ICommunicationServerProxyService>().GetAll());
             ListView.HideCommunicationServerColumn();
-            ListView.FillControls(zones);
         }
 
         protected override void DeleteEntity(GlobalAccessZone entity)

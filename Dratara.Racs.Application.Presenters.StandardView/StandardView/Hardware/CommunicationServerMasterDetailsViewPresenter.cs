@@ -15,7 +15,7 @@ namespace Dratara.Racs.Application.Presenters.StandardView
 {
     /// <summary>
     /// The communication servers document: their list and the focused one's details, organizations, and its networks,
-    /// virtual controller servers, fingerprint devices, composite commands and perimeter, asset return and visit zones (each tab the document of those of
+    /// virtual controller servers, fingerprint devices, composite commands and zones (each tab the document of those of
     /// the focused server, as the server's tree nodes open them).
     /// </summary>
     [ViewPresenter]
@@ -51,6 +51,8 @@ namespace Dratara.Racs.Application.Presenters.StandardView
             yield return (new CompositeCommandMasterDetailsViewPresenter(Services, null), server);
             yield return (new PerimeterZoneMasterDetailsViewPresenter(Services, null), server);
             yield return (new AssetReturnControlZoneMasterDetailsViewPresenter(Services, "SK_" + id), server);
+            // The global access zones list takes an ID of type Id (Details) for the one zone, else the server's.
+            yield return (new GlobalAccessZoneMasterDetailsViewPresenter(Services, null), new MasterDetailsViewParameters { Id = id });
             yield return (new VisitZoneMasterDetailsViewPresenter(Services, null), server);
         }
 
