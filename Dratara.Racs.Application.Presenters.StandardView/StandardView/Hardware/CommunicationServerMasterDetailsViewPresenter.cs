@@ -69,13 +69,7 @@ namespace Dratara.Racs.Application.Presenters.StandardView
             ListPresenter.SelectedRowChanged += (sender, e) => ShowServerDocuments();
         }
 
-        public override void OnLoaded()
-        {
-            base.OnLoaded();
-            ShowServerDocuments();
-        }
-
-        /// <summary>Runs the tabs' documents for the focused server (afresh on each focus), then takes the commands back.</summary>
+        /// <summary>Runs the tabs' documents for the focused server (afresh on each focus, the list's filling included), then takes the commands back.</summary>
         private void ShowServerDocuments()
         {
             Array.ForEach(_serverDocuments, document => document.Dispose());
