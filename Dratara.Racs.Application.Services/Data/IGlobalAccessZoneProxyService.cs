@@ -22,6 +22,8 @@ namespace Dratara.Racs.Application.Services.Data
 
         void Delete(GlobalAccessZone entity, bool autoUnlinkRelatedObjects, bool clientWins);
 
+        IList<GlobalAccessZone> GetAll();
+
         IList<GlobalAccessZone> GetByCommunicationServerId(int communicationServerId);
 
         GlobalAccessZone GetById(int id);

@@ -117,6 +117,28 @@ namespace Dratara.Racs.Application.Presenters.StandardView.Tests
         }
 
         [Fact]
+        public void The_global_access_zones_document_lists_a_servers_zones_from_its_folder_node_and_all_zones_from_the_main_window()
+        {
+            var server = Add(new CommunicationServer { Name = "Campus north" });
+            var other = Add(new CommunicationServer { Name = "Campus south" });
+            Add(new GlobalAccessZone { Name = "North", CommunicationServerID = server.ID });
+            Add(new GlobalAccessZone { Name = "South", CommunicationServerID = other.ID });
+            var zoneCount = ServerProxy.GetService<IGlobalAccessZoneProxyService>().GetAll().Count;
+
+            foreach (var (key, parameters, rows) in new[] {
+                ("SK_" + server.ID, new MasterDetailsViewParameters { ParametersType = MasterDetailsViewParametersType.Exploring, Id = server.ID }, 1),
+                ((string)null, new MasterDetailsViewParameters { ParametersType = MasterDetailsViewParametersType.All }, zoneCount) })
+            {
+                var presenter = Manager.CreatePresenterInstance<IGlobalAccessZoneMasterDetailsViewPresenter>(key);
+                presenter.ShowView(ShowMode.Document, parameters);
+
+                var view = (Control)presenter.View;
+                Assert.Equal(rows, RowCount(view));
+                view.FindForm().Close();
+            }
+        }
+
+        [Fact]
         public void The_asset_return_control_zones_document_shows_the_persons_of_the_focused_zone_in_its_persons_tab()
         {
             var server = Add(new CommunicationServer { Name = "Yard server" });

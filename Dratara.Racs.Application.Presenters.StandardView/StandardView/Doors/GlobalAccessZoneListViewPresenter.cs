@@ -25,12 +25,14 @@ namespace Dratara.Racs.Application.Presenters.StandardView
         protected override IEnumerable<GlobalAccessZone> GetEntities()
         {
             var parameters = MasterDetailsViewParameters;
-            if (parameters != null && parameters.ParametersType == MasterDetailsViewParametersType.Details)
+            // 047's server folder node opens its "SK_<server>" document with Exploring, the value of Details, and the server's ID
+            var serversZones = ViewRunParameters != null && ViewRunParameters.StartsWith("SK_");
+            if (parameters != null && parameters.ParametersType == MasterDetailsViewParametersType.Details && !serversZones)
             {
                 var zone = Zones.GetById(parameters.Id);
                 return zone == null ? new GlobalAccessZone[0] : new[] { zone };
             }
-            return Zones.GetByCommunicationServerId(parameters?.Id ?? 0);
+            return (parameters?.Id ?? 0) == 0 ? Zones.GetAll() : Zones.GetByCommunicationServerId(parameters.Id);
         }
 
         protected override GlobalAccessZone GetEntity(int id)
