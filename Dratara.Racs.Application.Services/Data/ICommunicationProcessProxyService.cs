@@ -12,11 +12,17 @@ using Dratara.Racs.Domain.MainModule.Snapshots;
 namespace Dratara.Racs.Application.Services.Data
 {
     /// <summary>
-    /// The communication process of the access-control database, as the presenters, importers and the automation
-    /// API reach them through the server proxy.
+    /// The communication servers' processes of the access-control database, as the presenters reach them through the
+    /// server proxy.
     /// </summary>
     public interface ICommunicationProcessProxyService
     {
+        IList<CommunicationServerProcess> GetByCommunicationServerId(int id);
 
+        CommunicationServerProcess GetByProcessCode(int communicationServerId, int processCode);
+
+        IList<CommunicationServerProcessLog> GetLogs(int communicationServerId, int processCode);
+
+        void Update(CommunicationServerProcess orginal, CommunicationServerProcess modified, bool clientWins);
     }
 }

@@ -4,9 +4,9 @@ using Dratara.Domain.Communication.Entities;
 namespace Dratara.Domain.Communication.Repositories
 {
     /// <summary>
-    /// The stored communication process objects.
+    /// The stored processes of the communication servers.
     /// </summary>
-    public interface ICommunicationProcessRepository : IRepository<CommunicationProcess>
+    public interface ICommunicationProcessRepository : IRepository<CommunicationServerProcess>
     {
     }
 }

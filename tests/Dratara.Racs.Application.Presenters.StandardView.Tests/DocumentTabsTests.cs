@@ -1,5 +1,6 @@
 using System.Linq;
 using System.Windows.Forms;
+using DevExpress.XtraEditors;
 using Dratara.Application.Presenters.Core;
 using Dratara.Application.Presenters.StandardView.Core;
 using Dratara.Application.Services.Core.ServerProxy;
@@ -199,6 +200,33 @@ namespace Dratara.Racs.Application.Presenters.StandardView.Tests
                 (typeof(WinFormsViews.Common.CompositeCommandListView), "Name"));
 
             Assert.Equal(new[] { new[] { "Plant LAN" }, new[] { "Plant integrations" }, new[] { "Plant perimeter" }, new[] { "Plant campus" }, new[] { "Plant evacuation" } }, columns);
+        }
+
+        [Fact]
+        public void TheCommunicationServersDocumentsProcessesTabListsTheFocusedServersProcessesAndStoresAnEditedOnesParameters()
+        {
+            var server = new CommunicationServer { Name = "Process server", ServiceAddress = "127.0.0.1", IsActive = true };
+            var other = new CommunicationServer { Name = "Other process server", ServiceAddress = "127.0.0.1", IsActive = true };
+            _database.Save(server, other);
+            _database.Save(new CommunicationServerProcess { CommunicationServerID = server.ID, ProcessCode = 4, DisplayName = "Time synchronization" },
+                new CommunicationServerProcess { CommunicationServerID = server.ID, ProcessCode = 1028, DisplayName = "Remote authorization" },
+                new CommunicationServerProcess { CommunicationServerID = other.ID, ProcessCode = 1, DisplayName = "Event log observer" });
+
+            var document = new CommunicationServerMasterDetailsViewPresenter(_services, null);
+            document.ShowView(ShowMode.Default, Id(server.ID));
+            var view = (Control)document.View;
+            ScreensHost.Pump();
+            var processes = ScreensHost.Find<CommunicationServerProcessListView>(view);
+            Assert.Equal(new[] { "Time synchronization", "Remote authorization" }, ScreensHost.Column(processes, "Display Name").Where(v => v.Length > 0));
+
+            Assert.True(ScreensHost.RunDialog(processes.EventsHandler.OnEditCommand, dialog =>
+            {
+                ScreensHost.Find<SpinEdit>(dialog, "spinTimerInterval").EditValue = 60;
+                ScreensHost.Find<SimpleButton>(dialog, "btnOK").PerformClick();
+            }));
+            view.FindForm().Close();
+            var stored = _services.GetService<IServerProxy>().GetService<ICommunicationProcessProxyService>().GetByProcessCode(server.ID, 4);
+            Assert.Equal("60", stored.Parameters.Single(p => p.Name == "TimerInterval").Value);
         }
 
         /// <summary>The IDs that the organizations tab of the document, opened with the parameters, lists.</summary>

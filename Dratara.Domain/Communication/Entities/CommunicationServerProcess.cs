@@ -1,9 +1,21 @@
 using System.Collections.Generic;
+using Dratara.Domain.Core;
 
 namespace Dratara.Domain.Communication.Entities
 {
-    public class CommunicationServerProcess
+    /// <summary>
+    /// A process a communication server runs (by its code: 1 event log observer, 4 time synchronization, 1028 remote
+    /// authorization listener, 16384 alarms observer), stored for the server with its switch and parameters.
+    /// </summary>
+    public class CommunicationServerProcess : EntityBase
     {
+        public CommunicationServerProcess()
+        {
+            Parameters = new List<CommunicationServerProcessParameter>();
+        }
+
+        public int CommunicationServerID { get; set; }
+
         public string DisplayDescription { get; set; }
 
         public string DisplayName { get; set; }

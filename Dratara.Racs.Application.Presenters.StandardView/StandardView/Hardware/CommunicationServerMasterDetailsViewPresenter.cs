@@ -14,8 +14,8 @@ using IServiceProvider = Dratara.Application.Services.Core.IServiceProvider;
 namespace Dratara.Racs.Application.Presenters.StandardView
 {
     /// <summary>
-    /// The communication servers document: their list and the focused one's details, organizations, and its networks,
-    /// virtual controller servers, fingerprint devices, composite commands and zones (each tab the document of those of
+    /// The communication servers document: their list and the focused one's details, organizations, and its processes,
+    /// networks, virtual controller servers, fingerprint devices, composite commands and zones (each tab the document of those of
     /// the focused server, as the server's tree nodes open them).
     /// </summary>
     [ViewPresenter]
@@ -44,6 +44,7 @@ namespace Dratara.Racs.Application.Presenters.StandardView
         private IEnumerable<(IMasterDetailsViewPresenter Document, MasterDetailsViewParameters Parameters)> ServerDocuments(int id)
         {
             var server = new MasterDetailsViewParameters { ParametersType = MasterDetailsViewParametersType.Id, Id = id };
+            yield return (new CommunicationServerProcessMasterDetailsViewPresenter(Services, null), server);
             yield return (new NetworkMasterDetailsViewPresenter(Services, null),
                 new MasterDetailsViewParameters { ParametersType = MasterDetailsViewParametersType.Id, Id = id, Caption = "_" + SystemObjectNames.NetworkPlural });
             yield return (new VirtualControllerServerMasterDetailsViewPresenter(Services, "CommunicationServerID " + id), server);

@@ -4,7 +4,7 @@ using Dratara.Infrastructure.Data.EF.CodeFirst;
 
 namespace Dratara.Racs.Infrastructure.Data.EF.CodeFirst.Repositories
 {
-    public class CommunicationProcessRepository : EntityRepository<CommunicationProcess>, ICommunicationProcessRepository
+    public class CommunicationProcessRepository : EntityRepository<CommunicationServerProcess>, ICommunicationProcessRepository
     {
         public CommunicationProcessRepository(IRacsDataContextFactory contextFactory)
             : base(contextFactory)
