@@ -182,6 +182,20 @@ namespace Dratara.Racs.Application.Presenters.StandardView.Tests
         }
 
         [Fact]
+        public void TheAccessControllersDocumentListsTheFocusedLiftControllersElevatorPointsAndDevices()
+        {
+            var controller = new AccessController { Name = "Lift controller", Type = AccessControllerType.Kone, Network = new Network { Name = "Lift LAN" } };
+            _database.Save(new AccessPoint { Name = "Lift call", AccessController = controller });
+            _database.Save(new Device { Name = "Lift reader", DisplayName = "Lift reader", AccessControllerID = controller.ID },
+                new Device { Name = "Other reader", DisplayName = "Other reader", AccessController = new AccessController { Name = "Other", NetworkID = controller.NetworkID } });
+
+            var columns = TabColumns(new AccessControllerMasterDetailsViewPresenter(_services, null), Id(controller.ID),
+                (typeof(WinFormsViews.KoneAccessPointListView), "Name"), (typeof(WinFormsViews.DeviceListView), "Name"));
+
+            Assert.Equal(new[] { new[] { "Lift call" }, new[] { "Lift reader" } }, columns);
+        }
+
+        [Fact]
         public void TheCommunicationServersDocumentListsTheFocusedServersNetworksVirtualControllerServersZonesAndCompositeCommands()
         {
             var server = new CommunicationServer { Name = "Plant server", ServiceAddress = "127.0.0.1", IsActive = true };

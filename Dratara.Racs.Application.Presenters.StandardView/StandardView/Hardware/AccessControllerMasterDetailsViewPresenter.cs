@@ -1,6 +1,8 @@
+using System;
 using System.Collections.Generic;
 using Dratara.Application.Presenters.Core;
 using Dratara.Application.Presenters.StandardView.Core;
+using Dratara.Application.Views.Core;
 using Dratara.Racs.Application.Presenters.StandardView.Common;
 using Dratara.Racs.Application.Views.StandardView.Common;
 using IServiceProvider = Dratara.Application.Services.Core.IServiceProvider;
@@ -8,9 +10,9 @@ using IServiceProvider = Dratara.Application.Services.Core.IServiceProvider;
 namespace Dratara.Racs.Application.Presenters.StandardView
 {
     /// <summary>
-    /// The access controllers document: their list, the details of the focused one and its capabilities, main board, power supplies, points, doors,
-    /// floors, readers, zones, alarm zones, automation points, inputs, outputs, function keys, displays, control commands and
-    /// organizations.
+    /// The access controllers document: their list, the details of the focused one and its capabilities, main board, power supplies, points,
+    /// elevator (KONE) points, doors, floors, readers, zones, alarm zones, automation points, inputs, outputs, function keys, displays,
+    /// control commands and organizations, and its devices (the devices document of the focused controller, as its devices node opens it).
     /// </summary>
     [ViewPresenter]
     public class AccessControllerMasterDetailsViewPresenter : EntityMasterDetailsViewPresenter<IAccessControllerMasterDetailsView>,
@@ -37,6 +39,7 @@ namespace Dratara.Racs.Application.Presenters.StandardView
             yield return new MainBoardDetailsViewPresenter(Services, null);
             yield return new PowerSupplyListViewPresenter(Services, "_PowerSupplies");
             yield return new StandardAccessPointListViewPresenter(Services, null);
+            yield return new KoneAccessPointListViewPresenter(Services, null);
             yield return new StandardAccessDoorListViewPresenter(Services, null);
             yield return new KoneAccessDoorListViewPresenter(Services, null);
             yield return new CredentialDataInputListViewPresenter(Services, "_Readers");
@@ -51,8 +54,34 @@ namespace Dratara.Racs.Application.Presenters.StandardView
             yield return new AccessControllerOrganizationAssignedListViewPresenter(Services, null);
         }
 
+        private IMasterDetailsViewPresenter _devices;
+
+        protected override void OnViewAttached()
+        {
+            base.OnViewAttached();
+            ListPresenter.SelectedRowChanged += (sender, e) => ShowDevices();
+        }
+
+        /// <summary>Runs the devices document for the focused controller (afresh on each focus), then takes the commands back.</summary>
+        private void ShowDevices()
+        {
+            _devices?.Dispose();
+            var id = Convert.ToInt32(ListPresenter.SelectedRowId ?? 0);
+            _devices = new DeviceMasterDetailsViewPresenter(Services, id + "_Devices");
+            ((IPaneViewPresenter)_devices).AttachView(MasterDetailsView.GetChildView(_devices.ViewType),
+                new MasterDetailsViewParameters { ParametersType = MasterDetailsViewParametersType.Id, Id = id }, MasterDetailsView);
+            ((IBaseViewEvents)_devices).OnLoaded();
+            Activate();
+        }
+
         public override void OnTestCommand()
         {
+        }
+
+        public override void Dispose()
+        {
+            _devices?.Dispose();
+            base.Dispose();
         }
     }
 }

@@ -20,7 +20,7 @@ using System.Linq;
 
 namespace Dratara.Racs.Presentation.WindowsForms.Views
 {
-    public class KoneAccessPointListView : ListView, IAccessPointListView
+    public class KoneAccessPointListView : ListView, IKoneAccessPointListView
     {
         private const string ACCESS_CONTROLLER_COLUMN_FIELD_NAME = "AccessControllerName";
 
