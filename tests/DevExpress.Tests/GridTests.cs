@@ -1,10 +1,12 @@
 using System.Collections.Generic;
+using System.ComponentModel;
 using System.Linq;
 using System.Windows.Forms;
 using DevExpress.Data;
 using DevExpress.XtraGrid;
 using DevExpress.XtraGrid.Views.Base;
 using DevExpress.XtraGrid.Views.Grid;
+using DevExpress.XtraLayout;
 using Xunit;
 
 namespace DevExpress.Tests
@@ -119,6 +121,36 @@ namespace DevExpress.Tests
                 Assert.Equal(3, view.FocusedRowHandle);
                 Assert.Equal("Anton", view.GetFocusedRowCellValue("Name"));
                 Assert.Equal(3, reported.Last());
+            }
+        }
+
+        [Fact]
+        public void RowsLeaveAGridOnATabPageNotSelected()
+        {
+            // The grid on the second page of a tabbed group, which has not given it room yet: its table shows no row.
+            var grid = new GridControl();
+            var view = new GridView(grid);
+            grid.MainView = view;
+            var people = new BindingList<Person>(People());
+            grid.DataSource = people;
+            view.PopulateColumns();
+            var layout = new LayoutControl { Dock = DockStyle.Fill };
+            var details = new TextBox();
+            layout.Controls.AddRange(new Control[] { details, grid });
+            var tabs = new TabbedControlGroup();
+            tabs.AddTabPage("Details").Items.Add(new LayoutControlItem { Control = details });
+            tabs.AddTabPage("People").Items.Add(new LayoutControlItem { Control = grid });
+            layout.Root.Items.Add(tabs);
+            using (new FormHost(layout))
+            {
+                view.FocusedRowHandle = 2;
+                people.RemoveAt(0);
+                people.RemoveAt(2);
+                FormHost.Pump();
+
+                Assert.Equal(new object[] { "Anna", "Carl" }, Enumerable.Range(0, view.RowCount).Select(h => view.GetRowCellValue(h, "Name")));
+                Assert.Equal("Carl", view.GetFocusedRowCellValue("Name"));
+                Assert.Equal(1, Table(grid).CurrentCell.RowIndex);
             }
         }
     }
