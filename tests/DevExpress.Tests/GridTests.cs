@@ -153,5 +153,24 @@ namespace DevExpress.Tests
                 Assert.Equal(1, Table(grid).CurrentCell.RowIndex);
             }
         }
+
+        [Fact]
+        public void RefreshDataSourceKeepsTheFocusedRowAndAClearedSelection()
+        {
+            // As an assign dialog's select-all does: select every row, tick them, clear the selection, redraw.
+            var grid = CreateGrid(out var view);
+            view.OptionsSelection.MultiSelect = true;
+            using (new FormHost(grid))
+            {
+                view.FocusedRowHandle = 2;
+                view.SelectAll();
+                Assert.Equal(4, view.GetSelectedRows().Length);
+                view.ClearSelection();
+                grid.RefreshDataSource();
+
+                Assert.Empty(view.GetSelectedRows());
+                Assert.Equal(2, view.FocusedRowHandle);
+            }
+        }
     }
 }

@@ -69,5 +69,24 @@ namespace Dratara.Racs.Presentation.WindowsForms.Tests
             Assert.Equal(AssignViewDialogResult.Success, result);
             Assert.Equal(new int?[] { anna.GlobalID.Value, bob.GlobalID.Value }, new[] { credentials.GetById(free.ID).AccessUserGlobalID, credentials.GetById(held.ID).AccessUserGlobalID });
         }
+
+        [Fact]
+        public void A_rights_groups_credential_dialog_gives_the_group_to_every_credential_its_select_all_ticks()
+        {
+            var group = _fixture.Store(new AccessRightsGroup { Name = "Night shift" });
+            var first = _fixture.Store(new AccessCredential { Name = "Card 41" });
+            var second = _fixture.Store(new AccessCredential { Name = "Card 42" });
+
+            var result = RunDialog(new AccessRightGroupAccessCredentialAssignViewPresenter(_fixture.Services(), null), new AssignViewParameters { Id = group.ID }, view =>
+            {
+                Assert.IsType<Views.AccessRightGroupAccessCredentialAssignView>(view);
+                Find<SimpleButton>(view, "btnSelectAll").PerformClick();
+                Find<SimpleButton>(view, "btnOK").PerformClick();
+            });
+
+            var credentials = _fixture.ServerProxy.GetService<IAccessCredentialProxyService>();
+            Assert.Equal(AssignViewDialogResult.Success, result);
+            Assert.All(new[] { first.ID, second.ID }, id => Assert.Contains(credentials.GetAssignedAccessRightsGroups(id), g => g.AccessRightsGroupID == group.ID));
+        }
     }
 }

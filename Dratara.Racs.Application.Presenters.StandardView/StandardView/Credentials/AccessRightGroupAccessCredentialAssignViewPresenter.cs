@@ -11,7 +11,7 @@ using IServiceProvider = Dratara.Application.Services.Core.IServiceProvider;
 
 namespace Dratara.Racs.Application.Presenters.StandardView
 {
-    /// <summary>Assigns the access rights group MasterId to access credentials (those that do not hold it yet).</summary>
+    /// <summary>Assigns the access rights group MasterId to the access credentials ticked (those that do not hold it yet).</summary>
     [ViewPresenter]
     public class AccessRightGroupAccessCredentialAssignViewPresenter : EntityAssignViewPresenter<IAccessRightGroupAccessCredentialAssignView, CheckableAccessCredential>,
         IAccessRightGroupAccessCredentialAssignViewPresenter, IAccessRightGroupAccessCredentialAssignViewEvents
@@ -37,7 +37,25 @@ namespace Dratara.Racs.Application.Presenters.StandardView
                 });
         }
 
-        protected override void FillControls(CheckableAccessCredential[] items) => DialogView.FillControls(items);
+        private CheckableAccessCredential[] _credentials = new CheckableAccessCredential[0];
+
+        protected override void FillControls(CheckableAccessCredential[] items) => DialogView.FillControls(_credentials = items);
+
+        /// <summary>The credentials ticked in the list (the view ticks the items it is given) are assigned.</summary>
+        protected override object Save()
+        {
+            var ticked = _credentials.Where(c => c.Selected).Select(c => c.ID).ToArray();
+            if (ticked.Length == 0)
+            {
+                return null;
+            }
+            var result = AssignDataInDatasource(ticked);
+            if (result == AssignViewDialogResult.Success)
+            {
+                AssignedRowIds = ticked;
+            }
+            return result;
+        }
 
         protected override void Assign(int masterId, int[] selectedRowIds)
         {

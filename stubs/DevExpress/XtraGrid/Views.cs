@@ -206,13 +206,15 @@ namespace DevExpress.XtraGrid.Views.Base
         {
             dataDirty = false;
             if (boundList != null) boundList.ListChanged -= OnListChanged;
+            var previous = list;
             var source = GridControl?.DataSource;
             list = source == null ? null : ListBindingHelper.GetList(source, GridControl.DataMember) as IList;
             if (list == null && source is IEnumerable e && !(source is string)) list = e.Cast<object>().ToList();
             descriptors = list == null ? null : ListBindingHelper.GetListItemProperties(list);
             boundList = list as IBindingList;
             if (boundList != null) boundList.ListChanged += OnListChanged;
-            Rebuild(true);
+            // The same list read again (RefreshDataSource) keeps the focused row and the selection.
+            Rebuild(previous == null || !ReferenceEquals(list, previous));
         }
 
         void OnListChanged(object sender, ListChangedEventArgs e)
@@ -255,7 +257,7 @@ namespace DevExpress.XtraGrid.Views.Base
             focusedRowHandle = handle;
             focusedListIndex = handle >= 0 ? rows[handle] : -1;
             if (handle >= 0 && !OptionsSelection.MultiSelect) { selected.Clear(); selected.Add(focusedListIndex); }
-            else if (handle >= 0 && selected.Count == 0) selected.Add(focusedListIndex);
+            else if (handle >= 0 && selected.Count == 0 && (newSource || handle != prevHandle || focusedListIndex != prevIndex)) selected.Add(focusedListIndex);
             GridControl?.Table.OnViewDataChanged(this);
             if (oldCount != rows.Count) RowCountChanged?.Invoke(this, EventArgs.Empty);
             if (prevHandle != focusedRowHandle || prevIndex != focusedListIndex)
