@@ -139,7 +139,8 @@ namespace DevExpress.Tests
             layout.Controls.AddRange(new Control[] { details, grid });
             var tabs = new TabbedControlGroup();
             tabs.AddTabPage("Details").Items.Add(new LayoutControlItem { Control = details });
-            tabs.AddTabPage("People").Items.Add(new LayoutControlItem { Control = grid });
+            var peoplePage = tabs.AddTabPage("People");
+            peoplePage.Items.Add(new LayoutControlItem { Control = grid });
             layout.Root.Items.Add(tabs);
             using (new FormHost(layout))
             {
@@ -147,8 +148,12 @@ namespace DevExpress.Tests
                 people.RemoveAt(0);
                 people.RemoveAt(2);
                 FormHost.Pump();
-
                 Assert.Equal(new object[] { "Anna", "Carl" }, Enumerable.Range(0, view.RowCount).Select(h => view.GetRowCellValue(h, "Name")));
+                Assert.Equal("Carl", view.GetFocusedRowCellValue("Name"));
+
+                // Shown, the page's grid keeps its focused row.
+                tabs.SelectedTabPage = peoplePage;
+                FormHost.Pump();
                 Assert.Equal("Carl", view.GetFocusedRowCellValue("Name"));
                 Assert.Equal(1, Table(grid).CurrentCell.RowIndex);
             }
