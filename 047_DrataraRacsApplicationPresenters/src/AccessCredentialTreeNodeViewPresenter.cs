@@ -25,7 +25,7 @@ using Dratara.Infrastructure.Utils.Extensions;
 namespace Dratara.Racs.Application.Presenters.TreeView
 {
     public class AccessCredentialTreeNodeViewPresenter :
-        TreeNodeViewPresenter<IAccessCredentialTreeNodeView>, IAccessCredentialTreeNodeViewPresenter
+        TreeNodeViewPresenter<IAccessCredentialTreeNodeView>, IAccessCredentialTreeNodeViewPresenter, IAccessCredentialTreeNodeViewEvents
     {
         private const string ACCESS_CREDENTIAL_IMAGE_KEY = "access_credential";
         private const string ACCESS_CREDENTIAL_ASSIGNED_IMAGE_KEY = "access_credential_with_person";

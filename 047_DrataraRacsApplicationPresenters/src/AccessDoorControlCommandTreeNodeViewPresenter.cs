@@ -26,7 +26,7 @@ namespace Dratara.Racs.Application.Presenters.TreeView
     /// Представляет узел отображения 'Команда двери' в виде дерева для прав доступа.
     /// </summary>
     public class AccessDoorControlCommandTreeNodeViewPresenter : TreeNodeViewPresenter<IAccessDoorControlCommandTreeNodeView>,
-        IAccessDoorControlCommandTreeNodeViewPresenter, ITreeNodeViewPresenter, IBaseTreeNodeViewPresenter
+        IAccessDoorControlCommandTreeNodeViewPresenter, ITreeNodeViewPresenter, IBaseTreeNodeViewPresenter, IAccessDoorControlCommandTreeNodeViewEvents
     {
         #region Fields
         /// <summary>

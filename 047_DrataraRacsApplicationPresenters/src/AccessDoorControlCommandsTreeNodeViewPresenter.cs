@@ -27,7 +27,7 @@ namespace Dratara.Racs.Application.Presenters.TreeView
     /// Представляет узел отображения 'Команды двери' в виде дерева для прав доступа.
     /// </summary>
     public class AccessDoorControlCommandsTreeNodeViewPresenter : RootTreeNodeViewPresenter<IAccessDoorControlCommandsTreeNodeView>,
-        IAccessDoorControlCommandsTreeNodeViewPresenter, IRootTreeNodeViewPresenter, IBaseTreeNodeViewPresenter
+        IAccessDoorControlCommandsTreeNodeViewPresenter, IRootTreeNodeViewPresenter, IBaseTreeNodeViewPresenter, IAccessDoorControlCommandsTreeNodeViewEvents
     {
         #region Fields
         /// <summary>

@@ -27,7 +27,7 @@ namespace Dratara.Racs.Application.Presenters.TreeView
     /// Leaf node for one function key assigned to a door; the Assign command edits it and
     /// RemoveAssignedObject removes it after confirmation.
     /// </summary>
-    public class AccessDoorFunctionKeyTreeNodeViewPresenter : TreeNodeViewPresenter<IAccessDoorFunctionKeyTreeNodeView>, IAccessDoorFunctionKeyTreeNodeViewPresenter
+    public class AccessDoorFunctionKeyTreeNodeViewPresenter : TreeNodeViewPresenter<IAccessDoorFunctionKeyTreeNodeView>, IAccessDoorFunctionKeyTreeNodeViewPresenter, IAccessDoorFunctionKeyTreeNodeViewEvents
     {
         protected const string FUNCTION_KEY_IMAGE_KEY = "function_key";
         private readonly TreeNodeImage[] _usedNodeImages;

@@ -29,7 +29,7 @@ namespace Dratara.Racs.Application.Presenters.TreeView
     /// Root node under a door that lists the door's assigned function keys as children; adding a
     /// key goes through a modal add dialog keyed by the door's id.
     /// </summary>
-    public class AccessDoorFunctionKeysTreeNodeViewPresenter : RootTreeNodeViewPresenter<IAccessDoorFunctionKeysTreeNodeView>, IAccessDoorFunctionKeysTreeNodeViewPresenter
+    public class AccessDoorFunctionKeysTreeNodeViewPresenter : RootTreeNodeViewPresenter<IAccessDoorFunctionKeysTreeNodeView>, IAccessDoorFunctionKeysTreeNodeViewPresenter, IAccessDoorFunctionKeysTreeNodeViewEvents
     {
         protected const string ACCESS_DOOR_FUNCTIONKEYS_IMAGE_KEY = "function_key";
         /// <summary>

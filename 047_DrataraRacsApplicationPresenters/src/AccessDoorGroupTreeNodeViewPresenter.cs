@@ -32,7 +32,7 @@ namespace Dratara.Racs.Application.Presenters.TreeView
     /// Presenter for a door-group node: loads the group and its permitted child groups and doors,
     /// and runs add, edit, delete, open and remote-command actions through its state objects.
     /// </summary>
-    public class AccessDoorGroupTreeNodeViewPresenter : TreeNodeViewPresenter<IAccessDoorGroupTreeNodeView>, IAccessDoorGroupTreeNodeViewPresenter
+    public class AccessDoorGroupTreeNodeViewPresenter : TreeNodeViewPresenter<IAccessDoorGroupTreeNodeView>, IAccessDoorGroupTreeNodeViewPresenter, IAccessDoorGroupTreeNodeViewEvents
     {
         public AccessDoorGroupTreeNodeViewPresenter(Dratara.Application.Services.Core.IServiceProvider services, string viewRunParameters)
             : base(services, viewRunParameters)

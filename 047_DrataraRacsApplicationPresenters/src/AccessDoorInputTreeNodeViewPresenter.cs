@@ -70,7 +70,7 @@ namespace Dratara.Racs.Application.Presenters.TreeView
     /// </remarks>
     public class AccessDoorInputTreeNodeViewPresenter :
         TreeNodeViewPresenter<IAccessDoorInputTreeNodeView>,
-        IAccessDoorInputTreeNodeViewPresenter
+        IAccessDoorInputTreeNodeViewPresenter, IAccessDoorInputTreeNodeViewEvents
     {
         #region CONSTANTS
         protected const string INPUT_IMAGE_KEY = "input";

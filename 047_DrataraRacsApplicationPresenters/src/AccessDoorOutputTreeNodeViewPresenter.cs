@@ -23,7 +23,7 @@ namespace Dratara.Racs.Application.Presenters.TreeView
    /// <summary>
    /// The AccessDoorOutputTreeNodeViewPresenter class that provides the functionality for access door output tree node view.
    /// </summary>
-   public class AccessDoorOutputTreeNodeViewPresenter : TreeNodeViewPresenter<IAccessDoorOutputTreeNodeView>, IAccessDoorOutputTreeNodeViewPresenter
+   public class AccessDoorOutputTreeNodeViewPresenter : TreeNodeViewPresenter<IAccessDoorOutputTreeNodeView>, IAccessDoorOutputTreeNodeViewPresenter, IAccessDoorOutputTreeNodeViewEvents
    {
       #region members
 

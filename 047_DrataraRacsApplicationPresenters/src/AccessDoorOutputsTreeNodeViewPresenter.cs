@@ -64,7 +64,7 @@ namespace Dratara.Racs.Application.Presenters.TreeView
     /// </remarks>
     public class AccessDoorOutputsTreeNodeViewPresenter :
         RootTreeNodeViewPresenter<IAccessDoorOutputsTreeNodeView>,
-        IAccessDoorOutputsTreeNodeViewPresenter
+        IAccessDoorOutputsTreeNodeViewPresenter, IAccessDoorOutputsTreeNodeViewEvents
     {
         #region CONSTANTS
         protected const string ACCESS_POINT_OUTPUT_IMAGE_KEY = "output";

@@ -26,7 +26,7 @@ namespace Dratara.Racs.Application.Presenters.TreeView
     /// opens the shared add and edit dialogs in negative-rule mode.
     /// </summary>
     public class AccessNegativeRuleTreeNodeViewPresenter : TreeNodeViewPresenter<IAccessNegativeRuleTreeNodeView>,
-                                                              IAccessNegativeRuleTreeNodeViewPresenter
+                                                              IAccessNegativeRuleTreeNodeViewPresenter, IAccessNegativeRuleTreeNodeViewEvents
     {
         #region Private fields
 

@@ -21,7 +21,7 @@ namespace Dratara.Racs.Application.Presenters.TreeView
     /// Presenter representing an access door assigned to an access point.
     /// </summary>
     public class AccessPointAccessDoorTreeNodeAssignViewPresenter : TreeNodeAssignViewPresenter<IAccessPointAccessDoorTreeNodeAssignView>,
-        IAccessPointAccessDoorTreeNodeAssignViewPresenter
+        IAccessPointAccessDoorTreeNodeAssignViewPresenter, IAccessPointAccessDoorTreeNodeAssignViewEvents
     {
         /// <summary>
         /// "access_point" matches the key the sibling presenter uses for its access point shortcut

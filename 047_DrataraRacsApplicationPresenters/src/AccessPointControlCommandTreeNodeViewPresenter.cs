@@ -26,7 +26,7 @@ namespace Dratara.Racs.Application.Presenters.TreeView
     /// </summary>
     public class AccessPointControlCommandTreeNodeViewPresenter :
         TreeNodeViewPresenter<IAccessPointControlCommandTreeNodeView>,
-        IAccessPointControlCommandTreeNodeViewPresenter
+        IAccessPointControlCommandTreeNodeViewPresenter, IAccessPointControlCommandTreeNodeViewEvents
     {
         /// <summary>
         /// The key ties each node's ImageKey to the image in _usedNodeImages, so both must use this

@@ -32,7 +32,7 @@ namespace Dratara.Racs.Application.Presenters.TreeView
     /// and each child is one assignment of a control command to that point.
     /// </summary>
     public class AccessPointControlCommandsTreeNodeViewPresenter : RootTreeNodeViewPresenter<IAccessPointControlCommandsTreeNodeView>, 
-                                                                   IAccessPointControlCommandsTreeNodeViewPresenter
+                                                                   IAccessPointControlCommandsTreeNodeViewPresenter, IAccessPointControlCommandsTreeNodeViewEvents
     {
         #region Private fields
 

@@ -20,7 +20,7 @@ namespace Dratara.Racs.Application.Presenters.TreeView
     /// remove-assign route to the overrides below.
     /// </summary>
     [global::Dratara.Application.Commands.CommandBinding(typeof(global::Dratara.Racs.Application.Presenters.StandardView.CommandHandlersMap.ViewCommandsMap))]
-    public class AccessPointCredentialDataInputTreeNodeAssignViewPresenter : TreeNodeAssignViewPresenter<global::Dratara.Racs.Application.Views.TreeView.IAccessPointCredentialDataInputTreeNodeAssignView>, IAccessPointCredentialDataInputTreeNodeAssignViewPresenter
+    public class AccessPointCredentialDataInputTreeNodeAssignViewPresenter : TreeNodeAssignViewPresenter<global::Dratara.Racs.Application.Views.TreeView.IAccessPointCredentialDataInputTreeNodeAssignView>, IAccessPointCredentialDataInputTreeNodeAssignViewPresenter, Dratara.Racs.Application.Views.TreeView.IAccessPointCredentialDataInputTreeNodeAssignViewEvents
     {
         #region Private Constants
         private const string ACCESS_POINT_IMAGE_KEY = "access_point";

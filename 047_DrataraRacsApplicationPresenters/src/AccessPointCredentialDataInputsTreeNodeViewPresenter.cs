@@ -26,7 +26,7 @@ namespace Dratara.Racs.Application.Presenters.TreeView
     /// state-machine step.
     /// </summary>
     public class AccessPointCredentialDataInputsTreeNodeViewPresenter : RootTreeNodeViewPresenter<IAccessPointCredentialDataInputsTreeNodeView>,
-                                                                         IAccessPointCredentialDataInputsTreeNodeViewPresenter
+                                                                         IAccessPointCredentialDataInputsTreeNodeViewPresenter, IAccessPointCredentialDataInputsTreeNodeViewEvents
     {
         private const string CREDENTIAL_DATA_INPUT_SHORTCUT_IMAGE_KEY = "credential_data_input";
         private readonly TreeNodeImage[] _usedNodeImages;

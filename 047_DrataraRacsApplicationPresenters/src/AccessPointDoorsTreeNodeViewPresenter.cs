@@ -30,7 +30,7 @@ namespace Dratara.Racs.Application.Presenters.TreeView
     /// a door id.
     /// </summary>
     public class AccessPointDoorsTreeNodeViewPresenter :
-        RootTreeNodeViewPresenter<IAccessPointDoorsTreeNodeView>, IAccessPointDoorsTreeNodeViewPresenter
+        RootTreeNodeViewPresenter<IAccessPointDoorsTreeNodeView>, IAccessPointDoorsTreeNodeViewPresenter, IAccessPointDoorsTreeNodeViewEvents
     {
 
         #region Private Constants

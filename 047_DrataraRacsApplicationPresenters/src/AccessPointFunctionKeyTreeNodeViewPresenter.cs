@@ -27,7 +27,7 @@ namespace Dratara.Racs.Application.Presenters.TreeView
     /// its parent node id is the access point id.
     /// </summary>
     public class AccessPointFunctionKeyTreeNodeViewPresenter : TreeNodeViewPresenter<IAccessPointFunctionKeyTreeNodeView>,
-            IAccessPointFunctionKeyTreeNodeViewPresenter
+            IAccessPointFunctionKeyTreeNodeViewPresenter, IAccessPointFunctionKeyTreeNodeViewEvents
     {
         #region Fields
         protected const string FUNCTION_KEY_IMAGE_KEY = "function_key";

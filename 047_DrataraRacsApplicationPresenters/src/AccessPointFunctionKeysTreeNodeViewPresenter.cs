@@ -26,7 +26,7 @@ namespace Dratara.Racs.Application.Presenters.TreeView
     /// point id, and each child node's id is the assignment ID.
     /// </summary>
     public class AccessPointFunctionKeysTreeNodeViewPresenter : RootTreeNodeViewPresenter<IAccessPointFunctionKeysTreeNodeView>,
-            IAccessPointFunctionKeysTreeNodeViewPresenter
+            IAccessPointFunctionKeysTreeNodeViewPresenter, IAccessPointFunctionKeysTreeNodeViewEvents
     {
         #region Fields
         /// <summary>

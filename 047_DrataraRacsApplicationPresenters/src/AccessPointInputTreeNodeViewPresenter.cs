@@ -23,7 +23,7 @@ namespace Dratara.Racs.Application.Presenters.TreeView
 	/// Leaf tree node for one assignment of an input to an access point. Its node id is the
 	/// assignment ID and its parent node id is the access point id.
 	/// </summary>
-	public class AccessPointInputTreeNodeViewPresenter : TreeNodeViewPresenter<Application.Views.TreeView.IAccessPointInputTreeNodeView>, IAccessPointInputTreeNodeViewPresenter
+	public class AccessPointInputTreeNodeViewPresenter : TreeNodeViewPresenter<Application.Views.TreeView.IAccessPointInputTreeNodeView>, IAccessPointInputTreeNodeViewPresenter, Dratara.Racs.Application.Views.TreeView.IAccessPointInputTreeNodeViewEvents
 	{
 		#region Constants
 		protected const string INPUT_IMAGE_KEY = "input";

@@ -22,7 +22,7 @@ namespace Dratara.Racs.Application.Presenters.TreeView
 	/// Root tree node that lists the inputs assigned to one access point. Its node id is the access
 	/// point id, and each child's id is an assignment ID.
 	/// </summary>
-	public class AccessPointInputsTreeNodeViewPresenter : RootTreeNodeViewPresenter<Application.Views.TreeView.IAccessPointInputsTreeNodeView>, IAccessPointInputsTreeNodeViewPresenter
+	public class AccessPointInputsTreeNodeViewPresenter : RootTreeNodeViewPresenter<Application.Views.TreeView.IAccessPointInputsTreeNodeView>, IAccessPointInputsTreeNodeViewPresenter, Dratara.Racs.Application.Views.TreeView.IAccessPointInputsTreeNodeViewEvents
 	{
 		#region Constants
 		protected const string ACCESS_POINT_INPUTS_IMAGE_KEY = "input";

@@ -29,7 +29,7 @@ namespace Dratara.Racs.Application.Presenters.TreeView
 	/// delete unassigns the output from its access point.
 	/// </summary>
 	public class AccessPointOutputTreeNodeViewPresenter : TreeNodeViewPresenter<IAccessPointOutputTreeNodeView>,
-	                                                      IAccessPointOutputTreeNodeViewPresenter
+	                                                      IAccessPointOutputTreeNodeViewPresenter, IAccessPointOutputTreeNodeViewEvents
 	{
 		protected const string OUTPUT_IMAGE_KEY = "output";
 		private readonly TreeNodeImage[] _usedNodeImages;

@@ -28,7 +28,7 @@ namespace Dratara.Racs.Application.Presenters.TreeView
 	/// output nodes.
 	/// </summary>
 	public class AccessPointOutputsTreeNodeViewPresenter : RootTreeNodeViewPresenter<IAccessPointOutputsTreeNodeView>,
-	                                                       IAccessPointOutputsTreeNodeViewPresenter
+	                                                       IAccessPointOutputsTreeNodeViewPresenter, IAccessPointOutputsTreeNodeViewEvents
 	{
 		protected const string ACCESS_POINT_OUTPUT_IMAGE_KEY = "output";
 

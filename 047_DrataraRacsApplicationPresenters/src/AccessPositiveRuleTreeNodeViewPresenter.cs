@@ -24,7 +24,7 @@ namespace Dratara.Racs.Application.Presenters.TreeView
     /// never loads any.
     /// </summary>
     public class AccessPositiveRuleTreeNodeViewPresenter : TreeNodeViewPresenter<IAccessPositiveRuleTreeNodeView>,
-        IAccessPositiveRuleTreeNodeViewPresenter
+        IAccessPositiveRuleTreeNodeViewPresenter, IAccessPositiveRuleTreeNodeViewEvents
     {
         #region Fields
 

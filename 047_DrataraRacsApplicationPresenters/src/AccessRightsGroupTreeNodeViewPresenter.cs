@@ -28,7 +28,7 @@ namespace Dratara.Racs.Application.Presenters.TreeView
     /// Представляет класс взаимодейстия с узлом дерева справочника "Группы прав доступа".
     /// </summary>
     public class AccessRightsGroupTreeNodeViewPresenter :
-        TreeNodeViewPresenter<IAccessRightsGroupTreeNodeView>, IAccessRightsGroupTreeNodeViewPresenter
+        TreeNodeViewPresenter<IAccessRightsGroupTreeNodeView>, IAccessRightsGroupTreeNodeViewPresenter, IAccessRightsGroupTreeNodeViewEvents
     {
         /// <summary>
         /// Возвращает или задает состояние процесса назначения прав на операции для группы прав.

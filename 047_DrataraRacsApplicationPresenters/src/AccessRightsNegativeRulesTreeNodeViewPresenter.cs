@@ -24,7 +24,7 @@ namespace Dratara.Racs.Application.Presenters.TreeView
     /// </summary>
     public class AccessRightsNegativeRulesTreeNodeViewPresenter
         : RootTreeNodeViewPresenter<IAccessRightsNegativeRulesTreeNodeView>,
-            IAccessRightsNegativeRulesTreeNodeViewPresenter
+            IAccessRightsNegativeRulesTreeNodeViewPresenter, IAccessRightsNegativeRulesTreeNodeViewEvents
     {
         /// <summary>
         /// Access rule image key.

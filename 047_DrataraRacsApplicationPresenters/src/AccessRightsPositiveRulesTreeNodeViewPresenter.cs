@@ -24,7 +24,7 @@ namespace Dratara.Racs.Application.Presenters.TreeView
     /// </summary>
     public class AccessRightsPositiveRulesTreeNodeViewPresenter :
         RootTreeNodeViewPresenter<IAccessRightsPositiveRulesTreeNodeView>,
-        IAccessRightsPositiveRulesTreeNodeViewPresenter
+        IAccessRightsPositiveRulesTreeNodeViewPresenter, IAccessRightsPositiveRulesTreeNodeViewEvents
     {
         #region Fields
 

@@ -19,7 +19,7 @@ using Dratara.Racs.Domain.MainModule.Entities;
 namespace Dratara.Racs.Application.Presenters.TreeView
 {
   public class AccessRightsTreeNodeViewPresenter
-    : TreeNodeViewPresenter<IAccessRightsTreeNodeView>, IAccessRightsTreeNodeViewPresenter
+    : TreeNodeViewPresenter<IAccessRightsTreeNodeView>, IAccessRightsTreeNodeViewPresenter, IAccessRightsTreeNodeViewEvents
   {
     private const string ACCESS_RIGHTS = "access_right";
     private const string ACCESS_RULE_POSITIVE_IMAGE_KEY = "access_rule_positive";

@@ -25,7 +25,7 @@ namespace Dratara.Racs.Application.Presenters.TreeView
   /// Presenter (biznes logika) formularza <see cref="IAccessUserAssetCredentialTreeNodeAssignView"/>.
   /// </summary>
   public class AccessUserAssetCredentialTreeNodeAssignViewPresenter : TreeNodeAssignViewPresenter<IAccessUserAssetCredentialTreeNodeAssignView>
-                                                           , IAccessUserAssetCredentialTreeNodeAssignViewPresenter
+                                                           , IAccessUserAssetCredentialTreeNodeAssignViewPresenter, IAccessUserAssetCredentialTreeNodeAssignViewEvents
   {
     #region Constructors
 

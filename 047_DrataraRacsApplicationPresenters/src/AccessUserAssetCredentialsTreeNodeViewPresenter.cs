@@ -31,7 +31,7 @@ namespace Dratara.Racs.Application.Presenters.TreeView
     /// </summary>
     public class AccessUserAssetCredentialsTreeNodeViewPresenter : RootTreeNodeViewPresenter<IAccessUserAssetCredentialsTreeNodeView>,
         IAccessUserAssetCredentialsTreeNodeViewPresenter, IAccessUserAssetCredentialsTreeNodeViewPresenterActions,
-        IAccessUserAssetCredentialsTreeNodeViewPresenterCommandStates, IAccessUserAssetCredentialsTreeNodeViewPresenterFSM
+        IAccessUserAssetCredentialsTreeNodeViewPresenterCommandStates, IAccessUserAssetCredentialsTreeNodeViewPresenterFSM, IAccessUserAssetCredentialsTreeNodeViewEvents
     {
         #region Private members
 

@@ -40,7 +40,7 @@ namespace Dratara.Racs.Application.Presenters.TreeView
     using IServiceProvider = Dratara.Application.Services.Core.IServiceProvider;
 
     public class AccessUserAssetTreeNodeViewPresenter : TreeNodeViewPresenter<IAccessUserAssetTreeNodeView>
-                                                      , IAccessUserAssetTreeNodeViewPresenter
+                                                      , IAccessUserAssetTreeNodeViewPresenter, IAccessUserAssetTreeNodeViewEvents
     {
         private const string ACCESS_USER_ASSET_IMAGE_KEY = "asset";
         private const string ACCESS_CREDENTIAL_IMAGE_KEY = "access_credential";

@@ -34,7 +34,7 @@ namespace Dratara.Racs.Application.Presenters.TreeView
 {
     public class AccessUserGroupTreeNodeViewPresenter :
         TreeNodeViewPresenter<IAccessUserGroupTreeNodeView>,
-        IAccessUserGroupTreeNodeViewPresenter
+        IAccessUserGroupTreeNodeViewPresenter, IAccessUserGroupTreeNodeViewEvents
     {
         #region constants
 

@@ -25,7 +25,7 @@ namespace Dratara.Racs.Application.Presenters.TreeView
   /// Presenter (biznes logika) formularza <see cref="IAccessUserPersonCredentialTreeNodeAssignView"/>.
   /// </summary>
   public class AccessUserPersonCredentialTreeNodeAssignViewPresenter : TreeNodeAssignViewPresenter<IAccessUserPersonCredentialTreeNodeAssignView>
-                                                           , IAccessUserPersonCredentialTreeNodeAssignViewPresenter
+                                                           , IAccessUserPersonCredentialTreeNodeAssignViewPresenter, IAccessUserPersonCredentialTreeNodeAssignViewEvents
     {
     #region Constructors
 

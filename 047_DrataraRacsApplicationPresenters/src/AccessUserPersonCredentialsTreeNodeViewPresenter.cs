@@ -29,7 +29,7 @@ namespace Dratara.Racs.Application.Presenters.TreeView
     /// the person id, and its children are that person's credentials.
     /// </summary>
     public class AccessUserPersonCredentialsTreeNodeViewPresenter : RootTreeNodeViewPresenter<IAccessUserPersonCredentialsTreeNodeView>,
-        IAccessUserPersonCredentialsTreeNodeViewPresenter
+        IAccessUserPersonCredentialsTreeNodeViewPresenter, IAccessUserPersonCredentialsTreeNodeViewEvents
     {
         #region Private members
 

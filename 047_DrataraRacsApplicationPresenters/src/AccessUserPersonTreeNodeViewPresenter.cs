@@ -30,7 +30,7 @@ namespace Dratara.Racs.Application.Presenters.TreeView
   // Main view be linked with presenter must implement IAccessUserPersonTreeNodeView interface
   public class AccessUserPersonTreeNodeViewPresenter :
       TreeNodeViewPresenter<IAccessUserPersonTreeNodeView>,
-      IAccessUserPersonTreeNodeViewPresenter
+      IAccessUserPersonTreeNodeViewPresenter, IAccessUserPersonTreeNodeViewEvents
 
 
   {

@@ -26,7 +26,7 @@ namespace Dratara.Racs.Application.Presenters.TreeView
     /// view, and removes the assignment after confirmation, optionally followed by partial
     /// controller synchronization.
     /// </summary>
-    public class AccessUserVisitorCredentialTreeNodeAssignViewPresenter : TreeNodeAssignViewPresenter<IAccessUserVisitorCredentialTreeNodeAssignView>, IAccessUserVisitorCredentialTreeNodeAssignViewPresenter
+    public class AccessUserVisitorCredentialTreeNodeAssignViewPresenter : TreeNodeAssignViewPresenter<IAccessUserVisitorCredentialTreeNodeAssignView>, IAccessUserVisitorCredentialTreeNodeAssignViewPresenter, IAccessUserVisitorCredentialTreeNodeAssignViewEvents
     {
         private const string ACCESS_CREDENTIAL_IMAGE_KEY = "access_credential";
         private const string ACCESS_CREDENTIAL_SHORTCUT_IMAGE_KEY = "access_credential";

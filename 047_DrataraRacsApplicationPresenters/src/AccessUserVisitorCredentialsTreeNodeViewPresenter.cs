@@ -25,7 +25,7 @@ using Dratara.Racs.Application.Presenters.StandardView.Common;
     /// Tree node listing the credentials held by one visitor; the node id is the visitor id, and
     /// the assign workflow runs through the state objects created in the constructor.
     /// </summary>
-    public class AccessUserVisitorCredentialsTreeNodeViewPresenter : RootTreeNodeViewPresenter<IAccessUserVisitorCredentialsTreeNodeView>, IAccessUserVisitorCredentialsTreeNodeViewPresenter
+    public class AccessUserVisitorCredentialsTreeNodeViewPresenter : RootTreeNodeViewPresenter<IAccessUserVisitorCredentialsTreeNodeView>, IAccessUserVisitorCredentialsTreeNodeViewPresenter, IAccessUserVisitorCredentialsTreeNodeViewEvents
     {
         #region Private constants
         private const string ACCESS_CREDENTIAL_IMAGE_KEY = "access_credential";

@@ -32,7 +32,7 @@ using Dratara.Racs.Domain.MainModule.Localization;
 namespace Dratara.Racs.Application.Presenters.TreeView
 {
     public class AccessUserVisitorTreeNodeViewPresenter :
-        TreeNodeViewPresenter<IAccessUserVisitorTreeNodeView>, IAccessUserVisitorTreeNodeViewPresenter
+        TreeNodeViewPresenter<IAccessUserVisitorTreeNodeView>, IAccessUserVisitorTreeNodeViewPresenter, IAccessUserVisitorTreeNodeViewEvents
     {
         #region Description
         /// <summary>

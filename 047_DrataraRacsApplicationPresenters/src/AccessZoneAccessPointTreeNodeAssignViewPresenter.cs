@@ -23,7 +23,7 @@ namespace Dratara.Racs.Application.Presenters.TreeView
     public class AccessZoneAccessPointTreeNodeAssignViewPresenter :
 
         TreeNodeAssignViewPresenter<IAccessZoneAccessPointTreeNodeAssignView>,
-        IAccessZoneAccessPointTreeNodeAssignViewPresenter
+        IAccessZoneAccessPointTreeNodeAssignViewPresenter, IAccessZoneAccessPointTreeNodeAssignViewEvents
 
 
     {

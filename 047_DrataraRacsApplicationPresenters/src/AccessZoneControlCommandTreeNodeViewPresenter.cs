@@ -22,7 +22,7 @@ namespace Dratara.Racs.Application.Presenters.TreeView
     /// Presenter of one assignment of a control command to an access zone. Its node id is the
     /// assignment id and its parent node id is the access zone id.
     /// </summary>
-    public class AccessZoneControlCommandTreeNodeViewPresenter : TreeNodeViewPresenter<IAccessZoneControlCommandTreeNodeView>, IAccessZoneControlCommandTreeNodeViewPresenter
+    public class AccessZoneControlCommandTreeNodeViewPresenter : TreeNodeViewPresenter<IAccessZoneControlCommandTreeNodeView>, IAccessZoneControlCommandTreeNodeViewPresenter, IAccessZoneControlCommandTreeNodeViewEvents
     {
         #region Static Read-Only Fields
         /// <summary>

@@ -22,7 +22,7 @@ namespace Dratara.Racs.Application.Presenters.TreeView
     /// node id is the access zone id, and each child node is one assignment shown by
     /// AccessZoneControlCommandTreeNodeViewPresenter.
     /// </summary>
-    public class AccessZoneControlCommandsTreeNodeViewPresenter : RootTreeNodeViewPresenter<IAccessZoneControlCommandsTreeNodeView>, IAccessZoneControlCommandsTreeNodeViewPresenter, IAccessZoneControlCommandsTreeNodeViewPresenterFSM
+    public class AccessZoneControlCommandsTreeNodeViewPresenter : RootTreeNodeViewPresenter<IAccessZoneControlCommandsTreeNodeView>, IAccessZoneControlCommandsTreeNodeViewPresenter, IAccessZoneControlCommandsTreeNodeViewPresenterFSM, IAccessZoneControlCommandsTreeNodeViewEvents
     {
         #region Static Read-Only Fields
         /// <summary>

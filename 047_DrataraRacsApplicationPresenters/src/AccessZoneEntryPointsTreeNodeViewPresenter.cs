@@ -32,7 +32,7 @@ namespace Dratara.Racs.Application.Presenters.TreeView
     /// Presenter for the entry-points node of one access zone; its children are the zone's entry
     /// access points, each shown with the same image key.
     /// </summary>
-    public class AccessZoneEntryPointsTreeNodeViewPresenter : RootTreeNodeViewPresenter<IAccessZoneEntryPointsTreeNodeView>, IAccessZoneEntryPointsTreeNodeViewPresenter
+    public class AccessZoneEntryPointsTreeNodeViewPresenter : RootTreeNodeViewPresenter<IAccessZoneEntryPointsTreeNodeView>, IAccessZoneEntryPointsTreeNodeViewPresenter, IAccessZoneEntryPointsTreeNodeViewEvents
     {
         #region Constants
         private const string ACCESS_POINT_SHORTCUT_IMAGE_KEY = "access_point_entry";

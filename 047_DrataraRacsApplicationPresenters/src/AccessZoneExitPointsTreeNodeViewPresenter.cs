@@ -23,7 +23,7 @@ namespace Dratara.Racs.Application.Presenters.TreeView
     /// Presenter of the exit points node of an access zone; it acts as its own FSM, action set and
     /// command-state holder, so its states receive this presenter three times.
     /// </summary>
-    public class AccessZoneExitPointsTreeNodeViewPresenter : RootTreeNodeViewPresenter<IAccessZoneExitPointsTreeNodeView>, IAccessZoneExitPointsTreeNodeViewPresenter
+    public class AccessZoneExitPointsTreeNodeViewPresenter : RootTreeNodeViewPresenter<IAccessZoneExitPointsTreeNodeView>, IAccessZoneExitPointsTreeNodeViewPresenter, IAccessZoneExitPointsTreeNodeViewEvents
     {
         #region Fields
 

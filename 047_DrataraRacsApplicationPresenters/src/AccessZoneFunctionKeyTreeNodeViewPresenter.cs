@@ -26,7 +26,7 @@ namespace Dratara.Racs.Application.Presenters.TreeView
     /// AccessZoneFunctionKey tree-node view presenter
     /// </summary>
     public class AccessZoneFunctionKeyTreeNodeViewPresenter : TreeNodeViewPresenter<IAccessZoneFunctionKeyTreeNodeView>,
-        IAccessZoneFunctionKeyTreeNodeViewPresenter
+        IAccessZoneFunctionKeyTreeNodeViewPresenter, IAccessZoneFunctionKeyTreeNodeViewEvents
     {
         #region Constants
 

@@ -23,7 +23,7 @@ namespace Dratara.Racs.Application.Presenters.TreeView
     /// <summary>
     /// AccessZoneFunctionKeys node tree-view presenter
     /// </summary>
-    public class AccessZoneFunctionKeysTreeNodeViewPresenter : RootTreeNodeViewPresenter<IAccessZoneFunctionKeysTreeNodeView>, IAccessZoneFunctionKeysTreeNodeViewPresenter
+    public class AccessZoneFunctionKeysTreeNodeViewPresenter : RootTreeNodeViewPresenter<IAccessZoneFunctionKeysTreeNodeView>, IAccessZoneFunctionKeysTreeNodeViewPresenter, IAccessZoneFunctionKeysTreeNodeViewEvents
     {
         #region Constants
 

@@ -26,7 +26,7 @@ namespace Dratara.Racs.Application.Presenters.TreeView
     /// This presenter is responsible for interacting with the AccessZone's input tree node view and 
     /// managing the communication between the view and the model (AccessZone input data). 
     /// </summary>
-    public class AccessZoneInputTreeNodeViewPresenter : TreeNodeViewPresenter<IAccessZoneInputTreeNodeView>, IAccessZoneInputTreeNodeViewPresenter
+    public class AccessZoneInputTreeNodeViewPresenter : TreeNodeViewPresenter<IAccessZoneInputTreeNodeView>, IAccessZoneInputTreeNodeViewPresenter, IAccessZoneInputTreeNodeViewEvents
     {
         #region Constants
 

@@ -25,7 +25,7 @@ namespace Dratara.Racs.Application.Presenters.TreeView
     /// This presenter is responsible for interacting with the AccessZone's inputs tree node view and 
     /// managing the communication between the view and the model (AccessZone Input data). 
     /// </summary>
-    public class AccessZoneInputsTreeNodeViewPresenter : RootTreeNodeViewPresenter<IAccessZoneInputsTreeNodeView>, IAccessZoneInputsTreeNodeViewPresenter
+    public class AccessZoneInputsTreeNodeViewPresenter : RootTreeNodeViewPresenter<IAccessZoneInputsTreeNodeView>, IAccessZoneInputsTreeNodeViewPresenter, IAccessZoneInputsTreeNodeViewEvents
     {
         #region Constants
 

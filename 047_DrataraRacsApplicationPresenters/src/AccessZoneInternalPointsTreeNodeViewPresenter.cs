@@ -28,7 +28,7 @@ namespace Dratara.Racs.Application.Presenters.TreeView
     /// </summary>
     public class AccessZoneInternalPointsTreeNodeViewPresenter : 
         RootTreeNodeViewPresenter<IAccessZoneInternalPointsTreeNodeView>,
-        IAccessZoneInternalPointsTreeNodeViewPresenter
+        IAccessZoneInternalPointsTreeNodeViewPresenter, IAccessZoneInternalPointsTreeNodeViewEvents
     {
         #region Constructors
 

@@ -27,7 +27,7 @@ namespace Dratara.Racs.Application.Presenters.TreeView
     /// and a fixed image.
     /// </summary>
     public class AccessZoneOutputTreeNodeViewPresenter : TreeNodeViewPresenter<IAccessZoneOutputTreeNodeView>,
-        IAccessZoneOutputTreeNodeViewPresenter
+        IAccessZoneOutputTreeNodeViewPresenter, IAccessZoneOutputTreeNodeViewEvents
     {
         protected const string OUTPUT_IMAGE_KEY = "output";
 

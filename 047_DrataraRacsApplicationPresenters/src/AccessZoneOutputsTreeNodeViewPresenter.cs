@@ -28,7 +28,7 @@ namespace Dratara.Racs.Application.Presenters.TreeView
     /// id, and each child node is one access zone output assignment.
     /// </summary>
     public class AccessZoneOutputsTreeNodeViewPresenter : RootTreeNodeViewPresenter<IAccessZoneOutputsTreeNodeView>,
-        IAccessZoneOutputsTreeNodeViewPresenter
+        IAccessZoneOutputsTreeNodeViewPresenter, IAccessZoneOutputsTreeNodeViewEvents
     {
         protected const string ACCESS_ZONE_OUTPUT_IMAGE_KEY = "output";
 

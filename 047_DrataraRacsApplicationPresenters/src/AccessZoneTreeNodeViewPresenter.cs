@@ -20,7 +20,7 @@ using Dratara.Racs.Application.Presenters.StandardView;
 
 namespace Dratara.Racs.Application.Presenters.TreeView
 {
-  public class AccessZoneTreeNodeViewPresenter : TreeNodeViewPresenter<IAccessZoneTreeNodeView>, IAccessZoneTreeNodeViewPresenter
+  public class AccessZoneTreeNodeViewPresenter : TreeNodeViewPresenter<IAccessZoneTreeNodeView>, IAccessZoneTreeNodeViewPresenter, IAccessZoneTreeNodeViewEvents
   {
     private const string ACCESS_ZONE_IMAGE_KEY = "access_zone";
     protected const string ACCESS_POINT_SHORTCUT_IMAGE_KEY = "access_point";

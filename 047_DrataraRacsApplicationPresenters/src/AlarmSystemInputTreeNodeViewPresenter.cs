@@ -22,7 +22,7 @@ namespace Dratara.Racs.Application.Presenters.TreeView
     /// Tree node presenter for one alarm system input; the node has no children and its parent is
     /// the virtual terminal the input belongs to.
     /// </summary>
-    public class AlarmSystemInputTreeNodeViewPresenter : AlarmSystemObjectTreeNodeViewPresenter<IAlarmSystemInputTreeNodeView>, IAlarmSystemInputTreeNodeViewPresenter
+    public class AlarmSystemInputTreeNodeViewPresenter : AlarmSystemObjectTreeNodeViewPresenter<IAlarmSystemInputTreeNodeView>, IAlarmSystemInputTreeNodeViewPresenter, IAlarmSystemInputTreeNodeViewEvents
     {
         /// <summary>
         /// Built once in the constructor; the two keys here are the only image keys

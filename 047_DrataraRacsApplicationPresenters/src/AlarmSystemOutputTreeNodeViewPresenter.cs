@@ -22,7 +22,7 @@ namespace Dratara.Racs.Application.Presenters.TreeView
     /// Tree node presenter for one alarm system output; the node has no children and its parent is
     /// the virtual terminal the output belongs to.
     /// </summary>
-    public class AlarmSystemOutputTreeNodeViewPresenter : AlarmSystemObjectTreeNodeViewPresenter<IAlarmSystemOutputTreeNodeView>, IAlarmSystemOutputTreeNodeViewPresenter
+    public class AlarmSystemOutputTreeNodeViewPresenter : AlarmSystemObjectTreeNodeViewPresenter<IAlarmSystemOutputTreeNodeView>, IAlarmSystemOutputTreeNodeViewPresenter, IAlarmSystemOutputTreeNodeViewEvents
     {
         /// <summary>
         /// Built once in the constructor; the two keys here are the only image keys

@@ -29,7 +29,7 @@ namespace Dratara.Racs.Application.Presenters.TreeView
 	/// </summary>
 	public class AlarmSystemUserTreeNodeViewPresenter :
 		AlarmSystemObjectTreeNodeViewPresenter<IAlarmSystemUserTreeNodeView>,
-	    IAlarmSystemUserTreeNodeViewPresenter
+	    IAlarmSystemUserTreeNodeViewPresenter, IAlarmSystemUserTreeNodeViewEvents
 	{
 	    private TreeNodeImage[] _usedNodeImages;
 		private EditViewDialogResult _modalEditingViewResult;

@@ -26,7 +26,7 @@ namespace Dratara.Racs.Application.Presenters.TreeView
     /// terminal, and it has no child nodes.
     /// </summary>
     public class AlarmSystemZoneTreeNodeViewPresenter : AlarmSystemObjectTreeNodeViewPresenter<IAlarmSystemZoneTreeNodeView>,
-                                                        IAlarmSystemZoneTreeNodeViewPresenter
+                                                        IAlarmSystemZoneTreeNodeViewPresenter, IAlarmSystemZoneTreeNodeViewEvents
     {
 
         #region Private Fields

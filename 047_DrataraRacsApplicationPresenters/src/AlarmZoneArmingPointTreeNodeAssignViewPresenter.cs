@@ -23,7 +23,7 @@ namespace Dratara.Racs.Application.Presenters.TreeView
     /// Tree node for one access point assigned as an arming point of an alarm zone: loads the
     /// point, opens its detail view, and removes the assignment after confirmation.
     /// </summary>
-    public class AlarmZoneArmingPointTreeNodeAssignViewPresenter : TreeNodeAssignViewPresenter<IAlarmZoneArmingPointsAccessPointTreeNodeAssignView>, IAlarmZoneArmingPointTreeNodeAssignViewPresenter
+    public class AlarmZoneArmingPointTreeNodeAssignViewPresenter : TreeNodeAssignViewPresenter<IAlarmZoneArmingPointsAccessPointTreeNodeAssignView>, IAlarmZoneArmingPointTreeNodeAssignViewPresenter, IAlarmZoneArmingPointsAccessPointTreeNodeAssignViewEvents
     {
         private const string ALARM_ZONE_IMAGE_KEY = "alarm_zone";
         /// <summary>

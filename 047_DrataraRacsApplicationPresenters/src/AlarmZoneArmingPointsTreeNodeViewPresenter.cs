@@ -29,7 +29,7 @@ namespace Dratara.Racs.Application.Presenters.TreeView
     /// driven through a state machine.
     /// </summary>
     public class AlarmZoneArmingPointsTreeNodeViewPresenter
-        : RootTreeNodeViewPresenter<IAlarmZoneArmingPointsTreeNodeView>, IAlarmZoneArmingPointsTreeNodeViewPresenter
+        : RootTreeNodeViewPresenter<IAlarmZoneArmingPointsTreeNodeView>, IAlarmZoneArmingPointsTreeNodeViewPresenter, IAlarmZoneArmingPointsTreeNodeViewEvents
     {
         private const string ACCESS_POINT_SHORTCUT_IMAGE_KEY = "access_point";
 

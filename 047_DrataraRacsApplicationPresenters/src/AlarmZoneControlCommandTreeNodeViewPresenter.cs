@@ -12,7 +12,7 @@ namespace Dratara.Racs.Application.Presenters.TreeView
     /// route to the overrides below.
     /// </summary>
     [global::Dratara.Application.Commands.CommandBinding(typeof(global::Dratara.Racs.Application.Presenters.StandardView.CommandHandlersMap.ViewCommandsMap))]
-    public class AlarmZoneControlCommandTreeNodeViewPresenter : global::Dratara.Application.Presenters.TreeView.Core.TreeNodeViewPresenter<global::Dratara.Racs.Application.Views.TreeView.IAlarmZoneControlCommandTreeNodeView>, global::Dratara.Racs.Application.Presenters.TreeView.IAlarmZoneControlCommandTreeNodeViewPresenter
+    public class AlarmZoneControlCommandTreeNodeViewPresenter : global::Dratara.Application.Presenters.TreeView.Core.TreeNodeViewPresenter<global::Dratara.Racs.Application.Views.TreeView.IAlarmZoneControlCommandTreeNodeView>, global::Dratara.Racs.Application.Presenters.TreeView.IAlarmZoneControlCommandTreeNodeViewPresenter, Dratara.Racs.Application.Views.TreeView.IAlarmZoneControlCommandTreeNodeViewEvents
     {
         #region Private Constants
 

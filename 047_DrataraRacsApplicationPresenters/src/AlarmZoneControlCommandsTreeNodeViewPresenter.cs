@@ -26,7 +26,7 @@ namespace Dratara.Racs.Application.Presenters.TreeView
     /// Assign control command action and the dialog for adding a command.
     /// </summary>
     public class AlarmZoneControlCommandsTreeNodeViewPresenter : RootTreeNodeViewPresenter<IAlarmZoneControlCommandsTreeNodeView>,
-                                                                 IAlarmZoneControlCommandsTreeNodeViewPresenter
+                                                                 IAlarmZoneControlCommandsTreeNodeViewPresenter, IAlarmZoneControlCommandsTreeNodeViewEvents
 
     {
         #region Private Fields

@@ -27,7 +27,7 @@ namespace Dratara.Racs.Application.Presenters.TreeView
     /// Tree node for one function key assigned to an alarm zone; its node id is the assignment id
     /// and its parent node id is the alarm zone id.
     /// </summary>
-    public class AlarmZoneFunctionKeyTreeNodeViewPresenter : TreeNodeViewPresenter<IAlarmZoneFunctionKeyTreeNodeView>, IAlarmZoneFunctionKeyTreeNodeViewPresenter
+    public class AlarmZoneFunctionKeyTreeNodeViewPresenter : TreeNodeViewPresenter<IAlarmZoneFunctionKeyTreeNodeView>, IAlarmZoneFunctionKeyTreeNodeViewPresenter, IAlarmZoneFunctionKeyTreeNodeViewEvents
     {
         #region Public Methods
 

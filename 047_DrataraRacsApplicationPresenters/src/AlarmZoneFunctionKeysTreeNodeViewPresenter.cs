@@ -28,7 +28,7 @@ namespace Dratara.Racs.Application.Presenters.TreeView
     /// Tree node for an alarm zone's list of assigned function keys; its node id is the alarm zone
     /// id, and each child node is one assigned key.
     /// </summary>
-    public class AlarmZoneFunctionKeysTreeNodeViewPresenter : RootTreeNodeViewPresenter<IAlarmZoneFunctionKeysTreeNodeView>, IAlarmZoneFunctionKeysTreeNodeViewPresenter
+    public class AlarmZoneFunctionKeysTreeNodeViewPresenter : RootTreeNodeViewPresenter<IAlarmZoneFunctionKeysTreeNodeView>, IAlarmZoneFunctionKeysTreeNodeViewPresenter, IAlarmZoneFunctionKeysTreeNodeViewEvents
     {
         #region Public Properties
 

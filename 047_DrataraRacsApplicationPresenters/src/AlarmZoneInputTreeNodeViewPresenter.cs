@@ -26,7 +26,7 @@ namespace Dratara.Racs.Application.Presenters.TreeView
     /// Tree node for one input assigned to an alarm zone. The node id is the alarm zone input
     /// record id, and the parent node id is the alarm zone id.
     /// </summary>
-    public class AlarmZoneInputTreeNodeViewPresenter : TreeNodeViewPresenter<IAlarmZoneInputTreeNodeView>, IAlarmZoneInputTreeNodeViewPresenter
+    public class AlarmZoneInputTreeNodeViewPresenter : TreeNodeViewPresenter<IAlarmZoneInputTreeNodeView>, IAlarmZoneInputTreeNodeViewPresenter, IAlarmZoneInputTreeNodeViewEvents
     {
         #region Constants
         protected const string INPUT_IMAGE_KEY = "input";

@@ -25,7 +25,7 @@ namespace Dratara.Racs.Application.Presenters.TreeView
     /// Tree node for the list of inputs assigned to one alarm zone. The node id is the alarm zone
     /// id, and each child is one alarm zone input record.
     /// </summary>
-    public class AlarmZoneInputsTreeNodeViewPresenter : RootTreeNodeViewPresenter<IAlarmZoneInputsTreeNodeView>, IAlarmZoneInputsTreeNodeViewPresenter
+    public class AlarmZoneInputsTreeNodeViewPresenter : RootTreeNodeViewPresenter<IAlarmZoneInputsTreeNodeView>, IAlarmZoneInputsTreeNodeViewPresenter, IAlarmZoneInputsTreeNodeViewEvents
     {
         #region Constants
         protected const string ACCESS_POINT_INPUTS_IMAGE_KEY = "input";

@@ -23,7 +23,7 @@ namespace Dratara.Racs.Application.Presenters.TreeView
     /// Leaf node for one alarm zone output assignment; its node id is the assignment row id, not
     /// the output id.
     /// </summary>
-    public class AlarmZoneOutputTreeNodeViewPresenter : TreeNodeViewPresenter<Racs.Application.Views.TreeView.IAlarmZoneOutputTreeNodeView>, IAlarmZoneOutputTreeNodeViewPresenter
+    public class AlarmZoneOutputTreeNodeViewPresenter : TreeNodeViewPresenter<Racs.Application.Views.TreeView.IAlarmZoneOutputTreeNodeView>, IAlarmZoneOutputTreeNodeViewPresenter, Dratara.Racs.Application.Views.TreeView.IAlarmZoneOutputTreeNodeViewEvents
     {
         #region Private support properties
 

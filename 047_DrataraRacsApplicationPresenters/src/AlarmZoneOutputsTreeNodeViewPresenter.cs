@@ -24,7 +24,7 @@ namespace Dratara.Racs.Application.Presenters.TreeView
     /// </summary>
     public class
         AlarmZoneOutputsTreeNodeViewPresenter : RootTreeNodeViewPresenter<Racs.Application.Views.TreeView.IAlarmZoneOutputsTreeNodeView>,
-            IAlarmZoneOutputsTreeNodeViewPresenter
+            IAlarmZoneOutputsTreeNodeViewPresenter, Dratara.Racs.Application.Views.TreeView.IAlarmZoneOutputsTreeNodeViewEvents
     {
         #region Constants
 

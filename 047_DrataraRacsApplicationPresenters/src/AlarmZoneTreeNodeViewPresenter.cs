@@ -35,7 +35,7 @@ namespace Dratara.Racs.Application.Presenters.TreeView
     /// <summary>
     /// AlarmZone tree node view presenter type.
     /// </summary>
-    public class AlarmZoneTreeNodeViewPresenter : TreeNodeViewPresenter<IAlarmZoneTreeNodeView>, IAlarmZoneTreeNodeViewPresenter
+    public class AlarmZoneTreeNodeViewPresenter : TreeNodeViewPresenter<IAlarmZoneTreeNodeView>, IAlarmZoneTreeNodeViewPresenter, IAlarmZoneTreeNodeViewEvents
     {
         #region Constants
 

@@ -24,7 +24,7 @@ namespace Dratara.Racs.Application.Presenters.TreeView
 	/// Presenter for a tree node that shows one access point assigned to an asset return control
 	/// zone. The node is a leaf: it has no children and its parent node id is the zone id.
 	/// </summary>
-	public class AssetReturnControlZoneAccessPointTreeNodeAssignViewPresenter : TreeNodeAssignViewPresenter<IAssetReturnControlZoneAccessPointTreeNodeAssignView>, IAssetReturnControlZoneAccessPointTreeNodeAssignViewPresenter
+	public class AssetReturnControlZoneAccessPointTreeNodeAssignViewPresenter : TreeNodeAssignViewPresenter<IAssetReturnControlZoneAccessPointTreeNodeAssignView>, IAssetReturnControlZoneAccessPointTreeNodeAssignViewPresenter, IAssetReturnControlZoneAccessPointTreeNodeAssignViewEvents
 	{
 		#region Fields
 		/// <summary>

@@ -31,7 +31,7 @@ namespace Dratara.Racs.Application.Presenters.TreeView
     /// </summary>
     public class AssetReturnControlZoneAccessPointsTreeNodeViewPresenter :
         RootTreeNodeViewPresenter<IAssetReturnControlZoneAccessPointsTreeNodeView>,
-        IAssetReturnControlZoneAccessPointsTreeNodeViewPresenter
+        IAssetReturnControlZoneAccessPointsTreeNodeViewPresenter, IAssetReturnControlZoneAccessPointsTreeNodeViewEvents
     {
         #region Constants
 

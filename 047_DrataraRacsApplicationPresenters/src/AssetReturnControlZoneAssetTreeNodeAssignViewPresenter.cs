@@ -23,7 +23,7 @@ namespace Dratara.Racs.Application.Presenters.TreeView {
     /// </summary>
     public class AssetReturnControlZoneAssetTreeNodeAssignViewPresenter
             : TreeNodeAssignViewPresenter<IAssetReturnControlZoneAssetTreeNodeAssignView>,
-            IAssetReturnControlZoneAssetTreeNodeAssignViewPresenter {
+            IAssetReturnControlZoneAssetTreeNodeAssignViewPresenter, IAssetReturnControlZoneAssetTreeNodeAssignViewEvents {
         private const string ACCESS_USER_ASSET_SHORTCUT_IMAGE_KEY = "asset";
         private readonly TreeNodeImage[] _usedNodeImages;
 

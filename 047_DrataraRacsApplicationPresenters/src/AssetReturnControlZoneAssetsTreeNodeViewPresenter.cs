@@ -23,7 +23,7 @@ namespace Dratara.Racs.Application.Presenters.TreeView
     /// Tree node presenter for the list of assets assigned to an asset-return control zone; its
     /// node id is the zone id, and its children are the assigned assets.
     /// </summary>
-    public class AssetReturnControlZoneAssetsTreeNodeViewPresenter : RootTreeNodeViewPresenter<IAssetReturnControlZoneAssetsTreeNodeView>, IAssetReturnControlZoneAssetsTreeNodeViewPresenter
+    public class AssetReturnControlZoneAssetsTreeNodeViewPresenter : RootTreeNodeViewPresenter<IAssetReturnControlZoneAssetsTreeNodeView>, IAssetReturnControlZoneAssetsTreeNodeViewPresenter, IAssetReturnControlZoneAssetsTreeNodeViewEvents
     {
         private const string ASSET_IMAGE_KEY = "asset";
         private readonly TreeNodeImage[] _usedNodeImages;

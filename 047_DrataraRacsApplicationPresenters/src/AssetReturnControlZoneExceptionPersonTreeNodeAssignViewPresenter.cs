@@ -21,7 +21,7 @@ namespace Dratara.Racs.Application.Presenters.TreeView
    /// zone, and removing it drops only the exemption, not the person.
    /// </summary>
    public class AssetReturnControlZoneExceptionPersonTreeNodeAssignViewPresenter : TreeNodeAssignViewPresenter<IAssetReturnControlZoneExceptionPersonTreeNodeAssignView>,
-      IAssetReturnControlZoneExceptionPersonTreeNodeAssignViewPresenter
+      IAssetReturnControlZoneExceptionPersonTreeNodeAssignViewPresenter, IAssetReturnControlZoneExceptionPersonTreeNodeAssignViewEvents
    {
       private const string ACCESS_USER_PERSON_IMAGE_KEY = "person";
 

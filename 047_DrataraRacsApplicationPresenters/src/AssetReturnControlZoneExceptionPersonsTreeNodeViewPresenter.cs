@@ -25,7 +25,7 @@ namespace Dratara.Racs.Application.Presenters.TreeView
   /// </summary>
   public class
     AssetReturnControlZoneExceptionPersonsTreeNodeViewPresenter : RootTreeNodeViewPresenter<
-      IAssetReturnControlZoneExceptionPersonsTreeNodeView>, IAssetReturnControlZoneExceptionPersonsTreeNodeViewPresenter
+      IAssetReturnControlZoneExceptionPersonsTreeNodeView>, IAssetReturnControlZoneExceptionPersonsTreeNodeViewPresenter, IAssetReturnControlZoneExceptionPersonsTreeNodeViewEvents
   {
     private readonly TreeNodeImage[] _usedNodeImages;
     private AddViewDialogResult _modalAddingViewResult;

@@ -27,7 +27,7 @@ namespace Dratara.Racs.Application.Presenters.TreeView
 {
    public class
       AssetReturnControlZoneTreeNodeViewPresenter : TreeNodeViewPresenter<IAssetReturnControlZoneTreeNodeView>,
-         IAssetReturnControlZoneTreeNodeViewPresenter
+         IAssetReturnControlZoneTreeNodeViewPresenter, IAssetReturnControlZoneTreeNodeViewEvents
    {
       #region Private Constants
 

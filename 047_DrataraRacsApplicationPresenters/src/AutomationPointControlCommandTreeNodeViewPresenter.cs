@@ -26,7 +26,7 @@ namespace Dratara.Racs.Application.Presenters.TreeView
     /// Presenter for one assigned control command. The node id is the assignment row ID and the
     /// parent id is the automation point.
     /// </summary>
-    public class AutomationPointControlCommandTreeNodeViewPresenter : TreeNodeViewPresenter<IAutomationPointControlCommandTreeNodeView>, IAutomationPointControlCommandTreeNodeViewPresenter
+    public class AutomationPointControlCommandTreeNodeViewPresenter : TreeNodeViewPresenter<IAutomationPointControlCommandTreeNodeView>, IAutomationPointControlCommandTreeNodeViewPresenter, IAutomationPointControlCommandTreeNodeViewEvents
     {
         #region Private Constants
         private const string CONTROL_COMMAND_IMAGE_KEY = "control_command";

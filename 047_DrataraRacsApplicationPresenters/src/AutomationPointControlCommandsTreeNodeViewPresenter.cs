@@ -25,7 +25,7 @@ namespace Dratara.Racs.Application.Presenters.TreeView
     /// Root node presenter that groups the control commands of one automation point; its node id is
     /// the automation point id, and its children are the assigned commands.
     /// </summary>
-    public class AutomationPointControlCommandsTreeNodeViewPresenter : RootTreeNodeViewPresenter<IAutomationPointControlCommandsTreeNodeView>, IAutomationPointControlCommandsTreeNodeViewPresenter
+    public class AutomationPointControlCommandsTreeNodeViewPresenter : RootTreeNodeViewPresenter<IAutomationPointControlCommandsTreeNodeView>, IAutomationPointControlCommandsTreeNodeViewPresenter, IAutomationPointControlCommandsTreeNodeViewEvents
     {
         #region Private Constants
         /// <summary>

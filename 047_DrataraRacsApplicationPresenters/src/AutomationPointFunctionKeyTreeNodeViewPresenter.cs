@@ -22,7 +22,7 @@ namespace Dratara.Racs.Application.Presenters.TreeView
     /// Leaf node for one function key assignment; its node id is the assignment id and its parent
     /// node id is the automation point id.
     /// </summary>
-    public class AutomationPointFunctionKeyTreeNodeViewPresenter : TreeNodeViewPresenter<IAutomationPointFunctionKeyTreeNodeView>, IAutomationPointFunctionKeyTreeNodeViewPresenter
+    public class AutomationPointFunctionKeyTreeNodeViewPresenter : TreeNodeViewPresenter<IAutomationPointFunctionKeyTreeNodeView>, IAutomationPointFunctionKeyTreeNodeViewPresenter, IAutomationPointFunctionKeyTreeNodeViewEvents
     {
         protected const string FUNCTION_KEY_IMAGE_KEY = "function_key";
 

@@ -22,7 +22,7 @@ namespace Dratara.Racs.Application.Presenters.TreeView
     /// Root tree node that lists the function keys assigned to one automation point; its node id is
     /// that automation point's id.
     /// </summary>
-    public class AutomationPointFunctionKeysTreeNodeViewPresenter : RootTreeNodeViewPresenter<IAutomationPointFunctionKeysTreeNodeView>, IAutomationPointFunctionKeysTreeNodeViewPresenter
+    public class AutomationPointFunctionKeysTreeNodeViewPresenter : RootTreeNodeViewPresenter<IAutomationPointFunctionKeysTreeNodeView>, IAutomationPointFunctionKeysTreeNodeViewPresenter, IAutomationPointFunctionKeysTreeNodeViewEvents
     {
         protected const string AUTOMATION_POINT_FUNCTIONKEYS_IMAGE_KEY = "function_key";
 

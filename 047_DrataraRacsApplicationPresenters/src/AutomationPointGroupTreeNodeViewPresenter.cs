@@ -30,7 +30,7 @@ using System.Linq;
 namespace Dratara.Racs.Application.Presenters.TreeView
 {
     public class AutomationPointGroupTreeNodeViewPresenter
-        : TreeNodeViewPresenter<IAutomationPointGroupTreeNodeView>, IAutomationPointGroupTreeNodeViewPresenter
+        : TreeNodeViewPresenter<IAutomationPointGroupTreeNodeView>, IAutomationPointGroupTreeNodeViewPresenter, IAutomationPointGroupTreeNodeViewEvents
     {
         private const string AUTOMATION_POINT_IMAGE_KEY = "automation_point";
         private const string AUTOMATION_POINT_GROUP_IMAGE_KEY = "automation_point_group";

@@ -28,7 +28,7 @@ namespace Dratara.Racs.Application.Presenters.TreeView
     /// and each child is one AutomationPointInput assignment whose node id is the assignment ID,
     /// not the InputID.
     /// </summary>
-    public class AutomationPointInputsTreeNodeViewPresenter : RootTreeNodeViewPresenter<Racs.Application.Views.TreeView.IAutomationPointInputsTreeNodeView>, IAutomationPointInputsTreeNodeViewPresenter
+    public class AutomationPointInputsTreeNodeViewPresenter : RootTreeNodeViewPresenter<Racs.Application.Views.TreeView.IAutomationPointInputsTreeNodeView>, IAutomationPointInputsTreeNodeViewPresenter, Dratara.Racs.Application.Views.TreeView.IAutomationPointInputsTreeNodeViewEvents
     {
         #region Constants
 
@@ -309,7 +309,7 @@ namespace Dratara.Racs.Application.Presenters.TreeView
     /// This is the leaf node for one assignment of an input to an automation point. Its node id is
     /// the assignment ID, and its parent node id is the automation point's id.
     /// </summary>
-    public class AutomationPointInputTreeNodeViewPresenter : Dratara.Application.Presenters.TreeView.Core.TreeNodeViewPresenter<Racs.Application.Views.TreeView.IAutomationPointInputTreeNodeView>, IAutomationPointInputTreeNodeViewPresenter
+    public class AutomationPointInputTreeNodeViewPresenter : Dratara.Application.Presenters.TreeView.Core.TreeNodeViewPresenter<Racs.Application.Views.TreeView.IAutomationPointInputTreeNodeView>, IAutomationPointInputTreeNodeViewPresenter, Dratara.Racs.Application.Views.TreeView.IAutomationPointInputTreeNodeViewEvents
     {
         #region Constants
 

@@ -25,7 +25,7 @@ namespace Dratara.Racs.Application.Presenters.TreeView
     /// Tree node for one output assigned to an automation point; its node id is the assignment id
     /// and the parent node id is the automation point id.
     /// </summary>
-    public class AutomationPointOutputTreeNodeViewPresenter : TreeNodeViewPresenter<IAutomationPointOutputTreeNodeView>, IAutomationPointOutputTreeNodeViewPresenter
+    public class AutomationPointOutputTreeNodeViewPresenter : TreeNodeViewPresenter<IAutomationPointOutputTreeNodeView>, IAutomationPointOutputTreeNodeViewPresenter, IAutomationPointOutputTreeNodeViewEvents
     {
         #region Constructor
         

@@ -24,7 +24,7 @@ namespace Dratara.Racs.Application.Presenters.TreeView
     /// Root tree node that lists the outputs assigned to one automation point; the node id is the
     /// automation point id and each child node id is an assignment id.
     /// </summary>
-    public class AutomationPointOutputsTreeNodeViewPresenter : RootTreeNodeViewPresenter<IAutomationPointOutputsTreeNodeView>, IAutomationPointOutputsTreeNodeViewPresenter
+    public class AutomationPointOutputsTreeNodeViewPresenter : RootTreeNodeViewPresenter<IAutomationPointOutputsTreeNodeView>, IAutomationPointOutputsTreeNodeViewPresenter, IAutomationPointOutputsTreeNodeViewEvents
     {
         #region Constructor
 

@@ -32,7 +32,7 @@ using Dratara.Racs.Domain.MainModule.Entities;
 
 namespace Dratara.Racs.Application.Presenters.TreeView
 {
-	public class CalendarTreeNodeViewPresenter : TreeNodeViewPresenter<ICalendarTreeNodeView>, ICalendarTreeNodeViewPresenter
+	public class CalendarTreeNodeViewPresenter : TreeNodeViewPresenter<ICalendarTreeNodeView>, ICalendarTreeNodeViewPresenter, ICalendarTreeNodeViewEvents
 	{
 		private const string CALENDAR_IMAGE_KEY = "calendar";
 

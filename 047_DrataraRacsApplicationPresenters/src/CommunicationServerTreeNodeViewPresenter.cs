@@ -41,7 +41,7 @@ using Dratara.Infrastructure.Communication.MC16.Commands;
 
 namespace Dratara.Racs.Application.Presenters.TreeView
 {
-    public class CommunicationServerTreeNodeViewPresenter : TreeNodeViewPresenter<ICommunicationServerTreeNodeView>, ICommunicationServerTreeNodeViewPresenter, ICommunicationServerTreeNodeViewPresenterActions, ICommunicationServerTreeNodeViewPresenterCommandStates, ICommunicationServerTreeNodeViewPresenterFSM
+    public class CommunicationServerTreeNodeViewPresenter : TreeNodeViewPresenter<ICommunicationServerTreeNodeView>, ICommunicationServerTreeNodeViewPresenter, ICommunicationServerTreeNodeViewPresenterActions, ICommunicationServerTreeNodeViewPresenterCommandStates, ICommunicationServerTreeNodeViewPresenterFSM, ICommunicationServerTreeNodeViewEvents
     {
 
 

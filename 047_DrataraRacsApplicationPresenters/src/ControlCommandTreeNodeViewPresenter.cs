@@ -33,7 +33,7 @@ namespace Dratara.Racs.Application.Presenters.TreeView
 	/// </summary>
 	public class ControlCommandTreeNodeViewPresenter :
 		TreeNodeViewPresenter<IControlCommandTreeNodeView>,
-		IControlCommandTreeNodeViewPresenter, IControlCommnadTreeNodeViewPresenterFSM
+		IControlCommandTreeNodeViewPresenter, IControlCommnadTreeNodeViewPresenterFSM, IControlCommandTreeNodeViewEvents
     {
         private const string CONTROL_COMMAND_IMAGE_KEY = "control_command";
         /// <summary>

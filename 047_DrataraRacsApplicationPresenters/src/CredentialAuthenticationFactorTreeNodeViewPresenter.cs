@@ -26,7 +26,7 @@ namespace Dratara.Racs.Application.Presenters.TreeView
     /// add, edit, delete and move-to-card-box dialogs.
     /// </summary>
     public class CredentialAuthenticationFactorTreeNodeViewPresenter : 
-        TreeNodeViewPresenter<ICredentialAuthenticationFactorTreeNodeView>, ICredentialAuthenticationFactorTreeNodeViewPresenter
+        TreeNodeViewPresenter<ICredentialAuthenticationFactorTreeNodeView>, ICredentialAuthenticationFactorTreeNodeViewPresenter, ICredentialAuthenticationFactorTreeNodeViewEvents
     {
         private const string CREDENTIAL_AUTHENTICATION_FACTOR_IMAGE_KEY = "authentication_factor";
         private readonly TreeNodeImage[] _usedNodeImages;

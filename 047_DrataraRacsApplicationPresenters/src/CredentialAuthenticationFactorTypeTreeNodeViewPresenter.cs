@@ -24,7 +24,7 @@ namespace Dratara.Racs.Application.Presenters.TreeView
         TreeNodeViewPresenter<ICredentialAuthenticationFactorTypeTreeNodeView>,
         ICredentialAuthenticationFactorTypeTreeNodeViewPresenter,
         ICredentialAuthenticationFactorTypeTreeNodeViewPresenterActions,
-        ICredentialAuthenticationFactorTypeTreeNodeViewPresenterCommandStates
+        ICredentialAuthenticationFactorTypeTreeNodeViewPresenterCommandStates, ICredentialAuthenticationFactorTypeTreeNodeViewEvents
     {
         #region Variables
 

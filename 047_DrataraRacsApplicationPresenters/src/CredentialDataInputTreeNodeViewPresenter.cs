@@ -13,7 +13,7 @@ namespace Dratara.Racs.Application.Presenters.TreeView
     /// CredentialDataInputTreeNodeViewPresenter class.
     /// Used for performing business logic for the view.
     /// </summary>
-    public partial class CredentialDataInputTreeNodeViewPresenter : TreeNodeViewPresenter<ICredentialDataInputTreeNodeView>, ICredentialDataInputTreeNodeViewPresenter
+    public partial class CredentialDataInputTreeNodeViewPresenter : TreeNodeViewPresenter<ICredentialDataInputTreeNodeView>, ICredentialDataInputTreeNodeViewPresenter, ICredentialDataInputTreeNodeViewEvents
     {
         /// <summary>
         /// Built once per presenter and returned as-is by GetUsedNodeImages.

@@ -28,7 +28,7 @@ using Dratara.Application.Presenters.StandardView.Core;
 
 namespace Dratara.Racs.Application.Presenters.TreeView
 {
-    public class DeviceObjectTreeNodeViewPresenter : TreeNodeViewPresenter<IDeviceObjectTreeNodeView>, IDeviceObjectTreeNodeViewPresenter, IDeviceObjectTreeNodeViewPresenterActions, IDeviceObjectTreeNodeViewPresenterCommandStates, IDeviceObjectTreeNodeViewPresenterFSM
+    public class DeviceObjectTreeNodeViewPresenter : TreeNodeViewPresenter<IDeviceObjectTreeNodeView>, IDeviceObjectTreeNodeViewPresenter, IDeviceObjectTreeNodeViewPresenterActions, IDeviceObjectTreeNodeViewPresenterCommandStates, IDeviceObjectTreeNodeViewPresenterFSM, IDeviceObjectTreeNodeViewEvents
     {
         private Dratara.Domain.Common.Entities.DeviceObject _deviceObject;
         private static readonly string DEVICE_OBJECT_NOT_EXISTING_ON_PHYSICAL_SIDE_IMAGE_KEY = "device_missing";

@@ -34,7 +34,7 @@ using Dratara.Racs.Application.Presenters.TreeView.Common.NavigationTreeComparer
 namespace Dratara.Racs.Application.Presenters.TreeView
 {
 	public class DeviceTreeNodeViewPresenter : TreeNodeViewPresenter<IDeviceTreeNodeView>, 
-		IDeviceTreeNodeViewPresenter
+		IDeviceTreeNodeViewPresenter, IDeviceTreeNodeViewEvents
 	{
 		#region Private Members
 

@@ -33,7 +33,7 @@ namespace Dratara.Racs.Application.Presenters.TreeView
     /// server proxy by the node id.
     /// </summary>
     public class DirectoryServiceVirtualTerminalTreeNodeViewPresenter : TreeNodeViewPresenter<IDirectoryServiceVirtualTerminalTreeNodeView>,
-        IDirectoryServiceVirtualTerminalTreeNodeViewPresenter
+        IDirectoryServiceVirtualTerminalTreeNodeViewPresenter, IDirectoryServiceVirtualTerminalTreeNodeViewEvents
     {
         #region Private constants
 

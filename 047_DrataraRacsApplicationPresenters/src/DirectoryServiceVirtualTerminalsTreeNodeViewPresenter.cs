@@ -25,7 +25,7 @@ namespace Dratara.Racs.Application.Presenters.TreeView
     /// Tree-node presenter for the folder that groups one controller's directory-service virtual
     /// terminals; the node id it reads from the view is the controller id.
     /// </summary>
-    public class DirectoryServiceVirtualTerminalsTreeNodeViewPresenter: TreeNodeViewPresenter<IDirectoryServiceVirtualTerminalsTreeNodeView>, IDirectoryServiceVirtualTerminalsTreeNodeViewPresenter
+    public class DirectoryServiceVirtualTerminalsTreeNodeViewPresenter: TreeNodeViewPresenter<IDirectoryServiceVirtualTerminalsTreeNodeView>, IDirectoryServiceVirtualTerminalsTreeNodeViewPresenter, IDirectoryServiceVirtualTerminalsTreeNodeViewEvents
     {
         private const string DIRECTORY_SERVICE_TERMINAL_FOLDER_IMAGE_KEY = "direcotry_service_terminal";
         private readonly Dratara.Application.Views.TreeView.Core.TreeNodeImage[] _usedNodeImages;

@@ -24,7 +24,7 @@ namespace Dratara.Racs.Application.Presenters.TreeView
     /// add, delete and the delete confirmation are unsupported.
     /// </summary>
     public class DisplayLineTreeNodeViewPresenter : TreeNodeViewPresenter<IDisplayLineTreeNodeView>,
-        IDisplayLineTreeNodeViewPresenter
+        IDisplayLineTreeNodeViewPresenter, IDisplayLineTreeNodeViewEvents
     {
         private const string DISPLAY_LINE_IMAGE_KEY = "display_line";
         private readonly TreeNodeImage[] _usedNodeImages;

@@ -34,7 +34,7 @@ using Dratara.Racs.Application.Presenters.StandardView;
     /// </summary>
     public class DisplayTreeNodeViewPresenter : TreeNodeViewPresenter<IDisplayTreeNodeView>,
         IDisplayTreeNodeViewPresenter, IDisplayTreeNodeViewPresenterActions,
-        IDisplayTreeNodeViewPresenterCommandStates
+        IDisplayTreeNodeViewPresenterCommandStates, Dratara.Racs.Application.Views.TreeView.IDisplayTreeNodeViewEvents
     {
         /// <summary>
         /// The two image keys must match the Key values registered in _usedNodeImages, or nodes

@@ -27,7 +27,7 @@ namespace Dratara.Racs.Application.Presenters.TreeView
     /// </summary>
     public class RootAccessUserPersonsTreeNodeViewPresenter
         : RootTreeNodeViewPresenter<IRootAccessUserPersonsTreeNodeView>,
-            IRootAccessUserPersonsTreeNodeViewPresenter
+            IRootAccessUserPersonsTreeNodeViewPresenter, IRootAccessUserPersonsTreeNodeViewEvents
     {
         #region Data Members
 

@@ -23,7 +23,7 @@ namespace Dratara.Racs.Application.Presenters.TreeView
     /// Tree node presenter for one elevator system credential factor type mapping; it has no
     /// children, so child loading and adding do nothing.
     /// </summary>
-    public class ElevatorFactorTypeMappingTreeNodeViewPresenter : TreeNodeViewPresenter<IElevatorFactorTypeMappingTreeNodeView>, IElevatorFactorTypeMappingTreeNodeViewPresenter
+    public class ElevatorFactorTypeMappingTreeNodeViewPresenter : TreeNodeViewPresenter<IElevatorFactorTypeMappingTreeNodeView>, IElevatorFactorTypeMappingTreeNodeViewPresenter, IElevatorFactorTypeMappingTreeNodeViewEvents
     {
         #region Members
 

@@ -22,7 +22,7 @@ namespace Dratara.Racs.Application.Presenters.TreeView
     /// Tree node presenter for one elevator lift. It loads the lift by the node id, has no children
     /// and no adding view, and opens the edit dialog and the details view for that id.
     /// </summary>
-    public class ElevatorLiftTreeNodeViewPresenter : TreeNodeViewPresenter<IElevatorLiftTreeNodeView>, IElevatorLiftTreeNodeViewPresenter
+    public class ElevatorLiftTreeNodeViewPresenter : TreeNodeViewPresenter<IElevatorLiftTreeNodeView>, IElevatorLiftTreeNodeViewPresenter, IElevatorLiftTreeNodeViewEvents
     {
         /// <summary>
         /// The elevator lifts image key.

@@ -35,7 +35,7 @@ namespace Dratara.Racs.Application.Presenters.TreeView;
 /// It observes terminal status changes only while expanded, so child captions and back colours
 /// follow the live online state.
 /// </summary>
-public class FpsSchrackVirtualTerminalsTreeNodeViewPresenter : TreeNodeViewPresenter<IFpsSchrackVirtualTerminalsTreeNodeView>, IFpsSchrackVirtualTerminalsTreeNodeViewPresenter, IVirtualControllerTerminalStatusObserver
+public class FpsSchrackVirtualTerminalsTreeNodeViewPresenter : TreeNodeViewPresenter<IFpsSchrackVirtualTerminalsTreeNodeView>, IFpsSchrackVirtualTerminalsTreeNodeViewPresenter, IVirtualControllerTerminalStatusObserver, IFpsSchrackVirtualTerminalsTreeNodeViewEvents
 {
     protected const string FPS_SCHRACK_TERMINALS_FOLDER_IMAGE_KEY = "fire_protection_system_zone_alarm";
     protected const string FPS_SCHRACK_TERMINAL_FOLDER_IMAGE_KEY = "fire_protection_system_terminal";

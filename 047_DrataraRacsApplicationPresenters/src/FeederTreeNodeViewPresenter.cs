@@ -40,7 +40,7 @@ namespace Dratara.Racs.Application.Presenters.TreeView
     /// Presenter for a single feeder node. Feeders are leaves, so the child count is always zero
     /// and child loading reports success without a query.
     /// </summary>
-    public class FeederTreeNodeViewPresenter : TreeNodeViewPresenter<IFeederTreeNodeView>, IFeederTreeNodeViewPresenter
+    public class FeederTreeNodeViewPresenter : TreeNodeViewPresenter<IFeederTreeNodeView>, IFeederTreeNodeViewPresenter, IFeederTreeNodeViewEvents
     {
         private const string FEEDER_IMAGE_KEY = "feeder";
         private readonly TreeNodeImage[] _usedNodeImages;

@@ -29,7 +29,7 @@ namespace Dratara.Racs.Application.Presenters.TreeView
 	/// </summary>
 	public class FireProtectionSystemInputTreeNodeViewPresenter :
 		FireProtectionSystemObjectTreeNodeViewPresenter<IFireProtectionSystemInputTreeNodeView>,
-		IFireProtectionSystemInputTreeNodeViewPresenter
+		IFireProtectionSystemInputTreeNodeViewPresenter, IFireProtectionSystemInputTreeNodeViewEvents
 	{
 		private readonly TreeNodeImage[] _usedNodeImages;
 		private EditViewDialogResult _modalEditingViewResult;

@@ -21,7 +21,7 @@ using Dratara.Application.Presenters.StandardView.Core;
 
 namespace Dratara.Racs.Application.Presenters.TreeView
 {
-    public class FireProtectionSystemOutputTreeNodeViewPresenter : FireProtectionSystemObjectTreeNodeViewPresenter<IFireProtectionSystemOutputTreeNodeView>, IFireProtectionSystemOutputTreeNodeViewPresenter
+    public class FireProtectionSystemOutputTreeNodeViewPresenter : FireProtectionSystemObjectTreeNodeViewPresenter<IFireProtectionSystemOutputTreeNodeView>, IFireProtectionSystemOutputTreeNodeViewPresenter, IFireProtectionSystemOutputTreeNodeViewEvents
     {
         private readonly TreeNodeImage[] _usedNodeImages;
         private EditViewDialogResult _modalEditingViewResult;

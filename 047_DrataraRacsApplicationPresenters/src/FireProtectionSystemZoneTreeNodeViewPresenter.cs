@@ -23,7 +23,7 @@ using Dratara.Racs.Domain.MainModule.Entities;
 namespace Dratara.Racs.Application.Presenters.TreeView
 {
     public class FireProtectionSystemZoneTreeNodeViewPresenter : FireProtectionSystemObjectTreeNodeViewPresenter<IFireProtectionSystemZoneTreeNodeView>,
-        IFireProtectionSystemZoneTreeNodeViewPresenter
+        IFireProtectionSystemZoneTreeNodeViewPresenter, IFireProtectionSystemZoneTreeNodeViewEvents
     {
         private readonly TreeNodeImage[] _usedNodeImages;
         private EditViewDialogResult _modalEditingViewResult;

@@ -16,7 +16,7 @@ namespace Dratara.Racs.Application.Presenters.TreeView
     /// Tree node presenter for one floor of a lift virtual controller. It loads the floor by the
     /// node's id and has no children.
     /// </summary>
-    public class FloorsTreeNodeViewPresenter : TreeNodeViewPresenter<IFloorTreeNodeView>, IFloorTreeNodeViewPresenter
+    public class FloorsTreeNodeViewPresenter : TreeNodeViewPresenter<IFloorTreeNodeView>, IFloorTreeNodeViewPresenter, IFloorTreeNodeViewEvents
     {
         private const string FLOOR_IMAGE_KEY = "elevator_floor";
 

@@ -18,7 +18,7 @@ namespace Dratara.Racs.Application.Presenters.TreeView
     /// Tree-node presenter for one Esser virtual terminal. The base class drives the node commands
     /// and calls the overrides below for the brand's data service and dialogs.
     /// </summary>
-    public class FpsEsserVirtualTerminalTreeNodeViewPresenter : FireProtectionSystemVirtualTerminalTreeNodeViewPresenter<IFpsEsserVirtualTerminalTreeNodeView>
+    public class FpsEsserVirtualTerminalTreeNodeViewPresenter : FireProtectionSystemVirtualTerminalTreeNodeViewPresenter<IFpsEsserVirtualTerminalTreeNodeView>, IFireProtectionSystemVirtualTerminalTreeNodeViewEvents
     {
         public FpsEsserVirtualTerminalTreeNodeViewPresenter(Dratara.Application.Services.Core.IServiceProvider services, string viewRunParameters)
             : base(services, viewRunParameters)

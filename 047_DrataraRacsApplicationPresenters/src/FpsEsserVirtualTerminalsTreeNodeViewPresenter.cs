@@ -26,7 +26,7 @@ using Dratara.Infrastructure.Data.Transaction;
 
 namespace Dratara.Racs.Application.Presenters.TreeView
 {
-    public class FpsEsserVirtualTerminalsTreeNodeViewPresenter : TreeNodeViewPresenter<IFpsEsserVirtualTerminalsTreeNodeView>, IFpsEsserVirtualTerminalsTreeNodeViewPresenter, IVirtualControllerTerminalStatusObserver
+    public class FpsEsserVirtualTerminalsTreeNodeViewPresenter : TreeNodeViewPresenter<IFpsEsserVirtualTerminalsTreeNodeView>, IFpsEsserVirtualTerminalsTreeNodeViewPresenter, IVirtualControllerTerminalStatusObserver, IFpsEsserVirtualTerminalsTreeNodeViewEvents
     {
         #region fields
 

@@ -18,7 +18,7 @@ namespace Dratara.Racs.Application.Presenters.TreeView;
 /// Tree node for a Ixdalin virtual fire-alarm terminal. It mirrors the Siemens node but binds the
 /// Ixdalin presenter interfaces.
 /// </summary>
-public class FpsIxdalinVirtualTerminalTreeNodeViewPresenter : FireProtectionSystemVirtualTerminalTreeNodeViewPresenter<IFpsIxdalinVirtualTerminalTreeNodeView>
+public class FpsIxdalinVirtualTerminalTreeNodeViewPresenter : FireProtectionSystemVirtualTerminalTreeNodeViewPresenter<IFpsIxdalinVirtualTerminalTreeNodeView>, IFireProtectionSystemVirtualTerminalTreeNodeViewEvents
 {
     public FpsIxdalinVirtualTerminalTreeNodeViewPresenter(IServiceProvider services, string viewRunParameters) : base(services, viewRunParameters)
     {

@@ -24,7 +24,7 @@ using Dratara.Infrastructure.Data.Concurrency;
 
 namespace Dratara.Racs.Application.Presenters.TreeView
 {
-    public class FpsIxdalinVirtualTerminalsTreeNodeViewPresenter : TreeNodeViewPresenter<IFpsIxdalinVirtualTerminalsTreeNodeView>, IFpsIxdalinVirtualTerminalsTreeNodeViewPresenter, IVirtualControllerTerminalStatusObserver
+    public class FpsIxdalinVirtualTerminalsTreeNodeViewPresenter : TreeNodeViewPresenter<IFpsIxdalinVirtualTerminalsTreeNodeView>, IFpsIxdalinVirtualTerminalsTreeNodeViewPresenter, IVirtualControllerTerminalStatusObserver, IFpsIxdalinVirtualTerminalsTreeNodeViewEvents
     {
         protected const string FPS_IXDALIN_TERMINALS_FOLDER_IMAGE_KEY = "fire_protection_system_zone_alarm";
 

@@ -29,7 +29,7 @@ using Dratara.Infrastructure.Communication.MC16.Adapter;
 
 namespace Dratara.Racs.Application.Presenters.TreeView
 {
-    public class FpsPolon4000VirtualTerminalsTreeNodeViewPresenter : TreeNodeViewPresenter<IFpsPolon4000VirtualTerminalsTreeNodeView>, IFpsPolon4000VirtualTerminalsTreeNodeViewPresenter, IVirtualControllerTerminalStatusObserver
+    public class FpsPolon4000VirtualTerminalsTreeNodeViewPresenter : TreeNodeViewPresenter<IFpsPolon4000VirtualTerminalsTreeNodeView>, IFpsPolon4000VirtualTerminalsTreeNodeViewPresenter, IVirtualControllerTerminalStatusObserver, IFpsPolon4000VirtualTerminalsTreeNodeViewEvents
     {
         #region Fields
 

@@ -18,7 +18,7 @@ namespace Dratara.Racs.Application.Presenters.TreeView
     /// Tree-node presenter for one Polon 6000 virtual terminal. The base class drives the node
     /// commands and calls the overrides below for the brand's data service and dialogs.
     /// </summary>
-    public class FpsPolon6000VirtualTerminalTreeNodeViewPresenter : FireProtectionSystemVirtualTerminalTreeNodeViewPresenter<IFpsPolon6000VirtualTerminalTreeNodeView>
+    public class FpsPolon6000VirtualTerminalTreeNodeViewPresenter : FireProtectionSystemVirtualTerminalTreeNodeViewPresenter<IFpsPolon6000VirtualTerminalTreeNodeView>, IFireProtectionSystemVirtualTerminalTreeNodeViewEvents
     {
         public FpsPolon6000VirtualTerminalTreeNodeViewPresenter(Dratara.Application.Services.Core.IServiceProvider services, string viewRunParameters)
             : base(services, viewRunParameters)

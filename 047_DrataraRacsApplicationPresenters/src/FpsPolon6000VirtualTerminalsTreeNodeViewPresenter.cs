@@ -28,7 +28,7 @@ using IServiceProvider = Dratara.Application.Services.Core.IServiceProvider;
 
 namespace Dratara.Racs.Application.Presenters.TreeView
 {
-    public class FpsPolon6000VirtualTerminalsTreeNodeViewPresenter : TreeNodeViewPresenter<IFpsPolon6000VirtualTerminalsTreeNodeView>, IFpsPolon6000VirtualTerminalsTreeNodeViewPresenter, IVirtualControllerTerminalStatusObserver
+    public class FpsPolon6000VirtualTerminalsTreeNodeViewPresenter : TreeNodeViewPresenter<IFpsPolon6000VirtualTerminalsTreeNodeView>, IFpsPolon6000VirtualTerminalsTreeNodeViewPresenter, IVirtualControllerTerminalStatusObserver, IFpsPolon6000VirtualTerminalsTreeNodeViewEvents
     {
 
         protected const string FPS_POLON6000_TERMINALS_FOLDER_IMAGE_KEY = "fire_protection_system_zone_alarm";

@@ -18,7 +18,7 @@ namespace Dratara.Racs.Application.Presenters.TreeView
     /// Tree-node presenter for one Schrack virtual terminal. The base class drives the node
     /// commands and calls the overrides below for the brand's data service and dialogs.
     /// </summary>
-    public class FpsSchrackVirtualTerminalTreeNodeViewPresenter : FireProtectionSystemVirtualTerminalTreeNodeViewPresenter<IFpsSchrackVirtualTerminalTreeNodeView>
+    public class FpsSchrackVirtualTerminalTreeNodeViewPresenter : FireProtectionSystemVirtualTerminalTreeNodeViewPresenter<IFpsSchrackVirtualTerminalTreeNodeView>, IFireProtectionSystemVirtualTerminalTreeNodeViewEvents
     {
         public FpsSchrackVirtualTerminalTreeNodeViewPresenter(Dratara.Application.Services.Core.IServiceProvider services, string viewRunParameters)
             : base(services, viewRunParameters)

@@ -18,7 +18,7 @@ namespace Dratara.Racs.Application.Presenters.TreeView
     /// Tree node for a Siemens virtual fire-alarm terminal. It supplies the Siemens-specific
     /// details, add, edit and initialization presenters to the shared base.
     /// </summary>
-    public class FpsSiemensVirtualTerminalTreeNodeViewPresenter : FireProtectionSystemVirtualTerminalTreeNodeViewPresenter<IFpsSiemensVirtualTerminalTreeNodeView>
+    public class FpsSiemensVirtualTerminalTreeNodeViewPresenter : FireProtectionSystemVirtualTerminalTreeNodeViewPresenter<IFpsSiemensVirtualTerminalTreeNodeView>, IFireProtectionSystemVirtualTerminalTreeNodeViewEvents
     {
         public FpsSiemensVirtualTerminalTreeNodeViewPresenter(IServiceProvider services, string viewRunParameters) : base(services, viewRunParameters)
         {

@@ -20,7 +20,7 @@ using Dratara.Racs.Domain.MainModule.Localization;
 
 namespace Dratara.Racs.Application.Presenters.TreeView;
 
-public class FpsSiemensVirtualTerminalsTreeNodeViewPresenter : TreeNodeViewPresenter<IFpsSiemensVirtualTerminalsTreeNodeView>, IFpsSiemensVirtualTerminalsTreeNodeViewPresenter, IVirtualControllerTerminalStatusObserver
+public class FpsSiemensVirtualTerminalsTreeNodeViewPresenter : TreeNodeViewPresenter<IFpsSiemensVirtualTerminalsTreeNodeView>, IFpsSiemensVirtualTerminalsTreeNodeViewPresenter, IVirtualControllerTerminalStatusObserver, IFpsSiemensVirtualTerminalsTreeNodeViewEvents
 {
     protected const string FPS_SIEMENS_TERMINALS_FOLDER_IMAGE_KEY = "fire_protection_system_zone_alarm";
 

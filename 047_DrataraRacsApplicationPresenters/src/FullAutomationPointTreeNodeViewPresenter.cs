@@ -31,7 +31,7 @@ namespace Dratara.Racs.Application.Presenters.TreeView
 	/// Presents an automation point node whose children are folders for inputs, outputs, function
 	/// keys and control commands, shown only to operators with system administrator scope.
 	/// </summary>
-	public class FullAutomationPointTreeNodeViewPresenter: AutomationPointTreeNodeViewPresenter, IFullAutomationPointTreeNodeViewPresenterActions, IAutomationPointTreeNodeViewPresenterCommandStates, IAutomationPointTreeNodeViewPresenterFSM
+	public class FullAutomationPointTreeNodeViewPresenter: AutomationPointTreeNodeViewPresenter, IFullAutomationPointTreeNodeViewPresenterActions, IAutomationPointTreeNodeViewPresenterCommandStates, IAutomationPointTreeNodeViewPresenterFSM, Dratara.Racs.Application.Views.TreeView.Common.IAutomationPointTreeNodeViewEvents
 	{
 		#region Constants
 		private const string FOLDER_IMAGE_KEY = "automation_point";

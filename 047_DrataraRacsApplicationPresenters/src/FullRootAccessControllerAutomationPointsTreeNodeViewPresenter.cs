@@ -31,7 +31,7 @@ namespace Dratara.Racs.Application.Presenters.TreeView
         RootAccessControllerAutomationPointsTreeNodeViewPresenter,
         IFullRootAccessControllerAutomationPointsTreeNodeViewPresenterActions,
         IFullRootAccessControllerAutomationPointsTreeNodeViewPresenterCommandStates,
-        IFullRootAccessControllerAutomationPointsTreeNodeViewPresenterFSM
+        IFullRootAccessControllerAutomationPointsTreeNodeViewPresenterFSM, IRootAccessControllerAutomationPointsTreeNodeViewEvents
     {
         private const Int16 AddAutomationPointGroupCommandId = 1140;
 

@@ -23,7 +23,7 @@ namespace Dratara.Racs.Application.Presenters.TreeView
     /// never has children.
     /// </summary>
     public class FunctionKeyTreeNodeViewPresenter : TreeNodeViewPresenter<IFunctionKeyTreeNodeView>,
-        IFunctionKeyTreeNodeViewPresenter
+        IFunctionKeyTreeNodeViewPresenter, IFunctionKeyTreeNodeViewEvents
     {
         private const string FUNCTION_KEY_IMAGE_KEY = "function_key";
         private readonly TreeNodeImage[] _usedNodeImages;

@@ -11,7 +11,7 @@ using Dratara.Racs.Domain.MainModule.Entities;
 
 namespace Dratara.Racs.Application.Presenters.TreeView
 {
-    public class GalaxyVirtualTerminalTreeNodeViewPresenter : AlarmSystemVirtualTerminalTreeNodeViewPresenter<IGalaxyVirtualTerminalTreeNodeView>
+    public class GalaxyVirtualTerminalTreeNodeViewPresenter : AlarmSystemVirtualTerminalTreeNodeViewPresenter<IGalaxyVirtualTerminalTreeNodeView>, IAlarmSystemVirtualTerminalTreeNodeViewEvents
     {
         public GalaxyVirtualTerminalTreeNodeViewPresenter(Dratara.Application.Services.Core.IServiceProvider services, string viewRunParameters) : base(services, viewRunParameters) 
         {

@@ -24,7 +24,7 @@ using Dratara.Racs.Domain.MainModule.Localization;
 using Dratara.Application.Services.Colors;
 namespace Dratara.Racs.Application.Presenters.TreeView
 {
-    public class GalaxyVirtualTerminalsTreeNodeViewPresenter : TreeNodeViewPresenter<IGalaxyVirtualTerminalsTreeNodeView>, IGalaxyVirtualTerminalsTreeNodeViewPresenter, IVirtualControllerTerminalStatusObserver
+    public class GalaxyVirtualTerminalsTreeNodeViewPresenter : TreeNodeViewPresenter<IGalaxyVirtualTerminalsTreeNodeView>, IGalaxyVirtualTerminalsTreeNodeViewPresenter, IVirtualControllerTerminalStatusObserver, IGalaxyVirtualTerminalsTreeNodeViewEvents
     {
         protected const string GALAXY_TERMINALS_FOLDER_IMAGE_KEY = "alarm";
         protected const string GALAXY_TERMINAL_FOLDER_IMAGE_KEY = "alarm_system_terminal";

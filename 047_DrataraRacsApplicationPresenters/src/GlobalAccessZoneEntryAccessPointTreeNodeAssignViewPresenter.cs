@@ -24,7 +24,7 @@ namespace Dratara.Racs.Application.Presenters.TreeView
     /// </summary>
     public class GlobalAccessZoneEntryAccessPointTreeNodeAssignViewPresenter :
         TreeNodeAssignViewPresenter<IGlobalAccessZoneEntryAccessPointTreeNodeAssignView>,
-        IGlobalAccessZoneEntryAccessPointTreeNodeAssignViewPresenter
+        IGlobalAccessZoneEntryAccessPointTreeNodeAssignViewPresenter, IGlobalAccessZoneEntryAccessPointTreeNodeAssignViewEvents
     {
         #region Fields
 

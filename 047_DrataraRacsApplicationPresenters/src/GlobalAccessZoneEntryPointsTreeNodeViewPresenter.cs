@@ -30,7 +30,7 @@ namespace Dratara.Racs.Application.Presenters.TreeView
     /// drives assignment through a state machine.
     /// </summary>
     public class GlobalAccessZoneEntryPointsTreeNodeViewPresenter : RootTreeNodeViewPresenter<IGlobalAccessZoneEntryPointsTreeNodeView>,
-        IGlobalAccessZoneEntryPointsTreeNodeViewPresenter      
+        IGlobalAccessZoneEntryPointsTreeNodeViewPresenter, IGlobalAccessZoneEntryPointsTreeNodeViewEvents      
     {
         /// <summary>
         /// One image key serves this node and every child node, so it must match the key registered

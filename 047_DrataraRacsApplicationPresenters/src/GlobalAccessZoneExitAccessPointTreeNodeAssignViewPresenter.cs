@@ -26,7 +26,7 @@ namespace Dratara.Racs.Application.Presenters.TreeView
 	/// Presenter for a tree node that shows an access point assigned as a global exit of a global
 	/// access zone.
 	/// </summary>
-	public class GlobalAccessZoneExitAccessPointTreeNodeAssignViewPresenter : TreeNodeAssignViewPresenter<IGlobalAccessZoneExitAccessPointTreeNodeAssignView>, IGlobalAccessZoneExitAccessPointTreeNodeAssignViewPresenter
+	public class GlobalAccessZoneExitAccessPointTreeNodeAssignViewPresenter : TreeNodeAssignViewPresenter<IGlobalAccessZoneExitAccessPointTreeNodeAssignView>, IGlobalAccessZoneExitAccessPointTreeNodeAssignViewPresenter, IGlobalAccessZoneExitAccessPointTreeNodeAssignViewEvents
 	{
 		#region Fields
 		private const string ACCESS_POINT_SHORTCUT_IMAGE_KEY = "access_point";

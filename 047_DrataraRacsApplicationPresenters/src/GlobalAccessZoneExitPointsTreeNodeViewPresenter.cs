@@ -33,7 +33,7 @@ namespace Dratara.Racs.Application.Presenters.TreeView
 	/// Описывает презентер узла представления иерархического списка групп точек выхода ГТД.
 	/// </summary>
 	public class GlobalAccessZoneExitPointsTreeNodeViewPresenter :
-		RootTreeNodeViewPresenter<IGlobalAccessZoneExitPointsTreeNodeView>, IGlobalAccessZoneExitPointsTreeNodeViewPresenter
+		RootTreeNodeViewPresenter<IGlobalAccessZoneExitPointsTreeNodeView>, IGlobalAccessZoneExitPointsTreeNodeViewPresenter, IGlobalAccessZoneExitPointsTreeNodeViewEvents
 	{
 		/// <summary>
 		/// Shared key that ties every node built here to the single image registered in

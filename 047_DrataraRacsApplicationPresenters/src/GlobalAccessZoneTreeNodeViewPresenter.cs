@@ -26,7 +26,7 @@ namespace Dratara.Racs.Application.Presenters.TreeView
     /// <summary>
     /// Базовый класс presenter'а для представления дерева объектов с навигацией по глобальной зоне прохода
     /// </summary>
-    public class GlobalAccessZoneTreeNodeViewPresenter : TreeNodeViewPresenter<IGlobalAccessZoneTreeNodeView>, IGlobalAccessZoneTreeNodeViewPresenter
+    public class GlobalAccessZoneTreeNodeViewPresenter : TreeNodeViewPresenter<IGlobalAccessZoneTreeNodeView>, IGlobalAccessZoneTreeNodeViewPresenter, IGlobalAccessZoneTreeNodeViewEvents
     {
         /// <summary>
         /// Ключ изображения для глобальной зоны прохода в списке изображений дерева объектов

@@ -28,7 +28,7 @@ namespace Dratara.Racs.Application.Presenters.TreeView
     /// <summary>
     /// Represents a tree node presenter for hire virtual controller objects
     /// </summary>
-    public class HireVirtualControllerTreeNodeViewPresenter : TreeNodeViewPresenter<IHireVirtualControllerTreeNodeView>, IHireVirtualControllerTreeNodeViewPresenter
+    public class HireVirtualControllerTreeNodeViewPresenter : TreeNodeViewPresenter<IHireVirtualControllerTreeNodeView>, IHireVirtualControllerTreeNodeViewPresenter, IHireVirtualControllerTreeNodeViewEvents
     {
         #region Private constants
 

@@ -31,7 +31,7 @@ namespace Dratara.Racs.Application.Presenters.TreeView
     /// add-function-key commands through its state objects.
     /// </summary>
     public class HireVirtualTerminalTreeNodeViewPresenter : TreeNodeViewPresenter<IHireVirtualTerminalTreeNodeView>,
-        IHireVirtualTerminalTreeNodeViewPresenter
+        IHireVirtualTerminalTreeNodeViewPresenter, IHireVirtualTerminalTreeNodeViewEvents
     {
         #region fields
         private const string HIRE_TERMINAL_IMAGE_KEY = "Asset_Terminal";

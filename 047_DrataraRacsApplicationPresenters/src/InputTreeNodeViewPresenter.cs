@@ -25,7 +25,7 @@ namespace Dratara.Racs.Application.Presenters.TreeView
     /// controller, and it has no add dialog of its own.
     /// </summary>
     public class InputTreeNodeViewPresenter
-      : TreeNodeViewPresenter<IInputTreeNodeView>, IInputTreeNodeViewPresenter
+      : TreeNodeViewPresenter<IInputTreeNodeView>, IInputTreeNodeViewPresenter, IInputTreeNodeViewEvents
     {
         #region Constants
 

@@ -9,7 +9,7 @@ namespace Dratara.Racs.Application.Presenters.TreeView
     /// Tree node for one Integra function key; it fixes the object code and opens the edit screen
     /// for that key.
     /// </summary>
-    public class IntegraVirtualTerminalFunctionKeyTreeNodeViewPresenter : VirtualTerminalFunctionKeyTreeNodeViewPresenter, IIntegraVirtualTerminalFunctionKeyTreeNodeViewPresenter
+    public class IntegraVirtualTerminalFunctionKeyTreeNodeViewPresenter : VirtualTerminalFunctionKeyTreeNodeViewPresenter, IIntegraVirtualTerminalFunctionKeyTreeNodeViewPresenter, Dratara.Racs.Application.Views.TreeView.IVirtualTerminalFunctionKeyTreeNodeViewEvents
     {
         public IntegraVirtualTerminalFunctionKeyTreeNodeViewPresenter(IServiceProvider services, string viewRunParameters) : base(services, viewRunParameters)
         {

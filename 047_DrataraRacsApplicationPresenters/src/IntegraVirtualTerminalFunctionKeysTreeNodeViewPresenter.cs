@@ -9,7 +9,7 @@ namespace Dratara.Racs.Application.Presenters.TreeView
     /// Tree node for the function key list of an Integra virtual terminal; it only fixes the object
     /// code and which add screen opens.
     /// </summary>
-    public class IntegraVirtualTerminalFunctionKeysTreeNodeViewPresenter : VirtualTerminalFunctionKeysTreeNodeViewPresenter, IIntegraVirtualTerminalFunctionKeysTreeNodeViewPresenter
+    public class IntegraVirtualTerminalFunctionKeysTreeNodeViewPresenter : VirtualTerminalFunctionKeysTreeNodeViewPresenter, IIntegraVirtualTerminalFunctionKeysTreeNodeViewPresenter, Dratara.Racs.Application.Views.TreeView.IVirtualTerminalFunctionKeysTreeNodeViewEvents
     {
         public IntegraVirtualTerminalFunctionKeysTreeNodeViewPresenter(IServiceProvider services, string viewRunParameters) : base(services, viewRunParameters)
         {

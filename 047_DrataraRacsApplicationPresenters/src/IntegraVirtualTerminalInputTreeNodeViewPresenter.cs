@@ -9,7 +9,7 @@ namespace Dratara.Racs.Application.Presenters.TreeView
     /// Tree node for one Integra input; it fixes the object code and opens the edit screen for that
     /// input.
     /// </summary>
-    public class IntegraVirtualTerminalInputTreeNodeViewPresenter : VirtualTerminalInputTreeNodeViewPresenter, IIntegraVirtualTerminalInputTreeNodeViewPresenter
+    public class IntegraVirtualTerminalInputTreeNodeViewPresenter : VirtualTerminalInputTreeNodeViewPresenter, IIntegraVirtualTerminalInputTreeNodeViewPresenter, Dratara.Racs.Application.Views.TreeView.IVirtualTerminalInputTreeNodeViewEvents
     {
         public IntegraVirtualTerminalInputTreeNodeViewPresenter(IServiceProvider services, string viewRunParameters) : base(services, viewRunParameters)
         {

@@ -9,7 +9,7 @@ namespace Dratara.Racs.Application.Presenters.TreeView
     /// Tree node for the input list of an Integra virtual terminal; it only fixes the object code
     /// and which add screen opens.
     /// </summary>
-    public class IntegraVirtualTerminalInputsTreeNodeViewPresenter : VirtualTerminalInputsTreeNodeViewPresenter, IIntegraVirtualTerminalInputsTreeNodeViewPresenter
+    public class IntegraVirtualTerminalInputsTreeNodeViewPresenter : VirtualTerminalInputsTreeNodeViewPresenter, IIntegraVirtualTerminalInputsTreeNodeViewPresenter, Dratara.Racs.Application.Views.TreeView.IVirtualTerminalInputsTreeNodeViewEvents
     {
         public IntegraVirtualTerminalInputsTreeNodeViewPresenter(IServiceProvider services, string viewRunParameters) : base(services, viewRunParameters)
         {

@@ -10,7 +10,7 @@ namespace Dratara.Racs.Application.Presenters.TreeView
     /// Tree node for one Integra output; it fixes the object code and opens the edit screen for
     /// that output.
     /// </summary>
-    public class IntegraVirtualTerminalOutputTreeNodeViewPresenter : VirtualTerminalOutputTreeNodeViewPresenter, IIntegraVirtualTerminalOutputTreeNodeViewPresenter
+    public class IntegraVirtualTerminalOutputTreeNodeViewPresenter : VirtualTerminalOutputTreeNodeViewPresenter, IIntegraVirtualTerminalOutputTreeNodeViewPresenter, Dratara.Racs.Application.Views.TreeView.IVirtualTerminalOutputTreeNodeViewEvents
     {
         public IntegraVirtualTerminalOutputTreeNodeViewPresenter(IServiceProvider services, string viewRunParameters) : base(services, viewRunParameters)
         {

@@ -10,7 +10,7 @@ namespace Dratara.Racs.Application.Presenters.TreeView
     /// Tree node for the output list of an Integra virtual terminal; it only fixes the object code
     /// and which add screen opens.
     /// </summary>
-    public class IntegraVirtualTerminalOutputsTreeNodeViewPresenter : VirtualTerminalOutputsTreeNodeViewPresenter, IIntegraVirtualTerminalOutputsTreeNodeViewPresenter
+    public class IntegraVirtualTerminalOutputsTreeNodeViewPresenter : VirtualTerminalOutputsTreeNodeViewPresenter, IIntegraVirtualTerminalOutputsTreeNodeViewPresenter, Dratara.Racs.Application.Views.TreeView.IVirtualTerminalOutputsTreeNodeViewEvents
     {
         public IntegraVirtualTerminalOutputsTreeNodeViewPresenter(IServiceProvider services, string viewRunParameters) : base(services, viewRunParameters)
         {

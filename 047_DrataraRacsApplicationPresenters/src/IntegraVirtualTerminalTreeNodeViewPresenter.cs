@@ -14,7 +14,7 @@ using IServiceProvider = Dratara.Application.Services.Core.IServiceProvider;
 
 namespace Dratara.Racs.Application.Presenters.TreeView
 {
-    public class IntegraVirtualTerminalTreeNodeViewPresenter : AlarmSystemVirtualTerminalTreeNodeViewPresenter<IIntegraVirtualTerminalTreeNodeView>
+    public class IntegraVirtualTerminalTreeNodeViewPresenter : AlarmSystemVirtualTerminalTreeNodeViewPresenter<IIntegraVirtualTerminalTreeNodeView>, IAlarmSystemVirtualTerminalTreeNodeViewEvents
     {
         public IntegraVirtualTerminalTreeNodeViewPresenter(IServiceProvider services, string viewRunParameters)
             : base(services, viewRunParameters) { }

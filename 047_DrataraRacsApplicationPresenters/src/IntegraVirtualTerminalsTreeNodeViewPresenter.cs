@@ -32,7 +32,7 @@ namespace Dratara.Racs.Application.Presenters.TreeView
     /// </summary>
     /// <seealso cref="TreeNodeViewPresenter{IIntegraVirtualTerminalsTreeNodeView}"/>
     /// <seealso cref="IIntegraVirtualTerminalsTreeNodeViewPresenter"/>
-    public class IntegraVirtualTerminalsTreeNodeViewPresenter : TreeNodeViewPresenter<IIntegraVirtualTerminalsTreeNodeView>, IIntegraVirtualTerminalsTreeNodeViewPresenter, IVirtualControllerTerminalStatusObserver
+    public class IntegraVirtualTerminalsTreeNodeViewPresenter : TreeNodeViewPresenter<IIntegraVirtualTerminalsTreeNodeView>, IIntegraVirtualTerminalsTreeNodeViewPresenter, IVirtualControllerTerminalStatusObserver, IIntegraVirtualTerminalsTreeNodeViewEvents
     {
         #region Constants
 

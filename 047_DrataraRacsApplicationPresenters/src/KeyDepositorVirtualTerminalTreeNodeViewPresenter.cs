@@ -32,7 +32,7 @@ namespace Dratara.Racs.Application.Presenters.TreeView
     /// always reports success and adding a child does nothing.
     /// </summary>
     public class KeyDepositorVirtualTerminalTreeNodeViewPresenter : TreeNodeViewPresenter<IKeyDepositorVirtualTerminalTreeNodeView>,
-                                                              IKeyDepositorVirtualTerminalTreeNodeViewPresenter
+                                                              IKeyDepositorVirtualTerminalTreeNodeViewPresenter, IKeyDepositorVirtualTerminalTreeNodeViewEvents
 
     {
         /// <summary>

@@ -38,7 +38,7 @@ using IServiceProvider = Dratara.Application.Services.Core.IServiceProvider;
 
 namespace Dratara.Racs.Application.Presenters.TreeView
 {
-    public class KoneAccessVirtualControllerTreeNodeViewPresenter : TreeNodeViewPresenter<IKoneAccessVirtualControllerTreeNodeView>, IKoneAccessVirtualControllerTreeNodeViewPresenter, IKoneAccessVirtualControllerTreeNodeViewPresenterFSM, IKoneAccessVirtualControllerTreeNodeViewPresenterActions, IKoneAccessVirtualControllerTreeNodeViewPresenterCommandStates
+    public class KoneAccessVirtualControllerTreeNodeViewPresenter : TreeNodeViewPresenter<IKoneAccessVirtualControllerTreeNodeView>, IKoneAccessVirtualControllerTreeNodeViewPresenter, IKoneAccessVirtualControllerTreeNodeViewPresenterFSM, IKoneAccessVirtualControllerTreeNodeViewPresenterActions, IKoneAccessVirtualControllerTreeNodeViewPresenterCommandStates, IKoneAccessVirtualControllerTreeNodeViewEvents
     {
         #region Private Constants
 

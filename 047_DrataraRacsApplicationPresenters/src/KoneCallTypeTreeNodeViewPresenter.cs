@@ -21,7 +21,7 @@ using IServiceProvider = Dratara.Application.Services.Core.IServiceProvider;
 namespace Dratara.Racs.Application.Presenters.TreeView
 {
     // 'KoneCallType' node view presenter
-    public class KoneCallTypeTreeNodeViewPresenter : TreeNodeViewPresenter<IKoneCallTypeTreeNodeView>, IKoneCallTypeTreeNodeViewPresenter
+    public class KoneCallTypeTreeNodeViewPresenter : TreeNodeViewPresenter<IKoneCallTypeTreeNodeView>, IKoneCallTypeTreeNodeViewPresenter, IKoneCallTypeTreeNodeViewEvents
     {
         /// <summary>
         /// The key ties NodeData.ImageKey to the single image registered in _usedNodeImages, so

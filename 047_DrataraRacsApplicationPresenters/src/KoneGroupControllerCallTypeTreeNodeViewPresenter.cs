@@ -17,7 +17,7 @@ namespace Dratara.Racs.Application.Presenters.TreeView
     /// the node's id and has no children.
     /// </summary>
     public class KoneGroupControllerCallTypeTreeNodeViewPresenter : TreeNodeViewPresenter<IKoneGroupControllerCallTypeTreeNodeView>,
-        IKoneGroupControllerCallTypeTreeNodeViewPresenter
+        IKoneGroupControllerCallTypeTreeNodeViewPresenter, IKoneGroupControllerCallTypeTreeNodeViewEvents
     {
         private const string CALL_TYPE_IMAGE_KEY = "kone_group_controller_call_type";
 

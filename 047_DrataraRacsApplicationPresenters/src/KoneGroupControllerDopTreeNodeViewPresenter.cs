@@ -20,7 +20,7 @@ namespace Dratara.Racs.Application.Presenters.TreeView
     /// id, has no children and opens the DOPs' document view on it.
     /// </summary>
     public class KoneGroupControllerDopTreeNodeViewPresenter : TreeNodeViewPresenter<IKoneGroupControllerDopTreeNodeView>,
-        IKoneGroupControllerDopTreeNodeViewPresenter
+        IKoneGroupControllerDopTreeNodeViewPresenter, IKoneGroupControllerDopTreeNodeViewEvents
     {
         // the DOP folder's key: the folder and its DOPs share the image
         private const string KONE_DOP_IMAGE_KEY = "kone_group_controller_dop";

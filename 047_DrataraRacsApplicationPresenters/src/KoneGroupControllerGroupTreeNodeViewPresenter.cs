@@ -39,7 +39,7 @@ namespace Dratara.Racs.Application.Presenters.TreeView
     /// children of its own.
     /// </summary>
     public class KoneGroupControllerGroupTreeNodeViewPresenter : TreeNodeViewPresenter<IKoneGroupControllerGroupTreeNodeView>,
-                                                            IKoneGroupControllerGroupTreeNodeViewPresenter
+                                                            IKoneGroupControllerGroupTreeNodeViewPresenter, IKoneGroupControllerGroupTreeNodeViewEvents
     {
         private AddViewDialogResult _modalAddingViewResult;
         private EditViewDialogResult _modalEditingViewResult;

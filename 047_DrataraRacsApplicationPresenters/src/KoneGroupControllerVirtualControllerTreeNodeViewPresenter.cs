@@ -30,7 +30,7 @@ namespace Dratara.Racs.Application.Presenters.TreeView
     /// children, each gated by a view permission, and deletes the controller after confirmation.
     /// </summary>
     public class KoneGroupControllerVirtualControllerTreeNodeViewPresenter : TreeNodeViewPresenter<IKoneGroupControllerVirtualControllerTreeNodeView>,
-        IKoneACIVirtualControllerTreeNodeViewPresenter
+        IKoneACIVirtualControllerTreeNodeViewPresenter, IKoneGroupControllerVirtualControllerTreeNodeViewEvents
     {        
         private const string KONE_ACI_VIRTUAL_CONTROLLER_IMAGE_KEY = "destination_call_virtual_controller";        
         private const string KONE_GROUP_CONTROLLER_GROUPS_IMAGE_KEY = "kone_group_controller_group";

@@ -21,7 +21,7 @@ using IServiceProvider = Dratara.Application.Services.Core.IServiceProvider;
 namespace Dratara.Racs.Application.Presenters.TreeView
 {
     // 'KoneHomeFloor' node view presenter
-    public class KoneHomeFloorTreeNodeViewPresenter : TreeNodeViewPresenter<IKoneHomeFloorTreeNodeView>, IKoneHomeFloorTreeNodeViewPresenter
+    public class KoneHomeFloorTreeNodeViewPresenter : TreeNodeViewPresenter<IKoneHomeFloorTreeNodeView>, IKoneHomeFloorTreeNodeViewPresenter, IKoneHomeFloorTreeNodeViewEvents
     {
         /// <summary>
         /// The key ties NodeData.ImageKey to the single image registered in _usedNodeImages, so

@@ -31,7 +31,7 @@ namespace Dratara.Racs.Application.Presenters.TreeView
         , IKoneTimeZoneTreeNodeViewPresenter
         , IKoneTimeZoneTreeNodeViewPresenterActions
         , IKoneTimeZoneTreeNodeViewPresenterCommandStates
-        , IKoneTimeZoneTreeNodeViewPresenterFSM
+        , IKoneTimeZoneTreeNodeViewPresenterFSM, IKoneTimeZoneTreeNodeViewEvents
     {
         #region Constructor
 
@@ -355,7 +355,7 @@ namespace Dratara.Racs.Application.Presenters.TreeView
         , IKonePersonCategoryTreeNodeViewPresenter
         , IKonePersonCategoryTreeNodeViewPresenterActions
         , IKonePersonCategoryTreeNodeViewPresenterCommandStates
-        , IKonePersonCategoryTreeNodeViewPresenterFSM
+        , IKonePersonCategoryTreeNodeViewPresenterFSM, IKonePersonCategoryTreeNodeViewEvents
     {
         #region Constructor
 

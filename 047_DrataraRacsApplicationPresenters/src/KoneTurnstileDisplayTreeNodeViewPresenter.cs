@@ -42,7 +42,7 @@ namespace Dratara.Racs.Application.Presenters.TreeView
     using Dratara.Racs.Application.Presenters.StandardView.Common;
 
     public class KoneTurnstileDisplayTreeNodeViewPresenter : TreeNodeViewPresenter<IKoneTurnstileDisplayTreeNodeView>,
-                                                         IKoneTurnstileDisplayTreeNodeViewPresenter
+                                                         IKoneTurnstileDisplayTreeNodeViewPresenter, IKoneTurnstileDisplayTreeNodeViewEvents
     {
         #region Private fields and properties
 

@@ -28,7 +28,7 @@ namespace Dratara.Racs.Application.Presenters.TreeView
     /// identity is the owning board.
     /// </summary>
     public class MainBoardControlCommandTreeNodeViewPresenter:TreeNodeViewPresenter<IMainBoardControlCommandTreeNodeView>
-                                                              ,IMainBoardControlCommandTreeNodeViewPresenter
+                                                              ,IMainBoardControlCommandTreeNodeViewPresenter, IMainBoardControlCommandTreeNodeViewEvents
     {
         #region Constants and Fields
 

@@ -24,7 +24,7 @@ namespace Dratara.Racs.Application.Presenters.TreeView
     /// </summary>
     public class MainBoardControlCommandsTreeNodeViewPresenter :
         RootTreeNodeViewPresenter<IMainBoardControlCommandsTreeNodeView>,
-        IMainBoardControlCommandsTreeNodeViewPresenter
+        IMainBoardControlCommandsTreeNodeViewPresenter, IMainBoardControlCommandsTreeNodeViewEvents
     {
         private const string MAIN_BOARD_CONTROL_COMMAND_IMAGE_KEY = "control_command";
 

@@ -32,7 +32,7 @@ namespace Dratara.Racs.Application.Presenters.TreeView
 	/// the key itself.
 	/// </summary>
 	public class MainBoardFunctionKeyTreeNodeViewPresenter : TreeNodeViewPresenter<IMainBoardFunctionKeyTreeNodeView>, 
-		IMainBoardFunctionKeyTreeNodeViewPresenter 
+		IMainBoardFunctionKeyTreeNodeViewPresenter, IMainBoardFunctionKeyTreeNodeViewEvents 
 	{
 		protected const string FUNCTION_KEY_IMAGE_KEY = "function_key";
 

@@ -28,7 +28,7 @@ namespace Dratara.Racs.Application.Presenters.TreeView
     /// and the node id is the board id.
     /// </summary>
     public class MainBoardFunctionKeysTreeNodeViewPresenter:RootTreeNodeViewPresenter<IMainBoardFunctionKeysTreeNodeView>
-                                          ,IMainBoardFunctionKeysTreeNodeViewPresenter
+                                          ,IMainBoardFunctionKeysTreeNodeViewPresenter, IMainBoardFunctionKeysTreeNodeViewEvents
     {
         #region Constants and Fields
         protected const string MAIN_BOARD_FUNCTIONKEYS_IMAGE_KEY = "function_key";

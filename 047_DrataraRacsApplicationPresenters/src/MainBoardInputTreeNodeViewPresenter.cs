@@ -38,7 +38,7 @@ namespace Dratara.Racs.Application.Presenters.TreeView
 {
     public class MainBoardInputTreeNodeViewPresenter : 
         TreeNodeViewPresenter<IMainBoardInputTreeNodeView>, 
-        IMainBoardInputTreeNodeViewPresenter 
+        IMainBoardInputTreeNodeViewPresenter, IMainBoardInputTreeNodeViewEvents 
     {
         #region Constants
 

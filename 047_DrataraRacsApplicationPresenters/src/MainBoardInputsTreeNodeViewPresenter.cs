@@ -33,7 +33,7 @@ namespace Dratara.Racs.Application.Presenters.TreeView
 	/// assigns an existing input to the board.
 	/// </summary>
 	public class MainBoardInputsTreeNodeViewPresenter : RootTreeNodeViewPresenter<IMainBoardInputsTreeNodeView>,
-		IMainBoardInputsTreeNodeViewPresenter
+		IMainBoardInputsTreeNodeViewPresenter, IMainBoardInputsTreeNodeViewEvents
 	{
 		protected const string MAIN_BOARD_INPUTS_IMAGE_KEY = "input";
 

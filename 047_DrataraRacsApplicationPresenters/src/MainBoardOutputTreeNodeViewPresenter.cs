@@ -26,7 +26,7 @@ namespace Dratara.Racs.Application.Presenters.TreeView
     /// </summary>
     public class MainBoardOutputTreeNodeViewPresenter
         : TreeNodeViewPresenter<IMainBoardOutputTreeNodeView>,
-            IMainBoardOutputTreeNodeViewPresenter
+            IMainBoardOutputTreeNodeViewPresenter, IMainBoardOutputTreeNodeViewEvents
     {
         protected const string OUTPUT_IMAGE_KEY = "output";
 

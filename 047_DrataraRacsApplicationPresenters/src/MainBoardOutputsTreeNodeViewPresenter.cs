@@ -32,7 +32,7 @@ namespace Dratara.Racs.Application.Presenters.TreeView
 {
     public class MainBoardOutputsTreeNodeViewPresenter : 
         RootTreeNodeViewPresenter<IMainBoardOutputsTreeNodeView>, 
-        IMainBoardOutputsTreeNodeViewPresenter 
+        IMainBoardOutputsTreeNodeViewPresenter, IMainBoardOutputsTreeNodeViewEvents 
     {
         #region Constants
 

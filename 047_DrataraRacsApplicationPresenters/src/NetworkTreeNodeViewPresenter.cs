@@ -27,7 +27,7 @@ using Dratara.Racs.Application.Presenters.StandardView.Common;
 
 namespace Dratara.Racs.Application.Presenters.TreeView
 {
-    public class NetworkTreeNodeViewPresenter : TreeNodeViewPresenter<INetworkTreeNodeView>, INetworkTreeNodeViewPresenter
+    public class NetworkTreeNodeViewPresenter : TreeNodeViewPresenter<INetworkTreeNodeView>, INetworkTreeNodeViewPresenter, INetworkTreeNodeViewEvents
     {
         #region Private constants
 

@@ -32,7 +32,7 @@ using Dratara.Racs.Domain.MainModule.Localization;
 
 namespace Dratara.Racs.Application.Presenters.TreeView
 {
-    public class OrganizationTreeNodeViewPresenter : TreeNodeViewPresenter<IOrganizationTreeNodeView>, IOrganizationTreeNodeViewPresenter
+    public class OrganizationTreeNodeViewPresenter : TreeNodeViewPresenter<IOrganizationTreeNodeView>, IOrganizationTreeNodeViewPresenter, IOrganizationTreeNodeViewEvents
     {
         #region Constructors and Destructors
 

@@ -28,7 +28,7 @@ namespace Dratara.Racs.Application.Presenters.TreeView
     /// <summary>
     /// Represents a tree node presenter for otis virtual controller objects
     /// </summary>
-    public class OtisVirtualControllerTreeNodeViewPresenter : TreeNodeViewPresenter<IOtisVirtualControllerTreeNodeView>, IOtisVirtualControllerTreeNodeViewPresenter
+    public class OtisVirtualControllerTreeNodeViewPresenter : TreeNodeViewPresenter<IOtisVirtualControllerTreeNodeView>, IOtisVirtualControllerTreeNodeViewPresenter, IOtisVirtualControllerTreeNodeViewEvents
     {
         #region Private constants
 

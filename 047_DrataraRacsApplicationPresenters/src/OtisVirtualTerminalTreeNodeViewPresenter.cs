@@ -25,7 +25,7 @@ namespace Dratara.Racs.Application.Presenters.TreeView
     /// online state, and opens the add, edit, delete and detail views.
     /// </summary>
     public class OtisVirtualTerminalTreeNodeViewPresenter : TreeNodeViewPresenter<IOtisVirtualTerminalTreeNodeView>
-        , IOtisVirtualTerminalTreeNodeViewPresenter
+        , IOtisVirtualTerminalTreeNodeViewPresenter, IOtisVirtualTerminalTreeNodeViewEvents
     {
         #region Constants
 

@@ -25,7 +25,7 @@ namespace Dratara.Racs.Application.Presenters.TreeView
     /// controller, and it has no add dialog of its own.
     /// </summary>
     public class OutputTreeNodeViewPresenter
-      : TreeNodeViewPresenter<IOutputTreeNodeView>, IOutputTreeNodeViewPresenter
+      : TreeNodeViewPresenter<IOutputTreeNodeView>, IOutputTreeNodeViewPresenter, IOutputTreeNodeViewEvents
     {
         #region Constants
 

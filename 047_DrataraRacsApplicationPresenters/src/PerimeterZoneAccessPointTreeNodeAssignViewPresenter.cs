@@ -25,7 +25,7 @@ namespace Dratara.Racs.Application.Presenters.TreeView
     /// Presenter for Access Point TreeNode View.
     /// </summary>
     public class PerimeterZoneAccessPointTreeNodeAssignViewPresenter : TreeNodeAssignViewPresenter<IPerimeterZoneAccessPointTreeNodeAssignView>,
-                                                              IPerimeterZoneAccessPointTreeNodeAssignViewPresenter
+                                                              IPerimeterZoneAccessPointTreeNodeAssignViewPresenter, IPerimeterZoneAccessPointTreeNodeAssignViewEvents
     {
         /// <summary>
         /// Image key for Access Zone Node Image.

@@ -28,7 +28,7 @@ namespace Dratara.Racs.Application.Presenters.TreeView {
     /// Presenter for the tree node that lists a perimeter zone's entry access points; it acts as
     /// its own state machine, action provider and command-state holder for its states.
     /// </summary>
-    public class PerimeterZoneEntryPointsTreeNodeViewPresenter : RootTreeNodeViewPresenter<IPerimeterZoneEntryPointsTreeNodeView>, IPerimeterZoneEntryPointsTreeNodeViewPresenter, IPerimeterZoneEntryPointsTreeNodeViewPresenterActions, IPerimeterZoneEntryPointsTreeNodeViewPresenterCommandStates, IPerimeterZoneEntryPointsTreeNodeViewPresenterFSM {
+    public class PerimeterZoneEntryPointsTreeNodeViewPresenter : RootTreeNodeViewPresenter<IPerimeterZoneEntryPointsTreeNodeView>, IPerimeterZoneEntryPointsTreeNodeViewPresenter, IPerimeterZoneEntryPointsTreeNodeViewPresenterActions, IPerimeterZoneEntryPointsTreeNodeViewPresenterCommandStates, IPerimeterZoneEntryPointsTreeNodeViewPresenterFSM, IPerimeterZoneEntryPointsTreeNodeViewEvents {
         #region Constants
 
         /// <summary>

@@ -29,7 +29,7 @@ namespace Dratara.Racs.Application.Presenters.TreeView
     /// the node's own data and its children, and moves between idle, updating and assigning states.
     /// </summary>
     public class PerimeterZoneExitPointsTreeNodeViewPresenter : RootTreeNodeViewPresenter<IPerimeterZoneExitPointsTreeNodeView>
-        , IPerimeterZoneExitPointsTreeNodeViewPresenter
+        , IPerimeterZoneExitPointsTreeNodeViewPresenter, IPerimeterZoneExitPointsTreeNodeViewEvents
     {
         private const string ACCESS_POINT_SHORTCUT_IMAGE_KEY = "access_point_exit";
         private readonly TreeNodeImage[] _usedNodeImages;

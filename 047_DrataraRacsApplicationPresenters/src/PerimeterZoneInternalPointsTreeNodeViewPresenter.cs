@@ -27,7 +27,7 @@ namespace Dratara.Racs.Application.Presenters.TreeView
     /// </summary>
     public class PerimeterZoneInternalPointsTreeNodeViewPresenter
         : RootTreeNodeViewPresenter<IPerimeterZoneInternalPointsTreeNodeView>,
-        IPerimeterZoneInternalPointsTreeNodeViewPresenter
+        IPerimeterZoneInternalPointsTreeNodeViewPresenter, IPerimeterZoneInternalPointsTreeNodeViewEvents
     {
         private const string ACCESS_POINT_SHORTCUT_IMAGE_KEY = "access_point_inside";
 

@@ -28,7 +28,7 @@ namespace Dratara.Racs.Application.Presenters.TreeView
     /// </summary>
     public class PerimeterZoneTreeNodeViewPresenter :
         TreeNodeViewPresenter<IPerimeterZoneTreeNodeView>,
-        IPerimeterZoneTreeNodeViewPresenter
+        IPerimeterZoneTreeNodeViewPresenter, IPerimeterZoneTreeNodeViewEvents
     {
         /// <summary>
         /// These keys must match the Key values in _usedNodeImages; a node whose ImageKey has no

@@ -32,7 +32,7 @@ namespace Dratara.Racs.Application.Presenters.TreeView
     /// loads none.
     /// </summary>
     public class PortMasterGroupTreeNodeViewPresenter : TreeNodeViewPresenter<IPortMasterGroupTreeNodeView>,
-                                                         IPortMasterGroupTreeNodeViewPresenter
+                                                         IPortMasterGroupTreeNodeViewPresenter, IPortMasterGroupTreeNodeViewEvents
     {
         private const string PORT_MASTER_GROUP_IMAGE_KEY = "port_master_group";
 

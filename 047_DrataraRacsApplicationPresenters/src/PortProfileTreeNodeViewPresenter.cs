@@ -25,7 +25,7 @@ namespace Dratara.Racs.Application.Presenters.TreeView {
     /// PortProfileTreeNodeViewPresenter
     /// </summary>
     public class PortProfileTreeNodeViewPresenter : TreeNodeViewPresenter<IPortProfileTreeNodeView>,
-        IPortProfileTreeNodeViewPresenter {
+        IPortProfileTreeNodeViewPresenter, IPortProfileTreeNodeViewEvents {
         private const string PORT_TERMINAL_IMAGE_KEY = "port_profile";
 
         private readonly TreeNodeImage[] _usedNodeImages;

@@ -23,7 +23,7 @@ namespace Dratara.Racs.Application.Presenters.TreeView
 	/// <summary>
 	/// Defines presenter for the port template tree node view.
 	/// </summary>
-	public class PortTemplateTreeNodeViewPresenter : TreeNodeViewPresenter<IPortTemplateTreeNodeView>, IPortTemplateTreeNodeViewPresenter
+	public class PortTemplateTreeNodeViewPresenter : TreeNodeViewPresenter<IPortTemplateTreeNodeView>, IPortTemplateTreeNodeViewPresenter, IPortTemplateTreeNodeViewEvents
 	{
 		// *** arguments of constructor
 		// 1. IServiceProvider - provides other interfaces designed for GUI

@@ -50,7 +50,7 @@ namespace Dratara.Racs.Application.Presenters.TreeView
     /// </summary>
     public class PortVirtualControllerTreeNodeViewPresenter :
         TreeNodeViewPresenter<IPortVirtualControllerTreeNodeView>,
-        IPortVirtualControllerTreeNodeViewPresenter
+        IPortVirtualControllerTreeNodeViewPresenter, IPortVirtualControllerTreeNodeViewEvents
     {
         #region Constants
 

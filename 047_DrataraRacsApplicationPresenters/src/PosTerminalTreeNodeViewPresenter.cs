@@ -25,7 +25,7 @@ namespace Dratara.Racs.Application.Presenters.TreeView
     /// <summary>
     /// Presenter for PosTerminalTreeNode
     /// </summary>
-    public class PosTerminalTreeNodeViewPresenter : TreeNodeViewPresenter<IPosTerminalTreeNodeView>, IPosTerminalTreeNodeViewPresenter
+    public class PosTerminalTreeNodeViewPresenter : TreeNodeViewPresenter<IPosTerminalTreeNodeView>, IPosTerminalTreeNodeViewPresenter, IPosTerminalTreeNodeViewEvents
     {
 
         #region Constants

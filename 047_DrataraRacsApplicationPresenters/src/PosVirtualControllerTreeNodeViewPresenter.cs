@@ -30,7 +30,7 @@ namespace Dratara.Racs.Application.Presenters.TreeView
     /// Tree node for a point-of-sale virtual controller; it lists terminals and hardware resources
     /// and handles deleting the controller.
     /// </summary>
-    public class PosVirtualControllerTreeNodeViewPresenter : TreeNodeViewPresenter<IPosVirtualControllerTreeNodeView>, IPosVirtualControllerTreeNodeViewPresenter
+    public class PosVirtualControllerTreeNodeViewPresenter : TreeNodeViewPresenter<IPosVirtualControllerTreeNodeView>, IPosVirtualControllerTreeNodeViewPresenter, IPosVirtualControllerTreeNodeViewEvents
     {
         private const string POS_VIRTUAL_CONTROLLER_IMAGE_KEY = "pos_virtual_controller";
         private const string POS_TERMINAL_IMAGE_KEY = "pos_terminal";

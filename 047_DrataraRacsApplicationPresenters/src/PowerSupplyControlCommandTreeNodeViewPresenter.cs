@@ -22,7 +22,7 @@ namespace Dratara.Racs.Application.Presenters.TreeView
     /// Tree node for one control command assigned to a power supply. It is a leaf: it reports no
     /// child nodes and opens no document view.
     /// </summary>
-    public class PowerSupplyControlCommandTreeNodeViewPresenter : TreeNodeViewPresenter<IPowerSupplyControlCommandTreeNodeView>, IPowerSupplyControlCommandTreeNodeViewPresenter
+    public class PowerSupplyControlCommandTreeNodeViewPresenter : TreeNodeViewPresenter<IPowerSupplyControlCommandTreeNodeView>, IPowerSupplyControlCommandTreeNodeViewPresenter, IPowerSupplyControlCommandTreeNodeViewEvents
     {
         #region Constants
         /// <summary>

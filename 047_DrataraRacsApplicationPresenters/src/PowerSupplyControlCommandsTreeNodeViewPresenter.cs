@@ -37,7 +37,7 @@ namespace Dratara.Racs.Application.Presenters.TreeView
 	/// taken from the view's node id.
 	/// </summary>
 	public class PowerSupplyControlCommandsTreeNodeViewPresenter :
-		RootTreeNodeViewPresenter<IPowerSupplyControlCommandsTreeNodeView>, IPowerSupplyControlCommandsTreeNodeViewPresenter
+		RootTreeNodeViewPresenter<IPowerSupplyControlCommandsTreeNodeView>, IPowerSupplyControlCommandsTreeNodeViewPresenter, IPowerSupplyControlCommandsTreeNodeViewEvents
 	{
 		private const string POWER_SUPPLY_CONTROL_COMMAND_IMAGE_KEY = "control_command";
 		private readonly TreeNodeImage[] _usedNodeImages;

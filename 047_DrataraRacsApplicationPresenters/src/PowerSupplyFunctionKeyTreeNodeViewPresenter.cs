@@ -27,7 +27,7 @@ namespace Dratara.Racs.Application.Presenters.TreeView
 	/// dialog, and delete unassigns the key from the power supply.
 	/// </summary>
 	public class PowerSupplyFunctionKeyTreeNodeViewPresenter : TreeNodeViewPresenter<IPowerSupplyFunctionKeyTreeNodeView>,
-														   IPowerSupplyFunctionKeyTreeNodeViewPresenter
+														   IPowerSupplyFunctionKeyTreeNodeViewPresenter, IPowerSupplyFunctionKeyTreeNodeViewEvents
 	{
 		private const string FUNCTION_KEY_IMAGE_KEY = "function_key";
 

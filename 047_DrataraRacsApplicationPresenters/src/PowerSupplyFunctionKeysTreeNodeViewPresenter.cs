@@ -25,7 +25,7 @@ namespace Dratara.Racs.Application.Presenters.TreeView
     /// power supply id, and its children are the individual assignments.
     /// </summary>
     public class PowerSupplyFunctionKeysTreeNodeViewPresenter
-       : RootTreeNodeViewPresenter<IPowerSupplyFunctionKeysTreeNodeView>, IPowerSupplyFunctionKeysTreeNodeViewPresenter
+       : RootTreeNodeViewPresenter<IPowerSupplyFunctionKeysTreeNodeView>, IPowerSupplyFunctionKeysTreeNodeViewPresenter, IPowerSupplyFunctionKeysTreeNodeViewEvents
     {
         #region Constants
 

@@ -30,7 +30,7 @@ namespace Dratara.Racs.Application.Presenters.TreeView
 	public class PowerSupplyInputTreeNodeViewPresenter : TreeNodeViewPresenter
 		<
 			IPowerSupplyInputTreeNodeView
-		>,  IPowerSupplyInputTreeNodeViewPresenter
+		>,  IPowerSupplyInputTreeNodeViewPresenter, IPowerSupplyInputTreeNodeViewEvents
 	{
 		private const string INPUT_IMAGE_KEY = "input";
 		private readonly TreeNodeImage[] _usedNodeImages;

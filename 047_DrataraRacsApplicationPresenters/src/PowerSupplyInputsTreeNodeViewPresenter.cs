@@ -33,7 +33,7 @@ namespace Dratara.Racs.Application.Presenters.TreeView
 	/// through a modal add dialog.
 	/// </summary>
 	public class PowerSupplyInputsTreeNodeViewPresenter : RootTreeNodeViewPresenter<IPowerSupplyInputsTreeNodeView>,
-															   IPowerSupplyInputsTreeNodeViewPresenter
+															   IPowerSupplyInputsTreeNodeViewPresenter, IPowerSupplyInputsTreeNodeViewEvents
 	{
 		#region Private Constants
 

@@ -23,7 +23,7 @@ namespace Dratara.Racs.Application.Presenters.TreeView
   /// output in a dialog and, on delete, removes the output's assignment through its parent power
   /// supply.
   /// </summary>
-  public class PowerSupplyOutputTreeNodeViewPresenter : TreeNodeViewPresenter<IPowerSupplyOutputTreeNodeView>, IPowerSupplyOutputTreeNodeViewPresenter
+  public class PowerSupplyOutputTreeNodeViewPresenter : TreeNodeViewPresenter<IPowerSupplyOutputTreeNodeView>, IPowerSupplyOutputTreeNodeViewPresenter, IPowerSupplyOutputTreeNodeViewEvents
   {
     private const string OUTPUT_IMAGE_KEY = "output";
 

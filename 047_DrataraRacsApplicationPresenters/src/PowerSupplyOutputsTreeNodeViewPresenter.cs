@@ -29,7 +29,7 @@ namespace Dratara.Racs.Application.Presenters.TreeView
 	public class PowerSupplyOutputsTreeNodeViewPresenter : RootTreeNodeViewPresenter
 		<
 			IPowerSupplyOutputsTreeNodeView
-		>, IPowerSupplyOutputsTreeNodeViewPresenter
+		>, IPowerSupplyOutputsTreeNodeViewPresenter, IPowerSupplyOutputsTreeNodeViewEvents
 	{
 		private const string POWER_SUPPLY_OUTPUT_IMAGE_KEY = "output";
 

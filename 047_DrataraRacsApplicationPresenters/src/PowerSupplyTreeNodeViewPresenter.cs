@@ -29,7 +29,7 @@ namespace Dratara.Racs.Application.Presenters.TreeView
     /// child-function flags in fields, so the per-node calls below depend on
     /// GetNodeDataFromDatasource having run first.
     /// </summary>
-    public class PowerSupplyTreeNodeViewPresenter : TreeNodeViewPresenter<IPowerSupplyTreeNodeView>, IPowerSupplyTreeNodeViewPresenter
+    public class PowerSupplyTreeNodeViewPresenter : TreeNodeViewPresenter<IPowerSupplyTreeNodeView>, IPowerSupplyTreeNodeViewPresenter, IPowerSupplyTreeNodeViewEvents
     {
         #region Custom members, properties and constructor
 

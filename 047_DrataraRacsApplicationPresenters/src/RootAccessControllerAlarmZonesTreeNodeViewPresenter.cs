@@ -33,7 +33,7 @@ namespace Dratara.Racs.Application.Presenters.TreeView
     /// are reached through their parents.
     /// </summary>
     public class RootAccessControllerAlarmZonesTreeNodeViewPresenter : RootTreeNodeViewPresenter<IRootAccessControllerAlarmZonesTreeNodeView>,
-        IRootAccessControllerAlarmZonesTreeNodeViewPresenter
+        IRootAccessControllerAlarmZonesTreeNodeViewPresenter, IRootAccessControllerAlarmZonesTreeNodeViewEvents
     {
         private const string ALARM_ZONE_FOLDER_IMAGE_KEY = "alarm_zone";
         private const string ALARM_ZONE_IMAGE_KEY = "alarm_zone";

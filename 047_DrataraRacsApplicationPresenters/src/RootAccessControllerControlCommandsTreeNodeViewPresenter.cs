@@ -18,7 +18,7 @@ using Dratara.Infrastructure.Utils.Extensions;
 namespace Dratara.Racs.Application.Presenters.TreeView
 {
 	public class RootAccessControllerControlCommandsTreeNodeViewPresenter : RootTreeNodeViewPresenter<IRootAccessControllerControlCommandsTreeNodeView>,
-		IRootAccessControllerControlCommandsTreeNodeViewPresenter
+		IRootAccessControllerControlCommandsTreeNodeViewPresenter, IRootAccessControllerControlCommandsTreeNodeViewEvents
     {
 	    private const string CONTROL_COMMAND_FOLDER_IMAGE_KEY = "control_command";
 	    private const string CONTROL_COMMAND_IMAGE_KEY = "control_command";

@@ -26,7 +26,7 @@ namespace Dratara.Racs.Application.Presenters.TreeView
     /// </summary>
     public class RootAccessControllerDevicesTreeNodeViewPresenter :
         RootTreeNodeViewPresenter<IRootAccessControllerDevicesTreeNodeView>,
-        IRootAccessControllerDevicesTreeNodeViewPresenter
+        IRootAccessControllerDevicesTreeNodeViewPresenter, IRootAccessControllerDevicesTreeNodeViewEvents
     {
         #region ' Constants '
 

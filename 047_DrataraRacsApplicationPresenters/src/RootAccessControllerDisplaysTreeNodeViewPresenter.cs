@@ -26,7 +26,7 @@ namespace Dratara.Racs.Application.Presenters.TreeView
     /// Tree node grouping the displays of one access controller; its node id is the controller id.
     /// </summary>
     public class RootAccessControllerDisplaysTreeNodeViewPresenter : RootTreeNodeViewPresenter<IRootAccessControllerDisplaysTreeNodeView>,
-        IRootAccessControllerDisplaysTreeNodeViewPresenter
+        IRootAccessControllerDisplaysTreeNodeViewPresenter, IRootAccessControllerDisplaysTreeNodeViewEvents
     {
         #region private members
 

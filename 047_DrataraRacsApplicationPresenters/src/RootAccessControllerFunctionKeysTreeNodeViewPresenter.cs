@@ -31,7 +31,7 @@ namespace Dratara.Racs.Application.Presenters.TreeView
     /// controller id. Function keys have no children.
     /// </summary>
     public class RootAccessControllerFunctionKeysTreeNodeViewPresenter : RootTreeNodeViewPresenter<IRootAccessControllerFunctionKeysTreeNodeView>,
-        IRootAccessControllerFunctionKeysTreeNodeViewPresenter
+        IRootAccessControllerFunctionKeysTreeNodeViewPresenter, IRootAccessControllerFunctionKeysTreeNodeViewEvents
     {
         private const string FUNCTION_KEY_FOLDER_IMAGE_KEY = "function_key";
         private const string FUNCTION_KEY_IMAGE_KEY = "function_key";

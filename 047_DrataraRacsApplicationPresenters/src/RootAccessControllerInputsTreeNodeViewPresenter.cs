@@ -21,7 +21,7 @@ namespace Dratara.Racs.Application.Presenters.TreeView
     /// Folder node under one access controller that lists its inputs; the node id is the controller
     /// id, and every data method reads it from the view.
     /// </summary>
-    public class RootAccessControllerInputsTreeNodeViewPresenter : RootTreeNodeViewPresenter<IRootAccessControllerInputsTreeNodeView>, IRootAccessControllerInputsTreeNodeViewPresenter
+    public class RootAccessControllerInputsTreeNodeViewPresenter : RootTreeNodeViewPresenter<IRootAccessControllerInputsTreeNodeView>, IRootAccessControllerInputsTreeNodeViewPresenter, IRootAccessControllerInputsTreeNodeViewEvents
     {
         #region Fields
 

@@ -35,7 +35,7 @@ namespace Dratara.Racs.Application.Presenters.TreeView
     #endregion //using
 
     public class RootAccessControllerMainBoardsTreeNodeViewPresenter : RootTreeNodeViewPresenter<IRootAccessControllerMainBoardTreeNodeView>,
-        IRootAccessControllerMainBoardsTreeNodeViewPresenter
+        IRootAccessControllerMainBoardsTreeNodeViewPresenter, Dratara.Racs.Application.Views.TreeView.IRootAccessControllerMainBoardTreeNodeViewEvents
     {
         #region Constants
 

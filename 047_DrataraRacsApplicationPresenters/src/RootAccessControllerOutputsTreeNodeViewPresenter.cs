@@ -24,7 +24,7 @@ namespace Dratara.Racs.Application.Presenters.TreeView
     /// </summary>
     public class RootAccessControllerOutputsTreeNodeViewPresenter :
         RootTreeNodeViewPresenter<IRootAccessControllerOutputsTreeNodeView>,
-        IRootAccessControllerOutputsTreeNodeViewPresenter
+        IRootAccessControllerOutputsTreeNodeViewPresenter, IRootAccessControllerOutputsTreeNodeViewEvents
     {
         #region ' Constants '
 

@@ -32,7 +32,7 @@ namespace Dratara.Racs.Application.Presenters.TreeView
     /// </summary>
     public class RootAccessControllerPowerSuppliesTreeNodeViewPresenter
         : RootTreeNodeViewPresenter<IRootAccessControllerPowerSuppliesTreeNodeView>,
-          IRootAccessControllerPowerSuppliesTreeNodeViewPresenter
+          IRootAccessControllerPowerSuppliesTreeNodeViewPresenter, IRootAccessControllerPowerSuppliesTreeNodeViewEvents
     {
         private const string POWERSUPPLY_FOLDER_IMAGE_KEY = "power_supply";
         private const string POWERSUPPLY_IMAGE_KEY = "power_supply";

@@ -21,7 +21,7 @@ namespace Dratara.Racs.Application.Presenters.TreeView
     /// Folder node under one access controller that lists its credential readers; the node id is
     /// the controller id.
     /// </summary>
-    public class RootAccessControllerReadersTreeNodeViewPresenter : RootTreeNodeViewPresenter<IRootAccessControllerReadersTreeNodeView>, IRootAccessControllerReadersTreeNodeViewPresenter
+    public class RootAccessControllerReadersTreeNodeViewPresenter : RootTreeNodeViewPresenter<IRootAccessControllerReadersTreeNodeView>, IRootAccessControllerReadersTreeNodeViewPresenter, IRootAccessControllerReadersTreeNodeViewEvents
     {
         #region Fields
 

@@ -27,7 +27,7 @@ namespace Dratara.Racs.Application.Presenters.TreeView
     /// administrators.
     /// </summary>
     public class RootAccessControllerZonesTreeNodeViewPresenter : RootTreeNodeViewPresenter<IRootAccessControllerZonesTreeNodeView>,
-        IRootAccessControllerZonesTreeNodeViewPresenterFSM, IRootAccessControllerZonesTreeNodeViewPresenter, IRootAccessControllerZonesTreeNodeViewPresenterActions, IRootAccessControllerZonesTreeNodeViewPresenterCommandStates
+        IRootAccessControllerZonesTreeNodeViewPresenterFSM, IRootAccessControllerZonesTreeNodeViewPresenter, IRootAccessControllerZonesTreeNodeViewPresenterActions, IRootAccessControllerZonesTreeNodeViewPresenterCommandStates, IRootAccessControllerZonesTreeNodeViewEvents
     {
         #region Constants
 

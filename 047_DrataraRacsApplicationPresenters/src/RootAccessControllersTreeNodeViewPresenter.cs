@@ -35,7 +35,7 @@ namespace Dratara.Racs.Application.Presenters.TreeView
     /// dialog, the document view, the setup wizard and configuration synchronization.
     /// </summary>
     public class RootAccessControllersTreeNodeViewPresenter: RootTreeNodeViewPresenter<IRootAccessControllersTreeNodeView>, 
-        /* IPresenter Interface */       IRootAccessControllersTreeNodeViewPresenter
+        /* IPresenter Interface */       IRootAccessControllersTreeNodeViewPresenter, IRootAccessControllersTreeNodeViewEvents
     {
         #region Member
         /// <summary>

@@ -31,7 +31,7 @@ namespace Dratara.Racs.Application.Presenters.TreeView
     /// notifications, and sorts children as the system setting directs.
     /// </summary>
     public class RootAccessCredentialsTreeNodeViewPresenter: RootTreeNodeViewPresenter<IRootAccessCredentialsTreeNodeView>, 
-        /* IPresenter Interface */   IRootAccessCredentialsTreeNodeViewPresenter
+        /* IPresenter Interface */   IRootAccessCredentialsTreeNodeViewPresenter, IRootAccessCredentialsTreeNodeViewEvents
     {
         #region Member
 

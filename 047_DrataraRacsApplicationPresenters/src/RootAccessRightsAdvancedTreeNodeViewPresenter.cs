@@ -40,7 +40,7 @@ namespace Dratara.Racs.Application.Presenters.TreeView
     /// sets, shown only when the operator has the view permission.
     /// </summary>
     public class RootAccessRightsAdvancedTreeNodeViewPresenter : RootTreeNodeViewPresenter<IRootAccessRightsAdvancedTreeNodeView>,
-        IRootAccessRightsAdvancedTreeNodeViewPresenter
+        IRootAccessRightsAdvancedTreeNodeViewPresenter, IRootAccessRightsAdvancedTreeNodeViewEvents
     {
         /// <summary>
         /// Same value as ACCESS_RIGHTS; not used in the code shown here.

@@ -26,7 +26,7 @@ namespace Dratara.Racs.Application.Presenters.TreeView
 {
     /// <summary>Корневой узел дерева прав - базовые</summary>
     public class RootAccessRightsBasicTreeNodeViewPresenter : RootTreeNodeViewPresenter<IRootAccessRightsBasicTreeNodeView>,
-        IRootAccessRightsBasicTreeNodeViewPresenter
+        IRootAccessRightsBasicTreeNodeViewPresenter, IRootAccessRightsBasicTreeNodeViewEvents
     {
         protected const string ACCESS_RIGHTS_FOLDER = "access_right";
         private const string ACCESS_RIGHTS = "access_right";

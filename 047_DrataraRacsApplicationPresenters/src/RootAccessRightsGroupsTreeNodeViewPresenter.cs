@@ -25,7 +25,7 @@ namespace Dratara.Racs.Application.Presenters.TreeView
 {
     public class RootAccessRightsGroupsTreeNodeViewPresenter :
         RootTreeNodeViewPresenter<IRootAccessRightsGroupsTreeNodeView>,
-        IRootAccessRightsGroupsTreeNodeViewPresenter
+        IRootAccessRightsGroupsTreeNodeViewPresenter, IRootAccessRightsGroupsTreeNodeViewEvents
     {
         private const string ACCESS_RIGHTS_GROUP_IMAGE_KEY = "access_rights_group";
         private const short ACCESS_RIGHTS_GROUP_OBJECT_CODE = 1086;

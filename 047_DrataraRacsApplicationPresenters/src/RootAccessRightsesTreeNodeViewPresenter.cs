@@ -29,7 +29,7 @@ namespace Dratara.Racs.Application.Presenters.TreeView
     /// <summary>
     /// Presenter pro práva.
     /// </summary>
-    public class RootAccessRightsesTreeNodeViewPresenter : RootTreeNodeViewPresenter<IRootAccessRightsTreeNodeView>, IRootAccessRightsesTreeNodeViewPresenter
+    public class RootAccessRightsesTreeNodeViewPresenter : RootTreeNodeViewPresenter<IRootAccessRightsTreeNodeView>, IRootAccessRightsesTreeNodeViewPresenter, IRootAccessRightsTreeNodeViewEvents
     {
         #region Constants
 

@@ -28,7 +28,7 @@ namespace Dratara.Racs.Application.Presenters.TreeView
     /// </summary>
     public class RootAccessUserAssetsTreeNodeViewPresenter 
         : RootTreeNodeViewPresenter<IRootAccessUserAssetsTreeNodeView>, 
-          IRootAccessUserAssetsTreeNodeViewPresenter
+          IRootAccessUserAssetsTreeNodeViewPresenter, IRootAccessUserAssetsTreeNodeViewEvents
     {
         /// <summary>
         /// Folder and child nodes share the "asset" key, so only one image is registered for both.

@@ -27,7 +27,7 @@ namespace Dratara.Racs.Application.Presenters.TreeView
             <
             IRootAccessUserGroupsAssetGroupTreeNodeView>,
         IRootAccessUserGroupsAssetGroupTreeNodeViewPresenter,
-        IRootAccessUserGroupsAssetGroupTreeNodeViewPresenterFSM
+        IRootAccessUserGroupsAssetGroupTreeNodeViewPresenterFSM, IRootAccessUserGroupsAssetGroupTreeNodeViewEvents
     {
         #region Constants
 

@@ -32,7 +32,7 @@ namespace Dratara.Racs.Application.Presenters.TreeView
     /// a parent id of 0 or null means the root level.
     /// </summary>
     public class RootAccessUserGroupsGroupTreeNodeViewPresenter : RootTreeNodeViewPresenter<IRootAccessUserGroupsGroupTreeNodeView>,
-        IRootAccessUserGroupsGroupTreeNodeViewPresenter
+        IRootAccessUserGroupsGroupTreeNodeViewPresenter, IRootAccessUserGroupsGroupTreeNodeViewEvents
     {
         private const string ACCESS_USER_GROUPS_GROUP = "group";
 

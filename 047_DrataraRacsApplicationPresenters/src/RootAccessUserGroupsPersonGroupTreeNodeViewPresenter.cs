@@ -26,7 +26,7 @@ namespace Dratara.Racs.Application.Presenters.TreeView
     /// <summary>
     /// Представляет презентер представления узла дерева, объединяющего организации и их группы лиц.
     /// </summary>
-    public class RootAccessUserGroupsPersonGroupTreeNodeViewPresenter : RootTreeNodeViewPresenter<IRootAccessUserGroupsPersonGroupTreeNodeView>, IRootAccessUserGroupsPersonGroupTreeNodeViewPresenter
+    public class RootAccessUserGroupsPersonGroupTreeNodeViewPresenter : RootTreeNodeViewPresenter<IRootAccessUserGroupsPersonGroupTreeNodeView>, IRootAccessUserGroupsPersonGroupTreeNodeViewPresenter, IRootAccessUserGroupsPersonGroupTreeNodeViewEvents
     {
         #region Поля, константы
 

@@ -36,7 +36,7 @@ namespace Dratara.Racs.Application.Presenters.TreeView
     /// Root folder for access user groups. It lists only root groups, and after an add it can walk
     /// the parent chain so a nested new group gets focus.
     /// </summary>
-    public class RootAccessUserGroupsTreeNodeViewPresenter : RootTreeNodeViewPresenter<IRootAccessUserGroupsTreeNodeView>, IRootAccessUserGroupsTreeNodeViewPresenter
+    public class RootAccessUserGroupsTreeNodeViewPresenter : RootTreeNodeViewPresenter<IRootAccessUserGroupsTreeNodeView>, IRootAccessUserGroupsTreeNodeViewPresenter, IRootAccessUserGroupsTreeNodeViewEvents
     {
         /// <summary>
         /// Both keys hold the same value, so the folder and its child groups share the one image

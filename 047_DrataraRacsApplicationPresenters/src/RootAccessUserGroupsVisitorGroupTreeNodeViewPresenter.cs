@@ -46,7 +46,7 @@ using Dratara.Infrastructure.Utils.Extensions;
 namespace Dratara.Racs.Application.Presenters.TreeView
 {
     public class RootAccessUserGroupsVisitorGroupTreeNodeViewPresenter : RootTreeNodeViewPresenter<IRootAccessUserGroupsVisitorGroupTreeNodeView>,
-        IRootAccessUserGroupsVisitorGroupTreeNodeViewPresenter
+        IRootAccessUserGroupsVisitorGroupTreeNodeViewPresenter, IRootAccessUserGroupsVisitorGroupTreeNodeViewEvents
     {
         private AddViewDialogResult _modalAddingViewResult;
         private readonly TreeNodeImage[] _usedNodeImages;

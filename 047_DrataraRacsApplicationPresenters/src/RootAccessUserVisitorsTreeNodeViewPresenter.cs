@@ -24,7 +24,7 @@ namespace Dratara.Racs.Application.Presenters.TreeView
     /// Представитель корневого основного узла зоны разграничения прав доступа, представляющий посетителей
     /// </summary>
     public class RootAccessUserVisitorsTreeNodeViewPresenter : RootTreeNodeViewPresenter<IRootAccessUserVisitorsTreeNodeView>,
-        IRootAccessUserVisitorsTreeNodeViewPresenter
+        IRootAccessUserVisitorsTreeNodeViewPresenter, IRootAccessUserVisitorsTreeNodeViewEvents
     {
         #region ============================================ ПРИВАТНЫЕ ПОЛЯ ========================================
 

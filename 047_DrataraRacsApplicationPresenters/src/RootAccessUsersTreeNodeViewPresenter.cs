@@ -24,7 +24,7 @@ namespace Dratara.Racs.Application.Presenters.TreeView {
     /// <summary>
     /// Root Access USers TreeNode ViewPresenter
     /// </summary>
-    public class RootAccessUsersTreeNodeViewPresenter : RootTreeNodeViewPresenter<IRootAccessUsersTreeNodeView>, IRootAccessUsersTreeNodeViewPresenter {
+    public class RootAccessUsersTreeNodeViewPresenter : RootTreeNodeViewPresenter<IRootAccessUsersTreeNodeView>, IRootAccessUsersTreeNodeViewPresenter, IRootAccessUsersTreeNodeViewEvents {
 
         #region Fields
 

@@ -26,7 +26,7 @@ namespace Dratara.Racs.Application.Presenters.TreeView
     public class RootAlarmSystemInputsTreeNodeViewPresenter :
                                                RootAlarmSystemObjectsTreeNodeViewPresenter
                                                                             <IRootAlarmSystemInputsTreeNodeView>,
-                                               IRootAlarmSystemInputsTreeNodeViewPresenter
+                                               IRootAlarmSystemInputsTreeNodeViewPresenter, IRootAlarmSystemInputsTreeNodeViewEvents
     {
         #region Constants
 

@@ -27,7 +27,7 @@ namespace Dratara.Racs.Application.Presenters.TreeView
     public class RootAlarmSystemOutputsTreeNodeViewPresenter :
                                                RootAlarmSystemObjectsTreeNodeViewPresenter
                                                                             <IRootAlarmSystemOutputsTreeNodeView>,
-                                               IRootAlarmSystemOutputsTreeNodeViewPresenter
+                                               IRootAlarmSystemOutputsTreeNodeViewPresenter, IRootAlarmSystemOutputsTreeNodeViewEvents
     {
         #region Constants
 

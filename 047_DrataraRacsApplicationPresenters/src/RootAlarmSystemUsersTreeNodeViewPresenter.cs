@@ -27,7 +27,7 @@ namespace Dratara.Racs.Application.Presenters.TreeView
     /// </summary>
     public class RootAlarmSystemUsersTreeNodeViewPresenter :
         RootAlarmSystemObjectsTreeNodeViewPresenter<IRootAlarmSystemUsersTreeNodeView>,
-        IRootAlarmSystemUsersTreeNodeViewPresenter
+        IRootAlarmSystemUsersTreeNodeViewPresenter, IRootAlarmSystemUsersTreeNodeViewEvents
     {
         private const string ALARM_SYSTEM_USER_IMAGE_KEY = "alarm_system_user";
         private const string ALARM_SYSTEM_USER_MISSED = "error_circle";

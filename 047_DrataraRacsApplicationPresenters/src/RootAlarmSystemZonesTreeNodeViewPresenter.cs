@@ -26,7 +26,7 @@ namespace Dratara.Racs.Application.Presenters.TreeView
     public class RootAlarmSystemZonesTreeNodeViewPresenter :
                                                RootAlarmSystemObjectsTreeNodeViewPresenter
                                                                             <IRootAlarmSystemZonesTreeNodeView>,
-                                               IRootAlarmSystemZonesTreeNodeViewPresenter
+                                               IRootAlarmSystemZonesTreeNodeViewPresenter, IRootAlarmSystemZonesTreeNodeViewEvents
     {
         #region Constants
 

@@ -26,7 +26,7 @@ namespace Dratara.Racs.Application.Presenters.TreeView
     /// Folder node listing the asset-return control zones of one communication server. The parent
     /// node id is that server's id, and every query here uses it.
     /// </summary>
-    public class RootAssetReturnControlZonesTreeNodeViewPresenter : RootTreeNodeViewPresenter<IRootAssetReturnControlZonesTreeNodeView>, IRootAssetReturnControlZonesTreeNodeViewPresenter, IRootAssetReturnControlZonesTreeNodeViewPresenterActions, IRootAssetReturnControlZonesTreeNodeViewPresenterCommandStates, IRootAssetReturnControlZonesTreeNodeViewPresenterFSM
+    public class RootAssetReturnControlZonesTreeNodeViewPresenter : RootTreeNodeViewPresenter<IRootAssetReturnControlZonesTreeNodeView>, IRootAssetReturnControlZonesTreeNodeViewPresenter, IRootAssetReturnControlZonesTreeNodeViewPresenterActions, IRootAssetReturnControlZonesTreeNodeViewPresenterCommandStates, IRootAssetReturnControlZonesTreeNodeViewPresenterFSM, IRootAssetReturnControlZonesTreeNodeViewEvents
     {
         private const string ASSET_RETURN_CONTROL_ZONE_IMAGE_KEY = "asset_return_control_zone";
         private readonly TreeNodeImage[] _usedNodeImages;

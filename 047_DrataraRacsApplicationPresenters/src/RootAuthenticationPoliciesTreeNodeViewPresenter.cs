@@ -25,7 +25,7 @@ namespace Dratara.Racs.Application.Presenters.TreeView
     /// operators with the ShowAll scope.
     /// </summary>
     public class RootAuthenticationPoliciesTreeNodeViewPresenter
-        : RootTreeNodeViewPresenter<IRootAuthenticationPoliciesTreeNodeView>, IRootAuthenticationPoliciesTreeNodeViewPresenter
+        : RootTreeNodeViewPresenter<IRootAuthenticationPoliciesTreeNodeView>, IRootAuthenticationPoliciesTreeNodeViewPresenter, IRootAuthenticationPoliciesTreeNodeViewEvents
     {
         #region Fields and Properties
         private const string AUTHENTICATION_POLICY_FOLDER = "authentication_policy";

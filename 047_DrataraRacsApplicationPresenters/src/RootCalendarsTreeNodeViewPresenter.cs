@@ -31,7 +31,7 @@ namespace Dratara.Racs.Application.Presenters.TreeView
         IRootCalendarsTreeNodeViewPresenter,
         IRootCalendarsTreeNodeViewPresenterActions,
         IRootCalendarsTreeNodeViewPresenterCommandStates,
-        IRootCalendarsTreeNodeViewPresenterFSM
+        IRootCalendarsTreeNodeViewPresenterFSM, IRootCalendarsTreeNodeViewEvents
     {
         #region Constants
 

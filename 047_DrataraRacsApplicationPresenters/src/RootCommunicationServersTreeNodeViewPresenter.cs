@@ -43,7 +43,7 @@ namespace Dratara.Racs.Application.Presenters.TreeView
         IRootCommunicationServersTreeNodeViewPresenterActions,
         IRootCommunicationServersTreeNodeViewPresenterCommandStates,
         IRootCommunicationServersTreeNodeViewPresenterFSM,
-        ICommunicationServerStatusObserver
+        ICommunicationServerStatusObserver, IRootCommunicationServersTreeNodeViewEvents
     {
         readonly TreeNodeImage[] _usedNodeImages;
 

@@ -30,7 +30,7 @@ namespace Dratara.Racs.Application.Presenters.TreeView
     /// </summary>
     public class RootCredentialAuthenticationFactorTypesTreeNodeViewPresenter
         : RootTreeNodeViewPresenter<IRootCredentialAuthenticationFactorTypesTreeNodeView>,
-          IRootCredentialAuthenticationFactorTypesTreeNodeViewPresenter
+          IRootCredentialAuthenticationFactorTypesTreeNodeViewPresenter, IRootCredentialAuthenticationFactorTypesTreeNodeViewEvents
     {
         private const string CREDENTIAL_AUTHENTICATION_FACTOR_TYPE_FOLDER = "authentication_factor_type";
         private const string CREDENTIAL_AUTHENTICATION_FACTOR_TYPE = "authentication_factor_type";

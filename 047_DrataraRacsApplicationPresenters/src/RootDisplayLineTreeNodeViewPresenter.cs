@@ -22,7 +22,7 @@ namespace Dratara.Racs.Application.Presenters.TreeView
     /// node is one display line.
     /// </summary>
     public class RootDisplayLineTreeNodeViewPresenter : RootTreeNodeViewPresenter<IRootDisplayLineTreeNodeView>,
-        IRootDisplayLineTreeNodeViewPresenter
+        IRootDisplayLineTreeNodeViewPresenter, IRootDisplayLineTreeNodeViewEvents
     {
         #region private members
 

@@ -23,7 +23,7 @@ namespace Dratara.Racs.Application.Presenters.TreeView
     /// Tree folder node listing the elevator credential-factor mappings of one virtual controller;
     /// the node's own id is that controller's id.
     /// </summary>
-    public class RootElevatorFactorTypeMappingTreeNodeViewPresenter : RootTreeNodeViewPresenter<IRootElevatorFactorTypeMappingTreeNodeView>, IRootElevatorFactorTypeMappingTreeNodeViewPresenter
+    public class RootElevatorFactorTypeMappingTreeNodeViewPresenter : RootTreeNodeViewPresenter<IRootElevatorFactorTypeMappingTreeNodeView>, IRootElevatorFactorTypeMappingTreeNodeViewPresenter, IRootElevatorFactorTypeMappingTreeNodeViewEvents
     {
         private const string ELEVATOR_FACTOR_TYPE_MAPPINGS_FOLDER_IMAGE_KEY = "elevator_card";
         private readonly TreeNodeImage[] _usedNodeImages;

@@ -22,7 +22,7 @@ namespace Dratara.Racs.Application.Presenters.TreeView
     /// appear under their zone node.
     /// </summary>
     public class RootFireProtectionSystemInputsTreeNodeViewPresenter : RootFireProtectionSystemObjectsTreeNodeViewPresenter<IRootFireProtectionSystemInputsTreeNodeView>,
-        IRootFireProtectionSystemInputsTreeNodeViewPresenter
+        IRootFireProtectionSystemInputsTreeNodeViewPresenter, IRootFireProtectionSystemInputsTreeNodeViewEvents
     {
         private const string FIRE_PROTECTION_SYSTEM_INPUT_MISSED_IMAGE_KEY = "error_circle";
         private const string FIRE_PROTECTION_SYSTEM_INPUT_IMAGE_KEY = "fire_protection_system_input";

@@ -21,7 +21,7 @@ namespace Dratara.Racs.Application.Presenters.TreeView
     /// parent node.
     /// </summary>
     public class RootFireProtectionSystemOutputsTreeNodeViewPresenter : RootFireProtectionSystemObjectsTreeNodeViewPresenter<IRootFireProtectionSystemOutputsTreeNodeView>,
-        IRootFireProtectionSystemOutputsTreeNodeViewPresenter
+        IRootFireProtectionSystemOutputsTreeNodeViewPresenter, IRootFireProtectionSystemOutputsTreeNodeViewEvents
     {
         private const string FIRE_PROTECTION_SYSTEM_OUTPUT_MISSED_IMAGE_KEY = "error_circle";
         private const string FIRE_PROTECTION_SYSTEM_OUTPUT_IMAGE_KEY = "fire_protection_system_output";

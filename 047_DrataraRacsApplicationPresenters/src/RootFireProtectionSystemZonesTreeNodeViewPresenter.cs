@@ -21,7 +21,7 @@ namespace Dratara.Racs.Application.Presenters.TreeView
     /// parent node.
     /// </summary>
     public class RootFireProtectionSystemZonesTreeNodeViewPresenter : RootFireProtectionSystemObjectsTreeNodeViewPresenter<IRootFireProtectionSystemZonesTreeNodeView>,
-        IRootFireProtectionSystemZonesTreeNodeViewPresenter
+        IRootFireProtectionSystemZonesTreeNodeViewPresenter, IRootFireProtectionSystemZonesTreeNodeViewEvents
     {
         private const string FIRE_PROTECTION_SYSTEM_ZONE_MISSED_IMAGE_KEY = "error_circle";
         private const string FIRE_PROTECTION_SYSTEM_ZONE_IMAGE_KEY = "fire_protection_system_zone";

@@ -17,7 +17,7 @@ namespace Dratara.Racs.Application.Presenters.TreeView
     /// Presents the folder node under a lift virtual controller that lists its floors; the node id
     /// is the controller id.
     /// </summary>
-    public class RootFloorTreeNodeViewPresenter : RootTreeNodeViewPresenter<IRootFloorTreeNodeView>, IRootFloorTreeNodeViewPresenter
+    public class RootFloorTreeNodeViewPresenter : RootTreeNodeViewPresenter<IRootFloorTreeNodeView>, IRootFloorTreeNodeViewPresenter, IRootFloorTreeNodeViewEvents
     {
         private const string FLOORS_FOLDER_IMAGE_KEY = "elevator_floor";
 

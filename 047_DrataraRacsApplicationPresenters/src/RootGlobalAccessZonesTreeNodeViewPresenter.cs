@@ -25,7 +25,7 @@ namespace Dratara.Racs.Application.Presenters.TreeView
     /// Tree folder node listing the global access zones of a communication server; it is keyed by
     /// the parent node id and has no id of its own.
     /// </summary>
-    public class RootGlobalAccessZonesTreeNodeViewPresenter : RootTreeNodeViewPresenter<IRootGlobalAccessZonesTreeNodeView>, IRootGlobalAccessZonesTreeNodeViewPresenter
+    public class RootGlobalAccessZonesTreeNodeViewPresenter : RootTreeNodeViewPresenter<IRootGlobalAccessZonesTreeNodeView>, IRootGlobalAccessZonesTreeNodeViewPresenter, IRootGlobalAccessZonesTreeNodeViewEvents
     {
         private const string ASSET_RETURN_CONTROL_ZONE_IMAGE_KEY = "global_passback_zone";
         private readonly TreeNodeImage[] _usedNodeImages;

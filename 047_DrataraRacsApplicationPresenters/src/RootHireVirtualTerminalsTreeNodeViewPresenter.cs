@@ -25,7 +25,7 @@ namespace Dratara.Racs.Application.Presenters.TreeView
     /// </summary>
     public class RootHireVirtualTerminalsTreeNodeViewPresenter :
         RootTreeNodeViewPresenter<IRootHireVirtualTerminalsTreeNodeView>, 
-        IRootHireVirtualTerminalsTreeNodeViewPresenter
+        IRootHireVirtualTerminalsTreeNodeViewPresenter, IRootHireVirtualTerminalsTreeNodeViewEvents
     {
         private const string VIRTUAL_TERMINAL_FUNCTION_KEY_IMAGE_KEY = "function_key";
         /// <summary>

@@ -20,7 +20,7 @@ namespace Dratara.Racs.Application.Presenters.TreeView
     /// Presents the folder node under a KONE virtual controller that lists its call types; the node
     /// id is the controller id.
     /// </summary>
-    public class RootKoneCallTypeTreeNodeViewPresenter : RootTreeNodeViewPresenter<IRootKoneCallTypeTreeNodeView>, IRootKoneCallTypeTreeNodeViewPresenter
+    public class RootKoneCallTypeTreeNodeViewPresenter : RootTreeNodeViewPresenter<IRootKoneCallTypeTreeNodeView>, IRootKoneCallTypeTreeNodeViewPresenter, IRootKoneCallTypeTreeNodeViewEvents
     {
         private const string KONE_CALL_TYPES_FOLDER_IMAGE_KEY = "kone_call_type";
 

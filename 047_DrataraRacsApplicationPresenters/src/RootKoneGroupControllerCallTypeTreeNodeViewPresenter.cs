@@ -19,7 +19,7 @@ namespace Dratara.Racs.Application.Presenters.TreeView
     /// id is the controller id.
     /// </summary>
     public class RootKoneGroupControllerCallTypeTreeNodeViewPresenter : RootTreeNodeViewPresenter<IRootKoneGroupControllerCallTypeTreeNodeView>,
-        IRootKoneGroupControllerCallTypeTreeNodeViewPresenter
+        IRootKoneGroupControllerCallTypeTreeNodeViewPresenter, IRootKoneGroupControllerCallTypeTreeNodeViewEvents
     {
         private const string CALL_TYPES_FOLDER_IMAGE_KEY = "kone_group_controller_call_type";
 

@@ -27,7 +27,7 @@ namespace Dratara.Racs.Application.Presenters.TreeView
     /// <summary>
     /// Presenter of the RootKoneGroupControllerGroup class display
     /// </summary>
-    public class RootKoneGroupControllerGroupTreeNodeViewPresenter : RootTreeNodeViewPresenter<Racs.Application.Views.TreeView.IRootKoneGroupControllerGroupTreeNodeView>, IRootKoneGroupControllerGroupTreeNodeViewPresenter
+    public class RootKoneGroupControllerGroupTreeNodeViewPresenter : RootTreeNodeViewPresenter<Racs.Application.Views.TreeView.IRootKoneGroupControllerGroupTreeNodeView>, IRootKoneGroupControllerGroupTreeNodeViewPresenter, IRootKoneGroupControllerGroupTreeNodeViewEvents
     {
         /// <summary>
         /// Key that ties the image registered in the constructor to every node this presenter

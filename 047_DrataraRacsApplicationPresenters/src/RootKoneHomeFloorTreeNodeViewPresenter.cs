@@ -27,7 +27,7 @@ namespace Dratara.Racs.Application.Presenters.TreeView
     /// Presents the folder node under a controller that lists its elevator home floors; the node id
     /// is the controller id.
     /// </summary>
-    public class RootKoneHomeFloorTreeNodeViewPresenter : RootTreeNodeViewPresenter<IRootKoneHomeFloorTreeNodeView>, IRootKoneHomeFloorTreeNodeViewPresenter
+    public class RootKoneHomeFloorTreeNodeViewPresenter : RootTreeNodeViewPresenter<IRootKoneHomeFloorTreeNodeView>, IRootKoneHomeFloorTreeNodeViewPresenter, IRootKoneHomeFloorTreeNodeViewEvents
     {
 		#region Fields
 

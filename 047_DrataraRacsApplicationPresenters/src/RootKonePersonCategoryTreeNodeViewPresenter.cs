@@ -18,7 +18,7 @@ using Dratara.Application.Presenters.TreeView.Core;
 
 namespace Dratara.Racs.Application.Presenters.TreeView {
 	public class RootKonePersonCategoryTreeNodeViewPresenter :
-		RootTreeNodeViewPresenter<IRootKonePersonCategoryTreeNodeView>, IRootKonePersonCategoryTreeNodeViewPresenter {
+		RootTreeNodeViewPresenter<IRootKonePersonCategoryTreeNodeView>, IRootKonePersonCategoryTreeNodeViewPresenter, IRootKonePersonCategoryTreeNodeViewEvents {
 		private const string KONE_PERSON_CATEGORY_FOLDER_IMAGE_KEY = "kone_person_category";
 		private readonly TreeNodeImage[] _usedNodeImages;
 		private AddViewDialogResult _modalAddingViewResult;

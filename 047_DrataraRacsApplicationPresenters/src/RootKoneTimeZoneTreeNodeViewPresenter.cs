@@ -27,7 +27,7 @@ namespace Dratara.Racs.Application.Presenters.TreeView
     /// <summary>
     /// Презентер корневого узла часовых зон для контроллера.
     /// </summary>
-    public class RootKoneTimeZoneTreeNodeViewPresenter : RootTreeNodeViewPresenter<IRootKoneTimeZoneTreeNodeView>, IRootKoneTimeZoneTreeNodeViewPresenter
+    public class RootKoneTimeZoneTreeNodeViewPresenter : RootTreeNodeViewPresenter<IRootKoneTimeZoneTreeNodeView>, IRootKoneTimeZoneTreeNodeViewPresenter, IRootKoneTimeZoneTreeNodeViewEvents
     {
         #region Константы.
         /// <summary>

@@ -25,7 +25,7 @@ namespace Dratara.Racs.Application.Presenters.TreeView
     /// <summary>
     /// Presenter of the RootKoneTurnstileDisplay class display
     /// </summary>
-    public class RootKoneTurnstileDisplayTreeNodeViewPresenter : RootTreeNodeViewPresenter<Racs.Application.Views.TreeView.IRootKoneTurnstileDisplayTreeNodeView>, IRootKoneTurnstileDisplayTreeNodeViewPresenter
+    public class RootKoneTurnstileDisplayTreeNodeViewPresenter : RootTreeNodeViewPresenter<Racs.Application.Views.TreeView.IRootKoneTurnstileDisplayTreeNodeView>, IRootKoneTurnstileDisplayTreeNodeViewPresenter, IRootKoneTurnstileDisplayTreeNodeViewEvents
     {
         /// <summary>
         /// Key that ties the image registered in the constructor to every node this presenter

@@ -35,7 +35,7 @@ namespace Dratara.Racs.Application.Presenters.TreeView
     public class
         RootNetworksTreeNodeViewPresenter :
             RootTreeNodeViewPresenter<IRootNetworksTreeNodeView>,
-            IRootNetworksTreeNodeViewPresenter
+            IRootNetworksTreeNodeViewPresenter, IRootNetworksTreeNodeViewEvents
     {
         #region Constatns
 

@@ -26,7 +26,7 @@ namespace Dratara.Racs.Application.Presenters.TreeView
     /// </summary>
     public class RootOtisVirtualTerminalsTreeNodeViewPresenter :
         RootTreeNodeViewPresenter<IRootOtisVirtualTerminalsTreeNodeView>, 
-        IRootOtisVirtualTerminalsTreeNodeViewPresenter
+        IRootOtisVirtualTerminalsTreeNodeViewPresenter, IRootOtisVirtualTerminalsTreeNodeViewEvents
     {
         /// <summary>
         /// One key is shared by the folder and every child node, so the single image registered in

@@ -23,7 +23,7 @@ namespace Dratara.Racs.Application.Presenters.TreeView
     /// Tree node listing the perimeter zones of the parent communication server; the node has no id
     /// of its own and everything is keyed by the parent node id.
     /// </summary>
-    public class RootPerimeterZonesTreeNodeViewPresenter : RootTreeNodeViewPresenter<IRootPerimeterZonesTreeNodeView>, IRootPerimeterZonesTreeNodeViewPresenter
+    public class RootPerimeterZonesTreeNodeViewPresenter : RootTreeNodeViewPresenter<IRootPerimeterZonesTreeNodeView>, IRootPerimeterZonesTreeNodeViewPresenter, IRootPerimeterZonesTreeNodeViewEvents
     {
         /// <summary>
         /// Both keys hold the same string, and only the folder key is registered in

@@ -24,7 +24,7 @@ namespace Dratara.Racs.Application.Presenters.TreeView
     /// id, which scopes the count, the child list, the add dialog and the list document.
     /// </summary>
     public class RootPortMasterGroupsTreeNodeViewPresenter : RootTreeNodeViewPresenter<TreeView.IRootPortMasterGroupsTreeNodeView>,
-        IRootPortMasterGroupsTreeNodeViewPresenter
+        IRootPortMasterGroupsTreeNodeViewPresenter, Dratara.Racs.Application.Views.TreeView.IRootPortMasterGroupsTreeNodeViewEvents
     {
         #region Fields
 

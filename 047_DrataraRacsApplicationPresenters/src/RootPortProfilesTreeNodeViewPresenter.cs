@@ -24,7 +24,7 @@ namespace Dratara.Racs.Application.Presenters.TreeView
     /// Описывает класс представления корневой вершины профилей портов.
     /// </summary>
     public class RootPortProfilesTreeNodeViewPresenter : RootTreeNodeViewPresenter<IRootPortProfilesTreeNodeView>,
-                                                        IRootPortProfilesTreeNodeViewPresenter
+                                                        IRootPortProfilesTreeNodeViewPresenter, IRootPortProfilesTreeNodeViewEvents
     {
         /// <summary>
         /// Ключ для изображения.

@@ -17,7 +17,7 @@ using IServiceProvider = Dratara.Application.Services.Core.IServiceProvider;
 
 namespace Dratara.Racs.Application.Presenters.TreeView
 {
-    public class RootPortTemplatesTreeNodeViewPresenter : RootTreeNodeViewPresenter<IRootPortTemplatesTreeNodeView>, IRootPortTemplatesTreeNodeViewPresenter
+    public class RootPortTemplatesTreeNodeViewPresenter : RootTreeNodeViewPresenter<IRootPortTemplatesTreeNodeView>, IRootPortTemplatesTreeNodeViewPresenter, IRootPortTemplatesTreeNodeViewEvents
     {
         private const string PORT_TEMPLATE_FOLDER_IMAGE_KEY = "port_template";
 

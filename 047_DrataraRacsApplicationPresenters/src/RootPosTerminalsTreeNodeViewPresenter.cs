@@ -25,7 +25,7 @@ namespace Dratara.Racs.Application.Presenters.TreeView
     /// Root tree node that lists point-of-sale terminals; each child node's count is the number of
     /// feeders on that terminal.
     /// </summary>
-    public class RootPosTerminalsTreeNodeViewPresenter : RootTreeNodeViewPresenter<IRootPosTerminalsTreeNodeView>, IRootPosTerminalsTreeNodeViewPresenter
+    public class RootPosTerminalsTreeNodeViewPresenter : RootTreeNodeViewPresenter<IRootPosTerminalsTreeNodeView>, IRootPosTerminalsTreeNodeViewPresenter, IRootPosTerminalsTreeNodeViewEvents
     {
         private const string POS_TERMINAL_FOLDER_IMAGE_KEY = "pos_terminal";
 

@@ -23,7 +23,7 @@ using Dratara.Racs.Domain.MainModule.Localization;
 namespace Dratara.Racs.Application.Presenters.TreeView
 {
 	public class RootSystemsTreeNodeViewPresenter : RootTreeNodeViewPresenter<IRootSystemsTreeNodeView>,
-		IRootSystemsTreeNodeViewPresenter
+		IRootSystemsTreeNodeViewPresenter, IRootSystemsTreeNodeViewEvents
     {
         private const string ACCESS_USER_FOLDER_IMAGE_KEY = "users";
         private const string ACCESS_CREDENTIAL_FOLDER_IMAGE_KEY = "access_credential";

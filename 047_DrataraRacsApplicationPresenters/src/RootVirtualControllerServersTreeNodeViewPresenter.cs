@@ -24,7 +24,7 @@ namespace Dratara.Racs.Application.Presenters.TreeView
     /// Basic implementation of IRootVirtualControllerServersTreeNodeViewPresenter
     /// </summary>
     public class RootVirtualControllerServersTreeNodeViewPresenter : RootTreeNodeViewPresenter<IRootVirtualControllerServersTreeNodeView>, IRootVirtualControllerServersTreeNodeViewPresenter,
-        IRootVirtualControllerServersTreeNodeViewPresenterActions, IRootVirtualControllerServersTreeNodeViewPresenterCommandStates, IRootVirtualControllerServersTreeNodeViewPresenterFSM, IVirtualControllerServerServiceStatusObserver
+        IRootVirtualControllerServersTreeNodeViewPresenterActions, IRootVirtualControllerServersTreeNodeViewPresenterCommandStates, IRootVirtualControllerServersTreeNodeViewPresenterFSM, IVirtualControllerServerServiceStatusObserver, IRootVirtualControllerServersTreeNodeViewEvents
     {
         #region Fields
 

@@ -24,7 +24,7 @@ namespace Dratara.Racs.Application.Presenters.TreeView
     /// Описывает класс представления корневой вершины зон посещения.
     /// </summary>
     public class RootVisitZonesTreeNodeViewPresenter : RootTreeNodeViewPresenter<IRootVisitZonesTreeNodeView>,
-                                                       IRootVisitZonesTreeNodeViewPresenter
+                                                       IRootVisitZonesTreeNodeViewPresenter, IRootVisitZonesTreeNodeViewEvents
     {
         /// <summary>
         /// Ключ для изображения папки зон посещения.

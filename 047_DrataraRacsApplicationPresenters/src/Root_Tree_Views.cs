@@ -26,7 +26,7 @@ namespace Dratara.Racs.Application.Presenters.TreeView
 	//that are called in base RootTreeNodeViewPresenter class.
 	#region RootKoneGroupControllerDopTreeNodeViewPresenter class
 
-	public class RootKoneGroupControllerDopTreeNodeViewPresenter : RootTreeNodeViewPresenter<IRootKoneGroupControllerDopTreeNodeView>, IRootKoneGroupControllerDopTreeNodeViewPresenter
+	public class RootKoneGroupControllerDopTreeNodeViewPresenter : RootTreeNodeViewPresenter<IRootKoneGroupControllerDopTreeNodeView>, IRootKoneGroupControllerDopTreeNodeViewPresenter, IRootKoneGroupControllerDopTreeNodeViewEvents
 	{
 		private const string KONE_DOPS_FOLDER_IMAGE_KEY = "kone_group_controller_dop";
 		private readonly TreeNodeImage[] _usedNodeImages;
@@ -255,7 +255,7 @@ namespace Dratara.Racs.Application.Presenters.TreeView
 	#region RootElevatorLiftTreeNodeViewPresenter class
 
 	public class RootElevatorLiftTreeNodeViewPresenter : RootTreeNodeViewPresenter<IRootElevatorLiftTreeNodeView>,
-		IRootElevatorLiftTreeNodeViewPresenter
+		IRootElevatorLiftTreeNodeViewPresenter, IRootElevatorLiftTreeNodeViewEvents
 	{
 		private const string LIFTS_FOLDER_IMAGE_KEY = "elevator_lift";
 		private readonly TreeNodeImage[] _usedNodeImages;

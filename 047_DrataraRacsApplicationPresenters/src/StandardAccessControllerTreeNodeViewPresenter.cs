@@ -25,7 +25,7 @@ namespace Dratara.Racs.Application.Presenters.TreeView
     /// each shown only when the operator holds VIEW on that folder type, most of them also only
     /// with system administrator scope.
     /// </summary>
-    public class StandardAccessControllerTreeNodeViewPresenter : AccessControllerTreeNodeViewPresenter
+    public class StandardAccessControllerTreeNodeViewPresenter : AccessControllerTreeNodeViewPresenter, IAccessControllerTreeNodeViewEvents
     {
         /// <summary>
         /// Image keys registered in the constructor; a child node that names a key missing from

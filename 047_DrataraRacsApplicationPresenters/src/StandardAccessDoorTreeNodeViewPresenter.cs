@@ -22,7 +22,7 @@ namespace Dratara.Racs.Application.Presenters.TreeView
    /// <summary>
    /// The StandardAccessDoorTreeNodeViewPresenter class that provides the functionality for standard access door tree node view.
    /// </summary>
-   public class StandardAccessDoorTreeNodeViewPresenter : AccessDoorTreeNodeViewPresenter, IStandardAccessDoorTreeNodeViewPresenterActions, IAccessDoorTreeNodeViewPresenterCommandStates, IAccessDoorTreeNodeViewPresenterFSM
+   public class StandardAccessDoorTreeNodeViewPresenter : AccessDoorTreeNodeViewPresenter, IStandardAccessDoorTreeNodeViewPresenterActions, IAccessDoorTreeNodeViewPresenterCommandStates, IAccessDoorTreeNodeViewPresenterFSM, IAccessDoorTreeNodeViewEvents
    {
       #region Members
       /// <summary>

@@ -24,7 +24,7 @@ namespace Dratara.Racs.Application.Presenters.TreeView
     /// </summary>
     public class VisitZoneAccessPointTreeNodeAssignViewPresenter :
         TreeNodeAssignViewPresenter<IVisitZoneAccessPointTreeNodeAssignView>,
-        IVisitZoneAccessPointTreeNodeAssignViewPresenter
+        IVisitZoneAccessPointTreeNodeAssignViewPresenter, IVisitZoneAccessPointTreeNodeAssignViewEvents
     {
         #region Fields
 

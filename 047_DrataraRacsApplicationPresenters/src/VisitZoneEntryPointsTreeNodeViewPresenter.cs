@@ -27,7 +27,7 @@ namespace Dratara.Racs.Application.Presenters.TreeView
 	/// Tree node presenter for a visit zone's entry access points; node and child data come from
 	/// the visit zone proxy service, and assignment runs through its own presenter state.
 	/// </summary>
-	public class VisitZoneEntryPointsTreeNodeViewPresenter: RootTreeNodeViewPresenter<IVisitZoneEntryPointsTreeNodeView>, IVisitZoneEntryPointsTreeNodeViewPresenter
+	public class VisitZoneEntryPointsTreeNodeViewPresenter: RootTreeNodeViewPresenter<IVisitZoneEntryPointsTreeNodeView>, IVisitZoneEntryPointsTreeNodeViewPresenter, IVisitZoneEntryPointsTreeNodeViewEvents
 	{
 		private const string ACCESS_POINT_SHORTCUT_IMAGE_KEY = "access_point_entry";
 		private const string CHILD_ACCESS_POINT_IMAGE_KEY = "access_point";

@@ -30,7 +30,7 @@ namespace Dratara.Racs.Application.Presenters.TreeView
 {
     [ViewPresenter]
     public class VisitZoneExitPointsTreeNodeViewPresenter : RootTreeNodeViewPresenter<IVisitZoneExitPointsTreeNodeView>, 
-        IVisitZoneExitPointsTreeNodeViewPresenter, Dratara.Application.Commands.ICommandTarget, ISystemObject
+        IVisitZoneExitPointsTreeNodeViewPresenter, Dratara.Application.Commands.ICommandTarget, ISystemObject, IVisitZoneExitPointsTreeNodeViewEvents
     {
         #region Constants
 

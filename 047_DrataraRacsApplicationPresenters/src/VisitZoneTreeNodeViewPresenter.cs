@@ -21,7 +21,7 @@ using IServiceProvider = Dratara.Application.Services.Core.IServiceProvider;
 
 namespace Dratara.Racs.Application.Presenters.TreeView
 {
-    public class VisitZoneTreeNodeViewPresenter : TreeNodeViewPresenter<IVisitZoneTreeNodeView>, IVisitZoneTreeNodeViewPresenter
+    public class VisitZoneTreeNodeViewPresenter : TreeNodeViewPresenter<IVisitZoneTreeNodeView>, IVisitZoneTreeNodeViewPresenter, IVisitZoneTreeNodeViewEvents
     {
         private readonly TreeNodeImage[] _usedNodeImages;
         private const string ACCESS_ZONE_IMAGE_KEY = "visit_zone";

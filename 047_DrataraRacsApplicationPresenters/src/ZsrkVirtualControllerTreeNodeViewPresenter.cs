@@ -29,7 +29,7 @@ namespace Dratara.Racs.Application.Presenters.TreeView
     /// <summary>
     /// Реалізує представник узла дерева об'єкту системи віртуального контролера.
     /// </summary>
-    public class ZsrkVirtualControllerTreeNodeViewPresenter : TreeNodeViewPresenter<IZsrkVirtualControllerTreeNodeView>, IZsrkVirtualControllerTreeNodeViewPresenter
+    public class ZsrkVirtualControllerTreeNodeViewPresenter : TreeNodeViewPresenter<IZsrkVirtualControllerTreeNodeView>, IZsrkVirtualControllerTreeNodeViewPresenter, IZsrkVirtualControllerTreeNodeViewEvents
     {
         #region Константи
 

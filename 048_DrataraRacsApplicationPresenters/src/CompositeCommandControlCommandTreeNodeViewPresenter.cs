@@ -25,7 +25,7 @@ namespace Dratara.Racs.Application.Presenters.TreeView.Common
     /// Tree node for a single control command belonging to a composite command; it has no children,
     /// and its edit and delete actions depend on the loaded entity and the operator's access level.
     /// </summary>
-    public class CompositeCommandControlCommandTreeNodeViewPresenter : TreeNodeViewPresenter<ICompositeCommandControlCommandTreeNodeView>, ICompositeCommandControlCommandTreeNodeViewPresenter
+    public class CompositeCommandControlCommandTreeNodeViewPresenter : TreeNodeViewPresenter<ICompositeCommandControlCommandTreeNodeView>, ICompositeCommandControlCommandTreeNodeViewPresenter, ICompositeCommandControlCommandTreeNodeViewEvents
     {
         private const string COMPOSITE_COMMAND_CONTROL_COMMAND_IMAGE_KEY = "control_command";
 

@@ -24,7 +24,7 @@ namespace Dratara.Racs.Application.Presenters.TreeView.Common
     /// Grouping node listing the control commands of one composite command; its node id is the
     /// composite command's ID.
     /// </summary>
-    public class CompositeCommandControlCommandsTreeNodeViewPresenter : RootTreeNodeViewPresenter<ICompositeCommandControlCommandsTreeNodeView>, ICompositeCommandControlCommandsTreeNodeViewPresenter
+    public class CompositeCommandControlCommandsTreeNodeViewPresenter : RootTreeNodeViewPresenter<ICompositeCommandControlCommandsTreeNodeView>, ICompositeCommandControlCommandsTreeNodeViewPresenter, ICompositeCommandControlCommandsTreeNodeViewEvents
     {
         private const string COMPOSITE_COMMAND_CONTROL_COMMAND_IMAGE_KEY = "control_command";
 

@@ -35,7 +35,7 @@ namespace Dratara.Racs.Application.Presenters.TreeView.Common
     /// Tree node for one remote command inside a composite command. It has no children, and both
     /// the node and its parent composite command are cached by GetNodeDataFromDatasource.
     /// </summary>
-    public class CompositeCommandRemoteCommandTreeNodeViewPresenter : TreeNodeViewPresenter<ICompositeCommandRemoteCommandTreeNodeView>, ICompositeCommandRemoteCommandTreeNodeViewPresenter
+    public class CompositeCommandRemoteCommandTreeNodeViewPresenter : TreeNodeViewPresenter<ICompositeCommandRemoteCommandTreeNodeView>, ICompositeCommandRemoteCommandTreeNodeViewPresenter, ICompositeCommandRemoteCommandTreeNodeViewEvents
     {
         #region Constants
 

@@ -34,7 +34,7 @@ namespace Dratara.Racs.Application.Presenters.TreeView.Common
     /// Grouping node that lists the remote commands of one composite command. Its id is the
     /// composite command's id.
     /// </summary>
-    public class CompositeCommandRemoteCommandsTreeNodeViewPresenter : RootTreeNodeViewPresenter<ICompositeCommandRemoteCommandsTreeNodeView>, ICompositeCommandRemoteCommandsTreeNodeViewPresenter
+    public class CompositeCommandRemoteCommandsTreeNodeViewPresenter : RootTreeNodeViewPresenter<ICompositeCommandRemoteCommandsTreeNodeView>, ICompositeCommandRemoteCommandsTreeNodeViewPresenter, ICompositeCommandRemoteCommandsTreeNodeViewEvents
     {
         #region Constants
 

@@ -31,7 +31,7 @@ namespace Dratara.Racs.Application.Presenters.TreeView.Common
     /// Tree node presenter for one composite command, with child groups for its remote and control
     /// commands and a command that runs the composite command through a modal dialog.
     /// </summary>
-    public class CompositeCommandTreeNodeViewPresenter : TreeNodeViewPresenter<ICompositeCommandTreeNodeView>, ICompositeCommandTreeNodeViewPresenter
+    public class CompositeCommandTreeNodeViewPresenter : TreeNodeViewPresenter<ICompositeCommandTreeNodeView>, ICompositeCommandTreeNodeViewPresenter, ICompositeCommandTreeNodeViewEvents
     {
         /// <summary>
         /// These keys must match the Key values in _usedNodeImages, because nodes pick their icon

@@ -28,7 +28,7 @@ namespace Dratara.Racs.Application.Presenters.TreeView.Common
     /// <summary>
     /// Represents the tree node view presenter of Fingerprint.
     /// </summary>
-    public class FingerprintDeviceTreeNodeViewPresenter : TreeNodeViewPresenter<IFingerprintDeviceTreeNodeView>, IFingerprintDeviceTreeNodeViewPresenter, IFingerprintDeviceTreeNodeViewPresenterActions, IFingerprintDeviceTreeNodeViewPresenterCommandStates, IFingerprintDeviceTreeNodeViewPresenterFSM
+    public class FingerprintDeviceTreeNodeViewPresenter : TreeNodeViewPresenter<IFingerprintDeviceTreeNodeView>, IFingerprintDeviceTreeNodeViewPresenter, IFingerprintDeviceTreeNodeViewPresenterActions, IFingerprintDeviceTreeNodeViewPresenterCommandStates, IFingerprintDeviceTreeNodeViewPresenterFSM, IFingerprintDeviceTreeNodeViewEvents
     {
         #region Fields
 

@@ -25,7 +25,7 @@ namespace Dratara.Racs.Application.Presenters.TreeView.Common
     /// </summary>
     public class RootAccessControllerDoorsTreeNodeViewPresenter :
         RootTreeNodeViewPresenter<IRootAccessControllerDoorsTreeNodeView>,
-        IRootAccessControllerDoorsTreeNodeViewPresenter
+        IRootAccessControllerDoorsTreeNodeViewPresenter, IRootAccessControllerDoorsTreeNodeViewEvents
     {
         #region Constants
 

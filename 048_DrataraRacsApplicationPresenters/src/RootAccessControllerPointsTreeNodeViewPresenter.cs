@@ -25,7 +25,7 @@ namespace Dratara.Racs.Application.Presenters.TreeView.Common
     /// </summary>
     public class RootAccessControllerPointsTreeNodeViewPresenter :
         RootTreeNodeViewPresenter<IRootAccessControllerPointsTreeNodeView>,
-        IRootAccessControllerPointsTreeNodeViewPresenter
+        IRootAccessControllerPointsTreeNodeViewPresenter, IRootAccessControllerPointsTreeNodeViewEvents
     {
         #region Constants
 

@@ -29,7 +29,7 @@ namespace Dratara.Racs.Application.Presenters.TreeView.Common
     /// Root node listing the composite commands of one communication server; the parent node id is
     /// the communication server id used for every query and for the document view key.
     /// </summary>
-    public class RootCompositeCommandsTreeNodeViewPresenter : RootTreeNodeViewPresenter<IRootCompositeCommandsTreeNodeView>, IRootCompositeCommandsTreeNodeViewPresenter
+    public class RootCompositeCommandsTreeNodeViewPresenter : RootTreeNodeViewPresenter<IRootCompositeCommandsTreeNodeView>, IRootCompositeCommandsTreeNodeViewPresenter, IRootCompositeCommandTreeNodeViewEvents
     {
         private const string COMPOSITE_COMMAND_FOLDER = "composite_command";
         /// <summary>

@@ -27,7 +27,7 @@ using Dratara.Racs.Application.Views.TreeView;
 namespace Dratara.Racs.Application.Presenters.TreeView.Common
 {
 	public class RootFingerprintDevicesTreeNodeViewPresenter : RootTreeNodeViewPresenter<IRootFingerprintDevicesTreeNodeView>,
-		IRootFingerprintDevicesTreeNodeViewPresenter
+		IRootFingerprintDevicesTreeNodeViewPresenter, IRootFingerprintDevicesTreeNodeViewEvents
 	{
 		#region Identities
 

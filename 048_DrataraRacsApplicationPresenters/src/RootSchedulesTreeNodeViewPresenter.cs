@@ -25,7 +25,7 @@ namespace Dratara.Racs.Application.Presenters.TreeView.Common
     /// Root folder node for schedules. It supports add, copy-from-existing and preview, through
     /// extra selecting and copying states.
     /// </summary>
-    public class RootSchedulesTreeNodeViewPresenter : RootTreeNodeViewPresenter<IRootSchedulesTreeNodeView>, IRootSchedulesTreeNodeViewPresenter
+    public class RootSchedulesTreeNodeViewPresenter : RootTreeNodeViewPresenter<IRootSchedulesTreeNodeView>, IRootSchedulesTreeNodeViewPresenter, IRootSchedulesTreeNodeViewEvents
     {
         /// <summary>
         /// Folder and leaf share one key, and only one image is registered under it.

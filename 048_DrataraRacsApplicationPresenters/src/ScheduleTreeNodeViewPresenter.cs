@@ -29,7 +29,7 @@ namespace Dratara.Racs.Application.Presenters.TreeView.Common
     /// Tree node presenter for one schedule: loads the schedule and its exception days as child
     /// nodes, and routes the add-exception and edit-weekly commands through the current node state.
     /// </summary>
-    public class ScheduleTreeNodeViewPresenter : TreeNodeViewPresenter<IScheduleTreeNodeView>, IScheduleTreeNodeViewPresenter
+    public class ScheduleTreeNodeViewPresenter : TreeNodeViewPresenter<IScheduleTreeNodeView>, IScheduleTreeNodeViewPresenter, IScheduleTreeNodeViewEvents
 	{
 		private const string SCHEDULE_IMAGE_KEY = "scheduler";
 		private const string SPECIAL_EVENT_IMAGE_KEY = "special_event";

@@ -32,7 +32,7 @@ using IServiceProvider = Dratara.Application.Services.Core.IServiceProvider;
 
 namespace Dratara.Racs.Application.Presenters.TreeView.Common
 {
-    public class SpecialEventTreeNodeViewPresenter : TreeNodeViewPresenter<ISpecialEventTreeNodeView>, ISpecialEventTreeNodeViewPresenter
+    public class SpecialEventTreeNodeViewPresenter : TreeNodeViewPresenter<ISpecialEventTreeNodeView>, ISpecialEventTreeNodeViewPresenter, ISpecialEventTreeNodeViewEvents
     {
         #region Fields
 

@@ -8,6 +8,5 @@ namespace Dratara.Racs.Application.Views.TreeView
     /// </summary>
     public interface IDirectoryServiceVirtualTerminalsTreeNodeViewEvents : ITreeNodeViewEvents
     {
-        void OnConfigurationDumpCommand();
     }
 }

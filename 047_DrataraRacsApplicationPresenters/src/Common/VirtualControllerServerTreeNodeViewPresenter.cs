@@ -27,7 +27,7 @@ using Dratara.Racs.Domain.MainModule.Localization;
 
 namespace Dratara.Racs.Application.Presenters.TreeView.Common
 {
-    public class VirtualControllerServerTreeNodeViewPresenter : TreeNodeViewPresenter<IVirtualControllerServerTreeNodeView>, IVirtualControllerServerTreeNodeViewPresenter
+    public class VirtualControllerServerTreeNodeViewPresenter : TreeNodeViewPresenter<IVirtualControllerServerTreeNodeView>, IVirtualControllerServerTreeNodeViewPresenter, IVirtualControllerServerTreeNodeViewEvents
     {
         #region Constants
 

@@ -16,7 +16,7 @@ namespace Dratara.Racs.Application.Presenters
    /// Tree node for a Polon 4000 virtual fire-alarm terminal; the shared base class drives the flow
    /// and this type only supplies the terminal-specific service and presenters.
    /// </summary>
-   public class FpsPolon4000VirtualTerminalTreeNodeViewPresenter: FireProtectionSystemVirtualTerminalTreeNodeViewPresenter<IFpsPolon4000VirtualTerminalTreeNodeView>
+   public class FpsPolon4000VirtualTerminalTreeNodeViewPresenter: FireProtectionSystemVirtualTerminalTreeNodeViewPresenter<IFpsPolon4000VirtualTerminalTreeNodeView>, IFireProtectionSystemVirtualTerminalTreeNodeViewEvents
    {
       public FpsPolon4000VirtualTerminalTreeNodeViewPresenter(IServiceProvider services, string viewRunParameters)
          : base(services, viewRunParameters)
