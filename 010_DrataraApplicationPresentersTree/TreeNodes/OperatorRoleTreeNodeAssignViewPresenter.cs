@@ -16,7 +16,7 @@ namespace Dratara.Application.Presenters.TreeView.Common
     /// keeps the operator's other roles.
     /// </summary>
     public class OperatorRoleTreeNodeAssignViewPresenter : TreeNodeAssignViewPresenter<IOperatorRoleTreeNodeAssignView>,
-        IOperatorRoleTreeNodeAssignViewPresenter
+        IOperatorRoleTreeNodeAssignViewPresenter, IOperatorRoleTreeNodeAssignViewEvents
     {
         private const string ROLE_SHORTCUT_IMAGE_KEY = "AccessRightsShortcut";
 

@@ -18,7 +18,7 @@ using IServiceProvider = Dratara.Application.Services.Core.IServiceProvider;
 namespace Dratara.Application.Presenters.TreeView.Common
 {
     public class RoleTreeNodeViewPresenter :
-        TreeNodeViewPresenter<IRoleTreeNodeView>, IRoleTreeNodeViewPresenter
+        TreeNodeViewPresenter<IRoleTreeNodeView>, IRoleTreeNodeViewPresenter, IRoleTreeNodeViewEvents
     {
         #region Private constants declarations
         private const string ROLE_IMAGE_KEY = "Role";

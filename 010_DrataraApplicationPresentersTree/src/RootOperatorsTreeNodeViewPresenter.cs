@@ -20,7 +20,7 @@ namespace Dratara.Application.Presenters.TreeView.Common
 {
     public class RootOperatorsTreeNodeViewPresenter :
         RootTreeNodeViewPresenter<IRootOperatorsTreeNodeView>,
-        IRootOperatorsTreeNodeViewPresenter
+        IRootOperatorsTreeNodeViewPresenter, IRootOperatorsTreeNodeViewEvents
     {
         #region Protected constants declarations
         protected const string OPERATOR_FOLDER_IMAGE_KEY = "OperatorFolder";

@@ -21,7 +21,7 @@ namespace Dratara.Racs.Application.Presenters.TreeView
     /// Presenter representing an access point assigned to an attendance zone.
     /// </summary>
     public class AttendanceZoneAccessPointTreeNodeAssignViewPresenter : TreeNodeAssignViewPresenter<IAttendanceZoneAccessPointTreeNodeAssignView>,
-        IAttendanceZoneAccessPointTreeNodeAssignViewPresenter
+        IAttendanceZoneAccessPointTreeNodeAssignViewPresenter, IAttendanceZoneAccessPointTreeNodeAssignViewEvents
     {
         /// <summary>
         /// "unknown" is shared by the first and third entries of the image array, so both

@@ -20,7 +20,7 @@ namespace Dratara.Racs.Application.Presenters.TreeView
 	/// <summary>
     /// Represents the attendance zone entry points tree node presenter class.
     /// </summary>
-    public partial class AttendanceZoneEntryPointsTreeNodeViewPresenter : Dratara.Application.Presenters.TreeView.Core.RootTreeNodeViewPresenter<IAttendanceZoneEntryPointsTreeNodeView>, IAttendanceZoneEntryPointsTreeNodeViewPresenter
+    public partial class AttendanceZoneEntryPointsTreeNodeViewPresenter : Dratara.Application.Presenters.TreeView.Core.RootTreeNodeViewPresenter<IAttendanceZoneEntryPointsTreeNodeView>, IAttendanceZoneEntryPointsTreeNodeViewPresenter, IAttendanceZoneEntryPointsTreeNodeViewEvents
     {
         /// <summary>
         /// Node icon key, used for this node and for every access point child node it builds.

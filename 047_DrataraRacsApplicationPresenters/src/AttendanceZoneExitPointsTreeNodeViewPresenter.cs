@@ -36,7 +36,7 @@ namespace Dratara.Racs.Application.Presenters.TreeView
 	/// Tree node that lists the exit points of one attendance zone, with the zone id taken from the
 	/// view's node id.
 	/// </summary>
-	public class AttendanceZoneExitPointsTreeNodeViewPresenter : RootTreeNodeViewPresenter<IAttendanceZoneExitPointsTreeNodeView>, IAttendanceZoneExitPointsTreeNodeViewPresenter
+	public class AttendanceZoneExitPointsTreeNodeViewPresenter : RootTreeNodeViewPresenter<IAttendanceZoneExitPointsTreeNodeView>, IAttendanceZoneExitPointsTreeNodeViewPresenter, IAttendanceZoneExitPointsTreeNodeViewEvents
 	{
 		private const string ACCESS_POINT_IMAGE_KEY = "access_point";
 		private const string ACCESS_POINT_SHORTCUT_IMAGE_KEY = "access_point";

@@ -28,7 +28,7 @@ namespace Dratara.Racs.Application.Presenters.TreeView
     /// Tree node presenter for one attendance zone. The node always reports two children, an
     /// entry-points group and an exit-points group, both keyed by the zone id.
     /// </summary>
-    public class AttendanceZoneTreeNodeViewPresenter : TreeNodeViewPresenter<IAttendanceZoneTreeNodeView>, IAttendanceZoneTreeNodeViewPresenter
+    public class AttendanceZoneTreeNodeViewPresenter : TreeNodeViewPresenter<IAttendanceZoneTreeNodeView>, IAttendanceZoneTreeNodeViewPresenter, IAttendanceZoneTreeNodeViewEvents
 
     {
         // ====================================================

@@ -29,7 +29,7 @@ namespace Dratara.Racs.Application.Presenters.TreeView
     /// Presenter for a CCTV device channel leaf node; only channels flagged as missed can be
     /// deleted.
     /// </summary>
-    public class CctvDeviceChannelTreeNodeViewPresenter : TreeNodeViewPresenter<ICctvDeviceChannelTreeNodeView>, ICctvDeviceChannelTreeNodeViewPresenter
+    public class CctvDeviceChannelTreeNodeViewPresenter : TreeNodeViewPresenter<ICctvDeviceChannelTreeNodeView>, ICctvDeviceChannelTreeNodeViewPresenter, ICctvDeviceChannelTreeNodeViewEvents
     {
         #region Private Member
 

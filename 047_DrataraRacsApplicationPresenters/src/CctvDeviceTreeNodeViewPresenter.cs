@@ -23,7 +23,7 @@ using IServiceProvider = Dratara.Application.Services.Core.IServiceProvider;
 
 namespace Dratara.Racs.Application.Presenters.TreeView
 {
-    public partial class CctvDeviceTreeNodeViewPresenter : TreeNodeViewPresenter<ICctvDeviceTreeNodeView>, ICctvDeviceTreeNodeViewPresenter
+    public partial class CctvDeviceTreeNodeViewPresenter : TreeNodeViewPresenter<ICctvDeviceTreeNodeView>, ICctvDeviceTreeNodeViewPresenter, ICctvDeviceTreeNodeViewEvents
     {
         #region Fields
 

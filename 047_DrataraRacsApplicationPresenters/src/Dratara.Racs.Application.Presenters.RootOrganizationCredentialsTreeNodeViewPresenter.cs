@@ -29,7 +29,7 @@ namespace Dratara.Racs.Application.Presenters.TreeView
     /// </summary>
     public class RootOrganizationCredentialsTreeNodeViewPresenter
         : RootTreeNodeViewPresenter<IRootOrganizationCredentialsTreeNodeView>,
-            IRootOrganizationCredentialsTreeNodeViewPresenter
+            IRootOrganizationCredentialsTreeNodeViewPresenter, IRootOrganizationCredentialsTreeNodeViewEvents
     {
         /// <summary>
         /// Both keys share one string, so the two image entries below register the same key twice

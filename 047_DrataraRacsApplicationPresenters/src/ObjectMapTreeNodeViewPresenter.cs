@@ -28,7 +28,7 @@ namespace Dratara.Racs.Application.Presenters.TreeView
     /// Represents a ObjectMapTreeNodeViewPresenter instance.
     /// </summary>
     public class ObjectMapTreeNodeViewPresenter : TreeNodeViewPresenter<IObjectMapTreeNodeView>,
-        IObjectMapTreeNodeViewPresenter
+        IObjectMapTreeNodeViewPresenter, IObjectMapTreeNodeViewEvents
     {
         /// <summary>
         /// Key that ties the node's image in _usedNodeImages to the ImageKey set on every

@@ -23,7 +23,7 @@ namespace Dratara.Racs.Application.Presenters.TreeView
     /// </summary>
     public class OrganizationAccessControllerTreeNodeAssignViewPresenter :
         TreeNodeAssignViewPresenter<IOrganizationAccessControllerTreeNodeAssignView>
-       , IOrganizationAccessControllerTreeNodeAssignViewPresenter
+       , IOrganizationAccessControllerTreeNodeAssignViewPresenter, IOrganizationAccessControllerTreeNodeAssignViewEvents
     {
         private const string ORGANIZATION_IMAGE_KEY = "organization";
         private const string ACCESS_CONTROLLER_SHORTCUT_IMAGE_KEY = "access_controller";

@@ -26,7 +26,7 @@ namespace Dratara.Racs.Application.Presenters.TreeView
     /// </summary>
     public class OrganizationAccessCredentialTreeNodeAssignViewPresenter :
         TreeNodeAssignViewPresenter<IOrganizationAccessCredentialTreeNodeAssignView>,
-        IOrganizationAccessCredentialTreeNodeAssignViewPresenter
+        IOrganizationAccessCredentialTreeNodeAssignViewPresenter, IOrganizationAccessCredentialTreeNodeAssignViewEvents
     {
         private const string ORGANIZATION_IMAGE_KEY = "organization";
         private const string ACCESS_CREDENTIAL_SHORTCUT_IMAGE_KEY = "access_credential";

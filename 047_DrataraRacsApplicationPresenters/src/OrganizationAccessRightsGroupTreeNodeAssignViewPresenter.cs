@@ -23,7 +23,7 @@ namespace Dratara.Racs.Application.Presenters.TreeView
     /// </summary>
     public class OrganizationAccessRightsGroupTreeNodeAssignViewPresenter :
         TreeNodeAssignViewPresenter<IOrganizationAccessRightsGroupTreeNodeAssignView>
-        , IOrganizationAccessRightsGroupTreeNodeAssignViewPresenter
+        , IOrganizationAccessRightsGroupTreeNodeAssignViewPresenter, IOrganizationAccessRightsGroupTreeNodeAssignViewEvents
     {
         private const string ORGANIZATION_IMAGE_KEY = "organization";
         private const string ACCESS_RIGHTS_GROUP_SHORTCUT_IMAGE_KEY = "access_rights_group";

@@ -20,7 +20,7 @@ namespace Dratara.Racs.Application.Presenters.TreeView
     /// the node is a leaf and its parent node is the organization.
     /// </summary>
     public class OrganizationAccessRightsTreeNodeAssignViewPresenter : TreeNodeAssignViewPresenter<IOrganizationAccessRightsTreeNodeAssignView>,
-	                                                     IOrganizationAccessRightsTreeNodeAssignViewPresenter
+	                                                     IOrganizationAccessRightsTreeNodeAssignViewPresenter, IOrganizationAccessRightsTreeNodeAssignViewEvents
     {
 		private const string ORGANIZATION_IMAGE_KEY = "organization";
 		private const string ACCESS_RIGHTS_SHORTCUT_IMAGE_KEY = "access_right";

@@ -23,7 +23,7 @@ namespace Dratara.Racs.Application.Presenters.TreeView {
     /// </summary>
     public class OrganizationAccessUserAssetTreeNodeAssignViewPresenter
             : TreeNodeAssignViewPresenter<IOrganizationAccessUserAssetTreeNodeAssignView>,
-            IOrganizationAccessUserAssetTreeNodeAssignViewPresenter {
+            IOrganizationAccessUserAssetTreeNodeAssignViewPresenter, IOrganizationAccessUserAssetTreeNodeAssignViewEvents {
         private const string ORGANIZATION_IMAGE_KEY = "organization";
         private const string ACCESS_USER_ASSET_SHORTCUT_IMAGE_KEY = "asset";
         private readonly TreeNodeImage[] _usedNodeImages;

@@ -32,7 +32,7 @@ namespace Dratara.Racs.Application.Presenters.TreeView
     /// reach the assignment.
     /// </summary>
     public class OrganizationAccessUserGroupTreeNodeAssignViewPresenter : TreeNodeAssignViewPresenter<IOrganizationAccessUserGroupTreeNodeAssignView>,
-                                                        IOrganizationAccessUserGroupTreeNodeAssignViewPresenter
+                                                        IOrganizationAccessUserGroupTreeNodeAssignViewPresenter, Dratara.Racs.Application.Views.TreeView.IOrganizationAccessUserGroupTreeNodeAssignViewEvents
 
     {
         #region ::Constants::

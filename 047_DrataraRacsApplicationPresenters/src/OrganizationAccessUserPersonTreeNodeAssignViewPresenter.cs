@@ -19,7 +19,7 @@ namespace Dratara.Racs.Application.Presenters.TreeView
     /// Presenter for a leaf tree node that shows one user person assigned to an organization.
     /// </summary>
     public class OrganizationAccessUserPersonTreeNodeAssignViewPresenter : TreeNodeAssignViewPresenter<IOrganizationAccessUserPersonTreeNodeAssignView>,
-	                                                     IOrganizationAccessUserPersonTreeNodeAssignViewPresenter
+	                                                     IOrganizationAccessUserPersonTreeNodeAssignViewPresenter, IOrganizationAccessUserPersonTreeNodeAssignViewEvents
     {
 		private const string ORGANIZATION_IMAGE_KEY = "organization";
 		private const string ACCESS_USER_PERSON_SHORTCUT_IMAGE_KEY = "person";

@@ -26,7 +26,7 @@ namespace Dratara.Racs.Application.Presenters.TreeView
     /// </summary>
     public class OrganizationAccessUserVisitorTreeNodeAssignViewPresenter :
         TreeNodeAssignViewPresenter<IOrganizationAccessUserVisitorTreeNodeAssignView>,
-        IOrganizationAccessUserVisitorTreeNodeAssignViewPresenter
+        IOrganizationAccessUserVisitorTreeNodeAssignViewPresenter, IOrganizationAccessUserVisitorTreeNodeAssignViewEvents
     {
         private const string ORGANIZATION_IMAGE_KEY = "organization";
         private const string ACCESS_USER_VISITOR_SHORTCUT_IMAGE_KEY = "visitor";

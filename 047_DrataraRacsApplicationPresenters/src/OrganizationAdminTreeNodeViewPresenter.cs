@@ -27,7 +27,7 @@ using System;
 namespace Dratara.Racs.Application.Presenters.TreeView
 {
     public class OrganizationAdminTreeNodeViewPresenter : TreeNodeViewPresenter<IOrganizationAdminTreeNodeView>,
-        IOrganizationAdminTreeNodeViewPresenter
+        IOrganizationAdminTreeNodeViewPresenter, IOrganizationAdminTreeNodeViewEvents
     {
 
         /// <summary>

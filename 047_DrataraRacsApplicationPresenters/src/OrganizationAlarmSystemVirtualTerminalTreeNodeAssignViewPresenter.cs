@@ -24,7 +24,7 @@ namespace Dratara.Racs.Application.Presenters.TreeView
 	/// Presenter for a tree node that shows an alarm system virtual terminal assigned to an
 	/// organization. The node id is the id of the assignment record, not of the terminal.
 	/// </summary>
-	public class OrganizationAlarmSystemVirtualTerminalTreeNodeAssignViewPresenter : TreeNodeAssignViewPresenter<IOrganizationAlarmSystemVirtualTerminalTreeNodeAssignView>, IOrganizationAlarmSystemVirtualTerminalTreeNodeAssignViewPresenter
+	public class OrganizationAlarmSystemVirtualTerminalTreeNodeAssignViewPresenter : TreeNodeAssignViewPresenter<IOrganizationAlarmSystemVirtualTerminalTreeNodeAssignView>, IOrganizationAlarmSystemVirtualTerminalTreeNodeAssignViewPresenter, IOrganizationAlarmSystemVirtualTerminalTreeNodeAssignViewEvents
 	{
 		#region Fields
 		private const string ORGANIZATION_IMAGE_KEY = "organization";

@@ -19,7 +19,7 @@ namespace Dratara.Racs.Application.Presenters.TreeView
     /// </summary>
     public class OrganizationAttendanceZoneTreeNodeAssignViewPresenter :
         TreeNodeAssignViewPresenter<IOrganizationAttendanceZoneTreeNodeAssignView>,
-        IOrganizationAttendanceZoneTreeNodeAssignViewPresenter
+        IOrganizationAttendanceZoneTreeNodeAssignViewPresenter, IOrganizationAttendanceZoneTreeNodeAssignViewEvents
     {
         private const string ORGANIZATION_IMAGE_KEY = "organization";
         private const string ATTENDANCE_ZONE_SHORTCUT_IMAGE_KEY = "attendance_zone";

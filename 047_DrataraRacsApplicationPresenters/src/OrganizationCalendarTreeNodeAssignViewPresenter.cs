@@ -18,7 +18,7 @@ namespace Dratara.Racs.Application.Presenters.TreeView
 	/// Presenter for a leaf tree node that shows one calendar assignment under its organization.
 	/// </summary>
 	public class OrganizationCalendarTreeNodeAssignViewPresenter : TreeNodeAssignViewPresenter<IOrganizationCalendarTreeNodeAssignView>,
-														 IOrganizationCalendarTreeNodeAssignViewPresenter
+														 IOrganizationCalendarTreeNodeAssignViewPresenter, IOrganizationCalendarTreeNodeAssignViewEvents
 	{
 
 		private const string ORGANIZATION_IMAGE_KEY = "organization";

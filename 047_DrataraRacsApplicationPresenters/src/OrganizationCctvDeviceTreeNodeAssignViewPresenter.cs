@@ -24,7 +24,7 @@ namespace Dratara.Racs.Application.Presenters.TreeView
     /// adding a child and opening a document view do nothing.
     /// </summary>
     public class OrganizationCctvDeviceTreeNodeAssignViewPresenter : TreeNodeAssignViewPresenter<IOrganizationCctvDeviceTreeNodeAssignView>,
-                                                        IOrganizationCctvDeviceTreeNodeAssignViewPresenter
+                                                        IOrganizationCctvDeviceTreeNodeAssignViewPresenter, Dratara.Racs.Application.Views.TreeView.IOrganizationCctvDeviceTreeNodeAssignViewEvents
     {
         #region ::Constants::
         /// <summary>

@@ -23,7 +23,7 @@ namespace Dratara.Racs.Application.Presenters.TreeView
     /// </summary>
     public class OrganizationCommunicationServerTreeNodeAssignViewPresenter :
         TreeNodeAssignViewPresenter<IOrganizationCommunicationServerTreeNodeAssignView>
-         , IOrganizationCommunicationServerTreeNodeAssignViewPresenter
+         , IOrganizationCommunicationServerTreeNodeAssignViewPresenter, IOrganizationCommunicationServerTreeNodeAssignViewEvents
     {
         private const string ORGANIZATION_IMAGE_KEY = "organization";
         private const string COMMUNICATION_SERVER_SHORTCUT_IMAGE_KEY = "communication_server";

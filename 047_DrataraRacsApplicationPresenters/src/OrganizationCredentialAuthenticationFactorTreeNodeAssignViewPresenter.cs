@@ -23,7 +23,7 @@ namespace Dratara.Racs.Application.Presenters.TreeView {
     /// </summary>
     public class OrganizationCredentialAuthenticationFactorTreeNodeAssignViewPresenter
             : TreeNodeAssignViewPresenter<IOrganizationCredentialAuthenticationFactorTreeNodeAssignView>,
-            IOrganizationCredentialAuthenticationFactorTreeNodeAssignViewPresenter {
+            IOrganizationCredentialAuthenticationFactorTreeNodeAssignViewPresenter, IOrganizationCredentialAuthenticationFactorTreeNodeAssignViewEvents {
         private const string ORGANIZATION_IMAGE_KEY = "organization";
         private const string CREDENTIAL_AUTHENTICATION_FACTOR_SHORTCUT_IMAGE_KEY = "authentication_factor_type";
         private readonly TreeNodeImage[] _usedNodeImages;

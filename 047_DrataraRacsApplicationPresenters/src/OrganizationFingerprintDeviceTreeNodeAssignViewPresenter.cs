@@ -25,7 +25,7 @@ namespace Dratara.Racs.Application.Presenters.TreeView
     /// no children and adding a child does nothing.
     /// </summary>
     public class OrganizationFingerprintDeviceTreeNodeAssignViewPresenter : TreeNodeAssignViewPresenter<IOrganizationFingerprintDeviceTreeNodeAssignView>,
-                                                        IOrganizationFingerprintDeviceTreeNodeAssignViewPresenter
+                                                        IOrganizationFingerprintDeviceTreeNodeAssignViewPresenter, Dratara.Racs.Application.Views.TreeView.IOrganizationFingerprintDeviceTreeNodeAssignViewEvents
     {
         #region ::Constants::
         /// <summary>

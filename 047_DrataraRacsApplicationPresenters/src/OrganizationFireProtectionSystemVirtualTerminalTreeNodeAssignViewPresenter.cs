@@ -19,7 +19,7 @@ namespace Dratara.Racs.Application.Presenters.TreeView
     /// Назначение приёмно-оконечного устройства противопожарной системы
     /// з організацією (об'єктом)
     /// </summary>
-    public class OrganizationFireProtectionSystemVirtualTerminalTreeNodeAssignViewPresenter : TreeNodeAssignViewPresenter<IOrganizationFireProtectionSystemVirtualTerminalTreeNodeAssignView>, IOrganizationFireProtectionSystemVirtualTerminalTreeNodeAssignViewPresenter
+    public class OrganizationFireProtectionSystemVirtualTerminalTreeNodeAssignViewPresenter : TreeNodeAssignViewPresenter<IOrganizationFireProtectionSystemVirtualTerminalTreeNodeAssignView>, IOrganizationFireProtectionSystemVirtualTerminalTreeNodeAssignViewPresenter, IOrganizationFireProtectionSystemVirtualTerminalTreeNodeAssignViewEvents
     {
         #region Construction
 

@@ -19,7 +19,7 @@ namespace Dratara.Racs.Application.Presenters.TreeView
     /// Назначение устройства депозитора ключей
     /// з організацією (об'єктом)
     /// </summary>
-    public class OrganizationKeyDepositorVirtualTerminalTreeNodeAssignViewPresenter : TreeNodeAssignViewPresenter<IOrganizationKeyDepositorVirtualTerminalTreeNodeAssignView>, IOrganizationKeyDepositorVirtualTerminalTreeNodeAssignViewPresenter
+    public class OrganizationKeyDepositorVirtualTerminalTreeNodeAssignViewPresenter : TreeNodeAssignViewPresenter<IOrganizationKeyDepositorVirtualTerminalTreeNodeAssignView>, IOrganizationKeyDepositorVirtualTerminalTreeNodeAssignViewPresenter, IOrganizationKeyDepositorVirtualTerminalTreeNodeAssignViewEvents
     {
         #region Construction
 

@@ -23,7 +23,7 @@ namespace Dratara.Racs.Application.Presenters.TreeView
     /// </summary>
     public class OrganizationNetworkTreeNodeAssignViewPresenter :
         TreeNodeAssignViewPresenter<IOrganizationNetworkTreeNodeAssignView>
-        , IOrganizationNetworkTreeNodeAssignViewPresenter
+        , IOrganizationNetworkTreeNodeAssignViewPresenter, IOrganizationNetworkTreeNodeAssignViewEvents
     {
         private const string ORGANIZATION_IMAGE_KEY = "organization";
         private const string CONTROLLER_GROUP_IMAGE_KEY = "access_controller_group";

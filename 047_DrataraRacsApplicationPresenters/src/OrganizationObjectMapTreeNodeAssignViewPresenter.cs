@@ -24,7 +24,7 @@ namespace Dratara.Racs.Application.Presenters.TreeView
     /// </summary>
     public class OrganizationObjectMapTreeNodeAssignViewPresenter :
         TreeNodeAssignViewPresenter<IOrganizationObjectMapTreeNodeAssignView>,
-        IOrganizationObjectMapTreeNodeAssignViewPresenter
+        IOrganizationObjectMapTreeNodeAssignViewPresenter, IOrganizationObjectMapTreeNodeAssignViewEvents
     {
         private const string ORGANIZATION_IMAGE_KEY = "organization";
         private const string OBJECT_MAP_SHORTCUT_IMAGE_KEY = "map";

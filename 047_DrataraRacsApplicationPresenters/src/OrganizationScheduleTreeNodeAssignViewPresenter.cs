@@ -20,7 +20,7 @@ namespace Dratara.Racs.Application.Presenters.TreeView
     /// Presenter for a leaf tree node that shows one schedule assignment under its organization.
     /// </summary>
     public class OrganizationScheduleTreeNodeAssignViewPresenter : TreeNodeAssignViewPresenter<IOrganizationScheduleTreeNodeAssignView>,
-	                                                     IOrganizationScheduleTreeNodeAssignViewPresenter
+	                                                     IOrganizationScheduleTreeNodeAssignViewPresenter, IOrganizationScheduleTreeNodeAssignViewEvents
     {
 		private const string ORGANIZATION_IMAGE_KEY = "organization";
 		private const string ACCESS_SCHEDULE_SHORTCUT_IMAGE_KEY = "scheduler";

@@ -18,7 +18,7 @@ namespace Dratara.Racs.Application.Presenters.TreeView
     /// Назначение зоны прибытия оператора
     /// с организацией (объектом)
     /// </summary>
-    public class OrganizationVisitZoneTreeNodeAssignViewPresenter : TreeNodeAssignViewPresenter<IOrganizationVisitZoneTreeNodeAssignView>, IOrganizationVisitZoneTreeNodeAssignViewPresenter
+    public class OrganizationVisitZoneTreeNodeAssignViewPresenter : TreeNodeAssignViewPresenter<IOrganizationVisitZoneTreeNodeAssignView>, IOrganizationVisitZoneTreeNodeAssignViewPresenter, IOrganizationVisitZoneTreeNodeAssignViewEvents
     {
         #region Construction
 

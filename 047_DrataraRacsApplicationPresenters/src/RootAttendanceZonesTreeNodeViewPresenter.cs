@@ -25,7 +25,7 @@ namespace Dratara.Racs.Application.Presenters.TreeView
     /// service and it can add a new zone and select it.
     /// </summary>
     public class RootAttendanceZonesTreeNodeViewPresenter
-        : RootTreeNodeViewPresenter<IRootAttendanceZonesTreeNodeView>, IRootAttendanceZonesTreeNodeViewPresenter
+        : RootTreeNodeViewPresenter<IRootAttendanceZonesTreeNodeView>, IRootAttendanceZonesTreeNodeViewPresenter, IRootAttendanceZonesTreeNodeViewEvents
     {
         #region Fields and Properties
 

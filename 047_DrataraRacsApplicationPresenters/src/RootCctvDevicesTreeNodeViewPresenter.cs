@@ -28,7 +28,7 @@ namespace Dratara.Racs.Application.Presenters.TreeView
     /// opens the device list and the configuration synchronisation dialog.
     /// </summary>
     public class RootCctvDevicesTreeNodeViewPresenter : RootTreeNodeViewPresenter<IRootCctvDevicesTreeNodeView>,
-                                                        IRootCctvDevicesTreeNodeViewPresenter
+                                                        IRootCctvDevicesTreeNodeViewPresenter, IRootCctvDevicesTreeNodeViewEvents
 
     {
         #region Constans (2)

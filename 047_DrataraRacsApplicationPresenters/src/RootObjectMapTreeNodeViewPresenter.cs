@@ -30,7 +30,7 @@ namespace Dratara.Racs.Application.Presenters.TreeView
 	/// This is the root node for object maps. Its children are leaves: every map node gets a child
 	/// count of 0.
 	/// </summary>
-	public class RootObjectMapTreeNodeViewPresenter : RootTreeNodeViewPresenter<IRootObjectMapTreeNodeView>, IRootObjectMapTreeNodeViewPresenter
+	public class RootObjectMapTreeNodeViewPresenter : RootTreeNodeViewPresenter<IRootObjectMapTreeNodeView>, IRootObjectMapTreeNodeViewPresenter, IRootObjectMapTreeNodeViewEvents
 	{
 		private const string OBJECT_MAP_FOLDER_IMAGE_KEY = "map";
 

@@ -22,7 +22,7 @@ namespace Dratara.Racs.Application.Presenters.TreeView
 	/// Presents an organization's access-users folder, with fixed subfolders for groups, persons
 	/// and assets.
 	/// </summary>
-	public class RootOrganizationAccessUsersTreeNodeViewPresenter : RootTreeNodeViewPresenter<IRootOrganizationAccessUsersTreeNodeView>, IRootOrganizationAccessUsersTreeNodeViewPresenter
+	public class RootOrganizationAccessUsersTreeNodeViewPresenter : RootTreeNodeViewPresenter<IRootOrganizationAccessUsersTreeNodeView>, IRootOrganizationAccessUsersTreeNodeViewPresenter, IRootOrganizationAccessUsersTreeNodeViewEvents
 	{
 		#region Constants
 

@@ -26,7 +26,7 @@ namespace Dratara.Racs.Application.Presenters.TreeView
     /// </summary>
     public class RootOrganizationAlarmSystemVirtualTerminalsTreeNodeViewPresenter 
         : RootTreeNodeViewPresenter<IRootOrganizationAlarmSystemVirtualTerminalsTreeNodeView>,
-        IRootOrganizationAlarmSystemVirtualTerminalsTreeNodeViewPresenter
+        IRootOrganizationAlarmSystemVirtualTerminalsTreeNodeViewPresenter, IRootOrganizationAlarmSystemVirtualTerminalsTreeNodeViewEvents
     {
         /// <summary>
         /// Both image keys share one value, so the folder and the assigned child nodes show the

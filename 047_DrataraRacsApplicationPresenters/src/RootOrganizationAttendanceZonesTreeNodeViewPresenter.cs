@@ -23,7 +23,7 @@ namespace Dratara.Racs.Application.Presenters.TreeView
     /// Tree node that lists the attendance zones assigned to one organization; its own node id is
     /// the organization id, and assigning more zones runs through the assigning state.
     /// </summary>
-    public class RootOrganizationAttendanceZonesTreeNodeViewPresenter : RootTreeNodeViewPresenter<IRootOrganizationAttendanceZonesTreeNodeView>, IRootOrganizationAttendanceZonesTreeNodeViewPresenter
+    public class RootOrganizationAttendanceZonesTreeNodeViewPresenter : RootTreeNodeViewPresenter<IRootOrganizationAttendanceZonesTreeNodeView>, IRootOrganizationAttendanceZonesTreeNodeViewPresenter, IRootOrganizationAttendanceZonesTreeNodeViewEvents
     {
         private const string ATTENDANCE_ZONE_FOLDER_IMAGE_KEY = "attendance_zone";
         private const string ATTENDANCE_ZONE_ASSIGN_IMAGE_KEY = "attendance_zone";

@@ -26,7 +26,7 @@ namespace Dratara.Racs.Application.Presenters.TreeView
 	/// </summary>
 	public class RootOrganizationCalendarsTreeNodeViewPresenter :
 		RootTreeNodeViewPresenter<IRootOrganizationCalendarsTreeNodeView>,
-		IRootOrganizationCalendarsTreeNodeViewPresenter
+		IRootOrganizationCalendarsTreeNodeViewPresenter, IRootOrganizationCalendarsTreeNodeViewEvents
 	{
 		#region Constants
 

@@ -27,7 +27,7 @@ namespace Dratara.Racs.Application.Presenters.TreeView
 	/// Presenter for the tree node listing the CCTV devices assigned to one organization; the node
 	/// id is the organization id.
 	/// </summary>
-	public class RootOrganizationCctvDevicesTreeNodeViewPresenter : RootTreeNodeViewPresenter<IRootOrganizationCctvDevicesTreeNodeView>, IRootOrganizationCctvDevicesTreeNodeViewPresenter
+	public class RootOrganizationCctvDevicesTreeNodeViewPresenter : RootTreeNodeViewPresenter<IRootOrganizationCctvDevicesTreeNodeView>, IRootOrganizationCctvDevicesTreeNodeViewPresenter, IRootOrganizationCctvDevicesTreeNodeViewEvents
 	{
 		private const string CCTV_DEVICE_FOLDER_IMAGE_KEY = "camera";
 

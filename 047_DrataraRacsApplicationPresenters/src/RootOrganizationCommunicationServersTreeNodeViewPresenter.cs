@@ -28,7 +28,7 @@ namespace Dratara.Racs.Application.Presenters.TreeView
   public class
     RootOrganizationCommunicationServersTreeNodeViewPresenter : RootTreeNodeViewPresenter
       <IRootOrganizationCommunicationServersTreeNodeView>,
-      IRootOrganizationCommunicationServersTreeNodeViewPresenter
+      IRootOrganizationCommunicationServersTreeNodeViewPresenter, IRootOrganizationCommunicationServersTreeNodeViewEvents
   {
     private readonly TreeNodeImage[] _usedNodeImages;
     private AssignViewDialogResult _modalAssignViewResult;

@@ -26,7 +26,7 @@ namespace Dratara.Racs.Application.Presenters.TreeView
 	/// <summary>
 	/// Предъявитель узла в дереве как корня всех контроллеров для организации.
 	/// </summary>
-	public class RootOrganizationControllersTreeNodeViewPresenter : RootTreeNodeViewPresenter<IRootOrganizationControllersTreeNodeView>, IRootOrganizationControllersTreeNodeViewPresenter, IRootOrganizationControllersTreeNodeViewPresenterActions, IRootOrganizationControllersTreeNodeViewPresenterCommandStates, IRootOrganizationControllersTreeNodeViewPresenterFSM
+	public class RootOrganizationControllersTreeNodeViewPresenter : RootTreeNodeViewPresenter<IRootOrganizationControllersTreeNodeView>, IRootOrganizationControllersTreeNodeViewPresenter, IRootOrganizationControllersTreeNodeViewPresenterActions, IRootOrganizationControllersTreeNodeViewPresenterCommandStates, IRootOrganizationControllersTreeNodeViewPresenterFSM, IRootOrganizationControllersTreeNodeViewEvents
 	{
 		/// <summary>
 		/// The folder node and its assign children share one key and the same system image, so both

@@ -30,7 +30,7 @@ namespace Dratara.Racs.Application.Presenters.TreeView
 	/// </summary>
 	public class RootOrganizationCredentialAuthenticationFactorsTreeNodeViewPresenter :
 		RootTreeNodeViewPresenter<IRootOrganizationCredentialAuthenticationFactorsTreeNodeView>,
-		IRootOrganizationCredentialAuthenticationFactorsTreeNodeViewPresenter
+		IRootOrganizationCredentialAuthenticationFactorsTreeNodeViewPresenter, IRootOrganizationCredentialAuthenticationFactorsTreeNodeViewEvents
 	{
 		private const string CREDENTIAL_AUTHENTICATION_FACTOR_FOLDER_IMAGE_KEY = "cardbox";
 		private const string CREDENTIAL_AUTHENTICATION_FACTOR_ASSIGN_IMAGE_KEY = "authentication_factor";

@@ -46,7 +46,7 @@ namespace Dratara.Racs.Application.Presenters.TreeView
     /// </summary>
     public class RootOrganizationFingerprintDevicesTreeNodeViewPresenter :
                RootTreeNodeViewPresenter<IRootOrganizationFingerprintDevicesTreeNodeView>,
-               IRootOrganizationFingerprintDevicesTreeNodeViewPresenter
+               IRootOrganizationFingerprintDevicesTreeNodeViewPresenter, IRootOrganizationFingerprintDevicesTreeNodeViewEvents
     {
         #region Constructor
         /// <summary>

@@ -25,7 +25,7 @@ namespace Dratara.Racs.Application.Presenters.TreeView
     /// </summary>
     public class RootOrganizationFireProtectionSystemVirtualTerminalsTreeNodeViewPresenter : RootTreeNodeViewPresenter<
         IRootOrganizationFireProtectionSystemVirtualTerminalsTreeNodeView>,
-        IRootOrganizationFireProtectionSystemVirtualTerminalsTreeNodeViewPresenter, IRootOrganizationFireProtectionSystemVirtualTerminalTreeNodeViewPresenterCommandStates
+        IRootOrganizationFireProtectionSystemVirtualTerminalsTreeNodeViewPresenter, IRootOrganizationFireProtectionSystemVirtualTerminalTreeNodeViewPresenterCommandStates, IRootOrganizationFireProtectionSystemVirtualTerminalsTreeNodeViewEvents
     {
         private readonly TreeNodeImage[] _usedNodeImages;
 

@@ -29,7 +29,7 @@ namespace Dratara.Racs.Application.Presenters.TreeView
 	/// Id is the organization Id, so SystemObjectCode reports the organization code, not the
 	/// terminal code.
 	/// </summary>
-	public class RootOrganizationKeyDepositorVirtualTerminalsTreeNodeViewPresenter : RootTreeNodeViewPresenter<IRootOrganizationKeyDepositorVirtualTerminalsTreeNodeView>, IRootOrganizationKeyDepositorVirtualTerminalsTreeNodeViewPresenter
+	public class RootOrganizationKeyDepositorVirtualTerminalsTreeNodeViewPresenter : RootTreeNodeViewPresenter<IRootOrganizationKeyDepositorVirtualTerminalsTreeNodeView>, IRootOrganizationKeyDepositorVirtualTerminalsTreeNodeViewPresenter, IRootOrganizationKeyDepositorVirtualTerminalsTreeNodeViewEvents
     {
         private const string KEY_DEPOSITOR_FOLDER_IMAGE_KEY = "key_depositor";
         private const string KEY_DEPOSITOR_ASSIGN_IMAGE_KEY = "key_depositor";

@@ -31,7 +31,7 @@ namespace Dratara.Racs.Application.Presenters.TreeView
     /// </summary>
     public class RootOrganizationObjectMapsTreeNodeViewPresenter :
         RootTreeNodeViewPresenter<IRootOrganizationObjectMapsTreeNodeView>,
-        IRootOrganizationObjectMapsTreeNodeViewPresenter
+        IRootOrganizationObjectMapsTreeNodeViewPresenter, IRootOrganizationObjectMapsTreeNodeViewEvents
     {
         #region ============================================ ПРИВАТНЫЕ ПОЛЯ ========================================
 

@@ -27,7 +27,7 @@ namespace Dratara.Racs.Application.Presenters.TreeView {
 	/// <seealso cref = "Dratara.Application.Presenters.TreeView.Core.RootTreeNodeViewPresenter{IRootOrganizationRightsGroupsTreeNodeView}" />
 	public class RootOrganizationRightsGroupsTreeNodeViewPresenter :
 		RootTreeNodeViewPresenter<IRootOrganizationRightsGroupsTreeNodeView>,
-		IRootOrganizationRightsGroupsTreeNodeViewPresenter {
+		IRootOrganizationRightsGroupsTreeNodeViewPresenter, IRootOrganizationRightsGroupsTreeNodeViewEvents {
 		/// <summary>
 		/// Both image keys hold the same text, so both entries in the image list register under one
 		/// key and every node of this presenter resolves to the same picture.

@@ -27,7 +27,7 @@ namespace Dratara.Racs.Application.Presenters.TreeView
 	/// </summary>
 	public class RootOrganizationRightsTreeNodeViewPresenter :
 		RootTreeNodeViewPresenter<IRootOrganizationRightsTreeNodeView>,
-		IRootOrganizationRightsTreeNodeViewPresenter
+		IRootOrganizationRightsTreeNodeViewPresenter, IRootOrganizationRightsTreeNodeViewEvents
 	{
 		#region Constants
 

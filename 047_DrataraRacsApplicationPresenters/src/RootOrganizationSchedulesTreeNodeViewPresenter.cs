@@ -24,7 +24,7 @@ namespace Dratara.Racs.Application.Presenters.TreeView
     /// Tree node for one organization's schedules; its node id is the organization id, and its
     /// children are the schedule assignments of that organization.
     /// </summary>
-    public class RootOrganizationSchedulesTreeNodeViewPresenter : RootTreeNodeViewPresenter<IRootOrganizationSchedulesTreeNodeView>, IRootOrganizationSchedulesTreeNodeViewPresenter
+    public class RootOrganizationSchedulesTreeNodeViewPresenter : RootTreeNodeViewPresenter<IRootOrganizationSchedulesTreeNodeView>, IRootOrganizationSchedulesTreeNodeViewPresenter, IRootOrganizationSchedulesTreeNodeViewEvents
     {
         private const string SCHEDULE_FOLDER_IMAGE_KEY = "scheduler";
         private const string SCHEDULE_ASSIGN_IMAGE_KEY = "scheduler_grey";

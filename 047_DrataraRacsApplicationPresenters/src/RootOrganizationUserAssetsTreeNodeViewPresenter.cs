@@ -26,7 +26,7 @@ namespace Dratara.Racs.Application.Presenters.TreeView
     /// the node carries a group id; it drives the assign dialog through its states.
     /// </summary>
     public class RootOrganizationUserAssetsTreeNodeViewPresenter : RootTreeNodeViewPresenter<IRootOrganizationUserAssetsTreeNodeView>,
-        IRootOrganizationUserAssetsTreeNodeViewPresenter
+        IRootOrganizationUserAssetsTreeNodeViewPresenter, IRootOrganizationUserAssetsTreeNodeViewEvents
     {
         private const string ACCESS_USER_ASSET_FOLDER_IMAGE_KEY = "asset";
         private const string ACCESS_USER_ASSET_ASSIGN_IMAGE_KEY = "asset";

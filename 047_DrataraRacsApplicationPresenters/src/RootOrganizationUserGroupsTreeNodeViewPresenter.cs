@@ -30,7 +30,7 @@ namespace Dratara.Racs.Application.Presenters.TreeView
     /// state is current.
     /// </summary>
     public class RootOrganizationUserGroupsTreeNodeViewPresenter : RootTreeNodeViewPresenter<IRootOrganizationUserGroupsTreeNodeView>,
-        IRootOrganizationUserGroupsTreeNodeViewPresenter
+        IRootOrganizationUserGroupsTreeNodeViewPresenter, IRootOrganizationUserGroupsTreeNodeViewEvents
     {
         #region CommandStates
 

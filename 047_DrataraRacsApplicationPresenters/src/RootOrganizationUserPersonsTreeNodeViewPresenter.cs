@@ -25,7 +25,7 @@ namespace Dratara.Racs.Application.Presenters.TreeView
     /// Tree folder under an organization node that lists its people, or a user group's people when
     /// the node has its own id.
     /// </summary>
-    public class RootOrganizationUserPersonsTreeNodeViewPresenter : RootTreeNodeViewPresenter<IRootOrganizationUserPersonsTreeNodeView>, IRootOrganizationUserPersonsTreeNodeViewPresenter
+    public class RootOrganizationUserPersonsTreeNodeViewPresenter : RootTreeNodeViewPresenter<IRootOrganizationUserPersonsTreeNodeView>, IRootOrganizationUserPersonsTreeNodeViewPresenter, IRootOrganizationUserPersonsTreeNodeViewEvents
     {
         /// <summary>
         /// Both keys hold the same value, so the folder node and its member nodes show the same

@@ -31,7 +31,7 @@ namespace Dratara.Racs.Application.Presenters.TreeView
     /// </summary>
     public class RootOrganizationUserVisitorsTreeNodeViewPresenter :
         RootTreeNodeViewPresenter<IRootOrganizationUserVisitorsTreeNodeView>,
-        IRootOrganizationUserVisitorsTreeNodeViewPresenter
+        IRootOrganizationUserVisitorsTreeNodeViewPresenter, IRootOrganizationUserVisitorsTreeNodeViewEvents
     {
         /// <summary>
         /// Both image keys share one value, so both entries in the node image list register the

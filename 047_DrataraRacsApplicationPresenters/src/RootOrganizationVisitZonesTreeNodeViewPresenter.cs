@@ -25,7 +25,7 @@ namespace Dratara.Racs.Application.Presenters.TreeView
 	/// CreateRootTreeNodeViewIdleState.
 	/// </summary>
 	public class RootOrganizationVisitZonesTreeNodeViewPresenter : RootTreeNodeViewPresenter<IRootOrganizationVisitZonesTreeNodeView>,
-	                                                               IRootOrganizationVisitZonesTreeNodeViewPresenter
+	                                                               IRootOrganizationVisitZonesTreeNodeViewPresenter, IRootOrganizationVisitZonesTreeNodeViewEvents
 	{
 		#region Constants
 		

@@ -26,7 +26,7 @@ namespace Dratara.Racs.Application.Presenters.TreeView
     /// This is the root "Organizations" node. It shows the organization count, lists each
     /// organization as a child, and opens the organization list as its document.
     /// </summary>
-    public class RootOrganizationsTreeNodeViewPresenter : RootTreeNodeViewPresenter<IRootOrganizationsTreeNodeView>, IRootOrganizationsTreeNodeViewPresenter
+    public class RootOrganizationsTreeNodeViewPresenter : RootTreeNodeViewPresenter<IRootOrganizationsTreeNodeView>, IRootOrganizationsTreeNodeViewPresenter, IRootOrganizationsTreeNodeViewEvents
     {
         private const string ORGANIZATION_FOLDER_IMAGE_KEY = "organization";
 

@@ -17,7 +17,7 @@ namespace Dratara.Racs.Application.Presenters.TreeView.Common
     /// Root folder node listing the system event-log filters; it only displays them, since adding
     /// children is not supported here.
     /// </summary>
-    public class RootSystemEventLogFilterTreeNodeViewPresenter : RootTreeNodeViewPresenter<Dratara.Racs.Application.Views.TreeView.Common.IRootSystemEventLogFilterTreeNodeView>, IRootSystemEventLogFilterTreeNodeViewPresenter
+    public class RootSystemEventLogFilterTreeNodeViewPresenter : RootTreeNodeViewPresenter<Dratara.Racs.Application.Views.TreeView.Common.IRootSystemEventLogFilterTreeNodeView>, IRootSystemEventLogFilterTreeNodeViewPresenter, Dratara.Racs.Application.Views.TreeView.Common.IRootSystemEventLogFilterTreeNodeViewEvents
     {
         /// <summary>
         /// Both keys hold the same string, so the folder and its filter children resolve to one

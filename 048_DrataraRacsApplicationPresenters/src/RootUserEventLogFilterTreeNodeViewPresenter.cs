@@ -19,7 +19,7 @@ namespace Dratara.Racs.Application.Presenters.TreeView.Common
     /// Root folder node for user event-log filters; unlike the system folder it lets operators add
     /// a filter and selects the new node.
     /// </summary>
-    public class RootUserEventLogFilterTreeNodeViewPresenter : RootTreeNodeViewPresenter<Dratara.Racs.Application.Views.TreeView.Common.IRootUserEventLogFilterTreeNodeView>, IRootUserEventLogFilterTreeNodeViewPresenter
+    public class RootUserEventLogFilterTreeNodeViewPresenter : RootTreeNodeViewPresenter<Dratara.Racs.Application.Views.TreeView.Common.IRootUserEventLogFilterTreeNodeView>, IRootUserEventLogFilterTreeNodeViewPresenter, Dratara.Racs.Application.Views.TreeView.Common.IRootUserEventLogFilterTreeNodeViewEvents
     {
         /// <summary>
         /// Both keys share one string, so folder and children use the same image entry.

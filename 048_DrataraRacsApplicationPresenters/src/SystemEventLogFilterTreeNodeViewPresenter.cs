@@ -26,7 +26,7 @@ namespace Dratara.Racs.Application.Presenters.TreeView.Common
     /// NotSupportedException, so callers must not offer those commands on this node.
     /// </summary>
     public class SystemEventLogFilterTreeNodeViewPresenter :
-        TreeNodeViewPresenter<ISystemEventLogFilterTreeNodeView>, ISystemEventLogFilterTreeNodeViewPresenter
+        TreeNodeViewPresenter<ISystemEventLogFilterTreeNodeView>, ISystemEventLogFilterTreeNodeViewPresenter, ISystemEventLogFilterTreeNodeViewEvents
     {
         const string EVENT_LOG_FILTER_IMAGE_KEY = "event_filter";
         readonly TreeNodeImage[] _usedNodeImages;

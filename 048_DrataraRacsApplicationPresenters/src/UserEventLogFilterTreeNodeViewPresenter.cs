@@ -27,7 +27,7 @@ namespace Dratara.Racs.Application.Presenters.TreeView.Common
     /// throws.
     /// </summary>
     public class UserEventLogFilterTreeNodeViewPresenter :
-        TreeNodeViewPresenter<IUserEventLogFilterTreeNodeView>, IUserEventLogFilterTreeNodeViewPresenter
+        TreeNodeViewPresenter<IUserEventLogFilterTreeNodeView>, IUserEventLogFilterTreeNodeViewPresenter, IUserEventLogFilterTreeNodeViewEvents
     {
         const string EventLogFilterImageKey = "event_filter";
 
