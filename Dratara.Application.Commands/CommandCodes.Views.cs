@@ -187,7 +187,7 @@ namespace Dratara.Application.Commands
 
         public const short Info = 6485;
 
-        public const short InitializeDevice = 6486;
+        public const short InitializeDevice = Dratara.CommandStandardCodes.InitializeDevice;
 
         public const short Modify = Edit;
 
@@ -235,7 +235,7 @@ namespace Dratara.Application.Commands
 
         public const short SelectPreviousPage = 6509;
 
-        public const short SendConfigStatuses = 6510;
+        public const short SendConfigStatuses = Dratara.CommandStandardCodes.SendCctvDeviceConfiguationDump;
 
         public const short SendConfigToACU = 6511;
 
