@@ -3,7 +3,7 @@ using Dratara.Application.Commands;
 namespace Dratara.Application.Presenters.TreeView.Core
 {
     /// <summary>
-    /// Reads an assignment node from the data source, shows it and sets the add, edit and delete command
+    /// Reads an assignment node from the data source, shows it and sets the add, edit, delete and remove-assignment command
     /// states from what the operator may do on it; then idle.
     /// </summary>
     public class TreeNodeAssignViewUpdatingNodeViewState : TreeNodeAssignViewState
@@ -40,11 +40,13 @@ namespace Dratara.Application.Presenters.TreeView.Core
         public override void SelectedDeletableNode()
         {
             CommandStates.DeleteCommandState = CommandState.Enabled;
+            CommandStates.RemoveAssignCommandState = CommandState.Enabled;
         }
 
         public override void SelectedNotDeletableNode()
         {
             CommandStates.DeleteCommandState = CommandState.Disabled;
+            CommandStates.RemoveAssignCommandState = CommandState.Disabled;
         }
 
         public override void SelectedAddAbleNode()
