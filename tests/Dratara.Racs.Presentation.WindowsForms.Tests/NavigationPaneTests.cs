@@ -189,6 +189,108 @@ namespace Dratara.Racs.Presentation.WindowsForms.Tests
             }
         }
 
+        [Fact]
+        public void The_other_trees_node_views_hand_their_menu_commands_to_their_node_presenters()
+        {
+            var trees = new (IBaseViewPresenter, Control)[]
+            {
+                (EventTreeViewPresenter.PresenterCreatorCallback(_services, null), new Views.EventTreeView()),
+                (AdministrationTreeViewPresenter.PresenterCreatorCallback(_services, null), new Views.Standard.Tree.AdministrationTree.VisoAdministrationTree()),
+                (ObjectMapTreeViewPresenter.PresenterCreatorCallback(_services, null), new Views.ObjectMapTreeView()),
+                (CctvIntegrationTreeViewPresenter.PresenterCreatorCallback(_services, null), new Views.CctvIntegrationTreeView()),
+                (AttendanceZoneTreeViewPresenter.PresenterCreatorCallback(_services, null), new Views.AttendanceZoneTreeView()),
+                (OrganizationTreeViewPresenter.PresenterCreatorCallback(_services, null), new Views.OrganizationTreeView()),
+            };
+            foreach (var (presenter, view) in trees)
+            {
+                var form = Show(presenter, view);
+                // a menu item reads its node view's own events interface (the most derived EventsHandler)
+                foreach (var nodeView in ((ITreeView)view).GetNodeViews().OfType<BaseTreeNodeView>().Where(v => v.EventsHandler != null))
+                {
+                    var events = nodeView.GetType().GetProperties().Where(p => p.Name == "EventsHandler").OrderBy(p => p.DeclaringType == nodeView.GetType() ? 0 : 1).First();
+                    Assert.Same(nodeView.EventsHandler, events.GetValue(nodeView));
+                }
+                form.Close();
+            }
+        }
+
+        [Fact]
+        public void Right_clicking_a_camera_or_its_channel_shows_its_menu_with_the_states_of_the_commands_its_presenter_binds()
+        {
+            var camera = _cctvDevices.Insert(new CctvDevice { Name = "Hall camera" });
+            using (var context = _database.ContextFactory.Create())
+            {
+                context.Add(new CctvDeviceChannel { CctvDeviceID = camera, ChannelID = "1", Name = "Hall" });
+                context.SaveChanges();
+            }
+            var view = new Views.CctvIntegrationTreeView();
+            var form = Show(CctvIntegrationTreeViewPresenter.PresenterCreatorCallback(_services, null), view);
+            var list = Find<TreeList>(form);
+            ExpandedFolder(form, 0);
+            var cameraNode = list.Nodes[0].Nodes.Cast<DevExpress.XtraTreeList.Nodes.TreeListNode>().Single(n => ((TreeNodeData)n.Tag).Caption.EndsWith("Hall camera"));
+            cameraNode.Expanded = true;
+            Pump();
+
+            // the initialize (5142) and configuration dump (5143) of the camera's presenter, the channel's edit and delete
+            foreach (var (node, nodeView) in new[] { (cameraNode, (BaseTreeNodeView)view.GetNodeViews().OfType<Dratara.Racs.Application.Views.TreeView.ICctvDeviceTreeNodeView>().Single()),
+                                                     (cameraNode.Nodes[0], (BaseTreeNodeView)view.GetNodeViews().OfType<Dratara.Racs.Application.Views.TreeView.ICctvDeviceChannelTreeNodeView>().Single()) })
+            {
+                list.FocusedNode = node;
+                Pump();
+                Assert.Null(Record.Exception(() => nodeView.OnContextMenu()));
+            }
+            form.Close();
+        }
+
+        [Fact]
+        public void An_attendance_zones_entry_point_offers_its_removal_which_unassigns_the_point()
+        {
+            int pointId;
+            using (var context = _database.ContextFactory.Create())
+            {
+                var server = new Dratara.Domain.Communication.Entities.CommunicationServer { Name = "Server", ServiceAddress = "127.0.0.1", ServicePort = 1 };
+                context.Add(server);
+                context.SaveChanges();
+                var network = new Dratara.Domain.Common.Entities.Network { Name = "LAN", CommunicationServerID = server.ID };
+                context.Add(network);
+                context.SaveChanges();
+                var controller = new AccessController { Name = "Controller", Type = AccessControllerType.ACS, NetworkID = network.ID, Address = "1" };
+                context.Add(controller);
+                context.SaveChanges();
+                var point = new AccessPoint { Name = "Front door in", AccessControllerID = controller.ID };
+                context.Add(point);
+                context.SaveChanges();
+                pointId = point.ID;
+            }
+            var zones = _services.GetService<IServerProxy>().GetService<IAttendanceZoneProxyService>();
+            var zone = new AttendanceZone { Name = "Reception" };
+            zone.ID = zones.Insert(zone);
+            zones.AssignEntryPoints(zone, new[] { pointId });
+            _services.AddService<IViewLoader>(new Dratara.Racs.Application.Presenters.StandardView.Tests.AutomationScreensFixture.TestViewLoader());
+            var view = new Views.AttendanceZoneTreeView();
+            var form = Show(AttendanceZoneTreeViewPresenter.PresenterCreatorCallback(_services, null), view);
+            var list = Find<TreeList>(form);
+            ExpandedFolder(form, 0);
+            var zoneNode = list.Nodes[0].Nodes.Cast<DevExpress.XtraTreeList.Nodes.TreeListNode>().Single(n => ((TreeNodeData)n.Tag).Caption.EndsWith("Reception"));
+            zoneNode.Expanded = true;
+            Pump();
+            zoneNode.Nodes[0].Expanded = true;
+            Pump();
+            var pointView = (BaseTreeNodeView)view.GetNodeViews().OfType<Dratara.Racs.Application.Views.TreeView.IAttendanceZoneAccessPointTreeNodeAssignView>().Single();
+            var states = new Dictionary<short, Dratara.Application.Commands.CommandState>();
+            pointView.SetCommandStateInvoked += (s, e) => states[e.Command.CommandCode] = e.CommandState;
+
+            list.FocusedNode = zoneNode.Nodes[0].Nodes[0];
+            Pump();
+            pointView.OnContextMenu();
+            Assert.Equal(Dratara.Application.Commands.CommandState.Enabled, states[Dratara.Application.Commands.CommandId.RemoveAttendanceZoneAccessPointAssignListNode]);
+            ((Dratara.Application.Views.TreeView.Core.TreeNode.TreeNodeAssignView)pointView).OnRemoveAssignCommand();
+            Pump();
+
+            Assert.Empty(zones.GetEntryPoints(zone.ID));
+            form.Close();
+        }
+
         /// <summary>The application as the presenters ask it for the logged-in operator.</summary>
         private class LoggedIn : IInterceptor
         {
