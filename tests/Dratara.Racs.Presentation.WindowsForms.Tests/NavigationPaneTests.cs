@@ -140,11 +140,12 @@ namespace Dratara.Racs.Presentation.WindowsForms.Tests
         }
 
         [Fact]
-        public void The_administration_tree_lists_the_built_in_operator_under_its_operators_folder()
+        public void The_administration_tree_lists_the_built_in_operator_and_role_by_name_under_their_folders()
         {
             var form = Show(AdministrationTreeViewPresenter.PresenterCreatorCallback(_services, null), new Views.Standard.Tree.AdministrationTree.VisoAdministrationTree());
 
             Assert.Contains(ExpandedFolder(form, 0), n => n.Caption == "1 - Administrator");
+            Assert.Contains(ExpandedFolder(form, 1), n => n.Caption == "1 - Administrators");
             form.Close();
         }
 

@@ -39,7 +39,16 @@ namespace Dratara.Domain.EventLog.Entities
 
         public string Details { get; set; }
 
-        public string DisplayName { get; set; }
+        private string _displayName;
+
+        /// <summary>
+        /// The name the trees show: the one stored for it, else the filter's name (the dialogs store only that).
+        /// </summary>
+        public string DisplayName
+        {
+            get { return _displayName ?? Name; }
+            set { _displayName = value; }
+        }
 
         public string Doors { get; set; }
 

@@ -13,7 +13,16 @@ namespace Dratara.Domain.Security.Entities
             return CloneEntity<Role>();
         }
 
-        public string DisplayName { get; set; }
+        private string _displayName;
+
+        /// <summary>
+        /// The name the trees show: the one stored for it, else the role's name (the dialogs store only that).
+        /// </summary>
+        public string DisplayName
+        {
+            get { return _displayName ?? Name; }
+            set { _displayName = value; }
+        }
 
         public bool IsInBuild { get; set; }
 
