@@ -74,6 +74,15 @@ namespace Dratara.Racs.Application.Presenters.StandardView.Tests
             Assert.Equal(zone.ID, stored.ObjectID);
             Assert.Equal(10, stored.PositionX);
         }
+
+        [Fact]
+        public void The_map_editor_opens_a_map_stored_without_a_picture()
+        {
+            var map = _fixture.Store(new ObjectMap { Name = "Blank plan", MapBackgroundType = MapBackgroundType.Raster });
+            var presenter = new ObjectMapElementsEditViewPresenter(_fixture.Services(), map.ID.ToString());
+
+            Assert.Equal(EditViewDialogResult.Success, RunDialog(presenter, new EditViewParameters { Id = map.ID }, view => presenter.OnOkCommand()));
+        }
     
         [Fact]
         public void A_zone_holds_the_persons_whose_last_passage_went_in_and_its_limit_the_rest()

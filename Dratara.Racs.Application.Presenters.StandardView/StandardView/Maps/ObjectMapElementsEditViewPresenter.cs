@@ -61,7 +61,7 @@ namespace Dratara.Racs.Application.Presenters.StandardView
             }
             DialogView.SetImage(new MapBackingLayerData
             {
-                Source = map.MapSource,
+                Source = map.MapSource ?? new byte[0],
                 SourceType = map.MapBackgroundType,
                 RenderMode = (MapBackgroundRenderMode)map.BackgroundRenderMode
             });

@@ -75,7 +75,7 @@ namespace Dratara.Racs.Application.Presenters.StandardView
             Monitor.StopAnimatorAsync();
             Monitor.InitializeBackingLayer(new MapBackingLayerData
             {
-                Source = map.MapSource, SourceType = map.MapBackgroundType, RenderMode = (MapBackgroundRenderMode)map.BackgroundRenderMode
+                Source = map.MapSource ?? new byte[0], SourceType = map.MapBackgroundType, RenderMode = (MapBackgroundRenderMode)map.BackgroundRenderMode
             });
             var customTypes = new ConcurrentDictionary<int, ObjectMapElementCustomType>(
                 this.DataService<IObjectMapElementCustomTypeProxyService>().GetAll().ToDictionary(t => t.ID));
