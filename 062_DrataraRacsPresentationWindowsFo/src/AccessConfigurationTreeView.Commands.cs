@@ -346,7 +346,7 @@ namespace Dratara.Racs.Presentation.WindowsForms.Views
                 public const short Delete = Dratara.Application.Commands.CommandCodes.Delete;
                 public const short Publish = 7437;
                 public const short RevertChanges = 7438;
-                public const short SearchAndRecognize = 7439;
+                public const short SearchAndRecognize = 1065;
                 public const short Synchronize = 1072;
             }
             public static class Lift

@@ -28,8 +28,19 @@ namespace Dratara.Application.Presenters.TreeView.Core
             "IOtisVirtualTerminalTreeNodeView", "IKeyDepositorVirtualTerminalTreeNodeView"
         };
 
+        /// <summary>The lift systems' controller nodes, whose menu has delete only (no open, add or edit).</summary>
+        private static readonly string[] NodeViewsWithDeleteOnly =
+        {
+            "IKoneAccessVirtualControllerTreeNodeView", "IKoneGroupControllerVirtualControllerTreeNodeView"
+        };
+
         protected override void BindCommonCommands()
         {
+            if (Array.IndexOf(NodeViewsWithDeleteOnly, typeof(TView).Name) >= 0)
+            {
+                Bind(GetDeleteCommand(), () => DeleteCommandState, OnDeleteCommandExecuted);
+                return;
+            }
             if (Array.IndexOf(NodeViewsWithoutAdd, typeof(TView).Name) < 0)
             {
                 base.BindCommonCommands();
