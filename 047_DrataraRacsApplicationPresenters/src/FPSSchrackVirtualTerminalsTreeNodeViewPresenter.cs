@@ -378,7 +378,7 @@ public class FpsSchrackVirtualTerminalsTreeNodeViewPresenter : TreeNodeViewPrese
                 Entity = virtualTerminal,
                 ImageKey = FPS_SCHRACK_TERMINAL_FOLDER_IMAGE_KEY,
                 ChildNodesCount = 3,
-                ViewType = typeof(IFpsPolon6000VirtualTerminalTreeNodeView),
+                ViewType = typeof(IFpsSchrackVirtualTerminalTreeNodeView),
                 ParentIdentity = virtualTerminal.VirtualController?.ID ?? 0,
                 UseBackColor = true
             };
