@@ -181,7 +181,7 @@ namespace Dratara.Racs.Application.Presenters.TreeView
             {
                 // Each zone becomes one child node. An empty result gives an empty array, not
                 // null.
-                List<AssetReturnControlZone> assetReturnControlZoneList = assetReturnControlZoneProxyService.GetByCommunicationServerId(View.GetParentNodeId()).ToList();
+                List<AssetReturnControlZone> assetReturnControlZoneList = assetReturnControlZoneProxyService.GetByCommunicationServerId((int)View.GetParentNodeId()).ToList();
                 ChildNodesData = assetReturnControlZoneList.ConvertAll(assetReturnControlZone => new TreeNodeData
                 {
                     Caption = assetReturnControlZone.Name.PrefixWith(assetReturnControlZone.ID),

@@ -235,7 +235,7 @@ namespace Dratara.Racs.Application.Presenters.TreeView
                 NodeData = new TreeNodeData
                 {
                     Caption = Racs.Domain.MainModule.Localization.SystemObjectNames.NetworkPlural,
-                    ChildNodesCount = networkProxyService.GetByCommunicationServerId(View.GetParentNodeId()).Count(),
+                    ChildNodesCount = networkProxyService.GetByCommunicationServerId((int)View.GetParentNodeId()).Count(),
                     Id = null,
                     ImageKey = NETWORK_IMAGE_KEY,
                     ParentIdentity = View.GetParentNodeId(),

@@ -68,7 +68,7 @@ namespace Dratara.Racs.Application.Presenters.TreeView
                 NodeData = new TreeNodeData
                 {
                     Caption = SystemObjectNames.PerimeterZonePlural,
-                    ChildNodesCount = perimeterZoneService.GetByCommunicationServerId(View.GetParentNodeId()).Count(),
+                    ChildNodesCount = perimeterZoneService.GetByCommunicationServerId((int)View.GetParentNodeId()).Count(),
                     Id = null,
                     ParentIdentity = View.GetParentNodeId(),
                     ImageKey = PERIMETER_ZONE_FOLDER,
