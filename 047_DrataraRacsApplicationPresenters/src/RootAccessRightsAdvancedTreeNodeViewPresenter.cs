@@ -114,7 +114,7 @@ namespace Dratara.Racs.Application.Presenters.TreeView
 
                 NodeData = new TreeNodeData
                 {
-                    Caption = SystemObjectNames.AccessRightsAdvancedPlural, ChildNodesCount = childNodesCount, Id = null, ImageKey = ACCESS_RIGHTS, ViewType = typeof(IRootAccessRightsAdvancedTreeNodeView)
+                    Caption = SystemObjectNames.AccessRightsAdvancedPlural, ChildNodesCount = childNodesCount, Id = -1, ImageKey = ACCESS_RIGHTS, ViewType = typeof(IRootAccessRightsAdvancedTreeNodeView)
                 };
 
                 return GetDataFromDatasourceResult.Success;

@@ -87,7 +87,7 @@ namespace Dratara.Racs.Application.Presenters.TreeView
                                {
                                    Caption = SystemObjectNames.AccessRightsBasicPlural,
                                    ChildNodesCount = numChildren,
-                                   Id = null,
+                                   Id = -1,
                                    ImageKey = ACCESS_RIGHTS_FOLDER,
                                    ViewType = typeof (IRootAccessRightsBasicTreeNodeView)
                                };
