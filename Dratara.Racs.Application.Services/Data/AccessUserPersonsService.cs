@@ -240,6 +240,17 @@ namespace Dratara.Racs.Application.Services.Data
             return AccessUserCredentials.Of(ContextFactory, Store<AccessUserPerson>().GetListItemById(accessUserPersonId));
         }
 
+        /// <summary>The person with its assets (the tree's person node counts them).</summary>
+        public override AccessUserPerson GetTreeListItemById(int id)
+        {
+            var person = base.GetTreeListItemById(id);
+            if (person != null)
+            {
+                person.Assets = Repository.GetLinked<AccessUserAsset>(id, Assets);
+            }
+            return person;
+        }
+
         private IList<int> GetAllAssetIds(int accessUserPersonId)
         {
             return Repository.GetLinked<AccessUserAsset>(accessUserPersonId, Assets).Select(a => a.ID).ToList();

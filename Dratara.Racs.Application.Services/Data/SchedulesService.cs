@@ -47,6 +47,17 @@ namespace Dratara.Racs.Application.Services.Data
             base.Delete(entity, autoUnlinkRelatedObjects, clientWins);
         }
 
+        /// <summary>The schedules with their special events (the tree's schedules folder counts each one's).</summary>
+        public override IList<Schedule> GetAll()
+        {
+            var schedules = base.GetAll();
+            foreach (var schedule in schedules)
+            {
+                schedule.Exceptions = GetExceptionSchedule(schedule.ID);
+            }
+            return schedules;
+        }
+
         public Schedule GetWithWeeklyScheduleById(int id)
         {
             return GetById(id);
