@@ -58,8 +58,8 @@ namespace Dratara.Application.Presenters.Core
         ViewSingle = Document,
         Works = Document,
 
-        // The program's view loader floats the main window only (and shows the event log and card templates as dialogs): the
-        // screens the presenters open under the names below are documents.
+        // The program's view loader floats the main window only (and shows the event log and card templates as dialogs) and
+        // docks only its panes: the screens the presenters open under the names below and under the dock names are documents.
         Float = 2,
         AsWindow = Document,
         FloatingForm = Document,
@@ -80,10 +80,10 @@ namespace Dratara.Application.Presenters.Core
         ShowModally = Modal,
 
         Tool = 3,
-        DockRight = Tool,
-        Docked = Tool,
-        Docking = Tool,
-        PageControl = Tool,
+        DockRight = Document,
+        Docked = Document,
+        Docking = Document,
+        PageControl = Document,
         ShowInDockPanel = Tool
     }
 }
