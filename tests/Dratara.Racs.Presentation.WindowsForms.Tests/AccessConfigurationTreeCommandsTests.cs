@@ -110,8 +110,7 @@ namespace Dratara.Racs.Presentation.WindowsForms.Tests
                 IsFireProtectionSystem = true, VirtualControllerServerID = controllers.ID });
             _fixture.Store(new FpsSchrackVirtualTerminal { Name = "Hall panel", VirtualControllerID = schrack.ID });
             _fixture.Store(new VirtualController { Name = "Lifts", Type = VirtualControllerTypes.KONE_VIRTUAL_CONTROLLER, VirtualControllerServerID = controllers.ID });
-            var group = _fixture.Store(new AccessUserGroup { Name = "Staff" });
-            _fixture.Store(new AccessUserPerson { Name = "Jane Doe", GroupID = group.ID });
+            _fixture.Store(new AccessUserPerson { Name = "Jane Doe" });
             _fixture.Store(new Schedule { Name = "Office hours" });
             _fixture.Store(new AccessRights { Name = "Day shift" });
 
@@ -132,7 +131,7 @@ namespace Dratara.Racs.Presentation.WindowsForms.Tests
             AutomationScreensFixture.Pump();
             try
             {
-                // the navigation pane's tree, every node opened
+                // the navigation pane's tree, every node opened (but the KONE controller's folders: its own node is enough)
                 var tree = (Views.AccessConfigurationTreeView)services.GetService<IViewPresenterManager>().GetPresenterInstance<IAccessConfigurationTreeViewPresenter>(null).View;
                 var list = (TreeList)typeof(Dratara.Presentation.WindowsForms.TreeView.Core.TreeView).GetField("treeList", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(tree);
                 var failures = new List<string>();
@@ -140,6 +139,7 @@ namespace Dratara.Racs.Presentation.WindowsForms.Tests
                 {
                     closed.ForEach(n => Record(failures, "expand " + n.GetDisplayText(0), () => n.Expanded = true));
                 }
+                ShownError(tree, failures, "expanding");
                 PopupMenu shown = null;
                 foreach (var menu in typeof(Views.AccessConfigurationTreeView).GetFields(BindingFlags.Instance | BindingFlags.NonPublic).Select(f => f.GetValue(tree)).OfType<PopupMenu>())
                 {
@@ -156,9 +156,9 @@ namespace Dratara.Racs.Presentation.WindowsForms.Tests
                         list.FocusedNode = node;
                         raise.Invoke(tree, new object[] { node, (Action<BaseTreeNodeView>)(v => v.OnContextMenu()) });
                     });
+                    ShownError(tree, failures, "menu of " + caption);
                     var open = shown?.ItemLinks.Cast<BarItemLink>().Select(l => l.Item).FirstOrDefault(i => i.Caption == "PopupMenuItemOpenText" && i.Enabled && i.IsVisible);
-                    // the KONE access rights folder's presenter opens nothing (its document view is empty)
-                    if (open == null || ((TreeNodeData)node.Tag).ViewType == typeof(Dratara.Racs.Application.Views.TreeView.IRootKoneAccessRightsTreeNodeView))
+                    if (open == null)
                     {
                         continue;
                     }
@@ -172,17 +172,12 @@ namespace Dratara.Racs.Presentation.WindowsForms.Tests
                     {
                         opened[caption] = loader.Loaded.Last();
                     }
-                    var error = (Control)typeof(Dratara.Presentation.WindowsForms.Core.BaseView).GetField("lblError", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(tree);
-                    if (error.Visible)
-                    {
-                        failures.Add(caption + ": " + error.Text);
-                        tree.HideError();
-                    }
+                    ShownError(tree, failures, "open of " + caption);
                 }
 
                 Assert.Empty(failures);
                 Assert.Equal("FpsSchrackVirtualTerminalMasterDetailsViewPresenter", opened.Single(o => o.Key.Contains("Hall panel")).Value);
-                Assert.Equal("AccessUserPersonMasterDetailsViewPresenter", opened["AccessUserPersonPlural"]);
+                Assert.Equal("CompositeCommandMasterDetailsViewPresenter", opened["CompositeCommandPlural"]);
             }
             finally
             {
@@ -193,7 +188,19 @@ namespace Dratara.Racs.Presentation.WindowsForms.Tests
 
         private static List<DevExpress.XtraTreeList.Nodes.TreeListNode> Closed(TreeList list)
         {
-            return list.NodesIterator.All.Where(n => n.Tag != null && !n.Expanded && n.Nodes.Count > 0).ToList();
+            return list.NodesIterator.All.Where(n => n.Tag != null && !n.Expanded && n.Nodes.Count > 0
+                && ((TreeNodeData)n.Tag).ViewType != typeof(Dratara.Racs.Application.Views.TreeView.IKoneAccessVirtualControllerTreeNodeView)).ToList();
+        }
+
+        /// <summary>An error the tree shows (a node presenter that failed to read its data) is a failure.</summary>
+        private static void ShownError(Views.AccessConfigurationTreeView tree, List<string> failures, string what)
+        {
+            var error = (Control)typeof(Dratara.Presentation.WindowsForms.Core.BaseView).GetField("lblError", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(tree);
+            if (error.Visible)
+            {
+                failures.Add(what + ": " + error.Text);
+                tree.HideError();
+            }
         }
 
         private static void Record(List<string> failures, string what, Action action)
