@@ -58,18 +58,20 @@ namespace Dratara.Application.Presenters.Core
         ViewSingle = Document,
         Works = Document,
 
+        // The program's view loader floats the main window only (and shows the event log and card templates as dialogs) and
+        // docks only its panes: the screens the presenters open under the names below and under the dock names are documents.
         Float = 2,
-        AsWindow = Float,
-        FloatingForm = Float,
-        Free = Float,
-        IndependentView = Float,
-        Modeless = Float,
-        NonModal = Float,
-        OpenAsFloatingPage = Float,
-        ShowModelessDialog = Float,
-        ShowNonmodal = Float,
-        Window = Float,
-        WindowNormal = Float,
+        AsWindow = Document,
+        FloatingForm = Document,
+        Free = Document,
+        IndependentView = Document,
+        Modeless = Document,
+        NonModal = Document,
+        OpenAsFloatingPage = Document,
+        ShowModelessDialog = Document,
+        ShowNonmodal = Document,
+        Window = Document,
+        WindowNormal = Document,
 
         Modal = 1,
         ChildModal = Modal,
@@ -78,10 +80,10 @@ namespace Dratara.Application.Presenters.Core
         ShowModally = Modal,
 
         Tool = 3,
-        DockRight = Tool,
-        Docked = Tool,
-        Docking = Tool,
-        PageControl = Tool,
+        DockRight = Document,
+        Docked = Document,
+        Docking = Document,
+        PageControl = Document,
         ShowInDockPanel = Tool
     }
 }
