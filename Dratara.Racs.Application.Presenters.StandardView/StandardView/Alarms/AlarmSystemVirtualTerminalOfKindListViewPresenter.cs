@@ -1,5 +1,6 @@
 using System.Collections.Generic;
 using System.Linq;
+using Dratara.Application.Presenters.StandardView.Core;
 using Dratara.Racs.Application.Services.Data;
 using Dratara.Racs.Domain.MainModule.Entities;
 using IServiceProvider = Dratara.Application.Services.Core.IServiceProvider;
@@ -34,6 +35,11 @@ namespace Dratara.Racs.Application.Presenters.StandardView
             }
             return terminals.GetAllListItems<TTerminal>().Where(t => t.ID == id);
         }
+
+        /// <summary>The add dialog of the terminals' kind (the common interface names the Galaxy one).</summary>
+        protected override IAddViewPresenter CreateAddViewPresenter() => typeof(TTerminal) == typeof(IntegraVirtualTerminal)
+            ? PresenterManager.CreatePresenterInstance<IIntegraVirtualTerminalAddViewPresenter>()
+            : PresenterManager.CreatePresenterInstance<IGalaxyVirtualTerminalAddViewPresenter>();
 
         protected override void FillControls(AlarmSystemVirtualTerminal[] rows)
         {

@@ -42,6 +42,6 @@ namespace Dratara.Racs.Domain.MainModule.Entities
             return CloneEntity<AccessRights>();
         }
 
-        public ICollection<FunctionRuleDefinition> RuleDefinitions { get; set; }
+        public ICollection<FunctionRuleDefinition> RuleDefinitions { get; set; } = new List<FunctionRuleDefinition>();
     }
 }

@@ -19,7 +19,7 @@ namespace Dratara.Racs.Domain.MainModule.Entities
         /// <summary>
         /// The ID a list hands out when no power supply is focused.
         /// </summary>
-        public static int INVALID_ID { get; set; }
+        public static int INVALID_ID { get; set; } = (int)DomainStaticEntityIds.NullId;
 
         /// <summary>
         /// A copy of this object whose own values can change without touching the original.

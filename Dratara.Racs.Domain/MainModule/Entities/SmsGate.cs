@@ -5,7 +5,7 @@ namespace Dratara.Racs.Domain.MainModule.Entities
 {
     public class SmsGate : NamedEntityBase
     {
-        public ICollection<SmsGateParameter> Parameters { get; set; }
+        public ICollection<SmsGateParameter> Parameters { get; set; } = new List<SmsGateParameter>();
 
         public int Provider { get; set; }
     }

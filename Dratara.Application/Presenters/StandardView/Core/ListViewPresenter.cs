@@ -36,9 +36,14 @@ namespace Dratara.Application.Presenters.StandardView.Core
             get { return View as TView; }
         }
 
+        /// <summary>The focused row's ID; null when none is focused (the list views hand on -7000 then).</summary>
         public object SelectedRowId
         {
-            get { return ListView?.GetSelectedRowId(); }
+            get
+            {
+                var rowId = ListView?.GetSelectedRowId();
+                return Equals(rowId, -7000) ? null : rowId;
+            }
         }
 
         /// <summary>The parameters the view was shown with, as a master-details view's parameters.</summary>

@@ -1,0 +1,91 @@
+using System.Windows.Forms;
+using Dratara.Application.Presenters.Core;
+using Dratara.Application.Presenters.StandardView.Core;
+using Dratara.Application.Views.StandardView.Core;
+using Dratara.Presentation.WindowsForms.Core;
+using Dratara.Racs.Domain.MainModule.Entities;
+using Dratara.Racs.Infrastructure.Data.Tests;
+using Xunit;
+using IServiceProvider = Dratara.Application.Services.Core.IServiceProvider;
+
+namespace Dratara.Racs.Application.Presenters.StandardView.Tests
+{
+    /// <summary>
+    /// The documents' own commands as the program runs them: the list's add, edit and delete open the dialog of the
+    /// right kind, the dialogs open on what is stored, and a list with no row focused deletes nothing.
+    /// </summary>
+    public class DocumentCommandsTests : IClassFixture<MigratedDatabase>
+    {
+        private readonly MigratedDatabase _database;
+        private readonly IServiceProvider _services;
+
+        public DocumentCommandsTests(MigratedDatabase database)
+        {
+            _database = database;
+            _services = ScreensHost.CreateServices(database);
+        }
+
+        /// <summary>Opens the document and runs the command on its list; the document is closed afterwards.</summary>
+        private static void OnList<TView>(MasterDetailsViewPresenter<TView> document, System.Action<IListViewEvents> command)
+            where TView : class, IMasterDetailsView
+        {
+            document.ShowView(ShowMode.Default);
+            ScreensHost.Pump();
+            try
+            {
+                command((IListViewEvents)document.ListPresenter);
+            }
+            finally
+            {
+                ((Control)document.View).FindForm().Close();
+            }
+        }
+
+        [Fact]
+        public void AnEmptyListsDeleteDeletesNothing()
+        {
+            // the list views hand on -7000 (the power supplies' INVALID_ID) when no row is focused
+            System.Action<IListViewEvents> delete = list =>
+            {
+                Assert.Null(((IListViewPresenter)list).SelectedRowId);
+                list.OnDeleteCommand();
+            };
+            OnList(new InputMasterDetailsViewPresenter(_services, null), delete);
+            OnList(new PowerSupplyMasterDetailsViewPresenter(_services, null), delete);
+            Assert.Empty(ScreensHost.Errors(_services));
+        }
+
+        [Fact]
+        public void TheIntegraTerminalsDocumentsAddOpensTheIntegraAddDialog()
+        {
+            object shown = null;
+            OnList(new IntegraVirtualTerminalMasterDetailsViewPresenter(_services, null), list => ScreensHost.RunDialog(list.OnAddCommand, dialog =>
+            {
+                shown = ScreensHost.Find<BaseView>(dialog).EventsHandler;
+                dialog.Close();
+            }));
+
+            Assert.IsType<IntegraVirtualTerminalAddViewPresenter>(shown);
+        }
+
+        [Fact]
+        public void AnAccessRuleOfNewRightsOpensInItsEditDialog()
+        {
+            var rights = new AccessRights { Name = "Day shift", Enable = true };
+            _database.Save(rights);
+            var rule = new AccessRule { AccessRightsID = rights.ID, Enable = true };
+            _database.Save(rule);
+
+            Assert.True(ScreensHost.RunDialog(() => new AccessRuleEditViewPresenter(_services, null).ShowDialog(r => { }, new EditViewParameters { Id = rule.ID }),
+                dialog => dialog.Close()));
+            Assert.Empty(ScreensHost.Errors(_services));
+        }
+
+        [Fact]
+        public void TheSmsGateAddDialogOpens()
+        {
+            Assert.True(ScreensHost.RunDialog(() => new SmsGateAddViewPresenter(_services, null).ShowDialog(r => { }, new AddViewParameters()),
+                dialog => dialog.Close()));
+        }
+    }
+}
