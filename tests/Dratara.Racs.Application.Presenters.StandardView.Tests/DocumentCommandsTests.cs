@@ -82,10 +82,21 @@ namespace Dratara.Racs.Application.Presenters.StandardView.Tests
         }
 
         [Fact]
-        public void TheSmsGateAddDialogOpens()
+        public void TheAddDialogsOfSmsGatesPoliciesAndAlarmZoneInputsOpen()
         {
-            Assert.True(ScreensHost.RunDialog(() => new SmsGateAddViewPresenter(_services, null).ShowDialog(r => { }, new AddViewParameters()),
-                dialog => dialog.Close()));
+            var zone = new AlarmZone { Name = "Vault" };
+            _database.Save(zone);
+
+            foreach (var (dialog, parameters) in new (IBaseViewPresenter, object)[]
+            {
+                (new SmsGateAddViewPresenter(_services, null), new AddViewParameters()),
+                (new AuthenticationPolicyAddViewPresenter(_services, null), new AddViewParameters()),
+                (new AlarmZoneInputAddViewPresenter(_services, null), new AddViewParameters { Id = zone.ID })
+            })
+            {
+                Assert.True(ScreensHost.RunDialog(() => dialog.ShowDialog(r => { }, parameters), form => form.Close()), dialog.GetType().Name);
+            }
+            Assert.Empty(ScreensHost.Errors(_services));
         }
     }
 }

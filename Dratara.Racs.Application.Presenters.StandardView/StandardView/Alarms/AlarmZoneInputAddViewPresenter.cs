@@ -41,8 +41,6 @@ namespace Dratara.Racs.Application.Presenters.StandardView
                 _functions = Services.Data<IFunctionService>().GetAll();
                 DialogView.FillInputs(Controllers.GetInputsAvaliableForAlarmZone(OwnerId).ToList());
                 DialogView.FillFunctions(_functions);
-                DialogView.FillSchedules(Services.Data<IScheduleProxyService>().GetAllListItems());
-                DialogView.FillPoints(Services.Data<IAccessPointProxyService>().GetAllListItems());
                 DialogView.FillLogicFunctions(new List<ListItem>());
                 OnFunctionChanged();
             });

@@ -28,7 +28,7 @@ namespace Dratara.Racs.Application.Presenters.StandardView
         {
             DialogView.FillAuthenticationPolicies(Policies.GetAllListItems());
             DialogView.FillObjects(AuthenticationPolicySteps.FactorTypes(Services));
-            DialogView.SetDefaultValues(new AuthenticationPolicy { Enabled = true, Policies = new List<Policy>() });
+            DialogView.SetDefaultValues(new AuthenticationPolicy { Enabled = true, KeypadShortcut = 0, Policies = new List<Policy>() });
         }
 
         protected override AuthenticationPolicy ReadEntity() => new AuthenticationPolicy
