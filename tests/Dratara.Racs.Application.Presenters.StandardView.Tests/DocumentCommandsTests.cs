@@ -82,6 +82,26 @@ namespace Dratara.Racs.Application.Presenters.StandardView.Tests
         }
 
         [Fact]
+        public void AnImageLinkIsSavedFromItsEditDialog()
+        {
+            var camera = new Dratara.Infrastructure.Cctv.Persistance.CctvDevice { Name = "Gate camera", Provider = "Driver not installed", Address = "127.0.0.1", Port = 1 };
+            _database.Save(camera);
+            var link = new Dratara.Infrastructure.Cctv.Persistance.ImageLink { Name = "Gate pictures", DeviceID = camera.ID, DeviceChannel = "1", ImageCount = 3 };
+            _database.Save(link);
+
+            object result = null;
+            ScreensHost.RunDialog(() => new ImageLinkEditViewPresenter(_services, null).ShowDialog(r => result = r, new EditViewParameters { Id = link.ID }),
+                form =>
+                {
+                    ((IEditViewEvents)ScreensHost.Find<BaseView>(form).EventsHandler).OnOkCommand();
+                    form.Close();
+                });
+
+            Assert.Empty(ScreensHost.Errors(_services));
+            Assert.Equal(EditViewDialogResult.Success, result);
+        }
+
+        [Fact]
         public void TheAddDialogsOfSmsGatesPoliciesAndAlarmZoneInputsOpen()
         {
             var zone = new AlarmZone { Name = "Vault" };

@@ -332,7 +332,8 @@ namespace Dratara.Infrastructure.Data.EF.CodeFirst
             {
                 if (property.IsPrimaryKey() || property.IsShadowProperty() || property.PropertyInfo == null)
                     continue;
-                var source = modifiedType.GetProperty(property.Name);
+                // the mapped property itself where the object is of its type (a class may hide a base's property of that name)
+                var source = property.PropertyInfo.DeclaringType.IsInstanceOfType(modified) ? property.PropertyInfo : modifiedType.GetProperty(property.Name);
                 if (source == null || property.IsForeignKey())
                     continue;
                 stored.Property(property.Name).CurrentValue = source.GetValue(modified);
