@@ -82,6 +82,15 @@ namespace Dratara.Racs.Application.Presenters.StandardView.Tests
         }
 
         [Fact]
+        public void TheAllDoorsListsEntryWizardOpensWithoutAController()
+        {
+            // the list of all doors has no master controller: it hands on 0
+            Assert.True(ScreensHost.RunDialog(() => new Common.EntryCreateWizardViewPresenter(_services, null).ShowDialog(r => { }, new Common.EntryCreateWizardViewParameters(0)),
+                form => form.Close()));
+            Assert.Empty(ScreensHost.Errors(_services));
+        }
+
+        [Fact]
         public void AnImageLinkIsSavedFromItsEditDialog()
         {
             var camera = new Dratara.Infrastructure.Cctv.Persistance.CctvDevice { Name = "Gate camera", Provider = "Driver not installed", Address = "127.0.0.1", Port = 1 };

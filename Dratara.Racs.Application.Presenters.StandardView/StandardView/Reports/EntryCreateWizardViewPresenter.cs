@@ -39,7 +39,9 @@ namespace Dratara.Racs.Application.Presenters.StandardView.Common
         /// <summary>The door created (after storing).</summary>
         public int AddedRowId { get; private set; }
 
-        private int? AccessControllerId => (ViewParameters as EntryCreateWizardViewParameters)?.AccessControllerId;
+        /// <summary>The controller the wizard was opened for; none when opened from a list of all doors (ID 0).</summary>
+        private int? AccessControllerId => ViewParameters is EntryCreateWizardViewParameters parameters && parameters.AccessControllerId != 0
+            ? parameters.AccessControllerId : (int?)null;
 
         protected override bool FillView()
         {
