@@ -155,6 +155,8 @@ namespace Dratara.Racs.Application.Services.Data
                     entries = entries.Where(e => !e.Alarm);
                 }
                 var cleared = entries.ToList();
+                // an entry's flags go with it (they can't be without it)
+                context.Set<EventLogEntryFlag>().RemoveRange(cleared.Where(e => e.Flags != null).SelectMany(e => e.Flags));
                 context.Set<EventLogEntry>().RemoveRange(cleared);
                 context.SaveChanges();
                 return cleared.Count;

@@ -91,6 +91,17 @@ namespace Dratara.Racs.Application.Presenters.StandardView.Tests
         }
 
         [Fact]
+        public void TheEventLogsClearRemovesFlaggedEntries()
+        {
+            var entry = new Dratara.Domain.EventLog.Entities.EventLogEntry { LoggedOn = new System.DateTime(2026, 1, 5, 8, 0, 0), EventName = "Door forced",
+                Flags = new[] { new Dratara.Domain.EventLog.Entities.EventLogEntryFlag { OperatorID = 1 } } };
+            _database.Save(entry);
+
+            var events = _services.GetService<Dratara.Application.Services.Core.ServerProxy.IServerProxy>().GetService<Services.Data.IEventLogProxyService>();
+            Assert.Equal(1, events.ClearEntries(new System.DateTime(2026, 1, 6), false));
+        }
+
+        [Fact]
         public void AnImageLinkIsSavedFromItsEditDialog()
         {
             var camera = new Dratara.Infrastructure.Cctv.Persistance.CctvDevice { Name = "Gate camera", Provider = "Driver not installed", Address = "127.0.0.1", Port = 1 };
