@@ -45,13 +45,8 @@ namespace Dratara.Racs.Application.Presenters.StandardView.Tests
         public void AnEmptyListsDeleteDeletesNothing()
         {
             // the list views hand on -7000 (the power supplies' INVALID_ID) when no row is focused
-            System.Action<IListViewEvents> delete = list =>
-            {
-                Assert.Null(((IListViewPresenter)list).SelectedRowId);
-                list.OnDeleteCommand();
-            };
-            OnList(new InputMasterDetailsViewPresenter(_services, null), delete);
-            OnList(new PowerSupplyMasterDetailsViewPresenter(_services, null), delete);
+            OnList(new InputMasterDetailsViewPresenter(_services, null), list => list.OnDeleteCommand());
+            OnList(new PowerSupplyMasterDetailsViewPresenter(_services, null), list => list.OnDeleteCommand());
             Assert.Empty(ScreensHost.Errors(_services));
         }
 

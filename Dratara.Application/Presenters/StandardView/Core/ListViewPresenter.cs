@@ -36,14 +36,9 @@ namespace Dratara.Application.Presenters.StandardView.Core
             get { return View as TView; }
         }
 
-        /// <summary>The focused row's ID; null when none is focused (the list views hand on -7000 then).</summary>
         public object SelectedRowId
         {
-            get
-            {
-                var rowId = ListView?.GetSelectedRowId();
-                return Equals(rowId, -7000) ? null : rowId;
-            }
+            get { return ListView?.GetSelectedRowId(); }
         }
 
         /// <summary>The parameters the view was shown with, as a master-details view's parameters.</summary>
@@ -59,10 +54,16 @@ namespace Dratara.Application.Presenters.StandardView.Core
             CommandSourceAdapter.AddBinding(command);
         }
 
+        /// <summary>A row is focused: the list views hand on null or -7000 when none is.</summary>
+        private bool RowFocused
+        {
+            get { return SelectedRowId != null && !Equals(SelectedRowId, -7000); }
+        }
+
         /// <summary>Edit and Delete act on the focused row.</summary>
         protected virtual CommandState RowCommandState()
         {
-            return SelectedRowId == null ? CommandState.Disabled : CommandState.Enabled;
+            return RowFocused ? CommandState.Enabled : CommandState.Disabled;
         }
 
         protected abstract GetDataFromDatasourceResult GetDataFromDatasource();
@@ -135,7 +136,7 @@ namespace Dratara.Application.Presenters.StandardView.Core
         public virtual void OnEditCommand()
         {
             var rowId = SelectedRowId;
-            if (rowId == null || !ShowEditView(rowId))
+            if (!RowFocused || !ShowEditView(rowId))
             {
                 return;
             }
@@ -154,7 +155,7 @@ namespace Dratara.Application.Presenters.StandardView.Core
         public virtual void OnDeleteCommand()
         {
             var rowId = SelectedRowId;
-            if (rowId == null || ViewLoader?.QueryConfirmation(StandardQuestionMessages.DeletingQuestionText, StandardMessageBoxTitles.Confirmation) == false)
+            if (!RowFocused || ViewLoader?.QueryConfirmation(StandardQuestionMessages.DeletingQuestionText, StandardMessageBoxTitles.Confirmation) == false)
             {
                 return;
             }
