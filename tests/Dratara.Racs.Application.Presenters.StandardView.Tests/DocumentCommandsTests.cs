@@ -51,6 +51,16 @@ namespace Dratara.Racs.Application.Presenters.StandardView.Tests
         }
 
         [Fact]
+        public void ACardTemplatesCopyThatTheLicenceRefusesShowsTheAddingError()
+        {
+            _database.Save(new CardTemplate { Name = "Badge" });
+
+            OnList(new CardTemplateMasterDetailsViewPresenter(_services, null), list => ((Views.StandardView.Common.ICardTemplateListViewEvents)list).OnCopyTemplateCommand());
+
+            Assert.NotEmpty(ScreensHost.Errors(_services));
+        }
+
+        [Fact]
         public void TheIntegraTerminalsDocumentsAddOpensTheIntegraAddDialog()
         {
             object shown = null;

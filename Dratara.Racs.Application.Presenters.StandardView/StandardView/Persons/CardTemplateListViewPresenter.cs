@@ -64,7 +64,17 @@ namespace Dratara.Racs.Application.Presenters.StandardView
             }
             var copy = source.Clone<CardTemplate>();
             copy.ID = 0;
-            var id = TemplateService.Insert(copy);
+            int id;
+            try
+            {
+                id = TemplateService.Insert(copy);
+            }
+            catch (System.Exception e)
+            {
+                LastException = e;
+                ViewLoader?.ShowError(StandardErrorMessages.AddingErrorText, StandardMessageBoxTitles.Error);
+                return;
+            }
             ListView.AddRowAndSelectIt(GetEntity(id));
         }
     }
