@@ -248,6 +248,31 @@ namespace Dratara.Racs.Application.Presenters.StandardView.Tests
         }
 
         [Fact]
+        public void A_control_commands_remote_command_runs_on_its_controller()
+        {
+            var accessController = AddController("Command", "C0FFEE", "C0FFEE", out var controller);
+            var command = new ControlCommand { Name = "Siren", AccessControllerID = accessController.ID };
+            using (var context = _database.ContextFactory.Create())
+            {
+                context.Add(command);
+                context.Add(new Function { Code = 4713, CodeAndName = "4713 Run", DisplayName = "Run" });
+                context.SaveChanges();
+            }
+            object result = null;
+            OnDialog(dialog =>
+            {
+                Find<LookUpEdit>(dialog, "lueFunction").EditValue = 4713;
+                Find<SimpleButton>(dialog, "btnOK").PerformClick();
+            });
+
+            new AccessControllerRemoteCommandViewPresenter(_services, null).ShowDialog(r => result = r,
+                new AccessControllerRemoteCommandViewParameters((short)RacsSystemObjectCodes.ControlCommand, command.ID));
+
+            Assert.Equal(EditViewDialogResult.Success, result);
+            Assert.Equal(new[] { (short)RacsSystemObjectCodes.ControlCommand + "/" + command.ID + ": 4713(0)" }, controller.RemoteCommands);
+        }
+
+        [Fact]
         public void A_composite_command_runs_its_remote_commands_on_the_controllers_of_their_objects()
         {
             var accessController = AddController("Composite", "C0FFEE", "C0FFEE", out var controller);

@@ -17,7 +17,7 @@ namespace Dratara.Racs.Application.Presenters.StandardView
 {
     /// <summary>
     /// Runs a function of the catalogue on the object AccessControllerRemoteCommandViewParameters names (a door, point,
-    /// zone, alarm zone, automation point or group, power supply, main board or door group), for the credential chosen,
+    /// zone, alarm zone, automation point or group, power supply, main board, door group or control command), for the credential chosen,
     /// through the communication server of its controller's network. A function whose parameter is an object of a kind
     /// listed here offers the objects of that kind on the same controller. Defaults are not kept: no store holds them.
     /// </summary>
@@ -68,6 +68,8 @@ namespace Dratara.Racs.Application.Presenters.StandardView
                     return Get<IMainBoardProxyService>().GetById(id) is MainBoard mainBoard ? (mainBoard.Name, mainBoard.AccessControllerID) : ((string, int?)?)null;
                 case RacsSystemObjectCodes.AccessDoorGroup:
                     return Get<IAccessDoorGroupProxyService>().GetById(id) is AccessDoorGroup doorGroup ? (doorGroup.Name, doorGroup.AccessControllerID) : ((string, int?)?)null;
+                case RacsSystemObjectCodes.ControlCommand:
+                    return Get<IAccessControllerProxyService>().GetControlCommandById(id) is ControlCommand command ? (command.Name, command.AccessControllerID) : ((string, int?)?)null;
                 default:
                     return null;
             }
