@@ -36,16 +36,15 @@ namespace Dratara.Racs.Application.Presenters.StandardView
 
         protected override void FillDefaults()
         {
-            var accessControllerId = AccessControllerId;
             DialogView.FillFunctionKeys(Controllers.GetFunctionKeysAvaliableForAccessDoor(OwnerId).ToList());
             DialogView.FillFunctions(GetProxyService<IFunctionService>().GetAccessDoorFunctionKeyFunctions(OwnerId));
-            DialogView.FillSchedules(GetProxyService<IScheduleProxyService>().GetAllListItems());
-            DialogView.FillPoints(GetProxyService<IAccessPointProxyService>().GetByControllerId(accessControllerId));
         }
 
         protected override AccessDoorFunctionKey ReadEntity()
         {
-            return new AccessDoorFunctionKey { AccessDoorID = OwnerId, FunctionKeyID = DialogView.FunctionKeyID, FunctionCode = DialogView.FunctionCode };
+            return new AccessDoorFunctionKey { AccessDoorID = OwnerId, FunctionKeyID = DialogView.FunctionKeyID, FunctionCode = DialogView.FunctionCode,
+                RaiseEvents = DialogView.RaiseEvents, AuthenticationRequired = DialogView.AuthenticationRequired, CheckAuthorizationForAccessPoint = DialogView.AuthorizationRequired,
+                CheckAuthorizationForFunctionParameter = DialogView.CheckAutorisationForRequestedAction, CheckAuthorizationForObject = DialogView.CheckAutorisationForTheControlledObject };
         }
 
         protected override int InsertEntity(AccessDoorFunctionKey assigned)

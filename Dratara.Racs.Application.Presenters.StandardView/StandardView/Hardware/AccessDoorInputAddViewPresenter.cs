@@ -45,7 +45,9 @@ namespace Dratara.Racs.Application.Presenters.StandardView
 
         protected override AccessDoorInput ReadEntity()
         {
-            return new AccessDoorInput { AccessDoorID = OwnerId, InputID = DialogView.InputID, FunctionCode = DialogView.FunctionCode };
+            return new AccessDoorInput { AccessDoorID = OwnerId, InputID = DialogView.InputID, FunctionCode = DialogView.FunctionCode,
+                RaiseEvents = DialogView.RaiseEvents, AuthenticationRequired = DialogView.AuthenticationRequired, CheckAuthorizationForAccessPoint = DialogView.AuthorizationRequired,
+                CheckAuthorizationForFunctionParameter = DialogView.CheckAutorisationForRequestedAction, CheckAuthorizationForObject = DialogView.CheckAutorisationForTheControlledObject };
         }
 
         protected override int InsertEntity(AccessDoorInput assigned)

@@ -45,7 +45,9 @@ namespace Dratara.Racs.Application.Presenters.StandardView
 
         protected override AccessZoneInput ReadEntity()
         {
-            return new AccessZoneInput { AccessZoneID = OwnerId, InputID = DialogView.InputID, FunctionCode = DialogView.FunctionCode, ParameterValue = DialogView.ParameterValue };
+            return new AccessZoneInput { AccessZoneID = OwnerId, InputID = DialogView.InputID, FunctionCode = DialogView.FunctionCode, ParameterValue = DialogView.ParameterValue,
+                RaiseEvents = DialogView.RaiseEvents, AuthenticationRequired = DialogView.AuthenticationRequired, CheckAuthorizationForAccessPoint = DialogView.AuthorizationRequired,
+                CheckAuthorizationForFunctionParameter = DialogView.CheckAutorisationForRequestedAction, CheckAuthorizationForObject = DialogView.CheckAutorisationForTheControlledObject };
         }
 
         protected override int InsertEntity(AccessZoneInput assigned)

@@ -59,6 +59,11 @@ namespace Dratara.Racs.Application.Presenters.StandardView
         {
             assigned.InputID = DialogView.InputID;
             assigned.FunctionCode = DialogView.FunctionCode;
+            assigned.RaiseEvents = DialogView.RaiseEvents;
+            assigned.AuthenticationRequired = DialogView.AuthenticationRequired;
+            assigned.CheckAuthorizationForAccessPoint = DialogView.AuthorizationRequired;
+            assigned.CheckAuthorizationForFunctionParameter = DialogView.CheckAutorisationForRequestedAction;
+            assigned.CheckAuthorizationForObject = DialogView.CheckAutorisationForTheControlledObject;
             assigned.ParameterValue = DialogView.ParameterValue;
         }
 

@@ -45,7 +45,9 @@ namespace Dratara.Racs.Application.Presenters.StandardView
 
         protected override MainBoardFunctionKey ReadEntity()
         {
-            return new MainBoardFunctionKey { MainBoardID = OwnerId, FunctionKeyID = DialogView.FunctionKeyID, FunctionCode = DialogView.FunctionCode, ParameterValue = DialogView.ParameterValue };
+            return new MainBoardFunctionKey { MainBoardID = OwnerId, FunctionKeyID = DialogView.FunctionKeyID, FunctionCode = DialogView.FunctionCode, ParameterValue = DialogView.ParameterValue,
+                RaiseEvents = DialogView.RaiseEvents, AuthenticationRequired = DialogView.AuthenticationRequired, CheckAuthorizationForAccessPoint = DialogView.AuthorizationRequired,
+                CheckAuthorizationForFunctionParameter = DialogView.CheckAutorisationForRequestedAction, CheckAuthorizationForObject = DialogView.CheckAutorisationForTheControlledObject };
         }
 
         protected override int InsertEntity(MainBoardFunctionKey assigned)

@@ -45,7 +45,9 @@ namespace Dratara.Racs.Application.Presenters.StandardView
 
         protected override MainBoardInput ReadEntity()
         {
-            return new MainBoardInput { MainBoardID = OwnerId, InputID = DialogView.InputID, FunctionCode = DialogView.FunctionCode, ParameterValue = DialogView.ParameterValue };
+            return new MainBoardInput { MainBoardID = OwnerId, InputID = DialogView.InputID, FunctionCode = DialogView.FunctionCode, ParameterValue = DialogView.ParameterValue,
+                RaiseEvents = DialogView.RaiseEvents, AuthenticationRequired = DialogView.AuthenticationRequired, CheckAuthorizationForAccessPoint = DialogView.AuthorizationRequired,
+                CheckAuthorizationForFunctionParameter = DialogView.CheckAutorisationForRequestedAction, CheckAuthorizationForObject = DialogView.CheckAutorisationForTheControlledObject };
         }
 
         protected override int InsertEntity(MainBoardInput assigned)
