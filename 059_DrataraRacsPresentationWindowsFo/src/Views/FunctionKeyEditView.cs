@@ -72,7 +72,7 @@ namespace Dratara.Racs.Presentation.WindowsForms.Views
             Fill(keyCode, Enum.GetValues(typeof(KeyCodes)).Cast<KeyCodes>(), k => (int)k, k => k.ToString());
         }
 
-        public void FillPressTypes(IList<ListItem> pressTypes) => Fill(pressType, pressTypes, i => i.ID, i => i.Name);
+        public void FillPressTypes(IList<ListItem> pressTypes) => Fill(pressType, pressTypes, i => int.Parse(i.Value), i => i.Name);
         public void FillSchedules(IList<Schedule> schedules) => Fill(schedule, schedules);
         public void FillPoints(IList<AccessPoint> points) => Fill(belongsTo, points);
         public void FillUsedEventsCodes(IList<Event> events) => Fill(usedEvent, events, e => e.Code, e => e.CodeAndName ?? e.Name);
