@@ -94,5 +94,29 @@ namespace Dratara.Racs.Application.Presenters.StandardView.Tests
             Assert.Equal(new[] { "Esser 3 east", "192.0.2.7" }, new[] { stored.Name, stored.Address });
             view.FindForm().Close();
         }
+
+        [Fact]
+        public void The_terminals_document_of_a_controller_adds_a_terminal_of_its_kind_to_that_controller()
+        {
+            var controller = new VirtualController { Name = "Siemens controller", VirtualControllerServer = new Dratara.Domain.Common.Entities.VirtualControllerServer { Name = "Siemens server" } };
+            Database.Save(controller);
+
+            var list = new FireProtectionSystemVirtualTerminalListViewPresenter<FpsSiemensVirtualTerminal>(Services, controller.ID + "_FpsSiemensVirtualTerminals");
+            list.ShowView(ShowMode.Document, new MasterDetailsViewParameters { ParametersType = MasterDetailsViewParametersType.ForControllers, Id = controller.ID });
+            var view = (Control)list.View;
+            ScreensHost.Pump();
+            Assert.True(ScreensHost.RunDialog(list.OnAddCommand, dialog =>
+            {
+                Type(dialog, "txtName", "Siemens 1");
+                Type(dialog, "txtIpAddress", "192.0.2.8");
+                Click(dialog, "btnOK");
+            }));
+            ScreensHost.Pump();
+
+            var stored = ServerProxy.GetService<IFireProtectionSystemVirtualTerminalProxyService>().GetByControllerId<FpsSiemensVirtualTerminal>(controller.ID);
+            Assert.Equal(new[] { "Siemens 1", "192.0.2.8" }, new[] { stored.Single().Name, stored.Single().Address });
+            Assert.Equal(1, RowCount(view));
+            view.FindForm().Close();
+        }
     }
 }

@@ -72,6 +72,33 @@ namespace Dratara.Racs.Application.Presenters.StandardView
             Terminals.Delete(entity, false, false);
         }
 
+        /// <summary>The add dialog of the list's kind, on the controller whose terminals are listed.</summary>
+        protected override IAddViewPresenter CreateAddViewPresenter()
+        {
+            switch (typeof(TTerminal).Name)
+            {
+                case nameof(FpsIxdalinVirtualTerminal):
+                    return PresenterManager.CreatePresenterInstance<IFpsIxdalinVirtualTerminalAddViewPresenter>();
+                case nameof(FpsSiemensVirtualTerminal):
+                    return PresenterManager.CreatePresenterInstance<IFpsSiemensVirtualTerminalAddViewPresenter>();
+                case nameof(FpsEsserVirtualTerminal):
+                    return PresenterManager.CreatePresenterInstance<IFpsEsserVirtualTerminalAddViewPresenter>();
+                case nameof(FpsSchrackVirtualTerminal):
+                    return PresenterManager.CreatePresenterInstance<IFpsSchrackVirtualTerminalAddViewPresenter>();
+                case nameof(FpsPolon6000VirtualTerminal):
+                    return PresenterManager.CreatePresenterInstance<IFpsPolon6000VirtualTerminalAddViewPresenter>();
+                case nameof(FpsPolon4000VirtualTerminal):
+                    return PresenterManager.CreatePresenterInstance<IFpsPolon4000VirtualTerminalAddViewPresenter>();
+                default:
+                    return null;
+            }
+        }
+
+        protected override object CreateAddViewParameters()
+        {
+            return new AddViewParameters { Id = OfController ? MasterDetailsViewParameters.Id : 0 };
+        }
+
         /// <summary>The edit dialog of the terminal's kind.</summary>
         protected override IEditViewPresenter CreateEditViewPresenter(int id)
         {
