@@ -152,7 +152,7 @@ namespace Dratara.Racs.Presentation.WindowsForms.Views
         /// </summary>
         public string Description
         {
-            get { return KoneTurnstileDisplayDetailsControl.TurnstileDisplayName; }
+            get { return KoneTurnstileDisplayDetailsControl.Description; }
         }
 
         /// <summary>

@@ -71,5 +71,27 @@ namespace Dratara.Racs.Application.Presenters.StandardView.Tests
             Assert.Equal(new[] { "Lobby panel" }, ScreensHost.Column(view, "Name"));
             view.FindForm().Close();
         }
+
+        [Fact]
+        public void ATurnstileDisplayEditedInItsDialogKeepsItsDescription()
+        {
+            var services = ScreensHost.CreateServices(_database);
+            var controller = new VirtualController { Name = "KONE", VirtualControllerServer = new VirtualControllerServer { Name = "Server" } };
+            _database.Save(controller);
+            var display = new KoneTurnstileDisplay { Name = "Gate display", Description = "North turnstiles", VirtualControllerID = controller.ID };
+            _database.Save(display);
+
+            var edit = new KoneTurnstileDisplayEditViewPresenter(services, display.ID.ToString());
+            object result = null;
+            Assert.True(ScreensHost.RunDialog(() => edit.ShowDialog(r => result = r, new EditViewParameters { Id = display.ID }), dialog =>
+            {
+                ScreensHost.Find<TextEdit>(dialog, "txtName").Text = "Gate display east";
+                ScreensHost.Find<SimpleButton>(dialog, "btnOK").PerformClick();
+            }));
+
+            Assert.Equal(EditViewDialogResult.Success, result);
+            var stored = services.GetService<IServerProxy>().GetService<IKoneTurnstileDisplayProxyService>().GetById(display.ID);
+            Assert.Equal(new[] { "Gate display east", "North turnstiles" }, new[] { stored.Name, stored.Description });
+        }
     }
 }
