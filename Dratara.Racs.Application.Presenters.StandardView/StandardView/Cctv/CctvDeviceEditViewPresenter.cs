@@ -34,7 +34,15 @@ namespace Dratara.Racs.Application.Presenters.StandardView
             CctvProviders.ShowFields(info, view.ShowUserField, view.ShowHideAuthenticationTypeCombo, view.ShowHidePortTextBox,
                 view.ShowHideAdditionalParametersTextBox, view.ShowHideRtspAddressTextBox, view.ShowHideSslCheckBox, view.ShowHideRtspPort, view.ShowHidePathEdit);
             view.ShowDiscoveryButton(info?.IsDiscoverableDevice ?? false);
-            view.FillControls(entity, CctvProviders.StructuredParameters(entity));
+            if (CctvProviders.UsesStructuredParameters(info))
+            {
+                view.FillControls(entity, CctvProviders.StructuredParameters(entity));
+            }
+            else
+            {
+                view.FillControls(entity);
+            }
+            view.SetAuthenticateFields(false, entity.User, entity.Password);
             view.SetComboAuthenticateType((byte)entity.CctvAuthentication);
         }
 
