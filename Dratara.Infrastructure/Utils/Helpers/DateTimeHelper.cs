@@ -5,11 +5,12 @@ namespace Dratara.Infrastructure.Utils.Helpers
     public static class DateTimeHelper
     {
         /// <summary>
-        /// The date part of <paramref name="date"/> joined with the time of day of <paramref name="time"/>.
+        /// The date part of <paramref name="date"/> joined with the time of day of <paramref name="time"/>; none where no
+        /// date is given (an empty date editor's value, DateTime.MinValue).
         /// </summary>
-        public static DateTime MargeDateAndTime(this DateTime date, DateTime time)
+        public static DateTime? MargeDateAndTime(this DateTime date, DateTime time)
         {
-            return date.Date + time.TimeOfDay;
+            return date == DateTime.MinValue ? (DateTime?)null : date.Date + time.TimeOfDay;
         }
 
         /// <summary>
