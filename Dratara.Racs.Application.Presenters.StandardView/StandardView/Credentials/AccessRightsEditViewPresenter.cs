@@ -27,7 +27,6 @@ namespace Dratara.Racs.Application.Presenters.StandardView
             DialogView.FillFunctions(Services.Data<IFunctionService>().GetAll());
             DialogView.FillFunctionGroups(Services.Data<IFunctionGroupProxyService>().GetAllListItems());
             DialogView.FillControls(entity);
-            OnIncludeAllAuthorizationsSelected();
         }
 
         protected override void ReadControls(AccessRights entity)
