@@ -45,6 +45,7 @@ namespace Dratara.Racs.Application.Presenters.StandardView
             DialogView.FillDepartments(dictionary.GetByType((short)UniversalDictionaryItemType.UserDepartment));
             DialogView.FillPositions(dictionary.GetByType((short)UniversalDictionaryItemType.UserPosition));
             DialogView.BuildCustomFieldsControls(proxy.GetService<ICustomFieldDefinitionProxyService>().GetAllListItems());
+            DialogView.FillFobsLimit(AccessUserPersonEditViewPresenter.FobsLimits(Template?.FobsLimit ?? 0));
             if (Template != null)
             {
                 DialogView.SetDefaultValues(Template);

@@ -1,3 +1,4 @@
+using System.Collections.Generic;
 using System.Linq;
 using Dratara.Application.Presenters.Core;
 using Dratara.Application.Presenters.StandardView.Core;
@@ -48,9 +49,16 @@ namespace Dratara.Racs.Application.Presenters.StandardView
             DialogView.FillDepartments(dictionary.GetByType((short)UniversalDictionaryItemType.UserDepartment));
             DialogView.FillPositions(dictionary.GetByType((short)UniversalDictionaryItemType.UserPosition));
             DialogView.BuildCustomFieldsControls(proxy.GetService<ICustomFieldDefinitionProxyService>().GetAllListItems());
+            DialogView.FillFobsLimit(FobsLimits(entity.FobsLimit));
             DialogView.FillControls(entity);
             DialogView.SetDepartmentEditValue(entity.DepartmentID);
             DialogView.SetPositionEditValue(entity.PositionID);
+        }
+
+        /// <summary>The fobs limits offered (own values: 0 to 10, and the person's own where it is another).</summary>
+        internal static IEnumerable<int> FobsLimits(int own)
+        {
+            return Enumerable.Range(0, 11).Union(new[] { own }).OrderBy(l => l);
         }
 
         protected override void ReadControls(AccessUserPerson modified)
