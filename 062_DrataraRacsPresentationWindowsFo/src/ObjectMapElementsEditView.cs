@@ -569,7 +569,7 @@ namespace Dratara.Racs.Presentation.WindowsForms.Views
                     if (element is PointerMapElement pointerElement)
                     {
                         elements.Add(ObjectMapElement.CreateNew((short)MapElementType.Pointer, pointerElement.ObjectType, pointerElement.ObjectId,
-                            pointerElement.Location.GetX(), pointerElement.Location.GetY(), (short)pointerElement.Angle.ToDegrees(), string.Empty,
+                            pointerElement.Location.GetX(), pointerElement.Location.GetY(), (short)Math.Round(pointerElement.Angle.ToDegrees()), string.Empty,
                             pointerElement.CustomText, pointerElement.TextVisible, (short)pointerElement.BaseSize, null,
                             pointerElement.Tag?.ToString(), pointerElement.CustomElementTypeId,pointerElement.AlarmAnimationEffect));
                     }
