@@ -49,6 +49,37 @@ namespace Dratara.Racs.Application.Presenters.StandardView.Tests
         }
 
         [Fact]
+        public void ACredentialAddedWithNoDatesIsNotLimitedInTime()
+        {
+            var services = ScreensHost.CreateServices(_database);
+            Assert.True(ScreensHost.RunDialog(() => new AccessCredentialAddViewPresenter(services, null).ShowDialog(r => { }), dialog =>
+            {
+                ScreensHost.Find<TextEdit>(ScreensHost.Find<WinFormsViews.AccessCredentialAddView>(dialog), "txtName").Text = "Open card";
+                ScreensHost.Find<SimpleButton>(dialog, "btnOK").PerformClick();
+            }));
+
+            var credential = Data<IAccessCredentialProxyService>(services).GetAll().Single(c => c.Name == "Open card");
+            Assert.Null(credential.ActivationTime);
+            Assert.Null(credential.ExpiryTime);
+        }
+
+        [Fact]
+        public void TheRightsEditDialogKeepsTheAuthorizationsItShowsOnOk()
+        {
+            var services = ScreensHost.CreateServices(_database);
+            var rights = new AccessRights { Name = "All rules", Enable = true, IncludeAllAuthorizations = true, IncludeAuthorizationForAllAccessPoints = true,
+                IncludeAuthorizationForAllFunctionParameters = true };
+            _database.Save(rights);
+
+            Assert.True(ScreensHost.RunDialog(() => new AccessRightsEditViewPresenter(services, null).ShowDialog(r => { }, new EditViewParameters { Id = rights.ID }),
+                dialog => ScreensHost.Find<SimpleButton>(dialog, "btnOK").PerformClick()));
+
+            var stored = Data<IAccessRightsProxyService>(services).GetById(rights.ID);
+            Assert.True(stored.IncludeAuthorizationForAllAccessPoints);
+            Assert.True(stored.IncludeAuthorizationForAllFunctionParameters);
+        }
+
+        [Fact]
         public void TheFactorTypeEditDialogStoresTheNameTheOperatorTyped()
         {
             var services = ScreensHost.CreateServices(_database);

@@ -73,6 +73,19 @@ namespace Dratara.Racs.Application.Presenters.StandardView.Tests
         }
 
         [Fact]
+        public void ThePersonEditDialogKeepsThePersonsFobsLimit()
+        {
+            var services = ScreensHost.CreateServices(_database);
+            var person = new AccessUserPerson { Name = "Fay Fobs", FobsLimit = 3 };
+            _database.Save(person);
+
+            Assert.True(ScreensHost.RunDialog(() => new AccessUserPersonEditViewPresenter(services, null).ShowDialog(r => { }, new EditViewParameters { Id = person.ID }),
+                dialog => ScreensHost.Find<SimpleButton>(dialog, "btnOK").PerformClick()));
+
+            Assert.Equal(3, services.GetService<IServerProxy>().GetService<IAccessUserPersonProxyService>().GetById(person.ID).FobsLimit);
+        }
+
+        [Fact]
         public void TheGroupChoiceMovesThePersonsToTheSelectedGroup()
         {
             var services = ScreensHost.CreateServices(_database);
