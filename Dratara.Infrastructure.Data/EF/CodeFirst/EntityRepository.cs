@@ -91,6 +91,14 @@ namespace Dratara.Infrastructure.Data.EF.CodeFirst
                 {
                     query = query.Include(navigation.Name);
                 }
+                // and what the objects it refers to refer to (a door's controller with its network, as the tree's nodes read it)
+                foreach (var navigation in context.Model.FindEntityType(typeof(TEntity)).GetNavigations().Where(n => !n.IsCollection() && !n.GetTargetType().IsOwned()))
+                {
+                    foreach (var inner in navigation.GetTargetType().GetNavigations().Where(n => !n.IsCollection() && !n.GetTargetType().IsOwned()))
+                    {
+                        query = query.Include(navigation.Name + "." + inner.Name);
+                    }
+                }
                 var entity = query.FirstOrDefault(e => EF.Property<int>(e, "ID") == id);
                 context.LoadLinks(entity);
                 return entity;
