@@ -309,5 +309,37 @@ namespace Dratara.Racs.Application.Presenters.StandardView.Tests
             Assert.Contains("Erin Black", Names());
             Assert.DoesNotContain("Night shift", Names());
         }
+
+        [Fact]
+        public void TheRemoteAuthorizationsGrantStoresTheFocusedRequestsAnswerAndShowsItInItsRow()
+        {
+            var services = ScreensHost.CreateServices(_database);
+            var point = new AccessPoint { Name = "Server room", AccessController = new AccessController { Name = "Server room controller", Network = new Network { Name = "Server LAN" } } };
+            _database.Save(point);
+            var request = new RemoteAuthorizationRequest { LocationID = point.ID, AccessControllerID = point.AccessControllerID, Timestamp = System.DateTime.Now, Comment = "Night visit" };
+            _database.Save(request);
+
+            var presenter = new RemoteAuthorizationMasterDetailsViewPresenter(services, null);
+            presenter.ShowView(ShowMode.Default, new RemoteAuthorizationMasterDetailsViewParameters { ViewMode = RemoteAuthorizationMasterDetailsViewMode.Monitoring });
+            var list = (Racs.Presentation.WindowsForms.Common.Views.RemoteAuthorizationListView)((Dratara.Application.Views.StandardView.Core.IMasterDetailsView)presenter.View).ListView;
+            try
+            {
+                ScreensHost.Pump();
+                var row = ((System.Collections.Generic.IList<RemoteAuthorizationRequest>)ScreensHost.Find<DevExpress.XtraGrid.GridControl>(list).DataSource).Single(r => r.ID == request.ID);
+                // as a click on the row's grant cell picks it
+                typeof(Racs.Presentation.WindowsForms.Common.Views.RemoteAuthorizationListView).GetField("_request", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).SetValue(list, row);
+
+                list.OnGrantCommand();
+
+                Assert.Equal(RemoteAuthorizationRequestStatus.AuthorizationPermitted,
+                    services.GetService<IServerProxy>().GetService<IRemoteAuthorizationProxyService>().GetById(request.ID).Status);
+                Assert.Equal(RemoteAuthorizationRequestStatus.AuthorizationPermitted,
+                    ((System.Collections.Generic.IList<RemoteAuthorizationRequest>)ScreensHost.Find<DevExpress.XtraGrid.GridControl>(list).DataSource).Single(r => r.ID == request.ID).Status);
+            }
+            finally
+            {
+                list.FindForm().Close();
+            }
+        }
     }
 }

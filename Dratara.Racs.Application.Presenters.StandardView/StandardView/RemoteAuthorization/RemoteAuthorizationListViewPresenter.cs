@@ -87,7 +87,7 @@ namespace Dratara.Racs.Application.Presenters.StandardView
             ListView.FillStatuses(Statuses);
             ListView.FillPoints(cache.Points, cache.Points.Select(p => p.ID).ToList());
             _pointsFilled = true;
-            ListView.FillRequests(entities);
+            ListView.FillRequests(entities.ToList());
         }
 
         /// <summary>The focused request gets the answer, given by the operator logged in now.</summary>
