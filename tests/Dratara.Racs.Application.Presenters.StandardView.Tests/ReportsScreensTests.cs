@@ -250,6 +250,38 @@ namespace Dratara.Racs.Application.Presenters.StandardView.Tests
         }
     
         [Fact]
+        public void The_attendance_report_s_filter_offers_the_persons_when_it_is_on_persons_and_the_load_keeps_those_chosen()
+        {
+            var zone = _fixture.Store(new AttendanceZone { Name = "Garage" });
+            var chosen = _fixture.Store(new AccessUserPerson { Name = "Jan Holy" });
+            var other = _fixture.Store(new AccessUserPerson { Name = "Petr Mala" });
+            var entry = _fixture.Store(new AccessPoint { Name = "Garage in" });
+            _fixture.ServerProxy.GetService<IAttendanceZoneProxyService>().AssignEntryPoints(zone, new[] { entry.ID });
+            using (var context = _fixture.ContextFactory.Create())
+            {
+                context.AddRange(new EventLogEntry { PersonID = chosen.ID, AccessPointID = entry.ID, LoggedOn = new DateTime(2026, 5, 4, 8, 0, 0), Event = new Event { Code = 603, Name = "Passage" } },
+                    new EventLogEntry { PersonID = other.ID, AccessPointID = entry.ID, LoggedOn = new DateTime(2026, 5, 4, 9, 0, 0) });
+                context.SaveChanges();
+            }
+            var view = new RecordingView();
+            var presenter = new AttendanceReportViewPresenter(_fixture.Services(), null);
+            presenter.AttachView(view.As<IAttendanceReportView>(), null, null);
+            presenter.OnLoaded();
+
+            view.Values["IsPersonFilterSelected"] = true;
+            presenter.OnSelectedFilterObjectChanged();
+            var offered = ((IList<NamedEntityBase>)view.Arguments["FillObjects"][0]).Select(p => p.Name).ToList();
+            Assert.Contains("Jan Holy", offered);
+            Assert.Contains("Petr Mala", offered);
+
+            view.Values["SelectedObjectsIdentifiers"] = new[] { chosen.ID };
+            view.Values["AttendanceZoneId"] = (int?)zone.ID;
+            view.Values["StartDate"] = view.Values["EndDate"] = (DateTime?)new DateTime(2026, 5, 4);
+            presenter.OnLoadCommand();
+            Assert.Equal(new[] { "Jan Holy" }, ((IEnumerable<UserAttendanceReport>)view.Arguments["FillControls"][0]).Select(r => r.UserName));
+        }
+
+        [Fact]
         public void The_detailed_users_report_lists_each_person_with_the_rights_assigned()
         {
             var person = _fixture.Store(new AccessUserPerson { Name = "Ivo Novak" });

@@ -114,8 +114,12 @@ namespace Dratara.Racs.Application.Presenters.StandardView
             Report.ClearReportDetails();
         }
 
+        /// <summary>The persons to choose from when the filter is on persons (the load reads no other choice).</summary>
         public void OnSelectedFilterObjectChanged()
         {
+            Report.FillObjects(Report.IsPersonFilterSelected
+                ? this.DataService<IAccessUserPersonProxyService>().GetAllListItems(CurrentSessionToken).Cast<NamedEntityBase>().ToList()
+                : new List<NamedEntityBase>());
         }
 
         private string From => Report.StartDate?.ToShortDateString();
