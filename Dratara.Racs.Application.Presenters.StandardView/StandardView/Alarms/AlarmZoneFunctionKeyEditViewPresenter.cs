@@ -51,8 +51,8 @@ namespace Dratara.Racs.Application.Presenters.StandardView
             DialogView.FillSchedules(Services.Data<IScheduleProxyService>().GetAllListItems());
             DialogView.FillPoints(Services.Data<IAccessPointProxyService>().GetAllListItems());
             DialogView.FillLogicFunctions(new List<ListItem>());
-            DialogView.FillControls(entity);
             OnFunctionChanged();
+            DialogView.FillControls(entity);
         }
 
         protected override void ReadControls(AlarmZoneFunctionKey modified)
