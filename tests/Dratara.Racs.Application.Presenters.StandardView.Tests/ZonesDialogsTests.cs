@@ -54,6 +54,27 @@ namespace Dratara.Racs.Application.Presenters.StandardView.Tests
         }
 
         [Fact]
+        public void An_access_zone_with_no_reset_schedules_is_stored_by_its_edit_dialog_with_none()
+        {
+            var services = ScreensHost.CreateServices(Database);
+            var zone = new AccessZone { Name = "Annex", KeypadShortcut = 1, AccessController = new AccessController { Name = "Annex controller", Network = new Network { Name = "Annex LAN" } } };
+            Database.Save(zone);
+            object result = null;
+
+            ScreensHost.RunDialog(() => new AccessZoneEditViewPresenter(services, zone.ID.ToString()).ShowDialog(r => result = r, new EditViewParameters { Id = zone.ID }), dialog =>
+            {
+                Click(dialog, "btnOK");
+                dialog.Close();
+            });
+
+            Assert.Equal(EditViewDialogResult.Success, result);
+            Assert.Empty(ScreensHost.Errors(services));
+            var stored = ServerProxy.GetService<IAccessZoneProxyService>().GetById(zone.ID);
+            Assert.Equal(new int?[6], new[] { stored.OccupancyResetScheduleID, stored.PassbackResetScheduleID, stored.PassbackActivityScheduleID,
+                stored.CredentialUseRemainingResetScheduleID, stored.CredentialDaysRemainingResetScheduleID, stored.CredentialAbsenteeTimeResetScheduleID });
+        }
+
+        [Fact]
         public void The_occupancy_dialog_of_a_controller_lists_its_zones_and_closes()
         {
             var zone = NewZone("Hall");
