@@ -92,7 +92,11 @@ namespace Dratara.Racs.Application.Services.Data
         public void ClearWeeklySchedule(Schedule schedule, bool clientWins)
         {
             foreach (var day in GetWeeklySchedule(schedule.ID))
+            {
+                foreach (var value in day.TimeValues ?? new DailyScheduleTimeValue[0])
+                    RemovePart<DailyScheduleTimeValue>(value.ID);
                 RemovePart<DailySchedule>(day.ID);
+            }
         }
 
         #endregion
