@@ -101,6 +101,28 @@ namespace Dratara.Racs.Application.Presenters.StandardView.Tests
         }
 
         [Fact]
+        public void A_schedules_week_with_time_values_is_changed_in_its_week_dialog()
+        {
+            var schedules = ServerProxy.GetService<IScheduleProxyService>();
+            var id = schedules.Insert(new Schedule { Name = "Guards" });
+            var services = ScreensHost.CreateServices(Database);
+            object result = null;
+            foreach (var week in new[] { "06:00-08:00=1", "07:00-09:00=1" })
+            {
+                ScreensHost.RunDialog(() => new ScheduleWeeklyScheduleEditViewPresenter(services, null).ShowDialog(r => result = r, new EditViewParameters { Id = id }), dialog =>
+                {
+                    Find<TextBox>(dialog, "Day2").Text = week;
+                    Click(dialog, "btnOK");
+                    dialog.Close();
+                });
+            }
+
+            Assert.Equal(EditViewDialogResult.Success, result);
+            Assert.Empty(ScreensHost.Errors(services));
+            Assert.Equal("07:00-09:00=1", schedules.GetWeeklySchedule(id).Single().TimeValues.Single().Format());
+        }
+
+        [Fact]
         public void The_calendar_chosen_in_its_choice_dialog_is_the_presenters_calendar()
         {
             var id = ServerProxy.GetService<ICalendarProxyService>().Insert(new Calendar { Name = "School holidays" });
