@@ -40,8 +40,7 @@ namespace Dratara.Racs.Application.Services.Data
 
         public override void Delete(Schedule entity, bool autoUnlinkRelatedObjects, bool clientWins)
         {
-            foreach (var day in GetWeeklySchedule(entity.ID))
-                RemovePart<DailySchedule>(day.ID);
+            ClearWeeklySchedule(entity, clientWins);
             foreach (var specialEvent in GetExceptionSchedule(entity.ID))
                 RemovePart<SpecialEvent>(specialEvent.ID);
             base.Delete(entity, autoUnlinkRelatedObjects, clientWins);

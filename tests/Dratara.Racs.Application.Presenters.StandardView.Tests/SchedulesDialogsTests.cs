@@ -101,7 +101,7 @@ namespace Dratara.Racs.Application.Presenters.StandardView.Tests
         }
 
         [Fact]
-        public void A_schedules_week_with_time_values_is_changed_in_its_week_dialog()
+        public void A_schedules_week_with_time_values_is_changed_in_its_week_dialog_and_deleted_with_the_schedule()
         {
             var schedules = ServerProxy.GetService<IScheduleProxyService>();
             var id = schedules.Insert(new Schedule { Name = "Guards" });
@@ -120,6 +120,9 @@ namespace Dratara.Racs.Application.Presenters.StandardView.Tests
             Assert.Equal(EditViewDialogResult.Success, result);
             Assert.Empty(ScreensHost.Errors(services));
             Assert.Equal("07:00-09:00=1", schedules.GetWeeklySchedule(id).Single().TimeValues.Single().Format());
+
+            schedules.Delete(schedules.GetById(id), false, false);
+            Assert.DoesNotContain(schedules.GetAll(), s => s.ID == id);
         }
 
         [Fact]
