@@ -6,6 +6,7 @@ using Dratara.Application.Presenters.StandardView.Core;
 using Dratara.Domain.EventLog.Entities;
 using Dratara.Racs.Application.Presenters.StandardView.Common;
 using Dratara.Racs.Application.Services.Data;
+using Dratara.Racs.Application.Services.SystemMonitore;
 using Dratara.Racs.Application.Views.StandardView.Common;
 using Dratara.Racs.Infrastructure.Data.Tests;
 using Xunit;
@@ -14,7 +15,7 @@ namespace Dratara.Racs.Application.Presenters.StandardView.Tests
 {
     /// <summary>
     /// The documents the trees open: the event log through an existing filter (and its export), the credential data inputs of one
-    /// controller or one input.
+    /// controller or one input; the event log as the main window opens it, monitoring or history.
     /// </summary>
     public class EventLogPresenterTests : IClassFixture<MigratedDatabase>
     {
@@ -45,6 +46,33 @@ namespace Dratara.Racs.Application.Presenters.StandardView.Tests
             Assert.Equal("April", presenter.Caption);
             Assert.Equal(new[] { "inside" }, list.EntriesOnView.Select(e => e.EventName).ToArray());
             ((Control)presenter.View).FindForm().Close();
+        }
+
+        [Fact]
+        public void The_event_log_open_as_monitoring_lists_an_entry_logged_after_it_opened_and_the_history_does_not()
+        {
+            var notifier = new EventLogChangesNotifier { ContextFactory = () => _database.ContextFactory };
+            notifier.Poll();
+            var services = ScreensHost.CreateServices(_database);
+            IEventLogEntryListView Open(EventLogEntryMasterDetailsViewType type)
+            {
+                var presenter = new EventLogEntryMasterDetailsViewPresenter(services, type.ToString()) { EventLog = notifier };
+                presenter.ShowView(ShowMode.Default, new EventLogEntryMasterDetailsViewParameters { ParametersType = type });
+                return (IEventLogEntryListView)((IEventLogEntryMasterDetailsView)presenter.View).ListView;
+            }
+            var monitoring = Open(EventLogEntryMasterDetailsViewType.Monitoring);
+            var history = Open(EventLogEntryMasterDetailsViewType.History);
+            notifier.Stop();
+            ScreensHost.Pump();
+
+            _database.Save(new EventLogEntry { LoggedOn = DateTime.Now, EventName = "logged while open" });
+            notifier.Poll();
+            ScreensHost.Pump();
+
+            Assert.Equal("logged while open", monitoring.EntriesOnView.Last().EventName);
+            Assert.DoesNotContain(history.EntriesOnView, e => e.EventName == "logged while open");
+            ((Control)monitoring).FindForm().Close();
+            ((Control)history).FindForm().Close();
         }
 
         [Fact]

@@ -8,7 +8,9 @@ using Dratara.Application.Presenters.StandardView.Core;
 using Dratara.Application.Services.Core.ServerProxy;
 using Dratara.Domain.EventLog.Entities;
 using Dratara.Infrastructure.Data.Export.EventLog;
+using Dratara.Racs.Application.Presenters.StandardView.Common;
 using Dratara.Racs.Application.Services.Data;
+using Dratara.Racs.Application.Services.SystemMonitore;
 using Dratara.Racs.Application.Views.StandardView.Common;
 using Dratara.Racs.Domain.MainModule.Helpers;
 using IServiceProvider = Dratara.Application.Services.Core.IServiceProvider;
@@ -18,13 +20,27 @@ namespace Dratara.Racs.Application.Presenters.StandardView
     /// <summary>
     /// The event log: the entries of the chosen filter, their categories and the operator's flags,
     /// the filters added and edited here, the log cleared up to a time and the filter's entries exported.
+    /// Open as monitoring, it lists them oldest first and the entries logged later within the filter's time range join
+    /// its end, the list kept to the filter's result limit.
     /// </summary>
     [ViewPresenter]
-    public class EventLogEntryListViewPresenter : EntityListViewPresenter<IEventLogEntryListView, EventLogEntry>, IEventLogEntryListViewEvents
+    public class EventLogEntryListViewPresenter : EntityListViewPresenter<IEventLogEntryListView, EventLogEntry>, IEventLogEntryListViewEvents,
+        IEventLogObserver
     {
+        private EventLogFilter _filter;
+
         public EventLogEntryListViewPresenter(IServiceProvider services, string viewRunParameters)
             : base(services, viewRunParameters)
         {
+            EventLog = EventLogChangesNotifier.Instance;
+        }
+
+        /// <summary>Where the new event log entries come from.</summary>
+        public EventLogChangesNotifier EventLog { get; set; }
+
+        private bool IsMonitoring
+        {
+            get { return (ViewParameters as EventLogEntryMasterDetailsViewParameters)?.ParametersType == EventLogEntryMasterDetailsViewType.Monitoring; }
         }
 
         private IServerProxy Proxy
@@ -45,7 +61,8 @@ namespace Dratara.Racs.Application.Presenters.StandardView
         protected override IEnumerable<EventLogEntry> GetEntities()
         {
             var filterId = ListView.FilterId;
-            return EventLogService.GetEntries(filterId > 0 ? EventLogService.GetFilterById(filterId) : null);
+            _filter = filterId > 0 ? EventLogService.GetFilterById(filterId) : null;
+            return EventLogService.GetEntries(_filter);
         }
 
         protected override EventLogEntry GetEntity(int id)
@@ -63,7 +80,51 @@ namespace Dratara.Racs.Application.Presenters.StandardView
             ListView.FillCategoryGridColumn(categories);
             ListView.FillCategoriesMenu(categories);
             ListView.FillFilters(EventLogService.GetAllFilters(), ListView.FilterId);
-            ListView.FillControls(entities.ToList());
+            ListView.FillControls(IsMonitoring ? Enumerable.Reverse(entities).ToList() : entities.ToList());
+        }
+
+        public override void OnLoaded()
+        {
+            ListView.IsMonitoring = IsMonitoring;
+            base.OnLoaded();
+            if (IsMonitoring)
+            {
+                EventLog.RegisterObserver(this);
+            }
+        }
+
+        /// <summary>
+        /// Open as monitoring: the new entries within the filter's time range join the list (the last one focused when
+        /// the list moves to the end on a new event), which keeps the filter's result limit.
+        /// </summary>
+        public void Update(IList<EventLogEntry> newEntries)
+        {
+            var filter = _filter;
+            var entries = newEntries.Where(e => filter == null || (filter.TimeRangeStart == null || e.LoggedOn >= filter.TimeRangeStart)
+                                                                  && (filter.TimeRangeEnd == null || e.LoggedOn <= filter.TimeRangeEnd)).ToList();
+            var view = ListView;
+            if (view == null || entries.Count == 0)
+            {
+                return;
+            }
+            if (view.MoveToEndOnNewEvent)
+            {
+                entries.ForEach(view.AddRowAndSelectIt);
+            }
+            else
+            {
+                view.AddRows(entries);
+            }
+            if (filter != null && filter.LimitResult > 0)
+            {
+                view.LeaveLast(filter.LimitResult);
+            }
+        }
+
+        public override void Dispose()
+        {
+            EventLog.UnRegisterObserver(this);
+            base.Dispose();
         }
 
         private void ForSelectedEntry(Action<int> change)

@@ -1,5 +1,6 @@
 using Dratara.Application.Presenters.Core;
 using Dratara.Application.Presenters.StandardView.Core;
+using Dratara.Racs.Application.Services.SystemMonitore;
 using Dratara.Racs.Application.Views.StandardView.Common;
 using IServiceProvider = Dratara.Application.Services.Core.IServiceProvider;
 
@@ -16,11 +17,15 @@ namespace Dratara.Racs.Application.Presenters.StandardView.Common
         public EventLogEntryMasterDetailsViewPresenter(IServiceProvider services, string viewRunParameters)
             : base(services, viewRunParameters)
         {
+            EventLog = EventLogChangesNotifier.Instance;
         }
+
+        /// <summary>Where the list open as monitoring takes the new event log entries from.</summary>
+        public EventLogChangesNotifier EventLog { get; set; }
 
         private EventLogEntryMasterDetailsViewParameters EventLogParameters => ViewParameters as EventLogEntryMasterDetailsViewParameters;
 
-        protected override IListViewPresenter CreateListViewPresenter() => new EventLogEntryListViewPresenter(Services, null);
+        protected override IListViewPresenter CreateListViewPresenter() => new EventLogEntryListViewPresenter(Services, null) { EventLog = EventLog };
 
         protected override IDetailsViewPresenter CreateDetailsViewPresenter() => new EventLogEntryDetailsViewPresenter(Services, null);
 
