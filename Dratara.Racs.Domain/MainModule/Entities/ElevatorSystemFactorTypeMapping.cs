@@ -22,6 +22,8 @@ namespace Dratara.Racs.Domain.MainModule.Entities
 
         public VirtualController VirtualController { get; set; }
 
+        public string VirtualControllerName => VirtualController?.Name;
+
         public int VirtualControllerID { get; set; }
     }
 }

@@ -14,6 +14,8 @@ namespace Dratara.Racs.Domain.MainModule.Entities
 
         public DeviceObject DeviceObject { get; set; }
 
+        public string DeviceObjectName => DeviceObject?.DisplayName;
+
         public int? DeviceObjectID { get; set; }
 
         public int FunctionLimit { get; set; }

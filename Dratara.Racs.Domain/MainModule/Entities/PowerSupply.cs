@@ -9,6 +9,12 @@ namespace Dratara.Racs.Domain.MainModule.Entities
 
         public DeviceObject DeviceObject { get; set; }
 
+        public string DeviceObjectName => DeviceObject?.DisplayName;
+
+        public AccessController AccessController { get; set; }
+
+        public string AccessControllerName => AccessController?.Name;
+
         public int? DeviceObjectID { get; set; }
 
         /// <summary>

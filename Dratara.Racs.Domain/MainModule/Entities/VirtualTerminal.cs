@@ -13,6 +13,8 @@ namespace Dratara.Racs.Domain.MainModule.Entities
 
         public VirtualController VirtualController { get; set; }
 
+        public string VirtualControllerName => VirtualController?.Name;
+
         public byte State { get; set; }
 
         public string UserFriendlyName { get; set; }
