@@ -224,6 +224,16 @@ namespace Dratara.Racs.Application.Presenters.StandardView.Tests
             return table.Rows.Cast<DataGridViewRow>().Select(r => Convert.ToString(r.Cells[column].FormattedValue)).ToArray();
         }
 
+        /// <summary>Opens a document as the main window does (all objects) and reads one of its list's columns.</summary>
+        internal static string[] AllListColumn<TView>(MasterDetailsViewPresenter<TView> document, string header) where TView : class, Dratara.Application.Views.StandardView.Core.IMasterDetailsView
+        {
+            document.ShowView(ShowMode.Default, new MasterDetailsViewParameters { ParametersType = MasterDetailsViewParametersType.All });
+            Pump();
+            var column = Column((Control)document.ListPresenter.View, header);
+            ((Control)document.View).FindForm().Close();
+            return column;
+        }
+
         public static T Find<T>(Control root, string name = null) where T : Control
         {
             foreach (Control child in root.Controls)

@@ -6,6 +6,7 @@ using Dratara.Domain.Common.Entities;
 using Dratara.Racs.Application.Services.Data;
 using Dratara.Racs.Domain.MainModule.Entities;
 using Dratara.Racs.Infrastructure.Data.Tests;
+using System.Windows.Forms;
 using Xunit;
 
 namespace Dratara.Racs.Application.Presenters.StandardView.Tests
@@ -70,5 +71,33 @@ namespace Dratara.Racs.Application.Presenters.StandardView.Tests
             Assert.Equal("Floor 3 east", stored.Name);
             Assert.Equal(7, stored.DoorPulseTime);
         }
-    }
+    
+        [Fact]
+        public void TheLiftListsNameTheVirtualControllerOfEachRow()
+        {
+            var services = ScreensHost.CreateServices(_database);
+            var controller = new VirtualController { Name = "Lift server", Type = 901, VirtualControllerServer = new VirtualControllerServer { Name = "Server" } };
+            _database.Save(controller);
+            _database.Save(new KoneCallType { Name = "Express", KoneID = 4, VirtualControllerID = controller.ID }, new Floor { FloorNumber = 3, VirtualControllerID = controller.ID });
+
+            Assert.Contains("Lift server", ScreensHost.AllListColumn(new KoneCallTypeMasterDetailsViewPresenter(services, null), "Virtual Controller Name"));
+            Assert.Equal(new[] { "Lift server" }, ScreensHost.AllListColumn(new FloorMasterDetailsViewPresenter(services, "901"), "Virtual controller"));
+        }
+
+        [Fact]
+        public void AnOtisTerminalsDetailsNameItsAccessPoint()
+        {
+            var services = ScreensHost.CreateServices(_database);
+            var point = new AccessPoint { Name = "Lobby gate" };
+            _database.Save(point);
+            _database.Save(new OtisVirtualTerminal { Name = "Otis desk", AccessPointID = point.ID, VirtualController = new VirtualController { Name = "Otis server",
+                VirtualControllerServer = new VirtualControllerServer { Name = "Server" } } });
+
+            var document = new OtisVirtualTerminalMasterDetailsViewPresenter(services, null);
+            document.ShowView(ShowMode.Default, new MasterDetailsViewParameters { ParametersType = MasterDetailsViewParametersType.All });
+            ScreensHost.Pump();
+            Assert.Equal("Lobby gate", ScreensHost.Find<LookUpEdit>((Control)document.DetailsPresenter.View, "lueAccessPoint").Text);
+            ((Control)document.View).FindForm().Close();
+        }
+}
 }

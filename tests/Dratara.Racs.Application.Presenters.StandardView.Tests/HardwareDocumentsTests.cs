@@ -178,5 +178,20 @@ namespace Dratara.Racs.Application.Presenters.StandardView.Tests
             Assert.Equal(new[] { StandardErrorMessages.AddingErrorText }, ScreensHost.Errors(_services));
             Assert.Empty(_services.GetService<IServerProxy>().GetService<IPowerSupplyProxyService>().GetByControllerId(controller.ID));
         }
-    }
+    
+        [Fact]
+        public void TheListOfAllPowerSuppliesNamesEachSuppliesDeviceObjectAndController()
+        {
+            var controller = new AccessController { Name = "Supply controller", Network = new Network { Name = "Supply LAN" } };
+            _database.Save(controller);
+            var device = new Device { Name = "Supply board", AccessControllerID = controller.ID };
+            _database.Save(device);
+            var supplyObject = new DeviceObject { DeviceID = device.ID, ObjectKind = (byte)DeviceObjectKind.PowerSupply, DisplayName = "Supply 2" };
+            _database.Save(supplyObject);
+            _database.Save(new PowerSupply { Name = "Mains", AccessControllerID = controller.ID, DeviceObjectID = supplyObject.ID });
+
+            Assert.Equal(new[] { "Supply 2" }, ScreensHost.AllListColumn(new PowerSupplyMasterDetailsViewPresenter(_services, null), "Device Object Name"));
+            Assert.Equal(new[] { "Supply controller" }, ScreensHost.AllListColumn(new PowerSupplyMasterDetailsViewPresenter(_services, null), "Access Controller Name"));
+        }
+}
 }

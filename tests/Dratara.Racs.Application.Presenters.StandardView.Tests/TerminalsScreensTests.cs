@@ -82,5 +82,15 @@ namespace Dratara.Racs.Application.Presenters.StandardView.Tests
                 ScreensHost.Find<SimpleButton>(dialog, "btnCancel").PerformClick();
             }));
         }
-    }
+    
+        [Fact]
+        public void TheListOfAllTerminalsNamesEachTerminalsVirtualController()
+        {
+            var services = ScreensHost.CreateServices(_database);
+            _database.Save(new PosTerminal { Name = "Till", VirtualController = new VirtualController { Name = "Till server",
+                VirtualControllerServer = new VirtualControllerServer { Name = "Server" } } });
+
+            Assert.Contains("Till server", ScreensHost.AllListColumn(new PosTerminalMasterDetailsViewPresenter(services, null), "Virtual Controller Name"));
+        }
+}
 }

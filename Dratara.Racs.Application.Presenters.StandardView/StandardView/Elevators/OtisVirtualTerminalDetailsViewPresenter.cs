@@ -19,6 +19,10 @@ namespace Dratara.Racs.Application.Presenters.StandardView
 
         protected override OtisVirtualTerminal GetEntity(int id) => Services.Data<IOtisVirtualTerminalProxyService>().GetById(id);
 
-        protected override void FillControls(OtisVirtualTerminal entity) => DetailsView.FillControls(entity);
+        protected override void FillControls(OtisVirtualTerminal entity)
+        {
+            DetailsView.FillAccessPoints(Services.Data<IAccessPointProxyService>().GetAllListItems());
+            DetailsView.FillControls(entity);
+        }
     }
 }
