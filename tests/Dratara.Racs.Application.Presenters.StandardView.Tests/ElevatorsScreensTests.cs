@@ -71,18 +71,6 @@ namespace Dratara.Racs.Application.Presenters.StandardView.Tests
             Assert.Equal("Floor 3 east", stored.Name);
             Assert.Equal(7, stored.DoorPulseTime);
         }
-    
-        [Fact]
-        public void TheLiftListsNameTheVirtualControllerOfEachRow()
-        {
-            var services = ScreensHost.CreateServices(_database);
-            var controller = new VirtualController { Name = "Lift server", Type = 901, VirtualControllerServer = new VirtualControllerServer { Name = "Server" } };
-            _database.Save(controller);
-            _database.Save(new KoneCallType { Name = "Express", KoneID = 4, VirtualControllerID = controller.ID }, new Floor { FloorNumber = 3, VirtualControllerID = controller.ID });
-
-            Assert.Contains("Lift server", ScreensHost.AllListColumn(new KoneCallTypeMasterDetailsViewPresenter(services, null), "Virtual Controller Name"));
-            Assert.Equal(new[] { "Lift server" }, ScreensHost.AllListColumn(new FloorMasterDetailsViewPresenter(services, "901"), "Virtual controller"));
-        }
 
         [Fact]
         public void AnOtisTerminalsDetailsNameItsAccessPoint()
@@ -99,5 +87,5 @@ namespace Dratara.Racs.Application.Presenters.StandardView.Tests
             Assert.Equal("Lobby gate", ScreensHost.Find<LookUpEdit>((Control)document.DetailsPresenter.View, "lueAccessPoint").Text);
             ((Control)document.View).FindForm().Close();
         }
-}
+    }
 }

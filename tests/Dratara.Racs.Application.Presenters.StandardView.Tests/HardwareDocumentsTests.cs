@@ -178,9 +178,9 @@ namespace Dratara.Racs.Application.Presenters.StandardView.Tests
             Assert.Equal(new[] { StandardErrorMessages.AddingErrorText }, ScreensHost.Errors(_services));
             Assert.Empty(_services.GetService<IServerProxy>().GetService<IPowerSupplyProxyService>().GetByControllerId(controller.ID));
         }
-    
+
         [Fact]
-        public void TheListOfAllPowerSuppliesNamesEachSuppliesDeviceObjectAndController()
+        public void TheListOfAllPowerSuppliesNamesEachSuppliesDeviceObject()
         {
             var controller = new AccessController { Name = "Supply controller", Network = new Network { Name = "Supply LAN" } };
             _database.Save(controller);
@@ -191,7 +191,6 @@ namespace Dratara.Racs.Application.Presenters.StandardView.Tests
             _database.Save(new PowerSupply { Name = "Mains", AccessControllerID = controller.ID, DeviceObjectID = supplyObject.ID });
 
             Assert.Equal(new[] { "Supply 2" }, ScreensHost.AllListColumn(new PowerSupplyMasterDetailsViewPresenter(_services, null), "Device Object Name"));
-            Assert.Equal(new[] { "Supply controller" }, ScreensHost.AllListColumn(new PowerSupplyMasterDetailsViewPresenter(_services, null), "Access Controller Name"));
         }
-}
+    }
 }

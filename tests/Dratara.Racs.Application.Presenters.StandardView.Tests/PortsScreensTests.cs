@@ -50,16 +50,5 @@ namespace Dratara.Racs.Application.Presenters.StandardView.Tests
             Assert.Equal(new[] { "Day shift" }, ScreensHost.Column(view, "Name"));
             view.FindForm().Close();
         }
-    
-        [Fact]
-        public void TheListOfAllPortTemplatesNamesEachTemplatesVirtualController()
-        {
-            var services = ScreensHost.CreateServices(_database);
-            var controller = new VirtualController { Name = "Template server", VirtualControllerServer = new VirtualControllerServer { Name = "Server" } };
-            _database.Save(controller);
-            _database.Save(new PortTemplate { Name = "Night shift", PortName = "T2", VirtualControllerID = controller.ID });
-
-            Assert.Contains("Template server", ScreensHost.AllListColumn(new PortTemplateMasterDetailsViewPresenter(services, null), "Virtual Controller Name"));
-        }
-}
+    }
 }

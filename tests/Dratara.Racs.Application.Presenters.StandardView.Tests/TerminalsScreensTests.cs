@@ -82,7 +82,7 @@ namespace Dratara.Racs.Application.Presenters.StandardView.Tests
                 ScreensHost.Find<SimpleButton>(dialog, "btnCancel").PerformClick();
             }));
         }
-    
+
         [Fact]
         public void TheListOfAllTerminalsNamesEachTerminalsVirtualController()
         {
@@ -92,5 +92,5 @@ namespace Dratara.Racs.Application.Presenters.StandardView.Tests
 
             Assert.Contains("Till server", ScreensHost.AllListColumn(new PosTerminalMasterDetailsViewPresenter(services, null), "Virtual Controller Name"));
         }
-}
+    }
 }

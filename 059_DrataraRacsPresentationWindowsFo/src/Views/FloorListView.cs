@@ -7,7 +7,7 @@ namespace Dratara.Racs.Presentation.WindowsForms.Views
     public class FloorListView : PlainEntityListView<Floor>, IFloorListView
     {
         public FloorListView()
-            : base("FloorNumber", "Floor number", "VirtualControllerName", "Virtual controller")
+            : base("FloorNumber", "Floor number", "VirtualControllerID", "Virtual controller")
         {
         }
 
@@ -27,12 +27,12 @@ namespace Dratara.Racs.Presentation.WindowsForms.Views
 
         public void ShowVirtualControllerColumn()
         {
-            SetColumnVisible("VirtualControllerName", true);
+            SetColumnVisible("VirtualControllerID", true);
         }
 
         public void HideVirtualControllerColumn()
         {
-            SetColumnVisible("VirtualControllerName", false);
+            SetColumnVisible("VirtualControllerID", false);
         }
     }
 }

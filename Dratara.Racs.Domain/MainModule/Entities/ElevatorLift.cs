@@ -9,10 +9,6 @@ namespace Dratara.Racs.Domain.MainModule.Entities
         /// </summary>
         public int VirtualControllerID { get; set; }
 
-        public VirtualController VirtualController { get; set; }
-
-        public string VirtualControllerName => VirtualController?.Name;
-
         /// <summary>
         /// The lift of its group (one of KoneLifts) the object stands for, as the lift list's column and the add and edit
         /// dialogs name it.

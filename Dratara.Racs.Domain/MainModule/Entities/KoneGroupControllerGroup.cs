@@ -10,10 +10,6 @@ namespace Dratara.Racs.Domain.MainModule.Entities
         /// </summary>
         public int VirtualControllerID { get; set; }
 
-        public VirtualController VirtualController { get; set; }
-
-        public string VirtualControllerName => VirtualController?.Name;
-
 
         public ICollection<KoneGroupControllerController> Controllers { get; set; }
 

@@ -9,10 +9,6 @@ namespace Dratara.Racs.Domain.MainModule.Entities
         /// </summary>
         public int VirtualControllerID { get; set; }
 
-        public VirtualController VirtualController { get; set; }
-
-        public string VirtualControllerName => VirtualController?.Name;
-
 
         public int KoneID { get; set; }
 

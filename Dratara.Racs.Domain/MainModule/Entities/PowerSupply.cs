@@ -11,10 +11,6 @@ namespace Dratara.Racs.Domain.MainModule.Entities
 
         public string DeviceObjectName => DeviceObject?.DisplayName;
 
-        public AccessController AccessController { get; set; }
-
-        public string AccessControllerName => AccessController?.Name;
-
         public int? DeviceObjectID { get; set; }
 
         /// <summary>
