@@ -87,5 +87,17 @@ namespace Dratara.Racs.Application.Presenters.StandardView.Tests
             Assert.Equal("Lobby gate", ScreensHost.Find<LookUpEdit>((Control)document.DetailsPresenter.View, "lueAccessPoint").Text);
             ((Control)document.View).FindForm().Close();
         }
+        [Fact]
+        public void TheKoneFactorTypeMappingsListNamesTheFactorTypeAndVirtualController()
+        {
+            var services = ScreensHost.CreateServices(_database);
+            var controller = new VirtualController { Name = "Kone server", Type = VirtualControllerTypes.KONE_VIRTUAL_CONTROLLER,
+                VirtualControllerServer = new VirtualControllerServer { Name = "Server" } };
+            _database.Save(controller);
+            _database.Save(new ElevatorSystemFactorTypeMapping { VirtualControllerID = controller.ID, CredentialAuthenticationFactorType = new CredentialAuthenticationFactorType { Name = "Lift PIN" } });
+
+            Assert.Equal(new[] { "Lift PIN" }, ScreensHost.AllListColumn(new KoneSystemFactorTypeMappingMasterDetailsViewPresenter(services, null), "Credential Authentication Factor Type Name"));
+            Assert.Equal(new[] { "Kone server" }, ScreensHost.AllListColumn(new KoneSystemFactorTypeMappingMasterDetailsViewPresenter(services, null), "Virtual Controller Name"));
+        }
     }
 }

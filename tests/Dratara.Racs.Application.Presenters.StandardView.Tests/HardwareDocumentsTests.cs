@@ -192,5 +192,14 @@ namespace Dratara.Racs.Application.Presenters.StandardView.Tests
 
             Assert.Equal(new[] { "Supply 2" }, ScreensHost.AllListColumn(new PowerSupplyMasterDetailsViewPresenter(_services, null), "Device Object Name"));
         }
+        [Fact]
+        public void TheFunctionKeysDocumentShowsTheKeyOfEachFunctionKey()
+        {
+            var controller = new AccessController { Name = "Keypad controller", Network = new Network { Name = "Keypad LAN" } };
+            _database.Save(controller);
+            _database.Save(new FunctionKey { Name = "Star key", AccessControllerID = controller.ID, KeyCode = (int)KeyCodes.STAR });
+
+            Assert.Contains("STAR", ScreensHost.AllListColumn(new FunctionKeyMasterDetailsViewPresenter(_services, null), "Key"));
+        }
     }
 }

@@ -8,7 +8,7 @@ namespace Dratara.Racs.Domain.MainModule.Entities
 
         public int CredentialAuthenticationFactorTypeID { get; set; }
 
-        public string CredentialAuthenticationFactorTypeName { get; set; }
+        public string CredentialAuthenticationFactorTypeName => CredentialAuthenticationFactorType?.Name;
 
         public string Description { get; set; }
 

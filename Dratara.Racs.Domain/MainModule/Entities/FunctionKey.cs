@@ -19,7 +19,7 @@ namespace Dratara.Racs.Domain.MainModule.Entities
 
         public int? DeviceObjectID { get; set; }
 
-        public string DisplayKeyCode { get; set; }
+        public string DisplayKeyCode => ((KeyCodes)KeyCode).ToString();
 
         public int FunctionLimit { get; set; }
 
