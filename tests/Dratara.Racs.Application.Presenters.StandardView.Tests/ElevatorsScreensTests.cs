@@ -6,6 +6,7 @@ using Dratara.Domain.Common.Entities;
 using Dratara.Racs.Application.Services.Data;
 using Dratara.Racs.Domain.MainModule.Entities;
 using Dratara.Racs.Infrastructure.Data.Tests;
+using System.Windows.Forms;
 using Xunit;
 
 namespace Dratara.Racs.Application.Presenters.StandardView.Tests
@@ -69,6 +70,34 @@ namespace Dratara.Racs.Application.Presenters.StandardView.Tests
             var stored = services.GetService<IServerProxy>().GetService<IAccessDoorProxyService>().GetById(door.ID);
             Assert.Equal("Floor 3 east", stored.Name);
             Assert.Equal(7, stored.DoorPulseTime);
+        }
+
+        [Fact]
+        public void AnOtisTerminalsDetailsNameItsAccessPoint()
+        {
+            var services = ScreensHost.CreateServices(_database);
+            var point = new AccessPoint { Name = "Lobby gate" };
+            _database.Save(point);
+            _database.Save(new OtisVirtualTerminal { Name = "Otis desk", AccessPointID = point.ID, VirtualController = new VirtualController { Name = "Otis server",
+                VirtualControllerServer = new VirtualControllerServer { Name = "Server" } } });
+
+            var document = new OtisVirtualTerminalMasterDetailsViewPresenter(services, null);
+            document.ShowView(ShowMode.Default, new MasterDetailsViewParameters { ParametersType = MasterDetailsViewParametersType.All });
+            ScreensHost.Pump();
+            Assert.Equal("Lobby gate", ScreensHost.Find<LookUpEdit>((Control)document.DetailsPresenter.View, "lueAccessPoint").Text);
+            ((Control)document.View).FindForm().Close();
+        }
+        [Fact]
+        public void TheKoneFactorTypeMappingsListNamesTheFactorTypeAndVirtualController()
+        {
+            var services = ScreensHost.CreateServices(_database);
+            var controller = new VirtualController { Name = "Kone server", Type = VirtualControllerTypes.KONE_VIRTUAL_CONTROLLER,
+                VirtualControllerServer = new VirtualControllerServer { Name = "Server" } };
+            _database.Save(controller);
+            _database.Save(new ElevatorSystemFactorTypeMapping { VirtualControllerID = controller.ID, CredentialAuthenticationFactorType = new CredentialAuthenticationFactorType { Name = "Lift PIN" } });
+
+            Assert.Equal(new[] { "Lift PIN" }, ScreensHost.AllListColumn(new KoneSystemFactorTypeMappingMasterDetailsViewPresenter(services, null), "Credential Authentication Factor Type Name"));
+            Assert.Equal(new[] { "Kone server" }, ScreensHost.AllListColumn(new KoneSystemFactorTypeMappingMasterDetailsViewPresenter(services, null), "Virtual Controller Name"));
         }
     }
 }

@@ -178,5 +178,28 @@ namespace Dratara.Racs.Application.Presenters.StandardView.Tests
             Assert.Equal(new[] { StandardErrorMessages.AddingErrorText }, ScreensHost.Errors(_services));
             Assert.Empty(_services.GetService<IServerProxy>().GetService<IPowerSupplyProxyService>().GetByControllerId(controller.ID));
         }
+
+        [Fact]
+        public void TheListOfAllPowerSuppliesNamesEachSuppliesDeviceObject()
+        {
+            var controller = new AccessController { Name = "Supply controller", Network = new Network { Name = "Supply LAN" } };
+            _database.Save(controller);
+            var device = new Device { Name = "Supply board", AccessControllerID = controller.ID };
+            _database.Save(device);
+            var supplyObject = new DeviceObject { DeviceID = device.ID, ObjectKind = (byte)DeviceObjectKind.PowerSupply, DisplayName = "Supply 2" };
+            _database.Save(supplyObject);
+            _database.Save(new PowerSupply { Name = "Mains", AccessControllerID = controller.ID, DeviceObjectID = supplyObject.ID });
+
+            Assert.Equal(new[] { "Supply 2" }, ScreensHost.AllListColumn(new PowerSupplyMasterDetailsViewPresenter(_services, null), "Device Object Name"));
+        }
+        [Fact]
+        public void TheFunctionKeysDocumentShowsTheKeyOfEachFunctionKey()
+        {
+            var controller = new AccessController { Name = "Keypad controller", Network = new Network { Name = "Keypad LAN" } };
+            _database.Save(controller);
+            _database.Save(new FunctionKey { Name = "Star key", AccessControllerID = controller.ID, KeyCode = (int)KeyCodes.STAR });
+
+            Assert.Contains("STAR", ScreensHost.AllListColumn(new FunctionKeyMasterDetailsViewPresenter(_services, null), "Key"));
+        }
     }
 }

@@ -8,7 +8,7 @@ namespace Dratara.Racs.Domain.MainModule.Entities
 
         public int CredentialAuthenticationFactorTypeID { get; set; }
 
-        public string CredentialAuthenticationFactorTypeName { get; set; }
+        public string CredentialAuthenticationFactorTypeName => CredentialAuthenticationFactorType?.Name;
 
         public string Description { get; set; }
 
@@ -21,6 +21,8 @@ namespace Dratara.Racs.Domain.MainModule.Entities
         public bool FixedFactorValueLength { get; set; }
 
         public VirtualController VirtualController { get; set; }
+
+        public string VirtualControllerName => VirtualController?.Name;
 
         public int VirtualControllerID { get; set; }
     }
