@@ -28,6 +28,13 @@ namespace Dratara.Racs.Application.Presenters.StandardView
             return this.DataService<IObjectMapProxyService>().GetById(id);
         }
 
+        protected override void OnViewAttached()
+        {
+            base.OnViewAttached();
+            DetailsView.FillMapBackgroundTypeList(ObjectMapChoices.BackgroundTypes);
+            DetailsView.FIllMapBackgroundRenderModeList(ObjectMapChoices.BackgroundRenderModes);
+        }
+
         protected override void FillControls(ObjectMap entity)
         {
             DetailsView.FillControls(entity);
