@@ -11,7 +11,7 @@ using static Dratara.Racs.Application.Presenters.StandardView.Tests.AutomationSc
 
 namespace Dratara.Racs.Application.Presenters.StandardView.Tests
 {
-    /// <summary>What the map dialogs store on OK, as the program opens them.</summary>
+    /// <summary>What the map dialogs store on OK, as the program opens them, and what the maps document shows.</summary>
     public class MapsSaveTests : IClassFixture<AutomationScreensFixture>
     {
         private readonly AutomationScreensFixture _fixture;
@@ -35,6 +35,19 @@ namespace Dratara.Racs.Application.Presenters.StandardView.Tests
 
             Assert.Equal(EditViewDialogResult.Success, RunDialog(presenter, new EditViewParameters { Id = map.ID }, view => presenter.OnOkCommand()));
             Assert.Equal((short)30, maps.GetElements(map.ID).Single().Angle);
+        }
+    
+        [Fact]
+        public void The_maps_document_shows_the_focused_map_s_render_mode_by_name()
+        {
+            var map = _fixture.Store(new ObjectMap { Name = "Grey plan", BackgroundRenderMode = (byte)MapBackgroundRenderMode.GrayScale });
+            var presenter = new ObjectMapMasterDetailsViewPresenter(_fixture.Services(), null);
+            presenter.ShowView(ShowMode.Document, new MasterDetailsViewParameters { ParametersType = MasterDetailsViewParametersType.Data, Id = map.ID });
+            var view = (System.Windows.Forms.Control)presenter.View;
+            ScreensHost.Pump();
+
+            Assert.Equal("GrayScale", ScreensHost.Find<DevExpress.XtraEditors.ImageComboBoxEdit>(view, "cmbBackgroundRenderMode").Text);
+            view.FindForm().Close();
         }
     }
 }
