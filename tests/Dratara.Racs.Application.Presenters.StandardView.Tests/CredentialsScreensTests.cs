@@ -233,7 +233,7 @@ namespace Dratara.Racs.Application.Presenters.StandardView.Tests
         [Fact]
         public void The_credential_details_show_the_credential_and_the_person_it_belongs_to()
         {
-            var person = Add(new AccessUserPerson { Name = "Anna Smith", GlobalID = 4711 });
+            var person = Add(new AccessUserPerson { Name = "Anna Smith", FirstName = "Anna", LastName = "Smith", GlobalID = 4711 });
             var credential = AccessCredential.CreateNew("Anna's card", 0, null, null, null, null, 0, 0, false, false, false);
             credential.AccessUserGlobalID = person.GlobalID;
             credential.ID = Data<IAccessCredentialProxyService>().Insert(credential);
@@ -246,6 +246,7 @@ namespace Dratara.Racs.Application.Presenters.StandardView.Tests
 
             Assert.Equal("Anna's card", Find<TextEdit>(view, "txtName").Text);
             Assert.Equal("Anna Smith", Find<TextEdit>(view, "txtUserName").Text);
+            Assert.Equal(new[] { "AccessUserPerson", "Anna", "Smith" }, new[] { "txtUserTypeName", "txtFirstName", "txtLastName" }.Select(n => Find<TextEdit>(view, n).Text));
             view.FindForm().Close();
         }
 

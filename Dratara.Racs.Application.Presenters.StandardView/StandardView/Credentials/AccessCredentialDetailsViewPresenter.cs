@@ -1,7 +1,9 @@
 using Dratara.Application.Presenters.Core;
 using Dratara.Racs.Application.Services.Data;
 using Dratara.Racs.Application.Views.StandardView;
+using Dratara.Domain.Core;
 using Dratara.Racs.Domain.MainModule.Entities;
+using Dratara.Racs.Domain.MainModule.Localization;
 using IServiceProvider = Dratara.Application.Services.Core.IServiceProvider;
 
 namespace Dratara.Racs.Application.Presenters.StandardView
@@ -22,7 +24,10 @@ namespace Dratara.Racs.Application.Presenters.StandardView
         protected override void FillControls(AccessCredential entity)
         {
             DetailsView.FillControls(entity);
-            DetailsView.SetBelongsTo(AccessCredentialOwners.Find(Services, entity.AccessUserGlobalID)?.Name, null, null, null);
+            var owner = AccessCredentialOwners.Find(Services, entity.AccessUserGlobalID);
+            var person = owner as AccessUserPerson;
+            var type = person is AccessUserVisitor ? RacsSystemObjectCodes.AccessUserVisitor : person != null ? RacsSystemObjectCodes.AccessUserPerson : RacsSystemObjectCodes.AccessUserAsset;
+            DetailsView.SetBelongsTo(owner?.Name, owner == null ? null : SystemObjectNames.GetSystemObjectName((short)type), person?.FirstName, person?.LastName);
         }
     }
 }
