@@ -231,6 +231,21 @@ namespace Dratara.Racs.Application.Presenters.StandardView.Tests
         }
 
         [Fact]
+        public void The_access_rights_document_shows_the_focused_rights_function_group_by_name()
+        {
+            var group = Add(new FunctionGroup { Name = "Night functions" });
+            var rightsId = Data<IAccessRightsProxyService>().Insert(new AccessRights { Name = "Night rights", Enable = true, FunctionGroupID = group.ID });
+            var document = new AccessRightsMasterDetailsViewPresenter(_services, null);
+            document.ShowView(ShowMode.Document, new MasterDetailsViewParameters { ParametersType = MasterDetailsViewParametersType.Data, Id = rightsId });
+            var list = Find<DevExpress.XtraGrid.GridControl>((Control)document.ListPresenter.View).Controls.OfType<DataGridView>().Single();
+            list.CurrentCell = list.Rows.Cast<DataGridViewRow>().Single(r => r.Cells.Cast<DataGridViewCell>().Any(c => Equals(c.FormattedValue, "Night rights"))).Cells[0];
+            Pump();
+
+            Assert.Equal("Night functions", Find<LookUpEdit>((Control)document.DetailsPresenter.View, "lueFunctionGroup").Text);
+            ((Control)document.View).FindForm().Close();
+        }
+
+        [Fact]
         public void The_credential_details_show_the_credential_and_the_person_it_belongs_to()
         {
             var person = Add(new AccessUserPerson { Name = "Anna Smith", FirstName = "Anna", LastName = "Smith", GlobalID = 4711 });
