@@ -436,11 +436,11 @@ namespace Dratara.Racs.Application.Presenters.TreeView
 
                 var nodeId = (int)View.GetNodeId();
                 // This property makes a server round trip on every read, and it also overwrites
-                // _mainBoard as a side effect. The result is true only when neither the controller
-                // nor its network is disabled.
+                // _mainBoard as a side effect. The result is true only when the controller has a
+                // board and neither the controller nor its network is disabled.
                 _mainBoard = dataProxyService.GetByControllerId(nodeId);
 
-                return !_mainBoard.AccessController.Disable && !_mainBoard.AccessController.Network.Disable;
+                return _mainBoard != null && !_mainBoard.AccessController.Disable && !_mainBoard.AccessController.Network.Disable;
             }
         }
 

@@ -28,12 +28,12 @@ namespace Dratara.Racs.Application.Services.Data
         /// </summary>
         public IList<AccessDoorGroup> GetAllRootItems(int id)
         {
-            return Repository.Find(g => g.AccessControllerID == id && g.ParentID == null);
+            return Repository.Find(g => g.AccessControllerID == id && g.ParentID == null).Select(g => Repository.GetById(g.ID)).ToList();
         }
 
         public IList<AccessDoorGroup> GetByGroup(int id)
         {
-            return Repository.Find(g => g.ParentID == id);
+            return Repository.Find(g => g.ParentID == id).Select(g => Repository.GetById(g.ID)).ToList();
         }
 
         public AccessDoorGroup GetByName(string name)

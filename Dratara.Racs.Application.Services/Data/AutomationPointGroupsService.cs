@@ -1,4 +1,5 @@
 using System.Collections.Generic;
+using System.Linq;
 using Dratara.Application.Services.Data;
 using Dratara.Infrastructure.Data.Core.DataPermission;
 using Dratara.Racs.Domain.MainModule.Entities;
@@ -27,12 +28,12 @@ namespace Dratara.Racs.Application.Services.Data
         /// </summary>
         public IList<AutomationPointGroup> GetAllRootItems(int id)
         {
-            return Repository.Find(g => g.AccessControllerID == id && g.ParentID == null);
+            return Repository.Find(g => g.AccessControllerID == id && g.ParentID == null).Select(g => Repository.GetById(g.ID)).ToList();
         }
 
         public IList<AutomationPointGroup> GetByGroup(int id)
         {
-            return Repository.Find(g => g.ParentID == id);
+            return Repository.Find(g => g.ParentID == id).Select(g => Repository.GetById(g.ID)).ToList();
         }
     }
 }

@@ -24,7 +24,9 @@ namespace Dratara.Racs.Application.Services.Data
 
         public MainBoard GetByControllerId(int accessControllerId)
         {
-            return Repository.Find(b => b.AccessControllerID == accessControllerId).FirstOrDefault();
+            // read by its ID: with its controller's network, which the controller's tree node reads
+            var mainBoard = Repository.Find(b => b.AccessControllerID == accessControllerId).FirstOrDefault();
+            return mainBoard == null ? null : Repository.GetById(mainBoard.ID);
         }
 
         public void AssignMainBoardControlCommand(MainBoard mainBoard, MainBoardControlCommand controlCommand)

@@ -260,14 +260,24 @@ namespace Dratara.Infrastructure.Data.EF.CodeFirst
                 return; // mapped from the item's side, with its reference
             }
             modelBuilder.Entity(type).HasMany(itemType, property.Name).WithOne()
-                .HasForeignKey(ForeignKeyProperty(itemType, type.Name).Name)
+                .HasForeignKey(CollectionForeignKey(type, itemType).Name)
                 .OnDelete(DeleteBehavior.ClientSetNull);
         }
 
         private bool IsOneToMany(Type type, PropertyInfo property, Type itemType)
         {
             return InverseReference(type, property, itemType) != null ||
-                   ForeignKeyProperty(itemType, type.Name) != null && !MappedProperties(itemType).Any(p => p.PropertyType == type);
+                   CollectionForeignKey(type, itemType) != null && !MappedProperties(itemType).Any(p => p.PropertyType == type);
+        }
+
+        /// <summary>
+        /// The item's key to the owner of a collection: <c>(owner)ID</c>; else, in a collection of the owner's own kind,
+        /// <c>ParentID</c>; else, in a group's collection, <c>GroupID</c> (a group's doors are the doors of its GroupID).
+        /// </summary>
+        private static PropertyInfo CollectionForeignKey(Type owner, Type itemType)
+        {
+            return ForeignKeyProperty(itemType, owner.Name) ??
+                   ForeignKeyProperty(itemType, itemType == owner ? "Parent" : owner.Name.EndsWith("Group") ? "Group" : owner.Name);
         }
 
         /// <summary>

@@ -129,9 +129,13 @@ namespace Dratara.Application.Presenters.TreeView.Core
             }
         }
 
-        /// <summary>Reads the child nodes and shows them in place of the old ones.</summary>
+        /// <summary>
+        /// Reads the node (a node may be expanded before it is selected: the presenters read their child nodes from
+        /// what they read with the node), then the child nodes, and shows them in place of the old ones.
+        /// </summary>
         protected void FillingChildNodesEntry()
         {
+            BaseActions.GetNodeDataFromDatasource();
             if (BaseActions.GetChildNodesDataFromDatasource() == GetDataFromDatasourceResult.Success)
             {
                 BaseActions.RemoveChildNodesView();

@@ -43,11 +43,13 @@ namespace Dratara.Application.Presenters.TreeView.Core
             treeView.EventsHandler = this;
             var nodeViews = treeView.GetNodeViews();
             var images = new List<TreeNodeImage>();
+            var bound = new HashSet<object>();
             foreach (var presenter in _nodePresenters)
             {
                 var nodeView = nodeViews.FirstOrDefault(v => v != null && v.GetType() == presenter.ViewType)
                                ?? nodeViews.FirstOrDefault(v => v != null && presenter.ViewType.IsInstanceOfType(v));
-                if (nodeView != null)
+                // a node view runs on the first presenter registered for it (a tree registers a subclass before its base)
+                if (nodeView != null && bound.Add(nodeView))
                 {
                     presenter.View = nodeView;
                 }
