@@ -23,6 +23,12 @@ namespace Dratara.Domain.EventLog.Entities
 
         public string Name { get; set; }
 
+        public string DisplayCode => Code.ToString();
+
+        public string DisplayName => Name;
+
+        public string DisplayDescription => Description;
+
         public short SourceType { get; set; }
 
         public byte State { get; set; }

@@ -9,7 +9,8 @@ using IServiceProvider = Dratara.Application.Services.Core.IServiceProvider;
 namespace Dratara.Racs.Application.Presenters.StandardView
 {
     /// <summary>
-    /// The details of the automation point focused in the list, its schedule named from the schedules.
+    /// The details of the automation point focused in the list, its schedule named from the schedules, its group and
+    /// events looked up by their ID and codes.
     /// </summary>
     [ViewPresenter]
     public class AutomationPointDetailsViewPresenter : EntityDetailsViewPresenter<IAutomationPointDetailsView, AutomationPoint>,
@@ -33,6 +34,10 @@ namespace Dratara.Racs.Application.Presenters.StandardView
         protected override void FillControls(AutomationPoint entity)
         {
             DetailsView.FillScheduleList(this.DataService<IScheduleProxyService>().GetAll().ToList());
+            var events = this.DataService<IEventLogProxyService>().GetAllEvents();
+            entity.GroupName = entity.GroupID == null ? null : this.DataService<IAutomationPointGroupProxyService>().GetById(entity.GroupID.Value)?.Name;
+            entity.SwitchedOnEvent = events.FirstOrDefault(e => e.Code == entity.SwitchedOnEventCode);
+            entity.SwitchedOffEvent = events.FirstOrDefault(e => e.Code == entity.SwitchedOffEventCode);
             DetailsView.FillControls(entity);
         }
     }

@@ -1,3 +1,4 @@
+using System.Linq;
 using Dratara.Application.Presenters.Core;
 using Dratara.Domain.Core;
 using Dratara.Racs.Application.Services.Data;
@@ -8,7 +9,7 @@ using IServiceProvider = Dratara.Application.Services.Core.IServiceProvider;
 namespace Dratara.Racs.Application.Presenters.StandardView
 {
     /// <summary>
-    /// The details of the control command focused in the list.
+    /// The details of the control command focused in the list, its schedule and used event looked up by their ID and code.
     /// </summary>
     [ViewPresenter]
     public class ControlCommandDetailsViewPresenter : EntityDetailsViewPresenter<IControlCommandDetailsView, ControlCommand>,
@@ -31,6 +32,8 @@ namespace Dratara.Racs.Application.Presenters.StandardView
 
         protected override void FillControls(ControlCommand entity)
         {
+            entity.ActivityScheduleName = entity.ActivityScheduleID == null ? null : this.DataService<IScheduleProxyService>().GetById(entity.ActivityScheduleID.Value)?.DisplayName;
+            entity.UsedEvent = this.DataService<IEventLogProxyService>().GetAllEvents().FirstOrDefault(e => e.Code == entity.UsedEventCode);
             DetailsView.FillControls(entity);
         }
     }

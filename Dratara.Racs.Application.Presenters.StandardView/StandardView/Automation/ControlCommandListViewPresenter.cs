@@ -60,6 +60,11 @@ namespace Dratara.Racs.Application.Presenters.StandardView
 
         protected override void FillControls(ControlCommand[] entities)
         {
+            var schedules = this.DataService<IScheduleProxyService>().GetAll();
+            foreach (var command in entities)
+            {
+                command.ActivityScheduleName = schedules.FirstOrDefault(s => s.ID == command.ActivityScheduleID)?.DisplayName;
+            }
             ListView.FillControls(entities);
         }
 

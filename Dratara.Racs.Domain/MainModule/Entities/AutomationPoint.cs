@@ -10,6 +10,8 @@ namespace Dratara.Racs.Domain.MainModule.Entities
 
         public int? AccessControllerID { get; set; }
 
+        public string AccessControllerName => AccessController?.Name;
+
         public int DefaultState { get; set; }
 
         public int DelayBeforeSwitching { get; set; }

@@ -10,7 +10,16 @@ namespace Dratara.Racs.Domain.MainModule.Entities
 
         public string DisplayLcdMessage { get; set; }
 
-        public string DisplayName { get; set; }
+        private string _displayName;
+
+        /// <summary>
+        /// The name the list and details show: the one stored for it, else the mode's name (the dialogs store only that).
+        /// </summary>
+        public string DisplayName
+        {
+            get { return _displayName ?? Name; }
+            set { _displayName = value; }
+        }
 
         /// <summary>
         /// The built-in mode "None" (type 32) that a new database holds: what an access point falls back to when its
