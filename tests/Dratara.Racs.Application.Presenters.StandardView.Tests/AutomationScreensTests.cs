@@ -137,5 +137,38 @@ namespace Dratara.Racs.Application.Presenters.StandardView.Tests
             Assert.Equal(0, table.Rows.Count);
             view.FindForm().Close();
         }
-    }
+    
+        /// <summary>Opens the document on all objects, shows one object's details and reads the named text editors.</summary>
+        private string[] DetailsTexts<TView>(MasterDetailsViewPresenter<TView> document, int id, params string[] editors)
+            where TView : class, Dratara.Application.Views.StandardView.Core.IMasterDetailsView
+        {
+            document.ShowView(ShowMode.Default, new MasterDetailsViewParameters { ParametersType = MasterDetailsViewParametersType.All });
+            document.DetailsPresenter.ShowDetails(id);
+            ScreensHost.Pump();
+            var texts = editors.Select(name => ScreensHost.Find<TextEdit>((Control)document.DetailsPresenter.View, name).Text).ToArray();
+            ((Control)document.View).FindForm().Close();
+            return texts;
+        }
+
+        [Fact]
+        public void The_automation_points_and_control_commands_documents_name_the_group_schedule_events_and_controller_stored()
+        {
+            var controller = StoreController();
+            var schedule = _fixture.Store(new Schedule { Name = "Office hours" });
+            _fixture.Store(new Dratara.Domain.EventLog.Entities.Event { Code = 711, Name = "Lamp on", CodeAndName = "711 Lamp on" });
+            _fixture.Store(new Dratara.Domain.EventLog.Entities.Event { Code = 712, Name = "Lamp off", CodeAndName = "712 Lamp off" });
+            var group = _fixture.Store(new AutomationPointGroup { Name = "Lamps", AccessControllerID = controller.ID });
+            var point = _fixture.Store(new AutomationPoint { Name = "Porch lamp", AccessControllerID = controller.ID, GroupID = group.ID, KeypadShortcut = 0,
+                SwitchedOnEventCode = 711, SwitchedOffEventCode = 712 });
+            var command = _fixture.Store(new ControlCommand { Name = "Lock all", AccessControllerID = controller.ID, ActivityScheduleID = schedule.ID, UsedEventCode = 711 });
+            var services = ScreensHost.CreateServices(_fixture);
+
+            Assert.Equal(new[] { "Lamps", "711 Lamp on", "712 Lamp off" },
+                DetailsTexts(new AutomationPointMasterDetailsViewPresenter(services, null), point.ID, "txtGroup", "txtSwitchedOnEvent", "txtSwitchedOffEvent"));
+            Assert.Contains("Controller", ScreensHost.AllListColumn(new AutomationPointMasterDetailsViewPresenter(services, null), "Access Controller Name"));
+            Assert.Equal(new[] { "Office hours", "711 Lamp on" },
+                DetailsTexts(new ControlCommandMasterDetailsViewPresenter(services, null), command.ID, "txtActivitySchedule", "txtUsedEvent"));
+            Assert.Contains("Office hours", ScreensHost.AllListColumn(new ControlCommandMasterDetailsViewPresenter(services, null), "Activity Schedule Name"));
+        }
+}
 }

@@ -94,9 +94,11 @@ namespace Dratara.Racs.Application.Presenters.StandardView.Tests
         private readonly TestViewLoader _viewLoader = new TestViewLoader();
         private readonly ServiceContainer _services = new ServiceContainer();
         private readonly IEventLogProxyService _eventLog;
+        private readonly MigratedDatabase _database;
 
         public EventsScreensTests(MigratedDatabase database)
         {
+            _database = database;
             IUnityContainer container = new UnityContainer();
             container.AddNewExtension<Interception>();
             container.AddNewExtension<DataContextExtension>();
@@ -178,6 +180,20 @@ namespace Dratara.Racs.Application.Presenters.StandardView.Tests
             Assert.DoesNotContain(4104, codes);
             Assert.NotNull(_viewLoader.Error);
             view.FindForm().Close();
+        }
+
+        [Fact]
+        public void The_event_list_shows_each_events_code_name_and_description_and_the_modes_list_a_mode_stored_by_its_name()
+        {
+            _eventLog.InsertEvent(new Event { Code = 4105, Name = "Window opened", Description = "A window contact opened" });
+            var view = ShowEvents();
+            var row = Array.IndexOf(ScreensHost.Column(view, "Display Code"), "4105");
+            Assert.Equal("Window opened", ScreensHost.Column(view, "Display Name")[row]);
+            Assert.Equal("A window contact opened", ScreensHost.Column(view, "Display Description")[row]);
+            view.FindForm().Close();
+
+            _services.GetService<IServerProxy>().GetService<ITimeAttendanceModeProxyService>().Insert(new Dratara.Racs.Domain.MainModule.Entities.TimeAttendanceMode { Name = "Lunch", Code = "L" });
+            Assert.Contains("Lunch", ScreensHost.AllListColumn(new TimeAttendanceModeMasterDetailsViewPresenter(ScreensHost.CreateServices(_database), null), "Display Name"));
         }
 
         private Control ShowEvents()
