@@ -107,6 +107,28 @@ namespace Dratara.Racs.Application.Presenters.StandardView.Tests
             Assert.Equal(new[] { StandardErrorMessages.AddingErrorText }, ScreensHost.Errors(services));
             Assert.Empty(services.GetService<IServerProxy>().GetService<IAlarmZoneProxyService>().GetByControllerId(controller.ID));
         }
+
+        [Fact]
+        public void TheAlarmZonesDocumentNamesAZonesParentAndController()
+        {
+            var services = ScreensHost.CreateServices(_database);
+            var controller = new AccessController { Name = "Wing controller", Network = new Network { Name = "Wing LAN" } };
+            _database.Save(controller);
+            var building = new AlarmZone { Name = "Building", AccessControllerID = controller.ID, KeypadShortcut = 1 };
+            _database.Save(building);
+            var serverRoom = new AlarmZone { Name = "Server room", AccessControllerID = controller.ID, ParentID = building.ID, KeypadShortcut = 2 };
+            _database.Save(serverRoom);
+
+            Assert.Contains("Building", ScreensHost.AllListColumn(new AlarmZoneMasterDetailsViewPresenter(services, null), "Parent Display"));
+            Assert.Contains("Wing controller", ScreensHost.AllListColumn(new AlarmZoneMasterDetailsViewPresenter(services, null), "Access Controller Name"));
+            var details = new AlarmZoneDetailsViewPresenter(services, null);
+            details.ShowView(ShowMode.Document);
+            var view = (Control)details.View;
+            ScreensHost.Pump();
+            details.ShowDetails(serverRoom.ID);
+            Assert.Equal("Building", ScreensHost.Find<TextEdit>(view, "txtParent").Text);
+            view.FindForm().Close();
+        }
     }
 
     /// <summary>

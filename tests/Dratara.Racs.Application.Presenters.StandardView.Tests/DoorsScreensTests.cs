@@ -164,5 +164,22 @@ namespace Dratara.Racs.Application.Presenters.StandardView.Tests
             Assert.Equal(7, zones.GetAccessZoneGroupLimits(zone.ID).Single().UpperLimit);
             view.FindForm().Close();
         }
+
+        [Fact]
+        public void The_doors_points_and_zones_documents_name_each_objects_controller()
+        {
+            var controller = AddController("East wing");
+            using (var context = Database.ContextFactory.Create())
+            {
+                context.AddRange(new AccessDoor { Name = "East door", AccessControllerID = controller.ID, KeypadShortcut = 0 },
+                    new AccessPoint { Name = "East reader", AccessControllerID = controller.ID, KeypadShortcut = 0 },
+                    new AccessZone { Name = "East hall", AccessControllerID = controller.ID, KeypadShortcut = 0 });
+                context.SaveChanges();
+            }
+
+            Assert.Contains("East wing", ScreensHost.AllListColumn(new AccessDoorMasterDetailsViewPresenter(Services, null), "Access Controller Name"));
+            Assert.Contains("East wing", ScreensHost.AllListColumn(new AccessPointMasterDetailsViewPresenter(Services, null), "Access Controller Name"));
+            Assert.Contains("East wing", ScreensHost.AllListColumn(new AccessZoneMasterDetailsViewPresenter(Services, null), "Access Controller Name"));
+        }
     }
 }

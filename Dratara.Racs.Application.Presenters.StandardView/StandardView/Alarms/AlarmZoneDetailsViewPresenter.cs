@@ -25,6 +25,10 @@ namespace Dratara.Racs.Application.Presenters.StandardView
         protected override void FillControls(AlarmZone entity)
         {
             DetailsView.FillKeypadShortcutValues(AlarmZoneKeypadShortcutValues.Create());
+            if (entity.ParentID != null)
+            {
+                entity.ParentDisplay = Services.Data<IAlarmZoneProxyService>().GetById(entity.ParentID.Value)?.Name;
+            }
             DetailsView.FillAlarmZone(entity);
         }
     }

@@ -60,6 +60,10 @@ namespace Dratara.Racs.Application.Presenters.StandardView
             }
             ListView.FillSchedules(Services.Data<IScheduleProxyService>().GetAllListItems().ToList());
             ListView.FillKeypadShortcutValues(AlarmZoneKeypadShortcutValues.Create());
+            foreach (var row in rows.Where(r => r.ParentID != null))
+            {
+                row.ParentDisplay = AlarmZones.GetById(row.ParentID.Value)?.Name;
+            }
             ListView.FillControls(rows);
         }
 

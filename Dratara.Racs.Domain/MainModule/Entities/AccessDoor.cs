@@ -8,6 +8,8 @@ namespace Dratara.Racs.Domain.MainModule.Entities
     {
         public AccessController AccessController { get; set; }
 
+        public string AccessControllerName => AccessController?.Name;
+
         public int? AccessControllerID { get; set; }
 
         public byte AutoRelock { get; set; }

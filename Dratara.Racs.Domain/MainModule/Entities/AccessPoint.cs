@@ -11,6 +11,8 @@ namespace Dratara.Racs.Domain.MainModule.Entities
 
         public AccessController AccessController { get; set; }
 
+        public string AccessControllerName => AccessController?.Name;
+
         public int? AccessControllerID { get; set; }
 
         public byte AccessDirection { get; set; }
