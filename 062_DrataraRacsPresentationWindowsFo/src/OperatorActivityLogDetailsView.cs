@@ -531,7 +531,7 @@ namespace Dratara.Racs.Presentation.WindowsForms.Views
             if (operatorActivityLog != null)
             {
                 dateTimestamp.EditValue = operatorActivityLog.Timestamp;
-                txtOperator.Text = operatorActivityLog.Operator.Name;
+                txtOperator.Text = operatorActivityLog.Operator?.Name;
                 // The combo shows a command name only if an item with this code was added earlier
                 // through FillCommands, so fill the lists before the entry.
                 cmbCommandCode.EditValue = operatorActivityLog.CommandCode;

@@ -147,5 +147,28 @@ namespace Dratara.Racs.Application.Presenters.StandardView.Tests
             Assert.Equal(new[] { "Entrance reader", "Exit reader" }, Listed(controller.ID + "_Readers", MasterDetailsViewParametersType.ForSelectedParentId, controller.ID));
             Assert.Equal(new[] { "Entrance reader" }, Listed(entrance.ID.ToString(), MasterDetailsViewParametersType.Id, entrance.ID));
         }
+
+        [Fact]
+        public void The_operator_activity_log_shows_an_entry_logged_with_no_operator_and_names_each_object_kind_once()
+        {
+            var services = ScreensHost.CreateServices(_database);
+            var proxy = services.GetService<Dratara.Application.Services.Core.ServerProxy.IServerProxy>();
+            // stored through the data service by no operator, as the import stores its objects
+            var modes = proxy.GetService<ITimeAttendanceModeProxyService>();
+            modes.Insert(new Dratara.Racs.Domain.MainModule.Entities.TimeAttendanceMode { Code = "V", Name = "Vacation" });
+            modes.Insert(new Dratara.Racs.Domain.MainModule.Entities.TimeAttendanceMode { Code = "S", Name = "Sick leave" });
+            var logged = proxy.GetService<IOperatorActivityLogProxyService>().GetAll();
+            var document = new OperatorActivityLogMasterDetailsViewPresenter(services, null);
+            document.ShowView(ShowMode.Default, new MasterDetailsViewParameters { ParametersType = MasterDetailsViewParametersType.All });
+            document.DetailsPresenter.ShowDetails(logged.Last(l => l.ObjectDescription == "Vacation").ID);
+            document.DetailsPresenter.ShowDetails(logged.Last(l => l.ObjectDescription == "Sick leave").ID);
+            ScreensHost.Pump();
+
+            var details = (Control)document.DetailsPresenter.View;
+            Assert.Equal(new[] { "Sick leave", "" }, new[] { "txtObjectDescription", "txtOperator" }.Select(name => ScreensHost.Find<DevExpress.XtraEditors.TextEdit>(details, name).Text));
+            Assert.Equal(proxy.GetService<ISystemObjectsService>().GetAll().Count,
+                ScreensHost.Find<DevExpress.XtraEditors.ImageComboBoxEdit>(details, "cmbObjectType").Properties.Items.Count);
+            details.FindForm().Close();
+        }
     }
 }

@@ -59,8 +59,11 @@ namespace Dratara.Racs.Application.Presenters.StandardView.Tests
         private readonly IRacsSmtpSettingProxyService _smtpSettings;
         private readonly ITcpSettingsProxyService _tcpSettings;
 
+        private readonly MigratedDatabase _database;
+
         public SettingsScreensTests(MigratedDatabase database)
         {
+            _database = database;
             IUnityContainer container = new UnityContainer();
             container.AddNewExtension<Interception>();
             container.AddNewExtension<DataContextExtension>();
@@ -193,6 +196,25 @@ namespace Dratara.Racs.Application.Presenters.StandardView.Tests
 
             Assert.Equal("none", errorWhileListening);
             Assert.NotNull(_viewLoader.Error);
+        }
+
+        [Fact]
+        public void The_synchronization_historys_details_offer_each_status_and_operation_once_whichever_transaction_is_focused()
+        {
+            var sent = new Dratara.Domain.Core.Entities.SynchronizedTransaction { ObjectID = 1, ObjectType = 1042, SendingDate = DateTime.Now, SynchronizationScript = "door 1" };
+            var failed = new Dratara.Domain.Core.Entities.SynchronizedTransaction { ObjectID = 2, ObjectType = 1042, SendingDate = DateTime.Now, SynchronizationScript = "door 2", Status = 1 };
+            _database.Save(sent, failed);
+            var document = new SynchronizedTransactionMasterDetailsViewPresenter(ScreensHost.CreateServices(_database), null);
+            document.ShowView(ShowMode.Default, new MasterDetailsViewParameters { ParametersType = MasterDetailsViewParametersType.All });
+            document.DetailsPresenter.ShowDetails(sent.ID);
+            document.DetailsPresenter.ShowDetails(failed.ID);
+            Pump();
+
+            var details = (Control)document.DetailsPresenter.View;
+            Assert.Equal("door 2", Find<MemoEdit>(details, "txtScript").Text);
+            Assert.Equal(Enum.GetValues(typeof(Dratara.Domain.Communication.Enumerations.CommunicationStatus)).Length, Find<ImageComboBoxEdit>(details, "cmbStatus").Properties.Items.Count);
+            Assert.Equal(Enum.GetValues(typeof(Dratara.Domain.Core.Entities.OperationType)).Length, Find<ImageComboBoxEdit>(details, "cmbOperation").Properties.Items.Count);
+            details.FindForm().Close();
         }
 
         /// <summary>Records the persons' wizard the start page opens, in place of that wizard.</summary>

@@ -30,10 +30,16 @@ namespace Dratara.Racs.Application.Presenters.StandardView
             return Proxy.GetService<IOperatorActivityLogProxyService>().GetAll().FirstOrDefault(l => l.ID == id);
         }
 
-        protected override void FillControls(OperatorActivityLog entity)
+        /// <summary>The look-up lists are filled once: the view adds their items to those it has.</summary>
+        protected override void OnViewAttached()
         {
+            base.OnViewAttached();
             DetailsView.FillObjectTypes(Proxy.GetService<ISystemObjectsService>().GetAll());
             DetailsView.FillCommands(CommandCache.Instance.Names.Select(n => new Command { Code = n.Key, Name = n.Value }).ToList());
+        }
+
+        protected override void FillControls(OperatorActivityLog entity)
+        {
             DetailsView.FillControls(entity);
         }
     }

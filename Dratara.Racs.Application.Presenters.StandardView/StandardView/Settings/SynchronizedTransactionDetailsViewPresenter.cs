@@ -21,11 +21,17 @@ namespace Dratara.Racs.Application.Presenters.StandardView
             return GetProxyService<ISynchronizationService>().GetById(id);
         }
 
-        protected override void FillControls(SynchronizedTransaction entity)
+        /// <summary>The look-up lists are filled once: the view adds their items to those it has.</summary>
+        protected override void OnViewAttached()
         {
+            base.OnViewAttached();
             DetailsView.FillObjectTypes(GetProxyService<ISystemObjectsService>().GetAll());
             DetailsView.FillOperationTypes(SynchronizedTransactionListViewPresenter.OperationTypes);
             DetailsView.FillSynchronizationProcessStatusValues(SynchronizedTransactionListViewPresenter.Statuses);
+        }
+
+        protected override void FillControls(SynchronizedTransaction entity)
+        {
             DetailsView.FillControls(entity, null);
         }
     }
