@@ -165,9 +165,9 @@ namespace Dratara.Racs.Presentation.WindowsForms.Views
         public bool Disable => chkDisable.Checked;
         public string Description => txtDescription.Text;
         /// <summary>
-        /// A culture must be selected; a null EditValue makes ToString throw.
+        /// The culture selected; none (null) for a network stored without one where none is chosen.
         /// </summary>
-        public string CultureName => lueCultures.EditValue.ToString();
+        public string CultureName => lueCultures.EditValue as string;
         public int TimeZone => cmbTimeZones.EditValue.AsIntValue();
         public bool AutomaticallyChangeSeasonalTime => checkAutomaticallyChangeSeasonalTime.Checked;
 

@@ -103,7 +103,7 @@ namespace Dratara.Racs.Domain.MainModule.Entities
 
         public int? InternalForID { get; set; }
 
-        public int? KeypadShortcut { get; set; }
+        public int? KeypadShortcut { get; set; } = 0;
 
         public string LcdMessage { get; set; }
 

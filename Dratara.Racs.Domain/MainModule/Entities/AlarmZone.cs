@@ -28,7 +28,7 @@ namespace Dratara.Racs.Domain.MainModule.Entities
 
         public int IncomingArmingTime { get; set; }
 
-        public int? KeypadShortcut { get; set; }
+        public int? KeypadShortcut { get; set; } = 0;
 
         public string LcdMessage { get; set; }
 

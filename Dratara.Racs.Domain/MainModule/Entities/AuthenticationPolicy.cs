@@ -29,7 +29,7 @@ namespace Dratara.Racs.Domain.MainModule.Entities
 
         public bool IsInBuild { get; set; }
 
-        public int? KeypadShortcut { get; set; }
+        public int? KeypadShortcut { get; set; } = 0;
 
         public string LcdMessage { get; set; }
 

@@ -22,7 +22,7 @@ namespace Dratara.Racs.Domain.MainModule.Entities
 
         public string GroupName { get; set; }
 
-        public int? KeypadShortcut { get; set; }
+        public int? KeypadShortcut { get; set; } = 0;
 
         public string LcdMessage { get; set; }
 

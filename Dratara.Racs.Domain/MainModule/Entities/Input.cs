@@ -26,7 +26,7 @@ namespace Dratara.Racs.Domain.MainModule.Entities
 
         public bool IsMultifunction { get; set; }
 
-        public int? KeypadShortcut { get; set; }
+        public int? KeypadShortcut { get; set; } = 0;
 
         public string LcdMessage { get; set; }
 
