@@ -105,6 +105,7 @@ namespace Dratara.Racs.Application.Presenters.StandardView
             answered.RespondedAt = DateTime.Now;
             answered.RespondedBy = CurrentOperator?.ID;
             answered.Comment = request.Comment;
+            this.SetUpdatedBy(answered);
             Service.Update(original, answered, false);
             ListView.UpdateRow(answered);
         }
