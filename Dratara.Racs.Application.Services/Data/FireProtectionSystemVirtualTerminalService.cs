@@ -75,9 +75,16 @@ namespace Dratara.Racs.Application.Services.Data
             return zone;
         }
 
+        /// <summary>
+        /// Deletes the zone; unlinking related objects puts its inputs in no zone.
+        /// </summary>
         public void DeleteFireProtectionSystemZone(FireProtectionSystemZone entity, bool autoUnlinkRelatedObjects, bool clientWins)
         {
             Store<FireProtectionSystemZone>().Delete(entity, autoUnlinkRelatedObjects, clientWins);
+            foreach (var input in autoUnlinkRelatedObjects ? GetInputsByZoneId(entity.ID) : new List<FireProtectionSystemInput>())
+            {
+                Change<FireProtectionSystemInput>(input.ID, i => i.FireProtectionSystemZoneID = null);
+            }
         }
 
         public void UpdateFireProtectionSystemZone(FireProtectionSystemZone orginal, FireProtectionSystemZone modified, bool clientWins)

@@ -10,8 +10,8 @@ namespace Dratara.Racs.Application.Presenters.StandardView
 {
     /// <summary>
     /// The asset return control zones: all of them, those of the communication server the view was opened for
-    /// (the tree opens it under the key "SK_" and the server's ID), or the one zone opened; the focused one can be
-    /// deleted.
+    /// (the tree opens it under the key "SK_" and the server's ID), or the one zone opened; one is added to that server,
+    /// edited or deleted.
     /// </summary>
     [ViewPresenter]
     public class AssetReturnControlZoneListViewPresenter : EntityListViewPresenter<IAssetReturnControlZoneListView, AssetReturnControlZone>, IAssetReturnControlZoneListViewEvents
@@ -63,5 +63,12 @@ namespace Dratara.Racs.Application.Presenters.StandardView
         {
             Zones.Delete(entity, false, false);
         }
+
+        protected override IAddViewPresenter CreateAddViewPresenter() => PresenterManager.CreatePresenterInstance<IAssetReturnControlZoneAddViewPresenter>();
+
+        /// <summary>A zone is added to the server listed (the one zone's own when one zone is opened).</summary>
+        protected override object CreateAddViewParameters() => new AddViewParameters { Id = OfCommunicationServer || OwnerId == 0 ? OwnerId : Zones.GetById(OwnerId)?.CommunicationServerID ?? 0 };
+
+        protected override IEditViewPresenter CreateEditViewPresenter(int id) => PresenterManager.CreatePresenterInstance<IAssetReturnControlZoneEditViewPresenter>(id.ToString());
     }
 }

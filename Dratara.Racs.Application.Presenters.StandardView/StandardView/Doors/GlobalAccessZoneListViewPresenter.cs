@@ -10,7 +10,7 @@ namespace Dratara.Racs.Application.Presenters.StandardView
 {
     /// <summary>
     /// The global access zones of the communication server the view was opened for (or the one zone opened in its
-    /// details); the focused one can be deleted (no add or edit dialog of a global access zone is in the tree).
+    /// details); one is added to that server, edited or deleted.
     /// </summary>
     [ViewPresenter]
     public class GlobalAccessZoneListViewPresenter : EntityListViewPresenter<IGlobalAccessZoneListView, GlobalAccessZone>, IGlobalAccessZoneListViewEvents
@@ -54,5 +54,13 @@ namespace Dratara.Racs.Application.Presenters.StandardView
         {
             Zones.Delete(entity, false, false);
         }
+
+        protected override IAddViewPresenter CreateAddViewPresenter() => PresenterManager.CreatePresenterInstance<IGlobalAccessZoneAddViewPresenter>();
+
+        /// <summary>A zone is added to the server listed (the one zone's own when one zone is opened).</summary>
+        protected override object CreateAddViewParameters() => new AddViewParameters { Id = MasterDetailsViewParameters?.ParametersType == MasterDetailsViewParametersType.Details
+            && ViewRunParameters?.StartsWith("SK_") != true ? Zones.GetById(OwnerId)?.CommunicationServerID ?? 0 : OwnerId };
+
+        protected override IEditViewPresenter CreateEditViewPresenter(int id) => PresenterManager.CreatePresenterInstance<IGlobalAccessZoneEditViewPresenter>(id.ToString());
     }
 }

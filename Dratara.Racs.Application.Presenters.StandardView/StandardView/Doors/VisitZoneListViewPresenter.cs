@@ -1,6 +1,7 @@
 using System.Collections.Generic;
 using Dratara.Application.Presenters.Core;
 using Dratara.Application.Presenters.StandardView.Core;
+using Dratara.Racs.Application.Presenters.StandardView.Common;
 using Dratara.Racs.Application.Services.Data;
 using Dratara.Racs.Application.Views.StandardView.Common;
 using Dratara.Racs.Domain.MainModule.Entities;
@@ -9,8 +10,8 @@ using IServiceProvider = Dratara.Application.Services.Core.IServiceProvider;
 namespace Dratara.Racs.Application.Presenters.StandardView
 {
     /// <summary>
-    /// The visit zones (all, or those of the communication server the view was opened for); the focused one can be
-    /// deleted (no add or edit dialog of a visit zone is in the tree).
+    /// The visit zones (all, or those of the communication server the view was opened for); one is added to that
+    /// server, edited or deleted.
     /// </summary>
     [ViewPresenter]
     public class VisitZoneListViewPresenter : EntityListViewPresenter<IVisitZoneListView, VisitZone>, IVisitZoneListViewEvents
@@ -51,5 +52,9 @@ namespace Dratara.Racs.Application.Presenters.StandardView
         {
             Zones.Delete(entity, false, false);
         }
+
+        protected override IAddViewPresenter CreateAddViewPresenter() => PresenterManager.CreatePresenterInstance<IVisitZoneAddViewPresenter>();
+
+        protected override IEditViewPresenter CreateEditViewPresenter(int id) => PresenterManager.CreatePresenterInstance<IVisitZoneEditViewPresenter>(id.ToString());
     }
 }
