@@ -67,7 +67,8 @@ namespace Dratara.Racs.Application.Presenters.StandardView
         protected override IAddViewPresenter CreateAddViewPresenter() => PresenterManager.CreatePresenterInstance<IAssetReturnControlZoneAddViewPresenter>();
 
         /// <summary>A zone is added to the server listed (the one zone's own when one zone is opened).</summary>
-        protected override object CreateAddViewParameters() => new AddViewParameters { Id = OfCommunicationServer || OwnerId == 0 ? OwnerId : Zones.GetById(OwnerId)?.CommunicationServerID ?? 0 };
+        protected override object CreateAddViewParameters() =>
+            new AddViewParameters { Id = OfCommunicationServer || OwnerId == 0 ? OwnerId : Zones.GetById(OwnerId)?.CommunicationServerID ?? 0 };
 
         protected override IEditViewPresenter CreateEditViewPresenter(int id) => PresenterManager.CreatePresenterInstance<IAssetReturnControlZoneEditViewPresenter>(id.ToString());
     }
