@@ -56,9 +56,9 @@ namespace Dratara.Racs.Application.Presenters.StandardView
 
         protected override void FillControls(IList<ControlCommand> controlCommands, IList<Function> functions, MainBoardControlCommand[] entities)
         {
+            ListView.FillControls(entities);
             ListView.FillControlCommands(controlCommands);
             ListView.FillFunctions(functions);
-            ListView.FillControls(entities);
         }
     }
 }

@@ -35,9 +35,9 @@ namespace Dratara.Racs.Application.Presenters.StandardView
         protected override void FillControls(MainBoardFunctionKey[] assigned)
         {
             var accessControllerId = Owners.GetById(OwnerId)?.AccessControllerID ?? 0;
+            ListView.FillControls(assigned);
             ListView.FillFunctionKeys(GetProxyService<IAccessControllerProxyService>().GetFunctionKeysByControllerId(accessControllerId));
             ListView.FillFunctions(GetProxyService<IFunctionService>().GetMainBoardFunctionKeyFunctionsByController(accessControllerId));
-            ListView.FillControls(assigned);
         }
 
         protected override IAddViewPresenter CreateAddViewPresenter()

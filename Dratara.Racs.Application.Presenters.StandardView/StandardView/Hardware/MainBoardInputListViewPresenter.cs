@@ -35,9 +35,9 @@ namespace Dratara.Racs.Application.Presenters.StandardView
         protected override void FillControls(MainBoardInput[] assigned)
         {
             var accessControllerId = Owners.GetById(OwnerId)?.AccessControllerID ?? 0;
+            ListView.FillControls(assigned);
             ListView.FillInputs(GetProxyService<IAccessControllerProxyService>().GetInputsByControllerId(accessControllerId));
             ListView.FillFunctions(GetProxyService<IFunctionService>().GetMainBoardInputFunctionsByController(accessControllerId));
-            ListView.FillControls(assigned);
         }
 
         protected override IAddViewPresenter CreateAddViewPresenter()

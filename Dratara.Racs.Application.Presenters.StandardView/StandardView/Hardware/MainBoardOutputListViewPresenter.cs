@@ -35,9 +35,9 @@ namespace Dratara.Racs.Application.Presenters.StandardView
         protected override void FillControls(MainBoardOutput[] assigned)
         {
             var accessControllerId = Owners.GetById(OwnerId)?.AccessControllerID ?? 0;
+            ListView.FillControls(assigned);
             ListView.FillOutputs(GetProxyService<IAccessControllerProxyService>().GetOutputsByControllerId(accessControllerId));
             ListView.FillFunctions(GetProxyService<IFunctionService>().GetMainBoardOutputFunctionsByController(accessControllerId));
-            ListView.FillControls(assigned);
         }
 
         protected override IAddViewPresenter CreateAddViewPresenter()

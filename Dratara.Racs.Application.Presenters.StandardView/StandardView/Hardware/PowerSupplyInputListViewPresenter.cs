@@ -35,9 +35,9 @@ namespace Dratara.Racs.Application.Presenters.StandardView
         protected override void FillControls(PowerSupplyInput[] assigned)
         {
             var accessControllerId = Owners.GetById(OwnerId)?.AccessControllerID ?? 0;
+            ListView.FillControls(assigned);
             ListView.FillInputs(GetProxyService<IAccessControllerProxyService>().GetInputsByControllerId(accessControllerId));
             ListView.FillFunctions(GetProxyService<IFunctionService>().GetPowerSupplyInputFunctions(OwnerId));
-            ListView.FillControls(assigned);
         }
 
         protected override IAddViewPresenter CreateAddViewPresenter()

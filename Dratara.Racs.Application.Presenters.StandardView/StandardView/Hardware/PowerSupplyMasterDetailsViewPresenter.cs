@@ -1,3 +1,4 @@
+using System.Collections.Generic;
 using Dratara.Application.Presenters.Core;
 using Dratara.Application.Presenters.StandardView.Core;
 using Dratara.Racs.Application.Views.StandardView;
@@ -5,9 +6,9 @@ using IServiceProvider = Dratara.Application.Services.Core.IServiceProvider;
 
 namespace Dratara.Racs.Application.Presenters.StandardView
 {
-    /// <summary>The power supplies document: their list and the details of the focused one.</summary>
+    /// <summary>The power supplies document: their list, the details of the focused one and its inputs, outputs, function keys and control commands.</summary>
     [ViewPresenter]
-    public class PowerSupplyMasterDetailsViewPresenter : MasterDetailsViewPresenter<IPowerSupplyMasterDetailsView>, IPowerSupplyMasterDetailsViewPresenter,
+    public class PowerSupplyMasterDetailsViewPresenter : EntityMasterDetailsViewPresenter<IPowerSupplyMasterDetailsView>, IPowerSupplyMasterDetailsViewPresenter,
         IPowerSupplyMasterDetailsViewEvents
     {
         public PowerSupplyMasterDetailsViewPresenter(IServiceProvider services, string viewRunParameters)
@@ -25,8 +26,12 @@ namespace Dratara.Racs.Application.Presenters.StandardView
             return new PowerSupplyDetailsViewPresenter(Services, ViewRunParameters);
         }
 
-        public void OnTestCommand()
+        protected override IEnumerable<IBaseViewPresenter> CreateTabPresenters()
         {
+            yield return new PowerSupplyInputListViewPresenter(Services, null);
+            yield return new PowerSupplyOutputListViewPresenter(Services, null);
+            yield return new PowerSupplyFunctionKeyListViewPresenter(Services, null);
+            yield return new PowerSupplyControlCommandListViewPresenter(Services, null);
         }
     }
 }
