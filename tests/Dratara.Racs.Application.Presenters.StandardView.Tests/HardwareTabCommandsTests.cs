@@ -2,11 +2,8 @@ using System.Linq;
 using System.Windows.Forms;
 using Dratara.Application.Presenters.Core;
 using Dratara.Application.Presenters.StandardView.Core;
-using Dratara.Application.Services.Core.ServerProxy;
-using Dratara.Application.Services.Data;
 using Dratara.Application.Views.StandardView.Core;
 using Dratara.Domain.Common.Entities;
-using Dratara.Domain.Communication.Entities;
 using Dratara.Presentation.WindowsForms.Core;
 using Dratara.Racs.Domain.MainModule.Entities;
 using Dratara.Racs.Infrastructure.Data.Tests;
@@ -19,7 +16,7 @@ namespace Dratara.Racs.Application.Presenters.StandardView.Tests
     /// <summary>
     /// The hardware documents' tabs with an object focused above them: the main board and power supply documents list
     /// the focused one's inputs, outputs, function keys and control commands, and the networks document's controllers
-    /// and the communication servers document's fingerprint devices tabs add for the focused object.
+    /// tab adds for the focused network.
     /// </summary>
     public class HardwareTabCommandsTests : IClassFixture<MigratedDatabase>
     {
@@ -105,32 +102,21 @@ namespace Dratara.Racs.Application.Presenters.StandardView.Tests
         }
 
         [Fact]
-        public void TheNetworksAndCommunicationServersDocumentsTabsAddAControllerOfTheNetworkAndAFingerprintDeviceOfTheServer()
+        public void TheNetworksDocumentsControllersTabAddsAControllerOfTheFocusedNetwork()
         {
-            var server = new CommunicationServer { Name = "Tab server", ServiceAddress = "127.0.0.1", IsActive = true };
-            _database.Save(server);
-            var network = new Network { Name = "Tab LAN", CommunicationServerID = server.ID };
+            var network = new Network { Name = "Tab LAN" };
             _database.Save(network);
-            object controllerDialog = null;
+            object dialogPresenter = null;
 
-            // the networks document's controllers tab: add opened nothing (without a licence the dialog's OK is refused)
+            // add opened nothing (without a licence the dialog's OK is refused)
             InDocument(new NetworkMasterDetailsViewPresenter(_services, null), network.ID, view =>
                 ScreensHost.RunDialog(((IListViewEvents)ScreensHost.Find<Presentation.WindowsForms.Common.Views.AccessControllerListView>(view).EventsHandler).OnAddCommand, dialog =>
                 {
-                    controllerDialog = ScreensHost.Find<BaseView>(dialog).EventsHandler;
+                    dialogPresenter = ScreensHost.Find<BaseView>(dialog).EventsHandler;
                     dialog.Close();
                 }));
-            // the communication servers document's fingerprint devices tab: add and edit opened nothing
-            InDocument(new CommunicationServerMasterDetailsViewPresenter(_services, null), server.ID, view =>
-                ScreensHost.RunDialog(((IListViewEvents)ScreensHost.Find<WinFormsViews.FingerprintDeviceListView>(view).EventsHandler).OnAddCommand, dialog =>
-                {
-                    ScreensHost.Find<TextBox>(dialog).Text = "Gate reader";
-                    ((IAddViewEvents)ScreensHost.Find<BaseView>(dialog).EventsHandler).OnOkCommand();
-                }));
 
-            Assert.Equal(network.ID, ((AddViewParameters)((AccessControllerAddViewPresenter)controllerDialog).ViewParameters).Id);
-            var device = _services.GetService<IServerProxy>().GetService<IFingerprintDeviceProxyService>().GetByCommunicationServerId(server.ID).Single();
-            Assert.Equal("Gate reader", device.Name);
+            Assert.Equal(network.ID, ((AddViewParameters)((AccessControllerAddViewPresenter)dialogPresenter).ViewParameters).Id);
             Assert.Empty(ScreensHost.Errors(_services));
         }
     }

@@ -1,7 +1,5 @@
 using System.Collections.Generic;
 using Dratara.Application.Presenters.Core;
-using Dratara.Application.Presenters.StandardView.Core;
-using Dratara.Racs.Application.Presenters.StandardView.Common;
 using Dratara.Application.Services.Data;
 using Dratara.Domain.Security.Enumerations;
 using Dratara.Racs.Application.Views.StandardView.Common;
@@ -11,8 +9,7 @@ namespace Dratara.Racs.Application.Presenters.StandardView
 {
     /// <summary>
     /// The list of fingerprint devices: those of the communication server the run parameters "SK_{id}" name (as the
-    /// server's fingerprint devices node opens it), else the one device MasterDetailsViewParameters.Id, else all. Add
-    /// (for a server's devices) and edit open the fingerprint device dialogs.
+    /// server's fingerprint devices node opens it), else the one device MasterDetailsViewParameters.Id, else all.
     /// </summary>
     [ViewPresenter]
     public class VisoFingerprintDeviceListViewPresenter : EntityListViewPresenter<IFingerprintDeviceListView, FingerprintDevice>
@@ -46,14 +43,5 @@ namespace Dratara.Racs.Application.Presenters.StandardView
         protected override void FillControls(FingerprintDevice[] devices) => ListView.FillControls(devices);
 
         protected override void DeleteEntity(FingerprintDevice device) => Devices.Delete(device, true, false);
-
-        protected override IAddViewPresenter CreateAddViewPresenter(out object addViewParameters)
-        {
-            var serverId = ViewRunParameters?.StartsWith(CommunicationServerPrefix) == true ? MasterDetailsViewParameters?.Id ?? 0 : 0;
-            addViewParameters = new AddViewParameters { Id = serverId };
-            return serverId != 0 ? PresenterManager.CreatePresenterInstance<IFingerprintDeviceAddViewPresenter>() : null;
-        }
-
-        protected override IEditViewPresenter CreateEditViewPresenter(int id) => PresenterManager.CreatePresenterInstance<IFingerprintDeviceEditViewPresenter>(id.ToString());
     }
 }
