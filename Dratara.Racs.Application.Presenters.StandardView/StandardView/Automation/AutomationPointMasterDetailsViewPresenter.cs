@@ -1,3 +1,4 @@
+using System.Collections.Generic;
 using Dratara.Application.Presenters.Core;
 using Dratara.Application.Presenters.StandardView.Core;
 using Dratara.Racs.Application.Presenters.StandardView.Common;
@@ -6,9 +7,9 @@ using IServiceProvider = Dratara.Application.Services.Core.IServiceProvider;
 
 namespace Dratara.Racs.Application.Presenters.StandardView
 {
-    /// <summary>The automation points document: their list and the details of the focused one.</summary>
+    /// <summary>The automation points document: their list, the details of the focused one and its inputs, outputs, function keys and control commands.</summary>
     [ViewPresenter]
-    public class AutomationPointMasterDetailsViewPresenter : MasterDetailsViewPresenter<IAutomationPointMasterDetailsView>, IAutomationPointMasterDetailsViewPresenter,
+    public class AutomationPointMasterDetailsViewPresenter : EntityMasterDetailsViewPresenter<IAutomationPointMasterDetailsView>, IAutomationPointMasterDetailsViewPresenter,
         IAutomationPointMasterDetailsViewEvents
     {
         public AutomationPointMasterDetailsViewPresenter(IServiceProvider services, string viewRunParameters)
@@ -26,8 +27,12 @@ namespace Dratara.Racs.Application.Presenters.StandardView
             return new AutomationPointDetailsViewPresenter(Services, ViewRunParameters);
         }
 
-        public void OnTestCommand()
+        protected override IEnumerable<IBaseViewPresenter> CreateTabPresenters()
         {
+            yield return new AutomationPointInputListViewPresenter(Services, null);
+            yield return new AutomationPointOutputListViewPresenter(Services, null);
+            yield return new AutomationPointFunctionKeyListViewPresenter(Services, null);
+            yield return new AutomationPointControlCommandListViewPresenter(Services, null);
         }
     }
 }

@@ -1,3 +1,4 @@
+using System.Collections.Generic;
 using Dratara.Application.Presenters.Core;
 using Dratara.Application.Presenters.StandardView.Core;
 using Dratara.Racs.Application.Presenters.StandardView.Common;
@@ -6,9 +7,9 @@ using IServiceProvider = Dratara.Application.Services.Core.IServiceProvider;
 
 namespace Dratara.Racs.Application.Presenters.StandardView
 {
-    /// <summary>The composite commands document: their list and the details of the focused one.</summary>
+    /// <summary>The composite commands document: their list, the details of the focused one and its control commands and remote commands.</summary>
     [ViewPresenter]
-    public class CompositeCommandMasterDetailsViewPresenter : MasterDetailsViewPresenter<ICompositeCommandMasterDetailsView>, ICompositeCommandMasterDetailsViewPresenter,
+    public class CompositeCommandMasterDetailsViewPresenter : EntityMasterDetailsViewPresenter<ICompositeCommandMasterDetailsView>, ICompositeCommandMasterDetailsViewPresenter,
         ICompositeCommandMasterDetailsViewEvents
     {
         public CompositeCommandMasterDetailsViewPresenter(IServiceProvider services, string viewRunParameters)
@@ -26,8 +27,10 @@ namespace Dratara.Racs.Application.Presenters.StandardView
             return new CompositeCommandDetailsViewPresenter(Services, ViewRunParameters);
         }
 
-        public void OnTestCommand()
+        protected override IEnumerable<IBaseViewPresenter> CreateTabPresenters()
         {
+            yield return new CompositeCommandControlCommandListViewPresenter(Services, null);
+            yield return new CompositeCommandRemoteCommandListViewPresenter(Services, null);
         }
     }
 }

@@ -44,6 +44,8 @@ namespace Dratara.Racs.Application.Presenters.StandardView
                     continue;
                 }
                 (tab as IPaneViewPresenter)?.AttachView(childView, null, MasterDetailsView);
+                // a tab page not shown yet has not built its list's columns, which hold the look-ups its presenter fills
+                (childView as IListView)?.ReInitColumns();
                 _tabs.Add((IMasterObjectPanePresenter)tab);
             }
             if (ListPresenter != null)

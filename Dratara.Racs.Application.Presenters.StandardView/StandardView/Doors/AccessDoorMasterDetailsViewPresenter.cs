@@ -1,3 +1,4 @@
+using System.Collections.Generic;
 using Dratara.Application.Presenters.Core;
 using Dratara.Application.Presenters.StandardView.Core;
 using Dratara.Racs.Application.Presenters.StandardView.Common;
@@ -6,9 +7,9 @@ using IServiceProvider = Dratara.Application.Services.Core.IServiceProvider;
 
 namespace Dratara.Racs.Application.Presenters.StandardView
 {
-    /// <summary>The doors document: their list (of a controller, or all) and the details of the focused one.</summary>
+    /// <summary>The doors document: their list (of a controller, or all), the details of the focused one and its inputs, outputs, function keys and control commands.</summary>
     [ViewPresenter]
-    public class AccessDoorMasterDetailsViewPresenter : MasterDetailsViewPresenter<IAccessDoorMasterDetailsView>, IAccessDoorMasterDetailsViewPresenter,
+    public class AccessDoorMasterDetailsViewPresenter : EntityMasterDetailsViewPresenter<IAccessDoorMasterDetailsView>, IAccessDoorMasterDetailsViewPresenter,
         IAccessDoorMasterDetailsViewEvents
     {
         public AccessDoorMasterDetailsViewPresenter(IServiceProvider services, string viewRunParameters)
@@ -26,8 +27,12 @@ namespace Dratara.Racs.Application.Presenters.StandardView
             return new AccessDoorDetailsViewPresenter(Services, ViewRunParameters);
         }
 
-        public void OnTestCommand()
+        protected override IEnumerable<IBaseViewPresenter> CreateTabPresenters()
         {
+            yield return new AccessDoorInputListViewPresenter(Services, null);
+            yield return new AccessDoorOutputListViewPresenter(Services, null);
+            yield return new AccessDoorFunctionKeyListViewPresenter(Services, null);
+            yield return new AccessDoorControlCommandListViewPresenter(Services, null);
         }
     }
 }

@@ -1,3 +1,4 @@
+using System.Collections.Generic;
 using Dratara.Application.Presenters.Core;
 using Dratara.Application.Presenters.StandardView.Core;
 using Dratara.Racs.Application.Presenters.StandardView.Common;
@@ -6,9 +7,9 @@ using IServiceProvider = Dratara.Application.Services.Core.IServiceProvider;
 
 namespace Dratara.Racs.Application.Presenters.StandardView
 {
-    /// <summary>The access points document: their list (of a controller, or all) and the details of the focused one.</summary>
+    /// <summary>The access points document: their list (of a controller, or all), the details of the focused one and its doors, inputs, outputs, function keys, control commands and data inputs.</summary>
     [ViewPresenter]
-    public class AccessPointMasterDetailsViewPresenter : MasterDetailsViewPresenter<IAccessPointMasterDetailsView>, IAccessPointMasterDetailsViewPresenter,
+    public class AccessPointMasterDetailsViewPresenter : EntityMasterDetailsViewPresenter<IAccessPointMasterDetailsView>, IAccessPointMasterDetailsViewPresenter,
         IAccessPointMasterDetailsViewEvents
     {
         public AccessPointMasterDetailsViewPresenter(IServiceProvider services, string viewRunParameters)
@@ -26,8 +27,14 @@ namespace Dratara.Racs.Application.Presenters.StandardView
             return new FullAccessPointDetailsViewPresenter(Services, ViewRunParameters);
         }
 
-        public void OnTestCommand()
+        protected override IEnumerable<IBaseViewPresenter> CreateTabPresenters()
         {
+            yield return new AccessPointAccessDoorAssignedListViewPresenter(Services, null);
+            yield return new AccessPointInputListViewPresenter(Services, null);
+            yield return new AccessPointOutputListViewPresenter(Services, null);
+            yield return new AccessPointFunctionKeyListViewPresenter(Services, null);
+            yield return new AccessPointControlCommandListViewPresenter(Services, null);
+            yield return new AccessPointCredentialDataInputAssignedListViewPresenter(Services, null);
         }
     }
 }

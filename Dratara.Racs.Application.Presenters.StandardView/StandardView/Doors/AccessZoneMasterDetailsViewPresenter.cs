@@ -1,3 +1,4 @@
+using System.Collections.Generic;
 using Dratara.Application.Presenters.Core;
 using Dratara.Application.Presenters.StandardView.Core;
 using Dratara.Racs.Application.Views.StandardView;
@@ -5,9 +6,9 @@ using IServiceProvider = Dratara.Application.Services.Core.IServiceProvider;
 
 namespace Dratara.Racs.Application.Presenters.StandardView
 {
-    /// <summary>The access zones document: their list (of a controller, or all) and the details of the focused one.</summary>
+    /// <summary>The access zones document: their list (of a controller, or all), the details of the focused one and its entry, exit and internal points, inputs, outputs, function keys, control commands and group limits.</summary>
     [ViewPresenter]
-    public class AccessZoneMasterDetailsViewPresenter : MasterDetailsViewPresenter<IAccessZoneMasterDetailsView>, IAccessZoneMasterDetailsViewPresenter,
+    public class AccessZoneMasterDetailsViewPresenter : EntityMasterDetailsViewPresenter<IAccessZoneMasterDetailsView>, IAccessZoneMasterDetailsViewPresenter,
         IAccessZoneMasterDetailsViewEvents
     {
         public AccessZoneMasterDetailsViewPresenter(IServiceProvider services, string viewRunParameters)
@@ -25,8 +26,16 @@ namespace Dratara.Racs.Application.Presenters.StandardView
             return new AccessZoneDetailsViewPresenter(Services, ViewRunParameters);
         }
 
-        public void OnTestCommand()
+        protected override IEnumerable<IBaseViewPresenter> CreateTabPresenters()
         {
+            yield return new AccessZoneEntryAccessPointAssignedListViewPresenter(Services, null);
+            yield return new AccessZoneExitAccessPointAssignedListViewPresenter(Services, null);
+            yield return new AccessZoneInternalAccessPointAssignedListViewPresenter(Services, null);
+            yield return new AccessZoneInputListViewPresenter(Services, null);
+            yield return new AccessZoneOutputListViewPresenter(Services, null);
+            yield return new AccessZoneFunctionKeyListViewPresenter(Services, null);
+            yield return new AccessZoneControlCommandListViewPresenter(Services, null);
+            yield return new AccessZoneGroupLimitListViewPresenter(Services, null);
         }
     }
 }

@@ -1,3 +1,4 @@
+using System.Collections.Generic;
 using Dratara.Application.Presenters.Core;
 using Dratara.Application.Presenters.StandardView.Core;
 using Dratara.Racs.Application.Presenters.StandardView.Common;
@@ -7,11 +8,11 @@ using IServiceProvider = Dratara.Application.Services.Core.IServiceProvider;
 namespace Dratara.Racs.Application.Presenters.StandardView
 {
     /// <summary>
-    /// The KONE doors (floors) document: the doors of a KONE controller, or one door, and the details of the focused
-    /// one. Not marked [ViewPresenter]: its interface extends the doors document's one, which
+    /// The KONE doors (floors) document: the doors of a KONE controller, or one door, the details of the focused
+    /// one and its tabs (as the doors document). Not marked [ViewPresenter]: its interface extends the doors document's one, which
     /// AccessDoorMasterDetailsViewPresenter serves.
     /// </summary>
-    public class KoneAccessDoorMasterDetailsViewPresenter : MasterDetailsViewPresenter<IKoneAccessDoorMasterDetailsView>,
+    public class KoneAccessDoorMasterDetailsViewPresenter : EntityMasterDetailsViewPresenter<IKoneAccessDoorMasterDetailsView>,
         IKoneAccessDoorMasterDetailsViewPresenter, IAccessDoorMasterDetailsViewEvents
     {
         public KoneAccessDoorMasterDetailsViewPresenter(IServiceProvider services, string viewRunParameters)
@@ -23,8 +24,12 @@ namespace Dratara.Racs.Application.Presenters.StandardView
 
         protected override IDetailsViewPresenter CreateDetailsViewPresenter() => new AccessDoorDetailsViewPresenter(Services, ViewRunParameters);
 
-        public void OnTestCommand()
+        protected override IEnumerable<IBaseViewPresenter> CreateTabPresenters()
         {
+            yield return new AccessDoorInputListViewPresenter(Services, null);
+            yield return new AccessDoorOutputListViewPresenter(Services, null);
+            yield return new AccessDoorFunctionKeyListViewPresenter(Services, null);
+            yield return new AccessDoorControlCommandListViewPresenter(Services, null);
         }
     }
 }

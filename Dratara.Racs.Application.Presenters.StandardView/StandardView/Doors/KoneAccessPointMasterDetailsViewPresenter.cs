@@ -1,3 +1,5 @@
+using System.Collections.Generic;
+using Dratara.Application.Presenters.Core;
 using Dratara.Application.Presenters.StandardView.Core;
 using Dratara.Racs.Application.Presenters.StandardView.Common;
 using Dratara.Racs.Application.Views.StandardView.Common;
@@ -6,10 +8,10 @@ using IServiceProvider = Dratara.Application.Services.Core.IServiceProvider;
 namespace Dratara.Racs.Application.Presenters.StandardView
 {
     /// <summary>
-    /// The KONE access points document: the access point document's list and details on the KONE view. Not marked
+    /// The KONE access points document: the access point document's list, details and tabs on the KONE view. Not marked
     /// [ViewPresenter]: its interface extends the access point document's one, which AccessPointMasterDetailsViewPresenter serves.
     /// </summary>
-    public class KoneAccessPointMasterDetailsViewPresenter : MasterDetailsViewPresenter<IKoneAccessPointMasterDetailsView>,
+    public class KoneAccessPointMasterDetailsViewPresenter : EntityMasterDetailsViewPresenter<IKoneAccessPointMasterDetailsView>,
         IKoneAccessPointMasterDetailsViewPresenter, IAccessPointMasterDetailsViewEvents
     {
         public KoneAccessPointMasterDetailsViewPresenter(IServiceProvider services, string viewRunParameters)
@@ -27,8 +29,14 @@ namespace Dratara.Racs.Application.Presenters.StandardView
             return new FullAccessPointDetailsViewPresenter(Services, ViewRunParameters);
         }
 
-        public void OnTestCommand()
+        protected override IEnumerable<IBaseViewPresenter> CreateTabPresenters()
         {
+            yield return new AccessPointAccessDoorAssignedListViewPresenter(Services, null);
+            yield return new AccessPointInputListViewPresenter(Services, null);
+            yield return new AccessPointOutputListViewPresenter(Services, null);
+            yield return new AccessPointFunctionKeyListViewPresenter(Services, null);
+            yield return new AccessPointControlCommandListViewPresenter(Services, null);
+            yield return new AccessPointCredentialDataInputAssignedListViewPresenter(Services, null);
         }
     }
 }

@@ -1,3 +1,4 @@
+using System.Collections.Generic;
 using Dratara.Application.Presenters.Core;
 using Dratara.Application.Presenters.StandardView.Core;
 using Dratara.Racs.Application.Views.StandardView;
@@ -5,9 +6,9 @@ using IServiceProvider = Dratara.Application.Services.Core.IServiceProvider;
 
 namespace Dratara.Racs.Application.Presenters.StandardView
 {
-    /// <summary>The perimeter zones document: their list (of a communication server, or all) and the details of the focused one.</summary>
+    /// <summary>The perimeter zones document: their list (of a communication server, or all), the details of the focused one and its entry, exit and internal points.</summary>
     [ViewPresenter]
-    public class PerimeterZoneMasterDetailsViewPresenter : MasterDetailsViewPresenter<IPerimeterZoneMasterDetailsView>, IPerimeterZoneMasterDetailsViewPresenter,
+    public class PerimeterZoneMasterDetailsViewPresenter : EntityMasterDetailsViewPresenter<IPerimeterZoneMasterDetailsView>, IPerimeterZoneMasterDetailsViewPresenter,
         IPerimeterZoneMasterDetailsViewEvents
     {
         public PerimeterZoneMasterDetailsViewPresenter(IServiceProvider services, string viewRunParameters)
@@ -25,8 +26,11 @@ namespace Dratara.Racs.Application.Presenters.StandardView
             return new PerimeterZoneDetailsViewPresenter(Services, ViewRunParameters);
         }
 
-        public void OnTestCommand()
+        protected override IEnumerable<IBaseViewPresenter> CreateTabPresenters()
         {
+            yield return new PerimeterZoneEntryAccessPointAssignedListViewPresenter(Services, null);
+            yield return new PerimeterZoneExitAccessPointAssignedListViewPresenter(Services, null);
+            yield return new PerimeterZoneInternalAccessPointAssignedListViewPresenter(Services, null);
         }
     }
 }
