@@ -46,8 +46,8 @@ namespace Dratara.Racs.Application.Presenters.StandardView
 
         public void OnObjectTypeChanged()
         {
-            DialogView.FillObjectInstances(CompositeCommandRemoteCommandChoices.Objects(Services, DialogView.ObjectType, CommunicationServerId));
             DialogView.ClearFunctions();
+            DialogView.FillObjectInstances(CompositeCommandRemoteCommandChoices.Objects(Services, DialogView.ObjectType, CommunicationServerId));
         }
 
         public void OnObjectChanged()

@@ -53,6 +53,23 @@ namespace Dratara.Racs.Application.Presenters.StandardView
             return PresenterManager.CreatePresenterInstance<ICompositeCommandRemoteCommandEditViewPresenter>(id.ToString());
         }
 
+        /// <summary>The communication server of the composite command, whose controllers' objects the dialogs offer.</summary>
+        private int CommunicationServerId => this.DataService<ICompositeCommandProxyService>().GetById(MasterId)?.CommunicationServerID ?? 0;
+
+        protected override object CreateAddViewParameters()
+        {
+            return new CompositeCommandsRemoteCommandAddViewParameters { Id = MasterId, CommunicationServerId = CommunicationServerId };
+        }
+
+        protected override bool ShowEditView(object rowId)
+        {
+            var id = System.Convert.ToInt32(rowId);
+            var result = EditViewDialogResult.Canceled;
+            CreateEditViewPresenter(id).ShowDialog(r => result = (EditViewDialogResult)r,
+                new CompositeCommandsRemoteCommandEditViewParameters { Id = id, CommunicationServerId = CommunicationServerId }, View);
+            return result == EditViewDialogResult.Success;
+        }
+
         protected override void FillControls(CompositeCommandRemoteCommand[] entities)
         {
             ListView.FillControls(entities);
