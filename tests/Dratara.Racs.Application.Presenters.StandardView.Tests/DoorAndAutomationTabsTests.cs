@@ -1,0 +1,107 @@
+using System.Linq;
+using System.Windows.Forms;
+using DevExpress.XtraEditors;
+using Dratara.Application.Presenters.Core;
+using Dratara.Application.Presenters.StandardView.Core;
+using Dratara.Application.Services.Core.ServerProxy;
+using Dratara.Application.Views.Core;
+using Dratara.Application.Views.StandardView.Core;
+using Dratara.Domain.Common.Entities;
+using Dratara.Domain.Communication.Entities;
+using Dratara.Presentation.WindowsForms.Core;
+using Dratara.Racs.Application.Services.Data;
+using Dratara.Racs.Domain.MainModule.Entities;
+using Dratara.Racs.Infrastructure.Data.Tests;
+using Xunit;
+using IServiceProvider = Dratara.Application.Services.Core.IServiceProvider;
+
+namespace Dratara.Racs.Application.Presenters.StandardView.Tests
+{
+    /// <summary>
+    /// The commands of the doors' and automation documents' tabs, run with an object focused in the document's list (the
+    /// document opened as the main window opens it): what they add is stored for the focused object.
+    /// </summary>
+    public class DoorAndAutomationTabsTests : IClassFixture<MigratedDatabase>
+    {
+        private readonly MigratedDatabase _database;
+        private readonly IServiceProvider _services;
+
+        public DoorAndAutomationTabsTests(MigratedDatabase database)
+        {
+            _database = database;
+            _services = ScreensHost.CreateServices(database);
+        }
+
+        private T Data<T>() => _services.GetService<IServerProxy>().GetService<T>();
+
+        /// <summary>Opens the document on all its objects (the only one stored is focused) and gives the events of its tab of that view.</summary>
+        private static IListViewEvents Tab<TTabView>(IBaseViewPresenter document, out Form form)
+        {
+            document.ShowView(ShowMode.Default, new MasterDetailsViewParameters { ParametersType = MasterDetailsViewParametersType.All });
+            ScreensHost.Pump();
+            form = ((Control)document.View).FindForm();
+            return (IListViewEvents)((IBaseView)Find(form, typeof(TTabView))).EventsHandler;
+        }
+
+        private static Control Find(Control root, System.Type type)
+        {
+            return root.Controls.Cast<Control>().Select(c => type.IsInstanceOfType(c) ? c : Find(c, type)).FirstOrDefault(c => c != null);
+        }
+
+        /// <summary>Presses OK in the dialog (its presenter's OK); a dialog that stays open is closed.</summary>
+        private static void Ok(Form dialog)
+        {
+            var events = ScreensHost.Find<BaseView>(dialog).EventsHandler;
+            (events as IAddViewEvents)?.OnOkCommand();
+            (events as IEditViewEvents)?.OnOkCommand();
+            if (dialog.Visible)
+            {
+                dialog.Close();
+            }
+        }
+
+        [Fact]
+        public void TheAccessPointsDocumentsInputsTabAddsAnInputToTheFocusedPoint()
+        {
+            var controller = new AccessController { Name = "Gate controller", Network = new Network { Name = "Gate LAN" } };
+            _database.Save(controller);
+            var point = new AccessPoint { Name = "Gate", AccessControllerID = controller.ID, KeypadShortcut = 1 };
+            var input = new Input { Name = "Gate contact", AccessControllerID = controller.ID, KeypadShortcut = 0 };
+            _database.Save(point, input, new Function { Code = 9811, DisplayName = "Gate function" });
+
+            var inputs = Tab<Views.StandardView.IAccessPointInputListView>(new AccessPointMasterDetailsViewPresenter(_services, null), out var document);
+            Assert.True(ScreensHost.RunDialog(inputs.OnAddCommand, dialog =>
+            {
+                ScreensHost.Find<BaseEdit>(dialog, "LueAssignedObject").EditValue = input.ID;
+                ScreensHost.Find<BaseEdit>(dialog, "LueFunction").EditValue = 9811;
+                Ok(dialog);
+            }));
+            document.Close();
+
+            Assert.Equal((input.ID, 9811), Data<IAccessPointProxyService>().GetAccessPointInputs(point.ID).Select(i => (i.InputID, i.FunctionCode)).Single());
+            Assert.Empty(ScreensHost.Errors(_services));
+        }
+
+        [Fact]
+        public void TheCompositeCommandsDocumentsRemoteCommandsTabAddsAnObjectOfTheCommandsServerAndItsEditKeepsIt()
+        {
+            var server = new CommunicationServer { Name = "Plant server", ServiceAddress = "127.0.0.1", IsActive = true };
+            _database.Save(server);
+            var controller = new AccessController { Name = "Plant controller", Network = new Network { Name = "Plant LAN", CommunicationServerID = server.ID } };
+            _database.Save(controller);
+            var door = new AccessDoor { Name = "Plant door", AccessControllerID = controller.ID, KeypadShortcut = 1 };
+            var composite = new CompositeCommand { Name = "Plant lockdown", CommunicationServerID = server.ID };
+            _database.Save(door, composite, new Function { Code = 9812, DisplayName = "Lock" });
+
+            // the dialog offers the doors first, the server's door and the functions, the first of each chosen
+            var remoteCommands = Tab<Views.StandardView.Common.ICompositeCommandRemoteCommandListView>(new CompositeCommandMasterDetailsViewPresenter(_services, null), out var document);
+            Assert.True(ScreensHost.RunDialog(remoteCommands.OnAddCommand, Ok));
+            Assert.True(ScreensHost.RunDialog(remoteCommands.OnEditCommand, Ok));
+            document.Close();
+
+            var stored = Data<ICompositeCommandProxyService>().GetRemoteCommands(composite.ID).Single();
+            Assert.Equal((door.ID, Data<IFunctionService>().GetAll().First().Code), (stored.ObjectID, stored.FunctionCode));
+            Assert.Empty(ScreensHost.Errors(_services));
+        }
+    }
+}
