@@ -34,10 +34,16 @@ namespace Dratara.Racs.Application.Presenters.StandardView.Tests
 
         private T Data<T>() => _services.GetService<IServerProxy>().GetService<T>();
 
-        /// <summary>Opens the document on all its objects (the only one stored is focused) and gives the events of its tab of that view.</summary>
-        private static IListViewEvents Tab<TTabView>(IBaseViewPresenter document, out Form form)
+        /// <summary>
+        /// Opens the document on all its objects, or those of the master object (its only one is focused), and gives the
+        /// events of its tab of that view.
+        /// </summary>
+        private static IListViewEvents Tab<TTabView>(IBaseViewPresenter document, out Form form, int masterId = 0)
         {
-            document.ShowView(ShowMode.Default, new MasterDetailsViewParameters { ParametersType = MasterDetailsViewParametersType.All });
+            document.ShowView(ShowMode.Default, new MasterDetailsViewParameters
+            {
+                ParametersType = masterId == 0 ? MasterDetailsViewParametersType.All : MasterDetailsViewParametersType.Id, Id = masterId
+            });
             ScreensHost.Pump();
             form = ((Control)document.View).FindForm();
             return (IListViewEvents)((IBaseView)Find(form, typeof(TTabView))).EventsHandler;
@@ -94,7 +100,7 @@ namespace Dratara.Racs.Application.Presenters.StandardView.Tests
             _database.Save(door, composite, new Function { Code = 9812, DisplayName = "Lock" });
 
             // the dialog offers the doors first, the server's door and the functions, the first of each chosen
-            var remoteCommands = Tab<Views.StandardView.Common.ICompositeCommandRemoteCommandListView>(new CompositeCommandMasterDetailsViewPresenter(_services, null), out var document);
+            var remoteCommands = Tab<Views.StandardView.Common.ICompositeCommandRemoteCommandListView>(new CompositeCommandMasterDetailsViewPresenter(_services, null), out var document, server.ID);
             Assert.True(ScreensHost.RunDialog(remoteCommands.OnAddCommand, Ok));
             Assert.True(ScreensHost.RunDialog(remoteCommands.OnEditCommand, Ok));
             document.Close();
@@ -102,6 +108,30 @@ namespace Dratara.Racs.Application.Presenters.StandardView.Tests
             var stored = Data<ICompositeCommandProxyService>().GetRemoteCommands(composite.ID).Single();
             Assert.Equal((door.ID, Data<IFunctionService>().GetAll().First().Code), (stored.ObjectID, stored.FunctionCode));
             Assert.Empty(ScreensHost.Errors(_services));
+        }
+
+        [Fact]
+        public void TheCompositeCommandsDocumentsSchedulesTabListsTheSchedulesRunningTheFocusedCommand()
+        {
+            var server = new CommunicationServer { Name = "Night server", ServiceAddress = "127.0.0.1", IsActive = true };
+            _database.Save(server);
+            var composite = new CompositeCommand { Name = "Night lock", CommunicationServerID = server.ID };
+            _database.Save(composite);
+            var schedules = Data<IScheduleProxyService>();
+            var schedule = schedules.GetById(schedules.Insert(new Schedule { Name = "Nights", Type = (byte)ScheduleType.Event }));
+            schedules.UpdateWeeklySchedule(schedule, new[] { new DailySchedule { DayOfWeek = 1, TimeValues = new[]
+            {
+                new DailyScheduleTimeValue { DayOfWeek = 1, StartTime = new System.DateTime(2000, 1, 1, 22, 0, 0), EndTime = new System.DateTime(2000, 1, 1, 23, 0, 0), Value = composite.ID }
+            } } }, true);
+
+            var document = new CompositeCommandMasterDetailsViewPresenter(_services, null);
+            document.ShowView(ShowMode.Default, new MasterDetailsViewParameters { ParametersType = MasterDetailsViewParametersType.Id, Id = server.ID });
+            ScreensHost.Pump();
+            var tab = Find((Control)document.View, typeof(Views.StandardView.Common.ICompositeCommandAssignedSchedulesListView));
+            var listed = ScreensHost.Column(tab, "Name").Where(v => v.Length > 0).ToArray();
+            ((Control)document.View).FindForm().Close();
+
+            Assert.Equal(new[] { "Nights" }, listed);
         }
     }
 }

@@ -7,7 +7,7 @@ using IServiceProvider = Dratara.Application.Services.Core.IServiceProvider;
 
 namespace Dratara.Racs.Application.Presenters.StandardView
 {
-    /// <summary>The composite commands document: their list, the details of the focused one and its control commands and remote commands.</summary>
+    /// <summary>The composite commands document: their list, the details of the focused one and its control commands, remote commands and the schedules that run it.</summary>
     [ViewPresenter]
     public class CompositeCommandMasterDetailsViewPresenter : EntityMasterDetailsViewPresenter<ICompositeCommandMasterDetailsView>, ICompositeCommandMasterDetailsViewPresenter,
         ICompositeCommandMasterDetailsViewEvents
@@ -31,6 +31,7 @@ namespace Dratara.Racs.Application.Presenters.StandardView
         {
             yield return new CompositeCommandControlCommandListViewPresenter(Services, null);
             yield return new CompositeCommandRemoteCommandListViewPresenter(Services, null);
+            yield return new CompositeCommandAssignedSchedulesListViewPresenter(Services, null);
         }
     }
 }

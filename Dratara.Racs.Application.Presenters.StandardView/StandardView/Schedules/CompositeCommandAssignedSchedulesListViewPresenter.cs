@@ -19,7 +19,7 @@ namespace Dratara.Racs.Application.Presenters.StandardView
     /// </summary>
     [ViewPresenter]
     public class CompositeCommandAssignedSchedulesListViewPresenter : AssignedListViewPresenter<ICompositeCommandAssignedSchedulesListView>,
-        ICompositeCommandAssignedSchedulesListViewEvents
+        ICompositeCommandAssignedSchedulesListViewEvents, IMasterObjectPanePresenter
     {
         private IList<Schedule> _schedules = new List<Schedule>();
 
@@ -62,6 +62,16 @@ namespace Dratara.Racs.Application.Presenters.StandardView
         protected override RemoveSelectedRowAssignFromDatasourceResult RemoveSelectedRowAssignFromDatasource(int[] rowIds)
         {
             return RemoveSelectedRowAssignFromDatasourceResult.Error;
+        }
+
+        /// <summary>The composite commands document's schedules tab: the schedules of the focused command.</summary>
+        public void ShowForMaster(int masterId)
+        {
+            ViewParameters = new MasterDetailsViewParameters { ParametersType = MasterDetailsViewParametersType.Id, Id = masterId };
+            if (View != null)
+            {
+                RefreshView();
+            }
         }
 
         public void OnTestCommand()
