@@ -223,6 +223,13 @@ namespace Dratara.Racs.Presentation.WindowsForms.Views
             }
         }
 
+        /// <summary>The focused row's ID, as RemoveSelectedRow removes the focused row alone; none when no row is focused.</summary>
+        public override int[] GetSelectedRowsIds()
+        {
+            var id = (int)GetSelectedRowId();
+            return id == -7000 ? new int[0] : new[] { id };
+        }
+
         public override object GetSelectedRowId()
         {
             AssignedAccessRights assignedAccessRights = FocusedRow as AssignedAccessRights;

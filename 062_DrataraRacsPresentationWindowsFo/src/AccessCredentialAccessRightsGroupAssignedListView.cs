@@ -145,6 +145,13 @@ namespace Dratara.Racs.Presentation.WindowsForms.Views
 
         #region IAccessCredentialAccessRightsGroupAssignedListView Members
 
+        /// <summary>The focused row's ID, as RemoveSelectedRow removes the focused row alone; none when no row is focused.</summary>
+        public override int[] GetSelectedRowsIds()
+        {
+            var id = (int)GetSelectedRowId();
+            return id == -7000 ? new int[0] : new[] { id };
+        }
+
         public override object GetSelectedRowId()
         {
             var assignedAccessRightsGroup = FocusedRow as AssignedAccessRightsGroup;

@@ -28,6 +28,8 @@ namespace Dratara.Racs.Application.Presenters.StandardView
 
         protected override IEnumerable<OrganizationCctvDevice> GetAssigned(int masterId) => Organizations.GetCctvDevices(masterId);
 
+        protected override int GetObjectId(OrganizationCctvDevice assigned) => assigned.CctvDeviceID;
+
         protected override void FillControls(OrganizationCctvDevice[] rows)
         {
             AssignedListView.FillAccessLevels(OrganizationAccessLevels.GetListItems());

@@ -49,7 +49,7 @@ namespace Dratara.Racs.Application.Presenters.StandardView
 
         protected override IAssignViewPresenter CreateAssignViewPresenter()
         {
-            return null;
+            return new OrganizationFingerprintDeviceAssignViewPresenter(Services, null);
         }
     }
 }
