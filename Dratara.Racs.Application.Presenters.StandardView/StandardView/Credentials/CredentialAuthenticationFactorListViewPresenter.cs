@@ -8,6 +8,7 @@ using Dratara.Racs.Application.Presenters.StandardView.Common;
 using Dratara.Racs.Application.Services.Data;
 using Dratara.Racs.Application.Views.StandardView.Common;
 using Dratara.Racs.Domain.MainModule.Entities;
+using Dratara.Racs.Domain.MainModule.Localization;
 using IServiceProvider = Dratara.Application.Services.Core.IServiceProvider;
 
 namespace Dratara.Racs.Application.Presenters.StandardView
@@ -29,7 +30,12 @@ namespace Dratara.Racs.Application.Presenters.StandardView
 
         private IAccessCredentialProxyService Credentials => Services.Data<IAccessCredentialProxyService>();
 
-        private bool IsCardBox => MasterDetailsViewParameters?.ParametersType == MasterDetailsViewParametersType.Collection;
+        /// <summary>
+        /// The card box (the factors in no credential), opened under its name: Collection is the value of Id, which a
+        /// credential's factors tab is given too.
+        /// </summary>
+        private bool IsCardBox => MasterDetailsViewParameters?.ParametersType == MasterDetailsViewParametersType.Collection
+            && MasterDetailsViewParameters.Caption != null && MasterDetailsViewParameters.Caption == SystemObjectNames.CardBox;
 
         protected override IEnumerable<CredentialAuthenticationFactor> GetEntities() =>
             IsCardBox ? Credentials.GetAuthenticationFactorsFromCardBox() : Credentials.GetAuthenticationFactors(OwnerId);

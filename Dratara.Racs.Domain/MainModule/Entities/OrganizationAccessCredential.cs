@@ -10,6 +10,9 @@ namespace Dratara.Racs.Domain.MainModule.Entities
 
         public string AccessCredentialUserFriendlyName { get; set; }
 
+        /// <summary>The credential's name, as 062's organization lists read it.</summary>
+        public string AccessCredentialName => AccessCredentialUserFriendlyName;
+
         public int AccessLevel { get; set; }
 
         public int GrantedBy { get; set; }

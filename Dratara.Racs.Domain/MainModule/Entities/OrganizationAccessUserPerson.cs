@@ -10,6 +10,9 @@ namespace Dratara.Racs.Domain.MainModule.Entities
 
         public string AccessUserPersonUserFriendlyName { get; set; }
 
+        /// <summary>The person's name, as 062's organization lists read it.</summary>
+        public string AccessUserPersonName => AccessUserPersonUserFriendlyName;
+
         public int GrantedBy { get; set; }
 
         public int OrganizationID { get; set; }

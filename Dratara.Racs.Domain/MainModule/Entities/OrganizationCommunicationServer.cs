@@ -10,6 +10,9 @@ namespace Dratara.Racs.Domain.MainModule.Entities
 
         public string CommunicationServerUserFriendlyName { get; set; }
 
+        /// <summary>The server's name, as 062's organization lists read it.</summary>
+        public string CommunicationServerName => CommunicationServerUserFriendlyName;
+
         public byte State { get; set; }
     }
 }

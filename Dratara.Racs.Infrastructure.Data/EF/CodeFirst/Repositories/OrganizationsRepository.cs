@@ -33,7 +33,7 @@ namespace Dratara.Racs.Infrastructure.Data.EF.CodeFirst.Repositories
 
         /// <summary>
         /// Gives each assignment the object it assigns (its entity-valued properties) and that object's name under the
-        /// assignment's name property (the object property's name followed by Name or UserFriendlyName), which the
+        /// assignment's name properties (the object property's name followed by Name and UserFriendlyName), which the
         /// organization's lists and tree show.
         /// </summary>
         private IList<TAssignment> WithObjects<TAssignment>(IList<TAssignment> assignments) where TAssignment : class
@@ -44,15 +44,16 @@ namespace Dratara.Racs.Infrastructure.Data.EF.CodeFirst.Repositories
                     .Where(n => !n.IsCollection() && n.IsDependentToPrincipal() && !n.GetTargetType().IsOwned() && n.PropertyInfo != null))
                 {
                     var key = navigation.ForeignKey.Properties[0].PropertyInfo;
-                    var name = typeof(TAssignment).GetProperty(navigation.Name + "Name") ?? typeof(TAssignment).GetProperty(navigation.Name + "UserFriendlyName");
+                    var names = new[] { navigation.Name + "Name", navigation.Name + "UserFriendlyName" }.Select(n => typeof(TAssignment).GetProperty(n))
+                        .Where(n => n != null && n.CanWrite && n.PropertyType == typeof(string)).ToList();
                     foreach (var assignment in assignments)
                     {
                         var id = key?.GetValue(assignment);
                         var assigned = id == null ? null : context.Find(navigation.ClrType, id);
                         navigation.PropertyInfo.SetValue(assignment, assigned);
-                        if (assigned != null && name != null && name.PropertyType == typeof(string))
+                        if (assigned != null)
                         {
-                            name.SetValue(assignment, assigned.GetType().GetProperty("Name")?.GetValue(assigned));
+                            names.ForEach(name => name.SetValue(assignment, assigned.GetType().GetProperty("Name")?.GetValue(assigned)));
                         }
                     }
                 }
