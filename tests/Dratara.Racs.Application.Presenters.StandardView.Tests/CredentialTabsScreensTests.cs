@@ -1,4 +1,5 @@
 using System;
+using System.Linq;
 using System.Windows.Forms;
 using DevExpress.XtraEditors;
 using Dratara.Application.Presenters.Core;
@@ -19,7 +20,8 @@ namespace Dratara.Racs.Application.Presenters.StandardView.Tests
 {
     /// <summary>
     /// The credentials document's port profiles and KONE access rights tabs (059's views), which an operator who may
-    /// read those kinds sees: what is assigned or added there is stored for the credential.
+    /// read those kinds sees: what is assigned or added there is stored for the credential; its factors tab and the
+    /// removing of its rights and rights groups.
     /// </summary>
     public class CredentialTabsScreensTests : IClassFixture<MigratedDatabase>
     {
@@ -60,6 +62,8 @@ namespace Dratara.Racs.Application.Presenters.StandardView.Tests
             {
                 ScreensHost.Pump();
                 Assert.True(view.TabGroup.TabPages[pageIndex].Visible);
+                view.TabGroup.SelectedTabPageIndex = pageIndex;
+                ScreensHost.Pump();
                 work(ScreensHost.Find<T>(view));
             }
             finally
@@ -67,6 +71,53 @@ namespace Dratara.Racs.Application.Presenters.StandardView.Tests
                 view.FindForm()?.Close();
                 CommandPermissionCache.Init(new Operator(), operators, roles);
             }
+        }
+
+        /// <summary>Focuses the tab's row that shows the name.</summary>
+        private static void Focus(Control tab, string name)
+        {
+            var table = ScreensHost.Find<DevExpress.XtraGrid.GridControl>(tab).Controls.OfType<DataGridView>().Single();
+            var row = table.Rows.Cast<DataGridViewRow>().Single(r => r.Cells.Cast<DataGridViewCell>().Any(c => Equals(c.FormattedValue, name)));
+            table.CurrentCell = row.Cells[table.Columns.Cast<DataGridViewColumn>().First(c => c.Visible).Index];
+            row.Selected = true;
+        }
+
+        [Fact]
+        public void A_credentials_factors_tab_lists_the_credentials_factors_not_the_card_box()
+        {
+            var credential = AddCredential("Card 43");
+            var type = new CredentialAuthenticationFactorType { Name = "Card 43 type" };
+            _database.Save(type);
+            _database.Save(new CredentialAuthenticationFactor { Name = "Number 43", Value = "4343", FactorTypeID = type.ID, AccessCredentialID = credential.ID },
+                new CredentialAuthenticationFactor { Name = "Loose 43", Value = "4344", FactorTypeID = type.ID });
+
+            OnTab<Dratara.Racs.Presentation.WindowsForms.Common.Views.CredentialAuthenticationFactorListView>(credential.ID, 1, tab =>
+                Assert.Equal(new[] { "Number 43" }, ScreensHost.Column(tab, "Name").Where(n => n.Length > 0)));
+        }
+
+        [Fact]
+        public void A_credentials_rights_and_rights_groups_tabs_remove_the_focused_assignment()
+        {
+            var credential = AddCredential("Card 44");
+            AccessRights day = new AccessRights { Name = "Day 44" }, night = new AccessRights { Name = "Night 44" };
+            AccessRightsGroup doors = new AccessRightsGroup { Name = "Doors 44" }, gates = new AccessRightsGroup { Name = "Gates 44" };
+            _database.Save(day, night, doors, gates);
+            Credentials.AssignAccessRights(credential, new[] { day.ID, night.ID }, false, Guid.Empty);
+            Credentials.AssignAccessRightsGroups(credential, new[] { doors.ID, gates.ID }, false);
+
+            OnTab<WinFormsViews.AccessCredentialAccessRightsAssignedListView>(credential.ID, 2, tab =>
+            {
+                Focus(tab, "Night 44");
+                ScreensHost.Find<AssignedListControlToolbar>(tab).btnRemoveAssign.PerformClick();
+            });
+            OnTab<WinFormsViews.AccessCredentialAccessRightsGroupAssignedListView>(credential.ID, 3, tab =>
+            {
+                Focus(tab, "Gates 44");
+                ScreensHost.Find<AssignedListControlToolbar>(tab).btnRemoveAssign.PerformClick();
+            });
+
+            Assert.Equal(day.ID, Assert.Single(Credentials.GetAssignedAccessRights(credential.ID)).AccessRightsID);
+            Assert.Equal(doors.ID, Assert.Single(Credentials.GetAssignedAccessRightsGroups(credential.ID)).AccessRightsGroupID);
         }
 
         [Fact]
