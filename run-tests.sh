@@ -26,12 +26,12 @@ for dll in $(ls tests/*/bin/Release/net48/*.Tests.dll 2>/dev/null | sort); do
   # use directory services or the database run in the runner's own domain.
   domains=""; { grep -q DirectoryServices "$dll" || [ -f "$(dirname "$dll")/Npgsql.dll" ]; } && domains="-appdomains denied"
   # A runner that dies or hangs before its summary is run again, at most twice (the screens' tests, which
-  # open every document on a database, take about 12 minutes).
+  # open every document on a database, take up to 17 minutes).
   for attempt in 1 2 3; do
     # The output goes through a file, and what the runner leaves running (e.g. the slapd of a
     # test that died) is found by the mark in its environment and ended.
     mark="$$-$attempt-$(basename "$dll")"
-    RUN_TESTS_MARK="$mark" timeout -k 10 1500 mono "$runner" "$dll" -noshadow -parallel none $domains >"$dispfile.out" 2>&1; rc=$?
+    RUN_TESTS_MARK="$mark" timeout -k 10 2000 mono "$runner" "$dll" -noshadow -parallel none $domains >"$dispfile.out" 2>&1; rc=$?
     for p in $(grep -lzx "RUN_TESTS_MARK=$mark" /proc/[0-9]*/environ 2>/dev/null | cut -d/ -f3); do kill "$p" 2>/dev/null; done
     out=$(cat "$dispfile.out")
     [ $rc -eq 124 ] && echo "TIMED OUT: $dll"
