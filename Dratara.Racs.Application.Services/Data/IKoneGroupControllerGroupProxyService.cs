@@ -32,5 +32,32 @@ namespace Dratara.Racs.Application.Services.Data
         int Insert(KoneGroupControllerGroup entity);
 
         void Update(KoneGroupControllerGroup original, KoneGroupControllerGroup modified, bool clientWins);
+
+        /// <summary>
+        /// The destination operating panels assigned to the group.
+        /// </summary>
+        IList<KoneGroupControllerDop> GetAssignedDops(int groupId);
+
+        void AssignDops(int groupId, int[] dopIds);
+
+        void RemoveAssignedDop(int groupId, int dopId);
+
+        /// <summary>
+        /// The turnstile displays assigned to the group.
+        /// </summary>
+        IList<KoneTurnstileDisplay> GetAssignedTurnstileDisplays(int groupId);
+
+        void AssignTurnstileDisplays(int groupId, int[] turnstileDisplayIds);
+
+        void RemoveAssignedTurnstileDisplay(int groupId, int turnstileDisplayId);
+
+        /// <summary>
+        /// The floors assigned to the group.
+        /// </summary>
+        IList<Floor> GetAssignedFloors(int groupId);
+
+        void AssignFloors(int groupId, int[] floorIds);
+
+        void RemoveAssignedFloor(int groupId, int floorId);
     }
 }

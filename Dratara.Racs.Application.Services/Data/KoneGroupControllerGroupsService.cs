@@ -31,5 +31,54 @@ namespace Dratara.Racs.Application.Services.Data
         {
             return Repository.Count(o => o.VirtualControllerID == id);
         }
+
+        private const string Dops = "Dops";
+        private const string TurnstileDisplays = "TurnstileDisplays";
+        private const string Floors = "Floors";
+
+        public IList<KoneGroupControllerDop> GetAssignedDops(int groupId)
+        {
+            return Repository.GetLinked<KoneGroupControllerDop>(groupId, Dops);
+        }
+
+        public void AssignDops(int groupId, int[] dopIds)
+        {
+            Repository.Link(groupId, Dops, dopIds);
+        }
+
+        public void RemoveAssignedDop(int groupId, int dopId)
+        {
+            Repository.Unlink(groupId, Dops, new[] { dopId });
+        }
+
+        public IList<KoneTurnstileDisplay> GetAssignedTurnstileDisplays(int groupId)
+        {
+            return Repository.GetLinked<KoneTurnstileDisplay>(groupId, TurnstileDisplays);
+        }
+
+        public void AssignTurnstileDisplays(int groupId, int[] turnstileDisplayIds)
+        {
+            Repository.Link(groupId, TurnstileDisplays, turnstileDisplayIds);
+        }
+
+        public void RemoveAssignedTurnstileDisplay(int groupId, int turnstileDisplayId)
+        {
+            Repository.Unlink(groupId, TurnstileDisplays, new[] { turnstileDisplayId });
+        }
+
+        public IList<Floor> GetAssignedFloors(int groupId)
+        {
+            return Repository.GetLinked<Floor>(groupId, Floors);
+        }
+
+        public void AssignFloors(int groupId, int[] floorIds)
+        {
+            Repository.Link(groupId, Floors, floorIds);
+        }
+
+        public void RemoveAssignedFloor(int groupId, int floorId)
+        {
+            Repository.Unlink(groupId, Floors, new[] { floorId });
+        }
     }
 }

@@ -1,3 +1,4 @@
+using System.Collections.Generic;
 using Dratara.Application.Presenters.Core;
 using Dratara.Application.Presenters.StandardView.Core;
 using Dratara.Domain.Core;
@@ -8,7 +9,7 @@ namespace Dratara.Racs.Application.Presenters.StandardView
 {
     /// <summary>
     /// The group controller groups of a KONE virtual controller (parameter "{controller id}_KoneGroupControllerGroups"), or one group controller group
-    /// (parameter "{group controller group id}"), with the focused one's details.
+    /// (parameter "{group controller group id}"), with the focused one's details and its assigned DOPs, turnstile displays and floors.
     /// </summary>
     [ViewPresenter]
     public class KoneGroupControllerGroupMasterDetailsViewPresenter : EntityMasterDetailsViewPresenter<IKoneGroupControllerGroupMasterDetailsView>,
@@ -24,5 +25,12 @@ namespace Dratara.Racs.Application.Presenters.StandardView
         protected override IListViewPresenter CreateListViewPresenter() => new KoneGroupControllerGroupListViewPresenter(Services, ViewRunParameters);
 
         protected override IDetailsViewPresenter CreateDetailsViewPresenter() => new KoneGroupControllerGroupDetailsViewPresenter(Services, ViewRunParameters);
+
+        protected override IEnumerable<IBaseViewPresenter> CreateTabPresenters()
+        {
+            yield return new KoneGroupControllerGroupDopAssignedListViewPresenter(Services, null);
+            yield return new KoneGroupTurnstileDisplayAssignedListViewPresenter(Services, null);
+            yield return new KoneGroupControllerGroupFloorAssignedListViewPresenter(Services, null);
+        }
     }
 }

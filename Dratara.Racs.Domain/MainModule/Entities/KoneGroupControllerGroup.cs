@@ -13,6 +13,21 @@ namespace Dratara.Racs.Domain.MainModule.Entities
 
         public ICollection<KoneGroupControllerController> Controllers { get; set; }
 
+        /// <summary>
+        /// The destination operating panels assigned to the group.
+        /// </summary>
+        public ICollection<KoneGroupControllerDop> Dops { get; set; }
+
+        /// <summary>
+        /// The turnstile displays assigned to the group.
+        /// </summary>
+        public ICollection<KoneTurnstileDisplay> TurnstileDisplays { get; set; }
+
+        /// <summary>
+        /// The floors assigned to the group.
+        /// </summary>
+        public ICollection<Floor> Floors { get; set; }
+
         public bool EnableGroupControllerInterface { get; set; }
 
         public bool EnableRemoteCallGivingInterface { get; set; }
