@@ -53,6 +53,12 @@ namespace Dratara.Racs.Application.Process.Common
 
         #region Steps of the start
 
+        /// <summary>The database is created or brought up to date first: the application reads its caches from it once this returns.</summary>
+        public override bool Init()
+        {
+            return base.Init() && CheckDatabaseSchema();
+        }
+
         /// <summary>The program's configuration names the database it works on.</summary>
         public override bool InitServerConfiguration()
         {
