@@ -1,0 +1,219 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Windows.Forms;
+using DevExpress.XtraEditors;
+using DevExpress.XtraGrid;
+using DevExpress.XtraGrid.Views.Grid;
+using Microsoft.Practices.Unity;
+using Dratara.Application;
+using Dratara.Application.Presenters.Core;
+using Dratara.Application.Presenters.StandardView.Common;
+using Dratara.Application.Presenters.StandardView.Core;
+using Dratara.Application.Services.AuthorizationService;
+using Dratara.Application.Services.Core.ServerProxy;
+using Dratara.Application.Services.Data;
+using Dratara.Application.Services.LookAndFeel;
+using Dratara.Application.Views.StandardView.Core;
+using Dratara.Domain.Security.Entities;
+using Dratara.Infrastructure.Configuration.Core;
+using Dratara.Presentation.WindowsForms.Core.ServicesCache;
+using Dratara.Presentation.WindowsForms.StandardView.Core;
+using Dratara.Racs.Application.Presenters.StandardView.Common;
+using Dratara.Racs.Application.Services.Data;
+using Dratara.Racs.Application.Services.Images;
+using Dratara.Racs.Domain.MainModule.Entities;
+using Dratara.Racs.Infrastructure.Data.Tests;
+using Xunit;
+
+namespace Dratara.Racs.Application.Presenters.StandardView.Tests
+{
+    /// <summary>
+    /// What an operator who is not the built-in administrator may do, in the application as the program starts it
+    /// (its container, its command permission manager, its login handler): operators added through the operators
+    /// document, given roles through the role assign dialog, logged in through the login dialog. No licence here:
+    /// the commands the permission manager checks against the licence stay hidden for everyone.
+    /// </summary>
+    public class OperatorPermissionsTests : IClassFixture<MigratedDatabase>
+    {
+        /// <summary>The program's application on the test database.</summary>
+        private class TestApp : App
+        {
+            [ThreadStatic]
+            private static IConfigurationManager _configuration;
+
+            private TestApp(ViewLoaderCreatorCallback viewLoader)
+                : base(viewLoader, Process.FullApplicationController.CreatorCallback, RacsViewPresenterManager.CreatorCallback,
+                    Dratara.Application.Commands.CommandManager.CommandManager.CreatorCallback,
+                    Dratara.Application.Commands.CommandTargetManager.CommandTargetManager.CreatorCallback)
+            {
+            }
+
+            public static TestApp Create(MigratedDatabase database, ViewLoaderCreatorCallback viewLoader)
+            {
+                _configuration = database.ConfigurationManager;
+                return new TestApp(viewLoader);
+            }
+
+            protected override void RegisterConfigurationManagerExtension(IUnityContainer unityContainer)
+            {
+                unityContainer.RegisterInstance(_configuration);
+            }
+        }
+
+        private class TestViewLoader : Presentation.WindowsForms.Common.RacsBaseViewLoader
+        {
+            public readonly List<string> Errors = new List<string>();
+
+            public override void ShowError(string message, string caption = null)
+            {
+                Errors.Add(message);
+            }
+        }
+
+        private readonly MigratedDatabase _database;
+        private readonly TestViewLoader _loader = new TestViewLoader();
+        private readonly IApp _app;
+
+        public OperatorPermissionsTests(MigratedDatabase database)
+        {
+            _database = database;
+            // the view services as the program's start sets them
+            ViewServicesCache.LookAndFeelService = ViewServicesCache.LookAndFeelService ?? new LookAndFeelService();
+            ViewServicesCache.SystemImageService = ViewServicesCache.SystemImageService ?? new VisoImageService(ViewServicesCache.LookAndFeelService);
+            ViewServicesCache.SystemColorService = ViewServicesCache.SystemColorService ?? new Services.Colors.SystemColorService();
+            _app = TestApp.Create(database, services => _loader);
+            _app.ServiceContainer.AddService(ViewServicesCache.SystemImageService);
+            _app.ServiceContainer.AddService(ViewServicesCache.SystemColorService);
+        }
+
+        private IViewPresenterManager Presenters => _app.ServiceContainer.GetService<IViewPresenterManager>();
+
+        private IServerProxy ServerProxy => _app.ServiceContainer.GetService<IServerProxy>();
+
+        private void LogIn(string login, string password)
+        {
+            ServerProxy.GetService<IAuthorizationService>().Logout();
+            ScreensHost.RunDialog(() => Presenters.CreatePresenterInstance<ILoginViewPresenter>().ShowDialog(null), dialog =>
+            {
+                Find<TextEdit>(dialog, "txtLogin").Text = login;
+                Find<TextEdit>(dialog, "txtPassword").Text = password;
+                Find<SimpleButton>(dialog, "btnOK").PerformClick();
+            });
+            Assert.Equal(login, ServerProxy.GetService<IAuthorizationService>().CurrentOperator.Login);
+        }
+
+        /// <summary>Adds an operator through the operators document's add dialog and gives it the role through the role assign dialog.</summary>
+        private int AddOperator(string login, int role)
+        {
+            var add = Presenters.CreatePresenterInstance<IOperatorAddViewPresenter>(null);
+            ScreensHost.RunDialog(() => add.ShowDialog(r => { }), dialog =>
+            {
+                foreach (var (field, text) in new[] { ("txtLogin", login), ("txtName", login), ("txtPassword", "pw"), ("txtPasswordConfirmation", "pw") })
+                {
+                    Find<TextEdit>(dialog, field).Text = text;
+                }
+                Find<SimpleButton>(dialog, "btnOK").PerformClick();
+            });
+            ScreensHost.RunDialog(() => Presenters.CreatePresenterInstance<IOperatorRoleAssignViewPresenter>(add.AddedRowId.ToString())
+                .ShowDialog(r => { }, new AssignViewParameters { Id = add.AddedRowId }), dialog =>
+            {
+                var grid = (GridView)Find<GridControl>(dialog, "gridControl").MainView;
+                grid.SelectRow(Enumerable.Range(0, grid.RowCount).Single(h => ((Role)grid.GetRow(h)).ID == role));
+                Find<SimpleButton>(dialog, "btnOK").PerformClick();
+            });
+            return add.AddedRowId;
+        }
+
+        /// <summary>Opens a document of all objects as the main window does; its list's view and presenter.</summary>
+        private (Control, IListViewEvents) OpenAll<T>() where T : class, IMasterDetailsViewPresenter
+        {
+            var document = Presenters.CreatePresenterInstance<T>(null);
+            document.ShowView(ShowMode.Default, new MasterDetailsViewParameters { ParametersType = MasterDetailsViewParametersType.All });
+            ScreensHost.Pump();
+            var list = (IListViewEvents)document.GetType().GetProperty("ListPresenter").GetValue(document);
+            return ((Control)((IBaseViewPresenter)list).View, list);
+        }
+
+        private static GridView Grid(Control list) => (GridView)Find<GridControl>(list, "gridControl").MainView;
+
+        private static T Find<T>(Control root, string name) where T : Control
+        {
+            return root.Controls.Find(name, true).OfType<T>().FirstOrDefault();
+        }
+
+        [Fact]
+        public void The_devices_documents_edit_follows_the_role_grant_on_virtual_controllers_from_the_operators_next_login()
+        {
+            var server = new Dratara.Domain.Communication.Entities.CommunicationServer { Name = "Server" };
+            _database.Save(server);
+            var controllers = new Dratara.Domain.Common.Entities.VirtualControllerServer { Name = "Controllers", CommunicationServerID = server.ID };
+            _database.Save(controllers);
+            var controller = new VirtualController { Name = "Panel", Type = VirtualControllerTypes.FPS_SCHRACK_VIRTUAL_CONTROLLER, VirtualControllerServerID = controllers.ID };
+            _database.Save(controller);
+            _database.Save(new Device { Name = "Reader", VirtualControllerID = controller.ID });
+            LogIn("Admin", "Admin");
+            var roles = ServerProxy.GetService<IRoleProxyService>();
+            int technicians = roles.Insert(new Role { Name = "Technicians" });
+            AddOperator("tom", technicians);
+            Func<bool> editEnabled = () =>
+            {
+                var (list, _) = OpenAll<IRacsDeviceMasterDetailsViewPresenter>();
+                Grid(list).FocusedRowHandle = 0;
+                ScreensHost.Pump();
+                var edit = ScreensHost.Find<ListControlToolbar>(list).btnEdit;
+                list.FindForm().Close();
+                return edit.Enabled;
+            };
+
+            LogIn("tom", "pw");
+            Assert.False(editEnabled());
+            // the device commands (1054) ask the role's grant on virtual controllers (2100)
+            roles.Grant(technicians, 2100, 4);
+            Assert.False(editEnabled());
+            LogIn("tom", "pw");
+            Assert.True(editEnabled());
+            Assert.Empty(_loader.Errors);
+        }
+
+        [Fact]
+        public void An_operator_of_an_organization_sees_its_calendars_only_and_is_refused_a_change_of_one_it_may_only_read()
+        {
+            var north = new Organization { Name = "North" };
+            var south = new Organization { Name = "South" };
+            _database.Save(north, south);
+            var written = new Calendar { Name = "North holidays" };
+            var read = new Calendar { Name = "Head office holidays" };
+            var other = new Calendar { Name = "South holidays" };
+            _database.Save(written, read, other);
+            _database.Save(OrganizationCalendar.CreateNew(north.ID, written.ID, AccessLevel.ReadAndWriteObjectsAssignedToOrganization, 1),
+                OrganizationCalendar.CreateNew(north.ID, read.ID, 0, 1),
+                OrganizationCalendar.CreateNew(south.ID, other.ID, AccessLevel.ReadAndWriteObjectsAssignedToOrganization, 1));
+            LogIn("Admin", "Admin");
+            var operators = ServerProxy.GetService<IOperatorProxyService>();
+            var nina = operators.GetById(AddOperator("nina", ServerProxy.GetService<IRoleProxyService>().Insert(new Role { Name = "Planners" })));
+            var scoped = nina.Clone();
+            scoped.Scope = 1;
+            scoped.ScopeIdentity = north.ID;
+            operators.Update(nina, scoped, true);
+
+            LogIn("nina", "pw");
+            var (view, list) = OpenAll<ICalendarMasterDetailsViewPresenter>();
+            var grid = Grid(view);
+            var shown = Enumerable.Range(0, grid.RowCount).Select(h => ((Calendar)grid.GetRow(h)).Name).ToList();
+            grid.FocusedRowHandle = shown.IndexOf(read.Name);
+            ScreensHost.Pump();
+            ScreensHost.RunDialog(list.OnEditCommand, dialog =>
+            {
+                Find<TextEdit>(dialog, "txtName").Text = "Holidays";
+                Find<SimpleButton>(dialog, "btnOK").PerformClick();
+                dialog.Close();
+            });
+            view.FindForm().Close();
+
+            Assert.Equal(new[] { written.Name, read.Name }, shown.OrderByDescending(n => n == written.Name));
+            Assert.Equal(new[] { StandardErrorMessages.EditingErrorText }, _loader.Errors);
+            Assert.Equal(read.Name, ServerProxy.GetService<ICalendarProxyService>().GetById(read.ID).Name);
+        }
+    }
+}
