@@ -215,5 +215,38 @@ namespace Dratara.Racs.Application.Presenters.StandardView.Tests
             Assert.Equal(new[] { StandardErrorMessages.EditingErrorText }, _loader.Errors);
             Assert.Equal(read.Name, ServerProxy.GetService<ICalendarProxyService>().GetById(read.ID).Name);
         }
+
+        [Fact]
+        public void The_view_of_operators_granted_in_the_roles_document_shows_the_administration_trees_operators_folder_to_the_operator()
+        {
+            LogIn("Admin", "Admin");
+            int auditors = ServerProxy.GetService<IRoleProxyService>().Insert(new Role { Name = "Auditors" });
+            AddOperator("ada", auditors);
+            var (roles, _) = OpenAll<IRoleMasterDetailsViewPresenter>();
+            var grid = Grid(roles);
+            grid.FocusedRowHandle = Enumerable.Range(0, grid.RowCount).Single(h => ((Role)grid.GetRow(h)).ID == auditors);
+            ScreensHost.Pump();
+            var tab = roles.FindForm().Controls.Find("gridControl", true).OfType<GridControl>().Last();
+            var permissions = (GridView)tab.MainView;
+            // the administration tree shows its operators folder to who may view operators (3, 2)
+            permissions.SelectRow(Enumerable.Range(0, permissions.RowCount)
+                .Single(h => permissions.GetRow(h) is CommandPermission p && p.SystemObjectCode == 3 && p.CommandCode == 2));
+            tab.Parent.Controls.OfType<AssignedListControlToolbar>().Single().btnAssign.PerformClick();
+            roles.FindForm().Close();
+
+            LogIn("ada", "pw");
+            var tree = new Presentation.WindowsForms.Views.Standard.Tree.AdministrationTree.VisoAdministrationTree();
+            Dratara.Application.Presenters.TreeView.Common.AdministrationTreeViewPresenter.PresenterCreatorCallback(_app.ServiceContainer, null).View = tree;
+            var form = new Form();
+            form.Controls.Add(tree);
+            form.Show();
+            ScreensHost.Pump();
+            var folders = ScreensHost.Find<DevExpress.XtraTreeList.TreeList>(tree).Nodes.Cast<DevExpress.XtraTreeList.Nodes.TreeListNode>()
+                .Select(n => ((Dratara.Application.Views.TreeView.Core.TreeNodeData)n.Tag).ViewType).ToList();
+            form.Close();
+
+            Assert.Equal(new[] { typeof(Dratara.Application.Views.TreeView.Common.IRootOperatorsTreeNodeView) }, folders);
+            Assert.Empty(_loader.Errors);
+        }
     }
 }

@@ -2,6 +2,7 @@ using System;
 using System.Linq;
 using Dratara.Domain.Core;
 using Dratara.Domain.Security.Entities;
+using Dratara.Domain.Security.Enumerations;
 using Dratara.Infrastructure.Data.Core;
 using Dratara.Infrastructure.Data.Core.OperatorActivityLogger;
 using Dratara.Racs.Domain.MainModule.Entities;
@@ -11,8 +12,9 @@ namespace Dratara.Racs.Infrastructure.Data.EF.CodeFirst.Migrations
     /// <summary>
     /// What a new database holds for the first start: the built-in operator "Admin" (password
     /// "Admin", to be changed after the first login), who holds the built-in role of the
-    /// administrators, which may run every command; the kinds of system objects (by their codes)
-    /// and the common commands that roles grant on them; the built-in time attendance mode "None".
+    /// administrators, which may run every command; the kinds of system objects (by their codes, with
+    /// the operators and roles the administration tree asks a view grant on) and the common commands
+    /// that roles grant on them; the built-in time attendance mode "None".
     /// </summary>
     public static class RacsDatabaseInitialData
     {
@@ -53,6 +55,8 @@ namespace Dratara.Racs.Infrastructure.Data.EF.CodeFirst.Migrations
             context.SaveChanges();
             context.Link(typeof(Operator), RacsCommandPermissionValidator.OperatorRoles, admin.ID, new[] { administrators.ID });
             context.AddRange(Enum.GetValues(typeof(RacsSystemObjectCodes)).Cast<RacsSystemObjectCodes>()
+                .Select(code => new SystemObject { Code = (int)code, Name = code.ToString() }));
+            context.AddRange(new[] { CommonSystemObjectCodes.Operator, CommonSystemObjectCodes.Role }
                 .Select(code => new SystemObject { Code = (int)code, Name = code.ToString() }));
             context.AddRange(CommonCommands.Select(command => new SystemCommand { Code = command.Item1, Name = command.Item2 }));
             context.Add(TimeAttendanceMode.InBuildNone.Clone());
