@@ -69,6 +69,11 @@ namespace Dratara.Racs.Application.Presenters.StandardView.Tests
             {
                 Errors.Add(message);
             }
+
+            public override bool QueryConfirmation(string message, string caption)
+            {
+                return true;
+            }
         }
 
         private readonly MigratedDatabase _database;
@@ -247,6 +252,27 @@ namespace Dratara.Racs.Application.Presenters.StandardView.Tests
 
             Assert.Equal(new[] { typeof(Dratara.Application.Views.TreeView.Common.IRootOperatorsTreeNodeView) }, folders);
             Assert.Empty(_loader.Errors);
+        }
+
+        [Fact]
+        public void An_operator_who_has_logged_in_is_deleted_in_the_operators_document_and_can_no_longer_log_in()
+        {
+            LogIn("Admin", "Admin");
+            AddOperator("olaf", ServerProxy.GetService<IRoleProxyService>().Insert(new Role { Name = "Porters" }));
+            LogIn("olaf", "pw");
+            LogIn("Admin", "Admin");
+            var (view, list) = OpenAll<IOperatorMasterDetailsViewPresenter>();
+            var grid = Grid(view);
+            grid.FocusedRowHandle = Enumerable.Range(0, grid.RowCount).Single(h => ((Operator)grid.GetRow(h)).Login == "olaf");
+            ScreensHost.Pump();
+
+            list.OnDeleteCommand();
+            var shown = Enumerable.Range(0, grid.RowCount).Select(h => ((Operator)grid.GetRow(h)).Login).ToList();
+            view.FindForm().Close();
+
+            Assert.Empty(_loader.Errors);
+            Assert.DoesNotContain("olaf", shown);
+            Assert.Null(ServerProxy.GetService<IAuthorizationService>().GetOperator("olaf", "pw"));
         }
     }
 }

@@ -10,5 +10,13 @@ namespace Dratara.Racs.Infrastructure.Data.EF.CodeFirst.Repositories
             : base(contextFactory)
         {
         }
+
+        /// <summary>
+        /// Deleted ones stay, marked deleted, for their sessions and the activity log they appear in.
+        /// </summary>
+        protected override bool MarksDeleted
+        {
+            get { return true; }
+        }
     }
 }
