@@ -1,14 +1,18 @@
+using Dratara.Application.Commands;
+using Dratara.Application.Commands.CommandManager;
 using Dratara.Application.Presenters.Core;
 using Dratara.Application.Presenters.StandardView.Common;
 using Dratara.Application.Presenters.StandardView.Core;
 using Dratara.Application.Services.Core.ServerProxy;
 using Dratara.Application.Services.Data;
+using Dratara.Domain.Security.Enumerations;
 using Dratara.Infrastructure.Licensing.Validation;
 using Dratara.Racs.Application.Presenters.NavigationView;
 using Dratara.Racs.Application.Presenters.StandardView;
 using Dratara.Racs.Application.Presenters.StandardView.Common;
 using Dratara.Racs.Application.Views.MainView;
 using Dratara.Racs.Domain.MainModule.Entities;
+using Dratara.Racs.Domain.MainModule.Enumerations;
 using Dratara.Racs.Domain.MainModule.Localization;
 
 namespace Dratara.Racs.Application.Presenters.MainView
@@ -36,6 +40,56 @@ namespace Dratara.Racs.Application.Presenters.MainView
             get { return View as IMainView; }
         }
 
+        /// <summary>
+        /// The ribbon's commands that show a kind of object (the view's SetCommandState names them): the command permission
+        /// manager decides them on the main window, system object 7, by the licence and the operator's right to show that kind.
+        /// </summary>
+        private static readonly short[] ShowObjectCommands =
+        {
+            (short)StandardCommands.CommandCodeAccessCredentials, 2117, (short)StandardCommands.CommandCodeAccessUserGroups,
+            (short)StandardCommands.CommandCodeAccessUserPersons, (short)StandardCommands.CommandCodeAccessUserVisitors,
+            (short)StandardCommands.CommandCodeAccessUserAssets, (short)StandardCommands.CommandCodeAccessUserAssetTypes,
+            (short)StandardCommands.CommandCodeAccessZones, (short)StandardCommands.CommandCodeAlarmZones,
+            (short)StandardCommands.CommandCodeAccessPoints, (short)StandardCommands.CommandCodeAutomationPoints,
+            (short)StandardCommands.CommandCodeAuthenticationPolicies, (short)StandardCommands.CommandCodeCalendars,
+            (short)StandardCommands.CommandCodeAccessRights, (short)StandardCommands.CommandCodeAccessDoors,
+            (short)StandardCommands.CommandCodeCredentialAuthenticationFactorTypes, (short)StandardCommands.CommandCodeOperators,
+            (short)StandardCommands.CommandCodeRoles, (short)StandardCommands.CommandCodeOrganizations,
+            (short)StandardCommands.CommandCodeAccessRightsGroups, (short)StandardCommands.CommandCodeCompositeCommand,
+            (short)RacsCommands.CommandCodeSchedules, (short)RacsCommands.CommandCodeNetworks, (short)RacsCommands.CommandCodeCctvDevices,
+            (short)RacsCommands.CommandCodeVideoLinks, (short)RacsCommands.CommandCodeGraphicsMap, (short)RacsCommands.CommandCodeObjectMapMonitoring,
+            (short)RacsCommands.CommandCodeAttendanceZone, (short)RacsCommands.CommandCodeAttendanceMonitor,
+            (short)RacsCommands.CommandCodeShowPerimeterZoneView, (short)RacsCommands.CommandCodeEventLogFilters,
+            (short)RacsCommands.CommandCodeEventLogCategories, (short)RacsCommands.CommandCodeGlobalAccessZone,
+            (short)RacsCommands.CommandCodeAssetReturnControlZone, (short)RacsCommands.CommandCodeHireTerminal,
+            (short)RacsCommands.CommandCodePortProfile, (short)RacsCommands.CommandCodePortTemplate, (short)RacsCommands.CommandCodePortMasterGroup,
+            (short)RacsCommands.CommandCodeDirectoryServiceTerminal, (short)RacsCommands.CommandCodeShowCommunicationServers,
+            (short)RacsCommands.CommandCodeShowVisitZones, (short)RacsCommands.CommandCodeKoneHomeFloors,
+            (short)RacsCommands.CommandCodeKonePersonCategories, (short)RacsCommands.CommandCodeKoneTimeZones,
+            (short)RacsCommands.CommandCodeKoneACIControllerTurnstileDisplay, (short)RacsCommands.CommandCodeVirtualControllerServers,
+            (short)RacsCommands.CommandCodeKeyDepositorTerminal
+        };
+
+        public override short SystemObjectCode
+        {
+            get { return 7; }
+        }
+
+        /// <summary>Binds the commands the window shows: each open, as far as the permission manager lets it.</summary>
+        private void BindCommands()
+        {
+            foreach (var code in ShowObjectCommands)
+            {
+                var command = Services.GetService<ICommandManager>().GetCommand(code);
+                CommandTargetBindings.AddBinding(command, null, (sender, e) =>
+                {
+                    e.CommandState = CommandState.Enabled;
+                    ((RoutedCommandEventArgs)e).Handled = true;
+                });
+                CommandSourceAdapter.AddBinding(command);
+            }
+        }
+
         public void ShowView()
         {
             ShowView(ShowMode.Float);
@@ -49,6 +103,7 @@ namespace Dratara.Racs.Application.Presenters.MainView
             MainView.FillCurrentOperatorLogin(CurrentOperator?.Login);
             MainView.InitMenu();
             MainView.MarkAsFilled();
+            BindCommands();
             ApplyCommandStatesToCommandSource();
             ShowNavigationPanes();
         }

@@ -21,8 +21,9 @@ namespace Dratara.Racs.WindowsApplication.Tests
     /// The built program run in an application domain whose configuration file is the program's, pointed at the test's
     /// database: <c>Program.Main</c> as the user starts it, the login window answered Admin/Admin, then in the main window
     /// each navigation tree's group shown, its folders opened and each node selected and double-clicked, and the ribbon
-    /// items named clicked; each screen closed after. What went wrong: exceptions, message boxes, errors shown by the
-    /// views and the trees, errors the program logs, a ribbon item that opened nothing.
+    /// items named clicked (those named after a "!" must be disabled); each screen closed after. What went wrong:
+    /// exceptions, message boxes, errors shown by the views and the trees, errors the program logs, a ribbon item that opened
+    /// nothing or that was enabled where it must be refused.
     /// </summary>
     public class ProgramRun : MarshalByRefObject
     {
@@ -163,7 +164,13 @@ namespace Dratara.Racs.WindowsApplication.Tests
                 _steps.Enqueue(new KeyValuePair<string, Action>(tree.GetType().Name, () => OpenTree(tree)));
             var items = _main.GetType().GetFields(BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public)
                 .Where(f => typeof(BarItem).IsAssignableFrom(f.FieldType)).Select(f => (BarItem)f.GetValue(_main)).Where(i => i != null).ToList();
-            foreach (var name in ribbonItems)
+            foreach (var name in ribbonItems.Where(n => n.StartsWith("!")))
+            {
+                var item = items.Single(i => i.Name == name.Substring(1));
+                if (item.Enabled)
+                    _failures.Add("ribbon " + item.Name + " (" + item.Caption + "): enabled, not refused");
+            }
+            foreach (var name in ribbonItems.Where(n => !n.StartsWith("!")))
             {
                 var item = items.Single(i => i.Name == name);
                 _steps.Enqueue(new KeyValuePair<string, Action>("ribbon " + item.Name + " (" + item.Caption + ")", () =>

@@ -58,14 +58,15 @@ namespace Dratara.Racs.WindowsApplication.Tests
         /// <summary>
         /// The program run on a database it creates, logged in as the first operator (Admin/Admin): each navigation tree's
         /// folders opened and each node's document opened, then some of the ribbon's documents and dialogs, without an
-        /// error (the application's caches are read from the database it has just created).
+        /// error (the application's caches are read from the database it has just created). Without a licence the ribbon's
+        /// commands that show a kind of object are disabled, as the permission manager refuses them on the main window.
         /// </summary>
         [Fact]
         public void The_program_logged_in_on_a_new_database_opens_its_trees_documents_and_some_ribbon_commands_without_an_error()
         {
             using (var database = new TestDatabase())
             {
-                var failures = ProgramRun.Start(database.Name, "BtnAccessUserPersons", "btnNetworks", "bOperators", "btnEventLog", "btnLicenseInformation");
+                var failures = ProgramRun.Start(database.Name, "!BtnAccessUserPersons", "!btnNetworks", "!bOperators", "btnEventLog", "btnLicenseInformation");
 
                 Assert.Empty(failures);
             }

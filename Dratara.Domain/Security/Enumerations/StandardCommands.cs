@@ -3,7 +3,8 @@ namespace Dratara.Domain.Security.Enumerations
     /// <summary>
     /// The commands every part of the program offers (permissions are granted per object kind and command code).
     /// The generic ones have the framework's codes (the test command 1, new 3 as adding, edit 4); the others have
-    /// codes of their own, from 6200 (but ExportExcel 245: the list of virtual controllers compares it as a byte).
+    /// codes of their own, from 6200 (but ExportExcel 245: the list of virtual controllers compares it as a byte; and the main
+    /// window's commands that show a kind of object: the codes the command permission manager checks on the main window).
     /// </summary>
     public enum StandardCommands : short
     {
@@ -23,45 +24,45 @@ namespace Dratara.Domain.Security.Enumerations
 
         AssignAccessController = 6204,
 
-        CommandCodeAccessCredentials = 6205,
+        CommandCodeAccessCredentials = 1080,
 
         CommandCodeAccessDoorGroups = 6206,
 
-        CommandCodeAccessDoors = 6207,
+        CommandCodeAccessDoors = 1098,
 
-        CommandCodeAccessPoints = 6208,
+        CommandCodeAccessPoints = 1087,
 
-        CommandCodeAccessRights = 6209,
+        CommandCodeAccessRights = 1094,
 
-        CommandCodeAccessRightsGroups = 6210,
+        CommandCodeAccessRightsGroups = 1095,
 
-        CommandCodeAccessUserAssetTypes = 6211,
+        CommandCodeAccessUserAssetTypes = 1171,
 
-        CommandCodeAccessUserAssets = 6212,
+        CommandCodeAccessUserAssets = 1084,
 
-        CommandCodeAccessUserGroups = 6213,
+        CommandCodeAccessUserGroups = 1081,
 
-        CommandCodeAccessUserPersons = 6214,
+        CommandCodeAccessUserPersons = 1082,
 
-        CommandCodeAccessUserVisitors = 6215,
+        CommandCodeAccessUserVisitors = 1083,
 
-        CommandCodeAccessZones = 6216,
+        CommandCodeAccessZones = 1085,
 
         CommandCodeAddNewConnection = 6217,
 
-        CommandCodeAlarmZones = 6218,
+        CommandCodeAlarmZones = 1086,
 
-        CommandCodeAuthenticationPolicies = 6219,
+        CommandCodeAuthenticationPolicies = 1090,
 
         CommandCodeAutomationPointGroups = 6220,
 
-        CommandCodeAutomationPoints = 6221,
+        CommandCodeAutomationPoints = 1123,
 
-        CommandCodeCalendars = 6222,
+        CommandCodeCalendars = 1092,
 
-        CommandCodeCompositeCommand = 6223,
+        CommandCodeCompositeCommand = 2016,
 
-        CommandCodeCredentialAuthenticationFactorTypes = 6224,
+        CommandCodeCredentialAuthenticationFactorTypes = 1091,
 
         CommandCodeEditDatabaseDescription = 6225,
 
@@ -73,11 +74,11 @@ namespace Dratara.Domain.Security.Enumerations
 
         CommandCodeOperatorSession = 6229,
 
-        CommandCodeOperators = 6230,
+        CommandCodeOperators = 55,
 
-        CommandCodeOrganizations = 6231,
+        CommandCodeOrganizations = 54,
 
-        CommandCodeRoles = 6232,
+        CommandCodeRoles = 56,
 
         CommandCodeSubItemAvailableConnections = 6233,
 
