@@ -22,7 +22,8 @@ namespace Dratara.Racs.Application.Presenters.StandardView.Tests
     /// The documents' tabs that list what is stored for the object focused in the document's list: visit zones' points,
     /// alarm system and fire protection terminals' objects, controllers' points, doors, inputs and outputs, CCTV devices' channels, networks' controllers and control commands,
     /// and the organizations each of those objects, controllers, communication servers, user groups, assets, access rights
-    /// (and their groups), key depositor terminals, maps, attendance zones and calendars is assigned to.
+    /// (and their groups), key depositor terminals, maps, attendance zones and calendars is assigned to; a document opened
+    /// reads its focused object's details and tabs once.
     /// </summary>
     public class DocumentTabsTests : IClassFixture<MigratedDatabase>
     {
@@ -309,6 +310,63 @@ namespace Dratara.Racs.Application.Presenters.StandardView.Tests
             }.Select(document => Organizations(document, Id(0)));
 
             Assert.Equal(tenants.Select(t => new[] { t.ID.ToString() }), listed);
+        }
+
+        /// <summary>The persons document, with its details and credentials tab keeping the IDs they read.</summary>
+        private class PersonsDocument : AccessUserPersonMasterDetailsViewPresenter
+        {
+            public readonly System.Collections.Generic.List<int> DetailsRead = new System.Collections.Generic.List<int>(), CredentialsRead = new System.Collections.Generic.List<int>();
+
+            public PersonsDocument(IServiceProvider services) : base(services, null)
+            {
+            }
+
+            private class Details : AccessUserPersonDetailsViewPresenter
+            {
+                private readonly System.Collections.Generic.List<int> _read;
+
+                public Details(IServiceProvider services, System.Collections.Generic.List<int> read) : base(services, null) => _read = read;
+
+                protected override AccessUserPerson GetEntity(int id)
+                {
+                    _read.Add(id);
+                    return base.GetEntity(id);
+                }
+            }
+
+            private class Credentials : AccessUserPersonAccessCredentialAssignedListViewPresenter
+            {
+                private readonly System.Collections.Generic.List<int> _read;
+
+                public Credentials(IServiceProvider services, System.Collections.Generic.List<int> read) : base(services, null) => _read = read;
+
+                protected override System.Collections.Generic.IEnumerable<AccessCredential> GetAssigned(int masterId)
+                {
+                    _read.Add(masterId);
+                    return base.GetAssigned(masterId);
+                }
+            }
+
+            protected override IDetailsViewPresenter CreateDetailsViewPresenter() => new Details(Services, DetailsRead);
+
+            protected override System.Collections.Generic.IEnumerable<IBaseViewPresenter> CreateTabPresenters() =>
+                base.CreateTabPresenters().Select(tab => tab is AccessUserPersonAccessCredentialAssignedListViewPresenter ? new Credentials(Services, CredentialsRead) : tab);
+        }
+
+        [Fact]
+        public void ADocumentOpenedReadsItsFocusedObjectsDetailsAndTabsOnce()
+        {
+            _database.Save(new AccessUserPerson { Name = "Ann Lee" }, new AccessUserPerson { Name = "Bo Chan" });
+            Dratara.Presentation.WindowsForms.Core.ServicesCache.ViewServicesCache.SystemColorService =
+                Dratara.Presentation.WindowsForms.Core.ServicesCache.ViewServicesCache.SystemColorService ?? new Services.Colors.SystemColorService();
+            var document = new PersonsDocument(_services);
+            document.ShowView(ShowMode.Default, Id(0));
+            ScreensHost.Pump();
+            var focused = System.Convert.ToInt32(document.ListPresenter.SelectedRowId);
+            ((Control)document.View).FindForm().Close();
+
+            Assert.Equal(new[] { focused }, document.DetailsRead);
+            Assert.Equal(new[] { focused }, document.CredentialsRead);
         }
     }
 }

@@ -54,6 +54,7 @@ namespace Dratara.Presentation.WindowsForms.StandardView.Core
         private BarItemVisibility _deleteAllButtonVisibility = BarItemVisibility.Never;
         private BarItemVisibility _selectAllButtonVisibility = BarItemVisibility.Never;
         private bool _columnsInitialized;
+        private int _focusedRowChanges;
 
         public ListView()
         {
@@ -90,7 +91,7 @@ namespace Dratara.Presentation.WindowsForms.StandardView.Core
             notificationColumn.OptionsColumn.ShowCaption = false;
             notificationColumn.OptionsColumn.AllowEdit = false;
             notificationColumn.OptionsColumn.FixedWidth = true;
-            gridView.FocusedRowChanged += (s, e) => OnSelectedRowChanged();
+            gridView.FocusedRowChanged += (s, e) => { _focusedRowChanges++; OnSelectedRowChanged(); };
             gridView.SelectionChanged += (s, e) => OnGridSelectionChanged();
             gridView.DoubleClick += GridViewDoubleClick;
             gridView.RowCellClick += (s, e) => OnGridViewRowCellClick(s, e);
@@ -151,8 +152,13 @@ namespace Dratara.Presentation.WindowsForms.StandardView.Core
             set
             {
                 EnsureColumns();
+                var focusedRowChanges = _focusedRowChanges;
                 gridControl.DataSource = value;
-                OnSelectedRowChanged();
+                // the focused row is told once: by the grid when its focus moved, else here
+                if (focusedRowChanges == _focusedRowChanges)
+                {
+                    OnSelectedRowChanged();
+                }
             }
         }
 

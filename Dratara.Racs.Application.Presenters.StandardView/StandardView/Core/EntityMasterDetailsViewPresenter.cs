@@ -16,6 +16,7 @@ namespace Dratara.Racs.Application.Presenters.StandardView
         where TView : class, IMasterDetailsView
     {
         private readonly List<IMasterObjectPanePresenter> _tabs = new List<IMasterObjectPanePresenter>();
+        private bool _tabsShown;
 
         protected EntityMasterDetailsViewPresenter(IServiceProvider services, string viewRunParameters)
             : base(services, viewRunParameters)
@@ -61,6 +62,7 @@ namespace Dratara.Racs.Application.Presenters.StandardView
 
         private void ShowTabsForFocusedRow()
         {
+            _tabsShown = true;
             var rowId = ListPresenter?.SelectedRowId;
             foreach (var tab in _tabs)
             {
@@ -70,8 +72,13 @@ namespace Dratara.Racs.Application.Presenters.StandardView
 
         public override void OnLoaded()
         {
+            _tabsShown = false;
             base.OnLoaded();
-            ShowTabsForFocusedRow();
+            // shown when the list's filling told of its focused row; else here
+            if (!_tabsShown)
+            {
+                ShowTabsForFocusedRow();
+            }
         }
 
         public virtual void OnTestCommand()

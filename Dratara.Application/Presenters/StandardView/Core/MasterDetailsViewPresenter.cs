@@ -15,6 +15,7 @@ namespace Dratara.Application.Presenters.StandardView.Core
     {
         private IListViewPresenter _listPresenter;
         private IDetailsViewPresenter _detailsPresenter;
+        private bool _selectedRowChanged;
 
         protected MasterDetailsViewPresenter(IServiceProvider services, string viewRunParameters)
             : base(services, viewRunParameters)
@@ -56,6 +57,7 @@ namespace Dratara.Application.Presenters.StandardView.Core
 
         private void OnListSelectedRowChanged(object sender, EventArgs e)
         {
+            _selectedRowChanged = true;
             _detailsPresenter?.ShowDetails(_listPresenter.SelectedRowId);
             ApplyCommandStatesToCommandSource();
         }
@@ -63,8 +65,13 @@ namespace Dratara.Application.Presenters.StandardView.Core
         public override void OnLoaded()
         {
             var view = MasterDetailsView;
+            _selectedRowChanged = false;
             (view?.ListView?.EventsHandler)?.OnLoaded();
-            _detailsPresenter?.ShowDetails(_listPresenter?.SelectedRowId);
+            // shown when the list's filling told of its focused row; else here
+            if (!_selectedRowChanged)
+            {
+                _detailsPresenter?.ShowDetails(_listPresenter?.SelectedRowId);
+            }
             ApplyCommandStatesToCommandSource();
         }
 
