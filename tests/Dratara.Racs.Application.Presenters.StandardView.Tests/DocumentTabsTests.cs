@@ -1,3 +1,4 @@
+using System.Collections.Generic;
 using System.Linq;
 using System.Windows.Forms;
 using DevExpress.XtraEditors;
@@ -315,7 +316,7 @@ namespace Dratara.Racs.Application.Presenters.StandardView.Tests
         /// <summary>The persons document, with its details and credentials tab keeping the IDs they read.</summary>
         private class PersonsDocument : AccessUserPersonMasterDetailsViewPresenter
         {
-            public readonly System.Collections.Generic.List<int> DetailsRead = new System.Collections.Generic.List<int>(), CredentialsRead = new System.Collections.Generic.List<int>();
+            public readonly List<int> DetailsRead = new List<int>(), CredentialsRead = new List<int>();
 
             public PersonsDocument(IServiceProvider services) : base(services, null)
             {
@@ -323,9 +324,9 @@ namespace Dratara.Racs.Application.Presenters.StandardView.Tests
 
             private class Details : AccessUserPersonDetailsViewPresenter
             {
-                private readonly System.Collections.Generic.List<int> _read;
+                private readonly List<int> _read;
 
-                public Details(IServiceProvider services, System.Collections.Generic.List<int> read) : base(services, null) => _read = read;
+                public Details(IServiceProvider services, List<int> read) : base(services, null) => _read = read;
 
                 protected override AccessUserPerson GetEntity(int id)
                 {
@@ -336,11 +337,11 @@ namespace Dratara.Racs.Application.Presenters.StandardView.Tests
 
             private class Credentials : AccessUserPersonAccessCredentialAssignedListViewPresenter
             {
-                private readonly System.Collections.Generic.List<int> _read;
+                private readonly List<int> _read;
 
-                public Credentials(IServiceProvider services, System.Collections.Generic.List<int> read) : base(services, null) => _read = read;
+                public Credentials(IServiceProvider services, List<int> read) : base(services, null) => _read = read;
 
-                protected override System.Collections.Generic.IEnumerable<AccessCredential> GetAssigned(int masterId)
+                protected override IEnumerable<AccessCredential> GetAssigned(int masterId)
                 {
                     _read.Add(masterId);
                     return base.GetAssigned(masterId);
@@ -349,7 +350,7 @@ namespace Dratara.Racs.Application.Presenters.StandardView.Tests
 
             protected override IDetailsViewPresenter CreateDetailsViewPresenter() => new Details(Services, DetailsRead);
 
-            protected override System.Collections.Generic.IEnumerable<IBaseViewPresenter> CreateTabPresenters() =>
+            protected override IEnumerable<IBaseViewPresenter> CreateTabPresenters() =>
                 base.CreateTabPresenters().Select(tab => tab is AccessUserPersonAccessCredentialAssignedListViewPresenter ? new Credentials(Services, CredentialsRead) : tab);
         }
 
