@@ -1,6 +1,7 @@
 using System.Collections.Generic;
 using System.Linq;
 using Dratara.Application.Presenters.Core;
+using Dratara.Application.Services.ObservableManagerService;
 using Dratara.Application.Views.TreeView.Core;
 using IServiceProvider = Dratara.Application.Services.Core.IServiceProvider;
 
@@ -25,6 +26,11 @@ namespace Dratara.Application.Presenters.TreeView.Core
             : base(services, viewRunParameters)
         {
             _nodePresenters = nodePresenters ?? new IBaseTreeNodeViewPresenter[0];
+            // each node presenter observes the objects of its system object code (what other screens add, edit, delete)
+            foreach (var presenter in _nodePresenters)
+            {
+                services?.GetService<IObservableMappingManager>()?.Register(presenter.SystemObjectCode, presenter);
+            }
         }
 
         public IEnumerable<IBaseTreeNodeViewPresenter> NodePresenters
