@@ -26,6 +26,8 @@ namespace Dratara.Application.Tests
         public object GetCurrentNodeParentId() => null;
         public short GetCurrentNodeParentType() => 0;
         public Type GetCurrentNodeParentViewType() => null;
+
+        public Type GetCurrentNodeViewType() => null;
         public void AddChildNodes(TreeNodeData[] nodesData) => Children.AddRange(nodesData);
         public void AddChildNodeAndSelectIt(TreeNodeData nodeData) { Children.Add(nodeData); Selected = nodeData; }
         public void UpdateCurrentNode(TreeNodeData nodeData) { }

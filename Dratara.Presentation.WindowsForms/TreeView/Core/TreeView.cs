@@ -296,6 +296,11 @@ namespace Dratara.Presentation.WindowsForms.TreeView.Core
             return DataOf(_currentNode)?.Id;
         }
 
+        public Type GetCurrentNodeViewType()
+        {
+            return DataOf(_currentNode)?.ViewType;
+        }
+
         public object GetCurrentNodeParentId()
         {
             return DataOf(_currentNode)?.ParentIdentity ?? DataOf(_currentNode?.ParentNode)?.Id;

@@ -17,6 +17,7 @@ namespace Dratara.Application.Presenters.TreeView.Core
         where TView : class, ITreeView
     {
         private readonly IBaseTreeNodeViewPresenter[] _nodePresenters;
+        private readonly List<NodeObserver> _nodeObservers = new List<NodeObserver>();
         private ITreeViewState _currentState;
         private ITreeViewState _stateUnloaded;
         private ITreeViewState _stateFillingView;
@@ -29,7 +30,33 @@ namespace Dratara.Application.Presenters.TreeView.Core
             // each node presenter observes the objects of its system object code (what other screens add, edit, delete)
             foreach (var presenter in _nodePresenters)
             {
-                services?.GetService<IObservableMappingManager>()?.Register(presenter.SystemObjectCode, presenter);
+                var observer = new NodeObserver(presenter);
+                _nodeObservers.Add(observer);
+                services?.GetService<IObservableMappingManager>()?.Register(presenter.SystemObjectCode, observer);
+            }
+        }
+
+        /// <summary>
+        /// Hands a notification on to a node presenter when the tree's current node, on which the node presenters
+        /// act, is of its kind: a folder of its kind (an object added) or the object's own node (edited or deleted).
+        /// </summary>
+        private class NodeObserver : IObserver
+        {
+            private readonly IBaseTreeNodeViewPresenter _presenter;
+
+            public NodeObserver(IBaseTreeNodeViewPresenter presenter)
+            {
+                _presenter = presenter;
+            }
+
+            public void Update(int key, ObservableEventType observableEventType)
+            {
+                var tree = _presenter.View?.ParentTreeView;
+                if (tree != null && tree.GetCurrentNodeViewType() == _presenter.ViewType
+                    && (observableEventType == ObservableEventType.Added || Equals(tree.GetCurrentNodeId(), key)))
+                {
+                    _presenter.Update(key, observableEventType);
+                }
             }
         }
 
@@ -139,6 +166,7 @@ namespace Dratara.Application.Presenters.TreeView.Core
             {
                 presenter.Dispose();
             }
+            _nodeObservers.ForEach(o => Services?.GetService<IObservableMappingManager>()?.Unregister(o));
             base.Dispose();
         }
     }

@@ -22,6 +22,9 @@ namespace Dratara.Application.Views.TreeView.Core
 
         object GetCurrentNodeId();
 
+        /// <summary>The node view type of the current node (null when none).</summary>
+        Type GetCurrentNodeViewType();
+
         object GetCurrentNodeParentId();
 
         short GetCurrentNodeParentType();
