@@ -17,6 +17,7 @@ using Dratara.Application.Services.Core;
 using Dratara.Application.Services.Data;
 using Dratara.Application.Services.ObservableManagerService;
 using Dratara.Application.Views.Core;
+using Dratara.Application.Views.TreeView.Common;
 using Dratara.Application.Views.TreeView.Core;
 using Dratara.Application.Views.TreeView.Core.TreeNode;
 using Dratara.Presentation.WindowsForms.Core;
@@ -27,10 +28,9 @@ using Dratara.Racs.Application.Presenters.StandardView;
 using Dratara.Racs.Application.Presenters.StandardView.Tests;
 using Dratara.Racs.Application.Presenters.TreeView;
 using Dratara.Racs.Application.Views.MainView;
-using Dratara.Racs.Domain.MainModule.Entities;
 using Dratara.Racs.Application.Services.Data;
+using Dratara.Racs.Domain.MainModule.Entities;
 using Xunit;
-using Xunit.Abstractions;
 
 namespace Dratara.Racs.Presentation.WindowsForms.Tests
 {
@@ -72,184 +72,105 @@ namespace Dratara.Racs.Presentation.WindowsForms.Tests
         }
 
         private readonly AutomationScreensFixture _fixture;
-        private readonly ITestOutputHelper _output;
-        private readonly List<string> _log = new List<string>();
-
-        public ScreensUpdateTests(AutomationScreensFixture fixture, ITestOutputHelper output)
+        public ScreensUpdateTests(AutomationScreensFixture fixture)
         {
             _fixture = fixture;
-            _output = output;
         }
 
         [Fact]
-        public void Probe_operators()
+        public void An_operator_added_renamed_and_deleted_in_the_operators_document_is_followed_by_the_administration_trees_folder()
         {
             OnMainWindow((services, loader, window) =>
             {
+                // the operators list notified under no object code: the tree's folder kept its nodes
                 var presenter = services.GetService<IViewPresenterManager>().GetPresenterInstance<IAdministrationTreeViewPresenter>(null);
-                var tree = (Control)presenter.View;
-                var list = TreeList(tree);
-                _output.WriteLine("admin nodes " + list.Nodes.Count);
-                if (list.Nodes.Count == 0) ((ITreeViewEvents)presenter).OnViewLoaded();
-                AutomationScreensFixture.Pump();
-                ExpandAll(list, 3);
-                Dump("admin tree", list);
-                var folder = list.NodesIterator.All.First(n => n.Tag != null && ((TreeNodeData)n.Tag).ViewType.Name.Contains("RootOperators"));
-                list.FocusedNode = folder;
-                AutomationScreensFixture.Pump();
-
+                ((ITreeViewEvents)presenter).OnViewLoaded();
+                var list = TreeList((Control)presenter.View);
+                list.FocusedNode = list.Nodes.Cast<TreeListNode>().Single(n => ((TreeNodeData)n.Tag).ViewType == typeof(IRootOperatorsTreeNodeView));
                 window.OnShowAllOperatorsCommand();
                 AutomationScreensFixture.Pump();
-                var operators = loader.MainView.MdiChildren.Select(f => Presenter<RacsOperatorListViewPresenter>(f)).First(p => p != null);
-                RunDialog(operators.OnAddCommand, dialog =>
-                {
-                    AutomationScreensFixture.Find<TextEdit>(dialog, "txtLogin").Text = "jdoe";
-                    AutomationScreensFixture.Find<TextEdit>(dialog, "txtName").Text = "John Doe";
-                    AutomationScreensFixture.Find<TextEdit>(dialog, "txtPassword").Text = "Secret-123";
-                    AutomationScreensFixture.Find<TextEdit>(dialog, "txtPasswordConfirmation").Text = "Secret-123";
-                    ((IDialogEvents)AutomationScreensFixture.Find<BaseView>(dialog).EventsHandler).OnOkCommand();
-                });
-                AutomationScreensFixture.Pump();
-                Dump("after add", list);
-                RunDialog(operators.OnEditCommand, dialog =>
-                {
-                    AutomationScreensFixture.Find<TextEdit>(dialog, "txtName").Text = "John Renamed";
-                    ((IDialogEvents)AutomationScreensFixture.Find<BaseView>(dialog).EventsHandler).OnOkCommand();
-                });
-                AutomationScreensFixture.Pump();
-                Dump("after edit", list);
+                var operators = loader.MainView.MdiChildren.Select(f => Presenter<RacsOperatorListViewPresenter>(f)).Single(p => p != null);
+
+                RunDialog(operators.OnAddCommand, dialog => Ok(dialog, "txtLogin", "jdoe", "txtName", "John Doe", "txtPassword", "Secret-123", "txtPasswordConfirmation", "Secret-123"));
+                var added = Captions(list);
+                RunDialog(operators.OnEditCommand, dialog => Ok(dialog, "txtName", "John Smith"));
+                var renamed = Captions(list);
                 operators.OnDeleteCommand();
-                AutomationScreensFixture.Pump();
-                Dump("after delete", list);
-                System.IO.File.AppendAllText("/tmp/notify-probe.log", "errors: " + string.Join(" | ", loader.Errors) + "\n");
+                var deleted = Captions(list);
+
+                Assert.Contains(added, c => c.EndsWith(" - John Doe"));
+                Assert.Contains(renamed, c => c.EndsWith(" - John Smith"));
+                Assert.DoesNotContain(renamed, c => c.EndsWith(" - John Doe"));
+                Assert.DoesNotContain(deleted, c => c.Contains("John"));
+                Assert.Empty(loader.Errors);
             });
         }
 
         [Fact]
-        public void Probe_credentials()
+        public void A_credential_renamed_in_its_document_renames_its_tree_node_and_no_node_of_another_kind()
         {
             var credential = _fixture.Store(new AccessCredential { Name = "Blue card" });
+            var other = _fixture.Store(new AccessCredential { Name = "Grey card" });
             OnMainWindow((services, loader, window) =>
             {
                 var tree = (Views.AccessConfigurationTreeView)services.GetService<IViewPresenterManager>().GetPresenterInstance<IAccessConfigurationTreeViewPresenter>(null).View;
                 var list = TreeList(tree);
-                ExpandAll(list, 2);
-                Dump("access tree", list);
-                var node = list.NodesIterator.All.First(n => (n.Tag as TreeNodeData)?.Caption?.Contains("Blue card") == true);
-                list.FocusedNode = node;
+                ExpandAll(list, 1);
+                // the document opened from the credential's node (the node presenters observed nothing: the node kept its name)
+                var node = list.NodesIterator.All.Single(n => (n.Tag as TreeNodeData)?.Caption == credential.ID + " - Blue card");
+                Menu(tree, list, node).ItemLinks.Cast<BarItemLink>().Select(l => l.Item).Single(i => i.Caption == "PopupMenuItemOpenText").PerformClick();
                 AutomationScreensFixture.Pump();
-                Menu(tree, list, node).ItemLinks.Cast<BarItemLink>().Select(l => l.Item).First(i => i.Caption == "PopupMenuItemOpenText").PerformClick();
+                var document = loader.MainView.MdiChildren.Select(f => Presenter<AccessCredentialListViewPresenter>(f)).Single(p => p != null);
+                RunDialog(document.OnEditCommand, dialog => Ok(dialog, "txtName", "Green card"));
+                var renamed = Captions(list);
+                // another credential renamed in the credentials document while a folder is the tree's current node (the
+                // credential node presenter read the folder's node as a credential's: the tree showed a data error)
+                list.FocusedNode = list.NodesIterator.All.Single(n => (n.Tag as TreeNodeData)?.ViewType == typeof(Dratara.Racs.Application.Views.TreeView.Common.IRootSchedulesTreeNodeView));
+                window.OnShowAllAccessCredentialsViewCommand();
                 AutomationScreensFixture.Pump();
-                var credentials = loader.MainView.MdiChildren.Select(f => Presenter<AccessCredentialListViewPresenter>(f)).First(p => p != null);
-                _output.WriteLine("selected " + credentials.SelectedRowId);
-                RunDialog(credentials.OnEditCommand, dialog =>
-                {
-                    AutomationScreensFixture.Find<TextEdit>(dialog, "txtName").Text = "Green card";
-                    ((IDialogEvents)AutomationScreensFixture.Find<BaseView>(dialog).EventsHandler).OnOkCommand();
-                });
-                AutomationScreensFixture.Pump();
-                Dump("after edit", list);
-                System.IO.File.AppendAllText("/tmp/notify-probe.log", "errors: " + string.Join(" | ", loader.Errors) + " tree error " + ErrorShown(tree) + "\n");
+                var all = loader.MainView.MdiChildren.Select(f => Presenter<AccessCredentialListViewPresenter>(f)).Single(p => p != null && p != document);
+                Focus(all, other.ID);
+                RunDialog(all.OnEditCommand, dialog => Ok(dialog, "txtName", "White card"));
+
+                Assert.Contains(credential.ID + " - Green card", renamed);
+                Assert.DoesNotContain(credential.ID + " - Blue card", renamed);
+                Assert.Contains("SchedulePlural", Captions(list));
+                Assert.False(ErrorShown(tree));
+                Assert.Empty(loader.Errors);
             });
         }
 
         [Fact]
-        public void Probe_group_assign()
+        public void A_credential_assigned_to_a_person_in_the_tree_shows_under_the_persons_credentials_until_the_assignment_is_removed()
         {
-            var group = _fixture.Store(new AccessUserPerson { Name = "Jane Roe", FirstName = "Jane", LastName = "Roe" });
+            var person = _fixture.Store(new AccessUserPerson { Name = "Jane Roe", FirstName = "Jane", LastName = "Roe" });
             var credential = _fixture.Store(new AccessCredential { Name = "Red card" });
             OnMainWindow((services, loader, window) =>
             {
                 var tree = (Views.AccessConfigurationTreeView)services.GetService<IViewPresenterManager>().GetPresenterInstance<IAccessConfigurationTreeViewPresenter>(null).View;
                 var list = TreeList(tree);
-                ExpandAll(list, 4);
-                Dump("access tree", list);
-                var groupNode = list.NodesIterator.All.First(n => (n.Tag as TreeNodeData)?.Caption?.Contains("Jane Roe") == true);
-                list.FocusedNode = groupNode;
-                groupNode.Expanded = true;
-                AutomationScreensFixture.Pump();
-                Dump("group expanded", list);
-                foreach (TreeListNode child in groupNode.Nodes)
-                {
-                    var menu = Menu(tree, list, child);
-                    System.IO.File.AppendAllText("/tmp/notify-probe.log", "menu of " + (child.Tag as TreeNodeData)?.Caption + ": " + string.Join(", ", menu?.ItemLinks.Cast<BarItemLink>().Select(l => l.Item.Caption + (l.Item.Enabled ? "" : "(off)")) ?? new string[0]) + "\n");
-                }
-                var folder = groupNode.Nodes.Cast<TreeListNode>().First(n => (n.Tag as TreeNodeData)?.ViewType?.Name.Contains("Credentials") == true);
-                var assign = Menu(tree, list, folder).ItemLinks.Cast<BarItemLink>().Select(l => l.Item).First(i => i.Caption.Contains("Assign"));
+                ExpandAll(list, 3);
+                var folder = list.NodesIterator.All.Single(n => (n.Tag as TreeNodeData)?.Caption == person.ID + " - Jane Roe").Nodes.Cast<TreeListNode>().Single();
+                var assign = Menu(tree, list, folder).ItemLinks.Cast<BarItemLink>().Select(l => l.Item).Single(i => i.Caption == "PopupMenuItemAssignCredentialText");
                 RunDialog(() => assign.PerformClick(), dialog =>
                 {
-                    System.IO.File.AppendAllText("/tmp/notify-probe.log", "dialog " + dialog.Controls[0].GetType().Name + "\n");
                     AutomationScreensFixture.Find<SimpleButton>(dialog, "btnSelectAll").PerformClick();
                     AutomationScreensFixture.Find<SimpleButton>(dialog, "btnOK").PerformClick();
                 });
                 AutomationScreensFixture.Pump();
-                Dump("after assign", list);
-                var assigned = list.NodesIterator.All.FirstOrDefault(n => (n.Tag as TreeNodeData)?.Caption?.Contains("Red card") == true && n.Level == 5);
-                if (assigned != null)
-                {
-                    Menu(tree, list, assigned);
-                    assigned = list.NodesIterator.All.FirstOrDefault(n => (n.Tag as TreeNodeData)?.Caption?.Contains("Red card") == true && n.Level == 5);
-                    var menu = Menu(tree, list, assigned);
-                    System.IO.File.AppendAllText("/tmp/notify-probe.log", "menu of assigned: " + string.Join(", ", menu.ItemLinks.Cast<BarItemLink>().Select(l => l.Item.Caption + (l.Item.Enabled ? "" : "(off)"))) + "\n");
-                    var remove = menu.ItemLinks.Cast<BarItemLink>().Select(l => l.Item).FirstOrDefault(i => i.Caption.Contains("Remove") && i.Enabled);
-                    var np = ((Dratara.Application.Presenters.TreeView.Core.ITreeViewPresenter)services.GetService<IViewPresenterManager>().GetPresenterInstance<IAccessConfigurationTreeViewPresenter>(null));
-                    var ap = ((dynamic)np).NodePresenters as IEnumerable<Dratara.Application.Presenters.TreeView.Core.IBaseTreeNodeViewPresenter>;
-                    var pp = ap.OfType<AccessUserPersonCredentialTreeNodeAssignViewPresenter>().First();
-                    var cur = typeof(Dratara.Presentation.WindowsForms.TreeView.Core.TreeView).GetField("_currentNode", BindingFlags.Instance | BindingFlags.NonPublic);
-                    System.IO.File.AppendAllText("/tmp/notify-probe.log", "current " + ((cur.GetValue(tree) as TreeListNode)?.Tag as TreeNodeData)?.Caption + " same " + ReferenceEquals(cur.GetValue(tree), assigned) + " parentcoll " + (((TreeListNode)cur.GetValue(tree)).ParentNode?.Nodes.Cast<TreeListNode>().Contains((TreeListNode)cur.GetValue(tree))) + "\n");
-                    System.IO.File.AppendAllText("/tmp/notify-probe.log", "state before " + pp.CurrentState.GetType().Name + " person creds " + string.Join(",", _fixture.ServerProxy.GetService<IAccessUserPersonProxyService>().GetCredentials(group.ID).Select(c => c.Name)) + "\n");
-                    remove?.PerformClick();
-                    AutomationScreensFixture.Pump();
-                    System.IO.File.AppendAllText("/tmp/notify-probe.log", "current after " + ((cur.GetValue(tree) as TreeListNode)?.Tag as TreeNodeData)?.Caption + "\n");
-                    System.IO.File.AppendAllText("/tmp/notify-probe.log", "state after " + pp.CurrentState.GetType().Name + " ex " + pp.LastException + " person creds " + string.Join(",", _fixture.ServerProxy.GetService<IAccessUserPersonProxyService>().GetCredentials(group.ID).Select(c => c.Name)) + "\n");
-                    Dump("after remove", list);
-                }
-                System.IO.File.AppendAllText("/tmp/notify-probe.log", "errors: " + string.Join(" | ", loader.Errors) + " tree error " + ErrorShown(tree) + "\n");
-            });
-        }
+                Func<TreeListNode> assigned = () => list.NodesIterator.All.SingleOrDefault(n => (n.Tag as TreeNodeData)?.Caption == credential.ID + " - Red card"
+                    && ((TreeNodeData)n.Tag).ViewType == typeof(Dratara.Racs.Application.Views.TreeView.IAccessUserPersonCredentialTreeNodeAssignView));
+                var shown = assigned() != null;
+                // the folder reads its nodes again when one of them is first selected
+                Menu(tree, list, assigned());
+                Menu(tree, list, assigned()).ItemLinks.Cast<BarItemLink>().Select(l => l.Item).Single(i => i.Caption == "PopupMenuItemRemoveAssignText").PerformClick();
+                AutomationScreensFixture.Pump();
 
-        [Fact]
-        public void Probe_credentials_elsewhere()
-        {
-            var credential = _fixture.Store(new AccessCredential { Name = "Gold card" });
-            var schedule = _fixture.Store(new Dratara.Domain.Common.Entities.Schedule { Name = "Night" });
-            OnMainWindow((services, loader, window) =>
-            {
-                var tree = (Views.AccessConfigurationTreeView)services.GetService<IViewPresenterManager>().GetPresenterInstance<IAccessConfigurationTreeViewPresenter>(null).View;
-                var list = TreeList(tree);
-                ExpandAll(list, 2);
-                var node = list.NodesIterator.All.First(n => (n.Tag as TreeNodeData)?.Caption?.Contains("Night") == true);
-                list.FocusedNode = node;
-                AutomationScreensFixture.Pump();
-                window.OnShowAllAccessCredentialsViewCommand();
-                AutomationScreensFixture.Pump();
-                var credentials = loader.MainView.MdiChildren.Select(f => Presenter<AccessCredentialListViewPresenter>(f)).First(p => p != null);
-                System.IO.File.AppendAllText("/tmp/notify-probe.log", "selected " + credentials.SelectedRowId + "\n");
-                RunDialog(credentials.OnEditCommand, dialog =>
-                {
-                    AutomationScreensFixture.Find<TextEdit>(dialog, "txtName").Text = "Silver card";
-                    ((IDialogEvents)AutomationScreensFixture.Find<BaseView>(dialog).EventsHandler).OnOkCommand();
-                });
-                AutomationScreensFixture.Pump();
-                Dump("after edit elsewhere", list);
-                System.IO.File.AppendAllText("/tmp/notify-probe.log", "errors: " + string.Join(" | ", loader.Errors) + " tree error " + ErrorShown(tree) + "\n");
+                Assert.True(shown);
+                Assert.Null(assigned());
+                Assert.DoesNotContain(_fixture.ServerProxy.GetService<IAccessUserPersonProxyService>().GetCredentials(person.ID), c => c.ID == credential.ID);
+                Assert.False(ErrorShown(tree));
             });
-        }
-
-        private void Dump(string what, TreeList list)
-        {
-            _log.Add("== " + what);
-            foreach (var n in list.NodesIterator.All.Where(n => n.Tag != null))
-            {
-                _log.Add(new string(' ', n.Level * 2) + ((TreeNodeData)n.Tag).Caption + " [" + ((TreeNodeData)n.Tag).ViewType?.Name + "]" + (n.Focused ? " *" : ""));
-            }
-            System.IO.File.AppendAllLines("/tmp/notify-probe.log", _log);
-            _log.Clear();
-            _output.WriteLine("== " + what);
-            foreach (var n in list.NodesIterator.All.Where(n => n.Tag != null))
-            {
-                _output.WriteLine(new string(' ', n.Level * 2) + ((TreeNodeData)n.Tag).Caption + " [" + ((TreeNodeData)n.Tag).ViewType?.Name + "]" + (n.Focused ? " *" : ""));
-            }
         }
 
         /// <summary>Shows the main window with the operator logged in, its presenters observed as the application joins them.</summary>
@@ -281,6 +202,31 @@ namespace Dratara.Racs.Presentation.WindowsForms.Tests
                 _fixture.ServerProxy.GetService<IAuthorizationService>().Logout();
                 loader.MainView.Close();
             }
+        }
+
+        private static string[] Captions(TreeList list)
+        {
+            AutomationScreensFixture.Pump();
+            return list.NodesIterator.All.Select(n => (n.Tag as TreeNodeData)?.Caption).Where(c => c != null).ToArray();
+        }
+
+        /// <summary>Fills the dialog's text boxes (name, text, ...) and answers OK.</summary>
+        private static void Ok(Form dialog, params string[] texts)
+        {
+            for (var i = 0; i < texts.Length; i += 2)
+            {
+                AutomationScreensFixture.Find<TextEdit>(dialog, texts[i]).Text = texts[i + 1];
+            }
+            ((IDialogEvents)AutomationScreensFixture.Find<BaseView>(dialog).EventsHandler).OnOkCommand();
+        }
+
+        /// <summary>Focuses the list's row of the object.</summary>
+        private static void Focus(IBaseViewPresenter list, int id)
+        {
+            var grid = AutomationScreensFixture.Find<DevExpress.XtraGrid.GridControl>((Control)list.View);
+            var view = (DevExpress.XtraGrid.Views.Grid.GridView)grid.MainView;
+            view.FocusedRowHandle = Enumerable.Range(0, view.RowCount).Single(r => (view.GetRow(r) as AccessCredential)?.ID == id);
+            AutomationScreensFixture.Pump();
         }
 
         private static TreeList TreeList(Control tree) =>

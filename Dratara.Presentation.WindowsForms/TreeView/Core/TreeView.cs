@@ -341,6 +341,9 @@ namespace Dratara.Presentation.WindowsForms.TreeView.Core
             if (parent != null)
             {
                 parent.Expanded = true;
+                // a node expanded for the first time read its children again: the node of the data is one of them
+                node = parent.Nodes.FirstOrDefault(n => n == node)
+                       ?? parent.Nodes.FirstOrDefault(n => DataOf(n)?.ViewType == nodeData.ViewType && IdEquals(DataOf(n).Id, nodeData.Id)) ?? node;
             }
             treeList.FocusedNode = node;
         }
