@@ -72,6 +72,7 @@ namespace Dratara.Racs.Presentation.WindowsForms.Tests
         }
 
         private readonly AutomationScreensFixture _fixture;
+
         public ScreensUpdateTests(AutomationScreensFixture fixture)
         {
             _fixture = fixture;
