@@ -1,0 +1,298 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using Castle.DynamicProxy;
+using DevExpress.XtraBars;
+using DevExpress.XtraEditors;
+using DevExpress.XtraTreeList;
+using DevExpress.XtraTreeList.Nodes;
+using Dratara.Application;
+using Dratara.Application.Commands.CommandManager;
+using Dratara.Application.Presenters.Core;
+using Dratara.Application.Presenters.TreeView.Common;
+using Dratara.Application.Services.AuthorizationService;
+using Dratara.Application.Services.Core;
+using Dratara.Application.Services.Data;
+using Dratara.Application.Services.ObservableManagerService;
+using Dratara.Application.Views.Core;
+using Dratara.Application.Views.TreeView.Common;
+using Dratara.Application.Views.TreeView.Core;
+using Dratara.Application.Views.TreeView.Core.TreeNode;
+using Dratara.Presentation.WindowsForms.Core;
+using Dratara.Presentation.WindowsForms.Core.ServicesCache;
+using Dratara.Racs.Application;
+using Dratara.Racs.Application.Presenters.MainView;
+using Dratara.Racs.Application.Presenters.StandardView;
+using Dratara.Racs.Application.Presenters.StandardView.Tests;
+using Dratara.Racs.Application.Presenters.TreeView;
+using Dratara.Racs.Application.Views.MainView;
+using Dratara.Racs.Application.Services.Data;
+using Dratara.Racs.Domain.MainModule.Entities;
+using Xunit;
+
+namespace Dratara.Racs.Presentation.WindowsForms.Tests
+{
+    /// <summary>
+    /// The screens of the running program keeping one another up to date: the main window with its navigation pane
+    /// and a document open, the observable mapping manager joined as the application joins it.
+    /// </summary>
+    public class ScreensUpdateTests : IClassFixture<AutomationScreensFixture>
+    {
+        private class Loader : ViewLoader
+        {
+            public readonly List<string> Errors = new List<string>();
+
+            public Loader(Dratara.Application.Services.Core.IServiceProvider services)
+            {
+                Services = services;
+            }
+
+            public override void ShowError(string message, string caption = null)
+            {
+                Errors.Add(message);
+            }
+
+            public override bool QueryConfirmation(string message, string caption) => true;
+
+            // removes without synchronizing afterwards
+            public override ConfirmationCheckableDialogResult QueryConfirmationCheckable(string messageText, string caption, string checkBoxText, bool isCheckBoxChecked, bool isCheckBoxEnabled) =>
+                ConfirmationCheckableDialogResult.No;
+        }
+
+        private class LoggedIn : IInterceptor
+        {
+            public static readonly Dratara.Domain.Security.Entities.Operator Operator = new Dratara.Domain.Security.Entities.Operator { ID = 1, Login = "admin", IsInBuild = true };
+
+            public void Intercept(IInvocation invocation)
+            {
+                invocation.ReturnValue = invocation.Method.Name == "get_CurrentOperator" ? Operator : null;
+            }
+        }
+
+        private readonly AutomationScreensFixture _fixture;
+
+        public ScreensUpdateTests(AutomationScreensFixture fixture)
+        {
+            _fixture = fixture;
+        }
+
+        [Fact]
+        public void An_operator_added_renamed_and_deleted_in_the_operators_document_is_followed_by_the_administration_trees_folder()
+        {
+            OnMainWindow((services, loader, window) =>
+            {
+                // the operators list notified under no object code: the tree's folder kept its nodes
+                var presenter = services.GetService<IViewPresenterManager>().GetPresenterInstance<IAdministrationTreeViewPresenter>(null);
+                ((ITreeViewEvents)presenter).OnViewLoaded();
+                var list = TreeList((Control)presenter.View);
+                list.FocusedNode = list.Nodes.Cast<TreeListNode>().Single(n => ((TreeNodeData)n.Tag).ViewType == typeof(IRootOperatorsTreeNodeView));
+                window.OnShowAllOperatorsCommand();
+                AutomationScreensFixture.Pump();
+                var operators = loader.MainView.MdiChildren.Select(f => Presenter<RacsOperatorListViewPresenter>(f)).Single(p => p != null);
+
+                RunDialog(operators.OnAddCommand, dialog => Ok(dialog, "txtLogin", "jdoe", "txtName", "John Doe", "txtPassword", "Secret-123", "txtPasswordConfirmation", "Secret-123"));
+                var added = Captions(list);
+                RunDialog(operators.OnEditCommand, dialog => Ok(dialog, "txtName", "John Smith"));
+                var renamed = Captions(list);
+                operators.OnDeleteCommand();
+                var deleted = Captions(list);
+
+                Assert.Contains(added, c => c.EndsWith(" - John Doe"));
+                Assert.Contains(renamed, c => c.EndsWith(" - John Smith"));
+                Assert.DoesNotContain(renamed, c => c.EndsWith(" - John Doe"));
+                Assert.DoesNotContain(deleted, c => c.Contains("John"));
+                Assert.Empty(loader.Errors);
+            });
+        }
+
+        [Fact]
+        public void A_credential_renamed_in_its_document_renames_its_tree_node_and_no_node_of_another_kind()
+        {
+            var credential = _fixture.Store(new AccessCredential { Name = "Blue card" });
+            var other = _fixture.Store(new AccessCredential { Name = "Grey card" });
+            OnMainWindow((services, loader, window) =>
+            {
+                var tree = (Views.AccessConfigurationTreeView)services.GetService<IViewPresenterManager>().GetPresenterInstance<IAccessConfigurationTreeViewPresenter>(null).View;
+                var list = TreeList(tree);
+                ExpandAll(list, 1);
+                // the document opened from the credential's node (the node presenters observed nothing: the node kept its name)
+                var node = list.NodesIterator.All.Single(n => (n.Tag as TreeNodeData)?.Caption == credential.ID + " - Blue card");
+                Menu(tree, list, node).ItemLinks.Cast<BarItemLink>().Select(l => l.Item).Single(i => i.Caption == "PopupMenuItemOpenText").PerformClick();
+                AutomationScreensFixture.Pump();
+                var document = loader.MainView.MdiChildren.Select(f => Presenter<AccessCredentialListViewPresenter>(f)).Single(p => p != null);
+                RunDialog(document.OnEditCommand, dialog => Ok(dialog, "txtName", "Green card"));
+                var renamed = Captions(list);
+                // another credential renamed in the credentials document while a folder is the tree's current node (the
+                // credential node presenter read the folder's node as a credential's: the tree showed a data error)
+                list.FocusedNode = list.NodesIterator.All.Single(n => (n.Tag as TreeNodeData)?.ViewType == typeof(Dratara.Racs.Application.Views.TreeView.Common.IRootSchedulesTreeNodeView));
+                window.OnShowAllAccessCredentialsViewCommand();
+                AutomationScreensFixture.Pump();
+                var all = loader.MainView.MdiChildren.Select(f => Presenter<AccessCredentialListViewPresenter>(f)).Single(p => p != null && p != document);
+                Focus(all, other.ID);
+                RunDialog(all.OnEditCommand, dialog => Ok(dialog, "txtName", "White card"));
+
+                Assert.Contains(credential.ID + " - Green card", renamed);
+                Assert.DoesNotContain(credential.ID + " - Blue card", renamed);
+                Assert.Contains("SchedulePlural", Captions(list));
+                Assert.False(ErrorShown(tree));
+                Assert.Empty(loader.Errors);
+            });
+        }
+
+        [Fact]
+        public void A_credential_assigned_to_a_person_in_the_tree_shows_under_the_persons_credentials_until_the_assignment_is_removed()
+        {
+            var person = _fixture.Store(new AccessUserPerson { Name = "Jane Roe", FirstName = "Jane", LastName = "Roe" });
+            var credential = _fixture.Store(new AccessCredential { Name = "Red card" });
+            OnMainWindow((services, loader, window) =>
+            {
+                var tree = (Views.AccessConfigurationTreeView)services.GetService<IViewPresenterManager>().GetPresenterInstance<IAccessConfigurationTreeViewPresenter>(null).View;
+                var list = TreeList(tree);
+                ExpandAll(list, 3);
+                var folder = list.NodesIterator.All.Single(n => (n.Tag as TreeNodeData)?.Caption == person.ID + " - Jane Roe").Nodes.Cast<TreeListNode>().Single();
+                var assign = Menu(tree, list, folder).ItemLinks.Cast<BarItemLink>().Select(l => l.Item).Single(i => i.Caption == "PopupMenuItemAssignCredentialText");
+                RunDialog(() => assign.PerformClick(), dialog =>
+                {
+                    AutomationScreensFixture.Find<SimpleButton>(dialog, "btnSelectAll").PerformClick();
+                    AutomationScreensFixture.Find<SimpleButton>(dialog, "btnOK").PerformClick();
+                });
+                AutomationScreensFixture.Pump();
+                Func<TreeListNode> assigned = () => list.NodesIterator.All.SingleOrDefault(n => (n.Tag as TreeNodeData)?.Caption == credential.ID + " - Red card"
+                    && ((TreeNodeData)n.Tag).ViewType == typeof(Dratara.Racs.Application.Views.TreeView.IAccessUserPersonCredentialTreeNodeAssignView));
+                var shown = assigned() != null;
+                // the folder reads its nodes again when one of them is first selected
+                Menu(tree, list, assigned());
+                Menu(tree, list, assigned()).ItemLinks.Cast<BarItemLink>().Select(l => l.Item).Single(i => i.Caption == "PopupMenuItemRemoveAssignText").PerformClick();
+                AutomationScreensFixture.Pump();
+
+                Assert.True(shown);
+                Assert.Null(assigned());
+                Assert.DoesNotContain(_fixture.ServerProxy.GetService<IAccessUserPersonProxyService>().GetCredentials(person.ID), c => c.ID == credential.ID);
+                Assert.False(ErrorShown(tree));
+            });
+        }
+
+        /// <summary>Shows the main window with the operator logged in, its presenters observed as the application joins them.</summary>
+        private void OnMainWindow(Action<ServiceContainer, Loader, IMainViewEvents> test)
+        {
+            var services = new ServiceContainer();
+            services.AddService(_fixture.ServerProxy);
+            _fixture.ServerProxy.GetService<IAuthorizationService>().Login(_fixture.ServerProxy.GetService<IOperatorProxyService>().GetById(1));
+            CommandPermissionCache.Init(LoggedIn.Operator, _fixture.ServerProxy.GetService<IOperatorProxyService>(), _fixture.ServerProxy.GetService<IRoleProxyService>());
+            services.AddService<IApp>(new ProxyGenerator().CreateInterfaceProxyWithoutTarget<IApp>(new LoggedIn()));
+            services.AddService<ICommandManager>(CommandManager.CreatorCallback(services));
+            services.AddService(ViewServicesCache.SystemImageService);
+            ViewServicesCache.SystemColorService = ViewServicesCache.SystemColorService ?? new Racs.Application.Services.Colors.SystemColorService();
+            services.AddService(ViewServicesCache.SystemColorService);
+            var loader = new Loader(services);
+            services.AddService<IViewLoader>(loader);
+            var observableManager = new ObservableMappingManager();
+            services.AddService<IObservableMappingManager>(observableManager);
+            services.AddService<IViewPresenterManager>(new RacsViewPresenterManager(services, observableManager));
+            new MainViewPresenter(services, null).ShowView();
+            loader.MainView.Show();
+            AutomationScreensFixture.Pump();
+            try
+            {
+                test(services, loader, loader.MainView);
+            }
+            finally
+            {
+                _fixture.ServerProxy.GetService<IAuthorizationService>().Logout();
+                loader.MainView.Close();
+            }
+        }
+
+        private static string[] Captions(TreeList list)
+        {
+            AutomationScreensFixture.Pump();
+            return list.NodesIterator.All.Select(n => (n.Tag as TreeNodeData)?.Caption).Where(c => c != null).ToArray();
+        }
+
+        /// <summary>Fills the dialog's text boxes (name, text, ...) and answers OK.</summary>
+        private static void Ok(Form dialog, params string[] texts)
+        {
+            for (var i = 0; i < texts.Length; i += 2)
+            {
+                AutomationScreensFixture.Find<TextEdit>(dialog, texts[i]).Text = texts[i + 1];
+            }
+            ((IDialogEvents)AutomationScreensFixture.Find<BaseView>(dialog).EventsHandler).OnOkCommand();
+        }
+
+        /// <summary>Focuses the list's row of the object.</summary>
+        private static void Focus(IBaseViewPresenter list, int id)
+        {
+            var grid = AutomationScreensFixture.Find<DevExpress.XtraGrid.GridControl>((Control)list.View);
+            var view = (DevExpress.XtraGrid.Views.Grid.GridView)grid.MainView;
+            view.FocusedRowHandle = Enumerable.Range(0, view.RowCount).Single(r => (view.GetRow(r) as AccessCredential)?.ID == id);
+            AutomationScreensFixture.Pump();
+        }
+
+        private static TreeList TreeList(Control tree) =>
+            (TreeList)typeof(Dratara.Presentation.WindowsForms.TreeView.Core.TreeView).GetField("treeList", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(tree);
+
+        private static void ExpandAll(TreeList list, int level)
+        {
+            for (var closed = Closed(list, level); closed.Count > 0; closed = Closed(list, level))
+            {
+                closed.ForEach(n => n.Expanded = true);
+                AutomationScreensFixture.Pump();
+            }
+        }
+
+        private static List<TreeListNode> Closed(TreeList list, int level) =>
+            list.NodesIterator.All.Where(n => n.Tag != null && !n.Expanded && n.Nodes.Count > 0 && n.Level <= level).ToList();
+
+        /// <summary>The menu the node's right click shows (not shown on screen).</summary>
+        private static PopupMenu Menu(Control tree, TreeList list, TreeListNode node)
+        {
+            PopupMenu shown = null;
+            System.ComponentModel.CancelEventHandler handler = (s, e) => { shown = (PopupMenu)s; e.Cancel = true; };
+            var menus = tree.GetType().GetFields(BindingFlags.Instance | BindingFlags.NonPublic).Select(f => f.GetValue(tree)).OfType<PopupMenu>().ToList();
+            menus.ForEach(m => m.BeforePopup += handler);
+            try
+            {
+                list.FocusedNode = node;
+            }
+            catch (NullReferenceException)
+            {
+                // the stand-in's tree may refuse to focus a node its folder reloaded meanwhile: the node is selected
+                Raise(tree, node, v => v.OnSelect());
+            }
+            Raise(tree, node, v => v.OnContextMenu());
+            menus.ForEach(m => m.BeforePopup -= handler);
+            return shown;
+        }
+
+        private static void Raise(Control tree, TreeListNode node, Action<BaseTreeNodeView> raise) =>
+            typeof(Dratara.Presentation.WindowsForms.TreeView.Core.TreeView).GetMethod("OnNodeEvent", BindingFlags.Instance | BindingFlags.NonPublic)
+                .Invoke(tree, new object[] { node, raise });
+
+        private static bool ErrorShown(Control tree) =>
+            ((Control)typeof(BaseView).GetField("lblError", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(tree)).Visible;
+
+        /// <summary>The presenter of the type driving a view within the root.</summary>
+        private static T Presenter<T>(Control root) where T : class =>
+            root.Controls.Cast<Control>().Select(c => (c as BaseView)?.EventsHandler as T ?? Presenter<T>(c)).FirstOrDefault(p => p != null);
+
+        /// <summary>Runs the command; works the modal dialog it shows, once on screen.</summary>
+        private static void RunDialog(Action command, Action<Form> work)
+        {
+            var timer = new Timer { Interval = 50 };
+            timer.Tick += (s, e) =>
+            {
+                var dialog = System.Windows.Forms.Application.OpenForms.Cast<Form>().LastOrDefault(f => f.Visible && f.Modal);
+                if (dialog != null)
+                {
+                    timer.Stop();
+                    work(dialog);
+                }
+            };
+            timer.Start();
+            command();
+            timer.Dispose();
+        }
+    }
+}
