@@ -414,6 +414,7 @@ namespace Dratara.Racs.Application.Services.Images
                 case Dratara.Racs.Domain.MainModule.Enumerations.ListType.SecurityScenarioDefinitionStep:
                 case Dratara.Racs.Domain.MainModule.Enumerations.ListType.SecurityScenarioDefinitionStepAction:
                 case Dratara.Racs.Domain.MainModule.Enumerations.ListType.SecurityScenarioDefinitionStepActionTypes:
+                case Dratara.Racs.Domain.MainModule.Enumerations.ListType.SecurityScenarioDefinitionStepType:
                     return GetSecurityScenarioDefinitionStepSvgImageCollection();
 
                 case Dratara.Racs.Domain.MainModule.Enumerations.ListType.VirtualControllers:

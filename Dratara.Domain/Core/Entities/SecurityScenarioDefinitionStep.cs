@@ -10,8 +10,13 @@ namespace Dratara.Domain.Core.Entities
 
         public bool ConfirmationRequired { get; set; }
 
-        public int Index { get; set; }
+        public byte Index { get; set; }
 
         public string Message { get; set; }
+
+        /// <summary>
+        /// The security scenario definition the step is of.
+        /// </summary>
+        public int SecurityScenarioDefinitionID { get; set; }
     }
 }

@@ -1,3 +1,4 @@
+using System.Collections.Generic;
 using Dratara.Application.Presenters.Core;
 using Dratara.Application.Presenters.StandardView.Core;
 using Dratara.Racs.Application.Views.StandardView;
@@ -6,8 +7,8 @@ using IServiceProvider = Dratara.Application.Services.Core.IServiceProvider;
 namespace Dratara.Racs.Application.Presenters.StandardView
 {
     /// <summary>
-    /// The security scenario definitions: their list and the details of the focused one (the domain ties no steps,
-    /// events or communication servers to a definition, so its tabs stay empty).
+    /// The security scenario definitions: their list and the details, communication servers, events and steps of the
+    /// focused one.
     /// </summary>
     [ViewPresenter]
     public class SecurityScenarioDefinitionMasterDetailsViewPresenter : EntityMasterDetailsViewPresenter<ISecurityScenarioDefinitionMasterDetailsView>,
@@ -21,5 +22,12 @@ namespace Dratara.Racs.Application.Presenters.StandardView
         protected override IListViewPresenter CreateListViewPresenter() => new SecurityScenarioDefinitionListViewPresenter(Services, ViewRunParameters);
 
         protected override IDetailsViewPresenter CreateDetailsViewPresenter() => new SecurityScenarioDefinitionDetailsViewPresenter(Services, ViewRunParameters);
+
+        protected override IEnumerable<IBaseViewPresenter> CreateTabPresenters()
+        {
+            yield return new SecurityScenarioDefinitionCommunicationServerAssignedListViewPresenter(Services, null);
+            yield return new SecurityScenarioDefinitionEventAssignedListViewPresenter(Services, null);
+            yield return new SecurityScenarioDefinitionStepListViewPresenter(Services, null);
+        }
     }
 }

@@ -1,3 +1,5 @@
+using Dratara.Domain.EventLog.Entities;
+
 namespace Dratara.Racs.Domain.MainModule.Entities
 {
     /// <summary>
@@ -8,5 +10,7 @@ namespace Dratara.Racs.Domain.MainModule.Entities
         public int ScenarioDefinitionID { get; set; }
 
         public int EventCode { get; set; }
+
+        public Event Event { get; set; }
     }
 }
