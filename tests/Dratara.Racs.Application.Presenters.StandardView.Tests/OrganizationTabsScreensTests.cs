@@ -85,18 +85,20 @@ namespace Dratara.Racs.Application.Presenters.StandardView.Tests
         }
 
         [Fact]
-        public void The_persons_credentials_groups_and_servers_tabs_name_what_is_assigned()
+        public void The_persons_credentials_groups_servers_and_assets_tabs_name_what_is_assigned()
         {
             var organization = AddOrganization("Tenant 61");
             var person = new AccessUserPerson { Name = "Ada 61" };
             var credential = new AccessCredential { Name = "Card 61" };
             var group = new AccessUserGroup { Name = "Staff 61" };
             var server = new Dratara.Domain.Communication.Entities.CommunicationServer { Name = "Server 61", ServiceAddress = "127.0.0.1", IsActive = true };
-            _database.Save(person, credential, group, server);
+            var asset = new AccessUserAsset { Name = "Laptop 61" };
+            _database.Save(person, credential, group, server, asset);
             _database.Save(new OrganizationAccessUserPerson { OrganizationID = organization.ID, AccessUserPersonID = person.ID, AccessLevel = 1 },
                 new OrganizationAccessCredential { OrganizationID = organization.ID, AccessCredentialID = credential.ID, AccessLevel = 1 },
                 new OrganizationAccessUserGroup { OrganizationID = organization.ID, AccessUserGroupID = group.ID, AccessLevel = 1 },
-                new OrganizationCommunicationServer { OrganizationID = organization.ID, CommunicationServerID = server.ID, AccessLevel = 1 });
+                new OrganizationCommunicationServer { OrganizationID = organization.ID, CommunicationServerID = server.ID, AccessLevel = 1 },
+                new OrganizationAccessUserAsset { OrganizationID = organization.ID, AccessUserAssetID = asset.ID, AccessLevel = 1 });
 
             OnDocument(organization, view =>
             {
@@ -104,6 +106,7 @@ namespace Dratara.Racs.Application.Presenters.StandardView.Tests
                 Assert.Contains("Card 61", Cells(ScreensHost.Find<WinFormsViews.OrganizationAccessCredentialAssignedListView>(view)));
                 Assert.Contains("Staff 61", Cells(ScreensHost.Find<WinFormsViews.OrganizationAccessUserGroupAssignedListView>(view)));
                 Assert.Contains("Server 61", Cells(ScreensHost.Find<WinFormsViews.OrganizationCommunicationServerAssignedListView>(view)));
+                Assert.Contains("Laptop 61", Cells(ScreensHost.Find<WinFormsViews.OrganizationAccessUserAssetAssignedListView>(view)));
             });
         }
 
