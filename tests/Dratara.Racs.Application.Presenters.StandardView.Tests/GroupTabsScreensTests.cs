@@ -124,27 +124,43 @@ namespace Dratara.Racs.Application.Presenters.StandardView.Tests
                 Assert.Contains("Guest 53", ScreensHost.Column(tab, "Name")));
         }
 
+        /// <summary>Focuses and selects the list's row of that name.</summary>
+        private static void SelectRow(Control list, string name)
+        {
+            var table = ScreensHost.Find<DevExpress.XtraGrid.GridControl>(list).Controls.OfType<DataGridView>().Single();
+            var row = table.Rows[Array.IndexOf(ScreensHost.Column(list, "Name"), name)];
+            table.CurrentCell = row.Cells[table.Columns.Cast<DataGridViewColumn>().First(c => c.Visible).Index];
+            row.Selected = true;
+        }
+
         [Fact]
-        public void A_groups_child_groups_tab_lists_its_subgroups_and_takes_out_the_one_removed()
+        public void A_groups_child_groups_tab_lists_its_subgroups_puts_under_it_those_assigned_and_takes_out_the_one_removed()
         {
             var parent = new AccessUserGroup { Name = "Groups 54" };
             _database.Save(parent);
             var group = new AccessUserGroup { Name = "Group 54", ParentID = parent.ID };
             _database.Save(group);
             var child = new AccessUserGroup { Name = "Subgroup 54", ParentID = group.ID };
-            _database.Save(child);
+            var other = new AccessUserGroup { Name = "Other 54", ParentID = parent.ID };
+            _database.Save(child, other);
 
             OnTab<WinFormsViews.AccessUserGroupChildGroupsAssignedListView>(parent.ID, 7, tab =>
             {
                 Assert.Contains("Subgroup 54", ScreensHost.Column(tab, "Name"));
-                var table = ScreensHost.Find<DevExpress.XtraGrid.GridControl>(tab).Controls.OfType<DataGridView>().Single();
-                var row = table.Rows[table.Rows.Count - 1];
-                table.CurrentCell = row.Cells[table.Columns.Cast<DataGridViewColumn>().First(c => c.Visible).Index];
-                row.Selected = true;
+                string[] offered = null;
+                Assert.True(ScreensHost.RunDialog(() => ScreensHost.Find<AssignedListControlToolbar>(tab).btnAssign.PerformClick(), dialog =>
+                {
+                    offered = ScreensHost.Column(dialog, "Name");
+                    SelectRow(dialog, "Other 54");
+                    ScreensHost.Find<SimpleButton>(dialog, "btnOK").PerformClick();
+                }));
+                Assert.Empty(offered.Intersect(new[] { "Groups 54", "Group 54", "Subgroup 54" }));
+                Assert.Contains("Other 54", ScreensHost.Column(tab, "Name"));
+                SelectRow(tab, "Subgroup 54");
                 ScreensHost.Find<AssignedListControlToolbar>(tab).btnRemoveAssign.PerformClick();
             });
 
-            Assert.Empty(Groups.GetAllListItemsByGroup(group.ID));
+            Assert.Equal(other.ID, Assert.Single(Groups.GetAllListItemsByGroup(group.ID)).ID);
         }
     }
 }

@@ -1,5 +1,6 @@
 using System.Collections.Generic;
 using Dratara.Application.Presenters.Core;
+using Dratara.Application.Presenters.StandardView.Core;
 using Dratara.Racs.Application.Services.Data;
 using Dratara.Racs.Application.Views.StandardView;
 using Dratara.Racs.Domain.MainModule.Entities;
@@ -8,8 +9,8 @@ using IServiceProvider = Dratara.Application.Services.Core.IServiceProvider;
 namespace Dratara.Racs.Application.Presenters.StandardView
 {
     /// <summary>
-    /// The subgroups of a user group (its document's child groups tab): add a group under it, or take a subgroup out
-    /// from under it.
+    /// The subgroups of a user group (its document's child groups tab): add a group under it, put other groups under it
+    /// (assign), or take a subgroup out from under it.
     /// </summary>
     [ViewPresenter]
     public class AccessUserGroupChildGroupsAssignedListViewPresenter
@@ -25,6 +26,11 @@ namespace Dratara.Racs.Application.Presenters.StandardView
         protected override IEnumerable<AccessUserGroup> GetAssigned(int masterId) => Groups.GetAllListItemsByGroup(masterId);
 
         protected override void FillControls(AccessUserGroup[] items) => AssignedListView.FillControls(items);
+
+        /// <summary>The view adds one group at a time, not the list of those assigned.</summary>
+        protected override bool ReadAllAfterAssign => true;
+
+        protected override IAssignViewPresenter CreateAssignViewPresenter() => new AccessUserGroupChildGroupsAssignViewPresenter(Services, null);
 
         protected override void Remove(int masterId, int id)
         {
