@@ -57,16 +57,12 @@ namespace Dratara.Application.Services.Data
         }
 
         /// <summary>
-        /// Enabled when the operator may run the command (a screen's own command, such as a list
-        /// search) on some kind of system object, else Disabled.
+        /// Enabled when the operator may view (list) the kind of system object, as a tree folder
+        /// asks of the kind it lists, else Disabled.
         /// </summary>
-        public CommandState HasPermission(short commandCode)
+        public CommandState HasPermission(short systemObjectCode)
         {
-            if (_operator == null)
-                return CommandState.Disabled;
-            return _isAdministrator || _grants.Any(grant => grant.Value == commandCode)
-                ? CommandState.Enabled
-                : CommandState.Disabled;
+            return HasPermission(systemObjectCode, CommandCodes.View);
         }
 
         public bool CurrentOperatorBelongsToAdministratorRole()

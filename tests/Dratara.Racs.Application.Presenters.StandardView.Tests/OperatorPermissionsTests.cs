@@ -222,6 +222,40 @@ namespace Dratara.Racs.Application.Presenters.StandardView.Tests
         }
 
         [Fact]
+        public void A_role_that_may_view_persons_shows_the_system_trees_users_and_persons_folders_to_the_operator()
+        {
+            LogIn("Admin", "Admin");
+            var roles = ServerProxy.GetService<IRoleProxyService>();
+            int clerks = roles.Insert(new Role { Name = "Clerks" });
+            AddOperator("pia", clerks);
+            // the persons' view (1027, 2), which the main window's persons command (1082) asks
+            roles.Grant(clerks, 1027, 2);
+
+            LogIn("pia", "pw");
+            var tree = new Presentation.WindowsForms.Views.AccessConfigurationTreeView();
+            Presenters.CreatePresenterInstance<Dratara.Racs.Application.Presenters.TreeView.IAccessConfigurationTreeViewPresenter>(null).View = tree;
+            var form = new Form();
+            form.Controls.Add(tree);
+            form.Show();
+            ScreensHost.Pump();
+            Func<DevExpress.XtraTreeList.Nodes.TreeListNode, List<Type>> folders = node =>
+            {
+                node.Expanded = true;
+                ScreensHost.Pump();
+                return node.Nodes.Cast<DevExpress.XtraTreeList.Nodes.TreeListNode>()
+                    .Select(n => ((Dratara.Application.Views.TreeView.Core.TreeNodeData)n.Tag).ViewType).ToList();
+            };
+            var system = ScreensHost.Find<DevExpress.XtraTreeList.TreeList>(tree).Nodes[0];
+            var underSystem = folders(system);
+            var underUsers = folders(system.Nodes[0]);
+            form.Close();
+
+            Assert.Equal(new[] { typeof(Views.TreeView.IRootAccessUsersTreeNodeView) }, underSystem);
+            Assert.Equal(new[] { typeof(Views.TreeView.IRootAccessUserPersonsTreeNodeView) }, underUsers);
+            Assert.Empty(_loader.Errors);
+        }
+
+        [Fact]
         public void The_view_of_operators_granted_in_the_roles_document_shows_the_administration_trees_operators_folder_to_the_operator()
         {
             LogIn("Admin", "Admin");
