@@ -256,6 +256,33 @@ namespace Dratara.Racs.Application.Presenters.StandardView.Tests
         }
 
         [Fact]
+        public void An_operator_of_an_organization_sees_its_persons_only_in_the_persons_document()
+        {
+            var north = new Organization { Name = "North" };
+            _database.Save(north);
+            var own = new AccessUserPerson { Name = "Nora North" };
+            var other = new AccessUserPerson { Name = "Sam South" };
+            _database.Save(own, other);
+            _database.Save(OrganizationAccessUserPerson.CreateNew(north.ID, own.ID, AccessLevel.ReadAndWriteObjectsAssignedToOrganization, 1));
+            LogIn("Admin", "Admin");
+            var operators = ServerProxy.GetService<IOperatorProxyService>();
+            var otto = operators.GetById(AddOperator("otto", ServerProxy.GetService<IRoleProxyService>().Insert(new Role { Name = "Guards" })));
+            var scoped = otto.Clone();
+            scoped.Scope = 1;
+            scoped.ScopeIdentity = north.ID;
+            operators.Update(otto, scoped, true);
+
+            LogIn("otto", "pw");
+            var (view, _) = OpenAll<IAccessUserPersonMasterDetailsViewPresenter>();
+            var grid = Grid(view);
+            var shown = Enumerable.Range(0, grid.RowCount).Select(h => ((AccessUserPerson)grid.GetRow(h)).Name).ToList();
+            view.FindForm().Close();
+
+            Assert.Equal(new[] { own.Name }, shown);
+            Assert.Empty(_loader.Errors);
+        }
+
+        [Fact]
         public void The_view_of_operators_granted_in_the_roles_document_shows_the_administration_trees_operators_folder_to_the_operator()
         {
             LogIn("Admin", "Admin");

@@ -32,7 +32,7 @@ namespace Dratara.Racs.Application.Presenters.StandardView
 
         protected override IEnumerable<AccessUserPerson> GetEntities()
         {
-            return MasterId == 0 ? PersonService.GetAllListItems() : PersonService.GetAllListItemsByGroup(MasterId, default(System.Guid));
+            return MasterId == 0 ? PersonService.GetAllListItems(CurrentSessionToken) : PersonService.GetAllListItemsByGroup(MasterId, CurrentSessionToken);
         }
 
         protected override void FillControls(AccessUserPerson[] entities)
