@@ -120,7 +120,7 @@ namespace Dratara.Racs.Presentation.WindowsForms.Tests
             try
             {
                 System.Windows.Forms.Application.DoEvents();
-                Save(new EventLogEntry { LoggedOn = DateTime.Now, EventName = "Access granted", ControllerID = controller.ID, PersonID = anna.ID });
+                Save(new EventLogEntry { LoggedOn = DateTime.Now, EventName = "Access granted", ControllerID = controller.ID, AccessPointID = door.ID, PersonID = anna.ID });
                 notifier.Poll();
                 System.Windows.Forms.Application.DoEvents();
 

@@ -14,9 +14,9 @@ using IServiceProvider = Dratara.Application.Services.Core.IServiceProvider;
 namespace Dratara.Racs.Application.Presenters.StandardView
 {
     /// <summary>
-    /// Who is in an attendance zone and who left it: a person whose last event log entry logged by a controller
-    /// of the zone's points is at an entry point is in, at an exit point out (an entry names its location by its
-    /// controller). In monitoring mode new entries move the persons at once; in history mode the lists are as
+    /// Who is in an attendance zone and who left it: a person whose last event log entry logged at the zone's
+    /// points is at an entry point is in, at an exit point out (an entry names the access point it was logged at).
+    /// In monitoring mode new entries move the persons at once; in history mode the lists are as
     /// they were at the chosen moment. The lists give their reports, and a person's photo.
     /// </summary>
     [ViewPresenter]
@@ -96,15 +96,15 @@ namespace Dratara.Racs.Application.Presenters.StandardView
         }
 
         /// <summary>
-        /// Puts the person of the entry in or out, as the entry's controller serves an entry or an exit point of
+        /// Puts the person of the entry in or out, as the entry's access point is an entry or an exit point of
         /// the zone; null when the entry moves nobody, else the item with whether it went in.
         /// </summary>
         private Tuple<AttendanceMonitorListItem, bool, AttendanceMonitorListItem> Move(EventLogEntry entry)
         {
-            if (entry.PersonID == null || entry.ControllerID == null)
+            if (entry.PersonID == null || entry.AccessPointID == null)
                 return null;
-            var entryPoint = _entryPoints.FirstOrDefault(p => p.AccessControllerID == entry.ControllerID);
-            var exitPoint = _exitPoints.FirstOrDefault(p => p.AccessControllerID == entry.ControllerID);
+            var entryPoint = _entryPoints.FirstOrDefault(p => p.ID == entry.AccessPointID);
+            var exitPoint = _exitPoints.FirstOrDefault(p => p.ID == entry.AccessPointID);
             var point = entryPoint ?? exitPoint;
             if (point == null)
                 return null;

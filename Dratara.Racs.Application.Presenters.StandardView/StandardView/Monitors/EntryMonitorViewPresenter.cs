@@ -17,8 +17,8 @@ using IServiceProvider = Dratara.Application.Services.Core.IServiceProvider;
 namespace Dratara.Racs.Application.Presenters.StandardView
 {
     /// <summary>
-    /// Watches the entries and exits of an attendance zone: each event log entry naming a person that a controller
-    /// of the zone's monitored points logs shows the person (name, group, photo, custom fields), for the display
+    /// Watches the entries and exits of an attendance zone: each event log entry naming a person logged at one of
+    /// the zone's monitored points shows the person (name, group, photo, custom fields), for the display
     /// time chosen; the preview shows the photo or a CCTV channel live.
     /// </summary>
     [ViewPresenter]
@@ -118,15 +118,14 @@ namespace Dratara.Racs.Application.Presenters.StandardView
         }
 
         /// <summary>
-        /// Shows the last of the new entries that names a person and was logged by a controller of a watched
-        /// point (an entry names its location by its controller).
+        /// Shows the last of the new entries that names a person and was logged at a watched point.
         /// </summary>
         public void Update(IList<EventLogEntry> newEntries)
         {
             if (MonitorView == null)
                 return;
             var points = MonitoredPoints();
-            var entry = newEntries.LastOrDefault(e => e.PersonID != null && points.Any(p => p.AccessControllerID == e.ControllerID));
+            var entry = newEntries.LastOrDefault(e => e.PersonID != null && points.Any(p => p.ID == e.AccessPointID));
             if (entry == null)
                 return;
             var person = Services.Data<IAccessUserPersonProxyService>().GetById(entry.PersonID.Value);
@@ -134,7 +133,7 @@ namespace Dratara.Racs.Application.Presenters.StandardView
             _userImage = person?.Photo;
             MonitorView.FillEventDetails(new EventLogEntryViewInfo
             {
-                SourceDisplayName = string.Join(", ", points.Where(p => p.AccessControllerID == entry.ControllerID).Select(p => p.Name)),
+                SourceDisplayName = string.Join(", ", points.Where(p => p.ID == entry.AccessPointID).Select(p => p.Name)),
                 EventDisplayName = entry.Event?.Name ?? entry.EventName,
                 UserType = entry.PersonType == null ? (short?)null : (short)entry.PersonType.Value,
                 UserName = person?.Name,

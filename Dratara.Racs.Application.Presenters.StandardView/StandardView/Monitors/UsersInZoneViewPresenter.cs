@@ -12,7 +12,7 @@ namespace Dratara.Racs.Application.Presenters.StandardView
 {
     /// <summary>
     /// The persons inside an attendance zone (its ID the run parameter), as the attendance monitor counts them: a
-    /// person whose last event log entry logged by a controller of the zone's points is at an entry point. The
+    /// person whose last event log entry logged at the zone's points is at an entry point. The
     /// list gives its report and a person's photo; its column layout is not kept (nothing in the tree stores it).
     /// </summary>
     [ViewPresenter]
@@ -46,10 +46,10 @@ namespace Dratara.Racs.Application.Presenters.StandardView
                 var points = entryPoints.Concat(zones.GetExitPoints(zoneId)).ToList();
                 var persons = Services.Data<IAccessUserPersonProxyService>();
                 foreach (var last in Services.Data<IEventLogProxyService>().GetEntries(null)
-                    .Where(e => e.PersonID != null && points.Any(p => p.AccessControllerID == e.ControllerID))
+                    .Where(e => e.PersonID != null && points.Any(p => p.ID == e.AccessPointID))
                     .GroupBy(e => e.PersonID.Value).Select(g => g.OrderBy(e => e.LoggedOn).ThenBy(e => e.ID).Last()))
                 {
-                    var point = entryPoints.FirstOrDefault(p => p.AccessControllerID == last.ControllerID);
+                    var point = entryPoints.FirstOrDefault(p => p.ID == last.AccessPointID);
                     if (point != null)
                         users.Add(new AttendanceMonitorListItem(last.PersonID.Value, (short)RacsSystemObjectCodes.AccessUserPerson,
                             persons.GetById(last.PersonID.Value)?.Name, point.Name, last.LoggedOn));
