@@ -57,6 +57,8 @@ namespace Dratara.Racs.Application.Presenters.StandardView.Common
                 var alert = new Alert
                 {
                     ID = entry.ID,
+                    EventName = entry.Event?.Name ?? entry.EventName,
+                    LoggedOn = entry.LoggedOn,
                     Severity = entry.Severity,
                     RequiresConfirmation = entry.Event != null && entry.Event.ConfirmationRequired
                 };

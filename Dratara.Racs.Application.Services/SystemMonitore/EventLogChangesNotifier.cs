@@ -36,7 +36,7 @@ namespace Dratara.Racs.Application.Services.SystemMonitore
                     return;
                 }
                 var lastId = _lastId.Value;
-                var added = entries.Include(e => e.Event).Where(e => e.ID > lastId).OrderBy(e => e.ID).ToList();
+                var added = entries.Include(e => e.Event).Include(e => e.Flags).Where(e => e.ID > lastId).OrderBy(e => e.ID).ToList();
                 if (added.Count == 0)
                     return;
                 _lastId = added[added.Count - 1].ID;

@@ -19,7 +19,7 @@ namespace Dratara.Racs.Application.Presenters.StandardView.Tests
     /// </summary>
     public class AlertsPaneTests
     {
-        private class LoggedIn : IInterceptor
+        internal class LoggedIn : IInterceptor
         {
             public void Intercept(IInvocation invocation)
             {

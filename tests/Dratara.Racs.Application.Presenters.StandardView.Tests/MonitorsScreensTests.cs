@@ -59,9 +59,9 @@ namespace Dratara.Racs.Application.Presenters.StandardView.Tests
                 var entryPoints = (System.Collections.Generic.IList<AccessPoint>)ScreensHost.Find<DevExpress.XtraGrid.GridControl>(view, "gridControlEntryPoints").DataSource;
                 Assert.Equal(new[] { "Main gate" }, entryPoints.Select(p => p.Name));
 
-                _database.Save(new EventLogEntry { LoggedOn = System.DateTime.Now, EventName = "Access granted", ControllerID = yardController.ID, PersonID = bob.ID });
-                _database.Save(new EventLogEntry { LoggedOn = System.DateTime.Now, EventName = "Access granted", ControllerID = gateController.ID, PersonID = anna.ID });
-                _database.Save(new EventLogEntry { LoggedOn = System.DateTime.Now, EventName = "Access granted", ControllerID = yardController.ID, PersonID = bob.ID });
+                _database.Save(new EventLogEntry { LoggedOn = System.DateTime.Now, EventName = "Access granted", ControllerID = yardController.ID, AccessPointID = yard.ID, PersonID = bob.ID });
+                _database.Save(new EventLogEntry { LoggedOn = System.DateTime.Now, EventName = "Access granted", ControllerID = gateController.ID, AccessPointID = gate.ID, PersonID = anna.ID });
+                _database.Save(new EventLogEntry { LoggedOn = System.DateTime.Now, EventName = "Access granted", ControllerID = yardController.ID, AccessPointID = yard.ID, PersonID = bob.ID });
                 notifier.Poll();
                 ScreensHost.Pump();
                 Assert.Equal(new[] { "Anna Smith", "Staff", "Main gate", "Access granted" }, new[]
@@ -73,6 +73,57 @@ namespace Dratara.Racs.Application.Presenters.StandardView.Tests
             finally
             {
                 view.FindForm().Close();
+            }
+        }
+
+        [Fact]
+        public void TheMonitorsPlaceAPassageAtItsAccessPointWhereOneControllerServesTheZonesEntryAndExitAndTheOperatorsFlaggedEntryIsAnAlert()
+        {
+            var services = ScreensHost.CreateServices(_database);
+            var controller = new AccessController { Name = "Lobby controller", Network = new Network { Name = "Lobby LAN" } };
+            var lobbyIn = new AccessPoint { Name = "Lobby in", AccessController = controller };
+            var lobbyOut = new AccessPoint { Name = "Lobby out", AccessController = controller };
+            var zone = new AttendanceZone { Name = "Lobby" };
+            var gina = new AccessUserPerson { Name = "Gina Green" };
+            _database.Save(lobbyIn, lobbyOut, zone, gina);
+            var zones = services.GetService<IServerProxy>().GetService<IAttendanceZoneProxyService>();
+            zones.AssignEntryPoints(zones.GetById(zone.ID), new[] { lobbyIn.ID });
+            zones.AssignExitPoints(zones.GetById(zone.ID), new[] { lobbyOut.ID });
+            var notifier = new EventLogChangesNotifier { ContextFactory = () => _database.ContextFactory };
+            notifier.Poll();
+            var attendance = new AttendanceMonitorViewPresenter(services, null) { EventLog = notifier };
+            attendance.ShowView(ShowMode.Document, new AccessPreviewViewParameters(zone.ID) { Id = zone.ID });
+            var entries = new EntryMonitorViewPresenter(services, null) { EventLog = notifier };
+            entries.ShowView(ShowMode.Document, new AccessPreviewViewParameters(zone.ID) { Id = zone.ID });
+            var loggedIn = new Dratara.Application.Services.Core.ServiceContainer();
+            loggedIn.AddService<Dratara.Application.IApp>(new Castle.DynamicProxy.ProxyGenerator().CreateInterfaceProxyWithoutTarget<Dratara.Application.IApp>(new AlertsPaneTests.LoggedIn()));
+            var alertsView = new Racs.Presentation.WindowsForms.Views.AlertMasterDetailsView();
+            var handle = alertsView.Handle;
+            var alerts = new AlertMasterDetailsViewPresenter(loggedIn, null) { View = alertsView };
+            notifier.RegisterObserver((AlertListViewPresenter)alerts.ListPresenter);
+            notifier.Stop();
+            try
+            {
+                ScreensHost.Pump();
+                var passedIn = new EventLogEntry { LoggedOn = System.DateTime.Now, EventName = "Access granted", ControllerID = controller.ID, AccessPointID = lobbyIn.ID, PersonID = gina.ID };
+                var passedOut = new EventLogEntry { LoggedOn = System.DateTime.Now.AddSeconds(1), EventName = "Exit granted", ControllerID = controller.ID, AccessPointID = lobbyOut.ID, PersonID = gina.ID };
+                _database.Save(passedIn, passedOut);
+                _database.Save(new EventLogEntryFlag { EventLogEntryID = passedOut.ID, OperatorID = 7 });
+                notifier.Poll();
+                ScreensHost.Pump();
+
+                string[] Users(string grid) => ((System.Collections.Generic.IEnumerable<AttendanceMonitorListItem>)ScreensHost.Find<DevExpress.XtraGrid.GridControl>((Control)attendance.View, grid).DataSource).Select(i => i.UserName).ToArray();
+                Assert.Equal(new[] { "Gina Green" }, Users("gridControlOut"));
+                Assert.Empty(Users("gridControlIn"));
+                Assert.Equal("Access granted", ScreensHost.Find<TextEdit>((Control)entries.View, "txtEventType").Text);
+                Assert.Equal(new[] { "Exit granted" }, ((System.Collections.Generic.IEnumerable<Dratara.Racs.Domain.MainModule.Helpers.Alert>)((Dratara.Presentation.WindowsForms.StandardView.Core.ListView)alerts.ListPresenter.View).DataSource).Select(a => a.EventName));
+            }
+            finally
+            {
+                ((Control)attendance.View).FindForm().Close();
+                ((Control)entries.View).FindForm().Close();
+                alertsView.Dispose();
+                alerts.Dispose();
             }
         }
 
@@ -187,9 +238,9 @@ namespace Dratara.Racs.Application.Presenters.StandardView.Tests
             zones.AssignEntryPoints(zones.GetById(zone.ID), new[] { gate.ID });
             zones.AssignExitPoints(zones.GetById(zone.ID), new[] { exit.ID });
             var morning = new System.DateTime(2026, 3, 2, 8, 0, 0);
-            _database.Save(new EventLogEntry { LoggedOn = morning, EventName = "Access granted", ControllerID = gateController.ID, PersonID = carol.ID },
-                new EventLogEntry { LoggedOn = morning, EventName = "Access granted", ControllerID = gateController.ID, PersonID = dave.ID },
-                new EventLogEntry { LoggedOn = morning.AddHours(1), EventName = "Access granted", ControllerID = exitController.ID, PersonID = dave.ID });
+            _database.Save(new EventLogEntry { LoggedOn = morning, EventName = "Access granted", ControllerID = gateController.ID, AccessPointID = gate.ID, PersonID = carol.ID },
+                new EventLogEntry { LoggedOn = morning, EventName = "Access granted", ControllerID = gateController.ID, AccessPointID = gate.ID, PersonID = dave.ID },
+                new EventLogEntry { LoggedOn = morning.AddHours(1), EventName = "Access granted", ControllerID = exitController.ID, AccessPointID = exit.ID, PersonID = dave.ID });
             var notifier = new EventLogChangesNotifier { ContextFactory = () => _database.ContextFactory };
             notifier.Poll();
 
@@ -201,7 +252,7 @@ namespace Dratara.Racs.Application.Presenters.StandardView.Tests
             Assert.Equal(new[] { "Carol White" }, Names(recorded.Last("FillInUsers")[0]));
             Assert.Equal(new[] { "Dave Brown" }, Names(recorded.Last("FillOutUsers")[0]));
 
-            _database.Save(new EventLogEntry { LoggedOn = morning.AddHours(2), EventName = "Access granted", ControllerID = exitController.ID, PersonID = carol.ID });
+            _database.Save(new EventLogEntry { LoggedOn = morning.AddHours(2), EventName = "Access granted", ControllerID = exitController.ID, AccessPointID = exit.ID, PersonID = carol.ID });
             notifier.Poll();
             Assert.Equal("Carol White", ((AttendanceMonitorListItem)recorded.Last("AddOutUser")[0]).UserName);
             Assert.Equal(new object[] { 0 }, recorded.Last("SetInUsersCount"));
@@ -224,9 +275,9 @@ namespace Dratara.Racs.Application.Presenters.StandardView.Tests
             zones.AssignEntryPoints(zones.GetById(zone.ID), new[] { labIn.ID });
             zones.AssignExitPoints(zones.GetById(zone.ID), new[] { labOut.ID });
             var morning = new System.DateTime(2026, 3, 3, 8, 0, 0);
-            _database.Save(new EventLogEntry { LoggedOn = morning, EventName = "Access granted", ControllerID = inController.ID, PersonID = erin.ID },
-                new EventLogEntry { LoggedOn = morning, EventName = "Access granted", ControllerID = inController.ID, PersonID = fred.ID },
-                new EventLogEntry { LoggedOn = morning.AddHours(1), EventName = "Access granted", ControllerID = outController.ID, PersonID = fred.ID });
+            _database.Save(new EventLogEntry { LoggedOn = morning, EventName = "Access granted", ControllerID = inController.ID, AccessPointID = labIn.ID, PersonID = erin.ID },
+                new EventLogEntry { LoggedOn = morning, EventName = "Access granted", ControllerID = inController.ID, AccessPointID = labIn.ID, PersonID = fred.ID },
+                new EventLogEntry { LoggedOn = morning.AddHours(1), EventName = "Access granted", ControllerID = outController.ID, AccessPointID = labOut.ID, PersonID = fred.ID });
             string[][] rows = null;
 
             Assert.True(ScreensHost.RunDialog(() => new UsersInZoneViewPresenter(services, zone.ID.ToString()).ShowDialog(r => { }, null), dialog =>

@@ -1,12 +1,18 @@
+using System;
+
 namespace Dratara.Racs.Domain.MainModule.Helpers
 {
     /// <summary>
-    /// An event shown to the operator as an alert: its severity (0 low to 3 critical), whether it
-    /// must be confirmed and is, and whether a camera shows its place.
+    /// An event shown to the operator as an alert: its event and time, its severity (0 low to 3 critical),
+    /// whether it must be confirmed and is, and whether a camera shows its place.
     /// </summary>
     public class Alert
     {
         public int ID { get; set; }
+
+        public string EventName { get; set; }
+
+        public DateTime LoggedOn { get; set; }
 
         public byte Severity { get; set; }
 
