@@ -77,7 +77,7 @@ namespace Dratara.Racs.Application.Presenters.StandardView.Tests
         }
 
         [Fact]
-        public void TheMonitorsPlaceAPassageAtItsAccessPointWhereOneControllerServesTheZonesEntryAndExitAndTheOperatorsFlaggedEntryIsAnAlert()
+        public void TheMonitorsFollowAPassageAtItsAccessPointWhereOneControllerServesTheZonesEntryAndExitTheOperatorsFlaggedEntryAndADoorsAlarm()
         {
             var services = ScreensHost.CreateServices(_database);
             var controller = new AccessController { Name = "Lobby controller", Network = new Network { Name = "Lobby LAN" } };
@@ -85,7 +85,8 @@ namespace Dratara.Racs.Application.Presenters.StandardView.Tests
             var lobbyOut = new AccessPoint { Name = "Lobby out", AccessController = controller };
             var zone = new AttendanceZone { Name = "Lobby" };
             var gina = new AccessUserPerson { Name = "Gina Green" };
-            _database.Save(lobbyIn, lobbyOut, zone, gina);
+            var door = new AccessDoor { Name = "Lobby door" };
+            _database.Save(lobbyIn, lobbyOut, zone, gina, door);
             var zones = services.GetService<IServerProxy>().GetService<IAttendanceZoneProxyService>();
             zones.AssignEntryPoints(zones.GetById(zone.ID), new[] { lobbyIn.ID });
             zones.AssignExitPoints(zones.GetById(zone.ID), new[] { lobbyOut.ID });
@@ -95,6 +96,10 @@ namespace Dratara.Racs.Application.Presenters.StandardView.Tests
             attendance.ShowView(ShowMode.Document, new AccessPreviewViewParameters(zone.ID) { Id = zone.ID });
             var entries = new EntryMonitorViewPresenter(services, null) { EventLog = notifier };
             entries.ShowView(ShowMode.Document, new AccessPreviewViewParameters(zone.ID) { Id = zone.ID });
+            Dratara.Presentation.WindowsForms.Core.ServicesCache.ViewServicesCache.SystemColorService =
+                Dratara.Presentation.WindowsForms.Core.ServicesCache.ViewServicesCache.SystemColorService ?? new Dratara.Racs.Application.Services.Colors.SystemColorService();
+            var doors = new DoorsMonitorViewPresenter(services, null) { EventLog = notifier };
+            doors.ShowView(ShowMode.Document);
             var loggedIn = new Dratara.Application.Services.Core.ServiceContainer();
             loggedIn.AddService<Dratara.Application.IApp>(new Castle.DynamicProxy.ProxyGenerator().CreateInterfaceProxyWithoutTarget<Dratara.Application.IApp>(new AlertsPaneTests.LoggedIn()));
             var alertsView = new Racs.Presentation.WindowsForms.Views.AlertMasterDetailsView();
@@ -108,7 +113,8 @@ namespace Dratara.Racs.Application.Presenters.StandardView.Tests
                 var passedIn = new EventLogEntry { LoggedOn = System.DateTime.Now, EventName = "Access granted", ControllerID = controller.ID, AccessPointID = lobbyIn.ID, PersonID = gina.ID };
                 var passedOut = new EventLogEntry { LoggedOn = System.DateTime.Now.AddSeconds(1), EventName = "Exit granted", ControllerID = controller.ID, AccessPointID = lobbyOut.ID, PersonID = gina.ID };
                 _database.Save(passedIn, passedOut);
-                _database.Save(new EventLogEntryFlag { EventLogEntryID = passedOut.ID, OperatorID = 7 });
+                _database.Save(new EventLogEntryFlag { EventLogEntryID = passedOut.ID, OperatorID = 7 },
+                    new Alarm { ObjectType = (short)Dratara.Domain.Core.RacsSystemObjectCodes.AccessDoor, ObjectID = door.ID, LoggedOn = System.DateTime.Now, UserFriendlyDescription = "Door forced" });
                 notifier.Poll();
                 ScreensHost.Pump();
 
@@ -116,12 +122,16 @@ namespace Dratara.Racs.Application.Presenters.StandardView.Tests
                 Assert.Equal(new[] { "Gina Green" }, Users("gridControlOut"));
                 Assert.Empty(Users("gridControlIn"));
                 Assert.Equal("Access granted", ScreensHost.Find<TextEdit>((Control)entries.View, "txtEventType").Text);
+                var doorRows = (System.Collections.Generic.IList<Dratara.Domain.Core.Entities.AccessDoorObjectState>)ScreensHost.Find<DevExpress.XtraGrid.GridControl>((Control)doors.View, "gridControl1").DataSource;
+                var doorGrid = (DevExpress.XtraGrid.Views.Grid.GridView)ScreensHost.Find<DevExpress.XtraGrid.GridControl>((Control)doors.View, "gridControl1").MainView;
+                Assert.Equal("Door forced", doorGrid.GetListSourceRowCellValue(doorRows.IndexOf(doorRows.Single(r => r.DoorID == door.ID)), "gridColumnAlarm"));
                 Assert.Equal(new[] { "Exit granted" }, ((System.Collections.Generic.IEnumerable<Dratara.Racs.Domain.MainModule.Helpers.Alert>)((Dratara.Presentation.WindowsForms.StandardView.Core.ListView)alerts.ListPresenter.View).DataSource).Select(a => a.EventName));
             }
             finally
             {
                 ((Control)attendance.View).FindForm().Close();
                 ((Control)entries.View).FindForm().Close();
+                ((Control)doors.View).FindForm().Close();
                 alertsView.Dispose();
                 alerts.Dispose();
             }

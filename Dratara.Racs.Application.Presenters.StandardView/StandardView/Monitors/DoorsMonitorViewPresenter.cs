@@ -13,8 +13,8 @@ using IServiceProvider = Dratara.Application.Services.Core.IServiceProvider;
 namespace Dratara.Racs.Application.Presenters.StandardView
 {
     /// <summary>
-    /// The doors, their lock modes and open states; the doors with video links show them live. No alarm of a door
-    /// is stored (the alarms have no store), so none is listed or confirmed.
+    /// The doors, their lock modes and open states; the doors with video links show them live. Each door shows its
+    /// newest alarm not confirmed yet, as the alarms are written and confirmed; none is confirmed from here.
     /// </summary>
     [ViewPresenter]
     public class DoorsMonitorViewPresenter : ObjectStatesMonitorViewPresenter<IDoorsMonitorView, AccessDoor, AccessDoorObjectState>,
@@ -50,8 +50,32 @@ namespace Dratara.Racs.Application.Presenters.StandardView
             MonitorView.FillDoorOpenStates(StateItems<DoorOpenState>());
             MonitorView.FillDoorLockModes(StateItems<DoorLockMode>());
             MonitorView.FillDoorStates(states);
-            MonitorView.FillDoorAlarms(new Dictionary<int, Alarm>());
+            _alarms = WaitingAlarms();
+            MonitorView.FillDoorAlarms(_alarms);
             MonitorView.SetEnableDoorAlarmButtons(false);
+        }
+
+        /// <summary>The newest alarm not confirmed yet of each door, as shown.</summary>
+        private IDictionary<int, Alarm> _alarms = new Dictionary<int, Alarm>();
+
+        /// <summary>The newest alarm not confirmed yet of each door.</summary>
+        private IDictionary<int, Alarm> WaitingAlarms()
+        {
+            return Services.Data<IAlarmProxyService>().GetAll()
+                .Where(a => a.ObjectType == (short)RacsSystemObjectCodes.AccessDoor && !a.Confirmed)
+                .GroupBy(a => a.ObjectID)
+                .ToDictionary(g => g.Key, g => g.OrderBy(a => a.LoggedOn).ThenBy(a => a.ID).Last());
+        }
+
+        /// <summary>A door's alarm written since shows in its row; a door whose alarms were confirmed shows none.</summary>
+        protected override void FollowEntries()
+        {
+            var alarms = WaitingAlarms();
+            foreach (var alarm in alarms.Values.Where(a => !_alarms.TryGetValue(a.ObjectID, out var shown) || shown.ID != a.ID))
+                MonitorView.SetAlarmForDoor(alarm);
+            foreach (var doorId in _alarms.Keys.Except(alarms.Keys))
+                MonitorView.RemoveAlarmForDoor(doorId);
+            _alarms = alarms;
         }
 
         protected override void FillObjects(List<AccessDoor> entities, IList<int> addedIds)

@@ -94,6 +94,7 @@ namespace Dratara.Racs.Application.Presenters.StandardView
         {
             if (MonitorView == null)
                 return;
+            FollowEntries();
             var entities = ReadEntities();
             var ids = entities.Select(IdOf).ToList();
             var added = ids.Except(_ids).ToList();
@@ -112,6 +113,11 @@ namespace Dratara.Racs.Application.Presenters.StandardView
                 if (CursorOnLatestChange)
                     MoveCursor(added[added.Count - 1]);
             });
+        }
+
+        /// <summary>What else the new event log entries change on the view.</summary>
+        protected virtual void FollowEntries()
+        {
         }
 
         /// <summary>The remote commands of the focused object.</summary>
