@@ -77,7 +77,7 @@ namespace Dratara.Racs.Application.Presenters.StandardView.Tests
         }
 
         [Fact]
-        public void TheMonitorsFollowAPassageAtItsAccessPointWhereOneControllerServesTheZonesEntryAndExitTheOperatorsFlaggedEntryAndADoorsAlarm()
+        public void TheMonitorsFollowAPassageAtItsAccessPointWhereOneControllerServesTheZonesEntryAndExitTheOperatorsFlaggedEntryAndTheAlarmsAndStatesStored()
         {
             var services = ScreensHost.CreateServices(_database);
             var controller = new AccessController { Name = "Lobby controller", Network = new Network { Name = "Lobby LAN" } };
@@ -86,7 +86,8 @@ namespace Dratara.Racs.Application.Presenters.StandardView.Tests
             var zone = new AttendanceZone { Name = "Lobby" };
             var gina = new AccessUserPerson { Name = "Gina Green" };
             var door = new AccessDoor { Name = "Lobby door" };
-            _database.Save(lobbyIn, lobbyOut, zone, gina, door);
+            var detector = new AlarmSystemInput { Name = "Lobby detector" };
+            _database.Save(lobbyIn, lobbyOut, zone, gina, door, detector);
             var zones = services.GetService<IServerProxy>().GetService<IAttendanceZoneProxyService>();
             zones.AssignEntryPoints(zones.GetById(zone.ID), new[] { lobbyIn.ID });
             zones.AssignExitPoints(zones.GetById(zone.ID), new[] { lobbyOut.ID });
@@ -100,6 +101,8 @@ namespace Dratara.Racs.Application.Presenters.StandardView.Tests
                 Dratara.Presentation.WindowsForms.Core.ServicesCache.ViewServicesCache.SystemColorService ?? new Dratara.Racs.Application.Services.Colors.SystemColorService();
             var doors = new DoorsMonitorViewPresenter(services, null) { EventLog = notifier };
             doors.ShowView(ShowMode.Document);
+            var inputs = new AlarmSystemInputsMonitorViewPresenter(services, null) { EventLog = notifier };
+            inputs.ShowView(ShowMode.Document);
             var loggedIn = new Dratara.Application.Services.Core.ServiceContainer();
             loggedIn.AddService<Dratara.Application.IApp>(new Castle.DynamicProxy.ProxyGenerator().CreateInterfaceProxyWithoutTarget<Dratara.Application.IApp>(new AlertsPaneTests.LoggedIn()));
             var alertsView = new Racs.Presentation.WindowsForms.Views.AlertMasterDetailsView();
@@ -114,7 +117,14 @@ namespace Dratara.Racs.Application.Presenters.StandardView.Tests
                 var passedOut = new EventLogEntry { LoggedOn = System.DateTime.Now.AddSeconds(1), EventName = "Exit granted", ControllerID = controller.ID, AccessPointID = lobbyOut.ID, PersonID = gina.ID };
                 _database.Save(passedIn, passedOut);
                 _database.Save(new EventLogEntryFlag { EventLogEntryID = passedOut.ID, OperatorID = 7 },
-                    new Alarm { ObjectType = (short)Dratara.Domain.Core.RacsSystemObjectCodes.AccessDoor, ObjectID = door.ID, LoggedOn = System.DateTime.Now, UserFriendlyDescription = "Door forced" });
+                    new Alarm { ObjectType = (short)Dratara.Domain.Core.RacsSystemObjectCodes.AccessDoor, ObjectID = door.ID, LoggedOn = System.DateTime.Now, UserFriendlyDescription = "Door forced" },
+                    new Alarm { ObjectType = (short)Dratara.Domain.Core.RacsSystemObjectCodes.AlarmSystemInput, ObjectID = detector.ID, LoggedOn = System.DateTime.Now, UserFriendlyDescription = "Lobby violated" });
+                using (var context = _database.ContextFactory.Create())
+                {
+                    detector.Violation = true;
+                    context.Update(detector);
+                    context.SaveChanges();
+                }
                 notifier.Poll();
                 ScreensHost.Pump();
 
@@ -122,9 +132,14 @@ namespace Dratara.Racs.Application.Presenters.StandardView.Tests
                 Assert.Equal(new[] { "Gina Green" }, Users("gridControlOut"));
                 Assert.Empty(Users("gridControlIn"));
                 Assert.Equal("Access granted", ScreensHost.Find<TextEdit>((Control)entries.View, "txtEventType").Text);
-                var doorRows = (System.Collections.Generic.IList<Dratara.Domain.Core.Entities.AccessDoorObjectState>)ScreensHost.Find<DevExpress.XtraGrid.GridControl>((Control)doors.View, "gridControl1").DataSource;
-                var doorGrid = (DevExpress.XtraGrid.Views.Grid.GridView)ScreensHost.Find<DevExpress.XtraGrid.GridControl>((Control)doors.View, "gridControl1").MainView;
-                Assert.Equal("Door forced", doorGrid.GetListSourceRowCellValue(doorRows.IndexOf(doorRows.Single(r => r.DoorID == door.ID)), "gridColumnAlarm"));
+                object AlarmShown<T>(object monitor, System.Func<T, bool> row)
+                {
+                    var grid = ScreensHost.Find<DevExpress.XtraGrid.GridControl>((Control)monitor, "gridControl1");
+                    var rows = (System.Collections.Generic.IList<T>)grid.DataSource;
+                    return ((DevExpress.XtraGrid.Views.Grid.GridView)grid.MainView).GetListSourceRowCellValue(rows.IndexOf(rows.Single(row)), "gridColumnAlarm");
+                }
+                Assert.Equal("Door forced", AlarmShown<Dratara.Domain.Core.Entities.AccessDoorObjectState>(doors.View, r => r.DoorID == door.ID));
+                Assert.Equal("Lobby violated", AlarmShown<AlarmSystemInput>(inputs.View, r => r.ID == detector.ID && r.Violation));
                 Assert.Equal(new[] { "Exit granted" }, ((System.Collections.Generic.IEnumerable<Dratara.Racs.Domain.MainModule.Helpers.Alert>)((Dratara.Presentation.WindowsForms.StandardView.Core.ListView)alerts.ListPresenter.View).DataSource).Select(a => a.EventName));
             }
             finally
@@ -132,6 +147,7 @@ namespace Dratara.Racs.Application.Presenters.StandardView.Tests
                 ((Control)attendance.View).FindForm().Close();
                 ((Control)entries.View).FindForm().Close();
                 ((Control)doors.View).FindForm().Close();
+                ((Control)inputs.View).FindForm().Close();
                 alertsView.Dispose();
                 alerts.Dispose();
             }

@@ -13,8 +13,9 @@ namespace Dratara.Racs.Application.Presenters.StandardView
 {
     /// <summary>
     /// The inputs of the intrusion alarm systems as stored (nothing reads the systems' states), with the names of
-    /// their states; the inputs with video links show them live. No alarm of an input is stored and no command
-    /// reaches an alarm system, so none is listed, confirmed or sent.
+    /// their states, which follow what is stored as new event log entries come, with each input's newest alarm not
+    /// confirmed yet; the inputs with video links show them live. No command reaches an alarm system, so none is
+    /// confirmed or sent.
     /// </summary>
     [ViewPresenter]
     public class AlarmSystemInputsMonitorViewPresenter : ObjectStatesMonitorViewPresenter<IAlarmSystemInputsMonitorView, AlarmSystemInput, AlarmSystemInput>,
@@ -50,9 +51,15 @@ namespace Dratara.Racs.Application.Presenters.StandardView
             MonitorView.SaveInfoAboutOperatorPermissionToConfirmForFurtherUse(false);
             MonitorView.FillInputTypeStates(StateItems<AlarmSystemInputState>().GroupBy(i => i.ID).Select(g => g.First()).ToList());
             MonitorView.FillInputStates(states);
-            MonitorView.FillInputAlarms(new Dictionary<int, Alarm>());
+            MonitorView.FillInputAlarms(WaitingAlarms());
             MonitorView.RefreshCommandsButton(new List<VirtualControllerCommandDefinition>());
         }
+
+        protected override void SetAlarm(Alarm alarm) => MonitorView.SetAlarmForInput(alarm);
+
+        protected override void RemoveAlarm(int id) => MonitorView.RemoveAlarmForInput(id);
+
+        protected override void UpdateStates(IList<AlarmSystemInput> shown) => MonitorView.UpdateInputStatesOnView(shown);
 
         protected override void FillObjects(List<AlarmSystemInput> entities, IList<int> addedIds)
         {

@@ -50,33 +50,13 @@ namespace Dratara.Racs.Application.Presenters.StandardView
             MonitorView.FillDoorOpenStates(StateItems<DoorOpenState>());
             MonitorView.FillDoorLockModes(StateItems<DoorLockMode>());
             MonitorView.FillDoorStates(states);
-            _alarms = WaitingAlarms();
-            MonitorView.FillDoorAlarms(_alarms);
+            MonitorView.FillDoorAlarms(WaitingAlarms());
             MonitorView.SetEnableDoorAlarmButtons(false);
         }
 
-        /// <summary>The newest alarm not confirmed yet of each door, as shown.</summary>
-        private IDictionary<int, Alarm> _alarms = new Dictionary<int, Alarm>();
+        protected override void SetAlarm(Alarm alarm) => MonitorView.SetAlarmForDoor(alarm);
 
-        /// <summary>The newest alarm not confirmed yet of each door.</summary>
-        private IDictionary<int, Alarm> WaitingAlarms()
-        {
-            return Services.Data<IAlarmProxyService>().GetAll()
-                .Where(a => a.ObjectType == (short)RacsSystemObjectCodes.AccessDoor && !a.Confirmed)
-                .GroupBy(a => a.ObjectID)
-                .ToDictionary(g => g.Key, g => g.OrderBy(a => a.LoggedOn).ThenBy(a => a.ID).Last());
-        }
-
-        /// <summary>A door's alarm written since shows in its row; a door whose alarms were confirmed shows none.</summary>
-        protected override void FollowEntries()
-        {
-            var alarms = WaitingAlarms();
-            foreach (var alarm in alarms.Values.Where(a => !_alarms.TryGetValue(a.ObjectID, out var shown) || shown.ID != a.ID))
-                MonitorView.SetAlarmForDoor(alarm);
-            foreach (var doorId in _alarms.Keys.Except(alarms.Keys))
-                MonitorView.RemoveAlarmForDoor(doorId);
-            _alarms = alarms;
-        }
+        protected override void RemoveAlarm(int id) => MonitorView.RemoveAlarmForDoor(id);
 
         protected override void FillObjects(List<AccessDoor> entities, IList<int> addedIds)
         {

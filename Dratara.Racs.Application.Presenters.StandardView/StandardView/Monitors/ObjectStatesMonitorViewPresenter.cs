@@ -8,6 +8,7 @@ using Dratara.Domain.EventLog.Entities;
 using Dratara.Racs.Application.Presenters.StandardView.Common;
 using Dratara.Racs.Application.Services.Data;
 using Dratara.Racs.Application.Services.SystemMonitore;
+using Dratara.Racs.Domain.MainModule.Entities;
 using IServiceProvider = Dratara.Application.Services.Core.IServiceProvider;
 
 namespace Dratara.Racs.Application.Presenters.StandardView
@@ -17,7 +18,8 @@ namespace Dratara.Racs.Application.Presenters.StandardView
     /// stored objects, each with its state (unknown until a source reports one: nothing in the program reads the
     /// devices' states), the event log's filters, the remote commands of the focused object and a report. The list
     /// follows the objects stored: at each new event log entry the objects added since are added (the cursor on the
-    /// last of them when it follows the latest change) and those deleted removed.
+    /// last of them when it follows the latest change) and those deleted removed; where the view shows alarms, each
+    /// object's newest alarm not confirmed yet follows the alarms stored.
     /// </summary>
     public abstract class ObjectStatesMonitorViewPresenter<TView, TEntity, TState> : BaseViewPresenter<TView>, IEventLogObserver
         where TView : class
@@ -94,12 +96,21 @@ namespace Dratara.Racs.Application.Presenters.StandardView
         {
             if (MonitorView == null)
                 return;
-            FollowEntries();
+            var shown = _alarms;
+            if (shown != null)
+            {
+                var alarms = WaitingAlarms();
+                foreach (var alarm in alarms.Values.Where(a => !shown.TryGetValue(a.ObjectID, out var was) || was.ID != a.ID))
+                    SetAlarm(alarm);
+                foreach (var id in shown.Keys.Except(alarms.Keys))
+                    RemoveAlarm(id);
+            }
             var entities = ReadEntities();
             var ids = entities.Select(IdOf).ToList();
             var added = ids.Except(_ids).ToList();
             var removed = _ids.Except(ids).ToList();
             _ids = ids;
+            UpdateStates(entities.Where(entity => !added.Contains(IdOf(entity))).ToList());
             if (removed.Count == 0 && added.Count == 0)
                 return;
             ViewThread.Run(View, () =>
@@ -115,8 +126,30 @@ namespace Dratara.Racs.Application.Presenters.StandardView
             });
         }
 
-        /// <summary>What else the new event log entries change on the view.</summary>
-        protected virtual void FollowEntries()
+        /// <summary>The newest alarm not confirmed yet of each object, as the view shows them (null: it shows none).</summary>
+        private IDictionary<int, Alarm> _alarms;
+
+        /// <summary>The newest alarm not confirmed yet of each object of the kind; the view follows them from now on.</summary>
+        protected IDictionary<int, Alarm> WaitingAlarms()
+        {
+            return _alarms = Services.Data<IAlarmProxyService>().GetAll()
+                .Where(alarm => alarm.ObjectType == SystemObjectCode && !alarm.Confirmed)
+                .GroupBy(alarm => alarm.ObjectID)
+                .ToDictionary(g => g.Key, g => g.OrderBy(alarm => alarm.LoggedOn).ThenBy(alarm => alarm.ID).Last());
+        }
+
+        /// <summary>An object's alarm written since shows on its row.</summary>
+        protected virtual void SetAlarm(Alarm alarm)
+        {
+        }
+
+        /// <summary>An object whose alarms were confirmed shows none.</summary>
+        protected virtual void RemoveAlarm(int id)
+        {
+        }
+
+        /// <summary>The objects shown before as stored now, where an object holds its own states.</summary>
+        protected virtual void UpdateStates(IList<TEntity> shown)
         {
         }
 
