@@ -13,8 +13,8 @@ using IServiceProvider = Dratara.Application.Services.Core.IServiceProvider;
 namespace Dratara.Racs.Application.Presenters.StandardView
 {
     /// <summary>
-    /// The doors, their lock modes and open states; the doors with video links show them live. No alarm of a door
-    /// is stored (the alarms have no store), so none is listed or confirmed.
+    /// The doors, their lock modes and open states; the doors with video links show them live. Each door shows its
+    /// newest alarm not confirmed yet, as the alarms are written and confirmed; none is confirmed from here.
     /// </summary>
     [ViewPresenter]
     public class DoorsMonitorViewPresenter : ObjectStatesMonitorViewPresenter<IDoorsMonitorView, AccessDoor, AccessDoorObjectState>,
@@ -50,9 +50,13 @@ namespace Dratara.Racs.Application.Presenters.StandardView
             MonitorView.FillDoorOpenStates(StateItems<DoorOpenState>());
             MonitorView.FillDoorLockModes(StateItems<DoorLockMode>());
             MonitorView.FillDoorStates(states);
-            MonitorView.FillDoorAlarms(new Dictionary<int, Alarm>());
+            MonitorView.FillDoorAlarms(WaitingAlarms());
             MonitorView.SetEnableDoorAlarmButtons(false);
         }
+
+        protected override void SetAlarm(Alarm alarm) => MonitorView.SetAlarmForDoor(alarm);
+
+        protected override void RemoveAlarm(int id) => MonitorView.RemoveAlarmForDoor(id);
 
         protected override void FillObjects(List<AccessDoor> entities, IList<int> addedIds)
         {
