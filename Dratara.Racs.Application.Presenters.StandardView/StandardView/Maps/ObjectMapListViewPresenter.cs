@@ -37,7 +37,7 @@ namespace Dratara.Racs.Application.Presenters.StandardView
 
         protected override void DeleteEntity(ObjectMap entity)
         {
-            this.DataService<IObjectMapProxyService>().Delete(entity, false, false);
+            this.DataService<IObjectMapProxyService>().Delete(entity, true, false);
         }
 
         protected override IAddViewPresenter CreateAddViewPresenter()
