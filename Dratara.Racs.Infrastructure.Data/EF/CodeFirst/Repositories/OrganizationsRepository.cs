@@ -1,6 +1,7 @@
 using Dratara.Infrastructure.Data.Core;
 using System.Collections.Generic;
 using System.Linq;
+using System.Reflection;
 using Microsoft.EntityFrameworkCore;
 using Dratara.Domain.Security.Entities;
 using Dratara.Infrastructure.Data.EF.CodeFirst;
@@ -59,6 +60,30 @@ namespace Dratara.Racs.Infrastructure.Data.EF.CodeFirst.Repositories
                 }
             }
             return assignments;
+        }
+
+        /// <summary>
+        /// Deletes the organization with its assignments: the links to its objects (kept by their OrganizationID, which
+        /// no foreign key names) stand on it alone.
+        /// </summary>
+        public override void Delete(Organization entity, bool autoUnlinkRelatedObjects, bool clientWins)
+        {
+            base.Delete(entity, autoUnlinkRelatedObjects, clientWins);
+            using (var context = _contextFactory.Create())
+            {
+                foreach (var type in context.Model.GetEntityTypes().Where(t => t.BaseType == null && t.ClrType.Name.StartsWith(nameof(Organization))
+                    && t.FindProperty("OrganizationID") != null))
+                {
+                    typeof(OrganizationsRepository).GetMethod(nameof(RemoveAssignments), BindingFlags.NonPublic | BindingFlags.Static).MakeGenericMethod(type.ClrType)
+                        .Invoke(null, new object[] { context, entity.ID });
+                }
+                context.SaveChanges();
+            }
+        }
+
+        private static void RemoveAssignments<TAssignment>(DbContext context, int organizationId) where TAssignment : class
+        {
+            context.Set<TAssignment>().RemoveRange(context.Set<TAssignment>().Where(a => EF.Property<int>(a, "OrganizationID") == organizationId));
         }
 
         public int Assign<TAssignment>(TAssignment assignment) where TAssignment : class
