@@ -73,6 +73,8 @@ namespace Dratara.Racs.Application.Services.Data
             _rights.RemoveAll(entity.ID);
             foreach (var koneRights in PartsOf<AccessCredentialKoneAccessRights>(CredentialKey, entity.ID))
                 RemovePart<AccessCredentialKoneAccessRights>(koneRights.ID);
+            foreach (var assignment in PartsOf<OrganizationAccessCredential>("AccessCredentialID", entity.ID))
+                RemovePart<OrganizationAccessCredential>(assignment.ID);
             Delete(entity, autoUnlinkRelatedObjects, clientWins);
         }
 

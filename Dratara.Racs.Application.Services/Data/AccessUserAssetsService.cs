@@ -115,6 +115,8 @@ namespace Dratara.Racs.Application.Services.Data
             foreach (var person in GetPersons(entity.ID))
                 RemoveAssignToPerson(entity.ID, person.ID);
             _rights.RemoveAll(entity.ID);
+            foreach (var assignment in PartsOf<OrganizationAccessUserAsset>("AccessUserAssetID", entity.ID))
+                RemovePart<OrganizationAccessUserAsset>(assignment.ID);
             Delete(entity, autoUnlinkRelatedObjects, clientWins);
         }
 

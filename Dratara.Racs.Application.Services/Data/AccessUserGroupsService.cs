@@ -25,6 +25,17 @@ namespace Dratara.Racs.Application.Services.Data
         }
 
         /// <summary>
+        /// Deletes (marks deleted) the group; its rights and its assignments to organizations go, as a person's do.
+        /// </summary>
+        public override void Delete(AccessUserGroup entity, bool autoUnlinkRelatedObjects, bool clientWins)
+        {
+            _rights.RemoveAll(entity.ID);
+            foreach (var assignment in PartsOf<OrganizationAccessUserGroup>("AccessUserGroupID", entity.ID))
+                RemovePart<OrganizationAccessUserGroup>(assignment.ID);
+            base.Delete(entity, autoUnlinkRelatedObjects, clientWins);
+        }
+
+        /// <summary>
         /// The subgroups of the group.
         /// </summary>
         public IList<AccessUserGroup> GetAllListItemsByGroup(int organisationId)

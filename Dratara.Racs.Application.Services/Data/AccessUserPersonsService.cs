@@ -122,6 +122,8 @@ namespace Dratara.Racs.Application.Services.Data
                 Change<AccessCredential>(credential.ID, c => c.AccessUserGlobalID = null);
             Repository.Unlink(entity.ID, Assets, GetAllAssetIds(entity.ID));
             _rights.RemoveAll(entity.ID);
+            foreach (var assignment in PartsOf<OrganizationAccessUserPerson>("AccessUserPersonID", entity.ID))
+                RemovePart<OrganizationAccessUserPerson>(assignment.ID);
             Delete(entity, autoUnlinkRelatedObjects, isForceDeleteCheck);
         }
 
