@@ -1,0 +1,96 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Windows.Forms;
+using Dratara.Application.Presenters.Core;
+using Dratara.Application.Presenters.StandardView.Core;
+using Dratara.Application.Services.Core.ServerProxy;
+using Dratara.Application.Views.StandardView.Core;
+using Dratara.Domain.Common.Entities;
+using Dratara.Domain.Security.Entities;
+using Dratara.Infrastructure.GraphicsMap.Persistance;
+using Dratara.Presentation.WindowsForms.Core.ServicesCache;
+using Dratara.Racs.Application.Services.Data;
+using Dratara.Racs.Domain.MainModule.Entities;
+using Dratara.Racs.Infrastructure.Data.Tests;
+using Xunit;
+using IServiceProvider = Dratara.Application.Services.Core.IServiceProvider;
+
+namespace Dratara.Racs.Application.Presenters.StandardView.Tests
+{
+    /// <summary>
+    /// Deleting from the documents' lists as the program runs it (the document opened as the main window opens it, a
+    /// stored object focused, delete pressed, the confirmation answered yes), for objects that own other stored rows.
+    /// </summary>
+    public class DeleteScreensTests : IClassFixture<MigratedDatabase>
+    {
+        private readonly MigratedDatabase _database;
+        private readonly IServiceProvider _services;
+
+        public DeleteScreensTests(MigratedDatabase database)
+        {
+            _database = database;
+            _services = ScreensHost.CreateServices(database);
+            // the persons document's rights tab colours its rows, as the program's start sets it
+            ViewServicesCache.SystemColorService = ViewServicesCache.SystemColorService ?? new Services.Colors.SystemColorService();
+        }
+
+        private IRacsOrganizationsService Organizations => _services.GetService<IServerProxy>().GetService<IRacsOrganizationsService>();
+
+        /// <summary>Deletes the row of the document's list whose column shows the value; gives the column afterwards.</summary>
+        private static string[] Delete<TView>(MasterDetailsViewPresenter<TView> document, string value, string column = "Name")
+            where TView : class, IMasterDetailsView
+        {
+            document.ShowView(ShowMode.Default, new MasterDetailsViewParameters { ParametersType = MasterDetailsViewParametersType.All });
+            ScreensHost.Pump();
+            var view = (Control)document.ListPresenter.View;
+            try
+            {
+                var table = ScreensHost.Find<DevExpress.XtraGrid.GridControl>(view).Controls.OfType<DataGridView>().Single();
+                var row = Array.IndexOf(ScreensHost.Column(view, column), value);
+                table.CurrentCell = table.Rows[row].Cells[table.Columns.Cast<DataGridViewColumn>().First(c => c.Visible).Index];
+                ScreensHost.Pump();
+                Assert.True(ScreensHost.RunDialog(((IListViewEvents)document.ListPresenter).OnDeleteCommand, question => question.DialogResult = DialogResult.Yes));
+                return ScreensHost.Column(view, column);
+            }
+            finally
+            {
+                view.FindForm().Close();
+            }
+        }
+
+        [Fact]
+        public void A_map_with_elements_and_an_organization_with_links_are_deleted_and_deleted_objects_leave_the_organizations_lists()
+        {
+            var map = new ObjectMap { Name = "Plant plan" };
+            var organization = new Organization { Name = "Contractor" };
+            var calendar = new Calendar { Name = "Contractor holidays" };
+            var keeper = new Organization { Name = "Owner" };
+            var person = new AccessUserPerson { Name = "Leaver" };
+            var credential = new AccessCredential { Name = "Leaver card" };
+            var group = new AccessUserGroup { Name = "Leavers" };
+            _database.Save(map, organization, calendar, keeper, person, credential, group);
+            _services.GetService<IServerProxy>().GetService<IObjectMapProxyService>()
+                .UpdateElements(map.ID, new List<ObjectMapElement> { new ObjectMapElement { ObjectName = "Gate", ElementType = 1 } }, true);
+            _database.Save(new OrganizationCalendar { OrganizationID = organization.ID, CalendarID = calendar.ID, AccessLevel = 1 },
+                new OrganizationAccessUserPerson { OrganizationID = keeper.ID, AccessUserPersonID = person.ID, AccessLevel = 1 },
+                new OrganizationAccessCredential { OrganizationID = keeper.ID, AccessCredentialID = credential.ID, AccessLevel = 1 },
+                new OrganizationAccessUserGroup { OrganizationID = keeper.ID, AccessUserGroupID = group.ID, AccessLevel = 1 });
+
+            // the map's elements went with it (the delete was refused); the calendar of a deleted organization is free
+            Assert.DoesNotContain("Plant plan", Delete(new ObjectMapMasterDetailsViewPresenter(_services, null), "Plant plan"));
+            Assert.DoesNotContain("Contractor", Delete(new OrganizationMasterDetailsViewPresenter(_services, null), "Contractor"));
+            Assert.DoesNotContain("Contractor holidays", Delete(new CalendarMasterDetailsViewPresenter(_services, null), "Contractor holidays"));
+            // a person, credential or group is kept marked deleted: the organization listed it still
+            Delete(new AccessUserPersonMasterDetailsViewPresenter(_services, null), "Leaver");
+            Delete(new AccessCredentialMasterDetailsViewPresenter(_services, null), "Leaver card");
+            Delete(new AccessUserGroupMasterDetailsViewPresenter(_services, null), "Leavers");
+
+            Assert.Empty(ScreensHost.Errors(_services));
+            Assert.Empty(_services.GetService<IServerProxy>().GetService<IObjectMapProxyService>().GetElements(map.ID));
+            Assert.Empty(Organizations.GetUserPersons(keeper.ID));
+            Assert.Empty(Organizations.GetCredentials(keeper.ID));
+            Assert.Empty(Organizations.GetUserGroups(keeper.ID));
+        }
+    }
+}
