@@ -42,7 +42,7 @@ namespace Dratara.Racs.Application.Services.Data
         {
             ClearWeeklySchedule(entity, clientWins);
             foreach (var specialEvent in GetExceptionSchedule(entity.ID))
-                RemovePart<SpecialEvent>(specialEvent.ID);
+                RemoveAssignedSpecialEvent(specialEvent.ID);
             base.Delete(entity, autoUnlinkRelatedObjects, clientWins);
         }
 
@@ -122,8 +122,13 @@ namespace Dratara.Racs.Application.Services.Data
             UpdatePart(orginal, modified, clientWins);
         }
 
+        /// <summary>
+        /// Removes the special event with its time values (the repository refuses to delete an event they refer to).
+        /// </summary>
         public void RemoveAssignedSpecialEvent(int scheduleExceptionId)
         {
+            foreach (var value in Part<SpecialEvent>(scheduleExceptionId)?.TimeValues ?? new SpecialEventTimeValue[0])
+                RemovePart<SpecialEventTimeValue>(value.ID);
             RemovePart<SpecialEvent>(scheduleExceptionId);
         }
 
