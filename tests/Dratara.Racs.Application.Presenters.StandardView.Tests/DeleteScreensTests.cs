@@ -20,7 +20,8 @@ namespace Dratara.Racs.Application.Presenters.StandardView.Tests
 {
     /// <summary>
     /// Deleting from the documents' lists as the program runs it (the document opened as the main window opens it, a
-    /// stored object focused, delete pressed, the confirmation answered yes), for objects that own other stored rows.
+    /// stored object focused, delete pressed, the confirmation answered yes), for objects that own other stored rows or
+    /// that organizations are linked to.
     /// </summary>
     public class DeleteScreensTests : IClassFixture<MigratedDatabase>
     {
@@ -60,7 +61,7 @@ namespace Dratara.Racs.Application.Presenters.StandardView.Tests
         }
 
         [Fact]
-        public void A_map_with_elements_and_an_organization_with_links_are_deleted_and_deleted_objects_leave_the_organizations_lists()
+        public void Maps_schedules_and_organizations_are_deleted_with_what_they_own_and_deleted_objects_leave_the_organizations_lists()
         {
             var map = new ObjectMap { Name = "Plant plan" };
             var organization = new Organization { Name = "Contractor" };
@@ -69,16 +70,22 @@ namespace Dratara.Racs.Application.Presenters.StandardView.Tests
             var person = new AccessUserPerson { Name = "Leaver" };
             var credential = new AccessCredential { Name = "Leaver card" };
             var group = new AccessUserGroup { Name = "Leavers" };
-            _database.Save(map, organization, calendar, keeper, person, credential, group);
+            var schedule = new Schedule { Name = "Late shift" };
+            _database.Save(map, organization, calendar, keeper, person, credential, group, schedule);
             _services.GetService<IServerProxy>().GetService<IObjectMapProxyService>()
                 .UpdateElements(map.ID, new List<ObjectMapElement> { new ObjectMapElement { ObjectName = "Gate", ElementType = 1 } }, true);
+            // a special event with its hours, as its add dialog stores it
+            _services.GetService<IServerProxy>().GetService<IScheduleProxyService>().AssignSpecialEvent(schedule.ID, new SpecialEvent { Name = "Eve",
+                Date = new DateTime(2026, 12, 24), TimeValues = new List<SpecialEventTimeValue> { new SpecialEventTimeValue { StartTime = new DateTime(2000, 1, 1, 8, 0, 0) } } });
             _database.Save(new OrganizationCalendar { OrganizationID = organization.ID, CalendarID = calendar.ID, AccessLevel = 1 },
                 new OrganizationAccessUserPerson { OrganizationID = keeper.ID, AccessUserPersonID = person.ID, AccessLevel = 1 },
                 new OrganizationAccessCredential { OrganizationID = keeper.ID, AccessCredentialID = credential.ID, AccessLevel = 1 },
                 new OrganizationAccessUserGroup { OrganizationID = keeper.ID, AccessUserGroupID = group.ID, AccessLevel = 1 });
 
-            // the map's elements went with it (the delete was refused); the calendar of a deleted organization is free
+            // the map's elements and the schedule's special event go with them (both deletes were refused); the calendar of a
+            // deleted organization is free
             Assert.DoesNotContain("Plant plan", Delete(new ObjectMapMasterDetailsViewPresenter(_services, null), "Plant plan"));
+            Assert.DoesNotContain(schedule.ID.ToString(), Delete(new ScheduleMasterDetailsViewPresenter(_services, null), schedule.ID.ToString(), "ID"));
             Assert.DoesNotContain("Contractor", Delete(new OrganizationMasterDetailsViewPresenter(_services, null), "Contractor"));
             Assert.DoesNotContain("Contractor holidays", Delete(new CalendarMasterDetailsViewPresenter(_services, null), "Contractor holidays"));
             // a person, credential or group is kept marked deleted: the organization listed it still
