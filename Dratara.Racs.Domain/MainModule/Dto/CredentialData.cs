@@ -13,9 +13,9 @@ namespace Dratara.Racs.Domain.MainModule.Dto
 
         public DateTime? ActivationTime { get; set; }
 
-        public IList<AssignedAccessRightsData> AssignedRights { get; set; }
+        public IList<AssignedAccessRightsData> AssignedRights { get; set; } = new List<AssignedAccessRightsData>();
 
-        public List<AssignedAccessRightsGroupData> AssignedRightsGroups { get; set; }
+        public List<AssignedAccessRightsGroupData> AssignedRightsGroups { get; set; } = new List<AssignedAccessRightsGroupData>();
 
         public int CallType { get; set; }
 

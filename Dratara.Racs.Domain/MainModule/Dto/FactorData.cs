@@ -10,7 +10,7 @@ namespace Dratara.Racs.Domain.MainModule.Dto
 
         public string FactorTypeName { get; set; }
 
-        public bool IsCorrect { get; set; }
+        public bool IsCorrect => string.IsNullOrEmpty(ValidMessage);
 
         public string Name { get; set; }
 
