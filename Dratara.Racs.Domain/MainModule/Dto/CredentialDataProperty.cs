@@ -17,7 +17,6 @@ namespace Dratara.Racs.Domain.MainModule.Dto
         Description,
         DirectoryServiceGuid,
         Disabled,
-        EmployeeId,
         ExpiryDate,
         FacilityCode,
         Factors,
@@ -29,5 +28,6 @@ namespace Dratara.Racs.Domain.MainModule.Dto
         PersonPIN,
         ThreadAuthority,
         UserName,
+        EmployeeId = UserName,
     }
 }
