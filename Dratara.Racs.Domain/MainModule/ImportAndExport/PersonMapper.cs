@@ -6,9 +6,9 @@ using Dratara.Racs.Domain.MainModule.Entities;
 namespace Dratara.Racs.Domain.MainModule.ImportAndExport
 {
     /// <summary>
-    /// Copies an imported person's own values onto a person: name, description, directory GUID,
-    /// external identifier and photo; when updating, the name and description only where the source
-    /// supplies them (PersonDataProperty.None: every property). The links to group, operator,
+    /// Copies an imported person's own values onto a person: name, first and last name, description,
+    /// directory GUID, external identifier and photo; when updating, the names and description only where
+    /// the source supplies them (PersonDataProperty.None: every property). The links to group, operator,
     /// department, position and custom fields are resolved by the importer.
     /// </summary>
     public class PersonMapper : IPersonMapper
@@ -18,6 +18,8 @@ namespace Dratara.Racs.Domain.MainModule.ImportAndExport
             return new AccessUserPerson
             {
                 Name = personData.Name,
+                FirstName = personData.FirstName,
+                LastName = personData.LastName,
                 Description = personData.Description,
                 DirectoryServiceGuid = personData.DirectoryServiceGuid,
                 UserExternalIdentifier = personData.UserExternalIdentifier,
@@ -33,6 +35,14 @@ namespace Dratara.Racs.Domain.MainModule.ImportAndExport
             {
                 mapped.Name = personData.Name;
                 mapped.Description = personData.Description;
+            }
+            if (supportedProperties.Any(p => p == PersonDataProperty.None || p == PersonDataProperty.FirstName))
+            {
+                mapped.FirstName = personData.FirstName;
+            }
+            if (supportedProperties.Any(p => p == PersonDataProperty.None || p == PersonDataProperty.LastName))
+            {
+                mapped.LastName = personData.LastName;
             }
             return mapped;
         }
