@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.IO;
 using System.Linq;
+using System.Text;
 using Dratara.Application.Services.AuthorizationService;
 using Dratara.Infrastructure.Cryptography;
 using Dratara.Racs.Application.Services.Data;
@@ -61,7 +62,7 @@ namespace Dratara.Racs.Infrastructure.Export.Racs
             {
                 rows.Add(string.Join(Delimiter, Enumerable.Repeat(string.Empty, 7).Concat(CredentialFields(credentials[null], factorTypes, isFactorHexValueFormat))));
             }
-            File.WriteAllLines(destinationFilePath, rows);
+            File.WriteAllLines(destinationFilePath, rows, Encoding.UTF8);
         }
 
         private static IEnumerable<string> CredentialFields(IEnumerable<AccessCredential> credentials,
