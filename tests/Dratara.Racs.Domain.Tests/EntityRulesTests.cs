@@ -1,6 +1,8 @@
 using System.Collections.Generic;
 using Dratara.Racs.Domain.MainModule.Collections;
+using Dratara.Racs.Domain.MainModule.Dto;
 using Dratara.Racs.Domain.MainModule.Entities;
+using Dratara.Racs.Domain.MainModule.ImportAndExport;
 using Xunit;
 
 namespace Dratara.Racs.Domain.Tests
@@ -22,6 +24,17 @@ namespace Dratara.Racs.Domain.Tests
             Assert.Equal(primitive, factorClass.IsPrimitiveClass());
             Assert.Equal(mifare, factorClass.IsMfClass());
             Assert.Equal(em, factorClass.IsEmClass());
+        }
+
+        [Fact]
+        public void AnImportedUpdateTakesTheBlockedStateOnlyFromASourceThatSuppliesIt()
+        {
+            var stored = new AccessCredential { Name = "C1", Disable = 0 };
+            var imported = new CredentialData { Name = "C1", Disable = 1 };
+            var mapper = new CredentialMapper();
+
+            Assert.Equal(1, mapper.MapSupportedProperties(stored, imported, new List<CredentialDataProperty> { CredentialDataProperty.Blocked }).Disable);
+            Assert.Equal(0, mapper.MapSupportedProperties(stored, imported, new List<CredentialDataProperty> { CredentialDataProperty.Name }).Disable);
         }
 
         [Fact]

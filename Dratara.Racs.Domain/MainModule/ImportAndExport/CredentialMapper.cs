@@ -29,7 +29,8 @@ namespace Dratara.Racs.Domain.MainModule.ImportAndExport
             {
                 mapped.Description = credentialData.Description;
             }
-            if (all || supportedProperties.Contains(CredentialDataProperty.Disabled) || supportedProperties.Contains(CredentialDataProperty.IsDisabled))
+            if (all || supportedProperties.Contains(CredentialDataProperty.Disabled) || supportedProperties.Contains(CredentialDataProperty.IsDisabled)
+                || supportedProperties.Contains(CredentialDataProperty.Blocked))
             {
                 mapped.Disable = credentialData.Disable;
             }
