@@ -185,9 +185,16 @@ namespace Dratara.Racs.Application.Services.Data
             _rights.SetEnabled(accessCredentialId, accessRightsGroupId, false, true);
         }
 
+        /// <summary>
+        /// The credential's own rights, then those of its user (a person or visitor) and of the user's group (or of the
+        /// group it is given to) and the group's parents.
+        /// </summary>
         public IList<AssignedAccessRights> GetAssignedAccessRights(int accessCredentialId)
         {
-            var assigned = _rights.Assigned(accessCredentialId, true);
+            var userGlobalId = GetListItemById(accessCredentialId)?.AccessUserGlobalID;
+            var person = userGlobalId == null ? null : Store<AccessUserPerson>().Find(p => p.GlobalID == userGlobalId).FirstOrDefault();
+            var group = userGlobalId == null || person != null ? null : Store<AccessUserGroup>().Find(g => g.GlobalID == userGlobalId).FirstOrDefault();
+            var assigned = _rights.Assigned(accessCredentialId, true, person?.ID, person != null ? person.GroupID : group?.ID);
             var rights = Store<AccessRights>();
             foreach (var assignment in assigned)
                 assignment.AccessRightsName = rights.GetListItemById(assignment.AccessRightsID)?.Name;
