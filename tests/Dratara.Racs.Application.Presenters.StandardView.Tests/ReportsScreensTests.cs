@@ -250,11 +250,12 @@ namespace Dratara.Racs.Application.Presenters.StandardView.Tests
         }
     
         [Fact]
-        public void The_attendance_report_s_filter_offers_the_persons_when_it_is_on_persons_and_the_load_keeps_those_chosen()
+        public void The_attendance_report_s_filter_offers_the_persons_or_groups_when_it_is_on_them_and_the_load_keeps_those_chosen()
         {
             var zone = _fixture.Store(new AttendanceZone { Name = "Garage" });
             var chosen = _fixture.Store(new AccessUserPerson { Name = "Jan Holy" });
-            var other = _fixture.Store(new AccessUserPerson { Name = "Petr Mala" });
+            var drivers = _fixture.Store(new AccessUserGroup { Name = "Drivers" });
+            var other = _fixture.Store(new AccessUserPerson { Name = "Petr Mala", GroupID = drivers.ID });
             var entry = _fixture.Store(new AccessPoint { Name = "Garage in" });
             _fixture.ServerProxy.GetService<IAttendanceZoneProxyService>().AssignEntryPoints(zone, new[] { entry.ID });
             using (var context = _fixture.ContextFactory.Create())
@@ -279,6 +280,14 @@ namespace Dratara.Racs.Application.Presenters.StandardView.Tests
             view.Values["StartDate"] = view.Values["EndDate"] = (DateTime?)new DateTime(2026, 5, 4);
             presenter.OnLoadCommand();
             Assert.Equal(new[] { "Jan Holy" }, ((IEnumerable<UserAttendanceReport>)view.Arguments["FillControls"][0]).Select(r => r.UserName));
+
+            view.Values["IsPersonFilterSelected"] = false;
+            view.Values["IsGroupFilterSelected"] = true;
+            presenter.OnSelectedFilterObjectChanged();
+            Assert.Contains("Drivers", ((IList<NamedEntityBase>)view.Arguments["FillObjects"][0]).Select(g => g.Name));
+            view.Values["SelectedObjectsIdentifiers"] = new[] { drivers.ID };
+            presenter.OnLoadCommand();
+            Assert.Equal(new[] { "Petr Mala" }, ((IEnumerable<UserAttendanceReport>)view.Arguments["FillControls"][0]).Select(r => r.UserName));
         }
 
         [Fact]

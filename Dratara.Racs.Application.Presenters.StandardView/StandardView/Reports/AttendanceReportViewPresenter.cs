@@ -13,7 +13,7 @@ using IServiceProvider = Dratara.Application.Services.Core.IServiceProvider;
 namespace Dratara.Racs.Application.Presenters.StandardView
 {
     /// <summary>
-    /// The attendance in a zone over a period, a row a person (of the persons filtered, if any), with the focused
+    /// The attendance in a zone over a period, a row a person (of the persons, or the user groups' persons, filtered, if any), with the focused
     /// person's stays; printed as the list, one person's stays, each day's first entry and last exit (of all, or a
     /// person), or all stays.
     /// </summary>
@@ -73,9 +73,10 @@ namespace Dratara.Racs.Application.Presenters.StandardView
             Report.ClearValidatingErrors();
             var start = Report.StartDate.Value.Date;
             var end = Report.EndDate.Value.Date.AddDays(1).AddTicks(-1);
-            var persons = Report.IsPersonFilterSelected ? Report.SelectedObjectsIdentifiers : null;
+            var chosen = Report.IsPersonFilterSelected || Report.IsGroupFilterSelected ? Report.SelectedObjectsIdentifiers : null;
+            var groupOf = Report.IsGroupFilterSelected ? this.DataService<IAccessUserPersonProxyService>().GetAllListItems().ToDictionary(p => p.ID, p => p.GroupID) : null;
             _reports = Zones.GetAttendanceReports(Report.AttendanceZoneId.Value, start, end)
-                .Where(r => persons == null || persons.Length == 0 || persons.Contains(r.UserId)).ToList();
+                .Where(r => chosen == null || chosen.Length == 0 || chosen.Contains(groupOf == null ? r.UserId : groupOf.TryGetValue(r.UserId, out var group) ? group ?? 0 : 0)).ToList();
             Report.FillControls(_reports);
             Report.SetSchedulerDataRange(start, end);
             Report.ClearReportDetails();
@@ -114,12 +115,14 @@ namespace Dratara.Racs.Application.Presenters.StandardView
             Report.ClearReportDetails();
         }
 
-        /// <summary>The persons to choose from when the filter is on persons (the load reads no other choice).</summary>
+        /// <summary>The persons or the user groups to choose from when the filter is on them (the load reads no other choice).</summary>
         public void OnSelectedFilterObjectChanged()
         {
             Report.FillObjects(Report.IsPersonFilterSelected
                 ? this.DataService<IAccessUserPersonProxyService>().GetAllListItems(CurrentSessionToken).Cast<NamedEntityBase>().ToList()
-                : new List<NamedEntityBase>());
+                : Report.IsGroupFilterSelected
+                    ? this.DataService<IAccessUserGroupProxyService>().GetAllListItems().Cast<NamedEntityBase>().ToList()
+                    : new List<NamedEntityBase>());
         }
 
         private string From => Report.StartDate?.ToShortDateString();
