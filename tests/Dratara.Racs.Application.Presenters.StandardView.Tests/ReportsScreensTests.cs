@@ -309,12 +309,12 @@ namespace Dratara.Racs.Application.Presenters.StandardView.Tests
         }
 
         [Fact]
-        public void The_access_preview_takes_the_user_s_group_rights_a_special_event_s_hours_and_the_negative_rules_and_gives_no_access_past_an_assignment_or_on_a_disabled_credential()
+        public void The_access_preview_takes_the_user_s_group_rights_a_special_event_s_hours_and_the_negative_rules_on_their_schedule_s_days_and_gives_no_access_past_an_assignment_or_on_a_disabled_credential()
         {
             var schedules = _fixture.ServerProxy.GetService<IScheduleProxyService>();
-            Schedule Weekdays(string name, int from, int to)
+            Schedule Weekdays(string name, int from, int to, DateTime? lastDay = null)
             {
-                var schedule = _fixture.Store(new Schedule { Name = name });
+                var schedule = _fixture.Store(new Schedule { Name = name, EndDate = lastDay });
                 schedules.UpdateWeeklySchedule(schedule, new[] { DayOfWeek.Monday, DayOfWeek.Tuesday }.Select(d => new DailySchedule { DayOfWeek = (byte)d, TimeValues = new List<DailyScheduleTimeValue>
                     { new DailyScheduleTimeValue { DayOfWeek = (byte)d, StartTime = new DateTime(2000, 1, 1).AddHours(from), EndTime = new DateTime(2000, 1, 1).AddHours(to), Value = 1 } } }).ToList(), true);
                 return schedule;
@@ -322,7 +322,7 @@ namespace Dratara.Racs.Application.Presenters.StandardView.Tests
             var monday = new DateTime(2026, 6, 1);
             var office = Weekdays("Office hours", 8, 16);
             schedules.AssignSpecialEvent(office.ID, new SpecialEvent { Name = "Audit", SpecialEventType = 1, Date = monday.AddDays(1), EventPriority = 1,
-                TimeValues = { new SpecialEventTimeValue { StartTime = new DateTime(2000, 1, 1).AddHours(10), EndTime = new DateTime(2000, 1, 1).AddHours(12), Value = 1 } } });
+                TimeValues = { new SpecialEventTimeValue { StartTime = new DateTime(2000, 1, 1).AddHours(10), EndTime = new DateTime(2000, 1, 1).AddHours(14), Value = 1 } } });
             var reset = _fixture.Store(new Schedule { Name = "Lab reset" });
             var zone = _fixture.Store(new AccessZone { Name = "Lab", AccessController = new AccessController { Name = "Lab controller", Network = new Network { Name = "Lab LAN" } },
                 OccupancyResetScheduleID = reset.ID, PassbackResetScheduleID = reset.ID, PassbackActivityScheduleID = reset.ID,
@@ -331,7 +331,7 @@ namespace Dratara.Racs.Application.Presenters.StandardView.Tests
             var rights = _fixture.ServerProxy.GetService<IAccessRightsProxyService>();
             var labId = rights.Insert(new AccessRights { Name = "Lab", Enable = true });
             rights.InsertAccessRule(labId, new AccessRule { Enable = true, Type = (byte)AccessRuleType.Positive, ScheduleID = office.ID, ParameterValue = point.ID });
-            rights.InsertAccessRule(labId, new AccessRule { Enable = true, Type = (byte)AccessRuleType.Negative, ScheduleID = Weekdays("Lunch", 12, 13).ID, ParameterValue = point.ID });
+            rights.InsertAccessRule(labId, new AccessRule { Enable = true, Type = (byte)AccessRuleType.Negative, ScheduleID = Weekdays("Lunch", 12, 13, monday).ID, ParameterValue = point.ID });
             var nightId = rights.Insert(new AccessRights { Name = "Night", Enable = true });
             rights.InsertAccessRule(nightId, new AccessRule { Enable = true, Type = (byte)AccessRuleType.Positive, ParameterValue = point.ID });
             var group = _fixture.Store(new AccessUserGroup { Name = "Lab staff" });
@@ -357,7 +357,7 @@ namespace Dratara.Racs.Application.Presenters.StandardView.Tests
                 return (IList<ScheduleTimeRange>)view.Arguments["FillTimeRanges"][0];
             }
 
-            var hours = new[] { (8, 12), (13, 16), (34, 36) }.Select(h => (monday.AddHours(h.Item1), monday.AddHours(h.Item2), "Lab"));
+            var hours = new[] { (8, 12), (13, 16), (34, 38) }.Select(h => (monday.AddHours(h.Item1), monday.AddHours(h.Item2), "Lab"));
             Assert.Equal(hours, Preview(card, (short)RacsSystemObjectCodes.AccessPoint, point.ID).Select(r => (r.StartTime, r.EndTime, r.Description)));
             Assert.Equal(hours, Preview(card, (short)RacsSystemObjectCodes.AccessZone, zone.ID).Select(r => (r.StartTime, r.EndTime, r.Description)));
             Assert.Empty(Preview(blocked, (short)RacsSystemObjectCodes.AccessPoint, point.ID));

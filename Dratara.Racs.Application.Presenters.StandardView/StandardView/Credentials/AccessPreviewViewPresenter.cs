@@ -19,10 +19,11 @@ namespace Dratara.Racs.Application.Presenters.StandardView
 {
     /// <summary>
     /// When the access credential (the view parameters' Id), while enabled, may pass an access point or enter an access
-    /// zone (through the points that enter it) between two dates: the time ranges of the schedules (a special event's on
-    /// its days) of the positive rules, of its enabled access rights (its own, its user's and its user group's) and rights
-    /// groups, that name the location (or every access point), day by day within the validity of the credential, the
-    /// rights and their assignment, less the time ranges of the negative rules that name the location (or none).
+    /// zone (through the points that enter it) between two dates: the time ranges of the schedules on their days in force
+    /// (a special event's on its days) of the positive rules, of its enabled access rights (its own, its user's and its
+    /// user group's) and rights groups, that name the location (or every access point), day by day within the validity
+    /// of the credential, the rights and their assignment, less the time ranges of the negative rules that name the
+    /// location (or none).
     /// </summary>
     [ViewPresenter]
     public class AccessPreviewViewPresenter : BaseViewPresenter<IAccessPreviewView>, IAccessPreviewViewPresenter, IAccessPreviewViewEvents
@@ -120,8 +121,13 @@ namespace Dratara.Racs.Application.Presenters.StandardView
                     (rights.IncludeAuthorizationForAllAccessPoints && r.Type != (byte)AccessRuleType.Negative || r.ParameterValue == null || points.Contains(r.ParameterValue.Value)));
                 foreach (var rule in rules)
                 {
+                    var schedule = rule.ScheduleID == null ? null : Services.Data<IScheduleProxyService>().GetById(rule.ScheduleID.Value);
                     for (var day = firstDay; day <= lastDay; day = day.AddDays(1))
                     {
+                        if (schedule?.StartDate?.Date > day || schedule?.EndDate?.Date < day)
+                        {
+                            continue;
+                        }
                         foreach (var range in DayRanges(rule.ScheduleID, day, weeklySchedules))
                         {
                             var from = Max(Max(Max(range.Item1, rights.ActivationTime), assigned.ActivationTime), credential.ActivationTime);
