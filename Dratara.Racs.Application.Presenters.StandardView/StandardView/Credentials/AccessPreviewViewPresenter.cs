@@ -106,7 +106,8 @@ namespace Dratara.Racs.Application.Presenters.StandardView
             var points = zone ? Services.Data<IAccessPointProxyService>().GetAllListItems().Where(p => p.EntryToID == locationId).Select(p => p.ID).ToList() : new List<int> { locationId };
             var held = credentials.GetAssignedAccessRights(credentialId).Where(a => a.Enable)
                 .Concat(credentials.GetAssignedAccessRightsGroups(credentialId).Where(g => g.Enable)
-                    .SelectMany(g => groups.GetAssignedAccessRights(g.AccessRightsGroupID)).Select(r => new AssignedAccessRights { AccessRightsID = r.ID }));
+                    .SelectMany(g => groups.GetAssignedAccessRights(g.AccessRightsGroupID)).Select(r => new AssignedAccessRights { AccessRightsID = r.ID }))
+                .GroupBy(a => a.AccessRightsID).Select(a => a.First());
             var weeklySchedules = new Dictionary<int, IList<DailySchedule>>();
             var result = new List<ScheduleTimeRange>();
             var denied = new List<ScheduleTimeRange>();
