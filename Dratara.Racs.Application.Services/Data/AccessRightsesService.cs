@@ -57,6 +57,7 @@ namespace Dratara.Racs.Application.Services.Data
 
         public override void Delete(AccessRights entity, bool autoUnlinkRelatedObjects, bool clientWins)
         {
+            Store<AccessRights>().CheckDelete(entity, autoUnlinkRelatedObjects, clientWins, typeof(AccessRule));
             if (autoUnlinkRelatedObjects)
             {
                 foreach (var rule in PartsOf<AccessRule>(RightsKey, entity.ID))

@@ -63,6 +63,7 @@ namespace Dratara.Racs.Application.Services.Data
 
         public override void Delete(AuthenticationPolicy entity, bool autoUnlinkRelatedObjects, bool clientWins)
         {
+            Store<AuthenticationPolicy>().CheckDelete(entity, autoUnlinkRelatedObjects, clientWins, typeof(Policy));
             foreach (var step in PartsOf<Policy>(PolicyKey, entity.ID))
                 RemovePart<Policy>(step.ID);
             base.Delete(entity, autoUnlinkRelatedObjects, clientWins);

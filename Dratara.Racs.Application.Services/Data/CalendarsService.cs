@@ -37,6 +37,7 @@ namespace Dratara.Racs.Application.Services.Data
 
         public override void Delete(Calendar entity, bool autoUnlinkRelatedObjects, bool clientWins)
         {
+            Store<Calendar>().CheckDelete(entity, autoUnlinkRelatedObjects, clientWins, typeof(CalendarEntry));
             foreach (var entry in GetCalendarEntries(entity.ID))
                 RemovePart<CalendarEntry>(entry.ID);
             base.Delete(entity, autoUnlinkRelatedObjects, clientWins);

@@ -29,6 +29,7 @@ namespace Dratara.Racs.Application.Services.Data
 
         public void Delete(CctvDevice entity, bool autoUnlinkRelatedObjects, bool ignoreConcurrency = false)
         {
+            Store<CctvDevice>().CheckDelete(entity, autoUnlinkRelatedObjects, ignoreConcurrency);
             foreach (var channel in GetDeviceChannelsIncludingMissed(entity.ID))
                 RemovePart<CctvDeviceChannel>(channel.ID);
             base.Delete(entity, autoUnlinkRelatedObjects, ignoreConcurrency);

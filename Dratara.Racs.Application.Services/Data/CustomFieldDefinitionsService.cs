@@ -48,6 +48,7 @@ namespace Dratara.Racs.Application.Services.Data
 
         public override void Delete(CustomFieldDefinition entity, bool autoUnlinkRelatedObjects, bool clientWins)
         {
+            Store<CustomFieldDefinition>().CheckDelete(entity, autoUnlinkRelatedObjects, clientWins);
             foreach (var value in GetValues(entity.ID))
                 RemovePart<CustomFieldDefinitionValue>(value.ID);
             base.Delete(entity, autoUnlinkRelatedObjects, clientWins);

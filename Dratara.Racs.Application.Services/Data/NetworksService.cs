@@ -51,6 +51,7 @@ namespace Dratara.Racs.Application.Services.Data
             {
                 if (deepDelete)
                 {
+                    Store<Network>().CheckDelete(entity, true, true, typeof(AccessController));
                     var controllers = Store<AccessController>();
                     foreach (var controller in controllers.Find(c => c.NetworkID == entity.ID))
                         controllers.Delete(controller, true, true);

@@ -40,6 +40,7 @@ namespace Dratara.Racs.Application.Services.Data
 
         public override void Delete(Schedule entity, bool autoUnlinkRelatedObjects, bool clientWins)
         {
+            Store<Schedule>().CheckDelete(entity, autoUnlinkRelatedObjects, clientWins, typeof(SpecialEvent));
             ClearWeeklySchedule(entity, clientWins);
             foreach (var specialEvent in GetExceptionSchedule(entity.ID))
                 RemoveAssignedSpecialEvent(specialEvent.ID);

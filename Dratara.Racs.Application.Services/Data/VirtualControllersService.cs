@@ -48,6 +48,7 @@ namespace Dratara.Racs.Application.Services.Data
         /// </summary>
         public void Delete(VirtualController entity, bool autoUnlinkRelatedObjects, bool deleteWithoutHandlingConcurrency = false)
         {
+            Store<VirtualController>().CheckDelete(entity, autoUnlinkRelatedObjects, deleteWithoutHandlingConcurrency, typeof(VirtualTerminal));
             foreach (var terminal in PartsOf<VirtualTerminal>("VirtualControllerID", entity.ID))
                 RemovePart<VirtualTerminal>(terminal.ID);
             base.Delete(entity, autoUnlinkRelatedObjects, deleteWithoutHandlingConcurrency);

@@ -217,6 +217,21 @@ namespace Dratara.Infrastructure.Data.EF.CodeFirst
         /// </summary>
         public virtual void Delete(TEntity entity, bool autoUnlinkRelatedObjects, bool clientWins)
         {
+            Delete(entity, autoUnlinkRelatedObjects, clientWins, null);
+        }
+
+        /// <summary>
+        /// Refuses, as <see cref="Delete(TEntity, bool, bool)"/> would, to delete the object, leaving out the rows of the
+        /// kinds given (the parts a service removes before deleting the object); deletes nothing. A service that removes
+        /// parts first asks it before, so that a refused object keeps them.
+        /// </summary>
+        public void CheckDelete(TEntity entity, bool autoUnlinkRelatedObjects, bool clientWins, params Type[] parts)
+        {
+            Delete(entity, autoUnlinkRelatedObjects, clientWins, parts);
+        }
+
+        private void Delete(TEntity entity, bool autoUnlinkRelatedObjects, bool clientWins, Type[] checkOnlyParts)
+        {
             using (var context = CreateContext())
             {
                 var type = entity.GetType();
@@ -231,7 +246,8 @@ namespace Dratara.Infrastructure.Data.EF.CodeFirst
                 if (!clientWins && ChangedSince(entity, stored))
                     throw new OptimisticConcurrencyException("The object was changed by another user.");
 
-                var referring = FindReferringRows(context, context.Entry(stored).Metadata, id);
+                var referring = FindReferringRows(context, context.Entry(stored).Metadata, id)
+                    .Where(row => checkOnlyParts == null || !checkOnlyParts.Any(part => part.IsInstanceOfType(row.Item1.Entity))).ToList();
                 var owned = typeof(TEntity).Name + ".";
                 var linkList = context.Set<EntityLink>().Where(l => l.Relation.StartsWith(owned) && l.LeftID == id).ToList();
                 foreach (var relation in context.ModelMapping.ManyToManyRelations)
@@ -244,6 +260,10 @@ namespace Dratara.Infrastructure.Data.EF.CodeFirst
                 }
                 if ((referring.Count > 0 || linkList.Count > 0) && !autoUnlinkRelatedObjects && !MarksDeleted)
                     throw new UnlinkRelatedObjectsException("Other objects are linked to the object.");
+                if (!MarksDeleted && referring.Any(row => !row.Item2.IsNullable))
+                    throw new UnlinkRelatedObjectsException("An object that cannot be without it refers to the object.");
+                if (checkOnlyParts != null)
+                    return;
 
                 if (MarksDeleted)
                 {
@@ -256,11 +276,7 @@ namespace Dratara.Infrastructure.Data.EF.CodeFirst
                 {
                     context.Set<EntityLink>().RemoveRange(linkList);
                     foreach (var row in referring)
-                    {
-                        if (!row.Item2.IsNullable)
-                            throw new UnlinkRelatedObjectsException("An object that cannot be without it refers to the object.");
                         row.Item1.Property(row.Item2.Name).CurrentValue = null;
-                    }
                     context.Remove(stored);
                 }
                 try
