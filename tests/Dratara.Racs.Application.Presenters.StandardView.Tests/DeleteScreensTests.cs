@@ -99,5 +99,27 @@ namespace Dratara.Racs.Application.Presenters.StandardView.Tests
             Assert.Empty(Organizations.GetCredentials(keeper.ID));
             Assert.Empty(Organizations.GetUserGroups(keeper.ID));
         }
+
+        [Fact]
+        public void A_refused_delete_leaves_a_schedule_its_week_and_special_events_and_a_network_its_controllers()
+        {
+            var schedules = _services.GetService<IServerProxy>().GetService<IScheduleProxyService>();
+            var schedule = new Schedule { Name = "Door hours" };
+            var network = new Network { Name = "Plant network" };
+            _database.Save(schedule, network);
+            schedules.UpdateWeeklySchedule(schedule, new[] { new DailySchedule { DayOfWeek = 1, TimeValues = new[] { new DailyScheduleTimeValue
+                { StartTime = new DateTime(2026, 1, 1, 8, 0, 0), EndTime = new DateTime(2026, 1, 1, 16, 0, 0), Value = 1 } } } }, false);
+            schedules.AssignSpecialEvent(schedule.ID, new SpecialEvent { Name = "Eve", Date = new DateTime(2026, 12, 24) });
+            _database.Save(new AccessDoor { Name = "Door on hours", DoorModeScheduleId = schedule.ID }, new AccessController { Name = "Gate controller", NetworkID = network.ID },
+                new OrganizationNetwork { OrganizationID = 1, NetworkID = network.ID, AccessLevel = 1 });
+
+            // a door uses the schedule; the network is assigned to an organization, which unlinking (the list's deep delete) does not undo
+            Assert.Contains(schedule.ID.ToString(), Delete(new ScheduleMasterDetailsViewPresenter(_services, null), schedule.ID.ToString(), "ID"));
+            Assert.Contains("Plant network", Delete(new NetworkMasterDetailsViewPresenter(_services, null), "Plant network"));
+            Assert.Equal(2, ScreensHost.Errors(_services).Length);
+            Assert.Single(Assert.Single(schedules.GetWeeklySchedule(schedule.ID)).TimeValues);
+            Assert.Single(schedules.GetExceptionSchedule(schedule.ID));
+            Assert.Single(_services.GetService<IServerProxy>().GetService<IAccessControllerProxyService>().GetByNetworkId(network.ID));
+        }
     }
 }
