@@ -27,7 +27,7 @@ namespace Dratara.Racs.Domain.MainModule.Dto
 
         public DateTime? ExpiryTime { get; set; }
 
-        public List<FactorData> Factors { get; set; }
+        public List<FactorData> Factors { get; set; } = new List<FactorData>();
 
         public int ID { get; set; }
 

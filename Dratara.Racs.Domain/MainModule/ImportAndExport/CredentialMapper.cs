@@ -6,9 +6,10 @@ using Dratara.Racs.Domain.MainModule.Entities;
 namespace Dratara.Racs.Domain.MainModule.ImportAndExport
 {
     /// <summary>
-    /// Copies an imported credential's own values onto a credential; when updating, only those the
-    /// source supplies (CredentialDataProperty.All: every property). Its owner, factors and rights
-    /// are imported by the importer.
+    /// Copies an imported credential's own values onto a copy of a credential without its identity
+    /// (the importer sets the stored one's when updating, or inserts the copy of the template); when
+    /// updating, only those the source supplies (CredentialDataProperty.All: every property). Its
+    /// owner, factors and rights are imported by the importer.
     /// </summary>
     public class CredentialMapper : ICredentialMapper
     {
@@ -20,6 +21,8 @@ namespace Dratara.Racs.Domain.MainModule.ImportAndExport
         public AccessCredential MapSupportedProperties(AccessCredential credential, CredentialData credentialData, IList<CredentialDataProperty> supportedProperties)
         {
             var mapped = credential.Clone();
+            mapped.ID = 0;
+            mapped.GlobalID = null;
             bool all = supportedProperties.Contains(CredentialDataProperty.All);
             if (all || supportedProperties.Contains(CredentialDataProperty.Name))
             {
