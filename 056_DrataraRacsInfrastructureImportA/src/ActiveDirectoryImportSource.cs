@@ -203,7 +203,8 @@ namespace Dratara.Racs.Infrastructure.Import.ActiveDirectory
 			var credentialDataProperties = new List<CredentialDataProperty>
 			{
 				CredentialDataProperty.Name,
-				CredentialDataProperty.AccountExpires
+				CredentialDataProperty.AccountExpires,
+				CredentialDataProperty.UserName
 			};
 
 			// Guid and Disabled are reported as supported only when some configured attribute maps

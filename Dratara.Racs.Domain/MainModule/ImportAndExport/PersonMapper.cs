@@ -48,12 +48,15 @@ namespace Dratara.Racs.Domain.MainModule.ImportAndExport
         }
 
         /// <summary>
-        /// The name comes from the directory's attribute mapped to it; the other mapped attributes
-        /// link the person to other objects, which the importer resolves.
+        /// The name comes from the directory's attribute mapped to it, the first and last names from
+        /// the directory's own (each user supplies them); the other mapped attributes link the person
+        /// to other objects, which the importer resolves.
         /// </summary>
         public AccessUserPerson MapSupportedDirectoryServiceAttributes(AccessUserPerson person, PersonData personData, IList<DirectoryServiceAttribute> directoryServiceAttributes)
         {
             var mapped = person.Clone();
+            mapped.FirstName = personData.FirstName;
+            mapped.LastName = personData.LastName;
             if (directoryServiceAttributes.Any(a => a.RacsAttributeCode == (byte)RacsAttributeName.Name))
             {
                 mapped.Name = personData.Name;
