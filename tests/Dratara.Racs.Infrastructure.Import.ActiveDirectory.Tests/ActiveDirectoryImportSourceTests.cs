@@ -1,15 +1,15 @@
 using System.Collections.Generic;
 using System.Linq;
-using Microsoft.Practices.Unity;
+using System.Threading;
 using Dratara.Application.Services.Core;
 using Dratara.Application.Services.Core.ServerProxy;
+using Dratara.Infrastructure.Data.Import;
 using Dratara.Infrastructure.DirectoryServices;
 using Dratara.Infrastructure.DirectoryServices.Tests;
 using Dratara.Racs.Application.Services;
 using Dratara.Racs.Domain.MainModule.Entities;
-using Dratara.Racs.Infrastructure.Data.EF.CodeFirst.Repositories;
-using Dratara.Racs.Infrastructure.Data.Tests;
 using Dratara.Racs.Infrastructure.Import.Source;
+using Dratara.Racs.Infrastructure.Tests;
 using Xunit;
 
 namespace Dratara.Racs.Infrastructure.Import.ActiveDirectory.Tests
@@ -42,17 +42,14 @@ member: cn=Ann Smith,ou=Staff,dc=example,dc=org
 ";
 
         [Fact]
-        public void The_users_of_the_chosen_containers_come_once_as_persons_with_the_attributes_the_database_maps()
+        public void The_users_of_the_chosen_containers_come_once_as_persons_with_the_attributes_the_database_maps_and_their_credentials_are_imported_as_theirs()
         {
             using (var server = new LdapServer(Directory))
-            using (var database = new MigratedDatabase())
+            using (var database = new ImportServer())
             {
-                var attributes = new DirectoryServiceAttributeService(new DirectoryServiceAttributeRepository(database.ContextFactory), null, null);
-                attributes.Insert(new DirectoryServiceAttribute { Name = "Employee number", AttributeName = "employeeNumber", CustomFieldDefinitionID = 7 });
-                var container = new UnityContainer();
-                container.RegisterInstance<IDirectoryServiceAttributeProxyService>(attributes);
+                database.ServerProxy.GetService<IDirectoryServiceAttributeProxyService>().Insert(new DirectoryServiceAttribute { Name = "Employee number", AttributeName = "employeeNumber", CustomFieldDefinitionID = 7 });
                 var services = new ServiceContainer();
-                services.AddService<IServerProxy>(new UnityServerProxy(container));
+                services.AddService<IServerProxy>(database.ServerProxy);
 
                 var directory = new DirectoryServiceFactory().Create(DirectoryServiceProvider.ActiveDirectory, "127.0.0.1", false, server.Port, "cn=admin,dc=example,dc=org", "secret");
                 var chosen = directory.GetOneLevelDomainObjects("example.org").Where(o => o.Name == "Staff" || o.Name == "Guards").ToList();
@@ -69,6 +66,28 @@ member: cn=Ann Smith,ou=Staff,dc=example,dc=org
                 Assert.False(string.IsNullOrEmpty(ann.DirectoryServiceGuid));
                 Assert.Contains(source.GetDirectoryServiceAttributes(), a => a.AttributeName == "name" && a.RacsAttributeCode == (byte)RacsAttributeName.Name);
                 Assert.Equal("Ann Smith", Assert.Single(source.GetCredentials()).UserName);
+
+                // the import (no licence: the person stands already; the database holds the credential template, the card box)
+                // gives the person the directory's first and last names and links the credential named after it to it
+                using (var context = database.ContextFactory.Create())
+                {
+                    context.AddRange(new AccessUserPerson { Name = "Ann Smith" }, new AccessCredential { Name = "Card box", IsTemplate = true });
+                    context.SaveChanges();
+                }
+                var errors = new List<string>();
+                foreach (var type in source.GetSupportedObjectTypes().OrderBy(t => t.Order))
+                {
+                    var command = database.ServerProxy.GetService<IImportCommandFactory>().Create(type.Code, source);
+                    command.Error += e => errors.Add(e.Message);
+                    command.Execute(CancellationToken.None);
+                }
+                Assert.Equal(new[] { "AccessCredentialInactivatedDueToLimit" }, errors);
+                using (var context = database.ContextFactory.Create())
+                {
+                    var person = context.Set<AccessUserPerson>().Single();
+                    var credential = context.Set<AccessCredential>().Single(c => !c.IsTemplate);
+                    Assert.Equal(new object[] { "Ann", "Smith", "Ann Smith", person.GlobalID }, new object[] { person.FirstName, person.LastName, credential.Name, credential.AccessUserGlobalID });
+                }
             }
         }
     }
