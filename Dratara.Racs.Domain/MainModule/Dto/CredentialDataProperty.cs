@@ -23,11 +23,11 @@ namespace Dratara.Racs.Domain.MainModule.Dto
         IsDisabled,
         KeyboardCode,
         Name,
-        None,
         PersonAlternativeId,
         PersonPIN,
         ThreadAuthority,
         UserName,
         EmployeeId = UserName,
+        None = All,
     }
 }

@@ -7,7 +7,7 @@ namespace Dratara.Racs.Domain.MainModule.Dto
         Description,
         DirectoryServiceGuid,
         Name,
-        None,
         ParentName,
+        None = All,
     }
 }
