@@ -62,6 +62,53 @@ namespace Dratara.Racs.Infrastructure.Tests
         }
 
         [Fact]
+        public void A_RACS_exports_stored_group_takes_its_parent_and_its_credentials_are_linked_to_their_persons_and_a_stored_one_takes_its_values_and_new_factors()
+        {
+            var path = Path.GetTempFileName();
+            File.WriteAllText(path, @"{ ""VersionInfo"": ""1.0.0.99999"", ""Groups"": [ { ""Name"": ""Staff"" }, { ""Name"": ""Sub"", ""ParentName"": ""Staff"" } ], ""Credentials"": [
+                { ""Name"": ""Card of John"", ""UserName"": ""John Smith"", ""IsPerson"": true, ""ExpiryTime"": ""2030-01-31T00:00:00"", ""Factors"": [ { ""Value"": ""26"", ""FactorTypeName"": ""Card"" } ] },
+                { ""Name"": ""Spare"", ""UserName"": ""John Smith"", ""IsPerson"": true } ] }");
+            using (var server = new ImportServer())
+            {
+                try
+                {
+                    var person = new AccessUserPerson { Name = "John Smith" };
+                    using (var context = server.ContextFactory.Create())
+                    {
+                        context.AddRange(person, new AccessUserGroup { Name = "Sub" }, new CredentialAuthenticationFactorType { Name = "Card", Type = (short)FactorFormatTypes.CardNumber, IsInBuild = true },
+                            new AccessCredential { Name = "Card of John", Disable = 1 });
+                        context.SaveChanges();
+                    }
+                    var services = new ServiceContainer();
+                    services.AddService<IServerProxy>(server.ServerProxy);
+                    var source = new RacsJsonImportSourceFactory().Create(new RacsJsonImportSourceParameters(path), services);
+                    var errors = new List<string>();
+                    foreach (var type in new[] { ImportObjectTypes.Group, ImportObjectTypes.Credential })
+                    {
+                        var command = server.ServerProxy.GetService<IImportCommandFactory>().Create(type.Code, source);
+                        command.Error += e => errors.Add(e.Message);
+                        command.Execute(CancellationToken.None);
+                    }
+
+                    // the source names no properties (None: every one, as for persons); the new credential is stored inactive (no licence)
+                    Assert.Equal(new[] { "AccessCredentialInactivatedDueToLimit" }, errors);
+                    using (var context = server.ContextFactory.Create())
+                    {
+                        Assert.Equal(context.Set<AccessUserGroup>().Single(g => g.Name == "Staff").ID, context.Set<AccessUserGroup>().Single(g => g.Name == "Sub").ParentID);
+                        var credentials = context.Set<AccessCredential>().OrderBy(c => c.Name).ToList();
+                        Assert.Equal(new int?[] { person.GlobalID, person.GlobalID }, credentials.Select(c => c.AccessUserGlobalID));
+                        Assert.Equal(new object[] { 0, new DateTime(2030, 1, 31) }, new object[] { credentials[0].Disable, credentials[0].ExpiryTime });
+                        Assert.Equal(credentials[0].ID, context.Set<CredentialAuthenticationFactor>().Single().AccessCredentialID);
+                    }
+                }
+                finally
+                {
+                    File.Delete(path);
+                }
+            }
+        }
+
+        [Fact]
         public void A_RACS_exports_asset_types_and_assets_are_imported_and_its_factor_types_refused_without_a_licence()
         {
             var path = Path.GetTempFileName();
