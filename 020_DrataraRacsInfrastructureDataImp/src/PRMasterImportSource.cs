@@ -87,6 +87,7 @@ namespace Dratara.Racs.Infrastructure.Data.Import.PRMaster
                 CredentialDataProperty.Code,
                 CredentialDataProperty.PersonPIN,
                 CredentialDataProperty.Description,
+                CredentialDataProperty.UserName,
             };
         }
         #endregion

@@ -1,8 +1,11 @@
 using System;
 using System.IO;
 using System.Linq;
+using System.Threading;
+using Dratara.Infrastructure.Data.Import;
 using Dratara.Racs.Domain.MainModule.Entities;
 using Dratara.Racs.Infrastructure.Import.Source;
+using Dratara.Racs.Infrastructure.Tests;
 using Xunit;
 
 namespace Dratara.Racs.Infrastructure.Data.Import.PRMaster.Tests
@@ -18,7 +21,7 @@ namespace Dratara.Racs.Infrastructure.Data.Import.PRMaster.Tests
         }
 
         [Fact]
-        public void A_configuration_gives_its_groups_its_users_left_as_persons_and_their_codes_as_one_credential_each()
+        public void A_configuration_gives_its_groups_its_users_left_as_persons_and_their_codes_as_one_credential_each_imported_as_theirs()
         {
             var folder = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString("N"));
             Directory.CreateDirectory(folder);
@@ -46,6 +49,26 @@ namespace Dratara.Racs.Infrastructure.Data.Import.PRMaster.Tests
                 Assert.Equal(new DateTime(2030, 1, 31), credential.ExpiryTime);
                 Assert.Equal(new[] { "4711:" + (int)FactorFormatTypes.Pin, "00AB12:" + (int)FactorFormatTypes.CardNumber, "TEMPLATE:" + (int)FactorFormatTypes.Fingerprint },
                     credential.Factors.Select(f => f.Value + ":" + f.FactorType));
+
+                // the import (no licence: the person stands already) moves the person to its group and links the credential to it
+                using (var server = new ImportServer())
+                {
+                    var john = new AccessUserPerson { Name = "John Smith", Group = new AccessUserGroup { Name = "Old" } };
+                    using (var context = server.ContextFactory.Create())
+                    {
+                        context.Add(john);
+                        context.SaveChanges();
+                    }
+                    foreach (var type in source.GetSupportedObjectTypes().OrderBy(t => t.Order))
+                    {
+                        server.ServerProxy.GetService<IImportCommandFactory>().Create(type.Code, source).Execute(CancellationToken.None);
+                    }
+                    using (var context = server.ContextFactory.Create())
+                    {
+                        Assert.Equal(new[] { context.Set<AccessUserGroup>().Single(g => g.Name == "Staff").ID, john.GlobalID },
+                            new[] { context.Set<AccessUserPerson>().Single().GroupID, context.Set<AccessCredential>().Single().AccessUserGlobalID });
+                    }
+                }
             }
             finally
             {

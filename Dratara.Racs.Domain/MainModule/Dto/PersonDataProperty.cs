@@ -16,7 +16,6 @@ namespace Dratara.Racs.Domain.MainModule.Dto
         DepartmentName,
         DirectoryServiceGuid,
         FirstName,
-        Group,
         GroupId,
         GroupName,
         ImagePath,
@@ -34,5 +33,6 @@ namespace Dratara.Racs.Domain.MainModule.Dto
         PositionName,
         UDField,
         UserExternalIdentifier,
+        Group = GroupName,
     }
 }
