@@ -93,6 +93,7 @@ namespace Dratara.Racs.Infrastructure.Data.Import.Csv
                 CredentialDataProperty.ExpiryDate,
                 CredentialDataProperty.ActivationDate,
                 CredentialDataProperty.FacilityCode,
+                CredentialDataProperty.UserName,
             };
         }
     }

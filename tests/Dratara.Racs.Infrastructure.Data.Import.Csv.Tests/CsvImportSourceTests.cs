@@ -1,7 +1,11 @@
 using System;
 using System.IO;
 using System.Linq;
+using System.Threading;
+using Dratara.Infrastructure.Data.Import;
+using Dratara.Racs.Domain.MainModule.Entities;
 using Dratara.Racs.Infrastructure.Import.Source;
+using Dratara.Racs.Infrastructure.Tests;
 using Xunit;
 
 namespace Dratara.Racs.Infrastructure.Data.Import.Csv.Tests
@@ -9,7 +13,7 @@ namespace Dratara.Racs.Infrastructure.Data.Import.Csv.Tests
     public class CsvImportSourceTests
     {
         [Fact]
-        public void A_file_gives_each_user_once_as_a_person_with_the_codes_of_the_row_as_factors_and_drops_rows_without_a_user()
+        public void A_file_gives_each_user_once_as_a_person_with_the_codes_of_the_row_as_factors_imported_as_theirs_and_drops_rows_without_a_user()
         {
             var folder = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString("N"));
             Directory.CreateDirectory(folder);
@@ -38,6 +42,22 @@ namespace Dratara.Racs.Infrastructure.Data.Import.Csv.Tests
                 var ann = credentials.Single(c => c.UserName == "Ann");
                 Assert.Equal(1, ann.Disable);
                 Assert.Empty(ann.Factors);
+
+                // the import (no licence: the person stands already) links the credential named after the person to it
+                using (var server = new ImportServer())
+                {
+                    var person = new AccessUserPerson { Name = "John Smith" };
+                    using (var context = server.ContextFactory.Create())
+                    {
+                        context.Add(person);
+                        context.SaveChanges();
+                    }
+                    server.ServerProxy.GetService<IImportCommandFactory>().Create(ImportObjectTypes.Credential.Code, source).Execute(CancellationToken.None);
+                    using (var context = server.ContextFactory.Create())
+                    {
+                        Assert.Equal(person.GlobalID, context.Set<AccessCredential>().Single(c => c.Name == "John Smith").AccessUserGlobalID);
+                    }
+                }
             }
             finally
             {
