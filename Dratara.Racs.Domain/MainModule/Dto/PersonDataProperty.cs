@@ -28,11 +28,11 @@ namespace Dratara.Racs.Domain.MainModule.Dto
         PhotoAsFile,
         PhotoAsFileAsBinaryData,
         PhotoId,
-        PhotoPath,
         PIN,
         PositionName,
         UDField,
         UserExternalIdentifier,
         Group = GroupName,
+        PhotoPath = Photo,
     }
 }
