@@ -16,7 +16,6 @@ namespace Dratara.Racs.Domain.MainModule.Dto
         DepartmentName,
         DirectoryServiceGuid,
         FirstName,
-        Group,
         GroupId,
         GroupName,
         ImagePath,
@@ -29,10 +28,11 @@ namespace Dratara.Racs.Domain.MainModule.Dto
         PhotoAsFile,
         PhotoAsFileAsBinaryData,
         PhotoId,
-        PhotoPath,
         PIN,
         PositionName,
         UDField,
         UserExternalIdentifier,
+        Group = GroupName,
+        PhotoPath = Photo,
     }
 }
