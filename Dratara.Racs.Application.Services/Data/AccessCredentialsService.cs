@@ -185,7 +185,9 @@ namespace Dratara.Racs.Application.Services.Data
 
         public IList<AssignedAccessRights> GetAssignedAccessRights(int accessCredentialId)
         {
-            var assigned = _rights.Assigned(accessCredentialId, true);
+            var globalId = GetListItemById(accessCredentialId)?.AccessUserGlobalID;
+            var user = globalId == null ? null : Store<AccessUserPerson>().GetByGlobalId(globalId.Value);
+            var assigned = _rights.Assigned(accessCredentialId, true, user?.ID, user?.GroupID);
             var rights = Store<AccessRights>();
             foreach (var assignment in assigned)
                 assignment.AccessRightsName = rights.GetListItemById(assignment.AccessRightsID)?.Name;

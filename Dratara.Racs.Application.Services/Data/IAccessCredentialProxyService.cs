@@ -92,7 +92,8 @@ namespace Dratara.Racs.Application.Services.Data
         void DisableAssignedAccessRightsGroup(int accessCredentialId, int accessRightsGroupId);
 
         /// <summary>
-        /// The access rights assigned to the credential, disabled ones too, with their names.
+        /// The access rights assigned to the credential, disabled ones too, with their names, then those it inherits from
+        /// its person and the person's group.
         /// </summary>
         IList<AssignedAccessRights> GetAssignedAccessRights(int accessCredentialId);
 

@@ -9,7 +9,10 @@ using IServiceProvider = Dratara.Application.Services.Core.IServiceProvider;
 
 namespace Dratara.Racs.Application.Presenters.StandardView
 {
-    /// <summary>The access rights assigned to an access credential: assign, remove, enable and disable them.</summary>
+    /// <summary>
+    /// The access rights assigned to an access credential (with those it inherits from its person and the person's group):
+    /// assign, remove, enable and disable its own.
+    /// </summary>
     [ViewPresenter]
     public class AccessCredentialAccessRightsAssignedListViewPresenter : EntityAssignedListViewPresenter<IAccessCredentialAccessRightsAssignedListView, AssignedAccessRights>,
         IAccessCredentialAccessRightsAssignedListViewEvents
@@ -45,6 +48,15 @@ namespace Dratara.Racs.Application.Presenters.StandardView
             }
         }
 
+        /// <summary>Rows inherited from the credential's person or group are not the credential's to remove.</summary>
+        private bool SelectedInherited => AssignedListView.IsSelectedRowInheritedFromGroup || AssignedListView.IsSelectedRowInheritedFromUser;
+
+        public override void OnRemoveAssignCommand()
+        {
+            if (!SelectedInherited)
+                base.OnRemoveAssignCommand();
+        }
+
         public void OnEnableCommand() => SetEnabled(true);
 
         public void OnDisableCommand() => SetEnabled(false);
@@ -52,7 +64,7 @@ namespace Dratara.Racs.Application.Presenters.StandardView
         private void SetEnabled(bool enable)
         {
             var selected = AssignedListView.SelectedAssignedAccessRights;
-            if (selected == null || !this.Try(() =>
+            if (selected == null || SelectedInherited || !this.Try(() =>
                 {
                     if (enable)
                         Credentials.EnableAssignedAccessRights(MasterId, selected.AccessRightsID);
