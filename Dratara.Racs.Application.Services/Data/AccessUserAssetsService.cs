@@ -166,7 +166,7 @@ namespace Dratara.Racs.Application.Services.Data
                 .Select(r => new AccessUserAssetAccessRight
                 {
                     AccessRightsID = r.AccessRightsID, AccessRightsName = r.AccessRightsName, Enable = r.Enable,
-                    InheritedFromGroup = r.InheritedFromGroup, InheritedFromUser = r.InheritedFromUser, State = r.State
+                    InheritedFromGroup = r.InheritedFromGroup, InheritedFromUser = r.InheritedFromUser, InheritedFromName = r.InheritedFromName, State = r.State
                 }).ToList();
         }
 

@@ -128,14 +128,7 @@ namespace Dratara.Racs.Application.Services.Data
         public IList<AssignedAccessRights> GetAssignedAccessRights(int groupId)
         {
             var group = GetListItemById(groupId);
-            var own = _rights.Assigned(groupId, true);
-            var inherited = group == null || group.ParentID == null ? new List<AssignedAccessRights>() : _rights.Assigned(group.ParentID.Value, true, null, group.ParentID);
-            foreach (var rights in inherited.Where(r => own.All(o => o.AccessRightsID != r.AccessRightsID)))
-            {
-                rights.InheritedFromGroup = true;
-                own.Add(rights);
-            }
-            return own;
+            return _rights.Assigned(groupId, true, null, group == null ? null : group.ParentID);
         }
 
         private const string PortProfiles = "PortProfiles";

@@ -200,6 +200,7 @@ namespace Dratara.Racs.Application.Presenters.StandardView.Tests
             container.RegisterInstance<IOrganizationProxyService>(container.Resolve<IRacsOrganizationsService>());
             ViewServicesCache.LookAndFeelService = ViewServicesCache.LookAndFeelService ?? new LookAndFeelService();
             ViewServicesCache.SystemImageService = ViewServicesCache.SystemImageService ?? new VisoImageService(ViewServicesCache.LookAndFeelService);
+            ViewServicesCache.SystemColorService = ViewServicesCache.SystemColorService ?? new Services.Colors.SystemColorService();
             var services = new ServiceContainer();
             services.AddService<IServerProxy>(container.Resolve<IServerProxy>());
             services.AddService<IViewLoader>(new TestViewLoader());

@@ -6,7 +6,9 @@ using Dratara.Application.Services.Core.ServerProxy;
 using Dratara.Application.Services.ObservableManagerService;
 using Dratara.Racs.Application.Services.Data;
 using Dratara.Racs.Application.Views.StandardView;
+using Dratara.Domain.Core;
 using Dratara.Racs.Domain.MainModule.Entities;
+using Dratara.Racs.Domain.MainModule.Localization;
 using IServiceProvider = Dratara.Application.Services.Core.IServiceProvider;
 
 namespace Dratara.Racs.Application.Presenters.StandardView
@@ -43,6 +45,11 @@ namespace Dratara.Racs.Application.Presenters.StandardView
         protected override void FillControls(AssignedRightsViewData[] items)
         {
             AssignedListView.FillControls(items);
+            AssignedListView.FillInheritanceTypesRepository(new List<SystemObject>
+            {
+                new SystemObject { Code = -1, Name = AssignedListView.OwnRightCaption },
+                new SystemObject { Code = (int)RacsSystemObjectCodes.AccessUserGroup, Name = SystemObjectNames.GetSystemObjectName((int)RacsSystemObjectCodes.AccessUserGroup) }
+            });
         }
 
         protected override void Remove(int masterId, int id)
