@@ -26,7 +26,7 @@ namespace Dratara.Racs.Application.Presenters.StandardView
         protected override IEnumerable<AccessRightsGroupViewData> GetAssigned(int masterId)
         {
             return Groups.GetAllListItems()
-                .Where(g => Groups.GetAssignedAccessRights(g.ID).Any(r => r.AccessRightsID == masterId))
+                .Where(g => Groups.GetAssignedAccessRights(g.ID).Any(r => r.AccessRightsID == masterId && !r.InheritedFromGroup))
                 .Select(g => new AccessRightsGroupViewData { GroupId = g.ID, GroupName = g.Name });
         }
 
