@@ -262,9 +262,12 @@ namespace Dratara.Presentation.WindowsForms.StandardView.Core
             (EventsHandler as IAssignViewEvents)?.OnSelectedRowChanged();
         }
 
+        /// <summary>Clears the selection and the grid's own columns (the dialogs' InitColumns then add theirs anew).</summary>
         public override void ClearControls()
         {
             gridView.ClearSelection();
+            ClearGridColumns();
+            gridView.Columns.Add(notificationColumn);
         }
 
         public string ToolTipObjectDeletedText { get; set; }
