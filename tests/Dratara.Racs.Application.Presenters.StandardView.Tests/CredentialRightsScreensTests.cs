@@ -18,7 +18,8 @@ namespace Dratara.Racs.Application.Presenters.StandardView.Tests
 {
     /// <summary>
     /// The rights of a credential as the program opens them: the credentials document's access rights and rights groups
-    /// tabs with their assign dialogs, the rights group's and the asset's credential assign dialogs (062's views).
+    /// tabs with their assign dialogs, the rights group's and the asset's credential assign dialogs (062's views); what the
+    /// holders' rights tabs show inherited.
     /// </summary>
     public class CredentialRightsScreensTests : IClassFixture<MigratedDatabase>
     {
@@ -102,6 +103,86 @@ namespace Dratara.Racs.Application.Presenters.StandardView.Tests
             });
 
             Assert.Contains(Credentials.GetAssignedAccessRightsGroups(credential.ID), g => g.AccessRightsGroupID == guests);
+        }
+
+        /// <summary>Opens the document (its list focuses its first object) and works its tab of the type T.</summary>
+        private static void OnDocumentTab<T>(IBaseViewPresenter document, object parameters, Action<T> work) where T : Control
+        {
+            document.ShowView(ShowMode.Document, parameters);
+            var view = (Control)document.View;
+            try
+            {
+                ScreensHost.Pump();
+                work(ScreensHost.Find<T>(view));
+            }
+            finally
+            {
+                view.FindForm()?.Close();
+            }
+        }
+
+        private static void Focus(Control tab, string name)
+        {
+            var table = ScreensHost.Find<DevExpress.XtraGrid.GridControl>(tab).Controls.OfType<DataGridView>().Single();
+            table.CurrentCell = table.Rows.Cast<DataGridViewRow>().Single(r => r.Cells.Cast<DataGridViewCell>().Any(c => Equals(c.FormattedValue, name))).Cells[1];
+        }
+
+        [Fact]
+        public void The_rights_tabs_show_what_a_holder_inherits_from_its_person_and_groups_and_leave_it_as_it_is_stored()
+        {
+            var parent = new AccessUserGroup { Name = "Site 35" };
+            AccessRights site = new AccessRights { Name = "Gate 35", Enable = true }, office = new AccessRights { Name = "Office 35", Enable = true },
+                own = new AccessRights { Name = "Desk 35", Enable = true }, card = new AccessRights { Name = "Card 35 rights", Enable = true };
+            _database.Save(parent, site, office, own, card);
+            var group = new AccessUserGroup { Name = "Staff 35", ParentID = parent.ID };
+            _database.Save(group);
+            var person = new AccessUserPerson { Name = "Ida 35", GroupID = group.ID };
+            _database.Save(person, new AccessUserAsset { Name = "Van 35", GroupID = group.ID });
+            var groups = Service<IAccessUserGroupProxyService>();
+            groups.AssignAccessRights(parent.ID, new[] { site.ID });
+            groups.AssignAccessRights(group.ID, new[] { office.ID });
+            Service<IAccessUserPersonProxyService>().AssignAccessRights(person.ID, new[] { new Racs.Domain.MainModule.Dto.AssignedRightesData { RightsID = own.ID } });
+            var credential = new AccessCredential { Name = "Card 35", AccessUserGlobalID = Service<IAccessUserPersonProxyService>().GetById(person.ID).GlobalID };
+            _database.Save(credential);
+            Credentials.AssignAccessRights(credential, new[] { card.ID }, false, Guid.Empty);
+
+            // the credential's tab lists its person's and groups' rights; disabling or removing one there changes nothing
+            OnTab<WinFormsViews.AccessCredentialAccessRightsAssignedListView>(credential.ID, tab =>
+            {
+                Assert.Equal(new[] { "Card 35 rights", "Desk 35", "Office 35", "Gate 35" }, ScreensHost.Column(tab, "Access Rights Name"));
+                Focus(tab, "Desk 35");
+                ScreensHost.Find<AssignedListControlToolbar>(tab).BarManager.Items.Cast<DevExpress.XtraBars.BarItem>().Single(i => i.Name == "toolbarMenuItemDisableAccessRights").PerformClick();
+                ScreensHost.Find<AssignedListControlToolbar>(tab).btnRemoveAssign.PerformClick();
+                Assert.Equal(new[] { "True", "True", "True", "True" }, ScreensHost.Column(tab, "Enable"));
+                Assert.True(ScreensHost.RunDialog(() => ScreensHost.Find<AssignedListControlToolbar>(tab).btnAssign.PerformClick(), dialog =>
+                {
+                    Assert.Single(ScreensHost.Find<DevExpress.XtraGrid.GridControl>(dialog).Controls.OfType<DataGridView>().Single().Columns.Cast<DataGridViewColumn>(), c => c.HeaderText == "Name");
+                    dialog.Close();
+                }));
+            });
+            var stored = Credentials.GetAssignedAccessRights(credential.ID);
+            Assert.True(stored.Single(r => r.AccessRightsID == own.ID).InheritedFromUser && stored.All(r => r.Enable));
+
+            // the group's and the asset's tabs name the group each inherited right comes from, and its kind
+            var groupKind = Racs.Domain.MainModule.Localization.SystemObjectNames.GetSystemObjectName((int)Dratara.Domain.Core.RacsSystemObjectCodes.AccessUserGroup);
+            OnDocumentTab<WinFormsViews.AccessUserGroupAccessRightsAssignedListView>(new AccessUserGroupMasterDetailsViewPresenter(_services, null),
+                new MasterDetailsViewParameters { ParametersType = MasterDetailsViewParametersType.Id, Id = parent.ID }, tab =>
+                {
+                    Assert.Equal(new[] { "", "", "Site 35" }, ScreensHost.Column(tab, "Inherited From Object Name"));
+                    Assert.Contains(groupKind, ScreensHost.Column(tab, "Inherited From Object Type")[2]);
+                });
+            OnDocumentTab<WinFormsViews.AccessUserAssetAccessRightsAssignedListView>(new AccessUserAssetMasterDetailsViewPresenter(_services, null),
+                new MasterDetailsViewParameters { ParametersType = MasterDetailsViewParametersType.Id, Id = group.ID }, tab =>
+                    Assert.Equal(new[] { "", "Staff 35", "Site 35" }, ScreensHost.Column(tab, "Inherited From Object Name")));
+
+            // the rights' groups tab lists the group that holds them, not the groups under it
+            var rights = new AccessRightsMasterDetailsViewPresenter(_services, null);
+            OnDocumentTab<WinFormsViews.AccessRightsAssignedAccessGroupsListView>(rights, new MasterDetailsViewParameters { ParametersType = MasterDetailsViewParametersType.Data, Id = site.ID }, tab =>
+            {
+                Focus((Control)rights.ListPresenter.View, "Gate 35");
+                ScreensHost.Pump();
+                Assert.Equal(new[] { "Site 35" }, ScreensHost.Column(tab, "Group Name").Where(n => n.Length > 0));
+            });
         }
 
         [Fact]
