@@ -129,6 +129,11 @@ namespace Dratara.Racs.Application.Presenters.StandardView
                     if (!DialogView.UseExistingNetwork)
                     {
                         validation = NetworkFromView().GetValidationResult();
+                        // the wizard's network editors take the errors of NetworkName, NetworkDescription
+                        foreach (var info in validation)
+                        {
+                            info.PropertyName = "Network" + info.PropertyName;
+                        }
                     }
                     else if (DialogView.NetworkId == null)
                     {
@@ -140,6 +145,15 @@ namespace Dratara.Racs.Application.Presenters.StandardView
                     break;
                 case ControllerPage:
                     validation = ControllerFromView().GetValidationResult();
+                    if (DialogView.CommunicationKey != DialogView.CommunicationKeyConfirmation)
+                    {
+                        // the key typed twice, as the key dialog asks it; the wizard's key editors take ControllerKey, ControllerKeyConfirmation
+                        foreach (var info in AccessControllerCommunicationKeys.Validate(DialogView.CommunicationKey, DialogView.CommunicationKeyConfirmation))
+                        {
+                            info.PropertyName = info.PropertyName.Replace("Communication", "Controller");
+                            validation.Add(info);
+                        }
+                    }
                     break;
                 case StoringPage:
                     return AddedControllerId != 0;
