@@ -138,11 +138,11 @@ namespace Dratara.Racs.Application.Presenters.StandardView
             var validationResult = new ValidationResult();
             if (objectId == null)
             {
-                validationResult.Add(new ValidationInfo { PropertyName = "ObjectID", Message = "The object is required.", ValidationInfoType = ValidationInfoType.Error });
+                validationResult.Add(new ValidationInfo { PropertyName = "Object", Message = "The object is required.", ValidationInfoType = ValidationInfoType.Error });
             }
             if (functionCode == null)
             {
-                validationResult.Add(new ValidationInfo { PropertyName = "FunctionCode", Message = "The function is required.", ValidationInfoType = ValidationInfoType.Error });
+                validationResult.Add(new ValidationInfo { PropertyName = "Function", Message = "The function is required.", ValidationInfoType = ValidationInfoType.Error });
             }
             return validationResult;
         }
