@@ -27,7 +27,7 @@ namespace Dratara.Racs.Application.Presenters.StandardView
 
         protected override IEnumerable<AccessPoint> GetAssigned(int zoneId)
         {
-            return Service.GetEntryPoints(zoneId);
+            return Service.GetEntryPoints(zoneId, CurrentSessionToken);
         }
 
         protected override void FillControls(AccessPoint[] accessPoints)

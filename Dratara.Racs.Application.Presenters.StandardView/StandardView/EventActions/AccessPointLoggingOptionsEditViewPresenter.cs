@@ -48,7 +48,7 @@ namespace Dratara.Racs.Application.Presenters.StandardView
             entity.CardRemovedLoggingOptions = view.CardRemovedLoggingOptions;
         }
 
-        protected override void UpdateEntity(AccessPoint original, AccessPoint modified, bool clientWins) => AccessPoints.Update(original, modified, clientWins);
+        protected override void UpdateEntity(AccessPoint original, AccessPoint modified, bool clientWins) => AccessPoints.Update(original, modified, clientWins, CurrentSessionToken);
 
         public void OnShortCardReadControlActionTypeChanged()
         {

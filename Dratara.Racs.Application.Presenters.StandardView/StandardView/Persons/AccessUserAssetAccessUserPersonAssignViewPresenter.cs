@@ -27,7 +27,7 @@ namespace Dratara.Racs.Application.Presenters.StandardView
 
         protected override IEnumerable<AccessUserPerson> GetAssignable(int masterId)
         {
-            return Proxy.GetService<IAccessUserPersonProxyService>().GetAllListItemsWithoutAssetAssigns(masterId, default(System.Guid));
+            return Proxy.GetService<IAccessUserPersonProxyService>().GetAllListItemsWithoutAssetAssigns(masterId, CurrentSessionToken);
         }
 
         protected override void FillControls(AccessUserPerson[] items)

@@ -28,7 +28,7 @@ namespace Dratara.Racs.Application.Presenters.StandardView
 
         protected override IEnumerable<AccessUserPerson> GetAssigned(int masterId)
         {
-            return Proxy.GetService<IAccessUserPersonProxyService>().GetAllListItemsByGroup(masterId, default(System.Guid)).Where(p => !(p is AccessUserVisitor));
+            return Proxy.GetService<IAccessUserPersonProxyService>().GetAllListItemsByGroup(masterId, CurrentSessionToken).Where(p => !(p is AccessUserVisitor));
         }
 
         protected override void FillControls(AccessUserPerson[] items)

@@ -28,7 +28,7 @@ namespace Dratara.Racs.Application.Presenters.StandardView
 
         protected override IEnumerable<AccessCredential> GetAssigned(int masterId)
         {
-            return Proxy.GetService<IAccessUserPersonProxyService>().GetCredentials(masterId);
+            return Proxy.GetService<IAccessUserPersonProxyService>().GetCredentials(masterId, CurrentSessionToken);
         }
 
         protected override void FillControls(AccessCredential[] items)

@@ -91,7 +91,7 @@ namespace Dratara.Racs.Application.Presenters.StandardView
 
         protected override void UpdateEntity(AccessUserPerson original, AccessUserPerson modified, bool clientWins)
         {
-            PersonService.Update(original, modified, clientWins);
+            PersonService.Update(original, modified, clientWins, CurrentSessionToken);
         }
 
         protected override IDialogPresenter CreateOptimisticConcurrencyViewPresenter()

@@ -26,7 +26,7 @@ namespace Dratara.Racs.Application.Presenters.StandardView
 
         protected override void Overwrite(AccessUserPerson stored, AccessUserPerson current)
         {
-            Services.GetService<IServerProxy>().GetService<IAccessUserPersonProxyService>().Update(stored, current, true);
+            Services.GetService<IServerProxy>().GetService<IAccessUserPersonProxyService>().Update(stored, current, true, CurrentSessionToken);
         }
 
     }

@@ -27,7 +27,7 @@ namespace Dratara.Racs.Application.Presenters.StandardView
         protected override IEnumerable<Schedule> GetAssignable(int organizationId)
         {
             var assigned = new HashSet<int>(Organizations.GetSchedules(organizationId).Select(a => a.ScheduleID));
-            return GetProxyService<IScheduleProxyService>().GetAllListItems().Where(e => !assigned.Contains(e.ID));
+            return GetProxyService<IScheduleProxyService>().GetAllListItems(CurrentSessionToken).Where(e => !assigned.Contains(e.ID));
         }
 
         protected override void FillControls(Schedule[] available)

@@ -53,7 +53,7 @@ namespace Dratara.Racs.Application.Presenters.StandardView
 
         protected override void UpdateEntity(Schedule original, Schedule modified, bool clientWins)
         {
-            ScheduleService.Update(original, modified, clientWins);
+            ScheduleService.Update(original, modified, clientWins, CurrentSessionToken);
         }
 
         protected override IDialogPresenter CreateOptimisticConcurrencyViewPresenter()

@@ -30,7 +30,7 @@ namespace Dratara.Racs.Application.Presenters.StandardView
 
         protected override IEnumerable<Schedule> GetEntities()
         {
-            return ScheduleService.GetAll();
+            return ScheduleService.GetAll(CurrentSessionToken);
         }
 
         protected override Schedule GetEntity(int id)

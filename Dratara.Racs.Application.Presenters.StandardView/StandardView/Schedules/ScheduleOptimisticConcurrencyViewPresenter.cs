@@ -27,7 +27,7 @@ namespace Dratara.Racs.Application.Presenters.StandardView
 
         protected override void Overwrite(Schedule stored, Schedule current)
         {
-            Services.GetService<IServerProxy>().GetService<IScheduleProxyService>().Update(stored ?? current, current, true);
+            Services.GetService<IServerProxy>().GetService<IScheduleProxyService>().Update(stored ?? current, current, true, CurrentSessionToken);
         }
     }
 }

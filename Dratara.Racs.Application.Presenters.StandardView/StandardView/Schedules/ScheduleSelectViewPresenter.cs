@@ -25,7 +25,7 @@ namespace Dratara.Racs.Application.Presenters.StandardView
         protected override bool FillView()
         {
             DialogView.FillScheduleModeValues(ScheduleModes.AllValues);
-            DialogView.FillControls(Services.GetService<IServerProxy>().GetService<IScheduleProxyService>().GetAllListItems());
+            DialogView.FillControls(Services.GetService<IServerProxy>().GetService<IScheduleProxyService>().GetAllListItems(CurrentSessionToken));
             return true;
         }
 
