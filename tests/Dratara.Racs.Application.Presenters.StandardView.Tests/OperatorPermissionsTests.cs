@@ -15,6 +15,7 @@ using Dratara.Application.Services.Core.ServerProxy;
 using Dratara.Application.Services.Data;
 using Dratara.Application.Services.LookAndFeel;
 using Dratara.Application.Views.StandardView.Core;
+using Dratara.Domain.Common.Entities;
 using Dratara.Domain.Security.Entities;
 using Dratara.Infrastructure.Configuration.Core;
 using Dratara.Presentation.WindowsForms.Core.ServicesCache;
@@ -280,6 +281,67 @@ namespace Dratara.Racs.Application.Presenters.StandardView.Tests
 
             Assert.Equal(new[] { own.Name }, shown);
             Assert.Empty(_loader.Errors);
+        }
+
+        /// <summary>Opens a document of all objects, focuses the object of the name and reads the names its tab of the type lists.</summary>
+        private string[] TabNames<TDocument, TTab>(string focused) where TDocument : class, IMasterDetailsViewPresenter where TTab : Control
+        {
+            var (view, _) = OpenAll<TDocument>();
+            var grid = Grid(view);
+            grid.FocusedRowHandle = Enumerable.Range(0, grid.RowCount).Single(h => ((Dratara.Domain.Core.NamedEntityBase)grid.GetRow(h)).Name == focused);
+            ScreensHost.Pump();
+            // (a tab bound to a collection shows its empty new row)
+            var names = ScreensHost.Column(ScreensHost.Find<TTab>(view.FindForm()), "Name").Where(n => n.Length > 0).ToArray();
+            view.FindForm().Close();
+            return names;
+        }
+
+        [Fact]
+        public void An_operator_of_an_organization_sees_its_schedules_and_in_the_documents_tabs_its_persons_credentials_and_entry_points_only()
+        {
+            var east = new Organization { Name = "East" };
+            var staff = new AccessUserGroup { Name = "East staff" };
+            var lobby = new AccessZone { Name = "East lobby" };
+            var written = new Schedule { Name = "East shifts" };
+            var read = new Schedule { Name = "Head office hours" };
+            _database.Save(east, staff, lobby, written, read, new Schedule { Name = "West shifts" });
+            var eve = new AccessUserPerson { Name = "Eve East", GroupID = staff.ID };
+            var door = new AccessPoint { Name = "East door", EntryToID = lobby.ID };
+            _database.Save(eve, new AccessUserPerson { Name = "Walt West", GroupID = staff.ID }, door, new AccessPoint { Name = "West door", EntryToID = lobby.ID });
+            var card = new AccessCredential { Name = "Eve's card", AccessUserGlobalID = eve.GlobalID };
+            _database.Save(card, new AccessCredential { Name = "West card", AccessUserGlobalID = eve.GlobalID });
+            var level = AccessLevel.ReadAndWriteObjectsAssignedToOrganization;
+            _database.Save(OrganizationSchedule.CreateNew(east.ID, written.ID, level, 1), OrganizationSchedule.CreateNew(east.ID, read.ID, 0, 1),
+                OrganizationAccessUserPerson.CreateNew(east.ID, eve.ID, level, 1), OrganizationAccessCredential.CreateNew(east.ID, card.ID, level, 1),
+                OrganizationAccessZone.CreateNew(east.ID, lobby.ID, level, 1), OrganizationAccessPoint.CreateNew(east.ID, door.ID, level, 1));
+            LogIn("Admin", "Admin");
+            var operators = ServerProxy.GetService<IOperatorProxyService>();
+            var erin = operators.GetById(AddOperator("erin", ServerProxy.GetService<IRoleProxyService>().Insert(new Role { Name = "Wardens" })));
+            var scoped = erin.Clone();
+            scoped.Scope = 1;
+            scoped.ScopeIdentity = east.ID;
+            operators.Update(erin, scoped, true);
+
+            LogIn("erin", "pw");
+            var (view, list) = OpenAll<IScheduleMasterDetailsViewPresenter>();
+            var grid = Grid(view);
+            var schedules = Enumerable.Range(0, grid.RowCount).Select(h => ((Schedule)grid.GetRow(h)).Name).ToList();
+            grid.FocusedRowHandle = schedules.IndexOf(read.Name);
+            ScreensHost.Pump();
+            ScreensHost.RunDialog(list.OnEditCommand, dialog =>
+            {
+                Find<TextEdit>(dialog, "txtScheduleName").Text = "Hours";
+                Find<SimpleButton>(dialog, "btnOK").PerformClick();
+                dialog.Close();
+            });
+            view.FindForm().Close();
+
+            Assert.Equal(new[] { written.Name, read.Name }, schedules.OrderByDescending(n => n == written.Name));
+            Assert.Equal(new[] { StandardErrorMessages.EditingErrorText }, _loader.Errors);
+            Assert.Equal(read.Name, ServerProxy.GetService<IScheduleProxyService>().GetById(read.ID).Name);
+            Assert.Equal(new[] { eve.Name }, TabNames<IAccessUserGroupMasterDetailsViewPresenter, Presentation.WindowsForms.Views.AccessUserGroupAccessUserPersonAssignedListView>(staff.Name));
+            Assert.Equal(new[] { card.Name }, TabNames<IAccessUserPersonMasterDetailsViewPresenter, Presentation.WindowsForms.Common.Views.AccessUserPersonAccessCredentialAssignedListView>(eve.Name));
+            Assert.Equal(new[] { door.Name }, TabNames<IAccessZoneMasterDetailsViewPresenter, Presentation.WindowsForms.Views.AccessZoneEntryAccessPointAssignedListView>(lobby.Name));
         }
 
         [Fact]
