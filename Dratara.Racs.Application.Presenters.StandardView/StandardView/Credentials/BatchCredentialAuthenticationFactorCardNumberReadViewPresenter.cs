@@ -91,10 +91,11 @@ namespace Dratara.Racs.Application.Presenters.StandardView
         protected override EditViewDialogResult UpdateDataInDatasource() =>
             this.Try(() => InsertFactors(EditedRowId)) ? EditViewDialogResult.Success : EditViewDialogResult.Error;
 
-        /// <summary>Adds the card numbers gathered as card number factors of the access credential.</summary>
-        public void InsertFactors(int accessCredentialId)
+        /// <summary>Adds the card numbers gathered as factors of the access credential, of the type given (else of the card number type).</summary>
+        public void InsertFactors(int accessCredentialId, int factorTypeId = 0)
         {
-            var cardNumberType = CredentialAuthenticationFactorTypes.All(Services).First(t => t.Type == (short)FactorFormatTypes.CardNumber);
+            var factorType = factorTypeId != 0 ? factorTypeId
+                : CredentialAuthenticationFactorTypes.All(Services).First(t => t.Type == (short)FactorFormatTypes.CardNumber).ID;
             var credentials = Services.Data<IAccessCredentialProxyService>();
             foreach (var cardNumber in _cardNumbers)
             {
@@ -102,7 +103,7 @@ namespace Dratara.Racs.Application.Presenters.StandardView
                 {
                     Name = cardNumber,
                     Value = cardNumber,
-                    FactorTypeID = cardNumberType.ID,
+                    FactorTypeID = factorType,
                     AccessCredentialID = accessCredentialId == 0 ? (int?)null : accessCredentialId,
                     ModificationInfo = { UpdatedBy = CurrentOperator?.ID ?? 0 }
                 }, true);

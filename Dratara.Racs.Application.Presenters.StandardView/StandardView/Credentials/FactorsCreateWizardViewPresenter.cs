@@ -13,8 +13,8 @@ using IServiceProvider = Dratara.Application.Services.Core.IServiceProvider;
 namespace Dratara.Racs.Application.Presenters.StandardView
 {
     /// <summary>
-    /// The wizard that creates an access credential with its access rights groups, access rights and card number
-    /// factors: pages 0 credential, 1 rights groups, 2 rights, 3 factor type, 4 card numbers, 5 sending the
+    /// The wizard that creates an access credential with its access rights groups, access rights and its card
+    /// numbers as factors of the type chosen: pages 0 credential, 1 rights groups, 2 rights, 3 factor type, 4 card numbers, 5 sending the
     /// configuration. The credential with all it was given is stored on the way to the last page (which has no
     /// way back); Finish then ends the wizard.
     /// </summary>
@@ -144,7 +144,7 @@ namespace Dratara.Racs.Application.Presenters.StandardView
                 {
                     credentials.AssignAccessRights(credential, rightsIds, true, CurrentSessionToken);
                 }
-                _cardNumbers.InsertFactors(credential.ID);
+                _cardNumbers.InsertFactors(credential.ID, DialogView.SelectedFactorTypeID);
                 AddedRowId = credential.ID;
             });
             if (stored)
