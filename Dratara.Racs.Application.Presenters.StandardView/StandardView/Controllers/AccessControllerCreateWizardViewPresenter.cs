@@ -50,10 +50,10 @@ namespace Dratara.Racs.Application.Presenters.StandardView
             {
                 DialogView.SetSupportdPages(new[] { NetworkPage, ControllerPage, StoringPage, InitializingPage, CompletePage });
                 DialogView.FillNetworks(Services.Data<INetworkProxyService>().GetAllListItems());
-                DialogView.FillCommunicationServers(Services.Data<ICommunicationServerProxyService>().GetAll());
                 DialogView.FillNetworkTimeZones(NetworkEditViewPresenter.GetTimeZones().ToList());
                 DialogView.FillNetworkLanguages(NetworkEditViewPresenter.GetLanguages(null));
                 DialogView.FillNetworkDefaultData(new Network { CultureName = System.Globalization.CultureInfo.CurrentUICulture.Name });
+                DialogView.FillCommunicationServers(Services.Data<ICommunicationServerProxyService>().GetAll());
                 if (Parameters?.NetworkId != null)
                 {
                     DialogView.SetNetworkSelected(Parameters.NetworkId.Value);
