@@ -235,10 +235,11 @@ namespace Dratara.Racs.Application.Presenters.StandardView.Common
 
         public void OnStepChanged(object pageIndex)
         {
+            var previousPage = _currentPage;
             _currentPage = Convert.ToInt32(pageIndex);
             switch (_currentPage)
             {
-                case EntryTypePage:
+                case DoorPage:
                     if (DialogView.IsOneSideEntry)
                     {
                         DialogView.HideExitCredentialDataInputSelectionOption();
@@ -264,7 +265,11 @@ namespace Dratara.Racs.Application.Presenters.StandardView.Common
                     break;
                 case EntryAssignPage:
                 case ExitAssignPage:
-                    FillAssignList(_currentPage == EntryAssignPage);
+                    // filled coming forward (the rights' object may have changed); coming back keeps what was ticked
+                    if (previousPage < _currentPage)
+                    {
+                        FillAssignList(_currentPage == EntryAssignPage);
+                    }
                     break;
                 case StoringPage:
                     StoreEntry();
