@@ -140,5 +140,81 @@ namespace Dratara.Racs.Application.Presenters.StandardView.Tests
             Assert.Equal(AddViewDialogResult.Success, result);
             Assert.Contains(_fixture.ServerProxy.GetService<IAccessCredentialProxyService>().GetAllListItems(), c => c.Name == "Wizard credential");
         }
+
+        [Fact]
+        public void The_wizards_keep_and_store_what_their_pages_chose()
+        {
+            // the factors wizard: the card numbers as factors of the type chosen on the page before
+            _fixture.Store(new CredentialAuthenticationFactorType { Name = "First card", Type = (short)FactorFormatTypes.CardNumber });
+            var type = _fixture.Store(new CredentialAuthenticationFactorType { Name = "Chosen card", Type = (short)FactorFormatTypes.CardNumber });
+            RunDialog(_fixture.Services().GetService<IViewPresenterManager>().CreatePresenterInstance<FactorsCreateWizardViewPresenter>(), null, view =>
+            {
+                var wizard = Find<DrataraWizardControl>(view);
+                Find<TextEdit>(Find<AccessCredentialAddView>(view), "txtName").Text = "Typed credential";
+                for (var i = 0; i < 3; i++)
+                {
+                    wizard.PerformNext();
+                }
+                Find<LookUpEdit>(view, "lueFactorType").EditValue = type.ID;
+                wizard.PerformNext();
+                var card = new Timer { Interval = 50 };
+                card.Tick += (s, e) =>
+                {
+                    var form = System.Windows.Forms.Application.OpenForms.Cast<Form>().LastOrDefault(f => f.Visible && f.Modal && !f.Contains(view));
+                    if (form != null)
+                    {
+                        card.Stop();
+                        Find<TextEdit>(form, "txtFirst").Text = "4711";
+                        Find<TextEdit>(form, "txtSecond").Text = "1";
+                        Find<SimpleButton>(form, "btnOK").PerformClick();
+                    }
+                };
+                card.Start();
+                Find<SimpleButton>(view, "btnAddCardNumbersRange").PerformClick();
+                card.Dispose();
+                wizard.PerformNext();
+            });
+            var credentials = _fixture.ServerProxy.GetService<IAccessCredentialProxyService>();
+            var credential = credentials.GetAllListItems().Single(c => c.Name == "Typed credential");
+            var factor = Assert.Single(credentials.GetAuthenticationFactors(credential.ID));
+            Assert.Equal(new object[] { "4711", type.ID }, new object[] { factor.Value, factor.FactorTypeID });
+
+            // the controller wizard: a new network on the only communication server (offered, then cleared)
+            var server = _fixture.Store(new Dratara.Domain.Communication.Entities.CommunicationServer { Name = "Only server" });
+            RunDialog(_fixture.Services().GetService<IViewPresenterManager>().CreatePresenterInstance<IAccessControllerCreateWizardViewPresenter>(), null, view =>
+            {
+                Find<TextEdit>(view, "txtNetworkName").Text = "Served LAN";
+                Find<DrataraWizardControl>(view).PerformNext();
+                Find<TextBox>(Find<AccessControllerAddView>(view)).Text = "Served controller";
+                Find<DrataraWizardControl>(view).PerformNext();
+            });
+            Assert.Equal(server.ID, _fixture.ServerProxy.GetService<INetworkProxyService>().GetAllListItems().Single(n => n.Name == "Served LAN").CommunicationServerID);
+
+            // the entry wizard: a two-side entry goes through the exit pages; back from the exit's credentials keeps the entry's ticked
+            var controller = _fixture.Store(new AccessController { Name = "Two side controller", Network = new Network { Name = "Two side LAN" } });
+            var entryCard = credentials.Insert(AccessCredential.CreateNew("Entry card", 0, null, null, null, null, 0, 0, false, false, false));
+            var pages = new System.Collections.Generic.List<int>();
+            System.Collections.Generic.IList<int> ticked = null;
+            RunDialog(new Common.EntryCreateWizardViewPresenter(_fixture.Services(), null), new Common.EntryCreateWizardViewParameters(controller.ID), view =>
+            {
+                var wizard = Find<DrataraWizardControl>(view);
+                Find<CheckEdit>(view, "checkEditTwoSideEntry").Checked = true;
+                wizard.PerformNext();
+                Find<TextEdit>(view, "txtAccessDoorName").Text = "Two side door";
+                for (var i = 0; i < 4; i++)
+                {
+                    wizard.PerformNext();
+                    pages.Add(wizard.SelectedPageIndex);
+                }
+                Find<DevExpress.XtraBars.BarDockControl>(Find<CheckableCredentialListControl>(wizard.SelectedPage)).Manager.Items
+                    .Cast<DevExpress.XtraBars.BarItem>().Single(i => i.Name == "btnCheckAll").PerformClick();
+                wizard.PerformNext();
+                wizard.PerformPrev();
+                pages.Add(wizard.SelectedPageIndex);
+                ticked = ((Dratara.Application.Views.StandardView.Common.IEntryCreateWizardView)view).SelectedEntryObjectsIds;
+            });
+            Assert.Equal(new[] { 3, 4, 5, 6, 6 }, pages);
+            Assert.Contains(entryCard, ticked);
+        }
     }
 }
