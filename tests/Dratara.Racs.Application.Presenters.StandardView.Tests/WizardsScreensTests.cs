@@ -179,15 +179,24 @@ namespace Dratara.Racs.Application.Presenters.StandardView.Tests
             var factor = Assert.Single(credentials.GetAuthenticationFactors(credential.ID));
             Assert.Equal(new object[] { "4711", type.ID }, new object[] { factor.Value, factor.FactorTypeID });
 
-            // the controller wizard: a new network on the only communication server (offered, then cleared)
+            // the controller wizard: a new network on the only communication server (offered, then cleared); the key as confirmed
             var server = _fixture.Store(new Dratara.Domain.Communication.Entities.CommunicationServer { Name = "Only server" });
+            var keyPages = new int[2];
             RunDialog(_fixture.Services().GetService<IViewPresenterManager>().CreatePresenterInstance<IAccessControllerCreateWizardViewPresenter>(), null, view =>
             {
+                var wizard = Find<DrataraWizardControl>(view);
                 Find<TextEdit>(view, "txtNetworkName").Text = "Served LAN";
-                Find<DrataraWizardControl>(view).PerformNext();
+                wizard.PerformNext();
                 Find<TextBox>(Find<AccessControllerAddView>(view)).Text = "Served controller";
-                Find<DrataraWizardControl>(view).PerformNext();
+                Find<TextEdit>(view, "txtKey").Text = "1234";
+                Find<TextEdit>(view, "txtRetypeKey").Text = "1243";
+                wizard.PerformNext();
+                keyPages[0] = wizard.SelectedPageIndex;
+                Find<TextEdit>(view, "txtRetypeKey").Text = "1234";
+                wizard.PerformNext();
+                keyPages[1] = wizard.SelectedPageIndex;
             });
+            Assert.Equal(new[] { 1, 2 }, keyPages);
             Assert.Equal(server.ID, _fixture.ServerProxy.GetService<INetworkProxyService>().GetAllListItems().Single(n => n.Name == "Served LAN").CommunicationServerID);
 
             // the entry wizard: a two-side entry goes through the exit pages; back from the exit's credentials keeps the entry's ticked

@@ -140,6 +140,14 @@ namespace Dratara.Racs.Application.Presenters.StandardView
                     break;
                 case ControllerPage:
                     validation = ControllerFromView().GetValidationResult();
+                    if (DialogView.CommunicationKey != DialogView.CommunicationKeyConfirmation)
+                    {
+                        // a key typed differently in its confirmation, as the key dialogs check it
+                        foreach (var info in AccessControllerCommunicationKeys.Validate(DialogView.CommunicationKey, DialogView.CommunicationKeyConfirmation))
+                        {
+                            validation.Add(info);
+                        }
+                    }
                     break;
                 case StoringPage:
                     return AddedControllerId != 0;

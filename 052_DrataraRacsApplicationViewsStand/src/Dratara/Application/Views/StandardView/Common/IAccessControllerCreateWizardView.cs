@@ -42,6 +42,8 @@ namespace Dratara.Application.Views.StandardView.Common
 
         string CommunicationKey { get; }
 
+        string CommunicationKeyConfirmation { get; }
+
         void GoToNextPage();
 
         void GoToPreviousPage();
