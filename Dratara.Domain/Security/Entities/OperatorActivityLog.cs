@@ -19,6 +19,11 @@ namespace Dratara.Domain.Security.Entities
 
         public Operator Operator { get; set; }
 
+        /// <summary>
+        /// The operator who acted (none when no operator did, as an import stores).
+        /// </summary>
+        public int? OperatorID { get; set; }
+
         public DateTime Timestamp { get; set; }
     }
 }

@@ -128,7 +128,7 @@ namespace Dratara.Infrastructure.Data.Core.OperatorActivityLogger
             foreach (var property in modified.GetType().GetProperties(BindingFlags.Public | BindingFlags.Instance))
             {
                 var type = Nullable.GetUnderlyingType(property.PropertyType) ?? property.PropertyType;
-                if (!property.CanRead || property.GetIndexParameters().Length > 0 || !property.DeclaringType.IsInstanceOfType(original) ||
+                if (!property.CanRead || !property.CanWrite || property.GetIndexParameters().Length > 0 || !property.DeclaringType.IsInstanceOfType(original) ||
                     !(type.IsPrimitive || type.IsEnum || type == typeof(string) || type == typeof(decimal) || type == typeof(DateTime)))
                     continue;
                 var before = property.GetValue(original);
