@@ -73,6 +73,7 @@ namespace Dratara.Application.Services.AuthorizationService
             Change(token, session =>
             {
                 session.LastActivity = DateTime.Now;
+                session.LogOffTime = session.LastActivity;
                 session.IsClosed = true;
             });
         }

@@ -1,5 +1,6 @@
 using System;
 using Dratara.Domain.Core;
+using Dratara.Infrastructure.Utils.Extensions;
 namespace Dratara.Domain.Security.Entities
 {
     public class Operator : NamedEntityBase
@@ -11,6 +12,14 @@ namespace Dratara.Domain.Security.Entities
         public bool IsInBuild { get; set; }
 
         public string Login { get; set; }
+
+        /// <summary>
+        /// The login after the identifier, as the sessions list shows it ("5 - tom").
+        /// </summary>
+        public string IdAndLogin
+        {
+            get { return Login.PrefixWith(ID); }
+        }
 
         public byte ActiveAuthenticationMode { get; set; }
 
