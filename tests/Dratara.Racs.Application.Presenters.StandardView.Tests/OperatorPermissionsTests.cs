@@ -335,5 +335,66 @@ namespace Dratara.Racs.Application.Presenters.StandardView.Tests
             Assert.DoesNotContain("olaf", shown);
             Assert.Null(ServerProxy.GetService<IAuthorizationService>().GetOperator("olaf", "pw"));
         }
+
+        [Fact]
+        public void The_activity_log_lists_the_operators_changes_under_its_name_and_the_sessions_their_login_and_log_off()
+        {
+            var start = DateTime.Now;
+            LogIn("Admin", "Admin");
+            ServerProxy.GetService<IAuthorizationService>().Logout();
+            ScreensHost.RunDialog(() => Presenters.CreatePresenterInstance<ILoginViewPresenter>().ShowDialog(null), dialog =>
+            {
+                Find<TextEdit>(dialog, "txtLogin").Text = "Admin";
+                Find<TextEdit>(dialog, "txtPassword").Text = "wrong";
+                Find<SimpleButton>(dialog, "btnOK").PerformClick();
+                dialog.Close();
+            });
+            LogIn("Admin", "Admin");
+            var (calendars, list) = OpenAll<ICalendarMasterDetailsViewPresenter>();
+            foreach (var (command, name) in new (Action, string)[] { (list.OnAddCommand, "Holidays"), (list.OnEditCommand, "Feasts") })
+            {
+                ScreensHost.RunDialog(command, dialog =>
+                {
+                    Find<TextEdit>(dialog, "txtName").Text = name;
+                    Find<SimpleButton>(dialog, "btnOK").PerformClick();
+                });
+                Grid(calendars).FocusedRowHandle = Enumerable.Range(0, Grid(calendars).RowCount).Single(h => ((Calendar)Grid(calendars).GetRow(h)).Name == name);
+                ScreensHost.Pump();
+            }
+            list.OnDeleteCommand();
+            calendars.FindForm().Close();
+            AddOperator("zoe", ServerProxy.GetService<IRoleProxyService>().Insert(new Role { Name = "Cashiers" }));
+
+            // the log's operator and kind of object filters (the operator added is logged under operators)
+            var log = Presenters.CreatePresenterInstance<OperatorActivityLogMasterDetailsViewPresenter>(null);
+            log.ShowView(ShowMode.Default, new MasterDetailsViewParameters { ParametersType = MasterDetailsViewParametersType.All });
+            ScreensHost.Pump();
+            var entries = Grid((Control)log.ListPresenter.View);
+            entries.Columns.ColumnByFieldName("OperatorID").FilterText = "1";
+            entries.Columns.ColumnByFieldName("ObjectCode").FilterText = Dratara.Domain.Core.RacsSystemObjectCodes.Calendar.ToString("D");
+            var shown = Enumerable.Range(0, entries.RowCount).Where(h => ((OperatorActivityLog)entries.GetRow(h)).Timestamp >= start).ToList();
+            entries.FocusedRowHandle = shown[1];
+            ScreensHost.Pump();
+            var details = (Control)log.DetailsPresenter.View;
+            var logged = shown.Select(h => ((OperatorActivityLog)entries.GetRow(h), entries.GetRowCellDisplayText(h, "OperatorID"))).ToList();
+            var operatorShown = Find<TextEdit>(details, "txtOperator").Text;
+            details.FindForm().Close();
+            // the sessions: the refused login opened none, the first one ended at its log-off
+            var sessionsDocument = Presenters.CreatePresenterInstance<OperatorSessionMasterDetailsViewPresenter>(null);
+            sessionsDocument.ShowView(ShowMode.Default, new MasterDetailsViewParameters { ParametersType = MasterDetailsViewParametersType.All });
+            ScreensHost.Pump();
+            var sessions = Grid((Control)sessionsDocument.ListPresenter.View);
+            var last = Enumerable.Range(0, sessions.RowCount).Where(h => ((Session)sessions.GetRow(h)).LoginTime >= start).ToList();
+            var loggedOff = last.Select(h => ((Session)sessions.GetRow(h)).LogOffTime != null).ToArray();
+            var operatorAndLogin = sessions.Columns.Cast<DevExpress.XtraGrid.Columns.GridColumn>().Where(c => c.FieldName == "OperatorID")
+                .Select(c => sessions.GetRowCellDisplayText(last.Last(), c)).ToArray();
+            ((Control)sessionsDocument.View).FindForm().Close();
+
+            Assert.Equal(new[] { "3 Holidays", "4 Feasts", "5 Feasts" }, logged.Select(l => l.Item1.CommandCode + " " + l.Item1.ObjectDescription));
+            Assert.All(logged, l => Assert.Equal("1 - Administrator", l.Item2));
+            Assert.Equal(new[] { "Administrator", "Name: Holidays &rarr; Feasts<br/>" }, new[] { operatorShown, logged[1].Item1.Details });
+            Assert.Equal(new[] { true, false }, loggedOff);
+            Assert.Equal(new[] { "1 - Administrator", "1 - Admin" }, operatorAndLogin);
+        }
     }
 }
