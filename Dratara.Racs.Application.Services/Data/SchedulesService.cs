@@ -32,9 +32,17 @@ namespace Dratara.Racs.Application.Services.Data
         {
             var id = Insert(NewCopy(GetListItemById(lastSelectedScheduleId)));
             foreach (var day in GetWeeklySchedule(lastSelectedScheduleId))
+            {
+                foreach (var value in day.TimeValues ?? new DailyScheduleTimeValue[0])
+                    value.ID = 0;
                 AddPart(ScheduleKey, id, NewCopy(day));
-            foreach (var specialEvent in GetExceptionSchedule(lastSelectedScheduleId))
+            }
+            foreach (var specialEvent in GetExceptionSchedule(lastSelectedScheduleId).Select(e => GetSpecialEventById(e.ID)))
+            {
+                foreach (var value in specialEvent.TimeValues)
+                    value.ID = 0;
                 AddPart(ScheduleKey, id, NewCopy(specialEvent));
+            }
             return id;
         }
 
@@ -118,9 +126,19 @@ namespace Dratara.Racs.Application.Services.Data
             return AddPart(ScheduleKey, scheduleId, specialEvent);
         }
 
+        /// <summary>
+        /// Stores the special event's values and replaces its time values with the given ones.
+        /// </summary>
         public void UpdateAssignedSpecialEvent(SpecialEvent orginal, SpecialEvent modified, bool clientWins)
         {
             UpdatePart(orginal, modified, clientWins);
+            foreach (var value in Part<SpecialEvent>(modified.ID).TimeValues)
+                RemovePart<SpecialEventTimeValue>(value.ID);
+            foreach (var value in modified.TimeValues ?? new SpecialEventTimeValue[0])
+            {
+                value.ID = 0;
+                AddPart("SpecialEventID", modified.ID, value);
+            }
         }
 
         /// <summary>

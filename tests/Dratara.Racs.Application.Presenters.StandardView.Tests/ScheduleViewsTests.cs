@@ -7,6 +7,7 @@ using Dratara.Racs.Application.Services.Data;
 using Dratara.Racs.Application.Services.Images;
 using Dratara.Racs.Domain.MainModule.Entities;
 using Dratara.Racs.Infrastructure.Data.Tests;
+using System.Linq;
 using System.Windows.Forms;
 using DevExpress.XtraEditors;
 using Xunit;
@@ -81,6 +82,37 @@ namespace Dratara.Racs.Application.Presenters.StandardView.Tests
             var week = (Control)((Dratara.Application.Views.StandardView.Core.IMasterDetailsView)document.View).GetChildView(typeof(Dratara.Cytabex.Application.Views.StandardView.Common.IScheduleWeeklyScheduleDetailsView));
             Assert.Contains("08:00-16:00=1", Find<LabelControl>(week, "lblDetails").Text);
             week.FindForm().Close();
+        }
+
+        [Fact]
+        public void The_schedules_document_lists_a_special_events_hours_as_its_edit_dialog_changed_them_and_copies_the_schedule_with_its_week_and_those_hours()
+        {
+            var schedules = ServerProxy.GetService<IScheduleProxyService>();
+            var schedule = new Schedule { Name = "Front desk" };
+            schedule.ID = schedules.Insert(schedule);
+            schedules.UpdateWeeklySchedule(schedule, new[] { new DailySchedule { DayOfWeek = 0, TimeValues = new[]
+                { new DailyScheduleTimeValue { StartTime = new System.DateTime(2026, 1, 1, 8, 0, 0), EndTime = new System.DateTime(2026, 1, 1, 16, 0, 0), Value = 1 } } } }, false);
+            var eventId = schedules.AssignSpecialEvent(schedule.ID, new SpecialEvent { Name = "Stocktaking", SpecialEventType = 1, CalendarEntryType = 1, StartDate = new System.DateTime(2027, 12, 31),
+                EndDate = new System.DateTime(2028, 1, 1), TimeValues = { new SpecialEventTimeValue { StartTime = new System.DateTime(2026, 1, 1, 10, 0, 0), EndTime = new System.DateTime(2026, 1, 1, 12, 0, 0), Value = 1 } } });
+            OnDialog(dialog =>
+            {
+                Find<TextBox>(dialog, "TimeValues").Text = "09:00-11:00=1\r\n13:00-00:00=1";
+                Click(dialog, "btnOK");
+            });
+            new SpecialEventEditViewPresenter(Services, null).ShowDialog(r => { }, new EditViewParameters { Id = eventId });
+
+            var document = new ScheduleMasterDetailsViewPresenter(Services, null);
+            document.ShowView(ShowMode.Document, new MasterDetailsViewParameters { ParametersType = MasterDetailsViewParametersType.Id, Id = schedule.ID });
+            FocusRow((Control)document.ListPresenter.View, "Front desk");
+            var exceptions = (Control)((Dratara.Application.Views.StandardView.Core.IMasterDetailsView)document.View).GetChildView(typeof(Dratara.Cytabex.Application.Views.StandardView.Common.ISpecialEventListView));
+            Assert.Equal(new[] { "09:00-11:00=1, 13:00-00:00=1" }, ScreensHost.Column(exceptions, "Formated Time Values"));
+
+            ((ScheduleListViewPresenter)document.ListPresenter).OnAddBaseOnCommand();
+            var copy = schedules.GetAll().Single(s => s.Name == "Front desk" && s.ID != schedule.ID);
+            Assert.Equal("08:00-16:00=1", schedules.GetWeeklySchedule(copy.ID).Single().TimeValues.Single().Format());
+            Assert.Equal("09:00-11:00=1, 13:00-00:00=1", schedules.GetSpecialEventById(copy.Exceptions.Single().ID).FormatedTimeValues);
+            Assert.Equal("08:00-16:00=1", schedules.GetWeeklySchedule(schedule.ID).Single().TimeValues.Single().Format());
+            exceptions.FindForm().Close();
         }
     }
 }

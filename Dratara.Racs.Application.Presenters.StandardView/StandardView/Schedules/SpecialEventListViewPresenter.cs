@@ -31,7 +31,7 @@ namespace Dratara.Racs.Application.Presenters.StandardView
 
         protected override IEnumerable<SpecialEvent> GetEntities()
         {
-            return ScheduleService.GetExceptionSchedule(MasterId);
+            return ScheduleService.GetExceptionSchedule(MasterId).Select(e => ScheduleService.GetSpecialEventById(e.ID));
         }
 
         protected override SpecialEvent GetEntity(int id)
