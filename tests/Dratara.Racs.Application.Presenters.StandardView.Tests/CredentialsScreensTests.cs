@@ -207,7 +207,7 @@ namespace Dratara.Racs.Application.Presenters.StandardView.Tests
             var schedules = Data<IScheduleProxyService>();
             var schedule = new Schedule { Name = "Office hours" };
             schedule.ID = schedules.Insert(schedule);
-            schedules.UpdateWeeklySchedule(schedule, new[] { new DailySchedule { DayOfWeek = (byte)DayOfWeek.Tuesday, TimeValues = new[]
+            schedules.UpdateWeeklySchedule(schedule, new[] { new DailySchedule { DayOfWeek = 1, TimeValues = new[]
                 { new DailyScheduleTimeValue { StartTime = new DateTime(2026, 1, 1, 8, 0, 0), EndTime = new DateTime(2026, 1, 1, 16, 0, 0), Value = 1 } } } }, false);
             var rights = Data<IAccessRightsProxyService>();
             var rightsId = rights.Insert(new AccessRights { Name = "Office rules", Enable = true });
@@ -226,7 +226,7 @@ namespace Dratara.Racs.Application.Presenters.StandardView.Tests
             Assert.Equal(new[] { "", "Office door" }, ScreensHost.Column(rules, "Parameter Value Display Text"));
             Assert.Equal(new[] { "", "Office hours" }, ScreensHost.Column(rules, "Schedule ID"));
             var week = (System.Collections.IList)Find<WinFormsViews.ScheduleTimelineControlNew>(rules).ScheduleControl.DataStorage.Appointments.DataSource;
-            Assert.Equal(1, week.Count);
+            Assert.Equal(1, week.Cast<object>().Select(e => e.GetType().GetProperty("OwnerId").GetValue(e)).Single()); // Tuesday's row
             rules.FindForm().Close();
         }
 

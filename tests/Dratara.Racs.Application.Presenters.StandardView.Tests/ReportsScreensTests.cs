@@ -312,11 +312,11 @@ namespace Dratara.Racs.Application.Presenters.StandardView.Tests
         public void The_access_preview_takes_the_user_s_group_rights_a_special_event_s_hours_and_the_negative_rules_on_their_schedule_s_days_and_gives_no_access_past_an_assignment_or_on_a_disabled_credential()
         {
             var schedules = _fixture.ServerProxy.GetService<IScheduleProxyService>();
-            Schedule Weekdays(string name, int from, int to, DateTime? lastDay = null)
+            Schedule Weekdays(string name, int from, int to, DateTime? lastDay = null) // Mondays and Wednesdays (the week's day 0 is Monday)
             {
                 var schedule = _fixture.Store(new Schedule { Name = name, EndDate = lastDay });
-                schedules.UpdateWeeklySchedule(schedule, new[] { DayOfWeek.Monday, DayOfWeek.Tuesday }.Select(d => new DailySchedule { DayOfWeek = (byte)d, TimeValues = new List<DailyScheduleTimeValue>
-                    { new DailyScheduleTimeValue { DayOfWeek = (byte)d, StartTime = new DateTime(2000, 1, 1).AddHours(from), EndTime = new DateTime(2000, 1, 1).AddHours(to), Value = 1 } } }).ToList(), true);
+                schedules.UpdateWeeklySchedule(schedule, new byte[] { 0, 2 }.Select(d => new DailySchedule { DayOfWeek = d, TimeValues = new List<DailyScheduleTimeValue>
+                    { new DailyScheduleTimeValue { DayOfWeek = d, StartTime = new DateTime(2000, 1, 1).AddHours(from), EndTime = new DateTime(2000, 1, 1).AddHours(to), Value = 1 } } }).ToList(), true);
                 return schedule;
             }
             var monday = new DateTime(2026, 6, 1);

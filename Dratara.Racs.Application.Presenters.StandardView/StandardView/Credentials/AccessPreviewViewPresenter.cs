@@ -8,6 +8,7 @@ using Dratara.Domain.Common.Enumeration;
 using Dratara.Domain.Core;
 using Dratara.Domain.Core.Entities;
 using Dratara.Infrastructure.Data.Validation;
+using Dratara.Infrastructure.Utils.Helpers;
 using Dratara.Racs.Application.Presenters.StandardView.Common;
 using Dratara.Racs.Application.Services.Data;
 using Dratara.Racs.Application.Views.StandardView.Common;
@@ -173,7 +174,7 @@ namespace Dratara.Racs.Application.Presenters.StandardView
             }
             var specialEvent = specialEvents.Where(e => IsOn(e, day)).OrderByDescending(e => e.EventPriority).FirstOrDefault();
             var values = specialEvent != null ? specialEvent.TimeValues.Cast<ScheduleTimeRange>()
-                : weekly.Where(d => d.DayOfWeek == (byte)day.DayOfWeek && d.TimeValues != null).SelectMany(d => d.TimeValues);
+                : weekly.Where(d => d.DayOfWeek == CalendarHelper.GetNormalizedDayOfWeek(day.DayOfWeek) && d.TimeValues != null).SelectMany(d => d.TimeValues);
             return values.Where(t => t.Value != 0)
                 .Select(t => Tuple.Create(day + t.StartTime.TimeOfDay, t.EndTime.TimeOfDay == TimeSpan.Zero ? day.AddDays(1) : day + t.EndTime.TimeOfDay));
         }

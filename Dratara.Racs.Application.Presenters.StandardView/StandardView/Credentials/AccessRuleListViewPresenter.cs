@@ -95,14 +95,14 @@ namespace Dratara.Racs.Application.Presenters.StandardView
             base.OnSelectedRowChanged();
         }
 
-        /// <summary>The time ranges of the schedule's week, each on a date of its day of the week.</summary>
+        /// <summary>The time ranges of the schedule's week, each on a date of its day of the week (day 0 is Monday, as the week dialog stores it).</summary>
         private ScheduleTimeRangeCollection WeekRanges(int scheduleId)
         {
             var monday = new DateTime(1753, 1, 1);
             var ranges = new ScheduleTimeRangeCollection();
             foreach (var day in Services.Data<IScheduleProxyService>().GetWeeklySchedule(scheduleId).Where(d => d.TimeValues != null))
             {
-                var date = monday.AddDays(CalendarHelper.GetNormalizedDayOfWeek((DayOfWeek)day.DayOfWeek));
+                var date = monday.AddDays(day.DayOfWeek);
                 foreach (var value in day.TimeValues)
                 {
                     ranges.Add(new ScheduleTimeRange { StartTime = date + value.StartTime.TimeOfDay, EndTime = date + value.EndTime.TimeOfDay, Value = value.Value, Description = value.Description });

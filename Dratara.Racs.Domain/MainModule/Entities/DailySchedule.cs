@@ -5,6 +5,7 @@ namespace Dratara.Racs.Domain.MainModule.Entities
 {
     public class DailySchedule : EntityBase
     {
+        /// <summary>The day of the week: Monday 0 to Sunday 6.</summary>
         public byte DayOfWeek { get; set; }
 
         public int ScheduleID { get; set; }
