@@ -15,6 +15,9 @@ namespace Dratara.Racs.Domain.MainModule.Entities
 
         public DateTime ConfirmedDate { get; set; }
 
+        /// <summary>When the alarm was confirmed (as the program stores it, local time); null while it is not.</summary>
+        public DateTime? ConfirmedDateLocalTime => Confirmed ? ConfirmedDate : (DateTime?)null;
+
         public string ConfirmedDateLocalTimeDisplayDate { get; set; }
 
         public string ConfirmedDateLocalTimeDisplayTime { get; set; }
