@@ -15,7 +15,7 @@ namespace Dratara.Racs.Application.Presenters.StandardView
     /// The inputs of the intrusion alarm systems as stored (nothing reads the systems' states), with the names of
     /// their states, which follow what is stored as new event log entries come, with each input's newest alarm not
     /// confirmed yet; the inputs with video links show them live. No command reaches an alarm system, so none is
-    /// confirmed or sent.
+    /// confirmed or sent here; an input's alarms open in their dialog.
     /// </summary>
     [ViewPresenter]
     public class AlarmSystemInputsMonitorViewPresenter : ObjectStatesMonitorViewPresenter<IAlarmSystemInputsMonitorView, AlarmSystemInput, AlarmSystemInput>,
@@ -85,10 +85,6 @@ namespace Dratara.Racs.Application.Presenters.StandardView
         {
             MonitorView.ShowContextMenu(new List<VirtualControllerCommandDefinition>(), ObjectVideoLinks.Of(Services, SystemObjectCode).Any(l => l.ObjectID == SelectedId),
                 new VisibleAndEnableState { Visible = true, Enabled = false });
-        }
-
-        public void OnShowAlarms()
-        {
         }
 
         public void OnConfirmAlarm()

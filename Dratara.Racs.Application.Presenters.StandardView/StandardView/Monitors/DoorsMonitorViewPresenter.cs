@@ -14,7 +14,8 @@ namespace Dratara.Racs.Application.Presenters.StandardView
 {
     /// <summary>
     /// The doors, their lock modes and open states; the doors with video links show them live. Each door shows its
-    /// newest alarm not confirmed yet, as the alarms are written and confirmed; none is confirmed from here.
+    /// newest alarm not confirmed yet, as the alarms are written and confirmed; its alarms open in
+    /// their dialog.
     /// </summary>
     [ViewPresenter]
     public class DoorsMonitorViewPresenter : ObjectStatesMonitorViewPresenter<IDoorsMonitorView, AccessDoor, AccessDoorObjectState>,
@@ -51,7 +52,7 @@ namespace Dratara.Racs.Application.Presenters.StandardView
             MonitorView.FillDoorLockModes(StateItems<DoorLockMode>());
             MonitorView.FillDoorStates(states);
             MonitorView.FillDoorAlarms(WaitingAlarms());
-            MonitorView.SetEnableDoorAlarmButtons(false);
+            MonitorView.SetEnableDoorAlarmButtons(true);
         }
 
         protected override void SetAlarm(Alarm alarm) => MonitorView.SetAlarmForDoor(alarm);
@@ -93,10 +94,6 @@ namespace Dratara.Racs.Application.Presenters.StandardView
                 return;
             Services.GetService<IViewPresenterManager>().CreatePresenterInstance<ICctvDeviceChannelPreviewViewPresenter>()
                 .ShowView(ShowMode.Modal, previews, View);
-        }
-
-        public void OnShowAlarms()
-        {
         }
 
         public void OnConfirmAlarm()

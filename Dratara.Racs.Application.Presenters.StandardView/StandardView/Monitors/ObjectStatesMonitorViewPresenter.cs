@@ -163,6 +163,20 @@ namespace Dratara.Racs.Application.Presenters.StandardView
                 .ShowDialog(r => { }, new AccessControllerRemoteCommandViewParameters(SystemObjectCode, id), View as Dratara.Application.Views.Core.IBaseView);
         }
 
+        /// <summary>
+        /// The focused object's alarms in their dialog, where they are confirmed and cancelled; the monitor then shows
+        /// the alarms as stored.
+        /// </summary>
+        public void OnShowAlarms()
+        {
+            var id = SelectedId;
+            if (id <= 0)
+                return;
+            new ObjectAlarmListViewPresenter(Services, SystemObjectCode.ToString())
+                .ShowDialog(r => { }, new Dratara.Application.Presenters.StandardView.Core.EditViewParameters { Id = id }, View as Dratara.Application.Views.Core.IBaseView);
+            Update(new List<EventLogEntry>());
+        }
+
         public void OnShowReportCommand()
         {
             ShowReport(Caption, string.Empty, CurrentOperator?.Name, DateTime.Now.ToString("g"));
