@@ -15,7 +15,7 @@ namespace Dratara.Racs.Application.Presenters.StandardView
     /// The inputs of the intrusion alarm systems as stored (nothing reads the systems' states), with the names of
     /// their states, which follow what is stored as new event log entries come, with each input's newest alarm not
     /// confirmed yet; the inputs with video links show them live. No command reaches an alarm system, so none is
-    /// confirmed or sent here; an input's alarms open in their dialog.
+    /// sent; an input's newest alarm is confirmed here, and its alarms open in their dialog.
     /// </summary>
     [ViewPresenter]
     public class AlarmSystemInputsMonitorViewPresenter : ObjectStatesMonitorViewPresenter<IAlarmSystemInputsMonitorView, AlarmSystemInput, AlarmSystemInput>,
@@ -48,7 +48,7 @@ namespace Dratara.Racs.Application.Presenters.StandardView
             MonitorView.FilterControlDataSource = filters;
             MonitorView.InitSelectFilterItems();
             MonitorView.IdsOfInputsForWhichVideoLinkExists = ObjectVideoLinks.Of(Services, SystemObjectCode).Select(l => l.ObjectID).Distinct().ToList();
-            MonitorView.SaveInfoAboutOperatorPermissionToConfirmForFurtherUse(false);
+            MonitorView.SaveInfoAboutOperatorPermissionToConfirmForFurtherUse(MayConfirmAlarms);
             MonitorView.FillInputTypeStates(StateItems<AlarmSystemInputState>().GroupBy(i => i.ID).Select(g => g.First()).ToList());
             MonitorView.FillInputStates(states);
             MonitorView.FillInputAlarms(WaitingAlarms());
@@ -87,9 +87,7 @@ namespace Dratara.Racs.Application.Presenters.StandardView
                 new VisibleAndEnableState { Visible = true, Enabled = false });
         }
 
-        public void OnConfirmAlarm()
-        {
-        }
+        public void OnConfirmAlarm() => ConfirmAlarm(MonitorView.AlarmToConfirm);
 
         public void OnShowEventLog()
         {

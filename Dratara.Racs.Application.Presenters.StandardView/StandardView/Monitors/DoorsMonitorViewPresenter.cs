@@ -14,8 +14,8 @@ namespace Dratara.Racs.Application.Presenters.StandardView
 {
     /// <summary>
     /// The doors, their lock modes and open states; the doors with video links show them live. Each door shows its
-    /// newest alarm not confirmed yet, as the alarms are written and confirmed; its alarms open in
-    /// their dialog.
+    /// newest alarm not confirmed yet, as the alarms are written and confirmed; a door's newest alarm is
+    /// confirmed here, and its alarms open in their dialog.
     /// </summary>
     [ViewPresenter]
     public class DoorsMonitorViewPresenter : ObjectStatesMonitorViewPresenter<IDoorsMonitorView, AccessDoor, AccessDoorObjectState>,
@@ -47,7 +47,7 @@ namespace Dratara.Racs.Application.Presenters.StandardView
             MonitorView.FilterControlDataSource = filters;
             MonitorView.InitSelectFilterItems();
             MonitorView.IdsOfDoorsForWhichVideoLinkExists = DoorLinks().Select(l => l.ObjectID).Distinct().ToList();
-            MonitorView.SaveInfoAboutOperatorPermissionToConfirmForFurtherUse(false);
+            MonitorView.SaveInfoAboutOperatorPermissionToConfirmForFurtherUse(MayConfirmAlarms);
             MonitorView.FillDoorOpenStates(StateItems<DoorOpenState>());
             MonitorView.FillDoorLockModes(StateItems<DoorLockMode>());
             MonitorView.FillDoorStates(states);
@@ -96,9 +96,7 @@ namespace Dratara.Racs.Application.Presenters.StandardView
                 .ShowView(ShowMode.Modal, previews, View);
         }
 
-        public void OnConfirmAlarm()
-        {
-        }
+        public void OnConfirmAlarm() => ConfirmAlarm(MonitorView.AlarmToConfirm);
 
         /// <summary>No screen shows a door's log of states (AccessDoorLogView has no presenter).</summary>
         public void OnShowDoorLogCommand()

@@ -15,7 +15,7 @@ namespace Dratara.Racs.Application.Presenters.StandardView
     /// The inputs of the fire protection systems as stored (nothing reads the systems' states), with the names of
     /// their states, which follow what is stored as new event log entries come, with each input's newest alarm not
     /// confirmed yet; the inputs with video links show them live. No command reaches a fire protection system, so
-    /// none is confirmed or sent here; an input's alarms open in their dialog.
+    /// none is sent; an input's newest alarm is confirmed here, and its alarms open in their dialog.
     /// </summary>
     [ViewPresenter]
     public class FireProtectionSystemInputsMonitorViewPresenter : ObjectStatesMonitorViewPresenter<IFireProtectionSystemInputsMonitorView, FireProtectionSystemInput, FireProtectionSystemInput>,
@@ -48,7 +48,7 @@ namespace Dratara.Racs.Application.Presenters.StandardView
             MonitorView.FilterControlDataSource = filters;
             MonitorView.InitSelectFilterItems();
             MonitorView.IdsOfInputsForWhichVideoLinkExists = ObjectVideoLinks.Of(Services, SystemObjectCode).Select(l => l.ObjectID).Distinct().ToList();
-            MonitorView.SaveInfoAboutOperatorPermissionToConfirmForFurtherUse(false);
+            MonitorView.SaveInfoAboutOperatorPermissionToConfirmForFurtherUse(MayConfirmAlarms);
             MonitorView.FillInputTypeStates(StateItems<FireProtectionSystemObjectState>());
             MonitorView.FillInputStates(states);
             MonitorView.FillInputAlarms(WaitingAlarms());
@@ -87,9 +87,7 @@ namespace Dratara.Racs.Application.Presenters.StandardView
                 new VisibleAndEnableState { Visible = true, Enabled = false });
         }
 
-        public void OnConfirmAlarm()
-        {
-        }
+        public void OnConfirmAlarm() => ConfirmAlarm(MonitorView.AlarmToConfirm);
 
         public void OnShowEventLog()
         {

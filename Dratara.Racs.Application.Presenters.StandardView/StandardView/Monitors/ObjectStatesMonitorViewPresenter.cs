@@ -177,6 +177,23 @@ namespace Dratara.Racs.Application.Presenters.StandardView
             Update(new List<EventLogEntry>());
         }
 
+        /// <summary>
+        /// Whether the operator may confirm alarms here: his permission for the alarms' confirm command, as the alarm
+        /// stacks narrow it.
+        /// </summary>
+        protected bool MayConfirmAlarms => (Services.GetService<Dratara.Application.Commands.CommandPermissionManager.ICommandPermissionManager>()
+            ?.GetCommandPermission((short)Dratara.Domain.Core.RacsSystemObjectCodes.Alarm, Dratara.Application.Commands.CommandCode.Confirm)
+            ?? Dratara.Application.Commands.CommandState.Enabled) == Dratara.Application.Commands.CommandState.Enabled;
+
+        /// <summary>Confirms the alarm the view shows on the focused object; the monitor then shows the alarms as stored.</summary>
+        protected void ConfirmAlarm(Alarm alarm)
+        {
+            if (alarm == null || !MayConfirmAlarms)
+                return;
+            Services.Data<IAlarmProxyService>().ConfirmAlarm(alarm.ID, CurrentOperator);
+            Update(new List<EventLogEntry>());
+        }
+
         public void OnShowReportCommand()
         {
             ShowReport(Caption, string.Empty, CurrentOperator?.Name, DateTime.Now.ToString("g"));
