@@ -94,11 +94,12 @@ namespace Dratara.Racs.Application.Presenters.StandardView.Tests
         private static int Row(GridView grid, Func<object, bool> row) => Enumerable.Range(0, grid.RowCount).Single(h => row(grid.GetRow(h)));
 
         [Fact]
-        public void AnAlarmConfirmedInTheStackShowsItsOperatorAndTimeAndTheDoorsMonitorOpensTheDoorsAlarmsToCancelAndConfirm()
+        public void AnAlarmConfirmedInTheStackShowsItsOperatorAndTimeAndTheDoorsMonitorConfirmsAndOpensTheDoorsAlarmsToCancelAndConfirm()
         {
             var door = _fixture.Store(new AccessDoor { Name = "Cellar door" });
-            var forced = _fixture.Store(new Alarm { ObjectType = (short)RacsSystemObjectCodes.AccessDoor, ObjectID = door.ID, LoggedOn = DateTime.Now.AddMinutes(-1) });
-            var held = _fixture.Store(new Alarm { ObjectType = (short)RacsSystemObjectCodes.AccessDoor, ObjectID = door.ID, LoggedOn = DateTime.Now, CanBeCancelled = true, UserFriendlyDescription = "Held open" });
+            var forced = _fixture.Store(new Alarm { ObjectType = (short)RacsSystemObjectCodes.AccessDoor, ObjectID = door.ID, LoggedOn = DateTime.Now.AddMinutes(-2) });
+            var ajar = _fixture.Store(new Alarm { ObjectType = (short)RacsSystemObjectCodes.AccessDoor, ObjectID = door.ID, LoggedOn = DateTime.Now.AddMinutes(-1), CanBeCancelled = true, UserFriendlyDescription = "Ajar" });
+            var held = _fixture.Store(new Alarm { ObjectType = (short)RacsSystemObjectCodes.AccessDoor, ObjectID = door.ID, LoggedOn = DateTime.Now, UserFriendlyDescription = "Held open" });
             var olga = _fixture.Store(new Operator { Name = "Olga", Login = "olga" });
             Dratara.Presentation.WindowsForms.Core.ServicesCache.ViewServicesCache.SystemColorService = new Services.Colors.SystemColorService();
             var services = _fixture.Services();
@@ -123,8 +124,8 @@ namespace Dratara.Racs.Application.Presenters.StandardView.Tests
             Assert.Contains(alarms.GetById(forced.ID).ConfirmedDate.ToString("G"), ScreensHost.AllListColumn(new AlarmMasterDetailsViewPresenter(services, null), "Confirmed Date Local Time"));
             pane.Dispose();
 
-            // the doors monitor's "show alarms" opens the focused door's alarms, where the waiting one is cancelled and
-            // confirmed; the monitor then shows the door without alarm
+            // the doors monitor confirms the door's newest alarm, then shows the one before; its "show alarms" opens the
+            // door's alarms, where that one is cancelled and confirmed; the monitor then shows the door without alarm
             var monitor = new DoorsMonitorViewPresenter(services, null) { EventLog = new EventLogChangesNotifier() };
             monitor.ShowView(ShowMode.Document);
             monitor.EventLog.Stop();
@@ -133,15 +134,19 @@ namespace Dratara.Racs.Application.Presenters.StandardView.Tests
             var doorRows = (GridView)doors.MainView;
             doorRows.FocusedRowHandle = Row(doorRows, s => ((Dratara.Domain.Core.Entities.AccessDoorObjectState)s).DoorID == door.ID);
             Assert.Equal("Held open", doorRows.GetRowCellValue(doorRows.FocusedRowHandle, "gridColumnAlarm"));
+            System.Threading.Thread.Sleep(200);
+            ScreensHost.Pump();
+            Press((System.Windows.Forms.Control)monitor.View, "btnConfirmAlarm");
+            Assert.Equal(((int?)olga.ID, "Ajar"), (alarms.GetById(held.ID).ConfirmedBy, doorRows.GetRowCellValue(doorRows.FocusedRowHandle, "gridColumnAlarm")));
             Assert.True(ScreensHost.RunDialog(() => Press((System.Windows.Forms.Control)monitor.View, "btnShowAlarms"), dialog =>
             {
                 var list = (GridView)ScreensHost.Find<GridControl>(dialog).MainView;
-                list.FocusedRowHandle = Row(list, a => ((Alarm)a).ID == held.ID);
+                list.FocusedRowHandle = Row(list, a => ((Alarm)a).ID == ajar.ID);
                 Press(dialog, "btnCancelAlarm");
                 Press(dialog, "btnConfirmAll");
                 dialog.Close();
             }));
-            Assert.True(alarms.GetById(held.ID).Canceled && alarms.GetById(held.ID).Confirmed);
+            Assert.True(alarms.GetById(ajar.ID).Canceled && alarms.GetById(ajar.ID).Confirmed);
             Assert.Null(doorRows.GetRowCellValue(doorRows.FocusedRowHandle, "gridColumnAlarm"));
             ((System.Windows.Forms.Control)monitor.View).FindForm().Close();
         }
