@@ -163,6 +163,37 @@ namespace Dratara.Racs.Application.Presenters.StandardView
                 .ShowDialog(r => { }, new AccessControllerRemoteCommandViewParameters(SystemObjectCode, id), View as Dratara.Application.Views.Core.IBaseView);
         }
 
+        /// <summary>
+        /// The focused object's alarms in their dialog, where they are confirmed and cancelled; the monitor then shows
+        /// the alarms as stored.
+        /// </summary>
+        public void OnShowAlarms()
+        {
+            var id = SelectedId;
+            if (id <= 0)
+                return;
+            new ObjectAlarmListViewPresenter(Services, SystemObjectCode.ToString())
+                .ShowDialog(r => { }, new Dratara.Application.Presenters.StandardView.Core.EditViewParameters { Id = id }, View as Dratara.Application.Views.Core.IBaseView);
+            Update(new List<EventLogEntry>());
+        }
+
+        /// <summary>
+        /// Whether the operator may confirm alarms here: his permission for the alarms' confirm command, as the alarm
+        /// stacks narrow it.
+        /// </summary>
+        protected bool MayConfirmAlarms => (Services.GetService<Dratara.Application.Commands.CommandPermissionManager.ICommandPermissionManager>()
+            ?.GetCommandPermission((short)Dratara.Domain.Core.RacsSystemObjectCodes.Alarm, Dratara.Application.Commands.CommandCode.Confirm)
+            ?? Dratara.Application.Commands.CommandState.Enabled) == Dratara.Application.Commands.CommandState.Enabled;
+
+        /// <summary>Confirms the alarm the view shows on the focused object; the monitor then shows the alarms as stored.</summary>
+        protected void ConfirmAlarm(Alarm alarm)
+        {
+            if (alarm == null || !MayConfirmAlarms)
+                return;
+            Services.Data<IAlarmProxyService>().ConfirmAlarm(alarm.ID, CurrentOperator);
+            Update(new List<EventLogEntry>());
+        }
+
         public void OnShowReportCommand()
         {
             ShowReport(Caption, string.Empty, CurrentOperator?.Name, DateTime.Now.ToString("g"));
