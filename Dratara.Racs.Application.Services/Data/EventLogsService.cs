@@ -167,17 +167,8 @@ namespace Dratara.Racs.Application.Services.Data
         {
             using (var context = _contextFactory.Create())
             {
-                IQueryable<EventLogEntry> entries = context.Set<EventLogEntry>().AsNoTracking().Include(e => e.Event).Include(e => e.Flags);
-                if (filter != null && filter.TimeRangeStart != null)
-                {
-                    var start = filter.TimeRangeStart.Value;
-                    entries = entries.Where(e => e.LoggedOn >= start);
-                }
-                if (filter != null && filter.TimeRangeEnd != null)
-                {
-                    var end = filter.TimeRangeEnd.Value;
-                    entries = entries.Where(e => e.LoggedOn <= end);
-                }
+                var entries = Matching(context.Set<EventLogEntry>().AsNoTracking().Include(e => e.Event).Include(e => e.Flags), filter,
+                    context.Set<Dratara.Racs.Domain.MainModule.Entities.AccessUserPerson>());
                 entries = entries.OrderByDescending(e => e.LoggedOn).ThenByDescending(e => e.ID);
                 if (filter != null && filter.LimitResult > 0)
                 {
@@ -185,6 +176,63 @@ namespace Dratara.Racs.Application.Services.Data
                 }
                 return entries.ToList();
             }
+        }
+
+        /// <summary>
+        /// The entries that meet the filter: its time range and each criterion that names a value of the entry (the events,
+        /// categories, severities, notify levels, controllers, networks and access points checked, and the persons checked or
+        /// in the groups checked, looked up in persons); a criterion with nothing checked takes any.
+        /// </summary>
+        public static IQueryable<EventLogEntry> Matching(IQueryable<EventLogEntry> entries, EventLogFilter filter, IQueryable<Dratara.Racs.Domain.MainModule.Entities.AccessUserPerson> persons)
+        {
+            if (filter == null)
+            {
+                return entries;
+            }
+            if (filter.TimeRangeStart != null)
+            {
+                var start = filter.TimeRangeStart.Value;
+                entries = entries.Where(e => e.LoggedOn >= start);
+            }
+            if (filter.TimeRangeEnd != null)
+            {
+                var end = filter.TimeRangeEnd.Value;
+                entries = entries.Where(e => e.LoggedOn <= end);
+            }
+            var events = Ids(filter.Events);
+            if (events != null)
+                entries = entries.Where(e => e.Event != null && events.Contains(e.Event.ID));
+            var categories = Ids(filter.Categories);
+            if (categories != null)
+                entries = entries.Where(e => categories.Contains(e.CategoryID));
+            var severities = Ids(filter.Severities);
+            if (severities != null)
+                entries = entries.Where(e => severities.Contains((int)e.Severity));
+            var levels = Ids(filter.NotifyLevels);
+            if (levels != null)
+                entries = entries.Where(e => e.Event != null && levels.Contains((int)e.Event.NotifyLevel));
+            var controllers = Ids(filter.Controllers);
+            if (controllers != null)
+                entries = entries.Where(e => e.ControllerID != null && controllers.Contains(e.ControllerID.Value));
+            var networks = Ids(filter.Networks);
+            if (networks != null)
+                entries = entries.Where(e => e.NetworkID != null && networks.Contains(e.NetworkID.Value));
+            var points = Ids(filter.Points);
+            if (points != null)
+                entries = entries.Where(e => e.AccessPointID != null && points.Contains(e.AccessPointID.Value));
+            var users = Ids(filter.Persons);
+            var groups = Ids(filter.Groups);
+            if (groups != null)
+                users = (users ?? new List<int>()).Concat(persons.Where(p => p.GroupID != null && groups.Contains(p.GroupID.Value)).Select(p => p.ID)).ToList();
+            if (users != null)
+                entries = entries.Where(e => e.PersonID != null && users.Contains(e.PersonID.Value));
+            return entries;
+        }
+
+        /// <summary>The IDs of a criterion (comma-separated), or null when nothing is checked.</summary>
+        private static List<int> Ids(string criterion)
+        {
+            return string.IsNullOrEmpty(criterion) ? null : criterion.Split(',').Select(int.Parse).ToList();
         }
 
         public EventLogEntry GetLastAccessPointEntry(int personId)

@@ -26,7 +26,7 @@ namespace Dratara.Racs.Application.Services.Data
         int ClearEntries(DateTime toDateTime, bool keepAlarmEvents);
 
         /// <summary>
-        /// The entries of the filter's time range, the newest first, at most its LimitResult (all when 0).
+        /// The entries that meet the filter (its time range and criteria), the newest first, at most its LimitResult (all when 0).
         /// </summary>
         IList<EventLogEntry> GetEntries(EventLogFilter filter);
 

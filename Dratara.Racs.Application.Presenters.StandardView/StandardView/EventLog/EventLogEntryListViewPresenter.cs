@@ -20,7 +20,7 @@ namespace Dratara.Racs.Application.Presenters.StandardView
     /// <summary>
     /// The event log: the entries of the chosen filter, their categories and the operator's flags,
     /// the filters added and edited here, the log cleared up to a time and the filter's entries exported.
-    /// Open as monitoring, it lists them oldest first and the entries logged later within the filter's time range join
+    /// Open as monitoring, it lists them oldest first and the entries logged later that meet the filter join
     /// its end, the list kept to the filter's result limit.
     /// </summary>
     [ViewPresenter]
@@ -94,14 +94,14 @@ namespace Dratara.Racs.Application.Presenters.StandardView
         }
 
         /// <summary>
-        /// Open as monitoring: the new entries within the filter's time range join the list (the last one focused when
+        /// Open as monitoring: the new entries that meet the filter join the list (the last one focused when
         /// the list moves to the end on a new event), which keeps the filter's result limit.
         /// </summary>
         public void Update(IList<EventLogEntry> newEntries)
         {
             var filter = _filter;
-            var entries = newEntries.Where(e => filter == null || (filter.TimeRangeStart == null || e.LoggedOn >= filter.TimeRangeStart)
-                                                                  && (filter.TimeRangeEnd == null || e.LoggedOn <= filter.TimeRangeEnd)).ToList();
+            var entries = EventLogsService.Matching(newEntries.AsQueryable(), filter,
+                filter?.Groups == null ? null : Proxy.GetService<IAccessUserPersonProxyService>().GetAll(CurrentSessionToken).AsQueryable()).ToList();
             var view = ListView;
             if (view == null || entries.Count == 0)
             {
