@@ -71,8 +71,8 @@ namespace Dratara.Racs.Presentation.WindowsForms.Views
             Show("Details", eventLogEntry.Details);
             Show("Category", categories?.FirstOrDefault(c => c.ID == eventLogEntry.CategoryID)?.Name ?? CategoryNullText);
             Show("ActionStatus", eventLogEntry.State);
-            Show("EventId", eventLogEntry.ID);
-            Show("LocalId", eventLogEntry.Event?.ID);
+            Show("EventId", eventLogEntry.Event?.ID);
+            Show("LocalId", eventLogEntry.ID);
             Show("EventTag", null);
             Show("Severity", severities?.FirstOrDefault(s => s.Value == eventLogEntry.Severity.ToString())?.Name ?? eventLogEntry.Severity.ToString());
             Show("NotifyLevel", null);

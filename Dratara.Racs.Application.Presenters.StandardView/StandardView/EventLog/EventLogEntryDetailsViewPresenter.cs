@@ -4,13 +4,14 @@ using Dratara.Domain.EventLog.Entities;
 using Dratara.Racs.Application.Services.Data;
 using Dratara.Racs.Application.Views.StandardView.Common;
 using Dratara.Racs.Domain.MainModule.Helpers;
+using Dratara.Infrastructure.Utils.Extensions;
 using IServiceProvider = Dratara.Application.Services.Core.IServiceProvider;
 
 namespace Dratara.Racs.Application.Presenters.StandardView
 {
     /// <summary>
     /// The details of the focused event log entry, with the names of the objects it names looked
-    /// up by the event log's info getter.
+    /// up by the event log's info getter, and its function named as the list names it.
     /// </summary>
     [ViewPresenter]
     public class EventLogEntryDetailsViewPresenter : EntityDetailsViewPresenter<IEventLogEntryDetailsView, EventLogEntry>,
@@ -45,7 +46,7 @@ namespace Dratara.Racs.Application.Presenters.StandardView
                 externalIdentifier == null ? null : externalIdentifier.ToString(),
                 entry.PersonType == null ? null : entry.PersonType.ToString(),
                 info.GetGroupName(entry, null),
-                info.GetFactorName(entry),
+                entry.Function == null ? null : ((FunctionCode)entry.Function.Value).GetName(),
                 info.GetOptionName(entry),
                 info.GetCredentialName(entry, null));
             if (externalIdentifier == null)
