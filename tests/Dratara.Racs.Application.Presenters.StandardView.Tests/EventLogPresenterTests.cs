@@ -76,6 +76,51 @@ namespace Dratara.Racs.Application.Presenters.StandardView.Tests
         }
 
         [Fact]
+        public void The_event_log_on_a_filter_lists_and_follows_only_the_entries_of_its_events_controllers_and_groups_and_details_them()
+        {
+            var forced = new Event { Code = 702, Name = "Door forced" };
+            var cleaners = new Dratara.Racs.Domain.MainModule.Entities.AccessUserGroup { Name = "Cleaners" };
+            _database.Save(forced, cleaners);
+            var cleaner = new Dratara.Racs.Domain.MainModule.Entities.AccessUserPerson { Name = "Cleo", GroupID = cleaners.ID };
+            var guest = new Dratara.Racs.Domain.MainModule.Entities.AccessUserPerson { Name = "Gus" };
+            _database.Save(cleaner, guest);
+            var now = DateTime.Now;
+            void Log(params (string Name, Event Event, int Controller, int Person, int Minutes)[] entries)
+            {
+                using (var context = _database.ContextFactory.Create())
+                {
+                    context.Attach(forced);
+                    context.AddRange(entries.Select(e => new EventLogEntry
+                        { EventName = e.Name, Event = e.Event, ControllerID = e.Controller, PersonID = e.Person, LoggedOn = now.AddMinutes(e.Minutes), Function = 103 }));
+                    context.SaveChanges();
+                }
+            }
+            Log(("kept", forced, 4, cleaner.ID, 0), ("other event", null, 4, cleaner.ID, 0), ("other controller", forced, 5, cleaner.ID, 0),
+                ("other person", forced, 4, guest.ID, 0), ("too early", forced, 4, cleaner.ID, -90));
+            var notifier = new EventLogChangesNotifier { ContextFactory = () => _database.ContextFactory };
+            notifier.Poll();
+            var services = ScreensHost.CreateServices(_database);
+            var filterId = services.GetService<Dratara.Application.Services.Core.ServerProxy.IServerProxy>().GetService<IEventLogProxyService>().InsertFilter(new EventLogFilter
+                { Name = "Cleaning", TimeRangeStart = now.AddHours(-1), Events = forced.ID.ToString(), Controllers = "4", Groups = cleaners.ID.ToString() });
+            var presenter = new EventLogEntryMasterDetailsViewPresenter(services, filterId.ToString()) { EventLog = notifier };
+            presenter.ShowView(ShowMode.Default, new EventLogEntryMasterDetailsViewParameters
+                { ParametersType = EventLogEntryMasterDetailsViewType.Monitoring, UseExistingFilter = true, FilterId = filterId, Id = filterId });
+            notifier.Stop();
+            ScreensHost.Pump();
+
+            Log(("later kept", forced, 4, cleaner.ID, 1), ("later other controller", forced, 6, cleaner.ID, 1));
+            notifier.Poll();
+            ScreensHost.Pump();
+            var list = (IEventLogEntryListView)((IEventLogEntryMasterDetailsView)presenter.View).ListView;
+            Assert.Equal(new[] { "kept", "later kept" }, list.EntriesOnView.Select(e => e.EventName).ToArray());
+
+            presenter.DetailsPresenter.ShowDetails(list.EntriesOnView[0].ID);
+            Assert.Equal(new[] { forced.ID.ToString(), list.EntriesOnView[0].ID.ToString(), "AL_ARM" },
+                new[] { "txtEventId", "txtLocalId", "txtFunction" }.Select(name => ScreensHost.Find<DevExpress.XtraEditors.TextEdit>((Control)presenter.DetailsPresenter.View, name).Text));
+            ((Control)presenter.View).FindForm().Close();
+        }
+
+        [Fact]
         public void The_event_logs_export_writes_the_filters_entries_in_the_format_chosen_to_the_file_chosen()
         {
             _database.Save(new EventLogEntry { LoggedOn = new DateTime(2026, 6, 2, 9, 30, 0), EventName = "june", PersonID = 5, Details = "2", NetworkID = 1, ControllerID = 4 },
