@@ -113,6 +113,7 @@ namespace Dratara.Racs.Application.Presenters.StandardView.Tests
             ScreensHost.Pump();
             var list = (IEventLogEntryListView)((IEventLogEntryMasterDetailsView)presenter.View).ListView;
             Assert.Equal(new[] { "kept", "later kept" }, list.EntriesOnView.Select(e => e.EventName).ToArray());
+            Assert.Equal(new[] { forced.ID.ToString(), "702" }, new[] { "Event ID", "Display Event Code" }.Select(column => ScreensHost.Column((Control)list, column)[1]));
 
             presenter.DetailsPresenter.ShowDetails(list.EntriesOnView[0].ID);
             Assert.Equal(new[] { forced.ID.ToString(), list.EntriesOnView[0].ID.ToString(), "AL_ARM" },

@@ -27,11 +27,25 @@ namespace Dratara.Domain.EventLog.Entities
 
         public Event Event { get; set; }
 
+        /// <summary>
+        /// The logged event's ID (the key the entry keeps of <see cref="Event"/>), and what the lists show of the event:
+        /// its code, description and notify level.
+        /// </summary>
+        public int? EventID { get; set; }
+
+        public string DisplayEventCode => Event?.DisplayCode;
+
+        public string EventDescription => Event?.Description;
+
+        public byte? NotifyLevel => Event?.NotifyLevel;
+
         public string EventName { get; set; }
 
         public int? Function { get; set; }
 
         public DateTime LoggedOn { get; set; }
+
+        public DateTime LoggedOnUtc => LoggedOn.ToUniversalTime();
 
         public int? NetworkID { get; set; }
 

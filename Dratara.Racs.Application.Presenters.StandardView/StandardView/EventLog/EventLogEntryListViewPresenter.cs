@@ -28,6 +28,7 @@ namespace Dratara.Racs.Application.Presenters.StandardView
         IEventLogObserver
     {
         private EventLogFilter _filter;
+        private bool _columnsShown;
 
         public EventLogEntryListViewPresenter(IServiceProvider services, string viewRunParameters)
             : base(services, viewRunParameters)
@@ -80,6 +81,12 @@ namespace Dratara.Racs.Application.Presenters.StandardView
             ListView.FillCategoryGridColumn(categories);
             ListView.FillCategoriesMenu(categories);
             ListView.FillFilters(EventLogService.GetAllFilters(), ListView.FilterId);
+            if (!_columnsShown)
+            {
+                // nothing stores a layout: the list opens on the default one, every column (as its restore command shows them)
+                ListView.ShowAllColumns();
+                _columnsShown = true;
+            }
             ListView.FillControls(IsMonitoring ? Enumerable.Reverse(entities).ToList() : entities.ToList());
         }
 
