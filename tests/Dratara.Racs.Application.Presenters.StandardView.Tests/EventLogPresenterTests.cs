@@ -80,7 +80,8 @@ namespace Dratara.Racs.Application.Presenters.StandardView.Tests
         {
             var forced = new Event { Code = 702, Name = "Door forced" };
             var cleaners = new Dratara.Racs.Domain.MainModule.Entities.AccessUserGroup { Name = "Cleaners" };
-            _database.Save(forced, cleaners);
+            var backDoor = new Dratara.Racs.Domain.MainModule.Entities.AccessPoint { Name = "Back door" };
+            _database.Save(forced, cleaners, backDoor);
             var cleaner = new Dratara.Racs.Domain.MainModule.Entities.AccessUserPerson { Name = "Cleo", GroupID = cleaners.ID };
             var guest = new Dratara.Racs.Domain.MainModule.Entities.AccessUserPerson { Name = "Gus" };
             _database.Save(cleaner, guest);
@@ -91,7 +92,7 @@ namespace Dratara.Racs.Application.Presenters.StandardView.Tests
                 {
                     context.Attach(forced);
                     context.AddRange(entries.Select(e => new EventLogEntry
-                        { EventName = e.Name, Event = e.Event, ControllerID = e.Controller, PersonID = e.Person, LoggedOn = now.AddMinutes(e.Minutes), Function = 103 }));
+                        { EventName = e.Name, Event = e.Event, ControllerID = e.Controller, PersonID = e.Person, AccessPointID = backDoor.ID, LoggedOn = now.AddMinutes(e.Minutes), Function = 103 }));
                     context.SaveChanges();
                 }
             }
@@ -116,8 +117,8 @@ namespace Dratara.Racs.Application.Presenters.StandardView.Tests
             Assert.Equal(new[] { forced.ID.ToString(), "702" }, new[] { "Event ID", "Display Event Code" }.Select(column => ScreensHost.Column((Control)list, column)[1]));
 
             presenter.DetailsPresenter.ShowDetails(list.EntriesOnView[0].ID);
-            Assert.Equal(new[] { forced.ID.ToString(), list.EntriesOnView[0].ID.ToString(), "AL_ARM" },
-                new[] { "txtEventId", "txtLocalId", "txtFunction" }.Select(name => ScreensHost.Find<DevExpress.XtraEditors.TextEdit>((Control)presenter.DetailsPresenter.View, name).Text));
+            Assert.Equal(new[] { forced.ID.ToString(), list.EntriesOnView[0].ID.ToString(), "AL_ARM", "Back door" },
+                new[] { "txtEventId", "txtLocalId", "txtFunction", "txtLocation" }.Select(name => ScreensHost.Find<DevExpress.XtraEditors.TextEdit>((Control)presenter.DetailsPresenter.View, name).Text));
             ((Control)presenter.View).FindForm().Close();
         }
 

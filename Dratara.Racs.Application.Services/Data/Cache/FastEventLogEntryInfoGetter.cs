@@ -11,7 +11,7 @@ using Dratara.Racs.Infrastructure.Data.EF.CodeFirst;
 namespace Dratara.Racs.Application.Services.Data.Cache
 {
     /// <summary>
-    /// The texts the event log lists show for an entry: the names of the controller, network and
+    /// The texts the event log lists show for an entry: the names of the controller, network, access point and
     /// person it names (each read once and kept), or the given text when the entry names none.
     /// The stored entries name no asset, credential, factor, group or communication server, so
     /// those show the given text.
@@ -61,11 +61,12 @@ namespace Dratara.Racs.Application.Services.Data.Cache
         }
 
         /// <summary>
-        /// The entry names its location by the controller that logged it.
+        /// The entry's location: the access point it was logged at, else the controller that logged it.
         /// </summary>
         public string GetLocationName(object value1, string value2)
         {
-            return GetControllerName(value1, value2);
+            var entry = value1 as EventLogEntry;
+            return entry?.AccessPointID != null ? NameOf<AccessPoint>(entry.AccessPointID, value2) : GetControllerName(value1, value2);
         }
 
         /// <summary>
