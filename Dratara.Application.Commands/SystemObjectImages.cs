@@ -6,8 +6,8 @@ namespace Dratara
     /// </summary>
     public static class SystemObjectImages
     {
-        public const short AccessDoorGroupOpen = 5155;
+        public const short AccessDoorGroupOpen = 3001;
 
-        public const short AccessDoorOpen = 5156;
+        public const short AccessDoorOpen = 1042;
     }
 }

@@ -273,6 +273,31 @@ namespace Dratara.Racs.Application.Presenters.StandardView.Tests
         }
 
         [Fact]
+        public void The_door_group_lists_remote_command_runs_the_function_chosen_on_the_focused_group()
+        {
+            var accessController = AddController("Group", "C0FFEE", "C0FFEE", out var controller);
+            var group = new AccessDoorGroup { Name = "Ground floor", AccessControllerID = accessController.ID };
+            using (var context = _database.ContextFactory.Create())
+            {
+                context.Add(group);
+                context.Add(new Function { Code = 4714, CodeAndName = "4714 Lock", DisplayName = "Lock" });
+                context.SaveChanges();
+            }
+            var list = new AccessDoorGroupListViewPresenter(_services, null);
+            list.ShowView(ShowMode.Document, new MasterDetailsViewParameters { ParametersType = MasterDetailsViewParametersType.Id, Id = accessController.ID });
+            OnDialog(dialog =>
+            {
+                Find<LookUpEdit>(dialog, "lueFunction").EditValue = 4714;
+                Find<SimpleButton>(dialog, "btnOK").PerformClick();
+            });
+
+            list.OnExecuteRemoteCommand();
+
+            Assert.Equal(new[] { (short)RacsSystemObjectCodes.AccessDoorGroup + "/" + group.ID + ": 4714(0)" }, controller.RemoteCommands);
+            ((Control)list.View).FindForm()?.Close();
+        }
+
+        [Fact]
         public void A_composite_command_runs_its_remote_commands_on_the_controllers_of_their_objects()
         {
             var accessController = AddController("Composite", "C0FFEE", "C0FFEE", out var controller);
