@@ -45,9 +45,16 @@ namespace Dratara.Racs.Application.Presenters.StandardView.Tests
         {
             public string Error { get; private set; }
 
+            public string Info { get; private set; }
+
             public override void ShowError(string message, string caption = null)
             {
                 Error = message;
+            }
+
+            public override void ShowInfo(string message, string caption = null)
+            {
+                Info = message;
             }
         }
 
@@ -273,7 +280,7 @@ namespace Dratara.Racs.Application.Presenters.StandardView.Tests
         }
 
         [Fact]
-        public void The_door_group_lists_remote_command_runs_the_function_chosen_on_the_focused_group()
+        public void The_door_group_lists_remote_command_and_the_device_objects_lists_set_pattern_reach_the_controller()
         {
             var accessController = AddController("Group", "C0FFEE", "C0FFEE", out var controller);
             var group = new AccessDoorGroup { Name = "Ground floor", AccessControllerID = accessController.ID };
@@ -295,6 +302,26 @@ namespace Dratara.Racs.Application.Presenters.StandardView.Tests
 
             Assert.Equal(new[] { (short)RacsSystemObjectCodes.AccessDoorGroup + "/" + group.ID + ": 4714(0)" }, controller.RemoteCommands);
             ((Control)list.View).FindForm()?.Close();
+
+            // the output's pattern set from the device objects list is sent to its line, and the state it answers is shown
+            controller.Devices[3] = "Output board";
+            var devices = _serverProxy.GetService<IDeviceService>();
+            var deviceId = devices.Insert(new Device { Name = "Output board", AccessControllerID = accessController.ID, InternalAddress = 3 });
+            devices.InsertDeviceObject(new DeviceObject { DeviceID = deviceId, ObjectKind = (byte)DeviceObjectKind.Out, ObjectName = "OUT1", DisplayName = "Siren" });
+            var outputs = new DeviceObjectListViewPresenter(_services, null);
+            outputs.ShowView(ShowMode.Document, new MasterDetailsViewParameters { Id = deviceId });
+            OnDialog(dialog =>
+            {
+                Find<TextBox>(dialog, "Pattern").Text = "1100";
+                Find<NumericUpDown>(dialog, "Priority").Value = 2;
+                Find<SimpleButton>(dialog, "btnOK").PerformClick();
+            });
+
+            outputs.OnSetOutputPatternCommand();
+
+            Assert.Equal("1100", controller.Outputs["3/OUT1"]);
+            Assert.Equal("OUT1: 1100", _viewLoader.Info);
+            ((Control)outputs.View).FindForm()?.Close();
         }
 
         [Fact]

@@ -79,7 +79,7 @@ namespace Dratara.Racs.Application.Presenters.StandardView
                 accessController.CommunicationKey, device.InternalAddress, deviceObject.ObjectName, CurrentOperator?.ID ?? 0));
         }
 
-        /// <summary>Sends a command on the focused output to its controller and shows the controller's refusal or the failure.</summary>
+        /// <summary>Sends a command on the focused output to its controller and shows the line's state it answers, its refusal or the failure.</summary>
         private void SendToController(Func<ICommunicationServiceAdapter, AccessController, Device, DeviceObject, CommunicationCommandResult> send)
         {
             var deviceObject = SelectedRowId == null ? null : GetEntity(Convert.ToInt32(SelectedRowId));
@@ -87,7 +87,7 @@ namespace Dratara.Racs.Application.Presenters.StandardView
             {
                 return;
             }
-            string error;
+            string error, shown = null;
             try
             {
                 var device = Devices.GetById(deviceObject.DeviceID);
@@ -95,6 +95,7 @@ namespace Dratara.Racs.Application.Presenters.StandardView
                 var result = send(Services.GetService<IServerProxy>().GetService<ICommunicationServiceAdapterFactory>()
                     .CreateForNetwork(accessController.NetworkID.GetValueOrDefault(), CurrentSessionToken), accessController, device, deviceObject);
                 error = result.IsCommunicationError ? result.CommunicationErrorMessage : result.IsAck ? null : result.NackErrorMessage;
+                shown = (result as SetOutputLinePatternResult)?.DisplayResponse ?? (result as RefreshOutputLineResult)?.DisplayResponse;
             }
             catch (Exception exception)
             {
@@ -104,6 +105,10 @@ namespace Dratara.Racs.Application.Presenters.StandardView
             if (error != null)
             {
                 ViewLoader.ShowError(error, StandardMessageBoxTitles.Error);
+            }
+            else if (!string.IsNullOrEmpty(shown))
+            {
+                ViewLoader.ShowInfo(shown);
             }
         }
     }
