@@ -9,6 +9,7 @@ using Dratara.Application.Views.StandardView.Core;
 using Dratara.Domain.Core;
 using Dratara.Domain.EventLog.Entities;
 using Dratara.Infrastructure.Cctv.Persistance;
+using Dratara.Racs.Application.Presenters.StandardView.Common;
 using Dratara.Racs.Application.Services.Data;
 using Dratara.Racs.Domain.MainModule.Entities;
 using Dratara.Racs.Infrastructure.Data.Tests;
@@ -84,18 +85,19 @@ namespace Dratara.Racs.Application.Presenters.StandardView.Tests
         }
 
         [Fact]
-        public void AnEntrysVideoLinksAreTheLinksThatKeepItsEventOnItsControllerOrOnAnotherKindOfObject()
+        public void AnEntrysVideoLinksAreTheLinksThatKeepItsEventOnItsControllerOrDoorOrOnAnotherKindOfObject()
         {
             var services = ScreensHost.CreateServices(_database);
             var camera = new CctvDevice { Name = "Camera" };
             var forced = new Event { Code = 601, Name = "Door forced" };
             var granted = new Event { Code = 602, Name = "Access granted" };
-            var entry = new EventLogEntry { LoggedOn = new System.DateTime(2026, 1, 5, 8, 0, 0), Event = forced, EventName = forced.Name, ControllerID = 7 };
+            var entry = new EventLogEntry { LoggedOn = new System.DateTime(2026, 1, 5, 8, 0, 0), Event = forced, EventName = forced.Name, ControllerID = 7, AccessPointID = 3 };
             _database.Save(camera, forced, granted, entry);
             VideoLink Link(string name, RacsSystemObjectCodes type, int objectId) =>
                 new VideoLink { Name = name, DeviceID = camera.ID, ObjectType = (short)type, ObjectID = objectId };
             var links = new[] { Link("On its controller", RacsSystemObjectCodes.AccessController, 7), Link("On another controller", RacsSystemObjectCodes.AccessController, 8),
-                Link("On a door", RacsSystemObjectCodes.AccessPoint, 3), Link("Of another event", RacsSystemObjectCodes.AccessPoint, 3) };
+                Link("On a door", RacsSystemObjectCodes.AccessPoint, 3), Link("On another door", RacsSystemObjectCodes.AccessPoint, 4),
+                Link("Of another event", RacsSystemObjectCodes.AccessPoint, 3), Link("On a zone", RacsSystemObjectCodes.AlarmZone, 9) };
             _database.Save(links);
             var cctv = services.GetService<IServerProxy>().GetService<ICctvDeviceProxyService>();
             foreach (var link in links)
@@ -113,12 +115,48 @@ namespace Dratara.Racs.Application.Presenters.StandardView.Tests
                 presenter.AttachView(view, null, null);
                 presenter.ShowForMaster(entry.ID);
                 ScreensHost.Pump();
-                Assert.Equal(new[] { "On a door", "On its controller" }, ScreensHost.Column(view, "Name").OrderBy(n => n));
-                Assert.Equal(new[] { "Camera", "Camera" }, ScreensHost.Column(view, "Device ID"));
+                Assert.Equal(new[] { "On a door", "On a zone", "On its controller" }, ScreensHost.Column(view, "Name").OrderBy(n => n));
+                Assert.Equal(new[] { "Camera", "Camera", "Camera" }, ScreensHost.Column(view, "Device ID"));
             }
             finally
             {
                 form.Close();
+            }
+        }
+            [Fact]
+        public void TheEventLogShowsTheFocusedEntrysVideoLinksInItsTabAndPlaysTheVideoAroundTheEntrysTime()
+        {
+            var services = ScreensHost.CreateServices(_database);
+            var camera = new CctvDevice { Name = "Hall camera", Provider = "Driver not installed", Address = "127.0.0.1", Port = 1 };
+            var opened = new Event { Code = 611, Name = "Door held open" };
+            var entry = new EventLogEntry { LoggedOn = new System.DateTime(2026, 7, 3, 14, 0, 0), Event = opened, EventName = opened.Name, AccessPointID = 5 };
+            _database.Save(camera, opened, entry);
+            var video = new VideoLink { Name = "Hall door", DeviceID = camera.ID, DeviceChannel = "1", ObjectType = (short)RacsSystemObjectCodes.AccessPoint, ObjectID = 5, BackOffset = 5, ForwardOffset = 15 };
+            _database.Save(video);
+            var proxy = services.GetService<IServerProxy>();
+            proxy.GetService<ICctvDeviceProxyService>().AssignEventsToVideoLink(video.ID, new[] { opened.ID });
+            var filterId = proxy.GetService<IEventLogProxyService>().InsertFilter(new EventLogFilter
+                { Name = "Hall", TimeRangeStart = new System.DateTime(2026, 7, 3), TimeRangeEnd = new System.DateTime(2026, 7, 4) });
+
+            var presenter = new EventLogEntryMasterDetailsViewPresenter(services, filterId.ToString());
+            presenter.ShowView(ShowMode.Default, new EventLogEntryMasterDetailsViewParameters
+                { ParametersType = EventLogEntryMasterDetailsViewType.FromExistingFilter, UseExistingFilter = true, FilterId = filterId, Id = filterId });
+            ScreensHost.Pump();
+            var view = (Control)presenter.View;
+            try
+            {
+                var videos = ScreensHost.Find<Racs.Presentation.WindowsForms.Common.Views.EventLogEntryVideoLinkAssignedListView>(view);
+                Assert.Equal(new[] { "Hall door" }, ScreensHost.Column(videos, "Name"));
+                Assert.True(ScreensHost.RunDialog(() => videos.OnShowVideoPreviewCommand(), dialog =>
+                {
+                    var player = ScreensHost.Find<Racs.Presentation.WindowsForms.Common.Views.WMPVideoPlayerView>(dialog);
+                    Assert.Equal(new[] { entry.LoggedOn.AddSeconds(-5), entry.LoggedOn.AddSeconds(15) }, new[] { player.StartDateTime, player.EndDateTime });
+                    ScreensHost.Find<SimpleButton>(dialog, "btnClose").PerformClick();
+                }));
+            }
+            finally
+            {
+                view.FindForm().Close();
             }
         }
     }

@@ -33,8 +33,6 @@ namespace Dratara.Racs.Application.Presenters.StandardView
             AssignedListView.FillControls(rows);
         }
 
-        public void OnShowVideoPreviewCommand()
-        {
-        }
+        public void OnShowVideoPreviewCommand() => ShowMedia<IVideoPlayerViewPresenter>();
     }
 }

@@ -1,3 +1,4 @@
+using System.Collections.Generic;
 using Dratara.Application.Presenters.Core;
 using Dratara.Application.Presenters.StandardView.Core;
 using Dratara.Racs.Application.Services.SystemMonitore;
@@ -28,6 +29,13 @@ namespace Dratara.Racs.Application.Presenters.StandardView.Common
         protected override IListViewPresenter CreateListViewPresenter() => new EventLogEntryListViewPresenter(Services, null) { EventLog = EventLog };
 
         protected override IDetailsViewPresenter CreateDetailsViewPresenter() => new EventLogEntryDetailsViewPresenter(Services, null);
+
+        /// <summary>The video and image links tabs: the links that recorded the focused entry.</summary>
+        protected override IEnumerable<IBaseViewPresenter> CreateTabPresenters()
+        {
+            yield return new EventLogEntryVideoLinkAssignedListViewPresenter(Services, null);
+            yield return new EventLogEntryImageLinkAssignedListViewPresenter(Services, null);
+        }
 
         protected override void OnViewAttached()
         {
