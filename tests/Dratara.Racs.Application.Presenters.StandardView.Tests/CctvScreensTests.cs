@@ -11,6 +11,7 @@ using Dratara.Domain.EventLog.Entities;
 using Dratara.Infrastructure.Cctv.Persistance;
 using Dratara.Racs.Application.Presenters.StandardView.Common;
 using Dratara.Racs.Application.Services.Data;
+using Dratara.Racs.Application.Views.StandardView.Common;
 using Dratara.Racs.Domain.MainModule.Entities;
 using Dratara.Racs.Infrastructure.Data.Tests;
 using Xunit;
@@ -157,6 +158,48 @@ namespace Dratara.Racs.Application.Presenters.StandardView.Tests
             finally
             {
                 view.FindForm().Close();
+            }
+        }
+
+        [Fact]
+        public void AVideoLinkAddedOnADoorInItsDialogIsPreviewedFromTheDoorsMonitor()
+        {
+            var services = ScreensHost.CreateServices(_database);
+            Dratara.Presentation.WindowsForms.Core.ServicesCache.ViewServicesCache.SystemColorService =
+                Dratara.Presentation.WindowsForms.Core.ServicesCache.ViewServicesCache.SystemColorService ?? new Racs.Application.Services.Colors.SystemColorService();
+            var camera = new CctvDevice { Name = "Porch camera", Provider = "Driver not installed", Address = "127.0.0.1", Port = 1 };
+            var door = new AccessDoor { Name = "Porch door" };
+            _database.Save(camera, door);
+            _database.Save(new CctvDeviceChannel { CctvDeviceID = camera.ID, ChannelID = "1", Name = "Porch" });
+
+            Assert.True(ScreensHost.RunDialog(() => new VideoLinkAddViewPresenter(services, null).ShowDialog(r => { }), dialog =>
+            {
+                ScreensHost.Find<TextEdit>(dialog, "txtName").Text = "Porch video";
+                var types = ScreensHost.Find<ImageComboBoxEdit>(dialog, "cmbObjectType");
+                types.SelectedIndex = types.Properties.Items.Cast<DevExpress.XtraEditors.Controls.ImageComboBoxItem>().ToList()
+                    .FindIndex(t => Equals(t.Value, (short)RacsSystemObjectCodes.AccessDoor));
+                ScreensHost.Find<LookUpEdit>(dialog, "lueDevice").EditValue = camera.ID;
+                ScreensHost.Find<LookUpEdit>(dialog, "lueDeviceChannel").EditValue = "1";
+                ScreensHost.Find<SimpleButton>(dialog, "btnOK").PerformClick();
+            }));
+            var stored = services.GetService<IServerProxy>().GetService<ICctvDeviceProxyService>().GetAllVideoLinks().Single(l => l.Name == "Porch video");
+            Assert.Equal(new object[] { (short)RacsSystemObjectCodes.AccessDoor, door.ID, "1" }, new object[] { stored.ObjectType, stored.ObjectID, stored.DeviceChannel });
+
+            var monitor = new DoorsMonitorViewPresenter(services, null) { EventLog = new Racs.Application.Services.SystemMonitore.EventLogChangesNotifier { ContextFactory = () => _database.ContextFactory } };
+            monitor.ShowView(ShowMode.Document);
+            monitor.EventLog.Stop();
+            try
+            {
+                ScreensHost.Pump();
+                Assert.True(ScreensHost.RunDialog(() => monitor.OnShowPreview(), dialog =>
+                {
+                    Assert.Equal("Porch", ((ICctvDeviceChannelPreviewView)ScreensHost.Find<Racs.Presentation.WindowsForms.Views.CctvDeviceChannelPreviewView>(dialog)).SelectedChannel.Channel.ChannelDescription);
+                    dialog.Close();
+                }));
+            }
+            finally
+            {
+                ((Control)monitor.View).FindForm().Close();
             }
         }
     }

@@ -9,8 +9,8 @@ using Dratara.Racs.Domain.MainModule.Localization;
 namespace Dratara.Racs.Application.Presenters.StandardView
 {
     /// <summary>
-    /// The objects a video or image link shows the camera of: access points, access zones, alarm zones and
-    /// controllers (the kinds the events happen at), each kind with its objects.
+    /// The objects a video or image link shows the camera of: access points, doors (the kinds the links' import
+    /// takes, and the doors monitor previews), access zones, alarm zones and controllers, each kind with its objects.
     /// </summary>
     public static class CctvLinkObjects
     {
@@ -19,6 +19,7 @@ namespace Dratara.Racs.Application.Presenters.StandardView
             return new List<ListItem>
             {
                 Type(RacsSystemObjectCodes.AccessPoint, SystemObjectNames.AccessPoint),
+                Type(RacsSystemObjectCodes.AccessDoor, SystemObjectNames.GetSystemObjectName((int)RacsSystemObjectCodes.AccessDoor)),
                 Type(RacsSystemObjectCodes.AccessZone, SystemObjectNames.AccessZone),
                 Type(RacsSystemObjectCodes.AlarmZone, SystemObjectNames.AlarmZone),
                 Type(RacsSystemObjectCodes.AccessController, SystemObjectNames.AccessController)
@@ -37,6 +38,8 @@ namespace Dratara.Racs.Application.Presenters.StandardView
             {
                 case RacsSystemObjectCodes.AccessPoint:
                     return serverProxy.GetService<IAccessPointProxyService>().GetAllListItems().Cast<NamedEntityBase>().ToList();
+                case RacsSystemObjectCodes.AccessDoor:
+                    return serverProxy.GetService<IAccessDoorProxyService>().GetAll().Cast<NamedEntityBase>().ToList();
                 case RacsSystemObjectCodes.AccessZone:
                     return serverProxy.GetService<IAccessZoneProxyService>().GetAllListItems().Cast<NamedEntityBase>().ToList();
                 case RacsSystemObjectCodes.AlarmZone:
