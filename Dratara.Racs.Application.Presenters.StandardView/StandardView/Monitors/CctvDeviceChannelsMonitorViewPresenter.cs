@@ -224,6 +224,7 @@ namespace Dratara.Racs.Application.Presenters.StandardView
             foreach (var entry in entries)
                 foreach (var link in Devices.GetAllVideoLinks()
                     .Where(l => l.ObjectType != (short)RacsSystemObjectCodes.AccessController || l.ObjectID == entry.ControllerID)
+                    .Where(l => l.ObjectType != (short)RacsSystemObjectCodes.AccessPoint || l.ObjectID == entry.AccessPointID)
                     .Where(l => events.GetAllEventsAssignedToSpecifiedVideoLink(l.ID).Any(e => e.ID == entry.Event.ID)))
                 {
                     var channel = channels.FirstOrDefault(c => c.Device.ID == link.DeviceID && c.ChannelId == link.DeviceChannel);
