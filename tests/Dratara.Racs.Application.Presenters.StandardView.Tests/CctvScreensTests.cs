@@ -9,7 +9,9 @@ using Dratara.Application.Views.StandardView.Core;
 using Dratara.Domain.Core;
 using Dratara.Domain.EventLog.Entities;
 using Dratara.Infrastructure.Cctv.Persistance;
+using Dratara.Racs.Application.Presenters.StandardView.Common;
 using Dratara.Racs.Application.Services.Data;
+using Dratara.Racs.Application.Views.StandardView.Common;
 using Dratara.Racs.Domain.MainModule.Entities;
 using Dratara.Racs.Infrastructure.Data.Tests;
 using Xunit;
@@ -84,18 +86,19 @@ namespace Dratara.Racs.Application.Presenters.StandardView.Tests
         }
 
         [Fact]
-        public void AnEntrysVideoLinksAreTheLinksThatKeepItsEventOnItsControllerOrOnAnotherKindOfObject()
+        public void AnEntrysVideoLinksAreTheLinksThatKeepItsEventOnItsControllerOrDoorOrOnAnotherKindOfObject()
         {
             var services = ScreensHost.CreateServices(_database);
             var camera = new CctvDevice { Name = "Camera" };
             var forced = new Event { Code = 601, Name = "Door forced" };
             var granted = new Event { Code = 602, Name = "Access granted" };
-            var entry = new EventLogEntry { LoggedOn = new System.DateTime(2026, 1, 5, 8, 0, 0), Event = forced, EventName = forced.Name, ControllerID = 7 };
+            var entry = new EventLogEntry { LoggedOn = new System.DateTime(2026, 1, 5, 8, 0, 0), Event = forced, EventName = forced.Name, ControllerID = 7, AccessPointID = 3 };
             _database.Save(camera, forced, granted, entry);
             VideoLink Link(string name, RacsSystemObjectCodes type, int objectId) =>
                 new VideoLink { Name = name, DeviceID = camera.ID, ObjectType = (short)type, ObjectID = objectId };
             var links = new[] { Link("On its controller", RacsSystemObjectCodes.AccessController, 7), Link("On another controller", RacsSystemObjectCodes.AccessController, 8),
-                Link("On a door", RacsSystemObjectCodes.AccessPoint, 3), Link("Of another event", RacsSystemObjectCodes.AccessPoint, 3) };
+                Link("On a door", RacsSystemObjectCodes.AccessPoint, 3), Link("On another door", RacsSystemObjectCodes.AccessPoint, 4),
+                Link("Of another event", RacsSystemObjectCodes.AccessPoint, 3), Link("On a zone", RacsSystemObjectCodes.AlarmZone, 9) };
             _database.Save(links);
             var cctv = services.GetService<IServerProxy>().GetService<ICctvDeviceProxyService>();
             foreach (var link in links)
@@ -113,12 +116,90 @@ namespace Dratara.Racs.Application.Presenters.StandardView.Tests
                 presenter.AttachView(view, null, null);
                 presenter.ShowForMaster(entry.ID);
                 ScreensHost.Pump();
-                Assert.Equal(new[] { "On a door", "On its controller" }, ScreensHost.Column(view, "Name").OrderBy(n => n));
-                Assert.Equal(new[] { "Camera", "Camera" }, ScreensHost.Column(view, "Device ID"));
+                Assert.Equal(new[] { "On a door", "On a zone", "On its controller" }, ScreensHost.Column(view, "Name").OrderBy(n => n));
+                Assert.Equal(new[] { "Camera", "Camera", "Camera" }, ScreensHost.Column(view, "Device ID"));
             }
             finally
             {
                 form.Close();
+            }
+        }
+            [Fact]
+        public void TheEventLogShowsTheFocusedEntrysVideoLinksInItsTabAndPlaysTheVideoAroundTheEntrysTime()
+        {
+            var services = ScreensHost.CreateServices(_database);
+            var camera = new CctvDevice { Name = "Hall camera", Provider = "Driver not installed", Address = "127.0.0.1", Port = 1 };
+            var opened = new Event { Code = 611, Name = "Door held open" };
+            var entry = new EventLogEntry { LoggedOn = new System.DateTime(2026, 7, 3, 14, 0, 0), Event = opened, EventName = opened.Name, AccessPointID = 5 };
+            _database.Save(camera, opened, entry);
+            var video = new VideoLink { Name = "Hall door", DeviceID = camera.ID, DeviceChannel = "1", ObjectType = (short)RacsSystemObjectCodes.AccessPoint, ObjectID = 5, BackOffset = 5, ForwardOffset = 15 };
+            _database.Save(video);
+            var proxy = services.GetService<IServerProxy>();
+            proxy.GetService<ICctvDeviceProxyService>().AssignEventsToVideoLink(video.ID, new[] { opened.ID });
+            var filterId = proxy.GetService<IEventLogProxyService>().InsertFilter(new EventLogFilter
+                { Name = "Hall", TimeRangeStart = new System.DateTime(2026, 7, 3), TimeRangeEnd = new System.DateTime(2026, 7, 4) });
+
+            var presenter = new EventLogEntryMasterDetailsViewPresenter(services, filterId.ToString());
+            presenter.ShowView(ShowMode.Default, new EventLogEntryMasterDetailsViewParameters
+                { ParametersType = EventLogEntryMasterDetailsViewType.FromExistingFilter, UseExistingFilter = true, FilterId = filterId, Id = filterId });
+            ScreensHost.Pump();
+            var view = (Control)presenter.View;
+            try
+            {
+                var videos = ScreensHost.Find<Racs.Presentation.WindowsForms.Common.Views.EventLogEntryVideoLinkAssignedListView>(view);
+                Assert.Equal(new[] { "Hall door" }, ScreensHost.Column(videos, "Name"));
+                Assert.True(ScreensHost.RunDialog(() => videos.OnShowVideoPreviewCommand(), dialog =>
+                {
+                    var player = ScreensHost.Find<Racs.Presentation.WindowsForms.Common.Views.WMPVideoPlayerView>(dialog);
+                    Assert.Equal(new[] { entry.LoggedOn.AddSeconds(-5), entry.LoggedOn.AddSeconds(15) }, new[] { player.StartDateTime, player.EndDateTime });
+                    ScreensHost.Find<SimpleButton>(dialog, "btnClose").PerformClick();
+                }));
+            }
+            finally
+            {
+                view.FindForm().Close();
+            }
+        }
+
+        [Fact]
+        public void AVideoLinkAddedOnADoorInItsDialogIsPreviewedFromTheDoorsMonitor()
+        {
+            var services = ScreensHost.CreateServices(_database);
+            Dratara.Presentation.WindowsForms.Core.ServicesCache.ViewServicesCache.SystemColorService =
+                Dratara.Presentation.WindowsForms.Core.ServicesCache.ViewServicesCache.SystemColorService ?? new Racs.Application.Services.Colors.SystemColorService();
+            var camera = new CctvDevice { Name = "Porch camera", Provider = "Driver not installed", Address = "127.0.0.1", Port = 1 };
+            var door = new AccessDoor { Name = "Porch door" };
+            _database.Save(camera, door);
+            _database.Save(new CctvDeviceChannel { CctvDeviceID = camera.ID, ChannelID = "1", Name = "Porch" });
+
+            Assert.True(ScreensHost.RunDialog(() => new VideoLinkAddViewPresenter(services, null).ShowDialog(r => { }), dialog =>
+            {
+                ScreensHost.Find<TextEdit>(dialog, "txtName").Text = "Porch video";
+                var types = ScreensHost.Find<ImageComboBoxEdit>(dialog, "cmbObjectType");
+                types.SelectedIndex = types.Properties.Items.Cast<DevExpress.XtraEditors.Controls.ImageComboBoxItem>().ToList()
+                    .FindIndex(t => Equals(t.Value, (short)RacsSystemObjectCodes.AccessDoor));
+                ScreensHost.Find<LookUpEdit>(dialog, "lueDevice").EditValue = camera.ID;
+                ScreensHost.Find<LookUpEdit>(dialog, "lueDeviceChannel").EditValue = "1";
+                ScreensHost.Find<SimpleButton>(dialog, "btnOK").PerformClick();
+            }));
+            var stored = services.GetService<IServerProxy>().GetService<ICctvDeviceProxyService>().GetAllVideoLinks().Single(l => l.Name == "Porch video");
+            Assert.Equal(new object[] { (short)RacsSystemObjectCodes.AccessDoor, door.ID, "1" }, new object[] { stored.ObjectType, stored.ObjectID, stored.DeviceChannel });
+
+            var monitor = new DoorsMonitorViewPresenter(services, null) { EventLog = new Racs.Application.Services.SystemMonitore.EventLogChangesNotifier { ContextFactory = () => _database.ContextFactory } };
+            monitor.ShowView(ShowMode.Document);
+            monitor.EventLog.Stop();
+            try
+            {
+                ScreensHost.Pump();
+                Assert.True(ScreensHost.RunDialog(() => monitor.OnShowPreview(), dialog =>
+                {
+                    Assert.Equal("Porch", ((ICctvDeviceChannelPreviewView)ScreensHost.Find<Racs.Presentation.WindowsForms.Views.CctvDeviceChannelPreviewView>(dialog)).SelectedChannel.Channel.ChannelDescription);
+                    dialog.Close();
+                }));
+            }
+            finally
+            {
+                ((Control)monitor.View).FindForm().Close();
             }
         }
     }
