@@ -37,6 +37,7 @@ namespace Dratara.Racs.Application.Services.Data
                 .Select(a => new EntityStore<FireProtectionSystemVirtualTerminal>(_contextFactory).GetListItemById(a.FireProtectionSystemVirtualTerminalID)).Where(t => t != null).ToList();
             return new OrganizationObjectsCountInformation
             {
+                AccessControllersCount = Count<OrganizationAccessController>(organizationId),
                 AccessCredentialsCount = Count<OrganizationAccessCredential>(organizationId),
                 AccessRightsCount = Count<OrganizationAccessRights>(organizationId),
                 AccessRightsGroupsCount = Count<OrganizationAccessRightsGroup>(organizationId),
@@ -52,6 +53,9 @@ namespace Dratara.Racs.Application.Services.Data
                 IxdalinFireProtectionSystemVirtualTerminalCount = fireTerminals.OfType<FpsIxdalinVirtualTerminal>().Count(),
                 SchrackFireProtectionSystemVirtualTerminalCount = fireTerminals.OfType<FpsSchrackVirtualTerminal>().Count(),
                 SiemensFireProtectionSystemVirtualTerminalCount = fireTerminals.OfType<FpsSiemensVirtualTerminal>().Count(),
+                Polon4000FireProtectionSystemVirtualTerminalCount = fireTerminals.OfType<FpsPolon4000VirtualTerminal>().Count(),
+                Polon6000FireProtectionSystemVirtualTerminalCount = fireTerminals.OfType<FpsPolon6000VirtualTerminal>().Count(),
+                AttendanceZonesCount = Count<OrganizationAttendanceZone>(organizationId),
                 CalendarsCount = Count<OrganizationCalendar>(organizationId),
                 CctvDevicesCount = Count<OrganizationCctvDevice>(organizationId),
                 CommunicationServersCount = Count<OrganizationCommunicationServer>(organizationId),
