@@ -4,6 +4,8 @@ namespace Dratara.Racs.Domain.MainModule.Entities
     {
         public string AccessRightsGroupUserFriendlyName { get; set; }
 
+        public AccessRightsGroup AccessRightsGroup { get; set; }
+
         public int AccessRightsGroupID { get; set; }
 
         public int GrantedBy { get; set; }
