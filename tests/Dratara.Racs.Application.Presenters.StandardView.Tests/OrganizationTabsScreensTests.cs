@@ -7,6 +7,7 @@ using Dratara.Application.Presenters.StandardView.Core;
 using Dratara.Application.Services.AuthorizationService;
 using Dratara.Application.Services.Core.ServerProxy;
 using Dratara.Application.Services.Data;
+using Dratara.Application.Views.TreeView.Core;
 using Dratara.Domain.Security.Entities;
 using Dratara.Presentation.WindowsForms.StandardView.Core;
 using Dratara.Racs.Application.Services.Data;
@@ -136,6 +137,50 @@ namespace Dratara.Racs.Application.Presenters.StandardView.Tests
                 AssignAll(tab);
                 Assert.Contains("Camera 63", Cells(tab));
             });
+        }
+            [Fact]
+        public void The_organization_trees_folders_count_and_list_its_controllers_attendance_zones_and_rights_groups()
+        {
+            var organization = AddOrganization("Tenant 64");
+            var network = new Dratara.Domain.Common.Entities.Network { Name = "Net 64" };
+            _database.Save(network);
+            var controller = new AccessController { Name = "Panel 64", NetworkID = network.ID };
+            var zone = new AttendanceZone { Name = "Office 64" };
+            var group = new AccessRightsGroup { Name = "Night shift 64" };
+            _database.Save(controller, zone, group);
+            _database.Save(new OrganizationAccessController { OrganizationID = organization.ID, AccessControllerID = controller.ID, AccessLevel = 1 },
+                new OrganizationAttendanceZone { OrganizationID = organization.ID, AttendanceZoneID = zone.ID, AccessLevel = 1 },
+                new OrganizationAccessRightsGroup { OrganizationID = organization.ID, AccessRightsGroupID = group.ID, AccessLevel = 1 });
+            var services = (Dratara.Application.Services.Core.ServiceContainer)_services;
+            services.AddService<Dratara.Application.Commands.CommandManager.ICommandManager>(new Dratara.Application.Commands.CommandManager.CommandManager(_services));
+            services.AddService<Dratara.Application.Services.Images.ISystemImageService>(Dratara.Presentation.WindowsForms.Core.ServicesCache.ViewServicesCache.SystemImageService);
+            CommandPermissionCache.Init(Service<IAuthorizationService>().GetOperator("Admin", "Admin"), Service<IOperatorProxyService>(), Service<IRoleProxyService>());
+            var tree = new WinFormsViews.OrganizationTreeView();
+            Dratara.Racs.Application.Presenters.TreeView.OrganizationTreeViewPresenter.PresenterCreatorCallback(_services, null).View = tree;
+            var form = new Form();
+            form.Controls.Add(tree);
+            form.Show();
+            // the organization's node as the organizations folder lists it (the tree shows that folder with the row-level security licence alone)
+            tree.AddRootNodes(new[] { new TreeNodeData { Caption = organization.Name, ChildNodesCount = 8, Id = organization.ID, ImageKey = "organization",
+                ViewType = typeof(Views.TreeView.IOrganizationAdminTreeNodeView) } });
+            var node = ScreensHost.Find<DevExpress.XtraTreeList.TreeList>(tree).Nodes[0];
+            node.Expanded = true;
+            ScreensHost.Pump();
+            var folders = node.Nodes.Cast<DevExpress.XtraTreeList.Nodes.TreeListNode>().Where(f => new[] { typeof(Views.TreeView.IRootOrganizationControllersTreeNodeView),
+                typeof(Views.TreeView.IRootOrganizationAttendanceZonesTreeNodeView), typeof(Views.TreeView.IRootOrganizationRightsGroupsTreeNodeView) }
+                .Contains(((TreeNodeData)f.Tag).ViewType)).ToList();
+            var shown = folders.Select(f =>
+            {
+                var count = ((TreeNodeData)f.Tag).ChildNodesCount;
+                f.Expanded = true;
+                ScreensHost.Pump();
+                return count + ": " + string.Join(", ", f.Nodes.Cast<DevExpress.XtraTreeList.Nodes.TreeListNode>().Select(n => ((TreeNodeData)n.Tag).Caption));
+            }).ToList();
+            form.Close();
+            CommandPermissionCache.Init(new Operator(), Service<IOperatorProxyService>(), Service<IRoleProxyService>());
+
+            // (they counted no controllers and no attendance zones, so neither folder opened; a rights group had no name)
+            Assert.Equal(new[] { "1: Night shift 64", "1: " + controller.ID + " - Panel 64", "1: " + zone.ID + " - Office 64" }, shown);
         }
     }
 }
