@@ -43,6 +43,8 @@ namespace Dratara.Racs.Presentation.WindowsForms.Views
                     }
                 // These common commands have no item in this menu. They are accepted without
                 // effect so that they do not reach the throwing default.
+                case (short)ApplicationCommandCode.OpenCommandCode:
+                case (short)ApplicationCommandCode.AddCommandCode:
                 case (short)COC.RefreshCommand:
                 case (short)COC.RenameCommand:
                 case (short)COC.RestoreCommand:
@@ -85,6 +87,8 @@ namespace Dratara.Racs.Presentation.WindowsForms.Views
                         this.bAssignOrganizationFingerprintDevices.Visibility = IsVisible(e.CommandState);
                         break;
                     }
+                case (short)ApplicationCommandCode.OpenCommandCode:
+                case (short)ApplicationCommandCode.AddCommandCode:
                 case (short)COC.RefreshCommand:
                 case (short)COC.RenameCommand:
                 case (short)COC.RestoreCommand:
@@ -117,6 +121,8 @@ namespace Dratara.Racs.Presentation.WindowsForms.Views
                         this.bAssignOrganizationKeyDepositorVirtualTerminals.Visibility = IsVisible(e.CommandState);
                         break;
                     }
+                case (short)ApplicationCommandCode.OpenCommandCode:
+                case (short)ApplicationCommandCode.AddCommandCode:
                 case (short)COC.RefreshCommand:
                 case (short)COC.RenameCommand:
                 case (short)COC.RestoreCommand:
@@ -149,6 +155,8 @@ namespace Dratara.Racs.Presentation.WindowsForms.Views
                         this.bAssignOrganizationAlarmSystemVirtualTerminals.Visibility = IsVisible(e.CommandState);
                         break;
                     }
+                case (short)ApplicationCommandCode.OpenCommandCode:
+                case (short)ApplicationCommandCode.AddCommandCode:
                 case (short)COC.RefreshCommand:
                 case (short)COC.RenameCommand:
                 case (short)COC.RestoreCommand:
@@ -181,6 +189,8 @@ namespace Dratara.Racs.Presentation.WindowsForms.Views
                         this.bAssignOrganizationFireProtectionSystemVirtualTerminals.Visibility = IsVisible(e.CommandState);
                         break;
                     }
+                case (short)ApplicationCommandCode.OpenCommandCode:
+                case (short)ApplicationCommandCode.AddCommandCode:
                 case (short)COC.RefreshCommand:
                 case (short)COC.RenameCommand:
                 case (short)COC.RestoreCommand:
@@ -208,6 +218,8 @@ namespace Dratara.Racs.Presentation.WindowsForms.Views
                         this.bAssignOrganizationVisitZones.Visibility = IsVisible(e.CommandState);
                         break;
                     }
+                case (short)ApplicationCommandCode.OpenCommandCode:
+                case (short)ApplicationCommandCode.AddCommandCode:
                 case (short)COC.RefreshCommand:
                 case (short)COC.RenameCommand:
                 case (short)COC.RestoreCommand:
