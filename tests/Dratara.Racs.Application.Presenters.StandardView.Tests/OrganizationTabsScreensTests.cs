@@ -139,7 +139,7 @@ namespace Dratara.Racs.Application.Presenters.StandardView.Tests
             });
         }
             [Fact]
-        public void The_organization_trees_folders_count_and_list_its_controllers_attendance_zones_and_rights_groups()
+        public void The_organization_trees_folders_count_and_list_its_controllers_attendance_zones_rights_groups_and_cameras()
         {
             var organization = AddOrganization("Tenant 64");
             var network = new Dratara.Domain.Common.Entities.Network { Name = "Net 64" };
@@ -147,10 +147,12 @@ namespace Dratara.Racs.Application.Presenters.StandardView.Tests
             var controller = new AccessController { Name = "Panel 64", NetworkID = network.ID };
             var zone = new AttendanceZone { Name = "Office 64" };
             var group = new AccessRightsGroup { Name = "Night shift 64" };
-            _database.Save(controller, zone, group);
+            var camera = new Dratara.Infrastructure.Cctv.Persistance.CctvDevice { Name = "Camera 64" };
+            _database.Save(controller, zone, group, camera);
             _database.Save(new OrganizationAccessController { OrganizationID = organization.ID, AccessControllerID = controller.ID, AccessLevel = 1 },
                 new OrganizationAttendanceZone { OrganizationID = organization.ID, AttendanceZoneID = zone.ID, AccessLevel = 1 },
-                new OrganizationAccessRightsGroup { OrganizationID = organization.ID, AccessRightsGroupID = group.ID, AccessLevel = 1 });
+                new OrganizationAccessRightsGroup { OrganizationID = organization.ID, AccessRightsGroupID = group.ID, AccessLevel = 1 },
+                new OrganizationCctvDevice { OrganizationID = organization.ID, CctvDeviceID = camera.ID, AccessLevel = 1 });
             var services = (Dratara.Application.Services.Core.ServiceContainer)_services;
             services.AddService<Dratara.Application.Commands.CommandManager.ICommandManager>(new Dratara.Application.Commands.CommandManager.CommandManager(_services));
             services.AddService<Dratara.Application.Services.Images.ISystemImageService>(Dratara.Presentation.WindowsForms.Core.ServicesCache.ViewServicesCache.SystemImageService);
@@ -167,7 +169,8 @@ namespace Dratara.Racs.Application.Presenters.StandardView.Tests
             node.Expanded = true;
             ScreensHost.Pump();
             var folders = node.Nodes.Cast<DevExpress.XtraTreeList.Nodes.TreeListNode>().Where(f => new[] { typeof(Views.TreeView.IRootOrganizationControllersTreeNodeView),
-                typeof(Views.TreeView.IRootOrganizationAttendanceZonesTreeNodeView), typeof(Views.TreeView.IRootOrganizationRightsGroupsTreeNodeView) }
+                typeof(Views.TreeView.IRootOrganizationAttendanceZonesTreeNodeView), typeof(Views.TreeView.IRootOrganizationRightsGroupsTreeNodeView),
+                typeof(Views.TreeView.IRootOrganizationCctvDevicesTreeNodeView) }
                 .Contains(((TreeNodeData)f.Tag).ViewType)).ToList();
             var shown = folders.Select(f =>
             {
@@ -179,8 +182,9 @@ namespace Dratara.Racs.Application.Presenters.StandardView.Tests
             form.Close();
             CommandPermissionCache.Init(new Operator(), Service<IOperatorProxyService>(), Service<IRoleProxyService>());
 
-            // (they counted no controllers and no attendance zones, so neither folder opened; a rights group had no name)
-            Assert.Equal(new[] { "1: Night shift 64", "1: " + controller.ID + " - Panel 64", "1: " + zone.ID + " - Office 64" }, shown);
+            // (they counted no controllers and no attendance zones, so neither folder opened; a rights group had no name; the
+            // cameras folder's menu refused the open and add commands its presenter binds: it threw when opened)
+            Assert.Equal(new[] { "1: Night shift 64", "1: " + controller.ID + " - Panel 64", "1: " + zone.ID + " - Office 64", "1: " + camera.ID + " - Camera 64" }, shown);
         }
     }
 }
