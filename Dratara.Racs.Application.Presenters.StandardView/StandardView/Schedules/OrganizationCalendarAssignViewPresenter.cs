@@ -39,7 +39,7 @@ namespace Dratara.Racs.Application.Presenters.StandardView
         {
             foreach (var id in ids)
             {
-                Organizations.AssignCalendar(organizationId, OrganizationCalendar.CreateNew(organizationId, id, AccessLevel.AccessAllowed, CurrentOperator?.ID ?? 0));
+                Organizations.AssignCalendar(organizationId, OrganizationCalendar.CreateNew(organizationId, id, DialogView.AccessLevel, CurrentOperator?.ID ?? 0));
             }
         }
     }

@@ -40,7 +40,7 @@ namespace Dratara.Racs.Application.Presenters.StandardView
         {
             foreach (var id in ids)
             {
-                Organizations.AssignSchedule(organizationId, OrganizationSchedule.CreateNew(organizationId, id, AccessLevel.AccessAllowed, CurrentOperator?.ID ?? 0));
+                Organizations.AssignSchedule(organizationId, OrganizationSchedule.CreateNew(organizationId, id, DialogView.AccessLevel, CurrentOperator?.ID ?? 0));
             }
         }
     }
