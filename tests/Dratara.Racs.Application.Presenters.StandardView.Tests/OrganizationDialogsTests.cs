@@ -34,16 +34,25 @@ namespace Dratara.Racs.Application.Presenters.StandardView.Tests
         }
 
         [Fact]
-        public void An_organization_is_given_the_visit_zones_chosen_at_the_access_level_chosen()
+        public void An_organization_is_given_the_visit_zones_schedules_and_calendars_chosen_at_the_access_level_chosen()
         {
             var organization = Organization.CreateNew("Tenant", "West wing");
             var zone = new VisitZone { Name = "Reception" };
-            Database.Save(organization, zone);
+            var schedule = new Dratara.Domain.Common.Entities.Schedule { Name = "Tenant shifts" };
+            var calendar = new Calendar { Name = "Tenant holidays" };
+            Database.Save(organization, zone, schedule, calendar);
 
             Assert.Equal(AssignViewDialogResult.Success, AssignAll<IOrganizationVisitZoneAssignViewPresenter>(organization.ID, 1));
+            AssignAll<IOrganizationScheduleAssignViewPresenter>(organization.ID, 1);
+            AssignAll<IOrganizationCalendarAssignViewPresenter>(organization.ID, 1);
 
-            var assigned = Organizations.GetAssignedVisitZones(organization.ID).Single(a => a.VisitZoneID == zone.ID);
-            Assert.Equal(AccessLevel.ReadAndWriteObjectsAssignedToOrganization, assigned.AccessLevel);
+            // (the schedule and calendar dialogs stored the level 0, whatever was chosen)
+            Assert.Equal(new[] { AccessLevel.ReadAndWriteObjectsAssignedToOrganization }, new[]
+            {
+                Organizations.GetAssignedVisitZones(organization.ID).Single(a => a.VisitZoneID == zone.ID).AccessLevel,
+                Organizations.GetSchedules(organization.ID).Single(a => a.ScheduleID == schedule.ID).AccessLevel,
+                Organizations.GetCalendars(organization.ID).Single(a => a.CalendarID == calendar.ID).AccessLevel
+            }.Distinct());
         }
 
         [Fact]
