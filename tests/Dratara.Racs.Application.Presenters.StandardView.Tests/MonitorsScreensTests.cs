@@ -109,6 +109,8 @@ namespace Dratara.Racs.Application.Presenters.StandardView.Tests
             var handle = alertsView.Handle;
             var alerts = new AlertMasterDetailsViewPresenter(loggedIn, null) { View = alertsView };
             notifier.RegisterObserver((AlertListViewPresenter)alerts.ListPresenter);
+            // the pane observes the program's notifier too, which another test may have started: this test's notifier alone
+            EventLogChangesNotifier.Instance.UnRegisterObserver((AlertListViewPresenter)alerts.ListPresenter);
             notifier.Stop();
             try
             {
