@@ -90,9 +90,13 @@ namespace Dratara.Racs.Application.Services.Data
             return PartsOf<CredentialAuthenticationFactor>(CredentialKey, accessCredentialId);
         }
 
+        /// <summary>
+        /// The credential's factors; the card box's (the credential template's) are the factors lying in it.
+        /// </summary>
         public IList<CredentialAuthenticationFactor> GetAuthenticationFactorsWithoutPermissionCheckingWithFilterForAuthenticationLevel(int accessCredentialId)
         {
-            return GetAuthenticationFactors(accessCredentialId);
+            var credential = GetById(accessCredentialId);
+            return credential != null && credential.IsCardBox() ? GetAuthenticationFactorsFromCardBox() : GetAuthenticationFactors(accessCredentialId);
         }
 
         public IList<CredentialAuthenticationFactor> GetAllAuthenticationFactors()
@@ -100,9 +104,31 @@ namespace Dratara.Racs.Application.Services.Data
             return Store<CredentialAuthenticationFactor>().Find(f => !f.IsTemplate);
         }
 
+        /// <summary>
+        /// The factors lying in the card box (the credential template), but its factor template, and those stored with no
+        /// credential.
+        /// </summary>
         public IList<CredentialAuthenticationFactor> GetAuthenticationFactorsFromCardBox()
         {
-            return Store<CredentialAuthenticationFactor>().Find(f => f.AccessCredentialID == null && !f.IsTemplate);
+            return CardBoxFactors(base.GetTemplate()).Where(f => !f.IsTemplate).ToList();
+        }
+
+        /// <summary>
+        /// The card box (the credential template) with its factors: those lying in it and the factor template,
+        /// which the system tree leaves out of the card box's count.
+        /// </summary>
+        public override AccessCredential GetTemplate()
+        {
+            var template = base.GetTemplate();
+            if (template != null)
+                template.Factors = CardBoxFactors(template).Cast<object>().ToList();
+            return template;
+        }
+
+        private IList<CredentialAuthenticationFactor> CardBoxFactors(AccessCredential template)
+        {
+            var templateId = template == null ? (int?)null : template.ID;
+            return Store<CredentialAuthenticationFactor>().Find(f => f.AccessCredentialID == null || f.AccessCredentialID == templateId);
         }
 
         public CredentialAuthenticationFactor GetFactorTemplate()
@@ -135,11 +161,12 @@ namespace Dratara.Racs.Application.Services.Data
         }
 
         /// <summary>
-        /// Takes the factor off its credential into the card box.
+        /// Takes the factor off its credential into the card box (the credential template).
         /// </summary>
         public void MoveAuthenticationFactorToCardBox(int credentialAuthenticationFactorId)
         {
-            Change<CredentialAuthenticationFactor>(credentialAuthenticationFactorId, f => f.AccessCredentialID = null);
+            var cardBox = base.GetTemplate();
+            Change<CredentialAuthenticationFactor>(credentialAuthenticationFactorId, f => f.AccessCredentialID = cardBox?.ID);
         }
 
         /// <summary>

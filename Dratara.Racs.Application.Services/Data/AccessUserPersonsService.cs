@@ -137,12 +137,13 @@ namespace Dratara.Racs.Application.Services.Data
             var credentials = CredentialsOf(entity.ID);
             Delete(entity, autoUnlinkRelatedObjects, isForceDeleteCheck, markControllersContainingAssignedCredentialsAsNotSynchronized);
             var credentialStore = Store<AccessCredential>();
+            var cardBox = credentialStore.Find(c => c.IsTemplate).FirstOrDefault();
             foreach (var credential in credentials)
             {
                 foreach (var factor in PartsOf<CredentialAuthenticationFactor>("AccessCredentialID", credential.ID))
                 {
                     if (moveFactorsToCardBox)
-                        Change<CredentialAuthenticationFactor>(factor.ID, f => f.AccessCredentialID = null);
+                        Change<CredentialAuthenticationFactor>(factor.ID, f => f.AccessCredentialID = cardBox?.ID);
                     else
                         RemovePart<CredentialAuthenticationFactor>(factor.ID);
                 }

@@ -66,7 +66,7 @@ namespace Dratara.Racs.Infrastructure.Data.Import.PRMaster.Tests
                     using (var context = server.ContextFactory.Create())
                     {
                         Assert.Equal(new[] { context.Set<AccessUserGroup>().Single(g => g.Name == "Staff").ID, john.GlobalID },
-                            new[] { context.Set<AccessUserPerson>().Single().GroupID, context.Set<AccessCredential>().Single().AccessUserGlobalID });
+                            new[] { context.Set<AccessUserPerson>().Single().GroupID, context.Set<AccessCredential>().Single(c => !c.IsTemplate).AccessUserGlobalID });
                     }
                 }
             }

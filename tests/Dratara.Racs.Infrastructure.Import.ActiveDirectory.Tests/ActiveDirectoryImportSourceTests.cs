@@ -67,11 +67,11 @@ member: cn=Ann Smith,ou=Staff,dc=example,dc=org
                 Assert.Contains(source.GetDirectoryServiceAttributes(), a => a.AttributeName == "name" && a.RacsAttributeCode == (byte)RacsAttributeName.Name);
                 Assert.Equal("Ann Smith", Assert.Single(source.GetCredentials()).UserName);
 
-                // the import (no licence: the person stands already; the database holds the credential template, the card box)
+                // the import (no licence: the person stands already; a new database holds the credential template, the card box)
                 // gives the person the directory's first and last names and links the credential named after it to it
                 using (var context = database.ContextFactory.Create())
                 {
-                    context.AddRange(new AccessUserPerson { Name = "Ann Smith" }, new AccessCredential { Name = "Card box", IsTemplate = true });
+                    context.Add(new AccessUserPerson { Name = "Ann Smith" });
                     context.SaveChanges();
                 }
                 var errors = new List<string>();

@@ -68,11 +68,11 @@ namespace Dratara.Racs.Infrastructure.Tests
                         var group = context.Set<AccessUserGroup>().Single();
                         Assert.Equal(new[] { "Łucja", "Żak", "E-17", "Staff" }, new[] { person.FirstName, person.LastName, person.UserExternalIdentifier, group.Name });
                         Assert.Equal(group.ID, person.GroupID);
-                        var credential = context.Set<AccessCredential>().Single();
+                        var credential = context.Set<AccessCredential>().Single(c => !c.IsTemplate);
                         Assert.Equal(new object[] { "Card of Łucja", person.GlobalID, (byte)1, new DateTime(2026, 1, 2, 3, 4, 5), (byte)2, 3, true },
                             new object[] { credential.Name, credential.AccessUserGlobalID, credential.OwnerType, credential.ActivationTime, credential.ThreadAuthority, credential.CallType, credential.MasterExemption });
                         Assert.Equal(new[] { "Card 26 " + types[0].ID + " " + credential.ID, "PIN 1234 " + types[1].ID + " " + credential.ID },
-                            context.Set<CredentialAuthenticationFactor>().OrderBy(f => f.Name).AsEnumerable().Select(f => f.Name + " " + f.Value + " " + f.FactorTypeID + " " + f.AccessCredentialID));
+                            context.Set<CredentialAuthenticationFactor>().Where(f => !f.IsTemplate).OrderBy(f => f.Name).AsEnumerable().Select(f => f.Name + " " + f.Value + " " + f.FactorTypeID + " " + f.AccessCredentialID));
                     }
                 }
             }

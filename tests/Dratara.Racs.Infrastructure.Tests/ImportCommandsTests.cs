@@ -95,10 +95,10 @@ namespace Dratara.Racs.Infrastructure.Tests
                     using (var context = server.ContextFactory.Create())
                     {
                         Assert.Equal(context.Set<AccessUserGroup>().Single(g => g.Name == "Staff").ID, context.Set<AccessUserGroup>().Single(g => g.Name == "Sub").ParentID);
-                        var credentials = context.Set<AccessCredential>().OrderBy(c => c.Name).ToList();
+                        var credentials = context.Set<AccessCredential>().Where(c => !c.IsTemplate).OrderBy(c => c.Name).ToList();
                         Assert.Equal(new int?[] { person.GlobalID, person.GlobalID }, credentials.Select(c => c.AccessUserGlobalID));
                         Assert.Equal(new object[] { 0, new DateTime(2030, 1, 31) }, new object[] { credentials[0].Disable, credentials[0].ExpiryTime });
-                        Assert.Equal(credentials[0].ID, context.Set<CredentialAuthenticationFactor>().Single().AccessCredentialID);
+                        Assert.Equal(credentials[0].ID, context.Set<CredentialAuthenticationFactor>().Single(f => !f.IsTemplate).AccessCredentialID);
                     }
                 }
                 finally

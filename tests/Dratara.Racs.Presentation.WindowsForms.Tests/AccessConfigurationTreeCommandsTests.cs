@@ -113,6 +113,9 @@ namespace Dratara.Racs.Presentation.WindowsForms.Tests
             _fixture.Store(new AccessUserPerson { Name = "Jane Doe" });
             _fixture.Store(new Schedule { Name = "Office hours" });
             _fixture.Store(new AccessRights { Name = "Day shift" });
+            var credentials = _fixture.ServerProxy.GetService<Racs.Application.Services.Data.IAccessCredentialProxyService>();
+            var loose = _fixture.Store(new CredentialAuthenticationFactor { Name = "Loose card", Value = "4711", AccessCredentialID = _fixture.Store(new AccessCredential { Name = "Card 7" }).ID });
+            credentials.MoveAuthenticationFactorToCardBox(loose.ID);
 
             var services = new ServiceContainer();
             services.AddService(_fixture.ServerProxy);
@@ -176,6 +179,9 @@ namespace Dratara.Racs.Presentation.WindowsForms.Tests
                 }
 
                 Assert.Empty(failures);
+                // the card box, the credential template a new database holds, lists the factors lying in it
+                var cardBox = list.NodesIterator.All.Single(n => ((TreeNodeData)n.Tag)?.Caption == Racs.Domain.MainModule.Localization.SystemObjectNames.CardBox);
+                Assert.Equal(new object[] { loose.ID }, cardBox.Nodes.Cast<DevExpress.XtraTreeList.Nodes.TreeListNode>().Select(n => ((TreeNodeData)n.Tag).Id));
                 Assert.Equal("FpsSchrackVirtualTerminalMasterDetailsViewPresenter", opened.Single(o => o.Key.Contains("Hall panel")).Value);
                 Assert.Equal("CompositeCommandMasterDetailsViewPresenter", opened["CompositeCommandPlural"]);
             }

@@ -14,7 +14,8 @@ namespace Dratara.Racs.Infrastructure.Data.EF.CodeFirst.Migrations
     /// "Admin", to be changed after the first login), who holds the built-in role of the
     /// administrators, which may run every command; the kinds of system objects (by their codes, with
     /// the operators and roles the administration tree asks a view grant on) and the common commands
-    /// that roles grant on them; the built-in time attendance mode "None".
+    /// that roles grant on them; the built-in time attendance mode "None"; the card box (the credential template,
+    /// which new and imported credentials start from) holding the authentication factor template.
     /// </summary>
     public static class RacsDatabaseInitialData
     {
@@ -60,6 +61,10 @@ namespace Dratara.Racs.Infrastructure.Data.EF.CodeFirst.Migrations
                 .Select(code => new SystemObject { Code = (int)code, Name = code.ToString() }));
             context.AddRange(CommonCommands.Select(command => new SystemCommand { Code = command.Item1, Name = command.Item2 }));
             context.Add(TimeAttendanceMode.InBuildNone.Clone());
+            var cardBox = new AccessCredential { Name = "Card box", IsTemplate = true };
+            context.Add(cardBox);
+            context.SaveChanges();
+            context.Add(new CredentialAuthenticationFactor { Name = "Factor template", IsTemplate = true, AccessCredentialID = cardBox.ID });
         }
     }
 }
