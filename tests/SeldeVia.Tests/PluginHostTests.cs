@@ -58,12 +58,17 @@ namespace SeldeVia.Tests
                 system.ConnectionManager.ACSystemConnectionStateChanged += (s, e) => connection.Enqueue(e.IsConnected);
                 system.EventManager.EventsOccurred += (s, e) => { foreach (var ev in e.Events) events.Enqueue(ev); };
                 system.ConfigurationManager.FetchConfigurationStatusChanged += (s, e) => fetch.Enqueue(e);
+                var serverStates = new ConcurrentQueue<string>();
+                system.StateManager.StatesChanged += (s, e) => { foreach (var st in e.States) serverStates.Enqueue($"{st.OperationableInstanceId}:{st.StateTypeIds.Single()}:{st.IconKey}"); };
 
                 // Connect: the session opens, then the licence is refused, so no event polling starts.
                 system.ConnectionManager.Connect();
                 WaitFor(() => log.Lines.Any(l => l.Contains("Missing license : No valid RACS license.")));
                 Assert.Equal(new[] { true }, connection.ToArray());
                 Assert.Equal("SE_ServerConnected", events.Single().EventTypeId);
+                // The server's state carries the icon of the state it reports (it showed disconnected on connect).
+                var serverId = $"SERVER_127.0.0.1_{servicesPort}";
+                Assert.Equal(new[] { serverId + ":SS_Connected:ServerConnected" }, serverStates.ToArray());
 
                 // The configuration is fetched only with a licence.
                 system.ConfigurationManager.StartFetchConfiguration();
@@ -115,6 +120,7 @@ namespace SeldeVia.Tests
                 system.Close();
                 Assert.Equal(new[] { true, false }, connection.ToArray());
                 Assert.Equal("SE_ServerDisconnected", events.Last().EventTypeId);
+                Assert.Equal(serverId + ":SS_Disconnected:ServerDisconnected", serverStates.Last());
             }
             Trace.Listeners.Remove(log);
         }

@@ -39,10 +39,9 @@ namespace SeldeVia.Client
                     IsConnected = false;
                     return "Empty session token";
                 }
-                // The events are raised before IsConnected is set, so handlers still read false.
+                IsConnected = true;
                 EventConnected(this, EventArgs.Empty);
                 StateConnected(this, EventArgs.Empty);
-                IsConnected = true;
 
                 return "OK";
             }
@@ -94,13 +93,12 @@ namespace SeldeVia.Client
             // Only a true reply raises the disconnect events and clears IsConnected; a false reply
             // leaves it unchanged.
             bool isDisconnect = _sessionManagementServiceClient.Disconnect(_sessionToken);
+            IsConnected = isDisconnect ? false : IsConnected;
             if (isDisconnect)
             {
                 EventDisconnected(this, EventArgs.Empty);
                 StateDisconnected(this, EventArgs.Empty);
             }
-
-            IsConnected = isDisconnect ? false : IsConnected;
         }
 
         /// <summary>
