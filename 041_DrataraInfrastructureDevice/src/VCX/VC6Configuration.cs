@@ -233,7 +233,7 @@ namespace Dratara.Infrastructure.Device.VCX
         /// <summary>
         /// Gets default configuration
         /// </summary>
-        public new IConfiguration Default
+        public override IConfiguration Default
         {
             get
             {
@@ -242,9 +242,6 @@ namespace Dratara.Infrastructure.Device.VCX
                 // default will leave it at the value set by the constructor.
                 VCXConfiguration baseDefault = base.Default as VCXConfiguration;
 
-                // This property hides the base Default with new rather than overriding it, so a
-                // caller holding the object as VCXConfiguration or IConfiguration gets the base
-                // default, not this one.
                 return new VC6Configuration()
                 {
                     // VC6 specific configuration
@@ -523,6 +520,15 @@ namespace Dratara.Infrastructure.Device.VCX
                     this.TerminalOperation11 = VC6ConfigurationParametersDefaultValues.TERMINAL_OPERATION11;
                 }
             }
+
+            // The function keys and the two expanders, which ToString writes, are read back the same way.
+            OnOff read;
+            this.TerminalFunctionKeysOperation = Enum.TryParse(doc.Section(string.Empty).Key(VC6ConfigurationParameters.TERMINAL_FUNC_KEYS_OPERATION).Value, out read)
+                ? read : VC6ConfigurationParametersDefaultValues.TERMINAL_FUNC_KEYS_OPERATION;
+            this.ExpanderOperation1 = Enum.TryParse(doc.Section(string.Empty).Key(VC6ConfigurationParameters.EXPANDER_OPERATION1).Value, out read)
+                ? read : VC6ConfigurationParametersDefaultValues.EXPANDER_OPERATION1;
+            this.ExpanderOperation2 = Enum.TryParse(doc.Section(string.Empty).Key(VC6ConfigurationParameters.EXPANDER_OPERATION2).Value, out read)
+                ? read : VC6ConfigurationParametersDefaultValues.EXPANDER_OPERATION2;
         }        
 
         /// <summary>
@@ -537,6 +543,7 @@ namespace Dratara.Infrastructure.Device.VCX
 
             // Values are written as the enum's number, for example OnOff.On becomes its integer
             // value, not its name. LoadFromString reads this back through TryParse's numeric path.
+            doc.Section(string.Empty).Key(VC6ConfigurationParameters.REL2_OUTPUT_POLARIZATION).Value = ((int)Rel2Type).ToString();
             doc.Section(string.Empty).Key(VC6ConfigurationParameters.TERMINAL_OPERATION1).Value = ((int)TerminalOperation1).ToString();
             doc.Section(string.Empty).Key(VC6ConfigurationParameters.TERMINAL_OPERATION2).Value = ((int)TerminalOperation2).ToString();
             doc.Section(string.Empty).Key(VC6ConfigurationParameters.TERMINAL_OPERATION3).Value = ((int)TerminalOperation3).ToString();

@@ -273,12 +273,7 @@ namespace Dratara.Infrastructure.Device.VCX
 
         #endregion
 
-        /// <summary>
-        /// Declared with new, so it hides the base member rather than overriding it. Code holding
-        /// this object through a VCXConfiguration or base reference gets the base Default, not this
-        /// one.
-        /// </summary>
-        public new IConfiguration Default
+        public override IConfiguration Default
         {
             get
             {

@@ -365,7 +365,7 @@ namespace Dratara.Infrastructure.Device.VCX
         /// <summary>
         ///Возвращает объект со стандартными параметрами конфигурации
         /// </summary>
-        public IConfiguration Default
+        public virtual IConfiguration Default
         {
             get
             {
@@ -559,12 +559,13 @@ namespace Dratara.Infrastructure.Device.VCX
 
 
         /// <summary>
-        /// The copy is made through the text form, so it carries only what ToString writes and
-        /// LoadFromString reads, and the parse fallbacks above apply to the copy too.
+        /// The copy, of this object's own model, is made through the text form, so it carries only
+        /// what ToString writes and LoadFromString reads, and the parse fallbacks above apply to the
+        /// copy too.
         /// </summary>
         public IConfiguration CloneConfig()
         {
-            var configCopy = new VCXConfiguration();
+            var configCopy = (VCXConfiguration)Activator.CreateInstance(GetType());
 
             configCopy.FromString(ToString());
 
