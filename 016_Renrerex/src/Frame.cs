@@ -57,8 +57,8 @@ namespace Renrerex
         }
 
         /// <summary>
-        /// A null payload is e_FrameNon; an exact "OK" or "ERROR" payload is a status frame;
-        /// anything else, including an empty payload, counts as data.
+        /// No payload (null, or empty, which cData keeps as null) is e_FrameNon; an exact "OK" or
+        /// "ERROR" payload is a status frame; anything else counts as data.
         /// </summary>
         public FrameType_t type
         {

@@ -38,6 +38,12 @@ namespace Renrerex
         /// <param name="SourceBuff"></param>
         public void SetRaw(byte[] SourceBuff)
         {
+            // No bytes (a frame without data, or an empty answer) leave no buffer, which the frame reads as e_FrameNon.
+            if (SourceBuff == null || SourceBuff.Length == 0)
+            {
+                RawBuff = null;
+                return;
+            }
             // Resizing here is repeated in the overload below; both use the source length.
             CheckRawBuff(SourceBuff.Length);
             SetRaw(SourceBuff, 0, 0, SourceBuff.Length);

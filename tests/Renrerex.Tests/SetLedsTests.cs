@@ -39,5 +39,16 @@ namespace Renrerex.Tests
             reply[reply.Length - 1] ^= 0x01;
             Assert.False(new SetLeds("5", 3).CheckAnswer(reply));
         }
+
+        [Fact]
+        public void ACommandWithoutDataAndAnEmptyAnswer()
+        {
+            var command = new DeactivateOutput(1);
+            Assert.Equal(new byte[] { 0x01, (byte)'S', (byte)'0', (byte)'0', (byte)'D', (byte)'0', 0x02, 0x03 }, command.GetFrame().Take(8).ToArray());
+            Assert.True(command.CheckAnswer(Reply("00D0", "")));
+
+            Assert.Equal(string.Empty, new ReadCardBuffer().GetCardNumber(Reply("00A1", "")));
+            Assert.Throws<Valnerio2ReceiveWrongFrameExeption>(() => new ReadConfigurationRegister().GetConfigurationRegister(Reply("0041", "")));
+        }
     }
 }
