@@ -74,9 +74,7 @@ namespace DrataraUsbReader
 
             try
             {
-                // MaxCapacity is int.MaxValue, not 64, so the driver is not told the real buffer
-                // size.
-                _returnLibrary = DrataraRud3.rud3LibVer(ver, ver.MaxCapacity);
+                _returnLibrary = DrataraRud3.rud3LibVer(ver, ver.Capacity);
 
                 if (_returnLibrary != DrataraRud3.RUD3_OK) return string.Empty;
                 else return ver.ToString();

@@ -39,9 +39,12 @@ static int is_reader(const char *serial)
 	return serial != 0 && strcmp(serial, serial_number) == 0;
 }
 
+/* A length beyond the reader's buffers is refused, as the driver's status RUD3_INVALID_BUFFER_SIZE says. */
 unsigned rud3LibVer(char *version, int length)
 {
-	copy_text(version, "DrataraRud3 stand-in 1.0", length < 64 ? (unsigned)length : 64);
+	if (length <= 0 || length > DEVICE_BUFFER)
+		return RUD3_INVALID_BUFFER_SIZE;
+	copy_text(version, "DrataraRud3 stand-in 1.0", (unsigned)length);
 	return RUD3_OK;
 }
 

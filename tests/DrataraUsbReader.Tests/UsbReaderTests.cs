@@ -7,8 +7,9 @@ namespace DrataraUsbReader.Tests
     public class UsbReaderTests
     {
         [Fact]
-        public void ListsConnectsWritesReadsAndDisconnects()
+        public void GivesItsVersionListsConnectsWritesReadsAndDisconnects()
         {
+            Assert.Equal("DrataraRud3 stand-in 1.0", UsbReader.GetLibraryVersion());
             var devices = UsbReader.getDevices();
             var device = Assert.Single(devices);
             Assert.Equal(3, device.Length);
