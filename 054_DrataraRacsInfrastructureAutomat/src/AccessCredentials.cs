@@ -62,8 +62,8 @@ namespace Dratara.Racs.Infrastructure.Automation
 
         /// <summary>
         /// Loads the stored credential and clones it before editing, so the service receives the
-        /// unchanged original alongside the edited one. Fields not assigned below keep their stored
-        /// values, and client values always win.
+        /// unchanged original alongside the edited one. The fields Insert takes are set from the data
+        /// (others keep their stored values), and client values always win.
         /// </summary>
         public void Update(CredentialData data)
         {
@@ -76,11 +76,13 @@ namespace Dratara.Racs.Infrastructure.Automation
             accCredential.ActivationTime = data.ActivationTime;
             accCredential.ExpiryTime = data.ExpiryTime;
             accCredential.DaysRemaining = data.DaysRemaining;
+            accCredential.UsesRemaining = data.UsesRemaining;
             accCredential.AbsenteeLimit = data.AbsenteeLimit;
             accCredential.ThreadAuthority = data.ThreadAuthority;
             accCredential.MasterExemption = data.MasterExemption;
             accCredential.PassbackExemption = data.PassbackExemption;
             accCredential.OccupancyExemption = data.OccupancyExemption;
+            accCredential.Description = data.Description;
 
             _service.Update(original, accCredential, true);
         }
