@@ -66,11 +66,14 @@ namespace Dratara.Racs.Infrastructure.Automation
                                     new Interceptor<InterfaceInterceptor>());
 
             // Schedules and CredentialDataInputs cast the service to its fuller service interface,
-            // which an interface proxy does not implement, so these two are not proxied.
+            // which the proxy interface derives from, so the proxy implements it too.
             Container.RegisterType<ICredentialDataInputProxyService, CredentialDataInputsService>(
-                                    new ContainerControlledLifetimeManager());
+                                    new ContainerControlledLifetimeManager(),
+                                    new Interceptor<InterfaceInterceptor>(),
+                                    new InterceptionBehavior<RacsLimitValidatorInterceptionBehaviour>());
 
-            Container.RegisterType<IScheduleProxyService, SchedulesService>(new ContainerControlledLifetimeManager());
+            Container.RegisterType<IScheduleProxyService, SchedulesService>(new ContainerControlledLifetimeManager(),
+                                    new Interceptor<InterfaceInterceptor>());
 
             Container.RegisterType<IListsService, ListsService>(new ContainerControlledLifetimeManager());
 
