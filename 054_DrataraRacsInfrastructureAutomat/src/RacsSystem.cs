@@ -283,6 +283,9 @@ namespace Dratara.Racs.Infrastructure.Automation
                 case LicenseStates.SubscriptionExpired:
                     SubscriptionExpired();
                     break;
+                case LicenseStates.TrialExpired:
+                    TrialExpired();
+                    break;
                 case LicenseStates.FullLicense:
                     Valid();
                     break;
