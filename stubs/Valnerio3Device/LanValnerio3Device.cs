@@ -1,7 +1,8 @@
 // Stand-in for a Valnerio3 device reached over the LAN (a RACS controller): no such device exists
 // here, so this one is built on 012 (QuateLio sessions) and 017 (Valnerio3 frames). It answers
 // WHOIS with its announcement, accepts sessions encrypted with its communication password, and
-// answers read and set property frames from its table of "object:property" values.
+// answers read and set property frames from its table of "object:property" values; it can end the
+// sessions it accepted, as a device does on its own.
 using System;
 using System.Collections.Generic;
 using System.Net;
@@ -15,6 +16,7 @@ namespace Valnerio3Device
     {
         private readonly QuateLioManager _manager;
         private readonly IDictionary<string, string> _properties;
+        private readonly List<int> _sessions = new List<int>();
 
         public LanValnerio3Device(IPAddress ip, ushort port, string type, string password, IDictionary<string, string> properties)
         {
@@ -24,7 +26,12 @@ namespace Valnerio3Device
             Encoding.ASCII.GetBytes(password).CopyTo(key, 0);
             _manager.SetSecretKey(key);
             _manager.OnSessionRequested += (gateIP, gatePort, remoteIP, remotePort, name) =>
-                _manager.AcceptSession(_manager.GetSessionHandle(gateIP, gatePort, remoteIP, remotePort));
+            {
+                var handle = _manager.GetSessionHandle(gateIP, gatePort, remoteIP, remotePort);
+                lock (_sessions)
+                    _sessions.Add(handle);
+                _manager.AcceptSession(handle);
+            };
             _manager.OnDataReceived += Answer;
             _manager.CreateListenSlot(ip, port);
         }
@@ -50,6 +57,18 @@ namespace Valnerio3Device
             var reply = new Valnerio3Frame(SenderCode.Slave, request.Id, request.Function,
                 new Valnerio3FrameOptions(!known, false, false, false, false, false), known ? value : request.Parameter);
             _manager.SendData(handle, reply.FrameBytes);
+        }
+
+        /// <summary>
+        /// Releases the sessions it accepted.
+        /// </summary>
+        public void ReleaseSessions()
+        {
+            lock (_sessions)
+            {
+                _sessions.ForEach(_manager.ReleaseSession);
+                _sessions.Clear();
+            }
         }
 
         public void Dispose()

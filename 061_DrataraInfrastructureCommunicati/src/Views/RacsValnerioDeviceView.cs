@@ -389,6 +389,7 @@ namespace Dratara.Infrastructure.Communication.Valnerio3Net.Views
             _sessionAccepted = false;
             _sessionRejected = false;
             _sessionTimedout = false;
+            _sessionReleased = false;
 
             _racsManager.RequestSession(_sessionHandle);
             // Waits with no time limit of its own. It relies on the manager to raise accepted,
@@ -488,7 +489,7 @@ namespace Dratara.Infrastructure.Communication.Valnerio3Net.Views
         private bool Send(byte[] inDataBytes)
         {
             // All flags and the last reply are cleared before sending, so a stale reply is never
-            // returned. _sessionReleased is not cleared here.
+            // returned. _sessionReleased is cleared by RequestSession.
             _dataSendingDone = false;
             _dataSendingFailed = false;
             _dataReceived = false;
@@ -684,8 +685,9 @@ namespace Dratara.Infrastructure.Communication.Valnerio3Net.Views
             if (handle != _sessionHandle)
                 return;
 
-            // A rejected handle is removed, but _sessionHandle keeps the old value.
+            // A rejected handle is removed, so the next request opens a new session.
             _racsManager.RemoveSession(handle);
+            _sessionHandle = -1;
             _sessionRejected = true;
         }
 
