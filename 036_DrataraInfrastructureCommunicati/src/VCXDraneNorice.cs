@@ -930,6 +930,7 @@ namespace Dratara.Infrastructure.Communication.VCX
       catch (Exception ex)
       {
         _logger.Error("SetLocalAttendanceZonePresenceCount() => " + ex.Message);
+        throw;
       }
 
       return true;

@@ -13,6 +13,7 @@ using Dratara.Infrastructure.Communication.VCX.Objects.Blacklist;
 using Dratara.Infrastructure.Communication.VCX.Objects.Configuration;
 using Dratara.Infrastructure.Communication.VCX.Objects.Credential;
 using Dratara.Infrastructure.Communication.VCX.Objects.DeviceParameters;
+using Dratara.Infrastructure.Communication.VCX.Objects.Schedule;
 using Xunit;
 
 namespace Dratara.Infrastructure.Communication.VCX.Tests
@@ -53,13 +54,26 @@ namespace Dratara.Infrastructure.Communication.VCX.Tests
                 Assert.True(client.Authenticate());
                 Assert.Contains("SUCCESS", client.GetStatus());
 
+                // PINs of odd length or ending in '*' and a schedule's number read back as written.
+                var odd = Credential(8);
+                odd.PinCode = "12345";
+                var star = Credential(9);
+                star.PinCode = "12*";
+                var schedule = new VCXSchedule
+                {
+                    Index = 3, Entries = new List<VCXScheduleEntry> { new VCXScheduleEntry {
+                        WeekDays = new ScheduleWeekDays { Monday = true }, TimePeriods = new List<ScheduleTimePeriod> {
+                            new ScheduleTimePeriod { TimeFrom = TimeSpan.FromHours(8), TimeTo = TimeSpan.FromHours(16) } } } }
+                };
                 client.SetConfiguration(new VCXConfiguration
                 {
-                    Credentials = new List<VCXCredential> { Credential(7) }, Schedules = new List<VCXSchedule>(),
+                    Credentials = new List<VCXCredential> { Credential(7), odd, star }, Schedules = new List<VCXSchedule> { schedule },
                     Blacklist = new VCXBlacklist { Entries = new List<VCXBlacklistEntry>() }, Parameters = new VCXDeviceParameters()
                 });
                 var configuration = client.GetConfiguration();
-                Assert.Equal("Front door", configuration.Credentials.Single().Description);
+                Assert.Equal("Front door", configuration.Credentials.First().Description);
+                Assert.Equal(new[] { "1234", "12345", "12*" }, configuration.Credentials.Select(credential => credential.PinCode));
+                Assert.Equal(3u, configuration.Schedules.Single().Index);
             }
         }
 
@@ -103,6 +117,7 @@ namespace Dratara.Infrastructure.Communication.VCX.Tests
             {
                 Assert.False(client.Authenticate());
                 Assert.ThrowsAny<Exception>(() => client.GetStatus());
+                Assert.ThrowsAny<Exception>(() => client.SetLocalAttendanceZonePresenceCount(5));
             }
         }
 

@@ -151,14 +151,6 @@ namespace Dratara.Infrastructure.Communication.VCX.Objects.Credential
                             throw new VCXCredentialException("Incorrect PIN code format");
                         }
 
-                        var number2 = (byte)(b & 0x0F);
-                        if (number2 > 0x0A)
-                        {
-                            if (number2 == 0x0F)
-                                break;
-                            throw new VCXCredentialException("Incorrect PIN code format");
-                        }
-
                         if (number1 == 0x0A)
                         {
                             pinCode.Append('*');
@@ -166,6 +158,14 @@ namespace Dratara.Infrastructure.Communication.VCX.Objects.Credential
                         }
 
                         pinCode.Append(number1);
+
+                        var number2 = (byte)(b & 0x0F);
+                        if (number2 > 0x0A)
+                        {
+                            if (number2 == 0x0F)
+                                break;
+                            throw new VCXCredentialException("Incorrect PIN code format");
+                        }
 
                         if (number2 == 0x0A)
                         {

@@ -93,6 +93,7 @@ namespace Dratara.Infrastructure.Communication.VCX.Communication.Objects.Schedul
         /// </summary>
         public void Deserialize()
         {
+            _index = File.Index;
             using (MemoryStream ms = new MemoryStream(File.Data))
             {
                 using (BinaryReader br = new BinaryReader(ms))
