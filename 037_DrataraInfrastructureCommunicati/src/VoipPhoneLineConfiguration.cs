@@ -19,7 +19,7 @@ namespace Dratara.Infrastructure.Communication.Voip
 
         public static VoipPhoneLineConfiguration CreateNew()
         {
-            return null;
+            return new VoipPhoneLineConfiguration();
         }
     }
 }

@@ -195,6 +195,7 @@ namespace Dratara.Racs.Application.Presenters.StandardView.Tests
             container.RegisterInstance<IConfigurationManager>(database.ConfigurationManager);
             container.RegisterType<IServerProxy, UnityServerProxy>(new ContainerControlledLifetimeManager());
             container.RegisterType<ISessionManager, SessionManager>();
+            container.RegisterType<Dratara.Infrastructure.Communication.Voip.IVoipClient, Dratara.Infrastructure.Communication.Voip.VoipClient>();
             container.RegisterInstance<IDataContextFactory>(container.Resolve<IRacsDataContextFactory>());
             container.RegisterInstance<IOperatorProxyService>(container.Resolve<IRacsOperatorsService>());
             container.RegisterInstance<IOrganizationProxyService>(container.Resolve<IRacsOrganizationsService>());

@@ -55,6 +55,7 @@ namespace Dratara.Racs.Application.Presenters.StandardView
 
         public void OnTestPhoneCallExecuteCommand()
         {
+            new VoipPhoneCallExecuteViewPresenter(Services, ViewRunParameters).ShowDialog(r => { }, ReadEntity(), View);
         }
     }
 }

@@ -67,6 +67,9 @@ namespace Dratara.Racs.Application.Presenters.StandardView
 
         public void OnTestPhoneCallExecuteCommand()
         {
+            var account = new VoipAccountSetting();
+            ReadControls(account);
+            new VoipPhoneCallExecuteViewPresenter(Services, ViewRunParameters).ShowDialog(r => { }, account, View);
         }
     }
 }
