@@ -23,7 +23,7 @@ namespace Dratara.Racs.Application.Presenters.StandardView
             DialogView.FillSrtpMode(VoipAccountSettingLists.SrtpModes);
             DialogView.FillNatTraversal(VoipAccountSettingLists.NatTraversals);
             DialogView.FillKeepAliveMode(VoipAccountSettingLists.KeepAliveModes);
-            DialogView.SetDefaultValues(new VoipAccountSetting());
+            DialogView.ClearControls();
             return true;
         }
 
