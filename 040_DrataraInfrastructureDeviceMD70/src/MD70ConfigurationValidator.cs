@@ -47,10 +47,18 @@ namespace Dratara.Infrastructure.Device.MD70
             Validated = true;
             ValidationResult.Clear();
 
-            // Both checks always run before the result is tested, so a single exception reports
-            // every error found, not just the first.
+            // All checks run before the result is tested, so a single exception reports every
+            // error found, not just the first.
             ValidateValnerio3Password();
             ValidateRSAddress();
+            ValidateMCSector();
+            ValidateMCLSB();
+            ValidateMCMSB();
+            ValidateMCBlock();
+            ValidateMPSector();
+            ValidateMPLSB();
+            ValidateMPMSB();
+            ValidateMPBlock();
 
             if (!Validated)
             {
