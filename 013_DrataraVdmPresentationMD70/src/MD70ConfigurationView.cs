@@ -300,6 +300,7 @@ namespace Dratara.Vdm.Presentation.MD70
                     break;
                 case "00000050":
                     AdjustViewToSelectedMDCardType();
+                    AdjustMDKeyFormat();
                     break;
                 // This tag is the MD key type row, so a key type change switches the key input
                 // mask.
@@ -670,9 +671,10 @@ namespace Dratara.Vdm.Presentation.MD70
                 {
                     if ("00000059".Equals(currentRow.Tag))
                     {
-                        // An AES key is entered as 48 hex characters (24 bytes), any other key
-                        // type as 32 (16 bytes). The row editor must be a RepositoryItemTextEdit.
-                        if (CurrentConfiguration.MDKeyType == MifareDesfireKeyType.AES)
+                        // A triple DES key is entered as 48 hex characters (24 bytes), any other
+                        // key type as 32 (16 bytes), which the configuration pads to 24 bytes
+                        // when written. The row editor must be a RepositoryItemTextEdit.
+                        if (CurrentConfiguration.MDKeyType == MifareDesfireKeyType.TripleDES)
                         {
                             (currentRow.Properties.RowEdit as RepositoryItemTextEdit).Mask.EditMask = "[0-9a-fA-F]{48}";
                         }
