@@ -211,6 +211,7 @@ namespace Dratara.Infrastructure.Device.MD70
 				}
 			};
 			string url = BuildUrl(parameters);
+			_isOpen = false;
 			return ParseGetRequest(HttpRequest(url)) == "OK";
 		}
 

@@ -44,7 +44,9 @@ namespace Dratara.Infrastructure.Device.MD70.Tests
 
                 Assert.Equal("Main entrance", read.DevObject1Comment);
                 Assert.Equal("0123456789ABCDEF", read.QRKey);
+                Assert.True(device.IsOpen());
                 Assert.True(device.Close());
+                Assert.False(device.IsOpen());
             }
         }
 
