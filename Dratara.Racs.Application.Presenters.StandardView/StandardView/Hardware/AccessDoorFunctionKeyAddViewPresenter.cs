@@ -14,6 +14,8 @@ namespace Dratara.Racs.Application.Presenters.StandardView
     [ViewPresenter]
     public class AccessDoorFunctionKeyAddViewPresenter : AssignedObjectAddViewPresenter<IAccessDoorFunctionKeyAddView, AccessDoorFunctionKey>, IAccessDoorFunctionKeyAddViewPresenter, IAccessDoorFunctionKeyAddViewEvents
     {
+        private IList<Function> _functions;
+
         public AccessDoorFunctionKeyAddViewPresenter(IServiceProvider services, string viewRunParameters)
             : base(services, viewRunParameters)
         {
@@ -37,7 +39,8 @@ namespace Dratara.Racs.Application.Presenters.StandardView
         protected override void FillDefaults()
         {
             DialogView.FillFunctionKeys(Controllers.GetFunctionKeysAvaliableForAccessDoor(OwnerId).ToList());
-            DialogView.FillFunctions(GetProxyService<IFunctionService>().GetAccessDoorFunctionKeyFunctions(OwnerId));
+            DialogView.FillFunctions(_functions = GetProxyService<IFunctionService>().GetAccessDoorFunctionKeyFunctions(OwnerId));
+            OnFunctionChanged();
         }
 
         protected override AccessDoorFunctionKey ReadEntity()
@@ -59,6 +62,7 @@ namespace Dratara.Racs.Application.Presenters.StandardView
 
         public void OnFunctionChanged()
         {
+            NetworkInputAddViewPresenter.ApplyFunction(_functions, DialogView.FunctionCode, DialogView.EnableAuthorizationSettings, DialogView.DisableAuthorizationSettings);
         }
 
         public void OnShowFunctionKeyAddView()

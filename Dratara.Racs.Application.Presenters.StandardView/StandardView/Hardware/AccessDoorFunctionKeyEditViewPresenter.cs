@@ -14,6 +14,8 @@ namespace Dratara.Racs.Application.Presenters.StandardView
     [ViewPresenter]
     public class AccessDoorFunctionKeyEditViewPresenter : EntityEditViewPresenter<IAccessDoorFunctionKeyEditView, AccessDoorFunctionKey>, IAccessDoorFunctionKeyEditViewPresenter, IAccessDoorFunctionKeyEditViewEvents
     {
+        private IList<Function> _functions;
+
         public AccessDoorFunctionKeyEditViewPresenter(IServiceProvider services, string viewRunParameters)
             : base(services, viewRunParameters)
         {
@@ -49,7 +51,7 @@ namespace Dratara.Racs.Application.Presenters.StandardView
                 objects.Insert(0, own);
             }
             DialogView.FillFunctionKeys(objects);
-            DialogView.FillFunctions(GetProxyService<IFunctionService>().GetAccessDoorFunctionKeyFunctions(assigned.AccessDoorID));
+            DialogView.FillFunctions(_functions = GetProxyService<IFunctionService>().GetAccessDoorFunctionKeyFunctions(assigned.AccessDoorID));
             DialogView.FillSchedules(GetProxyService<IScheduleProxyService>().GetAllListItems());
             DialogView.FillPoints(GetProxyService<IAccessPointProxyService>().GetByControllerId(accessControllerId));
             DialogView.FillControls(assigned);
@@ -84,6 +86,7 @@ namespace Dratara.Racs.Application.Presenters.StandardView
 
         public void OnFunctionChanged()
         {
+            NetworkInputAddViewPresenter.ApplyFunction(_functions, DialogView.FunctionCode, DialogView.EnableAuthorizationSettings, DialogView.DisableAuthorizationSettings);
         }
 
         public void OnShowFunctionKeyAddView()

@@ -14,6 +14,8 @@ namespace Dratara.Racs.Application.Presenters.StandardView
     [ViewPresenter]
     public class AccessDoorInputAddViewPresenter : AssignedObjectAddViewPresenter<IAccessDoorInputAddView, AccessDoorInput>, IAccessDoorInputAddViewPresenter, IAccessDoorInputAddViewEvents
     {
+        private IList<Function> _functions;
+
         public AccessDoorInputAddViewPresenter(IServiceProvider services, string viewRunParameters)
             : base(services, viewRunParameters)
         {
@@ -38,9 +40,10 @@ namespace Dratara.Racs.Application.Presenters.StandardView
         {
             var accessControllerId = AccessControllerId;
             DialogView.FillInputs(Controllers.GetInputsAvaliableForAccessDoor(OwnerId).ToList());
-            DialogView.FillFunctions(GetProxyService<IFunctionService>().GetAccessDoorInputFunctions(OwnerId));
+            DialogView.FillFunctions(_functions = GetProxyService<IFunctionService>().GetAccessDoorInputFunctions(OwnerId));
             DialogView.FillSchedules(GetProxyService<IScheduleProxyService>().GetAllListItems());
             DialogView.FillPoints(GetProxyService<IAccessPointProxyService>().GetByControllerId(accessControllerId));
+            OnFunctionChanged();
         }
 
         protected override AccessDoorInput ReadEntity()
@@ -62,6 +65,7 @@ namespace Dratara.Racs.Application.Presenters.StandardView
 
         public void OnFunctionChanged()
         {
+            NetworkInputAddViewPresenter.ApplyFunction(_functions, DialogView.FunctionCode, DialogView.EnableAuthorizationSettings, DialogView.DisableAuthorizationSettings);
         }
 
         public void OnShowInputAddView()

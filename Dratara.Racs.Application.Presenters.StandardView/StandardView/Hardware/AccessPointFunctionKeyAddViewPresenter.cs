@@ -2,6 +2,7 @@ using System.Collections.Generic;
 using System.Linq;
 using Dratara.Application.Presenters.Core;
 using Dratara.Application.Presenters.StandardView.Core;
+using Dratara.Application.Services.Core.ServerProxy;
 using Dratara.Domain.Core.Entities;
 using Dratara.Racs.Application.Services.Data;
 using Dratara.Racs.Application.Views.StandardView;
@@ -14,6 +15,8 @@ namespace Dratara.Racs.Application.Presenters.StandardView
     [ViewPresenter]
     public class AccessPointFunctionKeyAddViewPresenter : AssignedObjectAddViewPresenter<IAccessPointFunctionKeyAddView, AccessPointFunctionKey>, IAccessPointFunctionKeyAddViewPresenter, IAccessPointFunctionKeyAddViewEvents
     {
+        private IList<Function> _functions;
+
         public AccessPointFunctionKeyAddViewPresenter(IServiceProvider services, string viewRunParameters)
             : base(services, viewRunParameters)
         {
@@ -38,9 +41,10 @@ namespace Dratara.Racs.Application.Presenters.StandardView
         {
             var accessControllerId = AccessControllerId;
             DialogView.FillFunctionKeys(Controllers.GetFunctionKeysAvaliableForAccessPoint(OwnerId).ToList());
-            DialogView.FillFunctions(GetProxyService<IFunctionService>().GetAccessPointFunctionKeyFunctions(OwnerId));
+            DialogView.FillFunctions(_functions = GetProxyService<IFunctionService>().GetAccessPointFunctionKeyFunctions(OwnerId));
             DialogView.FillSchedules(GetProxyService<IScheduleProxyService>().GetAllListItems());
             DialogView.FillPoints(GetProxyService<IAccessPointProxyService>().GetByControllerId(accessControllerId));
+            OnFunctionChanged();
         }
 
         protected override AccessPointFunctionKey ReadEntity()
@@ -62,6 +66,9 @@ namespace Dratara.Racs.Application.Presenters.StandardView
 
         public void OnFunctionChanged()
         {
+            new FunctionAssignSettings(DialogView.EnableAuthorizationSettings, DialogView.DisableAuthorizationSettings, DialogView.EnableParameterSettings,
+                DialogView.ClearAndDisableParameterSettings, DialogView.SetParameterLabel, DialogView.FillParameterValues)
+                .Apply(_functions, DialogView.FunctionCode, Services.GetService<IServerProxy>());
         }
 
         public void OnShowFunctionKeyAddView()

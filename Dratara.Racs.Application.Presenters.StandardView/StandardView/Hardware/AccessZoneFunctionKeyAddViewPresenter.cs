@@ -14,6 +14,8 @@ namespace Dratara.Racs.Application.Presenters.StandardView
     [ViewPresenter]
     public class AccessZoneFunctionKeyAddViewPresenter : AssignedObjectAddViewPresenter<IAccessZoneFunctionKeyAddView, AccessZoneFunctionKey>, IAccessZoneFunctionKeyAddViewPresenter, IAccessZoneFunctionKeyAddViewEvents
     {
+        private IList<Function> _functions;
+
         public AccessZoneFunctionKeyAddViewPresenter(IServiceProvider services, string viewRunParameters)
             : base(services, viewRunParameters)
         {
@@ -38,9 +40,10 @@ namespace Dratara.Racs.Application.Presenters.StandardView
         {
             var accessControllerId = AccessControllerId;
             DialogView.FillFunctionKeys(Controllers.GetFunctionKeysAvaliableForAccessZone(OwnerId).ToList());
-            DialogView.FillFunctions(GetProxyService<IFunctionService>().GetAll());
+            DialogView.FillFunctions(_functions = GetProxyService<IFunctionService>().GetAll());
             DialogView.FillSchedules(GetProxyService<IScheduleProxyService>().GetAllListItems());
             DialogView.FillPoints(GetProxyService<IAccessPointProxyService>().GetByControllerId(accessControllerId));
+            OnFunctionChanged();
         }
 
         protected override AccessZoneFunctionKey ReadEntity()
@@ -62,6 +65,7 @@ namespace Dratara.Racs.Application.Presenters.StandardView
 
         public void OnFunctionChanged()
         {
+            NetworkInputAddViewPresenter.ApplyFunction(_functions, DialogView.FunctionCode, DialogView.EnableAuthorizationSettings, DialogView.DisableAuthorizationSettings);
         }
 
         public void OnShowFunctionKeyAddView()

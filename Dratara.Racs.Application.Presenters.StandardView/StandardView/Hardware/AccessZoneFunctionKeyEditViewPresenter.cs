@@ -14,6 +14,8 @@ namespace Dratara.Racs.Application.Presenters.StandardView
     [ViewPresenter]
     public class AccessZoneFunctionKeyEditViewPresenter : EntityEditViewPresenter<IAccessZoneFunctionKeyEditView, AccessZoneFunctionKey>, IAccessZoneFunctionKeyEditViewPresenter, IAccessZoneFunctionKeyEditViewEvents
     {
+        private IList<Function> _functions;
+
         public AccessZoneFunctionKeyEditViewPresenter(IServiceProvider services, string viewRunParameters)
             : base(services, viewRunParameters)
         {
@@ -49,7 +51,7 @@ namespace Dratara.Racs.Application.Presenters.StandardView
                 objects.Insert(0, own);
             }
             DialogView.FillFunctionKeys(objects);
-            DialogView.FillFunctions(GetProxyService<IFunctionService>().GetAll());
+            DialogView.FillFunctions(_functions = GetProxyService<IFunctionService>().GetAll());
             DialogView.FillSchedules(GetProxyService<IScheduleProxyService>().GetAllListItems());
             DialogView.FillPoints(GetProxyService<IAccessPointProxyService>().GetByControllerId(accessControllerId));
             DialogView.FillControls(assigned);
@@ -81,6 +83,7 @@ namespace Dratara.Racs.Application.Presenters.StandardView
 
         public void OnFunctionChanged()
         {
+            NetworkInputAddViewPresenter.ApplyFunction(_functions, DialogView.FunctionCode, DialogView.EnableAuthorizationSettings, DialogView.DisableAuthorizationSettings);
         }
 
         public void OnShowFunctionKeyAddView()

@@ -2,6 +2,7 @@ using System.Collections.Generic;
 using System.Linq;
 using Dratara.Application.Presenters.Core;
 using Dratara.Application.Presenters.StandardView.Core;
+using Dratara.Application.Services.Core.ServerProxy;
 using Dratara.Domain.Core.Entities;
 using Dratara.Racs.Application.Services.Data;
 using Dratara.Racs.Application.Views.StandardView;
@@ -14,6 +15,8 @@ namespace Dratara.Racs.Application.Presenters.StandardView
     [ViewPresenter]
     public class AccessZoneInputEditViewPresenter : EntityEditViewPresenter<IAccessZoneInputEditView, AccessZoneInput>, IAccessZoneInputEditViewPresenter, IAccessZoneInputEditViewEvents
     {
+        private IList<Function> _functions;
+
         public AccessZoneInputEditViewPresenter(IServiceProvider services, string viewRunParameters)
             : base(services, viewRunParameters)
         {
@@ -49,7 +52,7 @@ namespace Dratara.Racs.Application.Presenters.StandardView
                 objects.Insert(0, own);
             }
             DialogView.FillInputs(objects);
-            DialogView.FillFunctions(GetProxyService<IFunctionService>().GetAll());
+            DialogView.FillFunctions(_functions = GetProxyService<IFunctionService>().GetAll());
             DialogView.FillSchedules(GetProxyService<IScheduleProxyService>().GetAllListItems());
             DialogView.FillPoints(GetProxyService<IAccessPointProxyService>().GetByControllerId(accessControllerId));
             DialogView.FillControls(assigned);
@@ -82,6 +85,9 @@ namespace Dratara.Racs.Application.Presenters.StandardView
 
         public void OnFunctionChanged()
         {
+            new FunctionAssignSettings(DialogView.EnableAuthorizationSettings, DialogView.DisableAuthorizationSettings, DialogView.EnableParameterSettings,
+                DialogView.ClearAndDisableParameterSettings, DialogView.SetParameterLabel, DialogView.FillParameterValues)
+                .Apply(_functions, DialogView.FunctionCode, Services.GetService<IServerProxy>());
         }
 
         public void OnShowInputAddView()

@@ -2,6 +2,7 @@ using System.Collections.Generic;
 using System.Linq;
 using Dratara.Application.Presenters.Core;
 using Dratara.Application.Presenters.StandardView.Core;
+using Dratara.Application.Services.Core.ServerProxy;
 using Dratara.Domain.Core.Entities;
 using Dratara.Racs.Application.Services.Data;
 using Dratara.Racs.Application.Views.StandardView;
@@ -14,6 +15,8 @@ namespace Dratara.Racs.Application.Presenters.StandardView
     [ViewPresenter]
     public class PowerSupplyInputAddViewPresenter : AssignedObjectAddViewPresenter<IPowerSupplyInputAddView, PowerSupplyInput>, IPowerSupplyInputAddViewPresenter, IPowerSupplyInputAddViewEvents
     {
+        private IList<Function> _functions;
+
         public PowerSupplyInputAddViewPresenter(IServiceProvider services, string viewRunParameters)
             : base(services, viewRunParameters)
         {
@@ -38,7 +41,8 @@ namespace Dratara.Racs.Application.Presenters.StandardView
         {
             var accessControllerId = AccessControllerId;
             DialogView.FillInputs(Controllers.GetInputsAvaliableForPowerSupply(OwnerId).ToList());
-            DialogView.FillFunctions(GetProxyService<IFunctionService>().GetPowerSupplyInputFunctions(OwnerId));
+            DialogView.FillFunctions(_functions = GetProxyService<IFunctionService>().GetPowerSupplyInputFunctions(OwnerId));
+            OnFunctionChanged();
         }
 
         protected override PowerSupplyInput ReadEntity()
@@ -60,6 +64,9 @@ namespace Dratara.Racs.Application.Presenters.StandardView
 
         public void OnFunctionChanged()
         {
+            new FunctionAssignSettings(DialogView.EnableAuthorizationSettings, DialogView.DisableAuthorizationSettings, DialogView.EnableParameterSettings,
+                DialogView.ClearAndDisableParameterSettings, DialogView.SetParameterLabel, DialogView.FillParameterValues)
+                .Apply(_functions, DialogView.FunctionCode, Services.GetService<IServerProxy>());
         }
 
         public void OnShowInputAddView()
