@@ -72,6 +72,11 @@ namespace Dratara.Racs.Application.Presenters.StandardView
             DialogView.SetControlCommandName(controlCommandId, controlCommandName);
         }
 
+        protected override void ApplyFunction(IList<Function> functions)
+        {
+            NetworkInputAddViewPresenter.ApplyFunction(functions, DialogView.FunctionCode, DialogView.EnableAuthorizationSettings, DialogView.DisableAuthorizationSettings);
+        }
+
         protected override void FillAssignment(AccessZoneControlCommand entity)
         {
             DialogView.FillControls(entity);

@@ -18,6 +18,8 @@ namespace Dratara.Racs.Application.Presenters.StandardView
         where TView : class, IAddView
         where TCommand : class
     {
+        private List<Function> _functions;
+
         protected ControlCommandAssignAddViewPresenter(IServiceProvider services, string viewRunParameters)
             : base(services, viewRunParameters)
         {
@@ -36,19 +38,21 @@ namespace Dratara.Racs.Application.Presenters.StandardView
 
         protected abstract void SetControlCommandName(int controlCommandId, string controlCommandName);
 
+        /// <summary>Sets the dialog for the function chosen among these: its authorization and parameter.</summary>
+        protected abstract void ApplyFunction(IList<Function> functions);
+
         protected override void FillControls(TCommand entity)
         {
             FillControls(GetAvailableControlCommands(this.DataService<IAccessControllerProxyService>()).ToList(),
-                this.DataService<IFunctionService>().GetAll().ToList());
+                _functions = this.DataService<IFunctionService>().GetAll().ToList());
+            OnFunctionChanged();
         }
 
         public void OnControlCommandChanged()
         {
         }
 
-        public void OnFunctionChanged()
-        {
-        }
+        public void OnFunctionChanged() => ApplyFunction(_functions);
 
         public void OnShowControlCommandAddView()
         {

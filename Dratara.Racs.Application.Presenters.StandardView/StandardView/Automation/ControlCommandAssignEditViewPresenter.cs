@@ -16,6 +16,8 @@ namespace Dratara.Racs.Application.Presenters.StandardView
         where TView : class, IEditView
         where TCommand : EntityBase
     {
+        private List<Function> _functions;
+
         protected ControlCommandAssignEditViewPresenter(IServiceProvider services, string viewRunParameters)
             : base(services, viewRunParameters)
         {
@@ -37,6 +39,9 @@ namespace Dratara.Racs.Application.Presenters.StandardView
 
         protected abstract void SetControlCommandName(int controlCommandId, string controlCommandName);
 
+        /// <summary>Sets the dialog for the function chosen among these: its authorization and parameter.</summary>
+        protected abstract void ApplyFunction(IList<Function> functions);
+
         /// <summary>Shows the assignment.</summary>
         protected abstract void FillAssignment(TCommand entity);
 
@@ -49,7 +54,7 @@ namespace Dratara.Racs.Application.Presenters.StandardView
             {
                 commands.Insert(0, controllers.GetControlCommandById(assigned));
             }
-            FillControls(commands, this.DataService<IFunctionService>().GetAll().ToList());
+            FillControls(commands, _functions = this.DataService<IFunctionService>().GetAll().ToList());
             FillAssignment(entity);
         }
 
@@ -57,9 +62,7 @@ namespace Dratara.Racs.Application.Presenters.StandardView
         {
         }
 
-        public void OnFunctionChanged()
-        {
-        }
+        public void OnFunctionChanged() => ApplyFunction(_functions);
 
         public void OnShowControlCommandAddView()
         {

@@ -1,6 +1,7 @@
 using System.Collections.Generic;
 using System.Linq;
 using Dratara.Application.Presenters.Core;
+using Dratara.Application.Services.Core.ServerProxy;
 using Dratara.Domain.Core;
 using Dratara.Racs.Application.Services.Data;
 using Dratara.Racs.Application.Views.StandardView;
@@ -63,6 +64,13 @@ namespace Dratara.Racs.Application.Presenters.StandardView
         protected override void SetControlCommandName(int controlCommandId, string controlCommandName)
         {
             DialogView.SetControlCommandName(controlCommandId, controlCommandName);
+        }
+
+        protected override void ApplyFunction(IList<Function> functions)
+        {
+            new FunctionAssignSettings(DialogView.EnableAuthorizationSettings, DialogView.DisableAuthorizationSettings, DialogView.EnableParameterSettings,
+                DialogView.ClearAndDisableParameterSettings, DialogView.SetParameterLabel, DialogView.FillParameterValues)
+                .Apply(functions, DialogView.FunctionCode, Services.GetService<IServerProxy>());
         }
 
         protected override void ReadView(PowerSupplyControlCommand entity)
