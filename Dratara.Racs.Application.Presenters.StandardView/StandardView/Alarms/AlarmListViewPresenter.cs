@@ -14,8 +14,8 @@ namespace Dratara.Racs.Application.Presenters.StandardView
 {
     /// <summary>
     /// The alarms, the newest first: all of them, or those of the event log entries that the chosen
-    /// event log filter lets through; the filters are added and edited here. No recording or
-    /// security scenario is opened from here.
+    /// event log filter lets through; the filters are added and edited here. An alarm on an object with a video
+    /// link plays its recording. No security scenario is opened from here.
     /// </summary>
     public class AlarmListViewPresenter : EntityListViewPresenter<IAlarmListView, Alarm>, IAlarmListViewEvents
     {
@@ -58,13 +58,18 @@ namespace Dratara.Racs.Application.Presenters.StandardView
             ListView.FillSecurityScenarioStatuses(new List<ListItem>());
             ListView.FillCommunicationServers(Proxy.GetService<ICommunicationServerProxyService>().GetAll().ToList());
             ListView.FillEvents(EventLogService.GetAllEvents().ToList());
-            ListView.FillVideoLinks(new List<VideoLink>());
+            ListView.FillVideoLinks(Proxy.GetService<ICctvDeviceProxyService>().GetAllVideoLinks());
             ListView.FillFilters(EventLogService.GetAllFilters(), ListView.FilterId);
             ListView.FillControls(entities.ToList());
         }
 
         public void OnShowCctvPlaybackCommand()
         {
+            var alarm = ListView.SelectedAlarmForCctv;
+            if (alarm != null)
+            {
+                ObjectVideoLinks.ShowPlayback(Services, alarm.ObjectType, alarm.ObjectID, alarm.LoggedOn, View);
+            }
         }
 
         public void OnOpenSecurityScenarioCommand()

@@ -23,7 +23,8 @@ namespace Dratara.Racs.Application.Presenters.StandardView
     /// alarm system, the technical faults of controllers, servers and power, or else access control). It opens with
     /// those not confirmed yet; the alarms written later join it, and their confirmations and cancels show in it, as
     /// new event log entries come. The operator confirms the focused alarm or all of them; its tab tells their count
-    /// and blinks while one waits. No map, security scenario or recording is opened from here.
+    /// and blinks while one waits. An alarm on an object with a video link shows its live picture or plays its
+    /// recording. No map or security scenario is opened from here.
     /// </summary>
     public abstract class AlarmStackListViewPresenter : ListViewPresenter<IAlarmStackListView>, IAlarmStackListViewPresenter,
         IAlarmStackListViewEvents, IEventLogObserver
@@ -228,6 +229,11 @@ namespace Dratara.Racs.Application.Presenters.StandardView
 
         public void OnShowCctvPlayback()
         {
+            var alarm = ListView.SelectedAlarmForCctv;
+            if (alarm != null)
+            {
+                ObjectVideoLinks.ShowPlayback(Services, alarm.ObjectType, alarm.ObjectID, alarm.LoggedOn, View);
+            }
         }
 
         public void OnShowCctvPreview()

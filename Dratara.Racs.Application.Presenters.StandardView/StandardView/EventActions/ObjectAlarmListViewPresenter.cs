@@ -14,7 +14,8 @@ namespace Dratara.Racs.Application.Presenters.StandardView
     /// <summary>
     /// The alarms of one object (EditViewParameters.Id; the run parameters are its system object code) logged in
     /// the time range chosen in the view: the operator confirms the selected alarm or all of them, or cancels one
-    /// that can be cancelled. No security scenario or recording is opened from here.
+    /// that can be cancelled, or plays the recording of the object's video link around an alarm's time. No security
+    /// scenario is opened from here.
     /// </summary>
     [ViewPresenter]
     public class ObjectAlarmListViewPresenter : EditViewPresenter<IObjectAlarmListView>, IObjectAlarmListViewEvents
@@ -36,6 +37,7 @@ namespace Dratara.Racs.Application.Presenters.StandardView
             DialogView.FillOperators(Services.Data<IOperatorProxyService>().GetAllListItems().Select(o => new ListItem { ID = o.ID, Name = o.Name, Value = o.ID.ToString() }).ToList());
             DialogView.ShowCancelAlarmButton();
             DialogView.SaveInfoAboutOperatorPermissionForFurtherUse(true, false, true);
+            DialogView.ObjectHasCctvLinks = ObjectVideoLinks.Of(Services, ObjectType).Any(l => l.ObjectID == EditedRowId);
             return this.Try(FillAlarms);
         }
 
@@ -103,6 +105,11 @@ namespace Dratara.Racs.Application.Presenters.StandardView
 
         public void OnShowCctvPlayback()
         {
+            var alarm = DialogView.SelectedAlarmForCctv;
+            if (alarm != null)
+            {
+                ObjectVideoLinks.ShowPlayback(Services, ObjectType, EditedRowId, alarm.LoggedOn, View);
+            }
         }
     }
 }

@@ -1,3 +1,4 @@
+using System;
 using System.Collections.Generic;
 using System.Linq;
 using Dratara.Application.Presenters.Core;
@@ -10,7 +11,8 @@ using IServiceProvider = Dratara.Application.Services.Core.IServiceProvider;
 namespace Dratara.Racs.Application.Presenters.StandardView
 {
     /// <summary>
-    /// The video links on the objects of a kind, and the live previews of an object's links (the monitors show them).
+    /// The video links on the objects of a kind, and the live previews of an object's links (the monitors show them)
+    /// or the recording of its link around a moment (the alarm lists play it).
     /// </summary>
     public static class ObjectVideoLinks
     {
@@ -35,6 +37,17 @@ namespace Dratara.Racs.Application.Presenters.StandardView
                 return;
             services.GetService<IViewPresenterManager>().CreatePresenterInstance<ICctvDeviceChannelPreviewViewPresenter>()
                 .ShowView(ShowMode.Modal, previews, ownerView);
+        }
+
+        /// <summary>The video player on the object's first video link, around the moment; nothing without a link.</summary>
+        public static void ShowPlayback(IServiceProvider services, short objectType, int objectId, DateTime moment, IBaseView ownerView)
+        {
+            var link = Of(services, objectType).FirstOrDefault(l => l.ObjectID == objectId);
+            if (link != null)
+            {
+                services.GetService<IViewPresenterManager>().CreatePresenterInstance<IVideoPlayerViewPresenter>()
+                    .ShowView(ShowMode.Modal, new CctvLinkMediaViewParameters(link.ID, moment), ownerView);
+            }
         }
     }
 }
