@@ -1,6 +1,7 @@
 using System;
 using System.Diagnostics;
 using System.IO;
+using System.Linq;
 using System.Threading;
 using System.Xml.Linq;
 using Dratara.Racs.Infrastructure.Data.Tests;
@@ -69,6 +70,40 @@ namespace Dratara.Racs.WindowsApplication.Tests
                 var failures = ProgramRun.Start(database.Name, "!BtnAccessUserPersons", "!btnNetworks", "!bOperators", "btnEventLog", "btnLicenseInformation");
 
                 Assert.Empty(failures);
+            }
+        }
+
+        /// <summary>
+        /// The CCTV device screens list the camera drivers the program's folder holds (their loader run in a domain
+        /// based in the program's folder, as in the program): it held none, so no device could be added or previewed.
+        /// </summary>
+        [Fact]
+        public void The_program_ships_the_camera_drivers_its_CCTV_screens_list()
+        {
+            var programDirectory = Path.GetFullPath(Path.Combine(Path.GetDirectoryName(typeof(StartTests).Assembly.Location),
+                "..", "..", "..", "..", "..", "Dratara.Racs.WindowsApplication", "bin", "Release", "net48"));
+            var domain = AppDomain.CreateDomain("program", null, new AppDomainSetup { ApplicationBase = programDirectory });
+            try
+            {
+                var drivers = (CctvDrivers)domain.CreateInstanceFromAndUnwrap(typeof(CctvDrivers).Assembly.Location, typeof(CctvDrivers).FullName);
+                Assert.Equal(new[]
+                {
+                    "BCS Line Camera Provider", "BCS Lite Camera Provider", "BCS Point Camera Provider", "EVOS Camera Provider",
+                    "Hanwha Camera Provider", "Ipox Camera Provider", "Ixdalin VMS Camera Provider", "Milestone ONVIF Bridge Camera Provider",
+                    "Provision ISR Camera Provider", "RTSP"
+                }, drivers.Names());
+            }
+            finally
+            {
+                AppDomain.Unload(domain);
+            }
+        }
+
+        public class CctvDrivers : MarshalByRefObject
+        {
+            public string[] Names()
+            {
+                return Dratara.Racs.Application.Presenters.StandardView.CctvProviders.All().Select(info => info.Name).OrderBy(name => name).ToArray();
             }
         }
 
