@@ -115,10 +115,10 @@ namespace Dratara.Infrastructure.Cctv.Ixdalin
                 {
                     InitSdk(binPath);
                 }
-                // A forced login tears down the running session, stops every open player and
-                // resets the login count to zero before starting again, so earlier callers lose
-                // their session.
-                if (forceLogin && _isLoggedOn)
+                // A forced login tears down the running session (also one whose logins have all
+                // logged out), stops every open player and resets the login count to zero before
+                // starting again with the data given, so earlier callers lose their session.
+                if (forceLogin && _sdkStarted)
                 {
                     StopAllPlayers();
                     _sdk.Shutdown();

@@ -2,6 +2,7 @@ using System.IO;
 using System.Linq;
 using System.Windows.Forms;
 using Dratara.Infrastructure.Cctv.Common;
+using Dratara.Infrastructure.Cctv.Exceptions;
 using Dratara.Infrastructure.Cctv.Persistance;
 using Ixdalin.Vms.CameoSdk.Core;
 using Xunit;
@@ -12,7 +13,7 @@ namespace Dratara.Infrastructure.Cctv.Tests
     public class IxdalinCameraAdapterTests
     {
         [Fact]
-        public void LogsInToTheServerAndListsItsCamerasAsChannels()
+        public void LogsInToTheServerAndListsItsCamerasAsChannelsAndATestLoginChecksThePasswordAgain()
         {
             StandInServer.Register("127.0.0.1:7001", "operator", "4321", new StandInCamera("Gate", 1), new StandInCamera("Yard", 2));
             var sdkPath = Path.GetDirectoryName(typeof(StandInServer).Assembly.Location);
@@ -30,6 +31,11 @@ namespace Dratara.Infrastructure.Cctv.Tests
                 Assert.True(adapter.Login(loginData));
                 Assert.Equal(new[] { "Gate", "Yard" }, adapter.GetChannels().Select(channel => channel.Description));
                 adapter.Logout();
+
+                // The device dialog's test login (forced) logs in again: a wrong password is refused once the
+                // session has logged out (the started server took any password). Mono's Invoke wraps the refusal.
+                loginData.Password = "1234";
+                Assert.IsType<CameraProviderLoginException>(Record.Exception(() => adapter.Login(loginData, true))?.GetBaseException());
             }
         }
     }
