@@ -26,9 +26,10 @@ namespace Dratara.Infrastructure.Cctv.Milestone
 
         public void MilestoneLogin(CctvLoginData cctvLoginData, bool forceLogin)
         {
-            // The existing session is reused only when the user, password and port are unchanged
-            // and forceLogin is false. The address is not part of this comparison.
-            if (_ntlmConnection != null &&
+            // The existing session is reused only when it is still logged in, the user, password
+            // and port are unchanged and forceLogin is false. The address is not part of this
+            // comparison.
+            if (_ntlmConnection?.CurrentLoginInfo != null &&
                 cctvLoginData.User == _username &&
                 cctvLoginData.Password == _password &&
                 cctvLoginData.Port == _port && 

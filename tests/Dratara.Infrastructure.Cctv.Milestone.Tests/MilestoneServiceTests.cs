@@ -31,9 +31,9 @@ namespace Dratara.Infrastructure.Cctv.Milestone.Tests
         }
 
         [Fact]
-        public void BasicUserLogsInAndAWrongPasswordIsRefused()
+        public void BasicUserLogsInAgainAfterALogoutAndAWrongPasswordIsRefused()
         {
-            using (StartServer(TimeSpan.FromHours(4)))
+            using (var server = StartServer(TimeSpan.FromHours(4)))
             using (var service = new MilestoneService())
             {
                 // Refused with HTTP 401 (the exception's type differs between the WCF runtimes).
@@ -43,6 +43,11 @@ namespace Dratara.Infrastructure.Cctv.Milestone.Tests
                 service.MilestoneLogin(LoginData("4321"), true);
                 Assert.False(string.IsNullOrEmpty(service.LoginStatus.Token));
                 Assert.Equal(TimeSpan.FromHours(4), service.LoginStatus.TimeToLive);
+                service.MilestoneLogout();
+
+                // Logged in again after the logout, the service holds a token the server takes (it kept the old one).
+                service.MilestoneLogin(LoginData("4321"), false);
+                Assert.True(server.IsTokenValid(service.LoginStatus.Token));
                 service.MilestoneLogout();
             }
         }
