@@ -134,7 +134,7 @@ namespace Dratara.Infrastructure.Cctv.Hanwha
 
             return "rtsp://{0}:{1}@{2}:{3}/LiveChannel/{4}/media.smp/session={5}".FormatWith(
                 _userName,
-                HttpUtility.UrlDecode(_userPassword),
+                _userPassword,
                 _address,
                 _portRtsp,
                 channel,

@@ -1,7 +1,7 @@
 // Stand-in for a camera's RTSP server (the device itself is not rebuilt): answers RTSP
 // OPTIONS, DESCRIBE, SETUP (RTP over the RTSP connection, "interleaved"), PLAY, GET_PARAMETER
 // and TEARDOWN for any path, and relays one live test stream that ffmpeg makes (a test pattern,
-// MJPEG over RTP) to every client that plays.
+// MJPEG over RTP) to every client that plays; given a user, it asks for him (basic authentication).
 using System;
 using System.Collections.Generic;
 using System.Diagnostics;
@@ -22,9 +22,11 @@ namespace CameraStandIns
         private readonly string _sdp;
         private readonly List<Stream> _players = new List<Stream>();
         private volatile bool _stopped;
+        private readonly string _authorization;
 
-        public RtspServerStandIn()
+        public RtspServerStandIn(string user = null, string password = null)
         {
+            _authorization = user == null ? null : "Basic " + Convert.ToBase64String(Encoding.UTF8.GetBytes(user + ":" + password));
             _rtpSocket = new UdpClient(new IPEndPoint(IPAddress.Loopback, 0));
             var rtpPort = ((IPEndPoint)_rtpSocket.Client.LocalEndPoint).Port;
             var sdpFile = Path.GetTempFileName();
@@ -120,6 +122,13 @@ namespace CameraStandIns
                         var reply = new StringBuilder();
                         var body = "";
                         var status = "200 OK";
+                        request.TryGetValue("authorization", out var authorization);
+                        if (_authorization != null && authorization != _authorization)
+                        {
+                            method = "";
+                            status = "401 Unauthorized";
+                            reply.Append("WWW-Authenticate: Basic realm=\"Stand-in camera\"\r\n");
+                        }
                         switch (method)
                         {
                             case "OPTIONS":
@@ -145,6 +154,7 @@ namespace CameraStandIns
                                 break;
                             case "GET_PARAMETER":
                             case "TEARDOWN":
+                            case "":
                                 break;
                             default:
                                 status = "405 Method Not Allowed";

@@ -2,6 +2,7 @@ using System;
 using System.Drawing;
 using System.IO;
 using System.Linq;
+using System.Windows.Forms;
 using CameraStandIns;
 using Dratara.Infrastructure.Cctv.Common;
 using Dratara.Infrastructure.Cctv.Exceptions;
@@ -17,23 +18,29 @@ namespace Dratara.Infrastructure.Cctv.Tests
             return CameraProviderFactories.Instance.GetFactory(providerName).CreateAdapter();
         }
 
+        /// <summary>
+        /// The camera's streams ask for its user (a password with a plus): the live stream took the password URL-decoded
+        /// (the plus a space), so it never played.
+        /// </summary>
         [Fact]
-        public void HanwhaDriverLogsInListsChannelsAndGrabsAPictureFromTheStream()
+        public void HanwhaDriverLogsInListsChannelsPlaysLiveAndGrabsAPictureFromTheStream()
         {
-            using (var stream = new RtspServerStandIn())
-            using (new HanwhaCameraStandIn("127.0.0.1", 80, "admin", "4321", ("Gate", true), ("Yard", false), ("Hall", true)))
+            using (var stream = new RtspServerStandIn("admin", "4+21"))
+            using (new HanwhaCameraStandIn("127.0.0.1", 80, "admin", "4+21", ("Gate", true), ("Yard", false), ("Hall", true)))
             using (var adapter = CreateAdapter("Hanwha Camera Provider"))
+            using (var window = new Form())
             {
                 var loginData = new CctvLoginData
                 {
                     Address = "127.0.0.1",
                     User = "admin",
-                    Password = "4321",
+                    Password = "4+21",
                     AdditionalParameters = new CctvDeviceAdditionalParameters { RtspPort = stream.Port }.Serialize()
                 };
 
                 Assert.True(adapter.Login(loginData));
                 Assert.Equal(new[] { "0 Gate", "2 Hall" }, adapter.GetChannels().Select(c => c.Id + " " + c.Description));
+                Assert.True(adapter.StopPlay(adapter.StartPlay("2", window.Handle, true)));
 
                 var picture = adapter.GetPicture("2", DateTime.Now, null);
                 Assert.Equal("jpeg", picture.Extension);
