@@ -82,7 +82,10 @@ namespace Dratara.Racs.WindowsApplication.Tests
         {
             var programDirectory = Path.GetFullPath(Path.Combine(Path.GetDirectoryName(typeof(StartTests).Assembly.Location),
                 "..", "..", "..", "..", "..", "Dratara.Racs.WindowsApplication", "bin", "Release", "net48"));
-            var domain = AppDomain.CreateDomain("program", null, new AppDomainSetup { ApplicationBase = programDirectory });
+            var domain = AppDomain.CreateDomain("program", null, new AppDomainSetup
+            {
+                ApplicationBase = programDirectory, ConfigurationFile = Path.Combine(programDirectory, "Dratara.Racs.WindowsApplication.exe.config")
+            });
             try
             {
                 var drivers = (CctvDrivers)domain.CreateInstanceFromAndUnwrap(typeof(CctvDrivers).Assembly.Location, typeof(CctvDrivers).FullName);
