@@ -121,8 +121,10 @@ namespace Dratara.Infrastructure.Cctv.Ixdalin
                 if (_control?.Controls.Count > 0)
                 {
                     var ui = _cameoControl.UIControl();
-                    // Detaches the camera before disposing so the live stream is released first.
+                    // Detaches the camera before disposing so the live stream is released first, and
+                    // the handle's handler, which the dispose raises to run this clear-up again.
                     _cameoControl.SetCamera(null);
+                    ui.HandleDestroyed -= OnHandleDestroyed;
                     ui.Dispose();
                     _control.Controls.Clear();
                 }

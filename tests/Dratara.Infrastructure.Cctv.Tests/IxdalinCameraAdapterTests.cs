@@ -13,7 +13,7 @@ namespace Dratara.Infrastructure.Cctv.Tests
     public class IxdalinCameraAdapterTests
     {
         [Fact]
-        public void LogsInToTheServerAndListsItsCamerasAsChannelsAndATestLoginChecksThePasswordAgain()
+        public void LogsInToTheServerListsItsCamerasAsChannelsPlaysOneAndATestLoginChecksThePasswordAgain()
         {
             StandInServer.Register("127.0.0.1:7001", "operator", "4321", new StandInCamera("Gate", 1), new StandInCamera("Yard", 2));
             var sdkPath = Path.GetDirectoryName(typeof(StandInServer).Assembly.Location);
@@ -30,6 +30,12 @@ namespace Dratara.Infrastructure.Cctv.Tests
 
                 Assert.True(adapter.Login(loginData));
                 Assert.Equal(new[] { "Gate", "Yard" }, adapter.GetChannels().Select(channel => channel.Description));
+
+                // The monitors' preview plays a camera in a window and stops it (the stop overflowed the stack under Mono).
+                var handle = adapter.StartPlay(adapter.GetChannels().First().Id, form.Handle, true);
+                Assert.Equal("Gate", form.Controls.Cast<Control>().Single().Text);
+                Assert.True(adapter.StopPlay(handle));
+                Assert.Empty(form.Controls);
                 adapter.Logout();
 
                 // The device dialog's test login (forced) logs in again: a wrong password is refused once the
