@@ -131,7 +131,7 @@ namespace Dratara.Domain.Core
         GlobalAccessZone = 2131,
         GlobalAccessZoneInternalAccessPoints = 3141,
         GlobalAccessZones = 2131,
-        GraphicMap = 3142,
+        GraphicMap = 1067,
         GraphicMaps = 3142,
         Group = 1026,
         HireVirtualTerminal = 2110,

@@ -5,26 +5,32 @@ using System.Linq;
 using System.Threading.Tasks;
 using Dratara.Application.Presenters.Core;
 using Dratara.Application.Presenters.StandardView.Common;
+using Dratara.Application.Presenters.StandardView.Core;
 using Dratara.Domain.Core;
 using Dratara.Domain.Core.Entities;
 using Dratara.Infrastructure.GraphicsMap.Persistance;
 using Dratara.Racs.Application.Presenters.StandardView.Common;
 using Dratara.Racs.Application.Services.Data;
 using Dratara.Racs.Application.Views.StandardView;
+using Dratara.Racs.Domain.MainModule.Entities;
 using IServiceProvider = Dratara.Application.Services.Core.IServiceProvider;
 
 namespace Dratara.Racs.Application.Presenters.StandardView
 {
     /// <summary>
     /// The monitoring of the object maps: the list of maps and the one chosen with its elements; a map's element
-    /// double-clicked opens that map, switching goes to the next map, a remote command goes to the element's
-    /// object. The objects' states, alarms, camera previews and notes have no source in the tree: their handlers
-    /// do nothing.
+    /// double-clicked or proceeded to opens that map, a remote command goes to the element's object. An element
+    /// right-clicked shows the menu of its object's kind: remote commands, the object's alarms, its video links
+    /// live, the persons in an attendance zone. The objects' states, alarms shown on the map, the event log of one
+    /// object, silent commands and notes have no source in the tree: their handlers do nothing; nor does a
+    /// composite command's run (the map control places no composite command element).
     /// </summary>
     [ViewPresenter]
     public class ObjectMapMonitoringViewPresenter : BaseViewPresenter<IObjectMapMonitoringView>, IObjectMapMonitoringViewPresenter,
         IObjectMapMonitoringViewEvents
     {
+        private bool _mapShown;
+
         public ObjectMapMonitoringViewPresenter(IServiceProvider services, string viewRunParameters)
             : base(services, viewRunParameters)
         {
@@ -70,9 +76,15 @@ namespace Dratara.Racs.Application.Presenters.StandardView
             {
                 Monitor.ShowSelectedRowInfoDeletedByAnotherUser();
                 Monitor.ClearSelectedMap();
+                _mapShown = false;
                 return;
             }
             Monitor.StopAnimatorAsync();
+            // the map shown before goes with its layers: the elements are filled into new ones
+            if (_mapShown)
+                Monitor.ClearSelectedMap();
+            Monitor.InitializeItemLayers();
+            _mapShown = true;
             Monitor.InitializeBackingLayer(new MapBackingLayerData
             {
                 Source = map.MapSource ?? new byte[0], SourceType = map.MapBackgroundType, RenderMode = (MapBackgroundRenderMode)map.BackgroundRenderMode
@@ -99,9 +111,14 @@ namespace Dratara.Racs.Application.Presenters.StandardView
             }
         }
 
+        /// <summary>A map's element proceeds to that map; otherwise the next map is shown.</summary>
         public void OnSwitchMap()
         {
-            Monitor.GoToNextMap();
+            var element = Monitor.SelectedMapElement;
+            if (element != null && element.ObjectType == (short)RacsSystemObjectCodes.GraphicMap)
+                OnMapElementDoubleClicked();
+            else
+                Monitor.GoToNextMap();
         }
 
         public void OnExecuteRemoteCommand()
@@ -135,8 +152,12 @@ namespace Dratara.Racs.Application.Presenters.StandardView
         {
         }
 
+        /// <summary>The element's object's video links, live.</summary>
         public void OnShowCctvPreview()
         {
+            var element = Monitor.SelectedMapElement;
+            if (element != null)
+                ObjectVideoLinks.ShowPreviews(Services, element.ObjectType, element.ObjectId, View);
         }
 
         public void OnDeviceChannelPreviewCommand()
@@ -155,8 +176,12 @@ namespace Dratara.Racs.Application.Presenters.StandardView
         {
         }
 
+        /// <summary>The element's object's alarms in their dialog, where they are confirmed and cancelled.</summary>
         public void OnShowAlarms()
         {
+            var element = Monitor.SelectedMapElement;
+            if (element != null)
+                new ObjectAlarmListViewPresenter(Services, element.ObjectType.ToString()).ShowDialog(result => { }, new EditViewParameters { Id = element.ObjectId }, View);
         }
 
         public void OnArmAlarmSystemZone()
@@ -167,8 +192,45 @@ namespace Dratara.Racs.Application.Presenters.StandardView
         {
         }
 
+        /// <summary>
+        /// The menu of the element's object's kind. The remote commands are those of the remote command dialog, the
+        /// video preview is offered where the object has video links; the event log of one object has no way in (its
+        /// item stays disabled), nor have silent commands, alarms to confirm on the map or notes (left out).
+        /// </summary>
         public void OnMapElementRightClicked()
         {
+            var element = Monitor.SelectedMapElement;
+            if (element == null)
+                return;
+            var notes = new List<ObjectCommandVisibleAndEnableState>();
+            var eventLog = new VisibleAndEnableState { Visible = true, Enabled = false };
+            var confirmAlarm = new VisibleAndEnableState { Visible = false, Enabled = false };
+            var linked = ObjectVideoLinks.Of(Services, element.ObjectType).Any(l => l.ObjectID == element.ObjectId);
+            var cctvPreview = new VisibleAndEnableState { Visible = linked, Enabled = linked };
+            switch ((RacsSystemObjectCodes)element.ObjectType)
+            {
+                case RacsSystemObjectCodes.AccessDoor:
+                    Monitor.ShowContextMenuForAccessDoor(cctvPreview, eventLog, new List<MapElementCommandDefinition>(), true, confirmAlarm, notes);
+                    break;
+                case RacsSystemObjectCodes.AccessPoint:
+                    Monitor.ShowContextMenuForAccessPoint(cctvPreview, eventLog, true, confirmAlarm, notes);
+                    break;
+                case RacsSystemObjectCodes.AutomationPoint:
+                    Monitor.ShowContextMenuForAutomationPoint(eventLog, new List<MapElementCommandDefinition>(), true, confirmAlarm, notes);
+                    break;
+                case RacsSystemObjectCodes.AlarmZone:
+                    Monitor.ShowContextMenuForAlarmZone(eventLog, new List<MapElementCommandDefinition>(), true, confirmAlarm, notes);
+                    break;
+                case RacsSystemObjectCodes.AttendanceZone:
+                    Monitor.ShowContextMenuForAttendanceZone(element, notes, confirmAlarm);
+                    break;
+                case RacsSystemObjectCodes.GraphicMap:
+                    Monitor.ShowContextMenuForMap(element, notes);
+                    break;
+                default:
+                    Monitor.ShowCommonContextMenu(cctvPreview, eventLog, true, notes);
+                    break;
+            }
         }
 
         public void OnBlockAlarmSystemInput()

@@ -1,0 +1,114 @@
+using System.Collections.Generic;
+using System.Drawing;
+using System.Drawing.Imaging;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using DevExpress.XtraBars;
+using DevExpress.XtraEditors;
+using DevExpress.XtraMap;
+using Dratara.Application.Presenters.Core;
+using Dratara.Application.Services.Core.ServerProxy;
+using Dratara.Domain.Core;
+using Dratara.Domain.EventLog.Entities;
+using Dratara.Infrastructure.GraphicsMap.Persistance;
+using Dratara.Presentation.Components.Map;
+using Dratara.Racs.Application.Presenters.StandardView.Common;
+using Dratara.Racs.Application.Services.Data;
+using Dratara.Racs.Application.Services.SystemMonitore;
+using Dratara.Racs.Application.Views.StandardView;
+using Dratara.Racs.Application.Views.StandardView.Common;
+using Dratara.Racs.Domain.MainModule.Entities;
+using Dratara.Racs.Infrastructure.Data.Tests;
+using Xunit;
+
+namespace Dratara.Racs.Application.Presenters.StandardView.Tests
+{
+    /// <summary>
+    /// The monitors' handlers that did nothing, on the WinForms views as the main window opens them, the application's
+    /// data services and a migrated database.
+    /// </summary>
+    public class HandlersMonitorsTests : IClassFixture<MigratedDatabase>
+    {
+        private readonly MigratedDatabase _database;
+
+        public HandlersMonitorsTests(MigratedDatabase database)
+        {
+            _database = database;
+        }
+
+        private static byte[] Picture()
+        {
+            using (var bitmap = new Bitmap(64, 64))
+            using (var stream = new MemoryStream())
+            {
+                bitmap.Save(stream, ImageFormat.Png);
+                return stream.ToArray();
+            }
+        }
+
+        [Fact]
+        public void The_map_monitor_shows_a_map_with_elements_whose_menus_right_clicked_show_a_door_s_alarms_and_proceed_to_a_map()
+        {
+            var services = ScreensHost.CreateServices(_database);
+            var door = new AccessDoor { Name = "Hall door" };
+            var first = new ObjectMap { Name = "A ground floor", MapSource = Picture(), MapBackgroundType = MapBackgroundType.Raster };
+            var second = new ObjectMap { Name = "B first floor", MapSource = Picture(), MapBackgroundType = MapBackgroundType.Raster };
+            var third = new ObjectMap { Name = "C roof", MapSource = Picture(), MapBackgroundType = MapBackgroundType.Raster };
+            _database.Save(door, first, second, third);
+            _database.Save(new Alarm { ObjectType = (short)RacsSystemObjectCodes.AccessDoor, ObjectID = door.ID, LoggedOn = System.DateTime.Now, EventDisplayName = "Door forced" });
+            services.GetService<IServerProxy>().GetService<IObjectMapProxyService>().UpdateElements(first.ID, new List<ObjectMapElement>
+            {
+                ObjectMapElement.CreateNew(0, (short)RacsSystemObjectCodes.AccessDoor, door.ID, 20, 20, 0, null, null, true, 16, null, null, null, 0),
+                ObjectMapElement.CreateNew(0, (short)RacsSystemObjectCodes.GraphicMap, third.ID, 100, 20, 0, null, null, true, 16, null, null, null, 0)
+            }, false);
+
+            var presenter = new ObjectMapMonitoringViewPresenter(services, null);
+            presenter.ShowView(ShowMode.Default);
+            var view = (Control)presenter.View;
+            try
+            {
+                ScreensHost.Pump();
+                var monitor = ScreensHost.Find<MapMonitorControl>(view);
+                var menuField = typeof(MapMonitorControl).GetField("_contextMenu", BindingFlags.NonPublic | BindingFlags.Instance);
+                BarItem[] RightClick(short objectType)
+                {
+                    var pointer = monitor.mapControl.Layers.OfType<VectorItemsLayer>().Where(l => l.Data != null)
+                        .SelectMany(l => l.Data.Items.AsEnumerable()).OfType<MapPointer>().First(p => (p as IMapElement)?.ObjectType == objectType);
+                    var at = monitor.mapControl.CoordPointToScreenPoint(pointer.Location);
+                    typeof(Control).GetMethod("OnMouseDown", BindingFlags.NonPublic | BindingFlags.Instance)
+                        .Invoke(monitor.mapControl, new object[] { new MouseEventArgs(MouseButtons.Right, 1, (int)at.X, (int)at.Y, 0) });
+                    var menu = (PopupMenu)menuField.GetValue(monitor);
+                    var shown = menu.ItemLinks.Cast<BarItemLink>().Select(l => l.Item).Where(i => i.Visibility != BarItemVisibility.Never).ToArray();
+                    menu.HidePopup();
+                    return shown;
+                }
+                BarItem Item(IEnumerable<BarItem> items, string action) => items.Single(i => (i.Tag as string) == action);
+
+                // a door: its remote commands and its alarms; no video link, so no preview; the event log of one door has no way in
+                var doorMenu = RightClick((short)RacsSystemObjectCodes.AccessDoor);
+                Assert.True(Item(doorMenu, "ExecuteRemoteCommand").Enabled);
+                Assert.False(Item(doorMenu, "ShowEventLog").Enabled);
+                Assert.DoesNotContain(doorMenu, i => (i.Tag as string) == "ShowCctvPreview");
+                string[] alarms = null;
+                Assert.True(ScreensHost.RunDialog(() => Item(doorMenu, "ShowAlarms").PerformClick(), dialog =>
+                {
+                    // the first row is the grid's filter row
+                    alarms = ScreensHost.Column(dialog, "Event Display Name").Skip(1).ToArray();
+                    dialog.Close();
+                }));
+                Assert.Equal(new[] { "Door forced" }, alarms);
+
+                // a map: proceeding opens that map (it went to the next map in the list)
+                Item(RightClick((short)RacsSystemObjectCodes.GraphicMap), "ProceedToMap").PerformClick();
+                ScreensHost.Pump();
+                Assert.Equal(third.ID, ((IObjectMapMonitoringView)view).GetSelectedRowId());
+            }
+            finally
+            {
+                view.FindForm()?.Close();
+            }
+        }
+    }
+}
