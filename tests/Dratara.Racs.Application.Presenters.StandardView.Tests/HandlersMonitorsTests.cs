@@ -48,6 +48,11 @@ namespace Dratara.Racs.Application.Presenters.StandardView.Tests
             }
         }
 
+        private static IEnumerable<SimpleButton> Buttons(Control root)
+        {
+            return root.Controls.Cast<Control>().SelectMany(c => (c is SimpleButton b ? new[] { b } : new SimpleButton[0]).Concat(Buttons(c)));
+        }
+
         [Fact]
         public void The_map_monitor_shows_a_map_with_elements_whose_menus_right_clicked_show_a_door_s_alarms_and_proceed_to_a_map()
         {
@@ -104,6 +109,54 @@ namespace Dratara.Racs.Application.Presenters.StandardView.Tests
                 Item(RightClick((short)RacsSystemObjectCodes.GraphicMap), "ProceedToMap").PerformClick();
                 ScreensHost.Pump();
                 Assert.Equal(third.ID, ((IObjectMapMonitoringView)view).GetSelectedRowId());
+            }
+            finally
+            {
+                view.FindForm()?.Close();
+            }
+        }
+
+        [Fact]
+        public void The_attendance_monitor_s_filter_offers_the_persons_or_groups_and_the_lists_keep_those_chosen()
+        {
+            var services = ScreensHost.CreateServices(_database);
+            var gate = new AccessPoint { Name = "Plant gate" };
+            var zone = new AttendanceZone { Name = "Plant" };
+            var day = new AccessUserGroup { Name = "Day shift" };
+            var night = new AccessUserGroup { Name = "Night shift" };
+            _database.Save(gate, zone, day, night);
+            var anna = new AccessUserPerson { Name = "Anna Day", GroupID = day.ID };
+            var bob = new AccessUserPerson { Name = "Bob Night", GroupID = night.ID };
+            _database.Save(anna, bob);
+            var zones = services.GetService<IServerProxy>().GetService<IAttendanceZoneProxyService>();
+            zones.AssignEntryPoints(zones.GetById(zone.ID), new[] { gate.ID });
+            _database.Save(new EventLogEntry { LoggedOn = System.DateTime.Now, EventName = "Access granted", AccessPointID = gate.ID, PersonID = anna.ID },
+                new EventLogEntry { LoggedOn = System.DateTime.Now, EventName = "Access granted", AccessPointID = gate.ID, PersonID = bob.ID });
+            var notifier = new EventLogChangesNotifier { ContextFactory = () => _database.ContextFactory };
+            var presenter = new AttendanceMonitorViewPresenter(services, null) { EventLog = notifier };
+            presenter.ShowView(ShowMode.Default, new AccessPreviewViewParameters(zone.ID) { Id = zone.ID });
+            notifier.Stop();
+            var view = (Control)presenter.View;
+            try
+            {
+                ScreensHost.Pump();
+                string[] In()
+                {
+                    Buttons(view).First(b => b.Text == "Refresh").PerformClick();
+                    return ((IEnumerable<AttendanceMonitorListItem>)ScreensHost.Find<DevExpress.XtraGrid.GridControl>(view, "gridControlIn").DataSource)
+                        .Select(i => i.UserName).OrderBy(n => n).ToArray();
+                }
+                var choices = ScreensHost.Find<CheckedListBox>(ScreensHost.Find<Racs.Presentation.WindowsForms.Common.Views.NamedEntityCheckedListControl>(view));
+                void Untick(string name) => choices.SetItemChecked(choices.Items.Cast<object>().ToList().FindIndex(i => i.ToString() == name), false);
+
+                ScreensHost.Find<CheckEdit>(view, "checkPersons").Checked = true;
+                Assert.Equal(new[] { "Anna Day", "Bob Night" }, In());
+                Untick("Bob Night");
+                Assert.Equal(new[] { "Anna Day" }, In());
+
+                ScreensHost.Find<CheckEdit>(view, "checkGroups").Checked = true;
+                Untick("Day shift");
+                Assert.Equal(new[] { "Bob Night" }, In());
             }
             finally
             {

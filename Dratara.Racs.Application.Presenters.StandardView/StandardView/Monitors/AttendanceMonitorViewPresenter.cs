@@ -17,7 +17,9 @@ namespace Dratara.Racs.Application.Presenters.StandardView
     /// Who is in an attendance zone and who left it: a person whose last event log entry logged at the zone's
     /// points is at an entry point is in, at an exit point out (an entry names the access point it was logged at).
     /// In monitoring mode new entries move the persons at once; in history mode the lists are as
-    /// they were at the chosen moment. The lists give their reports, and a person's photo.
+    /// they were at the chosen moment. The lists give their reports, and a person's photo. The filter offers the
+    /// persons or the user groups; the lists, as they are loaded again, keep the persons chosen or those of the
+    /// groups chosen (none chosen keeps all, as the attendance report has it).
     /// </summary>
     [ViewPresenter]
     public class AttendanceMonitorViewPresenter : BaseViewPresenter<IAttendanceMonitorView>, IAttendanceMonitorViewPresenter,
@@ -27,6 +29,7 @@ namespace Dratara.Racs.Application.Presenters.StandardView
         private IList<AccessPoint> _exitPoints = new List<AccessPoint>();
         private readonly Dictionary<int, AttendanceMonitorListItem> _in = new Dictionary<int, AttendanceMonitorListItem>();
         private readonly Dictionary<int, AttendanceMonitorListItem> _out = new Dictionary<int, AttendanceMonitorListItem>();
+        private Func<int, bool> _chosen = personId => true;
 
         public AttendanceMonitorViewPresenter(IServiceProvider services, string viewRunParameters)
             : base(services, viewRunParameters)
@@ -81,12 +84,26 @@ namespace Dratara.Racs.Application.Presenters.StandardView
         {
             _in.Clear();
             _out.Clear();
+            _chosen = ChosenPersons();
             var until = MonitorView.IsMonitoringMode ? DateTime.MaxValue : MonitorView.HistoryDateTime;
             foreach (var entry in Services.Data<IEventLogProxyService>().GetEntries(null).Where(e => e.LoggedOn <= until).OrderBy(e => e.LoggedOn).ThenBy(e => e.ID))
                 Move(entry);
             MonitorView.FillInUsers(_in.Values.ToList());
             MonitorView.FillOutUsers(_out.Values.ToList());
             SetCounts();
+        }
+
+        /// <summary>Whether a person is kept, as the filter chooses persons or groups when the lists are loaded.</summary>
+        private Func<int, bool> ChosenPersons()
+        {
+            var view = MonitorView;
+            var chosen = view.IsPersonFilterSelected || view.IsGroupFilterSelected ? view.SelectedObjectsIdentifiers : null;
+            if (chosen == null || chosen.Length == 0)
+                return personId => true;
+            if (view.IsPersonFilterSelected)
+                return chosen.Contains;
+            var groupOf = Services.Data<IAccessUserPersonProxyService>().GetAllListItems().ToDictionary(p => p.ID, p => p.GroupID);
+            return personId => groupOf.TryGetValue(personId, out var group) && group != null && chosen.Contains(group.Value);
         }
 
         private void SetCounts()
@@ -101,7 +118,7 @@ namespace Dratara.Racs.Application.Presenters.StandardView
         /// </summary>
         private Tuple<AttendanceMonitorListItem, bool, AttendanceMonitorListItem> Move(EventLogEntry entry)
         {
-            if (entry.PersonID == null || entry.AccessPointID == null)
+            if (entry.PersonID == null || entry.AccessPointID == null || !_chosen(entry.PersonID.Value))
                 return null;
             var entryPoint = _entryPoints.FirstOrDefault(p => p.ID == entry.AccessPointID);
             var exitPoint = _exitPoints.FirstOrDefault(p => p.ID == entry.AccessPointID);
@@ -208,8 +225,15 @@ namespace Dratara.Racs.Application.Presenters.StandardView
             MonitorView.ShowUserPhoto(Services.Data<IAccessUserPersonProxyService>().GetPhoto(item.UserId), "person_grey", item.UserName, string.Empty, "Close");
         }
 
+        /// <summary>The persons or the user groups to choose from, all chosen, when the filter is on them.</summary>
         public void OnSelectedFilterObjectChanged()
         {
+            var view = MonitorView;
+            view.FillObjects(view.IsPersonFilterSelected
+                ? Services.Data<IAccessUserPersonProxyService>().GetAllListItems(CurrentSessionToken).Cast<NamedEntityBase>().ToList()
+                : view.IsGroupFilterSelected
+                    ? Services.Data<IAccessUserGroupProxyService>().GetAllListItems().Cast<NamedEntityBase>().ToList()
+                    : new List<NamedEntityBase>(), true);
         }
 
         public void OnListInLayoutChanged()
