@@ -163,5 +163,36 @@ namespace Dratara.Racs.Application.Presenters.StandardView.Tests
                 view.FindForm()?.Close();
             }
         }
+
+        [Fact]
+        public void The_inputs_monitors_restore_their_default_columns()
+        {
+            var services = ScreensHost.CreateServices(_database);
+            var notifier = new EventLogChangesNotifier { ContextFactory = () => _database.ContextFactory };
+            notifier.Stop();
+            var alarmSystem = new AlarmSystemInputsMonitorViewPresenter(services, null) { EventLog = notifier };
+            alarmSystem.ShowView(ShowMode.Default);
+            var fireProtection = new FireProtectionSystemInputsMonitorViewPresenter(services, null) { EventLog = notifier };
+            fireProtection.ShowView(ShowMode.Default);
+            try
+            {
+                ScreensHost.Pump();
+                void HiddenColumnComesBack(Control view, System.Action restore)
+                {
+                    var grid = (DevExpress.XtraGrid.Views.Grid.GridView)ScreensHost.Find<DevExpress.XtraGrid.GridControl>(view, "gridControl1").MainView;
+                    var name = grid.Columns.Cast<DevExpress.XtraGrid.Columns.GridColumn>().Single(c => c.FieldName == "Name");
+                    name.Visible = false;
+                    restore();
+                    Assert.True(name.Visible);
+                }
+                HiddenColumnComesBack((Control)alarmSystem.View, ((Racs.Presentation.WindowsForms.Views.AlarmSystemInputsMonitorView)alarmSystem.View).OnRestoreDefaultsColumnsCommand);
+                HiddenColumnComesBack((Control)fireProtection.View, ((Racs.Presentation.WindowsForms.Views.FireProtectionSystemInputsMonitorView)fireProtection.View).OnRestoreDefaultsColumnsCommand);
+            }
+            finally
+            {
+                ((Control)alarmSystem.View).FindForm()?.Close();
+                ((Control)fireProtection.View).FindForm()?.Close();
+            }
+        }
     }
 }

@@ -101,9 +101,8 @@ namespace Dratara.Racs.Application.Presenters.StandardView
         {
         }
 
-        public void OnRestoreDefaultsColumnsCommand()
-        {
-        }
+        /// <summary>The list's columns as the view first shows them (no layout of the operator's is stored).</summary>
+        public void OnRestoreDefaultsColumnsCommand() => MonitorView.ReInitColumns();
 
         public void OnSaveLayoutColumnsCommand()
         {
