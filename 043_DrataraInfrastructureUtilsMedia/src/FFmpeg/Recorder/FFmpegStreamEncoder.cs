@@ -55,7 +55,13 @@ namespace Dratara.Infrastructure.Utils.Media.FFmpeg.Recorder
                     Progress?.Invoke(this, new ProgressEventArgs((int)Math.Min(_duration, microseconds / 1000000), _duration));
                 }
             }
-            return _ffmpeg.WaitForExit(System.Threading.Timeout.Infinite);
+            // ffmpeg's last progress lags the recording by its last frames: done is all of it.
+            var done = _ffmpeg.WaitForExit(System.Threading.Timeout.Infinite);
+            if (done)
+            {
+                Progress?.Invoke(this, new ProgressEventArgs(_duration, _duration));
+            }
+            return done;
         }
 
         public void Dispose()
