@@ -425,8 +425,10 @@ namespace Dratara.Racs.Application.Presenters.StandardView
         {
         }
 
+        /// <summary>Chooses the template the stored person's card is printed with, as the persons list does.</summary>
         public void OnShowCardTemplateSelectViewCommand()
         {
+            new CardTemplateSelectViewPresenter(Services, null).ShowDialog(null, new CardTemplateSelectViewParameters { Id = PersonId }, View);
         }
 
         public void OnReadExistingVisitorCommand()

@@ -1,0 +1,105 @@
+using System.Linq;
+using System.Windows.Forms;
+using DevExpress.XtraEditors;
+using DevExpress.XtraGrid;
+using Dratara.Application.Services.Core.ServerProxy;
+using Dratara.Domain.Core;
+using Dratara.Domain.EventLog.Entities;
+using Dratara.Infrastructure.Cctv.Persistance;
+using Dratara.Racs.Application.Presenters.MainView;
+using Dratara.Racs.Application.Services.Data;
+using Dratara.Racs.Application.Views.StandardView.Common;
+using Dratara.Racs.Domain.MainModule.Entities;
+using Dratara.Racs.Infrastructure.Data.Tests;
+using Dratara.Racs.Presentation.WindowsForms.Views;
+using Xunit;
+
+namespace Dratara.Racs.Application.Presenters.StandardView.Tests
+{
+    /// <summary>
+    /// The persons' and credentials' commands whose handlers did nothing: the users location dialog's camera preview
+    /// and playback, the persons' online wizard's card print.
+    /// </summary>
+    public class HandlersCredentialsTests : IClassFixture<MigratedDatabase>
+    {
+        private readonly MigratedDatabase _database;
+
+        public HandlersCredentialsTests(MigratedDatabase database)
+        {
+            _database = database;
+        }
+
+        [Fact]
+        public void TheUsersLocationDialogPreviewsTheCamerasOfThePointWhereTheUserWasLastSeenAndPlaysThePassage()
+        {
+            var services = ScreensHost.CreateServices(_database);
+            var camera = new CctvDevice { Name = "Gate camera", Provider = "Driver not installed", Address = "127.0.0.1", Port = 1 };
+            var granted = new Event { Code = 601, Name = "Access granted at the gate" };
+            var person = new AccessUserPerson { Name = "Lena Gate" };
+            var gate = new AccessPoint { Name = "Gate", AccessController = new AccessController { Name = "Gate controller", Network = new Dratara.Domain.Common.Entities.Network { Name = "Gate LAN" } } };
+            _database.Save(camera, granted, person, gate);
+            var entry = new EventLogEntry { LoggedOn = new System.DateTime(2026, 5, 4, 7, 30, 0), EventID = granted.ID, EventName = granted.Name, PersonID = person.ID, AccessPointID = gate.ID };
+            var video = new VideoLink { Name = "Gate video", DeviceID = camera.ID, DeviceChannel = "1", ObjectType = (short)RacsSystemObjectCodes.AccessPoint, ObjectID = gate.ID, BackOffset = 5, ForwardOffset = 10 };
+            _database.Save(entry, video, new CctvDeviceChannel { CctvDeviceID = camera.ID, ChannelID = "1", Name = "Gate lane" });
+            services.GetService<IServerProxy>().GetService<ICctvDeviceProxyService>().AssignEventsToVideoLink(video.ID, new[] { granted.ID });
+            string previewed = null;
+            System.DateTime[] played = null;
+            bool[] available = null;
+
+            Assert.True(ScreensHost.RunDialog(() => new Common.AccessUserPersonsLocationViewPresenter(services, null)
+                .ShowDialog(r => { }, new Common.AccessUsersLocationViewParameters { UsersIds = new[] { person.ID } }), dialog =>
+            {
+                var location = ScreensHost.Find<Presentation.WindowsForms.Common.Views.AccessUsersLocationView>(dialog);
+                available = new[] { location.FocusedRow.IsCctvPreviewAvailable, location.FocusedRow.IsCctvPlaybackAvailable };
+                ScreensHost.RunDialog(location.OnShowCctvPreview, preview =>
+                {
+                    previewed = ((ICctvDeviceChannelPreviewView)ScreensHost.Find<CctvDeviceChannelPreviewView>(preview)).SelectedChannel.Channel.ChannelDescription;
+                    preview.Close();
+                });
+                ScreensHost.RunDialog(location.OnShowCctvPlayback, player =>
+                {
+                    var view = ScreensHost.Find<Presentation.WindowsForms.Common.Views.WMPVideoPlayerView>(player);
+                    played = new[] { view.StartDateTime, view.EndDateTime };
+                    ScreensHost.Find<SimpleButton>(player, "btnClose").PerformClick();
+                });
+                dialog.Close();
+            }));
+
+            Assert.Equal(new[] { true, true }, available);
+            Assert.Equal("Gate lane", previewed);
+            Assert.Equal(new[] { entry.LoggedOn.AddSeconds(-5), entry.LoggedOn.AddSeconds(10) }, played);
+        }
+
+        [Fact]
+        public void TheUpdatePersonWizardsCardPrintOffersTheCardTemplatesOnceThePersonIsStored()
+        {
+            var services = ScreensHost.CreateServices(_database);
+            var person = new AccessUserPerson { Name = "Otto Print" };
+            var card = new AccessCredential { Name = "Otto card" };
+            _database.Save(person, card, new CardTemplate { Name = "Visitor badge" });
+            services.GetService<IServerProxy>().GetService<IAccessUserPersonProxyService>().AssignToCredentials(person.ID, new[] { card.ID });
+            string[] offered = null;
+
+            Assert.True(ScreensHost.RunDialog(new MainViewPresenter(services, null).OnShowUpdatePersonWizardViewCommand, dialog =>
+            {
+                var table = ScreensHost.Find<GridControl>(ScreensHost.Find<Presentation.WindowsForms.Common.Views.AccessUserPersonSelectView>(dialog)).Controls.OfType<DataGridView>().Single();
+                table.CurrentCell = table.Rows.Cast<DataGridViewRow>().Single(r => r.Cells.Cast<DataGridViewCell>().Any(c => "Otto Print".Equals(c.Value)))
+                    .Cells[table.Columns.Cast<DataGridViewColumn>().First(c => c.Visible).Index];
+                var wizard = ScreensHost.Find<DrataraWizardControl>(dialog);
+                for (var i = 0; i < 10 && wizard.SelectedPageIndex < 14; i++)
+                {
+                    wizard.PerformNext();
+                }
+                ScreensHost.RunDialog(ScreensHost.Find<AccessUserPersonOnlineManagementWizardView>(dialog).OnShowCardTemplateSelectViewCommand, select =>
+                {
+                    offered = ScreensHost.Column(ScreensHost.Find<CardTemplateSelectView>(select), "Name");
+                    select.Close();
+                });
+                dialog.Close();
+            }));
+
+            Assert.Contains("Visitor badge", offered);
+            Assert.Empty(ScreensHost.Errors(services));
+        }
+    }
+}
