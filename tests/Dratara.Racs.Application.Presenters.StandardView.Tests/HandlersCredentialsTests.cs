@@ -2,7 +2,11 @@ using System.Linq;
 using System.Windows.Forms;
 using DevExpress.XtraEditors;
 using DevExpress.XtraGrid;
+using Dratara.Application.Presenters.Core;
+using Dratara.Application.Presenters.StandardView.Core;
+using Dratara.Application.Services.AuthorizationService;
 using Dratara.Application.Services.Core.ServerProxy;
+using Dratara.Application.Services.Data;
 using Dratara.Domain.Core;
 using Dratara.Domain.EventLog.Entities;
 using Dratara.Infrastructure.Cctv.Persistance;
@@ -18,7 +22,7 @@ namespace Dratara.Racs.Application.Presenters.StandardView.Tests
 {
     /// <summary>
     /// The persons' and credentials' commands whose handlers did nothing: the users location dialog's camera preview
-    /// and playback, the persons' online wizard's card print.
+    /// and playback, the persons' online wizard's card print, a credential's factors tab's assigning from the card box.
     /// </summary>
     public class HandlersCredentialsTests : IClassFixture<MigratedDatabase>
     {
@@ -100,6 +104,49 @@ namespace Dratara.Racs.Application.Presenters.StandardView.Tests
 
             Assert.Contains("Visitor badge", offered);
             Assert.Empty(ScreensHost.Errors(services));
+        }
+
+        [Fact]
+        public void ACredentialsFactorsTabMovesTheFactorsChosenFromTheCardBoxIntoTheCredential()
+        {
+            var services = ScreensHost.CreateServices(_database);
+            var proxy = services.GetService<IServerProxy>();
+            var credential = new AccessCredential { Name = "Card 77" };
+            var type = new CredentialAuthenticationFactorType { Name = "Card 77 type" };
+            _database.Save(credential, type);
+            var loose = new CredentialAuthenticationFactor { Name = "Loose 77", Value = "7701", FactorTypeID = type.ID };
+            _database.Save(loose);
+            CommandPermissionCache.Init(proxy.GetService<IAuthorizationService>().GetOperator("Admin", "Admin"), proxy.GetService<IOperatorProxyService>(), proxy.GetService<IRoleProxyService>());
+            var document = new AccessCredentialMasterDetailsViewPresenter(services, null);
+            document.ShowView(ShowMode.Document, new MasterDetailsViewParameters { ParametersType = MasterDetailsViewParametersType.Data, Id = credential.ID });
+            var view = (AccessCredentialMasterDetailsView)document.View;
+            string[] listed = null;
+            try
+            {
+                ScreensHost.Pump();
+                view.TabGroup.SelectedTabPageIndex = 1;
+                ScreensHost.Pump();
+                var tab = ScreensHost.Find<Presentation.WindowsForms.Common.Views.CredentialAuthenticationFactorListView>(view);
+                // the popup menu's item (the list's bar manager serves its popup menu)
+                var manager = (DevExpress.XtraBars.BarManager)typeof(Dratara.Presentation.WindowsForms.StandardView.Core.ListView)
+                    .GetField("barManager", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).GetValue(tab);
+                var assign = manager.Items.Cast<DevExpress.XtraBars.BarItem>().Single(i => i.Name == "_popupMenuItemAssignfromcardbox");
+                Assert.True(ScreensHost.RunDialog(() => assign.PerformClick(), dialog =>
+                {
+                    ScreensHost.Find<SimpleButton>(dialog, "btnSelectAll").PerformClick();
+                    ScreensHost.Find<SimpleButton>(dialog, "btnOK").PerformClick();
+                }));
+                listed = ScreensHost.Column(tab, "Name");
+            }
+            finally
+            {
+                view.FindForm()?.Close();
+                CommandPermissionCache.Init(new Dratara.Domain.Security.Entities.Operator(), proxy.GetService<IOperatorProxyService>(), proxy.GetService<IRoleProxyService>());
+            }
+
+            Assert.Contains("Loose 77", listed);
+            Assert.Equal(credential.ID, proxy.GetService<IAccessCredentialProxyService>().GetCredentialAuthenticationFactorById(loose.ID).AccessCredentialID);
+            Assert.DoesNotContain(proxy.GetService<IAccessCredentialProxyService>().GetAuthenticationFactorsFromCardBox(), f => f.ID == loose.ID);
         }
     }
 }

@@ -69,8 +69,19 @@ namespace Dratara.Racs.Application.Presenters.StandardView
         /// <summary>Writes card numbers to cards at a desktop reader.</summary>
         public void OnShowBatchCardWritingViewCommand() => new BatchCardNumberWriteViewPresenter(Services, null).ShowModal(new AddViewParameters { Id = OwnerId }, View);
 
+        /// <summary>Moves the factors chosen among those lying in the card box into the credential (the card box has none to take).</summary>
         public void OnAssignFactorFromCardBoxViewCommand()
         {
+            if (OwnerId == 0 || IsCardBox)
+            {
+                return;
+            }
+            object result = null;
+            new AccessCredentialFactorAssignViewPresenter(Services, null).ShowDialog(r => result = r, new AssignViewParameters { Id = OwnerId }, View);
+            if (Equals(result, AssignViewDialogResult.Success))
+            {
+                RefreshView();
+            }
         }
 
         public void OnShowMobileFactorQRCode()
