@@ -22,7 +22,8 @@ namespace Dratara.Racs.Application.Presenters.StandardView.Tests
 {
     /// <summary>
     /// The persons' and credentials' commands whose handlers did nothing: the users location dialog's camera preview
-    /// and playback, the persons' online wizard's card print, a credential's factors tab's assigning from the card box.
+    /// and playback, the persons' online wizard's card print, a credential's factors tab's assigning from the card box,
+    /// the persons list's permanent delete.
     /// </summary>
     public class HandlersCredentialsTests : IClassFixture<MigratedDatabase>
     {
@@ -147,6 +148,35 @@ namespace Dratara.Racs.Application.Presenters.StandardView.Tests
             Assert.Contains("Loose 77", listed);
             Assert.Equal(credential.ID, proxy.GetService<IAccessCredentialProxyService>().GetCredentialAuthenticationFactorById(loose.ID).AccessCredentialID);
             Assert.DoesNotContain(proxy.GetService<IAccessCredentialProxyService>().GetAuthenticationFactorsFromCardBox(), f => f.ID == loose.ID);
+        }
+
+        [Fact]
+        public void ThePersonsListsPermanentDeleteRemovesTheFocusedPersonOnceConfirmed()
+        {
+            var services = ScreensHost.CreateServices(_database);
+            _database.Save(new AccessUserPerson { Name = "Gone For Good" });
+            var document = new AccessUserPersonMasterDetailsViewPresenter(services, null);
+            document.ShowView(ShowMode.Default, new MasterDetailsViewParameters { ParametersType = MasterDetailsViewParametersType.All });
+            ScreensHost.Pump();
+            var list = (Control)document.ListPresenter.View;
+            string[] names;
+            try
+            {
+                var table = ScreensHost.Find<GridControl>(list).Controls.OfType<DataGridView>().Single();
+                table.CurrentCell = table.Rows[System.Array.IndexOf(ScreensHost.Column(list, "Name"), "Gone For Good")].Cells[table.Columns.Cast<DataGridViewColumn>().First(c => c.Visible).Index];
+                ScreensHost.Pump();
+                var item = ScreensHost.Find<Dratara.Presentation.WindowsForms.StandardView.Core.ListControlToolbar>(list).BarManager.Items
+                    .Cast<DevExpress.XtraBars.BarItem>().Single(i => i.Name == "toolbarItemDeletePermanently");
+                Assert.True(ScreensHost.RunDialog(() => item.PerformClick(), question => question.DialogResult = DialogResult.Yes));
+                names = ScreensHost.Column(list, "Name");
+            }
+            finally
+            {
+                list.FindForm().Close();
+            }
+
+            Assert.DoesNotContain("Gone For Good", names);
+            Assert.DoesNotContain(services.GetService<IServerProxy>().GetService<IAccessUserPersonProxyService>().GetAllListItems(), p => p.Name == "Gone For Good");
         }
     }
 }

@@ -165,8 +165,10 @@ namespace Dratara.Racs.Application.Presenters.StandardView
             }
         }
 
+        /// <summary>Removes the focused person outright, as the list's delete does (nothing keeps a deleted person to restore).</summary>
         public void OnDeletePermanentlyCommand()
         {
+            OnDeleteCommand();
         }
 
         public void OnShowDeletedViewCommand()

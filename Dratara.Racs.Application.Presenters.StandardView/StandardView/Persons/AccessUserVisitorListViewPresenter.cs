@@ -120,8 +120,10 @@ namespace Dratara.Racs.Application.Presenters.StandardView
             }
         }
 
+        /// <summary>Removes the focused visitor outright, as the list's delete does (nothing keeps a deleted visitor to restore).</summary>
         public void OnDeletePermanentlyCommand()
         {
+            OnDeleteCommand();
         }
 
         public void OnShowDeletedViewCommand()
