@@ -10,6 +10,8 @@ using Dratara.Application.Services.Data;
 using Dratara.Domain.Core;
 using Dratara.Domain.EventLog.Entities;
 using Dratara.Infrastructure.Cctv.Persistance;
+using Dratara.Infrastructure.Device.OCRReader;
+using Dratara.Infrastructure.Device.OCRReader.Service;
 using Dratara.Racs.Application.Presenters.MainView;
 using Dratara.Racs.Application.Services.Data;
 using Dratara.Racs.Application.Views.StandardView.Common;
@@ -23,7 +25,7 @@ namespace Dratara.Racs.Application.Presenters.StandardView.Tests
     /// <summary>
     /// The persons' and credentials' commands whose handlers did nothing: the users location dialog's camera preview
     /// and playback, the persons' online wizard's card print, a credential's factors tab's assigning from the card box,
-    /// the persons list's permanent delete.
+    /// the persons list's permanent delete, the visitors' online wizard's reading at the OCR reader.
     /// </summary>
     public class HandlersCredentialsTests : IClassFixture<MigratedDatabase>
     {
@@ -177,6 +179,55 @@ namespace Dratara.Racs.Application.Presenters.StandardView.Tests
 
             Assert.DoesNotContain("Gone For Good", names);
             Assert.DoesNotContain(services.GetService<IServerProxy>().GetService<IAccessUserPersonProxyService>().GetAllListItems(), p => p.Name == "Gone For Good");
+        }
+
+        /// <summary>A document reader that reads one document, from a thread of its own, once started.</summary>
+        private class OneDocumentReader : IOCRReader, IOcrReaderDeviceFactory
+        {
+            public bool Stopped;
+
+            public event System.EventHandler<OcrPersonData> PersonReaded;
+            public event System.EventHandler<string> DeviceConnected { add { } remove { } }
+            public event System.EventHandler<string> ErrorOccured { add { } remove { } }
+            public event System.EventHandler<string> EventOccured { add { } remove { } }
+
+            public IOCRReader Create() => this;
+
+            public void StartUp() => System.Threading.Tasks.Task.Run(() =>
+                PersonReaded?.Invoke(this, new OcrPersonData { FirstName = "Mira", LastName = "Okafor", DocumentNumber = "X1234" }));
+
+            public void ShutDown() => Stopped = true;
+        }
+
+        [Fact]
+        public void TheCreateVisitorWizardTakesTheNamesReadAtTheOcrReaderAsTheOperatorLeftThem()
+        {
+            var services = ScreensHost.CreateServices(_database);
+            var reader = new OneDocumentReader();
+            services.GetService<IServerProxy>().GetService<Microsoft.Practices.Unity.IUnityContainer>()
+                .RegisterInstance(typeof(IOcrReaderDeviceFactory), ((short)TypeCodes.OcrReaderDevice).ToString(), reader);
+            string[] taken = null;
+
+            Assert.True(ScreensHost.RunDialog(new MainViewPresenter(services, null).OnShowCreateVisitorWizardViewCommand, dialog =>
+            {
+                Assert.True(ScreensHost.RunDialog(ScreensHost.Find<AccessUserPersonOnlineManagementWizardView>(dialog).OnReadDataFromOcrDeviceCommand, read =>
+                {
+                    var firstName = ScreensHost.Find<TextBox>(read, "FirstName");
+                    for (var i = 0; i < 100 && firstName.Text.Length == 0; i++)
+                    {
+                        System.Threading.Thread.Sleep(20);
+                        ScreensHost.Pump();
+                    }
+                    ScreensHost.Find<TextBox>(read, "LastName").Text = "Okafor-Lee";
+                    ScreensHost.Find<SimpleButton>(read, "btnOK").PerformClick();
+                }));
+                var page = ScreensHost.Find<Presentation.WindowsForms.Common.Views.AccessUserVisitorAddView>(dialog);
+                taken = new[] { "FirstName", "LastName", "Name" }.Select(n => ScreensHost.Find<TextBox>(page, n).Text).ToArray();
+                dialog.Close();
+            }));
+
+            Assert.Equal(new[] { "Mira", "Okafor-Lee", "Mira Okafor-Lee" }, taken);
+            Assert.True(reader.Stopped);
         }
     }
 }

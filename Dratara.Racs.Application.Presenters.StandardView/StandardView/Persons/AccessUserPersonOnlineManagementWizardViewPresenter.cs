@@ -435,8 +435,14 @@ namespace Dratara.Racs.Application.Presenters.StandardView
         {
         }
 
+        /// <summary>The names read from an identity document at the OCR reader go to the new visitor's page.</summary>
         public void OnReadDataFromOcrDeviceCommand()
         {
+            var read = new OcrDataReadViewPresenter(Services, null);
+            if (Equals(read.ShowModal(null, View), EditViewDialogResult.Success))
+            {
+                DialogView.FillDataFromOcrReader(read.ReadData);
+            }
         }
 
         /// <summary>The credential of a factor found (typed or read) is ticked among the credentials offered.</summary>
