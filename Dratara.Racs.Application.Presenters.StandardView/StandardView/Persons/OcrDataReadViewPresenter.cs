@@ -1,5 +1,6 @@
 using Dratara.Application.Presenters.Core;
 using Dratara.Application.Presenters.StandardView.Core;
+using Dratara.Application.Services.Core.ServerProxy;
 using Dratara.Infrastructure.Data.Validation;
 using Dratara.Infrastructure.Device.OCRReader;
 using Dratara.Infrastructure.Device.OCRReader.Service;
@@ -31,7 +32,8 @@ namespace Dratara.Racs.Application.Presenters.StandardView
         {
             return this.Try(() =>
             {
-                _reader = Services.Data<IUnityContainer>()
+                // the server proxy resolves from the application's container, which gives itself
+                _reader = Services.GetService<IServerProxy>().GetService<IUnityContainer>()
                     .Resolve<IOcrReaderDeviceFactory>(((short)TypeCodes.OcrReaderDevice).ToString()).Create();
                 _reader.PersonReaded += (sender, data) => DialogView.ShowReadData(data);
                 _reader.StartUp();
