@@ -25,7 +25,7 @@ namespace Dratara.Racs.Application.Presenters.StandardView.Tests
     /// <summary>
     /// The persons' and credentials' commands whose handlers did nothing: the users location dialog's camera preview
     /// and playback, the persons' online wizard's card print, a credential's factors tab's assigning from the card box,
-    /// the persons list's permanent delete, the visitors' online wizard's reading at the OCR reader.
+    /// the persons list's permanent delete, the visitors' online wizard's reading of an existing visitor and at the OCR reader.
     /// </summary>
     public class HandlersCredentialsTests : IClassFixture<MigratedDatabase>
     {
@@ -138,6 +138,10 @@ namespace Dratara.Racs.Application.Presenters.StandardView.Tests
                 {
                     ScreensHost.Find<SimpleButton>(dialog, "btnSelectAll").PerformClick();
                     ScreensHost.Find<SimpleButton>(dialog, "btnOK").PerformClick();
+                    if (dialog.Visible)
+                    {
+                        dialog.Close();
+                    }
                 }));
                 listed = ScreensHost.Column(tab, "Name");
             }
@@ -200,17 +204,40 @@ namespace Dratara.Racs.Application.Presenters.StandardView.Tests
         }
 
         [Fact]
-        public void TheCreateVisitorWizardTakesTheNamesReadAtTheOcrReaderAsTheOperatorLeftThem()
+        public void TheCreateVisitorWizardTakesAnExistingVisitorsDataAndTheNamesReadAtTheOcrReaderAsTheOperatorLeftThem()
         {
             var services = ScreensHost.CreateServices(_database);
+            _database.Save(new AccessUserVisitor { Name = "Rita Return", FirstName = "Rita", LastName = "Return", Email = "rita@example.org" },
+                new AccessUserVisitor { Name = "Alan Other" });
             var reader = new OneDocumentReader();
             services.GetService<IServerProxy>().GetService<Microsoft.Practices.Unity.IUnityContainer>()
                 .RegisterInstance(typeof(IOcrReaderDeviceFactory), ((short)TypeCodes.OcrReaderDevice).ToString(), reader);
-            string[] taken = null;
+            string[] existing = null, taken = null;
+            string[] Fields(Form dialog, params string[] names)
+            {
+                var page = ScreensHost.Find<Presentation.WindowsForms.Common.Views.AccessUserVisitorAddView>(dialog);
+                return names.Select(n => ScreensHost.Find<TextBox>(page, n).Text).ToArray();
+            }
 
             Assert.True(ScreensHost.RunDialog(new MainViewPresenter(services, null).OnShowCreateVisitorWizardViewCommand, dialog =>
             {
-                Assert.True(ScreensHost.RunDialog(ScreensHost.Find<AccessUserPersonOnlineManagementWizardView>(dialog).OnReadDataFromOcrDeviceCommand, read =>
+                var wizard = ScreensHost.Find<AccessUserPersonOnlineManagementWizardView>(dialog);
+                Assert.True(ScreensHost.RunDialog(wizard.OnReadExistingVisitorCommand, select =>
+                {
+                    var table = ScreensHost.Find<GridControl>(select).Controls.OfType<DataGridView>().Single();
+                    var column = table.Columns.Cast<DataGridViewColumn>().First(c => c.Visible).Index;
+                    foreach (var name in new[] { "Alan Other", "Rita Return" }) // the operator clicks another row, then Rita's
+                    {
+                        table.CurrentCell = table.Rows.Cast<DataGridViewRow>().Single(r => r.Cells.Cast<DataGridViewCell>().Any(c => name.Equals(c.Value))).Cells[column];
+                    }
+                    ScreensHost.Find<SimpleButton>(select, "btnOK").PerformClick();
+                    if (select.Visible)
+                    {
+                        select.Close();
+                    }
+                }));
+                existing = Fields(dialog, "Name", "Email");
+                Assert.True(ScreensHost.RunDialog(wizard.OnReadDataFromOcrDeviceCommand, read =>
                 {
                     var firstName = ScreensHost.Find<TextBox>(read, "FirstName");
                     for (var i = 0; i < 100 && firstName.Text.Length == 0; i++)
@@ -220,12 +247,16 @@ namespace Dratara.Racs.Application.Presenters.StandardView.Tests
                     }
                     ScreensHost.Find<TextBox>(read, "LastName").Text = "Okafor-Lee";
                     ScreensHost.Find<SimpleButton>(read, "btnOK").PerformClick();
+                    if (read.Visible)
+                    {
+                        read.Close();
+                    }
                 }));
-                var page = ScreensHost.Find<Presentation.WindowsForms.Common.Views.AccessUserVisitorAddView>(dialog);
-                taken = new[] { "FirstName", "LastName", "Name" }.Select(n => ScreensHost.Find<TextBox>(page, n).Text).ToArray();
+                taken = Fields(dialog, "FirstName", "LastName", "Name");
                 dialog.Close();
             }));
 
+            Assert.Equal(new[] { "Rita Return", "rita@example.org" }, existing);
             Assert.Equal(new[] { "Mira", "Okafor-Lee", "Mira Okafor-Lee" }, taken);
             Assert.True(reader.Stopped);
         }

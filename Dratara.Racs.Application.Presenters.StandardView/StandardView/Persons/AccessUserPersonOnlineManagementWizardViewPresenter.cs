@@ -431,8 +431,15 @@ namespace Dratara.Racs.Application.Presenters.StandardView
             new CardTemplateSelectViewPresenter(Services, null).ShowDialog(null, new CardTemplateSelectViewParameters { Id = PersonId }, View);
         }
 
+        /// <summary>The new visitor's page takes the data of the visitor the operator chooses.</summary>
         public void OnReadExistingVisitorCommand()
         {
+            var select = new AccessUserVisitorSelectViewPresenter(Services, null);
+            if (Equals(select.ShowModal(null, View), AssignViewDialogResult.Success)
+                && Services.Data<IAccessUserPersonProxyService>().GetById(select.AssignedRowIds[0]) is AccessUserVisitor visitor)
+            {
+                DialogView.AccessUserVisitorAddView.FillDataFromExistingVisitor(visitor);
+            }
         }
 
         /// <summary>The names read from an identity document at the OCR reader go to the new visitor's page.</summary>
