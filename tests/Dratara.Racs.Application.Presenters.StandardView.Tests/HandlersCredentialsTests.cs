@@ -25,7 +25,8 @@ namespace Dratara.Racs.Application.Presenters.StandardView.Tests
     /// <summary>
     /// The persons' and credentials' commands whose handlers did nothing: the users location dialog's camera preview
     /// and playback, the persons' online wizard's card print, a credential's factors tab's assigning from the card box,
-    /// the persons list's permanent delete, the visitors' online wizard's reading of an existing visitor and at the OCR reader.
+    /// the persons list's permanent delete, the visitors' online wizard's reading of an existing visitor and at the OCR
+    /// reader.
     /// </summary>
     public class HandlersCredentialsTests : IClassFixture<MigratedDatabase>
     {
