@@ -425,16 +425,31 @@ namespace Dratara.Racs.Application.Presenters.StandardView
         {
         }
 
+        /// <summary>Chooses the template the stored person's card is printed with, as the persons list does.</summary>
         public void OnShowCardTemplateSelectViewCommand()
         {
+            new CardTemplateSelectViewPresenter(Services, null).ShowDialog(null, new CardTemplateSelectViewParameters { Id = PersonId }, View);
         }
 
+        /// <summary>The new visitor's page takes the data of the visitor the operator chooses.</summary>
         public void OnReadExistingVisitorCommand()
         {
+            var select = new AccessUserVisitorSelectViewPresenter(Services, null);
+            if (Equals(select.ShowModal(null, View), AssignViewDialogResult.Success)
+                && Services.Data<IAccessUserPersonProxyService>().GetById(select.AssignedRowIds[0]) is AccessUserVisitor visitor)
+            {
+                DialogView.AccessUserVisitorAddView.FillDataFromExistingVisitor(visitor);
+            }
         }
 
+        /// <summary>The names read from an identity document at the OCR reader go to the new visitor's page.</summary>
         public void OnReadDataFromOcrDeviceCommand()
         {
+            var read = new OcrDataReadViewPresenter(Services, null);
+            if (Equals(read.ShowModal(null, View), EditViewDialogResult.Success))
+            {
+                DialogView.FillDataFromOcrReader(read.ReadData);
+            }
         }
 
         /// <summary>The credential of a factor found (typed or read) is ticked among the credentials offered.</summary>
