@@ -165,7 +165,7 @@ namespace Dratara.Racs.Application.Presenters.StandardView
             }
         }
 
-        /// <summary>Removes the focused person outright, as the list's delete does (nothing keeps a deleted person to restore).</summary>
+        /// <summary>Removes the focused person from the lists, as the list's delete does (no view shows or restores a deleted person).</summary>
         public void OnDeletePermanentlyCommand()
         {
             OnDeleteCommand();

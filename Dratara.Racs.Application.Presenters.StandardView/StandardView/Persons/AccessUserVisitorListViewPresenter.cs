@@ -120,7 +120,7 @@ namespace Dratara.Racs.Application.Presenters.StandardView
             }
         }
 
-        /// <summary>Removes the focused visitor outright, as the list's delete does (nothing keeps a deleted visitor to restore).</summary>
+        /// <summary>Removes the focused visitor from the lists, as the list's delete does (no view shows or restores a deleted visitor).</summary>
         public void OnDeletePermanentlyCommand()
         {
             OnDeleteCommand();
