@@ -135,8 +135,21 @@ namespace Dratara.Racs.Application.Presenters.StandardView
                 .ShowDialog(result => RefreshView(), new EntryCreateWizardViewParameters(MasterId), View);
         }
 
+        /// <summary>Sets the pulse, extended pulse and open-too-long times of the selected doors at once.</summary>
         public void OnEditManyCommand()
         {
+            var doors = ListView.GetSelectedValidDataRows();
+            if (doors == null || doors.Count == 0)
+            {
+                return;
+            }
+            var presenter = new AccessDoorBulkEditViewPresenter(Services, null);
+            object result = null;
+            presenter.ShowDialog(r => result = r, doors, View);
+            if (Equals(result, EditViewDialogResult.Success))
+            {
+                ListView.UpdateSelectedRows(presenter.UpdatedDoors);
+            }
         }
     }
 }
