@@ -49,6 +49,18 @@ namespace CameraStandIns
 
         public int Port { get; }
 
+        /// <summary>The clients playing the stream now.</summary>
+        public int Players
+        {
+            get
+            {
+                lock (_players)
+                {
+                    return _players.Count;
+                }
+            }
+        }
+
         private void Accept()
         {
             while (!_stopped)

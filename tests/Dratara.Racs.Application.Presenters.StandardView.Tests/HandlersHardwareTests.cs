@@ -1,4 +1,7 @@
+using System;
+using System.Diagnostics;
 using System.Linq;
+using CameraStandIns;
 using System.Windows.Forms;
 using DevExpress.XtraBars;
 using DevExpress.XtraEditors;
@@ -9,6 +12,7 @@ using Dratara.Application.Presenters.StandardView.Core;
 using Dratara.Application.Services.Core;
 using Dratara.Application.Services.Core.ServerProxy;
 using Dratara.Domain.Common.Entities;
+using Dratara.Infrastructure.Cctv.Persistance;
 using Dratara.Racs.Application.Services.Data;
 using Dratara.Racs.Domain.MainModule.Entities;
 using Dratara.Racs.Infrastructure.Data.Tests;
@@ -33,6 +37,46 @@ namespace Dratara.Racs.Application.Presenters.StandardView.Tests
         private static void Spin(Form dialog, string name, int value)
         {
             ScreensHost.Find<SpinEdit>(dialog, name).EditValue = (decimal)value;
+        }
+
+        /// <summary>Pumps the dialog's messages until the condition holds (at most 10 seconds).</summary>
+        private static bool Within(Func<bool> condition)
+        {
+            var watch = Stopwatch.StartNew();
+            while (!condition() && watch.ElapsedMilliseconds < 10000)
+            {
+                System.Windows.Forms.Application.DoEvents();
+                System.Threading.Thread.Sleep(50);
+            }
+            return condition();
+        }
+
+        [Fact]
+        public void The_image_and_video_link_dialogs_preview_the_chosen_channel_until_they_close()
+        {
+            using (var stream = new RtspServerStandIn())
+            {
+                var camera = new CctvDevice { Name = "Yard camera", Provider = "RTSP", Address = "127.0.0.1", Port = stream.Port, AdditionalParameters = "/live" };
+                _database.Save(camera);
+                _database.Save(new CctvDeviceChannel { CctvDeviceID = camera.ID, ChannelID = "1", Name = "Yard" });
+                foreach (var open in new Action[]
+                {
+                    () => new ImageLinkAddViewPresenter(_services, null).ShowDialog(r => { }),
+                    () => new VideoLinkAddViewPresenter(_services, null).ShowDialog(r => { })
+                })
+                {
+                    var played = false;
+                    Assert.True(ScreensHost.RunDialog(open, dialog =>
+                    {
+                        ScreensHost.Find<LookUpEdit>(dialog, "lueDevice").EditValue = camera.ID;
+                        ScreensHost.Find<LookUpEdit>(dialog, "lueDeviceChannel").EditValue = "1";
+                        played = Within(() => stream.Players == 1);
+                        ScreensHost.Find<SimpleButton>(dialog, "btnCancel").PerformClick();
+                    }));
+                    Assert.True(played);
+                    Assert.True(Within(() => stream.Players == 0));
+                }
+            }
         }
 
         [Fact]

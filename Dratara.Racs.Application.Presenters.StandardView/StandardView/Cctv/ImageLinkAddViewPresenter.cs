@@ -25,6 +25,8 @@ namespace Dratara.Racs.Application.Presenters.StandardView
 
         private ICctvDeviceProxyService Devices => Services.Data<ICctvDeviceProxyService>();
 
+        private readonly CctvPreviews _previews = new CctvPreviews();
+
         protected override bool FillView()
         {
             return this.Try(() =>
@@ -52,8 +54,21 @@ namespace Dratara.Racs.Application.Presenters.StandardView
 
         public void OnDeviceChanged() => DialogView.FillDeviceChannels(Devices.GetDeviceChannelsIncludingMissed(DialogView.DeviceID).ToArray());
 
-        public void OnDeviceChannelChanged()
+        public void OnDeviceChannelChanged() => PreviewChannel();
+
+        /// <summary>Previews the chosen channel in the dialog (the no-video picture when it can't be played).</summary>
+        private void PreviewChannel()
         {
+            if (!_previews.Start(Devices.GetById(DialogView.DeviceID), DialogView.DeviceChannel, DialogView.PlayWindowHandle))
+            {
+                DialogView.SetNoVideoImage();
+            }
+        }
+
+        public override void OnViewClosed()
+        {
+            _previews.Dispose();
+            base.OnViewClosed();
         }
     }
 }

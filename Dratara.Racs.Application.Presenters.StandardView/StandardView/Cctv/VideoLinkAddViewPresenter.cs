@@ -26,6 +26,8 @@ namespace Dratara.Racs.Application.Presenters.StandardView
 
         private ICctvDeviceProxyService Devices => Services.Data<ICctvDeviceProxyService>();
 
+        private readonly CctvPreviews _previews = new CctvPreviews();
+
         protected override bool FillView()
         {
             return this.Try(() =>
@@ -54,7 +56,26 @@ namespace Dratara.Racs.Application.Presenters.StandardView
         public void OnDeviceChanged() => DialogView.FillDeviceChannels(Devices.GetDeviceChannelsIncludingMissed(DialogView.DeviceID).ToArray());
 
         /// <summary>The channels' presets are not kept, so a channel offers none.</summary>
-        public void OnDeviceChannelChanged() => DialogView.ClearChannelPresets();
+        public void OnDeviceChannelChanged()
+        {
+            DialogView.ClearChannelPresets();
+            PreviewChannel();
+        }
+
+        /// <summary>Previews the chosen channel in the dialog (the no-video picture when it can't be played).</summary>
+        private void PreviewChannel()
+        {
+            if (!_previews.Start(Devices.GetById(DialogView.DeviceID), DialogView.DeviceChannel, DialogView.PlayWindowHandle))
+            {
+                DialogView.SetNoVideoImage();
+            }
+        }
+
+        public override void OnViewClosed()
+        {
+            _previews.Dispose();
+            base.OnViewClosed();
+        }
 
         public void OnPresetChanged()
         {

@@ -106,6 +106,20 @@ namespace Dratara.Racs.Application.Presenters.StandardView
             }
         }
 
+        /// <summary>
+        /// Plays a dialog's chosen channel of the device into its preview window (stopping what played there); false when
+        /// no device or channel is chosen or the channel can't be played.
+        /// </summary>
+        public bool Start(CctvDevice device, string channelId, IntPtr window)
+        {
+            if (device == null || string.IsNullOrEmpty(channelId))
+            {
+                Stop(window);
+                return false;
+            }
+            return Start(new CctvDeviceChannelViewInfo { Device = device, ChannelId = channelId, Visible = true, UseMainStream = true }, window) == null;
+        }
+
         /// <summary>Stops the preview in the window; the channel that played there, or null.</summary>
         public CctvDeviceChannelViewInfo Stop(IntPtr window)
         {
