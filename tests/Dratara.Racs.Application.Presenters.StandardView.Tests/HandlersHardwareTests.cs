@@ -80,6 +80,34 @@ namespace Dratara.Racs.Application.Presenters.StandardView.Tests
         }
 
         [Fact]
+        public void The_cctv_device_dialog_shows_the_rtsp_link_of_its_fields_and_locks_the_login_for_the_programs_windows_account()
+        {
+            var shown = new System.Collections.Generic.List<object>();
+            Assert.True(ScreensHost.RunDialog(() => new CctvDeviceAddViewPresenter(_services, null).ShowDialog(r => { }), dialog =>
+            {
+                var link = ScreensHost.Find<TextEdit>(dialog, "txtRtspAddress");
+                var user = ScreensHost.Find<TextEdit>(dialog, "txtUser");
+                var authentication = ScreensHost.Find<ImageComboBoxEdit>(dialog, "CmbAuthentication");
+                ScreensHost.Find<TextEdit>(dialog, "txtAddress").Text = "10.1.2.3";
+                ScreensHost.Find<SpinEdit>(dialog, "spinPort").EditValue = 8554m;
+                user.Text = "viewer";
+                ScreensHost.Find<TextEdit>(dialog, "txtPassword").Text = "secret";
+                ScreensHost.Find<TextEdit>(dialog, "txtAdditionalParameters").Text = "/live";
+                shown.Add(link.Text);
+                ScreensHost.Find<SpinEdit>(dialog, "spinPort").EditValue = 554m;
+                ScreensHost.Find<TextEdit>(dialog, "txtPassword").Text = "";
+                shown.Add(link.Text);
+                authentication.EditValue = (byte)CctvAuthenticationType.WindowsNtlm;
+                shown.Add(user.Properties.ReadOnly);
+                authentication.EditValue = (byte)CctvAuthenticationType.WindowsBasic;
+                shown.Add(user.Properties.ReadOnly);
+                shown.Add(user.Text);
+                ScreensHost.Find<SimpleButton>(dialog, "btnCancel").PerformClick();
+            }));
+            Assert.Equal(new object[] { "rtsp://viewer:secret@10.1.2.3:8554/live", "rtsp://viewer@10.1.2.3/live", true, false, "viewer" }, shown);
+        }
+
+        [Fact]
         public void The_doors_bulk_edit_stores_the_pulse_extended_pulse_and_open_too_long_times_on_the_selected_doors()
         {
             var controller = new AccessController { Name = "Bulk controller", Network = new Network { Name = "Bulk LAN" } };

@@ -67,28 +67,28 @@ namespace Dratara.Racs.Application.Presenters.StandardView
 
         protected override IDialogPresenter CreateOptimisticConcurrencyViewPresenter() => new CctvDeviceOptimisticConcurrencyViewPresenter(Services, null);
 
-        public void OnAddressChanged()
+        /// <summary>Shows the RTSP link (the RTSP driver's box) made of the address, port, user, password and parameters.</summary>
+        private void FillRtspAddress()
         {
+            var view = DialogView;
+            view.FillRtspAddress(CctvProviders.RtspAddress(view.Address, view.Port, view.User, view.Password, view.AdditionalParameters));
         }
 
-        public void OnPortChanged()
-        {
-        }
+        public void OnAddressChanged() => FillRtspAddress();
 
-        public void OnAdditionalParametersChanged()
-        {
-        }
+        public void OnPortChanged() => FillRtspAddress();
 
-        public void OnUserChanged()
-        {
-        }
+        public void OnAdditionalParametersChanged() => FillRtspAddress();
 
-        public void OnPasswordChanged()
-        {
-        }
+        public void OnUserChanged() => FillRtspAddress();
 
+        public void OnPasswordChanged() => FillRtspAddress();
+
+        /// <summary>The user and password are locked where the device is logged in to as the Windows account the program runs as.</summary>
         public void OnAuthenticateTypeChanged()
         {
+            var view = DialogView;
+            view.SetAuthenticateFields(view.Authentication == CctvAuthenticationType.WindowsNtlm, view.User, view.Password);
         }
 
         public void OnSelectPathClicked()

@@ -82,6 +82,17 @@ namespace Dratara.Racs.Application.Presenters.StandardView
                 : text;
         }
 
+        /// <summary>
+        /// The link the RTSP driver (035) plays: "rtsp://", the user and the password (":" between them, "@" after them),
+        /// the address, the port unless it is RTSP's 554, and the additional parameters as given.
+        /// </summary>
+        public static string RtspAddress(string address, int port, string user, string password, string additionalParameters)
+        {
+            var credentials = string.IsNullOrEmpty(user) || string.IsNullOrEmpty(password) ? user + password : user + ":" + password;
+            return "rtsp://" + (string.IsNullOrEmpty(credentials) ? "" : credentials + "@") + address + (port == 554 ? "" : ":" + port)
+                   + additionalParameters;
+        }
+
         /// <summary>Logs in to the device with its driver; the driver's last error when that fails.</summary>
         public static string TestLogin(string providerName, CctvLoginData loginData)
         {
