@@ -64,7 +64,7 @@ namespace Dratara.Racs.Application.Presenters.StandardView
 
         public void OnDeviceChanged() => DialogView.FillDeviceChannels(Devices.GetDeviceChannelsIncludingMissed(DialogView.DeviceID).ToArray());
 
-        /// <summary>The channels' presets are not kept, so a channel offers none.</summary>
+        /// <summary>The channels' presets are not kept, so a channel offers none; the channel chosen is previewed.</summary>
         public void OnDeviceChannelChanged()
         {
             DialogView.ClearChannelPresets();
