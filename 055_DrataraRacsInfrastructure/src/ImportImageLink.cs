@@ -198,7 +198,7 @@ namespace Dratara.Racs.Infrastructure
                                 // Only codes the link does not have yet are sent. Codes already
                                 // assigned but missing from the input are kept.
                                 if (imageLinkEvents.All(e => e.Code != eventCode))
-                                    eventsCodesToAssign.Add(eventCode);
+                                    eventsCodesToAssign.Add(_events.First(e => e.Code == eventCode).ID);
 
                                 #endregion
                             }
@@ -267,7 +267,7 @@ namespace Dratara.Racs.Infrastructure
 
                             // Duplicate codes in the input are not removed here, unlike the update
                             // path, which checks against codes already assigned.
-                            eventsCodesToAssign.Add(eventCode);
+                            eventsCodesToAssign.Add(_events.First(e => e.Code == eventCode).ID);
 
                             #endregion
                         }

@@ -172,7 +172,7 @@ namespace Dratara.Racs.Infrastructure
               {
                 if (assignedEvents.All(e => e.Code != eventCode))
                 {
-                  assignedInputEvents.Add(eventCode);
+                  assignedInputEvents.Add(_eventsInDatasource.First(e => e.Code == eventCode).ID);
                 }
               }
               else
@@ -224,7 +224,7 @@ namespace Dratara.Racs.Infrastructure
           {
             if (_eventsInDatasource.Any(e => e.Code == eventCode))
             {
-              existingEvents.Add(eventCode);
+              existingEvents.Add(_eventsInDatasource.First(e => e.Code == eventCode).ID);
             }
             else
             {
