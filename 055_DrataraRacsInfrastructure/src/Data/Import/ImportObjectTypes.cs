@@ -46,7 +46,7 @@ namespace Dratara.Racs.Infrastructure.Data.Import {
 		private static readonly ImportObjectType ACCESS_POINT = new ImportObjectType(1031, SystemObjectNames.AccessPointPlural, null, new Enum[0], true, 19);
 		private static readonly ImportObjectType ACCESS_RIGHTS = new ImportObjectType(1039, SystemObjectNames.AccessRightsPlural, null, new Enum[0], true, 20);
 		private static readonly ImportObjectType ACCESS_RIGHTS_GROUPS = new ImportObjectType(1086, SystemObjectNames.AccessRightsGroupPlural, null, new Enum[0], true, 21);
-		private static readonly ImportObjectType ORGANIZATION = new ImportObjectType(2, SecurityObjectsNamesLocalization.OrganizationPlural, null, new Enum[0], true, 22);
+		private static readonly ImportObjectType ORGANIZATION = new ImportObjectType(2, SecurityObjectsNamesLocalization.OrganizationPlural, null, new Enum[0], true, 46);
 		private static readonly ImportObjectType ROLE = new ImportObjectType(5, SecurityObjectsNamesLocalization.RolePlural, null, new Enum[0], true, 23);
 		private static readonly ImportObjectType OPERATOR = new ImportObjectType(3, SecurityObjectsNamesLocalization.OperatorPlural, null, new Enum[0], true, 24);
 		private static readonly ImportObjectType ATTENDANCE_ZONE = new ImportObjectType(1072, SystemObjectNames.AttendanceZonePlural, null, new Enum[0], true, 25);
