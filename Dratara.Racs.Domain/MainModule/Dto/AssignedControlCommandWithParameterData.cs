@@ -22,7 +22,7 @@ namespace Dratara.Racs.Domain.MainModule.Dto
         /// </summary>
         public MainBoardControlCommand MapToMainBoardControlCommand()
         {
-            return new MainBoardControlCommand { FunctionCode = FunctionCode };
+            return new MainBoardControlCommand { FunctionCode = FunctionCode, RaiseEvents = RaiseEvents };
         }
 
         /// <summary>
@@ -32,6 +32,7 @@ namespace Dratara.Racs.Domain.MainModule.Dto
         {
             var mapped = mainBoardControlCommand.Clone();
             mapped.FunctionCode = FunctionCode;
+            mapped.RaiseEvents = RaiseEvents;
             return mapped;
         }
 
@@ -40,7 +41,7 @@ namespace Dratara.Racs.Domain.MainModule.Dto
         /// </summary>
         public PowerSupplyControlCommand MapToPowerSupplyControlCommand()
         {
-            return new PowerSupplyControlCommand { FunctionCode = FunctionCode };
+            return new PowerSupplyControlCommand { FunctionCode = FunctionCode, RaiseEvents = RaiseEvents };
         }
 
         /// <summary>
@@ -50,6 +51,7 @@ namespace Dratara.Racs.Domain.MainModule.Dto
         {
             var mapped = powerSupplyControlCommand.Clone();
             mapped.FunctionCode = FunctionCode;
+            mapped.RaiseEvents = RaiseEvents;
             return mapped;
         }
     }

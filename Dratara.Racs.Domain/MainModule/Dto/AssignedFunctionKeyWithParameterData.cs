@@ -22,7 +22,7 @@ namespace Dratara.Racs.Domain.MainModule.Dto
         /// </summary>
         public MainBoardFunctionKey MapToMainBoardFunctionKey()
         {
-            return new MainBoardFunctionKey { FunctionCode = FunctionCode };
+            return new MainBoardFunctionKey { FunctionCode = FunctionCode, RaiseEvents = RaiseEvents };
         }
 
         /// <summary>
@@ -32,6 +32,7 @@ namespace Dratara.Racs.Domain.MainModule.Dto
         {
             var mapped = mainBoardFunctionKey.Clone();
             mapped.FunctionCode = FunctionCode;
+            mapped.RaiseEvents = RaiseEvents;
             return mapped;
         }
 
@@ -40,7 +41,7 @@ namespace Dratara.Racs.Domain.MainModule.Dto
         /// </summary>
         public PowerSupplyFunctionKey MapToPowerSupplyFunctionKey()
         {
-            return new PowerSupplyFunctionKey { FunctionCode = FunctionCode };
+            return new PowerSupplyFunctionKey { FunctionCode = FunctionCode, RaiseEvents = RaiseEvents };
         }
 
         /// <summary>
@@ -50,6 +51,7 @@ namespace Dratara.Racs.Domain.MainModule.Dto
         {
             var mapped = powerSupplyFunctionKey.Clone();
             mapped.FunctionCode = FunctionCode;
+            mapped.RaiseEvents = RaiseEvents;
             return mapped;
         }
     }

@@ -22,7 +22,7 @@ namespace Dratara.Racs.Domain.MainModule.Dto
         /// </summary>
         public MainBoardInput MapToMainBoardInput()
         {
-            return new MainBoardInput { FunctionCode = FunctionCode };
+            return new MainBoardInput { FunctionCode = FunctionCode, RaiseEvents = RaiseEvents };
         }
 
         /// <summary>
@@ -32,6 +32,7 @@ namespace Dratara.Racs.Domain.MainModule.Dto
         {
             var mapped = mainBoardInput.Clone();
             mapped.FunctionCode = FunctionCode;
+            mapped.RaiseEvents = RaiseEvents;
             return mapped;
         }
 
@@ -40,7 +41,7 @@ namespace Dratara.Racs.Domain.MainModule.Dto
         /// </summary>
         public PowerSupplyInput MapToPowerSupplyInput()
         {
-            return new PowerSupplyInput { FunctionCode = FunctionCode };
+            return new PowerSupplyInput { FunctionCode = FunctionCode, RaiseEvents = RaiseEvents };
         }
 
         /// <summary>
@@ -50,6 +51,7 @@ namespace Dratara.Racs.Domain.MainModule.Dto
         {
             var mapped = powerSupplyInput.Clone();
             mapped.FunctionCode = FunctionCode;
+            mapped.RaiseEvents = RaiseEvents;
             return mapped;
         }
     }
