@@ -5,6 +5,7 @@ using System.Threading;
 using Dratara.Application.Services.Core;
 using Dratara.Application.Services.Core.ServerProxy;
 using Dratara.Domain.Common.Entities;
+using Dratara.Domain.EventLog.Entities;
 using Dratara.Infrastructure.Data.Import;
 using Dratara.Racs.Application.Services.Data;
 using Dratara.Racs.Domain.MainModule.Entities;
@@ -61,8 +62,9 @@ namespace Dratara.Racs.Infrastructure.Tests
                 using (var context = server.ContextFactory.Create())
                 {
                     context.AddRange(new AccessPoint { Name = "Gate", AccessControllerID = controllerId },
+                        new AlarmZone { Name = "Perimeter", AccessControllerID = controllerId }, new Function { Code = 11 },
                         new Input { Name = "Door contact", AccessControllerID = controllerId },
-                        new Output { Name = "Lock", AccessControllerID = controllerId },
+                        new Output { Name = "Lock", AccessControllerID = controllerId }, new FunctionKey { Name = "F1", AccessControllerID = controllerId },
                         new CredentialDataInput { Name = "Reader A", AccessControllerID = controllerId });
                     context.SaveChanges();
                 }
@@ -76,11 +78,15 @@ namespace Dratara.Racs.Infrastructure.Tests
                     ""Inputs"": [ { ""Name"": ""Door contact"", ""AccessControllerName"": ""Hall"", ""ActivityScheduleName"": ""Night"", ""DeviceSignature"": ""RS-1"", ""DeviceObjectUniqueName"": ""IN1"" },
                         { ""Name"": ""Exit button"", ""AccessControllerName"": ""Hall"" }, { ""Name"": ""Tamper"", ""AccessControllerName"": ""Annex"" } ],
                     ""Outputs"": [ { ""Name"": ""Lock"", ""AccessControllerName"": ""Hall"", ""ActivityScheduleName"": ""Night"", ""ResetScheduleName"": ""Night"" } ],
-                    ""FunctionKeys"": [ { ""Name"": ""F1"", ""AccessControllerName"": ""Hall"", ""BelongsToName"": ""Gate"", ""ScheduleName"": ""Night"" } ]");
+                    ""FunctionKeys"": [ { ""Name"": ""F1"", ""AccessControllerName"": ""Hall"", ""BelongsToName"": ""Gate"", ""ScheduleName"": ""Night"" },
+                        { ""Name"": ""F2"", ""AccessControllerName"": ""Hall"", ""BelongsToName"": ""Exit"" }, { ""Name"": ""F3"", ""AccessControllerName"": ""Hall"" } ],
+                    ""AlarmZones"": [ { ""Name"": ""Perimeter"", ""AccessControllerName"": ""Hall"", ""Inputs"": [ { ""InputName"": ""Exit button"", ""FunctionCode"": 11 } ],
+                        ""FunctionKeys"": [ { ""FunctionKeyName"": ""F3"", ""FunctionCode"": 11 } ], ""Outputs"": [], ""ControlCommands"": [] } ]");
 
-                // a new credential data input is refused without a licence; an input on an unknown controller is reported
-                Assert.Equal(new[] { "1043", "1049" }, errors.Select(e => e.Split(' ')[0]));
-                Assert.Contains("AccessController", errors[1]);
+                // an input on an unknown controller is reported; without a licence the new access point a function key names and a new credential data input are refused
+                Assert.Equal(new[] { "1049", "1076", "1043" }, errors.Select(e => e.Split(' ')[0]));
+                Assert.Contains("AccessController", errors[0]);
+                Assert.Contains("AccessPoint", errors[1]);
                 using (var context = server.ContextFactory.Create())
                 {
                     var night = context.Set<Schedule>().Single(s => s.Name == "Night").ID;
@@ -91,9 +97,12 @@ namespace Dratara.Racs.Infrastructure.Tests
                     Assert.Equal(new int?[] { night, objects["IN1"] }, new[] { inputs[0].ActivityScheduleID, inputs[0].DeviceObjectID });
                     var output = context.Set<Output>().Single();
                     Assert.Equal(new int?[] { night, night }, new[] { output.ActivityScheduleID, output.ResetScheduleID });
-                    var key = context.Set<FunctionKey>().Single();
+                    var key = context.Set<FunctionKey>().Single(k => k.Name == "F1");
                     Assert.Equal(new int?[] { controllerId, night, context.Set<AccessPoint>().Single().ID }, new int?[] { key.AccessControllerID, key.ActivityScheduleID, key.BelongsToID });
                     Assert.Equal(objects["RD1"], context.Set<CredentialDataInput>().Single().DeviceObjectID);
+                    // the stored alarm zone takes the new input and function key the file holds (imported before it)
+                    Assert.Equal(inputs[1].ID, context.Set<AlarmZoneInput>().Single().InputID);
+                    Assert.Equal(context.Set<FunctionKey>().Single(k => k.Name == "F3").ID, context.Set<AlarmZoneFunctionKey>().Single().FunctionKeyID);
                 }
             }
         }
@@ -109,14 +118,15 @@ namespace Dratara.Racs.Infrastructure.Tests
                     var board = new MainBoard { Name = "Main board", AccessControllerID = controllerId };
                     var door = new Input { Name = "Door contact", AccessControllerID = controllerId };
                     context.AddRange(board, door, new PowerSupply { Name = "PSU", AccessControllerID = controllerId }, new Input { Name = "Mains", AccessControllerID = controllerId },
-                        new Output { Name = "Lock", AccessControllerID = controllerId }, new Function { Code = 11 }, new Function { Code = 21 });
+                        new Output { Name = "Lock", AccessControllerID = controllerId }, new FunctionKey { Name = "F1", AccessControllerID = controllerId }, new Function { Code = 11 }, new Function { Code = 21 });
                     context.SaveChanges();
                     context.Add(new MainBoardInput { MainBoardID = board.ID, InputID = door.ID, FunctionCode = 11 });
                     context.SaveChanges();
                 }
                 var errors = Import(server, @"
                     ""Schedules"": [ { ""Name"": ""Night"", ""Type"": 1, ""ScheduleDefault"": ""1"", ""DailySchedules"": [], ""Exceptions"": [] } ],
-                    ""MainBoards"": [ { ""Name"": ""Board"", ""AccessControllerName"": ""Hall"", ""FunctionKeys"": [], ""ControlCommands"": [],
+                    ""MainBoards"": [ { ""Name"": ""Board"", ""AccessControllerName"": ""Hall"", ""ControlCommands"": [],
+                        ""FunctionKeys"": [ { ""FunctionKeyName"": ""F1"", ""FunctionCode"": 21, ""RaiseEvents"": true } ],
                         ""Inputs"": [ { ""InputName"": ""Door contact"", ""FunctionCode"": 11, ""RaiseEvents"": true } ],
                         ""Outputs"": [ { ""OutputName"": ""Lock"", ""FunctionCode"": 21, ""ParameterType"": 1, ""ParameterValue"": ""Night"" } ] },
                         { ""Name"": ""Annex board"", ""AccessControllerName"": ""Annex"", ""Inputs"": [], ""Outputs"": [], ""FunctionKeys"": [], ""ControlCommands"": [] } ],
@@ -135,8 +145,79 @@ namespace Dratara.Racs.Infrastructure.Tests
                     var output = context.Set<MainBoardOutput>().Single();
                     Assert.Equal(new object[] { 21, night }, new object[] { output.FunctionCode, output.ParameterValue });
                     Assert.Equal("Board", context.Set<MainBoard>().Single().Name);
+                    Assert.True(context.Set<MainBoardFunctionKey>().Single(k => k.FunctionKeyID == context.Set<FunctionKey>().Single().ID && k.FunctionCode == 21).RaiseEvents);
                     var mains = context.Set<PowerSupplyInput>().Single();
                     Assert.Equal(new object[] { context.Set<Input>().Single(i => i.Name == "Mains").ID, true }, new object[] { mains.InputID, mains.RaiseEvents });
+                }
+            }
+        }
+
+        [Fact]
+        public void Custom_fields_gain_their_new_values_and_event_log_filters_take_the_categories_inputs_and_function_keys_they_name()
+        {
+            using (var server = new ImportServer())
+            {
+                var controllerId = StoreController(server);
+                var colour = new CustomFieldDefinition { Name = "Badge colour", FieldType = 2 };
+                using (var context = server.ContextFactory.Create())
+                {
+                    context.AddRange(colour, new EventLogFilter { Name = "Night events", LimitResult = 10 },
+                        new Input { Name = "Door contact", AccessControllerID = controllerId }, new FunctionKey { Name = "F1", AccessControllerID = controllerId });
+                    context.SaveChanges();
+                    context.Add(new CustomFieldDefinitionValue { CustomFieldDefinitionID = colour.ID, Value = "Red" });
+                    context.SaveChanges();
+                }
+
+                var errors = Import(server, @"
+                    ""CustomFieldDefinitions"": [ { ""Name"": ""Badge colour"", ""Values"": [ { ""Value"": ""Red"" }, { ""Value"": ""Blue"" } ] }, { ""Name"": ""Shift"", ""Values"": [ { ""Value"": ""Early"" } ] } ],
+                    ""EventLogEntryCategories"": [ { ""Name"": ""Doors"" } ],
+                    ""EventLogFilters"": [ { ""Name"": ""Night events"", ""LimitResult"": 50 },
+                        { ""Name"": ""Door events"", ""LimitResult"": 20, ""Categories"": [ ""Doors"", ""Weekend"" ], ""Inputs"": [ ""Door contact"" ], ""FunctionKeys"": [ ""F1"" ], ""Events"": [], ""Severities"": [],
+                        ""AccessZone"": [], ""AlarmZone"": [], ""Assets"": [], ""AutomationPoints"": [], ""Controllers"": [], ""Doors"": [], ""Groups"": [], ""Locations"": [], ""Networks"": [], ""Persons"": [], ""Points"": [], ""PointSources"": [], ""Sources"": [], ""Users"": [] } ]");
+
+                Assert.Equal(new[] { "1060 EventLogFilterCategoryNotFound" }, errors);
+                var fields = server.ServerProxy.GetService<ICustomFieldDefinitionProxyService>();
+                Assert.Equal(new[] { "Red", "Blue" }, fields.GetValues(colour.ID).Select(v => v.Value));
+                Assert.Equal(2, fields.GetById(colour.ID).FieldType);
+                var shift = fields.GetAllListItems().Single(f => f.Name == "Shift");
+                Assert.Equal(new[] { "Early" }, fields.GetValues(shift.ID).Select(v => v.Value));
+                var eventLog = server.ServerProxy.GetService<IEventLogProxyService>();
+                var filters = eventLog.GetAllFilters();
+                Assert.Equal(50, filters.Single(f => f.Name == "Night events").LimitResult);
+                var doorEvents = filters.Single(f => f.Name == "Door events");
+                using (var context = server.ContextFactory.Create())
+                {
+                    Assert.Equal(new object[] { 20, eventLog.GetAllCategories().Single(c => c.Name == "Doors").ID.ToString(), context.Set<Input>().Single().ID.ToString(), context.Set<FunctionKey>().Single().ID.ToString() },
+                        new object[] { doorEvents.LimitResult, doorEvents.Categories, doorEvents.Inputs, doorEvents.FunctionKeys });
+                }
+            }
+        }
+
+        [Fact]
+        public void Default_values_update_the_card_box_and_its_factor_template_and_report_each_kind_without_a_template()
+        {
+            using (var server = new ImportServer())
+            {
+                var card = new CredentialAuthenticationFactorType { Name = "Card", Type = (short)FactorFormatTypes.CardNumber, IsInBuild = true };
+                using (var context = server.ContextFactory.Create())
+                {
+                    context.Add(card);
+                    context.SaveChanges();
+                }
+
+                var errors = Import(server, @"""DefaultValues"": {
+                    ""AccessCredential"": { ""Name"": ""Card box"", ""Disable"": 1, ""AbsenteeLimit"": 5, ""Description"": ""Spare cards"" },
+                    ""CredentialAuthenticationFactor"": { ""Name"": ""Factor template"", ""FactorTypeName"": ""Card"", ""Value"": ""0"" } }");
+
+                // the other kinds' templates (rights, group, person, visitor, asset, point, door, automation point, zones, schedule) are not seeded
+                Assert.Equal(11, errors.Count(e => e.StartsWith("1062 DefaultValueImportError")));
+                Assert.Equal(11, errors.Count);
+                using (var context = server.ContextFactory.Create())
+                {
+                    var cardBox = context.Set<AccessCredential>().Single();
+                    Assert.Equal(new object[] { true, 1, 5, "Spare cards" }, new object[] { cardBox.IsTemplate, cardBox.Disable, cardBox.AbsenteeLimit, cardBox.Description });
+                    var factor = context.Set<CredentialAuthenticationFactor>().Single();
+                    Assert.Equal(new object[] { true, cardBox.ID, card.ID, "0" }, new object[] { factor.IsTemplate, factor.AccessCredentialID, factor.FactorTypeID, factor.Value });
                 }
             }
         }

@@ -81,7 +81,7 @@ namespace Dratara.Racs.Domain.MainModule.Entities
 
         public byte DoubleUserOfCredentialCommandType { get; set; }
 
-        public static AccessPoint Empty { get; set; }
+        public static AccessPoint Empty => new AccessPoint();
 
         public AccessZone EntryTo { get; set; }
 
