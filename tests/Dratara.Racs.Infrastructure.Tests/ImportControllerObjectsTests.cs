@@ -108,7 +108,7 @@ namespace Dratara.Racs.Infrastructure.Tests
         }
 
         [Fact]
-        public void A_stored_main_boards_and_power_supplys_assigned_inputs_and_outputs_take_their_functions_event_flags_and_parameters()
+        public void A_stored_main_boards_and_power_supplies_assigned_inputs_and_outputs_take_their_functions_event_flags_and_parameters()
         {
             using (var server = new ImportServer())
             {
