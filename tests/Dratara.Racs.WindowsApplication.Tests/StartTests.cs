@@ -74,40 +74,18 @@ namespace Dratara.Racs.WindowsApplication.Tests
         }
 
         /// <summary>
-        /// The CCTV device screens list the camera drivers the program's folder holds (their loader run in a domain
-        /// based in the program's folder, as in the program): it held none, so no device could be added or previewed.
+        /// The CCTV device screens list the camera drivers the program's build places beside it (taken here with the
+        /// program): it placed none, so no device could be added or previewed.
         /// </summary>
         [Fact]
         public void The_program_ships_the_camera_drivers_its_CCTV_screens_list()
         {
-            var programDirectory = Path.GetFullPath(Path.Combine(Path.GetDirectoryName(typeof(StartTests).Assembly.Location),
-                "..", "..", "..", "..", "..", "Dratara.Racs.WindowsApplication", "bin", "Release", "net48"));
-            var domain = AppDomain.CreateDomain("program", null, new AppDomainSetup
+            Assert.Equal(new[]
             {
-                ApplicationBase = programDirectory, ConfigurationFile = Path.Combine(programDirectory, "Dratara.Racs.WindowsApplication.exe.config")
-            });
-            try
-            {
-                var drivers = (CctvDrivers)domain.CreateInstanceFromAndUnwrap(typeof(CctvDrivers).Assembly.Location, typeof(CctvDrivers).FullName);
-                Assert.Equal(new[]
-                {
-                    "BCS Line Camera Provider", "BCS Lite Camera Provider", "BCS Point Camera Provider", "EVOS Camera Provider",
-                    "Hanwha Camera Provider", "Ipox Camera Provider", "Ixdalin VMS Camera Provider", "Milestone ONVIF Bridge Camera Provider",
-                    "Provision ISR Camera Provider", "RTSP"
-                }, drivers.Names());
-            }
-            finally
-            {
-                AppDomain.Unload(domain);
-            }
-        }
-
-        public class CctvDrivers : MarshalByRefObject
-        {
-            public string[] Names()
-            {
-                return Dratara.Racs.Application.Presenters.StandardView.CctvProviders.All().Select(info => info.Name).OrderBy(name => name).ToArray();
-            }
+                "BCS Line Camera Provider", "BCS Lite Camera Provider", "BCS Point Camera Provider", "EVOS Camera Provider",
+                "Hanwha Camera Provider", "Ipox Camera Provider", "Ixdalin VMS Camera Provider", "Milestone ONVIF Bridge Camera Provider",
+                "Provision ISR Camera Provider", "RTSP"
+            }, Dratara.Racs.Application.Presenters.StandardView.CctvProviders.All().Select(info => info.Name).OrderBy(name => name));
         }
 
         private static string Windows()
