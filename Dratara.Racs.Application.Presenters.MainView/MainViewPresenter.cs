@@ -20,7 +20,8 @@ namespace Dratara.Racs.Application.Presenters.MainView
     /// <summary>
     /// The presenter of the main window, which the process controller shows once the operator is
     /// logged in: it fills the window with the server and database worked on and the operator's
-    /// login, and closes, locks and unlocks it for the controller. The window stands beside the
+    /// login and options (the window offers the password change to an operator of mode 1, whose
+    /// password the program keeps), and closes, locks and unlocks it for the controller. The window stands beside the
     /// documents, so the view loader shows it as a floating window. Its navigation pane, the alarm stack and the
     /// alerts pane open with it (nothing else opens those tool views);
     /// its commands open the screens of the objects (all of them), the monitors, the settings documents and the
@@ -101,6 +102,8 @@ namespace Dratara.Racs.Application.Presenters.MainView
             MainView.FillCurrentServerName(context.GetCurrentServerName());
             MainView.FillCurrentDatabaseName(context.GetCurrentDatabaseName(), null);
             MainView.FillCurrentOperatorLogin(CurrentOperator?.Login);
+            MainView.FillOperatorOptions(OperatorCommonElementsLocalization.ChangePasswordText, OperatorCommonElementsLocalization.LogoutText,
+                CurrentOperator?.ActiveAuthenticationMode ?? 0);
             MainView.InitMenu();
             MainView.MarkAsFilled();
             BindCommands();

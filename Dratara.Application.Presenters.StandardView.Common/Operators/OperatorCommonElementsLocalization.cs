@@ -38,5 +38,15 @@ namespace Dratara.Application.Presenters.StandardView.Common
         {
             get { return ResourceManager.GetString("NewPasswordsDifferText", Culture); }
         }
+
+        public static string ChangePasswordText
+        {
+            get { return ResourceManager.GetString("ChangePasswordText", Culture); }
+        }
+
+        public static string LogoutText
+        {
+            get { return ResourceManager.GetString("LogoutText", Culture); }
+        }
     }
 }

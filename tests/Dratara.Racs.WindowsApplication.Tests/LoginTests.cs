@@ -1,0 +1,151 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using System.Xml.Linq;
+using DevExpress.XtraBars;
+using DevExpress.XtraEditors;
+using Dratara.Application.Presenters.StandardView.Common;
+using Dratara.Domain.Security.Entities;
+using Dratara.Infrastructure.Data.Core;
+using Dratara.Racs.Infrastructure.Data.Tests;
+using Xunit;
+
+namespace Dratara.Racs.WindowsApplication.Tests
+{
+    public class LoginTests
+    {
+        /// <summary>
+        /// The program as the user starts it: the login window refuses a wrong password and takes Admin/Admin; the main
+        /// window's operator button offers the password change (it offered nothing: the window was never given its
+        /// options), whose dialog refuses a wrong present password and a new one retyped otherwise, then stores it; on
+        /// closing, the session is closed.
+        /// </summary>
+        [Fact]
+        public void The_program_logs_in_after_a_refusal_and_changes_the_operators_password_from_the_main_window()
+        {
+            using (var database = new MigratedDatabase())
+            {
+                var seen = Run.Start(database.Name);
+
+                Assert.Equal(new[]
+                {
+                    "login: " + LoginViewLocalization.WrongLoginOrPasswordText,
+                    "options: " + OperatorCommonElementsLocalization.ChangePasswordText + ", " + OperatorCommonElementsLocalization.LogoutText,
+                    "password: " + OperatorCommonElementsLocalization.WrongOldPasswordText,
+                    "password: " + OperatorCommonElementsLocalization.NewPasswordsDifferText,
+                    "ended 0"
+                }, seen);
+                using (var context = database.ContextFactory.Create())
+                {
+                    var admin = context.Set<Operator>().Single(o => o.Login == "Admin");
+                    Assert.True(OperatorPasswordHasher.Verify("New1", admin.Salt, admin.Password));
+                    Assert.NotNull(context.Set<Session>().Single(s => s.OperatorID == admin.ID && s.IsClosed).LogOffTime);
+                }
+            }
+        }
+
+        /// <summary>The program run in a domain of its own on the test's database; what it showed.</summary>
+        public class Run : MarshalByRefObject
+        {
+            private readonly List<string> _seen = new List<string>();
+            private bool _loggedIn;
+            private bool _asked;
+            private bool _changed;
+
+            public static string[] Start(string databaseName)
+            {
+                var binDirectory = Path.GetDirectoryName(typeof(Run).Assembly.Location);
+                var exe = Path.Combine(binDirectory, "Dratara.Racs.WindowsApplication.exe");
+                var configFile = Path.Combine(Path.GetTempPath(), "racs_login_" + Guid.NewGuid().ToString("N") + ".config");
+                var config = XDocument.Load(exe + ".config");
+                foreach (var add in config.Root.Element("connectionStrings").Elements("add"))
+                    add.SetAttributeValue("connectionString", add.Attribute("connectionString").Value.Replace("Database=racs;", "Database=" + databaseName + ";Pooling=false;"));
+                config.Save(configFile);
+                var domain = AppDomain.CreateDomain("program", null, new AppDomainSetup { ApplicationBase = binDirectory, ConfigurationFile = configFile });
+                try
+                {
+                    return ((Run)domain.CreateInstanceAndUnwrap(typeof(Run).Assembly.FullName, typeof(Run).FullName)).Main(exe);
+                }
+                finally
+                {
+                    foreach (var file in new[] { configFile, configFile + ".bak" }.Where(File.Exists))
+                        File.Delete(file);
+                }
+            }
+
+            public string[] Main(string exe)
+            {
+                var timer = new Timer { Interval = 100 };
+                timer.Tick += (s, e) => Tick();
+                timer.Start();
+                try
+                {
+                    _seen.Add("ended " + Assembly.LoadFrom(exe).EntryPoint.Invoke(null, null));
+                }
+                finally
+                {
+                    timer.Dispose();
+                }
+                return _seen.ToArray();
+            }
+
+            private void Tick()
+            {
+                var forms = System.Windows.Forms.Application.OpenForms.Cast<Form>().ToList();
+                var modal = forms.LastOrDefault(f => f.Visible && f.Modal);
+                var main = forms.FirstOrDefault(f => f.GetType().Name == "MainView" && f.Visible);
+                if (modal != null && Has(modal, "LoginView") && !_loggedIn)
+                {
+                    _loggedIn = true;
+                    Ok(modal, ("txtLogin", "Admin"), ("txtPassword", "wrong"));
+                    _seen.Add("login: " + Find(modal, "lblError").Text);
+                    Ok(modal, ("txtPassword", "Admin"));
+                }
+                else if (modal != null && Has(modal, "OperatorPasswordChangeView") && !_changed)
+                {
+                    _changed = true;
+                    Ok(modal, ("txtOldPassword", "wrong"), ("txtNewPassword", "New1"), ("txtNewPasswordConfirmation", "New1"));
+                    _seen.Add("password: " + Find(modal, "lblError").Text);
+                    Ok(modal, ("txtOldPassword", "Admin"), ("txtNewPasswordConfirmation", "New2"));
+                    _seen.Add("password: " + Find(modal, "lblError").Text);
+                    Ok(modal, ("txtNewPasswordConfirmation", "New1"));
+                }
+                else if (modal != null)
+                {
+                    _seen.Add("dialog " + modal.Text);
+                    modal.Close();
+                }
+                else if (main != null && !_asked)
+                {
+                    _asked = true;
+                    // the operator button's first entry, as a click on it in its drop-down list
+                    var item = (BarListItem)main.GetType().GetField("btnOperator", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(main);
+                    _seen.Add("options: " + string.Join(", ", item.Strings));
+                    var click = (Delegate)typeof(BarListItem).GetField("ListItemClick", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(item);
+                    _changed = item.Strings.Count == 0;
+                    if (click != null && !_changed)
+                        main.BeginInvoke(click, item, new ListItemClickEventArgs(item, 0));
+                }
+                else if (main != null && _changed)
+                {
+                    main.Close();
+                }
+            }
+
+            private static void Ok(Control dialog, params (string Name, string Text)[] fields)
+            {
+                foreach (var field in fields)
+                    Find(dialog, field.Name).Text = field.Text;
+                ((SimpleButton)Find(dialog, "btnOK")).PerformClick();
+            }
+
+            private static bool Has(Control root, string typeName) =>
+                root.GetType().Name == typeName || root.Controls.Cast<Control>().Any(c => Has(c, typeName));
+
+            private static Control Find(Control root, string name) => root.Controls.Find(name, true).First();
+        }
+    }
+}
