@@ -20,8 +20,8 @@ namespace Dratara.Racs.WindowsApplication.Tests
         /// <summary>
         /// The program as the user starts it: the login window refuses a wrong password and takes Admin/Admin; the main
         /// window's operator button offers the password change (it offered nothing: the window was never given its
-        /// options), whose dialog refuses a wrong present password and a new one retyped otherwise, then stores it; on
-        /// closing, the session is closed.
+        /// options), whose dialog refuses a wrong present password and a new one retyped otherwise, then stores it; an
+        /// exception nobody handles is shown and the program goes on; on closing, the session is closed.
         /// </summary>
         [Fact]
         public void The_program_logs_in_after_a_refusal_and_changes_the_operators_password_from_the_main_window()
@@ -36,6 +36,7 @@ namespace Dratara.Racs.WindowsApplication.Tests
                     "options: " + OperatorCommonElementsLocalization.ChangePasswordText + ", " + OperatorCommonElementsLocalization.LogoutText,
                     "password: " + OperatorCommonElementsLocalization.WrongOldPasswordText,
                     "password: " + OperatorCommonElementsLocalization.NewPasswordsDifferText,
+                    "message: a fault",
                     "ended 0"
                 }, seen);
                 using (var context = database.ContextFactory.Create())
@@ -54,6 +55,7 @@ namespace Dratara.Racs.WindowsApplication.Tests
             private bool _loggedIn;
             private bool _asked;
             private bool _changed;
+            private bool _thrown;
 
             public static string[] Start(string databaseName)
             {
@@ -115,7 +117,8 @@ namespace Dratara.Racs.WindowsApplication.Tests
                 }
                 else if (modal != null)
                 {
-                    _seen.Add("dialog " + modal.Text);
+                    var texts = modal.GetType().GetFields(BindingFlags.Instance | BindingFlags.NonPublic).Select(f => f.GetValue(modal)).OfType<string>();
+                    _seen.Add("message: " + texts.FirstOrDefault(t => t.Contains("fault")));
                     modal.Close();
                 }
                 else if (main != null && !_asked)
@@ -128,6 +131,18 @@ namespace Dratara.Racs.WindowsApplication.Tests
                     _changed = item.Strings.Count == 0;
                     if (click != null && !_changed)
                         main.BeginInvoke(click, item, new ListItemClickEventArgs(item, 0));
+                }
+                else if (main != null && _changed && !_thrown)
+                {
+                    // an exception nobody handles, in the main window's thread
+                    _thrown = true;
+                    var faulty = new Control { Dock = DockStyle.Top, Height = 5 };
+                    faulty.Paint += (s, e) =>
+                    {
+                        faulty.Parent.Controls.Remove(faulty);
+                        throw new InvalidOperationException("a fault");
+                    };
+                    main.Controls.Add(faulty);
                 }
                 else if (main != null && _changed)
                 {
