@@ -56,6 +56,7 @@ namespace Dratara.Racs.WindowsApplication.Tests
             private bool _asked;
             private bool _changed;
             private bool _thrown;
+            private int _waits;
 
             public static string[] Start(string databaseName)
             {
@@ -119,6 +120,7 @@ namespace Dratara.Racs.WindowsApplication.Tests
                 {
                     var texts = modal.GetType().GetFields(BindingFlags.Instance | BindingFlags.NonPublic).Select(f => f.GetValue(modal)).OfType<string>();
                     _seen.Add("message: " + texts.FirstOrDefault(t => t.Contains("fault")));
+                    _waits = 50;
                     modal.Close();
                 }
                 else if (main != null && !_asked)
@@ -144,7 +146,7 @@ namespace Dratara.Racs.WindowsApplication.Tests
                     };
                     main.Controls.Add(faulty);
                 }
-                else if (main != null && _changed)
+                else if (main != null && _changed && ++_waits > 50)
                 {
                     main.Close();
                 }
