@@ -345,9 +345,10 @@ namespace Dratara.Infrastructure.Data.EF.CodeFirst
         }
 
         /// <summary>
-        /// Copies the mapped values of the object into the tracked stored one: its columns, the
-        /// values of its owned parts, and the foreign keys of the objects it refers to (a changed
-        /// ID wins over the referred object).
+        /// Copies the mapped values of the object into the tracked stored one: its columns (with
+        /// the keys no reference of its own stands for, e.g. the ParentID of a group in its
+        /// parent's Groups), the values of its owned parts, and the foreign keys of the objects it
+        /// refers to (a changed ID wins over the referred object).
         /// </summary>
         private static void CopyValues(EntityDataContext context, EntityEntry stored, object modified)
         {
@@ -358,7 +359,7 @@ namespace Dratara.Infrastructure.Data.EF.CodeFirst
                     continue;
                 // the mapped property itself where the object is of its type (a class may hide a base's property of that name)
                 var source = property.PropertyInfo.DeclaringType.IsInstanceOfType(modified) ? property.PropertyInfo : modifiedType.GetProperty(property.Name);
-                if (source == null || property.IsForeignKey())
+                if (source == null || property.GetContainingForeignKeys().Any(key => key.DependentToPrincipal != null))
                     continue;
                 stored.Property(property.Name).CurrentValue = source.GetValue(modified);
             }
