@@ -50,11 +50,11 @@ namespace Dratara.Racs.Infrastructure.Data.Import {
 		private static readonly ImportObjectType ROLE = new ImportObjectType(5, SecurityObjectsNamesLocalization.RolePlural, null, new Enum[0], true, 23);
 		private static readonly ImportObjectType OPERATOR = new ImportObjectType(3, SecurityObjectsNamesLocalization.OperatorPlural, null, new Enum[0], true, 24);
 		private static readonly ImportObjectType ATTENDANCE_ZONE = new ImportObjectType(1072, SystemObjectNames.AttendanceZonePlural, null, new Enum[0], true, 25);
-		// inputs, outputs and function keys before the doors, zones and points that are assigned them (they name only controllers, devices, schedules and access points)
+		// inputs, outputs, function keys and control commands before the doors, zones and points that are assigned them (they name only controllers, devices, schedules and access points)
 		private static readonly ImportObjectType INPUT = new ImportObjectType(1049, SystemObjectNames.InputPlural, null, new Enum[0], true, 12);
 		private static readonly ImportObjectType OUTPUT = new ImportObjectType(1050, SystemObjectNames.OutputPlural, null, new Enum[0], true, 12);
 		private static readonly ImportObjectType FUNCTION_KEY = new ImportObjectType(1076, SystemObjectNames.FunctionKeyPlural, null, new Enum[0], true, 12);
-		private static readonly ImportObjectType CONTROL_COMMAND = new ImportObjectType(1082, SystemObjectNames.ControlCommandPlural, null, new Enum[0], true, 35);
+		private static readonly ImportObjectType CONTROL_COMMAND = new ImportObjectType(1082, SystemObjectNames.ControlCommandPlural, null, new Enum[0], true, 12);
 		private static readonly ImportObjectType MAIN_BOARD = new ImportObjectType(1084, SystemObjectNames.GetSystemObjectName(1084), null, new Enum[0], true, 36);
 		private static readonly ImportObjectType POWER_SUPPLY = new ImportObjectType(1083, SystemObjectNames.PowerSupplyPlural, null, new Enum[0], true, 37);
 		private static readonly ImportObjectType CCTV_DEVICE = new ImportObjectType(1064, SystemObjectNames.CctvDevicePlural, null, new Enum[0], true, 38);
