@@ -11,61 +11,66 @@ namespace Dratara.Racs.Domain.MainModule.Dto
     {
         public static AccessDoorControlCommand MapToAccessDoorControlCommand(AssignedControlCommandData data)
         {
-            return new AccessDoorControlCommand { FunctionCode = data.FunctionCode };
+            return new AccessDoorControlCommand { FunctionCode = data.FunctionCode, RaiseEvents = data.RaiseEvents };
         }
 
         public static AccessDoorControlCommand MapToAccessDoorControlCommand(AssignedControlCommandData data, AccessDoorControlCommand accessDoorControlCommand)
         {
             var mapped = accessDoorControlCommand.Clone();
             mapped.FunctionCode = data.FunctionCode;
+            mapped.RaiseEvents = data.RaiseEvents;
             return mapped;
         }
 
         public static AccessZoneControlCommand MapToAccessZoneControlCommand(AssignedControlCommandData data)
         {
-            return new AccessZoneControlCommand { FunctionCode = data.FunctionCode };
+            return new AccessZoneControlCommand { FunctionCode = data.FunctionCode, RaiseEvents = data.RaiseEvents };
         }
 
         public static AccessZoneControlCommand MapToAccessZoneControlCommand(AssignedControlCommandData data, AccessZoneControlCommand accessZoneControlCommand)
         {
             var mapped = accessZoneControlCommand.Clone();
             mapped.FunctionCode = data.FunctionCode;
+            mapped.RaiseEvents = data.RaiseEvents;
             return mapped;
         }
 
         public static AlarmZoneControlCommand MapToAlarmZoneControlCommand(AssignedControlCommandData data)
         {
-            return new AlarmZoneControlCommand { FunctionCode = data.FunctionCode };
+            return new AlarmZoneControlCommand { FunctionCode = data.FunctionCode, RaiseEvents = data.RaiseEvents };
         }
 
         public static AlarmZoneControlCommand MapToAlarmZoneControlCommand(AssignedControlCommandData data, AlarmZoneControlCommand alarmZoneControlCommand)
         {
             var mapped = alarmZoneControlCommand.Clone();
             mapped.FunctionCode = data.FunctionCode;
+            mapped.RaiseEvents = data.RaiseEvents;
             return mapped;
         }
 
         public static AccessPointControlCommand MapToAccessPointControlCommand(AssignedControlCommandWithParameterData data)
         {
-            return new AccessPointControlCommand { FunctionCode = data.FunctionCode };
+            return new AccessPointControlCommand { FunctionCode = data.FunctionCode, RaiseEvents = data.RaiseEvents };
         }
 
         public static AccessPointControlCommand MapToAccessPointControlCommand(AssignedControlCommandWithParameterData data, AccessPointControlCommand accessPointControlCommand)
         {
             var mapped = accessPointControlCommand.Clone();
             mapped.FunctionCode = data.FunctionCode;
+            mapped.RaiseEvents = data.RaiseEvents;
             return mapped;
         }
 
         public static AutomationPointControlCommand MapToAutomationPointControlCommand(AssignedControlCommandWithParameterData data)
         {
-            return new AutomationPointControlCommand { FunctionCode = data.FunctionCode };
+            return new AutomationPointControlCommand { FunctionCode = data.FunctionCode, RaiseEvents = data.RaiseEvents };
         }
 
         public static AutomationPointControlCommand MapToAutomationPointControlCommand(AssignedControlCommandWithParameterData data, AutomationPointControlCommand automationPointControlCommand)
         {
             var mapped = automationPointControlCommand.Clone();
             mapped.FunctionCode = data.FunctionCode;
+            mapped.RaiseEvents = data.RaiseEvents;
             return mapped;
         }
     }

@@ -11,61 +11,66 @@ namespace Dratara.Racs.Domain.MainModule.Dto
     {
         public static AccessDoorFunctionKey MapToAccessDoorFunctionKey(AssignedFunctionKeyData data)
         {
-            return new AccessDoorFunctionKey { FunctionCode = data.FunctionCode };
+            return new AccessDoorFunctionKey { FunctionCode = data.FunctionCode, RaiseEvents = data.RaiseEvents };
         }
 
         public static AccessDoorFunctionKey MapToAccessDoorFunctionKey(AssignedFunctionKeyData data, AccessDoorFunctionKey accessDoorFunctionKey)
         {
             var mapped = accessDoorFunctionKey.Clone();
             mapped.FunctionCode = data.FunctionCode;
+            mapped.RaiseEvents = data.RaiseEvents;
             return mapped;
         }
 
         public static AccessZoneFunctionKey MapToAccessZoneFunctionKey(AssignedFunctionKeyData data)
         {
-            return new AccessZoneFunctionKey { FunctionCode = data.FunctionCode };
+            return new AccessZoneFunctionKey { FunctionCode = data.FunctionCode, RaiseEvents = data.RaiseEvents };
         }
 
         public static AccessZoneFunctionKey MapToAccessZoneFunctionKey(AssignedFunctionKeyData data, AccessZoneFunctionKey accessZoneFunctionKey)
         {
             var mapped = accessZoneFunctionKey.Clone();
             mapped.FunctionCode = data.FunctionCode;
+            mapped.RaiseEvents = data.RaiseEvents;
             return mapped;
         }
 
         public static AlarmZoneFunctionKey MapToAlarmZoneFunctionKey(AssignedFunctionKeyData data)
         {
-            return new AlarmZoneFunctionKey { FunctionCode = data.FunctionCode };
+            return new AlarmZoneFunctionKey { FunctionCode = data.FunctionCode, RaiseEvents = data.RaiseEvents };
         }
 
         public static AlarmZoneFunctionKey MapToAlarmZoneFunctionKey(AssignedFunctionKeyData data, AlarmZoneFunctionKey alarmZoneFunctionKey)
         {
             var mapped = alarmZoneFunctionKey.Clone();
             mapped.FunctionCode = data.FunctionCode;
+            mapped.RaiseEvents = data.RaiseEvents;
             return mapped;
         }
 
         public static AccessPointFunctionKey MapToAccessPointFunctionKey(AssignedFunctionKeyWithParameterData data)
         {
-            return new AccessPointFunctionKey { FunctionCode = data.FunctionCode };
+            return new AccessPointFunctionKey { FunctionCode = data.FunctionCode, RaiseEvents = data.RaiseEvents };
         }
 
         public static AccessPointFunctionKey MapToAccessPointFunctionKey(AssignedFunctionKeyWithParameterData data, AccessPointFunctionKey accessPointFunctionKey)
         {
             var mapped = accessPointFunctionKey.Clone();
             mapped.FunctionCode = data.FunctionCode;
+            mapped.RaiseEvents = data.RaiseEvents;
             return mapped;
         }
 
         public static AutomationPointFunctionKey MapToAutomationPointFunctionKey(AssignedFunctionKeyWithParameterData data)
         {
-            return new AutomationPointFunctionKey { FunctionCode = data.FunctionCode };
+            return new AutomationPointFunctionKey { FunctionCode = data.FunctionCode, RaiseEvents = data.RaiseEvents };
         }
 
         public static AutomationPointFunctionKey MapToAutomationPointFunctionKey(AssignedFunctionKeyWithParameterData data, AutomationPointFunctionKey automationPointFunctionKey)
         {
             var mapped = automationPointFunctionKey.Clone();
             mapped.FunctionCode = data.FunctionCode;
+            mapped.RaiseEvents = data.RaiseEvents;
             return mapped;
         }
     }

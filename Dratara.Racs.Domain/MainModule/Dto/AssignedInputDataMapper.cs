@@ -11,61 +11,66 @@ namespace Dratara.Racs.Domain.MainModule.Dto
     {
         public static AccessDoorInput MapToAccessDoorInput(AssignedInputData data)
         {
-            return new AccessDoorInput { FunctionCode = data.FunctionCode };
+            return new AccessDoorInput { FunctionCode = data.FunctionCode, RaiseEvents = data.RaiseEvents };
         }
 
         public static AccessDoorInput MapToAccessDoorInput(AssignedInputData data, AccessDoorInput accessDoorInput)
         {
             var mapped = accessDoorInput.Clone();
             mapped.FunctionCode = data.FunctionCode;
+            mapped.RaiseEvents = data.RaiseEvents;
             return mapped;
         }
 
         public static AccessZoneInput MapToAccessZoneInput(AssignedInputData data)
         {
-            return new AccessZoneInput { FunctionCode = data.FunctionCode };
+            return new AccessZoneInput { FunctionCode = data.FunctionCode, RaiseEvents = data.RaiseEvents };
         }
 
         public static AccessZoneInput MapToAccessZoneInput(AssignedInputData data, AccessZoneInput accessZoneInput)
         {
             var mapped = accessZoneInput.Clone();
             mapped.FunctionCode = data.FunctionCode;
+            mapped.RaiseEvents = data.RaiseEvents;
             return mapped;
         }
 
         public static AlarmZoneInput MapToAlarmZoneInput(AssignedInputData data)
         {
-            return new AlarmZoneInput { FunctionCode = data.FunctionCode };
+            return new AlarmZoneInput { FunctionCode = data.FunctionCode, RaiseEvents = data.RaiseEvents };
         }
 
         public static AlarmZoneInput MapToAlarmZoneInput(AssignedInputData data, AlarmZoneInput alarmZoneInput)
         {
             var mapped = alarmZoneInput.Clone();
             mapped.FunctionCode = data.FunctionCode;
+            mapped.RaiseEvents = data.RaiseEvents;
             return mapped;
         }
 
         public static AccessPointInput MapToAccessPointInput(AssignedInputWithParameterData data)
         {
-            return new AccessPointInput { FunctionCode = data.FunctionCode };
+            return new AccessPointInput { FunctionCode = data.FunctionCode, RaiseEvents = data.RaiseEvents };
         }
 
         public static AccessPointInput MapToAccessPointInput(AssignedInputWithParameterData data, AccessPointInput accessPointInput)
         {
             var mapped = accessPointInput.Clone();
             mapped.FunctionCode = data.FunctionCode;
+            mapped.RaiseEvents = data.RaiseEvents;
             return mapped;
         }
 
         public static AutomationPointInput MapToAutomationPointInput(AssignedInputWithParameterData data)
         {
-            return new AutomationPointInput { FunctionCode = data.FunctionCode };
+            return new AutomationPointInput { FunctionCode = data.FunctionCode, RaiseEvents = data.RaiseEvents };
         }
 
         public static AutomationPointInput MapToAutomationPointInput(AssignedInputWithParameterData data, AutomationPointInput automationPointInput)
         {
             var mapped = automationPointInput.Clone();
             mapped.FunctionCode = data.FunctionCode;
+            mapped.RaiseEvents = data.RaiseEvents;
             return mapped;
         }
     }
