@@ -295,6 +295,9 @@ namespace Dratara.Racs.Infrastructure.Import
 							ParameterType = accessRuleData.ParameterType,
 							ParameterSpecifier = accessRuleData.ParameterSpecifier
 						};
+					// The rules list, its dialogs and the access preview read the rule's own value,
+					// where the mapper had put the exporting database's one.
+					accessRuleToMap.ParameterValue = accessRuleToMap.Parameter.ParameterValue;
 
 					// With no schedule name, the ScheduleID set by the rule mapper is kept; a name
 					// that is given but not found sets ScheduleID to null.
