@@ -392,7 +392,7 @@ namespace Dratara.Racs.Application.Presenters.MainView
 
         public void OnShowCustomFieldDefinitionsViewCommand() => ShowAll<ICustomFieldDefinitionMasterDetailsViewPresenter>();
 
-        /// <summary>The card box: the factors that lie in no credential (as the card box's tree node opens them).</summary>
+        /// <summary>The card box: the factors lying in it (as the card box's tree node opens them).</summary>
         public void OnShowCardBoxViewCommand()
         {
             GetOrCreatePresenter<ICredentialAuthenticationFactorMasterDetailsViewPresenter>().ShowView(ShowMode.Default,

@@ -31,7 +31,7 @@ namespace Dratara.Racs.Application.Presenters.StandardView
         private IAccessCredentialProxyService Credentials => Services.Data<IAccessCredentialProxyService>();
 
         /// <summary>
-        /// The card box (the factors in no credential), opened under its name: Collection is the value of Id, which a
+        /// The card box (the factors lying in it), opened under its name: Collection is the value of Id, which a
         /// credential's factors tab is given too.
         /// </summary>
         private bool IsCardBox => MasterDetailsViewParameters?.ParametersType == MasterDetailsViewParametersType.Collection

@@ -6,6 +6,7 @@ using Dratara.Domain.Security.Enumerations;
 using Dratara.Infrastructure.Data.Core;
 using Dratara.Infrastructure.Data.Core.OperatorActivityLogger;
 using Dratara.Racs.Domain.MainModule.Entities;
+using Dratara.Racs.Domain.MainModule.Localization;
 
 namespace Dratara.Racs.Infrastructure.Data.EF.CodeFirst.Migrations
 {
@@ -61,10 +62,10 @@ namespace Dratara.Racs.Infrastructure.Data.EF.CodeFirst.Migrations
                 .Select(code => new SystemObject { Code = (int)code, Name = code.ToString() }));
             context.AddRange(CommonCommands.Select(command => new SystemCommand { Code = command.Item1, Name = command.Item2 }));
             context.Add(TimeAttendanceMode.InBuildNone.Clone());
-            var cardBox = new AccessCredential { Name = "Card box", IsTemplate = true };
+            var cardBox = new AccessCredential { Name = SystemObjectNames.CardBox, IsTemplate = true };
             context.Add(cardBox);
             context.SaveChanges();
-            context.Add(new CredentialAuthenticationFactor { Name = "Factor template", IsTemplate = true, AccessCredentialID = cardBox.ID });
+            context.Add(new CredentialAuthenticationFactor { IsTemplate = true, AccessCredentialID = cardBox.ID });
         }
     }
 }
