@@ -696,9 +696,11 @@ namespace Dratara.Infrastructure.Communication.Valnerio3Net.Views
             if (handle != _sessionHandle)
                 return;
 
+            // The flag is set before the handle goes, so a session requested once the handle is gone finds it
+            // cleared by its request, not set afterwards.
             _racsManager.RemoveSession(handle);
-            _sessionHandle = -1;
             _sessionReleased = true;
+            _sessionHandle = -1;
         }
 
         private void SessionTimeout(int handle)
