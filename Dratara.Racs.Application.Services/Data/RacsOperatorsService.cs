@@ -32,5 +32,26 @@ namespace Dratara.Racs.Application.Services.Data
         {
             Repository.Link(operatorId, Roles, roleIds);
         }
+
+        /// <summary>The operators, each with the count of its roles (the administration tree's operator nodes hold them).</summary>
+        public override IList<Operator> GetAllTreeListItems()
+        {
+            var operators = base.GetAllTreeListItems();
+            foreach (var op in operators)
+            {
+                op.ChildrenCount = GetRoles(op.ID).Count;
+            }
+            return operators;
+        }
+
+        public override Operator GetTreeListItemById(int id)
+        {
+            var op = base.GetTreeListItemById(id);
+            if (op != null)
+            {
+                op.ChildrenCount = GetRoles(id).Count;
+            }
+            return op;
+        }
     }
 }
