@@ -144,6 +144,21 @@ namespace Dratara.Application.Presenters.TreeView.Common
 		#endregion
 
 		#region Actions methods
+		/// <summary>
+		/// The password change is one of the node's commands: it runs whenever the others do.
+		/// </summary>
+		public override void SetAllCommandsStateCanExecute()
+		{
+			base.SetAllCommandsStateCanExecute();
+			PasswordChangeCommandState = CommandState.Enabled;
+		}
+
+		public override void SetAllCommandsStateCannotExecute()
+		{
+			base.SetAllCommandsStateCannotExecute();
+			PasswordChangeCommandState = CommandState.Disabled;
+		}
+
 		public override bool IsSelectedDeletableNode()
 		{
 			// _selectedOperator is set only by GetNodeDataFromDatasource; calling this before a
