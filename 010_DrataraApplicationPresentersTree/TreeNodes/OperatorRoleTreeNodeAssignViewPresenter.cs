@@ -1,6 +1,8 @@
 using System;
 using System.Linq;
 using Dratara.Application.Presenters.Core;
+using Dratara.Application.Presenters.StandardView.Common;
+using Dratara.Application.Presenters.StandardView.Core;
 using Dratara.Application.Presenters.TreeView.Common.Properties;
 using Dratara.Application.Presenters.TreeView.Core;
 using Dratara.Application.Services.Core.ServerProxy;
@@ -67,6 +69,26 @@ namespace Dratara.Application.Presenters.TreeView.Common
             {
                 LastException = ex;
                 return GetDataFromDatasourceResult.Error;
+            }
+        }
+
+        /// <summary>Opens the role's document, as the role's own node does.</summary>
+        public override void ShowDocumentView()
+        {
+            var roleId = (int)View.GetNodeId();
+            var viewPresenterManager = Services.GetService<IViewPresenterManager>();
+            var presenter = viewPresenterManager.GetPresenterInstance<IRoleMasterDetailsViewPresenter>(roleId.ToString()) ??
+                viewPresenterManager.CreatePresenterInstance<IRoleMasterDetailsViewPresenter>(roleId.ToString());
+            try
+            {
+                var role = Services.GetService<IServerProxy>().GetService<IRoleProxyService>().GetListItemById(roleId);
+                presenter.ShowView(ShowMode.MdiChild,
+                    new MasterDetailsViewParameters { ParametersType = MasterDetailsViewParametersType.Id, Id = roleId, Caption = role.DisplayName },
+                    null);
+            }
+            catch (Exception ex)
+            {
+                LastException = ex;
             }
         }
 
