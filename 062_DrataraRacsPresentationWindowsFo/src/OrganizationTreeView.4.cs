@@ -262,9 +262,11 @@ namespace Dratara.Racs.Presentation.WindowsForms.Views
                 case (short)COC.RefreshCommand:
                 case (short)COC.RestoreCommand:
                 case (short)COC.RestoreNestedCommand:
-                // OpenAssignedItemCommand is ignored only on credential, authentication factor and
-                // visit zone nodes. On the other assigned-item nodes it reaches the default branch
-                // and throws.
+                case (short)ApplicationCommandCode.AddCommandCode:
+                case (short)ApplicationCommandCode.EditCommandCode:
+                case (short)ApplicationCommandCode.DeleteCommandCode:
+                // The open, add, edit and delete commands the node's presenter binds have no item
+                // here (each assigned-item node below lets its presenter's pass the same way).
                 case (short)Commands.OpenAssignedItemCommand:
                     {
                         break;
@@ -299,6 +301,10 @@ namespace Dratara.Racs.Presentation.WindowsForms.Views
                 case (short)COC.RefreshCommand:
                 case (short)COC.RestoreCommand:
                 case (short)COC.RestoreNestedCommand:
+                case (short)RacsSystemObjectCommandCodes.EditAccessUserAsset:
+                case (short)ApplicationCommandCode.AddCommandCode:
+                case (short)ApplicationCommandCode.EditCommandCode:
+                case (short)ApplicationCommandCode.DeleteCommandCode:
                 case (short)Commands.OpenAssignedItemCommand:
                     {
                         break;
@@ -333,6 +339,10 @@ namespace Dratara.Racs.Presentation.WindowsForms.Views
                 case (short)COC.RefreshCommand:
                 case (short)COC.RestoreCommand:
                 case (short)COC.RestoreNestedCommand:
+                case (short)Dratara.Domain.Security.Enumerations.CommonSystemObjectCodes.RacsAccessUserGroup:
+                case (short)ApplicationCommandCode.AddCommandCode:
+                case (short)ApplicationCommandCode.EditCommandCode:
+                case (short)ApplicationCommandCode.DeleteCommandCode:
                     {
                         break;
                     }
@@ -365,6 +375,10 @@ namespace Dratara.Racs.Presentation.WindowsForms.Views
                 case (short)COC.RefreshCommand:
                 case (short)COC.RestoreCommand:
                 case (short)COC.RestoreNestedCommand:
+                case (short)CommonCommands.OPEN_FROM_TREEVIEW_NODE:
+                case (short)ApplicationCommandCode.AddCommandCode:
+                case (short)ApplicationCommandCode.EditCommandCode:
+                case (short)ApplicationCommandCode.DeleteCommandCode:
                     {
                         break;
                     }
@@ -397,6 +411,10 @@ namespace Dratara.Racs.Presentation.WindowsForms.Views
                 case (short)COC.RefreshCommand:
                 case (short)COC.RestoreCommand:
                 case (short)COC.RestoreNestedCommand:
+                case (short)ApplicationCommandCode.OpenCommandCode:
+                case (short)ApplicationCommandCode.AddCommandCode:
+                case (short)ApplicationCommandCode.EditCommandCode:
+                case (short)ApplicationCommandCode.DeleteCommandCode:
                     {
                         break;
                     }
@@ -429,6 +447,10 @@ namespace Dratara.Racs.Presentation.WindowsForms.Views
                 case (short)COC.RefreshCommand:
                 case (short)COC.RestoreCommand:
                 case (short)COC.RestoreNestedCommand:
+                case (short)RacsSystemObjectCommandCodes.EditAccessUserAsset:
+                case (short)ApplicationCommandCode.AddCommandCode:
+                case (short)ApplicationCommandCode.EditCommandCode:
+                case (short)ApplicationCommandCode.DeleteCommandCode:
                     {
                         break;
                     }
@@ -463,6 +485,9 @@ namespace Dratara.Racs.Presentation.WindowsForms.Views
                 case (short)COC.RefreshCommand:
                 case (short)COC.RestoreCommand:
                 case (short)COC.RestoreNestedCommand:
+                case (short)ApplicationCommandCode.AddCommandCode:
+                case (short)ApplicationCommandCode.EditCommandCode:
+                case (short)ApplicationCommandCode.DeleteCommandCode:
                     {
                         break;
                     }
@@ -496,6 +521,10 @@ namespace Dratara.Racs.Presentation.WindowsForms.Views
                 case (short)COC.RefreshCommand:
                 case (short)COC.RestoreCommand:
                 case (short)COC.RestoreNestedCommand:
+                case (short)CommonCommands.OPEN_FROM_TREEVIEW_NODE:
+                case (short)ApplicationCommandCode.AddCommandCode:
+                case (short)ApplicationCommandCode.EditCommandCode:
+                case (short)ApplicationCommandCode.DeleteCommandCode:
                     {
                         break;
                     }
@@ -528,6 +557,9 @@ namespace Dratara.Racs.Presentation.WindowsForms.Views
                 case (short)COC.RefreshCommand:
                 case (short)COC.RestoreCommand:
                 case (short)COC.RestoreNestedCommand:
+                case (short)ApplicationCommandCode.AddCommandCode:
+                case (short)ApplicationCommandCode.EditCommandCode:
+                case (short)ApplicationCommandCode.DeleteCommandCode:
                     {
                         break;
                     }
@@ -560,6 +592,9 @@ namespace Dratara.Racs.Presentation.WindowsForms.Views
                 case (short)COC.RefreshCommand:
                 case (short)COC.RestoreCommand:
                 case (short)COC.RestoreNestedCommand:
+                case (short)ApplicationCommandCode.AddCommandCode:
+                case (short)ApplicationCommandCode.EditCommandCode:
+                case (short)ApplicationCommandCode.DeleteCommandCode:
                     {
                         break;
                     }
@@ -592,6 +627,9 @@ namespace Dratara.Racs.Presentation.WindowsForms.Views
                 case (short)COC.RefreshCommand:
                 case (short)COC.RestoreCommand:
                 case (short)COC.RestoreNestedCommand:
+                case (short)ApplicationCommandCode.AddCommandCode:
+                case (short)ApplicationCommandCode.EditCommandCode:
+                case (short)ApplicationCommandCode.DeleteCommandCode:
                     {
                         break;
                     }
@@ -624,6 +662,10 @@ namespace Dratara.Racs.Presentation.WindowsForms.Views
                 case (short)COC.RefreshCommand:
                 case (short)COC.RestoreCommand:
                 case (short)COC.RestoreNestedCommand:
+                case (short)CommonCommands.OPEN_FROM_TREEVIEW_NODE:
+                case (short)ApplicationCommandCode.AddCommandCode:
+                case (short)ApplicationCommandCode.EditCommandCode:
+                case (short)ApplicationCommandCode.DeleteCommandCode:
                     {
                         break;
                     }
@@ -656,6 +698,10 @@ namespace Dratara.Racs.Presentation.WindowsForms.Views
                 case (short)COC.RefreshCommand:
                 case (short)COC.RestoreCommand:
                 case (short)COC.RestoreNestedCommand:
+                case (short)ApplicationCommandCode.OpenCommandCode:
+                case (short)ApplicationCommandCode.AddCommandCode:
+                case (short)ApplicationCommandCode.EditCommandCode:
+                case (short)ApplicationCommandCode.DeleteCommandCode:
                     {
                         break;
                     }
@@ -688,6 +734,10 @@ namespace Dratara.Racs.Presentation.WindowsForms.Views
                 case (short)COC.RefreshCommand:
                 case (short)COC.RestoreCommand:
                 case (short)COC.RestoreNestedCommand:
+                case (short)CommonCommands.OPEN_FROM_TREEVIEW_NODE:
+                case (short)ApplicationCommandCode.AddCommandCode:
+                case (short)ApplicationCommandCode.EditCommandCode:
+                case (short)ApplicationCommandCode.DeleteCommandCode:
                     {
                         break;
                     }
@@ -720,6 +770,10 @@ namespace Dratara.Racs.Presentation.WindowsForms.Views
                 case (short)COC.RefreshCommand:
                 case (short)COC.RestoreCommand:
                 case (short)COC.RestoreNestedCommand:
+                case (short)OrganizationCommands.OpenAttendanceZone:
+                case (short)ApplicationCommandCode.AddCommandCode:
+                case (short)ApplicationCommandCode.EditCommandCode:
+                case (short)ApplicationCommandCode.DeleteCommandCode:
                     {
                         break;
                     }
@@ -752,6 +806,10 @@ namespace Dratara.Racs.Presentation.WindowsForms.Views
                 case (short)COC.RefreshCommand:
                 case (short)COC.RestoreCommand:
                 case (short)COC.RestoreNestedCommand:
+                case (short)Dratara.Domain.Security.Enumerations.CommonSystemObjectCodes.RacsAccessUserGroup:
+                case (short)ApplicationCommandCode.AddCommandCode:
+                case (short)ApplicationCommandCode.EditCommandCode:
+                case (short)ApplicationCommandCode.DeleteCommandCode:
                     {
                         break;
                     }
@@ -784,6 +842,10 @@ namespace Dratara.Racs.Presentation.WindowsForms.Views
                 case (short)COC.RefreshCommand:
                 case (short)COC.RestoreCommand:
                 case (short)COC.RestoreNestedCommand:
+                case (short)Dratara.Domain.Security.Enumerations.CommonSystemObjectCodes.RacsAccessUserGroup:
+                case (short)ApplicationCommandCode.AddCommandCode:
+                case (short)ApplicationCommandCode.EditCommandCode:
+                case (short)ApplicationCommandCode.DeleteCommandCode:
                     {
                         break;
                     }
@@ -816,6 +878,10 @@ namespace Dratara.Racs.Presentation.WindowsForms.Views
                 case (short)COC.RefreshCommand:
                 case (short)COC.RestoreCommand:
                 case (short)COC.RestoreNestedCommand:
+                case (short)ApplicationCommandCode.OpenCommandCode:
+                case (short)ApplicationCommandCode.AddCommandCode:
+                case (short)ApplicationCommandCode.EditCommandCode:
+                case (short)ApplicationCommandCode.DeleteCommandCode:
                     {
                         break;
                     }
@@ -849,6 +915,10 @@ namespace Dratara.Racs.Presentation.WindowsForms.Views
                 case (short)COC.RefreshCommand:
                 case (short)COC.RestoreCommand:
                 case (short)COC.RestoreNestedCommand:
+                case (short)ApplicationCommandCode.OpenCommandCode:
+                case (short)ApplicationCommandCode.AddCommandCode:
+                case (short)ApplicationCommandCode.EditCommandCode:
+                case (short)ApplicationCommandCode.DeleteCommandCode:
                     {
                         break;
                     }
@@ -881,6 +951,10 @@ namespace Dratara.Racs.Presentation.WindowsForms.Views
                 case (short)COC.RefreshCommand:
                 case (short)COC.RestoreCommand:
                 case (short)COC.RestoreNestedCommand:
+                case (short)ApplicationCommandCode.OpenCommandCode:
+                case (short)ApplicationCommandCode.AddCommandCode:
+                case (short)ApplicationCommandCode.EditCommandCode:
+                case (short)ApplicationCommandCode.DeleteCommandCode:
                     {
                         break;
                     }
@@ -909,6 +983,9 @@ namespace Dratara.Racs.Presentation.WindowsForms.Views
                 case (short)COC.RefreshCommand:
                 case (short)COC.RestoreCommand:
                 case (short)COC.RestoreNestedCommand:
+                case (short)ApplicationCommandCode.AddCommandCode:
+                case (short)ApplicationCommandCode.EditCommandCode:
+                case (short)ApplicationCommandCode.DeleteCommandCode:
                 case (short)Commands.OpenAssignedItemCommand:
                     {
                         break;
