@@ -21,10 +21,10 @@ namespace Dratara.Racs.Application.Presenters.StandardView
         {
         }
 
-        /// <summary>The object assigned to.</summary>
+        /// <summary>The object assigned to (the organization tree's user folders name their organization as OrganizationId).</summary>
         protected int MasterId
         {
-            get { return AssignViewParameters?.Id ?? 0; }
+            get { return AssignViewParameters == null ? 0 : AssignViewParameters.Id != 0 ? AssignViewParameters.Id : AssignViewParameters.OrganizationId; }
         }
 
         protected T GetProxyService<T>()
