@@ -378,6 +378,12 @@ namespace Dratara.Presentation.WindowsForms.TreeView.Core
         {
             var node = _currentNode;
             _currentNode = node?.ParentNode;
+            if (_currentNode != null && treeList.FocusedNode == node)
+            {
+                // the folder is focused before its node goes (else the tree focuses a sibling, whose presenter of
+                // the same kind is asked to select while it still deletes)
+                treeList.FocusedNode = _currentNode;
+            }
             treeList.DeleteNode(node);
         }
 
