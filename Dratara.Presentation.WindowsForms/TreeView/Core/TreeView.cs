@@ -379,6 +379,12 @@ namespace Dratara.Presentation.WindowsForms.TreeView.Core
         {
             var node = _currentNode;
             _currentNode = node?.ParentNode;
+            if (_currentNode != null && treeList.FocusedNode == node)
+            {
+                // the folder is focused before its node goes (else the tree focuses a sibling, whose presenter of
+                // the same kind is asked to select while it still deletes)
+                treeList.FocusedNode = _currentNode;
+            }
             // the removal's collapse and the focus it moves to a sibling are no node events (the sibling's presenter may be
             // the removed node's, still removing it)
             _removing = true;
