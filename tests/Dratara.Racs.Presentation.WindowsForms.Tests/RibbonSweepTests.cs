@@ -215,10 +215,15 @@ namespace Dratara.Racs.Presentation.WindowsForms.Tests
                     current = "btnOperator " + operatorMenu.Strings[i];
                     Record(failures, current, () => ((ListItemClickEventHandler)raiseList.GetValue(operatorMenu))?.Invoke(operatorMenu, new ListItemClickEventArgs(operatorMenu, index)));
                 }
+                // the application menu's exit closes the window, a document open in it
+                current = "bExit";
+                Record(failures, current, items.Single(i => i.Name == "BtnAccessUserPersons").PerformClick);
+                Record(failures, current, ((DevExpress.XtraEditors.SimpleButton)typeof(Views.MainView).GetField("bExit", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(window)).PerformClick);
+                modes.Add(window.Visible);
 
                 Assert.Empty(failures);
                 Assert.True(pressed.Count > 140, string.Join(", ", pressed));
-                Assert.Equal(new object[] { DockVisibility.AutoHide, true, DockVisibility.Visible, false, DockVisibility.Visible }, modes);
+                Assert.Equal(new object[] { DockVisibility.AutoHide, true, DockVisibility.Visible, false, DockVisibility.Visible, false }, modes);
             }
             finally
             {
