@@ -378,6 +378,11 @@ namespace Dratara.Presentation.WindowsForms.TreeView.Core
         {
             var node = _currentNode;
             _currentNode = node?.ParentNode;
+            // the parent takes the focus first: the removed node's presenter, still deleting, is not selected again
+            if (node != null && treeList.FocusedNode == node)
+            {
+                treeList.FocusedNode = node.ParentNode;
+            }
             treeList.DeleteNode(node);
         }
 
