@@ -77,6 +77,11 @@ namespace Dratara.Racs.Application.Presenters.TreeView
             return GetDataFromDatasourceResult.Success;
         }
 
+        public override void ShowDocumentView()
+        {
+            RootFloorTreeNodeViewPresenter.ShowFloors(Services, Services.GetService<IServerProxy>().GetService<IFloorProxyService>().GetById((int)View.GetNodeId()).VirtualControllerID);
+        }
+
         public override TreeNodeImage[] GetUsedNodeImages()
         {
             return _usedNodeImages;

@@ -2,6 +2,8 @@ using System;
 using System.Drawing;
 using System.Linq;
 using Dratara.Application.Presenters.Core;
+using Dratara.Racs.Application.Presenters.StandardView;
+using Dratara.Application.Presenters.StandardView.Core;
 using Dratara.Application.Presenters.TreeView.Core;
 using Dratara.Application.Services.Core.ServerProxy;
 using Dratara.Application.Views.TreeView.Core;
@@ -88,6 +90,20 @@ namespace Dratara.Racs.Application.Presenters.TreeView
                 LastException = exception;
                 return GetDataFromDatasourceResult.Error;
             }
+        }
+
+        public override void ShowDocumentView()
+        {
+            ShowFloors(Services, (int)View.GetNodeId());
+        }
+
+        /// <summary>The floors document of the lift controllers of the controller's type, as the main window opens it.</summary>
+        internal static void ShowFloors(IServiceProvider services, int virtualControllerId)
+        {
+            var type = services.GetService<IServerProxy>().GetService<IVirtualControllerProxyService>().GetById(virtualControllerId).Type.ToString();
+            var manager = services.GetService<IViewPresenterManager>();
+            (manager.GetPresenterInstance<FloorMasterDetailsViewPresenter>(type) ?? manager.CreatePresenterInstance<FloorMasterDetailsViewPresenter>(type))
+                .ShowView(ShowMode.Default, new MasterDetailsViewParameters { ParametersType = MasterDetailsViewParametersType.All });
         }
 
         public override TreeNodeImage[] GetUsedNodeImages()
