@@ -52,12 +52,20 @@ namespace Dratara.Racs.Application.Services.Data
 
         public int AddControlCommand(int compositeCommandId, CompositeCommandControlCommand controlCommand)
         {
+            controlCommand.ControlCommandName = ControlCommandName(controlCommand);
             return AddPart(CommandKey, compositeCommandId, controlCommand);
         }
 
         public void UpdateControlCommand(CompositeCommandControlCommand orginal, CompositeCommandControlCommand modified, bool clientWins)
         {
+            modified.ControlCommandName = ControlCommandName(modified);
             UpdatePart(orginal, modified, clientWins);
+        }
+
+        /// <summary>The name of the control command the link runs, stored with the link (its node and list show it).</summary>
+        private string ControlCommandName(CompositeCommandControlCommand controlCommand)
+        {
+            return Store<ControlCommand>().GetById(controlCommand.ControllCommandID)?.Name;
         }
 
         public void RemoveControlCommand(int id)
