@@ -281,6 +281,18 @@ namespace Dratara.Racs.Presentation.WindowsForms.Tests
                         {
                             failures.Add(what + ": '" + typed + "' not shown");
                         }
+                        if (typed != null && caption == "PopupMenuItemEditText")
+                        {
+                            // the edit dialog opened again shows the name and description stored
+                            string again = null;
+                            loader.OnDialog = view => again = Controls(view).First(c => c.Text == typed).Text + "|" + Description(view)?.Text;
+                            Record(failures, loader, tree, what + " again", () => menuOf(find(nodeKey)).First(i => i.Caption == caption).PerformClick());
+                            loader.OnDialog = null;
+                            if (again != typed + "|" + (again.EndsWith("|") ? "" : typed))
+                            {
+                                failures.Add(what + ": shown again '" + again + "'");
+                            }
+                        }
                         if (deleting && find(nodeKey) != null)
                         {
                             failures.Add(what + ": the node stayed");
@@ -299,6 +311,11 @@ namespace Dratara.Racs.Presentation.WindowsForms.Tests
             if (name != null && name.Enabled)
             {
                 name.Text = typed = (name.Text + " " + caption.Replace("PopupMenuItem", "").Replace("Text", "")).Trim();
+                var description = Description(view);
+                if (description != null)
+                {
+                    description.Text = typed;
+                }
             }
             if (Controls(view).OfType<DevExpress.XtraGrid.GridControl>().FirstOrDefault(g => g.Visible)?.MainView is DevExpress.XtraGrid.Views.Grid.GridView rows && rows.RowCount > 0)
             {
@@ -310,6 +327,11 @@ namespace Dratara.Racs.Presentation.WindowsForms.Tests
                 ok.PerformClick();
             }
             return typed;
+        }
+
+        private static Control Description(Control view)
+        {
+            return Controls(view).FirstOrDefault(c => c is DevExpress.XtraEditors.MemoEdit && c.Name == "txtDescription" || c is TextBox && c.Name == "Description");
         }
 
         private static IEnumerable<Control> Controls(Control root)
