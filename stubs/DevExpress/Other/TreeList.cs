@@ -85,7 +85,7 @@ namespace DevExpress.XtraTreeList
         readonly TreeView view;
         object dataSource;
         bool syncing;
-        internal bool removing;
+        internal bool removing; // a node taken out (the TreeView collapses it then) raises no collapse
         int unboundLoad;
 
         public TreeList()
@@ -94,7 +94,6 @@ namespace DevExpress.XtraTreeList
             view.AfterSelect += (s, e) => { if (!syncing) FocusedNode = e.Node?.Tag as TreeListNode; };
             view.BeforeExpand += (s, e) => { if (e.Node.Tag is TreeListNode n) { var args = new BeforeExpandEventArgs(n); BeforeExpand?.Invoke(this, args); e.Cancel = !args.CanExpand; } };
             view.AfterExpand += (s, e) => { if (e.Node.Tag is TreeListNode n) { n.ExpandedSilently(true); AfterExpand?.Invoke(this, new NodeEventArgs(n)); } };
-            // a node removed is not collapsed (Mono's TreeView collapses it first)
             view.AfterCollapse += (s, e) => { if (!removing && e.Node.Tag is TreeListNode n) { n.ExpandedSilently(false); AfterCollapse?.Invoke(this, new NodeEventArgs(n)); } };
             view.BeforeCheck += (s, e) => { if (!syncing && e.Node.Tag is TreeListNode n) { var args = new CheckNodeEventArgs(n, n.CheckState, e.Node.Checked ? CheckState.Unchecked : CheckState.Checked); BeforeCheckNode?.Invoke(this, args); e.Cancel = !args.CanCheck; } };
             view.AfterCheck += (s, e) => { if (!syncing && e.Node.Tag is TreeListNode n) { n.CheckStateSilently(e.Node.Checked ? CheckState.Checked : CheckState.Unchecked); AfterCheckNode?.Invoke(this, new NodeEventArgs(n)); RaiseNodeChanged(n, NodeChangeTypeEnum.CheckedState); if (OptionsBehavior.AllowRecursiveNodeChecking) CheckRecursively(n); } };
