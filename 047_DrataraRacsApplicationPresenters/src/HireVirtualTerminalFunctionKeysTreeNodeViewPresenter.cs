@@ -10,7 +10,7 @@ namespace Dratara.Racs.Application.Presenters.TreeView
     /// Tree node for the function key list of a Hire virtual terminal; it only fixes the object
     /// code and which add screen opens.
     /// </summary>
-    public class HireVirtualTerminalFunctionKeysTreeNodeViewPresenter : VirtualTerminalFunctionKeysTreeNodeViewPresenter, IHireVirtualTerminalFunctionKeysTreeNodeViewPresenter
+    public class HireVirtualTerminalFunctionKeysTreeNodeViewPresenter : VirtualTerminalFunctionKeysTreeNodeViewPresenter, IHireVirtualTerminalFunctionKeysTreeNodeViewPresenter, Dratara.Racs.Application.Views.TreeView.IVirtualTerminalFunctionKeysTreeNodeViewEvents
     {
         public HireVirtualTerminalFunctionKeysTreeNodeViewPresenter(IServiceProvider services, string viewRunParameters) : base(services, viewRunParameters)
         {

@@ -10,7 +10,7 @@ namespace Dratara.Racs.Application.Presenters.TreeView
     /// Tree node for the input list of a Hire virtual terminal; it only fixes the object code and
     /// which add screen opens.
     /// </summary>
-    public class HireVirtualTerminalInputsTreeNodeViewPresenter : VirtualTerminalInputsTreeNodeViewPresenter, IHireVirtualTerminalInputsTreeNodeViewPresenter
+    public class HireVirtualTerminalInputsTreeNodeViewPresenter : VirtualTerminalInputsTreeNodeViewPresenter, IHireVirtualTerminalInputsTreeNodeViewPresenter, Dratara.Racs.Application.Views.TreeView.IVirtualTerminalInputsTreeNodeViewEvents
     {
         public HireVirtualTerminalInputsTreeNodeViewPresenter(IServiceProvider services, string viewRunParameters) : base(services, viewRunParameters)
         {

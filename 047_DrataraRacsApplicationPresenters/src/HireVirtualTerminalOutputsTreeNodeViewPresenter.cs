@@ -10,7 +10,7 @@ namespace Dratara.Racs.Application.Presenters.TreeView
     /// Tree node for the output list of a Hire virtual terminal; it only fixes the object code and
     /// which add screen opens.
     /// </summary>
-    public class HireVirtualTerminalOutputsTreeNodeViewPresenter : VirtualTerminalOutputsTreeNodeViewPresenter, IHireVirtualTerminalOutputsTreeNodeViewPresenter
+    public class HireVirtualTerminalOutputsTreeNodeViewPresenter : VirtualTerminalOutputsTreeNodeViewPresenter, IHireVirtualTerminalOutputsTreeNodeViewPresenter, Dratara.Racs.Application.Views.TreeView.IVirtualTerminalOutputsTreeNodeViewEvents
     {
         public HireVirtualTerminalOutputsTreeNodeViewPresenter(IServiceProvider services, string viewRunParameters) : base(services, viewRunParameters)
         {
