@@ -125,8 +125,13 @@ namespace Dratara.Racs.Application.Presenters.TreeView
                 ? AcceptQueryMessageDialogResult.Yes
                 : AcceptQueryMessageDialogResult.No;
 
+        /// <summary>Opens the KONE access rights document, as the main window does.</summary>
         public override void ShowDocumentView()
         {
+            var viewPresenterManager = Services.GetService<IViewPresenterManager>();
+            var presenter = viewPresenterManager.GetPresenterInstance<Dratara.Racs.Application.Presenters.StandardView.KoneAccessRightsMasterDetailsViewPresenter>(null) ??
+                            viewPresenterManager.CreatePresenterInstance<Dratara.Racs.Application.Presenters.StandardView.KoneAccessRightsMasterDetailsViewPresenter>(null);
+            presenter.ShowView(ShowMode.Default, new Dratara.Application.Presenters.StandardView.Core.MasterDetailsViewParameters { ParametersType = Dratara.Application.Presenters.StandardView.Core.MasterDetailsViewParametersType.All });
         }
     }
 }
