@@ -34,6 +34,11 @@ namespace Dratara.Application.Presenters.TreeView.Core
         public override void UpdateViewFromDatasource()
         {
         }
+        /// <summary>The node expanded by the adding itself (its first expanding) reads its children, as when idle.</summary>
+        public override void OnExpand()
+        {
+            PresenterFSM.CurrentState = PresenterFSM.StateFillingChildNodes;
+        }
 
         public override void Success()
         {

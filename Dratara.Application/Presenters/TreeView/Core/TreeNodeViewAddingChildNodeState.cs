@@ -35,6 +35,12 @@ namespace Dratara.Application.Presenters.TreeView.Core
         {
         }
 
+        /// <summary>The node expanded by the adding itself (its first expanding) reads its children, as when idle.</summary>
+        public override void OnExpand()
+        {
+            PresenterFSM.CurrentState = PresenterFSM.StateFillingChildNodes;
+        }
+
         public override void Success()
         {
             Actions.SetNodeHasChildren();
