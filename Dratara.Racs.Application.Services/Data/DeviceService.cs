@@ -33,9 +33,13 @@ namespace Dratara.Racs.Application.Services.Data
             return Repository.Find(d => d.AccessControllerID == accessControllerId);
         }
 
+        /// <summary>The virtual controller's devices with their objects (the tree counts them).</summary>
         public IList<Device> GetByVirtualControllerId(int virtualControllerId)
         {
-            return Repository.Find(d => d.VirtualControllerID == virtualControllerId);
+            var devices = Repository.Find(d => d.VirtualControllerID == virtualControllerId);
+            foreach (var device in devices)
+                device.Objects = GetDeviceObjectsByDeviceId(device.ID);
+            return devices;
         }
 
         public IList<Device> GetSubdevices(int deviceId)

@@ -32,6 +32,15 @@ namespace Dratara.Racs.Application.Services.Data
             return Repository.Count(o => o.VirtualControllerID == rootFolderId);
         }
 
+        /// <summary>The terminal with its feeders (the tree counts them for a terminal's new node).</summary>
+        public override PosTerminal GetListItemById(int id)
+        {
+            var terminal = base.GetListItemById(id);
+            if (terminal != null)
+                terminal.Feeders = GetFeeders(id);
+            return terminal;
+        }
+
         public IList<Feeder> GetFeeders(int id)
         {
             return PartsOf<Feeder>("PosTerminalID", id);

@@ -24,14 +24,26 @@ namespace Dratara.Racs.Application.Services.Data
 
         private const string TerminalKey = "VirtualTerminalID";
 
+        /// <summary>The function of a key, input or output by its code (their tree nodes show its name).</summary>
+        private Function FunctionOf(int code)
+        {
+            return Store<Function>().FindBy("Code", code).FirstOrDefault();
+        }
+
         public VirtualTerminalFunctionKey GetFunctionKeyById(int id)
         {
-            return Part<VirtualTerminalFunctionKey>(id);
+            var functionKey = Part<VirtualTerminalFunctionKey>(id);
+            if (functionKey != null)
+                functionKey.Function = FunctionOf(functionKey.FunctionCode);
+            return functionKey;
         }
 
         public IList<VirtualTerminalFunctionKey> GetFunctionKeys(int virtualTerminalId)
         {
-            return PartsOf<VirtualTerminalFunctionKey>(TerminalKey, virtualTerminalId);
+            var functionKeys = PartsOf<VirtualTerminalFunctionKey>(TerminalKey, virtualTerminalId);
+            foreach (var functionKey in functionKeys)
+                functionKey.Function = FunctionOf(functionKey.FunctionCode);
+            return functionKeys;
         }
 
         public int GetFunctionKeysCount(int id)
@@ -46,12 +58,18 @@ namespace Dratara.Racs.Application.Services.Data
 
         public VirtualTerminalInput GetInputById(int virtualTerminalInputId)
         {
-            return Part<VirtualTerminalInput>(virtualTerminalInputId);
+            var input = Part<VirtualTerminalInput>(virtualTerminalInputId);
+            if (input != null)
+                input.Function = FunctionOf(input.FunctionCode);
+            return input;
         }
 
         public IList<VirtualTerminalInput> GetInputs(int virtualTerminalId)
         {
-            return PartsOf<VirtualTerminalInput>(TerminalKey, virtualTerminalId);
+            var inputs = PartsOf<VirtualTerminalInput>(TerminalKey, virtualTerminalId);
+            foreach (var input in inputs)
+                input.Function = FunctionOf(input.FunctionCode);
+            return inputs;
         }
 
         public int GetInputsCount(int id)
@@ -66,12 +84,18 @@ namespace Dratara.Racs.Application.Services.Data
 
         public VirtualTerminalOutput GetOutputById(int virtualTerminalOutputTreeNodeViewId)
         {
-            return Part<VirtualTerminalOutput>(virtualTerminalOutputTreeNodeViewId);
+            var output = Part<VirtualTerminalOutput>(virtualTerminalOutputTreeNodeViewId);
+            if (output != null)
+                output.Function = FunctionOf(output.FunctionCode);
+            return output;
         }
 
         public IList<VirtualTerminalOutput> GetOutputs(int virtualTerminalId)
         {
-            return PartsOf<VirtualTerminalOutput>(TerminalKey, virtualTerminalId);
+            var outputs = PartsOf<VirtualTerminalOutput>(TerminalKey, virtualTerminalId);
+            foreach (var output in outputs)
+                output.Function = FunctionOf(output.FunctionCode);
+            return outputs;
         }
 
         public int GetOutputsCount(int id)
