@@ -133,15 +133,5 @@ namespace Dratara.Racs.Application.Presenters.TreeView
         {
             get { return SystemObjects.ELEVATOR_FLOOR; }
         }
-
-        /// <summary>Opens the floors of the lift controllers of this controller's type, as the main window does.</summary>
-        public override void ShowDocumentView()
-        {
-            var type = Services.GetService<IServerProxy>().GetService<IVirtualControllerProxyService>().GetById((int)View.GetNodeId()).Type.ToString();
-            var viewPresenterManager = Services.GetService<IViewPresenterManager>();
-            var presenter = viewPresenterManager.GetPresenterInstance<Dratara.Racs.Application.Presenters.StandardView.FloorMasterDetailsViewPresenter>(type) ??
-                            viewPresenterManager.CreatePresenterInstance<Dratara.Racs.Application.Presenters.StandardView.FloorMasterDetailsViewPresenter>(type);
-            presenter.ShowView(ShowMode.Default, new Dratara.Application.Presenters.StandardView.Core.MasterDetailsViewParameters { ParametersType = Dratara.Application.Presenters.StandardView.Core.MasterDetailsViewParametersType.All });
-        }
     }
 }
