@@ -281,7 +281,7 @@ using Dratara.Racs.Application.Presenters.StandardView;
                         ChildNodesCount = displayLines.Count(),
                         Id = nodeId,
                         ImageKey = DISPLAY_LINE_IMAGE_KEY,
-                        ViewType = typeof(RootDisplayLineTreeNodeView),
+                        ViewType = typeof(IRootDisplayLineTreeNodeView),
                         ParentIdentity = 0
                     }
                 };

@@ -815,10 +815,11 @@ namespace Dratara.Racs.Presentation.WindowsForms.Views
 					_btnShowDeviceStatus.Visibility = IsVisible(e.CommandState);
 					break;
 				
-				// Edit and Add are accepted without effect. Removing them would make the device
-				// node's state updates throw.
+				// Edit, Add and the presenter's own replace command are accepted without effect.
+				// Removing them would make the device node's state updates throw.
 				case (short)CommandCode.Edit:
 				case (short)CommandCode.Add:
+				case Dratara.Application.Commands.CommandNames.ReplaceDeviceCommandName:
 					// NOP
 					break;
 				

@@ -348,7 +348,7 @@ namespace Dratara.Racs.Presentation.WindowsForms.Views
         {
             // Cast<int> unboxes each enum value. It throws if KeyCodes is not backed by int.
             // Enum.GetValues returns values sorted by unsigned magnitude.
-            var keyCodes = Enum.GetValues(typeof(Dratara.Infrastructure.Communication.Valnerio.KeyCodes)).Cast<int>().ToArray();
+            var keyCodes = Enum.GetValues(typeof(KeyCodes)).Cast<int>().ToArray();
 
             var filterButtons = new List<ImageComboBoxItem>();
             var callS11OutputButtons = new List<ImageComboBoxItem>();
