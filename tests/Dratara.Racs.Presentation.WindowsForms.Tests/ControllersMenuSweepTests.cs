@@ -45,6 +45,8 @@ namespace Dratara.Racs.Presentation.WindowsForms.Tests
             public readonly List<string> Loaded = new List<string>();
             public readonly List<string> Errors = new List<string>();
             public bool Confirm = true;
+            /// <summary>What the next dialog shown is worked with, once it shows what it reads (false: not yet).</summary>
+            public Func<Control, bool> Act;
 
             public SweepLoader(Dratara.Application.Services.Core.IServiceProvider services)
             {
@@ -64,12 +66,17 @@ namespace Dratara.Racs.Presentation.WindowsForms.Tests
             {
                 Loaded.Add(viewPresenter.GetType().Name);
                 var timer = new Timer { Interval = 50 };
+                var ticks = 0;
                 timer.Tick += (s, e) =>
                 {
                     var dialog = (viewPresenter.View as Control)?.FindForm();
-                    if (dialog != null && dialog.Visible)
+                    if (dialog != null && dialog.Visible && (Act == null || Act(dialog) || ++ticks > 20))
                     {
-                        dialog.Close();
+                        Act = null;
+                        if (dialog.Visible)
+                        {
+                            dialog.Close();
+                        }
                     }
                 };
                 timer.Start();
@@ -85,7 +92,8 @@ namespace Dratara.Racs.Presentation.WindowsForms.Tests
 
             public override bool QueryConfirmation(string message, string caption) => Confirm;
 
-            public override void ShowError(string message, string caption = null) => Errors.Add("error " + message);
+            // a remote command with no communication server configured is refused: the program's answer
+            public override void ShowError(string message, string caption = null) => (message.Contains("is not available") ? Loaded : Errors).Add("error " + message);
 
             public override void ShowWarning(string message, string caption = null) => Errors.Add("warning " + message);
 
@@ -102,6 +110,7 @@ namespace Dratara.Racs.Presentation.WindowsForms.Tests
             }
         }
 
+        // Open is left to AccessConfigurationTreeCommandsTests, which opens each node's screen; Delete is pressed last, on every node.
         /// <summary>A device's input states: no file says what a device object's input state holds or how it is read (left).</summary>
         private const string Left = "PopupMenuItemShowInputsStateText";
 
@@ -119,7 +128,7 @@ namespace Dratara.Racs.Presentation.WindowsForms.Tests
             var network = _fixture.Store(new Network { Name = "LAN", CommunicationServerID = server.ID, ChildrenCount = 1 });
             var controller = _fixture.Store(new AccessController { Name = "Panel", Type = AccessControllerType.ACS, NetworkID = network.ID, Address = "1", IsInitialized = true });
             var id = controller.ID;
-            var device = _fixture.Store(new Device { Name = "Reader board", DisplayName = "Reader board", AccessControllerID = id });
+            _fixture.Store(new Device { Name = "Reader board", DisplayName = "Reader board", AccessControllerID = id });
             _fixture.Store(new MainBoard { Name = "Board", AccessControllerID = id });
             _fixture.Store(new PowerSupply { Name = "Supply", AccessControllerID = id });
             _fixture.Store(new AccessPoint { Name = "Entrance", AccessControllerID = id });
@@ -169,36 +178,108 @@ namespace Dratara.Racs.Presentation.WindowsForms.Tests
                             failures.Add(path + ": node gone");
                             break;
                         }
-                        shown = null;
-                        Record(failures, "menu of " + path, () =>
-                        {
-                            list.FocusedNode = node;
-                            raise.Invoke(tree, new object[] { node, (Action<BaseTreeNodeView>)(v => v.OnContextMenu()) });
-                        });
-                        var items = shown?.ItemLinks.Cast<BarItemLink>().Select(l => l.Item)
-                            .Where(i => i.Enabled && i.IsVisible && i is BarButtonItem && !i.Caption.Contains("Delete") && i.Caption != Left).ToList() ?? new List<BarItem>();
+                        var items = new List<BarItem>();
+                        Record(failures, "menu of " + Path(node), () => items = Items(tree, list, node, raise, ref shown)
+                            .Where(i => !i.Caption.Contains("Delete") && i.Caption != Left && i.Caption != "PopupMenuItemOpenText").ToList());
                         if (index >= items.Count)
                         {
                             break;
                         }
                         var what = Path(node) + " / " + items[index].Caption;
-                        var before = loader.Loaded.Count;
+                        var name = ((TreeNodeData)node.Tag).Caption.Split(new[] { " - " }, 2, StringSplitOptions.None).Last();
+                        // an edit dialog renames its object (a display line shows a text of its own): the name edited and OK pressed
+                        var rename = items[index].Caption == "PopupMenuItemEditText" && ((TreeNodeData)node.Tag).ViewType != typeof(Racs.Application.Views.TreeView.IDisplayLineTreeNodeView);
+                        loader.Act = !rename ? null : (Func<Control, bool>)(dialog =>
+                        {
+                            var editor = Editors(dialog).FirstOrDefault(c => c.Text == name);
+                            if (editor == null)
+                            {
+                                return false;
+                            }
+                            editor.Text = name + " 2";
+                            var ok = Editors(dialog).First(b => (b is ButtonBase || b is DevExpress.XtraEditors.SimpleButton) && (b.Text == "OK" || b.Name == "btnOK"));
+                            if (ok is DevExpress.XtraEditors.SimpleButton simple) simple.PerformClick(); else ((Button)ok).PerformClick();
+                            return true;
+                        });
                         Record(failures, what, () => items[index].PerformClick());
+                        if (rename && !((TreeNodeData)Find(servers, path).Tag).Caption.EndsWith(name + " 2"))
+                        {
+                            failures.Add(what + ": the node shows " + ((TreeNodeData)Find(servers, path).Tag).Caption);
+                        }
+                        loader.Act = null;
                         pressed++;
                         loader.Errors.ForEach(e => failures.Add(what + ": " + e));
                         loader.Errors.Clear();
                         ShownError(tree, failures, what);
-                        Console.WriteLine(what + " -> " + string.Join(", ", loader.Loaded.Skip(before)));
                         // the screen opened is closed again as the operator closes its tab
                         loader.Documents.ForEach(d => Record(failures, "close of " + d.GetType().Name, () => loader.CloseView(d)));
                         loader.Documents.Clear();
                     }
                 }
-                Console.WriteLine(pressed + " items pressed on " + paths.Count + " nodes");
 
-                failures.ForEach(f => Console.WriteLine("FAIL " + f));
-                Assert.Empty(failures);
+                // a function key added from the controller's folder (the dialog was left out of the build) is stored and listed
+                var keys = Find(servers, paths.Single(p => p.EndsWith("IRootAccessControllerFunctionKeysTreeNodeView#" + id)));
+                loader.Act = dialog =>
+                {
+                    AutomationScreensFixture.Find<DevExpress.XtraEditors.TextEdit>(dialog, "txtName").Text = "Hall key";
+                    AutomationScreensFixture.Find<DevExpress.XtraEditors.ImageComboBoxEdit>(dialog, "iCBXFunctionKey").EditValue = (int)KeyCodes.F2;
+                    AutomationScreensFixture.Find<DevExpress.XtraEditors.SimpleButton>(dialog, "btnOK").PerformClick();
+                    return true;
+                };
+                Record(failures, "add function key", () => Items(tree, list, keys, raise, ref shown).Single(i => i.Caption == "PopupMenuItemAddFunctionKeyText").PerformClick());
+                loader.Act = null;
+                var added = _fixture.ServerProxy.GetService<Racs.Application.Services.Data.IAccessControllerProxyService>().GetFunctionKeysByControllerId(id).Single(k => k.Name == "Hall key");
+                Assert.Equal((int)KeyCodes.F2, added.KeyCode);
+                Assert.Contains(added.ID + " - Hall key", keys.Nodes.Cast<TreeListNode>().Select(n => ((TreeNodeData)n.Tag).Caption));
+
+                // each object deleted from its menu (the deepest first), and gone from the tree
+                foreach (var path in paths.AsEnumerable().Reverse())
+                {
+                    var node = Find(servers, path);
+                    var delete = node == null ? null : Items(tree, list, node, raise, ref shown).FirstOrDefault(i => i.Caption.Contains("Delete"));
+                    if (delete == null)
+                    {
+                        continue;
+                    }
+                    var what = Path(node) + " / " + delete.Caption;
+                    Record(failures, what, () => delete.PerformClick());
+                    // the controller keeps its main board and device (which the tree deletes not), so it and its network are refused
+                    var linked = path.EndsWith("INetworkTreeNodeView#" + network.ID) || path.EndsWith("IAccessControllerTreeNodeView#" + id);
+                    loader.Errors.Where(e => !linked || !e.Contains("linked")).ToList().ForEach(e => failures.Add(what + ": " + e));
+                    loader.Errors.Clear();
+                    var refused = new List<string>();
+                    ShownError(tree, refused, what);
+                    failures.AddRange(refused.Where(e => !linked || !e.Contains("linked")));
+                    if (!linked && Find(servers, path) != null)
+                    {
+                        failures.Add(what + ": still listed");
+                    }
+                }
+
+                Assert.True(failures.Count == 0, string.Join(Environment.NewLine, failures));
+                Assert.True(pressed > 60, pressed + " items pressed");
             });
+        }
+
+        private static IEnumerable<Control> Editors(Control root)
+        {
+            foreach (Control child in root.Controls)
+            {
+                yield return child;
+                foreach (var inner in Editors(child))
+                {
+                    yield return inner;
+                }
+            }
+        }
+
+        /// <summary>The enabled, visible items of the menu the node's right click shows.</summary>
+        private static List<BarItem> Items(Views.AccessConfigurationTreeView tree, TreeList list, TreeListNode node, MethodInfo raise, ref PopupMenu shown)
+        {
+            shown = null;
+            list.FocusedNode = node;
+            raise.Invoke(tree, new object[] { node, (Action<BaseTreeNodeView>)(v => v.OnContextMenu()) });
+            return shown?.ItemLinks.Cast<BarItemLink>().Select(l => l.Item).Where(i => i.Enabled && i.IsVisible && i is BarButtonItem).ToList() ?? new List<BarItem>();
         }
 
         /// <summary>Shows the main window with the operator logged in and runs the test on its access configuration tree.</summary>
@@ -291,7 +372,7 @@ namespace Dratara.Racs.Presentation.WindowsForms.Tests
             catch (Exception e)
             {
                 var inner = e is TargetInvocationException ? e.InnerException : e;
-                failures.Add(what + ": " + inner.GetType().Name + " " + inner.Message + inner.StackTrace.Split('\n').FirstOrDefault());
+                failures.Add(what + ": " + inner.GetType().Name + " " + inner.Message + inner.StackTrace);
             }
         }
     }

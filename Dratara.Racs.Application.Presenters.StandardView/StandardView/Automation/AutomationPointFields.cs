@@ -32,7 +32,7 @@ namespace Dratara.Racs.Application.Presenters.StandardView
             point.Name = name;
             point.Description = description;
             point.GroupID = groupId;
-            point.ScheduleID = scheduleId ?? 0;
+            point.ScheduleID = scheduleId;
             point.DefaultState = defaultState;
             point.SwitchingTime = switchingTime;
             point.SwitchingTimeUnit = switchingTimeUnit;
