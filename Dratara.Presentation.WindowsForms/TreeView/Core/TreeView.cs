@@ -378,9 +378,6 @@ namespace Dratara.Presentation.WindowsForms.TreeView.Core
         {
             var node = _currentNode;
             _currentNode = node?.ParentNode;
-            // the parent is focused first: the node deleted would hand the focus to a sibling, whose node presenter (the
-            // deleted node's, for a sibling of its kind) is still deleting
-            treeList.FocusedNode = _currentNode;
             treeList.DeleteNode(node);
         }
 
