@@ -1,5 +1,5 @@
 // Stand-in for DevExpress.XtraGrid.Views.Grid (control suite 22.2): GridView with its options and row
-// events, its hit info and view info, and the grid's column menu.
+// events, its hit info and view info, the grid's column menu and its column chooser.
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;
@@ -182,8 +182,9 @@ namespace DevExpress.XtraGrid.Views.Grid
         public int RowSeparatorHeight { get; set; }
         public int HorzScrollStep { get; set; }
         public int TopRowIndex { get => GridControl?.Table.TopRow ?? 0; set { if (GridControl != null) GridControl.Table.TopRow = value; } }
-        public bool IsCustomizationFormVisible => false;
-        public Form CustomizationForm => null;
+        Form customizationForm;
+        public bool IsCustomizationFormVisible => CustomizationForm != null;
+        public Form CustomizationForm => customizationForm != null && !customizationForm.IsDisposed ? customizationForm : null;
         public Rectangle CustomizationFormBounds { get; set; }
         public ScrollStyleFlags ScrollStyle { get; set; }
         public ScrollVisibility VertScrollVisibility { get; set; }
@@ -226,8 +227,22 @@ namespace DevExpress.XtraGrid.Views.Grid
         public void SetRowExpanded(int rowHandle, bool expanded) { }
         public void BestFitColumns() { foreach (GridColumn c in Columns) if (c.Visible) BestFitColumn(c); }
         public void BestFitColumns(bool onlyVisible) => BestFitColumns();
-        public void ShowCustomization() => ShowCustomizationForm?.Invoke(this, EventArgs.Empty);
-        public void DestroyCustomization() => HideCustomizationForm?.Invoke(this, EventArgs.Empty);
+        /// <summary>The column chooser: a tool window listing the hidden columns it may show (a double-click shows one).</summary>
+        public void ShowCustomization()
+        {
+            if (CustomizationForm == null)
+            {
+                var list = new ListBox { Dock = DockStyle.Fill };
+                list.Items.AddRange(Columns.Cast<GridColumn>().Where(c => !c.Visible && c.OptionsColumn.ShowInCustomizationForm).ToArray());
+                list.DoubleClick += (s, e) => { if (list.SelectedItem is GridColumn column) { column.Visible = true; list.Items.Remove(column); } };
+                customizationForm = new Form { Text = "Customization", FormBorderStyle = FormBorderStyle.SizableToolWindow, ShowInTaskbar = false, StartPosition = FormStartPosition.Manual };
+                customizationForm.Controls.Add(list);
+                customizationForm.FormClosed += (s, e) => { customizationForm = null; HideCustomizationForm?.Invoke(this, EventArgs.Empty); };
+                customizationForm.Show(GridControl?.FindForm());
+            }
+            ShowCustomizationForm?.Invoke(this, EventArgs.Empty);
+        }
+        public void DestroyCustomization() { if (CustomizationForm != null) customizationForm.Close(); else HideCustomizationForm?.Invoke(this, EventArgs.Empty); }
         public void HideCustomization() => DestroyCustomization();
         public void ShowFilterEditor(GridColumn column) { }
         public int GetChildRowCount(int rowHandle) => 0;
