@@ -1777,6 +1777,24 @@ namespace Dratara.Racs.Presentation.WindowsForms.Views
             this.btnPortProfileRootOpen,
             this.btnPortProfileRootAdd,
             this.btnConfigureFingerprintDevice});
+            // 
+            // accessUserPersonMenu (its items are set up in part 2, in this order)
+            // 
+            this.accessUserPersonMenu.LinksPersistInfo.AddRange(new DevExpress.XtraBars.LinkPersistInfo[] {
+            new DevExpress.XtraBars.LinkPersistInfo(this.bOpenAccessUserPerson),
+            new DevExpress.XtraBars.LinkPersistInfo(this.bEditAccessUserPerson, true),
+            new DevExpress.XtraBars.LinkPersistInfo(this.bDeleteAccessUserPerson),
+            new DevExpress.XtraBars.LinkPersistInfo(this.btnPersonEditOnline, true),
+            new DevExpress.XtraBars.LinkPersistInfo(this.btnPersonDeleteOnline),
+            new DevExpress.XtraBars.LinkPersistInfo(this.bAddNewAccessUserPerson, true),
+            new DevExpress.XtraBars.LinkPersistInfo(this.bAccessUserPersonAccessUserAssetAssign, true)});
+            this.accessUserPersonMenu.Manager = this.barManager;
+            this.accessUserPersonMenu.MenuCaption = "Access User Person Menu";
+            this.accessUserPersonMenu.Name = "accessUserPersonMenu";
+            this.bOpenAccessUserPerson.Caption = "Open";
+            this.bOpenAccessUserPerson.Id = 1;
+            this.bOpenAccessUserPerson.ImageOptions.ImageIndex = 2;
+            this.bOpenAccessUserPerson.Name = "bOpenAccessUserPerson";
             InitializeComponentPart2();
             InitializeComponentPart3();
             InitializeComponentPart4();
