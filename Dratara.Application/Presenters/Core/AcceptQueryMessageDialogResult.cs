@@ -26,7 +26,7 @@ namespace Dratara.Application.Presenters.Core
         YesResult = Yes,
         delete = Yes,
 
-        Cancel = 2,
+        Cancel = No,
         CancelOperation = Cancel,
         CancelPressed = Cancel,
         CancelResult = Cancel,
