@@ -29,6 +29,9 @@ namespace Dratara.Presentation.WindowsForms.TreeView.Core
 
         private TreeListNode _currentNode;
 
+        /// <summary>A node being removed by its presenter: the focus the removal moves is no operator's select.</summary>
+        private bool _removing;
+
         public TreeView()
         {
             imageList = new ImageList { ColorDepth = ColorDepth.Depth32Bit, ImageSize = new Size(16, 16) };
@@ -39,7 +42,7 @@ namespace Dratara.Presentation.WindowsForms.TreeView.Core
             treeListColumnCaption.Visible = true;
             treeList.BeforeExpand += (s, e) => OnNodeEvent(e.Node, v => v.OnExpand());
             treeList.AfterCollapse += (s, e) => OnNodeEvent(e.Node, v => v.OnCollapse());
-            treeList.FocusedNodeChanged += (s, e) => OnNodeEvent(e.Node, v => v.OnSelect());
+            treeList.FocusedNodeChanged += (s, e) => { if (!_removing) OnNodeEvent(e.Node, v => v.OnSelect()); };
             treeList.MouseUp += TreeListMouseUp;
             treeList.DoubleClick += TreeListDoubleClick;
             treeList.GetStateImage += (s, e) => e.NodeImageIndex = ImageIndexOf(DataOf(e.Node));
@@ -378,7 +381,15 @@ namespace Dratara.Presentation.WindowsForms.TreeView.Core
         {
             var node = _currentNode;
             _currentNode = node?.ParentNode;
-            treeList.DeleteNode(node);
+            _removing = true;
+            try
+            {
+                treeList.DeleteNode(node);
+            }
+            finally
+            {
+                _removing = false;
+            }
         }
 
         public void RemoveCurrentNodeChildren()
