@@ -185,8 +185,10 @@ namespace DevExpress.XtraEditors.Controls
         public TextCaseMode CaseMonthNames { get; set; }
         public BorderStyles ButtonsStyle { get; set; }
 
+        bool painting;
         public void BeginUpdate() => updateLock++;
-        public void EndUpdate() { if (updateLock > 0) updateLock--; if (updateLock == 0) Invalidate(); }
+        // an update ended while the days are drawn (a custom draw handler's) asks no new drawing
+        public void EndUpdate() { if (updateLock > 0) updateLock--; if (updateLock == 0 && !painting) Invalidate(); }
         public void LayoutChanged() => Invalidate();
         internal void OnSelectionChanged() { if (updateLock == 0) Invalidate(); SelectionChanged?.Invoke(this, EventArgs.Empty); }
         internal void RaiseCustomDrawDayNumberCell(CustomDrawDayNumberCellEventArgs e) => CustomDrawDayNumberCell?.Invoke(this, e);
@@ -232,10 +234,18 @@ namespace DevExpress.XtraEditors.Controls
         protected override void OnPaint(PaintEventArgs e)
         {
             base.OnPaint(e);
-            using (var cache = new GraphicsCache(e.Graphics))
+            painting = true;
+            try
             {
-                var painter = CreatePainter() as DevExpress.XtraScheduler.Drawing.DateNavigatorPainterBase ?? new DevExpress.XtraScheduler.Drawing.DateNavigatorPainterBase();
-                painter.CalendarPainter.DrawObject(CalcInfo(cache));
+                using (var cache = new GraphicsCache(e.Graphics))
+                {
+                    var painter = CreatePainter() as DevExpress.XtraScheduler.Drawing.DateNavigatorPainterBase ?? new DevExpress.XtraScheduler.Drawing.DateNavigatorPainterBase();
+                    painter.CalendarPainter.DrawObject(CalcInfo(cache));
+                }
+            }
+            finally
+            {
+                painting = false;
             }
         }
 
