@@ -64,7 +64,7 @@ namespace Dratara.Domain.Core
         AutomationPointGroup = 3012,
         AutomationPointGroups = 3012,
         AutomationPoints = 1077,
-        BaseNewRecordId = 3112,
+        BaseNewRecordId = -7000,
         Calendar = 1034,
         Calendars = 1034,
         CallType = 3113,

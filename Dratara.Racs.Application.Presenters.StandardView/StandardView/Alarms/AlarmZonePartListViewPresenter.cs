@@ -43,7 +43,7 @@ namespace Dratara.Racs.Application.Presenters.StandardView
         /// <summary>Add is offered only while the list shows a zone.</summary>
         protected override IAddViewPresenter CreateAddViewPresenter() => Zone == null ? null : PresenterManager.CreatePresenterInstance<TAddPresenter>();
 
-        protected override object CreateAddViewParameters() => new AddViewParameters { Id = Zone.ID };
+        protected override object CreateAddViewParameters() => new AddViewParameters { Id = Zone?.ID ?? 0 };
 
         protected override IEditViewPresenter CreateEditViewPresenter(int id) => PresenterManager.CreatePresenterInstance<TEditPresenter>(id.ToString());
     }
