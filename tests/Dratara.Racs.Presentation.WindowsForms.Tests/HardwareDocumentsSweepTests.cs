@@ -223,6 +223,11 @@ namespace Dratara.Racs.Presentation.WindowsForms.Tests
                         {
                             Sweep(list, document, loader, failures, pressed);
                         }
+                        // its zone deleted, an alarm zone's tabs add nothing and don't fail (their add read the missing zone)
+                        foreach (var list in swept.Where(l => document == "btnAlarmZones" && l.GetType().Name.StartsWith("AlarmZone") && l.GetType().Name != "AlarmZoneListView"))
+                        {
+                            Record(failures, document + " " + list.GetType().Name + " add with no zone", Toolbar(list).btnAdd.PerformClick);
+                        }
                         Record(failures, document + " closing", form.Close);
                     }
                 }
@@ -246,7 +251,7 @@ namespace Dratara.Racs.Presentation.WindowsForms.Tests
         {
             var grid = AutomationScreensFixture.Find<DevExpress.XtraGrid.GridControl>(list, "gridControl");
             var view = (DevExpress.XtraGrid.Views.Grid.GridView)grid.MainView;
-            var toolbar = (ListControlToolbar)typeof(ListView).GetField("ListControlToolbar", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(list);
+            var toolbar = Toolbar(list);
             var standard = new[] { "barAdd", "barEdit", "barDelete", "barDeleteAll", "barSelectAll", "barRefresh", "barReport" };
             var menu = (BarManager)typeof(ListView).GetField("barManager", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(list);
             var buttons = toolbar.BarManager.Items.Cast<BarItem>().Where(i => i.Name != "btnHelp")
@@ -283,6 +288,9 @@ namespace Dratara.Racs.Presentation.WindowsForms.Tests
                 }
             }
         }
+
+        private static ListControlToolbar Toolbar(ListView list) =>
+            (ListControlToolbar)typeof(ListView).GetField("ListControlToolbar", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(list);
 
         /// <summary>The empty text fields of a dialog get a name, its empty choices their first entry.</summary>
         private static void Fill(Control dialog)
