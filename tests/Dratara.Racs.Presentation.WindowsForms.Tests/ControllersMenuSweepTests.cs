@@ -187,6 +187,8 @@ namespace Dratara.Racs.Presentation.WindowsForms.Tests
                         }
                         var what = Path(node) + " / " + items[index].Caption;
                         var name = ((TreeNodeData)node.Tag).Caption.Split(new[] { " - " }, 2, StringSplitOptions.None).Last();
+                        // a server's node may show its connection state after its name, e.g. "1 - Server (ConnectingText)"
+                        name = name.EndsWith(")") && name.Contains(" (") ? name.Substring(0, name.LastIndexOf(" (")) : name;
                         // an edit dialog renames its object (a display line shows a text of its own): the name edited and OK pressed
                         var rename = items[index].Caption == "PopupMenuItemEditText" && ((TreeNodeData)node.Tag).ViewType != typeof(Racs.Application.Views.TreeView.IDisplayLineTreeNodeView);
                         loader.Act = !rename ? null : (Func<Control, bool>)(dialog =>
