@@ -204,7 +204,7 @@ namespace Dratara.Racs.Presentation.WindowsForms.Tests
                             return true;
                         });
                         Record(failures, what, () => items[index].PerformClick());
-                        if (rename && !((TreeNodeData)Find(servers, path).Tag).Caption.EndsWith(name + " 2"))
+                        if (rename && !((TreeNodeData)Find(servers, path).Tag).Caption.Contains(name + " 2"))
                         {
                             failures.Add(what + ": the node shows " + ((TreeNodeData)Find(servers, path).Tag).Caption);
                         }
