@@ -47,15 +47,16 @@ namespace Dratara.Racs.Application.Services.Data
         }
 
         /// <summary>
-        /// Deletes the map; unlinking what refers to it removes its elements and its assignments
-        /// to organizations, which stand on it alone.
+        /// Deletes the map with its elements, which stand on it alone (as a device's channels); unlinking what
+        /// refers to it removes its assignments to organizations.
         /// </summary>
         public override void Delete(ObjectMap entity, bool autoUnlinkRelatedObjects, bool clientWins)
         {
+            Store<ObjectMap>().CheckDelete(entity, autoUnlinkRelatedObjects, clientWins, typeof(ObjectMapElement));
+            foreach (var element in PartsOf<ObjectMapElement>(MapKey, entity.ID))
+                Store<ObjectMapElement>().Delete(element, true, true);
             if (autoUnlinkRelatedObjects)
             {
-                foreach (var element in PartsOf<ObjectMapElement>(MapKey, entity.ID))
-                    Store<ObjectMapElement>().Delete(element, true, true);
                 foreach (var assignment in PartsOf<OrganizationObjectMap>("ObjectMapID", entity.ID))
                     Store<OrganizationObjectMap>().Delete(assignment, true, true);
             }
