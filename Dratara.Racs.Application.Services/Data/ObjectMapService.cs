@@ -52,14 +52,14 @@ namespace Dratara.Racs.Application.Services.Data
         /// </summary>
         public override void Delete(ObjectMap entity, bool autoUnlinkRelatedObjects, bool clientWins)
         {
-            Store<ObjectMap>().CheckDelete(entity, autoUnlinkRelatedObjects, clientWins, typeof(ObjectMapElement));
-            foreach (var element in PartsOf<ObjectMapElement>(MapKey, entity.ID))
-                Store<ObjectMapElement>().Delete(element, true, true);
             if (autoUnlinkRelatedObjects)
             {
                 foreach (var assignment in PartsOf<OrganizationObjectMap>("ObjectMapID", entity.ID))
                     Store<OrganizationObjectMap>().Delete(assignment, true, true);
             }
+            Store<ObjectMap>().CheckDelete(entity, autoUnlinkRelatedObjects, clientWins, typeof(ObjectMapElement));
+            foreach (var element in PartsOf<ObjectMapElement>(MapKey, entity.ID))
+                Store<ObjectMapElement>().Delete(element, true, true);
             base.Delete(entity, autoUnlinkRelatedObjects, clientWins);
         }
 
