@@ -291,10 +291,6 @@ namespace Dratara.Racs.Presentation.WindowsForms.Tests
             {
                 foreach (var item in Menu(node).Where(i => !Destructive(i)))
                 {
-                    if (node.TreeList == null)
-                    {
-                        break;
-                    }
                     // the menu raised again as the operator does before each item (an action may have moved the focus)
                     if (Menu(node).Contains(item))
                     {
@@ -304,15 +300,11 @@ namespace Dratara.Racs.Presentation.WindowsForms.Tests
             }
             foreach (var node in list.NodesIterator.All.Where(n => n.Tag != null).Reverse().ToList())
             {
-                if (node.TreeList == null)
-                {
-                    continue;
-                }
                 foreach (var item in Menu(node).Where(Destructive))
                 {
                     var caption = Caption(node);
                     Press(node, item);
-                    if (node.TreeList != null && list.NodesIterator.All.Contains(node))
+                    if (list.NodesIterator.All.Contains(node))
                     {
                         failures.Add(name + " " + caption + " / " + item.Name + ": node still in the tree");
                     }
