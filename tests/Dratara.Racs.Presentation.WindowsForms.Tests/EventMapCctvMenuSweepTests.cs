@@ -47,6 +47,7 @@ namespace Dratara.Racs.Presentation.WindowsForms.Tests
         private class SweepLoader : ViewLoader
         {
             public readonly List<string> Loaded = new List<string>();
+            public readonly List<IBaseViewPresenter> Documents = new List<IBaseViewPresenter>();
             public readonly List<string> Messages = new List<string>();
             public Func<IBaseViewPresenter, Control, bool> WorkDialog = (p, v) => false;
 
@@ -58,6 +59,7 @@ namespace Dratara.Racs.Presentation.WindowsForms.Tests
             public override void LoadDocument(IBaseViewPresenter viewPresenter)
             {
                 Loaded.Add(viewPresenter.GetType().Name);
+                Documents.Add(viewPresenter);
                 base.LoadDocument(viewPresenter);
             }
 
@@ -174,6 +176,7 @@ namespace Dratara.Racs.Presentation.WindowsForms.Tests
             AutomationScreensFixture.Pump();
             var failures = new List<string>();
             var pressed = new List<string>();
+            string[] listedPoints = null;
             // each dialog's name given (a new one, or the old one edited), all offered objects chosen, and OK pressed
             loader.WorkDialog = (presenter, view) =>
             {
@@ -211,6 +214,10 @@ namespace Dratara.Racs.Presentation.WindowsForms.Tests
                     AutomationScreensFixture.Pump();
                     Sweep((Dratara.Presentation.WindowsForms.TreeView.Core.TreeView)presenter.View, loader, failures, pressed);
                 }
+                // the exit point's document, opened from the zone's exit points, lists that point (not the points of the controller of its ID)
+                var pointDocument = (Control)loader.Documents.Single(d => d.GetType().Name == "AccessPointMasterDetailsViewPresenter" && d.ViewRunParameters == exit.ID.ToString()).View;
+                listedPoints = Grids(pointDocument).Select(g => (DevExpress.XtraGrid.Views.Grid.GridView)g.MainView)
+                    .SelectMany(v => Enumerable.Range(0, v.RowCount).Select(v.GetRow)).OfType<AccessPoint>().Select(p => p.Name).ToArray();
             }
             finally
             {
@@ -232,6 +239,7 @@ namespace Dratara.Racs.Presentation.WindowsForms.Tests
             // each zone's two points removed from its entry and exit folders (each assign dialog offered the other point)
             Assert.Empty(eventLog.GetAllUserFilters());
             Assert.Equal(4, pressed.Count(p => p.EndsWith("RemoveAssign")));
+            Assert.Equal(new[] { "Front door out" }, listedPoints);
             Assert.Empty(zones.GetAll());
             Assert.Empty(proxy.GetService<IObjectMapProxyService>().GetElements(map.ID));
             Assert.Null(proxy.GetService<IObjectMapProxyService>().GetById(map.ID));
@@ -329,6 +337,21 @@ namespace Dratara.Racs.Presentation.WindowsForms.Tests
                 else
                 {
                     yield return link.Item;
+                }
+            }
+        }
+
+        private static IEnumerable<DevExpress.XtraGrid.GridControl> Grids(Control root)
+        {
+            foreach (Control child in root.Controls)
+            {
+                if (child is DevExpress.XtraGrid.GridControl grid)
+                {
+                    yield return grid;
+                }
+                foreach (var inner in Grids(child))
+                {
+                    yield return inner;
                 }
             }
         }

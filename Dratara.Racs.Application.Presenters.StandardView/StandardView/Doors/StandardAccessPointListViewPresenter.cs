@@ -14,7 +14,7 @@ using IServiceProvider = Dratara.Application.Services.Core.IServiceProvider;
 namespace Dratara.Racs.Application.Presenters.StandardView
 {
     /// <summary>
-    /// The access points of a standard controller (the view's Id), or of all controllers with
+    /// The access points of a standard controller (the view's Id), one point, or of all controllers with
     /// their controller's column: add, edit, delete and remote commands.
     /// </summary>
     [ViewPresenter]
@@ -35,8 +35,18 @@ namespace Dratara.Racs.Application.Presenters.StandardView
             get { return Services.GetService<IServerProxy>().GetService<IAccessPointProxyService>(); }
         }
 
+        /// <summary>
+        /// One point's document, opened under the point's ID as its key (a controller's points under "{controller}_Points",
+        /// a controller document's tab under none; the parameters' type is the same for each).
+        /// </summary>
+        private bool OfOnePoint => MasterId != 0 && ViewRunParameters == MasterId.ToString();
+
         protected override IEnumerable<AccessPoint> GetEntities()
         {
+            if (OfOnePoint)
+            {
+                return new[] { AccessPointService.GetById(MasterId) }.Where(p => p != null).ToList();
+            }
             return MasterId == 0 ? AccessPointService.GetAll(CurrentSessionToken) : AccessPointService.GetByControllerId(MasterId);
         }
 
