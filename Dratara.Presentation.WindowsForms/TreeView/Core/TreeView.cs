@@ -28,6 +28,7 @@ namespace Dratara.Presentation.WindowsForms.TreeView.Core
         protected ImageList imageList;
 
         private TreeListNode _currentNode;
+        private bool _removing;
 
         public TreeView()
         {
@@ -92,7 +93,7 @@ namespace Dratara.Presentation.WindowsForms.TreeView.Core
         /// <summary>Makes the node the current one and raises the event on its node view.</summary>
         private void OnNodeEvent(TreeListNode node, Action<BaseTreeNodeView> raise)
         {
-            if (DataOf(node) == null)
+            if (_removing || DataOf(node) == null)
             {
                 return;
             }
@@ -378,7 +379,23 @@ namespace Dratara.Presentation.WindowsForms.TreeView.Core
         {
             var node = _currentNode;
             _currentNode = node?.ParentNode;
-            treeList.DeleteNode(node);
+            if (_currentNode != null && treeList.FocusedNode == node)
+            {
+                // the folder is focused before its node goes (else the tree focuses a sibling, whose presenter of
+                // the same kind is asked to select while it still deletes)
+                treeList.FocusedNode = _currentNode;
+            }
+            // the removal's collapse and the focus it moves to a sibling are no node events (the sibling's presenter may be
+            // the removed node's, still removing it)
+            _removing = true;
+            try
+            {
+                treeList.DeleteNode(node);
+            }
+            finally
+            {
+                _removing = false;
+            }
         }
 
         public void RemoveCurrentNodeChildren()

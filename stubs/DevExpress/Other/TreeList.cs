@@ -85,6 +85,7 @@ namespace DevExpress.XtraTreeList
         readonly TreeView view;
         object dataSource;
         bool syncing;
+        internal bool removing; // a node taken out (the TreeView collapses it then) raises no collapse
         int unboundLoad;
 
         public TreeList()
@@ -93,8 +94,7 @@ namespace DevExpress.XtraTreeList
             view.AfterSelect += (s, e) => { if (!syncing) FocusedNode = e.Node?.Tag as TreeListNode; };
             view.BeforeExpand += (s, e) => { if (e.Node.Tag is TreeListNode n) { var args = new BeforeExpandEventArgs(n); BeforeExpand?.Invoke(this, args); e.Cancel = !args.CanExpand; } };
             view.AfterExpand += (s, e) => { if (e.Node.Tag is TreeListNode n) { n.ExpandedSilently(true); AfterExpand?.Invoke(this, new NodeEventArgs(n)); } };
-            // a node taken out of the tree (the view collapses it as it goes) raises no collapse
-            view.AfterCollapse += (s, e) => { if (e.Node.Tag is TreeListNode n && n.Index >= 0) { n.ExpandedSilently(false); AfterCollapse?.Invoke(this, new NodeEventArgs(n)); } };
+            view.AfterCollapse += (s, e) => { if (!removing && e.Node.Tag is TreeListNode n) { n.ExpandedSilently(false); AfterCollapse?.Invoke(this, new NodeEventArgs(n)); } };
             view.BeforeCheck += (s, e) => { if (!syncing && e.Node.Tag is TreeListNode n) { var args = new CheckNodeEventArgs(n, n.CheckState, e.Node.Checked ? CheckState.Unchecked : CheckState.Checked); BeforeCheckNode?.Invoke(this, args); e.Cancel = !args.CanCheck; } };
             view.AfterCheck += (s, e) => { if (!syncing && e.Node.Tag is TreeListNode n) { n.CheckStateSilently(e.Node.Checked ? CheckState.Checked : CheckState.Unchecked); AfterCheckNode?.Invoke(this, new NodeEventArgs(n)); RaiseNodeChanged(n, NodeChangeTypeEnum.CheckedState); if (OptionsBehavior.AllowRecursiveNodeChecking) CheckRecursively(n); } };
             view.AfterLabelEdit += (s, e) => { view.LabelEdit = false; if (e.Label != null && e.Node.Tag is TreeListNode n) { var args = new DevExpress.XtraGrid.Views.Base.BaseContainerValidateEditorEventArgs(e.Label); ValidatingEditor?.Invoke(this, args); if (args.Valid && FocusedColumn != null) n.SetValue(FocusedColumn, args.Value); e.CancelEdit = true; e.Node.Text = NodeText(n); } };
@@ -425,7 +425,8 @@ namespace DevExpress.XtraTreeList.Nodes
         public void Remove(TreeListNode node)
         {
             if (!list.Remove(node)) return;
-            node.ViewNode?.Remove();
+            tree.removing = true;
+            try { node.ViewNode?.Remove(); } finally { tree.removing = false; }
             if (tree.FocusedNode == node) tree.FocusedNode = null;
         }
         public void Clear() { foreach (var n in list.ToList()) Remove(n); }
