@@ -14,6 +14,7 @@ using DevExpress.XtraTreeList.Nodes;
 using Dratara.Application;
 using Dratara.Application.Commands.CommandManager;
 using Dratara.Application.Presenters.Core;
+using Dratara.Application.Presenters.StandardView.Core;
 using Dratara.Application.Presenters.TreeView.Common;
 using Dratara.Application.Services.AuthorizationService;
 using Dratara.Application.Services.Core;
@@ -22,12 +23,12 @@ using Dratara.Application.Views.TreeView.Core;
 using Dratara.Application.Views.TreeView.Core.TreeNode;
 using Dratara.Domain.Common.Entities;
 using Dratara.Domain.Communication.Entities;
-using Dratara.Domain.EventLog.Entities;
 using Dratara.Infrastructure.Cctv.Persistance;
 using Dratara.Infrastructure.GraphicsMap.Persistance;
 using Dratara.Presentation.WindowsForms.Core.ServicesCache;
 using Dratara.Racs.Application;
 using Dratara.Racs.Application.Presenters.MainView;
+using Dratara.Racs.Application.Presenters.StandardView.Common;
 using Dratara.Racs.Application.Presenters.StandardView.Tests;
 using Dratara.Racs.Application.Presenters.TreeView;
 using Dratara.Racs.Application.Services.Data;
@@ -37,9 +38,9 @@ using Xunit;
 namespace Dratara.Racs.Presentation.WindowsForms.Tests
 {
     /// <summary>
-    /// The event filter, attendance zone, object map and CCTV trees of the main window's navigation pane on a migrated
-    /// database holding one object of each kind: every node right-clicked and every item its menu offers pressed, as the
-    /// operator does (dialogs worked or closed from a timer, questions answered yes).
+    /// The object map and CCTV trees of the main window's navigation pane on a migrated database holding one object of
+    /// each kind: every node right-clicked and every item its menu offers pressed, as the operator does (dialogs worked or
+    /// closed from a timer, questions answered yes). The event filter and attendance zone trees are ZonesMenuSweepTests'.
     /// </summary>
     public class EventMapCctvMenuSweepTests : IClassFixture<AutomationScreensFixture>
     {
@@ -47,7 +48,6 @@ namespace Dratara.Racs.Presentation.WindowsForms.Tests
         private class SweepLoader : ViewLoader
         {
             public readonly List<string> Loaded = new List<string>();
-            public readonly List<IBaseViewPresenter> Documents = new List<IBaseViewPresenter>();
             public readonly List<string> Messages = new List<string>();
             public Func<IBaseViewPresenter, Control, bool> WorkDialog = (p, v) => false;
 
@@ -59,7 +59,6 @@ namespace Dratara.Racs.Presentation.WindowsForms.Tests
             public override void LoadDocument(IBaseViewPresenter viewPresenter)
             {
                 Loaded.Add(viewPresenter.GetType().Name);
-                Documents.Add(viewPresenter);
                 base.LoadDocument(viewPresenter);
             }
 
@@ -134,22 +133,10 @@ namespace Dratara.Racs.Presentation.WindowsForms.Tests
         }
 
         [Fact]
-        public void Every_menu_item_of_the_event_attendance_map_and_cctv_trees_runs()
+        public void Every_menu_item_of_the_map_and_cctv_trees_runs()
         {
             var proxy = _fixture.ServerProxy;
-            var eventLog = proxy.GetService<IEventLogProxyService>();
-            eventLog.InsertFilter(new EventLogFilter { Name = "All alarms", GlobalEntity = true });
-            eventLog.InsertFilter(new EventLogFilter { Name = "Doors" });
-            var server = _fixture.Store(new CommunicationServer { Name = "Server", ServiceAddress = "127.0.0.1", ServicePort = 1 });
-            var network = _fixture.Store(new Network { Name = "LAN", CommunicationServerID = server.ID });
-            var controller = _fixture.Store(new AccessController { Name = "Controller", Type = AccessControllerType.ACS, NetworkID = network.ID, Address = "1" });
-            var entry = _fixture.Store(new AccessPoint { Name = "Front door in", AccessControllerID = controller.ID });
-            var exit = _fixture.Store(new AccessPoint { Name = "Front door out", AccessControllerID = controller.ID });
-            var zones = proxy.GetService<IAttendanceZoneProxyService>();
-            var zone = new AttendanceZone { Name = "Reception" };
-            zone.ID = zones.Insert(zone);
-            zones.AssignEntryPoints(zone, new[] { entry.ID });
-            zones.AssignExitPoints(zone, new[] { exit.ID });
+            var zone = _fixture.Store(new AttendanceZone { Name = "Reception" });
             var map = _fixture.Store(new ObjectMap { Name = "Ground floor", MapSource = Picture(), MapBackgroundType = MapBackgroundType.Raster });
             proxy.GetService<IObjectMapProxyService>().UpdateElements(map.ID, new List<ObjectMapElement>
             {
@@ -176,7 +163,6 @@ namespace Dratara.Racs.Presentation.WindowsForms.Tests
             AutomationScreensFixture.Pump();
             var failures = new List<string>();
             var pressed = new List<string>();
-            string[] listedPoints = null;
             // each dialog's name given (a new one, or the old one edited), all offered objects chosen, and OK pressed
             loader.WorkDialog = (presenter, view) =>
             {
@@ -200,8 +186,6 @@ namespace Dratara.Racs.Presentation.WindowsForms.Tests
                 var manager = services.GetService<IViewPresenterManager>();
                 var trees = new (string, IBaseViewPresenter)[]
                 {
-                    ("EventLog", manager.GetPresenterInstance<IEventTreeViewPresenter>(null)),
-                    ("AttendanceControl", manager.GetPresenterInstance<IAttendanceZoneTreeViewPresenter>(null)),
                     ("ObjectMap", manager.GetPresenterInstance<IObjectMapTreeViewPresenter>(null)),
                     ("CCTV", manager.GetPresenterInstance<ICctvIntegrationTreeViewPresenter>(null)),
                 };
@@ -214,10 +198,6 @@ namespace Dratara.Racs.Presentation.WindowsForms.Tests
                     AutomationScreensFixture.Pump();
                     Sweep((Dratara.Presentation.WindowsForms.TreeView.Core.TreeView)presenter.View, loader, failures, pressed);
                 }
-                // the exit point's document, opened from the zone's exit points, lists that point (not the points of the controller of its ID)
-                var pointDocument = (Control)loader.Documents.Single(d => d.GetType().Name == "AccessPointMasterDetailsViewPresenter" && d.ViewRunParameters == exit.ID.ToString()).View;
-                listedPoints = Grids(pointDocument).Select(g => (DevExpress.XtraGrid.Views.Grid.GridView)g.MainView)
-                    .SelectMany(v => Enumerable.Range(0, v.RowCount).Select(v.GetRow)).OfType<AccessPoint>().Select(p => p.Name).ToArray();
             }
             finally
             {
@@ -229,21 +209,36 @@ namespace Dratara.Racs.Presentation.WindowsForms.Tests
             var add = "ObjectMapTreeView TreeNodeObjectMapsText / bRootAddObjectMap";
             Assert.Equal(new[] { add + ": error: " + Dratara.Application.Presenters.Core.StandardErrorMessages.AddingErrorText,
                 add + ": stayed open after OK: ObjectMapAddViewPresenter" }, failures);
-            Assert.Equal(36, pressed.Count);
-            // each edit dialog showed the stored name (edited, it is the node's caption), each add a new node, the system filter keeps its new name
-            Assert.Equal(new[] { "Doors edited", "New EventLogFilter", "Reception edited", "New AttendanceZone", "Ground floor edited",
-                "Yard camera edited", "New CctvDevice", "Old gate edited" }.OrderBy(c => c), pressed.Select(p => p.Split('/')[0].Split(new[] { " - " }, 2, StringSplitOptions.None).Last().Trim())
+            Assert.Equal(15, pressed.Count);
+            // each edit dialog showed the stored name (edited, it is the node's caption), each add a new node
+            Assert.Equal(new[] { "Ground floor edited", "Yard camera edited", "New CctvDevice", "Old gate edited" }.OrderBy(c => c), pressed.Select(p => p.Split('/')[0].Split(new[] { " - " }, 2, StringSplitOptions.None).Last().Trim())
                 .Where(c => c.Contains("edited") || c.Contains("New")).Distinct().OrderBy(c => c));
-            Assert.Equal("All alarms edited", eventLog.GetAllSystemFilters().Single().Name);
-            // deleted (a map with its elements, a zone and a camera as opened, with their child nodes) and removed from the tree;
-            // each zone's two points removed from its entry and exit folders (each assign dialog offered the other point)
-            Assert.Empty(eventLog.GetAllUserFilters());
-            Assert.Equal(4, pressed.Count(p => p.EndsWith("RemoveAssign")));
-            Assert.Equal(new[] { "Front door out" }, listedPoints);
-            Assert.Empty(zones.GetAll());
+            // deleted (a map with its elements, a camera as opened, with its channels) and removed from the tree
             Assert.Empty(proxy.GetService<IObjectMapProxyService>().GetElements(map.ID));
             Assert.Null(proxy.GetService<IObjectMapProxyService>().GetById(map.ID));
             Assert.Equal(0, proxy.GetService<ICctvDeviceProxyService>().Count());
+        }
+
+        [Fact]
+        public void An_access_points_document_opened_for_one_point_lists_that_point()
+        {
+            var server = _fixture.Store(new CommunicationServer { Name = "Server", ServiceAddress = "127.0.0.1", ServicePort = 1 });
+            var network = _fixture.Store(new Network { Name = "LAN", CommunicationServerID = server.ID });
+            var controller = _fixture.Store(new AccessController { Name = "Controller", Type = AccessControllerType.ACS, NetworkID = network.ID, Address = "1" });
+            _fixture.Store(new AccessPoint { Name = "Front door in", AccessControllerID = controller.ID });
+            var exit = _fixture.Store(new AccessPoint { Name = "Front door out", AccessControllerID = controller.ID });
+            var services = _fixture.Services();
+
+            // as an attendance, access or visit zone's point node opens it: under the point's ID, with its ID
+            var document = services.GetService<IViewPresenterManager>().CreatePresenterInstance<IAccessPointMasterDetailsViewPresenter>(exit.ID.ToString());
+            document.ShowView(ShowMode.Open, new MasterDetailsViewParameters { Id = exit.ID, ParametersType = MasterDetailsViewParametersType.View, Caption = exit.Name });
+            AutomationScreensFixture.Pump();
+            var listed = Grids((Control)document.View).Select(g => (DevExpress.XtraGrid.Views.Grid.GridView)g.MainView)
+                .SelectMany(v => Enumerable.Range(0, v.RowCount).Select(v.GetRow)).OfType<AccessPoint>().Select(p => p.Name).ToArray();
+            ((Control)document.View).FindForm()?.Close();
+
+            // not the points of the controller whose ID is the point's
+            Assert.Equal(new[] { "Front door out" }, listed);
         }
 
         private static readonly FieldInfo TreeListField = typeof(Dratara.Presentation.WindowsForms.TreeView.Core.TreeView).GetField("treeList", BindingFlags.Instance | BindingFlags.NonPublic);
