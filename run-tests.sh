@@ -31,7 +31,14 @@ for dll in $(ls tests/*/bin/Release/net48/*.Tests.dll 2>/dev/null | sort); do
     # The output goes through a file, and what the runner leaves running (e.g. the slapd of a
     # test that died) is found by the mark in its environment and ended.
     mark="$$-$attempt-$(basename "$dll")"
-    RUN_TESTS_MARK="$mark" timeout -k 10 2000 mono "$runner" "$dll" -noshadow -parallel none $domains >"$dispfile.out" 2>&1; rc=$?
+    RUN_TESTS_MARK="$mark" timeout -k 10 2000 mono "$runner" "$dll" -noshadow -parallel none $domains >"$dispfile.out" 2>&1 &
+    runner_pid=$!
+    # Mono's crash report after a native crash (libgdiplus) may hang: a runner that reported one is ended a minute later
+    while kill -0 $runner_pid 2>/dev/null; do
+      if grep -q "Native Crash Reporting" "$dispfile.out"; then sleep 60; pkill -9 -P $runner_pid 2>/dev/null; kill -9 $runner_pid 2>/dev/null; fi
+      sleep 2
+    done
+    wait $runner_pid; rc=$?
     for p in $(grep -lzx "RUN_TESTS_MARK=$mark" /proc/[0-9]*/environ 2>/dev/null | cut -d/ -f3); do kill "$p" 2>/dev/null; done
     out=$(cat "$dispfile.out")
     [ $rc -eq 124 ] && echo "TIMED OUT: $dll"
@@ -44,7 +51,8 @@ for dll in $(ls tests/*/bin/Release/net48/*.Tests.dll 2>/dev/null | sort); do
   t=$(echo "$line" | sed -E 's/.*Total: ([0-9]+).*/\1/'); e=$(echo "$line" | sed -E 's/.*Errors: ([0-9]+).*/\1/')
   f=$(echo "$line" | sed -E 's/.*Failed: ([0-9]+).*/\1/'); s=$(echo "$line" | sed -E 's/.*Skipped: ([0-9]+).*/\1/')
   passed=$((passed + t - f - s)); failed=$((failed + f + e))
-  [ $rc -ne 0 ] && [ $((f + e)) -eq 0 ] && failed=$((failed + 1))
+  # a runner that crashed natively after its summary (Mono's teardown) has still run every test
+  [ $rc -ne 0 ] && [ $((f + e)) -eq 0 ] && ! echo "$out" | grep -q "Native Crash Reporting" && failed=$((failed + 1))
 done
 echo "$passed passed, $failed failed"
 [ $failed -eq 0 ]

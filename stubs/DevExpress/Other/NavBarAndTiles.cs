@@ -278,7 +278,7 @@ namespace DevExpress.XtraNavBar
             var x = bounds.X + 6;
             if (args.Image != null) { cache.Graphics.DrawImage(args.Image, new Rectangle(x, bounds.Y + (bounds.Height - 24) / 2, 24, 24)); x += 30; }
             var color = appearance.Options.UseForeColor && !appearance.ForeColor.IsEmpty ? appearance.ForeColor : ForeColor;
-            TextRenderer.DrawText(cache.Graphics, args.Caption, paneHeader ? new Font(Font, FontStyle.Bold) : appearance.Options.UseFont ? appearance.Font : Font, new Rectangle(x, bounds.Y, bounds.Right - x, bounds.Height), color, TextFormatFlags.VerticalCenter | TextFormatFlags.Left | TextFormatFlags.EndEllipsis);
+            TextRenderer.DrawText(cache.Graphics, args.Caption, paneHeader ? DevExpress.Utils.StyledFont.Of(Font, FontStyle.Bold) : appearance.Options.UseFont ? appearance.Font : Font, new Rectangle(x, bounds.Y, bounds.Right - x, bounds.Height), color, TextFormatFlags.VerticalCenter | TextFormatFlags.Left | TextFormatFlags.EndEllipsis);
         }
     }
 

@@ -119,7 +119,7 @@ namespace DevExpress.Utils
 
         public object Clone() { var copy = new AppearanceObject(); copy.Assign(this); return copy; }
 
-        public Font GetFont() => FontStyleDelta == FontStyle.Regular ? Font : new Font(Font, Font.Style | FontStyleDelta);
+        public Font GetFont() => FontStyleDelta == FontStyle.Regular ? Font : StyledFont.Of(Font, Font.Style | FontStyleDelta);
         public Color GetForeColor() => foreColor.IsEmpty ? SystemColors.ControlText : foreColor;
         public Color GetBackColor() => backColor.IsEmpty ? SystemColors.Window : backColor;
         public Pen GetForePen(DevExpress.Utils.Drawing.GraphicsCache cache) => new Pen(GetForeColor());
@@ -163,5 +163,30 @@ namespace DevExpress.Utils
         public Color ForeColor { get; set; }
         public Color BackColor { get; set; }
         public Font Font { get; set; }
+    }
+}
+
+namespace DevExpress.Utils
+{
+    /// <summary>
+    /// The styled fonts the stand-in's painting uses, made once a font and style: a font made at each paint or cell was
+    /// left to Mono's finalizer thread, whose font deletes in libgdiplus/fontconfig race the UI thread's (the runner
+    /// died of a double free in GdipDeleteFont, or hung in its crash report).
+    /// </summary>
+    internal static class StyledFont
+    {
+        static readonly System.Runtime.CompilerServices.ConditionalWeakTable<Font, System.Collections.Generic.Dictionary<FontStyle, Font>> made =
+            new System.Runtime.CompilerServices.ConditionalWeakTable<Font, System.Collections.Generic.Dictionary<FontStyle, Font>>();
+
+        public static Font Of(Font font, FontStyle style)
+        {
+            if (font.Style == style) return font;
+            var styles = made.GetOrCreateValue(font);
+            lock (styles)
+            {
+                if (!styles.TryGetValue(style, out var styled)) styles[style] = styled = new Font(font, style);
+                return styled;
+            }
+        }
     }
 }

@@ -303,7 +303,7 @@ namespace DevExpress.XtraEditors
             var x = 6;
             var image = CaptionImageOptions.GetImage();
             if (image != null) { e.Graphics.DrawImage(image, new Rectangle(x, (CaptionHeight - 16) / 2, 16, 16)); x += 20; }
-            TextRenderer.DrawText(e.Graphics, Text, AppearanceCaption.Options.UseFont ? AppearanceCaption.Font : new Font(Font, FontStyle.Bold), new Rectangle(x, 0, Width - x, CaptionHeight), ForeColor, TextFormatFlags.VerticalCenter | TextFormatFlags.Left | TextFormatFlags.EndEllipsis);
+            TextRenderer.DrawText(e.Graphics, Text, AppearanceCaption.Options.UseFont ? AppearanceCaption.Font : DevExpress.Utils.StyledFont.Of(Font, FontStyle.Bold), new Rectangle(x, 0, Width - x, CaptionHeight), ForeColor, TextFormatFlags.VerticalCenter | TextFormatFlags.Left | TextFormatFlags.EndEllipsis);
             ControlPaint.DrawBorder(e.Graphics, ClientRectangle, SystemColors.ControlDark, ButtonBorderStyle.Solid);
         }
         internal void RaiseCustomButtonClick(DevExpress.XtraBars.Docking2010.BaseButtonEventArgs e) => CustomButtonClick?.Invoke(this, e);

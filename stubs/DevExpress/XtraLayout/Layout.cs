@@ -445,7 +445,7 @@ namespace DevExpress.XtraLayout
                     using (var brush = new SolidBrush(ControlPaint.Dark(Owner.BackColor, 0.02f))) g.FillRectangle(brush, caption.X + 1, caption.Y + 1, caption.Width - 2, caption.Height - 1);
                     var x = caption.X + 6;
                     if (ExpandButtonVisible) { TextRenderer.DrawText(g, expanded ? "▾" : "▸", Owner.Font, new Rectangle(x, caption.Y, 14, caption.Height), Owner.ForeColor, TextFormatFlags.VerticalCenter); x += 16; }
-                    var font = AppearanceGroup.Options.UseFont ? AppearanceGroup.Font : new Font(Owner.Font, FontStyle.Bold);
+                    var font = AppearanceGroup.Options.UseFont ? AppearanceGroup.Font : DevExpress.Utils.StyledFont.Of(Owner.Font, FontStyle.Bold);
                     TextRenderer.DrawText(g, Text, font, new Rectangle(x, caption.Y, caption.Right - x, caption.Height), Owner.ForeColor, TextFormatFlags.VerticalCenter | TextFormatFlags.Left | TextFormatFlags.EndEllipsis);
                 }
             }
