@@ -28,9 +28,25 @@ namespace Dratara.Racs.Application.Services.Data
             return Repository.Find(n => n.CommunicationServerID == id);
         }
 
+        /// <summary>The server's networks, each with the count of its controllers (the tree's network nodes hold them).</summary>
         public IList<Network> GetTreeListItemsByCommunicationServerId(int id)
         {
-            return GetByCommunicationServerId(id);
+            var networks = GetByCommunicationServerId(id);
+            foreach (var network in networks)
+            {
+                network.ChildrenCount = PartsOf<AccessController>("NetworkID", network.ID).Count();
+            }
+            return networks;
+        }
+
+        public override Network GetTreeListItemById(int id)
+        {
+            var network = base.GetTreeListItemById(id);
+            if (network != null)
+            {
+                network.ChildrenCount = PartsOf<AccessController>("NetworkID", id).Count();
+            }
+            return network;
         }
 
         /// <summary>

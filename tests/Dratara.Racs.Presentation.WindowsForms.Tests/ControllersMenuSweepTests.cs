@@ -125,7 +125,7 @@ namespace Dratara.Racs.Presentation.WindowsForms.Tests
         public void Every_menu_item_of_the_controllers_branch_of_the_access_configuration_tree_runs()
         {
             var server = _fixture.Store(new CommunicationServer { Name = "Server" });
-            var network = _fixture.Store(new Network { Name = "LAN", CommunicationServerID = server.ID, ChildrenCount = 1 });
+            var network = _fixture.Store(new Network { Name = "LAN", CommunicationServerID = server.ID });
             var controller = _fixture.Store(new AccessController { Name = "Panel", Type = AccessControllerType.ACS, NetworkID = network.ID, Address = "1", IsInitialized = true });
             var id = controller.ID;
             _fixture.Store(new Device { Name = "Reader board", DisplayName = "Reader board", AccessControllerID = id });
