@@ -636,7 +636,7 @@ namespace Dratara.Racs.Presentation.WindowsForms.Views
             }
 
             // Clicks on headers, the filter row or empty space do not open the row context menu.
-            if (gridView1.CalcHitInfo(e.Location).HitTest != GridHitTest.Row)
+            if (gridView1.CalcHitInfo(e.Location).HitTest != GridHitTest.RowCell)
             {
                 return;
             }
