@@ -204,8 +204,7 @@ namespace Dratara.Racs.Presentation.WindowsForms.Tests
             try
             {
                 var ribbon = (DevExpress.XtraBars.Ribbon.RibbonControl)typeof(Views.MainView).GetField("ribbon", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(window);
-                // the credentials document early: opened after the assets' documents were worked, the grid stand-in repaints it without end
-                var documents = new[] { "btnCalendars", "BtnAccessCredentials", "BtnAccessUserPersons", "BtnAccessUserVisitors", "btnAccessUserGroups", "BtnAccessUserAssets", "BtnAccessUserAssetTypes", "btnAuthenticationFactorType", "btnAccessRights", "btnAccessRightsGroups", "btnSchedules",
+                var documents = new[] { "btnCalendars", "BtnAccessUserPersons", "BtnAccessUserVisitors", "btnAccessUserGroups", "BtnAccessUserAssets", "BtnAccessUserAssetTypes", "BtnAccessCredentials", "btnAuthenticationFactorType", "btnAccessRights", "btnAccessRightsGroups", "btnSchedules",
                     "btnOrganisations", "bOperators", "btnRoles" };
                 var before = System.Windows.Forms.Application.OpenForms.Cast<Form>().ToList();
                 foreach (var document in documents)
