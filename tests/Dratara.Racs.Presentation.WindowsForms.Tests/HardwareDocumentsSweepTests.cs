@@ -44,14 +44,16 @@ namespace Dratara.Racs.Presentation.WindowsForms.Tests
 
         /// <summary>
         /// Left (see the README): a terminal or feeder added from its ribbon document names no virtual controller or POS terminal;
-        /// the networks' inputs, outputs, function keys and control commands tabs; the controller search needs a running
-        /// communication server; a map's editor with no map; an automation point's edit stored with a schedule the store refuses;
-        /// the composite command's remote command dialog the sweep can't fill; a server holding a virtual controller isn't deleted.
+        /// the servers document's networks tab keeps its networks' inputs, outputs, function keys and control commands lists hidden
+        /// (no network given; the sweep presses them, their add's OK shows the adding error); the controller search needs a running
+        /// communication server; a map's editor with no map; an automation point's edit stored with a schedule the store refuses; the composite command's
+        /// remote command dialog the sweep can't fill; a server holding a virtual controller isn't deleted.
         /// </summary>
         private static readonly string[] LeftFailures =
         {
-            "VirtualTerminal_VirtualController_VirtualControllerID", "Feeder_VirtualTerminal_PosTerminalID", "NetworkInputListView btnAdd", "NetworkOutputListView btnAdd",
-            "NetworkFunctionKeyListView btnAdd", "NetworkControlCommandListView btnAdd", "bEnrollDevices",
+            "VirtualTerminal_VirtualController_VirtualControllerID", "Feeder_VirtualTerminal_PosTerminalID", "bEnrollDevices",
+            "btnShowCommunicaitionServers NetworkInputListView btnAdd", "btnShowCommunicaitionServers NetworkOutputListView btnAdd",
+            "btnShowCommunicaitionServers NetworkFunctionKeyListView btnAdd", "btnShowCommunicaitionServers NetworkControlCommandListView btnAdd",
             "EditMap", "AutomationPoint_Schedule_ScheduleID", "CompositeCommandRemoteCommandAddView", "The function is required.",
             "VirtualControllerServerListView btnDelete",
         };
@@ -154,6 +156,13 @@ namespace Dratara.Racs.Presentation.WindowsForms.Tests
                 _fixture.Store(new ControlCommand { Name = "Command " + i, AccessControllerID = controller.ID });
             }
             _fixture.Store(new AccessPoint { Name = "Turnstile", AccessControllerID = controller.ID });
+            // the networks document's controllers tab deletes one of the two: the other's inputs, outputs, keys and commands are
+            // offered on its next tabs (with none offered, their adds' OK stored nothing chosen and was refused)
+            var spare = _fixture.Store(new AccessController { Name = "C2", NetworkID = network.ID });
+            _fixture.Store(new Input { Name = "Spare contact", AccessControllerID = spare.ID });
+            _fixture.Store(new Output { Name = "Spare relay", AccessControllerID = spare.ID });
+            _fixture.Store(new FunctionKey { Name = "Spare key", AccessControllerID = spare.ID });
+            _fixture.Store(new ControlCommand { Name = "Spare command", AccessControllerID = spare.ID });
             var controllers = _fixture.Store(new VirtualControllerServer { Name = "Controllers", CommunicationServerID = server.ID });
             _fixture.Store(new FpsSchrackVirtualTerminal { Name = "Hall panel", VirtualControllerID = _fixture.Store(new VirtualController { Name = "Schrack",
                 Type = VirtualControllerTypes.FPS_SCHRACK_VIRTUAL_CONTROLLER, IsFireProtectionSystem = true, VirtualControllerServerID = controllers.ID }).ID });
