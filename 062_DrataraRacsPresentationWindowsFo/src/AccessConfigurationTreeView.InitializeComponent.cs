@@ -1778,7 +1778,7 @@ namespace Dratara.Racs.Presentation.WindowsForms.Views
             this.btnPortProfileRootAdd,
             this.btnConfigureFingerprintDevice});
             // 
-            // accessUserPersonMenu (its items are set up in part 2, in this order)
+            // accessUserPersonMenu (linked as the other edition's designer links it; its items are set up in part 2)
             // 
             this.accessUserPersonMenu.LinksPersistInfo.AddRange(new DevExpress.XtraBars.LinkPersistInfo[] {
             new DevExpress.XtraBars.LinkPersistInfo(this.bOpenAccessUserPerson),
@@ -1786,7 +1786,7 @@ namespace Dratara.Racs.Presentation.WindowsForms.Views
             new DevExpress.XtraBars.LinkPersistInfo(this.bDeleteAccessUserPerson),
             new DevExpress.XtraBars.LinkPersistInfo(this.btnPersonEditOnline, true),
             new DevExpress.XtraBars.LinkPersistInfo(this.btnPersonDeleteOnline),
-            new DevExpress.XtraBars.LinkPersistInfo(this.bAddNewAccessUserPerson, true),
+            new DevExpress.XtraBars.LinkPersistInfo(this.bAddNewAccessUserPerson),
             new DevExpress.XtraBars.LinkPersistInfo(this.bAccessUserPersonAccessUserAssetAssign, true)});
             this.accessUserPersonMenu.Manager = this.barManager;
             this.accessUserPersonMenu.MenuCaption = "Access User Person Menu";
