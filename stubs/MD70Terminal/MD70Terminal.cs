@@ -36,7 +36,16 @@ namespace MD70Terminal.StandIn
         {
             _communicationKey = communicationKey;
             _firmwareVersion = firmwareVersion;
-            var key = new RSACryptoServiceProvider(2048);
+            // a key with a part that begins with a zero byte reaches Mono's TLS without its private key
+            // (the handshake then fails): such a key is made again
+            RSACryptoServiceProvider key;
+            RSAParameters parts;
+            do
+            {
+                key = new RSACryptoServiceProvider(2048);
+                parts = key.ExportParameters(true);
+            }
+            while (new[] { parts.Modulus, parts.D, parts.P, parts.Q, parts.DP, parts.DQ, parts.InverseQ }.Any(part => part[0] == 0));
             var builder = new Mono.Security.X509.X509CertificateBuilder(3)
             {
                 SerialNumber = new byte[] { 1 },
