@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using Dratara.Application.Presenters.Core;
+using Dratara.Application.Presenters.StandardView.Core;
 using Dratara.Application.Services.Core.ServerProxy;
 using Dratara.Domain.Core.Entities;
 using Dratara.Domain.EventLog.Entities;
@@ -12,7 +13,7 @@ using IServiceProvider = Dratara.Application.Services.Core.IServiceProvider;
 
 namespace Dratara.Racs.Application.Presenters.StandardView
 {
-    /// <summary>The event log filters, with the names of their preset time ranges; deleted here.</summary>
+    /// <summary>The event log filters, with the names of their preset time ranges; added, edited and deleted here.</summary>
     [ViewPresenter]
     public class EventLogFilterListViewPresenter : EntityListViewPresenter<IEventLogFilterListView, EventLogFilter>, IEventLogFilterListViewEvents
     {
@@ -46,6 +47,16 @@ namespace Dratara.Racs.Application.Presenters.StandardView
         protected override void DeleteEntity(EventLogFilter entity)
         {
             EventLog.DeleteFilter(entity, false, false);
+        }
+
+        protected override IAddViewPresenter CreateAddViewPresenter()
+        {
+            return new EventLogFilterAddViewPresenter(Services, null);
+        }
+
+        protected override IEditViewPresenter CreateEditViewPresenter(int id)
+        {
+            return new EventLogFilterEditViewPresenter(Services, id.ToString());
         }
     }
 }
