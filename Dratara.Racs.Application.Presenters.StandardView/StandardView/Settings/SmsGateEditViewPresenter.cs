@@ -28,7 +28,7 @@ namespace Dratara.Racs.Application.Presenters.StandardView
         /// <summary>The providers the gateway factory sends through.</summary>
         internal static IList<ListItem> Providers
         {
-            get { return new List<ListItem> { new ListItem { ID = 0, Name = "SMSAPI", Value = "0" } }; }
+            get { return SmsGate.ProviderNames.Select(p => new ListItem { ID = p.Key, Name = p.Value, Value = p.Key.ToString() }).ToList(); }
         }
 
         private IRacsSmsGateProxyService Service
