@@ -19,5 +19,12 @@ namespace Dratara.Racs.Application.Presenters.StandardView
         protected override IListViewPresenter CreateListViewPresenter() => new SmsGateListViewPresenter(Services, ViewRunParameters);
 
         protected override IDetailsViewPresenter CreateDetailsViewPresenter() => new SmsGateDetailsViewPresenter(Services, ViewRunParameters);
+
+        /// <summary>The details' provider box offers the providers the dialogs offer.</summary>
+        protected override void OnViewAttached()
+        {
+            base.OnViewAttached();
+            MasterDetailsView.FillSmsGateProviders(SmsGateEditViewPresenter.Providers);
+        }
     }
 }
