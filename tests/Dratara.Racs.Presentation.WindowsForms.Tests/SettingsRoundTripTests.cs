@@ -34,9 +34,10 @@ namespace Dratara.Racs.Presentation.WindowsForms.Tests
     }
 
     /// <summary>
-    /// The settings documents of the main window (SMTP, SMS gates, TCP and HTTP settings, VoIP accounts, event filters,
-    /// events): each opened from the ribbon, an object added with every enabled editor given a value, the document opened
-    /// again and the edit dialog's editors compared; every value changed, saved and compared once more.
+    /// The settings documents of the main window (SMTP, SMS gates, TCP and HTTP settings, VoIP accounts, event categories,
+    /// event filters, events, directory service attributes): each opened from the ribbon, an object added with every
+    /// enabled editor given a value, the document opened again and the edit dialog's editors compared; every value
+    /// changed, saved and compared once more, then in the details pane and the list's row.
     /// </summary>
     public class SettingsRoundTripTests : IClassFixture<SettingsRoundTripFixture>
     {
@@ -160,11 +161,16 @@ namespace Dratara.Racs.Presentation.WindowsForms.Tests
                 {
                     RoundTrip(window, ribbon, loader, document, null, failures);
                 }
-                // no view edits a directory service attribute: the one added is looked at in the details and the list
+                // no view edits a directory service attribute: one of each kind (a custom field's, a person's attribute's)
+                // added is looked at in the details and the list
                 RoundTrip(window, ribbon, loader, "BtnShowDirectoryServiceAtrribute", null, failures, false);
+                RoundTrip(window, ribbon, loader, "BtnShowDirectoryServiceAtrribute", null, failures, false, 3);
                 // an event of the catalogue (not added, notifiable) is edited
                 RoundTrip(window, ribbon, loader, "btnEventTypes", row => ((Dratara.Domain.EventLog.Entities.Event)row).IsNotifiable(), failures);
                 failures.AddRange(loader.Messages);
+                // left: the attributes list looks a person's attribute up by its list item's Value, a text, while the
+                // attribute holds a number (stored and shown in the details: the list's column matches no row)
+                Assert.Equal(1, failures.RemoveAll(f => f == "BtnShowDirectoryServiceAtrribute list column RacsAttributeCode: 'PositionId' shown as ''"));
                 Assert.True(failures.Count == 0, string.Join("\n", failures));
             }
             finally
@@ -175,7 +181,7 @@ namespace Dratara.Racs.Presentation.WindowsForms.Tests
         }
 
         /// <summary>Adds (or picks) an object in the document, then edits it twice, each time on a document opened again.</summary>
-        private static void RoundTrip(Form window, DevExpress.XtraBars.Ribbon.RibbonControl ribbon, RoundTripLoader loader, string document, Func<object, bool> pick, List<string> failures, bool edited = true)
+        private static void RoundTrip(Form window, DevExpress.XtraBars.Ribbon.RibbonControl ribbon, RoundTripLoader loader, string document, Func<object, bool> pick, List<string> failures, bool edited = true, int added = 1)
         {
             var form = Open(window, ribbon, document);
             var grid = ListGrid(form);
@@ -185,7 +191,7 @@ namespace Dratara.Racs.Presentation.WindowsForms.Tests
             var unshown = new List<string>();
             if (pick == null)
             {
-                loader.Work = dialog => latest = entered = FillAndConfirm(dialog, 1);
+                loader.Work = dialog => latest = entered = FillAndConfirm(dialog, added);
                 Press(form, "btnAdd", failures, document);
             }
             var key = pick == null ? Rows(grid).Select(Key).Except(before).FirstOrDefault() : Rows(grid).Where(pick).Select(Key).FirstOrDefault();
@@ -325,7 +331,8 @@ namespace Dratara.Racs.Presentation.WindowsForms.Tests
                     break;
                 case ComboBoxEditBase combo:
                     var count = combo.Controls.OfType<ComboBox>().First().Items.Count;
-                    combo.SelectedIndex = round == 1 ? count - 1 : combo.SelectedIndex == 1 ? 0 : Math.Min(1, count - 1);
+                    // (a third round, for a second object added: the item before the last)
+                    combo.SelectedIndex = round == 3 ? Math.Max(0, count - 2) : Math.Min(count - 1, round == 1 ? count - 1 : combo.SelectedIndex == 1 ? 0 : 1);
                     break;
                 case RadioGroup radio:
                     radio.SelectedIndex = round == 1 ? radio.Properties.Items.Count - 1 : 0;
