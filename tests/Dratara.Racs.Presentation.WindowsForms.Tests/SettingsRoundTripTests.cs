@@ -125,7 +125,7 @@ namespace Dratara.Racs.Presentation.WindowsForms.Tests
         {
             _fixture.Store(new Schedule { Name = "Office hours" });
             _fixture.Store(new Schedule { Name = "Night" });
-            _fixture.Store(new Dratara.Domain.EventLog.Entities.EventLogEntryCategory { Name = "Technical" });
+            _fixture.Store(new Dratara.Domain.EventLog.Entities.EventLogEntryCategory { Name = "Technical", DisplayName = "Technical" });
             _fixture.Store(new CustomFieldDefinition { Name = "Badge", ScreenLabel = "Badge" });
             _fixture.Store(new Dratara.Domain.EventLog.Entities.Event { Code = 4711, Name = "Door forced", Notifiable = true, StoreEvent = true });
             // the event filters' choices

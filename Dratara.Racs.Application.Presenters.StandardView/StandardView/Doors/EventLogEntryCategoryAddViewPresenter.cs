@@ -23,7 +23,9 @@ namespace Dratara.Racs.Application.Presenters.StandardView
 
         protected override EventLogEntryCategory ReadEntity()
         {
-            return new EventLogEntryCategory { Name = DialogView.CategoryName, Color = DialogView.Color, Description = DialogView.Description };
+            // the lists show a category by its display name and description
+            return new EventLogEntryCategory { Name = DialogView.CategoryName, DisplayName = DialogView.CategoryName, Color = DialogView.Color,
+                Description = DialogView.Description, DisplayDescription = DialogView.Description };
         }
 
         protected override int InsertEntity(EventLogEntryCategory entity)

@@ -41,6 +41,9 @@ namespace Dratara.Racs.Application.Presenters.StandardView
             entity.Name = DialogView.CategoryName;
             entity.Color = DialogView.Color;
             entity.Description = DialogView.Description;
+            // the lists show a category by its display name and description
+            entity.DisplayName = entity.Name;
+            entity.DisplayDescription = entity.Description;
         }
 
         protected override void UpdateEntity(EventLogEntryCategory original, EventLogEntryCategory modified, bool clientWins)
