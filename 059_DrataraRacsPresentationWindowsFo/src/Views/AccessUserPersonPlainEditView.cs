@@ -86,6 +86,7 @@ namespace Dratara.Racs.Presentation.WindowsForms.Views
             postalCode.Text = person.PostalCode;
             description.Text = person.Description;
             externalIdentifier.Text = person.UserExternalIdentifier;
+            informationReference.Text = person.UserInformationReference;
             dataProcessingPermission.Checked = person.DataProcessingPermission;
             dataAccessibleFor.Text = person.DataAccessibleFor;
             credit.Value = person.Credit;

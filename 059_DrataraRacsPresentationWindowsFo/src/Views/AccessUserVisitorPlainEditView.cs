@@ -69,6 +69,7 @@ namespace Dratara.Racs.Presentation.WindowsForms.Views
             postalCode.Text = visitor.PostalCode;
             description.Text = visitor.Description;
             externalIdentifier.Text = visitor.UserExternalIdentifier;
+            informationReference.Text = visitor.UserInformationReference;
             visitPurpose.Text = visitor.VisitPurpose;
             remarks.Text = visitor.Remarks;
             toWhom.Text = visitor.ToWhom;

@@ -75,6 +75,7 @@ namespace Dratara.Racs.Application.Presenters.StandardView
             entity.PostalCode = DialogView.PostalCode;
             entity.Description = DialogView.Description;
             entity.UserExternalIdentifier = DialogView.UserExternalIdentifier;
+            entity.UserInformationReference = DialogView.UserInformationReference;
             entity.Photo = DialogView.Photo;
             entity.DataProcessingPermission = DialogView.DataProcessingPermission;
             entity.DataAccessibleFor = DialogView.DataAccessibleFor;

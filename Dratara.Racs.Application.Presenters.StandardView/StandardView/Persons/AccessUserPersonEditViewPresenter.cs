@@ -73,6 +73,7 @@ namespace Dratara.Racs.Application.Presenters.StandardView
             modified.PostalCode = DialogView.PostalCode;
             modified.Description = DialogView.Description;
             modified.UserExternalIdentifier = DialogView.UserExternalIdentifier;
+            modified.UserInformationReference = DialogView.UserInformationReference;
             modified.Photo = DialogView.Photo;
             modified.DataProcessingPermission = DialogView.DataProcessingPermission;
             modified.DataAccessibleFor = DialogView.DataAccessibleFor;

@@ -55,6 +55,7 @@ namespace Dratara.Racs.Application.Presenters.StandardView
             modified.PostalCode = DialogView.PostalCode;
             modified.Description = DialogView.Description;
             modified.UserExternalIdentifier = DialogView.UserExternalIdentifier;
+            modified.UserInformationReference = DialogView.UserInformationReference;
             modified.Photo = DialogView.Photo;
             modified.GroupID = DialogView.GroupID;
             modified.AttendantID = DialogView.AttendantID;

@@ -36,7 +36,7 @@ namespace Dratara.Racs.Domain.MainModule.Entities
 
         public string UserExternalIdentifier { get; set; }
 
-        public bool UserInformationReference { get; set; }
+        public string UserInformationReference { get; set; }
 
         // What the person's add and edit dialogs enter and the person lists show.
         public string FirstName { get; set; }
