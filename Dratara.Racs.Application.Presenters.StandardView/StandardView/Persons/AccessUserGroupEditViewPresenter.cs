@@ -34,7 +34,11 @@ namespace Dratara.Racs.Application.Presenters.StandardView
 
         protected override void FillControls(AccessUserGroup entity)
         {
-            DialogView.FillControls(entity, GroupService.GetAllThatCanBeParentOf(entity.ID).ToArray());
+            // the groups the operator's service gives are those open to the operator (the view offers only these)
+            var groups = GroupService.GetAllThatCanBeParentOf(entity.ID).ToArray();
+            foreach (var group in groups)
+                group.AvailableForOrganization = true;
+            DialogView.FillControls(entity, groups);
         }
 
         protected override void ReadControls(AccessUserGroup modified)
