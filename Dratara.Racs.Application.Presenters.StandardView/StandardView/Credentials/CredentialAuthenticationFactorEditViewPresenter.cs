@@ -41,6 +41,7 @@ namespace Dratara.Racs.Application.Presenters.StandardView
             entity.Name = DialogView.FactorName;
             entity.FactorTypeID = DialogView.FactorType?.ID ?? entity.FactorTypeID;
             entity.Value = DialogView.Value;
+            entity.Description = DialogView.Memo;
         }
 
         /// <summary>A retyped value must match the value.</summary>
