@@ -4,7 +4,8 @@ namespace Dratara.Racs.Domain.MainModule.Entities
 {
     public class AccessUserAssetType : NamedEntityBase
     {
-        public string DisplayName { get; set; }
+        /// <summary>The name the asset type's list, details and look-ups show.</summary>
+        public string DisplayName => Name;
 
         public byte TargetHireController { get; set; }
 

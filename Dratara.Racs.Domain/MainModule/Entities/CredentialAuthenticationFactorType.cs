@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Linq;
 using Dratara.Domain.Core;
 
 namespace Dratara.Racs.Domain.MainModule.Entities
@@ -11,13 +12,17 @@ namespace Dratara.Racs.Domain.MainModule.Entities
         /// </summary>
         public ICollection<CredentialAuthenticationFactorClass> Classes { get; set; } = new List<CredentialAuthenticationFactorClass>();
 
-        public string DisplayName { get; set; }
+        private string _displayName;
+
+        /// <summary>The name the factor type's list and details show (its name where none is given).</summary>
+        public string DisplayName { get => _displayName ?? Name; set => _displayName = value; }
 
         public static string FactorClassesProperty { get; set; } = "FactorClasses";
 
         public int FormatCode { get; set; }
 
-        public string FormatName { get; set; }
+        /// <summary>The name of the type's format (its FormatCode) as the lists show it.</summary>
+        public string FormatName => CredentialAuthenticationFactorFormats.All().FirstOrDefault(f => f.Code == FormatCode)?.DisplayName;
 
         public bool IsInBuild { get; set; }
 
