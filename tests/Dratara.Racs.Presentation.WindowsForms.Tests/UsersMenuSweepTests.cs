@@ -185,7 +185,7 @@ namespace Dratara.Racs.Presentation.WindowsForms.Tests
             _fixture.Store(new AccessRights { Name = "Night shift" });
             _fixture.Store(new AccessRightsGroup { Name = "All shifts" });
             _fixture.Store(new AuthenticationPolicy { Name = "Card only", Enabled = true });
-            _fixture.Store(new CredentialAuthenticationFactorType { Name = "Badge", DisplayName = "Badge", Type = 1 });
+            _fixture.Store(new CredentialAuthenticationFactorType { Name = "Badge", Type = 1 });
             var card = _fixture.Store(new AccessCredential { Name = "Card 7" });
             _fixture.Store(new CredentialAuthenticationFactor { Name = "Card 7 number", Value = "4712", AccessCredentialID = card.ID });
             var credentials = _fixture.ServerProxy.GetService<Racs.Application.Services.Data.IAccessCredentialProxyService>();

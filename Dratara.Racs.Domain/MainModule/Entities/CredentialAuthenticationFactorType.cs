@@ -12,10 +12,8 @@ namespace Dratara.Racs.Domain.MainModule.Entities
         /// </summary>
         public ICollection<CredentialAuthenticationFactorClass> Classes { get; set; } = new List<CredentialAuthenticationFactorClass>();
 
-        private string _displayName;
-
-        /// <summary>The name the factor type's list and details show (its name where none is given).</summary>
-        public string DisplayName { get => _displayName ?? Name; set => _displayName = value; }
+        /// <summary>The name the factor type's list and details show.</summary>
+        public string DisplayName => Name;
 
         public static string FactorClassesProperty { get; set; } = "FactorClasses";
 
