@@ -10,7 +10,8 @@ using Dratara.Domain.Security.Entities;
 namespace Dratara.Application.Presenters.StandardView.Common
 {
     /// <summary>
-    /// The list of the roles (the one of MasterDetailsViewParameters.Id when the document runs for one role).
+    /// The list of the roles (the one of MasterDetailsViewParameters.Id when the document runs for one role); it opens
+    /// the role add and edit dialogs.
     /// </summary>
     [ViewPresenter]
     public class RoleListViewPresenter : ListViewPresenter<IRoleListView>
@@ -46,6 +47,23 @@ namespace Dratara.Application.Presenters.StandardView.Common
         protected override void FillView()
         {
             ListView.FillRoles(_roles);
+        }
+
+        protected override bool ShowAddView(out int addedRowId)
+        {
+            var result = AddViewDialogResult.Canceled;
+            var presenter = Services.GetService<IViewPresenterManager>().CreatePresenterInstance<IRoleAddViewPresenter>(null);
+            presenter.ShowDialog(r => result = (AddViewDialogResult)r, new AddViewParameters(), View);
+            addedRowId = presenter.AddedRowId;
+            return result == AddViewDialogResult.Success;
+        }
+
+        protected override bool ShowEditView(object rowId)
+        {
+            var result = EditViewDialogResult.Canceled;
+            var presenter = Services.GetService<IViewPresenterManager>().CreatePresenterInstance<IRoleEditViewPresenter>(rowId.ToString());
+            presenter.ShowDialog(r => result = (EditViewDialogResult)r, new EditViewParameters { Id = Convert.ToInt32(rowId) }, View);
+            return result == EditViewDialogResult.Success;
         }
 
         protected override object GetRowDataFromDatasource(object rowId)
