@@ -105,7 +105,9 @@ namespace DevExpress.XtraGrid.Views.Base
         public GridColumn Column { get; }
         public object CellValue { get; }
         public string DisplayText { get; set; }
-        public GridCellInfo Cell => new GridCellInfo(RowHandle, Column, Bounds);
+        /// <summary>The cell as the view shows it, with its row and the row's other cells.</summary>
+        public GridCellInfo Cell => CellSource?.Invoke() ?? new GridCellInfo(RowHandle, Column, Bounds);
+        internal Func<GridCellInfo> CellSource;
     }
     public delegate void RowCellCustomDrawEventHandler(object sender, RowCellCustomDrawEventArgs e);
 

@@ -394,7 +394,13 @@ namespace DevExpress.XtraGrid.Views.Grid.ViewInfo
         }
         GridCellInfo GetGridCellInfo(int rowHandle, GridColumn column, GridRowInfo row) =>
             new GridCellInfo(rowHandle, column, view.GridControl?.Table.CellBounds(view, rowHandle, column) ?? Rectangle.Empty) { CellValue = view.GetRowCellValue(rowHandle, column), RowInfo = row };
-        public GridCellInfo GetGridCellInfo(int rowHandle, GridColumn column) => GetGridCellInfo(rowHandle, column, new GridRowInfo { RowHandle = rowHandle, Bounds = view.GridControl?.Table.RowBounds(view, rowHandle) ?? Rectangle.Empty });
+        /// <summary>The cell, in its data row holding the row's other shown cells.</summary>
+        public GridCellInfo GetGridCellInfo(int rowHandle, GridColumn column)
+        {
+            var row = new GridDataRowInfo { RowHandle = rowHandle, Bounds = view.GridControl?.Table.RowBounds(view, rowHandle) ?? Rectangle.Empty };
+            foreach (var shown in view.VisibleColumns) row.Cells.Add(GetGridCellInfo(rowHandle, shown, row));
+            return row.Cells[column] ?? GetGridCellInfo(rowHandle, column, row);
+        }
         public GridCellInfo GetGridCellInfo(GridHitInfo hit) => GetGridCellInfo(hit.RowHandle, hit.Column);
         public GridRowInfo GetGridRowInfo(int rowHandle) => RowsInfo.FirstOrDefault(r => r.RowHandle == rowHandle);
         public GridViewRects ViewRects => new GridViewRects(Bounds, view.GridControl?.Table.ColumnHeadersHeight ?? 0);
