@@ -28,6 +28,7 @@ namespace Dratara.Racs.Application.Presenters.StandardView
         {
             DialogView.FillAuthenticationPolicies(Policies.GetAllListItems());
             DialogView.FillObjects(AuthenticationPolicySteps.FactorTypes(Services));
+            DialogView.FillKeypadShortcutValues(ControllerObjectLists.GetKeypadShortcutValues());
             DialogView.SetDefaultValues(new AuthenticationPolicy { Enabled = true, KeypadShortcut = 0, Policies = new List<Policy>() });
         }
 

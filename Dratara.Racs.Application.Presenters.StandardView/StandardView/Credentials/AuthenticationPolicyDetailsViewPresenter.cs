@@ -24,6 +24,10 @@ namespace Dratara.Racs.Application.Presenters.StandardView
 
         protected override AuthenticationPolicy GetEntity(int id) => Services.Data<IAuthenticationPolicyProxyService>().GetById(id);
 
-        protected override void FillControls(AuthenticationPolicy entity) => DetailsView.FillControls(entity);
+        protected override void FillControls(AuthenticationPolicy entity)
+        {
+            DetailsView.FillKeypadShortcutValues(ControllerObjectLists.GetKeypadShortcutValues());
+            DetailsView.FillControls(entity);
+        }
     }
 }

@@ -28,7 +28,11 @@ namespace Dratara.Racs.Application.Presenters.StandardView
 
         protected override AuthenticationPolicy GetEntity(int id) => Policies.GetById(id);
 
-        protected override void FillControls(AuthenticationPolicy[] items) => ListView.FillControls(items);
+        protected override void FillControls(AuthenticationPolicy[] items)
+        {
+            ListView.FillKeypadShortcutValues(ControllerObjectLists.GetKeypadShortcutValues());
+            ListView.FillControls(items);
+        }
 
         protected override void DeleteEntity(AuthenticationPolicy entity) => Policies.Delete(entity, true, false);
 
