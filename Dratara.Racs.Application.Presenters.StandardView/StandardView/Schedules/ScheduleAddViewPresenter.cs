@@ -1,3 +1,4 @@
+using System.Linq;
 using Dratara.Application.Presenters.Core;
 using Dratara.Application.Services.Core.ServerProxy;
 using Dratara.Domain.Common.Entities;
@@ -29,11 +30,10 @@ namespace Dratara.Racs.Application.Presenters.StandardView
         protected override bool FillView()
         {
             var template = ScheduleService.GetTemplate();
-            DialogView.FillControls(ScheduleModes.All, ScheduleModes.ValuesOf(template?.Type ?? 0));
-            if (template != null)
-            {
-                DialogView.SetDefaultValues(template);
-            }
+            var values = ScheduleModes.ValuesOf(template?.Type ?? 0);
+            DialogView.FillControls(ScheduleModes.All, values);
+            // without a stored template: the first kind and its first value (the view reports a change of kind once its defaults are set)
+            DialogView.SetDefaultValues(template ?? new Schedule { ScheduleDefault = values.FirstOrDefault()?.ID ?? -1 });
             return true;
         }
 
