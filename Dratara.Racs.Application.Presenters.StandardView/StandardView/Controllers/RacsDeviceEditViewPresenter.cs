@@ -1,7 +1,6 @@
 using System;
 using Dratara.Application.Presenters.Core;
 using Dratara.Racs.Application.Views.StandardView;
-using Dratara.Racs.Domain.MainModule.Entities;
 using IServiceProvider = Dratara.Application.Services.Core.IServiceProvider;
 
 namespace Dratara.Racs.Application.Presenters.StandardView
@@ -16,14 +15,5 @@ namespace Dratara.Racs.Application.Presenters.StandardView
         }
 
         public override Type ViewType => typeof(IRacsDeviceEditView);
-
-        protected override void ReadControls(Device device)
-        {
-            base.ReadControls(device);
-            var view = (IRacsDeviceEditView)DialogView;
-            device.DisplayName = view.DeviceName;
-            device.ExternalAddress = view.MacAddress;
-            device.Description = view.Description;
-        }
     }
 }

@@ -27,7 +27,14 @@ namespace Dratara.Racs.Application.Presenters.StandardView
 
         protected override void ReadControls(Device device)
         {
-            device.Name = DialogView.DeviceName;
+            // the list and the tree name a device by its display name; the view the program loads shows its MAC address and description too
+            device.Name = device.DisplayName = DialogView.DeviceName;
+            var racsView = DialogView as IRacsDeviceEditView;
+            if (racsView != null)
+            {
+                device.ExternalAddress = racsView.MacAddress;
+                device.Description = racsView.Description;
+            }
         }
 
         protected override void UpdateEntity(Device original, Device modified, bool clientWins)
