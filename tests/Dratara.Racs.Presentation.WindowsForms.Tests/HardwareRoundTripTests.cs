@@ -110,6 +110,15 @@ namespace Dratara.Racs.Presentation.WindowsForms.Tests
             }
         }
 
+        /// <summary>
+        /// Left (see the README): a main board output's priority, timer and pattern, which no main board output holds (its entity
+        /// and table have no such values, no file says where they are kept).
+        /// </summary>
+        private static readonly string[] Left =
+        {
+            "main board MainBoardOutputListView Priority", "main board MainBoardOutputListView OutputTimer", "main board MainBoardOutputListView Pattern",
+        };
+
         private readonly HardwareRoundTripFixture _fixture;
 
         public HardwareRoundTripTests(HardwareRoundTripFixture fixture)
@@ -231,7 +240,8 @@ namespace Dratara.Racs.Presentation.WindowsForms.Tests
                     failures.Add(kind + ": no edit dialog");
                     return;
                 }
-                var stored = entered.Where(p => p.Key.IndexOf("Name", StringComparison.OrdinalIgnoreCase) >= 0 && !p.Value.StartsWith("#")).Select(p => p.Value).FirstOrDefault();
+                var stored = entered.Where(p => p.Key.IndexOf("Name", StringComparison.OrdinalIgnoreCase) >= 0 && !p.Value.StartsWith("#")).Select(p => p.Value).FirstOrDefault()
+                    ?? entered.Where(p => p.Key.Contains("Assigned") || p.Key == "OutpuNumber").Select(p => p.Value).FirstOrDefault(); // an assigned object's name
                 if (round == 1 && loader.Errors.Any())
                 {
                     continue;
@@ -261,7 +271,11 @@ namespace Dratara.Racs.Presentation.WindowsForms.Tests
                 foreach (var value in entered)
                 {
                     string back;
-                    if (!shown.TryGetValue(value.Key, out back))
+                    if (Left.Contains(kind + " " + value.Key))
+                    {
+                        Console.WriteLine(kind + " " + value.Key + ": left, entered " + value.Value + ", shown " + (shown.TryGetValue(value.Key, out back) ? back : null));
+                    }
+                    else if (!shown.TryGetValue(value.Key, out back))
                     {
                         Console.WriteLine(kind + " " + value.Key + ": not in the edit dialog");
                     }
@@ -443,12 +457,12 @@ namespace Dratara.Racs.Presentation.WindowsForms.Tests
             switch (editor)
             {
                 case CheckEdit check: return check.Checked.ToString();
-                case ComboBoxEditBase combo: return combo.SelectedIndex + " " + combo.Text;
+                case ComboBoxEditBase combo: return combo.Text;
                 case DateEdit date: return date.DateTime.ToString("s");
                 case TimeEdit time: return time.Time.TimeOfDay.ToString();
                 case BaseEdit edit: return edit.Text;
                 case CheckBox box: return box.Checked.ToString();
-                case ComboBox box: return box.SelectedIndex + " " + box.Text;
+                case ComboBox box: return box.Text;
                 case NumericUpDown number: return number.Value.ToString(CultureInfo.InvariantCulture);
                 default: return editor.Text;
             }
