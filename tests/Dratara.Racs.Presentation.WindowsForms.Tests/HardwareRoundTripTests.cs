@@ -111,13 +111,15 @@ namespace Dratara.Racs.Presentation.WindowsForms.Tests
         }
 
         /// <summary>
-        /// Left (see the README): a main board output's priority, timer and pattern, which no main board output holds (its entity
-        /// and table have no such values, no file says where they are kept).
+        /// Left (see the README): an output's priority, timer and pattern as a main board, power supply or network uses it, which
+        /// none of them holds (their entities and tables have no such values, no file says where they are kept); a function's
+        /// parameter, stored but not shown back (the parameter values' Value is a text, the assignment's value a number).
         /// </summary>
-        private static readonly string[] Left =
-        {
-            "main board MainBoardOutputListView Priority", "main board MainBoardOutputListView OutputTimer", "main board MainBoardOutputListView Pattern",
-        };
+        private static readonly string[] Left = new[] { "main board MainBoardOutputListView", "power supply PowerSupplyOutputListView", "network NetworkOutputListView" }
+            .SelectMany(list => new[] { list + " Priority", list + " OutputTimer", list + " Pattern" }).Concat(new[] { "* LueParameter" }).ToArray();
+
+        /// <summary>The editors that choose from a list (their row shows the choice's name).</summary>
+        private static readonly HashSet<string> Choices = new HashSet<string>();
 
         private readonly HardwareRoundTripFixture _fixture;
 
@@ -129,6 +131,7 @@ namespace Dratara.Racs.Presentation.WindowsForms.Tests
         [Fact]
         public void Every_value_of_the_hardware_dialogs_comes_back()
         {
+            Console.WriteLine("start " + DateTime.Now.ToString("HH:mm:ss.fff"));
             var server = _fixture.Store(new CommunicationServer { Name = "Server" });
             var network = _fixture.Store(new Network { Name = "LAN", CommunicationServerID = server.ID });
             var controller = _fixture.Store(new AccessController { Name = "Panel", Type = AccessControllerType.ACS, NetworkID = network.ID, Address = "1", IsInitialized = true });
@@ -139,7 +142,7 @@ namespace Dratara.Racs.Presentation.WindowsForms.Tests
             {
                 _fixture.Store(new DeviceObject { DeviceID = device.ID, ObjectKind = (byte)kind, DisplayName = kind + " object", ObjectName = kind + " object", DeviceName = "Reader board" });
             }
-            for (var i = 1; i <= 2; i++)
+            for (var i = 1; i <= 6; i++)
             {
                 _fixture.Store(new Input { Name = "Contact " + i, AccessControllerID = id });
                 _fixture.Store(new Output { Name = "Relay " + i, AccessControllerID = id });
@@ -147,6 +150,8 @@ namespace Dratara.Racs.Presentation.WindowsForms.Tests
                 _fixture.Store(new ControlCommand { Name = "Command " + i, AccessControllerID = id });
                 _fixture.Store(new AccessPoint { Name = "Point " + i, AccessControllerID = id });
             }
+            _fixture.Store(new Function { Code = 1, DisplayName = "Open", CodeAndName = "1 Open", ParameterType = ParameterType.AccessPoint });
+            _fixture.Store(new Function { Code = 2, DisplayName = "Close", CodeAndName = "2 Close", ParameterType = ParameterType.AccessPoint });
             _fixture.Store(new Schedule { Name = "Office hours" });
             _fixture.Store(new Schedule { Name = "Night" });
             var board = _fixture.Store(new MainBoard { Name = "Board", AccessControllerID = id });
@@ -175,22 +180,23 @@ namespace Dratara.Racs.Presentation.WindowsForms.Tests
             {
                 var ribbon = (DevExpress.XtraBars.Ribbon.RibbonControl)typeof(Views.MainView).GetField("ribbon", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(window);
                 Func<string, Action> press = name => () => ribbon.Items.Cast<BarItem>().Single(i => i.Name == name).PerformClick();
-                RoundTrip("server", press("btnShowCommunicaitionServers"), null, "Server", loader, failures);
-                RoundTrip("network", press("btnNetworks"), null, "LAN", loader, failures);
-                RoundTrip("network controller", press("btnNetworks"), "AccessControllerListView", "Panel", loader, failures, "Disabled");
+                RoundTrip("server", press("btnShowCommunicaitionServers"), "Server", loader, failures, null);
+                // the only network's tabs (its controller added disabled, as the licence allows none in use, and left so), then the networks
+                RoundTrip("network", press("btnNetworks"), "Panel", loader, failures, "Disabled", "AccessControllerListView",
+                    "NetworkInputListView", "NetworkOutputListView", "NetworkFunctionKeyListView", "NetworkControlCommandListView");
+                RoundTrip("network", press("btnNetworks"), "LAN", loader, failures, null);
                 // the controller's folders open their documents as the tree's nodes open them
-                Action mainBoard = () => manager.CreatePresenterInstance<IMainBoardMasterDetailsViewPresenter>(id.ToString()).ShowView(ShowMode.Default,
-                    new MasterDetailsViewParameters { ParametersType = MasterDetailsViewParametersType.MaterAndDetails, Id = board.ID, Caption = "Board" });
-                foreach (var list in new[] { "MainBoardInputListView", "MainBoardOutputListView", "MainBoardFunctionKeyListView", "MainBoardControlCommandListView" })
-                {
-                    RoundTrip("main board " + list, mainBoard, list, null, loader, failures);
-                }
+                RoundTrip("main board", () => manager.CreatePresenterInstance<IMainBoardMasterDetailsViewPresenter>(id.ToString()).ShowView(ShowMode.Default,
+                    new MasterDetailsViewParameters { ParametersType = MasterDetailsViewParametersType.MaterAndDetails, Id = board.ID, Caption = "Board" }), null, loader, failures, null,
+                    "MainBoardInputListView", "MainBoardOutputListView", "MainBoardFunctionKeyListView", "MainBoardControlCommandListView");
                 RoundTrip("power supply", () => manager.CreatePresenterInstance<IPowerSupplyMasterDetailsViewPresenter>(id + "_PowerSupplies").ShowView(ShowMode.ShowOrBringToFront,
-                    new MasterDetailsViewParameters { ParametersType = MasterDetailsViewParametersType.MasterDetailsByControlerID, Id = id, Caption = "Supplies" }), null, "Supply", loader, failures);
+                    new MasterDetailsViewParameters { ParametersType = MasterDetailsViewParametersType.MasterDetailsByControlerID, Id = id, Caption = "Supplies" }), "Supply", loader, failures, null,
+                    null, "PowerSupplyInputListView", "PowerSupplyOutputListView", "PowerSupplyFunctionKeyListView", "PowerSupplyControlCommandListView");
                 RoundTrip("device", () => manager.CreatePresenterInstance<IDeviceMasterDetailsViewPresenter>(id + "_Devices").ShowView(ShowMode.SingleInstance,
-                    new MasterDetailsViewParameters { ParametersType = MasterDetailsViewParametersType.Id, Id = id, Caption = "Devices" }), null, "Reader board", loader, failures);
+                    new MasterDetailsViewParameters { ParametersType = MasterDetailsViewParametersType.Id, Id = id, Caption = "Devices" }), "Reader board", loader, failures, null,
+                    null, "RacsNetDeviceObjectListView");
                 RoundTrip("reader", () => manager.CreatePresenterInstance<ICredentialDataInputMasterDetailsViewPresenter>(id + "_Readers").ShowView(ShowMode.MdiChild,
-                    new MasterDetailsViewParameters { ParametersType = MasterDetailsViewParametersType.ForSelectedParentId, Id = id, Caption = "Readers" }, null), null, "Card reader", loader, failures);
+                    new MasterDetailsViewParameters { ParametersType = MasterDetailsViewParametersType.ForSelectedParentId, Id = id, Caption = "Readers" }, null), "Card reader", loader, failures, null);
             }
             finally
             {
@@ -201,94 +207,104 @@ namespace Dratara.Racs.Presentation.WindowsForms.Tests
         }
 
         /// <summary>
-        /// Adds an object in the document's list (the master list, or the one of the type named) with every editor filled, then
-        /// edits the stored one (named <paramref name="existing"/> if the add stored none); each time the document is opened again
-        /// and the edit dialog's values compared with those entered.
+        /// Adds an object in each list of the document (the master list, or the tabs' of the types named) with every editor filled,
+        /// then edits the stored one (named <paramref name="existing"/> if the add stored none); after each, the document is opened
+        /// again and the edit dialog's values and the list row compared with those entered. <paramref name="keep"/>: an editor the edit leaves.
         /// </summary>
-        private static void RoundTrip(string kind, Action open, string listType, string existing, RoundTripLoader loader, List<string> failures, string keep = null)
+        private static void RoundTrip(string kind, Action open, string existing, RoundTripLoader loader, List<string> failures, string keep, params string[] lists)
         {
-            Dictionary<string, string> entered = null;
-            var name = existing;
-            for (var round = 1; round <= 2; round++)
+            var enteredIn = new Dictionary<string, Dictionary<string, string>>();
+            var names = new Dictionary<string, string>();
+            var watch = System.Diagnostics.Stopwatch.StartNew();
+            for (var step = 1; step <= 3; step++)
             {
-                var r = round;
-                WithList(open, listType, list =>
+                var adding = step == 1;
+                WithLists(open, lists, (listType, list) =>
                 {
+                    var label = kind + (listType == null ? "" : " " + listType);
+                    Dictionary<string, string> entered;
+                    enteredIn.TryGetValue(label, out entered);
+                    string name;
+                    name = names.TryGetValue(label, out name) ? name : existing;
                     var grid = (DevExpress.XtraGrid.Views.Grid.GridView)AutomationScreensFixture.Find<DevExpress.XtraGrid.GridControl>(list, "gridControl").MainView;
                     var toolbar = (ListControlToolbar)typeof(ListView).GetField("ListControlToolbar", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(list);
-                    var adding = r == 1;
-                    if (!adding && !Focus(grid, name))
+                    if (!adding && entered != null)
                     {
-                        failures.Add(kind + ": no row " + name);
+                        var what = label + (step == 2 ? " added" : " edited");
+                        if (!Focus(grid, name))
+                        {
+                            failures.Add(what + ": no row named " + name + " after the document opened again");
+                        }
+                        else
+                        {
+                            var cells = grid.Columns.Cast<DevExpress.XtraGrid.Columns.GridColumn>().Where(c => c.Visible).Select(c => grid.GetRowCellDisplayText(grid.FocusedRowHandle, c)).ToList();
+                            Console.WriteLine(what + " row " + string.Join(" | ", cells));
+                            var shown = new Dictionary<string, string>();
+                            loader.Act = dialog => { shown = Read(dialog); return false; };
+                            toolbar.btnEdit.PerformClick();
+                            AutomationScreensFixture.Pump();
+                            Compare(what, entered, shown, cells, failures);
+                        }
+                    }
+                    if (step == 3 || (!adding && !Focus(grid, name)))
+                    {
                         return;
                     }
                     loader.Errors.Clear();
-                    loader.Act = dialog => { entered = Fill(dialog, r, r == 1 ? null : keep); return true; };
+                    entered = null;
+                    loader.Act = dialog => { entered = Fill(dialog, step, adding ? null : keep); return true; };
                     (adding ? toolbar.btnAdd : toolbar.btnEdit).PerformClick();
                     AutomationScreensFixture.Pump();
-                    Console.WriteLine(kind + (adding ? " add " : " edit ") + string.Join(", ", entered?.Select(p => p.Key + "=" + p.Value) ?? new string[0]) + " " + string.Join(" ", loader.Errors));
+                    Console.WriteLine(label + (adding ? " add " : " edit ") + string.Join(", ", entered?.Select(p => p.Key + "=" + p.Value) ?? new string[0]) + " " + string.Join(" ", loader.Errors));
                     // without a licence an add of a kind the licence limits is refused (limits enforced): the stored object is edited
-                    failures.AddRange(loader.Errors.Where(e => !adding || e.IndexOf("licen", StringComparison.OrdinalIgnoreCase) < 0).Select(e => kind + (adding ? " add: " : " edit: ") + e));
+                    failures.AddRange(loader.Errors.Where(e => !adding || e.IndexOf("licen", StringComparison.OrdinalIgnoreCase) < 0).Select(e => label + (adding ? " add: " : " edit: ") + e));
+                    if (adding && loader.Errors.Any())
+                    {
+                        entered = null;
+                    }
+                    else if (entered != null)
+                    {
+                        names[label] = entered.Where(p => p.Key.IndexOf("Name", StringComparison.OrdinalIgnoreCase) >= 0).Select(p => p.Value).FirstOrDefault()
+                            ?? entered.Where(p => Choices.Contains(p.Key) && !p.Key.EndsWith("Function") && !p.Key.Contains("Parameter")).Select(p => p.Value).FirstOrDefault() ?? name; // the assigned object's name
+                    }
+                    else if (!adding)
+                    {
+                        failures.Add(label + ": no edit dialog");
+                    }
+                    enteredIn[label] = entered;
                 });
-                if (entered == null)
+            }
+            Console.WriteLine(kind + " " + watch.ElapsedMilliseconds + " ms");
+        }
+
+        /// <summary>Each value entered is shown back by the edit dialog; a name, description or choice also by the list's row.</summary>
+        private static void Compare(string what, Dictionary<string, string> entered, Dictionary<string, string> shown, List<string> cells, List<string> failures)
+        {
+            foreach (var value in entered)
+            {
+                string back;
+                if (Left.Contains(what.Substring(0, what.LastIndexOf(' ')) + " " + value.Key) || Left.Contains("* " + value.Key))
                 {
-                    // a kind the document offers no add for (the controller reports its boards and devices): the stored one is edited
-                    if (round == 1)
-                    {
-                        continue;
-                    }
-                    failures.Add(kind + ": no edit dialog");
-                    return;
+                    Console.WriteLine(what + " " + value.Key + ": left, entered " + value.Value + ", shown " + (shown.TryGetValue(value.Key, out back) ? back : null));
                 }
-                var stored = entered.Where(p => p.Key.IndexOf("Name", StringComparison.OrdinalIgnoreCase) >= 0 && !p.Value.StartsWith("#")).Select(p => p.Value).FirstOrDefault()
-                    ?? entered.Where(p => p.Key.Contains("Assigned") || p.Key == "OutpuNumber").Select(p => p.Value).FirstOrDefault(); // an assigned object's name
-                if (round == 1 && loader.Errors.Any())
+                else if (!shown.TryGetValue(value.Key, out back))
                 {
-                    continue;
+                    Console.WriteLine(what + " " + value.Key + ": not in the edit dialog");
                 }
-                name = stored ?? name;
-                var shown = new Dictionary<string, string>();
-                var row = "";
-                WithList(open, listType, list =>
+                else if (back != value.Value)
                 {
-                    var grid = (DevExpress.XtraGrid.Views.Grid.GridView)AutomationScreensFixture.Find<DevExpress.XtraGrid.GridControl>(list, "gridControl").MainView;
-                    var toolbar = (ListControlToolbar)typeof(ListView).GetField("ListControlToolbar", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(list);
-                    if (!Focus(grid, name))
-                    {
-                        return;
-                    }
-                    row = string.Join(" | ", grid.Columns.Cast<DevExpress.XtraGrid.Columns.GridColumn>().Where(c => c.Visible).Select(c => c.FieldName + "=" + grid.GetRowCellDisplayText(grid.FocusedRowHandle, c)));
-                    loader.Act = dialog => { shown = Read(dialog); return false; };
-                    toolbar.btnEdit.PerformClick();
-                    AutomationScreensFixture.Pump();
-                });
-                Console.WriteLine(kind + " row " + row);
-                if (row == "")
-                {
-                    failures.Add(kind + " round " + round + ": no row named " + name + " after the document opened again");
-                    continue;
+                    failures.Add(what + " " + value.Key + ": entered " + value.Value + ", shown " + back);
                 }
-                foreach (var value in entered)
+                if ((value.Key.Contains("Name") || value.Key.Contains("Description")) && !cells.Contains(value.Value)
+                    || Choices.Contains(value.Key) && !value.Key.Contains("Parameter") && !cells.Any(c => c.EndsWith(value.Value)))
                 {
-                    string back;
-                    if (Left.Contains(kind + " " + value.Key))
-                    {
-                        Console.WriteLine(kind + " " + value.Key + ": left, entered " + value.Value + ", shown " + (shown.TryGetValue(value.Key, out back) ? back : null));
-                    }
-                    else if (!shown.TryGetValue(value.Key, out back))
-                    {
-                        Console.WriteLine(kind + " " + value.Key + ": not in the edit dialog");
-                    }
-                    else if (back != value.Value)
-                    {
-                        failures.Add(kind + " round " + round + " " + value.Key + ": entered " + value.Value + ", shown " + back);
-                    }
+                    failures.Add(what + " " + value.Key + ": entered " + value.Value + ", the list's row shows " + string.Join(" | ", cells));
                 }
             }
         }
 
-        /// <summary>Opens the document, works the list (the master list or the tab's of the type named) and closes the document.</summary>
-        private static void WithList(Action open, string listType, Action<ListView> work)
+        /// <summary>Opens the document, works each list (the master list, or the tabs' of the types named) and closes the document.</summary>
+        private static void WithLists(Action open, string[] lists, Action<string, ListView> work)
         {
             var before = System.Windows.Forms.Application.OpenForms.Cast<Form>().ToList();
             open();
@@ -297,8 +313,13 @@ namespace Dratara.Racs.Presentation.WindowsForms.Tests
             try
             {
                 var master = Descendants(form).OfType<MasterDetailsView>().First();
-                if (listType != null)
+                foreach (var listType in lists.Length == 0 ? new string[] { null } : lists)
                 {
+                    if (listType == null)
+                    {
+                        work(null, (ListView)master.ListView);
+                        continue;
+                    }
                     foreach (var page in master.TabGroup.TabPages.Cast<DevExpress.XtraLayout.LayoutGroup>())
                     {
                         master.TabGroup.SelectedTabPage = page;
@@ -308,8 +329,8 @@ namespace Dratara.Racs.Presentation.WindowsForms.Tests
                             break;
                         }
                     }
+                    work(listType, Descendants(master).OfType<ListView>().First(l => l.GetType().Name == listType));
                 }
-                work(listType == null ? (ListView)master.ListView : Descendants(master).OfType<ListView>().First(l => l.GetType().Name == listType));
             }
             finally
             {
@@ -322,7 +343,7 @@ namespace Dratara.Racs.Presentation.WindowsForms.Tests
         {
             for (var i = 0; i < grid.DataRowCount; i++)
             {
-                if (grid.Columns.Cast<DevExpress.XtraGrid.Columns.GridColumn>().Any(c => grid.GetRowCellDisplayText(i, c) == name))
+                if (name == null || grid.Columns.Cast<DevExpress.XtraGrid.Columns.GridColumn>().Any(c => grid.GetRowCellDisplayText(i, c) == name))
                 {
                     grid.FocusedRowHandle = i;
                     grid.SelectRow(i);
@@ -363,10 +384,16 @@ namespace Dratara.Racs.Presentation.WindowsForms.Tests
         private static Dictionary<string, string> Fill(Form dialog, int round, string keep)
         {
             var entered = new Dictionary<string, string>();
+            // twice: a choice made enables other editors (a function its parameter and authorization boxes)
             EachTab(dialog, () =>
             {
+                for (var pass = 0; pass < 2; pass++)
                 foreach (var editor in Editors(dialog).Where(e => e.Enabled && !entered.ContainsKey(Key(e)) && Key(e) != keep).ToList())
                 {
+                    if (!editor.Enabled)
+                    {
+                        continue; // locked by a value given before (an authorization box asks authentication)
+                    }
                     var index = entered.Count;
                     switch (editor)
                     {
@@ -403,11 +430,13 @@ namespace Dratara.Racs.Presentation.WindowsForms.Tests
                             box.Checked = !box.Checked;
                             break;
                         case ComboBox box:
-                            if (box.Items.Count < 2)
+                            // the plain dialogs' lists start with an empty entry
+                            var other = Enumerable.Range(0, box.Items.Count).Reverse().Where(i => i != box.SelectedIndex && box.Items[i].ToString() != "").ToList();
+                            if (other.Count == 0)
                             {
                                 continue;
                             }
-                            box.SelectedIndex = box.SelectedIndex != box.Items.Count - 1 ? box.Items.Count - 1 : box.Items.Count - 2;
+                            box.SelectedIndex = other[0];
                             break;
                         case NumericUpDown number:
                             number.Value = number.Value + 1 <= number.Maximum ? number.Value + 1 : number.Minimum;
@@ -417,6 +446,10 @@ namespace Dratara.Racs.Presentation.WindowsForms.Tests
                     }
                     AutomationScreensFixture.Pump();
                     entered[Key(editor)] = Value(editor);
+                    if (editor is ComboBoxEditBase || editor is ComboBox)
+                    {
+                        Choices.Add(Key(editor));
+                    }
                 }
             });
             return entered;

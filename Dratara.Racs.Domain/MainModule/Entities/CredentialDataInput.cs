@@ -10,6 +10,8 @@ namespace Dratara.Racs.Domain.MainModule.Entities
 
         public DeviceObject DeviceObject { get; set; }
 
+        public string DeviceObjectName => DeviceObject?.DisplayName;
+
         public int? DeviceObjectID { get; set; }
 
         /// <summary>
