@@ -131,7 +131,6 @@ namespace Dratara.Racs.Presentation.WindowsForms.Tests
         [Fact]
         public void Every_value_of_the_hardware_dialogs_comes_back()
         {
-            Console.WriteLine("start " + DateTime.Now.ToString("HH:mm:ss.fff"));
             var server = _fixture.Store(new CommunicationServer { Name = "Server" });
             var network = _fixture.Store(new Network { Name = "LAN", CommunicationServerID = server.ID });
             var controller = _fixture.Store(new AccessController { Name = "Panel", Type = AccessControllerType.ACS, NetworkID = network.ID, Address = "1", IsInitialized = true });
@@ -192,9 +191,10 @@ namespace Dratara.Racs.Presentation.WindowsForms.Tests
                 RoundTrip("power supply", () => manager.CreatePresenterInstance<IPowerSupplyMasterDetailsViewPresenter>(id + "_PowerSupplies").ShowView(ShowMode.ShowOrBringToFront,
                     new MasterDetailsViewParameters { ParametersType = MasterDetailsViewParametersType.MasterDetailsByControlerID, Id = id, Caption = "Supplies" }), "Supply", loader, failures, null,
                     null, "PowerSupplyInputListView", "PowerSupplyOutputListView", "PowerSupplyFunctionKeyListView", "PowerSupplyControlCommandListView");
-                RoundTrip("device", () => manager.CreatePresenterInstance<IDeviceMasterDetailsViewPresenter>(id + "_Devices").ShowView(ShowMode.SingleInstance,
-                    new MasterDetailsViewParameters { ParametersType = MasterDetailsViewParametersType.Id, Id = id, Caption = "Devices" }), "Reader board", loader, failures, null,
-                    null, "RacsNetDeviceObjectListView");
+                Action devices = () => manager.CreatePresenterInstance<IDeviceMasterDetailsViewPresenter>(id + "_Devices").ShowView(ShowMode.SingleInstance,
+                    new MasterDetailsViewParameters { ParametersType = MasterDetailsViewParametersType.Id, Id = id, Caption = "Devices" });
+                RoundTrip("device", devices, "Reader board", loader, failures, null);
+                RoundTrip("device", devices, null, loader, failures, null, "RacsNetDeviceObjectListView");
                 RoundTrip("reader", () => manager.CreatePresenterInstance<ICredentialDataInputMasterDetailsViewPresenter>(id + "_Readers").ShowView(ShowMode.MdiChild,
                     new MasterDetailsViewParameters { ParametersType = MasterDetailsViewParametersType.ForSelectedParentId, Id = id, Caption = "Readers" }, null), "Card reader", loader, failures, null);
             }
@@ -215,7 +215,6 @@ namespace Dratara.Racs.Presentation.WindowsForms.Tests
         {
             var enteredIn = new Dictionary<string, Dictionary<string, string>>();
             var names = new Dictionary<string, string>();
-            var watch = System.Diagnostics.Stopwatch.StartNew();
             for (var step = 1; step <= 3; step++)
             {
                 var adding = step == 1;
@@ -274,7 +273,6 @@ namespace Dratara.Racs.Presentation.WindowsForms.Tests
                     enteredIn[label] = entered;
                 });
             }
-            Console.WriteLine(kind + " " + watch.ElapsedMilliseconds + " ms");
         }
 
         /// <summary>Each value entered is shown back by the edit dialog; a name, description or choice also by the list's row.</summary>
@@ -358,7 +356,7 @@ namespace Dratara.Racs.Presentation.WindowsForms.Tests
         private static void EachTab(Form dialog, Action visit)
         {
             visit();
-            var groups = Descendants(dialog).SelectMany(c => c.GetType().GetFields(BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).Select(f => f.GetValue(c)))
+            var groups = Descendants(dialog).Where(c => c is UserControl).SelectMany(c => c.GetType().GetFields(BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).Select(f => f.GetValue(c)))
                 .OfType<DevExpress.XtraLayout.TabbedControlGroup>().Distinct().ToList();
             foreach (var group in groups)
             {
@@ -463,7 +461,6 @@ namespace Dratara.Racs.Presentation.WindowsForms.Tests
             {
                 foreach (var editor in Editors(dialog))
                 {
-                    if (Environment.GetEnvironmentVariable("RTDEBUG") != null) Console.WriteLine("  " + dialog.GetType().Name + " " + Key(editor) + " " + editor.GetType().Name + " enabled " + editor.Enabled + " ro " + ((editor as BaseEdit)?.Properties.ReadOnly ?? (editor as TextBox)?.ReadOnly) + " = " + Value(editor) + " items " + (editor as ComboBoxEditBase)?.Controls.OfType<ComboBox>().First().Items.Count);
                     shown[Key(editor)] = Value(editor);
                 }
             });
