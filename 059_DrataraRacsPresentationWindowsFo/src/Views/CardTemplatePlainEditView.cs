@@ -35,12 +35,12 @@ namespace Dratara.Racs.Presentation.WindowsForms.Views
             if (withName) name.Text = cardTemplate.Name;
             description.Text = cardTemplate.Description;
             orientation.SelectedItem = orientation.Items.OfType<ParameterValue>()
-                .FirstOrDefault(o => o.Value == cardTemplate.VerticalOrientation.ToString()) ?? orientation.SelectedItem;
+                .FirstOrDefault(o => o.Value == (cardTemplate.VerticalOrientation ? 1 : 0)) ?? orientation.SelectedItem;
         }
 
         public string ObjectName => name.Text;
         public string Description => description.Text;
-        public bool VerticalOrientation => bool.TryParse((orientation.SelectedItem as ParameterValue)?.Value, out var vertical) && vertical;
+        public bool VerticalOrientation => (orientation.SelectedItem as ParameterValue)?.Value == 1;
 
         public string LabelName { set => SetLabel("LabelName", value); }
         public string LabelDescription { set => SetLabel("LabelDescription", value); }

@@ -40,7 +40,7 @@ namespace Dratara.Racs.Presentation.WindowsForms.Views
 
         public void FillParameterValues(IEnumerable<ParameterValue> values)
         {
-            Fill(parameter, values, v => int.TryParse(v.Value, out var n) ? n : (int?)null, v => v.Name);
+            Fill(parameter, values, v => v.Value, v => v.Name);
         }
 
         public void ClearParameterValue() => Select(parameter, null);

@@ -139,7 +139,7 @@ namespace Dratara.Racs.Presentation.WindowsForms.Views
         public void FillControllers(IList<AccessController> controllerList) => Fill(controllers, controllerList);
         public void FillVirtualControllers(IList<VirtualController> controllerList) => Fill(virtualControllers, controllerList);
         public void FillSeverities(IList<ListItem> severityList) => Fill(severities, severityList);
-        public void FillResultLimits(IList<ParameterValue> resultLimits) => Fill(resultLimit, resultLimits, v => v.Value, v => v.Name);
+        public void FillResultLimits(IList<ParameterValue> resultLimits) => Fill(resultLimit, resultLimits, v => v.Value.ToString(), v => v.Name);
         public void FillNotifyLevels(IList<ListItem> levels) => Fill(notifyLevels, levels);
 
         /// <summary>The plain add form needs nothing more once filled.</summary>

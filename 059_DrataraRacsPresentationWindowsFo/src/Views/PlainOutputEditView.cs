@@ -50,7 +50,7 @@ namespace Dratara.Racs.Presentation.WindowsForms.Views
 
         public void FillNumberOfCyclesValues(IList<ParameterValue> numberOfCyclesValues)
         {
-            Fill(numberOfCycles, numberOfCyclesValues, v => int.TryParse(v.Value, out var n) ? n : (int?)null, v => v.Name);
+            Fill(numberOfCycles, numberOfCyclesValues, v => v.Value, v => v.Name);
         }
 
         public void FillOutputs(IList<Output> outputs)

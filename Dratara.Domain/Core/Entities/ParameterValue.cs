@@ -4,6 +4,6 @@ namespace Dratara.Domain.Core.Entities
     {
         public string Name { get; set; }
 
-        public string Value { get; set; }
+        public int Value { get; set; }
     }
 }

@@ -12,7 +12,7 @@ namespace Dratara.Racs.Application.Presenters.StandardView
     {
         public static List<ParameterValue> Create()
         {
-            return Enumerable.Range(0, 999).Select(i => new ParameterValue { Name = i.ToString(), Value = i.ToString() }).ToList();
+            return Enumerable.Range(0, 999).Select(i => new ParameterValue { Name = i.ToString(), Value = i }).ToList();
         }
     }
 }

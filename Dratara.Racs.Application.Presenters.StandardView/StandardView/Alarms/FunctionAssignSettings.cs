@@ -74,7 +74,7 @@ namespace Dratara.Racs.Application.Presenters.StandardView
 
         private static List<ParameterValue> Values(IEnumerable<NamedEntityBase> objects)
         {
-            return objects.Select(o => new ParameterValue { Name = o.Name, Value = o.ID.ToString() }).ToList();
+            return objects.Select(o => new ParameterValue { Name = o.Name, Value = o.ID }).ToList();
         }
     }
 }

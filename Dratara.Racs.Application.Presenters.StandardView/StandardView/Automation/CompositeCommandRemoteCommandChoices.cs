@@ -119,7 +119,7 @@ namespace Dratara.Racs.Application.Presenters.StandardView
                 default:
                     return new List<ParameterValue>();
             }
-            return Objects(services, (short)kind, communicationServerId).Select(o => new ParameterValue { Name = o.Name, Value = o.ID.ToString() }).ToList();
+            return Objects(services, (short)kind, communicationServerId).Select(o => new ParameterValue { Name = o.Name, Value = o.ID }).ToList();
         }
 
         /// <summary>The parameter as stored: none without values, one number, or two packed into one for a delay switch.</summary>

@@ -97,7 +97,7 @@ namespace Dratara.Racs.Application.Presenters.StandardView
                     return new List<ParameterValue>();
             }
             return objects.Where(o => o.AccessControllerID == _accessController.ID)
-                .Select(o => new ParameterValue { Name = o.Name, Value = o.ID.ToString() })
+                .Select(o => new ParameterValue { Name = o.Name, Value = o.ID })
                 .ToList();
         }
 

@@ -52,7 +52,7 @@ namespace Dratara.Racs.Application.Presenters.StandardView
                     .Where(c => c.Type == AccessControllerType.AdvancedZoneController).Select(c => c.ID).ToList();
                 DialogView.FillCredentialName(_credential.Name);
                 DialogView.FillLimitAvailableValues(Enumerable.Range(0, HighestLimit + 1)
-                    .Select(v => new ParameterValue { Name = v.ToString(), Value = v.ToString() }).ToList());
+                    .Select(v => new ParameterValue { Name = v.ToString(), Value = v }).ToList());
                 DialogView.FillAccessZones(Services.Data<IAccessZoneProxyService>().GetAllListItems()
                     .Where(z => z.AccessControllerID != null && controllers.Contains(z.AccessControllerID.Value)).ToList());
                 if (ReadOnly)

@@ -20,6 +20,6 @@ namespace Dratara.Racs.Application.Presenters.StandardView
         public static List<Schedule> Schedules(IServiceProvider services) => services.Data<IScheduleProxyService>().GetAllListItems().ToList();
 
         public static IEnumerable<ParameterValue> Locations(IServiceProvider services) =>
-            services.Data<IAccessPointProxyService>().GetAllListItems().Select(p => new ParameterValue { Name = p.Name, Value = p.ID.ToString() });
+            services.Data<IAccessPointProxyService>().GetAllListItems().Select(p => new ParameterValue { Name = p.Name, Value = p.ID });
     }
 }

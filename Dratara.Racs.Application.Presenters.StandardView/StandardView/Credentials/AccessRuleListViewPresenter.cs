@@ -40,7 +40,7 @@ namespace Dratara.Racs.Application.Presenters.StandardView
             var points = AccessRuleChoices.Locations(Services).ToDictionary(point => point.Value, point => point.Name);
             foreach (var rule in items.Where(rule => rule.ParameterValue != null))
             {
-                rule.ParameterValueDisplayText = points.TryGetValue(rule.ParameterValue.ToString(), out var name) ? name : null;
+                rule.ParameterValueDisplayText = points.TryGetValue(rule.ParameterValue.Value, out var name) ? name : null;
             }
             ListView.FillScheduleModeValues(ScheduleModes.AllValues);
             ListView.FillControls(items);

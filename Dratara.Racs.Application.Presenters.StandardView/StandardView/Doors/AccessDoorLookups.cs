@@ -74,7 +74,7 @@ namespace Dratara.Racs.Application.Presenters.StandardView
 
         private static List<ParameterValue> ParameterValues(ListType listType)
         {
-            return ListCache.Instance.List(listType).Select(i => new ParameterValue { Name = i.Name, Value = i.Value }).ToList();
+            return ListCache.Instance.List(listType).Select(i => new ParameterValue { Name = i.Name, Value = int.Parse(i.Value) }).ToList();
         }
 
         public static IList<ScheduleModeValue> DoorModes

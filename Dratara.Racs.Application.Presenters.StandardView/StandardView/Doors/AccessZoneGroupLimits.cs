@@ -56,7 +56,7 @@ namespace Dratara.Racs.Application.Presenters.StandardView
         private static string LimitText(IEnumerable<Dratara.Domain.Core.Entities.ParameterValue> limitTexts, int limit)
         {
             var value = limit.ToString();
-            return limitTexts.Where(v => v.Value == value).Select(v => v.Name).FirstOrDefault() ?? value;
+            return limitTexts.Where(v => v.Value == limit).Select(v => v.Name).FirstOrDefault() ?? value;
         }
     }
 }

@@ -72,7 +72,7 @@ namespace Dratara.Racs.Application.Presenters.StandardView
         /// <summary>The keys of a controller's keypad an input can be given as its shortcut (0 is none).</summary>
         public static List<ParameterValue> GetKeypadShortcutValues()
         {
-            return Enumerable.Range(0, 10).Select(key => new ParameterValue { Name = key.ToString(), Value = key.ToString() }).ToList();
+            return Enumerable.Range(0, 10).Select(key => new ParameterValue { Name = key.ToString(), Value = key }).ToList();
         }
     }
 }

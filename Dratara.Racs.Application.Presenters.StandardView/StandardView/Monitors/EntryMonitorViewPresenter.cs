@@ -60,7 +60,7 @@ namespace Dratara.Racs.Application.Presenters.StandardView
             var view = MonitorView;
             view.HideRemoteAuthorizationButtons();
             view.FillAttendanceZones(Services.Data<IAttendanceZoneProxyService>().GetAll());
-            view.FillDisplayTimes(DisplayTimes.Select(s => new ParameterValue { Name = s.ToString(), Value = s.ToString() }).ToList());
+            view.FillDisplayTimes(DisplayTimes.Select(s => new ParameterValue { Name = s.ToString(), Value = s }).ToList());
             view.BuildCustomFieldsControls(Services.Data<ICustomFieldDefinitionProxyService>().GetAllListItems()
                 .Where(d => d.TargetObjectCode == (int)AccessSystemObjectCodes.AccessUserPerson).ToList());
             _channels = CctvPreviews.Channels(Services.Data<ICctvDeviceProxyService>());

@@ -10,8 +10,8 @@ namespace Dratara.Racs.Application.Presenters.StandardView
         {
             return new[]
             {
-                new ParameterValue { Name = "Horizontal", Value = bool.FalseString },
-                new ParameterValue { Name = "Vertical", Value = bool.TrueString }
+                new ParameterValue { Name = "Horizontal", Value = 0 },
+                new ParameterValue { Name = "Vertical", Value = 1 }
             };
         }
     }

@@ -527,9 +527,9 @@ namespace Dratara.Presentation.WindowsForms.Common
                 // Days use a narrower scale than the other two limits. Values below 127 are listed
                 // under their own names, 127 is listed with the no-limit text, and anything above
                 // 127 is never offered for days.
-                if (int.Parse(value.Value) < 127)
+                if (value.Value < 127)
                     cmbDaysRemaining.Properties.Items.Add(new ImageComboBoxItem(value.Name, value.Value, -1));
-                else if (int.Parse(value.Value) == 127)
+                else if (value.Value == 127)
                     cmbDaysRemaining.Properties.Items.Add(new ImageComboBoxItem(CommonLocalization.NoLimitText, value.Value, -1));
             });
         }
