@@ -185,8 +185,6 @@ namespace Dratara.Racs.Presentation.WindowsForms.Tests
                 TreeNodeDialog<Racs.Application.Presenters.StandardView.ICalendarEntryEditViewPresenter>("calendar dates", holidays.ID.ToString(), holidays.ID);
                 RoundTrip("btnAuthenticationPolicies", policy);
                 RoundTrip("btnOrganisations", organization);
-                // left: a keypad shortcut is stored, but shown blank once read back (the views key the list by the stored number, the list's values are texts)
-                Assert.Equal(1, _failures.RemoveAll(f => f.StartsWith("btnAuthenticationPolicies reopened cmbKeypadShortcut: ") && f.EndsWith("''")));
                 Assert.True(_failures.Count == 0, string.Join("\n", _failures));
                 Assert.True(_compared > 100, _compared + " values compared");
             }
