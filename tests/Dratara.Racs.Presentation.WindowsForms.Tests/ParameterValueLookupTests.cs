@@ -31,11 +31,15 @@ namespace Dratara.Racs.Presentation.WindowsForms.Tests
         }
 
         [Fact]
-        public void A_stored_keypad_shortcut_is_shown_in_the_policies_list_and_edit_dialog_and_in_a_doors_edit_dialog()
+        public void A_stored_keypad_shortcut_and_parameter_are_shown_in_the_policies_list_and_edit_dialog_and_a_doors_and_automation_inputs_dialogs()
         {
             _fixture.Store(new AuthenticationPolicy { Name = "Card only", Enabled = true, KeypadShortcut = 3 });
             var controller = _fixture.Store(new AccessController { Name = "Controller", Network = new Network { Name = "LAN" } });
             var door = _fixture.Store(new AccessDoor { Name = "Front door", AccessControllerID = controller.ID, KeypadShortcut = 2 });
+            var point = _fixture.Store(new AutomationPoint { Name = "Hall light", AccessControllerID = controller.ID, KeypadShortcut = 0 });
+            var input = _fixture.Store(new Input { Name = "Hall button", AccessControllerID = controller.ID });
+            _fixture.Store(new Function { Code = 145, DisplayName = "Switch on", CodeAndName = "145 Switch on", ParameterType = ParameterType.AccessDoor });
+            var assigned = _fixture.Store(new AutomationPointInput { AutomationPointID = point.ID, InputID = input.ID, FunctionCode = 145, ParameterValue = door.ID });
             _fixture.Store(new ListItem { ListID = (int)ListType.KeypadShortcut, Name = "Key 1", Value = "1" });
             _fixture.Store(new ListItem { ListID = (int)ListType.KeypadShortcut, Name = "Key 2", Value = "2" });
             ListCache.Init(_fixture.ServerProxy.GetService<IListsService>());
@@ -44,7 +48,7 @@ namespace Dratara.Racs.Presentation.WindowsForms.Tests
             presenter.ShowView(ShowMode.Document, new MasterDetailsViewParameters { ParametersType = MasterDetailsViewParametersType.All });
             var form = ((Control)presenter.View).FindForm();
             Pump();
-            string row, policyDialog = null, doorDialog = null;
+            string row, policyDialog = null, doorDialog = null, parameter = null;
             try
             {
                 var list = Find<Views.AuthenticationPolicyListView>(form);
@@ -65,6 +69,7 @@ namespace Dratara.Racs.Presentation.WindowsForms.Tests
                 Find<ListControlToolbar>(list).btnEdit.PerformClick();
                 timer.Dispose();
                 RunDialog(new AccessDoorEditViewPresenter(services, null), new EditViewParameters { Id = door.ID }, view => doorDialog = Find<LookUpEdit>(view, "cmbKeypadShortcut").Text);
+                RunDialog(new AutomationPointInputEditViewPresenter(services, null), new EditViewParameters { Id = assigned.ID }, view => parameter = Find<LookUpEdit>(view, "lueParameter").Text);
             }
             finally
             {
@@ -72,7 +77,7 @@ namespace Dratara.Racs.Presentation.WindowsForms.Tests
                 ListCache.Init(null);
             }
 
-            Assert.Equal(new[] { "3", "3", "Key 2" }, new[] { row, policyDialog, doorDialog });
+            Assert.Equal(new[] { "3", "3", "Key 2", "Front door" }, new[] { row, policyDialog, doorDialog, parameter });
         }
     }
 }
