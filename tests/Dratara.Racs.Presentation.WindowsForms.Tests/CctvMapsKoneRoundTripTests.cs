@@ -161,12 +161,12 @@ namespace Dratara.Racs.Presentation.WindowsForms.Tests
                 var first = 0;
                 foreach (var name in new[] { "Reader A", "Reader B" })
                 {
-                    var device = _fixture.Store(new Device { Name = name, VirtualControllerID = controller });
+                    var device = _fixture.Store(new Device { Name = name, DisplayName = name, VirtualControllerID = controller });
                     first = first == 0 ? device.ID : first;
                     for (var i = 1; i <= 3; i++)
                     {
-                        _fixture.Store(new DeviceObject { DeviceID = device.ID, ObjectName = name + " in " + i, ObjectKind = (byte)DeviceObjectKind.In });
-                        _fixture.Store(new DeviceObject { DeviceID = device.ID, ObjectName = name + " out " + i, ObjectKind = (byte)DeviceObjectKind.Out });
+                        _fixture.Store(new DeviceObject { DeviceID = device.ID, ObjectName = name + " in " + i, DisplayDescription = name + " in " + i, ObjectKind = (byte)DeviceObjectKind.In });
+                        _fixture.Store(new DeviceObject { DeviceID = device.ID, ObjectName = name + " out " + i, DisplayDescription = name + " out " + i, ObjectKind = (byte)DeviceObjectKind.Out });
                     }
                 }
                 return first;
@@ -209,18 +209,18 @@ namespace Dratara.Racs.Presentation.WindowsForms.Tests
             try
             {
                 var ribbon = (DevExpress.XtraBars.Ribbon.RibbonControl)typeof(Views.MainView).GetField("ribbon", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(window);
-                foreach (var name in Ribbon)
+                var documents = Ribbon.Select(name => ribbon.Items.Cast<BarItem>().First(i => i.Name == name))
+                    .Select(item => (item.Name, (Action)(() => Assert.True(item.Enabled && item.IsVisible, item.Name + " not offered")) + item.PerformClick)).ToList();
+                foreach (var document in documents)
                 {
-                    var item = ribbon.Items.Cast<BarItem>().First(i => i.Name == name);
-                    if (!item.Enabled || !item.IsVisible)
+                    var lists = Open(document.Item2, window);
+                    if (!lists.Any())
                     {
-                        report.Add(name + ": not offered");
-                        continue;
+                        failures.Add(document.Item1 + ": no list shown " + string.Join("; ", loader.Messages));
                     }
-                    var lists = Open(item, window);
                     foreach (var listName in lists)
                     {
-                        RoundTrip(item, window, listName, loader, failures, report);
+                        RoundTrip(document.Item1, document.Item2, window, listName, loader, failures, report);
                     }
                     CloseDocuments(window);
                 }
@@ -235,9 +235,9 @@ namespace Dratara.Racs.Presentation.WindowsForms.Tests
         }
 
         /// <summary>One list's add, edit and edit after a fresh load.</summary>
-        private static void RoundTrip(BarItem item, Form window, string listName, RoundTripLoader loader, List<string> failures, List<string> report)
+        private static void RoundTrip(string document, Action open, Form window, string listName, RoundTripLoader loader, List<string> failures, List<string> report)
         {
-            var where = item.Name + " " + listName;
+            var where = document + " " + listName;
             var list = List(window, listName);
             var toolbar = Toolbar(list);
             Dictionary<string, string> added = null, edited = null, shown = null;
@@ -295,7 +295,7 @@ namespace Dratara.Racs.Presentation.WindowsForms.Tests
                 return;
             }
             CloseDocuments(window);
-            Open(item, window);
+            Open(open, window);
             list = List(window, listName);
             shown = null;
             if (Focus(list, edited) < 0 && !Focus(list, row))
@@ -303,18 +303,28 @@ namespace Dratara.Racs.Presentation.WindowsForms.Tests
                 failures.Add(where + ": the edited row isn't listed after reopening (" + string.Join(", ", edited.Values) + ")");
                 return;
             }
-            loader.Work = dialog => shown = Values(dialog);
+            var choices = new Dictionary<string, string>();
+            loader.Work = dialog =>
+            {
+                shown = Values(dialog);
+                foreach (var choice in Editors(dialog).Where(e => e is ComboBoxEditBase))
+                {
+                    choices[Regex.Replace(choice.Name, "^(lue|cmb)", "")] = choice.Text;
+                }
+            };
             Toolbar(list).btnEdit.PerformClick();
             AutomationScreensFixture.Pump();
             Compare(where + " reopened", edited, shown, failures);
-            // the list's row shows the texts and numbers stored in the column named as their editor
+            // the list's row shows the texts and numbers stored in the column named as their editor, a choice's text in its name's column
             var grid = Grid(list);
             foreach (var column in grid.Columns.Cast<DevExpress.XtraGrid.Columns.GridColumn>().Where(c => c.Visible))
             {
                 var field = edited.FirstOrDefault(f => Regex.Replace(f.Key, "^(T )?(txt|spin|chk|check)?", "") == column.FieldName && !f.Key.Contains("Password"));
-                if (field.Key != null && grid.GetRowCellDisplayText(grid.FocusedRowHandle, column) != field.Value)
+                var choice = choices.FirstOrDefault(c => column.FieldName == c.Key + "Name" || column.FieldName == c.Key + "DisplayName");
+                var stored = field.Key != null ? field.Value : choice.Value;
+                if (stored != null && grid.GetRowCellDisplayText(grid.FocusedRowHandle, column) != stored)
                 {
-                    failures.Add(where + " list column " + column.FieldName + ": stored '" + field.Value + "', shown '" + grid.GetRowCellDisplayText(grid.FocusedRowHandle, column) + "'");
+                    failures.Add(where + " list column " + column.FieldName + ": stored '" + stored + "', shown '" + grid.GetRowCellDisplayText(grid.FocusedRowHandle, column) + "'");
                 }
             }
             Console.WriteLine(where + ": " + (added == null ? "edited " : "") + edited.Count + " fields: " + string.Join(", ", (added ?? edited).Select(f => f.Key + "=" + f.Value)) + " / " + string.Join(", ", edited.Select(f => f.Key + "=" + f.Value)));
@@ -334,9 +344,9 @@ namespace Dratara.Racs.Presentation.WindowsForms.Tests
         }
 
         /// <summary>The names of the document's lists: the master list and each tab's.</summary>
-        private static List<string> Open(BarItem item, Form window)
+        private static List<string> Open(Action open, Form window)
         {
-            item.PerformClick();
+            open();
             AutomationScreensFixture.Pump();
             var names = new List<string>();
             foreach (var form in Documents(window))

@@ -75,7 +75,9 @@ namespace Dratara.Racs.Application.Presenters.StandardView
             addedRowId = 0;
             try
             {
-                addedRowId = PosTerminals.InsertFeeder(PosTerminalId, GetFeeder());
+                var feeder = GetFeeder();
+                FeederEditViewPresenter.Describe(Services.GetService<IServerProxy>(), feeder);
+                addedRowId = PosTerminals.InsertFeeder(PosTerminalId, feeder);
                 return AddViewDialogResult.Success;
             }
             catch (Exception exception)

@@ -65,6 +65,20 @@ namespace Dratara.Racs.Application.Presenters.StandardView
             feeder.FailureInputID = DialogView.FailureInputID;
             feeder.ReadyInputID = DialogView.ReadyInputID;
             feeder.Description = DialogView.Description;
+            Describe(Services.GetService<IServerProxy>(), feeder);
+        }
+
+        /// <summary>The names the feeder's row shows: its product's, its lines' (as their look-ups show them) and its order key's.</summary>
+        internal static void Describe(IServerProxy serverProxy, Feeder feeder)
+        {
+            var devices = serverProxy.GetService<IDeviceService>();
+            string Line(int? id) => id.HasValue ? devices.GetDeviceObjectById(id.Value)?.DisplayDescription : null;
+            feeder.ProductDisplayName = feeder.ProductID.HasValue ? serverProxy.GetService<IProductProxyService>().GetById(feeder.ProductID.Value)?.Name : null;
+            feeder.OrderInputDisplayName = Line(feeder.OrderInputID);
+            feeder.ReleaseOutputDisplayName = Line(feeder.ReleaseOutputID);
+            feeder.FailureInputDisplayName = Line(feeder.FailureInputID);
+            feeder.ReadyInputDisplayName = Line(feeder.ReadyInputID);
+            feeder.OrderFunctionKeyName = feeder.OrderFunctionKey.HasValue ? ((KeyCodes)feeder.OrderFunctionKey.Value).ToString() : null;
         }
 
         protected override void UpdateEntity(Feeder original, Feeder modified, bool clientWins)

@@ -37,6 +37,7 @@ namespace Dratara.Racs.Application.Presenters.StandardView
             return new HireVirtualTerminal
             {
                 VirtualControllerID = OwnerId, Name = view.HireVirtualTerminalName, Description = view.Description, DeviceID = view.DeviceID,
+                DeviceName = TerminalScreens.DeviceName(Services, view.DeviceID),
                 AssetReadTimeout = view.AssetReadTimeout, UserAuthorizationTimeout = view.UserAuthorizationTimeout,
                 AutoHireOnUserIdentified = view.AutoHireOnUserIdentified, AutoReturnOnAssetIdentified = view.AutoReturnOnAssetIdentified
             };

@@ -38,6 +38,7 @@ namespace Dratara.Racs.Application.Presenters.StandardView
             entity.Name = view.HireVirtualTerminalName;
             entity.Description = view.Description;
             entity.DeviceID = view.DeviceID;
+            entity.DeviceName = TerminalScreens.DeviceName(Services, view.DeviceID);
             entity.AssetReadTimeout = view.AssetReadTimeout;
             entity.UserAuthorizationTimeout = view.UserAuthorizationTimeout;
             entity.AutoHireOnUserIdentified = view.AutoHireOnUserIdentified;

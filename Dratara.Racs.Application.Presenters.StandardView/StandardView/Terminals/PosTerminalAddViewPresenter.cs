@@ -37,7 +37,7 @@ namespace Dratara.Racs.Application.Presenters.StandardView
             return new PosTerminal
             {
                 VirtualControllerID = OwnerId, Name = view.PosTerminalName, Description = view.Description,
-                DeviceID = view.DeviceID, AuthorizationTimeout = view.AuthorizationTimeout, AuthenticationTimeout = view.AuthenticationTimeout
+                DeviceID = view.DeviceID, DeviceName = TerminalScreens.DeviceName(Services, view.DeviceID), AuthorizationTimeout = view.AuthorizationTimeout, AuthenticationTimeout = view.AuthenticationTimeout
             };
         }
 

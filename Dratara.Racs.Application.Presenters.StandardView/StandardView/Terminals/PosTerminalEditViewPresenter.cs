@@ -37,6 +37,7 @@ namespace Dratara.Racs.Application.Presenters.StandardView
             entity.Name = view.PosTerminalName;
             entity.Description = view.Description;
             entity.DeviceID = view.DeviceID;
+            entity.DeviceName = TerminalScreens.DeviceName(Services, view.DeviceID);
             entity.AuthorizationTimeout = view.AuthorizationTimeout;
             entity.AuthenticationTimeout = view.AuthenticationTimeout;
         }
