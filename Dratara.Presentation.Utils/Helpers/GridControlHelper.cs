@@ -13,7 +13,8 @@ namespace Dratara.Presentation.Utils.Helpers
     {
         /// <summary>
         /// A visible column of the field at its place (order), or at visibleIndex (colVisibleIndex) when that is set;
-        /// a sort column sorts ascending; a positive maxWidth caps its width; a column made invisible is hidden.
+        /// a sort column sorts ascending; a positive maxWidth caps its width; isVisible says whether the grid's column
+        /// chooser offers it (as the other overload's visible: a list naming all its columns so still shows them).
         /// </summary>
         public static GridColumn CreateColumn(string fieldName, int order = 0, bool isSortColumn = false, int maxWidth = 0, string caption = "", int visibleIndex = -1, bool isVisible = true, int colVisibleIndex = -1)
         {
@@ -22,9 +23,9 @@ namespace Dratara.Presentation.Utils.Helpers
                 Name = "column" + fieldName,
                 FieldName = fieldName,
                 Caption = caption,
-                VisibleIndex = colVisibleIndex >= 0 ? colVisibleIndex : visibleIndex >= 0 ? visibleIndex : order,
-                Visible = isVisible
+                VisibleIndex = colVisibleIndex >= 0 ? colVisibleIndex : visibleIndex >= 0 ? visibleIndex : order
             };
+            column.OptionsColumn.ShowInCustomizationForm = isVisible;
             if (isSortColumn)
             {
                 column.SortOrder = ColumnSortOrder.Ascending;

@@ -327,6 +327,11 @@ namespace Dratara.Racs.Presentation.WindowsForms.Tests
                     failures.Add(where + " list column " + column.FieldName + ": stored '" + stored + "', shown '" + grid.GetRowCellDisplayText(grid.FocusedRowHandle, column) + "'");
                 }
             }
+            var name = edited.FirstOrDefault(f => f.Key == "T txtName" || f.Key == "T Name").Value;
+            if (name != null && !grid.Columns.Cast<DevExpress.XtraGrid.Columns.GridColumn>().Any(c => c.Visible && grid.GetRowCellDisplayText(grid.FocusedRowHandle, c) == name))
+            {
+                failures.Add(where + " list: no column shows the name '" + name + "'");
+            }
             Console.WriteLine(where + ": " + (added == null ? "edited " : "") + edited.Count + " fields: " + string.Join(", ", (added ?? edited).Select(f => f.Key + "=" + f.Value)) + " / " + string.Join(", ", edited.Select(f => f.Key + "=" + f.Value)));
         }
 
