@@ -112,11 +112,10 @@ namespace Dratara.Racs.Presentation.WindowsForms.Tests
 
         /// <summary>
         /// Left (see the README): an output's priority, timer and pattern as a main board, power supply or network uses it, which
-        /// none of them holds (their entities and tables have no such values, no file says where they are kept); a function's
-        /// parameter, stored but not shown back (the parameter values' Value is a text, the assignment's value a number).
+        /// none of them holds (their entities and tables have no such values, no file says where they are kept).
         /// </summary>
         private static readonly string[] Left = new[] { "main board MainBoardOutputListView", "power supply PowerSupplyOutputListView", "network NetworkOutputListView" }
-            .SelectMany(list => new[] { list + " Priority", list + " OutputTimer", list + " Pattern" }).Concat(new[] { "* LueParameter" }).ToArray();
+            .SelectMany(list => new[] { list + " Priority", list + " OutputTimer", list + " Pattern" }).ToArray();
 
         /// <summary>The editors that choose from a list (their row shows the choice's name).</summary>
         private static readonly HashSet<string> Choices = new HashSet<string>();
@@ -382,11 +381,12 @@ namespace Dratara.Racs.Presentation.WindowsForms.Tests
         private static Dictionary<string, string> Fill(Form dialog, int round, string keep)
         {
             var entered = new Dictionary<string, string>();
-            // twice: a choice made enables other editors (a function its parameter and authorization boxes)
+            // twice: a choice made enables other editors (a function its parameter and authorization boxes); a function before
+            // its parameter, as the operator chooses them (a function chosen fills its parameter list anew)
             EachTab(dialog, () =>
             {
                 for (var pass = 0; pass < 2; pass++)
-                foreach (var editor in Editors(dialog).Where(e => e.Enabled && !entered.ContainsKey(Key(e)) && Key(e) != keep).ToList())
+                foreach (var editor in Editors(dialog).Where(e => e.Enabled && !entered.ContainsKey(Key(e)) && Key(e) != keep).OrderBy(e => Key(e).EndsWith("Function") ? 0 : 1).ToList())
                 {
                     if (!editor.Enabled)
                     {
