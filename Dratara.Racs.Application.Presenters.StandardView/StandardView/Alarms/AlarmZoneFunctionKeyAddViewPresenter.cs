@@ -50,7 +50,9 @@ namespace Dratara.Racs.Application.Presenters.StandardView
 
         protected override AlarmZoneFunctionKey ReadEntity()
         {
-            return new AlarmZoneFunctionKey { AlarmZoneID = OwnerId, FunctionKeyID = DialogView.FunctionKeyID, FunctionCode = DialogView.FunctionCode, ParameterValue = DialogView.ParameterValue };
+            return new AlarmZoneFunctionKey { AlarmZoneID = OwnerId, FunctionKeyID = DialogView.FunctionKeyID, FunctionCode = DialogView.FunctionCode, ParameterValue = DialogView.ParameterValue,
+                RaiseEvents = DialogView.RaiseEvents, AuthenticationRequired = DialogView.AuthenticationRequired, CheckAuthorizationForAccessPoint = DialogView.AuthorizationRequired,
+                CheckAuthorizationForFunctionParameter = DialogView.CheckAutorisationForRequestedAction, CheckAuthorizationForObject = DialogView.CheckAutorisationForTheControlledObject };
         }
 
         protected override int InsertEntity(AlarmZoneFunctionKey entity)

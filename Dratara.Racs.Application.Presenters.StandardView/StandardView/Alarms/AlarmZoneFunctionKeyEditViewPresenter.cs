@@ -60,6 +60,11 @@ namespace Dratara.Racs.Application.Presenters.StandardView
             modified.FunctionKeyID = DialogView.FunctionKeyID;
             modified.FunctionCode = DialogView.FunctionCode;
             modified.ParameterValue = DialogView.ParameterValue;
+            modified.RaiseEvents = DialogView.RaiseEvents;
+            modified.AuthenticationRequired = DialogView.AuthenticationRequired;
+            modified.CheckAuthorizationForAccessPoint = DialogView.AuthorizationRequired;
+            modified.CheckAuthorizationForFunctionParameter = DialogView.CheckAutorisationForRequestedAction;
+            modified.CheckAuthorizationForObject = DialogView.CheckAutorisationForTheControlledObject;
         }
 
         protected override void UpdateEntity(AlarmZoneFunctionKey original, AlarmZoneFunctionKey modified, bool clientWins) => AlarmZones.UpdateAlarmZoneFunctionKey(original, modified, clientWins);

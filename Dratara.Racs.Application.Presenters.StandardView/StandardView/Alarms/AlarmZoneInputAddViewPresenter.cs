@@ -48,7 +48,9 @@ namespace Dratara.Racs.Application.Presenters.StandardView
 
         protected override AlarmZoneInput ReadEntity()
         {
-            return new AlarmZoneInput { AlarmZoneID = OwnerId, InputID = DialogView.InputID, FunctionCode = DialogView.FunctionCode, ParameterValue = DialogView.ParameterValue };
+            return new AlarmZoneInput { AlarmZoneID = OwnerId, InputID = DialogView.InputID, FunctionCode = DialogView.FunctionCode, ParameterValue = DialogView.ParameterValue,
+                RaiseEvents = DialogView.RaiseEvents, AuthenticationRequired = DialogView.AuthenticationRequired, CheckAuthorizationForAccessPoint = DialogView.AuthorizationRequired,
+                CheckAuthorizationForFunctionParameter = DialogView.CheckAutorisationForRequestedAction, CheckAuthorizationForObject = DialogView.CheckAutorisationForTheControlledObject };
         }
 
         protected override int InsertEntity(AlarmZoneInput entity)

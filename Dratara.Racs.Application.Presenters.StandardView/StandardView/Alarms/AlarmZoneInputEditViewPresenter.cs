@@ -60,6 +60,11 @@ namespace Dratara.Racs.Application.Presenters.StandardView
             modified.InputID = DialogView.InputID;
             modified.FunctionCode = DialogView.FunctionCode;
             modified.ParameterValue = DialogView.ParameterValue;
+            modified.RaiseEvents = DialogView.RaiseEvents;
+            modified.AuthenticationRequired = DialogView.AuthenticationRequired;
+            modified.CheckAuthorizationForAccessPoint = DialogView.AuthorizationRequired;
+            modified.CheckAuthorizationForFunctionParameter = DialogView.CheckAutorisationForRequestedAction;
+            modified.CheckAuthorizationForObject = DialogView.CheckAutorisationForTheControlledObject;
         }
 
         protected override void UpdateEntity(AlarmZoneInput original, AlarmZoneInput modified, bool clientWins) => AlarmZones.UpdateAlarmZoneInput(original, modified, clientWins);

@@ -90,6 +90,11 @@ namespace Dratara.Racs.Application.Presenters.StandardView
             entity.ControlCommandID = DialogView.ControlCommandID;
             entity.FunctionCode = DialogView.FunctionCode;
             entity.ParameterValue = DialogView.ParameterValue;
+            entity.RaiseEvents = DialogView.RaiseEvents;
+            entity.AuthenticationRequired = DialogView.AuthenticationRequired;
+            entity.CheckAuthorizationForAccessPoint = DialogView.AuthorizationRequired;
+            entity.CheckAuthorizationForFunctionParameter = DialogView.CheckAutorisationForRequestedAction;
+            entity.CheckAuthorizationForObject = DialogView.CheckAutorisationForTheControlledObject;
         }
 
         protected override void UpdateEntity(AccessPointControlCommand original, AccessPointControlCommand modified, bool clientWins)

@@ -49,7 +49,9 @@ namespace Dratara.Racs.Application.Presenters.StandardView
 
         protected override AutomationPointFunctionKey ReadEntity()
         {
-            return new AutomationPointFunctionKey { AutomationPointID = OwnerId, FunctionKeyID = DialogView.FunctionKeyID, FunctionCode = DialogView.FunctionCode };
+            return new AutomationPointFunctionKey { AutomationPointID = OwnerId, FunctionKeyID = DialogView.FunctionKeyID, FunctionCode = DialogView.FunctionCode, ParameterValue = DialogView.ParameterValue,
+                RaiseEvents = DialogView.RaiseEvents, AuthenticationRequired = DialogView.AuthenticationRequired, CheckAuthorizationForAccessPoint = DialogView.AuthorizationRequired,
+                CheckAuthorizationForFunctionParameter = DialogView.CheckAutorisationForRequestedAction, CheckAuthorizationForObject = DialogView.CheckAutorisationForTheControlledObject };
         }
 
         protected override int InsertEntity(AutomationPointFunctionKey assigned)

@@ -62,6 +62,12 @@ namespace Dratara.Racs.Application.Presenters.StandardView
         {
             assigned.FunctionKeyID = DialogView.FunctionKeyID;
             assigned.FunctionCode = DialogView.FunctionCode;
+            assigned.ParameterValue = DialogView.ParameterValue;
+            assigned.RaiseEvents = DialogView.RaiseEvents;
+            assigned.AuthenticationRequired = DialogView.AuthenticationRequired;
+            assigned.CheckAuthorizationForAccessPoint = DialogView.AuthorizationRequired;
+            assigned.CheckAuthorizationForFunctionParameter = DialogView.CheckAutorisationForRequestedAction;
+            assigned.CheckAuthorizationForObject = DialogView.CheckAutorisationForTheControlledObject;
         }
 
         protected override void UpdateEntity(AutomationPointFunctionKey original, AutomationPointFunctionKey modified, bool clientWins)

@@ -49,7 +49,9 @@ namespace Dratara.Racs.Application.Presenters.StandardView
 
         protected override AutomationPointInput ReadEntity()
         {
-            return new AutomationPointInput { AutomationPointID = OwnerId, InputID = DialogView.InputID, FunctionCode = DialogView.FunctionCode };
+            return new AutomationPointInput { AutomationPointID = OwnerId, InputID = DialogView.InputID, FunctionCode = DialogView.FunctionCode, ParameterValue = DialogView.ParameterValue,
+                RaiseEvents = DialogView.RaiseEvents, AuthenticationRequired = DialogView.AuthenticationRequired,
+                CheckAuthorizationForFunctionParameter = DialogView.CheckAutorisationForRequestedAction, CheckAuthorizationForObject = DialogView.CheckAutorisationForTheControlledObject };
         }
 
         protected override int InsertEntity(AutomationPointInput assigned)

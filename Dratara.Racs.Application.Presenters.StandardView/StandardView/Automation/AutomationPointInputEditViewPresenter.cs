@@ -62,6 +62,11 @@ namespace Dratara.Racs.Application.Presenters.StandardView
         {
             assigned.InputID = DialogView.InputID;
             assigned.FunctionCode = DialogView.FunctionCode;
+            assigned.ParameterValue = DialogView.ParameterValue;
+            assigned.RaiseEvents = DialogView.RaiseEvents;
+            assigned.AuthenticationRequired = DialogView.AuthenticationRequired;
+            assigned.CheckAuthorizationForFunctionParameter = DialogView.CheckAutorisationForRequestedAction;
+            assigned.CheckAuthorizationForObject = DialogView.CheckAutorisationForTheControlledObject;
         }
 
         protected override void UpdateEntity(AutomationPointInput original, AutomationPointInput modified, bool clientWins)
