@@ -95,11 +95,6 @@ namespace Dratara.Racs.Application.Presenters.StandardView
             entity.CheckAuthorizationForFunctionParameter = DialogView.CheckAutorisationForRequestedAction;
             entity.CheckAuthorizationForObject = DialogView.CheckAutorisationForTheControlledObject;
             entity.ParameterValue = DialogView.ParameterValue;
-            entity.RaiseEvents = DialogView.RaiseEvents;
-            entity.AuthenticationRequired = DialogView.AuthenticationRequired;
-            entity.CheckAuthorizationForAccessPoint = DialogView.AuthorizationRequired;
-            entity.CheckAuthorizationForFunctionParameter = DialogView.CheckAutorisationForRequestedAction;
-            entity.CheckAuthorizationForObject = DialogView.CheckAutorisationForTheControlledObject;
         }
 
         protected override void UpdateEntity(MainBoardControlCommand original, MainBoardControlCommand modified, bool clientWins)
