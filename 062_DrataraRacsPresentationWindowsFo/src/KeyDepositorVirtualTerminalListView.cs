@@ -137,28 +137,28 @@ public class KeyDepositorVirtualTerminalListView : Dratara.Presentation.WindowsF
 
         AddColumnToGrid(
             GridControlHelper
-                .CreateColumn("Name", 3, isVisible: false)
+                .CreateColumn("Name", 3)
                 .Caption(GridColumnNameCaption)
                 .Width(200)
         );
 
         AddColumnToGrid(
             GridControlHelper
-                .CreateColumn("MacAddress", 4, isVisible: false)
+                .CreateColumn("MacAddress", 4)
                 .Caption(GridColumnMacAddressCaption)
                 .Width(100)
         );
 
         AddColumnToGrid(
             GridControlHelper
-                .CreateColumn("Description", 5, isVisible: false)
+                .CreateColumn("Description", 5)
                 .Caption(GridColumnDescriptionCaption)
                 .Width(200)
         );
 
         AddColumnToGrid(
             GridControlHelper
-                .CreateColumn("OnlineStateDisplayText", 7, isVisible: false)
+                .CreateColumn("OnlineStateDisplayText", 7)
                 .Caption(GridColumnIsOnlineCaption)
                 .Width(60)
         );

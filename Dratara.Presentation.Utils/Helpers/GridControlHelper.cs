@@ -13,8 +13,7 @@ namespace Dratara.Presentation.Utils.Helpers
     {
         /// <summary>
         /// A visible column of the field at its place (order), or at visibleIndex (colVisibleIndex) when that is set;
-        /// a sort column sorts ascending; a positive maxWidth caps its width; isVisible says whether the grid's column
-        /// chooser offers it (as the other overload's visible: a list naming all its columns so still shows them).
+        /// a sort column sorts ascending; a positive maxWidth caps its width; a column made invisible is hidden.
         /// </summary>
         public static GridColumn CreateColumn(string fieldName, int order = 0, bool isSortColumn = false, int maxWidth = 0, string caption = "", int visibleIndex = -1, bool isVisible = true, int colVisibleIndex = -1)
         {
@@ -23,9 +22,9 @@ namespace Dratara.Presentation.Utils.Helpers
                 Name = "column" + fieldName,
                 FieldName = fieldName,
                 Caption = caption,
-                VisibleIndex = colVisibleIndex >= 0 ? colVisibleIndex : visibleIndex >= 0 ? visibleIndex : order
+                VisibleIndex = colVisibleIndex >= 0 ? colVisibleIndex : visibleIndex >= 0 ? visibleIndex : order,
+                Visible = isVisible
             };
-            column.OptionsColumn.ShowInCustomizationForm = isVisible;
             if (isSortColumn)
             {
                 column.SortOrder = ColumnSortOrder.Ascending;

@@ -58,6 +58,20 @@ namespace Dratara.Racs.Presentation.WindowsForms.Tests
             "VirtualTerminalOutputListView reopened Priority", "VirtualTerminalOutputListView reopened OutputTimer", "VirtualTerminalOutputListView reopened T Pattern",
         };
 
+        /// <summary>
+        /// The adds refused or offering no dialog, each for its reason: maps and key depositors (the licence allows none);
+        /// POS, hire and fire panel terminals (added from the ribbon they name no virtual controller, which the store
+        /// requires; see the README); the KONE DOPs (no presenter), floors (no add dialog), time zones and call types (they
+        /// come from the lift system). Any other add that fails is a failure.
+        /// </summary>
+        private static readonly string[] AddsRefused =
+        {
+            "btnGraphicsMap ObjectMapListView", "btnKeyDepositorTerminal KeyDepositorVirtualTerminalListView", "btnPosTerminal PosTerminalListView",
+            "btnHireTerminal HireVirtualTerminalListView", "btnFpsIxdalinTerminal FireProtectionSystemVirtualTerminalListView",
+            "btnKoneACIControllerDops KoneGroupControllerDopListView", "btnKoneACIControllerFloors FloorListView", "btnOtisFloors FloorListView",
+            "btnKoneTimeZones KoneTimeZoneListView", "btnKoneCallTypes KoneCallTypeListView", "btnKoneACIControllerCallTypes KoneGroupControllerCallTypeListView",
+        };
+
         /// <summary>The program's loader: works each dialog with the test's current action once shown, notes the messages.</summary>
         private class RoundTripLoader : ViewLoader
         {
@@ -250,7 +264,12 @@ namespace Dratara.Racs.Presentation.WindowsForms.Tests
                 AutomationScreensFixture.Pump();
                 if (added == null || loader.Messages.Any())
                 {
-                    Console.WriteLine(where + ": add " + (added == null ? "showed no dialog" : string.Join("; ", loader.Messages) + " " + string.Join(", ", added.Select(f => f.Key + "=" + f.Value))));
+                    var refusal = where + ": add " + (added == null ? "showed no dialog" : string.Join("; ", loader.Messages) + " " + string.Join(", ", added.Select(f => f.Key + "=" + f.Value)));
+                    Console.WriteLine(refusal);
+                    if (!AddsRefused.Contains(where))
+                    {
+                        failures.Add(refusal);
+                    }
                     added = null;
                 }
                 else if (added.Keys.Any(k => k.StartsWith("T ")) && Focus(list, added) < 0)

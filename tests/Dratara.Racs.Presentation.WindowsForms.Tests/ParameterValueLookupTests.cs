@@ -33,7 +33,7 @@ namespace Dratara.Racs.Presentation.WindowsForms.Tests
         [Fact]
         public void A_stored_keypad_shortcut_and_parameter_are_shown_in_the_policies_list_and_edit_dialog_and_a_doors_and_automation_inputs_dialogs()
         {
-            _fixture.Store(new AuthenticationPolicy { Name = "Card only", Enabled = true, KeypadShortcut = 3 });
+            _fixture.Store(new AuthenticationPolicy { Name = "Card only", Enabled = true, KeypadShortcut = 1 });
             var controller = _fixture.Store(new AccessController { Name = "Controller", Network = new Network { Name = "LAN" } });
             var door = _fixture.Store(new AccessDoor { Name = "Front door", AccessControllerID = controller.ID, KeypadShortcut = 2 });
             var point = _fixture.Store(new AutomationPoint { Name = "Hall light", AccessControllerID = controller.ID, KeypadShortcut = 0 });
@@ -77,7 +77,7 @@ namespace Dratara.Racs.Presentation.WindowsForms.Tests
                 ListCache.Init(null);
             }
 
-            Assert.Equal(new[] { "3", "3", "Key 2", "Front door" }, new[] { row, policyDialog, doorDialog, parameter });
+            Assert.Equal(new[] { "Key 1", "Key 1", "Key 2", "Front door" }, new[] { row, policyDialog, doorDialog, parameter });
         }
     }
 }

@@ -65,6 +65,7 @@ namespace Dratara.Racs.Application.Presenters.StandardView
             assigned.ParameterValue = DialogView.ParameterValue;
             assigned.RaiseEvents = DialogView.RaiseEvents;
             assigned.AuthenticationRequired = DialogView.AuthenticationRequired;
+            assigned.CheckAuthorizationForAccessPoint = DialogView.AuthorizationRequired;
             assigned.CheckAuthorizationForFunctionParameter = DialogView.CheckAutorisationForRequestedAction;
             assigned.CheckAuthorizationForObject = DialogView.CheckAutorisationForTheControlledObject;
         }

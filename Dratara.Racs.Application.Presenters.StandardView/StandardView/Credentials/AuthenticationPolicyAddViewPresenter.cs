@@ -28,7 +28,7 @@ namespace Dratara.Racs.Application.Presenters.StandardView
         {
             DialogView.FillAuthenticationPolicies(Policies.GetAllListItems());
             DialogView.FillObjects(AuthenticationPolicySteps.FactorTypes(Services));
-            DialogView.FillKeypadShortcutValues(ControllerObjectLists.GetKeypadShortcutValues());
+            DialogView.FillKeypadShortcutValues(AccessDoorLookups.KeypadShortcutValues);
             DialogView.SetDefaultValues(new AuthenticationPolicy { Enabled = true, KeypadShortcut = 0, Policies = new List<Policy>() });
         }
 

@@ -26,7 +26,7 @@ namespace Dratara.Racs.Application.Presenters.StandardView
 
         protected override void FillControls(AuthenticationPolicy entity)
         {
-            DetailsView.FillKeypadShortcutValues(ControllerObjectLists.GetKeypadShortcutValues());
+            DetailsView.FillKeypadShortcutValues(AccessDoorLookups.KeypadShortcutValues);
             DetailsView.FillControls(entity);
         }
     }

@@ -30,7 +30,7 @@ namespace Dratara.Racs.Application.Presenters.StandardView
         {
             DialogView.FillAuthenticationPolicies(Policies.GetAllListItems().Where(p => p.ID != entity.ID).ToList());
             DialogView.FillObjects(AuthenticationPolicySteps.FactorTypes(Services));
-            DialogView.FillKeypadShortcutValues(ControllerObjectLists.GetKeypadShortcutValues());
+            DialogView.FillKeypadShortcutValues(AccessDoorLookups.KeypadShortcutValues);
             DialogView.FillControls(entity, Policies.GetPolicies(entity.ID).ToList());
         }
 

@@ -30,7 +30,7 @@ namespace Dratara.Racs.Application.Presenters.StandardView
 
         protected override void FillControls(AuthenticationPolicy[] items)
         {
-            ListView.FillKeypadShortcutValues(ControllerObjectLists.GetKeypadShortcutValues());
+            ListView.FillKeypadShortcutValues(AccessDoorLookups.KeypadShortcutValues);
             ListView.FillControls(items);
         }
 

@@ -6,7 +6,7 @@ using IServiceProvider = Dratara.Application.Services.Core.IServiceProvider;
 
 namespace Dratara.Racs.Application.Presenters.StandardView
 {
-    /// <summary>The edit dialog of a controller's device (a module found on its bus): its name.</summary>
+    /// <summary>The edit dialog of a controller's device (a module found on its bus): its name, and its MAC address and description where the view shows them.</summary>
     [ViewPresenter]
     public class DeviceEditViewPresenter : EntityEditViewPresenter<IDeviceEditView, Device>, IDeviceEditViewEvents
     {

@@ -8,7 +8,7 @@ namespace Dratara.Racs.Domain.MainModule.Entities
 
         public int AutomationPointID { get; set; }
 
-        public AccessPoint CheckAuthorizationForAccessPoint { get; set; }
+        public bool CheckAuthorizationForAccessPoint { get; set; }
 
         public bool CheckAuthorizationForFunctionParameter { get; set; }
 
