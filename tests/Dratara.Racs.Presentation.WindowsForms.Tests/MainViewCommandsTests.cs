@@ -45,12 +45,13 @@ namespace Dratara.Racs.Presentation.WindowsForms.Tests
         }
 
         private readonly MainWindowLoader _loader;
+        private readonly ServiceContainer _services;
         private readonly AutomationScreensFixture _fixture;
 
         public MainViewCommandsTests(AutomationScreensFixture fixture)
         {
             _fixture = fixture;
-            var services = new ServiceContainer();
+            var services = _services = new ServiceContainer();
             services.AddService(fixture.ServerProxy);
             fixture.ServerProxy.GetService<IAuthorizationService>().Login(LoggedIn.Operator);
             services.AddService<IApp>(new ProxyGenerator().CreateInterfaceProxyWithoutTarget<IApp>(new LoggedIn()));
@@ -66,6 +67,27 @@ namespace Dratara.Racs.Presentation.WindowsForms.Tests
         }
 
         private IMainViewEvents Window => _loader.MainView;
+
+        [Fact]
+        public void An_edit_dialog_gets_the_edit_commands_state_which_keeps_the_objects_id_read_only()
+        {
+            try
+            {
+                var server = _fixture.Store(new Dratara.Domain.Common.Entities.VirtualControllerServer { Name = "Controllers", Address = "127.0.0.1",
+                    CommunicationServerID = _fixture.Store(new Dratara.Domain.Communication.Entities.CommunicationServer { Name = "Server" }).ID });
+                var edit = _services.GetService<IViewPresenterManager>().CreatePresenterInstance<Racs.Application.Presenters.StandardView.IVirtualControllerServerEditViewPresenter>(server.ID.ToString());
+                var readOnly = false;
+
+                AutomationScreensFixture.RunDialog(edit, new Dratara.Application.Presenters.StandardView.Core.EditViewParameters { Id = server.ID },
+                    view => readOnly = AutomationScreensFixture.Find<TextEdit>(view, "txtID").Properties.ReadOnly);
+
+                Assert.True(readOnly);
+            }
+            finally
+            {
+                _loader.MainView.Close();
+            }
+        }
 
         [Fact]
         public void The_smtp_settings_command_opens_the_smtp_settings_document()

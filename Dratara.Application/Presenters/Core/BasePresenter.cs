@@ -1,5 +1,6 @@
 using System;
 using Dratara.Application.Commands;
+using Dratara.Application.Commands.CommandManager;
 using Dratara.Application.Commands.CommandPermissionManager;
 using Dratara.Application.Commands.CommandSourceManager;
 using Dratara.Application.Commands.CommandTargetBindings;
@@ -81,6 +82,24 @@ namespace Dratara.Application.Presenters.Core
             return permissionManager == null
                 ? state
                 : permissionManager.ApplyPermission(SystemObjectCode, command.CommandCode, state);
+        }
+
+        /// <summary>Binds a command this presenter executes and shows on its view.</summary>
+        protected void BindCommand(ICommand command, Action execute, Func<CommandState> state)
+        {
+            CommandTargetBindings.AddBinding(command, (s, e) => { execute(); e.Handled = true; },
+                (s, e) => { e.CommandState = state(); e.Handled = true; });
+            CommandSourceAdapter.AddBinding(command);
+        }
+
+        /// <summary>Binds the command of this code (the codes a view's <c>SetCommandState</c> reads).</summary>
+        protected void BindCommand(short commandCode, Action execute, Func<CommandState> state)
+        {
+            var command = Services?.GetService<ICommandManager>()?.GetCommand(commandCode);
+            if (command != null)
+            {
+                BindCommand(command, execute, state);
+            }
         }
 
         /// <summary>

@@ -1,3 +1,4 @@
+using Dratara.Application.Commands;
 using Dratara.Application.Presenters.Core;
 using Dratara.Application.Services.ObservableManagerService;
 using Dratara.Application.Views.StandardView.Core;
@@ -9,7 +10,7 @@ namespace Dratara.Application.Presenters.StandardView.Core
     /// <summary>
     /// Base of the add dialog presenters: OK validates the new object and adds it
     /// (AddDataToDatasource); the dialog ends with AddViewDialogResult and AddedRowId holds the new
-    /// object's ID.
+    /// object's ID. The view gets the Add command's state when loaded.
     /// </summary>
     public abstract class AddViewPresenter<TView> : DialogViewPresenter<TView>, IAddViewPresenter, IAddViewEvents
         where TView : class, IAddView
@@ -17,6 +18,7 @@ namespace Dratara.Application.Presenters.StandardView.Core
         protected AddViewPresenter(IServiceProvider services, string viewRunParameters)
             : base(services, viewRunParameters)
         {
+            BindCommand(CommandCodes.Add, OnOkCommand, () => CommandState.Enabled);
         }
 
         public int AddedRowId { get; protected set; }

@@ -1,4 +1,5 @@
 using System;
+using Dratara.Application.Commands;
 using Dratara.Application.Presenters.Core;
 using Dratara.Application.Services.ObservableManagerService;
 using Dratara.Application.Views.StandardView.Core;
@@ -17,7 +18,21 @@ namespace Dratara.Application.Presenters.StandardView.Core
         protected AssignedListViewPresenter(IServiceProvider services, string viewRunParameters)
             : base(services, viewRunParameters)
         {
+            if (AssignCommandCode != 0)
+            {
+                BindCommand(AssignCommandCode, OnAssignCommand, () => CommandState.Enabled);
+            }
+            if (RemoveAssignCommandCode != 0)
+            {
+                BindCommand(RemoveAssignCommandCode, OnRemoveAssignCommand,
+                    () => AssignedListView?.GetSelectedRowsIds()?.Length > 0 ? CommandState.Enabled : CommandState.Disabled);
+            }
         }
+
+        /// <summary>The codes of the assign and remove commands the view's <c>SetCommandState</c> reads (0: none).</summary>
+        protected virtual short AssignCommandCode => 0;
+
+        protected virtual short RemoveAssignCommandCode => 0;
 
         protected TView AssignedListView
         {

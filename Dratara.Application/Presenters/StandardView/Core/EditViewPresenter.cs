@@ -1,3 +1,4 @@
+using Dratara.Application.Commands;
 using Dratara.Application.Presenters.Core;
 using Dratara.Application.Services.ObservableManagerService;
 using Dratara.Application.Views.StandardView.Core;
@@ -10,7 +11,8 @@ namespace Dratara.Application.Presenters.StandardView.Core
     /// Base of the edit dialog presenters: the dialog edits the object EditViewParameters.Id. OK
     /// validates and stores it (UpdateDataInDatasource) and ends with EditViewDialogResult; Apply
     /// stores it and keeps the dialog open. When another operator changed the object meanwhile,
-    /// the subclass answers OptimisticConcurrency and shows the concurrency dialog.
+    /// the subclass answers OptimisticConcurrency and shows the concurrency dialog. The view gets
+    /// the Edit command's state when loaded (the edit views keep the object's ID read-only then).
     /// </summary>
     public abstract class EditViewPresenter<TView> : DialogViewPresenter<TView>, IEditViewPresenter, IEditViewEvents
         where TView : class, IEditView
@@ -18,6 +20,7 @@ namespace Dratara.Application.Presenters.StandardView.Core
         protected EditViewPresenter(IServiceProvider services, string viewRunParameters)
             : base(services, viewRunParameters)
         {
+            BindCommand(CommandCodes.Edit, OnOkCommand, () => CommandState.Enabled);
         }
 
         protected EditViewParameters EditViewParameters

@@ -1,6 +1,5 @@
 using System;
 using Dratara.Application.Commands;
-using Dratara.Application.Commands.CommandManager;
 using Dratara.Application.Presenters.Core;
 using Dratara.Application.Services.ObservableManagerService;
 using Dratara.Application.Views.StandardView.Core;
@@ -20,14 +19,17 @@ namespace Dratara.Application.Presenters.StandardView.Core
         protected ListViewPresenter(IServiceProvider services, string viewRunParameters)
             : base(services, viewRunParameters)
         {
-            var commandManager = Services?.GetService<ICommandManager>();
-            if (commandManager != null)
-            {
-                BindCommand(commandManager.GetCommand(CommandCodes.Add), OnAddCommand, () => CommandState.Enabled);
-                BindCommand(commandManager.GetCommand(CommandCodes.Edit), OnEditCommand, RowCommandState);
-                BindCommand(commandManager.GetCommand(CommandCodes.Delete), OnDeleteCommand, RowCommandState);
-            }
+            BindCommand(AddCommandCode, OnAddCommand, () => CommandState.Enabled);
+            BindCommand(EditCommandCode, OnEditCommand, RowCommandState);
+            BindCommand(DeleteCommandCode, OnDeleteCommand, RowCommandState);
         }
+
+        /// <summary>The codes of the add, edit and delete commands (a view's <c>SetCommandState</c> may read codes of its own).</summary>
+        protected virtual short AddCommandCode => CommandCodes.Add;
+
+        protected virtual short EditCommandCode => CommandCodes.Edit;
+
+        protected virtual short DeleteCommandCode => CommandCodes.Delete;
 
         public event EventHandler SelectedRowChanged;
 
@@ -45,13 +47,6 @@ namespace Dratara.Application.Presenters.StandardView.Core
         protected MasterDetailsViewParameters MasterDetailsViewParameters
         {
             get { return ViewParameters as MasterDetailsViewParameters; }
-        }
-
-        protected void BindCommand(ICommand command, Action execute, Func<CommandState> state)
-        {
-            CommandTargetBindings.AddBinding(command, (s, e) => { execute(); e.Handled = true; },
-                (s, e) => { e.CommandState = state(); e.Handled = true; });
-            CommandSourceAdapter.AddBinding(command);
         }
 
         /// <summary>A row is focused: the list views hand on null or -7000 when none is.</summary>
