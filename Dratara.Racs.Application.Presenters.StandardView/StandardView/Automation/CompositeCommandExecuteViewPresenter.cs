@@ -29,6 +29,9 @@ namespace Dratara.Racs.Application.Presenters.StandardView
 
         public override short SystemObjectCode => (short)RacsSystemObjectCodes.CompositeCommand;
 
+        /// <summary>The view reads its OK button's state under this code (and refuses Edit's).</summary>
+        protected override short EditCommandCode => 2017;
+
         private ICompositeCommandProxyService Commands => Services.Data<ICompositeCommandProxyService>();
 
         protected override bool FillView()

@@ -18,8 +18,14 @@ namespace Dratara.Application.Presenters.StandardView.Core
         protected AddViewPresenter(IServiceProvider services, string viewRunParameters)
             : base(services, viewRunParameters)
         {
-            BindCommand(CommandCodes.Add, OnOkCommand, () => CommandState.Enabled);
+            if (AddCommandCode != 0)
+            {
+                BindCommand(AddCommandCode, OnOkCommand, () => CommandState.Enabled);
+            }
         }
+
+        /// <summary>The code of the command whose state the view reads for OK (a view may read a code of its own).</summary>
+        protected virtual short AddCommandCode => CommandCodes.Add;
 
         public int AddedRowId { get; protected set; }
 

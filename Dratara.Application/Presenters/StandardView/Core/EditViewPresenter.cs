@@ -20,8 +20,14 @@ namespace Dratara.Application.Presenters.StandardView.Core
         protected EditViewPresenter(IServiceProvider services, string viewRunParameters)
             : base(services, viewRunParameters)
         {
-            BindCommand(CommandCodes.Edit, OnOkCommand, () => CommandState.Enabled);
+            if (EditCommandCode != 0)
+            {
+                BindCommand(EditCommandCode, OnOkCommand, () => CommandState.Enabled);
+            }
         }
+
+        /// <summary>The code of the command whose state the view reads for OK (a view may read a code of its own).</summary>
+        protected virtual short EditCommandCode => CommandCodes.Edit;
 
         protected EditViewParameters EditViewParameters
         {
