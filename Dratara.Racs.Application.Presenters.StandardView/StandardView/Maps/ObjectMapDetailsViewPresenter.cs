@@ -1,3 +1,4 @@
+using Dratara.Application.Commands;
 using Dratara.Application.Presenters.Core;
 using Dratara.Domain.Core;
 using Dratara.Infrastructure.GraphicsMap.Persistance;
@@ -8,7 +9,8 @@ using IServiceProvider = Dratara.Application.Services.Core.IServiceProvider;
 namespace Dratara.Racs.Application.Presenters.StandardView
 {
     /// <summary>
-    /// The details of the object map focused in the list; the map editor opens on it.
+    /// The details of the object map focused in the list; the map editor opens on it (its button enabled while a
+    /// map is shown).
     /// </summary>
     [ViewPresenter]
     public class ObjectMapDetailsViewPresenter : EntityDetailsViewPresenter<IObjectMapDetailsView, ObjectMap>, IObjectMapDetailsViewEvents
@@ -16,6 +18,7 @@ namespace Dratara.Racs.Application.Presenters.StandardView
         public ObjectMapDetailsViewPresenter(IServiceProvider services, string viewRunParameters)
             : base(services, viewRunParameters)
         {
+            BindCommand(2194, OnRunMapEditorCommand, () => CurrentId != null && Entity != null ? CommandState.Enabled : CommandState.Disabled);
         }
 
         public override short SystemObjectCode

@@ -1,0 +1,97 @@
+using System.Linq;
+using System.Windows.Forms;
+using Castle.DynamicProxy;
+using DevExpress.XtraBars;
+using Dratara.Application;
+using Dratara.Application.Commands.CommandManager;
+using Dratara.Application.Presenters.Core;
+using Dratara.Application.Services.AuthorizationService;
+using Dratara.Application.Services.Core;
+using Dratara.Domain.Security.Entities;
+using Dratara.Infrastructure.GraphicsMap.Persistance;
+using Dratara.Presentation.WindowsForms.Core.ServicesCache;
+using Dratara.Presentation.WindowsForms.StandardView.Core;
+using Dratara.Racs.Application;
+using Dratara.Racs.Application.Presenters.MainView;
+using Dratara.Racs.Application.Presenters.StandardView.Tests;
+using Dratara.Racs.Application.Views.MainView;
+using Dratara.Racs.Presentation.WindowsForms.Views;
+using Xunit;
+
+namespace Dratara.Racs.Presentation.WindowsForms.Tests
+{
+    /// <summary>
+    /// The details panes of the main window's documents get the states of the commands their views read.
+    /// </summary>
+    public class DetailsCommandStatesTests : IClassFixture<AutomationScreensFixture>
+    {
+        private class MainWindowLoader : ViewLoader
+        {
+            public MainWindowLoader(Dratara.Application.Services.Core.IServiceProvider services)
+            {
+                Services = services;
+            }
+        }
+
+        private class LoggedIn : IInterceptor
+        {
+            public static readonly Operator Operator = new Operator { ID = 1, Login = "admin", IsInBuild = true };
+
+            public void Intercept(IInvocation invocation)
+            {
+                invocation.ReturnValue = invocation.Method.Name == "get_CurrentOperator" ? Operator : null;
+            }
+        }
+
+        private readonly MainWindowLoader _loader;
+        private readonly AutomationScreensFixture _fixture;
+
+        public DetailsCommandStatesTests(AutomationScreensFixture fixture)
+        {
+            _fixture = fixture;
+            var services = new ServiceContainer();
+            services.AddService(fixture.ServerProxy);
+            fixture.ServerProxy.GetService<IAuthorizationService>().Login(LoggedIn.Operator);
+            services.AddService<IApp>(new ProxyGenerator().CreateInterfaceProxyWithoutTarget<IApp>(new LoggedIn()));
+            services.AddService<ICommandManager>(CommandManager.CreatorCallback(services));
+            services.AddService(ViewServicesCache.SystemImageService);
+            ViewServicesCache.SystemColorService = ViewServicesCache.SystemColorService ?? new Racs.Application.Services.Colors.SystemColorService();
+            services.AddService(ViewServicesCache.SystemColorService);
+            services.AddService<IViewLoader>(_loader = new MainWindowLoader(services));
+            services.AddService<IViewPresenterManager>(new RacsViewPresenterManager(services, null));
+            new MainViewPresenter(services, null).ShowView();
+            _loader.MainView.Show();
+            AutomationScreensFixture.Pump();
+        }
+
+        /// <summary>The object maps document opened from the ribbon: its details' map editor button, enabled while a map is shown.</summary>
+        private bool MapEditorEnabled()
+        {
+            ((IMainViewEvents)_loader.MainView).OnShowGraphicsMapViewCommand();
+            AutomationScreensFixture.Pump();
+            var form = _loader.MainView.MdiChildren.Single(f => AutomationScreensFixture.Find<ObjectMapDetailsView>(f) != null);
+            var toolbar = AutomationScreensFixture.Find<DetailControlToolbar>(AutomationScreensFixture.Find<ObjectMapDetailsView>(form));
+            var enabled = toolbar.BarManager.Items.Cast<BarItem>().Single(i => i.Name == "toolbarItemEditMap").Enabled;
+            form.Close();
+            AutomationScreensFixture.Pump();
+            return enabled;
+        }
+
+        [Fact]
+        public void The_object_map_details_run_the_map_editor_only_while_a_map_is_shown()
+        {
+            try
+            {
+                Assert.False(MapEditorEnabled());
+
+                _fixture.Store(new ObjectMap { Name = "Ground floor", MapBackgroundType = MapBackgroundType.Raster });
+
+                Assert.True(MapEditorEnabled());
+            }
+            finally
+            {
+                _loader.MainView.Close();
+            }
+        }
+    }
+}
