@@ -1,4 +1,6 @@
 using System;
+using System.Linq;
+using Dratara.Application.Commands;
 using Dratara.Application.Presenters.Core;
 using Dratara.Application.Presenters.StandardView.Core;
 using Dratara.Application.Services.Core.ServerProxy;
@@ -25,9 +27,20 @@ namespace Dratara.Racs.Application.Presenters.StandardView
         public CompositeCommandExecuteViewPresenter(IServiceProvider services, string viewRunParameters)
             : base(services, viewRunParameters)
         {
+            BindCommand(2017, OnOkCommand, () => CommandState.Enabled);
+            BindCommand(16, OnCancelCommand, () => CommandState.Enabled);
         }
 
         public override short SystemObjectCode => (short)RacsSystemObjectCodes.CompositeCommand;
+
+        /// <summary>The view takes the states of its OK (2017) and Cancel (16) commands only: it refuses the edit dialogs' Edit.</summary>
+        public override void ApplyCommandStatesToCommandSource()
+        {
+            foreach (var command in CommandSourceAdapter.Commands.Where(c => c.CommandCode != CommandCodes.Edit))
+            {
+                DialogView?.SetCommandState(command, GetCommandState(command));
+            }
+        }
 
         private ICompositeCommandProxyService Commands => Services.Data<ICompositeCommandProxyService>();
 

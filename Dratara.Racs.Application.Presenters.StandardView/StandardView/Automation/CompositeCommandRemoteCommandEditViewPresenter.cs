@@ -1,4 +1,5 @@
 using System.Linq;
+using Dratara.Application.Commands;
 using Dratara.Application.Presenters.Core;
 using Dratara.Domain.Core;
 using Dratara.Infrastructure.Data.Validation;
@@ -21,6 +22,7 @@ namespace Dratara.Racs.Application.Presenters.StandardView
         public CompositeCommandRemoteCommandEditViewPresenter(IServiceProvider services, string viewRunParameters)
             : base(services, viewRunParameters)
         {
+            BindCommand(2011, OnOkCommand, () => CommandState.Enabled);
         }
 
         public override short SystemObjectCode

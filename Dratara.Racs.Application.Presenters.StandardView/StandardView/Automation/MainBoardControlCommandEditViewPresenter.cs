@@ -1,5 +1,6 @@
 using System.Collections.Generic;
 using System.Linq;
+using Dratara.Application.Commands;
 using Dratara.Application.Presenters.Core;
 using Dratara.Application.Services.Core.ServerProxy;
 using Dratara.Domain.Core;
@@ -22,6 +23,7 @@ namespace Dratara.Racs.Application.Presenters.StandardView
         public MainBoardControlCommandEditViewPresenter(IServiceProvider services, string viewRunParameters)
             : base(services, viewRunParameters)
         {
+            BindCommand(CommandCode.AssignDeviceObject, OnOkCommand, () => CommandState.Enabled);
         }
 
         public override short SystemObjectCode

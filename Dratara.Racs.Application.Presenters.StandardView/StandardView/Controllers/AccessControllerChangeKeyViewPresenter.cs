@@ -1,3 +1,4 @@
+using Dratara.Application.Commands;
 using Dratara.Application.Presenters.Core;
 using Dratara.Application.Presenters.StandardView.Core;
 using Dratara.Application.Services.Core.ServerProxy;
@@ -24,6 +25,8 @@ namespace Dratara.Racs.Application.Presenters.StandardView
         public AccessControllerChangeKeyViewPresenter(IServiceProvider services, string viewRunParameters)
             : base(services, viewRunParameters)
         {
+            BindCommand(1150, OnOkCommand, () => CommandState.Enabled);
+            BindCommand(16, OnCancelCommand, () => CommandState.Enabled);
         }
 
         private IAccessControllerProxyService AccessControllers

@@ -1,4 +1,5 @@
 using System;
+using Dratara.Application.Commands;
 using Dratara.Application.Presenters.Core;
 using Dratara.Application.Presenters.StandardView.Core;
 using Dratara.Application.Services.Core.ServerProxy;
@@ -24,6 +25,8 @@ namespace Dratara.Racs.Application.Presenters.StandardView
         public AccessControllerSetClockViewPresenter(IServiceProvider services, string viewRunParameters)
             : base(services, viewRunParameters)
         {
+            BindCommand(CommandCode.OK, OnOkCommand, () => CommandState.Enabled);
+            BindCommand(CommandCode.Cancel, OnCancelCommand, () => CommandState.Enabled);
         }
 
         protected override bool FillView()

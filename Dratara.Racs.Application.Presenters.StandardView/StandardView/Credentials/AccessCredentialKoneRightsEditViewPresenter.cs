@@ -1,4 +1,5 @@
 using System.Linq;
+using Dratara.Application.Commands;
 using Dratara.Application.Presenters.Core;
 using Dratara.Racs.Application.Services.Data;
 using Dratara.Racs.Application.Views.StandardView.Common;
@@ -18,6 +19,7 @@ namespace Dratara.Racs.Application.Presenters.StandardView
         public AccessCredentialKoneRightsEditViewPresenter(IServiceProvider services, string viewRunParameters)
             : base(services, viewRunParameters)
         {
+            BindCommand(2218, OnOkCommand, () => CommandState.Enabled);
         }
 
         public override short SystemObjectCode => AccessCredential.SystemObjectCode;

@@ -1,5 +1,6 @@
 using System;
 using System.Linq;
+using Dratara.Application.Commands;
 using Dratara.Application.Presenters.Core;
 using Dratara.Application.Presenters.StandardView.Common;
 using Dratara.Application.Presenters.StandardView.Core;
@@ -31,6 +32,7 @@ namespace Dratara.Racs.Application.Presenters.StandardView
         public AccessCredentialUsageLimitsEditViewPresenter(IServiceProvider services, string viewRunParameters)
             : base(services, viewRunParameters)
         {
+            BindCommand(2138, OnOkCommand, () => CommandState.Enabled);
         }
 
         public override short SystemObjectCode => (short)RacsSystemObjectCodes.AccessCredential;

@@ -1,3 +1,4 @@
+using Dratara.Application.Commands;
 using Dratara.Application.Presenters.Core;
 using Dratara.Domain.Core;
 using Dratara.Racs.Application.Services.Data;
@@ -17,6 +18,7 @@ namespace Dratara.Racs.Application.Presenters.StandardView
         public KoneGroupControllerGroupEditViewPresenter(IServiceProvider services, string viewRunParameters)
             : base(services, viewRunParameters)
         {
+            BindCommand(CommandCode.OK, OnOkCommand, () => CommandState.Enabled);
         }
 
         public override short SystemObjectCode => (short)RacsSystemObjectCodes.KoneGroupControllerGroup;

@@ -1,4 +1,5 @@
 using System.Collections.Generic;
+using Dratara.Application.Commands;
 using Dratara.Application.Presenters.Core;
 using Dratara.Domain.Core;
 using Dratara.Racs.Application.Services.Data;
@@ -21,6 +22,7 @@ namespace Dratara.Racs.Application.Presenters.StandardView
         public NetworkFunctionKeyEditViewPresenter(IServiceProvider services, string viewRunParameters)
             : base(services, viewRunParameters)
         {
+            BindCommand(1041, OnOkCommand, () => CommandState.Enabled);
         }
 
         public override short SystemObjectCode => (short)RacsSystemObjectCodes.Network;

@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
+using Dratara.Application.Commands;
 using Dratara.Application.Presenters.Core;
 using Dratara.Application.Presenters.StandardView.Core;
 using Dratara.Application.Services.Core.ServerProxy;
@@ -23,6 +24,7 @@ namespace Dratara.Racs.Application.Presenters.StandardView
         public SmsGateEditViewPresenter(IServiceProvider services, string viewRunParameters)
             : base(services, viewRunParameters)
         {
+            BindCommand(CommandCode.Save, OnOkCommand, () => CommandState.Enabled);
         }
 
         /// <summary>The providers the gateway factory sends through.</summary>
