@@ -1,4 +1,5 @@
 using System;
+using Dratara.Application.Commands;
 using Dratara.Application.Presenters.Core;
 using Dratara.Application.Presenters.StandardView.Core;
 using Dratara.Application.Services.Core.ServerProxy;
@@ -25,11 +26,12 @@ namespace Dratara.Racs.Application.Presenters.StandardView
         public CompositeCommandExecuteViewPresenter(IServiceProvider services, string viewRunParameters)
             : base(services, viewRunParameters)
         {
+            BindCommand(16, OnCancelCommand, () => CommandState.Enabled);
         }
 
         public override short SystemObjectCode => (short)RacsSystemObjectCodes.CompositeCommand;
 
-        /// <summary>The view reads its OK button's state under this code (and refuses Edit's).</summary>
+        /// <summary>The view reads its OK button's state under this code, Cancel's under 16 (and refuses Edit's).</summary>
         protected override short EditCommandCode => 2017;
 
         private ICompositeCommandProxyService Commands => Services.Data<ICompositeCommandProxyService>();
