@@ -1,4 +1,5 @@
 using System.Linq;
+using Dratara.Application.Commands;
 using Dratara.Application.Presenters.Core;
 using Dratara.Domain.Core;
 using Dratara.Infrastructure.Data.Validation;
@@ -22,6 +23,7 @@ namespace Dratara.Racs.Application.Presenters.StandardView
         public CompositeCommandRemoteCommandAddViewPresenter(IServiceProvider services, string viewRunParameters)
             : base(services, viewRunParameters)
         {
+            BindCommand(2010, OnOkCommand, () => CommandState.Enabled);
         }
 
         public override short SystemObjectCode

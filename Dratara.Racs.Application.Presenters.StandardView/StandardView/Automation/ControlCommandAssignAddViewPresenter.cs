@@ -1,5 +1,6 @@
 using System.Collections.Generic;
 using System.Linq;
+using Dratara.Application.Commands;
 using Dratara.Application.Views.StandardView.Core;
 using Dratara.Domain.Core;
 using Dratara.Racs.Application.Services.Data;
@@ -23,6 +24,7 @@ namespace Dratara.Racs.Application.Presenters.StandardView
         protected ControlCommandAssignAddViewPresenter(IServiceProvider services, string viewRunParameters)
             : base(services, viewRunParameters)
         {
+            BindCommand(1146, OnOkCommand, () => CommandState.Enabled);
         }
 
         /// <summary>The controller of the owner.</summary>

@@ -1,5 +1,6 @@
 using System.Collections.Generic;
 using System.Linq;
+using Dratara.Application.Commands;
 using Dratara.Application.Presenters.Core;
 using Dratara.Application.Presenters.StandardView.Core;
 using Dratara.Domain.Core.Entities;
@@ -19,6 +20,7 @@ namespace Dratara.Racs.Application.Presenters.StandardView
         public AccessDoorInputAddViewPresenter(IServiceProvider services, string viewRunParameters)
             : base(services, viewRunParameters)
         {
+            BindCommand(1039, OnOkCommand, () => CommandState.Enabled);
         }
 
         private IAccessDoorProxyService Owners
