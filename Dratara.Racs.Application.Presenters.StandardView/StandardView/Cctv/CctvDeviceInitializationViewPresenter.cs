@@ -1,5 +1,6 @@
 using System;
 using System.Linq;
+using Dratara.Application.Commands;
 using Dratara.Application.Presenters.Core;
 using Dratara.Infrastructure.Cctv.Common;
 using Dratara.Infrastructure.Cctv.Persistance;
@@ -25,6 +26,8 @@ namespace Dratara.Racs.Application.Presenters.StandardView
         public CctvDeviceInitializationViewPresenter(IServiceProvider services, string viewRunParameters)
             : base(services, viewRunParameters)
         {
+            BindCommand(1065, OnStartCommand, () => CommandState.Enabled);
+            BindCommand(16, OnCancelCommand, () => CommandState.Enabled);
         }
 
         private ICctvDeviceInitializationView InitializationView => View as ICctvDeviceInitializationView;
@@ -41,6 +44,7 @@ namespace Dratara.Racs.Application.Presenters.StandardView
                 return;
             }
             InitializationView.FillDeviceInfo(_device);
+            ApplyCommandStatesToCommandSource();
         }
 
         public void OnStartCommand()

@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
+using Dratara.Application.Commands;
 using Dratara.Application.Presenters.Core;
 using Dratara.Application.Services.Core.ServerProxy;
 using Dratara.Racs.Application.Services.Data;
@@ -24,6 +25,8 @@ namespace Dratara.Racs.Application.Presenters.StandardView
         public AccessControllerChangeKeyListViewPresenter(IServiceProvider services, string viewRunParameters)
             : base(services, viewRunParameters)
         {
+            BindCommand(16, OnCancelCommand, () => CommandState.Enabled);
+            BindCommand(1150, OnSendKeyCommand, () => CommandState.Enabled);
         }
 
         private IAccessControllerChangeKeyListView ListView
@@ -47,6 +50,7 @@ namespace Dratara.Racs.Application.Presenters.StandardView
                     })
                     .ToList();
                 ListView.FillData(_rows);
+                ApplyCommandStatesToCommandSource();
             }
             catch (Exception exception)
             {

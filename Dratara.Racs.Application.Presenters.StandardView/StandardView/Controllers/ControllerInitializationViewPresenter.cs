@@ -1,5 +1,6 @@
 using System;
 using System.Linq;
+using Dratara.Application.Commands;
 using Dratara.Application.Presenters.Core;
 using Dratara.Application.Services.Core.ServerProxy;
 using Dratara.Infrastructure.Communication.MC16.Commands;
@@ -26,6 +27,8 @@ namespace Dratara.Racs.Application.Presenters.StandardView
         public ControllerInitializationViewPresenter(IServiceProvider services, string viewRunParameters)
             : base(services, viewRunParameters)
         {
+            BindCommand(1065, OnStartCommand, () => CommandState.Enabled);
+            BindCommand(16, OnCancelCommand, () => CommandState.Enabled);
         }
 
         private IControllerInitializationView InitializationView
@@ -44,6 +47,7 @@ namespace Dratara.Racs.Application.Presenters.StandardView
                 return;
             }
             InitializationView.FillControllerInfo(_accessController);
+            ApplyCommandStatesToCommandSource();
         }
 
         public void OnStartCommand()
