@@ -1,5 +1,6 @@
 using System;
 using System.IO;
+using Dratara.Application.Commands;
 using Dratara.Application.Presenters.Core;
 using Dratara.Infrastructure.Cctv.Persistance;
 using Dratara.Infrastructure.Data.Validation;
@@ -24,6 +25,7 @@ namespace Dratara.Racs.Application.Presenters.StandardView
         public VideoPlayerViewPresenter(IServiceProvider services, string viewRunParameters)
             : base(services, viewRunParameters)
         {
+            BindCommand(1070, OnSaveCommand, () => _videoPath != null ? CommandState.Enabled : CommandState.Disabled);
         }
 
         private IVideoPlayerView PlayerView
@@ -85,6 +87,7 @@ namespace Dratara.Racs.Application.Presenters.StandardView
                 return;
             }
             PlayerView.SetVideoFilePath(_videoPath);
+            ApplyCommandStatesToCommandSource();
         }
 
         /// <summary>Copies the recording to the user's videos, named after the link and its start.</summary>

@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
+using Dratara.Application.Commands;
 using Dratara.Application.Presenters.Core;
 using Dratara.Application.Presenters.StandardView.Core;
 using Dratara.Application.Services.ObservableManagerService;
@@ -50,6 +51,9 @@ namespace Dratara.Racs.Application.Presenters.StandardView
             : base(services, viewRunParameters)
         {
             _isVisitor = viewRunParameters == VisitorWizard;
+            BindCommand(CommandCodes.Back, OnPrevCommand, () => Stored ? CommandState.Disabled : CommandState.Enabled);
+            BindCommand(CommandCodes.Cancel, OnCancelCommand, () => CommandState.Enabled);
+            BindCommand(CommandCodes.CardPrint, OnShowCardTemplateSelectViewCommand, () => Stored ? CommandState.Enabled : CommandState.Disabled);
         }
 
         public override short SystemObjectCode => (short)(_isVisitor ? RacsSystemObjectCodes.AccessUserVisitor : RacsSystemObjectCodes.AccessUserPerson);
@@ -318,6 +322,7 @@ namespace Dratara.Racs.Application.Presenters.StandardView
                     break;
             }
             DialogView.UpdateNavigationMenu();
+            ApplyCommandStatesToCommandSource();
         }
 
         /// <summary>

@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
+using Dratara.Application.Commands;
 using Dratara.Application.Presenters.Core;
 using Dratara.Application.Presenters.StandardView.Core;
 using Dratara.Application.Views.StandardView.Common;
@@ -32,6 +33,9 @@ namespace Dratara.Racs.Application.Presenters.StandardView.Common
         public EntryCreateWizardViewPresenter(IServiceProvider services, string viewRunParameters)
             : base(services, viewRunParameters)
         {
+            BindCommand(ApplicationCommandCodes.SelectNextPage, OnNextCommand, () => CommandState.Enabled);
+            BindCommand(ApplicationCommandCodes.SelectPreviousPage, OnPrevCommand, () => CommandState.Enabled);
+            BindCommand(ApplicationCommandCodes.Cancel, OnCancelCommand, () => CommandState.Enabled);
         }
 
         public override short SystemObjectCode => (short)RacsSystemObjectCodes.AccessDoor;

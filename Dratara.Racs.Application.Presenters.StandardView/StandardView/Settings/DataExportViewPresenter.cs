@@ -1,5 +1,6 @@
 using System.Collections.Generic;
 using System.Windows.Forms;
+using Dratara.Application.Commands;
 using Dratara.Application.Presenters.Core;
 using Dratara.Application.Presenters.StandardView.Core;
 using Dratara.Application.Services.Core.ServerProxy;
@@ -28,6 +29,9 @@ namespace Dratara.Racs.Application.Presenters.StandardView
         public DataExportViewPresenter(IServiceProvider services, string viewRunParameters)
             : base(services, viewRunParameters)
         {
+            BindCommand(102, OnNextCommand, () => CommandState.Enabled);
+            BindCommand(103, OnPrevCommand, () => _page == 0 ? CommandState.Disabled : CommandState.Enabled);
+            BindCommand(16, OnCancelCommand, () => CommandState.Enabled);
         }
 
         private IExportProviderFactory ExportProviderFactory
@@ -72,6 +76,7 @@ namespace Dratara.Racs.Application.Presenters.StandardView
             }
             _page++;
             DialogView.GoToNextPage();
+            ApplyCommandStatesToCommandSource();
         }
 
         public void OnPrevCommand()
@@ -82,6 +87,7 @@ namespace Dratara.Racs.Application.Presenters.StandardView
             }
             _page--;
             DialogView.GoToPreviousPage();
+            ApplyCommandStatesToCommandSource();
         }
 
         public void OnShowSelectDestinationFileDialogCommand()
