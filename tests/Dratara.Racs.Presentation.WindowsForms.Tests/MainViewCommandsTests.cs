@@ -4,6 +4,7 @@ using Castle.DynamicProxy;
 using DevExpress.XtraEditors;
 using Dratara.Application;
 using Dratara.Application.Commands.CommandManager;
+using Dratara.Application.Commands.CommandTargetManager;
 using Dratara.Application.Presenters.Core;
 using Dratara.Application.Services.AuthorizationService;
 using Dratara.Application.Services.Core;
@@ -56,6 +57,7 @@ namespace Dratara.Racs.Presentation.WindowsForms.Tests
             fixture.ServerProxy.GetService<IAuthorizationService>().Login(LoggedIn.Operator);
             services.AddService<IApp>(new ProxyGenerator().CreateInterfaceProxyWithoutTarget<IApp>(new LoggedIn()));
             services.AddService<ICommandManager>(CommandManager.CreatorCallback(services));
+            services.AddService<ICommandTargetManager>(CommandTargetManager.CreatorCallback(services));
             services.AddService(ViewServicesCache.SystemImageService);
             ViewServicesCache.SystemColorService = ViewServicesCache.SystemColorService ?? new Racs.Application.Services.Colors.SystemColorService();
             services.AddService(ViewServicesCache.SystemColorService);
@@ -82,6 +84,40 @@ namespace Dratara.Racs.Presentation.WindowsForms.Tests
                     view => readOnly = AutomationScreensFixture.Find<TextEdit>(view, "txtID").Properties.ReadOnly);
 
                 Assert.True(readOnly);
+            }
+            finally
+            {
+                _loader.MainView.Close();
+            }
+        }
+
+        [Fact]
+        public void A_details_panes_edit_button_runs_the_lists_edit_on_the_row_shown()
+        {
+            try
+            {
+                var setting = _fixture.Store(new SmtpSetting { Name = "Relay", ServerAddress = "127.0.0.1", Port = 25 });
+                Window.OnShowSmtpSettingViewCommand();
+                AutomationScreensFixture.Pump();
+                var details = _loader.MainView.MdiChildren.Select(f => AutomationScreensFixture.Find<Views.SmtpSettingDetailsView>(f)).Single(v => v != null);
+                string edited = null;
+                var timer = new Timer { Interval = 50 };
+                timer.Tick += (s, e) =>
+                {
+                    var dialog = System.Windows.Forms.Application.OpenForms.Cast<Form>().Select(f => AutomationScreensFixture.Find<Views.SmtpSettingEditView>(f)).FirstOrDefault(v => v != null && v.Visible);
+                    if (dialog != null)
+                    {
+                        timer.Stop();
+                        edited = AutomationScreensFixture.Find<TextEdit>(dialog, "txtID").Text;
+                        dialog.FindForm().Close();
+                    }
+                };
+                timer.Start();
+
+                AutomationScreensFixture.Find<Dratara.Presentation.WindowsForms.StandardView.Core.DetailControlToolbar>(details).btnEdit.PerformClick();
+                timer.Dispose();
+
+                Assert.Equal(setting.ID.ToString(), edited);
             }
             finally
             {

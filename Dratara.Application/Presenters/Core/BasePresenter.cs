@@ -77,7 +77,7 @@ namespace Dratara.Application.Presenters.Core
         /// </summary>
         public virtual CommandState GetCommandState(ICommand command)
         {
-            var state = CommandTargetBindings.QueryState(command) ?? CommandState.Hidden;
+            var state = CommandTargetBindings.QueryState(command) ?? UnboundCommandState(command);
             var permissionManager = Services?.GetService<ICommandPermissionManager>();
             return permissionManager == null
                 ? state
@@ -100,6 +100,12 @@ namespace Dratara.Application.Presenters.Core
             {
                 BindCommand(command, execute, state);
             }
+        }
+
+        /// <summary>The state of a command the view shows that this presenter doesn't bind.</summary>
+        protected virtual CommandState UnboundCommandState(ICommand command)
+        {
+            return CommandState.Hidden;
         }
 
         /// <summary>

@@ -1,3 +1,5 @@
+using Dratara.Application.Commands;
+using Dratara.Application.Commands.CommandManager;
 using Dratara.Application.Presenters.Core;
 using Dratara.Application.Views.StandardView.Core;
 using IServiceProvider = Dratara.Application.Services.Core.IServiceProvider;
@@ -6,7 +8,8 @@ namespace Dratara.Application.Presenters.StandardView.Core
 {
     /// <summary>
     /// Base of the details presenters: ShowDetails reads the object (GetDataFromDatasource) and
-    /// shows it (FillView); with no object, or one that is gone, the view is cleared.
+    /// shows it (FillView); with no object, or one that is gone, the view is cleared. The view's
+    /// Edit and Delete buttons run the list's commands and show their state.
     /// </summary>
     public abstract class DetailsViewPresenter<TView> : BaseViewPresenter<TView>, IDetailsViewPresenter, IDetailsViewEvents
         where TView : class, IDetailsView
@@ -14,6 +17,18 @@ namespace Dratara.Application.Presenters.StandardView.Core
         protected DetailsViewPresenter(IServiceProvider services, string viewRunParameters)
             : base(services, viewRunParameters)
         {
+            var commandManager = Services?.GetService<ICommandManager>();
+            if (commandManager != null)
+            {
+                CommandSourceAdapter.AddBinding(commandManager.GetCommand(CommandCodes.Edit));
+                CommandSourceAdapter.AddBinding(commandManager.GetCommand(CommandCodes.Delete));
+            }
+        }
+
+        /// <summary>Edit and Delete run on the list's row (the view's buttons execute them): their state is the one the active targets give.</summary>
+        protected override CommandState UnboundCommandState(ICommand command)
+        {
+            return command.QueryState();
         }
 
         protected TView DetailsView
