@@ -20,6 +20,12 @@ namespace Dratara.Racs.Application.Presenters.StandardView
         {
         }
 
+        protected override short AddCommandCode => 1130;
+
+        protected override short EditCommandCode => 1131;
+
+        protected override short DeleteCommandCode => 1132;
+
         public override short SystemObjectCode => (short)RacsSystemObjectCodes.AlarmZone;
 
         protected override IList<AlarmZoneFunctionKey> ReadParts(int alarmZoneId) => AlarmZones.GetAlarmZoneFunctionKeys(alarmZoneId);

@@ -1,4 +1,5 @@
 using System.Collections.Generic;
+using Dratara.Application.Commands;
 using Dratara.Application.Presenters.Core;
 using Dratara.Domain.Core;
 using Dratara.Racs.Application.Views.StandardView;
@@ -19,6 +20,12 @@ namespace Dratara.Racs.Application.Presenters.StandardView
             : base(services, viewRunParameters)
         {
         }
+
+        protected override short AddCommandCode => CommandCodes.AddAlarmZoneInput;
+
+        protected override short EditCommandCode => CommandCodes.EditAlarmZoneInput;
+
+        protected override short DeleteCommandCode => CommandCodes.RemoveAlarmZoneInput;
 
         public override short SystemObjectCode => (short)RacsSystemObjectCodes.AlarmZone;
 

@@ -23,6 +23,12 @@ namespace Dratara.Racs.Application.Presenters.StandardView
         {
         }
 
+        protected override short AddCommandCode => 1143;
+
+        protected override short EditCommandCode => 1144;
+
+        protected override short DeleteCommandCode => 1145;
+
         public override short SystemObjectCode
         {
             get { return (short)RacsSystemObjectCodes.AccessPointControlCommand; }

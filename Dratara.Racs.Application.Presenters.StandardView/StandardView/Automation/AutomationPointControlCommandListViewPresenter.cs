@@ -1,5 +1,6 @@
 using System.Collections.Generic;
 using System.Linq;
+using Dratara.Application.Commands;
 using Dratara.Application.Presenters.Core;
 using Dratara.Application.Presenters.StandardView.Core;
 using Dratara.Domain.Core;
@@ -22,6 +23,12 @@ namespace Dratara.Racs.Application.Presenters.StandardView
             : base(services, viewRunParameters)
         {
         }
+
+        protected override short AddCommandCode => CommandCodes.AddButton;
+
+        protected override short EditCommandCode => CommandCodes.EditButton;
+
+        protected override short DeleteCommandCode => CommandCodes.DeleteButton;
 
         public override short SystemObjectCode
         {

@@ -18,6 +18,12 @@ namespace Dratara.Racs.Application.Presenters.StandardView
         {
         }
 
+        protected override short AddCommandCode => 1127;
+
+        protected override short EditCommandCode => 1128;
+
+        protected override short DeleteCommandCode => 1129;
+
         private IAutomationPointProxyService Owners
         {
             get { return GetProxyService<IAutomationPointProxyService>(); }

@@ -23,6 +23,12 @@ namespace Dratara.Racs.Application.Presenters.StandardView
         {
         }
 
+        protected override short AddCommandCode => 2013;
+
+        protected override short EditCommandCode => 2014;
+
+        protected override short DeleteCommandCode => 2015;
+
         public override short SystemObjectCode
         {
             get { return (short)RacsSystemObjectCodes.CompositeCommand; }

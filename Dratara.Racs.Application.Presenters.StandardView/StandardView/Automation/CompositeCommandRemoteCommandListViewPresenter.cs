@@ -1,4 +1,5 @@
 using System.Collections.Generic;
+using Dratara.Application.Commands;
 using Dratara.Application.Presenters.Core;
 using Dratara.Application.Presenters.StandardView.Core;
 using Dratara.Domain.Core;
@@ -22,6 +23,12 @@ namespace Dratara.Racs.Application.Presenters.StandardView
             : base(services, viewRunParameters)
         {
         }
+
+        protected override short AddCommandCode => CommandCode.AddCompositeCommandRemoteCommand;
+
+        protected override short EditCommandCode => CommandCode.EditCompositeCommandRemoteCommand;
+
+        protected override short DeleteCommandCode => CommandCode.DeleteCompositeCommandRemoteCommand;
 
         public override short SystemObjectCode
         {

@@ -22,6 +22,12 @@ namespace Dratara.Racs.Application.Presenters.StandardView
         {
         }
 
+        protected override short AddCommandCode => 2217;
+
+        protected override short EditCommandCode => 2218;
+
+        protected override short DeleteCommandCode => 2219;
+
         public override short SystemObjectCode => AccessCredential.SystemObjectCode;
 
         private IAccessCredentialProxyService Credentials => Services.Data<IAccessCredentialProxyService>();

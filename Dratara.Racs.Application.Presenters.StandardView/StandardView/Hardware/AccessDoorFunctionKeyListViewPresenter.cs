@@ -1,4 +1,5 @@
 using System.Collections.Generic;
+using Dratara.Application.Commands;
 using Dratara.Application.Presenters.Core;
 using Dratara.Application.Presenters.StandardView.Core;
 using Dratara.Racs.Application.Services.Data;
@@ -16,6 +17,12 @@ namespace Dratara.Racs.Application.Presenters.StandardView
             : base(services, viewRunParameters)
         {
         }
+
+        protected override short AddCommandCode => CommandCodes.UiAdd;
+
+        protected override short EditCommandCode => CommandCodes.UiEdit;
+
+        protected override short DeleteCommandCode => CommandCodes.UiDelete;
 
         private IAccessDoorProxyService Owners
         {

@@ -17,6 +17,12 @@ namespace Dratara.Racs.Application.Presenters.StandardView
         {
         }
 
+        protected override short AddCommandCode => 1127;
+
+        protected override short EditCommandCode => 1128;
+
+        protected override short DeleteCommandCode => 1129;
+
         private IAccessDoorProxyService Owners
         {
             get { return GetProxyService<IAccessDoorProxyService>(); }

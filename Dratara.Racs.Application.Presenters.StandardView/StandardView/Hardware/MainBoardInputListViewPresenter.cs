@@ -17,6 +17,12 @@ namespace Dratara.Racs.Application.Presenters.StandardView
         {
         }
 
+        protected override short AddCommandCode => 1124;
+
+        protected override short EditCommandCode => 1125;
+
+        protected override short DeleteCommandCode => 1126;
+
         private IMainBoardProxyService Owners
         {
             get { return GetProxyService<IMainBoardProxyService>(); }

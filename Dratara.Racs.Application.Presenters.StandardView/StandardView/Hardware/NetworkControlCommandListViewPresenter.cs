@@ -18,6 +18,12 @@ namespace Dratara.Racs.Application.Presenters.StandardView
         {
         }
 
+        protected override short AddCommandCode => 1143;
+
+        protected override short EditCommandCode => 1144;
+
+        protected override short DeleteCommandCode => 1145;
+
         private INetworkProxyService Networks => Services.Data<INetworkProxyService>();
 
         protected override IEnumerable<NetworkControlCommand> GetEntities() => Networks.GetNetworkControlCommands(OwnerId);

@@ -17,6 +17,12 @@ namespace Dratara.Racs.Application.Presenters.StandardView
         {
         }
 
+        protected override short AddCommandCode => 1130;
+
+        protected override short EditCommandCode => 1131;
+
+        protected override short DeleteCommandCode => 1132;
+
         private IPowerSupplyProxyService Owners
         {
             get { return GetProxyService<IPowerSupplyProxyService>(); }

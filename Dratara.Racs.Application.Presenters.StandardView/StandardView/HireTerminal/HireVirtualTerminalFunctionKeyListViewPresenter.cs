@@ -22,6 +22,12 @@ namespace Dratara.Racs.Application.Presenters.StandardView
         {
         }
 
+        protected override short AddCommandCode => 1130;
+
+        protected override short EditCommandCode => 1131;
+
+        protected override short DeleteCommandCode => 1132;
+
         protected override IList<VirtualTerminalFunctionKey> ReadParts(int terminalId) => Terminals.GetFunctionKeys(terminalId);
 
         protected override VirtualTerminalFunctionKey GetEntity(int id) => Terminals.GetFunctionKeyById(id);
