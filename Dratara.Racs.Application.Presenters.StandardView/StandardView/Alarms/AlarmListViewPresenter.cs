@@ -22,6 +22,7 @@ namespace Dratara.Racs.Application.Presenters.StandardView
         public AlarmListViewPresenter(IServiceProvider services, string viewRunParameters)
             : base(services, viewRunParameters)
         {
+            BindCommand(2285, OnOpenSecurityScenarioCommand, RowCommandState);
         }
 
         private IServerProxy Proxy

@@ -21,6 +21,7 @@ namespace Dratara.Racs.Application.Presenters.StandardView
         public AlarmSystemVirtualTerminalListViewPresenter(IServiceProvider services, string viewRunParameters)
             : base(services, viewRunParameters)
         {
+            BindCommand(1065, OnShowTerminalInitializeViewCommand, RowCommandState);
         }
 
         public override short SystemObjectCode => SystemObjects.AlarmSystemVirtualTerminal;

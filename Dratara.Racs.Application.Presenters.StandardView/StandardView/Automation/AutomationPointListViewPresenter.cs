@@ -1,5 +1,6 @@
 using System.Collections.Generic;
 using System.Linq;
+using Dratara.Application.Commands;
 using Dratara.Application.Presenters.Core;
 using Dratara.Application.Presenters.StandardView.Core;
 using Dratara.Application.Presenters.StandardView.Common;
@@ -24,6 +25,7 @@ namespace Dratara.Racs.Application.Presenters.StandardView
         public AutomationPointListViewPresenter(IServiceProvider services, string viewRunParameters)
             : base(services, viewRunParameters)
         {
+            BindCommand(1154, OnExecuteRemoteCommand, () => CommandState.Enabled);
         }
 
         public override short SystemObjectCode

@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
+using Dratara.Application.Commands;
 using Dratara.Application.Presenters.Core;
 using Dratara.Application.Presenters.StandardView.Core;
 using Dratara.Domain.Core;
@@ -26,6 +27,7 @@ namespace Dratara.Racs.Application.Presenters.StandardView
         public CctvDeviceChannelListViewPresenter(IServiceProvider services, string viewRunParameters)
             : base(services, viewRunParameters)
         {
+            BindCommand(CytabexCommandCode.ShowPreviewCode, OnShowPreviewCommand, RowCommandState);
         }
 
         public override short SystemObjectCode => (short)RacsSystemObjectCodes.CctvDevice;

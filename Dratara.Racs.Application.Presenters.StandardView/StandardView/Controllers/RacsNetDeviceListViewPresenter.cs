@@ -19,6 +19,7 @@ namespace Dratara.Racs.Application.Presenters.StandardView
         public RacsNetDeviceListViewPresenter(IServiceProvider services, string viewRunParameters)
             : base(services, viewRunParameters)
         {
+            BindCommand(1065, OnInitializeDeviceCommand, RowCommandState);
         }
 
         private IDeviceService Devices => GetProxyService<IDeviceService>();

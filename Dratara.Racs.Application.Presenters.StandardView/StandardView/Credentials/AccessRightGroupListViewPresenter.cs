@@ -1,5 +1,6 @@
 using System.Collections.Generic;
 using System.Linq;
+using Dratara.Application.Commands;
 using Dratara.Application.Presenters.Core;
 using Dratara.Application.Presenters.StandardView.Core;
 using Dratara.Domain.Core;
@@ -17,6 +18,7 @@ namespace Dratara.Racs.Application.Presenters.StandardView
         public AccessRightGroupListViewPresenter(IServiceProvider services, string viewRunParameters)
             : base(services, viewRunParameters)
         {
+            BindCommand(ApplicationCommandConstants.COMMAND_CODE_ASSIGN_TO_CREDENTIALS, OnAssignToCredentialsCommand, RowCommandState);
         }
 
         public override short SystemObjectCode => (short)RacsSystemObjectCodes.AccessRightsGroup;

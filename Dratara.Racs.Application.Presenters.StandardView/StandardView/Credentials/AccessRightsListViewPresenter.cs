@@ -20,6 +20,11 @@ namespace Dratara.Racs.Application.Presenters.StandardView
         public AccessRightsListViewPresenter(IServiceProvider services, string viewRunParameters)
             : base(services, viewRunParameters)
         {
+            BindCommand(8, OnAddBaseOnCommand, RowCommandState);
+            BindCommand(2161, OnAssignToCredentialsCommand, RowCommandState);
+            BindCommand(2162, OnAssignToPersonCommand, RowCommandState);
+            BindCommand(2226, OnAssignToAssetCommand, RowCommandState);
+            BindCommand(2227, OnAssignToGroupCommand, RowCommandState);
         }
 
         public override short SystemObjectCode => (short)RacsSystemObjectCodes.AccessRights;

@@ -1,5 +1,6 @@
 using System.Collections.Generic;
 using System.Linq;
+using Dratara.Application.Commands;
 using Dratara.Application.Presenters.Core;
 using Dratara.Application.Presenters.StandardView.Common;
 using Dratara.Application.Presenters.StandardView.Core;
@@ -23,6 +24,11 @@ namespace Dratara.Racs.Application.Presenters.StandardView
         public StandardAccessDoorListViewPresenter(IServiceProvider services, string viewRunParameters)
             : base(services, viewRunParameters)
         {
+            BindCommand(ApplicationCommands.RemoteAccessControllerCommand, OnExecuteRemoteCommand, () => CommandState.Enabled);
+            BindCommand(ApplicationCommands.AccessorCredentialsList, OnShowAllowedCredentialsCommand, RowCommandState);
+            BindCommand(ApplicationCommands.AccessorUsersList, OnShowAllowedUsersCommand, RowCommandState);
+            BindCommand(ApplicationCommands.CreateAccessDoorEntry, OnShowModalEntryCreateWizardViewCommand, () => CommandState.Enabled);
+            BindCommand(RacsApplicationCommands.EditAccessDoorCollection, OnEditManyCommand, RowCommandState);
         }
 
         private IAccessDoorProxyService AccessDoorService

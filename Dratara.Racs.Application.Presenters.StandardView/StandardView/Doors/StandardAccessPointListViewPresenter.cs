@@ -1,5 +1,6 @@
 using System.Collections.Generic;
 using System.Linq;
+using Dratara.Application.Commands;
 using Dratara.Application.Presenters.Core;
 using Dratara.Application.Presenters.StandardView.Common;
 using Dratara.Application.Presenters.StandardView.Core;
@@ -23,6 +24,7 @@ namespace Dratara.Racs.Application.Presenters.StandardView
         public StandardAccessPointListViewPresenter(IServiceProvider services, string viewRunParameters)
             : base(services, viewRunParameters)
         {
+            BindCommand(1154, OnExecuteRemoteCommand, () => CommandState.Enabled);
         }
 
         public override short SystemObjectCode

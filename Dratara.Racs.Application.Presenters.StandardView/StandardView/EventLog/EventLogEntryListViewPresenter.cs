@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.IO;
 using System.Linq;
 using System.Windows.Forms;
+using Dratara.Application.Commands;
 using Dratara.Application.Presenters.Core;
 using Dratara.Application.Presenters.StandardView.Core;
 using Dratara.Application.Services.Core.ServerProxy;
@@ -33,6 +34,7 @@ namespace Dratara.Racs.Application.Presenters.StandardView
         public EventLogEntryListViewPresenter(IServiceProvider services, string viewRunParameters)
             : base(services, viewRunParameters)
         {
+            BindCommand(ToolbarCommand.Export, OnExportCommand, () => CommandState.Enabled);
             EventLog = EventLogChangesNotifier.Instance;
         }
 

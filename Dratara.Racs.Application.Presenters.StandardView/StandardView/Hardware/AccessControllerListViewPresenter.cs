@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using Dratara.Application.Commands;
 using Dratara.Application.Presenters.Core;
 using Dratara.Application.Presenters.StandardView.Core;
 using Dratara.Domain.Common.Entities;
@@ -23,6 +24,16 @@ namespace Dratara.Racs.Application.Presenters.StandardView
         public AccessControllerListViewPresenter(IServiceProvider services, string viewRunParameters)
             : base(services, viewRunParameters)
         {
+            BindCommand(CommandCodes.CmdInitAccessController, OnInitializeDeviceCommand, RowCommandState);
+            BindCommand(CommandCodes.CmdSendConfigurationDump, OnSendConfigurationDumpCommand, RowCommandState);
+            BindCommand(CommandCodes.CmdSetClock, OnSetClockCommand, RowCommandState);
+            BindCommand(CommandCodes.CmdRestartController, OnRestartControllerCommand, RowCommandState);
+            BindCommand(CommandCodes.CmdRestartControllerWithDynamicDataClear, OnRestartControllerWithDynamicDataClearCommand, RowCommandState);
+            BindCommand(CommandCodes.CmdSetCommunicationKey, OnSetCommunicationKeyCommand, RowCommandState);
+            BindCommand(CommandCodes.CmdSetLicenseFile, OnSetLicenseFileCommand, RowCommandState);
+            BindCommand(CommandCodes.CmdUpdateFirmware, OnUpdateFirmwareCommand, RowCommandState);
+            BindCommand(CommandCodes.BtnHardwareResourcesConfigurationCommand, OnHardwareResourcesConfigurationCommand, RowCommandState);
+            BindCommand(CommandCodes.CmdMoveToAnotherSystem, OnAssignNetworkCommand, RowCommandState);
         }
 
         private IAccessControllerProxyService AccessControllers

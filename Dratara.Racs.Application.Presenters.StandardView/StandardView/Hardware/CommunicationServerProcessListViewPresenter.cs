@@ -21,6 +21,8 @@ namespace Dratara.Racs.Application.Presenters.StandardView
         public CommunicationServerProcessListViewPresenter(IServiceProvider services, string viewRunParameters)
             : base(services, viewRunParameters)
         {
+            BindCommand(2101, OnStartProcessCommand, RowCommandState);
+            BindCommand(2102, OnStopProcessCommand, RowCommandState);
         }
 
         public override short SystemObjectCode => (short)RacsSystemObjectCodes.CommunicationServer;

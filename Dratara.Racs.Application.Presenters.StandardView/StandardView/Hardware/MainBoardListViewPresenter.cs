@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using Dratara.Application.Commands;
 using Dratara.Application.Presenters.Core;
 using Dratara.Application.Presenters.StandardView.Common;
 using Dratara.Domain.Core;
@@ -21,6 +22,7 @@ namespace Dratara.Racs.Application.Presenters.StandardView
         public MainBoardListViewPresenter(IServiceProvider services, string viewRunParameters)
             : base(services, viewRunParameters)
         {
+            BindCommand(1154, OnExecuteRemoteCommand, () => CommandState.Enabled);
         }
 
         public override short SystemObjectCode => (short)RacsSystemObjectCodes.MainBoard;

@@ -4,6 +4,7 @@ using System.Linq;
 using Dratara.Application.Presenters.Core;
 using Dratara.Application.Presenters.StandardView.Core;
 using Dratara.Domain.Core.Entities;
+using Dratara.Domain.Security.Enumerations;
 using Dratara.Racs.Application.Services.Data;
 using Dratara.Racs.Application.Views.StandardView;
 using Dratara.Racs.Domain.MainModule.Entities;
@@ -25,6 +26,8 @@ namespace Dratara.Racs.Application.Presenters.StandardView
         public VirtualControllerListViewPresenter(IServiceProvider services, string viewRunParameters)
             : base(services, viewRunParameters)
         {
+            BindCommand((byte)StandardCommands.ExportExcel, OnExportWaitingEventsCommand, RowCommandState);
+            BindCommand(1072, OnSynchronizeCommand, RowCommandState);
         }
 
         private IVirtualControllerProxyService Controllers => GetProxyService<IVirtualControllerProxyService>();

@@ -28,7 +28,7 @@ namespace Dratara.Racs.Application.Presenters.StandardView
         {
         }
 
-        protected override short SystemObjectCode => (short)RacsSystemObjectCodes.AlarmSystemInput;
+        public override short SystemObjectCode => (short)RacsSystemObjectCodes.AlarmSystemInput;
 
         protected override IList<AlarmSystemInput> ReadEntities()
         {

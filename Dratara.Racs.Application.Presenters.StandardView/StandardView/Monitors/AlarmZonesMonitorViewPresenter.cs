@@ -23,7 +23,7 @@ namespace Dratara.Racs.Application.Presenters.StandardView
         {
         }
 
-        protected override short SystemObjectCode => (short)RacsSystemObjectCodes.AlarmZone;
+        public override short SystemObjectCode => (short)RacsSystemObjectCodes.AlarmZone;
 
         protected override IList<AlarmZone> ReadEntities() => Services.Data<IAlarmZoneProxyService>().GetAll();
 

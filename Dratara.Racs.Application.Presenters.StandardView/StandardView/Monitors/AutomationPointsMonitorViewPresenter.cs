@@ -23,7 +23,7 @@ namespace Dratara.Racs.Application.Presenters.StandardView
         {
         }
 
-        protected override short SystemObjectCode => (short)RacsSystemObjectCodes.AutomationPoint;
+        public override short SystemObjectCode => (short)RacsSystemObjectCodes.AutomationPoint;
 
         protected override IList<AutomationPoint> ReadEntities() => Services.Data<IAutomationPointProxyService>().GetAll();
 

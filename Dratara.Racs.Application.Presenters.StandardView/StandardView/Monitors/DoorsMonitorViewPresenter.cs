@@ -1,5 +1,6 @@
 using System.Collections.Generic;
 using System.Linq;
+using Dratara.Application.Commands;
 using Dratara.Application.Presenters.Core;
 using Dratara.Domain.Core;
 using Dratara.Domain.Core.Entities;
@@ -24,9 +25,10 @@ namespace Dratara.Racs.Application.Presenters.StandardView
         public DoorsMonitorViewPresenter(IServiceProvider services, string viewRunParameters)
             : base(services, viewRunParameters)
         {
+            BindCommand(1154, OnExecuteRemoteCommand, () => CommandState.Enabled);
         }
 
-        protected override short SystemObjectCode => (short)RacsSystemObjectCodes.AccessDoor;
+        public override short SystemObjectCode => (short)RacsSystemObjectCodes.AccessDoor;
 
         protected override IList<AccessDoor> ReadEntities() => Services.Data<IAccessDoorProxyService>().GetAll();
 

@@ -28,7 +28,7 @@ namespace Dratara.Racs.Application.Presenters.StandardView
         {
         }
 
-        protected override short SystemObjectCode => (short)RacsSystemObjectCodes.FireProtectionSystemInput;
+        public override short SystemObjectCode => (short)RacsSystemObjectCodes.FireProtectionSystemInput;
 
         protected override IList<FireProtectionSystemInput> ReadEntities()
         {

@@ -1,5 +1,6 @@
 using System.Collections.Generic;
 using System.Linq;
+using Dratara.Application.Commands;
 using Dratara.Application.Presenters.Core;
 using Dratara.Domain.Core;
 using Dratara.Domain.EventLog.Entities;
@@ -21,9 +22,10 @@ namespace Dratara.Racs.Application.Presenters.StandardView
         public HotelRoomsMonitorViewPresenter(IServiceProvider services, string viewRunParameters)
             : base(services, viewRunParameters)
         {
+            BindCommand(1154, OnExecuteRemoteCommand, () => CommandState.Enabled);
         }
 
-        protected override short SystemObjectCode => (short)RacsSystemObjectCodes.AccessPoint;
+        public override short SystemObjectCode => (short)RacsSystemObjectCodes.AccessPoint;
 
         protected override IList<AccessPoint> ReadEntities() => Services.Data<IAccessPointProxyService>().GetAll();
 

@@ -41,7 +41,7 @@ namespace Dratara.Racs.Application.Presenters.StandardView
         }
 
         /// <summary>The code of the objects' kind (their remote commands').</summary>
-        protected abstract short SystemObjectCode { get; }
+        public abstract override short SystemObjectCode { get; }
 
         protected abstract IList<TEntity> ReadEntities();
 
@@ -84,6 +84,7 @@ namespace Dratara.Racs.Application.Presenters.StandardView
             _ids = entities.Select(IdOf).ToList();
             FillView(entities.ToList(), Services.Data<IEventLogProxyService>().GetAllFilters(), _ids.Select(UnknownState).ToList());
             EventLog.RegisterObserver(this);
+            ApplyCommandStatesToCommandSource();
         }
 
         public override void OnViewClosed()

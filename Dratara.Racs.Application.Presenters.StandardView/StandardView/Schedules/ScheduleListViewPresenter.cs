@@ -7,6 +7,7 @@ using Dratara.Cytabex.Application.Views.StandardView.Common;
 using Dratara.Domain.Common.Entities;
 using Dratara.Racs.Application.Presenters.StandardView.Common;
 using Dratara.Racs.Application.Services.Data;
+using Dratara.Racs.Domain.MainModule.Collections;
 using Dratara.Racs.Domain.MainModule.Entities;
 using IServiceProvider = Dratara.Application.Services.Core.IServiceProvider;
 
@@ -21,6 +22,7 @@ namespace Dratara.Racs.Application.Presenters.StandardView
         public ScheduleListViewPresenter(IServiceProvider services, string viewRunParameters)
             : base(services, viewRunParameters)
         {
+            BindCommand(CommandConstants.UpdateAPResponsibilityAssignment, OnAddBaseOnCommand, RowCommandState);
         }
 
         private IScheduleProxyService ScheduleService

@@ -20,6 +20,7 @@ namespace Dratara.Racs.Application.Presenters.StandardView
         public DirectoryServiceVirtualTerminalListViewPresenter(IServiceProvider services, string viewRunParameters)
             : base(services, viewRunParameters)
         {
+            BindCommand(2259, OnManualImportCommand, RowCommandState);
         }
 
         public override short SystemObjectCode => (short)RacsSystemObjectCodes.DirectoryServiceVirtualTerminal;

@@ -22,6 +22,7 @@ namespace Dratara.Racs.Application.Presenters.StandardView
         public FireProtectionSystemVirtualTerminalListViewPresenter(IServiceProvider services, string viewRunParameters)
             : base(services, viewRunParameters)
         {
+            BindCommand(1065, OnShowTerminalInitializeViewCommand, RowCommandState);
         }
 
         /// <summary>The view builds its columns when it loads: it is told of no parameter columns first.</summary>

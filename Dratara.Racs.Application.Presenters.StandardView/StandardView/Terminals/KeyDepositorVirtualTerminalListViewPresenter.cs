@@ -22,6 +22,8 @@ namespace Dratara.Racs.Application.Presenters.StandardView
         public KeyDepositorVirtualTerminalListViewPresenter(IServiceProvider services, string viewRunParameters)
             : base(services, viewRunParameters)
         {
+            BindCommand(1072, OnSynchronizeCommand, RowCommandState);
+            BindCommand(1074, OnSetClockCommand, RowCommandState);
         }
 
         public override short SystemObjectCode => (short)RacsSystemObjectCodes.KeyDepositorVirtualTerminal;

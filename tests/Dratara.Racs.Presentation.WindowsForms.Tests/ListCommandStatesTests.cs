@@ -1,0 +1,91 @@
+using System.Linq;
+using System.Reflection;
+using Castle.DynamicProxy;
+using DevExpress.XtraBars;
+using Dratara.Application;
+using Dratara.Application.Commands.CommandManager;
+using Dratara.Application.Presenters.Core;
+using Dratara.Application.Services.AuthorizationService;
+using Dratara.Application.Services.Core;
+using Dratara.Domain.Security.Entities;
+using Dratara.Presentation.WindowsForms.Core.ServicesCache;
+using Dratara.Racs.Application;
+using Dratara.Racs.Application.Presenters.MainView;
+using Dratara.Racs.Application.Presenters.StandardView.Tests;
+using Dratara.Racs.Domain.MainModule.Entities;
+using Xunit;
+
+namespace Dratara.Racs.Presentation.WindowsForms.Tests
+{
+    /// <summary>
+    /// A list document as the main window opens it gets the states of the commands its view shows beyond add, edit and
+    /// delete: the key depositors' synchronize and set clock act on the focused key depositor.
+    /// </summary>
+    public class ListCommandStatesTests : IClassFixture<AutomationScreensFixture>
+    {
+        private class MainWindowLoader : ViewLoader
+        {
+            public MainWindowLoader(Dratara.Application.Services.Core.IServiceProvider services)
+            {
+                Services = services;
+            }
+        }
+
+        private class LoggedIn : IInterceptor
+        {
+            public static readonly Operator Operator = new Operator { ID = 1, Login = "admin", IsInBuild = true };
+
+            public void Intercept(IInvocation invocation)
+            {
+                invocation.ReturnValue = invocation.Method.Name == "get_CurrentOperator" ? Operator : null;
+            }
+        }
+
+        private readonly AutomationScreensFixture _fixture;
+        private readonly MainWindowLoader _loader;
+
+        public ListCommandStatesTests(AutomationScreensFixture fixture)
+        {
+            _fixture = fixture;
+            var services = new ServiceContainer();
+            services.AddService(fixture.ServerProxy);
+            fixture.ServerProxy.GetService<IAuthorizationService>().Login(LoggedIn.Operator);
+            services.AddService<IApp>(new ProxyGenerator().CreateInterfaceProxyWithoutTarget<IApp>(new LoggedIn()));
+            services.AddService<ICommandManager>(CommandManager.CreatorCallback(services));
+            services.AddService(ViewServicesCache.SystemImageService);
+            ViewServicesCache.SystemColorService = ViewServicesCache.SystemColorService ?? new Racs.Application.Services.Colors.SystemColorService();
+            services.AddService(ViewServicesCache.SystemColorService);
+            services.AddService<IViewLoader>(_loader = new MainWindowLoader(services));
+            services.AddService<IViewPresenterManager>(new RacsViewPresenterManager(services, null));
+            new MainViewPresenter(services, null).ShowView();
+            _loader.MainView.Show();
+            AutomationScreensFixture.Pump();
+        }
+
+        [Fact]
+        public void The_key_depositors_synchronize_and_set_clock_are_offered_only_while_a_key_depositor_is_focused()
+        {
+            try
+            {
+                _loader.MainView.OnShowAllKeyDepositorTerminalsViewCommand();
+                AutomationScreensFixture.Pump();
+                var list = _loader.MainView.MdiChildren.Select(f => AutomationScreensFixture.Find<Views.KeyDepositorVirtualTerminalListView>(f)).Single(v => v != null);
+                var items = new[] { "_toolbarItemSynchronize", "_toolbarItemSetClock" }
+                    .Select(n => (BarButtonItem)typeof(Views.KeyDepositorVirtualTerminalListView).GetField(n, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(list)).ToList();
+                var offeredWithNone = items.Select(i => i.Enabled).ToList();
+
+                _fixture.Store(new KeyDepositorVirtualTerminal { Name = "Key cabinet", VirtualController = new VirtualController { Name = "Keys controller",
+                    VirtualControllerServer = new Dratara.Domain.Common.Entities.VirtualControllerServer { Name = "Keys server" } } });
+                list.OnRefreshCommand();
+                AutomationScreensFixture.Pump();
+
+                Assert.Equal(new[] { false, false }, offeredWithNone);
+                Assert.All(items, i => Assert.True(i.Enabled && i.Visibility == BarItemVisibility.Always, i.Name));
+            }
+            finally
+            {
+                _loader.MainView.Close();
+            }
+        }
+    }
+}
