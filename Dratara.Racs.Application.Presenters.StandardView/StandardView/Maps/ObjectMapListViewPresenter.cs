@@ -18,6 +18,7 @@ namespace Dratara.Racs.Application.Presenters.StandardView
         public ObjectMapListViewPresenter(IServiceProvider services, string viewRunParameters)
             : base(services, viewRunParameters)
         {
+            BindCommand(2194, OnRunMapEditorCommand, RowCommandState);
         }
 
         public override short SystemObjectCode
