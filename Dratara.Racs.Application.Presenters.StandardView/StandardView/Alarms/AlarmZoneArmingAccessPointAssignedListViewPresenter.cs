@@ -21,6 +21,10 @@ namespace Dratara.Racs.Application.Presenters.StandardView
         {
         }
 
+        protected override short AssignCommandCode => 1031;
+
+        protected override short RemoveAssignCommandCode => 1051;
+
         public override short SystemObjectCode => (short)RacsSystemObjectCodes.AlarmZoneArmingPoint;
 
         private IAlarmZoneProxyService AlarmZones => Services.Data<IAlarmZoneProxyService>();

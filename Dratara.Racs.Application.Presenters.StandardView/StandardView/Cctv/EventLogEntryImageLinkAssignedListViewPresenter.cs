@@ -1,4 +1,5 @@
 using System.Collections.Generic;
+using Dratara.Application.Commands;
 using Dratara.Application.Presenters.Core;
 using Dratara.Domain.EventLog.Entities;
 using Dratara.Infrastructure.Cctv.Persistance;
@@ -17,7 +18,12 @@ namespace Dratara.Racs.Application.Presenters.StandardView
         public EventLogEntryImageLinkAssignedListViewPresenter(IServiceProvider services, string viewRunParameters)
             : base(services, viewRunParameters)
         {
+            BindCommand(CommandCodes.ShowImagePreview, OnShowImagePreviewCommand, SelectedRowsState);
         }
+
+        protected override short AssignCommandCode => CommandCodes.Add;
+
+        protected override short RemoveAssignCommandCode => CommandCodes.Delete;
 
         protected override IList<ImageLink> ReadAllLinks() => CctvService.GetAllImageLinks();
 

@@ -1,4 +1,5 @@
 using System.Collections.Generic;
+using Dratara.Application.Commands;
 using Dratara.Application.Presenters.Core;
 using Dratara.Domain.EventLog.Entities;
 using Dratara.Infrastructure.Cctv.Persistance;
@@ -17,7 +18,12 @@ namespace Dratara.Racs.Application.Presenters.StandardView
         public EventLogEntryVideoLinkAssignedListViewPresenter(IServiceProvider services, string viewRunParameters)
             : base(services, viewRunParameters)
         {
+            BindCommand(CommandCodes.ShowVideoPreview, OnShowVideoPreviewCommand, SelectedRowsState);
         }
+
+        protected override short AssignCommandCode => CommandCodes.Assign;
+
+        protected override short RemoveAssignCommandCode => CommandCodes.RemoveAssign;
 
         protected override IList<VideoLink> ReadAllLinks() => CctvService.GetAllVideoLinks();
 

@@ -21,6 +21,10 @@ namespace Dratara.Racs.Application.Presenters.StandardView
         {
         }
 
+        protected override short AssignCommandCode => 1042;
+
+        protected override short RemoveAssignCommandCode => 1062;
+
         public override short SystemObjectCode => (short)RacsSystemObjectCodes.VideoLink;
 
         protected override IEnumerable<Event> GetAssigned(int masterId) => Services.Data<IEventLogProxyService>().GetAllEventsAssignedToSpecifiedVideoLink(masterId);

@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
+using Dratara.Application.Commands;
 using Dratara.Application.Presenters.Core;
 using Dratara.Application.Presenters.StandardView.Core;
 using Dratara.Application.Services.Core.ServerProxy;
@@ -29,6 +30,12 @@ namespace Dratara.Racs.Application.Presenters.StandardView
         protected IViewPresenterManager PresenterManager
         {
             get { return Services.GetService<IViewPresenterManager>(); }
+        }
+
+        /// <summary>The state of a command on the selected rows: enabled while rows are selected.</summary>
+        protected CommandState SelectedRowsState()
+        {
+            return AssignedListView?.GetSelectedRowsIds()?.Length > 0 ? CommandState.Enabled : CommandState.Disabled;
         }
 
         /// <summary>True where the list is read again after an assignment, instead of adding the rows assigned.</summary>

@@ -1,5 +1,6 @@
 using System.Collections.Generic;
 using System.Linq;
+using Dratara.Application.Commands;
 using Dratara.Application.Presenters.Core;
 using Dratara.Application.Presenters.StandardView.Core;
 using Dratara.Racs.Application.Services.Data;
@@ -21,7 +22,13 @@ namespace Dratara.Racs.Application.Presenters.StandardView
         public AccessCredentialAccessRightsAssignedListViewPresenter(IServiceProvider services, string viewRunParameters)
             : base(services, viewRunParameters)
         {
+            BindCommand(1163, OnEnableCommand, OwnRightsState);
+            BindCommand(1164, OnDisableCommand, OwnRightsState);
         }
+
+        protected override short AssignCommandCode => 1024;
+
+        protected override short RemoveAssignCommandCode => 1044;
 
         public override short SystemObjectCode => AccessCredential.SystemObjectCode;
 
@@ -50,6 +57,10 @@ namespace Dratara.Racs.Application.Presenters.StandardView
 
         /// <summary>Rows inherited from the credential's person or group are not the credential's to remove.</summary>
         private bool SelectedInherited => AssignedListView.IsSelectedRowInheritedFromGroup || AssignedListView.IsSelectedRowInheritedFromUser;
+
+        /// <summary>Enable and disable act on the focused row when it is the credential's own.</summary>
+        private CommandState OwnRightsState() =>
+            AssignedListView?.SelectedAssignedAccessRights != null && !SelectedInherited ? CommandState.Enabled : CommandState.Disabled;
 
         public override void OnRemoveAssignCommand()
         {

@@ -1,5 +1,6 @@
 using System.Collections.Generic;
 using System.Linq;
+using Dratara.Application.Commands;
 using Dratara.Application.Presenters.Core;
 using Dratara.Application.Presenters.StandardView.Core;
 using Dratara.Racs.Application.Services.Data;
@@ -18,7 +19,13 @@ namespace Dratara.Racs.Application.Presenters.StandardView
         public AccessCredentialAccessRightsGroupAssignedListViewPresenter(IServiceProvider services, string viewRunParameters)
             : base(services, viewRunParameters)
         {
+            BindCommand((short)NavigationBarCommands.AccessRightsGroupEnable, OnEnableCommand, GroupFocusedState);
+            BindCommand((short)NavigationBarCommands.AccessRightsGroupDisable, OnDisableCommand, GroupFocusedState);
         }
+
+        protected override short AssignCommandCode => 1024;
+
+        protected override short RemoveAssignCommandCode => 1044;
 
         public override short SystemObjectCode => AccessCredential.SystemObjectCode;
 
@@ -39,6 +46,10 @@ namespace Dratara.Racs.Application.Presenters.StandardView
                 Credentials.RemoveAssignedAccessRightsGroup(MasterId, id);
             }
         }
+
+        /// <summary>Enable and disable act on the focused group.</summary>
+        private CommandState GroupFocusedState() =>
+            AssignedListView?.SelectedAssignedAccessRightsGroup != null ? CommandState.Enabled : CommandState.Disabled;
 
         public void OnEnableCommand() => SetEnabled(true);
 

@@ -1,4 +1,5 @@
 using System.Collections.Generic;
+using Dratara.Application.Commands;
 using Dratara.Application.Presenters.Core;
 using Dratara.Application.Presenters.StandardView.Core;
 using Dratara.Racs.Application.Services.Data;
@@ -17,6 +18,10 @@ namespace Dratara.Racs.Application.Presenters.StandardView
             : base(services, viewRunParameters)
         {
         }
+
+        protected override short AssignCommandCode => CommandCodes.AccessCredential_PortProfiles_Assign;
+
+        protected override short RemoveAssignCommandCode => CommandCodes.AccessCredential_PortProfiles_RemoveAssign;
 
         public override short SystemObjectCode => AccessCredential.SystemObjectCode;
 

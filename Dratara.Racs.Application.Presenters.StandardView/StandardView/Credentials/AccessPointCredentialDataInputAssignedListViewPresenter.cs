@@ -1,5 +1,6 @@
 using System.Collections.Generic;
 using System.Linq;
+using Dratara.Application.Commands;
 using Dratara.Application.Presenters.Core;
 using Dratara.Application.Presenters.StandardView.Core;
 using Dratara.Domain.Core;
@@ -19,7 +20,12 @@ namespace Dratara.Racs.Application.Presenters.StandardView
         public AccessPointCredentialDataInputAssignedListViewPresenter(IServiceProvider services, string viewRunParameters)
             : base(services, viewRunParameters)
         {
+            BindCommand(CommandCodes.Add, OnAddButtonCommand, () => CommandState.Enabled);
         }
+
+        protected override short AssignCommandCode => 1038;
+
+        protected override short RemoveAssignCommandCode => 1058;
 
         public override short SystemObjectCode => (short)RacsSystemObjectCodes.AccessPoint;
 

@@ -21,6 +21,10 @@ namespace Dratara.Racs.Application.Presenters.StandardView
         {
         }
 
+        protected override short AssignCommandCode => 1024;
+
+        protected override short RemoveAssignCommandCode => 1044;
+
         public override short SystemObjectCode => (short)RacsSystemObjectCodes.AccessRightsGroup;
 
         protected override bool ReadAllAfterAssign => true;

@@ -21,6 +21,10 @@ namespace Dratara.Racs.Application.Presenters.StandardView
         {
         }
 
+        protected override short AssignCommandCode => 1025;
+
+        protected override short RemoveAssignCommandCode => 1045;
+
         public override short SystemObjectCode => (short)RacsSystemObjectCodes.Organization;
 
         protected override bool ReadAllAfterAssign => true;

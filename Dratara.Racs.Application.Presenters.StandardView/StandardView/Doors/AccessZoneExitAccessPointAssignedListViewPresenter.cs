@@ -1,4 +1,5 @@
 using System.Collections.Generic;
+using Dratara.Application.Commands;
 using Dratara.Application.Presenters.Core;
 using Dratara.Application.Presenters.StandardView.Core;
 using Dratara.Application.Services.Core.ServerProxy;
@@ -19,6 +20,10 @@ namespace Dratara.Racs.Application.Presenters.StandardView
             : base(services, viewRunParameters)
         {
         }
+
+        protected override short AssignCommandCode => CommandCodes.AssignedListViewAssign;
+
+        protected override short RemoveAssignCommandCode => CommandCodes.AssignedListViewRemoveAssign;
 
         private IAccessZoneProxyService Service
         {

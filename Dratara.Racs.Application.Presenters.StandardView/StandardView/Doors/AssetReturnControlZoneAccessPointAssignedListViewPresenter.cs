@@ -21,6 +21,10 @@ namespace Dratara.Racs.Application.Presenters.StandardView
         {
         }
 
+        protected override short AssignCommandCode => 7481;
+
+        protected override short RemoveAssignCommandCode => 7482;
+
         private IAssetReturnControlZoneProxyService Zones => GetProxyService<IAssetReturnControlZoneProxyService>();
 
         protected override IEnumerable<AccessPoint> GetAssigned(int zoneId) => Zones.GetPoints(zoneId);

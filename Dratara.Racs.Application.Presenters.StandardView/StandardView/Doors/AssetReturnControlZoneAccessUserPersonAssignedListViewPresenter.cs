@@ -1,4 +1,5 @@
 using System.Collections.Generic;
+using Dratara.Application.Commands;
 using Dratara.Application.Presenters.Core;
 using Dratara.Application.Presenters.StandardView.Core;
 using Dratara.Racs.Application.Services.Data;
@@ -20,6 +21,10 @@ namespace Dratara.Racs.Application.Presenters.StandardView
             : base(services, viewRunParameters)
         {
         }
+
+        protected override short AssignCommandCode => CommandCodes.AssetReturnControlZoneAccessUserPersonAssign;
+
+        protected override short RemoveAssignCommandCode => CommandCodes.AssetReturnControlZoneAccessUserPersonRemoveAssign;
 
         private IAssetReturnControlZoneProxyService Zones => GetProxyService<IAssetReturnControlZoneProxyService>();
 

@@ -21,6 +21,10 @@ namespace Dratara.Racs.Application.Presenters.StandardView
         {
         }
 
+        protected override short AssignCommandCode => 1031;
+
+        protected override short RemoveAssignCommandCode => 1051;
+
         private IAttendanceZoneProxyService Service
         {
             get { return Services.GetService<IServerProxy>().GetService<IAttendanceZoneProxyService>(); }

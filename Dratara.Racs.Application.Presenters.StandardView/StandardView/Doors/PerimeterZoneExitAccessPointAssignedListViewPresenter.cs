@@ -20,6 +20,10 @@ namespace Dratara.Racs.Application.Presenters.StandardView
         {
         }
 
+        protected override short AssignCommandCode => 1031;
+
+        protected override short RemoveAssignCommandCode => 1051;
+
         private IPerimeterZoneProxyService Service
         {
             get { return Services.GetService<IServerProxy>().GetService<IPerimeterZoneProxyService>(); }

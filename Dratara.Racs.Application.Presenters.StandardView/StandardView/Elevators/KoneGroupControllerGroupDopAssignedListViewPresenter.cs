@@ -18,6 +18,10 @@ namespace Dratara.Racs.Application.Presenters.StandardView
         {
         }
 
+        protected override short AssignCommandCode => Core.CommandIds.KoneGroupControllerGroupDopAssign;
+
+        protected override short RemoveAssignCommandCode => Core.CommandIds.KoneGroupControllerGroupDopRemoveAssign;
+
         private IKoneGroupControllerGroupProxyService Groups => Services.Data<IKoneGroupControllerGroupProxyService>();
 
         protected override IEnumerable<KoneGroupControllerDop> GetAssigned(int masterId) => Groups.GetAssignedDops(masterId);

@@ -18,6 +18,10 @@ namespace Dratara.Racs.Application.Presenters.StandardView
         {
         }
 
+        protected override short AssignCommandCode => 2309;
+
+        protected override short RemoveAssignCommandCode => 2310;
+
         private IKoneGroupControllerGroupProxyService Groups => Services.Data<IKoneGroupControllerGroupProxyService>();
 
         protected override IEnumerable<Floor> GetAssigned(int masterId) => Groups.GetAssignedFloors(masterId);

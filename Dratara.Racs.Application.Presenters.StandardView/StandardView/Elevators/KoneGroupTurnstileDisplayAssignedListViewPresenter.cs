@@ -18,6 +18,10 @@ namespace Dratara.Racs.Application.Presenters.StandardView
         {
         }
 
+        protected override short AssignCommandCode => 2240;
+
+        protected override short RemoveAssignCommandCode => 2241;
+
         private IKoneGroupControllerGroupProxyService Groups => Services.Data<IKoneGroupControllerGroupProxyService>();
 
         protected override IEnumerable<KoneTurnstileDisplay> GetAssigned(int masterId) => Groups.GetAssignedTurnstileDisplays(masterId);

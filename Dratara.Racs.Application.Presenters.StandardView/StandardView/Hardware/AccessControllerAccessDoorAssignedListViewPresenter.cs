@@ -21,6 +21,10 @@ namespace Dratara.Racs.Application.Presenters.StandardView
         {
         }
 
+        protected override short AssignCommandCode => 1026;
+
+        protected override short RemoveAssignCommandCode => 1046;
+
         protected override IEnumerable<AccessDoor> GetAssigned(int accessControllerId)
         {
             return GetProxyService<IAccessDoorProxyService>().GetByControllerId(accessControllerId);

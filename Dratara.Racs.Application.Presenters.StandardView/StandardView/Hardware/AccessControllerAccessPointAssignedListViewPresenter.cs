@@ -21,6 +21,10 @@ namespace Dratara.Racs.Application.Presenters.StandardView
         {
         }
 
+        protected override short AssignCommandCode => 1031;
+
+        protected override short RemoveAssignCommandCode => 1051;
+
         protected override IEnumerable<AccessPoint> GetAssigned(int accessControllerId)
         {
             return GetProxyService<IAccessPointProxyService>().GetByControllerId(accessControllerId);

@@ -1,5 +1,6 @@
 using System.Collections.Generic;
 using System.Linq;
+using Dratara.Application.Commands;
 using Dratara.Application.Presenters.Core;
 using Dratara.Application.Presenters.StandardView.Core;
 using Dratara.Application.Services.Data;
@@ -20,6 +21,10 @@ namespace Dratara.Racs.Application.Presenters.StandardView
             : base(services, viewRunParameters)
         {
         }
+
+        protected override short AssignCommandCode => CommandCodes.ACTION_ASSIGN;
+
+        protected override short RemoveAssignCommandCode => CommandCodes.ACTION_REMOVE_ASSIGN;
 
         protected override IEnumerable<Output> GetAssigned(int accessControllerId)
         {

@@ -21,6 +21,10 @@ namespace Dratara.Racs.Application.Presenters.StandardView
         {
         }
 
+        protected override short AssignCommandCode => 2231;
+
+        protected override short RemoveAssignCommandCode => 2234;
+
         private IRacsOrganizationsService Organizations
         {
             get { return GetProxyService<IRacsOrganizationsService>(); }

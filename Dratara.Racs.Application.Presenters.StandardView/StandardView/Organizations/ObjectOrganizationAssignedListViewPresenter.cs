@@ -1,5 +1,6 @@
 using System.Collections.Generic;
 using System.Linq;
+using Dratara.Application.Commands;
 using Dratara.Racs.Application.Services.Data;
 using Dratara.Racs.Application.Views.StandardView;
 using Dratara.Racs.Domain.MainModule.Entities;
@@ -19,7 +20,11 @@ namespace Dratara.Racs.Application.Presenters.StandardView
         protected ObjectOrganizationAssignedListViewPresenter(IServiceProvider services, string viewRunParameters)
             : base(services, viewRunParameters)
         {
+            // nothing is removed here (the view has no selected rows' IDs to ask for): remove is never offered
+            BindCommand(CommandCode.RemoveAssigned, OnRemoveAssignCommand, () => CommandState.Disabled);
         }
+
+        protected override short AssignCommandCode => CommandCode.AssignToSelected;
 
         protected IRacsOrganizationsService Organizations => Services.Data<IRacsOrganizationsService>();
 

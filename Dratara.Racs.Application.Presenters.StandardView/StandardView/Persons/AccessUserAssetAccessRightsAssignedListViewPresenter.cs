@@ -1,5 +1,6 @@
 using System.Collections.Generic;
 using System.Linq;
+using Dratara.Application.Commands;
 using Dratara.Application.Presenters.Core;
 using Dratara.Application.Presenters.StandardView.Core;
 using Dratara.Application.Services.Core.ServerProxy;
@@ -24,7 +25,13 @@ namespace Dratara.Racs.Application.Presenters.StandardView
         public AccessUserAssetAccessRightsAssignedListViewPresenter(IServiceProvider services, string viewRunParameters)
             : base(services, viewRunParameters)
         {
+            BindCommand(1163, OnEnableCommand, SelectedRowsState);
+            BindCommand(1164, OnDisableCommand, SelectedRowsState);
         }
+
+        protected override short AssignCommandCode => 1024;
+
+        protected override short RemoveAssignCommandCode => 1044;
 
         private IAccessUserAssetProxyService Holders
         {

@@ -21,6 +21,10 @@ namespace Dratara.Racs.Application.Presenters.StandardView
         {
         }
 
+        protected override short AssignCommandCode => 1028;
+
+        protected override short RemoveAssignCommandCode => 1048;
+
         private IServerProxy Proxy
         {
             get { return Services.GetService<IServerProxy>(); }

@@ -1,5 +1,6 @@
 using System.Collections.Generic;
 using System.Linq;
+using Dratara.Application.Commands;
 using Dratara.Application.Presenters.Core;
 using Dratara.Application.Presenters.StandardView.Core;
 using Dratara.Application.Services.Core.ServerProxy;
@@ -19,7 +20,12 @@ namespace Dratara.Racs.Application.Presenters.StandardView
         public AccessUserGroupAccessUserVisitorAssignedListViewPresenter(IServiceProvider services, string viewRunParameters)
             : base(services, viewRunParameters)
         {
+            BindCommand(1078, OnAddPersonCommand, () => CommandState.Enabled);
         }
+
+        protected override short AssignCommandCode => 1029;
+
+        protected override short RemoveAssignCommandCode => 1049;
 
         private IServerProxy Proxy
         {

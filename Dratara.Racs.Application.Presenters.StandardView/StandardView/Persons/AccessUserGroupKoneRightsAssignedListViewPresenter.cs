@@ -20,6 +20,10 @@ namespace Dratara.Racs.Application.Presenters.StandardView
         {
         }
 
+        protected override short AssignCommandCode => 2213;
+
+        protected override short RemoveAssignCommandCode => 2214;
+
         private IAccessUserGroupProxyService Groups => Services.Data<IAccessUserGroupProxyService>();
 
         protected override IEnumerable<KoneAccessRights> GetAssigned(int masterId) => Groups.GetKoneAccessRights(masterId);

@@ -18,6 +18,10 @@ namespace Dratara.Racs.Application.Presenters.StandardView
         {
         }
 
+        protected override short AssignCommandCode => 2200;
+
+        protected override short RemoveAssignCommandCode => 2201;
+
         private IAccessUserGroupProxyService Groups => Services.Data<IAccessUserGroupProxyService>();
 
         protected override IEnumerable<PortProfile> GetAssigned(int masterId) => Groups.GetAssignedPortProfiles(masterId);

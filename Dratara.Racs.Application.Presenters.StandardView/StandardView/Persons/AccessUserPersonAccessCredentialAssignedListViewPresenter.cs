@@ -1,5 +1,6 @@
 using System.Collections.Generic;
 using System.Linq;
+using Dratara.Application.Commands;
 using Dratara.Application.Presenters.Core;
 using Dratara.Application.Presenters.StandardView.Core;
 using Dratara.Application.Services.Core.ServerProxy;
@@ -19,7 +20,12 @@ namespace Dratara.Racs.Application.Presenters.StandardView
         public AccessUserPersonAccessCredentialAssignedListViewPresenter(IServiceProvider services, string viewRunParameters)
             : base(services, viewRunParameters)
         {
+            BindCommand(CommandCodes.ADD_ACCESS_CREDENTIAL, OnCredentialAddCommand, () => CommandState.Enabled);
         }
+
+        protected override short AssignCommandCode => CommandCodes.ASSIGN_OBJECT;
+
+        protected override short RemoveAssignCommandCode => CommandCodes.REMOVE_ASSIGN_OBJECT;
 
         private IServerProxy Proxy
         {

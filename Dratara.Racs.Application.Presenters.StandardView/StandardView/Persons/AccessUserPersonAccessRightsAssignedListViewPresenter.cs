@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
+using Dratara.Application.Commands;
 using Dratara.Application.Presenters.Core;
 using Dratara.Application.Presenters.StandardView.Core;
 using Dratara.Application.Services.Core.ServerProxy;
@@ -25,7 +26,13 @@ namespace Dratara.Racs.Application.Presenters.StandardView
         public AccessUserPersonAccessRightsAssignedListViewPresenter(IServiceProvider services, string viewRunParameters)
             : base(services, viewRunParameters)
         {
+            BindCommand(CommandCode.AccessUserPersonAccessRights_Enable, OnEnableCommand, SelectedRowsState);
+            BindCommand(CommandCode.AccessUserPersonAccessRights_Disable, OnDisableCommand, SelectedRowsState);
         }
+
+        protected override short AssignCommandCode => CommandCode.AccessUserPersonAccessRight_Assign;
+
+        protected override short RemoveAssignCommandCode => CommandCode.AccessUserPersonAccessRight_Remove;
 
         private IAccessUserPersonProxyService Holders
         {

@@ -21,6 +21,10 @@ namespace Dratara.Racs.Application.Presenters.StandardView
         {
         }
 
+        protected override short AssignCommandCode => 1027;
+
+        protected override short RemoveAssignCommandCode => 1047;
+
         private IRacsOrganizationsService Organizations
         {
             get { return Services.GetService<IServerProxy>().GetService<IRacsOrganizationsService>(); }

@@ -19,6 +19,10 @@ namespace Dratara.Racs.Application.Presenters.StandardView
         {
         }
 
+        protected override short AssignCommandCode => 2231;
+
+        protected override short RemoveAssignCommandCode => 2234;
+
         private ISecurityScenarioDefinitionProxyService Definitions => Services.Data<ISecurityScenarioDefinitionProxyService>();
 
         protected override IEnumerable<CommunicationServer> GetAssigned(int masterId) => Definitions.GetAssignedCommunicationServers(masterId);

@@ -18,6 +18,10 @@ namespace Dratara.Racs.Application.Presenters.StandardView
         {
         }
 
+        protected override short AssignCommandCode => 1042;
+
+        protected override short RemoveAssignCommandCode => 1062;
+
         private ISecurityScenarioDefinitionProxyService Definitions => Services.Data<ISecurityScenarioDefinitionProxyService>();
 
         protected override IEnumerable<SecurityScenarioDefinitionEvent> GetAssigned(int masterId) => Definitions.GetAssignedEvents(masterId);
