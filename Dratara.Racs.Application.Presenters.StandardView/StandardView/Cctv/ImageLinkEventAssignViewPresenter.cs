@@ -1,5 +1,6 @@
 using System;
 using System.Linq;
+using Dratara.Application.Commands;
 using Dratara.Application.Presenters.Core;
 using Dratara.Application.Presenters.StandardView.Core;
 using Dratara.Application.Services.Core.ServerProxy;
@@ -20,6 +21,7 @@ namespace Dratara.Racs.Application.Presenters.StandardView
         public ImageLinkEventAssignViewPresenter(IServiceProvider services, string viewRunParameters)
             : base(services, viewRunParameters)
         {
+            BindCommand(CommandCodes.AssignAssign, OnOkCommand, () => CommandState.Enabled);
         }
 
         public override short SystemObjectCode => (short)RacsSystemObjectCodes.ImageLink;

@@ -1,4 +1,5 @@
 using System.Collections.Generic;
+using Dratara.Application.Commands;
 using Dratara.Application.Presenters.Core;
 using Dratara.Domain.Core;
 using Dratara.Domain.Core.Entities;
@@ -17,6 +18,7 @@ namespace Dratara.Racs.Application.Presenters.StandardView
         public AccessCredentialFactorAssignViewPresenter(IServiceProvider services, string viewRunParameters)
             : base(services, viewRunParameters)
         {
+            BindCommand(CommandCodes.Add, OnOkCommand, () => CommandState.Enabled);
         }
 
         public override short SystemObjectCode => (short)RacsSystemObjectCodes.CredentialAuthenticationFactor;

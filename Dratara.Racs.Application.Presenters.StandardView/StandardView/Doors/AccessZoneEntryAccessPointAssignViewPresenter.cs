@@ -1,5 +1,6 @@
 using System.Collections.Generic;
 using System.Linq;
+using Dratara.Application.Commands;
 using Dratara.Application.Presenters.Core;
 using Dratara.Application.Services.Core.ServerProxy;
 using Dratara.Racs.Application.Services.Data;
@@ -18,6 +19,7 @@ namespace Dratara.Racs.Application.Presenters.StandardView
         public AccessZoneEntryAccessPointAssignViewPresenter(IServiceProvider services, string viewRunParameters)
             : base(services, viewRunParameters)
         {
+            BindCommand(CommandCodes.ViewLoadData, OnOkCommand, () => CommandState.Enabled);
         }
 
         private IAccessZoneProxyService Service

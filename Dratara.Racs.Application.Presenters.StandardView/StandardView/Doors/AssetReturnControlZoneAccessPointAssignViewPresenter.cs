@@ -1,4 +1,5 @@
 using System.Collections.Generic;
+using Dratara.Application.Commands;
 using Dratara.Application.Presenters.Core;
 using Dratara.Application.Services.Core.ServerProxy;
 using Dratara.Racs.Application.Services.Data;
@@ -18,6 +19,7 @@ namespace Dratara.Racs.Application.Presenters.StandardView
         public AssetReturnControlZoneAccessPointAssignViewPresenter(IServiceProvider services, string viewRunParameters)
             : base(services, viewRunParameters)
         {
+            BindCommand(7481, OnOkCommand, () => CommandState.Enabled); // the view names it GridColumnCommandID.AssignAccessPointToAssetReturnZoneCommandID
         }
 
         private IAssetReturnControlZoneProxyService Service

@@ -1,4 +1,5 @@
 using System.Collections.Generic;
+using Dratara.Application.Commands;
 using Dratara.Application.Presenters.Core;
 using Dratara.Application.Services.Core.ServerProxy;
 using Dratara.Racs.Application.Presenters.StandardView.Common;
@@ -19,6 +20,7 @@ namespace Dratara.Racs.Application.Presenters.StandardView
         public GlobalAccessZoneAccessPointAssignViewPresenter(IServiceProvider services, string viewRunParameters)
             : base(services, viewRunParameters)
         {
+            BindCommand(1031, OnOkCommand, () => CommandState.Enabled);
         }
 
         private IGlobalAccessZoneProxyService Service

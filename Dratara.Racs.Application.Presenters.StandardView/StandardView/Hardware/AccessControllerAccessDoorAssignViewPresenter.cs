@@ -1,5 +1,6 @@
 using System.Collections.Generic;
 using System.Linq;
+using Dratara.Application.Commands;
 using Dratara.Application.Presenters.Core;
 using Dratara.Application.Presenters.StandardView.Core;
 using Dratara.Application.Services.Data;
@@ -19,6 +20,7 @@ namespace Dratara.Racs.Application.Presenters.StandardView
         public AccessControllerAccessDoorAssignViewPresenter(IServiceProvider services, string viewRunParameters)
             : base(services, viewRunParameters)
         {
+            BindCommand(1026, OnOkCommand, () => CommandState.Enabled);
         }
 
         protected override IEnumerable<AccessDoor> GetAssignable(int accessControllerId)

@@ -1,5 +1,6 @@
 using System.Collections.Generic;
 using System.Linq;
+using Dratara.Application.Commands;
 using Dratara.Application.Presenters.Core;
 using Dratara.Domain.Communication.Entities;
 using Dratara.Racs.Application.Services.Data;
@@ -17,6 +18,7 @@ namespace Dratara.Racs.Application.Presenters.StandardView
         public SecurityScenarioDefinitionCommunicationServerAssignViewPresenter(IServiceProvider services, string viewRunParameters)
             : base(services, viewRunParameters)
         {
+            BindCommand(2231, OnOkCommand, () => CommandState.Enabled);
         }
 
         private ISecurityScenarioDefinitionProxyService Definitions => Services.Data<ISecurityScenarioDefinitionProxyService>();

@@ -1,5 +1,6 @@
 using System.Collections.Generic;
 using System.Linq;
+using Dratara.Application.Commands;
 using Dratara.Application.Presenters.Core;
 using Dratara.Domain.EventLog.Entities;
 using Dratara.Racs.Application.Services.Data;
@@ -16,6 +17,7 @@ namespace Dratara.Racs.Application.Presenters.StandardView
         public SecurityScenarioDefinitionEventAssignViewPresenter(IServiceProvider services, string viewRunParameters)
             : base(services, viewRunParameters)
         {
+            BindCommand(1042, OnOkCommand, () => CommandState.Enabled);
         }
 
         private ISecurityScenarioDefinitionProxyService Definitions => Services.Data<ISecurityScenarioDefinitionProxyService>();
