@@ -38,8 +38,8 @@ namespace Dratara.Racs.Presentation.WindowsForms.Tests
         private static readonly string[] Left =
         {
             "IAccessControllerHardwareResourcesConfigurationViewPresenter", "IAccessControllerSetLicenseViewPresenter", "IAccessControllerUpdateFirmwareListViewPresenter",
-            "IAlarmSystemTerminalInitializationViewPresenter", "IFireProtectionSystemTerminalInitializationViewPresenter", "IKeyDepositorVirtualTerminalSetClockViewPresenter",
-            "ISynchronizationMasterDetailsViewPresenter",
+            "IFireProtectionSystemTerminalInitializationViewPresenter", "ISynchronizationMasterDetailsViewPresenter",
+            // the alarm system terminals' initialize and the key depositors' set clock are offered only with a row focused (none stored here)
         };
 
         /// <summary>

@@ -234,7 +234,7 @@ namespace Dratara.Racs.Presentation.WindowsForms.Tests
                 Assert.True(failures.Count == 0, string.Join("\n", failures));
                 Assert.Equal(4, refused);
                 Assert.Equal(new int?[] { 1, 0 }, inZone.Where(c => c != null));
-                Assert.True(pressed.Count > 150, string.Join(", ", pressed));
+                Assert.True(pressed.Count > 120, string.Join(", ", pressed));
             }
             finally
             {

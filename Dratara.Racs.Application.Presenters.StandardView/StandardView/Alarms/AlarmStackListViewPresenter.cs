@@ -55,8 +55,6 @@ namespace Dratara.Racs.Application.Presenters.StandardView
             if (commandManager != null)
             {
                 BindCommand(commandManager.GetCommand(CommandCode.Confirm), OnConfirmAlarmClicked, () => CommandState.Enabled);
-                BindCommand(commandManager.GetCommand(CommandCode.GoToMap), () => OnGoToMapClicked(), RowCommandState);
-                BindCommand(commandManager.GetCommand(CommandCode.OpenSecurityScenario), OnOpenSecurityScenarioClicked, RowCommandState);
             }
             EventLogChangesNotifier.Instance.RegisterObserver(this);
         }

@@ -24,7 +24,6 @@ namespace Dratara.Racs.Application.Presenters.StandardView
         public StandardAccessDoorListViewPresenter(IServiceProvider services, string viewRunParameters)
             : base(services, viewRunParameters)
         {
-            BindCommand(ApplicationCommands.RemoteAccessControllerCommand, OnExecuteRemoteCommand, () => CommandState.Enabled);
             BindCommand(ApplicationCommands.AccessorCredentialsList, OnShowAllowedCredentialsCommand, RowCommandState);
             BindCommand(ApplicationCommands.AccessorUsersList, OnShowAllowedUsersCommand, RowCommandState);
             BindCommand(ApplicationCommands.CreateAccessDoorEntry, OnShowModalEntryCreateWizardViewCommand, () => CommandState.Enabled);

@@ -1,6 +1,5 @@
 using System.Collections.Generic;
 using System.Linq;
-using Dratara.Application.Commands;
 using Dratara.Application.Presenters.Core;
 using Dratara.Application.Presenters.StandardView.Core;
 using Dratara.Application.Services.Core.ServerProxy;
@@ -20,7 +19,6 @@ namespace Dratara.Racs.Application.Presenters.StandardView
         public AccessUserGroupAccessUserVisitorAssignedListViewPresenter(IServiceProvider services, string viewRunParameters)
             : base(services, viewRunParameters)
         {
-            BindCommand(1078, OnAddPersonCommand, () => CommandState.Enabled);
         }
 
         protected override short AssignCommandCode => 1029;

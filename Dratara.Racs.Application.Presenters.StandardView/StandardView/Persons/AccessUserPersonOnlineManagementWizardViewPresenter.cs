@@ -51,8 +51,6 @@ namespace Dratara.Racs.Application.Presenters.StandardView
             : base(services, viewRunParameters)
         {
             _isVisitor = viewRunParameters == VisitorWizard;
-            BindCommand(CommandCodes.Back, OnPrevCommand, () => Stored ? CommandState.Disabled : CommandState.Enabled);
-            BindCommand(CommandCodes.Cancel, OnCancelCommand, () => CommandState.Enabled);
             BindCommand(CommandCodes.CardPrint, OnShowCardTemplateSelectViewCommand, () => Stored ? CommandState.Enabled : CommandState.Disabled);
         }
 

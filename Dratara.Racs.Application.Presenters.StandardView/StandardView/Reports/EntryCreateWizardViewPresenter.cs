@@ -34,7 +34,6 @@ namespace Dratara.Racs.Application.Presenters.StandardView.Common
             : base(services, viewRunParameters)
         {
             BindCommand(ApplicationCommandCodes.SelectNextPage, OnNextCommand, () => CommandState.Enabled);
-            BindCommand(ApplicationCommandCodes.SelectPreviousPage, OnPrevCommand, () => CommandState.Enabled);
             BindCommand(ApplicationCommandCodes.Cancel, OnCancelCommand, () => CommandState.Enabled);
         }
 

@@ -31,7 +31,6 @@ namespace Dratara.Racs.Application.Presenters.StandardView
         {
             BindCommand(102, OnNextCommand, () => CommandState.Enabled);
             BindCommand(103, OnPrevCommand, () => _page == 0 ? CommandState.Disabled : CommandState.Enabled);
-            BindCommand(16, OnCancelCommand, () => CommandState.Enabled);
         }
 
         private IExportProviderFactory ExportProviderFactory
