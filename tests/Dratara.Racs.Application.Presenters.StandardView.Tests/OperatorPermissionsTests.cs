@@ -35,7 +35,7 @@ namespace Dratara.Racs.Application.Presenters.StandardView.Tests
     /// document, given roles through the role assign dialog, logged in through the login dialog. No licence here:
     /// the commands the permission manager checks against the licence stay hidden for everyone.
     /// </summary>
-    public class OperatorPermissionsTests : IClassFixture<MigratedDatabase>
+    public partial class OperatorPermissionsTests : IClassFixture<MigratedDatabase>
     {
         /// <summary>The program's application on the test database.</summary>
         private class TestApp : App
