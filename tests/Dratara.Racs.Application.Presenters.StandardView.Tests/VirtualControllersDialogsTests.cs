@@ -107,5 +107,53 @@ namespace Dratara.Racs.Application.Presenters.StandardView.Tests
             {
             }
         }
+
+        [Fact]
+        public void The_lists_export_writes_the_waiting_events_to_the_folder_chosen_and_says_so()
+        {
+            var services = ScreensHost.CreateServices(_database);
+            var logged = new Dratara.Domain.EventLog.Entities.EventLogEntry { LoggedOn = new System.DateTime(2021, 3, 5, 14, 7, 9), UserExternalIdentifier = "P-17" };
+            _database.Save(new ZsrkVirtualTerminalRegisteredEvent { CourtCode = "C-9", EventCode = "E-2", ZsrkUid = System.Guid.NewGuid(), EventLogEntry = logged });
+            // the folder dialog lists the desktop's folders
+            var desktop = System.IO.Directory.CreateDirectory(System.IO.Path.Combine(System.IO.Path.GetTempPath(), System.IO.Path.GetRandomFileName()));
+            var folder = desktop.CreateSubdirectory("export");
+            System.Environment.SetEnvironmentVariable("XDG_DESKTOP_DIR", desktop.FullName);
+            var document = services.GetService<IViewPresenterManager>().CreatePresenterInstance<IVirtualControllerMasterDetailsViewPresenter>();
+            document.ShowView(ShowMode.Document, new MasterDetailsViewParameters { ParametersType = MasterDetailsViewParametersType.All });
+            var shown = new List<string>();
+            var timer = new Timer { Interval = 100 };
+            timer.Tick += (s, e) =>
+            {
+                var dialog = System.Windows.Forms.Application.OpenForms.Cast<Form>().LastOrDefault(f => f.Visible && f.Modal);
+                var tree = dialog?.Controls.OfType<System.Windows.Forms.TreeView>().FirstOrDefault();
+                if (tree != null)
+                {
+                    tree.SelectedNode = tree.Nodes[0].Nodes.Cast<TreeNode>().Single(n => n.Text == "export");
+                    dialog.Controls.OfType<Button>().Single(b => b.Text == "OK").PerformClick();
+                }
+                else if (dialog != null)
+                {
+                    shown.Add(dialog.Text);
+                    dialog.Close();
+                }
+            };
+            timer.Start();
+            try
+            {
+                ((Views.StandardView.IVirtualControllerListViewEvents)document.GetType().GetProperty("ListPresenter").GetValue(document)).OnExportWaitingEventsCommand();
+            }
+            finally
+            {
+                timer.Dispose();
+                ((Control)document.View).FindForm()?.Close();
+            }
+
+            var xml = System.IO.File.ReadAllText(System.IO.Directory.GetFiles(folder.FullName).Single());
+            Assert.Contains("20210305", xml);
+            Assert.Contains("P-17", xml);
+            // the message of the information's caption
+            Assert.Equal(new[] { StandardMessageBoxTitles.Information }, shown);
+            Assert.Empty(ScreensHost.Errors(services));
+        }
     }
 }

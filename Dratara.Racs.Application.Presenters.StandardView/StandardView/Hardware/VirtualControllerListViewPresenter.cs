@@ -1,3 +1,4 @@
+using System;
 using System.Collections.Generic;
 using System.Globalization;
 using System.Linq;
@@ -5,9 +6,12 @@ using Dratara.Application.Presenters.Core;
 using Dratara.Application.Presenters.StandardView.Core;
 using Dratara.Domain.Core.Entities;
 using Dratara.Domain.Security.Enumerations;
+using Dratara.Infrastructure.Utils.Extensions;
+using Dratara.Racs.Application.Presenters.TreeView;
 using Dratara.Racs.Application.Services.Data;
 using Dratara.Racs.Application.Views.StandardView;
 using Dratara.Racs.Domain.MainModule.Entities;
+using Dratara.Racs.Domain.MainModule.Localization;
 using IServiceProvider = Dratara.Application.Services.Core.IServiceProvider;
 
 namespace Dratara.Racs.Application.Presenters.StandardView
@@ -78,9 +82,32 @@ namespace Dratara.Racs.Application.Presenters.StandardView
         {
         }
 
-        /// <summary>The events waiting in a virtual controller service are not reachable here (the service is not).</summary>
+        /// <summary>
+        /// Exports the events the ZSRK terminals registered and that still wait, to XML files in the folder chosen, as a
+        /// virtual controller's tree node does.
+        /// </summary>
         public void OnExportWaitingEventsCommand()
         {
+            var path = ListView.ShowOpenFolderDialog();
+            if (string.IsNullOrEmpty(path))
+            {
+                return;
+            }
+            try
+            {
+                var events = new ZsrkEventElementMapper().Map(GetProxyService<IZsrkVirtualTerminalProxyService>()
+                    .GetRegisteredEventsByStatus(ZsrkVirtualTerminalRegisteredEvent.Status.Waiting));
+                if (events.Count == 0)
+                {
+                    throw new ArgumentException(VirtualControllerCommonElementsLocalization.MessageExportingWaitingEventsNotExistsError);
+                }
+                new ZsrkExportEventsToFiles(events, path).SaveToXmlFiles();
+                ViewLoader.ShowInfo(VirtualControllerCommonElementsLocalization.MessageExportingWaitingEventsSuccess, StandardMessageBoxTitles.Information);
+            }
+            catch (Exception e)
+            {
+                ViewLoader.ShowError(e.Message.Wrap(".", 80), StandardMessageBoxTitles.Error);
+            }
         }
     }
 }
