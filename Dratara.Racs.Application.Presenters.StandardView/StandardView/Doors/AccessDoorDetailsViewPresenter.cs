@@ -20,6 +20,8 @@ namespace Dratara.Racs.Application.Presenters.StandardView
         {
         }
 
+        public override short SystemObjectCode => SystemObject.AccessDoor;
+
         protected override AccessDoor GetEntity(int id)
         {
             return Services.GetService<IServerProxy>().GetService<IAccessDoorProxyService>().GetById(id);

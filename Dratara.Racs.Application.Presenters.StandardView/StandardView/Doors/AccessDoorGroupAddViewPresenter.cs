@@ -23,6 +23,8 @@ namespace Dratara.Racs.Application.Presenters.StandardView
         {
         }
 
+        public override short SystemObjectCode => SystemObjectImages.AccessDoorGroupOpen;
+
         private IAccessDoorGroupProxyService GroupService
         {
             get { return Services.GetService<IServerProxy>().GetService<IAccessDoorGroupProxyService>(); }

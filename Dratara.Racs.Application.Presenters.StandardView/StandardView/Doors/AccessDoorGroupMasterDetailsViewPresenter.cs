@@ -16,6 +16,8 @@ namespace Dratara.Racs.Application.Presenters.StandardView
         {
         }
 
+        public override short SystemObjectCode => SystemObjectImages.AccessDoorGroupOpen;
+
         protected override IListViewPresenter CreateListViewPresenter()
         {
             return new AccessDoorGroupListViewPresenter(Services, ViewRunParameters);

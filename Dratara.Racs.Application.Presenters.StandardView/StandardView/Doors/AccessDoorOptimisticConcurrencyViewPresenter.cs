@@ -21,6 +21,8 @@ namespace Dratara.Racs.Application.Presenters.StandardView
         {
         }
 
+        public override short SystemObjectCode => SystemObject.AccessDoor;
+
         protected override void FillControls(AccessDoor original, AccessDoor current, AccessDoor stored)
         {
             DialogView.FillAutoRelockValues(AccessDoorLookups.AutoRelockValues);

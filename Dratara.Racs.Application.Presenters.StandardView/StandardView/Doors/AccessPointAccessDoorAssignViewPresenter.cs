@@ -20,6 +20,8 @@ namespace Dratara.Racs.Application.Presenters.StandardView
         {
         }
 
+        public override short SystemObjectCode => SystemObject.AccessPoint;
+
         protected override IEnumerable<AccessDoor> GetAssignable(int accessPointId)
         {
             return GetProxyService<IAccessDoorProxyService>().GetDoorsAvailableForAccessPoint(CurrentOperator?.ID ?? 0, accessPointId);

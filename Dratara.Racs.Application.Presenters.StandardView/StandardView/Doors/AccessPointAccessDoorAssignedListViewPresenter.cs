@@ -21,6 +21,8 @@ namespace Dratara.Racs.Application.Presenters.StandardView
         {
         }
 
+        public override short SystemObjectCode => SystemObject.AccessPoint;
+
         protected override IEnumerable<AccessDoor> GetAssigned(int accessPointId)
         {
             return GetProxyService<IAccessDoorProxyService>().GetByAccessPointId(accessPointId, CurrentSessionToken);

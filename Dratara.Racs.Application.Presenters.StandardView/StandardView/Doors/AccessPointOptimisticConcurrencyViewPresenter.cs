@@ -25,6 +25,8 @@ namespace Dratara.Racs.Application.Presenters.StandardView
         {
         }
 
+        public override short SystemObjectCode => SystemObject.AccessPoint;
+
         protected override void FillControls(AccessPoint original, AccessPoint current, AccessPoint stored)
         {
             var modes = ScheduleModeContainer.Instance;

@@ -24,6 +24,8 @@ namespace Dratara.Racs.Application.Presenters.StandardView
         {
         }
 
+        public override short SystemObjectCode => SystemObject.AccessZone;
+
         private IAccessZoneProxyService ZoneService
         {
             get { return Services.GetService<IServerProxy>().GetService<IAccessZoneProxyService>(); }

@@ -23,6 +23,8 @@ namespace Dratara.Racs.Application.Presenters.StandardView
         {
         }
 
+        public override short SystemObjectCode => SystemObject.AccessZone;
+
         protected override AccessZone GetEntity(int id)
         {
             return Services.GetService<IServerProxy>().GetService<IAccessZoneProxyService>().GetById(id);

@@ -22,6 +22,8 @@ namespace Dratara.Racs.Application.Presenters.StandardView
             BindCommand(CommandCodes.ViewLoadData, OnOkCommand, () => CommandState.Enabled);
         }
 
+        public override short SystemObjectCode => SystemObject.AccessZone;
+
         private IAccessZoneProxyService Service
         {
             get { return Services.GetService<IServerProxy>().GetService<IAccessZoneProxyService>(); }

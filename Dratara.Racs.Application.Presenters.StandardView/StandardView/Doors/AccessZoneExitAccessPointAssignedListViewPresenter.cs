@@ -21,6 +21,8 @@ namespace Dratara.Racs.Application.Presenters.StandardView
         {
         }
 
+        public override short SystemObjectCode => SystemObject.AccessZone;
+
         protected override short AssignCommandCode => CommandCodes.AssignedListViewAssign;
 
         protected override short RemoveAssignCommandCode => CommandCodes.AssignedListViewRemoveAssign;

@@ -17,6 +17,8 @@ namespace Dratara.Racs.Application.Presenters.StandardView
         {
         }
 
+        public override short SystemObjectCode => SystemObject.AccessZone;
+
         protected override bool FillView()
         {
             DialogView.FillGroups(AccessZoneGroupLimits.GroupsToChoose(Services, OwnerId));

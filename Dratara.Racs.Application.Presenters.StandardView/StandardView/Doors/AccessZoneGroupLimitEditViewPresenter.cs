@@ -17,6 +17,8 @@ namespace Dratara.Racs.Application.Presenters.StandardView
         {
         }
 
+        public override short SystemObjectCode => SystemObject.AccessZone;
+
         private int ZoneId
         {
             get { int id; return int.TryParse(ViewRunParameters, out id) ? id : 0; }

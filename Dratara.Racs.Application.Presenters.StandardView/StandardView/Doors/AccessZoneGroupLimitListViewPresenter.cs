@@ -19,6 +19,8 @@ namespace Dratara.Racs.Application.Presenters.StandardView
         {
         }
 
+        public override short SystemObjectCode => SystemObject.AccessZone;
+
         protected override IEnumerable<AccessZoneGroupLimit> GetEntities()
         {
             return AccessZoneGroupLimits.Of(Services, MasterId);

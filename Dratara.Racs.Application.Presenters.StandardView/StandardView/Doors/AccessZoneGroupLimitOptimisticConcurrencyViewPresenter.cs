@@ -16,6 +16,8 @@ namespace Dratara.Racs.Application.Presenters.StandardView
         {
         }
 
+        public override short SystemObjectCode => SystemObject.AccessZone;
+
         protected override void FillControls(AccessZoneGroupLimit original, AccessZoneGroupLimit current, AccessZoneGroupLimit stored) =>
             DialogView.FillControls(original, current, stored);
 

@@ -23,6 +23,8 @@ namespace Dratara.Racs.Application.Presenters.StandardView
         {
         }
 
+        public override short SystemObjectCode => SystemObject.AccessZone;
+
         private IAccessZoneProxyService Service
         {
             get { return Services.GetService<IServerProxy>().GetService<IAccessZoneProxyService>(); }

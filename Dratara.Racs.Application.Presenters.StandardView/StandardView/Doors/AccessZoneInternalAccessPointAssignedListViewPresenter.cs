@@ -20,6 +20,8 @@ namespace Dratara.Racs.Application.Presenters.StandardView
         {
         }
 
+        public override short SystemObjectCode => SystemObject.AccessZone;
+
         protected override short AssignCommandCode => 1031;
 
         protected override short RemoveAssignCommandCode => 1051;

@@ -24,6 +24,8 @@ namespace Dratara.Racs.Application.Presenters.StandardView
         {
         }
 
+        public override short SystemObjectCode => SystemObject.AccessZone;
+
         protected override void FillControls(AccessZone original, AccessZone current, AccessZone stored)
         {
             DialogView.FillSchedules(Services.GetService<IServerProxy>().GetService<IScheduleProxyService>().GetAllListItems());

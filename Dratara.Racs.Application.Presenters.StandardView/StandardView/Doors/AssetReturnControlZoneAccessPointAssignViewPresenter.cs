@@ -22,6 +22,8 @@ namespace Dratara.Racs.Application.Presenters.StandardView
             BindCommand(7481, OnOkCommand, () => CommandState.Enabled); // the view names it GridColumnCommandID.AssignAccessPointToAssetReturnZoneCommandID
         }
 
+        public override short SystemObjectCode => SystemObject.AssetReturnControlZoneAccessPoint;
+
         private IAssetReturnControlZoneProxyService Service
         {
             get { return Services.GetService<IServerProxy>().GetService<IAssetReturnControlZoneProxyService>(); }

@@ -21,6 +21,8 @@ namespace Dratara.Racs.Application.Presenters.StandardView
         {
         }
 
+        public override short SystemObjectCode => SystemObject.AssetReturnControlZoneAccessPoint;
+
         protected override short AssignCommandCode => 7481;
 
         protected override short RemoveAssignCommandCode => 7482;

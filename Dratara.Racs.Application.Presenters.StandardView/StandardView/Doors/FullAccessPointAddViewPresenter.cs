@@ -25,6 +25,8 @@ namespace Dratara.Racs.Application.Presenters.StandardView
         {
         }
 
+        public override short SystemObjectCode => SystemObject.AccessPoint;
+
         private IAccessPointProxyService AccessPointService
         {
             get { return Services.GetService<IServerProxy>().GetService<IAccessPointProxyService>(); }

@@ -24,6 +24,8 @@ namespace Dratara.Racs.Application.Presenters.StandardView
         {
         }
 
+        public override short SystemObjectCode => SystemObject.AccessPoint;
+
         protected override AccessPoint GetEntity(int id)
         {
             return Services.GetService<IServerProxy>().GetService<IAccessPointProxyService>().GetById(id);

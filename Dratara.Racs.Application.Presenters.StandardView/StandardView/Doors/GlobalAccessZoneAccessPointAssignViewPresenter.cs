@@ -2,6 +2,7 @@ using System.Collections.Generic;
 using Dratara.Application.Commands;
 using Dratara.Application.Presenters.Core;
 using Dratara.Application.Services.Core.ServerProxy;
+using Dratara.Domain.Core;
 using Dratara.Racs.Application.Presenters.StandardView.Common;
 using Dratara.Racs.Application.Services.Data;
 using Dratara.Racs.Application.Views.StandardView;
@@ -22,6 +23,8 @@ namespace Dratara.Racs.Application.Presenters.StandardView
         {
             BindCommand(1031, OnOkCommand, () => CommandState.Enabled);
         }
+
+        public override short SystemObjectCode => (short)RacsSystemObjectCodes.GlobalAccessZone;
 
         private IGlobalAccessZoneProxyService Service
         {

@@ -21,6 +21,8 @@ namespace Dratara.Racs.Application.Presenters.StandardView
         {
         }
 
+        public override short SystemObjectCode => SystemObject.AccessDoor;
+
         private IAccessDoorProxyService AccessDoorService
         {
             get { return Services.GetService<IServerProxy>().GetService<IAccessDoorProxyService>(); }
