@@ -5,6 +5,7 @@ using Dratara.Application.Presenters.Core;
 using Dratara.Application.Presenters.StandardView.Core;
 using Dratara.Domain.Common.Entities;
 using Dratara.Domain.Common.Enumeration;
+using Dratara.Domain.Core;
 using Dratara.Domain.Core.Entities;
 using Dratara.Infrastructure.IO;
 using Dratara.Racs.Application.Services.Data;
@@ -24,6 +25,8 @@ namespace Dratara.Racs.Application.Presenters.StandardView
             : base(services, viewRunParameters)
         {
         }
+
+        public override short SystemObjectCode => (short)RacsSystemObjectCodes.Network;
 
         /// <summary>The time zones a network's controllers keep, by their number.</summary>
         internal static IList<ListItem> GetTimeZones()

@@ -24,6 +24,8 @@ namespace Dratara.Racs.Application.Presenters.StandardView
         {
         }
 
+        public override short SystemObjectCode => (short)RacsSystemObjectCodes.PowerSupply;
+
         private IPowerSupplyProxyService PowerSupplies
         {
             get { return GetProxyService<IPowerSupplyProxyService>(); }

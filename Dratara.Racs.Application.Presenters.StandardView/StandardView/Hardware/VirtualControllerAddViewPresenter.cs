@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.Linq;
 using Dratara.Application.Presenters.Core;
 using Dratara.Domain.Common.Entities;
+using Dratara.Domain.Core;
 using Dratara.Infrastructure.VirtualController.Core;
 using Dratara.Infrastructure.VirtualController.WebService;
 using Dratara.Racs.Application.Services.Data;
@@ -31,6 +32,8 @@ namespace Dratara.Racs.Application.Presenters.StandardView
             : base(services, viewRunParameters)
         {
         }
+
+        public override short SystemObjectCode => (short)RacsSystemObjectCodes.VirtualController;
 
         protected override void FillDefaults()
         {

@@ -3,6 +3,7 @@ using System.Globalization;
 using System.Linq;
 using Dratara.Application.Presenters.Core;
 using Dratara.Application.Presenters.StandardView.Core;
+using Dratara.Domain.Core;
 using Dratara.Domain.Core.Entities;
 using Dratara.Domain.Security.Enumerations;
 using Dratara.Racs.Application.Services.Data;
@@ -29,6 +30,8 @@ namespace Dratara.Racs.Application.Presenters.StandardView
             BindCommand((byte)StandardCommands.ExportExcel, OnExportWaitingEventsCommand, RowCommandState);
             BindCommand(1072, OnSynchronizeCommand, RowCommandState);
         }
+
+        public override short SystemObjectCode => (short)RacsSystemObjectCodes.VirtualController;
 
         private IVirtualControllerProxyService Controllers => GetProxyService<IVirtualControllerProxyService>();
 

@@ -2,6 +2,7 @@ using System.Collections.Generic;
 using System.Globalization;
 using Dratara.Application.Presenters.Core;
 using Dratara.Domain.Common.Entities;
+using Dratara.Domain.Core;
 using Dratara.Domain.Core.Entities;
 using Dratara.Racs.Application.Services.Data;
 using Dratara.Racs.Application.Views.StandardView;
@@ -21,6 +22,8 @@ namespace Dratara.Racs.Application.Presenters.StandardView
             : base(services, viewRunParameters)
         {
         }
+
+        public override short SystemObjectCode => (short)RacsSystemObjectCodes.VirtualControllerServer;
 
         /// <summary>The security modes to choose from: no list of them stands in the program, so the server's own.</summary>
         internal static IList<ListItem> GetSecurityModes(VirtualControllerServer server)

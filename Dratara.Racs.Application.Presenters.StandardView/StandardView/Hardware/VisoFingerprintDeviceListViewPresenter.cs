@@ -24,6 +24,8 @@ namespace Dratara.Racs.Application.Presenters.StandardView
         {
         }
 
+        public override short SystemObjectCode => (short)CommonSystemObjectCodes.FingerprintDevice;
+
         private IFingerprintDeviceProxyService Devices => GetProxyService<IFingerprintDeviceProxyService>();
 
         protected override IEnumerable<FingerprintDevice> GetEntities()
