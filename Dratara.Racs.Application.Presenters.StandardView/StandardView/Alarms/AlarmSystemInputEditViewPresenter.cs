@@ -19,6 +19,8 @@ namespace Dratara.Racs.Application.Presenters.StandardView
         {
         }
 
+        public override short SystemObjectCode => SystemObjects.AlarmSystemInput;
+
         private IAlarmSystemVirtualTerminalProxyService Terminals
         {
             get { return Services.GetService<IServerProxy>().GetService<IAlarmSystemVirtualTerminalProxyService>(); }

@@ -21,6 +21,8 @@ namespace Dratara.Racs.Application.Presenters.StandardView
         {
         }
 
+        public override short SystemObjectCode => SystemObjects.AlarmSystemInput;
+
         private IAlarmSystemVirtualTerminalProxyService Terminals => Services.Data<IAlarmSystemVirtualTerminalProxyService>();
 
         protected override IEnumerable<AlarmSystemInput> GetEntities() => Terminals.GetInputsByTerminalId(MasterId);

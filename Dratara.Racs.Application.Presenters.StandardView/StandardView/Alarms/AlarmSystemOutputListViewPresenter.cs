@@ -21,6 +21,8 @@ namespace Dratara.Racs.Application.Presenters.StandardView
         {
         }
 
+        public override short SystemObjectCode => SystemObjects.AlarmSystemOutput;
+
         private IAlarmSystemVirtualTerminalProxyService Terminals => Services.Data<IAlarmSystemVirtualTerminalProxyService>();
 
         protected override IEnumerable<AlarmSystemOutput> GetEntities() => Terminals.GetOutputsByTerminalId(MasterId);

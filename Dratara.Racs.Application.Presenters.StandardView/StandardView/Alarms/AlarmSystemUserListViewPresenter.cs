@@ -21,6 +21,8 @@ namespace Dratara.Racs.Application.Presenters.StandardView
         {
         }
 
+        public override short SystemObjectCode => SystemObjects.AlarmSystemUser;
+
         private IAlarmSystemVirtualTerminalProxyService Terminals => Services.Data<IAlarmSystemVirtualTerminalProxyService>();
 
         protected override IEnumerable<AlarmSystemUser> GetEntities() => Terminals.GetUsersByTerminalId(MasterId);

@@ -16,6 +16,8 @@ namespace Dratara.Racs.Application.Presenters.StandardView
         {
         }
 
+        public override short SystemObjectCode => SystemObjects.AlarmSystemVirtualTerminal;
+
         protected override IEnumerable<OrganizationAlarmSystemVirtualTerminal> LinksOf(int organizationId) => Organizations.GetAssignedAlarmSystemVirtualTerminals(organizationId);
 
         protected override int ObjectIdOf(OrganizationAlarmSystemVirtualTerminal link) => link.AlarmSystemVirtualTerminalID;

@@ -21,6 +21,8 @@ namespace Dratara.Racs.Application.Presenters.StandardView
         {
         }
 
+        public override short SystemObjectCode => SystemObjects.AlarmSystemZone;
+
         private IAlarmSystemVirtualTerminalProxyService Terminals => Services.Data<IAlarmSystemVirtualTerminalProxyService>();
 
         protected override IEnumerable<AlarmSystemZone> GetEntities() => Terminals.GetZonesByTerminalId(MasterId);

@@ -13,5 +13,7 @@ namespace Dratara.Racs.Application.Presenters.StandardView
             : base(services, viewRunParameters)
         {
         }
+
+        public override short SystemObjectCode => SystemObjects.AlarmSystemVirtualTerminal;
     }
 }

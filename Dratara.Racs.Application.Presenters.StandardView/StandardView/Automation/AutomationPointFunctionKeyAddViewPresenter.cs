@@ -4,6 +4,7 @@ using Dratara.Application.Commands;
 using Dratara.Application.Presenters.Core;
 using Dratara.Application.Presenters.StandardView.Core;
 using Dratara.Application.Services.Core.ServerProxy;
+using Dratara.Domain.Core;
 using Dratara.Domain.Core.Entities;
 using Dratara.Racs.Application.Services.Data;
 using Dratara.Racs.Application.Views.StandardView;
@@ -23,6 +24,8 @@ namespace Dratara.Racs.Application.Presenters.StandardView
         {
             BindCommand(1041, OnOkCommand, () => CommandState.Enabled);
         }
+
+        public override short SystemObjectCode => (short)RacsSystemObjectCodes.AutomationPoint;
 
         private IAutomationPointProxyService Owners
         {

@@ -2,6 +2,7 @@ using System;
 using System.Linq;
 using Dratara.Application.Commands;
 using Dratara.Application.Presenters.Core;
+using Dratara.Domain.Core;
 using Dratara.Infrastructure.Cctv.Common;
 using Dratara.Infrastructure.Cctv.Persistance;
 using Dratara.Racs.Application.Presenters.StandardView.Common;
@@ -29,6 +30,8 @@ namespace Dratara.Racs.Application.Presenters.StandardView
             BindCommand(1065, OnStartCommand, () => CommandState.Enabled);
             BindCommand(16, OnCancelCommand, () => CommandState.Enabled);
         }
+
+        public override short SystemObjectCode => (short)RacsSystemObjectCodes.CctvDevice;
 
         private ICctvDeviceInitializationView InitializationView => View as ICctvDeviceInitializationView;
 

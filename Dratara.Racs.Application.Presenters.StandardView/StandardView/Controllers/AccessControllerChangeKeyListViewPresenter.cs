@@ -4,6 +4,7 @@ using System.Linq;
 using Dratara.Application.Commands;
 using Dratara.Application.Presenters.Core;
 using Dratara.Application.Services.Core.ServerProxy;
+using Dratara.Domain.Core;
 using Dratara.Racs.Application.Services.Data;
 using Dratara.Racs.Application.Views.StandardView.Core;
 using Dratara.Racs.Domain.MainModule.Entities;
@@ -28,6 +29,8 @@ namespace Dratara.Racs.Application.Presenters.StandardView
             BindCommand(16, OnCancelCommand, () => CommandState.Enabled);
             BindCommand(1150, OnSendKeyCommand, () => CommandState.Enabled);
         }
+
+        public override short SystemObjectCode => (short)RacsSystemObjectCodes.AccessController;
 
         private IAccessControllerChangeKeyListView ListView
         {

@@ -3,6 +3,7 @@ using Dratara.Application.Presenters.Core;
 using Dratara.Application.Presenters.StandardView.Core;
 using Dratara.Application.Services.Core.ServerProxy;
 using Dratara.Application.Views.StandardView.Common;
+using Dratara.Domain.Core;
 using Dratara.Infrastructure.Data.Validation;
 using Dratara.Racs.Application.Presenters.StandardView.Common;
 using Dratara.Racs.Application.Services.Data;
@@ -28,6 +29,8 @@ namespace Dratara.Racs.Application.Presenters.StandardView
             BindCommand(1150, OnOkCommand, () => CommandState.Enabled);
             BindCommand(16, OnCancelCommand, () => CommandState.Enabled);
         }
+
+        public override short SystemObjectCode => (short)RacsSystemObjectCodes.AccessController;
 
         private IAccessControllerProxyService AccessControllers
         {

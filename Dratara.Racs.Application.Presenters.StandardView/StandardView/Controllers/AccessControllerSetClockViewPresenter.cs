@@ -4,6 +4,7 @@ using Dratara.Application.Presenters.Core;
 using Dratara.Application.Presenters.StandardView.Core;
 using Dratara.Application.Services.Core.ServerProxy;
 using Dratara.Application.Views.StandardView.Common;
+using Dratara.Domain.Core;
 using Dratara.Racs.Application.Presenters.StandardView.Common;
 using Dratara.Racs.Application.Services.Data;
 using Dratara.Racs.Domain.MainModule.Entities;
@@ -28,6 +29,8 @@ namespace Dratara.Racs.Application.Presenters.StandardView
             BindCommand(CommandCode.OK, OnOkCommand, () => CommandState.Enabled);
             BindCommand(CommandCode.Cancel, OnCancelCommand, () => CommandState.Enabled);
         }
+
+        public override short SystemObjectCode => (short)RacsSystemObjectCodes.AccessController;
 
         protected override bool FillView()
         {

@@ -1,4 +1,5 @@
 using Dratara.Application.Presenters.Core;
+using Dratara.Domain.Core;
 using Dratara.Racs.Application.Views.StandardView;
 using IServiceProvider = Dratara.Application.Services.Core.IServiceProvider;
 
@@ -12,5 +13,7 @@ namespace Dratara.Racs.Application.Presenters.StandardView
             : base(services, viewRunParameters)
         {
         }
+
+        public override short SystemObjectCode => (short)RacsSystemObjectCodes.Device;
     }
 }

@@ -1,5 +1,6 @@
 using System;
 using Dratara.Application.Presenters.Core;
+using Dratara.Domain.Core;
 using Dratara.Racs.Application.Views.StandardView;
 using Dratara.Racs.Domain.MainModule.Entities;
 using IServiceProvider = Dratara.Application.Services.Core.IServiceProvider;
@@ -17,6 +18,8 @@ namespace Dratara.Racs.Application.Presenters.StandardView
             : base(services, viewRunParameters)
         {
         }
+
+        public override short SystemObjectCode => (short)RacsSystemObjectCodes.Device;
 
         public override Type ViewType => typeof(IRacsNetDeviceEditView);
 

@@ -23,6 +23,8 @@ namespace Dratara.Racs.Application.Presenters.StandardView
         {
         }
 
+        public override short SystemObjectCode => SystemObjects.ELEVATOR_LIFT;
+
         /// <summary>The lifts of a group to choose from, each by its letter.</summary>
         internal static Dictionary<int, string> LiftIds()
         {

@@ -18,6 +18,8 @@ namespace Dratara.Racs.Application.Presenters.StandardView
         {
         }
 
+        public override short SystemObjectCode => SystemObjects.ELEVATOR_LIFT;
+
         protected override ElevatorLift GetEntity(int id) => Services.Data<IElevatorLiftProxyService>().GetById(id);
 
         protected override void FillControls(ElevatorLift entity)

@@ -19,6 +19,8 @@ namespace Dratara.Racs.Application.Presenters.StandardView
         {
         }
 
+        public override short SystemObjectCode => SystemObjects.ELEVATOR_LIFT;
+
         private IElevatorLiftProxyService Lifts => Services.Data<IElevatorLiftProxyService>();
 
         protected override ElevatorLift GetEntity(int id) => Lifts.GetById(id);

@@ -23,6 +23,8 @@ namespace Dratara.Racs.Application.Presenters.StandardView
         {
         }
 
+        public override short SystemObjectCode => SystemObjects.ELEVATOR_LIFT;
+
         private IElevatorLiftProxyService Lifts => Services.Data<IElevatorLiftProxyService>();
 
         private int LiftId => int.TryParse(ViewRunParameters, out var id) ? id : 0;

@@ -2,6 +2,7 @@ using System.Collections.Generic;
 using System.Linq;
 using Dratara.Application.Presenters.Core;
 using Dratara.Application.Presenters.StandardView.Core;
+using Dratara.Domain.Core;
 using Dratara.Domain.Core.Entities;
 using Dratara.Racs.Application.Services.Data;
 using Dratara.Racs.Application.Views.StandardView;
@@ -21,6 +22,8 @@ namespace Dratara.Racs.Application.Presenters.StandardView
             : base(services, viewRunParameters)
         {
         }
+
+        public override short SystemObjectCode => (short)RacsSystemObjectCodes.KoneAccessRights;
 
         /// <summary>The kinds of rights, named as the tree's folders of a KONE controller name them.</summary>
         internal static IList<ListItem> RightTypes

@@ -21,6 +21,8 @@ namespace Dratara.Racs.Application.Presenters.StandardView
         {
         }
 
+        public override short SystemObjectCode => SystemObjects.OTIS_VIRTUAL_TERMINAL;
+
         protected override void FillDefaults()
         {
             var view = DialogView;

@@ -17,6 +17,8 @@ namespace Dratara.Racs.Application.Presenters.StandardView
         {
         }
 
+        public override short SystemObjectCode => SystemObjects.OTIS_VIRTUAL_TERMINAL;
+
         protected override OtisVirtualTerminal GetEntity(int id) => Services.Data<IOtisVirtualTerminalProxyService>().GetById(id);
 
         protected override void FillControls(OtisVirtualTerminal entity)

@@ -20,6 +20,8 @@ namespace Dratara.Racs.Application.Presenters.StandardView
         {
         }
 
+        public override short SystemObjectCode => SystemObjects.OTIS_VIRTUAL_TERMINAL;
+
         private IOtisVirtualTerminalProxyService Terminals => Services.Data<IOtisVirtualTerminalProxyService>();
 
         protected override OtisVirtualTerminal GetEntity(int id) => Terminals.GetById(id);

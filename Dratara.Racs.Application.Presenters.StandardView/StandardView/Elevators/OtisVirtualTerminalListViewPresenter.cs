@@ -22,6 +22,8 @@ namespace Dratara.Racs.Application.Presenters.StandardView
         {
         }
 
+        public override short SystemObjectCode => SystemObjects.OTIS_VIRTUAL_TERMINAL;
+
         private IOtisVirtualTerminalProxyService Terminals => Services.Data<IOtisVirtualTerminalProxyService>();
 
         private int TerminalId => int.TryParse(ViewRunParameters, out var id) ? id : 0;

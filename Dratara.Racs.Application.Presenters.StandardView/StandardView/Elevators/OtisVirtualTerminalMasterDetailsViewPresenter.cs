@@ -1,6 +1,7 @@
 using Dratara.Application.Presenters.Core;
 using Dratara.Application.Presenters.StandardView.Core;
 using Dratara.Racs.Application.Views.StandardView;
+using Dratara.Racs.Domain.MainModule.Entities;
 using IServiceProvider = Dratara.Application.Services.Core.IServiceProvider;
 
 namespace Dratara.Racs.Application.Presenters.StandardView
@@ -17,6 +18,8 @@ namespace Dratara.Racs.Application.Presenters.StandardView
             : base(services, viewRunParameters)
         {
         }
+
+        public override short SystemObjectCode => SystemObjects.OTIS_VIRTUAL_TERMINAL;
 
         protected override IListViewPresenter CreateListViewPresenter() => new OtisVirtualTerminalListViewPresenter(Services, ViewRunParameters);
 

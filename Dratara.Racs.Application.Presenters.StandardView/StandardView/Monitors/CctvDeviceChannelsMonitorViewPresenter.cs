@@ -37,6 +37,8 @@ namespace Dratara.Racs.Application.Presenters.StandardView
             EventLog = EventLogChangesNotifier.Instance;
         }
 
+        public override short SystemObjectCode => (short)RacsSystemObjectCodes.CctvDevice;
+
         /// <summary>Where the new event log entries come from.</summary>
         public EventLogChangesNotifier EventLog { get; set; }
 

@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Threading;
 using Dratara.Application.Presenters.Core;
+using Dratara.Domain.Core;
 using Dratara.Domain.Core.Entities;
 using Dratara.Domain.EventLog.Entities;
 using Dratara.Infrastructure.Cctv.Persistance;
@@ -40,6 +41,8 @@ namespace Dratara.Racs.Application.Presenters.StandardView
         {
             EventLog = EventLogChangesNotifier.Instance;
         }
+
+        public override short SystemObjectCode => (short)RacsSystemObjectCodes.AttendanceZone;
 
         /// <summary>Where the new event log entries come from.</summary>
         public EventLogChangesNotifier EventLog { get; set; }

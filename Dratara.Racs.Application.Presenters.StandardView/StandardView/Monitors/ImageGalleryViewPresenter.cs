@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.IO;
 using System.Linq;
 using Dratara.Application.Presenters.Core;
+using Dratara.Domain.Core;
 using Dratara.Infrastructure.Cctv.Common;
 using Dratara.Racs.Application.Services.Data;
 using Dratara.Racs.Application.Views.StandardView.Common;
@@ -25,6 +26,8 @@ namespace Dratara.Racs.Application.Presenters.StandardView
             : base(services, viewRunParameters)
         {
         }
+
+        public override short SystemObjectCode => (short)RacsSystemObjectCodes.ImageLink;
 
         private IImageGalleryView GalleryView
         {

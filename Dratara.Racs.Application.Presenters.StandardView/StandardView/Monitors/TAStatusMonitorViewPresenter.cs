@@ -25,6 +25,8 @@ namespace Dratara.Racs.Application.Presenters.StandardView
         {
         }
 
+        public override short SystemObjectCode => (short)RacsSystemObjectCodes.AttendanceZone;
+
         private ITAStatusMonitorView MonitorView
         {
             get { return View as ITAStatusMonitorView; }

@@ -23,6 +23,8 @@ namespace Dratara.Racs.Application.Presenters.StandardView
         {
         }
 
+        public override short SystemObjectCode => (short)RacsSystemObjectCodes.AttendanceZone;
+
         private IUsersInZoneView UsersView
         {
             get { return View as IUsersInZoneView; }

@@ -2,6 +2,7 @@ using System;
 using System.IO;
 using Dratara.Application.Commands;
 using Dratara.Application.Presenters.Core;
+using Dratara.Domain.Core;
 using Dratara.Infrastructure.Cctv.Persistance;
 using Dratara.Infrastructure.Data.Validation;
 using Dratara.Racs.Application.Services.Data;
@@ -27,6 +28,8 @@ namespace Dratara.Racs.Application.Presenters.StandardView
         {
             BindCommand(1070, OnSaveCommand, () => _videoPath != null ? CommandState.Enabled : CommandState.Disabled);
         }
+
+        public override short SystemObjectCode => (short)RacsSystemObjectCodes.VideoLink;
 
         private IVideoPlayerView PlayerView
         {

@@ -1,5 +1,6 @@
 using System.Collections.Generic;
 using Dratara.Application.Presenters.Core;
+using Dratara.Domain.Core;
 using Dratara.Racs.Domain.MainModule.Entities;
 using IServiceProvider = Dratara.Application.Services.Core.IServiceProvider;
 
@@ -15,6 +16,8 @@ namespace Dratara.Racs.Application.Presenters.StandardView
             : base(services, viewRunParameters)
         {
         }
+
+        public override short SystemObjectCode => (short)RacsSystemObjectCodes.FireProtectionSystemVirtualTerminal;
 
         protected override IEnumerable<OrganizationFireProtectionSystemVirtualTerminal> LinksOf(int organizationId) => Organizations.GetFireProtectionSystemVirtualTerminals(organizationId);
 
