@@ -4,6 +4,7 @@ using Dratara.Application.Presenters.Core;
 using Dratara.Application.Presenters.StandardView.Core;
 using Dratara.Application.Services.Data;
 using Dratara.Domain.Common.Entities;
+using Dratara.Domain.Core;
 using Dratara.Racs.Application.Services.Data;
 using Dratara.Racs.Application.Views.StandardView;
 using Dratara.Racs.Application.Views.StandardView.Common;
@@ -20,6 +21,8 @@ namespace Dratara.Racs.Application.Presenters.StandardView
             : base(services, viewRunParameters)
         {
         }
+
+        public override short SystemObjectCode => (short)RacsSystemObjectCodes.AccessController;
 
         protected override short AssignCommandCode => 1031;
 

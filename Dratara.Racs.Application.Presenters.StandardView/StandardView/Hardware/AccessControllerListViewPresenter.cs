@@ -4,6 +4,7 @@ using Dratara.Application.Commands;
 using Dratara.Application.Presenters.Core;
 using Dratara.Application.Presenters.StandardView.Core;
 using Dratara.Domain.Common.Entities;
+using Dratara.Domain.Core;
 using Dratara.Infrastructure.Communication.MC16.Adapter;
 using Dratara.Racs.Application.Presenters.StandardView.Common;
 using Dratara.Racs.Application.Services.Data;
@@ -35,6 +36,8 @@ namespace Dratara.Racs.Application.Presenters.StandardView
             BindCommand(CommandCodes.BtnHardwareResourcesConfigurationCommand, OnHardwareResourcesConfigurationCommand, RowCommandState);
             BindCommand(CommandCodes.CmdMoveToAnotherSystem, OnAssignNetworkCommand, RowCommandState);
         }
+
+        public override short SystemObjectCode => (short)RacsSystemObjectCodes.AccessController;
 
         private IAccessControllerProxyService AccessControllers
         {

@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using Dratara.Application.Presenters.Core;
 using Dratara.Application.Presenters.StandardView.Core;
 using Dratara.Application.Views.Core;
+using Dratara.Domain.Core;
 using Dratara.Racs.Application.Presenters.StandardView.Common;
 using Dratara.Racs.Application.Views.StandardView.Common;
 using IServiceProvider = Dratara.Application.Services.Core.IServiceProvider;
@@ -22,6 +23,8 @@ namespace Dratara.Racs.Application.Presenters.StandardView
             : base(services, viewRunParameters)
         {
         }
+
+        public override short SystemObjectCode => (short)RacsSystemObjectCodes.AccessController;
 
         protected override IListViewPresenter CreateListViewPresenter()
         {

@@ -5,6 +5,7 @@ using Dratara.Application.Presenters.Core;
 using Dratara.Application.Presenters.StandardView.Core;
 using Dratara.Application.Services.Data;
 using Dratara.Domain.Common.Entities;
+using Dratara.Domain.Core;
 using Dratara.Racs.Application.Services.Data;
 using Dratara.Racs.Application.Views.StandardView;
 using Dratara.Racs.Application.Views.StandardView.Common;
@@ -22,6 +23,8 @@ namespace Dratara.Racs.Application.Presenters.StandardView
         {
             BindCommand(CommandCodes.ACTION_ASSIGN, OnOkCommand, () => CommandState.Enabled);
         }
+
+        public override short SystemObjectCode => (short)RacsSystemObjectCodes.Output;
 
         protected override IEnumerable<Output> GetAssignable(int accessControllerId)
         {

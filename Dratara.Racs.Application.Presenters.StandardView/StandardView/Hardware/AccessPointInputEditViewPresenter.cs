@@ -5,6 +5,7 @@ using Dratara.Application.Presenters.Core;
 using Dratara.Application.Presenters.StandardView.Core;
 using Dratara.Application.Services.Core.ServerProxy;
 using Dratara.Domain.Core.Entities;
+using Dratara.Domain.Core;
 using Dratara.Racs.Application.Services.Data;
 using Dratara.Racs.Application.Views.StandardView;
 using Dratara.Racs.Domain.MainModule.Entities;
@@ -23,6 +24,8 @@ namespace Dratara.Racs.Application.Presenters.StandardView
         {
             BindCommand(1039, OnOkCommand, () => CommandState.Enabled);
         }
+
+        public override short SystemObjectCode => (short)RacsSystemObjectCodes.AccessPoint;
 
         private IAccessPointProxyService Owners
         {

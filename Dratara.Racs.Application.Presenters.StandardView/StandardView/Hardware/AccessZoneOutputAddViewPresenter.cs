@@ -19,6 +19,8 @@ namespace Dratara.Racs.Application.Presenters.StandardView
         {
         }
 
+        public override short SystemObjectCode => SystemObjectCodes.ACCESS_ZONE_OUTPUT_CODE;
+
         private IAccessZoneProxyService Owners
         {
             get { return GetProxyService<IAccessZoneProxyService>(); }

@@ -1,6 +1,7 @@
 using Dratara.Application.Presenters.Core;
 using Dratara.Application.Presenters.StandardView.Core;
 using Dratara.Domain.Communication.Entities;
+using Dratara.Domain.Core;
 using Dratara.Racs.Application.Services.Data;
 using Dratara.Racs.Application.Views.StandardView.Common;
 using IServiceProvider = Dratara.Application.Services.Core.IServiceProvider;
@@ -16,6 +17,8 @@ namespace Dratara.Racs.Application.Presenters.StandardView
             : base(services, viewRunParameters)
         {
         }
+
+        public override short SystemObjectCode => (short)RacsSystemObjectCodes.CommunicationServer;
 
         protected override CommunicationServerProcess GetEntity(int id) =>
             GetProxyService<ICommunicationProcessProxyService>().GetByProcessCode((ViewParameters as MasterDetailsViewParameters)?.Id ?? 0, id);

@@ -2,6 +2,7 @@ using System.Collections.Generic;
 using System.Linq;
 using Dratara.Application.Presenters.Core;
 using Dratara.Domain.Communication.Entities;
+using Dratara.Domain.Core;
 using Dratara.Racs.Application.Services.Data;
 using Dratara.Racs.Application.Views.StandardView.Common;
 using IServiceProvider = Dratara.Application.Services.Core.IServiceProvider;
@@ -17,6 +18,8 @@ namespace Dratara.Racs.Application.Presenters.StandardView
             : base(services, viewRunParameters)
         {
         }
+
+        public override short SystemObjectCode => (short)RacsSystemObjectCodes.CommunicationServer;
 
         protected override IEnumerable<CommunicationServerProcessLog> GetEntities() =>
             GetProxyService<ICommunicationProcessProxyService>().GetLogs(int.TryParse(ViewRunParameters, out var serverId) ? serverId : 0, MasterId);

@@ -8,6 +8,7 @@ using Dratara.Domain.Common.Entities;
 using Dratara.Infrastructure.Communication.MC16.Adapter;
 using Dratara.Infrastructure.Communication.MC16.Commands;
 using Dratara.Racs.Application.Services.Data;
+using Dratara.Racs.Domain.MainModule.Configurations.SystemObjects;
 using Dratara.Racs.Domain.MainModule.Entities;
 using Dratara.Racs.Application.Views.StandardView;
 using IServiceProvider = Dratara.Application.Services.Core.IServiceProvider;
@@ -25,6 +26,8 @@ namespace Dratara.Racs.Application.Presenters.StandardView
             : base(services, viewRunParameters)
         {
         }
+
+        public override short SystemObjectCode => SystemEnumerator.Id.OId.DeviceObject;
 
         private IDeviceService Devices
         {

@@ -3,6 +3,7 @@ using Dratara.Application.Presenters.StandardView.Core;
 using Dratara.Application.Services.Core.ServerProxy;
 using Dratara.Racs.Application.Services.Data;
 using Dratara.Racs.Application.Views.StandardView;
+using Dratara.Racs.Domain.MainModule.Configurations.SystemObjects;
 using Dratara.Racs.Domain.MainModule.Entities;
 using IServiceProvider = Dratara.Application.Services.Core.IServiceProvider;
 
@@ -20,6 +21,8 @@ namespace Dratara.Racs.Application.Presenters.StandardView
             : base(services, viewRunParameters)
         {
         }
+
+        public override short SystemObjectCode => SystemEnumerator.Id.OId.DeviceObject;
 
         public DebugAssignedOutput DebugAssignedOutput { get; private set; }
 

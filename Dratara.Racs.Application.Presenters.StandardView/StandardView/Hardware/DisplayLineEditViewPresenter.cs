@@ -19,6 +19,8 @@ namespace Dratara.Racs.Application.Presenters.StandardView
         {
         }
 
+        public override short SystemObjectCode => SystemObjectCodes.DisplayLine;
+
         protected override DisplayLine GetEntity(int id)
         {
             return GetProxyService<IAccessControllerProxyService>().GetDisplayLineById(id);

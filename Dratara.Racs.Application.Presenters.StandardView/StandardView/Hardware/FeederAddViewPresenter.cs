@@ -19,6 +19,8 @@ namespace Dratara.Racs.Application.Presenters.StandardView
         {
         }
 
+        public override short SystemObjectCode => SystemObjectCodes.Feeder;
+
         private int PosTerminalId
         {
             get { return AddViewParameters?.Id ?? 0; }

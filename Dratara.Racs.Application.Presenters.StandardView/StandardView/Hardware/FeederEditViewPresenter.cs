@@ -23,6 +23,8 @@ namespace Dratara.Racs.Application.Presenters.StandardView
         {
         }
 
+        public override short SystemObjectCode => SystemObjectCodes.Feeder;
+
         /// <summary>The terminal's device objects of the kind.</summary>
         internal static IList<DeviceObject> GetDeviceObjects(IServerProxy serverProxy, PosTerminal posTerminal, DeviceObjectKind kind)
         {

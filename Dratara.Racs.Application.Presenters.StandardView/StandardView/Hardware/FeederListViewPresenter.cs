@@ -18,6 +18,8 @@ namespace Dratara.Racs.Application.Presenters.StandardView
         {
         }
 
+        public override short SystemObjectCode => SystemObjectCodes.Feeder;
+
         private IPosTerminalProxyService PosTerminals
         {
             get { return GetProxyService<IPosTerminalProxyService>(); }

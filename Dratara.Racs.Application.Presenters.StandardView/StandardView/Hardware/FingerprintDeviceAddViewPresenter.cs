@@ -18,6 +18,8 @@ namespace Dratara.Racs.Application.Presenters.StandardView
         {
         }
 
+        public override short SystemObjectCode => (short)CommonSystemObjectCodes.FingerprintDevice;
+
         protected override void FillDefaults()
         {
             DialogView.SetDefaultValues(new FingerprintDevice { CommunicationServerID = OwnerId });

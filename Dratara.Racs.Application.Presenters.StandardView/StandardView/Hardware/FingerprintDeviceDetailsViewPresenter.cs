@@ -15,6 +15,8 @@ namespace Dratara.Racs.Application.Presenters.StandardView
         {
         }
 
+        public override short SystemObjectCode => (short)CommonSystemObjectCodes.FingerprintDevice;
+
         protected override FingerprintDevice GetEntity(int id) => GetProxyService<IFingerprintDeviceProxyService>().GetById(id);
 
         protected override void FillControls(FingerprintDevice device) => DetailsView.FillControls(device);

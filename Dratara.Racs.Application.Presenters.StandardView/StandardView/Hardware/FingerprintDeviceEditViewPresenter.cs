@@ -18,6 +18,8 @@ namespace Dratara.Racs.Application.Presenters.StandardView
         {
         }
 
+        public override short SystemObjectCode => (short)CommonSystemObjectCodes.FingerprintDevice;
+
         private IFingerprintDeviceProxyService Devices => Services.Data<IFingerprintDeviceProxyService>();
 
         protected override FingerprintDevice GetEntity(int id) => Devices.GetById(id);
