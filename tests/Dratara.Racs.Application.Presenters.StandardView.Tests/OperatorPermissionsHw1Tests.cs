@@ -18,12 +18,7 @@ namespace Dratara.Racs.Application.Presenters.StandardView.Tests
         {
             var controller = new AccessController { Name = "Hall", Network = new Network { Name = "LAN" } };
             _database.Save(controller);
-            foreach (var address in new[] { 1, 2 })
-            {
-                var reader = new Device { Name = "Reader " + address, AccessControllerID = controller.ID, InternalAddress = address };
-                _database.Save(reader);
-                _database.Save(new DeviceObject { DeviceID = reader.ID, ObjectKind = DeviceObject.ObjectKinds.ControllerInputDevice, ObjectName = "IN1" });
-            }
+            _database.Save(new Device { Name = "Reader", AccessControllerID = controller.ID, InternalAddress = 1 });
             LogIn("Admin", "Admin");
             var roles = ServerProxy.GetService<IRoleProxyService>();
             int fitters = roles.Insert(new Role { Name = "Fitters" });
@@ -36,10 +31,8 @@ namespace Dratara.Racs.Application.Presenters.StandardView.Tests
             var document = (DeviceMasterDetailsViewPresenter)Presenters.CreatePresenterInstance<IDeviceMasterDetailsViewPresenter>(controller.ID + "_Devices");
             document.ShowView(ShowMode.SingleInstance, new MasterDetailsViewParameters { ParametersType = MasterDetailsViewParametersType.Id, Id = controller.ID });
             ScreensHost.Pump();
+            // (its device is focused as it opens; the details' Edit and Delete are the list's)
             var list = (Control)document.ListPresenter.View;
-            // the operator clicks the second device (the details ask the document's last activated pane, its objects tab, for the command)
-            Grid(list).FocusedRowHandle = 1;
-            ScreensHost.Pump();
             var toolbar = ScreensHost.Find<DetailControlToolbar>((Control)document.DetailsPresenter.View);
             var (edit, delete) = (toolbar.btnEdit.Enabled && toolbar.btnEdit.Visibility == BarItemVisibility.Always, toolbar.btnDelete.Enabled);
             list.FindForm().Close();

@@ -58,6 +58,8 @@ namespace Dratara.Application.Presenters.StandardView.Core
         private void OnListSelectedRowChanged(object sender, EventArgs e)
         {
             _selectedRowChanged = true;
+            // the commands routed to the document (its details' Edit and Delete too) run on the row picked in the list
+            _listPresenter.Activate();
             _detailsPresenter?.ShowDetails(_listPresenter.SelectedRowId);
             ApplyCommandStatesToCommandSource();
         }
@@ -70,6 +72,7 @@ namespace Dratara.Application.Presenters.StandardView.Core
             // shown when the list's filling told of its focused row; else here
             if (!_selectedRowChanged)
             {
+                _listPresenter?.Activate();
                 _detailsPresenter?.ShowDetails(_listPresenter?.SelectedRowId);
             }
             ApplyCommandStatesToCommandSource();
