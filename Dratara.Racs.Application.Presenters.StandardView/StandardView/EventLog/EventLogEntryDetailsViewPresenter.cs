@@ -1,6 +1,7 @@
 using Dratara.Application.Presenters.Core;
 using Dratara.Application.Services.Core.ServerProxy;
 using Dratara.Domain.EventLog.Entities;
+using Dratara.Domain.Security.Enumerations;
 using Dratara.Racs.Application.Services.Data;
 using Dratara.Racs.Application.Views.StandardView.Common;
 using Dratara.Racs.Domain.MainModule.Helpers;
@@ -21,6 +22,8 @@ namespace Dratara.Racs.Application.Presenters.StandardView
             : base(services, viewRunParameters)
         {
         }
+
+        public override short SystemObjectCode => (short)CommonSystemObjectCodes.EventLog;
 
         private IEventLogProxyService EventLogService
         {

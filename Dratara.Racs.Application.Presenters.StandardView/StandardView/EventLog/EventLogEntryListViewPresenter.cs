@@ -8,6 +8,7 @@ using Dratara.Application.Presenters.Core;
 using Dratara.Application.Presenters.StandardView.Core;
 using Dratara.Application.Services.Core.ServerProxy;
 using Dratara.Domain.EventLog.Entities;
+using Dratara.Domain.Security.Enumerations;
 using Dratara.Infrastructure.Data.Export.EventLog;
 using Dratara.Racs.Application.Presenters.StandardView.Common;
 using Dratara.Racs.Application.Services.Data;
@@ -37,6 +38,8 @@ namespace Dratara.Racs.Application.Presenters.StandardView
             BindCommand(ToolbarCommand.Export, OnExportCommand, () => CommandState.Enabled);
             EventLog = EventLogChangesNotifier.Instance;
         }
+
+        public override short SystemObjectCode => (short)CommonSystemObjectCodes.EventLog;
 
         /// <summary>Where the new event log entries come from.</summary>
         public EventLogChangesNotifier EventLog { get; set; }

@@ -1,6 +1,7 @@
 using System.Collections.Generic;
 using Dratara.Application.Presenters.Core;
 using Dratara.Application.Presenters.StandardView.Core;
+using Dratara.Domain.Security.Enumerations;
 using Dratara.Racs.Application.Services.SystemMonitore;
 using Dratara.Racs.Application.Views.StandardView.Common;
 using IServiceProvider = Dratara.Application.Services.Core.IServiceProvider;
@@ -20,6 +21,8 @@ namespace Dratara.Racs.Application.Presenters.StandardView.Common
         {
             EventLog = EventLogChangesNotifier.Instance;
         }
+
+        public override short SystemObjectCode => (short)CommonSystemObjectCodes.EventLog;
 
         /// <summary>Where the list open as monitoring takes the new event log entries from.</summary>
         public EventLogChangesNotifier EventLog { get; set; }

@@ -2,6 +2,7 @@ using System.Linq;
 using Dratara.Application.Presenters.Core;
 using Dratara.Application.Presenters.StandardView.Core;
 using Dratara.Application.Services.Core.ServerProxy;
+using Dratara.Domain.Security.Enumerations;
 using Dratara.Infrastructure.Data.Export.EventLog;
 using Dratara.Infrastructure.Data.Validation;
 using Dratara.Racs.Application.Views.StandardView.Common;
@@ -20,6 +21,8 @@ namespace Dratara.Racs.Application.Presenters.StandardView
             : base(services, viewRunParameters)
         {
         }
+
+        public override short SystemObjectCode => (short)CommonSystemObjectCodes.EventLog;
 
         /// <summary>The format chosen, once the dialog closed with OK.</summary>
         public EventLogExportFormat SelectedFormat { get; private set; }

@@ -4,6 +4,7 @@ using System.Linq;
 using Dratara.Application.Presenters.Core;
 using Dratara.Application.Presenters.StandardView.Core;
 using Dratara.Application.Services.Core.ServerProxy;
+using Dratara.Domain.Core;
 using Dratara.Domain.Core.Entities;
 using Dratara.Domain.EventLog.Entities;
 using Dratara.Domain.EventLog.Enumerations;
@@ -21,6 +22,8 @@ namespace Dratara.Racs.Application.Presenters.StandardView
             : base(services, viewRunParameters)
         {
         }
+
+        public override short SystemObjectCode => (short)RacsSystemObjectCodes.EventLogFilter;
 
         private IEventLogProxyService EventLog
         {

@@ -1,6 +1,7 @@
 using System.Linq;
 using Dratara.Application.Presenters.Core;
 using Dratara.Application.Services.Core.ServerProxy;
+using Dratara.Domain.Core;
 using Dratara.Domain.EventLog.Entities;
 using Dratara.Racs.Application.Services.Data;
 using Dratara.Racs.Application.Views.StandardView.Common;
@@ -18,6 +19,8 @@ namespace Dratara.Racs.Application.Presenters.StandardView
             : base(services, viewRunParameters)
         {
         }
+
+        public override short SystemObjectCode => (short)RacsSystemObjectCodes.EventLogFilter;
 
         protected override void FillControls(EventLogFilter original, EventLogFilter current, EventLogFilter stored)
         {
