@@ -20,6 +20,8 @@ namespace Dratara.Racs.Application.Presenters.StandardView
         {
         }
 
+        public override short SystemObjectCode => (short)CommonSystemObjectCodes.Organizations;
+
         private IRacsOrganizationsService Organizations
         {
             get { return GetProxyService<IRacsOrganizationsService>(); }
