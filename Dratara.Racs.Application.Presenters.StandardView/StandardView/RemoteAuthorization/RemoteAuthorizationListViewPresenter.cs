@@ -30,6 +30,8 @@ namespace Dratara.Racs.Application.Presenters.StandardView
         {
         }
 
+        public override short SystemObjectCode => (short)RacsSystemObjectCodes.RemoteAuthorization;
+
         internal static IList<ListItem> Statuses
         {
             get

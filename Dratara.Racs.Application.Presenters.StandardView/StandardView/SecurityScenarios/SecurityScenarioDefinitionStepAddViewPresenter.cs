@@ -1,4 +1,5 @@
 using Dratara.Application.Presenters.Core;
+using Dratara.Domain.Core;
 using Dratara.Domain.Core.Entities;
 using Dratara.Racs.Application.Services.Data;
 using Dratara.Racs.Application.Views.StandardView;
@@ -18,6 +19,8 @@ namespace Dratara.Racs.Application.Presenters.StandardView
             : base(services, viewRunParameters)
         {
         }
+
+        public override short SystemObjectCode => (short)RacsSystemObjectCodes.SecurityScenarioDefinition;
 
         private ISecurityScenarioDefinitionProxyService Definitions => Services.Data<ISecurityScenarioDefinitionProxyService>();
 

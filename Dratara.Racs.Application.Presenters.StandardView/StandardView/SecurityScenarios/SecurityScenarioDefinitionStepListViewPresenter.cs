@@ -2,6 +2,7 @@ using System.Collections.Generic;
 using System.Linq;
 using Dratara.Application.Presenters.Core;
 using Dratara.Application.Presenters.StandardView.Core;
+using Dratara.Domain.Core;
 using Dratara.Domain.Core.Entities;
 using Dratara.Racs.Application.Services.Data;
 using Dratara.Racs.Application.Views.StandardView;
@@ -20,6 +21,8 @@ namespace Dratara.Racs.Application.Presenters.StandardView
             : base(services, viewRunParameters)
         {
         }
+
+        public override short SystemObjectCode => (short)RacsSystemObjectCodes.SecurityScenarioDefinition;
 
         /// <summary>The steps' action types, as the database's value list holds them.</summary>
         internal static IList<ListItem> ActionTypes => ListCache.Instance.List(ListType.SecurityScenarioDefinitionStepActionTypes).ToList();
