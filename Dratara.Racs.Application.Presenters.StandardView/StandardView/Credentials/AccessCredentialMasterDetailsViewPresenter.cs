@@ -25,6 +25,8 @@ namespace Dratara.Racs.Application.Presenters.StandardView
         {
         }
 
+        public override short SystemObjectCode => AccessCredential.SystemObjectCode;
+
         protected override IListViewPresenter CreateListViewPresenter()
         {
             return new AccessCredentialListViewPresenter(Services, ViewRunParameters);

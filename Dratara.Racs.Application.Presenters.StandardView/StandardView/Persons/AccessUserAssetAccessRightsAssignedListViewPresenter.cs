@@ -29,6 +29,8 @@ namespace Dratara.Racs.Application.Presenters.StandardView
             BindCommand(1164, OnDisableCommand, SelectedRowsState);
         }
 
+        public override short SystemObjectCode => (short)RacsSystemObjectCodes.AccessUserAsset;
+
         protected override short AssignCommandCode => 1024;
 
         protected override short RemoveAssignCommandCode => 1044;

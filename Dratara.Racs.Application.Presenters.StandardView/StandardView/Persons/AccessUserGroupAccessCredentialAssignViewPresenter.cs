@@ -2,6 +2,7 @@ using System.Collections.Generic;
 using System.Linq;
 using Dratara.Application.Commands;
 using Dratara.Application.Presenters.Core;
+using Dratara.Domain.Core;
 using Dratara.Racs.Application.Services.Data;
 using Dratara.Racs.Application.Views.StandardView;
 using Dratara.Racs.Domain.MainModule.Entities;
@@ -19,6 +20,8 @@ namespace Dratara.Racs.Application.Presenters.StandardView
         {
             BindCommand(CommandCodes.Assign, OnOkCommand, () => CommandState.Enabled);
         }
+
+        public override short SystemObjectCode => (short)RacsSystemObjectCodes.AccessUserGroupCredential;
 
         protected override IEnumerable<AccessCredential> GetAssignable(int masterId)
         {

@@ -3,6 +3,7 @@ using System.Linq;
 using Dratara.Application.Commands;
 using Dratara.Application.Presenters.Core;
 using Dratara.Application.Services.Core.ServerProxy;
+using Dratara.Domain.Core;
 using Dratara.Racs.Application.Services.Data;
 using Dratara.Racs.Application.Views.StandardView;
 using Dratara.Racs.Domain.MainModule.Entities;
@@ -21,6 +22,8 @@ namespace Dratara.Racs.Application.Presenters.StandardView
         {
             BindCommand(1028, OnOkCommand, () => CommandState.Enabled);
         }
+
+        public override short SystemObjectCode => (short)RacsSystemObjectCodes.AccessUserGroup;
 
         private IServerProxy Proxy
         {

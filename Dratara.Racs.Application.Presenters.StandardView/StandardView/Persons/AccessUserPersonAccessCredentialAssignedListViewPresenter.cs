@@ -4,6 +4,7 @@ using Dratara.Application.Commands;
 using Dratara.Application.Presenters.Core;
 using Dratara.Application.Presenters.StandardView.Core;
 using Dratara.Application.Services.Core.ServerProxy;
+using Dratara.Domain.Core;
 using Dratara.Racs.Application.Services.Data;
 using Dratara.Racs.Application.Views.StandardView.Common;
 using Dratara.Racs.Domain.MainModule.Entities;
@@ -22,6 +23,8 @@ namespace Dratara.Racs.Application.Presenters.StandardView
         {
             BindCommand(CommandCodes.ADD_ACCESS_CREDENTIAL, OnCredentialAddCommand, () => CommandState.Enabled);
         }
+
+        public override short SystemObjectCode => (short)RacsSystemObjectCodes.AccessUserPerson;
 
         protected override short AssignCommandCode => CommandCodes.ASSIGN_OBJECT;
 

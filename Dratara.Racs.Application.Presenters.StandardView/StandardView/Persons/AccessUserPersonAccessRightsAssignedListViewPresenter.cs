@@ -30,6 +30,8 @@ namespace Dratara.Racs.Application.Presenters.StandardView
             BindCommand(CommandCode.AccessUserPersonAccessRights_Disable, OnDisableCommand, SelectedRowsState);
         }
 
+        public override short SystemObjectCode => (short)RacsSystemObjectCodes.AccessUserPerson;
+
         protected override short AssignCommandCode => CommandCode.AccessUserPersonAccessRight_Assign;
 
         protected override short RemoveAssignCommandCode => CommandCode.AccessUserPersonAccessRight_Remove;

@@ -1,4 +1,5 @@
 using Dratara.Application.Presenters.Core;
+using Dratara.Domain.Core;
 using IServiceProvider = Dratara.Application.Services.Core.IServiceProvider;
 
 namespace Dratara.Racs.Application.Presenters.StandardView
@@ -14,6 +15,8 @@ namespace Dratara.Racs.Application.Presenters.StandardView
             : base(services, viewRunParameters)
         {
         }
+
+        public override short SystemObjectCode => (short)RacsSystemObjectCodes.AccessUserVisitor;
 
         protected override Dratara.Domain.Core.RacsSystemObjectCodes HolderCode
         {

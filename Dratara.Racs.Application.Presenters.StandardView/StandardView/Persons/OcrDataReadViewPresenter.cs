@@ -1,6 +1,7 @@
 using Dratara.Application.Presenters.Core;
 using Dratara.Application.Presenters.StandardView.Core;
 using Dratara.Application.Services.Core.ServerProxy;
+using Dratara.Domain.Core;
 using Dratara.Infrastructure.Data.Validation;
 using Dratara.Infrastructure.Device.OCRReader;
 using Dratara.Infrastructure.Device.OCRReader.Service;
@@ -24,6 +25,8 @@ namespace Dratara.Racs.Application.Presenters.StandardView
             : base(services, viewRunParameters)
         {
         }
+
+        public override short SystemObjectCode => (short)RacsSystemObjectCodes.AccessUserVisitor;
 
         /// <summary>The names taken (after OK).</summary>
         public OcrPersonData ReadData { get; private set; }
