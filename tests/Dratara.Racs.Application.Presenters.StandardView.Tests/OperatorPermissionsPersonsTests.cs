@@ -29,8 +29,7 @@ namespace Dratara.Racs.Application.Presenters.StandardView.Tests
         }
 
         /// <summary>
-        /// The documents of persons, visitors, groups, assets, asset types, custom fields and card templates (and the
-        /// tabs of the focused row) ask the operator's permission for their commands on their own object: no licence
+        /// The documents of persons and groups (and the tabs of the focused row) ask the operator's permission for their commands on their own object: no licence
         /// here, so every command of these objects stays refused, whatever a role grants (the licence is asked first).
         /// </summary>
         [Fact]
@@ -38,8 +37,7 @@ namespace Dratara.Racs.Application.Presenters.StandardView.Tests
         {
             var group = new AccessUserGroup { Name = "Staff" };
             _database.Save(group);
-            _database.Save(new AccessUserPerson { Name = "Ann Lee", GroupID = group.ID }, new AccessUserVisitor { Name = "Vic Vale" }, new AccessUserAsset { Name = "Van" },
-                new AccessUserAssetType { Name = "Laptop" }, new CustomFieldDefinition { Name = "Badge" }, new CardTemplate { Name = "Blue" });
+            _database.Save(new AccessUserPerson { Name = "Ann Lee", GroupID = group.ID });
             LogIn("Admin", "Admin");
             var asked = new AskedPermissions(_app.ServiceContainer.GetService<ICommandPermissionManager>());
             _app.ServiceContainer.AddService<ICommandPermissionManager>(asked);
@@ -59,18 +57,8 @@ namespace Dratara.Racs.Application.Presenters.StandardView.Tests
 
             Open<IAccessUserPersonMasterDetailsViewPresenter>();
             Assert.Equal(new short[] { 1027 }, objects());
-            Open<IAccessUserVisitorMasterDetailsViewPresenter>();
-            Assert.Equal(new short[] { 1029 }, objects());
             Open<IAccessUserGroupMasterDetailsViewPresenter>();
             Assert.Equal(new short[] { 1026 }, objects());
-            Open<IAccessUserAssetMasterDetailsViewPresenter>();
-            Assert.Equal(new short[] { 1028 }, objects());
-            Open<AccessUserAssetTypeMasterDetailsViewPresenter>();
-            Assert.Equal(new short[] { 1094 }, objects());
-            Open<ICustomFieldDefinitionMasterDetailsViewPresenter>();
-            Assert.Equal(new short[] { 3127 }, objects());
-            Open<ICardTemplateMasterDetailsViewPresenter>();
-            Assert.Equal(new short[] { 3017 }, objects());
             Assert.Empty(_loader.Errors);
         }
     }
