@@ -1,5 +1,6 @@
 using Dratara.Application.Presenters.Core;
 using Dratara.Application.Presenters.StandardView.Core;
+using Dratara.Domain.Security.Enumerations;
 using Dratara.Racs.Application.Views.StandardView;
 using IServiceProvider = Dratara.Application.Services.Core.IServiceProvider;
 
@@ -16,6 +17,8 @@ namespace Dratara.Racs.Application.Presenters.StandardView
             : base(services, viewRunParameters)
         {
         }
+
+        public override short SystemObjectCode => (short)CommonSystemObjectCodes.OperatorSession;
 
         protected override IListViewPresenter CreateListViewPresenter() => new RacsOperatorSessionListViewPresenter(Services, ViewRunParameters);
 

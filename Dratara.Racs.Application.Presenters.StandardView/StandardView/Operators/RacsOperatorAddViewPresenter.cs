@@ -5,6 +5,7 @@ using Dratara.Application.Services.Core.ServerProxy;
 using Dratara.Application.Services.Data;
 using Dratara.Application.Views.StandardView.Common;
 using Dratara.Domain.Security.Entities;
+using Dratara.Domain.Security.Enumerations;
 using Dratara.Infrastructure.Data.Core;
 using Dratara.Infrastructure.Data.Validation;
 using IServiceProvider = Dratara.Application.Services.Core.IServiceProvider;
@@ -22,6 +23,8 @@ namespace Dratara.Racs.Application.Presenters.StandardView
             : base(services, viewRunParameters)
         {
         }
+
+        public override short SystemObjectCode => (short)CommonSystemObjectCodes.Operator;
 
         protected override Operator ReadEntity()
         {

@@ -4,6 +4,7 @@ using Dratara.Application.Services.Core.ServerProxy;
 using Dratara.Application.Services.Data;
 using Dratara.Application.Views.StandardView.Common;
 using Dratara.Domain.Security.Entities;
+using Dratara.Domain.Security.Enumerations;
 using IServiceProvider = Dratara.Application.Services.Core.IServiceProvider;
 
 namespace Dratara.Racs.Application.Presenters.StandardView
@@ -18,6 +19,8 @@ namespace Dratara.Racs.Application.Presenters.StandardView
             : base(services, viewRunParameters)
         {
         }
+
+        public override short SystemObjectCode => (short)CommonSystemObjectCodes.Role;
 
         private IRoleProxyService RoleService
         {

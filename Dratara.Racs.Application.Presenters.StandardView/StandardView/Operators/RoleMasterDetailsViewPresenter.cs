@@ -3,6 +3,7 @@ using Dratara.Application.Presenters.Core;
 using Dratara.Application.Presenters.StandardView.Common;
 using Dratara.Application.Presenters.StandardView.Core;
 using Dratara.Application.Views.StandardView.Common;
+using Dratara.Domain.Security.Enumerations;
 using IServiceProvider = Dratara.Application.Services.Core.IServiceProvider;
 
 namespace Dratara.Racs.Application.Presenters.StandardView
@@ -15,6 +16,8 @@ namespace Dratara.Racs.Application.Presenters.StandardView
             : base(services, viewRunParameters)
         {
         }
+
+        public override short SystemObjectCode => (short)CommonSystemObjectCodes.Role;
 
         protected override IListViewPresenter CreateListViewPresenter()
         {

@@ -1,6 +1,7 @@
 using System.Collections.Generic;
 using Dratara.Application.Presenters.Core;
 using Dratara.Application.Presenters.StandardView.Core;
+using Dratara.Domain.Core;
 using Dratara.Racs.Application.Views.StandardView;
 using IServiceProvider = Dratara.Application.Services.Core.IServiceProvider;
 
@@ -15,6 +16,8 @@ namespace Dratara.Racs.Application.Presenters.StandardView
             : base(services, viewRunParameters)
         {
         }
+
+        public override short SystemObjectCode => (short)RacsSystemObjectCodes.Calendar;
 
         protected override IListViewPresenter CreateListViewPresenter()
         {

@@ -2,6 +2,7 @@ using System.Linq;
 using Dratara.Application.Presenters.Core;
 using Dratara.Application.Services.Core.ServerProxy;
 using Dratara.Domain.Common.Entities;
+using Dratara.Domain.Core;
 using Dratara.Racs.Application.Presenters.StandardView.Common;
 using Dratara.Racs.Application.Services.Data;
 using Dratara.Racs.Application.Views.StandardView.Common;
@@ -21,6 +22,8 @@ namespace Dratara.Racs.Application.Presenters.StandardView
             : base(services, viewRunParameters)
         {
         }
+
+        public override short SystemObjectCode => (short)RacsSystemObjectCodes.Schedule;
 
         private IScheduleProxyService ScheduleService
         {

@@ -3,6 +3,7 @@ using Dratara.Application.Presenters.StandardView.Core;
 using Dratara.Application.Services.Core.ServerProxy;
 using Dratara.Cytabex.Application.Views.StandardView.Common;
 using Dratara.Domain.Common.Entities;
+using Dratara.Domain.Core;
 using Dratara.Racs.Application.Presenters.StandardView.Common;
 using Dratara.Racs.Application.Services.Data;
 using Dratara.Racs.Domain.MainModule.Entities;
@@ -20,6 +21,8 @@ namespace Dratara.Racs.Application.Presenters.StandardView
             : base(services, viewRunParameters)
         {
         }
+
+        public override short SystemObjectCode => (short)RacsSystemObjectCodes.Schedule;
 
         private IScheduleProxyService ScheduleService
         {

@@ -5,6 +5,7 @@ using Dratara.Application.Services.Core.ServerProxy;
 using Dratara.Application.Services.ObservableManagerService;
 using Dratara.Cytabex.Application.Views.StandardView.Common;
 using Dratara.Domain.Common.Entities;
+using Dratara.Domain.Core;
 using Dratara.Racs.Application.Presenters.StandardView.Common;
 using Dratara.Racs.Application.Services.Data;
 using Dratara.Racs.Domain.MainModule.Collections;
@@ -24,6 +25,8 @@ namespace Dratara.Racs.Application.Presenters.StandardView
         {
             BindCommand(CommandConstants.UpdateAPResponsibilityAssignment, OnAddBaseOnCommand, RowCommandState);
         }
+
+        public override short SystemObjectCode => (short)RacsSystemObjectCodes.Schedule;
 
         private IScheduleProxyService ScheduleService
         {

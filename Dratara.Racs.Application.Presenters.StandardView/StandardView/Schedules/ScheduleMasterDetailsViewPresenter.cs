@@ -1,6 +1,7 @@
 using System.Collections.Generic;
 using Dratara.Application.Presenters.Core;
 using Dratara.Application.Presenters.StandardView.Core;
+using Dratara.Domain.Core;
 using Dratara.Racs.Application.Presenters.StandardView.Common;
 using Dratara.Cytabex.Application.Views.StandardView.Common;
 using IServiceProvider = Dratara.Application.Services.Core.IServiceProvider;
@@ -16,6 +17,8 @@ namespace Dratara.Racs.Application.Presenters.StandardView
             : base(services, viewRunParameters)
         {
         }
+
+        public override short SystemObjectCode => (short)RacsSystemObjectCodes.Schedule;
 
         protected override IListViewPresenter CreateListViewPresenter()
         {

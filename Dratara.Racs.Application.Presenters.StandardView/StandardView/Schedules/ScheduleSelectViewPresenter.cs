@@ -2,6 +2,7 @@ using Dratara.Application.Presenters.Core;
 using Dratara.Application.Presenters.StandardView.Core;
 using Dratara.Application.Services.Core.ServerProxy;
 using Dratara.Cytabex.Application.Views.StandardView.Common;
+using Dratara.Domain.Core;
 using Dratara.Racs.Application.Presenters.StandardView.Common;
 using Dratara.Racs.Application.Services.Data;
 using IServiceProvider = Dratara.Application.Services.Core.IServiceProvider;
@@ -19,6 +20,8 @@ namespace Dratara.Racs.Application.Presenters.StandardView
             : base(services, viewRunParameters)
         {
         }
+
+        public override short SystemObjectCode => (short)RacsSystemObjectCodes.Schedule;
 
         public int ScheduleId { get; private set; }
 

@@ -1,4 +1,5 @@
 using Dratara.Application.Presenters.Core;
+using Dratara.Domain.Core;
 using Dratara.Racs.Application.Services;
 using Dratara.Racs.Application.Services.Data;
 using Dratara.Racs.Application.Views.StandardView.Common;
@@ -16,6 +17,8 @@ namespace Dratara.Racs.Application.Presenters.StandardView
             : base(services, viewRunParameters)
         {
         }
+
+        public override short SystemObjectCode => (short)RacsSystemObjectCodes.DirectoryServiceAttribute;
 
         protected override DirectoryServiceAttribute GetEntity(int id)
         {

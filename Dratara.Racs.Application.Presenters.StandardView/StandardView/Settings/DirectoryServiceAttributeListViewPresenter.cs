@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.Linq;
 using Dratara.Application.Presenters.Core;
 using Dratara.Application.Presenters.StandardView.Core;
+using Dratara.Domain.Core;
 using Dratara.Domain.Core.Entities;
 using Dratara.Racs.Application.Services;
 using Dratara.Racs.Application.Services.Data;
@@ -21,6 +22,8 @@ namespace Dratara.Racs.Application.Presenters.StandardView
             : base(services, viewRunParameters)
         {
         }
+
+        public override short SystemObjectCode => (short)RacsSystemObjectCodes.DirectoryServiceAttribute;
 
         /// <summary>The person's attributes an attribute is read into.</summary>
         internal static IList<ListItem> RacsAttributeCodes

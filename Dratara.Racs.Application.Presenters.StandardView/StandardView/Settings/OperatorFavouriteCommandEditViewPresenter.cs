@@ -22,6 +22,8 @@ namespace Dratara.Racs.Application.Presenters.StandardView
         {
         }
 
+        public override short SystemObjectCode => SystemCommandCodes.ShowHome;
+
         public IList<OperatorFavouriteCommand> AddedCommands { get; private set; } = new List<OperatorFavouriteCommand>();
 
         public IList<OperatorFavouriteCommand> RemovedCommands { get; private set; } = new List<OperatorFavouriteCommand>();

@@ -1,4 +1,5 @@
 using Dratara.Application.Presenters.Core;
+using Dratara.Domain.Core;
 using Dratara.Domain.Core.Entities;
 using Dratara.Racs.Application.Services.Data;
 using Dratara.Racs.Application.Views.StandardView.Common;
@@ -14,6 +15,8 @@ namespace Dratara.Racs.Application.Presenters.StandardView
             : base(services, viewRunParameters)
         {
         }
+
+        public override short SystemObjectCode => (short)RacsSystemObjectCodes.PrinterSettings;
 
         protected override PrinterSettings GetEntity(int id) => GetProxyService<IPrinterSettingsProxyService>().GetById(id);
 

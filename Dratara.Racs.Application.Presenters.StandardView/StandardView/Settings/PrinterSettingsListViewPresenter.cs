@@ -1,5 +1,6 @@
 using System.Collections.Generic;
 using Dratara.Application.Presenters.Core;
+using Dratara.Domain.Core;
 using Dratara.Domain.Core.Entities;
 using Dratara.Racs.Application.Services.Data;
 using Dratara.Racs.Application.Views.StandardView.Common;
@@ -15,6 +16,8 @@ namespace Dratara.Racs.Application.Presenters.StandardView
             : base(services, viewRunParameters)
         {
         }
+
+        public override short SystemObjectCode => (short)RacsSystemObjectCodes.PrinterSettings;
 
         protected override IEnumerable<PrinterSettings> GetEntities() => GetProxyService<IPrinterSettingsProxyService>().GetAll();
 

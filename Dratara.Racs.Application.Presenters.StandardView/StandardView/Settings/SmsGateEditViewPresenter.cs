@@ -5,6 +5,7 @@ using Dratara.Application.Commands;
 using Dratara.Application.Presenters.Core;
 using Dratara.Application.Presenters.StandardView.Core;
 using Dratara.Application.Services.Core.ServerProxy;
+using Dratara.Domain.Core;
 using Dratara.Domain.Core.Entities;
 using Dratara.Infrastructure.Utils.Sms;
 using Dratara.Racs.Application.Services.Data;
@@ -26,6 +27,8 @@ namespace Dratara.Racs.Application.Presenters.StandardView
         {
             BindCommand(CommandCode.Save, OnOkCommand, () => CommandState.Enabled);
         }
+
+        public override short SystemObjectCode => (short)RacsSystemObjectCodes.SmsGate;
 
         /// <summary>The providers the gateway factory sends through.</summary>
         internal static IList<ListItem> Providers

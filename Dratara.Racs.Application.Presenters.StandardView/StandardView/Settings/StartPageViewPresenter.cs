@@ -19,6 +19,8 @@ namespace Dratara.Racs.Application.Presenters.StandardView
         {
         }
 
+        public override short SystemObjectCode => SystemCommandCodes.ShowHome;
+
         private IStartPageView StartPageView
         {
             get { return View as IStartPageView; }

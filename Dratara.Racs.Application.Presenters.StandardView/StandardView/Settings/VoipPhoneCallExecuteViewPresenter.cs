@@ -2,6 +2,7 @@ using System;
 using Dratara.Application.Presenters.Core;
 using Dratara.Application.Presenters.StandardView.Core;
 using Dratara.Application.Services.Core.ServerProxy;
+using Dratara.Domain.Core;
 using Dratara.Infrastructure.Communication.Voip;
 using Dratara.Infrastructure.Data.Validation;
 using Dratara.Racs.Application.Views.StandardView.Common;
@@ -24,6 +25,8 @@ namespace Dratara.Racs.Application.Presenters.StandardView
             : base(services, viewRunParameters)
         {
         }
+
+        public override short SystemObjectCode => (short)RacsSystemObjectCodes.VoipSetting;
 
         private VoipAccountSetting Account
         {
