@@ -13,10 +13,11 @@ namespace Dratara.Racs.Application.Presenters.StandardView.Tests
     {
         /// <summary>
         /// The operator add dialog tells of the operator it added as an operator now (the administration tree's operators
-        /// folder observes operators and adds the node) while the folder that opened it adds the node too: one node.
+        /// folder observes operators and adds the node) while the folder that opened it adds the node too: one node; renamed
+        /// from its node, the node shows the new name.
         /// </summary>
         [Fact]
-        public void An_operator_added_from_the_administration_trees_operators_folder_shows_there_once()
+        public void An_operator_added_and_renamed_from_the_administration_tree_shows_there_once_under_its_new_name()
         {
             LogIn("Admin", "Admin");
             var tree = new Dratara.Presentation.WindowsForms.Common.AdministrationTreeView();
@@ -37,10 +38,22 @@ namespace Dratara.Racs.Application.Presenters.StandardView.Tests
                 }
                 Find<SimpleButton>(dialog, "btnOK").PerformClick();
             });
-            var operators = list.NodesIterator.All.Select(n => (TreeNodeData)n.Tag).Where(d => d?.ViewType == typeof(IOperatorTreeNodeView)).Select(d => d.Caption).ToList();
+            System.Func<System.Collections.Generic.List<string>> captions = () => list.NodesIterator.All.Where(n => ((TreeNodeData)n.Tag)?.ViewType == typeof(IOperatorTreeNodeView))
+                .Select(n => ((TreeNodeData)n.Tag).Caption).ToList();
+            var added = captions();
+            list.FocusedNode = list.NodesIterator.All.First(n => ((TreeNodeData)n.Tag)?.ViewType == typeof(IOperatorTreeNodeView) && ((TreeNodeData)n.Tag).Caption.EndsWith(" - Zed"));
+            ScreensHost.Pump();
+            ScreensHost.RunDialog(presenter.GetTreeNodeViewPresenter<IOperatorTreeNodeViewPresenter>().OnEditCommand, dialog =>
+            {
+                Find<TextEdit>(dialog, "txtName").Text = "Zara";
+                Find<SimpleButton>(dialog, "btnOK").PerformClick();
+            });
+            ScreensHost.Pump();
+            var edited = captions();
             form.Close();
 
-            Assert.Single(operators, c => c.EndsWith(" - Zed"));
+            Assert.Single(added, c => c.EndsWith(" - Zed"));
+            Assert.Single(edited, c => c.EndsWith(" - Zara"));
             Assert.Empty(_loader.Errors);
         }
     }
