@@ -14,6 +14,7 @@ namespace Dratara.Racs.Domain.MainModule.Collections
 
         public const short UnregisteredCommand = 6622;
 
-        public const short UpdateAPResponsibilityAssignment = 6623;
+        /// <summary>The schedules list's "add based on" (the permission manager asks Add on schedules for 1036/129).</summary>
+        public const short UpdateAPResponsibilityAssignment = 129;
     }
 }
