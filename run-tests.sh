@@ -52,7 +52,7 @@ for dll in $(ls tests/*/bin/Release/net48/*.Tests.dll 2>/dev/null | sort); do
   f=$(echo "$line" | sed -E 's/.*Failed: ([0-9]+).*/\1/'); s=$(echo "$line" | sed -E 's/.*Skipped: ([0-9]+).*/\1/')
   passed=$((passed + t - f - s)); failed=$((failed + f + e))
   # a runner that crashed natively after its summary (Mono's teardown) has still run every test
-  [ $rc -ne 0 ] && [ $((f + e)) -eq 0 ] && ! echo "$out" | grep -q "Native Crash Reporting" && failed=$((failed + 1))
+  [ $rc -ne 0 ] && [ $((f + e)) -eq 0 ] && ! echo "$out" | grep -q "Native Crash Reporting" && failed=$((failed + 1)) && echo "RUNNER EXIT $rc AFTER ITS SUMMARY: $dll"
 done
 echo "$passed passed, $failed failed"
 [ $failed -eq 0 ]

@@ -91,6 +91,8 @@ namespace Dratara.Presentation.WindowsForms.StandardView.Core
             notificationColumn.OptionsColumn.ShowCaption = false;
             notificationColumn.OptionsColumn.AllowEdit = false;
             notificationColumn.OptionsColumn.FixedWidth = true;
+            // the list the user enters takes the commands routed to the active screen
+            gridControl.Enter += (s, e) => OnActivated();
             gridView.FocusedRowChanged += (s, e) => { _focusedRowChanges++; OnSelectedRowChanged(); };
             gridView.SelectionChanged += (s, e) => OnGridSelectionChanged();
             gridView.DoubleClick += GridViewDoubleClick;

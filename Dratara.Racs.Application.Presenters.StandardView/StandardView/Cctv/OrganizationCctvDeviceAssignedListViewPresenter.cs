@@ -2,6 +2,7 @@ using System.Collections.Generic;
 using Dratara.Application.Presenters.Core;
 using Dratara.Application.Presenters.StandardView.Core;
 using Dratara.Domain.Core;
+using Dratara.Domain.Security.Enumerations;
 using Dratara.Racs.Application.Services.Data;
 using Dratara.Racs.Application.Views.StandardView;
 using Dratara.Racs.Domain.MainModule.Entities;
@@ -22,7 +23,7 @@ namespace Dratara.Racs.Application.Presenters.StandardView
         {
         }
 
-        public override short SystemObjectCode => (short)RacsSystemObjectCodes.CctvDevice;
+        public override short SystemObjectCode => (short)CommonSystemObjectCodes.Organizations;
 
         private IRacsOrganizationsService Organizations => Services.Data<IRacsOrganizationsService>();
 

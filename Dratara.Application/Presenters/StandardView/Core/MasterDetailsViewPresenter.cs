@@ -58,8 +58,6 @@ namespace Dratara.Application.Presenters.StandardView.Core
         private void OnListSelectedRowChanged(object sender, EventArgs e)
         {
             _selectedRowChanged = true;
-            // the commands routed to the document (its details' Edit and Delete too) run on the row picked in the list
-            _listPresenter.Activate();
             _detailsPresenter?.ShowDetails(_listPresenter.SelectedRowId);
             ApplyCommandStatesToCommandSource();
         }
@@ -68,11 +66,13 @@ namespace Dratara.Application.Presenters.StandardView.Core
         {
             var view = MasterDetailsView;
             _selectedRowChanged = false;
+            // the commands routed to the document (its details' Edit and Delete too) run on its list's row, until the
+            // user enters another pane
+            _listPresenter?.Activate();
             (view?.ListView?.EventsHandler)?.OnLoaded();
             // shown when the list's filling told of its focused row; else here
             if (!_selectedRowChanged)
             {
-                _listPresenter?.Activate();
                 _detailsPresenter?.ShowDetails(_listPresenter?.SelectedRowId);
             }
             ApplyCommandStatesToCommandSource();
