@@ -30,12 +30,19 @@ namespace Dratara.Racs.Application.Presenters.StandardView
 
         public override short SystemObjectCode => (short)RacsSystemObjectCodes.AccessDoor;
 
-        protected override IList<AccessDoor> ReadEntities() => Services.Data<IAccessDoorProxyService>().GetAll();
+        private IDictionary<int, string> _names = new Dictionary<int, string>();
+
+        protected override IList<AccessDoor> ReadEntities()
+        {
+            var doors = Services.Data<IAccessDoorProxyService>().GetAll();
+            _names = doors.ToDictionary(door => door.ID, door => door.Name);
+            return doors;
+        }
 
         protected override int IdOf(AccessDoor entity) => entity.ID;
 
         protected override AccessDoorObjectState UnknownState(int id) =>
-            new AccessDoorObjectState { DoorID = id, DoorLockMode = DoorLockMode.Unknown, DoorOpenState = DoorOpenState.Unknown };
+            new AccessDoorObjectState { DoorID = id, DoorDisplayName = _names[id], DoorLockMode = DoorLockMode.Unknown, DoorOpenState = DoorOpenState.Unknown };
 
         /// <summary>The video links on the doors.</summary>
         private IList<Dratara.Infrastructure.Cctv.Persistance.VideoLink> DoorLinks()

@@ -27,11 +27,18 @@ namespace Dratara.Racs.Application.Presenters.StandardView
 
         public override short SystemObjectCode => (short)RacsSystemObjectCodes.AccessPoint;
 
-        protected override IList<AccessPoint> ReadEntities() => Services.Data<IAccessPointProxyService>().GetAll();
+        private IDictionary<int, string> _names = new Dictionary<int, string>();
+
+        protected override IList<AccessPoint> ReadEntities()
+        {
+            var points = Services.Data<IAccessPointProxyService>().GetAll();
+            _names = points.ToDictionary(point => point.ID, point => point.Name);
+            return points;
+        }
 
         protected override int IdOf(AccessPoint entity) => entity.ID;
 
-        protected override HotelRoomObjectState UnknownState(int id) => new HotelRoomObjectState { AccessPointID = id, Cafeteria = HotelRoomFlagState.Unknown, CallAssistance = HotelRoomFlagState.Unknown, CallService = HotelRoomFlagState.Unknown,
+        protected override HotelRoomObjectState UnknownState(int id) => new HotelRoomObjectState { AccessPointID = id, AccessPointDisplayName = _names[id], Cafeteria = HotelRoomFlagState.Unknown, CallAssistance = HotelRoomFlagState.Unknown, CallService = HotelRoomFlagState.Unknown,
             CheckedIn = HotelRoomFlagState.Unknown, DoNotDisturb = HotelRoomFlagState.Unknown, Luggage = HotelRoomFlagState.Unknown, MakeUpRoom = HotelRoomFlagState.Unknown };
 
         protected override void FillView(List<AccessPoint> entities, IList<EventLogFilter> filters, IList<HotelRoomObjectState> states)

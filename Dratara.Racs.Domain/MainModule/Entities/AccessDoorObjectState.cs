@@ -11,6 +11,9 @@ namespace Dratara.Domain.Core.Entities
     {
         public int DoorID { get; set; }
 
+        /// <summary>The door's name, as the doors monitor lists it (its presenter sets it).</summary>
+        public string DoorDisplayName { get; set; }
+
         public DoorLockMode DoorLockMode { get; set; }
 
         public DoorOpenState DoorOpenState { get; set; }

@@ -36,5 +36,13 @@ namespace Dratara.Racs.Domain.MainModule.Entities
         public bool Violation { get; set; }
 
         public int VirtualTerminalID { get; set; }
+
+        /// <summary>The states the input is in, as the flags of their names (what the inputs monitor shows).</summary>
+        public AlarmSystemInputState AlarmSystemState =>
+            (Violation ? AlarmSystemInputState.Violation : 0) | (Tamper ? AlarmSystemInputState.Tamper : 0) |
+            (Alarm ? AlarmSystemInputState.Alarm : 0) | (TamperAlarm ? AlarmSystemInputState.TamperAlarm : 0) |
+            (AlarmMemory ? AlarmSystemInputState.AlarmMemory : 0) | (TamperMemory ? AlarmSystemInputState.TamperMemory : 0) |
+            (Block ? AlarmSystemInputState.Block : 0) | (Masked ? AlarmSystemInputState.Masked : 0) |
+            (MaskedMemory ? AlarmSystemInputState.MaskedMemory : 0) | (Fault ? AlarmSystemInputState.Fault : 0);
     }
 }

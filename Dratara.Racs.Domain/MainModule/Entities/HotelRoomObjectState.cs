@@ -8,6 +8,9 @@ namespace Dratara.Racs.Domain.MainModule.Entities
     {
         public int AccessPointID { get; set; }
 
+        /// <summary>The access point's name, as the hotel rooms monitor lists it (its presenter sets it).</summary>
+        public string AccessPointDisplayName { get; set; }
+
         public HotelRoomFlagState Cafeteria { get; set; }
 
         public HotelRoomFlagState CallAssistance { get; set; }
