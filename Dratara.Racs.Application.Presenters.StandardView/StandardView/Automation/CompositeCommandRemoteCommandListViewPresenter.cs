@@ -1,4 +1,5 @@
 using System.Collections.Generic;
+using System.Linq;
 using Dratara.Application.Commands;
 using Dratara.Application.Presenters.Core;
 using Dratara.Application.Presenters.StandardView.Core;
@@ -37,12 +38,34 @@ namespace Dratara.Racs.Application.Presenters.StandardView
 
         protected override IEnumerable<CompositeCommandRemoteCommand> GetEntities()
         {
-            return this.DataService<ICompositeCommandProxyService>().GetRemoteCommands(MasterId);
+            return this.DataService<ICompositeCommandProxyService>().GetRemoteCommands(MasterId).Select(Named).ToList();
         }
 
         protected override CompositeCommandRemoteCommand GetEntity(int id)
         {
-            return this.DataService<ICompositeCommandProxyService>().GetRemoteCommandById(id);
+            var entity = this.DataService<ICompositeCommandProxyService>().GetRemoteCommandById(id);
+            return entity == null ? null : Named(entity);
+        }
+
+        /// <summary>
+        /// The command with the names its dialogs show: its object's, its function's (code and name) and its parameter's
+        /// objects' (a delay switch's two, joined).
+        /// </summary>
+        private CompositeCommandRemoteCommand Named(CompositeCommandRemoteCommand entity)
+        {
+            var serverId = CommunicationServerId;
+            entity.ObjectDisplayText = CompositeCommandRemoteCommandChoices.Objects(Services, entity.ObjectType, serverId).FirstOrDefault(o => o.ID == entity.ObjectID)?.Name;
+            var function = CompositeCommandRemoteCommandChoices.Functions(Services).FirstOrDefault(f => f.Code == entity.FunctionCode);
+            entity.FunctionDisplayText = function?.CodeAndName;
+            var values = CompositeCommandRemoteCommandChoices.ParameterValues(Services, function, serverId);
+            if (values.Count > 0 && !string.IsNullOrEmpty(entity.FunctionParameter))
+            {
+                var parameter = CompositeCommandRemoteCommandChoices.ParameterValue(entity.FunctionParameter);
+                var chosen = CompositeCommandRemoteCommandChoices.TakesTwoValues(entity.FunctionCode)
+                    ? new[] { parameter & 0xFFFF, (int)((uint)parameter >> 16) } : new[] { parameter };
+                entity.FunctionParameterDisplayText = string.Join(", ", chosen.Select(v => values.FirstOrDefault(p => p.Value == v)?.Name));
+            }
+            return entity;
         }
 
         protected override void DeleteEntity(CompositeCommandRemoteCommand entity)

@@ -20,6 +20,13 @@ namespace Dratara.Racs.Domain.MainModule.Entities
 
         public bool RaiseEvents { get; set; }
 
+        /// <summary>The names of the object, the function and the parameter's objects, as the list shows them (its presenter sets them).</summary>
+        public string ObjectDisplayText { get; set; }
+
+        public string FunctionDisplayText { get; set; }
+
+        public string FunctionParameterDisplayText { get; set; }
+
         /// <summary>
         /// The row's state in a list (4: deleted by another user).
         /// </summary>
