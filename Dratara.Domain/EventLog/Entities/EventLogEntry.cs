@@ -41,6 +41,9 @@ namespace Dratara.Domain.EventLog.Entities
 
         public string EventName { get; set; }
 
+        /// <summary>The name of the logged event's source type, as the event log list shows it (its presenter sets it).</summary>
+        public string SourceTypeDisplayText { get; set; }
+
         public int? Function { get; set; }
 
         public DateTime LoggedOn { get; set; }

@@ -68,12 +68,23 @@ namespace Dratara.Racs.Application.Presenters.StandardView
         {
             var filterId = ListView.FilterId;
             _filter = filterId > 0 ? EventLogService.GetFilterById(filterId) : null;
-            return EventLogService.GetEntries(_filter);
+            return Named(EventLogService.GetEntries(_filter));
         }
 
         protected override EventLogEntry GetEntity(int id)
         {
-            return EventLogService.GetEntryById(id);
+            var entry = EventLogService.GetEntryById(id);
+            return entry == null ? null : Named(new[] { entry })[0];
+        }
+
+        /// <summary>The entries with the names of their events' source types, as the filters name them.</summary>
+        private static IList<EventLogEntry> Named(IList<EventLogEntry> entries)
+        {
+            foreach (var entry in entries.Where(e => e.Event != null))
+            {
+                entry.SourceTypeDisplayText = EventLogFilterScreen.ObjectTypes(new[] { entry.Event.SourceType })[0].Name;
+            }
+            return entries;
         }
 
         protected override void FillControls(EventLogEntry[] entities)
@@ -114,6 +125,7 @@ namespace Dratara.Racs.Application.Presenters.StandardView
             var filter = _filter;
             var entries = EventLogsService.Matching(newEntries.AsQueryable(), filter,
                 filter?.Groups == null ? null : Proxy.GetService<IAccessUserPersonProxyService>().GetAll(CurrentSessionToken).AsQueryable()).ToList();
+            Named(entries);
             var view = ListView;
             if (view == null || entries.Count == 0)
             {
