@@ -69,7 +69,7 @@ namespace Dratara.Racs.Presentation.WindowsForms.Views
       // The cell holds the controller ID and shows Name. Its rows come from FillControllers.
       _controllerLookUpEditItem = RepositoryItemHelper.CreateItemLookUpEdit("Name", "ID").AddColumn("ID", "ID", 20).AddColumn("Name", GridColumnOperatorRepositoryColumnNameCaption);
       AddColumnToGrid(GridControlHelper.CreateColumn("ControllerId", 8).Caption(GridColumnControllerCaption).RepositoryItem(_controllerLookUpEditItem));
-      AddColumnToGrid(GridControlHelper.CreateColumn("AddressA", 9).Caption(GridColumnAddressCaption));
+      AddColumnToGrid(GridControlHelper.CreateColumn("Address", 9).Caption(GridColumnAddressCaption));
       AddColumnToGrid(GridControlHelper.CreateColumn("SynchronizationProcessDetails", 10).Caption(GridColumnSynchronizationProcessDetailsCaption));
       AddColumnToGrid(GridControlHelper.CreateColumn("SendingDate", 11).Caption(GridColumnSendingDate).DisplayFormatString("G", DevExpress.Utils.FormatType.DateTime));
     }
