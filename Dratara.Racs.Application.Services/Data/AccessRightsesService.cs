@@ -24,6 +24,21 @@ namespace Dratara.Racs.Application.Services.Data
         {
         }
 
+        public override IList<AccessRights> GetAll() => base.GetAll().Select(WithFunctionName).ToList();
+
+        public override AccessRights GetById(int id) => WithFunctionName(base.GetById(id));
+
+        public override AccessRights GetListItemById(int id) => WithFunctionName(base.GetListItemById(id));
+
+        /// <summary>Names the rights' function from the function catalogue.</summary>
+        private AccessRights WithFunctionName(AccessRights rights)
+        {
+            var code = rights?.FunctionCode;
+            if (code != null)
+                rights.FunctionDisplayName = Store<Function>().Find(f => f.Code == code.Value).FirstOrDefault()?.DisplayName;
+            return rights;
+        }
+
         public int CountOfBasic()
         {
             return Repository.Count(r => r.IsBasic && !r.IsTemplate);

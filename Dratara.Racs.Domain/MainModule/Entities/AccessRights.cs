@@ -16,7 +16,18 @@ namespace Dratara.Racs.Domain.MainModule.Entities
 
         public int? FunctionCode { get; set; }
 
+        /// <summary>
+        /// The name of the function FunctionCode names, from the function catalogue: the access rights service names it
+        /// as it reads the rights, for the rights lists.
+        /// </summary>
+        public string FunctionDisplayName { get; set; }
+
         public FunctionGroup FunctionGroup { get; set; }
+
+        public string FunctionGroupDisplayName => FunctionGroup?.DisplayName;
+
+        /// <summary>What the rights lists show as the rights' function: the function, else the function group.</summary>
+        public string FunctionOrFunctionGroupDisplayName => FunctionDisplayName ?? FunctionGroupDisplayName;
 
         public int? FunctionGroupID { get; set; }
 
