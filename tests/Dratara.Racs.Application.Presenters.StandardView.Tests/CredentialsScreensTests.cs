@@ -65,6 +65,7 @@ namespace Dratara.Racs.Application.Presenters.StandardView.Tests
             _services.AddService<IViewLoader>(new TestViewLoader());
             ViewServicesCache.LookAndFeelService = new LookAndFeelService();
             ViewServicesCache.SystemImageService = new VisoImageService(ViewServicesCache.LookAndFeelService);
+            ViewServicesCache.SystemColorService = ViewServicesCache.SystemColorService ?? new Services.Colors.SystemColorService();
         }
 
         private T Data<T>() => _serverProxy.GetService<T>();

@@ -6,6 +6,7 @@ using Dratara.Domain.Core;
 using Dratara.Racs.Application.Services.Data;
 using Dratara.Racs.Application.Views.StandardView;
 using Dratara.Racs.Domain.MainModule.Entities;
+using Dratara.Racs.Domain.MainModule.Localization;
 using IServiceProvider = Dratara.Application.Services.Core.IServiceProvider;
 
 namespace Dratara.Racs.Application.Presenters.StandardView
@@ -43,6 +44,8 @@ namespace Dratara.Racs.Application.Presenters.StandardView
         {
             AssignedListView.InitColumns();
             AssignedListView.FillControls(items);
+            // after the rows: the view makes its type column's editor with its first rows
+            AssignedListView.FillObjectTypes(new List<SystemObject> { new SystemObject { Code = (int)RacsSystemObjectCodes.AccessCredential, Name = SystemObjectNames.GetSystemObjectName((int)RacsSystemObjectCodes.AccessCredential) } });
         }
 
         protected override IAssignViewPresenter CreateAssignViewPresenter() => new AccessRightsAccessCredentialAssignViewPresenter(Services, null);

@@ -6,6 +6,7 @@ using Dratara.Domain.Core;
 using Dratara.Racs.Application.Services.Data;
 using Dratara.Racs.Application.Views.StandardView;
 using Dratara.Racs.Domain.MainModule.Entities;
+using Dratara.Racs.Domain.MainModule.Localization;
 using IServiceProvider = Dratara.Application.Services.Core.IServiceProvider;
 
 namespace Dratara.Racs.Application.Presenters.StandardView
@@ -31,13 +32,18 @@ namespace Dratara.Racs.Application.Presenters.StandardView
         {
             return Persons.GetAllListItems(CurrentSessionToken)
                 .Where(p => Persons.GetAssignedAccessRights(p.ID, true).Any(a => a.AccessRightsID == MasterId && !a.InheritedFromGroup))
-                .Select(p => new AccessRightsUserViewData { UserId = p.ID, UserName = p.Name });
+                .Select(p => new AccessRightsUserViewData
+                {
+                    UserId = p.ID, UserName = p.Name, AssignedOnObjectType = (short)RacsSystemObjectCodes.AccessUserPerson, AssignedOnObjectName = p.Name
+                });
         }
 
         protected override void FillControls(AccessRightsUserViewData[] items)
         {
             AssignedListView.InitColumns();
             AssignedListView.FillControls(items);
+            // after the rows: the view makes its type column's editor with its first rows
+            AssignedListView.FillObjectTypes(new List<SystemObject> { new SystemObject { Code = (int)RacsSystemObjectCodes.AccessUserPerson, Name = SystemObjectNames.GetSystemObjectName((int)RacsSystemObjectCodes.AccessUserPerson) } });
         }
 
         protected override IAssignViewPresenter CreateAssignViewPresenter() =>

@@ -7,6 +7,7 @@ using Dratara.Domain.Core;
 using Dratara.Racs.Application.Services.Data;
 using Dratara.Racs.Application.Views.StandardView;
 using Dratara.Racs.Domain.MainModule.Entities;
+using Dratara.Racs.Domain.MainModule.Localization;
 using IServiceProvider = Dratara.Application.Services.Core.IServiceProvider;
 
 namespace Dratara.Racs.Application.Presenters.StandardView
@@ -34,7 +35,10 @@ namespace Dratara.Racs.Application.Presenters.StandardView
         {
             return Assets.GetAllListItems()
                 .Where(a => Assets.GetAssignedAccessRights(a.ID, true).Any(r => r.AccessRightsID == masterId && !r.InheritedFromGroup))
-                .Select(a => new AccessRightsUserViewData { UserId = a.ID, UserName = a.Name });
+                .Select(a => new AccessRightsUserViewData
+                {
+                    UserId = a.ID, UserName = a.Name, AssignedOnObjectType = AccessUserAsset.SystemObjectCode, AssignedOnObjectName = a.Name
+                });
         }
 
         protected override int GetId(AccessRightsUserViewData item)
@@ -46,6 +50,8 @@ namespace Dratara.Racs.Application.Presenters.StandardView
         {
             AssignedListView.InitColumns();
             AssignedListView.FillControls(items);
+            // after the rows: the view makes its type column's editor with its first rows
+            AssignedListView.FillObjectTypes(new List<SystemObject> { new SystemObject { Code = (int)RacsSystemObjectCodes.AccessUserAsset, Name = SystemObjectNames.GetSystemObjectName((int)RacsSystemObjectCodes.AccessUserAsset) } });
         }
 
         protected override void Remove(int masterId, int id)

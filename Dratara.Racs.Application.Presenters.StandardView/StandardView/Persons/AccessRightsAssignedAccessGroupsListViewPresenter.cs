@@ -6,6 +6,7 @@ using Dratara.Domain.Core;
 using Dratara.Racs.Application.Services.Data;
 using Dratara.Racs.Application.Views.StandardView;
 using Dratara.Racs.Domain.MainModule.Entities;
+using Dratara.Racs.Domain.MainModule.Localization;
 using IServiceProvider = Dratara.Application.Services.Core.IServiceProvider;
 
 namespace Dratara.Racs.Application.Presenters.StandardView
@@ -30,7 +31,10 @@ namespace Dratara.Racs.Application.Presenters.StandardView
         {
             return Groups.GetAllListItems()
                 .Where(g => Groups.GetAssignedAccessRights(g.ID).Any(r => r.AccessRightsID == masterId && !r.InheritedFromGroup))
-                .Select(g => new AccessRightsGroupViewData { GroupId = g.ID, GroupName = g.Name });
+                .Select(g => new AccessRightsGroupViewData
+                {
+                    GroupId = g.ID, GroupName = g.Name, AssignedOnObjectType = (short)RacsSystemObjectCodes.AccessUserGroup, AssignedOnObjectName = g.Name
+                });
         }
 
         protected override int GetId(AccessRightsGroupViewData item)
@@ -42,6 +46,8 @@ namespace Dratara.Racs.Application.Presenters.StandardView
         {
             AssignedListView.InitColumns();
             AssignedListView.FillControls(items);
+            // after the rows: the view makes its type column's editor with its first rows
+            AssignedListView.FillObjectTypes(new List<SystemObject> { new SystemObject { Code = (int)RacsSystemObjectCodes.AccessUserGroup, Name = SystemObjectNames.GetSystemObjectName((int)RacsSystemObjectCodes.AccessUserGroup) } });
         }
     }
 }
