@@ -224,7 +224,11 @@ namespace Dratara.Racs.Application.Services.Data
             var assigned = _rights.Assigned(accessCredentialId, true, person?.ID, person != null ? person.GroupID : group?.ID);
             var rights = Store<AccessRights>();
             foreach (var assignment in assigned)
-                assignment.AccessRightsName = rights.GetListItemById(assignment.AccessRightsID)?.Name;
+            {
+                var right = rights.GetListItemById(assignment.AccessRightsID);
+                assignment.AccessRightsName = right?.Name;
+                assignment.AccessRightsType = right?.Type ?? 0;
+            }
             return assigned;
         }
 

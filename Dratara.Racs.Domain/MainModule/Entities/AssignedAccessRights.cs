@@ -14,6 +14,9 @@ namespace Dratara.Racs.Domain.MainModule.Entities
 
         public string AccessRightsName { get; set; }
 
+        /// <summary>The rights' type, as the rights list shows it.</summary>
+        public byte AccessRightsType { get; set; }
+
         /// <summary>The name of the user or group the rights are inherited from (null: the holder's own).</summary>
         public string InheritedFromName { get; set; }
 
