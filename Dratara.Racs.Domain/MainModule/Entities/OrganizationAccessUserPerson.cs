@@ -13,6 +13,9 @@ namespace Dratara.Racs.Domain.MainModule.Entities
         /// <summary>The person's name, as 062's organization lists read it.</summary>
         public string AccessUserPersonName => AccessUserPersonUserFriendlyName;
 
+        /// <summary>The person's group (the assigned person's, when the organization's assignments are read with it).</summary>
+        public int? GroupID => AccessUserPerson?.GroupID;
+
         public int GrantedBy { get; set; }
 
         public int OrganizationID { get; set; }
