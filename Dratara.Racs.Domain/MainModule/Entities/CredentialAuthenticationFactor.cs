@@ -25,6 +25,9 @@ namespace Dratara.Racs.Domain.MainModule.Entities
 
         public string Value { get; set; }
 
+        /// <summary>The value as the card box's assign dialog shows it (the factor lists show the value itself).</summary>
+        public string DisplayValue => Value;
+
         /// <summary>
         /// True for a factor whose type holds card numbers.
         /// </summary>

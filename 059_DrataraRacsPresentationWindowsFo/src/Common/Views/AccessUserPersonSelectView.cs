@@ -40,7 +40,7 @@ namespace Dratara.Racs.Presentation.WindowsForms.Common.Views
             AddColumnToGrid(GridControlHelper.CreateColumn("GroupID", 5).Caption(GridColumnGroupCaption).RepositoryItem(GroupRepositoryItem).Width(150));
             AddColumnToGrid(GridControlHelper.CreateColumn("Phone", 6).Caption(GridColumnPhoneCaption).Width(150));
             AddColumnToGrid(GridControlHelper.CreateColumn("Email", 7).Caption(GridColumnEmailCaption).Width(150));
-            AddColumnToGrid(GridControlHelper.CreateColumn("ExternalIdentifier", 8).Caption(GridColumnExternalIdentifierCaption).Width(150));
+            AddColumnToGrid(GridControlHelper.CreateColumn("UserExternalIdentifier", 8).Caption(GridColumnExternalIdentifierCaption).Width(150));
         }
 
         public override void ReInitColumns()
