@@ -54,6 +54,11 @@ namespace Dratara.Racs.Application.Presenters.StandardView
                 entity.CustomFieldValues = values[entity.ID].ToList();
             }
             ListView.FillInfoGetter(proxy.GetService<IAccessUserPersonInfoGetter>());
+            var eventLog = proxy.GetService<IEventLogProxyService>();
+            foreach (var entity in entities)
+            {
+                entity.LastActivityLoggedOn = eventLog.GetLastAccessPointEntry(entity.ID)?.LoggedOn;
+            }
             ListView.FillControls(entities);
         }
 

@@ -46,6 +46,11 @@ namespace Dratara.Racs.Application.Presenters.StandardView
             ListView.FillCompanies(proxy.GetService<IUniversalDictionaryItemProxyService>().GetByType((short)UniversalDictionaryItemType.VisitorCompany));
             ListView.FillAttendants(PersonService.GetAllListItems());
             ListView.FillInfoGetter(proxy.GetService<IAccessUserPersonInfoGetter>());
+            var eventLog = proxy.GetService<IEventLogProxyService>();
+            foreach (var entity in entities)
+            {
+                entity.LastActivityLoggedOn = eventLog.GetLastAccessPointEntry(entity.ID)?.LoggedOn;
+            }
             ListView.FillControls(entities);
         }
 

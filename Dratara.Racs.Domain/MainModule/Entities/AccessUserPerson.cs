@@ -65,6 +65,9 @@ namespace Dratara.Racs.Domain.MainModule.Entities
 
         public string ZsrkCourtCode { get; set; }
 
+        /// <summary>When the person last passed an access point (the event log's last such entry), which the person lists set.</summary>
+        public DateTime? LastActivityLoggedOn { get; set; }
+
         /// <summary>
         /// A copy of this object whose own values can change without touching the original.
         /// </summary>
