@@ -131,6 +131,34 @@ namespace Dratara.Racs.Application.Presenters.StandardView.Tests
         }
 
         [Fact]
+        public void The_persons_and_visitors_lists_show_when_each_last_passed_an_access_point()
+        {
+            var person = new AccessUserPerson { Name = "Eve 93" };
+            var visitor = new AccessUserVisitor { Name = "Guest 93" };
+            _database.Save(person, visitor);
+            _database.Save(new Dratara.Domain.EventLog.Entities.EventLogEntry { LoggedOn = new DateTime(2026, 3, 4, 8, 0, 0), PersonID = person.ID, AccessPointID = 3 },
+                new Dratara.Domain.EventLog.Entities.EventLogEntry { LoggedOn = new DateTime(2026, 3, 5, 9, 0, 0), PersonID = person.ID, AccessPointID = 3 },
+                new Dratara.Domain.EventLog.Entities.EventLogEntry { LoggedOn = new DateTime(2026, 3, 6, 9, 0, 0), PersonID = person.ID },
+                new Dratara.Domain.EventLog.Entities.EventLogEntry { LoggedOn = new DateTime(2026, 2, 1, 7, 30, 0), PersonID = visitor.ID, AccessPointID = 4 });
+
+            foreach (var list in new (IBaseViewPresenter Document, Func<Control, Control> List, string Name, DateTime Last)[]
+            {
+                (new AccessUserPersonMasterDetailsViewPresenter(_services, null), v => ScreensHost.Find<Presentation.WindowsForms.Common.Views.AccessUserPersonListView>(v),
+                    "Eve 93", new DateTime(2026, 3, 5, 9, 0, 0)),
+                (new AccessUserVisitorMasterDetailsViewPresenter(_services, null), v => ScreensHost.Find<Presentation.WindowsForms.Common.Views.AccessUserVisitorListView>(v),
+                    "Guest 93", new DateTime(2026, 2, 1, 7, 30, 0))
+            })
+            {
+                OnDocument(list.Document, MasterDetailsViewParametersType.All, 0, view =>
+                {
+                    var rows = list.List(view);
+                    var row = Array.IndexOf(Field(rows, "Name"), list.Name);
+                    Assert.Equal(list.Last.ToString(Dratara.Presentation.Utils.Helpers.DateTimePattern.Get()), Field(rows, "LastActivityLoggedOn")[row]);
+                });
+            }
+        }
+
+        [Fact]
         public void The_card_box_dialog_shows_the_factors_values_and_the_wizards_person_choice_their_external_identifiers()
         {
             var credential = new AccessCredential { Name = "Card 92" };
