@@ -532,16 +532,19 @@ namespace Dratara.Racs.Application.Services.Data
                 .ToList();
         }
 
-        /// <summary>The objects of a kind whose assignments of the kind match, as the function lists show them.</summary>
+        /// <summary>The objects of a kind whose assignments of the kind match, with the function of each, as the function lists show them.</summary>
         private IEnumerable<ObjectWithFunction> Uses<TAssignment, TOwner>(Func<TAssignment, bool> uses, Func<TAssignment, int> ownerId,
             RacsSystemObjectCodes objectType)
             where TAssignment : EntityBase
             where TOwner : NamedEntityBase
         {
             var names = Names<TOwner>();
+            var functionCode = typeof(TAssignment).GetProperty("FunctionCode");
+            var functions = Store<Function>().GetAll();
             return Store<TAssignment>().GetAll().Where(uses).Select(a => new ObjectWithFunction
             {
                 AssignedObjectID = a.ID,
+                FunctionCodeAndName = functions.FirstOrDefault(f => f.Code == (int)functionCode.GetValue(a))?.CodeAndName,
                 ObjectId = ownerId(a),
                 ObjectName = names.TryGetValue(ownerId(a), out var name) ? name : null,
                 ObjectType = (short)objectType

@@ -4,6 +4,8 @@ namespace Dratara.Domain.Core.Entities
     {
         public int AssignedObjectID { get; set; }
 
+        public string FunctionCodeAndName { get; set; }
+
         public int ObjectId { get; set; }
 
         public string ObjectName { get; set; }

@@ -1,5 +1,7 @@
 using System.Collections.Generic;
+using System.Linq;
 using Dratara.Application.Presenters.Core;
+using Dratara.Application.Services.Core.ServerProxy;
 using Dratara.Domain.Core;
 using Dratara.Racs.Application.Views.StandardView;
 using Dratara.Racs.Domain.MainModule.Entities;
@@ -28,9 +30,9 @@ namespace Dratara.Racs.Application.Presenters.StandardView
 
         public override short SystemObjectCode => (short)RacsSystemObjectCodes.AlarmZone;
 
-        protected override IList<AlarmZoneControlCommand> ReadParts(int alarmZoneId) => AlarmZones.GetAlarmZoneControlCommands(alarmZoneId);
+        protected override IList<AlarmZoneControlCommand> ReadParts(int alarmZoneId) => WithParameterTexts(AlarmZones.GetAlarmZoneControlCommands(alarmZoneId).ToArray());
 
-        protected override AlarmZoneControlCommand GetEntity(int id) => AlarmZones.GetAlarmZoneControlCommandById(id);
+        protected override AlarmZoneControlCommand GetEntity(int id) => WithParameterTexts(AlarmZones.GetAlarmZoneControlCommandById(id))[0];
 
         protected override void FillControls(AlarmZoneControlCommand[] rows)
         {
@@ -41,5 +43,11 @@ namespace Dratara.Racs.Application.Presenters.StandardView
         }
 
         protected override void DeleteEntity(AlarmZoneControlCommand row) => AlarmZones.RemoveAssignedAlarmZoneControlCommand(AlarmZones.GetById(row.AlarmZoneID), row.ID);
+
+        /// <summary>The rows with their parameters' texts, as the assign dialogs show the parameter.</summary>
+        private AlarmZoneControlCommand[] WithParameterTexts(params AlarmZoneControlCommand[] rows)
+        {
+            return FunctionParameterTexts.Apply(Functions, Services.GetService<IServerProxy>(), (r, type, value) => { r.ParameterTypeDisplayText = type; r.ParameterValueDisplayText = value; }, rows);
+        }
     }
 }

@@ -1,5 +1,7 @@
 using System.Collections.Generic;
+using System.Linq;
 using Dratara.Application.Presenters.Core;
+using Dratara.Application.Services.Core.ServerProxy;
 using Dratara.Domain.Core;
 using Dratara.Racs.Application.Views.StandardView;
 using Dratara.Racs.Domain.MainModule.Entities;
@@ -28,9 +30,9 @@ namespace Dratara.Racs.Application.Presenters.StandardView
 
         public override short SystemObjectCode => (short)RacsSystemObjectCodes.AlarmZone;
 
-        protected override IList<AlarmZoneFunctionKey> ReadParts(int alarmZoneId) => AlarmZones.GetAlarmZoneFunctionKeys(alarmZoneId);
+        protected override IList<AlarmZoneFunctionKey> ReadParts(int alarmZoneId) => WithParameterTexts(AlarmZones.GetAlarmZoneFunctionKeys(alarmZoneId).ToArray());
 
-        protected override AlarmZoneFunctionKey GetEntity(int id) => AlarmZones.GetAlarmZoneFunctionKeyById(id);
+        protected override AlarmZoneFunctionKey GetEntity(int id) => WithParameterTexts(AlarmZones.GetAlarmZoneFunctionKeyById(id))[0];
 
         protected override void FillControls(AlarmZoneFunctionKey[] rows)
         {
@@ -41,5 +43,11 @@ namespace Dratara.Racs.Application.Presenters.StandardView
         }
 
         protected override void DeleteEntity(AlarmZoneFunctionKey row) => AlarmZones.RemoveAssignedAlarmZoneFunctionKey(AlarmZones.GetById(row.AlarmZoneID), row.ID);
+
+        /// <summary>The rows with their parameters' texts, as the assign dialogs show the parameter.</summary>
+        private AlarmZoneFunctionKey[] WithParameterTexts(params AlarmZoneFunctionKey[] rows)
+        {
+            return FunctionParameterTexts.Apply(Functions, Services.GetService<IServerProxy>(), (r, type, value) => { r.ParameterTypeDisplayText = type; r.ParameterValueDisplayText = value; }, rows);
+        }
     }
 }

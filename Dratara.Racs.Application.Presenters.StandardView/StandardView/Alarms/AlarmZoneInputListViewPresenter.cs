@@ -1,6 +1,8 @@
 using System.Collections.Generic;
+using System.Linq;
 using Dratara.Application.Commands;
 using Dratara.Application.Presenters.Core;
+using Dratara.Application.Services.Core.ServerProxy;
 using Dratara.Domain.Core;
 using Dratara.Racs.Application.Views.StandardView;
 using Dratara.Racs.Domain.MainModule.Entities;
@@ -29,9 +31,9 @@ namespace Dratara.Racs.Application.Presenters.StandardView
 
         public override short SystemObjectCode => (short)RacsSystemObjectCodes.AlarmZone;
 
-        protected override IList<AlarmZoneInput> ReadParts(int alarmZoneId) => AlarmZones.GetAlarmZoneInputs(alarmZoneId);
+        protected override IList<AlarmZoneInput> ReadParts(int alarmZoneId) => WithParameterTexts(AlarmZones.GetAlarmZoneInputs(alarmZoneId).ToArray());
 
-        protected override AlarmZoneInput GetEntity(int id) => AlarmZones.GetAlarmZoneInputById(id);
+        protected override AlarmZoneInput GetEntity(int id) => WithParameterTexts(AlarmZones.GetAlarmZoneInputById(id))[0];
 
         protected override void FillControls(AlarmZoneInput[] rows)
         {
@@ -42,5 +44,11 @@ namespace Dratara.Racs.Application.Presenters.StandardView
         }
 
         protected override void DeleteEntity(AlarmZoneInput row) => AlarmZones.RemoveAssignedAlarmZoneInput(AlarmZones.GetById(row.AlarmZoneID), row.ID);
+
+        /// <summary>The rows with their parameters' texts, as the assign dialogs show the parameter.</summary>
+        private AlarmZoneInput[] WithParameterTexts(params AlarmZoneInput[] rows)
+        {
+            return FunctionParameterTexts.Apply(Functions, Services.GetService<IServerProxy>(), (r, type, value) => { r.ParameterTypeDisplayText = type; r.ParameterValueDisplayText = value; }, rows);
+        }
     }
 }

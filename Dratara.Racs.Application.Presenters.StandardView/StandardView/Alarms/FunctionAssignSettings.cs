@@ -57,7 +57,7 @@ namespace Dratara.Racs.Application.Presenters.StandardView
             _fillParameterValues(values);
         }
 
-        private static List<ParameterValue> ParameterValues(ParameterType parameterType, IServerProxy serverProxy)
+        internal static List<ParameterValue> ParameterValues(ParameterType parameterType, IServerProxy serverProxy)
         {
             switch (parameterType)
             {

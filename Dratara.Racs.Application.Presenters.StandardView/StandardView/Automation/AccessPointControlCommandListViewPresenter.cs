@@ -2,6 +2,7 @@ using System.Collections.Generic;
 using System.Linq;
 using Dratara.Application.Presenters.Core;
 using Dratara.Application.Presenters.StandardView.Core;
+using Dratara.Application.Services.Core.ServerProxy;
 using Dratara.Domain.Core;
 using Dratara.Racs.Application.Services.Data;
 using Dratara.Racs.Application.Views.StandardView;
@@ -36,12 +37,12 @@ namespace Dratara.Racs.Application.Presenters.StandardView
 
         protected override IEnumerable<AccessPointControlCommand> GetEntities()
         {
-            return this.DataService<IAccessPointProxyService>().GetAccessPointControlCommands(OwnerId);
+            return WithParameterTexts(this.DataService<IAccessPointProxyService>().GetAccessPointControlCommands(OwnerId).ToArray());
         }
 
         protected override AccessPointControlCommand GetEntity(int id)
         {
-            return this.DataService<IAccessPointProxyService>().GetAccessPointControlCommandById(id);
+            return WithParameterTexts(this.DataService<IAccessPointProxyService>().GetAccessPointControlCommandById(id))[0];
         }
 
         protected override void DeleteEntity(AccessPointControlCommand entity)
@@ -65,6 +66,12 @@ namespace Dratara.Racs.Application.Presenters.StandardView
             ListView.FillControlCommands(controlCommands);
             ListView.FillFunctions(functions);
             ListView.FillControls(entities);
+        }
+
+        /// <summary>The rows with their parameters' texts, as the assign dialogs show the parameter.</summary>
+        private AccessPointControlCommand[] WithParameterTexts(params AccessPointControlCommand[] rows)
+        {
+            return FunctionParameterTexts.Apply(this.DataService<IFunctionService>().GetAll(), Services.GetService<IServerProxy>(), (r, type, value) => { r.ParameterTypeDisplayText = type; r.ParameterValueDisplayText = value; }, rows);
         }
     }
 }

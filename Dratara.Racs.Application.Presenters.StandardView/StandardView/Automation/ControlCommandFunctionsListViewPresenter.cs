@@ -20,6 +20,8 @@ namespace Dratara.Racs.Application.Presenters.StandardView
     public class ControlCommandFunctionsListViewPresenter : EntityListViewPresenter<IControlCommandFunctionsListView, ObjectWithFunction>,
         IControlCommandFunctionsListViewEvents
     {
+        private IList<Function> _functions;
+
         public ControlCommandFunctionsListViewPresenter(IServiceProvider services, string viewRunParameters)
             : base(services, viewRunParameters)
         {
@@ -45,24 +47,26 @@ namespace Dratara.Racs.Application.Presenters.StandardView
             var mainBoards = this.DataService<IMainBoardProxyService>();
             var powerSupplies = this.DataService<IPowerSupplyProxyService>();
             var mainBoard = mainBoards.GetByControllerId(controllerId);
+            _functions = GetProxyService<IFunctionService>().GetAll();
             return doors.GetByControllerId(controllerId).SelectMany(o => Rows(RacsSystemObjectCodes.AccessDoor, o.ID, o.Name,
-                    doors.GetAccessDoorControlCommands(o.ID).Where(a => a.ControlCommandID == command.ID).Select(a => a.ID)))
+                    doors.GetAccessDoorControlCommands(o.ID).Where(a => a.ControlCommandID == command.ID).Select(a => (a.ID, a.FunctionCode))))
                 .Concat(points.GetByControllerId(controllerId).SelectMany(o => Rows(RacsSystemObjectCodes.AccessPoint, o.ID, o.Name,
-                    points.GetAccessPointControlCommands(o.ID).Where(a => a.ControlCommandID == command.ID).Select(a => a.ID))))
+                    points.GetAccessPointControlCommands(o.ID).Where(a => a.ControlCommandID == command.ID).Select(a => (a.ID, a.FunctionCode)))))
                 .Concat(zones.GetByControllerId(controllerId).SelectMany(o => Rows(RacsSystemObjectCodes.AccessZone, o.ID, o.Name,
-                    zones.GetAccessZoneControlCommands(o.ID).Where(a => a.ControlCommandID == command.ID).Select(a => a.ID))))
+                    zones.GetAccessZoneControlCommands(o.ID).Where(a => a.ControlCommandID == command.ID).Select(a => (a.ID, a.FunctionCode)))))
                 .Concat(automationPoints.GetByControllerId(controllerId).SelectMany(o => Rows(RacsSystemObjectCodes.AutomationPoint, o.ID, o.Name,
-                    automationPoints.GetAutomationPointControlCommands(o.ID).Where(a => a.ControlCommandID == command.ID).Select(a => a.ID))))
+                    automationPoints.GetAutomationPointControlCommands(o.ID).Where(a => a.ControlCommandID == command.ID).Select(a => (a.ID, a.FunctionCode)))))
                 .Concat(mainBoard == null ? new ObjectWithFunction[0] : Rows(RacsSystemObjectCodes.MainBoard, mainBoard.ID, mainBoard.Name,
-                    mainBoards.GetMainBoardControlCommands(mainBoard.ID).Where(a => a.ControlCommandID == command.ID).Select(a => a.ID)))
+                    mainBoards.GetMainBoardControlCommands(mainBoard.ID).Where(a => a.ControlCommandID == command.ID).Select(a => (a.ID, a.FunctionCode))))
                 .Concat(powerSupplies.GetByControllerId(controllerId).SelectMany(o => Rows(RacsSystemObjectCodes.PowerSupply, o.ID, o.Name,
-                    powerSupplies.GetPowerSupplyControlCommands(o.ID).Where(a => a.ControlCommandID == command.ID).Select(a => a.ID))))
+                    powerSupplies.GetPowerSupplyControlCommands(o.ID).Where(a => a.ControlCommandID == command.ID).Select(a => (a.ID, a.FunctionCode)))))
                 .ToList();
         }
 
-        private static IEnumerable<ObjectWithFunction> Rows(RacsSystemObjectCodes objectType, int objectId, string objectName, IEnumerable<int> assignmentIds)
+        private IEnumerable<ObjectWithFunction> Rows(RacsSystemObjectCodes objectType, int objectId, string objectName, IEnumerable<(int ID, int FunctionCode)> assignments)
         {
-            return assignmentIds.Select(id => new ObjectWithFunction { AssignedObjectID = id, ObjectId = objectId, ObjectName = objectName, ObjectType = (short)objectType });
+            return assignments.Select(a => new ObjectWithFunction { AssignedObjectID = a.ID, ObjectId = objectId, ObjectName = objectName, ObjectType = (short)objectType,
+                FunctionCodeAndName = _functions.FirstOrDefault(f => f.Code == a.FunctionCode)?.CodeAndName });
         }
 
         protected override ObjectWithFunction GetEntity(int id)

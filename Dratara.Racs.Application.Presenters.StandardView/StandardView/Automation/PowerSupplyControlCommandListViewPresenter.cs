@@ -2,6 +2,7 @@ using System.Collections.Generic;
 using System.Linq;
 using Dratara.Application.Presenters.Core;
 using Dratara.Application.Presenters.StandardView.Core;
+using Dratara.Application.Services.Core.ServerProxy;
 using Dratara.Domain.Core;
 using Dratara.Racs.Application.Services.Data;
 using Dratara.Racs.Application.Views.StandardView;
@@ -30,12 +31,12 @@ namespace Dratara.Racs.Application.Presenters.StandardView
 
         protected override IEnumerable<PowerSupplyControlCommand> GetEntities()
         {
-            return this.DataService<IPowerSupplyProxyService>().GetPowerSupplyControlCommands(OwnerId);
+            return WithParameterTexts(this.DataService<IPowerSupplyProxyService>().GetPowerSupplyControlCommands(OwnerId).ToArray());
         }
 
         protected override PowerSupplyControlCommand GetEntity(int id)
         {
-            return this.DataService<IPowerSupplyProxyService>().GetPowerSupplyControlCommandById(id);
+            return WithParameterTexts(this.DataService<IPowerSupplyProxyService>().GetPowerSupplyControlCommandById(id))[0];
         }
 
         protected override void DeleteEntity(PowerSupplyControlCommand entity)
@@ -59,6 +60,12 @@ namespace Dratara.Racs.Application.Presenters.StandardView
             ListView.FillControls(entities);
             ListView.FillControlCommands(controlCommands);
             ListView.FillFunctions(functions);
+        }
+
+        /// <summary>The rows with their parameters' texts, as the assign dialogs show the parameter.</summary>
+        private PowerSupplyControlCommand[] WithParameterTexts(params PowerSupplyControlCommand[] rows)
+        {
+            return FunctionParameterTexts.Apply(this.DataService<IFunctionService>().GetAll(), Services.GetService<IServerProxy>(), (r, type, value) => { r.ParameterTypeDisplayText = type; r.ParameterValueDisplayText = value; }, rows);
         }
     }
 }

@@ -1,6 +1,8 @@
 using System.Collections.Generic;
+using System.Linq;
 using Dratara.Application.Presenters.Core;
 using Dratara.Application.Presenters.StandardView.Core;
+using Dratara.Application.Services.Core.ServerProxy;
 using Dratara.Domain.Core;
 using Dratara.Racs.Application.Services.Data;
 using Dratara.Racs.Application.Views.StandardView;
@@ -33,12 +35,12 @@ namespace Dratara.Racs.Application.Presenters.StandardView
 
         protected override IEnumerable<AccessPointFunctionKey> GetEntities()
         {
-            return Owners.GetAccessPointFunctionKeys(OwnerId);
+            return WithParameterTexts(Owners.GetAccessPointFunctionKeys(OwnerId).ToArray());
         }
 
         protected override AccessPointFunctionKey GetEntity(int id)
         {
-            return Owners.GetAccessPointFunctionKeyById(id);
+            return WithParameterTexts(Owners.GetAccessPointFunctionKeyById(id))[0];
         }
 
         protected override void FillControls(AccessPointFunctionKey[] assigned)
@@ -62,6 +64,12 @@ namespace Dratara.Racs.Application.Presenters.StandardView
         protected override void DeleteEntity(AccessPointFunctionKey assigned)
         {
             Owners.RemoveAssignedAccessPointFunctionKey(Owners.GetById(OwnerId), assigned.ID);
+        }
+
+        /// <summary>The rows with their parameters' texts, as the assign dialogs show the parameter.</summary>
+        private AccessPointFunctionKey[] WithParameterTexts(params AccessPointFunctionKey[] rows)
+        {
+            return FunctionParameterTexts.Apply(GetProxyService<IFunctionService>().GetAccessPointFunctionKeyFunctions(OwnerId), Services.GetService<IServerProxy>(), (r, type, value) => { r.ParameterTypeDisplayText = type; r.ParameterValueDisplayText = value; }, rows);
         }
     }
 }

@@ -1,6 +1,8 @@
 using System.Collections.Generic;
+using System.Linq;
 using Dratara.Application.Presenters.Core;
 using Dratara.Application.Presenters.StandardView.Core;
+using Dratara.Application.Services.Core.ServerProxy;
 using Dratara.Domain.Core;
 using Dratara.Racs.Application.Services.Data;
 using Dratara.Racs.Application.Views.StandardView;
@@ -33,12 +35,12 @@ namespace Dratara.Racs.Application.Presenters.StandardView
 
         protected override IEnumerable<AccessPointInput> GetEntities()
         {
-            return Owners.GetAccessPointInputs(OwnerId);
+            return WithParameterTexts(Owners.GetAccessPointInputs(OwnerId).ToArray());
         }
 
         protected override AccessPointInput GetEntity(int id)
         {
-            return Owners.GetAccessPointInputById(id);
+            return WithParameterTexts(Owners.GetAccessPointInputById(id))[0];
         }
 
         protected override void FillControls(AccessPointInput[] assigned)
@@ -62,6 +64,12 @@ namespace Dratara.Racs.Application.Presenters.StandardView
         protected override void DeleteEntity(AccessPointInput assigned)
         {
             Owners.RemoveAssignedAccessPointInput(Owners.GetById(OwnerId), assigned.ID);
+        }
+
+        /// <summary>The rows with their parameters' texts, as the assign dialogs show the parameter.</summary>
+        private AccessPointInput[] WithParameterTexts(params AccessPointInput[] rows)
+        {
+            return FunctionParameterTexts.Apply(GetProxyService<IFunctionService>().GetAccessPointInputFunctions(OwnerId), Services.GetService<IServerProxy>(), (r, type, value) => { r.ParameterTypeDisplayText = type; r.ParameterValueDisplayText = value; }, rows);
         }
     }
 }

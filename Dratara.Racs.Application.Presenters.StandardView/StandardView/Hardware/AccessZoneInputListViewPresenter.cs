@@ -1,6 +1,8 @@
 using System.Collections.Generic;
+using System.Linq;
 using Dratara.Application.Presenters.Core;
 using Dratara.Application.Presenters.StandardView.Core;
+using Dratara.Application.Services.Core.ServerProxy;
 using Dratara.Domain.Core;
 using Dratara.Racs.Application.Services.Data;
 using Dratara.Racs.Application.Views.StandardView;
@@ -27,12 +29,12 @@ namespace Dratara.Racs.Application.Presenters.StandardView
 
         protected override IEnumerable<AccessZoneInput> GetEntities()
         {
-            return Owners.GetAccessZoneInputs(OwnerId);
+            return WithParameterTexts(Owners.GetAccessZoneInputs(OwnerId).ToArray());
         }
 
         protected override AccessZoneInput GetEntity(int id)
         {
-            return Owners.GetAccessZoneInputById(id);
+            return WithParameterTexts(Owners.GetAccessZoneInputById(id))[0];
         }
 
         protected override void FillControls(AccessZoneInput[] assigned)
@@ -56,6 +58,12 @@ namespace Dratara.Racs.Application.Presenters.StandardView
         protected override void DeleteEntity(AccessZoneInput assigned)
         {
             Owners.RemoveAssignedAccessZoneInput(Owners.GetById(OwnerId), assigned.ID);
+        }
+
+        /// <summary>The rows with their parameters' texts, as the assign dialogs show the parameter.</summary>
+        private AccessZoneInput[] WithParameterTexts(params AccessZoneInput[] rows)
+        {
+            return FunctionParameterTexts.Apply(GetProxyService<IFunctionService>().GetAll(), Services.GetService<IServerProxy>(), (r, type, value) => r.ParameterValueDisplayText = value, rows);
         }
     }
 }

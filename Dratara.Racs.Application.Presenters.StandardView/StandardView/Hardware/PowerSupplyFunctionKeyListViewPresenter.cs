@@ -1,6 +1,8 @@
 using System.Collections.Generic;
+using System.Linq;
 using Dratara.Application.Presenters.Core;
 using Dratara.Application.Presenters.StandardView.Core;
+using Dratara.Application.Services.Core.ServerProxy;
 using Dratara.Domain.Core;
 using Dratara.Racs.Application.Services.Data;
 using Dratara.Racs.Application.Views.StandardView;
@@ -33,12 +35,12 @@ namespace Dratara.Racs.Application.Presenters.StandardView
 
         protected override IEnumerable<PowerSupplyFunctionKey> GetEntities()
         {
-            return Owners.GetPowerSupplyFunctionKeys(OwnerId);
+            return WithParameterTexts(Owners.GetPowerSupplyFunctionKeys(OwnerId).ToArray());
         }
 
         protected override PowerSupplyFunctionKey GetEntity(int id)
         {
-            return Owners.GetPowerSupplyFunctionKeyById(id);
+            return WithParameterTexts(Owners.GetPowerSupplyFunctionKeyById(id))[0];
         }
 
         protected override void FillControls(PowerSupplyFunctionKey[] assigned)
@@ -62,6 +64,12 @@ namespace Dratara.Racs.Application.Presenters.StandardView
         protected override void DeleteEntity(PowerSupplyFunctionKey assigned)
         {
             Owners.RemoveAssignedPowerSupplyFunctionKey(Owners.GetById(OwnerId), assigned.ID);
+        }
+
+        /// <summary>The rows with their parameters' texts, as the assign dialogs show the parameter.</summary>
+        private PowerSupplyFunctionKey[] WithParameterTexts(params PowerSupplyFunctionKey[] rows)
+        {
+            return FunctionParameterTexts.Apply(GetProxyService<IFunctionService>().GetPowerSupplyFunctionKeyFunctions(OwnerId), Services.GetService<IServerProxy>(), (r, type, value) => { r.ParameterTypeDisplayText = type; r.ParameterValueDisplayText = value; }, rows);
         }
     }
 }

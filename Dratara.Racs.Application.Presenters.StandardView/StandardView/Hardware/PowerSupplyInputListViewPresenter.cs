@@ -1,6 +1,8 @@
 using System.Collections.Generic;
+using System.Linq;
 using Dratara.Application.Presenters.Core;
 using Dratara.Application.Presenters.StandardView.Core;
+using Dratara.Application.Services.Core.ServerProxy;
 using Dratara.Domain.Core;
 using Dratara.Racs.Application.Services.Data;
 using Dratara.Racs.Application.Views.StandardView;
@@ -27,12 +29,12 @@ namespace Dratara.Racs.Application.Presenters.StandardView
 
         protected override IEnumerable<PowerSupplyInput> GetEntities()
         {
-            return Owners.GetPowerSupplyInputs(OwnerId);
+            return WithParameterTexts(Owners.GetPowerSupplyInputs(OwnerId).ToArray());
         }
 
         protected override PowerSupplyInput GetEntity(int id)
         {
-            return Owners.GetPowerSupplyInputById(id);
+            return WithParameterTexts(Owners.GetPowerSupplyInputById(id))[0];
         }
 
         protected override void FillControls(PowerSupplyInput[] assigned)
@@ -56,6 +58,12 @@ namespace Dratara.Racs.Application.Presenters.StandardView
         protected override void DeleteEntity(PowerSupplyInput assigned)
         {
             Owners.RemoveAssignedPowerSupplyInput(Owners.GetById(OwnerId), assigned.ID);
+        }
+
+        /// <summary>The rows with their parameters' texts, as the assign dialogs show the parameter.</summary>
+        private PowerSupplyInput[] WithParameterTexts(params PowerSupplyInput[] rows)
+        {
+            return FunctionParameterTexts.Apply(GetProxyService<IFunctionService>().GetPowerSupplyInputFunctions(OwnerId), Services.GetService<IServerProxy>(), (r, type, value) => { r.ParameterTypeDisplayText = type; r.ParameterValueDisplayText = value; }, rows);
         }
     }
 }

@@ -16,7 +16,9 @@ namespace Dratara.Racs.Domain.MainModule.Entities
 
         public ControlCommand ControlCommand { get; set; }
 
-        public string ControlCommandDescription { get; set; }
+        public string ControlCommandName => ControlCommand?.Name;
+
+        public string ControlCommandDescription => ControlCommand?.Description;
 
         public int ControlCommandID { get; set; }
 

@@ -8,11 +8,19 @@ namespace Dratara.Racs.Domain.MainModule.Entities
 
         public ControlCommand ControlCommand { get; set; }
 
+        public string ControlCommandName => ControlCommand?.Name;
+
+        public string ControlCommandDescription => ControlCommand?.Description;
+
         public int ControlCommandID { get; set; }
 
         public int FunctionCode { get; set; }
 
         public int? ParameterValue { get; set; }
+
+        public string ParameterTypeDisplayText { get; set; }
+
+        public string ParameterValueDisplayText { get; set; }
 
         public byte State { get; set; }
 

@@ -12,6 +12,10 @@ namespace Dratara.Racs.Domain.MainModule.Entities
 
         public ControlCommand ControlCommand { get; set; }
 
+        public string ControlCommandName => ControlCommand?.Name;
+
+        public string ControlCommandDescription => ControlCommand?.Description;
+
         public int? ParameterValue { get; set; }
 
         public byte State { get; set; }

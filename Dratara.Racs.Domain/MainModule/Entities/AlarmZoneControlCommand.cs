@@ -12,11 +12,11 @@ namespace Dratara.Racs.Domain.MainModule.Entities
 
         public bool CheckAuthorizationForObject { get; set; }
 
-        public string ControlCommandDescription { get; set; }
+        public string ControlCommandDescription => ControlCommand?.Description;
 
         public int ControlCommandID { get; set; }
 
-        public string ControlCommandName { get; set; }
+        public string ControlCommandName => ControlCommand?.Name;
 
         public int FunctionCode { get; set; }
 

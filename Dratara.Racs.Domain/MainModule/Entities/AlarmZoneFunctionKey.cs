@@ -8,11 +8,21 @@ namespace Dratara.Racs.Domain.MainModule.Entities
 
         public FunctionKey FunctionKey { get; set; }
 
+        public string FunctionKeyName => FunctionKey?.Name;
+
+        public string FunctionKeyDescription => FunctionKey?.Description;
+
+        public string DisplayKeyCode => FunctionKey?.DisplayKeyCode;
+
         public int FunctionKeyID { get; set; }
 
         public int FunctionCode { get; set; }
 
         public int? ParameterValue { get; set; }
+
+        public string ParameterTypeDisplayText { get; set; }
+
+        public string ParameterValueDisplayText { get; set; }
 
         public byte State { get; set; }
 

@@ -18,6 +18,12 @@ namespace Dratara.Racs.Domain.MainModule.Entities
 
         public FunctionKey FunctionKey { get; set; }
 
+        public string FunctionKeyName => FunctionKey?.Name;
+
+        public string FunctionKeyDescription => FunctionKey?.Description;
+
+        public string DisplayKeyCode => FunctionKey?.DisplayKeyCode;
+
         public int FunctionKeyID { get; set; }
 
         public Function LogicFunction { get; set; }

@@ -8,6 +8,8 @@ namespace Dratara.Racs.Domain.MainModule.Entities
 
         public string ControlCommandName { get; set; }
 
+        public string ControlCommandDisplayText => ControlCommandName;
+
         public int ControllCommandID { get; set; }
 
         public byte State { get; set; }

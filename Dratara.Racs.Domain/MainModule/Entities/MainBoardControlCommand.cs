@@ -6,6 +6,10 @@ namespace Dratara.Racs.Domain.MainModule.Entities
     {
         public ControlCommand ControlCommand { get; set; }
 
+        public string ControlCommandName => ControlCommand?.Name;
+
+        public string ControlCommandDescription => ControlCommand?.Description;
+
         public int ControlCommandID { get; set; }
 
         public int FunctionCode { get; set; }

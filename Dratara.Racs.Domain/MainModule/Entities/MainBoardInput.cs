@@ -8,6 +8,10 @@ namespace Dratara.Racs.Domain.MainModule.Entities
 
         public Input Input { get; set; }
 
+        public string InputName => Input?.Name;
+
+        public string InputDescription => Input?.Description;
+
         public int InputID { get; set; }
 
         public int MainBoardID { get; set; }

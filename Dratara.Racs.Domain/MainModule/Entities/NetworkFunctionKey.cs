@@ -22,6 +22,12 @@ namespace Dratara.Racs.Domain.MainModule.Entities
 
         public FunctionKey FunctionKey { get; set; }
 
+        public string FunctionKeyName => FunctionKey?.Name;
+
+        public string FunctionKeyDescription => FunctionKey?.Description;
+
+        public int? KeyCode => FunctionKey?.KeyCode;
+
         public int? ParameterValue { get; set; }
 
         /// <summary>

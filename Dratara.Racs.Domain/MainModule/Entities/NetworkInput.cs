@@ -22,6 +22,10 @@ namespace Dratara.Racs.Domain.MainModule.Entities
 
         public Input Input { get; set; }
 
+        public string InputName => Input?.Name;
+
+        public string InputDescription => Input?.Description;
+
         public int? ParameterValue { get; set; }
 
         /// <summary>

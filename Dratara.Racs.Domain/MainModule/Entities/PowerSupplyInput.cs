@@ -8,9 +8,17 @@ namespace Dratara.Racs.Domain.MainModule.Entities
 
         public Input Input { get; set; }
 
+        public string InputName => Input?.Name;
+
+        public string InputDescription => Input?.Description;
+
         public int InputID { get; set; }
 
         public int? ParameterValue { get; set; }
+
+        public string ParameterTypeDisplayText { get; set; }
+
+        public string ParameterValueDisplayText { get; set; }
 
         public byte State { get; set; }
 
