@@ -18,6 +18,9 @@ namespace Dratara.Domain.Communication.Entities
 
         public int ServicePort { get; set; }
 
+        /// <summary>The service's address and port as the lists show them (address:port).</summary>
+        public string AddressWithPort => ServiceAddress + ":" + ServicePort;
+
         public byte State { get; set; }
 
         public string UID { get; set; }

@@ -32,6 +32,9 @@ namespace Dratara.Racs.Domain.MainModule.Entities
 
         public bool Retriggering { get; set; }
 
+        /// <summary>The retriggering switch under the name the list's resuming column reads.</summary>
+        public bool Resuming => Retriggering;
+
         public Schedule Schedule { get; set; }
 
         public int? ScheduleID { get; set; }

@@ -16,6 +16,9 @@ namespace Dratara.Racs.Domain.MainModule.Entities
 
         public string DisplayName { get; set; }
 
+        /// <summary>The description the terminals' device look-ups show.</summary>
+        public string DisplayDescription => Description;
+
         public ICollection<DeviceObject> Objects { get; set; }
 
         public string Signature { get; set; }
