@@ -86,7 +86,7 @@ namespace Dratara.Racs.Presentation.WindowsForms.Views
             // The grid field stores the schedule ID and shows its name through the schedule
             // lookup.
             var columnRepositoryControllerHelper =
-                GridControlHelper.CreateColumn("ScheduleId", 4, false, 0, "", -1)
+                GridControlHelper.CreateColumn("ScheduleID", 4, false, 0, "", -1)
                     .Caption(GridColumnTimeRangeCaption).Width(150)
                     .RepositoryItem(_scheduleRepositoryItem);
 

@@ -75,7 +75,7 @@ namespace Dratara.Racs.Presentation.WindowsForms.Views
                     GridControlHelper.CreateColumn("NatTraversal", 12), this.GridColumnNatTraversalCaption), 150));
 
             AddColumnToGrid(GridColumnExtension.Width(GridColumnExtension.Caption(
-                    GridControlHelper.CreateColumn("StrunServerAddress", 13), this.GridColumnStrunServerAddressCaption), 150));
+                    GridControlHelper.CreateColumn("StunServerAddress", 13), this.GridColumnStrunServerAddressCaption), 150));
 
             AddColumnToGrid(GridColumnExtension.Width(GridColumnExtension.Caption(
                     GridControlHelper.CreateColumn("KeepAliveMode", 14), this.GridColumnKeepAliveModeCaption), 150));
