@@ -65,6 +65,17 @@ namespace Dratara.Racs.Application.Presenters.StandardView
             get { return ParameterValues(ListType.FailedAttemptsTime); }
         }
 
+        /// <summary>Names the points' failed-attempts times from their value list (none or 0 is its -1 entry, as the edit dialog picks it).</summary>
+        public static void NameFailedAttemptsTimes(params AccessPoint[] points)
+        {
+            var times = FailedAttemptsTimes;
+            foreach (var point in points.Where(p => p != null))
+            {
+                var time = point.FailedAttemptsTime.HasValue && point.FailedAttemptsTime.Value != 0 ? point.FailedAttemptsTime.Value : -1;
+                point.FailedAttemptsTimeDisplayText = times.FirstOrDefault(t => t.Value == time)?.Name;
+            }
+        }
+
         /// <summary>The schedules of a kind (the time-attendance or authentication-policy ones).</summary>
         public static IList<Schedule> SchedulesOf(IServiceProvider services, ScheduleType scheduleType)
         {

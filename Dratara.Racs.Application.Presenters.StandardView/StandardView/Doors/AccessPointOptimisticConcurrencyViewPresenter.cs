@@ -34,6 +34,7 @@ namespace Dratara.Racs.Application.Presenters.StandardView
             DialogView.FillAuthenticationPolicyScheduleTypes(AccessDoorLookups.SchedulesOf(Services, ScheduleType.AuthenticationPolicyBased));
             DialogView.FillDefaultTimeAttendanceModeTypes(modes.TimeAttendanceModes);
             DialogView.FillTimeAttendanceScheduleTypes(AccessDoorLookups.SchedulesOf(Services, ScheduleType.TimeAttandanceModeBased));
+            AccessDoorLookups.NameFailedAttemptsTimes(original, current, stored);
             DialogView.FillControls(original, current, stored);
         }
 

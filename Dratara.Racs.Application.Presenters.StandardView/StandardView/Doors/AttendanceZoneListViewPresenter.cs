@@ -37,12 +37,23 @@ namespace Dratara.Racs.Application.Presenters.StandardView
 
         protected override AttendanceZone GetEntity(int id)
         {
-            return ZoneService.GetById(id);
+            return NamePoints(ZoneService.GetById(id)).FirstOrDefault();
         }
 
         protected override void FillControls(AttendanceZone[] entities)
         {
-            ListView.FillControls(entities);
+            ListView.FillControls(NamePoints(entities));
+        }
+
+        /// <summary>Names each zone's entry and exit points (joined as the fire zones list joins a zone's attendance zones).</summary>
+        private AttendanceZone[] NamePoints(params AttendanceZone[] zones)
+        {
+            foreach (var zone in zones.Where(z => z != null))
+            {
+                zone.EntryPoints = string.Join(", ", ZoneService.GetEntryPoints(zone.ID).Select(p => p.Name));
+                zone.ExitPoints = string.Join(", ", ZoneService.GetExitPoints(zone.ID).Select(p => p.Name));
+            }
+            return zones;
         }
 
         protected override void DeleteEntity(AttendanceZone entity)

@@ -54,7 +54,9 @@ namespace Dratara.Racs.Application.Presenters.StandardView
 
         protected override AccessPoint GetEntity(int id)
         {
-            return AccessPointService.GetById(id);
+            var point = AccessPointService.GetById(id);
+            AccessDoorLookups.NameFailedAttemptsTimes(point);
+            return point;
         }
 
         protected override void FillControls(AccessPoint[] entities)
@@ -68,6 +70,7 @@ namespace Dratara.Racs.Application.Presenters.StandardView
             {
                 ListView.HideAccessControllerColumn();
             }
+            AccessDoorLookups.NameFailedAttemptsTimes(entities);
             ListView.FillControls(entities.Cast<object>().ToArray());
         }
 

@@ -33,7 +33,18 @@ namespace Dratara.Racs.Application.Presenters.StandardView
             return TerminalId != 0 ? new[] { Terminals.GetById(TerminalId) }.Where(t => t != null) : OwnerId == 0 ? Terminals.GetAll() : Terminals.GetByControllerId(OwnerId);
         }
 
-        protected override OtisVirtualTerminal GetEntity(int id) => Terminals.GetById(id);
+        protected override OtisVirtualTerminal GetEntity(int id) => NameAccessPoints(Terminals.GetById(id)).FirstOrDefault();
+
+        /// <summary>Names each terminal's access point.</summary>
+        private OtisVirtualTerminal[] NameAccessPoints(params OtisVirtualTerminal[] rows)
+        {
+            var points = Services.Data<IAccessPointProxyService>();
+            foreach (var row in rows.Where(r => r != null))
+            {
+                row.AccessPointName = points.GetListItemById(row.AccessPointID)?.Name;
+            }
+            return rows;
+        }
 
         protected override void FillControls(OtisVirtualTerminal[] rows)
         {
@@ -45,7 +56,7 @@ namespace Dratara.Racs.Application.Presenters.StandardView
             {
                 ListView.HideVirtualControllerColumn();
             }
-            ListView.FillControls(rows);
+            ListView.FillControls(NameAccessPoints(rows));
         }
 
         protected override void DeleteEntity(OtisVirtualTerminal entity) => Terminals.Delete(entity, true, false);

@@ -99,6 +99,11 @@ namespace Dratara.Racs.Domain.MainModule.Entities
 
         public int? FailedAttemptsTime { get; set; }
 
+        /// <summary>
+        /// The failed-attempts time's name in its value list, as the lists show it (set by the presenter that lists the point).
+        /// </summary>
+        public string FailedAttemptsTimeDisplayText { get; set; }
+
         public AccessZone InternalFor { get; set; }
 
         public int? InternalForID { get; set; }

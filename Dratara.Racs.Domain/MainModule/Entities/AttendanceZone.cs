@@ -8,6 +8,13 @@ namespace Dratara.Racs.Domain.MainModule.Entities
         public string DisplayName { get; set; }
 
         /// <summary>
+        /// The names of the zone's entry and of its exit points, as the zones list shows them (set by the list's presenter).
+        /// </summary>
+        public string EntryPoints { get; set; }
+
+        public string ExitPoints { get; set; }
+
+        /// <summary>
         /// A copy of this object whose own values can change without touching the original.
         /// </summary>
         public AttendanceZone Clone()

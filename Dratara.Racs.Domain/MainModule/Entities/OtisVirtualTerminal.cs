@@ -7,6 +7,11 @@ namespace Dratara.Racs.Domain.MainModule.Entities
     {
         public int AccessPointID { get; set; }
 
+        /// <summary>
+        /// The access point's name, as the terminals list shows it (set by the list's presenter).
+        /// </summary>
+        public string AccessPointName { get; set; }
+
         public string Address { get; set; }
 
         public bool AuditRecord { get; set; }
