@@ -13,7 +13,8 @@ namespace Dratara.Infrastructure.Data.EF.CodeFirst
     /// <summary>
     /// Compares a data context's model with the tables and columns of its database and adds what
     /// the database lacks: the tables (with their keys and indexes) and, in the tables it has, the
-    /// columns, and the sequences. Nothing is ever dropped.
+    /// columns (a column of values the rows must hold gives the rows stored before its type's
+    /// default), and the sequences. Nothing is ever dropped.
     /// </summary>
     public static class EntitySchemaUpdater
     {
@@ -45,7 +46,8 @@ namespace Dratara.Infrastructure.Data.EF.CodeFirst
                     result.AddRange(createTable.Columns.Where(c => !columns.Contains(c.Name)).Select(c => new AddColumnOperation
                     {
                         Schema = c.Schema, Table = c.Table, Name = c.Name, ClrType = c.ClrType, ColumnType = c.ColumnType,
-                        IsNullable = true, DefaultValue = c.DefaultValue, DefaultValueSql = c.DefaultValueSql, MaxLength = c.MaxLength,
+                        IsNullable = true, DefaultValue = c.DefaultValue ?? (c.IsNullable || c.DefaultValueSql != null || !c.ClrType.IsValueType ? null : System.Activator.CreateInstance(c.ClrType)),
+                        DefaultValueSql = c.DefaultValueSql, MaxLength = c.MaxLength,
                         IsUnicode = c.IsUnicode, IsFixedLength = c.IsFixedLength
                     }));
                     continue;
