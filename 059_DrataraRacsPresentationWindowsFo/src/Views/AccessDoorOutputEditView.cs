@@ -19,6 +19,8 @@ namespace Dratara.Racs.Presentation.WindowsForms.Views
         public void FillControls(AccessDoorOutput accessDoorOutput, IList<ListItem> timeUnits)
         {
             ShowAssignment(accessDoorOutput.OutputID, accessDoorOutput.FunctionCode, timeUnits);
+            ShowSettings(accessDoorOutput.Priority, accessDoorOutput.TriggeringMode, accessDoorOutput.OutputTimer, accessDoorOutput.OutputTimerTimeUnit, accessDoorOutput.SignalType, accessDoorOutput.SwitchingFrequency,
+                accessDoorOutput.Pattern, accessDoorOutput.NumberOfCycles);
         }
     }
 }

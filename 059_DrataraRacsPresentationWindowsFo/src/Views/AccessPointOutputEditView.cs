@@ -24,6 +24,8 @@ namespace Dratara.Racs.Presentation.WindowsForms.Views
         public void FillControls(AccessPointOutput accessPointOutput, IList<ListItem> timeUnits)
         {
             ShowAssignment(accessPointOutput.OutputID, accessPointOutput.FunctionCode, timeUnits);
+            ShowSettings(accessPointOutput.Priority, accessPointOutput.TriggeringMode, accessPointOutput.OutputTimer, accessPointOutput.OutputTimerTimeUnit, accessPointOutput.SignalType, accessPointOutput.SwitchingFrequency,
+                accessPointOutput.Pattern, accessPointOutput.NumberOfCycles);
             Select(parameter, accessPointOutput.ParameterValue);
         }
     }

@@ -19,6 +19,8 @@ namespace Dratara.Racs.Presentation.WindowsForms.Views
         public void FillControls(AccessZoneOutput accessZoneOutput, IList<ListItem> timeUnits)
         {
             ShowAssignment(accessZoneOutput.OutputID, accessZoneOutput.FunctionCode, timeUnits);
+            ShowSettings(accessZoneOutput.Priority, accessZoneOutput.TriggeringMode, accessZoneOutput.OutputTimer, accessZoneOutput.OutputTimerTimeUnit, accessZoneOutput.SignalType, accessZoneOutput.SwitchingFrequency,
+                accessZoneOutput.Pattern, accessZoneOutput.NumberOfCycles);
         }
     }
 }

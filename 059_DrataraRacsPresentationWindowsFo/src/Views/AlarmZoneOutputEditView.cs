@@ -19,6 +19,8 @@ namespace Dratara.Racs.Presentation.WindowsForms.Views
         public void FillControls(AlarmZoneOutput alarmZoneOutput, IList<ListItem> timeUnits)
         {
             ShowAssignment(alarmZoneOutput.OutputID, alarmZoneOutput.FunctionCode, timeUnits);
+            ShowSettings(alarmZoneOutput.Priority, alarmZoneOutput.TriggeringMode, alarmZoneOutput.OutputTimer, alarmZoneOutput.OutputTimerTimeUnit, alarmZoneOutput.SignalType, alarmZoneOutput.SwitchingFrequency,
+                alarmZoneOutput.Pattern, alarmZoneOutput.NumberOfCycles);
         }
     }
 }

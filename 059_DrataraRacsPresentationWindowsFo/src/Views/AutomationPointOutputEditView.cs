@@ -19,6 +19,8 @@ namespace Dratara.Racs.Presentation.WindowsForms.Views
         public void FillControls(AutomationPointOutput automationPointOutput, IList<ListItem> timeUnits)
         {
             ShowAssignment(automationPointOutput.OutputID, automationPointOutput.FunctionCode, timeUnits);
+            ShowSettings(automationPointOutput.Priority, automationPointOutput.TriggeringMode, automationPointOutput.OutputTimer, automationPointOutput.OutputTimerTimeUnit, automationPointOutput.SignalType, automationPointOutput.SwitchingFrequency,
+                automationPointOutput.Pattern, automationPointOutput.NumberOfCycles);
         }
     }
 }

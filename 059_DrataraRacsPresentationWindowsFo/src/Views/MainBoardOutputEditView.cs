@@ -19,6 +19,8 @@ namespace Dratara.Racs.Presentation.WindowsForms.Views
         public void FillControls(MainBoardOutput mainBoardOutput, IList<ListItem> timeUnits)
         {
             ShowAssignment(mainBoardOutput.OutputID, mainBoardOutput.FunctionCode, timeUnits);
+            ShowSettings(mainBoardOutput.Priority, mainBoardOutput.TriggeringMode, mainBoardOutput.OutputTimer, mainBoardOutput.OutputTimerTimeUnit, mainBoardOutput.SignalType, mainBoardOutput.SwitchingFrequency,
+                mainBoardOutput.Pattern, mainBoardOutput.NumberOfCycles);
             FillComboParameterValue(mainBoardOutput.ParameterValue);
         }
     }

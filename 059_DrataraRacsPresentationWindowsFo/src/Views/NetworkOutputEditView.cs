@@ -19,6 +19,8 @@ namespace Dratara.Racs.Presentation.WindowsForms.Views
         public void FillControls(NetworkOutput networkOutput, IList<ListItem> timeUnits)
         {
             ShowAssignment(networkOutput.OutputID, networkOutput.FunctionCode, timeUnits);
+            ShowSettings(networkOutput.Priority, networkOutput.TriggeringMode, networkOutput.OutputTimer, networkOutput.OutputTimerTimeUnit, networkOutput.SignalType, networkOutput.SwitchingFrequency,
+                networkOutput.Pattern, networkOutput.NumberOfCycles);
         }
     }
 }

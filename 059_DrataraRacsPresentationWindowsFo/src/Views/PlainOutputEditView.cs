@@ -40,6 +40,19 @@ namespace Dratara.Racs.Presentation.WindowsForms.Views
             Select(function, functionCode);
         }
 
+        /// <summary>Shows an assignment's stored settings (a choice its list does not hold stays unselected).</summary>
+        protected void ShowSettings(byte priorityValue, byte triggering, int timer, byte unit, int signal, int frequency, string patternText, int cycles)
+        {
+            priority.Value = priorityValue;
+            Select(triggeringMode, triggering);
+            outputTimer.Value = System.Math.Max(0, timer);
+            Select(timeUnit, unit);
+            Select(signalType, signal);
+            Select(switchingFrequency, frequency);
+            pattern.Text = patternText;
+            Select(numberOfCycles, cycles);
+        }
+
         private static void Fill(ComboBox box, IEnumerable<ListItem> items) => Fill(box, items, i => i.ID, i => i.Name);
 
         public void FillControls(IList<ListItem> timeUnits) => Fill(timeUnit, timeUnits);

@@ -22,6 +22,8 @@ namespace Dratara.Racs.Presentation.WindowsForms.Views
         public void FillControls(PowerSupplyOutput powerSupplyOutput, IList<ListItem> timeUnits)
         {
             ShowAssignment(powerSupplyOutput.OutputID, powerSupplyOutput.FunctionCode, timeUnits);
+            ShowSettings(powerSupplyOutput.Priority, powerSupplyOutput.TriggeringMode, powerSupplyOutput.OutputTimer, powerSupplyOutput.OutputTimerTimeUnit, powerSupplyOutput.SignalType, powerSupplyOutput.SwitchingFrequency,
+                powerSupplyOutput.Pattern, powerSupplyOutput.NumberOfCycles);
             Select(parameter, powerSupplyOutput.ParameterValue);
         }
     }

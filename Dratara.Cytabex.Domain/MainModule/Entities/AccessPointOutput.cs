@@ -7,21 +7,11 @@ namespace Dratara.Cytabex.Domain.MainModule.Entities
     {
         public string NumberOfCyclesDisplay { get; set; }
 
-        public object OutputDescripton { get; set; }
-
-        public string OutputName { get; set; }
-
-        public string OutputTimerDisplay { get; set; }
-
         public string OutputTimerTimeUnitDisplay { get; set; }
 
         public string ParameterTypeDisplayText { get; set; }
 
         public string ParameterValueDisplayText { get; set; }
-
-        public string PatternDisplay { get; set; }
-
-        public string PriorityDisplay { get; set; }
 
         public string SwitchingFrequencyDisplay { get; set; }
 

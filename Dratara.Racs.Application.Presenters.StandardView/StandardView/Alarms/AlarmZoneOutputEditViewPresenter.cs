@@ -48,6 +48,14 @@ namespace Dratara.Racs.Application.Presenters.StandardView
         {
             modified.OutputID = DialogView.OutputID;
             modified.FunctionCode = DialogView.FunctionCode;
+            modified.Priority = DialogView.Priority;
+            modified.TriggeringMode = DialogView.TriggeringMode;
+            modified.OutputTimer = DialogView.OutputTimmer;
+            modified.OutputTimerTimeUnit = DialogView.OutputTimmerTimeUnit;
+            modified.SignalType = DialogView.SignalType;
+            modified.SwitchingFrequency = DialogView.SwitchingFrequency;
+            modified.Pattern = DialogView.Pattern;
+            modified.NumberOfCycles = DialogView.NumberOfCycles;
         }
 
         protected override void UpdateEntity(AlarmZoneOutput original, AlarmZoneOutput modified, bool clientWins) => AlarmZones.UpdateAlarmZoneOutput(original, modified, clientWins);

@@ -46,7 +46,10 @@ namespace Dratara.Racs.Application.Presenters.StandardView
 
         protected override AccessDoorOutput ReadEntity()
         {
-            return new AccessDoorOutput { AccessDoorID = OwnerId, OutputID = DialogView.OutputID, FunctionCode = DialogView.FunctionCode };
+            return new AccessDoorOutput { AccessDoorID = OwnerId, OutputID = DialogView.OutputID, FunctionCode = DialogView.FunctionCode,
+                Priority = DialogView.Priority, TriggeringMode = DialogView.TriggeringMode, OutputTimer = DialogView.OutputTimmer,
+                OutputTimerTimeUnit = DialogView.OutputTimmerTimeUnit, SignalType = DialogView.SignalType, SwitchingFrequency = DialogView.SwitchingFrequency,
+                Pattern = DialogView.Pattern, NumberOfCycles = DialogView.NumberOfCycles };
         }
 
         protected override int InsertEntity(AccessDoorOutput assigned)

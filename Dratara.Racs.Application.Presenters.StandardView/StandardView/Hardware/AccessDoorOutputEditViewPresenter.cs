@@ -60,6 +60,14 @@ namespace Dratara.Racs.Application.Presenters.StandardView
         {
             assigned.OutputID = DialogView.OutputID;
             assigned.FunctionCode = DialogView.FunctionCode;
+            assigned.Priority = DialogView.Priority;
+            assigned.TriggeringMode = DialogView.TriggeringMode;
+            assigned.OutputTimer = DialogView.OutputTimmer;
+            assigned.OutputTimerTimeUnit = DialogView.OutputTimmerTimeUnit;
+            assigned.SignalType = DialogView.SignalType;
+            assigned.SwitchingFrequency = DialogView.SwitchingFrequency;
+            assigned.Pattern = DialogView.Pattern;
+            assigned.NumberOfCycles = DialogView.NumberOfCycles;
         }
 
         protected override void UpdateEntity(AccessDoorOutput original, AccessDoorOutput modified, bool clientWins)

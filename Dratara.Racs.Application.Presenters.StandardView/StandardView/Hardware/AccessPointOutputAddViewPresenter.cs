@@ -46,7 +46,10 @@ namespace Dratara.Racs.Application.Presenters.StandardView
 
         protected override AccessPointOutput ReadEntity()
         {
-            return new AccessPointOutput { AccessPointID = OwnerId, OutputID = DialogView.OutputID, FunctionCode = DialogView.FunctionCode, ParameterValue = DialogView.ParameterValue };
+            return new AccessPointOutput { AccessPointID = OwnerId, OutputID = DialogView.OutputID, FunctionCode = DialogView.FunctionCode, ParameterValue = DialogView.ParameterValue,
+                Priority = DialogView.Priority, TriggeringMode = DialogView.TriggeringMode, OutputTimer = DialogView.OutputTimmer,
+                OutputTimerTimeUnit = DialogView.OutputTimmerTimeUnit, SignalType = DialogView.SignalType, SwitchingFrequency = DialogView.SwitchingFrequency,
+                Pattern = DialogView.Pattern, NumberOfCycles = DialogView.NumberOfCycles };
         }
 
         protected override int InsertEntity(AccessPointOutput assigned)

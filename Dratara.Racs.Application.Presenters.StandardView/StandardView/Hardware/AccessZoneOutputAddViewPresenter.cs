@@ -45,7 +45,10 @@ namespace Dratara.Racs.Application.Presenters.StandardView
 
         protected override AccessZoneOutput ReadEntity()
         {
-            return new AccessZoneOutput { AccessZoneID = OwnerId, OutputID = DialogView.OutputID, FunctionCode = DialogView.FunctionCode };
+            return new AccessZoneOutput { AccessZoneID = OwnerId, OutputID = DialogView.OutputID, FunctionCode = DialogView.FunctionCode,
+                Priority = DialogView.Priority, TriggeringMode = DialogView.TriggeringMode, OutputTimer = DialogView.OutputTimmer,
+                OutputTimerTimeUnit = DialogView.OutputTimmerTimeUnit, SignalType = DialogView.SignalType, SwitchingFrequency = DialogView.SwitchingFrequency,
+                Pattern = DialogView.Pattern, NumberOfCycles = DialogView.NumberOfCycles };
         }
 
         protected override int InsertEntity(AccessZoneOutput assigned)

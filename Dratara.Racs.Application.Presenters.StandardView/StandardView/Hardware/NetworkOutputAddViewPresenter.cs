@@ -42,7 +42,10 @@ namespace Dratara.Racs.Application.Presenters.StandardView
 
         protected override NetworkOutput ReadEntity()
         {
-            return new NetworkOutput { NetworkID = OwnerId, OutputID = DialogView.OutputID, FunctionCode = DialogView.FunctionCode };
+            return new NetworkOutput { NetworkID = OwnerId, OutputID = DialogView.OutputID, FunctionCode = DialogView.FunctionCode,
+                Priority = DialogView.Priority, TriggeringMode = DialogView.TriggeringMode, OutputTimer = DialogView.OutputTimmer,
+                OutputTimerTimeUnit = DialogView.OutputTimmerTimeUnit, SignalType = DialogView.SignalType, SwitchingFrequency = DialogView.SwitchingFrequency,
+                Pattern = DialogView.Pattern, NumberOfCycles = DialogView.NumberOfCycles };
         }
 
         protected override int InsertEntity(NetworkOutput entity)

@@ -41,6 +41,14 @@ namespace Dratara.Racs.Application.Presenters.StandardView
         {
             modified.OutputID = DialogView.OutputID;
             modified.FunctionCode = DialogView.FunctionCode;
+            modified.Priority = DialogView.Priority;
+            modified.TriggeringMode = DialogView.TriggeringMode;
+            modified.OutputTimer = DialogView.OutputTimmer;
+            modified.OutputTimerTimeUnit = DialogView.OutputTimmerTimeUnit;
+            modified.SignalType = DialogView.SignalType;
+            modified.SwitchingFrequency = DialogView.SwitchingFrequency;
+            modified.Pattern = DialogView.Pattern;
+            modified.NumberOfCycles = DialogView.NumberOfCycles;
         }
 
         protected override Dratara.Application.Presenters.StandardView.Core.IDialogPresenter CreateOptimisticConcurrencyViewPresenter() =>

@@ -17,19 +17,46 @@ namespace Dratara.Racs.Domain.MainModule.Entities
         public byte State { get; set; }
 
         /// <summary>
-        /// The output's settings as the zone's output list shows them (texts the presenter may set; empty otherwise).
+        /// The output's settings as its add and edit dialogs read them: priority, triggering mode, timer and its time
+        /// unit, signal type, modulation frequency and pattern, number of cycles.
         /// </summary>
-        public string PriorityDisplay { get; set; }
+        public byte Priority { get; set; }
 
+        public byte TriggeringMode { get; set; }
+
+        public int OutputTimer { get; set; }
+
+        public byte OutputTimerTimeUnit { get; set; }
+
+        public int SignalType { get; set; }
+
+        public int SwitchingFrequency { get; set; }
+
+        public string Pattern { get; set; }
+
+        public int NumberOfCycles { get; set; }
+
+        /// <summary>
+        /// The output and its settings as the output lists show them (not stored).
+        /// </summary>
+        public string OutputName => Output?.Name;
+
+        public string OutputDescripton => Output?.Description;
+
+        public string PriorityDisplay => Priority.ToString();
+
+        public string OutputTimerDisplay => OutputTimer.ToString();
+
+        public string PatternDisplay => Pattern;
+
+        /// <summary>
+        /// The settings' texts the zone's output list shows that no value list of the program names (empty).
+        /// </summary>
         public string TriggeringModeDisplay { get; set; }
-
-        public string OutputTimerDisplay { get; set; }
 
         public string OutputTimerTimeUnitDisplay { get; set; }
 
         public string SwitchingFrequencyDisplay { get; set; }
-
-        public string PatternDisplay { get; set; }
 
         public string NumberOfCyclesDisplay { get; set; }
 

@@ -17,6 +17,39 @@ namespace Dratara.Racs.Domain.MainModule.Entities
         public byte State { get; set; }
 
         /// <summary>
+        /// The output's settings as its add and edit dialogs read them: priority, triggering mode, timer and its time
+        /// unit, signal type, modulation frequency and pattern, number of cycles.
+        /// </summary>
+        public byte Priority { get; set; }
+
+        public byte TriggeringMode { get; set; }
+
+        public int OutputTimer { get; set; }
+
+        public byte OutputTimerTimeUnit { get; set; }
+
+        public int SignalType { get; set; }
+
+        public int SwitchingFrequency { get; set; }
+
+        public string Pattern { get; set; }
+
+        public int NumberOfCycles { get; set; }
+
+        /// <summary>
+        /// The output and its settings as the output lists show them (not stored).
+        /// </summary>
+        public string OutputName => Output?.Name;
+
+        public string OutputDescripton => Output?.Description;
+
+        public string PriorityDisplay => Priority.ToString();
+
+        public string OutputTimerDisplay => OutputTimer.ToString();
+
+        public string PatternDisplay => Pattern;
+
+        /// <summary>
         /// A copy of this object whose own values can change without touching the original.
         /// </summary>
         public AutomationPointOutput Clone()
