@@ -48,14 +48,11 @@ namespace Dratara.Racs.Presentation.WindowsForms.Tests
 
         /// <summary>
         /// Left (see the README): the KONE ACI floors' edit opens nothing (no view or presenter implements 022's floor edit
-        /// view); a hire terminal output's priority, timer and pattern are offered by the plain output fields but stored
-        /// nowhere (the terminal output names none; no file says where they go).
+        /// view).
         /// </summary>
         private static readonly string[] Left =
         {
             "btnKoneACIControllerFloors FloorListView: the edit dialog wasn't shown",
-            "VirtualTerminalOutputListView edit Priority", "VirtualTerminalOutputListView edit OutputTimer", "VirtualTerminalOutputListView edit T Pattern",
-            "VirtualTerminalOutputListView reopened Priority", "VirtualTerminalOutputListView reopened OutputTimer", "VirtualTerminalOutputListView reopened T Pattern",
         };
 
         /// <summary>

@@ -40,10 +40,10 @@ namespace Dratara.Racs.Presentation.WindowsForms.Tests
     public class DoorsRoundTripTests : IClassFixture<DoorsRoundTripFixture>
     {
         /// <summary>
-        /// Left (no source): an output's modulation settings (its pattern among them) and an attendance zone's automatic attendance
-        /// report are kept by no entity (their dialogs show them, nothing stores them).
+        /// Left (no source): an attendance zone's automatic attendance report is kept by no entity (its dialogs show it, nothing
+        /// stores it).
         /// </summary>
-        private static readonly string[] Left = { "OutputListView add Pattern", "OutputListView edit Pattern", "AttendanceZoneListView add AutAttRptIsActive", "AttendanceZoneListView edit AutAttRptIsActive" };
+        private static readonly string[] Left = { "AttendanceZoneListView add AutAttRptIsActive", "AttendanceZoneListView edit AutAttRptIsActive" };
 
         private static readonly string[] Documents = { "btnAccessDoors", "btnAccessPoints", "btnAccessZones", "btnAlarmZones", "btnAttendanceZones", "btnAutomationPoints", "btnCompositeCommand" };
 

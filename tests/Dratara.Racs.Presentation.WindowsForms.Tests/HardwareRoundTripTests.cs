@@ -110,12 +110,6 @@ namespace Dratara.Racs.Presentation.WindowsForms.Tests
             }
         }
 
-        /// <summary>
-        /// Left (see the README): an output's priority, timer and pattern as a main board, power supply or network uses it, which
-        /// none of them holds (their entities and tables have no such values, no file says where they are kept).
-        /// </summary>
-        private static readonly string[] Left = new[] { "main board MainBoardOutputListView", "power supply PowerSupplyOutputListView", "network NetworkOutputListView" }
-            .SelectMany(list => new[] { list + " Priority", list + " OutputTimer", list + " Pattern" }).ToArray();
 
         /// <summary>The editors that choose from a list (their row shows the choice's name).</summary>
         private static readonly HashSet<string> Choices = new HashSet<string>();
@@ -280,11 +274,7 @@ namespace Dratara.Racs.Presentation.WindowsForms.Tests
             foreach (var value in entered)
             {
                 string back;
-                if (Left.Contains(what.Substring(0, what.LastIndexOf(' ')) + " " + value.Key) || Left.Contains("* " + value.Key))
-                {
-                    Console.WriteLine(what + " " + value.Key + ": left, entered " + value.Value + ", shown " + (shown.TryGetValue(value.Key, out back) ? back : null));
-                }
-                else if (!shown.TryGetValue(value.Key, out back))
+                if (!shown.TryGetValue(value.Key, out back))
                 {
                     Console.WriteLine(what + " " + value.Key + ": not in the edit dialog");
                 }

@@ -19,6 +19,8 @@ namespace Dratara.Racs.Presentation.WindowsForms.Views
         public void FillControls(VirtualTerminalOutput virtualTerminalOutput, IList<ListItem> timeUnits)
         {
             ShowAssignment(virtualTerminalOutput.DeviceObjectID, virtualTerminalOutput.FunctionCode, timeUnits);
+            ShowSettings(virtualTerminalOutput.Priority, virtualTerminalOutput.TriggeringMode, virtualTerminalOutput.OutputTimer, virtualTerminalOutput.OutputTimerTimeUnit,
+                virtualTerminalOutput.SignalType, virtualTerminalOutput.SwitchingFrequency, virtualTerminalOutput.Pattern, virtualTerminalOutput.NumberOfCycles);
             description.Text = virtualTerminalOutput.Description;
         }
 

@@ -45,6 +45,14 @@ namespace Dratara.Racs.Application.Presenters.StandardView
             entity.FunctionCode = DialogView.FunctionCode;
             entity.Function = HireVirtualTerminalParts.Function(Services, DialogView.FunctionCode);
             entity.Description = DialogView.Description;
+            entity.Priority = DialogView.Priority;
+            entity.TriggeringMode = DialogView.TriggeringMode;
+            entity.OutputTimer = DialogView.OutputTimmer;
+            entity.OutputTimerTimeUnit = DialogView.OutputTimmerTimeUnit;
+            entity.SignalType = DialogView.SignalType;
+            entity.SwitchingFrequency = DialogView.SwitchingFrequency;
+            entity.Pattern = DialogView.Pattern;
+            entity.NumberOfCycles = DialogView.NumberOfCycles;
         }
 
         protected override void UpdateEntity(VirtualTerminalOutput original, VirtualTerminalOutput modified, bool clientWins) =>

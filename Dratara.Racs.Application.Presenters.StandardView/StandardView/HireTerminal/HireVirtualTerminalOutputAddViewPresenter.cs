@@ -42,7 +42,10 @@ namespace Dratara.Racs.Application.Presenters.StandardView
                 DeviceObjectDisplayDescription = HireVirtualTerminalParts.DeviceObjectDescription(Services, DialogView.OutputID),
                 FunctionCode = DialogView.FunctionCode,
                 Function = HireVirtualTerminalParts.Function(Services, DialogView.FunctionCode),
-                Description = DialogView.Description
+                Description = DialogView.Description,
+                Priority = DialogView.Priority, TriggeringMode = DialogView.TriggeringMode, OutputTimer = DialogView.OutputTimmer,
+                OutputTimerTimeUnit = DialogView.OutputTimmerTimeUnit, SignalType = DialogView.SignalType, SwitchingFrequency = DialogView.SwitchingFrequency,
+                Pattern = DialogView.Pattern, NumberOfCycles = DialogView.NumberOfCycles
             };
         }
 
