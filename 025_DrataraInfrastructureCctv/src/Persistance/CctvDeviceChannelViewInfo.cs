@@ -14,6 +14,9 @@ namespace Dratara.Infrastructure.Cctv.Persistance
 
         public string ChannelDescription { get; set; }
 
+        /// <summary>The channel as the entry monitor's camera choice names it: device and channel, as a channel's view is captioned.</summary>
+        public string DisplayName => DeviceName + " - " + ChannelDescription;
+
         public string DeviceName
         {
             get { return Device?.Name; }

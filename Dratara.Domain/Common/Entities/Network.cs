@@ -23,6 +23,9 @@ namespace Dratara.Domain.Common.Entities
         /// </summary>
         public byte State { get; set; }
 
+        /// <summary>The name the controller wizard's network choice shows (its name, as an access point's).</summary>
+        public string UserFriendlyName => Name;
+
         /// <summary>
         /// True when the controllers can change to and from summer time on their own in the
         /// network's time zone.

@@ -10,6 +10,9 @@ namespace Dratara.Racs.Domain.MainModule.Entities
 
         public DateTime? ActivationTime { get; set; }
 
+        /// <summary>The name the person wizards' credential choice shows (its name, as an access point's).</summary>
+        public string UserFriendlyName => Name;
+
         public ICollection<AssignedAccessRights> AssignedRights { get; set; }
 
         public ICollection<AssignedAccessRightsGroup> AssignedRightsGroups { get; set; }
