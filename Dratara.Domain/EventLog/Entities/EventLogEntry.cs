@@ -42,6 +42,7 @@ namespace Dratara.Domain.EventLog.Entities
         public string EventName { get; set; }
 
         /// <summary>The name of the logged event's source type, as the event log list shows it (its presenter sets it).</summary>
+        [System.ComponentModel.DataAnnotations.Schema.NotMapped]
         public string SourceTypeDisplayText { get; set; }
 
         public int? Function { get; set; }

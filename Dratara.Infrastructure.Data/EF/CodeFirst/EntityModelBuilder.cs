@@ -367,6 +367,9 @@ namespace Dratara.Infrastructure.Data.EF.CodeFirst
         {
             if (property.PropertyType == typeof(object) || typeof(Delegate).IsAssignableFrom(property.PropertyType) || property.GetMethod == null)
                 return false;
+            // a text a list names its rows with, set as it reads them
+            if (property.IsDefined(typeof(System.ComponentModel.DataAnnotations.Schema.NotMappedAttribute), true))
+                return false;
             if (property.CanWrite && property.SetMethod != null)
                 return true;
             // a get-only auto-property keeps its value in a backing field that can be set

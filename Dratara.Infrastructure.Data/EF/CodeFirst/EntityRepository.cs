@@ -333,7 +333,8 @@ namespace Dratara.Infrastructure.Data.EF.CodeFirst
         {
             foreach (var property in stored.GetType().GetProperties(BindingFlags.Public | BindingFlags.Instance))
             {
-                if (!property.CanRead || !property.CanWrite || property.GetIndexParameters().Length > 0 || property.Name == "ChildrenCount")
+                if (!property.CanRead || !property.CanWrite || property.GetIndexParameters().Length > 0 || property.Name == "ChildrenCount" ||
+                    property.IsDefined(typeof(System.ComponentModel.DataAnnotations.Schema.NotMappedAttribute), true))
                     continue;
                 var type = Nullable.GetUnderlyingType(property.PropertyType) ?? property.PropertyType;
                 if (!type.IsPrimitive && !type.IsEnum && type != typeof(string) && type != typeof(decimal) && type != typeof(DateTime) && type != typeof(Guid))

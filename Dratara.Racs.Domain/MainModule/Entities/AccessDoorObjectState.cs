@@ -12,6 +12,7 @@ namespace Dratara.Domain.Core.Entities
         public int DoorID { get; set; }
 
         /// <summary>The door's name, as the doors monitor lists it (its presenter sets it).</summary>
+        [System.ComponentModel.DataAnnotations.Schema.NotMapped]
         public string DoorDisplayName { get; set; }
 
         public DoorLockMode DoorLockMode { get; set; }

@@ -102,6 +102,7 @@ namespace Dratara.Racs.Domain.MainModule.Entities
         /// <summary>
         /// The failed-attempts time's name in its value list, as the lists show it (set by the presenter that lists the point).
         /// </summary>
+        [System.ComponentModel.DataAnnotations.Schema.NotMapped]
         public string FailedAttemptsTimeDisplayText { get; set; }
 
         public AccessZone InternalFor { get; set; }

@@ -20,6 +20,7 @@ namespace Dratara.Racs.Domain.MainModule.Entities
         /// The name of the function FunctionCode names, from the function catalogue: the access rights service names it
         /// as it reads the rights, for the rights lists.
         /// </summary>
+        [System.ComponentModel.DataAnnotations.Schema.NotMapped]
         public string FunctionDisplayName { get; set; }
 
         public FunctionGroup FunctionGroup { get; set; }

@@ -66,6 +66,7 @@ namespace Dratara.Racs.Domain.MainModule.Entities
         public string ZsrkCourtCode { get; set; }
 
         /// <summary>When the person last passed an access point (the event log's last such entry), which the person lists set.</summary>
+        [System.ComponentModel.DataAnnotations.Schema.NotMapped]
         public DateTime? LastActivityLoggedOn { get; set; }
 
         /// <summary>

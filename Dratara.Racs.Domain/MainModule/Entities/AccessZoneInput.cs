@@ -18,6 +18,8 @@ namespace Dratara.Racs.Domain.MainModule.Entities
 
         public int? ParameterValue { get; set; }
 
+        [System.ComponentModel.DataAnnotations.Schema.NotMapped]
+
         public string ParameterValueDisplayText { get; set; }
 
         public byte State { get; set; }

@@ -10,7 +10,10 @@ namespace Dratara.Racs.Domain.MainModule.Entities
         /// <summary>
         /// The names of the zone's entry and of its exit points, as the zones list shows them (set by the list's presenter).
         /// </summary>
+        [System.ComponentModel.DataAnnotations.Schema.NotMapped]
         public string EntryPoints { get; set; }
+
+        [System.ComponentModel.DataAnnotations.Schema.NotMapped]
 
         public string ExitPoints { get; set; }
 

@@ -21,9 +21,14 @@ namespace Dratara.Racs.Domain.MainModule.Entities
         public bool RaiseEvents { get; set; }
 
         /// <summary>The names of the object, the function and the parameter's objects, as the list shows them (its presenter sets them).</summary>
+        [System.ComponentModel.DataAnnotations.Schema.NotMapped]
         public string ObjectDisplayText { get; set; }
 
+        [System.ComponentModel.DataAnnotations.Schema.NotMapped]
+
         public string FunctionDisplayText { get; set; }
+
+        [System.ComponentModel.DataAnnotations.Schema.NotMapped]
 
         public string FunctionParameterDisplayText { get; set; }
 

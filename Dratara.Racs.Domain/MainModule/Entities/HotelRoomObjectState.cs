@@ -9,6 +9,7 @@ namespace Dratara.Racs.Domain.MainModule.Entities
         public int AccessPointID { get; set; }
 
         /// <summary>The access point's name, as the hotel rooms monitor lists it (its presenter sets it).</summary>
+        [System.ComponentModel.DataAnnotations.Schema.NotMapped]
         public string AccessPointDisplayName { get; set; }
 
         public HotelRoomFlagState Cafeteria { get; set; }

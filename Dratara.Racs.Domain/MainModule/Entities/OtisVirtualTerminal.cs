@@ -10,6 +10,7 @@ namespace Dratara.Racs.Domain.MainModule.Entities
         /// <summary>
         /// The access point's name, as the terminals list shows it (set by the list's presenter).
         /// </summary>
+        [System.ComponentModel.DataAnnotations.Schema.NotMapped]
         public string AccessPointName { get; set; }
 
         public string Address { get; set; }

@@ -16,7 +16,11 @@ namespace Dratara.Racs.Domain.MainModule.Entities
 
         public int? ParameterValue { get; set; }
 
+        [System.ComponentModel.DataAnnotations.Schema.NotMapped]
+
         public string ParameterTypeDisplayText { get; set; }
+
+        [System.ComponentModel.DataAnnotations.Schema.NotMapped]
 
         public string ParameterValueDisplayText { get; set; }
 
