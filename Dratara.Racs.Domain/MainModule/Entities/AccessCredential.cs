@@ -59,7 +59,10 @@ namespace Dratara.Racs.Domain.MainModule.Entities
 
         public int KonePersonCategoryID { get; set; }
 
-        public bool MasterException { get; set; }
+        /// <summary>
+        /// The master exemption under the name the credential lists and the credential node read it.
+        /// </summary>
+        public bool MasterException => MasterExemption;
 
         public bool MasterExemption { get; set; }
 

@@ -1,0 +1,58 @@
+using System;
+using System.Linq;
+using System.Windows.Forms;
+using DevExpress.XtraGrid;
+using Dratara.Application.Commands;
+using Dratara.Application.Commands.CommandManager;
+using Dratara.Application.Presenters.Core;
+using Dratara.Application.Presenters.StandardView.Core;
+using Dratara.Application.Services.Images;
+using Dratara.Application.Tests;
+using Dratara.Presentation.WindowsForms.Core.ServicesCache;
+using Dratara.Racs.Application.Presenters.TreeView;
+using Dratara.Racs.Application.Views.TreeView;
+using Dratara.Racs.Domain.MainModule.Entities;
+using Dratara.Racs.Infrastructure.Data.Tests;
+using Xunit;
+using IServiceProvider = Dratara.Application.Services.Core.IServiceProvider;
+using WinFormsViews = Dratara.Racs.Presentation.WindowsForms.Views;
+
+namespace Dratara.Racs.Application.Presenters.StandardView.Tests
+{
+    /// <summary>
+    /// The values the credentials' tree and the policies' list read keep their objects' data under other names or on a
+    /// related object (a credential's master exemption, a policy's alternative policy).
+    /// </summary>
+    public class ValuesUsersTests : IClassFixture<MigratedDatabase>
+    {
+        private readonly MigratedDatabase _database;
+        private readonly IServiceProvider _services;
+
+        public ValuesUsersTests(MigratedDatabase database)
+        {
+            _database = database;
+            _services = ScreensHost.CreateServices(database);
+        }
+
+        [Fact]
+        public void A_master_credentials_node_offers_its_usage_limits_where_zones_are_counted()
+        {
+            var master = new AccessCredential { Name = "Master 170", MasterExemption = true };
+            var plain = new AccessCredential { Name = "Card 170" };
+            _database.Save(master, plain, new AccessController { Name = "Zones 170", Type = AccessControllerType.AdvancedZoneController,
+                Network = new Dratara.Domain.Common.Entities.Network { Name = "LAN 170" } });
+            var services = ScreensHost.CreateServices(_database);
+            services.AddService<ICommandManager>(new CommandManager(services));
+            services.AddService<ISystemImageService>(ViewServicesCache.SystemImageService);
+
+            foreach (var credential in new[] { master, plain })
+            {
+                var view = new AccessCredentialTreeNodeView(new RecordingTreeView { CurrentNodeId = credential.ID });
+                var node = new AccessCredentialTreeNodeViewPresenter(services, null) { View = view };
+                view.OnSelect();
+                node.Activate();
+                Assert.Equal(credential.MasterExemption ? CommandState.Enabled : CommandState.Disabled, node.SetCredentialUsageLimitsCommandState);
+            }
+        }
+    }
+}
