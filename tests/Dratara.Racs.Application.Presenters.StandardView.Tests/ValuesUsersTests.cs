@@ -54,5 +54,30 @@ namespace Dratara.Racs.Application.Presenters.StandardView.Tests
                 Assert.Equal(credential.MasterExemption ? CommandState.Enabled : CommandState.Disabled, node.SetCredentialUsageLimitsCommandState);
             }
         }
+
+        [Fact]
+        public void The_policies_list_names_each_policys_alternative_policy()
+        {
+            var fallback = new AuthenticationPolicy { Name = "Card only 171", Enabled = true };
+            _database.Save(fallback);
+            var policy = new AuthenticationPolicy { Name = "Card and pin 171", Enabled = true, AlternativeAuthenticationPolicyId = fallback.ID };
+            _database.Save(policy);
+
+            var document = new AuthenticationPolicyMasterDetailsViewPresenter(_services, null);
+            document.ShowView(ShowMode.Document, new MasterDetailsViewParameters { ParametersType = MasterDetailsViewParametersType.Data, Id = policy.ID });
+            var documentView = (Control)document.View;
+            try
+            {
+                ScreensHost.Pump();
+                var table = ScreensHost.Find<GridControl>(ScreensHost.Find<WinFormsViews.AuthenticationPolicyListView>(documentView)).Controls.OfType<DataGridView>().Single();
+                Func<string, string[]> column = field => table.Rows.Cast<DataGridViewRow>().Select(r => Convert.ToString(r.Cells[table.Columns.Cast<DataGridViewColumn>()
+                    .First(c => ((DevExpress.XtraGrid.Columns.GridColumn)c.Tag).FieldName == field).Index].FormattedValue)).ToArray();
+                Assert.Equal("Card only 171", column("AlternativeAuthenticationPolicyDisplayText")[Array.IndexOf(column("DisplayName"), "Card and pin 171")]);
+            }
+            finally
+            {
+                documentView.FindForm()?.Close();
+            }
+        }
     }
 }

@@ -8,7 +8,10 @@ namespace Dratara.Racs.Domain.MainModule.Entities
     {
         public AuthenticationPolicy AlternativeAuthenticationPolicy { get; set; }
 
-        public string AlternativeAuthenticationPolicyDisplayText { get; set; }
+        /// <summary>
+        /// The alternative policy's name, as the policy lists and details show it.
+        /// </summary>
+        public string AlternativeAuthenticationPolicyDisplayText => AlternativeAuthenticationPolicy?.DisplayName;
 
         public int? AlternativeAuthenticationPolicyId { get; set; }
 
