@@ -55,6 +55,25 @@ namespace Dratara.Racs.Application.Presenters.StandardView.Tests
             }
         }
 
+        /// <summary>The cell the document's list shows in the column of the field, in the row whose nameField is name.</summary>
+        private string Cell<TList>(IBaseViewPresenter document, int id, string nameField, string name, string field) where TList : Control
+        {
+            document.ShowView(ShowMode.Document, new MasterDetailsViewParameters { ParametersType = MasterDetailsViewParametersType.Data, Id = id });
+            var documentView = (Control)document.View;
+            try
+            {
+                ScreensHost.Pump();
+                var table = ScreensHost.Find<GridControl>(ScreensHost.Find<TList>(documentView)).Controls.OfType<DataGridView>().Single();
+                Func<string, string[]> column = f => table.Rows.Cast<DataGridViewRow>().Select(r => Convert.ToString(r.Cells[table.Columns.Cast<DataGridViewColumn>()
+                    .First(c => ((DevExpress.XtraGrid.Columns.GridColumn)c.Tag).FieldName == f).Index].FormattedValue)).ToArray();
+                return column(field)[Array.IndexOf(column(nameField), name)];
+            }
+            finally
+            {
+                documentView.FindForm()?.Close();
+            }
+        }
+
         [Fact]
         public void The_policies_list_names_each_policys_alternative_policy()
         {
@@ -63,21 +82,21 @@ namespace Dratara.Racs.Application.Presenters.StandardView.Tests
             var policy = new AuthenticationPolicy { Name = "Card and pin 171", Enabled = true, AlternativeAuthenticationPolicyId = fallback.ID };
             _database.Save(policy);
 
-            var document = new AuthenticationPolicyMasterDetailsViewPresenter(_services, null);
-            document.ShowView(ShowMode.Document, new MasterDetailsViewParameters { ParametersType = MasterDetailsViewParametersType.Data, Id = policy.ID });
-            var documentView = (Control)document.View;
-            try
-            {
-                ScreensHost.Pump();
-                var table = ScreensHost.Find<GridControl>(ScreensHost.Find<WinFormsViews.AuthenticationPolicyListView>(documentView)).Controls.OfType<DataGridView>().Single();
-                Func<string, string[]> column = field => table.Rows.Cast<DataGridViewRow>().Select(r => Convert.ToString(r.Cells[table.Columns.Cast<DataGridViewColumn>()
-                    .First(c => ((DevExpress.XtraGrid.Columns.GridColumn)c.Tag).FieldName == field).Index].FormattedValue)).ToArray();
-                Assert.Equal("Card only 171", column("AlternativeAuthenticationPolicyDisplayText")[Array.IndexOf(column("DisplayName"), "Card and pin 171")]);
-            }
-            finally
-            {
-                documentView.FindForm()?.Close();
-            }
+            Assert.Equal("Card only 171", Cell<WinFormsViews.AuthenticationPolicyListView>(new AuthenticationPolicyMasterDetailsViewPresenter(_services, null), policy.ID,
+                "DisplayName", "Card and pin 171", "AlternativeAuthenticationPolicyDisplayText"));
+        }
+
+        [Fact]
+        public void The_turnstile_displays_list_names_each_displays_source_side()
+        {
+            var controller = new VirtualController { Name = "KONE 172", Type = VirtualControllerTypes.KONE_VIRTUAL_CONTROLLER,
+                VirtualControllerServer = new Dratara.Domain.Common.Entities.VirtualControllerServer { Name = "Server 172" } };
+            _database.Save(controller);
+            var display = new KoneTurnstileDisplay { Name = "Display 172", VirtualControllerID = controller.ID, KoneSourceFloorSide = 2 };
+            _database.Save(display);
+
+            Assert.Equal("Rear", Cell<WinFormsViews.KoneTurnstileDisplayListView>(new KoneTurnstileDisplayMasterDetailsViewPresenter(_services, null), display.ID,
+                "Name", "Display 172", "KoneSourceSideName"));
         }
     }
 }

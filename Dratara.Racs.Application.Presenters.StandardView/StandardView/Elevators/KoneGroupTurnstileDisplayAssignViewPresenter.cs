@@ -32,7 +32,7 @@ namespace Dratara.Racs.Application.Presenters.StandardView
                 .Where(d => !assigned.Contains(d.ID));
         }
 
-        protected override void FillControls(KoneTurnstileDisplay[] items) => DialogView.FillControls(items);
+        protected override void FillControls(KoneTurnstileDisplay[] items) => DialogView.FillControls(KoneTurnstileDisplayAddViewPresenter.NameSides(items));
 
         protected override void Assign(int masterId, int[] selectedRowIds) => Groups.AssignTurnstileDisplays(masterId, selectedRowIds);
     }

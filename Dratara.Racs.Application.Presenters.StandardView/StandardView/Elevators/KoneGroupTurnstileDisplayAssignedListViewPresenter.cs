@@ -29,7 +29,7 @@ namespace Dratara.Racs.Application.Presenters.StandardView
 
         protected override IEnumerable<KoneTurnstileDisplay> GetAssigned(int masterId) => Groups.GetAssignedTurnstileDisplays(masterId);
 
-        protected override void FillControls(KoneTurnstileDisplay[] items) => AssignedListView.FillControls(items);
+        protected override void FillControls(KoneTurnstileDisplay[] items) => AssignedListView.FillControls(KoneTurnstileDisplayAddViewPresenter.NameSides(items));
 
         protected override IAssignViewPresenter CreateAssignViewPresenter() => new KoneGroupTurnstileDisplayAssignViewPresenter(Services, null);
 

@@ -38,6 +38,14 @@ namespace Dratara.Racs.Application.Presenters.StandardView
             return new[] { new ListItem { Name = "Front", Value = "1" }, new ListItem { Name = "Rear", Value = "2" } };
         }
 
+        /// <summary>The displays with their source side named as the dialogs' side list names it, for the lists.</summary>
+        internal static KoneTurnstileDisplay[] NameSides(KoneTurnstileDisplay[] displays)
+        {
+            foreach (var display in displays)
+                display.KoneSourceSideName = Sides().FirstOrDefault(s => s.Value == display.KoneSourceFloorSide.ToString())?.Name;
+            return displays;
+        }
+
         protected override bool FillView()
         {
             return this.Try(() =>

@@ -46,7 +46,7 @@ namespace Dratara.Racs.Application.Presenters.StandardView
             {
                 ListView.HideVirtualControllerColumn();
             }
-            ListView.FillControls(rows);
+            ListView.FillControls(KoneTurnstileDisplayAddViewPresenter.NameSides(rows));
         }
 
         protected override void DeleteEntity(KoneTurnstileDisplay entity) => Displays.Delete(entity, true, false);
