@@ -20,6 +20,7 @@ namespace Dratara.Racs.Domain.MainModule.Entities
 
         public byte KoneSourceFloorSide { get; set; }
 
+        [System.ComponentModel.DataAnnotations.Schema.NotMapped]
         public string KoneSourceSideName { get; set; }
 
         public int KoneTerminalID { get; set; }
