@@ -114,7 +114,7 @@ namespace Dratara.Racs.Application.Services.Data
         /// </summary>
         public IList<AlarmSystemUser> GetUsersByTerminalId(int alarmSystemVirtualTerminalId)
         {
-            return Store<AlarmSystemUser>().Find(u => u.AlarmSystemID == alarmSystemVirtualTerminalId);
+            return PartsOf<AlarmSystemUser>("VirtualTerminalID", alarmSystemVirtualTerminalId);
         }
 
         public void DeleteAlarmSystemUser(AlarmSystemUser entity, bool autoUnlinkRelatedObjects)

@@ -196,10 +196,10 @@ namespace Dratara.Racs.Presentation.WindowsForms.Tests
             _fixture.Store(new PortTemplate { Name = "Template", VirtualControllerID = port });
             _fixture.Store(new PortMasterGroup { Name = "Master group", VirtualControllerID = port });
             var galaxy = _fixture.Store(new GalaxyVirtualTerminal { Name = "Galaxy panel", VirtualControllerID = Controller("Galaxy", VirtualControllerTypes.GALAXY_VIRTUAL_CONTROLLER).ID });
-            _fixture.Store(new AlarmSystemZone { Name = "Alarm zone", AlarmSystemUserFriendlyName = "Alarm zone", VirtualTerminalID = galaxy.ID });
-            _fixture.Store(new AlarmSystemUser { Name = "Alarm user", AlarmSystemUserFriendlyName = "Alarm user", VirtualTerminalID = galaxy.ID });
-            _fixture.Store(new AlarmSystemInput { Name = "Alarm input", AlarmSystemUserFriendlyName = "Alarm input", VirtualTerminalID = galaxy.ID });
-            _fixture.Store(new AlarmSystemOutput { Name = "Alarm output", AlarmSystemUserFriendlyName = "Alarm output", VirtualTerminalID = galaxy.ID });
+            _fixture.Store(new AlarmSystemZone { Name = "Alarm zone", VirtualTerminalID = galaxy.ID });
+            _fixture.Store(new AlarmSystemUser { Name = "Alarm user", VirtualTerminalID = galaxy.ID });
+            _fixture.Store(new AlarmSystemInput { Name = "Alarm input", VirtualTerminalID = galaxy.ID });
+            _fixture.Store(new AlarmSystemOutput { Name = "Alarm output", VirtualTerminalID = galaxy.ID });
             _fixture.Store(new IntegraVirtualTerminal { Name = "Integra panel", VirtualControllerID = Controller("Integra", VirtualControllerTypes.INTEGRA_VIRTUAL_CONTROLLER).ID });
             _fixture.Store(new OtisVirtualTerminal { Name = "Otis group", VirtualControllerID = Controller("Otis", VirtualControllerTypes.OTIS_VIRTUAL_CONTROLLER).ID });
             _fixture.Store(new KeyDepositorVirtualTerminal { Name = "Key cabinet", VirtualControllerID = Controller("Keys", VirtualControllerTypes.KEY_DEPOSITOR_VIRTUAL_CONTROLLER).ID });

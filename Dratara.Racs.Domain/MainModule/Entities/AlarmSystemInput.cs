@@ -9,7 +9,8 @@ namespace Dratara.Racs.Domain.MainModule.Entities
 
         public bool AlarmMemory { get; set; }
 
-        public string AlarmSystemUserFriendlyName { get; set; }
+        /// <summary>The object's name, as the trees caption it.</summary>
+        public string AlarmSystemUserFriendlyName => Name;
 
         public bool Block { get; set; }
 

@@ -7,7 +7,8 @@ namespace Dratara.Racs.Domain.MainModule.Entities
 
         public bool Active { get; set; }
 
-        public string AlarmSystemUserFriendlyName { get; set; }
+        /// <summary>The object's name, as the trees caption it.</summary>
+        public string AlarmSystemUserFriendlyName => Name;
 
         public byte State { get; set; }
 

@@ -2,7 +2,8 @@ namespace Dratara.Racs.Domain.MainModule.Entities
 {
     public class AlarmSystemUser : AlarmSystemObject
     {
-        public string AlarmSystemUserFriendlyName { get; set; }
+        /// <summary>The object's name, as the trees caption it.</summary>
+        public string AlarmSystemUserFriendlyName => Name;
 
         public byte State { get; set; }
 

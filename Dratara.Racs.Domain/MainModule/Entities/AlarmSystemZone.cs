@@ -6,7 +6,8 @@ namespace Dratara.Racs.Domain.MainModule.Entities
 
         public bool AlarmMemory { get; set; }
 
-        public string AlarmSystemUserFriendlyName { get; set; }
+        /// <summary>The object's name, as the trees caption it.</summary>
+        public string AlarmSystemUserFriendlyName => Name;
 
         public int AlarmZoneID { get; set; }
 

@@ -1,0 +1,67 @@
+using System.Linq;
+using System.Windows.Forms;
+using Dratara.Application.Commands.CommandManager;
+using Dratara.Application.Presenters.Core;
+using Dratara.Application.Presenters.StandardView.Core;
+using Dratara.Application.Presenters.TreeView.Core;
+using Dratara.Application.Services.Images;
+using Dratara.Application.Tests;
+using Dratara.Domain.Common.Entities;
+using Dratara.Presentation.WindowsForms.Core.ServicesCache;
+using Dratara.Racs.Application.Presenters.TreeView;
+using Dratara.Racs.Application.Views.TreeView;
+using Dratara.Racs.Domain.MainModule.Entities;
+using Xunit;
+using static Dratara.Racs.Application.Presenters.StandardView.Tests.AutomationScreensFixture;
+using WinFormsViews = Dratara.Racs.Presentation.WindowsForms.Views;
+
+namespace Dratara.Racs.Application.Presenters.StandardView.Tests
+{
+    /// <summary>
+    /// Values of alarms and of alarm and fire protection systems' objects that the first commit's trees and lists read
+    /// and nothing set, as the program shows them.
+    /// </summary>
+    public class ValuesAlarmsTests : IClassFixture<AutomationScreensFixture>
+    {
+        private readonly AutomationScreensFixture _fixture;
+
+        public ValuesAlarmsTests(AutomationScreensFixture fixture)
+        {
+            _fixture = fixture;
+        }
+
+        private VirtualController Controller(string name) =>
+            _fixture.Store(new VirtualController { Name = name, VirtualControllerServer = new VirtualControllerServer { Name = name + " server" } });
+
+        [Fact]
+        public void AnAlarmSystemsObjectsAreCaptionedByTheirNamesAndItsTerminalCountsItsUsers()
+        {
+            var terminal = _fixture.Store(new GalaxyVirtualTerminal { Name = "Galaxy", VirtualControllerID = Controller("Galaxy").ID });
+            var input = _fixture.Store(new AlarmSystemInput { Name = "Hall PIR", VirtualTerminalID = terminal.ID });
+            var output = _fixture.Store(new AlarmSystemOutput { Name = "Siren", VirtualTerminalID = terminal.ID });
+            var zone = _fixture.Store(new AlarmSystemZone { Name = "Ground floor", VirtualTerminalID = terminal.ID });
+            var user = _fixture.Store(new AlarmSystemUser { Name = "Guard", VirtualTerminalID = terminal.ID });
+            var services = _fixture.Services();
+            services.AddService<ISystemImageService>(ViewServicesCache.SystemImageService);
+            services.AddService<ICommandManager>(new CommandManager(services));
+
+            string Caption(IBaseTreeNodeViewPresenterActions node)
+            {
+                node.GetNodeDataFromDatasource();
+                return node.NodeData?.Caption;
+            }
+            Assert.Equal(new[] { "Hall PIR", "Siren", "Ground floor", "Guard" }, new[]
+            {
+                Caption(new AlarmSystemInputTreeNodeViewPresenter(services, null) { View = new AlarmSystemInputTreeNodeView(new RecordingTreeView { CurrentNodeId = input.ID }) }),
+                Caption(new AlarmSystemOutputTreeNodeViewPresenter(services, null) { View = new AlarmSystemOutputTreeNodeView(new RecordingTreeView { CurrentNodeId = output.ID }) }),
+                Caption(new AlarmSystemZoneTreeNodeViewPresenter(services, null) { View = new AlarmSystemZoneTreeNodeView(new RecordingTreeView { CurrentNodeId = zone.ID }) }),
+                Caption(new AlarmSystemUserTreeNodeViewPresenter(services, null) { View = new AlarmSystemUserTreeNodeView(new RecordingTreeView { CurrentNodeId = user.ID }) }),
+            });
+
+            var panel = new GalaxyVirtualTerminalTreeNodeViewPresenter(services, null) { View = new GalaxyVirtualTerminalTreeNodeView(new RecordingTreeView { CurrentNodeId = terminal.ID }) };
+            panel.GetChildNodesDataFromDatasource();
+            Assert.Equal(new[] { 1, 1, 1, 1 }, panel.ChildNodesData.Select(n => n.ChildNodesCount).ToArray());
+        }
+
+    }
+}
