@@ -63,5 +63,21 @@ namespace Dratara.Racs.Application.Presenters.StandardView.Tests
             Assert.Equal(new[] { 1, 1, 1, 1 }, panel.ChildNodesData.Select(n => n.ChildNodesCount).ToArray());
         }
 
+        [Fact]
+        public void AFireProtectionTerminalsInputsTabNamesEachInputsZone()
+        {
+            var controller = Controller("Esser");
+            var terminal = _fixture.Store(new FpsEsserVirtualTerminal { Name = "Esser", VirtualControllerID = controller.ID });
+            var zone = _fixture.Store(new FireProtectionSystemZone { Name = "Stairs", UserFriendlyName = "Stairs", VirtualTerminalID = terminal.ID });
+            _fixture.Store(new FireProtectionSystemInput { Name = "Stairs detector", VirtualTerminalID = terminal.ID, FireProtectionSystemZoneID = zone.ID });
+
+            var document = new FpsEsserVirtualTerminalMasterDetailsViewPresenter(_fixture.Services(), controller.ID + "_FpsEsserVirtualTerminals");
+            document.ShowView(ShowMode.Default, new MasterDetailsViewParameters { ParametersType = MasterDetailsViewParametersType.MasterDetailsInOneWindow, Id = controller.ID });
+            ScreensHost.Pump();
+            var view = (Control)document.View;
+            var inputs = ScreensHost.Find<WinFormsViews.FireProtectionSystemInputListView>(view);
+            Assert.Contains("Stairs", ScreensHost.Column(inputs, "Racs Fps Zone ID"));
+            view.FindForm().Close();
+        }
     }
 }

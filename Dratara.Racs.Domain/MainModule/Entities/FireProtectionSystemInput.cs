@@ -15,7 +15,8 @@ namespace Dratara.Racs.Domain.MainModule.Entities
 
         public string FpsObjectName { get; set; }
 
-        public int? RacsFpsZoneID { get; set; }
+        /// <summary>The input's zone, as the tree and the inputs list read it.</summary>
+        public int? RacsFpsZoneID => FireProtectionSystemZoneID;
 
         public byte SynchronizationState { get; set; }
 
