@@ -64,6 +64,22 @@ namespace Dratara.Racs.Application.Presenters.StandardView.Tests
         }
 
         [Fact]
+        public void AnObjectsAlarmListShowsWhenEachWasLoggedAndNamesItsLevel()
+        {
+            var logged = System.DateTime.Now.AddMinutes(-5);
+            var door = _fixture.Store(new AccessDoor { Name = "Back door" }).ID;
+            _fixture.Store(new Alarm { ObjectType = 1042, ObjectID = door, LoggedOn = logged, EventLevel = 2, EventDisplayName = "Door forced" });
+
+            RunDialog(new ObjectAlarmListViewPresenter(_fixture.Services(), "1042"), new EditViewParameters { Id = door }, view =>
+            {
+                // the first row is the grid's filter row
+                Assert.Equal(new[] { logged.ToString() }, ScreensHost.Column(view, "Logged On Local Time").Skip(1));
+                var levels = ((DevExpress.XtraGrid.Views.Grid.GridView)ScreensHost.Find<DevExpress.XtraGrid.GridControl>(view).MainView).Columns.ColumnByFieldName("EventLevel").ColumnEdit;
+                Assert.Equal(new[] { "2" }, ((DevExpress.XtraEditors.Repository.RepositoryItemImageComboBox)levels).Items.Cast<DevExpress.XtraEditors.Controls.ImageComboBoxItem>().Select(i => i.Description));
+            });
+        }
+
+        [Fact]
         public void AFireProtectionTerminalsInputsTabNamesEachInputsZone()
         {
             var controller = Controller("Esser");

@@ -1,5 +1,6 @@
 using System;
 using Dratara.Domain.Core;
+using Dratara.Domain.EventLog.Enumerations;
 
 namespace Dratara.Racs.Domain.MainModule.Entities
 {
@@ -32,11 +33,13 @@ namespace Dratara.Racs.Domain.MainModule.Entities
 
         public int EventLogEntryID { get; set; }
 
-        public string EventNotifyLevelName { get; set; }
+        /// <summary>The name of the alarm's level, as the tooltips name it.</summary>
+        public string EventNotifyLevelName => EventNotifyLevelNames.GetName((EventNotifyLevel)EventLevel);
 
         public DateTime LoggedOn { get; set; }
 
-        public DateTime LoggedOnLocalTime { get; set; }
+        /// <summary>When the alarm was logged (as the program stores it, local time).</summary>
+        public DateTime LoggedOnLocalTime => LoggedOn;
 
         public string LoggedOnLocalTimeDisplayDate { get; set; }
 
