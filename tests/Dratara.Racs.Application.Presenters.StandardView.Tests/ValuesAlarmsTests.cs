@@ -7,6 +7,10 @@ using Dratara.Application.Presenters.TreeView.Core;
 using Dratara.Application.Services.Images;
 using Dratara.Application.Tests;
 using Dratara.Domain.Common.Entities;
+using Dratara.Domain.EventLog.Entities;
+using Dratara.Racs.Application.Presenters.StandardView.Common;
+using Dratara.Racs.Application.Services.Data;
+using Dratara.Racs.Application.Views.StandardView.Common;
 using Dratara.Presentation.WindowsForms.Core.ServicesCache;
 using Dratara.Racs.Application.Presenters.TreeView;
 using Dratara.Racs.Application.Views.TreeView;
@@ -94,6 +98,33 @@ namespace Dratara.Racs.Application.Presenters.StandardView.Tests
             var inputs = ScreensHost.Find<WinFormsViews.FireProtectionSystemInputListView>(view);
             Assert.Contains("Stairs", ScreensHost.Column(inputs, "Racs Fps Zone ID"));
             view.FindForm().Close();
+        }
+
+        [Fact]
+        public void TheEventLogShowsAnEventsEntriesInTheFontItsDialogStored()
+        {
+            var logged = new System.DateTime(2026, 3, 2, 8, 0, 0);
+            _fixture.Store(new EventLogEntry { LoggedOn = logged, EventName = "bold", Event = new Event { Code = 9101, Name = "Bold event", FontName = "DejaVu Sans", FontSize = 12, FontStyle = 1 } });
+            var services = _fixture.Services();
+            var filterId = _fixture.ServerProxy.GetService<IEventLogProxyService>()
+                .InsertFilter(new EventLogFilter { Name = "March", TimeRangeStart = logged.Date, TimeRangeEnd = logged.Date.AddDays(1) });
+
+            var presenter = new EventLogEntryMasterDetailsViewPresenter(services, filterId.ToString());
+            presenter.ShowView(ShowMode.Default, new EventLogEntryMasterDetailsViewParameters
+            {
+                ParametersType = EventLogEntryMasterDetailsViewType.FromExistingFilter, Caption = "March", UseExistingFilter = true, FilterId = filterId, Id = filterId
+            });
+            ScreensHost.Pump();
+            var list = (Control)((IEventLogEntryMasterDetailsView)presenter.View).ListView;
+            var grid = ScreensHost.Find<DevExpress.XtraGrid.GridControl>(list);
+            var fonts = new System.Collections.Generic.List<(float, System.Drawing.FontStyle)>();
+            // the program's cell drawing gives the row its event's font; a handler added after it sees that font
+            ((DevExpress.XtraGrid.Views.Grid.GridView)grid.MainView).CustomDrawCell += (sender, e) => fonts.Add((e.Appearance.Font.Size, e.Appearance.Font.Style));
+            var table = grid.Controls.OfType<DataGridView>().Single();
+            using (var bitmap = new System.Drawing.Bitmap(table.Width, table.Height))
+                table.DrawToBitmap(bitmap, new System.Drawing.Rectangle(0, 0, table.Width, table.Height));
+            Assert.Contains((12f, System.Drawing.FontStyle.Bold), fonts);
+            ((Control)presenter.View).FindForm().Close();
         }
     }
 }

@@ -35,7 +35,10 @@ namespace Dratara.Domain.EventLog.Entities
 
         public int? BackColor { get; set; }
 
-        public System.Drawing.Font DisplayFont { get; set; }
+        /// <summary>The font the event log shows the event's entries in, as the event's dialogs store it (none while no
+        /// font and size are chosen).</summary>
+        public System.Drawing.Font DisplayFont => FontName == null || FontSize == null ? null
+            : new System.Drawing.Font(FontName, FontSize.Value, (System.Drawing.FontStyle)(FontStyle ?? 0));
 
         public int? FontColor { get; set; }
 
