@@ -103,7 +103,7 @@ namespace Dratara.Racs.Application.Presenters.StandardView.Tests
             _database.Save(new AlarmSystemInput { Name = "Hall detector", AlarmSystemID = terminal.ID, VirtualTerminalID = terminal.ID },
                 new AlarmSystemZone { Name = "Hall zone", AlarmSystemID = terminal.ID, VirtualTerminalID = terminal.ID },
                 new AlarmSystemOutput { Name = "Hall siren", AlarmSystemID = terminal.ID, VirtualTerminalID = terminal.ID },
-                new AlarmSystemUser { Name = "Installer", AlarmSystemID = terminal.ID });
+                new AlarmSystemUser { Name = "Installer", AlarmSystemID = terminal.ID, VirtualTerminalID = terminal.ID });
             var tenant = Tenant(new OrganizationAlarmSystemVirtualTerminal { AlarmSystemVirtualTerminalID = terminal.ID });
 
             var columns = TabColumns(new IntegraVirtualTerminalMasterDetailsViewPresenter(_services, $"{controller.ID}_IntegraVirtualTerminals"),
