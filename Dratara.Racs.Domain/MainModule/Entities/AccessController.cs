@@ -37,7 +37,8 @@ namespace Dratara.Racs.Domain.MainModule.Entities
 
         public Network Network { get; set; }
 
-        public string UserFriendlyName { get; set; }
+        /// <summary>The name the tree captions and look-ups show (its name, as a network's).</summary>
+        public string UserFriendlyName => Name;
 
         public string AddressWithPort { get; set; }
 

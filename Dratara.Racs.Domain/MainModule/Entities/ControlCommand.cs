@@ -28,7 +28,8 @@ namespace Dratara.Racs.Domain.MainModule.Entities
 
         public int UsedEventCode { get; set; }
 
-        public string UserFriendlyName { get; set; }
+        /// <summary>The name the tree captions and look-ups show (its name, as a network's).</summary>
+        public string UserFriendlyName => Name;
 
         /// <summary>
         /// The row's state in a list (4: deleted by another user).

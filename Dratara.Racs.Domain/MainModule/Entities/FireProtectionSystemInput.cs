@@ -19,7 +19,8 @@ namespace Dratara.Racs.Domain.MainModule.Entities
 
         public byte SynchronizationState { get; set; }
 
-        public string UserFriendlyName { get; set; }
+        /// <summary>The name the tree captions and look-ups show (its name, as a network's).</summary>
+        public string UserFriendlyName => Name;
 
         public string VendorMessage { get; set; }
 

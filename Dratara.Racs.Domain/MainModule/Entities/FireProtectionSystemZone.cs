@@ -12,7 +12,8 @@ namespace Dratara.Racs.Domain.MainModule.Entities
 
         public byte SynchronizationState { get; set; }
 
-        public string UserFriendlyName { get; set; }
+        /// <summary>The name the tree captions and look-ups show (its name, as a network's).</summary>
+        public string UserFriendlyName => Name;
 
         private readonly List<FireProtectionSystemZoneAttendanceZone> _attendanceZones = new List<FireProtectionSystemZoneAttendanceZone>();
 

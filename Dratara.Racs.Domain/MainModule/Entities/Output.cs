@@ -39,6 +39,7 @@ namespace Dratara.Racs.Domain.MainModule.Entities
         /// </summary>
         public byte State { get; set; }
 
-        public string UserFriendlyName { get; set; }
+        /// <summary>The name the tree captions and look-ups show (its name, as a network's).</summary>
+        public string UserFriendlyName => Name;
     }
 }
