@@ -242,17 +242,33 @@ namespace Dratara.Racs.Application.Services.Data
 
         public FunctionKey GetFunctionKeyById(int functionKeyId)
         {
-            return Part<FunctionKey>(functionKeyId);
+            var functionKey = Part<FunctionKey>(functionKeyId);
+            return functionKey == null ? null : WithBelongsToNames(new List<FunctionKey> { functionKey })[0];
         }
 
         public IList<FunctionKey> GetFunctionKeysByControllerId(int accessControllerId)
         {
-            return PartsOf<FunctionKey>(ControllerKey, accessControllerId);
+            return WithBelongsToNames(PartsOf<FunctionKey>(ControllerKey, accessControllerId));
         }
 
         public IList<FunctionKey> GetAllFunctionKeys()
         {
-            return Store<FunctionKey>().GetAll();
+            return WithBelongsToNames(Store<FunctionKey>().GetAll());
+        }
+
+        /// <summary>
+        /// Names the access point each key belongs to (its BelongsToID, chosen in the key's dialogs), as the key's
+        /// list and details show it.
+        /// </summary>
+        private IList<FunctionKey> WithBelongsToNames(IList<FunctionKey> functionKeys)
+        {
+            var points = Names<AccessPoint>();
+            foreach (var functionKey in functionKeys)
+            {
+                points.TryGetValue(functionKey.BelongsToID, out var name);
+                functionKey.BelongsToName = name;
+            }
+            return functionKeys;
         }
 
         public IList<FunctionKey> GetFunctionKeysAvaliableForAccessDoor(int accessDoorId)
