@@ -40,6 +40,7 @@ namespace Dratara.Racs.Application.Presenters.StandardView
             DetailsView.FillAuthenticationPolicySchedules(AccessDoorLookups.SchedulesOf(Services, ScheduleType.AuthenticationPolicyBased));
             DetailsView.FillAccessDirections(AccessDoorLookups.AccessDirections);
             DetailsView.FillKeypadShortcutValues(AccessDoorLookups.KeypadShortcutValues);
+            entity.AuthorizationModeDisplayName = AccessDoorLookups.AuthorizationModes.FirstOrDefault(m => m.Value == entity.AuthorizationMode.ToString())?.Name;
             DetailsView.FillControls(entity);
         }
     }
