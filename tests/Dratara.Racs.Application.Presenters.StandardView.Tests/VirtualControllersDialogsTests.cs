@@ -92,7 +92,7 @@ namespace Dratara.Racs.Application.Presenters.StandardView.Tests
             Assert.True(ScreensHost.RunDialog(() => add.ShowDialog(r => { }, new AddViewParameters { Id = server.ID }), dialog =>
                 ScreensHost.Find<SimpleButton>(dialog, "btnOK").PerformClick()));
             var stored = proxy.GetService<IVirtualControllerProxyService>().GetByVirtualControllerServerId(server.ID).Single();
-            Assert.Equal(new object[] { "Esser", true, false }, new object[] { stored.Name, stored.IsFireProtectionSystem, stored.IsAlarmSystem });
+            Assert.Equal(new object[] { "Esser", "Esser", true, false }, new object[] { stored.Name, stored.DisplayType, stored.IsFireProtectionSystem, stored.IsAlarmSystem });
         }
 
         /// <summary>A virtual controller service that offers an Esser fire protection controller.</summary>

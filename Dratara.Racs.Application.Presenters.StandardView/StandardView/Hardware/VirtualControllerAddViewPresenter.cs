@@ -17,8 +17,8 @@ namespace Dratara.Racs.Application.Presenters.StandardView
 {
     /// <summary>
     /// Adds to the virtual controller server AddViewParameters.Id one of the virtual controllers its service offers
-    /// (asked through the virtual controller service adapter): the new controller takes the chosen one's name and
-    /// type (and with it whether it is an alarm or fire protection system), and the server's address, port, security mode and communication server. The systems to choose from are
+    /// (asked through the virtual controller service adapter): the new controller takes the chosen one's name (also as its type's name, which its details and
+    /// documents show) and type (and with it whether it is an alarm or fire protection system), and the server's address, port, security mode and communication server. The systems to choose from are
     /// the stored list of virtual controller systems.
     /// </summary>
     [ViewPresenter]
@@ -67,9 +67,11 @@ namespace Dratara.Racs.Application.Presenters.StandardView
         protected override VirtualController ReadEntity()
         {
             var type = DialogView.ControllerType;
+            var name = _offeredControllers.FirstOrDefault(c => c.Type == type)?.Name;
             return new VirtualController
             {
-                Name = _offeredControllers.FirstOrDefault(c => c.Type == type)?.Name,
+                Name = name,
+                DisplayType = name,
                 Type = type,
                 IsAlarmSystem = VirtualControllerTypes.IsAlarmSystem(type),
                 IsFireProtectionSystem = VirtualControllerTypes.IsFireProtectionSystem(type),
