@@ -106,7 +106,29 @@ namespace Dratara.Racs.Application.Services.Data
         public IList<DeviceObject> GetDeviceObjectsByDeviceId(int deviceId, byte powerSupply = default(byte))
         {
             var objects = PartsOf<DeviceObject>(DeviceKey, deviceId);
+            if (objects.Count > 0)
+            {
+                var assigned = AssignedDeviceObjectIds();
+                foreach (var deviceObject in objects)
+                    deviceObject.AssignedToObject |= assigned.Contains(deviceObject.ID);
+            }
             return powerSupply == default(byte) ? objects : objects.Where(o => o.ObjectKind == powerSupply).ToList();
+        }
+
+        /// <summary>
+        /// The device objects a logical object is assigned to (an input, output, function key, power supply, reader,
+        /// display, or a terminal's input or output), which the tree marks and the objects' dialogs no longer offer.
+        /// </summary>
+        private HashSet<int?> AssignedDeviceObjectIds()
+        {
+            return new HashSet<int?>(Store<Input>().GetAll().Select(o => o.DeviceObjectID)
+                .Concat(Store<Output>().GetAll().Select(o => o.DeviceObjectID))
+                .Concat(Store<FunctionKey>().GetAll().Select(o => o.DeviceObjectID))
+                .Concat(Store<PowerSupply>().GetAll().Select(o => o.DeviceObjectID))
+                .Concat(Store<CredentialDataInput>().GetAll().Select(o => o.DeviceObjectID))
+                .Concat(Store<Display>().GetAll().Select(o => o.DeviceObjectID))
+                .Concat(Store<VirtualTerminalInput>().GetAll().Select(o => (int?)o.DeviceObjectID))
+                .Concat(Store<VirtualTerminalOutput>().GetAll().Select(o => (int?)o.DeviceObjectID)));
         }
 
         public int InsertDeviceObject(DeviceObject tmp)

@@ -1,4 +1,6 @@
 using Dratara.Application.Presenters.Core;
+using System.Collections.Generic;
+using System.Linq;
 using System.Windows.Forms;
 using DevExpress.XtraEditors;
 using Dratara.Application.Presenters.StandardView.Core;
@@ -85,6 +87,26 @@ namespace Dratara.Racs.Application.Presenters.StandardView.Tests
             {
                 ListCache.Init(null);
             }
+        }
+
+        [Fact]
+        public void TheOutputAddDialogOffersOnlyTheLinesNoObjectIsAssignedTo()
+        {
+            var controller = new AccessController { Name = "Relay controller", Network = new Network { Name = "Relay LAN" } };
+            _database.Save(controller);
+            var device = new Device { Name = "Relay module", AccessControllerID = controller.ID };
+            _database.Save(device);
+            var used = new DeviceObject { DeviceID = device.ID, ObjectKind = (byte)DeviceObjectKind.Out, DisplayName = "Relay 1" };
+            _database.Save(used, new DeviceObject { DeviceID = device.ID, ObjectKind = (byte)DeviceObjectKind.Out, DisplayName = "Relay 2" });
+            _database.Save(new Output { Name = "Siren", AccessControllerID = controller.ID, DeviceObjectID = used.ID });
+            string[] offered = null;
+
+            Assert.True(ScreensHost.RunDialog(() => new OutputAddViewPresenter(_services, null).ShowDialog(r => { }, new AddViewParameters { Id = controller.ID }), dialog =>
+            {
+                offered = ((IEnumerable<DeviceObject>)ScreensHost.Find<LookUpEditBase>(dialog, "lueDeviceObject").Properties.DataSource).Select(o => o.DisplayName).ToArray();
+                dialog.Close();
+            }));
+            Assert.Equal(new[] { "Relay 2" }, offered);
         }
 }
 }
