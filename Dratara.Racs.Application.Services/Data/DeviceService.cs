@@ -110,7 +110,7 @@ namespace Dratara.Racs.Application.Services.Data
             {
                 var assigned = AssignedDeviceObjectIds();
                 foreach (var deviceObject in objects)
-                    deviceObject.AssignedToObject |= assigned.Contains(deviceObject.ID);
+                    deviceObject.AssignedToObject = assigned.Contains(deviceObject.ID);
             }
             return powerSupply == default(byte) ? objects : objects.Where(o => o.ObjectKind == powerSupply).ToList();
         }

@@ -29,7 +29,8 @@ namespace Dratara.Racs.Infrastructure.Data.Tests
         {
             var controllerId = _controllers.Insert(new AccessController { Name = "Controller", Network = new Network { Name = "LAN" } });
             var oldId = _devices.Insert(new Device { Name = "Reader", AccessControllerID = controllerId });
-            var usedId = _devices.InsertDeviceObject(new DeviceObject { DeviceID = oldId, ObjectKind = DeviceObject.ObjectKinds.ControllerInputDevice, ObjectName = "IN1", AssignedToObject = true });
+            var usedId = _devices.InsertDeviceObject(new DeviceObject { DeviceID = oldId, ObjectKind = DeviceObject.ObjectKinds.ControllerInputDevice, ObjectName = "IN1" });
+            _controllers.InsertInput(controllerId, new Input { Name = "Door contact", DeviceObjectID = usedId });
             var newId = _devices.Insert(new Device { Name = "Found", AccessControllerID = controllerId });
             _devices.InsertDeviceObject(new DeviceObject { DeviceID = newId, ObjectKind = DeviceObject.ObjectKinds.ControllerInputDevice, ObjectName = "IN1", RSAddress = "11" });
             var outputId = _devices.InsertDeviceObject(new DeviceObject { DeviceID = newId, ObjectKind = DeviceObject.ObjectKinds.ControllerOutputDevice, ObjectName = "OUT1" });
