@@ -242,8 +242,7 @@ namespace Dratara.Racs.Application.Services.Data
 
         public FunctionKey GetFunctionKeyById(int functionKeyId)
         {
-            var functionKey = Part<FunctionKey>(functionKeyId);
-            return functionKey == null ? null : WithBelongsToNames(new List<FunctionKey> { functionKey })[0];
+            return Part<FunctionKey>(functionKeyId);
         }
 
         public IList<FunctionKey> GetFunctionKeysByControllerId(int accessControllerId)
@@ -257,8 +256,8 @@ namespace Dratara.Racs.Application.Services.Data
         }
 
         /// <summary>
-        /// Names the access point each key belongs to (its BelongsToID, chosen in the key's dialogs), as the key's
-        /// list and details show it.
+        /// Names the access point each key belongs to (its BelongsToID, chosen in the key's dialogs), as the keys'
+        /// list shows it (a key read to be edited keeps its stored values).
         /// </summary>
         private IList<FunctionKey> WithBelongsToNames(IList<FunctionKey> functionKeys)
         {

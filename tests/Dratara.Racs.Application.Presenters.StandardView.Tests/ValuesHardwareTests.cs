@@ -55,7 +55,7 @@ namespace Dratara.Racs.Application.Presenters.StandardView.Tests
         }
 
         [Fact]
-        public void TheFunctionKeysListShowsTheAccessPointEachKeyBelongsTo()
+        public void TheFunctionKeysListAndDetailsShowTheAccessPointEachKeyBelongsTo()
         {
             var controller = new AccessController { Name = "Gate controller", Network = new Network { Name = "Gate LAN" } };
             _database.Save(controller);
@@ -64,6 +64,12 @@ namespace Dratara.Racs.Application.Presenters.StandardView.Tests
             _database.Save(new FunctionKey { Name = "Gate key", AccessControllerID = controller.ID, BelongsToID = point.ID });
 
             Assert.Equal(new[] { "Gate" }, ScreensHost.AllListColumn(new FunctionKeyMasterDetailsViewPresenter(_services, null), "Belongs to"));
+            var document = new FunctionKeyMasterDetailsViewPresenter(_services, controller.ID + "_FunctionKeys");
+            document.ShowView(ShowMode.Default, new MasterDetailsViewParameters { ParametersType = MasterDetailsViewParametersType.Id, Id = controller.ID });
+            ScreensHost.Pump();
+            var form = ((Control)document.View).FindForm();
+            Assert.Equal("Gate", ScreensHost.Find<TextEdit>(form, "txtBelongsTo").Text);
+            form.Close();
         }
 
         [Fact]

@@ -21,7 +21,12 @@ namespace Dratara.Racs.Application.Presenters.StandardView
 
         protected override FunctionKey GetEntity(int id)
         {
-            return GetProxyService<IAccessControllerProxyService>().GetFunctionKeyById(id);
+            var functionKey = GetProxyService<IAccessControllerProxyService>().GetFunctionKeyById(id);
+            if (functionKey != null)
+            {
+                functionKey.BelongsToName = GetProxyService<IAccessPointProxyService>().GetById(functionKey.BelongsToID)?.Name;
+            }
+            return functionKey;
         }
 
         protected override void FillControls(FunctionKey functionKey)
