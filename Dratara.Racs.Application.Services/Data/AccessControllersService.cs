@@ -247,12 +247,27 @@ namespace Dratara.Racs.Application.Services.Data
 
         public IList<FunctionKey> GetFunctionKeysByControllerId(int accessControllerId)
         {
-            return PartsOf<FunctionKey>(ControllerKey, accessControllerId);
+            return WithBelongsToNames(PartsOf<FunctionKey>(ControllerKey, accessControllerId));
         }
 
         public IList<FunctionKey> GetAllFunctionKeys()
         {
-            return Store<FunctionKey>().GetAll();
+            return WithBelongsToNames(Store<FunctionKey>().GetAll());
+        }
+
+        /// <summary>
+        /// Names the access point each key belongs to (its BelongsToID, chosen in the key's dialogs), as the keys'
+        /// list shows it (a key read to be edited keeps its stored values).
+        /// </summary>
+        private IList<FunctionKey> WithBelongsToNames(IList<FunctionKey> functionKeys)
+        {
+            var points = Names<AccessPoint>();
+            foreach (var functionKey in functionKeys)
+            {
+                points.TryGetValue(functionKey.BelongsToID, out var name);
+                functionKey.BelongsToName = name;
+            }
+            return functionKeys;
         }
 
         public IList<FunctionKey> GetFunctionKeysAvaliableForAccessDoor(int accessDoorId)
