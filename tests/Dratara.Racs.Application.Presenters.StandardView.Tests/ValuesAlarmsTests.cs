@@ -88,7 +88,7 @@ namespace Dratara.Racs.Application.Presenters.StandardView.Tests
         {
             var controller = Controller("Esser");
             var terminal = _fixture.Store(new FpsEsserVirtualTerminal { Name = "Esser", VirtualControllerID = controller.ID });
-            var zone = _fixture.Store(new FireProtectionSystemZone { Name = "Stairs", UserFriendlyName = "Stairs", VirtualTerminalID = terminal.ID });
+            var zone = _fixture.Store(new FireProtectionSystemZone { Name = "Stairs", VirtualTerminalID = terminal.ID });
             _fixture.Store(new FireProtectionSystemInput { Name = "Stairs detector", VirtualTerminalID = terminal.ID, FireProtectionSystemZoneID = zone.ID });
 
             var document = new FpsEsserVirtualTerminalMasterDetailsViewPresenter(_fixture.Services(), controller.ID + "_FpsEsserVirtualTerminals");

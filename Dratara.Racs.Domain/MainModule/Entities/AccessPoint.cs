@@ -31,6 +31,8 @@ namespace Dratara.Racs.Domain.MainModule.Entities
 
         public byte AuthorizationMode { get; set; }
 
+        [System.ComponentModel.DataAnnotations.Schema.NotMapped]
+
         public string AuthorizationModeDisplayName { get; set; }
 
         public bool AutomaticallyRegisterTimeAttendanceLoginUponPhysicalAccess { get; set; }

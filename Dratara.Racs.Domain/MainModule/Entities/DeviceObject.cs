@@ -10,6 +10,7 @@ namespace Dratara.Domain.Common.Entities
     /// </summary>
     public class DeviceObject : BaseDeviceObject
     {
+        [System.ComponentModel.DataAnnotations.Schema.NotMapped]
         public bool AssignedToObject { get; set; }
 
         public string Description { get; set; }

@@ -13,6 +13,8 @@ namespace Dratara.Racs.Domain.MainModule.Entities
 
         public int BelongsToID { get; set; }
 
+        [System.ComponentModel.DataAnnotations.Schema.NotMapped]
+
         public string BelongsToName { get; set; }
 
         public DeviceObject DeviceObject { get; set; }

@@ -14,6 +14,8 @@ namespace Dratara.Racs.Domain.MainModule.Entities
 
         public int? BelongsToID { get; set; }
 
+        [System.ComponentModel.DataAnnotations.Schema.NotMapped]
+
         public string BelongsToName { get; set; }
 
         public DeviceObject DeviceObject { get; set; }
