@@ -24,6 +24,8 @@ namespace Dratara.Infrastructure.Data.EF.CodeFirst
         public static IList<MigrationCommand> GetMissingSchemaCommands(DbContext context)
         {
             var existing = ReadColumns(context);
+            // columns an earlier model required and no longer maps (nothing writes them now)
+            var required = ReadColumns(context, "SELECT table_name, column_name FROM information_schema.columns WHERE table_schema = current_schema() AND is_nullable = 'NO' AND column_default IS NULL");
             var sequences = ReadNames(context, "SELECT sequence_name FROM information_schema.sequences WHERE sequence_schema = current_schema()");
             var operations = context.GetService<IMigrationsModelDiffer>().GetDifferences(null, context.Model);
             var newTables = new HashSet<string>();
@@ -50,6 +52,12 @@ namespace Dratara.Infrastructure.Data.EF.CodeFirst
                         DefaultValueSql = c.DefaultValueSql, MaxLength = c.MaxLength,
                         IsUnicode = c.IsUnicode, IsFixedLength = c.IsFixedLength
                     }));
+                    HashSet<string> requiredColumns;
+                    if (required.TryGetValue(createTable.Name, out requiredColumns))
+                        result.AddRange(requiredColumns.Where(name => createTable.Columns.All(c => c.Name != name)).Select(name => new SqlOperation
+                        {
+                            Sql = "ALTER TABLE \"" + createTable.Name + "\" ALTER COLUMN \"" + name + "\" DROP NOT NULL"
+                        }));
                     continue;
                 }
                 var index = operation as CreateIndexOperation;

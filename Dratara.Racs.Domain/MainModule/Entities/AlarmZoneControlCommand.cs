@@ -22,7 +22,11 @@ namespace Dratara.Racs.Domain.MainModule.Entities
 
         public string LogicFunctionDisplayName { get; set; }
 
+        [System.ComponentModel.DataAnnotations.Schema.NotMapped]
+
         public string ParameterTypeDisplayText { get; set; }
+
+        [System.ComponentModel.DataAnnotations.Schema.NotMapped]
 
         public string ParameterValueDisplayText { get; set; }
 

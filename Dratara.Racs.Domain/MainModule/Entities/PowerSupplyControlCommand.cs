@@ -24,9 +24,13 @@ namespace Dratara.Racs.Domain.MainModule.Entities
 
         public string LogicFunctionDisplayName { get; set; }
 
+        [System.ComponentModel.DataAnnotations.Schema.NotMapped]
+
         public string ParameterTypeDisplayText { get; set; }
 
         public int? ParameterValue { get; set; }
+
+        [System.ComponentModel.DataAnnotations.Schema.NotMapped]
 
         public string ParameterValueDisplayText { get; set; }
 
