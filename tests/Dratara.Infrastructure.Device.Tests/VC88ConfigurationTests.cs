@@ -23,7 +23,18 @@ namespace Dratara.Infrastructure.Device.Tests
             Assert.Equal(written.ToString(), read.ToString());
             Assert.Equal(3u, read.LoudnessLevel);
             Assert.Equal("127.0.0.1", read.IPAddress);
-            Assert.ThrowsAny<CryptographicException>(() => new VC88Configuration().FromEncryptedString(encrypted, "another key"));
+            // With another key the decryption is refused, or (when the wrong key's padding happens to be valid)
+            // what it reads is not the configuration written.
+            var readWithAnotherKey = new VC88Configuration();
+            try
+            {
+                readWithAnotherKey.FromEncryptedString(encrypted, "another key");
+            }
+            catch (CryptographicException)
+            {
+                return;
+            }
+            Assert.NotEqual(written.ToString(), readWithAnotherKey.ToString());
         }
     }
 }
