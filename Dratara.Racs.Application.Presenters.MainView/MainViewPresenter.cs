@@ -341,9 +341,7 @@ namespace Dratara.Racs.Application.Presenters.MainView
         {
         }
 
-        public void OnOperatorLogoutCommand()
-        {
-        }
+        public void OnOperatorLogoutCommand() => OnLogoutCommand();
 
         public void OnSaveChangesCommand()
         {
@@ -489,8 +487,11 @@ namespace Dratara.Racs.Application.Presenters.MainView
                 .ShowDialog(result => { }, new EditViewParameters { Id = operatorId }, View);
         }
 
+        /// <summary>The window hides with its documents; the process controller ends the session and asks for a login again.</summary>
         public void OnLogoutCommand()
         {
+            MainView.HideApplication();
+            Services.GetService<Dratara.Application.Process.Core.IApplicationController>().Logout();
         }
 
         public void OnShowCardTemplateViewCommand() => ShowAll<ICardTemplateMasterDetailsViewPresenter>();

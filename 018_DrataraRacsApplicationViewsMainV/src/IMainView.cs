@@ -161,6 +161,12 @@ namespace Dratara.Racs.Application.Views.MainView
         void CloseApplication();
 
         /// <summary>
+        /// Closes the open documents and hides the window while no operator is logged in (a logout); the view loader
+        /// shows it again.
+        /// </summary>
+        void HideApplication();
+
+        /// <summary>
         /// LockApplication and UnlockApplication are expected to be called in pairs.
         /// </summary>
         void LockApplication();

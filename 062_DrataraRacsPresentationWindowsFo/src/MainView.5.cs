@@ -445,6 +445,12 @@ break;
 				Close();
 		}
 
+		public void HideApplication()
+		{
+			CloseAllOpenDocuments();
+			Hide();
+		}
+
 		public void LockApplication()
 		{
 			if (InvokeRequired)

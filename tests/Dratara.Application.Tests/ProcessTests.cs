@@ -15,6 +15,7 @@ namespace Dratara.Application.Tests
             public readonly List<string> Steps = new List<string>();
             public bool LiteDatabase;
             public bool OpenLiteDatabase;
+            public bool RefuseLogin;
             private int _configurations;
 
             public RecordingController() : base(new ServiceContainer()) { }
@@ -28,8 +29,10 @@ namespace Dratara.Application.Tests
             public override bool InitServerConfiguration() { Steps.Add("configuration"); return ++_configurations == 1; }
             public override bool CheckDatabaseSchema() { Steps.Add("schema"); return true; }
             public override bool LoadModules() { Steps.Add("modules"); return true; }
-            public override bool LoginOperator() { Steps.Add("login"); return true; }
+            public override bool LoginOperator() { Steps.Add("login"); return !RefuseLogin; }
             public override void ShowMainView() => Steps.Add("main view");
+            public override void ReloadApplication() => Steps.Add("reload");
+            public override void CloseApplication() => Steps.Add("close");
             public override void CloseSplashScreen() => Steps.Add("close splash");
             public override void ShowSplashScreen() => Steps.Add("splash");
             public override void EndProcess() => Steps.Add("end");
@@ -55,6 +58,20 @@ namespace Dratara.Application.Tests
                 controller.Steps);
             ((IVisoApplicationState)controller.CurrentState).OnShowAlert();
             Assert.Equal("alerts", controller.Steps[controller.Steps.Count - 1]);
+        }
+
+        [Fact]
+        public void A_logout_asks_for_the_login_again_a_login_reloads_the_program_and_giving_up_ends_it()
+        {
+            var controller = new RecordingController();
+            controller.Run(null);
+            controller.Steps.Clear();
+
+            controller.Logout();
+            controller.RefuseLogin = true;
+            controller.Logout();
+
+            Assert.Equal(new[] { "login", "reload", "login", "end", "close" }, controller.Steps);
         }
 
         [Fact]

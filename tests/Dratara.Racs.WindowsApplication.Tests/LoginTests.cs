@@ -28,7 +28,7 @@ namespace Dratara.Racs.WindowsApplication.Tests
         {
             using (var database = new MigratedDatabase())
             {
-                var seen = Run.Start(database.Name);
+                var seen = Run.Start<Run>(database.Name);
 
                 Assert.Equal(new[]
                 {
@@ -48,17 +48,69 @@ namespace Dratara.Racs.WindowsApplication.Tests
             }
         }
 
+        /// <summary>
+        /// Logout from the main window's operator button: the main window hides and the login window comes again, a
+        /// login there brings the main window back; the first session ends (its log-off time) and a new one begins.
+        /// </summary>
+        [Fact]
+        public void The_operator_logs_out_from_the_main_window_and_logs_in_again()
+        {
+            using (var database = new MigratedDatabase())
+            {
+                var seen = Run.Start<LogoutRun>(database.Name);
+
+                Assert.Equal(new[] { "login", "main window of Admin", "login, main window hidden", "main window of Admin", "ended 0" }, seen);
+                using (var context = database.ContextFactory.Create())
+                {
+                    var sessions = context.Set<Session>().OrderBy(s => s.LoginTime).ToList();
+                    Assert.Equal(2, sessions.Count);
+                    Assert.True(sessions[0].IsClosed && sessions[0].LogOffTime <= sessions[1].LoginTime);
+                }
+            }
+        }
+
+        public class LogoutRun : Run
+        {
+            private bool _loggedOut;
+
+            protected override void Tick()
+            {
+                var forms = System.Windows.Forms.Application.OpenForms.Cast<Form>().ToList();
+                var modal = forms.LastOrDefault(f => f.Visible && f.Modal);
+                var main = forms.FirstOrDefault(f => f.GetType().Name == "MainView");
+                if (modal != null && Has(modal, "LoginView"))
+                {
+                    Seen.Add(main == null ? "login" : "login, main window " + (main.Visible ? "shown" : "hidden"));
+                    Ok(modal, ("txtLogin", "Admin"), ("txtPassword", "Admin"));
+                }
+                else if (modal == null && main != null && main.Visible)
+                {
+                    var item = (BarListItem)main.GetType().GetField("btnOperator", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(main);
+                    Seen.Add(item.Caption.EndsWith(": Admin") ? "main window of Admin" : "main window: " + item.Caption);
+                    if (_loggedOut)
+                    {
+                        main.Close();
+                        return;
+                    }
+                    // the operator button's last entry (logout), as a click on it in its drop-down list
+                    _loggedOut = true;
+                    var click = (Delegate)typeof(BarListItem).GetField("ListItemClick", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(item);
+                    main.BeginInvoke(click, item, new ListItemClickEventArgs(item, item.Strings.Count - 1));
+                }
+            }
+        }
+
         /// <summary>The program run in a domain of its own on the test's database; what it showed.</summary>
         public class Run : MarshalByRefObject
         {
-            private readonly List<string> _seen = new List<string>();
+            protected readonly List<string> Seen = new List<string>();
             private bool _loggedIn;
             private bool _asked;
             private bool _changed;
             private bool _thrown;
             private int _waits;
 
-            public static string[] Start(string databaseName)
+            public static string[] Start<T>(string databaseName) where T : Run
             {
                 var binDirectory = Path.GetDirectoryName(typeof(Run).Assembly.Location);
                 var exe = Path.Combine(binDirectory, "Dratara.Racs.WindowsApplication.exe");
@@ -70,7 +122,7 @@ namespace Dratara.Racs.WindowsApplication.Tests
                 var domain = AppDomain.CreateDomain("program", null, new AppDomainSetup { ApplicationBase = binDirectory, ConfigurationFile = configFile });
                 try
                 {
-                    return ((Run)domain.CreateInstanceAndUnwrap(typeof(Run).Assembly.FullName, typeof(Run).FullName)).Main(exe);
+                    return ((Run)domain.CreateInstanceAndUnwrap(typeof(T).Assembly.FullName, typeof(T).FullName)).Main(exe);
                 }
                 finally
                 {
@@ -86,16 +138,16 @@ namespace Dratara.Racs.WindowsApplication.Tests
                 timer.Start();
                 try
                 {
-                    _seen.Add("ended " + Assembly.LoadFrom(exe).EntryPoint.Invoke(null, null));
+                    Seen.Add("ended " + Assembly.LoadFrom(exe).EntryPoint.Invoke(null, null));
                 }
                 finally
                 {
                     timer.Dispose();
                 }
-                return _seen.ToArray();
+                return Seen.ToArray();
             }
 
-            private void Tick()
+            protected virtual void Tick()
             {
                 var forms = System.Windows.Forms.Application.OpenForms.Cast<Form>().ToList();
                 var modal = forms.LastOrDefault(f => f.Visible && f.Modal);
@@ -104,22 +156,22 @@ namespace Dratara.Racs.WindowsApplication.Tests
                 {
                     _loggedIn = true;
                     Ok(modal, ("txtLogin", "Admin"), ("txtPassword", "wrong"));
-                    _seen.Add("login: " + Find(modal, "lblError").Text);
+                    Seen.Add("login: " + Find(modal, "lblError").Text);
                     Ok(modal, ("txtPassword", "Admin"));
                 }
                 else if (modal != null && Has(modal, "OperatorPasswordChangeView") && !_changed)
                 {
                     _changed = true;
                     Ok(modal, ("txtOldPassword", "wrong"), ("txtNewPassword", "New1"), ("txtNewPasswordConfirmation", "New1"));
-                    _seen.Add("password: " + Find(modal, "lblError").Text);
+                    Seen.Add("password: " + Find(modal, "lblError").Text);
                     Ok(modal, ("txtOldPassword", "Admin"), ("txtNewPasswordConfirmation", "New2"));
-                    _seen.Add("password: " + Find(modal, "lblError").Text);
+                    Seen.Add("password: " + Find(modal, "lblError").Text);
                     Ok(modal, ("txtNewPasswordConfirmation", "New1"));
                 }
                 else if (modal != null)
                 {
                     var texts = modal.GetType().GetFields(BindingFlags.Instance | BindingFlags.NonPublic).Select(f => f.GetValue(modal)).OfType<string>();
-                    _seen.Add("message: " + texts.FirstOrDefault(t => t.Contains("fault")));
+                    Seen.Add("message: " + texts.FirstOrDefault(t => t.Contains("fault")));
                     _waits = 50;
                     modal.Close();
                 }
@@ -128,7 +180,7 @@ namespace Dratara.Racs.WindowsApplication.Tests
                     _asked = true;
                     // the operator button's first entry, as a click on it in its drop-down list
                     var item = (BarListItem)main.GetType().GetField("btnOperator", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(main);
-                    _seen.Add("options: " + string.Join(", ", item.Strings));
+                    Seen.Add("options: " + string.Join(", ", item.Strings));
                     var click = (Delegate)typeof(BarListItem).GetField("ListItemClick", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(item);
                     _changed = item.Strings.Count == 0;
                     if (click != null && !_changed)
@@ -152,14 +204,14 @@ namespace Dratara.Racs.WindowsApplication.Tests
                 }
             }
 
-            private static void Ok(Control dialog, params (string Name, string Text)[] fields)
+            protected static void Ok(Control dialog, params (string Name, string Text)[] fields)
             {
                 foreach (var field in fields)
                     Find(dialog, field.Name).Text = field.Text;
                 ((SimpleButton)Find(dialog, "btnOK")).PerformClick();
             }
 
-            private static bool Has(Control root, string typeName) =>
+            protected static bool Has(Control root, string typeName) =>
                 root.GetType().Name == typeName || root.Controls.Cast<Control>().Any(c => Has(c, typeName));
 
             private static Control Find(Control root, string name) => root.Controls.Find(name, true).First();

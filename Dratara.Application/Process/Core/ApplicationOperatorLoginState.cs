@@ -1,7 +1,8 @@
 namespace Dratara.Application.Process.Core
 {
     /// <summary>
-    /// The operator logs in; then the main view opens and the program is idle. Giving up ends the process.
+    /// The operator logs in; then the main view opens and the program is idle (a login after a logout reloads the
+    /// program for the operator logged in). Giving up ends the process.
     /// </summary>
     public class ApplicationOperatorLoginState : ApplicationState
     {
@@ -22,10 +23,20 @@ namespace Dratara.Application.Process.Core
             }
         }
 
+        private bool _loggedIn;
+
         public override void Success()
         {
             ControllerFSM.CurrentState = ControllerFSM.StateIdle;
-            Actions.ShowMainView();
+            if (_loggedIn)
+            {
+                Actions.ReloadApplication();
+            }
+            else
+            {
+                Actions.ShowMainView();
+            }
+            _loggedIn = true;
         }
     }
 }

@@ -17,5 +17,8 @@ namespace Dratara.Application.Process.Core
         bool Run(object parameters);
 
         object ProcessUnhandledException(Exception exception);
+
+        /// <summary>Ends the operator's session and asks for a login again, as at the start.</summary>
+        void Logout();
     }
 }

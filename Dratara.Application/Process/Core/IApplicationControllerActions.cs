@@ -35,5 +35,8 @@ namespace Dratara.Application.Process.Core
         bool ShowUnhandledException(Exception exception);
 
         void EndProcess();
+
+        /// <summary>Loads the program again for the operator logged in (after a logout).</summary>
+        void ReloadApplication();
     }
 }

@@ -1,6 +1,7 @@
 using System;
 using Dratara.Application.Presenters.Core;
 using Dratara.Application.Process.Core;
+using Dratara.Application.Services.AuthorizationService;
 using Dratara.Application.Services.Core.ServerProxy;
 using Dratara.Infrastructure.Licensing;
 using Dratara.Infrastructure.Licensing.Validation;
@@ -99,6 +100,20 @@ namespace Dratara.Application.Process.Core.ProcessController.Controller
                 CurrentState.Failure();
             }
             return CurrentState != StateFinished;
+        }
+
+        /// <summary>
+        /// The operator's session ends and the login comes again, as at the start: a login there reloads the program
+        /// for the operator logged in, giving up ends it (the main window closes).
+        /// </summary>
+        public virtual void Logout()
+        {
+            Services.GetService<IServerProxy>()?.GetService<IAuthorizationService>()?.Logout();
+            CurrentState = StateOperatorLogin;
+            if (CurrentState == StateFinished)
+            {
+                CloseApplication();
+            }
         }
 
         #endregion

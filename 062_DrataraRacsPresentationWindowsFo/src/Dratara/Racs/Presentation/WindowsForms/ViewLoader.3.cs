@@ -802,6 +802,19 @@ namespace Dratara.Racs.Presentation.WindowsForms
                 return;  
             }
 
+            // The main window, hidden after a logout, is shown again and filled for the operator logged in now, as
+            // at its first showing.
+            if (viewPresenter.ViewType == typeof(Dratara.Racs.Application.Views.MainView.IMainView))
+            {
+                if (!MainView.Visible)
+                {
+                    MainView.Show();
+                    viewPresenter.View.EventsHandler.OnLoaded();
+                }
+                MainView.Activate();
+                return;
+            }
+
 
             // Hands the computed identifier to the string overload, which finds and activates the
             // matching tab.
