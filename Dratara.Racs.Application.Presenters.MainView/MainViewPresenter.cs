@@ -521,9 +521,7 @@ namespace Dratara.Racs.Application.Presenters.MainView
 
         public void OnShowAllVisitZonesCommand() => ShowAll<IVisitZoneMasterDetailsViewPresenter>();
 
-        public void OnShowVisitReportCommand()
-        {
-        }
+        public void OnShowVisitReportCommand() => ShowDocument<VisitsReportViewPresenter>();
 
         public void OnShowKoneAccessRightsCommand() => ShowAll<KoneAccessRightsMasterDetailsViewPresenter>();
 

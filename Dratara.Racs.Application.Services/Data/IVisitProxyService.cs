@@ -17,6 +17,8 @@ namespace Dratara.Racs.Application.Services.Data
     /// </summary>
     public interface IVisitProxyService
     {
+        Visit GetById(int id);
 
+        void Update(Visit orginal, Visit modified, bool clientWins);
     }
 }

@@ -57,6 +57,8 @@ namespace Dratara.Racs.Application.Presenters.StandardView.Tests
             container.AddNewExtension<MC16CommunicationExtension>();
             container.AddNewExtension<ConfigurationManagerExtension>();
             container.AddNewExtension<ExportAndImportExtension>();
+            container.RegisterType<Dratara.Racs.Application.Services.Report.IVisitsReportBuilder, Dratara.Racs.Application.Services.Report.VisitsReportBuilder>(
+                new ContainerControlledLifetimeManager());
             container.RegisterInstance<IConfigurationManager>(ConfigurationManager);
             container.RegisterType<IServerProxy, UnityServerProxy>(new ContainerControlledLifetimeManager());
             container.RegisterType<ISessionManager, SessionManager>();

@@ -11,12 +11,13 @@ using DevExpress.XtraGrid.Views.Grid;
 using Dratara.Domain.Core.Entities;
 using Dratara.Racs.Application.Presenters.StandardView.Common;
 using Dratara.Racs.Domain.MainModule.Entities;
+using Dratara.Racs.Domain.MainModule.Enumerations;
 using BaseView = Dratara.Presentation.WindowsForms.Core.View;
 
 namespace Dratara.Racs.Presentation.WindowsForms.Views
 {
     /// <summary>
-    /// The visits that the criteria choose, a row a visit, with the commands on the focused visit, the report, the
+    /// The visits that the criteria choose, a row a visit (its visitor, group, company, planned and actual dates and status), with the commands on the focused visit, the report, the
     /// export and a message bar above the list.
     /// </summary>
     public class VisitsReportView : BaseView, IVisitsReportView
@@ -28,6 +29,8 @@ namespace Dratara.Racs.Presentation.WindowsForms.Views
         private readonly LookUpEdit lueDateType = new LookUpEdit { Name = "lueDateType", Width = 150 };
         private readonly LookUpEdit lueGroup = new LookUpEdit { Name = "lueGroup", Width = 150 };
         private readonly LookUpEdit lueCompany = new LookUpEdit { Name = "lueCompany", Width = 150 };
+        private readonly DateEdit dateEditFrom = new DateEdit { Name = "dateEditFrom", Width = 100 };
+        private readonly DateEdit dateEditTo = new DateEdit { Name = "dateEditTo", Width = 100 };
         private readonly SimpleButton btnRefresh = new SimpleButton { Name = "btnRefresh", Text = "Refresh" };
         private readonly SimpleButton btnReport = new SimpleButton { Name = "btnReport", Text = "Report" };
         private readonly SimpleButton btnExportPdf = new SimpleButton { Text = "PDF", Tag = "pdf" };
@@ -49,7 +52,6 @@ namespace Dratara.Racs.Presentation.WindowsForms.Views
         private readonly GridControl gridControl = new GridControl { Name = "gridControl", Dock = DockStyle.Fill };
         private readonly GridView gridView = new GridView();
         private readonly BindingList<VisitReportViewData> _visits = new BindingList<VisitReportViewData>();
-        private VisitsReportCriteria _criteria = new VisitsReportCriteria();
 
         public VisitsReportView()
         {
@@ -60,6 +62,8 @@ namespace Dratara.Racs.Presentation.WindowsForms.Views
                 lookUp.Properties.ValueMember = "ID";
                 lookUp.EditValueChanged += (sender, e) => EventsHandler?.OnReportCriteriaChanged();
             }
+            dateEditFrom.EditValueChanged += (sender, e) => EventsHandler?.OnReportCriteriaChanged();
+            dateEditTo.EditValueChanged += (sender, e) => EventsHandler?.OnReportCriteriaChanged();
             btnRefresh.Click += (sender, e) => EventsHandler?.OnRefresh();
             btnReport.Click += (sender, e) => EventsHandler?.OnReportCommand();
             foreach (var export in new[] { btnExportPdf, btnExportXlsx, btnExportTxt, btnExportDocx })
@@ -76,10 +80,20 @@ namespace Dratara.Racs.Presentation.WindowsForms.Views
             btnTopMessageAction.Click += (sender, e) => EventsHandler?.OnTopMessageClickedToBeClosed();
             gridControl.MainView = gridView;
             gridView.GridControl = gridControl;
+            foreach (var (field, caption) in new[]
+            {
+                ("VisitorName", "Visitor"), ("VisitorGroup", "Group"), ("VisitorCompany", "Company"), ("VisitPlannedStartDate", "Planned start"),
+                ("VisitPlannedEndDate", "Planned end"), ("VisitStartDate", "Start"), ("VisitEndDate", "End"), ("VisitStatus", "Status")
+            })
+            {
+                var column = gridView.Columns.AddField(field);
+                column.Caption = caption;
+                column.VisibleIndex = gridView.Columns.Count - 1;
+            }
             gridControl.DataSource = _visits;
             gridView.FocusedRowChanged += (sender, e) => EventsHandler?.OnFocusedRowChanged();
             var criteria = new FlowLayoutPanel { Dock = DockStyle.Top, Height = 30 };
-            criteria.Controls.AddRange(new Control[] { lblStatus, lueStatus, lblTimeRange, lueDateType, lueGroup, lueCompany, btnRefresh, btnReport, btnStartProcess });
+            criteria.Controls.AddRange(new Control[] { lblStatus, lueStatus, lblTimeRange, lueDateType, dateEditFrom, dateEditTo, lueGroup, lueCompany, btnRefresh, btnReport, btnStartProcess });
             remoteManagementBar.Controls.AddRange(new Control[] { btnEditVisit, btnCancelVisit, btnEndVisit, btnChangePlannedEnd, btnSaveLayout, btnRestoreLayout });
             exportBar.Controls.AddRange(new Control[] { lblExport, btnExportPdf, btnExportXlsx, btnExportTxt, btnExportDocx });
             topMessage.Controls.AddRange(new Control[] { lblTopMessage, btnTopMessageAction });
@@ -109,10 +123,15 @@ namespace Dratara.Racs.Presentation.WindowsForms.Views
             _visits.ResetBindings();
         }
 
-        /// <summary>The criteria are kept as they come and handed back by GetVisitsReportCriteria.</summary>
+        /// <summary>The criteria shown in the controls, a status chosen of those listed (none for all).</summary>
         public void FillReportCriteriaControls(VisitsReportCriteria reportCriteria)
         {
-            _criteria = reportCriteria ?? new VisitsReportCriteria();
+            lueDateType.EditValue = (int)reportCriteria.DateType;
+            dateEditFrom.EditValue = reportCriteria.StartDate;
+            dateEditTo.EditValue = reportCriteria.EndDate;
+            lueStatus.EditValue = reportCriteria.Statuses.Count == 0 ? null : (object)(int)reportCriteria.Statuses[0];
+            lueGroup.EditValue = reportCriteria.GroupID;
+            lueCompany.EditValue = reportCriteria.CompanyID;
         }
 
         public void FillGroups(IList<AccessUserGroup> userGroups) => lueGroup.Properties.DataSource = userGroups;
@@ -153,8 +172,13 @@ namespace Dratara.Racs.Presentation.WindowsForms.Views
         /// <summary>The rows are the visits themselves: they are shown anew.</summary>
         public void UpdateVisits(IList<VisitReportViewData> updatedVisits) => RefreshDataSource();
 
-        /// <summary>The rows carry no identifier of their visit: the presenter fills the list anew.</summary>
-        public void DeleteVisits(int[] deletedVisitIds) => RefreshDataSource();
+        public void DeleteVisits(int[] deletedVisitIds)
+        {
+            foreach (var visit in _visits.Where(v => deletedVisitIds.Contains(v.VisitID)).ToList())
+            {
+                _visits.Remove(visit);
+            }
+        }
 
         public void SetEditVisitButtonEnabled(bool enabled) => btnEditVisit.Enabled = enabled;
 
@@ -170,7 +194,15 @@ namespace Dratara.Racs.Presentation.WindowsForms.Views
 
         public void SetExportBarEnabled(bool enabled) => exportBar.Enabled = enabled;
 
-        public VisitsReportCriteria GetVisitsReportCriteria() => _criteria;
+        public VisitsReportCriteria GetVisitsReportCriteria() => new VisitsReportCriteria
+        {
+            DateType = (VisitDateType)System.Convert.ToInt32(lueDateType.EditValue ?? 0),
+            StartDate = dateEditFrom.EditValue as System.DateTime?,
+            EndDate = dateEditTo.EditValue as System.DateTime?,
+            Statuses = lueStatus.EditValue == null ? new List<byte>() : new List<byte> { System.Convert.ToByte(lueStatus.EditValue) },
+            GroupID = lueGroup.EditValue as int?,
+            CompanyID = lueCompany.EditValue as int?
+        };
 
         public VisitReportViewData GetFocusedVisitReportViewData() => gridView.GetFocusedRow() as VisitReportViewData;
 
@@ -211,13 +243,13 @@ namespace Dratara.Racs.Presentation.WindowsForms.Views
 
         public string NullCompanyText { set { lueCompany.Properties.NullText = value; } }
 
-        public string GridColumnVisitorNameCaption { set { } }
+        public string GridColumnVisitorNameCaption { set { gridView.Columns.ColumnByFieldName("VisitorName").Caption = value; } }
 
         public string GridColumnVisitorFirstNameCaption { set { } }
 
         public string GridColumnVisitorLastNameCaption { set { } }
 
-        public string GridColumnVisitorGroupCaption { set { } }
+        public string GridColumnVisitorGroupCaption { set { gridView.Columns.ColumnByFieldName("VisitorGroup").Caption = value; } }
 
         public string GridColumnVisitorEmailCaption { set { } }
 
@@ -245,25 +277,25 @@ namespace Dratara.Racs.Presentation.WindowsForms.Views
 
         public string GridColumnVisitCardNotReturnedCaption { set { } }
 
-        public string GridColumnVisitStartDateCaption { set { } }
+        public string GridColumnVisitStartDateCaption { set { gridView.Columns.ColumnByFieldName("VisitStartDate").Caption = value; } }
 
-        public string GridColumnVisitEndDateCaption { set { } }
+        public string GridColumnVisitEndDateCaption { set { gridView.Columns.ColumnByFieldName("VisitEndDate").Caption = value; } }
 
-        public string GridColumnVisitPlannedStartDateCaption { set { } }
+        public string GridColumnVisitPlannedStartDateCaption { set { gridView.Columns.ColumnByFieldName("VisitPlannedStartDate").Caption = value; } }
 
-        public string GridColumnVisitPlannedEndDateCaption { set { } }
+        public string GridColumnVisitPlannedEndDateCaption { set { gridView.Columns.ColumnByFieldName("VisitPlannedEndDate").Caption = value; } }
 
         public string GridColumnStartAccessPointCaption { set { } }
 
         public string GridColumnEndAccessPointCaption { set { } }
 
-        public string GridColumnVisitStatusCaption { set { } }
+        public string GridColumnVisitStatusCaption { set { gridView.Columns.ColumnByFieldName("VisitStatus").Caption = value; } }
 
         public string GridColumnVisitPurposeCaption { set { } }
 
         public string GridColumnVisitToWhomCaption { set { } }
 
-        public string GridColumnVisitorCompanyCaption { set { } }
+        public string GridColumnVisitorCompanyCaption { set { gridView.Columns.ColumnByFieldName("VisitorCompany").Caption = value; } }
 
         public string GridColumnVisitRemarksCaption { set { } }
 
