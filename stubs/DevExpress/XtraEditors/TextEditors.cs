@@ -358,8 +358,9 @@ namespace DevExpress.XtraEditors
             var picker = Picker;
             picker.Enabled = Enabled && !Properties.ReadOnly;
             picker.CustomFormat = string.IsNullOrEmpty(Properties.Mask.EditMask) ? "HH:mm:ss" : RepositoryItemDateEdit.ToPickerFormat(Properties.Mask.EditMask);
-            var t = Time;
-            if (t >= DateTimePicker.MinimumDateTime && picker.Value != t) picker.Value = t;
+            // a time of day given on the first day (before the picker's first date) is shown on today
+            var t = Time < DateTimePicker.MinimumDateTime ? DateTime.Today + Time.TimeOfDay : Time;
+            if (picker.Value != t) picker.Value = t;
         }
     }
 
