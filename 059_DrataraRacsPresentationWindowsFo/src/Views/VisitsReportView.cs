@@ -17,8 +17,8 @@ using BaseView = Dratara.Presentation.WindowsForms.Core.View;
 namespace Dratara.Racs.Presentation.WindowsForms.Views
 {
     /// <summary>
-    /// The visits that the criteria choose, a row a visit (its visitor, group, company, planned and actual dates and status), with the commands on the focused visit, the report, the
-    /// export and a message bar above the list.
+    /// The visits that the criteria choose, a row a visit (its visitor, group, company, planned and actual dates and
+    /// status), with the commands on the focused visit, the report, the export and a message bar above the list.
     /// </summary>
     public class VisitsReportView : BaseView, IVisitsReportView
     {
