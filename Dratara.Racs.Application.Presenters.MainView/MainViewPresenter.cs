@@ -76,10 +76,22 @@ namespace Dratara.Racs.Application.Presenters.MainView
             get { return 7; }
         }
 
+        /// <summary>
+        /// The ribbon's wizards (the view's SetCommandState names them), decided on the main window as the commands that
+        /// show a kind of object are: by the licence and the operator's permissions.
+        /// </summary>
+        private static readonly short[] WizardCommands =
+        {
+            (short)RacsCommands.CommandCodeShowCreateEntryWizard, (short)RacsCommands.CommandCodeShowCreatePersonWizard,
+            (short)RacsCommands.CommandCodeShowUpdatePersonWizard, (short)RacsCommands.CommandCodeShowDeletePersonWizard,
+            (short)RacsCommands.CommandCodeShowCreateVisitorWizard, (short)RacsCommands.CommandCodeShowDeleteVisitorWizard,
+            (short)RacsCommands.CommandCodeShowCreateFactorsWizard, (short)RacsCommands.CommandCodeShowCreateControllerWizard
+        };
+
         /// <summary>Binds the commands the window shows: each open, as far as the permission manager lets it.</summary>
         private void BindCommands()
         {
-            foreach (var code in ShowObjectCommands)
+            foreach (var code in System.Linq.Enumerable.Concat(ShowObjectCommands, WizardCommands))
             {
                 var command = Services.GetService<ICommandManager>().GetCommand(code);
                 CommandTargetBindings.AddBinding(command, null, (sender, e) =>

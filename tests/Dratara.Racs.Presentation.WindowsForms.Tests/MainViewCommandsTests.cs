@@ -70,6 +70,48 @@ namespace Dratara.Racs.Presentation.WindowsForms.Tests
 
         private IMainViewEvents Window => _loader.MainView;
 
+        /// <summary>
+        /// The ribbon's wizards as two operators see them (the built-in Admin, and guard1 whose role has one View right) under
+        /// the program's permission manager: no licence here, so refused to both (they were enabled, and guard1 deleted a
+        /// person through them).
+        /// </summary>
+        [Fact]
+        public void The_wizard_buttons_follow_each_operators_permissions_and_the_licence()
+        {
+            var operators = _fixture.ServerProxy.GetService<Dratara.Application.Services.Data.IOperatorProxyService>();
+            var roles = _fixture.ServerProxy.GetService<Dratara.Application.Services.Data.IRoleProxyService>();
+            var authorization = _fixture.ServerProxy.GetService<IAuthorizationService>();
+            var guards = roles.Insert(new Role { Name = "Wizard guards" });
+            roles.Grant(guards, (short)Dratara.Domain.Core.RacsSystemObjectCodes.AccessUserPerson, 2);
+            var guard = operators.Insert(new Operator { Login = "guard1", Name = "Guard" });
+            operators.AssignToRoles(guard, new[] { guards });
+            _services.AddService<Dratara.Application.Commands.CommandPermissionManager.ICommandPermissionManager>(new Racs.Application.Commands.VisoCommandPermissionManager(
+                _fixture.ServerProxy.GetService<Dratara.Infrastructure.Licensing.Validation.ILicenseValidator>(), authorization));
+            var presenter = (MainViewPresenter)_loader.MainView.EventsHandler;
+            var wizards = _loader.MainView.GetType().GetFields(System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic)
+                .Select(f => f.GetValue(_loader.MainView)).OfType<DevExpress.XtraBars.BarItem>().Where(i => i.Name.Contains("Wizard")).ToList();
+            var enabled = new System.Collections.Generic.List<string>();
+            try
+            {
+                // each operator logged in, the window's command states applied as at its loading
+                foreach (var loggedIn in new[] { operators.GetById(1), operators.GetById(guard) })
+                {
+                    authorization.Login(loggedIn);
+                    Dratara.Application.Services.Data.CommandPermissionCache.Init(loggedIn, operators, roles);
+                    presenter.ApplyCommandStatesToCommandSource();
+                    enabled.AddRange(wizards.Where(i => i.Enabled).Select(i => loggedIn.Login + " " + i.Name));
+                }
+            }
+            finally
+            {
+                authorization.Login(LoggedIn.Operator);
+                _loader.MainView.Close();
+            }
+
+            Assert.Equal(8, wizards.Count);
+            Assert.Empty(enabled);
+        }
+
         [Fact]
         public void An_edit_dialog_gets_the_edit_commands_state_which_keeps_the_objects_id_read_only()
         {
