@@ -51,6 +51,10 @@ namespace Dratara.Racs.Application.Presenters.StandardView
             return this.Try(() =>
             {
                 _credential.OnLoaded();
+                // the view keeps the credential, rights groups and rights pages' controls hidden until told
+                DialogView.ShowAddCredentialView();
+                DialogView.ShowAssignRightsGroupView();
+                DialogView.ShowAssignRightsView();
                 DialogView.FillFactorTypes(CredentialAuthenticationFactorTypes.All(Services));
                 DialogView.FillCheckableRightsGroup(Services.Data<IAccessRightsGroupProxyService>().GetAllListItems()
                     .Select(g => new CheckableAccessRightsGroup { AccessRightsGroup = g }).ToList());
