@@ -57,6 +57,39 @@ namespace Dratara.Racs.Application.Presenters.StandardView.Tests
             Assert.Empty(_fixture.ServerProxy.GetService<IAccessDoorProxyService>().GetByControllerId(controller.ID));
         }
 
+        /// <summary>
+        /// The entry wizard opened without a controller (as the ribbon opens it): under the program's permission manager
+        /// (no licence: the doors' commands refused) it can still be cancelled, Next is refused; where Next is allowed,
+        /// the entry type page shows its choices.
+        /// </summary>
+        [Fact]
+        public void The_entry_wizard_opened_without_a_controller_can_be_cancelled_and_shows_the_entry_types()
+        {
+            _fixture.Store(new AccessController { Name = "Ribbon controller", Network = new Network { Name = "Ribbon LAN" } });
+            var refused = _fixture.Services();
+            refused.AddService<Dratara.Application.Commands.CommandManager.ICommandManager>(new Dratara.Application.Commands.CommandManager.CommandManager(refused));
+            refused.AddService<Dratara.Application.Commands.CommandPermissionManager.ICommandPermissionManager>(new Dratara.Racs.Application.Commands.VisoCommandPermissionManager(
+                _fixture.ServerProxy.GetService<Dratara.Infrastructure.Licensing.Validation.ILicenseValidator>(),
+                _fixture.ServerProxy.GetService<Dratara.Application.Services.AuthorizationService.IAuthorizationService>()));
+            var allowed = new bool[2];
+            RunDialog(new Common.EntryCreateWizardViewPresenter(refused, null), null, view =>
+            {
+                var page = Find<DrataraWizardControl>(view).SelectedPage;
+                allowed = new[] { page.AllowCancel, page.AllowNext };
+            });
+            var choices = new System.Collections.Generic.List<bool>();
+            RunDialog(new Common.EntryCreateWizardViewPresenter(_fixture.Services(), null), null, view =>
+            {
+                var wizard = Find<DrataraWizardControl>(view);
+                wizard.PerformNext();
+                choices.Add(wizard.SelectedPageIndex == 1);
+                choices.AddRange(new[] { "checkEditOneSideEntry", "checkEditTwoSideEntry", "checkCreateRights" }.Select(n => Find<CheckEdit>(view, n).Visible));
+            });
+
+            Assert.Equal(new[] { true, false }, allowed);
+            Assert.Equal(new[] { true, true, true, true }, choices);
+        }
+
         [Fact]
         public void The_batch_card_reading_adds_a_range_of_card_numbers_as_factors_of_the_credential()
         {
@@ -122,20 +155,28 @@ namespace Dratara.Racs.Application.Presenters.StandardView.Tests
             _fixture.Store(new CredentialAuthenticationFactorType { Name = "Wizard card", Type = (short)FactorFormatTypes.CardNumber });
             var presenter = _fixture.Services().GetService<IViewPresenterManager>().CreatePresenterInstance<FactorsCreateWizardViewPresenter>();
             var pages = new int[2];
+            var shown = new System.Collections.Generic.List<bool>();
 
             var result = RunDialog(presenter, null, view =>
             {
                 var wizard = Find<DrataraWizardControl>(view);
                 wizard.PerformNext();
                 pages[0] = wizard.SelectedPageIndex;
+                // the credential's fields, then the rights groups and the rights to tick, each on its page
+                shown.Add(Find<AccessCredentialAddView>(view).Visible);
                 Find<TextEdit>(Find<AccessCredentialAddView>(view), "txtName").Text = "Wizard credential";
                 for (var i = 0; i < 5; i++)
                 {
                     wizard.PerformNext();
+                    if (i < 2)
+                    {
+                        shown.Add(wizard.SelectedPage.Controls.Cast<Control>().Single().Visible);
+                    }
                 }
                 pages[1] = wizard.SelectedPageIndex;
             });
 
+            Assert.Equal(new[] { true, true, true }, shown);
             Assert.Equal(new[] { 0, 5 }, pages);
             Assert.Equal(AddViewDialogResult.Success, result);
             Assert.Contains(_fixture.ServerProxy.GetService<IAccessCredentialProxyService>().GetAllListItems(), c => c.Name == "Wizard credential");

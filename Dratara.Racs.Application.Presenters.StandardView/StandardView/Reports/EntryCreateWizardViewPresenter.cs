@@ -39,6 +39,14 @@ namespace Dratara.Racs.Application.Presenters.StandardView.Common
 
         public override short SystemObjectCode => (short)RacsSystemObjectCodes.AccessDoor;
 
+        /// <summary>Closing the wizard is never refused; its other commands as the operator's permissions on doors allow.</summary>
+        public override CommandState GetCommandState(ICommand command)
+        {
+            return command.CommandCode == ApplicationCommandCodes.Cancel
+                ? CommandTargetBindings.QueryState(command) ?? UnboundCommandState(command)
+                : base.GetCommandState(command);
+        }
+
         /// <summary>The door created (after storing).</summary>
         public int AddedRowId { get; private set; }
 
@@ -65,11 +73,11 @@ namespace Dratara.Racs.Application.Presenters.StandardView.Common
                 DialogView.FillAccessDoorName(new AccessDoor { Name = string.Empty });
                 DialogView.AssignPageChangeEvents();
                 SetSupportedPages();
+                DialogView.ShowEntryTypeSelectControls();
                 if (AccessControllerId != null)
                 {
                     var controller = Services.Data<IAccessControllerProxyService>().GetById(AccessControllerId.Value);
                     DialogView.FillControllers(new List<AccessController> { controller });
-                    DialogView.ShowEntryTypeSelectControls();
                     DialogView.GoToPage(EntryTypePage);
                     DialogView.DisablePagesBefore(EntryTypePage);
                 }
