@@ -73,7 +73,7 @@ namespace Dratara.Racs.Application.Presenters.StandardView.Tests
             pane.Dispose();
         }
 
-        private class LoggedIn : Castle.DynamicProxy.IInterceptor
+        internal class LoggedIn : Castle.DynamicProxy.IInterceptor
         {
             public Operator Operator;
 

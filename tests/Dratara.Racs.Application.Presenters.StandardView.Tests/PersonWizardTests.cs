@@ -96,6 +96,29 @@ namespace Dratara.Racs.Application.Presenters.StandardView.Tests
         }
 
         [Fact]
+        public void TheMainWindowsDeletePersonCommandLogsTheDeleteUnderTheOperatorWhoDidIt()
+        {
+            var services = ScreensHost.CreateServices(_database);
+            var guard = new Dratara.Domain.Security.Entities.Operator { Login = "guard1", Name = "Guard" };
+            var person = new AccessUserPerson { Name = "Wizard Leaver" };
+            _database.Save(guard, person);
+            services.AddService<Dratara.Application.IApp>(new Castle.DynamicProxy.ProxyGenerator()
+                .CreateInterfaceProxyWithoutTarget<Dratara.Application.IApp>(new AlarmStackTests.LoggedIn { Operator = guard }));
+
+            Assert.True(ScreensHost.RunDialog(new MainViewPresenter(services, null).OnShowDeletePersonWizardViewCommand, dialog =>
+            {
+                Choose(ScreensHost.Find<Presentation.WindowsForms.Common.Views.AccessUserPersonSelectView>(dialog), "Wizard Leaver");
+                NextToStoring(dialog);
+                dialog.Close();
+            }));
+
+            Assert.Empty(ScreensHost.Errors(services));
+            var deleted = services.GetService<IServerProxy>().GetService<IOperatorActivityLogProxyService>().GetAll()
+                .Single(l => l.ObjectCode == (int)Dratara.Domain.Core.RacsSystemObjectCodes.AccessUserPerson && l.ObjectID == person.ID && l.CommandCode == 5);
+            Assert.Equal(guard.ID, deleted.OperatorID);
+        }
+
+        [Fact]
         public void TheMainWindowsUpdatePersonCommandStoresWhatTheOperatorChangedOnThePersonChosen()
         {
             var services = ScreensHost.CreateServices(_database);

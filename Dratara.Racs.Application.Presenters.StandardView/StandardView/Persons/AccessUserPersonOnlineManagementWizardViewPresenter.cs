@@ -366,8 +366,10 @@ namespace Dratara.Racs.Application.Presenters.StandardView
             var credentials = Services.Data<IAccessCredentialProxyService>();
             foreach (var credential in DialogView.GetPersonCredentialsToDelete())
             {
+                this.SetUpdatedBy(credential);
                 credentials.Delete(credential, true, false, DialogView.ReturnFactorsToCardBox, true);
             }
+            this.SetUpdatedBy(_person);
             Services.Data<IAccessUserPersonProxyService>().Delete(_person, true, false, true);
             PersonId = _person.ID;
             HasPersonDeleted = true;
