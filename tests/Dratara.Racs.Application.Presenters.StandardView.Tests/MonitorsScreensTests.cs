@@ -390,9 +390,13 @@ namespace Dratara.Racs.Application.Presenters.StandardView.Tests
         }
 
         [Fact]
-        public void TheRemoteAuthorizationsGrantStoresTheFocusedRequestsAnswerAndShowsItInItsRow()
+        public void TheRemoteAuthorizationsGrantStoresTheFocusedRequestsAnswerAndShowsItInItsRowAndItsDetails()
         {
             var services = ScreensHost.CreateServices(_database);
+            var guard = new Dratara.Domain.Security.Entities.Operator { Login = "answering guard", Name = "Answering Guard" };
+            _database.Save(guard);
+            services.AddService<Dratara.Application.IApp>(new Castle.DynamicProxy.ProxyGenerator()
+                .CreateInterfaceProxyWithoutTarget<Dratara.Application.IApp>(new AlarmStackTests.LoggedIn { Operator = guard }));
             var point = new AccessPoint { Name = "Server room", AccessController = new AccessController { Name = "Server room controller", Network = new Network { Name = "Server LAN" } } };
             _database.Save(point);
             var request = new RemoteAuthorizationRequest { LocationID = point.ID, AccessControllerID = point.AccessControllerID, Timestamp = System.DateTime.Now, Comment = "Night visit" };
@@ -414,6 +418,10 @@ namespace Dratara.Racs.Application.Presenters.StandardView.Tests
                     services.GetService<IServerProxy>().GetService<IRemoteAuthorizationProxyService>().GetById(request.ID).Status);
                 Assert.Equal(RemoteAuthorizationRequestStatus.AuthorizationPermitted,
                     ((System.Collections.Generic.IList<RemoteAuthorizationRequest>)ScreensHost.Find<DevExpress.XtraGrid.GridControl>(list).DataSource).Single(r => r.ID == request.ID).Status);
+                // the details of the row answered: its answer and who gave it, at once
+                var details = ScreensHost.Find<LabelControl>((Control)((Dratara.Application.Views.StandardView.Core.IMasterDetailsView)presenter.View).DetailsView, "lblDetails").Text;
+                Assert.Contains("Status: " + Dratara.Infrastructure.Utils.Extensions.EnumExtension.GetName(RemoteAuthorizationRequestStatus.AuthorizationPermitted), details);
+                Assert.Contains("Responded by: Answering Guard", details);
             }
             finally
             {

@@ -60,6 +60,7 @@ namespace Dratara.Domain.Security.Entities
 
         public string Salt { get; set; }
 
-        public string UserFriendlyName { get; set; }
+        /// <summary>The name the remote authorizations show for the operator who answered (its name, as a network's).</summary>
+        public string UserFriendlyName => Name;
     }
 }

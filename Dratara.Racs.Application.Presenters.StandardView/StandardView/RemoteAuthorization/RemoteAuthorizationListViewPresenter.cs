@@ -110,6 +110,8 @@ namespace Dratara.Racs.Application.Presenters.StandardView
             this.SetUpdatedBy(answered);
             Service.Update(original, answered, false);
             ListView.UpdateRow(answered);
+            // the details of the focused row show the answer
+            OnSelectedRowChanged();
         }
 
         public void OnGrantCommand()
