@@ -13,7 +13,8 @@ namespace Dratara.Presentation.Utils.Helpers
     {
         /// <summary>
         /// A visible column of the field at its place (order), or at visibleIndex (colVisibleIndex) when that is set;
-        /// a sort column sorts ascending; a positive maxWidth caps its width; a column made invisible is hidden.
+        /// the third argument (named isSortColumn by its callers) marks the column the user edits in place (a comment, an
+        /// assign view's check box), which sorts nothing; a positive maxWidth caps its width; a column made invisible is hidden.
         /// </summary>
         public static GridColumn CreateColumn(string fieldName, int order = 0, bool isSortColumn = false, int maxWidth = 0, string caption = "", int visibleIndex = -1, bool isVisible = true, int colVisibleIndex = -1)
         {
@@ -27,7 +28,7 @@ namespace Dratara.Presentation.Utils.Helpers
             };
             if (isSortColumn)
             {
-                column.SortOrder = ColumnSortOrder.Ascending;
+                column.OptionsColumn.AllowEdit = true;
             }
             if (maxWidth > 0)
             {

@@ -76,6 +76,50 @@ namespace Dratara.Racs.Application.Presenters.StandardView.Tests
         }
 
         [Fact]
+        public void The_event_log_monitor_shows_the_newest_entry_first_and_a_date_typed_in_the_logged_on_filter_shows_that_days_entries()
+        {
+            _database.Save(new EventLogEntry { LoggedOn = new DateTime(2031, 1, 1, 10, 0, 0), EventName = "older", Comment = "a" },
+                new EventLogEntry { LoggedOn = new DateTime(2031, 1, 2, 9, 30, 0), EventName = "newer", Comment = "b" });
+            var notifier = new EventLogChangesNotifier { ContextFactory = () => _database.ContextFactory };
+            notifier.Poll();
+            var presenter = new EventLogEntryMasterDetailsViewPresenter(ScreensHost.CreateServices(_database), "monitor") { EventLog = notifier };
+            presenter.ShowView(ShowMode.Default, new EventLogEntryMasterDetailsViewParameters { ParametersType = EventLogEntryMasterDetailsViewType.Monitoring });
+            notifier.Stop();
+            ScreensHost.Pump();
+            var list = (Control)((IEventLogEntryMasterDetailsView)presenter.View).ListView;
+
+            var grid = (DevExpress.XtraGrid.Views.Grid.GridView)ScreensHost.Find<DevExpress.XtraGrid.GridControl>(list).MainView;
+            string[] Shown() => Enumerable.Range(0, grid.RowCount).Select(row => ((EventLogEntry)grid.GetRow(row)).EventName).ToArray();
+            var shown = Shown();
+            Assert.True(Array.IndexOf(shown, "newer") < Array.IndexOf(shown, "older"), string.Join(",", shown));
+            grid.SetRowCellValue(DevExpress.XtraGrid.GridControl.AutoFilterRowHandle, "LoggedOn", new DateTime(2031, 1, 2).ToShortDateString());
+            ScreensHost.Pump();
+            Assert.Equal(new[] { "newer" }, Shown());
+            list.FindForm().Close();
+        }
+
+        [Fact]
+        public void An_entrys_details_tab_shows_its_fields_under_the_toolbar()
+        {
+            _database.Save(new EventLogEntry { LoggedOn = new DateTime(2030, 3, 1, 8, 0, 0), EventName = "detailed" });
+            var presenter = new EventLogEntryMasterDetailsViewPresenter(ScreensHost.CreateServices(_database), "history");
+            presenter.ShowView(ShowMode.Default, new EventLogEntryMasterDetailsViewParameters { ParametersType = EventLogEntryMasterDetailsViewType.History });
+            ScreensHost.Pump();
+            var list = (IEventLogEntryListView)((IEventLogEntryMasterDetailsView)presenter.View).ListView;
+            presenter.DetailsPresenter.ShowDetails(list.EntriesOnView.Single(e => e.EventName == "detailed").ID);
+            ScreensHost.Pump();
+
+            // the fields lie inside the details' layout (the control on top of the view), under its toolbar
+            var details = (Control)presenter.DetailsPresenter.View;
+            var field = ScreensHost.Find<DevExpress.XtraEditors.TextEdit>(details, "txtEvent");
+            var layout = ScreensHost.Find<DevExpress.XtraLayout.LayoutControl>(details);
+            Assert.Equal("detailed", field.Text);
+            Assert.True(layout.Contains(field) && field.Visible);
+            Assert.True(layout.RectangleToClient(field.RectangleToScreen(field.ClientRectangle)).Top >= ScreensHost.Find<Dratara.Presentation.WindowsForms.StandardView.Core.DetailControlToolbar>(details).Bottom);
+            details.FindForm().Close();
+        }
+
+        [Fact]
         public void The_event_log_on_a_filter_lists_and_follows_only_the_entries_of_its_events_controllers_and_groups_and_details_them()
         {
             var forced = new Event { Code = 702, Name = "Door forced" };

@@ -45,9 +45,14 @@ namespace Dratara.Racs.Presentation.WindowsForms.Views
                 table.Controls.Add(label);
                 table.Controls.Add(value);
             }
-            Controls.Add(table);
-            Controls.Add(picturePhoto);
-            Controls.SetChildIndex(table, 0);
+            // the fields and the photo take the place of the base layout's empty space, under its toolbar
+            var fields = new Panel { Name = "panelFields" };
+            fields.Controls.Add(table);
+            fields.Controls.Add(picturePhoto);
+            layoutControl1.Controls.Add(fields);
+            emptySpaceItem1.Visibility = DevExpress.XtraLayout.Utils.LayoutVisibility.Never;
+            layoutControlGroup1.Items.Add(new DevExpress.XtraLayout.LayoutControlItem
+                { Name = "layoutControlItemFields", Control = fields, TextVisible = false, Location = emptySpaceItem1.Location, Size = emptySpaceItem1.Size });
         }
 
         public new IEventLogEntryDetailsViewEvents EventsHandler

@@ -99,8 +99,9 @@ namespace Dratara.Racs.Application.Presenters.StandardView
             ListView.FillFilters(EventLogService.GetAllFilters(), ListView.FilterId);
             if (!_columnsShown)
             {
-                // nothing stores a layout: the list opens on the default one, every column (as its restore command shows them)
+                // nothing stores a layout: the list opens on the default one, every column (as its restore command shows them), newest entry first
                 ListView.ShowAllColumns();
+                ListView.SetDefaultSortDescendingOnLoggedOnColumn();
                 _columnsShown = true;
             }
             ListView.FillControls(IsMonitoring ? Enumerable.Reverse(entities).ToList() : entities.ToList());

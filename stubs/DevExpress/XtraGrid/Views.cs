@@ -278,6 +278,13 @@ namespace DevExpress.XtraGrid.Views.Base
             foreach (GridColumn column in Columns)
             {
                 if (string.IsNullOrEmpty(column.FilterText)) continue;
+                // a date typed into a date column's filter matches the rows of that day, whatever their time
+                if (GetListSourceRowCellValue(listIndex, column) is DateTime date && DateTime.TryParse(column.FilterText, CultureInfo.CurrentCulture, DateTimeStyles.None, out var day)
+                    && column.OptionsFilter.AutoFilterCondition is AutoFilterCondition.Default or AutoFilterCondition.Equals or AutoFilterCondition.DoesNotEqual)
+                {
+                    if ((date.Date == day.Date) == (column.OptionsFilter.AutoFilterCondition == AutoFilterCondition.DoesNotEqual)) return false;
+                    continue;
+                }
                 var text = column.FilterMode == ColumnFilterMode.DisplayText ? GetListSourceDisplayText(listIndex, column) : Convert.ToString(GetListSourceRowCellValue(listIndex, column), CultureInfo.CurrentCulture);
                 if (!Matches(text ?? string.Empty, column.FilterText, column.OptionsFilter.AutoFilterCondition, ColumnType(column))) return false;
             }
