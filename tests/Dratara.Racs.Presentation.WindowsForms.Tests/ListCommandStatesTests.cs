@@ -87,5 +87,30 @@ namespace Dratara.Racs.Presentation.WindowsForms.Tests
                 _loader.MainView.Close();
             }
         }
+
+        [Fact]
+        public void The_alerts_pane_offers_no_add_edit_or_delete_and_confirms_only_a_listed_or_focused_alert()
+        {
+            try
+            {
+                var pane = AutomationScreensFixture.Find<Common.Views.AlertListView>(_loader.MainView);
+                var toolbar = AutomationScreensFixture.Find<Dratara.Presentation.WindowsForms.StandardView.Core.ListControlToolbar>(pane);
+                BarButtonItem Item(string name) => (BarButtonItem)typeof(Common.Views.AlertListView).GetField(name, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(pane);
+                bool[] Offered() => new[] { toolbar.btnAdd, toolbar.btnEdit, toolbar.btnDelete, Item("_toolbarItemConfirm"), Item("_toolbarItemConfirmAll") }
+                    .Select(i => i.Enabled && i.Visibility != BarItemVisibility.Never).ToArray();
+                var withNone = Offered();
+
+                ((Racs.Application.Presenters.StandardView.Common.AlertListViewPresenter)pane.EventsHandler).Update(new[] { new Dratara.Domain.EventLog.Entities.EventLogEntry
+                    { ID = 1, Event = new Dratara.Domain.EventLog.Entities.Event { ConfirmationRequired = true }, Flags = new[] { new Dratara.Domain.EventLog.Entities.EventLogEntryFlag { OperatorID = LoggedIn.Operator.ID } } } });
+                AutomationScreensFixture.Pump();
+
+                Assert.Equal(new[] { false, false, false, false, false }, withNone);
+                Assert.Equal(new[] { false, false, false, true, true }, Offered());
+            }
+            finally
+            {
+                _loader.MainView.Close();
+            }
+        }
     }
 }

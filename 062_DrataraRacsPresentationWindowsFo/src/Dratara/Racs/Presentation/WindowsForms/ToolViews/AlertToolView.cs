@@ -32,6 +32,9 @@ internal class AlertToolView : ToolView
             System.Threading.Thread.CurrentThread.CurrentCulture = currentCulture;
             System.Threading.Thread.CurrentThread.CurrentUICulture = currentCulture;
             base.Create();
+            // The pane's view is never shown in its container form, so it is told loaded here: its list then
+            // gets the states of its commands (Confirm and Confirm all follow the alerts).
+            View.OnLoaded();
         });
     }
 
