@@ -316,18 +316,21 @@ namespace Dratara.Racs.Presentation.WindowsForms.Tests
         }
 
         [Fact]
-        public void The_kone_call_types_command_opens_the_call_types_of_all_the_kone_controllers()
+        public void The_kone_call_types_command_opens_the_call_types_of_all_the_kone_controllers_and_not_the_group_controllers()
         {
             try
             {
-                var controller = _fixture.Store(new VirtualController { Name = "KONE", VirtualControllerServer = new Dratara.Domain.Common.Entities.VirtualControllerServer { Name = "Server" } });
+                var controller = _fixture.Store(new VirtualController { Name = "KONE", Type = VirtualControllerTypes.KONE_VIRTUAL_CONTROLLER, VirtualControllerServer = new Dratara.Domain.Common.Entities.VirtualControllerServer { Name = "Server" } });
+                var group = _fixture.Store(new VirtualController { Name = "Group", Type = VirtualControllerTypes.KONE_GROUP_CONTROLLER_VIRTUAL_CONTROLLER, VirtualControllerServer = new Dratara.Domain.Common.Entities.VirtualControllerServer { Name = "Server" } });
                 var callType = _fixture.Store(new KoneCallType { Name = "Freight", KoneID = 7, KoneName = "FREIGHT", VirtualControllerID = controller.ID });
+                var ofGroup = _fixture.Store(new KoneCallType { Name = "VIP", KoneID = 3, KoneName = "VIP", VirtualControllerID = group.ID });
 
                 Window.OnShowKoneCallTypesCommand();
                 AutomationScreensFixture.Pump();
 
                 var list = _loader.MainView.MdiChildren.Select(f => AutomationScreensFixture.Find<Views.KoneCallTypeListView>(f)).Single(v => v != null);
                 Assert.Contains(((System.Collections.Generic.IEnumerable<KoneCallType>)list.DataSource), t => t.ID == callType.ID);
+                Assert.DoesNotContain(((System.Collections.Generic.IEnumerable<KoneCallType>)list.DataSource), t => t.ID == ofGroup.ID);
             }
             finally
             {
@@ -398,7 +401,7 @@ namespace Dratara.Racs.Presentation.WindowsForms.Tests
         }
 
         [Fact]
-        public void The_kone_group_controller_call_types_command_opens_the_call_types_of_the_group_controllers_only()
+        public void The_kone_group_controller_call_types_command_opens_the_call_types_of_the_group_controllers_only_and_offers_no_add()
         {
             try
             {
@@ -414,6 +417,8 @@ namespace Dratara.Racs.Presentation.WindowsForms.Tests
                 var shown = ((System.Collections.Generic.IEnumerable<KoneCallType>)list.DataSource).Select(t => t.ID).ToList();
                 Assert.Contains(ofGroup.ID, shown);
                 Assert.DoesNotContain(ofKone.ID, shown);
+                // its presenter has no add dialog: the view keeps the add state to itself, and the button stays disabled
+                Assert.False(AutomationScreensFixture.Find<Dratara.Presentation.WindowsForms.StandardView.Core.ListControlToolbar>(list).btnAdd.Enabled);
             }
             finally
             {

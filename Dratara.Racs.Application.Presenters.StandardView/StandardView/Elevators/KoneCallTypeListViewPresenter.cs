@@ -13,7 +13,7 @@ namespace Dratara.Racs.Application.Presenters.StandardView
     /// <summary>
     /// The call types read from a KONE virtual controller (parameter "{controller id}_KoneCallTypes"), or the one
     /// call type a call type's node opens (parameter "{call type id}"). They come from the lift system: no add.
-    /// With no controller (the main window's document) they are those of all the controllers, with a controller column.
+    /// With no controller (the main window's document) they are those of all the KONE Access controllers, with a controller column.
     /// </summary>
     [ViewPresenter]
     public class KoneCallTypeListViewPresenter : EntityListViewPresenter<IKoneCallTypeListView, KoneCallType>, IKoneCallTypeListViewEvents
@@ -31,7 +31,15 @@ namespace Dratara.Racs.Application.Presenters.StandardView
 
         protected override IEnumerable<KoneCallType> GetEntities()
         {
-            return CallTypeId != 0 ? new[] { CallTypes.GetById(CallTypeId) }.Where(t => t != null) : OwnerId == 0 ? CallTypes.GetAll() : CallTypes.GetByControllerId(OwnerId);
+            return CallTypeId != 0 ? new[] { CallTypes.GetById(CallTypeId) }.Where(t => t != null) : OwnerId == 0 ? OfKoneControllers() : CallTypes.GetByControllerId(OwnerId);
+        }
+
+        /// <summary>The call types of all the KONE Access controllers (the group controllers' are their own document's).</summary>
+        private IEnumerable<KoneCallType> OfKoneControllers()
+        {
+            return Services.Data<IVirtualControllerProxyService>().GetAll()
+                .Where(c => c.Type == VirtualControllerTypes.KONE_VIRTUAL_CONTROLLER)
+                .SelectMany(c => CallTypes.GetByControllerId(c.ID));
         }
 
         protected override KoneCallType GetEntity(int id) => CallTypes.GetById(id);
