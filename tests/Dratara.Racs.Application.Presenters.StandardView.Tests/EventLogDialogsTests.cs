@@ -36,6 +36,27 @@ namespace Dratara.Racs.Application.Presenters.StandardView.Tests
         }
 
         [Fact]
+        public void The_event_log_is_cleared_up_to_the_date_typed_in_its_clear_dialog()
+        {
+            Database.Save(new Dratara.Domain.EventLog.Entities.EventLogEntry { LoggedOn = new System.DateTime(2025, 3, 1, 8, 0, 0), EventName = "before" },
+                new Dratara.Domain.EventLog.Entities.EventLogEntry { LoggedOn = new System.DateTime(2025, 3, 2, 8, 0, 0), EventName = "after" });
+            object result = null;
+            OnDialog(dialog =>
+            {
+                // typed as the operator types it, then left
+                Find<DevExpress.XtraEditors.DateEdit>(dialog, "ToDateTime").MaskBox.Text = "2025-03-01 12:00";
+                Click(dialog, "btnOK");
+            });
+
+            new EventLogEntryClearViewPresenter(Services, null).ShowDialog(r => result = r, new EditViewParameters());
+
+            Assert.Equal(EditViewDialogResult.Success, result);
+            var left = ServerProxy.GetService<IEventLogProxyService>().GetEntries(null).Select(e => e.EventName).ToList();
+            Assert.DoesNotContain("before", left);
+            Assert.Contains("after", left);
+        }
+
+        [Fact]
         public void A_user_event_typed_in_its_dialog_is_stored_as_a_user_event_with_its_alarm()
         {
             object result = null;

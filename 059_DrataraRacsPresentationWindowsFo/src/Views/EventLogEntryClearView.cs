@@ -2,6 +2,7 @@
 // before it are cleared, what is kept or done besides, and the progress the clearing reports.
 using System;
 using System.Windows.Forms;
+using DevExpress.XtraEditors;
 using Dratara.Racs.Application.Views.StandardView.Common;
 
 namespace Dratara.Racs.Presentation.WindowsForms.Views
@@ -9,13 +10,15 @@ namespace Dratara.Racs.Presentation.WindowsForms.Views
     /// <summary>Clears the event log's entries up to a date.</summary>
     public class EventLogEntryClearView : PlainFieldsEditView, IEventLogEntryClearView
     {
-        private readonly DateTimePicker toDateTime = new DateTimePicker { Format = DateTimePickerFormat.Custom, CustomFormat = "yyyy-MM-dd HH:mm" };
+        private readonly DateEdit toDateTime = new DateEdit();
         private readonly CheckBox keepAlarmEvents, shrinkDatabase, createDatabaseBackup;
         private readonly ListBox progress = new ListBox { Height = 120 };
 
         public EventLogEntryClearView()
         {
             Height = 360;
+            toDateTime.Properties.DisplayFormat.FormatString = "yyyy-MM-dd HH:mm";
+            toDateTime.EditValue = DateTime.Now;
             AddRow("LabelToDateTime", "Clear up to", toDateTime);
             keepAlarmEvents = CheckField("LabelKeepAlarmEvents", "Keep alarm events");
             shrinkDatabase = CheckField("LabelShrinkDatabase", "Shrink the database");
@@ -30,7 +33,7 @@ namespace Dratara.Racs.Presentation.WindowsForms.Views
             set => base.EventsHandler = value;
         }
 
-        public DateTime ToDateTime => toDateTime.Value;
+        public DateTime ToDateTime => toDateTime.DateTime;
         public bool KeepAlarmEvents => keepAlarmEvents.Checked;
         public bool ShrinkDatabase => shrinkDatabase.Checked;
         public bool CreateDatabaseBackup => createDatabaseBackup.Checked;

@@ -1,5 +1,6 @@
 // Stand-in for the text-based editors of DevExpress.XtraEditors (control suite 22.2): TextEdit, ButtonEdit,
-// PopupBaseEdit, MemoEdit, SpinEdit, DateEdit and TimeEdit, on TextBox, NumericUpDown and DateTimePicker.
+// PopupBaseEdit, MemoEdit, SpinEdit, DateEdit (a text box with a drop-down calendar) and TimeEdit, on TextBox,
+// NumericUpDown and DateTimePicker.
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;
@@ -288,21 +289,29 @@ namespace DevExpress.XtraEditors
         public override Size GetPreferredSize(Size proposedSize) => new Size(Width, Box?.PreferredSize.Height ?? Height);
     }
 
-    /// <summary>A date editor on a DateTimePicker; EditValue is a DateTime, or null (shown empty).</summary>
+    /// <summary>
+    /// A date editor: the date is typed as text (read as it is typed, in the editor's format or the culture's; on
+    /// leaving, the text shows the date read) or picked from the drop-down calendar, keeping the time of day.
+    /// EditValue is a DateTime, or null (shown empty).
+    /// </summary>
     public class DateEdit : PopupBaseEdit
     {
+        ToolStripDropDown dropDown;
+        bool typing;
         public new RepositoryItemDateEdit Properties => (RepositoryItemDateEdit)base.Properties;
         protected override RepositoryItem CreateRepositoryItem() => new RepositoryItemDateEdit();
-        protected override bool ShowsButton(EditorButton button) => base.ShowsButton(button) && button.Kind != ButtonPredefines.Combo && button.Kind != ButtonPredefines.DropDown;
 
-        DateTimePicker Picker => (DateTimePicker)InnerControl;
-        protected override Control CreateInnerControl()
+        protected override void OnUserText(string text)
         {
-            var picker = new DateTimePicker { Format = DateTimePickerFormat.Custom };
-            picker.ValueChanged += (s, e) => { if (!UpdatingInner) OnUserValue(picker.Value); };
-            picker.DropDown += (s, e) => { if (!IsPopupOpen) ShowPopup(); };
-            picker.CloseUp += (s, e) => ClosePopup();
-            return picker;
+            typing = true;
+            try { base.OnUserText(text); }
+            finally { typing = false; }
+        }
+        protected override object ParseText(string text)
+        {
+            if (string.IsNullOrWhiteSpace(text)) return null;
+            var culture = CultureInfo.CurrentCulture;
+            return DateTime.TryParseExact(text.Trim(), Properties.PickerFormat(), culture, DateTimeStyles.None, out var d) || DateTime.TryParse(text, culture, DateTimeStyles.None, out d) ? (object)d : EditValue;
         }
 
         protected override object NormalizeEditValue(object value)
@@ -322,18 +331,42 @@ namespace DevExpress.XtraEditors
 
         protected override void UpdateInnerControlCore()
         {
-            var picker = Picker;
-            var p = Properties;
-            picker.Enabled = Enabled && !p.ReadOnly;
-            if (p.MinValue > DateTimePicker.MinimumDateTime) picker.MinDate = p.MinValue;
-            if (p.MaxValue > DateTime.MinValue && p.MaxValue < DateTimePicker.MaximumDateTime) picker.MaxDate = p.MaxValue;
-            if (EditValue is DateTime d)
+            // the text being typed stays as it is typed
+            if (typing) return;
+            base.UpdateInnerControlCore();
+            if (MaskBox != null && EditValue is DateTime d) MaskBox.Text = d.ToString(Properties.PickerFormat(), CultureInfo.CurrentCulture);
+        }
+
+        /// <summary>The calendar of the month of the date (or today), with buttons to the months before and after.</summary>
+        protected override void ShowPopupCore()
+        {
+            var shown = EditValue is DateTime d ? d : DateTime.Today;
+            var calendar = new DevExpress.XtraEditors.Controls.DateEditCalendarBase { Name = "calendar", DateTime = shown, Location = new Point(0, 24) };
+            if (EditValue is DateTime) calendar.Selection.Add(shown.Date);
+            calendar.Size = calendar.CalcBestSize();
+            var month = new DateTime(shown.Year, shown.Month, 1);
+            var panel = new Panel { Size = new Size(calendar.Width, calendar.Height + 24), BackColor = SystemColors.Window };
+            var before = new Button { Name = "btnMonthBefore", Text = "<", Bounds = new Rectangle(2, 1, 24, 22) };
+            var after = new Button { Name = "btnMonthAfter", Text = ">", Bounds = new Rectangle(panel.Width - 26, 1, 24, 22) };
+            before.Click += (s, e) => { month = month.AddMonths(-1); calendar.StartDate = month; };
+            after.Click += (s, e) => { month = month.AddMonths(1); calendar.StartDate = month; };
+            calendar.EditValueChanged += (s, e) =>
             {
-                picker.CustomFormat = p.PickerFormat();
-                var clamped = d < picker.MinDate ? picker.MinDate : d > picker.MaxDate ? picker.MaxDate : d;
-                if (picker.Value != clamped) picker.Value = clamped;
-            }
-            else picker.CustomFormat = " ";
+                var time = EditValue is DateTime t ? t.TimeOfDay : TimeSpan.Zero;
+                OnUserValue(((DateTime)calendar.EditValue).Date + time);
+                ClosePopup();
+            };
+            panel.Controls.AddRange(new Control[] { before, after, calendar });
+            var host = new ToolStripControlHost(panel) { AutoSize = false, Size = panel.Size, Margin = Padding.Empty, Padding = Padding.Empty };
+            dropDown = new ToolStripDropDown { AutoSize = false, Size = panel.Size, Padding = Padding.Empty };
+            dropDown.Items.Add(host);
+            dropDown.Closed += (s, e) => ClosePopup();
+            dropDown.Show(this, new Point(0, Height));
+        }
+        protected override void ClosePopupCore(CloseUpEventArgs args)
+        {
+            var d = dropDown; dropDown = null;
+            if (d != null && d.Visible) d.Close();
         }
     }
 
