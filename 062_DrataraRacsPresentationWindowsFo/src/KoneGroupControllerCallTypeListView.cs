@@ -29,6 +29,8 @@ namespace Dratara.Racs.Presentation.WindowsForms.Views
         public KoneGroupControllerCallTypeListView()
         {
             InitializeComponent();
+            // the call types come from the lift system and no add dialog is behind the list: it offers no add
+            AddButtonVisibility = BarItemVisibility.Never;
             gridView.RowStyle += new RowStyleEventHandler(GridRowStyle);
         }
 

@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using Dratara.Application.Commands;
 using Dratara.Application.Presenters.Core;
 using Dratara.Application.Presenters.StandardView.Core;
 using Dratara.Domain.EventLog.Entities;
@@ -79,15 +78,6 @@ namespace Dratara.Racs.Application.Presenters.StandardView.Common
         protected override void FillView()
         {
             ListView.RefreshButtons();
-        }
-
-        /// <summary>
-        /// No view adds, edits or deletes an alert: add and delete are hidden (edit's state is the one the view
-        /// recomputes its confirm buttons on, from the focused and listed alerts).
-        /// </summary>
-        public override CommandState GetCommandState(ICommand command)
-        {
-            return command.CommandCode == CommandCodes.Add || command.CommandCode == CommandCodes.Delete ? CommandState.Hidden : base.GetCommandState(command);
         }
 
         public void OnTestCommand()

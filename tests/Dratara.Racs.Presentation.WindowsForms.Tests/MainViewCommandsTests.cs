@@ -417,8 +417,8 @@ namespace Dratara.Racs.Presentation.WindowsForms.Tests
                 var shown = ((System.Collections.Generic.IEnumerable<KoneCallType>)list.DataSource).Select(t => t.ID).ToList();
                 Assert.Contains(ofGroup.ID, shown);
                 Assert.DoesNotContain(ofKone.ID, shown);
-                // its presenter has no add dialog: the view keeps the add state to itself, and the button stays disabled
-                Assert.False(AutomationScreensFixture.Find<Dratara.Presentation.WindowsForms.StandardView.Core.ListControlToolbar>(list).btnAdd.Enabled);
+                // its presenter has no add dialog (the view keeps the add state to itself): the list offers no add
+                Assert.Equal(DevExpress.XtraBars.BarItemVisibility.Never, AutomationScreensFixture.Find<Dratara.Presentation.WindowsForms.StandardView.Core.ListControlToolbar>(list).btnAdd.Visibility);
             }
             finally
             {

@@ -126,11 +126,6 @@ namespace Dratara.Presentation.WindowsForms.StandardView.Core
             barDeleteAll.Visibility = BarItemVisibility.Never;
             barSelectAll.Visibility = BarItemVisibility.Never;
             barReport.Visibility = BarItemVisibility.Never;
-            // add, edit and delete wait for the states their presenter gives: one it does not bind stays disabled
-            foreach (var item in new BarItem[] { ListControlToolbar.btnAdd, ListControlToolbar.btnEdit, ListControlToolbar.btnDelete, barAdd, barEdit, barDelete })
-            {
-                item.Enabled = false;
-            }
             barAdd.ItemClick += (s, e) => OnAddCommand();
             barEdit.ItemClick += (s, e) => OnEditCommand();
             barDelete.ItemClick += (s, e) => OnDeleteCommand();

@@ -38,6 +38,8 @@ namespace Dratara.Racs.Presentation.WindowsForms.Common.Views
 		public AlertListView()
 		{
 			InitializeComponent();
+			// no view adds, edits or deletes an alert: the list offers none of them
+			AddButtonVisibility = EditButtonVisibility = DeleteButtonVisibility = BarItemVisibility.Never;
 
 			CreateConfirmItems();
 			InitDataSource();
