@@ -189,6 +189,54 @@ namespace Dratara.Racs.Application.Presenters.StandardView.Tests
         }
 
         [Fact]
+        public void TheLiveViewsChannelOfAnAnsweringCameraCanBeDraggedAndDroppedOnATileItPlaysInThroughAnotherArrangement()
+        {
+            using (var stream = new CameraStandIns.RtspServerStandIn())
+            {
+                var device = new CctvDevice { Name = "Dock camera", Provider = "RTSP", Address = "127.0.0.1", Port = stream.Port, AdditionalParameters = "/live" };
+                _database.Save(device);
+                _database.Save(new CctvDeviceChannel { CctvDeviceID = device.ID, ChannelID = "1", Name = "Dock" });
+                var presenter = new CctvDeviceChannelsMonitorViewPresenter(ScreensHost.CreateServices(_database), null)
+                {
+                    EventLog = new EventLogChangesNotifier { ContextFactory = () => _database.ContextFactory }
+                };
+                presenter.ShowView(ShowMode.Document);
+                presenter.EventLog.Stop();
+                var view = (Control)presenter.View;
+                bool Within(System.Func<bool> condition)
+                {
+                    var watch = System.Diagnostics.Stopwatch.StartNew();
+                    while (!condition() && watch.ElapsedMilliseconds < 10000)
+                        ScreensHost.Pump();
+                    return condition();
+                }
+                try
+                {
+                    var grid = ScreensHost.Find<DevExpress.XtraGrid.GridControl>(view, "gridControlCctvDevices");
+                    CctvDeviceChannelViewInfo Listed() => (grid.DataSource as System.Collections.Generic.IEnumerable<CctvDeviceChannelViewInfo>)?.SingleOrDefault(c => c.Device.ID == device.ID);
+                    // only an answering device's channel can be dragged from the list
+                    Assert.True(Within(() => Listed()?.IsDeviceAlive == true));
+
+                    var tile = ScreensHost.Find<Dratara.Presentation.Components.CctvChannelPreview>(view);
+                    typeof(Control).GetMethod("OnDragDrop", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic)
+                        .Invoke(tile, new object[] { new DragEventArgs(new DataObject(typeof(CctvDeviceChannelViewInfo).FullName, Listed()), 0, 0, 0, DragDropEffects.Move, DragDropEffects.Move) });
+                    Assert.True(Within(() => stream.Players == 1));
+                    var window = tile.Handle;
+
+                    var widget = ScreensHost.Find<Presentation.WindowsForms.Common.Views.CctvDeviceChannelsWidgetView>(view);
+                    widget.btnLayoutConfiguration.ItemLinks.Cast<DevExpress.XtraBars.BarItemLink>().Single(l => l.Item.Caption == "OnePlusSeven").Item.PerformClick();
+                    ScreensHost.Pump();
+                    Assert.Equal(window, tile.Handle);
+                    Assert.Equal(1, stream.Players);
+                }
+                finally
+                {
+                    view.FindForm().Close();
+                }
+            }
+        }
+
+        [Fact]
         public void TheHotelRoomsMonitorShowsEachRoomWithItsFlagsUnknownAndARoomStoredLaterAtTheNextEventLogEntry()
         {
             var services = ScreensHost.CreateServices(_database);

@@ -57,7 +57,27 @@ namespace Dratara.Racs.Application.Presenters.StandardView
             var view = MonitorView;
             view.PtzControlView.EventsHandler = this;
             view.SetDocumentButtonLocalizations();
-            view.FillCctvDevices(CctvPreviews.Channels(Devices));
+            var channels = CctvPreviews.Channels(Devices);
+            view.FillCctvDevices(channels);
+            // whether each device answers (its driver logs in) is learnt aside: the channels of one that does can be dragged to a tile
+            Task.Run(() =>
+            {
+                foreach (var device in channels.GroupBy(c => c.Device.ID))
+                {
+                    bool alive;
+                    try
+                    {
+                        alive = CctvPreviews.WithDevice(device.First().Device, adapter => true);
+                    }
+                    catch (Exception)
+                    {
+                        alive = false;
+                    }
+                    foreach (var channel in device)
+                        channel.IsDeviceAlive = alive;
+                }
+                view.FillCctvDevices(channels);
+            });
             view.FillFilters(Services.Data<IEventLogProxyService>().GetAllFilters());
             view.FillViewLayouts(new List<CctvLiveViewLayout>());
             view.EnableLayoutAddButton(false);

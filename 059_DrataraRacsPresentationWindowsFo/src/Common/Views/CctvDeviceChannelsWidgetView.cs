@@ -73,6 +73,9 @@ namespace Dratara.Racs.Presentation.WindowsForms.Common.Views
             {
                 Dock = DockStyle.Fill;
                 Margin = new Padding(1);
+                // a tile shows as a dark frame until a channel plays in it (the preview's own background is transparent)
+                BackColor = SystemColors.ControlDark;
+                Preview.BackColor = Color.Black;
                 var buttons = new Panel { Dock = DockStyle.Bottom, Height = 22 };
                 buttons.Controls.AddRange(new Control[] { Clear, MainStream, ExtraStream });
                 Controls.Add(Preview);
@@ -172,7 +175,9 @@ namespace Dratara.Racs.Presentation.WindowsForms.Common.Views
         {
             var arrangement = Arrangements[_viewType];
             _tiles.SuspendLayout();
-            _tiles.Controls.Clear();
+            // only the tiles that go are taken out: the others keep their windows, which their channels play into
+            foreach (var gone in _documents.Skip(arrangement.Length - 1))
+                _tiles.Controls.Remove(_tileOf[gone]);
             _tiles.RowStyles.Clear();
             _tiles.ColumnStyles.Clear();
             _tiles.RowCount = arrangement[0][0];
@@ -188,7 +193,10 @@ namespace Dratara.Racs.Presentation.WindowsForms.Common.Views
                 document.ColumnIndex = arrangement[i][1];
                 document.RowSpan = document.ColumnSpan = arrangement[i][2];
                 var tile = _tileOf[document];
-                _tiles.Controls.Add(tile, document.ColumnIndex, document.RowIndex);
+                if (tile.Parent == _tiles)
+                    _tiles.SetCellPosition(tile, new TableLayoutPanelCellPosition(document.ColumnIndex, document.RowIndex));
+                else
+                    _tiles.Controls.Add(tile, document.ColumnIndex, document.RowIndex);
                 _tiles.SetRowSpan(tile, document.RowSpan);
                 _tiles.SetColumnSpan(tile, document.ColumnSpan);
             }
@@ -358,8 +366,10 @@ namespace Dratara.Racs.Presentation.WindowsForms.Common.Views
         public void SetSelectedChannel(Document document, bool raiseEvent)
         {
             ActiveDocument = document;
+            // the selected tile's frame is highlighted (a border style change would make Mono recreate the tile's windows,
+            // which its channel plays into)
             foreach (var pair in _tileOf)
-                pair.Value.BorderStyle = pair.Key == document ? BorderStyle.FixedSingle : BorderStyle.None;
+                pair.Value.BackColor = pair.Key == document ? SystemColors.Highlight : SystemColors.ControlDark;
             CctvDeviceChannelViewInfo channel = null;
             if (document != null)
                 ActiveChannels.TryGetValue(document, out channel);
