@@ -93,6 +93,7 @@ namespace Dratara.Racs.Application.Presenters.StandardView.Common
                 ListView.UpdateSelectedRow(alert);
             }
             ListView.RefreshButtons();
+            ApplyCommandStatesToCommandSource();
         }
 
         public void OnConfirmAllCommand()
