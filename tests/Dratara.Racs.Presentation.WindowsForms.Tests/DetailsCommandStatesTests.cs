@@ -4,33 +4,46 @@ using Castle.DynamicProxy;
 using DevExpress.XtraBars;
 using Dratara.Application;
 using Dratara.Application.Commands.CommandManager;
+using Dratara.Application.Commands.CommandTargetManager;
 using Dratara.Application.Presenters.Core;
+using Dratara.Application.Presenters.StandardView.Core;
 using Dratara.Application.Services.AuthorizationService;
 using Dratara.Application.Services.Core;
+using Dratara.Application.Tests;
 using Dratara.Domain.Security.Entities;
 using Dratara.Infrastructure.GraphicsMap.Persistance;
 using Dratara.Presentation.WindowsForms.Core.ServicesCache;
 using Dratara.Presentation.WindowsForms.StandardView.Core;
 using Dratara.Racs.Application;
 using Dratara.Racs.Application.Presenters.MainView;
+using Dratara.Racs.Application.Presenters.StandardView;
 using Dratara.Racs.Application.Presenters.StandardView.Tests;
+using Dratara.Racs.Application.Presenters.TreeView;
+using Dratara.Racs.Application.Views.TreeView;
 using Dratara.Racs.Application.Views.MainView;
+using Dratara.Racs.Domain.MainModule.Entities;
 using Dratara.Racs.Presentation.WindowsForms.Views;
 using Xunit;
 
 namespace Dratara.Racs.Presentation.WindowsForms.Tests
 {
     /// <summary>
-    /// The details panes of the main window's documents get the states of the commands their views read.
+    /// The details panes of the main window's documents get the states of the commands their views read and run the
+    /// commands they were given; a tree node opens its document in the main window.
     /// </summary>
     public class DetailsCommandStatesTests : IClassFixture<AutomationScreensFixture>
     {
         private class MainWindowLoader : ViewLoader
         {
+            public readonly System.Collections.Generic.List<IBaseViewPresenter> Dialogs = new System.Collections.Generic.List<IBaseViewPresenter>();
+
             public MainWindowLoader(Dratara.Application.Services.Core.IServiceProvider services)
             {
                 Services = services;
             }
+
+            /// <summary>The dialogs are noted, not shown.</summary>
+            public override void LoadDialog(IBaseViewPresenter viewPresenter) => Dialogs.Add(viewPresenter);
         }
 
         private class LoggedIn : IInterceptor
@@ -44,16 +57,18 @@ namespace Dratara.Racs.Presentation.WindowsForms.Tests
         }
 
         private readonly MainWindowLoader _loader;
+        private readonly ServiceContainer _services = new ServiceContainer();
         private readonly AutomationScreensFixture _fixture;
 
         public DetailsCommandStatesTests(AutomationScreensFixture fixture)
         {
             _fixture = fixture;
-            var services = new ServiceContainer();
+            var services = _services;
             services.AddService(fixture.ServerProxy);
             fixture.ServerProxy.GetService<IAuthorizationService>().Login(LoggedIn.Operator);
             services.AddService<IApp>(new ProxyGenerator().CreateInterfaceProxyWithoutTarget<IApp>(new LoggedIn()));
             services.AddService<ICommandManager>(CommandManager.CreatorCallback(services));
+            services.AddService<ICommandTargetManager>(CommandTargetManager.CreatorCallback(services));
             services.AddService(ViewServicesCache.SystemImageService);
             ViewServicesCache.SystemColorService = ViewServicesCache.SystemColorService ?? new Racs.Application.Services.Colors.SystemColorService();
             services.AddService(ViewServicesCache.SystemColorService);
@@ -87,6 +102,44 @@ namespace Dratara.Racs.Presentation.WindowsForms.Tests
                 _fixture.Store(new ObjectMap { Name = "Ground floor", MapBackgroundType = MapBackgroundType.Raster });
 
                 Assert.True(MapEditorEnabled());
+            }
+            finally
+            {
+                _loader.MainView.Close();
+            }
+        }
+
+        [Fact]
+        public void The_credentials_details_edit_which_its_view_shows_itself_opens_the_focused_credentials_edit_dialog()
+        {
+            var credential = _fixture.Store(AccessCredential.CreateNew("Gate card", 0, null, null, null, null, 0, 0, false, false, false));
+            try
+            {
+                ((IMainViewEvents)_loader.MainView).OnShowAllAccessCredentialsViewCommand();
+                AutomationScreensFixture.Pump();
+                var details = _loader.MainView.MdiChildren.Select(f => AutomationScreensFixture.Find<AccessCredentialDetailsView>(f)).Single(v => v != null);
+
+                AutomationScreensFixture.Find<DetailControlToolbar>(details).btnEdit.PerformClick();
+
+                var dialog = Assert.IsType<AccessCredentialEditViewPresenter>(Assert.Single(_loader.Dialogs));
+                Assert.Equal(credential.ID, ((EditViewParameters)dialog.ViewParameters).Id);
+            }
+            finally
+            {
+                _loader.MainView.Close();
+            }
+        }
+
+        [Fact]
+        public void A_calendars_node_opens_the_calendars_document_in_the_main_window()
+        {
+            var calendar = _fixture.Store(new Calendar { Name = "Holidays" });
+            try
+            {
+                new CalendarTreeNodeViewPresenter(_services, null) { View = new CalendarTreeNodeView(new RecordingTreeView { CurrentNodeId = calendar.ID }) }.ShowDocumentView();
+                AutomationScreensFixture.Pump();
+
+                Assert.Single(_loader.MainView.MdiChildren, f => AutomationScreensFixture.Find<CalendarMasterDetailsView>(f) != null);
             }
             finally
             {

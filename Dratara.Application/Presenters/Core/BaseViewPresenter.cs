@@ -99,6 +99,13 @@ namespace Dratara.Application.Presenters.Core
                 case ShowMode.Tool:
                     ViewLoader.LoadToolView(this);
                     break;
+                case ShowMode.ShowInDockPanel:
+                    ViewLoader.LoadToolView(this);
+                    if (_view == null)
+                    {
+                        ViewLoader.LoadDocument(this);
+                    }
+                    break;
                 default:
                     ViewLoader.LoadDocument(this);
                     break;

@@ -2,7 +2,7 @@ namespace Dratara.Application.Presenters.Core
 {
     /// <summary>
     /// How a presenter's view is put on screen: as a document (tab) of the main window, a modal dialog, a floating window or a tool panel.
-    /// The callers name the same results under several names; each name is an alias of one of them.
+    /// The callers name the same results under several names; each name but ShowInDockPanel is an alias of one of them.
     /// </summary>
     public enum ShowMode
     {
@@ -84,6 +84,8 @@ namespace Dratara.Application.Presenters.Core
         Docked = Document,
         Docking = Document,
         PageControl = Document,
-        ShowInDockPanel = Tool
+
+        // Docked where the view loader has a dock panel for the view, else a document.
+        ShowInDockPanel = 4
     }
 }

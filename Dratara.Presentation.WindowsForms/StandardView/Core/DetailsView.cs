@@ -14,7 +14,7 @@ namespace Dratara.Presentation.WindowsForms.StandardView.Core
     /// toolbar whose edit and delete buttons run the edit and delete commands the presenter gives
     /// their states (so the focused list row is edited or deleted), and the object's fields below it.
     /// </summary>
-    public class DetailsView : Dratara.Presentation.WindowsForms.Core.View, IDetailsView
+    public class DetailsView : Dratara.Presentation.WindowsForms.Core.View, IDetailsView, ICommandSource
     {
         protected LayoutControl layoutControl1;
         protected LayoutControlGroup layoutControlGroup1;
@@ -153,6 +153,16 @@ namespace Dratara.Presentation.WindowsForms.StandardView.Core
                     ApplyState(command, commandState, DeleteButtonVisibility, DetailControlToolbar.btnDelete);
                     break;
             }
+        }
+
+        /// <summary>
+        /// Keeps every command the presenter gives the view, so its button runs it whether or not a
+        /// derived view hands the command's state on to this class.
+        /// </summary>
+        void ICommandSource.SetCommandState(ICommand command, CommandState commandState)
+        {
+            _commands[command.CommandCode] = command;
+            SetCommandState(command, commandState);
         }
 
         private void ApplyState(ICommand command, CommandState commandState, BarItemVisibility offered, BarItem button)
