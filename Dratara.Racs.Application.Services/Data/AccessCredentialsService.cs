@@ -82,12 +82,13 @@ namespace Dratara.Racs.Application.Services.Data
 
         public CredentialAuthenticationFactor GetCredentialAuthenticationFactorById(int credentialAuthenticationFactorId)
         {
-            return Part<CredentialAuthenticationFactor>(credentialAuthenticationFactorId);
+            var factor = Part<CredentialAuthenticationFactor>(credentialAuthenticationFactorId);
+            return factor == null ? null : WithFactorTypeNames(new[] { factor })[0];
         }
 
         public IList<CredentialAuthenticationFactor> GetAuthenticationFactors(int accessCredentialId)
         {
-            return PartsOf<CredentialAuthenticationFactor>(CredentialKey, accessCredentialId);
+            return WithFactorTypeNames(PartsOf<CredentialAuthenticationFactor>(CredentialKey, accessCredentialId));
         }
 
         /// <summary>
@@ -101,7 +102,7 @@ namespace Dratara.Racs.Application.Services.Data
 
         public IList<CredentialAuthenticationFactor> GetAllAuthenticationFactors()
         {
-            return Store<CredentialAuthenticationFactor>().Find(f => !f.IsTemplate);
+            return WithFactorTypeNames(Store<CredentialAuthenticationFactor>().Find(f => !f.IsTemplate));
         }
 
         /// <summary>
@@ -110,7 +111,7 @@ namespace Dratara.Racs.Application.Services.Data
         /// </summary>
         public IList<CredentialAuthenticationFactor> GetAuthenticationFactorsFromCardBox()
         {
-            return CardBoxFactors(base.GetTemplate()).Where(f => !f.IsTemplate).ToList();
+            return WithFactorTypeNames(CardBoxFactors(base.GetTemplate()).Where(f => !f.IsTemplate).ToList());
         }
 
         /// <summary>
@@ -129,6 +130,20 @@ namespace Dratara.Racs.Application.Services.Data
         {
             var templateId = template == null ? (int?)null : template.ID;
             return Store<CredentialAuthenticationFactor>().Find(f => f.AccessCredentialID == null || f.AccessCredentialID == templateId);
+        }
+
+        /// <summary>
+        /// Names the type of each factor (its FactorTypeID, chosen in the factor's dialogs), as the factors' lists show it.
+        /// </summary>
+        private IList<CredentialAuthenticationFactor> WithFactorTypeNames(IList<CredentialAuthenticationFactor> factors)
+        {
+            var types = Store<CredentialAuthenticationFactorType>().GetAll().ToDictionary(t => t.ID, t => t.Name);
+            foreach (var factor in factors)
+            {
+                types.TryGetValue(factor.FactorTypeID, out var name);
+                factor.FactorTypeName = name;
+            }
+            return factors;
         }
 
         public CredentialAuthenticationFactor GetFactorTemplate()

@@ -83,7 +83,7 @@ namespace Dratara.Racs.Application.Presenters.StandardView.Tests
         }
 
         [Fact]
-        public void A_credentials_factors_tab_lists_the_credentials_factors_not_the_card_box()
+        public void A_credentials_factors_tab_lists_the_credentials_factors_with_their_types_not_the_card_box()
         {
             var credential = AddCredential("Card 43");
             var type = new CredentialAuthenticationFactorType { Name = "Card 43 type" };
@@ -91,8 +91,9 @@ namespace Dratara.Racs.Application.Presenters.StandardView.Tests
             _database.Save(new CredentialAuthenticationFactor { Name = "Number 43", Value = "4343", FactorTypeID = type.ID, AccessCredentialID = credential.ID },
                 new CredentialAuthenticationFactor { Name = "Loose 43", Value = "4344", FactorTypeID = type.ID });
 
+            // the factor as the program stores it, by its type's ID, is listed with its type's name
             OnTab<Dratara.Racs.Presentation.WindowsForms.Common.Views.CredentialAuthenticationFactorListView>(credential.ID, 1, tab =>
-                Assert.Equal(new[] { "Number 43" }, ScreensHost.Column(tab, "Name").Where(n => n.Length > 0)));
+                Assert.Equal(new[] { "Number 43|Card 43 type" }, ScreensHost.Column(tab, "Name").Zip(ScreensHost.Column(tab, "Type"), (n, t) => n + "|" + t).Where(n => n.Length > 1)));
         }
 
         [Fact]

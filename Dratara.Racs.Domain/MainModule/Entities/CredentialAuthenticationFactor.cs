@@ -19,6 +19,8 @@ namespace Dratara.Racs.Domain.MainModule.Entities
 
         public int FactorTypeID { get; set; }
 
+        /// <summary>The type's name, which the services set as they read the factor.</summary>
+        [System.ComponentModel.DataAnnotations.Schema.NotMapped]
         public string FactorTypeName { get; set; }
 
         public bool IsFacilityCodeFactor { get; set; }
