@@ -42,13 +42,10 @@ namespace Dratara.Presentation.WindowsForms.Core
                     Controls.Add(control);
                 }
             }
-            if (parentWidth > 0)
+            // the view's designer gives it its own size: the room the form keeps inside its borders
+            if (parentWidth > 0 || parentHeight > 0)
             {
-                Width = parentWidth;
-            }
-            if (parentHeight > 0)
-            {
-                Height = parentHeight;
+                ClientSize = new Size(parentWidth > 0 ? parentWidth : ClientSize.Width, parentHeight > 0 ? parentHeight : ClientSize.Height);
             }
             if (view != null)
             {

@@ -84,32 +84,32 @@ namespace Dratara.Presentation.WindowsForms.Core
             get { return FindForm() as BaseControlContainer; }
         }
 
-        /// <summary>The height of the window that hosts the view (the size it is opened with).</summary>
+        /// <summary>The height inside the window that hosts the view (the size it is opened with).</summary>
         public int ParentHeight
         {
-            get { return BaseControlContainer?.Height ?? _parentHeight; }
+            get { return BaseControlContainer?.ClientSize.Height ?? _parentHeight; }
             set
             {
                 _parentHeight = value;
                 var container = BaseControlContainer;
                 if (container != null && value > 0)
                 {
-                    container.Height = value;
+                    container.ClientSize = new Size(container.ClientSize.Width, value);
                 }
             }
         }
 
-        /// <summary>The width of the window that hosts the view (the size it is opened with).</summary>
+        /// <summary>The width inside the window that hosts the view (the size it is opened with).</summary>
         public int ParentWidth
         {
-            get { return BaseControlContainer?.Width ?? _parentWidth; }
+            get { return BaseControlContainer?.ClientSize.Width ?? _parentWidth; }
             set
             {
                 _parentWidth = value;
                 var container = BaseControlContainer;
                 if (container != null && value > 0)
                 {
-                    container.Width = value;
+                    container.ClientSize = new Size(value, container.ClientSize.Height);
                 }
             }
         }

@@ -1,3 +1,4 @@
+using System.Linq;
 using System.Windows.Forms;
 using Dratara.Application.Presenters.Core;
 using Dratara.Application.Presenters.StandardView.Core;
@@ -143,5 +144,25 @@ namespace Dratara.Racs.Application.Presenters.StandardView.Tests
             }
             Assert.Empty(ScreensHost.Errors(_services));
         }
+
+        [Fact]
+        public void TheBatteryVoltageDialogKeepsTheViewsSizeInsideItsBordersWithItsCloseButton()
+        {
+            var client = System.Drawing.Size.Empty;
+            var top = -1;
+            // no power supply answers here: the dialog tells its error and shows its frame
+            Assert.True(ScreensHost.RunDialog(() => new PowerSupplyBatteryStateViewPresenter(_services, null).ShowDialog(r => { }, new AssignViewParameters()), form =>
+            {
+                var close = ScreensHost.Find<DevExpress.XtraEditors.SimpleButton>(form, "btnClose");
+                top = form.PointToClient(close.Parent.PointToScreen(close.Location)).Y;
+                client = form.ClientSize;
+                close.PerformClick();
+            }));
+
+            // the view's designer size (ParentWidth, ParentHeight), its Close button within it
+            Assert.Equal(new System.Drawing.Size(312, 103), client);
+            Assert.InRange(top, 0, client.Height - 1);
+        }
+
     }
 }
