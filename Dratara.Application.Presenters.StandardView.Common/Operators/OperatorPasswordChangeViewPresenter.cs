@@ -60,6 +60,7 @@ namespace Dratara.Application.Presenters.StandardView.Common
             var modified = _operator.Clone<Operator>();
             modified.Salt = OperatorPasswordHasher.CreateSalt();
             modified.Password = OperatorPasswordHasher.Hash(DialogView.NewPassword, modified.Salt);
+            modified.ModificationInfo.UpdatedBy = CurrentOperator?.ID ?? 0;
             ServerProxy.GetService<IOperatorProxyService>().Update(_operator, modified, false);
             _operator = modified;
             return EditViewDialogResult.Success;

@@ -458,5 +458,30 @@ namespace Dratara.Racs.Application.Presenters.StandardView.Tests
             Assert.Equal(new[] { true, false }, loggedOff);
             Assert.Equal(new[] { "1 - Administrator", "1 - Admin" }, operatorAndLogin);
         }
+
+        [Fact]
+        public void A_password_change_is_logged_as_made_by_the_operator_logged_in_and_shows_neither_password_nor_salt()
+        {
+            LogIn("Admin", "Admin");
+            var olga = AddOperator("olga", ServerProxy.GetService<IRoleProxyService>().Insert(new Role { Name = "Guards" }));
+            // the operator the administrator added changes her own password
+            LogIn("olga", "pw");
+
+            ScreensHost.RunDialog(() => Presenters.CreatePresenterInstance<IOperatorPasswordChangeViewPresenter>(olga.ToString())
+                .ShowDialog(r => { }, new EditViewParameters { Id = olga }), dialog =>
+            {
+                foreach (var (field, text) in new[] { ("txtOldPassword", "pw"), ("txtNewPassword", "new"), ("txtNewPasswordConfirmation", "new") })
+                {
+                    Find<TextEdit>(dialog, field).Text = text;
+                }
+                Find<SimpleButton>(dialog, "btnOK").PerformClick();
+            });
+
+            var stored = ServerProxy.GetService<IOperatorProxyService>().GetById(olga);
+            var entry = ServerProxy.GetService<IOperatorActivityLogProxyService>().GetAll().Where(l => l.ObjectID == olga && l.ObjectCode == (int)Dratara.Domain.Security.Enumerations.CommonSystemObjectCodes.Operator).OrderBy(l => l.ID).Last();
+            Assert.Equal(olga, entry.OperatorID);
+            Assert.Equal("Password changed<br/>", entry.Details);
+            Assert.NotNull(ServerProxy.GetService<IAuthorizationService>().GetOperator("olga", "new"));
+        }
     }
 }

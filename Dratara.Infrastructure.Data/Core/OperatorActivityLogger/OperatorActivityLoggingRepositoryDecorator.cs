@@ -118,7 +118,8 @@ namespace Dratara.Infrastructure.Data.Core.OperatorActivityLogger
         }
 
         /// <summary>
-        /// The changed plain values, one line each: "Name: old → new" (HTML).
+        /// The changed plain values, one line each: "Name: old → new" (HTML); a password is told
+        /// changed without its values (nor those of its salt).
         /// </summary>
         private static string DescribeChanges(TEntity original, TEntity modified)
         {
@@ -133,7 +134,11 @@ namespace Dratara.Infrastructure.Data.Core.OperatorActivityLogger
                     continue;
                 var before = property.GetValue(original);
                 var after = property.GetValue(modified);
-                if (!Equals(before, after))
+                if (Equals(before, after) || property.Name == "Salt")
+                    continue;
+                if (property.Name.EndsWith("Password", StringComparison.Ordinal))
+                    details.AppendFormat("{0} changed<br/>", property.Name);
+                else
                     details.AppendFormat("{0}: {1} &rarr; {2}<br/>", property.Name, HttpUtility.HtmlEncode(before), HttpUtility.HtmlEncode(after));
             }
             return details.ToString();
