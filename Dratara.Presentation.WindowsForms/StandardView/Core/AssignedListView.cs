@@ -464,9 +464,10 @@ namespace Dratara.Presentation.WindowsForms.StandardView.Core
             AssignedListEventsHandler?.OnLoaded();
         }
 
-        /// <summary>The report button was pressed; a view that offers a report handles it.</summary>
+        /// <summary>The report button was pressed: the print preview of the grid as it shows its rows, under the document's caption.</summary>
         public virtual void OnReportCommand()
         {
+            gridControl.ShowPrintPreview();
         }
 
         #endregion

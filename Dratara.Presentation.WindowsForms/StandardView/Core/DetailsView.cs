@@ -32,6 +32,7 @@ namespace Dratara.Presentation.WindowsForms.StandardView.Core
             DetailControlToolbar.EditButtonClick += (s, e) => ExecuteCommand(CommandCodes.Edit);
             DetailControlToolbar.DeleteButtonClick += (s, e) => ExecuteCommand(CommandCodes.Delete);
             DetailControlToolbar.HelpButtonClick += (s, e) => OnHelpCommand();
+            DetailControlToolbar.PrintButtonClick += (s, e) => layoutControl1.ShowPrintPreview();
 
             layoutControl1 = new LayoutControl { Name = "layoutControl1", Dock = DockStyle.Fill };
             layoutControlGroup1 = layoutControl1.Root;

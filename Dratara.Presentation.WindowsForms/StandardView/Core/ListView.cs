@@ -858,9 +858,10 @@ namespace Dratara.Presentation.WindowsForms.StandardView.Core
         /// <summary>Whether the view leaves the grid's keys alone (the plain list binds none).</summary>
         public bool IgnoreKeyDownEvt { get; set; }
 
-        /// <summary>The report button was pressed; a view that offers a report handles it.</summary>
+        /// <summary>The report button was pressed: the print preview of the grid as it shows its rows, under the document's caption.</summary>
         public virtual void OnReportCommand()
         {
+            gridControl.ShowPrintPreview();
         }
 
         public virtual void OnSelectedRowChanged()

@@ -74,7 +74,8 @@ namespace DevExpress.XtraGrid.Views.Base
         public void InvalidateRow(int rowHandle) => Invalidate();
         public void RefreshRow(int rowHandle) => Invalidate();
         public void Focus() => gridControl?.Focus();
-        public void ShowPrintPreview() { }
+        /// <summary>Shows the preview of the rows and columns the view shows, printed as a plain table.</summary>
+        public void ShowPrintPreview() { if (this is ColumnView view) DevExpress.XtraPrinting.TablePreviewForm.Show(DevExpress.XtraPrinting.PrintedTables.Of(view), gridControl); }
         public void Print() { }
 
         internal void RaiseClick(EventArgs e) => Click?.Invoke(this, e);

@@ -665,6 +665,8 @@ namespace DevExpress.XtraLayout
     {
         public LayoutControl() { }
         public LayoutControl(bool createDefaultRoot) : base(createDefaultRoot) { }
+        /// <summary>Shows the preview of the captions and values of the editors the layout shows, one a line.</summary>
+        public void ShowPrintPreview() => DevExpress.XtraPrinting.TablePreviewForm.Show(DevExpress.XtraPrinting.PrintedTables.Of(this), this);
     }
 
     public class BaseLayoutControl : Control, IStyleController, ISupportInitialize, ISupportLookAndFeel

@@ -1,0 +1,135 @@
+using System;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using Castle.DynamicProxy;
+using DevExpress.XtraBars;
+using DevExpress.XtraGrid.Views.Grid;
+using DevExpress.XtraPrinting;
+using Dratara.Application;
+using Dratara.Application.Commands.CommandManager;
+using Dratara.Application.Presenters.Core;
+using Dratara.Application.Services.AuthorizationService;
+using Dratara.Application.Services.Core;
+using Dratara.Domain.Security.Entities;
+using Dratara.Presentation.WindowsForms.Core.ServicesCache;
+using Dratara.Presentation.WindowsForms.StandardView.Core;
+using Dratara.Racs.Application;
+using Dratara.Racs.Application.Presenters.MainView;
+using Dratara.Racs.Application.Presenters.StandardView.Tests;
+using Dratara.Racs.Domain.MainModule.Entities;
+using Dratara.Racs.Presentation.WindowsForms.Common.Views;
+using Xunit;
+
+namespace Dratara.Racs.Presentation.WindowsForms.Tests
+{
+    /// <summary>
+    /// A list document's Report and a details pane's Report show the print preview of what they show, under the document's caption.
+    /// </summary>
+    public class ReportsTests : IClassFixture<AutomationScreensFixture>
+    {
+        private class MainWindowLoader : ViewLoader
+        {
+            public MainWindowLoader(Dratara.Application.Services.Core.IServiceProvider services)
+            {
+                Services = services;
+            }
+        }
+
+        private class LoggedIn : IInterceptor
+        {
+            public static readonly Operator Operator = new Operator { ID = 1, Login = "admin", IsInBuild = true };
+
+            public void Intercept(IInvocation invocation)
+            {
+                invocation.ReturnValue = invocation.Method.Name == "get_CurrentOperator" ? Operator : null;
+            }
+        }
+
+        private readonly AutomationScreensFixture _fixture;
+        private readonly MainWindowLoader _loader;
+
+        public ReportsTests(AutomationScreensFixture fixture)
+        {
+            _fixture = fixture;
+            var services = new ServiceContainer();
+            services.AddService(fixture.ServerProxy);
+            fixture.ServerProxy.GetService<IAuthorizationService>().Login(LoggedIn.Operator);
+            services.AddService<IApp>(new ProxyGenerator().CreateInterfaceProxyWithoutTarget<IApp>(new LoggedIn()));
+            services.AddService<ICommandManager>(CommandManager.CreatorCallback(services));
+            services.AddService(ViewServicesCache.SystemImageService);
+            ViewServicesCache.SystemColorService = ViewServicesCache.SystemColorService ?? new Racs.Application.Services.Colors.SystemColorService();
+            services.AddService(ViewServicesCache.SystemColorService);
+            services.AddService<IViewLoader>(_loader = new MainWindowLoader(services));
+            services.AddService<IViewPresenterManager>(new RacsViewPresenterManager(services, null));
+            new MainViewPresenter(services, null).ShowView();
+            _loader.MainView.Show();
+            AutomationScreensFixture.Pump();
+        }
+
+        /// <summary>The preview the pressed item opened (closed once read).</summary>
+        private static TablePreviewForm Preview(BarItem item)
+        {
+            Assert.True(item.Enabled, item.Caption);
+            item.PerformClick();
+            AutomationScreensFixture.Pump();
+            var preview = System.Windows.Forms.Application.OpenForms.OfType<TablePreviewForm>().Single();
+            preview.Close();
+            return preview;
+        }
+
+        [Fact]
+        public void The_persons_report_prints_both_persons_under_the_lists_column_captions()
+        {
+            _fixture.Store(new AccessUserPerson { Name = "Jane Doe", FirstName = "Jane", LastName = "Doe" });
+            _fixture.Store(new AccessUserPerson { Name = "Joe Bloggs", FirstName = "Joe", LastName = "Bloggs" });
+            try
+            {
+                _loader.MainView.OnShowAllAccessUserPersonsViewCommand();
+                AutomationScreensFixture.Pump();
+                var form = _loader.MainView.MdiChildren.Single(f => AutomationScreensFixture.Find<AccessUserPersonListView>(f) != null);
+                var list = AutomationScreensFixture.Find<AccessUserPersonListView>(form);
+                var grid = (GridView)AutomationScreensFixture.Find<DevExpress.XtraGrid.GridControl>(list).MainView;
+                var report = (BarItem)typeof(AccessUserPersonListView).GetField("_toolbarButtonShowReport", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(list);
+
+                var preview = Preview(report);
+
+                var document = preview.Document;
+                Assert.Equal(form.Text, document.Title);
+                Assert.NotEmpty(preview.Pages);
+                var first = document.Columns.IndexOf(grid.Columns["FirstName"].GetCaption());
+                var last = document.Columns.IndexOf(grid.Columns["LastName"].GetCaption());
+                Assert.True(first >= 0 && last >= 0, string.Join("|", document.Columns));
+                Assert.Equal(new[] { "Jane Doe", "Joe Bloggs" }, document.Rows.Select(r => r[first] + " " + r[last]).OrderBy(n => n));
+            }
+            finally
+            {
+                _loader.MainView.Close();
+            }
+        }
+
+        [Fact]
+        public void An_assets_details_report_prints_its_captions_and_values()
+        {
+            var asset = _fixture.Store(new AccessUserAsset { Name = "Delivery van" });
+            try
+            {
+                _loader.MainView.OnShowAllAccessUserAssetsViewCommand();
+                AutomationScreensFixture.Pump();
+                var form = _loader.MainView.MdiChildren.Single(f => AutomationScreensFixture.Find<DetailControlToolbar>(f) != null);
+                var toolbar = AutomationScreensFixture.Find<DetailControlToolbar>(form);
+
+                var document = Preview(toolbar.btnPrint).Document;
+
+                Assert.Equal(form.Text, document.Title);
+                Assert.Null(document.Columns);
+                Assert.Contains(document.Rows, r => r[0] == "ID:" && r[1] == asset.ID.ToString());
+                Assert.Contains(document.Rows, r => r[1] == "Delivery van");
+            }
+            finally
+            {
+                _loader.MainView.Close();
+            }
+        }
+    }
+}
