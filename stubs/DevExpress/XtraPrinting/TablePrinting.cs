@@ -128,7 +128,7 @@ namespace DevExpress.XtraPrinting
         }
     }
 
-    /// <summary>The print preview window: the document's pages one below another, and Print where a printer is installed.</summary>
+    /// <summary>The print preview window: the document's pages one below another, Print (where a printer is installed) and Close.</summary>
     public class TablePreviewForm : Form
     {
         public TablePreviewForm(TablePrintDocument document)
@@ -144,7 +144,11 @@ namespace DevExpress.XtraPrinting
             }
             var print = new Button { Text = "Print", Dock = DockStyle.Left, Enabled = document.PrinterSettings.IsValid };
             print.Click += (s, e) => Document.Print();
+            var close = new Button { Text = "Close", Dock = DockStyle.Left };
+            close.Click += (s, e) => Close();
+            CancelButton = close;
             var bar = new Panel { Dock = DockStyle.Top, Height = 30, Padding = new Padding(4) };
+            bar.Controls.Add(close);
             bar.Controls.Add(print);
             Controls.Add(pages);
             Controls.Add(bar);
