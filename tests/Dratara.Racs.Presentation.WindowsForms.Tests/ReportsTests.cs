@@ -1,4 +1,3 @@
-using System;
 using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
@@ -71,9 +70,10 @@ namespace Dratara.Racs.Presentation.WindowsForms.Tests
         private static TablePreviewForm Preview(BarItem item)
         {
             Assert.True(item.Enabled, item.Caption);
+            var before = System.Windows.Forms.Application.OpenForms.OfType<TablePreviewForm>().ToList();
             item.PerformClick();
             AutomationScreensFixture.Pump();
-            var preview = System.Windows.Forms.Application.OpenForms.OfType<TablePreviewForm>().Single();
+            var preview = System.Windows.Forms.Application.OpenForms.OfType<TablePreviewForm>().Except(before).Single();
             preview.Close();
             return preview;
         }

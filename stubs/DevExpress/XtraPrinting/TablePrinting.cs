@@ -158,10 +158,19 @@ namespace DevExpress.XtraPrinting
         public TablePrintDocument Document { get; }
         public IList<Image> Pages { get; }
 
-        /// <summary>Shows the preview of the document beside the window of the control it prints.</summary>
+        /// <summary>Shows the preview of the document, owned by the window of the control it prints and closed with it.</summary>
         public static void Show(TablePrintDocument document, Control printed)
         {
-            new TablePreviewForm(document).Show(printed?.TopLevelControl as Form);
+            var preview = new TablePreviewForm(document);
+            var owner = printed?.TopLevelControl as Form;
+            if (owner != null)
+            {
+                // Mono leaves an owned window open when its owner closes
+                FormClosedEventHandler closeWithOwner = (s, e) => preview.Close();
+                owner.FormClosed += closeWithOwner;
+                preview.FormClosed += (s, e) => owner.FormClosed -= closeWithOwner;
+            }
+            preview.Show(owner);
         }
     }
 
