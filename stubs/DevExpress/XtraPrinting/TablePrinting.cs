@@ -22,9 +22,10 @@ namespace DevExpress.XtraPrinting
         public static readonly Size PreviewPageSize = new Size(827, 1169);
         const int PreviewMargin = 60;
 
-        readonly Font font = new Font(FontFamily.GenericSansSerif, 9f);
-        readonly Font boldFont = new Font(FontFamily.GenericSansSerif, 9f, FontStyle.Bold);
-        readonly Font titleFont = new Font(FontFamily.GenericSansSerif, 14f, FontStyle.Bold);
+        // made once: fonts left to Mono's finalizer thread race the UI thread's in libgdiplus
+        static readonly Font font = new Font(FontFamily.GenericSansSerif, 9f);
+        static readonly Font boldFont = new Font(FontFamily.GenericSansSerif, 9f, FontStyle.Bold);
+        static readonly Font titleFont = new Font(FontFamily.GenericSansSerif, 14f, FontStyle.Bold);
         readonly int[] widths;
         int nextRow;
 
@@ -114,17 +115,6 @@ namespace DevExpress.XtraPrinting
             while (args.HasMorePages && !args.Cancel);
             OnEndPrint(new PrintEventArgs());
             return pages;
-        }
-
-        protected override void Dispose(bool disposing)
-        {
-            if (disposing)
-            {
-                font.Dispose();
-                boldFont.Dispose();
-                titleFont.Dispose();
-            }
-            base.Dispose(disposing);
         }
     }
 
