@@ -105,10 +105,41 @@ namespace Dratara.Racs.Application.Presenters.MainView
             MainView.FillOperatorOptions(OperatorCommonElementsLocalization.ChangePasswordText, OperatorCommonElementsLocalization.LogoutText,
                 CurrentOperator?.ActiveAuthenticationMode ?? 0);
             MainView.InitMenu();
+            ShowPageTabs();
             MainView.MarkAsFilled();
             BindCommands();
             ApplyCommandStatesToCommandSource();
             ShowNavigationPanes();
+        }
+
+        /// <summary>
+        /// The window's tabs, each with the licence modules of its objects (as the trees and the alarm stack check them): a tab
+        /// without modules always shows, one with modules only when the licence holds one of them.
+        /// </summary>
+        private static readonly (string Tab, string[] Modules)[] PageTabs =
+        {
+            ("pageTabAccessConfiguration", null), ("pageTabMonitors", null), ("pageTabEventLog", null),
+            ("pageTabOrganization", new[] { "RowLevelSecurity" }), ("pageTabAdministration", null), ("pageTabCctv", new[] { "Cctv" }),
+            ("pageTabObjectPlan", null), ("pageTabAttendanceZone", null), ("pageTabRemoteAuthorization", null), ("pageTabWizards", null),
+            ("pageTabVisitManagement", new[] { "VisitManagement" }), ("pageTabPos", null), ("pageTabHire", null),
+            ("pageTabAlarmSystem", new[] { "IntegraVirtualController", "GalaxyVirtualController" }),
+            ("pageTabFireProtectionSystem", new[] { "IxdalinFireProtectionSystemVirtualController", "SiemensFireProtectionSystemVirtualController",
+                "EsserFireProtectionSystemVirtualController", "SchrackFireProtectionSystemVirtualController",
+                "Polon6000FireProtectionSystemVirtualController", "Polon4000FireProtectionSystemVirtualController" }),
+            ("pageTabOtis", null), ("pageTabKoneAccess", null), ("pageTabKoneACI", null), ("pageTabPort", null), ("pageTabKeyDepositors", null),
+            ("pageTabDirectoryServices", null), ("pageTabTools", null), ("pageTabSynchronization", null)
+        };
+
+        private void ShowPageTabs()
+        {
+            var licenseValidator = Services.GetService<IServerProxy>().GetService<ILicenseValidator>();
+            foreach (var (tab, modules) in PageTabs)
+            {
+                if (modules == null || System.Array.Exists(modules, licenseValidator.LicenseForModuleExist))
+                {
+                    MainView.ShowPageTab(tab);
+                }
+            }
         }
 
         private IViewPresenterManager ViewPresenterManager

@@ -563,6 +563,29 @@ namespace Dratara.Racs.Presentation.WindowsForms.Tests
             }
         }
 
+        [Fact]
+        public void The_window_shows_its_tabs_but_the_unlicensed_ones_and_its_application_menus_export_opens_the_export_wizard()
+        {
+            try
+            {
+                var ribbon = (DevExpress.XtraBars.Ribbon.RibbonControl)typeof(Views.MainView).GetField("ribbon",
+                    System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).GetValue(_loader.MainView);
+                var tabs = ribbon.Controls.OfType<TabControl>().Single().TabPages.Cast<TabPage>().Select(t => t.Text).ToList();
+                var applicationButton = ribbon.Controls.OfType<ToolStrip>().Single().Items.OfType<ToolStripDropDownButton>().Single(b => b.Name == "ApplicationButton");
+                applicationButton.ShowDropDown();
+                var export = applicationButton.DropDownItems.Cast<ToolStripItem>().Single(i => i.Text == "Export");
+
+                var wizard = ReadModalDialog(export.PerformClick, dialog => AutomationScreensFixture.Find<Common.Views.DataExportView>(dialog));
+
+                Assert.Equal(new[] { "Monitors", "Administration", "Tools" }, tabs.Intersect(new[] { "Monitors", "Administration", "Tools", "Visit Management" }));
+                Assert.NotNull(wizard);
+            }
+            finally
+            {
+                _loader.MainView.Close();
+            }
+        }
+
         // the about view sets its labels' texts when it paints
         private static System.Collections.Generic.IEnumerable<Control> Painted(Form dialog)
         {

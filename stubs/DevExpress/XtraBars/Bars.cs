@@ -180,9 +180,23 @@ namespace DevExpress.XtraBars
                 : style == BarItemPaintStyle.Caption ? ToolStripItemDisplayStyle.Text : ToolStripItemDisplayStyle.Image;
             // A ribbon shows an item's caption beside its image whatever its paint style (that is for bars).
             if (owner?.Tag is DevExpress.XtraBars.Ribbon.RibbonPageGroup && !(item is ToolStripControlHost) && !(RibbonStyle == DevExpress.XtraBars.Ribbon.RibbonItemStyles.SmallWithoutText && item.Image != null)) item.DisplayStyle = ToolStripItemDisplayStyle.ImageAndText;
+            // On a ribbon (its pages, header and status bar) a blank image is as none: the caption shows.
+            if ((owner?.Tag is DevExpress.XtraBars.Ribbon.RibbonPageGroup || owner?.Tag is DevExpress.XtraBars.Ribbon.RibbonControl || owner?.Tag is DevExpress.XtraBars.Ribbon.RibbonStatusBar)
+                && !(item is ToolStripControlHost) && IsBlank(item.Image)) item.DisplayStyle = ToolStripItemDisplayStyle.Text;
             if (item is ToolStripMenuItem menuItem && ItemShortcut != null && ItemShortcut.Key != Keys.None) menuItem.ShortcutKeyDisplayString = ItemShortcut.ToString();
             if (ItemAppearance.Normal.Options.UseForeColor && !ItemAppearance.Normal.ForeColor.IsEmpty) item.ForeColor = ItemAppearance.Normal.ForeColor;
             if (ItemAppearance.Normal.Options.UseFont) item.Font = ItemAppearance.Normal.Font;
+        }
+
+        /// <summary>Whether an image is a blank placeholder: a bitmap of one colour.</summary>
+        internal static bool IsBlank(Image image)
+        {
+            if (!(image is Bitmap bitmap) || bitmap.Width == 0 || bitmap.Height == 0) return false;
+            var first = bitmap.GetPixel(0, 0).ToArgb();
+            for (int y = 0; y < bitmap.Height; y++)
+                for (int x = 0; x < bitmap.Width; x++)
+                    if (bitmap.GetPixel(x, y).ToArgb() != first) return false;
+            return true;
         }
 
         protected void UpdateShown()

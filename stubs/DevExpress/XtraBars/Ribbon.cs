@@ -1,7 +1,9 @@
 // Stand-in for DevExpress.XtraBars.Ribbon (control suite 22.2): RibbonControl with pages, page groups and
 // categories, RibbonStatusBar, RibbonForm and ApplicationMenu. The ribbon shows a tab per page; a page
 // shows its groups side by side as tool strips of their items (large or small), with the group caption
-// below. Items are the same bar items as on bars and raise ItemClick.
+// below. Above the tabs a strip holds the application button (its drop-down control, the application
+// menu, opens from it), the quick access items and, on the right, the page header items.
+// Items are the same bar items as on bars and raise ItemClick.
 using System;
 using System.Collections;
 using System.Collections.Generic;
@@ -216,6 +218,7 @@ namespace DevExpress.XtraBars.Ribbon
     {
         readonly TabControl tabs;
         readonly ToolStrip quickToolbar;
+        readonly ToolStripDropDownButton applicationButton;
         int initLock;
         bool rebuildPending, minimized;
         RibbonPage selectedPage;
@@ -229,7 +232,10 @@ namespace DevExpress.XtraBars.Ribbon
             Toolbar = new RibbonQuickAccessToolbar(this);
             PageHeaderItemLinks = new BarItemLinkCollection(Toolbar);
             Dock = DockStyle.Top;
-            quickToolbar = new ToolStrip { Dock = DockStyle.Top, GripStyle = ToolStripGripStyle.Hidden, Visible = false };
+            quickToolbar = new ToolStrip { Dock = DockStyle.Top, GripStyle = ToolStripGripStyle.Hidden, Visible = false, Tag = this };
+            applicationButton = new ToolStripDropDownButton { Name = "ApplicationButton", DisplayStyle = ToolStripItemDisplayStyle.Text };
+            applicationButton.DropDownItems.Add(new ToolStripMenuItem(string.Empty) { Visible = false });
+            applicationButton.DropDownOpening += (s, e) => { if (ApplicationButtonDropDownControl is ApplicationMenu menu) applicationButton.DropDown = menu.CreateMenuStrip(); };
             tabs = new TabControl { Dock = DockStyle.Fill };
             tabs.SelectedIndexChanged += (s, e) => { if (tabs.SelectedTab?.Tag is RibbonPage page && page != selectedPage) SelectedPage = page; };
             tabs.MouseUp += (s, e) => OnTabsMouseUp(e);
@@ -261,7 +267,7 @@ namespace DevExpress.XtraBars.Ribbon
         public PopupControl ApplicationButtonDropDownControl { get; set; }
         public string ApplicationCaption { get; set; }
         public string ApplicationDocumentCaption { get; set; }
-        public string ApplicationButtonText { get; set; }
+        public string ApplicationButtonText { get => applicationButton.Text; set => applicationButton.Text = value; }
         public Image ApplicationIcon { get; set; }
         public RibbonControlStyle RibbonStyle { get; set; }
         public RibbonControlColorScheme ColorScheme { get; set; }
@@ -351,7 +357,7 @@ namespace DevExpress.XtraBars.Ribbon
                         if (!(item.Tag is BarItemLink link)) continue;
                         var large = (link.Item.RibbonStyle & RibbonItemStyles.Large) != 0 || link.Item.RibbonStyle == RibbonItemStyles.All;
                         item.TextImageRelation = large ? TextImageRelation.ImageAboveText : TextImageRelation.ImageBeforeText;
-                        if (!large && link.Item.RibbonStyle == RibbonItemStyles.SmallWithoutText) item.DisplayStyle = item.Image != null ? ToolStripItemDisplayStyle.Image : ToolStripItemDisplayStyle.Text;
+                        if (!large && link.Item.RibbonStyle == RibbonItemStyles.SmallWithoutText) item.DisplayStyle = item.Image != null && !BarItem.IsBlank(item.Image) ? ToolStripItemDisplayStyle.Image : ToolStripItemDisplayStyle.Text;
                         else if (!(item is ToolStripControlHost)) item.DisplayStyle = ToolStripItemDisplayStyle.ImageAndText;
                     }
                     var caption = new Label { Text = group.Text, Dock = DockStyle.Bottom, Height = 16, TextAlign = ContentAlignment.MiddleCenter, ForeColor = SystemColors.GrayText };
@@ -365,7 +371,12 @@ namespace DevExpress.XtraBars.Ribbon
             }
             tabs.ResumeLayout();
             quickToolbar.Items.Clear();
+            if (ShowApplicationButton != DefaultBoolean.False && ApplicationButtonDropDownControl is ApplicationMenu)
+                quickToolbar.Items.Add(applicationButton);
             Toolbar.ItemLinks.FillStrip(quickToolbar, false);
+            foreach (var link in PageHeaderItemLinks) link.Alignment = link.Alignment ?? BarItemLinkAlignment.Right;
+            PageHeaderItemLinks.FillStrip(quickToolbar, false);
+            foreach (ToolStripItem item in quickToolbar.Items) if (item.Tag is BarItemLink link) link.Item.UpdateToolStripItem(item, link);
             quickToolbar.Visible = quickToolbar.Items.Count > 0;
             selectedPage = null;
             SelectedPage = selected != null && selected.Visible && Pages.Contains(selected) ? selected : Pages.Cast<RibbonPage>().FirstOrDefault(p => p.Visible);
@@ -387,7 +398,7 @@ namespace DevExpress.XtraBars.Ribbon
     {
         readonly StatusStrip strip = new StatusStrip { Dock = DockStyle.Fill, SizingGrip = false };
         RibbonControl ribbon;
-        public RibbonStatusBar() { ItemLinks = new BarItemLinkCollection(this); Dock = DockStyle.Bottom; Height = 24; Controls.Add(strip); }
+        public RibbonStatusBar() { ItemLinks = new BarItemLinkCollection(this); Dock = DockStyle.Bottom; Height = 24; strip.Tag = this; Controls.Add(strip); }
         public BarItemLinkCollection ItemLinks { get; }
         public RibbonControl Ribbon { get => ribbon; set { ribbon = value; if (value != null) value.StatusBar = this; } }
         public bool AutoHeight { get; set; }
@@ -397,6 +408,7 @@ namespace DevExpress.XtraBars.Ribbon
         {
             foreach (ToolStripItem old in strip.Items.Cast<ToolStripItem>().ToList()) { strip.Items.Remove(old); old.Dispose(); }
             ItemLinks.FillStrip(strip, false);
+            foreach (ToolStripItem item in strip.Items) if (item.Tag is BarItemLink link) link.Item.UpdateToolStripItem(item, link);
         }
     }
 
@@ -420,6 +432,21 @@ namespace DevExpress.XtraBars.Ribbon
         public Control RightPaneControlContainer { get; set; }
         public PopupControlContainer BottomPaneControlContainer { get; set; }
         public bool AllowRibbonQATMenu { get; set; } = true;
+
+        /// <summary>The menu's items, then a button of the bottom pane (its caption) as an item that presses it.</summary>
+        internal ContextMenuStrip CreateMenuStrip()
+        {
+            var strip = CreateStrip();
+            var buttons = BottomPaneControlContainer?.Controls.OfType<IButtonControl>().OfType<Control>().ToList() ?? new List<Control>();
+            if (buttons.Count > 0) strip.Items.Add(new ToolStripSeparator());
+            foreach (var button in buttons)
+            {
+                var item = new ToolStripMenuItem(button.Text) { Name = button.Name };
+                item.Click += (s, e) => ((IButtonControl)button).PerformClick();
+                strip.Items.Add(item);
+            }
+            return strip;
+        }
     }
 
     public class BackstageViewControl : Control { public RibbonControl Ribbon { get; set; } }
