@@ -1,6 +1,8 @@
 // Stand-in for DevExpress.XtraBars.Docking and DevExpress.XtraBars.Docking2010 (control suite 22.2):
-// DockManager with dock panels docked to the form's sides, and DocumentManager whose tabbed view shows the
-// MDI children of its form as documents with a row of tabs.
+// DockManager with dock panels docked to the form's sides (an auto-hidden one slides out over the others
+// and back from its caption; a tabbed container shows one of its panels at a time, with a tab for each
+// below), and DocumentManager whose tabbed view shows the MDI children of its form as documents with rows
+// of tabs.
 using System;
 using System.Collections;
 using System.Collections.Generic;
@@ -151,7 +153,7 @@ namespace DevExpress.XtraBars.Docking
                 var old = visibility;
                 visibility = value;
                 base.Visible = value != DockVisibility.Hidden;
-                slidOut = false;
+                Slide(false);
                 if (value == DockVisibility.AutoHide) SetBoundsCore(Left, Top, Width, Height, BoundsSpecified.Size);
                 else if (old == DockVisibility.AutoHide) Size = slidOutSize;
                 VisibilityChanged?.Invoke(this, new VisibilityChangedEventArgs(this, value, old));
@@ -207,7 +209,7 @@ namespace DevExpress.XtraBars.Docking
         public void BeginInit() { }
         public void EndInit() { }
 
-        protected override void OnTextChanged(EventArgs e) { base.OnTextChanged(e); Invalidate(); }
+        protected override void OnTextChanged(EventArgs e) { base.OnTextChanged(e); Invalidate(); ParentPanel?.Invalidate(); }
         protected override void OnPaint(PaintEventArgs e)
         {
             base.OnPaint(e);
@@ -218,17 +220,84 @@ namespace DevExpress.XtraBars.Docking
             if (image != null) { e.Graphics.DrawImage(image, new Rectangle(x, (CaptionHeight - 16) / 2, 16, 16)); x += 20; }
             TextRenderer.DrawText(e.Graphics, string.IsNullOrEmpty(Text) ? TabText : Text, Font, new Rectangle(x, 0, Width - x - 20, CaptionHeight), ForeColor, TextFormatFlags.VerticalCenter | TextFormatFlags.Left | TextFormatFlags.EndEllipsis);
             if (Options.ShowCloseButton) TextRenderer.DrawText(e.Graphics, "×", Font, CloseBounds, ForeColor, TextFormatFlags.VerticalCenter | TextFormatFlags.HorizontalCenter);
+            foreach (var tab in TabBounds())
+            {
+                if (tab.Key == ActiveChild) e.Graphics.FillRectangle(SystemBrushes.ControlLightLight, tab.Value);
+                TextRenderer.DrawText(e.Graphics, TabCaption(tab.Key), Font, tab.Value, ForeColor, TextFormatFlags.VerticalCenter | TextFormatFlags.HorizontalCenter);
+                ControlPaint.DrawBorder(e.Graphics, tab.Value, SystemColors.ControlDark, ButtonBorderStyle.Solid);
+            }
             ControlPaint.DrawBorder(e.Graphics, ClientRectangle, SystemColors.ControlDark, ButtonBorderStyle.Solid);
+        }
+
+        // A tabbed container shows its active panel alone, filling it, and a row of tabs (one a panel) at its bottom.
+        const int TabHeight = 22;
+        bool arranging;
+        List<DockPanel> TabPanels => Tabbed && !(visibility == DockVisibility.AutoHide && !slidOut) ? Controls.OfType<DockPanel>().Where(p => p.Visibility != DockVisibility.Hidden).ToList() : new List<DockPanel>();
+        static string TabCaption(DockPanel panel) => string.IsNullOrEmpty(panel.Text) ? string.IsNullOrEmpty(panel.TabText) ? panel.Name : panel.TabText : panel.Text;
+        IEnumerable<KeyValuePair<DockPanel, Rectangle>> TabBounds()
+        {
+            var x = 2;
+            foreach (var panel in TabPanels)
+            {
+                var width = TextRenderer.MeasureText(TabCaption(panel), Font).Width + 16;
+                yield return new KeyValuePair<DockPanel, Rectangle>(panel, new Rectangle(x, Height - 1 - TabHeight, width, TabHeight));
+                x += width;
+            }
+        }
+        protected override void OnLayout(LayoutEventArgs e)
+        {
+            var panels = TabPanels;
+            if (!arranging && panels.Count > 0)
+            {
+                arranging = true;
+                if (!panels.Contains(ActiveChild)) ActiveChild = panels[0];
+                Padding = new Padding(1, CaptionHeight, 1, 1 + TabHeight);
+                foreach (var panel in panels) { panel.Dock = DockingStyle.Fill; panel.Visible = panel == ActiveChild && !childrenHidden; }
+                arranging = false;
+            }
+            base.OnLayout(e);
         }
         Rectangle CloseBounds => new Rectangle(Width - 20, 2, 18, CaptionHeight - 4);
         protected override void OnMouseClick(MouseEventArgs e)
         {
             base.OnMouseClick(e);
+            var tab = TabBounds().FirstOrDefault(t => t.Value.Contains(e.Location));
             if (Options.ShowCloseButton && CloseBounds.Contains(e.Location)) Close();
-            else if (visibility == DockVisibility.AutoHide && e.Y < CaptionHeight) { slidOut = !slidOut; Size = slidOutSize; Parent?.PerformLayout(); }
+            else if (visibility == DockVisibility.AutoHide && e.Y < CaptionHeight) Slide(!slidOut);
+            else if (tab.Key != null) { ActiveChild = tab.Key; PerformLayout(); Invalidate(); }
         }
+        protected override void OnLeave(EventArgs e) { base.OnLeave(e); Slide(false); }
 
-        // An auto-hidden panel shows its caption bar alone until a click on it slides it out (and back in).
+        /// <summary>
+        /// Slides an auto-hidden panel out over the controls beside it (it leaves its dock, keeping its caption's place as
+        /// its edge), or back to its docked caption.
+        /// </summary>
+        void Slide(bool outward)
+        {
+            if (outward == slidOut) return;
+            slidOut = outward;
+            if (outward && Parent != null)
+            {
+                var docked = Bounds;
+                dockedIndex = Parent.Controls.GetChildIndex(this);
+                base.Dock = System.Windows.Forms.DockStyle.None;
+                var size = slidOutSize;
+                Bounds = dock == DockingStyle.Bottom ? new Rectangle(docked.X, Math.Max(0, docked.Bottom - size.Height), docked.Width, Math.Min(size.Height, docked.Bottom))
+                    : dock == DockingStyle.Right ? new Rectangle(Math.Max(0, docked.Right - size.Width), docked.Y, Math.Min(size.Width, docked.Right), docked.Height)
+                    : dock == DockingStyle.Top ? new Rectangle(docked.X, docked.Y, docked.Width, size.Height) : new Rectangle(docked.X, docked.Y, size.Width, docked.Height);
+                BringToFront();
+            }
+            else if (!outward)
+            {
+                Dock = dock;
+                if (Parent != null && dockedIndex >= 0) Parent.Controls.SetChildIndex(this, Math.Min(dockedIndex, Parent.Controls.Count - 1));
+                Size = slidOutSize;
+                Parent?.PerformLayout();
+            }
+        }
+        int dockedIndex = -1;
+
+        // An auto-hidden panel shows its caption bar alone until a click on it slides it out (and back in, as focus leaving it does).
         bool slidOut, childrenHidden;
         Size slidOutSize = new Size(200, 200);
         protected override void SetBoundsCore(int x, int y, int width, int height, BoundsSpecified specified)
@@ -638,7 +707,7 @@ namespace DevExpress.XtraBars.Docking2010.Views.Tabbed
             if (parent == null) return;
             if (tabs == null || tabs.IsDisposed)
             {
-                tabs = new ToolStrip { Dock = System.Windows.Forms.DockStyle.Top, GripStyle = ToolStripGripStyle.Hidden, RenderMode = ToolStripRenderMode.System };
+                tabs = new ToolStrip { Dock = System.Windows.Forms.DockStyle.Top, GripStyle = ToolStripGripStyle.Hidden, RenderMode = ToolStripRenderMode.System, LayoutStyle = ToolStripLayoutStyle.Flow };
                 parent.Controls.Add(tabs);
                 var client = parent.Controls.OfType<MdiClient>().FirstOrDefault();
                 if (client != null) { tabs.BringToFront(); client.BringToFront(); }
