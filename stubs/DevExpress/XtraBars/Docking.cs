@@ -229,7 +229,7 @@ namespace DevExpress.XtraBars.Docking
             ControlPaint.DrawBorder(e.Graphics, ClientRectangle, SystemColors.ControlDark, ButtonBorderStyle.Solid);
         }
 
-        // A tabbed container shows its active panel alone, filling it, and a row of tabs (one a panel) at its bottom.
+        // A tabbed container shows its active panel over the others, filling it, and a row of tabs (one a panel) at its bottom.
         const int TabHeight = 22;
         bool arranging;
         List<DockPanel> TabPanels => Tabbed && !(visibility == DockVisibility.AutoHide && !slidOut) ? Controls.OfType<DockPanel>().Where(p => p.Visibility != DockVisibility.Hidden).ToList() : new List<DockPanel>();
@@ -252,7 +252,8 @@ namespace DevExpress.XtraBars.Docking
                 arranging = true;
                 if (!panels.Contains(ActiveChild)) ActiveChild = panels[0];
                 Padding = new Padding(1, CaptionHeight, 1, 1 + TabHeight);
-                foreach (var panel in panels) { panel.Dock = DockingStyle.Fill; panel.Visible = panel == ActiveChild && !childrenHidden; }
+                foreach (var panel in panels) panel.Dock = DockingStyle.Fill;
+                ActiveChild.BringToFront();
                 arranging = false;
             }
             base.OnLayout(e);
