@@ -74,9 +74,9 @@ namespace Dratara.Racs.Application.Presenters.NavigationView
         {
         }
 
-        public override void OnLoading()
+        public override void LocalizeView()
         {
-            base.OnLoading();
+            base.LocalizeView();
 
             View.HeaderText = NavigationViewLocalization.HeaderText;
             View.GroupAccessConfigurationText = NavigationViewLocalization.GroupAccessConfigurationText;

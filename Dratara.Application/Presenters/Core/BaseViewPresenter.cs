@@ -69,8 +69,16 @@ namespace Dratara.Application.Presenters.Core
             LocalizeView();
         }
 
+        /// <summary>
+        /// Sets the texts of the view's localizable-elements interfaces from the resources; a presenter's override sets
+        /// its own texts after these.
+        /// </summary>
         public virtual void LocalizeView()
         {
+            if (_view != null)
+            {
+                LocalizableElementsLocalization.Localize(_view);
+            }
         }
 
         public virtual void UpdateViewFromDatasource(object parameters)

@@ -93,6 +93,7 @@ namespace Dratara.Racs.Application.Presenters.StandardView
 
         public override void LocalizeView()
         {
+            base.LocalizeView();
             ListView.ButtonConfirmText = "Confirm";
             ListView.ButtonConfirmAllText = "Confirm all";
             ListView.ButtonClearConfirmedText = "Clear confirmed";

@@ -54,6 +54,7 @@ namespace Dratara.Racs.Application.Presenters.StandardView
 
         public override void LocalizeView()
         {
+            base.LocalizeView();
             MonitorView.ImageItemText = "Image";
             MonitorView.CctvDeviceChannelText = "CCTV device channel";
         }
