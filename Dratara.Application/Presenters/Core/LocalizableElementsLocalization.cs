@@ -31,13 +31,16 @@ namespace Dratara.Application.Presenters.Core
         /// <summary>
         /// Sets each text of the view's localizable-elements interfaces that the resources hold. A text the view already
         /// shows stays: one that a setter changed from neither a blank nor the name of a control or class is put back. A
-        /// setter the view cannot take yet is passed over.
+        /// setter the view cannot take yet is passed over, and so is a text the view reads back itself (as a list builds its
+        /// columns with the captions it was given, else names them by their fields).
         /// </summary>
         public static void Localize(object view)
         {
             var shown = ShownTexts(view);
             var setters = view.GetType().GetInterfaces().Where(type => type.Name.EndsWith("LocalizableElements", StringComparison.Ordinal))
-                .SelectMany(type => type.GetProperties()).Where(property => property.CanWrite && property.PropertyType == typeof(string));
+                .SelectMany(type => type.GetProperties()).Where(property => property.CanWrite && property.PropertyType == typeof(string)
+                    && !property.CanRead && !view.GetType().GetProperties(BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic)
+                        .Any(own => (own.Name == property.Name || own.Name.EndsWith("." + property.Name, StringComparison.Ordinal)) && own.GetGetMethod(true) != null));
             foreach (var setter in setters)
             {
                 var text = ResourceManager.GetString(setter.Name, Culture);
@@ -82,10 +85,21 @@ namespace Dratara.Application.Presenters.Core
             names.UnionWith(components.Select(component => Property(component, "Name")?.GetValue(component) as string).Where(name => name != null));
 
             var texts = new List<ShownText>();
-            texts.AddRange(fields.Where(field => field.FieldType == typeof(string)).Select(field => new ShownText(view, field, null, (string)field.GetValue(view))));
+            texts.AddRange(fields.Where(field => field.FieldType == typeof(string)).Select(field => new ShownText(view, field, null, (string)field.GetValue(view), null)));
+            // A column without a caption shows one of its own (its field's name, in words), whatever the column's name.
             texts.AddRange(components.SelectMany(component => TextProperties.Select(name => Property(component, name)).Where(property => property != null && property.CanWrite)
-                .Select(property => new ShownText(component, null, property, (string)property.GetValue(component)))));
-            return texts.Where(text => !string.IsNullOrWhiteSpace(text.Text) && !names.Contains(text.Text)).ToList();
+                .Select(property => new ShownText(component, null, property, (string)property.GetValue(component),
+                    property.Name == "Caption" ? component.GetType().GetMethod("GetCaption", Type.EmptyTypes)?.Invoke(component, null) as string : null))));
+            texts = texts.Where(text => !string.IsNullOrWhiteSpace(text.Shown) && (text.Shown != text.Text || !names.Contains(text.Shown))).ToList();
+            // What an editor holds is its value, not a caption (a list's search box filters by it): it stays, even blank.
+            texts.AddRange(Inputs(view as System.Windows.Forms.Control).Select(input => new ShownText(input, null, Property(input, "Text"), input.Text, null)));
+            return texts;
+        }
+
+        private static IEnumerable<System.Windows.Forms.Control> Inputs(System.Windows.Forms.Control control)
+        {
+            var children = control?.Controls.Cast<System.Windows.Forms.Control>() ?? Enumerable.Empty<System.Windows.Forms.Control>();
+            return children.Where(child => child is System.Windows.Forms.TextBoxBase || child is DevExpress.XtraEditors.TextEdit).Concat(children.SelectMany(Inputs));
         }
 
         /// <summary>The public string property of that name (the most derived one where a class hides its base's).</summary>
@@ -111,15 +125,19 @@ namespace Dratara.Application.Presenters.Core
             private readonly FieldInfo _field;
             private readonly PropertyInfo _property;
 
-            public ShownText(object owner, FieldInfo field, PropertyInfo property, string text)
+            public ShownText(object owner, FieldInfo field, PropertyInfo property, string text, string shown)
             {
                 _owner = owner;
                 _field = field;
                 _property = property;
                 Text = text;
+                Shown = shown ?? text;
             }
 
             public string Text { get; }
+
+            /// <summary>What the element shows of the text.</summary>
+            public string Shown { get; }
 
             /// <summary>Puts the text back where a setter changed it.</summary>
             public void Restore()
