@@ -58,6 +58,43 @@ namespace Dratara.Racs.Application.Presenters.StandardView.Tests
         }
 
         [Fact]
+        public void TheAlarmSystemInputsMonitorCaptionsItsColumnsAndShowsTheCameraOfAnInputWithAVideoLinkAndNothingForAnother()
+        {
+            var services = ScreensHost.CreateServices(_database);
+            Dratara.Presentation.WindowsForms.Core.ServicesCache.ViewServicesCache.SystemColorService =
+                Dratara.Presentation.WindowsForms.Core.ServicesCache.ViewServicesCache.SystemColorService ?? new Dratara.Racs.Application.Services.Colors.SystemColorService();
+            var watched = new AlarmSystemInput { Name = "Watched door" };
+            var unwatched = new AlarmSystemInput { Name = "Unwatched door" };
+            var camera = new Dratara.Infrastructure.Cctv.Persistance.CctvDevice { Name = "Door camera" };
+            _database.Save(watched);
+            _database.Save(unwatched);
+            _database.Save(camera);
+            _database.Save(new Dratara.Infrastructure.Cctv.Persistance.VideoLink { Name = "Door video", DeviceID = camera.ID, DeviceChannel = "1",
+                ObjectType = (short)Dratara.Domain.Core.RacsSystemObjectCodes.AlarmSystemInput, ObjectID = watched.ID });
+
+            var presenter = new AlarmSystemInputsMonitorViewPresenter(services, null) { EventLog = new EventLogChangesNotifier { ContextFactory = () => _database.ContextFactory } };
+            presenter.ShowView(ShowMode.Document);
+            presenter.EventLog.Stop();
+            var view = (Control)presenter.View;
+            try
+            {
+                ScreensHost.Pump();
+                var table = ScreensHost.Find<DataGridView>(ScreensHost.Find<DevExpress.XtraGrid.GridControl>(view, "gridControl1"));
+                Assert.All(table.Columns.Cast<DataGridViewColumn>().Where(c => c.Visible), c => Assert.False(string.IsNullOrEmpty(c.HeaderText)));
+                var preview = table.Columns.Cast<DataGridViewColumn>().Single(c => c.HeaderText == "Preview");
+                var name = table.Columns.Cast<DataGridViewColumn>().Single(c => c.HeaderText == "Name");
+                object Preview(AlarmSystemInput input) => table.Rows.Cast<DataGridViewRow>().Single(r => Equals(r.Cells[name.Index].FormattedValue, input.Name)).Cells[preview.Index].FormattedValue;
+                Assert.IsAssignableFrom<System.Drawing.Image>(Preview(watched));
+                Assert.IsAssignableFrom<System.Drawing.Image>(Preview(unwatched));
+                Assert.NotSame(Preview(watched), Preview(unwatched));
+            }
+            finally
+            {
+                view.FindForm().Close();
+            }
+        }
+
+        [Fact]
         public void TheDoorsMonitorOnTheCytabexEditionsViewListsTheStoredDoorsWithTheirStatesUnknown()
         {
             var services = ScreensHost.CreateServices(_database);
