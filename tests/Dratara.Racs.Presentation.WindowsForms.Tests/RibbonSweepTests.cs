@@ -175,7 +175,10 @@ namespace Dratara.Racs.Presentation.WindowsForms.Tests
                     ["btnAuthenticationFactorType"] = "CredentialAuthenticationFactorTypeListView",
                 };
                 var before = System.Windows.Forms.Application.OpenForms.Cast<Form>().ToList();
-                foreach (var item in items.Where(i => i.Enabled && i.IsVisible))
+                // a logout ends the session and asks for a login again: LoginTests runs it through the program's start
+                var logouts = new[] { "bOperatorLogout", "btnLogout" };
+                var logoutText = items.Single(i => i.Name == "btnLogout").Caption;
+                foreach (var item in items.Where(i => i.Enabled && i.IsVisible && !logouts.Contains(i.Name)))
                 {
                     current = loader.Current = item.Name + " '" + item.Caption + "'";
                     pressed.Add(item.Name);
@@ -211,6 +214,10 @@ namespace Dratara.Racs.Presentation.WindowsForms.Tests
                 var raiseList = typeof(BarListItem).GetField("ListItemClick", BindingFlags.Instance | BindingFlags.NonPublic);
                 for (var i = 0; i < operatorMenu.Strings.Count; i++)
                 {
+                    if (operatorMenu.Strings[i] == logoutText)
+                    {
+                        continue;
+                    }
                     var index = i;
                     current = "btnOperator " + operatorMenu.Strings[i];
                     Record(failures, current, () => ((ListItemClickEventHandler)raiseList.GetValue(operatorMenu))?.Invoke(operatorMenu, new ListItemClickEventArgs(operatorMenu, index)));
