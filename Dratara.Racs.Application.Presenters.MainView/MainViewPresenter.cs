@@ -411,9 +411,8 @@ namespace Dratara.Racs.Application.Presenters.MainView
 
         public void OnChangeCommunicationKeyCommand() => ShowDialog<IAccessControllerChangeKeyListViewPresenter>(null);
 
-        public void OnUpdateControllerFirmwareCommand()
-        {
-        }
+        public void OnUpdateControllerFirmwareCommand() => ShowDialog<IAccessControllerUpdateFirmwareListViewPresenter>(
+            new AccessControllerUpdateFirmwareListViewParameters { ParametersType = AccessControllerUpdateFirmwareListViewParameterType.UpdateAllControllers });
 
         public void OnShowBugReportViewCommand()
         {

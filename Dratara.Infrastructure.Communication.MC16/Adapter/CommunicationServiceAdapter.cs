@@ -85,6 +85,18 @@ namespace Dratara.Infrastructure.Communication.MC16.Adapter
                 objectType, objectId, functionCode, functionParameter, credentialId, raiseEvents, operatorId));
         }
 
+        public CommunicationCommandResult SetLicenseFile(string controllerAddress, string communicationKey, string licenseFileContent, int operatorId)
+        {
+            return Execute<CommunicationCommandResult>(_commandsFactory.CreateSetLicenseFileCommand(controllerAddress, communicationKey,
+                licenseFileContent, operatorId));
+        }
+
+        public CommunicationCommandResult UpdateFirmware(string controllerAddress, string communicationKey, byte[] firmware, int operatorId)
+        {
+            return Execute<CommunicationCommandResult>(_commandsFactory.CreateUpdateFirmwareCommand(controllerAddress, communicationKey, firmware,
+                operatorId));
+        }
+
         private T Execute<T>(CommunicationCommand command) where T : CommunicationCommandResult, new()
         {
             return _resultFactory.Create<T>(_communicationService.Execute(_server, _sessionToken, command));

@@ -31,5 +31,9 @@ namespace Dratara.Infrastructure.Communication.MC16.Adapter
 
         CommunicationCommandResult ExecuteRemoteCommand(string controllerAddress, string communicationKey, short objectType, int objectId,
             short functionCode, int functionParameter, int? credentialId, bool raiseEvents, int operatorId);
+
+        CommunicationCommandResult SetLicenseFile(string controllerAddress, string communicationKey, string licenseFileContent, int operatorId);
+
+        CommunicationCommandResult UpdateFirmware(string controllerAddress, string communicationKey, byte[] firmware, int operatorId);
     }
 }

@@ -1,4 +1,5 @@
 using System;
+using System.Text;
 
 namespace Dratara.Infrastructure.Communication.MC16.Commands
 {
@@ -68,6 +69,23 @@ namespace Dratara.Infrastructure.Communication.MC16.Commands
         {
             return new CommunicationCommand("ExecuteRemoteCommand", controllerAddress, communicationKey, objectType, objectId, functionCode,
                 functionParameter, credentialId, raiseEvents, operatorId);
+        }
+
+        /// <summary>
+        /// The controller's own licence file; its text goes in Base64 on one line, as its lines would split the command's.
+        /// </summary>
+        public CommunicationCommand CreateSetLicenseFileCommand(string controllerAddress, string communicationKey, string licenseFileContent, int operatorId)
+        {
+            return new CommunicationCommand("SetLicenseFile", controllerAddress, communicationKey,
+                Convert.ToBase64String(Encoding.UTF8.GetBytes(licenseFileContent ?? string.Empty)), operatorId);
+        }
+
+        /// <summary>
+        /// The firmware file's bytes, in Base64 on one line.
+        /// </summary>
+        public CommunicationCommand CreateUpdateFirmwareCommand(string controllerAddress, string communicationKey, byte[] firmware, int operatorId)
+        {
+            return new CommunicationCommand("UpdateFirmware", controllerAddress, communicationKey, Convert.ToBase64String(firmware), operatorId);
         }
     }
 }

@@ -30,5 +30,9 @@ namespace Dratara.Infrastructure.Communication.MC16.Commands
 
         CommunicationCommand CreateExecuteRemoteCommandCommand(string controllerAddress, string communicationKey, short objectType, int objectId,
             short functionCode, int functionParameter, int? credentialId, bool raiseEvents, int operatorId);
+
+        CommunicationCommand CreateSetLicenseFileCommand(string controllerAddress, string communicationKey, string licenseFileContent, int operatorId);
+
+        CommunicationCommand CreateUpdateFirmwareCommand(string controllerAddress, string communicationKey, byte[] firmware, int operatorId);
     }
 }

@@ -4,7 +4,8 @@
 // command's code, the controller's address with port and communication key, and the command's
 // arguments, one a line. It answers ACK, NACK or ERROR and a text on the next lines, from its
 // table of controllers (AddController): their devices, output lines, mode,
-// clock, communication key and the remote commands run on their objects. DiscoverControllers, a command to
+// clock, communication key, the remote commands run on their objects, and the licence file and firmware
+// sent to them (in Base64 on their line). DiscoverControllers, a command to
 // no controller, lists them all (address with port and signature).
 using System;
 using System.Collections.Generic;
@@ -138,6 +139,16 @@ namespace MC16CommunicationServer
         /// </summary>
         public IList<string> RemoteCommands { get; } = new List<string>();
 
+        /// <summary>
+        /// The text of the licence file last loaded into the controller; null until then.
+        /// </summary>
+        public string LicenseFile { get; private set; }
+
+        /// <summary>
+        /// The firmware last loaded into the controller; null until then.
+        /// </summary>
+        public byte[] Firmware { get; private set; }
+
         internal string Execute(string code, string[] arguments)
         {
             switch (code)
@@ -172,8 +183,32 @@ namespace MC16CommunicationServer
                 case "ChangeCommunicationKey":
                     CommunicationKey = arguments[0];
                     return "ACK\n";
+                case "SetLicenseFile":
+                    var license = Decode(arguments[0]);
+                    if (license == null || license.Length == 0)
+                        return "NACK\nThe licence file is empty.";
+                    LicenseFile = Encoding.UTF8.GetString(license);
+                    return "ACK\n";
+                case "UpdateFirmware":
+                    var firmware = Decode(arguments[0]);
+                    if (firmware == null || firmware.Length == 0)
+                        return "NACK\nThe firmware file is empty.";
+                    Firmware = firmware;
+                    return "ACK\n";
                 default:
                     return "NACK\nUnknown command " + code + ".";
+            }
+        }
+
+        private static byte[] Decode(string base64)
+        {
+            try
+            {
+                return Convert.FromBase64String(base64);
+            }
+            catch (FormatException)
+            {
+                return null;
             }
         }
 

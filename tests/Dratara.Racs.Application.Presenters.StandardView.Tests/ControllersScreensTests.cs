@@ -17,6 +17,7 @@ using Dratara.Application.Services.Data;
 using Dratara.Domain.Common.Entities;
 using Dratara.Domain.Communication.Entities;
 using Dratara.Domain.Core;
+using Dratara.Infrastructure.Communication.MC16.Commands;
 using Dratara.Infrastructure.Configuration.Core;
 using Dratara.Application.Services.LookAndFeel;
 using Dratara.Infrastructure.Data.Core;
@@ -78,6 +79,7 @@ namespace Dratara.Racs.Application.Presenters.StandardView.Tests
             container.AddNewExtension<LicensingServiceExtension>();
             container.AddNewExtension<MC16CommunicationExtension>();
             container.RegisterInstance<IConfigurationManager>(database.ConfigurationManager);
+            container.RegisterType<IUpdateFirmwareCommand, UpdateFirmwareCommand>();
             container.RegisterType<IServerProxy, UnityServerProxy>(new ContainerControlledLifetimeManager());
             container.RegisterType<ISessionManager, SessionManager>();
             container.RegisterInstance<IDataContextFactory>(container.Resolve<IRacsDataContextFactory>());
@@ -205,6 +207,56 @@ namespace Dratara.Racs.Application.Presenters.StandardView.Tests
             Assert.Equal("Wrong communication key.", refused.StatusDescription);
             Assert.Equal("C0FFEE", _controllers.GetById(refusing.ID).CommunicationKey);
             Assert.Equal("C0FFEE", skippedController.CommunicationKey);
+        }
+
+        [Fact]
+        public void The_licence_dialog_loads_the_licence_file_into_the_controller()
+        {
+            var accessController = AddController("Licensed", "C0FFEE", "C0FFEE", out var controller);
+            object result = null;
+            OnDialog(dialog =>
+            {
+                Find<MemoEdit>(dialog, "txtLicenseContent").Text = "Controller licence\nDoors=8";
+                Find<SimpleButton>(dialog, "btnOK").PerformClick();
+            });
+
+            _services.GetService<IViewPresenterManager>().CreatePresenterInstance<Dratara.Application.Presenters.StandardView.Common.IAccessControllerSetLicenseViewPresenter>()
+                .ShowDialog(r => result = r, new EditViewParameters { Id = accessController.ID });
+
+            Assert.Equal(EditViewDialogResult.Success, result);
+            Assert.Equal("Controller licence\nDoors=8", controller.LicenseFile);
+        }
+
+        [Fact]
+        public void The_firmware_list_loads_the_file_chosen_into_each_ticked_controller_and_shows_which_refused_it()
+        {
+            var taking = AddController("Firmware", "C0FFEE", "C0FFEE", out var takingController);
+            var refusing = AddController("Firmware refused", "C0FFEE", "BEEF", out _);
+            var firmwareFile = System.IO.Path.GetTempFileName();
+            System.IO.File.WriteAllBytes(firmwareFile, new byte[] { 1, 2, 3, 4 });
+            ControllerUpdateFirmwareViewData[] rows = null;
+            object result = null;
+            OnDialog(dialog =>
+            {
+                var shown = (BindingList<ControllerUpdateFirmwareViewData>)Find<GridControl>(dialog, "gridControlControllers").DataSource;
+                Find<SimpleButton>(dialog, "btnUnselectAll").PerformClick();
+                shown.Where(row => row.ControllerID == taking.ID || row.ControllerID == refusing.ID).ToList().ForEach(row => row.Enable = true);
+                Find<ButtonEdit>(dialog, "btnSelectFile").Text = firmwareFile;
+                Find<SimpleButton>(dialog, "btnSendFirmware").PerformClick();
+                rows = shown.ToArray();
+                Find<SimpleButton>(dialog, "btnClose").PerformClick();
+            }, "btnSendFirmware");
+
+            _services.GetService<IViewPresenterManager>().CreatePresenterInstance<IAccessControllerUpdateFirmwareListViewPresenter>()
+                .ShowDialog(r => result = r, new AccessControllerUpdateFirmwareListViewParameters());
+            System.IO.File.Delete(firmwareFile);
+
+            Assert.Equal(EditViewDialogResult.Success, result);
+            Assert.Equal(ControllerUpdateFirmwareViewData.ControllerUpdateFirmwareStatus.Success, rows.Single(row => row.ControllerID == taking.ID).Status);
+            Assert.Equal(new byte[] { 1, 2, 3, 4 }, takingController.Firmware);
+            var refused = rows.Single(row => row.ControllerID == refusing.ID);
+            Assert.Equal(ControllerUpdateFirmwareViewData.ControllerUpdateFirmwareStatus.Failure, refused.Status);
+            Assert.Equal("Wrong communication key.", refused.StatusDescription);
         }
 
         [Fact]

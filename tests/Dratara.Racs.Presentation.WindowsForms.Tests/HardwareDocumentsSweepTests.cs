@@ -37,8 +37,7 @@ namespace Dratara.Racs.Presentation.WindowsForms.Tests
 
         private static readonly string[] Left =
         {
-            "IAccessControllerHardwareResourcesConfigurationViewPresenter", "IAccessControllerSetLicenseViewPresenter", "IAccessControllerUpdateFirmwareListViewPresenter",
-            "IFireProtectionSystemTerminalInitializationViewPresenter", "ISynchronizationMasterDetailsViewPresenter",
+            "IAccessControllerHardwareResourcesConfigurationViewPresenter", "IFireProtectionSystemTerminalInitializationViewPresenter", "ISynchronizationMasterDetailsViewPresenter",
             // the alarm system terminals' initialize and the key depositors' set clock are offered only with a row focused (none stored here)
         };
 
@@ -47,7 +46,8 @@ namespace Dratara.Racs.Presentation.WindowsForms.Tests
         /// the servers document's networks tab keeps its networks' inputs, outputs, function keys and control commands lists hidden
         /// (no network given; the sweep presses them, their add's OK shows the adding error); the controller search needs a running
         /// communication server; a map's editor with no map; an automation point's edit stored with a schedule the store refuses; the composite command's
-        /// remote command dialog the sweep can't fill; a server holding a virtual controller isn't deleted.
+        /// remote command dialog the sweep can't fill; the controller licence dialog's file, picked only in a file dialog; a server
+        /// holding a virtual controller isn't deleted.
         /// </summary>
         private static readonly string[] LeftFailures =
         {
@@ -55,7 +55,7 @@ namespace Dratara.Racs.Presentation.WindowsForms.Tests
             "btnShowCommunicaitionServers NetworkInputListView btnAdd", "btnShowCommunicaitionServers NetworkOutputListView btnAdd",
             "btnShowCommunicaitionServers NetworkFunctionKeyListView btnAdd", "btnShowCommunicaitionServers NetworkControlCommandListView btnAdd",
             "EditMap", "AutomationPoint_Schedule_ScheduleID", "CompositeCommandRemoteCommandAddView", "The function is required.",
-            "VirtualControllerServerListView btnDelete",
+            "VirtualControllerServerListView btnDelete", "Load the controller's licence file.",
         };
 
         /// <summary>The program's loader: notes the error and warning boxes, fills a dialog's empty fields and confirms it.</summary>

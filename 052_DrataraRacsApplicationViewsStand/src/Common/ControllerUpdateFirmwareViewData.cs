@@ -8,6 +8,7 @@ namespace Dratara.Racs.Application.Views.StandardView.Common
     {
         public enum ControllerUpdateFirmwareStatus
         {
+            Unknown,
             Disabled,
             InProgress,
             Success,
