@@ -49,6 +49,10 @@ namespace Dratara.Infrastructure.Data.Core
         /// </summary>
         void Link(int id, string property, IEnumerable<int> itemIds);
 
-        void Unlink(int id, string property, IEnumerable<int> itemIds);
+        /// <summary>
+        /// Unlinks the objects from the object; the activity log names the operator given (the one deleting the object),
+        /// else the one who last changed it.
+        /// </summary>
+        void Unlink(int id, string property, IEnumerable<int> itemIds, int? operatorId = null);
     }
 }

@@ -120,7 +120,7 @@ namespace Dratara.Racs.Application.Services.Data
         {
             foreach (var credential in CredentialsOf(entity.ID))
                 Change<AccessCredential>(credential.ID, c => c.AccessUserGlobalID = null);
-            Repository.Unlink(entity.ID, Assets, GetAllAssetIds(entity.ID));
+            Repository.Unlink(entity.ID, Assets, GetAllAssetIds(entity.ID), entity.ModificationInfo.UpdatedBy);
             _rights.RemoveAll(entity.ID);
             foreach (var assignment in PartsOf<OrganizationAccessUserPerson>("AccessUserPersonID", entity.ID))
                 RemovePart<OrganizationAccessUserPerson>(assignment.ID);

@@ -89,7 +89,7 @@ namespace Dratara.Racs.Application.Services.Data
         {
             foreach (var deviceObject in GetDeviceObjectsByDeviceId(entity.ID))
                 RemovePart<DeviceObject>(deviceObject.ID);
-            Repository.Unlink(entity.ID, Subdevices, GetSubdevices(entity.ID).Select(d => d.ID));
+            Repository.Unlink(entity.ID, Subdevices, GetSubdevices(entity.ID).Select(d => d.ID), entity.ModificationInfo.UpdatedBy);
             base.Delete(entity, autoUnlinkRelatedObjects, clientWins);
         }
 

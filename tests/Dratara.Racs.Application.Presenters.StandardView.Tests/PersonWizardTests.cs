@@ -95,13 +95,17 @@ namespace Dratara.Racs.Application.Presenters.StandardView.Tests
             Assert.Null(services.GetService<IServerProxy>().GetService<IAccessCredentialProxyService>().GetById(card.ID));
         }
 
+        /// <summary>The person last changed by Admin, deleted by guard1: the delete and the unlinking of its asset are guard1's.</summary>
         [Fact]
-        public void TheMainWindowsDeletePersonCommandLogsTheDeleteUnderTheOperatorWhoDidIt()
+        public void TheMainWindowsDeletePersonCommandLogsTheDeleteAndItsUnlinkedAssetsUnderTheOperatorWhoDidIt()
         {
             var services = ScreensHost.CreateServices(_database);
             var guard = new Dratara.Domain.Security.Entities.Operator { Login = "guard1", Name = "Guard" };
             var person = new AccessUserPerson { Name = "Wizard Leaver" };
-            _database.Save(guard, person);
+            person.ModificationInfo.UpdatedBy = 1;
+            var asset = new AccessUserAsset { Name = "Leaver's key" };
+            _database.Save(guard, person, asset);
+            services.GetService<IServerProxy>().GetService<IAccessUserPersonProxyService>().AssignAssets(person.ID, new[] { asset.ID });
             services.AddService<Dratara.Application.IApp>(new Castle.DynamicProxy.ProxyGenerator()
                 .CreateInterfaceProxyWithoutTarget<Dratara.Application.IApp>(new AlarmStackTests.LoggedIn { Operator = guard }));
 
@@ -114,8 +118,9 @@ namespace Dratara.Racs.Application.Presenters.StandardView.Tests
 
             Assert.Empty(ScreensHost.Errors(services));
             var deleted = services.GetService<IServerProxy>().GetService<IOperatorActivityLogProxyService>().GetAll()
-                .Single(l => l.ObjectCode == (int)Dratara.Domain.Core.RacsSystemObjectCodes.AccessUserPerson && l.ObjectID == person.ID && l.CommandCode == 5);
-            Assert.Equal(guard.ID, deleted.OperatorID);
+                .Where(l => l.ObjectCode == (int)Dratara.Domain.Core.RacsSystemObjectCodes.AccessUserPerson && l.ObjectID == person.ID).ToList();
+            Assert.Equal(new[] { "4 Assets: +" + asset.ID + " 1", "4 Assets: -" + asset.ID + " " + guard.ID, "5  " + guard.ID },
+                deleted.Select(l => l.CommandCode + " " + l.Details + " " + l.OperatorID));
         }
 
         [Fact]

@@ -83,14 +83,14 @@ namespace Dratara.Infrastructure.Data.Core.OperatorActivityLogger
         {
             var ids = itemIds.ToList();
             _repository.Link(id, property, ids);
-            LogLinks(id, property, "+", ids);
+            LogLinks(id, property, "+", ids, null);
         }
 
-        public void Unlink(int id, string property, IEnumerable<int> itemIds)
+        public void Unlink(int id, string property, IEnumerable<int> itemIds, int? operatorId = null)
         {
             var ids = itemIds.ToList();
             _repository.Unlink(id, property, ids);
-            LogLinks(id, property, "-", ids);
+            LogLinks(id, property, "-", ids, operatorId);
         }
 
         private TEntity ReadStored(int id)
@@ -103,18 +103,21 @@ namespace Dratara.Infrastructure.Data.Core.OperatorActivityLogger
             }
         }
 
-        private void LogLinks(int id, string property, string change, IList<int> ids)
+        /// <summary>
+        /// Logs the links changed as an edit of the object, under the operator given, else the one the stored object names.
+        /// </summary>
+        private void LogLinks(int id, string property, string change, IList<int> ids, int? operatorId)
         {
             var entity = _repository.GetListItemById(id);
             if (entity != null)
-                Log(EditCommandCode, entity, id, HttpUtility.HtmlEncode(string.Format("{0}: {1}{2}", property, change, string.Join(", " + change, ids))));
+                Log(EditCommandCode, entity, id, HttpUtility.HtmlEncode(string.Format("{0}: {1}{2}", property, change, string.Join(", " + change, ids))), operatorId);
         }
 
-        private void Log(short commandCode, TEntity entity, int id, string details)
+        private void Log(short commandCode, TEntity entity, int id, string details, int? operatorId = null)
         {
             if (_logger == null || entity == null)
                 return;
-            _logger.Log(OperatorIdOf(entity), commandCode, _systemObjectCode, id, NameOf(entity), details);
+            _logger.Log(operatorId ?? OperatorIdOf(entity), commandCode, _systemObjectCode, id, NameOf(entity), details);
         }
 
         /// <summary>

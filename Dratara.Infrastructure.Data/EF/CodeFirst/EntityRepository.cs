@@ -147,7 +147,7 @@ namespace Dratara.Infrastructure.Data.EF.CodeFirst
             }
         }
 
-        public void Unlink(int id, string property, IEnumerable<int> itemIds)
+        public void Unlink(int id, string property, IEnumerable<int> itemIds, int? operatorId = null)
         {
             using (var context = CreateContext())
             {
