@@ -112,6 +112,33 @@ namespace Dratara.Racs.Presentation.WindowsForms.Tests
             Assert.Empty(enabled);
         }
 
+        /// <summary>
+        /// Unlicensed, under the program's permission manager, the persons list's online management wizards and its permanent
+        /// delete are refused as its add, edit and delete are (they stayed enabled, and guard1 deleted a person through them).
+        /// </summary>
+        [Fact]
+        public void The_persons_lists_wizards_and_permanent_delete_follow_the_licence()
+        {
+            _fixture.Store(new AccessUserPerson { Name = "Listed Person" });
+            _services.AddService<Dratara.Application.Commands.CommandPermissionManager.ICommandPermissionManager>(new Racs.Application.Commands.VisoCommandPermissionManager(
+                _fixture.ServerProxy.GetService<Dratara.Infrastructure.Licensing.Validation.ILicenseValidator>(), _fixture.ServerProxy.GetService<IAuthorizationService>()));
+            try
+            {
+                Window.OnShowAllAccessUserPersonsViewCommand();
+                AutomationScreensFixture.Pump();
+                var list = _loader.MainView.MdiChildren.Select(f => AutomationScreensFixture.Find<Racs.Presentation.WindowsForms.Common.Views.AccessUserPersonListView>(f)).Single(v => v != null);
+                var items = typeof(Racs.Presentation.WindowsForms.Common.Views.AccessUserPersonListView).GetFields(System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic)
+                    .Where(f => f.Name.Contains("PersonWizard") || f.Name.Contains("DeletePermanently")).Select(f => (DevExpress.XtraBars.BarItem)f.GetValue(list)).ToList();
+
+                Assert.Equal(8, items.Count);
+                Assert.DoesNotContain(items, i => i.Enabled);
+            }
+            finally
+            {
+                _loader.MainView.Close();
+            }
+        }
+
         [Fact]
         public void An_edit_dialog_gets_the_edit_commands_state_which_keeps_the_objects_id_read_only()
         {

@@ -1,5 +1,6 @@
 using System.Collections.Generic;
 using System.Linq;
+using Dratara.Application.Commands;
 using Dratara.Application.Presenters.Core;
 using Dratara.Application.Presenters.StandardView.Core;
 using Dratara.Application.Services.Core.ServerProxy;
@@ -8,6 +9,7 @@ using Dratara.Racs.Application.Presenters.StandardView.Common;
 using Dratara.Racs.Application.Services.Data;
 using Dratara.Racs.Application.Views.StandardView.Common;
 using Dratara.Racs.Domain.MainModule.Entities;
+using Dratara.Racs.Domain.MainModule.Enumerations;
 using Dratara.Racs.Domain.MainModule.Helpers;
 using IServiceProvider = Dratara.Application.Services.Core.IServiceProvider;
 
@@ -16,7 +18,8 @@ namespace Dratara.Racs.Application.Presenters.StandardView
     /// <summary>
     /// The list of the persons: all, or the persons of the group the view was opened for, with their groups,
     /// departments, positions and custom fields. Its toolbar opens the card template choice, the group assignment of
-    /// the selected persons, the users' detailed report and their location.
+    /// the selected persons, the users' detailed report and their location; its online management wizards and its
+    /// permanent delete follow the licence and the operator's permissions on the persons, as its add, edit and delete do.
     /// </summary>
     [ViewPresenter]
     public class AccessUserPersonListViewPresenter : EntityListViewPresenter<IAccessUserPersonListView, AccessUserPerson>, IAccessUserPersonListViewEvents
@@ -24,6 +27,10 @@ namespace Dratara.Racs.Application.Presenters.StandardView
         public AccessUserPersonListViewPresenter(IServiceProvider services, string viewRunParameters)
             : base(services, viewRunParameters)
         {
+            BindCommand((short)RacsCommands.ShowCreatePersonWizard, OnShowCreatePersonWizardCommand, () => CommandState.Enabled);
+            BindCommand((short)RacsCommands.ShowEditPersonWizard, OnShowEditPersonWizardCommand, RowCommandState);
+            BindCommand((short)RacsCommands.ShowDeletePersonWizard, OnShowDeletePersonWizardCommand, RowCommandState);
+            BindCommand((short)RacsCommands.DeletePermanently, OnDeletePermanentlyCommand, RowCommandState);
         }
 
         public override short SystemObjectCode => (short)RacsSystemObjectCodes.AccessUserPerson;
