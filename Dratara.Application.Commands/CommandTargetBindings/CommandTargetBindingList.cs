@@ -4,16 +4,21 @@ using System.Collections.Generic;
 namespace Dratara.Application.Commands.CommandTargetBindings
 {
     /// <summary>
-    /// The commands a target handles, each with its execute and state query handlers.
+    /// The commands a target handles, each with its execute and state query handlers. A command runs only while the
+    /// state its target gives it (the operator's permissions included) is Enabled.
     /// </summary>
     public class CommandTargetBindingList
     {
         private readonly object _target;
+        private readonly Func<ICommand, CommandState> _stateOf;
         private readonly List<Binding> _bindings = new List<Binding>();
 
-        public CommandTargetBindingList(object target)
+        /// <param name="target">The target the handlers are called for.</param>
+        /// <param name="stateOf">The state the target gives a command; null when its commands always run.</param>
+        public CommandTargetBindingList(object target, Func<ICommand, CommandState> stateOf = null)
         {
             _target = target;
+            _stateOf = stateOf;
         }
 
         public void AddBinding(ICommand command,
@@ -25,6 +30,16 @@ namespace Dratara.Application.Commands.CommandTargetBindings
                 throw new ArgumentNullException(nameof(command));
             }
             _bindings.Add(new Binding { Command = command, ExecuteHandler = executeHandler, StateQueryHandler = stateQueryHandler });
+        }
+
+        /// <summary>
+        /// True when the target runs the command but does not now give it the state Enabled: the command is refused and
+        /// goes to no other target.
+        /// </summary>
+        public bool Refuses(ICommand command)
+        {
+            return _stateOf != null && _bindings.Exists(b => b.Command.CommandCode == command.CommandCode && b.ExecuteHandler != null)
+                && _stateOf(command) != CommandState.Enabled;
         }
 
         public bool Contains(ICommand command)

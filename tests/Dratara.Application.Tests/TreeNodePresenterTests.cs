@@ -97,6 +97,8 @@ namespace Dratara.Application.Tests
         public void TheAddCommandRunsOnTheActivePresenterAndSelectsTheAddedNode()
         {
             var (tree, view, presenter, services) = Build();
+            // selected, as the node's menu is opened (before, its Add is disabled and does not run)
+            view.OnSelect();
             presenter.Activate();
             var add = services.GetService<ICommandManager>().GetCommand(CommandCodes.Add);
 

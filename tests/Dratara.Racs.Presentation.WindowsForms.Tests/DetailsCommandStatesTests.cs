@@ -44,6 +44,8 @@ namespace Dratara.Racs.Presentation.WindowsForms.Tests
 
             /// <summary>The dialogs are noted, not shown.</summary>
             public override void LoadDialog(IBaseViewPresenter viewPresenter) => Dialogs.Add(viewPresenter);
+
+            public override bool QueryConfirmation(string message, string caption) => true;
         }
 
         private class LoggedIn : IInterceptor
@@ -123,6 +125,33 @@ namespace Dratara.Racs.Presentation.WindowsForms.Tests
 
                 var dialog = Assert.IsType<AccessCredentialEditViewPresenter>(Assert.Single(_loader.Dialogs));
                 Assert.Equal(credential.ID, ((EditViewParameters)dialog.ViewParameters).Id);
+            }
+            finally
+            {
+                _loader.MainView.Close();
+            }
+        }
+
+        /// <summary>
+        /// Unlicensed, under the program's permission manager, the SMTP servers' list refuses its Delete: the details pane's
+        /// Delete (whose button the view keeps enabled) deletes nothing either.
+        /// </summary>
+        [Fact]
+        public void A_details_panes_delete_refused_by_the_licence_deletes_nothing()
+        {
+            var setting = _fixture.Store(new SmtpSetting { Name = "Unlicensed relay", ServerAddress = "127.0.0.1", Port = 25 });
+            _services.AddService<Dratara.Application.Commands.CommandPermissionManager.ICommandPermissionManager>(new Racs.Application.Commands.VisoCommandPermissionManager(
+                _fixture.ServerProxy.GetService<Dratara.Infrastructure.Licensing.Validation.ILicenseValidator>(), _fixture.ServerProxy.GetService<IAuthorizationService>()));
+            try
+            {
+                ((IMainViewEvents)_loader.MainView).OnShowSmtpSettingViewCommand();
+                AutomationScreensFixture.Pump();
+                var details = _loader.MainView.MdiChildren.Select(f => AutomationScreensFixture.Find<SmtpSettingDetailsView>(f)).Single(v => v != null);
+
+                AutomationScreensFixture.Find<DetailControlToolbar>(details).btnDelete.PerformClick();
+                AutomationScreensFixture.Pump();
+
+                Assert.NotNull(_fixture.ServerProxy.GetService<Racs.Application.Services.Data.IRacsSmtpSettingProxyService>().GetById(setting.ID));
             }
             finally
             {

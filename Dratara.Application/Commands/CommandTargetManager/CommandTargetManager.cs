@@ -5,7 +5,7 @@ namespace Dratara.Application.Commands.CommandTargetManager
 {
     /// <summary>
     /// Routes commands to the active command targets, the most recently activated first, until one
-    /// handles them.
+    /// handles them; a target that refuses a command (its state not Enabled) ends the routing unrun.
     /// </summary>
     public class CommandTargetManager : ICommandTargetManager
     {
@@ -35,7 +35,15 @@ namespace Dratara.Application.Commands.CommandTargetManager
         {
             foreach (var target in _targets.ToArray())
             {
-                if (target.CommandTargetBindings != null && target.CommandTargetBindings.Execute(command))
+                if (target.CommandTargetBindings == null)
+                {
+                    continue;
+                }
+                if (target.CommandTargetBindings.Refuses(command))
+                {
+                    return false;
+                }
+                if (target.CommandTargetBindings.Execute(command))
                 {
                     return true;
                 }

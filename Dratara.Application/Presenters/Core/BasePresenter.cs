@@ -28,7 +28,7 @@ namespace Dratara.Application.Presenters.Core
         {
             Services = services;
             ViewRunParameters = viewRunParameters;
-            CommandTargetBindings = new CommandTargetBindingList(this);
+            CommandTargetBindings = new CommandTargetBindingList(this, GetCommandState);
             CommandSourceAdapter = new CommandSourceAdapter();
         }
 

@@ -12,7 +12,8 @@ namespace Dratara.Presentation.WindowsForms.StandardView.Core
     /// <summary>
     /// Base form of the details views (the lower part of a master-details view): a layout with a
     /// toolbar whose edit and delete buttons run the edit and delete commands the presenter gives
-    /// their states (so the focused list row is edited or deleted), and the object's fields below it.
+    /// their states (so the focused list row is edited or deleted; a command given another state than Enabled does not
+    /// run), and the object's fields below it.
     /// </summary>
     public class DetailsView : Dratara.Presentation.WindowsForms.Core.View, IDetailsView, ICommandSource
     {
@@ -23,6 +24,7 @@ namespace Dratara.Presentation.WindowsForms.StandardView.Core
         protected DetailControlToolbar DetailControlToolbar;
 
         private readonly Dictionary<short, ICommand> _commands = new Dictionary<short, ICommand>();
+        private readonly Dictionary<short, CommandState> _states = new Dictionary<short, CommandState>();
         private BarItemVisibility _editButtonVisibility = BarItemVisibility.Always;
         private BarItemVisibility _deleteButtonVisibility = BarItemVisibility.Always;
 
@@ -163,12 +165,14 @@ namespace Dratara.Presentation.WindowsForms.StandardView.Core
         void ICommandSource.SetCommandState(ICommand command, CommandState commandState)
         {
             _commands[command.CommandCode] = command;
+            _states[command.CommandCode] = commandState;
             SetCommandState(command, commandState);
         }
 
         private void ApplyState(ICommand command, CommandState commandState, BarItemVisibility offered, BarItem button)
         {
             _commands[command.CommandCode] = command;
+            _states[command.CommandCode] = commandState;
             if (offered != BarItemVisibility.Always)
             {
                 return;
@@ -179,7 +183,7 @@ namespace Dratara.Presentation.WindowsForms.StandardView.Core
 
         private void ExecuteCommand(short commandCode)
         {
-            if (_commands.TryGetValue(commandCode, out var command))
+            if (_commands.TryGetValue(commandCode, out var command) && IsEnabled(_states[commandCode]))
             {
                 command.Execute();
             }
