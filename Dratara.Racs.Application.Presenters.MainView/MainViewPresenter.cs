@@ -77,28 +77,34 @@ namespace Dratara.Racs.Application.Presenters.MainView
         }
 
         /// <summary>
-        /// The ribbon's wizards (the view's SetCommandState names them), decided on the main window as the commands that
-        /// show a kind of object are: by the licence and the operator's permissions.
+        /// The ribbon's wizards (the view's SetCommandState names them), each decided on the object its wizard works on (its
+        /// presenter's system object), by the licence and the operator's permissions.
         /// </summary>
-        private static readonly short[] WizardCommands =
+        private static readonly (RacsCommands Command, Dratara.Domain.Core.RacsSystemObjectCodes Object)[] WizardCommands =
         {
-            (short)RacsCommands.CommandCodeShowCreateEntryWizard, (short)RacsCommands.CommandCodeShowCreatePersonWizard,
-            (short)RacsCommands.CommandCodeShowUpdatePersonWizard, (short)RacsCommands.CommandCodeShowDeletePersonWizard,
-            (short)RacsCommands.CommandCodeShowCreateVisitorWizard, (short)RacsCommands.CommandCodeShowDeleteVisitorWizard,
-            (short)RacsCommands.CommandCodeShowCreateFactorsWizard, (short)RacsCommands.CommandCodeShowCreateControllerWizard
+            (RacsCommands.CommandCodeShowCreateEntryWizard, Dratara.Domain.Core.RacsSystemObjectCodes.AccessDoor),
+            (RacsCommands.CommandCodeShowCreatePersonWizard, Dratara.Domain.Core.RacsSystemObjectCodes.AccessUserPerson),
+            (RacsCommands.CommandCodeShowUpdatePersonWizard, Dratara.Domain.Core.RacsSystemObjectCodes.AccessUserPerson),
+            (RacsCommands.CommandCodeShowDeletePersonWizard, Dratara.Domain.Core.RacsSystemObjectCodes.AccessUserPerson),
+            (RacsCommands.CommandCodeShowCreateVisitorWizard, Dratara.Domain.Core.RacsSystemObjectCodes.AccessUserVisitor),
+            (RacsCommands.CommandCodeShowDeleteVisitorWizard, Dratara.Domain.Core.RacsSystemObjectCodes.AccessUserVisitor),
+            (RacsCommands.CommandCodeShowCreateFactorsWizard, Dratara.Domain.Core.RacsSystemObjectCodes.AccessCredential),
+            (RacsCommands.CommandCodeShowCreateControllerWizard, Dratara.Domain.Core.RacsSystemObjectCodes.AccessController)
         };
 
         /// <summary>Binds the commands the window shows: each open, as far as the permission manager lets it.</summary>
         private void BindCommands()
         {
-            foreach (var code in System.Linq.Enumerable.Concat(ShowObjectCommands, WizardCommands))
+            var commands = System.Linq.Enumerable.Concat(System.Linq.Enumerable.Select(ShowObjectCommands, code => (code, (short?)null)),
+                System.Linq.Enumerable.Select(WizardCommands, wizard => ((short)wizard.Command, (short?)wizard.Object)));
+            foreach (var (code, systemObjectCode) in commands)
             {
                 var command = Services.GetService<ICommandManager>().GetCommand(code);
                 CommandTargetBindings.AddBinding(command, null, (sender, e) =>
                 {
                     e.CommandState = CommandState.Enabled;
                     ((RoutedCommandEventArgs)e).Handled = true;
-                });
+                }, systemObjectCode);
                 CommandSourceAdapter.AddBinding(command);
             }
         }

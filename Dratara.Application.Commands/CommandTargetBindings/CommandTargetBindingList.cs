@@ -25,11 +25,30 @@ namespace Dratara.Application.Commands.CommandTargetBindings
                                EventHandler<CommandExecuteEventArgs> executeHandler,
                                EventHandler<CommandStateEventArgs> stateQueryHandler)
         {
+            AddBinding(command, executeHandler, stateQueryHandler, null);
+        }
+
+        /// <summary>
+        /// Binds a command whose permission is decided on the system object given (the object a wizard works on), not on
+        /// the target's own.
+        /// </summary>
+        public void AddBinding(ICommand command,
+                               EventHandler<CommandExecuteEventArgs> executeHandler,
+                               EventHandler<CommandStateEventArgs> stateQueryHandler,
+                               short? systemObjectCode)
+        {
             if (command == null)
             {
                 throw new ArgumentNullException(nameof(command));
             }
-            _bindings.Add(new Binding { Command = command, ExecuteHandler = executeHandler, StateQueryHandler = stateQueryHandler });
+            _bindings.Add(new Binding { Command = command, ExecuteHandler = executeHandler, StateQueryHandler = stateQueryHandler,
+                SystemObjectCode = systemObjectCode });
+        }
+
+        /// <summary>The system object the command's permission is decided on, when its binding names one.</summary>
+        public short? SystemObjectCodeOf(ICommand command)
+        {
+            return _bindings.Find(b => b.Command.CommandCode == command.CommandCode && b.SystemObjectCode.HasValue)?.SystemObjectCode;
         }
 
         /// <summary>
@@ -99,6 +118,7 @@ namespace Dratara.Application.Commands.CommandTargetBindings
             public ICommand Command;
             public EventHandler<CommandExecuteEventArgs> ExecuteHandler;
             public EventHandler<CommandStateEventArgs> StateQueryHandler;
+            public short? SystemObjectCode;
         }
     }
 }

@@ -70,10 +70,29 @@ namespace Dratara.Racs.Presentation.WindowsForms.Tests
 
         private IMainViewEvents Window => _loader.MainView;
 
+        /// <summary>A licence of the test's own, as one holding every module answers: it leaves each command to the operator's permissions.</summary>
+        private class FullLicence : Dratara.Infrastructure.Licensing.Validation.ILicenseValidator
+        {
+            public Dratara.Infrastructure.Licensing.LicenseState GetLicenseState() =>
+                new Dratara.Infrastructure.Licensing.LicenseState(Dratara.Infrastructure.Licensing.LicenseStates.FullLicense, null);
+
+            public Dratara.Infrastructure.Licensing.LicenseType GetLicenseType() => Dratara.Infrastructure.Licensing.LicenseType.Extended;
+
+            public bool LicenseForModuleExist(string moduleName) => true;
+
+            public System.Collections.Generic.List<Dratara.Infrastructure.Licensing.LicenseModule> GetAllAvailableModules() =>
+                new System.Collections.Generic.List<Dratara.Infrastructure.Licensing.LicenseModule>();
+
+            public bool LicenseShouldBeCheck(short systemObjectCode, short commandCode) => true;
+
+            public bool LicenseAllowExecuteCommand(short systemObjectCode, short commandCode) => true;
+        }
+
         /// <summary>
         /// The ribbon's wizards as two operators see them (the built-in Admin, and guard1 whose role has one View right) under
-        /// the program's permission manager: no licence here, so refused to both (they were enabled, and guard1 deleted a
-        /// person through them).
+        /// the program's permission manager, each decided on its wizard's object: without a licence refused to both (they
+        /// were enabled, and guard1 deleted a person through them); with one (the test's own) opened to Admin alone (they
+        /// were refused to every operator, decided on the main window where no rule names them).
         /// </summary>
         [Fact]
         public void The_wizard_buttons_follow_each_operators_permissions_and_the_licence()
@@ -85,21 +104,24 @@ namespace Dratara.Racs.Presentation.WindowsForms.Tests
             roles.Grant(guards, (short)Dratara.Domain.Core.RacsSystemObjectCodes.AccessUserPerson, 2);
             var guard = operators.Insert(new Operator { Login = "guard1", Name = "Guard" });
             operators.AssignToRoles(guard, new[] { guards });
-            _services.AddService<Dratara.Application.Commands.CommandPermissionManager.ICommandPermissionManager>(new Racs.Application.Commands.VisoCommandPermissionManager(
-                _fixture.ServerProxy.GetService<Dratara.Infrastructure.Licensing.Validation.ILicenseValidator>(), authorization));
             var presenter = (MainViewPresenter)_loader.MainView.EventsHandler;
             var wizards = _loader.MainView.GetType().GetFields(System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic)
                 .Select(f => f.GetValue(_loader.MainView)).OfType<DevExpress.XtraBars.BarItem>().Where(i => i.Name.Contains("Wizard")).ToList();
             var enabled = new System.Collections.Generic.List<string>();
             try
             {
-                // each operator logged in, the window's command states applied as at its loading
-                foreach (var loggedIn in new[] { operators.GetById(1), operators.GetById(guard) })
+                foreach (var licence in new[] { _fixture.ServerProxy.GetService<Dratara.Infrastructure.Licensing.Validation.ILicenseValidator>(), new FullLicence() })
                 {
-                    authorization.Login(loggedIn);
-                    Dratara.Application.Services.Data.CommandPermissionCache.Init(loggedIn, operators, roles);
-                    presenter.ApplyCommandStatesToCommandSource();
-                    enabled.AddRange(wizards.Where(i => i.Enabled).Select(i => loggedIn.Login + " " + i.Name));
+                    _services.AddService<Dratara.Application.Commands.CommandPermissionManager.ICommandPermissionManager>(
+                        new Racs.Application.Commands.VisoCommandPermissionManager(licence, authorization));
+                    // each operator logged in, the window's command states applied as at its loading
+                    foreach (var loggedIn in new[] { operators.GetById(1), operators.GetById(guard) })
+                    {
+                        authorization.Login(loggedIn);
+                        Dratara.Application.Services.Data.CommandPermissionCache.Init(loggedIn, operators, roles);
+                        presenter.ApplyCommandStatesToCommandSource();
+                        enabled.AddRange(wizards.Where(i => i.Enabled).Select(i => licence.GetType().Name + " " + loggedIn.Login + " " + i.Name));
+                    }
                 }
             }
             finally
@@ -109,7 +131,7 @@ namespace Dratara.Racs.Presentation.WindowsForms.Tests
             }
 
             Assert.Equal(8, wizards.Count);
-            Assert.Empty(enabled);
+            Assert.Equal(wizards.Select(i => "FullLicence Admin " + i.Name), enabled);
         }
 
         /// <summary>

@@ -73,7 +73,7 @@ namespace Dratara.Application.Presenters.Core
 
         /// <summary>
         /// The state of a command: what this presenter's bindings answer, narrowed by the current
-        /// operator's permission on this presenter's system object.
+        /// operator's permission on this presenter's system object (or the one its binding names).
         /// </summary>
         public virtual CommandState GetCommandState(ICommand command)
         {
@@ -81,7 +81,7 @@ namespace Dratara.Application.Presenters.Core
             var permissionManager = Services?.GetService<ICommandPermissionManager>();
             return permissionManager == null
                 ? state
-                : permissionManager.ApplyPermission(SystemObjectCode, command.CommandCode, state);
+                : permissionManager.ApplyPermission(CommandTargetBindings.SystemObjectCodeOf(command) ?? SystemObjectCode, command.CommandCode, state);
         }
 
         /// <summary>Binds a command this presenter executes and shows on its view.</summary>
