@@ -4,27 +4,61 @@ using System.Collections.Generic;
 namespace Dratara.Application.Commands.CommandTargetBindings
 {
     /// <summary>
-    /// The commands a target handles, each with its execute and state query handlers.
+    /// The commands a target handles, each with its execute and state query handlers. A command runs only while the
+    /// state its target gives it (the operator's permissions included) is Enabled.
     /// </summary>
     public class CommandTargetBindingList
     {
         private readonly object _target;
+        private readonly Func<ICommand, CommandState> _stateOf;
         private readonly List<Binding> _bindings = new List<Binding>();
 
-        public CommandTargetBindingList(object target)
+        /// <param name="target">The target the handlers are called for.</param>
+        /// <param name="stateOf">The state the target gives a command; null when its commands always run.</param>
+        public CommandTargetBindingList(object target, Func<ICommand, CommandState> stateOf = null)
         {
             _target = target;
+            _stateOf = stateOf;
         }
 
         public void AddBinding(ICommand command,
                                EventHandler<CommandExecuteEventArgs> executeHandler,
                                EventHandler<CommandStateEventArgs> stateQueryHandler)
         {
+            AddBinding(command, executeHandler, stateQueryHandler, null);
+        }
+
+        /// <summary>
+        /// Binds a command whose permission is decided on the system object given (the object a wizard works on), not on
+        /// the target's own.
+        /// </summary>
+        public void AddBinding(ICommand command,
+                               EventHandler<CommandExecuteEventArgs> executeHandler,
+                               EventHandler<CommandStateEventArgs> stateQueryHandler,
+                               short? systemObjectCode)
+        {
             if (command == null)
             {
                 throw new ArgumentNullException(nameof(command));
             }
-            _bindings.Add(new Binding { Command = command, ExecuteHandler = executeHandler, StateQueryHandler = stateQueryHandler });
+            _bindings.Add(new Binding { Command = command, ExecuteHandler = executeHandler, StateQueryHandler = stateQueryHandler,
+                SystemObjectCode = systemObjectCode });
+        }
+
+        /// <summary>The system object the command's permission is decided on, when its binding names one.</summary>
+        public short? SystemObjectCodeOf(ICommand command)
+        {
+            return _bindings.Find(b => b.Command.CommandCode == command.CommandCode && b.SystemObjectCode.HasValue)?.SystemObjectCode;
+        }
+
+        /// <summary>
+        /// True when the target runs the command but does not now give it the state Enabled: the command is refused and
+        /// goes to no other target.
+        /// </summary>
+        public bool Refuses(ICommand command)
+        {
+            return _stateOf != null && _bindings.Exists(b => b.Command.CommandCode == command.CommandCode && b.ExecuteHandler != null)
+                && _stateOf(command) != CommandState.Enabled;
         }
 
         public bool Contains(ICommand command)
@@ -84,6 +118,7 @@ namespace Dratara.Application.Commands.CommandTargetBindings
             public ICommand Command;
             public EventHandler<CommandExecuteEventArgs> ExecuteHandler;
             public EventHandler<CommandStateEventArgs> StateQueryHandler;
+            public short? SystemObjectCode;
         }
     }
 }
