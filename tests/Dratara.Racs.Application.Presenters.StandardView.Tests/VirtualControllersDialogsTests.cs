@@ -1,18 +1,25 @@
 using System.Collections.Generic;
 using System.Linq;
+using System.Net;
 using System.Windows.Forms;
 using DevExpress.XtraEditors;
 using Microsoft.Practices.Unity;
+using Dratara.Application.Commands.CommandManager;
 using Dratara.Application.Presenters.Core;
+using Dratara.Application.Services.Images;
+using Dratara.Presentation.WindowsForms.Core.ServicesCache;
 using Dratara.Application.Presenters.StandardView.Core;
 using Dratara.Application.Services.Core.ServerProxy;
 using Dratara.Domain.Common.Entities;
 using Dratara.Domain.Communication.Entities;
-using Dratara.Infrastructure.VirtualController.Core;
 using Dratara.Infrastructure.VirtualController.WebService;
 using Dratara.Racs.Application.Services.Data;
 using Dratara.Racs.Domain.MainModule.Entities;
 using Dratara.Racs.Infrastructure.Data.Tests;
+using Dratara.Application.Tests;
+using Dratara.Racs.Application.Presenters.TreeView.Common;
+using Dratara.Racs.Application.Views.TreeView;
+using VirtualControllerService;
 using Xunit;
 
 namespace Dratara.Racs.Application.Presenters.StandardView.Tests
@@ -80,31 +87,46 @@ namespace Dratara.Racs.Application.Presenters.StandardView.Tests
         }
 
         [Fact]
-        public void The_add_dialog_stores_an_offered_esser_controller_as_a_fire_protection_system()
+        public void The_add_dialog_stores_a_controller_its_servers_service_runs_as_a_fire_protection_system()
         {
             var services = ScreensHost.CreateServices(_database);
             var proxy = services.GetService<IServerProxy>();
-            proxy.GetService<IUnityContainer>().RegisterInstance<IVirtualControllerServiceAdapterFactory>(new OfferingService());
-            var server = new VirtualControllerServer { Name = "Fire VC server", Address = "127.0.0.1", Port = 1 };
-            _database.Save(server);
+            proxy.GetService<IUnityContainer>().RegisterType<IVirtualControllerServiceAdapterFactory, RemoteVirtualControllerServiceAdapterFactory>();
+            using (var service = new StandInVirtualControllerService(IPAddress.Loopback))
+            {
+                service.Run(0, VirtualControllerTypes.FPS_ESSER_VIRTUAL_CONTROLLER, "Esser");
+                var server = new VirtualControllerServer { Name = "Fire VC server", Address = "127.0.0.1", Port = service.Port };
+                _database.Save(server);
 
-            var add = services.GetService<IViewPresenterManager>().CreatePresenterInstance<IVirtualControllerAddViewPresenter>();
-            Assert.True(ScreensHost.RunDialog(() => add.ShowDialog(r => { }, new AddViewParameters { Id = server.ID }), dialog =>
-                ScreensHost.Find<SimpleButton>(dialog, "btnOK").PerformClick()));
-            var stored = proxy.GetService<IVirtualControllerProxyService>().GetByVirtualControllerServerId(server.ID).Single();
-            Assert.Equal(new object[] { "Esser", "Esser", true, false }, new object[] { stored.Name, stored.DisplayType, stored.IsFireProtectionSystem, stored.IsAlarmSystem });
+                var add = services.GetService<IViewPresenterManager>().CreatePresenterInstance<IVirtualControllerAddViewPresenter>();
+                Assert.True(ScreensHost.RunDialog(() => add.ShowDialog(r => { }, new AddViewParameters { Id = server.ID }), dialog =>
+                    ScreensHost.Find<SimpleButton>(dialog, "btnOK").PerformClick()));
+                var stored = proxy.GetService<IVirtualControllerProxyService>().GetByVirtualControllerServerId(server.ID).Single();
+                Assert.Equal(new object[] { "Esser", "Esser", true, false }, new object[] { stored.Name, stored.DisplayType, stored.IsFireProtectionSystem, stored.IsAlarmSystem });
+            }
         }
 
-        /// <summary>A virtual controller service that offers an Esser fire protection controller.</summary>
-        private class OfferingService : IVirtualControllerServiceAdapterFactory, IVirtualControllerServiceAdapter
+        [Fact]
+        public void A_virtual_controllers_node_stops_its_controller_on_the_service_it_runs_on()
         {
-            public IVirtualControllerServiceAdapter Create() => this;
-
-            public IList<VirtualControllerData> GetVirtualControllers(VirtualControllerServiceInfo serviceInfo) =>
-                new[] { new VirtualControllerData { Name = "Esser", Type = VirtualControllerTypes.FPS_ESSER_VIRTUAL_CONTROLLER } };
-
-            public void StopController(VirtualControllerServiceInfo serviceInfo, int controllerType)
+            var services = ScreensHost.CreateServices(_database);
+            services.AddService<ICommandManager>(new CommandManager(services));
+            services.AddService<ISystemImageService>(ViewServicesCache.SystemImageService);
+            services.GetService<IServerProxy>().GetService<IUnityContainer>().RegisterType<IVirtualControllerServiceAdapterFactory, RemoteVirtualControllerServiceAdapterFactory>();
+            using (var service = new StandInVirtualControllerService(IPAddress.Loopback))
             {
+                service.Run(0, VirtualControllerTypes.GALAXY_VIRTUAL_CONTROLLER, "Galaxy");
+                service.Run(0, VirtualControllerTypes.OTIS_VIRTUAL_CONTROLLER, "Otis");
+                var server = new VirtualControllerServer { Name = "Alarm VC server", Address = "127.0.0.1", Port = service.Port };
+                _database.Save(server);
+                var controller = new VirtualController { Name = "Galaxy", Type = VirtualControllerTypes.GALAXY_VIRTUAL_CONTROLLER, Address = "127.0.0.1", Port = service.Port, VirtualControllerServerID = server.ID };
+                _database.Save(controller);
+                var node = new VirtualControllerTreeNodeViewPresenter(services, null) { View = new VirtualControllerTreeNodeView(new RecordingTreeView { CurrentNodeId = controller.ID }) };
+
+                Assert.Equal(GetDataFromDatasourceResult.Success, node.GetNodeDataFromDatasource());
+                node.TryStopVirtualController();
+
+                Assert.Equal(new[] { false, true }, new[] { service.Runs(VirtualControllerTypes.GALAXY_VIRTUAL_CONTROLLER), service.Runs(VirtualControllerTypes.OTIS_VIRTUAL_CONTROLLER) });
             }
         }
 
