@@ -103,7 +103,7 @@ namespace CameraStandIns
         }
 
         /// <summary>The camera's picture: a frame of its test pattern, 320x240.</summary>
-        private static byte[] Snapshot()
+        internal static byte[] Snapshot()
         {
             using (var ffmpeg = Process.Start(new ProcessStartInfo("ffmpeg",
                        "-hide_banner -loglevel fatal -f lavfi -i testsrc=size=320x240 -frames:v 1 -f mjpeg -")

@@ -87,5 +87,36 @@ namespace Dratara.Infrastructure.Cctv.Tests
                     adapter.Login(new CctvLoginData { Address = "127.0.0.1", Port = port, AdditionalParameters = "/live" }));
             }
         }
+
+        /// <summary>The brand drivers over the Dahua (BCS Line), Uniview (BCS Point) and Tiandy (EVOS) device SDKs.</summary>
+        [Theory]
+        [InlineData("BCS Line Camera Provider")]
+        [InlineData("BCS Point Camera Provider")]
+        [InlineData("EVOS Camera Provider")]
+        public void DeviceSdkDriverRefusesAWrongPasswordThenLogsInListsChannelsTakesAPictureAndPlaysLive(string providerName)
+        {
+            using (var device = new SdkDeviceStandIn("admin", "4321", 2))
+            using (var adapter = CreateAdapter(providerName))
+            using (var window = new Form())
+            {
+                var loginData = new CctvLoginData { Address = "127.0.0.1", Port = device.Port, User = "admin", Password = "1234" };
+                Assert.Throws<CameraProviderLoginException>(() => adapter.Login(loginData));
+                loginData.Password = "4321";
+
+                Assert.True(adapter.Login(loginData));
+                Assert.Equal(new[] { "1", "2" }, adapter.GetChannels().Select(c => c.Id));
+                using (var bitmap = new Bitmap(new MemoryStream(adapter.CapturePicture("2", null).Stream)))
+                {
+                    Assert.Equal(new Size(320, 240), bitmap.Size);
+                }
+                var play = adapter.StartPlay("2", window.Handle, true);
+                for (var i = 0; i < 50 && device.Players == 0; i++)
+                {
+                    System.Threading.Thread.Sleep(100);
+                }
+                Assert.Equal(1, device.Players);
+                Assert.True(adapter.StopPlay(play));
+            }
+        }
     }
 }
