@@ -28,5 +28,9 @@ namespace Dratara.Racs.Application.Services.Data
         void Delete(KoneGroupControllerDop entity, bool autoUnlinkRelatedObjects, bool clientWins);
 
         KoneGroupControllerDop GetById(int id);
+
+        int Insert(KoneGroupControllerDop entity);
+
+        void Update(KoneGroupControllerDop original, KoneGroupControllerDop modified, bool clientWins);
     }
 }

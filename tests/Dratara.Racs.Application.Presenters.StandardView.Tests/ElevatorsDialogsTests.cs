@@ -93,5 +93,32 @@ namespace Dratara.Racs.Application.Presenters.StandardView.Tests
             var stored = services.GetService<IServerProxy>().GetService<IKoneTurnstileDisplayProxyService>().GetById(display.ID);
             Assert.Equal(new[] { "Gate display east", "North turnstiles" }, new[] { stored.Name, stored.Description });
         }
+
+        [Fact]
+        public void ADopAddedFromAControllersListIsStoredWithItsFloorAndListed()
+        {
+            var services = ScreensHost.CreateServices(_database);
+            var controller = new VirtualController { Name = "KONE", VirtualControllerServer = new VirtualControllerServer { Name = "Server" } };
+            _database.Save(controller);
+            var floor = new Floor { VirtualControllerID = controller.ID, FloorNumber = 3 };
+            _database.Save(floor);
+
+            var list = new KoneGroupControllerDopListViewPresenter(services, controller.ID + "_KoneGroupControllerDops");
+            list.ShowView(ShowMode.Document, new MasterDetailsViewParameters { ParametersType = MasterDetailsViewParametersType.Master, Id = controller.ID });
+            var view = (Control)list.View;
+            Assert.True(ScreensHost.RunDialog(() => list.OnAddCommand(), dialog =>
+            {
+                ScreensHost.Find<TextEdit>(dialog, "txtDopName").Text = "Lobby DOP";
+                ScreensHost.Find<LookUpEdit>(dialog, "lueKoneDopID").EditValue = 7;
+                ScreensHost.Find<LookUpEdit>(dialog, "lueKoneDopFloorID").EditValue = floor.ID;
+                ScreensHost.Find<SimpleButton>(dialog, "btnOK").PerformClick();
+            }));
+            ScreensHost.Pump();
+
+            var stored = services.GetService<IServerProxy>().GetService<IKoneGroupControllerDopProxyService>().GetByControllerId(controller.ID).Single();
+            Assert.Equal(new object[] { "Lobby DOP", 7, floor.ID, "3" }, new object[] { stored.Name, stored.KoneDopID, stored.FloorID, stored.FloorName });
+            Assert.Equal(new[] { "Lobby DOP" }, ScreensHost.Column(view, "Name"));
+            view.FindForm().Close();
+        }
     }
 }

@@ -50,5 +50,11 @@ namespace Dratara.Racs.Application.Presenters.StandardView
         }
 
         protected override void DeleteEntity(KoneGroupControllerDop entity) => Dops.Delete(entity, true, false);
+
+        protected override IAddViewPresenter CreateAddViewPresenter() => PresenterManager.CreatePresenterInstance<IKoneGroupControllerDopAddViewPresenter>();
+
+        protected override object CreateAddViewParameters() => new AddViewParameters { Id = DopId != 0 ? Dops.GetById(DopId)?.VirtualControllerID ?? 0 : OwnerId };
+
+        protected override IEditViewPresenter CreateEditViewPresenter(int id) => PresenterManager.CreatePresenterInstance<IKoneGroupControllerDopEditViewPresenter>(id.ToString());
     }
 }
