@@ -1,6 +1,8 @@
 using System;
 using System.Drawing;
 using Dratara.Application.Presenters.Core;
+using Dratara.Application.Presenters.StandardView.Core;
+using Dratara.Racs.Application.Presenters.StandardView.Common;
 using Dratara.Application.Presenters.TreeView.Core;
 using Dratara.Application.Services.Core.ServerProxy;
 using Dratara.Application.Views.TreeView.Core;
@@ -32,11 +34,11 @@ namespace Dratara.Racs.Application.Presenters.TreeView
         }
 
         /// <summary>
-        /// A floor has no name: its node shows its number, with the ID put in front.
+        /// A floor's node shows its name (else its number), with the ID put in front.
         /// </summary>
         public static string GetCaption(Floor floor)
         {
-            return floor.FloorNumber.ToString().PrefixWith(floor.ID);
+            return floor.UserFriendlyName.PrefixWith(floor.ID);
         }
 
         public override GetDataFromDatasourceResult GetNodeDataFromDatasource()
@@ -75,6 +77,24 @@ namespace Dratara.Racs.Application.Presenters.TreeView
         public override GetDataFromDatasourceResult GetChildNodesDataFromDatasource()
         {
             return GetDataFromDatasourceResult.Success;
+        }
+
+        private EditViewDialogResult _modalEditingViewResult;
+        public override EditViewDialogResult ShowModalEditingView()
+        {
+            var id = (int)View.GetNodeId();
+            var viewPresenter = Services.GetService<IViewPresenterManager>().CreatePresenterInstance<IFloorEditViewPresenter>(id.ToString());
+            viewPresenter.ShowDialog(EditDialogResultCallback, new EditViewParameters { Id = id });
+            if (_modalEditingViewResult == EditViewDialogResult.Successful)
+            {
+                LastUpdatedRowId = id;
+            }
+            return _modalEditingViewResult;
+        }
+
+        private void EditDialogResultCallback(object result)
+        {
+            _modalEditingViewResult = (EditViewDialogResult)result;
         }
 
         public override void ShowDocumentView()

@@ -3,6 +3,7 @@ using System.Drawing;
 using System.Linq;
 using Dratara.Application.Presenters.Core;
 using Dratara.Racs.Application.Presenters.StandardView;
+using Dratara.Racs.Application.Presenters.StandardView.Common;
 using Dratara.Application.Presenters.StandardView.Core;
 using Dratara.Application.Presenters.TreeView.Core;
 using Dratara.Application.Services.Core.ServerProxy;
@@ -69,8 +70,8 @@ namespace Dratara.Racs.Application.Presenters.TreeView
             {
                 int virtualControllerId = (int)View.GetNodeId();
 
-                // The floors come ordered by their number; each caption is the number with the ID
-                // put in front.
+                // The floors come ordered by their number; each caption is the floor's name (else its
+                // number) with the ID put in front.
                 ChildNodesData = floorProxyService.GetAllByVirtualControllerId(virtualControllerId)
                     .Select(floor => new TreeNodeData
                     {
@@ -89,6 +90,50 @@ namespace Dratara.Racs.Application.Presenters.TreeView
             {
                 LastException = exception;
                 return GetDataFromDatasourceResult.Error;
+            }
+        }
+
+        private AddViewDialogResult _modalAddingViewResult;
+        public override AddViewDialogResult ShowModalAddingView()
+        {
+            var viewManager = Services.GetService<IViewPresenterManager>();
+            var addViewPresenter = viewManager.CreatePresenterInstance<IFloorAddViewPresenter>(null);
+
+            // The node id of the folder is the id of the controller the floor is added to.
+            addViewPresenter.ShowDialog(AddDialogResultCallback, new AddViewParameters { Id = (int)View.GetNodeId() }, null);
+
+            if (_modalAddingViewResult == AddViewDialogResult.Success)
+                LastAddedRowId = addViewPresenter.AddedRowId;
+
+            return _modalAddingViewResult;
+        }
+
+        private void AddDialogResultCallback(object result)
+        {
+            _modalAddingViewResult = (AddViewDialogResult)result;
+        }
+
+        public override void AddChildNodeAndSelectIt()
+        {
+            var floorProxyService = Services.GetService<IServerProxy>().GetService<IFloorProxyService>();
+            try
+            {
+                var floor = floorProxyService.GetById(LastAddedRowId);
+                NodeData = new TreeNodeData
+                {
+                    Caption = FloorsTreeNodeViewPresenter.GetCaption(floor),
+                    ChildNodesCount = 0,
+                    Id = floor.ID,
+                    ImageKey = FLOORS_FOLDER_IMAGE_KEY,
+                    ForeColor = Color.Gray,
+                    ViewType = typeof(IFloorTreeNodeView)
+                };
+
+                base.AddChildNodeAndSelectIt();
+            }
+            catch (Exception exception)
+            {
+                LastException = exception;
             }
         }
 

@@ -20,5 +20,9 @@ namespace Dratara.Racs.Application.Services.Data
         IList<Floor> GetAllByVirtualControllerId(int virtualControllerId);
 
         Floor GetById(int id);
+
+        int Insert(Floor entity);
+
+        void Update(Floor original, Floor modified, bool clientWins);
     }
 }

@@ -4,8 +4,13 @@ using DevExpress.XtraEditors;
 using Dratara.Application.Presenters.Core;
 using Dratara.Application.Presenters.StandardView.Core;
 using Dratara.Application.Services.Core.ServerProxy;
+using Dratara.Application.Services.Images;
+using Dratara.Application.Tests;
 using Dratara.Domain.Common.Entities;
+using Dratara.Presentation.WindowsForms.Core.ServicesCache;
+using Dratara.Racs.Application.Presenters.TreeView;
 using Dratara.Racs.Application.Services.Data;
+using Dratara.Racs.Application.Views.TreeView;
 using Dratara.Racs.Domain.MainModule.Entities;
 using Dratara.Racs.Infrastructure.Data.Tests;
 using Xunit;
@@ -119,6 +124,38 @@ namespace Dratara.Racs.Application.Presenters.StandardView.Tests
             Assert.Equal(new object[] { "Lobby DOP", 7, floor.ID, "3" }, new object[] { stored.Name, stored.KoneDopID, stored.FloorID, stored.FloorName });
             Assert.Equal(new[] { "Lobby DOP" }, ScreensHost.Column(view, "Name"));
             view.FindForm().Close();
+        }
+
+        [Fact]
+        public void AFloorAddedOnItsControllersFloorsFolderAndEditedOnItsNodeIsStoredWithItsNameAndDescription()
+        {
+            var services = ScreensHost.CreateServices(_database);
+            services.AddService<ISystemImageService>(ViewServicesCache.SystemImageService);
+            var controller = new VirtualController { Name = "KONE", VirtualControllerServer = new VirtualControllerServer { Name = "Server" } };
+            _database.Save(controller);
+
+            var folder = new RootFloorTreeNodeViewPresenter(services, null) { View = new RootFloorTreeNodeView(new RecordingTreeView { CurrentNodeId = controller.ID }) };
+            var added = AddViewDialogResult.Canceled;
+            Assert.True(ScreensHost.RunDialog(() => added = folder.ShowModalAddingView(), dialog =>
+            {
+                ScreensHost.Find<TextBox>(dialog, "Name").Text = "Lobby";
+                var number = ScreensHost.Find<ComboBox>(dialog, "FloorNumber");
+                number.SelectedItem = number.Items.Cast<object>().Single(i => i.ToString() == "2");
+                ScreensHost.Find<SimpleButton>(dialog, "btnOK").PerformClick();
+            }));
+            var floors = services.GetService<IServerProxy>().GetService<IFloorProxyService>();
+            var floor = floors.GetAllByVirtualControllerId(controller.ID).Single();
+
+            var node = new FloorsTreeNodeViewPresenter(services, null) { View = new FloorTreeNodeView(new RecordingTreeView { CurrentNodeId = floor.ID }) };
+            Assert.True(ScreensHost.RunDialog(() => node.ShowModalEditingView(), dialog =>
+            {
+                ScreensHost.Find<TextBox>(dialog, "Description").Text = "Reception";
+                ScreensHost.Find<SimpleButton>(dialog, "btnOK").PerformClick();
+            }));
+
+            Assert.Equal(AddViewDialogResult.Success, added);
+            floor = floors.GetById(floor.ID);
+            Assert.Equal(new object[] { "Lobby", 2, "Reception" }, new object[] { floor.Name, floor.FloorNumber, floor.Description });
         }
     }
 }

@@ -47,25 +47,23 @@ namespace Dratara.Racs.Presentation.WindowsForms.Tests
         };
 
         /// <summary>
-        /// Left (see the README): the KONE ACI floors' edit opens nothing (no view or presenter implements 022's floor edit
-        /// view).
+        /// Left (see the README): none.
         /// </summary>
         private static readonly string[] Left =
         {
-            "btnKoneACIControllerFloors FloorListView: the edit dialog wasn't shown",
         };
 
         /// <summary>
         /// The adds refused or offering no dialog, each for its reason: maps and key depositors (the licence allows none);
         /// POS, hire and fire panel terminals (added from the ribbon they name no virtual controller, which the store
-        /// requires; see the README); the KONE DOPs (no presenter), floors (no add dialog), time zones and call types (they
+        /// requires; see the README); the floors (added on their controller's floors folder), time zones and call types (they
         /// come from the lift system). Any other add that fails is a failure.
         /// </summary>
         private static readonly string[] AddsRefused =
         {
             "btnGraphicsMap ObjectMapListView", "btnKeyDepositorTerminal KeyDepositorVirtualTerminalListView", "btnPosTerminal PosTerminalListView",
             "btnHireTerminal HireVirtualTerminalListView", "btnFpsIxdalinTerminal FireProtectionSystemVirtualTerminalListView",
-            "btnKoneACIControllerDops KoneGroupControllerDopListView", "btnKoneACIControllerFloors FloorListView", "btnOtisFloors FloorListView",
+            "btnKoneACIControllerFloors FloorListView", "btnOtisFloors FloorListView",
             "btnKoneTimeZones KoneTimeZoneListView", "btnKoneCallTypes KoneCallTypeListView", "btnKoneACIControllerCallTypes KoneGroupControllerCallTypeListView",
         };
 

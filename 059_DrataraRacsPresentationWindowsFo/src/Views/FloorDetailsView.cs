@@ -5,7 +5,7 @@ using Dratara.Racs.Domain.MainModule.Entities;
 
 namespace Dratara.Racs.Presentation.WindowsForms.Views
 {
-    /// <summary>The details of a floor in their plainest form: its number, named by the filled floors.</summary>
+    /// <summary>The details of a floor in their plainest form: its name, its number (named by the filled floors) and its description.</summary>
     public class FloorDetailsView : TextDetailsView, IFloorDetailsView
     {
         private Dictionary<int, string> _floors = new Dictionary<int, string>();
@@ -29,7 +29,8 @@ namespace Dratara.Racs.Presentation.WindowsForms.Views
         public void FillControls(Floor floor)
         {
             _floors.TryGetValue(floor.FloorNumber, out var name);
-            ShowLines("Floor number: " + floor.FloorNumber + (name == null ? string.Empty : " (" + name + ")"));
+            ShowLines("Name: " + floor.Name, "Floor number: " + floor.FloorNumber + (name == null ? string.Empty : " (" + name + ")"),
+                "Description: " + floor.Description);
         }
     }
 }

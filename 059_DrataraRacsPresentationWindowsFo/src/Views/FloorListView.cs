@@ -3,11 +3,11 @@ using Dratara.Racs.Domain.MainModule.Entities;
 
 namespace Dratara.Racs.Presentation.WindowsForms.Views
 {
-    /// <summary>The floors in their plainest form: number and, unless hidden, virtual controller.</summary>
+    /// <summary>The floors in their plainest form: number, name and, unless hidden, virtual controller.</summary>
     public class FloorListView : PlainEntityListView<Floor>, IFloorListView
     {
         public FloorListView()
-            : base("FloorNumber", "Floor number", "VirtualControllerID", "Virtual controller")
+            : base("FloorNumber", "Floor number", "Name", "Name", "VirtualControllerID", "Virtual controller")
         {
         }
 

@@ -1,7 +1,9 @@
 using System.Collections.Generic;
 using System.Linq;
 using Dratara.Application.Presenters.Core;
+using Dratara.Application.Presenters.StandardView.Core;
 using Dratara.Domain.Core;
+using Dratara.Racs.Application.Presenters.StandardView.Common;
 using Dratara.Racs.Application.Services.Data;
 using Dratara.Racs.Application.Views.StandardView.Common;
 using Dratara.Racs.Domain.MainModule.Entities;
@@ -10,8 +12,8 @@ using IServiceProvider = Dratara.Application.Services.Core.IServiceProvider;
 namespace Dratara.Racs.Application.Presenters.StandardView
 {
     /// <summary>
-    /// The floors of all the virtual controllers of the type the run parameters name, with their controller. They come
-    /// from the lift system: no add or edit.
+    /// The floors of all the virtual controllers of the type the run parameters name, with their controller; a floor is
+    /// added on its controller's floors folder (the list names no controller), and edited here.
     /// </summary>
     [ViewPresenter]
     public class FloorListViewPresenter : EntityListViewPresenter<IFloorListView, Floor>, IFloorListViewEvents
@@ -39,5 +41,7 @@ namespace Dratara.Racs.Application.Presenters.StandardView
             ListView.ShowVirtualControllerColumn();
             ListView.FillControls(rows);
         }
+
+        protected override IEditViewPresenter CreateEditViewPresenter(int id) => PresenterManager.CreatePresenterInstance<IFloorEditViewPresenter>(id.ToString());
     }
 }

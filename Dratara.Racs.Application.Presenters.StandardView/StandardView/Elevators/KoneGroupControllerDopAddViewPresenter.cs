@@ -37,7 +37,7 @@ namespace Dratara.Racs.Application.Presenters.StandardView
         internal static void Name(KoneGroupControllerDop dop, IList<AccessPoint> accessPoints, IList<Floor> floors)
         {
             dop.AccessPointName = accessPoints.FirstOrDefault(a => a.ID == dop.AccessPointID)?.Name;
-            dop.FloorName = floors.FirstOrDefault(f => f.ID == dop.FloorID)?.FloorNumber.ToString();
+            dop.FloorName = floors.FirstOrDefault(f => f.ID == dop.FloorID)?.UserFriendlyName;
         }
 
         protected override bool FillView()

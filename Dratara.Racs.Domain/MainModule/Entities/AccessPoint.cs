@@ -163,7 +163,12 @@ namespace Dratara.Racs.Domain.MainModule.Entities
 
         public bool TwoUsers { get; set; }
 
-        public string UserFriendlyName { get; set; }
+        private string _userFriendlyName;
+
+        /// <summary>
+        /// The name the look-ups show: the one set, else the point's name.
+        /// </summary>
+        public string UserFriendlyName { get => string.IsNullOrEmpty(_userFriendlyName) ? Name : _userFriendlyName; set => _userFriendlyName = value; }
 
         public int? VerificationTime { get; set; }
 

@@ -11,6 +11,15 @@ namespace Dratara.Racs.Domain.MainModule.Entities
 
         public int FloorNumber { get; set; }
 
+        public string Name { get; set; }
+
+        public string Description { get; set; }
+
+        /// <summary>
+        /// The floor as its choice lists show it: its name, else its number.
+        /// </summary>
+        public string UserFriendlyName => string.IsNullOrEmpty(Name) ? FloorNumber.ToString() : Name;
+
         /// <summary>
         /// The row's state in a list (4: deleted by another user).
         /// </summary>
