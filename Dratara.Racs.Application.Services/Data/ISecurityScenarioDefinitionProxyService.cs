@@ -56,5 +56,15 @@ namespace Dratara.Racs.Application.Services.Data
         void UpdateStep(SecurityScenarioDefinitionStep original, SecurityScenarioDefinitionStep modified, bool clientWins);
 
         void RemoveStep(int id);
+
+        /// <summary>
+        /// The scenario run for the alarm, or null when none was opened.
+        /// </summary>
+        SecurityScenario GetExecution(int alarmId);
+
+        /// <summary>
+        /// Stores the scenario run (a new one gets its ID).
+        /// </summary>
+        void SaveExecution(SecurityScenario execution);
     }
 }

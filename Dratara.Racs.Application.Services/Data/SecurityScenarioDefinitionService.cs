@@ -89,5 +89,26 @@ namespace Dratara.Racs.Application.Services.Data
         {
             RemovePart<SecurityScenarioDefinitionStep>(id);
         }
+
+        public SecurityScenario GetExecution(int alarmId)
+        {
+            return PartsOf<SecurityScenario>(nameof(SecurityScenario.AlarmID), alarmId).FirstOrDefault();
+        }
+
+        public void SaveExecution(SecurityScenario execution)
+        {
+            var stored = NewCopy(execution);
+            stored.ID = execution.ID;
+            stored.Alarm = null;
+            stored.ScenarioDefinition = null;
+            if (execution.ID == 0)
+            {
+                execution.ID = Store<SecurityScenario>().Insert(stored);
+            }
+            else
+            {
+                Store<SecurityScenario>().Update(null, stored, true);
+            }
+        }
     }
 }

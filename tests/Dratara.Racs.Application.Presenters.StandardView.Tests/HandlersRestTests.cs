@@ -7,8 +7,12 @@ using DevExpress.XtraGrid.Views.Grid;
 using Dratara.Application.Commands.CommandManager;
 using Dratara.Application.Presenters.Core;
 using Dratara.Application.Presenters.StandardView.Core;
+using Dratara.Domain.Core.Entities;
+using Dratara.Domain.EventLog.Entities;
+using Dratara.Domain.EventLog.Enumerations;
 using Dratara.Infrastructure.Cctv.Persistance;
 using Dratara.Racs.Application.Presenters.NavigationView;
+using Dratara.Racs.Application.Services.Data;
 using Dratara.Racs.Domain.MainModule.Entities;
 using Dratara.Racs.Presentation.WindowsForms.Common.Views;
 using Dratara.Racs.Presentation.WindowsForms.Views;
@@ -101,6 +105,45 @@ namespace Dratara.Racs.Application.Presenters.StandardView.Tests
                 form.Close();
                 pane.Dispose();
             }
+        }
+
+        [Fact]
+        public void TheAlarmsDocumentOpensTheFocusedAlarmsSecurityScenarioAndStoresItsRun()
+        {
+            var definitions = _fixture.ServerProxy.GetService<ISecurityScenarioDefinitionProxyService>();
+            _fixture.Store(new Event { Code = 9052, Name = "Door forced open" });
+            var definition = _fixture.Store(new SecurityScenarioDefinition { Name = "Forced door", Enabled = true });
+            definitions.AssignEvents(definition.ID, new[] { 9052 });
+            var step = definitions.AddStep(definition.ID, new SecurityScenarioDefinitionStep
+            {
+                Index = 1, Message = "Send the guard", Active = true, ConfirmationRequired = true, ActionType = (byte)SecurityScenarioStepType.TextOnly
+            });
+            var alarm = _fixture.Store(new Alarm { EventCode = 9052, ObjectType = 1042, LoggedOn = DateTime.Now.AddDays(1) });
+            Dratara.Presentation.WindowsForms.Core.ServicesCache.ViewServicesCache.SystemColorService = new Services.Colors.SystemColorService();
+
+            var document = new AlarmMasterDetailsViewPresenter(_fixture.Services(), null);
+            document.ShowView(ShowMode.Default, new MasterDetailsViewParameters { ParametersType = MasterDetailsViewParametersType.All });
+            ScreensHost.Pump();
+            try
+            {
+                Assert.True(ScreensHost.RunDialog(() => ((AlarmListViewPresenter)document.ListPresenter).OnOpenSecurityScenarioCommand(), dialog =>
+                {
+                    Assert.Equal("Forced door", ScreensHost.Find<LabelControl>(dialog, "lblSecurityScenarioDefinition").Text);
+                    ScreensHost.Find<CheckEdit>(dialog, "check" + step).Checked = true;
+                    ScreensHost.Find<MemoEdit>(dialog, "txtRemarks").Text = "Guard sent";
+                    ScreensHost.Find<SimpleButton>(dialog, "btnCloseSecurityScenario").PerformClick();
+                    dialog.Close();
+                }));
+            }
+            finally
+            {
+                ((Control)document.View).FindForm().Close();
+            }
+
+            var run = definitions.GetExecution(alarm.ID);
+            Assert.Equal(new[] { step }, run.ConfirmedStepIDs);
+            Assert.Equal("Guard sent", run.Remarks);
+            Assert.NotEmpty(run.ClosedDateTimeDisplayText);
         }
     }
 }

@@ -15,7 +15,7 @@ namespace Dratara.Racs.Application.Presenters.StandardView
     /// <summary>
     /// The alarms, the newest first: all of them, or those of the event log entries that the chosen
     /// event log filter lets through; the filters are added and edited here. An alarm on an object with a video
-    /// link plays its recording. No security scenario is opened from here.
+    /// link plays its recording; the focused alarm's security scenario opens.
     /// </summary>
     public class AlarmListViewPresenter : EntityListViewPresenter<IAlarmListView, Alarm>, IAlarmListViewEvents
     {
@@ -75,6 +75,10 @@ namespace Dratara.Racs.Application.Presenters.StandardView
 
         public void OnOpenSecurityScenarioCommand()
         {
+            if (SelectedRowId != null)
+            {
+                SecurityScenarioExecutionViewPresenter.Open(Services, GetEntity(System.Convert.ToInt32(SelectedRowId)), View);
+            }
         }
 
         public void OnChangeFilter()

@@ -24,7 +24,7 @@ namespace Dratara.Racs.Application.Presenters.StandardView
     /// those not confirmed yet; the alarms written later join it, and their confirmations and cancels show in it, as
     /// new event log entries come. The operator confirms the focused alarm or all of them; its tab tells their count
     /// and blinks while one waits. An alarm on an object with a video link shows its live picture or plays its
-    /// recording. No map or security scenario is opened from here.
+    /// recording, and the focused alarm's security scenario opens. No map is opened from here.
     /// </summary>
     public abstract class AlarmStackListViewPresenter : ListViewPresenter<IAlarmStackListView>, IAlarmStackListViewPresenter,
         IAlarmStackListViewEvents, IEventLogObserver
@@ -55,6 +55,7 @@ namespace Dratara.Racs.Application.Presenters.StandardView
             if (commandManager != null)
             {
                 BindCommand(commandManager.GetCommand(CommandCode.Confirm), OnConfirmAlarmClicked, () => CommandState.Enabled);
+                BindCommand(commandManager.GetCommand(CommandCode.OpenSecurityScenario), OnOpenSecurityScenarioClicked, () => CommandState.Enabled);
             }
             EventLogChangesNotifier.Instance.RegisterObserver(this);
         }
@@ -222,6 +223,7 @@ namespace Dratara.Racs.Application.Presenters.StandardView
 
         public void OnOpenSecurityScenarioClicked()
         {
+            SecurityScenarioExecutionViewPresenter.Open(Services, ListView.SelectedAlarm, View);
         }
 
         public Task OnGoToMapClicked() => Task.CompletedTask;

@@ -1,4 +1,5 @@
 using System.Linq;
+using Dratara.Application.Commands;
 using Dratara.Application.Presenters.Core;
 using Dratara.Application.Presenters.StandardView.Core;
 using Dratara.Application.Services.Data;
@@ -14,8 +15,8 @@ namespace Dratara.Racs.Application.Presenters.StandardView
     /// <summary>
     /// The alarms of one object (EditViewParameters.Id; the run parameters are its system object code) logged in
     /// the time range chosen in the view: the operator confirms the selected alarm or all of them, or cancels one
-    /// that can be cancelled, or plays the recording of the object's video link around an alarm's time. No security
-    /// scenario is opened from here.
+    /// that can be cancelled, or plays the recording of the object's video link around an alarm's time, or opens the
+    /// selected alarm's security scenario (as the permission manager allows).
     /// </summary>
     [ViewPresenter]
     public class ObjectAlarmListViewPresenter : EditViewPresenter<IObjectAlarmListView>, IObjectAlarmListViewEvents
@@ -23,9 +24,17 @@ namespace Dratara.Racs.Application.Presenters.StandardView
         public ObjectAlarmListViewPresenter(IServiceProvider services, string viewRunParameters)
             : base(services, viewRunParameters)
         {
+            BindCommand(OpenSecurityScenarioCommandCode, OnOpenSecurityScenarioCommand, () => CommandState.Enabled);
         }
 
+        /// <summary>The code under which the view reads its security scenario button's state.</summary>
+        private const short OpenSecurityScenarioCommandCode = 2285;
+
         public override short SystemObjectCode => (short)RacsSystemObjectCodes.Alarm;
+
+        /// <summary>Whether the permission manager lets the operator open an alarm's security scenario.</summary>
+        private bool MayOpenSecurityScenario => (Services.GetService<Dratara.Application.Commands.CommandPermissionManager.ICommandPermissionManager>()
+            ?.GetCommandPermission(SystemObjectCode, OpenSecurityScenarioCommandCode) ?? CommandState.Enabled) == CommandState.Enabled;
 
         private IAlarmProxyService Alarms => Services.Data<IAlarmProxyService>();
 
@@ -36,7 +45,7 @@ namespace Dratara.Racs.Application.Presenters.StandardView
             DialogView.InitGridColumnsAndSorting();
             DialogView.FillOperators(Services.Data<IOperatorProxyService>().GetAllListItems().Select(o => new ListItem { ID = o.ID, Name = o.Name, Value = o.ID.ToString() }).ToList());
             DialogView.ShowCancelAlarmButton();
-            DialogView.SaveInfoAboutOperatorPermissionForFurtherUse(true, false, true);
+            DialogView.SaveInfoAboutOperatorPermissionForFurtherUse(true, MayOpenSecurityScenario, true);
             DialogView.ObjectHasCctvLinks = ObjectVideoLinks.Of(Services, ObjectType).Any(l => l.ObjectID == EditedRowId);
             return this.Try(FillAlarms);
         }
@@ -99,6 +108,7 @@ namespace Dratara.Racs.Application.Presenters.StandardView
 
         public void OnOpenSecurityScenarioCommand()
         {
+            SecurityScenarioExecutionViewPresenter.Open(Services, DialogView.SelectedAlarm, View);
         }
 
         public void OnSelectedRowChanged() => DialogView.RefreshEnablementOfButtons();

@@ -1,7 +1,23 @@
+using System.Collections.Generic;
+using Dratara.Domain.Core;
+
 namespace Dratara.Racs.Domain.MainModule.Entities
 {
-    public class SecurityScenario
+    /// <summary>
+    /// A security scenario as it runs for an alarm: who opened and closed it and when, the operator's remarks and
+    /// note, and the steps confirmed.
+    /// </summary>
+    public class SecurityScenario : EntityBase
     {
+        public int AlarmID { get; set; }
+
+        public int ScenarioDefinitionID { get; set; }
+
+        /// <summary>
+        /// The IDs of the definition's steps confirmed or carried out.
+        /// </summary>
+        public List<int> ConfirmedStepIDs { get; set; }
+
         public string ClosedByName { get; set; }
 
         public string ClosedDateTimeDisplayText { get; set; }
