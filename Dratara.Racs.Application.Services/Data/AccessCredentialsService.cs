@@ -73,6 +73,8 @@ namespace Dratara.Racs.Application.Services.Data
             _rights.RemoveAll(entity.ID);
             foreach (var koneRights in PartsOf<AccessCredentialKoneAccessRights>(CredentialKey, entity.ID))
                 RemovePart<AccessCredentialKoneAccessRights>(koneRights.ID);
+            foreach (var call in PartsOf<AccessCredentialKoneDestinationCall>(CredentialKey, entity.ID))
+                RemovePart<AccessCredentialKoneDestinationCall>(call.ID);
             foreach (var assignment in PartsOf<OrganizationAccessCredential>("AccessCredentialID", entity.ID))
                 RemovePart<OrganizationAccessCredential>(assignment.ID);
             Delete(entity, autoUnlinkRelatedObjects, clientWins);
@@ -325,6 +327,26 @@ namespace Dratara.Racs.Application.Services.Data
         public void UpdateKoneAccessRights(AccessCredentialKoneAccessRights original, AccessCredentialKoneAccessRights modified)
         {
             UpdatePart(original, modified, true);
+        }
+
+        public IList<AccessCredentialKoneDestinationCall> GetKoneDestinationCalls(int accessCredentialId)
+        {
+            return PartsOf<AccessCredentialKoneDestinationCall>(CredentialKey, accessCredentialId);
+        }
+
+        public int AddKoneDestinationCall(int accessCredentialId, AccessCredentialKoneDestinationCall destinationCall)
+        {
+            return AddPart(CredentialKey, accessCredentialId, destinationCall);
+        }
+
+        public void UpdateKoneDestinationCall(AccessCredentialKoneDestinationCall original, AccessCredentialKoneDestinationCall modified)
+        {
+            UpdatePart(original, modified, true);
+        }
+
+        public void RemoveKoneDestinationCall(int id)
+        {
+            RemovePart<AccessCredentialKoneDestinationCall>(id);
         }
 
         #endregion

@@ -135,6 +135,17 @@ namespace Dratara.Racs.Application.Services.Data
 
         void UpdateKoneAccessRights(AccessCredentialKoneAccessRights original, AccessCredentialKoneAccessRights modified);
 
+        /// <summary>
+        /// The KONE destination calls of the credential.
+        /// </summary>
+        IList<AccessCredentialKoneDestinationCall> GetKoneDestinationCalls(int accessCredentialId);
+
+        int AddKoneDestinationCall(int accessCredentialId, AccessCredentialKoneDestinationCall destinationCall);
+
+        void UpdateKoneDestinationCall(AccessCredentialKoneDestinationCall original, AccessCredentialKoneDestinationCall modified);
+
+        void RemoveKoneDestinationCall(int id);
+
         #endregion
     }
 }

@@ -171,5 +171,35 @@ namespace Dratara.Racs.Application.Presenters.StandardView.Tests
             Assert.Equal(1, stored.KoneRightType);
             Assert.Equal(zone.ID, stored.KoneTimeZoneID);
         }
+
+        [Fact]
+        public void A_credentials_kone_destination_calls_tab_stores_the_call_added_in_its_dialog_and_the_home_floor_set_in_its_edit_dialog()
+        {
+            var credential = AddCredential("Card 44");
+            var controller = new VirtualController { Name = "KONE 44", VirtualControllerServer = new Dratara.Domain.Common.Entities.VirtualControllerServer { Name = "Server 44" } };
+            _database.Save(controller);
+            var group = new KoneGroupControllerGroup { Name = "Group 44", VirtualControllerID = controller.ID, Controllers = new System.Collections.Generic.List<KoneGroupControllerController>() };
+            var lobby = new Floor { Name = "Lobby 44", FloorNumber = 1, VirtualControllerID = controller.ID };
+            var roof = new Floor { Name = "Roof 44", FloorNumber = 9, VirtualControllerID = controller.ID };
+            _database.Save(group, lobby, roof);
+
+            OnTab<WinFormsViews.AccessCredentialKoneDestinationCallListView>(credential.ID, 6, tab =>
+            {
+                Assert.True(ScreensHost.RunDialog(() => ScreensHost.Find<ListControlToolbar>(tab).btnAdd.PerformClick(), dialog =>
+                {
+                    ScreensHost.Find<LookUpEdit>(dialog, "lueGroup").EditValue = group.ID;
+                    ScreensHost.Find<LookUpEdit>(dialog, "lueHomeFloor").EditValue = lobby.ID;
+                    ScreensHost.Find<SimpleButton>(dialog, "btnOK").PerformClick();
+                }));
+                Assert.True(ScreensHost.RunDialog(() => ScreensHost.Find<ListControlToolbar>(tab).btnEdit.PerformClick(), dialog =>
+                {
+                    ScreensHost.Find<LookUpEdit>(dialog, "lueHomeFloor").EditValue = roof.ID;
+                    ScreensHost.Find<SimpleButton>(dialog, "btnOK").PerformClick();
+                }));
+            });
+
+            var stored = Assert.Single(Credentials.GetKoneDestinationCalls(credential.ID));
+            Assert.Equal(new object[] { group.ID, roof.ID, "Group 44", "Roof 44" }, new object[] { stored.KoneGroupID, stored.HomeFloorID, stored.KoneGroupName, stored.HomeFloorName });
+        }
     }
 }

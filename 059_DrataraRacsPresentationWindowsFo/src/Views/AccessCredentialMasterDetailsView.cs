@@ -6,8 +6,8 @@ namespace Dratara.Racs.Presentation.WindowsForms.Views
 {
     /// <summary>
     /// The access credentials document: their list above the focused one's details, authentication factors, assigned
-    /// access rights and rights groups, and the port profiles and KONE access rights tabs (hidden until shown). Its
-    /// destination call and organization tabs are left out.
+    /// access rights and rights groups, and the port profiles, KONE access rights and KONE destination calls tabs (hidden
+    /// until shown). Its organization tab is left out.
     /// </summary>
     public class AccessCredentialMasterDetailsView : ComposedMasterDetailsView, IAccessCredentialMasterDetailsView
     {
@@ -16,10 +16,12 @@ namespace Dratara.Racs.Presentation.WindowsForms.Views
                 new AccessCredentialAccessRightsAssignedListView { Text = "Access rights" },
                 new AccessCredentialAccessRightsGroupAssignedListView { Text = "Access rights groups" },
                 new AccessCredentialPortProfileAssignedListView { Text = "Port profiles" },
-                new AccessCredentialKoneRightsListView { Text = "KONE access rights" })
+                new AccessCredentialKoneRightsListView { Text = "KONE access rights" },
+                new AccessCredentialKoneDestinationCallListView { Text = "KONE destination calls" })
         {
             TabGroup.TabPages[4].Visibility = LayoutVisibility.Never;
             TabGroup.TabPages[5].Visibility = LayoutVisibility.Never;
+            TabGroup.TabPages[6].Visibility = LayoutVisibility.Never;
         }
 
         public new IAccessCredentialMasterDetailsViewEvents EventsHandler
@@ -38,9 +40,9 @@ namespace Dratara.Racs.Presentation.WindowsForms.Views
             TabGroup.TabPages[5].Visibility = LayoutVisibility.Always;
         }
 
-        /// <summary>This view has no KONE destination call tab.</summary>
         public void ShowKoneDestinationCallTab()
         {
+            TabGroup.TabPages[6].Visibility = LayoutVisibility.Always;
         }
 
         /// <summary>This view has no organization tab.</summary>
@@ -58,8 +60,7 @@ namespace Dratara.Racs.Presentation.WindowsForms.Views
 
         public string TabAuthenticationFactorsText { set => TabGroup.TabPages[1].Text = value; }
 
-        /// <summary>Sets the caption of a tab this view does not have.</summary>
-        public string TabKoneDestinationCallText { set { } }
+        public string TabKoneDestinationCallText { set => TabGroup.TabPages[6].Text = value; }
 
         /// <summary>Sets the caption of a tab this view does not have.</summary>
         public string TabOrganizationText { set { } }

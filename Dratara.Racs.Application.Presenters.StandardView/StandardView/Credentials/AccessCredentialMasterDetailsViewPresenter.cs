@@ -13,8 +13,8 @@ namespace Dratara.Racs.Application.Presenters.StandardView
     /// <summary>
     /// The access credentials document (or the one credential it was opened for): their list and the details of the
     /// focused one, its authentication factors, its assigned access rights, rights groups and port profiles and its
-    /// KONE access rights. The port profiles and KONE rights tabs show when the operator may read those kinds (as the
-    /// tree shows a port controller's profiles).
+    /// KONE access rights and destination calls. The port profiles tab shows when the operator may read port profiles,
+    /// the KONE tabs when he may read KONE rights (as the tree shows a port controller's profiles).
     /// </summary>
     [ViewPresenter]
     public class AccessCredentialMasterDetailsViewPresenter : EntityMasterDetailsViewPresenter<IAccessCredentialMasterDetailsView>,
@@ -44,6 +44,7 @@ namespace Dratara.Racs.Application.Presenters.StandardView
             yield return new AccessCredentialAccessRightsGroupAssignedListViewPresenter(Services, null);
             yield return new AccessCredentialPortProfileAssignedListViewPresenter(Services, null);
             yield return new AccessCredentialKoneRightsListViewPresenter(Services, null);
+            yield return new AccessCredentialKoneDestinationCallListViewPresenter(Services, null);
         }
 
         protected override void OnViewAttached()
@@ -57,6 +58,7 @@ namespace Dratara.Racs.Application.Presenters.StandardView
             if (permissions.HasPermission(SystemObjectType.KoneRights, Permissions.Read) == CommandState.Enabled)
             {
                 MasterDetailsView.ShowKoneAccessRightsTab();
+                MasterDetailsView.ShowKoneDestinationCallTab();
             }
         }
     }
