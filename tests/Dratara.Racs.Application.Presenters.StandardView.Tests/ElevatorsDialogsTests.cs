@@ -4,8 +4,13 @@ using DevExpress.XtraEditors;
 using Dratara.Application.Presenters.Core;
 using Dratara.Application.Presenters.StandardView.Core;
 using Dratara.Application.Services.Core.ServerProxy;
+using Dratara.Application.Services.Images;
+using Dratara.Application.Tests;
 using Dratara.Domain.Common.Entities;
+using Dratara.Presentation.WindowsForms.Core.ServicesCache;
+using Dratara.Racs.Application.Presenters.TreeView;
 using Dratara.Racs.Application.Services.Data;
+using Dratara.Racs.Application.Views.TreeView;
 using Dratara.Racs.Domain.MainModule.Entities;
 using Dratara.Racs.Infrastructure.Data.Tests;
 using Xunit;
@@ -92,6 +97,65 @@ namespace Dratara.Racs.Application.Presenters.StandardView.Tests
             Assert.Equal(EditViewDialogResult.Success, result);
             var stored = services.GetService<IServerProxy>().GetService<IKoneTurnstileDisplayProxyService>().GetById(display.ID);
             Assert.Equal(new[] { "Gate display east", "North turnstiles" }, new[] { stored.Name, stored.Description });
+        }
+
+        [Fact]
+        public void ADopAddedFromAControllersListIsStoredWithItsFloorAndListed()
+        {
+            var services = ScreensHost.CreateServices(_database);
+            var controller = new VirtualController { Name = "KONE", VirtualControllerServer = new VirtualControllerServer { Name = "Server" } };
+            _database.Save(controller);
+            var floor = new Floor { VirtualControllerID = controller.ID, FloorNumber = 3 };
+            _database.Save(floor);
+
+            var list = new KoneGroupControllerDopListViewPresenter(services, controller.ID + "_KoneGroupControllerDops");
+            list.ShowView(ShowMode.Document, new MasterDetailsViewParameters { ParametersType = MasterDetailsViewParametersType.Master, Id = controller.ID });
+            var view = (Control)list.View;
+            Assert.True(ScreensHost.RunDialog(() => list.OnAddCommand(), dialog =>
+            {
+                ScreensHost.Find<TextEdit>(dialog, "txtDopName").Text = "Lobby DOP";
+                ScreensHost.Find<LookUpEdit>(dialog, "lueKoneDopID").EditValue = 7;
+                ScreensHost.Find<LookUpEdit>(dialog, "lueKoneDopFloorID").EditValue = floor.ID;
+                ScreensHost.Find<SimpleButton>(dialog, "btnOK").PerformClick();
+            }));
+            ScreensHost.Pump();
+
+            var stored = services.GetService<IServerProxy>().GetService<IKoneGroupControllerDopProxyService>().GetByControllerId(controller.ID).Single();
+            Assert.Equal(new object[] { "Lobby DOP", 7, floor.ID, "3" }, new object[] { stored.Name, stored.KoneDopID, stored.FloorID, stored.FloorName });
+            Assert.Equal(new[] { "Lobby DOP" }, ScreensHost.Column(view, "Name"));
+            view.FindForm().Close();
+        }
+
+        [Fact]
+        public void AFloorAddedOnItsControllersFloorsFolderAndEditedOnItsNodeIsStoredWithItsNameAndDescription()
+        {
+            var services = ScreensHost.CreateServices(_database);
+            services.AddService<ISystemImageService>(ViewServicesCache.SystemImageService);
+            var controller = new VirtualController { Name = "KONE", VirtualControllerServer = new VirtualControllerServer { Name = "Server" } };
+            _database.Save(controller);
+
+            var folder = new RootFloorTreeNodeViewPresenter(services, null) { View = new RootFloorTreeNodeView(new RecordingTreeView { CurrentNodeId = controller.ID }) };
+            var added = AddViewDialogResult.Canceled;
+            Assert.True(ScreensHost.RunDialog(() => added = folder.ShowModalAddingView(), dialog =>
+            {
+                ScreensHost.Find<TextBox>(dialog, "Name").Text = "Lobby";
+                var number = ScreensHost.Find<ComboBox>(dialog, "FloorNumber");
+                number.SelectedItem = number.Items.Cast<object>().Single(i => i.ToString() == "2");
+                ScreensHost.Find<SimpleButton>(dialog, "btnOK").PerformClick();
+            }));
+            var floors = services.GetService<IServerProxy>().GetService<IFloorProxyService>();
+            var floor = floors.GetAllByVirtualControllerId(controller.ID).Single();
+
+            var node = new FloorsTreeNodeViewPresenter(services, null) { View = new FloorTreeNodeView(new RecordingTreeView { CurrentNodeId = floor.ID }) };
+            Assert.True(ScreensHost.RunDialog(() => node.ShowModalEditingView(), dialog =>
+            {
+                ScreensHost.Find<TextBox>(dialog, "Description").Text = "Reception";
+                ScreensHost.Find<SimpleButton>(dialog, "btnOK").PerformClick();
+            }));
+
+            Assert.Equal(AddViewDialogResult.Success, added);
+            floor = floors.GetById(floor.ID);
+            Assert.Equal(new object[] { "Lobby", 2, "Reception" }, new object[] { floor.Name, floor.FloorNumber, floor.Description });
         }
     }
 }
