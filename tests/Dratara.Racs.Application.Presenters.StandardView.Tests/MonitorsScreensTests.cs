@@ -217,10 +217,18 @@ namespace Dratara.Racs.Application.Presenters.StandardView.Tests
                     // only an answering device's channel can be dragged from the list
                     Assert.True(Within(() => Listed()?.IsDeviceAlive == true));
 
+                    // dragged with the display's pointer, as a user drags it
+                    view.FindForm().Bounds = new System.Drawing.Rectangle(0, 0, 1000, 700);
+                    ScreensHost.Pump();
                     var tile = ScreensHost.Find<Dratara.Presentation.Components.CctvChannelPreview>(view);
-                    typeof(Control).GetMethod("OnDragDrop", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic)
-                        .Invoke(tile, new object[] { new DragEventArgs(new DataObject(typeof(CctvDeviceChannelViewInfo).FullName, Listed()), 0, 0, 0, DragDropEffects.Move, DragDropEffects.Move) });
+                    var table = grid.Controls.OfType<DataGridView>().Single();
+                    var row = table.GetRowDisplayRectangle(((DevExpress.XtraGrid.Views.Grid.GridView)grid.MainView).FindRow(Listed()), false);
+                    var from = table.PointToScreen(new System.Drawing.Point(row.X + row.Width / 2, row.Y + row.Height / 2));
+                    var to = tile.PointToScreen(new System.Drawing.Point(tile.Width / 2, tile.Height / 2));
+                    var hand = new System.Threading.Thread(() => Pointer.Drag(from, to, () => stream.Players == 1));
+                    hand.Start();
                     Assert.True(Within(() => stream.Players == 1));
+                    hand.Join();
                     var window = tile.Handle;
 
                     var widget = ScreensHost.Find<Presentation.WindowsForms.Common.Views.CctvDeviceChannelsWidgetView>(view);
@@ -233,6 +241,62 @@ namespace Dratara.Racs.Application.Presenters.StandardView.Tests
                 {
                     view.FindForm().Close();
                 }
+            }
+        }
+
+        /// <summary>The display's pointer, moved and pressed through the X server's test extension.</summary>
+        private static class Pointer
+        {
+            [System.Runtime.InteropServices.DllImport("libX11.so.6")]
+            private static extern System.IntPtr XOpenDisplay(string name);
+
+            [System.Runtime.InteropServices.DllImport("libX11.so.6")]
+            private static extern int XCloseDisplay(System.IntPtr display);
+
+            [System.Runtime.InteropServices.DllImport("libX11.so.6")]
+            private static extern int XFlush(System.IntPtr display);
+
+            [System.Runtime.InteropServices.DllImport("libXtst.so.6")]
+            private static extern int XTestFakeMotionEvent(System.IntPtr display, int screen, int x, int y, ulong delay);
+
+            [System.Runtime.InteropServices.DllImport("libXtst.so.6")]
+            private static extern int XTestFakeButtonEvent(System.IntPtr display, uint button, bool press, ulong delay);
+
+            [System.Runtime.InteropServices.DllImport("libXtst.so.6")]
+            private static extern int XTestFakeKeyEvent(System.IntPtr display, uint keycode, bool press, ulong delay);
+
+            [System.Runtime.InteropServices.DllImport("libX11.so.6")]
+            private static extern byte XKeysymToKeycode(System.IntPtr display, System.IntPtr keysym);
+
+            /// <summary>
+            /// Presses the left button at one point, moves in steps to the other and releases it there; a drag still
+            /// running when the drop has not come within seconds is ended by Escape (so a missed drop fails, not hangs).
+            /// </summary>
+            public static void Drag(System.Drawing.Point from, System.Drawing.Point to, System.Func<bool> dropped)
+            {
+                var display = XOpenDisplay(null);
+                for (var step = 0; step <= 12; step++)
+                {
+                    if (step == 2)
+                        XTestFakeButtonEvent(display, 1, true, 0);
+                    var part = System.Math.Max(0, step - 2) / 10.0;
+                    XTestFakeMotionEvent(display, -1, (int)(from.X + (to.X - from.X) * part), (int)(from.Y + (to.Y - from.Y) * part), 0);
+                    XFlush(display);
+                    System.Threading.Thread.Sleep(150);
+                }
+                XTestFakeButtonEvent(display, 1, false, 0);
+                XFlush(display);
+                var watch = System.Diagnostics.Stopwatch.StartNew();
+                while (!dropped() && watch.ElapsedMilliseconds < 5000)
+                    System.Threading.Thread.Sleep(100);
+                if (!dropped())
+                {
+                    var escape = XKeysymToKeycode(display, (System.IntPtr)0xff1b);
+                    XTestFakeKeyEvent(display, escape, true, 0);
+                    XTestFakeKeyEvent(display, escape, false, 0);
+                    XFlush(display);
+                }
+                XCloseDisplay(display);
             }
         }
 

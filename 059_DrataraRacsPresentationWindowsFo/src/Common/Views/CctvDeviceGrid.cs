@@ -125,10 +125,12 @@ namespace Dratara.Racs.Presentation.WindowsForms.Common.Views
             // point; vertical movement alone never starts one.
             if (_currentElement != null && !_currentElement.IsCurrentlyUsed && ((Math.Abs(_clickPoint.X - e.X) > 10)))
             {
-                view.GridControl.DoDragDrop(_currentElement, DragDropEffects.Move);
-                DXMouseEventArgs.GetMouseArgs(e).Handled = true;
-                // Cleared after the drag so one press starts at most one drag.
+                var element = _currentElement;
+                // Cleared before the drag so one press starts at most one drag: Mono ends a drag by handing the
+                // pending events on, a move of this grid among them, before DoDragDrop returns.
                 _currentElement = null;
+                view.GridControl.DoDragDrop(element, DragDropEffects.Move);
+                DXMouseEventArgs.GetMouseArgs(e).Handled = true;
             }
         }
 
