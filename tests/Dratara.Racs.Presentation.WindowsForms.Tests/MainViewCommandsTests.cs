@@ -135,24 +135,32 @@ namespace Dratara.Racs.Presentation.WindowsForms.Tests
         }
 
         /// <summary>
-        /// Unlicensed, under the program's permission manager, the persons list's online management wizards and its permanent
-        /// delete are refused as its add, edit and delete are (they stayed enabled, and guard1 deleted a person through them).
+        /// Unlicensed, under the program's permission manager, the persons list's online management wizards, permanent delete,
+        /// group assignment, card print and quick add, and the visitors list's wizards and permanent delete, are refused as
+        /// their add, edit and delete are (they stayed enabled, and guard1 deleted a person or moved it to a group through them).
         /// </summary>
         [Fact]
-        public void The_persons_lists_wizards_and_permanent_delete_follow_the_licence()
+        public void The_persons_and_visitors_lists_commands_that_change_data_follow_the_licence()
         {
             _fixture.Store(new AccessUserPerson { Name = "Listed Person" });
+            _fixture.Store(new AccessUserVisitor { Name = "Listed Visitor" });
             _services.AddService<Dratara.Application.Commands.CommandPermissionManager.ICommandPermissionManager>(new Racs.Application.Commands.VisoCommandPermissionManager(
                 _fixture.ServerProxy.GetService<Dratara.Infrastructure.Licensing.Validation.ILicenseValidator>(), _fixture.ServerProxy.GetService<IAuthorizationService>()));
+            System.Collections.Generic.List<DevExpress.XtraBars.BarItem> Items<TList>(params string[] names) where TList : Control
+            {
+                AutomationScreensFixture.Pump();
+                var list = _loader.MainView.MdiChildren.Select(f => AutomationScreensFixture.Find<TList>(f)).Single(v => v != null);
+                return typeof(TList).GetFields(System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic)
+                    .Where(f => names.Any(f.Name.Contains)).Select(f => (DevExpress.XtraBars.BarItem)f.GetValue(list)).ToList();
+            }
             try
             {
                 Window.OnShowAllAccessUserPersonsViewCommand();
-                AutomationScreensFixture.Pump();
-                var list = _loader.MainView.MdiChildren.Select(f => AutomationScreensFixture.Find<Racs.Presentation.WindowsForms.Common.Views.AccessUserPersonListView>(f)).Single(v => v != null);
-                var items = typeof(Racs.Presentation.WindowsForms.Common.Views.AccessUserPersonListView).GetFields(System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic)
-                    .Where(f => f.Name.Contains("PersonWizard") || f.Name.Contains("DeletePermanently")).Select(f => (DevExpress.XtraBars.BarItem)f.GetValue(list)).ToList();
+                var items = Items<Racs.Presentation.WindowsForms.Common.Views.AccessUserPersonListView>("PersonWizard", "DeletePermanently", "AssignToGroup", "CardPrint", "QuickAdd");
+                Window.OnShowAllAccessUserVisitorsViewCommand();
+                items.AddRange(Items<Racs.Presentation.WindowsForms.Common.Views.AccessUserVisitorListView>("VisitorWizard", "DeletePermanently"));
 
-                Assert.Equal(8, items.Count);
+                Assert.Equal(20, items.Count);
                 Assert.DoesNotContain(items, i => i.Enabled);
             }
             finally

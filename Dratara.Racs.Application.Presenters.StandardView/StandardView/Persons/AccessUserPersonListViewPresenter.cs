@@ -18,8 +18,9 @@ namespace Dratara.Racs.Application.Presenters.StandardView
     /// <summary>
     /// The list of the persons: all, or the persons of the group the view was opened for, with their groups,
     /// departments, positions and custom fields. Its toolbar opens the card template choice, the group assignment of
-    /// the selected persons, the users' detailed report and their location; its online management wizards and its
-    /// permanent delete follow the licence and the operator's permissions on the persons, as its add, edit and delete do.
+    /// the selected persons, the users' detailed report and their location; its online management wizards, its permanent
+    /// delete, its group assignment, card print and quick add follow the licence and the operator's permissions on the
+    /// persons, as its add, edit and delete do.
     /// </summary>
     [ViewPresenter]
     public class AccessUserPersonListViewPresenter : EntityListViewPresenter<IAccessUserPersonListView, AccessUserPerson>, IAccessUserPersonListViewEvents
@@ -31,6 +32,9 @@ namespace Dratara.Racs.Application.Presenters.StandardView
             BindCommand((short)RacsCommands.ShowEditPersonWizard, OnShowEditPersonWizardCommand, RowCommandState);
             BindCommand((short)RacsCommands.ShowDeletePersonWizard, OnShowDeletePersonWizardCommand, RowCommandState);
             BindCommand((short)RacsCommands.DeletePermanently, OnDeletePermanentlyCommand, RowCommandState);
+            BindCommand((short)RacsCommands.AssignSelectedPersonToGroup, OnAssignToGroupCommand, RowCommandState);
+            BindCommand((short)RacsCommands.ShowCardsTemplateSelectView, OnShowCardTemplateSelectViewCommand, RowCommandState);
+            BindCommand(CommonCommands.AddQuickAdd, OnShowAddQuickAddCommand, () => CommandState.Enabled);
         }
 
         public override short SystemObjectCode => (short)RacsSystemObjectCodes.AccessUserPerson;

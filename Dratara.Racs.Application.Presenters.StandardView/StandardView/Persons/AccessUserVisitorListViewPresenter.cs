@@ -1,13 +1,16 @@
 using System.Collections.Generic;
 using System.Linq;
+using Dratara.Application.Commands;
 using Dratara.Application.Presenters.Core;
 using Dratara.Application.Presenters.StandardView.Core;
 using Dratara.Application.Services.Core.ServerProxy;
 using Dratara.Domain.Core;
+using Dratara.Domain.Security.Enumerations;
 using Dratara.Racs.Application.Presenters.StandardView.Common;
 using Dratara.Racs.Application.Services.Data;
 using Dratara.Racs.Application.Views.StandardView.Common;
 using Dratara.Racs.Domain.MainModule.Entities;
+using Dratara.Racs.Domain.MainModule.Enumerations;
 using Dratara.Racs.Domain.MainModule.Helpers;
 using IServiceProvider = Dratara.Application.Services.Core.IServiceProvider;
 
@@ -15,7 +18,9 @@ namespace Dratara.Racs.Application.Presenters.StandardView
 {
     /// <summary>
     /// The list of the visitors: all, or those of the group the view was opened for, with their groups, visit zones,
-    /// companies and attendants. Its toolbar opens the persons' online wizard for a visitor and the visitors' location.
+    /// companies and attendants. Its toolbar opens the persons' online wizard for a visitor and the visitors' location;
+    /// the wizard's add and delete and its permanent delete follow the licence and the operator's permissions on the
+    /// visitors, as its add, edit and delete do.
     /// </summary>
     [ViewPresenter]
     public class AccessUserVisitorListViewPresenter : EntityListViewPresenter<IAccessUserVisitorListView, AccessUserVisitor>, IAccessUserVisitorListViewEvents
@@ -23,6 +28,9 @@ namespace Dratara.Racs.Application.Presenters.StandardView
         public AccessUserVisitorListViewPresenter(IServiceProvider services, string viewRunParameters)
             : base(services, viewRunParameters)
         {
+            BindCommand((short)RacsCommands.AccessUserVisitorAdd, OnShowCreateVisitorWizardCommand, () => CommandState.Enabled);
+            BindCommand((short)RacsCommands.AccessUserVisitorDelete, OnShowDeleteVisitorWizardCommand, RowCommandState);
+            BindCommand((short)StandardCommands.CommandPermanentlyDelete, OnDeletePermanentlyCommand, RowCommandState);
         }
 
         public override short SystemObjectCode => (short)RacsSystemObjectCodes.AccessUserVisitor;
