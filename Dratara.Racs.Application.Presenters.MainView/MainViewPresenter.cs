@@ -26,7 +26,7 @@ namespace Dratara.Racs.Application.Presenters.MainView
     /// alerts pane open with it (nothing else opens those tool views);
     /// its commands open the screens of the objects (all of them), the monitors, the settings documents and the
     /// dialogs (system settings, data import, factor search, communication key, entry wizard, event log clearing, the operator's
-    /// password, about, the data export wizard). The commands whose screen has no presenter or view in the program do nothing.
+    /// password, about, the data export wizard, the database's description). The commands whose screen has no presenter or view in the program do nothing.
     /// </summary>
     [ViewPresenter]
     public class MainViewPresenter : BaseViewPresenter<IMainView>, IMainViewPresenterActions, IMainViewEvents
@@ -112,7 +112,7 @@ namespace Dratara.Racs.Application.Presenters.MainView
         {
             var context = Services.GetService<IServerProxy>().GetService<IContextService>();
             MainView.FillCurrentServerName(context.GetCurrentServerName());
-            MainView.FillCurrentDatabaseName(context.GetCurrentDatabaseName(), null);
+            MainView.FillCurrentDatabaseName(context.GetCurrentDatabaseName(), context.GetCurrentDatabaseDescription());
             MainView.FillCurrentOperatorLogin(CurrentOperator?.Login);
             MainView.FillOperatorOptions(OperatorCommonElementsLocalization.ChangePasswordText, OperatorCommonElementsLocalization.LogoutText,
                 CurrentOperator?.ActiveAuthenticationMode ?? 0);
@@ -372,8 +372,17 @@ namespace Dratara.Racs.Application.Presenters.MainView
         {
         }
 
+        /// <summary>Edits the database's description; once stored, the window shows it with the database's name.</summary>
         public void OnEditDatabaseDescriptionCommand()
         {
+            ViewPresenterManager.CreatePresenterInstance<DatabaseDescriptionEditViewPresenter>().ShowDialog(result =>
+            {
+                if (Equals(result, EditViewDialogResult.Success))
+                {
+                    var context = Services.GetService<IServerProxy>().GetService<IContextService>();
+                    MainView.FillCurrentDatabaseName(context.GetCurrentDatabaseName(), context.GetCurrentDatabaseDescription());
+                }
+            }, new EditViewParameters(), View);
         }
 
         public void OnCloseCurrentDocumentCommand()

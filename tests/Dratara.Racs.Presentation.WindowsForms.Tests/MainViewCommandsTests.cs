@@ -564,6 +564,37 @@ namespace Dratara.Racs.Presentation.WindowsForms.Tests
         }
 
         [Fact]
+        public void The_database_description_entered_is_stored_in_the_database_and_shown_with_its_name()
+        {
+            try
+            {
+                var timer = new Timer { Interval = 50 };
+                timer.Tick += (s, e) =>
+                {
+                    var dialog = System.Windows.Forms.Application.OpenForms.Cast<Form>().LastOrDefault(f => f.Visible && f.Modal);
+                    if (dialog != null)
+                    {
+                        timer.Stop();
+                        AutomationScreensFixture.Find<MemoEdit>(dialog, "txtDescription").Text = "Head office";
+                        AutomationScreensFixture.Find<SimpleButton>(dialog, "btnOK").PerformClick();
+                    }
+                };
+                timer.Start();
+                Window.OnEditDatabaseDescriptionCommand();
+                timer.Dispose();
+
+                var context = _fixture.ServerProxy.GetService<Dratara.Application.Services.Data.IContextService>();
+                Assert.Equal("Head office", context.GetCurrentDatabaseDescription());
+                var databaseName = (DevExpress.XtraBars.BarStaticItem)typeof(Views.MainView).GetField("barDatabaseName", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).GetValue(_loader.MainView);
+                Assert.Equal("Head office", databaseName.SuperTip.ToString());
+            }
+            finally
+            {
+                _loader.MainView.Close();
+            }
+        }
+
+        [Fact]
         public void The_change_password_command_opens_the_password_dialog_of_the_operator_logged_in()
         {
             try
