@@ -44,11 +44,11 @@ namespace Dratara.Racs.Application.Services
             get { return true; }
         }
 
-        /// <summary>The object an Insert adds in use, or the one an Update brings into use (a disabled one enabled).</summary>
+        /// <summary>The object an Insert adds (or a Restore brings back) in use, or the one an Update brings into use (a disabled one enabled).</summary>
         private static object AddedInUse(IMethodInvocation input)
         {
             var args = input.Arguments;
-            if (input.MethodBase.Name == "Insert" && args.Length == 1 && args[0] != null)
+            if ((input.MethodBase.Name == "Insert" || input.MethodBase.Name == "Restore") && args.Length == 1 && args[0] != null)
                 return InUse(args[0]) ? args[0] : null;
             if (input.MethodBase.Name == "Update" && args.Length >= 2 && args[0] != null && args[1] != null && !InUse(args[0]))
                 return InUse(args[1]) ? args[1] : null;

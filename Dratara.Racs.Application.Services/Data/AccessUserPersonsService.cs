@@ -73,6 +73,26 @@ namespace Dratara.Racs.Application.Services.Data
             return Store<AccessUserPerson>().Find(p => !p.IsTemplate);
         }
 
+        public IList<AccessUserPerson> GetAllDeleted()
+        {
+            return Store<AccessUserPerson>().Find(p => !p.IsTemplate && !(p is AccessUserVisitor) && p.ModificationInfo.Deleted);
+        }
+
+        public IList<AccessUserVisitor> GetAllDeletedVisitors()
+        {
+            return Store<AccessUserVisitor>().Find(v => !v.IsTemplate && v.ModificationInfo.Deleted);
+        }
+
+        public void Restore(AccessUserPerson entity)
+        {
+            Change<AccessUserPerson>(entity.ID, p => p.ModificationInfo.Deleted = false);
+        }
+
+        public void DeletePermanently(AccessUserPerson entity)
+        {
+            RemovePart<AccessUserPerson>(entity.ID);
+        }
+
         public IList<AccessUserPerson> GetAllListItemsWithoutAssetAssigns(int accessUserAssetId, Guid sessionToken)
         {
             var holders = new HashSet<int>(Store<AccessUserPerson>().FindLinkedTo(Assets, accessUserAssetId).Select(p => p.ID));

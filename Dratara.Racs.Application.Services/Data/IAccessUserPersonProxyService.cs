@@ -44,6 +44,17 @@ namespace Dratara.Racs.Application.Services.Data
 
         IList<AccessUserPerson> GetAllListItemsIncludeDeletedWithoutAuthenticationLevelFiltering();
 
+        /// <summary>The persons (not the visitors) marked deleted.</summary>
+        IList<AccessUserPerson> GetAllDeleted();
+
+        IList<AccessUserVisitor> GetAllDeletedVisitors();
+
+        /// <summary>Brings a person or visitor marked deleted back into use.</summary>
+        void Restore(AccessUserPerson entity);
+
+        /// <summary>Removes a person or visitor marked deleted from the database.</summary>
+        void DeletePermanently(AccessUserPerson entity);
+
         IList<AccessUserPerson> GetAllListItemsWithoutAssetAssigns(int accessUserAssetId, Guid sessionToken);
 
         IList<AccessUserPerson> GetAllPersonsComboBoxItems();

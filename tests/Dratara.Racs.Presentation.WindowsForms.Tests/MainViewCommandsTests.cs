@@ -32,6 +32,8 @@ namespace Dratara.Racs.Presentation.WindowsForms.Tests
             {
                 Services = services;
             }
+
+            public override bool QueryConfirmation(string message, string caption) => true;
         }
 
         /// <summary>The operator logged in.</summary>
@@ -587,6 +589,36 @@ namespace Dratara.Racs.Presentation.WindowsForms.Tests
                 Assert.Equal("Head office", context.GetCurrentDatabaseDescription());
                 var databaseName = (DevExpress.XtraBars.BarStaticItem)typeof(Views.MainView).GetField("barDatabaseName", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).GetValue(_loader.MainView);
                 Assert.Equal("Head office", databaseName.SuperTip.ToString());
+            }
+            finally
+            {
+                _loader.MainView.Close();
+            }
+        }
+
+        [Fact]
+        public void The_persons_lists_show_deleted_lists_the_persons_marked_deleted_and_deletes_them_for_good()
+        {
+            var kept = _fixture.Store(new AccessUserPerson { Name = "Kept" });
+            var gone = _fixture.Store(new AccessUserPerson { Name = "Gone", ModificationInfo = new Dratara.Domain.Core.ModificationInfo { Deleted = true } });
+            try
+            {
+                Window.OnShowAllAccessUserPersonsViewCommand();
+                AutomationScreensFixture.Pump();
+                var list = _loader.MainView.MdiChildren.Select(f => AutomationScreensFixture.Find<Common.Views.AccessUserPersonListView>(f)).Single(v => v != null);
+                var shown = ReadModalDialog(list.OnShowDeletedViewCommand, dialog =>
+                {
+                    var view = AutomationScreensFixture.Find<Views.AccessUserPersonDeletedPersonsView>(dialog);
+                    var names = ((System.Collections.Generic.IEnumerable<AccessUserPerson>)view.DataSource).Select(p => p.Name).ToList();
+                    view.SelectAllRows();
+                    AutomationScreensFixture.Find<SimpleButton>(view, "btnDeletePermanently").PerformClick();
+                    return names.Concat(new[] { view.Count().ToString() }).ToList();
+                });
+
+                Assert.Equal(new[] { "Gone", "0" }, shown);
+                var stored = _fixture.ServerProxy.GetService<Racs.Application.Services.Data.IAccessUserPersonProxyService>().GetAllListItemsIncludeDeletedWithoutAuthenticationLevelFiltering().Select(p => p.ID).ToList();
+                Assert.Contains(kept.ID, stored);
+                Assert.DoesNotContain(gone.ID, stored);
             }
             finally
             {

@@ -128,14 +128,21 @@ namespace Dratara.Racs.Application.Presenters.StandardView
             }
         }
 
-        /// <summary>Removes the focused visitor from the lists, as the list's delete does (no view shows or restores a deleted visitor).</summary>
+        /// <summary>Removes the focused visitor from the lists, as the list's delete does (it stays marked deleted: "Show Deleted" restores it or deletes it for good).</summary>
         public void OnDeletePermanentlyCommand()
         {
             OnDeleteCommand();
         }
 
+        /// <summary>The visitors marked deleted; the list is read again when one was restored.</summary>
         public void OnShowDeletedViewCommand()
         {
+            var presenter = new AccessUserVisitorDeletedVisitorsViewPresenter(Services, null);
+            presenter.ShowDialog(null, null, View);
+            if (presenter.Restored)
+            {
+                RefreshView();
+            }
         }
 
         public void OnSynchronizeCommand()
