@@ -131,5 +131,61 @@ namespace Dratara.Racs.Presentation.WindowsForms.Tests
                 _loader.MainView.Close();
             }
         }
+    
+        [Fact]
+        public void The_persons_user_report_shows_the_focused_person_and_the_users_report_all_of_them()
+        {
+            var jane = _fixture.Store(new AccessUserPerson { Name = "Report Jane" });
+            _fixture.Store(new AccessUserPerson { Name = "Report Joe" });
+            try
+            {
+                _loader.MainView.OnShowAllAccessUserPersonsViewCommand();
+                AutomationScreensFixture.Pump();
+                var list = _loader.MainView.MdiChildren.Select(f => AutomationScreensFixture.Find<AccessUserPersonListView>(f)).Single(v => v != null);
+                var grid = (GridView)AutomationScreensFixture.Find<DevExpress.XtraGrid.GridControl>(list).MainView;
+                grid.FocusedRowHandle = Enumerable.Range(0, grid.RowCount).Single(r => (grid.GetRow(r) as AccessUserPerson)?.ID == jane.ID);
+                var item = (BarItem)typeof(AccessUserPersonListView).GetField("_toolbarButtonShowSelectedUserDetailedReport", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(list);
+                var allItem = (BarItem)typeof(AccessUserPersonListView).GetField("_toolbarButtonShowUserDetailedReport", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(list);
+
+                var selected = ReportedNames(item);
+                var all = ReportedNames(allItem);
+
+                Assert.Equal(new[] { "Report Jane" }, selected);
+                Assert.Contains("Report Jane", all);
+                Assert.Contains("Report Joe", all);
+            }
+            finally
+            {
+                _loader.MainView.Close();
+                // the persons report lists every person stored
+                using (var context = _fixture.ContextFactory.Create())
+                {
+                    context.RemoveRange(context.Set<AccessUserPerson>().Where(p => p.Name.StartsWith("Report ")));
+                    context.SaveChanges();
+                }
+            }
+        }
+
+        /// <summary>The names of the persons the report the item opened lists (closed once read).</summary>
+        private static string[] ReportedNames(BarItem item)
+        {
+            string[] names = null;
+            var timer = new Timer { Interval = 50 };
+            timer.Tick += (s, e) =>
+            {
+                var dialog = System.Windows.Forms.Application.OpenForms.Cast<Form>().LastOrDefault(f => f.Visible && f.Modal);
+                if (dialog != null)
+                {
+                    timer.Stop();
+                    var grid = (GridView)AutomationScreensFixture.Find<DevExpress.XtraGrid.GridControl>(AutomationScreensFixture.Find<Views.AccessUsersDetailedReportView>(dialog), "gridControl").MainView;
+                    names = Enumerable.Range(0, grid.RowCount).Select(r => ((AccessUserPerson)grid.GetRow(r)).Name).ToArray();
+                    dialog.Close();
+                }
+            };
+            timer.Start();
+            item.PerformClick();
+            timer.Dispose();
+            return names;
+        }
     }
 }

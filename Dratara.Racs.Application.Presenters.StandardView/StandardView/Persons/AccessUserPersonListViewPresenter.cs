@@ -24,6 +24,8 @@ namespace Dratara.Racs.Application.Presenters.StandardView
         public AccessUserPersonListViewPresenter(IServiceProvider services, string viewRunParameters)
             : base(services, viewRunParameters)
         {
+            BindCommand(global::Dratara.CommonCommands.Report, OnShowUsersDetailedReportViewCommand, () => Dratara.Application.Commands.CommandState.Enabled);
+            BindCommand((short)Dratara.Racs.Domain.MainModule.Enumerations.RacsCommands.ShowSelectedUserReport, OnShowSelectedUserDetailedReportViewCommand, RowCommandState);
         }
 
         public override short SystemObjectCode => (short)RacsSystemObjectCodes.AccessUserPerson;
@@ -119,12 +121,19 @@ namespace Dratara.Racs.Application.Presenters.StandardView
             }
         }
 
+        /// <summary>The detailed report of all the persons.</summary>
         public void OnShowUsersDetailedReportViewCommand()
         {
+            new AccessUsersDetailedReportViewPresenter(Services, null).ShowDialog(null, null, View);
         }
 
+        /// <summary>The detailed report of the focused person.</summary>
         public void OnShowSelectedUserDetailedReportViewCommand()
         {
+            if (SelectedRowIds().Length > 0)
+            {
+                new AccessUsersDetailedReportViewPresenter(Services, null).ShowDialog(null, SelectedRowIds(), View);
+            }
         }
 
         public void OnShowUsersLocationCommand()

@@ -16,7 +16,7 @@ using IServiceProvider = Dratara.Application.Services.Core.IServiceProvider;
 namespace Dratara.Racs.Application.Presenters.StandardView
 {
     /// <summary>
-    /// The detailed report of the persons: each with the access rights assigned (own or from a group) and the
+    /// The detailed report of the persons (all, or those whose IDs the view parameters give): each with the access rights assigned (own or from a group) and the
     /// credentials held, filtered in the view by group, credential and operator; printed or exported (into the
     /// operator's documents folder). Layouts are stored nowhere in the tree: their commands do nothing.
     /// </summary>
@@ -45,7 +45,8 @@ namespace Dratara.Racs.Application.Presenters.StandardView
                 DialogView.FillGroups(this.DataService<IAccessUserGroupProxyService>().GetAll().ToList());
                 DialogView.FillAccessCredentials(this.DataService<IAccessCredentialProxyService>().GetAll().ToList());
                 DialogView.FillOperators(this.DataService<IOperatorProxyService>().GetAll().ToList());
-                DialogView.FillControls(persons.GetAll(CurrentSessionToken).Select(p => new AccessUserPersonWithRightsViewData
+                var ids = ViewParameters as int[];
+                DialogView.FillControls(persons.GetAll(CurrentSessionToken).Where(p => ids == null || ids.Contains(p.ID)).Select(p => new AccessUserPersonWithRightsViewData
                 {
                     Person = p, AccessRights = persons.GetAssignedAccessRights(p.ID, true), Credentials = persons.GetCredentials(p.ID, CurrentSessionToken)
                 }).ToList());
