@@ -6,6 +6,7 @@ using Dratara.Application.Presenters.StandardView.Core;
 using Dratara.Application.Services.Core.ServerProxy;
 using Dratara.Application.Services.Data;
 using Dratara.Domain.Security.Enumerations;
+using Dratara.Infrastructure.Configuration.Core;
 using Dratara.Infrastructure.Licensing.Validation;
 using Dratara.Racs.Application.Presenters.NavigationView;
 using Dratara.Racs.Application.Presenters.StandardView;
@@ -356,16 +357,28 @@ namespace Dratara.Racs.Application.Presenters.MainView
         {
         }
 
-        public void OnAvailableConnectionsSubMenuPopup()
+        private IConfigurationManager ConfigurationManager
         {
+            get { return Services.GetService<IServerProxy>().GetService<IConfigurationManager>(); }
         }
 
+        /// <summary>Both connection menus list the connections the settings hold, the one in use marked.</summary>
+        public void OnAvailableConnectionsSubMenuPopup()
+        {
+            MainView.FillAvailableConnections(ConfigurationManager.GetConnectionNames(), ConfigurationManager.ConnectionName);
+        }
+
+        /// <summary>The program works on the connection chosen: the session ends and the login asks again, on its database.</summary>
         public void OnConnectionItemClick()
         {
+            ConfigurationManager.SelectConnection(MainView.SelectedConnectionName);
+            OnLogoutCommand();
         }
 
         public void OnRemoveConnectionItemClick()
         {
+            ConfigurationManager.RemoveConnectionString(MainView.SelectedConnectionName);
+            OnAvailableConnectionsSubMenuPopup();
         }
 
         public void OnChangeCommunicationServiceAddressCommand()

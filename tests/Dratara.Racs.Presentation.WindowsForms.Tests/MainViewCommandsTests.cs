@@ -8,6 +8,7 @@ using Dratara.Application.Commands.CommandTargetManager;
 using Dratara.Application.Presenters.Core;
 using Dratara.Application.Services.AuthorizationService;
 using Dratara.Application.Services.Core;
+using Dratara.Application.Services.Core.ServerProxy;
 using Dratara.Domain.Security.Entities;
 using Dratara.Presentation.WindowsForms.Core.ServicesCache;
 using Dratara.Racs.Application;
@@ -623,6 +624,73 @@ namespace Dratara.Racs.Presentation.WindowsForms.Tests
             finally
             {
                 _loader.MainView.Close();
+            }
+        }
+
+        /// <summary>The program's settings in a file of the test's own.</summary>
+        private class SettingsFile : Dratara.Infrastructure.Configuration.Core.ConfigurationManagerWrapper
+        {
+            public readonly string Path = System.IO.Path.GetTempFileName();
+
+            protected override System.Configuration.Configuration OpenConfiguration() => System.Configuration.ConfigurationManager.OpenMappedExeConfiguration(
+                new System.Configuration.ExeConfigurationFileMap { ExeConfigFilename = Path }, System.Configuration.ConfigurationUserLevel.None);
+        }
+
+        /// <summary>The server proxy of the fixture, with the settings of the test's own file.</summary>
+        private class WithSettings : IInterceptor
+        {
+            public IServerProxy ServerProxy;
+            public SettingsFile Settings;
+
+            public void Intercept(IInvocation invocation)
+            {
+                invocation.ReturnValue = invocation.Method.GetGenericArguments()[0] == typeof(Dratara.Infrastructure.Configuration.Core.IConfigurationManager)
+                    ? Settings : invocation.Method.Invoke(ServerProxy, invocation.Arguments);
+            }
+        }
+
+        private class LoggedOut : IInterceptor
+        {
+            public int Logouts;
+
+            public void Intercept(IInvocation invocation)
+            {
+                Logouts += invocation.Method.Name == "Logout" ? 1 : 0;
+            }
+        }
+
+        [Fact]
+        public void The_connection_menus_list_the_settings_connections_and_choose_or_remove_one()
+        {
+            var settings = new SettingsFile();
+            System.IO.File.WriteAllText(settings.Path, "<configuration><connectionStrings>" +
+                "<add name=\"Branch\" connectionString=\"Host=127.0.0.1;Database=branch\" providerName=\"Npgsql\" />" +
+                "<add name=\"RacsDatabase\" connectionString=\"Host=127.0.0.1;Database=racs\" providerName=\"Npgsql\" />" +
+                "<add name=\"Old\" connectionString=\"Host=127.0.0.1;Database=old\" providerName=\"Npgsql\" /></connectionStrings></configuration>");
+            _services.AddService<IServerProxy>(new ProxyGenerator().CreateInterfaceProxyWithoutTarget<IServerProxy>(new WithSettings { ServerProxy = _fixture.ServerProxy, Settings = settings }));
+            var controller = new LoggedOut();
+            _services.AddService(new ProxyGenerator().CreateInterfaceProxyWithoutTarget<Dratara.Application.Process.Core.IApplicationController>(controller));
+            System.Func<string, DevExpress.XtraBars.BarSubItem> menu = name => (DevExpress.XtraBars.BarSubItem)typeof(Views.MainView)
+                .GetField(name, System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).GetValue(_loader.MainView);
+            System.Func<string, string[]> captions = name => menu(name).ItemLinks.Cast<DevExpress.XtraBars.BarItemLink>().Select(l => l.Item.Caption + (l.Item.Enabled ? "" : "*")).ToArray();
+            try
+            {
+                Window.OnAvailableConnectionsSubMenuPopup();
+                var listed = captions("btnSubItemAvailableConnections");
+                menu("btnSubItemRemoveConnections").ItemLinks.Cast<DevExpress.XtraBars.BarItemLink>().Single(l => l.Item.Caption == "Old").Item.PerformClick();
+                menu("btnSubItemAvailableConnections").ItemLinks.Cast<DevExpress.XtraBars.BarItemLink>().Single(l => l.Item.Caption == "Branch").Item.PerformClick();
+                Window.OnAvailableConnectionsSubMenuPopup();
+
+                Assert.Equal(new[] { "RacsDatabase*", "Branch", "Old" }, listed);
+                Assert.Equal(new[] { "Branch", "RacsDatabase" }, settings.GetConnectionNames().OrderBy(n => n));
+                Assert.Equal("Host=127.0.0.1;Database=branch", settings.ConnectionString.Value);
+                Assert.Equal(1, controller.Logouts);
+                Assert.Equal(new[] { "RacsDatabase", "Branch*" }, captions("btnSubItemRemoveConnections"));
+            }
+            finally
+            {
+                _loader.MainView.Close();
+                System.IO.File.Delete(settings.Path);
             }
         }
 

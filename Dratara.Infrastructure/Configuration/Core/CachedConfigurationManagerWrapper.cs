@@ -29,6 +29,28 @@ namespace Dratara.Infrastructure.Configuration.Core
             _connectionString = null;
         }
 
+        public string ConnectionName
+        {
+            get { return _configurationManager.ConnectionName; }
+        }
+
+        public string[] GetConnectionNames()
+        {
+            return _configurationManager.GetConnectionNames();
+        }
+
+        public void SelectConnection(string name)
+        {
+            _configurationManager.SelectConnection(name);
+            _connectionString = null;
+            _settings.Clear();
+        }
+
+        public void RemoveConnectionString(string name)
+        {
+            _configurationManager.RemoveConnectionString(name);
+        }
+
         public string GetCultureName()
         {
             return _cultureName ?? (_cultureName = _configurationManager.GetCultureName());

@@ -39,6 +39,26 @@ namespace Dratara.Infrastructure.Configuration.Core
             _configurationManager.SetConnectionString(name, EncryptedPrefix + Convert.ToBase64String(cipher), providerName);
         }
 
+        public string ConnectionName
+        {
+            get { return _configurationManager.ConnectionName; }
+        }
+
+        public string[] GetConnectionNames()
+        {
+            return _configurationManager.GetConnectionNames();
+        }
+
+        public void SelectConnection(string name)
+        {
+            _configurationManager.SelectConnection(name);
+        }
+
+        public void RemoveConnectionString(string name)
+        {
+            _configurationManager.RemoveConnectionString(name);
+        }
+
         public string GetCultureName()
         {
             return _configurationManager.GetCultureName();

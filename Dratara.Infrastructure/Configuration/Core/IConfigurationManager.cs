@@ -13,9 +13,20 @@ namespace Dratara.Infrastructure.Configuration.Core
         DbConnectionString ConnectionString { get; }
 
         /// <summary>
-        /// Stores the connection string under the name (the program's own name when empty).
+        /// Stores the connection string under the name (the connection in use when empty).
         /// </summary>
         void SetConnectionString(string name, string connectionString, string providerName);
+
+        /// <summary>The name of the connection in use (the program's own name unless another was chosen).</summary>
+        string ConnectionName { get; }
+
+        /// <summary>The names of the connection strings the settings hold, the program's own name first.</summary>
+        string[] GetConnectionNames();
+
+        /// <summary>Makes the named connection the one in use.</summary>
+        void SelectConnection(string name);
+
+        void RemoveConnectionString(string name);
 
         string GetCultureName();
 

@@ -24,6 +24,25 @@ namespace Dratara.Infrastructure.Configuration.Core
             _connectionString = new DbConnectionString(connectionString, providerName);
         }
 
+        /// <summary>The one connection handed in.</summary>
+        public string ConnectionName
+        {
+            get { return ConfigurationManagerWrapper.ConnectionStringName; }
+        }
+
+        public string[] GetConnectionNames()
+        {
+            return _connectionString == null ? new string[0] : new[] { ConnectionName };
+        }
+
+        public void SelectConnection(string name)
+        {
+        }
+
+        public void RemoveConnectionString(string name)
+        {
+        }
+
         public string GetCultureName()
         {
             return _cultureName;
