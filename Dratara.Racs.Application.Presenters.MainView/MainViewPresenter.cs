@@ -111,9 +111,7 @@ namespace Dratara.Racs.Application.Presenters.MainView
 
         public override void OnLoaded()
         {
-            var context = Services.GetService<IServerProxy>().GetService<IContextService>();
-            MainView.FillCurrentServerName(context.GetCurrentServerName());
-            MainView.FillCurrentDatabaseName(context.GetCurrentDatabaseName(), context.GetCurrentDatabaseDescription());
+            FillDatabaseName();
             MainView.FillCurrentOperatorLogin(CurrentOperator?.Login);
             MainView.FillOperatorOptions(OperatorCommonElementsLocalization.ChangePasswordText, OperatorCommonElementsLocalization.LogoutText,
                 CurrentOperator?.ActiveAuthenticationMode ?? 0);
@@ -123,6 +121,14 @@ namespace Dratara.Racs.Application.Presenters.MainView
             BindCommands();
             ApplyCommandStatesToCommandSource();
             ShowNavigationPanes();
+        }
+
+        /// <summary>The window names the server and the database worked on, with the database's description.</summary>
+        private void FillDatabaseName()
+        {
+            var context = Services.GetService<IServerProxy>().GetService<IContextService>();
+            MainView.FillCurrentServerName(context.GetCurrentServerName());
+            MainView.FillCurrentDatabaseName(context.GetCurrentDatabaseName(), context.GetCurrentDatabaseDescription());
         }
 
         /// <summary>
@@ -373,6 +379,10 @@ namespace Dratara.Racs.Application.Presenters.MainView
         {
             ConfigurationManager.SelectConnection(MainView.SelectedConnectionName);
             OnLogoutCommand();
+            if (MainView != null)
+            {
+                FillDatabaseName();
+            }
         }
 
         public void OnRemoveConnectionItemClick()
@@ -392,8 +402,7 @@ namespace Dratara.Racs.Application.Presenters.MainView
             {
                 if (Equals(result, EditViewDialogResult.Success))
                 {
-                    var context = Services.GetService<IServerProxy>().GetService<IContextService>();
-                    MainView.FillCurrentDatabaseName(context.GetCurrentDatabaseName(), context.GetCurrentDatabaseDescription());
+                    FillDatabaseName();
                 }
             }, new EditViewParameters(), View);
         }

@@ -88,7 +88,8 @@ namespace DevExpress.XtraBars
         public Image LargeGlyph { get => ImageOptions.LargeImage; set => ImageOptions.LargeImage = value; }
         public int ImageIndex { get => ImageOptions.ImageIndex; set { ImageOptions.ImageIndex = value; UpdateShown(); } }
         public int LargeImageIndex { get => ImageOptions.LargeImageIndex; set => ImageOptions.LargeImageIndex = value; }
-        public SuperToolTip SuperTip { get; set; }
+        public SuperToolTip SuperTip { get => superTip; set { superTip = value; UpdateShown(); } }
+        private SuperToolTip superTip;
         public BarShortcut ItemShortcut { get; set; } = BarShortcut.Empty;
         public BarItemPaintStyle PaintStyle { get; set; }
         public DevExpress.XtraBars.Ribbon.RibbonItemStyles RibbonStyle { get; set; } = DevExpress.XtraBars.Ribbon.RibbonItemStyles.All;

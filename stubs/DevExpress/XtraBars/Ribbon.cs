@@ -396,7 +396,7 @@ namespace DevExpress.XtraBars.Ribbon
     /// <summary>The status bar under a ribbon form: its item links as a status strip.</summary>
     public class RibbonStatusBar : Control, ILinksOwner
     {
-        readonly StatusStrip strip = new StatusStrip { Dock = DockStyle.Fill, SizingGrip = false };
+        readonly StatusStrip strip = new StatusStrip { Dock = DockStyle.Fill, SizingGrip = false, ShowItemToolTips = true };
         RibbonControl ribbon;
         public RibbonStatusBar() { ItemLinks = new BarItemLinkCollection(this); Dock = DockStyle.Bottom; Height = 24; strip.Tag = this; Controls.Add(strip); }
         public BarItemLinkCollection ItemLinks { get; }
