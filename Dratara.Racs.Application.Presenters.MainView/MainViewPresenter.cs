@@ -6,6 +6,7 @@ using Dratara.Application.Presenters.StandardView.Core;
 using Dratara.Application.Services.Core.ServerProxy;
 using Dratara.Application.Services.Data;
 using Dratara.Domain.Security.Enumerations;
+using Dratara.Infrastructure.Configuration.Core;
 using Dratara.Infrastructure.Licensing.Validation;
 using Dratara.Racs.Application.Presenters.NavigationView;
 using Dratara.Racs.Application.Presenters.StandardView;
@@ -26,7 +27,7 @@ namespace Dratara.Racs.Application.Presenters.MainView
     /// alerts pane open with it (nothing else opens those tool views);
     /// its commands open the screens of the objects (all of them), the monitors, the settings documents and the
     /// dialogs (system settings, data import, factor search, communication key, entry wizard, event log clearing, the operator's
-    /// password, about, the data export wizard). The commands whose screen has no presenter or view in the program do nothing.
+    /// password, about, the data export wizard, the database's description). The commands whose screen has no presenter or view in the program do nothing.
     /// </summary>
     [ViewPresenter]
     public class MainViewPresenter : BaseViewPresenter<IMainView>, IMainViewPresenterActions, IMainViewEvents
@@ -116,9 +117,7 @@ namespace Dratara.Racs.Application.Presenters.MainView
 
         public override void OnLoaded()
         {
-            var context = Services.GetService<IServerProxy>().GetService<IContextService>();
-            MainView.FillCurrentServerName(context.GetCurrentServerName());
-            MainView.FillCurrentDatabaseName(context.GetCurrentDatabaseName(), null);
+            FillDatabaseName();
             MainView.FillCurrentOperatorLogin(CurrentOperator?.Login);
             MainView.FillOperatorOptions(OperatorCommonElementsLocalization.ChangePasswordText, OperatorCommonElementsLocalization.LogoutText,
                 CurrentOperator?.ActiveAuthenticationMode ?? 0);
@@ -128,6 +127,14 @@ namespace Dratara.Racs.Application.Presenters.MainView
             BindCommands();
             ApplyCommandStatesToCommandSource();
             ShowNavigationPanes();
+        }
+
+        /// <summary>The window names the server and the database worked on, with the database's description.</summary>
+        private void FillDatabaseName()
+        {
+            var context = Services.GetService<IServerProxy>().GetService<IContextService>();
+            MainView.FillCurrentServerName(context.GetCurrentServerName());
+            MainView.FillCurrentDatabaseName(context.GetCurrentDatabaseName(), context.GetCurrentDatabaseDescription());
         }
 
         /// <summary>
@@ -362,24 +369,48 @@ namespace Dratara.Racs.Application.Presenters.MainView
         {
         }
 
-        public void OnAvailableConnectionsSubMenuPopup()
+        private IConfigurationManager ConfigurationManager
         {
+            get { return Services.GetService<IServerProxy>().GetService<IConfigurationManager>(); }
         }
 
+        /// <summary>Both connection menus list the connections the settings hold, the one in use marked.</summary>
+        public void OnAvailableConnectionsSubMenuPopup()
+        {
+            MainView.FillAvailableConnections(ConfigurationManager.GetConnectionNames(), ConfigurationManager.ConnectionName);
+        }
+
+        /// <summary>The program works on the connection chosen: the session ends and the login asks again, on its database.</summary>
         public void OnConnectionItemClick()
         {
+            ConfigurationManager.SelectConnection(MainView.SelectedConnectionName);
+            OnLogoutCommand();
+            if (MainView != null)
+            {
+                FillDatabaseName();
+            }
         }
 
         public void OnRemoveConnectionItemClick()
         {
+            ConfigurationManager.RemoveConnectionString(MainView.SelectedConnectionName);
+            OnAvailableConnectionsSubMenuPopup();
         }
 
         public void OnChangeCommunicationServiceAddressCommand()
         {
         }
 
+        /// <summary>Edits the database's description; once stored, the window shows it with the database's name.</summary>
         public void OnEditDatabaseDescriptionCommand()
         {
+            ViewPresenterManager.CreatePresenterInstance<DatabaseDescriptionEditViewPresenter>().ShowDialog(result =>
+            {
+                if (Equals(result, EditViewDialogResult.Success))
+                {
+                    FillDatabaseName();
+                }
+            }, new EditViewParameters(), View);
         }
 
         public void OnCloseCurrentDocumentCommand()

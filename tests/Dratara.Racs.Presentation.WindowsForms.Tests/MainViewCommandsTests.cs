@@ -8,6 +8,7 @@ using Dratara.Application.Commands.CommandTargetManager;
 using Dratara.Application.Presenters.Core;
 using Dratara.Application.Services.AuthorizationService;
 using Dratara.Application.Services.Core;
+using Dratara.Application.Services.Core.ServerProxy;
 using Dratara.Domain.Security.Entities;
 using Dratara.Presentation.WindowsForms.Core.ServicesCache;
 using Dratara.Racs.Application;
@@ -32,6 +33,8 @@ namespace Dratara.Racs.Presentation.WindowsForms.Tests
             {
                 Services = services;
             }
+
+            public override bool QueryConfirmation(string message, string caption) => true;
         }
 
         /// <summary>The operator logged in.</summary>
@@ -618,6 +621,134 @@ namespace Dratara.Racs.Presentation.WindowsForms.Tests
             command();
             timer.Dispose();
             return shown;
+        }
+
+        [Fact]
+        public void The_database_description_entered_is_stored_in_the_database_and_shown_with_its_name()
+        {
+            try
+            {
+                var timer = new Timer { Interval = 50 };
+                timer.Tick += (s, e) =>
+                {
+                    var dialog = System.Windows.Forms.Application.OpenForms.Cast<Form>().LastOrDefault(f => f.Visible && f.Modal);
+                    if (dialog != null)
+                    {
+                        timer.Stop();
+                        AutomationScreensFixture.Find<MemoEdit>(dialog, "txtDescription").Text = "Head office";
+                        AutomationScreensFixture.Find<SimpleButton>(dialog, "btnOK").PerformClick();
+                    }
+                };
+                timer.Start();
+                Window.OnEditDatabaseDescriptionCommand();
+                timer.Dispose();
+
+                var context = _fixture.ServerProxy.GetService<Dratara.Application.Services.Data.IContextService>();
+                Assert.Equal("Head office", context.GetCurrentDatabaseDescription());
+                var databaseName = (DevExpress.XtraBars.BarStaticItem)typeof(Views.MainView).GetField("barDatabaseName", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).GetValue(_loader.MainView);
+                Assert.Equal("Head office", databaseName.SuperTip.ToString());
+            }
+            finally
+            {
+                _loader.MainView.Close();
+            }
+        }
+
+        [Fact]
+        public void The_persons_lists_show_deleted_lists_the_persons_marked_deleted_and_deletes_them_for_good()
+        {
+            var kept = _fixture.Store(new AccessUserPerson { Name = "Kept" });
+            var gone = _fixture.Store(new AccessUserPerson { Name = "Gone", ModificationInfo = new Dratara.Domain.Core.ModificationInfo { Deleted = true } });
+            try
+            {
+                Window.OnShowAllAccessUserPersonsViewCommand();
+                AutomationScreensFixture.Pump();
+                var list = _loader.MainView.MdiChildren.Select(f => AutomationScreensFixture.Find<Common.Views.AccessUserPersonListView>(f)).Single(v => v != null);
+                var shown = ReadModalDialog(list.OnShowDeletedViewCommand, dialog =>
+                {
+                    var view = AutomationScreensFixture.Find<Views.AccessUserPersonDeletedPersonsView>(dialog);
+                    var names = ((System.Collections.Generic.IEnumerable<AccessUserPerson>)view.DataSource).Select(p => p.Name).ToList();
+                    view.SelectAllRows();
+                    AutomationScreensFixture.Find<SimpleButton>(view, "btnDeletePermanently").PerformClick();
+                    return names.Concat(new[] { view.Count().ToString() }).ToList();
+                });
+
+                Assert.Equal(new[] { "Gone", "0" }, shown);
+                var stored = _fixture.ServerProxy.GetService<Racs.Application.Services.Data.IAccessUserPersonProxyService>().GetAllListItemsIncludeDeletedWithoutAuthenticationLevelFiltering().Select(p => p.ID).ToList();
+                Assert.Contains(kept.ID, stored);
+                Assert.DoesNotContain(gone.ID, stored);
+            }
+            finally
+            {
+                _loader.MainView.Close();
+            }
+        }
+
+        /// <summary>The program's settings in a file of the test's own.</summary>
+        private class SettingsFile : Dratara.Infrastructure.Configuration.Core.ConfigurationManagerWrapper
+        {
+            public readonly string Path = System.IO.Path.GetTempFileName();
+
+            protected override System.Configuration.Configuration OpenConfiguration() => System.Configuration.ConfigurationManager.OpenMappedExeConfiguration(
+                new System.Configuration.ExeConfigurationFileMap { ExeConfigFilename = Path }, System.Configuration.ConfigurationUserLevel.None);
+        }
+
+        /// <summary>The server proxy of the fixture, with the settings of the test's own file.</summary>
+        private class WithSettings : IInterceptor
+        {
+            public IServerProxy ServerProxy;
+            public SettingsFile Settings;
+
+            public void Intercept(IInvocation invocation)
+            {
+                invocation.ReturnValue = invocation.Method.GetGenericArguments()[0] == typeof(Dratara.Infrastructure.Configuration.Core.IConfigurationManager)
+                    ? Settings : invocation.Method.Invoke(ServerProxy, invocation.Arguments);
+            }
+        }
+
+        private class LoggedOut : IInterceptor
+        {
+            public int Logouts;
+
+            public void Intercept(IInvocation invocation)
+            {
+                Logouts += invocation.Method.Name == "Logout" ? 1 : 0;
+            }
+        }
+
+        [Fact]
+        public void The_connection_menus_list_the_settings_connections_and_choose_or_remove_one()
+        {
+            var settings = new SettingsFile();
+            System.IO.File.WriteAllText(settings.Path, "<configuration><connectionStrings>" +
+                "<add name=\"Branch\" connectionString=\"Host=127.0.0.1;Database=branch\" providerName=\"Npgsql\" />" +
+                "<add name=\"RacsDatabase\" connectionString=\"Host=127.0.0.1;Database=racs\" providerName=\"Npgsql\" />" +
+                "<add name=\"Old\" connectionString=\"Host=127.0.0.1;Database=old\" providerName=\"Npgsql\" /></connectionStrings></configuration>");
+            _services.AddService<IServerProxy>(new ProxyGenerator().CreateInterfaceProxyWithoutTarget<IServerProxy>(new WithSettings { ServerProxy = _fixture.ServerProxy, Settings = settings }));
+            var controller = new LoggedOut();
+            _services.AddService(new ProxyGenerator().CreateInterfaceProxyWithoutTarget<Dratara.Application.Process.Core.IApplicationController>(controller));
+            System.Func<string, DevExpress.XtraBars.BarSubItem> menu = name => (DevExpress.XtraBars.BarSubItem)typeof(Views.MainView)
+                .GetField(name, System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).GetValue(_loader.MainView);
+            System.Func<string, string[]> captions = name => menu(name).ItemLinks.Cast<DevExpress.XtraBars.BarItemLink>().Select(l => l.Item.Caption + (l.Item.Enabled ? "" : "*")).ToArray();
+            try
+            {
+                Window.OnAvailableConnectionsSubMenuPopup();
+                var listed = captions("btnSubItemAvailableConnections");
+                menu("btnSubItemRemoveConnections").ItemLinks.Cast<DevExpress.XtraBars.BarItemLink>().Single(l => l.Item.Caption == "Old").Item.PerformClick();
+                menu("btnSubItemAvailableConnections").ItemLinks.Cast<DevExpress.XtraBars.BarItemLink>().Single(l => l.Item.Caption == "Branch").Item.PerformClick();
+                Window.OnAvailableConnectionsSubMenuPopup();
+
+                Assert.Equal(new[] { "RacsDatabase*", "Branch", "Old" }, listed);
+                Assert.Equal(new[] { "Branch", "RacsDatabase" }, settings.GetConnectionNames().OrderBy(n => n));
+                Assert.Equal("Host=127.0.0.1;Database=branch", settings.ConnectionString.Value);
+                Assert.Equal(1, controller.Logouts);
+                Assert.Equal(new[] { "RacsDatabase", "Branch*" }, captions("btnSubItemRemoveConnections"));
+            }
+            finally
+            {
+                _loader.MainView.Close();
+                System.IO.File.Delete(settings.Path);
+            }
         }
 
         [Fact]

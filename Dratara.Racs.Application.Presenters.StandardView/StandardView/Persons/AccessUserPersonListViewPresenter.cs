@@ -35,6 +35,8 @@ namespace Dratara.Racs.Application.Presenters.StandardView
             BindCommand((short)RacsCommands.AssignSelectedPersonToGroup, OnAssignToGroupCommand, RowCommandState);
             BindCommand((short)RacsCommands.ShowCardsTemplateSelectView, OnShowCardTemplateSelectViewCommand, RowCommandState);
             BindCommand(CommonCommands.AddQuickAdd, OnShowAddQuickAddCommand, () => CommandState.Enabled);
+            BindCommand(global::Dratara.CommonCommands.Report, OnShowUsersDetailedReportViewCommand, () => CommandState.Enabled);
+            BindCommand((short)RacsCommands.ShowSelectedUserReport, OnShowSelectedUserDetailedReportViewCommand, RowCommandState);
         }
 
         public override short SystemObjectCode => (short)RacsSystemObjectCodes.AccessUserPerson;
@@ -130,12 +132,19 @@ namespace Dratara.Racs.Application.Presenters.StandardView
             }
         }
 
+        /// <summary>The detailed report of all the persons.</summary>
         public void OnShowUsersDetailedReportViewCommand()
         {
+            new AccessUsersDetailedReportViewPresenter(Services, null).ShowDialog(null, null, View);
         }
 
+        /// <summary>The detailed report of the focused person.</summary>
         public void OnShowSelectedUserDetailedReportViewCommand()
         {
+            if (SelectedRowIds().Length > 0)
+            {
+                new AccessUsersDetailedReportViewPresenter(Services, null).ShowDialog(null, SelectedRowIds(), View);
+            }
         }
 
         public void OnShowUsersLocationCommand()
@@ -184,14 +193,21 @@ namespace Dratara.Racs.Application.Presenters.StandardView
             }
         }
 
-        /// <summary>Removes the focused person from the lists, as the list's delete does (no view shows or restores a deleted person).</summary>
+        /// <summary>Removes the focused person from the lists, as the list's delete does (it stays marked deleted: "Show Deleted" restores it or deletes it for good).</summary>
         public void OnDeletePermanentlyCommand()
         {
             OnDeleteCommand();
         }
 
+        /// <summary>The persons marked deleted; the list is read again when one was restored.</summary>
         public void OnShowDeletedViewCommand()
         {
+            var presenter = new AccessUserPersonDeletedPersonsViewPresenter(Services, null);
+            presenter.ShowDialog(null, null, View);
+            if (presenter.Restored)
+            {
+                RefreshView();
+            }
         }
 
         public void OnSynchronizeCommand()
