@@ -111,7 +111,7 @@ namespace Dratara.Racs.Presentation.WindowsForms.Views
             {
                 this.txtID.Text = "{0}".FormatWith(accessDoor.ID);
                 this.txtName.Text = accessDoor.Name;
-                this.txtGroup.Text = accessDoor.GroupName;
+                this.txtGroup.Text = accessDoor.GroupName ?? string.Empty;
                 // The nullable is unwrapped so that EditValue holds a plain value comparable with
                 // the lookup's "Code" member. Null leaves the editor showing its NullText.
                 if (accessDoor.DefaultDoorMode != null)
@@ -134,10 +134,9 @@ namespace Dratara.Racs.Presentation.WindowsForms.Views
                 this.checkCancelAlarmSignalizationUponDoorClosure.Checked = accessDoor.CancelAlarmSignalizationUponDoorClosure;
                 this.txtDescription.Text = accessDoor.Description;
                 this.txtLCDMessage.Text = accessDoor.LcdMessage;
-                // The cast to int is needed because the lookup compares EditValue with each item's
-                // "Value" by equality. A boxed enum never equals a boxed int, so without the cast
-                // nothing would be selected.
-                this.cmbKeypadShortcut.EditValue = (int)accessDoor.KeypadShortcut;
+                // The lookup compares EditValue with each item's "Value" (an int) by equality; a door
+                // stored with no shortcut selects the item 0, as ClearControls does.
+                this.cmbKeypadShortcut.EditValue = accessDoor.KeypadShortcut ?? 0;
                 this.checkDisableEventForcedDoorAlarm.Checked = accessDoor.DisableEventForcedDoorAlarm;
             }
         }

@@ -1,4 +1,5 @@
 using System.Linq;
+using DevExpress.XtraEditors;
 using System.Windows.Forms;
 using Dratara.Application.Presenters.Core;
 using Dratara.Application.Presenters.StandardView.Core;
@@ -6,6 +7,7 @@ using Dratara.Domain.Common.Entities;
 using Dratara.Domain.Communication.Entities;
 using Dratara.Racs.Application.Services.Data;
 using Dratara.Racs.Application.Views.StandardView;
+using Dratara.Racs.Application.Views.StandardView.Common;
 using Dratara.Racs.Domain.MainModule.Entities;
 using Dratara.Racs.Infrastructure.Data.Tests;
 using Xunit;
@@ -181,5 +183,26 @@ namespace Dratara.Racs.Application.Presenters.StandardView.Tests
             Assert.Contains("East wing", ScreensHost.AllListColumn(new AccessPointMasterDetailsViewPresenter(Services, null), "Access Controller Name"));
             Assert.Contains("East wing", ScreensHost.AllListColumn(new AccessZoneMasterDetailsViewPresenter(Services, null), "Access Controller Name"));
         }
-    }
+    
+        [Fact]
+        public void A_door_stored_without_group_floor_schedule_or_keypad_shortcut_is_listed_and_detailed()
+        {
+            var services = ScreensHost.CreateServices(Database);
+            var door = new AccessDoor { Name = "Side door", KeypadShortcut = null };
+            Database.Save(door);
+
+            var document = new AccessDoorMasterDetailsViewPresenter(services, null);
+            document.ShowView(ShowMode.Default, new MasterDetailsViewParameters { ParametersType = MasterDetailsViewParametersType.All });
+            ScreensHost.Pump();
+            var view = (Control)document.View;
+            FocusRow((Control)document.ListPresenter.View, "Side door");
+            ((ListViewPresenter<IAccessDoorListView>)document.ListPresenter).OnRefreshCommand();
+            ScreensHost.Pump();
+
+            Assert.Contains("Side door", ScreensHost.Column((Control)document.ListPresenter.View, "Name"));
+            Assert.Empty(ScreensHost.Errors(services));
+            Assert.Equal("", Find<TextEdit>(view, "txtGroup").Text);
+            view.FindForm().Close();
+        }
+}
 }

@@ -22,9 +22,15 @@ namespace Dratara.Racs.Application.Presenters.StandardView
 
         public override short SystemObjectCode => SystemObject.AccessDoor;
 
+        /// <summary>The door, named by its group's name (none where it has no group).</summary>
         protected override AccessDoor GetEntity(int id)
         {
-            return Services.GetService<IServerProxy>().GetService<IAccessDoorProxyService>().GetById(id);
+            var door = Services.GetService<IServerProxy>().GetService<IAccessDoorProxyService>().GetById(id);
+            if (door != null)
+            {
+                door.GroupName = door.GroupID == null ? null : Services.GetService<IServerProxy>().GetService<IAccessDoorGroupProxyService>().GetById(door.GroupID.Value)?.Name;
+            }
+            return door;
         }
 
         protected override void FillControls(AccessDoor entity)
