@@ -3,7 +3,9 @@ using System.Collections.Generic;
 using System.Linq;
 using Dratara.Application.Presenters.Core;
 using Dratara.Application.Presenters.StandardView.Core;
+using Dratara.Application.Services.Core.ServerProxy;
 using Dratara.Domain.EventLog.Entities;
+using Dratara.Racs.Application.Services.Data;
 using Dratara.Racs.Application.Services.SystemMonitore;
 using Dratara.Racs.Application.Views.StandardView.Common;
 using Dratara.Racs.Domain.MainModule.Helpers;
@@ -90,6 +92,7 @@ namespace Dratara.Racs.Application.Presenters.StandardView.Common
             if (alert != null && alert.RequiresConfirmation)
             {
                 alert.Confirmed = true;
+                StoreConfirmation(new[] { alert.ID });
                 ListView.UpdateSelectedRow(alert);
             }
             ListView.RefreshButtons();
@@ -104,9 +107,24 @@ namespace Dratara.Racs.Application.Presenters.StandardView.Common
                 {
                     alert.Confirmed = true;
                 }
+                StoreConfirmation(_alerts.Where(alert => alert.RequiresConfirmation).Select(alert => alert.ID).ToList());
             }
             ListView.ConfirmAllAlerts();
             ListView.RefreshButtons();
+        }
+
+        /// <summary>Stores the alarms of the alerts' entries confirmed by the operator now, as the monitors confirm an alarm.</summary>
+        private void StoreConfirmation(ICollection<int> entryIds)
+        {
+            var alarms = Services.GetService<IServerProxy>()?.GetService<IAlarmProxyService>();
+            if (alarms == null || entryIds.Count == 0)
+            {
+                return;
+            }
+            foreach (var alarm in alarms.GetAll().Where(alarm => !alarm.Confirmed && entryIds.Contains(alarm.EventLogEntryID)))
+            {
+                alarms.ConfirmAlarm(alarm.ID, CurrentOperator);
+            }
         }
 
         public void OnAlertAdded()

@@ -1,10 +1,12 @@
+using System;
 using System.Windows.Forms;
 using Castle.DynamicProxy;
 using Dratara.Application;
 using Dratara.Application.Services.Core;
-using Dratara.Application.Services.LookAndFeel;
-using Dratara.Presentation.WindowsForms.Core.ServicesCache;
-using Dratara.Racs.Application.Services.Images;
+using Dratara.Application.Services.Core.ServerProxy;
+using Dratara.Racs.Application.Services.Data;
+using Dratara.Racs.Domain.MainModule.Entities;
+using Dratara.Racs.Infrastructure.Data.Tests;
 using Dratara.Domain.EventLog.Entities;
 using Dratara.Domain.Security.Entities;
 using Dratara.Racs.Application.Presenters.StandardView.Common;
@@ -15,10 +17,17 @@ namespace Dratara.Racs.Application.Presenters.StandardView.Tests
 {
     /// <summary>
     /// The alerts pane: an entry the operator flagged becomes an alert, and one whose event requires
-    /// confirmation keeps the pane from closing until it is confirmed.
+    /// confirmation keeps the pane from closing until it is confirmed; the confirmation is stored on the entry's alarm.
     /// </summary>
-    public class AlertsPaneTests
+    public class AlertsPaneTests : IClassFixture<MigratedDatabase>
     {
+        private readonly MigratedDatabase _database;
+
+        public AlertsPaneTests(MigratedDatabase database)
+        {
+            _database = database;
+        }
+
         internal class LoggedIn : IInterceptor
         {
             public void Intercept(IInvocation invocation)
@@ -30,9 +39,9 @@ namespace Dratara.Racs.Application.Presenters.StandardView.Tests
         [Fact]
         public void AFlaggedEntryThatRequiresConfirmationKeepsThePaneUntilConfirmed()
         {
-            ViewServicesCache.LookAndFeelService = ViewServicesCache.LookAndFeelService ?? new LookAndFeelService();
-            ViewServicesCache.SystemImageService = ViewServicesCache.SystemImageService ?? new VisoImageService(ViewServicesCache.LookAndFeelService);
-            var services = new ServiceContainer();
+            var services = ScreensHost.CreateServices(_database);
+            var alarm = new Alarm { EventLogEntryID = 2, LoggedOn = DateTime.Now };
+            _database.Save(alarm);
             services.AddService<IApp>(new ProxyGenerator().CreateInterfaceProxyWithoutTarget<IApp>(new LoggedIn()));
             var pane = new AlertMasterDetailsViewPresenter(services, null);
             var arrived = 0;
@@ -53,6 +62,9 @@ namespace Dratara.Racs.Application.Presenters.StandardView.Tests
             Assert.True(pane.IsAnyNotConfirmedAlert());
             list.OnConfirmAllCommand();
             Assert.False(pane.IsAnyNotConfirmedAlert());
+            var stored = services.GetService<IServerProxy>().GetService<IAlarmProxyService>().GetById(alarm.ID);
+            Assert.True(stored.Confirmed);
+            Assert.Equal(7, stored.ConfirmedBy);
             view.Dispose();
             pane.Dispose();
         }
