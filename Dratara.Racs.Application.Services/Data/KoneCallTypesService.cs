@@ -24,7 +24,30 @@ namespace Dratara.Racs.Application.Services.Data
 
         public IList<KoneCallType> GetByControllerId(int virtualControllerId)
         {
-            return Repository.Find(o => o.VirtualControllerID == virtualControllerId);
+            return Named(Repository.Find(o => o.VirtualControllerID == virtualControllerId));
+        }
+
+        public override IList<KoneCallType> GetAll()
+        {
+            return Named(base.GetAll());
+        }
+
+        public override KoneCallType GetById(int id)
+        {
+            return Named(new[] { base.GetById(id) }.Where(t => t != null).ToList()).FirstOrDefault();
+        }
+
+        /// <summary>The call types, each named by its virtual controller's name.</summary>
+        private IList<KoneCallType> Named(IList<KoneCallType> callTypes)
+        {
+            var ids = callTypes.Select(t => t.VirtualControllerID).Distinct().ToList();
+            var names = ids.Count == 0 ? new Dictionary<int, string>()
+                : Store<VirtualController>().Find(c => ids.Contains(c.ID)).ToDictionary(c => c.ID, c => c.Name);
+            foreach (var callType in callTypes)
+            {
+                callType.VirtualControllerName = names.TryGetValue(callType.VirtualControllerID, out var name) ? name : null;
+            }
+            return callTypes;
         }
 
         public int Count(int id)

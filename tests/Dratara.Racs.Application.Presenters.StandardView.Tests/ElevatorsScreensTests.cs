@@ -99,5 +99,25 @@ namespace Dratara.Racs.Application.Presenters.StandardView.Tests
             Assert.Equal(new[] { "Lift PIN" }, ScreensHost.AllListColumn(new KoneSystemFactorTypeMappingMasterDetailsViewPresenter(services, null), "Credential Authentication Factor Type Name"));
             Assert.Equal(new[] { "Kone server" }, ScreensHost.AllListColumn(new KoneSystemFactorTypeMappingMasterDetailsViewPresenter(services, null), "Virtual Controller Name"));
         }
-    }
+    
+        [Fact]
+        public void BothKoneCallTypeListsNameTheVirtualControllerAndAGroupControllersUnnamedCallTypeShowsItsKoneId()
+        {
+            var services = ScreensHost.CreateServices(_database);
+            var kone = new VirtualController { Name = "Kone lifts", Type = VirtualControllerTypes.KONE_VIRTUAL_CONTROLLER, VirtualControllerServer = new VirtualControllerServer { Name = "Server" } };
+            var group = new VirtualController { Name = "Kone group", Type = VirtualControllerTypes.KONE_GROUP_CONTROLLER_VIRTUAL_CONTROLLER, VirtualControllerServer = new VirtualControllerServer { Name = "Server" } };
+            _database.Save(kone, group);
+            var express = new KoneCallType { Name = "Express", KoneID = 11, VirtualControllerID = group.ID };
+            _database.Save(new KoneCallType { Name = "Freight", KoneID = 7, VirtualControllerID = kone.ID }, express);
+
+            Assert.Equal(new[] { "Kone lifts" }, ScreensHost.AllListColumn(new KoneCallTypeMasterDetailsViewPresenter(services, null), "Virtual Controller Name"));
+            Assert.Equal(new[] { "Kone group" }, ScreensHost.AllListColumn(new KoneGroupControllerCallTypeMasterDetailsViewPresenter(services, null), "Virtual Controller Name"));
+            var details = new KoneGroupControllerCallTypeDetailsViewPresenter(services, null);
+            details.ShowView(ShowMode.Document);
+            ScreensHost.Pump();
+            details.ShowDetails(express.ID);
+            Assert.Equal("11", ScreensHost.Find<LookUpEdit>((Control)details.View, "lueKoneID").Text);
+            ((Control)details.View).FindForm().Close();
+        }
+}
 }

@@ -23,9 +23,13 @@ namespace Dratara.Racs.Application.Presenters.StandardView
 
         public override short SystemObjectCode => (short)RacsSystemObjectCodes.KoneCallType;
 
-        /// <summary>The KONE codes the group controllers' call types hold, with their KONE names (no other list of them stands).</summary>
+        /// <summary>
+        /// The KONE codes the group controllers' call types hold, with their KONE names, else the code itself (no other list of
+        /// them stands).
+        /// </summary>
         internal static Dictionary<int, string> KoneCallTypes(IServiceProvider services) =>
-            KoneGroupControllerCallTypeListViewPresenter.OfGroupControllers(services).GroupBy(t => t.KoneID).ToDictionary(g => g.Key, g => g.First().KoneName);
+            KoneGroupControllerCallTypeListViewPresenter.OfGroupControllers(services).GroupBy(t => t.KoneID)
+                .ToDictionary(g => g.Key, g => g.Select(t => t.KoneName).FirstOrDefault(name => !string.IsNullOrEmpty(name)) ?? g.Key.ToString());
 
         protected override KoneCallType GetEntity(int id) => Services.Data<IKoneCallTypeProxyService>().GetById(id);
 

@@ -9,6 +9,9 @@ namespace Dratara.Racs.Domain.MainModule.Entities
         /// </summary>
         public int VirtualControllerID { get; set; }
 
+        /// <summary>The name of the virtual controller, as the call types are read.</summary>
+        [System.ComponentModel.DataAnnotations.Schema.NotMapped]
+        public string VirtualControllerName { get; set; }
 
         public int KoneID { get; set; }
 
