@@ -1,3 +1,6 @@
+using System.Linq;
+using System.Windows.Forms;
+using DevExpress.XtraPrinting;
 using DevExpress.XtraReports.UI;
 
 namespace Dratara.Presentation.WindowsForms.Core
@@ -29,6 +32,24 @@ namespace Dratara.Presentation.WindowsForms.Core
         public void SetPrintableComponent(object component)
         {
             PrintableComponent = component;
+        }
+
+        /// <summary>
+        /// Shows the print preview of the control it prints, as a list's report does: titled by the header, who made it and
+        /// when below, the footer on each page.
+        /// </summary>
+        public new void ShowPreview()
+        {
+            var printed = PrintableComponent as Control;
+            var document = PrintedTables.Of(printed);
+            if (document == null)
+            {
+                return;
+            }
+            document.Title = string.IsNullOrEmpty(Header) ? document.Title : Header;
+            document.Subtitle = string.Join("   ", new[] { CreatedBy, DateText }.Where(text => !string.IsNullOrEmpty(text)));
+            document.Footer = Footer ?? string.Empty;
+            TablePreviewForm.Show(document, printed);
         }
     }
 }

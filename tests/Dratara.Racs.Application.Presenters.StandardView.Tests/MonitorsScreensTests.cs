@@ -476,5 +476,26 @@ namespace Dratara.Racs.Application.Presenters.StandardView.Tests
                 list.FindForm().Close();
             }
         }
-    }
+    
+        [Fact]
+        public void TheDoorsMonitorsReportPreviewsItsDoorsWithWhoMadeItAndWhen()
+        {
+            var services = ScreensHost.CreateServices(_database);
+            _database.Save(new AccessDoor { Name = "Archive door" });
+            Dratara.Presentation.WindowsForms.Core.ServicesCache.ViewServicesCache.SystemColorService =
+                Dratara.Presentation.WindowsForms.Core.ServicesCache.ViewServicesCache.SystemColorService ?? new Dratara.Racs.Application.Services.Colors.SystemColorService();
+            var notifier = new EventLogChangesNotifier { ContextFactory = () => _database.ContextFactory };
+            var doors = new DoorsMonitorViewPresenter(services, null) { EventLog = notifier };
+            doors.ShowView(ShowMode.Document);
+            notifier.Stop();
+            ScreensHost.Pump();
+
+            doors.OnShowReportCommand();
+            var preview = System.Windows.Forms.Application.OpenForms.OfType<DevExpress.XtraPrinting.TablePreviewForm>().Single();
+            Assert.Contains(preview.Document.Rows, row => row.Contains("Archive door"));
+            Assert.Contains(System.DateTime.Now.ToString("d"), preview.Document.Subtitle);
+            ((Control)doors.View).FindForm().Close();
+            Assert.Empty(System.Windows.Forms.Application.OpenForms.OfType<DevExpress.XtraPrinting.TablePreviewForm>());
+        }
+}
 }

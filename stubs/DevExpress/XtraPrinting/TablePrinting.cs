@@ -1,6 +1,7 @@
 // Stand-in for the print previews of the control suite's grid and layout control (version 22.2): what they show
 // is printed as a plain table (a title, the column captions, then a row a line) on as many pages as the rows need,
-// by a System.Drawing.Printing.PrintDocument. The preview window draws the document's pages itself: Mono's
+// by a System.Drawing.Printing.PrintDocument; a report adds a line under the title (who made it and when) and a
+// footer on each page. The preview window draws the document's pages itself: Mono's
 // PreviewPrintController (and so its PrintPreviewDialog) refuses to run where no printer is installed. Its Print
 // button prints the document where one is.
 using System;
@@ -10,6 +11,7 @@ using System.Drawing.Printing;
 using System.Linq;
 using System.Windows.Forms;
 using DevExpress.XtraEditors;
+using DevExpress.XtraGrid;
 using DevExpress.XtraGrid.Views.Base;
 using DevExpress.XtraLayout;
 
@@ -40,7 +42,10 @@ namespace DevExpress.XtraPrinting
             DocumentName = Title;
         }
 
-        public string Title { get; }
+        public string Title { get; set; }
+        /// <summary>A line under the title (a report's author and date), and a line at the foot of each page.</summary>
+        public string Subtitle { get; set; } = string.Empty;
+        public string Footer { get; set; } = string.Empty;
         public IList<string> Columns { get; }
         public IList<string[]> Rows { get; }
 
@@ -60,6 +65,16 @@ namespace DevExpress.XtraPrinting
             {
                 g.DrawString(Title, titleFont, Brushes.Black, bounds.Left, y);
                 y += titleFont.GetHeight(g) * 1.5f;
+                if (Subtitle.Length > 0)
+                {
+                    g.DrawString(Subtitle, font, Brushes.Black, bounds.Left, y);
+                    y += font.GetHeight(g) * 2;
+                }
+            }
+            if (Footer.Length > 0)
+            {
+                g.DrawString(Footer, font, Brushes.Black, bounds.Left, bounds.Bottom - font.GetHeight(g));
+                bounds = new Rectangle(bounds.Left, bounds.Top, bounds.Width, bounds.Height - (int)(font.GetHeight(g) * 2));
             }
             var lineHeight = font.GetHeight(g) + 6;
             if (Columns != null)
@@ -165,13 +180,21 @@ namespace DevExpress.XtraPrinting
     }
 
     /// <summary>The tables the grid's and the layout control's previews print.</summary>
-    internal static class PrintedTables
+    public static class PrintedTables
     {
+        /// <summary>What a grid or layout control prints, or the first of them that the control holds (null: none).</summary>
+        public static TablePrintDocument Of(Control component)
+        {
+            if (component is GridControl grid) return grid.MainView is ColumnView view ? Of(view) : null;
+            if (component is LayoutControl layout) return Of(layout);
+            return component?.Controls.Cast<Control>().Select(Of).FirstOrDefault(document => document != null);
+        }
+
         /// <summary>What a grid view shows: its visible columns in their order under their captions, its rows as filtered and sorted; titled by
         /// the view's caption, else by its window's.</summary>
         public static TablePrintDocument Of(ColumnView view)
         {
-            var columns = view.VisibleColumns;
+            var columns = view.VisibleColumns.Where(c => c.OptionsColumn.Printable != DevExpress.Utils.DefaultBoolean.False).ToList();
             var rows = Enumerable.Range(0, view.RowCount)
                 .Select(handle => columns.Select(c => view.GetRowCellValue(handle, c) is Image ? string.Empty : view.GetRowCellDisplayText(handle, c)).ToArray())
                 .ToList();
