@@ -81,6 +81,7 @@ namespace Dratara.Racs.Application.Presenters.StandardView.Tests
                 ScreensHost.Pump();
                 var table = ScreensHost.Find<DataGridView>(ScreensHost.Find<DevExpress.XtraGrid.GridControl>(view, "gridControl1"));
                 Assert.All(table.Columns.Cast<DataGridViewColumn>().Where(c => c.Visible), c => Assert.False(string.IsNullOrEmpty(c.HeaderText)));
+                Assert.True(table.ColumnHeadersHeight >= new DataGridView().ColumnHeadersHeight);
                 var preview = table.Columns.Cast<DataGridViewColumn>().Single(c => c.HeaderText == "Preview");
                 var name = table.Columns.Cast<DataGridViewColumn>().Single(c => c.HeaderText == "Name");
                 object Preview(AlarmSystemInput input) => table.Rows.Cast<DataGridViewRow>().Single(r => Equals(r.Cells[name.Index].FormattedValue, input.Name)).Cells[preview.Index].FormattedValue;
