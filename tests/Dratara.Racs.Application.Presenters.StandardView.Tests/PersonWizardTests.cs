@@ -81,15 +81,18 @@ namespace Dratara.Racs.Application.Presenters.StandardView.Tests
             var persons = services.GetService<IServerProxy>().GetService<IAccessUserPersonProxyService>();
             persons.AssignToCredentials(visitor.ID, new[] { card.ID });
             int[] pages = null;
+            DataGridViewColumn tick = null;
 
             Assert.True(ScreensHost.RunDialog(new MainViewPresenter(services, null).OnShowDeleteVisitorWizardViewCommand, dialog =>
             {
                 Choose(ScreensHost.Find<Presentation.WindowsForms.Common.Views.AccessUserVisitorSelectView>(dialog), "Wizard Visitor");
                 pages = NextToStoring(dialog);
+                tick = ScreensHost.Find<GridControl>(dialog, "gridControlPersonCredentials").Controls.OfType<DataGridView>().Single().Columns[0];
                 dialog.Close();
             }));
 
             Assert.Equal(new[] { 1, 6, 14 }, pages);
+            Assert.IsType<DataGridViewCheckBoxColumn>(tick);
             Assert.Empty(ScreensHost.Errors(services));
             Assert.Null(persons.GetById(visitor.ID));
             Assert.Null(services.GetService<IServerProxy>().GetService<IAccessCredentialProxyService>().GetById(card.ID));
