@@ -351,5 +351,18 @@ namespace Dratara.Racs.Application.Presenters.StandardView.Tests
                 System.Windows.Forms.Application.DoEvents();
             }
         }
-    }
+    
+        [Fact]
+        public void TheSmtpSettingsDetailsKeepTheirFieldsWideInANarrowDocument()
+        {
+            var document = new SmtpSettingMasterDetailsViewPresenter(ScreensHost.CreateServices(_database), null);
+            document.ShowView(ShowMode.Default, new MasterDetailsViewParameters { ParametersType = MasterDetailsViewParametersType.All });
+            var form = ((Control)document.View).FindForm();
+            form.Width = 420;
+            ScreensHost.Pump();
+
+            Assert.True(ScreensHost.Find<Presentation.WindowsForms.Views.SmtpSettingDetailsControl>(form).Width >= 240);
+            form.Close();
+        }
+}
 }

@@ -30,15 +30,18 @@ namespace Dratara.Racs.Presentation.WindowsForms.Views
         private readonly Dictionary<string, Label> _labels = new Dictionary<string, Label>();
         private readonly Dictionary<string, TextEdit> _values = new Dictionary<string, TextEdit>();
         private readonly TableLayoutPanel table = new TableLayoutPanel { Dock = DockStyle.Fill, ColumnCount = 2, AutoScroll = true };
-        private readonly PictureBox picturePhoto = new PictureBox { Name = "picturePhoto", Dock = DockStyle.Right, Width = 160, SizeMode = PictureBoxSizeMode.Zoom };
+        private readonly PictureBox picturePhoto = new PictureBox { Name = "picturePhoto", Dock = DockStyle.Right, Width = 160, SizeMode = PictureBoxSizeMode.Zoom, Visible = false };
 
         public EventLogEntryDetailsView()
         {
             Name = "EventLogEntryDetailsView";
+            // the values take the width the labels leave
+            table.ColumnStyles.Add(new ColumnStyle(SizeType.AutoSize));
+            table.ColumnStyles.Add(new ColumnStyle(SizeType.Percent, 100));
             foreach (var field in Fields)
             {
                 var label = new Label { Text = field, AutoSize = true };
-                var value = new TextEdit { Name = "txt" + field, Width = 300 };
+                var value = new TextEdit { Name = "txt" + field, Anchor = AnchorStyles.Left | AnchorStyles.Right };
                 value.Properties.ReadOnly = true;
                 _labels[field] = label;
                 _values[field] = value;
@@ -104,11 +107,14 @@ namespace Dratara.Racs.Presentation.WindowsForms.Views
                 value.Text = string.Empty;
             }
             picturePhoto.Image = null;
+            picturePhoto.Visible = false;
         }
 
         public void FillUserPhoto(byte[] photo, string photoSvg, bool isPhantom)
         {
             picturePhoto.Image = photo != null && photo.Length > 0 ? Image.FromStream(new MemoryStream(photo)) : null;
+            // the photo takes its place only where the user has one
+            picturePhoto.Visible = picturePhoto.Image != null;
         }
 
         private void SetFieldVisible(string field, bool visible)

@@ -410,7 +410,10 @@ namespace DevExpress.XtraLayout
 
         /// <summary>
         /// Places children: their designed places, scaled to the client width, and those that reach the
-        /// designed bottom grow (or shrink) with the client height.
+        /// designed bottom grow (or shrink) with the client height. A client narrower than designed takes the
+        /// width of the empty space at the right first (where only empty space and whole rows reach the right
+        /// edge): the other items keep their widths while they fit, and those reaching the right edge end at the
+        /// client's.
         /// </summary>
         internal static void ArrangeChildren(IEnumerable<BaseLayoutItem> children, Rectangle client, bool shown)
         {
@@ -418,12 +421,14 @@ namespace DevExpress.XtraLayout
             if (list.Count == 0) return;
             var designedWidth = Math.Max(1, list.Max(i => i.X + i.Width));
             var designedHeight = Math.Max(1, list.Max(i => i.Y + i.Height));
-            double sx = (double)client.Width / designedWidth;
+            var contentWidth = Math.Max(1, list.Where(i => !(i is EmptySpaceItem) && i.X + i.Width < designedWidth).Select(i => i.X + i.Width).DefaultIfEmpty(designedWidth).Max());
+            var emptyAtRight = list.All(i => i is EmptySpaceItem || i.X + i.Width < designedWidth || i.X == 0);
+            double sx = client.Width >= designedWidth || !emptyAtRight ? (double)client.Width / designedWidth : Math.Min(1, (double)client.Width / contentWidth);
             var dy = client.Height - designedHeight;
             foreach (var item in list)
             {
                 var x = client.X + (int)Math.Round(item.X * sx);
-                var right = client.X + (int)Math.Round((item.X + item.Width) * sx);
+                var right = item.X + item.Width >= designedWidth ? client.Right : client.X + (int)Math.Round((item.X + item.Width) * sx);
                 var y = client.Y + item.Y;
                 var height = item.Height;
                 if (item.Y + item.Height >= designedHeight) height = Math.Max(0, height + dy);
