@@ -153,5 +153,34 @@ namespace Dratara.Racs.Presentation.WindowsForms.Tests
                 _loader.MainView.Close();
             }
         }
-    }
+    
+        [Fact]
+        public void The_report_is_read_only_and_exports_pdf_xlsx_and_docx_each_in_its_own_format()
+        {
+            var folder = System.IO.Path.Combine(System.IO.Path.GetTempPath(), Guid.NewGuid().ToString("N"));
+            System.IO.Directory.CreateDirectory(folder);
+            try
+            {
+                StoreVisit("Ida Export", new DateTime(2026, 8, 3, 9, 0, 0), VisitStatus.Planned);
+                var report = OpenReport(new DateTime(2026, 8, 3), new DateTime(2026, 8, 3));
+                Assert.True(AutomationScreensFixture.Find<GridControl>(report).Controls.OfType<System.Windows.Forms.DataGridView>().Single().ReadOnly);
+
+                string File(string format) => System.IO.Path.Combine(folder, "visits." + format);
+                foreach (var format in new[] { "pdf", "xlsx", "docx" })
+                {
+                    report.ExportData("Visits", null, "Admin", "today", format, File(format));
+                }
+                Assert.Equal("%PDF", new string(System.IO.File.ReadAllText(File("pdf")).Take(4).ToArray()));
+                using (var xlsx = DocumentFormat.OpenXml.Packaging.SpreadsheetDocument.Open(File("xlsx"), false))
+                    Assert.Contains("Ida Export", xlsx.WorkbookPart.WorksheetParts.Single().Worksheet.InnerText);
+                using (var docx = DocumentFormat.OpenXml.Packaging.WordprocessingDocument.Open(File("docx"), false))
+                    Assert.Contains("Ida Export", docx.MainDocumentPart.Document.InnerText);
+            }
+            finally
+            {
+                System.IO.Directory.Delete(folder, true);
+                _loader.MainView.Close();
+            }
+        }
+}
 }

@@ -91,6 +91,7 @@ namespace Dratara.Racs.Presentation.WindowsForms.Views
                 column.VisibleIndex = gridView.Columns.Count - 1;
             }
             gridControl.DataSource = _visits;
+            gridView.OptionsBehavior.Editable = false;
             gridView.FocusedRowChanged += (sender, e) => EventsHandler?.OnFocusedRowChanged();
             var criteria = new FlowLayoutPanel { Dock = DockStyle.Top, Height = 30 };
             criteria.Controls.AddRange(new Control[] { lblStatus, lueStatus, lblTimeRange, lueDateType, dateEditFrom, dateEditTo, lueGroup, lueCompany, btnRefresh, btnReport, btnStartProcess });
@@ -142,16 +143,35 @@ namespace Dratara.Racs.Presentation.WindowsForms.Views
 
         public void FillCompanies(IList<UniversalDictionaryItem> universalDictionaryCompanies) => lueCompany.Properties.DataSource = universalDictionaryCompanies;
 
-        /// <summary>The shown rows as text, a line a row and the cells apart by tabs, under the header.</summary>
+        /// <summary>
+        /// The shown rows under the header, who made it and when, and the column captions, over the footer, in the format
+        /// (pdf, xlsx, docx; else text, a line a row and the cells apart by tabs).
+        /// </summary>
         public void ExportData(string reportHeader, string reportFooter, string reportCreatedBy, string reportDateText, string exportFormat, string path)
         {
-            var lines = new List<string> { reportHeader, reportCreatedBy + " " + reportDateText };
+            var columns = gridView.Columns.Cast<GridColumn>().Where(column => column.Visible).OrderBy(column => column.VisibleIndex).ToList();
+            var rows = new List<string[]> { columns.Select(column => column.GetCaption()).ToArray() };
             for (var row = 0; row < gridView.RowCount; row++)
             {
-                lines.Add(string.Join("\t", gridView.Columns.Cast<GridColumn>().Select(column => gridView.GetRowCellDisplayText(row, column))));
+                rows.Add(columns.Select(column => gridView.GetRowCellDisplayText(row, column)).ToArray());
             }
-            lines.Add(reportFooter);
-            File.WriteAllLines(path, lines);
+            var above = new[] { reportHeader, reportCreatedBy + " " + reportDateText };
+            var below = string.IsNullOrEmpty(reportFooter) ? new string[0] : new[] { reportFooter };
+            switch (exportFormat)
+            {
+                case "pdf":
+                    VisitsReportExport.WritePdf(path, above, rows, below);
+                    break;
+                case "xlsx":
+                    VisitsReportExport.WriteXlsx(path, above, rows, below);
+                    break;
+                case "docx":
+                    VisitsReportExport.WriteDocx(path, above, rows, below);
+                    break;
+                default:
+                    File.WriteAllLines(path, above.Concat(rows.Select(cells => string.Join("\t", cells))).Concat(below));
+                    break;
+            }
         }
 
         public void ShowReport(string reportHeader, string reportFooter, string reportCreatedBy, string reportDateText)

@@ -1,6 +1,5 @@
 using System;
 using System.Collections.Generic;
-using System.IO;
 using System.Linq;
 using Dratara.Application.Presenters.Core;
 using Dratara.Application.Presenters.StandardView.Core;
@@ -154,10 +153,20 @@ namespace Dratara.Racs.Application.Presenters.StandardView
             Report.ShowReport(Header, null, CurrentOperator?.Name, DateTime.Now.ToString("g"));
         }
 
+        /// <summary>Exports the report in the format to the file the operator chooses.</summary>
         public void OnExportCommand(string exportFormat)
         {
-            var path = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.MyDocuments), Header + "." + exportFormat);
-            Report.ExportData(Header, null, CurrentOperator?.Name, DateTime.Now.ToString("g"), exportFormat, path);
+            using (var dialog = new System.Windows.Forms.SaveFileDialog
+            {
+                FileName = Header + "." + exportFormat, DefaultExt = exportFormat, Filter = exportFormat.ToUpperInvariant() + "|*." + exportFormat,
+                InitialDirectory = Environment.GetFolderPath(Environment.SpecialFolder.MyDocuments)
+            })
+            {
+                if (dialog.ShowDialog() == System.Windows.Forms.DialogResult.OK)
+                {
+                    Report.ExportData(Header, null, CurrentOperator?.Name, DateTime.Now.ToString("g"), exportFormat, dialog.FileName);
+                }
+            }
         }
 
         public void OnTopMessageClickedToBeClosed()
