@@ -38,7 +38,7 @@ namespace Dratara.Presentation.WindowsForms.Core
         /// Shows the print preview of the control it prints, as a list's report does: titled by the header, who made it and
         /// when below, the footer on each page.
         /// </summary>
-        public new void ShowPreview()
+        public override void ShowPreview()
         {
             var printed = PrintableComponent as Control;
             var document = PrintedTables.Of(printed);

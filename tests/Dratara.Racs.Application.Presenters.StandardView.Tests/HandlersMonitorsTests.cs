@@ -109,6 +109,12 @@ namespace Dratara.Racs.Application.Presenters.StandardView.Tests
                 Item(RightClick((short)RacsSystemObjectCodes.GraphicMap), "ProceedToMap").PerformClick();
                 ScreensHost.Pump();
                 Assert.Equal(third.ID, ((IObjectMapMonitoringView)view).GetSelectedRowId());
+
+                // printing previews the map's picture under its name
+                ((BarItem)view.GetType().GetField("_printMapBtn", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(view)).PerformClick();
+                var preview = System.Windows.Forms.Application.OpenForms.OfType<DevExpress.XtraPrinting.TablePreviewForm>().Single();
+                Assert.Equal(("C roof", monitor.mapControl.Size), (preview.Document.Title, preview.Document.Picture.Size));
+                preview.Close();
             }
             finally
             {

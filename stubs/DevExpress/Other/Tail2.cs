@@ -215,15 +215,15 @@ namespace DevExpress.XtraReports.UI
 {
     /// <summary>A report's watermark.</summary>
     public class XRWatermark : DevExpress.XtraPrinting.Drawing.PageWatermark { public ContentAlignment ImageAlign { get; set; } public bool ImageTiling { get; set; } public string PageRange { get; set; } }
-    /// <summary>Shows a report's preview or prints it (plain: the report engine is not rebuilt).</summary>
+    /// <summary>Shows a report's preview (the report's own) or prints it (plain: the report engine is not rebuilt).</summary>
     public class ReportPrintTool : IDisposable
     {
         public ReportPrintTool(XtraReport report) { Report = report; }
         public ReportPrintTool(XtraReport report, bool createDocument) : this(report) { }
         public XtraReport Report { get; }
-        public void ShowPreview() { }
-        public void ShowPreviewDialog() { }
-        public void ShowRibbonPreviewDialog() { }
+        public void ShowPreview() => Report.ShowPreview();
+        public void ShowPreviewDialog() => Report.ShowPreview();
+        public void ShowRibbonPreviewDialog() => Report.ShowPreview();
         public void Print() { }
         public bool? PrintDialog() => false;
         public void Dispose() { }

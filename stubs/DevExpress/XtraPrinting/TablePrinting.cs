@@ -46,6 +46,8 @@ namespace DevExpress.XtraPrinting
         /// <summary>A line under the title (a report's author and date), and a line at the foot of each page.</summary>
         public string Subtitle { get; set; } = string.Empty;
         public string Footer { get; set; } = string.Empty;
+        /// <summary>A picture under the rows (a report's), fit to the rest of the last page.</summary>
+        public Image Picture { get; set; }
         public IList<string> Columns { get; }
         public IList<string[]> Rows { get; }
 
@@ -91,6 +93,11 @@ namespace DevExpress.XtraPrinting
                 g.DrawLine(Pens.Gray, bounds.Left, y, bounds.Right, y);
             }
             e.HasMorePages = nextRow < Rows.Count;
+            if (!e.HasMorePages && Picture != null && y < bounds.Bottom)
+            {
+                var scale = Math.Min(1f, Math.Min(bounds.Width / (float)Picture.Width, (bounds.Bottom - y) / Picture.Height));
+                g.DrawImage(Picture, bounds.Left, y, Picture.Width * scale, Picture.Height * scale);
+            }
         }
 
         void DrawRow(Graphics g, IList<string> cells, Font cellFont, Rectangle bounds, float y, float lineHeight)
