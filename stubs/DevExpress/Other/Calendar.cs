@@ -95,7 +95,7 @@ namespace DevExpress.XtraEditors.Calendar
         }
 
         public virtual void DrawDayCellText(DayNumberCellInfo cell, Brush brush) =>
-            cell.Cache.DrawString(cell.Text, cell.Appearance.Options.UseFont ? cell.Appearance.Font : SystemFonts.DefaultFont, brush, cell.TextBounds, new StringFormat { Alignment = StringAlignment.Center, LineAlignment = StringAlignment.Center });
+            cell.Cache.DrawString(cell.Text, cell.Appearance.Options.UseFont ? cell.Appearance.Font : AppearanceObject.DefaultFont, brush, cell.TextBounds, new StringFormat { Alignment = StringAlignment.Center, LineAlignment = StringAlignment.Center });
     }
 }
 

@@ -146,10 +146,17 @@ namespace DevExpress.XtraBars
             return ImageOptions.ImageIndex >= 0 ? ImageCollection.GetImageListImage(ImageOptions.Images ?? Manager?.Images, ImageOptions.ImageIndex) : null;
         }
 
+        /// <summary>The items' font, made once: the strips' own (Mono's ToolStripManager.DefaultFont). An item with no font
+        /// of its own and not on a strip makes a new font at each read of its Font (each caption, image or style set, each
+        /// removal); those fonts were left to Mono's finalizer thread, whose font deletes race the UI thread's in libgdiplus
+        /// (the runner died of a double free in GdipDeleteFont).</summary>
+        internal static readonly Font ItemFont = SystemFonts.MessageBoxFont;
+
         /// <summary>Makes the System.Windows.Forms item for a link: a menu item in a menu, a tool strip item on a bar.</summary>
         internal ToolStripItem CreateToolStripItem(BarItemLink link, bool inMenu)
         {
             var item = CreateToolStripItemCore(link, inMenu);
+            item.Font = ItemFont;
             item.Tag = link;
             shown.Add(new KeyValuePair<ToolStripItem, BarItemLink>(item, link));
             item.Disposed += (s, e) => shown.RemoveAll(p => p.Key == item);
@@ -542,7 +549,7 @@ namespace DevExpress.XtraBars
         {
             foreach (var link in links)
             {
-                if (link.BeginGroup) strip.Items.Add(new ToolStripSeparator());
+                if (link.BeginGroup) strip.Items.Add(new ToolStripSeparator { Font = BarItem.ItemFont });
                 strip.Items.Add(link.Item.CreateToolStripItem(link, inMenu));
             }
             UpdateSeparators(strip);

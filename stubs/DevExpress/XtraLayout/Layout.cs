@@ -201,7 +201,7 @@ namespace DevExpress.XtraLayout
             base.Arrange(bounds, shown);
             var inner = new Rectangle(bounds.X + Padding.Left, bounds.Y + Padding.Top, Math.Max(0, bounds.Width - Padding.Width), Math.Max(0, bounds.Height - Padding.Height));
             var textShown = TextVisible && !string.IsNullOrEmpty(Text);
-            var textSize = textShown ? (TextSize.IsEmpty ? TextRenderer.MeasureText(Text, Owner?.Font ?? SystemFonts.DefaultFont) : TextSize) : Size.Empty;
+            var textSize = textShown ? (TextSize.IsEmpty ? TextRenderer.MeasureText(Text, Owner?.Font ?? AppearanceObject.DefaultFont) : TextSize) : Size.Empty;
             Rectangle controlRect;
             if (!textShown) { TextBounds = Rectangle.Empty; controlRect = inner; }
             else if (TextLocation == Locations.Top)
@@ -576,7 +576,7 @@ namespace DevExpress.XtraLayout
             foreach (var page in TabPages)
             {
                 if (!page.Visible) continue;
-                var w = TextRenderer.MeasureText(page.Text ?? string.Empty, Owner?.Font ?? SystemFonts.DefaultFont).Width + 16;
+                var w = TextRenderer.MeasureText(page.Text ?? string.Empty, Owner?.Font ?? AppearanceObject.DefaultFont).Width + 16;
                 headers.Add(new KeyValuePair<Rectangle, LayoutGroup>(new Rectangle(x, bounds.Y, w, HeaderHeight), page));
                 x += w;
             }
