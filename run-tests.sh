@@ -20,39 +20,53 @@ for _ in $(seq 300); do [ -s "$dispfile" ] && break; sleep 0.1; done
 export DISPLAY=":$(head -1 "$dispfile")"
 for _ in $(seq 300); do xdpyinfo >/dev/null 2>&1 && break; sleep 0.1; done
 passed=0; failed=0
+# a runner's summary; a group whose classes hold no test ends "Total: 0"
+summary='Total: [0-9]+(, Errors: [0-9]+, Failed: [0-9]+, Skipped: [0-9]+|$)'
 for dll in $(ls tests/*/bin/Release/net48/*.Tests.dll 2>/dev/null | sort); do
   # Mono 6.8 aborts or hangs when a test AppDomain is unloaded while a thread of it runs (an LDAP
   # client's reader, the timer scheduler of the database driver's connection pool): the tests that
   # use directory services or the database run in the runner's own domain.
   domains=""; { grep -q DirectoryServices "$dll" || [ -f "$(dirname "$dll")/Npgsql.dll" ]; } && domains="-appdomains denied"
-  # A runner that dies or hangs before its summary is run again, at most twice (the screens' tests, which
-  # open every document on a database, take up to 17 minutes).
-  for attempt in 1 2 3; do
-    # The output goes through a file, and what the runner leaves running (e.g. the slapd of a
-    # test that died) is found by the mark in its environment and ended.
-    mark="$$-$attempt-$(basename "$dll")"
-    RUN_TESTS_MARK="$mark" timeout -k 10 2000 mono "$runner" "$dll" -noshadow -parallel none $domains >"$dispfile.out" 2>&1 &
-    runner_pid=$!
-    # Mono's crash report after a native crash (libgdiplus) may hang: a runner that reported one is ended a minute later
-    while kill -0 $runner_pid 2>/dev/null; do
-      if grep -q "Native Crash Reporting" "$dispfile.out"; then sleep 60; pkill -9 -P $runner_pid 2>/dev/null; kill -9 $runner_pid 2>/dev/null; fi
-      sleep 2
-    done
-    wait $runner_pid; rc=$?
-    for p in $(grep -lzx "RUN_TESTS_MARK=$mark" /proc/[0-9]*/environ 2>/dev/null | cut -d/ -f3); do kill "$p" 2>/dev/null; done
-    out=$(cat "$dispfile.out")
-    [ $rc -eq 124 ] && echo "TIMED OUT: $dll"
-    echo "$out" | grep -qE 'Total: [0-9]+, Errors' && break
-    echo "RUNNER DIED (exit $rc): $dll, attempt $attempt"
+  # The test classes run in groups of eight, a runner call each, the last call taking every class not named
+  # before: a runner that dies (Mono's native crash in libgdiplus on a loaded machine) costs one group's
+  # run again, not the whole project's (the screens' tests take about 24 minutes).
+  classes=($(monodis --typedef "$dll" 2>/dev/null | sed -nE 's/^[0-9]+: ([A-Za-z0-9_.]+Tests) .*/\1/p' | sort -u))
+  groups=(); rest=""
+  for ((i = 0; i + 8 < ${#classes[@]}; i += 8)); do
+    group=""; for c in "${classes[@]:i:8}"; do group="$group -class $c"; rest="$rest -noclass $c"; done
+    groups+=("$group")
   done
-  echo "$out" | grep -vE '^\s*$' | tail -40
-  line=$(echo "$out" | grep -E 'Total: [0-9]+, Errors: [0-9]+, Failed: [0-9]+, Skipped: [0-9]+' | tail -1)
-  if [ -z "$line" ]; then failed=$((failed + 1)); echo "NO RESULT: $dll (exit $rc)"; continue; fi
-  t=$(echo "$line" | sed -E 's/.*Total: ([0-9]+).*/\1/'); e=$(echo "$line" | sed -E 's/.*Errors: ([0-9]+).*/\1/')
-  f=$(echo "$line" | sed -E 's/.*Failed: ([0-9]+).*/\1/'); s=$(echo "$line" | sed -E 's/.*Skipped: ([0-9]+).*/\1/')
-  passed=$((passed + t - f - s)); failed=$((failed + f + e))
-  # a runner that crashed natively after its summary (Mono's teardown) has still run every test
-  [ $rc -ne 0 ] && [ $((f + e)) -eq 0 ] && ! echo "$out" | grep -q "Native Crash Reporting" && failed=$((failed + 1)) && echo "RUNNER EXIT $rc AFTER ITS SUMMARY: $dll"
+  groups+=("$rest")
+  for filter in "${groups[@]}"; do
+    # A runner that dies or hangs before its summary is run again, at most twice.
+    for attempt in 1 2 3; do
+      # The output goes through a file, and what the runner leaves running (e.g. the slapd of a
+      # test that died) is found by the mark in its environment and ended.
+      mark="$$-$attempt-$(basename "$dll")"
+      RUN_TESTS_MARK="$mark" timeout -k 10 2000 mono "$runner" "$dll" -noshadow -parallel none $domains $filter >"$dispfile.out" 2>&1 &
+      runner_pid=$!
+      # Mono's crash report after a native crash (libgdiplus) may hang: a runner that reported one is ended a minute later
+      while kill -0 $runner_pid 2>/dev/null; do
+        if grep -q "Native Crash Reporting" "$dispfile.out"; then sleep 60; pkill -9 -P $runner_pid 2>/dev/null; kill -9 $runner_pid 2>/dev/null; fi
+        sleep 2
+      done
+      wait $runner_pid; rc=$?
+      for p in $(grep -lzx "RUN_TESTS_MARK=$mark" /proc/[0-9]*/environ 2>/dev/null | cut -d/ -f3); do kill "$p" 2>/dev/null; done
+      out=$(cat "$dispfile.out")
+      [ $rc -eq 124 ] && echo "TIMED OUT: $dll"
+      echo "$out" | grep -qE "$summary" && break
+      echo "RUNNER DIED (exit $rc): $dll, attempt $attempt"
+    done
+    echo "$out" | grep -vE '^\s*$' | tail -40
+    line=$(echo "$out" | grep -E "$summary" | tail -1)
+    if [ -z "$line" ]; then failed=$((failed + 1)); echo "NO RESULT: $dll (exit $rc)"; continue; fi
+    t=$(echo "$line" | sed -E 's/.*Total: ([0-9]+).*/\1/'); e=$(echo "$line" | sed -nE 's/.*Errors: ([0-9]+).*/\1/p')
+    f=$(echo "$line" | sed -nE 's/.*Failed: ([0-9]+).*/\1/p'); s=$(echo "$line" | sed -nE 's/.*Skipped: ([0-9]+).*/\1/p')
+    e=${e:-0}; f=${f:-0}; s=${s:-0}
+    passed=$((passed + t - f - s)); failed=$((failed + f + e))
+    # a runner that crashed natively after its summary (Mono's teardown) has still run every test
+    [ $rc -ne 0 ] && [ $((f + e)) -eq 0 ] && ! echo "$out" | grep -q "Native Crash Reporting" && failed=$((failed + 1)) && echo "RUNNER EXIT $rc AFTER ITS SUMMARY: $dll"
+  done
 done
 echo "$passed passed, $failed failed"
 [ $failed -eq 0 ]
