@@ -351,6 +351,10 @@ namespace DevExpress.XtraBars.Ribbon
                     if (!group.Visible) continue;
                     var panel = new Panel { Height = 86, Margin = new Padding(0, 0, 4, 0), Tag = group };
                     var strip = new ToolStrip { Tag = group, GripStyle = ToolStripGripStyle.Hidden, Dock = DockStyle.Fill, ImageScalingSize = new Size(32, 32), LayoutStyle = ToolStripLayoutStyle.HorizontalStackWithOverflow, RenderMode = ToolStripRenderMode.System, BackColor = SystemColors.Control };
+                    // the font the strip's constructor made is disposed here, not left to the finalizer thread (see BarItem.ItemFont)
+                    var made = strip.Font;
+                    strip.Font = BarItem.ItemFont;
+                    made.Dispose();
                     group.ItemLinks.FillStrip(strip, false);
                     foreach (ToolStripItem item in strip.Items)
                     {
