@@ -57,7 +57,7 @@ for dll in $(ls tests/*/bin/Release/net48/*.Tests.dll 2>/dev/null | sort); do
       echo "$out" | grep -qE "$summary" && break
       echo "RUNNER DIED (exit $rc): $dll, attempt $attempt"
       # what it died of: the signal, the native and the managed stack of a crash report
-      echo "$out" | sed -n '/Got a SIG\|free()\|corrupted/p; /Native stacktrace:/,+25p; /Managed Stacktrace:/,+15p' | head -60
+      echo "$out" | sed -n '/Got a SIG\|^[a-z_]*(): \|double free\|corruption/p; /Native stacktrace:/,+25p; /Managed Stacktrace:/,+15p' | head -60
     done
     echo "$out" | grep -vE '^\s*$' | tail -40
     line=$(echo "$out" | grep -E "$summary" | tail -1)
