@@ -128,8 +128,7 @@ namespace Dratara.Presentation.WindowsForms.Common
         /// <summary>Shows the view as a modal dialog and returns when it was closed.</summary>
         public virtual void LoadDialog(IBaseViewPresenter viewPresenter)
         {
-            // the window shown last may have been closed since (a document the operator closed)
-            var owner = Form.ActiveForm ?? (LastLoadedView?.IsDisposed == false ? LastLoadedView : null) ?? MainForm;
+            var owner = MessageOwner;
             var previous = LastLoadedView;
             using (var form = CreateViewForm(viewPresenter))
             {
@@ -197,9 +196,13 @@ namespace Dratara.Presentation.WindowsForms.Common
 
         #region Messages
 
-        private IWin32Window MessageOwner
+        /// <summary>
+        /// The window a message or dialog is shown over: the active one, else the one shown last, else the main window;
+        /// a window closed since (a document the operator closed, a dialog gone) is passed over.
+        /// </summary>
+        private Form MessageOwner
         {
-            get { return Form.ActiveForm ?? LastLoadedView ?? MainForm; }
+            get { return new[] { Form.ActiveForm, LastLoadedView, MainForm }.FirstOrDefault(form => form != null && !form.IsDisposed); }
         }
 
         public virtual bool QueryConfirmation(string message, string caption)

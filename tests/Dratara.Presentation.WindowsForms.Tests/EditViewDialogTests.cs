@@ -121,5 +121,32 @@ namespace Dratara.Presentation.WindowsForms.Tests
             Assert.Equal("Garage", presenter.SavedName);
             Assert.Null(presenter.View);
         }
+
+        /// <summary>An error shown once the window shown last is closed (disposed) is shown (it threw ObjectDisposedException).</summary>
+        [Fact]
+        public void AnErrorShownAfterTheWindowShownLastWasClosedIsShown()
+        {
+            var loader = new TestViewLoader();
+            var services = new ServiceContainer();
+            services.AddService<IViewLoader>(loader);
+            var presenter = new DoorEditPresenter(services);
+            loader.LoadDocument(presenter);
+            ((Control)presenter.View).FindForm().Close();
+            string shown = null;
+
+            var timer = new Timer { Interval = 50 };
+            timer.Tick += (s, e) =>
+            {
+                var message = System.Windows.Forms.Application.OpenForms.Cast<Form>().LastOrDefault(f => f.Visible && f.Modal);
+                shown = message?.GetType().GetFields(System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic)
+                    .Select(f => f.GetValue(message)).OfType<string>().FirstOrDefault(t => t.Contains("fault"));
+                message?.Close();
+            };
+            timer.Start();
+            loader.ShowError("a fault");
+            timer.Dispose();
+
+            Assert.Equal("a fault", shown);
+        }
     }
 }
