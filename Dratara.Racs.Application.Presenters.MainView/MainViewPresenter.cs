@@ -121,7 +121,7 @@ namespace Dratara.Racs.Application.Presenters.MainView
             MainView.MarkAsFilled();
             BindCommands();
             ApplyCommandStatesToCommandSource();
-            ShowNavigationPanes();
+            ShowNavigationPanes(true);
         }
 
         /// <summary>
@@ -201,8 +201,17 @@ namespace Dratara.Racs.Application.Presenters.MainView
                 new MasterDetailsViewParameters { ParametersType = MasterDetailsViewParametersType.All });
         }
 
-        private void ShowNavigationPanes()
+        /// <summary>
+        /// The navigation pane, the alarm stack and the alerts pane, each brought back where it was closed; at a login the
+        /// navigation pane of the operator before (its groups and trees filled for that operator) is closed first and made
+        /// again for the operator logged in.
+        /// </summary>
+        private void ShowNavigationPanes(bool login = false)
         {
+            if (login)
+            {
+                ViewPresenterManager.GetPresenterInstance<ISystemNavigationViewPresenter>()?.Close();
+            }
             GetOrCreatePresenter<ISystemNavigationViewPresenter>().ShowView(ShowMode.Tool);
             GetOrCreatePresenter<IAlarmStackNavigationViewPresenter>().ShowView(ShowMode.Tool);
             GetOrCreatePresenter<AlertMasterDetailsViewPresenter>().ShowView(ShowMode.Tool);

@@ -7,9 +7,11 @@ using System.Windows.Forms;
 using System.Xml.Linq;
 using DevExpress.XtraBars;
 using DevExpress.XtraEditors;
+using DevExpress.XtraNavBar;
 using Dratara.Application.Presenters.StandardView.Common;
 using Dratara.Domain.Security.Entities;
 using Dratara.Infrastructure.Data.Core;
+using Dratara.Racs.Infrastructure.Data.EF.CodeFirst.Entities;
 using Dratara.Racs.Infrastructure.Data.Tests;
 using Xunit;
 
@@ -94,6 +96,72 @@ namespace Dratara.Racs.WindowsApplication.Tests
                     }
                     // the operator button's last entry (logout), as a click on it in its drop-down list
                     _loggedOut = true;
+                    var click = (Delegate)typeof(BarListItem).GetField("ListItemClick", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(item);
+                    main.BeginInvoke(click, item, new ListItemClickEventArgs(item, item.Strings.Count - 1));
+                }
+            }
+        }
+
+        /// <summary>
+        /// The navigation pane is the one of the operator logged in: Admin (unlicensed) has every group; after a logout the
+        /// operator "viewer", whose role may view persons and credentials only, has the access configuration's alone (the
+        /// pane was never matched to the licence and the operator, and a login kept the pane of the operator before).
+        /// </summary>
+        [Fact]
+        public void The_navigation_pane_shows_the_groups_of_the_operator_logged_in()
+        {
+            using (var database = new MigratedDatabase())
+            {
+                using (var context = database.ContextFactory.Create())
+                {
+                    var admin = context.Set<Operator>().Single(o => o.Login == "Admin");
+                    var viewer = new Operator { Login = "viewer", Name = "Viewer", ActiveAuthenticationMode = 1, Salt = admin.Salt, Password = admin.Password };
+                    var viewers = new Role { Name = "Viewers" };
+                    context.AddRange(viewer, viewers);
+                    context.SaveChanges();
+                    context.Link(typeof(Operator), "Roles", viewer.ID, new[] { viewers.ID });
+                    context.AddRange(new RoleCommandPermission { RoleID = viewers.ID, SystemObjectCode = 1027, CommandCode = 2 },
+                        new RoleCommandPermission { RoleID = viewers.ID, SystemObjectCode = 1025, CommandCode = 2 });
+                    context.SaveChanges();
+                }
+
+                var seen = Run.Start<NavigationRun>(database.Name);
+
+                Assert.Equal(new[]
+                {
+                    "Admin: AccessConfiguration, EventLog, Organization, Administration, CCTV, ObjectMap, AttendanceControl",
+                    "viewer: AccessConfiguration", "ended 0"
+                }, seen);
+            }
+        }
+
+        public class NavigationRun : Run
+        {
+            private readonly Queue<string> _logins = new Queue<string>(new[] { "Admin", "viewer" });
+            private string _operator;
+            private int _waits;
+
+            protected override void Tick()
+            {
+                var forms = System.Windows.Forms.Application.OpenForms.Cast<Form>().ToList();
+                var modal = forms.LastOrDefault(f => f.Visible && f.Modal);
+                var main = forms.FirstOrDefault(f => f.GetType().Name == "MainView" && f.Visible);
+                if (modal != null && Has(modal, "LoginView"))
+                {
+                    _operator = _logins.Dequeue();
+                    _waits = 0;
+                    Ok(modal, ("txtLogin", _operator), ("txtPassword", "Admin"));
+                }
+                else if (modal == null && main != null && ++_waits == 10)
+                {
+                    var navigation = forms.SelectMany(f => f.Controls.Find("navBarControl", true)).OfType<NavBarControl>().Single();
+                    Seen.Add(_operator + ": " + string.Join(", ", navigation.Groups.Cast<NavBarGroup>().Where(g => g.Visible).Select(g => g.Name)));
+                    if (_logins.Count == 0)
+                    {
+                        main.Close();
+                        return;
+                    }
+                    var item = (BarListItem)main.GetType().GetField("btnOperator", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(main);
                     var click = (Delegate)typeof(BarListItem).GetField("ListItemClick", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(item);
                     main.BeginInvoke(click, item, new ListItemClickEventArgs(item, item.Strings.Count - 1));
                 }

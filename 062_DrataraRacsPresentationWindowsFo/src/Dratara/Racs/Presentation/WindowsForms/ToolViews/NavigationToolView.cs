@@ -57,6 +57,16 @@ namespace Dratara.Racs.Presentation.WindowsForms.ToolViews
                 _panel.Width = DEFAULT_PANEL_WIDTH;
             }
             MainView.DocumentManager.DockManager.EndUpdate();
+            // The pane's view is never shown in its container form, so it is told loaded once its groups are made (in its
+            // own Load): its presenter then matches the groups to the licence and the operator.
+            if (View.Created)
+            {
+                View.OnLoaded();
+            }
+            else
+            {
+                View.Load += (sender, e) => View.OnLoaded();
+            }
         }
 
         /// <summary>
