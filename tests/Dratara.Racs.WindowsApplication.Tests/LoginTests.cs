@@ -6,6 +6,7 @@ using System.Reflection;
 using System.Windows.Forms;
 using System.Xml.Linq;
 using DevExpress.XtraBars;
+using DevExpress.XtraBars.Docking;
 using DevExpress.XtraEditors;
 using DevExpress.XtraNavBar;
 using Dratara.Application.Presenters.StandardView.Common;
@@ -164,6 +165,57 @@ namespace Dratara.Racs.WindowsApplication.Tests
                     var item = (BarListItem)main.GetType().GetField("btnOperator", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(main);
                     var click = (Delegate)typeof(BarListItem).GetField("ListItemClick", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(item);
                     main.BeginInvoke(click, item, new ListItemClickEventArgs(item, item.Strings.Count - 1));
+                }
+            }
+        }
+
+        /// <summary>
+        /// The alarm stack closed by its x comes back with Navigation View (its panels stayed closed: the view and its
+        /// presenter were kept as if open).
+        /// </summary>
+        [Fact]
+        public void The_alarm_stack_closed_by_its_x_comes_back_with_navigation_view()
+        {
+            using (var database = new MigratedDatabase())
+            {
+                Assert.Equal(new[] { "alarm stack shown", "closed: none", "navigation view: alarm stack shown", "ended 0" },
+                    Run.Start<AlarmStackRun>(database.Name));
+            }
+        }
+
+        public class AlarmStackRun : Run
+        {
+            private int _waits;
+
+            protected override void Tick()
+            {
+                var forms = System.Windows.Forms.Application.OpenForms.Cast<Form>().ToList();
+                var modal = forms.LastOrDefault(f => f.Visible && f.Modal);
+                var main = forms.FirstOrDefault(f => f.GetType().Name == "MainView" && f.Visible);
+                if (modal != null && Has(modal, "LoginView"))
+                {
+                    Ok(modal, ("txtLogin", "Admin"), ("txtPassword", "Admin"));
+                    return;
+                }
+                if (modal != null || main == null || ++_waits % 10 != 0)
+                    return;
+                var stack = forms.SelectMany(f => f.Controls.Find("FaultAlarmStack", true)).OfType<DockPanel>().SingleOrDefault();
+                var shown = stack != null && !stack.IsDisposed && (stack.ParentPanel ?? stack).Visibility != DockVisibility.Hidden;
+                switch (_waits)
+                {
+                    case 10:
+                        Seen.Add(shown ? "alarm stack shown" : "no alarm stack");
+                        // its x, on the container of its panels
+                        stack?.ParentPanel?.Close();
+                        break;
+                    case 20:
+                        Seen.Add("closed: " + (shown ? "alarm stack shown" : "none"));
+                        ((BarButtonItem)main.GetType().GetField("btnShowNavigationView", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(main)).PerformClick();
+                        break;
+                    case 30:
+                        Seen.Add("navigation view: " + (shown ? "alarm stack shown" : "none"));
+                        main.Close();
+                        break;
                 }
             }
         }

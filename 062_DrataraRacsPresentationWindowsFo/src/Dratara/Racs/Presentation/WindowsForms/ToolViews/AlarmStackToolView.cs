@@ -155,6 +155,21 @@ namespace Dratara.Racs.Presentation.WindowsForms.ToolViews
 
                 panelNumber++;
             }
+
+            // The stack's container (a single panel has no close button) closed by its x
+            (initialPanel.ParentPanel ?? initialPanel).ClosedPanel += ClosedPanel;
+        }
+
+        /// <summary>
+        /// The stack's x pressed: its panels and view are closed as the view loader closes them, so that Navigation View
+        /// shows the stack again.
+        /// </summary>
+        private void ClosedPanel(object sender, DockPanelEventArgs e)
+        {
+            e.Panel.ClosedPanel -= ClosedPanel;
+            _indicatorProcessorCancellationTokenSource?.Cancel();
+            ViewPresenter.Close();
+            _mainView.DocumentManager.DockManager.RemovePanel(e.Panel);
         }
 
         private void CreateFireProtectionSystemAlarmPanel(DockPanel panel)
