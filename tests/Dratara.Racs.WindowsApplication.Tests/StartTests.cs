@@ -88,6 +88,18 @@ namespace Dratara.Racs.WindowsApplication.Tests
             }, Dratara.Racs.Application.Presenters.StandardView.CctvProviders.All().Select(info => info.Name).OrderBy(name => name));
         }
 
+        /// <summary>The About window's open source licences (read beside the program, by the path AboutView reads) name the packages shipped.</summary>
+        [Fact]
+        public void The_open_source_licences_name_the_packages_the_program_ships_with()
+        {
+            using (var view = new Dratara.Presentation.WindowsForms.Common.OpenSourceLicensesView(Path.GetDirectoryName(typeof(StartTests).Assembly.Location) + @"\Licenses\open source\RACS5OpenSourceLicenses.rtf"))
+            {
+                var text = view.Controls.OfType<System.Windows.Forms.RichTextBox>().Single().Text;
+                Assert.Contains("NLog 4.7.15: BSD 3-Clause License", text);
+                Assert.Contains("Npgsql 4.1.2: PostgreSQL License", text);
+            }
+        }
+
         private static string Windows()
         {
             using (var xwininfo = Process.Start(new ProcessStartInfo("xwininfo", "-root -tree") { UseShellExecute = false, RedirectStandardOutput = true }))
