@@ -311,6 +311,13 @@ namespace Dratara.Racs.Application.Presenters.TreeView
 
     #endregion State creators
 
+    /// <summary>A person edited or deleted elsewhere (the person wizard) is read again, or its node removed.</summary>
+    public override void Update(int key, Dratara.Application.Services.ObservableManagerService.ObservableEventType observableEventType)
+    {
+      if (observableEventType != Dratara.Application.Services.ObservableManagerService.ObservableEventType.Added)
+        CurrentState.UpdateViewFromDatasource();
+    }
+
     #region Data manipulation
 
     /// <summary>

@@ -125,7 +125,8 @@ namespace Dratara.Racs.Presentation.WindowsForms.Tests
                 RunDialog(document.OnEditCommand, dialog => Ok(dialog, "txtName", "Green card"));
                 var renamed = Captions(list);
                 // another credential renamed in the credentials document while a folder is the tree's current node (the
-                // credential node presenter read the folder's node as a credential's: the tree showed a data error)
+                // credential node presenter read the folder's node as a credential's: the tree showed a data error; then
+                // the node, not current, kept its old name)
                 list.FocusedNode = list.NodesIterator.All.Single(n => (n.Tag as TreeNodeData)?.ViewType == typeof(Dratara.Racs.Application.Views.TreeView.Common.IRootSchedulesTreeNodeView));
                 window.OnShowAllAccessCredentialsViewCommand();
                 AutomationScreensFixture.Pump();
@@ -136,6 +137,8 @@ namespace Dratara.Racs.Presentation.WindowsForms.Tests
                 Assert.Contains(credential.ID + " - Green card", renamed);
                 Assert.DoesNotContain(credential.ID + " - Blue card", renamed);
                 Assert.Contains("SchedulePlural", Captions(list));
+                Assert.Contains(other.ID + " - White card", Captions(list));
+                Assert.Equal(typeof(Dratara.Racs.Application.Views.TreeView.Common.IRootSchedulesTreeNodeView), ((TreeNodeData)list.FocusedNode.Tag).ViewType);
                 Assert.False(ErrorShown(tree));
                 Assert.Empty(loader.Errors);
             });

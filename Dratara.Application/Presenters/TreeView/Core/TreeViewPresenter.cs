@@ -39,6 +39,8 @@ namespace Dratara.Application.Presenters.TreeView.Core
         /// <summary>
         /// Hands a notification on to a node presenter when the tree's current node, on which the node presenters
         /// act, is of its kind: a folder of its kind (an object added) or the object's own node (edited or deleted).
+        /// An object edited or deleted elsewhere has its node selected, which reads it again (or removes it when it
+        /// is gone), and the selection goes back.
         /// </summary>
         private class NodeObserver : IObserver
         {
@@ -56,6 +58,16 @@ namespace Dratara.Application.Presenters.TreeView.Core
                     && (observableEventType == ObservableEventType.Added || Equals(tree.GetCurrentNodeId(), key)))
                 {
                     _presenter.Update(key, observableEventType);
+                }
+                else if (tree != null && observableEventType != ObservableEventType.Added)
+                {
+                    var viewType = tree.GetCurrentNodeViewType();
+                    var id = tree.GetCurrentNodeId();
+                    tree.ChangeFocusedNodeToSpecifiedView(_presenter.ViewType, key);
+                    if (viewType != null)
+                    {
+                        tree.ChangeFocusedNodeToSpecifiedView(viewType, id);
+                    }
                 }
             }
         }
