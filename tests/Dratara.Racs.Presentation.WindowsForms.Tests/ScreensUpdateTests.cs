@@ -145,6 +145,35 @@ namespace Dratara.Racs.Presentation.WindowsForms.Tests
         }
 
         [Fact]
+        public void A_person_deleted_through_the_person_wizard_leaves_the_persons_folder_of_the_tree()
+        {
+            var person = _fixture.Store(new AccessUserPerson { Name = "Wizard Leaver", FirstName = "Wizard", LastName = "Leaver" });
+            OnMainWindow((services, loader, window) =>
+            {
+                var tree = (Views.AccessConfigurationTreeView)services.GetService<IViewPresenterManager>().GetPresenterInstance<IAccessConfigurationTreeViewPresenter>(null).View;
+                var list = TreeList(tree);
+                ExpandAll(list, 2);
+                var shown = Captions(list).Contains(person.ID + " - Wizard Leaver");
+                RunDialog(window.OnShowDeletePersonWizardViewCommand, dialog =>
+                {
+                    var table = AutomationScreensFixture.Find<DevExpress.XtraGrid.GridControl>(AutomationScreensFixture.Find<Presentation.WindowsForms.Common.Views.AccessUserPersonSelectView>(dialog)).Controls.OfType<DataGridView>().Single();
+                    table.CurrentCell = table.Rows.Cast<DataGridViewRow>().Single(r => r.Cells.Cast<DataGridViewCell>().Any(c => "Wizard Leaver".Equals(c.Value)))
+                        .Cells[table.Columns.Cast<DataGridViewColumn>().First(c => c.Visible).Index];
+                    var wizard = AutomationScreensFixture.Find<Presentation.WindowsForms.Views.DrataraWizardControl>(dialog);
+                    for (var page = -1; wizard.SelectedPageIndex < 14 && wizard.SelectedPageIndex != page; wizard.PerformNext())
+                    {
+                        page = wizard.SelectedPageIndex;
+                    }
+                    dialog.Close();
+                });
+
+                Assert.True(shown);
+                Assert.DoesNotContain(person.ID + " - Wizard Leaver", Captions(list));
+                Assert.False(ErrorShown(tree));
+            });
+        }
+
+        [Fact]
         public void A_credential_assigned_to_a_person_in_the_tree_shows_under_the_persons_credentials_until_the_assignment_is_removed()
         {
             var person = _fixture.Store(new AccessUserPerson { Name = "Jane Roe", FirstName = "Jane", LastName = "Roe" });
