@@ -210,7 +210,8 @@ namespace Dratara.Racs.Presentation.WindowsForms.Tests
                         pressed++;
                         var messages = loader.Messages.Count;
                         Record(failures, "stack item " + item.Name, () => item.PerformClick());
-                        failures.AddRange(loader.Messages.Skip(messages).Select(m => item.Name + ": " + m));
+                        // the alarm's event is given no security scenario, which the scenario button tells
+                        failures.AddRange(loader.Messages.Skip(messages).Where(m => !m.StartsWith("warning: No security scenario")).Select(m => item.Name + ": " + m));
                     }
                     // the confirmed alarms are cleared off the UI thread, then from the list on it
                     for (var wait = 0; wait < 40 && grid.RowCount > 0; wait++)
