@@ -99,5 +99,25 @@ namespace Dratara.Presentation.WindowsForms.Tests
                 form.Close();
             }
         }
+
+        [Fact]
+        public void ANodeUpdatedOnATimersThreadAsTheSystemMonitorsTellChangesOnTheTreesOwnThread()
+        {
+            var view = new ZoneTreeView();
+            using (var form = new BaseControlContainer(view))
+            {
+                form.Show();
+                ListViewTests.Pump();
+                view.AddRootNodes(new[] { Zone(1, 0) });
+                var renamed = Zone(1, 0);
+                renamed.Caption = "Zone one";
+
+                System.Threading.Tasks.Task.Run(() => view.UpdateNodeData(typeof(int), 1, renamed)).Wait();
+                Assert.Equal("Zone 1", ((TreeNodeData)view.RootNodes[0].Tag).Caption);
+                ListViewTests.Pump();
+                Assert.Equal("Zone one", ((TreeNodeData)view.RootNodes[0].Tag).Caption);
+                form.Close();
+            }
+        }
     }
 }

@@ -356,6 +356,14 @@ namespace Dratara.Presentation.WindowsForms.TreeView.Core
 
         public void UpdateNodeData(Type entityType, object id, TreeNodeData nodeData)
         {
+            // The system monitors tell their observers on a timer's thread: the node changes on the tree's own thread
+            // (changed on the timer's, it was measured and drawn in libgdiplus beside the UI thread, which corrupted
+            // the native heap now and then).
+            if (InvokeRequired)
+            {
+                BeginInvoke(new Action(() => { if (!IsDisposed) UpdateNodeData(entityType, id, nodeData); }));
+                return;
+            }
             ReplaceData(FindNode(entityType, id), nodeData);
         }
 
