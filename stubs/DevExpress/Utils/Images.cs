@@ -250,7 +250,19 @@ namespace DevExpress.Utils
         Image image;
         public event EventHandler Changed;
 
-        public Image Image { get => image ?? (SvgImage != null ? SvgImage.Render(SvgImageSize.IsEmpty ? new Size(16, 16) : SvgImageSize) : null); set { image = value; OnChanged(); } }
+        public Image Image { get => image ?? (SvgImage != null ? RenderedSvgImage() : null); set { image = value; OnChanged(); } }
+
+        // The SVG picture rendered once for its size: a bar item reads its image at each state change, and a bitmap
+        // made at each read was left to Mono's finalizer thread.
+        Image rendered;
+        SvgImage renderedFrom;
+        Size renderedSize;
+        Image RenderedSvgImage()
+        {
+            var size = SvgImageSize.IsEmpty ? new Size(16, 16) : SvgImageSize;
+            if (rendered == null || renderedFrom != SvgImage || renderedSize != size) { rendered = SvgImage.Render(size); renderedFrom = SvgImage; renderedSize = size; }
+            return rendered;
+        }
         public int ImageIndex { get; set; } = -1;
         public object Images { get; set; }
         public object ImageList { get => Images; set => Images = value; }
@@ -269,7 +281,7 @@ namespace DevExpress.Utils
         public Image GetImage()
         {
             if (image != null) return image;
-            if (SvgImage != null) return SvgImage.Render(SvgImageSize.IsEmpty ? new Size(16, 16) : SvgImageSize);
+            if (SvgImage != null) return RenderedSvgImage();
             return ImageIndex >= 0 ? ImageCollection.GetImageListImage(Images, ImageIndex) : null;
         }
         public void Reset() { image = null; SvgImage = null; ImageIndex = -1; OnChanged(); }

@@ -181,7 +181,9 @@ namespace DevExpress.XtraBars
             item.Enabled = enabled;
             item.Visible = IsVisible && (link?.Visible ?? true);
             item.ToolTipText = SuperTip != null && !SuperTip.IsEmpty ? SuperTip.ToString() : Hint ?? caption;
-            item.Alignment = (link?.Alignment ?? Alignment) == BarItemLinkAlignment.Right ? ToolStripItemAlignment.Right : ToolStripItemAlignment.Left;
+            // Mono's setter measures the item again even when the alignment stays (a string format for the finalizer each time)
+            var alignment = (link?.Alignment ?? Alignment) == BarItemLinkAlignment.Right ? ToolStripItemAlignment.Right : ToolStripItemAlignment.Left;
+            if (item.Alignment != alignment) item.Alignment = alignment;
             var style = link?.PaintStyle ?? PaintStyle;
             item.DisplayStyle = item is ToolStripMenuItem ? ToolStripItemDisplayStyle.ImageAndText
                 : style == BarItemPaintStyle.CaptionGlyph || style == BarItemPaintStyle.Caption && item.Image == null || (style == BarItemPaintStyle.Standard && item.Image == null) ? (item.Image == null ? ToolStripItemDisplayStyle.Text : ToolStripItemDisplayStyle.ImageAndText)
@@ -638,6 +640,15 @@ namespace DevExpress.XtraBars
         public Bar(BarManager manager, string name) : this(manager) { BarName = name; }
 
         public BarManager Manager { get => manager; set { manager = value; Rebuild(); } }
+        bool rebuildPending;
+        void RebuildWhenShown(object sender, EventArgs e)
+        {
+            var host = (Control)sender;
+            if (!host.Visible) return;
+            host.VisibleChanged -= RebuildWhenShown;
+            rebuildPending = false;
+            Rebuild();
+        }
         public string BarName { get; set; } = string.Empty;
         public string Text { get; set; }
         public BarItemLinkCollection ItemLinks { get; }
@@ -669,6 +680,13 @@ namespace DevExpress.XtraBars
         {
             if (manager == null || manager.IsLoading) return;
             var host = dockStyle == BarDockStyle.Standalone ? (Control)standalone : manager.DockControlFor(dockStyle);
+            // a bar standing in a dock control not shown yet is built again when it is shown (a toolbar filled link by
+            // link rebuilt its strip at each link)
+            if (strip != null && host != null && strip.Parent == host && !host.Visible)
+            {
+                if (!rebuildPending) { rebuildPending = true; host.VisibleChanged += RebuildWhenShown; }
+                return;
+            }
             if (strip == null)
             {
                 strip = IsMainMenu ? new MenuStrip() : IsStatusBar ? new StatusStrip() : new ToolStrip();

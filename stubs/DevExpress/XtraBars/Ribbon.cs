@@ -332,7 +332,16 @@ namespace DevExpress.XtraBars.Ribbon
         public CommandLayout CommandLayout { get; set; }
         internal void RaiseCommandLayoutChanged() => CommandLayoutChanged?.Invoke(this, new CommandLayoutChangedEventArgs(CommandLayout));
 
-        internal void RequestRebuild() { if (initLock > 0) { rebuildPending = true; return; } Rebuild(); }
+        // a ribbon not shown yet is built when it is shown, a shown one once the changes in hand are made (its view's
+        // localization sets each page's and group's text, its licence check each page's visibility: a rebuild of every
+        // strip each)
+        internal void RequestRebuild()
+        {
+            if (initLock > 0 || !Visible || !IsHandleCreated) { rebuildPending = true; return; }
+            if (rebuildPending) return;
+            rebuildPending = true;
+            BeginInvoke(new Action(() => { if (rebuildPending && !IsDisposed) Rebuild(); }));
+        }
 
         /// <summary>Builds the tabs of the visible pages, each with its groups' items.</summary>
         void Rebuild()
