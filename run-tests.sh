@@ -28,7 +28,7 @@ for dll in $(ls tests/*/bin/Release/net48/*.Tests.dll 2>/dev/null | sort); do
   # use directory services or the database run in the runner's own domain.
   domains=""; { grep -q DirectoryServices "$dll" || [ -f "$(dirname "$dll")/Npgsql.dll" ]; } && domains="-appdomains denied"
   # The test classes run in groups of eight, a runner call each, the last call taking every class not named
-  # before: a runner that dies (Mono's native crash in libgdiplus on a loaded machine) costs one group's
+  # before: a runner that dies (a native crash in Mono or libgdiplus) costs one group's
   # run again, not the whole project's (the screens' tests take about 24 minutes).
   classes=($(monodis --typedef "$dll" 2>/dev/null | sed -nE 's/^[0-9]+: ([A-Za-z0-9_.]+Tests) .*/\1/p' | sort -u))
   groups=(); rest=""
