@@ -29,13 +29,13 @@ namespace CameraStandIns
 
         /// <param name="deviceName">The name the camera reports.</param>
         /// <param name="digest">Whether it asks for digest authentication (else basic).</param>
-        public IpoxCameraStandIn(string user, string password, string deviceName, bool digest)
+        public IpoxCameraStandIn(string user, string password, string deviceName, bool digest, int port = 0)
         {
             _user = user;
             _password = password;
             _deviceName = deviceName;
             _digest = digest;
-            var probe = new TcpListener(IPAddress.Loopback, 0);
+            var probe = new TcpListener(IPAddress.Loopback, port);
             probe.Start();
             Port = ((IPEndPoint)probe.LocalEndpoint).Port;
             probe.Stop();
@@ -44,7 +44,7 @@ namespace CameraStandIns
             new Thread(Serve) { IsBackground = true }.Start();
         }
 
-        /// <summary>The free HTTP port it answers on, on 127.0.0.1.</summary>
+        /// <summary>The HTTP port it answers on (a free one when none is given), on 127.0.0.1.</summary>
         public int Port { get; }
 
         private void Serve()

@@ -29,13 +29,13 @@ namespace CameraStandIns
         private readonly string _password;
         private readonly int _sources;
 
-        public OnvifCameraStandIn(string user, string password, int sources)
+        public OnvifCameraStandIn(string user, string password, int sources, int port = 0)
         {
             _user = user;
             _password = password;
             _sources = sources;
             _stream = new RtspServerStandIn(user, password);
-            var probe = new TcpListener(IPAddress.Loopback, 0);
+            var probe = new TcpListener(IPAddress.Loopback, port);
             probe.Start();
             Port = ((IPEndPoint)probe.LocalEndpoint).Port;
             probe.Stop();

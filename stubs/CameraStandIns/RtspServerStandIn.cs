@@ -24,7 +24,7 @@ namespace CameraStandIns
         private volatile bool _stopped;
         private readonly string _authorization;
 
-        public RtspServerStandIn(string user = null, string password = null)
+        public RtspServerStandIn(string user = null, string password = null, int port = 0)
         {
             _authorization = user == null ? null : "Basic " + Convert.ToBase64String(Encoding.UTF8.GetBytes(user + ":" + password));
             _rtpSocket = new UdpClient(new IPEndPoint(IPAddress.Loopback, 0));
@@ -42,7 +42,7 @@ namespace CameraStandIns
                        .Select(line => line.StartsWith("m=video") ? "m=video 0 RTP/AVP 26\r\na=control:trackID=0" : line)) + "\r\n";
             File.Delete(sdpFile);
 
-            _listener = new TcpListener(IPAddress.Loopback, 0);
+            _listener = new TcpListener(IPAddress.Loopback, port);
             _listener.Start();
             Port = ((IPEndPoint)_listener.LocalEndpoint).Port;
             new Thread(Relay) { IsBackground = true }.Start();

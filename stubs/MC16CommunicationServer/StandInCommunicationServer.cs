@@ -23,9 +23,9 @@ namespace MC16CommunicationServer
         private readonly TcpListener _listener;
         private readonly Dictionary<string, StandInController> _controllers = new Dictionary<string, StandInController>();
 
-        public StandInCommunicationServer(IPAddress address)
+        public StandInCommunicationServer(IPAddress address, int port = 0)
         {
-            _listener = new TcpListener(address, 0);
+            _listener = new TcpListener(address, port);
             _listener.Start();
             new Thread(Listen) { IsBackground = true }.Start();
         }
