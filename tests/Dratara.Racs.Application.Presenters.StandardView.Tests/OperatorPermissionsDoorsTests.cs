@@ -26,8 +26,9 @@ namespace Dratara.Racs.Application.Presenters.StandardView.Tests
             var server = new CommunicationServer { Name = "Campus server" };
             _database.Save(server);
             LogIn("Admin", "Admin");
-            // the tree's global access zones folder observes 2131 and adds the zone it is told was added (no licence
-            // here: the folder and every command on the zones stay hidden, so only the telling is seen)
+            // the tree's global access zones folder observes 2131 and adds the zone it is told was added (behind the licence
+            // check, with the test's own licence)
+            Licensed();
             var observer = new Observer();
             _app.ServiceContainer.GetService<IObservableMappingManager>().Register(2131, observer);
             // the server's document as the folder opens it

@@ -93,6 +93,30 @@ namespace Dratara.Racs.Application.Presenters.StandardView.Tests
             _app.ServiceContainer.AddService(ViewServicesCache.SystemColorService);
         }
 
+        /// <summary>A licence of the test's own, as one holding every module answers: it leaves each command to the operator's permissions.</summary>
+        private class FullLicence : Dratara.Infrastructure.Licensing.Validation.ILicenseValidator
+        {
+            public Dratara.Infrastructure.Licensing.LicenseState GetLicenseState() =>
+                new Dratara.Infrastructure.Licensing.LicenseState(Dratara.Infrastructure.Licensing.LicenseStates.FullLicense, null);
+
+            public Dratara.Infrastructure.Licensing.LicenseType GetLicenseType() => Dratara.Infrastructure.Licensing.LicenseType.Extended;
+
+            public bool LicenseForModuleExist(string moduleName) => true;
+
+            public List<Dratara.Infrastructure.Licensing.LicenseModule> GetAllAvailableModules() => new List<Dratara.Infrastructure.Licensing.LicenseModule>();
+
+            public bool LicenseShouldBeCheck(short systemObjectCode, short commandCode) => true;
+
+            public bool LicenseAllowExecuteCommand(short systemObjectCode, short commandCode) => true;
+        }
+
+        /// <summary>Begins behind the licence check: the program's permission manager, handed the test's own licence.</summary>
+        private void Licensed()
+        {
+            _app.ServiceContainer.AddService<Dratara.Application.Commands.CommandPermissionManager.ICommandPermissionManager>(
+                new global::Dratara.Racs.Application.Commands.VisoCommandPermissionManager(new FullLicence(), ServerProxy.GetService<IAuthorizationService>()));
+        }
+
         private IViewPresenterManager Presenters => _app.ServiceContainer.GetService<IViewPresenterManager>();
 
         private IServerProxy ServerProxy => _app.ServiceContainer.GetService<IServerProxy>();
@@ -197,7 +221,11 @@ namespace Dratara.Racs.Application.Presenters.StandardView.Tests
                 OrganizationCalendar.CreateNew(south.ID, other.ID, AccessLevel.ReadAndWriteObjectsAssignedToOrganization, 1));
             LogIn("Admin", "Admin");
             var operators = ServerProxy.GetService<IOperatorProxyService>();
-            var nina = operators.GetById(AddOperator("nina", ServerProxy.GetService<IRoleProxyService>().Insert(new Role { Name = "Planners" })));
+            var planners = ServerProxy.GetService<IRoleProxyService>().Insert(new Role { Name = "Planners" });
+            var nina = operators.GetById(AddOperator("nina", planners));
+            // the role may edit calendars: the organization's read-only calendar is refused by its own rule
+            ServerProxy.GetService<IRoleProxyService>().Grant(planners, (short)Dratara.Domain.Core.RacsSystemObjectCodes.Calendar, 4);
+            Licensed();
             var scoped = nina.Clone();
             scoped.Scope = 1;
             scoped.ScopeIdentity = north.ID;
@@ -316,7 +344,11 @@ namespace Dratara.Racs.Application.Presenters.StandardView.Tests
                 OrganizationAccessZone.CreateNew(east.ID, lobby.ID, level, 1), OrganizationAccessPoint.CreateNew(east.ID, door.ID, level, 1));
             LogIn("Admin", "Admin");
             var operators = ServerProxy.GetService<IOperatorProxyService>();
-            var erin = operators.GetById(AddOperator("erin", ServerProxy.GetService<IRoleProxyService>().Insert(new Role { Name = "Wardens" })));
+            var wardens = ServerProxy.GetService<IRoleProxyService>().Insert(new Role { Name = "Wardens" });
+            var erin = operators.GetById(AddOperator("erin", wardens));
+            // the role may edit schedules: the organization's read-only schedule is refused by its own rule
+            ServerProxy.GetService<IRoleProxyService>().Grant(wardens, (short)Dratara.Domain.Core.RacsSystemObjectCodes.Schedule, 4);
+            Licensed();
             var scoped = erin.Clone();
             scoped.Scope = 1;
             scoped.ScopeIdentity = east.ID;
@@ -384,6 +416,7 @@ namespace Dratara.Racs.Application.Presenters.StandardView.Tests
             AddOperator("olaf", ServerProxy.GetService<IRoleProxyService>().Insert(new Role { Name = "Porters" }));
             LogIn("olaf", "pw");
             LogIn("Admin", "Admin");
+            Licensed();
             var (view, list) = OpenAll<IOperatorMasterDetailsViewPresenter>();
             var grid = Grid(view);
             grid.FocusedRowHandle = Enumerable.Range(0, grid.RowCount).Single(h => ((Operator)grid.GetRow(h)).Login == "olaf");
@@ -412,6 +445,7 @@ namespace Dratara.Racs.Application.Presenters.StandardView.Tests
                 dialog.Close();
             });
             LogIn("Admin", "Admin");
+            Licensed();
             var (calendars, list) = OpenAll<ICalendarMasterDetailsViewPresenter>();
             foreach (var (command, name) in new (Action, string)[] { (list.OnAddCommand, "Holidays"), (list.OnEditCommand, "Feasts") })
             {

@@ -138,6 +138,68 @@ namespace Dratara.Racs.Presentation.WindowsForms.Tests
         }
 
         /// <summary>
+        /// Who a step answers true for, under the program's permission manager: the built-in Admin unlicensed, then with a licence of
+        /// the test's own a guard (stored as the program stores operators, its role holding View on persons alone) and Admin.
+        /// </summary>
+        private string[] AnsweredFor(string guardLogin, System.Func<bool> step)
+        {
+            var operators = _fixture.ServerProxy.GetService<Dratara.Application.Services.Data.IOperatorProxyService>();
+            var roles = _fixture.ServerProxy.GetService<Dratara.Application.Services.Data.IRoleProxyService>();
+            var authorization = _fixture.ServerProxy.GetService<IAuthorizationService>();
+            var guards = roles.Insert(new Role { Name = guardLogin });
+            roles.Grant(guards, (short)Dratara.Domain.Core.RacsSystemObjectCodes.AccessUserPerson, 2);
+            var guard = operators.Insert(new Operator { Login = guardLogin, Name = "Guard" });
+            operators.AssignToRoles(guard, new[] { guards });
+            var answered = new System.Collections.Generic.List<string>();
+            try
+            {
+                foreach (var (licence, loggedIn) in new[] { (_fixture.ServerProxy.GetService<Dratara.Infrastructure.Licensing.Validation.ILicenseValidator>(), operators.GetById(1)),
+                    (new FullLicence(), operators.GetById(guard)), (new FullLicence(), operators.GetById(1)) })
+                {
+                    _services.AddService<Dratara.Application.Commands.CommandPermissionManager.ICommandPermissionManager>(
+                        new Racs.Application.Commands.VisoCommandPermissionManager(licence, authorization));
+                    authorization.Login(loggedIn);
+                    Dratara.Application.Services.Data.CommandPermissionCache.Init(loggedIn, operators, roles);
+                    if (step())
+                    {
+                        answered.Add(licence.GetType().Name + " " + loggedIn.Login);
+                    }
+                }
+            }
+            finally
+            {
+                authorization.Login(LoggedIn.Operator);
+                _loader.MainView.Close();
+            }
+            return answered.ToArray();
+        }
+
+        /// <summary>The persons list of the document the window opens, run by a step and closed.</summary>
+        private T OnPersonsList<T>(System.Func<Common.Views.AccessUserPersonListView, T> step)
+        {
+            Window.OnShowAllAccessUserPersonsViewCommand();
+            AutomationScreensFixture.Pump();
+            var list = _loader.MainView.MdiChildren.Select(f => AutomationScreensFixture.Find<Common.Views.AccessUserPersonListView>(f)).Single(v => v != null);
+            var answer = step(list);
+            list.FindForm().Close();
+            AutomationScreensFixture.Pump();
+            return answer;
+        }
+
+        /// <summary>
+        /// The persons list's toolbar Add (its view never applies Add's state, so the button stays enabled) opens the add dialog
+        /// only while the permission manager enables the command: guard1 got the dialog, and so did every operator unlicensed.
+        /// </summary>
+        [Fact]
+        public void A_lists_add_runs_only_while_the_permission_manager_enables_it_whatever_its_button_shows()
+        {
+            var opened = AnsweredFor("guard2", () => OnPersonsList(list => ReadModalDialog(
+                AutomationScreensFixture.Find<Dratara.Presentation.WindowsForms.StandardView.Core.ListControlToolbar>(list).btnAdd.PerformClick, dialog => true)));
+
+            Assert.Equal(new[] { "FullLicence Admin" }, opened);
+        }
+
+        /// <summary>
         /// Unlicensed, under the program's permission manager, the persons list's online management wizards, permanent delete,
         /// group assignment, card print and quick add, and the visitors list's wizards and permanent delete, are refused as
         /// their add, edit and delete are (they stayed enabled, and guard1 deleted a person or moved it to a group through them).

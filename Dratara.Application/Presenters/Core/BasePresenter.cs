@@ -102,6 +102,17 @@ namespace Dratara.Application.Presenters.Core
             }
         }
 
+        /// <summary>
+        /// False when the command of this code is refused now: this presenter runs it and doesn't give it the state Enabled
+        /// (the permission manager's answer included). A command its view raises itself, from a button or menu item whose
+        /// state the view may not have applied, runs past this check alone, as the command manager runs it.
+        /// </summary>
+        protected bool MayExecute(short commandCode)
+        {
+            var command = Services?.GetService<ICommandManager>()?.GetCommand(commandCode);
+            return command == null || !CommandTargetBindings.Refuses(command);
+        }
+
         /// <summary>The state of a command the view shows that this presenter doesn't bind.</summary>
         protected virtual CommandState UnboundCommandState(ICommand command)
         {

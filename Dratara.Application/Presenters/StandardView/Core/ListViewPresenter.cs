@@ -115,6 +115,10 @@ namespace Dratara.Application.Presenters.StandardView.Core
 
         public virtual void OnAddCommand()
         {
+            if (!MayExecute(AddCommandCode))
+            {
+                return;
+            }
             if (!ShowAddView(out int addedRowId))
             {
                 return;
@@ -130,6 +134,10 @@ namespace Dratara.Application.Presenters.StandardView.Core
 
         public virtual void OnEditCommand()
         {
+            if (!MayExecute(EditCommandCode))
+            {
+                return;
+            }
             var rowId = SelectedRowId;
             if (!RowFocused || !ShowEditView(rowId))
             {
@@ -149,6 +157,10 @@ namespace Dratara.Application.Presenters.StandardView.Core
 
         public virtual void OnDeleteCommand()
         {
+            if (!MayExecute(DeleteCommandCode))
+            {
+                return;
+            }
             var rowId = SelectedRowId;
             if (!RowFocused || ViewLoader?.QueryConfirmation(StandardQuestionMessages.DeletingQuestionText, StandardMessageBoxTitles.Confirmation) == false)
             {
