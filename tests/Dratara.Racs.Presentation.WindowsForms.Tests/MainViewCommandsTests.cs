@@ -199,6 +199,16 @@ namespace Dratara.Racs.Presentation.WindowsForms.Tests
             Assert.Equal(new[] { "FullLicence Admin" }, opened);
         }
 
+        /// <summary>The persons list's right-click Reports › Users Report follows the report command's state, as its toolbar button does (it stayed enabled).</summary>
+        [Fact]
+        public void The_persons_lists_popup_users_report_follows_the_report_commands_state()
+        {
+            var enabled = AnsweredFor("guard3", () => OnPersonsList(list => ((DevExpress.XtraBars.BarItem)typeof(Common.Views.AccessUserPersonListView)
+                .GetField("_popupMenuShowUserDetailedReport", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).GetValue(list)).Enabled));
+
+            Assert.Equal(new[] { "FullLicence Admin" }, enabled);
+        }
+
         /// <summary>
         /// Unlicensed, under the program's permission manager, the persons list's online management wizards, permanent delete,
         /// group assignment, card print and quick add, and the visitors list's wizards and permanent delete, are refused as

@@ -556,7 +556,7 @@ namespace Dratara.Racs.Presentation.WindowsForms.Common.Views {
                     _toolbarButtonShowReport.Enabled = IsEnabled(commandState);
                     _toolbarButtonShowReport.Visibility = IsVisible(commandState);
                     _popupMenuShowReport.Enabled = IsEnabled(commandState);
-                    _popupMenuShowReport.Enabled = IsEnabled(commandState);
+                    _popupMenuShowUserDetailedReport.Enabled = IsEnabled(commandState);
                     _toolbarButtonShowUserDetailedReport.Enabled = IsEnabled(commandState);
                     _toolbarButtonShowUserDetailedReport.Visibility = IsVisible(commandState);
                     _toolbarButtonShowSelectedUserDetailedReport.Enabled = IsEnabled(commandState);
