@@ -93,11 +93,26 @@ namespace Dratara.Racs.Application.Presenters.MainView
             (RacsCommands.CommandCodeShowCreateControllerWizard, Dratara.Domain.Core.RacsSystemObjectCodes.AccessController)
         };
 
+        /// <summary>
+        /// The ribbon's documents that no rule names on the main window (the operators' activities logs and sessions, the
+        /// automation points, alarm zones and hotel rooms monitors), each decided on its document's own object (its list's or
+        /// monitor's presenter's system object), by the licence and the operator's permissions.
+        /// </summary>
+        private static readonly (short Command, short Object)[] DocumentCommands =
+        {
+            ((short)StandardCommands.CommandCodeOperatorActivityLog, (short)CommonSystemObjectCodes.OperatorActivityLog),
+            ((short)StandardCommands.CommandCodeOperatorSession, (short)CommonSystemObjectCodes.OperatorSession),
+            ((short)RacsCommands.CommandCodeShowAutomationPointsMonitor, (short)Dratara.Domain.Core.RacsSystemObjectCodes.AutomationPoint),
+            ((short)RacsCommands.CommandCodeShowAlarmZonesMonitor, (short)Dratara.Domain.Core.RacsSystemObjectCodes.AlarmZone),
+            ((short)RacsCommands.CommandCodeShowHotelRoomsMonitor, (short)Dratara.Domain.Core.RacsSystemObjectCodes.AccessPoint)
+        };
+
         /// <summary>Binds the commands the window shows: each open, as far as the permission manager lets it.</summary>
         private void BindCommands()
         {
             var commands = System.Linq.Enumerable.Concat(System.Linq.Enumerable.Select(ShowObjectCommands, code => (code, (short?)null)),
-                System.Linq.Enumerable.Select(WizardCommands, wizard => ((short)wizard.Command, (short?)wizard.Object)));
+                System.Linq.Enumerable.Concat(System.Linq.Enumerable.Select(WizardCommands, wizard => ((short)wizard.Command, (short?)wizard.Object)),
+                    System.Linq.Enumerable.Select(DocumentCommands, document => (document.Command, (short?)document.Object))));
             foreach (var (code, systemObjectCode) in commands)
             {
                 var command = Services.GetService<ICommandManager>().GetCommand(code);

@@ -186,6 +186,9 @@ namespace Dratara.Racs.Presentation.WindowsForms.Tests
             return answer;
         }
 
+        private DevExpress.XtraBars.BarItem Button(string name) => (DevExpress.XtraBars.BarItem)_loader.MainView.GetType()
+            .GetField(name, System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).GetValue(_loader.MainView);
+
         /// <summary>
         /// The persons list's toolbar Add (its view never applies Add's state, so the button stays enabled) opens the add dialog
         /// only while the permission manager enables the command: guard1 got the dialog, and so did every operator unlicensed.
@@ -207,6 +210,38 @@ namespace Dratara.Racs.Presentation.WindowsForms.Tests
                 .GetField("_popupMenuShowUserDetailedReport", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).GetValue(list)).Enabled));
 
             Assert.Equal(new[] { "FullLicence Admin" }, enabled);
+        }
+
+        /// <summary>
+        /// The operators' activities logs and sessions and the automation points and alarm zones monitors are decided on their
+        /// documents' own objects (they were enabled for every operator, and showed every operator's activities).
+        /// </summary>
+        [Fact]
+        public void The_operators_logs_and_sessions_and_the_points_and_zones_monitors_follow_the_permissions_on_their_objects()
+        {
+            var presenter = (MainViewPresenter)_loader.MainView.EventsHandler;
+            var enabled = AnsweredFor("guard4", () =>
+            {
+                presenter.ApplyCommandStatesToCommandSource();
+                return new[] { "btnOperatorActivityLog", "btnOperatorSession", "btnAutomationPointsMonitor", "btnAlarmZonesMonitor" }.All(b => Button(b).Enabled);
+            });
+
+            Assert.Equal(new[] { "FullLicence Admin" }, enabled);
+        }
+
+        /// <summary>The hotel rooms monitor's button shows and opens for an operator its state allows (it showed only while customizing).</summary>
+        [Fact]
+        public void The_hotel_rooms_monitor_button_shows_for_an_operator_allowed_on_its_object()
+        {
+            var presenter = (MainViewPresenter)_loader.MainView.EventsHandler;
+            var button = Button("btnHotelRoomsMonitor");
+            var shown = AnsweredFor("guard5", () =>
+            {
+                presenter.ApplyCommandStatesToCommandSource();
+                return button.Enabled && button.Visibility == DevExpress.XtraBars.BarItemVisibility.Always;
+            });
+
+            Assert.Equal(new[] { "FullLicence Admin" }, shown);
         }
 
         /// <summary>
