@@ -4,7 +4,8 @@ namespace Dratara.Application.Commands
     /// State of a command for its sources (menu items, toolbar buttons): hidden, shown but disabled,
     /// or shown and enabled. The callers name the same three states under several names; each name
     /// is an alias of one of them. <see cref="DeletedOrChangedByOthers"/> marks a row whose command
-    /// was changed elsewhere.
+    /// was changed elsewhere; <see cref="Allow"/>, which the persons list's view tells apart from Enabled (it hides the
+    /// commands in that state), is a state of its own.
     /// </summary>
     public enum CommandState
     {
@@ -51,7 +52,6 @@ namespace Dratara.Application.Commands
         Active = Enabled,
         Always = Enabled,
         Allowed = Enabled,
-        Allow = Enabled,
         Access = Enabled,
         Supported = Enabled,
         Ready = Enabled,
@@ -73,6 +73,8 @@ namespace Dratara.Application.Commands
         ReadOnly = Disabled,
         NotApplicable = Disabled,
 
-        DeletedOrChangedByOthers = 3
+        DeletedOrChangedByOthers = 3,
+
+        Allow = 4
     }
 }

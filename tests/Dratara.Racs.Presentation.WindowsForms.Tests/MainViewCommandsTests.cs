@@ -202,6 +202,20 @@ namespace Dratara.Racs.Presentation.WindowsForms.Tests
             Assert.Equal(new[] { "FullLicence Admin" }, opened);
         }
 
+        /// <summary>The persons list shows its toolbar's Edit and Delete while they are enabled (it hid them exactly then).</summary>
+        [Fact]
+        public void The_persons_list_shows_edit_and_delete_while_they_are_enabled()
+        {
+            _fixture.Store(new AccessUserPerson { Name = "Shown Person" });
+            var shown = AnsweredFor("guard6", () => OnPersonsList(list =>
+            {
+                var toolbar = AutomationScreensFixture.Find<Dratara.Presentation.WindowsForms.StandardView.Core.ListControlToolbar>(list);
+                return new[] { toolbar.btnEdit, toolbar.btnDelete }.All(b => b.Enabled && b.Visibility == DevExpress.XtraBars.BarItemVisibility.Always);
+            }));
+
+            Assert.Equal(new[] { "FullLicence Admin" }, shown);
+        }
+
         /// <summary>The persons list's right-click Reports › Users Report follows the report command's state, as its toolbar button does (it stayed enabled).</summary>
         [Fact]
         public void The_persons_lists_popup_users_report_follows_the_report_commands_state()
