@@ -138,6 +138,127 @@ namespace Dratara.Racs.Presentation.WindowsForms.Tests
         }
 
         /// <summary>
+        /// Who a step answers true for, under the program's permission manager: the built-in Admin unlicensed, then with a licence of
+        /// the test's own a guard (stored as the program stores operators, its role holding View on persons alone) and Admin.
+        /// </summary>
+        private string[] AnsweredFor(string guardLogin, System.Func<bool> step)
+        {
+            var operators = _fixture.ServerProxy.GetService<Dratara.Application.Services.Data.IOperatorProxyService>();
+            var roles = _fixture.ServerProxy.GetService<Dratara.Application.Services.Data.IRoleProxyService>();
+            var authorization = _fixture.ServerProxy.GetService<IAuthorizationService>();
+            var guards = roles.Insert(new Role { Name = guardLogin });
+            roles.Grant(guards, (short)Dratara.Domain.Core.RacsSystemObjectCodes.AccessUserPerson, 2);
+            var guard = operators.Insert(new Operator { Login = guardLogin, Name = "Guard" });
+            operators.AssignToRoles(guard, new[] { guards });
+            var answered = new System.Collections.Generic.List<string>();
+            try
+            {
+                foreach (var (licence, loggedIn) in new[] { (_fixture.ServerProxy.GetService<Dratara.Infrastructure.Licensing.Validation.ILicenseValidator>(), operators.GetById(1)),
+                    (new FullLicence(), operators.GetById(guard)), (new FullLicence(), operators.GetById(1)) })
+                {
+                    _services.AddService<Dratara.Application.Commands.CommandPermissionManager.ICommandPermissionManager>(
+                        new Racs.Application.Commands.VisoCommandPermissionManager(licence, authorization));
+                    authorization.Login(loggedIn);
+                    Dratara.Application.Services.Data.CommandPermissionCache.Init(loggedIn, operators, roles);
+                    if (step())
+                    {
+                        answered.Add(licence.GetType().Name + " " + loggedIn.Login);
+                    }
+                }
+            }
+            finally
+            {
+                authorization.Login(LoggedIn.Operator);
+                _loader.MainView.Close();
+            }
+            return answered.ToArray();
+        }
+
+        /// <summary>The persons list of the document the window opens, run by a step and closed.</summary>
+        private T OnPersonsList<T>(System.Func<Common.Views.AccessUserPersonListView, T> step)
+        {
+            Window.OnShowAllAccessUserPersonsViewCommand();
+            AutomationScreensFixture.Pump();
+            var list = _loader.MainView.MdiChildren.Select(f => AutomationScreensFixture.Find<Common.Views.AccessUserPersonListView>(f)).Single(v => v != null);
+            var answer = step(list);
+            list.FindForm().Close();
+            AutomationScreensFixture.Pump();
+            return answer;
+        }
+
+        private DevExpress.XtraBars.BarItem Button(string name) => (DevExpress.XtraBars.BarItem)_loader.MainView.GetType()
+            .GetField(name, System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).GetValue(_loader.MainView);
+
+        /// <summary>
+        /// The persons list's toolbar Add (its view never applies Add's state, so the button stays enabled) opens the add dialog
+        /// only while the permission manager enables the command: guard1 got the dialog, and so did every operator unlicensed.
+        /// </summary>
+        [Fact]
+        public void A_lists_add_runs_only_while_the_permission_manager_enables_it_whatever_its_button_shows()
+        {
+            var opened = AnsweredFor("guard2", () => OnPersonsList(list => ReadModalDialog(
+                AutomationScreensFixture.Find<Dratara.Presentation.WindowsForms.StandardView.Core.ListControlToolbar>(list).btnAdd.PerformClick, dialog => true)));
+
+            Assert.Equal(new[] { "FullLicence Admin" }, opened);
+        }
+
+        /// <summary>The persons list shows its toolbar's Edit and Delete while they are enabled (it hid them exactly then).</summary>
+        [Fact]
+        public void The_persons_list_shows_edit_and_delete_while_they_are_enabled()
+        {
+            _fixture.Store(new AccessUserPerson { Name = "Shown Person" });
+            var shown = AnsweredFor("guard6", () => OnPersonsList(list =>
+            {
+                var toolbar = AutomationScreensFixture.Find<Dratara.Presentation.WindowsForms.StandardView.Core.ListControlToolbar>(list);
+                return new[] { toolbar.btnEdit, toolbar.btnDelete }.All(b => b.Enabled && b.Visibility == DevExpress.XtraBars.BarItemVisibility.Always);
+            }));
+
+            Assert.Equal(new[] { "FullLicence Admin" }, shown);
+        }
+
+        /// <summary>The persons list's right-click Reports › Users Report follows the report command's state, as its toolbar button does (it stayed enabled).</summary>
+        [Fact]
+        public void The_persons_lists_popup_users_report_follows_the_report_commands_state()
+        {
+            var enabled = AnsweredFor("guard3", () => OnPersonsList(list => ((DevExpress.XtraBars.BarItem)typeof(Common.Views.AccessUserPersonListView)
+                .GetField("_popupMenuShowUserDetailedReport", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).GetValue(list)).Enabled));
+
+            Assert.Equal(new[] { "FullLicence Admin" }, enabled);
+        }
+
+        /// <summary>
+        /// The operators' activities logs and sessions and the automation points and alarm zones monitors are decided on their
+        /// documents' own objects (they were enabled for every operator, and showed every operator's activities).
+        /// </summary>
+        [Fact]
+        public void The_operators_logs_and_sessions_and_the_points_and_zones_monitors_follow_the_permissions_on_their_objects()
+        {
+            var presenter = (MainViewPresenter)_loader.MainView.EventsHandler;
+            var enabled = AnsweredFor("guard4", () =>
+            {
+                presenter.ApplyCommandStatesToCommandSource();
+                return new[] { "btnOperatorActivityLog", "btnOperatorSession", "btnAutomationPointsMonitor", "btnAlarmZonesMonitor" }.All(b => Button(b).Enabled);
+            });
+
+            Assert.Equal(new[] { "FullLicence Admin" }, enabled);
+        }
+
+        /// <summary>The hotel rooms monitor's button shows and opens for an operator its state allows (it showed only while customizing).</summary>
+        [Fact]
+        public void The_hotel_rooms_monitor_button_shows_for_an_operator_allowed_on_its_object()
+        {
+            var presenter = (MainViewPresenter)_loader.MainView.EventsHandler;
+            var button = Button("btnHotelRoomsMonitor");
+            var shown = AnsweredFor("guard5", () =>
+            {
+                presenter.ApplyCommandStatesToCommandSource();
+                return button.Enabled && button.Visibility == DevExpress.XtraBars.BarItemVisibility.Always;
+            });
+
+            Assert.Equal(new[] { "FullLicence Admin" }, shown);
+        }
+
+        /// <summary>
         /// Unlicensed, under the program's permission manager, the persons list's online management wizards, permanent delete,
         /// group assignment, card print and quick add, and the visitors list's wizards and permanent delete, are refused as
         /// their add, edit and delete are (they stayed enabled, and guard1 deleted a person or moved it to a group through them).
