@@ -6,6 +6,7 @@ using Dratara.Domain.Common.Entities;
 using Dratara.Racs.Application.Services.Data;
 using Dratara.Racs.Domain.MainModule.Entities;
 using Dratara.Racs.Infrastructure.Data.Tests;
+using System.Linq;
 using System.Windows.Forms;
 using Xunit;
 
@@ -116,7 +117,9 @@ namespace Dratara.Racs.Application.Presenters.StandardView.Tests
             details.ShowView(ShowMode.Document);
             ScreensHost.Pump();
             details.ShowDetails(express.ID);
-            Assert.Equal("11", ScreensHost.Find<LookUpEdit>((Control)details.View, "lueKoneID").Text);
+            var combo = ScreensHost.Find<LookUpEdit>((Control)details.View, "lueKoneID").Controls.OfType<ComboBox>().Single();
+            Assert.Equal(new[] { "11" }, combo.Items.Cast<object>().Select(i => i.ToString()));
+            Assert.Equal("11", combo.Text);
             ((Control)details.View).FindForm().Close();
         }
 }

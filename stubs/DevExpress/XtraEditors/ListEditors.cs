@@ -323,6 +323,7 @@ namespace DevExpress.XtraEditors.Repository
             if (!IsLoading) DataChanged?.Invoke(this, EventArgs.Empty);
         }
         public override void EndInit() { base.EndInit(); DataChanged?.Invoke(this, EventArgs.Empty); }
+        public override void EndUpdate() { base.EndUpdate(); if (!IsLoading) DataChanged?.Invoke(this, EventArgs.Empty); }
 
         internal object GetRowValue(object row, string member)
         {

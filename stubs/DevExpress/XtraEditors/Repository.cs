@@ -84,7 +84,7 @@ namespace DevExpress.XtraEditors.Repository
         public virtual void BeginInit() => updateLock++;
         public virtual void EndInit() { if (updateLock > 0) updateLock--; OnPropertiesChanged(); }
         public void BeginUpdate() => updateLock++;
-        public void EndUpdate() { if (updateLock > 0) updateLock--; OnPropertiesChanged(); }
+        public virtual void EndUpdate() { if (updateLock > 0) updateLock--; OnPropertiesChanged(); }
         public void CancelUpdate() { if (updateLock > 0) updateLock--; }
         protected void OnPropertiesChanged() { if (updateLock == 0) PropertiesChanged?.Invoke(this, EventArgs.Empty); }
 
@@ -92,8 +92,8 @@ namespace DevExpress.XtraEditors.Repository
         public virtual string GetDisplayText(object editValue) => GetDisplayText(DisplayFormat, editValue);
         public virtual string GetDisplayText(FormatInfo format, object editValue)
         {
-            var text = FormatValue(format, editValue);
-            return RaiseCustomDisplayText(OwnerEdit ?? (object)this, editValue, text);
+            var text = RaiseCustomDisplayText(OwnerEdit ?? (object)this, editValue, FormatValue(format, editValue));
+            return AllowHtmlDraw == DefaultBoolean.True ? Markup.ToPlainText(text) : text;
         }
         protected virtual string FormatValue(FormatInfo format, object value)
         {
