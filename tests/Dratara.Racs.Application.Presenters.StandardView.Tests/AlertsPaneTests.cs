@@ -1,4 +1,5 @@
 using System;
+using System.Linq;
 using System.Windows.Forms;
 using Castle.DynamicProxy;
 using Dratara.Application;
@@ -36,6 +37,9 @@ namespace Dratara.Racs.Application.Presenters.StandardView.Tests
             }
         }
 
+        private static System.Collections.Generic.IEnumerable<ToolStrip> Strips(Control control) =>
+            control.Controls.Cast<Control>().SelectMany(c => (c is ToolStrip s ? new[] { s } : new ToolStrip[0]).Concat(Strips(c)));
+
         [Fact]
         public void AFlaggedEntryThatRequiresConfirmationKeepsThePaneUntilConfirmed()
         {
@@ -65,6 +69,15 @@ namespace Dratara.Racs.Application.Presenters.StandardView.Tests
             var stored = services.GetService<IServerProxy>().GetService<IAlarmProxyService>().GetById(alarm.ID);
             Assert.True(stored.Confirmed);
             Assert.Equal(7, stored.ConfirmedBy);
+
+            // The toolbar's Confirm all button, whose picture is blank here, shows its caption.
+            var form = new Form();
+            form.Controls.Add(view);
+            form.Show();
+            ScreensHost.Pump();
+            var confirmAll = Strips(view).SelectMany(s => s.Items.Cast<ToolStripItem>()).Single(i => i.Text == "Confirm all");
+            Assert.NotEqual(ToolStripItemDisplayStyle.Image, confirmAll.DisplayStyle);
+            form.Close();
             view.Dispose();
             pane.Dispose();
         }

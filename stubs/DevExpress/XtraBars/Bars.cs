@@ -190,9 +190,8 @@ namespace DevExpress.XtraBars
                 : style == BarItemPaintStyle.Caption ? ToolStripItemDisplayStyle.Text : ToolStripItemDisplayStyle.Image;
             // A ribbon shows an item's caption beside its image whatever its paint style (that is for bars).
             if (owner?.Tag is DevExpress.XtraBars.Ribbon.RibbonPageGroup && !(item is ToolStripControlHost) && !(RibbonStyle == DevExpress.XtraBars.Ribbon.RibbonItemStyles.SmallWithoutText && item.Image != null)) item.DisplayStyle = ToolStripItemDisplayStyle.ImageAndText;
-            // On a ribbon (its pages, header and status bar) a blank image is as none: the caption shows.
-            if ((owner?.Tag is DevExpress.XtraBars.Ribbon.RibbonPageGroup || owner?.Tag is DevExpress.XtraBars.Ribbon.RibbonControl || owner?.Tag is DevExpress.XtraBars.Ribbon.RibbonStatusBar)
-                && !(item is ToolStripControlHost) && IsBlank(item.Image)) item.DisplayStyle = ToolStripItemDisplayStyle.Text;
+            // A blank image is as none: the caption shows.
+            if (!(item is ToolStripControlHost) && item.DisplayStyle != ToolStripItemDisplayStyle.Text && IsBlank(item.Image)) item.DisplayStyle = ToolStripItemDisplayStyle.Text;
             if (item is ToolStripMenuItem menuItem && ItemShortcut != null && ItemShortcut.Key != Keys.None) menuItem.ShortcutKeyDisplayString = ItemShortcut.ToString();
             if (ItemAppearance.Normal.Options.UseForeColor && !ItemAppearance.Normal.ForeColor.IsEmpty) item.ForeColor = ItemAppearance.Normal.ForeColor;
             if (ItemAppearance.Normal.Options.UseFont) item.Font = ItemAppearance.Normal.Font;
