@@ -236,12 +236,16 @@ namespace Dratara.Racs.Application.Presenters.StandardView.Tests
             System.IO.File.WriteAllBytes(firmwareFile, new byte[] { 1, 2, 3, 4 });
             ControllerUpdateFirmwareViewData[] rows = null;
             object result = null;
+            string shownFile = null;
             OnDialog(dialog =>
             {
                 var shown = (BindingList<ControllerUpdateFirmwareViewData>)Find<GridControl>(dialog, "gridControlControllers").DataSource;
                 Find<SimpleButton>(dialog, "btnUnselectAll").PerformClick();
                 shown.Where(row => row.ControllerID == taking.ID || row.ControllerID == refusing.ID).ToList().ForEach(row => row.Enable = true);
-                Find<ButtonEdit>(dialog, "btnSelectFile").Text = firmwareFile;
+                var chooser = Find<ButtonEdit>(dialog, "btnSelectFile");
+                chooser.Text = firmwareFile;
+                // the file chooser shows the chosen file beside its button
+                shownFile = chooser.MaskBox.Visible && chooser.Controls.OfType<System.Windows.Forms.Button>().Single().Visible ? chooser.MaskBox.Text : null;
                 Find<SimpleButton>(dialog, "btnSendFirmware").PerformClick();
                 rows = shown.ToArray();
                 Find<SimpleButton>(dialog, "btnClose").PerformClick();
@@ -252,6 +256,7 @@ namespace Dratara.Racs.Application.Presenters.StandardView.Tests
             System.IO.File.Delete(firmwareFile);
 
             Assert.Equal(EditViewDialogResult.Success, result);
+            Assert.Equal(firmwareFile, shownFile);
             Assert.Equal(ControllerUpdateFirmwareViewData.ControllerUpdateFirmwareStatus.Success, rows.Single(row => row.ControllerID == taking.ID).Status);
             Assert.Equal(new byte[] { 1, 2, 3, 4 }, takingController.Firmware);
             var refused = rows.Single(row => row.ControllerID == refusing.ID);

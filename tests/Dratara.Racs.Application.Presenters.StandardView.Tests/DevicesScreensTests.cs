@@ -93,16 +93,21 @@ namespace Dratara.Racs.Application.Presenters.StandardView.Tests
             var server = new CommunicationServer { Name = "Gatehouse server", ServiceAddress = "127.0.0.1", ServicePort = 4500, IsActive = true };
             _database.Save(server);
             object result = null;
+            var portHeight = 0;
 
             ScreensHost.RunDialog(() => new CommunicationServerEditViewPresenter(services, null).ShowDialog(r => result = r, new EditViewParameters { Id = server.ID }),
                 dialog =>
                 {
                     ScreensHost.Find<TextEdit>(dialog, "txtAddress").Text = "127.0.0.2";
-                    ScreensHost.Find<SpinEdit>(dialog, "spinPort").Value = 4501;
+                    // the port is typed into its number box
+                    var port = ScreensHost.Find<SpinEdit>(dialog, "spinPort");
+                    portHeight = port.Height;
+                    port.Controls.OfType<NumericUpDown>().Single().Text = "4501";
                     ScreensHost.Find<SimpleButton>(dialog, "btnOK").PerformClick();
                 });
 
             Assert.Equal(EditViewDialogResult.Success, result);
+            Assert.InRange(portHeight, 18, 30);
             var stored = services.GetService<IServerProxy>().GetService<ICommunicationServerProxyService>().GetById(server.ID);
             Assert.Equal("Gatehouse server", stored.Name);
             Assert.Equal("127.0.0.2", stored.ServiceAddress);

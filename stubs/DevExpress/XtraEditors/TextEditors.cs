@@ -137,17 +137,14 @@ namespace DevExpress.XtraEditors
                 if (button.IsLeft) { b.Bounds = new Rectangle(left, rect.Top, b.Width, rect.Height); left += b.Width; }
                 else { right -= b.Width; b.Bounds = new Rectangle(right, rect.Top, b.Width, rect.Height); }
             }
-            if (InnerControl != null)
-            {
-                InnerControl.Visible = Properties.TextEditStyle != TextEditStyles.HideTextEditor;
-                InnerControl.Bounds = new Rectangle(left, rect.Top, Math.Max(0, right - left), rect.Height);
-            }
+            if (InnerControl != null) InnerControl.Bounds = new Rectangle(left, rect.Top, Math.Max(0, right - left), rect.Height);
         }
 
         protected override void UpdateInnerControlCore()
         {
             base.UpdateInnerControlCore();
-            if (MaskBox != null && Properties.TextEditStyle == TextEditStyles.DisableTextEditor) MaskBox.ReadOnly = true;
+            // a disabled or hidden text editor shows the value and takes no typing
+            if (MaskBox != null && Properties.TextEditStyle != TextEditStyles.Standard) MaskBox.ReadOnly = true;
             foreach (var b in buttonControls) b.Enabled = ((EditorButton)b.Tag).Enabled && Enabled;
         }
 
@@ -252,11 +249,17 @@ namespace DevExpress.XtraEditors
         protected override RepositoryItem CreateRepositoryItem() => new RepositoryItemSpinEdit();
 
         NumericUpDown Box => (NumericUpDown)InnerControl;
+        bool typing;
         protected override Control CreateInnerControl()
         {
             var box = new NumericUpDown { Minimum = decimal.MinValue, Maximum = decimal.MaxValue, BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle };
             box.ValueChanged += (s, e) => OnUserValue(box.Value);
-            box.TextChanged += (s, e) => OnTextChanged(e);
+            // a typed number is the value at once (a toolbar's save takes no focus from the box); the text stays as typed
+            box.TextChanged += (s, e) =>
+            {
+                if (!UpdatingInner && decimal.TryParse(box.Text, NumberStyles.Number, CultureInfo.CurrentCulture, out var typed)) { typing = true; try { OnUserValue(typed); } finally { typing = false; } }
+                OnTextChanged(e);
+            };
             return box;
         }
 
@@ -283,10 +286,10 @@ namespace DevExpress.XtraEditors
             box.ReadOnly = p.ReadOnly;
             box.InterceptArrowKeys = !p.ReadOnly;
             var v = EditValue == null || EditValue is DBNull ? 0m : Convert.ToDecimal(EditValue);
-            box.Value = Math.Min(box.Maximum, Math.Max(box.Minimum, v));
+            if (!typing) box.Value = Math.Min(box.Maximum, Math.Max(box.Minimum, v));
         }
         public override void SelectAll() => Box.Select(0, Box.Text.Length);
-        public override Size GetPreferredSize(Size proposedSize) => new Size(Width, Box?.PreferredSize.Height ?? Height);
+        public override Size GetPreferredSize(Size proposedSize) => new Size(Width, Box?.PreferredHeight ?? Height);
     }
 
     /// <summary>
