@@ -99,6 +99,34 @@ namespace Dratara.Racs.Application.Presenters.StandardView.Tests
             Assert.Equal(AccessLevel.ReadAndWriteObjectsAssignedToOrganization, assigned.AccessLevel);
         }
         [Fact]
+        public void AClickOnTheFirstRowOfAnAssignDialogChoosesItForOk()
+        {
+            var organization = Organization.CreateNew("Lodger", "Fourth floor");
+            _database.Save(organization);
+            Service<IAccessRightsProxyService>().Insert(new AccessRights { Name = "Attic", Enable = true });
+            string first = null;
+            var okEnabled = false;
+
+            Assert.True(ScreensHost.RunDialog(() => new OrganizationAccessRightsAssignViewPresenter(_services, null).ShowDialog(r => { }, new AssignViewParameters { Id = organization.ID }), dialog =>
+            {
+                first = ScreensHost.Column(dialog, "Name")[0];
+                var table = ScreensHost.Find<DevExpress.XtraGrid.GridControl>(dialog).Controls.OfType<System.Windows.Forms.DataGridView>().Single();
+                var cell = table.GetCellDisplayRectangle(table.ColumnCount - 1, 0, false);
+                var click = new System.Windows.Forms.MouseEventArgs(System.Windows.Forms.MouseButtons.Left, 1, cell.X + 5, cell.Y + cell.Height / 2, 0);
+                foreach (var name in new[] { "OnMouseDown", "OnMouseUp", "OnMouseClick" })
+                {
+                    typeof(System.Windows.Forms.DataGridView).GetMethod(name, System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(table, new object[] { click });
+                }
+                var ok = ScreensHost.Find<SimpleButton>(dialog, "btnOK");
+                okEnabled = ok.Enabled;
+                ok.PerformClick();
+            }));
+
+            Assert.True(okEnabled);
+            Assert.Contains(Service<IRacsOrganizationsService>().GetRights(organization.ID), a => Service<IAccessRightsProxyService>().GetById(a.AccessRightsID).Name == first);
+        }
+
+        [Fact]
         public void AnAssetIsGivenToThePersonsChosenInItsPersonsDialog()
         {
             var asset = new AccessUserAsset { Name = "Van" };
