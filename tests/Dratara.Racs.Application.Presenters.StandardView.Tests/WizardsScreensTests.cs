@@ -150,6 +150,27 @@ namespace Dratara.Racs.Application.Presenters.StandardView.Tests
         }
 
         [Fact]
+        public void The_controller_wizards_last_page_is_left_by_the_next_button_that_is_finish_there()
+        {
+            var presenter = _fixture.Services().GetService<IViewPresenterManager>().CreatePresenterInstance<IAccessControllerCreateWizardViewPresenter>();
+            string shown = null;
+            var finished = false;
+            RunDialog(presenter, null, view =>
+            {
+                var wizard = Find<DrataraWizardControl>(view);
+                Find<TextEdit>(view, "txtNetworkName").Text = "Finish LAN";
+                wizard.SelectedPage = wizard.Pages.OfType<DevExpress.XtraWizard.CompletionWizardPage>().Single();
+                var finish = wizard.Controls.OfType<DevExpress.XtraWizard.WizardButton>().First(b => b.Text == wizard.FinishText);
+                var button = (SimpleButton)wizard.GetChildAtPoint(new System.Drawing.Point(finish.Left + finish.Width / 2, finish.Top + finish.Height / 2));
+                shown = button.Text;
+                button.PerformClick();
+                finished = view.FindForm().DialogResult == DialogResult.OK;
+            });
+            Assert.Equal("Finish", shown);
+            Assert.True(finished);
+        }
+
+        [Fact]
         public void The_factors_wizard_goes_on_only_with_a_named_credential_and_stores_it_on_the_way_to_sending()
         {
             _fixture.Store(new CredentialAuthenticationFactorType { Name = "Wizard card", Type = (short)FactorFormatTypes.CardNumber });

@@ -1,5 +1,5 @@
 // Stand-in for DevExpress.XtraWizard (control suite 22.2): WizardControl with welcome, interior and
-// completion pages. It shows the selected page with a header, and Back / Next / Finish / Cancel buttons;
+// completion pages. It shows the selected page with a header, and Back / Next (Finish on the last page) / Cancel buttons;
 // Next and Back raise NextClick / PrevClick (a handler may handle them itself) and move through the pages,
 // raising SelectedPageChanging (which may cancel) and SelectedPageChanged; Finish and Cancel raise
 // FinishClick and CancelClick. CustomizeCommandButtons lets the screen place and restyle the buttons.
@@ -252,6 +252,7 @@ namespace DevExpress.XtraWizard
         readonly WizardButton nextButton = new WizardButton { Text = "Next >" };
         readonly WizardButton cancelButton = new WizardButton { Text = "Cancel" };
         readonly WizardButton finishButton = new WizardButton { Text = "Finish" };
+        string nextText = "Next >";
         BaseWizardPage selected;
         WizardViewInfo viewInfo;
         WizardPainter painter;
@@ -263,7 +264,8 @@ namespace DevExpress.XtraWizard
             Pages = new WizardPageCollection(this);
             Size = new Size(400, 300);
             prevButton.Click += (s, e) => OnPrevClick();
-            nextButton.Click += (s, e) => OnNextClick();
+            // on the last page Next is Finish
+            nextButton.Click += (s, e) => { if (IsLastPage) OnFinishClick(); else OnNextClick(); };
             finishButton.Click += (s, e) => OnFinishClick();
             cancelButton.Click += (s, e) => OnCancelClick();
             Controls.AddRange(new Control[] { prevButton, nextButton, finishButton, cancelButton });
@@ -281,10 +283,10 @@ namespace DevExpress.XtraWizard
         public WizardPageCollection Pages { get; }
         public WizardStyle WizardStyle { get; set; }
         public WizardAppearanceCollection Appearance { get; } = new WizardAppearanceCollection();
-        public string NextText { get => nextButton.Text; set => nextButton.Text = value; }
+        public string NextText { get => nextText; set { nextText = value; UpdateButtons(); } }
         public string PreviousText { get => prevButton.Text; set => prevButton.Text = value; }
         public string CancelText { get => cancelButton.Text; set => cancelButton.Text = value; }
-        public string FinishText { get => finishButton.Text; set => finishButton.Text = value; }
+        public string FinishText { get => finishButton.Text; set { finishButton.Text = value; UpdateButtons(); } }
         public string HelpText { get; set; }
         public bool HelpVisible { get; set; }
         public Image Image { get; set; }
@@ -391,15 +393,17 @@ namespace DevExpress.XtraWizard
             if (e.Control is BaseWizardPage page && !Pages.Contains(page)) Pages.Add(page);
         }
 
+        bool IsLastPage => selected != null && (Pages.IndexOf(selected) == Pages.Count - 1 || selected is CompletionWizardPage);
         void UpdateButtons()
         {
             var index = selected == null ? -1 : Pages.IndexOf(selected);
-            var last = index == Pages.Count - 1 || selected is CompletionWizardPage;
+            var last = IsLastPage;
             prevButton.Visible = index > 0;
             prevButton.Enabled = selected?.AllowBack ?? false;
-            nextButton.Visible = !last;
-            nextButton.Enabled = selected?.AllowNext ?? false;
-            finishButton.Visible = last;
+            nextButton.Visible = true;
+            nextButton.Text = last ? finishButton.Text : nextText;
+            nextButton.Enabled = (last ? selected?.AllowFinish : selected?.AllowNext) ?? false;
+            finishButton.Visible = false;
             finishButton.Enabled = selected?.AllowFinish ?? false;
             cancelButton.Enabled = selected?.AllowCancel ?? false;
             cancelButton.Visible = UseCancelButton;
