@@ -163,13 +163,13 @@ namespace Dratara.Racs.Application.Presenters.StandardView.Tests
             var stored = Credentials.GetAssignedAccessRights(credential.ID);
             Assert.True(stored.Single(r => r.AccessRightsID == own.ID).InheritedFromUser && stored.All(r => r.Enable));
 
-            // the group's and the asset's tabs name the group each inherited right comes from, and its kind
+            // the group's and the asset's tabs name the group each inherited right comes from, and its kind (its coloured markup drawn as text)
             var groupKind = Racs.Domain.MainModule.Localization.SystemObjectNames.GetSystemObjectName((int)Dratara.Domain.Core.RacsSystemObjectCodes.AccessUserGroup);
             OnDocumentTab<WinFormsViews.AccessUserGroupAccessRightsAssignedListView>(new AccessUserGroupMasterDetailsViewPresenter(_services, null),
                 new MasterDetailsViewParameters { ParametersType = MasterDetailsViewParametersType.Id, Id = parent.ID }, tab =>
                 {
                     Assert.Equal(new[] { "", "", "Site 35" }, ScreensHost.Column(tab, "Inherited From Object Name"));
-                    Assert.Contains(groupKind, ScreensHost.Column(tab, "Inherited From Object Type")[2]);
+                    Assert.Equal(groupKind, ScreensHost.Column(tab, "Inherited From Object Type")[2].Trim());
                 });
             OnDocumentTab<WinFormsViews.AccessUserAssetAccessRightsAssignedListView>(new AccessUserAssetMasterDetailsViewPresenter(_services, null),
                 new MasterDetailsViewParameters { ParametersType = MasterDetailsViewParametersType.Id, Id = group.ID }, tab =>

@@ -56,7 +56,7 @@ namespace DevExpress.XtraRichEdit
         public bool ReadOnly { get => box.ReadOnly; set => box.ReadOnly = value; }
         public override string Text { get => box.Text; set => box.Text = value; }
         public string RtfText { get => box.Rtf; set => box.Rtf = value; }
-        public string HtmlText { get => box.Text; set => box.Text = value; }
+        public string HtmlText { get => box.Text; set => box.Text = DevExpress.Utils.Markup.ToPlainText(value); }
         public bool Modified { get => box.Modified; set => box.Modified = value; }
         public DevExpress.LookAndFeel.UserLookAndFeel LookAndFeel { get; } = new DevExpress.LookAndFeel.UserLookAndFeel(null);
         public DevExpress.Utils.Menu.IDXMenuManager MenuManager { get; set; }

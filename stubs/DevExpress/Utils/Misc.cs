@@ -72,6 +72,13 @@ namespace DevExpress.Utils
         public float Y { get; set; }
     }
 
+    /// <summary>The suite's text markup (tags such as b, color, backcolor, br; HTML entities) drawn plainly: line breaks and characters kept, tags left out.</summary>
+    internal static class Markup
+    {
+        internal static string ToPlainText(string text) => text == null ? null : System.Net.WebUtility.HtmlDecode(System.Text.RegularExpressions.Regex.Replace(
+            System.Text.RegularExpressions.Regex.Replace(text, @"<br\s*/?>", Environment.NewLine, System.Text.RegularExpressions.RegexOptions.IgnoreCase), "<[^>]*>", string.Empty));
+    }
+
     public enum GroupElementLocation { Default, BeforeText, AfterText }
     public enum GroupStyle { Default, Light, Title, Inherited, Card, Simple }
     public enum ImageCollectionImageSize { Size16, Size32 }
