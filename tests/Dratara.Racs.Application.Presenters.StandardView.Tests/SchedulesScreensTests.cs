@@ -84,7 +84,13 @@ namespace Dratara.Racs.Application.Presenters.StandardView.Tests
             details.ShowDetails(calendar.ID);
             var view = (Control)details.View;
 
-            Assert.Equal(new DateTime(2031, 5, 7), Find<DateNavigator>(view, "dateNavigator").DateTime);
+            var navigator = Find<DateNavigator>(view, "dateNavigator");
+            Assert.Equal(new DateTime(2031, 5, 7), navigator.DateTime);
+
+            // the toolbar's ">" shows the next year
+            var year = navigator.StartDate.Year;
+            ScreensHost.Find<DevExpress.XtraBars.BarDockControl>(view).Manager.Items.Cast<DevExpress.XtraBars.BarItem>().Single(i => i.Caption == ">").PerformClick();
+            Assert.Equal(new DateTime(year + 1, 1, 1), navigator.StartDate);
             view.FindForm()?.Close();
         }
 

@@ -153,10 +153,10 @@ namespace DevExpress.XtraEditors.Controls
         public DateRangeCollection SelectedRanges { get; } = new DateRangeCollection();
         public DateTime DateTime { get => dateTime; set { dateTime = value; DateTimeChanged?.Invoke(this, EventArgs.Empty); Invalidate(); } }
         public object EditValue { get => Selection.Count > 0 ? (object)Selection.First() : dateTime; set { if (value is DateTime d) { DateTime = d; EditValueChanged?.Invoke(this, EventArgs.Empty); } } }
-        /// <summary>The first day shown (the first cell of the first month, which may be in the month before).</summary>
+        /// <summary>The first day of the first month shown.</summary>
         public DateTime StartDate
         {
-            get { var first = new DateTime(ShownMonth.Year, ShownMonth.Month, 1); return first.AddDays(-(((int)first.DayOfWeek - (int)FirstDayOfWeek + 7) % 7)); }
+            get => new DateTime(ShownMonth.Year, ShownMonth.Month, 1);
             set { startMonth = value; Invalidate(); }
         }
         DateTime? startMonth;
