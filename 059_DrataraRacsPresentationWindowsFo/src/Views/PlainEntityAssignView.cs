@@ -53,7 +53,7 @@ namespace Dratara.Racs.Presentation.WindowsForms.Views
             item.AddItemsFromListItems(items, valueType);
         }
 
-        /// <summary>Adds an editor row with its label above the grid; returns the row, whose Text is the label.</summary>
+        /// <summary>Adds an editor row with its label above the grid, the dialog growing by it; returns the row, whose Text is the label.</summary>
         protected LayoutControlItem AddEditorRow(Control editor)
         {
             if (_editorsLayout == null)
@@ -67,6 +67,7 @@ namespace Dratara.Racs.Presentation.WindowsForms.Views
             _editorsLayout.Controls.Add(editor);
             _editorsLayout.Root.Items.Add(row);
             _editorsLayout.Height += 26;
+            Height += 26;
             return row;
         }
 

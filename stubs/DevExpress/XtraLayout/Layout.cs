@@ -1,8 +1,10 @@
 // Stand-in for DevExpress.XtraLayout and DevExpress.XtraLayout.Utils (control suite 22.2): LayoutControl with
 // its groups, tabbed groups, control items, empty space items, separators and splitters. Items keep the
 // places the designer gave them inside their group; the layout is stretched to the control's size
-// (horizontally in proportion, vertically by the items at a group's bottom). Each control item shows its
-// caption and places its control; tabbed groups show the selected page.
+// (horizontally in proportion, vertically by the items at a group's bottom), items whose content needs more
+// height push those below them down, and a layout taller than its control scrolls. Table groups lay their
+// items out by rows and columns. Each control item shows its caption and places its control; tabbed groups
+// show the selected page, their headers in rows when MultiLine.
 using System;
 using System.Collections;
 using System.Collections.Generic;
@@ -161,6 +163,8 @@ namespace DevExpress.XtraLayout
         /// <summary>Where the item was laid out last (in the layout control's coordinates).</summary>
         internal Rectangle ShownBounds { get; set; }
         internal virtual void Arrange(Rectangle bounds, bool shown) => ShownBounds = bounds;
+        /// <summary>The least height the item shows its content in (more than its own for content that needs it).</summary>
+        internal virtual int MinHeight => Height;
         internal virtual void Paint(Graphics g) { }
     }
     public class BaseLayoutItemOptionsToolTip { public string ToolTip { get; set; } public bool EnableIconToolTip { get; set; } public string IconToolTip { get; set; } public string ToolTipTitle { get; set; } }
@@ -195,6 +199,13 @@ namespace DevExpress.XtraLayout
         public string ControlName { get; set; }
         internal Rectangle ShownControlBounds { get; private set; }
         internal Rectangle TextBounds { get; private set; }
+
+        static bool IsSingleLineEdit(Control c) => c is BaseEdit && !(c is MemoEdit) && !(c is PictureEdit) && !(c is RadioGroup) && c.GetType().Name.IndexOf("Memo", StringComparison.Ordinal) < 0;
+        /// <summary>A toolbar keeps its bars' height; editors, buttons and labels keep their own; grids, lists and panels shrink to a line.</summary>
+        internal override int MinHeight =>
+            control is DevExpress.XtraBars.BarDockControl ? Math.Max(Height, control.Controls.OfType<ToolStrip>().Sum(s => s.PreferredSize.Height) + Padding.Height)
+            : control == null || IsSingleLineEdit(control) || control is SimpleButton || control is LabelControl || control is ButtonBase || control is Label ? Height
+            : Math.Min(Height, MinSize.Height > 0 ? MinSize.Height : Padding.Height + 20);
 
         internal override void Arrange(Rectangle bounds, bool shown)
         {
@@ -231,7 +242,7 @@ namespace DevExpress.XtraLayout
                 var preferred = control.Size;
                 size = new Size(Math.Min(controlRect.Width, preferred.Width), Math.Min(controlRect.Height, preferred.Height));
             }
-            if (control is BaseEdit && !(control is MemoEdit) && !(control is PictureEdit) && !(control is RadioGroup) && control.GetType().Name.IndexOf("Memo", StringComparison.Ordinal) < 0)
+            if (IsSingleLineEdit(control))
             {
                 var h = control.GetPreferredSize(Size.Empty).Height;
                 if (h > 0 && h < size.Height && !(control is DevExpress.XtraEditors.BaseEdit be && !be.Properties.AutoHeight)) size.Height = h;
@@ -268,6 +279,7 @@ namespace DevExpress.XtraLayout
         public SizeConstraintsType SizeConstraintsType { get; set; }
         public Size MinSize { get; set; }
         public Size MaxSize { get; set; }
+        internal override int MinHeight => Math.Min(Height, MinSize.Height);
     }
 
     /// <summary>A text shown in the layout.</summary>
@@ -320,7 +332,13 @@ namespace DevExpress.XtraLayout
         public BaseLayoutItem FindByName(string name) => this[name];
         public void ForEach(Action<BaseLayoutItem> action) { foreach (var i in InnerList.Cast<BaseLayoutItem>().ToList()) action(i); }
         public BaseLayoutItem[] ToArray() => InnerList.Cast<BaseLayoutItem>().ToArray();
-        protected override void OnInsertComplete(int index, object value) { ((BaseLayoutItem)value).Parent = owner; owner?.Owner?.OnItemAdded((BaseLayoutItem)value); }
+        protected override void OnInsertComplete(int index, object value)
+        {
+            var item = (BaseLayoutItem)value;
+            if (owner != null && item.Size.IsEmpty && owner.LayoutMode != LayoutMode.Table) owner.PlaceNear(item, null, InsertType.Bottom);
+            item.Parent = owner;
+            owner?.Owner?.OnItemAdded(item);
+        }
         protected override void OnRemoveComplete(int index, object value) { ((BaseLayoutItem)value).Parent = null; owner?.Owner?.RequestLayout(); }
         public new IEnumerator<BaseLayoutItem> GetEnumerator() => InnerList.Cast<BaseLayoutItem>().GetEnumerator();
     }
@@ -378,7 +396,7 @@ namespace DevExpress.XtraLayout
         BaseLayoutItem LastItem() => Items.OrderBy(i => i.Y + i.Height).LastOrDefault();
 
         /// <summary>Gives a new item a place next to another (below the last item when none is given).</summary>
-        void PlaceNear(BaseLayoutItem item, BaseLayoutItem baseItem, InsertType type)
+        internal void PlaceNear(BaseLayoutItem item, BaseLayoutItem baseItem, InsertType type)
         {
             var size = item.Size.IsEmpty ? new Size(Math.Max(100, Width - Padding.Width), 30) : item.Size;
             if (baseItem == null) { var last = LastItem(); item.Location = new Point(0, last == null ? 0 : last.Y + last.Height); item.Size = size; return; }
@@ -404,13 +422,40 @@ namespace DevExpress.XtraLayout
         internal override void Arrange(Rectangle bounds, bool shown)
         {
             base.Arrange(bounds, shown);
-            var client = ClientArea(bounds);
-            ArrangeChildren(Items.Cast<BaseLayoutItem>(), client, shown && (expanded || !GroupBordersVisible));
+            ArrangeContent(ClientArea(bounds), shown && (expanded || !GroupBordersVisible));
         }
+        internal void ArrangeContent(Rectangle client, bool shown)
+        {
+            if (LayoutMode == LayoutMode.Table) ArrangeTable(client, shown);
+            else ArrangeChildren(Items.Cast<BaseLayoutItem>(), client, shown);
+        }
+
+        internal override int MinHeight => !expanded && GroupBordersVisible ? Height : Height - ClientArea(new Rectangle(0, 0, Width, Height + 1000)).Height + 1000 + ContentMinHeight();
+        internal virtual int ContentMinHeight() => LayoutMode == LayoutMode.Table ? TableRows(Items.Where(i => i.Visible).ToList()).Sum() : Offsets(Items.Cast<BaseLayoutItem>().ToList(), out _);
+
+        /// <summary>
+        /// How far each item moves down for the items above it that need more height than designed; returns the
+        /// height the items need (those at the bottom at their least height).
+        /// </summary>
+        static int Offsets(List<BaseLayoutItem> list, out Dictionary<BaseLayoutItem, int> placed)
+        {
+            var offsets = placed = new Dictionary<BaseLayoutItem, int>();
+            if (list.Count == 0) return 0;
+            var designedHeight = list.Max(i => i.Y + i.Height);
+            var needed = 0;
+            foreach (var item in list.OrderBy(i => i.Y))
+            {
+                var offset = offsets[item] = list.Where(a => offsets.ContainsKey(a) && a.Y + a.Height <= item.Y).Select(a => offsets[a] + Grown(a)).DefaultIfEmpty(0).Max();
+                needed = Math.Max(needed, item.Y + offset + (!item.Visible ? 0 : item.Y + item.Height >= designedHeight ? item.MinHeight : item.Height + Grown(item)));
+            }
+            return needed;
+        }
+        static int Grown(BaseLayoutItem item) => item.Visible ? Math.Max(0, item.MinHeight - item.Height) : 0;
 
         /// <summary>
         /// Places children: their designed places, scaled to the client width, and those that reach the
-        /// designed bottom grow (or shrink) with the client height. A client narrower than designed takes the
+        /// designed bottom grow (or shrink, down to their least height) with the client height; items below one
+        /// that needs more height than designed move down. A client narrower than designed takes the
         /// width of the empty space at the right first (where only empty space and whole rows reach the right
         /// edge): the other items keep their widths while they fit, and those reaching the right edge end at the
         /// client's.
@@ -425,17 +470,59 @@ namespace DevExpress.XtraLayout
             var emptyAtRight = list.All(i => i is EmptySpaceItem || i.X + i.Width < designedWidth || i.X == 0);
             double sx = client.Width >= designedWidth || !emptyAtRight ? (double)client.Width / designedWidth : Math.Min(1, (double)client.Width / contentWidth);
             var dy = client.Height - designedHeight;
+            Offsets(list, out var offsets);
             foreach (var item in list)
             {
                 var x = client.X + (int)Math.Round(item.X * sx);
                 var right = item.X + item.Width >= designedWidth ? client.Right : client.X + (int)Math.Round((item.X + item.Width) * sx);
-                var y = client.Y + item.Y;
-                var height = item.Height;
-                if (item.Y + item.Height >= designedHeight) height = Math.Max(0, height + dy);
+                var y = client.Y + item.Y + offsets[item];
+                var height = item.Height + Grown(item);
+                if (item.Y + item.Height >= designedHeight) height = Math.Max(item.Visible ? item.MinHeight : 0, item.Height + dy - offsets[item]);
                 var itemShown = shown && item.Visible;
                 item.Arrange(new Rectangle(x, y, Math.Max(0, right - x), height), itemShown);
                 if (!itemShown) item.HideContent();
             }
+        }
+
+        /// <summary>Places the items in the cells of their rows and columns.</summary>
+        void ArrangeTable(Rectangle client, bool shown)
+        {
+            var visible = Items.Where(i => i.Visible).ToList();
+            var rows = TableRows(visible, client.Height);
+            var columns = TableSizes(OptionsTableLayoutGroup.ColumnDefinitions.Select(c => (c.SizeType, c.Width)).ToList(), visible.ToLookup(i => i.OptionsTableLayoutItem.ColumnSpan == 1 ? i.OptionsTableLayoutItem.ColumnIndex : -1, i => CellSize(i).Width),
+                visible.Select(i => i.OptionsTableLayoutItem.ColumnIndex + 1), client.Width, (k, v) => OptionsTableLayoutGroup.ColumnDefinitions[k].Width = v);
+            foreach (var item in Items)
+            {
+                var o = item.OptionsTableLayoutItem;
+                var cell = new Rectangle(client.X + columns.Take(o.ColumnIndex).Sum(), client.Y + rows.Take(o.RowIndex).Sum(), columns.Skip(Math.Max(0, o.ColumnIndex)).Take(o.ColumnSpan).Sum(), rows.Skip(Math.Max(0, o.RowIndex)).Take(o.RowSpan).Sum());
+                item.Arrange(cell, shown && item.Visible);
+                if (!(shown && item.Visible)) item.HideContent();
+            }
+        }
+
+        List<int> TableRows(List<BaseLayoutItem> visible, int height = 0) =>
+            TableSizes(OptionsTableLayoutGroup.RowDefinitions.Select(r => (r.SizeType, r.Height)).ToList(), visible.ToLookup(i => i.OptionsTableLayoutItem.RowSpan == 1 ? i.OptionsTableLayoutItem.RowIndex : -1, i => CellSize(i).Height),
+                visible.Select(i => i.OptionsTableLayoutItem.RowIndex + 1), height, (k, v) => OptionsTableLayoutGroup.RowDefinitions[k].Height = v);
+
+        static Size CellSize(BaseLayoutItem item) => item is LayoutControlItem ci && ci.Control != null
+            ? ci.Control.GetPreferredSize(Size.Empty) + new Size(ci.Padding.Width, ci.Padding.Height) : new Size(item.Width, item.MinHeight);
+
+        /// <summary>
+        /// Sizes of a table's rows or columns: absolute ones as given, auto-sized ones by their largest item (kept in
+        /// the definition, as measured), percent ones share what is left of the total.
+        /// </summary>
+        static List<int> TableSizes(List<(SizeType type, double size)> definitions, ILookup<int, int> needs, IEnumerable<int> used, int total, Action<int, int> measured)
+        {
+            var count = Math.Max(definitions.Count, used.DefaultIfEmpty(0).Max());
+            var sizes = Enumerable.Range(0, count).Select(k => k >= definitions.Count || definitions[k].type == SizeType.AutoSize ? needs[k].DefaultIfEmpty(0).Max() : definitions[k].type == SizeType.Absolute ? (int)definitions[k].size : 0).ToList();
+            var percent = definitions.Where(d => d.type == SizeType.Percent).Sum(d => d.size);
+            var rest = Math.Max(0, total - sizes.Sum());
+            for (var k = 0; k < definitions.Count; k++)
+            {
+                if (definitions[k].type == SizeType.AutoSize) measured(k, sizes[k]);
+                else if (definitions[k].type == SizeType.Percent && percent > 0) sizes[k] = (int)(rest * definitions[k].size / percent);
+            }
+            return sizes;
         }
 
         internal override void Paint(Graphics g)
@@ -569,28 +656,42 @@ namespace DevExpress.XtraLayout
 
         bool HeadersShown => ShowTabHeader != DefaultBoolean.False;
 
-        internal override Rectangle ClientArea(Rectangle bounds) =>
-            HeadersShown ? new Rectangle(bounds.X + 3, bounds.Y + HeaderHeight + 2, Math.Max(0, bounds.Width - 6), Math.Max(0, bounds.Height - HeaderHeight - 5)) : bounds;
+        /// <summary>The headers of the visible pages in a row, or in as many rows as the width needs when MultiLine.</summary>
+        List<KeyValuePair<Rectangle, LayoutGroup>> LayHeaders(Rectangle bounds)
+        {
+            var list = new List<KeyValuePair<Rectangle, LayoutGroup>>();
+            var x = bounds.X + 2; var y = bounds.Y;
+            foreach (var page in TabPages.Where(p => p.Visible))
+            {
+                var w = TextRenderer.MeasureText(page.Text ?? string.Empty, Owner?.Font ?? AppearanceObject.DefaultFont).Width + 16;
+                if (MultiLine == DefaultBoolean.True && x > bounds.X + 2 && x + w > bounds.Right - 2) { x = bounds.X + 2; y += HeaderHeight; }
+                list.Add(new KeyValuePair<Rectangle, LayoutGroup>(new Rectangle(x, y, w, HeaderHeight), page));
+                x += w;
+            }
+            return list;
+        }
+        int HeadersHeight(Rectangle bounds) => LayHeaders(bounds).Select(h => h.Key.Bottom - bounds.Y).DefaultIfEmpty(HeaderHeight).Max();
+
+        internal override Rectangle ClientArea(Rectangle bounds)
+        {
+            if (!HeadersShown) return bounds;
+            var h = HeadersHeight(bounds);
+            return new Rectangle(bounds.X + 3, bounds.Y + h + 2, Math.Max(0, bounds.Width - 6), Math.Max(0, bounds.Height - h - 5));
+        }
+        internal override int ContentMinHeight() => TabPages.Where(p => p.Visible).Select(p => p.Padding.Height + p.ContentMinHeight()).DefaultIfEmpty(0).Max();
 
         internal override void Arrange(Rectangle bounds, bool shown)
         {
             ShownBounds = bounds;
             var client = ClientArea(bounds);
             headers.Clear();
-            var x = bounds.X + 2;
-            foreach (var page in TabPages)
-            {
-                if (!page.Visible) continue;
-                var w = TextRenderer.MeasureText(page.Text ?? string.Empty, Owner?.Font ?? AppearanceObject.DefaultFont).Width + 16;
-                headers.Add(new KeyValuePair<Rectangle, LayoutGroup>(new Rectangle(x, bounds.Y, w, HeaderHeight), page));
-                x += w;
-            }
+            headers.AddRange(LayHeaders(bounds));
             if (selected == null || !selected.Visible) selected = TabPages.FirstOrDefault(p => p.Visible);
             foreach (var page in TabPages)
             {
                 var pageShown = shown && page == selected;
                 page.ShownBoundsForTab(client);
-                LayoutGroup.ArrangeChildren(page.Items, page.ClientAreaInTab(client), pageShown);
+                page.ArrangeContent(page.ClientAreaInTab(client), pageShown);
                 if (!pageShown) page.HideContent();
             }
         }
@@ -607,7 +708,8 @@ namespace DevExpress.XtraLayout
                     g.DrawRectangle(SystemPens.ControlDark, header.Key.X, header.Key.Y, header.Key.Width - 1, header.Key.Height - (isSelected ? 0 : 1));
                     TextRenderer.DrawText(g, header.Value.Text, Owner.Font, header.Key, Owner.ForeColor, TextFormatFlags.VerticalCenter | TextFormatFlags.HorizontalCenter);
                 }
-                g.DrawRectangle(SystemPens.ControlDark, r.X, r.Y + HeaderHeight, r.Width - 1, r.Height - HeaderHeight - 1);
+                var h = ClientArea(r).Y - 2 - r.Y;
+                g.DrawRectangle(SystemPens.ControlDark, r.X, r.Y + h, r.Width - 1, r.Height - h - 1);
             }
             if (selected != null) foreach (var item in selected.Items) if (item.Visible) item.Paint(g);
         }
@@ -674,11 +776,13 @@ namespace DevExpress.XtraLayout
         public void ShowPrintPreview() => DevExpress.XtraPrinting.TablePreviewForm.Show(DevExpress.XtraPrinting.PrintedTables.Of(this), this);
     }
 
-    public class BaseLayoutControl : Control, IStyleController, ISupportInitialize, ISupportLookAndFeel
+    public class BaseLayoutControl : ScrollableControl, IStyleController, ISupportInitialize, ISupportLookAndFeel
     {
         LayoutControlGroup root;
         int updateLock;
         bool layoutPending;
+        bool autoScroll = true;
+        Point arrangedAt;
 
         public BaseLayoutControl()
         {
@@ -716,7 +820,8 @@ namespace DevExpress.XtraLayout
         public DevExpress.Utils.Menu.IDXMenuManager MenuManager { get; set; }
         public bool IsUpdateLocked => updateLock > 0;
         public Rectangle ClientArea => ClientRectangle;
-        public bool AutoScroll { get; set; }
+        /// <summary>A layout taller than the control scrolls.</summary>
+        public new bool AutoScroll { get => autoScroll; set { autoScroll = value; RequestLayout(); } }
         public DevExpress.XtraEditors.Controls.BorderStyles BorderStyle { get; set; }
 
         AppearanceObject IStyleController.Appearance => Appearance;
@@ -770,7 +875,17 @@ namespace DevExpress.XtraLayout
         {
             if (root == null) return;
             SuspendLayout();
-            try { root.Arrange(ClientRectangle, true); }
+            try
+            {
+                var area = ClientRectangle;
+                var need = autoScroll && area.Height > 0 ? root.MinHeight : 0;
+                if (base.AutoScroll != need > area.Height) base.AutoScroll = need > area.Height;
+                AutoScrollMinSize = need > area.Height ? new Size(0, need) : Size.Empty;
+                if (need > area.Height) area = new Rectangle(0, AutoScrollPosition.Y, area.Width - SystemInformation.VerticalScrollBarWidth, need);
+                arrangedAt = AutoScrollPosition;
+                root.Arrange(area, true);
+                foreach (var item in HiddenItems) item.HideContent();
+            }
             finally { ResumeLayout(false); }
             Invalidate();
             Changed?.Invoke(this, EventArgs.Empty);
@@ -778,8 +893,17 @@ namespace DevExpress.XtraLayout
 
         protected override void OnSizeChanged(EventArgs e) { base.OnSizeChanged(e); RequestLayout(); }
         protected override void OnFontChanged(EventArgs e) { base.OnFontChanged(e); RequestLayout(); }
-        protected override void OnControlAdded(ControlEventArgs e) { base.OnControlAdded(e); if (updateLock == 0 && root != null && GetItemByControl(e.Control) != null) RequestLayout(); }
-        protected override void OnPaint(PaintEventArgs e) { base.OnPaint(e); root?.Paint(e.Graphics); }
+        protected override void OnControlAdded(ControlEventArgs e) { base.OnControlAdded(e); e.Control.DockChanged += HostedDockChanged; if (updateLock == 0 && root != null && GetItemByControl(e.Control) != null) RequestLayout(); }
+        protected override void OnControlRemoved(ControlEventArgs e) { base.OnControlRemoved(e); e.Control.DockChanged -= HostedDockChanged; }
+        /// <summary>A hosted control stays in its item's place whatever its Dock.</summary>
+        void HostedDockChanged(object sender, EventArgs e)
+        {
+            var control = (Control)sender;
+            if (control.Dock == DockStyle.None || GetItemByControl(control) == null) return;
+            control.Dock = DockStyle.None;
+            if (IsHandleCreated) BeginInvoke(new Action(RequestLayout)); else RequestLayout();
+        }
+        protected override void OnPaint(PaintEventArgs e) { if (base.AutoScroll && arrangedAt != AutoScrollPosition) RequestLayout(); base.OnPaint(e); root?.Paint(e.Graphics); }
         protected override void OnMouseDoubleClick(MouseEventArgs e)
         {
             base.OnMouseDoubleClick(e);
