@@ -97,6 +97,21 @@ namespace Dratara.Infrastructure.Communication.MC16.Adapter
                 operatorId));
         }
 
+        public CommunicationCommandResult RunProcess(int processId)
+        {
+            return Execute<CommunicationCommandResult>(_commandsFactory.CreateRunProcessCommand(processId));
+        }
+
+        public CommunicationCommandResult StopProcess(int processId)
+        {
+            return Execute<CommunicationCommandResult>(_commandsFactory.CreateStopProcessCommand(processId));
+        }
+
+        public IsProcessActiveResult IsProcessActive(int processId)
+        {
+            return Execute<IsProcessActiveResult>(_commandsFactory.CreateIsProcessActiveCommand(processId));
+        }
+
         private T Execute<T>(CommunicationCommand command) where T : CommunicationCommandResult, new()
         {
             return _resultFactory.Create<T>(_communicationService.Execute(_server, _sessionToken, command));

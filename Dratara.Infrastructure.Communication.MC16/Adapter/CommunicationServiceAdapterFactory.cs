@@ -1,4 +1,5 @@
 using System;
+using Dratara.Domain.Communication.Entities;
 using Dratara.Infrastructure.Communication.MC16.Commands;
 using Dratara.Infrastructure.Communication.MC16.Common;
 
@@ -29,6 +30,11 @@ namespace Dratara.Infrastructure.Communication.MC16.Adapter
         {
             return new CommunicationServiceAdapter(_channelManager.GetNetworkServer(networkId), sessionToken, _communicationService, _commandsFactory,
                 _resultFactory);
+        }
+
+        public ICommunicationServiceAdapter CreateForServer(CommunicationServer server, Guid sessionToken)
+        {
+            return new CommunicationServiceAdapter(server, sessionToken, _communicationService, _commandsFactory, _resultFactory);
         }
     }
 }

@@ -4,7 +4,8 @@ using Dratara.Infrastructure.Communication.MC16.Commands;
 namespace Dratara.Infrastructure.Communication.MC16.Adapter
 {
     /// <summary>
-    /// Commands to controllers, each reached by its address with port and communication key.
+    /// Commands to controllers, each reached by its address with port and communication key, and to the server's own
+    /// processes, each by its process code.
     /// </summary>
     public interface ICommunicationServiceAdapter
     {
@@ -35,5 +36,11 @@ namespace Dratara.Infrastructure.Communication.MC16.Adapter
         CommunicationCommandResult SetLicenseFile(string controllerAddress, string communicationKey, string licenseFileContent, int operatorId);
 
         CommunicationCommandResult UpdateFirmware(string controllerAddress, string communicationKey, byte[] firmware, int operatorId);
+
+        CommunicationCommandResult RunProcess(int processId);
+
+        CommunicationCommandResult StopProcess(int processId);
+
+        IsProcessActiveResult IsProcessActive(int processId);
     }
 }

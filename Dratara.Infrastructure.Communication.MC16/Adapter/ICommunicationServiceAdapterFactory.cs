@@ -1,4 +1,5 @@
 using System;
+using Dratara.Domain.Communication.Entities;
 
 namespace Dratara.Infrastructure.Communication.MC16.Adapter
 {
@@ -17,5 +18,10 @@ namespace Dratara.Infrastructure.Communication.MC16.Adapter
         /// Through the communication server of the network's controllers.
         /// </summary>
         ICommunicationServiceAdapter CreateForNetwork(int networkId, Guid sessionToken);
+
+        /// <summary>
+        /// Through the given communication server.
+        /// </summary>
+        ICommunicationServiceAdapter CreateForServer(CommunicationServer server, Guid sessionToken);
     }
 }

@@ -87,5 +87,23 @@ namespace Dratara.Infrastructure.Communication.MC16.Commands
         {
             return new CommunicationCommand("UpdateFirmware", controllerAddress, communicationKey, Convert.ToBase64String(firmware), operatorId);
         }
+
+        /// <summary>
+        /// Starts a process of the server (by its process code): like the commands below, a command to no controller.
+        /// </summary>
+        public CommunicationCommand CreateRunProcessCommand(int processId)
+        {
+            return new CommunicationCommand("RunProcess", string.Empty, string.Empty, processId);
+        }
+
+        public CommunicationCommand CreateStopProcessCommand(int processId)
+        {
+            return new CommunicationCommand("StopProcess", string.Empty, string.Empty, processId);
+        }
+
+        public CommunicationCommand CreateIsProcessActiveCommand(int processId)
+        {
+            return new CommunicationCommand("IsProcessActive", string.Empty, string.Empty, processId);
+        }
     }
 }

@@ -34,5 +34,11 @@ namespace Dratara.Infrastructure.Communication.MC16.Commands
         CommunicationCommand CreateSetLicenseFileCommand(string controllerAddress, string communicationKey, string licenseFileContent, int operatorId);
 
         CommunicationCommand CreateUpdateFirmwareCommand(string controllerAddress, string communicationKey, byte[] firmware, int operatorId);
+
+        CommunicationCommand CreateRunProcessCommand(int processId);
+
+        CommunicationCommand CreateStopProcessCommand(int processId);
+
+        CommunicationCommand CreateIsProcessActiveCommand(int processId);
     }
 }

@@ -4,6 +4,7 @@ using System.Linq;
 using Dratara.Application.Presenters.Core;
 using Dratara.Application.Presenters.StandardView.Core;
 using Dratara.Application.Services.Core.ServerProxy;
+using Dratara.Domain.Core;
 using Dratara.Domain.EventLog.Entities;
 using Dratara.Racs.Application.Services.Data;
 using Dratara.Racs.Application.Services.SystemMonitore;
@@ -54,7 +55,9 @@ namespace Dratara.Racs.Application.Presenters.StandardView.Common
             {
                 return;
             }
-            foreach (var entry in newEntries.Where(entry => entry.HasFlagFor(@operator.ID)))
+            var flagged = newEntries.Where(entry => entry.HasFlagFor(@operator.ID)).ToList();
+            var linkedPoints = flagged.Count == 0 ? null : ObjectVideoLinks.Of(Services, (short)RacsSystemObjectCodes.AccessPoint).Select(l => l.ObjectID).ToList();
+            foreach (var entry in flagged)
             {
                 var alert = new Alert
                 {
@@ -62,7 +65,9 @@ namespace Dratara.Racs.Application.Presenters.StandardView.Common
                     EventName = entry.Event?.Name ?? entry.EventName,
                     LoggedOn = entry.LoggedOn,
                     Severity = entry.Severity,
-                    RequiresConfirmation = entry.Event != null && entry.Event.ConfirmationRequired
+                    RequiresConfirmation = entry.Event != null && entry.Event.ConfirmationRequired,
+                    AccessPointID = entry.AccessPointID,
+                    IsCctvPreviewAvailable = entry.AccessPointID != null && linkedPoints.Contains(entry.AccessPointID.Value)
                 };
                 lock (_alerts)
                 {
@@ -133,9 +138,14 @@ namespace Dratara.Racs.Application.Presenters.StandardView.Common
             AlertAdded?.Invoke(this, EventArgs.Empty);
         }
 
-        /// <summary>No alert has a camera preview: none is marked as having one.</summary>
+        /// <summary>The channels of the video links on the focused alert's access point, live.</summary>
         public void OnShowPreview()
         {
+            var alert = SelectedRowId is int id ? GetAlert(id) : null;
+            if (alert?.AccessPointID != null)
+            {
+                ObjectVideoLinks.ShowPreviews(Services, (short)RacsSystemObjectCodes.AccessPoint, alert.AccessPointID.Value, View);
+            }
         }
 
         public override void Dispose()

@@ -326,5 +326,25 @@ namespace Dratara.Racs.Application.Services.Data
         {
             return Store<EventLogViewLayout>().Insert(viewLayout);
         }
+
+        public IList<EventLogViewLayout> GetAllEventLogViewLayouts()
+        {
+            return Store<EventLogViewLayout>().GetAll();
+        }
+
+        public EventLogViewLayout GetEventLogViewLayoutById(int id)
+        {
+            return Store<EventLogViewLayout>().GetById(id);
+        }
+
+        public void UpdateEventLogViewLayout(EventLogViewLayout viewLayout)
+        {
+            Store<EventLogViewLayout>().Update(null, viewLayout, true);
+        }
+
+        public void DeleteEventLogViewLayout(EventLogViewLayout viewLayout)
+        {
+            Store<EventLogViewLayout>().Delete(viewLayout, true, true);
+        }
     }
 }

@@ -107,5 +107,16 @@ namespace Dratara.Racs.Application.Services.Data
         /// Stores a new named layout of the event log list and returns its ID.
         /// </summary>
         int InsertEventLogViewLayout(EventLogViewLayout viewLayout);
+
+        IList<EventLogViewLayout> GetAllEventLogViewLayouts();
+
+        EventLogViewLayout GetEventLogViewLayoutById(int id);
+
+        /// <summary>
+        /// Writes the layout's name and grid layout over the stored ones.
+        /// </summary>
+        void UpdateEventLogViewLayout(EventLogViewLayout viewLayout);
+
+        void DeleteEventLogViewLayout(EventLogViewLayout viewLayout);
     }
 }

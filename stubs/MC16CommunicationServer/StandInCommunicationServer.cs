@@ -6,7 +6,9 @@
 // table of controllers (AddController): their devices, output lines, mode,
 // clock, communication key, the remote commands run on their objects, and the licence file and firmware
 // sent to them (in Base64 on their line). DiscoverControllers, a command to
-// no controller, lists them all (address with port and signature).
+// no controller, lists them all (address with port and signature); RunProcess, StopProcess and
+// IsProcessActive, commands to no controller too, start, stop and tell the server's own processes
+// (by their codes; RunningProcesses).
 using System;
 using System.Collections.Generic;
 using System.IO;
@@ -29,6 +31,11 @@ namespace MC16CommunicationServer
             _listener.Start();
             new Thread(Listen) { IsBackground = true }.Start();
         }
+
+        /// <summary>
+        /// The codes of the server's processes running now.
+        /// </summary>
+        public ISet<int> RunningProcesses { get; } = new HashSet<int>();
 
         public int Port
         {
@@ -83,6 +90,8 @@ namespace MC16CommunicationServer
             {
                 if (request[1] == "DiscoverControllers")
                     return "ACK\n" + string.Join("\n", _controllers.Select(c => c.Key + "\t" + c.Value.Signature));
+                if (request[1].EndsWith("Process") || request[1] == "IsProcessActive")
+                    return Process(request[1], int.Parse(request[4]));
                 _controllers.TryGetValue(request[2], out controller);
             }
             if (controller == null)
@@ -93,6 +102,18 @@ namespace MC16CommunicationServer
                 if (controller.CommunicationKey != request[3])
                     return "NACK\nWrong communication key.";
                 return controller.Execute(request[1], request.Skip(4).ToArray());
+            }
+        }
+
+        private string Process(string code, int processId)
+        {
+            lock (RunningProcesses)
+            {
+                if (code == "IsProcessActive")
+                    return "ACK\n" + RunningProcesses.Contains(processId);
+                if (code == "RunProcess" ? !RunningProcesses.Add(processId) : !RunningProcesses.Remove(processId))
+                    return "NACK\nThe process " + processId + (code == "RunProcess" ? " runs already." : " does not run.");
+                return "ACK\n";
             }
         }
 

@@ -192,6 +192,7 @@ namespace Dratara.Racs.Application.Presenters.StandardView.Tests
             container.AddNewExtension<AuthorizationServiceExtension>();
             container.AddNewExtension<LicensingServiceExtension>();
             container.AddNewExtension<ExportAndImportExtension>();
+            container.AddNewExtension<MC16CommunicationExtension>();
             container.RegisterInstance<IConfigurationManager>(database.ConfigurationManager);
             container.RegisterType<IServerProxy, UnityServerProxy>(new ContainerControlledLifetimeManager());
             container.RegisterType<ISessionManager, SessionManager>();

@@ -5,7 +5,8 @@ namespace Dratara.Domain.Communication.Entities
 {
     /// <summary>
     /// A process a communication server runs (by its code: 1 event log observer, 4 time synchronization, 1028 remote
-    /// authorization listener, 16384 alarms observer), stored for the server with its switch and parameters.
+    /// authorization listener, 16384 alarms observer), stored for the server with its switch and parameters; whether the
+    /// server runs it now is asked of the server.
     /// </summary>
     public class CommunicationServerProcess : EntityBase
     {
@@ -21,6 +22,9 @@ namespace Dratara.Domain.Communication.Entities
         public string DisplayName { get; set; }
 
         public bool Enable { get; set; }
+
+        [System.ComponentModel.DataAnnotations.Schema.NotMapped]
+        public bool IsActive { get; set; }
 
         public ICollection<CommunicationServerProcessParameter> Parameters { get; set; }
 

@@ -41,7 +41,7 @@ namespace Dratara.Racs.Application.Presenters.StandardView
         protected override void FillControls(AssignedAccessRights[] items)
         {
             AssignedListView.InitColumns();
-            AssignedListView.HideCopyRightsOption();
+            AssignedListView.EnableCopyRightsOption(true);
             AssignedListView.FillControls(items);
         }
 
@@ -92,8 +92,10 @@ namespace Dratara.Racs.Application.Presenters.StandardView
             Notify(MasterId, Dratara.Application.Services.ObservableManagerService.ObservableEventType.Updated);
         }
 
+        /// <summary>Copies the focused access rights and opens the copy's edit view.</summary>
         public void OnBasedAccessRightsCopy()
         {
+            this.CopyAccessRightsAndEdit(AssignedListView.GetSelectedRowId(), View);
         }
     }
 }

@@ -104,13 +104,38 @@ namespace Dratara.Racs.Application.Presenters.StandardView
         {
         }
 
+        /// <summary>
+        /// Sends the selected PIN factors' values to their owners' stored phones through the first stored SMS gate, as the
+        /// gate's dialog sends its test message.
+        /// </summary>
         public void OnSendPinFactorViaSmsCommand()
         {
+            var gate = Services.Data<IRacsSmsGateProxyService>().GetAll().FirstOrDefault();
+            var pinTypes = Services.Data<ICredentialAuthenticationFactorTypeProxyService>().GetAllListItems()
+                .Where(t => t.Type == (short)FactorFormatTypes.Pin).Select(t => t.ID).ToList();
+            foreach (var factor in ListView.GetSelectedRows().Where(f => gate != null && pinTypes.Contains(f.FactorTypeID)))
+            {
+                var phone = (Owner(factor) as AccessUserPerson)?.Phone;
+                if (!string.IsNullOrEmpty(phone))
+                {
+                    SmsGateEditViewPresenter.SendTestSms(Services, ViewLoader, (byte)gate.Provider, gate.Parameters.ToList(), factor.Value, phone);
+                }
+            }
         }
 
+        /// <summary>Shows the focused factor's value as a bar code, with the factor's name, owner and description.</summary>
         public void OnShowBarCode()
         {
+            var factor = SelectedRowId == null ? null : GetEntity(System.Convert.ToInt32(SelectedRowId));
+            if (factor != null)
+            {
+                ListView.ShowBarCode(0, factor.Value, factor.Name, Owner(factor)?.Name, factor.Description, true, false);
+            }
         }
+
+        /// <summary>The person or asset the factor's credential belongs to, or null.</summary>
+        private NamedEntityBase Owner(CredentialAuthenticationFactor factor) =>
+            factor.AccessCredentialID == null ? null : AccessCredentialOwners.Find(Services, Credentials.GetListItemById(factor.AccessCredentialID.Value)?.AccessUserGlobalID);
 
         public void OnSendBarCode()
         {

@@ -1,7 +1,9 @@
 using System;
 using Dratara.Application.Presenters.Core;
+using Dratara.Application.Presenters.StandardView.Core;
 using Dratara.Application.Services.Core.ServerProxy;
 using Dratara.Application.Views.Core;
+using Dratara.Racs.Application.Services.Data;
 using IServiceProvider = Dratara.Application.Services.Core.IServiceProvider;
 
 namespace Dratara.Racs.Application.Presenters.StandardView
@@ -24,6 +26,25 @@ namespace Dratara.Racs.Application.Presenters.StandardView
             object result = null;
             presenter.ShowDialog(r => result = r, parameters, parentView);
             return result;
+        }
+
+        /// <summary>
+        /// Stores a copy of the access rights rightsId, as the rights lists' add based on does, and opens the copy's edit
+        /// view (basic or advanced, as the rights are); tells an adding error when there is none to copy or the copy failed.
+        /// </summary>
+        public static void CopyAccessRightsAndEdit(this BasePresenter presenter, object rightsId, IBaseView parentView)
+        {
+            var rights = presenter.Services.Data<IAccessRightsProxyService>();
+            var copyId = 0;
+            if (rightsId == null || !presenter.Try(() => copyId = rights.CreateCopy(Convert.ToInt32(rightsId))))
+            {
+                presenter.Services.GetService<IViewLoader>()?.ShowError(StandardErrorMessages.AddingErrorText, StandardMessageBoxTitles.Error);
+                return;
+            }
+            var editor = rights.GetListItemById(copyId)?.IsBasic == true
+                ? (IEditViewPresenter)new BasicAccessRightsEditViewPresenter(presenter.Services, null)
+                : new AccessRightsEditViewPresenter(presenter.Services, null);
+            editor.ShowModal(new EditViewParameters { Id = copyId }, parentView);
         }
 
         /// <summary>Runs a data call: false (the exception logged into LastException) when it failed.</summary>

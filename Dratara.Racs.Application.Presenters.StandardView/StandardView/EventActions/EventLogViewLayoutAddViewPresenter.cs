@@ -8,7 +8,7 @@ using IServiceProvider = Dratara.Application.Services.Core.IServiceProvider;
 namespace Dratara.Racs.Application.Presenters.StandardView
 {
     /// <summary>
-    /// Adds a layout of the event log list under the name the operator enters.
+    /// Adds a layout of the event log list (Layout, as the list gives it) under the name the operator enters.
     /// </summary>
     [ViewPresenter]
     public class EventLogViewLayoutAddViewPresenter : EntityAddViewPresenter<IEventLogViewLayoutAddView, EventLogViewLayout>, IEventLogViewLayoutAddViewEvents
@@ -20,7 +20,9 @@ namespace Dratara.Racs.Application.Presenters.StandardView
 
         public override short SystemObjectCode => (short)RacsSystemObjectCodes.EventLog;
 
-        protected override EventLogViewLayout ReadEntity() => new EventLogViewLayout { DisplayName = DialogView.EventLogViewName };
+        public byte[] Layout { get; set; }
+
+        protected override EventLogViewLayout ReadEntity() => new EventLogViewLayout { DisplayName = DialogView.EventLogViewName, Layout = Layout };
 
         protected override int InsertEntity(EventLogViewLayout entity) => Services.Data<IEventLogProxyService>().InsertEventLogViewLayout(entity);
     }

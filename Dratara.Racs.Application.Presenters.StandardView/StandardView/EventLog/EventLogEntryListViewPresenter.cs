@@ -21,7 +21,8 @@ namespace Dratara.Racs.Application.Presenters.StandardView
 {
     /// <summary>
     /// The event log: the entries of the chosen filter, their categories and the operator's flags,
-    /// the filters added and edited here, the log cleared up to a time and the filter's entries exported.
+    /// the filters added and edited here, the log cleared up to a time and the filter's entries exported; the list's
+    /// layouts stored under their names, the one chosen restored on the list.
     /// Open as monitoring, it lists them oldest first and the entries logged later that meet the filter join
     /// its end, the list kept to the filter's result limit.
     /// </summary>
@@ -99,9 +100,11 @@ namespace Dratara.Racs.Application.Presenters.StandardView
             ListView.FillFilters(EventLogService.GetAllFilters(), ListView.FilterId);
             if (!_columnsShown)
             {
-                // nothing stores a layout: the list opens on the default one, every column (as its restore command shows them), newest entry first
+                // the list opens on the default layout, every column (as its restore command shows them), newest entry first
                 ListView.ShowAllColumns();
                 ListView.SetDefaultSortDescendingOnLoggedOnColumn();
+                ListView.FillEventViewLayouts(EventLogService.GetAllEventLogViewLayouts(), 0);
+                SetLayoutCommandStates();
                 _columnsShown = true;
             }
             ListView.FillControls(IsMonitoring ? Enumerable.Reverse(entities).ToList() : entities.ToList());
@@ -187,20 +190,64 @@ namespace Dratara.Racs.Application.Presenters.StandardView
             ForSelectedEntry(id => EventLogService.SetEntryFlag(id, CurrentOperatorId, false));
         }
 
+        /// <summary>Stores the list's layout now under the name the operator enters; it is then the layout chosen.</summary>
         public void OnAddViewLayoutCommand()
         {
+            var presenter = new EventLogViewLayoutAddViewPresenter(Services, null) { Layout = ListView.GetCurrentLayout() };
+            if (Equals(presenter.ShowModal(new AddViewParameters(), View), AddViewDialogResult.Success))
+            {
+                ListView.FillEventViewLayouts(EventLogService.GetAllEventLogViewLayouts(), presenter.AddedRowId);
+                SetLayoutCommandStates();
+            }
         }
 
+        /// <summary>Stores the list's layout now over the layout chosen.</summary>
         public void OnSaveViewLayoutCommand()
         {
+            var layout = ChosenLayout();
+            if (layout != null)
+            {
+                layout.Layout = ListView.GetCurrentLayout();
+                EventLogService.UpdateEventLogViewLayout(layout);
+            }
         }
 
+        /// <summary>Deletes the layout chosen; the list keeps its columns.</summary>
         public void OnDeleteViewLayoutCommand()
         {
+            var layout = ChosenLayout();
+            if (layout != null)
+            {
+                EventLogService.DeleteEventLogViewLayout(layout);
+                ListView.DeleteEventLogViewLayoutFromView(layout.ID);
+                ListView.ClearSelectedLayout();
+            }
+            SetLayoutCommandStates();
         }
 
+        /// <summary>The layout chosen is restored on the list.</summary>
         public void OnChangeViewLayoutCommand()
         {
+            var layout = ChosenLayout();
+            if (layout?.Layout != null)
+            {
+                ListView.RestoreLayout(layout.Layout);
+            }
+            SetLayoutCommandStates();
+        }
+
+        private EventLogViewLayout ChosenLayout()
+        {
+            var id = ListView.SelectedViewLayoutId;
+            return id == null ? null : EventLogService.GetEventLogViewLayoutById(id.Value);
+        }
+
+        /// <summary>A layout is saved over or deleted while one is chosen.</summary>
+        private void SetLayoutCommandStates()
+        {
+            var state = ListView.SelectedViewLayoutId == null ? CommandState.Disabled : CommandState.Enabled;
+            ListView.SetSaveLayoutCommandState(state);
+            ListView.SetDeleteLayoutCommandState(state);
         }
 
         public void OnShowAllColumnsCommand()

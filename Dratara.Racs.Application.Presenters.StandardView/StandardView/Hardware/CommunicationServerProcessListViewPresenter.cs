@@ -1,8 +1,11 @@
+using System;
 using System.Collections.Generic;
 using Dratara.Application.Presenters.Core;
 using Dratara.Application.Presenters.StandardView.Core;
 using Dratara.Domain.Communication.Entities;
 using Dratara.Domain.Core;
+using Dratara.Infrastructure.Communication.MC16.Adapter;
+using Dratara.Infrastructure.Communication.MC16.Commands;
 using Dratara.Racs.Application.Presenters.StandardView.Common;
 using Dratara.Racs.Application.Services.Data;
 using Dratara.Racs.Application.Views.StandardView.Common;
@@ -12,7 +15,7 @@ namespace Dratara.Racs.Application.Presenters.StandardView
 {
     /// <summary>
     /// The processes of the communication server MasterDetailsViewParameters.Id, each row told by its process code; a
-    /// process is edited, not added or deleted. Start and stop do nothing: MC16 has no command for a server's processes.
+    /// process is edited, not added or deleted; started and stopped, and shown running or not, by the server itself.
     /// </summary>
     [ViewPresenter]
     public class CommunicationServerProcessListViewPresenter : EntityListViewPresenter<ICommunicationServerProcessListView, CommunicationServerProcess>,
@@ -33,17 +36,56 @@ namespace Dratara.Racs.Application.Presenters.StandardView
 
         protected override CommunicationServerProcess GetEntity(int id) => Processes.GetByProcessCode(MasterId, id);
 
-        protected override void FillControls(CommunicationServerProcess[] entities) => ListView.FillControls(entities);
+        /// <summary>The processes, each shown running or not as the server tells (none running when it is not reached).</summary>
+        protected override void FillControls(CommunicationServerProcess[] entities)
+        {
+            var adapter = Adapter();
+            try
+            {
+                foreach (var process in entities)
+                    process.IsActive = adapter?.IsProcessActive(process.ProcessCode).IsActive == true;
+            }
+            catch (CommunicationServiceUnavailableException exception)
+            {
+                LastException = exception;
+            }
+            ListView.FillControls(entities);
+        }
+
+        /// <summary>The client of the list's communication server, in the operator's session; null without the server.</summary>
+        private ICommunicationServiceAdapter Adapter()
+        {
+            var server = GetProxyService<ICommunicationServerProxyService>().GetById(MasterId);
+            return server == null ? null : GetProxyService<ICommunicationServiceAdapterFactory>().CreateForServer(server, CurrentSessionToken);
+        }
+
+        /// <summary>Sends the command on the focused process to the server, shows an error it gives, then the processes' states.</summary>
+        private void Send(Func<ICommunicationServiceAdapter, int, CommunicationCommandResult> command)
+        {
+            var process = ListView.GetSelectedProcess();
+            var adapter = process == null ? null : Adapter();
+            if (adapter == null)
+                return;
+            string error;
+            try
+            {
+                var result = command(adapter, process.ProcessCode);
+                error = result.IsCommunicationError ? result.CommunicationErrorMessage : result.IsAck ? null : result.NackErrorMessage;
+            }
+            catch (CommunicationServiceUnavailableException exception)
+            {
+                error = exception.Message;
+            }
+            if (error != null)
+                ViewLoader.ShowError(error, StandardMessageBoxTitles.Error);
+            RefreshView();
+        }
 
         protected override IEditViewPresenter CreateEditViewPresenter(int id) =>
             PresenterManager.CreatePresenterInstance<ICommunicationServerProcessEditViewPresenter>(MasterId.ToString());
 
-        public void OnStartProcessCommand()
-        {
-        }
+        public void OnStartProcessCommand() => Send((adapter, process) => adapter.RunProcess(process));
 
-        public void OnStopProcessCommand()
-        {
-        }
+        public void OnStopProcessCommand() => Send((adapter, process) => adapter.StopProcess(process));
     }
 }

@@ -21,9 +21,9 @@ namespace Dratara.Racs.Application.Presenters.StandardView
     /// The monitoring of the object maps: the list of maps and the one chosen with its elements; a map's element
     /// double-clicked or proceeded to opens that map, a remote command goes to the element's object. An element
     /// right-clicked shows the menu of its object's kind: remote commands, the object's alarms, its video links
-    /// live, the persons in an attendance zone. The objects' states, alarms shown on the map, the event log of one
-    /// object, silent commands and notes have no source in the tree: their handlers do nothing; nor does a
-    /// composite command's run (the map control places no composite command element).
+    /// live, the persons in an attendance zone, a composite command's run; the objects' alarms not confirmed yet show
+    /// on their elements, the last one confirmed from the menu. The objects' states, the event log of one object, silent
+    /// commands and notes have no source in the tree: their handlers do nothing.
     /// </summary>
     [ViewPresenter]
     public class ObjectMapMonitoringViewPresenter : BaseViewPresenter<IObjectMapMonitoringView>, IObjectMapMonitoringViewPresenter,
@@ -91,8 +91,20 @@ namespace Dratara.Racs.Application.Presenters.StandardView
             });
             var customTypes = new ConcurrentDictionary<int, ObjectMapElementCustomType>(
                 this.DataService<IObjectMapElementCustomTypeProxyService>().GetAll().ToDictionary(t => t.ID));
-            Monitor.FillMapElements(Maps.GetElements(id), customTypes, new ConcurrentDictionary<(short ObjectCode, int ObjectId, string Tag), ObjectMapNote>(),
+            var elements = Maps.GetElements(id);
+            Monitor.FillMapElements(elements, customTypes, new ConcurrentDictionary<(short ObjectCode, int ObjectId, string Tag), ObjectMapNote>(),
                 map.MapBackgroundType, new List<int>());
+            ShowAlarms(elements.Select(e => (e.ObjectType, e.ObjectID)).ToList());
+        }
+
+        /// <summary>The newest alarm not confirmed yet of each of the objects shows on its elements, as the monitors show them.</summary>
+        private void ShowAlarms(IList<(short Type, int Id)> objects)
+        {
+            var alarms = this.DataService<IAlarmProxyService>().GetAll().Where(a => !a.Confirmed && objects.Contains((a.ObjectType, a.ObjectID)))
+                .GroupBy(a => (a.ObjectType, a.ObjectID)).Select(g => g.OrderBy(a => a.LoggedOn).ThenBy(a => a.ID).Last()).ToList();
+            foreach (var alarm in alarms)
+                Monitor.SetLastNotConfirmedAlarmForMapElement(new ObjectTypeAndID { Type = alarm.ObjectType, ID = alarm.ObjectID }, alarm);
+            Monitor.ShowAlarms(alarms.Select(a => (a.ObjectType, a.ObjectID)).ToList());
         }
 
         public void OnSelectedMapLayersLoaded()
@@ -140,8 +152,13 @@ namespace Dratara.Racs.Application.Presenters.StandardView
         {
         }
 
+        /// <summary>A composite command's element opens the command's execute dialog, as the composite commands' list does.</summary>
         public void OnExecuteCompositeCommand()
         {
+            var element = Monitor.SelectedMapElement;
+            if (element != null && element.ObjectType == (short)RacsSystemObjectCodes.CompositeCommand)
+                Dialogs.Show(Services.GetService<IViewPresenterManager>().CreatePresenterInstance<ICompositeCommandExecuteViewPresenter>(element.ObjectId.ToString()),
+                    new EditViewParameters { Id = element.ObjectId }, View);
         }
 
         public void OnShowEventLog()
@@ -172,9 +189,23 @@ namespace Dratara.Racs.Application.Presenters.StandardView
         {
         }
 
+        /// <summary>Confirms the last alarm not confirmed yet of the element's object; the next one waiting shows.</summary>
         public void OnConfirmAlarm()
         {
+            var element = Monitor.SelectedMapElement;
+            var alarm = element == null ? null : Monitor.GetLastNotConfirmedAlarmForObject(element.ObjectId, element.ObjectType);
+            if (alarm == null || !MayConfirmAlarms)
+                return;
+            this.DataService<IAlarmProxyService>().ConfirmAlarm(alarm.ID, CurrentOperator);
+            Monitor.ClearLastNotConfirmedAlarmForMapElement(new ObjectTypeAndID { Type = element.ObjectType, ID = element.ObjectId });
+            Monitor.ClearAlarm(element.ObjectType, element.ObjectId);
+            ShowAlarms(new List<(short, int)> { (element.ObjectType, element.ObjectId) });
         }
+
+        /// <summary>Whether the operator may confirm alarms: his permission for the alarms' confirm command, as the monitors ask.</summary>
+        private bool MayConfirmAlarms => (Services.GetService<Dratara.Application.Commands.CommandPermissionManager.ICommandPermissionManager>()
+            ?.GetCommandPermission((short)RacsSystemObjectCodes.Alarm, Dratara.Application.Commands.CommandCode.Confirm)
+            ?? Dratara.Application.Commands.CommandState.Enabled) == Dratara.Application.Commands.CommandState.Enabled;
 
         /// <summary>The element's object's alarms in their dialog, where they are confirmed and cancelled.</summary>
         public void OnShowAlarms()
@@ -195,7 +226,8 @@ namespace Dratara.Racs.Application.Presenters.StandardView
         /// <summary>
         /// The menu of the element's object's kind. The remote commands are those of the remote command dialog, the
         /// video preview is offered where the object has video links; the event log of one object has no way in (its
-        /// item stays disabled), nor have silent commands, alarms to confirm on the map or notes (left out).
+        /// item stays disabled), nor have silent commands or notes (left out). Confirm alarm shows where the object has
+        /// an alarm not confirmed yet.
         /// </summary>
         public void OnMapElementRightClicked()
         {
@@ -204,7 +236,8 @@ namespace Dratara.Racs.Application.Presenters.StandardView
                 return;
             var notes = new List<ObjectCommandVisibleAndEnableState>();
             var eventLog = new VisibleAndEnableState { Visible = true, Enabled = false };
-            var confirmAlarm = new VisibleAndEnableState { Visible = false, Enabled = false };
+            var alarm = Monitor.GetLastNotConfirmedAlarmForObject(element.ObjectId, element.ObjectType) != null;
+            var confirmAlarm = new VisibleAndEnableState { Visible = alarm, Enabled = alarm && MayConfirmAlarms };
             var linked = ObjectVideoLinks.Of(Services, element.ObjectType).Any(l => l.ObjectID == element.ObjectId);
             var cctvPreview = new VisibleAndEnableState { Visible = linked, Enabled = linked };
             switch ((RacsSystemObjectCodes)element.ObjectType)
@@ -226,6 +259,9 @@ namespace Dratara.Racs.Application.Presenters.StandardView
                     break;
                 case RacsSystemObjectCodes.GraphicMap:
                     Monitor.ShowContextMenuForMap(element, notes);
+                    break;
+                case RacsSystemObjectCodes.CompositeCommand:
+                    Monitor.ShowContextMenuForCompositeCommand(element, notes);
                     break;
                 default:
                     Monitor.ShowCommonContextMenu(cctvPreview, eventLog, true, notes);

@@ -27,6 +27,7 @@ namespace Dratara.Racs.Application.Presenters.StandardView
         {
             BindCommand(1163, OnEnableCommand, SelectedRowsState);
             BindCommand(1164, OnDisableCommand, SelectedRowsState);
+            BindCommand(2203, OnBasedAccessRightsCopy, SelectedRowsState);
         }
 
         public override short SystemObjectCode => (short)RacsSystemObjectCodes.AccessUserGroup;
@@ -53,6 +54,7 @@ namespace Dratara.Racs.Application.Presenters.StandardView
 
         protected override void FillControls(AssignedRightsViewData[] items)
         {
+            AssignedListView.EnableCopyRightsOption(true);
             AssignedListView.FillControls(items);
             AssignedListView.FillInheritanceTypesRepository(new List<SystemObject>
             {
@@ -109,8 +111,10 @@ namespace Dratara.Racs.Application.Presenters.StandardView
             OnSelectedRowChanged();
         }
 
+        /// <summary>Copies the focused access rights and opens the copy's edit view.</summary>
         public void OnBasedAccessRightsCopy()
         {
+            this.CopyAccessRightsAndEdit(AssignedListView.GetSelectedRowId(), View);
         }
     }
 }

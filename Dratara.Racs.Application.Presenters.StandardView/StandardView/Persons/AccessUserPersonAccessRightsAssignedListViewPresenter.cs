@@ -28,6 +28,7 @@ namespace Dratara.Racs.Application.Presenters.StandardView
         {
             BindCommand(CommandCode.AccessUserPersonAccessRights_Enable, OnEnableCommand, SelectedRowsState);
             BindCommand(CommandCode.AccessUserPersonAccessRights_Disable, OnDisableCommand, SelectedRowsState);
+            BindCommand(CommandCode.AccessUserPersonAccessRights_CopyBaseOn, OnBasedAccessRightsCopy, SelectedRowsState);
         }
 
         public override short SystemObjectCode => (short)RacsSystemObjectCodes.AccessUserPerson;
@@ -69,6 +70,7 @@ namespace Dratara.Racs.Application.Presenters.StandardView
                 new SystemObject { Code = (int)RacsSystemObjectCodes.AccessUserGroup, Name = SystemObjectNames.GetSystemObjectName((int)RacsSystemObjectCodes.AccessUserGroup) }
             });
             AssignedListView.EnableEditTimeRangeOptions(true);
+            AssignedListView.EnableCopyRightsOption(true);
             AssignedListView.EnableRemoveOutOfDateOption(true);
         }
 
@@ -120,8 +122,10 @@ namespace Dratara.Racs.Application.Presenters.StandardView
             OnSelectedRowChanged();
         }
 
+        /// <summary>Copies the focused access rights and opens the copy's edit view.</summary>
         public void OnBasedAccessRightsCopy()
         {
+            this.CopyAccessRightsAndEdit(AssignedListView.GetSelectedRowId(), View);
         }
 
         /// <summary>Asks for the time range of the selected own access rights (the focused one's shown) and stores it.</summary>

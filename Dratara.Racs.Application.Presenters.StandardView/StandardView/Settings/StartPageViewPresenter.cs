@@ -138,6 +138,7 @@ namespace Dratara.Racs.Application.Presenters.StandardView
 
         public void OnShowFindFactorViewCommand()
         {
+            Services.GetService<IViewPresenterManager>().CreatePresenterInstance<CredentialAuthenticationFactorFindViewPresenter>().ShowDialog(result => { }, new AddViewParameters(), View);
         }
 
         public void OnShowCreateFactorsWizardCommand()

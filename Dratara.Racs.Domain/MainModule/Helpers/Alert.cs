@@ -4,7 +4,7 @@ namespace Dratara.Racs.Domain.MainModule.Helpers
 {
     /// <summary>
     /// An event shown to the operator as an alert: its event and time, its severity (0 low to 3 critical),
-    /// whether it must be confirmed and is, and whether a camera shows its place.
+    /// whether it must be confirmed and is, its access point and whether a camera shows its place.
     /// </summary>
     public class Alert
     {
@@ -21,5 +21,7 @@ namespace Dratara.Racs.Domain.MainModule.Helpers
         public bool Confirmed { get; set; }
 
         public bool IsCctvPreviewAvailable { get; set; }
+
+        public int? AccessPointID { get; set; }
     }
 }
