@@ -197,6 +197,7 @@ namespace Dratara.Racs.Application.Presenters.StandardView.Tests
             container.RegisterType<IServerProxy, UnityServerProxy>(new ContainerControlledLifetimeManager());
             container.RegisterType<ISessionManager, SessionManager>();
             container.RegisterType<Dratara.Infrastructure.Communication.Voip.IVoipClient, Dratara.Infrastructure.Communication.Voip.VoipClient>();
+            container.RegisterType<Dratara.Infrastructure.Utils.Sms.ISmsGateFactory, Dratara.Infrastructure.Utils.Sms.SmsGateFactory>();
             container.RegisterInstance<IDataContextFactory>(container.Resolve<IRacsDataContextFactory>());
             container.RegisterInstance<IOperatorProxyService>(container.Resolve<IRacsOperatorsService>());
             container.RegisterInstance<IOrganizationProxyService>(container.Resolve<IRacsOrganizationsService>());

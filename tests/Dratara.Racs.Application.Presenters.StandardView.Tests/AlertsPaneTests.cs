@@ -68,5 +68,44 @@ namespace Dratara.Racs.Application.Presenters.StandardView.Tests
             view.Dispose();
             pane.Dispose();
         }
+
+        [Fact]
+        public void AnAlertAtAnAccessPointWithAVideoLinkIsMarkedAndPreviewsItsCameras()
+        {
+            var services = ScreensHost.CreateServices(_database);
+            services.AddService<IApp>(new ProxyGenerator().CreateInterfaceProxyWithoutTarget<IApp>(new LoggedIn()));
+            var camera = new Dratara.Infrastructure.Cctv.Persistance.CctvDevice { Name = "Dock camera", Provider = "Driver not installed", Address = "127.0.0.1", Port = 1 };
+            var dock = new AccessPoint { Name = "Dock" };
+            _database.Save(camera, dock);
+            _database.Save(new Dratara.Infrastructure.Cctv.Persistance.VideoLink { Name = "Dock video", DeviceID = camera.ID, DeviceChannel = "1",
+                    ObjectType = (short)Dratara.Domain.Core.RacsSystemObjectCodes.AccessPoint, ObjectID = dock.ID },
+                new Dratara.Infrastructure.Cctv.Persistance.CctvDeviceChannel { CctvDeviceID = camera.ID, ChannelID = "1", Name = "Dock lane" });
+            var pane = new AlertMasterDetailsViewPresenter(services, null);
+            var view = new AlertMasterDetailsView();
+            var form = new Form();
+            form.Controls.Add(view);
+            form.Show();
+            pane.View = view;
+            var list = (AlertListViewPresenter)pane.ListPresenter;
+            string previewed = null;
+            try
+            {
+                list.Update(new[] { new EventLogEntry { ID = 61, AccessPointID = dock.ID, Event = new Event(), Flags = new[] { new EventLogEntryFlag { OperatorID = 7 } } } });
+                ScreensHost.Pump();
+                Assert.True(list.GetAlert(61).IsCctvPreviewAvailable);
+                Assert.True(ScreensHost.RunDialog(list.OnShowPreview, preview =>
+                {
+                    previewed = ((Dratara.Racs.Application.Views.StandardView.Common.ICctvDeviceChannelPreviewView)ScreensHost.Find<CctvDeviceChannelPreviewView>(preview))
+                        .SelectedChannel.Channel.ChannelDescription;
+                    preview.Close();
+                }));
+            }
+            finally
+            {
+                form.Close();
+                pane.Dispose();
+            }
+            Assert.Equal("Dock lane", previewed);
+        }
     }
 }

@@ -186,6 +186,37 @@ namespace Dratara.Racs.Application.Presenters.StandardView.Tests
         }
 
         [Fact]
+        public void A_groups_rights_tab_copies_the_focused_rights_and_opens_the_copys_edit_view()
+        {
+            var group = new AccessUserGroup { Name = "Copy group 61" };
+            var rights = new AccessRights { Name = "Yard 61", Enable = true };
+            _database.Save(group, rights);
+            Service<IAccessUserGroupProxyService>().AssignAccessRights(group.ID, new[] { rights.ID });
+            string edited = null;
+
+            var groups = new AccessUserGroupMasterDetailsViewPresenter(_services, null);
+            OnDocumentTab<WinFormsViews.AccessUserGroupAccessRightsAssignedListView>(groups,
+                new MasterDetailsViewParameters { ParametersType = MasterDetailsViewParametersType.All }, tab =>
+                {
+                    Focus((Control)groups.ListPresenter.View, "Copy group 61");
+                    ScreensHost.Pump();
+                    Focus(tab, "Yard 61");
+                    ScreensHost.Pump();
+                    var copy = (DevExpress.XtraBars.BarItem)tab.GetType().GetField("toolbarMenuItemCopyOnBasedAccessRights",
+                        System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).GetValue(tab);
+                    Assert.True(copy.Enabled);
+                    Assert.True(ScreensHost.RunDialog(() => copy.PerformClick(), dialog =>
+                    {
+                        edited = ScreensHost.Find<WinFormsViews.AccessRightsEditView>(dialog).RightsName;
+                        dialog.Close();
+                    }));
+                });
+
+            var copies = Service<IAccessRightsProxyService>().GetAllListItems(Guid.Empty).Where(r => r.ID != rights.ID && r.Name == edited).ToList();
+            Assert.Single(copies);
+        }
+
+        [Fact]
         public void A_rights_group_is_given_to_the_credentials_chosen_in_its_credentials_dialog()
         {
             var credential = AddCredential("Card 33");

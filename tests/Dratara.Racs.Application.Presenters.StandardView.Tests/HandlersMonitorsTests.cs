@@ -54,7 +54,7 @@ namespace Dratara.Racs.Application.Presenters.StandardView.Tests
         }
 
         [Fact]
-        public void The_map_monitor_shows_a_map_with_elements_whose_menus_right_clicked_show_a_door_s_alarms_and_proceed_to_a_map()
+        public void The_map_monitor_shows_a_map_with_elements_whose_menus_right_clicked_show_and_confirm_a_door_s_alarms_run_a_composite_command_and_proceed_to_a_map()
         {
             var services = ScreensHost.CreateServices(_database);
             var door = new AccessDoor { Name = "Hall door" };
@@ -62,11 +62,14 @@ namespace Dratara.Racs.Application.Presenters.StandardView.Tests
             var second = new ObjectMap { Name = "B first floor", MapSource = Picture(), MapBackgroundType = MapBackgroundType.Raster };
             var third = new ObjectMap { Name = "C roof", MapSource = Picture(), MapBackgroundType = MapBackgroundType.Raster };
             _database.Save(door, first, second, third);
-            _database.Save(new Alarm { ObjectType = (short)RacsSystemObjectCodes.AccessDoor, ObjectID = door.ID, LoggedOn = System.DateTime.Now, EventDisplayName = "Door forced" });
+            var lockdown = new CompositeCommand { Name = "Lockdown" };
+            var forced = new Alarm { ObjectType = (short)RacsSystemObjectCodes.AccessDoor, ObjectID = door.ID, LoggedOn = System.DateTime.Now, EventDisplayName = "Door forced" };
+            _database.Save(forced, lockdown);
             services.GetService<IServerProxy>().GetService<IObjectMapProxyService>().UpdateElements(first.ID, new List<ObjectMapElement>
             {
                 ObjectMapElement.CreateNew(0, (short)RacsSystemObjectCodes.AccessDoor, door.ID, 20, 20, 0, null, null, true, 16, null, null, null, 0),
-                ObjectMapElement.CreateNew(0, (short)RacsSystemObjectCodes.GraphicMap, third.ID, 100, 20, 0, null, null, true, 16, null, null, null, 0)
+                ObjectMapElement.CreateNew(0, (short)RacsSystemObjectCodes.GraphicMap, third.ID, 100, 20, 0, null, null, true, 16, null, null, null, 0),
+                ObjectMapElement.CreateNew(0, (short)RacsSystemObjectCodes.CompositeCommand, lockdown.ID, 60, 60, 0, null, null, true, 16, null, null, null, 0)
             }, false);
 
             var presenter = new ObjectMapMonitoringViewPresenter(services, null);
@@ -104,6 +107,18 @@ namespace Dratara.Racs.Application.Presenters.StandardView.Tests
                     dialog.Close();
                 }));
                 Assert.Equal(new[] { "Door forced" }, alarms);
+
+                // the door's alarm not confirmed yet is confirmed from its menu, which then offers none
+                Item(doorMenu, "ConfirmAlarm").PerformClick();
+                Assert.True(services.GetService<IServerProxy>().GetService<IAlarmProxyService>().GetById(forced.ID).Confirmed);
+                Assert.DoesNotContain(RightClick((short)RacsSystemObjectCodes.AccessDoor), i => (i.Tag as string) == "ConfirmAlarm");
+
+                // a composite command runs in its execute dialog
+                Assert.True(ScreensHost.RunDialog(() => Item(RightClick((short)RacsSystemObjectCodes.CompositeCommand), "ExecuteCompositeCommand").PerformClick(), dialog =>
+                {
+                    Assert.NotNull(ScreensHost.Find<Racs.Presentation.WindowsForms.Common.Views.CompositeCommandExecuteView>(dialog));
+                    dialog.Close();
+                }));
 
                 // a map: proceeding opens that map (it went to the next map in the list)
                 Item(RightClick((short)RacsSystemObjectCodes.GraphicMap), "ProceedToMap").PerformClick();

@@ -2156,7 +2156,9 @@ namespace Dratara.Presentation.Components.Map
             
             PointerMapElement[] cctvElements = pointerElements.Where(element => element.ObjectType == (short)RacsCommandCode.CctvChannel).ToArray();
             
-            PointerMapElement[] mapsElements = pointerElements.Where(element => element.ObjectType == (short)RacsCommandCode.Map).ToArray();
+            // composite commands, which the map editor places, go with the maps' pointers
+            PointerMapElement[] mapsElements = pointerElements.Where(element => element.ObjectType == (short)RacsCommandCode.Map ||
+                element.ObjectType == (short)Dratara.Application.Services.Images.ObjectType.CompositeCommand).ToArray();
 
             AreaMapElement[] mapsAreas = areaElements.Where(element => element.ObjectType == (short)RacsCommandCode.Map).ToArray();
 
@@ -2235,7 +2237,7 @@ namespace Dratara.Presentation.Components.Map
                     => AccessControlAnimationItemsStorage,
                 (short)RacsCommandCode.AutomationPoint => AutomationObjectAnimationItemsStorage,
                 (short)RacsCommandCode.CctvChannel => null,
-                (short)RacsCommandCode.Map => MapsObjectAnimationItemsStorage,
+                (short)RacsCommandCode.Map or (short)Dratara.Application.Services.Images.ObjectType.CompositeCommand => MapsObjectAnimationItemsStorage,
                 (short)RacsCommandCode.AlarmZone or (short)RacsCommandCode.AlarmSystemInput or
                     (short)RacsCommandCode.AlarmSystemOutput or (short)RacsCommandCode.AlarmSystemZone
                     => AlarmSystemObjectAnimationItemsStorage,
