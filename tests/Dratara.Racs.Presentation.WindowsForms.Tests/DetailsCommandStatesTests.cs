@@ -29,7 +29,7 @@ namespace Dratara.Racs.Presentation.WindowsForms.Tests
 {
     /// <summary>
     /// The details panes of the main window's documents get the states of the commands their views read and run the
-    /// commands they were given; a tree node opens its document in the main window.
+    /// commands they were given; a tree node opens its document in the main window (a person's, the whole list at that person).
     /// </summary>
     public class DetailsCommandStatesTests : IClassFixture<AutomationScreensFixture>
     {
@@ -169,6 +169,27 @@ namespace Dratara.Racs.Presentation.WindowsForms.Tests
                 AutomationScreensFixture.Pump();
 
                 Assert.Single(_loader.MainView.MdiChildren, f => AutomationScreensFixture.Find<CalendarMasterDetailsView>(f) != null);
+            }
+            finally
+            {
+                _loader.MainView.Close();
+            }
+        }
+
+        [Fact]
+        public void A_persons_node_opens_the_whole_persons_list_with_that_person_focused()
+        {
+            var group = _fixture.Store(new AccessUserGroup { Name = "Night staff" });
+            var other = _fixture.Store(new AccessUserPerson { Name = "Olga Other" });
+            var person = _fixture.Store(new AccessUserPerson { Name = "Paul Given", GroupID = group.ID });
+            try
+            {
+                new AccessUserPersonTreeNodeViewPresenter(_services, null) { View = new AccessUserPersonTreeNodeView(new RecordingTreeView { CurrentNodeId = person.ID }) }.ShowDocumentView();
+                AutomationScreensFixture.Pump();
+
+                var list = _loader.MainView.MdiChildren.Select(f => AutomationScreensFixture.Find<Racs.Presentation.WindowsForms.Common.Views.AccessUserPersonListView>(f)).Single(v => v != null);
+                Assert.Equal(person.ID, list.GetSelectedRowId());
+                Assert.Contains(other.ID, list.GetAllPersonsIdsOnView());
             }
             finally
             {

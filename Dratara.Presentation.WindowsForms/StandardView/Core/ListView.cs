@@ -28,7 +28,7 @@ namespace Dratara.Presentation.WindowsForms.StandardView.Core
     /// presenter sends set the buttons and popup items alike. A derived view builds its columns in
     /// InitGridColumns and fills the grid through DataSource.
     /// </summary>
-    public class ListView : Dratara.Presentation.WindowsForms.Core.View, IListView
+    public class ListView : Dratara.Presentation.WindowsForms.Core.View, IListView, IRowFocusListView
     {
         protected ListControlToolbar ListControlToolbar;
         protected SplitContainerControl splitContainerControl1;

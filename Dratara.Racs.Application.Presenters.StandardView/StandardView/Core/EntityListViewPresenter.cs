@@ -13,7 +13,8 @@ namespace Dratara.Racs.Application.Presenters.StandardView
     /// <summary>
     /// Base of the lists of one kind of object: reads them (all, or those of the master object
     /// MasterDetailsViewParameters.Id; a master-details view's tab shows those of its focused object,
-    /// ShowForMaster), opens the add and edit dialogs and deletes the focused one.
+    /// ShowForMaster; a document started at a given row shows all with that row focused), opens the add and
+    /// edit dialogs and deletes the focused one.
     /// </summary>
     public abstract class EntityListViewPresenter<TView, TEntity> : ListViewPresenter<TView>, IMasterObjectPanePresenter
         where TView : class, IListView
@@ -23,6 +24,8 @@ namespace Dratara.Racs.Application.Presenters.StandardView
             : base(services, viewRunParameters)
         {
         }
+
+        private object _startRowFocusedFor;
 
         protected TEntity[] Entities { get; private set; }
 
@@ -122,6 +125,14 @@ namespace Dratara.Racs.Application.Presenters.StandardView
         protected override void FillView()
         {
             FillControls(Entities);
+            // the given row is focused at the first filling for these parameters; a refresh keeps the user's row
+            var parameters = MasterDetailsViewParameters;
+            if (parameters != null && parameters.ParametersType == MasterDetailsViewParametersType.StartAtGivenRow
+                && _startRowFocusedFor != parameters)
+            {
+                _startRowFocusedFor = parameters;
+                (ListView as IRowFocusListView)?.SetFocusedRow(parameters.Id);
+            }
         }
 
         protected override object GetRowDataFromDatasource(object rowId)

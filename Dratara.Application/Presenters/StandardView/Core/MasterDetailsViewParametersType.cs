@@ -1,8 +1,8 @@
 namespace Dratara.Application.Presenters.StandardView.Core
 {
     /// <summary>
-    /// What a master-details view shows: all objects, or those of the object given by Id. The
-    /// callers name the two cases in many ways; each name stands for one of them.
+    /// What a master-details view shows: all objects, those of the object given by Id, or all objects
+    /// with the one given by Id focused. The callers name the cases in many ways; each name stands for one of them.
     /// </summary>
     public enum MasterDetailsViewParametersType
     {
@@ -127,12 +127,9 @@ namespace Dratara.Application.Presenters.StandardView.Core
         RootTree = Id,
         RunOnly = Id,
         Schedule = Id,
-        Select = Id,
-        ShowDataAndTryToSelectSpecifiedRow = Id,
         ShowDataById = Id,
         ShowView = Id,
         SingleRow = Id,
-        StartAtGivenRow = Id,
         SubSystemObjectWithDetailPresenter = Id,
         Terminal = Id,
         Tree = Id,
@@ -145,6 +142,10 @@ namespace Dratara.Application.Presenters.StandardView.Core
         VirtualControllerDevice = Id,
         WithId = Id,
         WithMasters = Id,
-        WithNodeData = Id
+        WithNodeData = Id,
+
+        StartAtGivenRow = 2,
+        Select = StartAtGivenRow,
+        ShowDataAndTryToSelectSpecifiedRow = StartAtGivenRow
     }
 }
