@@ -99,6 +99,7 @@ namespace Dratara.Racs.Application.Services.Data
         {
             var stored = NewCopy(execution);
             stored.ID = execution.ID;
+            stored.ModificationInfo.UpdatedBy = execution.ModificationInfo?.UpdatedBy ?? 0;
             stored.Alarm = null;
             stored.ScenarioDefinition = null;
             if (execution.ID == 0)

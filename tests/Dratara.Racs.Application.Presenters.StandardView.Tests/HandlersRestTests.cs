@@ -108,7 +108,7 @@ namespace Dratara.Racs.Application.Presenters.StandardView.Tests
         }
 
         [Fact]
-        public void TheAlarmsDocumentOpensTheFocusedAlarmsSecurityScenarioAndStoresItsRun()
+        public void TheAlarmsDocumentOpensTheFocusedAlarmsSecurityScenarioAndStoresItsRunUnderItsOperator()
         {
             var definitions = _fixture.ServerProxy.GetService<ISecurityScenarioDefinitionProxyService>();
             _fixture.Store(new Event { Code = 9052, Name = "Door forced open" });
@@ -120,8 +120,11 @@ namespace Dratara.Racs.Application.Presenters.StandardView.Tests
             });
             var alarm = _fixture.Store(new Alarm { EventCode = 9052, ObjectType = 1042, LoggedOn = DateTime.Now.AddDays(1) });
             Dratara.Presentation.WindowsForms.Core.ServicesCache.ViewServicesCache.SystemColorService = new Services.Colors.SystemColorService();
+            var guard = _fixture.Store(new Dratara.Domain.Security.Entities.Operator { Name = "Gina", Login = "gina" });
+            var services = _fixture.Services();
+            services.AddService<Dratara.Application.IApp>(new Castle.DynamicProxy.ProxyGenerator().CreateInterfaceProxyWithoutTarget<Dratara.Application.IApp>(new AlarmStackTests.LoggedIn { Operator = guard }));
 
-            var document = new AlarmMasterDetailsViewPresenter(_fixture.Services(), null);
+            var document = new AlarmMasterDetailsViewPresenter(services, null);
             document.ShowView(ShowMode.Default, new MasterDetailsViewParameters { ParametersType = MasterDetailsViewParametersType.All });
             ScreensHost.Pump();
             try
@@ -144,6 +147,7 @@ namespace Dratara.Racs.Application.Presenters.StandardView.Tests
             Assert.Equal(new[] { step }, run.ConfirmedStepIDs);
             Assert.Equal("Guard sent", run.Remarks);
             Assert.NotEmpty(run.ClosedDateTimeDisplayText);
+            Assert.Equal(guard.ID, run.ModificationInfo.UpdatedBy);
         }
     }
 }

@@ -16,7 +16,7 @@ namespace Dratara.Racs.Application.Presenters.StandardView
     /// <summary>
     /// The security scenario of the alarm EditViewParameters.Id names: the enabled definition its event is given, its
     /// active steps in their order; the run is stored as the operator opens it, confirms or carries out a step, closes it
-    /// and saves the remarks. A step names no recipient, number or command for its action (the definitions' step dialog
+    /// and saves the remarks, under the operator who opened or closed it. A step names no recipient, number or command for its action (the definitions' step dialog
     /// has no parameters editor): its button marks it carried out.
     /// </summary>
     [ViewPresenter]
@@ -82,6 +82,7 @@ namespace Dratara.Racs.Application.Presenters.StandardView
                         AlarmID = _alarm.ID, ScenarioDefinitionID = definition.ID, ConfirmedStepIDs = new List<int>(),
                         OpenedByName = CurrentOperator?.Name, OpenedDateTimeDisplayText = DateTime.Now.ToString("g")
                     };
+                    this.SetUpdatedBy(_execution);
                     Definitions.SaveExecution(_execution);
                 }
                 _execution.Alarm = _alarm;
@@ -158,6 +159,7 @@ namespace Dratara.Racs.Application.Presenters.StandardView
             ReadNotes();
             _execution.ClosedByName = CurrentOperator?.Name;
             _execution.ClosedDateTimeDisplayText = DateTime.Now.ToString("g");
+            this.SetUpdatedBy(_execution);
             Definitions.SaveExecution(_execution);
             DialogView.SetToScenarioCompletedMode(_execution);
             ApplyCommandStatesToCommandSource();
