@@ -502,7 +502,7 @@ namespace Dratara.Racs.Application.Presenters.StandardView.Tests
         }
 
         [Fact]
-        public void TheRemoteAuthorizationsGrantStoresTheFocusedRequestsAnswerAndShowsItInItsRowAndItsDetails()
+        public void TheRemoteAuthorizationsGrantCaptionedAsLocalizedStoresTheFocusedRequestsAnswerAndShowsItInItsRowAndItsDetails()
         {
             var services = ScreensHost.CreateServices(_database);
             var guard = new Dratara.Domain.Security.Entities.Operator { Login = "answering guard", Name = "Answering Guard" };
@@ -520,6 +520,9 @@ namespace Dratara.Racs.Application.Presenters.StandardView.Tests
             try
             {
                 ScreensHost.Pump();
+                System.Func<string, string> caption = field => ((DevExpress.XtraEditors.Repository.RepositoryItemButtonEdit)typeof(Racs.Presentation.WindowsForms.Common.Views.RemoteAuthorizationListView)
+                    .GetField(field, System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).GetValue(list)).Buttons[0].Caption;
+                Assert.Equal(new[] { "ButtonGrantText", "ButtonDenyText" }, new[] { caption("_grantButtonEdit"), caption("_denyButtonEdit") });
                 var row = ((System.Collections.Generic.IList<RemoteAuthorizationRequest>)ScreensHost.Find<DevExpress.XtraGrid.GridControl>(list).DataSource).Single(r => r.ID == request.ID);
                 // as a click on the row's grant cell picks it
                 typeof(Racs.Presentation.WindowsForms.Common.Views.RemoteAuthorizationListView).GetField("_request", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).SetValue(list, row);
@@ -559,6 +562,28 @@ namespace Dratara.Racs.Application.Presenters.StandardView.Tests
             Assert.Contains(preview.Document.Rows, row => row.Contains("Archive door"));
             Assert.Contains(System.DateTime.Now.ToString("d"), preview.Document.Subtitle);
             ((Control)doors.View).FindForm().Close();
+            Assert.Empty(System.Windows.Forms.Application.OpenForms.OfType<DevExpress.XtraPrinting.TablePreviewForm>());
+        }
+
+        [Fact]
+        public void TheAutomationPointsMonitorsReportPreviewsItsPointsWithWhoMadeItAndWhen()
+        {
+            var services = ScreensHost.CreateServices(_database);
+            var guard = new Dratara.Domain.Security.Entities.Operator { Login = "reporting guard", Name = "Reporting Guard" };
+            _database.Save(guard, new AutomationPoint { Name = "Boiler pump" });
+            services.AddService<Dratara.Application.IApp>(new Castle.DynamicProxy.ProxyGenerator()
+                .CreateInterfaceProxyWithoutTarget<Dratara.Application.IApp>(new AlarmStackTests.LoggedIn { Operator = guard }));
+            var notifier = new EventLogChangesNotifier { ContextFactory = () => _database.ContextFactory };
+            var points = new AutomationPointsMonitorViewPresenter(services, null) { EventLog = notifier };
+            points.ShowView(ShowMode.Document);
+            notifier.Stop();
+            ScreensHost.Pump();
+
+            points.OnShowReportCommand();
+            var preview = System.Windows.Forms.Application.OpenForms.OfType<DevExpress.XtraPrinting.TablePreviewForm>().Single();
+            Assert.Contains("Reporting Guard", preview.Document.Subtitle);
+            Assert.Contains(System.DateTime.Now.ToString("d"), preview.Document.Subtitle);
+            ((Control)points.View).FindForm().Close();
             Assert.Empty(System.Windows.Forms.Application.OpenForms.OfType<DevExpress.XtraPrinting.TablePreviewForm>());
         }
 }

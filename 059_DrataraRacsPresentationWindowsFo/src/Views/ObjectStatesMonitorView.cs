@@ -219,9 +219,12 @@ namespace Dratara.Racs.Presentation.WindowsForms.Views
             ClearErrors();
         }
 
+        /// <summary>The preview of the grid under the header, with the footer, its author and date, as the doors monitor's.</summary>
         public void ShowReport(string header, string footer, string reportCreatedBy, string reportDateText)
         {
-            gridControl.ShowRibbonPrintPreview();
+            var report = new Dratara.Presentation.WindowsForms.Core.BaseXtraReport(header, footer, reportCreatedBy, reportDateText);
+            report.SetPrintableComponent(gridControl);
+            report.ShowPreview();
         }
     }
 }
