@@ -102,11 +102,12 @@ namespace Dratara.Racs.Application.Presenters.StandardView.Tests
         }
 
         [Fact]
-        public void TheNetworksDocumentsControllersTabAddsAControllerOfTheFocusedNetwork()
+        public void TheNetworksDocumentsControllersTabAddsAControllerOfTheFocusedNetworkAndTheControllersListCaptionsItsCommands()
         {
             var network = new Network { Name = "Tab LAN" };
             _database.Save(network);
             object dialogPresenter = null;
+            string[] captions = null;
 
             // add opened nothing (without a licence the dialog's OK is refused)
             InDocument(new NetworkMasterDetailsViewPresenter(_services, null), network.ID, view =>
@@ -115,8 +116,15 @@ namespace Dratara.Racs.Application.Presenters.StandardView.Tests
                     dialogPresenter = ScreensHost.Find<BaseView>(dialog).EventsHandler;
                     dialog.Close();
                 }));
+            // the controllers document's list, shown, captions its Commands menu and items
+            InDocument(new AccessControllerMasterDetailsViewPresenter(_services, null), network.ID, view =>
+                captions = ScreensHost.Find<DevExpress.XtraBars.BarDockControl>(ScreensHost.Find<Presentation.WindowsForms.Common.Views.AccessControllerListView>(view))
+                    .Manager.Items.Cast<DevExpress.XtraBars.BarItem>().Select(i => i.Caption).ToArray());
 
             Assert.Equal(network.ID, ((AddViewParameters)((AccessControllerAddViewPresenter)dialogPresenter).ViewParameters).Id);
+            Assert.True(captions.Contains("ButtonCommandsText"), string.Join(", ", captions));
+            Assert.Contains("DiscoveryControllerText", captions);
+            Assert.Contains("ButtonSetLicenseFileText", captions);
             Assert.Empty(ScreensHost.Errors(_services));
         }
     }

@@ -32,15 +32,15 @@ namespace Dratara.Application.Presenters.Core
         /// Sets each text of the view's localizable-elements interfaces that the resources hold. A text the view already
         /// shows stays: one that a setter changed from neither a blank nor the name of a control or class is put back. A
         /// setter the view cannot take yet is passed over, and so is a text the view reads back itself (as a list builds its
-        /// columns with the captions it was given, else names them by their fields).
+        /// columns with the captions it was given, else names them by their fields), but for a button's or menu item's.
         /// </summary>
         public static void Localize(object view)
         {
             var shown = ShownTexts(view);
             var setters = view.GetType().GetInterfaces().Where(type => type.Name.EndsWith("LocalizableElements", StringComparison.Ordinal))
                 .SelectMany(type => type.GetProperties()).Where(property => property.CanWrite && property.PropertyType == typeof(string)
-                    && !property.CanRead && !view.GetType().GetProperties(BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic)
-                        .Any(own => (own.Name == property.Name || own.Name.EndsWith("." + property.Name, StringComparison.Ordinal)) && own.GetGetMethod(true) != null));
+                    && (IsCommandCaption(property.Name) || !property.CanRead && !view.GetType().GetProperties(BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic)
+                        .Any(own => (own.Name == property.Name || own.Name.EndsWith("." + property.Name, StringComparison.Ordinal)) && own.GetGetMethod(true) != null)));
             foreach (var setter in setters)
             {
                 var text = ResourceManager.GetString(setter.Name, Culture);
@@ -60,6 +60,15 @@ namespace Dratara.Application.Presenters.Core
             {
                 text.Restore();
             }
+        }
+
+        /// <summary>
+        /// A button's or menu item's caption, which a view that reads it back (to set it on its items as it loads) has from
+        /// no one else.
+        /// </summary>
+        private static bool IsCommandCaption(string name)
+        {
+            return name.StartsWith("Button", StringComparison.Ordinal) || name.Contains("MenuItem") || name == "DiscoveryControllerText";
         }
 
         /// <summary>The texts the view's own fields and components show, but for blanks and names.</summary>
