@@ -133,7 +133,7 @@ namespace Dratara.Racs.Presentation.WindowsForms.Tests
         }
     
         [Fact]
-        public void The_persons_user_report_shows_the_focused_person_and_the_users_report_all_of_them()
+        public void The_persons_user_report_shows_the_focused_person_and_the_users_report_all_of_them_with_its_buttons_in_reach()
         {
             var jane = _fixture.Store(new AccessUserPerson { Name = "Report Jane" });
             _fixture.Store(new AccessUserPerson { Name = "Report Joe" });
@@ -147,9 +147,11 @@ namespace Dratara.Racs.Presentation.WindowsForms.Tests
                 var item = (BarItem)typeof(AccessUserPersonListView).GetField("_toolbarButtonShowSelectedUserDetailedReport", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(list);
                 var allItem = (BarItem)typeof(AccessUserPersonListView).GetField("_toolbarButtonShowUserDetailedReport", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(list);
 
-                var selected = ReportedNames(item);
-                var all = ReportedNames(allItem);
+                var selected = ReportedNames(item, out bool reachable, out bool escaped);
+                var all = ReportedNames(allItem, out _, out _);
 
+                Assert.True(reachable);
+                Assert.True(escaped);
                 Assert.Equal(new[] { "Report Jane" }, selected);
                 Assert.Contains("Report Jane", all);
                 Assert.Contains("Report Joe", all);
@@ -166,10 +168,14 @@ namespace Dratara.Racs.Presentation.WindowsForms.Tests
             }
         }
 
-        /// <summary>The names of the persons the report the item opened lists (closed once read).</summary>
-        private static string[] ReportedNames(BarItem item)
+        /// <summary>
+        /// The names of the persons the report the item opened lists; whether its DOCX and Close buttons stood in its
+        /// button bar, and whether Escape closed it (else it is closed once read).
+        /// </summary>
+        private static string[] ReportedNames(BarItem item, out bool reachable, out bool escaped)
         {
             string[] names = null;
+            bool shown = false, closed = false;
             var timer = new Timer { Interval = 50 };
             timer.Tick += (s, e) =>
             {
@@ -177,14 +183,24 @@ namespace Dratara.Racs.Presentation.WindowsForms.Tests
                 if (dialog != null)
                 {
                     timer.Stop();
-                    var grid = (GridView)AutomationScreensFixture.Find<DevExpress.XtraGrid.GridControl>(AutomationScreensFixture.Find<Views.AccessUsersDetailedReportView>(dialog), "gridControl").MainView;
+                    var view = AutomationScreensFixture.Find<Views.AccessUsersDetailedReportView>(dialog);
+                    var grid = (GridView)AutomationScreensFixture.Find<DevExpress.XtraGrid.GridControl>(view, "gridControl").MainView;
                     names = Enumerable.Range(0, grid.RowCount).Select(r => ((AccessUserPerson)grid.GetRow(r)).Name).ToArray();
-                    dialog.Close();
+                    shown = new[] { "btnExportdocx", "btnClose" }.Select(name => AutomationScreensFixture.Find<Control>(view, name))
+                        .All(button => button.Bottom <= button.Parent.ClientSize.Height && button.Right <= button.Parent.ClientSize.Width);
+                    typeof(Control).GetMethod("ProcessCmdKey", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(view, new object[] { new Message(), Keys.Escape });
+                    closed = dialog.IsDisposed || !dialog.Visible || dialog.DialogResult != DialogResult.None;
+                    if (!dialog.IsDisposed)
+                    {
+                        dialog.Close();
+                    }
                 }
             };
             timer.Start();
             item.PerformClick();
             timer.Dispose();
+            reachable = shown;
+            escaped = closed;
             return names;
         }
     }

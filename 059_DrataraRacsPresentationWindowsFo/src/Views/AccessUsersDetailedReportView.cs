@@ -51,7 +51,8 @@ namespace Dratara.Racs.Presentation.WindowsForms.Views
             lueOperator.Properties.NullText = "Operator";
             btnPrintPreview.Click += (sender, e) => EventsHandler?.OnPrintPreview();
             btnClose.Click += (sender, e) => OnCancelCommand();
-            var bar = new FlowLayoutPanel { Dock = DockStyle.Top, Height = 30 };
+            // as high as its buttons need, on as many rows as the window's width makes
+            var bar = new FlowLayoutPanel { Dock = DockStyle.Top, AutoSize = true, AutoSizeMode = AutoSizeMode.GrowAndShrink };
             bar.Controls.AddRange(new Control[] { lueGroup, lueCredential, lueOperator, btnPrintPreview, lblExport });
             foreach (var format in new[] { "pdf", "xlsx", "txt", "docx" })
             {
@@ -72,6 +73,17 @@ namespace Dratara.Racs.Presentation.WindowsForms.Views
             Controls.Add(rightsGridControl);
             Controls.Add(bar);
             Controls.SetChildIndex(gridControl, 0);
+        }
+
+        /// <summary>Escape closes the report, as its Close button does.</summary>
+        protected override bool ProcessCmdKey(ref Message msg, Keys keyData)
+        {
+            if (keyData == Keys.Escape)
+            {
+                OnCancelCommand();
+                return true;
+            }
+            return base.ProcessCmdKey(ref msg, keyData);
         }
 
         private static void AddColumns(GridView view, params string[] fields)
