@@ -389,11 +389,21 @@ namespace Dratara.Racs.Application.Presenters.MainView
             MainView.FillAvailableConnections(ConfigurationManager.GetConnectionNames(), ConfigurationManager.ConnectionName);
         }
 
-        /// <summary>The program works on the connection chosen: the session ends and the login asks again, on its database.</summary>
+        /// <summary>
+        /// The program works on the connection chosen: the session ends on the database it was opened on, the chosen one is
+        /// created or brought up to date as at the start (where it can't be, the one left is kept), and the login asks again on it.
+        /// </summary>
         public void OnConnectionItemClick()
         {
+            var left = ConfigurationManager.ConnectionName;
+            MainView.HideApplication();
+            Services.GetService<IServerProxy>().GetService<Dratara.Application.Services.AuthorizationService.IAuthorizationService>().Logout();
             ConfigurationManager.SelectConnection(MainView.SelectedConnectionName);
-            OnLogoutCommand();
+            if (Services.GetService<Dratara.Application.IApp>()?.Init() == false)
+            {
+                ConfigurationManager.SelectConnection(left);
+            }
+            Services.GetService<Dratara.Application.Process.Core.IApplicationController>().Logout();
             if (MainView != null)
             {
                 FillDatabaseName();

@@ -72,6 +72,67 @@ namespace Dratara.Racs.WindowsApplication.Tests
             }
         }
 
+        /// <summary>
+        /// Application menu › Connection: choosing another database, one the program has not made yet, ends the session on
+        /// the database it was opened on, makes the chosen one and asks the login on it; the login there opens a session in it.
+        /// </summary>
+        [Fact]
+        public void Switching_the_connection_closes_the_session_where_it_was_opened_and_logs_in_on_the_database_made_for_it()
+        {
+            using (var database = new MigratedDatabase())
+            using (var other = new TestDatabase())
+            {
+                var seen = Run.Start<SwitchRun>(database.Name, other.Name);
+
+                Assert.Equal(new[] { "login", "main window", "login", "main window", "ended 0" }, seen);
+                using (var context = database.ContextFactory.Create())
+                {
+                    Assert.True(context.Set<Session>().Single().IsClosed);
+                }
+                using (var context = other.ContextFactory.Create())
+                {
+                    Assert.Equal("Admin", context.Set<Operator>().Single(o => o.ID == context.Set<Session>().Single().OperatorID).Login);
+                }
+            }
+        }
+
+        public class SwitchRun : Run
+        {
+            private int _logins;
+            private bool _switched;
+
+            protected override void Tick()
+            {
+                var forms = System.Windows.Forms.Application.OpenForms.Cast<Form>().ToList();
+                var modal = forms.LastOrDefault(f => f.Visible && f.Modal);
+                var main = forms.FirstOrDefault(f => f.GetType().Name == "MainView");
+                if (modal != null && Has(modal, "LoginView"))
+                {
+                    _logins++;
+                    Seen.Add("login");
+                    Ok(modal, ("txtLogin", "Admin"), ("txtPassword", "Admin"));
+                }
+                else if (modal != null)
+                {
+                    Seen.Add("dialog " + modal.Text);
+                    modal.Close();
+                }
+                else if (main != null && main.Visible && (!_switched || _logins > 1))
+                {
+                    Seen.Add("main window");
+                    if (_switched)
+                    {
+                        main.Close();
+                        return;
+                    }
+                    // the connection menu's item "Other", as a click on it
+                    _switched = true;
+                    main.GetType().GetField("_selectedConnectionName", BindingFlags.Instance | BindingFlags.NonPublic).SetValue(main, "Other");
+                    main.BeginInvoke(new Action(() => main.GetType().GetMethod("OnConnectionItemClick", Type.EmptyTypes).Invoke(main, null)));
+                }
+            }
+        }
+
         public class LogoutRun : Run
         {
             private bool _loggedOut;
@@ -230,14 +291,23 @@ namespace Dratara.Racs.WindowsApplication.Tests
             private bool _thrown;
             private int _waits;
 
-            public static string[] Start<T>(string databaseName) where T : Run
+            /// <summary>Runs the program on the database; a second connection, "Other", names the other database where one is given.</summary>
+            public static string[] Start<T>(string databaseName, string otherDatabaseName = null) where T : Run
             {
                 var binDirectory = Path.GetDirectoryName(typeof(Run).Assembly.Location);
                 var exe = Path.Combine(binDirectory, "Dratara.Racs.WindowsApplication.exe");
                 var configFile = Path.Combine(Path.GetTempPath(), "racs_login_" + Guid.NewGuid().ToString("N") + ".config");
                 var config = XDocument.Load(exe + ".config");
-                foreach (var add in config.Root.Element("connectionStrings").Elements("add"))
+                var connections = config.Root.Element("connectionStrings");
+                var other = new XElement(connections.Elements("add").First());
+                foreach (var add in connections.Elements("add"))
                     add.SetAttributeValue("connectionString", add.Attribute("connectionString").Value.Replace("Database=racs;", "Database=" + databaseName + ";Pooling=false;"));
+                if (otherDatabaseName != null)
+                {
+                    other.SetAttributeValue("name", "Other");
+                    other.SetAttributeValue("connectionString", other.Attribute("connectionString").Value.Replace("Database=racs;", "Database=" + otherDatabaseName + ";Pooling=false;"));
+                    connections.Add(other);
+                }
                 config.Save(configFile);
                 var domain = AppDomain.CreateDomain("program", null, new AppDomainSetup { ApplicationBase = binDirectory, ConfigurationFile = configFile });
                 try
