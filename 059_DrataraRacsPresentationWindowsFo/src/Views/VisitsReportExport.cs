@@ -14,31 +14,52 @@ namespace Dratara.Racs.Presentation.WindowsForms.Views
     /// <summary>Writes a report: lines above a table (its first row the captions), lines below.</summary>
     internal static class VisitsReportExport
     {
-        /// <summary>A4 pages in landscape, a line a row, the columns of even widths; the captions atop each page.</summary>
+        /// <summary>A4 pages in landscape, a line a row, each column as wide as its text; the captions under the title lines and atop each page the rows go on to.</summary>
         public static void WritePdf(string path, IList<string> above, IList<string[]> rows, IList<string> below)
         {
-            const float width = 842, height = 595, margin = 36, line = 16;
+            const float width = 842, height = 595, margin = 36, line = 16, gap = 8;
             using (var stream = File.Create(path))
             using (var document = SKDocument.CreatePdf(stream))
             using (var paint = new SKPaint { TextSize = 10, IsAntialias = true, Typeface = SKTypeface.FromFamilyName("sans-serif") })
             {
-                var columnWidth = (width - 2 * margin) / System.Math.Max(1, rows[0].Length);
-                var lines = above.Select(text => new[] { text }).Concat(new[] { new string[0] }).Concat(rows.Skip(1)).Concat(below.Select(text => new[] { text })).ToList();
+                // each column as wide as its widest text, all narrowed alike where the page is too narrow (a cell is cut at its column's end)
+                var columns = rows[0].Length;
+                var widths = Enumerable.Range(0, columns).Select(i => rows.Max(cells => i < cells.Length ? paint.MeasureText(cells[i] ?? string.Empty) : 0) + gap).ToArray();
+                var scale = System.Math.Min(1, (width - 2 * margin) / System.Math.Max(1, widths.Sum()));
+                var lefts = Enumerable.Range(0, columns).Select(i => margin + widths.Take(i).Sum() * scale).ToArray();
+                void DrawRow(SKCanvas canvas, string[] cells, float y)
+                {
+                    for (var i = 0; i < cells.Length && i < columns; i++)
+                    {
+                        canvas.Save();
+                        canvas.ClipRect(new SKRect(lefts[i], y - line, lefts[i] + widths[i] * scale - gap / 2, y + line / 2));
+                        canvas.DrawText(cells[i] ?? string.Empty, lefts[i], y, paint);
+                        canvas.Restore();
+                    }
+                }
+
+                // the title lines, a blank line, the captions and rows, the lines below; a page the rows go on to starts with the captions
+                var first = above.Count + 1;
+                var lines = above.Select(text => new[] { text }).Concat(new[] { new string[0] }).Concat(rows).Concat(below.Select(text => new[] { text })).ToList();
                 var next = 0;
                 do
                 {
                     var canvas = document.BeginPage(width, height);
                     var y = margin + line;
-                    for (var i = 0; i < rows[0].Length; i++)
+                    if (next > first && next < first + rows.Count)
                     {
-                        canvas.DrawText(rows[0][i] ?? string.Empty, margin + i * columnWidth, y, paint);
+                        DrawRow(canvas, rows[0], y);
+                        y += line;
                     }
-                    y += line;
                     for (; next < lines.Count && y <= height - margin; next++, y += line)
                     {
-                        for (var i = 0; i < lines[next].Length; i++)
+                        if (next >= first && next < first + rows.Count)
                         {
-                            canvas.DrawText(lines[next][i] ?? string.Empty, margin + (lines[next].Length == 1 ? 0 : i * columnWidth), y, paint);
+                            DrawRow(canvas, lines[next], y);
+                        }
+                        else if (lines[next].Length > 0)
+                        {
+                            canvas.DrawText(lines[next][0] ?? string.Empty, margin, y, paint);
                         }
                     }
                     document.EndPage();
