@@ -40,5 +40,9 @@ namespace Dratara.Racs.Application.Views.StandardView
         /// Timeout choices keyed by integer; the key is what OperationTimeout returns.
         /// </summary>
         void FillOperationTimeouts(Dictionary<int, string> operationTimeouts);
+        /// <summary>
+        /// The allowed destinations ticked in the grid, a row per floor, as the edit dialog reads them.
+        /// </summary>
+        IList<KoneGroupControllerDopDefaultFloorAccessMask> GetFloorMasks();
     }
 }

@@ -139,6 +139,7 @@ namespace Dratara.Racs.Presentation.WindowsForms.Views
             // editor binds to.
             lueKoneDopFloorID.Properties.DataSource = floors;
             lueKoneDopFloorID.Properties.EndUpdate();
+            koneControllerPanelMaskControl1.FillFloorList(floors);
         }
 
         public void FillOperationTimeouts(Dictionary<int, string> operationTimeouts)

@@ -387,6 +387,12 @@ namespace Dratara.Racs.Presentation.WindowsForms.Views
                 , this.KoneGroupControllerDopDetailsControl.lueAccessPoint);
         }
 
+        /// <summary>The allowed destinations ticked in the grid, as in the edit view.</summary>
+        public IList<KoneGroupControllerDopDefaultFloorAccessMask> GetFloorMasks()
+        {
+            return this.KoneGroupControllerDopDetailsControl.GetFloorMasks();
+        }
+
         /// <summary>
         /// Устанавливает дефолтные значения
         /// </summary>

@@ -100,13 +100,16 @@ namespace Dratara.Racs.Application.Presenters.StandardView.Tests
         }
 
         [Fact]
-        public void ADopAddedFromAControllersListIsStoredWithItsFloorAndListed()
+        public void ADopAddedFromAControllersListIsStoredWithItsFloorAndAllowedDestinationsListedAndShownBackOnEdit()
         {
             var services = ScreensHost.CreateServices(_database);
             var controller = new VirtualController { Name = "KONE", VirtualControllerServer = new VirtualControllerServer { Name = "Server" } };
             _database.Save(controller);
             var floor = new Floor { VirtualControllerID = controller.ID, FloorNumber = 3 };
-            _database.Save(floor);
+            var roof = new Floor { VirtualControllerID = controller.ID, FloorNumber = 9, Name = "Roof" };
+            _database.Save(floor, roof);
+            System.Func<Control, System.Collections.Generic.IList<KoneGroupControllerDopDefaultFloorAccessMask>> destinations = dialog =>
+                (System.Collections.Generic.IList<KoneGroupControllerDopDefaultFloorAccessMask>)ScreensHost.Find<DevExpress.XtraGrid.GridControl>(dialog, "gridControlDefaultMask").DataSource;
 
             var list = new KoneGroupControllerDopListViewPresenter(services, controller.ID + "_KoneGroupControllerDops");
             list.ShowView(ShowMode.Document, new MasterDetailsViewParameters { ParametersType = MasterDetailsViewParametersType.Master, Id = controller.ID });
@@ -116,6 +119,8 @@ namespace Dratara.Racs.Application.Presenters.StandardView.Tests
                 ScreensHost.Find<TextEdit>(dialog, "txtDopName").Text = "Lobby DOP";
                 ScreensHost.Find<LookUpEdit>(dialog, "lueKoneDopID").EditValue = 7;
                 ScreensHost.Find<LookUpEdit>(dialog, "lueKoneDopFloorID").EditValue = floor.ID;
+                // the operator ticks the roof's rear door
+                destinations(dialog).Single(row => row.Floor.Name == "Roof").Rear = true;
                 ScreensHost.Find<SimpleButton>(dialog, "btnOK").PerformClick();
             }));
             ScreensHost.Pump();
@@ -123,6 +128,14 @@ namespace Dratara.Racs.Application.Presenters.StandardView.Tests
             var stored = services.GetService<IServerProxy>().GetService<IKoneGroupControllerDopProxyService>().GetByControllerId(controller.ID).Single();
             Assert.Equal(new object[] { "Lobby DOP", 7, floor.ID, "3" }, new object[] { stored.Name, stored.KoneDopID, stored.FloorID, stored.FloorName });
             Assert.Equal(new[] { "Lobby DOP" }, ScreensHost.Column(view, "Name"));
+            Assert.Equal(new[] { roof.ID }, stored.DefaultFloorAccessMasks.Where(m => m.Rear && !m.Front).Select(m => m.FloorID));
+            string[] shown = null;
+            ScreensHost.RunDialog(() => new KoneGroupControllerDopEditViewPresenter(services, stored.ID.ToString()).ShowDialog(r => { }, new EditViewParameters { Id = stored.ID }), dialog =>
+            {
+                shown = destinations(dialog).Select(row => $"{row.Floor.FloorNumber} {row.Front} {row.Rear}").OrderBy(row => row).ToArray();
+                dialog.FindForm().Close();
+            });
+            Assert.Equal(new[] { "3 False False", "9 False True" }, shown);
             view.FindForm().Close();
         }
 

@@ -11,7 +11,7 @@ namespace Dratara.Racs.Application.Presenters.StandardView
 {
     /// <summary>
     /// Adds a destination operating panel (DOP) to the KONE virtual controller AddViewParameters.Id names: its KONE
-    /// number, access point, floor and lock operation time.
+    /// number, access point, floor, lock operation time and allowed destinations (a row per floor of the controller).
     /// </summary>
     [ViewPresenter]
     public class KoneGroupControllerDopAddViewPresenter : EntityAddViewPresenter<IKoneGroupControllerDopAddView, KoneGroupControllerDop>,
@@ -40,6 +40,13 @@ namespace Dratara.Racs.Application.Presenters.StandardView
             dop.FloorName = floors.FirstOrDefault(f => f.ID == dop.FloorID)?.UserFriendlyName;
         }
 
+        /// <summary>The allowed destinations as stored: a floor and its front and rear, without the floor the grid shows.</summary>
+        internal static List<KoneGroupControllerDopDefaultFloorAccessMask> Masks(IList<KoneGroupControllerDopDefaultFloorAccessMask> rows)
+        {
+            return (rows ?? new List<KoneGroupControllerDopDefaultFloorAccessMask>())
+                .Select(row => new KoneGroupControllerDopDefaultFloorAccessMask { FloorID = row.FloorID, Front = row.Front, Rear = row.Rear }).ToList();
+        }
+
         protected override bool FillView()
         {
             return this.Try(() =>
@@ -60,7 +67,7 @@ namespace Dratara.Racs.Application.Presenters.StandardView
             {
                 VirtualControllerID = OwnerId, Name = view.DopName, Description = view.DopDescription, KoneDopID = view.DopId,
                 AccessPointID = view.AccessPointID, FloorID = view.DopFloorId, OperationTimeout = view.OperationTimeout,
-                AuditRecord = view.AuditRecord, EnableDefaultAccessMask = view.EnableDefaultAccessMask
+                AuditRecord = view.AuditRecord, EnableDefaultAccessMask = view.EnableDefaultAccessMask, DefaultFloorAccessMasks = Masks(view.GetFloorMasks())
             };
             Name(dop, _accessPoints, _floors);
             return dop;

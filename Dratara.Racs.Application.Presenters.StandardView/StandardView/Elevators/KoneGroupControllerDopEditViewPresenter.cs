@@ -9,7 +9,8 @@ using IServiceProvider = Dratara.Application.Services.Core.IServiceProvider;
 namespace Dratara.Racs.Application.Presenters.StandardView
 {
     /// <summary>
-    /// Edits a KONE destination operating panel (DOP): its name, KONE number, access point, floor and lock operation time.
+    /// Edits a KONE destination operating panel (DOP): its name, KONE number, access point, floor, lock operation time and
+    /// allowed destinations.
     /// </summary>
     [ViewPresenter]
     public class KoneGroupControllerDopEditViewPresenter : EntityEditViewPresenter<IKoneGroupControllerDopEditView, KoneGroupControllerDop>,
@@ -50,6 +51,7 @@ namespace Dratara.Racs.Application.Presenters.StandardView
             entity.OperationTimeout = view.OperationTimeout;
             entity.AuditRecord = view.AuditRecord;
             entity.EnableDefaultAccessMask = view.EnableDefaultAccessMask;
+            entity.DefaultFloorAccessMasks = KoneGroupControllerDopAddViewPresenter.Masks(view.GetFloorMasks());
             KoneGroupControllerDopAddViewPresenter.Name(entity, _accessPoints, _floors);
         }
 

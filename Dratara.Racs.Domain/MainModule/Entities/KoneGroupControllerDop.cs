@@ -1,3 +1,4 @@
+using System.Collections.Generic;
 using Dratara.Domain.Core;
 
 namespace Dratara.Racs.Domain.MainModule.Entities
@@ -17,6 +18,11 @@ namespace Dratara.Racs.Domain.MainModule.Entities
         public bool AuditRecord { get; set; }
 
         public bool EnableDefaultAccessMask { get; set; }
+
+        /// <summary>
+        /// The allowed destinations: for each floor of its controller, whether its front and rear doors may be chosen.
+        /// </summary>
+        public List<KoneGroupControllerDopDefaultFloorAccessMask> DefaultFloorAccessMasks { get; set; }
 
         public int FloorID { get; set; }
 

@@ -1,8 +1,8 @@
 namespace Dratara.Application.Presenters.StandardView.Core
 {
     /// <summary>
-    /// Opens a master-details view: all objects, or those of the object Id (ParametersType tells
-    /// which), under the given caption, with a row to focus first.
+    /// Opens a master-details view: all objects, those of the object Id, or all with the object Id
+    /// focused (ParametersType tells which), under the given caption, with a row to focus first.
     /// </summary>
     public class MasterDetailsViewParameters
     {
