@@ -124,7 +124,7 @@ namespace Dratara.Racs.Application.Presenters.StandardView.Tests
             Assert.Equal(network.ID, ((AddViewParameters)((AccessControllerAddViewPresenter)dialogPresenter).ViewParameters).Id);
             Assert.True(captions.Contains("ButtonCommandsText"), string.Join(", ", captions));
             Assert.Contains("DiscoveryControllerText", captions);
-            Assert.Contains("ButtonSetLicenseFileText", captions);
+            Assert.Contains("ButtonSetClockText", captions);
             Assert.Empty(ScreensHost.Errors(_services));
         }
     }
