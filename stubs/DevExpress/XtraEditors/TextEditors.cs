@@ -276,6 +276,8 @@ namespace DevExpress.XtraEditors
 
         protected override void UpdateInnerControlCore()
         {
+            // the box's settings would put its value back in place of the text being typed
+            if (typing) return;
             var box = Box;
             var p = Properties;
             bool bounded = p.MinValue != 0 || p.MaxValue != 0;
@@ -286,7 +288,7 @@ namespace DevExpress.XtraEditors
             box.ReadOnly = p.ReadOnly;
             box.InterceptArrowKeys = !p.ReadOnly;
             var v = EditValue == null || EditValue is DBNull ? 0m : Convert.ToDecimal(EditValue);
-            if (!typing) box.Value = Math.Min(box.Maximum, Math.Max(box.Minimum, v));
+            box.Value = Math.Min(box.Maximum, Math.Max(box.Minimum, v));
         }
         public override void SelectAll() => Box.Select(0, Box.Text.Length);
         public override Size GetPreferredSize(Size proposedSize) => new Size(Width, Box?.PreferredHeight ?? Height);
