@@ -16,6 +16,9 @@ namespace Dratara.Racs.Presentation.WindowsForms.Views
             set => base.EventsHandler = value;
         }
 
+        protected override void OnShowOutputAddView() => EventsHandler?.OnShowOutputAddView();
+        protected override void OnShowOutputEditView() => EventsHandler?.OnShowOutputEditView();
+
         public void BlockSettingsAndSetTextToControls(bool withSavingControlValues) => BlockSettings(withSavingControlValues);
         public void UnblockSettingsAndRestoreControlValues() => UnblockSettings();
         public void SetDefaultValuesForLedBuzzer(OutputLinkDefault outputLinkTemplate) { }

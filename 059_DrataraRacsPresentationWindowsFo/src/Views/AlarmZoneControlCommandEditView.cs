@@ -1,6 +1,6 @@
 // The plainest working form of the edit dialog of a control command an alarm zone uses, which no file holds: the
-// command, its function and parameter, its logic function and the events and checks it asks for. A parameter that
-// no list holds yet stays as it was shown.
+// command (with the dialogs of a new one and of the chosen one), its function and parameter, its logic function and
+// the events and checks it asks for. A parameter that no list holds yet stays as it was shown.
 using System.Collections.Generic;
 using System.Linq;
 using System.Windows.Forms;
@@ -21,6 +21,11 @@ namespace Dratara.Racs.Presentation.WindowsForms.Views
         {
             controlCommand = ChoiceField("LabelControlCommandNumber", "Control command");
             controlCommand.SelectionChangeCommitted += (s, e) => EventsHandler?.OnControlCommandChanged();
+            var controlCommandAdd = new Button { Name = "ButtonControlCommandAdd", Text = "New control command", AutoSize = true };
+            var controlCommandEdit = new Button { Name = "ButtonControlCommandEdit", Text = "Edit control command", AutoSize = true };
+            controlCommandAdd.Click += (s, e) => EventsHandler?.OnShowControlCommandAddView();
+            controlCommandEdit.Click += (s, e) => EventsHandler?.OnShowControlCommandEditView();
+            AddRow("ControlCommandCommands", "", new FlowLayoutPanel { AutoSize = true, Controls = { controlCommandAdd, controlCommandEdit } });
             function = ChoiceField("LabelControlCommandFunction", "Function");
             function.SelectionChangeCommitted += (s, e) => EventsHandler?.OnFunctionChanged();
             parameter = ChoiceField("LabelParameter", "Parameter");
@@ -68,6 +73,7 @@ namespace Dratara.Racs.Presentation.WindowsForms.Views
         public void SetControlCommandName(int controlCommandId, string controlCommandName)
         {
             foreach (var item in controlCommandList.Where(c => c.ID == controlCommandId)) item.Name = controlCommandName;
+            Select(controlCommand, SelectedID(controlCommand));
             Fill(controlCommand, controlCommandList);
         }
 

@@ -12,5 +12,8 @@ namespace Dratara.Racs.Presentation.WindowsForms.Views
             get => base.EventsHandler as IAutomationPointOutputAddViewEvents;
             set => base.EventsHandler = value;
         }
+
+        protected override void OnShowOutputAddView() => EventsHandler?.OnShowOutputAddView();
+        protected override void OnShowOutputEditView() => EventsHandler?.OnShowOutputEditView();
     }
 }

@@ -11,6 +11,7 @@ namespace Dratara.Racs.Presentation.WindowsForms.Views
         public DeviceObjectOutputSetPatternView()
         {
             SetRowVisible(function, false);
+            SetRowVisible(outputCommands, false);
         }
 
         public new IDeviceObjectOutputSetPatternViewEvents EventsHandler

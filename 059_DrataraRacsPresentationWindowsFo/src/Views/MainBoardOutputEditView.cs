@@ -16,6 +16,9 @@ namespace Dratara.Racs.Presentation.WindowsForms.Views
             set => base.EventsHandler = value;
         }
 
+        protected override void OnShowOutputAddView() => EventsHandler?.OnShowOutputAddView();
+        protected override void OnShowOutputEditView() => EventsHandler?.OnShowOutputEditView();
+
         public void FillControls(MainBoardOutput mainBoardOutput, IList<ListItem> timeUnits)
         {
             ShowAssignment(mainBoardOutput.OutputID, mainBoardOutput.FunctionCode, timeUnits);

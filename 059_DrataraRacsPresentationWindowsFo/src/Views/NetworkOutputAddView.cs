@@ -7,6 +7,11 @@ namespace Dratara.Racs.Presentation.WindowsForms.Views
     /// <summary>A new output of a network: the output, its function and settings.</summary>
     public class NetworkOutputAddView : PlainOutputEditView, INetworkOutputAddView
     {
+        public NetworkOutputAddView()
+        {
+            SetRowVisible(outputCommands, false);
+        }
+
         public new INetworkOutputAddViewEvents EventsHandler
         {
             get => base.EventsHandler as INetworkOutputAddViewEvents;

@@ -10,6 +10,11 @@ namespace Dratara.Racs.Presentation.WindowsForms.Views
     /// <summary>An output of a network as it is assigned: the output, its function and settings.</summary>
     public class NetworkOutputEditView : PlainOutputEditView, INetworkOutputEditView
     {
+        public NetworkOutputEditView()
+        {
+            SetRowVisible(outputCommands, false);
+        }
+
         public new INetworkOutputEditViewEvents EventsHandler
         {
             get => base.EventsHandler as INetworkOutputEditViewEvents;

@@ -17,10 +17,17 @@ namespace Dratara.Racs.Presentation.WindowsForms.Views
         protected readonly NumericUpDown priority = new NumericUpDown { Maximum = byte.MaxValue };
         protected readonly NumericUpDown outputTimer = new NumericUpDown { Maximum = int.MaxValue };
         protected readonly TextBox pattern;
+        protected readonly FlowLayoutPanel outputCommands = new FlowLayoutPanel { AutoSize = true };
 
         public PlainOutputEditView()
         {
             output = ChoiceField("LabelOutpuNumber", "Output");
+            var outputAdd = new Button { Name = "ButtonOutputAdd", Text = "New output", AutoSize = true };
+            var outputEdit = new Button { Name = "ButtonOutputEdit", Text = "Edit output", AutoSize = true };
+            outputAdd.Click += (s, e) => OnShowOutputAddView();
+            outputEdit.Click += (s, e) => OnShowOutputEditView();
+            outputCommands.Controls.AddRange(new Control[] { outputAdd, outputEdit });
+            AddRow("OutputCommands", "", outputCommands);
             function = ChoiceField("LabelOutpuFunction", "Function");
             AddRow("LabelPriority", "Priority", priority);
             triggeringMode = ChoiceField("LabelTriggeringMode", "Triggering mode");
@@ -30,6 +37,16 @@ namespace Dratara.Racs.Presentation.WindowsForms.Views
             switchingFrequency = ChoiceField("LabelSwitchingFrequency", "Switching frequency");
             pattern = TextField("LabelPattern", "Pattern");
             numberOfCycles = ChoiceField("LabelNumberOfCycles", "Number of cycles");
+        }
+
+        /// <summary>Opens the dialog of a new output of the controller (a view whose events have none hides the row).</summary>
+        protected virtual void OnShowOutputAddView()
+        {
+        }
+
+        /// <summary>Opens the dialog of the output chosen.</summary>
+        protected virtual void OnShowOutputEditView()
+        {
         }
 
         /// <summary>Shows an assignment being edited, with the time units to choose from.</summary>
@@ -83,6 +100,7 @@ namespace Dratara.Racs.Presentation.WindowsForms.Views
         public void SetOutputName(int outputId, string outputName)
         {
             foreach (var item in outputList.Where(o => o.ID == outputId)) item.Name = outputName;
+            Select(output, SelectedID(output));
             Fill(output, outputList);
         }
 

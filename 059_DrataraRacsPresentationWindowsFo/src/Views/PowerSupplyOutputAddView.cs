@@ -13,6 +13,9 @@ namespace Dratara.Racs.Presentation.WindowsForms.Views
             set => base.EventsHandler = value;
         }
 
+        protected override void OnShowOutputAddView() => EventsHandler?.OnShowOutputAddView();
+        protected override void OnShowOutputEditView() => EventsHandler?.OnShowOutputEditView();
+
         public string LabelParameterOutputNumber { get; set; }
         public string LabelParameterDisabledText { get; set; }
     }

@@ -16,6 +16,7 @@ namespace Dratara.Racs.Presentation.WindowsForms.Views
         public VirtualTerminalOutputPlainEditView()
         {
             description = TextField("LabelDescription", "Description");
+            SetRowVisible(outputCommands, false);
         }
 
         public void FillOutputs(IList<DeviceObject> outputs) => Fill(output, outputs, o => o.ID, o => o.DisplayName ?? o.ObjectName);
