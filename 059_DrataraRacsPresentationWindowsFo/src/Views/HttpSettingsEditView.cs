@@ -1,4 +1,4 @@
-// The plainest working form of the HTTP settings edit dialog, which no file holds.
+// The plainest working form of the HTTP settings edit dialog, which no file holds; Test sends a request as the add dialog's does.
 using System.Windows.Forms;
 using Dratara.Racs.Application.Views.StandardView.Common;
 using Dratara.Racs.Domain.MainModule.Entities;
@@ -16,6 +16,9 @@ namespace Dratara.Racs.Presentation.WindowsForms.Views
             urlServer = TextField("LabelUrlServer", "Server URL");
             urlApi = TextField("LabelUrlApi", "API URL");
             description = TextField("LabelDescription", "Description");
+            var test = new Button { Text = "Test", AutoSize = true };
+            test.Click += (s, e) => EventsHandler?.OnSendFrameTestCommand();
+            AddRow("btnTest", "", test);
         }
 
         public new IHttpSettingsEditViewEvents EventsHandler

@@ -1,4 +1,4 @@
-// The plainest working form of the TCP settings add dialog, which no file holds.
+// The plainest working form of the TCP settings add dialog, which no file holds; Test sends a frame as the edit dialog's does.
 using System.Windows.Forms;
 using Dratara.Racs.Application.Views.StandardView.Common;
 using Dratara.Racs.Domain.MainModule.Entities;
@@ -17,6 +17,9 @@ namespace Dratara.Racs.Presentation.WindowsForms.Views
             ipAddress = TextField("LabelIpAddress", "IP address");
             AddRow("LabelPort", "Port", port);
             description = TextField("LabelDescription", "Description");
+            var test = new Button { Text = "Test", AutoSize = true };
+            test.Click += (s, e) => EventsHandler?.OnSendFrameTestCommand();
+            AddRow("btnTest", "", test);
         }
 
         public new ITcpSettingsAddViewEvents EventsHandler
