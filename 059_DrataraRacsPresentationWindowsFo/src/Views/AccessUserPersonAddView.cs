@@ -15,6 +15,10 @@ namespace Dratara.Racs.Presentation.WindowsForms.Common.Views
             set => base.EventsHandler = value;
         }
 
+        protected override void OnShowDepartmentEditViewCommand() => EventsHandler?.OnShowDepartmentEditViewCommand();
+        protected override void OnShowPositionEditViewCommand() => EventsHandler?.OnShowPositionEditViewCommand();
+        protected override void OnCreateCustomFieldDefinitionCommand() => EventsHandler?.OnCreateCustomFieldDefinitionCommand();
+
         public void FillGroups(IList<AccessUserGroup> groups) => Fill(group, groups);
         public void SetDefaultValues(AccessUserPerson accessUserPerson) => ShowPerson(accessUserPerson, false);
         public void SetGroup(int? groupId) => Select(group, groupId);

@@ -23,6 +23,10 @@ namespace Dratara.Racs.Presentation.WindowsForms.Common.Views
             set => base.EventsHandler = value;
         }
 
+        protected override void OnShowDepartmentEditViewCommand() => EventsHandler?.OnShowDepartmentEditViewCommand();
+        protected override void OnShowPositionEditViewCommand() => EventsHandler?.OnShowPositionEditViewCommand();
+        protected override void OnCreateCustomFieldDefinitionCommand() => EventsHandler?.OnCreateCustomFieldDefinitionCommand();
+
         public void FillControls(AccessUserPerson accessUserPerson)
         {
             ShowPerson(accessUserPerson, true);

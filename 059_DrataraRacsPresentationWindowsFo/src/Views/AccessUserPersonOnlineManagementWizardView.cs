@@ -1781,6 +1781,7 @@ namespace Dratara.Racs.Presentation.WindowsForms.Views
             // 
             this.accessUserPersonAddView.AutoValidate = System.Windows.Forms.AutoValidate.Disable;
             this.accessUserPersonAddView.ButtonCancelVisible = false;
+            this.accessUserPersonAddView.DisableGoToCustomFieldDefinitionOption();
             this.accessUserPersonAddView.ButtonOkVisible = false;
             this.accessUserPersonAddView.Caption = null;
             this.controlIdExtender.SetControlId(this.accessUserPersonAddView, null);
@@ -2162,6 +2163,7 @@ namespace Dratara.Racs.Presentation.WindowsForms.Views
             // 
             this.accessUserPersonEditView.AutoValidate = System.Windows.Forms.AutoValidate.Disable;
             this.accessUserPersonEditView.ButtonCancelVisible = false;
+            this.accessUserPersonEditView.DisableGoToCustomFieldDefinitionOption();
             this.accessUserPersonEditView.ButtonOkVisible = false;
             this.accessUserPersonEditView.Caption = null;
             this.controlIdExtender.SetControlId(this.accessUserPersonEditView, null);

@@ -1,6 +1,7 @@
 // The plainest working form of the person add and edit dialogs, which no file holds: one labelled
 // editor for each value their presenters read, the choice lists they fill and a text box for each
-// custom field. AccessUserPersonAddView and AccessUserPersonEditView are this form.
+// custom field (with none, the link to define them), the department and position lists' editors. AccessUserPersonAddView
+// and AccessUserPersonEditView are this form.
 using System.Collections.Generic;
 using System.Linq;
 using System.Windows.Forms;
@@ -18,6 +19,8 @@ namespace Dratara.Racs.Presentation.WindowsForms.Views
         protected readonly CheckBox dataProcessingPermission, fastGet;
         protected readonly NumericUpDown credit = new NumericUpDown { Maximum = 1000000, DecimalPlaces = 2 };
         protected byte[] photo;
+        private readonly Button departments = new Button { Text = "Manage", AutoSize = true }, positions = new Button { Text = "Manage", AutoSize = true };
+        private readonly LinkLabel defineCustomFields = new LinkLabel { Text = "No custom fields are defined", AutoSize = true };
 
         public AccessUserPersonPlainEditView()
         {
@@ -27,7 +30,11 @@ namespace Dratara.Racs.Presentation.WindowsForms.Views
             lastName = TextField("LabelLastName", "Last name");
             group = ChoiceField("LabelGroup", "Group");
             department = ChoiceField("LabelDepartment", "Department");
+            AddRow("ButtonDepartments", "", departments);
             position = ChoiceField("LabelPosition", "Position");
+            AddRow("ButtonPositions", "", positions);
+            departments.Click += (s, e) => OnShowDepartmentEditViewCommand();
+            positions.Click += (s, e) => OnShowPositionEditViewCommand();
             email = TextField("LabelEmail", "E-mail");
             phone = TextField("LabelPhone", "Phone");
             address = TextField("LabelAddress", "Address");
@@ -44,6 +51,20 @@ namespace Dratara.Racs.Presentation.WindowsForms.Views
             dataAccessibleFor = TextField("LabelDataAccessibleFor", "Data accessible for");
             zsrkCourtCode = TextField("LabelZsrkCourtCode", "Court code");
             description = TextField("Description", "Description");
+            AddRow("LinkCustomFields", "", defineCustomFields);
+            defineCustomFields.LinkClicked += (s, e) => OnCreateCustomFieldDefinitionCommand();
+        }
+
+        protected virtual void OnShowDepartmentEditViewCommand()
+        {
+        }
+
+        protected virtual void OnShowPositionEditViewCommand()
+        {
+        }
+
+        protected virtual void OnCreateCustomFieldDefinitionCommand()
+        {
         }
 
         #region Shared members of the add and edit views
@@ -59,8 +80,10 @@ namespace Dratara.Racs.Presentation.WindowsForms.Views
             foreach (var limit in limits ?? Enumerable.Empty<int>()) fobsLimit.Items.Add(limit);
         }
 
+        /// <summary>A text box for each definition; with none the link to define them shows in their place.</summary>
         public void BuildCustomFieldsControls(IList<CustomFieldDefinition> definitions)
         {
+            SetRowVisible(defineCustomFields, defineCustomFields.Enabled && (definitions == null || definitions.Count == 0));
             foreach (var definition in definitions ?? new List<CustomFieldDefinition>())
             {
                 if (customFields.ContainsKey(definition.ID)) continue;
@@ -139,7 +162,7 @@ namespace Dratara.Racs.Presentation.WindowsForms.Views
         public void SetKeyDepositorIntegrationVisibility(bool isVisible) { }
         public void SetPosIntegrationVisibility(bool isVisible) { }
         public void SetZsrkIntegrationVisibility(bool isVisible) => SetRowVisible(zsrkCourtCode, isVisible);
-        public void DisableGoToCustomFieldDefinitionOption() { }
+        public void DisableGoToCustomFieldDefinitionOption() => SetRowVisible(defineCustomFields, defineCustomFields.Enabled = false);
         public void CleanUpMemoryImgControl() { }
 
         public string LabelName { set => SetLabel("LabelName", value); }
@@ -176,9 +199,9 @@ namespace Dratara.Racs.Presentation.WindowsForms.Views
         public string ComboBoxDepartmentNullText { set { } }
         public string ComboBoxPositionNullText { set { } }
         public string NoneImageText { set { } }
-        public string CustomFieldsNotDefinedText { set { } }
+        public string CustomFieldsNotDefinedText { set { if (!string.IsNullOrEmpty(value)) defineCustomFields.Text = value; } }
         public string ClearButtonText { set { } }
-        public string ManageButtonText { set { } }
+        public string ManageButtonText { set { if (!string.IsNullOrEmpty(value)) departments.Text = positions.Text = value; } }
 
         #endregion
     }

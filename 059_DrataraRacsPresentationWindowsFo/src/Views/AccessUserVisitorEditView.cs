@@ -22,6 +22,8 @@ namespace Dratara.Racs.Presentation.WindowsForms.Common.Views
             set => base.EventsHandler = value;
         }
 
+        protected override void OnShowCompaniesCommand() => EventsHandler?.OnShowCompanyEditViewCommand();
+
         public void FillControls(AccessUserVisitor accessUserVisitor)
         {
             ShowVisitor(accessUserVisitor, true);

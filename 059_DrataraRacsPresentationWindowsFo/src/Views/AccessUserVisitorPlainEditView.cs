@@ -1,5 +1,5 @@
 // The plainest working form of the visitor add and edit dialogs, which no file holds: one labelled editor for each
-// value their presenters read and the choice lists they fill. AccessUserVisitorAddView and AccessUserVisitorEditView
+// value their presenters read and the choice lists they fill, with the companies' editor. AccessUserVisitorAddView and AccessUserVisitorEditView
 // are this form.
 using System;
 using System.Collections.Generic;
@@ -26,6 +26,9 @@ namespace Dratara.Racs.Presentation.WindowsForms.Views
             lastName = TextField("LabelLastName", "Last name");
             group = ChoiceField("LabelGroup", "Group");
             company = ChoiceField("LabelCompany", "Company");
+            var companies = new Button { Text = "Companies", AutoSize = true };
+            companies.Click += (s, e) => OnShowCompaniesCommand();
+            AddRow("ButtonCompanies", "", companies);
             email = TextField("LabelEmail", "E-mail");
             phone = TextField("LabelPhone", "Phone");
             address = TextField("LabelAddress", "Address");
@@ -41,6 +44,11 @@ namespace Dratara.Racs.Presentation.WindowsForms.Views
             toWhom = TextField("LabelToWhom", "To whom");
             remarks = TextField("LabelRemarks", "Remarks");
             description = TextField("Description", "Description");
+        }
+
+        /// <summary>Opens the editor of the visitors' companies.</summary>
+        protected virtual void OnShowCompaniesCommand()
+        {
         }
 
         #region Shared members of the add and edit views

@@ -110,12 +110,20 @@ namespace Dratara.Racs.Application.Presenters.StandardView
         }
 
 
+        /// <summary>Edits the departments; the choice is filled again, keeping the department chosen while it stays.</summary>
         public void OnShowDepartmentEditViewCommand()
         {
+            var selected = DialogView.DepartmentID;
+            DialogView.FillDepartments(UniversalDictionaryItemEditViewPresenter.Edit(Services, View, UniversalDictionaryItemType.UserDepartment));
+            DialogView.SetDepartmentEditValue(selected);
         }
 
+        /// <summary>Edits the positions, as the departments.</summary>
         public void OnShowPositionEditViewCommand()
         {
+            var selected = DialogView.PositionID;
+            DialogView.FillPositions(UniversalDictionaryItemEditViewPresenter.Edit(Services, View, UniversalDictionaryItemType.UserPosition));
+            DialogView.SetPositionEditValue(selected);
         }
     }
 }

@@ -11,6 +11,7 @@ using Dratara.Racs.Application.Views.StandardView.Common;
 using Dratara.Racs.Domain.MainModule.Entities;
 using Dratara.Racs.Domain.MainModule.Enumerations;
 using Dratara.Racs.Domain.MainModule.Helpers;
+using Dratara.Racs.Domain.MainModule.Localization;
 using IServiceProvider = Dratara.Application.Services.Core.IServiceProvider;
 
 namespace Dratara.Racs.Application.Presenters.StandardView
@@ -25,6 +26,9 @@ namespace Dratara.Racs.Application.Presenters.StandardView
     [ViewPresenter]
     public class AccessUserPersonListViewPresenter : EntityListViewPresenter<IAccessUserPersonListView, AccessUserPerson>, IAccessUserPersonListViewEvents
     {
+        private AccessUserPersonAddViewPresenter _added;
+        private AccessUserPersonEditViewPresenter _edited;
+
         public AccessUserPersonListViewPresenter(IServiceProvider services, string viewRunParameters)
             : base(services, viewRunParameters)
         {
@@ -87,7 +91,39 @@ namespace Dratara.Racs.Application.Presenters.StandardView
 
         protected override IAddViewPresenter CreateAddViewPresenter()
         {
-            return new AccessUserPersonAddViewPresenter(Services, null);
+            return _added = new AccessUserPersonAddViewPresenter(Services, null);
+        }
+
+        /// <summary>Adds a person; the custom field definitions open after the dialog when it asked for them.</summary>
+        protected override bool ShowAddView(out int addedRowId)
+        {
+            var added = base.ShowAddView(out addedRowId);
+            OpenCustomFieldDefinitionsWhen(added && _added.ShouldBeCustomFieldDefinitionModuleOpened);
+            return added;
+        }
+
+        protected override bool ShowEditView(object rowId)
+        {
+            var edited = base.ShowEditView(rowId);
+            OpenCustomFieldDefinitionsWhen(edited && _edited.ShouldBeCustomFieldDefinitionModuleOpened);
+            return edited;
+        }
+
+        /// <summary>Opens the custom field definitions with no row chosen, as the persons' tree node does.</summary>
+        private void OpenCustomFieldDefinitionsWhen(bool asked)
+        {
+            if (!asked)
+            {
+                return;
+            }
+            var presenters = Services.GetService<IViewPresenterManager>();
+            var definitions = presenters.GetPresenterInstance<ICustomFieldDefinitionMasterDetailsViewPresenter>()
+                ?? presenters.CreatePresenterInstance<ICustomFieldDefinitionMasterDetailsViewPresenter>();
+            definitions.ShowView(ShowMode.Front, new MasterDetailsViewParameters
+            {
+                Caption = SystemObjectNames.CustomFieldDefinitionPlural,
+                ParametersType = MasterDetailsViewParametersType.DoNotOpenAnyRowWithLastUpdatedObject
+            });
         }
 
         protected override object CreateAddViewParameters()
@@ -97,7 +133,7 @@ namespace Dratara.Racs.Application.Presenters.StandardView
 
         protected override IEditViewPresenter CreateEditViewPresenter(int id)
         {
-            return new AccessUserPersonEditViewPresenter(Services, null);
+            return _edited = new AccessUserPersonEditViewPresenter(Services, null);
         }
 
         /// <summary>Chooses the template the focused person's card is printed with, or opens the card templates.</summary>

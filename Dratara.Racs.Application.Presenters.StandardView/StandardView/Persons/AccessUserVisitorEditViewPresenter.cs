@@ -76,8 +76,12 @@ namespace Dratara.Racs.Application.Presenters.StandardView
             PersonService.Update(original, modified, clientWins);
         }
 
+        /// <summary>Edits the visitors' companies; the choice is filled again, keeping the company chosen while it stays.</summary>
         public void OnShowCompanyEditViewCommand()
         {
+            var selected = DialogView.CompanyID;
+            DialogView.FillCompanies(UniversalDictionaryItemEditViewPresenter.Edit(Services, View, UniversalDictionaryItemType.VisitorCompany));
+            DialogView.SetCompanyEditValue(selected);
         }
     }
 }
