@@ -88,16 +88,33 @@ namespace Dratara.Racs.Application.Presenters.StandardView
             return PersonService.Insert(entity);
         }
 
+        /// <summary>The dialog takes the data of the visitor the operator chooses, as the online management wizard does.</summary>
         public void OnReadExistingVisitor()
         {
+            var select = new AccessUserVisitorSelectViewPresenter(Services, null);
+            if (Equals(select.ShowModal(null, View), AssignViewDialogResult.Success)
+                && PersonService.GetById(select.AssignedRowIds[0]) is AccessUserVisitor visitor)
+            {
+                DialogView.FillDataFromExistingVisitor(visitor);
+            }
         }
 
+        /// <summary>The dialog takes the names read from an identity document at the OCR reader.</summary>
         public void OnReadVisitorFromOCRReader()
         {
+            var read = new OcrDataReadViewPresenter(Services, null);
+            if (Equals(read.ShowModal(null, View), EditViewDialogResult.Success))
+            {
+                DialogView.FillDataFromOCR(read.ReadData);
+            }
         }
 
+        /// <summary>Edits the visitors' companies; the choice is filled again, keeping the company chosen while it stays.</summary>
         public void OnShowCompanyAddViewCommand()
         {
+            var selected = DialogView.CompanyID;
+            DialogView.FillCompanies(UniversalDictionaryItemEditViewPresenter.Edit(Services, View, UniversalDictionaryItemType.VisitorCompany));
+            DialogView.SetCompanyEditValue(selected);
         }
     }
 }
