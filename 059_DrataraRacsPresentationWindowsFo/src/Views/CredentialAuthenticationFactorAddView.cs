@@ -10,16 +10,19 @@ using Dratara.Racs.Domain.MainModule.Entities;
 
 namespace Dratara.Racs.Presentation.WindowsForms.Views
 {
-    /// <summary>A new factor's fields, with the notification of its holder by SMS or e-mail.</summary>
+    /// <summary>A new factor's fields, with a random PIN to be generated and the notification of its holder by SMS or e-mail.</summary>
     public class CredentialAuthenticationFactorAddView : CredentialAuthenticationFactorPlainEditView, ICredentialAuthenticationFactorAddView
     {
         private readonly CheckBox sendSms, sendMail;
         private readonly ComboBox smsGates, smtpSettings;
         private readonly TextBox phone, email;
+        private readonly Button generateRandomPin = new Button { Text = "Generate random PIN", AutoSize = true };
 
         public CredentialAuthenticationFactorAddView()
         {
             Height = 760;
+            generateRandomPin.Click += (s, e) => EventsHandler?.OnGeneratePinCode();
+            AddRow("ButtonGenerateRandomPin", "", generateRandomPin);
             sendSms = CheckField("CheckBoxSendSmsText", "Send SMS");
             smsGates = ChoiceField("ComboBoxSmsGatesText", "SMS gate");
             phone = TextField("LabelPhone", "Phone");
@@ -35,6 +38,7 @@ namespace Dratara.Racs.Presentation.WindowsForms.Views
         }
 
         protected override void OnSelectedFormatTypeChanged() => EventsHandler?.OnSelectedFormatTypeChanged();
+        protected override void OnReadFromFingerprintReaderCommand() => EventsHandler?.OnReadFromFingerprintReaderCommand();
 
         public void SetDefaultValues(CredentialAuthenticationFactor credentialAuthenticationFactor) => ShowFactor(credentialAuthenticationFactor, false);
         public void FillControls(IList<ListItem> authenticationFactorsDisableItems) => FillDisableItems(authenticationFactorsDisableItems);
@@ -85,7 +89,7 @@ namespace Dratara.Racs.Presentation.WindowsForms.Views
         public string Phone { get => phone.Text; set => phone.Text = value; }
         public string Email { get => email.Text; set => email.Text = value; }
 
-        public string ButtonGenerateRandomPinText { set { } }
+        public string ButtonGenerateRandomPinText { set { if (!string.IsNullOrEmpty(value)) generateRandomPin.Text = value; } }
         public string FactorAlreadyExistViewFormCaption { get; set; }
         public string FactorAlreadyExistViewLabelCredentialName { get; set; }
         public string FactorAlreadyExistViewLabelFactorName { get; set; }

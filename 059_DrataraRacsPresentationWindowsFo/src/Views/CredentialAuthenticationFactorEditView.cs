@@ -19,6 +19,7 @@ namespace Dratara.Racs.Presentation.WindowsForms.Views
         }
 
         protected override void OnSelectedFormatTypeChanged() => EventsHandler?.OnSelectedFormatTypeChanged();
+        protected override void OnReadFromFingerprintReaderCommand() => EventsHandler?.OnReadFromFingerprintReaderCommand();
 
         public void FillControls(CredentialAuthenticationFactor credentialAuthenticationFactor, IList<ListItem> authenticationFactorsDisableItems)
         {

@@ -14,6 +14,7 @@ namespace Dratara.Racs.Presentation.WindowsForms.Views
         private readonly TextBox value;
         private IList<CredentialAuthenticationFactorType> _factorTypes = new List<CredentialAuthenticationFactorType>();
         private byte[] _additionalData;
+        private readonly Button readFromFingerprintReader = new Button { Text = "Read from fingerprint reader", AutoSize = true };
 
         public CredentialAuthenticationFactorFindView()
         {
@@ -21,6 +22,8 @@ namespace Dratara.Racs.Presentation.WindowsForms.Views
             factorType = ChoiceField("LabelFormatType", "Format");
             factorType.SelectedIndexChanged += (s, e) => EventsHandler?.OnSelectedFormatTypeChanged();
             value = TextField("LabelValue", "Value");
+            readFromFingerprintReader.Click += (s, e) => EventsHandler?.OnReadFromFingerprintReaderCommand();
+            AddRow("ButtonReadFromFingerprintReader", "", readFromFingerprintReader);
         }
 
         public new ICredentialAuthenticationFactorFindViewEvents EventsHandler
@@ -52,7 +55,7 @@ namespace Dratara.Racs.Presentation.WindowsForms.Views
         public string GroupHeaderFactorValueCaption { set { } }
         public string InvalidFactorValueMessage { set { } }
         public string ButtonReadFromReaderText { set { } }
-        public string ButtonReadFromFingerprintReader { set { } }
+        public string ButtonReadFromFingerprintReader { set { if (!string.IsNullOrEmpty(value)) readFromFingerprintReader.Text = value; } }
         public string ButtonSaveCardCodeText { set { } }
         public string GroupFingerprintIndexText { set { } }
         public string LabelFingerprintReadProperly { set { } }

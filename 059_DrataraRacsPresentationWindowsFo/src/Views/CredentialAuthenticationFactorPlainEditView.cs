@@ -23,6 +23,7 @@ namespace Dratara.Racs.Presentation.WindowsForms.Views
         protected readonly CheckedListBox credentialDataInputs = new CheckedListBox { Height = 60 };
         private IList<CredentialAuthenticationFactorType> _factorTypes = new List<CredentialAuthenticationFactorType>();
         protected byte[] additionalData;
+        private readonly Button readFromFingerprintReader = new Button { Text = "Read from fingerprint reader", AutoSize = true };
 
         public CredentialAuthenticationFactorPlainEditView()
         {
@@ -35,6 +36,8 @@ namespace Dratara.Racs.Presentation.WindowsForms.Views
             value = TextField("LabelValue", "Value");
             retypedValue = TextField("LabelRetypeValue", "Retype value");
             hexValue = TextField("LabelHexValue", "Hex value");
+            readFromFingerprintReader.Click += (s, e) => OnReadFromFingerprintReaderCommand();
+            AddRow("ButtonReadFromFingerprintReader", "", readFromFingerprintReader);
             AddRow("GroupFingerprintIndexText", "Fingerprint index", index);
             pin = TextField("LabelPin", "PIN");
             retypedPin = TextField("LabelRetypePin", "Retype PIN");
@@ -51,6 +54,11 @@ namespace Dratara.Racs.Presentation.WindowsForms.Views
 
         /// <summary>Tells the events handler that the operator chose another format.</summary>
         protected virtual void OnSelectedFormatTypeChanged()
+        {
+        }
+
+        /// <summary>Asks the events handler for the value of the finger read at the fingerprint reader.</summary>
+        protected virtual void OnReadFromFingerprintReaderCommand()
         {
         }
 
@@ -154,7 +162,7 @@ namespace Dratara.Racs.Presentation.WindowsForms.Views
         public string GroupHeaderFactorValueCaption { set { } }
         public string InvalidFactorValueMessage { set { } }
         public string ButtonReadFromReaderText { set { } }
-        public string ButtonReadFromFingerprintReader { set { } }
+        public string ButtonReadFromFingerprintReader { set { if (!string.IsNullOrEmpty(value)) readFromFingerprintReader.Text = value; } }
         public string ButtonSaveCardCodeText { set { } }
         public string LabelFingerprintReadProperly { set { } }
         public string LabelFingerprintNorReadYet { set { } }

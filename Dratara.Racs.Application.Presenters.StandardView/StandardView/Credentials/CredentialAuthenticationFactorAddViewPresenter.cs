@@ -63,8 +63,15 @@ namespace Dratara.Racs.Application.Presenters.StandardView
         {
         }
 
+        /// <summary>A random PIN of four digits is the value, shown to the operator in its own dialog.</summary>
         public void OnGeneratePinCode()
         {
+            var pin = new System.Random().Next(10000).ToString("D4");
+            DialogView.FillValue(pin);
+            using (var form = new Dratara.Presentation.WindowsForms.Common.Views.GeneratedRandomPinForm(pin))
+            {
+                DialogView.ShowRandomPinFormDialog(form);
+            }
         }
 
         public void OnGenerateMobileFactorPinCode()
@@ -79,8 +86,14 @@ namespace Dratara.Racs.Application.Presenters.StandardView
         {
         }
 
+        /// <summary>The value is the template of the finger read at the fingerprint reader.</summary>
         public void OnReadFromFingerprintReaderCommand()
         {
+            var value = FingerprintReading.Read(Services, ViewLoader);
+            if (value != null)
+            {
+                DialogView.FillValue(value);
+            }
         }
 
         public void OnGenerateRandomMobileFactorValue()

@@ -68,8 +68,14 @@ namespace Dratara.Racs.Application.Presenters.StandardView
         {
         }
 
+        /// <summary>The value is the template of the finger read at the fingerprint reader.</summary>
         public void OnReadFromFingerprintReaderCommand()
         {
+            var value = FingerprintReading.Read(Services, ViewLoader);
+            if (value != null)
+            {
+                DialogView.FillValue(value);
+            }
         }
 
         public void OnGenerateRandomMobileFactorValue()
