@@ -106,9 +106,14 @@ namespace Dratara.Racs.Application.Presenters.StandardView
             }
         }
 
-        /// <summary>The list's errors, each item's marked in the list and the focused one's beside its fields.</summary>
+        /// <summary>
+        /// The list's errors, each item's marked in the list and the focused one's beside its fields; what stands in the
+        /// fields is the focused item's, also when they were not left before OK.
+        /// </summary>
         protected override ValidationResult Validate()
         {
+            DialogView.UpdateFocusedItemNameOnGrid();
+            DialogView.UpdateFocusedItemDescriptionOnGrid();
             var result = new ValidationResult();
             foreach (var info in DialogView.UniversalDictionaryItems.SelectMany(item => item.GetValidationResult()))
             {
