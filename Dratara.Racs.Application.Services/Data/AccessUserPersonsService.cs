@@ -83,6 +83,20 @@ namespace Dratara.Racs.Application.Services.Data
             return Store<AccessUserVisitor>().Find(v => !v.IsTemplate && v.ModificationInfo.Deleted);
         }
 
+        /// <summary>
+        /// Updates the person with the custom field values it holds now (those it held before are replaced).
+        /// </summary>
+        public override void Update(AccessUserPerson orginal, AccessUserPerson modified, bool clientWins)
+        {
+            base.Update(orginal, modified, clientWins);
+            if (modified.CustomFieldValues == null)
+                return;
+            foreach (var value in PartsOf<AccessUserCustomFieldValue>("PersonID", modified.ID))
+                RemovePart<AccessUserCustomFieldValue>(value.ID);
+            foreach (var value in modified.CustomFieldValues)
+                AddPart("PersonID", modified.ID, new AccessUserCustomFieldValue { DefinitionID = value.DefinitionID, Value = value.Value, UpdateBy = value.UpdateBy });
+        }
+
         public void Restore(AccessUserPerson entity)
         {
             Change<AccessUserPerson>(entity.ID, p => p.ModificationInfo.Deleted = false);

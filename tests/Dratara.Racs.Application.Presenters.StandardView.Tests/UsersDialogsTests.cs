@@ -73,16 +73,22 @@ namespace Dratara.Racs.Application.Presenters.StandardView.Tests
         }
 
         [Fact]
-        public void ThePersonEditDialogKeepsThePersonsFobsLimit()
+        public void ThePersonEditDialogKeepsThePersonsFobsLimitAndStoresItsCustomFieldValues()
         {
             var services = ScreensHost.CreateServices(_database);
             var person = new AccessUserPerson { Name = "Fay Fobs", FobsLimit = 3 };
-            _database.Save(person);
+            var shift = new CustomFieldDefinition { Name = "Shift" };
+            _database.Save(person, shift);
 
-            Assert.True(ScreensHost.RunDialog(() => new AccessUserPersonEditViewPresenter(services, null).ShowDialog(r => { }, new EditViewParameters { Id = person.ID }),
-                dialog => ScreensHost.Find<SimpleButton>(dialog, "btnOK").PerformClick()));
+            Assert.True(ScreensHost.RunDialog(() => new AccessUserPersonEditViewPresenter(services, null).ShowDialog(r => { }, new EditViewParameters { Id = person.ID }), dialog =>
+            {
+                ScreensHost.Find<TextBox>(dialog, "CustomField" + shift.ID).Text = "Morning";
+                ScreensHost.Find<SimpleButton>(dialog, "btnOK").PerformClick();
+            }));
 
-            Assert.Equal(3, services.GetService<IServerProxy>().GetService<IAccessUserPersonProxyService>().GetById(person.ID).FobsLimit);
+            var stored = services.GetService<IServerProxy>().GetService<IAccessUserPersonProxyService>().GetById(person.ID);
+            Assert.Equal(3, stored.FobsLimit);
+            Assert.Equal(new[] { "Morning" }, stored.CustomFieldValues.Where(v => v.DefinitionID == shift.ID).Select(v => v.Value));
         }
 
         [Fact]
@@ -108,7 +114,7 @@ namespace Dratara.Racs.Application.Presenters.StandardView.Tests
         }
 
         [Fact]
-        public void TheFactorAddDialogStoresTheTypedValueOnTheCredential()
+        public void TheFactorAddDialogStoresTheTypedPinOnTheCredentialOnceItsRetypeMatches()
         {
             var services = ScreensHost.CreateServices(_database);
             var credentials = services.GetService<IServerProxy>().GetService<IAccessCredentialProxyService>();
@@ -123,13 +129,42 @@ namespace Dratara.Racs.Application.Presenters.StandardView.Tests
                 var format = ScreensHost.Find<ComboBox>(dialog, "FormatType");
                 format.SelectedIndex = format.FindStringExact("PIN code");
                 ScreensHost.Find<TextBox>(dialog, "Name").Text = "Desk PIN";
-                ScreensHost.Find<TextBox>(dialog, "Value").Text = "4321";
-                ScreensHost.Find<TextBox>(dialog, "RetypeValue").Text = "4321";
+                ScreensHost.Find<TextBox>(dialog, "Pin").Text = "4321";
+                ScreensHost.Find<TextBox>(dialog, "RetypePin").Text = "4312";
+                ScreensHost.Find<SimpleButton>(dialog, "btnOK").PerformClick();
+                Assert.True(dialog.Visible);
+                ScreensHost.Find<TextBox>(dialog, "RetypePin").Text = "4321";
                 ScreensHost.Find<SimpleButton>(dialog, "btnOK").PerformClick();
             }));
             Assert.Equal(AddViewDialogResult.Success, result);
             var stored = credentials.GetAuthenticationFactors(credentialId).Single();
             Assert.Equal(new object[] { "Desk PIN", pin.ID, "4321" }, new object[] { stored.Name, stored.FactorTypeID, stored.Value });
+        }
+
+        [Fact]
+        public void TheCardBoxsAddStoresTheNewFactorInTheCardBox()
+        {
+            var services = ScreensHost.CreateServices(_database);
+            var credentials = services.GetService<IServerProxy>().GetService<IAccessCredentialProxyService>();
+            var document = new CredentialAuthenticationFactorMasterDetailsViewPresenter(services, null);
+            document.ShowView(ShowMode.Default, new MasterDetailsViewParameters { ParametersType = MasterDetailsViewParametersType.Collection,
+                Caption = Racs.Domain.MainModule.Localization.SystemObjectNames.CardBox });
+            ScreensHost.Pump();
+            try
+            {
+                Assert.True(ScreensHost.RunDialog(((Dratara.Application.Views.StandardView.Core.IListViewEvents)document.ListPresenter).OnAddCommand, dialog =>
+                {
+                    ScreensHost.Find<TextBox>(dialog, "Name").Text = "Spare 66";
+                    ScreensHost.Find<TextBox>(dialog, "Value").Text = "6606";
+                    ScreensHost.Find<SimpleButton>(dialog, "btnOK").PerformClick();
+                }));
+            }
+            finally
+            {
+                ((Control)document.View).FindForm().Close();
+            }
+            Assert.Empty(ScreensHost.Errors(services));
+            Assert.Contains(credentials.GetAuthenticationFactorsFromCardBox(), f => f.Name == "Spare 66");
         }
 
         [Fact]

@@ -37,14 +37,15 @@ namespace Dratara.Racs.Application.Presenters.StandardView
         {
             Name = DialogView.FactorName,
             FactorTypeID = DialogView.FactorType?.ID ?? 0,
-            Value = DialogView.Value,
+            Value = CredentialAuthenticationFactorValues.ValueOf(DialogView.FactorType, DialogView.Value, DialogView.FactorSecurityKey),
             Description = DialogView.Memo,
             AccessCredentialID = OwnerId == 0 ? (int?)null : OwnerId
         };
 
-        /// <summary>A retyped value must match the value.</summary>
+        /// <summary>A retyped value must match the value, a retyped PIN the PIN.</summary>
         protected override Dratara.Infrastructure.Data.Validation.ValidationResult Validate() =>
-            CredentialAuthenticationFactorValues.Validate(base.Validate(), DialogView.Value, DialogView.RetypedValue);
+            CredentialAuthenticationFactorValues.Validate(base.Validate(), DialogView.Value, DialogView.RetypedValue,
+                DialogView.FactorSecurityKey, DialogView.RetypedFactorSecurityKey);
 
         protected override int InsertEntity(CredentialAuthenticationFactor entity) =>
             Services.Data<IAccessCredentialProxyService>().InsertAuthenticationFactor(OwnerId, entity, true);

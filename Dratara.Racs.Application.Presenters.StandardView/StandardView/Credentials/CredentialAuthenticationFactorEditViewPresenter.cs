@@ -40,13 +40,14 @@ namespace Dratara.Racs.Application.Presenters.StandardView
         {
             entity.Name = DialogView.FactorName;
             entity.FactorTypeID = DialogView.FactorType?.ID ?? entity.FactorTypeID;
-            entity.Value = DialogView.Value;
+            entity.Value = CredentialAuthenticationFactorValues.ValueOf(DialogView.FactorType, DialogView.Value, DialogView.FactorSecurityKey);
             entity.Description = DialogView.Memo;
         }
 
-        /// <summary>A retyped value must match the value.</summary>
+        /// <summary>A retyped value must match the value, a retyped PIN the PIN.</summary>
         protected override Dratara.Infrastructure.Data.Validation.ValidationResult Validate() =>
-            CredentialAuthenticationFactorValues.Validate(base.Validate(), DialogView.Value, DialogView.RetypedValue);
+            CredentialAuthenticationFactorValues.Validate(base.Validate(), DialogView.Value, DialogView.RetypedValue,
+                DialogView.FactorSecurityKey, DialogView.RetypedFactorSecurityKey);
 
         protected override void UpdateEntity(CredentialAuthenticationFactor original, CredentialAuthenticationFactor modified, bool clientWins) =>
             Credentials.UpdateAuthenticationFactor(original, modified, clientWins);

@@ -37,6 +37,9 @@ namespace Dratara.Racs.Application.Presenters.StandardView
         private bool IsCardBox => MasterDetailsViewParameters?.ParametersType == MasterDetailsViewParametersType.Collection
             && MasterDetailsViewParameters.Caption != null && MasterDetailsViewParameters.Caption == SystemObjectNames.CardBox;
 
+        /// <summary>The credential the factors are added to: in the card box, the card box's own (the credential template).</summary>
+        protected override int OwnerId => IsCardBox ? Credentials.GetTemplate()?.ID ?? 0 : base.OwnerId;
+
         protected override IEnumerable<CredentialAuthenticationFactor> GetEntities() =>
             IsCardBox ? Credentials.GetAuthenticationFactorsFromCardBox() : Credentials.GetAuthenticationFactors(OwnerId);
 
