@@ -52,6 +52,35 @@ namespace Dratara.Racs.Application.Presenters.StandardView.Tests
         }
 
         [Fact]
+        public void ADevicesAddNamesEachDriverOfItsListAndRefusesADeviceWithNoName()
+        {
+            var services = ScreensHost.CreateServices(_database);
+            var add = new CctvDeviceAddViewPresenter(services, null);
+            string[] drivers = null;
+            var stayed = false;
+
+            Assert.True(ScreensHost.RunDialog(() => add.ShowDialog(r => { }, new AddViewParameters()), dialog =>
+            {
+                ScreensHost.RunDialog(add.OnChangeProviderCommand, list =>
+                {
+                    var providers = ScreensHost.Find<ListBox>(list);
+                    drivers = providers.Items.Cast<Dratara.Infrastructure.Cctv.Common.ICameraProviderInfo>()
+                        .Select(p => providers.GetItemText(p).StartsWith(p.Name) ? "named" : providers.GetItemText(p)).Distinct().ToArray();
+                    list.Close();
+                });
+                ScreensHost.Find<TextEdit>(dialog, "txtName").Text = " ";
+                ScreensHost.Find<TextEdit>(dialog, "txtAddress").Text = "127.0.0.1";
+                ScreensHost.Find<SimpleButton>(dialog, "btnOK").PerformClick();
+                stayed = dialog.Visible;
+                dialog.Close();
+            }));
+
+            Assert.Equal(new[] { "named" }, drivers);
+            Assert.True(stayed);
+            Assert.DoesNotContain(services.GetService<IServerProxy>().GetService<ICctvDeviceProxyService>().GetAll(), d => d.Address == "127.0.0.1" && string.IsNullOrWhiteSpace(d.Name));
+        }
+
+        [Fact]
         public void TheImageLinksViewShowsTheFocusedLinksObjectAndEventsAndAnEventRemovedFromItIsNoLongerAssigned()
         {
             var services = ScreensHost.CreateServices(_database);

@@ -8,7 +8,7 @@ namespace Dratara.Racs.Presentation.WindowsForms.Views
     /// <summary>The camera drivers installed, one a line (name, vendor, model, SDK version); OK takes the one chosen.</summary>
     public class CctvProviderListView : PlainFieldsEditView, ICctvProviderListView
     {
-        private readonly ListBox providers = new ListBox { Height = 240 };
+        private readonly ListBox providers = new ListBox { Height = 240, FormattingEnabled = true };
 
         public CctvProviderListView()
         {

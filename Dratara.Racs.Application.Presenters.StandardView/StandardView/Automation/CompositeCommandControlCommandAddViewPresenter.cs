@@ -1,5 +1,6 @@
 using Dratara.Application.Presenters.Core;
 using Dratara.Domain.Core;
+using Dratara.Infrastructure.Data.Validation;
 using Dratara.Racs.Application.Presenters.StandardView.Common;
 using Dratara.Racs.Application.Services.Data;
 using Dratara.Racs.Application.Views.StandardView.Common;
@@ -35,6 +36,9 @@ namespace Dratara.Racs.Application.Presenters.StandardView
         {
             DialogView.FillControlCommands(this.DataService<IAccessControllerProxyService>().GetAllControlCommands());
         }
+
+        /// <summary>A row that points at no control command is refused.</summary>
+        protected override ValidationResult Validate() => RequiredValues.Choice(base.Validate(), DialogView.ControlCommandId, "ControlCommandId", "control command");
 
         protected override void ReadView(CompositeCommandControlCommand entity)
         {

@@ -1,6 +1,7 @@
 using Dratara.Application.Presenters.Core;
 using Dratara.Domain.Core;
 using Dratara.Infrastructure.Cctv.Persistance;
+using Dratara.Infrastructure.Data.Validation;
 using Dratara.Racs.Application.Services.Data;
 using Dratara.Racs.Application.Views.StandardView;
 using IServiceProvider = Dratara.Application.Services.Core.IServiceProvider;
@@ -44,6 +45,9 @@ namespace Dratara.Racs.Application.Presenters.StandardView
                 view.ShowHideAdditionalParametersTextBox, view.ShowHideRtspAddressTextBox, view.ShowHideSslCheckBox, view.ShowHideRtspPort, view.ShowHidePathEdit);
             view.ShowHideDiscoveryButton(info?.IsDiscoverableDevice ?? false);
         }
+
+        /// <summary>A device with no name is refused (it is no named entity, whose own rule would).</summary>
+        protected override ValidationResult Validate() => RequiredValues.Name(base.Validate(), DialogView.ObjectName);
 
         protected override CctvDevice ReadEntity()
         {

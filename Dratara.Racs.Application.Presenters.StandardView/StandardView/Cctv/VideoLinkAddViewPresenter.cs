@@ -4,6 +4,7 @@ using Dratara.Application.Presenters.Core;
 using Dratara.Application.Services.Core.ServerProxy;
 using Dratara.Domain.Core;
 using Dratara.Infrastructure.Cctv.Persistance;
+using Dratara.Infrastructure.Data.Validation;
 using Dratara.Racs.Application.Services.Data;
 using Dratara.Racs.Application.Views.StandardView;
 using IServiceProvider = Dratara.Application.Services.Core.IServiceProvider;
@@ -37,6 +38,9 @@ namespace Dratara.Racs.Application.Presenters.StandardView
                 DialogView.SetDefaultValues(new VideoLink());
             });
         }
+
+        /// <summary>A video link with no name is refused (it is no named entity, whose own rule would).</summary>
+        protected override ValidationResult Validate() => RequiredValues.Name(base.Validate(), DialogView.VideoLinkName);
 
         protected override VideoLink ReadEntity()
         {

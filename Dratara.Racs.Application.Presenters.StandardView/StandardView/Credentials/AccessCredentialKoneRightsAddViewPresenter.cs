@@ -1,5 +1,6 @@
 using System.Linq;
 using Dratara.Application.Presenters.Core;
+using Dratara.Infrastructure.Data.Validation;
 using Dratara.Racs.Application.Services.Data;
 using Dratara.Racs.Application.Views.StandardView.Common;
 using Dratara.Racs.Domain.MainModule.Entities;
@@ -28,6 +29,9 @@ namespace Dratara.Racs.Application.Presenters.StandardView
             DialogView.FillKoneAccessRights(Services.Data<IKoneAccessRightsProxyService>().GetAll().ToList());
             DialogView.FillKoneTimeZones(Services.Data<IKoneTimeZoneProxyService>().GetAll().ToList());
         }
+
+        /// <summary>A row that points at no KONE access right is refused.</summary>
+        protected override ValidationResult Validate() => RequiredValues.Choice(base.Validate(), DialogView.KoneAccessRightID, "KoneAccessRightID", "KONE access right");
 
         protected override AccessCredentialKoneAccessRights ReadEntity()
         {

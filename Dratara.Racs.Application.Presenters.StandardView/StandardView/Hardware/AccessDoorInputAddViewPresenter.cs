@@ -5,6 +5,7 @@ using Dratara.Application.Presenters.Core;
 using Dratara.Application.Presenters.StandardView.Core;
 using Dratara.Domain.Core.Entities;
 using Dratara.Domain.Core;
+using Dratara.Infrastructure.Data.Validation;
 using Dratara.Racs.Application.Services.Data;
 using Dratara.Racs.Application.Views.StandardView;
 using Dratara.Racs.Domain.MainModule.Entities;
@@ -50,6 +51,9 @@ namespace Dratara.Racs.Application.Presenters.StandardView
             DialogView.FillPoints(GetProxyService<IAccessPointProxyService>().GetByControllerId(accessControllerId));
             OnFunctionChanged();
         }
+
+        /// <summary>A row that points at no input is refused.</summary>
+        protected override ValidationResult Validate() => RequiredValues.Choice(base.Validate(), DialogView.InputID, "InputID", "input");
 
         protected override AccessDoorInput ReadEntity()
         {

@@ -3,6 +3,7 @@ using System.Linq;
 using Dratara.Application.Commands;
 using Dratara.Application.Presenters.Core;
 using Dratara.Domain.Core;
+using Dratara.Infrastructure.Data.Validation;
 using Dratara.Racs.Application.Services.Data;
 using Dratara.Racs.Application.Views.StandardView;
 using Dratara.Racs.Domain.MainModule.Entities;
@@ -56,6 +57,9 @@ namespace Dratara.Racs.Application.Presenters.StandardView
             DialogView.FillFunctions(_functions);
             OnFunctionChanged();
         }
+
+        /// <summary>A row that points at no input is refused.</summary>
+        protected override ValidationResult Validate() => RequiredValues.Choice(base.Validate(), DialogView.InputID, "InputID", "input");
 
         protected override NetworkInput ReadEntity()
         {

@@ -1,5 +1,6 @@
 using Dratara.Application.Presenters.Core;
 using Dratara.Domain.Core;
+using Dratara.Infrastructure.Data.Validation;
 using Dratara.Racs.Application.Presenters.StandardView.Common;
 using Dratara.Racs.Application.Services.Data;
 using Dratara.Racs.Application.Views.StandardView;
@@ -31,6 +32,9 @@ namespace Dratara.Racs.Application.Presenters.StandardView
                 DialogView.FillFunctions(Services.Data<IFunctionService>().GetAll());
             });
         }
+
+        /// <summary>A row that points at no input is refused.</summary>
+        protected override ValidationResult Validate() => RequiredValues.Choice(base.Validate(), DialogView.InputId, "InputId", "input");
 
         protected override VirtualTerminalInput ReadEntity()
         {
