@@ -97,6 +97,33 @@ namespace Dratara.Racs.Application.Presenters.TreeView
             _modalEditingViewResult = (EditViewDialogResult)result;
         }
 
+        public override AcceptQueryMessageDialogResult ShowModalAcceptDeletingMessage()
+        {
+            return Services.GetService<IViewLoader>().QueryConfirmation(DeleteObjectConfirmMessagesLocalization.GeneralDeleteConfirmation, StandardMessageBoxTitles.Confirmation)
+                ? AcceptQueryMessageDialogResult.Yes : AcceptQueryMessageDialogResult.No;
+        }
+
+        /// <summary>Deletes the node's floor (unlinking what refers to it).</summary>
+        public override DeleteSelectedRowDataFromDatasourceResult DeleteNodeDataFromDatasource()
+        {
+            try
+            {
+                var id = (int)View.GetNodeId();
+                var floors = Services.GetService<IServerProxy>().GetService<IFloorProxyService>();
+                var floor = floors.GetById(id);
+                if (floor == null)
+                    return DeleteSelectedRowDataFromDatasourceResult.NotSelected;
+                floors.Delete(floor, DeleteWithAutoUnlink, false);
+                LastDeletedRowId = id;
+                return DeleteSelectedRowDataFromDatasourceResult.Ok;
+            }
+            catch (Exception exception)
+            {
+                LastException = exception;
+                return DeleteSelectedRowDataFromDatasourceResult.Exception;
+            }
+        }
+
         public override void ShowDocumentView()
         {
             RootFloorTreeNodeViewPresenter.ShowFloors(Services, Services.GetService<IServerProxy>().GetService<IFloorProxyService>().GetById((int)View.GetNodeId()).VirtualControllerID);

@@ -24,5 +24,7 @@ namespace Dratara.Racs.Application.Services.Data
         int Insert(Floor entity);
 
         void Update(Floor original, Floor modified, bool clientWins);
+
+        void Delete(Floor entity, bool autoUnlinkRelatedObjects, bool clientWins);
     }
 }

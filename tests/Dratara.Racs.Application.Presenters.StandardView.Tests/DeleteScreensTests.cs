@@ -61,6 +61,21 @@ namespace Dratara.Racs.Application.Presenters.StandardView.Tests
         }
 
         [Fact]
+        public void A_floor_is_deleted_from_the_floors_document()
+        {
+            var lift = new VirtualController { Name = "Lift 66", Type = VirtualControllerTypes.KONE_VIRTUAL_CONTROLLER,
+                VirtualControllerServer = new Dratara.Domain.Common.Entities.VirtualControllerServer { Name = "Lift server" } };
+            _database.Save(lift);
+            _database.Save(new Floor { VirtualControllerID = lift.ID, FloorNumber = 6, Name = "Roof 66" });
+
+            var left = Delete(new FloorMasterDetailsViewPresenter(_services, VirtualControllerTypes.KONE_VIRTUAL_CONTROLLER.ToString()), "Roof 66");
+
+            Assert.DoesNotContain("Roof 66", left);
+            Assert.Empty(_services.GetService<IServerProxy>().GetService<IFloorProxyService>().GetAllByVirtualControllerId(lift.ID));
+            Assert.Empty(ScreensHost.Errors(_services));
+        }
+
+        [Fact]
         public void Maps_schedules_and_organizations_are_deleted_with_what_they_own_and_deleted_objects_leave_the_organizations_lists()
         {
             var map = new ObjectMap { Name = "Plant plan" };

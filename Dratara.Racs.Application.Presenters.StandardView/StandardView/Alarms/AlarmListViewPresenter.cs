@@ -1,5 +1,6 @@
 using System.Collections.Generic;
 using System.Linq;
+using Dratara.Application.Commands;
 using Dratara.Application.Presenters.Core;
 using Dratara.Application.Presenters.StandardView.Core;
 using Dratara.Application.Services.Core.ServerProxy;
@@ -24,6 +25,10 @@ namespace Dratara.Racs.Application.Presenters.StandardView
         {
             BindCommand(2285, OnOpenSecurityScenarioCommand, RowCommandState);
         }
+
+        /// <summary>Nothing deletes an alarm: Delete is not offered.</summary>
+        public override CommandState GetCommandState(ICommand command) =>
+            command.CommandCode == CommandCodes.Delete ? CommandState.Hidden : base.GetCommandState(command);
 
         private IServerProxy Proxy
         {

@@ -13,7 +13,7 @@ namespace Dratara.Racs.Application.Presenters.StandardView
 {
     /// <summary>
     /// The floors of all the virtual controllers of the type the run parameters name, with their controller; a floor is
-    /// added on its controller's floors folder (the list names no controller), and edited here.
+    /// added on its controller's floors folder (the list names no controller), and edited and deleted here.
     /// </summary>
     [ViewPresenter]
     public class FloorListViewPresenter : EntityListViewPresenter<IFloorListView, Floor>, IFloorListViewEvents
@@ -41,6 +41,8 @@ namespace Dratara.Racs.Application.Presenters.StandardView
             ListView.ShowVirtualControllerColumn();
             ListView.FillControls(rows);
         }
+
+        protected override void DeleteEntity(Floor entity) => Floors.Delete(entity, true, false);
 
         protected override IEditViewPresenter CreateEditViewPresenter(int id) => PresenterManager.CreatePresenterInstance<IFloorEditViewPresenter>(id.ToString());
     }

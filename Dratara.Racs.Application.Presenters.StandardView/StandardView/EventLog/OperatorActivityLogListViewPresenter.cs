@@ -1,5 +1,6 @@
 using System.Collections.Generic;
 using System.Linq;
+using Dratara.Application.Commands;
 using Dratara.Application.Presenters.Core;
 using Dratara.Application.Services.Core.ServerProxy;
 using Dratara.Application.Services.Data;
@@ -24,6 +25,10 @@ namespace Dratara.Racs.Application.Presenters.StandardView
             : base(services, viewRunParameters)
         {
         }
+
+        /// <summary>Nothing deletes an activity log entry: Delete is not offered.</summary>
+        public override CommandState GetCommandState(ICommand command) =>
+            command.CommandCode == CommandCodes.Delete ? CommandState.Hidden : base.GetCommandState(command);
 
         public override short SystemObjectCode => (short)CommonSystemObjectCodes.OperatorActivityLog;
 

@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
+using Dratara.Application.Commands;
 using Dratara.Application.Presenters.Core;
 using Dratara.Application.Services.Data;
 using Dratara.Domain.Core.Entities;
@@ -22,6 +23,10 @@ namespace Dratara.Racs.Application.Presenters.StandardView
             : base(services, viewRunParameters)
         {
         }
+
+        /// <summary>Nothing deletes a session: Delete is not offered.</summary>
+        public override CommandState GetCommandState(ICommand command) =>
+            command.CommandCode == CommandCodes.Delete ? CommandState.Hidden : base.GetCommandState(command);
 
         public override short SystemObjectCode => (short)CommonSystemObjectCodes.OperatorSession;
 
