@@ -85,6 +85,36 @@ namespace Dratara.Racs.Application.Presenters.StandardView.Tests
         }
 
         [Fact]
+        public void The_schedules_documents_weekly_schedule_tabs_edit_opens_the_week_editor_of_the_focused_schedule()
+        {
+            var schedules = ServerProxy.GetService<IScheduleProxyService>();
+            var schedule = new Schedule { Name = "Porter week" };
+            schedule.ID = schedules.Insert(schedule);
+            var services = ScreensHost.CreateServices(Database);
+            services.AddService<Dratara.Application.Commands.CommandManager.ICommandManager>(new Dratara.Application.Commands.CommandManager.CommandManager(services));
+            services.AddService<Dratara.Application.Commands.CommandTargetManager.ICommandTargetManager>(new Dratara.Application.Commands.CommandTargetManager.CommandTargetManager(services));
+
+            var document = new ScheduleMasterDetailsViewPresenter(services, null);
+            document.ShowView(ShowMode.Document, new MasterDetailsViewParameters { ParametersType = MasterDetailsViewParametersType.Id, Id = schedule.ID });
+            FocusRow((Control)document.ListPresenter.View, "Porter week");
+            var view = (Dratara.Racs.Presentation.WindowsForms.Views.ScheduleMasterDetailsView)document.View;
+            view.TabGroup.SelectedTabPageIndex = 1;
+            ScreensHost.Pump();
+            var week = (Control)view.GetChildView(typeof(Dratara.Cytabex.Application.Views.StandardView.Common.IScheduleWeeklyScheduleDetailsView));
+            var edited = ScreensHost.RunDialog(() => ScreensHost.Find<Dratara.Presentation.WindowsForms.StandardView.Core.DetailControlToolbar>(week).btnEdit.PerformClick(), dialog =>
+            {
+                Find<TextBox>(dialog, "Day2").Text = "07:00-15:00=1";
+                Click(dialog, "btnOK");
+            });
+            var shown = Find<LabelControl>(week, "lblDetails").Text;
+            week.FindForm().Close();
+
+            Assert.True(edited);
+            Assert.Equal("07:00-15:00=1", schedules.GetWeeklySchedule(schedule.ID).Single().TimeValues.Single().Format());
+            Assert.Contains("07:00-15:00=1", shown);
+        }
+
+        [Fact]
         public void The_schedules_document_lists_a_special_events_hours_as_its_edit_dialog_changed_them_and_copies_the_schedule_with_its_week_and_those_hours()
         {
             var schedules = ServerProxy.GetService<IScheduleProxyService>();

@@ -19,6 +19,16 @@ namespace Dratara.Racs.Presentation.WindowsForms.Views
             set => base.EventsHandler = value;
         }
 
+        /// <summary>Shown (its tab chosen), the pane is the first target of the commands: its Edit edits the week.</summary>
+        protected override void OnVisibleChanged(System.EventArgs e)
+        {
+            base.OnVisibleChanged(e);
+            if (Visible)
+            {
+                OnActivated();
+            }
+        }
+
         public void FillControls(DailySchedule[] dailySchedules, IList<ScheduleModeValue> scheduleModeValues, int scheduleType)
         {
             var names = CalendarHelper.GetDayNames();
