@@ -27,7 +27,7 @@ namespace Dratara.Racs.Application.Presenters.StandardView.Tests
         }
 
         [Fact]
-        public void The_event_log_opened_from_a_filter_bears_its_name_and_lists_only_its_entries()
+        public void The_event_log_opened_from_a_filter_bears_its_name_lists_only_its_entries_and_offers_the_stored_filters()
         {
             _database.Save(new EventLogEntry { LoggedOn = new DateTime(2026, 4, 1, 8, 0, 0), EventName = "inside" },
                 new EventLogEntry { LoggedOn = new DateTime(2026, 5, 1, 8, 0, 0), EventName = "outside" });
@@ -43,8 +43,13 @@ namespace Dratara.Racs.Application.Presenters.StandardView.Tests
             ScreensHost.Pump();
 
             var list = (IEventLogEntryListView)((IEventLogEntryMasterDetailsView)presenter.View).ListView;
+            // the toolbar's filter box lists the stored filters
+            var filters = new System.Collections.Generic.List<DevExpress.XtraEditors.LookUpEdit>();
+            void Collect(Control parent) { foreach (Control c in parent.Controls) { if (c is DevExpress.XtraEditors.LookUpEdit l) filters.Add(l); Collect(c); } }
+            Collect((Control)list);
             Assert.Equal("April", presenter.Caption);
             Assert.Equal(new[] { "inside" }, list.EntriesOnView.Select(e => e.EventName).ToArray());
+            Assert.Contains(filters, l => l.Properties.GetDataSourceRowByKeyValue(filterId) != null);
             ((Control)presenter.View).FindForm().Close();
         }
 

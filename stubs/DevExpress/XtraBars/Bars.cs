@@ -439,6 +439,13 @@ namespace DevExpress.XtraBars
             editor.Width = EditWidth;
             editor.EditValue = editValue;
             editor.EditValueChanged += (s, e) => EditValue = editor.EditValue;
+            // a look-up on a bar lists what its repository item is given later (a view fills its choices once the bar is built)
+            if (Edit is DevExpress.XtraEditors.Repository.RepositoryItemLookUpEditBase lookUp)
+            {
+                EventHandler follow = (s, e) => { editor.Properties.Assign(lookUp); editor.EditValue = editValue; };
+                lookUp.DataChanged += follow;
+                editor.Disposed += (s, e) => lookUp.DataChanged -= follow;
+            }
             return new ToolStripControlHost(editor) { AutoSize = false, Width = EditWidth };
         }
     }
