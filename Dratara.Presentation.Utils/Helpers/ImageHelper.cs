@@ -69,7 +69,7 @@ namespace Dratara.Presentation.Utils.Helpers
         }
 
         /// <summary>The image scaled to fit the size, keeping its proportions.</summary>
-        public static Image ResizeImage(Image image, int maxWidth, int maxHeight)
+        public static Image ResizeImage(this Image image, int maxWidth, int maxHeight)
         {
             var ratio = System.Math.Min((double)maxWidth / image.Width, (double)maxHeight / image.Height);
             var width = System.Math.Max(1, (int)(image.Width * ratio));

@@ -9,6 +9,15 @@ namespace Dratara.Racs.Domain.MainModule.Entities
 
         public byte TargetHireController { get; set; }
 
+        /// <summary>The target hire controller of a key depositor's keys, whose assets hold a fixed position in it.</summary>
+        public const byte KeyDepositorHireController = 1;
+
+        /// <summary>True for the type of a key depositor's (RKD) keys.</summary>
+        public bool IsRkdKey()
+        {
+            return TargetHireController == KeyDepositorHireController;
+        }
+
         /// <summary>
         /// The row's state in a list (4: deleted by another user).
         /// </summary>
