@@ -10,12 +10,15 @@ namespace Dratara.Presentation.Components.Map
     public class BackingLayerFactory : IBackingLayerFactory
     {
         /// <summary>
-        /// Raster sources render as one image only in SingleImage mode, otherwise as tiles. An
-        /// unlisted source type throws.
+        /// An image renders as one image, and a raster source too in SingleImage mode, otherwise as
+        /// tiles. An unlisted source type throws.
         /// </summary>
         public IBackingLayer Create(MapBackingLayerData data, DrataraMapControl owner)
         {
             switch (data.SourceType) {
+                case MapBackgroundType.Image:
+                    return new RasterSingleImageLayer(data.Source, owner);
+
                 case MapBackgroundType.Raster:
                     if (data.RenderMode == MapBackgroundRenderMode.SingleImage)
                         return new RasterSingleImageLayer(data.Source, owner);
