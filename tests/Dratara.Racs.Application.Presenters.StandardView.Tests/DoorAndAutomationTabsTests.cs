@@ -111,6 +111,92 @@ namespace Dratara.Racs.Application.Presenters.StandardView.Tests
         }
 
         [Fact]
+        public void TheCompositeCommandsDocumentsSchedulesTabAssignsTheCommandToTheWeekOfTheScheduleChosenAndListsIt()
+        {
+            var server = new CommunicationServer { Name = "Dawn server", ServiceAddress = "127.0.0.1", IsActive = true };
+            _database.Save(server);
+            var composite = new CompositeCommand { Name = "Dawn unlock", CommunicationServerID = server.ID };
+            _database.Save(composite, new Schedule { Name = "Dawns", Type = (byte)ScheduleType.Event });
+
+            var document = new CompositeCommandMasterDetailsViewPresenter(_services, null);
+            document.ShowView(ShowMode.Default, new MasterDetailsViewParameters { ParametersType = MasterDetailsViewParametersType.Id, Id = server.ID });
+            ScreensHost.Pump();
+            var tab = Find((Control)document.View, typeof(Views.StandardView.Common.ICompositeCommandAssignedSchedulesListView));
+            // the schedule's choice, then its week: each dialog worked as it shows
+            var worked = new System.Collections.Generic.List<string>();
+            var timer = new Timer { Interval = 50 };
+            var ticks = 0;
+            timer.Tick += (s, e) =>
+            {
+                var dialog = System.Windows.Forms.Application.OpenForms.Cast<Form>().LastOrDefault(f => f.Visible && f.Modal);
+                var day = dialog == null ? null : ScreensHost.Find<TextBox>(dialog, "Day2");
+                if (dialog == null || worked.Count == (day == null ? 1 : 2))
+                {
+                    return;
+                }
+                if (++ticks > 100)
+                {
+                    dialog.Close();
+                    return;
+                }
+                if (day == null)
+                {
+                    // the schedule chosen once the dialog lists it
+                    var grid = (DevExpress.XtraGrid.Views.Grid.GridView)ScreensHost.Find<DevExpress.XtraGrid.GridControl>(dialog, "gridControl").MainView;
+                    var handle = Enumerable.Range(0, grid.RowCount).FirstOrDefault(h => (grid.GetRow(h) as Schedule)?.Name == "Dawns");
+                    if (!(grid.GetRow(handle) is Schedule chosen) || chosen.Name != "Dawns")
+                    {
+                        return;
+                    }
+                    grid.SelectRow(handle);
+                    worked.Add("select");
+                }
+                else
+                {
+                    day.Text = "05:00-06:00=" + composite.ID;
+                    worked.Add("week");
+                }
+                ((IDialogEvents)ScreensHost.Find<BaseView>(dialog).EventsHandler).OnOkCommand();
+            };
+            timer.Start();
+            ((IAssignedListViewEvents)((IBaseView)tab).EventsHandler).OnAssignCommand();
+            timer.Dispose();
+            var listed = ScreensHost.Column(tab, "Name").Where(v => v.Length > 0).ToArray();
+            ((Control)document.View).FindForm().Close();
+
+            Assert.Equal(new[] { "select", "week" }, worked);
+            Assert.Equal(new[] { "Dawns" }, listed);
+        }
+
+        [Fact]
+        public void AnAddDialogWhoseRequiredChoiceIsLeftEmptyIsRefusedAndStoresNothing()
+        {
+            var controller = new AccessController { Name = "Bare controller", Network = new Network { Name = "Bare LAN" } };
+            _database.Save(controller);
+            var door = new AccessDoor { Name = "Bare door", AccessControllerID = controller.ID, KeypadShortcut = 1 };
+            var composite = new CompositeCommand { Name = "Bare command" };
+            _database.Save(door, composite);
+            var stayed = new System.Collections.Generic.List<bool>();
+            void OkStays(Form dialog)
+            {
+                ScreensHost.Find<SimpleButton>(dialog, "btnOK").PerformClick();
+                stayed.Add(dialog.Visible);
+                dialog.Close();
+            }
+
+            Assert.True(ScreensHost.RunDialog(() => new AccessDoorInputAddViewPresenter(_services, null).ShowDialog(r => { }, new AddViewParameters { Id = door.ID }), OkStays));
+            Assert.True(ScreensHost.RunDialog(() => new CompositeCommandControlCommandAddViewPresenter(_services, null).ShowDialog(r => { }, new AddViewParameters { Id = composite.ID }), OkStays));
+
+            Assert.Equal(new[] { true, true }, stayed);
+            Assert.Empty(Data<IAccessDoorProxyService>().GetAccessDoorInputs(door.ID));
+            using (var context = _database.ContextFactory.Create())
+            {
+                Assert.Empty(context.Set<CompositeCommandControlCommand>().Where(c => c.CompositeCommandID == composite.ID));
+            }
+            Assert.Empty(ScreensHost.Errors(_services));
+        }
+
+        [Fact]
         public void TheCompositeCommandsDocumentsSchedulesTabListsTheSchedulesRunningTheFocusedCommand()
         {
             var server = new CommunicationServer { Name = "Night server", ServiceAddress = "127.0.0.1", IsActive = true };

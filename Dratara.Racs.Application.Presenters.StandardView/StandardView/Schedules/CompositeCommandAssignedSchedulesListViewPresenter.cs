@@ -16,7 +16,8 @@ namespace Dratara.Racs.Application.Presenters.StandardView
     /// <summary>
     /// The event schedules that run the composite command (the view's Id): those whose week or
     /// special events hold a time value of the command. A schedule stops running it when its time
-    /// values are edited, so the list removes nothing itself.
+    /// values are edited, so the list removes nothing itself; Assign opens the week of the schedule chosen, whose
+    /// time values are given the command.
     /// </summary>
     [ViewPresenter]
     public class CompositeCommandAssignedSchedulesListViewPresenter : AssignedListViewPresenter<ICompositeCommandAssignedSchedulesListView>,
@@ -60,6 +61,19 @@ namespace Dratara.Racs.Application.Presenters.StandardView
         protected override void FillView()
         {
             AssignedListView.FillControls(_schedules);
+        }
+
+        /// <summary>Picks a schedule and edits its week (a time value of the command's ID runs it); the list then shows the schedules that run it.</summary>
+        protected override int[] ShowAssignView()
+        {
+            var select = new ScheduleSelectViewPresenter(Services, null);
+            if (MasterId != 0 && Equals(select.ShowModal(new AssignViewParameters { Id = MasterId }, View), AssignViewDialogResult.Success)
+                && Equals(new ScheduleWeeklyScheduleEditViewPresenter(Services, null).ShowModal(new EditViewParameters { Id = select.ScheduleId }, View),
+                    EditViewDialogResult.Success))
+            {
+                RefreshView();
+            }
+            return new int[0];
         }
 
         protected override RemoveSelectedRowAssignFromDatasourceResult RemoveSelectedRowAssignFromDatasource(int[] rowIds)
