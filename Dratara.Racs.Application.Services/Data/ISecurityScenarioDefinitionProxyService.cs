@@ -24,6 +24,8 @@ namespace Dratara.Racs.Application.Services.Data
 
         int Insert(SecurityScenarioDefinition entity);
 
+        void Update(SecurityScenarioDefinition original, SecurityScenarioDefinition modified, bool clientWins);
+
         void Delete(SecurityScenarioDefinition entity, bool autoUnlinkRelatedObjects, bool clientWins);
 
         /// <summary>

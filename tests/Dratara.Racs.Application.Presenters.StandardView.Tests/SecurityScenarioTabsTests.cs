@@ -75,6 +75,37 @@ namespace Dratara.Racs.Application.Presenters.StandardView.Tests
         }
 
         [Fact]
+        public void On_a_database_without_list_rows_a_step_takes_a_step_type_and_the_definitions_edit_stores_its_name()
+        {
+            var flood = new SecurityScenarioDefinition { Name = "Flood", Enabled = true };
+            _database.Save(flood);
+            ListCache.Init(null);
+            var types = 0;
+
+            Assert.True(ScreensHost.RunDialog(() => new SecurityScenarioDefinitionStepAddViewPresenter(_services, null).ShowDialog(r => { }, new AddViewParameters { Id = flood.ID }), dialog =>
+            {
+                types = ScreensHost.Find<ImageComboBoxEdit>(dialog, "cmbActionType").Properties.Items.Count;
+                ScreensHost.Find<MemoEdit>(dialog, "txtMessage").Text = "Close the valves";
+                ((IAddViewEvents)ScreensHost.Find<BaseView>(dialog).EventsHandler).OnOkCommand();
+            }));
+            Assert.True(ScreensHost.RunDialog(() => new SecurityScenarioDefinitionEditViewPresenter(_services, null).ShowDialog(r => { }, new EditViewParameters { Id = flood.ID }), dialog =>
+            {
+                ScreensHost.Find<TextEdit>(dialog, "txtName").Text = "Flood in the cellar";
+                ((IEditViewEvents)ScreensHost.Find<BaseView>(dialog).EventsHandler).OnOkCommand();
+            }));
+
+            var steps = Definitions.GetSteps(flood.ID);
+            var name = Definitions.GetById(flood.ID).Name;
+            // the other test's document focuses the first definition
+            Definitions.Delete(Definitions.GetById(flood.ID), true, false);
+
+            Assert.Equal(System.Enum.GetValues(typeof(Dratara.Domain.EventLog.Enumerations.SecurityScenarioStepType)).Length, types);
+            Assert.Equal("Close the valves", Assert.Single(steps).Message);
+            Assert.Equal("Flood in the cellar", name);
+            Assert.Empty(ScreensHost.Errors(_services));
+        }
+
+        [Fact]
         public void The_focused_definitions_tabs_assign_its_servers_and_events_and_add_and_edit_its_steps()
         {
             var fire = new SecurityScenarioDefinition { Name = "Fire evacuation", Enabled = true };

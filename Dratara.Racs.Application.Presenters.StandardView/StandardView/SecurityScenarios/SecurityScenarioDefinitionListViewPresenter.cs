@@ -13,7 +13,7 @@ using IServiceProvider = Dratara.Application.Services.Core.IServiceProvider;
 
 namespace Dratara.Racs.Application.Presenters.StandardView
 {
-    /// <summary>The security scenario definitions, each with the kind of alarm it answers; the operator adds and deletes them.</summary>
+    /// <summary>The security scenario definitions, each with the kind of alarm it answers; the operator adds, edits and deletes them.</summary>
     [ViewPresenter]
     public class SecurityScenarioDefinitionListViewPresenter : EntityListViewPresenter<ISecurityScenarioDefinitionListView, SecurityScenarioDefinition>,
         ISecurityScenarioDefinitionListViewEvents
@@ -43,5 +43,7 @@ namespace Dratara.Racs.Application.Presenters.StandardView
         protected override void DeleteEntity(SecurityScenarioDefinition entity) => Definitions.Delete(entity, true, false);
 
         protected override IAddViewPresenter CreateAddViewPresenter() => new SecurityScenarioDefinitionAddViewPresenter(Services, null);
+
+        protected override IEditViewPresenter CreateEditViewPresenter(int id) => new SecurityScenarioDefinitionEditViewPresenter(Services, null);
     }
 }

@@ -1,7 +1,9 @@
+using System;
 using System.Collections.Generic;
 using System.Linq;
 using Dratara.Application.Services.Colors;
 using Dratara.Domain.Core.Entities;
+using Dratara.Domain.EventLog.Enumerations;
 using Dratara.Racs.Application.Services.Data;
 using Dratara.Racs.Domain.MainModule.Enumerations;
 
@@ -54,12 +56,35 @@ namespace Dratara.Racs.Infrastructure.Data.Cache
         }
 
         /// <summary>
-        /// The items of the list, in their stored order.
+        /// The items of the list, in their stored order; a list the database holds no rows of is the one the program
+        /// names, where it names one.
         /// </summary>
         public IList<ListItem> List(ListType listType)
         {
-            return _items[(int)listType].ToList();
+            var items = _items[(int)listType].ToList();
+            return items.Count > 0 ? items : Named(listType);
         }
+
+        /// <summary>
+        /// The lists the program names itself: the security scenario steps' action types (the step types, by their byte
+        /// value) and the occupancy limits (0 to 65534, as the zones' dialogs offer them).
+        /// </summary>
+        private static IList<ListItem> Named(ListType listType)
+        {
+            switch (listType)
+            {
+                case ListType.SecurityScenarioDefinitionStepActionTypes:
+                    return Enum.GetValues(typeof(SecurityScenarioStepType)).Cast<SecurityScenarioStepType>().OrderBy(t => (byte)t)
+                        .Select(t => Named(listType, t.ToString(), ((byte)t).ToString())).ToList();
+                case ListType.OccupancyLimit:
+                    return Enumerable.Range(0, 65535).Select(l => Named(listType, l.ToString(), l.ToString())).ToList();
+                default:
+                    return new List<ListItem>();
+            }
+        }
+
+        private static ListItem Named(ListType listType, string name, string value) =>
+            ListItem.CreateNew((int)listType, name, null, value, null, null);
 
         private void Load()
         {
