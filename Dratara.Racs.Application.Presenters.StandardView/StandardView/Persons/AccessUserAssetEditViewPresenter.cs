@@ -37,7 +37,10 @@ namespace Dratara.Racs.Application.Presenters.StandardView
         protected override void FillControls(AccessUserAsset entity)
         {
             var proxy = Services.GetService<IServerProxy>();
-            DialogView.FillGroups(proxy.GetService<IAccessUserGroupProxyService>().GetAllListItems());
+            // the groups the asset may be moved to: every group (the view reads them before it lists the groups)
+            var groups = proxy.GetService<IAccessUserGroupProxyService>().GetAllListItems();
+            DialogView.FillReadWriteGroups(groups);
+            DialogView.FillGroups(groups);
             DialogView.FillAssetTypes(proxy.GetService<IAccessUserAssetTypeProxyService>().GetAllListItems());
             DialogView.FillAuthenticationPolicies(proxy.GetService<IAuthenticationPolicyProxyService>().GetAllListItems());
             DialogView.FillScheduleList(proxy.GetService<IScheduleProxyService>().GetAllListItems());
