@@ -272,9 +272,7 @@ namespace Dratara.Racs.Presentation.WindowsForms.Tests
                 // the built-in role is not deleted; the command permissions tab lists every command (remove revokes, no row goes)
                 Assert.Equal(2, failures.RemoveAll(f => f.StartsWith("btnRoles btnDelete ")));
                 Assert.Equal(1, failures.RemoveAll(f => f.StartsWith("btnRoles tab Command permissions btnRemoveAssign 'Remove assignment': rows")));
-                // left: the asset edit view is not built (nothing says what makes an asset type a key depositor key); a rule
-                // is added to rights of a function only (the add view selects the function's first rule definition)
-                Assert.Equal(1, failures.RemoveAll(f => f.StartsWith("BtnAccessUserAssets btnEdit 'Edit': NotSupportedException No view implements Dratara.Racs.Application.Views.StandardView.IAccessUserAssetEditView.")));
+                // left: a rule is added to rights of a function only (the add view selects the function's first rule definition)
                 Assert.Equal(2, failures.RemoveAll(f => f.StartsWith("btnAccessRights btnAdd 'Add': ") && (f.EndsWith("GettingDataErrorText") || f.Contains("AccessRuleAddViewPresenter: InvalidOperationException"))));
                 Assert.True(failures.Count == 0, string.Join("\n", failures));
                 Assert.True(pressed > 300, pressed + " buttons pressed");
