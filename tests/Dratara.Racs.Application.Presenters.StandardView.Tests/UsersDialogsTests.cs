@@ -168,6 +168,23 @@ namespace Dratara.Racs.Application.Presenters.StandardView.Tests
         }
 
         [Fact]
+        public void AnAssetIsEditedInItsEditDialog()
+        {
+            var services = ScreensHost.CreateServices(_database);
+            var asset = new AccessUserAsset { Name = "Drill 65" };
+            _database.Save(asset);
+
+            Assert.True(ScreensHost.RunDialog(() => new AccessUserAssetEditViewPresenter(services, null).ShowDialog(r => { }, new EditViewParameters { Id = asset.ID }), dialog =>
+            {
+                ScreensHost.Find<TextEdit>(dialog, "txtAssetName").Text = "Drill 65 (yard)";
+                ScreensHost.Find<SimpleButton>(dialog, "btnOK").PerformClick();
+            }));
+
+            Assert.Equal("Drill 65 (yard)", services.GetService<IServerProxy>().GetService<IAccessUserAssetProxyService>().GetById(asset.ID).Name);
+            Assert.Empty(ScreensHost.Errors(services));
+        }
+
+        [Fact]
         public void TheFactorFindDialogFindsTheFactorOfTheTypedValue()
         {
             var services = ScreensHost.CreateServices(_database);
