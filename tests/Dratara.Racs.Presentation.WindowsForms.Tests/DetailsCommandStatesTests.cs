@@ -133,6 +133,33 @@ namespace Dratara.Racs.Presentation.WindowsForms.Tests
         }
 
         /// <summary>
+        /// The controllers document's tabs (its devices document among them) take the commands after its list: its details'
+        /// Edit still edits the controller focused in its list, and another document opened later does not take it either.
+        /// </summary>
+        [Fact]
+        public void A_details_panes_edit_opens_the_edit_dialog_of_its_own_documents_focused_row()
+        {
+            _fixture.Store(new AccessController { Name = "Details controller", Address = "9" });
+            try
+            {
+                ((IMainViewEvents)_loader.MainView).OnShowAllAccessControllersViewCommand();
+                AutomationScreensFixture.Pump();
+                var details = _loader.MainView.MdiChildren.Select(f => AutomationScreensFixture.Find<Common.Views.AccessControllerDetailsView>(f)).Single(v => v != null);
+                ((IMainViewEvents)_loader.MainView).OnShowAllNetworksViewCommand();
+                AutomationScreensFixture.Pump();
+
+                AutomationScreensFixture.Find<DetailControlToolbar>(details).btnEdit.PerformClick();
+
+                var dialog = Assert.IsType<AccessControllerEditViewPresenter>(Assert.Single(_loader.Dialogs));
+                Assert.Equal(AutomationScreensFixture.Find<DevExpress.XtraEditors.TextEdit>(details, "txtID").Text, ((EditViewParameters)dialog.ViewParameters).Id.ToString());
+            }
+            finally
+            {
+                _loader.MainView.Close();
+            }
+        }
+
+        /// <summary>
         /// Unlicensed, under the program's permission manager, the SMTP servers' list refuses its Delete: the details pane's
         /// Delete (whose button the view keeps enabled) deletes nothing either.
         /// </summary>

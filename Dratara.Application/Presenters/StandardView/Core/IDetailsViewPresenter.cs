@@ -9,5 +9,8 @@ namespace Dratara.Application.Presenters.StandardView.Core
     {
         /// <summary>Shows the object with this ID (none when null).</summary>
         void ShowDetails(object id);
+
+        /// <summary>The list of the pane's document, on whose focused row the pane's Edit and Delete act.</summary>
+        IListViewPresenter ListPresenter { get; set; }
     }
 }

@@ -145,6 +145,7 @@ namespace Dratara.Application.Presenters.StandardView.Core
                 ListView.ShowSelectedRowInfoDeletedByAnotherUser();
             }
             Notify(Convert.ToInt32(rowId), ObservableEventType.Updated);
+            OnSelectedRowChanged();
         }
 
         public virtual void OnDeleteCommand()

@@ -47,6 +47,10 @@ namespace Dratara.Application.Presenters.StandardView.Core
             var view = MasterDetailsView;
             _listPresenter = CreateListViewPresenter();
             _detailsPresenter = CreateDetailsViewPresenter();
+            if (_detailsPresenter != null)
+            {
+                _detailsPresenter.ListPresenter = _listPresenter;
+            }
             if (_listPresenter != null)
             {
                 _listPresenter.SelectedRowChanged += OnListSelectedRowChanged;
