@@ -158,12 +158,12 @@ namespace Dratara.Racs.Application.Presenters.TreeView
                 // checks and the dialogs all read this terminal's ID later.
                 _alarmSystemVirtualTerminal = GetAlarmSystemTerminal(id);
 
-                (bool IsSelected, string OnlineStateDisplayText) = GetLastKnownState();
-
                 // A missing terminal leaves NodeData as it was and reports Success_EntityIsNull
                 // rather than a failure.
                 if (_alarmSystemVirtualTerminal != null)
                 {
+                    (bool IsSelected, string OnlineStateDisplayText) = GetLastKnownState();
+
                     // The caption is the name prefixed with the ID, followed by the online text in
                     // brackets, and the back colour follows the online flag from the last known
                     // state.

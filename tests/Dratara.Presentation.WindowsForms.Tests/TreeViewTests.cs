@@ -57,8 +57,17 @@ namespace Dratara.Presentation.WindowsForms.Tests
                 NodeView.RemoveChildNodes();
                 NodeView.AddChildNodes(new[] { Zone(id * 10 + 1, 0), Zone(id * 10 + 2, 0) });
             }
+            /// <summary>Set while the presenter deletes: a node event then is one its state can't take.</summary>
+            public bool Deleting;
             public void OnCollapse() => Calls.Add("Collapse " + NodeView.GetNodeId());
-            public void OnSelect() => Calls.Add("Select " + NodeView.GetNodeId());
+            public void OnSelect()
+            {
+                if (Deleting)
+                {
+                    throw new System.InvalidOperationException("The command can't be run in the state DeletingState.");
+                }
+                Calls.Add("Select " + NodeView.GetNodeId());
+            }
             public void OnContextMenu() => Calls.Add("Menu");
             public void OnOpenDocumentCommand() => Calls.Add("Open " + NodeView.GetNodeId());
             public void OnAddCommand() => Calls.Add("Add");
@@ -96,6 +105,41 @@ namespace Dratara.Presentation.WindowsForms.Tests
                 second.TreeList.FocusedNode = second;
                 Assert.Equal("Select 2", events.Calls.Last());
                 Assert.True(view.IsNodeExist(typeof(int), 12));
+                form.Close();
+            }
+        }
+
+        /// <summary>
+        /// The users' groups folder, collapsed, reads its children (the added group among them) and expands before it adds
+        /// the group's node; a subgroup deleted from its group (a node of the same node view, whose presenter still
+        /// deletes) goes, its group then the current node.
+        /// </summary>
+        [Fact]
+        public void AGroupAddedUnderAFolderNotReadShowsOnceAndASubgroupDeletedGoes()
+        {
+            var view = new ZoneTreeView();
+            var events = new ZoneNodeEvents { NodeView = view.TreeNodes.Zone };
+            view.TreeNodes.Zone.EventsHandler = events;
+            using (var form = new BaseControlContainer(view))
+            {
+                form.Show();
+                ListViewTests.Pump();
+                view.AddRootNodes(new[] { Zone(1, 1) });
+                var folder = view.RootNodes[0];
+                folder.TreeList.FocusedNode = folder;
+
+                view.ExpandCurrentNode();
+                view.AddChildNodeAndSelectIt(Zone(12, 0));
+
+                Assert.Equal(new[] { "Zone 11", "Zone 12" }, folder.Nodes.Select(n => ((TreeNodeData)n.Tag).Caption));
+                Assert.Equal(12, view.GetCurrentNodeId());
+
+                events.Deleting = true;
+                view.RemoveCurrentNode();
+                events.Deleting = false;
+
+                Assert.Equal(new[] { "Zone 11" }, folder.Nodes.Select(n => ((TreeNodeData)n.Tag).Caption));
+                Assert.Equal(1, view.GetCurrentNodeId());
                 form.Close();
             }
         }

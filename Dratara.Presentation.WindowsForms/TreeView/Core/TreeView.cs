@@ -334,17 +334,29 @@ namespace Dratara.Presentation.WindowsForms.TreeView.Core
             treeList.EndUpdate();
         }
 
+        /// <summary>
+        /// Selects the node of the data under the current node, added there unless the node holds it already (a folder
+        /// not read yet reads its children, the added one among them, as it expands first).
+        /// </summary>
         public void AddChildNodeAndSelectIt(TreeNodeData nodeData)
         {
             var parent = _currentNode;
-            SetHasChildren(parent, false);
-            var node = AddNode(nodeData, parent);
+            Func<TreeListNode> find = () => (parent?.Nodes ?? treeList.Nodes).FirstOrDefault(n => DataOf(n)?.ViewType == nodeData.ViewType && IdEquals(DataOf(n).Id, nodeData.Id));
             if (parent != null)
             {
                 parent.Expanded = true;
-                // a node expanded for the first time read its children again: the node of the data is one of them
-                node = parent.Nodes.FirstOrDefault(n => n == node)
-                       ?? parent.Nodes.FirstOrDefault(n => DataOf(n)?.ViewType == nodeData.ViewType && IdEquals(DataOf(n).Id, nodeData.Id)) ?? node;
+            }
+            var node = find();
+            if (node == null)
+            {
+                SetHasChildren(parent, false);
+                node = AddNode(nodeData, parent);
+                if (parent != null)
+                {
+                    parent.Expanded = true;
+                    // a folder with no children before reads them as it expands now
+                    node = find() ?? node;
+                }
             }
             treeList.FocusedNode = node;
         }
@@ -387,17 +399,17 @@ namespace Dratara.Presentation.WindowsForms.TreeView.Core
         {
             var node = _currentNode;
             _currentNode = node?.ParentNode;
-            if (_currentNode != null && treeList.FocusedNode == node)
-            {
-                // the folder is focused before its node goes (else the tree focuses a sibling, whose presenter of
-                // the same kind is asked to select while it still deletes)
-                treeList.FocusedNode = _currentNode;
-            }
-            // the removal's collapse and the focus it moves to a sibling are no node events (the sibling's presenter may be
-            // the removed node's, still removing it)
+            // the focus moved to the folder, the removal's collapse and any focus it moves are no node events (the
+            // folder's presenter, a group's of a subgroup, may be the removed node's, still removing it)
             _removing = true;
             try
             {
+                if (_currentNode != null && treeList.FocusedNode == node)
+                {
+                    // the folder is focused before its node goes (else the tree focuses a sibling, whose presenter of
+                    // the same kind is asked to select while it still deletes)
+                    treeList.FocusedNode = _currentNode;
+                }
                 treeList.DeleteNode(node);
             }
             finally

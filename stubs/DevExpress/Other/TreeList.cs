@@ -190,7 +190,8 @@ namespace DevExpress.XtraTreeList
                 var old = focused;
                 focused = value;
                 syncing = true;
-                try { view.SelectedNode = value?.ViewNode; } finally { syncing = false; }
+                // a node taken out of the tree (its view node gone with it) is no view node to select
+                try { view.SelectedNode = value?.ViewNode?.TreeView == view ? value.ViewNode : null; } finally { syncing = false; }
                 FocusedNodeChanged?.Invoke(this, new FocusedNodeChangedEventArgs(old, value));
                 SelectionChanged?.Invoke(this, EventArgs.Empty);
             }
