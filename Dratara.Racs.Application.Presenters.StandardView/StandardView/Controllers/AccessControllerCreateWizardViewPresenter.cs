@@ -87,7 +87,7 @@ namespace Dratara.Racs.Application.Presenters.StandardView
         private Network NetworkFromView()
         {
             var communicationServerId = Parameters?.CommunicationServerId ?? DialogView.NetworkCommunicationServerId;
-            return new Network
+            var network = new Network
             {
                 Name = DialogView.NetworkName,
                 Description = DialogView.NetworkDescription,
@@ -96,6 +96,8 @@ namespace Dratara.Racs.Application.Presenters.StandardView
                 CultureName = DialogView.NetworkCultureName,
                 AutomaticallyChangeSeasonalTime = DialogView.NetworkAutomaticallyChangeSeasonalTime
             };
+            this.SetUpdatedBy(network);
+            return network;
         }
 
         private AccessController ControllerFromView()
@@ -198,6 +200,7 @@ namespace Dratara.Racs.Application.Presenters.StandardView
                 }
                 var controller = ControllerFromView();
                 controller.NetworkID = NetworkId;
+                this.SetUpdatedBy(controller);
                 AddedControllerId = Services.Data<IAccessControllerProxyService>().Insert(controller);
             });
             if (stored)

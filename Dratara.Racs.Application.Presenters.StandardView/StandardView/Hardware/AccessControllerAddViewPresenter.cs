@@ -60,7 +60,9 @@ namespace Dratara.Racs.Application.Presenters.StandardView
             addedRowId = 0;
             try
             {
-                addedRowId = Services.GetService<IServerProxy>().GetService<IAccessControllerProxyService>().Insert(GetAccessController());
+                var accessController = GetAccessController();
+                this.SetUpdatedBy(accessController);
+                addedRowId = Services.GetService<IServerProxy>().GetService<IAccessControllerProxyService>().Insert(accessController);
                 return AddViewDialogResult.Success;
             }
             catch (Exception exception)

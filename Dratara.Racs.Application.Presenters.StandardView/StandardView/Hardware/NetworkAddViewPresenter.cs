@@ -56,7 +56,9 @@ namespace Dratara.Racs.Application.Presenters.StandardView
             addedRowId = 0;
             try
             {
-                addedRowId = Services.GetService<IServerProxy>().GetService<INetworkProxyService>().Insert(GetNetwork());
+                var network = GetNetwork();
+                this.SetUpdatedBy(network);
+                addedRowId = Services.GetService<IServerProxy>().GetService<INetworkProxyService>().Insert(network);
                 return AddViewDialogResult.Success;
             }
             catch (Exception exception)
