@@ -82,5 +82,7 @@ namespace Dratara.Racs.Application.Presenters.StandardView
             var presenter = Services.GetService<IViewPresenterManager>().CreatePresenterInstance<IAccessControllerRemoteCommandViewPresenter>(null);
             Dialogs.Show(presenter, new AccessControllerRemoteCommandViewParameters(SystemObjectCode, System.Convert.ToInt32(rowId)), View);
         }
+
+        protected override int ParentIdOf(AutomationPoint point) => point.AccessControllerID ?? 0;
     }
 }

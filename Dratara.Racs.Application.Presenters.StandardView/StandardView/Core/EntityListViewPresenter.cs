@@ -97,6 +97,15 @@ namespace Dratara.Racs.Application.Presenters.StandardView
             return new AddViewParameters { Id = MasterId };
         }
 
+        /// <summary>
+        /// The object a listed object belongs to, as the tree shows it under (a terminal's virtual controller); 0: none. A list
+        /// with no owner (opened from the ribbon) adds to the one of its focused row.
+        /// </summary>
+        protected virtual int ParentIdOf(TEntity entity)
+        {
+            return (entity as Dratara.Racs.Domain.MainModule.Entities.VirtualTerminal)?.VirtualControllerID ?? 0;
+        }
+
         /// <summary>The add dialog and its parameters (CreateAddViewPresenter and CreateAddViewParameters).</summary>
         protected virtual IAddViewPresenter CreateAddViewPresenter(out object addViewParameters)
         {
@@ -144,6 +153,10 @@ namespace Dratara.Racs.Application.Presenters.StandardView
             if (presenter == null)
             {
                 return false;
+            }
+            if (parameters is AddViewParameters addViewParameters && addViewParameters.Id == 0 && SelectedRowId != null)
+            {
+                addViewParameters.Id = GetRowDataFromDatasource(SelectedRowId) is TEntity focused ? ParentIdOf(focused) : 0;
             }
             var result = AddViewDialogResult.Canceled;
             presenter.ShowDialog(r => result = (AddViewDialogResult)r, parameters, View);

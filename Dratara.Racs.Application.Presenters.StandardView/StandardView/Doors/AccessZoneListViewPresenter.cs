@@ -93,5 +93,7 @@ namespace Dratara.Racs.Application.Presenters.StandardView
                 : SelectedRowId == null ? 0 : GetEntity(System.Convert.ToInt32(SelectedRowId))?.AccessControllerID ?? 0;
             PresenterManager.CreatePresenterInstance<IAccessZoneOccupancyListViewPresenter>(controllerId.ToString()).ShowDialog(result => { });
         }
+
+        protected override int ParentIdOf(AccessZone zone) => zone.AccessControllerID ?? 0;
     }
 }

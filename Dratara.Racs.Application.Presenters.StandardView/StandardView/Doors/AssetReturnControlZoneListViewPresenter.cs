@@ -74,5 +74,7 @@ namespace Dratara.Racs.Application.Presenters.StandardView
             new AddViewParameters { Id = OfCommunicationServer || OwnerId == 0 ? OwnerId : Zones.GetById(OwnerId)?.CommunicationServerID ?? 0 };
 
         protected override IEditViewPresenter CreateEditViewPresenter(int id) => PresenterManager.CreatePresenterInstance<IAssetReturnControlZoneEditViewPresenter>(id.ToString());
+
+        protected override int ParentIdOf(AssetReturnControlZone zone) => zone.CommunicationServerID;
     }
 }

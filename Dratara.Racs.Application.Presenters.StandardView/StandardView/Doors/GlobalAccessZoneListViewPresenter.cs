@@ -65,5 +65,7 @@ namespace Dratara.Racs.Application.Presenters.StandardView
             && ViewRunParameters?.StartsWith("SK_") != true ? Zones.GetById(OwnerId)?.CommunicationServerID ?? 0 : OwnerId };
 
         protected override IEditViewPresenter CreateEditViewPresenter(int id) => PresenterManager.CreatePresenterInstance<IGlobalAccessZoneEditViewPresenter>(id.ToString());
+
+        protected override int ParentIdOf(GlobalAccessZone zone) => zone.CommunicationServerID;
     }
 }

@@ -129,5 +129,7 @@ namespace Dratara.Racs.Application.Presenters.StandardView
                     }, View);
             }
         }
+
+        protected override int ParentIdOf(Network network) => network.CommunicationServerID ?? 0;
     }
 }

@@ -26,7 +26,7 @@ namespace Dratara.Racs.Application.Presenters.StandardView
         {
             return this.Try(() =>
             {
-                DialogView.FillDevices(Services.Data<IDeviceService>().GetByVirtualControllerId(OwnerId));
+                DialogView.FillDevices(TerminalScreens.Devices(Services, OwnerId));
                 DialogView.SetDefaultValues(new HireVirtualTerminal());
             });
         }
@@ -36,7 +36,7 @@ namespace Dratara.Racs.Application.Presenters.StandardView
             var view = DialogView;
             return new HireVirtualTerminal
             {
-                VirtualControllerID = OwnerId, Name = view.HireVirtualTerminalName, Description = view.Description, DeviceID = view.DeviceID,
+                VirtualControllerID = TerminalScreens.VirtualControllerOf(Services, OwnerId, view.DeviceID), Name = view.HireVirtualTerminalName, Description = view.Description, DeviceID = view.DeviceID,
                 DeviceName = TerminalScreens.DeviceName(Services, view.DeviceID),
                 AssetReadTimeout = view.AssetReadTimeout, UserAuthorizationTimeout = view.UserAuthorizationTimeout,
                 AutoHireOnUserIdentified = view.AutoHireOnUserIdentified, AutoReturnOnAssetIdentified = view.AutoReturnOnAssetIdentified

@@ -26,7 +26,7 @@ namespace Dratara.Racs.Application.Presenters.StandardView
         {
             return this.Try(() =>
             {
-                DialogView.FillDevices(Services.Data<IDeviceService>().GetByVirtualControllerId(OwnerId));
+                DialogView.FillDevices(TerminalScreens.Devices(Services, OwnerId));
                 DialogView.SetDefaultValues(new PortVirtualTerminal());
             });
         }
@@ -36,7 +36,7 @@ namespace Dratara.Racs.Application.Presenters.StandardView
             var view = DialogView;
             return new PortVirtualTerminal
             {
-                VirtualControllerID = OwnerId, Name = view.PortVirtualTerminalName, Description = view.Description,
+                VirtualControllerID = TerminalScreens.VirtualControllerOf(Services, OwnerId, view.DeviceID), Name = view.PortVirtualTerminalName, Description = view.Description,
                 DeviceID = view.DeviceID, PortTerminalID = view.PortTerminalID
             };
         }

@@ -1,0 +1,140 @@
+using System.Linq;
+using System.Windows.Forms;
+using Castle.DynamicProxy;
+using DevExpress.XtraEditors;
+using Dratara.Application;
+using Dratara.Application.Presenters.Core;
+using Dratara.Application.Presenters.StandardView.Core;
+using Dratara.Application.Services.Core;
+using Dratara.Application.Services.Core.ServerProxy;
+using Dratara.Application.Views.StandardView.Core;
+using Dratara.Domain.Communication.Entities;
+using Dratara.Domain.Common.Entities;
+using Dratara.Domain.Security.Entities;
+using Dratara.Presentation.WindowsForms.Core;
+using Dratara.Racs.Application.Services.Data;
+using Dratara.Racs.Infrastructure.Data.Tests;
+using Xunit;
+
+namespace Dratara.Racs.Application.Presenters.StandardView.Tests
+{
+    /// <summary>A list's edit as the document shows it, and who the stored objects say changed them.</summary>
+    public class ListEditTests : IClassFixture<MigratedDatabase>
+    {
+        private class LoggedIn : IInterceptor
+        {
+            public void Intercept(IInvocation invocation)
+            {
+                invocation.ReturnValue = invocation.Method.Name == "get_CurrentOperator" ? new Operator { ID = 1 } : null;
+            }
+        }
+
+        private readonly MigratedDatabase _database;
+        private readonly ServiceContainer _services;
+
+        public ListEditTests(MigratedDatabase database)
+        {
+            _database = database;
+            _services = ScreensHost.CreateServices(database);
+            _services.AddService<IApp>(new ProxyGenerator().CreateInterfaceProxyWithoutTarget<IApp>(new LoggedIn()));
+        }
+
+        private INetworkProxyService Networks => _services.GetService<IServerProxy>().GetService<INetworkProxyService>();
+
+        [Fact]
+        public void The_details_show_what_the_lists_edit_saved()
+        {
+            var server = new CommunicationServer { Name = "Edit server", ServiceAddress = "127.0.0.1", ServicePort = 1 };
+            _database.Save(server);
+            var network = new Network { Name = "North LAN", CommunicationServerID = server.ID };
+            _database.Save(network);
+            var document = new NetworkMasterDetailsViewPresenter(_services, null);
+            document.ShowView(ShowMode.Default, new MasterDetailsViewParameters { ParametersType = MasterDetailsViewParametersType.Id, Id = server.ID });
+            ScreensHost.Pump();
+            try
+            {
+                Assert.True(ScreensHost.RunDialog(((IListViewEvents)document.ListPresenter).OnEditCommand, dialog =>
+                {
+                    ScreensHost.Find<TextEdit>(dialog, "txtName").Text = "South LAN";
+                    ((IEditViewEvents)ScreensHost.Find<BaseView>(dialog).EventsHandler).OnOkCommand();
+                }));
+
+                Assert.Equal("South LAN", ScreensHost.Find<TextEdit>((Control)document.DetailsPresenter.View, "txtName").Text);
+            }
+            finally
+            {
+                ((Control)document.View).FindForm().Close();
+            }
+        }
+
+        [Fact]
+        public void A_network_added_from_the_list_of_all_belongs_to_the_focused_networks_server()
+        {
+            var server = new CommunicationServer { Name = "Ribbon server", ServiceAddress = "127.0.0.1", ServicePort = 1 };
+            _database.Save(server);
+            _database.Save(new Network { Name = "Ribbon LAN", CommunicationServerID = server.ID });
+            var document = new NetworkMasterDetailsViewPresenter(_services, null);
+            document.ShowView(ShowMode.Default, new MasterDetailsViewParameters { ParametersType = MasterDetailsViewParametersType.All });
+            ScreensHost.Pump();
+            try
+            {
+                var list = document.ListPresenter;
+                var focusedServer = Networks.GetById(System.Convert.ToInt32(list.SelectedRowId)).CommunicationServerID;
+                Assert.True(ScreensHost.RunDialog(((IListViewEvents)list).OnAddCommand, dialog =>
+                {
+                    ScreensHost.Find<TextEdit>(dialog, "txtName").Text = "Added LAN";
+                    ((IAddViewEvents)ScreensHost.Find<BaseView>(dialog).EventsHandler).OnOkCommand();
+                }));
+
+                Assert.NotNull(focusedServer);
+                Assert.Equal(focusedServer, Networks.GetById(System.Convert.ToInt32(list.SelectedRowId)).CommunicationServerID);
+                Assert.Equal("Added LAN", Networks.GetById(System.Convert.ToInt32(list.SelectedRowId)).Name);
+            }
+            finally
+            {
+                ((Control)document.View).FindForm().Close();
+            }
+        }
+
+        private static System.Collections.Generic.IEnumerable<TextBox> TextBoxes(Control root)
+        {
+            foreach (Control child in root.Controls)
+            {
+                if (child is TextBox box)
+                {
+                    yield return box;
+                }
+                foreach (var inner in TextBoxes(child))
+                {
+                    yield return inner;
+                }
+            }
+        }
+
+        [Fact]
+        public void Networks_and_controllers_added_are_stored_as_changed_by_the_operator()
+        {
+            var server = new CommunicationServer { Name = "Stamp server", ServiceAddress = "127.0.0.1", ServicePort = 1 };
+            _database.Save(server);
+            var network = new NetworkAddViewPresenter(_services, null);
+            ScreensHost.RunDialog(() => network.ShowDialog(r => { }, new AddViewParameters { Id = server.ID }), dialog =>
+            {
+                ScreensHost.Find<TextEdit>(dialog, "txtName").Text = "Stamped LAN";
+                ((IAddViewEvents)network).OnOkCommand();
+            });
+            var controller = new AccessControllerAddViewPresenter(_services, null);
+            ScreensHost.RunDialog(() => controller.ShowDialog(r => { }, new AddViewParameters { Id = network.AddedRowId }), dialog =>
+            {
+                // the plain form's name and address fields, in their order
+                var fields = TextBoxes(dialog).ToArray();
+                fields[0].Text = "Stamped controller";
+                fields[1].Text = "7";
+                ((IAddViewEvents)controller).OnOkCommand();
+            });
+
+            Assert.Equal(1, Networks.GetById(network.AddedRowId).ModificationInfo.UpdatedBy);
+            var stored = _services.GetService<IServerProxy>().GetService<IAccessControllerProxyService>().GetById(controller.AddedRowId);
+            Assert.Equal(1, stored.ModificationInfo.UpdatedBy);
+        }
+    }
+}
