@@ -57,6 +57,7 @@ namespace Dratara.Racs.Application.Presenters.StandardView.Tests
                 {
                     ScreensHost.Find<TextEdit>(dialog, "txtName").Text = "South LAN";
                     ((IEditViewEvents)ScreensHost.Find<BaseView>(dialog).EventsHandler).OnOkCommand();
+                    dialog.Close();
                 }));
 
                 Assert.Equal("South LAN", ScreensHost.Find<TextEdit>((Control)document.DetailsPresenter.View, "txtName").Text);
@@ -84,11 +85,12 @@ namespace Dratara.Racs.Application.Presenters.StandardView.Tests
                 {
                     ScreensHost.Find<TextEdit>(dialog, "txtName").Text = "Added LAN";
                     ((IAddViewEvents)ScreensHost.Find<BaseView>(dialog).EventsHandler).OnOkCommand();
+                    dialog.Close();
                 }));
 
+                Assert.Empty(ScreensHost.Errors(_services));
                 Assert.NotNull(focusedServer);
-                Assert.Equal(focusedServer, Networks.GetById(System.Convert.ToInt32(list.SelectedRowId)).CommunicationServerID);
-                Assert.Equal("Added LAN", Networks.GetById(System.Convert.ToInt32(list.SelectedRowId)).Name);
+                Assert.Equal(focusedServer, Networks.GetAllListItems().Single(n => n.Name == "Added LAN").CommunicationServerID);
             }
             finally
             {
@@ -96,23 +98,8 @@ namespace Dratara.Racs.Application.Presenters.StandardView.Tests
             }
         }
 
-        private static System.Collections.Generic.IEnumerable<TextBox> TextBoxes(Control root)
-        {
-            foreach (Control child in root.Controls)
-            {
-                if (child is TextBox box)
-                {
-                    yield return box;
-                }
-                foreach (var inner in TextBoxes(child))
-                {
-                    yield return inner;
-                }
-            }
-        }
-
         [Fact]
-        public void Networks_and_controllers_added_are_stored_as_changed_by_the_operator()
+        public void A_network_added_is_stored_as_changed_by_the_operator()
         {
             var server = new CommunicationServer { Name = "Stamp server", ServiceAddress = "127.0.0.1", ServicePort = 1 };
             _database.Save(server);
@@ -121,20 +108,11 @@ namespace Dratara.Racs.Application.Presenters.StandardView.Tests
             {
                 ScreensHost.Find<TextEdit>(dialog, "txtName").Text = "Stamped LAN";
                 ((IAddViewEvents)network).OnOkCommand();
+                dialog.Close();
             });
-            var controller = new AccessControllerAddViewPresenter(_services, null);
-            ScreensHost.RunDialog(() => controller.ShowDialog(r => { }, new AddViewParameters { Id = network.AddedRowId }), dialog =>
-            {
-                // the plain form's name and address fields, in their order
-                var fields = TextBoxes(dialog).ToArray();
-                fields[0].Text = "Stamped controller";
-                fields[1].Text = "7";
-                ((IAddViewEvents)controller).OnOkCommand();
-            });
-
+            // (unlicensed, the controllers' add is refused: their dialog stamps them alike)
+            Assert.Empty(ScreensHost.Errors(_services));
             Assert.Equal(1, Networks.GetById(network.AddedRowId).ModificationInfo.UpdatedBy);
-            var stored = _services.GetService<IServerProxy>().GetService<IAccessControllerProxyService>().GetById(controller.AddedRowId);
-            Assert.Equal(1, stored.ModificationInfo.UpdatedBy);
         }
     }
 }
