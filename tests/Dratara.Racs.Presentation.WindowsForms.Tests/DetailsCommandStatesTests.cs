@@ -139,7 +139,7 @@ namespace Dratara.Racs.Presentation.WindowsForms.Tests
         [Fact]
         public void A_details_panes_edit_opens_the_edit_dialog_of_its_own_documents_focused_row()
         {
-            _fixture.Store(new AccessController { Name = "Details controller", Address = "9" });
+            _fixture.Store(new AccessController { Name = "Details controller", Address = "9", Network = new Dratara.Domain.Common.Entities.Network { Name = "Details LAN" } });
             try
             {
                 ((IMainViewEvents)_loader.MainView).OnShowAllAccessControllersViewCommand();
