@@ -120,6 +120,23 @@ namespace Dratara.Racs.Presentation.WindowsForms.Tests
         }
 
         [Fact]
+        public void A_scenarios_event_assign_dialog_shows_ok_and_cancel_inside_its_window_once_the_form_scales_it()
+        {
+            var view = new SecurityScenarioDefinitionEventAssignView();
+            using (var form = new BaseControlContainer(view))
+            {
+                form.Show();
+                Pump();
+
+                foreach (var name in new[] { "btnOK", "btnCancel" })
+                {
+                    var button = InForm(Find<SimpleButton>(view, name), form);
+                    Assert.True(form.ClientRectangle.Contains(button), $"{name} {button} is inside the window {form.ClientSize}");
+                }
+            }
+        }
+
+        [Fact]
         public void An_organizations_add_dialog_shows_its_name_and_description_fields()
         {
             var view = new OrganizationAddView();

@@ -112,7 +112,7 @@ namespace DevExpress.XtraLayout
 
         public string Name { get; set; } = string.Empty;
         public string CustomizationFormText { get; set; }
-        public virtual string Text { get => text; set { text = value ?? string.Empty; Owner?.Invalidate(); } }
+        public virtual string Text { get => text; set { text = value ?? string.Empty; if (Parent is TabbedGroup) Owner?.RequestLayout(); else Owner?.Invalidate(); } }
         public Point Location { get => location; set { location = value; Owner?.RequestLayout(); } }
         public Size Size { get => size; set { size = value; Owner?.RequestLayout(); } }
         public int Width { get => size.Width; set => Size = new Size(value, size.Height); }
@@ -926,6 +926,12 @@ namespace DevExpress.XtraLayout
             root.OnClick(e.Location);
         }
         protected override void OnVisibleChanged(EventArgs e) { base.OnVisibleChanged(e); if (Visible && layoutPending) RequestLayout(); }
+        /// <summary>A form's scaling moves the hosted controls too: they go back to their items' places once it is done.</summary>
+        protected override void ScaleControl(SizeF factor, BoundsSpecified specified)
+        {
+            base.ScaleControl(factor, specified);
+            if (IsHandleCreated) BeginInvoke(new Action(RequestLayout)); else layoutPending = true;
+        }
     }
 
     public class LayoutAppearanceCollection { }
