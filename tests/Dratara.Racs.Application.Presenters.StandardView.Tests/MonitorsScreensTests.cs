@@ -105,6 +105,8 @@ namespace Dratara.Racs.Application.Presenters.StandardView.Tests
             inputs.ShowView(ShowMode.Document);
             var loggedIn = new Dratara.Application.Services.Core.ServiceContainer();
             loggedIn.AddService<Dratara.Application.IApp>(new Castle.DynamicProxy.ProxyGenerator().CreateInterfaceProxyWithoutTarget<Dratara.Application.IApp>(new AlertsPaneTests.LoggedIn()));
+            // the pane reads the access points' video links as the program's does
+            loggedIn.AddService<IServerProxy>(services.GetService<IServerProxy>());
             var alertsView = new Racs.Presentation.WindowsForms.Views.AlertMasterDetailsView();
             var handle = alertsView.Handle;
             var alerts = new AlertMasterDetailsViewPresenter(loggedIn, null) { View = alertsView };

@@ -329,34 +329,33 @@ namespace Dratara.Presentation.WindowsForms.TreeView.Core
             SetHasChildren(_currentNode, false);
             foreach (var data in nodesData ?? new TreeNodeData[0])
             {
-                AddNode(data, _currentNode);
+                // a node of data the folder holds already (added as it was told of the data before it read them) stays one
+                if (data.Id == null || !_currentNode.Nodes.Any(n => DataOf(n)?.ViewType == data.ViewType && IdEquals(DataOf(n).Id, data.Id)))
+                {
+                    AddNode(data, _currentNode);
+                }
             }
             treeList.EndUpdate();
         }
 
-        /// <summary>
-        /// Selects the node of the data under the current node, added there unless the node holds it already (a folder
-        /// not read yet reads its children, the added one among them, as it expands first).
-        /// </summary>
+        /// <summary>Selects the node of the data under the current node, added there unless the node holds it already.</summary>
         public void AddChildNodeAndSelectIt(TreeNodeData nodeData)
         {
             var parent = _currentNode;
-            Func<TreeListNode> find = () => (parent?.Nodes ?? treeList.Nodes).FirstOrDefault(n => DataOf(n)?.ViewType == nodeData.ViewType && IdEquals(DataOf(n).Id, nodeData.Id));
+            var node = (parent?.Nodes ?? treeList.Nodes).FirstOrDefault(n => DataOf(n)?.ViewType == nodeData.ViewType && IdEquals(DataOf(n).Id, nodeData.Id));
+            if (node != null)
+            {
+                treeList.FocusedNode = node;
+                return;
+            }
+            SetHasChildren(parent, false);
+            node = AddNode(nodeData, parent);
             if (parent != null)
             {
                 parent.Expanded = true;
-            }
-            var node = find();
-            if (node == null)
-            {
-                SetHasChildren(parent, false);
-                node = AddNode(nodeData, parent);
-                if (parent != null)
-                {
-                    parent.Expanded = true;
-                    // a folder with no children before reads them as it expands now
-                    node = find() ?? node;
-                }
+                // a node expanded for the first time read its children again: the node of the data is one of them
+                node = parent.Nodes.FirstOrDefault(n => n == node)
+                       ?? parent.Nodes.FirstOrDefault(n => DataOf(n)?.ViewType == nodeData.ViewType && IdEquals(DataOf(n).Id, nodeData.Id)) ?? node;
             }
             treeList.FocusedNode = node;
         }
