@@ -31,5 +31,33 @@ namespace Dratara.Racs.Application.Services.Data
         {
             return Repository.Count(o => o.VirtualControllerID == masterId);
         }
+
+        /// <summary>
+        /// The directory containers the terminal imports the users of.
+        /// </summary>
+        public IList<DirectoryServiceVirtualTerminalContainer> GetContainersByTerminalId(int virtualTerminalId)
+        {
+            return PartsOf<DirectoryServiceVirtualTerminalContainer>("VirtualTerminalID", virtualTerminalId);
+        }
+
+        public DirectoryServiceVirtualTerminalContainer GetContainerById(int id)
+        {
+            return Part<DirectoryServiceVirtualTerminalContainer>(id);
+        }
+
+        public int InsertContainer(int virtualTerminalId, DirectoryServiceVirtualTerminalContainer entity)
+        {
+            return AddPart("VirtualTerminalID", virtualTerminalId, entity);
+        }
+
+        public void UpdateContainer(DirectoryServiceVirtualTerminalContainer orginal, DirectoryServiceVirtualTerminalContainer modified, bool clientWins)
+        {
+            UpdatePart(orginal, modified, clientWins);
+        }
+
+        public void DeleteContainer(DirectoryServiceVirtualTerminalContainer entity, bool autoUnlinkRelatedObjects, bool clientWins)
+        {
+            Store<DirectoryServiceVirtualTerminalContainer>().Delete(entity, autoUnlinkRelatedObjects, clientWins);
+        }
     }
 }

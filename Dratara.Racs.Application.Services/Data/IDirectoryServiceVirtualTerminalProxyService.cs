@@ -32,5 +32,15 @@ namespace Dratara.Racs.Application.Services.Data
         int Insert(DirectoryServiceVirtualTerminal entity);
 
         void Update(DirectoryServiceVirtualTerminal orginal, DirectoryServiceVirtualTerminal modified, bool clientWins);
+
+        IList<DirectoryServiceVirtualTerminalContainer> GetContainersByTerminalId(int virtualTerminalId);
+
+        DirectoryServiceVirtualTerminalContainer GetContainerById(int id);
+
+        int InsertContainer(int virtualTerminalId, DirectoryServiceVirtualTerminalContainer entity);
+
+        void UpdateContainer(DirectoryServiceVirtualTerminalContainer orginal, DirectoryServiceVirtualTerminalContainer modified, bool clientWins);
+
+        void DeleteContainer(DirectoryServiceVirtualTerminalContainer entity, bool autoUnlinkRelatedObjects, bool clientWins);
     }
 }

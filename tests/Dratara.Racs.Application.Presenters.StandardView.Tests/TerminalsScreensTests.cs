@@ -1,11 +1,16 @@
 using System.Linq;
+using System.Windows.Forms;
 using DevExpress.XtraEditors;
 using Dratara.Application.Presenters.Core;
 using Dratara.Application.Presenters.StandardView.Core;
+using Dratara.Application.Services.AuthorizationService;
 using Dratara.Application.Services.Core.ServerProxy;
 using Dratara.Domain.Common.Entities;
+using Dratara.Infrastructure.DirectoryServices;
+using Dratara.Infrastructure.DirectoryServices.Tests;
 using Dratara.Racs.Application.Services.Data;
 using Dratara.Racs.Domain.MainModule.Entities;
+using Dratara.Racs.Infrastructure.Data.EF.CodeFirst.Migrations;
 using Dratara.Racs.Infrastructure.Data.Tests;
 using Xunit;
 
@@ -91,6 +96,60 @@ namespace Dratara.Racs.Application.Presenters.StandardView.Tests
                 VirtualControllerServer = new VirtualControllerServer { Name = "Server" } } });
 
             Assert.Contains("Till server", ScreensHost.AllListColumn(new PosTerminalMasterDetailsViewPresenter(services, null), "Virtual Controller Name"));
+        }
+    
+        [Fact]
+        public void AManualImportTakesTheUsersOfTheTerminalsEnabledContainersFromItsDirectory()
+        {
+            using (var server = new LdapServer(@"dn: dc=example,dc=org
+objectClass: dcObject
+objectClass: organization
+o: Example
+dc: example
+
+dn: ou=Staff,dc=example,dc=org
+objectClass: organizationalUnit
+ou: Staff
+
+dn: cn=Ann Smith,ou=Staff,dc=example,dc=org
+objectClass: inetOrgPerson
+cn: Ann Smith
+sn: Smith
+givenName: Ann
+
+dn: ou=Guests,dc=example,dc=org
+objectClass: organizationalUnit
+ou: Guests
+"))
+            {
+                var services = ScreensHost.CreateServices(_database);
+                var authorization = services.GetService<IServerProxy>().GetService<IAuthorizationService>();
+                authorization.Login(authorization.GetOperator(RacsDatabaseInitialData.AdminLogin, RacsDatabaseInitialData.AdminInitialPassword));
+                var terminal = new DirectoryServiceVirtualTerminal { Name = "Directory", Hostname = "127.0.0.1", Port = server.Port, Login = "cn=admin,dc=example,dc=org", Password = "secret",
+                    VirtualController = new VirtualController { Name = "Directory server", VirtualControllerServer = new VirtualControllerServer { Name = "Server" } } };
+                // no licence: the person stands already, and the import gives it the directory's names
+                _database.Save(terminal, new AccessUserPerson { Name = "Ann Smith" });
+                var terminals = services.GetService<IServerProxy>().GetService<IDirectoryServiceVirtualTerminalProxyService>();
+                terminals.InsertContainer(terminal.ID, new DirectoryServiceVirtualTerminalContainer { Name = "Staff", DistinguishedName = "ou=Staff,dc=example,dc=org", ObjectType = (byte)DirectoryServiceObjectType.Ou });
+                terminals.InsertContainer(terminal.ID, new DirectoryServiceVirtualTerminalContainer { Name = "Guests", DistinguishedName = "ou=Guests,dc=example,dc=org", ObjectType = (byte)DirectoryServiceObjectType.Ou, Disable = true });
+
+                var document = new DirectoryServiceVirtualTerminalMasterDetailsViewPresenter(services, terminal.ID.ToString());
+                document.ShowView(ShowMode.Default, new MasterDetailsViewParameters { ParametersType = MasterDetailsViewParametersType.All });
+                ScreensHost.Pump();
+                var containers = ScreensHost.Find<Presentation.WindowsForms.Views.DirectoryServiceVirtualTerminalContainerListView>((Control)document.View);
+                Assert.Equal(new[] { "Guests", "Staff" }, ScreensHost.Column(containers, "Name").OrderBy(n => n));
+                ((DirectoryServiceVirtualTerminalListViewPresenter)document.ListPresenter).OnManualImportCommand();
+                ((Control)document.View).FindForm().Close();
+                Assert.Equal(new[] { "AccessCredentialInactivatedDueToLimit" }, ScreensHost.Errors(services));
+
+                using (var context = _database.ContextFactory.Create())
+                {
+                    var person = context.Set<AccessUserPerson>().Single(p => p.Name == "Ann Smith");
+                    Assert.Equal(new[] { "Ann", "Smith" }, new[] { person.FirstName, person.LastName });
+                    Assert.True(context.Set<AccessUserGroup>().Any(g => g.Name == "Staff"));
+                    Assert.False(context.Set<AccessUserGroup>().Any(g => g.Name == "Guests"));
+                }
+            }
         }
     }
 }

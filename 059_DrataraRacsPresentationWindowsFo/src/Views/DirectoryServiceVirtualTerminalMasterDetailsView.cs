@@ -3,12 +3,12 @@ using Dratara.Racs.Application.Views.StandardView;
 namespace Dratara.Racs.Presentation.WindowsForms.Views
 {
     /// <summary>
-    /// The directory service terminals document: their list above the focused one's details.
+    /// The directory service terminals document: their list above the focused one's details and containers.
     /// </summary>
     public class DirectoryServiceVirtualTerminalMasterDetailsView : ComposedMasterDetailsView, IDirectoryServiceVirtualTerminalMasterDetailsView
     {
         public DirectoryServiceVirtualTerminalMasterDetailsView()
-            : base(new DirectoryServiceVirtualTerminalListView(), new DirectoryServiceVirtualTerminalDetailsView())
+            : base(new DirectoryServiceVirtualTerminalListView(), new DirectoryServiceVirtualTerminalDetailsView(), new DirectoryServiceVirtualTerminalContainerListView())
         {
         }
 
@@ -18,7 +18,6 @@ namespace Dratara.Racs.Presentation.WindowsForms.Views
             set => base.EventsHandler = value;
         }
 
-        /// <summary>Sets the caption of a tab this view does not have.</summary>
-        public string TabContainersText { set { } }
+        public string TabContainersText { set { TabGroup.TabPages[1].Text = value; } }
     }
 }

@@ -1,3 +1,4 @@
+using System.Collections.Generic;
 using Dratara.Application.Presenters.Core;
 using Dratara.Application.Presenters.StandardView.Core;
 using Dratara.Domain.Core;
@@ -8,7 +9,7 @@ namespace Dratara.Racs.Application.Presenters.StandardView
 {
     /// <summary>
     /// The directory service terminals (all, a virtual controller's: parameter "{controller id}_DirectoryServiceVirtualTerminals", or one
-    /// terminal: parameter "{terminal id}"), with the focused terminal's settings.
+    /// terminal: parameter "{terminal id}"), with the focused terminal's settings and the directory containers it imports.
     /// </summary>
     [ViewPresenter]
     public class DirectoryServiceVirtualTerminalMasterDetailsViewPresenter : EntityMasterDetailsViewPresenter<IDirectoryServiceVirtualTerminalMasterDetailsView>,
@@ -24,5 +25,10 @@ namespace Dratara.Racs.Application.Presenters.StandardView
         protected override IListViewPresenter CreateListViewPresenter() => new DirectoryServiceVirtualTerminalListViewPresenter(Services, ViewRunParameters);
 
         protected override IDetailsViewPresenter CreateDetailsViewPresenter() => new DirectoryServiceVirtualTerminalDetailsViewPresenter(Services, ViewRunParameters);
+
+        protected override IEnumerable<IBaseViewPresenter> CreateTabPresenters()
+        {
+            yield return new DirectoryServiceVirtualTerminalContainerListViewPresenter(Services, null);
+        }
     }
 }

@@ -11,5 +11,10 @@ namespace Dratara.Racs.Domain.MainModule.Entities
         public string DistinguishedName { get; set; }
 
         public byte ObjectType { get; set; }
+
+        /// <summary>
+        /// The directory service terminal whose imports read this container.
+        /// </summary>
+        public int VirtualTerminalID { get; set; }
     }
 }
