@@ -144,6 +144,38 @@ namespace Dratara.Presentation.WindowsForms.Tests
             }
         }
 
+        /// <summary>
+        /// A server edited from its list: the tree focuses the server's node, inside its folder collapsed after it was read,
+        /// and then the node focused before. The folder stays collapsed (expanding it reads its children anew, taking the
+        /// node out of the tree: the focus failed and the edit dialog stayed open).
+        /// </summary>
+        [Fact]
+        public void ANodeInACollapsedFolderIsFocusedWithoutExpandingTheFolder()
+        {
+            var view = new ZoneTreeView();
+            var events = new ZoneNodeEvents { NodeView = view.TreeNodes.Zone };
+            view.TreeNodes.Zone.EventsHandler = events;
+            using (var form = new BaseControlContainer(view))
+            {
+                form.Show();
+                ListViewTests.Pump();
+                view.AddRootNodes(new[] { Zone(1, 2), Zone(2, 0) });
+                var folder = view.RootNodes[0];
+                folder.Expanded = true;
+                folder.Expanded = false;
+                folder.TreeList.FocusedNode = view.RootNodes[1];
+
+                view.ChangeFocusedNodeToSpecifiedView(typeof(ZoneTreeNodeView), 12);
+                Assert.Equal(12, view.GetCurrentNodeId());
+                view.ChangeFocusedNodeToSpecifiedView(typeof(ZoneTreeNodeView), 2);
+
+                Assert.Equal(2, view.GetCurrentNodeId());
+                Assert.False(folder.Expanded);
+                Assert.Single(events.Calls, "Expand 1");
+                form.Close();
+            }
+        }
+
         [Fact]
         public void ANodeUpdatedOnATimersThreadAsTheSystemMonitorsTellChangesOnTheTreesOwnThread()
         {

@@ -190,11 +190,18 @@ namespace DevExpress.XtraTreeList
                 var old = focused;
                 focused = value;
                 syncing = true;
-                // a node taken out of the tree (its view node gone with it) is no view node to select
-                try { view.SelectedNode = value?.ViewNode?.TreeView == view ? value.ViewNode : null; } finally { syncing = false; }
+                // a node taken out of the tree (its view node gone with it) is no view node to select; one inside a collapsed
+                // folder is focused as it is: the TreeView would expand the folder, which reads its children anew
+                try { view.SelectedNode = value?.ViewNode?.TreeView == view && InExpandedFolders(value.ViewNode) ? value.ViewNode : null; } finally { syncing = false; }
                 FocusedNodeChanged?.Invoke(this, new FocusedNodeChangedEventArgs(old, value));
                 SelectionChanged?.Invoke(this, EventArgs.Empty);
             }
+        }
+
+        static bool InExpandedFolders(TreeNode node)
+        {
+            for (var parent = node.Parent; parent != null; parent = parent.Parent) if (!parent.IsExpanded) return false;
+            return true;
         }
 
         public void RefreshDataSource() => LoadFromDataSource();
