@@ -307,7 +307,12 @@ namespace Dratara.Racs.Presentation.WindowsForms.Views
 
         public void UpdateSelectedRows(List<AccessDoor> accessDoors)
         {
-            // no implementation
+            accessDoors.ForEach(UpdateSelectedRow);
+        }
+
+        public List<AccessDoor> GetSelectedValidDataRows()
+        {
+            return gridView.GetSelectedRows().Where(IsRowValid).Select(gridView.GetRow).OfType<AccessDoor>().ToList();
         }
 
         /// <summary>
@@ -355,6 +360,7 @@ namespace Dratara.Racs.Presentation.WindowsForms.Views
 
         public void OnEditManyCommand()
         {
+            EventsHandler?.OnEditManyCommand();
         }
 
         public string GridColumnDoorAutoRelockCaption { get; set; }

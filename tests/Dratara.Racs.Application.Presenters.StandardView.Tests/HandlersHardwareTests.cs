@@ -147,5 +147,37 @@ namespace Dratara.Racs.Application.Presenters.StandardView.Tests
                 list.FindForm().Close();
             }
         }
+
+        [Fact]
+        public void The_kone_doors_edit_many_stores_the_times_on_the_selected_floors()
+        {
+            var controller = new AccessController { Name = "Bulk lifts", Type = AccessControllerType.Kone, Network = new Network { Name = "Lifts LAN" } };
+            _database.Save(controller);
+            _database.Save(new[] { "Floor 1", "Floor 2" }.Select(name => new AccessDoor { Name = name, AccessControllerID = controller.ID, DoorPulseTime = 5 }).ToArray());
+
+            var document = new KoneAccessDoorMasterDetailsViewPresenter(_services, controller.ID + "_Floors");
+            document.ShowView(ShowMode.Default, new MasterDetailsViewParameters { ParametersType = MasterDetailsViewParametersType.ByMasterForeignKey, Id = controller.ID });
+            ScreensHost.Pump();
+            var list = (Presentation.WindowsForms.Views.KoneAccessDoorListView)document.ListPresenter.View;
+            var grid = (GridView)ScreensHost.Find<GridControl>(list).MainView;
+            grid.ClearSelection();
+            grid.SelectRow(0);
+            var selected = ((AccessDoor)grid.GetRow(0)).Name;
+            try
+            {
+                Assert.True(ScreensHost.RunDialog(() => list.OnEditManyCommand(), dialog =>
+                {
+                    Spin(dialog, "spinDoorPulseTime", 7);
+                    ScreensHost.Find<SimpleButton>(dialog, "btnOK").PerformClick();
+                }));
+
+                var stored = _services.GetService<IServerProxy>().GetService<IAccessDoorProxyService>().GetByControllerId(controller.ID);
+                Assert.Equal(new[] { 7, 5 }, stored.OrderBy(d => d.Name == selected ? 0 : 1).Select(d => d.DoorPulseTime));
+            }
+            finally
+            {
+                list.FindForm().Close();
+            }
+        }
     }
 }

@@ -17,6 +17,7 @@ using Dratara.Racs.Application.Services.Data;
 using Dratara.Racs.Domain.MainModule.Entities;
 using Dratara.Racs.Infrastructure.Data.Tests;
 using Dratara.Application.Tests;
+using Dratara.Racs.Application.Presenters.StandardView.Common;
 using Dratara.Racs.Application.Presenters.TreeView.Common;
 using Dratara.Racs.Application.Views.TreeView;
 using VirtualControllerService;
@@ -128,6 +129,50 @@ namespace Dratara.Racs.Application.Presenters.StandardView.Tests
 
                 Assert.Equal(new[] { false, true }, new[] { service.Runs(VirtualControllerTypes.GALAXY_VIRTUAL_CONTROLLER), service.Runs(VirtualControllerTypes.OTIS_VIRTUAL_CONTROLLER) });
             }
+        }
+
+        /// <summary>Tells the presenters asked for and, as the program's manager does for a dialog no presenter implements, throws.</summary>
+        private class AskedPresenters : IViewPresenterManager
+        {
+            public readonly List<System.Type> Asked = new List<System.Type>();
+
+            public T CreatePresenterInstance<T>(string viewRunParameters = null) where T : class, IBaseViewPresenter
+            {
+                Asked.Add(typeof(T));
+                throw new System.InvalidOperationException("No presenter implements " + typeof(T).FullName + ".");
+            }
+
+            public T GetPresenterInstance<T>(string viewRunParameters = null) where T : class, IBaseViewPresenter => null;
+
+            public void RemovePresenterInstance(IBaseViewPresenter presenter)
+            {
+            }
+        }
+
+        [Fact]
+        public void The_lists_synchronize_opens_the_focused_controllers_dialog_as_its_node_does_and_shows_why_it_cannot()
+        {
+            var services = ScreensHost.CreateServices(_database);
+            var server = new VirtualControllerServer { Name = "KONE VC server", Address = "127.0.0.1" };
+            _database.Save(server);
+            var controller = new VirtualController { Name = "KONE", Type = VirtualControllerTypes.KONE_VIRTUAL_CONTROLLER, IsSupportConfigurationDump = true, Address = "127.0.0.1", VirtualControllerServerID = server.ID };
+            _database.Save(controller);
+            var document = services.GetService<IViewPresenterManager>().CreatePresenterInstance<IVirtualControllerMasterDetailsViewPresenter>(controller.ID.ToString());
+            document.ShowView(ShowMode.Document, new MasterDetailsViewParameters { ParametersType = MasterDetailsViewParametersType.Id, Id = controller.ID });
+            var asked = new AskedPresenters();
+            try
+            {
+                ScreensHost.Pump();
+                services.AddService<IViewPresenterManager>(asked);
+                ((Views.StandardView.IVirtualControllerListViewEvents)document.GetType().GetProperty("ListPresenter").GetValue(document)).OnSynchronizeCommand();
+            }
+            finally
+            {
+                ((Control)document.View).FindForm()?.Close();
+            }
+
+            Assert.Equal(new[] { typeof(IKoneDatabaseSynchronizationViewPresenter) }, asked.Asked);
+            Assert.Single(ScreensHost.Errors(services));
         }
 
         [Fact]

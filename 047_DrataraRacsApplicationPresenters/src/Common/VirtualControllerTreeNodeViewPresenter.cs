@@ -1416,22 +1416,13 @@ namespace Dratara.Racs.Application.Presenters.TreeView.Common
         {
             try
             {
-                switch (_virtualController.Type)
+                // Unsupported types return Error with only _lastErrorMessage set;
+                // LastException is left unchanged in that path.
+                if (!VirtualControllerConfigurationSynchronization.ShowDialog(Services.GetService<IViewPresenterManager>(),
+                    (int)View.GetNodeId(), _virtualController.Type, ConfigurationSynchronizationDialogResultCallback))
                 {
-                    case VirtualControllerTypes.KEY_DEPOSITOR_VIRTUAL_CONTROLLER:
-                        ShowKeyDepositorConfigurationSynchronizationView();
-                        break;
-                    case VirtualControllerTypes.PORT_VIRTUAL_CONTROLLER:
-                        ShowPortSendConfigurationSynchronizationView();
-                        break;
-                    case VirtualControllerTypes.KONE_VIRTUAL_CONTROLLER:
-                        ShowKoneAccessSendConfigurationSynchronizationView();
-                        break;
-                    default:
-                        // Unsupported types return Error with only _lastErrorMessage set;
-                        // LastException is left unchanged in that path.
-                        _lastErrorMessage = "Selected controller not support synchronization functionality";
-                        return ConfigurationSynchronizationViewDialogResult.Error;
+                    _lastErrorMessage = VirtualControllerConfigurationSynchronization.NotSupportedMessage;
+                    return ConfigurationSynchronizationViewDialogResult.Error;
                 }
 
                 // The result is the value stored by
@@ -1443,56 +1434,6 @@ namespace Dratara.Racs.Application.Presenters.TreeView.Common
                 LastException = e;
                 return ConfigurationSynchronizationViewDialogResult.Error;
             }
-        }
-
-        private void ShowKeyDepositorConfigurationSynchronizationView()
-        {
-            var id = (int)View.GetNodeId();
-
-            var viewPresenterManager = Services.GetService<IViewPresenterManager>();
-
-            var synchronizationMasterDetailsViewPresenter =
-                viewPresenterManager
-                    .CreatePresenterInstance<ISynchronizationMasterDetailsViewPresenter>();
-
-            synchronizationMasterDetailsViewPresenter.ShowDialog(
-                ConfigurationSynchronizationDialogResultCallback,
-                new SynchronizationMasterDetailsViewParameters()
-                {
-                    ParametersType = ConfigSynchronizationViewParameterType.WhereObjectType,
-                    ObjectType = (short)SystemObjects.VIRTUAL_CONTROLLER,
-                    Id = id
-                });
-        }
-
-        private void ShowPortSendConfigurationSynchronizationView()
-        {
-            var id = (int)View.GetNodeId();
-
-            var viewPresenterManager = Services.GetService<IViewPresenterManager>();
-
-            var portSendConfigurationSynchronizationView =
-                viewPresenterManager
-                    .CreatePresenterInstance<IPortDatabaseSynchronizationViewPresenter>();
-
-            portSendConfigurationSynchronizationView.ShowDialog(
-                ConfigurationSynchronizationDialogResultCallback,
-                new PortDatabaseSynchronizationViewParameters(id));
-        }
-
-        private void ShowKoneAccessSendConfigurationSynchronizationView()
-        {
-            var id = (int)View.GetNodeId();
-
-            var viewPresenterManager = Services.GetService<IViewPresenterManager>();
-
-            var koneDatabaseSynchronizationViewPresenter =
-                viewPresenterManager
-                    .CreatePresenterInstance<IKoneDatabaseSynchronizationViewPresenter>();
-
-            koneDatabaseSynchronizationViewPresenter.ShowDialog(
-                ConfigurationSynchronizationDialogResultCallback,
-                new KoneDatabaseSynchronizationViewParameters(id));
         }
 
         public bool SelectedVirtualControllerSupportConfigurationSynchronization()

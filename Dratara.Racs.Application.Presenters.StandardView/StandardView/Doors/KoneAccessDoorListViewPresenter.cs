@@ -1,5 +1,6 @@
 using System.Collections.Generic;
 using System.Linq;
+using Dratara.Application.Commands;
 using Dratara.Application.Presenters.Core;
 using Dratara.Application.Presenters.StandardView.Common;
 using Dratara.Application.Presenters.StandardView.Core;
@@ -22,6 +23,7 @@ namespace Dratara.Racs.Application.Presenters.StandardView
         public KoneAccessDoorListViewPresenter(IServiceProvider services, string viewRunParameters)
             : base(services, viewRunParameters)
         {
+            BindCommand(RacsApplicationCommands.EditAccessDoorCollection, OnEditManyCommand, RowCommandState);
         }
 
         public override short SystemObjectCode => SystemObject.AccessDoor;
@@ -91,8 +93,21 @@ namespace Dratara.Racs.Application.Presenters.StandardView
                 .ShowDialog(result => RefreshView(), new EntryCreateWizardViewParameters(OwnerId), View);
         }
 
+        /// <summary>Sets the pulse, extended pulse and open-too-long times of the selected doors at once, as the door list does.</summary>
         public void OnEditManyCommand()
         {
+            var doors = ListView.GetSelectedValidDataRows();
+            if (doors.Count == 0)
+            {
+                return;
+            }
+            var presenter = new AccessDoorBulkEditViewPresenter(Services, null);
+            object result = null;
+            presenter.ShowDialog(r => result = r, doors, View);
+            if (Equals(result, EditViewDialogResult.Success))
+            {
+                ListView.UpdateSelectedRows(presenter.UpdatedDoors);
+            }
         }
     }
 }

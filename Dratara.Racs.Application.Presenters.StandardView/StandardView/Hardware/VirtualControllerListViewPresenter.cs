@@ -2,12 +2,14 @@ using System;
 using System.Collections.Generic;
 using System.Globalization;
 using System.Linq;
+using Dratara.Application.Commands;
 using Dratara.Application.Presenters.Core;
 using Dratara.Application.Presenters.StandardView.Core;
 using Dratara.Domain.Core;
 using Dratara.Domain.Core.Entities;
 using Dratara.Domain.Security.Enumerations;
 using Dratara.Infrastructure.Utils.Extensions;
+using Dratara.Racs.Application.Presenters.StandardView.Common;
 using Dratara.Racs.Application.Presenters.TreeView;
 using Dratara.Racs.Application.Services.Data;
 using Dratara.Racs.Application.Views.StandardView;
@@ -32,7 +34,7 @@ namespace Dratara.Racs.Application.Presenters.StandardView
             : base(services, viewRunParameters)
         {
             BindCommand((byte)StandardCommands.ExportExcel, OnExportWaitingEventsCommand, RowCommandState);
-            BindCommand(1072, OnSynchronizeCommand, RowCommandState);
+            BindCommand(1072, OnSynchronizeCommand, SynchronizeCommandState);
         }
 
         public override short SystemObjectCode => (short)RacsSystemObjectCodes.VirtualController;
@@ -80,9 +82,26 @@ namespace Dratara.Racs.Application.Presenters.StandardView
         protected override IEditViewPresenter CreateEditViewPresenter(int id) =>
             PresenterManager.CreatePresenterInstance<IVirtualControllerEditViewPresenter>(id.ToString(CultureInfo.InvariantCulture));
 
-        /// <summary>The controllers' configuration format is defined nowhere here, so nothing is sent.</summary>
+        /// <summary>Offered, as on a controller's tree node, for a controller that supports the configuration synchronization.</summary>
+        private CommandState SynchronizeCommandState() =>
+            RowCommandState() == CommandState.Enabled && GetEntity(Convert.ToInt32(SelectedRowId))?.IsSupportConfigurationDump == true
+                ? CommandState.Enabled : CommandState.Disabled;
+
+        /// <summary>Opens the focused controller's configuration synchronization dialog, as its tree node does.</summary>
         public void OnSynchronizeCommand()
         {
+            var controller = SelectedRowId == null ? null : GetEntity(Convert.ToInt32(SelectedRowId));
+            try
+            {
+                if (controller != null && !VirtualControllerConfigurationSynchronization.ShowDialog(PresenterManager, controller.ID, controller.Type, result => { }, View))
+                {
+                    ViewLoader.ShowError(VirtualControllerConfigurationSynchronization.NotSupportedMessage, StandardMessageBoxTitles.Error);
+                }
+            }
+            catch (Exception e)
+            {
+                ViewLoader.ShowError(e.Message.Wrap(".", 80), StandardMessageBoxTitles.Error);
+            }
         }
 
         /// <summary>
