@@ -41,11 +41,14 @@ namespace Dratara.Racs.Application.Presenters.StandardView.Tests
             return ((Control)document.View).FindForm();
         }
 
-        /// <summary>The shown values of the column of the field in the document's list of the type, top to bottom (no filter row).</summary>
+        /// <summary>
+        /// The shown values of the column of the field in the document's list of the type, top to bottom (no filter row); of a field
+        /// two columns show, the last (the one naming the object whose ID the first shows).
+        /// </summary>
         private static string[] Cells<TList>(Control document, string field) where TList : Control
         {
             var table = ScreensHost.Find<GridControl>(ScreensHost.Find<TList>(document)).Controls.OfType<DataGridView>().Single();
-            var column = table.Columns.Cast<DataGridViewColumn>().First(c => ((GridColumn)c.Tag).FieldName == field).Index;
+            var column = table.Columns.Cast<DataGridViewColumn>().Last(c => ((GridColumn)c.Tag).FieldName == field).Index;
             return table.Rows.Cast<DataGridViewRow>().Where(r => !r.Frozen).Select(r => System.Convert.ToString(r.Cells[column].FormattedValue)).ToArray();
         }
 
@@ -144,6 +147,31 @@ namespace Dratara.Racs.Application.Presenters.StandardView.Tests
             form.Close();
 
             Assert.Equal(new[] { "Hall lights off" }, shown);
+        }
+
+        [Fact]
+        public void ADoorOnNoControllerNamesItsInputAndOutputAndAZoneShowsItsOccupancyLimit()
+        {
+            var controller = new AccessController { Name = "Store controller", Network = new Network { Name = "Store LAN" } };
+            _database.Save(controller);
+            var door = new AccessDoor { Name = "Store door" };
+            var input = new Input { Name = "Store contact", KeypadShortcut = 0 };
+            var output = new Output { Name = "Store lamp" };
+            _database.Save(door, input, output, new AccessZone { Name = "Store", AccessControllerID = controller.ID, OccupancyUpperLimit = 100 });
+            _database.Save(new AccessDoorInput { AccessDoorID = door.ID, InputID = input.ID, FunctionCode = 1 },
+                new AccessDoorOutput { AccessDoorID = door.ID, OutputID = output.ID, FunctionCode = 1 });
+
+            var form = Open(new AccessDoorMasterDetailsViewPresenter(_services, null), 0);
+            ScreensHost.Find<WinFormsViews.AccessDoorListView>(form).SetFocusedRow(door.ID);
+            ScreensHost.Pump();
+            var shown = new[] { Cells<WinFormsViews.AccessDoorInputListView>(form, "InputID"), Cells<WinFormsViews.AccessDoorOutputListView>(form, "OutputID") };
+            form.Close();
+            form = Open(new AccessZoneMasterDetailsViewPresenter(_services, null), controller.ID);
+            var limits = Cells<WinFormsViews.AccessZoneListView>(form, "OccupancyUpperLimit");
+            form.Close();
+
+            Assert.Equal(new[] { new[] { "Store contact" }, new[] { "Store lamp" } }, shown);
+            Assert.Equal(new[] { "100" }, limits);
         }
     }
 }

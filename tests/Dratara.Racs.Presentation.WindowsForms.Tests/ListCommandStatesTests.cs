@@ -19,7 +19,8 @@ namespace Dratara.Racs.Presentation.WindowsForms.Tests
 {
     /// <summary>
     /// A list document as the main window opens it gets the states of the commands its view shows beyond add, edit and
-    /// delete: the key depositors' synchronize and set clock act on the focused key depositor.
+    /// delete: the key depositors' synchronize and set clock act on the focused key depositor; a list whose view keeps edit and
+    /// delete to itself (the operators' activity log) offers neither.
     /// </summary>
     public class ListCommandStatesTests : IClassFixture<AutomationScreensFixture>
     {
@@ -106,6 +107,24 @@ namespace Dratara.Racs.Presentation.WindowsForms.Tests
 
                 Assert.Equal(new[] { false, false, false, false, false }, withNone);
                 Assert.Equal(new[] { false, false, false, true, true }, Offered());
+            }
+            finally
+            {
+                _loader.MainView.Close();
+            }
+        }
+
+        [Fact]
+        public void The_operators_activity_log_offers_no_edit_or_delete()
+        {
+            try
+            {
+                _loader.MainView.OnShowOperatorAcitivietiesLogCommand();
+                AutomationScreensFixture.Pump();
+                var log = _loader.MainView.MdiChildren.Select(f => AutomationScreensFixture.Find<Views.OperatorActivityLogListView>(f)).Single(v => v != null);
+                var toolbar = AutomationScreensFixture.Find<Dratara.Presentation.WindowsForms.StandardView.Core.ListControlToolbar>(log);
+
+                Assert.All(new[] { toolbar.btnEdit, toolbar.btnDelete }, i => Assert.Equal(BarItemVisibility.Never, i.Visibility));
             }
             finally
             {

@@ -126,6 +126,8 @@ namespace Dratara.Presentation.WindowsForms.StandardView.Core
             barDeleteAll.Visibility = BarItemVisibility.Never;
             barSelectAll.Visibility = BarItemVisibility.Never;
             barReport.Visibility = BarItemVisibility.Never;
+            // edit and delete are off until their command states turn them on (a view that takes those states itself keeps them off)
+            SetItemsVisibility(BarItemVisibility.Never, ListControlToolbar.btnEdit, ListControlToolbar.btnDelete, barEdit, barDelete);
             barAdd.ItemClick += (s, e) => OnAddCommand();
             barEdit.ItemClick += (s, e) => OnEditCommand();
             barDelete.ItemClick += (s, e) => OnDeleteCommand();

@@ -37,8 +37,8 @@ namespace Dratara.Racs.Application.Presenters.StandardView
 
         protected override void FillControls(AccessDoorInput[] assigned)
         {
-            var accessControllerId = Owners.GetById(OwnerId)?.AccessControllerID ?? 0;
-            ListView.FillInputs(GetProxyService<IAccessControllerProxyService>().GetInputsByControllerId(accessControllerId));
+            // the look-up names the rows' inputs whichever controller holds them (the door may be on none)
+            ListView.FillInputs(GetProxyService<IAccessControllerProxyService>().GetAllInputs(false));
             ListView.FillFunctions(GetProxyService<IFunctionService>().GetAccessDoorInputFunctions(OwnerId));
             ListView.FillControls(assigned);
         }

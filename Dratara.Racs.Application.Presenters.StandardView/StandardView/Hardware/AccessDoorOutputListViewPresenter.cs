@@ -43,8 +43,8 @@ namespace Dratara.Racs.Application.Presenters.StandardView
 
         protected override void FillControls(AccessDoorOutput[] assigned)
         {
-            var accessControllerId = Owners.GetById(OwnerId)?.AccessControllerID ?? 0;
-            ListView.FillOutputs(GetProxyService<IAccessControllerProxyService>().GetOutputsByControllerId(accessControllerId));
+            // the look-up names the rows' outputs whichever controller holds them (the door may be on none)
+            ListView.FillOutputs(GetProxyService<IAccessControllerProxyService>().GetAllOutputs(false));
             ListView.FillFunctions(GetProxyService<IFunctionService>().GetAccessDoorOutputFunctions(OwnerId));
             ListView.FillControls(assigned);
         }
