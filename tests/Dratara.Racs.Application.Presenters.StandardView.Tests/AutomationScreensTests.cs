@@ -56,6 +56,25 @@ namespace Dratara.Racs.Application.Presenters.StandardView.Tests
         }
 
         [Fact]
+        public void The_composite_command_execute_window_opens_on_the_screen_over_a_narrow_document_at_its_left_edge()
+        {
+            var server = _fixture.Store(new CommunicationServer { Name = "Server" });
+            var command = _fixture.Store(new CompositeCommand { Name = "Gates open", CommunicationServerID = server.ID });
+            var services = _fixture.Services();
+            var document = new CompositeCommandMasterDetailsViewPresenter(services, null);
+            document.ShowView(ShowMode.Document, new MasterDetailsViewParameters { ParametersType = MasterDetailsViewParametersType.Data, Id = command.ID });
+            var documentForm = ((Control)document.View).FindForm();
+            documentForm.Bounds = new System.Drawing.Rectangle(0, 0, 300, 300);
+            var bounds = default(System.Drawing.Rectangle);
+
+            RunDialog(new CompositeCommandExecuteViewPresenter(services, command.ID.ToString()), new EditViewParameters { Id = command.ID },
+                view => bounds = view.FindForm().Bounds);
+            documentForm.Close();
+
+            Assert.True(Screen.PrimaryScreen.WorkingArea.Contains(bounds), bounds.ToString());
+        }
+
+        [Fact]
         public void The_automation_point_add_dialog_opens_in_the_group_given_and_without_a_licence_stores_no_point()
         {
             var controller = StoreController();

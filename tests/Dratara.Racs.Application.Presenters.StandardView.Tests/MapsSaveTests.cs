@@ -38,6 +38,40 @@ namespace Dratara.Racs.Application.Presenters.StandardView.Tests
         }
     
         [Fact]
+        public void The_map_editor_opens_on_the_screen_and_draws_a_map_s_image_background()
+        {
+            byte[] plan;
+            using (var bitmap = new System.Drawing.Bitmap(40, 20))
+            using (var stream = new System.IO.MemoryStream())
+            {
+                using (var graphics = System.Drawing.Graphics.FromImage(bitmap))
+                {
+                    graphics.Clear(System.Drawing.Color.Red);
+                }
+                bitmap.Save(stream, System.Drawing.Imaging.ImageFormat.Png);
+                plan = stream.ToArray();
+            }
+            var map = _fixture.Store(new ObjectMap { Name = "Image plan", MapBackgroundType = MapBackgroundType.Image, MapSource = plan });
+            System.Drawing.Rectangle bounds = default;
+            System.Drawing.Color middle = default;
+
+            RunDialog(new ObjectMapElementsEditViewPresenter(_fixture.Services(), map.ID.ToString()), new EditViewParameters { Id = map.ID }, view =>
+            {
+                ScreensHost.Pump();
+                bounds = view.FindForm().Bounds;
+                var control = Find<Dratara.Presentation.Components.Map.DrataraMapControl>(view);
+                using (var drawn = new System.Drawing.Bitmap(control.Width, control.Height))
+                {
+                    control.DrawToBitmap(drawn, new System.Drawing.Rectangle(0, 0, drawn.Width, drawn.Height));
+                    middle = drawn.GetPixel(drawn.Width / 2, drawn.Height / 2);
+                }
+            });
+
+            Assert.True(System.Windows.Forms.Screen.PrimaryScreen.WorkingArea.Contains(bounds), bounds.ToString());
+            Assert.Equal(System.Drawing.Color.Red.ToArgb(), middle.ToArgb());
+        }
+
+        [Fact]
         public void The_maps_document_shows_the_focused_map_s_render_mode_by_name()
         {
             var map = _fixture.Store(new ObjectMap { Name = "Grey plan", BackgroundRenderMode = (byte)MapBackgroundRenderMode.GrayScale });

@@ -353,6 +353,26 @@ namespace DevExpress.XtraEditors
         public FormBorderEffect FormBorderEffect { get; set; }
         public virtual string HtmlText { get => Text; set => Text = value; }
         public bool IsMdiChildForm => IsMdiChild;
+
+        /// <summary>
+        /// As on Windows, a window is no larger than the screen's working area, and a window centred on its owner or
+        /// the screen stays inside it (Mono centres a window wider than its owner off the screen's edge).
+        /// </summary>
+        protected override void SetBoundsCore(int x, int y, int width, int height, BoundsSpecified specified)
+        {
+            if (TopLevel && !IsMdiChild && WindowState == FormWindowState.Normal)
+            {
+                var area = Screen.GetWorkingArea(new Rectangle(x, y, width, height));
+                width = Math.Min(width, area.Width);
+                height = Math.Min(height, area.Height);
+                if (StartPosition == FormStartPosition.CenterParent || StartPosition == FormStartPosition.CenterScreen)
+                {
+                    x = Math.Max(area.Left, Math.Min(x, area.Right - width));
+                    y = Math.Max(area.Top, Math.Min(y, area.Bottom - height));
+                }
+            }
+            base.SetBoundsCore(x, y, width, height, specified);
+        }
     }
     public enum FormBorderEffect { Default, None, Shadow, Glow }
     public class FormIconOptions : ImageOptions { public bool ShowIcon { get; set; } = true; public Icon Icon { get; set; } }
