@@ -372,6 +372,13 @@ namespace Dratara.Racs.Application.Presenters.TreeView
 
         public override short SystemObjectCode => 2183;
 
+        /// <summary>A turnstile display edited or deleted elsewhere (its list) while its node is the current one is read again, or its node removed.</summary>
+        public override void Update(int key, Dratara.Application.Services.ObservableManagerService.ObservableEventType observableEventType)
+        {
+            if (observableEventType != Dratara.Application.Services.ObservableManagerService.ObservableEventType.Added)
+                CurrentState.UpdateViewFromDatasource();
+        }
+
         /// <summary>
         /// Reads the setting from the server on every access, so a change to the system setting
         /// applies without a restart. Only SortByField.Name sorts by caption.

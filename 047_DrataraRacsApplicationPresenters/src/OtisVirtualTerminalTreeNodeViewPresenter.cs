@@ -419,6 +419,13 @@ namespace Dratara.Racs.Application.Presenters.TreeView
 
         public override short SystemObjectCode { get { return 2119; } }
 
+        /// <summary>A Otis terminal edited or deleted elsewhere (its list) while its node is the current one is read again, or its node removed.</summary>
+        public override void Update(int key, Dratara.Application.Services.ObservableManagerService.ObservableEventType observableEventType)
+        {
+            if (observableEventType != Dratara.Application.Services.ObservableManagerService.ObservableEventType.Added)
+                CurrentState.UpdateViewFromDatasource();
+        }
+
         /// <summary>
         /// Children are sorted by caption only when the system setting is Name_Descending; every
         /// other setting gives false.

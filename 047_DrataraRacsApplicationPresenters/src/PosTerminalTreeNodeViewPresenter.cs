@@ -591,6 +591,13 @@ namespace Dratara.Racs.Application.Presenters.TreeView
             get { return (short)SystemObject.POS_TERMINAL; }
         }
 
+        /// <summary>A POS terminal edited or deleted elsewhere (its list) while its node is the current one is read again, or its node removed.</summary>
+        public override void Update(int key, Dratara.Application.Services.ObservableManagerService.ObservableEventType observableEventType)
+        {
+            if (observableEventType != Dratara.Application.Services.ObservableManagerService.ObservableEventType.Added)
+                CurrentState.UpdateViewFromDatasource();
+        }
+
         /// <summary>
         /// Read on each access, so a change to the system parameter applies without recreating the
         /// presenter.

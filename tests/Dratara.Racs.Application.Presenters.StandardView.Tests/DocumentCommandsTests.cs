@@ -64,6 +64,9 @@ namespace Dratara.Racs.Application.Presenters.StandardView.Tests
         [Fact]
         public void TheIntegraTerminalsDocumentsAddOpensTheIntegraAddDialog()
         {
+            // a terminal listed: the one added goes to its virtual controller (an empty list of all names none and refuses)
+            _database.Save(new IntegraVirtualTerminal { Name = "Integra", VirtualController = new VirtualController { Name = "Integra controller",
+                VirtualControllerServer = new Dratara.Domain.Common.Entities.VirtualControllerServer { Name = "Integra server" } } });
             object shown = null;
             OnList(new IntegraVirtualTerminalMasterDetailsViewPresenter(_services, null), list => ScreensHost.RunDialog(list.OnAddCommand, dialog =>
             {

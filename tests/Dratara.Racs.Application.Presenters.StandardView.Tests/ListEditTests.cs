@@ -99,6 +99,25 @@ namespace Dratara.Racs.Application.Presenters.StandardView.Tests
         }
 
         [Fact]
+        public void An_empty_list_of_all_otis_terminals_refuses_an_add_that_would_name_no_controller()
+        {
+            var document = new OtisVirtualTerminalMasterDetailsViewPresenter(_services, null);
+            document.ShowView(ShowMode.Default, new MasterDetailsViewParameters { ParametersType = MasterDetailsViewParametersType.All });
+            ScreensHost.Pump();
+            try
+            {
+                Assert.False(ScreensHost.RunDialog(((IListViewEvents)document.ListPresenter).OnAddCommand, dialog => dialog.Close()));
+
+                Assert.Equal(new[] { StandardErrorMessages.AddingErrorText }, ScreensHost.Errors(_services));
+                Assert.Empty(_services.GetService<IServerProxy>().GetService<IOtisVirtualTerminalProxyService>().GetAll());
+            }
+            finally
+            {
+                ((Control)document.View).FindForm().Close();
+            }
+        }
+
+        [Fact]
         public void A_network_added_is_stored_as_changed_by_the_operator()
         {
             var server = new CommunicationServer { Name = "Stamp server", ServiceAddress = "127.0.0.1", ServicePort = 1 };

@@ -206,6 +206,57 @@ namespace Dratara.Racs.Presentation.WindowsForms.Tests
             });
         }
 
+        [Fact]
+        public void Otis_terminals_turnstile_displays_and_pos_terminals_deleted_from_their_lists_leave_the_tree_where_their_node_is_the_current_one()
+        {
+            var communicationServer = _fixture.Store(new Dratara.Domain.Communication.Entities.CommunicationServer { Name = "Lift service", ServiceAddress = "127.0.0.1", ServicePort = 1 });
+            var server = new Dratara.Domain.Common.Entities.VirtualControllerServer { Name = "Lift server", CommunicationServerID = communicationServer.ID };
+            var gate = _fixture.Store(new AccessPoint { Name = "Lift gate", AccessController = new AccessController { Name = "Lift controller", Network = new Dratara.Domain.Common.Entities.Network { Name = "Lift LAN" } } });
+            var otis = _fixture.Store(new OtisVirtualTerminal { Name = "Lift desk", AccessPointID = gate.ID,
+                VirtualController = new VirtualController { Name = "Otis", Type = VirtualControllerTypes.OTIS_VIRTUAL_CONTROLLER, VirtualControllerServer = server } });
+            var kone = _fixture.Store(new VirtualController { Name = "Kone", Type = VirtualControllerTypes.KONE_GROUP_CONTROLLER_VIRTUAL_CONTROLLER, VirtualControllerServerID = otis.VirtualController.VirtualControllerServerID });
+            var display = _fixture.Store(new KoneTurnstileDisplay { Name = "Lift display", AccessPointID = gate.ID, VirtualControllerID = kone.ID });
+            var till = _fixture.Store(new PosTerminal { Name = "Lift till",
+                VirtualController = new VirtualController { Name = "POS", Type = VirtualControllerTypes.POS_VIRTUAL_CONTROLLER, VirtualControllerServerID = otis.VirtualController.VirtualControllerServerID } });
+            OnMainWindow((services, loader, window) =>
+            {
+                var tree = (Views.AccessConfigurationTreeView)services.GetService<IViewPresenterManager>().GetPresenterInstance<IAccessConfigurationTreeViewPresenter>(null).View;
+                var list = TreeList(tree);
+                ExpandAll(list, 6);
+                var shown = Captions(list);
+                foreach (var open in new Action[] { window.OnShowAllOtisTerminalsViewCommand, window.OnShowKoneACITurnstileDisplaysCommand, window.OnShowAllPosTerminalsViewCommand })
+                {
+                    open();
+                    AutomationScreensFixture.Pump();
+                }
+                // each deleted while its node is the tree's current one (the node presenters heard of it and did nothing)
+                Delete<OtisVirtualTerminalListViewPresenter>(loader, list, otis.ID + " - Lift desk");
+                Delete<KoneTurnstileDisplayListViewPresenter>(loader, list, display.ID + " - Lift display");
+                Delete<PosTerminalListViewPresenter>(loader, list, till.ID + " - Lift till");
+
+                Assert.Contains(shown, c => c.Contains("Lift desk"));
+                Assert.Contains(shown, c => c.Contains("Lift display"));
+                Assert.Contains(shown, c => c.Contains("Lift till"));
+                Assert.DoesNotContain(Captions(list), c => c.Contains("Lift desk") || c.Contains("Lift display") || c.Contains("Lift till"));
+                Assert.Empty(loader.Errors);
+            });
+        }
+
+        /// <summary>Selects the object's tree node and deletes the object's row in the open document of the list presenter's type.</summary>
+        private static void Delete<T>(Loader loader, TreeList tree, string caption) where T : class, Dratara.Application.Views.StandardView.Core.IListViewEvents
+        {
+            tree.FocusedNode = tree.NodesIterator.All.Single(n => (n.Tag as TreeNodeData)?.Caption.StartsWith(caption) == true);
+            AutomationScreensFixture.Pump();
+            var id = int.Parse(caption.Split(' ')[0]);
+            var list = loader.MainView.MdiChildren.Select(f => Presenter<T>(f)).Single(p => p != null);
+            var grid = AutomationScreensFixture.Find<DevExpress.XtraGrid.GridControl>((Control)((IBaseViewPresenter)list).View);
+            var view = (DevExpress.XtraGrid.Views.Grid.GridView)grid.MainView;
+            view.FocusedRowHandle = Enumerable.Range(0, view.RowCount).Single(r => Equals(view.GetRow(r)?.GetType().GetProperty("ID").GetValue(view.GetRow(r)), id));
+            AutomationScreensFixture.Pump();
+            list.OnDeleteCommand();
+            AutomationScreensFixture.Pump();
+        }
+
         /// <summary>Shows the main window with the operator logged in, its presenters observed as the application joins them.</summary>
         private void OnMainWindow(Action<ServiceContainer, Loader, IMainViewEvents> test)
         {

@@ -84,5 +84,7 @@ namespace Dratara.Racs.Application.Presenters.StandardView
         }
 
         protected override int ParentIdOf(AutomationPoint point) => point.AccessControllerID ?? 0;
+
+        protected override bool AddedUnderParent => true;
     }
 }

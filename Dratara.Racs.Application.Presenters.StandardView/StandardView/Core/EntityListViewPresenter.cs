@@ -109,6 +109,12 @@ namespace Dratara.Racs.Application.Presenters.StandardView
             return (entity as Dratara.Racs.Domain.MainModule.Entities.VirtualTerminal)?.VirtualControllerID ?? 0;
         }
 
+        /// <summary>
+        /// The listed objects belong to a parent (ParentIdOf) their add dialog doesn't choose: an Add with none to give (a list
+        /// opened from the ribbon with no row focused) is refused, as the object would belong to nothing.
+        /// </summary>
+        protected virtual bool AddedUnderParent => typeof(Dratara.Racs.Domain.MainModule.Entities.VirtualTerminal).IsAssignableFrom(typeof(TEntity));
+
         /// <summary>The add dialog and its parameters (CreateAddViewPresenter and CreateAddViewParameters).</summary>
         protected virtual IAddViewPresenter CreateAddViewPresenter(out object addViewParameters)
         {
@@ -168,6 +174,11 @@ namespace Dratara.Racs.Application.Presenters.StandardView
             if (parameters is AddViewParameters addViewParameters && addViewParameters.Id == 0 && SelectedRowId != null)
             {
                 addViewParameters.Id = GetRowDataFromDatasource(SelectedRowId) is TEntity focused ? ParentIdOf(focused) : 0;
+            }
+            if (parameters is AddViewParameters { Id: 0 } && AddedUnderParent)
+            {
+                ViewLoader?.ShowError(StandardErrorMessages.AddingErrorText, StandardMessageBoxTitles.Error);
+                return false;
             }
             var result = AddViewDialogResult.Canceled;
             presenter.ShowDialog(r => result = (AddViewDialogResult)r, parameters, View);

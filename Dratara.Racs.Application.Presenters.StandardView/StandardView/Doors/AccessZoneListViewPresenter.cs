@@ -95,5 +95,7 @@ namespace Dratara.Racs.Application.Presenters.StandardView
         }
 
         protected override int ParentIdOf(AccessZone zone) => zone.AccessControllerID ?? 0;
+
+        protected override bool AddedUnderParent => true;
     }
 }

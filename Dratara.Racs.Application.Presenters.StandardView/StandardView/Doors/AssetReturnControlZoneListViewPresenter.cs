@@ -76,5 +76,7 @@ namespace Dratara.Racs.Application.Presenters.StandardView
         protected override IEditViewPresenter CreateEditViewPresenter(int id) => PresenterManager.CreatePresenterInstance<IAssetReturnControlZoneEditViewPresenter>(id.ToString());
 
         protected override int ParentIdOf(AssetReturnControlZone zone) => zone.CommunicationServerID;
+
+        protected override bool AddedUnderParent => true;
     }
 }

@@ -67,5 +67,7 @@ namespace Dratara.Racs.Application.Presenters.StandardView
         protected override IEditViewPresenter CreateEditViewPresenter(int id) => PresenterManager.CreatePresenterInstance<IGlobalAccessZoneEditViewPresenter>(id.ToString());
 
         protected override int ParentIdOf(GlobalAccessZone zone) => zone.CommunicationServerID;
+
+        protected override bool AddedUnderParent => true;
     }
 }

@@ -131,5 +131,7 @@ namespace Dratara.Racs.Application.Presenters.StandardView
         }
 
         protected override int ParentIdOf(Network network) => network.CommunicationServerID ?? 0;
+
+        protected override bool AddedUnderParent => true;
     }
 }

@@ -58,5 +58,8 @@ namespace Dratara.Racs.Application.Presenters.StandardView
         protected override IAddViewPresenter CreateAddViewPresenter() => PresenterManager.CreatePresenterInstance<IHireVirtualTerminalAddViewPresenter>();
 
         protected override IEditViewPresenter CreateEditViewPresenter(int id) => PresenterManager.CreatePresenterInstance<IHireVirtualTerminalEditViewPresenter>(id.ToString());
+
+        /// <summary>The device chosen in the add dialog names the terminal's virtual controller.</summary>
+        protected override bool AddedUnderParent => false;
     }
 }

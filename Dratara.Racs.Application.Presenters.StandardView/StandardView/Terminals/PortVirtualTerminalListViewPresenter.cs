@@ -61,5 +61,8 @@ namespace Dratara.Racs.Application.Presenters.StandardView
         protected override IAddViewPresenter CreateAddViewPresenter() => PresenterManager.CreatePresenterInstance<IPortVirtualTerminalAddViewPresenter>();
 
         protected override IEditViewPresenter CreateEditViewPresenter(int id) => PresenterManager.CreatePresenterInstance<IPortVirtualTerminalEditViewPresenter>(id.ToString());
+
+        /// <summary>The device chosen in the add dialog names the terminal's virtual controller.</summary>
+        protected override bool AddedUnderParent => false;
     }
 }
