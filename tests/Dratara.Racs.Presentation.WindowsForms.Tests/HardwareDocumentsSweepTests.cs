@@ -42,8 +42,8 @@ namespace Dratara.Racs.Presentation.WindowsForms.Tests
         };
 
         /// <summary>
-        /// Left (see the README): a terminal's add in its ribbon document with no row is refused (no virtual controller to name); a
-        /// feeder added from its ribbon document names no POS terminal;
+        /// Left (see the README): a terminal's add in its ribbon document with no row is refused (no virtual controller to name), a
+        /// PORT or hire terminal's stored with no device chosen names none; a feeder added from its ribbon document names no POS terminal;
         /// the servers document's networks tab keeps its networks' inputs, outputs, function keys and control commands lists hidden
         /// (no network given; the sweep presses them, their add's OK shows the adding error); the controller search needs a running
         /// communication server; a map's editor with no map; an automation point's edit stored with a schedule the store refuses; the composite command's
@@ -52,7 +52,7 @@ namespace Dratara.Racs.Presentation.WindowsForms.Tests
         /// </summary>
         private static readonly string[] LeftFailures =
         {
-            "btnAdd 'Add': error box: AddingErrorText ( )", "Feeder_VirtualTerminal_PosTerminalID", "bEnrollDevices",
+            "btnAdd 'Add': error box: AddingErrorText ( )", "VirtualTerminal_VirtualController_VirtualControllerID", "Feeder_VirtualTerminal_PosTerminalID", "bEnrollDevices",
             "btnShowCommunicaitionServers NetworkInputListView btnAdd", "btnShowCommunicaitionServers NetworkOutputListView btnAdd",
             "btnShowCommunicaitionServers NetworkFunctionKeyListView btnAdd", "btnShowCommunicaitionServers NetworkControlCommandListView btnAdd",
             "EditMap", "AutomationPoint_Schedule_ScheduleID", "CompositeCommandRemoteCommandAddView", "The function is required.",
