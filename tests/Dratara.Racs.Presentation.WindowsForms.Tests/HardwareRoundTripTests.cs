@@ -328,14 +328,18 @@ namespace Dratara.Racs.Presentation.WindowsForms.Tests
 
         private static bool Focus(DevExpress.XtraGrid.Views.Grid.GridView grid, string name)
         {
-            for (var i = 0; i < grid.DataRowCount; i++)
+            // the row of that name first (another row may show it as its parent's name), else a row showing it
+            foreach (var nameOnly in new[] { true, false })
             {
-                if (name == null || grid.Columns.Cast<DevExpress.XtraGrid.Columns.GridColumn>().Any(c => grid.GetRowCellDisplayText(i, c) == name))
+                for (var i = 0; i < grid.DataRowCount; i++)
                 {
-                    grid.FocusedRowHandle = i;
-                    grid.SelectRow(i);
-                    AutomationScreensFixture.Pump();
-                    return true;
+                    if (name == null || grid.Columns.Cast<DevExpress.XtraGrid.Columns.GridColumn>().Any(c => (!nameOnly || c.FieldName == "Name") && grid.GetRowCellDisplayText(i, c) == name))
+                    {
+                        grid.FocusedRowHandle = i;
+                        grid.SelectRow(i);
+                        AutomationScreensFixture.Pump();
+                        return true;
+                    }
                 }
             }
             return false;

@@ -44,7 +44,7 @@ namespace Dratara.Racs.Presentation.WindowsForms.Tests
 
             public void Intercept(IInvocation invocation)
             {
-                invocation.ReturnValue = invocation.Method.Name == "get_CurrentOperator" ? Operator : null;
+                invocation.ReturnValue = invocation.Method.Name == "get_CurrentOperator" ? Operator : invocation.Method.Name == "Init" ? (object)true : null;
             }
         }
 

@@ -232,7 +232,7 @@ namespace Dratara.Racs.Presentation.WindowsForms.Tests
                 // a remote command is sent to the network's communication service, which doesn't run here: the program says so
                 var refused = failures.RemoveAll(f => f.Contains("Remote command': error box: The communication service at 127.0.0.1:1 is not available"));
                 Assert.True(failures.Count == 0, string.Join("\n", failures));
-                Assert.Equal(4, refused);
+                Assert.Equal(6, refused); // the doors and hotel rooms monitors from their toolbars and menus, the automation points and alarm zones monitors
                 Assert.Equal(new int?[] { 1, 0 }, inZone.Where(c => c != null));
                 Assert.True(pressed.Count > 120, string.Join(", ", pressed));
             }
