@@ -48,7 +48,7 @@ namespace Dratara.Racs.Presentation.WindowsForms.Tests
         /// (no network given; the sweep presses them, their add's OK shows the adding error); the controller search needs a running
         /// communication server; a map's editor with no map; an automation point's edit stored with a schedule the store refuses; the composite command's
         /// remote command dialog the sweep can't fill; the controller licence dialog's file, picked only in a file dialog; a server
-        /// holding a virtual controller isn't deleted.
+        /// holding a virtual controller isn't deleted; a directory container, named by the one chosen from the directory (none here).
         /// </summary>
         private static readonly string[] LeftFailures =
         {
@@ -56,7 +56,7 @@ namespace Dratara.Racs.Presentation.WindowsForms.Tests
             "btnShowCommunicaitionServers NetworkInputListView btnAdd", "btnShowCommunicaitionServers NetworkOutputListView btnAdd",
             "btnShowCommunicaitionServers NetworkFunctionKeyListView btnAdd", "btnShowCommunicaitionServers NetworkControlCommandListView btnAdd",
             "EditMap", "AutomationPoint_Schedule_ScheduleID", "CompositeCommandRemoteCommandAddView", "The function is required.",
-            "VirtualControllerServerListView btnDelete", "Load the controller's licence file.",
+            "VirtualControllerServerListView btnDelete", "Load the controller's licence file.", "DirectoryServiceVirtualTerminalContainerAddView shows NameIsRequired",
         };
 
         /// <summary>The program's loader: notes the error and warning boxes, fills a dialog's empty fields and confirms it.</summary>
