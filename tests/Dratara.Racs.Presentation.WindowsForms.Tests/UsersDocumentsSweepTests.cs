@@ -269,13 +269,15 @@ namespace Dratara.Racs.Presentation.WindowsForms.Tests
                 var refused = failures.Where(f => f.Contains("LicenseLimitExceededException")).Select(f => f.Substring(0, f.IndexOf(": "))).Distinct().ToList();
                 failures.RemoveAll(f => refused.Any(r => f.StartsWith(r + ": ")));
                 Assert.Equal(5, refused.Count);
-                // the built-in role is not deleted; the command permissions tab lists every command (remove revokes, no row goes)
-                Assert.Equal(2, failures.RemoveAll(f => f.StartsWith("btnRoles btnDelete ")));
+                // the built-in role is not deleted, from its list or its details pane; the command permissions tab lists every command (remove revokes, no row goes)
+                Assert.Equal(3, failures.RemoveAll(f => f.StartsWith("btnRoles btnDelete ") || f.StartsWith("btnRoles tab Details btnDelete ")));
+                // a credential's KONE access right is refused with none chosen (none stored here), its dialog left open
+                Assert.Equal(2, failures.RemoveAll(f => f.StartsWith("BtnAccessCredentials btnAdd 'Add': AccessCredentialKoneRightsAddViewPresenter")));
                 Assert.Equal(1, failures.RemoveAll(f => f.StartsWith("btnRoles tab Command permissions btnRemoveAssign 'Remove assignment': rows")));
                 // left: a rule is added to rights of a function only (the add view selects the function's first rule definition)
                 Assert.Equal(2, failures.RemoveAll(f => f.StartsWith("btnAccessRights btnAdd 'Add': ") && (f.EndsWith("GettingDataErrorText") || f.Contains("AccessRuleAddViewPresenter: InvalidOperationException"))));
                 Assert.True(failures.Count == 0, string.Join("\n", failures));
-                Assert.True(pressed > 300, pressed + " buttons pressed");
+                Assert.True(pressed > 290, pressed + " buttons pressed"); // Edit and Delete not offered where nothing does them
             }
             finally
             {
