@@ -152,7 +152,7 @@ namespace Dratara.Racs.Presentation.WindowsForms.Tests
                 RoundTrip("asset type", "BtnAccessUserAssetTypes", "AT-", null);
                 RoundTrip("asset", "BtnAccessUserAssets", "A-", null, new Dictionary<string, string> { ["txtSerialNumber"] = "1234" }, edits: false);
                 RoundTrip("credential", "BtnAccessCredentials", "C-", null);
-                RoundTrip("factor", "BtnAccessCredentials", "F-", null, new Dictionary<string, string> { ["Value"] = "4711", ["RetypeValue"] = "4711", ["Pin"] = "935", ["RetypePin"] = "935" }, "Authentication factors", "Card 7");
+                RoundTrip("factor", "BtnAccessCredentials", "F-", null, new Dictionary<string, string> { ["Value"] = "4711", ["RetypeValue"] = "4711", ["Pin"] = "4711", ["RetypePin"] = "4711" }, "Authentication factors", "Card 7");
                 RoundTrip("person", "BtnAccessUserPersons", "P-", "Jane Doe");
                 RoundTrip("visitor", "BtnAccessUserVisitors", "V-", "John Visitor");
                 RoundTrip("factor type", "btnAuthenticationFactorType", "FT-", "PIN code");
@@ -308,7 +308,7 @@ namespace Dratara.Racs.Presentation.WindowsForms.Tests
         }
 
         /// <summary>
-        /// Left: a factor's duress flag, hex value, fingerprint index, PIN, owner, validity, device ids (no member of the
+        /// Left: a factor's duress flag, hex value, fingerprint index, PIN (a PIN factor's value: typed as its Value here), owner, validity, device ids (no member of the
         /// factor holds them: no file says where they are kept) and its add dialog's notice by SMS or e-mail (sent, not kept).
         /// A list no presenter fills (a credential's owner type and status, a factor's status) has no choice to make.
         /// </summary>
