@@ -190,7 +190,11 @@ namespace Dratara.Racs.Presentation.WindowsForms.Tests
             VirtualController Controller(string name, int type) => _fixture.Store(new VirtualController { Name = name, Type = type, VirtualControllerServerID = controllers.ID,
                 IsFireProtectionSystem = VirtualControllerTypes.IsFireProtectionSystem(type), IsAlarmSystem = VirtualControllerTypes.IsAlarmSystem(type) });
             _fixture.Store(new PosTerminal { Name = "Till", VirtualControllerID = Controller("Pos", VirtualControllerTypes.POS_VIRTUAL_CONTROLLER).ID });
-            _fixture.Store(new HireVirtualTerminal { Name = "Hire desk", VirtualControllerID = Controller("Hire", VirtualControllerTypes.HIRE_VIRTUAL_CONTROLLER).ID });
+            var hire = Controller("Hire", VirtualControllerTypes.HIRE_VIRTUAL_CONTROLLER).ID;
+            _fixture.Store(new HireVirtualTerminal { Name = "Hire desk", VirtualControllerID = hire });
+            // a line of the hire controller's device for the terminal's input to take
+            var board = _fixture.Store(new Device { Name = "Hire board", DisplayName = "Hire board", VirtualControllerID = hire });
+            _fixture.Store(new DeviceObject { DeviceID = board.ID, ObjectName = "Hire in", DisplayDescription = "Hire in", ObjectKind = (byte)DeviceObjectKind.In });
             var port = Controller("Port", VirtualControllerTypes.PORT_VIRTUAL_CONTROLLER).ID;
             _fixture.Store(new PortProfile { Name = "Profile", VirtualControllerID = port });
             _fixture.Store(new PortTemplate { Name = "Template", VirtualControllerID = port });
