@@ -38,8 +38,8 @@ for dll in $(ls tests/*/bin/Release/net48/*.Tests.dll 2>/dev/null | sort); do
   done
   groups+=("$rest")
   for filter in "${groups[@]}"; do
-    # A runner that dies or hangs before its summary is run again, at most twice.
-    for attempt in 1 2 3; do
+    # A runner that dies or hangs before its summary is run again, at most three times.
+    for attempt in 1 2 3 4; do
       # The output goes through a file, and what the runner leaves running (e.g. the slapd of a
       # test that died) is found by the mark in its environment and ended.
       mark="$$-$attempt-$(basename "$dll")"
