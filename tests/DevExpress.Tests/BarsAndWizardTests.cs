@@ -44,6 +44,39 @@ namespace DevExpress.Tests
         }
 
         [Fact]
+        public void AChoiceInABarsLookUpReachesTheItemsEditValue()
+        {
+            var form = new Form { ShowInTaskbar = false };
+            var manager = new BarManager();
+            var dockTop = new BarDockControl { Dock = DockStyle.Top, Manager = manager };
+            manager.DockControls.Add(dockTop);
+            form.Controls.Add(dockTop);
+            manager.Form = form;
+            var bar = new Bar(manager, "Tools") { DockStyle = BarDockStyle.Top };
+            var lookUp = new DevExpress.XtraEditors.Repository.RepositoryItemLookUpEdit();
+            var item = new BarEditItem(manager, lookUp);
+            bar.AddItem(item);
+            var changes = 0;
+            item.EditValueChanged += (s, e) => changes++;
+            form.Show();
+            try
+            {
+                FormHost.Pump();
+                // The choices arrive once the bar is built, as a view fills them.
+                lookUp.ValueMember = "Id";
+                lookUp.DisplayMember = "Name";
+                lookUp.DataSource = new List<EditorTests.Department> { new EditorTests.Department { Id = 10, Name = "Sales" }, new EditorTests.Department { Id = 20, Name = "Service" } };
+                var strip = dockTop.Controls.OfType<ToolStrip>().Single();
+                var editor = strip.Items.OfType<ToolStripControlHost>().Select(h => h.Control).OfType<DevExpress.XtraEditors.LookUpEdit>().Single();
+                editor.Controls.OfType<ComboBox>().Single().SelectedIndex = 1;
+                FormHost.Pump();
+                Assert.Equal(20, item.EditValue);
+                Assert.Equal(1, changes);
+            }
+            finally { form.Close(); form.Dispose(); }
+        }
+
+        [Fact]
         public void WizardGoesNextAndBackAndCanBeStopped()
         {
             var wizard = new WizardControl { Dock = DockStyle.Fill };

@@ -437,11 +437,13 @@ namespace DevExpress.XtraBars
             var editor = Edit.CreateEditor();
             editor.Width = EditWidth;
             editor.EditValue = editValue;
-            editor.EditValueChanged += (s, e) => EditValue = editor.EditValue;
-            // a look-up on a bar lists what its repository item is given later (a view fills its choices once the bar is built)
+            EventHandler changed = (s, e) => EditValue = editor.EditValue;
+            editor.EditValueChanged += changed;
+            // a look-up on a bar lists what its repository item is given later (a view fills its choices once the bar is built);
+            // taking the item's settings takes its handlers too, so the editor's choice is followed again
             if (Edit is DevExpress.XtraEditors.Repository.RepositoryItemLookUpEditBase lookUp)
             {
-                EventHandler follow = (s, e) => { editor.Properties.Assign(lookUp); editor.EditValue = editValue; };
+                EventHandler follow = (s, e) => { editor.Properties.Assign(lookUp); editor.EditValueChanged += changed; editor.EditValue = editValue; };
                 lookUp.DataChanged += follow;
                 editor.Disposed += (s, e) => lookUp.DataChanged -= follow;
             }
