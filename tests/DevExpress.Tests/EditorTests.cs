@@ -69,6 +69,24 @@ namespace DevExpress.Tests
         }
 
         [Fact]
+        public void AnEditorLosesTheFocusWhenItsBoxDoes()
+        {
+            var name = new TextEdit { Width = 200 };
+            var description = new TextEdit { Width = 200, Top = 40 };
+            using (new FormHost(name, description))
+            {
+                var lost = 0;
+                name.LostFocus += (s, e) => lost++;
+                name.MaskBox.Focus();
+                FormHost.Pump();
+                lost = 0;
+                description.MaskBox.Focus();
+                FormHost.Pump();
+                Assert.Equal(1, lost);
+            }
+        }
+
+        [Fact]
         public void ErrorProviderKeepsTheErrorsOfItsControls()
         {
             var text = new TextEdit();

@@ -258,6 +258,7 @@ namespace DevExpress.XtraEditors
             inner.MouseDoubleClick += (s, e) => OnMouseDoubleClick(Translate(inner, e));
             inner.Enter += (s, e) => properties.RaiseEnter(this, e);
             inner.Leave += (s, e) => properties.RaiseLeave(this, e);
+            inner.LostFocus += (s, e) => OnLostFocus(e);
             inner.Validating += (s, e) => properties.RaiseValidating(this, e);
         }
         MouseEventArgs Translate(Control inner, MouseEventArgs e) => new MouseEventArgs(e.Button, e.Clicks, e.X + inner.Left, e.Y + inner.Top, e.Delta);
