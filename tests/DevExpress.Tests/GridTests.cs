@@ -125,6 +125,21 @@ namespace DevExpress.Tests
         }
 
         [Fact]
+        public void AGridDisabledWithItsParentIsEnabledWithIt()
+        {
+            var grid = CreateGrid(out var view);
+            var panel = new Panel { Dock = DockStyle.Fill };
+            panel.Controls.Add(grid);
+            using (new FormHost(panel))
+            {
+                panel.Enabled = false;
+                view.PopulateColumns();
+                panel.Enabled = true;
+                Assert.True(Table(grid).Enabled);
+            }
+        }
+
+        [Fact]
         public void RowsLeaveAGridOnATabPageNotSelected()
         {
             // The grid on the second page of a tabbed group, which has not given it room yet: its table shows no row.
