@@ -87,6 +87,28 @@ namespace DevExpress.Tests
         }
 
         [Fact]
+        public void AnEllipsisButtonDrawsItsCaption()
+        {
+            var edit = new ButtonEdit { Width = 200 };
+            using (new FormHost(edit))
+            {
+                var button = edit.Controls.OfType<Button>().Single();
+                using (var bitmap = new System.Drawing.Bitmap(button.Width, button.Height))
+                {
+                    using (var graphics = System.Drawing.Graphics.FromImage(bitmap))
+                    {
+                        graphics.Clear(System.Drawing.Color.White);
+                        typeof(Control).GetMethod("OnPaint", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic)
+                            .Invoke(button, new object[] { new PaintEventArgs(graphics, button.ClientRectangle) });
+                    }
+                    var dark = 0;
+                    for (int x = 0; x < bitmap.Width; x++) for (int y = 0; y < bitmap.Height; y++) if (bitmap.GetPixel(x, y).GetBrightness() < 0.5f) dark++;
+                    Assert.True(dark > 0);
+                }
+            }
+        }
+
+        [Fact]
         public void ErrorProviderKeepsTheErrorsOfItsControls()
         {
             var text = new TextEdit();

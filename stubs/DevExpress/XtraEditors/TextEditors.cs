@@ -107,9 +107,11 @@ namespace DevExpress.XtraEditors
                 button.Changed -= OnButtonChanged; button.Changed += OnButtonChanged;
                 if (!ShowsButton(button)) continue;
                 var image = button.ImageOptions.GetImage();
+                var caption = button.DisplayCaption();
                 var control = new Button
                 {
-                    Text = image == null ? button.DisplayCaption() : button.Caption,
+                    // Mono draws no caption in a button lower than about 22 pixels: a caption without a picture is drawn below
+                    Text = image == null ? string.Empty : button.Caption,
                     Image = image,
                     Enabled = button.Enabled,
                     Tag = button,
@@ -118,6 +120,7 @@ namespace DevExpress.XtraEditors
                     Width = button.Width > 0 ? button.Width : (string.IsNullOrEmpty(button.Caption) ? 20 : TextRenderer.MeasureText(button.Caption, Font).Width + 10),
                 };
                 control.FlatAppearance.BorderSize = 0;
+                if (image == null) control.Paint += (s, e) => TextRenderer.DrawText(e.Graphics, caption, control.Font, control.ClientRectangle, control.Enabled ? control.ForeColor : SystemColors.GrayText, TextFormatFlags.HorizontalCenter | TextFormatFlags.VerticalCenter | TextFormatFlags.NoPadding);
                 control.Click += (s, e) => PerformClick(button);
                 buttonControls.Add(control);
                 Controls.Add(control);
