@@ -87,6 +87,26 @@ namespace DevExpress.Tests
         }
 
         [Fact]
+        public void ADateEditorShowsItsNullTextOnlyWhileItIsLeftEmpty()
+        {
+            var date = new DateEdit { Width = 200 };
+            date.Properties.NullText = "No date";
+            var other = new TextEdit { Width = 200, Top = 40 };
+            using (new FormHost(date, other))
+            {
+                other.MaskBox.Focus();
+                FormHost.Pump();
+                Assert.Equal("No date", date.MaskBox.Text);
+                date.MaskBox.Focus();
+                FormHost.Pump();
+                Assert.Equal(string.Empty, date.MaskBox.Text);
+                other.MaskBox.Focus();
+                FormHost.Pump();
+                Assert.Equal("No date", date.MaskBox.Text);
+            }
+        }
+
+        [Fact]
         public void AnEllipsisButtonDrawsItsCaption()
         {
             var edit = new ButtonEdit { Width = 200 };

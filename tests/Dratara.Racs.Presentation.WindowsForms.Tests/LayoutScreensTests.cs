@@ -105,10 +105,15 @@ namespace Dratara.Racs.Presentation.WindowsForms.Tests
         public void A_persons_rights_assign_dialog_shows_its_dates_and_its_buttons_whole_inside_the_window()
         {
             var view = new AccessUserPersonAccessRightsAssignView();
+            view.LabelActivationTime = "Activation time";
             using (var form = new BaseControlContainer(view))
             {
                 form.Show();
                 Pump();
+
+                // The date row shows its caption beside the whole editor.
+                var activation = Find<DateEdit>(view, "dateActivation");
+                Assert.True(activation.Height >= 20 && activation.Left > TextRenderer.MeasureText("Activation time", activation.Parent.Font).Width, $"{activation.Bounds}");
 
                 foreach (var name in new[] { "btnOK", "btnCancel", "btnSelectAll", "btnDeselectAll" })
                 {

@@ -63,11 +63,11 @@ namespace Dratara.Racs.Presentation.WindowsForms.Views
                 Controls.Add(_editorsLayout);
                 Controls.SetChildIndex(layoutControl1, 0);
             }
-            var row = new LayoutControlItem { Name = "layoutControlItem" + editor.Name, Control = editor, Location = new Point(0, _editorsLayout.Height), Size = new Size(300, 26) };
+            var row = new LayoutControlItem { Name = "layoutControlItem" + editor.Name, Control = editor, Location = new Point(0, _editorsLayout.Height), Size = new Size(300, 30) };
             _editorsLayout.Controls.Add(editor);
             _editorsLayout.Root.Items.Add(row);
-            _editorsLayout.Height += 26;
-            Height += 26;
+            _editorsLayout.Height += 30;
+            Height += 30;
             return row;
         }
 

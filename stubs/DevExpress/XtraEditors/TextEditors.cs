@@ -17,6 +17,7 @@ namespace DevExpress.XtraEditors
     /// <summary>A one-line text editor; its EditValue is the typed text.</summary>
     public class TextEdit : BaseEdit
     {
+        bool boxFocused;
         public TextEdit() { }
         public new RepositoryItemTextEdit Properties => (RepositoryItemTextEdit)base.Properties;
         protected override RepositoryItem CreateRepositoryItem() => new RepositoryItemTextEdit();
@@ -25,8 +26,9 @@ namespace DevExpress.XtraEditors
         {
             var box = new TextBox { BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle };
             box.TextChanged += (s, e) => { if (!UpdatingInner && !box.ReadOnly) OnUserText(box.Text); OnTextChanged(EventArgs.Empty); };
-            box.Enter += (s, e) => { if (EditValue == null && !UpdatingInner) UpdateInnerControl(); };
-            box.Leave += (s, e) => UpdateInnerControl();
+            // the null text shows while the box has no focus (Mono tells Focused late in Enter and Leave)
+            box.GotFocus += (s, e) => { boxFocused = true; if (EditValue == null && !UpdatingInner) UpdateInnerControl(); };
+            box.LostFocus += (s, e) => { boxFocused = false; UpdateInnerControl(); };
             return box;
         }
 
@@ -52,7 +54,7 @@ namespace DevExpress.XtraEditors
             box.PasswordChar = p.PasswordChar;
             box.CharacterCasing = p.CharacterCasing;
             box.TextAlign = p.Appearance.TextOptions.HAlignment == HorzAlignment.Far ? HorizontalAlignment.Right : p.Appearance.TextOptions.HAlignment == HorzAlignment.Center ? HorizontalAlignment.Center : HorizontalAlignment.Left;
-            var text = EditValue == null || EditValue is DBNull ? (box.Focused ? string.Empty : p.NullText ?? string.Empty) : (box.Focused ? EditText : DisplayText);
+            var text = EditValue == null || EditValue is DBNull ? (boxFocused ? string.Empty : p.NullText ?? string.Empty) : (boxFocused ? EditText : DisplayText);
             if (box.Text != text) box.Text = text;
         }
 

@@ -112,7 +112,17 @@ namespace DevExpress.XtraLayout
 
         public string Name { get; set; } = string.Empty;
         public string CustomizationFormText { get; set; }
-        public virtual string Text { get => text; set { text = value ?? string.Empty; if (Parent is TabbedGroup) Owner?.RequestLayout(); else Owner?.Invalidate(); } }
+        public virtual string Text
+        {
+            get => text;
+            set
+            {
+                var old = text;
+                text = value ?? string.Empty;
+                // a control's caption takes room beside it, as a tab page's caption does in its headers
+                if (Parent is TabbedGroup || this is LayoutControlItem && text != old) Owner?.RequestLayout(); else Owner?.Invalidate();
+            }
+        }
         public Point Location { get => location; set { location = value; Owner?.RequestLayout(); } }
         public Size Size { get => size; set { size = value; Owner?.RequestLayout(); } }
         public int Width { get => size.Width; set => Size = new Size(value, size.Height); }
