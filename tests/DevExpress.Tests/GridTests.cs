@@ -101,6 +101,28 @@ namespace DevExpress.Tests
             }
         }
 
+        public class Badge
+        {
+            public string Name { get; set; }
+            public System.Drawing.Image Picture { get; set; }
+        }
+
+        [Fact]
+        public void AnEmptyGridsAutoFilterRowShowsNoBrokenPicture()
+        {
+            var grid = new GridControl { Dock = DockStyle.Fill };
+            var view = new GridView(grid) { OptionsView = { ShowAutoFilterRow = true } };
+            grid.MainView = view;
+            grid.DataSource = new BindingList<Badge>();
+            view.PopulateColumns();
+            using (new FormHost(grid))
+            {
+                var table = Table(grid);
+                Assert.Equal(1, table.RowCount);
+                Assert.NotNull(table[view.Columns["Picture"].VisibleIndex, 0].Value);
+            }
+        }
+
         [Fact]
         public void FocusedRowFollowsTheCodeAndTheUser()
         {
