@@ -77,6 +77,27 @@ namespace DevExpress.Tests
         }
 
         [Fact]
+        public void ARibbonGroupShowsAllItsItemsWithoutAnOverflow()
+        {
+            var ribbon = new DevExpress.XtraBars.Ribbon.RibbonControl();
+            var page = new DevExpress.XtraBars.Ribbon.RibbonPage("Page");
+            var group = new DevExpress.XtraBars.Ribbon.RibbonPageGroup("Where");
+            page.Groups.Add(group);
+            ribbon.Pages.Add(page);
+            var small = DevExpress.XtraBars.Ribbon.RibbonItemStyles.SmallWithText | DevExpress.XtraBars.Ribbon.RibbonItemStyles.SmallWithoutText;
+            var alarms = new BarButtonItem(ribbon.Manager, "Alarm Zones") { RibbonStyle = small };
+            alarms.ImageOptions.Image = new System.Drawing.Bitmap(32, 32);
+            group.ItemLinks.Add(new BarButtonItem(ribbon.Manager, "Access Zones") { RibbonStyle = small });
+            group.ItemLinks.Add(alarms);
+            using (new FormHost(ribbon))
+            {
+                var strip = Walk(ribbon).OfType<ToolStrip>().Single(s => s.Tag == group);
+                Assert.All(strip.Items.Cast<ToolStripItem>(), i => Assert.Equal(ToolStripItemPlacement.Main, i.Placement));
+            }
+        }
+        static IEnumerable<Control> Walk(Control control) => control.Controls.Cast<Control>().SelectMany(c => new[] { c }.Concat(Walk(c)));
+
+        [Fact]
         public void WizardGoesNextAndBackAndCanBeStopped()
         {
             var wizard = new WizardControl { Dock = DockStyle.Fill };

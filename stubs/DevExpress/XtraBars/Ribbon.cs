@@ -376,6 +376,8 @@ namespace DevExpress.XtraBars.Ribbon
                     var caption = new Label { Text = group.Text, Dock = DockStyle.Bottom, Height = 16, TextAlign = ContentAlignment.MiddleCenter, ForeColor = SystemColors.GrayText };
                     panel.Controls.Add(strip);
                     panel.Controls.Add(caption);
+                    // the strip is measured with room for all its items: one laid out in its overflow at a narrower width is measured as a menu item
+                    panel.Width = short.MaxValue;
                     panel.Width = Math.Max(TextRenderer.MeasureText(group.Text, Font).Width + 10, strip.PreferredSize.Width + 4);
                     flow.Controls.Add(panel);
                 }
