@@ -31,5 +31,28 @@ namespace DevExpress.Tests
                 Assert.False(note.Visible);
             }
         }
+
+        [Fact]
+        public void TabbedGroupWhoseHeadersNeedMoreRowsThanItsHeightScrollsToShowThePage()
+        {
+            // A multi-line tabbed group designed wide, shown narrow: its header rows outgrow the layout's height.
+            var layout = new LayoutControl { Size = new System.Drawing.Size(400, 260) };
+            var tabs = new TabbedControlGroup { MultiLine = DevExpress.Utils.DefaultBoolean.True, Location = new System.Drawing.Point(0, 0), Size = new System.Drawing.Size(1270, 200) };
+            layout.Root.Items.Add(tabs);
+            var memo = new MemoEdit();
+            layout.Controls.Add(memo);
+            for (var i = 0; i < 21; i++)
+            {
+                var page = tabs.AddTabPage("Access point group " + i);
+                if (i == 0) page.Items.Add(new LayoutControlItem { Control = memo, Location = new System.Drawing.Point(0, 0), Size = new System.Drawing.Size(1260, 120) });
+            }
+            using (new FormHost(layout))
+            {
+                FormHost.Pump();
+                Assert.True(memo.Visible);
+                Assert.True(memo.Height >= 100, "the page keeps room for its editor: " + memo.Bounds);
+                Assert.True(layout.VerticalScroll.Visible, "the layout scrolls to what its height can't show");
+            }
+        }
     }
 }

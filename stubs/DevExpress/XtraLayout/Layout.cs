@@ -671,6 +671,15 @@ namespace DevExpress.XtraLayout
             return list;
         }
         int HeadersHeight(Rectangle bounds) => LayHeaders(bounds).Select(h => h.Key.Bottom - bounds.Y).DefaultIfEmpty(HeaderHeight).Max();
+        /// <summary>Header rows beyond the designed ones (shown narrower than designed) push the page down: it keeps its designed height below them.</summary>
+        internal override int MinHeight
+        {
+            get
+            {
+                var extra = HeadersShown && ShownBounds.Width > 0 ? HeadersHeight(new Rectangle(0, 0, ShownBounds.Width, 0)) - HeadersHeight(new Rectangle(0, 0, Width, 0)) : 0;
+                return extra > 0 ? Height + extra : base.MinHeight;
+            }
+        }
 
         internal override Rectangle ClientArea(Rectangle bounds)
         {
@@ -877,13 +886,17 @@ namespace DevExpress.XtraLayout
             SuspendLayout();
             try
             {
-                var area = ClientRectangle;
-                var need = autoScroll && area.Height > 0 ? root.MinHeight : 0;
-                if (base.AutoScroll != need > area.Height) base.AutoScroll = need > area.Height;
-                AutoScrollMinSize = need > area.Height ? new Size(0, need) : Size.Empty;
-                if (need > area.Height) area = new Rectangle(0, AutoScrollPosition.Y, area.Width - SystemInformation.VerticalScrollBarWidth, need);
-                arrangedAt = AutoScrollPosition;
-                root.Arrange(area, true);
+                // Laid out again when the widths shown change the least height (a tabbed group's header rows).
+                int Need() => autoScroll && ClientRectangle.Height > 0 ? root.MinHeight : 0;
+                for (int pass = 0, need = Need(), was = -1; pass < 2 && need != was; pass++, was = need, need = Need())
+                {
+                    var area = ClientRectangle;
+                    if (base.AutoScroll != need > area.Height) base.AutoScroll = need > area.Height;
+                    AutoScrollMinSize = need > area.Height ? new Size(0, need) : Size.Empty;
+                    if (need > area.Height) area = new Rectangle(0, AutoScrollPosition.Y, area.Width - SystemInformation.VerticalScrollBarWidth, need);
+                    arrangedAt = AutoScrollPosition;
+                    root.Arrange(area, true);
+                }
                 foreach (var item in HiddenItems) item.HideContent();
             }
             finally { ResumeLayout(false); }
