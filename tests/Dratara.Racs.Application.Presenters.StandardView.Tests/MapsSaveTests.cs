@@ -1,10 +1,16 @@
 using System.Collections.Generic;
+using System.Drawing;
 using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using DevExpress.XtraBars;
 using Dratara.Application.Presenters.Core;
 using Dratara.Application.Presenters.StandardView.Core;
 using Dratara.Domain.Core;
 using Dratara.Infrastructure.GraphicsMap.Persistance;
+using Dratara.Presentation.Components.Map;
 using Dratara.Racs.Application.Services.Data;
+using Dratara.Racs.Application.Views.StandardView;
 using Dratara.Racs.Domain.MainModule.Entities;
 using Xunit;
 using static Dratara.Racs.Application.Presenters.StandardView.Tests.AutomationScreensFixture;
@@ -40,35 +46,103 @@ namespace Dratara.Racs.Application.Presenters.StandardView.Tests
         [Fact]
         public void The_map_editor_opens_on_the_screen_and_draws_a_map_s_image_background()
         {
-            byte[] plan;
-            using (var bitmap = new System.Drawing.Bitmap(40, 20))
-            using (var stream = new System.IO.MemoryStream())
-            {
-                using (var graphics = System.Drawing.Graphics.FromImage(bitmap))
-                {
-                    graphics.Clear(System.Drawing.Color.Red);
-                }
-                bitmap.Save(stream, System.Drawing.Imaging.ImageFormat.Png);
-                plan = stream.ToArray();
-            }
-            var map = _fixture.Store(new ObjectMap { Name = "Image plan", MapBackgroundType = MapBackgroundType.Image, MapSource = plan });
-            System.Drawing.Rectangle bounds = default;
-            System.Drawing.Color middle = default;
+            var map = _fixture.Store(new ObjectMap { Name = "Image plan", MapBackgroundType = MapBackgroundType.Image, MapSource = Plan(40, 20) });
+            Rectangle bounds = default;
+            Color middle = default;
 
             RunDialog(new ObjectMapElementsEditViewPresenter(_fixture.Services(), map.ID.ToString()), new EditViewParameters { Id = map.ID }, view =>
             {
                 ScreensHost.Pump();
                 bounds = view.FindForm().Bounds;
-                var control = Find<Dratara.Presentation.Components.Map.DrataraMapControl>(view);
-                using (var drawn = new System.Drawing.Bitmap(control.Width, control.Height))
+                var control = Find<DrataraMapControl>(view);
+                using (var drawn = new Bitmap(control.Width, control.Height))
                 {
-                    control.DrawToBitmap(drawn, new System.Drawing.Rectangle(0, 0, drawn.Width, drawn.Height));
+                    control.DrawToBitmap(drawn, new Rectangle(0, 0, drawn.Width, drawn.Height));
                     middle = drawn.GetPixel(drawn.Width / 2, drawn.Height / 2);
                 }
             });
 
             Assert.True(System.Windows.Forms.Screen.PrimaryScreen.WorkingArea.Contains(bounds), bounds.ToString());
-            Assert.Equal(System.Drawing.Color.Red.ToArgb(), middle.ToArgb());
+            Assert.Equal(Color.Red.ToArgb(), middle.ToArgb());
+        }
+
+        [Fact]
+        public void Elements_dropped_on_an_image_plan_are_placed_drawn_stored_and_found_by_the_map_monitor_s_right_click()
+        {
+            Dratara.Presentation.WindowsForms.Core.ServicesCache.ViewServicesCache.SystemColorService =
+                Dratara.Presentation.WindowsForms.Core.ServicesCache.ViewServicesCache.SystemColorService ?? new Services.Colors.SystemColorService();
+            var door = _fixture.Store(new AccessDoor { Name = "Plan door" });
+            var command = _fixture.Store(new CompositeCommand { Name = "Plan lockdown" });
+            var map = _fixture.Store(new ObjectMap { Name = "A placed plan", MapBackgroundType = MapBackgroundType.Image, MapSource = Plan(200, 100) });
+            var flags = BindingFlags.NonPublic | BindingFlags.Instance;
+            void Raise(Control control, string handler, System.EventArgs e) => typeof(Control).GetMethod(handler, flags).Invoke(control, new object[] { e });
+            var drawnElement = false;
+
+            var editor = new ObjectMapElementsEditViewPresenter(_fixture.Services(), map.ID.ToString());
+            RunDialog(editor, new EditViewParameters { Id = map.ID }, view =>
+            {
+                ScreensHost.Pump();
+                var tree = Find<DevExpress.XtraTreeList.TreeList>(view);
+                var control = Find<DrataraMapControl>(view);
+                tree.ExpandAll();
+                // as a user drags them: a mouse down on the object's node, a drop at a point of the plan
+                foreach (var (code, id, at) in new[] { (RacsSystemObjectCodes.AccessDoor, door.ID, new Point(control.Width / 3, control.Height / 2)), (RacsSystemObjectCodes.CompositeCommand, command.ID, new Point(control.Width * 2 / 3, control.Height / 2)) })
+                {
+                    var node = tree.NodesIterator.All.First(n => tree.GetDataRecordByNode(n) is MapEditorTreeElement e && e.ObjectCode == (short)code && e.ObjectID == id);
+                    var row = Find<System.Windows.Forms.TreeView>(tree).Nodes.Cast<TreeNode>().SelectMany(Walk).First(n => n.Tag == node).Bounds;
+                    Raise(tree, "OnMouseDown", new MouseEventArgs(MouseButtons.Left, 1, row.X + 2, row.Y + row.Height / 2, 0));
+                    var dragged = view.GetType().GetField("_currentElement", flags).GetValue(view);
+                    var screen = control.PointToScreen(at);
+                    Raise(control, "OnDragDrop", new DragEventArgs(new DataObject(dragged), 0, screen.X, screen.Y, DragDropEffects.Move, DragDropEffects.Move));
+                }
+                using (var drawn = new Bitmap(control.Width, control.Height))
+                {
+                    control.DrawToBitmap(drawn, new Rectangle(0, 0, drawn.Width, drawn.Height));
+                    drawnElement = Enumerable.Range(-20, 41).Any(dx => drawn.GetPixel(control.Width / 3 + dx, control.Height / 2).ToArgb() != Color.Red.ToArgb());
+                }
+                editor.OnOkCommand();
+            });
+
+            var stored = _fixture.ServerProxy.GetService<IObjectMapProxyService>().GetElements(map.ID);
+            Assert.Equal(new[] { (short)RacsSystemObjectCodes.AccessDoor, (short)RacsSystemObjectCodes.CompositeCommand }, stored.Select(e => e.ObjectType).OrderBy(t => t));
+            Assert.True(drawnElement, "the placed element is drawn over the plan");
+
+            var monitorPresenter = new ObjectMapMonitoringViewPresenter(_fixture.Services(), null);
+            monitorPresenter.ShowView(ShowMode.Default);
+            var monitorView = (Control)monitorPresenter.View;
+            try
+            {
+                ScreensHost.Pump();
+                var monitor = Find<MapMonitorControl>(monitorView);
+                // the map chosen in the monitor's list
+                ((IObjectMapMonitoringView)monitorView).SetSelectedRowId(map.ID);
+                ScreensHost.Pump();
+                // the command lies a third of the plan's width right of the door, as dropped
+                var plan = monitor.mapControl.CoordPointToScreenPoint(new DevExpress.XtraMap.CartesianPoint(50, 25));
+                var at = new Point((int)plan.X + monitor.mapControl.Width / 6, (int)plan.Y);
+                Raise(monitor.mapControl, "OnMouseDown", new MouseEventArgs(MouseButtons.Right, 1, at.X, at.Y, 0));
+                var menu = (PopupMenu)typeof(MapMonitorControl).GetField("_contextMenu", flags).GetValue(monitor);
+                Assert.Contains(menu.ItemLinks.Cast<BarItemLink>(), l => (l.Item.Tag as string) == "ExecuteCompositeCommand" && l.Item.Visibility != BarItemVisibility.Never);
+                menu.HidePopup();
+            }
+            finally
+            {
+                monitorView.FindForm()?.Close();
+            }
+        }
+
+        private static IEnumerable<TreeNode> Walk(TreeNode node) => new[] { node }.Concat(node.Nodes.Cast<TreeNode>().SelectMany(Walk));
+
+        private static byte[] Plan(int width, int height)
+        {
+            using (var bitmap = new Bitmap(width, height))
+            using (var stream = new System.IO.MemoryStream())
+            {
+                using (var graphics = Graphics.FromImage(bitmap))
+                    graphics.Clear(Color.Red);
+                bitmap.Save(stream, System.Drawing.Imaging.ImageFormat.Png);
+                return stream.ToArray();
+            }
         }
 
         [Fact]
@@ -77,7 +151,7 @@ namespace Dratara.Racs.Application.Presenters.StandardView.Tests
             var map = _fixture.Store(new ObjectMap { Name = "Grey plan", BackgroundRenderMode = (byte)MapBackgroundRenderMode.GrayScale });
             var presenter = new ObjectMapMasterDetailsViewPresenter(_fixture.Services(), null);
             presenter.ShowView(ShowMode.Document, new MasterDetailsViewParameters { ParametersType = MasterDetailsViewParametersType.Data, Id = map.ID });
-            var view = (System.Windows.Forms.Control)presenter.View;
+            var view = (Control)presenter.View;
             ScreensHost.Pump();
 
             Assert.Equal("GrayScale", ScreensHost.Find<DevExpress.XtraEditors.ImageComboBoxEdit>(view, "cmbBackgroundRenderMode").Text);
