@@ -900,6 +900,7 @@ namespace DevExpress.XtraLayout
                 foreach (var item in HiddenItems) item.HideContent();
             }
             finally { ResumeLayout(false); }
+            if (base.AutoScroll) AdjustFormScrollbars(true);
             Invalidate();
             Changed?.Invoke(this, EventArgs.Empty);
         }
