@@ -114,6 +114,38 @@ namespace Dratara.Racs.Presentation.WindowsForms.Tests
             }
         }
 
+        /// <summary>Lists whose objects no dialog adds or edits and nothing deletes offer none of those, a row focused.</summary>
+        [Fact]
+        public void Lists_offer_no_add_edit_or_delete_that_nothing_does()
+        {
+            _fixture.Store(new Dratara.Domain.Core.Entities.PrinterSettings());
+            var offered = new System.Collections.Generic.List<string>();
+            void Check<TView>(System.Action open, params string[] buttons) where TView : System.Windows.Forms.Control
+            {
+                open();
+                AutomationScreensFixture.Pump();
+                var form = _loader.MainView.MdiChildren.Single(f => AutomationScreensFixture.Find<TView>(f) != null);
+                var toolbar = AutomationScreensFixture.Find<Dratara.Presentation.WindowsForms.StandardView.Core.ListControlToolbar>(AutomationScreensFixture.Find<TView>(form));
+                offered.AddRange(toolbar.BarManager.Items.Cast<BarItem>().Where(i => buttons.Contains(i.Name) && i.Enabled && i.Visibility != BarItemVisibility.Never)
+                    .Select(i => typeof(TView).Name + " " + i.Name));
+                form.Close();
+                AutomationScreensFixture.Pump();
+            }
+            try
+            {
+                Check<Views.PrinterSettingsListView>(_loader.MainView.OnShowPrinterSettingViewCommand, "btnAdd", "btnEdit", "btnDelete");
+                Check<Views.DefaultValueListView>(_loader.MainView.OnShowDefaultValuesViewCommand, "btnAdd", "btnEdit", "btnDelete");
+                Check<Views.ObjectMapElementCustomTypeListView>(_loader.MainView.OnShowObjectMapElementCustomTypeViewCommand, "btnAdd");
+                Check<Views.OperatorSessionListView>(_loader.MainView.OnShowOperatorSessionCommand, "btnEdit", "btnDelete");
+
+                Assert.Empty(offered);
+            }
+            finally
+            {
+                _loader.MainView.Close();
+            }
+        }
+
         [Fact]
         public void The_operators_activity_log_offers_no_edit_or_delete()
         {

@@ -13,7 +13,7 @@ namespace Dratara.Presentation.WindowsForms.StandardView.Core
     /// Base form of the details views (the lower part of a master-details view): a layout with a
     /// toolbar whose edit and delete buttons run the edit and delete commands the presenter gives
     /// their states (so the focused list row is edited or deleted; a command given another state than Enabled does not
-    /// run), and the object's fields below it.
+    /// run) and whose refresh reads the object again, and the object's fields below it.
     /// </summary>
     public class DetailsView : Dratara.Presentation.WindowsForms.Core.View, IDetailsView, ICommandSource
     {
@@ -34,6 +34,7 @@ namespace Dratara.Presentation.WindowsForms.StandardView.Core
             DetailControlToolbar.EditButtonClick += (s, e) => ExecuteCommand(CommandCodes.Edit);
             DetailControlToolbar.DeleteButtonClick += (s, e) => ExecuteCommand(CommandCodes.Delete);
             DetailControlToolbar.HelpButtonClick += (s, e) => OnHelpCommand();
+            DetailControlToolbar.RefreshButtonClick += (s, e) => OnLoaded();
             DetailControlToolbar.PrintButtonClick += (s, e) => layoutControl1.ShowPrintPreview();
 
             layoutControl1 = new LayoutControl { Name = "layoutControl1", Dock = DockStyle.Fill };

@@ -26,9 +26,9 @@ namespace Dratara.Racs.Application.Presenters.StandardView
             BindCommand(2285, OnOpenSecurityScenarioCommand, RowCommandState);
         }
 
-        /// <summary>Nothing deletes an alarm: Delete is not offered.</summary>
+        /// <summary>Nothing deletes or edits an alarm: Delete and Edit are not offered, also on the details pane.</summary>
         public override CommandState GetCommandState(ICommand command) =>
-            command.CommandCode == CommandCodes.Delete ? CommandState.Hidden : base.GetCommandState(command);
+            command.CommandCode == CommandCodes.Delete || command.CommandCode == CommandCodes.Edit ? CommandState.Hidden : base.GetCommandState(command);
 
         private IServerProxy Proxy
         {

@@ -42,9 +42,12 @@ namespace Dratara.Racs.Application.Presenters.StandardView
 
         public override short SystemObjectCode => (short)CommonSystemObjectCodes.EventLog;
 
-        /// <summary>Nothing deletes an entry (the log is cleared up to a time): Delete is not offered, also on the details pane.</summary>
+        /// <summary>
+        /// Nothing deletes or edits an entry (the log is cleared up to a time): Delete and Edit are not offered, also on the
+        /// details pane.
+        /// </summary>
         public override CommandState GetCommandState(ICommand command) =>
-            command.CommandCode == CommandCodes.Delete ? CommandState.Hidden : base.GetCommandState(command);
+            command.CommandCode == CommandCodes.Delete || command.CommandCode == CommandCodes.Edit ? CommandState.Hidden : base.GetCommandState(command);
 
         /// <summary>Where the new event log entries come from.</summary>
         public EventLogChangesNotifier EventLog { get; set; }

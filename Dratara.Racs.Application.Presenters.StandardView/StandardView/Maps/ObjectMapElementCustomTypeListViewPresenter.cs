@@ -1,3 +1,4 @@
+using Dratara.Application.Commands;
 using System.Collections.Generic;
 using System.Linq;
 using Dratara.Application.Presenters.Core;
@@ -26,6 +27,10 @@ namespace Dratara.Racs.Application.Presenters.StandardView
         }
 
         public override short SystemObjectCode => (short)RacsSystemObjectCodes.ObjectMapElementCustomType;
+
+        /// <summary>No dialog adds a custom type: Add is not offered.</summary>
+        public override CommandState GetCommandState(ICommand command) =>
+            command.CommandCode == CommandCodes.Add ? CommandState.Hidden : base.GetCommandState(command);
 
         private IObjectMapElementCustomTypeProxyService CustomTypes => Services.Data<IObjectMapElementCustomTypeProxyService>();
 

@@ -24,9 +24,9 @@ namespace Dratara.Racs.Application.Presenters.StandardView
         {
         }
 
-        /// <summary>Nothing deletes a session: Delete is not offered.</summary>
+        /// <summary>Nothing deletes or edits a session: Delete and Edit are not offered.</summary>
         public override CommandState GetCommandState(ICommand command) =>
-            command.CommandCode == CommandCodes.Delete ? CommandState.Hidden : base.GetCommandState(command);
+            command.CommandCode == CommandCodes.Delete || command.CommandCode == CommandCodes.Edit ? CommandState.Hidden : base.GetCommandState(command);
 
         public override short SystemObjectCode => (short)CommonSystemObjectCodes.OperatorSession;
 

@@ -1,3 +1,4 @@
+using Dratara.Application.Commands;
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -31,6 +32,10 @@ namespace Dratara.Racs.Application.Presenters.StandardView
         }
 
         public override short SystemObjectCode => (short)RacsSystemObjectCodes.RemoteAuthorization;
+
+        /// <summary>A request is answered, not edited or deleted: Edit and Delete are not offered, also on the details pane.</summary>
+        public override CommandState GetCommandState(ICommand command) =>
+            command.CommandCode == CommandCodes.Delete || command.CommandCode == CommandCodes.Edit ? CommandState.Hidden : base.GetCommandState(command);
 
         internal static IList<ListItem> Statuses
         {

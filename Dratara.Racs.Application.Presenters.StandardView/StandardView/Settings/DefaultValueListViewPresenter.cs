@@ -1,3 +1,4 @@
+using Dratara.Application.Commands;
 using System.Collections.Generic;
 using System.Linq;
 using Dratara.Application.Presenters.Core;
@@ -20,6 +21,11 @@ namespace Dratara.Racs.Application.Presenters.StandardView
         }
 
         public override short SystemObjectCode => (short)RacsSystemObjectCodes.DefaultValues;
+
+        /// <summary>The kinds of system objects are fixed (no dialog adds or edits them): Add, Edit and Delete are not offered.</summary>
+        public override CommandState GetCommandState(ICommand command) =>
+            command.CommandCode == CommandCodes.Add || command.CommandCode == CommandCodes.Edit || command.CommandCode == CommandCodes.Delete
+                ? CommandState.Hidden : base.GetCommandState(command);
 
         protected override IEnumerable<SystemObject> GetEntities()
         {

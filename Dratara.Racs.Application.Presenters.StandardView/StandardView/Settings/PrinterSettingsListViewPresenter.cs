@@ -1,3 +1,4 @@
+using Dratara.Application.Commands;
 using System.Collections.Generic;
 using Dratara.Application.Presenters.Core;
 using Dratara.Domain.Core;
@@ -18,6 +19,11 @@ namespace Dratara.Racs.Application.Presenters.StandardView
         }
 
         public override short SystemObjectCode => (short)RacsSystemObjectCodes.PrinterSettings;
+
+        /// <summary>The printer settings are only read (no dialog adds or edits them): Add, Edit and Delete are not offered.</summary>
+        public override CommandState GetCommandState(ICommand command) =>
+            command.CommandCode == CommandCodes.Add || command.CommandCode == CommandCodes.Edit || command.CommandCode == CommandCodes.Delete
+                ? CommandState.Hidden : base.GetCommandState(command);
 
         protected override IEnumerable<PrinterSettings> GetEntities() => GetProxyService<IPrinterSettingsProxyService>().GetAll();
 

@@ -62,9 +62,14 @@ namespace Dratara.Application.Presenters.StandardView.Core
                 return bindings == null ? _command.Execute() : !bindings.Refuses(_command) && bindings.Execute(_command);
             }
 
+            /// <summary>The state its list gives the command (what the list offers, the operator's permissions included).</summary>
             public CommandState QueryState()
             {
                 var bindings = Bindings;
+                if (bindings != _pane.CommandTargetBindings && _pane.ListPresenter is BasePresenter list)
+                {
+                    return list.GetCommandState(_command);
+                }
                 return bindings == null ? _command.QueryState() : bindings.QueryState(_command) ?? CommandState.Hidden;
             }
         }
