@@ -106,5 +106,40 @@ namespace Dratara.Racs.Presentation.WindowsForms.Tests
                 _loader.MainView.Close();
             }
         }
+
+        /// <summary>A composite command's schedules tab removes a schedule: its time values of the command go, its others stay.</summary>
+        [Fact]
+        public void A_composite_commands_schedules_tab_removes_a_schedule_that_runs_it()
+        {
+            try
+            {
+                var server = _fixture.Store(new Dratara.Domain.Communication.Entities.CommunicationServer { Name = "Server 70" });
+                var command = _fixture.Store(new CompositeCommand { Name = "Close all 70", CommunicationServerID = server.ID });
+                var schedule = _fixture.Store(new Schedule { Name = "Evenings 70", Type = (byte)ScheduleType.Event });
+                var schedules = _fixture.ServerProxy.GetService<IScheduleProxyService>();
+                schedules.UpdateWeeklySchedule(schedule, new[] { new DailySchedule { DayOfWeek = 1, TimeValues = new[] {
+                    new DailyScheduleTimeValue { StartTime = new System.DateTime(2026, 1, 1, 20, 0, 0), EndTime = new System.DateTime(2026, 1, 1, 20, 0, 0), Value = command.ID },
+                    new DailyScheduleTimeValue { StartTime = new System.DateTime(2026, 1, 1, 21, 0, 0), EndTime = new System.DateTime(2026, 1, 1, 21, 0, 0), Value = command.ID + 1 } } } }, false);
+
+                _loader.MainView.OnShowCompositeCommandsViewCommand();
+                AutomationScreensFixture.Pump();
+                var document = _loader.MainView.MdiChildren.Select(f => AutomationScreensFixture.Find<Views.Common.CompositeCommandMasterDetailsView>(f)).Single(v => v != null);
+                document.TabGroup.SelectedTabPageIndex = 3;
+                AutomationScreensFixture.Pump();
+                var tab = AutomationScreensFixture.Find<Common.Views.CompositeCommandAssignedSchedulesListView>(document);
+                var table = AutomationScreensFixture.Find<DevExpress.XtraGrid.GridControl>(tab).Controls.OfType<DataGridView>().Single();
+                table.CurrentCell = table.Rows[0].Cells[table.Columns.Cast<DataGridViewColumn>().First(c => c.Visible).Index];
+                table.Rows[0].Selected = true;
+                AutomationScreensFixture.Pump();
+                AutomationScreensFixture.Find<AssignedListControlToolbar>(tab).btnRemoveAssign.PerformClick();
+
+                Assert.Equal(new[] { command.ID + 1 }, schedules.GetWeeklySchedule(schedule.ID).SelectMany(d => d.TimeValues).Select(v => v.Value));
+                Assert.Equal(0, table.Rows.Count);
+            }
+            finally
+            {
+                _loader.MainView.Close();
+            }
+        }
     }
 }

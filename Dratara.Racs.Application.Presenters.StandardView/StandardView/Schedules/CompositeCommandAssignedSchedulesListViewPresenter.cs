@@ -15,9 +15,8 @@ namespace Dratara.Racs.Application.Presenters.StandardView
 {
     /// <summary>
     /// The event schedules that run the composite command (the view's Id): those whose week or
-    /// special events hold a time value of the command. A schedule stops running it when its time
-    /// values are edited, so the list removes nothing itself; Assign opens the week of the schedule chosen, whose
-    /// time values are given the command.
+    /// special events hold a time value of the command; Remove takes those time values out of the schedules chosen.
+    /// Assign opens the week of the schedule chosen, whose time values are given the command.
     /// </summary>
     [ViewPresenter]
     public class CompositeCommandAssignedSchedulesListViewPresenter : AssignedListViewPresenter<ICompositeCommandAssignedSchedulesListView>,
@@ -76,9 +75,34 @@ namespace Dratara.Racs.Application.Presenters.StandardView
             return new int[0];
         }
 
+        /// <summary>The schedules chosen stop running the command: their week's and special events' time values of it are removed.</summary>
         protected override RemoveSelectedRowAssignFromDatasourceResult RemoveSelectedRowAssignFromDatasource(int[] rowIds)
         {
-            return RemoveSelectedRowAssignFromDatasourceResult.Error;
+            try
+            {
+                foreach (var schedule in rowIds.Select(ScheduleService.GetById).Where(s => s != null))
+                {
+                    var week = ScheduleService.GetWeeklySchedule(schedule.ID);
+                    foreach (var day in week)
+                    {
+                        day.TimeValues = (day.TimeValues ?? new DailyScheduleTimeValue[0]).Where(v => v.Value != MasterId).ToList();
+                    }
+                    ScheduleService.UpdateWeeklySchedule(schedule, week, false);
+                    foreach (var specialEvent in ScheduleService.GetExceptionSchedule(schedule.ID).Where(e => e.TimeValues.Any(v => v.Value == MasterId)))
+                    {
+                        var modified = ScheduleService.GetSpecialEventById(specialEvent.ID);
+                        modified.TimeValues = modified.TimeValues.Where(v => v.Value != MasterId).ToList();
+                        ScheduleService.UpdateAssignedSpecialEvent(specialEvent, modified, false);
+                    }
+                }
+                return RemoveSelectedRowAssignFromDatasourceResult.Success;
+            }
+            catch (Exception e)
+            {
+                LastException = e;
+                Logger?.Error(e, e.Message);
+                return RemoveSelectedRowAssignFromDatasourceResult.Error;
+            }
         }
 
         /// <summary>The composite commands document's schedules tab: the schedules of the focused command.</summary>
