@@ -1,5 +1,7 @@
 using System;
 using System.Collections.Generic;
+using System.Linq;
+using Dratara.Application.Commands;
 using Dratara.Application.Presenters.Core;
 using Dratara.Application.Presenters.StandardView.Core;
 using Dratara.Application.Services.Core.ServerProxy;
@@ -11,7 +13,7 @@ namespace Dratara.Application.Presenters.StandardView.Common
 {
     /// <summary>
     /// The list of the roles (the one of MasterDetailsViewParameters.Id when the document runs for one role); it opens
-    /// the role add and edit dialogs.
+    /// the role add and edit dialogs and deletes the focused role (not the built-in one, as its tree node).
     /// </summary>
     [ViewPresenter]
     public class RoleListViewPresenter : ListViewPresenter<IRoleListView>
@@ -64,6 +66,34 @@ namespace Dratara.Application.Presenters.StandardView.Common
             var presenter = Services.GetService<IViewPresenterManager>().CreatePresenterInstance<IRoleEditViewPresenter>(rowId.ToString());
             presenter.ShowDialog(r => result = (EditViewDialogResult)r, new EditViewParameters { Id = Convert.ToInt32(rowId) }, View);
             return result == EditViewDialogResult.Success;
+        }
+
+        /// <summary>The built-in role is never deleted: Delete is disabled while it is focused.</summary>
+        public override CommandState GetCommandState(ICommand command)
+        {
+            var state = base.GetCommandState(command);
+            return command.CommandCode == CommandCodes.Delete && state == CommandState.Enabled
+                && _roles?.FirstOrDefault(r => Equals(r.ID, SelectedRowId))?.IsInBuild == true ? CommandState.Disabled : state;
+        }
+
+        protected override DeleteSelectedRowDataFromDatasourceResult DeleteSelectedRowDataFromDatasource(object rowId)
+        {
+            try
+            {
+                var role = Roles.GetById(Convert.ToInt32(rowId));
+                if (role == null)
+                {
+                    return DeleteSelectedRowDataFromDatasourceResult.ObjectNotFound;
+                }
+                role.ModificationInfo.UpdatedBy = CurrentOperator?.ID ?? 0;
+                Roles.Delete(role, false, false);
+                return DeleteSelectedRowDataFromDatasourceResult.Success;
+            }
+            catch (Exception e)
+            {
+                LastException = e;
+                return DeleteSelectedRowDataFromDatasourceResult.Error;
+            }
         }
 
         protected override object GetRowDataFromDatasource(object rowId)

@@ -159,6 +159,87 @@ namespace Dratara.Racs.Presentation.WindowsForms.Tests
             }
         }
 
+        /// <summary>A controller's description changed elsewhere: its details pane's Refresh shows the new one.</summary>
+        [Fact]
+        public void A_details_panes_refresh_reads_its_object_again()
+        {
+            var controller = _fixture.Store(new AccessController { Name = "Refreshed controller", Address = "8", Description = "Old text", Network = new Dratara.Domain.Common.Entities.Network { Name = "Refresh LAN" } });
+            try
+            {
+                ((IMainViewEvents)_loader.MainView).OnShowAllAccessControllersViewCommand();
+                AutomationScreensFixture.Pump();
+                var form = _loader.MainView.MdiChildren.Single(f => AutomationScreensFixture.Find<Common.Views.AccessControllerDetailsView>(f) != null);
+                var details = AutomationScreensFixture.Find<Common.Views.AccessControllerDetailsView>(form);
+                AutomationScreensFixture.Find<Common.Views.AccessControllerListView>(form).SetFocusedRow(controller.ID);
+                AutomationScreensFixture.Pump();
+                using (var context = _fixture.ContextFactory.Create())
+                {
+                    controller.Description = "New text";
+                    context.Update(controller);
+                    context.SaveChanges();
+                }
+
+                AutomationScreensFixture.Find<DetailControlToolbar>(details).btnRefresh.PerformClick();
+
+                Assert.Equal(controller.ID.ToString(), AutomationScreensFixture.Find<DevExpress.XtraEditors.TextEdit>(details, "txtID").Text);
+                Assert.Equal("New text", AutomationScreensFixture.Find<DevExpress.XtraEditors.TextEdit>(details, "txtDescription").Text);
+            }
+            finally
+            {
+                _loader.MainView.Close();
+            }
+        }
+
+        /// <summary>The alarms' details, an alarm focused, follow its list: neither Delete nor Edit, which nothing does, is offered.</summary>
+        [Fact]
+        public void The_alarms_details_offer_no_delete_or_edit()
+        {
+            _fixture.Store(new Alarm { ObjectType = 1042, LoggedOn = System.DateTime.Now, EventDisplayName = "Door forced" });
+            try
+            {
+                ((IMainViewEvents)_loader.MainView).OnShowAlarmsConfirmedCommand();
+                AutomationScreensFixture.Pump();
+                var details = _loader.MainView.MdiChildren.Select(f => AutomationScreensFixture.Find<AlarmDetailsView>(f)).Single(v => v != null);
+                var toolbar = AutomationScreensFixture.Find<DetailControlToolbar>(details);
+
+                Assert.All(new[] { toolbar.btnEdit, toolbar.btnDelete }, b => Assert.False(b.Enabled && b.Visibility != BarItemVisibility.Never, b.Name));
+            }
+            finally
+            {
+                _loader.MainView.Close();
+            }
+        }
+
+        /// <summary>A role with no links is deleted from its details pane; the built-in role's Delete is disabled, as on its tree node.</summary>
+        [Fact]
+        public void A_role_is_deleted_from_its_details_pane_but_not_the_built_in_one()
+        {
+            var role = _fixture.Store(new Role { Name = "Night desk" });
+            var roles = _fixture.ServerProxy.GetService<Dratara.Application.Services.Data.IRoleProxyService>();
+            try
+            {
+                ((IMainViewEvents)_loader.MainView).OnShowAllRolesCommand();
+                AutomationScreensFixture.Pump();
+                var form = _loader.MainView.MdiChildren.Single(f => AutomationScreensFixture.Find<Dratara.Presentation.WindowsForms.Common.RoleDetailsView>(f) != null);
+                var list = AutomationScreensFixture.Find<Dratara.Presentation.WindowsForms.Common.RoleListView>(form);
+                var delete = AutomationScreensFixture.Find<DetailControlToolbar>(AutomationScreensFixture.Find<Dratara.Presentation.WindowsForms.Common.RoleDetailsView>(form)).btnDelete;
+                list.SetFocusedRow(roles.GetAll().Single(r => r.IsInBuild).ID);
+                AutomationScreensFixture.Pump();
+                var builtInDeletable = delete.Enabled;
+
+                list.SetFocusedRow(role.ID);
+                AutomationScreensFixture.Pump();
+                delete.PerformClick();
+
+                Assert.False(builtInDeletable);
+                Assert.Null(roles.GetById(role.ID));
+            }
+            finally
+            {
+                _loader.MainView.Close();
+            }
+        }
+
         /// <summary>
         /// Unlicensed, under the program's permission manager, the SMTP servers' list refuses its Delete: the details pane's
         /// Delete (whose button the view keeps enabled) deletes nothing either.

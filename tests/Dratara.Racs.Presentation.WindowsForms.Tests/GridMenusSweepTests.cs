@@ -222,7 +222,7 @@ namespace Dratara.Racs.Presentation.WindowsForms.Tests
                 Assert.Equal(1, refused);
                 // the category item of the event log's row menu files the entry under it
                 Assert.Contains(_fixture.ServerProxy.GetService<IEventLogProxyService>().GetEntries(null), e => e.CategoryID > 0);
-                Assert.True(pressed.Count >= 15, string.Join(", ", pressed));
+                Assert.True(pressed.Count >= 13, string.Join(", ", pressed)); // the event log's and alarms' Edit, which nothing does, not offered
             }
             finally
             {

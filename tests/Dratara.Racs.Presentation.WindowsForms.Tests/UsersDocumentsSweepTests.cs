@@ -269,8 +269,7 @@ namespace Dratara.Racs.Presentation.WindowsForms.Tests
                 var refused = failures.Where(f => f.Contains("LicenseLimitExceededException")).Select(f => f.Substring(0, f.IndexOf(": "))).Distinct().ToList();
                 failures.RemoveAll(f => refused.Any(r => f.StartsWith(r + ": ")));
                 Assert.Equal(5, refused.Count);
-                // the built-in role is not deleted, from its list or its details pane; the command permissions tab lists every command (remove revokes, no row goes)
-                Assert.Equal(3, failures.RemoveAll(f => f.StartsWith("btnRoles btnDelete ") || f.StartsWith("btnRoles tab Details btnDelete ")));
+                // the built-in role offers no delete, in its list or its details pane; the command permissions tab lists every command (remove revokes, no row goes)
                 // a credential's KONE access right is refused with none chosen (none stored here), its dialog left open
                 Assert.Equal(2, failures.RemoveAll(f => f.StartsWith("BtnAccessCredentials btnAdd 'Add': AccessCredentialKoneRightsAddViewPresenter")));
                 Assert.Equal(1, failures.RemoveAll(f => f.StartsWith("btnRoles tab Command permissions btnRemoveAssign 'Remove assignment': rows")));
