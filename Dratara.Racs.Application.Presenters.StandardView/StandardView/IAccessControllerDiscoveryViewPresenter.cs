@@ -7,5 +7,7 @@ namespace Dratara.Racs.Application.Presenters.StandardView
     /// </summary>
     public interface IAccessControllerDiscoveryViewPresenter : IViewPresenter
     {
+        /// <summary>The address with port of the controller picked (one controller, no network), once OK took it; else null.</summary>
+        string LastSelectedControllerAddress { get; }
     }
 }

@@ -30,7 +30,7 @@ namespace Dratara.Racs.Presentation.WindowsForms.Views
         {
             disabled.Checked = accessController.Disable;
             name.Text = accessController.Name;
-            address.Text = accessController.Address;
+            address.Text = accessController.AddressWithPort ?? accessController.Address;
             description.Text = accessController.Description;
         }
 

@@ -103,14 +103,15 @@ namespace Dratara.Racs.Application.Presenters.StandardView
         private AccessController ControllerFromView()
         {
             var view = DialogView.AccessControllerAddView;
-            return new AccessController
+            var accessController = new AccessController
             {
                 Name = view.ControllerName,
-                Address = view.Address,
                 Description = view.Description,
                 Disable = view.Disabled,
                 CommunicationKey = DialogView.CommunicationKey
             };
+            AccessControllerAddViewPresenter.SetAddress(accessController, view.Address);
+            return accessController;
         }
 
         public void OnNextCommand() => DialogView.GoToNextPage();

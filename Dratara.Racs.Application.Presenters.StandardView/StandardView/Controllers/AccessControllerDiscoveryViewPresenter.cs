@@ -15,7 +15,7 @@ namespace Dratara.Racs.Application.Presenters.StandardView
 {
     /// <summary>
     /// Lists the controllers the communication server finds: the server of the network AccessControllerDiscoveryViewParameters.Id,
-    /// else the active one. The checked controllers not stored yet are added to that network (named by their signature); without
+    /// else its CommunicationServerId, else the active one. The checked controllers not stored yet are added to that network (named by their signature); without
     /// a network, one controller is picked and nothing is stored.
     /// </summary>
     [ViewPresenter]
@@ -59,7 +59,10 @@ namespace Dratara.Racs.Application.Presenters.StandardView
             try
             {
                 var factory = Services.GetService<IServerProxy>().GetService<ICommunicationServiceAdapterFactory>();
-                var adapter = NetworkId == 0 ? factory.Create(CurrentSessionToken) : factory.CreateForNetwork(NetworkId, CurrentSessionToken);
+                var serverId = (ViewParameters as AccessControllerDiscoveryViewParameters)?.CommunicationServerId ?? 0;
+                var adapter = NetworkId != 0 ? factory.CreateForNetwork(NetworkId, CurrentSessionToken)
+                    : serverId != 0 ? factory.CreateForServer(Services.Data<ICommunicationServerProxyService>().GetById(serverId), CurrentSessionToken)
+                    : factory.Create(CurrentSessionToken);
                 var result = adapter.DiscoverControllers();
                 if (!result.IsAck)
                 {
@@ -118,6 +121,8 @@ namespace Dratara.Racs.Application.Presenters.StandardView
         }
 
         protected override string SavingErrorText => _error ?? base.SavingErrorText;
+
+        public string LastSelectedControllerAddress => AssignedRowIds.Select(index => _controllers[index].Address).FirstOrDefault();
 
         public void OnTestCommand()
         {

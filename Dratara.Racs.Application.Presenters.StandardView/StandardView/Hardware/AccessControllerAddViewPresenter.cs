@@ -34,14 +34,25 @@ namespace Dratara.Racs.Application.Presenters.StandardView
 
         private AccessController GetAccessController()
         {
-            return new AccessController
+            var accessController = new AccessController
             {
                 NetworkID = AddViewParameters?.Id,
                 Name = DialogView.ControllerName,
-                Address = DialogView.Address,
                 Description = DialogView.Description,
                 Disable = DialogView.Disabled
             };
+            SetAddress(accessController, DialogView.Address);
+            return accessController;
+        }
+
+        /// <summary>
+        /// The address typed or chosen in the discovery (IP address and port) is the one the commands use; the controller's
+        /// IP address is its part before the port, as the enrolment stores them.
+        /// </summary>
+        internal static void SetAddress(AccessController accessController, string addressWithPort)
+        {
+            accessController.AddressWithPort = addressWithPort;
+            accessController.Address = addressWithPort?.Split(':')[0];
         }
 
         protected override bool FillView()
@@ -78,15 +89,24 @@ namespace Dratara.Racs.Application.Presenters.StandardView
 
         public void OnShowControllersDiscoveryViewCommand()
         {
-            ShowDiscoveryView(Services, AddViewParameters?.Id);
+            ShowDiscoveryView(Services, AddViewParameters?.Id, DialogView.SetControllerAddress);
         }
 
-        /// <summary>Opens the search for the controllers on the network's communication server.</summary>
-        internal static void ShowDiscoveryView(IServiceProvider services, int? networkId)
+        /// <summary>
+        /// Opens the search for the controllers on the network's communication server; the address of the controller chosen
+        /// goes to setControllerAddress.
+        /// </summary>
+        internal static void ShowDiscoveryView(IServiceProvider services, int? networkId, Action<string> setControllerAddress)
         {
             var network = networkId.HasValue ? services.GetService<IServerProxy>().GetService<INetworkProxyService>().GetById(networkId.Value) : null;
-            services.GetService<IViewPresenterManager>().CreatePresenterInstance<IAccessControllerDiscoveryViewPresenter>()
-                .ShowDialog(result => { }, new AccessControllerDiscoveryViewParameters(network?.CommunicationServerID ?? 0, true));
+            var discovery = services.GetService<IViewPresenterManager>().CreatePresenterInstance<IAccessControllerDiscoveryViewPresenter>();
+            discovery.ShowDialog(result =>
+            {
+                if (discovery.LastSelectedControllerAddress != null)
+                {
+                    setControllerAddress(discovery.LastSelectedControllerAddress);
+                }
+            }, new AccessControllerDiscoveryViewParameters(network?.CommunicationServerID ?? 0, true));
         }
     }
 }

@@ -34,7 +34,7 @@ namespace Dratara.Racs.Application.Presenters.StandardView
         protected override void ReadControls(AccessController accessController)
         {
             accessController.Name = DialogView.ControllerName;
-            accessController.Address = DialogView.Address;
+            AccessControllerAddViewPresenter.SetAddress(accessController, DialogView.Address);
             accessController.Description = DialogView.Description;
             accessController.Disable = DialogView.Disabled;
         }
@@ -60,7 +60,7 @@ namespace Dratara.Racs.Application.Presenters.StandardView
 
         public void OnShowControllersDiscoveryViewCommand()
         {
-            AccessControllerAddViewPresenter.ShowDiscoveryView(Services, Original.NetworkID);
+            AccessControllerAddViewPresenter.ShowDiscoveryView(Services, Original.NetworkID, DialogView.SetControllerAddress);
         }
     }
 }
