@@ -16,7 +16,8 @@ namespace Dratara.Racs.Application.Presenters.StandardView
     /// <summary>
     /// Initializes the access controller ControllerInitializationViewParameters.Id: Start reads the devices the controller
     /// found (running a new discovery, or its last one) through its network's communication server and stores those not
-    /// stored yet under the controller, logging each; Close ends with Success once that was done.
+    /// stored yet under the controller, logging each, and stores the controller as initialized; Close ends with Success once
+    /// that was done.
     /// </summary>
     [ViewPresenter]
     public class ControllerInitializationViewPresenter : BaseViewPresenter<IControllerInitializationView>, IControllerInitializationViewPresenter,
@@ -78,6 +79,10 @@ namespace Dratara.Racs.Application.Presenters.StandardView
                     return;
                 }
                 var stored = StoreDevices(devices.Content);
+                var initialized = _accessController.Clone();
+                initialized.IsInitialized = true;
+                Services.GetService<IServerProxy>().GetService<IAccessControllerProxyService>().Update(_accessController, initialized, false);
+                _accessController = initialized;
                 view.ShowProgress(100);
                 view.AppendSuccessMessage("The controller is initialized: " + stored + " new devices stored.", true);
                 _result = StandardDialogResult.Success;
