@@ -284,6 +284,7 @@ namespace Dratara.Racs.Application.Presenters.StandardView.Tests
             Assert.Equal(StandardDialogResult.Success, result);
             Assert.Equal(new[] { "1 Reader 1", "2 Expander 2" },
                 devices.GetByAccessControllerId(accessController.ID).OrderBy(d => d.InternalAddress).Select(d => d.InternalAddress + " " + d.Name));
+            Assert.True(_controllers.GetById(accessController.ID).IsInitialized);
         }
 
         [Fact]
@@ -427,6 +428,29 @@ namespace Dratara.Racs.Application.Presenters.StandardView.Tests
                 offered.Select(c => c.Address + " " + c.Status).OrderByDescending(c => c.StartsWith(stored.AddressWithPort)));
             Assert.StartsWith("The licence allows 0 object(s)", _viewLoader.Error);
             Assert.Single(_controllers.GetByNetworkId(stored.NetworkID.Value));
+        }
+
+        [Fact]
+        public void The_add_dialogs_discovery_puts_the_address_of_the_controller_chosen_on_the_networks_server_in_its_address()
+        {
+            var stored = AddController("Chosen", "C0FFEE", "C0FFEE", out _);
+            string address = null;
+            OnDialog(add =>
+            {
+                OnDialog(discovery =>
+                {
+                    ((DevExpress.XtraGrid.Views.Grid.GridView)Find<GridControl>(discovery, "gridControl").MainView).SelectRow(0);
+                    Find<SimpleButton>(discovery, "btnOK").PerformClick();
+                    Find<SimpleButton>(discovery, "btnCancel").PerformClick();
+                }, "btnRefresh");
+                Find<Button>(add, "ButtonDiscovery").PerformClick();
+                address = Find<TextBox>(add, "Address").Text;
+                add.Close();
+            });
+
+            new AccessControllerAddViewPresenter(_services, null).ShowDialog(r => { }, new AddViewParameters { Id = stored.NetworkID.Value });
+
+            Assert.Equal(stored.AddressWithPort, address);
         }
 
         /// <summary>Acts on the next dialog shown, once its button (OK) is on screen.</summary>
