@@ -1,19 +1,21 @@
 using System;
 using System.IO;
 using System.Linq;
+using System.Net;
 using System.Net.Sockets;
 using System.Text;
 using System.Text.RegularExpressions;
 using System.Xml.Linq;
 using Dratara.Domain.Communication.Entities;
 using Dratara.Infrastructure.Communication.MC16.Commands;
+using RFT1000.StandIn;
 using StandInsHost;
 using Xunit;
 
 namespace Dratara.Infrastructure.Communication.MC16.Tests
 {
     /// <summary>
-    /// The stand-ins' host, as stand-ins.sh starts it, with a communication server and a camera's RTSP server.
+    /// The stand-ins' host, as stand-ins.sh starts it, with a communication server, a camera's RTSP server and a fingerprint reader.
     /// </summary>
     public class StandInsHostTests
     {
@@ -45,6 +47,31 @@ namespace Dratara.Infrastructure.Communication.MC16.Tests
                 foreach (var standIn in standIns)
                     standIn.Dispose();
             }
+        }
+
+        [Fact]
+        public void The_fingerprint_reader_has_the_finger_of_the_file_its_settings_name()
+        {
+            var finger = Path.GetTempFileName();
+            File.WriteAllBytes(finger, new byte[] { 7, 1, 9 });
+            int port;
+            using (var probe = new UdpClient(new IPEndPoint(IPAddress.Loopback, 0)))
+                port = ((IPEndPoint)probe.Client.LocalEndPoint).Port;
+            var reader = (RFT1000Reader)Program.Start(XElement.Parse($"<standIns><fingerprintReader discoveryPort='{port}' finger='{finger}' /></standIns>"),
+                new StringWriter()).Single();
+            reader.Dispose();
+            File.Delete(finger);
+            Assert.Equal(new byte[] { 7, 1, 9 }, reader.Finger);
+        }
+
+        [Fact]
+        public void A_stand_in_that_does_not_start_is_named_and_those_started_before_it_end()
+        {
+            var log = new StringWriter();
+            var failure = Assert.Throws<InvalidDataException>(() =>
+                Program.Start(XElement.Parse("<standIns><communicationServer /><fingerprintReader finger='f' /></standIns>"), log));
+            Assert.StartsWith("<fingerprintReader finger=\"f\"> did not start: ", failure.Message);
+            Assert.Throws<SocketException>(() => new TcpClient("127.0.0.1", int.Parse(Regex.Match(log.ToString(), @":(\d+)").Groups[1].Value)));
         }
     }
 }
