@@ -168,6 +168,59 @@ namespace Dratara.Racs.Presentation.WindowsForms.Tests
             }
         }
 
+        [Fact]
+        public void The_users_reports_pdf_export_is_a_pdf_written_to_the_file_chosen_in_its_save_dialog()
+        {
+            _fixture.Store(new AccessUserPerson { Name = "Report Ivy" });
+            var path = System.IO.Path.Combine(System.IO.Path.GetTempPath(), System.Guid.NewGuid().ToString("N") + ".pdf");
+            try
+            {
+                _loader.MainView.OnShowAllAccessUserPersonsViewCommand();
+                AutomationScreensFixture.Pump();
+                var list = _loader.MainView.MdiChildren.Select(f => AutomationScreensFixture.Find<AccessUserPersonListView>(f)).Single(v => v != null);
+                var item = (BarItem)typeof(AccessUserPersonListView).GetField("_toolbarButtonShowUserDetailedReport", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(list);
+                // the save dialog (the file named, then saved) on one timer, the report's PDF button on the other
+                var save = new Timer { Interval = 50 };
+                save.Tick += (s, e) =>
+                {
+                    var dialog = System.Windows.Forms.Application.OpenForms.Cast<Form>().LastOrDefault(f => f.Visible && f.Modal && f.GetType().Name == "DialogForm");
+                    if (dialog != null)
+                    {
+                        save.Stop();
+                        Descendants(dialog).OfType<ComboBox>().First(c => c.Text.EndsWith(".pdf")).Text = path;
+                        Descendants(dialog).OfType<Button>().First(b => b.Text.Replace("&", "") == "Save").PerformClick();
+                    }
+                };
+                var report = new Timer { Interval = 50 };
+                report.Tick += (s, e) =>
+                {
+                    var dialog = System.Windows.Forms.Application.OpenForms.Cast<Form>().LastOrDefault(f => f.Visible && f.Modal);
+                    var view = dialog == null ? null : AutomationScreensFixture.Find<Views.AccessUsersDetailedReportView>(dialog);
+                    if (view != null)
+                    {
+                        report.Stop();
+                        save.Start();
+                        AutomationScreensFixture.Find<DevExpress.XtraEditors.SimpleButton>(view, "btnExportpdf").PerformClick();
+                        dialog.Close();
+                    }
+                };
+                report.Start();
+                item.PerformClick();
+                report.Dispose();
+                save.Dispose();
+
+                Assert.Equal("%PDF", new string(System.IO.File.ReadAllText(path).Take(4).ToArray()));
+            }
+            finally
+            {
+                System.IO.File.Delete(path);
+                _loader.MainView.Close();
+            }
+        }
+
+        private static System.Collections.Generic.IEnumerable<Control> Descendants(Control control) =>
+            control.Controls.Cast<Control>().SelectMany(c => new[] { c }.Concat(Descendants(c)));
+
         /// <summary>
         /// The names of the persons the report the item opened lists; whether its DOCX and Close buttons stood in its
         /// button bar, and whether Escape closed it (else it is closed once read).

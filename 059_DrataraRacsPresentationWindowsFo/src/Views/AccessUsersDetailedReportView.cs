@@ -156,17 +156,9 @@ namespace Dratara.Racs.Presentation.WindowsForms.Views
         {
         }
 
-        /// <summary>The persons shown as text, a line a person and the cells apart by tabs, under the header.</summary>
-        public void ExportData(string reportHeader, string reportFooter, string reportCreatedBy, string reportDateText, string exportFormat, string path)
-        {
-            var lines = new List<string> { reportHeader, reportCreatedBy + " " + reportDateText };
-            for (var row = 0; row < gridView.RowCount; row++)
-            {
-                lines.Add(string.Join("\t", gridView.Columns.Cast<GridColumn>().Select(column => gridView.GetRowCellDisplayText(row, column))));
-            }
-            lines.Add(reportFooter);
-            File.WriteAllLines(path, lines);
-        }
+        /// <summary>The persons shown, written as the visits report writes its rows.</summary>
+        public void ExportData(string reportHeader, string reportFooter, string reportCreatedBy, string reportDateText, string exportFormat, string path) =>
+            VisitsReportExport.Write(gridView, reportHeader, reportFooter, reportCreatedBy, reportDateText, exportFormat, path);
 
         public void ShowPrintPreviev(string reportHeader, string reportFooter, string reportCreatedBy, string reportDateText)
         {

@@ -1,10 +1,12 @@
-// The visits report's export files: PDF pages drawn by SkiaSharp, an XLSX sheet and a DOCX document written with the
+// The visits and users reports' export files: PDF pages drawn by SkiaSharp, an XLSX sheet and a DOCX document written with the
 // Open XML SDK.
 using System.Collections.Generic;
 using System.IO;
 using System.Linq;
 using DocumentFormat.OpenXml;
 using DocumentFormat.OpenXml.Packaging;
+using DevExpress.XtraGrid.Columns;
+using DevExpress.XtraGrid.Views.Grid;
 using SkiaSharp;
 using Sheet = DocumentFormat.OpenXml.Spreadsheet;
 using Word = DocumentFormat.OpenXml.Wordprocessing;
@@ -14,6 +16,37 @@ namespace Dratara.Racs.Presentation.WindowsForms.Views
     /// <summary>Writes a report: lines above a table (its first row the captions), lines below.</summary>
     internal static class VisitsReportExport
     {
+        /// <summary>
+        /// The grid's shown rows under the header, who made it and when, and the column captions, over the footer, in the format
+        /// (pdf, xlsx, docx; else text, a line a row and the cells apart by tabs).
+        /// </summary>
+        public static void Write(GridView gridView, string reportHeader, string reportFooter, string reportCreatedBy, string reportDateText, string exportFormat, string path)
+        {
+            var columns = gridView.Columns.Cast<GridColumn>().Where(column => column.Visible).OrderBy(column => column.VisibleIndex).ToList();
+            var rows = new List<string[]> { columns.Select(column => column.GetCaption()).ToArray() };
+            for (var row = 0; row < gridView.RowCount; row++)
+            {
+                rows.Add(columns.Select(column => gridView.GetRowCellDisplayText(row, column)).ToArray());
+            }
+            var above = new[] { reportHeader, reportCreatedBy + " " + reportDateText };
+            var below = string.IsNullOrEmpty(reportFooter) ? new string[0] : new[] { reportFooter };
+            switch (exportFormat)
+            {
+                case "pdf":
+                    WritePdf(path, above, rows, below);
+                    break;
+                case "xlsx":
+                    WriteXlsx(path, above, rows, below);
+                    break;
+                case "docx":
+                    WriteDocx(path, above, rows, below);
+                    break;
+                default:
+                    File.WriteAllLines(path, above.Concat(rows.Select(cells => string.Join("\t", cells))).Concat(below));
+                    break;
+            }
+        }
+
         /// <summary>A4 pages in landscape, a line a row, each column as wide as its text; the captions under the title lines and atop each page the rows go on to.</summary>
         public static void WritePdf(string path, IList<string> above, IList<string[]> rows, IList<string> below)
         {

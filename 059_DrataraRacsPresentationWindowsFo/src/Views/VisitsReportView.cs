@@ -147,32 +147,8 @@ namespace Dratara.Racs.Presentation.WindowsForms.Views
         /// The shown rows under the header, who made it and when, and the column captions, over the footer, in the format
         /// (pdf, xlsx, docx; else text, a line a row and the cells apart by tabs).
         /// </summary>
-        public void ExportData(string reportHeader, string reportFooter, string reportCreatedBy, string reportDateText, string exportFormat, string path)
-        {
-            var columns = gridView.Columns.Cast<GridColumn>().Where(column => column.Visible).OrderBy(column => column.VisibleIndex).ToList();
-            var rows = new List<string[]> { columns.Select(column => column.GetCaption()).ToArray() };
-            for (var row = 0; row < gridView.RowCount; row++)
-            {
-                rows.Add(columns.Select(column => gridView.GetRowCellDisplayText(row, column)).ToArray());
-            }
-            var above = new[] { reportHeader, reportCreatedBy + " " + reportDateText };
-            var below = string.IsNullOrEmpty(reportFooter) ? new string[0] : new[] { reportFooter };
-            switch (exportFormat)
-            {
-                case "pdf":
-                    VisitsReportExport.WritePdf(path, above, rows, below);
-                    break;
-                case "xlsx":
-                    VisitsReportExport.WriteXlsx(path, above, rows, below);
-                    break;
-                case "docx":
-                    VisitsReportExport.WriteDocx(path, above, rows, below);
-                    break;
-                default:
-                    File.WriteAllLines(path, above.Concat(rows.Select(cells => string.Join("\t", cells))).Concat(below));
-                    break;
-            }
-        }
+        public void ExportData(string reportHeader, string reportFooter, string reportCreatedBy, string reportDateText, string exportFormat, string path) =>
+            VisitsReportExport.Write(gridView, reportHeader, reportFooter, reportCreatedBy, reportDateText, exportFormat, path);
 
         public void ShowReport(string reportHeader, string reportFooter, string reportCreatedBy, string reportDateText)
         {

@@ -18,7 +18,7 @@ namespace Dratara.Racs.Application.Presenters.StandardView
     /// <summary>
     /// The detailed report of the persons (all, or those whose IDs the view parameters give): each with the access rights assigned (own or from a group) and the
     /// credentials held, filtered in the view by group, credential and operator; printed or exported (into the
-    /// operator's documents folder). Layouts are stored nowhere in the tree: their commands do nothing.
+    /// file the operator chooses). Layouts are stored nowhere in the tree: their commands do nothing.
     /// </summary>
     [ViewPresenter]
     public class AccessUsersDetailedReportViewPresenter : DialogViewPresenter<IAccessUsersDetailedReportView>, IAccessUsersDetailedReportViewEvents
@@ -57,8 +57,11 @@ namespace Dratara.Racs.Application.Presenters.StandardView
 
         public void OnExportCommand(string exportFormat)
         {
-            var path = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.MyDocuments), Header + "." + exportFormat);
-            DialogView.ExportData(Header, null, CurrentOperator?.Name, DateTime.Now.ToString("g"), exportFormat, path);
+            var path = VisitsReportViewPresenter.ChooseExportFile(Header, exportFormat);
+            if (path != null)
+            {
+                DialogView.ExportData(Header, null, CurrentOperator?.Name, DateTime.Now.ToString("g"), exportFormat, path);
+            }
         }
 
         public void OnPrintPreview()

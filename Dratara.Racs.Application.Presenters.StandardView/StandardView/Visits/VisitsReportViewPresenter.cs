@@ -156,16 +156,23 @@ namespace Dratara.Racs.Application.Presenters.StandardView
         /// <summary>Exports the report in the format to the file the operator chooses.</summary>
         public void OnExportCommand(string exportFormat)
         {
+            var path = ChooseExportFile(Header, exportFormat);
+            if (path != null)
+            {
+                Report.ExportData(Header, null, CurrentOperator?.Name, DateTime.Now.ToString("g"), exportFormat, path);
+            }
+        }
+
+        /// <summary>The file a report's export in the format goes to, as the operator chooses it in a save dialog (null when cancelled).</summary>
+        internal static string ChooseExportFile(string name, string exportFormat)
+        {
             using (var dialog = new System.Windows.Forms.SaveFileDialog
             {
-                FileName = Header + "." + exportFormat, DefaultExt = exportFormat, Filter = exportFormat.ToUpperInvariant() + "|*." + exportFormat,
+                FileName = name + "." + exportFormat, DefaultExt = exportFormat, Filter = exportFormat.ToUpperInvariant() + "|*." + exportFormat,
                 InitialDirectory = Environment.GetFolderPath(Environment.SpecialFolder.MyDocuments)
             })
             {
-                if (dialog.ShowDialog() == System.Windows.Forms.DialogResult.OK)
-                {
-                    Report.ExportData(Header, null, CurrentOperator?.Name, DateTime.Now.ToString("g"), exportFormat, dialog.FileName);
-                }
+                return dialog.ShowDialog() == System.Windows.Forms.DialogResult.OK ? dialog.FileName : null;
             }
         }
 
