@@ -438,6 +438,25 @@ namespace Dratara.Racs.Application.Presenters.StandardView.Tests
             Assert.Equal(4812, credentials.GetById(id).AccessUserGlobalID);
         }
 
+        [Fact]
+        public void A_factor_type_added_with_the_pin_format_is_a_pin_type_whose_factors_store_their_pin()
+        {
+            var presenter = new CredentialAuthenticationFactorTypeAddViewPresenter(_services, null);
+            CredentialAuthenticationFactorType read = null;
+            OnDialog<WinFormsViews.CredentialAuthenticationFactorTypeAddView>(add =>
+            {
+                Find<TextEdit>(add, "txtName").Text = "PIN code";
+                Find<DevExpress.XtraEditors.LookUpEdit>(add, "lueFactorFormat").EditValue = (int)FactorFormatTypes.Pin;
+                read = (CredentialAuthenticationFactorType)presenter.GetType().GetMethod("ReadEntity", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(presenter, null);
+                add.FindForm()?.Close();
+            });
+
+            presenter.ShowDialog(r => { });
+
+            Assert.Equal((short)FactorFormatTypes.Pin, read.Type);
+            Assert.Equal("1234", CredentialAuthenticationFactorValues.ValueOf(read, string.Empty, "1234"));
+        }
+
         /// <summary>Acts on the dialog with the view of the type once it is on screen.</summary>
         private static void OnDialog<TView>(Action<TView> act) where TView : Control
         {

@@ -35,6 +35,7 @@ namespace Dratara.Racs.Application.Presenters.StandardView
         {
             Name = DialogView.TypeName,
             FormatCode = DialogView.FormatCode,
+            Type = (short)DialogView.FormatCode,
             Description = DialogView.Description,
             Classes = (DialogView.SelectedClasses ?? new List<CredentialAuthenticationFactorClass>()).ToList()
         };

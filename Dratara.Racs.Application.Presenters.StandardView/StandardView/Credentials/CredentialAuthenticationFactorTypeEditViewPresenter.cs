@@ -40,6 +40,7 @@ namespace Dratara.Racs.Application.Presenters.StandardView
         {
             entity.Name = DialogView.TypeName;
             entity.FormatCode = DialogView.FormatCode;
+            entity.Type = (short)DialogView.FormatCode;
             entity.Description = DialogView.Description;
             entity.Classes = (DialogView.SelectedClasses ?? new List<CredentialAuthenticationFactorClass>()).ToList();
         }
