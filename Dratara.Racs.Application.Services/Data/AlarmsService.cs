@@ -34,6 +34,7 @@ namespace Dratara.Racs.Application.Services.Data
                 alarm.ConfirmedBy = confirmedBy?.ID;
                 alarm.ConfirmedByName = confirmedBy?.Name;
                 alarm.ConfirmedDate = DateTime.Now;
+                alarm.ModificationInfo.UpdatedBy = confirmedBy?.ID ?? 0;
             });
         }
 

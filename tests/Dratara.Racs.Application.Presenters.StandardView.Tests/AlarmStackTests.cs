@@ -118,6 +118,8 @@ namespace Dratara.Racs.Application.Presenters.StandardView.Tests
             Press(stack.View, "confirmToolbarItem");
             var alarms = _fixture.ServerProxy.GetService<IAlarmProxyService>();
             Assert.Equal(((int?)olga.ID, "Olga"), (alarms.GetById(forced.ID).ConfirmedBy, alarms.GetById(forced.ID).ConfirmedByName));
+            Assert.Equal(olga.ID, _fixture.ServerProxy.GetService<IOperatorActivityLogProxyService>().GetAll()
+                .Where(l => l.ObjectID == forced.ID && l.ObjectCode == (int)RacsSystemObjectCodes.Alarm).OrderBy(l => l.ID).Last().OperatorID);
             // the confirmation's time shows where the stack and the alarms document read it
             var row = Row(grid, a => ((Alarm)a).ID == forced.ID);
             Assert.Equal(("Olga", true), (grid.GetRowCellDisplayText(row, "ConfirmedBy"), grid.GetRowCellDisplayText(row, "ConfirmedDateLocalTime").Length > 0));

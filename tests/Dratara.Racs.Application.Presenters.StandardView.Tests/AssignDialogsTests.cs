@@ -99,6 +99,22 @@ namespace Dratara.Racs.Application.Presenters.StandardView.Tests
             Assert.Equal(AccessLevel.ReadAndWriteObjectsAssignedToOrganization, assigned.AccessLevel);
         }
         [Fact]
+        public void ACommunicationServerGivenToAnOrganizationIsLoggedUnderTheOperatorWhoGaveIt()
+        {
+            var organization = Organization.CreateNew("Agency", "Annex");
+            var server = new Dratara.Domain.Communication.Entities.CommunicationServer { Name = "Annex server" };
+            var olga = new Operator { Name = "Olga", Login = "olga-agency" };
+            _database.Save(organization, server, olga);
+            ((Dratara.Application.Services.Core.ServiceContainer)_services).AddService<Dratara.Application.IApp>(new Castle.DynamicProxy.ProxyGenerator()
+                .CreateInterfaceProxyWithoutTarget<Dratara.Application.IApp>(new AlarmStackTests.LoggedIn { Operator = olga }));
+
+            AssignAll(() => new OrganizationCommunicationServerAssignViewPresenter(_services, null).ShowDialog(r => { }, new AssignViewParameters { Id = organization.ID }));
+
+            Assert.Contains(Service<IRacsOrganizationsService>().GetCommunicationServers(organization.ID), a => a.CommunicationServerID == server.ID);
+            Assert.Equal(olga.ID, Service<IOperatorActivityLogProxyService>().GetAll().Where(l => l.ObjectID == organization.ID && l.ObjectCode == (int)Dratara.Domain.Security.Enumerations.CommonSystemObjectCodes.Organization).OrderBy(l => l.ID).Last().OperatorID);
+        }
+
+        [Fact]
         public void AClickOnTheFirstRowOfAnAssignDialogChoosesItForOk()
         {
             var organization = Organization.CreateNew("Lodger", "Fourth floor");

@@ -155,7 +155,7 @@ namespace Dratara.Infrastructure.Data.Core.OperatorActivityLogger
 
         private static string NameOf(object entity)
         {
-            var name = entity.GetType().GetProperty("Name");
+            var name = entity.GetType().GetProperty("Name") ?? entity.GetType().GetProperty("Description");
             return name == null ? entity.ToString() : Convert.ToString(name.GetValue(entity));
         }
 

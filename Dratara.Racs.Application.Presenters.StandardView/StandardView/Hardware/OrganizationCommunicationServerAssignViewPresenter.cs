@@ -46,7 +46,8 @@ namespace Dratara.Racs.Application.Presenters.StandardView
         {
             foreach (var id in ids)
             {
-                Organizations.AssignCommunicationServer(organizationId, new OrganizationCommunicationServer { OrganizationID = organizationId, CommunicationServerID = id, AccessLevel = DialogView.AccessLevel });
+                Organizations.AssignCommunicationServer(organizationId, new OrganizationCommunicationServer { OrganizationID = organizationId, CommunicationServerID = id, AccessLevel = DialogView.AccessLevel,
+                    ModificationInfo = new Dratara.Domain.Core.ModificationInfo { UpdatedBy = CurrentOperator?.ID ?? 0 } });
             }
         }
     }

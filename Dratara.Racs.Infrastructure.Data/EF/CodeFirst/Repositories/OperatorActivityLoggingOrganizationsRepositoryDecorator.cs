@@ -60,7 +60,7 @@ namespace Dratara.Racs.Infrastructure.Data.EF.CodeFirst.Repositories
             var grantedBy = assignment.GetType().GetProperty("GrantedBy");
             var organization = _repository.GetListItemById(organizationId);
             if (_logger != null && organization != null)
-                _logger.Log(grantedBy == null ? 0 : (int)grantedBy.GetValue(assignment), EditCommandCode, (short)CommonSystemObjectCodes.Organization,
+                _logger.Log(grantedBy == null ? (assignment as Dratara.Domain.Core.EntityBase)?.ModificationInfo?.UpdatedBy ?? 0 : (int)grantedBy.GetValue(assignment), EditCommandCode, (short)CommonSystemObjectCodes.Organization,
                     organizationId, organization.Name, details);
         }
     }
