@@ -13,7 +13,7 @@ namespace Dratara.Racs.Application.Views.StandardView
     /// Contract for the screen that adds an elevator virtual terminal. The presenter fills the
     /// choice lists, then reads the user's input through the getters.
     /// </summary>
-    public interface IOtisVirtualTerminalAddView: IAddView, IOtisVirtualTerminalEditViewLocalizableElements
+    public interface IOtisVirtualTerminalAddView: IAddView, IOtisVirtualTerminalEditViewLocalizableElements, IOtisVirtualTerminalDetailsViewLocalizableElements
     {
         /// <summary>
         /// Sets or gets events handler

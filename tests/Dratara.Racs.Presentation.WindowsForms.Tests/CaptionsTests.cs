@@ -45,22 +45,7 @@ namespace Dratara.Racs.Presentation.WindowsForms.Tests
         [Fact]
         public void The_communication_servers_tabs_and_the_navigation_panes_groups_each_have_a_caption_that_names_no_control()
         {
-            var services = new ServiceContainer();
-            services.AddService(_fixture.ServerProxy);
-            _fixture.ServerProxy.GetService<IAuthorizationService>().Login(_fixture.ServerProxy.GetService<IOperatorProxyService>().GetById(1));
-            CommandPermissionCache.Init(LoggedIn.Operator, _fixture.ServerProxy.GetService<IOperatorProxyService>(), _fixture.ServerProxy.GetService<IRoleProxyService>());
-            services.AddService<IApp>(new ProxyGenerator().CreateInterfaceProxyWithoutTarget<IApp>(new LoggedIn()));
-            services.AddService<ICommandManager>(CommandManager.CreatorCallback(services));
-            services.AddService(ViewServicesCache.SystemImageService);
-            ViewServicesCache.SystemColorService = ViewServicesCache.SystemColorService ?? new Racs.Application.Services.Colors.SystemColorService();
-            services.AddService(ViewServicesCache.SystemColorService);
-            var loader = (ViewLoader)ViewLoader.CreatorCallback(services);
-            services.AddService<IViewLoader>(loader);
-            services.AddService<IViewPresenterManager>(new RacsViewPresenterManager(services, null));
-            new MainViewPresenter(services, null).ShowView();
-            var window = loader.MainView;
-            window.Show();
-            AutomationScreensFixture.Pump();
+            var window = OpenMainWindow(out var services);
             try
             {
                 var pane = (Views.SystemNavigationView)services.GetService<IViewPresenterManager>().GetPresenterInstance<ISystemNavigationViewPresenter>(null).View;
@@ -77,12 +62,108 @@ namespace Dratara.Racs.Presentation.WindowsForms.Tests
                 AssertCaptions(tabs.Select(t => t.Text), Names(document));
                 // what the view sets itself stays
                 Assert.Equal("Details", tabs[0].Text);
+                // the Processes tab's Stop reads its caption as its Start does
+                tabs.ForEach(t => { document.TabGroup.SelectedTabPage = t; AutomationScreensFixture.Pump(); });
+                var processes = Descendants(document).OfType<Common.Views.CommunicationServerProcessListView>().Single();
+                AssertCaptions(new[] { "_startCommandToolbarItem", "_stopCommandToolbarItem", "_stopCommandPopupMenuItem" }.Select(f => Item(processes, f).Caption), Names(processes));
             }
             finally
             {
                 _fixture.ServerProxy.GetService<IAuthorizationService>().Logout();
                 window.Close();
             }
+        }
+
+        /// <summary>The main window as the program opens it, the administrator logged in.</summary>
+        private Form OpenMainWindow(out ServiceContainer services)
+        {
+            services = new ServiceContainer();
+            services.AddService(_fixture.ServerProxy);
+            _fixture.ServerProxy.GetService<IAuthorizationService>().Login(_fixture.ServerProxy.GetService<IOperatorProxyService>().GetById(1));
+            CommandPermissionCache.Init(LoggedIn.Operator, _fixture.ServerProxy.GetService<IOperatorProxyService>(), _fixture.ServerProxy.GetService<IRoleProxyService>());
+            services.AddService<IApp>(new ProxyGenerator().CreateInterfaceProxyWithoutTarget<IApp>(new LoggedIn()));
+            services.AddService<ICommandManager>(CommandManager.CreatorCallback(services));
+            services.AddService(ViewServicesCache.SystemImageService);
+            ViewServicesCache.SystemColorService = ViewServicesCache.SystemColorService ?? new Racs.Application.Services.Colors.SystemColorService();
+            services.AddService(ViewServicesCache.SystemColorService);
+            var loader = (ViewLoader)ViewLoader.CreatorCallback(services);
+            services.AddService<IViewLoader>(loader);
+            services.AddService<IViewPresenterManager>(new RacsViewPresenterManager(services, null));
+            new MainViewPresenter(services, null).ShowView();
+            var window = loader.MainView;
+            window.Show();
+            AutomationScreensFixture.Pump();
+            return window;
+        }
+
+        [Fact]
+        public void The_lists_buttons_the_galaxy_documents_tab_and_the_floors_controller_column_read_what_they_show()
+        {
+            var server = _fixture.Store(new Dratara.Domain.Communication.Entities.CommunicationServer { Name = "Captions server" });
+            var controllers = _fixture.Store(new Dratara.Domain.Common.Entities.VirtualControllerServer { Name = "Captions controllers", CommunicationServerID = server.ID });
+            var otis = _fixture.Store(new Racs.Domain.MainModule.Entities.VirtualController { Name = "Otis bank", Type = Racs.Domain.MainModule.Entities.VirtualControllerTypes.OTIS_VIRTUAL_CONTROLLER,
+                VirtualControllerServerID = controllers.ID });
+            var floor = _fixture.Store(new Racs.Domain.MainModule.Entities.Floor { Name = "Roof", FloorNumber = 9, VirtualControllerID = otis.ID });
+            var window = OpenMainWindow(out var services);
+            try
+            {
+                var ribbon = (DevExpress.XtraBars.Ribbon.RibbonControl)typeof(Views.MainView).GetField("ribbon", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(window);
+                T Open<T>(string button) where T : Control
+                {
+                    ribbon.Items.Cast<BarItem>().Single(i => i.Name == button).PerformClick();
+                    AutomationScreensFixture.Pump();
+                    return System.Windows.Forms.Application.OpenForms.Cast<Form>().SelectMany(Descendants).OfType<T>().Distinct().Single();
+                }
+                var commands = Open<Views.Common.CompositeCommandListView>("btnCompositeCommand");
+                AssertCaptions(new[] { Item(commands, "_executeCommandToolbarItem").Caption, Item(commands, "_executeCommandPopupMenuItem").Caption }, Names(commands));
+                var networks = Open<Views.NetworkListView>("btnNetworks");
+                AssertCaptions(new[] { Item(networks, "_enrollDevicesPopupMenuItem").Caption }, Names(networks));
+                var galaxy = Open<Views.AlarmSystemVirtualTerminalMasterDetailsView>("btnGalaxyTerminal");
+                Assert.Equal(Racs.Domain.MainModule.Localization.SystemObjectNames.GalaxyVirtualTerminalPlural, galaxy.FindForm().Text);
+                var floors = (DevExpress.XtraGrid.Views.Grid.GridView)AutomationScreensFixture.Find<DevExpress.XtraGrid.GridControl>(Open<Views.FloorListView>("btnOtisFloors")).MainView;
+                var row = Enumerable.Range(0, floors.RowCount).Single(r => ((Racs.Domain.MainModule.Entities.Floor)floors.GetRow(r)).ID == floor.ID);
+                Assert.Equal("Otis bank", floors.GetRowCellDisplayText(row, "VirtualControllerID"));
+                // the OTIS terminal add and the security scenario definition edit dialogs caption their fields
+                string Caption(Control view, string field)
+                {
+                    var input = AutomationScreensFixture.Find<Control>(view, field);
+                    var layout = input.Parent;
+                    while (!(layout is DevExpress.XtraLayout.LayoutControl))
+                    {
+                        layout = layout.Parent;
+                    }
+                    // the caption drawn: none where the layout left it no room
+                    var item = ((DevExpress.XtraLayout.LayoutControl)layout).GetItemByControl(input);
+                    var room = (System.Drawing.Rectangle)item.GetType().GetProperty("TextBounds", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(item);
+                    return room.Width > 0 ? item.Text : string.Empty;
+                }
+                var captions = new List<string>();
+                var definition = _fixture.Store(new Racs.Domain.MainModule.Entities.SecurityScenarioDefinition { Name = "Captions flood", Enabled = true });
+                AutomationScreensFixture.RunDialog(new Racs.Application.Presenters.StandardView.SecurityScenarioDefinitionEditViewPresenter(services, null),
+                    new Dratara.Application.Presenters.StandardView.Core.EditViewParameters { Id = definition.ID }, view => captions.AddRange(new[] { "txtName", "txtDescription" }.Select(f => Caption(view, f))));
+                AutomationScreensFixture.RunDialog(new Racs.Application.Presenters.StandardView.OtisVirtualTerminalAddViewPresenter(services, null),
+                    new Dratara.Application.Presenters.StandardView.Core.AddViewParameters { Id = otis.ID }, view => captions.AddRange(new[] { "txtName", "txtAddress" }.Select(f => Caption(view, f))));
+                Assert.Equal(4, captions.Count);
+                AssertCaptions(captions, new HashSet<string>());
+            }
+            finally
+            {
+                _fixture.ServerProxy.GetService<IAuthorizationService>().Logout();
+                window.Close();
+            }
+        }
+
+        private static BarItem Item(Control view, string field)
+        {
+            for (var type = view.GetType(); type != null; type = type.BaseType)
+            {
+                var item = type.GetField(field, BindingFlags.Instance | BindingFlags.NonPublic);
+                if (item != null)
+                {
+                    return (BarItem)item.GetValue(view);
+                }
+            }
+            return null;
         }
 
         private static void AssertCaptions(IEnumerable<string> captions, ISet<string> names)

@@ -17,5 +17,10 @@ namespace Dratara.Racs.Application.Views.StandardView.Common
         /// </summary>
         void ShowVirtualControllerColumn();
         void HideVirtualControllerColumn();
+
+        /// <summary>
+        /// Names the virtual controllers the virtual controller column shows.
+        /// </summary>
+        void FillVirtualControllers(System.Collections.Generic.IList<Dratara.Domain.Core.Entities.ListItem> virtualControllers);
     }
 }

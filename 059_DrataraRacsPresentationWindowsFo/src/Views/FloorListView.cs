@@ -34,5 +34,10 @@ namespace Dratara.Racs.Presentation.WindowsForms.Views
         {
             SetColumnVisible("VirtualControllerID", false);
         }
+
+        public void FillVirtualControllers(System.Collections.Generic.IList<Dratara.Domain.Core.Entities.ListItem> virtualControllers)
+        {
+            SetNames("VirtualControllerID", virtualControllers);
+        }
     }
 }

@@ -12,6 +12,8 @@ namespace Dratara.Racs.Application.Presenters.StandardView
         public GalaxyVirtualTerminalMasterDetailsViewPresenter(IServiceProvider services, string viewRunParameters)
             : base(services, viewRunParameters)
         {
+            // the document's tab reads the Galaxy terminals, not the key the loader shares with the Integra ones
+            Caption = Domain.MainModule.Localization.SystemObjectNames.GalaxyVirtualTerminalPlural;
         }
 
         public override short SystemObjectCode => SystemObjects.AlarmSystemVirtualTerminal;

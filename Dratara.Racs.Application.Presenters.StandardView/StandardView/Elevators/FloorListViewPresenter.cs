@@ -39,6 +39,8 @@ namespace Dratara.Racs.Application.Presenters.StandardView
         protected override void FillControls(Floor[] rows)
         {
             ListView.ShowVirtualControllerColumn();
+            ListView.FillVirtualControllers(Services.Data<IVirtualControllerProxyService>().GetAll()
+                .Select(c => new Dratara.Domain.Core.Entities.ListItem { ID = c.ID, Name = c.Name, Value = c.ID.ToString() }).ToList());
             ListView.FillControls(rows);
         }
 

@@ -112,7 +112,8 @@ namespace DevExpress.XtraLayout
 
         public string Name { get; set; } = string.Empty;
         public string CustomizationFormText { get; set; }
-        public virtual string Text { get => text; set { text = value ?? string.Empty; if (Parent is TabbedGroup) Owner?.RequestLayout(); else Owner?.Invalidate(); } }
+        /// <summary>A caption given to an item that showed none (or taken from one) lays the layout out again: its caption takes room or gives it back.</summary>
+        public virtual string Text { get => text; set { var shown = text.Length > 0; text = value ?? string.Empty; if (Parent is TabbedGroup || shown != text.Length > 0) Owner?.RequestLayout(); else Owner?.Invalidate(); } }
         public Point Location { get => location; set { location = value; Owner?.RequestLayout(); } }
         public Size Size { get => size; set { size = value; Owner?.RequestLayout(); } }
         public int Width { get => size.Width; set => Size = new Size(value, size.Height); }
