@@ -98,7 +98,7 @@ namespace Dratara.Racs.Application.Presenters.TreeView
             // assign the node data
             NodeData = new TreeNodeData
                            {
-                               Caption = SystemObjectNames.OtisVirtualController,
+                               Caption = Services.GetService<IServerProxy>().GetService<IVirtualControllerProxyService>().GetById(controllerId)?.Name,
                                ChildNodesCount = 2,
                                Id = controllerId,  // assign the otis virtual controller id
                                ImageKey = OTIS_VIRTUAL_CONTROLLER_IMAGE_KEY, 

@@ -170,5 +170,25 @@ namespace Dratara.Racs.Application.Presenters.StandardView.Tests
             floor = floors.GetById(floor.ID);
             Assert.Equal(new object[] { "Lobby", 2, "Reception" }, new object[] { floor.Name, floor.FloorNumber, floor.Description });
         }
+
+        [Fact]
+        public void AFloorAddedFromTheFloorsListGoesToTheControllerOfTheFocusedFloor()
+        {
+            var services = ScreensHost.CreateServices(_database);
+            var controller = new VirtualController { Name = "Otis", Type = VirtualControllerTypes.OTIS_VIRTUAL_CONTROLLER, VirtualControllerServer = new VirtualControllerServer { Name = "Server" } };
+            _database.Save(controller);
+            _database.Save(new Floor { Name = "Ground", FloorNumber = 0, VirtualControllerID = controller.ID });
+
+            var list = new FloorListViewPresenter(services, VirtualControllerTypes.OTIS_VIRTUAL_CONTROLLER.ToString());
+            list.ShowView(ShowMode.Document, new MasterDetailsViewParameters { ParametersType = MasterDetailsViewParametersType.All });
+            Assert.True(ScreensHost.RunDialog(() => list.OnAddCommand(), dialog =>
+            {
+                ScreensHost.Find<TextBox>(dialog, "Name").Text = "Roof";
+                ScreensHost.Find<SimpleButton>(dialog, "btnOK").PerformClick();
+            }));
+            ((Control)list.View).FindForm().Close();
+
+            Assert.Contains(services.GetService<IServerProxy>().GetService<IFloorProxyService>().GetAllByVirtualControllerId(controller.ID), f => f.Name == "Roof");
+        }
     }
 }

@@ -117,21 +117,7 @@ namespace Dratara.Racs.Presentation.WindowsForms.Tests
             var loose = _fixture.Store(new CredentialAuthenticationFactor { Name = "Loose card", Value = "4711", AccessCredentialID = _fixture.Store(new AccessCredential { Name = "Card 7" }).ID });
             credentials.MoveAuthenticationFactorToCardBox(loose.ID);
 
-            var services = new ServiceContainer();
-            services.AddService(_fixture.ServerProxy);
-            _fixture.ServerProxy.GetService<IAuthorizationService>().Login(_fixture.ServerProxy.GetService<IOperatorProxyService>().GetById(1));
-            CommandPermissionCache.Init(LoggedIn.Operator, _fixture.ServerProxy.GetService<IOperatorProxyService>(), _fixture.ServerProxy.GetService<IRoleProxyService>());
-            services.AddService<IApp>(new ProxyGenerator().CreateInterfaceProxyWithoutTarget<IApp>(new LoggedIn()));
-            services.AddService<ICommandManager>(CommandManager.CreatorCallback(services));
-            services.AddService(ViewServicesCache.SystemImageService);
-            ViewServicesCache.SystemColorService = ViewServicesCache.SystemColorService ?? new Racs.Application.Services.Colors.SystemColorService();
-            services.AddService(ViewServicesCache.SystemColorService);
-            var loader = new RecordingLoader(services);
-            services.AddService<IViewLoader>(loader);
-            services.AddService<IViewPresenterManager>(new RacsViewPresenterManager(services, null));
-            new MainViewPresenter(services, null).ShowView();
-            loader.MainView.Show();
-            AutomationScreensFixture.Pump();
+            var loader = OpenMainWindow(out var services);
             try
             {
                 // the navigation pane's tree, every node opened (but the KONE controller's folders: its own node is enough)
@@ -190,6 +176,77 @@ namespace Dratara.Racs.Presentation.WindowsForms.Tests
                 _fixture.ServerProxy.GetService<IAuthorizationService>().Logout();
                 loader.MainView.Close();
             }
+        }
+
+        [Fact]
+        public void An_otis_controllers_node_reads_its_name_and_its_floors_folder_adds_as_a_kone_group_controllers_does()
+        {
+            var server = _fixture.Store(new CommunicationServer { Name = "Lift server" });
+            var controllers = _fixture.Store(new VirtualControllerServer { Name = "Lift controllers", CommunicationServerID = server.ID });
+            var otisBank = _fixture.Store(new VirtualController { Name = "Otis bank", Type = VirtualControllerTypes.OTIS_VIRTUAL_CONTROLLER, VirtualControllerServerID = controllers.ID, CommunicationServerID = server.ID });
+            var koneGroup = _fixture.Store(new VirtualController { Name = "Kone group", Type = VirtualControllerTypes.KONE_GROUP_CONTROLLER_VIRTUAL_CONTROLLER, VirtualControllerServerID = controllers.ID, CommunicationServerID = server.ID });
+            var loader = OpenMainWindow(out var services);
+            try
+            {
+                var tree = (Views.AccessConfigurationTreeView)services.GetService<IViewPresenterManager>().GetPresenterInstance<IAccessConfigurationTreeViewPresenter>(null).View;
+                var list = (TreeList)typeof(Dratara.Presentation.WindowsForms.TreeView.Core.TreeView).GetField("treeList", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(tree);
+                for (var closed = Closed(list); closed.Count > 0; closed = Closed(list))
+                {
+                    closed.ForEach(n => n.Expanded = true);
+                    AutomationScreensFixture.Pump();
+                }
+                PopupMenu shown = null;
+                foreach (var menu in typeof(Views.AccessConfigurationTreeView).GetFields(BindingFlags.Instance | BindingFlags.NonPublic).Select(f => f.GetValue(tree)).OfType<PopupMenu>())
+                {
+                    menu.BeforePopup += (s, e) => { shown = (PopupMenu)s; e.Cancel = true; };
+                }
+                var raise = typeof(Dratara.Presentation.WindowsForms.TreeView.Core.TreeView).GetMethod("OnNodeEvent", BindingFlags.Instance | BindingFlags.NonPublic);
+                // the floors folder's Add of each controller, stored as the program stores one, opens the floor add dialog
+                string FloorsAdd(VirtualController controller)
+                {
+                    var folder = list.NodesIterator.All.First(n => ((TreeNodeData)n.Tag)?.Id as int? == controller.ID
+                        && ((TreeNodeData)n.Tag).ViewType == typeof(Dratara.Racs.Application.Views.TreeView.IRootFloorTreeNodeView));
+                    list.FocusedNode = folder;
+                    AutomationScreensFixture.Pump();
+                    raise.Invoke(tree, new object[] { folder, (Action<BaseTreeNodeView>)(v => v.OnContextMenu()) });
+                    var add = shown.ItemLinks.Cast<BarItemLink>().Select(l => l.Item).Single(i => i.Caption == "PopupMenuItemAddFloorText" && i.Enabled && i.IsVisible);
+                    var before = loader.Loaded.Count;
+                    add.PerformClick();
+                    AutomationScreensFixture.Pump();
+                    return string.Join(", ", loader.Loaded.Skip(before));
+                }
+                var kone = FloorsAdd(koneGroup);
+                var otis = FloorsAdd(otisBank);
+                Assert.Equal("FloorAddViewPresenter", kone);
+                Assert.Equal(kone, otis);
+                Assert.Contains(list.NodesIterator.All, n => ((TreeNodeData)n.Tag)?.Caption == "Otis bank");
+            }
+            finally
+            {
+                _fixture.ServerProxy.GetService<IAuthorizationService>().Logout();
+                loader.MainView.Close();
+            }
+        }
+
+        /// <summary>The main window as the program opens it, the administrator logged in.</summary>
+        private RecordingLoader OpenMainWindow(out ServiceContainer services)
+        {
+            services = new ServiceContainer();
+            services.AddService(_fixture.ServerProxy);
+            _fixture.ServerProxy.GetService<IAuthorizationService>().Login(_fixture.ServerProxy.GetService<IOperatorProxyService>().GetById(1));
+            CommandPermissionCache.Init(LoggedIn.Operator, _fixture.ServerProxy.GetService<IOperatorProxyService>(), _fixture.ServerProxy.GetService<IRoleProxyService>());
+            services.AddService<IApp>(new ProxyGenerator().CreateInterfaceProxyWithoutTarget<IApp>(new LoggedIn()));
+            services.AddService<ICommandManager>(CommandManager.CreatorCallback(services));
+            services.AddService(ViewServicesCache.SystemImageService);
+            ViewServicesCache.SystemColorService = ViewServicesCache.SystemColorService ?? new Racs.Application.Services.Colors.SystemColorService();
+            services.AddService(ViewServicesCache.SystemColorService);
+            var loader = new RecordingLoader(services);
+            services.AddService<IViewLoader>(loader);
+            services.AddService<IViewPresenterManager>(new RacsViewPresenterManager(services, null));
+            new MainViewPresenter(services, null).ShowView();
+            loader.MainView.Show();
+            AutomationScreensFixture.Pump();
+            return loader;
         }
 
         private static List<DevExpress.XtraTreeList.Nodes.TreeListNode> Closed(TreeList list)

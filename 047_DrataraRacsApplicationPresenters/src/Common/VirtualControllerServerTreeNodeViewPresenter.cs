@@ -506,7 +506,7 @@ namespace Dratara.Racs.Application.Presenters.TreeView.Common
             var virtualControllersForOtis = virtualControllers.Where(vc => vc.Type == 16);
             foreach (var virtualController in virtualControllersForOtis)
             {
-                CreateOtisTerminalNodes(serverProxy, treeNodeData, virtualController.ID);
+                CreateOtisTerminalNodes(serverProxy, treeNodeData, virtualController);
             }
 
             var virtualControllersForKoneAccess = virtualControllers.Where(vc => vc.Type == 1024);
@@ -673,7 +673,7 @@ namespace Dratara.Racs.Application.Presenters.TreeView.Common
         /// The node is hidden without View permission. The count is fixed at 2 and is not read from
         /// data.
         /// </summary>
-        private void CreateOtisTerminalNodes(IServerProxy serverProxy, ICollection<TreeNodeData> treeNodeData, int virtualControllerId)
+        private void CreateOtisTerminalNodes(IServerProxy serverProxy, ICollection<TreeNodeData> treeNodeData, VirtualController virtualController)
         {
             if (CommandPermissionCache.Instance.HasPermission(2119, CommandCodes.View) != CommandState.Enabled)
                 return;
@@ -681,9 +681,9 @@ namespace Dratara.Racs.Application.Presenters.TreeView.Common
             treeNodeData.Add(
                 new TreeNodeData
                 {
-                    Caption = SystemObjectNames.OtisVirtualController,
+                    Caption = virtualController.Name,
                     ChildNodesCount = 2,
-                    Id = virtualControllerId,
+                    Id = virtualController.ID,
                     ImageKey = OTIS_VIRTUAL_CONTROLLER_IMAGE_KEY,
                     ViewType = typeof(IOtisVirtualControllerTreeNodeView),
                     ParentIdentity = 0

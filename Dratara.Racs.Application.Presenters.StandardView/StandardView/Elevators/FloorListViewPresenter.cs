@@ -13,7 +13,7 @@ namespace Dratara.Racs.Application.Presenters.StandardView
 {
     /// <summary>
     /// The floors of all the virtual controllers of the type the run parameters name, with their controller; a floor is
-    /// added on its controller's floors folder (the list names no controller), and edited and deleted here.
+    /// added to the controller of the focused floor (as on its controller's floors folder), edited and deleted here.
     /// </summary>
     [ViewPresenter]
     public class FloorListViewPresenter : EntityListViewPresenter<IFloorListView, Floor>, IFloorListViewEvents
@@ -45,6 +45,12 @@ namespace Dratara.Racs.Application.Presenters.StandardView
         }
 
         protected override void DeleteEntity(Floor entity) => Floors.Delete(entity, true, false);
+
+        protected override IAddViewPresenter CreateAddViewPresenter() => PresenterManager.CreatePresenterInstance<IFloorAddViewPresenter>(null);
+
+        protected override int ParentIdOf(Floor floor) => floor.VirtualControllerID;
+
+        protected override bool AddedUnderParent => true;
 
         protected override IEditViewPresenter CreateEditViewPresenter(int id) => PresenterManager.CreatePresenterInstance<IFloorEditViewPresenter>(id.ToString());
     }
