@@ -288,11 +288,15 @@ namespace Dratara.Racs.Application.Presenters.StandardView.Tests
             Pump();
             var view = (WinFormsViews.StartPageTileView)presenter.View;
             var offered = 0;
+            string[] shown = null, captions = null;
 
             OnDialog<WinFormsViews.OperatorFavouriteCommandEditView>(edit =>
             {
                 var commands = Find<CheckedListBox>(edit);
                 offered = commands.Items.Count;
+                // each command by its tile's caption
+                shown = commands.Items.Cast<object>().Select(commands.GetItemText).ToArray();
+                captions = commands.Items.Cast<OperatorFavouriteCommand>().Select(c => c.TileCaption).ToArray();
                 commands.SetItemChecked(commands.Items.Cast<OperatorFavouriteCommand>().ToList()
                     .FindIndex(c => c.CommandCode == SystemCommandCodes.ShowDeletePersonWizard), true);
                 Find<SimpleButton>(edit, "btnOK").PerformClick();
@@ -300,6 +304,8 @@ namespace Dratara.Racs.Application.Presenters.StandardView.Tests
             view.OnShowOperatorFavouriteCommandEditViewCommand();
 
             Assert.Equal(3, offered);
+            Assert.Equal(captions, shown);
+            Assert.DoesNotContain(shown, string.IsNullOrEmpty);
             var tile = Find<TileControl>(view, "tileControl2").Groups[0].Items.Cast<TileItem>().Single(t => t.Tag != null);
             Assert.Equal(SystemCommandCodes.ShowDeletePersonWizard, ((OperatorFavouriteCommandExt)tile.Tag).OperatorFavouriteCmd.CommandCode);
             view.FindForm().Close();

@@ -14,7 +14,7 @@ namespace Dratara.Racs.Presentation.WindowsForms.Views
     /// </summary>
     public class OperatorFavouriteCommandEditView : PlainFieldsEditView, IOperatorFavouriteCommandEditView
     {
-        private readonly CheckedListBox commands = new CheckedListBox { Height = 300, CheckOnClick = true };
+        private readonly CheckedListBox commands = new CheckedListBox { Height = 300, CheckOnClick = true, FormattingEnabled = true };
 
         public OperatorFavouriteCommandEditView()
         {
