@@ -119,8 +119,9 @@ namespace DevExpress.XtraLayout
             {
                 var old = text;
                 text = value ?? string.Empty;
-                // a control's caption takes room beside it, as a tab page's caption does in its headers
-                if (Parent is TabbedGroup || this is LayoutControlItem && text != old) Owner?.RequestLayout(); else Owner?.Invalidate();
+                // a control's caption takes room beside it, as a tab page's caption does in its headers; a caption
+                // given to an item that showed none (or taken from one) takes room or gives it back
+                if (Parent is TabbedGroup || this is LayoutControlItem && text != old || old.Length > 0 != text.Length > 0) Owner?.RequestLayout(); else Owner?.Invalidate();
             }
         }
         public Point Location { get => location; set { location = value; Owner?.RequestLayout(); } }
