@@ -64,6 +64,38 @@ namespace Dratara.Racs.Application.Presenters.StandardView.Tests
         }
 
         [Fact]
+        public void A_virtual_controller_server_added_in_the_list_of_all_belongs_to_the_focused_servers_communication_server()
+        {
+            var services = ScreensHost.CreateServices(_database);
+            var own = new CommunicationServer { Name = "Focused row's server", ServiceAddress = "127.0.0.1", IsActive = true };
+            _database.Save(own);
+            _database.Save(new VirtualControllerServer { Name = "Focused VC server", Address = "127.0.0.1", CommunicationServerID = own.ID });
+            var presenter = new VirtualControllerServerMasterDetailsViewPresenter(services, null);
+            presenter.ShowView(ShowMode.Document, new MasterDetailsViewParameters { ParametersType = MasterDetailsViewParametersType.All });
+            var view = (Control)presenter.View;
+            try
+            {
+                ScreensHost.Pump();
+                var grid = (DevExpress.XtraGrid.Views.Grid.GridView)ScreensHost.Find<DevExpress.XtraGrid.GridControl>(view).MainView;
+                grid.FocusedRowHandle = Enumerable.Range(0, grid.RowCount).Single(r => ((VirtualControllerServer)grid.GetRow(r)).Name == "Focused VC server");
+
+                Assert.True(ScreensHost.RunDialog(() => ScreensHost.Find<ListControlToolbar>(view).btnAdd.PerformClick(), dialog =>
+                {
+                    ScreensHost.Find<TextEdit>(dialog, "txtName").Text = "Added VC server";
+                    ScreensHost.Find<TextEdit>(dialog, "txtIpAddress").Text = "127.0.0.1";
+                    ScreensHost.Find<SimpleButton>(dialog, "btnOK").PerformClick();
+                }));
+
+                var servers = services.GetService<IServerProxy>().GetService<IVirtualControllerServerProxyService>().GetByCommunicationServerId(own.ID);
+                Assert.Contains(servers, s => s.Name == "Added VC server");
+            }
+            finally
+            {
+                view.FindForm()?.Close();
+            }
+        }
+
+        [Fact]
         public void A_communication_servers_fingerprint_devices_document_lists_only_its_devices()
         {
             var services = ScreensHost.CreateServices(_database);

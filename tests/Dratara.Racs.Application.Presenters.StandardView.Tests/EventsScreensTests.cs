@@ -142,6 +142,22 @@ namespace Dratara.Racs.Application.Presenters.StandardView.Tests
         }
 
         [Fact]
+        public void The_events_edit_dialog_keeps_the_severity_and_confirmation_time_it_has_no_list_to_choose_from()
+        {
+            _eventLog.InsertEvent(new Event { Code = 4106, Name = "Tamper", Severity = 1, ConfirmationRequiredUpTo = 30 });
+            var view = ShowEvents();
+            var grid = (GridView)Find<GridControl>(view).MainView;
+            grid.FocusedRowHandle = Enumerable.Range(0, grid.RowCount).Single(h => ((Event)grid.GetRow(h)).Code == 4106);
+
+            Assert.True(ScreensHost.RunDialog(Find<ListControlToolbar>(view).btnEdit.PerformClick,
+                dialog => { ((IDialogEvents)ScreensHost.Find<Dratara.Presentation.WindowsForms.Core.BaseView>(dialog).EventsHandler).OnOkCommand(); dialog.Close(); }));
+
+            var stored = _eventLog.GetAllEvents().Single(e => e.Code == 4106);
+            Assert.Equal(new[] { 1, 30 }, new[] { stored.Severity, stored.ConfirmationRequiredUpTo });
+            view.FindForm().Close();
+        }
+
+        [Fact]
         public void An_event_added_through_the_lists_dialog_is_stored_as_the_operators_own_and_shown_in_the_list()
         {
             _viewLoader.Entered[typeof(IUserEventAddView)] = new Dictionary<string, object>

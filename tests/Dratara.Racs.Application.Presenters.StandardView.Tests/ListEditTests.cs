@@ -118,6 +118,29 @@ namespace Dratara.Racs.Application.Presenters.StandardView.Tests
         }
 
         [Fact]
+        public void Empty_lists_of_all_dops_composite_commands_and_perimeter_zones_refuse_an_add_that_would_name_no_parent()
+        {
+            bool Added<T>(MasterDetailsViewPresenter<T> document) where T : class, IMasterDetailsView
+            {
+                document.ShowView(ShowMode.Default, new MasterDetailsViewParameters { ParametersType = MasterDetailsViewParametersType.All });
+                ScreensHost.Pump();
+                try
+                {
+                    return ScreensHost.RunDialog(((IListViewEvents)document.ListPresenter).OnAddCommand, dialog => dialog.Close());
+                }
+                finally
+                {
+                    ((Control)document.View).FindForm().Close();
+                }
+            }
+
+            Assert.False(Added(new KoneGroupControllerDopMasterDetailsViewPresenter(_services, null)));
+            Assert.False(Added(new CompositeCommandMasterDetailsViewPresenter(_services, null)));
+            Assert.False(Added(new PerimeterZoneMasterDetailsViewPresenter(_services, null)));
+            Assert.Equal(Enumerable.Repeat(StandardErrorMessages.AddingErrorText, 3), ScreensHost.Errors(_services));
+        }
+
+        [Fact]
         public void A_network_added_is_stored_as_changed_by_the_operator()
         {
             var server = new CommunicationServer { Name = "Stamp server", ServiceAddress = "127.0.0.1", ServicePort = 1 };

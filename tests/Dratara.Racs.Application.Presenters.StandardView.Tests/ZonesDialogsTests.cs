@@ -113,5 +113,18 @@ namespace Dratara.Racs.Application.Presenters.StandardView.Tests
             var zone = ServerProxy.GetService<IGlobalAccessZoneProxyService>().GetById(add.AddedRowId);
             Assert.Equal(new object[] { "Campus", 3, 30, reset.ID }, new object[] { zone.Name, zone.CommunicationServerID, zone.PassbackTimeout, zone.PassbackResetScheduleID });
         }
+
+        [Fact]
+        public void A_global_access_zones_edit_keeps_the_passback_mode_its_dialog_has_no_list_to_show()
+        {
+            var zone = new GlobalAccessZone { Name = "Quad", PassbackMode = 0, CommunicationServerID = 3 };
+            Database.Save(zone);
+            OnDialog(dialog => Click(dialog, "btnOK"));
+
+            Services.GetService<IViewPresenterManager>().CreatePresenterInstance<IGlobalAccessZoneEditViewPresenter>(zone.ID.ToString())
+                .ShowDialog(r => { }, new EditViewParameters { Id = zone.ID });
+
+            Assert.Equal((byte?)0, ServerProxy.GetService<IGlobalAccessZoneProxyService>().GetById(zone.ID).PassbackMode);
+        }
     }
 }

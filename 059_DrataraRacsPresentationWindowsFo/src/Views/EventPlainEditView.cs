@@ -20,6 +20,7 @@ namespace Dratara.Racs.Presentation.WindowsForms.Views
         protected readonly CheckBox sound, alarm, confirmationRequired;
         protected readonly TextBox fontName, fontColor, backColor;
         protected readonly NumericUpDown fontSize = new NumericUpDown { Maximum = 72, DecimalPlaces = 1 };
+        private Event shown;
 
         /// <summary>Adds the general rows a dialog puts first, before the shared ones.</summary>
         protected virtual void AddGeneralRows() { }
@@ -90,6 +91,7 @@ namespace Dratara.Racs.Presentation.WindowsForms.Views
         /// <summary>Shows a stored event's options.</summary>
         protected void ShowEvent(Event theEvent)
         {
+            shown = theEvent;
             SelectItem(severity, theEvent.Severity);
             Select(category, theEvent.DefaultCategoryID);
             sound.Checked = theEvent.Sound;
@@ -106,11 +108,12 @@ namespace Dratara.Racs.Presentation.WindowsForms.Views
             Select(notifySchedule, theEvent.NotifyScheduleID);
         }
 
-        public byte Severity => ItemValue(severity);
+        // a severity or time the lists don't hold (they may be empty) stays as the event shown has it
+        public byte Severity => severity.SelectedItem == null ? shown?.Severity ?? 0 : ItemValue(severity);
         public bool Sound => sound.Checked;
         public bool Alarm => alarm.Checked;
         public bool ConfirmationRequired => confirmationRequired.Checked;
-        public int ConfirmationRequiredUpTo => confirmationRequiredUpTo.SelectedItem is KeyValuePair<int, string> pair ? pair.Key : 0;
+        public int ConfirmationRequiredUpTo => confirmationRequiredUpTo.SelectedItem is KeyValuePair<int, string> pair ? pair.Key : shown?.ConfirmationRequiredUpTo ?? 0;
         public string FontName => fontName.Text.Length == 0 ? null : fontName.Text;
         public int? FontStyle => fontStyle.SelectedItem is FontStyle style ? (int?)style : null;
         public float? FontSize => fontSize.Value == 0 ? (float?)null : (float)fontSize.Value;

@@ -55,6 +55,10 @@ namespace Dratara.Racs.Application.Presenters.StandardView
             return PresenterManager.CreatePresenterInstance<ICompositeCommandEditViewPresenter>(id.ToString());
         }
 
+        protected override int ParentIdOf(CompositeCommand command) => command.CommunicationServerID;
+
+        protected override bool AddedUnderParent => true;
+
         protected override void FillControls(CompositeCommand[] entities)
         {
             if (MasterId == 0)

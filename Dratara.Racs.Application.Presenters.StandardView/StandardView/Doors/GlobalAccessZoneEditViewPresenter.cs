@@ -44,7 +44,8 @@ namespace Dratara.Racs.Application.Presenters.StandardView
             entity.Description = DialogView.Description;
             entity.PassbackResetScheduleID = DialogView.PassbackResetScheduleID.GetValueOrDefault();
             entity.PassbackActivityScheduleID = DialogView.PassbackActivityScheduleID.GetValueOrDefault();
-            entity.PassbackMode = DialogView.PassbackMode;
+            // a mode the dialog's list can't show (none held) stays as stored
+            entity.PassbackMode = DialogView.PassbackMode ?? entity.PassbackMode;
             entity.PassbackTimeout = DialogView.PassbackTimeout.GetValueOrDefault();
         }
 

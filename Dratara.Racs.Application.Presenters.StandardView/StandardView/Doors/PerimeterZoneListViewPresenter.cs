@@ -69,5 +69,9 @@ namespace Dratara.Racs.Application.Presenters.StandardView
         {
             return PresenterManager.CreatePresenterInstance<IPerimeterZoneEditViewPresenter>(id.ToString());
         }
+
+        protected override int ParentIdOf(PerimeterZone zone) => zone.CommunicationServerID;
+
+        protected override bool AddedUnderParent => true;
     }
 }

@@ -56,5 +56,9 @@ namespace Dratara.Racs.Application.Presenters.StandardView
         protected override object CreateAddViewParameters() => new AddViewParameters { Id = DopId != 0 ? Dops.GetById(DopId)?.VirtualControllerID ?? 0 : OwnerId };
 
         protected override IEditViewPresenter CreateEditViewPresenter(int id) => PresenterManager.CreatePresenterInstance<IKoneGroupControllerDopEditViewPresenter>(id.ToString());
+
+        protected override int ParentIdOf(KoneGroupControllerDop dop) => dop.VirtualControllerID;
+
+        protected override bool AddedUnderParent => true;
     }
 }

@@ -74,5 +74,9 @@ namespace Dratara.Racs.Application.Presenters.StandardView
 
         protected override IEditViewPresenter CreateEditViewPresenter(int id) =>
             PresenterManager.CreatePresenterInstance<IVirtualControllerServerEditViewPresenter>(id.ToString());
+
+        protected override int ParentIdOf(VirtualControllerServer server) => server.CommunicationServerID;
+
+        protected override bool AddedUnderParent => true;
     }
 }
