@@ -158,8 +158,7 @@ namespace Dratara.Racs.Application.Presenters.TreeView
                 // checks and the dialogs all read this terminal's ID later.
                 _alarmSystemVirtualTerminal = GetAlarmSystemTerminal(id);
 
-                // A missing terminal leaves NodeData as it was and reports Success_EntityIsNull
-                // rather than a failure.
+                // A missing terminal (deleted elsewhere) is not found: its node goes.
                 if (_alarmSystemVirtualTerminal != null)
                 {
                     (bool IsSelected, string OnlineStateDisplayText) = GetLastKnownState();
@@ -181,7 +180,7 @@ namespace Dratara.Racs.Application.Presenters.TreeView
                     return GetDataFromDatasourceResult.Success;
                 }
 
-                return GetDataFromDatasourceResult.Success_EntityIsNull;
+                return GetDataFromDatasourceResult.ObjectNotFound;
             }
             catch (Exception ex)
             {
@@ -606,6 +605,13 @@ namespace Dratara.Racs.Application.Presenters.TreeView
 
             var statusData = lastStatusPair.Value.VirtualTerminalData;
             return (statusData.IsOnline, statusData.OnlineStateDisplayText);
+        }
+
+        /// <summary>A terminal edited or deleted elsewhere (its list) while its node is the current one is read again, or its node removed.</summary>
+        public override void Update(int key, Dratara.Application.Services.ObservableManagerService.ObservableEventType observableEventType)
+        {
+            if (observableEventType != Dratara.Application.Services.ObservableManagerService.ObservableEventType.Added)
+                CurrentState.UpdateViewFromDatasource();
         }
 
         /// <summary>

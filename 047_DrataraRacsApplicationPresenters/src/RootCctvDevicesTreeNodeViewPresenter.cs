@@ -251,6 +251,16 @@ namespace Dratara.Racs.Application.Presenters.TreeView
 
         public override short SystemObjectCode => 1064;
 
+        /// <summary>A device added elsewhere (its list) while this folder is the current node is added under it.</summary>
+        public override void Update(int key, Dratara.Application.Services.ObservableManagerService.ObservableEventType observableEventType)
+        {
+            if (observableEventType == Dratara.Application.Services.ObservableManagerService.ObservableEventType.Added)
+            {
+                LastAddedRowId = key;
+                AddChildNodeAndSelectIt();
+            }
+        }
+
         /// <summary>
         /// Read from the server on every access, so a change to the tree sort setting takes effect
         /// without restarting.

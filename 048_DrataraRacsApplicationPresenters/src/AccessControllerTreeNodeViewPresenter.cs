@@ -1472,7 +1472,15 @@ namespace Dratara.Racs.Application.Presenters.TreeView.Common
       return NodeData;
     }
 
-    public override short SystemObjectCode => (short)RacsSystemObjectId.AccessController;
+    // the controllers' code (1041), as their lists and documents tell their changes under it (RacsSystemObjectId numbers no codes)
+    public override short SystemObjectCode => (short)Dratara.Domain.Core.RacsSystemObjectCodes.AccessController;
+
+    /// <summary>A controller edited or deleted elsewhere (its document) while its node is the current one is read again, or its node removed.</summary>
+    public override void Update(int key, Dratara.Application.Services.ObservableManagerService.ObservableEventType observableEventType)
+    {
+      if (observableEventType != Dratara.Application.Services.ObservableManagerService.ObservableEventType.Added)
+        ((IBaseTreeNodeViewState)CurrentState).UpdateViewFromDatasource();
+    }
 
     public void OnInitializeCommand()
     {

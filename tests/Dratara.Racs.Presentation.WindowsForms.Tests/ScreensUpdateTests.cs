@@ -207,7 +207,7 @@ namespace Dratara.Racs.Presentation.WindowsForms.Tests
         }
 
         [Fact]
-        public void Otis_terminals_turnstile_displays_and_pos_terminals_deleted_from_their_lists_leave_the_tree_where_their_node_is_the_current_one()
+        public void Otis_and_galaxy_terminals_turnstile_displays_and_pos_terminals_deleted_from_their_lists_leave_the_tree_where_their_node_is_the_current_one()
         {
             var communicationServer = _fixture.Store(new Dratara.Domain.Communication.Entities.CommunicationServer { Name = "Lift service", ServiceAddress = "127.0.0.1", ServicePort = 1 });
             var server = new Dratara.Domain.Common.Entities.VirtualControllerServer { Name = "Lift server", CommunicationServerID = communicationServer.ID };
@@ -218,13 +218,15 @@ namespace Dratara.Racs.Presentation.WindowsForms.Tests
             var display = _fixture.Store(new KoneTurnstileDisplay { Name = "Lift display", AccessPointID = gate.ID, VirtualControllerID = kone.ID });
             var till = _fixture.Store(new PosTerminal { Name = "Lift till",
                 VirtualController = new VirtualController { Name = "POS", Type = VirtualControllerTypes.POS_VIRTUAL_CONTROLLER, VirtualControllerServerID = otis.VirtualController.VirtualControllerServerID } });
+            var panel = _fixture.Store(new GalaxyVirtualTerminal { Name = "Lift panel",
+                VirtualController = new VirtualController { Name = "Galaxy", Type = VirtualControllerTypes.GALAXY_VIRTUAL_CONTROLLER, IsAlarmSystem = true, VirtualControllerServerID = otis.VirtualController.VirtualControllerServerID } });
             OnMainWindow((services, loader, window) =>
             {
                 var tree = (Views.AccessConfigurationTreeView)services.GetService<IViewPresenterManager>().GetPresenterInstance<IAccessConfigurationTreeViewPresenter>(null).View;
                 var list = TreeList(tree);
                 ExpandAll(list, 6);
                 var shown = Captions(list);
-                foreach (var open in new Action[] { window.OnShowAllOtisTerminalsViewCommand, window.OnShowKoneACITurnstileDisplaysCommand, window.OnShowAllPosTerminalsViewCommand })
+                foreach (var open in new Action[] { window.OnShowAllOtisTerminalsViewCommand, window.OnShowKoneACITurnstileDisplaysCommand, window.OnShowAllPosTerminalsViewCommand, window.OnShowAllGalaxyTerminalsViewCommand })
                 {
                     open();
                     AutomationScreensFixture.Pump();
@@ -233,11 +235,67 @@ namespace Dratara.Racs.Presentation.WindowsForms.Tests
                 Delete<OtisVirtualTerminalListViewPresenter>(loader, list, otis.ID + " - Lift desk");
                 Delete<KoneTurnstileDisplayListViewPresenter>(loader, list, display.ID + " - Lift display");
                 Delete<PosTerminalListViewPresenter>(loader, list, till.ID + " - Lift till");
+                Delete<AlarmSystemVirtualTerminalListViewPresenter>(loader, list, panel.ID + " - Lift panel");
 
                 Assert.Contains(shown, c => c.Contains("Lift desk"));
                 Assert.Contains(shown, c => c.Contains("Lift display"));
                 Assert.Contains(shown, c => c.Contains("Lift till"));
-                Assert.DoesNotContain(Captions(list), c => c.Contains("Lift desk") || c.Contains("Lift display") || c.Contains("Lift till"));
+                Assert.Contains(shown, c => c.Contains("Lift panel"));
+                Assert.DoesNotContain(Captions(list), c => c.Contains("Lift desk") || c.Contains("Lift display") || c.Contains("Lift till") || c.Contains("Lift panel"));
+                Assert.Empty(loader.Errors);
+            });
+        }
+
+        [Fact]
+        public void A_controller_renamed_in_the_document_its_node_opened_renames_the_node()
+        {
+            var communicationServer = _fixture.Store(new Dratara.Domain.Communication.Entities.CommunicationServer { Name = "Annex service", ServiceAddress = "127.0.0.1", ServicePort = 1 });
+            var controller = _fixture.Store(new AccessController { Name = "Annex controller", Address = "1",
+                Network = new Dratara.Domain.Common.Entities.Network { Name = "Annex LAN", CommunicationServerID = communicationServer.ID } });
+            OnMainWindow((services, loader, window) =>
+            {
+                var tree = (Views.AccessConfigurationTreeView)services.GetService<IViewPresenterManager>().GetPresenterInstance<IAccessConfigurationTreeViewPresenter>(null).View;
+                var list = TreeList(tree);
+                ExpandAll(list, 4);
+                var node = list.NodesIterator.All.Single(n => (n.Tag as TreeNodeData)?.Caption == controller.ID + " - Annex controller");
+                list.FocusedNode = node;
+                AutomationScreensFixture.Pump();
+                Raise(tree, node, v => v.OnOpenDocumentCommand());
+                AutomationScreensFixture.Pump();
+                var document = loader.MainView.MdiChildren.Select(f => Presenter<AccessControllerListViewPresenter>(f)).Single(p => p != null);
+                RunDialog(document.OnEditCommand, dialog =>
+                {
+                    AutomationScreensFixture.Find<TextBox>(dialog, "Name").Text = "Wing controller";
+                    AutomationScreensFixture.Find<SimpleButton>(dialog, "btnOK").PerformClick();
+                });
+
+                Assert.Contains(controller.ID + " - Wing controller", Captions(list));
+                Assert.Empty(loader.Errors);
+            });
+        }
+
+        [Fact]
+        public void A_cctv_device_added_in_the_devices_list_shows_in_the_cctv_trees_devices_folder()
+        {
+            OnMainWindow((services, loader, window) =>
+            {
+                var manager = services.GetService<IViewPresenterManager>();
+                var bar = ((Dratara.Presentation.WindowsForms.NavigationView.Core.NavigationView)manager.GetPresenterInstance<Racs.Application.Presenters.NavigationView.ISystemNavigationViewPresenter>(null).View).navBarControl;
+                bar.ActiveGroup = bar.Groups.Cast<DevExpress.XtraNavBar.NavBarGroup>().Single(g => g.Name == "CCTV");
+                AutomationScreensFixture.Pump();
+                var list = TreeList((Control)manager.GetPresenterInstance<ICctvIntegrationTreeViewPresenter>(null).View);
+                list.FocusedNode = list.NodesIterator.All.Single(n => (n.Tag as TreeNodeData)?.ViewType == typeof(Dratara.Racs.Application.Views.TreeView.IRootCctvDevicesTreeNodeView));
+                window.OnShowCctvDevicesViewCommand();
+                AutomationScreensFixture.Pump();
+                var devices = loader.MainView.MdiChildren.Select(f => Presenter<CctvDeviceListViewPresenter>(f)).Single(p => p != null);
+                RunDialog(devices.OnAddCommand, dialog =>
+                {
+                    AutomationScreensFixture.Find<TextEdit>(dialog, "txtName").Text = "Porch camera";
+                    AutomationScreensFixture.Find<TextEdit>(dialog, "txtAddress").Text = "127.0.0.1";
+                    AutomationScreensFixture.Find<SimpleButton>(dialog, "btnOK").PerformClick();
+                });
+
+                Assert.Contains(Captions(list), c => c.EndsWith(" - Porch camera"));
                 Assert.Empty(loader.Errors);
             });
         }
