@@ -169,6 +169,8 @@ namespace Dratara.Racs.Presentation.WindowsForms.Tests
                 Type = VirtualControllerTypes.FPS_SCHRACK_VIRTUAL_CONTROLLER, IsFireProtectionSystem = true, VirtualControllerServerID = controllers.ID }).ID });
             _fixture.Store(new Dratara.Infrastructure.Cctv.Persistance.CctvDevice { Name = "Yard camera", Provider = "Driver not installed", Address = "127.0.0.1", Port = 1 });
             _fixture.Store(new Schedule { Name = "Office hours" });
+            // a composite command listed: the one added goes to its server (an empty list of all names none and refuses), Execute runs it
+            _fixture.Store(new CompositeCommand { Name = "Lights off", CommunicationServerID = server.ID });
 
             var services = new ServiceContainer();
             services.AddService(_fixture.ServerProxy);
