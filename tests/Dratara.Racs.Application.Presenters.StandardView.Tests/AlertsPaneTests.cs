@@ -45,8 +45,10 @@ namespace Dratara.Racs.Application.Presenters.StandardView.Tests
         {
             var services = ScreensHost.CreateServices(_database);
             var alarm = new Alarm { EventLogEntryID = 2, LoggedOn = DateTime.Now };
-            _database.Save(alarm);
-            services.AddService<IApp>(new ProxyGenerator().CreateInterfaceProxyWithoutTarget<IApp>(new LoggedIn()));
+            // the confirmation is logged under the operator who confirms, stored as the logged-in one is
+            var guard = new Operator { Name = "Guard", Login = "guard" };
+            _database.Save(alarm, guard);
+            services.AddService<IApp>(new ProxyGenerator().CreateInterfaceProxyWithoutTarget<IApp>(new AlarmStackTests.LoggedIn { Operator = guard }));
             var pane = new AlertMasterDetailsViewPresenter(services, null);
             var arrived = 0;
             pane.AlertArrived += (s, e) => arrived++;
@@ -57,8 +59,8 @@ namespace Dratara.Racs.Application.Presenters.StandardView.Tests
 
             list.Update(new[]
             {
-                new EventLogEntry { ID = 1, Event = new Event { ConfirmationRequired = true }, Flags = new[] { new EventLogEntryFlag { OperatorID = 8 } } },
-                new EventLogEntry { ID = 2, Event = new Event { ConfirmationRequired = true }, Flags = new[] { new EventLogEntryFlag { OperatorID = 7 } } }
+                new EventLogEntry { ID = 1, Event = new Event { ConfirmationRequired = true }, Flags = new[] { new EventLogEntryFlag { OperatorID = guard.ID + 1 } } },
+                new EventLogEntry { ID = 2, Event = new Event { ConfirmationRequired = true }, Flags = new[] { new EventLogEntryFlag { OperatorID = guard.ID } } }
             });
 
             Assert.Equal(1, arrived);
@@ -68,7 +70,7 @@ namespace Dratara.Racs.Application.Presenters.StandardView.Tests
             Assert.False(pane.IsAnyNotConfirmedAlert());
             var stored = services.GetService<IServerProxy>().GetService<IAlarmProxyService>().GetById(alarm.ID);
             Assert.True(stored.Confirmed);
-            Assert.Equal(7, stored.ConfirmedBy);
+            Assert.Equal(guard.ID, stored.ConfirmedBy);
 
             // The toolbar's Confirm all button, whose picture is blank here, shows its caption.
             var form = new Form();
