@@ -104,6 +104,7 @@ namespace Dratara.Racs.Application.Views.StandardView {
         void FillAuthenticationTypes(IList<ListItem> providers);
         void FillRtspAddress(string rtspAddress);
         void SetSdkPath(string selectedPath);
+        string ShowOpenFolderDialog();
 
         string Provider { get; }
         string ObjectName { get; }

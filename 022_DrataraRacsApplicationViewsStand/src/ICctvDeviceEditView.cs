@@ -93,6 +93,7 @@ namespace Dratara.Racs.Application.Views.StandardView {
         void FillDeviceAddress(IDeviceUri lastDiscoveredDeviceUri);
         void FillRtspAddress(string rtspAddress);
         void SetSdkPath(string selectedPath);
+        string ShowOpenFolderDialog();
 
         string Provider { get; }
         string ObjectName { get; }

@@ -310,6 +310,11 @@ namespace Dratara.Racs.Presentation.WindowsForms.Views
             this.editSdkPath.Text = selectedPath;
         }
 
+        public string ShowOpenFolderDialog()
+        {
+            return Dratara.Presentation.Utils.Helpers.DialogHelper.ShowOpenFolderDialog(string.Empty);
+        }
+
         public string Provider => txtProvider.Text;
 
         public string ObjectName => txtName.Text;

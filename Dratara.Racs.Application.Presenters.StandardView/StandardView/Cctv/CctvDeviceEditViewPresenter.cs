@@ -93,6 +93,11 @@ namespace Dratara.Racs.Application.Presenters.StandardView
 
         public void OnSelectPathClicked()
         {
+            var path = DialogView.ShowOpenFolderDialog();
+            if (path != null)
+            {
+                DialogView.SetSdkPath(path);
+            }
         }
 
         public void OnTestProviderCommand()
