@@ -13,6 +13,11 @@ namespace Dratara.Racs.Application.Presenters.StandardView
             {
                 modificationInfo.UpdatedBy = presenter.CurrentOperator?.ID ?? 0;
             }
+            var cctvModificationInfo = (entity as Dratara.Infrastructure.Cctv.Persistance.CctvEntityBase)?.ModificationInfo;
+            if (cctvModificationInfo != null)
+            {
+                cctvModificationInfo.UpdatedBy = presenter.CurrentOperator?.ID ?? 0;
+            }
         }
     }
 }

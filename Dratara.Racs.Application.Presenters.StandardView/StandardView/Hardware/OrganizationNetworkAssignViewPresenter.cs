@@ -45,7 +45,8 @@ namespace Dratara.Racs.Application.Presenters.StandardView
         {
             foreach (var id in ids)
             {
-                Organizations.AssignNetwork(organizationId, new OrganizationNetwork { OrganizationID = organizationId, NetworkID = id, AccessLevel = DialogView.AccessLevel });
+                Organizations.AssignNetwork(organizationId, new OrganizationNetwork { OrganizationID = organizationId, NetworkID = id, AccessLevel = DialogView.AccessLevel,
+                    ModificationInfo = new Dratara.Domain.Core.ModificationInfo { UpdatedBy = CurrentOperator?.ID ?? 0 } });
             }
         }
     }

@@ -46,7 +46,8 @@ namespace Dratara.Racs.Application.Presenters.StandardView
         {
             foreach (var id in ids)
             {
-                Organizations.AssignUserAsset(masterId, new OrganizationAccessUserAsset { OrganizationID = masterId, AccessUserAssetID = id, AccessLevel = DialogView.AccessLevel });
+                Organizations.AssignUserAsset(masterId, new OrganizationAccessUserAsset { OrganizationID = masterId, AccessUserAssetID = id, AccessLevel = DialogView.AccessLevel,
+                    ModificationInfo = new Dratara.Domain.Core.ModificationInfo { UpdatedBy = CurrentOperator?.ID ?? 0 } });
             }
         }
     }

@@ -48,7 +48,8 @@ namespace Dratara.Racs.Application.Presenters.StandardView
             LastAssignedObjects = new List<OrganizationAccessUserGroup>();
             foreach (var id in ids)
             {
-                var link = new OrganizationAccessUserGroup { OrganizationID = masterId, AccessUserGroupID = id, AccessLevel = DialogView.AccessLevel };
+                var link = new OrganizationAccessUserGroup { OrganizationID = masterId, AccessUserGroupID = id, AccessLevel = DialogView.AccessLevel,
+                    ModificationInfo = new Dratara.Domain.Core.ModificationInfo { UpdatedBy = CurrentOperator?.ID ?? 0 } };
                 Organizations.AssignUserGroup(masterId, link);
                 LastAssignedObjects.Add(link);
             }
