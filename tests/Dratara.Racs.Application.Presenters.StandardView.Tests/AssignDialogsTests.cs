@@ -115,6 +115,25 @@ namespace Dratara.Racs.Application.Presenters.StandardView.Tests
         }
 
         [Fact]
+        public void ANetworkAnAssetAndAGroupGivenToAnOrganizationAreLoggedUnderTheOperatorWhoGaveThem()
+        {
+            var organization = Organization.CreateNew("Bureau", "Wing");
+            var olga = new Operator { Name = "Olga", Login = "olga-bureau" };
+            _database.Save(organization, new Dratara.Domain.Common.Entities.Network { Name = "Wing LAN" }, new AccessUserAsset { Name = "Wing van" }, new AccessUserGroup { Name = "Wing staff" }, olga);
+            ((Dratara.Application.Services.Core.ServiceContainer)_services).AddService<Dratara.Application.IApp>(new Castle.DynamicProxy.ProxyGenerator()
+                .CreateInterfaceProxyWithoutTarget<Dratara.Application.IApp>(new AlarmStackTests.LoggedIn { Operator = olga }));
+            var parameters = new AssignViewParameters { Id = organization.ID };
+
+            AssignAll(() => new OrganizationNetworkAssignViewPresenter(_services, null).ShowDialog(r => { }, parameters));
+            AssignAll(() => new OrganizationAccessUserAssetAssignViewPresenter(_services, null).ShowDialog(r => { }, parameters));
+            AssignAll(() => new OrganizationAccessUserGroupAssignViewPresenter(_services, null).ShowDialog(r => { }, parameters));
+
+            var logged = Service<IOperatorActivityLogProxyService>().GetAll().Where(l => l.ObjectID == organization.ID && l.ObjectCode == (int)Dratara.Domain.Security.Enumerations.CommonSystemObjectCodes.Organization)
+                .OrderBy(l => l.ID).Select(l => l.Details.Split(' ')[0] + " " + l.OperatorID).Distinct();
+            Assert.Equal(new[] { "+OrganizationNetwork ", "+OrganizationAccessUserAsset ", "+OrganizationAccessUserGroup " }.Select(d => d + olga.ID), logged);
+        }
+
+        [Fact]
         public void AClickOnTheFirstRowOfAnAssignDialogChoosesItForOk()
         {
             var organization = Organization.CreateNew("Lodger", "Fourth floor");

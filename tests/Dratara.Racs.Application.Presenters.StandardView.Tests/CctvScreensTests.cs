@@ -81,6 +81,53 @@ namespace Dratara.Racs.Application.Presenters.StandardView.Tests
         }
 
         [Fact]
+        public void TheSdkPathButtonOfADevicesAddPutsTheFolderChosenInThePathField()
+        {
+            var services = ScreensHost.CreateServices(_database);
+            // the folder dialog lists the desktop's folders
+            var desktop = System.IO.Directory.CreateDirectory(System.IO.Path.Combine(System.IO.Path.GetTempPath(), System.IO.Path.GetRandomFileName()));
+            var sdk = desktop.CreateSubdirectory("sdk");
+            System.Environment.SetEnvironmentVariable("XDG_DESKTOP_DIR", desktop.FullName);
+            string path = null;
+
+            Assert.True(ScreensHost.RunDialog(() => new CctvDeviceAddViewPresenter(services, null).ShowDialog(r => { }, new AddViewParameters()), dialog =>
+            {
+                var field = ScreensHost.Find<ButtonEdit>(dialog, "editSdkPath");
+                Assert.True(ScreensHost.RunDialog(() => field.PerformClick(field.Properties.Buttons[0]), folders =>
+                {
+                    var tree = ScreensHost.Find<System.Windows.Forms.TreeView>(folders);
+                    tree.SelectedNode = tree.Nodes[0].Nodes.Cast<TreeNode>().Single(n => n.Text == "sdk");
+                    folders.Controls.OfType<Button>().Single(b => b.Text == "OK").PerformClick();
+                }));
+                path = field.Text;
+                dialog.Close();
+            }));
+
+            Assert.Equal(sdk.FullName, path);
+        }
+
+        [Fact]
+        public void ADeviceAddedInItsDialogIsLoggedUnderTheOperatorWhoAddedIt()
+        {
+            var services = ScreensHost.CreateServices(_database);
+            var olga = new Dratara.Domain.Security.Entities.Operator { Name = "Olga", Login = "olga-cctv" };
+            _database.Save(olga);
+            ((Dratara.Application.Services.Core.ServiceContainer)services).AddService<Dratara.Application.IApp>(new Castle.DynamicProxy.ProxyGenerator()
+                .CreateInterfaceProxyWithoutTarget<Dratara.Application.IApp>(new AlarmStackTests.LoggedIn { Operator = olga }));
+
+            Assert.True(ScreensHost.RunDialog(() => new CctvDeviceAddViewPresenter(services, null).ShowDialog(r => { }, new AddViewParameters()), dialog =>
+            {
+                ScreensHost.Find<TextEdit>(dialog, "txtName").Text = "Lobby camera";
+                ScreensHost.Find<TextEdit>(dialog, "txtAddress").Text = "10.0.0.9";
+                ScreensHost.Find<SimpleButton>(dialog, "btnOK").PerformClick();
+            }));
+
+            var device = services.GetService<IServerProxy>().GetService<ICctvDeviceProxyService>().GetAll().Single(d => d.Name == "Lobby camera");
+            Assert.Equal(olga.ID, services.GetService<IServerProxy>().GetService<IOperatorActivityLogProxyService>().GetAll()
+                .Single(l => l.ObjectID == device.ID && l.ObjectCode == (int)RacsSystemObjectCodes.CctvDevice).OperatorID);
+        }
+
+        [Fact]
         public void TheImageLinksViewShowsTheFocusedLinksObjectAndEventsAndAnEventRemovedFromItIsNoLongerAssigned()
         {
             var services = ScreensHost.CreateServices(_database);
