@@ -142,9 +142,9 @@ namespace Dratara.Racs.Application.Presenters.StandardView.Tests
         }
 
         [Fact]
-        public void The_events_edit_dialog_keeps_the_severity_and_confirmation_time_it_has_no_list_to_choose_from()
+        public void The_events_edit_dialog_keeps_the_severity_confirmation_time_and_notify_level_it_has_no_list_to_choose_from()
         {
-            _eventLog.InsertEvent(new Event { Code = 4106, Name = "Tamper", Severity = 1, ConfirmationRequiredUpTo = 30 });
+            _eventLog.InsertEvent(new Event { Code = 4106, Name = "Tamper", Severity = 1, ConfirmationRequiredUpTo = 30, NotifyLevel = 1 });
             var view = ShowEvents();
             var grid = (GridView)Find<GridControl>(view).MainView;
             grid.FocusedRowHandle = Enumerable.Range(0, grid.RowCount).Single(h => ((Event)grid.GetRow(h)).Code == 4106);
@@ -153,7 +153,7 @@ namespace Dratara.Racs.Application.Presenters.StandardView.Tests
                 dialog => { ((IDialogEvents)ScreensHost.Find<Dratara.Presentation.WindowsForms.Core.BaseView>(dialog).EventsHandler).OnOkCommand(); dialog.Close(); }));
 
             var stored = _eventLog.GetAllEvents().Single(e => e.Code == 4106);
-            Assert.Equal(new[] { 1, 30 }, new[] { stored.Severity, stored.ConfirmationRequiredUpTo });
+            Assert.Equal(new[] { 1, 30, 1 }, new[] { stored.Severity, stored.ConfirmationRequiredUpTo, stored.NotifyLevel });
             view.FindForm().Close();
         }
 

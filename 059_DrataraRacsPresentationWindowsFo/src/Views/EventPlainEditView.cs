@@ -108,7 +108,7 @@ namespace Dratara.Racs.Presentation.WindowsForms.Views
             Select(notifySchedule, theEvent.NotifyScheduleID);
         }
 
-        // a severity or time the lists don't hold (they may be empty) stays as the event shown has it
+        // a severity, time or notify level the lists don't hold (they may be empty) stays as the event shown has it
         public byte Severity => severity.SelectedItem == null ? shown?.Severity ?? 0 : ItemValue(severity);
         public bool Sound => sound.Checked;
         public bool Alarm => alarm.Checked;
@@ -119,7 +119,7 @@ namespace Dratara.Racs.Presentation.WindowsForms.Views
         public float? FontSize => fontSize.Value == 0 ? (float?)null : (float)fontSize.Value;
         public int? FontColor => ColorOf(fontColor);
         public int? BackColor => ColorOf(backColor);
-        public byte NotifyLevel => ItemValue(notifyLevel);
+        public byte NotifyLevel => notifyLevel.SelectedItem == null ? shown?.NotifyLevel ?? 0 : ItemValue(notifyLevel);
         public int? NotifyScheduleID => SelectedID(notifySchedule);
 
         public string LabelSeverity { set => SetLabel("LabelSeverity", value); }
