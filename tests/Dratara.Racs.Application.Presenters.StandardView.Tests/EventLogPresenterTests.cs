@@ -104,6 +104,22 @@ namespace Dratara.Racs.Application.Presenters.StandardView.Tests
         }
 
         [Fact]
+        public void The_event_log_opened_with_no_filter_chosen_offers_no_filter_edit()
+        {
+            var presenter = new EventLogEntryMasterDetailsViewPresenter(ScreensHost.CreateServices(_database), "history");
+            presenter.ShowView(ShowMode.Default, new EventLogEntryMasterDetailsViewParameters { ParametersType = EventLogEntryMasterDetailsViewType.History });
+            ScreensHost.Pump();
+            var list = (Control)((IEventLogEntryMasterDetailsView)presenter.View).ListView;
+
+            // the toolbar's filter box (the look-up of the stored filters): its own drop-down button, then add and edit
+            var filters = new System.Collections.Generic.List<DevExpress.XtraEditors.LookUpEdit>();
+            void Collect(Control parent) { foreach (Control c in parent.Controls) { if (c is DevExpress.XtraEditors.LookUpEdit l && l.Properties.DataSource is System.ComponentModel.BindingList<EventLogFilter>) filters.Add(l); Collect(c); } }
+            Collect(list);
+            Assert.False(filters.Single().Properties.Buttons[2].Enabled);
+            list.FindForm().Close();
+        }
+
+        [Fact]
         public void An_entrys_details_tab_shows_its_fields_under_the_toolbar()
         {
             _database.Save(new EventLogEntry { LoggedOn = new DateTime(2030, 3, 1, 8, 0, 0), EventName = "detailed" });

@@ -112,6 +112,7 @@ namespace Dratara.Racs.Application.Presenters.StandardView
                 ListView.SetDefaultSortDescendingOnLoggedOnColumn();
                 ListView.FillEventViewLayouts(EventLogService.GetAllEventLogViewLayouts(), 0);
                 SetLayoutCommandStates();
+                SetFilterEditButtonState();
                 _columnsShown = true;
             }
             ListView.FillControls(IsMonitoring ? Enumerable.Reverse(entities).ToList() : entities.ToList());
@@ -297,6 +298,13 @@ namespace Dratara.Racs.Application.Presenters.StandardView
 
         public void OnChangeFilter()
         {
+            SetFilterEditButtonState();
+            RefreshView();
+        }
+
+        /// <summary>A filter is edited while one is chosen.</summary>
+        private void SetFilterEditButtonState()
+        {
             if (ListView.FilterId > 0)
             {
                 ListView.EnableFilterEditButton();
@@ -305,7 +313,6 @@ namespace Dratara.Racs.Application.Presenters.StandardView
             {
                 ListView.DisableFilterEditButton();
             }
-            RefreshView();
         }
 
         public void OnShowFilterAddView()
