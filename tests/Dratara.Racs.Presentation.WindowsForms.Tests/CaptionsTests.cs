@@ -153,6 +153,25 @@ namespace Dratara.Racs.Presentation.WindowsForms.Tests
             }
         }
 
+        [Fact]
+        public void The_authentication_policy_add_dialog_captions_its_lcd_message_whose_key_the_resources_spell_otherwise()
+        {
+            var window = OpenMainWindow(out var services);
+            try
+            {
+                string caption = null;
+                AutomationScreensFixture.RunDialog(new Racs.Application.Presenters.StandardView.AuthenticationPolicyAddViewPresenter(services, null),
+                    new Dratara.Application.Presenters.StandardView.Core.AddViewParameters(), view => caption = AutomationScreensFixture.Find<DevExpress.XtraLayout.LayoutControl>(view)
+                        .GetItemByControl(AutomationScreensFixture.Find<Control>(view, "txtLcdMessage")).Text);
+                AssertCaptions(new[] { caption }, new HashSet<string>());
+            }
+            finally
+            {
+                _fixture.ServerProxy.GetService<IAuthorizationService>().Logout();
+                window.Close();
+            }
+        }
+
         private static BarItem Item(Control view, string field)
         {
             for (var type = view.GetType(); type != null; type = type.BaseType)

@@ -11,7 +11,8 @@ namespace Dratara.Application.Presenters.Core
 {
     /// <summary>
     /// The texts a presenter sets through the localizable-elements interfaces of its view (each I...LocalizableElements the
-    /// view implements), read from the resources by the setter's name.
+    /// view implements), read from the resources by the setter's name, whatever its case (the views spell some keys both ways,
+    /// which the resources hold once).
     /// </summary>
     public static class LocalizableElementsLocalization
     {
@@ -23,7 +24,7 @@ namespace Dratara.Application.Presenters.Core
 
         public static ResourceManager ResourceManager
         {
-            get { return _resourceManager ?? (_resourceManager = new ResourceManager("Dratara.Application.Presenters.Core.LocalizableElementsLocalization", typeof(LocalizableElementsLocalization).Assembly)); }
+            get { return _resourceManager ?? (_resourceManager = new ResourceManager("Dratara.Application.Presenters.Core.LocalizableElementsLocalization", typeof(LocalizableElementsLocalization).Assembly) { IgnoreCase = true }); }
         }
 
         public static CultureInfo Culture { get; set; }
