@@ -25,6 +25,8 @@ namespace Dratara.Racs.Application.Presenters.StandardView.Tests
         public MapsSaveTests(AutomationScreensFixture fixture)
         {
             _fixture = fixture;
+            Dratara.Presentation.WindowsForms.Core.ServicesCache.ViewServicesCache.SystemColorService =
+                Dratara.Presentation.WindowsForms.Core.ServicesCache.ViewServicesCache.SystemColorService ?? new Services.Colors.SystemColorService();
         }
 
         [Fact]
@@ -69,8 +71,6 @@ namespace Dratara.Racs.Application.Presenters.StandardView.Tests
         [Fact]
         public void Elements_dropped_on_an_image_plan_are_placed_drawn_stored_and_found_by_the_map_monitor_s_right_click()
         {
-            Dratara.Presentation.WindowsForms.Core.ServicesCache.ViewServicesCache.SystemColorService =
-                Dratara.Presentation.WindowsForms.Core.ServicesCache.ViewServicesCache.SystemColorService ?? new Services.Colors.SystemColorService();
             var door = _fixture.Store(new AccessDoor { Name = "Plan door" });
             var command = _fixture.Store(new CompositeCommand { Name = "Plan lockdown" });
             var map = _fixture.Store(new ObjectMap { Name = "A placed plan", MapBackgroundType = MapBackgroundType.Image, MapSource = Plan(200, 100) });
@@ -129,6 +129,58 @@ namespace Dratara.Racs.Application.Presenters.StandardView.Tests
             {
                 monitorView.FindForm()?.Close();
             }
+        }
+
+        [Fact]
+        public void An_element_dragged_from_the_tree_is_placed_by_the_editor_s_own_drop()
+        {
+            var door = _fixture.Store(new AccessDoor { Name = "Dragged door" });
+            var map = _fixture.Store(new ObjectMap { Name = "A dragged plan", MapBackgroundType = MapBackgroundType.Image, MapSource = Plan(200, 100) });
+            var flags = BindingFlags.NonPublic | BindingFlags.Instance;
+            void Raise(Control control, string handler, System.EventArgs e) => typeof(Control).GetMethod(handler, flags).Invoke(control, new object[] { e });
+            var secondDrag = false;
+
+            var editor = new ObjectMapElementsEditViewPresenter(_fixture.Services(), map.ID.ToString());
+            RunDialog(editor, new EditViewParameters { Id = map.ID }, view =>
+            {
+                ScreensHost.Pump();
+                var tree = Find<DevExpress.XtraTreeList.TreeList>(view);
+                var rows = Find<System.Windows.Forms.TreeView>(tree);
+                var control = Find<DrataraMapControl>(view);
+                tree.ExpandAll();
+                var node = tree.NodesIterator.All.First(n => tree.GetDataRecordByNode(n) is MapEditorTreeElement e && e.ObjectID == door.ID && e.ObjectCode == (short)RacsSystemObjectCodes.AccessDoor);
+                var row = rows.Nodes.Cast<TreeNode>().SelectMany(Walk).First(n => n.Tag == node).Bounds;
+                var press = new MouseEventArgs(MouseButtons.Left, 1, row.X + 2, row.Y + row.Height / 2, 0);
+                var screen = control.PointToScreen(new Point(control.Width / 2, control.Height / 2));
+                // while the drag runs, the mouse moves over the tree, the element is dropped on the plan and Escape is pressed
+                // (its key message posted, as the drag loop reads it)
+                var ui = typeof(Control).Assembly;
+                var msg = ui.GetType("System.Windows.Forms.Msg");
+                var post = ui.GetType("System.Windows.Forms.XplatUI").GetMethod("PostMessage", BindingFlags.Static | BindingFlags.NonPublic | BindingFlags.Public, null, new[] { typeof(System.IntPtr), msg, typeof(System.IntPtr), typeof(System.IntPtr) }, null);
+                void Escape() => post.Invoke(null, new object[] { rows.Handle, System.Enum.ToObject(msg, 0x100), (System.IntPtr)(int)Keys.Escape, System.IntPtr.Zero });
+                var during = new Timer { Interval = 50 };
+                during.Tick += (s, e) =>
+                {
+                    during.Stop();
+                    Escape();
+                    Raise(rows, "OnMouseMove", press);
+                    var dragged = view.GetType().GetField("_currentElement", flags).GetValue(view);
+                    // a second drag started by the move took the Escape and ended, and the view let go of the element
+                    secondDrag = dragged == null;
+                    if (secondDrag)
+                        Escape();
+                    else
+                        Raise(control, "OnDragDrop", new DragEventArgs(new DataObject(dragged), 0, screen.X, screen.Y, DragDropEffects.Move, DragDropEffects.Move));
+                };
+                Raise(rows, "OnMouseDown", press);
+                during.Start();
+                Raise(rows, "OnMouseMove", press);
+                during.Dispose();
+                editor.OnOkCommand();
+            });
+
+            Assert.False(secondDrag, "a mouse move during the drag starts no second drag");
+            Assert.Equal(door.ID, _fixture.ServerProxy.GetService<IObjectMapProxyService>().GetElements(map.ID).Single().ObjectID);
         }
 
         private static IEnumerable<TreeNode> Walk(TreeNode node) => new[] { node }.Concat(node.Nodes.Cast<TreeNode>().SelectMany(Walk));

@@ -87,6 +87,7 @@ namespace DevExpress.XtraTreeList
         bool syncing;
         internal bool removing; // a node taken out (the TreeView collapses it then) raises no collapse
         int unboundLoad;
+        bool dragging; // a drag from the tree runs: its mouse moves are the drag's, not the tree's
 
         public TreeList()
         {
@@ -100,7 +101,7 @@ namespace DevExpress.XtraTreeList
             view.AfterLabelEdit += (s, e) => { view.LabelEdit = false; if (e.Label != null && e.Node.Tag is TreeListNode n) { var args = new DevExpress.XtraGrid.Views.Base.BaseContainerValidateEditorEventArgs(e.Label); ValidatingEditor?.Invoke(this, args); if (args.Valid && FocusedColumn != null) n.SetValue(FocusedColumn, args.Value); e.CancelEdit = true; e.Node.Text = NodeText(n); } };
             view.MouseDown += (s, e) => OnMouseDown(e);
             view.MouseUp += (s, e) => { OnMouseUp(e); if (e.Button == MouseButtons.Right) ShowMenu(e.Location); };
-            view.MouseMove += (s, e) => OnMouseMove(e);
+            view.MouseMove += (s, e) => { if (!dragging) OnMouseMove(e); };
             view.DoubleClick += (s, e) => OnDoubleClick(e);
             view.Click += (s, e) => OnClick(e);
             view.KeyDown += (s, e) => OnKeyDown(e);
@@ -326,6 +327,13 @@ namespace DevExpress.XtraTreeList
             if (args.Allow && menu.Items.Count > 0) menu.ShowPopup(this, location);
         }
         protected virtual void OnItemDrag(ItemDragEventArgs e) { }
+        /// <summary>Drags the data from the tree; no mouse move reaches the tree's handlers until the drag ends.</summary>
+        public new DragDropEffects DoDragDrop(object data, DragDropEffects allowedEffects)
+        {
+            dragging = true;
+            try { return base.DoDragDrop(data, allowedEffects); }
+            finally { dragging = false; }
+        }
         protected override void OnCreateControl() { base.OnCreateControl(); view.CheckBoxes = OptionsView.ShowCheckBoxes || OptionsView.CheckBoxStyle == DefaultNodeCheckBoxStyle.Check; }
     }
 }
