@@ -28,11 +28,20 @@ namespace Dratara.Racs.Application.Services.Data
         }
 
         /// <summary>
-        /// The elements placed on the map.
+        /// The elements placed on the map, each with its object's name.
         /// </summary>
         public IList<ObjectMapElement> GetElements(int objectMapId)
         {
-            return PartsOf<ObjectMapElement>(MapKey, objectMapId);
+            var elements = PartsOf<ObjectMapElement>(MapKey, objectMapId);
+            using (var context = ContextFactory.CreateDataContext())
+                foreach (var element in elements)
+                {
+                    var type = element.ObjectType == (short)RacsSystemObjectCodes.GraphicMap ? typeof(ObjectMap) : EntityTypeOf(element.ObjectType);
+                    var entity = type == null ? null : context.Find(type, element.ObjectID);
+                    if (entity != null)
+                        element.ObjectName = (string)type.GetProperty("Name").GetValue(entity);
+                }
+            return elements;
         }
 
         /// <summary>
@@ -74,16 +83,24 @@ namespace Dratara.Racs.Application.Services.Data
                 return false;
             foreach (var element in PartsOf<ObjectMapElement>(MapKey, objectMapId))
             {
-                // a code stands under several names (AccessDoor and Door): the one naming an entity
-                var type = Enum.GetNames(typeof(RacsSystemObjectCodes))
-                    .Where(name => (short)Enum.Parse(typeof(RacsSystemObjectCodes), name) == element.ObjectType)
-                    .Select(name => typeof(AccessController).Assembly.GetType(typeof(AccessController).Namespace + "." + name))
-                    .FirstOrDefault(t => t != null);
+                var type = EntityTypeOf(element.ObjectType);
                 var validator = type == null ? null : _validatorFactory.Create(type);
                 if (validator != null && organizations.Any(o => !validator.GetAssignedIds(o).Contains(element.ObjectID)))
                     return true;
             }
             return false;
+        }
+
+        /// <summary>
+        /// The entity type of a system object code; a code stands under several names (AccessDoor and Door):
+        /// the one naming an entity.
+        /// </summary>
+        private static Type EntityTypeOf(short objectType)
+        {
+            return Enum.GetNames(typeof(RacsSystemObjectCodes))
+                .Where(name => (short)Enum.Parse(typeof(RacsSystemObjectCodes), name) == objectType)
+                .Select(name => typeof(AccessController).Assembly.GetType(typeof(AccessController).Namespace + "." + name))
+                .FirstOrDefault(t => t != null);
         }
     }
 }

@@ -183,6 +183,24 @@ namespace Dratara.Racs.Application.Presenters.StandardView.Tests
             Assert.Equal(door.ID, _fixture.ServerProxy.GetService<IObjectMapProxyService>().GetElements(map.ID).Single().ObjectID);
         }
 
+        [Fact]
+        public void Stored_elements_show_their_object_s_name_in_the_editor()
+        {
+            var door = _fixture.Store(new AccessDoor { Name = "Named door" });
+            var map = _fixture.Store(new ObjectMap { Name = "A named plan", MapBackgroundType = MapBackgroundType.Raster });
+            // as the editor's OK stores an element: with no name
+            _fixture.ServerProxy.GetService<IObjectMapProxyService>().UpdateElements(map.ID, new List<ObjectMapElement>
+            {
+                ObjectMapElement.CreateNew((short)Dratara.Domain.Core.Enumerations.MapElementType.Pointer, (short)RacsSystemObjectCodes.AccessDoor, door.ID, 10, 20, 0, string.Empty, null, true, 16, null, null, null, 0)
+            }, false);
+            string shown = null;
+
+            RunDialog(new ObjectMapElementsEditViewPresenter(_fixture.Services(), map.ID.ToString()), new EditViewParameters { Id = map.ID },
+                view => shown = Find<MapDesignControl>(view).GetElements().OfType<PointerMapElement>().Single().Name);
+
+            Assert.Equal("Named door", shown);
+        }
+
         private static IEnumerable<TreeNode> Walk(TreeNode node) => new[] { node }.Concat(node.Nodes.Cast<TreeNode>().SelectMany(Walk));
 
         private static byte[] Plan(int width, int height)
