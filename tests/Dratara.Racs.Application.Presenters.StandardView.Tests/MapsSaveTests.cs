@@ -154,10 +154,7 @@ namespace Dratara.Racs.Application.Presenters.StandardView.Tests
                 var screen = control.PointToScreen(new Point(control.Width / 2, control.Height / 2));
                 // while the drag runs, the mouse moves over the tree, the element is dropped on the plan and Escape is pressed
                 // (its key message posted, as the drag loop reads it)
-                var ui = typeof(Control).Assembly;
-                var msg = ui.GetType("System.Windows.Forms.Msg");
-                var post = ui.GetType("System.Windows.Forms.XplatUI").GetMethod("PostMessage", BindingFlags.Static | BindingFlags.NonPublic | BindingFlags.Public, null, new[] { typeof(System.IntPtr), msg, typeof(System.IntPtr), typeof(System.IntPtr) }, null);
-                void Escape() => post.Invoke(null, new object[] { rows.Handle, System.Enum.ToObject(msg, 0x100), (System.IntPtr)(int)Keys.Escape, System.IntPtr.Zero });
+                void Escape() => Post(rows, 0x100, (int)Keys.Escape, 0);
                 var during = new Timer { Interval = 50 };
                 during.Tick += (s, e) =>
                 {
@@ -201,9 +198,18 @@ namespace Dratara.Racs.Application.Presenters.StandardView.Tests
             Assert.Equal("Named door", shown);
         }
 
+        /// <summary>Posts a window message to the control, as the program's message loop reads the mouse and the keys.</summary>
+        internal static void Post(Control control, int message, int wParam, int lParam)
+        {
+            var ui = typeof(Control).Assembly;
+            var msg = ui.GetType("System.Windows.Forms.Msg");
+            ui.GetType("System.Windows.Forms.XplatUI").GetMethod("PostMessage", BindingFlags.Static | BindingFlags.NonPublic | BindingFlags.Public, null, new[] { typeof(System.IntPtr), msg, typeof(System.IntPtr), typeof(System.IntPtr) }, null)
+                .Invoke(null, new object[] { control.Handle, System.Enum.ToObject(msg, message), (System.IntPtr)wParam, (System.IntPtr)lParam });
+        }
+
         private static IEnumerable<TreeNode> Walk(TreeNode node) => new[] { node }.Concat(node.Nodes.Cast<TreeNode>().SelectMany(Walk));
 
-        private static byte[] Plan(int width, int height)
+        internal static byte[] Plan(int width, int height)
         {
             using (var bitmap = new Bitmap(width, height))
             using (var stream = new System.IO.MemoryStream())

@@ -239,7 +239,10 @@ namespace DevExpress.Utils
             HideFlyout();
             flyout = new ToolStripDropDown { AutoSize = false, Size = control.Size, Padding = Padding.Empty, AutoClose = false };
             flyout.Items.Add(new ToolStripControlHost(control) { AutoSize = false, Size = control.Size, Margin = Padding.Empty });
-            flyout.Show(screenPosition);
+            // shown as a window at the point, not as a menu: a menu takes the keyboard (and the clicks) until it is dismissed,
+            // and a hint is closed and disposed without that
+            flyout.Location = screenPosition;
+            flyout.Visible = true;
         }
         void HideFlyout()
         {
