@@ -76,6 +76,21 @@ namespace Dratara.Racs.Application.Presenters.StandardView.Tests
         }
 
         [Fact]
+        public void A_role_an_operator_holds_is_refused_with_the_deleting_error()
+        {
+            var role = new Role { Name = "Gate keepers" };
+            var keeper = new Operator { Name = "Keeper", Login = "keeper" };
+            _database.Save(role, keeper);
+            _services.GetService<IServerProxy>().GetService<IRacsOperatorsService>().AssignToRoles(keeper.ID, new[] { role.ID });
+
+            var left = Delete(new RoleMasterDetailsViewPresenter(_services, null), "Gate keepers");
+
+            Assert.Contains("Gate keepers", left);
+            Assert.Equal(new[] { StandardErrorMessages.DeletingErrorText }, ScreensHost.Errors(_services));
+            Assert.Equal(new[] { role.ID }, _services.GetService<IServerProxy>().GetService<IRacsOperatorsService>().GetRoles(keeper.ID).Select(r => r.ID));
+        }
+
+        [Fact]
         public void Maps_schedules_and_organizations_are_deleted_with_what_they_own_and_deleted_objects_leave_the_organizations_lists()
         {
             var map = new ObjectMap { Name = "Plant plan" };

@@ -3,6 +3,7 @@ using System.Linq;
 using Dratara.Domain.Security.Entities;
 using Dratara.Domain.Security.Repositories;
 using Dratara.Infrastructure.Data.EF.CodeFirst;
+using Dratara.Infrastructure.Data.Transaction;
 using Dratara.Racs.Infrastructure.Data.EF.CodeFirst.Entities;
 
 namespace Dratara.Racs.Infrastructure.Data.EF.CodeFirst.Repositories
@@ -45,13 +46,19 @@ namespace Dratara.Racs.Infrastructure.Data.EF.CodeFirst.Repositories
         }
 
         /// <summary>
-        /// A deleted role takes its grants with it.
+        /// A deleted role takes its grants with it. A role an operator holds (linked as "Operator.Roles", a relation
+        /// the model does not map) is refused as one other objects are linked to, unless they are to be unlinked.
         /// </summary>
         public override void Delete(Role entity, bool autoUnlinkRelatedObjects, bool clientWins)
         {
-            base.Delete(entity, autoUnlinkRelatedObjects, clientWins);
             using (var context = CreateContext())
             {
+                var relation = typeof(Operator).Name + "." + RacsCommandPermissionValidator.OperatorRoles;
+                var holders = context.Set<EntityLink>().Where(l => l.Relation == relation && l.RightID == entity.ID).ToList();
+                if (holders.Count > 0 && !autoUnlinkRelatedObjects)
+                    throw new UnlinkRelatedObjectsException("Operators hold the role.");
+                base.Delete(entity, autoUnlinkRelatedObjects, clientWins);
+                context.Set<EntityLink>().RemoveRange(holders);
                 var set = context.Set<RoleCommandPermission>();
                 set.RemoveRange(set.Where(p => p.RoleID == entity.ID).ToList());
                 context.SaveChanges();
