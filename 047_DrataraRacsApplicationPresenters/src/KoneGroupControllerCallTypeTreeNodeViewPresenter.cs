@@ -1,10 +1,12 @@
 using System;
 using System.Drawing;
 using Dratara.Application.Presenters.Core;
+using Dratara.Application.Presenters.StandardView.Core;
 using Dratara.Application.Presenters.TreeView.Core;
 using Dratara.Application.Services.Core.ServerProxy;
 using Dratara.Application.Views.TreeView.Core;
 using Dratara.Infrastructure.Utils.Extensions;
+using Dratara.Racs.Application.Presenters.StandardView;
 using Dratara.Racs.Application.Services.Data;
 using Dratara.Racs.Application.Views.TreeView;
 using Dratara.Racs.Domain.MainModule.Entities;
@@ -14,7 +16,7 @@ namespace Dratara.Racs.Application.Presenters.TreeView
 {
     /// <summary>
     /// Tree node presenter for one call type of a KONE group controller. It loads the call type by
-    /// the node's id and has no children.
+    /// the node's id, has no children and edits and deletes it.
     /// </summary>
     public class KoneGroupControllerCallTypeTreeNodeViewPresenter : TreeNodeViewPresenter<IKoneGroupControllerCallTypeTreeNodeView>,
         IKoneGroupControllerCallTypeTreeNodeViewPresenter, IKoneGroupControllerCallTypeTreeNodeViewEvents
@@ -68,6 +70,51 @@ namespace Dratara.Racs.Application.Presenters.TreeView
         public override GetDataFromDatasourceResult GetChildNodesDataFromDatasource()
         {
             return GetDataFromDatasourceResult.Success;
+        }
+
+        private EditViewDialogResult _modalEditingViewResult;
+        public override EditViewDialogResult ShowModalEditingView()
+        {
+            var id = (int)View.GetNodeId();
+            var viewPresenter = Services.GetService<IViewPresenterManager>().CreatePresenterInstance<KoneGroupControllerCallTypeEditViewPresenter>(id.ToString());
+            viewPresenter.ShowDialog(EditDialogResultCallback, new EditViewParameters { Id = id });
+            if (_modalEditingViewResult == EditViewDialogResult.Successful)
+            {
+                LastUpdatedRowId = id;
+            }
+            return _modalEditingViewResult;
+        }
+
+        private void EditDialogResultCallback(object result)
+        {
+            _modalEditingViewResult = (EditViewDialogResult)result;
+        }
+
+        public override AcceptQueryMessageDialogResult ShowModalAcceptDeletingMessage()
+        {
+            return Services.GetService<IViewLoader>().QueryConfirmation(DeleteObjectConfirmMessagesLocalization.KoneCallTypeDeleteConfirmation, StandardMessageBoxTitles.Confirmation)
+                ? AcceptQueryMessageDialogResult.Yes : AcceptQueryMessageDialogResult.No;
+        }
+
+        /// <summary>Deletes the node's call type.</summary>
+        public override DeleteSelectedRowDataFromDatasourceResult DeleteNodeDataFromDatasource()
+        {
+            try
+            {
+                var id = (int)View.GetNodeId();
+                var callTypes = Services.GetService<IServerProxy>().GetService<IKoneCallTypeProxyService>();
+                var callType = callTypes.GetById(id);
+                if (callType == null)
+                    return DeleteSelectedRowDataFromDatasourceResult.NotSelected;
+                callTypes.Delete(callType, DeleteWithAutoUnlink, false);
+                LastDeletedRowId = id;
+                return DeleteSelectedRowDataFromDatasourceResult.Ok;
+            }
+            catch (Exception exception)
+            {
+                LastException = exception;
+                return DeleteSelectedRowDataFromDatasourceResult.Exception;
+            }
         }
 
         public override TreeNodeImage[] GetUsedNodeImages()

@@ -17,7 +17,7 @@ namespace Dratara.Racs.Application.Presenters.TreeView
 {
     /// <summary>
     /// Tree node presenter for one DOP of a KONE group controller. It loads the DOP by the node's
-    /// id, has no children and opens the DOPs' document view on it.
+    /// id, has no children, opens the DOPs' document view on it and edits and deletes it.
     /// </summary>
     public class KoneGroupControllerDopTreeNodeViewPresenter : TreeNodeViewPresenter<IKoneGroupControllerDopTreeNodeView>,
         IKoneGroupControllerDopTreeNodeViewPresenter, IKoneGroupControllerDopTreeNodeViewEvents
@@ -72,6 +72,51 @@ namespace Dratara.Racs.Application.Presenters.TreeView
         public override GetDataFromDatasourceResult GetChildNodesDataFromDatasource()
         {
             return GetDataFromDatasourceResult.Success;
+        }
+
+        private EditViewDialogResult _modalEditingViewResult;
+        public override EditViewDialogResult ShowModalEditingView()
+        {
+            var id = (int)View.GetNodeId();
+            var viewPresenter = Services.GetService<IViewPresenterManager>().CreatePresenterInstance<IKoneGroupControllerDopEditViewPresenter>(id.ToString());
+            viewPresenter.ShowDialog(EditDialogResultCallback, new EditViewParameters { Id = id });
+            if (_modalEditingViewResult == EditViewDialogResult.Successful)
+            {
+                LastUpdatedRowId = id;
+            }
+            return _modalEditingViewResult;
+        }
+
+        private void EditDialogResultCallback(object result)
+        {
+            _modalEditingViewResult = (EditViewDialogResult)result;
+        }
+
+        public override AcceptQueryMessageDialogResult ShowModalAcceptDeletingMessage()
+        {
+            return Services.GetService<IViewLoader>().QueryConfirmation(DeleteObjectConfirmMessagesLocalization.GeneralDeleteConfirmation, StandardMessageBoxTitles.Confirmation)
+                ? AcceptQueryMessageDialogResult.Yes : AcceptQueryMessageDialogResult.No;
+        }
+
+        /// <summary>Deletes the node's DOP.</summary>
+        public override DeleteSelectedRowDataFromDatasourceResult DeleteNodeDataFromDatasource()
+        {
+            try
+            {
+                var id = (int)View.GetNodeId();
+                var dops = Services.GetService<IServerProxy>().GetService<IKoneGroupControllerDopProxyService>();
+                var dop = dops.GetById(id);
+                if (dop == null)
+                    return DeleteSelectedRowDataFromDatasourceResult.NotSelected;
+                dops.Delete(dop, DeleteWithAutoUnlink, false);
+                LastDeletedRowId = id;
+                return DeleteSelectedRowDataFromDatasourceResult.Ok;
+            }
+            catch (Exception exception)
+            {
+                LastException = exception;
+                return DeleteSelectedRowDataFromDatasourceResult.Exception;
+            }
         }
 
         public override void ShowDocumentView()

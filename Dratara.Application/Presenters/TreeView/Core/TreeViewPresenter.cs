@@ -40,7 +40,7 @@ namespace Dratara.Application.Presenters.TreeView.Core
         /// Hands a notification on to a node presenter when the tree's current node, on which the node presenters
         /// act, is of its kind: a folder of its kind (an object added) or the object's own node (edited or deleted).
         /// An object edited or deleted elsewhere has its node selected, which reads it again (or removes it when it
-        /// is gone), and the selection goes back.
+        /// is gone), and the selection goes back; a folder is no object's node (its key is its parent's).
         /// </summary>
         private class NodeObserver : IObserver
         {
@@ -59,7 +59,7 @@ namespace Dratara.Application.Presenters.TreeView.Core
                 {
                     _presenter.Update(key, observableEventType);
                 }
-                else if (tree != null && observableEventType != ObservableEventType.Added)
+                else if (tree != null && observableEventType != ObservableEventType.Added && !(_presenter is IRootTreeNodeViewPresenter))
                 {
                     var viewType = tree.GetCurrentNodeViewType();
                     var id = tree.GetCurrentNodeId();
