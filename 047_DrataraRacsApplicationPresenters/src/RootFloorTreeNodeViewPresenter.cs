@@ -137,6 +137,17 @@ namespace Dratara.Racs.Application.Presenters.TreeView
             }
         }
 
+        /// <summary>A floor added elsewhere (its list) to this folder's controller while this folder is the current node, and adds nothing itself, is added under it.</summary>
+        public override void Update(int key, Dratara.Application.Services.ObservableManagerService.ObservableEventType observableEventType)
+        {
+            if (observableEventType == Dratara.Application.Services.ObservableManagerService.ObservableEventType.Added && CurrentState == StateIdle
+                && Services.GetService<IServerProxy>().GetService<IFloorProxyService>().GetById(key)?.VirtualControllerID == (int)View.GetNodeId())
+            {
+                LastAddedRowId = key;
+                AddChildNodeAndSelectIt();
+            }
+        }
+
         public override void ShowDocumentView()
         {
             ShowFloors(Services, (int)View.GetNodeId());
@@ -174,9 +185,10 @@ namespace Dratara.Racs.Application.Presenters.TreeView
             return NodeData;
         }
 
+        // the floors' code, as their lists and dialogs tell their changes under it
         public override short SystemObjectCode
         {
-            get { return SystemObjects.ELEVATOR_FLOOR; }
+            get { return (short)Dratara.Domain.Core.RacsSystemObjectCodes.Floor; }
         }
     }
 }

@@ -231,6 +231,20 @@ namespace Dratara.Racs.Application.Presenters.TreeView
         }
 
         /// <summary>
+        /// A server added elsewhere (its list) to this folder's communication server while this folder is the current
+        /// node, and adds nothing itself, is added under it.
+        /// </summary>
+        public override void Update(int key, Dratara.Application.Services.ObservableManagerService.ObservableEventType observableEventType)
+        {
+            if (observableEventType == Dratara.Application.Services.ObservableManagerService.ObservableEventType.Added && this.CurrentState == this.StateIdle
+                && this.Services.GetService<IServerProxy>().GetService<IVirtualControllerServerProxyService>().GetById(key)?.CommunicationServerID == (int)this.View.GetParentNodeId())
+            {
+                this.LastAddedRowId = key;
+                this.AddChildNodeAndSelectIt();
+            }
+        }
+
+        /// <summary>
         /// Show document view
         /// </summary>
         public override void ShowDocumentView()
@@ -470,15 +484,15 @@ namespace Dratara.Racs.Application.Presenters.TreeView
                 VirtualControllerServerServiceData virtualControllerServer = virtualControllerServerServiceStatus.VirtualControllerServerServiceData;
 
                 // The loaded child list is searched first and the recently added nodes second; if
-                // neither holds the id, the result is the default value, whose Id is null.
+                // neither holds the id, the result is null.
                 var nodeData = this.ChildNodesData?.Any(node => (int)node.Id == virtualControllerServer.ID) == true
                     ? this.ChildNodesData.FirstOrDefault(node => (int)node.Id == virtualControllerServer.ID)
                     : this._lastAddedNewNodes.Any(node => (int)node.Id == virtualControllerServer.ID)
                         ? this._lastAddedNewNodes.FirstOrDefault(node => (int)node.Id == virtualControllerServer.ID) : default(TreeNodeData);
 
-                // A null Id means the server does not belong under this folder, so the update is
+                // No node means the server does not belong under this folder, so the update is
                 // ignored.
-                if (nodeData.Id != null)
+                if (nodeData != null)
                 {
                     nodeData.Caption = virtualControllerServer.Name.PrefixWith(virtualControllerServer.ID);
                     nodeData.UseFontStyle = false;

@@ -153,6 +153,17 @@ namespace Dratara.Racs.Application.Presenters.TreeView
 			masterDetailsPresenter.ShowView(ShowMode.Main, masterDetailsViewParameters);
 		}
 
+		/// <summary>A DOP added elsewhere (its list) to this folder's controller while this folder is the current node, and adds nothing itself, is added under it.</summary>
+		public override void Update(int key, Dratara.Application.Services.ObservableManagerService.ObservableEventType observableEventType)
+		{
+			if (observableEventType == Dratara.Application.Services.ObservableManagerService.ObservableEventType.Added && CurrentState == StateIdle
+				&& Services.GetService<IServerProxy>().GetService<IKoneGroupControllerDopProxyService>().GetById(key)?.VirtualControllerID == (int)View.GetNodeId())
+			{
+				LastAddedRowId = key;
+				AddChildNodeAndSelectIt();
+			}
+		}
+
 		public override GetDataFromDatasourceResult GetChildNodesDataFromDatasource()
 		{
 			var parentVirtualControllerId = (int)View.GetNodeId();
@@ -160,10 +171,8 @@ namespace Dratara.Racs.Application.Presenters.TreeView
 			var service = serverProxy.GetService<IKoneGroupControllerDopProxyService>();
 			try
 			{
-				// This loads every KONE group controller DOP with GetAll and does not filter by
-				// parentVirtualControllerId. The count in GetNodeDataFromDatasource, however, is
-				// filtered by that id, so the two figures can differ.
-				var elevatorControllers = service.GetAll().ToList();
+				// the DOPs of this folder's controller, as its count
+				var elevatorControllers = service.GetByControllerId(parentVirtualControllerId).ToList();
 				// Children are shown in gray with no child count. Each caption is the name with
 				// the ID put in front through PrefixWith.
 				ChildNodesData = elevatorControllers.ConvertAll(koneGroupControllerDop

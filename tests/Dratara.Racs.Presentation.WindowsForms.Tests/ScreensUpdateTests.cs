@@ -300,6 +300,79 @@ namespace Dratara.Racs.Presentation.WindowsForms.Tests
             });
         }
 
+        [Fact]
+        public void A_kone_dops_node_edits_and_deletes_its_dop()
+        {
+            var communicationServer = _fixture.Store(new Dratara.Domain.Communication.Entities.CommunicationServer { Name = "Hall service", ServiceAddress = "127.0.0.1", ServicePort = 1 });
+            var server = _fixture.Store(new Dratara.Domain.Common.Entities.VirtualControllerServer { Name = "Hall server", CommunicationServerID = communicationServer.ID });
+            var group = _fixture.Store(new VirtualController { Name = "Hall group", Type = VirtualControllerTypes.KONE_GROUP_CONTROLLER_VIRTUAL_CONTROLLER, VirtualControllerServerID = server.ID, CommunicationServerID = communicationServer.ID });
+            var floor = _fixture.Store(new Floor { Name = "Hall floor", FloorNumber = 1, VirtualControllerID = group.ID });
+            var edited = _fixture.Store(new KoneGroupControllerDop { Name = "Hall DOP", KoneDopID = 1, FloorID = floor.ID, VirtualControllerID = group.ID });
+            var deleted = _fixture.Store(new KoneGroupControllerDop { Name = "Gate DOP", KoneDopID = 2, FloorID = floor.ID, VirtualControllerID = group.ID });
+            OnMainWindow((services, loader, window) =>
+            {
+                var tree = (Views.AccessConfigurationTreeView)services.GetService<IViewPresenterManager>().GetPresenterInstance<IAccessConfigurationTreeViewPresenter>(null).View;
+                var list = TreeList(tree);
+                ExpandAll(list, 6);
+                BarItem Item(string caption, string command) => Menu(tree, list, list.NodesIterator.All.First(n => (n.Tag as TreeNodeData)?.Caption == caption))
+                    .ItemLinks.Cast<BarItemLink>().Select(l => l.Item).Single(i => i.Caption == command && i.Enabled && i.IsVisible);
+                RunDialog(() => Item(edited.ID + " - Hall DOP", "PopupMenuItemEditText").PerformClick(), dialog => Ok(dialog, "txtDopName", "Lobby DOP"));
+                Item(deleted.ID + " - Gate DOP", "PopupMenuItemDeleteText").PerformClick();
+                var shown = Captions(list);
+                var dops = _fixture.ServerProxy.GetService<IKoneGroupControllerDopProxyService>();
+
+                Assert.Equal("Lobby DOP", dops.GetById(edited.ID).Name);
+                Assert.Contains(edited.ID + " - Lobby DOP", shown);
+                Assert.Null(dops.GetById(deleted.ID));
+                Assert.DoesNotContain(deleted.ID + " - Gate DOP", shown);
+                Assert.Empty(loader.Errors);
+            });
+        }
+
+        [Fact]
+        public void A_server_an_otis_floor_and_a_kone_dop_added_from_their_lists_show_under_their_folders_when_current()
+        {
+            var communicationServer = _fixture.Store(new Dratara.Domain.Communication.Entities.CommunicationServer { Name = "Tower service", ServiceAddress = "127.0.0.1", ServicePort = 1 });
+            var server = _fixture.Store(new Dratara.Domain.Common.Entities.VirtualControllerServer { Name = "Tower server", CommunicationServerID = communicationServer.ID });
+            var otis = _fixture.Store(new VirtualController { Name = "Tower otis", Type = VirtualControllerTypes.OTIS_VIRTUAL_CONTROLLER, VirtualControllerServerID = server.ID, CommunicationServerID = communicationServer.ID });
+            var kone = _fixture.Store(new VirtualController { Name = "Tower kone", Type = VirtualControllerTypes.KONE_GROUP_CONTROLLER_VIRTUAL_CONTROLLER, VirtualControllerServerID = server.ID, CommunicationServerID = communicationServer.ID });
+            var ground = _fixture.Store(new Floor { Name = "Tower ground", FloorNumber = 0, VirtualControllerID = otis.ID });
+            OnMainWindow((services, loader, window) =>
+            {
+                var tree = (Views.AccessConfigurationTreeView)services.GetService<IViewPresenterManager>().GetPresenterInstance<IAccessConfigurationTreeViewPresenter>(null).View;
+                var list = TreeList(tree);
+                ExpandAll(list, 5);
+                // the folder, open and current, opens its document, whose list adds
+                T Open<T>(Type folder, int id) where T : class
+                {
+                    var node = list.NodesIterator.All.Single(n => n.Tag is TreeNodeData data && data.ViewType == folder && Equals(data.Id ?? data.ParentIdentity, id));
+                    node.Expanded = true;
+                    list.FocusedNode = node;
+                    AutomationScreensFixture.Pump();
+                    Raise(tree, node, v => v.OnOpenDocumentCommand());
+                    AutomationScreensFixture.Pump();
+                    return loader.MainView.MdiChildren.Select(f => Presenter<T>(f)).Last(p => p != null);
+                }
+                var servers = Open<VirtualControllerServerServerListViewPresenter>(typeof(Dratara.Racs.Application.Views.TreeView.IRootVirtualControllerServersTreeNodeView), communicationServer.ID);
+                RunDialog(servers.OnAddCommand, dialog => Ok(dialog, "txtName", "Tower annex"));
+                var floors = Open<FloorListViewPresenter>(typeof(Dratara.Racs.Application.Views.TreeView.IRootFloorTreeNodeView), otis.ID);
+                Focus(floors, ground.ID);
+                RunDialog(floors.OnAddCommand, dialog =>
+                {
+                    AutomationScreensFixture.Find<TextBox>(dialog, "Name").Text = "Tower roof";
+                    AutomationScreensFixture.Find<SimpleButton>(dialog, "btnOK").PerformClick();
+                });
+                var dops = Open<KoneGroupControllerDopListViewPresenter>(typeof(Dratara.Racs.Application.Views.TreeView.IRootKoneGroupControllerDopTreeNodeView), kone.ID);
+                RunDialog(dops.OnAddCommand, dialog => Ok(dialog, "txtDopName", "Tower DOP"));
+                var shown = Captions(list);
+
+                Assert.Contains(shown, c => c.Contains(" - Tower annex"));
+                Assert.Contains(shown, c => c.EndsWith(" - Tower roof"));
+                Assert.Contains(shown, c => c.EndsWith(" - Tower DOP"));
+                Assert.Empty(loader.Errors);
+            });
+        }
+
         /// <summary>Selects the object's tree node and deletes the object's row in the open document of the list presenter's type.</summary>
         private static void Delete<T>(Loader loader, TreeList tree, string caption) where T : class, Dratara.Application.Views.StandardView.Core.IListViewEvents
         {
@@ -367,7 +440,7 @@ namespace Dratara.Racs.Presentation.WindowsForms.Tests
         {
             var grid = AutomationScreensFixture.Find<DevExpress.XtraGrid.GridControl>((Control)list.View);
             var view = (DevExpress.XtraGrid.Views.Grid.GridView)grid.MainView;
-            view.FocusedRowHandle = Enumerable.Range(0, view.RowCount).Single(r => (view.GetRow(r) as AccessCredential)?.ID == id);
+            view.FocusedRowHandle = Enumerable.Range(0, view.RowCount).Single(r => Equals(view.GetRow(r)?.GetType().GetProperty("ID").GetValue(view.GetRow(r)), id));
             AutomationScreensFixture.Pump();
         }
 
