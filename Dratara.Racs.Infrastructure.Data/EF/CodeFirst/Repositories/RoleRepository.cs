@@ -46,8 +46,9 @@ namespace Dratara.Racs.Infrastructure.Data.EF.CodeFirst.Repositories
         }
 
         /// <summary>
-        /// A deleted role takes its grants with it. A role an operator holds (linked as "Operator.Roles", a relation
-        /// the model does not map) is refused as one other objects are linked to, unless they are to be unlinked.
+        /// A deleted role takes its grants and its operators' links with it. A role an operator (not marked deleted) holds
+        /// (linked as "Operator.Roles", a relation the model does not map) is refused as one other objects are linked to,
+        /// unless they are to be unlinked.
         /// </summary>
         public override void Delete(Role entity, bool autoUnlinkRelatedObjects, bool clientWins)
         {
@@ -55,7 +56,8 @@ namespace Dratara.Racs.Infrastructure.Data.EF.CodeFirst.Repositories
             {
                 var relation = typeof(Operator).Name + "." + RacsCommandPermissionValidator.OperatorRoles;
                 var holders = context.Set<EntityLink>().Where(l => l.Relation == relation && l.RightID == entity.ID).ToList();
-                if (holders.Count > 0 && !autoUnlinkRelatedObjects)
+                var holderIds = holders.Select(l => l.LeftID).ToList();
+                if (!autoUnlinkRelatedObjects && context.Set<Operator>().Any(o => holderIds.Contains(o.ID) && !o.ModificationInfo.Deleted))
                     throw new UnlinkRelatedObjectsException("Operators hold the role.");
                 base.Delete(entity, autoUnlinkRelatedObjects, clientWins);
                 context.Set<EntityLink>().RemoveRange(holders);
