@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.Linq;
 using System.Windows.Forms;
 using Dratara.Application.Presenters.Core;
@@ -265,6 +266,39 @@ namespace Dratara.Racs.Application.Presenters.StandardView.Tests
             Assert.Equal(proxy.GetService<ISystemObjectsService>().GetAll().Count,
                 ScreensHost.Find<DevExpress.XtraEditors.ImageComboBoxEdit>(details, "cmbObjectType").Properties.Items.Count);
             details.FindForm().Close();
+        }
+
+        /// <summary>The event log's history as the main window opens it, with the toolbar's look-up whose rows are of the type given.</summary>
+        private (EventLogEntryMasterDetailsViewPresenter Presenter, Presentation.WindowsForms.Common.Views.EventLogEntryListView List, DevExpress.XtraEditors.LookUpEdit Box) History<TRow>(
+            Dratara.Application.Services.Core.ServiceContainer services)
+        {
+            var presenter = new EventLogEntryMasterDetailsViewPresenter(services, "history");
+            presenter.ShowView(ShowMode.Default, new EventLogEntryMasterDetailsViewParameters { ParametersType = EventLogEntryMasterDetailsViewType.History });
+            ScreensHost.Pump();
+            var list = (Presentation.WindowsForms.Common.Views.EventLogEntryListView)((IEventLogEntryMasterDetailsView)presenter.View).ListView;
+            IEnumerable<Control> All(Control parent) => parent.Controls.Cast<Control>().SelectMany(c => new[] { c }.Concat(All(c)));
+            return (presenter, list, All(list).OfType<DevExpress.XtraEditors.LookUpEdit>().Single(l => l.Properties.DataSource is IEnumerable<TRow>));
+        }
+
+        [Fact]
+        public void A_layout_deleted_in_the_event_log_is_no_longer_listed_when_its_layouts_box_opens()
+        {
+            var services = ScreensHost.CreateServices(_database);
+            var eventLog = services.GetService<Dratara.Application.Services.Core.ServerProxy.IServerProxy>().GetService<IEventLogProxyService>();
+            eventLog.InsertEventLogViewLayout(new EventLogViewLayout { DisplayName = "Kept layout" });
+            var goneId = eventLog.InsertEventLogViewLayout(new EventLogViewLayout { DisplayName = "Gone layout" });
+            var (_, list, box) = History<EventLogViewLayout>(services);
+
+            box.EditValue = goneId;
+            list.OnDeleteViewLayoutCommand();
+            box.ShowPopup();
+            ScreensHost.Pump();
+
+            var shown = ScreensHost.Find<ComboBox>(box).Items.Cast<object>().Select(i => i.ToString()).ToList();
+            box.ClosePopup();
+            Assert.Contains("Kept layout", shown);
+            Assert.DoesNotContain("Gone layout", shown);
+            list.FindForm().Close();
         }
     }
 }

@@ -171,6 +171,9 @@ namespace DevExpress.XtraEditors
         protected override object ItemValue(int index) => Properties.GetKeyOfRow(Properties.Rows[index]);
         protected override int IndexOfValue(object value) => Properties.IndexOfKey(value);
         protected override void OnSelectedIndexChangedCore() { }
+        // The list opens on the data source's rows as they are now, not as they were when it was set.
+        protected override void ShowPopupCore() { Properties.ForceInitialize(); base.ShowPopupCore(); }
+
 
         /// <summary>The data source row of the current value, or null.</summary>
         public object GetSelectedDataRow() => Properties.GetDataSourceRowByKeyValue(EditValue);
