@@ -300,5 +300,27 @@ namespace Dratara.Racs.Application.Presenters.StandardView.Tests
             Assert.DoesNotContain("Gone layout", shown);
             list.FindForm().Close();
         }
+
+        [Fact]
+        public void Ctrl_Delete_in_the_event_logs_filters_box_goes_back_to_no_filter_and_all_entries()
+        {
+            _database.Save(new EventLogEntry { LoggedOn = new DateTime(2032, 4, 1, 8, 0, 0), EventName = "in the filter" },
+                new EventLogEntry { LoggedOn = new DateTime(2032, 5, 1, 8, 0, 0), EventName = "out of the filter" });
+            var services = ScreensHost.CreateServices(_database);
+            var filterId = services.GetService<Dratara.Application.Services.Core.ServerProxy.IServerProxy>().GetService<IEventLogProxyService>()
+                .InsertFilter(new EventLogFilter { Name = "April 2032", TimeRangeStart = new DateTime(2032, 4, 1), TimeRangeEnd = new DateTime(2032, 4, 30) });
+            var (_, list, box) = History<EventLogFilter>(services);
+            box.EditValue = filterId;
+            ScreensHost.Pump();
+            Assert.DoesNotContain(list.EntriesOnView, e => e.EventName == "out of the filter");
+
+            typeof(Control).GetMethod("OnKeyDown", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic)
+                .Invoke(ScreensHost.Find<ComboBox>(box), new object[] { new KeyEventArgs(Keys.Control | Keys.Delete) });
+            ScreensHost.Pump();
+
+            Assert.Equal(0, list.FilterId);
+            Assert.Contains(list.EntriesOnView, e => e.EventName == "out of the filter");
+            list.FindForm().Close();
+        }
     }
 }

@@ -174,6 +174,14 @@ namespace DevExpress.XtraEditors
         // The list opens on the data source's rows as they are now, not as they were when it was set.
         protected override void ShowPopupCore() { Properties.ForceInitialize(); base.ShowPopupCore(); }
 
+        // A look-up that allows null input is cleared with Ctrl+Delete or Ctrl+0.
+        protected override void OnKeyDown(KeyEventArgs e)
+        {
+            base.OnKeyDown(e);
+            if (e.Handled || Properties.AllowNullInput == DefaultBoolean.False || (e.KeyData != (Keys.Control | Keys.Delete) && e.KeyData != (Keys.Control | Keys.D0))) return;
+            OnUserValue(null);
+            e.Handled = true;
+        }
 
         /// <summary>The data source row of the current value, or null.</summary>
         public object GetSelectedDataRow() => Properties.GetDataSourceRowByKeyValue(EditValue);
