@@ -322,5 +322,31 @@ namespace Dratara.Racs.Application.Presenters.StandardView.Tests
             Assert.Contains(list.EntriesOnView, e => e.EventName == "out of the filter");
             list.FindForm().Close();
         }
+
+        [Fact]
+        public void A_right_click_on_an_event_log_column_header_shows_the_column_menu_and_not_the_lists_row_menu()
+        {
+            var (_, list, _) = History<EventLogViewLayout>(ScreensHost.CreateServices(_database));
+            var grid = ScreensHost.Find<DevExpress.XtraGrid.GridControl>(list);
+            var table = (DataGridView)typeof(DevExpress.XtraGrid.GridControl).GetProperty("Table", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).GetValue(grid);
+            var menus = new List<DevExpress.XtraGrid.Views.Grid.GridMenuType>();
+            ((DevExpress.XtraGrid.Views.Grid.GridView)grid.MainView).PopupMenuShowing += (s, e) => menus.Add(e.MenuType);
+
+            var header = table.GetCellDisplayRectangle(table.FirstDisplayedScrollingColumnIndex, -1, false).Location + new System.Drawing.Size(2, 2);
+            foreach (var raise in new[] { "OnMouseDown", "OnMouseUp" })
+            {
+                typeof(DataGridView).GetMethod(raise, System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic)
+                    .Invoke(table, new object[] { new MouseEventArgs(MouseButtons.Right, 1, header.X, header.Y, 0) });
+            }
+            ScreensHost.Pump();
+
+            var rowMenu = (DevExpress.XtraBars.PopupMenu)typeof(Dratara.Presentation.WindowsForms.StandardView.Core.ListView)
+                .GetField("popupMenu", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).GetValue(list);
+            var rowMenuShown = rowMenu.Visible;
+            rowMenu.HidePopup();
+            Assert.Equal(DevExpress.XtraGrid.Views.Grid.GridMenuType.Column, Assert.Single(menus));
+            Assert.False(rowMenuShown);
+            list.FindForm().Close();
+        }
     }
 }
