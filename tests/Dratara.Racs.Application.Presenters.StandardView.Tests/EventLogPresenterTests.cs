@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.Linq;
 using System.Windows.Forms;
 using Dratara.Application.Presenters.Core;
@@ -281,6 +282,87 @@ namespace Dratara.Racs.Application.Presenters.StandardView.Tests
             Assert.Equal(proxy.GetService<ISystemObjectsService>().GetAll().Count,
                 ScreensHost.Find<DevExpress.XtraEditors.ImageComboBoxEdit>(details, "cmbObjectType").Properties.Items.Count);
             details.FindForm().Close();
+        }
+
+        /// <summary>The event log's history as the main window opens it, with the toolbar's look-up whose rows are of the type given.</summary>
+        private (EventLogEntryMasterDetailsViewPresenter Presenter, Presentation.WindowsForms.Common.Views.EventLogEntryListView List, DevExpress.XtraEditors.LookUpEdit Box) History<TRow>(
+            Dratara.Application.Services.Core.ServiceContainer services)
+        {
+            var presenter = new EventLogEntryMasterDetailsViewPresenter(services, "history");
+            presenter.ShowView(ShowMode.Default, new EventLogEntryMasterDetailsViewParameters { ParametersType = EventLogEntryMasterDetailsViewType.History });
+            ScreensHost.Pump();
+            var list = (Presentation.WindowsForms.Common.Views.EventLogEntryListView)((IEventLogEntryMasterDetailsView)presenter.View).ListView;
+            IEnumerable<Control> All(Control parent) => parent.Controls.Cast<Control>().SelectMany(c => new[] { c }.Concat(All(c)));
+            return (presenter, list, All(list).OfType<DevExpress.XtraEditors.LookUpEdit>().Single(l => l.Properties.DataSource is IEnumerable<TRow>));
+        }
+
+        [Fact]
+        public void A_layout_deleted_in_the_event_log_is_no_longer_listed_when_its_layouts_box_opens()
+        {
+            var services = ScreensHost.CreateServices(_database);
+            var eventLog = services.GetService<Dratara.Application.Services.Core.ServerProxy.IServerProxy>().GetService<IEventLogProxyService>();
+            eventLog.InsertEventLogViewLayout(new EventLogViewLayout { DisplayName = "Kept layout" });
+            var goneId = eventLog.InsertEventLogViewLayout(new EventLogViewLayout { DisplayName = "Gone layout" });
+            var (_, list, box) = History<EventLogViewLayout>(services);
+
+            box.EditValue = goneId;
+            list.OnDeleteViewLayoutCommand();
+            box.ShowPopup();
+            ScreensHost.Pump();
+
+            var shown = ScreensHost.Find<ComboBox>(box).Items.Cast<object>().Select(i => i.ToString()).ToList();
+            box.ClosePopup();
+            Assert.Contains("Kept layout", shown);
+            Assert.DoesNotContain("Gone layout", shown);
+            list.FindForm().Close();
+        }
+
+        [Fact]
+        public void Ctrl_Delete_in_the_event_logs_filters_box_goes_back_to_no_filter_and_all_entries()
+        {
+            _database.Save(new EventLogEntry { LoggedOn = new DateTime(2032, 4, 1, 8, 0, 0), EventName = "in the filter" },
+                new EventLogEntry { LoggedOn = new DateTime(2032, 5, 1, 8, 0, 0), EventName = "out of the filter" });
+            var services = ScreensHost.CreateServices(_database);
+            var filterId = services.GetService<Dratara.Application.Services.Core.ServerProxy.IServerProxy>().GetService<IEventLogProxyService>()
+                .InsertFilter(new EventLogFilter { Name = "April 2032", TimeRangeStart = new DateTime(2032, 4, 1), TimeRangeEnd = new DateTime(2032, 4, 30) });
+            var (_, list, box) = History<EventLogFilter>(services);
+            box.EditValue = filterId;
+            ScreensHost.Pump();
+            Assert.DoesNotContain(list.EntriesOnView, e => e.EventName == "out of the filter");
+
+            typeof(Control).GetMethod("OnKeyDown", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic)
+                .Invoke(ScreensHost.Find<ComboBox>(box), new object[] { new KeyEventArgs(Keys.Control | Keys.Delete) });
+            ScreensHost.Pump();
+
+            Assert.Equal(0, list.FilterId);
+            Assert.Contains(list.EntriesOnView, e => e.EventName == "out of the filter");
+            list.FindForm().Close();
+        }
+
+        [Fact]
+        public void A_right_click_on_an_event_log_column_header_shows_the_column_menu_and_not_the_lists_row_menu()
+        {
+            var (_, list, _) = History<EventLogViewLayout>(ScreensHost.CreateServices(_database));
+            var grid = ScreensHost.Find<DevExpress.XtraGrid.GridControl>(list);
+            var table = (DataGridView)typeof(DevExpress.XtraGrid.GridControl).GetProperty("Table", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).GetValue(grid);
+            var menus = new List<DevExpress.XtraGrid.Views.Grid.GridMenuType>();
+            ((DevExpress.XtraGrid.Views.Grid.GridView)grid.MainView).PopupMenuShowing += (s, e) => menus.Add(e.MenuType);
+
+            var header = table.GetCellDisplayRectangle(table.FirstDisplayedScrollingColumnIndex, -1, false).Location + new System.Drawing.Size(2, 2);
+            foreach (var raise in new[] { "OnMouseDown", "OnMouseUp" })
+            {
+                typeof(DataGridView).GetMethod(raise, System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic)
+                    .Invoke(table, new object[] { new MouseEventArgs(MouseButtons.Right, 1, header.X, header.Y, 0) });
+            }
+            ScreensHost.Pump();
+
+            var rowMenu = (DevExpress.XtraBars.PopupMenu)typeof(Dratara.Presentation.WindowsForms.StandardView.Core.ListView)
+                .GetField("popupMenu", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).GetValue(list);
+            var rowMenuShown = rowMenu.Visible;
+            rowMenu.HidePopup();
+            Assert.Equal(DevExpress.XtraGrid.Views.Grid.GridMenuType.Column, Assert.Single(menus));
+            Assert.False(rowMenuShown);
+            list.FindForm().Close();
         }
     }
 }
