@@ -227,7 +227,7 @@ namespace Dratara.Racs.Application.Services.Data
 
         public AccessUserVisitor GetVisitorTreeListItemById(int id)
         {
-            return GetVisitorListItemById(id);
+            return GetTreeListItemById(id) as AccessUserVisitor;
         }
 
         public AccessUserVisitor GetVisitorTemplate()

@@ -3,11 +3,17 @@ using System.Windows.Forms;
 using DevExpress.XtraEditors;
 using DevExpress.XtraGrid;
 using DevExpress.XtraGrid.Views.Grid;
+using Dratara.Application.Commands.CommandManager;
 using Dratara.Application.Presenters.Core;
 using Dratara.Application.Presenters.StandardView.Core;
 using Dratara.Application.Services.Core.ServerProxy;
+using Dratara.Application.Services.Images;
+using Dratara.Application.Tests;
+using Dratara.Presentation.WindowsForms.Core.ServicesCache;
 using Dratara.Racs.Application.Presenters.StandardView.Common;
 using Dratara.Racs.Application.Services.Data;
+using Dratara.Racs.Application.Presenters.TreeView;
+using Dratara.Racs.Application.Views.TreeView;
 using Dratara.Racs.Domain.MainModule.Entities;
 using Dratara.Racs.Infrastructure.Data.Tests;
 using Xunit;
@@ -89,6 +95,27 @@ namespace Dratara.Racs.Application.Presenters.StandardView.Tests
             var stored = services.GetService<IServerProxy>().GetService<IAccessUserPersonProxyService>().GetById(person.ID);
             Assert.Equal(3, stored.FobsLimit);
             Assert.Equal(new[] { "Morning" }, stored.CustomFieldValues.Where(v => v.DefinitionID == shift.ID).Select(v => v.Value));
+        }
+
+        [Fact]
+        public void AVisitorsTreeNodeShowsTheVisitorWithItsAssetsAfterItsEditDialogsOK()
+        {
+            var services = ScreensHost.CreateServices(_database);
+            services.AddService<ICommandManager>(new CommandManager(services));
+            services.AddService<ISystemImageService>(ViewServicesCache.SystemImageService);
+            var visitor = new AccessUserVisitor { Name = "Val Guest" };
+            var asset = new AccessUserAsset { Name = "Visitor lanyard" };
+            _database.Save(visitor, asset);
+            services.GetService<IServerProxy>().GetService<IAccessUserPersonProxyService>().AssignAssets(visitor.ID, new[] { asset.ID });
+            var tree = new RecordingTreeView { CurrentNodeId = visitor.ID };
+            var view = new AccessUserVisitorTreeNodeView(tree);
+            var node = new AccessUserVisitorTreeNodeViewPresenter(services, null) { View = view };
+            view.OnSelect();
+
+            Assert.True(ScreensHost.RunDialog(node.OnEditCommand, dialog =>
+                ScreensHost.Find<SimpleButton>(dialog, "btnOK").PerformClick()));
+            Assert.Null(tree.Error);
+            Assert.Equal(2, node.GetNodeData().ChildNodesCount);
         }
 
         [Fact]
