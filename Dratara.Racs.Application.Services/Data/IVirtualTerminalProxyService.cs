@@ -23,6 +23,8 @@ namespace Dratara.Racs.Application.Services.Data
 
         void DeleteOutput(int virtualTerminalOutputTreeNodeViewId);
 
+        IList<VirtualTerminal> GetAllListItems();
+
         VirtualTerminalFunctionKey GetFunctionKeyById(int id);
 
         IList<VirtualTerminalFunctionKey> GetFunctionKeys(int virtualTerminalId);

@@ -159,6 +159,24 @@ namespace Dratara.Racs.Application.Presenters.StandardView.Tests
         }
 
         [Fact]
+        public void The_assets_lists_hired_by_and_terminal_columns_name_the_persons_and_the_virtual_terminals()
+        {
+            var person = new AccessUserPerson { Name = "Hal 94" };
+            var terminal = new HireVirtualTerminal { Name = "Desk 94", VirtualController = new VirtualController { Name = "Hire 94",
+                VirtualControllerServer = new Dratara.Domain.Common.Entities.VirtualControllerServer { Name = "Server 94" } } };
+            var asset = new AccessUserAsset { Name = "Drill 94" };
+            _database.Save(person, terminal, asset);
+
+            OnDocument(new AccessUserAssetMasterDetailsViewPresenter(_services, null), MasterDetailsViewParametersType.Data, asset.ID, view =>
+            {
+                var columns = ((DevExpress.XtraGrid.Views.Grid.GridView)ScreensHost.Find<GridControl>(ScreensHost.Find<WinFormsViews.AccessUserAssetListView>(view)).MainView).Columns;
+                Assert.Equal("Hal 94", columns["HiredByID"].ColumnEdit.GetDisplayText(person.ID));
+                Assert.Equal("Hal 94", columns["ReturnedByID"].ColumnEdit.GetDisplayText(person.ID));
+                Assert.Equal("Desk 94", columns["LastHireVirtualTerminalID"].ColumnEdit.GetDisplayText(terminal.ID));
+            });
+        }
+
+        [Fact]
         public void The_card_box_dialog_shows_the_factors_values_and_the_wizards_person_choice_their_external_identifiers()
         {
             var credential = new AccessCredential { Name = "Card 92" };

@@ -1,4 +1,5 @@
 using System.Collections.Generic;
+using System.Linq;
 using Dratara.Application.Presenters.Core;
 using Dratara.Application.Presenters.StandardView.Core;
 using Dratara.Application.Services.Core.ServerProxy;
@@ -40,6 +41,8 @@ namespace Dratara.Racs.Application.Presenters.StandardView
             var proxy = Services.GetService<IServerProxy>();
             ListView.FillAssetTypes(proxy.GetService<IAccessUserAssetTypeProxyService>().GetAllListItems());
             ListView.FillGroups(proxy.GetService<IAccessUserGroupProxyService>().GetAllListItems());
+            ListView.FillPersons(proxy.GetService<IAccessUserPersonProxyService>().GetAllListItems());
+            ListView.FillVirtualTerminals(proxy.GetService<IVirtualTerminalProxyService>().GetAllListItems().ToList());
             ListView.FillControls(entities);
         }
 

@@ -14,6 +14,9 @@ namespace Dratara.Racs.Domain.MainModule.Entities
 
         public int? DepartmentID { get; set; }
 
+        /// <summary>The name under which the assets list shows who hired or returned an asset.</summary>
+        public string DisplayName => Name;
+
         public string DirectoryServiceGuid { get; set; }
 
         public static object Empty { get; set; }

@@ -20,6 +20,9 @@ namespace Dratara.Racs.Domain.MainModule.Entities
         /// <summary>The name the tree captions and look-ups show (its name, as a network's).</summary>
         public string UserFriendlyName => Name;
 
+        /// <summary>The name under which the assets list shows the terminal an asset was last hired at.</summary>
+        public string DisplayName => Name;
+
         public bool? IsOnline { get; set; }
 
         public string OnlineStateDisplayText { get; set; }
