@@ -311,6 +311,28 @@ namespace Dratara.Racs.Application.Presenters.StandardView.Tests
             view.FindForm().Close();
         }
 
+        [Fact]
+        public void The_custom_field_definition_dialog_defines_a_text_field()
+        {
+            object result = null;
+            var presenter = new CustomFieldDefinitionAddViewPresenter(_services, null);
+
+            OnDialog<WinFormsViews.CustomFieldDefinitionAddView>(add =>
+            {
+                Find<TextEdit>(add, "txtName").Text = "Car plate";
+                Find<TextEdit>(add, "txtScreenLabel").Text = "Plate";
+                Find<ImageComboBoxEdit>(add, "cmbTargetObject").SelectedIndex = 0;
+                var type = Find<ImageComboBoxEdit>(add, "cmbFieldType");
+                type.EditValue = type.Properties.Items.Cast<DevExpress.XtraEditors.Controls.ImageComboBoxItem>().Single(i => i.Description == "Text").Value;
+                Find<SimpleButton>(add, "btnOK").PerformClick();
+            });
+            presenter.ShowDialog(r => result = r);
+
+            Assert.Equal(AddViewDialogResult.Success, result);
+            var added = _services.GetService<IServerProxy>().GetService<ICustomFieldDefinitionProxyService>().GetById(presenter.AddedRowId);
+            Assert.Equal(CustomFieldTypeEnum.Text, added.FieldType);
+        }
+
         private Control ShowModes()
         {
             var list = new TimeAttendanceModeListViewPresenter(_services, null);

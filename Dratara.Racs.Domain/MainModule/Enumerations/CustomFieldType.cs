@@ -4,5 +4,6 @@ namespace Dratara.Racs.Domain.MainModule.Enumerations
     {
         Boolean,
         Values,
+        Text,
     }
 }
