@@ -333,6 +333,32 @@ namespace Dratara.Racs.Application.Presenters.StandardView.Tests
             Assert.Equal(CustomFieldTypeEnum.Text, added.FieldType);
         }
 
+        [Fact]
+        public void The_ta_entry_format_list_offers_no_add_or_edit_and_deletes_the_focused_format()
+        {
+            var formats = _services.GetService<IServerProxy>().GetService<ITaEntryFormatProxyService>();
+            var id = formats.Insert(new TaEntryFormat { Name = "Payroll export" });
+            _services.AddService<Dratara.Application.Commands.CommandManager.ICommandManager>(Dratara.Application.Commands.CommandManager.CommandManager.CreatorCallback(_services));
+            var list = new TaEntryFormatListViewPresenter(_services, null);
+            list.ShowView(ShowMode.Document, new MasterDetailsViewParameters());
+            Pump();
+            var view = (Control)list.View;
+            var grid = (GridView)Find<GridControl>(view).MainView;
+            grid.FocusedRowHandle = Enumerable.Range(0, grid.RowCount).Single(h => ((TaEntryFormat)grid.GetRow(h)).ID == id);
+            Pump();
+            var toolbar = Find<ListControlToolbar>(view);
+
+            Assert.False(toolbar.btnAdd.Enabled && toolbar.btnAdd.Visibility != DevExpress.XtraBars.BarItemVisibility.Never);
+            Assert.False(toolbar.btnEdit.Enabled && toolbar.btnEdit.Visibility != DevExpress.XtraBars.BarItemVisibility.Never);
+            _viewLoader.Error = null;
+            toolbar.btnAdd.PerformClick();
+            toolbar.btnEdit.PerformClick();
+            Assert.Null(_viewLoader.Error);
+            toolbar.btnDelete.PerformClick();
+            Assert.Null(formats.GetById(id));
+            view.FindForm().Close();
+        }
+
         private Control ShowModes()
         {
             var list = new TimeAttendanceModeListViewPresenter(_services, null);

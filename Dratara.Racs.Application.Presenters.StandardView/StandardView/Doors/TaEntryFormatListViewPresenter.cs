@@ -2,6 +2,7 @@ using System;
 using System.Collections;
 using System.Collections.Generic;
 using System.Linq;
+using Dratara.Application.Commands;
 using Dratara.Application.Presenters.Core;
 using Dratara.Application.Presenters.StandardView.Core;
 using Dratara.Application.Services.Core.ServerProxy;
@@ -17,7 +18,7 @@ using IServiceProvider = Dratara.Application.Services.Core.IServiceProvider;
 namespace Dratara.Racs.Application.Presenters.StandardView
 {
     /// <summary>
-    /// The time-attendance entry formats: add, edit, delete.
+    /// The time-attendance entry formats: delete.
     /// </summary>
     [ViewPresenter]
     public class TaEntryFormatListViewPresenter : EntityListViewPresenter<ITaEntryFormatListView, TaEntryFormat>, ITaEntryFormatListViewEvents
@@ -28,6 +29,10 @@ namespace Dratara.Racs.Application.Presenters.StandardView
         }
 
         public override short SystemObjectCode => (short)RacsSystemObjectCodes.TaEntryFormat;
+
+        /// <summary>No view adds or edits a format (their dialogs are left out): Add and Edit are not offered.</summary>
+        public override CommandState GetCommandState(ICommand command) =>
+            command.CommandCode == CommandCodes.Add || command.CommandCode == CommandCodes.Edit ? CommandState.Hidden : base.GetCommandState(command);
 
         private ITaEntryFormatProxyService FormatService
         {
