@@ -129,9 +129,7 @@ namespace Dratara.Racs.Application.Presenters.TreeView
       AssignAccessUserAssetsCommandState = CommandState.Enabled;
       ShowPersonOnlineEditCommandState = CommandState.Enabled;
       ShowPersonOnlineDeleteCommandState = CommandState.Enabled;
-      // Card printing starts out disabled. Other code must enable it through
-      // PrintUserCardCommandState.
-      PrintUserCardCommandState = CommandState.Disabled;
+      PrintUserCardCommandState = CommandState.Enabled;
       FindUserCommandState = CommandState.Enabled;
     }
 

@@ -111,14 +111,13 @@ namespace Dratara.Racs.Application.Presenters.TreeView
         #region Init
 
         /// <summary>
-        /// The print command starts disabled. The reset anti-passback state is not set here and
-        /// keeps its default value.
+        /// The reset anti-passback state is not set here and keeps its default value.
         /// </summary>
         private void InitCommandStates()
         {
             AssignAccessCredentialsCommandState = CommandState.Enabled;
             AssignAccessUserAssetsCommandState = CommandState.Enabled;
-            PrintUserCardCommandState = CommandState.Disabled;
+            PrintUserCardCommandState = CommandState.Enabled;
             FindUserCommandState = CommandState.Enabled;
         }
 
