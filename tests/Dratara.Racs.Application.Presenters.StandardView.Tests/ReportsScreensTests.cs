@@ -291,6 +291,33 @@ namespace Dratara.Racs.Application.Presenters.StandardView.Tests
         }
 
         [Fact]
+        public void The_attendance_report_s_persons_filter_shows_the_persons_in_its_open_popup()
+        {
+            _fixture.Store(new AccessUserPerson { Name = "Lena Popup" });
+            _fixture.Store(new AccessUserPerson { Name = "Marek Popup" });
+            var presenter = new AttendanceReportViewPresenter(_fixture.Services(), null);
+            presenter.ShowView(ShowMode.Document);
+            Pump();
+            var view = (System.Windows.Forms.Control)presenter.View;
+            var list = Find<DevExpress.XtraEditors.CheckedListBoxControl>(view);
+            Find<DevExpress.XtraEditors.CheckEdit>(view, "checkPersons").Checked = true;
+            Find<DevExpress.XtraEditors.PopupContainerEdit>(view, "popupSelectObjects").ShowPopup();
+            Pump();
+
+            var popup = list.Parent;
+            while (!(popup is System.Windows.Forms.ToolStripDropDown))
+            {
+                popup = popup.Parent;
+            }
+            Assert.True(popup.RectangleToScreen(popup.ClientRectangle).Contains(list.RectangleToScreen(list.ClientRectangle)));
+            var shown = Enumerable.Range(0, list.Items.Count).Select(list.GetItemText).ToList();
+            Assert.Contains("Lena Popup", shown);
+            Assert.Contains("Marek Popup", shown);
+            ((System.Windows.Forms.ToolStripDropDown)popup).Close();
+            view.FindForm().Close();
+        }
+
+        [Fact]
         public void The_detailed_users_report_lists_each_person_with_the_rights_assigned()
         {
             var person = _fixture.Store(new AccessUserPerson { Name = "Ivo Novak" });

@@ -48,6 +48,7 @@ namespace Dratara.Racs.Application.Presenters.StandardView
             _zones = Zones.GetAll();
             Report.FillAttendanceZones(_zones);
             Report.SelectFirstAttendanceZoneWithoutRaisingEvent();
+            Report.HideVisitorAndAssetOptions();
         }
 
         public void OnLoadCommand()

@@ -681,6 +681,7 @@ namespace DevExpress.XtraEditors
             content.OwnerEdit = this;
             var previousParent = content.Parent;
             content.Visible = true;
+            content.Location = Point.Empty;
             var host = new ToolStripControlHost(content) { AutoSize = false, Size = content.Size, Margin = Padding.Empty, Padding = Padding.Empty };
             dropDown = new ToolStripDropDown { AutoSize = false, Size = content.Size, Padding = Padding.Empty };
             dropDown.Items.Add(host);
