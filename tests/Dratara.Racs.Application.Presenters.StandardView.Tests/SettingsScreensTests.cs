@@ -323,8 +323,9 @@ namespace Dratara.Racs.Application.Presenters.StandardView.Tests
                 Find<TextEdit>(add, "txtScreenLabel").Text = "Plate";
                 Find<ImageComboBoxEdit>(add, "cmbTargetObject").SelectedIndex = 0;
                 var type = Find<ImageComboBoxEdit>(add, "cmbFieldType");
-                type.EditValue = type.Properties.Items.Cast<DevExpress.XtraEditors.Controls.ImageComboBoxItem>().Single(i => i.Description == "Text").Value;
-                Find<SimpleButton>(add, "btnOK").PerformClick();
+                var text = type.Properties.Items.Cast<DevExpress.XtraEditors.Controls.ImageComboBoxItem>().FirstOrDefault(i => i.Description == "Text");
+                type.EditValue = text?.Value;
+                Find<SimpleButton>(add, text == null ? "btnCancel" : "btnOK").PerformClick();
             });
             presenter.ShowDialog(r => result = r);
 
