@@ -311,6 +311,55 @@ namespace Dratara.Racs.Application.Presenters.StandardView.Tests
             view.FindForm().Close();
         }
 
+        [Fact]
+        public void The_custom_field_definition_dialog_defines_a_text_field()
+        {
+            object result = null;
+            var presenter = new CustomFieldDefinitionAddViewPresenter(_services, null);
+
+            OnDialog<WinFormsViews.CustomFieldDefinitionAddView>(add =>
+            {
+                Find<TextEdit>(add, "txtName").Text = "Car plate";
+                Find<TextEdit>(add, "txtScreenLabel").Text = "Plate";
+                Find<ImageComboBoxEdit>(add, "cmbTargetObject").SelectedIndex = 0;
+                var type = Find<ImageComboBoxEdit>(add, "cmbFieldType");
+                var text = type.Properties.Items.Cast<DevExpress.XtraEditors.Controls.ImageComboBoxItem>().FirstOrDefault(i => i.Description == "Text");
+                type.EditValue = text?.Value;
+                Find<SimpleButton>(add, text == null ? "btnCancel" : "btnOK").PerformClick();
+            });
+            presenter.ShowDialog(r => result = r);
+
+            Assert.Equal(AddViewDialogResult.Success, result);
+            var added = _services.GetService<IServerProxy>().GetService<ICustomFieldDefinitionProxyService>().GetById(presenter.AddedRowId);
+            Assert.Equal(CustomFieldTypeEnum.Text, added.FieldType);
+        }
+
+        [Fact]
+        public void The_ta_entry_format_list_offers_no_add_or_edit_and_deletes_the_focused_format()
+        {
+            var formats = _services.GetService<IServerProxy>().GetService<ITaEntryFormatProxyService>();
+            var id = formats.Insert(new TaEntryFormat { Name = "Payroll export" });
+            _services.AddService<Dratara.Application.Commands.CommandManager.ICommandManager>(Dratara.Application.Commands.CommandManager.CommandManager.CreatorCallback(_services));
+            var list = new TaEntryFormatListViewPresenter(_services, null);
+            list.ShowView(ShowMode.Document, new MasterDetailsViewParameters());
+            Pump();
+            var view = (Control)list.View;
+            var grid = (GridView)Find<GridControl>(view).MainView;
+            grid.FocusedRowHandle = Enumerable.Range(0, grid.RowCount).Single(h => ((TaEntryFormat)grid.GetRow(h)).ID == id);
+            Pump();
+            var toolbar = Find<ListControlToolbar>(view);
+
+            Assert.False(toolbar.btnAdd.Enabled && toolbar.btnAdd.Visibility != DevExpress.XtraBars.BarItemVisibility.Never);
+            Assert.False(toolbar.btnEdit.Enabled && toolbar.btnEdit.Visibility != DevExpress.XtraBars.BarItemVisibility.Never);
+            _viewLoader.Error = null;
+            toolbar.btnAdd.PerformClick();
+            toolbar.btnEdit.PerformClick();
+            Assert.Null(_viewLoader.Error);
+            toolbar.btnDelete.PerformClick();
+            Assert.Null(formats.GetById(id));
+            view.FindForm().Close();
+        }
+
         private Control ShowModes()
         {
             var list = new TimeAttendanceModeListViewPresenter(_services, null);
