@@ -111,5 +111,25 @@ namespace Dratara.Racs.Application.Presenters.StandardView.Tests
             Assert.Equal(new DateTime(2032, 8, 9), Find<DateNavigator>(dates, "dateNavigator").DateTime);
             dates.FindForm()?.Close();
         }
+
+        [Fact]
+        public void The_schedule_add_dialog_offers_the_authentication_policies_added_since_login()
+        {
+            // the schedule modes as read at login
+            Racs.Application.Services.Data.Cache.ScheduleModeContainer.Init(ServerProxy.GetService<ITimeAttendanceModeProxyService>(),
+                ServerProxy.GetService<IAuthenticationPolicyProxyService>(), ServerProxy.GetService<ICompositeCommandProxyService>());
+            Database.Save(new AuthenticationPolicy { Name = "Card since login", Enabled = true });
+            string[] offered = null;
+            OnDialog(dialog =>
+            {
+                offered = ((System.Collections.Generic.IEnumerable<Dratara.Domain.Common.Enumeration.ScheduleModeValue>)Find<DevExpress.XtraEditors.LookUpEdit>(dialog, "lueScheduleDefault").Properties.DataSource)
+                    .Select(v => v.Name).ToArray();
+                Click(dialog, "btnCancel");
+            });
+
+            new ScheduleAddViewPresenter(Services, null).ShowDialog(r => { }, new AddViewParameters());
+
+            Assert.Contains("Card since login", offered);
+        }
     }
 }

@@ -32,6 +32,7 @@ namespace Dratara.Racs.Application.Presenters.StandardView
 
         protected override bool FillView()
         {
+            ScheduleModes.Read(Services);
             var template = ScheduleService.GetTemplate();
             var values = ScheduleModes.ValuesOf(template?.Type ?? 0);
             DialogView.FillControls(ScheduleModes.All, values);

@@ -36,6 +36,7 @@ namespace Dratara.Racs.Application.Presenters.StandardView
 
         protected override void FillControls(Schedule entity)
         {
+            ScheduleModes.Read(Services);
             DialogView.FillControls(entity, ScheduleModes.All, ScheduleModes.ValuesOf(entity.Type));
         }
 

@@ -2,9 +2,12 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using Dratara.Domain.Common.Enumeration;
+using Dratara.Application.Services.Core.ServerProxy;
 using Dratara.Domain.Core;
+using Dratara.Racs.Application.Services.Data;
 using Dratara.Racs.Application.Services.Data.Cache;
 using Dratara.Racs.Domain.MainModule.Entities;
+using IServiceProvider = Dratara.Application.Services.Core.IServiceProvider;
 
 namespace Dratara.Racs.Application.Presenters.StandardView
 {
@@ -28,6 +31,14 @@ namespace Dratara.Racs.Application.Presenters.StandardView
         public static IList<ScheduleModeValue> AllValues
         {
             get { return All.SelectMany(m => ValuesOf(m.Code)).ToList(); }
+        }
+
+        /// <summary>Reads the container again from what is stored (a schedule dialog offers what was added since login).</summary>
+        public static void Read(IServiceProvider services)
+        {
+            var proxy = services.GetService<IServerProxy>();
+            ScheduleModeContainer.Init(proxy.GetService<ITimeAttendanceModeProxyService>(), proxy.GetService<IAuthenticationPolicyProxyService>(),
+                proxy.GetService<ICompositeCommandProxyService>());
         }
 
         public static IList<ScheduleModeValue> ValuesOf(int scheduleType)

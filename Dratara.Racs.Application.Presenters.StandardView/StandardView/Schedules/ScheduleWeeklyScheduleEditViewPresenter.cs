@@ -40,6 +40,7 @@ namespace Dratara.Racs.Application.Presenters.StandardView
 
         protected override void FillControls(Schedule entity)
         {
+            ScheduleModes.Read(Services);
             _week = ScheduleService.GetWeeklySchedule(entity.ID).ToArray();
             DialogView.FillControls(_week, ScheduleModes.ValuesOf(entity.Type), entity.Type);
         }

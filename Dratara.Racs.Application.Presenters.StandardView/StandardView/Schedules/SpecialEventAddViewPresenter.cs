@@ -36,6 +36,7 @@ namespace Dratara.Racs.Application.Presenters.StandardView
 
         protected override bool FillView()
         {
+            ScheduleModes.Read(Services);
             var schedule = ScheduleService.GetById(OwnerId);
             if (schedule == null)
             {

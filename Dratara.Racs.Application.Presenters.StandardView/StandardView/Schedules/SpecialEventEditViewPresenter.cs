@@ -41,6 +41,7 @@ namespace Dratara.Racs.Application.Presenters.StandardView
 
         protected override void FillControls(SpecialEvent entity)
         {
+            ScheduleModes.Read(Services);
             _scheduleType = ScheduleService.GetById(entity.ScheduleID)?.Type ?? 0;
             DialogView.FillCalendars(Services.GetService<IServerProxy>().GetService<ICalendarProxyService>().GetAllListItems(CurrentSessionToken).ToList());
             DialogView.FillControls(entity, ScheduleModes.ValuesOf(_scheduleType), _scheduleType);

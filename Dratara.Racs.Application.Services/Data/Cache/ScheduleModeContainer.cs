@@ -5,7 +5,7 @@ namespace Dratara.Racs.Application.Services.Data.Cache
 {
     /// <summary>
     /// What the schedule editors offer as the mode of a time range: the time and attendance
-    /// modes, the authentication policies and the composite commands, read once at login.
+    /// modes, the authentication policies and the composite commands, read at login and again as a schedule dialog opens.
     /// </summary>
     public class ScheduleModeContainer
     {
