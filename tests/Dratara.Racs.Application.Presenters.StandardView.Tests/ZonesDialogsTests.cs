@@ -126,5 +126,42 @@ namespace Dratara.Racs.Application.Presenters.StandardView.Tests
 
             Assert.Equal((byte?)0, ServerProxy.GetService<IGlobalAccessZoneProxyService>().GetById(zone.ID).PassbackMode);
         }
+
+        [Fact]
+        public void The_attendance_zone_dialogs_offer_the_stored_report_schedules_smtp_settings_and_servers()
+        {
+            Database.Save(new Schedule { Name = "Night report", Type = (byte)ScheduleType.Event }, new Schedule { Name = "Office hours", Type = (byte)ScheduleType.AuthenticationPolicyBased },
+                new SmtpSetting { Name = "Relay", ServerAddress = "127.0.0.1", Port = 25 },
+                new Dratara.Domain.Communication.Entities.CommunicationServer { Name = "Main server", ServiceAddress = "127.0.0.1", IsActive = true });
+            string[][] offered = null;
+            void Read(Form dialog) => offered = new[] { "AutAttRptSchedule", "AutAttRptSmtpSetting", "AutAttRptCommunicationService" }
+                .Select(n => Find<ComboBox>(dialog, n).Items.Cast<object>().Select(i => i.ToString()).ToArray()).ToArray();
+            void AssertOffered()
+            {
+                Assert.Equal(new[] { true, false, true, true }, new[] { offered[0].Contains("Night report"), offered[0].Contains("Office hours"),
+                    offered[1].Contains("Relay"), offered[2].Contains("Main server") });
+            }
+            OnDialog(dialog =>
+            {
+                Read(dialog);
+                Find<TextBox>(dialog, "Name").Text = "Shop floor";
+                Click(dialog, "btnOK");
+            });
+            var add = new AttendanceZoneAddViewPresenter(Services, null);
+            add.ShowDialog(r => { }, new AddViewParameters());
+
+            AssertOffered();
+            Assert.Equal("Shop floor", ServerProxy.GetService<IAttendanceZoneProxyService>().GetById(add.AddedRowId).Name);
+
+            offered = null;
+            OnDialog(dialog =>
+            {
+                Read(dialog);
+                Click(dialog, "btnOK");
+            });
+            new AttendanceZoneEditViewPresenter(Services, null).ShowDialog(r => { }, new EditViewParameters { Id = add.AddedRowId });
+
+            AssertOffered();
+        }
     }
 }

@@ -13,7 +13,8 @@ using IServiceProvider = Dratara.Application.Services.Core.IServiceProvider;
 namespace Dratara.Racs.Application.Presenters.StandardView
 {
     /// <summary>
-    /// Adds an attendance zone: its name and description.
+    /// Adds an attendance zone: its name and description; the report's schedule, SMTP setting and communication server
+    /// are offered from those stored.
     /// </summary>
     [ViewPresenter]
     public class AttendanceZoneAddViewPresenter : EntityAddViewPresenter<IAttendanceZoneAddView, AttendanceZone>, IAttendanceZoneAddViewPresenter, IAttendanceZoneAddViewEvents
@@ -24,6 +25,14 @@ namespace Dratara.Racs.Application.Presenters.StandardView
         }
 
         public override short SystemObjectCode => (short)RacsSystemObjectCodes.AttendanceZone;
+
+        protected override void FillDefaults()
+        {
+            var proxy = Services.GetService<IServerProxy>();
+            DialogView.FillEventSchedulers(proxy.GetService<IScheduleProxyService>().GetAllListItems().Where(s => s.Type == (byte)ScheduleType.Event).ToList());
+            DialogView.FillSmtpSettings(proxy.GetService<IRacsSmtpSettingProxyService>().GetAll());
+            DialogView.FillCommunicationServers(proxy.GetService<ICommunicationServerProxyService>().GetAll());
+        }
 
         protected override AttendanceZone ReadEntity()
         {

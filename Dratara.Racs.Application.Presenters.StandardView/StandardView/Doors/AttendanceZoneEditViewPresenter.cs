@@ -13,7 +13,8 @@ using IServiceProvider = Dratara.Application.Services.Core.IServiceProvider;
 namespace Dratara.Racs.Application.Presenters.StandardView
 {
     /// <summary>
-    /// Edits an attendance zone's name and description.
+    /// Edits an attendance zone's name and description; the report's schedule, SMTP setting and communication server
+    /// are offered from those stored.
     /// </summary>
     [ViewPresenter]
     public class AttendanceZoneEditViewPresenter : EntityEditViewPresenter<IAttendanceZoneEditView, AttendanceZone>, IAttendanceZoneEditViewPresenter, IAttendanceZoneEditViewEvents
@@ -37,6 +38,10 @@ namespace Dratara.Racs.Application.Presenters.StandardView
 
         protected override void FillControls(AttendanceZone entity)
         {
+            var proxy = Services.GetService<IServerProxy>();
+            DialogView.FillEventSchedulers(proxy.GetService<IScheduleProxyService>().GetAllListItems().Where(s => s.Type == (byte)ScheduleType.Event).ToList());
+            DialogView.FillSmtpSettings(proxy.GetService<IRacsSmtpSettingProxyService>().GetAll());
+            DialogView.FillCommunicationServers(proxy.GetService<ICommunicationServerProxyService>().GetAll());
             DialogView.FillControls(entity);
         }
 
