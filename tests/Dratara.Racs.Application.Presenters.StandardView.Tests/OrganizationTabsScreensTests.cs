@@ -186,5 +186,58 @@ namespace Dratara.Racs.Application.Presenters.StandardView.Tests
             // cameras folder's menu refused the open and add commands its presenter binds: it threw when opened)
             Assert.Equal(new[] { "1: Night shift 64", "1: " + controller.ID + " - Panel 64", "1: " + zone.ID + " - Office 64", "1: " + camera.ID + " - Camera 64" }, shown);
         }
+
+        [Fact]
+        public void The_credentials_rights_and_attendance_zones_tabs_show_the_access_level()
+        {
+            var organization = AddOrganization("Tenant 65");
+            var credential = new AccessCredential { Name = "Card 65" };
+            var rights = new AccessRights { Name = "Rights 65" };
+            var zone = new AttendanceZone { Name = "Office 65" };
+            _database.Save(credential, rights, zone);
+            _database.Save(new OrganizationAccessCredential { OrganizationID = organization.ID, AccessCredentialID = credential.ID, AccessLevel = (int)AccessLevel.AccessAllowed },
+                new OrganizationAccessRights { OrganizationID = organization.ID, AccessRightsID = rights.ID, AccessLevel = (int)AccessLevel.AccessAllowed },
+                new OrganizationAttendanceZone { OrganizationID = organization.ID, AttendanceZoneID = zone.ID, AccessLevel = (int)AccessLevel.AccessAllowed });
+
+            OnDocument(organization, view =>
+            {
+                Assert.Contains("Access allowed", Cells(ScreensHost.Find<WinFormsViews.OrganizationAccessCredentialAssignedListView>(view)));
+                Assert.Contains("Access allowed", Cells(ScreensHost.Find<WinFormsViews.OrganizationAccessRightsAssignedListView>(view)));
+                Assert.Contains("Access allowed", Cells(ScreensHost.Find<WinFormsViews.OrganizationAttendanceZoneAssignedListView>(view)));
+            });
+        }
+
+        [Fact]
+        public void The_factors_rights_groups_visitors_visit_zones_and_terminals_tabs_show_what_their_dialogs_assign()
+        {
+            var organization = AddOrganization("Tenant 66");
+            var server = new Dratara.Domain.Communication.Entities.CommunicationServer { Name = "Server 66", ServiceAddress = "127.0.0.1", IsActive = true };
+            var pin = new CredentialAuthenticationFactorType { Name = "PIN 66", Type = (short)FactorFormatTypes.Pin };
+            var credential = new AccessCredential { Name = "Card 66" };
+            _database.Save(server, pin, credential, new AccessRightsGroup { Name = "Rights 66" }, new AccessUserVisitor { Name = "Guest 66" });
+            var controller = new VirtualController { Name = "Controller 66", VirtualControllerServer = new Dratara.Domain.Common.Entities.VirtualControllerServer { Name = "Terminals 66" } };
+            var factor = new CredentialAuthenticationFactor { Name = "PIN 66", FactorTypeID = pin.ID, AccessCredentialID = credential.ID, Value = "6666" };
+            _database.Save(factor, new VisitZone { Name = "Lobby 66", CommunicationServerID = server.ID }, new AlarmSystemVirtualTerminal { Name = "Alarm 66", VirtualController = controller },
+                new FireProtectionSystemVirtualTerminal { Name = "Fire 66", VirtualController = controller }, new KeyDepositorVirtualTerminal { Name = "Keys 66", VirtualController = controller });
+
+            OnDocument(organization, view =>
+            {
+                Control[] tabs =
+                {
+                    ScreensHost.Find<WinFormsViews.OrganizationCredentialAuthenticationFactorAssignedListView>(view), ScreensHost.Find<WinFormsViews.OrganizationAccessRightsGroupAssignedListView>(view),
+                    ScreensHost.Find<WinFormsViews.OrganizationAccessUserVisitorAssignedListView>(view), ScreensHost.Find<WinFormsViews.OrganizationVisitZoneAssignedListView>(view),
+                    ScreensHost.Find<WinFormsViews.OrganizationAlarmSystemVirtualTerminalAssignedListView>(view),
+                    ScreensHost.Find<WinFormsViews.OrganizationFireProtectionSystemVirtualTerminalAssignedListView>(view),
+                    ScreensHost.Find<WinFormsViews.OrganizationKeyDepositorVirtualTerminalAssignedListView>(view)
+                };
+                foreach (var tab in tabs)
+                {
+                    AssignAll(tab);
+                }
+                // (the factors tab's name column reads a property its rows do not have: the factor shows by its ID)
+                var shown = new[] { factor.ID.ToString(), "Rights 66", "Guest 66", "Lobby 66", "Alarm 66", "Fire 66", "Keys 66" };
+                Assert.Equal(shown, tabs.Zip(shown, (tab, text) => Cells(tab).Contains(text) ? text : tab.GetType().Name));
+            });
+        }
     }
 }

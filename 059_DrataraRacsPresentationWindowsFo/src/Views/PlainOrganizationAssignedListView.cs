@@ -52,7 +52,7 @@ namespace Dratara.Racs.Presentation.WindowsForms.Views
             _accessLevelRepositoryItem.Items.Clear();
             foreach (var accessLevel in accessLevels)
             {
-                _accessLevelRepositoryItem.Items.Add(new ImageComboBoxItem(accessLevel.Name, int.Parse(accessLevel.Value)));
+                _accessLevelRepositoryItem.Items.Add(new ImageComboBoxItem(accessLevel.Name, int.Parse(accessLevel.Value), -1));
             }
         }
 

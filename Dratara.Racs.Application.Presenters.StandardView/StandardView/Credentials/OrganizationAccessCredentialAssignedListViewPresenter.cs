@@ -33,7 +33,12 @@ namespace Dratara.Racs.Application.Presenters.StandardView
 
         protected override IEnumerable<OrganizationAccessCredential> GetAssigned(int masterId) => Organizations.GetCredentials(MasterId);
 
-        protected override void FillControls(OrganizationAccessCredential[] items) => AssignedListView.FillControls(items);
+        protected override void FillControls(OrganizationAccessCredential[] items)
+        {
+            // the rows first: the view makes its level column (and its look-up) when it gets its first rows
+            AssignedListView.FillControls(items);
+            AssignedListView.FillAccessLevels(OrganizationAccessLevels.GetListItems());
+        }
 
         protected override IAssignViewPresenter CreateAssignViewPresenter() => new OrganizationAccessCredentialAssignViewPresenter(Services, null);
 

@@ -29,7 +29,11 @@ namespace Dratara.Racs.Application.Presenters.StandardView
 
         protected override IEnumerable<OrganizationAccessRights> GetAssigned(int masterId) => Organizations.GetRights(MasterId);
 
-        protected override void FillControls(OrganizationAccessRights[] items) => AssignedListView.FillControls(items);
+        protected override void FillControls(OrganizationAccessRights[] items)
+        {
+            AssignedListView.FillAccessLevels(OrganizationAccessLevels.GetListItems());
+            AssignedListView.FillControls(items);
+        }
 
         protected override IAssignViewPresenter CreateAssignViewPresenter() => new OrganizationAccessRightsAssignViewPresenter(Services, null);
 

@@ -33,6 +33,7 @@ namespace Dratara.Racs.Application.Presenters.StandardView
 
         protected override void FillControls(OrganizationAttendanceZone[] assigned)
         {
+            AssignedListView.FillAccessLevels(OrganizationAccessLevels.GetListItems());
             AssignedListView.FillControls(assigned);
         }
 

@@ -48,6 +48,13 @@ namespace Dratara.Racs.Application.Presenters.StandardView
             yield return new OrganizationFingerprintDeviceAssignedListViewPresenter(Services, null);
             yield return new OrganizationAttendanceZoneAssignedListViewPresenter(Services, null);
             yield return new OrganizationObjectMapAssignedListViewPresenter(Services, null);
+            yield return new OrganizationCredentialAuthenticationFactorAssignedListViewPresenter(Services, null);
+            yield return new OrganizationAccessRightsGroupAssignedListViewPresenter(Services, null);
+            yield return new OrganizationAccessUserVisitorAssignedListViewPresenter(Services, null);
+            yield return new OrganizationVisitZoneAssignedListViewPresenter(Services, null);
+            yield return new OrganizationAlarmSystemVirtualTerminalAssignedListViewPresenter(Services, null);
+            yield return new OrganizationFireProtectionSystemVirtualTerminalAssignedListViewPresenter(Services, null);
+            yield return new OrganizationKeyDepositorVirtualTerminalAssignedListViewPresenter(Services, null);
         }
     }
 }

@@ -1,0 +1,56 @@
+using System.Collections.Generic;
+using Dratara.Application.Presenters.Core;
+using Dratara.Application.Presenters.StandardView.Core;
+using Dratara.Domain.Security.Enumerations;
+using Dratara.Racs.Application.Services.Data;
+using Dratara.Racs.Application.Views.StandardView;
+using Dratara.Racs.Domain.MainModule.Entities;
+using IServiceProvider = Dratara.Application.Services.Core.IServiceProvider;
+
+namespace Dratara.Racs.Application.Presenters.StandardView
+{
+    /// <summary>The credential authentication factors assigned to the organization (the view's Id), with the access level it has on them.</summary>
+    [ViewPresenter]
+    public class OrganizationCredentialAuthenticationFactorAssignedListViewPresenter
+        : EntityAssignedListViewPresenter<IOrganizationCredentialAuthenticationFactorAssignedListView, OrganizationCredentialAuthenticationFactor>, IOrganizationCredentialAuthenticationFactorAssignedListViewEvents
+    {
+        public OrganizationCredentialAuthenticationFactorAssignedListViewPresenter(IServiceProvider services, string viewRunParameters)
+            : base(services, viewRunParameters)
+        {
+        }
+
+        public override short SystemObjectCode => (short)CommonSystemObjectCodes.Organizations;
+
+        private IRacsOrganizationsService Organizations
+        {
+            get { return GetProxyService<IRacsOrganizationsService>(); }
+        }
+
+        protected override IEnumerable<OrganizationCredentialAuthenticationFactor> GetAssigned(int organizationId)
+        {
+            return Organizations.GetCredentialAuthenticationFactors(organizationId);
+        }
+
+        protected override void FillControls(OrganizationCredentialAuthenticationFactor[] assigned)
+        {
+            // the rows first: the view makes its level column (and its look-up) when it gets its first rows
+            AssignedListView.FillControls(assigned);
+            AssignedListView.FillAccessLevels(OrganizationAccessLevels.GetListItems());
+        }
+
+        protected override int GetObjectId(OrganizationCredentialAuthenticationFactor assigned)
+        {
+            return assigned.CredentialAuthenticationFactorID;
+        }
+
+        protected override void RemoveAssign(int organizationId, OrganizationCredentialAuthenticationFactor assigned)
+        {
+            Organizations.RemoveAssignedCredentialAuthenticationFactor(organizationId, assigned.ID);
+        }
+
+        protected override IAssignViewPresenter CreateAssignViewPresenter()
+        {
+            return new OrganizationCredentialAuthenticationFactorAssignViewPresenter(Services, null);
+        }
+    }
+}
