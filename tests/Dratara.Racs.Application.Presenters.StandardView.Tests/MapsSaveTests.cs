@@ -132,6 +132,57 @@ namespace Dratara.Racs.Application.Presenters.StandardView.Tests
         }
 
         [Fact]
+        public void A_dropped_door_is_drawn_at_once_and_its_position_fields_show_and_move_it()
+        {
+            var door = _fixture.Store(new AccessDoor { Name = "Shown door" });
+            var map = _fixture.Store(new ObjectMap { Name = "A shown plan", MapBackgroundType = MapBackgroundType.Image, MapSource = Plan(200, 100) });
+            var flags = BindingFlags.NonPublic | BindingFlags.Instance;
+            void Raise(Control control, string handler, System.EventArgs e) => typeof(Control).GetMethod(handler, flags).Invoke(control, new object[] { e });
+            var redrawn = false;
+            var shown = new List<double>();
+            var moved = new List<double>();
+
+            var editor = new ObjectMapElementsEditViewPresenter(_fixture.Services(), map.ID.ToString());
+            RunDialog(editor, new EditViewParameters { Id = map.ID }, view =>
+            {
+                ScreensHost.Pump();
+                var tree = Find<DevExpress.XtraTreeList.TreeList>(view);
+                var control = Find<DrataraMapControl>(view);
+                tree.ExpandAll();
+                var node = tree.NodesIterator.All.First(n => tree.GetDataRecordByNode(n) is MapEditorTreeElement e && e.ObjectID == door.ID && e.ObjectCode == (short)RacsSystemObjectCodes.AccessDoor);
+                var row = Find<System.Windows.Forms.TreeView>(tree).Nodes.Cast<TreeNode>().SelectMany(Walk).First(n => n.Tag == node).Bounds;
+                Raise(tree, "OnMouseDown", new MouseEventArgs(MouseButtons.Left, 1, row.X + 2, row.Y + row.Height / 2, 0));
+                var screen = control.PointToScreen(new Point(control.Width / 3, control.Height / 2));
+                control.Invalidated += (s, e) => redrawn = true;
+                Raise(control, "OnDragDrop", new DragEventArgs(new DataObject(view.GetType().GetField("_currentElement", flags).GetValue(view)), 0, screen.X, screen.Y, DragDropEffects.Move, DragDropEffects.Move));
+                var element = Find<MapDesignControl>(view).GetElements().OfType<PointerMapElement>().Single();
+                // the element's top left corner in hundredths of the map, as the map places it
+                double[] Corner()
+                {
+                    var at = control.CoordPointToScreenPoint(element.Location);
+                    var size = element.GetRenderedFinalImageSize();
+                    var unit = control.ScreenPointToMapUnit(new DevExpress.XtraMap.MapPoint(at.X - size.Width / 2.0, at.Y - size.Height / 2.0));
+                    return new[] { unit.X * 100, unit.Y * 100 };
+                }
+                var x = ScreensHost.Find<DevExpress.XtraEditors.ButtonEdit>(view, "txtXPosition");
+                var y = ScreensHost.Find<DevExpress.XtraEditors.ButtonEdit>(view, "txtYPosition");
+                shown.AddRange(Corner().Concat(new[] { double.Parse(x.Text), double.Parse(y.Text) }));
+                // a position typed there (and Enter) moves the element to it
+                x.Text = "40";
+                y.Text = "30";
+                Raise(x, "OnKeyPress", new KeyPressEventArgs('\r'));
+                moved.AddRange(Corner());
+                editor.OnOkCommand();
+            });
+
+            Assert.True(redrawn, "the map is drawn again when the door is dropped");
+            Assert.Equal(shown[0], shown[2], 2);
+            Assert.Equal(shown[1], shown[3], 2);
+            Assert.Equal(40, moved[0], 2);
+            Assert.Equal(30, moved[1], 2);
+        }
+
+        [Fact]
         public void An_element_dragged_from_the_tree_is_placed_by_the_editor_s_own_drop()
         {
             var door = _fixture.Store(new AccessDoor { Name = "Dragged door" });
