@@ -25,7 +25,7 @@ namespace Dratara.Racs.Application.Presenters.StandardView.Tests
         }
 
         [Fact]
-        public void The_map_monitor_runs_on_when_the_mouse_moves_past_an_element_s_flyout_and_clicks()
+        public void An_element_s_flyout_stays_while_the_mouse_moves_on_it_and_the_monitor_runs_on_past_it_and_clicks()
         {
             var door = _fixture.Store(new AccessDoor { Name = "Hovered door" });
             var map = _fixture.Store(new ObjectMap { Name = "A hovered plan", MapBackgroundType = MapBackgroundType.Image, MapSource = MapsSaveTests.Plan(200, 100) });
@@ -43,10 +43,17 @@ namespace Dratara.Racs.Application.Presenters.StandardView.Tests
                 ((IObjectMapMonitoringView)monitorView).SetSelectedRowId(map.ID);
                 ScreensHost.Pump();
                 var at = monitor.mapControl.CoordPointToScreenPoint(new DevExpress.XtraMap.CartesianPoint(50, 25));
-                // the mouse over the door (its flyout shows) and on past it, then a click there, as the program's loop reads it
-                MapsSaveTests.Post(monitor.mapControl, 0x200, 0, ((int)at.Y << 16) | (int)at.X);
-                MapsSaveTests.Post(monitor.mapControl, 0x200, 0, (5 << 16) | 5);
-                ScreensHost.Pump();
+                // the mouse over the door (its flyout shows and stays while the mouse moves on the door) and on past it (it goes),
+                // then a click there, as the program's loop reads it
+                var flyout = (Control)typeof(MapMonitorControl).GetField("_accessDoorTooTipControl", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(monitor);
+                var shown = new List<bool>();
+                foreach (var (x, y) in new[] { ((int)at.X, (int)at.Y), ((int)at.X + 1, (int)at.Y), (5, 5) })
+                {
+                    MapsSaveTests.Post(monitor.mapControl, 0x200, 0, (y << 16) | x);
+                    ScreensHost.Pump();
+                    shown.Add(flyout.Parent?.Visible == true);
+                }
+                Assert.Equal(new[] { true, true, false }, shown);
                 MapsSaveTests.Post(monitor.mapControl, 0x201, 1, (5 << 16) | 5);
                 MapsSaveTests.Post(monitor.mapControl, 0x202, 0, (5 << 16) | 5);
                 using (var loop = new Form { ShowInTaskbar = false })

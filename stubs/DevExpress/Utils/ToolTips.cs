@@ -106,10 +106,13 @@ namespace DevExpress.Utils
     public class ToolTipControllerGetActiveObjectInfoEventArgs : EventArgs
     {
         public ToolTipControllerGetActiveObjectInfoEventArgs(Control control, object selectedObject, ToolTipControlInfo info, Point controlMousePosition)
-        { SelectedControl = control; SelectedObject = selectedObject; Info = info; ControlMousePosition = controlMousePosition; }
+        { SelectedControl = control; SelectedObject = selectedObject; this.info = info; ControlMousePosition = controlMousePosition; }
         public Control SelectedControl { get; set; }
         public object SelectedObject { get; set; }
-        public ToolTipControlInfo Info { get; set; }
+        ToolTipControlInfo info;
+        public ToolTipControlInfo Info { get => info; set { info = value; InfoSet = true; } }
+        /// <summary>Whether a handler set Info (to null too); a handler that leaves it keeps the hint shown.</summary>
+        internal bool InfoSet { get; private set; }
         public Point ControlMousePosition { get; }
     }
     public delegate void ToolTipControllerGetActiveObjectInfoEventHandler(object sender, ToolTipControllerGetActiveObjectInfoEventArgs e);
@@ -206,6 +209,7 @@ namespace DevExpress.Utils
             if (handler == null) return;
             var args = new ToolTipControllerGetActiveObjectInfoEventArgs(control, null, null, location);
             handler(this, args);
+            if (!args.InfoSet) return;
             if (args.Info == null) { HideHint(); return; }
             if (control == currentControl && Equals(args.Info.Object, currentObject)) return;
             ShowHint(args.Info, control.PointToScreen(new Point(location.X + 12, location.Y + 16)));
