@@ -125,22 +125,7 @@ namespace Dratara.Racs.Presentation.WindowsForms.Tests
             _fixture.Store(new CredentialAuthenticationFactor { Name = "Card", Value = "4711", AccessCredential = new AccessCredential { Name = "Card 7" },
                 FactorTypeID = _fixture.Store(new CredentialAuthenticationFactorType { Name = "Card number", Type = (short)FactorFormatTypes.CardNumber }).ID });
 
-            var services = new ServiceContainer();
-            services.AddService(_fixture.ServerProxy);
-            _fixture.ServerProxy.GetService<IAuthorizationService>().Login(_fixture.ServerProxy.GetService<IOperatorProxyService>().GetById(1));
-            CommandPermissionCache.Init(LoggedIn.Operator, _fixture.ServerProxy.GetService<IOperatorProxyService>(), _fixture.ServerProxy.GetService<IRoleProxyService>());
-            services.AddService<IApp>(new ProxyGenerator().CreateInterfaceProxyWithoutTarget<IApp>(new LoggedIn()));
-            services.AddService<ICommandManager>(CommandManager.CreatorCallback(services));
-            services.AddService(ViewServicesCache.SystemImageService);
-            ViewServicesCache.SystemColorService = ViewServicesCache.SystemColorService ?? new Racs.Application.Services.Colors.SystemColorService();
-            services.AddService(ViewServicesCache.SystemColorService);
-            var loader = new RibbonSweepLoader(services);
-            services.AddService<IViewLoader>(loader);
-            services.AddService<IViewPresenterManager>(new RacsViewPresenterManager(services, null));
-            new MainViewPresenter(services, null).ShowView();
-            var window = loader.MainView;
-            window.Show();
-            AutomationScreensFixture.Pump();
+            var (window, loader) = ShowMainWindow();
             // a modal window the loader didn't open (the about box, a message box a view shows itself) is closed; a message box is a failure
             var failures = loader.Errors;
             var current = "";
@@ -235,6 +220,58 @@ namespace Dratara.Racs.Presentation.WindowsForms.Tests
             finally
             {
                 watch.Dispose();
+                _fixture.ServerProxy.GetService<IAuthorizationService>().Logout();
+                window.Close();
+            }
+        }
+
+        /// <summary>The main window as the program shows it, with an operator logged in.</summary>
+        private (Views.MainView window, RibbonSweepLoader loader) ShowMainWindow()
+        {
+            var services = new ServiceContainer();
+            services.AddService(_fixture.ServerProxy);
+            _fixture.ServerProxy.GetService<IAuthorizationService>().Login(_fixture.ServerProxy.GetService<IOperatorProxyService>().GetById(1));
+            CommandPermissionCache.Init(LoggedIn.Operator, _fixture.ServerProxy.GetService<IOperatorProxyService>(), _fixture.ServerProxy.GetService<IRoleProxyService>());
+            services.AddService<IApp>(new ProxyGenerator().CreateInterfaceProxyWithoutTarget<IApp>(new LoggedIn()));
+            services.AddService<ICommandManager>(CommandManager.CreatorCallback(services));
+            services.AddService(ViewServicesCache.SystemImageService);
+            ViewServicesCache.SystemColorService = ViewServicesCache.SystemColorService ?? new Racs.Application.Services.Colors.SystemColorService();
+            services.AddService(ViewServicesCache.SystemColorService);
+            var loader = new RibbonSweepLoader(services);
+            services.AddService<IViewLoader>(loader);
+            services.AddService<IViewPresenterManager>(new RacsViewPresenterManager(services, null));
+            new MainViewPresenter(services, null).ShowView();
+            var window = loader.MainView;
+            window.Show();
+            AutomationScreensFixture.Pump();
+            return (window, loader);
+        }
+
+        [Fact]
+        public void A_plain_letter_key_runs_no_ribbon_command()
+        {
+            var (window, loader) = ShowMainWindow();
+            try
+            {
+                var ribbon = (DevExpress.XtraBars.Ribbon.RibbonControl)typeof(Views.MainView).GetField("ribbon", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(window);
+                // a command whose caption marks a letter ("T&A ..."), on the page shown, and that letter typed on the ribbon's tabs (as the message loop passes it)
+                DevExpress.XtraBars.Ribbon.RibbonPage PageOf(BarItem i) => ribbon.Pages.Cast<DevExpress.XtraBars.Ribbon.RibbonPage>().FirstOrDefault(p => p.Visible
+                    && p.Groups.Cast<DevExpress.XtraBars.Ribbon.RibbonPageGroup>().Any(g => g.ItemLinks.Cast<BarItemLink>().Any(l => l.Item == i)));
+                var item = ribbon.Items.Cast<BarItem>().First(i => i.Enabled && i.IsVisible && System.Text.RegularExpressions.Regex.IsMatch(i.Caption ?? "", "&[A-Za-z]") && PageOf(i) != null);
+                ribbon.SelectedPage = PageOf(item);
+                AutomationScreensFixture.Pump();
+                var runs = 0;
+                item.ItemClick += (s, e) => runs++;
+                var letter = char.ToLower(item.Caption[item.Caption.IndexOf('&') + 1]);
+                var tabs = AutomationScreensFixture.Find<TabControl>(ribbon);
+                var key = Message.Create(tabs.Handle, 0x102, (IntPtr)letter, IntPtr.Zero);
+                tabs.PreProcessControlMessage(ref key);
+                AutomationScreensFixture.Pump();
+
+                Assert.Equal(0, runs);
+            }
+            finally
+            {
                 _fixture.ServerProxy.GetService<IAuthorizationService>().Logout();
                 window.Close();
             }

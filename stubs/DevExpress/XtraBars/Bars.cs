@@ -585,6 +585,11 @@ namespace DevExpress.XtraBars
     }
 
     internal interface ILinksOwner { void OnLinksChanged(); }
+    /// <summary>A tool strip of bar items: an item's mnemonic ("&" in its caption) runs it with Alt only (Mono's strip runs it on the plain letter).</summary>
+    internal class BarToolStrip : ToolStrip
+    {
+        protected override bool ProcessMnemonic(char charCode) => (ModifierKeys & Keys.Alt) == Keys.Alt && base.ProcessMnemonic(charCode);
+    }
 
     /// <summary>How the designer lists a bar's links (item, begin group, paint style).</summary>
     public class LinkPersistInfo
@@ -697,7 +702,7 @@ namespace DevExpress.XtraBars
             }
             if (strip == null)
             {
-                strip = IsMainMenu ? new MenuStrip() : IsStatusBar ? new StatusStrip() : new ToolStrip();
+                strip = IsMainMenu ? new MenuStrip() : IsStatusBar ? new StatusStrip() : new BarToolStrip();
                 strip.GripStyle = ToolStripGripStyle.Hidden;
                 strip.Dock = System.Windows.Forms.DockStyle.Top;
                 strip.Stretch = OptionsBar.UseWholeRow || IsMainMenu;

@@ -232,7 +232,7 @@ namespace DevExpress.XtraBars.Ribbon
             Toolbar = new RibbonQuickAccessToolbar(this);
             PageHeaderItemLinks = new BarItemLinkCollection(Toolbar);
             Dock = DockStyle.Top;
-            quickToolbar = new ToolStrip { Dock = DockStyle.Top, GripStyle = ToolStripGripStyle.Hidden, Visible = false, Tag = this };
+            quickToolbar = new BarToolStrip { Dock = DockStyle.Top, GripStyle = ToolStripGripStyle.Hidden, Visible = false, Tag = this };
             applicationButton = new ToolStripDropDownButton { Name = "ApplicationButton", DisplayStyle = ToolStripItemDisplayStyle.Text };
             applicationButton.DropDownItems.Add(new ToolStripMenuItem(string.Empty) { Visible = false });
             applicationButton.DropDownOpening += (s, e) => { if (ApplicationButtonDropDownControl is ApplicationMenu menu) applicationButton.DropDown = menu.CreateMenuStrip(); };
@@ -359,7 +359,7 @@ namespace DevExpress.XtraBars.Ribbon
                 {
                     if (!group.Visible) continue;
                     var panel = new Panel { Height = 86, Margin = new Padding(0, 0, 4, 0), Tag = group };
-                    var strip = new ToolStrip { Tag = group, GripStyle = ToolStripGripStyle.Hidden, Dock = DockStyle.Fill, ImageScalingSize = new Size(32, 32), LayoutStyle = ToolStripLayoutStyle.HorizontalStackWithOverflow, RenderMode = ToolStripRenderMode.System, BackColor = SystemColors.Control };
+                    var strip = new BarToolStrip { Tag = group, GripStyle = ToolStripGripStyle.Hidden, Dock = DockStyle.Fill, ImageScalingSize = new Size(32, 32), LayoutStyle = ToolStripLayoutStyle.HorizontalStackWithOverflow, RenderMode = ToolStripRenderMode.System, BackColor = SystemColors.Control };
                     // the font the strip's constructor made is disposed here, not left to the finalizer thread (see BarItem.ItemFont)
                     var made = strip.Font;
                     strip.Font = BarItem.ItemFont;
