@@ -55,6 +55,33 @@ namespace Dratara.Racs.Application.Presenters.StandardView.Tests
         }
 
         [Fact]
+        public void Keys_pressed_in_the_door_mode_schedule_look_up_of_the_door_add_dialog_are_taken()
+        {
+            var controller = AddController("Keyed hall");
+            System.Exception thrown = null;
+            OnDialog(dialog =>
+            {
+                var schedule = Find<LookUpEdit>(dialog, "lueDoorModeSchedule");
+                try
+                {
+                    foreach (var key in new[] { Keys.Escape, Keys.Control | Keys.Delete, Keys.A })
+                    {
+                        typeof(Control).GetMethod("OnKeyDown", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).Invoke(schedule, new object[] { new KeyEventArgs(key) });
+                    }
+                }
+                catch (System.Reflection.TargetInvocationException e)
+                {
+                    thrown = e.InnerException;
+                }
+                dialog.Close();
+            });
+
+            new StandardAccessDoorAddViewPresenter(Services, controller.ID.ToString()).ShowDialog(r => { }, new AddViewParameters());
+
+            Assert.Null(thrown);
+        }
+
+        [Fact]
         public void The_access_zone_renamed_in_its_edit_dialog_is_stored()
         {
             var reset = new Schedule { Name = "Midnight" };
