@@ -97,7 +97,7 @@ namespace Dratara.Racs.Application.Presenters.StandardView.Tests
         }
 
         [Fact]
-        public void ThePolicyEditDialogStoresTheFactorTypeTickedForItsFirstStep()
+        public void ThePolicyEditDialogStoresTheFactorTypeTickedInTheListItsFirstStepOpens()
         {
             var services = ScreensHost.CreateServices(_database);
             var card = new CredentialAuthenticationFactorType { Name = "Card" };
@@ -107,9 +107,15 @@ namespace Dratara.Racs.Application.Presenters.StandardView.Tests
             Assert.True(ScreensHost.RunDialog(() => new AuthenticationPolicyEditViewPresenter(services, null)
                 .ShowDialog(r => { }, new EditViewParameters { Id = policy.ID }), dialog =>
             {
+                var view = ScreensHost.Find<WinFormsViews.AuthenticationPolicyEditView>(dialog);
                 var step1 = ScreensHost.Find<CheckedListBoxControl>(ScreensHost.Find<Racs.Presentation.WindowsForms.Common.Views.NamedEntityCheckedListWithoutButtonsControl>(
-                    ScreensHost.Find<WinFormsViews.AuthenticationPolicyEditView>(dialog), "namedEntityCheckedListWithoutButtonsControl1"));
+                    view, "namedEntityCheckedListWithoutButtonsControl1"));
+                // the step's "..." opens the list of factor types
+                var choose = ScreensHost.Find<Dratara.Presentation.WindowsForms.Core.PopupContainerEditOKButton>(view, "popupContainerEditOKButtonStep1");
+                choose.PerformClick(choose.Properties.Buttons[0]);
+                Assert.True(choose.IsPopupOpen && step1.Visible);
                 step1.SetItemChecked(step1.Items.Cast<DevExpress.XtraEditors.Controls.CheckedListBoxItem>().ToList().FindIndex(i => (int)i.Value == card.ID), true);
+                choose.ClosePopup();
                 ScreensHost.Find<SimpleButton>(dialog, "btnOK").PerformClick();
             }));
 

@@ -213,7 +213,8 @@ namespace DevExpress.XtraEditors
 
         protected override void OnButtonClicked(EditorButton button)
         {
-            if (button.Kind == ButtonPredefines.Combo || button.Kind == ButtonPredefines.DropDown) { if (IsPopupOpen) ClosePopup(); else ShowPopup(); }
+            // the editor's action button (the first, unless set) opens its popup, whatever its kind (a Delete button clears)
+            if (Properties.Buttons.IndexOf(button) == Properties.ActionButtonIndex && button.Kind != ButtonPredefines.Delete) { if (IsPopupOpen) ClosePopup(); else ShowPopup(); }
         }
     }
 
