@@ -167,11 +167,15 @@ namespace Dratara.Racs.Application.Presenters.StandardView.Tests
                 var x = ScreensHost.Find<DevExpress.XtraEditors.ButtonEdit>(view, "txtXPosition");
                 var y = ScreensHost.Find<DevExpress.XtraEditors.ButtonEdit>(view, "txtYPosition");
                 shown.AddRange(Corner().Concat(new[] { double.Parse(x.Text), double.Parse(y.Text) }));
-                // a position typed there (and Enter) moves the element to it
-                x.Text = "40";
-                y.Text = "30";
-                Raise(x, "OnKeyPress", new KeyPressEventArgs('\r'));
-                moved.AddRange(Corner());
+                // a position typed there (and Enter) moves the element to it (typed only where the fields showed the element: the
+                // editor's warning box of a position off the map would wait for a click)
+                if (System.Math.Abs(shown[0] - shown[2]) < 0.01 && System.Math.Abs(shown[1] - shown[3]) < 0.01)
+                {
+                    x.Text = "40";
+                    y.Text = "30";
+                    Raise(x, "OnKeyPress", new KeyPressEventArgs('\r'));
+                    moved.AddRange(Corner());
+                }
                 editor.OnOkCommand();
             });
 
