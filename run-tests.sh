@@ -12,8 +12,8 @@ runner=$(ls ~/.nuget/packages/xunit.runner.console/2.9.3/tools/net48/xunit.conso
 # a runner's summary; a group whose classes hold no test ends "Total: 0"
 summary='Total: [0-9]+(, Errors: [0-9]+, Failed: [0-9]+, Skipped: [0-9]+|$)'
 # Runs the test assemblies given after $1, one after another, in a virtual X display of their own, and writes
-# "passed failed" to the file $1. The screens' tests (about half of all) run in one such lane, everything else
-# in another beside it: they use databases of their own names and ports the system gives. Each lane runs in a
+# "passed failed" to the file $1. The lanes run side by side: their tests use databases of their own names and
+# ports the system gives. Each lane runs in a
 # subshell of its own, which ends its X display on exit.
 run_lane() {
   totals=$1; shift
@@ -78,16 +78,21 @@ run_lane() {
   done
   echo "$passed $failed" > "$totals"
 }
-screens=$(ls tests/Dratara.Racs.Application.Presenters.StandardView.Tests/bin/Release/net48/*.Tests.dll)
-lane=$(mktemp)
-(run_lane "$lane.totals" $screens > "$lane" 2>&1) &
-lane_pid=$!
-(run_lane "$lane.rest" $(ls tests/*/bin/Release/net48/*.Tests.dll 2>/dev/null | grep -vxF "$screens" | sort))
-wait $lane_pid
-cat "$lane"
-read passed failed < "$lane.rest" || { passed=0; failed=1; echo "NO RESULT: the other tests"; }
-read p f < "$lane.totals" || { p=0; f=1; echo "NO RESULT: $screens"; }
-passed=$((passed + p)); failed=$((failed + f))
-rm -f "$lane" "$lane.totals" "$lane.rest"
+# the screens' tests and the views' tests each in a lane of their own, beside the other projects
+lanes=(tests/Dratara.Racs.Application.Presenters.StandardView.Tests tests/Dratara.Racs.Presentation.WindowsForms.Tests)
+out=$(mktemp); pids=()
+for l in "${lanes[@]}"; do
+  (run_lane "$out.$(basename $l).totals" $(ls $l/bin/Release/net48/*.Tests.dll) > "$out.$(basename $l)" 2>&1) &
+  pids+=($!)
+done
+(run_lane "$out.totals" $(ls tests/*/bin/Release/net48/*.Tests.dll 2>/dev/null | grep -vE "^($(IFS='|'; echo "${lanes[*]}"))/" | sort))
+wait "${pids[@]}"
+read passed failed < "$out.totals" || { passed=0; failed=1; echo "NO RESULT: the other tests"; }
+for l in "${lanes[@]}"; do
+  cat "$out.$(basename $l)"
+  read p f < "$out.$(basename $l).totals" || { p=0; f=1; echo "NO RESULT: $l"; }
+  passed=$((passed + p)); failed=$((failed + f))
+done
+rm -f "$out" "$out".*
 echo "$passed passed, $failed failed"
 [ $failed -eq 0 ]
