@@ -55,13 +55,17 @@ namespace Dratara.Racs.Application.Services.Data
             base.Delete(entity, autoUnlinkRelatedObjects, clientWins);
         }
 
-        /// <summary>The schedules with their special events (the tree's schedules folder counts each one's).</summary>
+        /// <summary>
+        /// The schedules with their special events (the tree's schedules folder counts each one's), each open to the
+        /// organization (the dialogs offer only those).
+        /// </summary>
         public override IList<Schedule> GetAll()
         {
             var schedules = base.GetAll();
             foreach (var schedule in schedules)
             {
                 schedule.Exceptions = GetExceptionSchedule(schedule.ID);
+                schedule.AvailableForOrganization = true;
             }
             return schedules;
         }

@@ -126,6 +126,37 @@ namespace Dratara.Racs.Application.Presenters.StandardView.Tests
         }
 
         [Fact]
+        public void A_doors_edit_dialog_offers_the_schedules_added_one_renamed_in_its_edit_dialog_under_its_new_name()
+        {
+            var schedules = ServerProxy.GetService<IScheduleProxyService>();
+            var day = schedules.Insert(new Schedule { Name = "Day shift", Type = (byte)ScheduleType.AuthenticationPolicyBased });
+            var night = schedules.Insert(new Schedule { Name = "Night shift", Type = (byte)ScheduleType.AuthenticationPolicyBased });
+            var door = new AccessDoor { Name = "Shift door", KeypadShortcut = 0, AccessController = new AccessController { Name = "Shifts", Network = new Network { Name = "Shifts LAN" } } };
+            using (var context = Database.ContextFactory.Create())
+            {
+                context.Add(door);
+                context.SaveChanges();
+            }
+            OnDialog(dialog =>
+            {
+                Find<Control>(dialog, "txtScheduleName").Text = "Late shift";
+                Click(dialog, "btnOK");
+            });
+            new ScheduleEditViewPresenter(Services, null).ShowDialog(r => { }, new EditViewParameters { Id = night });
+
+            string[] offered = null;
+            OnDialog(dialog =>
+            {
+                var modes = (System.Collections.IEnumerable)Find<DevExpress.XtraEditors.LookUpEdit>(dialog, "lueDoorModeSchedule").Properties.DataSource;
+                offered = modes.Cast<Schedule>().Where(s => s.ID == day || s.ID == night).Select(s => s.DisplayName).ToArray();
+                dialog.Close();
+            });
+            new AccessDoorEditViewPresenter(Services, null).ShowDialog(r => { }, new EditViewParameters { Id = door.ID });
+
+            Assert.Equal(new[] { "Day shift", "Late shift" }, offered);
+        }
+
+        [Fact]
         public void The_calendar_chosen_in_its_choice_dialog_is_the_presenters_calendar()
         {
             var id = ServerProxy.GetService<ICalendarProxyService>().Insert(new Calendar { Name = "School holidays" });

@@ -37,6 +37,8 @@ namespace Dratara.Racs.Application.Presenters.StandardView
         protected override void ReadControls(AuthenticationPolicy entity)
         {
             entity.Name = DialogView.PolicyName;
+            // the lists and look-ups show a policy by its display name
+            entity.DisplayName = entity.Name;
             entity.Enabled = DialogView.Enabled;
             entity.Color = DialogView.Color?.ToString();
             entity.AlternativeAuthenticationPolicyId = DialogView.AlternativePolicyId;

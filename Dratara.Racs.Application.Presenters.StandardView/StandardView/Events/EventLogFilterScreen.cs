@@ -75,6 +75,8 @@ namespace Dratara.Racs.Application.Presenters.StandardView
         public static void Read(IEventLogFilterDefiningControl view, EventLogFilter filter)
         {
             filter.Name = view.FilterName;
+            // the trees and boxes show a filter by its display name
+            filter.DisplayName = filter.Name;
             filter.TimeRangeType = view.TimeRangeType;
             filter.TimeRangeStart = view.TimeRangeStart;
             filter.TimeRangeEnd = view.TimeRangeEnd;

@@ -43,6 +43,8 @@ namespace Dratara.Racs.Application.Presenters.StandardView
         {
             entity.Code = DialogView.Code;
             entity.Name = DialogView.TimeAttendanceModeName;
+            // the lists and look-ups show a mode by its display name
+            entity.DisplayName = entity.Name;
             entity.DisplayLcdMessage = DialogView.LcdMessage;
             entity.KeypadShortcut = DialogView.KeypadShortcut;
             entity.Status = DialogView.Status;

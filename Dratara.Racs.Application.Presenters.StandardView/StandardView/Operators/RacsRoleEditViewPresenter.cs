@@ -40,6 +40,8 @@ namespace Dratara.Racs.Application.Presenters.StandardView
         protected override void ReadControls(Role entity)
         {
             entity.Name = DialogView.RoleName;
+            // the trees show a role by its display name
+            entity.DisplayName = entity.Name;
             entity.Description = DialogView.Description;
         }
 

@@ -47,6 +47,8 @@ namespace Dratara.Racs.Application.Presenters.StandardView
         protected override void ReadControls(Schedule entity)
         {
             entity.Name = DialogView.ScheduleName;
+            // the look-ups show a schedule by its display name
+            entity.DisplayName = entity.Name;
             entity.Type = DialogView.ScheduleType;
             entity.ScheduleDefault = DialogView.ScheduleDefault;
             entity.StartDate = DialogView.StartDate;
