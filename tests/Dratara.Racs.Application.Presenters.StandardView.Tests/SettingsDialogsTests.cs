@@ -54,6 +54,32 @@ namespace Dratara.Racs.Application.Presenters.StandardView.Tests
         }
 
         [Fact]
+        public void AVoipAccountsEditDialogShowsTheCaptionsItsAddDialogShows()
+        {
+            var id = Service<IVoipAccountSettingProxyService>().Insert(new Racs.Domain.MainModule.Entities.VoipAccountSetting { Name = "Front desk" });
+            string[] Captions(Form dialog)
+            {
+                var details = ScreensHost.Find<Control>(dialog, "voipAccountSettingDetailsControl");
+                return new[] { "groupGeneral", "itemSipProxy" }.Select(f => ((DevExpress.XtraLayout.BaseLayoutItem)details.GetType()
+                    .GetField(f, System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).GetValue(details)).Text).ToArray();
+            }
+            string[] added = null, edited = null;
+            Assert.True(ScreensHost.RunDialog(() => new VoipAccountSettingAddViewPresenter(_services, null).ShowDialog(r => { }, new AddViewParameters()), dialog =>
+            {
+                added = Captions(dialog);
+                dialog.Close();
+            }));
+            Assert.True(ScreensHost.RunDialog(() => new VoipAccountSettingEditViewPresenter(_services, null).ShowDialog(r => { }, new EditViewParameters { Id = id }), dialog =>
+            {
+                edited = Captions(dialog);
+                dialog.Close();
+            }));
+
+            Assert.DoesNotContain(added, string.IsNullOrWhiteSpace);
+            Assert.Equal(added, edited);
+        }
+
+        [Fact]
         public void TcpSettingsAddedInTheirDialogAreStoredAsTyped()
         {
             AddAsTyped(() => new TcpSettingsAddViewPresenter(_services, null).ShowDialog(r => { }, new AddViewParameters()),

@@ -11,8 +11,8 @@ namespace Dratara.Application.Presenters.Core
 {
     /// <summary>
     /// The texts a presenter sets through the localizable-elements interfaces of its view (each I...LocalizableElements the
-    /// view implements), read from the resources by the setter's name, whatever its case (the views spell some keys both ways,
-    /// which the resources hold once).
+    /// view implements, some spelled I...LoacalizableElements), read from the resources by the setter's name, whatever its
+    /// case (the views spell some keys both ways, which the resources hold once).
     /// </summary>
     public static class LocalizableElementsLocalization
     {
@@ -38,7 +38,8 @@ namespace Dratara.Application.Presenters.Core
         public static void Localize(object view)
         {
             var shown = ShownTexts(view);
-            var setters = view.GetType().GetInterfaces().Where(type => type.Name.EndsWith("LocalizableElements", StringComparison.Ordinal))
+            var setters = view.GetType().GetInterfaces().Where(type => type.Name.EndsWith("LocalizableElements", StringComparison.Ordinal)
+                || type.Name.EndsWith("LoacalizableElements", StringComparison.Ordinal))
                 .SelectMany(type => type.GetProperties()).Where(property => property.CanWrite && property.PropertyType == typeof(string)
                     && (IsCommandCaption(property.Name) || !property.CanRead && !view.GetType().GetProperties(BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic)
                         .Any(own => (own.Name == property.Name || own.Name.EndsWith("." + property.Name, StringComparison.Ordinal)) && own.GetGetMethod(true) != null)));
