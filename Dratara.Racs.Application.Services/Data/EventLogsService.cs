@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using Dratara.Domain.EventLog.Entities;
+using Dratara.Domain.EventLog.Enumerations;
 using Microsoft.EntityFrameworkCore;
 using Dratara.Infrastructure.Cctv.Persistance;
 using Dratara.Infrastructure.Data.EF.CodeFirst;
@@ -179,9 +180,10 @@ namespace Dratara.Racs.Application.Services.Data
         }
 
         /// <summary>
-        /// The entries that meet the filter: its time range and each criterion that names a value of the entry (the events,
-        /// categories, severities, notify levels, controllers, networks and access points checked, and the persons checked or
-        /// in the groups checked, looked up in persons); a criterion with nothing checked takes any.
+        /// The entries that meet the filter: its time range (its dates, else the last hour or month its range type names) and
+        /// each criterion that names a value of the entry (the events, categories, severities, notify levels, controllers,
+        /// networks and access points checked, and the persons checked or in the groups checked, looked up in persons); a
+        /// criterion with nothing checked takes any.
         /// </summary>
         public static IQueryable<EventLogEntry> Matching(IQueryable<EventLogEntry> entries, EventLogFilter filter, IQueryable<Dratara.Racs.Domain.MainModule.Entities.AccessUserPerson> persons)
         {
@@ -189,9 +191,16 @@ namespace Dratara.Racs.Application.Services.Data
             {
                 return entries;
             }
-            if (filter.TimeRangeStart != null)
+            var from = filter.TimeRangeStart;
+            if (from == null && filter.TimeRangeEnd == null)
             {
-                var start = filter.TimeRangeStart.Value;
+                // a filter without dates of its own takes the last hour or month its time range names
+                from = filter.TimeRangeType == (byte)EventLogFilterTimeRangeType.Last1Hour ? DateTime.Now.AddHours(-1)
+                    : filter.TimeRangeType == (byte)EventLogFilterTimeRangeType.LastMonth ? DateTime.Now.AddMonths(-1) : (DateTime?)null;
+            }
+            if (from != null)
+            {
+                var start = from.Value;
                 entries = entries.Where(e => e.LoggedOn >= start);
             }
             if (filter.TimeRangeEnd != null)

@@ -55,6 +55,28 @@ namespace Dratara.Racs.Application.Presenters.StandardView.Tests
         }
 
         [Fact]
+        public void The_event_log_opened_from_a_filter_of_the_last_hour_lists_only_the_entries_of_that_hour()
+        {
+            _database.Save(new EventLogEntry { LoggedOn = DateTime.Now.AddMinutes(-10), EventName = "this hour" },
+                new EventLogEntry { LoggedOn = DateTime.Now.AddHours(-2), EventName = "two hours ago" });
+            var services = ScreensHost.CreateServices(_database);
+            var filterId = services.GetService<Dratara.Application.Services.Core.ServerProxy.IServerProxy>().GetService<IEventLogProxyService>()
+                .InsertFilter(new EventLogFilter { Name = "Last hour", TimeRangeType = (byte)Dratara.Domain.EventLog.Enumerations.EventLogFilterTimeRangeType.Last1Hour });
+
+            var presenter = new EventLogEntryMasterDetailsViewPresenter(services, filterId.ToString());
+            presenter.ShowView(ShowMode.Default, new EventLogEntryMasterDetailsViewParameters
+            {
+                ParametersType = EventLogEntryMasterDetailsViewType.FromExistingFilter, Caption = "Last hour", UseExistingFilter = true, FilterId = filterId, Id = filterId
+            });
+            ScreensHost.Pump();
+
+            var list = (IEventLogEntryListView)((IEventLogEntryMasterDetailsView)presenter.View).ListView;
+            Assert.Contains("this hour", list.EntriesOnView.Select(e => e.EventName));
+            Assert.DoesNotContain("two hours ago", list.EntriesOnView.Select(e => e.EventName));
+            ((Control)presenter.View).FindForm().Close();
+        }
+
+        [Fact]
         public void The_event_log_open_as_monitoring_lists_an_entry_logged_after_it_opened_and_the_history_does_not()
         {
             var notifier = new EventLogChangesNotifier { ContextFactory = () => _database.ContextFactory };
