@@ -88,6 +88,27 @@ namespace Dratara.Racs.Application.Presenters.StandardView.Tests
         }
 
         [Fact]
+        public void TheAlarmsDocumentOpenedWithNoFilterChosenOffersNoFilterEdit()
+        {
+            var document = new AlarmMasterDetailsViewPresenter(ScreensHost.CreateServices(_database), null);
+            document.ShowView(ShowMode.Default, new MasterDetailsViewParameters { ParametersType = MasterDetailsViewParametersType.All });
+            ScreensHost.Pump();
+            var list = (Control)document.ListPresenter.View;
+            try
+            {
+                // the toolbar's filter box (the look-up of the stored filters): its own drop-down button, then add and edit
+                var filters = new System.Collections.Generic.List<LookUpEdit>();
+                void Collect(Control parent) { foreach (Control c in parent.Controls) { if (c is LookUpEdit l && l.Properties.DataSource is System.ComponentModel.BindingList<Dratara.Domain.EventLog.Entities.EventLogFilter>) filters.Add(l); Collect(c); } }
+                Collect(list);
+                Assert.False(filters.Single().Properties.Buttons[2].Enabled);
+            }
+            finally
+            {
+                list.FindForm().Close();
+            }
+        }
+
+        [Fact]
         public void WithoutALicenceAZoneIsNotAddedAndTheDialogSaysSo()
         {
             var services = ScreensHost.CreateServices(_database);

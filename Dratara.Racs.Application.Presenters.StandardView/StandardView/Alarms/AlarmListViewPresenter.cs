@@ -66,6 +66,7 @@ namespace Dratara.Racs.Application.Presenters.StandardView
             ListView.FillEvents(EventLogService.GetAllEvents().ToList());
             ListView.FillVideoLinks(Proxy.GetService<ICctvDeviceProxyService>().GetAllVideoLinks());
             ListView.FillFilters(EventLogService.GetAllFilters(), ListView.FilterId);
+            SetFilterEditButtonState();
             ListView.FillControls(entities.ToList());
         }
 
@@ -88,6 +89,13 @@ namespace Dratara.Racs.Application.Presenters.StandardView
 
         public void OnChangeFilter()
         {
+            SetFilterEditButtonState();
+            RefreshView();
+        }
+
+        /// <summary>A filter is edited while one is chosen.</summary>
+        private void SetFilterEditButtonState()
+        {
             if (ListView.FilterId > 0)
             {
                 ListView.EnableFilterEditButton();
@@ -96,7 +104,6 @@ namespace Dratara.Racs.Application.Presenters.StandardView
             {
                 ListView.DisableFilterEditButton();
             }
-            RefreshView();
         }
 
         public void OnShowFilterAddView()
