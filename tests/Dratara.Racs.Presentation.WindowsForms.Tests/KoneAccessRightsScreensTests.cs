@@ -26,11 +26,13 @@ namespace Dratara.Racs.Presentation.WindowsForms.Tests
         }
 
         [Fact]
-        public void TheDocumentShowsTheFocusedRightsDetailsAndItsListsEditDialogStoresTheNewName()
+        public void TheDocumentOffersNoAddShowsTheFocusedRightsDetailsAndItsListsEditDialogStoresTheNewName()
         {
             var lobby = _fixture.Store(new KoneAccessRights { Name = "Lobby floors", KoneID = "K-01", KoneName = "LOBBY", KoneType = 1 });
             var office = _fixture.Store(new KoneAccessRights { Name = "Office floors", KoneID = "K-02", KoneName = "OFFICE", KoneType = 1 });
             var services = _fixture.Services();
+            // the commands' states as the program sets them on its views
+            services.AddService<Dratara.Application.Commands.CommandManager.ICommandManager>(Dratara.Application.Commands.CommandManager.CommandManager.CreatorCallback(services));
             var presenter = services.GetService<IViewPresenterManager>().CreatePresenterInstance<KoneAccessRightsMasterDetailsViewPresenter>();
             presenter.ShowView(ShowMode.Document, new MasterDetailsViewParameters { ParametersType = MasterDetailsViewParametersType.All });
             var view = Assert.IsType<Views.KoneAccessRightsMasterDetailsView>(presenter.View);
@@ -39,6 +41,9 @@ namespace Dratara.Racs.Presentation.WindowsForms.Tests
             try
             {
                 var list = AutomationScreensFixture.Find<Views.KoneAccessRightsListView>(view);
+                // no dialog adds KONE rights: Add is not offered
+                Assert.DoesNotContain(AutomationScreensFixture.Find<ListControlToolbar>(list).BarManager.Items.Cast<DevExpress.XtraBars.BarItem>(),
+                    i => i.Name == "btnAdd" && i.Enabled && i.Visibility != DevExpress.XtraBars.BarItemVisibility.Never);
                 var table = AutomationScreensFixture.Find<GridControl>(list).Controls.OfType<DataGridView>().Single();
                 var nameColumn = table.Columns.Cast<DataGridViewColumn>().Single(c => c.HeaderText == "Name").Index;
                 var officeRow = table.Rows.Cast<DataGridViewRow>().Single(r => Equals(r.Cells[nameColumn].FormattedValue, "Office floors"));

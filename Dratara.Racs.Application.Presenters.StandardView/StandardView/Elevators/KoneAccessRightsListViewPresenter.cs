@@ -1,5 +1,6 @@
 using System.Collections.Generic;
 using System.Linq;
+using Dratara.Application.Commands;
 using Dratara.Application.Presenters.Core;
 using Dratara.Application.Presenters.StandardView.Core;
 using Dratara.Domain.Core;
@@ -24,6 +25,10 @@ namespace Dratara.Racs.Application.Presenters.StandardView
         }
 
         public override short SystemObjectCode => (short)RacsSystemObjectCodes.KoneAccessRights;
+
+        /// <summary>No dialog adds KONE rights: Add is not offered.</summary>
+        public override CommandState GetCommandState(ICommand command) =>
+            command.CommandCode == CommandCodes.Add ? CommandState.Hidden : base.GetCommandState(command);
 
         /// <summary>The kinds of rights, named as the tree's folders of a KONE controller name them.</summary>
         internal static IList<ListItem> RightTypes
