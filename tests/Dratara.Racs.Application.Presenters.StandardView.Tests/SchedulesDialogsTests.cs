@@ -130,7 +130,8 @@ namespace Dratara.Racs.Application.Presenters.StandardView.Tests
         {
             var schedules = ServerProxy.GetService<IScheduleProxyService>();
             var day = schedules.Insert(new Schedule { Name = "Day shift", Type = (byte)ScheduleType.AuthenticationPolicyBased });
-            var night = schedules.Insert(new Schedule { Name = "Night shift", Type = (byte)ScheduleType.AuthenticationPolicyBased });
+            // its display name stored at the add, as the name then
+            var night = schedules.Insert(new Schedule { Name = "Night shift", DisplayName = "Night shift", Type = (byte)ScheduleType.AuthenticationPolicyBased });
             var door = new AccessDoor { Name = "Shift door", KeypadShortcut = 0, AccessController = new AccessController { Name = "Shifts", Network = new Network { Name = "Shifts LAN" } } };
             using (var context = Database.ContextFactory.Create())
             {
