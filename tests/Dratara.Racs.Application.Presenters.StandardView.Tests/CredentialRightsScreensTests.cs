@@ -249,5 +249,35 @@ namespace Dratara.Racs.Application.Presenters.StandardView.Tests
 
             Assert.Contains(Service<IAccessUserAssetProxyService>().GetCredentials(asset.ID), c => c.ID == credential.ID);
         }
+
+        [Fact]
+        public void Basic_rights_keep_the_schedule_picked_in_a_points_row_and_a_row_without_one_shows_none()
+        {
+            var schedule = new Dratara.Domain.Common.Entities.Schedule { Name = "Picked hours" };
+            schedule.ID = Service<IScheduleProxyService>().Insert(schedule);
+            var picked = new AccessPoint { Name = "Picked door", AccessController = new AccessController { Name = "Picked controller", Network = new Dratara.Domain.Common.Entities.Network { Name = "Picked LAN" } } };
+            _database.Save(picked, new AccessPoint { Name = "Unpicked door", AccessController = picked.AccessController });
+            var presenter = new BasicAccessRightsAddViewPresenter(_services, null);
+            string[] unpicked = null;
+            Assert.True(ScreensHost.RunDialog(() => presenter.ShowDialog(r => { }), dialog =>
+            {
+                ScreensHost.Find<TextEdit>(dialog, "txtName").Text = "Picked rights";
+                var table = ScreensHost.Find<DataGridView>(dialog);
+                var rows = table.Rows.Cast<DataGridViewRow>().ToList();
+                var row = rows.Single(r => r.Cells.Cast<DataGridViewCell>().Any(c => Equals(c.FormattedValue, "Picked door")));
+                unpicked = rows.Where(r => r != row).Select(r => Convert.ToString(r.Cells[2].FormattedValue)).ToArray();
+                table.CurrentCell = row.Cells[0];
+                row.Cells[0].Value = true;
+                table.CurrentCell = row.Cells[2];
+                // the schedule picked in the dialog the cell's "..." opens, as the presenter hands it to the view
+                ((Dratara.Racs.Application.Views.StandardView.IBasicAccessRightsAddView)ScreensHost.Find<WinFormsViews.BasicAccessRightsAddView>(dialog)).SetSelectedCellScheduleValue(schedule.ID);
+                ScreensHost.Find<SimpleButton>(dialog, "btnOK").PerformClick();
+            }));
+
+            Assert.NotEmpty(unpicked);
+            Assert.All(unpicked, text => Assert.Equal(string.Empty, text));
+            var rule = Service<IAccessRightsProxyService>().GetPositiveAccessRules(presenter.AddedRowId).Single();
+            Assert.Equal(new int?[] { picked.ID, schedule.ID }, new[] { rule.ParameterValue, rule.ScheduleID });
+        }
     }
 }

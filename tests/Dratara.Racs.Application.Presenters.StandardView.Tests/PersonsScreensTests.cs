@@ -359,5 +359,32 @@ namespace Dratara.Racs.Application.Presenters.StandardView.Tests
             Assert.Equal(new[] { own.ID, groups.ID }, assigned.Select(r => r.AccessRightsID).OrderBy(i => i));
             view.FindForm().Close();
         }
+
+        [Fact]
+        public void ThePersonsListShowsTheDepartmentAndPositionAddedSinceItOpenedAfterRefresh()
+        {
+            var person = new AccessUserPerson { Name = "Dora Laterdept" };
+            _database.Save(person);
+            var document = new AccessUserPersonMasterDetailsViewPresenter(ScreensHost.CreateServices(_database), null);
+            document.ShowView(ShowMode.Default, new MasterDetailsViewParameters { ParametersType = MasterDetailsViewParametersType.All });
+            var department = new UniversalDictionaryItem { Name = "Late sales", Type = (short)UniversalDictionaryItemType.UserDepartment };
+            var position = new UniversalDictionaryItem { Name = "Late clerk", Type = (short)UniversalDictionaryItemType.UserPosition };
+            _database.Save(department, position);
+            person.DepartmentID = department.ID;
+            person.PositionID = position.ID;
+            using (var context = _database.ContextFactory.Create())
+            {
+                context.Update(person);
+                context.SaveChanges();
+            }
+
+            ((ListViewPresenter<Racs.Application.Views.StandardView.Common.IAccessUserPersonListView>)document.ListPresenter).OnRefreshCommand();
+
+            var table = Find<GridControl>((Control)document.ListPresenter.View).Controls.OfType<DataGridView>().Single();
+            var row = Texts(table.Rows.Cast<DataGridViewRow>().Single(r => Texts(r).Contains("Dora Laterdept")));
+            Assert.Contains("Late sales", row);
+            Assert.Contains("Late clerk", row);
+            ((Control)document.View).FindForm().Close();
+        }
     }
 }

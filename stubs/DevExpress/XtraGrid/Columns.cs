@@ -92,7 +92,19 @@ namespace DevExpress.XtraGrid.Columns
         public int Width { get => width; set { width = value; View?.OnLayoutChanged(); } }
         public int MinWidth { get; set; } = 20;
         public int MaxWidth { get; set; }
-        public RepositoryItem ColumnEdit { get; set; }
+        /// <summary>The cells' editor; a look-up's new data source gives the cells their texts and choices by it.</summary>
+        public RepositoryItem ColumnEdit
+        {
+            get => columnEdit;
+            set
+            {
+                if (columnEdit is RepositoryItemLookUpEditBase old) old.DataChanged -= OnEditDataChanged;
+                columnEdit = value;
+                if (value is RepositoryItemLookUpEditBase lookUp) lookUp.DataChanged += OnEditDataChanged;
+            }
+        }
+        RepositoryItem columnEdit;
+        void OnEditDataChanged(object sender, EventArgs e) => View?.OnEditDataChanged(this);
         public RepositoryItem RealColumnEdit => ColumnEdit;
         public OptionsColumn OptionsColumn { get; } = new OptionsColumn();
         public OptionsColumnFilter OptionsFilter { get; } = new OptionsColumnFilter();

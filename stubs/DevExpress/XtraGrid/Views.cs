@@ -607,6 +607,7 @@ namespace DevExpress.XtraGrid.Views.Base
         // ---- columns, sorting, filtering ----
 
         internal void OnColumnsChanged() { if (!IsUpdateLocked) GridControl?.Table.OnViewLayoutChanged(this); else layoutDirty = true; ColumnChanged?.Invoke(this, EventArgs.Empty); }
+        internal void OnEditDataChanged(GridColumn column) { if (!IsUpdateLocked) GridControl?.Table.OnEditDataChanged(this, column); else layoutDirty = true; }
         internal void OnLayoutChanged() { if (!IsUpdateLocked) GridControl?.Table.OnViewLayoutChanged(this); else layoutDirty = true; ColumnPositionChanged?.Invoke(this, EventArgs.Empty); }
         internal void OnSortChanged(GridColumn column)
         {
