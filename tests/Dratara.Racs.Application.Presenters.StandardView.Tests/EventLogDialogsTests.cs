@@ -4,7 +4,9 @@ using Dratara.Infrastructure.Actions.Common;
 using System.Windows.Forms;
 using Dratara.Application.Presenters.Core;
 using Dratara.Application.Presenters.StandardView.Core;
+using Dratara.Racs.Application.Presenters.StandardView.Common;
 using Dratara.Racs.Application.Services.Data;
+using Dratara.Racs.Application.Views.StandardView.Common;
 using Dratara.Racs.Infrastructure.Data.Tests;
 using Xunit;
 
@@ -141,6 +143,39 @@ namespace Dratara.Racs.Application.Presenters.StandardView.Tests
             var filter = eventLog.GetFilterById(id);
             Assert.Equal("Weekend staff", filter.Name);
             Assert.Equal(new[] { guards.ID, cleaners.ID }.OrderBy(i => i), filter.Groups.Split(',').Select(int.Parse).OrderBy(i => i));
+        }
+
+        [Fact]
+        public void A_column_widened_by_its_header_edge_in_the_event_log_is_kept_in_the_saved_layout_and_restored_with_it()
+        {
+            var services = ScreensHost.CreateServices(Database);
+            var layoutId = ServerProxy.GetService<IEventLogProxyService>().InsertEventLogViewLayout(new Dratara.Domain.EventLog.Entities.EventLogViewLayout { DisplayName = "Wide column" });
+            var presenter = new EventLogEntryMasterDetailsViewPresenter(services, "history");
+            presenter.ShowView(ShowMode.Default, new EventLogEntryMasterDetailsViewParameters { ParametersType = EventLogEntryMasterDetailsViewType.History });
+            ScreensHost.Pump();
+            var list = (Presentation.WindowsForms.Common.Views.EventLogEntryListView)((IEventLogEntryMasterDetailsView)presenter.View).ListView;
+            IEnumerable<Control> All(Control parent) => parent.Controls.Cast<Control>().SelectMany(c => new[] { c }.Concat(All(c)));
+            All(list).OfType<DevExpress.XtraEditors.LookUpEdit>().Single(l => l.Properties.DataSource is IEnumerable<Dratara.Domain.EventLog.Entities.EventLogViewLayout>).EditValue = layoutId;
+            var table = All(list).OfType<DataGridView>().First(t => t.Parent is DevExpress.XtraGrid.GridControl);
+            var column = table.Columns.Cast<DataGridViewColumn>().First(c => c.Displayed && !c.Frozen && c.Resizable == DataGridViewTriState.True);
+            var narrow = column.Width;
+            var edge = table.GetColumnDisplayRectangle(column.Index, false).Right - 1;
+            var flags = System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance;
+            void Mouse(string handler, int x) => typeof(Control).GetMethod(handler, flags).Invoke(table, new object[] { new MouseEventArgs(MouseButtons.Left, 1, x, table.ColumnHeadersHeight / 2, 0) });
+            Mouse("OnMouseDown", edge);
+            Mouse("OnMouseMove", edge + 80);
+            Mouse("OnMouseUp", edge + 80);
+            var wide = column.Width;
+
+            list.OnSaveViewLayoutCommand();
+            ((DevExpress.XtraGrid.Columns.GridColumn)column.Tag).Width = narrow;
+            list.OnChangeViewLayoutCommand();
+
+            Assert.True(wide > narrow + 40, $"{narrow} -> {wide}");
+            var restored = table.Columns.Cast<DataGridViewColumn>().Single(c => c.Tag == column.Tag).Width;
+            // the columns fill the grid: the restored width is the one dragged to, within the fill's rounding
+            Assert.InRange(restored, wide - 8, wide + 8);
+            list.FindForm().Close();
         }
     }
 }
