@@ -102,6 +102,7 @@ namespace Dratara.Racs.Application.Presenters.StandardView
 
         protected override void FillControls(CompositeCommandRemoteCommand[] entities)
         {
+            ListView.FillObjectTypes(CompositeCommandRemoteCommandChoices.ObjectTypes());
             ListView.FillControls(entities);
         }
     }

@@ -35,6 +35,7 @@ namespace Dratara.Racs.Application.Presenters.StandardView
         {
             try
             {
+                SelectView.FillCommunicationServer(Services.GetService<IServerProxy>().GetService<ICommunicationServerProxyService>().GetAll());
                 SelectView.FillControls(Services.GetService<IServerProxy>().GetService<INetworkProxyService>().GetAllListItems());
                 OnSelectedRowChanged();
             }
