@@ -1,6 +1,8 @@
+using System;
 using System.Collections.Generic;
 using System.Linq;
 using Dratara.Racs.Domain.MainModule.Entities;
+using Dratara.Racs.Domain.MainModule.Helpers;
 using Dratara.Racs.Domain.MainModule.Repositories;
 
 namespace Dratara.Racs.Application.Services.Data
@@ -19,10 +21,23 @@ namespace Dratara.Racs.Application.Services.Data
             _repository = repository;
         }
 
+        /// <summary>
+        /// The stored functions by their codes; where none are stored, the functions the program names (<see cref="FunctionCode"/>),
+        /// each taking as parameter an object of the kind its group acts on.
+        /// </summary>
         public IList<Function> GetAll()
         {
-            return _repository.GetAll().OrderBy(f => f.Code).ToList();
+            var functions = _repository.GetAll().OrderBy(f => f.Code).ToList();
+            return functions.Count > 0 ? functions : Enum.GetValues(typeof(FunctionCode)).Cast<FunctionCode>().OrderBy(c => (int)c)
+                .Select(c => new Function { Code = (int)c, CodeAndName = (int)c + " " + c, DisplayName = c.ToString(), ParameterType = GroupParameters[c.ToString().Substring(0, 2)] })
+                .ToList();
         }
+
+        private static readonly Dictionary<string, ParameterType> GroupParameters = new Dictionary<string, ParameterType>
+        {
+            { "AL", ParameterType.AlarmZone }, { "AZ", ParameterType.AccessZone }, { "AD", ParameterType.AccessDoor },
+            { "AN", ParameterType.AutomationPoint }, { "AP", ParameterType.AccessPoint }
+        };
 
         public Function GetByCode(int functionCode)
         {
