@@ -1,4 +1,6 @@
+using System;
 using System.Linq;
+using System.Reflection;
 using System.Windows.Forms;
 using DevExpress.XtraEditors;
 using Dratara.Application.Presenters.Core;
@@ -58,6 +60,42 @@ namespace Dratara.Racs.Application.Presenters.StandardView.Tests
                 dialog.Close();
             }));
             Assert.Equal(output.ID, shown);
+        }
+
+        [Fact]
+        public void TheAccessPointOutputAddDialogOffersTheChosenFunctionsParameterAndStoresItAndTheEditDialogKeepsIt()
+        {
+            var services = ScreensHost.CreateServices(_database);
+            var controller = new AccessController { Name = "Point controller", Network = new Network { Name = "Point LAN" } };
+            _database.Save(controller);
+            var point = new AccessPoint { Name = "Turnstile", AccessControllerID = controller.ID };
+            var door = new AccessDoor { Name = "Turnstile door", AccessControllerID = controller.ID };
+            var output = new Output { Name = "Turnstile relay", AccessControllerID = controller.ID };
+            _database.Save(point, door, output, new Function { Code = 9302, DisplayName = "Pulse door", ParameterType = ParameterType.AccessDoor });
+            string kept = null;
+
+            Assert.True(ScreensHost.RunDialog(() => new AccessPointOutputAddViewPresenter(services, null).ShowDialog(r => { },
+                new AddViewParameters { Id = point.ID }), dialog =>
+            {
+                Choose(ScreensHost.Find<ComboBox>(dialog, "OutpuNumber"), "Turnstile relay");
+                var function = ScreensHost.Find<ComboBox>(dialog, "OutpuFunction");
+                Choose(function, "Pulse door");
+                // as chosen by the operator
+                typeof(ComboBox).GetMethod("OnSelectionChangeCommitted", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(function, new object[] { EventArgs.Empty });
+                Choose(ScreensHost.Find<ComboBox>(dialog, "Parameter"), "Turnstile door");
+                ScreensHost.Find<SimpleButton>(dialog, "btnOK").PerformClick();
+            }));
+            var points = services.GetService<IServerProxy>().GetService<IAccessPointProxyService>();
+            var stored = points.GetAccessPointOutputs(point.ID).Single();
+            Assert.Equal(door.ID, stored.ParameterValue);
+
+            Assert.True(ScreensHost.RunDialog(() => new AccessPointOutputEditViewPresenter(services, null).ShowDialog(r => { },
+                new EditViewParameters { Id = stored.ID }), dialog =>
+            {
+                kept = ScreensHost.Find<ComboBox>(dialog, "Parameter").Text;
+                ScreensHost.Find<SimpleButton>(dialog, "btnOK").PerformClick();
+            }));
+            Assert.Equal(("Turnstile door", door.ID), (kept, points.GetAccessPointOutputById(stored.ID).ParameterValue));
         }
 
         [Fact]

@@ -16,6 +16,7 @@ namespace Dratara.Racs.Presentation.WindowsForms.Views
 
         protected override void OnShowOutputAddView() => EventsHandler?.OnShowOutputAddView();
         protected override void OnShowOutputEditView() => EventsHandler?.OnShowOutputEditView();
+        protected override void OnFunctionChanged() => EventsHandler?.OnFunctionChanged();
 
         public void BlockSettingsAndSetTextToControls(bool withSavingControlValues) => BlockSettings(withSavingControlValues);
         public void UnblockSettingsAndRestoreControlValues() => UnblockSettings();

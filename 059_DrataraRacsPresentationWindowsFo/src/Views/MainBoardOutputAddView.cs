@@ -15,5 +15,6 @@ namespace Dratara.Racs.Presentation.WindowsForms.Views
 
         protected override void OnShowOutputAddView() => EventsHandler?.OnShowOutputAddView();
         protected override void OnShowOutputEditView() => EventsHandler?.OnShowOutputEditView();
+        protected override void OnFunctionChanged() => EventsHandler?.OnFunctionChanged();
     }
 }

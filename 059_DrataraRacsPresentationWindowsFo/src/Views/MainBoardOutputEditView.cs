@@ -18,6 +18,7 @@ namespace Dratara.Racs.Presentation.WindowsForms.Views
 
         protected override void OnShowOutputAddView() => EventsHandler?.OnShowOutputAddView();
         protected override void OnShowOutputEditView() => EventsHandler?.OnShowOutputEditView();
+        protected override void OnFunctionChanged() => EventsHandler?.OnFunctionChanged();
 
         public void FillControls(MainBoardOutput mainBoardOutput, IList<ListItem> timeUnits)
         {

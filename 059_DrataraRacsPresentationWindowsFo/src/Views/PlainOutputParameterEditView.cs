@@ -16,6 +16,12 @@ namespace Dratara.Racs.Presentation.WindowsForms.Views
         public PlainOutputParameterEditView()
         {
             parameter = ChoiceField("LabelParameter", "Parameter");
+            function.SelectionChangeCommitted += (s, e) => OnFunctionChanged();
+        }
+
+        /// <summary>Sets the parameter for the function chosen.</summary>
+        protected virtual void OnFunctionChanged()
+        {
         }
 
         public int? ParameterValue => parameter.Enabled ? SelectedID(parameter) ?? parameter.Tag as int? : null;

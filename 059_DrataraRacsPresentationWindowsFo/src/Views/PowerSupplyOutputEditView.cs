@@ -18,6 +18,7 @@ namespace Dratara.Racs.Presentation.WindowsForms.Views
 
         protected override void OnShowOutputAddView() => EventsHandler?.OnShowOutputAddView();
         protected override void OnShowOutputEditView() => EventsHandler?.OnShowOutputEditView();
+        protected override void OnFunctionChanged() => EventsHandler?.OnFunctionChanged();
 
         public string LabelParameterOutputNumber { get; set; }
         public string LabelParameterDisabledText { get; set; }

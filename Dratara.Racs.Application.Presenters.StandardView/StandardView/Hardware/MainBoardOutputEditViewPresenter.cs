@@ -2,6 +2,7 @@ using System.Collections.Generic;
 using System.Linq;
 using Dratara.Application.Presenters.Core;
 using Dratara.Application.Presenters.StandardView.Core;
+using Dratara.Application.Services.Core.ServerProxy;
 using Dratara.Domain.Core;
 using Dratara.Domain.Core.Entities;
 using Dratara.Racs.Application.Services.Data;
@@ -15,6 +16,8 @@ namespace Dratara.Racs.Application.Presenters.StandardView
     [ViewPresenter]
     public class MainBoardOutputEditViewPresenter : EntityEditViewPresenter<IMainBoardOutputEditView, MainBoardOutput>, IMainBoardOutputEditViewPresenter, IMainBoardOutputEditViewEvents
     {
+        private IList<Function> _functions;
+
         public MainBoardOutputEditViewPresenter(IServiceProvider services, string viewRunParameters)
             : base(services, viewRunParameters)
         {
@@ -52,8 +55,9 @@ namespace Dratara.Racs.Application.Presenters.StandardView
                 objects.Insert(0, own);
             }
             DialogView.FillOutputs(objects);
-            DialogView.FillFunctions(GetProxyService<IFunctionService>().GetMainBoardOutputFunctionsByController(accessControllerId));
+            DialogView.FillFunctions(_functions = GetProxyService<IFunctionService>().GetMainBoardOutputFunctionsByController(accessControllerId));
             DialogView.FillControls(assigned, new List<ListItem>());
+            OnFunctionChanged();
         }
 
         protected override void ReadControls(MainBoardOutput assigned)
@@ -106,6 +110,9 @@ namespace Dratara.Racs.Application.Presenters.StandardView
 
         public void OnFunctionChanged()
         {
+            new FunctionAssignSettings(() => { }, () => { }, DialogView.EnableComboParameterSettings,
+                DialogView.ClearAndDisableAllParameterSettings, DialogView.SetComboParameterLabel, DialogView.FillParameterValues)
+                .Apply(_functions, DialogView.FunctionCode, Services.GetService<IServerProxy>());
         }
 
         public void OnShowOutputAddView()

@@ -2,6 +2,7 @@ using System.Collections.Generic;
 using System.Linq;
 using Dratara.Application.Presenters.Core;
 using Dratara.Application.Presenters.StandardView.Core;
+using Dratara.Application.Services.Core.ServerProxy;
 using Dratara.Domain.Core;
 using Dratara.Domain.Core.Entities;
 using Dratara.Racs.Application.Services.Data;
@@ -15,6 +16,8 @@ namespace Dratara.Racs.Application.Presenters.StandardView
     [ViewPresenter]
     public class PowerSupplyOutputAddViewPresenter : AssignedObjectAddViewPresenter<IPowerSupplyOutputAddView, PowerSupplyOutput>, IPowerSupplyOutputAddViewPresenter, IPowerSupplyOutputAddViewEvents
     {
+        private IList<Function> _functions;
+
         public PowerSupplyOutputAddViewPresenter(IServiceProvider services, string viewRunParameters)
             : base(services, viewRunParameters)
         {
@@ -41,7 +44,8 @@ namespace Dratara.Racs.Application.Presenters.StandardView
         {
             var accessControllerId = AccessControllerId;
             DialogView.FillOutputs(Controllers.GetOutputsAvaliableForPowerSupply(OwnerId).ToList());
-            DialogView.FillFunctions(GetProxyService<IFunctionService>().GetPowerSupplyOutputFunctions(OwnerId));
+            DialogView.FillFunctions(_functions = GetProxyService<IFunctionService>().GetPowerSupplyOutputFunctions(OwnerId));
+            OnFunctionChanged();
         }
 
         protected override PowerSupplyOutput ReadEntity()
@@ -84,6 +88,9 @@ namespace Dratara.Racs.Application.Presenters.StandardView
 
         public void OnFunctionChanged()
         {
+            new FunctionAssignSettings(() => { }, () => { }, DialogView.EnableParameterSettings,
+                DialogView.ClearAndDisableParameterSettings, DialogView.SetParameterLabel, DialogView.FillParameterValues)
+                .Apply(_functions, DialogView.FunctionCode, Services.GetService<IServerProxy>());
         }
 
         public void OnShowOutputAddView()
