@@ -114,5 +114,32 @@ namespace Dratara.Racs.Application.Presenters.StandardView.Tests
             }));
             Assert.Equal(new[] { "Relay 2" }, offered);
         }
+
+        [Fact]
+        public void AnAutomationPointsAndADoorsEditDialogsOfferTheNumbersAKeypadEntersAndKeepTheStoredShortcut()
+        {
+            var controller = new AccessController { Name = "Shortcut controller", Network = new Network { Name = "Shortcut LAN" } };
+            _database.Save(controller);
+            var point = new AutomationPoint { Name = "Fan", AccessControllerID = controller.ID, KeypadShortcut = 37 };
+            var door = new AccessDoor { Name = "Store door", AccessControllerID = controller.ID, KeypadShortcut = 412 };
+            _database.Save(point, door);
+            string pointShown = null, doorShown = null;
+
+            Assert.True(ScreensHost.RunDialog(() => new AutomationPointEditViewPresenter(_services, null).ShowDialog(r => { }, new EditViewParameters { Id = point.ID }), dialog =>
+            {
+                var shortcut = ScreensHost.Find<LookUpEdit>(dialog, "cmbKeypadShortcut");
+                pointShown = shortcut.Text + " of " + ((List<ParameterValue>)shortcut.Properties.DataSource)?.Count;
+                ScreensHost.Find<TextEdit>(dialog, "txtName").Text = "Ceiling fan";
+                ScreensHost.Find<SimpleButton>(dialog, "btnOK").PerformClick();
+            }));
+            Assert.True(ScreensHost.RunDialog(() => new AccessDoorEditViewPresenter(_services, null).ShowDialog(r => { }, new EditViewParameters { Id = door.ID }), dialog =>
+            {
+                doorShown = ScreensHost.Find<LookUpEdit>(dialog, "cmbKeypadShortcut").Text;
+                dialog.Close();
+            }));
+
+            var stored = _services.GetService<IServerProxy>().GetService<IAutomationPointProxyService>().GetById(point.ID);
+            Assert.Equal(("37 of 999", "412", "Ceiling fan", (int?)37), (pointShown, doorShown, stored.Name, stored.KeypadShortcut));
+        }
 }
 }

@@ -53,6 +53,7 @@ namespace Dratara.Racs.Application.Presenters.StandardView
                 .Where(g => g.AccessControllerID == entity.AccessControllerID).ToList());
             DialogView.FillSwitchedOnEvents(events);
             DialogView.FillSwitchedOffEvents(events);
+            DialogView.FillKeypadShortcutValues(AccessDoorLookups.KeypadShortcutValues);
             DialogView.SetDefaultValues(entity);
             if (GroupId != 0)
             {

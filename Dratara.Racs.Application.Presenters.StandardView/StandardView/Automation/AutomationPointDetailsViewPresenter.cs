@@ -34,6 +34,7 @@ namespace Dratara.Racs.Application.Presenters.StandardView
         protected override void FillControls(AutomationPoint entity)
         {
             DetailsView.FillScheduleList(this.DataService<IScheduleProxyService>().GetAll().ToList());
+            DetailsView.FillKeypadShortcutValues(AccessDoorLookups.KeypadShortcutValues);
             var events = this.DataService<IEventLogProxyService>().GetAllEvents();
             entity.GroupName = entity.GroupID == null ? null : this.DataService<IAutomationPointGroupProxyService>().GetById(entity.GroupID.Value)?.Name;
             entity.SwitchedOnEvent = events.FirstOrDefault(e => e.Code == entity.SwitchedOnEventCode);

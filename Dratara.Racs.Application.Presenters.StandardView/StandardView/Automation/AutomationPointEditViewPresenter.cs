@@ -40,6 +40,7 @@ namespace Dratara.Racs.Application.Presenters.StandardView
                 .Where(g => g.AccessControllerID == Original.AccessControllerID).ToList());
             DialogView.FillSwitchedOnEvents(events);
             DialogView.FillSwitchedOffEvents(events);
+            DialogView.FillKeypadShortcutValues(AccessDoorLookups.KeypadShortcutValues);
         }
 
         protected override void FillControls(AutomationPoint entity)

@@ -69,6 +69,7 @@ namespace Dratara.Racs.Application.Presenters.StandardView
             {
                 ListView.HideAccessControllerColumn();
             }
+            ListView.FillKeypadShortcutValues(AccessDoorLookups.KeypadShortcutValues);
             ListView.FillControls(entities);
         }
 

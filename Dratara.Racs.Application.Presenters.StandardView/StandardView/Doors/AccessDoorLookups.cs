@@ -30,9 +30,14 @@ namespace Dratara.Racs.Application.Presenters.StandardView
             get { return ListCache.Instance.List(ListType.ElevatorSide).ToList(); }
         }
 
+        /// <summary>The keypad shortcuts of the value list; where it holds none, the numbers a keypad enters (<see cref="AlarmZoneKeypadShortcutValues"/>).</summary>
         public static List<ParameterValue> KeypadShortcutValues
         {
-            get { return ParameterValues(ListType.KeypadShortcut); }
+            get
+            {
+                var values = ParameterValues(ListType.KeypadShortcut);
+                return values.Count > 0 ? values : AlarmZoneKeypadShortcutValues.Create();
+            }
         }
 
         public static List<ListItem> PassbackModes

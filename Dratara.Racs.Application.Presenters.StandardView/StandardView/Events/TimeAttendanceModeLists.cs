@@ -24,7 +24,7 @@ namespace Dratara.Racs.Application.Presenters.StandardView
 
         public static List<ParameterValue> KeypadShortcutValues
         {
-            get { return ControllerObjectLists.GetKeypadShortcutValues(); }
+            get { return AccessDoorLookups.KeypadShortcutValues; }
         }
 
         private static IList<ListItem> Of<TEnum>()

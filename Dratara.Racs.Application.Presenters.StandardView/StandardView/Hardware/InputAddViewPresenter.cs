@@ -42,7 +42,7 @@ namespace Dratara.Racs.Application.Presenters.StandardView
                 var lists = Lists;
                 DialogView.FillSchedules(lists.GetSchedules());
                 DialogView.FillPoints(lists.GetAccessPoints(AccessControllerId));
-                DialogView.FillKeypadShortcutValues(ControllerObjectLists.GetKeypadShortcutValues());
+                DialogView.FillKeypadShortcutValues(AccessDoorLookups.KeypadShortcutValues);
                 var events = lists.GetEvents();
                 DialogView.FillSwitchedOnEvents(events);
                 DialogView.FillSwitchedOffEvents(events);

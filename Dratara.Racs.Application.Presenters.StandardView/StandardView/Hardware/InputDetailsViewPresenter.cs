@@ -26,7 +26,7 @@ namespace Dratara.Racs.Application.Presenters.StandardView
 
         protected override void FillControls(Input input)
         {
-            DetailsView.FillKeypadShortcutValues(ControllerObjectLists.GetKeypadShortcutValues());
+            DetailsView.FillKeypadShortcutValues(AccessDoorLookups.KeypadShortcutValues);
             DetailsView.FillControls(input);
             var deviceObject = new ControllerObjectLists(Services.GetService<IServerProxy>()).GetDeviceObject(input.DeviceObjectID);
             if (deviceObject == null)

@@ -39,7 +39,7 @@ namespace Dratara.Racs.Application.Presenters.StandardView
             input.KeypadShortcut = input.KeypadShortcut ?? 0;
             DialogView.FillSchedules(lists.GetSchedules());
             DialogView.FillPoints(lists.GetAccessPoints(input.AccessControllerID));
-            DialogView.FillKeypadShortcutValues(ControllerObjectLists.GetKeypadShortcutValues());
+            DialogView.FillKeypadShortcutValues(AccessDoorLookups.KeypadShortcutValues);
             var events = lists.GetEvents();
             DialogView.FillSwitchedOnEvents(events);
             DialogView.FillSwitchedOffEvents(events);

@@ -56,7 +56,7 @@ namespace Dratara.Racs.Application.Presenters.StandardView
 
         protected override void FillControls(Input[] inputs)
         {
-            ListView.FillKeypadShortcutValues(ControllerObjectLists.GetKeypadShortcutValues());
+            ListView.FillKeypadShortcutValues(AccessDoorLookups.KeypadShortcutValues);
             ListView.FillControls(inputs);
         }
 
