@@ -108,6 +108,34 @@ namespace Dratara.Racs.Application.Presenters.StandardView.Tests
         }
 
         [Fact]
+        public void The_add_dialog_offers_the_systems_of_the_controllers_the_service_runs_and_stores_one_of_another_system()
+        {
+            var services = ScreensHost.CreateServices(_database);
+            var proxy = services.GetService<IServerProxy>();
+            proxy.GetService<IUnityContainer>().RegisterType<IVirtualControllerServiceAdapterFactory, RemoteVirtualControllerServiceAdapterFactory>();
+            using (var service = new StandInVirtualControllerService(IPAddress.Loopback))
+            {
+                service.Run(0, VirtualControllerTypes.FPS_ESSER_VIRTUAL_CONTROLLER, "Esser");
+                service.Run(2, VirtualControllerTypes.KONE_GROUP_CONTROLLER_VIRTUAL_CONTROLLER, "KONE group controller");
+                var server = new VirtualControllerServer { Name = "Lift VC server", Address = "127.0.0.1", Port = service.Port };
+                _database.Save(server);
+                object[] systems = null;
+
+                var add = services.GetService<IViewPresenterManager>().CreatePresenterInstance<IVirtualControllerAddViewPresenter>();
+                Assert.True(ScreensHost.RunDialog(() => add.ShowDialog(r => { }, new AddViewParameters { Id = server.ID }), dialog =>
+                {
+                    var system = ScreensHost.Find<ImageComboBoxEdit>(dialog, "cmbVirtualControllerSystem");
+                    systems = system.Properties.Items.Cast<DevExpress.XtraEditors.Controls.ImageComboBoxItem>().Select(i => i.Value).ToArray();
+                    system.EditValue = (byte)2;
+                    ScreensHost.Find<SimpleButton>(dialog, "btnOK").PerformClick();
+                }));
+                var stored = proxy.GetService<IVirtualControllerProxyService>().GetByVirtualControllerServerId(server.ID).Single();
+                Assert.Equal(new object[] { (byte)0, (byte)2 }, systems);
+                Assert.Equal(("KONE group controller", VirtualControllerTypes.KONE_GROUP_CONTROLLER_VIRTUAL_CONTROLLER), (stored.Name, stored.Type));
+            }
+        }
+
+        [Fact]
         public void A_virtual_controllers_node_stops_its_controller_on_the_service_it_runs_on()
         {
             var services = ScreensHost.CreateServices(_database);

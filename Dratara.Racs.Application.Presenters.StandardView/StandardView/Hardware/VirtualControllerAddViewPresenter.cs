@@ -4,6 +4,7 @@ using System.Linq;
 using Dratara.Application.Presenters.Core;
 using Dratara.Domain.Common.Entities;
 using Dratara.Domain.Core;
+using Dratara.Domain.Core.Entities;
 using Dratara.Infrastructure.VirtualController.Core;
 using Dratara.Infrastructure.VirtualController.WebService;
 using Dratara.Racs.Application.Services.Data;
@@ -19,7 +20,7 @@ namespace Dratara.Racs.Application.Presenters.StandardView
     /// Adds to the virtual controller server AddViewParameters.Id one of the virtual controllers its service offers
     /// (asked through the virtual controller service adapter): the new controller takes the chosen one's name (also as its type's name, which its details and
     /// documents show) and type (and with it whether it is an alarm or fire protection system), and the server's address, port, security mode and communication server. The systems to choose from are
-    /// the stored list of virtual controller systems.
+    /// the stored list of virtual controller systems, or where it holds none, the systems of the controllers offered.
     /// </summary>
     [ViewPresenter]
     public class VirtualControllerAddViewPresenter : EntityAddViewPresenter<IVirtualControllerAddView, VirtualController>,
@@ -39,7 +40,9 @@ namespace Dratara.Racs.Application.Presenters.StandardView
         {
             _server = OwnerId == 0 ? null : Services.Data<IVirtualControllerServerProxyService>().GetById(OwnerId);
             _offeredControllers = GetOfferedControllers();
-            DialogView.FillVirtualControllerSystems(ListCache.Instance.List(ListType.VirtualControllerSystem));
+            var systems = ListCache.Instance.List(ListType.VirtualControllerSystem);
+            DialogView.FillVirtualControllerSystems(systems.Count > 0 ? systems : _offeredControllers.Select(c => c.System).Distinct().OrderBy(s => s)
+                .Select(s => new ListItem { Name = s.ToString(), Value = s.ToString() }).ToList());
             DialogView.FillVirtualControllers(_offeredControllers);
         }
 
