@@ -123,17 +123,26 @@ namespace Dratara.Racs.Application.Presenters.StandardView.Tests
         }
 
         [Fact]
-        public void TheAssetAddDialogOffersTheKeyPositionsAndStoresTheAssetTheOperatorNamed()
+        public void TheAssetAddDialogOffersTheKeyPositionsAndAKeyTypesPolicyAndStoresTheAssetTheOperatorNamed()
         {
             var services = ScreensHost.CreateServices(_database);
+            var keyType = new AccessUserAssetType { Name = "Depositor key", TargetHireController = AccessUserAssetType.KeyDepositorHireController };
+            var policy = new AuthenticationPolicy { Name = "Card only", Enabled = true, Timeout = 15, KeypadShortcut = 0 };
+            _database.Save(keyType, policy);
             Assert.True(ScreensHost.RunDialog(() => new AccessUserAssetAddViewPresenter(services, null).ShowDialog(r => { }), dialog =>
             {
                 var view = ScreensHost.Find<WinFormsViews.AccessUserAssetAddView>(dialog);
                 ScreensHost.Find<TextEdit>(view, "txtAssetName").Text = "Key 7";
                 Assert.Equal(192, ScreensHost.Find<ListBoxControl>(view).ItemCount);
+                var policies = ScreensHost.Find<LookUpEdit>(view, "lueAuthenticationPolicy");
+                Assert.False(policies.Visible);
+                // a key depositor's key type shows the advanced settings
+                ScreensHost.Find<LookUpEdit>(view, "lueType").EditValue = keyType.ID;
+                Assert.True(policies.Visible);
+                policies.EditValue = policy.ID;
                 ScreensHost.Find<SimpleButton>(dialog, "btnOK").PerformClick();
             }));
-            Assert.Contains(Data<IAccessUserAssetProxyService>(services).GetAllListItems(), a => a.Name == "Key 7");
+            Assert.Contains(Data<IAccessUserAssetProxyService>(services).GetAllListItems(), a => a.Name == "Key 7" && a.AuthenticationPolicyID == policy.ID);
         }
 
         [Fact]

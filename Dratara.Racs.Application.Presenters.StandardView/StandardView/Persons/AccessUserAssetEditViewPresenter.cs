@@ -75,8 +75,11 @@ namespace Dratara.Racs.Application.Presenters.StandardView
             DialogView.ShowEditControlForHireTimeoutMode(hireTimeoutModeId);
         }
 
+        /// <summary>A key depositor's key type shows the advanced settings (policy, two-user schedule, hire).</summary>
         public void OnChangeAssetType(int? assetTypeId)
         {
+            var types = Services.GetService<IServerProxy>().GetService<IAccessUserAssetTypeProxyService>();
+            DialogView.PrepareControlsForRkdKey(assetTypeId != null && (types.GetById(assetTypeId.Value)?.IsRkdKey() ?? false));
         }
 
         public void OnReadSerialFromReader()
