@@ -350,9 +350,9 @@ namespace Dratara.Racs.Application.Services.Data
             _repository.Assign(organizationNetwork);
         }
 
-        public void RemoveAssignedNetwork(int organizationId, int networkId)
+        public void RemoveAssignedNetwork(int organizationId, int networkId, int? operatorId = null)
         {
-            _repository.RemoveAssignment<OrganizationNetwork>(organizationId, networkId);
+            _repository.RemoveAssignment<OrganizationNetwork>(organizationId, networkId, operatorId);
         }
 
         public IList<OrganizationObjectMap> GetObjectMaps(int organizationId)
@@ -490,9 +490,9 @@ namespace Dratara.Racs.Application.Services.Data
             _repository.Assign(organizationAccessUserAsset);
         }
 
-        public void RemoveAssignedUserAsset(int organizationId, int userAssetId)
+        public void RemoveAssignedUserAsset(int organizationId, int userAssetId, int? operatorId = null)
         {
-            _repository.RemoveAssignment<OrganizationAccessUserAsset>(organizationId, userAssetId);
+            _repository.RemoveAssignment<OrganizationAccessUserAsset>(organizationId, userAssetId, operatorId);
         }
 
         public IList<OrganizationAccessUserGroup> GetUserGroups(int organizationId)
@@ -556,9 +556,9 @@ namespace Dratara.Racs.Application.Services.Data
             _repository.Assign(organizationAccessUserGroup);
         }
 
-        public void RemoveAssignedUserGroup(int organizationId, int userGroupId)
+        public void RemoveAssignedUserGroup(int organizationId, int userGroupId, int? operatorId = null)
         {
-            _repository.RemoveAssignment<OrganizationAccessUserGroup>(organizationId, userGroupId);
+            _repository.RemoveAssignment<OrganizationAccessUserGroup>(organizationId, userGroupId, operatorId);
         }
 
         public IList<OrganizationAccessUserPerson> GetUserPersons(int organizationId)

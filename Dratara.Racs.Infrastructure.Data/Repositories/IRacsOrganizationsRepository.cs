@@ -19,6 +19,10 @@ namespace Dratara.Racs.Domain.MainModule.Repositories
 
         void UpdateAssignment<TAssignment>(TAssignment orginal, TAssignment modified) where TAssignment : class;
 
-        void RemoveAssignment<TAssignment>(int organizationId, int assignmentId) where TAssignment : class;
+        /// <summary>
+        /// Removes the assignment; the activity log names the operator given (the one removing it), else the one
+        /// who last changed the organization.
+        /// </summary>
+        void RemoveAssignment<TAssignment>(int organizationId, int assignmentId, int? operatorId = null) where TAssignment : class;
     }
 }

@@ -133,6 +133,40 @@ namespace Dratara.Racs.Application.Presenters.StandardView.Tests
             Assert.Equal(new[] { "+OrganizationNetwork ", "+OrganizationAccessUserAsset ", "+OrganizationAccessUserGroup " }.Select(d => d + olga.ID), logged);
         }
 
+        /// <summary>The organization last changed by Bert; Olga removes its network, asset and group on their tabs.</summary>
+        [Fact]
+        public void ANetworkAnAssetAndAGroupRemovedFromAnOrganizationAreLoggedUnderTheOperatorWhoRemovedThem()
+        {
+            Operator bert = new Operator { Name = "Bert", Login = "bert-lodge" }, olga = new Operator { Name = "Olga", Login = "olga-lodge" };
+            _database.Save(bert, olga);
+            var organization = Organization.CreateNew("Lodge", "Gate");
+            organization.ModificationInfo.UpdatedBy = bert.ID;
+            var network = new Dratara.Domain.Common.Entities.Network { Name = "Gate LAN" };
+            var asset = new AccessUserAsset { Name = "Gate van" };
+            var group = new AccessUserGroup { Name = "Gate staff" };
+            _database.Save(organization, network, asset, group);
+            _database.Save(new OrganizationNetwork { OrganizationID = organization.ID, NetworkID = network.ID, AccessLevel = 1 },
+                new OrganizationAccessUserAsset { OrganizationID = organization.ID, AccessUserAssetID = asset.ID, AccessLevel = 1 },
+                new OrganizationAccessUserGroup { OrganizationID = organization.ID, AccessUserGroupID = group.ID, AccessLevel = 1 });
+            ((Dratara.Application.Services.Core.ServiceContainer)_services).AddService<Dratara.Application.IApp>(new Castle.DynamicProxy.ProxyGenerator()
+                .CreateInterfaceProxyWithoutTarget<Dratara.Application.IApp>(new AlarmStackTests.LoggedIn { Operator = olga }));
+
+            foreach (var tab in new IBaseViewPresenter[] { new OrganizationNetworkAssignedListViewPresenter(_services, null),
+                new OrganizationAccessUserAssetAssignedListViewPresenter(_services, null), new OrganizationAccessUserGroupAssignedListViewPresenter(_services, null) })
+            {
+                tab.ShowView(ShowMode.Document, new AssignViewParameters { Id = organization.ID });
+                var view = (System.Windows.Forms.Control)tab.View;
+                var table = ScreensHost.Find<DevExpress.XtraGrid.GridControl>(view).Controls.OfType<System.Windows.Forms.DataGridView>().Single();
+                table.CurrentCell = table.Rows[0].Cells[table.Columns.Cast<System.Windows.Forms.DataGridViewColumn>().First(c => c.Visible).Index];
+                ScreensHost.Find<Dratara.Presentation.WindowsForms.StandardView.Core.AssignedListControlToolbar>(view).btnRemoveAssign.PerformClick();
+                view.FindForm().Close();
+            }
+
+            var logged = Service<IOperatorActivityLogProxyService>().GetAll().Where(l => l.ObjectID == organization.ID && l.ObjectCode == (int)Dratara.Domain.Security.Enumerations.CommonSystemObjectCodes.Organization)
+                .OrderBy(l => l.ID).Select(l => l.Details.Split(' ')[0] + " " + l.OperatorID);
+            Assert.Equal(new[] { "-OrganizationNetwork ", "-OrganizationAccessUserAsset ", "-OrganizationAccessUserGroup " }.Select(d => d + olga.ID), logged);
+        }
+
         [Fact]
         public void AClickOnTheFirstRowOfAnAssignDialogChoosesItForOk()
         {

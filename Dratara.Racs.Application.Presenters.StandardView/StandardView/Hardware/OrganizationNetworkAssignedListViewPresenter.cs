@@ -47,7 +47,7 @@ namespace Dratara.Racs.Application.Presenters.StandardView
 
         protected override void RemoveAssign(int organizationId, OrganizationNetwork assigned)
         {
-            Organizations.RemoveAssignedNetwork(organizationId, assigned.ID);
+            Organizations.RemoveAssignedNetwork(organizationId, assigned.ID, CurrentOperator?.ID ?? 0);
         }
 
         protected override IAssignViewPresenter CreateAssignViewPresenter()

@@ -53,7 +53,7 @@ namespace Dratara.Racs.Application.Presenters.StandardView
 
         protected override void Remove(int masterId, int id)
         {
-            Organizations.RemoveAssignedUserAsset(masterId, id);
+            Organizations.RemoveAssignedUserAsset(masterId, id, CurrentOperator?.ID ?? 0);
         }
 
         protected override IAssignViewPresenter CreateAssignViewPresenter()

@@ -47,7 +47,7 @@ namespace Dratara.Racs.Application.Presenters.StandardView
 
         protected override void Remove(int masterId, int id)
         {
-            Organizations.RemoveAssignedUserGroup(masterId, id);
+            Organizations.RemoveAssignedUserGroup(masterId, id, CurrentOperator?.ID ?? 0);
         }
 
         protected override IAssignViewPresenter CreateAssignViewPresenter()

@@ -45,12 +45,12 @@ namespace Dratara.Racs.Infrastructure.Data.EF.CodeFirst.Repositories
             LogAssignment(modified, typeof(TAssignment).Name);
         }
 
-        public void RemoveAssignment<TAssignment>(int organizationId, int assignmentId) where TAssignment : class
+        public void RemoveAssignment<TAssignment>(int organizationId, int assignmentId, int? operatorId = null) where TAssignment : class
         {
             _repository.RemoveAssignment<TAssignment>(organizationId, assignmentId);
             var organization = _repository.GetListItemById(organizationId);
             if (_logger != null && organization != null)
-                _logger.Log(organization.ModificationInfo == null ? 0 : organization.ModificationInfo.UpdatedBy, EditCommandCode,
+                _logger.Log(operatorId ?? (organization.ModificationInfo == null ? 0 : organization.ModificationInfo.UpdatedBy), EditCommandCode,
                     (short)CommonSystemObjectCodes.Organization, organizationId, organization.Name, "-" + typeof(TAssignment).Name + " " + assignmentId);
         }
 

@@ -99,7 +99,7 @@ namespace Dratara.Racs.Infrastructure.Data.EF.CodeFirst.Repositories
         /// <summary>
         /// Removes the assignment when it is one of the organization's.
         /// </summary>
-        public void RemoveAssignment<TAssignment>(int organizationId, int assignmentId) where TAssignment : class
+        public void RemoveAssignment<TAssignment>(int organizationId, int assignmentId, int? operatorId = null) where TAssignment : class
         {
             var assignments = Assignments<TAssignment>();
             var assignment = assignments.Find(a => EF.Property<int>(a, "ID") == assignmentId && EF.Property<int>(a, "OrganizationID") == organizationId)
