@@ -41,6 +41,7 @@ namespace Dratara.Application.Tests
         public void ChangeFocusedNodeToSpecified(Type entityType, object id) { }
         public void ChangeFocusedNodeToSpecified(Type entityType, Func<TreeNodeData, bool> match) { }
         public void ChangeFocusedNodeToSpecifiedView(Type viewType, object id) { }
+        public void ChangeFocusedNodeToCurrentNodeParent() { }
         public void SetFocusedNodeHasChildren(bool hasChildren) { }
         public bool IsNodeExist(Type entityType, int entityId) => false;
         public void ExpandFocusedNode() { }

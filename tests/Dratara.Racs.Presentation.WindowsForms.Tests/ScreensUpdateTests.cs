@@ -330,7 +330,7 @@ namespace Dratara.Racs.Presentation.WindowsForms.Tests
         }
 
         [Fact]
-        public void A_server_an_otis_floor_and_a_kone_dop_added_from_their_lists_show_under_their_folders_when_current()
+        public void Servers_an_otis_floor_and_kone_dops_added_from_their_lists_show_under_their_folders_when_current_or_after_an_add()
         {
             var communicationServer = _fixture.Store(new Dratara.Domain.Communication.Entities.CommunicationServer { Name = "Tower service", ServiceAddress = "127.0.0.1", ServicePort = 1 });
             var server = _fixture.Store(new Dratara.Domain.Common.Entities.VirtualControllerServer { Name = "Tower server", CommunicationServerID = communicationServer.ID });
@@ -355,6 +355,8 @@ namespace Dratara.Racs.Presentation.WindowsForms.Tests
                 }
                 var servers = Open<VirtualControllerServerServerListViewPresenter>(typeof(Dratara.Racs.Application.Views.TreeView.IRootVirtualControllerServersTreeNodeView), communicationServer.ID);
                 RunDialog(servers.OnAddCommand, dialog => Ok(dialog, "txtName", "Tower annex"));
+                // the folder selects the node it adds: the next add was missed
+                RunDialog(servers.OnAddCommand, dialog => Ok(dialog, "txtName", "Tower wing"));
                 var floors = Open<FloorListViewPresenter>(typeof(Dratara.Racs.Application.Views.TreeView.IRootFloorTreeNodeView), otis.ID);
                 Focus(floors, ground.ID);
                 RunDialog(floors.OnAddCommand, dialog =>
@@ -364,11 +366,15 @@ namespace Dratara.Racs.Presentation.WindowsForms.Tests
                 });
                 var dops = Open<KoneGroupControllerDopListViewPresenter>(typeof(Dratara.Racs.Application.Views.TreeView.IRootKoneGroupControllerDopTreeNodeView), kone.ID);
                 RunDialog(dops.OnAddCommand, dialog => Ok(dialog, "txtDopName", "Tower DOP"));
+                RunDialog(dops.OnAddCommand, dialog => Ok(dialog, "txtDopName", "Tower gate DOP"));
                 var shown = Captions(list);
+                TreeNodeData FolderOf(string name) => (TreeNodeData)list.NodesIterator.All.Single(n => (n.Tag as TreeNodeData)?.Caption.Contains(" - " + name) == true).ParentNode.Tag;
 
                 Assert.Contains(shown, c => c.Contains(" - Tower annex"));
                 Assert.Contains(shown, c => c.EndsWith(" - Tower roof"));
                 Assert.Contains(shown, c => c.EndsWith(" - Tower DOP"));
+                Assert.Equal(communicationServer.ID, FolderOf("Tower wing").ParentIdentity);
+                Assert.Equal(kone.ID, FolderOf("Tower gate DOP").Id);
                 Assert.Empty(loader.Errors);
             });
         }

@@ -495,6 +495,14 @@ namespace Dratara.Presentation.WindowsForms.TreeView.Core
             }
         }
 
+        public void ChangeFocusedNodeToCurrentNodeParent()
+        {
+            if (_currentNode?.ParentNode != null)
+            {
+                treeList.FocusedNode = _currentNode.ParentNode;
+            }
+        }
+
         public bool IsNodeExist(Type entityType, int entityId)
         {
             return FindNode(entityType, entityId) != null;

@@ -30,7 +30,7 @@ namespace Dratara.Application.Presenters.TreeView.Core
             // each node presenter observes the objects of its system object code (what other screens add, edit, delete)
             foreach (var presenter in _nodePresenters)
             {
-                var observer = new NodeObserver(presenter);
+                var observer = new NodeObserver(presenter, _nodePresenters);
                 _nodeObservers.Add(observer);
                 services?.GetService<IObservableMappingManager>()?.Register(presenter.SystemObjectCode, observer);
             }
@@ -40,20 +40,29 @@ namespace Dratara.Application.Presenters.TreeView.Core
         /// Hands a notification on to a node presenter when the tree's current node, on which the node presenters
         /// act, is of its kind: a folder of its kind (an object added) or the object's own node (edited or deleted).
         /// An object edited or deleted elsewhere has its node selected, which reads it again (or removes it when it
-        /// is gone), and the selection goes back; a folder is no object's node (its key is its parent's).
+        /// is gone), and the selection goes back; a folder is no object's node (its key is its parent's). An object
+        /// added while a node of its kind under a folder of its kind is current (the folder selects each node it adds)
+        /// has the folder selected first.
         /// </summary>
         private class NodeObserver : IObserver
         {
             private readonly IBaseTreeNodeViewPresenter _presenter;
+            private readonly IBaseTreeNodeViewPresenter[] _nodePresenters;
 
-            public NodeObserver(IBaseTreeNodeViewPresenter presenter)
+            public NodeObserver(IBaseTreeNodeViewPresenter presenter, IBaseTreeNodeViewPresenter[] nodePresenters)
             {
                 _presenter = presenter;
+                _nodePresenters = nodePresenters;
             }
 
             public void Update(int key, ObservableEventType observableEventType)
             {
                 var tree = _presenter.View?.ParentTreeView;
+                if (tree != null && observableEventType == ObservableEventType.Added && _presenter is IRootTreeNodeViewPresenter && tree.GetCurrentNodeParentViewType() == _presenter.ViewType
+                    && _nodePresenters.Any(p => p.ViewType == tree.GetCurrentNodeViewType() && p.SystemObjectCode == _presenter.SystemObjectCode))
+                {
+                    tree.ChangeFocusedNodeToCurrentNodeParent();
+                }
                 if (tree != null && tree.GetCurrentNodeViewType() == _presenter.ViewType
                     && (observableEventType == ObservableEventType.Added || Equals(tree.GetCurrentNodeId(), key)))
                 {

@@ -58,6 +58,8 @@ namespace Dratara.Application.Views.TreeView.Core
 
         void ChangeFocusedNodeToSpecifiedView(Type viewType, object id);
 
+        void ChangeFocusedNodeToCurrentNodeParent();
+
         void SetFocusedNodeHasChildren(bool hasChildren);
 
         bool IsNodeExist(Type entityType, int entityId);
