@@ -287,6 +287,12 @@ namespace Dratara.Racs.Application.Presenters.TreeView
                 // and as the Id of every child folder.
                 var nodeId = (int) View.GetNodeId();
                 var mainBoard = dataProxyService.GetByControllerId(nodeId);
+                // A controller with no main board stored (none reported yet) has no board folders.
+                if (mainBoard == null)
+                {
+                    ChildNodesData = new TreeNodeData[0];
+                    return GetDataFromDatasourceResult.OK;
+                }
 
                 // These checks only decide which folders appear. Each folder's child count comes
                 // from the board's own item lists, which are fetched only when the folder is

@@ -190,7 +190,7 @@ namespace Dratara.Racs.Presentation.WindowsForms.Tests
                 // whose doors and groups the groups' list left out
                 ExpandAll(list, 7);
                 var doors = Child(Node(list, controller.ID + " - Grouped"), "AccessDoorPlural");
-                Assert.Equal(new[] { east.ID + " - East", door.ID + " - Inner door" },
+                Assert.Equal(new[] { east.ID + " - East", door.ID + " - Inner door" }.OrderBy(c => c),
                     Child(doors, wing.ID + " - Wing").Nodes.Select(n => ((TreeNodeData)n.Tag).Caption).OrderBy(c => c));
                 Menu(tree, list, doors).ItemLinks.Cast<BarItemLink>().Select(l => l.Item).Single(i => i.Caption == "PopupMenuItemAddDoorGroupText").PerformClick();
 
