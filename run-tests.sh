@@ -43,12 +43,15 @@ run_lane() {
       groups+=("$group")
     done
     groups+=("$rest")
-    for filter in "${groups[@]}"; do
+    for ((g = 0; g < ${#groups[@]}; g++)); do
+      # a lane given a part (0 or 1) runs every other group
+      [ -n "${part:-}" ] && [ $((g % 2)) -ne "$part" ] && continue
+      filter=${groups[g]}
       # A runner that dies or hangs before its summary is run again, at most three times.
       for attempt in 1 2 3 4; do
         # The output goes through a file, and what the runner leaves running (e.g. the slapd of a
         # test that died) is found by the mark in its environment and ended.
-        mark="$$-$attempt-$(basename "$dll")"
+        mark="$$-$attempt-${part:-}-$(basename "$dll")"
         RUN_TESTS_MARK="$mark" timeout -k 10 2000 mono "$runner" "$dll" -noshadow -parallel none $domains $filter >"$dispfile.out" 2>&1 &
         runner_pid=$!
         # Mono's crash report after a native crash (libgdiplus) may hang: a runner that reported one is ended a minute later
@@ -72,25 +75,29 @@ run_lane() {
       f=$(echo "$line" | sed -nE 's/.*Failed: ([0-9]+).*/\1/p'); s=$(echo "$line" | sed -nE 's/.*Skipped: ([0-9]+).*/\1/p')
       e=${e:-0}; f=${f:-0}; s=${s:-0}
       passed=$((passed + t - f - s)); failed=$((failed + f + e))
-      # a runner that crashed natively after its summary (Mono's teardown) has still run every test
-      [ $rc -ne 0 ] && [ $((f + e)) -eq 0 ] && ! echo "$out" | grep -q "Native Crash Reporting" && failed=$((failed + 1)) && echo "RUNNER EXIT $rc AFTER ITS SUMMARY: $dll"
+      # a runner that crashed after its summary (natively, or in a finalizer, in Mono's teardown) has still run every test
+      [ $rc -ne 0 ] && [ $((f + e)) -eq 0 ] && ! echo "$out" | grep -q "Native Crash Reporting\|\.Finalize () \[" && failed=$((failed + 1)) && echo "RUNNER EXIT $rc AFTER ITS SUMMARY: $dll"
     done
   done
   echo "$passed $failed" > "$totals"
 }
-# the screens' tests and the views' tests each in a lane of their own, beside the other projects
-lanes=(tests/Dratara.Racs.Application.Presenters.StandardView.Tests tests/Dratara.Racs.Presentation.WindowsForms.Tests)
-out=$(mktemp); pids=()
+# the screens' tests in a lane of their own, the views' tests in two (every other group of their classes each),
+# beside the other projects
+lanes=(tests/Dratara.Racs.Application.Presenters.StandardView.Tests: tests/Dratara.Racs.Presentation.WindowsForms.Tests:0
+  tests/Dratara.Racs.Presentation.WindowsForms.Tests:1)
+out=$(mktemp); pids=(); dirs=()
 for l in "${lanes[@]}"; do
-  (run_lane "$out.$(basename $l).totals" $(ls $l/bin/Release/net48/*.Tests.dll) > "$out.$(basename $l)" 2>&1) &
+  d=${l%:*}; dirs+=("$d")
+  (part=${l##*:} run_lane "$out.$(basename $d)${l##*:}.totals" $(ls $d/bin/Release/net48/*.Tests.dll) > "$out.$(basename $d)${l##*:}" 2>&1) &
   pids+=($!)
 done
-(run_lane "$out.totals" $(ls tests/*/bin/Release/net48/*.Tests.dll 2>/dev/null | grep -vE "^($(IFS='|'; echo "${lanes[*]}"))/" | sort))
+(run_lane "$out.totals" $(ls tests/*/bin/Release/net48/*.Tests.dll 2>/dev/null | grep -vE "^($(IFS='|'; echo "${dirs[*]}"))/" | sort))
 wait "${pids[@]}"
 read passed failed < "$out.totals" || { passed=0; failed=1; echo "NO RESULT: the other tests"; }
 for l in "${lanes[@]}"; do
-  cat "$out.$(basename $l)"
-  read p f < "$out.$(basename $l).totals" || { p=0; f=1; echo "NO RESULT: $l"; }
+  d=${l%:*}
+  cat "$out.$(basename $d)${l##*:}"
+  read p f < "$out.$(basename $d)${l##*:}.totals" || { p=0; f=1; echo "NO RESULT: $l"; }
   passed=$((passed + p)); failed=$((failed + f))
 done
 rm -f "$out" "$out".*

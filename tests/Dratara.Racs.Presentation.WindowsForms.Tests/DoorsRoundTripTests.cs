@@ -40,10 +40,11 @@ namespace Dratara.Racs.Presentation.WindowsForms.Tests
     public class DoorsRoundTripTests : IClassFixture<DoorsRoundTripFixture>
     {
         /// <summary>
-        /// Left (no source): an attendance zone's automatic attendance report is kept by no entity (its dialogs show it, nothing
-        /// stores it).
+        /// Left (no source): an attendance zone's automatic attendance report is kept by no entity (its dialogs show it and
+        /// offer its choices, nothing stores it).
         /// </summary>
-        private static readonly string[] Left = { "AttendanceZoneListView add AutAttRptIsActive", "AttendanceZoneListView edit AutAttRptIsActive" };
+        private static readonly string[] Left = { "AttendanceZoneListView add AutAttRptIsActive", "AttendanceZoneListView edit AutAttRptIsActive",
+            "AttendanceZoneListView add AutAttRptCommunicationService", "AttendanceZoneListView edit AutAttRptCommunicationService" };
 
         private static readonly string[] Documents = { "btnAccessDoors", "btnAccessPoints", "btnAccessZones", "btnAlarmZones", "btnAttendanceZones", "btnAutomationPoints", "btnCompositeCommand" };
 
