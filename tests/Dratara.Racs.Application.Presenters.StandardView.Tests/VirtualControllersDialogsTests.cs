@@ -159,6 +159,47 @@ namespace Dratara.Racs.Application.Presenters.StandardView.Tests
             }
         }
 
+        /// <summary>The program's view loader base; the messages it would show in a message box are kept, with their captions.</summary>
+        private class ShownMessages : Presentation.WindowsForms.Common.RacsBaseViewLoader
+        {
+            public readonly List<string> Shown = new List<string>();
+
+            public override void ShowError(string message, string caption = null) => Shown.Add(caption + ": " + message);
+
+            public override void ShowInfo(string message, string caption = null) => Shown.Add(caption + ": " + message);
+        }
+
+        [Fact]
+        public void The_server_dialogs_test_connection_says_whether_the_service_at_their_address_answers()
+        {
+            var services = ScreensHost.CreateServices(_database);
+            var messages = new ShownMessages();
+            services.AddService<IViewLoader>(messages);
+            services.GetService<IServerProxy>().GetService<IUnityContainer>().RegisterType<IVirtualControllerServiceAdapterFactory, RemoteVirtualControllerServiceAdapterFactory>();
+            var silent = new VirtualControllerServer { Name = "Silent VC server", Address = "127.0.0.1", Port = 1 };
+            _database.Save(silent);
+            var manager = services.GetService<IViewPresenterManager>();
+            using (var service = new StandInVirtualControllerService(IPAddress.Loopback))
+            {
+                service.Run(1, VirtualControllerTypes.GALAXY_VIRTUAL_CONTROLLER, "Galaxy");
+                Assert.True(ScreensHost.RunDialog(() => manager.CreatePresenterInstance<IVirtualControllerServerAddViewPresenter>().ShowDialog(r => { }, new AddViewParameters()), dialog =>
+                {
+                    ScreensHost.Find<TextEdit>(dialog, "txtIpAddress").Text = "127.0.0.1";
+                    ScreensHost.Find<SpinEdit>(dialog, "spinPort").EditValue = service.Port;
+                    ScreensHost.Find<SimpleButton>(dialog, "btnTestConnection").PerformClick();
+                    dialog.Close();
+                }));
+            }
+            Assert.True(ScreensHost.RunDialog(() => manager.CreatePresenterInstance<IVirtualControllerServerEditViewPresenter>().ShowDialog(r => { }, new EditViewParameters { Id = silent.ID }), dialog =>
+            {
+                ScreensHost.Find<SimpleButton>(dialog, "btnTestConnection").PerformClick();
+                dialog.Close();
+            }));
+
+            Assert.Equal(new[] { StandardMessageBoxTitles.Information + ": Galaxy", StandardMessageBoxTitles.Error + ": The virtual controller service at 127.0.0.1:1 cannot be reached." },
+                messages.Shown);
+        }
+
         /// <summary>Tells the presenters asked for and, as the program's manager does for a dialog no presenter implements, throws.</summary>
         private class AskedPresenters : IViewPresenterManager
         {

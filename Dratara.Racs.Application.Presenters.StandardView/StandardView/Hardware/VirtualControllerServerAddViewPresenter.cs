@@ -48,9 +48,7 @@ namespace Dratara.Racs.Application.Presenters.StandardView
 
         protected override int InsertEntity(VirtualControllerServer server) => Servers.Insert(server);
 
-        /// <summary>No service tests a virtual controller server's connection here.</summary>
-        public void OnTestConnectionCommand()
-        {
-        }
+        public void OnTestConnectionCommand() =>
+            VirtualControllerServerEditViewPresenter.TestConnection(Services, ViewLoader, Logger, DialogView.Address, DialogView.Port, DialogView.SecurityMode);
     }
 }

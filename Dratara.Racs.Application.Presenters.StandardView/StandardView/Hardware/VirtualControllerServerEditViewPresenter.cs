@@ -1,11 +1,15 @@
+using System;
 using System.Collections.Generic;
 using System.Globalization;
+using System.Linq;
 using Dratara.Application.Presenters.Core;
 using Dratara.Domain.Common.Entities;
 using Dratara.Domain.Core;
 using Dratara.Domain.Core.Entities;
+using Dratara.Infrastructure.VirtualController.WebService;
 using Dratara.Racs.Application.Services.Data;
 using Dratara.Racs.Application.Views.StandardView;
+using NLog;
 using IServiceProvider = Dratara.Application.Services.Core.IServiceProvider;
 
 namespace Dratara.Racs.Application.Presenters.StandardView
@@ -62,9 +66,27 @@ namespace Dratara.Racs.Application.Presenters.StandardView
         {
         }
 
-        /// <summary>No service tests a virtual controller server's connection here.</summary>
-        public void OnTestConnectionCommand()
+        public void OnTestConnectionCommand() => TestConnection(Services, ViewLoader, Logger, DialogView.Address, DialogView.Port, DialogView.SecurityMode);
+
+        /// <summary>
+        /// Asks the virtual controller service at the address, port and security mode (through the virtual controller service
+        /// adapter) for the controllers it runs and shows whether it answered: their names (or the address when it runs none),
+        /// or why not, which is logged.
+        /// </summary>
+        internal static void TestConnection(IServiceProvider services, IViewLoader viewLoader, Logger logger, string address, int port, byte securityMode)
         {
+            try
+            {
+                var controllers = services.Data<IVirtualControllerServiceAdapterFactory>().Create()
+                    .GetVirtualControllers(new VirtualControllerServiceInfo(address, port, securityMode));
+                viewLoader?.ShowInfo(controllers.Count > 0 ? string.Join(Environment.NewLine, controllers.Select(c => c.Name)) : address,
+                    StandardMessageBoxTitles.Information);
+            }
+            catch (Exception e)
+            {
+                logger?.Error(e, e.Message);
+                viewLoader?.ShowError(e.Message, StandardMessageBoxTitles.Error);
+            }
         }
     }
 }
