@@ -3,6 +3,7 @@ using System.Drawing;
 using System.IO;
 using System.Linq;
 using System.Windows.Forms;
+using System.Xml.Linq;
 using CameraStandIns;
 using Dratara.Infrastructure.Cctv.Common;
 using Dratara.Infrastructure.Cctv.Exceptions;
@@ -59,6 +60,22 @@ namespace Dratara.Infrastructure.Cctv.Tests
             {
                 Assert.Throws<CameraProviderLoginException>(() =>
                     adapter.Login(new CctvLoginData { Address = "127.0.0.1", User = "admin", Password = "1234" }));
+            }
+        }
+
+        /// <summary>
+        /// The Hanwha camera the stand-ins host starts from its settings (stand-ins.sh) is where the driver calls, given the
+        /// address alone as the device dialog stores it: it stood at another port, so the driver never reached it.
+        /// </summary>
+        [Fact]
+        public void HanwhaDriverReachesTheCameraOfTheStandInsHostsSettings()
+        {
+            var camera = XDocument.Load(Path.Combine(Path.GetDirectoryName(typeof(StandInsHost.Program).Assembly.Location), "stand-ins.xml")).Root.Element("hanwhaCamera");
+            using (StandInsHost.Program.Start(new XElement("standIns", camera), new StringWriter()).Single())
+            using (var adapter = CreateAdapter("Hanwha Camera Provider"))
+            {
+                Assert.True(adapter.Login(new CctvLoginData { Address = "127.0.0.1", User = (string)camera.Attribute("user"), Password = (string)camera.Attribute("password") }));
+                Assert.Equal(new[] { "Gate" }, adapter.GetChannels().Select(c => c.Description));
             }
         }
 
