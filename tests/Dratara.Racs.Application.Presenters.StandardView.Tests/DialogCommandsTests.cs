@@ -137,10 +137,9 @@ namespace Dratara.Racs.Application.Presenters.StandardView.Tests
 
             Assert.True(ScreensHost.RunDialog(list.OnEditCommand, dialog =>
             {
-                var link = ScreensHost.Find<LinkLabel>(dialog, "LinkCustomFields");
+                var link = ScreensHost.Find<LinkLabel>(ScreensHost.Find<Racs.Presentation.WindowsForms.Common.Views.CustomFieldsControl>(dialog));
                 Assert.True(link.Visible);
-                typeof(LinkLabel).GetMethod("OnLinkClicked", BindingFlags.Instance | BindingFlags.NonPublic)
-                    .Invoke(link, new object[] { new LinkLabelLinkClickedEventArgs(link.Links[0]) });
+                typeof(Control).GetMethod("OnClick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(link, new object[] { System.EventArgs.Empty });
             }));
             var definitions = System.Windows.Forms.Application.OpenForms.Cast<Form>()
                 .FirstOrDefault(f => ScreensHost.Find<Racs.Presentation.WindowsForms.Views.CustomFieldDefinitionMasterDetailsView>(f) != null);

@@ -79,22 +79,37 @@ namespace Dratara.Racs.Application.Presenters.StandardView.Tests
         }
 
         [Fact]
-        public void ThePersonEditDialogKeepsThePersonsFobsLimitAndStoresItsCustomFieldValues()
+        public void ThePersonEditDialogKeepsThePersonsFobsLimitAndShowsAndStoresItsCustomFieldsInTheirTypesEditors()
         {
             var services = ScreensHost.CreateServices(_database);
             var person = new AccessUserPerson { Name = "Fay Fobs", FobsLimit = 3 };
-            var shift = new CustomFieldDefinition { Name = "Shift" };
-            _database.Save(person, shift);
+            var note = new CustomFieldDefinition { Name = "BadgeNote", ScreenLabel = "Badge note", FieldType = CustomFieldTypeEnum.Text };
+            var escort = new CustomFieldDefinition { Name = "Escort", ScreenLabel = "Escorted", FieldType = CustomFieldTypeEnum.Flag };
+            var shift = new CustomFieldDefinition { Name = "Shift", ScreenLabel = "Shift", FieldType = CustomFieldTypeEnum.Combo };
+            _database.Save(person, note, escort, shift);
+            var late = new CustomFieldDefinitionValue { CustomFieldDefinitionID = shift.ID, Value = "Late" };
+            _database.Save(new CustomFieldDefinitionValue { CustomFieldDefinitionID = shift.ID, Value = "Early" }, late,
+                new AccessUserCustomFieldValue { PersonID = person.ID, DefinitionID = escort.ID, Value = "True" });
+            var shown = false;
 
             Assert.True(ScreensHost.RunDialog(() => new AccessUserPersonEditViewPresenter(services, null).ShowDialog(r => { }, new EditViewParameters { Id = person.ID }), dialog =>
             {
-                ScreensHost.Find<TextBox>(dialog, "CustomField" + shift.ID).Text = "Morning";
+                var fields = ScreensHost.Find<DevExpress.XtraLayout.LayoutControl>(ScreensHost.Find<Racs.Presentation.WindowsForms.Common.Views.CustomFieldsControl>(dialog))
+                    .Root.Items.OfType<DevExpress.XtraLayout.LayoutControlItem>().ToLookup(i => i.Text, i => i.Control);
+                Assert.IsType<TextEdit>(fields["Badge note:"].Single()).EditValue = "Visitor escort";
+                var escorted = Assert.IsType<CheckEdit>(fields["Escorted:"].Single());
+                shown = escorted.Checked;
+                escorted.Checked = false;
+                var shiftEditor = Assert.IsType<ImageComboBoxEdit>(fields["Shift:"].Single());
+                shiftEditor.SelectedIndex = shiftEditor.Properties.Items.Cast<DevExpress.XtraEditors.Controls.ImageComboBoxItem>().ToList().FindIndex(i => i.Description == "Late");
                 ScreensHost.Find<SimpleButton>(dialog, "btnOK").PerformClick();
             }));
 
             var stored = services.GetService<IServerProxy>().GetService<IAccessUserPersonProxyService>().GetById(person.ID);
             Assert.Equal(3, stored.FobsLimit);
-            Assert.Equal(new[] { "Morning" }, stored.CustomFieldValues.Where(v => v.DefinitionID == shift.ID).Select(v => v.Value));
+            Assert.True(shown);
+            Assert.Equal(new[] { "Visitor escort", "False", late.ID.ToString() },
+                new[] { note, escort, shift }.Select(d => stored.CustomFieldValues.Single(v => v.DefinitionID == d.ID).Value));
         }
 
         [Fact]

@@ -1,18 +1,18 @@
 // The plainest working form of the person add and edit dialogs, which no file holds: one labelled
-// editor for each value their presenters read, the choice lists they fill and a text box for each
-// custom field (with none, the link to define them), the department and position lists' editors. AccessUserPersonAddView
+// editor for each value their presenters read, the choice lists they fill and the custom fields' control
+// (with none, the link to define them), the department and position lists' editors. AccessUserPersonAddView
 // and AccessUserPersonEditView are this form.
 using System.Collections.Generic;
 using System.Linq;
 using System.Windows.Forms;
 using Dratara.Racs.Domain.MainModule.Entities;
+using Dratara.Racs.Presentation.WindowsForms.Common.Views;
 
 namespace Dratara.Racs.Presentation.WindowsForms.Views
 {
     /// <summary>The fields a person's add and edit dialogs share, one row each.</summary>
     public class AccessUserPersonPlainEditView : PlainFieldsEditView
     {
-        private readonly Dictionary<int, TextBox> customFields = new Dictionary<int, TextBox>();
         protected readonly TextBox name, firstName, lastName, email, phone, address, city, postalCode, description,
             externalIdentifier, informationReference, dataAccessibleFor, zsrkCourtCode;
         protected readonly ComboBox group, department, position, operatorChoice, manager, fobsLimit;
@@ -20,7 +20,7 @@ namespace Dratara.Racs.Presentation.WindowsForms.Views
         protected readonly NumericUpDown credit = new NumericUpDown { Maximum = 1000000, DecimalPlaces = 2 };
         protected byte[] photo;
         private readonly Button departments = new Button { Text = "Manage", AutoSize = true }, positions = new Button { Text = "Manage", AutoSize = true };
-        private readonly LinkLabel defineCustomFields = new LinkLabel { Text = "No custom fields are defined", AutoSize = true };
+        private readonly CustomFieldsControl customFields = new CustomFieldsControl { CustomFieldsNotDefinedText = "No custom fields are defined" };
 
         public AccessUserPersonPlainEditView()
         {
@@ -51,8 +51,8 @@ namespace Dratara.Racs.Presentation.WindowsForms.Views
             dataAccessibleFor = TextField("LabelDataAccessibleFor", "Data accessible for");
             zsrkCourtCode = TextField("LabelZsrkCourtCode", "Court code");
             description = TextField("Description", "Description");
-            AddRow("LinkCustomFields", "", defineCustomFields);
-            defineCustomFields.LinkClicked += (s, e) => OnCreateCustomFieldDefinitionCommand();
+            AddRow("CustomFields", "", customFields);
+            customFields.CreateCustomFieldDefinitionClick += (s, e) => OnCreateCustomFieldDefinitionCommand();
         }
 
         protected virtual void OnShowDepartmentEditViewCommand()
@@ -80,18 +80,8 @@ namespace Dratara.Racs.Presentation.WindowsForms.Views
             foreach (var limit in limits ?? Enumerable.Empty<int>()) fobsLimit.Items.Add(limit);
         }
 
-        /// <summary>A text box for each definition; with none the link to define them shows in their place.</summary>
-        public void BuildCustomFieldsControls(IList<CustomFieldDefinition> definitions)
-        {
-            SetRowVisible(defineCustomFields, defineCustomFields.Enabled && (definitions == null || definitions.Count == 0));
-            foreach (var definition in definitions ?? new List<CustomFieldDefinition>())
-            {
-                if (customFields.ContainsKey(definition.ID)) continue;
-                var box = new TextBox();
-                customFields[definition.ID] = box;
-                AddRow("CustomField" + definition.ID, definition.Name, box);
-            }
-        }
+        /// <summary>An editor of its type for each definition; with none the link to define them shows in their place.</summary>
+        public void BuildCustomFieldsControls(IList<CustomFieldDefinition> definitions) => customFields.Build(definitions);
 
         /// <summary>Shows a person's values (the edited person, or the template of a new one).</summary>
         protected void ShowPerson(AccessUserPerson person, bool withNames)
@@ -122,8 +112,7 @@ namespace Dratara.Racs.Presentation.WindowsForms.Views
             Select(position, person.PositionID);
             Select(operatorChoice, person.OperatorID);
             Select(manager, person.ManagerID);
-            foreach (var value in person.CustomFieldValues ?? new List<AccessUserCustomFieldValue>())
-                if (customFields.TryGetValue(value.DefinitionID, out var box)) box.Text = value.Value;
+            customFields.Fill((person.CustomFieldValues ?? new List<AccessUserCustomFieldValue>()).Select(v => new CustomFieldValue { DefinitionID = v.DefinitionID, Value = v.Value }).ToList());
         }
 
         public void SetDepartmentEditValue(int? id) => Select(department, id);
@@ -155,14 +144,18 @@ namespace Dratara.Racs.Presentation.WindowsForms.Views
 
         public IList<AccessUserCustomFieldValue> GetCustomFieldValues()
         {
-            return customFields.Where(f => f.Value.Text.Length > 0)
-                .Select(f => new AccessUserCustomFieldValue { DefinitionID = f.Key, Value = f.Value.Text }).ToList();
+            return customFields.GetValues<CustomFieldValue>()
+                .Select(f => new AccessUserCustomFieldValue { DefinitionID = f.DefinitionID, Value = f.Value }).ToList();
         }
 
         public void SetKeyDepositorIntegrationVisibility(bool isVisible) { }
         public void SetPosIntegrationVisibility(bool isVisible) { }
         public void SetZsrkIntegrationVisibility(bool isVisible) => SetRowVisible(zsrkCourtCode, isVisible);
-        public void DisableGoToCustomFieldDefinitionOption() => SetRowVisible(defineCustomFields, defineCustomFields.Enabled = false);
+        public void DisableGoToCustomFieldDefinitionOption()
+        {
+            customFields.ShowGoToCustomFieldDefinitionButton = false;
+            customFields.HideGoToCustomFieldDefinitionOption();
+        }
         public void CleanUpMemoryImgControl() { }
 
         public string LabelName { set => SetLabel("LabelName", value); }
@@ -199,8 +192,8 @@ namespace Dratara.Racs.Presentation.WindowsForms.Views
         public string ComboBoxDepartmentNullText { set { } }
         public string ComboBoxPositionNullText { set { } }
         public string NoneImageText { set { } }
-        public string CustomFieldsNotDefinedText { set { if (!string.IsNullOrEmpty(value)) defineCustomFields.Text = value; } }
-        public string ClearButtonText { set { } }
+        public string CustomFieldsNotDefinedText { set { if (!string.IsNullOrEmpty(value)) customFields.CustomFieldsNotDefinedText = value; } }
+        public string ClearButtonText { set => customFields.ClearButtonText = value; }
         public string ManageButtonText { set { if (!string.IsNullOrEmpty(value)) departments.Text = positions.Text = value; } }
 
         #endregion
