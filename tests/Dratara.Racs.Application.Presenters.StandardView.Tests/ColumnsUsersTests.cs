@@ -177,6 +177,40 @@ namespace Dratara.Racs.Application.Presenters.StandardView.Tests
         }
 
         [Fact]
+        public void Edit_hire_details_stores_the_chosen_status_persons_and_terminal_and_the_assets_list_shows_them()
+        {
+            var person = new AccessUserPerson { Name = "Ivy 95" };
+            var terminal = new HireVirtualTerminal { Name = "Desk 95", VirtualController = new VirtualController { Name = "Hire 95",
+                VirtualControllerServer = new Dratara.Domain.Common.Entities.VirtualControllerServer { Name = "Server 95" } } };
+            var asset = new AccessUserAsset { Name = "Saw 95" };
+            // a status is offered as the assets hold it
+            _database.Save(person, terminal, asset, new AccessUserAsset { Name = "Hired 95", HireStatus = 2 });
+            Action<Form, string, string> pick = (dialog, field, text) =>
+            {
+                var box = ScreensHost.Find<ComboBox>(dialog, field);
+                box.SelectedIndex = box.Items.Cast<object>().ToList().FindIndex(i => i.ToString() == text);
+            };
+
+            OnDocument(new AccessUserAssetMasterDetailsViewPresenter(_services, null), MasterDetailsViewParametersType.StartAtGivenRow, asset.ID, view =>
+            {
+                var list = ScreensHost.Find<WinFormsViews.AccessUserAssetListView>(view);
+                var edit = ScreensHost.Find<DevExpress.XtraBars.BarDockControl>(list).Manager.Items.Cast<DevExpress.XtraBars.BarItem>()
+                    .Single(i => i.Name == "_toolbarItemEditHireDetails");
+                Assert.True(ScreensHost.RunDialog(edit.PerformClick, dialog =>
+                {
+                    pick(dialog, "HireStatusText", "2");
+                    pick(dialog, "HiredByText", "Ivy 95");
+                    pick(dialog, "LastHireVirtualTerminal", "Desk 95");
+                    ScreensHost.Find<SimpleButton>(dialog, "btnOK").PerformClick();
+                }));
+                var row = Array.IndexOf(Field(list, "Name"), "Saw 95");
+                Assert.Equal(new[] { "2", "Ivy 95", "", "Desk 95" },
+                    new[] { "HireStatus", "HiredByID", "ReturnedByID", "LastHireVirtualTerminalID" }.Select(f => Field(list, f)[row]));
+            });
+            Assert.NotNull(Service<IAccessUserAssetProxyService>().GetById(asset.ID).LastHireStatusChangeDateTime);
+        }
+
+        [Fact]
         public void The_card_box_dialog_shows_the_factors_values_and_the_wizards_person_choice_their_external_identifiers()
         {
             var credential = new AccessCredential { Name = "Card 92" };

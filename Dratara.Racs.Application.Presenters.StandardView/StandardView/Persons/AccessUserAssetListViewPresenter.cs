@@ -1,13 +1,16 @@
 using System.Collections.Generic;
 using System.Linq;
+using Dratara.Application.Commands;
 using Dratara.Application.Presenters.Core;
 using Dratara.Application.Presenters.StandardView.Core;
 using Dratara.Application.Services.Core.ServerProxy;
+using Dratara.Application.Services.ObservableManagerService;
 using Dratara.Domain.Core;
 using Dratara.Racs.Application.Presenters.StandardView.Common;
 using Dratara.Racs.Application.Services.Data;
 using Dratara.Racs.Application.Views.StandardView;
 using Dratara.Racs.Domain.MainModule.Entities;
+using Dratara.Racs.Domain.MainModule.Enumerations;
 using IServiceProvider = Dratara.Application.Services.Core.IServiceProvider;
 
 namespace Dratara.Racs.Application.Presenters.StandardView
@@ -22,6 +25,7 @@ namespace Dratara.Racs.Application.Presenters.StandardView
         public AccessUserAssetListViewPresenter(IServiceProvider services, string viewRunParameters)
             : base(services, viewRunParameters)
         {
+            BindCommand((short)RacsCommands.EditHireDetails, OnEditHireDetailsCommand, RowCommandState);
         }
 
         public override short SystemObjectCode => (short)RacsSystemObjectCodes.AccessUserAsset;
@@ -43,6 +47,7 @@ namespace Dratara.Racs.Application.Presenters.StandardView
             ListView.FillGroups(proxy.GetService<IAccessUserGroupProxyService>().GetAllListItems());
             ListView.FillPersons(proxy.GetService<IAccessUserPersonProxyService>().GetAllListItems());
             ListView.FillVirtualTerminals(proxy.GetService<IVirtualTerminalProxyService>().GetAllListItems().ToList());
+            ListView.FillStatuses(AccessUserAssetEditHireDetailsViewPresenter.HireStatuses(AssetService.GetAll()));
             ListView.FillControls(entities);
         }
 
@@ -94,8 +99,21 @@ namespace Dratara.Racs.Application.Presenters.StandardView
         {
         }
 
+        /// <summary>Opens the focused asset's hire details dialog; the row shows what it stored.</summary>
         public void OnEditHireDetailsCommand()
         {
+            if (!MayExecute((short)RacsCommands.EditHireDetails) || RowCommandState() != CommandState.Enabled)
+            {
+                return;
+            }
+            var id = System.Convert.ToInt32(SelectedRowId);
+            var result = EditViewDialogResult.Canceled;
+            new AccessUserAssetEditHireDetailsViewPresenter(Services, null).ShowDialog(r => result = (EditViewDialogResult)r, new EditViewParameters { Id = id }, View);
+            if (result == EditViewDialogResult.Success)
+            {
+                ListView.UpdateSelectedRow(GetEntity(id));
+                Notify(id, ObservableEventType.Updated);
+            }
         }
     }
 }

@@ -15,11 +15,21 @@ namespace Dratara.Racs.Domain.MainModule.Entities
 
         public int? GroupID { get; set; }
 
+        public int? HiredByID { get; set; }
+
+        public byte HireStatus { get; set; }
+
         public int? HireTimeout { get; set; }
 
         public int HireTimeoutMode { get; set; }
 
+        public DateTime? LastHireStatusChangeDateTime { get; set; }
+
+        public int? LastHireVirtualTerminalID { get; set; }
+
         public byte[] Photo { get; set; }
+
+        public int? ReturnedByID { get; set; }
 
         public string SerialNumber { get; set; }
 
