@@ -2,15 +2,21 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Windows.Forms;
+using Dratara.Application.Commands.CommandManager;
 using Dratara.Application.Presenters.Core;
 using Dratara.Application.Presenters.StandardView.Core;
+using Dratara.Application.Services.AuthorizationService;
 using Dratara.Application.Services.Core.ServerProxy;
+using Dratara.Application.Services.Data;
+using Dratara.Application.Tests;
 using Dratara.Application.Views.StandardView.Core;
 using Dratara.Domain.Common.Entities;
 using Dratara.Domain.Security.Entities;
 using Dratara.Infrastructure.GraphicsMap.Persistance;
 using Dratara.Presentation.WindowsForms.Core.ServicesCache;
+using Dratara.Racs.Application.Presenters.TreeView;
 using Dratara.Racs.Application.Services.Data;
+using Dratara.Racs.Application.Views.TreeView;
 using Dratara.Racs.Domain.MainModule.Entities;
 using Dratara.Racs.Infrastructure.Data.Tests;
 using Xunit;
@@ -21,7 +27,7 @@ namespace Dratara.Racs.Application.Presenters.StandardView.Tests
     /// <summary>
     /// Deleting from the documents' lists as the program runs it (the document opened as the main window opens it, a
     /// stored object focused, delete pressed, the confirmation answered yes), for objects that own other stored rows or
-    /// that organizations are linked to.
+    /// that organizations are linked to; a credential deleted from its tree node to be synchronized afterwards.
     /// </summary>
     public class DeleteScreensTests : IClassFixture<MigratedDatabase>
     {
@@ -150,6 +156,64 @@ namespace Dratara.Racs.Application.Presenters.StandardView.Tests
             Assert.Single(Assert.Single(schedules.GetWeeklySchedule(schedule.ID)).TimeValues);
             Assert.Single(schedules.GetExceptionSchedule(schedule.ID));
             Assert.Single(_services.GetService<IServerProxy>().GetService<IAccessControllerProxyService>().GetByNetworkId(network.ID));
+        }
+
+        [Fact]
+        public void A_credential_deleted_from_its_node_to_be_synchronized_shows_the_controllers_with_nothing_to_send()
+        {
+            var card = new AccessCredential { Name = "Card 67" };
+            _database.Save(card, new AccessController { Name = "Gate 67", Network = new Network { Name = "LAN 67" } });
+            var services = ScreensHost.CreateServices(_database);
+            services.AddService<ICommandManager>(new CommandManager(services));
+            services.AddService<Dratara.Application.Services.Images.ISystemImageService>(ViewServicesCache.SystemImageService);
+            var view = new AccessCredentialTreeNodeView(new RecordingTreeView { CurrentNodeId = card.ID });
+            new AccessCredentialTreeNodeViewPresenter(services, null) { View = view };
+            var proxy = services.GetService<IServerProxy>();
+            var admin = proxy.GetService<IAuthorizationService>().GetOperator("Admin", "Admin");
+            services.AddService<Dratara.Application.IApp>(new Castle.DynamicProxy.ProxyGenerator()
+                .CreateInterfaceProxyWithoutTarget<Dratara.Application.IApp>(new AlarmStackTests.LoggedIn { Operator = admin }));
+            // the administrator holds the partial configuration dump right: the synchronize box is ticked and locked
+            CommandPermissionCache.Init(admin, proxy.GetService<IOperatorProxyService>(), proxy.GetService<IRoleProxyService>());
+            string[] controllers = null;
+            var synchronizable = true;
+            var dialogs = new Queue<Action<Form>>(new Action<Form>[]
+            {
+                question => question.DialogResult = DialogResult.Yes,
+                synchronization =>
+                {
+                    var table = ScreensHost.Find<DevExpress.XtraGrid.GridControl>(synchronization, "gridControlDevices").Controls.OfType<DataGridView>().Single();
+                    var column = table.Columns.Cast<DataGridViewColumn>().First(c => ((DevExpress.XtraGrid.Columns.GridColumn)c.Tag).FieldName == "ControllerName").Index;
+                    controllers = table.Rows.Cast<DataGridViewRow>().Select(r => Convert.ToString(r.Cells[column].FormattedValue)).ToArray();
+                    synchronizable = ScreensHost.Find<DevExpress.XtraEditors.SimpleButton>(synchronization, "btnSynchronize").Enabled;
+                    synchronization.Close();
+                }
+            });
+            Form shown = null;
+            try
+            {
+                using (var timer = new Timer { Interval = 50 })
+                {
+                    timer.Tick += (s, e) =>
+                    {
+                        var dialog = System.Windows.Forms.Application.OpenForms.Cast<Form>().LastOrDefault(f => f.Visible && f.Modal);
+                        if (dialog != null && dialog != shown && dialogs.Count > 0)
+                        {
+                            shown = dialog;
+                            dialogs.Dequeue()(dialog);
+                        }
+                    };
+                    timer.Start();
+                    view.OnDeleteCommand();
+                }
+            }
+            finally
+            {
+                CommandPermissionCache.Init(new Operator(), proxy.GetService<IOperatorProxyService>(), proxy.GetService<IRoleProxyService>());
+            }
+
+            Assert.Empty(dialogs);
+            Assert.Contains("Gate 67", controllers);
+            Assert.False(synchronizable);
         }
     }
 }
