@@ -82,6 +82,33 @@ namespace Dratara.Racs.Application.Presenters.StandardView.Tests
         }
 
         [Fact]
+        public void Delete_pressed_in_the_door_mode_schedule_look_up_of_the_door_edit_dialog_clears_the_schedule_it_shows()
+        {
+            var schedule = new Schedule { Name = "Cleared door mode", Type = (byte)ScheduleType.AuthenticationPolicyBased };
+            var door = new AccessDoor { Name = "Cleared door", KeypadShortcut = 0, DoorModeSchedule = schedule, AccessControllerID = AddController("Cleared hall").ID };
+            using (var context = Database.ContextFactory.Create())
+            {
+                context.AddRange(schedule, door);
+                context.SaveChanges();
+            }
+            var shown = new object[2];
+            OnDialog(dialog =>
+            {
+                var look = Find<LookUpEdit>(dialog, "lueDoorModeSchedule");
+                shown[0] = look.EditValue;
+                // the key as the look-up's box gets it from the keyboard
+                MapsSaveTests.Post(look.Controls.OfType<ComboBox>().Single(), 0x100, (int)Keys.Delete, 0);
+                ScreensHost.Pump();
+                shown[1] = look.EditValue;
+                dialog.Close();
+            });
+
+            new AccessDoorEditViewPresenter(Services, null).ShowDialog(r => { }, new EditViewParameters { Id = door.ID });
+
+            Assert.Equal(new object[] { schedule.ID, null }, shown);
+        }
+
+        [Fact]
         public void The_access_zone_renamed_in_its_edit_dialog_is_stored()
         {
             var reset = new Schedule { Name = "Midnight" };

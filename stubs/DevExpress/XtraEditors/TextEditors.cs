@@ -63,8 +63,9 @@ namespace DevExpress.XtraEditors
 
         public override string Text { get => MaskBox?.Text ?? base.Text; set => EditValue = value; }
         public int SelectionStart { get => MaskBox.SelectionStart; set => MaskBox.SelectionStart = value; }
-        /// <summary>The length of the text selected: in the text box, or in a look-up's combo box (it has no text box).</summary>
-        public int SelectionLength { get => MaskBox?.SelectionLength ?? (InnerControl as ComboBox)?.SelectionLength ?? 0; set => MaskBox.SelectionLength = value; }
+        /// <summary>The length of the text selected: in the text box, or in a look-up's combo box (it has no text box; a
+        /// drop-down list shows its whole text selected, as it draws it).</summary>
+        public int SelectionLength { get => MaskBox?.SelectionLength ?? (InnerControl is ComboBox c && c.DropDownStyle == ComboBoxStyle.DropDownList ? Text.Length : (InnerControl as ComboBox)?.SelectionLength ?? 0); set => MaskBox.SelectionLength = value; }
         public string SelectedText { get => MaskBox.SelectedText; set => MaskBox.SelectedText = value; }
         public bool CanUndo => MaskBox.CanUndo;
         public override void SelectAll() => MaskBox?.SelectAll();
