@@ -146,6 +146,32 @@ namespace Dratara.Racs.Application.Presenters.StandardView.Tests
         }
 
         [Fact]
+        public void TheKeySerialTypedInTheAssetAddDialogKeepsOnlyTheDigitsItsMaskTakesAndStoresThem()
+        {
+            var services = ScreensHost.CreateServices(_database);
+            var keyType = new AccessUserAssetType { Name = "Serial key", TargetHireController = AccessUserAssetType.KeyDepositorHireController };
+            _database.Save(keyType);
+            string shown = null;
+            Assert.True(ScreensHost.RunDialog(() => new AccessUserAssetAddViewPresenter(services, null).ShowDialog(r => { }), dialog =>
+            {
+                var view = ScreensHost.Find<WinFormsViews.AccessUserAssetAddView>(dialog);
+                ScreensHost.Find<TextEdit>(view, "txtAssetName").Text = "Key 101";
+                ScreensHost.Find<LookUpEdit>(view, "lueType").EditValue = keyType.ID;
+                // the characters as the serial's box gets them from the keyboard
+                var serial = ScreensHost.Find<ButtonEdit>(view, "txtSerialNumber");
+                foreach (var c in "K101")
+                {
+                    MapsSaveTests.Post(serial.MaskBox, 0x102, c, 0);
+                }
+                ScreensHost.Pump();
+                shown = serial.Text;
+                ScreensHost.Find<SimpleButton>(dialog, "btnOK").PerformClick();
+            }));
+            Assert.Equal("101", shown);
+            Assert.Equal("101", Data<IAccessUserAssetProxyService>(services).GetAll().Single(a => a.Name == "Key 101").SerialNumber);
+        }
+
+        [Fact]
         public void TheCardNumberWriteDialogLetsTheOperatorEditOnlyTheChosenSourcesSettings()
         {
             var services = ScreensHost.CreateServices(_database);

@@ -26,6 +26,8 @@ namespace DevExpress.XtraEditors
         {
             var box = new TextBox { BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle };
             box.TextChanged += (s, e) => { if (!UpdatingInner && !box.ReadOnly) OnUserText(box.Text); OnTextChanged(EventArgs.Empty); };
+            // a character the mask refuses is not taken
+            box.KeyPress += (s, e) => e.Handled = !char.IsControl(e.KeyChar) && !Properties.Mask.Accepts(box.Text.Remove(box.SelectionStart, box.SelectionLength).Insert(box.SelectionStart, e.KeyChar.ToString()));
             // the null text shows while the box has no focus (Mono tells Focused late in Enter and Leave)
             box.GotFocus += (s, e) => { boxFocused = true; if (EditValue == null && !UpdatingInner) UpdateInnerControl(); };
             box.LostFocus += (s, e) => { boxFocused = false; UpdateInnerControl(); };
