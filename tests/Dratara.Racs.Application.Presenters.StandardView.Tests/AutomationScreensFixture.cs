@@ -47,6 +47,16 @@ namespace Dratara.Racs.Application.Presenters.StandardView.Tests
 
         public AutomationScreensFixture()
         {
+            ServerProxy = NewServerProxy(container => { });
+            // the views' services and assembly, as the program has them when it shows its screens
+            ViewServicesCache.LookAndFeelService = new LookAndFeelService();
+            ViewServicesCache.SystemImageService = new VisoImageService(ViewServicesCache.LookAndFeelService);
+            typeof(Dratara.Racs.Presentation.WindowsForms.Views.OrganizationListView).Assembly.GetTypes();
+        }
+
+        /// <summary>A server proxy on this database with the data services registered as the application registers them, then as the action registers.</summary>
+        public IServerProxy NewServerProxy(Action<IUnityContainer> register)
+        {
             IUnityContainer container = new UnityContainer();
             container.AddNewExtension<Interception>();
             container.AddNewExtension<DataContextExtension>();
@@ -65,11 +75,8 @@ namespace Dratara.Racs.Application.Presenters.StandardView.Tests
             container.RegisterInstance<IDataContextFactory>(container.Resolve<IRacsDataContextFactory>());
             container.RegisterInstance<IOperatorProxyService>(container.Resolve<IRacsOperatorsService>());
             container.RegisterInstance<IOrganizationProxyService>(container.Resolve<IRacsOrganizationsService>());
-            ServerProxy = container.Resolve<IServerProxy>();
-            // the views' services and assembly, as the program has them when it shows its screens
-            ViewServicesCache.LookAndFeelService = new LookAndFeelService();
-            ViewServicesCache.SystemImageService = new VisoImageService(ViewServicesCache.LookAndFeelService);
-            typeof(Dratara.Racs.Presentation.WindowsForms.Views.OrganizationListView).Assembly.GetTypes();
+            register(container);
+            return container.Resolve<IServerProxy>();
         }
 
         public IServerProxy ServerProxy { get; }
@@ -86,10 +93,10 @@ namespace Dratara.Racs.Application.Presenters.StandardView.Tests
             return entity;
         }
 
-        public ServiceContainer Services()
+        public ServiceContainer Services(IServerProxy serverProxy = null)
         {
             var services = new ServiceContainer();
-            services.AddService<IServerProxy>(ServerProxy);
+            services.AddService<IServerProxy>(serverProxy ?? ServerProxy);
             services.AddService<IViewLoader>(ViewLoader = new TestViewLoader());
             services.AddService<IViewPresenterManager>(new RacsViewPresenterManager(services, null));
             return services;

@@ -7,6 +7,7 @@ using Dratara.Domain.Common.Entities;
 using Dratara.Racs.Application.Services.Data;
 using Dratara.Racs.Domain.MainModule.Entities;
 using Dratara.Racs.Presentation.WindowsForms.Views;
+using Microsoft.Practices.Unity;
 using Xunit;
 using static Dratara.Racs.Application.Presenters.StandardView.Tests.AutomationScreensFixture;
 
@@ -55,6 +56,38 @@ namespace Dratara.Racs.Application.Presenters.StandardView.Tests
             Assert.Equal(new[] { 1, 2, 2, 8 }, pages);
             Assert.Contains("AccessDoor", log);
             Assert.Empty(_fixture.ServerProxy.GetService<IAccessDoorProxyService>().GetByControllerId(controller.ID));
+        }
+
+        /// <summary>A one side entry, its new rights given to persons, stores one side's point (behind the licence's limits: none here).</summary>
+        [Fact]
+        public void A_one_side_entry_stays_ticked_past_the_rights_and_assignee_choices_and_stores_one_side()
+        {
+            var controller = _fixture.Store(new AccessController { Name = "One side controller", Network = new Network { Name = "One side LAN" } });
+            var unlimited = _fixture.NewServerProxy(container => container.RegisterInstance<Dratara.Infrastructure.Licensing.Validation.ILicenseLimitValidator>(new Unlimited()));
+            var ticked = false;
+
+            RunDialog(new Common.EntryCreateWizardViewPresenter(_fixture.Services(unlimited), null), new Common.EntryCreateWizardViewParameters(controller.ID), view =>
+            {
+                var wizard = Find<DrataraWizardControl>(view);
+                Find<CheckEdit>(view, "checkEditOneSideEntry").Checked = true;
+                wizard.PerformNext();
+                Find<TextEdit>(view, "txtAccessDoorName").Text = "One side door";
+                wizard.PerformNext();
+                Find<CheckEdit>(view, "checkCreateNewEntryRights").Checked = true;
+                wizard.PerformNext();
+                Find<CheckEdit>(view, "checkPerson").Checked = true;
+                wizard.PerformNext();
+                wizard.PerformNext();
+                ticked = Find<CheckEdit>(view, "checkEditOneSideEntry").Checked;
+            });
+
+            Assert.True(ticked);
+            Assert.Single(_fixture.ServerProxy.GetService<IAccessPointProxyService>().GetByControllerId(controller.ID));
+        }
+
+        private class Unlimited : Dratara.Infrastructure.Licensing.Validation.ILicenseLimitValidator
+        {
+            public int GetObjectCountLimit(Dratara.Infrastructure.Licensing.Validation.LicenseObjectName objectName) => int.MaxValue;
         }
 
         /// <summary>

@@ -60,13 +60,8 @@ namespace DevExpress.XtraEditors
             Properties.RaiseCheckedChanged(this);
         }
 
-        IEnumerable<CheckEdit> SiblingRadios()
-        {
-            var root = Parent;
-            while (root?.Parent != null && !(root is Form) && !(root is UserControl)) root = root.Parent;
-            return All(root).OfType<CheckEdit>().Where(c => c != this && c.Properties.RadioGroupIndex == Properties.RadioGroupIndex).ToList();
-        }
-        static IEnumerable<Control> All(Control c) { foreach (Control child in c.Controls) { yield return child; foreach (var d in All(child)) yield return d; } }
+        /// <summary>The check edits of the group: those of the same index in this one's own container.</summary>
+        IEnumerable<CheckEdit> SiblingRadios() => Parent.Controls.OfType<CheckEdit>().Where(c => c != this && c.Properties.RadioGroupIndex == Properties.RadioGroupIndex).ToList();
 
         protected override void UpdateInnerControlCore()
         {
