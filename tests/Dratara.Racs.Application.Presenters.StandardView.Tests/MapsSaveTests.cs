@@ -139,6 +139,7 @@ namespace Dratara.Racs.Application.Presenters.StandardView.Tests
             var flags = BindingFlags.NonPublic | BindingFlags.Instance;
             void Raise(Control control, string handler, System.EventArgs e) => typeof(Control).GetMethod(handler, flags).Invoke(control, new object[] { e });
             var redrawn = false;
+            var redrawnMoved = false;
             var shown = new List<double>();
             var moved = new List<double>();
 
@@ -173,7 +174,10 @@ namespace Dratara.Racs.Application.Presenters.StandardView.Tests
                 {
                     x.Text = "40";
                     y.Text = "30";
+                    var invalidated = false;
+                    control.Invalidated += (s, e) => invalidated = true;
                     Raise(x, "OnKeyPress", new KeyPressEventArgs('\r'));
+                    redrawnMoved = invalidated;
                     moved.AddRange(Corner());
                 }
                 editor.OnOkCommand();
@@ -184,6 +188,7 @@ namespace Dratara.Racs.Application.Presenters.StandardView.Tests
             Assert.Equal(shown[1], shown[3], 2);
             Assert.Equal(40, moved[0], 2);
             Assert.Equal(30, moved[1], 2);
+            Assert.True(redrawnMoved, "the map is drawn again when the door is moved");
         }
 
         [Fact]
