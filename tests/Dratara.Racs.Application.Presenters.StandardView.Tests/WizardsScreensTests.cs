@@ -305,10 +305,15 @@ namespace Dratara.Racs.Application.Presenters.StandardView.Tests
                 Find<CheckEdit>(view, "checkEditTwoSideEntry").Checked = true;
                 wizard.PerformNext();
                 Find<TextEdit>(view, "txtAccessDoorName").Text = "Two side door";
-                for (var i = 0; i < 4; i++)
+                // new rights for the entry and the exit
+                foreach (var create in new[] { "checkCreateNewEntryRights", "checkCreateNewExitRights", null, null })
                 {
                     wizard.PerformNext();
                     pages.Add(wizard.SelectedPageIndex);
+                    if (create != null)
+                    {
+                        Find<CheckEdit>(view, create).Checked = true;
+                    }
                 }
                 Find<DevExpress.XtraBars.BarDockControl>(Find<CheckableCredentialListControl>(wizard.SelectedPage)).Manager.Items
                     .Cast<DevExpress.XtraBars.BarItem>().Single(i => i.Name == "btnCheckAll").PerformClick();
