@@ -268,9 +268,11 @@ namespace Dratara.Racs.Application.Presenters.StandardView.Tests
                 unpicked = rows.Where(r => r != row).Select(r => Convert.ToString(r.Cells[2].FormattedValue)).ToArray();
                 table.CurrentCell = row.Cells[0];
                 row.Cells[0].Value = true;
+                // the schedule picked in the cell's drop-down, then another row clicked
                 table.CurrentCell = row.Cells[2];
-                // the schedule picked in the dialog the cell's "..." opens, as the presenter hands it to the view
-                ((Dratara.Racs.Application.Views.StandardView.IBasicAccessRightsAddView)ScreensHost.Find<WinFormsViews.BasicAccessRightsAddView>(dialog)).SetSelectedCellScheduleValue(schedule.ID);
+                var list = (ComboBox)table.EditingControl;
+                list.SelectedIndex = list.FindStringExact("Picked hours");
+                table.CurrentCell = rows.First(r => r != row).Cells[1];
                 ScreensHost.Find<SimpleButton>(dialog, "btnOK").PerformClick();
             }));
 

@@ -1,8 +1,9 @@
+using System;
 using System.Linq;
+using System.Windows.Forms;
 using Dratara.Application.Presenters.Core;
 using Dratara.Application.Presenters.StandardView.Core;
 using DevExpress.XtraGrid;
-using DevExpress.XtraGrid.Views.Grid;
 using Dratara.Domain.Common.Entities;
 using Dratara.Domain.Communication.Entities;
 using Dratara.Racs.Application.Services.Data;
@@ -29,10 +30,16 @@ namespace Dratara.Racs.Application.Presenters.StandardView.Tests
             networks.Insert(new Network { Name = "North", CommunicationServerID = server.ID });
             object result = null;
             string shown = null;
+            string[] listed = null;
             OnDialog(dialog =>
             {
-                var grid = (GridView)Find<GridControl>(dialog, "gridControlNetworks").MainView;
-                shown = grid.GetRowCellDisplayText(grid.GetRowHandle(0), "CommunicationServerID");
+                // what the grid draws in the network's (grouped) server cell, and what the cell's drop-down lists
+                var table = Find<GridControl>(dialog, "gridControlNetworks").Controls.OfType<DataGridView>().Single();
+                var row = table.Rows.Cast<DataGridViewRow>().Single(r => Equals(r.Cells["columnName"].FormattedValue, "North"));
+                shown = Convert.ToString(row.Cells["columnCommunicationServerID"].FormattedValue);
+                table.CurrentCell = row.Cells["columnCommunicationServerID"];
+                var list = (ComboBox)table.EditingControl;
+                listed = list.Items.Cast<object>().Select(list.GetItemText).ToArray();
                 Click(dialog, "btnOK");
             });
 
@@ -42,6 +49,7 @@ namespace Dratara.Racs.Application.Presenters.StandardView.Tests
             Assert.Equal(EditViewDialogResult.Success, result);
             Assert.Contains(presenter.NetworkId, networks.GetAllListItems().Select(n => n.ID));
             Assert.Equal("North server", shown);
+            Assert.Equal(new[] { "North server" }, listed);
         }
     }
 }
