@@ -144,5 +144,33 @@ namespace Dratara.Racs.Application.Presenters.StandardView.Tests
             Assert.Equal("08:00-16:00=1", schedules.GetWeeklySchedule(schedule.ID).Single().TimeValues.Single().Format());
             exceptions.FindForm().Close();
         }
+
+        [Fact]
+        public void A_schedule_added_with_its_dates_left_not_limited_shows_their_null_text_in_the_list_and_its_details()
+        {
+            object added = null;
+            OnDialog(dialog =>
+            {
+                Type(dialog, "txtScheduleName", "Open ended");
+                Click(dialog, "btnOK");
+            });
+            new ScheduleAddViewPresenter(Services, null).ShowDialog(r => added = r, new AddViewParameters());
+
+            var document = new ScheduleMasterDetailsViewPresenter(Services, null);
+            document.ShowView(ShowMode.Document, new MasterDetailsViewParameters { ParametersType = MasterDetailsViewParametersType.All });
+            var list = (Control)document.ListPresenter.View;
+            FocusRow(list, "Open ended");
+            var grid = Find<DevExpress.XtraGrid.GridControl>(list, "gridControl");
+            var row = grid.Controls.OfType<DataGridView>().Single().CurrentRow;
+            var dates = new[] { "StartDate", "EndDate" }.Select(f => ((DevExpress.XtraGrid.Views.Grid.GridView)grid.MainView).Columns[f]).ToArray();
+            var shown = dates.Select(c => System.Convert.ToString(row.Cells["column" + c.FieldName].FormattedValue)).ToArray();
+            var details = Find<LabelControl>((Control)((Dratara.Application.Views.StandardView.Core.IMasterDetailsView)document.View).GetChildView(typeof(Dratara.Cytabex.Application.Views.StandardView.Common.IScheduleDetailsView)), "lblDetails").Text;
+            list.FindForm().Close();
+
+            Assert.Equal(AddViewDialogResult.Success, added);
+            // the list's cells show their date editors' null text, the details no least date
+            Assert.Equal(dates.Select(c => c.ColumnEdit.NullText ?? string.Empty), shown);
+            Assert.DoesNotContain(System.DateTime.MinValue.ToShortDateString(), details);
+        }
     }
 }

@@ -1,3 +1,4 @@
+using System;
 using System.Collections.Generic;
 using System.Linq;
 using Dratara.Cytabex.Application.Views.StandardView.Common;
@@ -29,8 +30,8 @@ namespace Dratara.Racs.Presentation.WindowsForms.Views
         {
             ShowLines("Name: " + schedule.Name,
                 "Type: " + (_scheduleModes.FirstOrDefault(m => m.Code == schedule.Type)?.Name ?? schedule.Type.ToString()),
-                "Start date: " + (schedule.StartDate?.ToShortDateString() ?? _startDateNullText),
-                "End date: " + (schedule.EndDate?.ToShortDateString() ?? _endDateNullText),
+                "Start date: " + (schedule.StartDate > DateTime.MinValue ? schedule.StartDate.Value.ToShortDateString() : _startDateNullText),
+                "End date: " + (schedule.EndDate > DateTime.MinValue ? schedule.EndDate.Value.ToShortDateString() : _endDateNullText),
                 "Default: " + (_scheduleModeValues.FirstOrDefault(v => v.Code == schedule.ScheduleDefault)?.Name ?? schedule.ScheduleDefault.ToString()),
                 "Description: " + schedule.Description);
         }

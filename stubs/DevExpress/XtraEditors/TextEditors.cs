@@ -493,6 +493,7 @@ namespace DevExpress.XtraEditors.Repository
 
         protected override string FormatValue(FormatInfo format, object value)
         {
+            if (value is DateTime n && n == NullDate) return NullTextForDisplay;
             if (value is DateTime d && (format == null || format.IsEmpty)) return d.ToString(string.IsNullOrEmpty(Mask.EditMask) ? "d" : Mask.EditMask, CultureInfo.CurrentCulture);
             return base.FormatValue(format, value);
         }
