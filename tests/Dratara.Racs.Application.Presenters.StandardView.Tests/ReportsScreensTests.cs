@@ -291,6 +291,36 @@ namespace Dratara.Racs.Application.Presenters.StandardView.Tests
         }
 
         [Fact]
+        public void The_attendance_report_s_stays_window_shows_the_columns_of_its_rows()
+        {
+            var zone = _fixture.Store(new AttendanceZone { Name = "Lobby" });
+            var person = _fixture.Store(new AccessUserPerson { Name = "Ida Stay" });
+            var entry = _fixture.Store(new AccessPoint { Name = "Lobby in" });
+            _fixture.ServerProxy.GetService<IAttendanceZoneProxyService>().AssignEntryPoints(zone, new[] { entry.ID });
+            using (var context = _fixture.ContextFactory.Create())
+            {
+                context.Add(new EventLogEntry { PersonID = person.ID, AccessPointID = entry.ID, LoggedOn = new DateTime(2026, 6, 2, 8, 0, 0), Event = new Event { Code = 604, Name = "Passage" } });
+                context.SaveChanges();
+            }
+            var presenter = new AttendanceReportViewPresenter(_fixture.Services(), null);
+            presenter.ShowView(ShowMode.Document);
+            Pump();
+            var view = (System.Windows.Forms.Control)presenter.View;
+            Find<DevExpress.XtraEditors.LookUpEdit>(view, "lueAttendanceZone").EditValue = zone.ID;
+            Find<DevExpress.XtraEditors.DateEdit>(view, "dateStart").EditValue = Find<DevExpress.XtraEditors.DateEdit>(view, "dateEnd").EditValue = new DateTime(2026, 6, 2);
+            Find<DevExpress.XtraEditors.SimpleButton>(view, "btnLoad").PerformClick();
+            Find<DevExpress.XtraEditors.SimpleButton>(view, "btnDetailedAttendanceReport").PerformClick();
+            Pump();
+
+            var window = System.Windows.Forms.Application.OpenForms.Cast<System.Windows.Forms.Form>().Last();
+            var table = Find<DevExpress.XtraGrid.GridControl>(window).Controls.OfType<System.Windows.Forms.DataGridView>().Single();
+            var shown = table.Rows.Cast<System.Windows.Forms.DataGridViewRow>().SelectMany(r => r.Cells.Cast<System.Windows.Forms.DataGridViewCell>()).Select(c => Convert.ToString(c.FormattedValue)).ToList();
+            window.Close();
+            view.FindForm().Close();
+            Assert.Contains("Ida Stay", shown);
+        }
+
+        [Fact]
         public void The_attendance_report_s_persons_filter_shows_the_persons_in_its_open_popup()
         {
             _fixture.Store(new AccessUserPerson { Name = "Lena Popup" });
