@@ -199,14 +199,8 @@ namespace DevExpress.XtraGrid.Views.Base
 
         protected override void OnGridControlChanged() { dataDirty = true; RefreshData(); }
 
-        internal void OnDataSourceChanged()
-        {
-            dataDirty = true;
-            RefreshData();
-            // a view without columns of its own shows the data source's
-            if (Columns.Count == 0 && OptionsBehavior.AutoPopulateColumns) PopulateColumns();
-            RaiseDataSourceChanged();
-        }
+        // a view without columns of its own shows the data source's
+        internal void OnDataSourceChanged() { dataDirty = true; RefreshData(); if (Columns.Count == 0 && OptionsBehavior.AutoPopulateColumns) PopulateColumns(); RaiseDataSourceChanged(); }
 
         void EnsureData() { if (dataDirty) LoadData(); }
 
