@@ -99,6 +99,39 @@ namespace Dratara.Racs.Application.Presenters.StandardView.Tests
         }
 
         [Fact]
+        public void TheAccessPointOutputAddDialogOffersTheAccessZonesAndAutomationPointsAsParameters()
+        {
+            var services = ScreensHost.CreateServices(_database);
+            var controller = new AccessController { Name = "Zone controller", Network = new Network { Name = "Zone LAN" } };
+            _database.Save(controller);
+            var point = new AccessPoint { Name = "Gate", AccessControllerID = controller.ID };
+            var zone = new AccessZone { Name = "Hall", AccessControllerID = controller.ID };
+            var automation = new AutomationPoint { Name = "Fan", AccessControllerID = controller.ID };
+            var output = new Output { Name = "Gate relay", AccessControllerID = controller.ID };
+            _database.Save(point, zone, automation, output, new Function { Code = 9303, DisplayName = "Zone lock", ParameterType = ParameterType.AccessZone },
+                new Function { Code = 9304, DisplayName = "Set instant", ParameterType = ParameterType.AutomationPoint });
+            string[] zones = null;
+
+            Assert.True(ScreensHost.RunDialog(() => new AccessPointOutputAddViewPresenter(services, null).ShowDialog(r => { },
+                new AddViewParameters { Id = point.ID }), dialog =>
+            {
+                Choose(ScreensHost.Find<ComboBox>(dialog, "OutpuNumber"), "Gate relay");
+                var function = ScreensHost.Find<ComboBox>(dialog, "OutpuFunction");
+                var committed = typeof(ComboBox).GetMethod("OnSelectionChangeCommitted", BindingFlags.Instance | BindingFlags.NonPublic);
+                Choose(function, "Zone lock");
+                committed.Invoke(function, new object[] { EventArgs.Empty });
+                zones = ScreensHost.Find<ComboBox>(dialog, "Parameter").Items.Cast<object>().Select(i => i.ToString()).ToArray();
+                Choose(function, "Set instant");
+                committed.Invoke(function, new object[] { EventArgs.Empty });
+                Choose(ScreensHost.Find<ComboBox>(dialog, "Parameter"), "Fan");
+                ScreensHost.Find<SimpleButton>(dialog, "btnOK").PerformClick();
+            }));
+            Assert.Contains("Hall", zones);
+            var stored = services.GetService<IServerProxy>().GetService<IAccessPointProxyService>().GetAccessPointOutputs(point.ID).Single();
+            Assert.Equal(automation.ID, stored.ParameterValue);
+        }
+
+        [Fact]
         public void TheSetPatternDialogNamesTheOutputAndGivesThePatternAndPriorityTyped()
         {
             var services = ScreensHost.CreateServices(_database);

@@ -67,6 +67,10 @@ namespace Dratara.Racs.Application.Presenters.StandardView
                     return Values(serverProxy.GetService<IAccessPointProxyService>().GetAllListItems());
                 case ParameterType.AccessDoor:
                     return Values(serverProxy.GetService<IAccessDoorProxyService>().GetAll());
+                case ParameterType.AccessZone:
+                    return Values(serverProxy.GetService<IAccessZoneProxyService>().GetAllListItems());
+                case ParameterType.AutomationPoint:
+                    return Values(serverProxy.GetService<IAutomationPointProxyService>().GetAllListItems());
                 default:
                     return null;
             }
