@@ -7,6 +7,7 @@ using Dratara.Application.Services.Core.ServerProxy;
 using Dratara.Application.Views.Core;
 using Dratara.Application.Views.StandardView.Core;
 using Dratara.Domain.Core;
+using Dratara.Domain.Core.Localization;
 using Dratara.Domain.EventLog.Entities;
 using Dratara.Infrastructure.Cctv.Persistance;
 using Dratara.Racs.Application.Presenters.StandardView.Common;
@@ -78,6 +79,25 @@ namespace Dratara.Racs.Application.Presenters.StandardView.Tests
             Assert.Equal(new[] { "named" }, drivers);
             Assert.True(stayed);
             Assert.DoesNotContain(services.GetService<IServerProxy>().GetService<ICctvDeviceProxyService>().GetAll(), d => d.Address == "127.0.0.1" && string.IsNullOrWhiteSpace(d.Name));
+        }
+
+        [Fact]
+        public void AnImageLinksAddRefusesALinkWithNoNameAndNoDevice()
+        {
+            var services = ScreensHost.CreateServices(_database);
+            var links = services.GetService<IServerProxy>().GetService<ICctvDeviceProxyService>();
+            var count = links.GetAllImageLinks().Count;
+            string refusal = null;
+
+            Assert.True(ScreensHost.RunDialog(() => new ImageLinkAddViewPresenter(services, null).ShowDialog(r => { }), dialog =>
+            {
+                ScreensHost.Find<SimpleButton>(dialog, "btnOK").PerformClick();
+                refusal = dialog.Visible ? ScreensHost.Find<LabelControl>(dialog, "lblError").Text : null;
+                dialog.Close();
+            }));
+
+            Assert.Equal(EntityValidationLocalization.NameIsRequired + System.Environment.NewLine + "The device is required.", refusal);
+            Assert.Equal(count, links.GetAllImageLinks().Count);
         }
 
         [Fact]

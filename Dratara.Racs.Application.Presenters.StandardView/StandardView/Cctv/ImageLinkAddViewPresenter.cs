@@ -3,6 +3,7 @@ using Dratara.Application.Presenters.Core;
 using Dratara.Application.Services.Core.ServerProxy;
 using Dratara.Domain.Core;
 using Dratara.Infrastructure.Cctv.Persistance;
+using Dratara.Infrastructure.Data.Validation;
 using Dratara.Racs.Application.Services.Data;
 using Dratara.Racs.Application.Views.StandardView;
 using IServiceProvider = Dratara.Application.Services.Core.IServiceProvider;
@@ -36,6 +37,10 @@ namespace Dratara.Racs.Application.Presenters.StandardView
                 DialogView.SetDefaultValues(new ImageLink());
             });
         }
+
+        /// <summary>An image link with no name or no device is refused (it is no named entity, whose own rule would).</summary>
+        protected override ValidationResult Validate() =>
+            RequiredValues.Choice(RequiredValues.Name(base.Validate(), DialogView.ImageLinkName), DialogView.DeviceID, "Device", "device");
 
         protected override ImageLink ReadEntity()
         {
