@@ -1,8 +1,14 @@
 using System.Linq;
+using System.Reflection;
 using DevExpress.XtraEditors;
 using Dratara.Application.Presenters.Core;
 using Dratara.Application.Presenters.StandardView.Core;
 using Dratara.Application.Services.Core.ServerProxy;
+using Dratara.Application.Services.Images;
+using Dratara.Application.Tests;
+using Dratara.Presentation.WindowsForms.Core.ServicesCache;
+using Dratara.Racs.Application.Presenters.TreeView;
+using Dratara.Racs.Application.Views.TreeView;
 using Dratara.Racs.Application.Services.Data;
 using Dratara.Racs.Domain.MainModule.Entities;
 using Dratara.Racs.Infrastructure.Data.Tests;
@@ -94,6 +100,30 @@ namespace Dratara.Racs.Application.Presenters.StandardView.Tests
             }));
 
             Assert.Equal("Mifare badge", Data<ICredentialAuthenticationFactorTypeProxyService>(services).GetById(type.ID).Name);
+        }
+
+        [Fact]
+        public void AFactorTypeAddedInItsFolderIsStoredWithTheFormatShownAndListedThereUnderItsName()
+        {
+            var services = ScreensHost.CreateServices(_database);
+            services.AddService<ISystemImageService>(ViewServicesCache.SystemImageService);
+            var folder = new RootCredentialAuthenticationFactorTypesTreeNodeViewPresenter(services, null) { View = new RootCredentialAuthenticationFactorTypesTreeNodeView(new RecordingTreeView()) };
+            string shown = null;
+
+            Assert.True(ScreensHost.RunDialog(() => folder.ShowModalAddingView(), dialog =>
+            {
+                var view = ScreensHost.Find<WinFormsViews.CredentialAuthenticationFactorTypeAddView>(dialog);
+                ScreensHost.Find<TextEdit>(view, "txtName").Text = "T17 Fac A";
+                shown = ScreensHost.Find<LookUpEdit>(view, "lueFactorFormat").Text;
+                // stored as the dialog reads it (the licence refuses the add itself)
+                _database.Save(view.EventsHandler.GetType().GetMethod("ReadEntity", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(view.EventsHandler, null));
+                dialog.Close();
+            }));
+            folder.GetChildNodesDataFromDatasource();
+
+            var stored = Data<ICredentialAuthenticationFactorTypeProxyService>(services).GetAll().Single(t => t.Name == "T17 Fac A");
+            Assert.Equal(("CardNumber", "CardNumber"), (shown, stored.FormatName));
+            Assert.Contains(stored.ID + " - T17 Fac A", folder.ChildNodesData.Select(n => n.Caption));
         }
 
         [Fact]
