@@ -685,13 +685,17 @@ namespace Dratara.Racs.Application.Presenters.TreeView
                 var service = proxy.GetService<ICommunicationServerProxyService>();
 
                 // Uses the ID cached by the last GetNodeDataFromDatasource call, so that call must
-                // have run first; the server is then reloaded so the active flag is current rather
+                // have run first; the server is then reloaded so its address is current rather
                 // than the one cached when the node was drawn.
                 var communicationServer = service.GetById(_communicationServer.ID);
 
                 if (communicationServer == null) return false;
 
-                return communicationServer.IsActive;
+                // The server runs while one of its processes runs, as the server tells; one not
+                // reached runs none.
+                var adapter = proxy.GetService<ICommunicationServiceAdapterFactory>().CreateForServer(communicationServer, CurrentSessionToken);
+                return proxy.GetService<ICommunicationProcessProxyService>().GetByCommunicationServerId(communicationServer.ID)
+                    .Any(process => adapter.IsProcessActive(process.ProcessCode).IsActive);
             }
             catch (Exception ex)
             {

@@ -216,5 +216,41 @@ namespace Dratara.Racs.Application.Presenters.StandardView.Tests
                 }
             }
         }
+
+        [Fact]
+        public void ACommunicationServerThatRunsIsNotDeletedFromItsNodeAndOneThatDoesNotRunIs()
+        {
+            var loader = new AutomationScreensFixture.TestViewLoader();
+            var services = ScreensHost.CreateServices(_database);
+            services.AddService<Dratara.Application.Presenters.Core.IViewLoader>(loader);
+            services.AddService<Dratara.Application.Commands.CommandManager.ICommandManager>(new Dratara.Application.Commands.CommandManager.CommandManager(services));
+            services.AddService<Dratara.Application.IApp>(new Castle.DynamicProxy.ProxyGenerator().CreateInterfaceProxyWithoutTarget<Dratara.Application.IApp>(
+                new AlarmStackTests.LoggedIn { Operator = new Dratara.Domain.Security.Entities.Operator { ID = 1 } }));
+            services.AddService<Dratara.Application.Services.Images.ISystemImageService>(Dratara.Presentation.WindowsForms.Core.ServicesCache.ViewServicesCache.SystemImageService);
+            using (var standIn = new StandInCommunicationServer(IPAddress.Loopback))
+            {
+                // both stored active, as the add stores a server; the second never runs
+                var running = new CommunicationServer { Name = "Running server 62", ServiceAddress = "127.0.0.1", ServicePort = standIn.Port, IsActive = true };
+                var idle = new CommunicationServer { Name = "New server 62", ServiceAddress = "127.0.0.1", ServicePort = 1, IsActive = true };
+                _database.Save(running, idle);
+                _database.Save(new CommunicationServerProcess { CommunicationServerID = running.ID, ProcessCode = 4, DisplayName = "Time synchronization" },
+                    new CommunicationServerProcess { CommunicationServerID = idle.ID, ProcessCode = 4, DisplayName = "Time synchronization" });
+                standIn.RunningProcesses.Add(4);
+
+                foreach (var server in new[] { running, idle })
+                {
+                    var node = new TreeView.CommunicationServerTreeNodeViewPresenter(services, null)
+                    {
+                        View = new Views.TreeView.CommunicationServerTreeNodeView(new Dratara.Application.Tests.RecordingTreeView { CurrentNodeId = server.ID })
+                    };
+                    node.GetNodeDataFromDatasource();
+                    node.OnDeleteCommand();
+                }
+
+                Assert.Equal(TreeView.CommunicationServerCommonElementsLocalization.CannotDeleteActiveCommunicationServerMessage, loader.LastError);
+                Assert.NotNull(Service<ICommunicationServerProxyService>().GetById(running.ID));
+                Assert.Null(Service<ICommunicationServerProxyService>().GetById(idle.ID));
+            }
+        }
     }
 }
