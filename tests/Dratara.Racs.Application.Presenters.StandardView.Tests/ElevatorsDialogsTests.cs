@@ -54,6 +54,43 @@ namespace Dratara.Racs.Application.Presenters.StandardView.Tests
         }
 
         [Fact]
+        public void AGroupAddedFromTheListOfAllWithNoRowFocusedIsRefusedAndALiftGoesToTheControllerOfTheFocusedLift()
+        {
+            var services = ScreensHost.CreateServices(_database);
+            var controller = new VirtualController { Name = "KONE CEGC", VirtualControllerServer = new VirtualControllerServer { Name = "Server" } };
+            _database.Save(controller);
+            var north = new ElevatorLift { Name = "North lift", LiftID = (short)KoneLifts.A, VirtualControllerID = controller.ID };
+            _database.Save(north);
+            var all = new MasterDetailsViewParameters { ParametersType = MasterDetailsViewParametersType.All };
+
+            var groups = new KoneGroupControllerGroupListViewPresenter(services, null);
+            groups.ShowView(ShowMode.Document, all);
+            var opened = ScreensHost.RunDialog(() => groups.OnAddCommand(), dialog =>
+            {
+                ScreensHost.Find<TextEdit>(dialog, "txtName").Text = "Group A";
+                ScreensHost.Find<SimpleButton>(dialog, "btnOK").PerformClick();
+            });
+            ((Control)groups.View).FindForm().Close();
+            var lifts = new ElevatorLiftListViewPresenter(services, null);
+            lifts.ShowView(ShowMode.Document, all);
+            var grid = (DevExpress.XtraGrid.Views.Grid.GridView)ScreensHost.Find<DevExpress.XtraGrid.GridControl>((Control)lifts.View).MainView;
+            grid.FocusedRowHandle = Enumerable.Range(0, grid.RowCount).Single(r => (grid.GetRow(r) as ElevatorLift)?.ID == north.ID);
+            ScreensHost.Pump();
+            Assert.True(ScreensHost.RunDialog(() => lifts.OnAddCommand(), dialog =>
+            {
+                ScreensHost.Find<TextBox>(dialog, "Name").Text = "South lift";
+                var lift = ScreensHost.Find<ComboBox>(dialog, "ElevatorLiftID");
+                lift.SelectedItem = lift.Items.Cast<object>().Single(i => i.ToString() == "B");
+                ScreensHost.Find<SimpleButton>(dialog, "btnOK").PerformClick();
+            }));
+            ((Control)lifts.View).FindForm().Close();
+
+            Assert.False(opened);
+            Assert.Equal(new[] { StandardErrorMessages.AddingErrorText }, ScreensHost.Errors(services));
+            Assert.Contains(services.GetService<IServerProxy>().GetService<IElevatorLiftProxyService>().GetAllByVirtualControllerId(controller.ID), l => l.Name == "South lift");
+        }
+
+        [Fact]
         public void AnOtisTerminalAddedFromAControllersListIsStoredAndListed()
         {
             var services = ScreensHost.CreateServices(_database);

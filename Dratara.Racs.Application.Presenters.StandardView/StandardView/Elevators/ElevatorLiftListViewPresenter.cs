@@ -56,5 +56,9 @@ namespace Dratara.Racs.Application.Presenters.StandardView
         protected override IAddViewPresenter CreateAddViewPresenter() => PresenterManager.CreatePresenterInstance<IElevatorLiftAddViewPresenter>();
 
         protected override IEditViewPresenter CreateEditViewPresenter(int id) => PresenterManager.CreatePresenterInstance<IElevatorLiftEditViewPresenter>(id.ToString());
+
+        protected override int ParentIdOf(ElevatorLift lift) => lift.VirtualControllerID;
+
+        protected override bool AddedUnderParent => true;
     }
 }

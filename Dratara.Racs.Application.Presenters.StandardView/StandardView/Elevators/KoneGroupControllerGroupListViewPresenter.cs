@@ -56,5 +56,9 @@ namespace Dratara.Racs.Application.Presenters.StandardView
         protected override object CreateAddViewParameters() => new AddViewParameters { Id = GroupId != 0 ? Groups.GetById(GroupId)?.VirtualControllerID ?? 0 : OwnerId };
 
         protected override IEditViewPresenter CreateEditViewPresenter(int id) => PresenterManager.CreatePresenterInstance<IKoneGroupControllerGroupEditViewPresenter>(id.ToString());
+
+        protected override int ParentIdOf(KoneGroupControllerGroup group) => group.VirtualControllerID;
+
+        protected override bool AddedUnderParent => true;
     }
 }
