@@ -220,6 +220,35 @@ namespace Dratara.Racs.Application.Presenters.StandardView.Tests
         }
 
         [Fact]
+        public void An_attendance_zone_added_in_its_dialog_is_offered_by_its_name_in_a_fire_zones_edit_dialog()
+        {
+            var terminal = Add(new FpsEsserVirtualTerminal
+            {
+                Name = "Esser 2",
+                VirtualController = new VirtualController { Name = "Esser 2 controller", VirtualControllerServer = new Dratara.Domain.Common.Entities.VirtualControllerServer { Name = "Esser 2 server" } }
+            });
+            var zone = Add(new FireProtectionSystemZone { Name = "Zone 2", FpsObjectID = "2", VirtualTerminalID = terminal.ID });
+            OnDialog(dialog =>
+            {
+                Find<TextBox>(dialog, "Name").Text = "Canteen";
+                Click(dialog, "btnOK");
+            });
+            var add = new AttendanceZoneAddViewPresenter(Services, null);
+            add.ShowDialog(r => { }, new AddViewParameters());
+            string offered = null;
+            OnDialog(dialog =>
+            {
+                offered = Find<Dratara.Presentation.WindowsForms.Core.AttendanceZoneSelectorControl>(dialog, "attendanceZoneSelector").Properties.Items
+                    .Single(i => (int)i.Value == add.AddedRowId).Description;
+                dialog.Close();
+            });
+
+            Manager.CreatePresenterInstance<IFireProtectionSystemZoneEditViewPresenter>(zone.ID.ToString()).ShowDialog(r => { }, new EditViewParameters { Id = zone.ID });
+
+            Assert.Equal("Canteen", offered);
+        }
+
+        [Fact]
         public void The_esser_terminals_document_of_a_controller_lists_only_its_esser_terminals()
         {
             var controller = new VirtualController { Name = "Fire controller", VirtualControllerServer = new Dratara.Domain.Common.Entities.VirtualControllerServer { Name = "Fire server" } };

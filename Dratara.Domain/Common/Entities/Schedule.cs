@@ -11,7 +11,7 @@ namespace Dratara.Domain.Common.Entities
         private string _displayName;
 
         /// <summary>
-        /// The name the screens' schedule look-ups show: the one stored for it, else the schedule's name (the dialogs store only that).
+        /// The name the screens' schedule look-ups show: the one stored for it, else the schedule's name.
         /// </summary>
         public string DisplayName
         {

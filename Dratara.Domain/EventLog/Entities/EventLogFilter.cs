@@ -42,7 +42,7 @@ namespace Dratara.Domain.EventLog.Entities
         private string _displayName;
 
         /// <summary>
-        /// The name the trees show: the one stored for it, else the filter's name (the dialogs store only that).
+        /// The name the trees show: the one stored for it, else the filter's name.
         /// </summary>
         public string DisplayName
         {

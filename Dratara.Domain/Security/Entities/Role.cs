@@ -16,7 +16,7 @@ namespace Dratara.Domain.Security.Entities
         private string _displayName;
 
         /// <summary>
-        /// The name the trees show: the one stored for it, else the role's name (the dialogs store only that).
+        /// The name the trees show: the one stored for it, else the role's name.
         /// </summary>
         public string DisplayName
         {

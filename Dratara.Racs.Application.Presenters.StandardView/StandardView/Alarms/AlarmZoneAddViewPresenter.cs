@@ -48,6 +48,7 @@ namespace Dratara.Racs.Application.Presenters.StandardView
             {
                 AccessControllerID = OwnerId == 0 ? (int?)null : OwnerId,
                 Name = view.AlarmZoneName,
+                DisplayName = view.AlarmZoneName,
                 Description = view.Description,
                 QuickDisarming = view.QuickDisarming,
                 ArmingScheduleID = view.ArmingScheduleID,

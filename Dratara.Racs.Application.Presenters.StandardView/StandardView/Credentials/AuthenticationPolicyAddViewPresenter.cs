@@ -35,6 +35,7 @@ namespace Dratara.Racs.Application.Presenters.StandardView
         protected override AuthenticationPolicy ReadEntity() => new AuthenticationPolicy
         {
             Name = DialogView.PolicyName,
+            DisplayName = DialogView.PolicyName,
             Enabled = DialogView.Enabled,
             Color = DialogView.Color?.ToString(),
             AlternativeAuthenticationPolicyId = DialogView.AlternativePolicyId,

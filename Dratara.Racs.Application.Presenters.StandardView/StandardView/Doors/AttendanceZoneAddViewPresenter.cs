@@ -36,7 +36,7 @@ namespace Dratara.Racs.Application.Presenters.StandardView
 
         protected override AttendanceZone ReadEntity()
         {
-            return new AttendanceZone { Name = DialogView.ZoneName, Description = DialogView.Description };
+            return new AttendanceZone { Name = DialogView.ZoneName, DisplayName = DialogView.ZoneName, Description = DialogView.Description };
         }
 
         protected override int InsertEntity(AttendanceZone entity)

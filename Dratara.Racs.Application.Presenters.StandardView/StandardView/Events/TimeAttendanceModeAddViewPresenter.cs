@@ -35,6 +35,7 @@ namespace Dratara.Racs.Application.Presenters.StandardView
             {
                 Code = DialogView.Code,
                 Name = DialogView.TimeAttendanceModeName,
+                DisplayName = DialogView.TimeAttendanceModeName,
                 DisplayLcdMessage = DialogView.LcdMessage,
                 KeypadShortcut = DialogView.KeypadShortcut,
                 Status = DialogView.Status,

@@ -24,7 +24,7 @@ namespace Dratara.Racs.Application.Presenters.StandardView
 
         protected override Role ReadEntity()
         {
-            return new Role { Name = DialogView.RoleName, Description = DialogView.Description };
+            return new Role { Name = DialogView.RoleName, DisplayName = DialogView.RoleName, Description = DialogView.Description };
         }
 
         protected override int InsertEntity(Role entity)

@@ -51,6 +51,7 @@ namespace Dratara.Racs.Application.Presenters.StandardView
             return new Schedule
             {
                 Name = DialogView.ScheduleName,
+                DisplayName = DialogView.ScheduleName,
                 Type = DialogView.ScheduleType,
                 ScheduleDefault = DialogView.ScheduleDefault,
                 StartDate = DialogView.StartDate,

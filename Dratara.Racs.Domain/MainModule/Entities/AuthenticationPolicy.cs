@@ -20,7 +20,7 @@ namespace Dratara.Racs.Domain.MainModule.Entities
         private string _displayName;
 
         /// <summary>
-        /// The name the screens show: the one stored for it, else the policy's name (the dialogs store only that).
+        /// The name the screens show: the one stored for it, else the policy's name.
         /// </summary>
         public string DisplayName
         {

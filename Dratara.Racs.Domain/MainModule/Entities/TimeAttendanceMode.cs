@@ -13,7 +13,7 @@ namespace Dratara.Racs.Domain.MainModule.Entities
         private string _displayName;
 
         /// <summary>
-        /// The name the list and details show: the one stored for it, else the mode's name (the dialogs store only that).
+        /// The name the list and details show: the one stored for it, else the mode's name.
         /// </summary>
         public string DisplayName
         {
