@@ -117,7 +117,7 @@ namespace Dratara.Racs.Application.Presenters.TreeView {
 
                 // The node id is the link record id read in GetNodeDataFromDatasource, not the
                 // asset id.
-                oas.RemoveAssignedUserAsset(parentNodeId, nodeId, CurrentOperator?.ID ?? 0);
+                oas.RemoveAssignedUserAsset(parentNodeId, nodeId);
 
                 return (RemoveSelectedRowAssignFromDatasourceResult.Ok);
             }

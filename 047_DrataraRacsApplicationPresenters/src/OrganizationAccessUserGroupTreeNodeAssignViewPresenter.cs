@@ -209,7 +209,7 @@ namespace Dratara.Racs.Application.Presenters.TreeView
                 var groupId = (int)View.GetNodeId();
                 var organizationID = (int)View.GetParentNodeId();
 
-                organizationService.RemoveAssignedUserGroup(organizationID, groupId, CurrentOperator?.ID ?? 0);
+                organizationService.RemoveAssignedUserGroup(organizationID, groupId);
                 return RemoveSelectedRowAssignFromDatasourceResult.Ok;
             }
             catch (Exception exe)

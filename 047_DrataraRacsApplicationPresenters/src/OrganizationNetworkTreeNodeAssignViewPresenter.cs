@@ -137,7 +137,7 @@ namespace Dratara.Racs.Application.Presenters.TreeView
                 int organizationId = (int)View.GetParentNodeId();
 
                 // The order is organization id, then assignment id.
-                organizationsService.RemoveAssignedNetwork(organizationId ,id, CurrentOperator?.ID ?? 0);
+                organizationsService.RemoveAssignedNetwork(organizationId ,id);
                 return RemoveSelectedRowAssignFromDatasourceResult.Completed;
             }
             catch (Exception ex)

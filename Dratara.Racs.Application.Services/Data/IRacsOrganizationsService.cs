@@ -157,7 +157,7 @@ namespace Dratara.Racs.Application.Services.Data
 
         IList<OrganizationNetwork> GetNetworks(int organizationId);
         OrganizationNetwork GetOrganizationNetworkById(int organizationNetworkId);
-        void RemoveAssignedNetwork(int organizationId, int networkId, int? operatorId = null);
+        void RemoveAssignedNetwork(int organizationId, int networkId);
         void AssignNetwork(int organizationId, OrganizationNetwork organizationNetwork);
 
         #endregion
@@ -216,7 +216,7 @@ namespace Dratara.Racs.Application.Services.Data
         IList<OrganizationAccessUserAsset> GetUserAssets(int organizationId);
         OrganizationAccessUserAsset GetOrganizationUserAssetById(int organizationAccessUserAssetId);
         void AssignUserAsset(int organizationId, OrganizationAccessUserAsset organizationAccessUserAsset);
-        void RemoveAssignedUserAsset(int organizationId, int userAssetId, int? operatorId = null);
+        void RemoveAssignedUserAsset(int organizationId, int userAssetId);
 
         #endregion
 
@@ -230,7 +230,7 @@ namespace Dratara.Racs.Application.Services.Data
         /// </summary>
         int GetOrganizationAccessUserGroupIdByAccessUserGroupIdAndOrganizationId(int accessUserGroupId, int organizationId);
         void AssignUserGroup(int organizationId, OrganizationAccessUserGroup organizationAccessUserGroup);
-        void RemoveAssignedUserGroup(int organizationId, int userGroupId, int? operatorId = null);
+        void RemoveAssignedUserGroup(int organizationId, int userGroupId);
 
         #endregion
 

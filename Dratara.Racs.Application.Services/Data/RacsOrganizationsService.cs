@@ -1,5 +1,6 @@
 using System.Collections.Generic;
 using System.Linq;
+using Dratara.Application.Services.AuthorizationService;
 using Dratara.Application.Services.Data;
 using Dratara.Domain.Security.Entities;
 using Dratara.Infrastructure.Data.Core.DataPermission;
@@ -17,16 +18,26 @@ namespace Dratara.Racs.Application.Services.Data
         private readonly IAccessUserGroupsRepository _groups;
         private readonly IAccessUserPersonsRepository _persons;
         private readonly IAccessUserAssetsRepository _assets;
+        private readonly IAuthorizationService _authorization;
 
         public RacsOrganizationsService(IRacsOrganizationsRepository repository, IAccessUserGroupsRepository groups,
             IAccessUserPersonsRepository persons, IAccessUserAssetsRepository assets, IDataPermissionManager dataPermissionManager,
-            IDataPermissionValidatorFactory dataPermissionValidatorFactory)
+            IDataPermissionValidatorFactory dataPermissionValidatorFactory, IAuthorizationService authorization)
             : base(repository, dataPermissionManager, dataPermissionValidatorFactory)
         {
             _repository = repository;
             _groups = groups;
             _persons = persons;
             _assets = assets;
+            _authorization = authorization;
+        }
+
+        /// <summary>
+        /// Takes the object from the organization, logged under the operator logged in (the one who takes it).
+        /// </summary>
+        private void RemoveAssignment<TAssignment>(int organizationId, int assignmentId) where TAssignment : class
+        {
+            _repository.RemoveAssignment<TAssignment>(organizationId, assignmentId, _authorization.CurrentOperator?.ID);
         }
 
         /// <summary>
@@ -82,7 +93,7 @@ namespace Dratara.Racs.Application.Services.Data
 
         public void RemoveAssignedAlarmZone(int organizationId, int alarmZoneId)
         {
-            _repository.RemoveAssignment<OrganizationAlarmZone>(organizationId, alarmZoneId);
+            RemoveAssignment<OrganizationAlarmZone>(organizationId, alarmZoneId);
         }
 
         public IList<OrganizationAlarmSystemVirtualTerminal> GetAssignedAlarmSystemVirtualTerminals(int organizationId)
@@ -102,7 +113,7 @@ namespace Dratara.Racs.Application.Services.Data
 
         public void RemoveAssignedAlarmSystemVirtualTerminal(int organizationId, int alarmSystemVirtualTerminalId)
         {
-            _repository.RemoveAssignment<OrganizationAlarmSystemVirtualTerminal>(organizationId, alarmSystemVirtualTerminalId);
+            RemoveAssignment<OrganizationAlarmSystemVirtualTerminal>(organizationId, alarmSystemVirtualTerminalId);
         }
 
         public IList<OrganizationKeyDepositorVirtualTerminal> GetAssignedKeyDepositor(int organizationId)
@@ -122,7 +133,7 @@ namespace Dratara.Racs.Application.Services.Data
 
         public void RemoveAssignedKeyDepositorVirtualTerminal(int organizationId, int keyDepositorVirtualTerminalId)
         {
-            _repository.RemoveAssignment<OrganizationKeyDepositorVirtualTerminal>(organizationId, keyDepositorVirtualTerminalId);
+            RemoveAssignment<OrganizationKeyDepositorVirtualTerminal>(organizationId, keyDepositorVirtualTerminalId);
         }
 
         public IList<OrganizationVisitZone> GetAssignedVisitZones(int organizationId)
@@ -142,7 +153,7 @@ namespace Dratara.Racs.Application.Services.Data
 
         public void RemoveAssignedVisitZone(int organizationId, int visitZoneId)
         {
-            _repository.RemoveAssignment<OrganizationVisitZone>(organizationId, visitZoneId);
+            RemoveAssignment<OrganizationVisitZone>(organizationId, visitZoneId);
         }
 
         public IList<OrganizationAutomationPoint> GetAutomationPoints(int organizationId)
@@ -162,7 +173,7 @@ namespace Dratara.Racs.Application.Services.Data
 
         public void RemoveAssignedAutomationPoint(int organizationId, int automationPointId)
         {
-            _repository.RemoveAssignment<OrganizationAutomationPoint>(organizationId, automationPointId);
+            RemoveAssignment<OrganizationAutomationPoint>(organizationId, automationPointId);
         }
 
         public IList<OrganizationCalendar> GetCalendars(int organizationId)
@@ -187,7 +198,7 @@ namespace Dratara.Racs.Application.Services.Data
 
         public void RemoveAssignedCalendar(int organizationId, int calendarId)
         {
-            _repository.RemoveAssignment<OrganizationCalendar>(organizationId, calendarId);
+            RemoveAssignment<OrganizationCalendar>(organizationId, calendarId);
         }
 
         public IList<OrganizationCctvDevice> GetCctvDevices(int organizationId)
@@ -207,7 +218,7 @@ namespace Dratara.Racs.Application.Services.Data
 
         public void RemoveAssignedCctvDevice(int organizationId, int cctvDeviceId)
         {
-            _repository.RemoveAssignment<OrganizationCctvDevice>(organizationId, cctvDeviceId);
+            RemoveAssignment<OrganizationCctvDevice>(organizationId, cctvDeviceId);
         }
 
         public IList<OrganizationCommunicationServer> GetCommunicationServers(int organizationId)
@@ -227,7 +238,7 @@ namespace Dratara.Racs.Application.Services.Data
 
         public void RemoveAssignedCommunicationServer(int organizationId, int communicationServerId)
         {
-            _repository.RemoveAssignment<OrganizationCommunicationServer>(organizationId, communicationServerId);
+            RemoveAssignment<OrganizationCommunicationServer>(organizationId, communicationServerId);
         }
 
         public IList<OrganizationCredentialAuthenticationFactor> GetCredentialAuthenticationFactors(int organizationId)
@@ -247,7 +258,7 @@ namespace Dratara.Racs.Application.Services.Data
 
         public void RemoveAssignedCredentialAuthenticationFactor(int organizationId, int credentialAuthenticationFactorId)
         {
-            _repository.RemoveAssignment<OrganizationCredentialAuthenticationFactor>(organizationId, credentialAuthenticationFactorId);
+            RemoveAssignment<OrganizationCredentialAuthenticationFactor>(organizationId, credentialAuthenticationFactorId);
         }
 
         public IList<OrganizationAccessCredential> GetCredentials(int organizationId)
@@ -272,7 +283,7 @@ namespace Dratara.Racs.Application.Services.Data
 
         public void RemoveAssignedCredential(int organizationId, int credentialId)
         {
-            _repository.RemoveAssignment<OrganizationAccessCredential>(organizationId, credentialId);
+            RemoveAssignment<OrganizationAccessCredential>(organizationId, credentialId);
         }
 
         public IList<OrganizationAccessDoor> GetDoors(int organizationId)
@@ -292,7 +303,7 @@ namespace Dratara.Racs.Application.Services.Data
 
         public void RemoveAssignedDoor(int organizationId, int doorId)
         {
-            _repository.RemoveAssignment<OrganizationAccessDoor>(organizationId, doorId);
+            RemoveAssignment<OrganizationAccessDoor>(organizationId, doorId);
         }
 
         public IList<OrganizationFingerprintDevice> GetFingerprintDevices(int organizationId)
@@ -312,7 +323,7 @@ namespace Dratara.Racs.Application.Services.Data
 
         public void RemoveAssignedFingerprintDevice(int organizationId, int fingerprintDeviceId)
         {
-            _repository.RemoveAssignment<OrganizationFingerprintDevice>(organizationId, fingerprintDeviceId);
+            RemoveAssignment<OrganizationFingerprintDevice>(organizationId, fingerprintDeviceId);
         }
 
         public IList<OrganizationFireProtectionSystemVirtualTerminal> GetFireProtectionSystemVirtualTerminals(int organizationId)
@@ -332,7 +343,7 @@ namespace Dratara.Racs.Application.Services.Data
 
         public void RemoveAssignedFireProtectionSystemVirtualTerminal(int organizationId, int fireProtectionSystemVirtualTerminalId)
         {
-            _repository.RemoveAssignment<OrganizationFireProtectionSystemVirtualTerminal>(organizationId, fireProtectionSystemVirtualTerminalId);
+            RemoveAssignment<OrganizationFireProtectionSystemVirtualTerminal>(organizationId, fireProtectionSystemVirtualTerminalId);
         }
 
         public IList<OrganizationNetwork> GetNetworks(int organizationId)
@@ -350,9 +361,9 @@ namespace Dratara.Racs.Application.Services.Data
             _repository.Assign(organizationNetwork);
         }
 
-        public void RemoveAssignedNetwork(int organizationId, int networkId, int? operatorId = null)
+        public void RemoveAssignedNetwork(int organizationId, int networkId)
         {
-            _repository.RemoveAssignment<OrganizationNetwork>(organizationId, networkId, operatorId);
+            RemoveAssignment<OrganizationNetwork>(organizationId, networkId);
         }
 
         public IList<OrganizationObjectMap> GetObjectMaps(int organizationId)
@@ -377,7 +388,7 @@ namespace Dratara.Racs.Application.Services.Data
 
         public void RemoveAssignedObjectMap(int organizationId, int objectMapId)
         {
-            _repository.RemoveAssignment<OrganizationObjectMap>(organizationId, objectMapId);
+            RemoveAssignment<OrganizationObjectMap>(organizationId, objectMapId);
         }
 
         public IList<OrganizationAccessPoint> GetPoints(int organizationId)
@@ -402,7 +413,7 @@ namespace Dratara.Racs.Application.Services.Data
 
         public void RemoveAssignedPoint(int organizationId, int pointId)
         {
-            _repository.RemoveAssignment<OrganizationAccessPoint>(organizationId, pointId);
+            RemoveAssignment<OrganizationAccessPoint>(organizationId, pointId);
         }
 
         public IList<OrganizationAccessRights> GetRights(int organizationId)
@@ -427,7 +438,7 @@ namespace Dratara.Racs.Application.Services.Data
 
         public void RemoveAssignedRights(int organizationId, int rightsId)
         {
-            _repository.RemoveAssignment<OrganizationAccessRights>(organizationId, rightsId);
+            RemoveAssignment<OrganizationAccessRights>(organizationId, rightsId);
         }
 
         public IList<OrganizationAccessRightsGroup> GetRightsGroups(int organizationId)
@@ -447,7 +458,7 @@ namespace Dratara.Racs.Application.Services.Data
 
         public void RemoveAssignedRightsGroup(int organizationId, int rightsGroupId)
         {
-            _repository.RemoveAssignment<OrganizationAccessRightsGroup>(organizationId, rightsGroupId);
+            RemoveAssignment<OrganizationAccessRightsGroup>(organizationId, rightsGroupId);
         }
 
         public IList<OrganizationSchedule> GetSchedules(int organizationId)
@@ -472,7 +483,7 @@ namespace Dratara.Racs.Application.Services.Data
 
         public void RemoveAssignedSchedule(int organizationId, int scheduleId)
         {
-            _repository.RemoveAssignment<OrganizationSchedule>(organizationId, scheduleId);
+            RemoveAssignment<OrganizationSchedule>(organizationId, scheduleId);
         }
 
         public IList<OrganizationAccessUserAsset> GetUserAssets(int organizationId)
@@ -490,9 +501,9 @@ namespace Dratara.Racs.Application.Services.Data
             _repository.Assign(organizationAccessUserAsset);
         }
 
-        public void RemoveAssignedUserAsset(int organizationId, int userAssetId, int? operatorId = null)
+        public void RemoveAssignedUserAsset(int organizationId, int userAssetId)
         {
-            _repository.RemoveAssignment<OrganizationAccessUserAsset>(organizationId, userAssetId, operatorId);
+            RemoveAssignment<OrganizationAccessUserAsset>(organizationId, userAssetId);
         }
 
         public IList<OrganizationAccessUserGroup> GetUserGroups(int organizationId)
@@ -523,7 +534,7 @@ namespace Dratara.Racs.Application.Services.Data
 
         public void RemoveAssignedController(int organizationId, int organizationAccessControllerId)
         {
-            _repository.RemoveAssignment<OrganizationAccessController>(organizationId, organizationAccessControllerId);
+            RemoveAssignment<OrganizationAccessController>(organizationId, organizationAccessControllerId);
         }
 
         public IList<OrganizationAttendanceZone> GetAttendanceZones(int organizationId)
@@ -543,7 +554,7 @@ namespace Dratara.Racs.Application.Services.Data
 
         public void RemoveAssignedAttendanceZone(int organizationId, int organizationAttendanceZoneId)
         {
-            _repository.RemoveAssignment<OrganizationAttendanceZone>(organizationId, organizationAttendanceZoneId);
+            RemoveAssignment<OrganizationAttendanceZone>(organizationId, organizationAttendanceZoneId);
         }
 
         public OrganizationAccessUserGroup GetOrganizationUserGroupById(int organizationAccessUserGroupId)
@@ -556,9 +567,9 @@ namespace Dratara.Racs.Application.Services.Data
             _repository.Assign(organizationAccessUserGroup);
         }
 
-        public void RemoveAssignedUserGroup(int organizationId, int userGroupId, int? operatorId = null)
+        public void RemoveAssignedUserGroup(int organizationId, int userGroupId)
         {
-            _repository.RemoveAssignment<OrganizationAccessUserGroup>(organizationId, userGroupId, operatorId);
+            RemoveAssignment<OrganizationAccessUserGroup>(organizationId, userGroupId);
         }
 
         public IList<OrganizationAccessUserPerson> GetUserPersons(int organizationId)
@@ -583,7 +594,7 @@ namespace Dratara.Racs.Application.Services.Data
 
         public void RemoveAssignedUserPerson(int organizationId, int userPersonId)
         {
-            _repository.RemoveAssignment<OrganizationAccessUserPerson>(organizationId, userPersonId);
+            RemoveAssignment<OrganizationAccessUserPerson>(organizationId, userPersonId);
         }
 
         public IList<OrganizationAccessUserPerson> GetUserVisitors(int organizationId)
@@ -613,7 +624,7 @@ namespace Dratara.Racs.Application.Services.Data
 
         public void RemoveAssignedZone(int organizationId, int zoneId)
         {
-            _repository.RemoveAssignment<OrganizationAccessZone>(organizationId, zoneId);
+            RemoveAssignment<OrganizationAccessZone>(organizationId, zoneId);
         }
     }
 }

@@ -133,38 +133,45 @@ namespace Dratara.Racs.Application.Presenters.StandardView.Tests
             Assert.Equal(new[] { "+OrganizationNetwork ", "+OrganizationAccessUserAsset ", "+OrganizationAccessUserGroup " }.Select(d => d + olga.ID), logged);
         }
 
-        /// <summary>The organization last changed by Bert; Olga removes its network, asset and group on their tabs.</summary>
+        /// <summary>The organization last changed by Bert; Olga, logged in, removes its network, schedule and communication server on their tabs.</summary>
         [Fact]
-        public void ANetworkAnAssetAndAGroupRemovedFromAnOrganizationAreLoggedUnderTheOperatorWhoRemovedThem()
+        public void ObjectsRemovedFromAnOrganizationAreLoggedUnderTheOperatorLoggedIn()
         {
             Operator bert = new Operator { Name = "Bert", Login = "bert-lodge" }, olga = new Operator { Name = "Olga", Login = "olga-lodge" };
             _database.Save(bert, olga);
             var organization = Organization.CreateNew("Lodge", "Gate");
             organization.ModificationInfo.UpdatedBy = bert.ID;
             var network = new Dratara.Domain.Common.Entities.Network { Name = "Gate LAN" };
-            var asset = new AccessUserAsset { Name = "Gate van" };
-            var group = new AccessUserGroup { Name = "Gate staff" };
-            _database.Save(organization, network, asset, group);
+            var schedule = new Dratara.Domain.Common.Entities.Schedule { Name = "Gate hours" };
+            var server = new Dratara.Domain.Communication.Entities.CommunicationServer { Name = "Gate server" };
+            _database.Save(organization, network, schedule, server);
             _database.Save(new OrganizationNetwork { OrganizationID = organization.ID, NetworkID = network.ID, AccessLevel = 1 },
-                new OrganizationAccessUserAsset { OrganizationID = organization.ID, AccessUserAssetID = asset.ID, AccessLevel = 1 },
-                new OrganizationAccessUserGroup { OrganizationID = organization.ID, AccessUserGroupID = group.ID, AccessLevel = 1 });
-            ((Dratara.Application.Services.Core.ServiceContainer)_services).AddService<Dratara.Application.IApp>(new Castle.DynamicProxy.ProxyGenerator()
-                .CreateInterfaceProxyWithoutTarget<Dratara.Application.IApp>(new AlarmStackTests.LoggedIn { Operator = olga }));
+                new OrganizationSchedule { OrganizationID = organization.ID, ScheduleID = schedule.ID, AccessLevel = 1 },
+                new OrganizationCommunicationServer { OrganizationID = organization.ID, CommunicationServerID = server.ID, AccessLevel = 1 });
+            var authorization = Service<Dratara.Application.Services.AuthorizationService.IAuthorizationService>();
+            authorization.Login(olga);
 
-            foreach (var tab in new IBaseViewPresenter[] { new OrganizationNetworkAssignedListViewPresenter(_services, null),
-                new OrganizationAccessUserAssetAssignedListViewPresenter(_services, null), new OrganizationAccessUserGroupAssignedListViewPresenter(_services, null) })
+            try
             {
-                tab.ShowView(ShowMode.Document, new AssignViewParameters { Id = organization.ID });
-                var view = (System.Windows.Forms.Control)tab.View;
-                var table = ScreensHost.Find<DevExpress.XtraGrid.GridControl>(view).Controls.OfType<System.Windows.Forms.DataGridView>().Single();
-                table.CurrentCell = table.Rows[0].Cells[table.Columns.Cast<System.Windows.Forms.DataGridViewColumn>().First(c => c.Visible).Index];
-                ScreensHost.Find<Dratara.Presentation.WindowsForms.StandardView.Core.AssignedListControlToolbar>(view).btnRemoveAssign.PerformClick();
-                view.FindForm().Close();
+                foreach (var tab in new IBaseViewPresenter[] { new OrganizationNetworkAssignedListViewPresenter(_services, null),
+                    new OrganizationScheduleAssignedListViewPresenter(_services, null), new OrganizationCommunicationServerAssignedListViewPresenter(_services, null) })
+                {
+                    tab.ShowView(ShowMode.Document, new AssignViewParameters { Id = organization.ID });
+                    var view = (System.Windows.Forms.Control)tab.View;
+                    var table = ScreensHost.Find<DevExpress.XtraGrid.GridControl>(view).Controls.OfType<System.Windows.Forms.DataGridView>().Single();
+                    table.CurrentCell = table.Rows[0].Cells[table.Columns.Cast<System.Windows.Forms.DataGridViewColumn>().First(c => c.Visible).Index];
+                    ScreensHost.Find<Dratara.Presentation.WindowsForms.StandardView.Core.AssignedListControlToolbar>(view).btnRemoveAssign.PerformClick();
+                    view.FindForm().Close();
+                }
+            }
+            finally
+            {
+                authorization.Logout();
             }
 
             var logged = Service<IOperatorActivityLogProxyService>().GetAll().Where(l => l.ObjectID == organization.ID && l.ObjectCode == (int)Dratara.Domain.Security.Enumerations.CommonSystemObjectCodes.Organization)
                 .OrderBy(l => l.ID).Select(l => l.Details.Split(' ')[0] + " " + l.OperatorID);
-            Assert.Equal(new[] { "-OrganizationNetwork ", "-OrganizationAccessUserAsset ", "-OrganizationAccessUserGroup " }.Select(d => d + olga.ID), logged);
+            Assert.Equal(new[] { "-OrganizationNetwork ", "-OrganizationSchedule ", "-OrganizationCommunicationServer " }.Select(d => d + olga.ID), logged);
         }
 
         [Fact]

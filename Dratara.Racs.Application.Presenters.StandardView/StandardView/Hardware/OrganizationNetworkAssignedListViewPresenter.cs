@@ -47,7 +47,7 @@ namespace Dratara.Racs.Application.Presenters.StandardView
 
         protected override void RemoveAssign(int organizationId, OrganizationNetwork assigned)
         {
-            Organizations.RemoveAssignedNetwork(organizationId, assigned.ID, CurrentOperator?.ID ?? 0);
+            Organizations.RemoveAssignedNetwork(organizationId, assigned.ID);
         }
 
         protected override IAssignViewPresenter CreateAssignViewPresenter()

@@ -53,7 +53,7 @@ namespace Dratara.Racs.Application.Presenters.StandardView
 
         protected override void Remove(int masterId, int id)
         {
-            Organizations.RemoveAssignedUserAsset(masterId, id, CurrentOperator?.ID ?? 0);
+            Organizations.RemoveAssignedUserAsset(masterId, id);
         }
 
         protected override IAssignViewPresenter CreateAssignViewPresenter()

@@ -47,7 +47,7 @@ namespace Dratara.Racs.Application.Presenters.StandardView
 
         protected override void Remove(int masterId, int id)
         {
-            Organizations.RemoveAssignedUserGroup(masterId, id, CurrentOperator?.ID ?? 0);
+            Organizations.RemoveAssignedUserGroup(masterId, id);
         }
 
         protected override IAssignViewPresenter CreateAssignViewPresenter()
