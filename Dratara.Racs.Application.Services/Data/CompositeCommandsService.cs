@@ -1,5 +1,7 @@
 using System.Collections.Generic;
+using System.Linq;
 using Dratara.Application.Services.Data;
+using Dratara.Domain.Core;
 using Dratara.Infrastructure.Data.Core.DataPermission;
 using Dratara.Racs.Domain.MainModule.Entities;
 using Dratara.Racs.Domain.MainModule.Repositories;
@@ -14,11 +16,13 @@ namespace Dratara.Racs.Application.Services.Data
     public class CompositeCommandsService : DataService<CompositeCommand>, ICompositeCommandProxyService
     {
         private const string CommandKey = "CompositeCommandID";
+        private readonly IFunctionService _functions;
 
         public CompositeCommandsService(ICompositeCommandRepository repository, IDataPermissionManager dataPermissionManager,
-            IDataPermissionValidatorFactory dataPermissionValidatorFactory, IRacsDataContextFactory contextFactory)
+            IDataPermissionValidatorFactory dataPermissionValidatorFactory, IRacsDataContextFactory contextFactory, IFunctionService functions)
             : base(repository, dataPermissionManager, dataPermissionValidatorFactory, contextFactory)
         {
+            _functions = functions;
         }
 
         public IList<CompositeCommand> GetByCommunicationServerId(int id)
@@ -75,12 +79,32 @@ namespace Dratara.Racs.Application.Services.Data
 
         public CompositeCommandRemoteCommand GetRemoteCommandById(int id)
         {
-            return Part<CompositeCommandRemoteCommand>(id);
+            var command = Part<CompositeCommandRemoteCommand>(id);
+            return command == null ? null : Named(new[] { command })[0];
         }
 
         public IList<CompositeCommandRemoteCommand> GetRemoteCommands(int compositeCommandId)
         {
-            return PartsOf<CompositeCommandRemoteCommand>(CommandKey, compositeCommandId);
+            return Named(PartsOf<CompositeCommandRemoteCommand>(CommandKey, compositeCommandId));
+        }
+
+        /// <summary>
+        /// The commands with the names their list shows and their nodes are captioned with: the function's (code and name) and the
+        /// object's (of the kind its system object code names).
+        /// </summary>
+        private IList<CompositeCommandRemoteCommand> Named(IList<CompositeCommandRemoteCommand> commands)
+        {
+            var functions = _functions.GetAll();
+            using (var context = ContextFactory.CreateDataContext())
+            {
+                foreach (var command in commands)
+                {
+                    var type = typeof(AccessDoor).Assembly.GetType(typeof(AccessDoor).Namespace + "." + (RacsSystemObjectCodes)command.ObjectType);
+                    command.ObjectDisplayText = (type == null ? null : context.Find(type, command.ObjectID) as NamedEntityBase)?.Name;
+                    command.FunctionDisplayText = functions.FirstOrDefault(f => f.Code == command.FunctionCode)?.CodeAndName;
+                }
+            }
+            return commands;
         }
 
         public int AddRemoteCommand(int compositeCommandId, CompositeCommandRemoteCommand remoteCommand)

@@ -1,10 +1,17 @@
+using System.Linq;
 using DevExpress.XtraEditors;
+using Dratara.Application.Commands.CommandManager;
 using Dratara.Application.Presenters.Core;
+using Dratara.Application.Services.Images;
+using Dratara.Application.Tests;
 using Dratara.Domain.Common.Entities;
 using Dratara.Domain.Core;
 using Dratara.Domain.Communication.Entities;
+using Dratara.Presentation.WindowsForms.Core.ServicesCache;
 using Dratara.Racs.Application.Presenters.StandardView.Common;
+using Dratara.Racs.Application.Presenters.TreeView.Common;
 using Dratara.Racs.Application.Services.Data;
+using Dratara.Racs.Application.Views.TreeView.Common;
 using Dratara.Racs.Domain.MainModule.Entities;
 using Xunit;
 using static Dratara.Racs.Application.Presenters.StandardView.Tests.AutomationScreensFixture;
@@ -28,7 +35,7 @@ namespace Dratara.Racs.Application.Presenters.StandardView.Tests
             var controller = _fixture.Store(new AccessController { Name = "Gate controller", Network = new Network { Name = "WAN", CommunicationServerID = server.ID } });
             var gate = _fixture.Store(new AccessDoor { Name = "Gate", AccessControllerID = controller.ID });
             var barrier = _fixture.Store(new AccessDoor { Name = "Barrier", AccessControllerID = controller.ID });
-            _fixture.Store(new Function { Code = 167, DisplayName = "Delay switch on", ParameterType = ParameterType.AccessDoor });
+            _fixture.Store(new Function { Code = 167, CodeAndName = "167 Delay switch on", DisplayName = "Delay switch on", ParameterType = ParameterType.AccessDoor });
             var composite = _fixture.Store(new CompositeCommand { Name = "Open all", CommunicationServerID = server.ID });
             var commands = _fixture.ServerProxy.GetService<ICompositeCommandProxyService>();
 
@@ -46,6 +53,14 @@ namespace Dratara.Racs.Application.Presenters.StandardView.Tests
             var stored = commands.GetRemoteCommandById(add.AddedRowId);
             Assert.Equal(new object[] { composite.ID, (short)RacsSystemObjectCodes.AccessDoor, barrier.ID, 167, ((uint)barrier.ID << 16 | (uint)gate.ID).ToString() },
                 new object[] { stored.CompositeCommandID, stored.ObjectType, stored.ObjectID, stored.FunctionCode, stored.FunctionParameter });
+            // its node under the composite command's remote commands, named as their list names it
+            var services = _fixture.Services();
+            services.AddService<ISystemImageService>(ViewServicesCache.SystemImageService);
+            services.AddService<ICommandManager>(new CommandManager(services));
+            var folder = new CompositeCommandRemoteCommandsTreeNodeViewPresenter(services, null)
+                { View = new CompositeCommandRemoteCommandsTreeNodeView(new RecordingTreeView { CurrentNodeId = composite.ID }) };
+            folder.GetChildNodesDataFromDatasource();
+            Assert.Equal("167 Delay switch on - Barrier", folder.ChildNodesData.Single().Caption);
 
             var edited = RunDialog(new CompositeCommandRemoteCommandEditViewPresenter(_fixture.Services(), null),
                 new CompositeCommandsRemoteCommandEditViewParameters { Id = stored.ID, CommunicationServerId = server.ID }, view =>

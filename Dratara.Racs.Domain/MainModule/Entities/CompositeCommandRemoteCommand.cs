@@ -20,7 +20,7 @@ namespace Dratara.Racs.Domain.MainModule.Entities
 
         public bool RaiseEvents { get; set; }
 
-        /// <summary>The names of the object, the function and the parameter's objects, as the list shows them (its presenter sets them).</summary>
+        /// <summary>The names of the object, the function and the parameter's objects, as the list shows them (the service reads the first two, the list's presenter sets them).</summary>
         [System.ComponentModel.DataAnnotations.Schema.NotMapped]
         public string ObjectDisplayText { get; set; }
 
@@ -36,5 +36,13 @@ namespace Dratara.Racs.Domain.MainModule.Entities
         /// The row's state in a list (4: deleted by another user).
         /// </summary>
         public byte State { get; set; }
+
+        /// <summary>
+        /// The function and the object, as the command's list names them (the tree captions the command's node with it).
+        /// </summary>
+        public override string ToString()
+        {
+            return FunctionDisplayText + " - " + ObjectDisplayText;
+        }
     }
 }
