@@ -214,7 +214,8 @@ namespace Dratara.Racs.Application.Presenters.StandardView.Tests
             var server = new Dratara.Domain.Communication.Entities.CommunicationServer { Name = "Server 66", ServiceAddress = "127.0.0.1", IsActive = true };
             var pin = new CredentialAuthenticationFactorType { Name = "PIN 66", Type = (short)FactorFormatTypes.Pin };
             var credential = new AccessCredential { Name = "Card 66" };
-            _database.Save(server, pin, credential, new AccessRightsGroup { Name = "Rights 66" }, new AccessUserVisitor { Name = "Guest 66" });
+            var rights = new AccessRightsGroup { ID = 6601, Name = "Rights 66" };
+            _database.Save(server, pin, credential, rights, new AccessUserVisitor { Name = "Guest 66" });
             var controller = new VirtualController { Name = "Controller 66", VirtualControllerServer = new Dratara.Domain.Common.Entities.VirtualControllerServer { Name = "Terminals 66" } };
             var factor = new CredentialAuthenticationFactor { Name = "PIN 66", FactorTypeID = pin.ID, AccessCredentialID = credential.ID, Value = "6666" };
             _database.Save(factor, new VisitZone { Name = "Lobby 66", CommunicationServerID = server.ID }, new AlarmSystemVirtualTerminal { Name = "Alarm 66", VirtualController = controller },
@@ -234,9 +235,10 @@ namespace Dratara.Racs.Application.Presenters.StandardView.Tests
                 {
                     AssignAll(tab);
                 }
-                // (the factors tab's name column reads a property its rows do not have: the factor shows by its ID)
-                var shown = new[] { factor.ID.ToString(), "Rights 66", "Guest 66", "Lobby 66", "Alarm 66", "Fire 66", "Keys 66" };
+                var shown = new[] { "PIN 66", "Rights 66", "Guest 66", "Lobby 66", "Alarm 66", "Fire 66", "Keys 66" };
                 Assert.Equal(shown, tabs.Zip(shown, (tab, text) => Cells(tab).Contains(text) ? text : tab.GetType().Name));
+                // the rights groups tab's ID column shows the group's, as the other tabs show their object's
+                Assert.Contains("6601", Cells(tabs[1]));
             });
         }
     }

@@ -6,7 +6,7 @@ namespace Dratara.Racs.Presentation.WindowsForms.Views
     /// <summary>The plain list of the access rights groups assigned to an organization.</summary>
     public class OrganizationAccessRightsGroupAssignedListView : PlainOrganizationAssignedListView<OrganizationAccessRightsGroup>, IOrganizationAccessRightsGroupAssignedListView
     {
-        protected override string ObjectIdField => nameof(OrganizationAccessRightsGroup.ID);
+        protected override string ObjectIdField => nameof(OrganizationAccessRightsGroup.AccessRightsGroupID);
 
         protected override string ObjectNameField => nameof(OrganizationAccessRightsGroup.AccessRightsGroupUserFriendlyName);
 

@@ -20,5 +20,8 @@ namespace Dratara.Racs.Domain.MainModule.Entities
         public byte State { get; set; }
 
         public string CredentialAuthenticationFactorUserFriendlyName { get; set; }
+
+        /// <summary>The factor's name, as 062's organization lists read it.</summary>
+        public string CredentialAuthenticationFactorName => CredentialAuthenticationFactorUserFriendlyName;
     }
 }
