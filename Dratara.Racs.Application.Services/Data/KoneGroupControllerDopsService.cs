@@ -24,7 +24,30 @@ namespace Dratara.Racs.Application.Services.Data
 
         public IList<KoneGroupControllerDop> GetByControllerId(int virtualControllerId)
         {
-            return Repository.Find(o => o.VirtualControllerID == virtualControllerId);
+            return Named(Repository.Find(o => o.VirtualControllerID == virtualControllerId));
+        }
+
+        public override IList<KoneGroupControllerDop> GetAll()
+        {
+            return Named(base.GetAll());
+        }
+
+        public override KoneGroupControllerDop GetById(int id)
+        {
+            return Named(new[] { base.GetById(id) }.Where(o => o != null).ToList()).FirstOrDefault();
+        }
+
+        /// <summary>The panels, each named by its virtual controller's name.</summary>
+        private IList<KoneGroupControllerDop> Named(IList<KoneGroupControllerDop> items)
+        {
+            var ids = items.Select(o => o.VirtualControllerID).Distinct().ToList();
+            var names = ids.Count == 0 ? new Dictionary<int, string>()
+                : Store<VirtualController>().Find(c => ids.Contains(c.ID)).ToDictionary(c => c.ID, c => c.Name);
+            foreach (var item in items)
+            {
+                item.VirtualControllerName = names.TryGetValue(item.VirtualControllerID, out var name) ? name : null;
+            }
+            return items;
         }
 
         public int Count(int id)

@@ -122,5 +122,18 @@ namespace Dratara.Racs.Application.Presenters.StandardView.Tests
             Assert.Equal("11", combo.Text);
             ((Control)details.View).FindForm().Close();
         }
+
+        [Fact]
+        public void TheGroupControllersGroupsAndDopsListsNameTheVirtualController()
+        {
+            var services = ScreensHost.CreateServices(_database);
+            var tower = new VirtualController { Name = "Kone tower", Type = VirtualControllerTypes.KONE_GROUP_CONTROLLER_VIRTUAL_CONTROLLER, VirtualControllerServer = new VirtualControllerServer { Name = "Server" } };
+            _database.Save(tower);
+            _database.Save(new KoneGroupControllerGroup { Name = "Low rise", VirtualControllerID = tower.ID, Controllers = new System.Collections.Generic.List<KoneGroupControllerController>() },
+                new KoneGroupControllerDop { Name = "Lobby DOP", VirtualControllerID = tower.ID });
+
+            Assert.Contains("Kone tower", ScreensHost.AllListColumn(new KoneGroupControllerGroupMasterDetailsViewPresenter(services, null), "Virtual Controller Name"));
+            Assert.Contains("Kone tower", ScreensHost.AllListColumn(new KoneGroupControllerDopMasterDetailsViewPresenter(services, null), "Virtual Controller Name"));
+        }
 }
 }

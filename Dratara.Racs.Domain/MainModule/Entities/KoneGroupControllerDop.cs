@@ -10,6 +10,10 @@ namespace Dratara.Racs.Domain.MainModule.Entities
         /// </summary>
         public int VirtualControllerID { get; set; }
 
+        /// <summary>The name of the virtual controller, as the destination operating panels are read.</summary>
+        [System.ComponentModel.DataAnnotations.Schema.NotMapped]
+        public string VirtualControllerName { get; set; }
+
 
         public int AccessPointID { get; set; }
 

@@ -10,6 +10,10 @@ namespace Dratara.Racs.Domain.MainModule.Entities
         /// </summary>
         public int VirtualControllerID { get; set; }
 
+        /// <summary>The name of the virtual controller, as the groups are read.</summary>
+        [System.ComponentModel.DataAnnotations.Schema.NotMapped]
+        public string VirtualControllerName { get; set; }
+
 
         public ICollection<KoneGroupControllerController> Controllers { get; set; }
 
