@@ -108,6 +108,31 @@ namespace Dratara.Racs.Presentation.WindowsForms.Tests
         }
 
         [Fact]
+        public void Roles_added_twice_from_the_roles_folders_menu_show_under_it_and_leave_it_usable()
+        {
+            OnMainWindow((services, loader, window) =>
+            {
+                var manager = services.GetService<IViewPresenterManager>();
+                var bar = ((Dratara.Presentation.WindowsForms.NavigationView.Core.NavigationView)manager.GetPresenterInstance<Racs.Application.Presenters.NavigationView.ISystemNavigationViewPresenter>(null).View).navBarControl;
+                bar.ActiveGroup = bar.Groups.Cast<DevExpress.XtraNavBar.NavBarGroup>().Single(g => g.Name == "Administration");
+                AutomationScreensFixture.Pump();
+                var tree = (Control)manager.GetPresenterInstance<IAdministrationTreeViewPresenter>(null).View;
+                var list = TreeList(tree);
+                var folder = list.Nodes.Cast<TreeListNode>().Single(n => ((TreeNodeData)n.Tag).ViewType == typeof(IRootRolesTreeNodeView));
+                BarItem Add() => Menu(tree, list, folder).ItemLinks.Cast<BarItemLink>().Select(l => l.Item).Single(i => i.Caption == "PopupMenuItemAddRoleText");
+                RunDialog(() => Add().PerformClick(), dialog => Ok(dialog, "txtName", "Drape readers"));
+                // the folder, still adding, was selected again for its own node: the second add left it in its adding state
+                RunDialog(() => Add().PerformClick(), dialog => Ok(dialog, "txtName", "Drape writers"));
+                var usable = Add().Enabled;
+
+                Assert.Contains(folder.Nodes.Cast<TreeListNode>(), n => (n.Tag as TreeNodeData)?.Caption.EndsWith(" - Drape readers") == true);
+                Assert.Contains(folder.Nodes.Cast<TreeListNode>(), n => (n.Tag as TreeNodeData)?.Caption.EndsWith(" - Drape writers") == true);
+                Assert.True(usable);
+                Assert.Empty(loader.Errors);
+            });
+        }
+
+        [Fact]
         public void A_credential_renamed_in_its_document_renames_its_tree_node_and_no_node_of_another_kind()
         {
             var credential = _fixture.Store(new AccessCredential { Name = "Blue card" });
@@ -470,7 +495,8 @@ namespace Dratara.Racs.Presentation.WindowsForms.Tests
         {
             PopupMenu shown = null;
             System.ComponentModel.CancelEventHandler handler = (s, e) => { shown = (PopupMenu)s; e.Cancel = true; };
-            var menus = tree.GetType().GetFields(BindingFlags.Instance | BindingFlags.NonPublic).Select(f => f.GetValue(tree)).OfType<PopupMenu>().ToList();
+            var menus = new[] { tree.GetType(), tree.GetType().BaseType }.SelectMany(t => t.GetFields(BindingFlags.Instance | BindingFlags.NonPublic)).Select(f => f.GetValue(tree))
+                .SelectMany(v => v is System.Collections.IDictionary d ? d.Values.Cast<object>() : new[] { v }).OfType<PopupMenu>().ToList();
             menus.ForEach(m => m.BeforePopup += handler);
             try
             {

@@ -143,6 +143,8 @@ namespace Dratara.Application.Presenters.TreeView.Core
 
         public TState StateIdle => _stateIdle ?? (_stateIdle = CreateIdleState());
 
+        public bool IsIdle => CurrentState == StateIdle;
+
         public TState StateUpdatingNodeView => _stateUpdatingNodeView ?? (_stateUpdatingNodeView = CreateUpdatingNodeViewState());
 
         public TState StateFillingChildNodes => _stateFillingChildNodes ?? (_stateFillingChildNodes = CreateFillingChildNodesState());

@@ -19,6 +19,9 @@ namespace Dratara.Application.Presenters.TreeView.Core
 
         IBaseTreeNodeView View { get; set; }
 
+        /// <summary>Whether the presenter is in its idle state (no command of a node of its kind is running).</summary>
+        bool IsIdle { get; }
+
         TreeNodeImage[] GetUsedNodeImages();
     }
 }

@@ -42,7 +42,8 @@ namespace Dratara.Application.Presenters.TreeView.Core
         /// An object edited or deleted elsewhere has its node selected, which reads it again (or removes it when it
         /// is gone), and the selection goes back; a folder is no object's node (its key is its parent's). An object
         /// added while a node of its kind under a folder of its kind is current (the folder selects each node it adds)
-        /// has the folder selected first.
+        /// has the folder selected first. While a node adds or edits (it notifies before it is idle again) the
+        /// selection stays: the node shows the change itself.
         /// </summary>
         private class NodeObserver : IObserver
         {
@@ -58,7 +59,8 @@ namespace Dratara.Application.Presenters.TreeView.Core
             public void Update(int key, ObservableEventType observableEventType)
             {
                 var tree = _presenter.View?.ParentTreeView;
-                if (tree != null && observableEventType == ObservableEventType.Added && _presenter is IRootTreeNodeViewPresenter && tree.GetCurrentNodeParentViewType() == _presenter.ViewType
+                var idle = _nodePresenters.All(p => p.IsIdle);
+                if (tree != null && idle && observableEventType == ObservableEventType.Added && _presenter is IRootTreeNodeViewPresenter && tree.GetCurrentNodeParentViewType() == _presenter.ViewType
                     && _nodePresenters.Any(p => p.ViewType == tree.GetCurrentNodeViewType() && p.SystemObjectCode == _presenter.SystemObjectCode))
                 {
                     tree.ChangeFocusedNodeToCurrentNodeParent();
@@ -68,7 +70,7 @@ namespace Dratara.Application.Presenters.TreeView.Core
                 {
                     _presenter.Update(key, observableEventType);
                 }
-                else if (tree != null && observableEventType != ObservableEventType.Added && !(_presenter is IRootTreeNodeViewPresenter))
+                else if (tree != null && idle && observableEventType != ObservableEventType.Added && !(_presenter is IRootTreeNodeViewPresenter))
                 {
                     var viewType = tree.GetCurrentNodeViewType();
                     var id = tree.GetCurrentNodeId();
