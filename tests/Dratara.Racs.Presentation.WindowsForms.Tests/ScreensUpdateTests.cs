@@ -133,6 +133,37 @@ namespace Dratara.Racs.Presentation.WindowsForms.Tests
         }
 
         [Fact]
+        public void An_output_edited_from_its_node_closes_its_dialog_and_basic_rights_added_from_their_folder_show_under_it()
+        {
+            var communicationServer = _fixture.Store(new Dratara.Domain.Communication.Entities.CommunicationServer { Name = "Dock service", ServiceAddress = "127.0.0.1", ServicePort = 1 });
+            var point = _fixture.Store(new AccessPoint { Name = "Dock gate", AccessController = new AccessController { Name = "Dock controller", Type = AccessControllerType.ACS, Address = "1", IsInitialized = true,
+                Network = new Dratara.Domain.Common.Entities.Network { Name = "Dock LAN", CommunicationServerID = communicationServer.ID } } });
+            var output = _fixture.Store(new AccessPointOutput { AccessPointID = point.ID, Output = new Output { Name = "Dock lock", AccessControllerID = point.AccessController.ID } });
+            OnMainWindow((services, loader, window) =>
+            {
+                var tree = (Views.AccessConfigurationTreeView)services.GetService<IViewPresenterManager>().GetPresenterInstance<IAccessConfigurationTreeViewPresenter>(null).View;
+                var list = TreeList(tree);
+                ExpandAll(list, 8);
+                BarItem Item(TreeListNode node, string command) => Menu(tree, list, node).ItemLinks.Cast<BarItemLink>().Select(l => l.Item).Single(i => i.Caption == command && i.Enabled && i.IsVisible);
+                var lockNode = list.NodesIterator.All.Single(n => n.Tag is TreeNodeData data && data.ViewType == typeof(Dratara.Racs.Application.Views.TreeView.IAccessPointOutputTreeNodeView) && data.Caption == output.OutputID + " - Dock lock");
+                // the edit notifies under the access point's code: its node was selected, then the output's, still editing
+                RunDialog(() => Item(lockNode, "PopupMenuItemEditText").PerformClick(), dialog => Ok(dialog));
+                var open = System.Windows.Forms.Application.OpenForms.Cast<Form>().Any(f => f.Visible && f.Modal);
+                var basic = list.NodesIterator.All.Single(n => (n.Tag as TreeNodeData)?.ViewType == typeof(Dratara.Racs.Application.Views.TreeView.IRootAccessRightsBasicTreeNodeView));
+                RunDialog(() => Item(basic, "PopupMenuItemAddAccessRightsText").PerformClick(), dialog =>
+                {
+                    AutomationScreensFixture.Find<TextEdit>(dialog, "txtName").Text = "Dock rights";
+                    AutomationScreensFixture.Find<SimpleButton>(dialog, "btnOK").PerformClick();
+                });
+
+                Assert.False(open);
+                Assert.Contains(basic.Nodes.Cast<TreeListNode>(), n => (n.Tag as TreeNodeData)?.Caption.EndsWith(" - Dock rights") == true);
+                Assert.False(ErrorShown(tree));
+                Assert.Empty(loader.Errors);
+            });
+        }
+
+        [Fact]
         public void A_credential_renamed_in_its_document_renames_its_tree_node_and_no_node_of_another_kind()
         {
             var credential = _fixture.Store(new AccessCredential { Name = "Blue card" });
