@@ -146,9 +146,10 @@ namespace Dratara.Racs.Application.Presenters.TreeView
             return NodeData;
         }
 
+        // the floors' code, as their folder, lists and dialogs tell their changes under it
         public override short SystemObjectCode
         {
-            get { return SystemObjects.ELEVATOR_FLOOR; }
+            get { return (short)Dratara.Domain.Core.RacsSystemObjectCodes.Floor; }
         }
     }
 }

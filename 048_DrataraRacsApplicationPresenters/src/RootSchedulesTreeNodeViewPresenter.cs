@@ -151,6 +151,16 @@ namespace Dratara.Racs.Application.Presenters.TreeView.Common
             }
         }
 
+        /// <summary>A schedule added elsewhere (its list) is added under the folder, as the folder adds its own.</summary>
+        public override void Update(int key, Dratara.Application.Services.ObservableManagerService.ObservableEventType observableEventType)
+        {
+            if (observableEventType == Dratara.Application.Services.ObservableManagerService.ObservableEventType.Added)
+            {
+                LastAddedRowId = key;
+                AddChildNodeAndSelectIt();
+            }
+        }
+
         // Show document view to edit all child nodes
         public override void ShowDocumentView()
         {

@@ -435,6 +435,49 @@ namespace Dratara.Racs.Presentation.WindowsForms.Tests
             });
         }
 
+        [Fact]
+        public void A_schedule_and_kone_floors_added_from_their_lists_while_a_node_of_their_kind_is_current_show_under_their_folders()
+        {
+            var schedule = _fixture.Store(new Dratara.Domain.Common.Entities.Schedule { Name = "Day hours" });
+            var communicationServer = _fixture.Store(new Dratara.Domain.Communication.Entities.CommunicationServer { Name = "Lobby service", ServiceAddress = "127.0.0.1", ServicePort = 1 });
+            var server = _fixture.Store(new Dratara.Domain.Common.Entities.VirtualControllerServer { Name = "Lobby server", CommunicationServerID = communicationServer.ID });
+            var kone = _fixture.Store(new VirtualController { Name = "Lobby kone", Type = VirtualControllerTypes.KONE_GROUP_CONTROLLER_VIRTUAL_CONTROLLER, VirtualControllerServerID = server.ID, CommunicationServerID = communicationServer.ID });
+            var ground = _fixture.Store(new Floor { Name = "Ground floor", FloorNumber = 0, VirtualControllerID = kone.ID });
+            OnMainWindow((services, loader, window) =>
+            {
+                var tree = (Views.AccessConfigurationTreeView)services.GetService<IViewPresenterManager>().GetPresenterInstance<IAccessConfigurationTreeViewPresenter>(null).View;
+                var list = TreeList(tree);
+                ExpandAll(list, 5);
+                TreeListNode Node(string name) => list.NodesIterator.All.SingleOrDefault(n => (n.Tag as TreeNodeData)?.Caption.EndsWith(" - " + name) == true);
+                // the folders' Update added nothing (schedules) or heard another code than their nodes (floors)
+                list.FocusedNode = Node("Day hours");
+                window.OnShowAllSchedulesViewCommand();
+                AutomationScreensFixture.Pump();
+                var schedules = loader.MainView.MdiChildren.Select(f => Presenter<ScheduleListViewPresenter>(f)).Single(p => p != null);
+                RunDialog(schedules.OnAddCommand, dialog => Ok(dialog, "txtScheduleName", "Night hours"));
+                var folder = list.NodesIterator.All.Single(n => n.Tag is TreeNodeData data && data.ViewType == typeof(Dratara.Racs.Application.Views.TreeView.IRootFloorTreeNodeView) && Equals(data.Id, kone.ID));
+                list.FocusedNode = folder;
+                AutomationScreensFixture.Pump();
+                Raise(tree, folder, v => v.OnOpenDocumentCommand());
+                AutomationScreensFixture.Pump();
+                var floors = loader.MainView.MdiChildren.Select(f => Presenter<FloorListViewPresenter>(f)).Single(p => p != null);
+                Focus(floors, ground.ID);
+                foreach (var name in new[] { "Lobby floor", "Roof floor" })
+                {
+                    RunDialog(floors.OnAddCommand, dialog =>
+                    {
+                        AutomationScreensFixture.Find<TextBox>(dialog, "Name").Text = name;
+                        AutomationScreensFixture.Find<SimpleButton>(dialog, "btnOK").PerformClick();
+                    });
+                }
+                AutomationScreensFixture.Pump();
+
+                Assert.Equal(typeof(Dratara.Racs.Application.Views.TreeView.Common.IRootSchedulesTreeNodeView), ((TreeNodeData)Node("Night hours")?.ParentNode.Tag)?.ViewType);
+                Assert.Equal(folder, Node("Roof floor")?.ParentNode);
+                Assert.Empty(loader.Errors);
+            });
+        }
+
         /// <summary>Selects the object's tree node and deletes the object's row in the open document of the list presenter's type.</summary>
         private static void Delete<T>(Loader loader, TreeList tree, string caption) where T : class, Dratara.Application.Views.StandardView.Core.IListViewEvents
         {
