@@ -366,6 +366,17 @@ namespace Dratara.Racs.Application.Presenters.TreeView
             }
         }
 
+        /// <summary>A terminal added elsewhere (its list) to this folder's controller is added under it, as the folder adds its own.</summary>
+        public override void Update(int key, Dratara.Application.Services.ObservableManagerService.ObservableEventType observableEventType)
+        {
+            if (observableEventType == Dratara.Application.Services.ObservableManagerService.ObservableEventType.Added
+                && Services.GetService<IServerProxy>().GetService<IKeyDepositorVirtualTerminalProxyService>().GetById(key)?.VirtualControllerID == (int)View.GetNodeId())
+            {
+                LastAddedRowId = key;
+                AddChildNodeAndSelectIt();
+            }
+        }
+
         public override void ShowDocumentView()
         {
             var controllerId = (int)View.GetNodeId();

@@ -478,6 +478,35 @@ namespace Dratara.Racs.Presentation.WindowsForms.Tests
             });
         }
 
+        [Fact]
+        public void Key_depositor_terminals_added_elsewhere_show_under_their_folder_when_it_or_a_terminal_is_current()
+        {
+            var communicationServer = _fixture.Store(new Dratara.Domain.Communication.Entities.CommunicationServer { Name = "Key service", ServiceAddress = "127.0.0.1", ServicePort = 1 });
+            var server = _fixture.Store(new Dratara.Domain.Common.Entities.VirtualControllerServer { Name = "Key server", CommunicationServerID = communicationServer.ID });
+            var keys = _fixture.Store(new VirtualController { Name = "Key cabinet", Type = VirtualControllerTypes.KEY_DEPOSITOR_VIRTUAL_CONTROLLER, VirtualControllerServerID = server.ID, CommunicationServerID = communicationServer.ID });
+            OnMainWindow((services, loader, window) =>
+            {
+                var tree = (Views.AccessConfigurationTreeView)services.GetService<IViewPresenterManager>().GetPresenterInstance<IAccessConfigurationTreeViewPresenter>(null).View;
+                var list = TreeList(tree);
+                ExpandAll(list, 5);
+                var folder = list.NodesIterator.All.Single(n => n.Tag is TreeNodeData data && data.ViewType == typeof(Dratara.Racs.Application.Views.TreeView.IKeyDepositorVirtualTerminalsTreeNodeView) && Equals(data.Id, keys.ID));
+                list.FocusedNode = folder;
+                AutomationScreensFixture.Pump();
+                // stored (the licence refuses the list's add) and told as the list tells its adds; the folder added nothing,
+                // and after the first add a terminal's node is current
+                foreach (var name in new[] { "Front keys", "Back keys" })
+                {
+                    var terminal = _fixture.Store(new KeyDepositorVirtualTerminal { Name = name, MacAddress = "00:11:22:33:44:5" + name.Length, VirtualControllerID = keys.ID });
+                    services.GetService<IObservableMappingManager>().Notify((short)Dratara.Domain.Core.RacsSystemObjectCodes.KeyDepositorVirtualTerminal, terminal.ID, ObservableEventType.Added, null);
+                    AutomationScreensFixture.Pump();
+                }
+
+                Assert.Contains(folder.Nodes.Cast<TreeListNode>(), n => (n.Tag as TreeNodeData)?.Caption.Contains(" - Front keys") == true);
+                Assert.Contains(folder.Nodes.Cast<TreeListNode>(), n => (n.Tag as TreeNodeData)?.Caption.Contains(" - Back keys") == true);
+                Assert.Empty(loader.Errors);
+            });
+        }
+
         /// <summary>Selects the object's tree node and deletes the object's row in the open document of the list presenter's type.</summary>
         private static void Delete<T>(Loader loader, TreeList tree, string caption) where T : class, Dratara.Application.Views.StandardView.Core.IListViewEvents
         {

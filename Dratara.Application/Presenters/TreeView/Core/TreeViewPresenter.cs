@@ -60,7 +60,7 @@ namespace Dratara.Application.Presenters.TreeView.Core
             {
                 var tree = _presenter.View?.ParentTreeView;
                 var idle = _nodePresenters.All(p => p.IsIdle);
-                if (tree != null && idle && observableEventType == ObservableEventType.Added && _presenter is IRootTreeNodeViewPresenter && tree.GetCurrentNodeParentViewType() == _presenter.ViewType
+                if (tree != null && idle && observableEventType == ObservableEventType.Added && tree.GetCurrentNodeParentViewType() == _presenter.ViewType
                     && _nodePresenters.Any(p => p.ViewType == tree.GetCurrentNodeViewType() && p.SystemObjectCode == _presenter.SystemObjectCode))
                 {
                     tree.ChangeFocusedNodeToCurrentNodeParent();
