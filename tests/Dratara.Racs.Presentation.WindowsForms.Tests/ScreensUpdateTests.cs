@@ -108,6 +108,62 @@ namespace Dratara.Racs.Presentation.WindowsForms.Tests
         }
 
         [Fact]
+        public void Roles_added_twice_from_the_roles_folders_menu_show_under_it_and_leave_it_usable()
+        {
+            OnMainWindow((services, loader, window) =>
+            {
+                var manager = services.GetService<IViewPresenterManager>();
+                var bar = ((Dratara.Presentation.WindowsForms.NavigationView.Core.NavigationView)manager.GetPresenterInstance<Racs.Application.Presenters.NavigationView.ISystemNavigationViewPresenter>(null).View).navBarControl;
+                bar.ActiveGroup = bar.Groups.Cast<DevExpress.XtraNavBar.NavBarGroup>().Single(g => g.Name == "Administration");
+                AutomationScreensFixture.Pump();
+                var tree = (Control)manager.GetPresenterInstance<IAdministrationTreeViewPresenter>(null).View;
+                var list = TreeList(tree);
+                var folder = list.Nodes.Cast<TreeListNode>().Single(n => ((TreeNodeData)n.Tag).ViewType == typeof(IRootRolesTreeNodeView));
+                BarItem Add() => Menu(tree, list, folder).ItemLinks.Cast<BarItemLink>().Select(l => l.Item).Single(i => i.Caption == "PopupMenuItemAddRoleText");
+                RunDialog(() => Add().PerformClick(), dialog => Ok(dialog, "txtName", "Drape readers"));
+                // the folder, still adding, was selected again for its own node: the second add left it in its adding state
+                RunDialog(() => Add().PerformClick(), dialog => Ok(dialog, "txtName", "Drape writers"));
+                var usable = Add().Enabled;
+
+                Assert.Contains(folder.Nodes.Cast<TreeListNode>(), n => (n.Tag as TreeNodeData)?.Caption.EndsWith(" - Drape readers") == true);
+                Assert.Contains(folder.Nodes.Cast<TreeListNode>(), n => (n.Tag as TreeNodeData)?.Caption.EndsWith(" - Drape writers") == true);
+                Assert.True(usable);
+                Assert.Empty(loader.Errors);
+            });
+        }
+
+        [Fact]
+        public void An_output_edited_from_its_node_closes_its_dialog_and_basic_rights_added_from_their_folder_show_under_it()
+        {
+            var communicationServer = _fixture.Store(new Dratara.Domain.Communication.Entities.CommunicationServer { Name = "Dock service", ServiceAddress = "127.0.0.1", ServicePort = 1 });
+            var point = _fixture.Store(new AccessPoint { Name = "Dock gate", AccessController = new AccessController { Name = "Dock controller", Type = AccessControllerType.ACS, Address = "1", IsInitialized = true,
+                Network = new Dratara.Domain.Common.Entities.Network { Name = "Dock LAN", CommunicationServerID = communicationServer.ID } } });
+            var output = _fixture.Store(new AccessPointOutput { AccessPointID = point.ID, Output = new Output { Name = "Dock lock", AccessControllerID = point.AccessController.ID } });
+            OnMainWindow((services, loader, window) =>
+            {
+                var tree = (Views.AccessConfigurationTreeView)services.GetService<IViewPresenterManager>().GetPresenterInstance<IAccessConfigurationTreeViewPresenter>(null).View;
+                var list = TreeList(tree);
+                ExpandAll(list, 8);
+                BarItem Item(TreeListNode node, string command) => Menu(tree, list, node).ItemLinks.Cast<BarItemLink>().Select(l => l.Item).Single(i => i.Caption == command && i.Enabled && i.IsVisible);
+                var lockNode = list.NodesIterator.All.Single(n => n.Tag is TreeNodeData data && data.ViewType == typeof(Dratara.Racs.Application.Views.TreeView.IAccessPointOutputTreeNodeView) && data.Caption == output.OutputID + " - Dock lock");
+                // the edit notifies under the access point's code: its node was selected, then the output's, still editing
+                RunDialog(() => Item(lockNode, "PopupMenuItemEditText").PerformClick(), dialog => Ok(dialog));
+                var open = System.Windows.Forms.Application.OpenForms.Cast<Form>().Any(f => f.Visible && f.Modal);
+                var basic = list.NodesIterator.All.Single(n => (n.Tag as TreeNodeData)?.ViewType == typeof(Dratara.Racs.Application.Views.TreeView.IRootAccessRightsBasicTreeNodeView));
+                RunDialog(() => Item(basic, "PopupMenuItemAddAccessRightsText").PerformClick(), dialog =>
+                {
+                    AutomationScreensFixture.Find<TextEdit>(dialog, "txtName").Text = "Dock rights";
+                    AutomationScreensFixture.Find<SimpleButton>(dialog, "btnOK").PerformClick();
+                });
+
+                Assert.False(open);
+                Assert.Contains(basic.Nodes.Cast<TreeListNode>(), n => (n.Tag as TreeNodeData)?.Caption.EndsWith(" - Dock rights") == true);
+                Assert.False(ErrorShown(tree));
+                Assert.Empty(loader.Errors);
+            });
+        }
+
+        [Fact]
         public void A_credential_renamed_in_its_document_renames_its_tree_node_and_no_node_of_another_kind()
         {
             var credential = _fixture.Store(new AccessCredential { Name = "Blue card" });
@@ -379,6 +435,78 @@ namespace Dratara.Racs.Presentation.WindowsForms.Tests
             });
         }
 
+        [Fact]
+        public void A_schedule_and_kone_floors_added_from_their_lists_while_a_node_of_their_kind_is_current_show_under_their_folders()
+        {
+            var schedule = _fixture.Store(new Dratara.Domain.Common.Entities.Schedule { Name = "Day hours" });
+            var communicationServer = _fixture.Store(new Dratara.Domain.Communication.Entities.CommunicationServer { Name = "Lobby service", ServiceAddress = "127.0.0.1", ServicePort = 1 });
+            var server = _fixture.Store(new Dratara.Domain.Common.Entities.VirtualControllerServer { Name = "Lobby server", CommunicationServerID = communicationServer.ID });
+            var kone = _fixture.Store(new VirtualController { Name = "Lobby kone", Type = VirtualControllerTypes.KONE_GROUP_CONTROLLER_VIRTUAL_CONTROLLER, VirtualControllerServerID = server.ID, CommunicationServerID = communicationServer.ID });
+            var ground = _fixture.Store(new Floor { Name = "Ground floor", FloorNumber = 0, VirtualControllerID = kone.ID });
+            OnMainWindow((services, loader, window) =>
+            {
+                var tree = (Views.AccessConfigurationTreeView)services.GetService<IViewPresenterManager>().GetPresenterInstance<IAccessConfigurationTreeViewPresenter>(null).View;
+                var list = TreeList(tree);
+                ExpandAll(list, 5);
+                TreeListNode Node(string name) => list.NodesIterator.All.SingleOrDefault(n => (n.Tag as TreeNodeData)?.Caption.EndsWith(" - " + name) == true);
+                // the folders' Update added nothing (schedules) or heard another code than their nodes (floors)
+                list.FocusedNode = Node("Day hours");
+                window.OnShowAllSchedulesViewCommand();
+                AutomationScreensFixture.Pump();
+                var schedules = loader.MainView.MdiChildren.Select(f => Presenter<ScheduleListViewPresenter>(f)).Single(p => p != null);
+                RunDialog(schedules.OnAddCommand, dialog => Ok(dialog, "txtScheduleName", "Night hours"));
+                var folder = list.NodesIterator.All.Single(n => n.Tag is TreeNodeData data && data.ViewType == typeof(Dratara.Racs.Application.Views.TreeView.IRootFloorTreeNodeView) && Equals(data.Id, kone.ID));
+                list.FocusedNode = folder;
+                AutomationScreensFixture.Pump();
+                Raise(tree, folder, v => v.OnOpenDocumentCommand());
+                AutomationScreensFixture.Pump();
+                var floors = loader.MainView.MdiChildren.Select(f => Presenter<FloorListViewPresenter>(f)).Single(p => p != null);
+                Focus(floors, ground.ID);
+                foreach (var name in new[] { "Lobby floor", "Roof floor" })
+                {
+                    RunDialog(floors.OnAddCommand, dialog =>
+                    {
+                        AutomationScreensFixture.Find<TextBox>(dialog, "Name").Text = name;
+                        AutomationScreensFixture.Find<SimpleButton>(dialog, "btnOK").PerformClick();
+                    });
+                }
+                AutomationScreensFixture.Pump();
+
+                Assert.Equal(typeof(Dratara.Racs.Application.Views.TreeView.Common.IRootSchedulesTreeNodeView), ((TreeNodeData)Node("Night hours")?.ParentNode.Tag)?.ViewType);
+                Assert.Equal(folder, Node("Roof floor")?.ParentNode);
+                Assert.Empty(loader.Errors);
+            });
+        }
+
+        [Fact]
+        public void Key_depositor_terminals_added_elsewhere_show_under_their_folder_when_it_or_a_terminal_is_current()
+        {
+            var communicationServer = _fixture.Store(new Dratara.Domain.Communication.Entities.CommunicationServer { Name = "Key service", ServiceAddress = "127.0.0.1", ServicePort = 1 });
+            var server = _fixture.Store(new Dratara.Domain.Common.Entities.VirtualControllerServer { Name = "Key server", CommunicationServerID = communicationServer.ID });
+            var keys = _fixture.Store(new VirtualController { Name = "Key cabinet", Type = VirtualControllerTypes.KEY_DEPOSITOR_VIRTUAL_CONTROLLER, VirtualControllerServerID = server.ID, CommunicationServerID = communicationServer.ID });
+            OnMainWindow((services, loader, window) =>
+            {
+                var tree = (Views.AccessConfigurationTreeView)services.GetService<IViewPresenterManager>().GetPresenterInstance<IAccessConfigurationTreeViewPresenter>(null).View;
+                var list = TreeList(tree);
+                ExpandAll(list, 5);
+                var folder = list.NodesIterator.All.Single(n => n.Tag is TreeNodeData data && data.ViewType == typeof(Dratara.Racs.Application.Views.TreeView.IKeyDepositorVirtualTerminalsTreeNodeView) && Equals(data.Id, keys.ID));
+                list.FocusedNode = folder;
+                AutomationScreensFixture.Pump();
+                // stored (the licence refuses the list's add) and told as the list tells its adds; the folder added nothing,
+                // and after the first add a terminal's node is current
+                foreach (var name in new[] { "Front keys", "Back keys" })
+                {
+                    var terminal = _fixture.Store(new KeyDepositorVirtualTerminal { Name = name, MacAddress = "00:11:22:33:44:5" + name.Length, VirtualControllerID = keys.ID });
+                    services.GetService<IObservableMappingManager>().Notify((short)Dratara.Domain.Core.RacsSystemObjectCodes.KeyDepositorVirtualTerminal, terminal.ID, ObservableEventType.Added, null);
+                    AutomationScreensFixture.Pump();
+                }
+
+                Assert.Contains(folder.Nodes.Cast<TreeListNode>(), n => (n.Tag as TreeNodeData)?.Caption.Contains(" - Front keys") == true);
+                Assert.Contains(folder.Nodes.Cast<TreeListNode>(), n => (n.Tag as TreeNodeData)?.Caption.Contains(" - Back keys") == true);
+                Assert.Empty(loader.Errors);
+            });
+        }
+
         /// <summary>Selects the object's tree node and deletes the object's row in the open document of the list presenter's type.</summary>
         private static void Delete<T>(Loader loader, TreeList tree, string caption) where T : class, Dratara.Application.Views.StandardView.Core.IListViewEvents
         {
@@ -470,7 +598,8 @@ namespace Dratara.Racs.Presentation.WindowsForms.Tests
         {
             PopupMenu shown = null;
             System.ComponentModel.CancelEventHandler handler = (s, e) => { shown = (PopupMenu)s; e.Cancel = true; };
-            var menus = tree.GetType().GetFields(BindingFlags.Instance | BindingFlags.NonPublic).Select(f => f.GetValue(tree)).OfType<PopupMenu>().ToList();
+            var menus = new[] { tree.GetType(), tree.GetType().BaseType }.SelectMany(t => t.GetFields(BindingFlags.Instance | BindingFlags.NonPublic)).Select(f => f.GetValue(tree))
+                .SelectMany(v => v is System.Collections.IDictionary d ? d.Values.Cast<object>() : new[] { v }).OfType<PopupMenu>().ToList();
             menus.ForEach(m => m.BeforePopup += handler);
             try
             {
