@@ -24,22 +24,27 @@ namespace Dratara.Racs.Application.Presenters.StandardView.Tests
         [Fact]
         public void OK_on_the_network_select_dialog_hands_back_the_focused_network_shown_with_its_communication_server()
         {
+            var other = new CommunicationServer { Name = "East server", ServiceAddress = "127.0.0.2", IsActive = true };
             var server = new CommunicationServer { Name = "North server", ServiceAddress = "127.0.0.1", IsActive = true };
-            Database.Save(server);
+            Database.Save(other, server);
             var networks = ServerProxy.GetService<INetworkProxyService>();
             networks.Insert(new Network { Name = "North", CommunicationServerID = server.ID });
+            var east = networks.Insert(new Network { Name = "East", CommunicationServerID = other.ID });
             object result = null;
             string shown = null;
             string[] listed = null;
+            string opened = null;
             OnDialog(dialog =>
             {
-                // what the grid draws in the network's (grouped) server cell, and what the cell's drop-down lists
+                // what the grid draws in the network's (grouped) server cell, what the cell's drop-down lists and starts on; then another row clicked
                 var table = Find<GridControl>(dialog, "gridControlNetworks").Controls.OfType<DataGridView>().Single();
                 var row = table.Rows.Cast<DataGridViewRow>().Single(r => Equals(r.Cells["columnName"].FormattedValue, "North"));
                 shown = Convert.ToString(row.Cells["columnCommunicationServerID"].FormattedValue);
                 table.CurrentCell = row.Cells["columnCommunicationServerID"];
                 var list = (ComboBox)table.EditingControl;
                 listed = list.Items.Cast<object>().Select(list.GetItemText).ToArray();
+                opened = list.Text;
+                table.CurrentCell = table.Rows.Cast<DataGridViewRow>().Single(r => Equals(r.Cells["columnName"].FormattedValue, "East")).Cells["columnName"];
                 Click(dialog, "btnOK");
             });
 
@@ -47,9 +52,10 @@ namespace Dratara.Racs.Application.Presenters.StandardView.Tests
             presenter.ShowDialog(r => result = r, new AssignViewParameters());
 
             Assert.Equal(EditViewDialogResult.Success, result);
-            Assert.Contains(presenter.NetworkId, networks.GetAllListItems().Select(n => n.ID));
+            Assert.Equal(east, presenter.NetworkId);
             Assert.Equal("North server", shown);
-            Assert.Equal(new[] { "North server" }, listed);
+            Assert.Equal(new[] { "East server", "North server" }, listed);
+            Assert.Equal("North server", opened);
         }
     }
 }
