@@ -56,14 +56,14 @@ namespace Dratara.Racs.Presentation.WindowsForms.Tests
         /// <summary>
         /// The adds refused or offering no dialog, each for its reason: maps and key depositors (the licence allows none);
         /// POS, hire and fire panel terminals (added from the ribbon they name no virtual controller, which the store
-        /// requires; see the README); the KONE DOPs and OTIS floors (one goes to the focused row's controller, and there is none), time zones and call types (they
+        /// requires; see the README); the KONE groups, DOPs and OTIS floors (one goes to the focused row's controller, and there is none), time zones and call types (they
         /// come from the lift system). Any other add that fails is a failure.
         /// </summary>
         private static readonly string[] AddsRefused =
         {
             "btnGraphicsMap ObjectMapListView", "btnKeyDepositorTerminal KeyDepositorVirtualTerminalListView", "btnPosTerminal PosTerminalListView",
             "btnHireTerminal HireVirtualTerminalListView", "btnFpsIxdalinTerminal FireProtectionSystemVirtualTerminalListView",
-            "btnKoneACIControllerDops KoneGroupControllerDopListView", "btnOtisFloors FloorListView",
+            "btnKoneACIControllerGroups KoneGroupControllerGroupListView", "btnKoneACIControllerDops KoneGroupControllerDopListView", "btnOtisFloors FloorListView",
             "btnKoneTimeZones KoneTimeZoneListView", "btnKoneCallTypes KoneCallTypeListView", "btnKoneACIControllerCallTypes KoneGroupControllerCallTypeListView",
         };
 
